@@ -1,0 +1,238 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Utilities;
+using DataBaseControlers;
+using UserControls;
+using Janus.Windows.GridEX;
+
+
+namespace Elsanex
+{
+    public partial class BrowseCRMFactor : Amin8Form
+    {
+
+        ClsColumnProperties ColProFactor__recIndex;
+        ClsColumnProperties ColProFactor__kh_for;
+        ClsColumnProperties ColProFactor__factor;
+        ClsColumnProperties ColProFactor__sh_san_f;
+        ClsColumnProperties ColProFactor__date;
+        ClsColumnProperties ColProFactor__code_kf;
+        ClsColumnProperties ColProFactor__nna;
+        ClsColumnProperties ColProFactor__nam_a;
+        ClsColumnProperties ColProFactor__mablagFactor;
+        ClsColumnProperties ColProFactor__radif;
+
+        ViewFactorAmaliat VCRMFactor;
+
+        LinqDataBaseDataContext db;
+
+
+        public BrowseCRMFactor(EnSetrr pESetrr, DataBaseControlers.user PCurrentUser, LinqDataBaseDataContext pdb = null)
+            : base(PCurrentUser, pESetrr)
+        {
+            InitializeComponent();
+            this.db = pdb ?? new LinqDataBaseDataContext();
+        }
+
+        void DefineKey()
+        {
+            KeyPreview = true;
+
+            Key_Up = () => grdFactor.SelectedItems.MoveUp();
+            Key_Down = () => grdFactor.SelectedItems.MoveDown();
+
+            Key_Enter = () => DoEnter();
+            Key_CtrlUp = () => DoCtrlUp();
+            Key_CtrlDown = () => DoCtrlDown();
+
+            Key_Home = () => DoHome();
+            Key_End = () => DoEnd();
+
+            Key_Exit = () => DoExit();
+        }
+
+        void DoEnter()
+        {
+            grdFactor.Select();
+        }
+
+        void DoCtrlUp()
+        {
+            SetDefaultValueAndEvaluate();
+        }
+
+        void DoCtrlDown()
+        {
+            grdFactor.UpDownSearch(lblSearch.Text, lblSearch);
+        }
+
+
+        void DoExit()
+        {
+            Close();
+        }
+
+        void SetGrid()
+        {
+            if (VCRMFactor == null)
+                return;
+
+            ResetColumn();
+
+            grdFactor.ApplySetting(Name);
+        }
+
+        void Fetch()
+        {
+
+
+            SetGrid();
+        }
+
+        void SetDefaultValueAndEvaluate()
+        {
+
+            try
+            {
+                grdFactor.Select();
+
+                SendKeys.Send("{Right}");
+
+
+            }
+            catch (Exception ex)
+            {
+
+                MyAmin8MessageBox.Show(ex.Message, "در هنگام انتخاب رکورد جدید خطایی صورت گرفته است");
+            }
+        }
+
+
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
+        {
+
+            string ss = e.Button.Name;
+            switch (ss)
+            {
+                case "btnAdd":
+                    DoAdd();
+                    break;
+                case "btnEdit":
+                    DoEdit();
+                    break;
+                case "btnDelete":
+                    DoDelete();
+                    break;
+                case "btnShow":
+                    ShowFactor();
+                    break;
+                case "btnSettiRR":
+                    SetColumn(this, db);
+                    Fetch();
+                    break;
+                case "btnRefresh":
+                    Fetch();
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        void DoHome()
+        {
+            bndFactor.Position = 0;
+        }
+
+
+        void DoEnd()
+        {
+            bndFactor.Position = bndFactor.Count - 1;
+        }
+        void DoAdd()
+        {
+        }
+
+
+        void DoEdit()
+        {
+            if (VCRMFactor == null || !(VCRMFactor is ViewFactorAmaliat))
+            {
+                MyAmin8MessageBox.Show("داده ای برای ویرایش وجود ندارد", "نبود داده");
+                return;
+            }
+
+
+            user user = new user();
+
+            using (frmCRMFactor frm = new frmCRMFactor("ویرایش فاکتور", db, user, EnSetrr.Edit, VCRMFactor.recIndex))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    ShowFactor();
+                }
+            }
+        }
+
+        void DoDelete()
+        {
+            if (VCRMFactor == null || !(VCRMFactor is ViewFactorAmaliat))
+            {
+                MyAmin8MessageBox.Show("داده ای برای حذف وجود ندارد", "نبود داده");
+                return;
+            }
+
+
+            user user = new user();
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
+            using (frmCRMFactor frm = new frmCRMFactor("حذف فاکتور", db, user, EnSetrr.Delete, VCRMFactor.recIndex))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    ShowFactor();
+                }
+            }
+        }
+
+        void ShowFactor()
+        {
+            NewUCGroupPanel gp = new NewUCGroupPanel();
+
+            gp.ColsTitle.BackColor = this.ColorScheme.GetRequiredColor("Form.1");
+            gp.ColsTitle.Text = "فاکتور فروش";
+            gp.ColsTitle.Font = new System.Drawing.Font(Amin8TextBox.defFontFamily, 10.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))));
+            gp.Dock = System.Windows.Forms.DockStyle.Fill;
+        }
+
+        void DoSort()
+        {
+
+        }
+
+        void DoSearch()
+        {
+        }
+
+
+
+        private void btnShow_Click(object sender, EventArgs e)
+        {
+            ShowFactor();
+        }
+
+        private void BrowseCRMFactor_Shown(object sender, EventArgs e)
+        {
+
+            DefineKey();
+        }
+
+
+    }
+}

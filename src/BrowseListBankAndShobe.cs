@@ -1,0 +1,355 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using UserControls;
+using System.Linq;
+using Utilities;
+using DataBaseControlers;
+using System.Collections.Generic;
+
+
+
+
+namespace Elsanex
+{
+    /// <summary>
+    /// Picker showing bank names and branch names in two grids. The title of the current row in
+    /// whichever list is active comes back in BankAndShobe.
+    /// </summary>
+    public class BrowseListBankAndShobe : Amin8Form
+    {
+        clsDBSSharh objDBSSharh = new clsDBSSharh();
+        clsUTSSharh objUTSSharh;
+        List<ssharh> dvBank = null; 
+        List<ssharh> dvShobe = null;
+        
+        /// <summary>
+        /// Empty when the active list has no rows or no current row index. It is set only by
+        /// DoExit.
+        /// </summary>
+        public String BankAndShobe="";
+        /// <summary>
+        /// Chooses which grid DoExit reads. It starts with the bank list and is changed only by
+        /// DoSwitch, not by clicking a grid.
+        /// </summary>
+        bool dataGridViewBankIsFocused = true;
+        DialogResult DResult;
+
+        bool IsShow;
+
+        private IContainer components = null;
+        public UCLabel lblSearch;
+        private Amin8DataGridView dataGridViewShobe;
+        private Amin8DataGridView dataGridViewBank;
+        private Amin8BubbleBar amin8BubbleBar1;
+        private BubbleBarTab bubbleBarTab1;
+        private NewUCGroupPanel newAmin8GroupPanel1;
+        private NewUCGroupPanel newAmin8GroupPanel2;
+        private SplitContainer splitContainer1;
+
+        public BrowseListBankAndShobe(bool IsShow,EnSetrr pESetrr, user pCurrentUsers)
+        {
+            InitializeComponent();
+            currUser = pCurrentUsers;
+            ESetrr = pESetrr;
+            this.IsShow = IsShow; 
+        }
+        private void BrowseListBankAndShobe_Load(object sender, EventArgs e)
+        {
+         
+        }
+        /// <summary>
+        /// Lists are fetched before the columns are added, and keys are attached only after both
+        /// grids are filled.
+        /// </summary>
+        private void BrowseListBankAndShobe_Shown(object sender, EventArgs e)
+        {
+            fetch();
+          
+            SetGridBank();
+            SetGridShobe();
+           
+            DefineKey();
+            lblSearch.Focus();
+        }      
+           
+
+        private void BrowseListBankAndShobe_FormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
+        #region ClickAndEvents
+        private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
+        {
+            String Name = ((BubbleBarButton)sender).Name.ToString();
+
+            switch (Name)
+            {
+                case "bubNew":
+                    DoAdd();
+                    break;
+                case "bubEdit":
+                    DoEdit();
+                    break;
+                case "bubDelete":
+                    DoDelete();
+                    break;
+                case "bubSort":
+                    DoSort();
+                    break;
+                case "bubSearch":
+                    DoSearch();
+                    break;
+                case "bubHome":
+                    DoHome();
+                    break;
+                case "bubEnd":
+                    DoEnd();
+                    break;
+                case "bubViewReceipt":
+                    DoExit(DialogResult.OK);
+                    break;
+            }
+        }
+        #endregion
+        #region GeneralFunction
+        private void fetch()
+        {            
+            // Banks are the rows whose Sharh_Group equals "2", and branches those equal to "3".
+            // The value is passed as a string.
+            dvBank = objDBSSharh.fetchlist(new clsDBParameter() { FieldsName = ssharh_Fields.Sharh_Group, FieldsValue = "2", SympolInEquality = "=" }, "موجودی بانکی [بانک]", 0).ToList();            
+            dataGridViewBank.DataSource = dvBank;
+
+            dvShobe = objDBSSharh.fetchlist(new clsDBParameter() { FieldsName = ssharh_Fields.Sharh_Group, FieldsValue = "3", SympolInEquality = "=" }, "موجودی بانکی [شعبه]", 0).ToList();            
+            dataGridViewShobe.DataSource = dvShobe;
+        }
+        
+        private void SetGridBank()
+        {
+            #region BodyDataGridview
+
+            // Takes 85 pixels off the width and gives Code 100. For a width of 400, dgvwidth is
+            // 315 and Sharh gets 215.
+            int dgvwidth = dataGridViewBank.Width - 85;
+
+            // Columns are added without clearing, so this must run only once per form. Shown is
+            // its only caller.
+            dataGridViewBank.Columns.Add("Code", "کد");
+            dataGridViewBank.Columns.Add("Sharh", "عنوان");
+            
+            dataGridViewBank.Columns["Sharh"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewBank.Columns["Code"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+
+            dataGridViewBank.Columns["Sharh"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewBank.Columns["Code"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+
+            dataGridViewBank.Columns["Sharh"].Width = dgvwidth - 100;
+            dataGridViewBank.Columns["Code"].Width = 100;
+
+            dataGridViewBank.DataSource = dvBank;
+            dataGridViewBank.Visible = true;
+            
+            #endregion
+        }
+        private void SetGridShobe()
+        {
+            #region BodyDataGridview
+
+            int dgvwidth = dataGridViewShobe.Width - 85;
+
+            dataGridViewShobe.Columns.Add("Code", "کد");
+            dataGridViewShobe.Columns.Add("Sharh", "عنوان");
+       
+          
+            dataGridViewShobe.Columns["Sharh"].Width = dgvwidth - 100;
+            dataGridViewShobe.Columns["Code"].Width = 100;
+
+            dataGridViewShobe.Columns["Sharh"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewShobe.Columns["Code"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+
+            dataGridViewShobe.Columns["Sharh"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewShobe.Columns["Code"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+
+            dataGridViewShobe.DataSource = dvShobe;
+            dataGridViewShobe.Visible = true;
+
+            #endregion
+        }
+        #endregion
+        
+        #region KeyAndMouse
+
+        void DefineKey()
+        {
+
+            KeyDefiner objKey = new KeyDefiner();
+            objKey.parent = this;
+            objKey.Homefunction = DoHome;
+            objKey.EndKeyfunction = DoEnd;
+            objKey.Escapefunction = DoEscape;
+            // Here the cancel key toggles between the lists instead of closing the form.
+            objKey.CancelExecutefunction = DoSwitch;
+            objKey.InsertKey = DoAdd;
+            objKey.F2 = DoEdit;
+            objKey.DeleteKey = DoDelete;
+            objKey.AltS = DoSort;
+            objKey.CtrlF = DoSearch;
+            objKey.CtrlUpKey = DoSwitchUp;
+            objKey.CtrlDownKey = DoSwitchDown;
+            objKey.Executefunction = DoEnter;
+            objKey.Attach();
+        }
+        private void DoHome()
+        {
+        }
+        private void DoEnd()
+        {
+        }
+        /// <summary>
+        /// Escape returns the current selection exactly as Enter does. It does not cancel.
+        /// </summary>
+        private void DoEscape()
+        {
+            DoExit(DialogResult.OK);
+        }
+        /// <summary>
+        /// Only the OK path reads a selection. Every caller shown passes OK.
+        /// </summary>
+        private void DoExit(DialogResult DResult)
+        {
+            if (DResult == DialogResult.OK)
+            {
+               
+
+                int row;
+                if (dataGridViewBankIsFocused)
+                {
+                    if (dataGridViewBank.RowCount == 0)
+                    {
+                        BankAndShobe = "";
+                    }
+                    else
+                    {
+                        row = dataGridViewBank.CurrentRow.Index; 
+                        if (row >= 0)
+                        {
+                            DataGridViewRow dr = dataGridViewBank.CurrentRow;
+                            // Reads cell 1 by position, so this depends on column order. The cast
+                            // needs the value to be a string or null, or it throws.
+                            BankAndShobe = (string)dr.Cells[1].Value;
+                            
+                        }
+                        else
+                        { BankAndShobe = ""; }
+                    }
+                }
+                else
+                {
+                    if (dataGridViewShobe.RowCount == 0)
+                    { BankAndShobe = ""; }
+                    else
+                    {
+                        row = dataGridViewShobe.CurrentRow.Index;
+                        if (row >= 0)
+                        {
+                            DataGridViewRow dr = dataGridViewShobe.CurrentRow;
+                            BankAndShobe = (string)dr.Cells[1].Value;                        
+                        }
+                        else
+                        { BankAndShobe = ""; }
+                    }
+                } 
+               this.Close();
+            }
+            else
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                this.Close();
+            }
+        }
+
+
+        private void DoAdd()
+        {
+
+        }
+        #region edit/delete
+
+        private void DoEdit()
+        {
+        }
+        private void DoDelete()
+        {
+        }
+        #endregion
+        private void DoSort()
+        {
+        }
+
+        
+        private void DoSearch()
+        {
+                      
+        }
+        /// <summary>
+        /// Acts only while the bank grid itself holds focus. Otherwise Ctrl+Up does nothing.
+        /// </summary>
+        private void DoSwitchUp()
+        {
+            if (dataGridViewBank.Focused == true)
+                DoSwitch();
+        }
+        /// <summary>
+        /// Acts only while the branch grid holds focus.
+        /// </summary>
+        private void DoSwitchDown()
+        {
+            if (dataGridViewShobe.Focused == true)
+                DoSwitch();
+        }
+
+         
+
+        /// <summary>
+        /// The flag is flipped first, and DoExit trusts the flag, not the control that has focus.
+        /// The title cell is selected in place of the code cell.
+        /// </summary>
+        private void DoSwitch()
+        {
+            dataGridViewBankIsFocused = !dataGridViewBankIsFocused;
+            if (dataGridViewBankIsFocused)
+            {
+                dataGridViewBank.Focus();
+                if (dataGridViewBank.CurrentRow != null)
+                {
+                    dataGridViewBank.CurrentRow.Cells[0].Selected = false;
+                    dataGridViewBank.CurrentRow.Cells[1].Selected = true;
+                }
+                dataGridViewBank.Parent.Focus(); 
+            }
+            else
+            {
+                dataGridViewShobe.Focus();
+                if (dataGridViewShobe.CurrentRow != null)
+                {
+                    dataGridViewShobe.CurrentRow.Cells[0].Selected = false;
+                    dataGridViewShobe.CurrentRow.Cells[1].Selected = true;
+                }
+                dataGridViewShobe.Parent.Focus(); 
+            }
+        }
+        private void DoEnter()
+        {
+            
+                DoExit(DialogResult.OK);            
+        }
+        #endregion        
+
+        protected override void Dispose(bool disposing)
+        {
+        }
+        private void InitializeComponent()
+        {
+        }
+    }
+}

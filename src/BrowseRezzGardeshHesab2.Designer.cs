@@ -1,0 +1,138 @@
+namespace Elsanex
+{
+    using System.ComponentModel;
+    using System.Data.Linq;
+    using System.Linq.Expressions;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using System.Windows.Forms.Design;
+    using Elsanex;
+    using DataBaseControlers;
+    using DevComponents.DotNetBar;
+    using Users;
+    using UserControls;
+    using Utilities;
+
+    public partial class BrowseRezzGardeshHesab2 : Amin8Form
+    {
+        // Methods
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeComponent()
+        {
+        }
+
+        private IContainer components;
+        private Utilities.clsAminLock objAminLock;
+        private BindingSource ds;
+        private NewAmin8DataGridView dataGridView1;
+        private UCTableLayoutPanel tableLayoutPanel1;
+        private NewUCGroupPanel newAmin8GroupPanel1;
+        private DevComponents.DotNetBar.BubbleButton mbtnStar;
+        private DevComponents.DotNetBar.BubbleButton mbtnCtrBack;
+        private DevComponents.DotNetBar.BubbleButton mbtnShowSanad;
+        private DevComponents.DotNetBar.BubbleButton MBTNPRINTF3;
+        private DevComponents.DotNetBar.BubbleButton MBTNPREVIEWF3;
+        private UserControls.UCLabel labsharh;
+        private UserControls.UCLabel label10;
+        private UserControls.UCLabel lblSearch;
+        private UserControls.UCTableLayoutPanel amin8TableLayoutPanel1;
+        private UserControls.UCTableLayoutPanel amin8TableLayoutPanel2;
+        private UserControls.UCLabel LabPrice;
+        private UserControls.UCLabel LabBestan;
+        private UserControls.UCLabel LabBedeh;
+        private UserControls.UCLabel Labkamun;
+        private UserControls.UCLabel amin8Label3;
+        private UserControls.UCLabel LabBedehSelected;
+        private UserControls.UCLabel LabPriceSelected;
+        private UserControls.UCLabel LabMandehSelected;
+        private UserControls.UCLabel LabBestanSelected;
+        private UserControls.UCLabel amin8Label1;
+        private UserControls.UCLabel amin8Label2;
+        private UserControls.UCLabel amin8Label4;
+        private UserControls.UCLabel amin8Label5;
+        private UserControls.UCLabel amin8Label6;
+        private UserControls.UCLabel amin8Label7;
+        private UserControls.UCLabel amin8Label8;
+        private UserControls.UCLabel amin8Label9;
+        private UserControls.UCLabel LabTashSelected;
+        private UserControls.UCLabel labTash;
+        private UserControls.UCLabel LabMandeh;
+        private UserControls.UCLabel labTypeFac;
+        private UserControls.UCLabel labFactor;
+        private UserControls.UCLabel labCode_Cala;
+        private UserControls.UCLabel label1;
+        private UserControls.UCLabel ucLabel1;
+        private UserControls.UCLabel LabPriceKolSelected;
+        private UserControls.UCLabel ucLabel2;
+        private UserControls.UCLabel LabTedadSelected;
+        private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
+        private Amin8BubbleBar amin8BubbleBar1;
+        private Amin8BindingList<clsViewKartHesabBeRizFactor> ABListViewKartHesabBeRizFactor;
+        private clsViewKartHesabBeRizFactor v;
+        private clsUTRooz objUTRooz;
+        private bool chengTarikh;
+        private string date1;
+        private string date2;
+        private string TitleLevelAfloat;
+        private string codeExpRoz;
+        private string codeExpFac;
+        private Amin8LevelAfloat ucLevel;
+        private bool MergeChekInSanad;
+        private bool showBaste;
+        private bool showGotr;
+        private bool showTull;
+        private bool showArzz;
+        private bool showMass;
+        private bool ShowGatee;
+        private bool ShowLevel1;
+        private bool ShowLevel2;
+        private bool ShowLevel3;
+        private string OnvanLevel1;
+        private string OnvanLevel2;
+        private string OnvanLevel3;
+        private viewhesab vhesab;
+        private ClsColumnProperties CColP__RowNumber;
+        private ClsColumnProperties CColP__Date;
+        private ClsColumnProperties CColP__DateModat;
+        private ClsColumnProperties CColP__San_no;
+        private ClsColumnProperties CColP__sharh;
+        private ClsColumnProperties CColP__Mem4;
+        private ClsColumnProperties CColP__price;
+        private ClsColumnProperties CColP__PriceKol;
+        private ClsColumnProperties CColP__TakhPersent;
+        private ClsColumnProperties CColP__bedeh;
+        private ClsColumnProperties CColP__bestan;
+        private ClsColumnProperties CColP__mandeh;
+        private ClsColumnProperties CColP__tash;
+        private ClsColumnProperties CColP__tull;
+        private ClsColumnProperties CColP__arzz;
+        private ClsColumnProperties CColP__gotr;
+        private ClsColumnProperties CColP__tedad;
+        private ClsColumnProperties CColP__TedadInOut;
+        private ClsColumnProperties CColP__Gatee;
+        private ClsColumnProperties CColP__Mass;
+        private ClsColumnProperties CColP__baste;
+        private ClsColumnProperties CColP__code_cala;
+        private ClsColumnProperties CColP__factor;
+        private ClsColumnProperties CColP__typeFac;
+        private ClsColumnProperties CColP__kamun;
+        private ClsColumnProperties CColP__Radif;
+        private ClsColumnProperties CColP__kh_for;
+        private ClsColumnProperties CColP__fanni;
+        private ClsColumnProperties CColP__N_Fac;
+        private ClsColumnProperties CColP__Star_Sharh;
+        private ClsColumnProperties CColP__manBedBes;
+        private ClsColumnProperties CColP__sh_san_f;
+        private ClsColumnProperties ColNameLevel1;
+        private ClsColumnProperties ColNameLevel2;
+        private ClsColumnProperties ColNameLevel3;
+        private ClsColumnProperties ColSecondCode;
+        private ClsColumnProperties ColDriverName;
+        private ClsColumnProperties ColDriverPhone;
+    }
+}

@@ -1,0 +1,37 @@
+using HesaberPatterns;
+using DataBaseControlers;
+using Utilities;
+
+namespace Elsanex.Menu__EShop.Setting
+{
+    /// <summary>
+    /// Online-shop menu entries; every body is empty, so calling any of them has no effect.
+    /// </summary>
+    public class clsEShop
+    {
+        public void SettingOrdersEShop(user pCurrentUser)
+        {
+
+        }
+        public void SettingEShopHesab(user pCurrentUser)
+        {
+
+        }
+
+
+        internal void ReportEshop(EnSetrr pESetrr, user pCurrentUsers)
+        {
+
+        }
+
+        internal void SetSendKalaInWeb(EnSetrr pESetrr, user pCurrentUsers)
+        {
+
+        }
+
+        internal void SetSendGroupKalaInWeb(EnSetrr pESetrr, user pCurrentUsers)
+        {
+
+        }
+    }
+}

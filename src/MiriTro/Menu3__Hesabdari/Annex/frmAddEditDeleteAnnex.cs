@@ -1,0 +1,265 @@
+namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
+{
+    using DataBaseControlers;
+    using DevComponents.DotNetBar;
+    using DevComponents.DotNetBar.Controls;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Data.SqlClient;
+    using System.Windows.Forms;
+    using UserControls;
+    using Utilities;
+
+    /// <summary>
+    /// Form with two grids: one lists vouchers, the other shows the annex files of the voucher
+    /// selected in the first grid.
+    /// </summary>
+    public class frmAddEditDeleteAnnex : Fennotro8Form
+    {
+        private Fennotro8BindingList<ViewListAsnad> AListViewListAsnad;
+        private Fennotro8BindingList<roozannex> AListRoozAnnex;
+        private BindingSource ds;
+        private BindingSource dsAnnex;
+        private IContainer components;
+        private int AzSanad;
+        private int TaSanad;
+        private string azTarikh;
+        private string taTarikh;
+        private EnSanadType ESanadType;
+        private List<decimal?> ListTitleCode;
+        private UCLabel lblSearch;
+        private ClsColumnProperties ColPro__code_hesab;
+        private ClsColumnProperties ColPro__Onvan;
+        private ClsColumnProperties ColPro__sharh2;
+        private string TitleLevelAfloat;
+        private List<long> ListIDLevel1;
+        private List<long> ListIDLevel2;
+        private List<long> ListIDLevel3;
+        private ClsColumnProperties ColPro__nameTypeLevelAfloatL1;
+        private ClsColumnProperties ColPro__nameLevelAfloatL1;
+        private ClsColumnProperties ColPro__nameTypeLevelAfloatL2;
+        private ClsColumnProperties ColPro__nameLevelAfloatL2;
+        private ClsColumnProperties ColPro__nameTypeLevelAfloatL3;
+        private ClsColumnProperties ColPro__nameLevelAfloatL3;
+        private ClsColumnProperties ColPro__san_no;
+        private ClsColumnProperties ColPro__Radif;
+        private BubbleButton bubbleButton1;
+        private clsDBRoozAnnex objDBRoozAnnex;
+        private ClsColumnProperties ColPro__AnnexName;
+        private ClsColumnProperties ColPro__Annex;
+        private ClsColumnProperties ColPro__ID;
+        private bool filterByAzSanad;
+        private NewUCGroupPanel fennotro8GroupPanel1;
+        private UCTableLayoutPanel tableLayoutPanel1;
+        private NewFennotro8DataGridView NADGViewListAsnad;
+        private UCShowLevelAfloat fennotroShowLevelAfloat1;
+        private SplitContainer splitContainer1;
+        private UCTableLayoutPanel ucTableLayoutPanel1;
+        private NewFennotro8DataGridView NADGViewAnnex;
+        private UCButton btnAddAnnexFile;
+        private UCButton BtnDeleteSelectedAnnexFile;
+        private OpenFileDialog openFileDialog1;
+        private DataGridViewButtonColumn colShowAnnex;
+        private MyCheckBox ChBoxOnlyAnnex;
+
+        public bool? OnlyAnnex
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The filter arguments are stored before InitializeComponent runs, so they are already set
+        /// for anything the setup code below reads.
+        /// </summary>
+        public frmAddEditDeleteAnnex(EnSetrr pESetrr, user pCurrentUsers, int AzSanad, int TaSanad, string azTarikh, string taTarikh, EnSanadType ESanadType, List<decimal?> ListTitleCode, string TitleLevelAfloat, List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3)
+        {
+            this.AzSanad = AzSanad;
+            this.TaSanad = TaSanad;
+            this.azTarikh = azTarikh;
+            this.taTarikh = taTarikh;
+            this.ESanadType = ESanadType;
+            this.ListTitleCode = ListTitleCode;
+            this.TitleLevelAfloat = TitleLevelAfloat;
+            this.ListIDLevel1 = ListIDLevel1;
+            this.ListIDLevel2 = ListIDLevel2;
+            this.ListIDLevel3 = ListIDLevel3;
+            this.InitializeComponent();
+            // ESetrr has to be set before the date pickers are configured, because they read
+            // DateCoding and DateCodingForShow from it.
+            base.ESetrr = pESetrr;
+            base.CurrentUser = pCurrentUsers;
+            this.Name = base.GetType().Name;
+            base.AddEnabledChanges(ADataChangingEvents.DataChang, base.navigator1);
+            base.AddEnabledChanges(ADataChangingEvents.DataChang, this.ucButtonBar1);
+            // Both pickers get the same bounds and codings, so the from-date and to-date are read
+            // and shown the same way.
+            this.CCDateT1.MinDateTime = Utility.ConvertToDateTime("1300/01/01");
+            this.CCDateT1.MaxDateTime = UtilityDateTime.GetMaxDataTime((List<Control>) null, null, null);
+            this.CCDateT1.TypeCoding = base.ESetrr.DateCoding;
+            this.CCDateT1.TypeCodingDest = base.ESetrr.DateCodingForShow;
+            this.CCDateT2.MinDateTime = Utility.ConvertToDateTime("1300/01/01");
+            this.CCDateT2.MaxDateTime = UtilityDateTime.GetMaxDataTime((List<Control>) null, null, null);
+            this.CCDateT2.TypeCoding = base.ESetrr.DateCoding;
+            this.CCDateT2.TypeCodingDest = base.ESetrr.DateCodingForShow;
+            // The default operand and filter column are picked by position, so reordering the
+            // filter control's items changes these defaults.
+            this.FilterComboChange1.FilCtrlName_Operand.SelectedIndex = 5;
+            this.FilterComboChange1.FilCtrlName_Search1.Focus();
+            this.FilterComboChange1.FilCtrlName_FilterComboBox.SelectedIndex = 0;
+            // Both grids are set up before date_list_asnad runs and before they are registered
+            // with the navigator, so the navigator gets grids that are already configured.
+            this.SetGridListAsnad();
+            this.SetGridRoozAnnex();
+            this.date_list_asnad();
+            this.DefineKey();
+            // Grids and lists are added in pairs in the same order, so each grid has the same
+            // index as the list it shows. Keep the pairing if another grid is added.
+            this.bindingNavigator1.DataGridViews.Add(this.NADGViewListAsnad);
+            this.bindingNavigator1.ListBindingSource.Add(this.AListViewListAsnad);
+            this.bindingNavigator1.DataGridViews.Add(this.NADGViewAnnex);
+            this.bindingNavigator1.ListBindingSource.Add(this.AListRoozAnnex);
+        }
+
+        private void btnAddAnnexFile_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void BtnDeleteAnnexFile_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ChBoxOnlyAnnex_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void NADGViewListAsnad_CurrentCellChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void DGViewRoozChek_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+
+        public System.Linq.Expressions.Expression<Func<ViewListAsnad, bool>> filterMethodListAsnad(string propertyName, string filterString, FilterOperand filterOperand)
+        {
+            return null;
+        }
+
+        public System.Linq.Expressions.Expression<Func<roozannex, bool>> filterMethodRoozAnnex(string propertyName, string filterString, FilterOperand filterOperand)
+        {
+            return null;
+        }
+
+        private void frmAddEditDeleteAnnex_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void frmAddEditDeleteAnnex_Shown(object sender, EventArgs e)
+        {
+        }
+
+        private void dataGridView1_OnListChanged(EnGridSummaryCall CallAs)
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        private void DoSearch()
+        {
+        }
+
+        private void DoSort()
+        {
+        }
+
+        private void Bindings()
+        {
+        }
+
+        private void fetch()
+        {
+        }
+
+        private void fetchRoozAnnex(decimal san_no, decimal Radif)
+        {
+        }
+
+        private void date_list_asnad()
+        {
+        }
+
+        private void DefineKey()
+        {
+        }
+
+        protected override void DoSetHotkeyParams()
+        {
+        }
+
+        private void DoPrintF2()
+        {
+        }
+
+        private void DoPrintF2(bool Preview)
+        {
+        }
+
+        private void DoPrintPreviesF2()
+        {
+        }
+
+        /// <summary>
+        /// Gets the voucher number from the current row of the voucher grid, so that grid must have
+        /// a current row before this is called. Radif is set to 1 whichever row is selected.
+        /// </summary>
+        private void GetCurrentSan_no(out decimal san_no, out decimal Radif)
+        {
+            // The column name comes from a property expression rather than a string, so renaming
+            // san_no on ViewListAsnad is caught at compile time.
+            san_no = this.NADGViewListAsnad.CurrentRow.get_Field<decimal>(UtilityLinqGeneral.GetPropertyName<DataBaseControlers.ViewListAsnad>(z => z.san_no));
+            Radif = 1M;
+        }
+
+        private void DoEnter()
+        {
+        }
+
+        private void ShowSanad()
+        {
+        }
+
+        private void GartHesab()
+        {
+        }
+
+        private void DoExit()
+        {
+        }
+
+        private void DoEnd()
+        {
+        }
+
+        private void DoHome()
+        {
+        }
+
+        private void SetGridListAsnad()
+        {
+        }
+
+        private void SetGridRoozAnnex()
+        {
+        }
+
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,445 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using System.Data.SqlClient;
+using System.Media;
+using System.Runtime.CompilerServices;
+using Excel = Microsoft.Office.Interop.Excel;
+using Utilities;
+
+namespace Elsanex
+{
+    /// <summary>
+    /// Without an access modifier a top-level class is internal, so only this assembly can create
+    /// it. No member performs any work or reads ESetrr or CurrentUsers.
+    /// </summary>
+    class clsAli
+    {
+        #region گردش موجودی و ارزش
+        /// <summary>
+        /// NoInlining keeps each method as its own call frame rather than letting the JIT merge it
+        /// into the caller. The attribute is repeated on every member below.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GardeshMavadVaKala(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region تعداد فروش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void TedadForosh(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            // An explicit return at the end of a void method has no effect. The empty-bodied
+            // methods around it behave identically.
+            return; }
+        #endregion
+
+        #region گردش رسمی واقعی خروج کالا
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GardeshVoroudKhoroujKala(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region مانده فروش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MandehForoush(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region ایجاد فایل mellat
+        /// <summary>
+        /// No file is written and nothing is created on disk.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CreateFileMellat(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion
+
+        #region گزارش سند انحرافی
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SanadMahaneh(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region سند با کد حساب اشتباه
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SanadCodeHesabInCorrect(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion
+
+        #region کد های تشابه
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CodeSimilar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region ورود و خروج انبار 'گزارش نشده'
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void VorodKhorojNotAnbar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region سند های 'گزارش نشده' که دارای کد حساب سطح یک
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SanadNotLevelAFloat(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارشی از کلیه عملیات روی کالا
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GozareshAvamel(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region فاکتورهای اشتباه ومعیوب
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void InvalidFactor(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش خلاصه خرید فروش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void KhalaseKharidForoush(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion 
+
+        #region تسویه پیک
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void TasviehPeyk(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region تسویه پیک ویرایشی
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EslahTasviehPeyk(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion
+
+        #region تولید مصرف
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void TolidMasraf(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion 
+
+        #region گزارش تولید مصرفی pro
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void TolidMasrafPro(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion
+
+        #region گزارش اف تی بار
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OftBar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش اف تی توزیع
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OftTozie(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش اف تی توزیع به  انبار گزارش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OftTozieAnbar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش اف تی آند کشتار
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OftAndKoshtar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region تنظیمات
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SettingKoshtar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region تنظیمات
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BarcodeSetting(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region بازتنظیم شماره فاکتور ها
+        /// <summary>
+        /// No numbers are changed; the method returns without touching stored data.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SortFactorNumber(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion 
+
+        #region تغییر دوره مالی
+        /// <summary>
+        /// Returns without changing any stored data or setting.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ChangeDorehMaliService(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion تغییر تاریخ
+
+        #region تاریخچه تغییر تسویه پیک
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ChangeHistory(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش فروش برحسب اس تایپ
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ForoushWithTypeService(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion
+
+        #region فاکتورهای خارج از تسویه پیک
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FactorNotTasviehPeyk(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region مانده موجودی پاس و اس قرضه سفارش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MandehMojoudiPasAsKasrSefaresh(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region موجودی ادونس موقتی
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MojoudiAdvance(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region موجودی ادونس موقتی _بنیس 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MojoudiAdvanceBRiz(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region رک سود فاکتور
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SudBTafkikFactor(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion
+
+        #region قیمت روزانه
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void PriceRoozaneh(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion
+
+        #region قیمت کالا پاستیل بکسی
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void PriceKala2(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion
+
+        #region لیست قیمت جدید کالا
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ShowPriceKala2(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region لیست سفارشات پیش خرید
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ListSefareshForPishKharid(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region بروز رسانی قیمت روزانه
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void updatePriceDaemi(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region انتخاب بروز رسانی قیمت روزانه
+        /// <summary>
+        /// ListCodeGorouhKala is never read. A null list, an empty list and a full one all give the
+        /// same result, and none throws.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SelectUpdatePriceDaemi(List<decimal> ListCodeGorouhKala, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش اختلاف قیمت با کاردکس
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FishEdited(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion 
+
+        #region گزارش سر جمع تعدادی کالا
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GozareshSarJamTedadiKala(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region رهگیری سند با سطح یک عددی 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RahgiriWithLevelafloat(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region سقف خرید بر اساس کاتالوگ
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SaghfeKharid(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion 
+
+        #region فروش بر اساس تفکیک به متری
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ForoushBTafkikMoien(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش کلی پارت با بار
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GozareshKoliPartybar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion 
+
+        #region مدیریت فرمول پیشرفته تولید
+        /// <summary>
+        /// Returns null for every input, including the codeKala 0 and CodeFormul 0 defaults. A
+        /// caller must check for null before using the view.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public clsViewAdvancedManufactoringFormula AdvancedManufactoringFormula(Utilities.EnSetrr ESetrr, user CurrentUsers, int codeKala = 0, long CodeFormul = 0)
+        {
+            // The local is declared and returned unchanged, so the result is always null.
+            clsViewAdvancedManufactoringFormula View = null;
+
+            return View;
+        }
+        #endregion
+
+        #region تعبیه کد گروه کفش در فرمول های کفش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ChangeGroupInMultiLevel(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion 
+
+        #region کاردکس آخرین خرید فروش اشخاص
+        /// <summary>
+        /// CodeHesab, CodeKala and from default to 0 and are never read. Like all
+        /// optional-parameter defaults, these values are compiled into each call site.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CardexAkharinKharidForoushAshkhas(Utilities.EnSetrr ESetrr, user CurrentUsers, decimal CodeHesab = 0, int CodeKala = 0, int from = 0)
+        {
+            return;
+        }
+        #endregion
+
+        #region گزارش انبار مصرف به تفکیک اشخاص کالا
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GozareshMahanehAshkhasKala(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion 
+
+        #region گزارش سری های ورد و خش باز گشت از فروش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GozareshSeriallha(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion 
+
+        #region مقایسه سنگ کوپ
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MoghayeshSangKup(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
+        }
+        #endregion 
+
+        #region پارت جهت یافتن کالای پدر
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FindParentKala(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion 
+
+        #region موجودی سریال فروشی سنگ ارتش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MojoudiSeriallSang(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        { }
+        #endregion 
+
+        /// <summary>
+        /// No fields exist, so construction does nothing and instances are interchangeable.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public clsAli()
+        {
+        }
+    }
+}

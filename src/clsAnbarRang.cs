@@ -1,0 +1,28 @@
+using System.Data.Linq;
+using DataBaseControlers;
+using DataBaseControlers.Class.F_AnbarRang;
+using Utilities;
+using static Utilities.clsUtilities;
+using System.Windows.Forms;
+
+namespace Elsanex
+{
+    class clsAnbarRang
+    {
+        public void AddEditDelete(EnSetrr pESetrr, user pCurrentUsers)
+        {
+
+        }
+
+        /// <summary>
+        /// انتخاب انبار و تفسیم و نام مستاجر هم در این قسمت برای انبارهای انبوه استفاده می شود
+        /// </summary>
+        public clsViewAnbarRang SelectAnbarRang(decimal code_cala, string code_rang, user pCurrentUsers)
+        {
+            // Returns a new empty clsViewAnbarRang for any input, never null; AddEditDelete above
+            // does nothing.
+            return new clsViewAnbarRang();
+        }
+
+    }
+}

@@ -1,0 +1,70 @@
+using System.Data.Linq.Mapping;
+using Microsoft.Reporting.WinForms;
+using System.Runtime.CompilerServices;
+using Utilities;
+using System.Linq.Expressions;
+using System.Data.SqlClient;
+using DataBaseControlers;
+using System.Windows.Forms;
+
+namespace Elsanex
+{
+    /// <summary>
+    /// Every member is internal, so only code in this assembly can call these entry points.
+    /// </summary>
+    public class clsWarehouse
+    {
+        /// <summary>
+        /// NoInlining stops the JIT from folding this method into its caller, so each call stays a
+        /// separate frame in stack traces.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void GoodsSleepReport(Utilities.EnSetrr pESetrr, user pCurrentUsers)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void GoodsTreeReport(Utilities.EnSetrr pESetrr, user pCurrentUsers)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void CopyFactor(Utilities.EnSetrr pESetrr, user pCurrentUsers)
+        {
+        }
+
+        /// <summary>
+        /// Optional argument defaults are baked into each call site at compile time, so changing
+        /// them takes effect only after callers are rebuilt.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void KartRyaliAnbar(Utilities.EnSetrr pESetrr, user pCurrentUsers, string TaTarikh = "", string NameCala = "", decimal Code_Cala = 0)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void KartRyaliKala(Utilities.EnSetrr pESetrr, user pCurrentUsers)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void MojodiSton(Utilities.EnSetrr pESetrr, user pCurrentUsers)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void MojodeTedadMsahatSang(user pCurrentUsers)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void MojodeSizeTedadMsahatSang(user pCurrentUsers)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void SetPriceforWithCurrencyPrice(user CurrentUsers, EnSetrr ESetrr)
+        {
+        }
+    }
+}

@@ -1,0 +1,486 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using UserControls;
+
+namespace Elsanex
+{
+    /// <summary>
+    /// معرفی نوع دارایی
+    /// </summary>
+    public class frmAddLevelAfloat : Amin8Form
+    {
+        #region " Windows Form Designer generated code "
+
+        //Form overrides dispose to clean up the component list.
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing) { if (components != null) components.Dispose(); }
+        }
+
+        //Required by the Windows Form Designer
+        private System.ComponentModel.IContainer components;
+
+        //NOTE: The following procedure is required by the Windows Form Designer
+        //It can be modified using the Windows Form Designer.  
+        //Do not modify it using the code editor.
+        private UserControls.NewUCGroupPanel amin8GroupPanel1;
+        private UserControls.UCButton btnAdd;
+        private UserControls.UCButton btnCancel;
+        private UserControls.UCButton btnEslah;
+        private UserControls.UCLabel amin8Label1;
+
+        private Amin8TextBox txtFName;
+        private UserControls.UCLabel amin8Label2;
+        private UserControls.UCTreeView TreeLevelAfloat;
+        private UserControls.UCTableLayoutPanel tableLayoutPanel1;
+        private UserControls.UCTableLayoutPanel tableLayoutPanel2;
+        private Amin8TextBox txtCodeAfloat;
+        private Amin8TextBox txtTAfloat;
+        private Amin8TextBox txtLevel1;
+        private Amin8TextBox txtLevel3;
+        private Amin8TextBox txtLevel2;
+        private UserControls.UCButton btnDelete;
+        private UserControls.UCButton btnUpDate;
+        private Amin8BubbleBar amin8BubbleBar1;
+        private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
+        private System.Windows.Forms.Panel panel1;
+        private UserControls.UCTableLayoutPanel tableLayoutPanel3;
+        private UserControls.UCLabel LblKey;
+
+        [System.Diagnostics.DebuggerStepThrough()]
+        private void InitializeComponent()
+        {
+        }
+        #endregion
+
+        #region " Private Declarations "
+
+        private bool _addLevelAfloat;
+        private bool _editDeleLevelAfloat;
+        private clsLevelAfloat objLevelAfloat;
+        private levelafloat LevelAfloatAdd;
+        private long parentIDLevelAfloat;
+        private string parentName;
+        private EnTypeAfloat IDTypeLevel;
+        private int CodeTypeLevelAfloat;
+        private string onvan;
+
+        #endregion
+        #region " Properties "
+        public bool AddLevelAfloat
+        {
+            get { return _addLevelAfloat; }
+            set { _addLevelAfloat = value; }
+        }
+        public bool EditDeleLevelAfloat
+        {
+            get { return _editDeleLevelAfloat; }
+            set { _editDeleLevelAfloat = value; }
+        }
+        #endregion
+        #region " Construction "
+        /// <summary>
+        /// FormState and the record are stored before InitializeComponent, so anything run during
+        /// control setup already sees them.
+        /// </summary>
+        public frmAddLevelAfloat(EnSetrr pESetrr, user pCurrentUsers, levelafloat itemLevelAfloat, FormState FState)
+
+            : base(pESetrr, pCurrentUsers)
+        {
+
+            FormState = FState;
+            LevelAfloatAdd = itemLevelAfloat;
+
+            CurrentUsers = pCurrentUsers;
+
+            InitializeComponent();
+        }
+        #endregion
+
+
+        #region " Private Methods "
+        //***************************
+        private void DoPre()
+        {
+        }
+        //********************
+        private void DoNext()
+        {
+        }
+        //*******************
+        private void DoExit()
+        {
+            // The form closes only when the last operation reported Success; the handlers start by
+            // setting Errorinmethod, so a cancelled or failed action leaves it open.
+            if (CurrentErr.Code == enmError.Success)
+            {
+                this.Close();
+            }
+        }
+        //***********************
+
+
+        //**************************
+        //***************************
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            // Only the four onvan values below insert anything. An empty onvan (parent is the
+            // branch root) or any other value matches no case, so nothing is saved and the code
+            // stays Errorinmethod.
+            CurrentErr.Code = enmError.Errorinmethod;
+            LevelAfloatAdd = new levelafloat();
+
+            switch (this.onvan)
+            {
+                case "ص":
+                    DoInsert();
+                    break;
+                case "ک":
+                    DoInsert();
+                    break;
+                case "ج":
+                    DoInsert();
+                    break;
+                case "س":
+                    // The node Name holds the record ID and must parse as Int64. The parent's type
+                    // is read from the database, not from the tree.
+                    long IDparentLevelAfloat = Convert.ToInt64(TreeLevelAfloat.SelectedNode.Name);
+                    EnTypeAfloat TypeIDLevel = (EnTypeAfloat)LoadDataController.GettypeLevel(IDparentLevelAfloat);
+                    // Below a subsubgroup the insert runs with the sub-level existence check
+                    // turned off.
+                    if (TypeIDLevel == EnTypeAfloat.subsubgroup)
+                    {
+                        DoInsert(false);
+                        return;
+                    }
+                    DoInsert();
+
+                    break;
+            }
+        }
+
+        //**************************
+
+        private void btnUpdate_Click(object sender, EventArgs e)
+        {
+            CurrentErr.Code = enmError.Errorinmethod;
+            levelafloat itemClsLevelAfloat = new levelafloat();
+
+            if (this.txtFName.Text.Length == 0)
+            {
+                ShowBalon("عنوان را وارد کنید", this.txtFName);
+                return;
+            }
+            // Index is the position among siblings, so every first child is refused here, not only
+            // the root.
+            if (TreeLevelAfloat.SelectedNode.Index == 0)
+            {
+                MessageBox.Show("امکان بروز رسانی مورد ریشه وجود ندارد", "بروزرسانی");
+                return;
+            }
+
+            itemClsLevelAfloat.f_name = C_Int.GetString(CurrentUsers.Zone, this.txtFName.Text);
+            // CodeTypeLevelAfloat is whatever DefineKey last set, so a node must have been chosen
+            // before updating.
+            itemClsLevelAfloat.typeafloat = C_Int.ToByte(this.CodeTypeLevelAfloat);
+            CurrentErr = objLevelAfloat.UpdateByLevelAfloat(this.CurrentUsers, itemClsLevelAfloat, LevelAfloatAdd);
+
+
+            switch (CurrentErr.Code)
+            {
+                case enmError.Success:
+                    // EditDeleLevelAfloat tells the caller, after the form closes, that the data
+                    // changed.
+                    this._editDeleLevelAfloat = true;
+                    break;
+                case enmError.DuplicateEntry:
+                    MessageBox.Show("دارایی ", "این دارایی تکراریست", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    return;
+                default:
+                    MessageBox.Show(CurrentErr.ArgumentException, "پیام خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+            }
+            // Reload is requested with an empty key, after the selected node has been taken out of
+            // the first root's children.
+            TreeLevelAfloat.Nodes[0].Nodes.Remove(TreeLevelAfloat.SelectedNode);
+            this.fetchTreeLevelAfloat(string.Empty);
+        }
+
+        //*********************
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (TreeLevelAfloat.SelectedNode != null)
+            {
+                CurrentErr.Code = enmError.Errorinmethod;
+
+                // The record to delete is built from the selected node's ID plus the current text
+                // boxes and type, with Flag forced to 0.
+                LevelAfloatAdd.IDLevelafloat = C_Int.ToInt64(TreeLevelAfloat.SelectedNode.Name);
+                LevelAfloatAdd.f_levelafloat = this.txtTAfloat.Text;
+                LevelAfloatAdd.f_name = this.txtFName.Text;
+                LevelAfloatAdd.typeafloat = C_Int.ToByte((int)this.IDTypeLevel);
+                LevelAfloatAdd.f_code = this.txtCodeAfloat.Text;
+                LevelAfloatAdd.Flag = 0;
+                DialogResult resualt = MessageBox.Show("ایا مطمن به حذف میباشید ", "هشدار حذف", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                if (resualt == DialogResult.OK)
+                {
+                    CurrentErr = objLevelAfloat.DeleteLevelAfloat(this.CurrentUsers, LevelAfloatAdd);
+                    switch (CurrentErr.Code)
+                    {
+                        case enmError.Success:
+                            // The tree and text boxes change only when ShowMessage returns true,
+                            // which uses a 2000 ms timeout.
+                            if (MessageBoxUC.ShowMessage("ذخیره با موفقیت انجام شد", "پیام اطلاع رسانی", 2000, MessageBoxUCButtonType.OK, MessageBoxUCPicType.Information))
+                            {
+                                this._editDeleLevelAfloat = true;
+                                this.txtCodeAfloat.Text = " ";
+                                // DefineKey then runs for whichever node the tree selects after
+                                // the removal.
+                                TreeLevelAfloat.Nodes.Remove(TreeLevelAfloat.SelectedNode);
+                                this.DefineKey();
+                            }
+                            break;
+                        case enmError.DuplicateEntry:
+                            MessageBox.Show("دارایی ", "این دارایی تکراریست", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                            break;
+                        default:
+                            MessageBox.Show(CurrentErr.ArgumentException, "پیام خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                    }
+                }
+            }
+        }
+
+        //*************************
+
+        private void btnEslah_Click(object sender, EventArgs e)
+        {
+            TreeLevelAfloat.Enabled = true;
+            TreeLevelAfloat.ExpandAll();
+            this.btnCancel.Visible = true;
+            this.btnAdd.Visible = false;
+            this.btnUpDate.Visible = true;
+            this.btnDelete.Visible = true;
+        }
+
+        //*************************
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            // This restores the buttons but leaves the tree enabled.
+            this.btnCancel.Visible = false;
+            this.btnAdd.Visible = true;
+            this.btnUpDate.Visible = false;
+            this.btnDelete.Visible = false;
+        }
+
+        //*************************
+
+
+        private void TreeLevelAfloat_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+        //***************************
+
+        private void TreeLevelAfloat_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            this.DefineKey();
+        }
+
+        //*******************************
+
+        private void txtFName_Leave(object sender, EventArgs e)
+        {
+            C_Int.FixTextBox(sender);
+
+        }
+
+        //******************************
+
+        private void fetchTreeLevelAfloat(string PKeyNode)
+        {
+            levelafloat key = new levelafloat();
+
+            // Any key of 0 clears the tree and adds one root whose text is the branch name.
+            // DefineKey compares against that text. A nonzero key keeps the existing nodes and
+            // FillNodes adds under it.
+            key.IDLevelafloat = C_Int.ToInt64(PKeyNode);
+            key.IDUniqeKeyLevelAfloat = LevelAfloatAdd.IDUniqeKeyLevelAfloat;
+            if (key.IDLevelafloat == 0)
+            {
+                this.TreeLevelAfloat.Nodes.Clear();
+                TreeLevelAfloat.Nodes.Add(modLPCsecurity.USER_BRANCH_BRANCHS_RECORD.FBrName);
+            }
+            objLevelAfloat.FillNodes(TreeLevelAfloat, key);
+        }
+        //*******************************
+
+        private void DoInsert(bool CehkExistSubLevel = true)
+        {
+            LevelAfloatAdd = new levelafloat();
+            levelafloat levelAfloatCheck = new levelafloat();
+
+            parentIDLevelAfloat = C_Int.ToInt64(this.TreeLevelAfloat.SelectedNode.Name);
+
+            // Node text is the name followed by one separator and a 9-character code. For a
+            // 25-character text, the code is the 9 characters from index 16 and the name ends
+            // before index 15. A text shorter than 10 gives a negative length.
+            string TempName = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, 1, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 10);
+            string TempCode = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 9, 9);
+            // The new code is the three level fields joined in order, level 1 first.
+            string strCode = this.txtLevel1.Text + this.txtLevel2.Text + this.txtLevel3.Text;
+            this.txtCodeAfloat.Text = "";
+
+            if (this.txtFName.Text.Length == 0)
+            {
+                ShowBalon("عنوان را وارد کنید", this.txtFName);
+                // On abort, the last child of the selected node is removed. This needs the node to
+                // have at least one child, or Count - 1 is -1.
+                this.TreeLevelAfloat.SelectedNode.Nodes.Remove(TreeLevelAfloat.SelectedNode.Nodes[this.TreeLevelAfloat.SelectedNode.Nodes.Count - 1]);
+                return;
+            }
+            DialogResult result;
+            // A first child, or a parent whose ID gives a two-character LblKey, is treated as the
+            // general group. Any other node asks to confirm the named subgroup.
+            if (this.TreeLevelAfloat.SelectedNode.Index == 0 || this.LblKey.Text.Length == 2)
+            {
+                result = MessageBox.Show("ایا دارایی شما در گروه " + Environment.NewLine + "عمومی قرار میگیرد", "هشدار گروه عمومی", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                // Comparing the enum name means any answer other than OK, including closing the
+                // box, aborts.
+                if (result.ToString() != "OK")
+                {
+                    this.TreeLevelAfloat.SelectedNode.Nodes.Remove(TreeLevelAfloat.SelectedNode.Nodes[this.TreeLevelAfloat.SelectedNode.Nodes.Count - 1]);
+                    return;
+                }
+            }
+            else
+            {
+                result = MessageBox.Show("ایا دارایی شما در زیر گروه" + Environment.NewLine + "'" + Environment.NewLine + TempName + Environment.NewLine + "'" + Environment.NewLine + "قرار میگیرد", "هشدار زیر گروه", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                if (result.ToString() != "OK")
+                {
+                    this.TreeLevelAfloat.SelectedNode.Nodes.Remove(TreeLevelAfloat.SelectedNode.Nodes[this.TreeLevelAfloat.SelectedNode.Nodes.Count - 1]);
+                    return;
+                }
+            }
+
+            // From here on, only InsertLevelAfloat can change the result to Success.
+            CurrentErr.Code = enmError.Errorinmethod;
+
+            LevelAfloatAdd.f_code = C_Int.GetString(CurrentUsers.Zone, strCode); // کد دارایی
+            LevelAfloatAdd.f_name = this.txtFName.Text; // نام نوع دارایی
+            LevelAfloatAdd.typeafloat = C_Int.ToByte(this.CodeTypeLevelAfloat);
+
+            // The duplicate and sub-level check uses the parent's ID, not the new record's.
+            levelAfloatCheck.IDLevelafloat = parentIDLevelAfloat;
+            levelAfloatCheck.IDUniqeKeyLevelAfloat = LevelAfloatAdd.IDUniqeKeyLevelAfloat;
+            CurrentErr = objLevelAfloat.InsertLevelAfloat(this.CurrentUsers, LevelAfloatAdd, levelAfloatCheck, CehkExistSubLevel);
+
+            //***********************************
+
+            switch (CurrentErr.Code)
+            {
+                case enmError.Success:
+                    this._addLevelAfloat = true;
+                    // The form clears and locks only when ShowMessage returns true. btnEslah is
+                    // then the way back to editing.
+                    if (MessageBoxUC.ShowMessage("ذخیره با موفقیت انجام شد", "پیام ثبت", 2000, MessageBoxUCButtonType.OK, MessageBoxUCPicType.Information))
+                    {
+                        // پاک کردن متن ها
+                        this.txtTAfloat.Text = "";
+                        this.txtLevel1.Text = "";
+                        this.txtLevel2.Text = "";
+                        this.txtLevel3.Text = "";
+                        this.txtFName.Text = "";
+                        this.btnAdd.Enabled = false;
+                        this.txtFName.Enabled = false;
+                        this.TreeLevelAfloat.Enabled = false;
+                        this.btnEslah.Visible = true;
+
+                        // The reload starts from the parent's ID, so the existing nodes are not
+                        // cleared first.
+                        this.fetchTreeLevelAfloat(parentIDLevelAfloat.ToString());
+                    }
+                    break;
+                case enmError.DuplicateEntry:
+                    // دقت شود که نام با نام قبلی متفاوت باشد
+                    MessageBox.Show("دارایی", "این دارایی تکراریست", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    break;
+                default:
+                    MessageBox.Show(CurrentErr.ArgumentException, "پیام خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+            }
+
+        }
+        //**********************************
+        private void DefineKey()
+        {
+            if (TreeLevelAfloat.SelectedNode != null)
+            {
+                // Expects a node below a root; Parent is null on a top-level node. Children of the
+                // branch root get an empty onvan.
+                if (this.TreeLevelAfloat.SelectedNode.Parent.Text == modLPCsecurity.USER_BRANCH_BRANCHS_RECORD.FBrName)
+                {
+                    this.onvan = "";
+                }
+                else
+                {
+                    // onvan is the first character of the parent's text, and it selects the level
+                    // type below.
+                    this.onvan = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Parent.Text, 0, 1);
+                }
+                this.txtTAfloat.Text = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, 0, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 10);
+                this.txtFName.Text = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, 0, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 10);
+                this.txtCodeAfloat.Text = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 9, 9);
+                switch (this.TreeLevelAfloat.SelectedNode.Parent.Name)
+                {
+                    case "0":
+                        this.LblKey.Text = "";
+                        break;
+                    default:
+                        // LblKey holds the first two characters of the parent's ID. An empty
+                        // LblKey means the parent's Name was "0".
+                        this.LblKey.Text = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Parent.Name, 0, 2);
+                        break;
+                }
+                switch (this.onvan)
+                {
+                    case "ص":
+                        this.IDTypeLevel = EnTypeAfloat.servgroup;
+                        this.txtFName.Focus();
+                        break;
+                    case "ک":
+                        this.IDTypeLevel = EnTypeAfloat.servsubgroup;
+                        this.txtFName.Focus();
+                        break;
+                    case "ج":
+                        this.IDTypeLevel = EnTypeAfloat.servsubsubgroup;
+                        this.txtFName.Focus();
+                        break;
+                    case "س":
+                        this.IDTypeLevel = EnTypeAfloat.subsubgroup;
+                        // Substring throws ArgumentOutOfRangeException when the node text is
+                        // shorter than 10 characters.
+                        this.txtTAfloat.Text = this.TreeLevelAfloat.SelectedNode.Text.Substring(0, (this.TreeLevelAfloat.SelectedNode.Text.Length - 10));
+                        break;
+                    default:
+                        // This case returns before the line after the switch, so
+                        // CodeTypeLevelAfloat keeps its earlier value for a group.
+                        this.IDTypeLevel = EnTypeAfloat.group;
+                        this.txtFName.Focus();
+                        return;
+                }
+                this.CodeTypeLevelAfloat = (int)this.IDTypeLevel;
+            }
+
+        }
+        #endregion
+    }
+}

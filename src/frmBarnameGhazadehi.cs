@@ -1,0 +1,147 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DataBaseControlers;
+using UserControls;
+using Utilities;
+
+namespace Elsanex
+{
+    public partial class frmBarnameGhazadehi : Amin8Form
+    {
+        public frmBarnameGhazadehi(user pCurrentUser, Utilities.EnSetrr pESetrr) : base(pCurrentUser, pESetrr)
+        {
+            // Must run before the rest of the constructor, because the switch below sets
+            // btnDelete.Visible.
+            InitializeComponent();
+
+            this.Text = "جدول برنامه غذادهی";
+
+            // Fetched once here so the event handlers can reuse objSelects instead of asking
+            // clsDataBase again.
+            objSelects = clsDataBase.SelectsInstance();
+
+            // Each form gets its own empty date-range list, so opening the window twice does not
+            // share entries between instances.
+            lstFeedingStructuresDateRangeProperties = new DataBaseControlers.clsDBFeedingStructure.FeedingStructuresDateRangePropertiesList();
+
+            // Levels 0 and 1 can delete plans and level 2 cannot. Any other level matches no case,
+            // so the delete button keeps whatever visibility it had after InitializeComponent.
+            switch (CurrentUser.AccessLevel)
+            {
+                case 0:
+                case 1:
+                    btnDelete.Visible = true;
+                    break;
+                case 2:
+                    btnDelete.Visible = false;
+                    break;
+            }
+        }
+
+        private void frmBarnameGhazadehi_Load(object sender, System.EventArgs e)
+        {
+        }
+
+        private void frmBarnameGhazadehi_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+
+        private void bsFeedingStructureList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+        }
+
+        private void amin8DataGridView1_Enter(object sender, System.EventArgs e)
+        {
+        }
+
+        private void amin8DataGridView1_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
+        {
+        }
+
+        private void amin8DataGridView1_CellValidating(object sender, System.Windows.Forms.DataGridViewCellValidatingEventArgs e)
+        {
+        }
+
+        private void amin8DataGridView1_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        {
+        }
+
+        private void grdDateRanges_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+
+        private void grdDateRanges_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
+        {
+        }
+
+        private void amin8DataGridView1_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        {
+        }
+
+        private void txtFromDate_Leave(object sender, System.EventArgs e)
+        {
+        }
+
+        private void txtToDate_Leave(object sender, System.EventArgs e)
+        {
+        }
+
+        private void cmbSavedStructured_EnabledChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void btnSave_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void btnDelete_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void btnCancel_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void frmBarnameGhazadehi_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+        }
+
+        private void FillBindingSource()
+        {
+        }
+
+        private void SetGrid()
+        {
+        }
+
+        private void SetGridColumnsWidth()
+        {
+        }
+
+        private void DeletePeriod()
+        {
+        }
+
+        private bool CheckChanges()
+        {
+            return true;
+        }
+
+        private void DoExit()
+        {
+        }
+
+        private void CloseForm()
+        {
+        }
+
+        private void amin8DataGridView1_Sorted(object sender, System.EventArgs e)
+        {
+        }
+
+        private void btnWaterHeat_Click(object sender, System.EventArgs e)
+        {
+        }
+    }
+}
