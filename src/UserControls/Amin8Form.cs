@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Utilities;
+
+namespace Elsanex
+{
+    /// <summary>
+    /// A bar of buttons that a key can run, such as the bubble bar at the foot of a screen.
+    /// </summary>
+    public interface IKeyButtons
+    {
+        /// <summary>Runs the button bound to the key; false when none is.</summary>
+        bool PerformKey(Keys key);
+    }
+
+    /// <summary>
+    /// The base of the program's screens: it opens inside the main window, runs the keys that the
+    /// screen binds (DoSetHotkeyParams), lets function keys run the buttons of its bars, and closes
+    /// on Escape unless the screen handles that key itself.
+    /// </summary>
+    public class Amin8Form : Form
+    {
+        public delegate void aShortcutDelegate();
+
+        private readonly Dictionary<Keys, Action> hotkeys = new Dictionary<Keys, Action>();
+        private readonly Dictionary<Keys, string> hotkeyTitles = new Dictionary<Keys, string>();
+        private bool hotkeysSet;
+        private KeyEventHandler keyDown;
+
+        public Amin8Form()
+        {
+            KeyPreview = true;
+            RightToLeft = RightToLeft.Yes;
+            RightToLeftLayout = true;
+            StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        public Amin8Form(EnSetrr pESetrr) : this()
+        {
+            this.pESetrr = pESetrr;
+        }
+
+        public Amin8Form(EnSetrr pESetrr, FormState pFormState) : this(pESetrr)
+        {
+            this.pFormState = pFormState;
+        }
+
+        /// <summary>What the screen was opened for (browse, add, edit, ...).</summary>
+        public EnSetrr pESetrr { get; set; }
+
+        public FormState pFormState { get; set; }
+
+        public string Title
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public string FormName
+        {
+            get { return Name; }
+            set { Name = value; }
+        }
+
+        /// <summary>The keys the screen binds, with their titles, for a help list.</summary>
+        public IDictionary<Keys, string> HotkeyTitles
+        {
+            get { return hotkeyTitles; }
+        }
+
+        /// <summary>
+        /// A KeyDown handler of the screen takes the keys it wants; only the keys no handler takes
+        /// fall to the base (Escape closes, function keys run bar buttons).
+        /// </summary>
+        public new event KeyEventHandler KeyDown
+        {
+            add { keyDown += value; base.KeyDown += value; }
+            remove { keyDown -= value; base.KeyDown -= value; }
+        }
+
+        /// <summary>The screen binds its keys here, through AddHotkeyParams.</summary>
+        protected virtual void DoSetHotkeyParams()
+        {
+        }
+
+        public void AddHotkeyParams(string title, Keys key, Action action)
+        {
+            hotkeys[key] = action;
+            hotkeyTitles[key] = title;
+        }
+
+        /// <summary>Binds the key, and the second key with the given modifiers, to the action.</summary>
+        public void AddHotkeyParams(string title, Keys key, Action action, Keys key2, bool control, bool shift, bool alt)
+        {
+            AddHotkeyParams(title, key, action);
+            if (key2 != Keys.None)
+                AddHotkeyParams(title, key2 | (control ? Keys.Control : 0) | (shift ? Keys.Shift : 0) | (alt ? Keys.Alt : 0), action);
+        }
+
+        public void AddKey(Keys key, Action action)
+        {
+            AddHotkeyParams(key.ToString(), key, action);
+        }
+
+        public void DefineKeyDown(Keys key, Action action)
+        {
+            AddKey(key, action);
+        }
+
+        public void HotKeyAdd(Keys key, Action action)
+        {
+            AddKey(key, action);
+        }
+
+        public void registerNonInheritedKeyDown(Keys key, aShortcutDelegate action)
+        {
+            AddKey(key, () => action());
+        }
+
+        /// <summary>Runs the action bound to the key; false when none is.</summary>
+        public bool RunHotkey(Keys keyData)
+        {
+            Action action;
+            if (!hotkeys.TryGetValue(keyData, out action) || action == null)
+                return false;
+            action();
+            return true;
+        }
+
+        /// <summary>Closes the screen; a screen may hide this with its own.</summary>
+        public virtual void DoExit()
+        {
+            Close();
+        }
+
+        public void CloseForm()
+        {
+            Close();
+        }
+
+        /// <summary>Shows a screen inside this one, filling it.</summary>
+        public void AddForm(Form form)
+        {
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            Controls.Add(form);
+        }
+
+        public void ShowErrorMessage(string message)
+        {
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+        }
+
+        public void ShowError(Exception ex)
+        {
+            ShowErrorMessage(ex.Message);
+        }
+
+        public void ShowError(IWin32Window owner, string message, Exception ex)
+        {
+            ShowErrorMessage(message);
+        }
+
+        /// <summary>
+        /// A screen shown on its own (not as a dialog, nor inside another control) opens inside the
+        /// main window.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && !Modal && TopLevel && MdiParent == null && !IsMdiContainer)
+            {
+                Form main = Global.gMainForm;
+                if (main != null && main != this && !main.IsDisposed && main.IsMdiContainer)
+                    MdiParent = main;
+            }
+            base.SetVisibleCore(value);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!hotkeysSet)
+            {
+                hotkeysSet = true;
+                DoSetHotkeyParams();
+            }
+            base.OnLoad(e);
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (RunHotkey(keyData))
+                return true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || keyDown != null || IsDisposed)
+                return;
+            if (e.KeyData == Keys.Escape)
+            {
+                e.Handled = true;
+                DoExit();
+            }
+            else if (PerformKey(this, e.KeyData))
+            {
+                e.Handled = true;
+            }
+        }
+
+        private static bool PerformKey(Control parent, Keys key)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                IKeyButtons bar = c as IKeyButtons;
+                if (bar != null && c.Visible && bar.PerformKey(key))
+                    return true;
+                if (!(c is Form) && PerformKey(c, key))
+                    return true;
+            }
+            return false;
+        }
+    }
+
+    /// <summary>The base form under the name the Fennotro8 screens use.</summary>
+    public class Fennotro8Form : Amin8Form
+    {
+        public Fennotro8Form()
+        {
+        }
+
+        public Fennotro8Form(EnSetrr pESetrr) : base(pESetrr)
+        {
+        }
+
+        public Fennotro8Form(EnSetrr pESetrr, FormState pFormState) : base(pESetrr, pFormState)
+        {
+        }
+    }
+}

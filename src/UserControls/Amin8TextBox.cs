@@ -1,0 +1,265 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace Elsanex
+{
+    /// <summary>
+    /// The program's text box. By its TextType it takes any text, whole numbers, numbers with a
+    /// fraction, or money (shown with thousands separators); a Mask limits the text to the mask's
+    /// length, with digits where the mask has 0 or 9 and the mask's own characters elsewhere.
+    /// Persian and Arabic digits typed in a number box become Latin digits.
+    /// </summary>
+    public class Amin8TextBox : TextBox
+    {
+        public enum txType
+        {
+            None,
+            Justint,
+            Number,
+            Money,
+        }
+
+        public enum KindOfNumber
+        {
+            None,
+            Integer,
+            Decimal,
+        }
+
+        public enum TypingModes
+        {
+            None,
+            Persian,
+            English,
+        }
+
+        private txType textType;
+        private string mask;
+        private bool cleaning;
+
+        public txType TextType
+        {
+            get { return textType; }
+            set { textType = value; CleanText(); }
+        }
+
+        public KindOfNumber kindOfNumber { get; set; }
+
+        public TypingModes TypingMode { get; set; }
+
+        public string Mask
+        {
+            get { return mask; }
+            set
+            {
+                mask = value;
+                MaxLength = string.IsNullOrEmpty(value) ? 32767 : value.Length;
+                CleanText();
+            }
+        }
+
+        /// <summary>The text without thousands separators: what the user typed.</summary>
+        public string TextOut
+        {
+            get { return textType == txType.Money ? Text.Replace(",", "") : Text; }
+            set { Text = value; }
+        }
+
+        public string Amin8Text
+        {
+            get { return TextOut; }
+            set { TextOut = value; }
+        }
+
+        /// <summary>The text, or null when the box is empty.</summary>
+        public object Value
+        {
+            get { return TextOut.Length == 0 ? null : TextOut; }
+            set { SetValue(value); }
+        }
+
+        public void SetValue(object value)
+        {
+            Text = value == null || value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        public int? IntV
+        {
+            get { int v; return int.TryParse(TextOut, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? v : (int?)null; }
+            set { SetValue(value); }
+        }
+
+        public double? FltV
+        {
+            get { double v; return double.TryParse(TextOut, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : (double?)null; }
+            set { SetValue(value); }
+        }
+
+        public decimal DecimalValue
+        {
+            get { decimal v; return decimal.TryParse(TextOut, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : 0M; }
+        }
+
+        public long GetLong
+        {
+            get { long v; return long.TryParse(TextOut, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? v : 0L; }
+        }
+
+        public long GetLongValue()
+        {
+            return GetLong;
+        }
+
+        private bool IsNumeric
+        {
+            get { return textType == txType.Justint || textType == txType.Number || textType == txType.Money; }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            // A cleaned text raises its own change.
+            if (!cleaning && CleanText())
+                return;
+            base.OnTextChanged(e);
+        }
+
+        /// <summary>Brings the text to the box's rule, keeping the caret after the same digits.</summary>
+        private bool CleanText()
+        {
+            string clean = Clean(Text);
+            if (clean == Text)
+                return false;
+            int kept = Clean(Text.Substring(0, Math.Min(SelectionStart, Text.Length))).Length;
+            cleaning = true;
+            try
+            {
+                Text = clean;
+                SelectionStart = Math.Min(kept, clean.Length);
+            }
+            finally
+            {
+                cleaning = false;
+            }
+            return true;
+        }
+
+        /// <summary>The text as this box shows it: the rule of its mask or its TextType.</summary>
+        public string Clean(string text)
+        {
+            text = ToLatinDigits(text ?? "");
+            if (!string.IsNullOrEmpty(mask))
+                return ApplyMask(text);
+            if (!IsNumeric)
+                return text;
+            var sb = new StringBuilder();
+            bool point = false;
+            foreach (char c in text)
+            {
+                if (char.IsDigit(c))
+                    sb.Append(c);
+                else if (c == '-' && sb.Length == 0)
+                    sb.Append(c);
+                else if (c == '.' && !point && textType != txType.Justint)
+                {
+                    point = true;
+                    sb.Append(c);
+                }
+            }
+            string result = sb.ToString();
+            return textType == txType.Money ? GroupThousands(result) : result;
+        }
+
+        private string ApplyMask(string text)
+        {
+            var sb = new StringBuilder();
+            int i = 0;
+            foreach (char c in text)
+            {
+                if (i >= mask.Length)
+                    break;
+                char m = mask[i];
+                if (m == '0' || m == '9')
+                {
+                    if (!char.IsDigit(c))
+                        continue;
+                    sb.Append(c);
+                    i++;
+                }
+                else if (c == m)
+                {
+                    sb.Append(c);
+                    i++;
+                }
+                else if (char.IsDigit(c))
+                {
+                    // The mask's own character goes in before the digit typed in its place.
+                    sb.Append(m);
+                    i++;
+                    if (i < mask.Length && (mask[i] == '0' || mask[i] == '9'))
+                    {
+                        sb.Append(c);
+                        i++;
+                    }
+                }
+            }
+            return sb.ToString();
+        }
+
+        private static string GroupThousands(string number)
+        {
+            string sign = number.StartsWith("-") ? "-" : "";
+            string digits = sign.Length > 0 ? number.Substring(1) : number;
+            int point = digits.IndexOf('.');
+            string whole = point < 0 ? digits : digits.Substring(0, point);
+            string fraction = point < 0 ? "" : digits.Substring(point);
+            var sb = new StringBuilder();
+            for (int i = 0; i < whole.Length; i++)
+            {
+                if (i > 0 && (whole.Length - i) % 3 == 0)
+                    sb.Append(',');
+                sb.Append(whole[i]);
+            }
+            return sign + sb + fraction;
+        }
+
+        /// <summary>Persian (U+06F0..) and Arabic (U+0660..) digits become 0..9.</summary>
+        public static string ToLatinDigits(string text)
+        {
+            if (!text.Any(c => (c >= '\u06F0' && c <= '\u06F9') || (c >= '\u0660' && c <= '\u0669')))
+                return text;
+            var chars = text.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (chars[i] >= '\u06F0' && chars[i] <= '\u06F9')
+                    chars[i] = (char)('0' + chars[i] - '\u06F0');
+                else if (chars[i] >= '\u0660' && chars[i] <= '\u0669')
+                    chars[i] = (char)('0' + chars[i] - '\u0660');
+            }
+            return new string(chars);
+        }
+    }
+
+    /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
+    public class Fennotro8TextBox : Amin8TextBox
+    {
+        public decimal? ValueDec
+        {
+            get { decimal v; return decimal.TryParse(TextOut, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : (decimal?)null; }
+            set { SetValue(value); }
+        }
+
+        public decimal? MyValue
+        {
+            get { return ValueDec; }
+            set { ValueDec = value; }
+        }
+
+        public string TextFennotro
+        {
+            get { return TextOut; }
+        }
+    }
+}
