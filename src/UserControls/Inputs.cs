@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace UserControls
+{
+    /// <summary>
+    /// The program's check box. PrePai, IsCheckedBox and PropChecked are its check, IsEnabledCheckBox
+    /// whether it can be changed, MyText its text; with MyCheckTrueText and MyCheckFalseText set, its
+    /// text follows its check.
+    /// </summary>
+    public class MyCheckBox : CheckBox
+    {
+        public enum EnMyTextPos
+        {
+            mtpRight,
+            mtpLeft,
+            mtpTop,
+            mtpBottom,
+        }
+
+        private string trueText;
+        private string falseText;
+
+        public bool PrePai
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
+        public bool IsCheckedBox
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
+        public bool PropChecked
+        {
+            get { return Checked; }
+        }
+
+        public bool IsEnabledCheckBox
+        {
+            get { return Enabled; }
+            set { Enabled = value; }
+        }
+
+        public string MyText
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public string MyCheckTrueText
+        {
+            get { return trueText; }
+            set { trueText = value; ShowCheckText(); }
+        }
+
+        public string MyCheckFalseText
+        {
+            get { return falseText; }
+            set { falseText = value; ShowCheckText(); }
+        }
+
+        public EnMyTextPos MyTextPos
+        {
+            get
+            {
+                switch (CheckAlign)
+                {
+                    case ContentAlignment.BottomCenter: return EnMyTextPos.mtpTop;
+                    case ContentAlignment.TopCenter: return EnMyTextPos.mtpBottom;
+                    case ContentAlignment.MiddleLeft: return EnMyTextPos.mtpRight;
+                    default: return EnMyTextPos.mtpLeft;
+                }
+            }
+            set
+            {
+                switch (value)
+                {
+                    case EnMyTextPos.mtpTop: CheckAlign = ContentAlignment.BottomCenter; TextAlign = ContentAlignment.TopCenter; break;
+                    case EnMyTextPos.mtpBottom: CheckAlign = ContentAlignment.TopCenter; TextAlign = ContentAlignment.BottomCenter; break;
+                    case EnMyTextPos.mtpRight: CheckAlign = ContentAlignment.MiddleLeft; TextAlign = ContentAlignment.MiddleRight; break;
+                    default: CheckAlign = ContentAlignment.MiddleRight; TextAlign = ContentAlignment.MiddleLeft; break;
+                }
+            }
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            ShowCheckText();
+            base.OnCheckedChanged(e);
+        }
+
+        private void ShowCheckText()
+        {
+            string text = Checked ? trueText : falseText;
+            if (!string.IsNullOrEmpty(text))
+                Text = text;
+        }
+
+        public Image ImageIconForChecked { get; set; }
+        public Image ImageIconForUnChecked { get; set; }
+        public int CheckValue { get; set; }
+        public bool UseUcLableEffect { get; set; }
+    }
+
+    /// <summary>
+    /// The program's combo box. IsControlCompleted tells that a choice is made; FillWithEnumDescription
+    /// lists an enumeration by the descriptions of its values.
+    /// </summary>
+    public class MyComboBox : ComboBox
+    {
+        public bool IsControlCompleted
+        {
+            get { return SelectedIndex >= 0 || (DropDownStyle != ComboBoxStyle.DropDownList && Text.Trim().Length > 0); }
+        }
+
+        /// <summary>The value of the chosen item (the chosen bank's code in the bank lists).</summary>
+        public string SelectedBankCode()
+        {
+            return Convert.ToString(SelectedValue ?? SelectedItem);
+        }
+
+        /// <summary>
+        /// Lists the enumeration's values, each shown by its Description attribute (else its name);
+        /// SelectedValue is then the value.
+        /// </summary>
+        public void FillWithEnumDescription(Type enumType)
+        {
+            var items = Enum.GetValues(enumType).Cast<object>().Select(v =>
+            {
+                FieldInfo field = enumType.GetField(Enum.GetName(enumType, v));
+                var description = (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+                return new KeyValuePair<object, string>(v, description != null ? description.Description : field.Name);
+            }).ToList();
+            DataSource = null;
+            DisplayMember = "Value";
+            ValueMember = "Key";
+            DataSource = items;
+        }
+
+        public Color FocusBorderColor { get; set; }
+        public bool FocusBorderEnable { get; set; }
+    }
+
+    public class MyRadioButton : RadioButton
+    {
+    }
+
+    public class MyListBox : ListBox
+    {
+    }
+
+    public class MyNumericUpDown : NumericUpDown
+    {
+    }
+
+    public class UCTextBox : TextBox
+    {
+    }
+
+    /// <summary>A text box of several lines.</summary>
+    public class UCMultilineTextBox : TextBox
+    {
+        public UCMultilineTextBox()
+        {
+            Multiline = true;
+        }
+
+        public bool BackchangeEnter { get; set; }
+        public bool CanShowResault { get; set; }
+        public bool ExGotFocus { get; set; }
+        public bool HandleLeave { get; set; }
+        public bool NextControlsOutThisForm_HandleEnter { get; set; }
+    }
+
+    public class UCRichTextBox : RichTextBox
+    {
+    }
+
+    public class UCComboBox : ComboBox
+    {
+    }
+
+    public class UCComboList : ComboBox
+    {
+    }
+
+    public class UCTabControl : TabControl
+    {
+    }
+
+    /// <summary>A checked list whose items may be list items with a value.</summary>
+    public class UCCheckedListBox : CheckedListBox
+    {
+        /// <summary>The item's value: by ValueMember when one is set, else the item itself.</summary>
+        public object GetItemValue(object item)
+        {
+            return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
+        }
+
+        public void SetLastItemCheckState(CheckState state)
+        {
+            if (Items.Count > 0)
+                SetItemCheckState(Items.Count - 1, state);
+        }
+    }
+}

@@ -1,0 +1,292 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace UserControls
+{
+    /// <summary>
+    /// The program's group panel: a panel with a title band at its top that shows its Text (also
+    /// set as Title, Header, GroupTitle, ...) and a border around it; docked children fill the part
+    /// below the title. The other properties keep the look the designer gave.
+    /// </summary>
+    public class NewUCGroupPanel : Panel
+    {
+        public enum GroupPanelStyle
+        {
+            Office2007Blue,
+            Office2007Dock,
+        }
+
+        private const int DefaultTitleHeight = 22;
+
+        public NewUCGroupPanel()
+        {
+            RightToLeft = RightToLeft.Yes;
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        public string Title
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public string Header
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public string HeaderText
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public string GroupTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public string CaptionText
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public string GroupPanelText
+        {
+            get { return Text; }
+        }
+
+        /// <summary>The part of the panel that holds its controls.</summary>
+        public Panel ContentPanel
+        {
+            get { return this; }
+        }
+
+        public Panel Panel1
+        {
+            get { return this; }
+        }
+
+        public Panel Panel2
+        {
+            get { return this; }
+        }
+
+        public Panel Panel3
+        {
+            get { return this; }
+        }
+
+        public Panel MyPanel
+        {
+            get { return this; }
+        }
+
+        public Color BackgroundColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        public Color GroupPanelColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        public Color GroupColor
+        {
+            get { return BackColor; }
+        }
+
+        public float BorderWidth { get; set; } = 1F;
+
+        public int CaptionHeight { get; set; } = DefaultTitleHeight;
+
+        public bool CaptionVisible { get; set; } = true;
+
+        private bool ShowsTitle
+        {
+            get { return CaptionVisible && !string.IsNullOrEmpty(Text); }
+        }
+
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Rectangle r = base.DisplayRectangle;
+                if (ShowsTitle)
+                {
+                    r.Y += CaptionHeight;
+                    r.Height = Math.Max(0, r.Height - CaptionHeight);
+                }
+                return r;
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            PerformLayout();
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle bounds = new Rectangle(0, 0, Width - 1, Height - 1);
+            Color border = BorderColor.IsEmpty ? SystemColors.ControlDark : BorderColor;
+            if (ShowsTitle)
+            {
+                Rectangle title = new Rectangle(0, 0, Width - 1, CaptionHeight);
+                using (var brush = new LinearGradientBrush(new Rectangle(0, 0, Math.Max(1, Width), CaptionHeight + 1),
+                    SystemColors.ControlLightLight, SystemColors.ControlLight, LinearGradientMode.Vertical))
+                    e.Graphics.FillRectangle(brush, title);
+                TextRenderer.DrawText(e.Graphics, Text, Font, Rectangle.Inflate(title, -4, 0), ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis |
+                    (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left));
+            }
+            using (var pen = new Pen(border, Math.Max(1F, BorderWidth)))
+                e.Graphics.DrawRectangle(pen, bounds);
+        }
+
+        public Color RoundedHeaderColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color CanvasColor { get; set; }
+        public Size AutoScrollMinSizeRelativeToPanelSize { get; set; }
+        public Color BackColor3 { get; set; }
+        public int CornerRadius { get; set; }
+        public bool DrawTitleBox { get; set; }
+        public Color ShadowColor { get; set; }
+        public Color BorderColor { get; set; }
+        public Font CustomSubTitleFont { get; set; }
+        public Color CustomSubTitleForeColor { get; set; }
+        public Font CustomTitleFont { get; set; }
+        public Color CustomTitleForeColor { get; set; }
+        public Color DisabledBackColor { get; set; }
+        public Color FooterColor { get; set; }
+        public Padding FooterMargin { get; set; }
+        public string FooterText { get; set; }
+        public Color HeaderColor { get; set; }
+        public Padding HeaderMargin { get; set; }
+        public bool PaintGroupBox { get; set; }
+        public bool ShadowControl { get; set; }
+        public bool ShowFooter { get; set; }
+        public Color SubTitleColor { get; set; }
+        public Font SubTitleFont { get; set; }
+        public string SubTitleText { get; set; }
+        public string Symbol { get; set; }
+        public Color SymbolColor { get; set; }
+        public float SymbolSize { get; set; }
+        public ContentAlignment TitleImageAlign { get; set; }
+        public int TitleImageIndex { get; set; }
+        public bool TitleStyleRightAligned { get; set; }
+        public Color BackColor1 { get; set; }
+        public Color BackColorBack1 { get; set; }
+        public Color BackColorBack2 { get; set; }
+        public Color BackColorBorder { get; set; }
+        public int BackColorGradientAngle { get; set; }
+        public Color BackColorTitle1 { get; set; }
+        public Color BackColorTitle2 { get; set; }
+        public Color BackGroundColor { get; set; }
+        public int BackgroundGradientAngle { get; set; }
+        public Color BackgroundGradientColor { get; set; }
+        public Color BorderLineColor { get; set; }
+        public int BorderLineWidth { get; set; }
+        public int BorderRadIn { get; set; }
+        public int BorderRadOut { get; set; }
+        public int BorderRadius { get; set; }
+        public int BorderThickness { get; set; }
+        public bool BuildInCloseEnable { get; set; }
+        public Color Color1 { get; set; }
+        public Color Color2 { get; set; }
+        public Color ColoursList { get; set; }
+        public Color CustomColor { get; set; }
+        public Color CustomGroupBoxColor { get; set; }
+        public bool Cyan { get; set; }
+        public Color DesignerForeColor { get; set; }
+        public int DistributeAngle { get; set; }
+        public bool DrawBorder { get; set; }
+        public bool DrawFilletCorners { get; set; }
+        public bool EnableSplitterPosition { get; set; }
+        public Color EndColor { get; set; }
+        public bool FillInside { get; set; }
+        public Color FixedBorderColor { get; set; }
+        public Padding FixedBorderSize { get; set; }
+        public bool FlatBorder { get; set; }
+        public Color FlatBorderColor { get; set; }
+        public Color Focus1Color { get; set; }
+        public Color Focus2Color { get; set; }
+        public Font Font_Panel { get; set; }
+        public Color ForColorTitle { get; set; }
+        public int GradiantAngle { get; set; }
+        public int GradientAngle { get; set; }
+        public string GroupPanelName { get; set; }
+        public int HeightBack1 { get; set; }
+        public int HorizontalSpacing { get; set; }
+        public ContentAlignment ImageAlign { get; set; }
+        public Color InnerBorderColor { get; set; }
+        public float InnerBorderWidth { get; set; }
+        public bool IsActiveSearch { get; set; }
+        public string Label { get; set; }
+        public Color LabelBackColor { get; set; }
+        public Color LabelBackColor2 { get; set; }
+        public int LeftWidth { get; set; }
+        public Point LocationTitle { get; set; }
+        public string NameKey { get; set; }
+        public bool NeedReinit { get; set; }
+        public bool NoRounding { get; set; }
+        public int NumRecordInPage { get; set; }
+        public Color Panel_Color { get; set; }
+        public string PersistControl { get; set; }
+        public Point Placment { get; set; }
+        public int Radious { get; set; }
+        public bool Reverse { get; set; }
+        public bool Rtl { get; set; }
+        public HorizontalAlignment STAlignment { get; set; }
+        public Color SelectedTextColor { get; set; }
+        public float ShadowOffset { get; set; }
+        public float ShadowThickNess { get; set; }
+        public int ShadowThickness { get; set; }
+        public bool ShowDivider { get; set; }
+        public bool ShowText { get; set; }
+        public bool ShowTextBackground { get; set; }
+        public Size SizeTitle { get; set; }
+        public Color StartColor { get; set; }
+        public bool TabEnabled { get; set; }
+        public bool Teal { get; set; }
+        public Color TextBackColor { get; set; }
+        public Color TextLineColor { get; set; }
+        public ContentAlignment TextLinePosition { get; set; }
+        public bool ThemeAware { get; set; }
+        public Color TitleBackColor { get; set; }
+        public Color TitleBackground { get; set; }
+        public Color TitleBorderColor { get; set; }
+        public int TitleHeight { get; set; }
+        public int TitleRadIn { get; set; }
+        public int TitleRadOut { get; set; }
+        public string TitleText { get; set; }
+        public ContentAlignment Title_align { get; set; }
+        public Color TopLeftColor { get; set; }
+        public Color TopRightColor { get; set; }
+        public bool UseCustomTextColor { get; set; }
+        public bool UseThemes { get; set; }
+        public int VerticalSpacing { get; set; }
+        public bool Violet { get; set; }
+        public bool Yellow { get; set; }
+        public int Zoom { get; set; }
+        public bool createGradientRectangle { get; set; }
+        public bool isShowingText { get; set; }
+        public string realText { get; set; }
+    }
+
+    /// <summary>The group panel under its older name.</summary>
+    public class UCGroupPanel : NewUCGroupPanel
+    {
+    }
+}

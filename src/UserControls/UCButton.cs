@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace UserControls
+{
+    /// <summary>
+    /// The program's button. Its ToolTip shows when the mouse rests on it; Shortcut or ShortcutKeys
+    /// press it from anywhere on its form; the colours of
+    /// NonHoverBackColors and HoverBackColors paint it away from and under the mouse.
+    /// </summary>
+    public class UCButton : Button
+    {
+        private ToolTip toolTip;
+        private string toolTipText;
+        private Color[] nonHoverBackColors;
+
+        public UCButton()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        public string ToolTip
+        {
+            get { return toolTipText; }
+            set
+            {
+                toolTipText = value;
+                if (toolTip == null)
+                    toolTip = new ToolTip();
+                toolTip.SetToolTip(this, value);
+            }
+        }
+
+        public Color[] HoverBackColors { get; set; }
+
+        public Color[] NonHoverBackColors
+        {
+            get { return nonHoverBackColors; }
+            set
+            {
+                nonHoverBackColors = value;
+                if (value != null && value.Length > 0)
+                    BackColor = value[0];
+            }
+        }
+
+        public string Description { get; set; }
+
+        public Keys ShortcutKeys { get; set; }
+
+        public Shortcut Shortcut
+        {
+            get { return (Shortcut)ShortcutKeys; }
+            set { ShortcutKeys = (Keys)value; }
+        }
+
+        public bool Selected { get; set; }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            if (HoverBackColors != null && HoverBackColors.Length > 0)
+                BackColor = HoverBackColors[0];
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            if (nonHoverBackColors != null && nonHoverBackColors.Length > 0)
+                BackColor = nonHoverBackColors[0];
+            base.OnMouseLeave(e);
+        }
+
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Form form = FindForm();
+            if (form != null)
+            {
+                form.KeyPreview = true;
+                form.KeyDown -= Form_KeyDown;
+                form.KeyDown += Form_KeyDown;
+            }
+        }
+
+        private void Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Handled || ShortcutKeys == Keys.None || e.KeyData != ShortcutKeys || !Enabled || !Visible)
+                return;
+            e.Handled = true;
+            PerformClick();
+        }
+
+        public bool ArabicBox { get; set; }
+        public bool BackColorTransparented { get; set; }
+        public Color ButtonColor { get; set; }
+        public Image UDXImage { get; set; }
+        public int BorderRadian { get; set; }
+        public Image ButtonImage { get; set; }
+        public string ButtonText { get; set; }
+        public Color EndColor { get; set; }
+        public bool FadeOut { get; set; }
+        public Color FlashColor { get; set; }
+        public bool PopUpState { get; set; }
+        public Color ShadowColor { get; set; }
+        public string ShortcutKeyDisplayString { get; set; }
+        public bool ShowShortcutKeys { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color BorDerColor { get; set; }
+        public bool DefaultSelect { get; set; }
+        public Color FillColor { get; set; }
+        public Color FillColor2 { get; set; }
+        public string KeyThis { get; set; }
+        public bool PropBtnEnabled { get; set; }
+        public Padding RoundRadius { get; set; }
+        public bool Rtl { get; set; }
+        public string Symbol { get; set; }
+        public Color SymbolColor { get; set; }
+        public float SymbolSize { get; set; }
+        public Image DefaultButtonFace { get; set; }
+        public Image ImageIcon { get; set; }
+        public int ImgIndex { get; set; }
+        public Point ImgLocation { get; set; }
+        public Image MainButtonFace { get; set; }
+        public Image XMLFace { get; set; }
+        public Color GradientColor1 { get; set; }
+        public Color GradientColor2 { get; set; }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace UserControls
+{
+    /// <summary>
+    /// The program's label. Value shows a value in the label, formatted by InputMask when the value
+    /// can be; FontColor and BackgroundColor are its fore and back colours. The other properties
+    /// keep the look the designer gave.
+    /// </summary>
+    public class UCLabel : Label
+    {
+        private object value;
+
+        public UCLabel()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                this.value = value;
+                IFormattable formattable = value as IFormattable;
+                Text = formattable != null && !string.IsNullOrEmpty(InputMask)
+                    ? formattable.ToString(InputMask, null)
+                    : Convert.ToString(value);
+            }
+        }
+
+        /// <summary>The .NET format that Value is shown with, such as "#,0".</summary>
+        public string InputMask { get; set; }
+
+        public Color FontColor
+        {
+            get { return ForeColor; }
+            set { ForeColor = value; }
+        }
+
+        public Color BackgroundColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        public bool ReadOnly { get; set; }
+
+        public bool AllowAutoSize { get; set; }
+        public bool AutoLocalizable { get; set; }
+        public Color ColorFrom { get; set; }
+        public bool IsBlink { get; set; }
+        public bool UseUcLableEffect { get; set; }
+        public bool IsPersian { get; set; }
+        public int BorderRoundRatio { get; set; }
+        public Color LinkColor { get; set; }
+        public bool UseGradient { get; set; }
+        public bool lockUCLanguage { get; set; }
+        public bool useWhitchLanguageString { get; set; }
+        public Point LocationThis { get; set; }
+        public bool Multiline { get; set; }
+        public bool NeedReinit { get; set; }
+        public bool Rtl { get; set; }
+        public string TextALL { get; set; }
+        public bool JustAllowIranianChar { get; set; }
+        public Color SymbolColor { get; set; }
+        public string TitleText { get; set; }
+        public bool UseHistory { get; set; }
+        public Color BackColorBottom { get; set; }
+        public Color BackColorTop { get; set; }
+        public string CombineResourceKey { get; set; }
+        public string ControlKey { get; set; }
+        public bool DigitGrouping { get; set; }
+        public int EffectLevel { get; set; }
+        public bool Enable3dEffect { get; set; }
+        public Font FontGroup { get; set; }
+        public Font FontIn { get; set; }
+        public bool IsLable { get; set; }
+        public bool IsShowDafultInfo { get; set; }
+        public bool IsUcDate { get; set; }
+        public string Objtype { get; set; }
+        public string PlaObake { get; set; }
+        public string PlaVarede { get; set; }
+        public Color TextColor { get; set; }
+        public Color UclForeColor { get; set; }
+        public Color backColor { get; set; }
+        public Color backColorGroup { get; set; }
+        public Color backColorIn { get; set; }
+        public Color backColorInFocus { get; set; }
+        public Color checkBorderColor { get; set; }
+        public Color color1 { get; set; }
+        public Color color2 { get; set; }
+        public Color colorFoucusGroup { get; set; }
+        public Color colorFoucusIn { get; set; }
+        public int labelHeight { get; set; }
+        public int labelWidth { get; set; }
+        public Padding textMarginIn { get; set; }
+        public string textTitle { get; set; }
+    }
+
+    /// <summary>The label under another name a screen uses.</summary>
+    public class UCUCLabel : UCLabel
+    {
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace UserControls
+{
+    /// <summary>
+    /// The program's table layout. SetColumnsTableLayout sets its columns' widths in percent.
+    /// </summary>
+    public class UCTableLayoutPanel : TableLayoutPanel
+    {
+        public UCTableLayoutPanel()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>Gives the table one column for each width, as a percent of its width.</summary>
+        public void SetColumnsTableLayout(List<int> percents)
+        {
+            ColumnStyles.Clear();
+            ColumnCount = percents.Count;
+            foreach (int percent in percents)
+                ColumnStyles.Add(new ColumnStyle(SizeType.Percent, percent));
+        }
+
+        /// <summary>Lets the control span every column of its row, or only its own.</summary>
+        public void SetMergeColumn(Control control, bool merge)
+        {
+            SetColumn(control, 0);
+            SetColumnSpan(control, merge ? Math.Max(1, ColumnCount) : 1);
+        }
+
+        public Color BackColor2 { get; set; }
+        public Color BorderColor1 { get; set; }
+        public Color BorderColor2 { get; set; }
+        public float BorderHeight1 { get; set; }
+        public float BorderHeight2 { get; set; }
+        public float BorderWidth1 { get; set; }
+        public float BorderWidth2 { get; set; }
+        public int BottomLeft { get; set; }
+        public float ColumnWitdh { get; set; }
+        public float ColumnWitdh2 { get; set; }
+        public float ColumnWitdh3 { get; set; }
+        public float ColumnWitdh4 { get; set; }
+        public int CornerRadius { get; set; }
+        public int CurrentQuidity { get; set; }
+        public int GradientWidth { get; set; }
+        public ContentAlignment ImageAlign { get; set; }
+        public Color ImageTransparentColor { get; set; }
+        public string KeyThis { get; set; }
+        public float RowHigh { get; set; }
+        public bool RtlTable { get; set; }
+        public bool ShowBorder { get; set; }
+    }
+}
