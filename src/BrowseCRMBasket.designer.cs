@@ -484,7 +484,7 @@ namespace Elsanex
             try
             {
                 System.Windows.Forms.DialogResult i;
-                i = MyMessageBox.Show("آیا " + GGlobalCaptionRecordName + " جاری حذف شود؟", GGlobalCaptionDelete, MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes, MessageBoxOptions.RightAlign);
+                i = UCMessageBox.Show("آیا " + GGlobalCaptionRecordName + " جاری حذف شود؟", GGlobalCaptionDelete, MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes, MessageBoxOptions.RightAlign);
 
                 if (i == System.Windows.Forms.DialogResult.Yes)
                 {

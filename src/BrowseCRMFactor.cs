@@ -105,7 +105,7 @@ namespace Elsanex
             catch (Exception ex)
             {
 
-                MyAmin8MessageBox.Show(ex.Message, "در هنگام انتخاب رکورد جدید خطایی صورت گرفته است");
+                UCMessageBox.Show(ex.Message, "در هنگام انتخاب رکورد جدید خطایی صورت گرفته است");
             }
         }
 
@@ -165,7 +165,7 @@ namespace Elsanex
         {
             if (VCRMFactor == null || !(VCRMFactor is ViewFactorAmaliat))
             {
-                MyAmin8MessageBox.Show("داده ای برای ویرایش وجود ندارد", "نبود داده");
+                UCMessageBox.Show("داده ای برای ویرایش وجود ندارد", "نبود داده");
                 return;
             }
 
@@ -185,7 +185,7 @@ namespace Elsanex
         {
             if (VCRMFactor == null || !(VCRMFactor is ViewFactorAmaliat))
             {
-                MyAmin8MessageBox.Show("داده ای برای حذف وجود ندارد", "نبود داده");
+                UCMessageBox.Show("داده ای برای حذف وجود ندارد", "نبود داده");
                 return;
             }
 

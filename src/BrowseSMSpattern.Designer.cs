@@ -31,7 +31,7 @@ namespace Elsanex
             this.components = new System.ComponentModel.Container();
             this.newAmin8GroupPanel1 = new UserControls.NewUCGroupPanel();
             this.lblSearch = new UserControls.UCLabel();
-            this.dataGridView1 = new Elsanex.Elsanex.NewAmin8DataGridView();
+            this.dataGridView1 = new Elsanex.NewAmin8DataGridView();
             this.amin8BubbleBar1 = new Elsanex.Amin8BubbleBar();
             this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
             this.newAmin8GroupPanel1.SuspendLayout();
@@ -126,7 +126,7 @@ namespace Elsanex
 
         private UserControls.NewUCGroupPanel newAmin8GroupPanel1;
         private UserControls.UCLabel lblSearch;
-        private Elsanex.Elsanex.NewAmin8DataGridView dataGridView1;
+        private Elsanex.NewAmin8DataGridView dataGridView1;
         private Amin8BubbleBar amin8BubbleBar1;
         private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
     }

@@ -9,7 +9,7 @@ using DataBaseControlers;
 using DevComponents.DotNetBar;
 using Utilities;
 using System.Data.Linq;
-using Elsanex.Elsanex;
+using Elsanex;
 using FastMember;
 using System.Linq.Expressions;
 using Amin8DataBaseControlers;

@@ -11,7 +11,7 @@ namespace Elsanex
 
         private Amin8DataGridView dataGridView1;
         private UserControls.MyCheckBox chBoxDelEdit;
-        private Amin8ShowLevelAfloat ShowLevelAfloat;
+        private UserControls.UCShowLevelAfloat ShowLevelAfloat;
         private System.Windows.Forms.Panel panel15;
         private UserControls.NewUCGroupPanel GPanelDetail;
         private UserControls.UCLabel lblFactor;
@@ -92,7 +92,7 @@ namespace Elsanex
             this.lblShomareSanad = new UserControls.UCLabel();
             this.lblTopicSan_no = new UserControls.UCLabel();
             this.chBoxDelEdit = new UserControls.MyCheckBox();
-            this.ShowLevelAfloat = new Elsanex.Amin8ShowLevelAfloat();
+            this.ShowLevelAfloat = new UserControls.UCShowLevelAfloat();
             this.panel15 = new System.Windows.Forms.Panel();
             this.dataGridView1 = new Elsanex.Amin8DataGridView();
             this.GPanelDetail.SuspendLayout();

@@ -46,9 +46,9 @@ namespace Elsanex
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BrowseSelectParam));
-            this.lblSearch = new Elsanex.UserControls.UCLabel();
+            this.lblSearch = new UserControls.UCLabel();
             this.dataGridView1 = new Elsanex.Amin8DataGridView();
-            this.gp = new Elsanex.UserControls.NewUCGroupPanel();
+            this.gp = new UserControls.NewUCGroupPanel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.bubbleBarTab2 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
             this.amin8BubbleBar1 = new Elsanex.Amin8BubbleBar();
@@ -76,7 +76,7 @@ namespace Elsanex
             this.gp.Controls.Add(this.lblSearch);
             resources.ApplyResources(this.gp, "gp");
             this.gp.Name = "gp";
-            this.gp.Style = Elsanex.UserControls.UCGroupPanelStyle.Card;
+            this.gp.Style = UserControls.UCGroupPanelStyle.Card;
             // 
             // panel1
             // 

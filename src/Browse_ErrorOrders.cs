@@ -55,18 +55,18 @@ namespace Elsanex
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.BindingSource bndOrdersError;
-        private Elsanex.UserControls.UCButton btnRegister;
+        private UserControls.UCButton btnRegister;
         private Amin8BubbleBar bbOrder;
         private BubbleBarTab bubbleBarTab2;
         private BubbleButton mbtnAddJoin;
-        public Elsanex.UserControls.UCLabel lblSearchOrder;
+        public UserControls.UCLabel lblSearchOrder;
         private NewAmin8DataGridView grdOrders;
-        private Elsanex.UserControls.NewUCGroupPanel grpAll;
-        public Elsanex.UserControls.UCLabel labException;
-        private Elsanex.UserControls.UCLabel laException;
-        private Elsanex.UserControls.UCTableLayoutPanel amin8TableLayoutPanel1;
-        public Elsanex.UserControls.UCLabel labMessage;
-        private Elsanex.UserControls.UCLabel laMessage;
+        private UserControls.NewUCGroupPanel grpAll;
+        public UserControls.UCLabel labException;
+        private UserControls.UCLabel laException;
+        private UserControls.UCTableLayoutPanel amin8TableLayoutPanel1;
+        public UserControls.UCLabel labMessage;
+        private UserControls.UCLabel laMessage;
 
         /// <summary>
         /// InitializeComponent runs first so the controls exist before the title and font are set.
@@ -335,18 +335,18 @@ namespace Elsanex
         {
             this.components = new System.ComponentModel.Container();
             this.bndOrdersError = new System.Windows.Forms.BindingSource(this.components);
-            this.btnRegister = new Elsanex.UserControls.UCButton();
+            this.btnRegister = new UserControls.UCButton();
             this.bbOrder = new Elsanex.Amin8BubbleBar();
             this.bubbleBarTab2 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
             this.mbtnAddJoin = new DevComponents.DotNetBar.BubbleButton();
-            this.lblSearchOrder = new Elsanex.UserControls.UCLabel();
+            this.lblSearchOrder = new UserControls.UCLabel();
             this.grdOrders = new Elsanex.NewAmin8DataGridView();
-            this.grpAll = new Elsanex.UserControls.NewUCGroupPanel();
-            this.amin8TableLayoutPanel1 = new Elsanex.UserControls.UCTableLayoutPanel();
-            this.laException = new Elsanex.UserControls.UCLabel();
-            this.labException = new Elsanex.UserControls.UCLabel();
-            this.laMessage = new Elsanex.UserControls.UCLabel();
-            this.labMessage = new Elsanex.UserControls.UCLabel();
+            this.grpAll = new UserControls.NewUCGroupPanel();
+            this.amin8TableLayoutPanel1 = new UserControls.UCTableLayoutPanel();
+            this.laException = new UserControls.UCLabel();
+            this.labException = new UserControls.UCLabel();
+            this.laMessage = new UserControls.UCLabel();
+            this.labMessage = new UserControls.UCLabel();
             ((System.ComponentModel.ISupportInitialize)(this.bndOrdersError)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bbOrder)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdOrders)).BeginInit();

@@ -542,7 +542,7 @@ namespace Elsanex
                                 }
                                 else
                                 {
-                                    Amin8MessageBox.Show("لطفا قبل از ایجاد چاپ نمودار تابلویی از دکمه 'ایجاد نمودار' استفاده نمائید");
+                                    UserControls.UCMessageBox.Show("لطفا قبل از ایجاد چاپ نمودار تابلویی از دکمه 'ایجاد نمودار' استفاده نمائید");
                                 }
                             }
                             else
@@ -690,7 +690,7 @@ namespace Elsanex
 
                 if (ListcheckedEdited.Count > 0)
                 {
-                    DialogResult dr = Amin8MessageBox.Show("آیا تمایل به ذخیره تغییرات می باشید؟", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                    DialogResult dr = UserControls.UCMessageBox.Show("آیا تمایل به ذخیره تغییرات می باشید؟", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
                     if (dr == DialogResult.Yes)
                     {
@@ -1313,7 +1313,7 @@ namespace Elsanex
 
             if (dataGridView1.Rows[dataGridView1.Rows.Count - 2].Cells["kh_for"].Value != null)
             {
-                DialogResult dr = Amin8MessageBox.Show("آیا مطمئن هستید که از حساب " + dataGridView1.Rows[dataGridView1.Rows.Count - 2].Cells["onvan"].Value.ToString() + " خارج می شوید؟", "تایید", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                DialogResult dr = UserControls.UCMessageBox.Show("آیا مطمئن هستید که از حساب " + dataGridView1.Rows[dataGridView1.Rows.Count - 2].Cells["onvan"].Value.ToString() + " خارج می شوید؟", "تایید", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.No) return;
             }
 
@@ -1504,7 +1504,7 @@ namespace Elsanex
                 if (Class_Methods.MyFunction.CheckSetrarPerInVaziatSho(CurrentUsers.Branch_Name, this.pESetrr.ToInt(), CurrentUsers.user_name))
                     ObjPrint.PrintPreview();
                 else
-                    Amin8MessageBox.Show("این گزارش قبلا مشاهده شده است و قادر به پرینت آن نمی باشید", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2);
+                    UserControls.UCMessageBox.Show("این گزارش قبلا مشاهده شده است و قادر به پرینت آن نمی باشید", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2);
             }
         }
         private void DoPrintPreviesF4()
@@ -1572,7 +1572,7 @@ namespace Elsanex
                 if (Class_Methods.MyFunction.CheckSetrarPerInVaziatSho(CurrentUsers.Branch_Name, this.pESetrr.ToInt(), CurrentUsers.user_name))
                     ObjPrint.PrintPreview();
                 else
-                    Amin8MessageBox.Show("این گزارش قبلا مشاهده شده است و قادر به پرینت آن نمی باشید", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2);
+                    UserControls.UCMessageBox.Show("این گزارش قبلا مشاهده شده است و قادر به پرینت آن نمی باشید", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2);
             }
         }
         private void DoPrintPreviesF3()
@@ -1620,7 +1620,7 @@ namespace Elsanex
         {
             if (ListViewKartHesab.Count() == 0) return;
 
-            Amin8MessageBox.Show("تغییر نمودن این مورد تا خروج و باز نمودن مجدد حسابداری اعمال نخواهد شد");
+            UserControls.UCMessageBox.Show("تغییر نمودن این مورد تا خروج و باز نمودن مجدد حسابداری اعمال نخواهد شد");
             BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F7"));
             bBtn.Enabled = false;
             bBtn.Text = (this.flagNotPrice == true) ? "نمایش فاکتور با قیمت" : "نمایش فاکتور بدون قیمت";
@@ -1870,7 +1870,7 @@ namespace Elsanex
                 }
                 else
                 {
-                    Amin8MessageBox.Show("لطفا ابتدا ردیف های واقعه خود را گزینش نمائید");
+                    UserControls.UCMessageBox.Show("لطفا ابتدا ردیف های واقعه خود را گزینش نمائید");
                     // With nothing gathered, ColorIDRas is flipped back, so a rebuild that finds
                     // no rows leaves the mode where it was before this call.
                     if (ColorIDRas == 3)

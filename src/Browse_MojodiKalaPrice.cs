@@ -323,19 +323,19 @@ namespace Elsanex
         #region Members
 
         private System.ComponentModel.IContainer components;
-        public Elsanex.UserControls.UCLabel lblSearch;
+        public UserControls.UCLabel lblSearch;
 
         private NewAmin8DataGridView dataGridView1;
         private Amin8BubbleBar amin8BubbleBar1;
         private BubbleBarTab bubbleBarTab1;
-        private Elsanex.UserControls.NewUCGroupPanel newAmin8GroupPanel1;
-        private Elsanex.UserControls.UCTableLayoutPanel tableLayoutPanel2;
-        private Elsanex.UserControls.UCLabel lblMoadel;
-        private Elsanex.UserControls.UCLabel lblDtlCount;
-        private Elsanex.UserControls.UCLabel lblTtlCount;
-        private Elsanex.UserControls.UCLabel lblTtlSumKeraye;
-        private Elsanex.UserControls.UCLabel lblTtlSumTedad;
-        private Elsanex.UserControls.UCLabel lblLastPrice;
+        private UserControls.NewUCGroupPanel newAmin8GroupPanel1;
+        private UserControls.UCTableLayoutPanel tableLayoutPanel2;
+        private UserControls.UCLabel lblMoadel;
+        private UserControls.UCLabel lblDtlCount;
+        private UserControls.UCLabel lblTtlCount;
+        private UserControls.UCLabel lblTtlSumKeraye;
+        private UserControls.UCLabel lblTtlSumTedad;
+        private UserControls.UCLabel lblLastPrice;
         private Utilities.ClsColumnProperties ColPro__code_cala;
         private Utilities.ClsColumnProperties ColPro__nameCala;
         private Utilities.ClsColumnProperties ColPro__fanni;
@@ -349,8 +349,8 @@ namespace Elsanex
         private Utilities.ClsColumnProperties ColPro__ShowConsumerPrice3;
         private Utilities.ClsColumnProperties ColPro__price_kh;
         private Utilities.ClsColumnProperties ColPro__mojodi;
-        private Elsanex.UserControls.UCLabel amin8Label1;
-        private Elsanex.UserControls.UCLabel amin8Label2;
+        private UserControls.UCLabel amin8Label1;
+        private UserControls.UCLabel amin8Label2;
 
         #endregion
 
@@ -490,21 +490,21 @@ namespace Elsanex
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Browse_MojodiKalaPrice));
-            this.lblSearch = new Elsanex.UserControls.UCLabel();
+            this.lblSearch = new UserControls.UCLabel();
             this.dataGridView1 = new Elsanex.NewAmin8DataGridView();
             this.amin8BubbleBar1 = new Elsanex.Amin8BubbleBar();
             this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
-            this.newAmin8GroupPanel1 = new Elsanex.UserControls.NewUCGroupPanel();
-            this.tableLayoutPanel2 = new Elsanex.UserControls.UCTableLayoutPanel();
-            this.lblMoadel = new Elsanex.UserControls.UCLabel();
-            this.lblDtlCount = new Elsanex.UserControls.UCLabel();
-            this.lblTtlCount = new Elsanex.UserControls.UCLabel();
-            this.lblTtlSumKeraye = new Elsanex.UserControls.UCLabel();
-            this.lblTtlSumTedad = new Elsanex.UserControls.UCLabel();
-            this.lblLastPrice = new Elsanex.UserControls.UCLabel();
+            this.newAmin8GroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.tableLayoutPanel2 = new UserControls.UCTableLayoutPanel();
+            this.lblMoadel = new UserControls.UCLabel();
+            this.lblDtlCount = new UserControls.UCLabel();
+            this.lblTtlCount = new UserControls.UCLabel();
+            this.lblTtlSumKeraye = new UserControls.UCLabel();
+            this.lblTtlSumTedad = new UserControls.UCLabel();
+            this.lblLastPrice = new UserControls.UCLabel();
             this.ds = new System.Windows.Forms.BindingSource(this.components);
-            this.amin8Label1 = new Elsanex.UserControls.UCLabel();
-            this.amin8Label2 = new Elsanex.UserControls.UCLabel();
+            this.amin8Label1 = new UserControls.UCLabel();
+            this.amin8Label2 = new UserControls.UCLabel();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.amin8BubbleBar1)).BeginInit();
             this.newAmin8GroupPanel1.SuspendLayout();

@@ -195,7 +195,7 @@ namespace Elsanex
         {
             if (dataGridView1.RowCount == 0)
             {
-                AMessageBox.Show("لیست خالی است", "آدرس");
+                UCMessageBox.Show("لیست خالی است", "آدرس");
                 return;
             }
 
@@ -210,7 +210,7 @@ namespace Elsanex
             if(items.ToList().Count == 0)
             {
                 Cursor = Cursors.Default;
-                AMessageBox.Show("سطری برای حذف انتخاب نشده است", Application.ProductName);
+                UCMessageBox.Show("سطری برای حذف انتخاب نشده است", Application.ProductName);
                 return;
             }
 
@@ -227,7 +227,7 @@ namespace Elsanex
             Cursor = Cursors.Default;
             // {0:n0} adds group separators and no decimals, so 1234 shows as "1,234" under an
             // English culture.
-            AMessageBox.Show("تعداد ( " + string.Format("{0:n0}", c) + " ) سطر از لیست خط سیر حذف گردید",
+            UCMessageBox.Show("تعداد ( " + string.Format("{0:n0}", c) + " ) سطر از لیست خط سیر حذف گردید",
                Application.ProductName);
         }
 

@@ -779,7 +779,7 @@ namespace Elsanex
             title = this.Text;
 
             if (dgvRVisitVisitor.SelectedRows.Count == 0)
-            { AMessageBox.Information(Definition.itemNotSelected); return; }
+            { UCMessageBox.Information(Definition.itemNotSelected); return; }
 
             this.Close();
 

@@ -8,7 +8,7 @@ using DataBaseControlers;
 using System.Collections.Generic;
 namespace Elsanex
 {
-    public class Browse_save_hadaf_frosh : UserControls.Amin8Form
+    public class Browse_save_hadaf_frosh : Amin8Form
     {
         #region controls
 

@@ -4,7 +4,7 @@ using DataBaseControlers;
 using System.Linq.Expressions;
 using Amin8DataBaseControlers;
 using FastMember;
-using Elsanex.Elsanex;
+using Elsanex;
 
 namespace Elsanex
 {

@@ -7,6 +7,7 @@ using System.Globalization;
 using Facets;
 using Utilities;
 using DataBaseControlers;
+using UserControls;
 
 namespace Elsanex
 {

@@ -4,6 +4,7 @@ using Facets;
 using System.Windows.Forms;
 using Utilities;
 using DataBaseControlers;
+using UserControls;
 
 
 namespace Elsanex

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Utilities;
+using UserControls;
 
 #endregion
 

@@ -39,11 +39,11 @@ namespace Elsanex
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRasgiriChekDate));
-            this.newAmin8GroupPanel1 = new Elsanex.UserControls.NewUCGroupPanel();
-            this.label3 = new Elsanex.UserControls.UCLabel();
+            this.newAmin8GroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.label3 = new UserControls.UCLabel();
             this.txtTarikh = new Elsanex.Amin8TextBox();
-            this.btnShow = new Elsanex.UserControls.UCButton();
-            this.btnCancel = new Elsanex.UserControls.UCButton();
+            this.btnShow = new UserControls.UCButton();
+            this.btnCancel = new UserControls.UCButton();
             this.newAmin8GroupPanel1.SuspendLayout();
             this.SuspendLayout();
             // 

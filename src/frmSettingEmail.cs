@@ -43,7 +43,7 @@ namespace Elsanex
                     txtSMPTServer.Focus();
                     break;
                 case EnSetrr.unknown:
-                    MyAmin8MessageBox.Show("Unknown Error!", "Setting an email");
+                    UCMessageBox.Show("Unknown Error!", "Setting an email");
                     break;
             }
         }
@@ -104,7 +104,7 @@ namespace Elsanex
 
             if (!txtSMPTServer.Text.Check(TextType.SMPTServer, chekMode))
             {
-                MyAmin8MessageBox.Show("Server is not set.Set Server", "Error");
+                UCMessageBox.Show("Server is not set.Set Server", "Error");
                 txtSMPTServer.Focus();
                 return false;
             }
@@ -119,7 +119,7 @@ namespace Elsanex
 
             if (!txtSMPTPort.Text.Check(TextType.SMTPPort, chekMode))
             {
-                MyAmin8MessageBox.Show("Port is not set.Set Port", "Error");
+                UCMessageBox.Show("Port is not set.Set Port", "Error");
                 txtSMPTPort.Focus();
                 return false;
             }
@@ -134,7 +134,7 @@ namespace Elsanex
 
             if (!txtSMPTUsername.Text.Check(TextType.SMTPUsername, chekMode))
             {
-                MyAmin8MessageBox.Show("Username is not set.Set Username", "Error");
+                UCMessageBox.Show("Username is not set.Set Username", "Error");
                 txtSMPTUsername.Focus();
                 return false;
             }
@@ -149,7 +149,7 @@ namespace Elsanex
 
             if (!txtSMPTPassword.Text.Check(TextType.SMTPPassword, chekMode))
             {
-                MyAmin8MessageBox.Show("Password is not set.Set Password", "Error");
+                UCMessageBox.Show("Password is not set.Set Password", "Error");
                 txtSMPTPassword.Focus();
                 return false;
             }

@@ -33,7 +33,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
 
         private System.ComponentModel.IContainer components = null;
         private UserControls.NewUCGroupPanel gpMain;
-        private Fennotro8LevelAfloat ucLevel;
+        private Amin8LevelAfloat ucLevel;
         private System.Windows.Forms.Panel pnlFilterBy;
         private System.Windows.Forms.Panel paDate;
         private System.Windows.Forms.Panel paBtn;
@@ -736,7 +736,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
         {
             this.components = new System.ComponentModel.Container();
             this.gpMain = new UserControls.NewUCGroupPanel();
-            this.ucLevel = new Fennotro8LevelAfloat();
+            this.ucLevel = new Amin8LevelAfloat();
             this.pnlFilterBy = new System.Windows.Forms.Panel();
             this.paDate = new System.Windows.Forms.Panel();
             this.paBtn = new System.Windows.Forms.Panel();
