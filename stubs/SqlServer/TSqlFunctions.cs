@@ -1,6 +1,8 @@
 // SQL Server stand-in over SQLite: the T-SQL functions that SQLite lacks, registered as SQLite functions.
 using System;
 using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace Stubs.SqlServer
@@ -92,7 +94,7 @@ namespace Stubs.SqlServer
             if (kind == "DATE")
             {
                 var d = ToDate(v);
-                if (name == "DATE") return d.ToString("yyyy-MM-dd", Inv);
+                if (name == "DATE") return Text(d.Date);
                 if (name == "TIME") return d.ToString("HH:mm:ss.fff", Inv);
                 return Text(d);
             }
@@ -131,6 +133,42 @@ namespace Stubs.SqlServer
                 default: return "MMM d yyyy h:mmtt";
             }
         }
+
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Regex> Patterns = new System.Collections.Concurrent.ConcurrentDictionary<string, Regex>();
+
+        /// <summary>T-SQL LIKE: % and _, [abc], [a-z], [^abc], an ESCAPE character, case-insensitive.</summary>
+        static object Like(object pattern, object value, string escape)
+        {
+            if (pattern is DBNull || value is DBNull) return DBNull.Value;
+            var p = Convert.ToString(pattern, Inv);
+            var re = Patterns.GetOrAdd(escape + "\n" + p, _ =>
+            {
+                var sb = new StringBuilder("^");
+                for (int i = 0; i < p.Length; i++)
+                {
+                    char c = p[i];
+                    if (escape != null && escape.Length > 0 && c == escape[0] && i + 1 < p.Length) sb.Append(Regex.Escape(p[++i].ToString()));
+                    else if (c == '%') sb.Append(".*");
+                    else if (c == '_') sb.Append('.');
+                    else if (c == '[' && p.IndexOf(']', i + 1) > i + 1)
+                    {
+                        int e = p.IndexOf(']', i + 1);
+                        var set = p.Substring(i + 1, e - i - 1);
+                        sb.Append('[').Append(set[0] == '^' ? "^" + set.Substring(1).Replace("\\", "\\\\") : set.Replace("\\", "\\\\")).Append(']');
+                        i = e;
+                    }
+                    else sb.Append(Regex.Escape(c.ToString()));
+                }
+                return new Regex(sb.Append('$').ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+            });
+            return re.IsMatch(Convert.ToString(value, Inv)) ? 1L : 0L;
+        }
+
+        [SqliteFunction(Name = "LIKE", Arguments = 2, FuncType = FunctionType.Scalar)]
+        sealed class Like2 : SqliteFunction { public override object Invoke(object[] a) => Like(a[0], a[1], null); }
+
+        [SqliteFunction(Name = "LIKE", Arguments = 3, FuncType = FunctionType.Scalar)]
+        sealed class Like3 : SqliteFunction { public override object Invoke(object[] a) => Like(a[0], a[1], a[2] as string); }
 
         [SqliteFunction(Name = "GETDATE", Arguments = 0, FuncType = FunctionType.Scalar)]
         sealed class GetDate : SqliteFunction { public override object Invoke(object[] a) => Text(DateTime.Now); }
