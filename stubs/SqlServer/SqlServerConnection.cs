@@ -66,6 +66,7 @@ namespace Stubs.SqlServer
             if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
             Inner = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Version = 3 }.ConnectionString);
             Inner.Open();
+            using (var wal = new SqliteCommand("PRAGMA journal_mode=WAL", Inner)) wal.ExecuteNonQuery();
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 

@@ -43,7 +43,7 @@ namespace Stubs.SqlServer
                 var t2 = Local(st);
                 t2 = Converts(t2);
                 t2 = Plus(t2, stringParams);
-                t2 = Identity(t2);
+                t2 = Table(t2);
                 t2 = Top(t2);
                 var text = string.Concat(t2.Select(t => t.Text)).Trim();
                 if (text.Length > 0) parts.Add(text);
@@ -206,11 +206,15 @@ namespace Stubs.SqlServer
             return r;
         }
 
+        static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "AND", "OR", "NOT", "IN", "WHEN", "THEN", "ELSE", "SELECT", "WHERE", "ON", "BY", "VALUES", "AS", "IS", "LIKE", "BETWEEN", "EXISTS", "RETURN" };
+
         static readonly HashSet<string> TextFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "SUBSTRING", "SUBSTR", "LTRIM", "RTRIM", "TRIM", "UPPER", "LOWER", "REPLACE", "TSQL_LEFT", "TSQL_RIGHT", "NCHAR", "CHAR" };
 
         // '+' between strings is '||' in SQLite: a '+' becomes '||' where one side is seen to be text
-        // (a string literal, a string parameter, a text function or conversion, or a group holding one).
+        // (a string literal, a string parameter, a text function or conversion, or a group holding one);
+        // where neither side is seen to be text or a number, TSQL_ADD(a, b) decides by the values, as SQL Server does by the types.
         static List<Tok> Plus(List<Tok> t, ICollection<string> stringParams)
         {
             bool Text(int b, int e)
@@ -234,6 +238,10 @@ namespace Stubs.SqlServer
                 }
                 return false;
             }
+            bool Numeric(int b, int e) => b == e && (t[b].Kind == K.Num || t[b].Kind == K.Word && t[b].Text.StartsWith("@", StringComparison.Ordinal));
+            bool Tight(int k) => k >= 0 && (t[k].IsP("*") || t[k].IsP("/") || t[k].IsP("%") || t[k].IsP("-") || t[k].IsP("~") || t[k].IsP("||"));
+            int c0 = Next(t, -1), c1 = c0 < 0 ? -1 : Next(t, c0);
+            bool ddl = c1 > 0 && t[c0].Is("CREATE") && t[c1].Is("TABLE");
             for (int i = 0; i < t.Count; i++)
             {
                 if (!t[i].IsP("+")) continue;
@@ -244,10 +252,22 @@ namespace Stubs.SqlServer
                 {
                     int d = 0;
                     for (lb = p; lb > 0; lb--) { if (t[lb].IsP(")")) d++; else if (t[lb].IsP("(") && --d == 0) break; }
-                    if (lb > 0 && t[lb - 1].Kind == K.Word) lb--;
+                    int f = Prev(t, lb);
+                    if (f >= 0 && t[f].Kind == K.Word && !Keywords.Contains(t[f].Text)) lb = f;
                 }
-                int re = t[n].IsP("(") || t[n].Kind == K.Word && Next(t, n) > 0 && t[Next(t, n)].IsP("(") ? Close(t, n) : n;
-                if (Text(lb, p) || Text(n, re)) t[i] = new Tok(K.Punct, "||");
+                while (Prev(t, lb) > 0 && t[Prev(t, lb)].IsP(".")) lb = Prev(t, Prev(t, lb));
+                int re = n;
+                if (t[n].IsP("(")) re = Close(t, n);
+                else if (t[n].Kind == K.Word && Next(t, n) > 0 && t[Next(t, n)].IsP("(")) re = Close(t, Next(t, n));
+                while (Next(t, re) > 0 && t[Next(t, re)].IsP(".")) re = Next(t, Next(t, re));
+                if (Text(lb, p) || Text(n, re)) { t[i] = new Tok(K.Punct, "||"); continue; }
+                // Neither side is seen to be text or a number (columns, other functions): TSQL_ADD adds or joins by the values.
+                if (ddl || Numeric(lb, p) || Numeric(n, re) || Tight(Prev(t, lb)) || Tight(Next(t, re)) && !t[Next(t, re)].IsP("-")) continue;
+                var rep = new List<Tok> { new Tok(K.Word, "TSQL_ADD"), new Tok(K.Punct, "(") };
+                rep.AddRange(t.GetRange(lb, p - lb + 1)); rep.Add(new Tok(K.Punct, ","));
+                rep.AddRange(t.GetRange(n, re - n + 1)); rep.Add(new Tok(K.Punct, ")"));
+                t.RemoveRange(lb, re - lb + 1); t.InsertRange(lb, rep);
+                i = lb + rep.Count - 1;
             }
             return t;
         }
@@ -318,11 +338,15 @@ namespace Stubs.SqlServer
             }
         }
 
-        // CREATE TABLE: an IDENTITY column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT.
-        static List<Tok> Identity(List<Tok> t)
+        static readonly HashSet<string> TableConstraints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "CONSTRAINT", "PRIMARY", "UNIQUE", "FOREIGN", "CHECK", "INDEX" };
+
+        // CREATE TABLE: an IDENTITY column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT;
+        // text columns compare without regard to case (COLLATE NOCASE), as under SQL Server's usual _CI_ collations.
+        static List<Tok> Table(List<Tok> t)
         {
             int c0 = Next(t, -1), c1 = c0 < 0 ? -1 : Next(t, c0);
-            if (c1 < 0 || !t[c0].Is("CREATE") || !t[c1].Is("TABLE") || !t.Any(q => q.Is("IDENTITY"))) return t;
+            if (c1 < 0 || !t[c0].Is("CREATE") || !t[c1].Is("TABLE")) return t;
             int o = t.FindIndex(q => q.IsP("(")), c = Close(t, o);
             var items = new List<List<Tok>> { new List<Tok>() };
             int d = 0;
@@ -336,7 +360,16 @@ namespace Stubs.SqlServer
             {
                 var it = items[k].Where(q => q.Kind != K.Space).ToList();
                 int id = it.FindIndex(q => q.Is("IDENTITY"));
-                if (id < 0) continue;
+                if (id < 0)
+                {
+                    if (it.Count < 2 || TableConstraints.Contains(it[0].Text)) continue;
+                    int end = it.FindIndex(1, q => ColumnConstraints.Contains(q.Name) && q.Kind == K.Word);
+                    if (end < 0) end = it.Count;
+                    var type = string.Concat(it.Skip(1).Take(end - 1).Select(q => q.Name)).ToUpperInvariant();
+                    if (Kind(type) == "TEXT" && !type.StartsWith("UNIQUEIDENTIFIER", StringComparison.Ordinal))
+                        items[k] = it.Take(end).Concat(new[] { new Tok(K.Word, "COLLATE NOCASE") }).Concat(it.Skip(end)).SelectMany(q => new[] { new Tok(K.Space, " "), q }).ToList();
+                    continue;
+                }
                 idCol = it[0].Name;
                 int typeEnd = it.FindIndex(1, q => ColumnConstraints.Contains(q.Name) && q.Kind == K.Word);
                 var rest = new List<Tok> { it[0], new Tok(K.Word, " INTEGER PRIMARY KEY AUTOINCREMENT") };
@@ -349,8 +382,7 @@ namespace Stubs.SqlServer
                 }
                 items[k] = rest;
             }
-            if (idCol == null) return t;
-            for (int k = 0; k < items.Count; k++)
+            for (int k = 0; idCol != null && k < items.Count; k++)
             {
                 var it = items[k].Where(q => q.Kind != K.Space).ToList();
                 int pk = it.FindIndex(q => q.Is("PRIMARY"));

@@ -188,6 +188,25 @@ namespace Stubs.SqlServer
             public override object Invoke(object[] a) => a[0] is DBNull ? a[0] : (long)Convert.ToString(a[0], Inv).TrimEnd(' ').Length;
         }
 
+        [SqliteFunction(Name = "TSQL_ADD", Arguments = 2, FuncType = FunctionType.Scalar)]
+        sealed class AddFunction : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                object x = a[0], y = a[1];
+                if (x is DBNull || y is DBNull) return DBNull.Value;
+                if (x is string && y is string) return (string)x + (string)y;
+                if (x is string || y is string)
+                {
+                    if (!double.TryParse(Convert.ToString(x, Inv), NumberStyles.Float, Inv, out var dx) || !double.TryParse(Convert.ToString(y, Inv), NumberStyles.Float, Inv, out var dy))
+                        return Convert.ToString(x, Inv) + Convert.ToString(y, Inv);
+                    x = dx; y = dy;
+                }
+                if (x is long lx && y is long ly) return lx + ly;
+                return Convert.ToDouble(x, Inv) + Convert.ToDouble(y, Inv);
+            }
+        }
+
         [SqliteFunction(Name = "DATALENGTH", Arguments = 1, FuncType = FunctionType.Scalar)]
         sealed class DataLength : SqliteFunction
         {
