@@ -71,8 +71,13 @@ namespace Stubs.SqlServer
 
         public override int ExecuteNonQuery()
         {
-            using (var c = Build()) return c.ExecuteNonQuery();
+            using (var c = Build())
+                try { return c.ExecuteNonQuery(); }
+                catch (SqliteException e) { throw Failed(e, c); }
         }
+
+        /// <summary>A SQLite error that names the T-SQL given and the SQL that SQLite ran.</summary>
+        Exception Failed(SqliteException e, SqliteCommand c) => new SqliteException(e.Message + "\nT-SQL: " + CommandText + "\nSQLite: " + c.CommandText, e);
 
         public override object ExecuteScalar()
         {
@@ -84,6 +89,7 @@ namespace Stubs.SqlServer
         {
             var c = Build();
             try { return new SqlServerDataReader(c, c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), behavior.HasFlag(CommandBehavior.CloseConnection) ? Connection : null); }
+            catch (SqliteException e) { var f = Failed(e, c); c.Dispose(); throw f; }
             catch { c.Dispose(); throw; }
         }
     }

@@ -64,9 +64,9 @@ namespace Stubs.SqlServer
             if (file.Length == 0) throw new InvalidOperationException("The connection string names no database file (Data Source=FILE).");
             var dir = Path.GetDirectoryName(Path.GetFullPath(file));
             if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
-            Inner = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Version = 3 }.ConnectionString);
+            // Write-ahead journal: one connection may write while others read.
+            Inner = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Version = 3 }.ConnectionString + ";Journal Mode=WAL");
             Inner.Open();
-            using (var wal = new SqliteCommand("PRAGMA journal_mode=WAL", Inner)) wal.ExecuteNonQuery();
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
