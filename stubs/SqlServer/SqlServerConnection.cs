@@ -46,7 +46,7 @@ namespace Stubs.SqlServer
             get
             {
                 var b = new DbConnectionStringBuilder { ConnectionString = connectionString };
-                foreach (var key in new[] { "Data Source", "DataSource", "AttachDbFilename", "Database" })
+                foreach (var key in new[] { "Data Source", "DataSource", "AttachDbFilename" })
                     if (b.TryGetValue(key, out var v) && !string.IsNullOrEmpty(v as string)) return (string)v;
                 return "";
             }

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 
 namespace Stubs.SqlServer
 {
@@ -19,7 +18,6 @@ namespace Stubs.SqlServer
             public bool Is(string word) => Kind == K.Word && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase);
             public bool IsName(string word) => (Kind == K.Word || Kind == K.Quoted) && string.Equals(Name, word, StringComparison.OrdinalIgnoreCase);
             public bool IsP(string p) => Kind == K.Punct && Text == p;
-            public override string ToString() => Text;
         }
 
         static readonly HashSet<string> Starters = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
