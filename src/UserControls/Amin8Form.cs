@@ -122,6 +122,7 @@ namespace Elsanex
         /// <summary>Runs the action bound to the key; false when none is.</summary>
         public bool RunHotkey(Keys keyData)
         {
+            SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
                 return false;
@@ -181,12 +182,16 @@ namespace Elsanex
 
         protected override void OnLoad(EventArgs e)
         {
-            if (!hotkeysSet)
-            {
-                hotkeysSet = true;
-                DoSetHotkeyParams();
-            }
+            SetHotkeys();
             base.OnLoad(e);
+        }
+
+        private void SetHotkeys()
+        {
+            if (hotkeysSet)
+                return;
+            hotkeysSet = true;
+            DoSetHotkeyParams();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
