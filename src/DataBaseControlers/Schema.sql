@@ -1,0 +1,406 @@
+-- The tables and views of LinqDataBaseDataContext, with the rows a first start needs.
+-- LinqDataBaseDataContext.OpenDatabase runs it, statement by statement, on a database that holds no tables yet.
+CREATE TABLE [dbo].[user] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [user_name] NVARCHAR(50) NOT NULL,
+    [password] NVARCHAR(50) NULL,
+    [Name] NVARCHAR(50) NULL,
+    [Family] NVARCHAR(50) NULL,
+    [IsAdmin] BIT NOT NULL DEFAULT 0,
+    [year_id] INT NOT NULL DEFAULT 0,
+    [Ostan] INT NOT NULL DEFAULT 0,
+    [StoreCode] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[company] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Moassese_Name] NVARCHAR(100) NULL,
+    [Branch_Name] NVARCHAR(100) NULL,
+    [MKod] NVARCHAR(20) NULL
+)
+GO
+CREATE TABLE [dbo].[salmali] (
+    [year_id] INT NOT NULL PRIMARY KEY,
+    [title] NVARCHAR(50) NULL,
+    [StartDate] NVARCHAR(10) NULL,
+    [EndDate] NVARCHAR(10) NULL
+)
+GO
+CREATE TABLE [dbo].[Anbar_Details] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Sh_F] INT NOT NULL,
+    [FLAG] INT NOT NULL DEFAULT 0,
+    [R_G] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[IO_Anbar] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Sh_F] INT NOT NULL,
+    [R_A] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[KHADAMATDETAIL] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Sh_Factor] INT NOT NULL,
+    [R_KHADAMAT] INT NOT NULL,
+    [R_A] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[ViewAllGoodsTankhah] (
+    [R_G] INT NOT NULL,
+    [FirstCode] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[ViewTankhah] (
+    [R_KHADAMAT] INT NOT NULL,
+    [FirstCode] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[ViewFactorAmaliat] (
+    [R_F] INT NOT NULL PRIMARY KEY,
+    [yearkotaz] INT NOT NULL,
+    [sh_F] NVARCHAR(20) NULL,
+    [Sh_San_f] NVARCHAR(20) NULL,
+    [Date_Factor] NVARCHAR(10) NULL,
+    [DATE_SYS] DATETIME NULL,
+    [kts] INT NOT NULL,
+    [N_P] INT NOT NULL,
+    [Name_P_N] NVARCHAR(100) NULL,
+    [Hs_C] DECIMAL(18,0) NOT NULL,
+    [NameHesab] NVARCHAR(200) NULL,
+    [Price_Factor] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [C_Total_B] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [price_factor_weight] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [TitleLevel1R_Tanzimat_Hesab_Kol] BIGINT NOT NULL DEFAULT 0,
+    [TitleLevel2R_Tanzimat_Hesab_Kol] BIGINT NOT NULL DEFAULT 0,
+    [TitleLevel3R_Tanzimat_Hesab_Kol] BIGINT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[Anbar] (
+    [idAnbar] INT NOT NULL PRIMARY KEY,
+    [NameAnbar] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[Kala] (
+    [idKala] INT NOT NULL PRIMARY KEY,
+    [NameKala] NVARCHAR(200) NULL,
+    [Barcod] NVARCHAR(50) NULL,
+    [PriceForush] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[GorouheKala] (
+    [idGorouheKala] INT NOT NULL PRIMARY KEY,
+    [NameGorouheKala] NVARCHAR(100) NULL,
+    [Barcod] NVARCHAR(50) NULL
+)
+GO
+CREATE TABLE [dbo].[MojodyKala] (
+    [idMojodyKala] INT NOT NULL PRIMARY KEY,
+    [ArzeKala] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[barcodepatternitem] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Recognition] INT NOT NULL,
+    [Field] NVARCHAR(50) NULL,
+    [Checked] BIT NOT NULL DEFAULT 0,
+    [Value] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[balancesetting] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [User_ID] INT NOT NULL,
+    [ScaleName] NVARCHAR(100) NULL,
+    [ScaleTCPAddress] NVARCHAR(50) NULL,
+    [PortNumber] INT NOT NULL,
+    [ProductionCode] INT NOT NULL,
+    [isActive] BIT NOT NULL DEFAULT 0,
+    [GUID] NVARCHAR(50) NULL,
+    [WeightTime] DATETIME NULL
+)
+GO
+CREATE TABLE [dbo].[cashrequest] (
+    [IDCashRequest] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IDLevelAFloat] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[levelafloatrelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IDLevelAFloat] INT NOT NULL,
+    [IDLevel] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[cnf] (
+    [code] NVARCHAR(50) NOT NULL PRIMARY KEY,
+    [txt] NVARCHAR(500) NULL
+)
+GO
+CREATE TABLE [dbo].[concourse] (
+    [concourseID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [concourseName] NVARCHAR(100) NULL,
+    [ConcourseRegCode] NVARCHAR(50) NULL,
+    [ConcourseOwnerName] NVARCHAR(100) NULL,
+    [ConcourseToOshareCode] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[useconcourse] (
+    [code] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [telID] BIGINT NOT NULL,
+    [concourseID] INT NOT NULL
+)
+GO
+CREATE VIEW [dbo].[viewUseConcourse] AS
+SELECT u.code, u.telID, c.concourseID, c.concourseName
+FROM useconcourse u INNER JOIN concourse c ON c.concourseID = u.concourseID
+GO
+CREATE TABLE [dbo].[codetropic] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [adad] INT NOT NULL DEFAULT 0,
+    [adad1] INT NOT NULL DEFAULT 0,
+    [Date] NVARCHAR(10) NULL,
+    [Time] NVARCHAR(8) NULL,
+    [Rsan_no] INT NOT NULL DEFAULT 0,
+    [Sharh] NVARCHAR(1000) NULL,
+    [strmark] NVARCHAR(50) NULL,
+    [username] NVARCHAR(50) NULL
+)
+GO
+CREATE TABLE [dbo].[hesab] (
+    [code] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [title] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[potential] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Dateg] INT NOT NULL,
+    [san_no] INT NOT NULL,
+    [substation] TINYINT NULL,
+    [bed] DECIMAL(18,2) NULL,
+    [bes] DECIMAL(18,2) NULL,
+    [Ost] DECIMAL(18,2) NULL
+)
+GO
+CREATE TABLE [dbo].[NoticeBoard] (
+    [NoticeBoard_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Subject] NVARCHAR(200) NULL,
+    [Message] NVARCHAR(MAX) NULL,
+    [User_ID_Sabt] INT NOT NULL,
+    [UserRoleName_Sabt] NVARCHAR(100) NULL,
+    [Date] NVARCHAR(10) NULL,
+    [Time] NVARCHAR(8) NULL,
+    [File_ID_Attach] INT NULL,
+    [Deactive] BIT NOT NULL DEFAULT 0,
+    [Roles] NVARCHAR(200) NULL,
+    [Owner_ID] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[NoticeBoardUser] (
+    [NoticeBoardUser_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [NoticeBoard_ID] INT NOT NULL,
+    [User_ID] INT NOT NULL,
+    [Status] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblchktemplate] (
+    [TblChkTemplateId] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] INT NOT NULL,
+    [Title] NVARCHAR(200) NULL
+)
+GO
+CREATE VIEW [dbo].[viewSMSTemplate] AS
+SELECT TblChkTemplateId AS ID, Title FROM tblchktemplate
+GO
+CREATE TABLE [dbo].[tblTickets] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Telephone_Code] NVARCHAR(50) NULL,
+    [SendDateTime] DATETIME NOT NULL,
+    [Comment] NVARCHAR(1000) NULL,
+    [Client_ID] INT NULL,
+    [ArchivesState_ID] INT NOT NULL,
+    [User_ID] INT NOT NULL,
+    [Template_ID] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[TelRelationship] (
+    [RelationID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TelID1] BIGINT NOT NULL,
+    [TelID2] BIGINT NOT NULL,
+    [TelRelationTypeID] INT NOT NULL,
+    [Comment] NVARCHAR(1000) NULL,
+    [Creator] INT NOT NULL,
+    [CreationDate] DATETIME NOT NULL
+)
+GO
+CREATE TABLE [dbo].[CRM_Relation] (
+    [RelationCode] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TelIDA] BIGINT NOT NULL,
+    [TelIDB] BIGINT NOT NULL,
+    [Comment] NVARCHAR(1000) NULL
+)
+GO
+CREATE TABLE [dbo].[Settings_Grid] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Grid_Code] INT NOT NULL,
+    [Column_Name] NVARCHAR(100) NULL,
+    [Column_Visible_Width] INT NOT NULL DEFAULT 100
+)
+GO
+CREATE TABLE [dbo].[type] (
+    [idtype] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [code] INT NOT NULL,
+    [codetype] INT NOT NULL DEFAULT 0,
+    [parentId] INT NULL,
+    [name] NVARCHAR(100) NULL,
+    [name2] NVARCHAR(100) NULL,
+    [image] NVARCHAR(200) NULL,
+    [Level1] NVARCHAR(50) NULL,
+    [Level2] NVARCHAR(50) NULL,
+    [Level3] NVARCHAR(50) NULL
+)
+GO
+CREATE TABLE [dbo].[Seyri] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tarikh] DATETIME NULL
+)
+GO
+CREATE TABLE [dbo].[ViewLevelAfloat] (
+    [code] INT NOT NULL,
+    [codeLevelAfloat] NVARCHAR(20) NULL,
+    [name] NVARCHAR(100) NULL,
+    [title] NVARCHAR(100) NULL,
+    [IDLevelAfloat] BIGINT NOT NULL,
+    [nameLevelAfloat] NVARCHAR(100) NULL,
+    [codeConcat] NVARCHAR(50) NULL,
+    [CodeHesab] BIGINT NOT NULL DEFAULT 0,
+    [CodeAfloat] INT NOT NULL DEFAULT 0,
+    [TAfloat] INT NOT NULL DEFAULT 0,
+    [IDTypeAfloat] TINYINT NOT NULL DEFAULT 0,
+    [nameTypeLevelAfloat] NVARCHAR(100) NULL,
+    [onvanTypeAfloat] NVARCHAR(100) NULL,
+    [CodeTitle] NVARCHAR(50) NULL,
+    [OnvanHT] NVARCHAR(100) NULL,
+    [Level1] NVARCHAR(50) NULL,
+    [Level2] NVARCHAR(50) NULL,
+    [Level3] NVARCHAR(50) NULL
+)
+GO
+CREATE TABLE [dbo].[SubAdvancedManufactoringFormula] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeFormul] BIGINT NOT NULL,
+    [CodeCala_a] INT NOT NULL,
+    [CodeCala_b] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[ViewCalaFilter] (
+    [id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [code_cala] INT NOT NULL,
+    [code_hesab] DECIMAL(18,0) NOT NULL,
+    [code_yektaShobe] INT NOT NULL DEFAULT 0,
+    [CalafGoroupCode] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[Pro_ViewPremium] (
+    [ID] DECIMAL(18,0) IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Pro_CodeConcat] NVARCHAR(50) NULL,
+    [Pro_NameConcat] NVARCHAR(100) NULL,
+    [Pro_CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Pro_NameHesab] NVARCHAR(200) NULL,
+    [Pro_MainCodeCala] INT NOT NULL,
+    [Pro_MainNameCala] NVARCHAR(200) NULL,
+    [Pro_PremiumCodeCala] INT NOT NULL,
+    [Pro_PremiumNameCala] NVARCHAR(200) NULL,
+    [Pro_FromValue] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Pro_ToValue] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Pro_PremiumValue] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[dorehshilat] (
+    [IDManage] INT NOT NULL PRIMARY KEY,
+    [codedoreh] NVARCHAR(50) NULL,
+    [name] NVARCHAR(100) NULL,
+    [Preamble] NVARCHAR(200) NULL,
+    [codelevelafloat] INT NOT NULL DEFAULT 0,
+    [fromdate] NVARCHAR(10) NULL,
+    [todate] NVARCHAR(10) NULL,
+    [accessname] NVARCHAR(100) NULL,
+    [updated] BIT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[dactor] (
+    [IDManage] INT NOT NULL PRIMARY KEY,
+    [update] NVARCHAR(200) NULL,
+    [updated] BIT NULL
+)
+GO
+CREATE TABLE [dbo].[viewCRMBasket] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Basket_IsDelete] BIT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[viewCRMParameter] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TemplateID] INT NOT NULL,
+    [ParameterName] NVARCHAR(100) NULL,
+    [strType] NVARCHAR(50) NULL
+)
+GO
+CREATE TABLE [dbo].[headerfactor] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TaxBillParentID] INT NULL
+)
+GO
+CREATE TABLE [dbo].[bank] (
+    [code] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[dastechek] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codeBank] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[clienteleclubgrouppattern] (
+    [code] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(100) NULL,
+    [IsActive] BIT NOT NULL DEFAULT 1,
+    [clienteleclubgrouppattern_clienteleclubprestigepattern] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[clienteleclubprestigepattern] (
+    [code] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[tel] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[teldetail] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[telmobile] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[telphone] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[crmcalltel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[crmticket] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[crmrelation] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[crmattach] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[possetting] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+-- First start: the administrator (user name admin, password admin), the current fiscal year and the company.
+INSERT INTO [dbo].[salmali] ([year_id], [title], [StartDate], [EndDate]) VALUES (1405, N'سال مالی 1405', N'1405/01/01', N'1405/12/29')
+GO
+INSERT INTO [dbo].[company] ([Moassese_Name], [Branch_Name], [MKod]) VALUES (N'شرکت', N'دفتر مرکزی', N'1')
+GO
+INSERT INTO [dbo].[user] ([user_name], [password], [Name], [Family], [IsAdmin], [year_id], [Ostan], [StoreCode]) VALUES (N'admin', N'admin', N'مدیر', N'سیستم', 1, 1405, 0, 0)
+GO
+INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTP', N'localhost')
+GO
+INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPort', N'25')
+GO
+INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
+GO
+INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
+GO

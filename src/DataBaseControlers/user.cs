@@ -1,0 +1,83 @@
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// A user of the program (table dbo.user). The company and fiscal-year values are filled by
+    /// LinqDataBaseDataContext.Login; the screens read some values under several names.
+    /// </summary>
+    [Table(Name = "dbo.user")]
+    public partial class user
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY")]
+        public int ID { get; set; }
+        [Column(DbType = "NVarChar(50) NOT NULL", CanBeNull = false)]
+        public string user_name { get; set; }
+        [Column(DbType = "NVarChar(50)")]
+        public string password { get; set; }
+        [Column(DbType = "NVarChar(50)")]
+        public string Name { get; set; }
+        [Column(DbType = "NVarChar(50)")]
+        public string Family { get; set; }
+        [Column(DbType = "Bit NOT NULL")]
+        public bool IsAdmin { get; set; }
+        /// <summary>The fiscal year the user works in.</summary>
+        [Column(DbType = "Int NOT NULL")]
+        public int year_id { get; set; }
+        [Column(DbType = "Int NOT NULL")]
+        public int Ostan { get; set; }
+        [Column(DbType = "Int NOT NULL")]
+        public int StoreCode { get; set; }
+
+        public string Moassese_Name { get; set; }
+        public string Branch_Name { get; set; }
+        public string MKod { get; set; }
+        public string StartDate { get; set; }
+        public string EndDate { get; set; }
+
+        public int User_ID { get { return ID; } }
+        public int UserID { get { return ID; } }
+        public int Id { get { return ID; } }
+        public int IDUser { get { return ID; } }
+        public string User_Name { get { return user_name; } }
+        public string UserName { get { return user_name; } }
+        public string LastName { get { return Family; } }
+        public int Sal { get { return year_id; } }
+    }
+
+    /// <summary>The company (table dbo.company): one row, read at login.</summary>
+    [Table(Name = "dbo.company")]
+    public partial class company
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY")]
+        public int ID { get; set; }
+        [Column(DbType = "NVarChar(100)")]
+        public string Moassese_Name { get; set; }
+        [Column(DbType = "NVarChar(100)")]
+        public string Branch_Name { get; set; }
+        [Column(DbType = "NVarChar(20)")]
+        public string MKod { get; set; }
+    }
+
+    /// <summary>A fiscal year (table dbo.salmali), Persian dates as text.</summary>
+    [Table(Name = "dbo.salmali")]
+    public partial class salmali
+    {
+        [Column(IsPrimaryKey = true, DbType = "Int NOT NULL")]
+        public int year_id { get; set; }
+        [Column(DbType = "NVarChar(50)")]
+        public string title { get; set; }
+        [Column(DbType = "NVarChar(10)")]
+        public string StartDate { get; set; }
+        [Column(DbType = "NVarChar(10)")]
+        public string EndDate { get; set; }
+    }
+
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<user> user { get { return GetTable<user>(); } }
+        public Table<company> companies { get { return GetTable<company>(); } }
+        public Table<salmali> salmalis { get { return GetTable<salmali>(); } }
+    }
+}
