@@ -72,8 +72,8 @@ namespace Elsanex
                 ListDasteChek.Clear();
                 // Books are matched to their bank by name, not by code, so every bank with that
                 // name contributes rows.
-                var q = from dasteChek in POSLinQ.Context.dastechek
-                        join bank in POSLinQ.Context.bank on dasteChek.codeBank equals bank.code
+                var q = from dasteChek in LinqDataBaseDataContext.CurrentContext.dastechek
+                        join bank in LinqDataBaseDataContext.CurrentContext.bank on dasteChek.codeBank equals bank.code
                         where bank.name == bankname 
                         select new { dasteChek, Bank = bank };
 

@@ -269,7 +269,7 @@ namespace Elsanex
 
             // This query is checked on its own first, then reused inside q3. q3 is run again in
             // its own ToAmin8BindingList call.
-            IQueryable<viewListBedBes> q = POSLinQ.Context.GetuspListBedBehkar(this.code_hesab, this.OnlyCode,
+            IQueryable<viewListBedBes> q = LinqDataBaseDataContext.CurrentContext.GetuspListBedBehkar(this.code_hesab, this.OnlyCode,
                 this.TitleLevelAfloat, this.OnlyMoinin, this.OnlyTafzel, this.date1.Replace("-","/"), this.date2.Replace("-", "/")
                 , ExpLevelAfloat, TableLevelAfloat);
             ListViewListBedBes = q.ToAmin8BindingList();
@@ -279,7 +279,7 @@ namespace Elsanex
                 throw new DalbenexException("اطلاعات طرف حساب پیدا نشد. لطفا با نماینده فروش شرکت نمونه تماس حاصل فرمایید.");
             #endregion AmalkardBazaryabi
 
-            var qLastDateSaleBuy = POSLinQ.Context.GetLastDateSaleBuy();
+            var qLastDateSaleBuy = LinqDataBaseDataContext.CurrentContext.GetLastDateSaleBuy();
 
             // Left join, so accounts with no sale or purchase record keep their row with a null
             // LastDateSaleBuy.
@@ -698,7 +698,7 @@ namespace Elsanex
 
             long code = amin8DataGridView1["ColumnCode", RowIndex].Value.CheckStringToInt64();
 
-            string LastDateFactorAfterTasvi = POSLinQ.Context.rktdocs
+            string LastDateFactorAfterTasvi = LinqDataBaseDataContext.CurrentContext.rktdocs
                 .Where(w => w.endDoc.ToDateTime("dd/MM/yyyy") >=
                     amin8DataGridView1["ColumnLastDateTasvi", RowIndex].Value.CheckStringToString().ToDateTime("dd/MM/yyyy"))
                 .Where(w => w.moeinOrTafziliCode == code)

@@ -117,7 +117,7 @@ namespace Elsanex
         void Fetch()
         {
             dgv.SuspendLayout();
-            lda = (from c in currentContext.clsViewMasrafTajmi where Exp.Compile()(c) select c).ToList();
+            lda = (from c in LinqDataBaseDataContext.CurrentContext.clsViewMasrafTajmi where Exp.Compile()(c) select c).ToList();
             dgv.DataSource = new BindingSource { DataSource = lda };
             dgv.ResumeLayout();
         }
@@ -425,7 +425,7 @@ namespace Elsanex
                     objclsExQuery.StrQuery = "Delete From TblTafsili_Masraf_Tajmi";
                     // Every row of TblTafsili_Masraf_Tajmi is deleted first, so afterwards the
                     // table holds only what this loop writes.
-                    currentContext.ExecuteQuery<char>(objclsExQuery.StrQuery);
+                    LinqDataBaseDataContext.CurrentContext.ExecuteQuery<char>(objclsExQuery.StrQuery);
 
                     // code_dst keeps the last positive column name seen; a name of 0 or less
                     // leaves the previous value. With columns "5" then "0", both iterations use 5.
@@ -502,7 +502,7 @@ namespace Elsanex
 
                                     // ExecuteCommand turns {0} to {4} into SQL parameters in
                                     // argument order, so the five values must stay in this order.
-                                    currentContext.ExecuteCommand(objclsExQuery.StrQuery,
+                                    LinqDataBaseDataContext.CurrentContext.ExecuteCommand(objclsExQuery.StrQuery,
                                                                   getCode_TafCal,
                                                                   Cod_kehsabbdCalculation,
                                                                   Code_kolkolCalculation,

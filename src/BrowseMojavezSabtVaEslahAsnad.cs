@@ -402,9 +402,9 @@ namespace Elsanex
                 this.SetPbFormValue(1, 0, "");
             }
 
-            // SaveChanges runs once after the whole request loop, before the progress form is
+            // SubmitChanges runs once after the whole request loop, before the progress form is
             // hidden.
-            periodContext.Current.SaveChanges();
+            LinqDataBaseDataContext.CurrentContext.SubmitChanges();
 
             this.HidePbForm();
 
@@ -531,7 +531,7 @@ namespace Elsanex
                 this.SetPbFormValue(1, 0, "");
             }
 
-            periodContext.Current.SaveChanges();
+            LinqDataBaseDataContext.CurrentContext.SubmitChanges();
 
             this.HidePbForm();
         }

@@ -34,7 +34,7 @@ namespace Elsanex
         /// A separate context from CurrentContext. Sharing goes through this one, while delete goes
         /// through CurrentContext, so the two do not share change tracking.
         /// </summary>
-        private LinqDataBaseDataContext db = LinqDataBaseDataContext.CurrentContext.CreateNew();
+        private LinqDataBaseDataContext db = new LinqDataBaseDataContext();
         /// <summary>
         /// Becomes true after the first successful Fetch; until then Ctrl+S refuses to toggle the
         /// filter panel.

@@ -176,11 +176,11 @@ namespace Elsanex
                     // throws, the rows are loaded again through FillStoredProcedure. Both calls
                     // pass the same date, with '-' replaced by '/', as the start and the end of
                     // the range.
-                    Dt_Mabdae.Load((IDataReader)POSLinQ.Context.CheckWasLoaded(code_hesab, Constant.SelectStoredProcedure, this.BedOrBes, NameHesab, this.date.Replace("-", "/"), this.date.Replace("-", "/")).GetDataReader());
+                    Dt_Mabdae.Load((IDataReader)LinqDataBaseDataContext.CurrentContext.CheckWasLoaded(code_hesab, Constant.SelectStoredProcedure, this.BedOrBes, NameHesab, this.date.Replace("-", "/"), this.date.Replace("-", "/")).GetDataReader());
                 }
                 catch
                 {
-                    Dt_Mabdae.SmartLoad((from ww in POSLinQ.Context.CheckWasLoaded(code_hesab, Constant.FillStoredProcedure, this.BedOrBes, NameHesab, this.date.Replace("-", "/"), this.date.Replace("-", "/"))
+                    Dt_Mabdae.SmartLoad((from ww in LinqDataBaseDataContext.CurrentContext.CheckWasLoaded(code_hesab, Constant.FillStoredProcedure, this.BedOrBes, NameHesab, this.date.Replace("-", "/"), this.date.Replace("-", "/"))
                                          select ww).ToList());
                 }
                 // Set only after the load, so sum() ignores the cell-change events raised while

@@ -237,7 +237,7 @@ namespace Elsanex
             dataGridView1.SuspendLayout();
             // Only warehouse, account and level code filter the rows. ToList runs the query once,
             // so the grid shows a snapshot that later database changes do not reach.
-            var AmaliatChek = currentContext.viewReportAmarFactor.Where(d => d.CodeAnbar == codeAnbar &&
+            var AmaliatChek = LinqDataBaseDataContext.CurrentContext.viewReportAmarFactor.Where(d => d.CodeAnbar == codeAnbar &&
                                                               d.CodeHesab == codeHesab &&
                                                               d.levelAfliat == codeLevelAfloat).ToList();
 

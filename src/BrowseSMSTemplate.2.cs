@@ -206,7 +206,7 @@ namespace Elsanex
             if (this.grdSMSTemplate.CurrentRow != null)
                 rowid = this.grdSMSTemplate.CurrentRow.RowIndex;
 
-            this.db = new LinqDataBaseDataContext(this.CurrentUser.Sal, this.CurrentUser.Ostan, this.ESetrr.EIsArchive);
+            this.db = new LinqDataBaseDataContext();
             
             // The sort key is a constant, so no column sets the row order.
             var query = db.viewSMSTemplate.OrderBy(Enredis => false);

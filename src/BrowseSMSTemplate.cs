@@ -140,7 +140,7 @@ namespace Elsanex
             FormState = pFormState;
             // Uses the caller's context when one is given, otherwise opens a new one. TblDB points
             // to the same context, so SetGrid queries it.
-            db = (pdb == null) ? new LinqDataBaseDataContext(GetDataBaseConnetionString()) : pdb;
+            db = (pdb == null) ? new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString) : pdb;
             TblDB = db;
             SetRunnerAccess();
             // The base keys are set first so that the local DefineKey can then replace the Enter

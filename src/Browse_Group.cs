@@ -96,7 +96,7 @@ namespace Elsanex
             dgv.SuspendLayout();
             // Rows come ordered by codeGroup. The search label is shown only when no group passes
             // the filter.
-            var v = from c in currentContext.clsViewGroup
+            var v = from c in LinqDataBaseDataContext.CurrentContext.clsViewGroup
                     where Exp.Compile()(c)
                     orderby c.codeGroup
                     select c;
@@ -147,11 +147,11 @@ namespace Elsanex
                 return;
             // The group must be looked up and its name kept before Remove, because removing the
             // current item moves Current to another row.
-            clsGroup obj = (clsGroup)currentContext.clsGroup.Where(c => c.codeGroup == lstbndGroup.Current.codeGroup).FirstOrDefault();
+            clsGroup obj = (clsGroup)LinqDataBaseDataContext.CurrentContext.clsGroup.Where(c => c.codeGroup == lstbndGroup.Current.codeGroup).FirstOrDefault();
             string NGroup = obj.NameGroup;
             lstbndGroup.Remove(lstbndGroup.Current);
-            currentContext.clsGroup.DeleteObject(obj);
-            currentContext.SaveChanges();
+            LinqDataBaseDataContext.CurrentContext.clsGroup.DeleteOnSubmit(obj);
+            LinqDataBaseDataContext.CurrentContext.SubmitChanges();
             lblSearch.Visible = lstbndGroup.Count == 0;
             // The log entry records the acting user's code and the deleted group's name.
             object[] Prams = { ESetrr.LogPath, Utilities.Classes.UserMessages.MessageVoilations.DeleteNameGroup, CUser.codeUser, NGroup, Utilities.Classes.UserMessages.NameForm.Browse, Utilities.Classes.UserMessages.DoneMessage.No };

@@ -30,7 +30,7 @@ namespace Elsanex
 
         public Browse_PorsantPattern(EnSetrr pESetrr, user PCurrentUser, FormState pformState, LinqDataBaseDataContext pdb = null)
         {
-            if (pdb == null) pdb = Shared.GetDb();
+            if (pdb == null) pdb = new LinqDataBaseDataContext();
             InitializeComponent();
             this.grdPorsantPattern.ApplyThemeOnGrid(dbAccess.mySetting);
             this.grpAll.ApplyThemeOnPanel(dbAccess.mySetting);

@@ -263,7 +263,7 @@ namespace Elsanex
             if (!CheckDbConnection())
                 CloseForm();
 
-            db = new LinqDataBaseDataContext(ConnectionString) { CurrentUser = pCurrentUser.Name };
+            db = new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString) { CurrentUser = pCurrentUser.Name };
             board.DefineObjects(db);
 
             if (!board.CheckClassIDs(this.ClassID))

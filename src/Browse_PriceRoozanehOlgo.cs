@@ -33,7 +33,7 @@ namespace Elsanex
         {
             InitializeComponent();
 
-            db = new LinqDataBaseDataContext(dbControler.TheConnectionStringLinq);
+            db = new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString);
             
             mode = PFS;
         }

@@ -467,7 +467,7 @@ namespace Elsanex
                         db.levelafloatrelations.DeleteOnSubmit(itemVisitor);
                         // Each delete is saved on its own, so a failure part way through keeps the
                         // deletes already saved.
-                        db.SaveChanges(this.CurrentUsers, SaveOptions.None);
+                        db.SubmitChanges();
                     }
                 }
 
@@ -491,7 +491,7 @@ namespace Elsanex
                     if (VS != null)
                     {
                         db.levelafloatrelations.DeleteOnSubmit(VS);
-                        db.SaveChanges(this.CurrentUsers, SaveOptions.None);
+                        db.SubmitChanges();
                     }
                 }
             }

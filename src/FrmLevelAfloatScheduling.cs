@@ -217,7 +217,7 @@ namespace Elsanex
                     {
                         // A single data context is handed to Deleted so both deletes go through
                         // it.
-                        DataBaseControlers.LinqDataBaseDataContext db = new DataBaseControlers.LinqDataBaseDataContext(CurrentUsers.GetConnection());
+                        DataBaseControlers.LinqDataBaseDataContext db = new DataBaseControlers.LinqDataBaseDataContext(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                         // The id cell must hold a boxed long; any other type makes this unboxing
                         // throw InvalidCastException, which the catch below reports.
                         Deleted((long)amin8DataGridView1.CurrentRow.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName].Value, db);
@@ -253,7 +253,7 @@ namespace Elsanex
                    eTaskDialogButton.yes | eTaskDialogButton.cancel,
                    eTaskDialogIcon.DeleteWarning, CurrentUsers.amin8Database) == eTaskDialogResult.yes)
                     {
-                        DataBaseControlers.LinqDataBaseDataContext db = new DataBaseControlers.LinqDataBaseDataContext(CurrentUsers.GetConnection());
+                        DataBaseControlers.LinqDataBaseDataContext db = new DataBaseControlers.LinqDataBaseDataContext(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                         Deleted((long)amin8DataGridView1.CurrentRow.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName].Value, db);
 
                         LevelAfloatScheduling = new levelafloatscheduling()

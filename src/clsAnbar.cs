@@ -8,7 +8,7 @@ namespace Elsanex
     {
         public void HidenCalaForLevelAfloat(EnSetrr pESetrr, user pCurrentUsers)
         {
-            using (LinqDataBaseDataContext db = Shared.GetDb())
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
                 try
                 {
                 }

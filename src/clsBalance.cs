@@ -12,7 +12,7 @@ namespace Elsanex
     {
         internal int AddEditDeleteBalance(EnSetrr pESetrr, user pCurrentUsers)
         {
-            using (LinqDataBaseDataContext db = Shared.GetDb())
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
             {
                 try
                 {
@@ -30,7 +30,7 @@ namespace Elsanex
         internal List<clsViewBalanceSetting> SelectBalance(int ID, EnSetrr ESetrr, user pCurrentUsers)
         {
             List<clsViewBalanceSetting> lst = new List<clsViewBalanceSetting>();
-            using (LinqDataBaseDataContext db = Shared.GetDb())
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
             {
                 try
                 {
@@ -47,7 +47,7 @@ namespace Elsanex
 
         internal int SyncPriceToBalance(EnSetrr pESetrr, user pCurrentUsers,ref Karin karin)
         {
-            using (LinqDataBaseDataContext db = Shared.GetDb())
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
             {
                 try
                 {
@@ -79,7 +79,7 @@ namespace Elsanex
         }
         internal void GetFactorFromBalance(EnSetrr pESetrr, user pCurrentUsers, ref Karin karin)
         {
-            using (LinqDataBaseDataContext db = Shared.GetDb())
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
             {
                 try
                 {

@@ -281,7 +281,7 @@ namespace Elsanex
                 var DBEntegal =
                     new LinqDataBaseDataContext(DBNewSal.Connection.ConnectionString, Global.mappingInformation);
 
-                var DBOld = Current.CreateNewDBContext();
+                var DBOld = new LinqDataBaseDataContext();
                 // The list is walked from its end in steps of two, and entry i goes into the
                 // voucher together with entry i - 1. Example: with 8 entries the voucher opens
                 // with entries 7 and 6, and i then moves to 5.
@@ -667,7 +667,7 @@ namespace Elsanex
                 {
                     var DBEntegal =
                         new LinqDataBaseDataContext(DBNewSal.Connection.ConnectionString, Global.mappingInformation);
-                    var DBOld = Current.CreateNewDBContext();
+                    var DBOld = new LinqDataBaseDataContext();
                     int i = ListThrong.Count - 1;
                     decimal ii = ListThrong[i];
                     while (i > 0)
@@ -777,7 +777,7 @@ namespace Elsanex
 
                 if (ESETRR != EnSetrr.Show)
                 {
-                    var DB = Current.CreateNewDBContext();
+                    var DB = new LinqDataBaseDataContext();
 
                     int objective;
                     var jj = new san_no.CodeSanadsType();

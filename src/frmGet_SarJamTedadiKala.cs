@@ -262,7 +262,7 @@ namespace Elsanex
             laCodeHesab.Visible = txtCodeHesab.Visible = labNameHesab.Visible = false;
             laCodeAnbar.Visible = txtCodeAnbar.Visible = labNameAnbar.Visible = false;
 
-            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext(dbControler.TheConnectionStringLinq))
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString))
             {
                 // Expects one type row with code 152. SingleOrDefault throws if several rows
                 // match.
@@ -447,7 +447,7 @@ namespace Elsanex
         private void btnRegister_Click(object sender, EventArgs e)
         {
             EvaluateForm();
-            LinqDataBaseDataContext db = new LinqDataBaseDataContext(dbControler.TheConnectionStringLinq);
+            LinqDataBaseDataContext db = new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString);
             // These lists hold the accepted values of element 1 when element 0 is 1, 2 and 3
             // respectively.
             List<decimal> lst1 = new List<decimal>() { 1, 2, 5, 6 };

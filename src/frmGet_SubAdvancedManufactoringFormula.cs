@@ -67,7 +67,7 @@ namespace Elsanex
 
 			// The data context carries the current user's name and is handed to board before the
 			// class-ID check, which runs against it.
-			db = new LinqDataBaseDataContext(ConnectionString) { CurrentUser = PCurrentUser.Name };
+			db = new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString) { CurrentUser = PCurrentUser.Name };
 			board.DefineObjects(db);
 
 			if (!board.CheckClassIDs(this.ClassID))

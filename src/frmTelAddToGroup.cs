@@ -45,7 +45,7 @@ namespace Elsanex
         private void frmTelAddToGroup_Load (object sender, EventArgs e)
         {
             // The context must be set before fetchConcourse, which queries through it.
-            this.db = this.DBCntx;
+            this.db = new LinqDataBaseDataContext();
             this.objDBSelects = new ClsDBSelects(this.db);
             this.objDBUseConcourse = new clsDBUseConcourse(this.db);
 

@@ -76,11 +76,6 @@ CREATE TABLE [dbo].[ViewFactorAmaliat] (
     [TitleLevel3R_Tanzimat_Hesab_Kol] BIGINT NOT NULL DEFAULT 0
 )
 GO
-CREATE TABLE [dbo].[Anbar] (
-    [idAnbar] INT NOT NULL PRIMARY KEY,
-    [NameAnbar] NVARCHAR(100) NULL
-)
-GO
 CREATE TABLE [dbo].[Kala] (
     [idKala] INT NOT NULL PRIMARY KEY,
     [NameKala] NVARCHAR(200) NULL,
@@ -167,8 +162,12 @@ CREATE TABLE [dbo].[codetropic] (
 GO
 CREATE TABLE [dbo].[hesab] (
     [code] DECIMAL(18,0) NOT NULL PRIMARY KEY,
-    [title] NVARCHAR(200) NULL
+    [title] NVARCHAR(200) NULL,
+    [Code_Hesab_kol] DECIMAL(18,0) NULL
 )
+GO
+CREATE VIEW [dbo].[viewhesab] AS
+SELECT code, title AS onvan, code AS Code_hesab, Code_Hesab_kol, title AS Name_Hesab FROM hesab
 GO
 CREATE TABLE [dbo].[potential] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -369,6 +368,26 @@ GO
 CREATE TABLE [dbo].[clienteleclubprestigepattern] (
     [code] INT NOT NULL PRIMARY KEY,
     [name] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[store] (
+    [Code] INT NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(100) NULL,
+    [Type] INT NOT NULL DEFAULT 0,
+    [AnbardariAddam] BIT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[anbar] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [code_cala] INT NOT NULL,
+    [name] NVARCHAR(200) NULL,
+    [fanni] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[factor] (
+    [factor] INT NOT NULL,
+    [kh_for] INT NOT NULL,
+    PRIMARY KEY ([factor], [kh_for])
 )
 GO
 CREATE TABLE [dbo].[tel] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)

@@ -28,6 +28,7 @@ namespace DataBaseControlers
         public Table<viewUseConcourse> viewUseConcourses { get { return GetTable<viewUseConcourse>(); } }
         public Table<codetropic> codetropic { get { return GetTable<codetropic>(); } }
         public Table<hesab> hesabs { get { return GetTable<hesab>(); } }
+        public Table<viewhesab> viewhesabs { get { return GetTable<viewhesab>(); } }
         public Table<potential> potentials { get { return GetTable<potential>(); } }
         public Table<NoticeBoard> NoticeBoards { get { return GetTable<NoticeBoard>(); } }
         public Table<NoticeBoardUser> NoticeBoardUsers { get { return GetTable<NoticeBoardUser>(); } }
@@ -120,11 +121,12 @@ namespace DataBaseControlers
         public int recIndex { get { return R_F; } }
     }
 
-    [Table(Name = "dbo.Anbar")]
+    /// <summary>A warehouse's number and name, read from dbo.anbar.</summary>
+    [Table(Name = "dbo.anbar")]
     public partial class Anbar
     {
-        [Column(IsPrimaryKey = true)] public int idAnbar { get; set; }
-        [Column] public string NameAnbar { get; set; }
+        [Column(Name = "ID", IsPrimaryKey = true, IsDbGenerated = true)] public int idAnbar { get; set; }
+        [Column(Name = "name")] public string NameAnbar { get; set; }
     }
 
     [Table(Name = "dbo.Kala")]
@@ -247,6 +249,27 @@ namespace DataBaseControlers
     {
         [Column(IsPrimaryKey = true)] public decimal code { get; set; }
         [Column] public string title { get; set; }
+        [Column] public decimal? Code_Hesab_kol { get; set; }
+    }
+
+    /// <summary>
+    /// An account with its title (view dbo.viewhesab over dbo.hesab); bed, bes, date and LayerLen carry a
+    /// screen's figures for the account.
+    /// </summary>
+    [Table(Name = "dbo.viewhesab")]
+    public partial class viewhesab
+    {
+        [Column(IsPrimaryKey = true)] public decimal code { get; set; }
+        [Column] public string onvan { get; set; }
+        [Column] public decimal Code_hesab { get; set; }
+        [Column] public decimal? Code_Hesab_kol { get; set; }
+        [Column] public string Name_Hesab { get; set; }
+        public long Code { get { return (long)code; } set { code = value; } }
+        public string Onvan { get { return onvan; } set { onvan = value; } }
+        public decimal bed { get; set; }
+        public decimal bes { get; set; }
+        public DateTime? date { get; set; }
+        public int LayerLen { get; set; }
     }
 
     /// <summary>An opening balance line carried into a new year (table dbo.potential).</summary>
@@ -510,6 +533,34 @@ namespace DataBaseControlers
     {
         [Column(IsPrimaryKey = true)] public int code { get; set; }
         [Column] public string name { get; set; }
+    }
+
+    /// <summary>A warehouse or showroom (table dbo.store).</summary>
+    [Table(Name = "dbo.store")]
+    public partial class store
+    {
+        [Column(IsPrimaryKey = true)] public int Code { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public int Type { get; set; }
+        [Column] public bool AnbardariAddam { get; set; }
+    }
+
+    /// <summary>An item's stock line in a warehouse (table dbo.anbar).</summary>
+    [Table(Name = "dbo.anbar")]
+    public partial class anbar
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int code_cala { get; set; }
+        [Column] public string name { get; set; }
+        [Column] public string fanni { get; set; }
+    }
+
+    /// <summary>An invoice (table dbo.factor): its number and whether it is a purchase or a sale (kh_for).</summary>
+    [Table(Name = "dbo.factor")]
+    public partial class factor
+    {
+        [Column(Name = "factor", IsPrimaryKey = true)] public int factor1 { get; set; }
+        [Column(IsPrimaryKey = true)] public int kh_for { get; set; }
     }
 
     // Types the screens name for rows of tables they pass along but don't read here.

@@ -364,7 +364,7 @@ namespace Elsanex.Menu__Cost {
                 ListCostEstimateKalaMasrafi = objUTCostEstimateKalaMasrafi.GetFillViewCostEstimateKalaMasrafi(parentCodeCala, costWorkStation_ID, costProduct_ID, countWorkDay, dailyWorkTime, yearlyWorkTime, CodeCala2, yearlyCapacity,ref ekw);
                 lstbndCostEstimateKalaMasrafi = new Amin8BindingList<clsViewCostEstimateKalaMasrafi>(ListCostEstimateKalaMasrafi);
                 bndCostEstimateKalaMasrafi.DataSource = lstbndCostEstimateKalaMasrafi;
-                ListViewCnfHesab = (from Acnf in Program.db.ViewCnfHesabs
+                ListViewCnfHesab = (from Acnf in LinqDataBaseDataContext.CurrentContext.ViewCnfHesabs
                                     where Acnf.HesabType == 1
                                     select Acnf).ToList();
 
@@ -516,7 +516,7 @@ namespace Elsanex.Menu__Cost {
                     // A material is added only if no record exists yet for this workstation,
                     // product and material code; choosing a duplicate ends the loop without a
                     // message.
-                    if(Program.db.CostEstimateKalaMasrafis.Where(a => a.CostWorkStation_ID == costWorkStation_ID && a.CostProduct_ID == costProduct_ID && a.Code_Kala==codeKala).Count() < 1) {
+                    if(LinqDataBaseDataContext.CurrentContext.CostEstimateKalaMasrafis.Where(a => a.CostWorkStation_ID == costWorkStation_ID && a.CostProduct_ID == costProduct_ID && a.Code_Kala==codeKala).Count() < 1) {
                         objUTCostEstimateKalaMasrafi.AddCostEstimateKalaMasrafi(costWorkStation_ID, costProduct_ID, VCostEstimateKalaMasrafi.Code_cala, countWorkDay, dailyWorkTime, yearlyWorkTime, ekw);
                         btnChooseKala_Click(null, null);
                     }

@@ -271,7 +271,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             // Adding and removing rows are always cancelled, so the report cannot be edited from
             // the grid.
-            lstbndKalaForoushBazaryab = new Amin8BindingList<clsViewZayatStonInLineDomain>().WithAdding((sender, e) => e.Value = new clsViewZayatStonInLineDomain(CurrentUser, DataBase.AminDataSet, DataBase.AminDataContext), (sender, e) => e.Cancel = true).WithRemoving((sender, e) => e.Cancel = true).WithEditing().WithFiltering(filterMethod).WithSorting().WithSummaries();
+            lstbndKalaForoushBazaryab = new Amin8BindingList<clsViewZayatStonInLineDomain>().WithAdding((sender, e) => e.Value = new clsViewZayatStonInLineDomain(CurrentUser, DataBase.AminDataSet, LinqDataBaseDataContext.CurrentContext), (sender, e) => e.Cancel = true).WithRemoving((sender, e) => e.Cancel = true).WithEditing().WithFiltering(filterMethod).WithSorting().WithSummaries();
 
             DataBase.LocalForceRefreshByTableName(true, "ViewZayatStonInLineDomain");
             // The title includes nameDomain and is rebuilt on every refresh.
@@ -279,7 +279,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.Text = title;
             // Only non-deleted rows whose CostDomainType_ID equals the CostDomain_ID given to the
             // constructor.
-            lstbndKalaForoushBazaryab = DataBase.AminDataContext.ViewZayatStonInLineDomains.Where(v => v.IsDeleted == false).Where(v => v.CostDomainType_ID == CostDomain_ID).ToSuperBindingList();
+            lstbndKalaForoushBazaryab = LinqDataBaseDataContext.CurrentContext.ViewZayatStonInLineDomains.Where(v => v.IsDeleted == false).Where(v => v.CostDomainType_ID == CostDomain_ID).ToSuperBindingList();
             // Filtering runs on the rows already loaded, without going back to the database.
             lstbndKalaForoushBazaryab.BeforeFiltering += (sender, e) => e.FilterAction = OperationType.Filter;
 
@@ -290,7 +290,7 @@ namespace Elsanex.Menu__Cost.ReportCost
                 DataBase.LocalForceRefreshByTableName(true, "ViewZayatStonInLineDomain");
                 title = "   آمار زایات اشتون در خط تولید" + " " + "" + nameDomain + " در بازه زمانی فعالیت مکانیزه";
                 this.Text = title;
-                return DataBase.AminDataContext.ViewZayatStonInLineDomains.Where(v => !v.IsDeleted).ToSuperList(filterMethod("", TextFind.Text, FilterOperand.EqualTo));
+                return LinqDataBaseDataContext.CurrentContext.ViewZayatStonInLineDomains.Where(v => !v.IsDeleted).ToSuperList(filterMethod("", TextFind.Text, FilterOperand.EqualTo));
             };
 
             BindingSource1.DataSource = lstbndKalaForoushBazaryab;

@@ -287,7 +287,7 @@ namespace Elsanex.Menu__EShop.Setting
                 // Adding and removing rows are cancelled whenever mbtnDeleteRow is hidden, which
                 // keeps the list read-only in that state.
                 AList = new Amin8BindingList<ClsViewSetSendKalaInWeb>()
-                    .WithAdding((sender, e) => e.Value = new ClsViewSetSendKalaInWeb(CurrentUser, DataBase.AminDataSet, DataBase.AminDataContext),
+                    .WithAdding((sender, e) => e.Value = new ClsViewSetSendKalaInWeb(CurrentUser, DataBase.AminDataSet, LinqDataBaseDataContext.CurrentContext),
                         (sender, e) => { if (mbtnDeleteRow.Visible == false) e.Cancel = true; })
                     .WithRemoving((sender, e) => { if (mbtnDeleteRow.Visible == false) e.Cancel = true; })
                     .WithEditing()
@@ -302,7 +302,7 @@ namespace Elsanex.Menu__EShop.Setting
             AList.RefreshRequested += (sender, e) =>
             {
                 DataBase.LocalForceRefreshByTableName(true, "ViewSetSendKalaInWeb");
-                return DataBase.AminDataContext.ViewSetSendKalaInWebs.Where(v => !v.IsDeleted)
+                return LinqDataBaseDataContext.CurrentContext.ViewSetSendKalaInWebs.Where(v => !v.IsDeleted)
                     .ToSuperList(filterMethod("Expr1", TextFind.Text, FilterOperand.EqualTo));
             };
 

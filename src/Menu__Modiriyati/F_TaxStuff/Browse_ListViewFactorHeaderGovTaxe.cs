@@ -503,12 +503,14 @@ new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("");
             var v = dataGridView1.CurrentRow.DataBoundItem as clsViewFactorHeaderGovTaxe;
             if (v != null)
             {
-                Elsanex_Context cntx = new Elsanex_Context();
+                LinqDataBaseDataContext cntx = new LinqDataBaseDataContext();
                 try
                 {
                     var headerFactor = cntx.headerfactor.Single(z => z.ID == v.ID);
                     headerFactor.TaxBillParentID = v.BillingID;
-                    if (cntx.SaveChanges() > 0)
+                    int changes = cntx.GetChangeSet().Updates.Count;
+                    cntx.SubmitChanges();
+                    if (changes > 0)
                     {
                         var vnew = DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe.GetByID(v.ID);
 
@@ -534,7 +536,7 @@ new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("");
 
             if ((lstbndF.Current != null) && !dataGridView1.Focused)
             {
-                using (Elsanex_Context db = new Elsanex_Context())
+                using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
                 {
 
                     headerfactor currentHeaderFactor = ((DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe)lstbndF.Current).ID.GetHeaderFactor(db);

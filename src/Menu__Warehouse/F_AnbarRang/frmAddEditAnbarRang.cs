@@ -682,7 +682,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
         /// </summary>
         private void setMaxID()
         {
-            DataBaseControlers.Amin8DataClassesDataContext objDc = new Amin8DataClassesDataContext();
+            DataBaseControlers.LinqDataBaseDataContext objDc = new LinqDataBaseDataContext();
             using (SqlConnection sqlConnection1 = new SqlConnection(objDc.Connection.ConnectionString))
             {
                 SqlCommand cmd = new SqlCommand();

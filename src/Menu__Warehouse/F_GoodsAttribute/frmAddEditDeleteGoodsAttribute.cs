@@ -66,15 +66,15 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         #endregion
 
         /// <summary>
-        /// Starts in Edit status. Both data helpers are built on the same AcntEntity context as the
-        /// form, so their pending changes are written by the single SaveChanges in SaveData.
+        /// Starts in Edit status. Both data helpers are built on the shared LinqDataBaseDataContext.CurrentContext, as is the
+        /// form, so their pending changes are written by the single SubmitChanges in SaveData.
         /// </summary>
         public frmAddEditDeleteGoodsAttribute(Utilities.EnSetrr pESetrr, user pCurrentUser)
         {
             this.ESetrr = pESetrr;
             this.Status = Utilities.FormStatus.Edit;
-            objDBGoodsAttribute = new DataBaseControlers.Class.F_GoodsAttribute.clsDBGoodsAttribute((DataBaseControlers.Amin8DBEntities)this.AcntEntity);
-            objDBGoodsAttributeDetails = new DataBaseControlers.Class.F_GoodsAttribute.clsDBGoodsAttributeDetails((DataBaseControlers.Amin8DBEntities)this.AcntEntity);
+            objDBGoodsAttribute = new DataBaseControlers.Class.F_GoodsAttribute.clsDBGoodsAttribute(LinqDataBaseDataContext.CurrentContext);
+            objDBGoodsAttributeDetails = new DataBaseControlers.Class.F_GoodsAttribute.clsDBGoodsAttributeDetails(LinqDataBaseDataContext.CurrentContext);
             this.CurrentUser = pCurrentUser;
             InitializeComponent();
         }
@@ -567,7 +567,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
                 return false;
             }
 
-            this.AcntEntity.SaveChanges();
+            LinqDataBaseDataContext.CurrentContext.SubmitChanges();
             // The log entry always carries Edit, whatever the actual status was.
             this.LogError2dw(Utilities.FormStatus.Edit, " OnDoSave");
             return true;
@@ -596,7 +596,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             }
 
             // The duplicate test is given the ID in TxtID along with the trimmed name.
-            if (!DataBaseControlers.Class.FV.GoodsAttribute.TitleIsValid(this.TxtID.IntV.Value, txtName.Text.Trim(), this.AcntEntity))
+            if (!DataBaseControlers.Class.FV.GoodsAttribute.TitleIsValid(this.TxtID.IntV.Value, txtName.Text.Trim(), LinqDataBaseDataContext.CurrentContext))
             {
                 this.msg.Information(rm.GetString("Msg_DupAttribName_S", ci));
                 this.txtName.Select();
@@ -734,10 +734,10 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 
 
             int id = int.Parse(this.TxtOldID.Text);
-            // ExecuteStoreQuery sends the {0} placeholder as a command parameter, not as spliced
+            // ExecuteQuery sends the {0} placeholder as a command parameter, not as spliced
             // text.
             sql = "select * from goodsattribute where ID={0}";
-            goodsattribute orderedProduct = this.AcntEntity.ExecuteStoreQuery<goodsattribute>(sql, id).FirstOrDefault();
+            goodsattribute orderedProduct = LinqDataBaseDataContext.CurrentContext.ExecuteQuery<goodsattribute>(sql, id).FirstOrDefault();
 
             if (showMessage && orderedProduct == null)
             {

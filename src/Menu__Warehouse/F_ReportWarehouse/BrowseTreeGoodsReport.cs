@@ -202,7 +202,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             List<clsViewTreeGoodsReport> q;
             if (ChBoxShowAllKala.PropChecked == true)
             {
-                q = new Amin8DataClassesDataContext().spGetAllKala__Goods_Report().ToList().OrderBy(a => a.PropCodeCala).ToList();
+                q = new LinqDataBaseDataContext().spGetAllKala__Goods_Report().ToList().OrderBy(a => a.PropCodeCala).ToList();
                 setDataSource(q);
             }
             else
@@ -212,7 +212,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
                 // The stored-procedure result is enumerated in memory, so AsQueryable runs this
                 // filter as compiled .NET code. That is what lets the filter call
                 // ReplaceArabicCharacters, which has no SQL translation.
-                q = new Amin8DataClassesDataContext().spGetAllKala__Goods_Report().AsQueryable().Where(filterMethod("", filterString, FilterOperand.start)).ToList();
+                q = new LinqDataBaseDataContext().spGetAllKala__Goods_Report().AsQueryable().Where(filterMethod("", filterString, FilterOperand.start)).ToList();
                 setDataSource(q);
             }
         }
@@ -276,7 +276,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
         {
             tvTypeIsBusy = true;
 
-            List<type> lstType = new Amin8DataClassesDataContext().types.
+            List<type> lstType = new LinqDataBaseDataContext().types.
                 Where(p => p.parentId == null).OrderBy(a => a.codetype).ToList();
 
             tvType.Nodes.Clear();
@@ -426,7 +426,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
                     return;
                 }
 
-                var q = new DataBaseControlers.Amin8DataClassesDataContext().
+                var q = new DataBaseControlers.LinqDataBaseDataContext().
                         spGetAllKala__Goods_Report().Where(g => g.PropCodeType == codeGorouh).ToList();
                 fetch();
                 setDataSource(q);

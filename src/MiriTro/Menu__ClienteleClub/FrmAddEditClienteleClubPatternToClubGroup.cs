@@ -92,7 +92,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 if (!string.IsNullOrEmpty(ID))
                 {
                     long codeID = Convert.ToInt64(ID);
-                    rec = DataBase.db.clienteleclubgrouppattern.Where(a => a.code == codeID).FirstOrDefault();
+                    rec = LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.Where(a => a.code == codeID).FirstOrDefault();
                 }
                 txtGroupID.Text = "1000";
                 var reg1 = new Regex(@"[^\d]");
@@ -103,7 +103,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 if (sb != null)
                 {
                     Int64 codeid1 = Convert.ToInt64(sb);
-                    rec = DataBase.db.clienteleclubgrouppattern.Where(a => a.code == codeid1).FirstOrDefault();
+                    rec = LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.Where(a => a.code == codeid1).FirstOrDefault();
                 }
                 LabGroupName.Text += " " + rec.name;
                 setGrid();
@@ -141,8 +141,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             }
             else if (loadeData == true)
             {
-                amin8DataGridView1.DataSource = DataBase.db.clienteleclubgrouppattern.ToList();
-                AListClubPattern = new Amin8BindingList<clienteleclubprestigepattern>(DataBase.db.clienteleclubprestigepattern.ToList());
+                amin8DataGridView1.DataSource = LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.ToList();
+                AListClubPattern = new Amin8BindingList<clienteleclubprestigepattern>(LinqDataBaseDataContext.CurrentContext.clienteleclubprestigepattern.ToList());
                 amin8DataGridView1.AddItems(AListClubPattern);
             }
             // Always cleared, so a later call with SetData cannot apply the same edits twice.
@@ -253,13 +253,13 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 if (sb != null)
                 {
                     var codeid1 = Convert.ToInt64(sb);
-                    var rec = DataBase.db.clienteleclubgrouppattern.Where(a => a.code == codeid1).FirstOrDefault();
+                    var rec = LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.Where(a => a.code == codeid1).FirstOrDefault();
                     txtGroupID.Text = rec.code.ToString();
                     var getPrestigeCode = rec.clienteleclubgrouppattern_clienteleclubprestigepattern.Where(p => p.code == rec.code).Select(a => a.clienteleclubprestigepattern_code).ToList();
                     // This query is deferred, so it runs again for each grid row, and every
                     // element issues its own database lookup.
                     var query = (from s in getPrestigeCode
-                                 where s == DataBase.db.clienteleclubprestigepattern.Where(a => a.code == s).Select(a => a.code).FirstOrDefault()
+                                 where s == LinqDataBaseDataContext.CurrentContext.clienteleclubprestigepattern.Where(a => a.code == s).Select(a => a.code).FirstOrDefault()
                                  select s);
                     foreach (var item in amin8DataGridView1.getGridEx().GetRows())
                     {
@@ -380,7 +380,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                         if (sb != null)
                         {
                             var codeid1 = Convert.ToInt64(sb);
-                            rec = DataBase.db.clienteleclubgrouppattern.Where(a => a.code == codeid1).FirstOrDefault();
+                            rec = LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.Where(a => a.code == codeid1).FirstOrDefault();
                         }
                         foreach (var item in AListClubPattern.Where(p => p.IsDefault).ToList())
                         {
@@ -400,7 +400,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                                 {
                                     rec.code = item3.code;
                                     rec.IsActive = item3.IsActive;
-                                    DataBase.db.clienteleclubgrouppattern.InsertOnSubmit(item3);
+                                    LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.InsertOnSubmit(item3);
                                 }
 
                             }

@@ -275,7 +275,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport
 
                 // The context is disposed when this block ends, so every row is copied into the
                 // binding list inside it.
-                using (DataBaseControlers.DB dbContext = new DataBaseControlers.DB(BL.GetCompanyConnectionString()))
+                using (LinqDataBaseDataContext dbContext = new LinqDataBaseDataContext())
                 {
 
                     var clsViewClienteleClubTownship_Buy_Prestigees = dbContext.mGetAllClienteleClubTownship_Buy_Prestige();
