@@ -197,6 +197,7 @@ CREATE TABLE [dbo].[NoticeBoardUser] (
     [NoticeBoardUser_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [NoticeBoard_ID] INT NOT NULL,
     [User_ID] INT NOT NULL,
+    [Sharer_ID] INT NOT NULL DEFAULT 0,
     [Status] INT NOT NULL DEFAULT 0
 )
 GO
@@ -388,6 +389,40 @@ CREATE TABLE [dbo].[factor] (
     [factor] INT NOT NULL,
     [kh_for] INT NOT NULL,
     PRIMARY KEY ([factor], [kh_for])
+)
+GO
+CREATE TABLE [dbo].[clsGroup] (
+    [codeGroup] INT NOT NULL PRIMARY KEY,
+    [NameGroup] NVARCHAR(100) NULL
+)
+GO
+CREATE VIEW [dbo].[clsViewGroup] AS
+SELECT codeGroup, NameGroup FROM clsGroup
+GO
+CREATE TABLE [dbo].[CostEstimateKalaMasrafi] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostWorkStation_ID] BIGINT NOT NULL,
+    [CostProduct_ID] BIGINT NOT NULL,
+    [Code_Kala] BIGINT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[cnfhesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeHesab] DECIMAL(18,0) NOT NULL,
+    [HesabType] INT NOT NULL
+)
+GO
+CREATE VIEW [dbo].[ViewCnfHesab] AS
+SELECT ID, CodeHesab, HesabType FROM cnfhesab
+GO
+CREATE TABLE [dbo].[clsPriceRoozanehOlgo] (
+    [code] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[drsubagent] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codeafloat] NVARCHAR(50) NULL
 )
 GO
 CREATE TABLE [dbo].[tel] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)

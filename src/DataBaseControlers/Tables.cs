@@ -54,6 +54,12 @@ namespace DataBaseControlers
         public Table<dastechek> dastechek { get { return GetTable<dastechek>(); } }
         public Table<clienteleclubgrouppattern> clienteleclubgrouppattern { get { return GetTable<clienteleclubgrouppattern>(); } }
         public Table<clienteleclubprestigepattern> clienteleclubprestigepattern { get { return GetTable<clienteleclubprestigepattern>(); } }
+        public Table<clsGroup> clsGroup { get { return GetTable<clsGroup>(); } }
+        public Table<clsViewGroup> clsViewGroup { get { return GetTable<clsViewGroup>(); } }
+        public Table<CostEstimateKalaMasrafi> CostEstimateKalaMasrafis { get { return GetTable<CostEstimateKalaMasrafi>(); } }
+        public Table<ViewCnfHesab> ViewCnfHesabs { get { return GetTable<ViewCnfHesab>(); } }
+        public Table<clsPriceRoozanehOlgo> clsPriceRoozanehOlgo { get { return GetTable<clsPriceRoozanehOlgo>(); } }
+        public Table<drsubagent> drsubagents { get { return GetTable<drsubagent>(); } }
     }
 
     [Table(Name = "dbo.Anbar_Details")]
@@ -307,6 +313,7 @@ namespace DataBaseControlers
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int NoticeBoardUser_ID { get; set; }
         [Column] public int NoticeBoard_ID { get; set; }
         [Column] public int User_ID { get; set; }
+        [Column] public int Sharer_ID { get; set; }
         [Column] public int Status { get; set; }
     }
 
@@ -561,6 +568,55 @@ namespace DataBaseControlers
     {
         [Column(Name = "factor", IsPrimaryKey = true)] public int factor1 { get; set; }
         [Column(IsPrimaryKey = true)] public int kh_for { get; set; }
+    }
+
+    /// <summary>A group of the program's users or items (table dbo.clsGroup).</summary>
+    [Table(Name = "dbo.clsGroup")]
+    public partial class clsGroup
+    {
+        [Column(IsPrimaryKey = true)] public int codeGroup { get; set; }
+        [Column] public string NameGroup { get; set; }
+    }
+
+    [Table(Name = "dbo.clsViewGroup")]
+    public partial class clsViewGroup
+    {
+        [Column(IsPrimaryKey = true)] public int codeGroup { get; set; }
+        [Column] public string NameGroup { get; set; }
+    }
+
+    /// <summary>A material a product uses at a workstation, for the cost estimate (table dbo.CostEstimateKalaMasrafi).</summary>
+    [Table(Name = "dbo.CostEstimateKalaMasrafi")]
+    public partial class CostEstimateKalaMasrafi
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public long CostWorkStation_ID { get; set; }
+        [Column] public long CostProduct_ID { get; set; }
+        [Column] public long Code_Kala { get; set; }
+    }
+
+    /// <summary>A control account of the settings with its kind (view dbo.ViewCnfHesab).</summary>
+    [Table(Name = "dbo.ViewCnfHesab")]
+    public partial class ViewCnfHesab
+    {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public decimal CodeHesab { get; set; }
+        [Column] public int HesabType { get; set; }
+    }
+
+    /// <summary>A daily price pattern (table dbo.clsPriceRoozanehOlgo).</summary>
+    [Table(Name = "dbo.clsPriceRoozanehOlgo")]
+    public partial class clsPriceRoozanehOlgo
+    {
+        [Column(IsPrimaryKey = true)] public int code { get; set; }
+        [Column] public string name { get; set; }
+    }
+
+    [Table(Name = "dbo.drsubagent")]
+    public partial class drsubagent
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string codeafloat { get; set; }
     }
 
     // Types the screens name for rows of tables they pass along but don't read here.
