@@ -59,7 +59,7 @@ namespace DataBaseControlers
             {
                 if (connectionString == null)
                 {
-                    string text = Setting?.ConnectionString ?? @"Data Source=.;AttachDbFilename=|DataDirectory|\Elsanex.mdf;Integrated Security=True";
+                    string text = Setting?.ConnectionString ?? @"AttachDbFilename=|DataDirectory|\Elsanex.mdf;Integrated Security=True";
                     string folder = AppDomain.CurrentDomain.GetData("DataDirectory") as string
                         ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex");
                     if (text.Contains("|DataDirectory|"))
