@@ -268,7 +268,7 @@ namespace Elsanex
                 }
                 else
                 {
-                    GlobalFrm GlobalFrmDialog = new GlobalFrm(this, "AddingRowToReservation", ProgramData.m_ConnectionString, ProgramData.m_lastVersion, ProgramData.m_SetrPath, ProgramData.m_currentUser, ProgramData.m_ESetrr);
+                    GlobalFrm GlobalFrmDialog = new GlobalFrm(this, "AddingRowToReservation", DataBaseControlers.LinqDataBaseDataContext.ConnectionString, ProgramData.m_lastVersion, ProgramData.m_SetrPath, ProgramData.m_currentUser, ProgramData.m_ESetrr);
                     // The shared AddingRowToReservation object is filled after the GlobalFrm is
                     // created and before InitialForm runs. It carries the grid, page and font
                     // sizes, state, report name and table.
@@ -301,7 +301,7 @@ namespace Elsanex
             }
             else
             {
-                GlobalFrm GlobalFrmDialog = new GlobalFrm(this, "AddingRowToReservation", ProgramData.m_ConnectionString, ProgramData.m_lastVersion, ProgramData.m_SetrPath, ProgramData.m_currentUser, ProgramData.m_ESetrr);
+                GlobalFrm GlobalFrmDialog = new GlobalFrm(this, "AddingRowToReservation", DataBaseControlers.LinqDataBaseDataContext.ConnectionString, ProgramData.m_lastVersion, ProgramData.m_SetrPath, ProgramData.m_currentUser, ProgramData.m_ESetrr);
                 ProgramData.AddingRowToReservation.grdList = grdReports;
                 ProgramData.AddingRowToReservation.sizePage = this.sizePage;
                 ProgramData.AddingRowToReservation.sizeFont = this.sizeFont;

@@ -122,7 +122,7 @@ namespace Elsanex
             // In the designer nothing is queried and the grid stays unbound.
             if (!this.DesignMode)
             {
-                var con = new SqlConnection(DataBaseControlers.SetrrDataBase.ConnectionString.ConnectionString);
+                var con = new SqlConnection(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                 con.Open();
 
                 SqlCommand cmd = new SqlCommand("SELECT * FROM VIEW_ShenavarNimeHesabMarkaz WHERE code_hesab=@hesab", con);

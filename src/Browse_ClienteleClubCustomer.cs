@@ -171,7 +171,7 @@ namespace Elsanex
 
             // The query runs when the foreach below enumerates it. Rows arrive in the order the
             // source returns them.
-            var query = from p in Utilities.Utility.ConnectionInformation.dbSource.TFClienteleClubCustomer()
+            var query = from p in DataBaseControlers.LinqDataBaseDataContext.CurrentContext.TFClienteleClubCustomer()
 
                         select new
                         {

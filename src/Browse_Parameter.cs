@@ -372,7 +372,7 @@ namespace Elsanex
         private void fetch()
         {
             // Reloads from the database and rebinds, replacing any search or sort view.
-            lst_parameters = clsDB_parameter.fetchAll(year, month, parameterCode, parameterType, CurrentUser.DBFilename);
+            lst_parameters = clsDB_parameter.fetchAll(year, month, parameterCode, parameterType, DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
 
             dt = lst_parameters.CopyToDataTable();
 
@@ -399,7 +399,7 @@ namespace Elsanex
             {
                 //پاک کردن نتایج جستجو ی قبلی
                 SelectedRows.Clear();
-                List<_parameter> pp = clsDB_parameter.fetchAll(year, month, parameterCode, parameterType, "", CurrentUser.DBFilename);
+                List<_parameter> pp = clsDB_parameter.fetchAll(year, month, parameterCode, parameterType, "", DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                 foreach (_parameter p in pp)
                 {
                     if (p.ParameterSelect)
@@ -417,7 +417,7 @@ namespace Elsanex
                 {
                     DataGridViewRow dr = dataGridViewSelectedRows[0];
                     // Cell 0 is clmCode, which is bound to ID.
-                    m_SelectedParameter = clsDB_parameter.getParameterProperties(Convert.ToInt64(dr.Cells[0].Value), CurrentUser.DBFilename);
+                    m_SelectedParameter = clsDB_parameter.getParameterProperties(Convert.ToInt64(dr.Cells[0].Value), DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                     DialogResult = DialogResult.OK;
                 }
             }
@@ -470,10 +470,10 @@ namespace Elsanex
 
                 // The entry is removed from its parent's Childs list and the parent is saved, so
                 // deletion goes through the parent.
-                _parameter p = clsDB_parameter.getParameterProperties(obj_parameter.ID, CurrentUser.DBFilename);
+                _parameter p = clsDB_parameter.getParameterProperties(obj_parameter.ID, DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                 p.Parent.Childs.Remove(p);
 
-                if (clsDB_parameter.saveChanges(p.Parent, CurrentUser.DBFilename))
+                if (clsDB_parameter.saveChanges(p.Parent, DataBaseControlers.LinqDataBaseDataContext.ConnectionString))
                 {
                     dataGridView1.Focus();
                     ShowMsg(EnMsg.SuccessDelete);

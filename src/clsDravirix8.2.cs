@@ -20,7 +20,7 @@ namespace Elsanex
             DataBaseControlers.user CurrentUsers = new DataBaseControlers.user();
             CurrentUsers = pCurrentUsers;
 
-            DataContext DB = new DataContext(CurrentUsers.ConnectionInfo);
+            DataContext DB = new DataBaseControlers.LinqDataBaseDataContext();
 
             // IqResult is deferred, so Count, the code set and the foreach below each query the
             // whole table again.
@@ -38,15 +38,15 @@ namespace Elsanex
                                                                       select j);
                 // k3 is copied into a list here, before the query below removes entries from
                 // listCodeHesab.
-                List<viewhesab> k3 = new List<viewhesab>(TFListCharts.GethesabHaByCodeHaIndException(listCodeHesab, pCurrentUsers.ConnectionInfo));
+                List<viewhesab> k3 = new List<viewhesab>(TFListCharts.GethesabHaByCodeHaIndException(listCodeHesab, DataBaseControlers.LinqDataBaseDataContext.ConnectionString));
                 // Code_F values are looked up one by one. Remove returns true only the first time
                 // a value is still in the set, so each code is fetched at most once, and only if
                 // it was also a Code_K3.
                 k3.AddRange((from j in
-                                 (from j in TFListCharts.GethesabHaByCodeHaIndException(listCodeHesab, pCurrentUsers.ConnectionInfo)
+                                 (from j in TFListCharts.GethesabHaByCodeHaIndException(listCodeHesab, DataBaseControlers.LinqDataBaseDataContext.ConnectionString)
                                   select j.Code_F).Distinct().ToArray()
                              where listCodeHesab.Remove(j)
-                             select ClsGetViewhesab.GethesabByCodeInd(j, pCurrentUsers.ConnectionInfo)));
+                             select ClsGetViewhesab.GethesabByCodeInd(j, DataBaseControlers.LinqDataBaseDataContext.ConnectionString)));
 
                 foreach (DataBaseControlers.ssaze_sabt_asnad era in IqResult)
                 {

@@ -23,10 +23,10 @@ namespace Elsanex
 
         /// <summary>
         /// Built by a field initializer, so it runs during construction;
-        /// clsConstants.PersianConnectionString and clsConstants.DatabaseType must already hold
-        /// their values before this form is created.
+        /// clsConstants.DatabaseType must already hold its value
+        /// before this form is created.
         /// </summary>
-        clsDataBase.Selects objSelects = new clsDataBase.Selects(clsConstants.PersianConnectionString,clsConstants.DatabaseType);
+        clsDataBase.Selects objSelects = new clsDataBase.Selects(DataBaseControlers.LinqDataBaseDataContext.ConnectionString,clsConstants.DatabaseType);
         private string AlarmDate = "8900/01/01";
 
         private System.ComponentModel.IContainer components = null;

@@ -68,7 +68,7 @@ namespace Elsanex
         /// </summary>
         private void btnShow_Click(object sender, EventArgs e)
         {
-            var cect = new SqlConnection(DataBaseControlers.SetrrDataBase.ConnectionString.ConnectionString);
+            var cect = new SqlConnection(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
 
             if (this.ValidateChildren())
             {

@@ -49,7 +49,7 @@ namespace Elsanex
 
         private void frmSettingDailyFunction_Load(object sender, EventArgs e)
         {
-            lstSettingDailyFunctionProperties = new clsDB_SettingDailyFunction(CurrentUser.DBFilename).fetchAll("",true);
+            lstSettingDailyFunctionProperties = new clsDB_SettingDailyFunction(DataBaseControlers.LinqDataBaseDataContext.ConnectionString).fetchAll("",true);
             fetch();
         }
 
@@ -406,7 +406,7 @@ namespace Elsanex
         /// </summary>
         private void fetch()
         {
-            dt = new clsDB_SettingDailyFunction(CurrentUser.DBFilename).FetchWithEmployeeData();
+            dt = new clsDB_SettingDailyFunction(DataBaseControlers.LinqDataBaseDataContext.ConnectionString).FetchWithEmployeeData();
 
             foreach (_personalmonth item in lstSettingDailyFunctionProperties.lst_SettingDailyFunction)
             {
@@ -597,7 +597,7 @@ namespace Elsanex
         {
             DataRow dr = ((DataRowView)(amin8DataGridView1.Rows[amin8DataGridView1.CurrentCell.RowIndex].DataBoundItem)).Row;
             // The edit form opens only when fillDBShakhs returns true for the person.
-            if (clsDB_Shakhs.fillDBShakhs(Convert.ToInt32(dr["ID_Shakhs"]), CurrentUser.DBFilename))
+            if (clsDB_Shakhs.fillDBShakhs(Convert.ToInt32(dr["ID_Shakhs"]), DataBaseControlers.LinqDataBaseDataContext.ConnectionString))
             {
 
                 frmSearchShakhs frm_AddEdit = new frmSearchShakhs(CurrentUser, enSetrr, Convert.ToInt32(dr["ID_Shakhs"]));

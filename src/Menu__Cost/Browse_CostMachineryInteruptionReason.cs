@@ -163,7 +163,7 @@ namespace Elsanex.Menu__Cost
             CostMachineryInteruptionReasonID = costMachineryInteruptionReasonID;
             // The domain is bound to the user's current cost group. The "as" cast yields null if
             // another domain type comes back, and later calls would then fail.
-            this.cCostDomain = DomainFactory.GetDomain(CommonData.DamaDataBase.C_Cost, new DataBaseControlers.data_base1(APP.ConnectionString()), pCurrentUsers.tbluser.CurrentCostGroup) as costdomain;
+            this.cCostDomain = DomainFactory.GetDomain(CommonData.DamaDataBase.C_Cost, new DataBaseControlers.data_base1(DataBaseControlers.LinqDataBaseDataContext.ConnectionString), pCurrentUsers.tbluser.CurrentCostGroup) as costdomain;
             // Account rows are loaded once, when the form is built; fetch does not reload them.
             this.ListViewCnfHesab = cCostDomain.GetLstViewHesab(CommonData.DamaDataBase.C_Cost, CommondataMenu.SysMenu.FrmCostCnfHesab);
             this.lstbndcostmachineryinteruptionreason = new Amin8BindingList<clsViewCostMachineryInteruptionReason>();

@@ -227,7 +227,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         {
             // The adapter opens the connection for Fill and closes it again. The finally block
             // closes it in every case as well.
-            SqlConnection sqlConnection = new SqlConnection(DataBaseAccess.ConnectionString);
+            SqlConnection sqlConnection = new SqlConnection(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
             try
             {
                 SqlCommand sqlCommand = new SqlCommand()

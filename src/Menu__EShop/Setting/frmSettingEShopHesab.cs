@@ -56,7 +56,7 @@ namespace Elsanex.Menu__EShop.Setting
             EvaluateForm();
             DefaultValue();
             fetchHesabStatus();
-            myComboBox1.ListItem = clsList.SqlExecuteReaderData(DataBaseAccess.ConnectionString, "usp_Oftens_TBLsettingOnlineReal_Select", new string[0])
+            myComboBox1.ListItem = clsList.SqlExecuteReaderData(DataBaseControlers.LinqDataBaseDataContext.ConnectionString, "usp_Oftens_TBLsettingOnlineReal_Select", new string[0])
                     .Select(p => new ListCombo(p["Name_Bank"].ToString(), p["code_Bank"].ToString(), p["Clother"])).ToList();
 
             fetch();

@@ -232,7 +232,7 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
                 this.ListViewListAsnad = new DataBaseControlers.Fennotro8BindingList<ClsViewRelationParameterMaliatHoghoughRiz>();
 
                 DataTable dtResult = DataBaseControlers.TFileMaliatHoghoughRiz.CreateFileMaliatHoghoug(
-                    this.CurrentUser.ConnectionInfo
+                    DataBaseControlers.LinqDataBaseDataContext.ConnectionString
                     , this.GetEnDskmType()
                     , this.CurrentUser.StartDate
                     , this.CurrentUser.EndDate);

@@ -282,7 +282,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 // commits before the list is reloaded.
                 if (this.objShowMessage.QuestionMessage("برای حذف مطمعن هستید ؟") == System.Windows.Forms.DialogResult.No)
                     return;
-                DataBaseControlers.TFListTaxStuff.TruncateTaxStuff(this.CurrentUser.ConnectionInfo);
+                DataBaseControlers.TFListTaxStuff.TruncateTaxStuff(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                 DataBaseControlers.TFDataBase.CommitAccessFilePerst(this.CurrentUser);
                 this.objShowMessage.SuccessMessage(DataBaseControlers.TFlibrary.TaxStuffSuccessfulEditMessages.Delete);
                 // fetch(false) reuses the binding list created on load.
@@ -411,7 +411,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             try
             {
                 this.ListTaxStuff= new List<clsListTaxStuff>();
-                this.ListTaxStuff = DataBaseControlers.TFListTaxStuff.GetListTaxStuffs(this.CurrentUser.ConnectionInfo);
+                this.ListTaxStuff = DataBaseControlers.TFListTaxStuff.GetListTaxStuffs(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                 if (IsLoad == true)
                 {
                     this.AList = new DataBaseControlers.Fennotro8BindingList<DataBaseControlers.Class.F_TaxStuff.clsListTaxStuff>(this.ListTaxStuff);
@@ -466,7 +466,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 };
                 if (ListTaxStuffs != null)
                 {
-                    TFListTaxStuff.InsertTaxStuff(ListTaxStuffs, this.CurrentUser.ConnectionInfo);
+                    TFListTaxStuff.InsertTaxStuff(ListTaxStuffs, DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                     DataBaseControlers.TFDataBase.CommitAccessFilePerst(this.CurrentUser);
                 }
             }

@@ -215,7 +215,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     // Reads the latest Date from viewHistoryCurrencyPrice for this row's ID over
                     // the full-precision connection. nameof keeps the column names tied to the
                     // property names.
-                    var y = NewFunctions.DBGetDataTable(SqlStrinG.Select + " max(" + nameof(v.CurrencyPriceRecords.Date) + ") as  " + nameof(v.CurrencyPriceRecords.Date) + " From viewHistoryCurrencyPrice where  " + nameof(v.ID) + "=' " + v.ID + " '", DbProxy.Instance.FullPrecisionConnectionString);
+                    var y = NewFunctions.DBGetDataTable(SqlStrinG.Select + " max(" + nameof(v.CurrencyPriceRecords.Date) + ") as  " + nameof(v.CurrencyPriceRecords.Date) + " From viewHistoryCurrencyPrice where  " + nameof(v.ID) + "=' " + v.ID + " '", DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
 
                     // max() returns a single row, so only the first entry is read below.
                     var yyy = y.ConvertToEntityList<S_WarehouseGoodsPriceHistory>();

@@ -694,7 +694,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             // The view is loaded once per form. After that the cached list is searched.
             if (ListViewReportBargKhorojKala.Count == 0)
             {
-                ViewReportBargKhorojKala.GetData(CoreSystem.clConfigCenter.ConnectingDB.ConectingString);
+                ViewReportBargKhorojKala.GetData(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
                 if (ViewReportBargKhorojKala.RecordCount == 0)
                 {
                     new ModCore._ValidationErrorHandling(TxtReportID, "بارگیری اطلاعات از دیتابیس انجام نشده است", ModCore.ErrorType.Warning);
