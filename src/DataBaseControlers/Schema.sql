@@ -425,6 +425,95 @@ CREATE TABLE [dbo].[drsubagent] (
     [codeafloat] NVARCHAR(50) NULL
 )
 GO
+CREATE TABLE [dbo].[levelafloat] (
+    [IDLevelafloat] BIGINT NOT NULL PRIMARY KEY,
+    [IDUniqeKeyLevelAfloat] BIGINT NOT NULL DEFAULT 0,
+    [IDManage] INT NOT NULL DEFAULT -1,
+    [f_name] NVARCHAR(100) NULL,
+    [f_code] NVARCHAR(50) NULL,
+    [f_levelafloat] NVARCHAR(50) NULL,
+    [typeafloat] TINYINT NOT NULL DEFAULT 0,
+    [Flag] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[accountdetail] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ItemID] BIGINT NOT NULL,
+    [HesabCode] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [IsArz] BIT NOT NULL DEFAULT 0,
+    [CodeCurrency] INT NOT NULL DEFAULT 0,
+    [Currency] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [Increase] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Decrease] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [IncreaseValueCurrencyPays] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DecreaseValueCurrencyPays] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [CashCurrency1Liri] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [CashCurrencyDollar] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [CashCurrencyEuro] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [CuserCode] INT NOT NULL DEFAULT 0,
+    [EditDate] NVARCHAR(10) NULL,
+    [EditTime] NVARCHAR(8) NULL
+)
+GO
+CREATE TABLE [dbo].[GoodsAttribute] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [RecordID] UNIQUEIDENTIFIER NOT NULL,
+    [NameGoodsAttrib] NVARCHAR(100) NULL,
+    [Title] NVARCHAR(100) NULL,
+    [Type] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[goodsattribdetail] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [ID_AttributGood] INT NOT NULL,
+    [RecordID] UNIQUEIDENTIFIER NOT NULL,
+    [Title] NVARCHAR(100) NULL,
+    [Value1] INT NOT NULL DEFAULT 0,
+    [Value2] INT NOT NULL DEFAULT 0,
+    [DescriptionAttribut] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[pricelist] (
+    [code] INT NOT NULL PRIMARY KEY,
+    [title] NVARCHAR(100) NULL,
+    [price] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [status] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[stockholder] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [OwnerPercentage] DECIMAL(9,4) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[tblMashin] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParentId] INT NULL,
+    [Shenase_Meli] NVARCHAR(20) NULL,
+    [Mobile] NVARCHAR(20) NULL
+)
+GO
+CREATE TABLE [dbo].[viewMojodi] (
+    [Anbar_Code] INT NOT NULL,
+    [Code_Kala] INT NOT NULL,
+    [Name] NVARCHAR(100) NULL,
+    [Kala] NVARCHAR(200) NULL,
+    [Kala2] NVARCHAR(200) NULL,
+    [Kala_Code_Fanni] NVARCHAR(50) NULL,
+    [Kala_Code_Ghati] NVARCHAR(50) NULL,
+    [Sharh] NVARCHAR(200) NULL,
+    [Input] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Output] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[title] ([Code] INT NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[guild] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[hesabbankaccount] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
+CREATE TABLE [dbo].[tozih] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+GO
 CREATE TABLE [dbo].[tel] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)
 GO
 CREATE TABLE [dbo].[teldetail] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY)

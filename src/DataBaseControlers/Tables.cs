@@ -60,6 +60,7 @@ namespace DataBaseControlers
         public Table<ViewCnfHesab> ViewCnfHesabs { get { return GetTable<ViewCnfHesab>(); } }
         public Table<clsPriceRoozanehOlgo> clsPriceRoozanehOlgo { get { return GetTable<clsPriceRoozanehOlgo>(); } }
         public Table<drsubagent> drsubagents { get { return GetTable<drsubagent>(); } }
+        public Table<goodsattribute> GoodsAttributes { get { return GetTable<goodsattribute>(); } }
     }
 
     [Table(Name = "dbo.Anbar_Details")]
@@ -186,7 +187,8 @@ namespace DataBaseControlers
 
     public partial class user
     {
-        private EntitySet<balancesetting> _balancesettings = new EntitySet<balancesetting>();
+        private EntitySet<balancesetting> _balancesettings;
+        public user() { _balancesettings = new EntitySet<balancesetting>(p => p.User_ID = ID, null); }
         [Association(Storage = "_balancesettings", ThisKey = "ID", OtherKey = "User_ID")]
         public EntitySet<balancesetting> balancesettings { get { return _balancesettings; } set { _balancesettings.Assign(value); } }
     }
@@ -618,6 +620,122 @@ namespace DataBaseControlers
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
         [Column] public string codeafloat { get; set; }
     }
+
+    /// <summary>A floating level (cost centre, project, marketer ...) in its tree (table dbo.levelafloat).</summary>
+    [Table(Name = "dbo.levelafloat")]
+    public partial class levelafloat
+    {
+        [Column(IsPrimaryKey = true)] public long IDLevelafloat { get; set; }
+        [Column] public long IDUniqeKeyLevelAfloat { get; set; }
+        [Column] public int IDManage { get; set; }
+        [Column] public string f_name { get; set; }
+        [Column] public string f_code { get; set; }
+        [Column] public string f_levelafloat { get; set; }
+        [Column] public byte typeafloat { get; set; }
+        [Column] public int Flag { get; set; }
+        public long ID { get { return IDLevelafloat; } }
+        public string Name { get { return f_name; } }
+        public int TypeAfloatCode { get { return typeafloat; } }
+    }
+
+    /// <summary>An account's increase or decrease line, in rials or a currency (table dbo.accountdetail).</summary>
+    [Table(Name = "dbo.accountdetail")]
+    public partial class accountdetail
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public long ItemID { get; set; }
+        [Column] public decimal HesabCode { get; set; }
+        [Column] public bool IsArz { get; set; }
+        [Column] public int CodeCurrency { get; set; }
+        [Column] public decimal Currency { get; set; }
+        [Column] public decimal Increase { get; set; }
+        [Column] public decimal Decrease { get; set; }
+        [Column] public decimal IncreaseValueCurrencyPays { get; set; }
+        [Column] public decimal DecreaseValueCurrencyPays { get; set; }
+        [Column] public decimal CashCurrency1Liri { get; set; }
+        [Column] public decimal CashCurrencyDollar { get; set; }
+        [Column] public decimal CashCurrencyEuro { get; set; }
+        [Column] public int CuserCode { get; set; }
+        [Column] public string EditDate { get; set; }
+        [Column] public string EditTime { get; set; }
+    }
+
+    /// <summary>An attribute of goods (table dbo.GoodsAttribute) with its values.</summary>
+    [Table(Name = "dbo.GoodsAttribute")]
+    public partial class goodsattribute
+    {
+        private EntitySet<goodsattributedetail> _goodsattributedetails = new EntitySet<goodsattributedetail>();
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public Guid RecordID { get; set; }
+        [Column] public string NameGoodsAttrib { get; set; }
+        [Column] public string Title { get; set; }
+        [Column] public int Type { get; set; }
+        [Association(Storage = "_goodsattributedetails", ThisKey = "ID", OtherKey = "ID_AttributGood")]
+        public EntitySet<goodsattributedetail> goodsattributedetails { get { return _goodsattributedetails; } set { _goodsattributedetails.Assign(value); } }
+    }
+
+    /// <summary>A value of a goods attribute (table dbo.goodsattribdetail); ranges are Value1-Value2.</summary>
+    [Table(Name = "dbo.goodsattribdetail")]
+    public partial class goodsattributedetail
+    {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public int ID_AttributGood { get; set; }
+        [Column] public Guid RecordID { get; set; }
+        [Column] public string Title { get; set; }
+        [Column] public int Value1 { get; set; }
+        [Column] public int Value2 { get; set; }
+        [Column] public string DescriptionAttribut { get; set; }
+    }
+
+    /// <summary>A price list (table dbo.pricelist); select marks the rows picked in a grid.</summary>
+    [Table(Name = "dbo.pricelist")]
+    public partial class pricelist
+    {
+        [Column(IsPrimaryKey = true)] public int code { get; set; }
+        [Column] public string title { get; set; }
+        [Column] public decimal price { get; set; }
+        [Column] public int status { get; set; }
+        public bool select { get; set; }
+    }
+
+    [Table(Name = "dbo.stockholder")]
+    public partial class stockholder
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public decimal OwnerPercentage { get; set; }
+    }
+
+    /// <summary>A car or machine of an account holder, with the owner's national id and mobile (table dbo.tblMashin).</summary>
+    [Table(Name = "dbo.tblMashin")]
+    public partial class tblMashin
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int? ParentId { get; set; }
+        [Column] public string Shenase_Meli { get; set; }
+        [Column] public string Mobile { get; set; }
+    }
+
+    /// <summary>An item's stock in a warehouse (view dbo.viewMojodi).</summary>
+    [Table(Name = "dbo.viewMojodi")]
+    public partial class viewMojodi
+    {
+        [Column] public int Anbar_Code { get; set; }
+        [Column] public int Code_Kala { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public string Kala { get; set; }
+        [Column] public string Kala2 { get; set; }
+        [Column] public string Kala_Code_Fanni { get; set; }
+        [Column] public string Kala_Code_Ghati { get; set; }
+        [Column] public string Sharh { get; set; }
+        [Column] public decimal Input { get; set; }
+        [Column] public decimal Output { get; set; }
+        [Column] public decimal Tedad { get; set; }
+    }
+
+    [Table(Name = "dbo.title")] public partial class title { [Column(IsPrimaryKey = true)] public int Code { get; set; } }
+    [Table(Name = "dbo.guild")] public partial class guild { [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; } }
+    [Table(Name = "dbo.hesabbankaccount")] public partial class hesabbankaccount { [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; } }
+    [Table(Name = "dbo.tozih")] public partial class tozih { [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; } }
 
     // Types the screens name for rows of tables they pass along but don't read here.
     [Table(Name = "dbo.tel")] public partial class tel { [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; } }
