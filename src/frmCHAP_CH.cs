@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Elsanex.Utilities;
-using Elsanex.DataBaseControlers;
+using DataBaseControlers;
 using UserControls;
 
 namespace Elsanex
@@ -18,7 +18,7 @@ namespace Elsanex
         #region Fileds
         private System.ComponentModel.IContainer components = null;
         private UserControls.UCLabel label3;
-        private Elsanex.DataBaseControlers.DstAmin dstAmin;
+        private DataBaseControlers.DstAmin dstAmin;
         private Amin8TextBox txtBankName;
         private UCButton btnSelectImage;
         private NewUCGroupPanel panel2;
@@ -75,7 +75,7 @@ namespace Elsanex
             this.picBoxCheck = new System.Windows.Forms.PictureBox();
             this.btnRegister = new UserControls.UCButton();
             this.amin8Button1 = new UserControls.UCButton();
-            this.dstAmin = new Elsanex.DataBaseControlers.DstAmin();
+            this.dstAmin = new DataBaseControlers.DstAmin();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.txtWidth = new Elsanex.Amin8TextBox();
             this.txtHeight = new Elsanex.Amin8TextBox();

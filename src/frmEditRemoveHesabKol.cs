@@ -1,4 +1,4 @@
-using Elsanex.DataBaseControlers;
+using DataBaseControlers;
 using Elsanex.Utilities;
 using System;
 using System.Collections.Generic;
