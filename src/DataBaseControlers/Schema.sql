@@ -204,7 +204,8 @@ GO
 CREATE TABLE [dbo].[tblchktemplate] (
     [TblChkTemplateId] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Code] INT NOT NULL,
-    [Title] NVARCHAR(200) NULL
+    [Title] NVARCHAR(200) NULL,
+    [Text] NVARCHAR(1000) NULL
 )
 GO
 CREATE VIEW [dbo].[viewSMSTemplate] AS

@@ -326,6 +326,7 @@ namespace DataBaseControlers
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int TblChkTemplateId { get; set; }
         [Column] public int Code { get; set; }
         [Column] public string Title { get; set; }
+        [Column] public string Text { get; set; }
     }
 
     /// <summary>An SMS sent or to send to a contact (table dbo.tblTickets).</summary>

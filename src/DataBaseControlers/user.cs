@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Data.Linq;
+using System.Linq;
 using System.Data.Linq.Mapping;
 
 namespace DataBaseControlers
@@ -44,6 +47,21 @@ namespace DataBaseControlers
         public string UserName { get { return user_name; } }
         public string LastName { get { return Family; } }
         public int Sal { get { return year_id; } }
+        public int CUserID { get { return ID; } }
+        public int CodeUser { get { return ID; } }
+
+        /// <summary>All the program's users.</summary>
+        public static List<user> SelectAll()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.user.ToList();
+        }
+
+        /// <summary>The date and time that records made now carry.</summary>
+        public static DateTime Now()
+        {
+            return DateTime.Now;
+        }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>
