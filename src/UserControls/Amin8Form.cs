@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using DataBaseControlers;
 using Utilities;
 
 namespace Elsanex
@@ -45,6 +46,52 @@ namespace Elsanex
         public Amin8Form(EnSetrr pESetrr, FormState pFormState) : this(pESetrr)
         {
             this.pFormState = pFormState;
+        }
+
+        public Amin8Form(user pCurrentUser) : this()
+        {
+            CurrentUser = pCurrentUser;
+        }
+
+        public Amin8Form(EnSetrr pESetrr, user pCurrentUser) : this(pESetrr)
+        {
+            CurrentUser = pCurrentUser;
+        }
+
+        public Amin8Form(user pCurrentUser, EnSetrr pESetrr) : this(pESetrr, pCurrentUser)
+        {
+        }
+
+        public Amin8Form(user pCurrentUser, EnSetrr pESetrr, FormState pFormState) : this(pESetrr, pFormState)
+        {
+            CurrentUser = pCurrentUser;
+        }
+
+        public Amin8Form(user pCurrentUser, FormState pFormState, EnSetrr pESetrr) : this(pCurrentUser, pESetrr, pFormState)
+        {
+        }
+
+        public Amin8Form(string pTitle, FormState pFormState, user pCurrentUser, EnSetrr pESetrr) : this(pCurrentUser, pESetrr, pFormState)
+        {
+            Text = pTitle;
+        }
+
+        /// <summary>The user who works with the screen.</summary>
+        public user CurrentUser { get; set; }
+
+        public user CurrentUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        private LinqDataBaseDataContext dataContext;
+
+        /// <summary>The screen's database context, made at first use unless the screen hands one in.</summary>
+        public LinqDataBaseDataContext db
+        {
+            get { return dataContext ?? (dataContext = new LinqDataBaseDataContext()); }
+            set { dataContext = value; }
         }
 
         /// <summary>What the screen was opened for (browse, add, edit, ...).</summary>
@@ -243,6 +290,15 @@ namespace Elsanex
         }
 
         public Fennotro8Form(EnSetrr pESetrr, FormState pFormState) : base(pESetrr, pFormState)
+        {
+        }
+
+        public Fennotro8Form(EnSetrr pESetrr, user pCurrentUser) : base(pESetrr, pCurrentUser)
+        {
+        }
+
+        public Fennotro8Form(string pTitle, FormState pFormState, user pCurrentUser, EnSetrr pESetrr)
+            : base(pTitle, pFormState, pCurrentUser, pESetrr)
         {
         }
     }
