@@ -110,6 +110,16 @@ namespace UserControls
 
         public bool CaptionVisible { get; set; } = true;
 
+        public CornerstypeClass RoundCorners { get; set; }
+
+        public UCGroupPanelVisualStyle VisualStyle { get; set; }
+
+        public BackGroundType BackgroundType { get; set; }
+
+        public PaintType BackGroundPaintStyle { get; set; }
+
+        public PaintType TitlePaintStyle { get; set; }
+
         private bool ShowsTitle
         {
             get { return CaptionVisible && !string.IsNullOrEmpty(Text); }

@@ -58,6 +58,21 @@ namespace UserControls
 
         public bool Selected { get; set; }
 
+        public ButtonStyle Style { get; set; }
+
+        public ButtonStyles ButtonStyle { get; set; }
+
+        public MouseEvents ButtonEvent { get; set; }
+
+        public TabGradientStyle GradientStyle { get; set; }
+
+        /// <summary>Shows the caption of a save or an edit button.</summary>
+        public ButtonCaptions ButtonCaption
+        {
+            get { return Text == "ویرایش" ? ButtonCaptions.Edit : ButtonCaptions.Save; }
+            set { Text = value == ButtonCaptions.Edit ? "ویرایش" : "ذخیره"; }
+        }
+
         protected override void OnMouseEnter(EventArgs e)
         {
             if (HoverBackColors != null && HoverBackColors.Length > 0)

@@ -48,6 +48,10 @@ namespace UserControls
 
         public bool ReadOnly { get; set; }
 
+        public DrawingStyle Appearance { get; set; }
+
+        public DrawingStyle DrawingStyle { get; set; }
+
         public bool AllowAutoSize { get; set; }
         public bool AutoLocalizable { get; set; }
         public Color ColorFrom { get; set; }

@@ -31,6 +31,8 @@ namespace UserControls
             SetColumnSpan(control, merge ? Math.Max(1, ColumnCount) : 1);
         }
 
+        public TabGradientStyle GradientStyle { get; set; }
+
         public Color BackColor2 { get; set; }
         public Color BorderColor1 { get; set; }
         public Color BorderColor2 { get; set; }
