@@ -1,0 +1,100 @@
+// Plain stand-in for DotNetBar's style and colour helpers: ElementStyle (the look of a bar, a tab or a
+// panel part; kept as plain properties that draw nothing), ColorHSL, MetroColorGenerator (blends two
+// colours), MessageBoxEx (shows a Windows Forms message box) and UIA.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class ElementStyle
+    {
+        public string Class { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public int BackColorGradientAngle { get; set; }
+        public eGradientType BackColorGradientType { get; set; }
+        public eBorderType Border { get; set; }
+        public Color BorderColor { get; set; }
+        public eStyleBorderType BorderTop { get; set; }
+        public eStyleBorderType BorderBottom { get; set; }
+        public eStyleBorderType BorderLeft { get; set; }
+        public eStyleBorderType BorderRight { get; set; }
+        public Color BorderTopColor { get; set; }
+        public Color BorderBottomColor { get; set; }
+        public Color BorderLeftColor { get; set; }
+        public Color BorderRightColor { get; set; }
+        public int BorderTopWidth { get; set; }
+        public int BorderBottomWidth { get; set; }
+        public int BorderLeftWidth { get; set; }
+        public int BorderRightWidth { get; set; }
+        public eCornerType CornerType { get; set; }
+        public bool DrawBackground { get; set; } = true;
+        public int PaddingTop { get; set; }
+        public int PaddingBottom { get; set; }
+        public int PaddingLeft { get; set; }
+        public int PaddingRight { get; set; }
+        public eStyleTextAlignment TextAlignment { get; set; }
+        public StringAlignment Alignment { get; set; }
+        public Color TextColor { get; set; }
+        public eStyleRightToLeft RightToLeft { get; set; }
+
+        // Screens also give a tab's Style a whole DotNetBar look; the look is kept as a fresh style.
+        public static implicit operator ElementStyle(eDotNetBarStyle style) => new ElementStyle();
+    }
+
+    public class ColorHSL
+    {
+        public ColorHSL(float hue, float saturation, float luminance)
+        {
+            Hue = hue;
+            Saturation = saturation;
+            Luminance = luminance;
+        }
+
+        public float Hue { get; }
+        public float Saturation { get; }
+        public float Luminance { get; }
+    }
+
+    public class MetroColorGeneratorParameters
+    {
+        public MetroColorGeneratorParameters(Color canvasColor, Color baseColor)
+        {
+            CanvasColor = canvasColor;
+            BaseColor = baseColor;
+        }
+
+        public Color CanvasColor { get; }
+        public Color BaseColor { get; }
+    }
+
+    public static class MetroColorGenerator
+    {
+        /// <summary>The canvas colour moved towards the base colour by the given share (0 gives the canvas, 1 the base).</summary>
+        public static Color Blend(MetroColorGeneratorParameters parameters, float amount)
+        {
+            Color a = parameters.CanvasColor, b = parameters.BaseColor;
+            int Mix(int x, int y) => (int)System.Math.Round(x + (y - x) * amount);
+            return Color.FromArgb(Mix(a.A, b.A), Mix(a.R, b.R), Mix(a.G, b.G), Mix(a.B, b.B));
+        }
+    }
+
+    public static class MessageBoxEx
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) =>
+            MessageBox.Show(text, caption, buttons);
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon,
+            MessageBoxDefaultButton defaultButton, MessageBoxOptions options) =>
+            MessageBox.Show(text, caption, buttons, icon, defaultButton, options);
+    }
+
+    public static class UIA
+    {
+        public enum AllowEdit { No, Yes }
+    }
+}
