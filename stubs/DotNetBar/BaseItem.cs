@@ -178,10 +178,11 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        public void AddRange(IEnumerable<T> items)
+        /// <summary>Adds the items in turn; screens hand them in as arrays of any item type.</summary>
+        public void AddRange(IEnumerable<BaseItem> items)
         {
-            foreach (T item in items)
-                Add(item);
+            foreach (BaseItem item in items)
+                Add((T)item);
         }
 
         public T Find(Predicate<T> match)
