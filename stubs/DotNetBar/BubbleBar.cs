@@ -151,7 +151,13 @@ namespace DevComponents.DotNetBar
         protected override void Dispose(bool disposing)
         {
             if (disposing)
+            {
                 _toolTip.Dispose();
+                foreach (Button button in _buttons.Values)
+                    button.Dispose();
+                foreach (RadioButton header in _headers.Values)
+                    header.Dispose();
+            }
             base.Dispose(disposing);
         }
 
