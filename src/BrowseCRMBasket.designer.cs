@@ -61,7 +61,7 @@ namespace Elsanex
 			this.grpAll = new UserControls.NewUCGroupPanel();
 			this.grdCRMBasket = new UserControls.NewAmin8DataGridView(this.components);
 			this.lblSearch = new UserControls.UCLabel();
-			this.amin8BubbleBar1 = new UserControls.Amin8BubbleBar();
+			this.amin8BubbleBar1 = new Amin8BubbleBar();
 			this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
 			this.bndCRMBasket = new System.Windows.Forms.BindingSource(this.components);
 			this.ColProBasket_ID = new Utilities.ClsColumnProperties();

@@ -269,7 +269,7 @@ namespace Elsanex
             foreach (Control c in parent.Controls)
             {
                 IKeyButtons bar = c as IKeyButtons;
-                if (bar != null && c.Visible && bar.PerformKey(key))
+                if (bar != null && c.Enabled && bar.PerformKey(key))
                     return true;
                 if (!(c is Form) && PerformKey(c, key))
                     return true;

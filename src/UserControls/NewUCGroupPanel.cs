@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 
 namespace UserControls
 {
@@ -119,6 +120,18 @@ namespace UserControls
         public PaintType BackGroundPaintStyle { get; set; }
 
         public PaintType TitlePaintStyle { get; set; }
+
+        public ElementStyle Style { get; } = new ElementStyle();
+
+        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
+
+        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        public ElementStyle TitleStyle { get; } = new ElementStyle();
+
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
 
         private bool ShowsTitle
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 
 namespace UserControls
 {
@@ -51,6 +52,8 @@ namespace UserControls
         public DrawingStyle Appearance { get; set; }
 
         public DrawingStyle DrawingStyle { get; set; }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
         public bool AllowAutoSize { get; set; }
         public bool AutoLocalizable { get; set; }

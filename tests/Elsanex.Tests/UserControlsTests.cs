@@ -139,6 +139,26 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void FunctionKeyClicksTheBubbleBarButtonBoundToIt()
+        {
+            using (var screen = new Screen())
+            {
+                var bar = new Amin8BubbleBar();
+                var tab = new DevComponents.DotNetBar.BubbleBarTab();
+                bar.Tabs.Add(tab);
+                tab.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnSort", Tag = "F6" });
+                tab.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnExit", Shortcut = DevComponents.DotNetBar.eShortcut.ShiftF8 });
+                screen.Controls.Add(bar);
+                var clicked = new List<string>();
+                bar.ButtonClick += (s, e) => clicked.Add(e.Button.Name);
+                Assert.True(screen.Press(Keys.F6));
+                Assert.True(screen.Press(Keys.Shift | Keys.F8));
+                Assert.False(screen.Press(Keys.F7));
+                Assert.Equal(new[] { "btnSort", "btnExit" }, clicked.ToArray());
+            }
+        }
+
+        [Fact]
         public void EscapeIsLeftToTheScreenThatHandlesKeysItself()
         {
             using (var screen = new Screen())

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace Elsanex
+{
+    /// <summary>
+    /// The bar of buttons at the foot of a screen. A key runs the action bound to it by DefineKey, else
+    /// the shown button bound to it: by the button's ShortcutKeys or Shortcut, or by a Tag or Name that
+    /// is the key's name (such as "F6"). The screen's Amin8Form passes it the keys it does not take.
+    /// </summary>
+    public class Amin8BubbleBar : BubbleBar, IKeyButtons
+    {
+        private readonly Dictionary<Keys, Action> keys = new Dictionary<Keys, Action>();
+
+        public Amin8BubbleBar()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>The buttons of the shown tab (a first tab is made when the bar has none).</summary>
+        public ItemCollection<BubbleButton> Buttons
+        {
+            get
+            {
+                BubbleBarTab tab = SelectedTab;
+                if (tab == null)
+                {
+                    tab = new BubbleBarTab();
+                    Tabs.Add(tab);
+                }
+                return tab.Buttons;
+            }
+        }
+
+        public ItemCollection<BubbleButton> Items
+        {
+            get { return Buttons; }
+        }
+
+        /// <summary>The print button of the bar, by its name.</summary>
+        public BubbleButton btnPrint
+        {
+            get { return Buttons["btnPrint"]; }
+        }
+
+        public bool TitleVisible { get; set; }
+
+        public bool ThemeAware { get; set; }
+
+        public bool ContainerControlProcessDialogKey { get; set; }
+
+        public void DefineKey(Keys key, Action action)
+        {
+            keys[key] = action;
+        }
+
+        /// <summary>Shows each button's key after its tooltip.</summary>
+        public void ShowKeyShortCut()
+        {
+            foreach (BubbleButton button in Buttons)
+            {
+                Keys key = KeyOf(button);
+                if (key != Keys.None && (button.Tooltip == null || !button.Tooltip.Contains("(")))
+                    button.Tooltip = (button.Tooltip ?? button.Text) + " (" + key + ")";
+            }
+        }
+
+        public bool PerformKey(Keys key)
+        {
+            Action action;
+            if (keys.TryGetValue(key, out action) && action != null)
+            {
+                action();
+                return true;
+            }
+            BubbleBarTab tab = SelectedTab;
+            if (tab == null || !Enabled)
+                return false;
+            foreach (BubbleButton button in tab.Buttons)
+            {
+                if (button.Visible && button.Enabled && KeyOf(button) == key)
+                {
+                    button.PerformClick();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>The key bound to the button, or None.</summary>
+        public static Keys KeyOf(BubbleButton button)
+        {
+            if (button.ShortcutKeys != Keys.None)
+                return button.ShortcutKeys;
+            Keys key;
+            if (button.Shortcut != eShortcut.None && TryParseKey(button.Shortcut.ToString(), out key))
+                return key;
+            if (TryParseKey(Convert.ToString(button.Tag), out key) || TryParseKey(button.Name, out key))
+                return key;
+            return Keys.None;
+        }
+
+        /// <summary>Reads names such as "F6", "ShiftF8", "CtrlP" or "Esc" as keys.</summary>
+        public static bool TryParseKey(string name, out Keys key)
+        {
+            key = Keys.None;
+            if (string.IsNullOrEmpty(name))
+                return false;
+            Keys modifiers = Keys.None;
+            foreach (var prefix in new[] { new KeyValuePair<string, Keys>("Ctrl", Keys.Control), new KeyValuePair<string, Keys>("Shift", Keys.Shift), new KeyValuePair<string, Keys>("Alt", Keys.Alt) })
+            {
+                if (name.StartsWith(prefix.Key, StringComparison.Ordinal) && name.Length > prefix.Key.Length)
+                {
+                    modifiers |= prefix.Value;
+                    name = name.Substring(prefix.Key.Length);
+                }
+            }
+            if (name == "Esc")
+                name = "Escape";
+            Keys k;
+            if (name.Length < 2 || !Enum.TryParse(name, false, out k) || !(k >= Keys.F1 && k <= Keys.F12 || k == Keys.Escape || k == Keys.Enter || modifiers != Keys.None))
+                return false;
+            key = k | modifiers;
+            return true;
+        }
+    }
+
+    /// <summary>The bar under the name the Fennotro8 screens use.</summary>
+    public class Fennotro8BubbleBar : Amin8BubbleBar
+    {
+    }
+}
