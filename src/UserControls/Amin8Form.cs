@@ -251,9 +251,23 @@ namespace Elsanex
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.Handled || keyDown != null || IsDisposed)
+            if (keyDown == null)
+                OnKeyDown(this, e);
+        }
+
+        /// <summary>
+        /// The base's key handler, which a screen may also hook to its KeyDown: the bound keys run
+        /// their actions, Escape closes the screen, other keys run the buttons of its bars.
+        /// </summary>
+        protected void OnKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Handled || IsDisposed)
                 return;
-            if (e.KeyData == Keys.Escape)
+            if (RunHotkey(e.KeyData))
+            {
+                e.Handled = true;
+            }
+            else if (e.KeyData == Keys.Escape)
             {
                 e.Handled = true;
                 DoExit();
