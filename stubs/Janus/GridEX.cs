@@ -137,6 +137,13 @@ namespace Janus.Windows.GridEX
             return this;
         }
 
+        /// <summary>Binds the grid to the list dataMember of dataSource.</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
         /// <summary>Reads the bound data again.</summary>
         public void Refetch()
         {
@@ -233,12 +240,16 @@ namespace Janus.Windows.GridEX
         public NewRowStyle NewRowStyle { get; set; }
         public ThemedArea ThemedAreas { get; set; }
         public TabKeyBehavior TabKeyBehavior { get; set; }
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public GridEXFormatStyle AlternatingRowFormatStyle => alternatingRowFormatStyle ?? (alternatingRowFormatStyle = new GridEXFormatStyle(AlternatingRowsDefaultCellStyle));
+        private GridEXFormatStyle alternatingRowFormatStyle;
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public GridEXFormatStyle TotalRowFormatStyle { get; } = new GridEXFormatStyle();
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public GridEXFormatStyle HeaderFormatStyle { get; } = new GridEXFormatStyle();
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public GridEXFormatStyle ColumnHeaderFormatStyle { get; } = new GridEXFormatStyle();
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public GridEXFormatStyle ColumnHeaderFormatStyle => columnHeaderFormatStyle ?? (columnHeaderFormatStyle = new GridEXFormatStyle(ColumnHeadersDefaultCellStyle));
+        private GridEXFormatStyle columnHeaderFormatStyle;
 
     }
 }

@@ -103,6 +103,12 @@ namespace Janus.Windows.GridEX
         /// <summary>The DataGridView column this one stands for.</summary>
         public DataGridViewColumn Column { get; }
 
+        // A grid that is also a DataGridView compares its current column with its own columns.
+        public static bool operator ==(GridEXColumn a, DataGridViewColumn b) => a?.Column == b;
+        public static bool operator !=(GridEXColumn a, DataGridViewColumn b) => !(a == b);
+        public override bool Equals(object obj) => ReferenceEquals(this, obj);
+        public override int GetHashCode() => Column.GetHashCode();
+
         public string Key
         {
             get => string.IsNullOrEmpty(Column.Name) ? Column.DataPropertyName : Column.Name;
