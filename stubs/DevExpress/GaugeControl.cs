@@ -127,9 +127,18 @@ namespace DevExpress.XtraGauges.Win
             Gauges = new GaugeCollection(this);
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
+            GaugeComponent.Changed += PartChanged;
         }
 
         public GaugeCollection Gauges { get; }
+
+        private void PartChanged(object sender, EventArgs e) { if (IsHandleCreated) Invalidate(); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) GaugeComponent.Changed -= PartChanged;
+            base.Dispose(disposing);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -49,6 +49,10 @@ namespace DevExpress.XtraGauges.Core.Model
     /// <summary>Base of the gauge parts: a name and the designer's init calls.</summary>
     public abstract class GaugeComponent : IBaseGaugeModel, ISupportInitialize
     {
+        /// <summary>Raised when a shown value or text changes, so gauge controls draw again.</summary>
+        internal static event EventHandler Changed;
+        protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+
         public string Name { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
@@ -58,14 +62,16 @@ namespace DevExpress.XtraGauges.Core.Model
     {
         public float MinValue { get; set; }
         public float MaxValue { get; set; } = 100;
-        public float Value { get; set; }
+        private float value;
+        public float Value { get => value; set { this.value = value; OnChanged(); } }
     }
 
     /// <summary>A coloured band of a scale from StartValue to EndValue.</summary>
     public abstract class BaseRangeBarShape : GaugeComponent
     {
-        public float StartValue { get; set; }
-        public float EndValue { get; set; }
+        private float startValue, endValue;
+        public float StartValue { get => startValue; set { startValue = value; OnChanged(); } }
+        public float EndValue { get => endValue; set { endValue = value; OnChanged(); } }
         public float DesignTimeStartValue { get; set; }
         public float DesignTimeEndValue { get; set; }
         public float StartOffset { get; set; }
@@ -110,7 +116,8 @@ namespace DevExpress.XtraGauges.Win.Base
     /// <summary>A text shown on a gauge.</summary>
     public class LabelComponent : GaugeComponent
     {
-        public string Text { get; set; }
+        private string text;
+        public string Text { get => text; set { text = value; OnChanged(); } }
     }
 }
 

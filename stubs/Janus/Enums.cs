@@ -45,14 +45,15 @@ namespace Janus.Windows.GridEX
     public struct SelectionMode : IEquatable<SelectionMode>
     {
         private readonly System.Windows.Forms.DataGridViewSelectionMode value;
-        private readonly bool multiple;
-        private SelectionMode(System.Windows.Forms.DataGridViewSelectionMode v, bool multi) { value = v; multiple = multi; }
+        private readonly bool? multiple;
+        private SelectionMode(System.Windows.Forms.DataGridViewSelectionMode v, bool? multi) { value = v; multiple = multi; }
         public static readonly SelectionMode SingleSelection = new SelectionMode(System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect, false);
         public static readonly SelectionMode MultipleSelection = new SelectionMode(System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect, true);
-        public bool Multiple => multiple;
-        public static implicit operator SelectionMode(System.Windows.Forms.DataGridViewSelectionMode v) => new SelectionMode(v, true);
+        /// <summary>Whether several rows may be selected; null for a DataGridView mode, which leaves that as it is.</summary>
+        public bool? Multiple => multiple;
+        public static implicit operator SelectionMode(System.Windows.Forms.DataGridViewSelectionMode v) => new SelectionMode(v, null);
         public static implicit operator System.Windows.Forms.DataGridViewSelectionMode(SelectionMode v) => v.value;
-        public bool Equals(SelectionMode other) => value == other.value && multiple == other.multiple;
+        public bool Equals(SelectionMode other) => value == other.value && (multiple == null || other.multiple == null || multiple == other.multiple);
         public override bool Equals(object obj) => obj is SelectionMode s && Equals(s);
         public override int GetHashCode() => (int)value;
         public static bool operator ==(SelectionMode a, SelectionMode b) => a.Equals(b);

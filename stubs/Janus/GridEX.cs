@@ -199,8 +199,9 @@ namespace Janus.Windows.GridEX
 
         public new SelectionMode SelectionMode
         {
-            get => base.SelectionMode;
-            set { base.SelectionMode = value; MultiSelect = value.Multiple; }
+            get => base.SelectionMode == DataGridViewSelectionMode.FullRowSelect
+                ? (MultiSelect ? SelectionMode.MultipleSelection : SelectionMode.SingleSelection) : base.SelectionMode;
+            set { base.SelectionMode = value; if (value.Multiple.HasValue) MultiSelect = value.Multiple.Value; }
         }
 
         public ColumnAutoSizeMode ColumnAutoSizeMode

@@ -308,8 +308,8 @@ namespace Janus.Windows.GridEX
         internal GridEXSelectedItemCollection(GridEX grid) { this.grid = grid; }
 
         private List<DataGridViewRow> Rows() =>
-            grid.SelectedRows.Cast<DataGridViewRow>()
-                .Concat(grid.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow))
+            (((DataGridView)grid).SelectionMode == DataGridViewSelectionMode.FullRowSelect ? grid.SelectedRows.Cast<DataGridViewRow>()
+                : grid.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow))
                 .Where(r => r != null && !r.IsNewRow).Distinct().OrderBy(r => r.Index).ToList();
 
         public int Count => Rows().Count;
