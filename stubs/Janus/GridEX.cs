@@ -123,6 +123,36 @@ namespace Janus.Windows.GridEX
             return -1;
         }
 
+        /// <summary>Value in the current row of the column with this key, or null.</summary>
+        public object GetValue(string key)
+        {
+            var col = RootTable.Columns[key];
+            return CurrentRow == null || col == null ? null : CurrentRow.Cells[col.Column.Index].Value;
+        }
+
+        /// <summary>The aggregate of the column's values over the rows (blank and non-numeric cells left out).</summary>
+        public decimal GetTotal(GridEXColumn column, AggregateFunction function)
+        {
+            if (column?.Column.DataGridView != this) return 0;
+            var values = new List<decimal>();
+            foreach (DataGridViewRow r in Rows)
+            {
+                if (r.IsNewRow) continue;
+                object v = r.Cells[column.Column.Index].Value;
+                if (v == null || v is DBNull) continue;
+                try { values.Add(Convert.ToDecimal(v)); } catch (FormatException) { } catch (InvalidCastException) { }
+            }
+            if (function == AggregateFunction.Count) return values.Count;
+            if (values.Count == 0 || function == AggregateFunction.None) return 0;
+            switch (function)
+            {
+                case AggregateFunction.Min: return values.Min();
+                case AggregateFunction.Max: return values.Max();
+                case AggregateFunction.Average: return values.Average();
+                default: return values.Sum();
+            }
+        }
+
         /// <summary>Builds the columns anew from the bound data.</summary>
         public GridEX RetrieveStructure()
         {

@@ -248,6 +248,7 @@ namespace Janus.Windows.GridEX
         public bool IsRowGroup => false;
         public RowType RowType => RowType.Record;
         public GridEXCellCollection Cells => new GridEXCellCollection(grid, Row);
+        public GridEXFormatStyle RowStyle => new GridEXFormatStyle(Row.DefaultCellStyle);
 
         public bool Selected { get => Row.Selected; set => Row.Selected = value; }
         public bool IsChecked { get => grid.IsChecked(Row); set => grid.SetChecked(Row, value); }
