@@ -217,7 +217,27 @@ namespace Janus.Windows.GridEX
             }
         }
 
+        /// <summary>The same as TextAlignment.</summary>
+        public TextAlignment Alignment { get => TextAlignment; set => TextAlignment = value; }
+
+        public Font Font
+        {
+            get => font;
+            set { font = value; if (target != null) target.Font = value; }
+        }
+        private Font font;
+
         public TriState FontBold { get; set; }
+
+        /// <summary>Back to no settings of its own.</summary>
+        public void Reset()
+        {
+            BackColor = Color.Empty;
+            ForeColor = Color.Empty;
+            TextAlignment = TextAlignment.Empty;
+            Font = null;
+            FontBold = TriState.Empty;
+        }
     }
 
     /// <summary>A named style (colours) that a combo of row styles offers.</summary>
