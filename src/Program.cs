@@ -1,33 +1,55 @@
 using System;
 using System.Windows.Forms;
+using DataBaseControlers;
 
 namespace Elsanex
 {
     /// <summary>
-    /// The program's start: the splash frmStart while the program loads, then the MDI main window.
+    /// The program's start: the splash frmStart while the database opens, the login, then the MDI main window.
     /// </summary>
     public static class Program
     {
+        /// <summary>The user who logged in, with his company and fiscal year.</summary>
+        public static user User;
+
         [STAThread]
         public static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(Start());
+            OpenDatabase();
+            Global.gLoginForm = new frmLogin();
+            if (Global.gLoginForm.ShowDialog() == DialogResult.OK)
+                Application.Run(Start(StaticVariables.clsSettings.UserName, StaticVariables.clsSettings.Password));
         }
 
         /// <summary>
-        /// Shows the splash while the program loads and returns the main window, set as Global.gMainForm.
+        /// Shows the splash while the database opens; a first start creates it with its first rows.
         /// </summary>
-        public static frmMainDefualt Start()
+        public static void OpenDatabase()
         {
             using (var splash = new frmStart { LabelText = "در حال بارگذاری ..." })
             {
                 splash.Show();
                 splash.RefreshLabel(10);
-                Global.gMainForm = new frmMainDefualt();
+                LinqDataBaseDataContext.OpenDatabase();
                 splash.RefreshLabel(100);
             }
+        }
+
+        /// <summary>
+        /// Logs the user in and returns the main window, set as Global.gMainForm; null when the user name or
+        /// the password is wrong.
+        /// </summary>
+        public static frmMainDefualt Start(string userName, string password)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                User = db.Login(userName, password);
+            if (User == null)
+                return null;
+            Global.gMainForm = new frmMainDefualt();
+            Global.gMainForm.Text = string.Format("Elsanex - {0} {1} ({2}) - {3} {4} - سال مالی {5}",
+                User.Name, User.Family, User.user_name, User.Moassese_Name, User.Branch_Name, User.year_id);
             return Global.gMainForm;
         }
     }
