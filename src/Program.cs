@@ -28,10 +28,11 @@ namespace Elsanex
         /// </summary>
         public static void OpenDatabase()
         {
-            using (var splash = new frmStart { LabelText = "در حال بارگذاری ..." })
+            using (var splash = new frmStart { LabelText = "در حال بارگذاری ...", FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen })
             {
                 splash.Show();
                 splash.RefreshLabel(10);
+                Application.DoEvents();
                 LinqDataBaseDataContext.OpenDatabase();
                 splash.RefreshLabel(100);
             }

@@ -60,7 +60,7 @@ namespace Elsanex
 
         private void InitializeComponent()
         {
-            mainMenu = new MenuStrip { Name = "mainMenu", RightToLeft = RightToLeft.Yes };
+            mainMenu = new MenuStrip { Name = "mainMenu", RightToLeft = RightToLeft.Yes, LayoutStyle = ToolStripLayoutStyle.Flow };
             SuspendLayout();
             mnuHesabdari = Area("mnuHesabdari", "حسابداری");
             mnuKhazanehDari = Area("mnuKhazanehDari", "خزانه داری");
