@@ -1,5 +1,6 @@
-// Stand-in for the caller-ID device library (CallerIDCommon): the telephone line device can't be had here.
-// The screens import the namespace and call none of its members, so it holds only the call it reports.
+// Stand-in for the caller-ID and phone-call libraries (CallerIDCommon, PhoneCallsManagement): the telephone
+// line device can't be had here. The screens import these namespaces and call none of their members, so
+// they hold only the call that such a device reports.
 using System;
 
 namespace CallerIDCommon
@@ -9,5 +10,14 @@ namespace CallerIDCommon
     {
         public string Number { get; set; } = "";
         public DateTime Time { get; set; }
+    }
+}
+
+namespace PhoneCallsManagement
+{
+    /// <summary>A call on the line, kept in the call log.</summary>
+    public class PhoneCall : CallerIDCommon.CallInfo
+    {
+        public bool Incoming { get; set; } = true;
     }
 }

@@ -10,6 +10,9 @@ namespace KarinWirelessAPI
 {
     public enum ResponseType { Ok, NoProduct, Error }
 
+    /// <summary>How a product is sold: by weight or by number.</summary>
+    public enum ProductType { Weight, Number }
+
     public class ProductModel
     {
         public int ProductId { get; set; }
