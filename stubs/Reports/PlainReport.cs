@@ -202,10 +202,10 @@ namespace Stubs.Reports
             parameters.Columns.Add("Name");
             parameters.Columns.Add("Value");
             foreach (var p in report.Parameters) parameters.Rows.Add(p.Key, p.Value);
-            if (parameters.Rows.Count > 0 || report.Tables.Count == 0)
-                AddPage("Parameters", parameters);
             for (int i = 0; i < report.Tables.Count; i++)
                 AddPage(string.IsNullOrEmpty(report.Tables[i].TableName) ? "Data" + (i + 1) : report.Tables[i].TableName, report.Tables[i]);
+            if (parameters.Rows.Count > 0 || report.Tables.Count == 0)
+                AddPage("Parameters", parameters);
         }
 
         void AddPage(string name, DataTable table)
