@@ -301,7 +301,11 @@ namespace Microsoft.Office.Interop.Excel
             get
             {
                 int r = Convert.ToInt32(row), c = Application.Given(column) ? Convert.ToInt32(column) : 1;
-                if (!Application.Given(column) && ColumnCount > 1 && !byRows)
+                if (!Application.Given(column) && byColumns)   // Columns[i]: the i-th column
+                    return new Range(Worksheet, Row, Column + r - 1, Row + RowCount - 1, Column + r - 1);
+                if (!Application.Given(column) && byRows)      // Rows[i]: the i-th row
+                    return new Range(Worksheet, Row + r - 1, Column, Row + r - 1, Column + ColumnCount - 1);
+                if (!Application.Given(column) && ColumnCount > 1)
                 {   // a single index runs along the rows of the range
                     c = (r - 1) % ColumnCount + 1;
                     r = (r - 1) / ColumnCount + 1;
