@@ -121,7 +121,7 @@ namespace Elsanex.Tests
         [Fact]
         public void ScreenOpensInsideTheMainWindowRunsItsKeysAndClosesOnEscape()
         {
-            var main = Program.Start();
+            var main = Global.gMainForm = new frmMainDefualt();
             try
             {
                 var screen = new Screen();
