@@ -196,6 +196,11 @@ namespace UserControls
     {
     }
 
+    /// <summary>A grid column of buttons.</summary>
+    public class DataGridViewDisableButtonColumn : DataGridViewButtonColumn
+    {
+    }
+
     /// <summary>A checked list whose items may be list items with a value.</summary>
     public class UCCheckedListBox : CheckedListBox
     {
