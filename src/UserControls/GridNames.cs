@@ -1,3 +1,6 @@
+using System.Diagnostics;
+using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Elsanex
@@ -6,6 +9,74 @@ namespace Elsanex
     // their own files), and the names most screens know them by.
     public partial class NewFennotro8DataGridView : DataGridView
     {
+        /// <summary>Cells draw their text from the right edge, as Persian reads.</summary>
+        private readonly StringFormat gridStringFormat = new StringFormat(StringFormatFlags.DirectionRightToLeft);
+
+        /// <summary>The size of the grid's normal font, which headers and cells are drawn in.</summary>
+        public float normalFontHeightPercent
+        {
+            get { return Font.Size; }
+        }
+
+        private Encoding getEncoding()
+        {
+            return Encoding.UTF8;
+        }
+
+        /// <summary>The name of the method that asks, for the error log.</summary>
+        private string getCallingMethod()
+        {
+            var method = new StackFrame(1).GetMethod();
+            return method == null ? "" : method.DeclaringType + "." + method.Name;
+        }
+
+        /// <summary>The row above the current one; the current row when it is the first.</summary>
+        public DataGridViewRow RowBefore()
+        {
+            if (CurrentRow == null)
+                return Rows.Count > 0 ? Rows[0] : null;
+            return CurrentRow.Index > 0 ? Rows[CurrentRow.Index - 1] : CurrentRow;
+        }
+
+        /// <summary>The row below the current one; the current row when it is the last.</summary>
+        public DataGridViewRow RowAfter()
+        {
+            if (CurrentRow == null)
+                return Rows.Count > 0 ? Rows[0] : null;
+            return CurrentRow.Index + 1 < Rows.Count ? Rows[CurrentRow.Index + 1] : CurrentRow;
+        }
+
+        public void GoFirst()
+        {
+            GoTo(0);
+        }
+
+        public void GoEnd()
+        {
+            GoTo(Rows.Count - 1);
+        }
+
+        public void GoNext()
+        {
+            GoTo(CurrentRow == null ? 0 : CurrentRow.Index + 1);
+        }
+
+        /// <summary>Makes the cell of the current column in the row current, when there is such a row.</summary>
+        private void GoTo(int rowIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= Rows.Count)
+                return;
+            int column = CurrentCell != null ? CurrentCell.ColumnIndex : -1;
+            if (column < 0 || !Columns[column].Visible)
+            {
+                column = -1;
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible && (column < 0 || c.DisplayIndex < Columns[column].DisplayIndex))
+                        column = c.Index;
+            }
+            if (column >= 0)
+                CurrentCell = Rows[rowIndex].Cells[column];
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
