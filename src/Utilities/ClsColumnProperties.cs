@@ -1,0 +1,347 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Utilities
+{
+    /// <summary>
+    /// The settings of one grid column: its name, caption, bound property, width, format and flags.
+    /// The screens fill it in several forms (constructors, initializers, setters under several names);
+    /// the grid column is made from it on demand (<see cref="MakeColumn"/>) and follows later changes.
+    /// </summary>
+    public class ClsColumnProperties
+    {
+        private string _name = "", _headerText = "", _dataPropertyName = "", _format = "";
+        private int _width = 100;
+        private bool _readOnly, _visible = true;
+        private DataGridViewColumn column;
+        private DataGridViewCellStyle cellStyle;
+
+        public ClsColumnProperties() { }
+
+        public ClsColumnProperties(string name) { Name = name; DataPropertyName = name; }
+
+        public ClsColumnProperties(string name, string headerText) : this(name) { HeaderText = headerText; }
+
+        /// <summary>A column named after a property whose settings the screen keeps under one use (EnSetrr).</summary>
+        public ClsColumnProperties(string name, EnSetrr setrr) : this(name) { Setrr = setrr; }
+
+        /// <summary>A column of a given code length: the width fits that many digits.</summary>
+        public ClsColumnProperties(string name, int codeLength) : this(name) { Width = AproxTextWidth(new string('0', Math.Max(codeLength, 1))); }
+
+        public ClsColumnProperties(string name, int width, string headerText) : this(name) { Width = width; HeaderText = headerText; }
+
+        public ClsColumnProperties(string name, string headerText, int width) : this(name, headerText) { Width = width; }
+
+        public ClsColumnProperties(string name, string headerText, string toolTipText) : this(name, headerText) { ToolTipText = toolTipText; }
+
+        /// <summary>An existing grid column bound to a property of the row type.</summary>
+        public ClsColumnProperties(DataGridViewColumn column, PropertyInfo property)
+        {
+            Property = property;
+            if (column != null)
+            {
+                _name = column.Name; _headerText = column.HeaderText; _dataPropertyName = column.DataPropertyName;
+                _width = column.Width; _readOnly = column.ReadOnly; _visible = column.Visible;
+            }
+            if (property != null && string.IsNullOrEmpty(_dataPropertyName)) _dataPropertyName = property.Name;
+            this.column = column;
+        }
+
+        public ClsColumnProperties(DataGridViewColumn column) : this(column, null) { }
+
+        public ClsColumnProperties(string name, string headerText, bool readOnly, object textSource, object valueSource)
+            : this(name, headerText)
+        {
+            ReadOnly = readOnly; CellTextDataSource = textSource; CellValueDataSource = valueSource;
+        }
+
+        /// <summary>(name, width, bound property, caption, cell alignment, display order).</summary>
+        public ClsColumnProperties(string name, int width, string dataPropertyName, string headerText, DataGridViewContentAlignment align, int displayIndex)
+            : this(name, width, headerText)
+        {
+            DataPropertyName = dataPropertyName; Alignment = align; DisplayIndex = displayIndex;
+        }
+
+        /// <summary>(name, caption, bound property, width, read only, hidden).</summary>
+        public ClsColumnProperties(string name, string headerText, string dataPropertyName, int width, bool readOnly, bool invisible)
+            : this(name, headerText, width)
+        {
+            DataPropertyName = dataPropertyName; ReadOnly = readOnly; Visible = !invisible;
+        }
+
+        /// <summary>(name, data type, format, width, visibility, display order, caption, footer summary, group summary).</summary>
+        public ClsColumnProperties(string name, Type dataType, string format, int width, EnVisibility visibility, int displayIndex,
+            string headerText, EnSummaryCall summary, EnSummaryCall groupSummary) : this(name)
+        {
+            DataType = dataType; Format = format; Width = width; Visible = visibility.ToString() != "Invisible" && visibility.ToString() != "Hidden";
+            DisplayIndex = displayIndex; HeaderText = headerText; SummaryCall = summary; GroupSummaryCall = groupSummary;
+        }
+
+        /// <summary>(name, caption, width, text alignment, data type, cell alignment, read only, total, -, -).</summary>
+        public ClsColumnProperties(string name, string headerText, int width, object textAlign, EnDataType dataType, DataGridViewContentAlignment align,
+            bool readOnly, EnTotalType totalType, object textSource, object valueSource) : this(name, headerText, width)
+        {
+            Align = textAlign; EnDataType = dataType; Alignment = align; ReadOnly = readOnly; TotalType = totalType;
+            CellTextDataSource = textSource; CellValueDataSource = valueSource;
+        }
+
+        /// <summary>(caption, name, bound property, visible, read only, sortable, resizable, frozen-able, filterable, copyable,
+        /// format, cell alignment, cell style, width).</summary>
+        public ClsColumnProperties(string headerText, string name, string dataPropertyName, bool visible, bool readOnly, bool sortable,
+            bool resizable, bool allowFilter, bool allowSort, bool allowCopy, string format, DataGridViewContentAlignment align,
+            DataGridViewCellStyle cellStyle, int width) : this(name, headerText, width)
+        {
+            DataPropertyName = dataPropertyName; Visible = visible; ReadOnly = readOnly; Sortable = sortable;
+            AllowCopy = allowCopy; Format = format; Alignment = align; if (cellStyle != null) DefaultCellStyle = cellStyle;
+        }
+
+        /// <summary>(visibility, position, kind, width unit) of the fish-tally grids.</summary>
+        public ClsColumnProperties(AttColumn visibility, AttColumn position, AttColumn kind, AttColumn widthUnit)
+        {
+            Visible = visibility != AttColumn.cNotVisble; Position = (int)position; Attributes = new[] { visibility, position, kind, widthUnit };
+        }
+
+        // ---- one setting under the names the screens give it ----
+        public string Name { get => _name; set { _name = value ?? ""; if (column != null) column.Name = _name; } }
+        public string name { get => Name; set => Name = value; }
+        public string ColName { get => Name; set => Name = value; }
+        public string ColumnName { get => Name; set => Name = value; }
+
+        public string HeaderText { get => _headerText; set { _headerText = value ?? ""; if (column != null) column.HeaderText = _headerText; } }
+        public string ColHeaderText { get => HeaderText; set => HeaderText = value; }
+        public string ColumnHeaderText { get => HeaderText; set => HeaderText = value; }
+        public string ColumnHeader { get => HeaderText; set => HeaderText = value; }
+        public string Caption { get => HeaderText; set => HeaderText = value; }
+        public string caption { get => HeaderText; set => HeaderText = value; }
+        public string ColTitle { get => HeaderText; set => HeaderText = value; }
+        public string ColCaption { get => HeaderText; set => HeaderText = value; }
+
+        public string DataPropertyName { get => _dataPropertyName; set { _dataPropertyName = value ?? ""; if (column != null) column.DataPropertyName = _dataPropertyName; } }
+        public string ColDataPropertyName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string ColumnPropertyName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string ColumnDataPropertyName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string ColumnMappingName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string BindField { get => DataPropertyName; set => DataPropertyName = value; }
+        public string PropertyName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string propertyName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string PropName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string FieldName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string ColFieldName { get => DataPropertyName; set => DataPropertyName = value; }
+        public string DataField { get => DataPropertyName; set => DataPropertyName = value; }
+        public string ContentColumn { get => DataPropertyName; set => DataPropertyName = value; }
+        public string BoundColumn { get => DataPropertyName; set => DataPropertyName = value; }
+
+        public int Width { get => _width; set { _width = value; if (column != null) column.Width = Math.Max(value, 2); } }
+        public int width { get => Width; set => Width = value; }
+        public int ColWidth { get => Width; set => Width = value; }
+        public int ColumnWidth { get => Width; set => Width = value; }
+        public int CellWidth { get => Width; set => Width = value; }
+        public int SaveWidth { get => Width; set => Width = value; }
+
+        public bool ReadOnly { get => _readOnly; set { _readOnly = value; if (column != null) column.ReadOnly = value; } }
+        public bool ColReadOnly { get => ReadOnly; set => ReadOnly = value; }
+        public bool IsReadOnly { get => ReadOnly; set => ReadOnly = value; }
+        public bool Protected { get => ReadOnly; set => ReadOnly = value; }
+
+        public bool Visible { get => _visible; set { _visible = value; if (column != null) column.Visible = value; } }
+        public bool visible { get => Visible; set => Visible = value; }
+        public bool ColVisible { get => Visible; set => Visible = value; }
+        public bool ColumnVisible { get => Visible; set => Visible = value; }
+        public bool Visible_fld { get => Visible; set => Visible = value; }
+        public bool Invisible { get => !Visible; set => Visible = !value; }
+
+        public string ToolTipText { get; set; } = "";
+        public string ColumnTooltip { get => ToolTipText; set => ToolTipText = value; }
+
+        /// <summary>Display format of the cells ("#,0", "N3", ...).</summary>
+        public string Format { get => _format; set { _format = value ?? ""; if (column != null) column.DefaultCellStyle.Format = _format; } }
+        public string FormatString { get => Format; set => Format = value; }
+        public string DefaultCellStyle_Format { get => Format; set => Format = value; }
+
+        /// <summary>Thousands separators in the cells: sets or clears the "#,0" format.</summary>
+        public bool ThousandsSeperator_FLD { get => Format.Contains(","); set { if (value) Format = "#,0"; else if (Format == "#,0") Format = ""; } }
+
+        public DataGridViewContentAlignment Alignment { get; set; } = DataGridViewContentAlignment.MiddleRight;
+
+        public int Index { get; set; } = -1;
+        public int index { get => Index; set => Index = value; }
+        public int DisplayIndex { get; set; } = -1;
+        public int ColOrder { get => DisplayIndex; set => DisplayIndex = value; }
+        public int ColNumber { get => DisplayIndex; set => DisplayIndex = value; }
+        public int Position { get; set; }
+        public int Height { get; set; }
+
+        public Type DataType { get; set; }
+        public Type ColumnDataTable { get => DataType; set => DataType = value; }
+        public EnDataType EnDataType { get; set; }
+        public PropertyInfo Property { get; set; }
+        public EnSetrr Setrr { get; set; }
+        public AttColumn[] Attributes { get; private set; }
+
+        public object CellTextDataSource { get; set; }
+        public object CellValueDataSource { get; set; }
+        public string AliasHeadMember { get; set; }
+        public EnTypeColumnDataGrid TypeColumnDataGrid { get; set; }
+        public EnDataGridViewColumnKind UInterfaceType { get; set; }
+        public EnSummaryCall SummaryCall { get; set; }
+        public EnSummaryCall GroupSummaryCall { get; set; }
+        public EnGridSummaryCall GridSummaryCall { get; set; }
+        public EnTotalType TotalType { get; set; }
+        public EnAccess CadEnAccess { get; set; }
+        public EnEditType EnEditType { get; set; }
+        public FilterOperand FilterOperand { get; set; }
+        public string FilterMember { get; set; }
+        public string FilterColumn { get; set; }
+        public bool FilterOpned { get; set; }
+        public string SortMember { get; set; }
+        public string SortType { get; set; }
+        public string CriteriaOperator { get; set; }
+        public string CriteriaText { get; set; }
+        public string FooterValue { get; set; }
+        public string SummaryText { get; set; }
+        public string ZText { get; set; }
+        public bool Sortable { get; set; } = true;
+        public bool AllowCopy { get; set; } = true;
+        public bool EditVisible { get; set; } = true;
+        public bool VisibleChangeAble { get; set; } = true;
+        public bool VisibleFromBuilder { get; set; } = true;
+        public bool VisiblePopupFilter { get; set; }
+        public bool VisiblePopupSort { get; set; }
+        public bool VisibleRightPanel { get; set; }
+        public bool IsPrimary { get; set; }
+        public bool AutoIncrement { get; set; }
+        public bool Frozen { get; set; }
+        public bool ColEnable { get => !ReadOnly; set => ReadOnly = !value; }
+        public bool ColHeaderEnable { get; set; } = true;
+        public object DefaultValue { get; set; }
+        public decimal MinValue { get; set; }
+        public decimal MaxValue { get; set; }
+        public Color ColBackColor { get; set; } = Color.Empty;
+        public Color ColTextColor { get; set; } = Color.Empty;
+
+        /// <summary>Other settings whose type the caller owns (grid-library enums and the like).</summary>
+        public object ColumnType { get; set; }
+        public object ColumnType_Enum { get; set; }
+        public object Align { get; set; }
+        public object AllowEdit { get; set; }
+        public object GridSummaryCalculate { get; set; }
+        public object EnLanguage { get; set; }
+
+        public DataTable dtProperties { get; set; } = new DataTable();
+
+        public DataGridViewCellStyle DefaultCellStyle
+        {
+            get => column != null ? column.DefaultCellStyle : cellStyle ?? (cellStyle = new DataGridViewCellStyle());
+            set { cellStyle = value; if (column != null && value != null) column.DefaultCellStyle = value; }
+        }
+        public DataGridViewCellStyle CellsStyle => DefaultCellStyle;
+
+        /// <summary>The grid column of these settings, made on first use.</summary>
+        public DataGridViewColumn Column { get => column ?? MakeColumn(); set => column = value; }
+        public DataGridViewColumn OceanColumn => Column;
+        public DataGridViewColumn PropDataGridViewColumn => Column;
+        public DataGridViewColumn GridViewColumn => Column;
+
+        /// <summary>Makes (once) the grid column: a check box column for bool data, else a text box column.</summary>
+        public DataGridViewColumn MakeColumn()
+        {
+            if (column != null) return column;
+            var t = DataType ?? Property?.PropertyType;
+            if (t != null) t = Nullable.GetUnderlyingType(t) ?? t;
+            column = t == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+            ApplyTo(column);
+            return column;
+        }
+
+        public DataGridViewColumn GetColProperty() => MakeColumn();
+
+        /// <summary>Binds these settings to the given column and, where a grid is given, adds the column to it.</summary>
+        public void Initialize(string name, string headerText, DataGridViewColumn newColumn, DataGridView grid, Control owner, Control groupPanel)
+        {
+            Name = name; DataPropertyName = name; HeaderText = headerText;
+            column = newColumn;
+            ApplyTo(column);
+            if (grid != null && !grid.Columns.Contains(column)) grid.Columns.Add(column);
+        }
+
+        /// <summary>Adds the column to the grid.</summary>
+        public void SetColumns(ref DataGridView grid)
+        {
+            var c = MakeColumn();
+            if (grid != null && !grid.Columns.Contains(c)) grid.Columns.Add(c);
+        }
+
+        /// <summary>(width, read only, hidden, frozen).</summary>
+        public void SetProperties(int width, bool readOnly, bool invisible, bool frozen)
+        {
+            Width = width; ReadOnly = readOnly; Visible = !invisible; Frozen = frozen;
+            if (column != null) column.Frozen = frozen;
+        }
+
+        /// <summary>(width, fill): the column takes the given width, and widens by the room left in its page.</summary>
+        public void PropApearance(int width, int roomLeft)
+        {
+            Width = width + Math.Max(roomLeft, 0);
+        }
+
+        /// <summary>Numeric cells: the width fits <paramref name="digits"/> digits with thousands separators,
+        /// shown with separators and aligned as given.</summary>
+        public void SetColumnPropertyNumeric(int digits, int precision, ContentAlignment align)
+        {
+            Width = AproxTextWidth(new string('0', digits + digits / 3));
+            Format = "#,0";
+            Alignment = (DataGridViewContentAlignment)(int)align;
+            DefaultCellStyle.Alignment = Alignment;
+        }
+
+        public EnColumnId Id { get; private set; }
+
+        public ClsColumnProperties SetId(EnColumnId id) { Id = id; return this; }
+
+        /// <summary>Widens the column to fit the text of a cell.</summary>
+        public void AproxWidth(string text)
+        {
+            int w = AproxTextWidth(text);
+            if (w > Width) Width = w;
+        }
+
+        /// <summary>Writes the bound property of <paramref name="item"/> into this column's cell of row <paramref name="row"/>.</summary>
+        public void SetValuePropertyAtCell(object item, int row)
+        {
+            var c = Column;
+            if (item == null || c.DataGridView == null || row < 0 || row >= c.DataGridView.Rows.Count) return;
+            var p = Property ?? item.GetType().GetProperty(DataPropertyName);
+            if (p != null) c.DataGridView.Rows[row].Cells[c.Index].Value = p.GetValue(item, null);
+        }
+
+        private static int AproxTextWidth(string text) =>
+            TextRenderer.MeasureText(text ?? "", SystemFonts.DefaultFont).Width + 12;
+
+        private void ApplyTo(DataGridViewColumn c)
+        {
+            c.Name = _name; c.HeaderText = _headerText; c.DataPropertyName = _dataPropertyName;
+            c.Width = Math.Max(_width, 2); c.ReadOnly = _readOnly; c.Visible = _visible; c.ToolTipText = ToolTipText;
+            if (cellStyle != null) c.DefaultCellStyle = cellStyle;
+            if (!string.IsNullOrEmpty(_format)) c.DefaultCellStyle.Format = _format;
+            c.DefaultCellStyle.Alignment = Alignment;
+            if (ColBackColor != Color.Empty) c.DefaultCellStyle.BackColor = ColBackColor;
+            if (ColTextColor != Color.Empty) c.DefaultCellStyle.ForeColor = ColTextColor;
+            if (Frozen) c.Frozen = true;
+            if (DisplayIndex >= 0 && c.DataGridView != null && DisplayIndex < c.DataGridView.Columns.Count) c.DisplayIndex = DisplayIndex;
+        }
+
+        /// <summary>The settings of a list of columns as the rows of a table (name, caption, property, width, visible).</summary>
+        public static DataTable ColumnsPropertiesAsDataRow(IEnumerable<ClsColumnProperties> columns)
+        {
+            var t = new DataTable("Columns");
+            t.Columns.Add("Name"); t.Columns.Add("HeaderText"); t.Columns.Add("DataPropertyName");
+            t.Columns.Add("Width", typeof(int)); t.Columns.Add("Visible", typeof(bool));
+            foreach (var c in columns) t.Rows.Add(c.Name, c.HeaderText, c.DataPropertyName, c.Width, c.Visible);
+            return t;
+        }
+    }
+}

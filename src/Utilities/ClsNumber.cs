@@ -1,0 +1,73 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+
+namespace Utilities
+{
+    /// <summary>Numbers as the screens type and show them: Persian or Arabic digits, thousands separators.</summary>
+    public static class ClsNumber
+    {
+        private const string Persian = "۰۱۲۳۴۵۶۷۸۹", Arabic = "٠١٢٣٤٥٦٧٨٩";
+
+        /// <summary>The text with Persian and Arabic digits turned into Latin ones (and the Persian decimal mark into '.').</summary>
+        public static string ToLatinDigits(string text)
+        {
+            if (string.IsNullOrEmpty(text)) return text ?? "";
+            var sb = new StringBuilder(text.Length);
+            foreach (char c in text)
+            {
+                int i = Persian.IndexOf(c);
+                if (i < 0) i = Arabic.IndexOf(c);
+                sb.Append(i >= 0 ? (char)('0' + i) : c == '٫' ? '.' : c == '٬' ? ',' : c);
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>The text with Latin digits turned into Persian ones.</summary>
+        public static string en2fa(string text) =>
+            new string((text ?? "").Select(c => c >= '0' && c <= '9' ? Persian[c - '0'] : c).ToArray());
+
+        /// <summary>Reads a number that may hold Persian digits, thousands separators and spaces.
+        /// False for an empty or non-numeric text.</summary>
+        public static bool TryParse(string text, out decimal value)
+        {
+            string s = ToLatinDigits(text ?? "").Replace(",", "").Replace(" ", "").Replace("\u200f", "").Trim();
+            // A trailing minus (right-to-left display) counts as a sign.
+            if (s.EndsWith("-") && s.Length > 1) s = "-" + s.Substring(0, s.Length - 1);
+            return decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out value);
+        }
+
+        /// <summary>The number in a text; 0 when the text is empty or no number.</summary>
+        public static decimal ToDecimal(string text) => TryParse(text, out var v) ? v : 0m;
+
+        public static long ToLong(string text) => (long)Math.Round(ToDecimal(text));
+
+        public static int ToInt(string text) => (int)Math.Round(ToDecimal(text));
+
+        public static decimal NullToDecimal(string text) => ToDecimal(text);
+
+        public static byte NullToByte(string text) => (byte)Math.Max(0, Math.Min(255, ToInt(text)));
+
+        public static float NullToSingle(string text) => (float)ToDecimal(text);
+
+        /// <summary>A whole amount with thousands separators ("1,234,567"); decimals are rounded off.</summary>
+        public static string ToMoney(decimal value) => Math.Round(value, MidpointRounding.AwayFromZero).ToString("#,0", CultureInfo.InvariantCulture);
+
+        /// <summary>An amount with thousands separators and up to <paramref name="decimals"/> decimals.</summary>
+        public static string ToMoney(decimal value, int decimals) =>
+            value.ToString("#,0." + new string('#', Math.Max(decimals, 0)), CultureInfo.InvariantCulture).TrimEnd('.');
+    }
+
+    public static class GlobalSubs
+    {
+        /// <summary>A number (or its text) with thousands separators.</summary>
+        public static string Comma(object value) =>
+            value == null || value is DBNull ? "0" : ClsNumber.ToMoney(value is string s ? ClsNumber.ToDecimal(s) : Convert.ToDecimal(value, CultureInfo.InvariantCulture));
+    }
+
+    public static class CommaAdder
+    {
+        public static string AddComma(object value) => GlobalSubs.Comma(value);
+    }
+}

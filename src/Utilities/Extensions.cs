@@ -1,0 +1,151 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Utilities
+{
+    /// <summary>Conversions the screens call on texts, cell values, numbers and dates.</summary>
+    public static class Extensions
+    {
+        // ---- text and cell values to numbers: Persian digits and thousands separators are read ----
+        public static decimal ToDecimal(this string text) => ClsNumber.ToDecimal(text);
+
+        /// <summary>The number in a value (a cell, a computed sum); null for null, DBNull or a non-number.</summary>
+        public static decimal? ToDecimal(this object value) => ToDecimalOrNull(value);
+
+        public static decimal? ToDecimalOrNull(this object value)
+        {
+            if (value == null || value is DBNull) return null;
+            if (value is string s) return ClsNumber.TryParse(s, out var d) ? d : (decimal?)null;
+            try { return Convert.ToDecimal(value, CultureInfo.InvariantCulture); }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { return null; }
+        }
+
+        public static int ToInt(this string text) => ClsNumber.ToInt(text);
+
+        public static int ToInt(this object value) => (int)Math.Round(ToDecimalOrNull(value) ?? 0);
+
+        public static int To_Int(this string text) => ClsNumber.ToInt(text);
+
+        public static int To_Int(this object value) => ToInt(value);
+
+        public static int ToInt32(this string text) => ClsNumber.ToInt(text);
+
+        public static int ToInt32(this object value) => ToInt(value);
+
+        public static int? ToIntNull(this string text) => ClsNumber.TryParse(text, out var d) ? (int)Math.Round(d) : (int?)null;
+
+        public static byte? ToByteNull(this string text) => ClsNumber.TryParse(text, out var d) && d >= 0 && d <= 255 ? (byte)d : (byte?)null;
+
+        public static byte? ToByteNull(this object value) => value == null ? null : ToByteNull(value.ToString());
+
+        public static long ToLong(this string text) => ClsNumber.ToLong(text);
+
+        public static long ToLong(this object value) => (long)Math.Round(ToDecimalOrNull(value) ?? 0);
+
+        /// <summary>A money text ("1,234,000") as a number.</summary>
+        public static long MoToLong(this string text) => ClsNumber.ToLong(text);
+
+        public static long CheckStringToInt64(this object value) => ToLong(value);
+
+        public static double CheckStringToDouble(this object value, double whenEmpty = 0) =>
+            (double?)ToDecimalOrNull(value) ?? whenEmpty;
+
+        public static string CheckStringToString(this object value) => value == null || value is DBNull ? "" : value.ToString();
+
+        public static string ToText(this object value) => CheckStringToString(value);
+
+        public static string ToStr(this object value) => CheckStringToString(value);
+
+        public static bool IsNull(this object value) => value == null || value is DBNull;
+
+        public static bool IsNumeric(this object value) => ToDecimalOrNull(value) != null;
+
+        public static bool IsEmptyString(this string text) => string.IsNullOrWhiteSpace(text);
+
+        /// <summary>Null for an empty text, else the text.</summary>
+        public static string ToStringNullable(this string text) => string.IsNullOrWhiteSpace(text) ? null : text;
+
+        /// <summary>The value for a command parameter: DBNull for null or an empty text.</summary>
+        public static object ToDBObject(this object value) =>
+            value == null || (value is string s && s.Trim().Length == 0) ? DBNull.Value : value;
+
+        /// <summary>The value converted to <typeparamref name="T"/>.</summary>
+        public static T To<T>(this object value)
+        {
+            if (value == null || value is DBNull) return default(T);
+            if (value is T t) return t;
+            var target = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            if (value is string s && target != typeof(string))
+                value = ClsNumber.ToLatinDigits(s).Replace(",", "");
+            return (T)Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
+        }
+
+        public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());
+
+        // ---- Persian letters and digits ----
+        /// <summary>Persian and Arabic digits turned into Latin ones ("fa": Latin digits into Persian ones).</summary>
+        public static string ConvertPersianArabicNumbersTo(this string text, string target) =>
+            target == "fa" ? ClsNumber.en2fa(text) : ClsNumber.ToLatinDigits(text);
+
+        /// <summary>Arabic letter forms (ي ى ك ة) turned into the Persian ones, for comparing texts.</summary>
+        public static string ArabiantoIran(this string text) =>
+            (text ?? "").Replace('ي', 'ی').Replace('ى', 'ی').Replace('ك', 'ک').Replace('ة', 'ه');
+
+        /// <summary>The text without what makes equal Persian words differ: Arabic letter forms, half spaces, tatweel, Persian digits.</summary>
+        public static string TurnOffPChars(this string text) =>
+            ClsNumber.ToLatinDigits(ArabiantoIran(text).Replace("\u200c", " ").Replace("\u0640", ""));
+
+        // ---- money ----
+        public static string ToMoneyStr(this decimal value) => ClsNumber.ToMoney(value);
+        public static string ToMoneyStr(this decimal? value) => ClsNumber.ToMoney(value ?? 0);
+        public static string ToMoneyStr(this long value) => ClsNumber.ToMoney(value);
+        public static string ToMoneyStr(this int value) => ClsNumber.ToMoney(value);
+        public static string ToMoneyStr(this double value) => ClsNumber.ToMoney((decimal)value);
+
+        /// <summary>Rounded to a whole number, with thousands separators.</summary>
+        public static string RoundToString(this decimal value) => ClsNumber.ToMoney(value);
+        public static string RoundToString(this decimal? value) => ClsNumber.ToMoney(value ?? 0);
+        public static string RoundToString(this double value) => ClsNumber.ToMoney((decimal)value);
+        public static string RoundToString(this int value) => ClsNumber.ToMoney(value);
+        public static string RoundToString(this long value) => ClsNumber.ToMoney(value);
+
+        /// <summary>A rial amount shown in toman (a tenth), with thousands separators.</summary>
+        public static string EnTomanToString(this decimal value) => ClsNumber.ToMoney(value / 10m);
+        public static string EnTomanSqlToString(this decimal value) => ClsNumber.ToMoney(value / 10m);
+
+        // ---- dates ----
+        public static string ToPersianShortDate(this DateTime date) => PersianDate.ToShamsi(date);
+        public static string ToShamsi(this DateTime date) => PersianDate.ToShamsi(date);
+        public static string ToShamsi1(this DateTime date) => PersianDate.ToShamsi(date);
+
+        /// <summary>The first day (1 Farvardin) of the date's Shamsi year.</summary>
+        public static DateTime BeginningOfYear(this DateTime date) => new PersianDate(new PersianDate(date).Year, 1, 1).ToDateTime();
+
+        /// <summary>The Gregorian date of a Shamsi date text.</summary>
+        public static DateTime Amin8ToMiladi(this string shamsi) => PersianDate.Parse(shamsi).ToDateTime();
+        public static DateTime ToDate(this string shamsi) => PersianDate.Parse(shamsi).ToDateTime();
+        public static DateTime ToDateTimeCulture(this string shamsi) => PersianDate.Parse(shamsi).ToDateTime();
+
+        /// <summary>A date text (Gregorian or Shamsi) as Shamsi "yyyy/MM/dd".</summary>
+        public static string Str_To_ShamFarsiDate_Str(this string date) => PersianDate.TryParse(date, out var d) ? d.ToString() : date;
+        public static string GetPersianDateFromString(this string date) => PersianDate.Parse(date).ToString();
+
+        // ---- grid rows ----
+        public static object ExGetValue(this DataGridViewRow row, int column) => row.Cells[column].Value;
+
+        public static T GetVal<T>(this DataGridViewRow row, string column) => row.Cells[column].Value.To<T>();
+
+        public static object GetVal(this DataGridViewRow row, string column) => row.Cells[column].Value;
+
+        public static void SetVal(this DataGridViewRow row, string column, object value) => row.Cells[column].Value = value;
+
+        /// <summary>Removes the row from its grid.</summary>
+        public static void Delete(this DataGridViewRow row) => row.DataGridView?.Rows.Remove(row);
+
+        /// <summary>Shows the error's message.</summary>
+        public static void ErrMsg(this Exception error) =>
+            MessageBox.Show(error.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+    }
+}
