@@ -61,6 +61,23 @@ namespace Utilities
 
     public static class GlobalSubs
     {
+        public static void ShowMessage(string text) => MsgBox.MsgInformation(text);
+
+        /// <summary>Whether the component stands in a designer (the form designer builds screens without running them).</summary>
+        public static bool IsComponentInDesignMode(System.ComponentModel.IComponent component) =>
+            System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime ||
+            component?.Site?.DesignMode == true;
+
+        /// <summary>The items as the rows of a table, a column per public property.</summary>
+        public static System.Data.DataTable LINQToDataTable<T>(System.Collections.Generic.IEnumerable<T> items)
+        {
+            var t = new System.Data.DataTable(typeof(T).Name);
+            var props = typeof(T).GetProperties();
+            foreach (var p in props) t.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (var item in items) t.Rows.Add(props.Select(p => p.GetValue(item, null) ?? DBNull.Value).ToArray());
+            return t;
+        }
+
         /// <summary>A number (or its text) with thousands separators.</summary>
         public static string Comma(object value) =>
             value == null || value is DBNull ? "0" : ClsNumber.ToMoney(value is string s ? ClsNumber.ToDecimal(s) : Convert.ToDecimal(value, CultureInfo.InvariantCulture));

@@ -1490,11 +1490,4 @@ namespace Utilities
 
     }
 
-    namespace Language
-    {
-        public enum EnArabicKeyboard
-        {
-        }
-
-    }
 }

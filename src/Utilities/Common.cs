@@ -1,0 +1,242 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Utilities
+{
+    /// <summary>Base of the program's common functions (clsPublicFunction.Common): value reading and the
+    /// tables that the field pickers fill.</summary>
+    public class clsUTCommon
+    {
+        public int val_int(object value) => clsMath.val_int(value);
+
+        public long val_long(object value) => clsMath.val_long(value);
+
+        /// <summary>The caption of a table's column. The program's own list of captions overrides this;
+        /// without one the column's name is its caption.</summary>
+        public virtual string GetColumnCaption(string tableName, string columnName) => columnName;
+
+        /// <summary>The table of a field picker: FieldName and its caption (FiledCaption, as the callers spell it).</summary>
+        public DataTable CreateTblFileds()
+        {
+            var t = new DataTable("Fields");
+            t.Columns.Add("FieldName", typeof(string));
+            t.Columns.Add("FiledCaption", typeof(string));
+            return t;
+        }
+
+        /// <summary>The table of a combo field's choices: ID and Name.</summary>
+        public DataTable CreateTypeTable()
+        {
+            var t = new DataTable("Types");
+            t.Columns.Add("ID", typeof(string));
+            t.Columns.Add("Name", typeof(string));
+            return t;
+        }
+
+        /// <summary>The Persian name of an invoice kind (an <see cref="EN_Factor"/> name).</summary>
+        public string GetNameEnFactor(string factorKind) =>
+            factorKind == EN_Factor.MahiRizi.ToString() ? "ماهی ریزی" : factorKind;
+    }
+
+    /// <summary>Reading numbers out of cells, rows and texts: null, DBNull, empty or a non-number give 0.</summary>
+    public static class clsMath
+    {
+        public static int val_intEnum(Enum value) => Convert.ToInt32(value, CultureInfo.InvariantCulture);
+
+        public static int val_int(object value) => (int)Math.Round(value.ToDecimalOrNull() ?? 0);
+
+        public static long val_long(object value) => (long)Math.Round(value.ToDecimalOrNull() ?? 0);
+
+        public static byte val_Byte(object value) => (byte)Math.Max(0, Math.Min(255, val_int(value)));
+    }
+
+    public static class clsStaticFunction
+    {
+        /// <summary>The value's text; "" for null or DBNull.</summary>
+        public static string ToStringNull(object value) => value == null || value is DBNull ? "" : value.ToString();
+    }
+
+    public static class ClsConvertor
+    {
+        public static string ToString(object value) => clsStaticFunction.ToStringNull(value);
+    }
+
+    /// <summary>Titles of cheque operations: the names of <see cref="EnAmaliatChek"/> and <see cref="EnD_P"/>.</summary>
+    public class clsUTChekHeader
+    {
+        public string OnvanAmaliatChek(int operation) =>
+            Enum.IsDefined(typeof(EnAmaliatChek), operation) ? ((EnAmaliatChek)operation).ToString().Replace('_', ' ') : "";
+
+        /// <summary>The title of a cheque's direction (received, paid, ...).</summary>
+        public string OnvanAmaliatChek(int operation, EnD_P direction) => direction.ToString().Replace('_', ' ');
+    }
+
+    public class clsUTStr
+    {
+        /// <summary>The text without spaces around it (null gives ""), with Arabic letter forms made Persian.</summary>
+        public string Trim(string text) => (text ?? "").Trim().ArabiantoIran();
+    }
+
+    public static class clsUTString
+    {
+        public static clsUTStr clsUTStr { get; } = new clsUTStr();
+    }
+
+    public static class EnumManager
+    {
+        /// <summary>The [Description] of an enum value, else its name.</summary>
+        public static string GetEnumDesc(Enum value)
+        {
+            var f = value.GetType().GetField(value.ToString());
+            var d = f?.GetCustomAttribute<DescriptionAttribute>();
+            return d?.Description ?? value.ToString();
+        }
+    }
+
+    public static class Amin8FumctionUsingData
+    {
+        /// <summary>Whether a text reads as a value of the given type (Persian digits and separators allowed for numbers).</summary>
+        public static bool IsValidValue(string text, Type type)
+        {
+            if (type == null) return false;
+            if (type == typeof(string)) return true;
+            string s = ClsNumber.ToLatinDigits(text ?? "").Trim();
+            if (s.Length == 0) return false;
+            if (type == typeof(DateTime)) return PersianDate.IsValid(s);
+            if (type == typeof(bool)) return bool.TryParse(s, out _);
+            try { Convert.ChangeType(s.Replace(",", ""), type, CultureInfo.InvariantCulture); return true; }
+            catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException) { return false; }
+        }
+
+        public static string GetNameComputer() => Environment.MachineName;
+    }
+
+    public static class Paths
+    {
+        /// <summary>The help file: the "HelpPath" setting, else Help.chm beside the program.</summary>
+        public static string GetHelpPath() =>
+            ConfigurationManager.AppSettings["HelpPath"] ?? System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help.chm");
+    }
+
+    public static class OtherControler
+    {
+        public static string RepeatString(string text, int count) => string.Concat(Enumerable.Repeat(text ?? "", Math.Max(count, 0)));
+    }
+
+    public static class FormatDataGridView
+    {
+        /// <summary>The width in pixels of <paramref name="chars"/> characters in the column's font.</summary>
+        public static int ConvertSizeToPixels(DataGridViewColumn column, int chars)
+        {
+            var font = column?.DefaultCellStyle?.Font ?? column?.DataGridView?.Font ?? Control.DefaultFont;
+            return TextRenderer.MeasureText(new string('0', Math.Max(chars, 1)), font).Width + 8;
+        }
+
+        /// <summary>The grid's plain look: right to left, whole-row selection, no row headers, no adding rows.</summary>
+        public static void Execute(DataGridView grid)
+        {
+            grid.RightToLeft = RightToLeft.Yes;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            grid.RowHeadersVisible = false;
+            grid.AllowUserToAddRows = false;
+        }
+    }
+
+    public static class Font_Forms
+    {
+        /// <summary>Puts the font on the controls and all controls inside them.</summary>
+        public static void SetFontFormInControls(Control.ControlCollection controls, Font font)
+        {
+            foreach (Control c in controls)
+            {
+                c.Font = font;
+                SetFontFormInControls(c.Controls, font);
+            }
+        }
+    }
+
+    public static class Tools
+    {
+        /// <summary>The form fills the screen's working area.</summary>
+        public static void FillFullScreen(Form form) => form.Bounds = Screen.FromControl(form).WorkingArea;
+
+        public static PersianDate GetDateShamsi(string date) => PersianDate.Parse(date);
+
+        public static string GetMyDateStringSh(PersianDate date) => date.ToString();
+    }
+
+    public static class InputLanguage
+    {
+        /// <summary>Switches the keyboard to the given language (the user's choice is not kept).</summary>
+        public static void SetLanguage(object userId, CultureInfo culture)
+        {
+            var l = System.Windows.Forms.InputLanguage.FromCulture(culture);
+            if (l != null) System.Windows.Forms.InputLanguage.CurrentInputLanguage = l;
+        }
+    }
+
+    /// <summary>The program's captions by key, read from its language file.</summary>
+    public static class Language
+    {
+        private static Dictionary<string, string> strings;
+
+        /// <summary>The keyboard for Persian (and Arabic) text.</summary>
+        public static readonly CultureInfo EnArabicKeyboard = new CultureInfo("fa-IR");
+
+        /// <summary>Reads the captions: the "LanguageFile" setting, else Language.xml beside the program; elements
+        /// &lt;string key="..."&gt;text&lt;/string&gt;. No file leaves the keys as captions.</summary>
+        public static void LoadFromXML()
+        {
+            strings = new Dictionary<string, string>();
+            string path = ConfigurationManager.AppSettings["LanguageFile"] ??
+                          System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.xml");
+            if (!System.IO.File.Exists(path)) return;
+            foreach (var e in System.Xml.Linq.XDocument.Load(path).Descendants("string"))
+            {
+                var key = (string)e.Attribute("key");
+                if (key != null) strings[key] = e.Value;
+            }
+        }
+
+        /// <summary>The caption of a key; the key itself when the language file has none.</summary>
+        public static string language_String(string key)
+        {
+            if (strings == null) LoadFromXML();
+            return key != null && strings.TryGetValue(key, out var s) ? s : key;
+        }
+
+        /// <summary>The text with Arabic letter forms made Persian.</summary>
+        public static string ChangeToPersian(string text) => text.ArabiantoIran();
+
+        public static string GetPersianStringWithOutArabicChar(string text) => text.ArabiantoIran();
+    }
+
+    /// <summary>An item of a combo box or list: its shown name, its key and an optional value.</summary>
+    public class ListCombo
+    {
+        public ListCombo() { }
+
+        public ListCombo(string name, object id) { Name = name; ID = id; }
+
+        public ListCombo(string name, object id, object value) : this(name, id) { Value = value; }
+
+        public string Name { get; set; }
+        public object ID { get; set; }
+        public object Value { get; set; }
+        public string Code { get; set; }
+        public string Title { get => Name; set => Name = value; }
+        public string Text => Name;
+        public object DataValue => Value ?? ID;
+
+        public override string ToString() => Name;
+    }
+
+}
