@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Utilities;
-using Utilities.Language;
+using static Utilities.Language;
 using DataBaseControlers;
 using UserControls;
 using System.Diagnostics;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Utilities
 {
     /// <summary>Conversions the screens call on texts, cell values, numbers and dates.</summary>
-    public static class Extensions
+    public static class Amin8Extensions
     {
         // ---- text and cell values to numbers: Persian digits and thousands separators are read ----
         public static decimal ToDecimal(this string text) => ClsNumber.ToDecimal(text);
@@ -144,8 +144,22 @@ namespace Utilities
         /// <summary>Removes the row from its grid.</summary>
         public static void Delete(this DataGridViewRow row) => row.DataGridView?.Rows.Remove(row);
 
+        /// <summary>Whether a value's text contains the filter text, compared as Persian text, ignoring case.</summary>
+        public static bool Contains(object value, string filter) =>
+            value != null && CheckStringToString(value).TurnOffPChars().ToLower().Contains((filter ?? "").TurnOffPChars().ToLower());
+
         /// <summary>Shows the error's message.</summary>
         public static void ErrMsg(this Exception error) =>
             MessageBox.Show(error.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+    }
+
+    namespace Extensions
+    {
+        public static class ObjectExtensions
+        {
+            /// <summary>The value of the object's public property of that name (null when it has none).</summary>
+            public static object GetPropertyValue(this object item, string propertyName) =>
+                item?.GetType().GetProperty(propertyName)?.GetValue(item, null);
+        }
     }
 }

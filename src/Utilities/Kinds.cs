@@ -117,4 +117,20 @@ namespace Utilities
         public static readonly string[] EnumPPerinstitutions =
             System.Linq.Enumerable.Range(1, 20).Select(i => "Col" + i).ToArray();
     }
+
+    public enum EListChangMode { combobox, checkbox, radionbutton, device }
+
+    /// <summary>The kind of value a grid column searches on.</summary>
+    public enum tType { TGeneral, TInt, TDecimal, TShamsiDate, TGrid }
+
+    public enum GetColumnReportType { factor, receipt }
+
+    /// <summary>How the agents' discounts are applied; the screens only pass it on.</summary>
+    public enum ApplyAvamelType { }
+
+    /// <summary>The key of a cheque; the screens only pass it on.</summary>
+    public struct StruPkChek { }
+
+    /// <summary>The column settings a grid takes in one piece; the grid only receives it.</summary>
+    public class clsGridColumnProperties { }
 }

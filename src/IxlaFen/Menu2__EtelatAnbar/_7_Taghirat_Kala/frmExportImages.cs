@@ -63,7 +63,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala {
             }
         }
 
-        public frmExportImages(Elsanex.DataBaseControlers.user CurrentUsers, Elsanex.Utilities.EnSetrr ESetrr) {
+        public frmExportImages(Elsanex.DataBaseControlers.user CurrentUsers, Utilities.EnSetrr ESetrr) {
             this.CurrentUsers = CurrentUsers;
             InitializeComponent();
             this.objTextDLG = this.TextDLG;
