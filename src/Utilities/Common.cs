@@ -62,6 +62,10 @@ namespace Utilities
     {
         /// <summary>The value's text; "" for null or DBNull.</summary>
         public static string ToStringNull(object value) => value == null || value is DBNull ? "" : value.ToString();
+
+        /// <summary>The name of the property read in the expression (() =&gt; item.Name gives "Name").</summary>
+        public static string GetPropertName<T>(System.Linq.Expressions.Expression<Func<T>> property) =>
+            ((System.Linq.Expressions.MemberExpression)property.Body).Member.Name;
     }
 
     public static class ClsConvertor

@@ -10,6 +10,9 @@ namespace Utilities
     /// <summary>The number format of a column: decimals shown, currency or not.</summary>
     public class ColumnFormat
     {
+        /// <summary>The format names a report column carries.</summary>
+        public const string date = "date", numbrt = "numbrt", currency = "currency", currencyWithNoDecimals = "currencyWithNoDecimals";
+
         public EnColumntype ColumnType { get; set; }
         public int NoDecimalPlaces { get; set; }
         public bool UseCurrency { get; set; }
