@@ -22,6 +22,8 @@ namespace Utilities
             catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { return null; }
         }
 
+        public static decimal ToDecimal(this long value) => value;
+
         public static int ToInt(this string text) => ClsNumber.ToInt(text);
 
         public static int ToInt(this object value) => (int)Math.Round(ToDecimalOrNull(value) ?? 0);
@@ -80,6 +82,11 @@ namespace Utilities
             if (value is string s && target != typeof(string))
                 value = ClsNumber.ToLatinDigits(s).Replace(",", "");
             return (T)Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
+        }
+
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items) action(item);
         }
 
         public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());

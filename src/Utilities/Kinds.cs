@@ -313,4 +313,6 @@ namespace Utilities
         pricekala2_price_for3,
         pricekala2_price_for4
     }
+
+    public enum AmiSortFlag { AlphabeticShingle }
 }
