@@ -14,6 +14,14 @@ namespace Utilities
     /// </summary>
     public class ClsColumnProperties
     {
+        /// <summary>Column names of the report grids that build their columns by name.</summary>
+        public const string COL_CALACODE = "CalaCode", COL_CALAcODE = "CalaCode", COL_CALANAME = "CalaName",
+            COL_PREDICTEDPRICE = "PredictedPrice", COL_REALPRICE = "RealPrice", COL__TRADIF = "Radif",
+            COL_PERANDAZEH = "PerAndazeh", COL_TEDAD = "Tedad", COL_CALAGROUPNAME = "CalaGroupName",
+            COL_CALATYPENAME = "CalaTypeName", COL_SHOBENAME = "ShobeName", COL_BRANCHCODE = "BranchCode",
+            COL_MANTAGHEH = "Mantagheh", COL_HOGOGHCODE = "HoghoghCode", COL_HOGOGHNAME = "HoghoghName",
+            COL_SERVICECOMMANDNAME = "ServiceCommandName", COL_SAMPLECOUNT = "SampleCount", COL_SAMPLECOMMENT = "SampleComment";
+
         private string _name = "", _headerText = "", _dataPropertyName = "", _format = "";
         private int _width = 100;
         private bool _readOnly, _visible = true;

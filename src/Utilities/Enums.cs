@@ -39,6 +39,11 @@ namespace Utilities
         SetFromGridSettings,
         Source,
         Undo,
+        BackGround,
+        FiledMode,
+        Find,
+        OnlyData,
+        Return,
     }
 
     public enum CurUser
@@ -147,6 +152,7 @@ namespace Utilities
 
     public enum EnClsColorStatus
     {
+        Success,
     }
 
     public enum EnColumn
@@ -317,6 +323,8 @@ namespace Utilities
 
     public enum EnEmptyGrid
     {
+        ChangIfSzero,
+        NoEmptyGrid,
     }
 
     public enum EnErrState
@@ -397,6 +405,18 @@ namespace Utilities
         FactorSale,
         ReturnFactor,
         SendFactor,
+        Buying,
+        InventoryOfAssets,
+        MerchandiseWaste,
+        Other,
+        ReversalBuying,
+        ReversalSale,
+        ReversalSelling,
+        Sale,
+        Selling,
+        StorageInventory,
+        StoreSideTransfer,
+        StoreTransfer,
     }
 
     public enum EnGrade
@@ -458,6 +478,16 @@ namespace Utilities
         ShowTotalRowsInFooter,
         SumCall,
         ToCall,
+        AfterFetch,
+        CheckBox_Checked,
+        Combobox_SelectedIndexChanged,
+        Combobox_SelectedValueChanged,
+        Combobox_TextChanged,
+        EnDataError,
+        FilterTimer,
+        RadioButton_CheckedChanged,
+        WithFilter,
+        WithSelect,
     }
 
     public enum EnGridViewColumnDescription
@@ -525,6 +555,9 @@ namespace Utilities
         Level1,
         Level2,
         Level3,
+        One,
+        Three,
+        Two,
     }
 
     public enum EnLevelAfloat
@@ -538,6 +571,7 @@ namespace Utilities
     {
         WithoutDelete_WithDeActived,
         noAll,
+        non,
     }
 
     public enum EnListBedBesType
@@ -794,6 +828,14 @@ namespace Utilities
     public enum EnRoozHeaderGroupLevelStatus
     {
         All,
+        Duty1,
+        Duty2,
+        Duty3,
+        Tarrif1,
+        Tarrif2,
+        Tarrif3,
+        Usuri_Manade_Hesab,
+        Usuri_Piss_kharid,
     }
 
     public enum EnSMSPatternItemType
@@ -862,6 +904,7 @@ namespace Utilities
         OstadKharidAAK,
         OstadMasrafKonandeh,
         none,
+        dobare,
     }
 
     public enum EnSetrr
@@ -946,6 +989,22 @@ namespace Utilities
         sgrdfmFRMhesab,
         unknown,
         کارت_حساب,
+        Browse_View,
+        Browsing,
+        DeleteParticular,
+        Details,
+        EditParticular,
+        Form_External,
+        Form_Inside,
+        NewParticular,
+        Record,
+        ThisIsSMSform,
+        ViewOnly,
+        Watch,
+        شماره_اصلی,
+        شماره_همراه_1,
+        شماره_همراه_2,
+        نمایش_لیست_ثابت_های_مالیات,
     }
 
     public enum EnSetrrMode
@@ -1199,6 +1258,8 @@ namespace Utilities
     {
         Hamechi,
         MablaghMoshakhas,
+        AllHesab,
+        Mablagh,
     }
 
     public enum EnTypeMoshakhaseMaliati
@@ -1206,6 +1267,9 @@ namespace Utilities
         Hamechi,
         Hesabha,
         NoMoshakhas,
+        AllHesab,
+        Null,
+        Value,
     }
 
     public enum EnTypeOpenPrint
@@ -1417,6 +1481,11 @@ namespace Utilities
         modify,
         ok,
         wait,
+        Enter,
+        LoadData,
+        MultiEdit,
+        SelectMulti,
+        SelectOne,
     }
 
     public enum FormStatus
@@ -1443,27 +1512,41 @@ namespace Utilities
     {
         public enum EnGovTaxFactorState
         {
-        }
+        Equality,
+        Successful,
+        UnSuccessful,
+        Unknown,
+    }
 
         public enum EnGovTaxInsr
         {
             HasInsr,
             NotInsr,
-        }
+        ByCustomDateTime,
+        ByFactorCreateDateTime,
+        NonInsr,
+    }
 
         public enum EnGovTaxPattern
         {
             Empty,
             FetchPattern,
             FullPattern,
-        }
+        SendGoodsItemList,
+        SendInvoice,
+    }
 
         public enum EnGovTaxType
         {
             Empty,
             NewServer,
             OldServer,
-        }
+        RegisterConsumption,
+        RegisterFixinvpersonnel,
+        RegisterInventory,
+        SendGoodsItemList,
+        SendInvoice,
+    }
 
         public enum EnKeysGridMaster
         {
