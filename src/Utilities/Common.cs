@@ -217,6 +217,24 @@ namespace Utilities
             return key != null && strings.TryGetValue(key, out var s) ? s : key;
         }
 
+        /// <summary>The captions as members: Language.loc.Key is the caption of "Key".</summary>
+        public static readonly dynamic loc = new Captions();
+
+        /// <summary>The program's language by its Persian name ("فارسی", "عربی", "انگلیسی"): the "Language" setting, else Persian.</summary>
+        public static string CurrentLanguage => ConfigurationManager.AppSettings["Language"] ?? "فارسی";
+
+        /// <summary>The text in the program's language: its caption when the language file has one.</summary>
+        public static string Tranlate(string text) => language_String(text);
+
+        private sealed class Captions : System.Dynamic.DynamicObject
+        {
+            public override bool TryGetMember(System.Dynamic.GetMemberBinder binder, out object result)
+            {
+                result = language_String(binder.Name);
+                return true;
+            }
+        }
+
         /// <summary>The text with Arabic letter forms made Persian.</summary>
         public static string ChangeToPersian(string text) => text.ArabiantoIran();
 

@@ -315,4 +315,7 @@ namespace Utilities
     }
 
     public enum AmiSortFlag { AlphabeticShingle }
+
+    /// <summary>How a report column shows its values, and the summaries a grid computes over a column.</summary>
+    public enum ColumnFormat { date, numbrt, currency, currencyWithNoDecimals, Avg, Max, Min, Sum }
 }

@@ -7,20 +7,6 @@ using System.Windows.Forms;
 
 namespace Utilities
 {
-    /// <summary>The number format of a column: decimals shown, currency or not.</summary>
-    public class ColumnFormat
-    {
-        /// <summary>The format names a report column carries.</summary>
-        public const string date = "date", numbrt = "numbrt", currency = "currency", currencyWithNoDecimals = "currencyWithNoDecimals";
-
-        public EnColumntype ColumnType { get; set; }
-        public int NoDecimalPlaces { get; set; }
-        public bool UseCurrency { get; set; }
-
-        /// <summary>The .NET format: thousands separators and <see cref="NoDecimalPlaces"/> decimals.</summary>
-        public string Format => NoDecimalPlaces > 0 ? "#,0." + new string('0', NoDecimalPlaces) : "#,0";
-    }
-
     /// <summary>The user's display settings (gauge ranges, colours, formats), from the program's settings
     /// (appSettings); a setting that is missing or unreadable gives the default the screen passes.</summary>
     public static class RegistryData
@@ -44,16 +30,6 @@ namespace Utilities
             var c = Color.FromName(s.Trim());
             return c.IsKnownColor ? c : defaultValue;
         }
-
-        /// <summary>The format of a kind of column: the setting holds its decimals, else <paramref name="decimals"/>;
-        /// To4 asks for four decimals.</summary>
-        public static ColumnFormat GetColumnFormat(string key, EnColumntype type, int decimals, bool To4 = false, bool UseCurrency = false) =>
-            new ColumnFormat
-            {
-                ColumnType = type,
-                NoDecimalPlaces = To4 ? 4 : (int)GetNumberKey(key, decimals),
-                UseCurrency = UseCurrency
-            };
     }
 
     public static class Numeric
