@@ -155,6 +155,13 @@ namespace Utilities
         public static bool Contains(object value, string filter) =>
             value != null && CheckStringToString(value).TurnOffPChars().ToLower().Contains((filter ?? "").TurnOffPChars().ToLower());
 
+        /// <summary>The title of a standard message: "خطا" for errors, "پیغام" for notices.</summary>
+        public static string GetEnumDisplayName(this Enum message) =>
+            message is clsMessages.Amin8Error ? "خطا" : message is clsMessages.Amin8Infors ? "پیغام" : message.ToString();
+
+        /// <summary>The text of a standard message (its description).</summary>
+        public static string GetEnumDiscription(this Enum message) => EnumManager.GetEnumDesc(message);
+
         /// <summary>Shows the error's message.</summary>
         public static void ErrMsg(this Exception error) =>
             MessageBox.Show(error.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
