@@ -46,7 +46,7 @@ namespace Elsanex
             // grpAll must already have an icon, because its size is read to crop the new one.
             grpAll.Icon = Utilities.TSUtilities.Crop(Elsanex.Properties.Resources.ICO_Email, grpAll.Icon.Width, grpAll.Icon.Height);
 
-            db = pdb ?? new LinqDataBaseDataContext(TSUtilities.SetConnectionString());
+            db = pdb ?? new LinqDataBaseDataContext();
             Set_ESetrr(pESetrr);
 
             EvenProperty();
@@ -168,7 +168,7 @@ namespace Elsanex
         {
             grpAll.SuspendLayout();
 
-            db = new LinqDataBaseDataContext(TSUtilities.SetConnectionString());
+            db = new LinqDataBaseDataContext();
 
             // The super-admin account is left out, and every remaining user ID is passed as the
             // creator filter.

@@ -17,14 +17,14 @@ namespace Elsanex
         #region Constructors
         /// <summary>
         /// The caller may pass its own data context so that this window shares it; when none is
-        /// given, a new one is opened on Utilities.Connection.StrCon.
+        /// given, a new one is opened on the program's connection string.
         /// </summary>
         public BrowseCRMParameter(FormState PFormState, EnSetrr pESetrr, user PCurrentUser, List<int> plstTemplateIDs = null, LinqDataBaseDataContext pdb = null)
         {
             InitializeComponent();
             grdCRMParameter.CurrentUser = PCurrentUser;
             if (pdb == null)
-                db = new DataBaseControlers.LinqDataBaseDataContext(Utilities.Connection.StrCon);
+                db = new DataBaseControlers.LinqDataBaseDataContext();
             else
                 db = pdb;
             // A null list means every parameter is listed; an empty list matches no template, so

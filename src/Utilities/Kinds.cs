@@ -319,3 +319,12 @@ namespace Utilities
     /// <summary>How a report column shows its values, and the summaries a grid computes over a column.</summary>
     public enum ColumnFormat { date, numbrt, currency, currencyWithNoDecimals, Avg, Max, Min, Sum }
 }
+
+namespace Utilities.Classes
+{
+    public static class EnFormATName
+    {
+        /// <summary>The part a screen adds to its name for a use, so that each use keeps its own settings.</summary>
+        public static string GetFormNameExtention(EnSetrr setrr) => "_" + setrr;
+    }
+}
