@@ -81,6 +81,27 @@ namespace Utilities
             DataPropertyName = dataPropertyName; ReadOnly = readOnly; Visible = !invisible;
         }
 
+        /// <summary>(name, bound property, width, read only, cell alignment, the form's controls, caption key): the column
+        /// joins the first grid among the controls, captioned in the program's language.</summary>
+        public ClsColumnProperties(string name, string dataPropertyName, int width, bool readOnly, DataGridViewContentAlignment align,
+            Control.ControlCollection controls, string title) : this(name, Language.language_String(title), width)
+        {
+            DataPropertyName = dataPropertyName; ReadOnly = readOnly; Alignment = align;
+            var grid = FindGrid(controls);
+            if (grid != null) { var g = grid; SetColumns(ref g); }
+        }
+
+        private static DataGridView FindGrid(Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                if (c is DataGridView g) return g;
+                var inner = FindGrid(c.Controls);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
         /// <summary>(name, data type, format, width, visibility, display order, caption, footer summary, group summary).</summary>
         public ClsColumnProperties(string name, Type dataType, string format, int width, EnVisibility visibility, int displayIndex,
             string headerText, EnSummaryCall summary, EnSummaryCall groupSummary) : this(name)
