@@ -259,6 +259,37 @@ namespace Utilities
         public object AllowEdit { get; set; }
         public object GridSummaryCalculate { get; set; }
         public object EnLanguage { get; set; }
+        public object SummaryFunc { get; set; }
+        public object FormatType { get; set; }
+        public object SpecialType { get; set; }
+        public object ColGridLines { get; set; }
+        public object ColRenderStringFormat { get; set; }
+        public object formatStyle { get; set; }
+        public object filterMethod { get; set; }
+        public object GridHandles { get; set; }
+
+        public bool ColumnCriteria { get; set; }
+        public bool Ex { get; set; }
+        public bool AutoComplete { get; set; }
+        public bool SummaryUseMathFunction { get; set; }
+        public bool convertToString { get; set; }
+        public bool sumOnColumn { get; set; }
+        public bool ColumnDynamicWidth { get; set; }
+        public bool IsIncludeSpecialColumn { get; set; }
+        public bool isShowInConstColumns { get; set; }
+        public bool EndOfGroupColumn { get; set; }
+        public decimal Sum { get; set; }
+        public decimal Average { get; set; }
+        public int Min { get; set; }
+        public int Max { get; set; }
+        public string comboType { get; set; }
+        public string NameColumnStartTime { get; set; }
+        public string NameColumnEndTime { get; set; }
+
+        /// <summary>The control (the screen's tool bar) the column's commands belong to.</summary>
+        public Control OwnerControl { get; private set; }
+
+        public void SetControl(Control control) => OwnerControl = control;
 
         public DataTable dtProperties { get; set; } = new DataTable();
 
