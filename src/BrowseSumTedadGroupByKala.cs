@@ -286,8 +286,8 @@ namespace Elsanex
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
                 dt = dv.ToTable();
-                labSumGatee.Text = Utilities.GlobalSubs.Comma(dt.Compute("Sum(SumOfGhateeGroupByKala)", "").ToDecimal().Value.ToString());
-                labSumTedad.Text = Utilities.GlobalSubs.Comma(dt.Compute("Sum(SumOfTedadGroupByKala)", "").ToDecimal().Value.ToString());
+                labSumGatee.Text = Utilities.GlobalSubs.Comma(dt.Compute("Sum(SumOfGhateeGroupByKala)", "").ToDecimal().ToString());
+                labSumTedad.Text = Utilities.GlobalSubs.Comma(dt.Compute("Sum(SumOfTedadGroupByKala)", "").ToDecimal().ToString());
             }
             catch (Exception ex)
             {

@@ -11,9 +11,10 @@ namespace Utilities
         // ---- text and cell values to numbers: Persian digits and thousands separators are read ----
         public static decimal ToDecimal(this string text) => ClsNumber.ToDecimal(text);
 
-        /// <summary>The number in a value (a cell, a computed sum); null for null, DBNull or a non-number.</summary>
-        public static decimal? ToDecimal(this object value) => ToDecimalOrNull(value);
+        /// <summary>The number in a value (a cell, a computed sum); 0 for null, DBNull or a non-number.</summary>
+        public static decimal ToDecimal(this object value) => ToDecimalOrNull(value) ?? 0m;
 
+        /// <summary>The number in a value; null for null, DBNull or a non-number.</summary>
         public static decimal? ToDecimalOrNull(this object value)
         {
             if (value == null || value is DBNull) return null;

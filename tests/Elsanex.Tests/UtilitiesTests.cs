@@ -27,6 +27,7 @@ namespace Elsanex.Tests
             Assert.Equal("1403/01/05", PersianDate.Parse("14030105").ToString());
             Assert.Equal("1403/01/05", PersianDate.Parse("1403/01/05 10:30").ToString());
             Assert.Equal("1403/01/01", "2024/03/20".Str_To_ShamFarsiDate_Str());
+            Assert.Equal("1403/01/01", new DateTime(2024, 3, 20, 15, 30, 0).ToString().GetPersianDateFromString());
 
             // Day counts and month ends across the year end.
             Assert.Equal(1, PersianDate.DaysBetween("1402/12/29", "1403/01/01"));
@@ -63,7 +64,8 @@ namespace Elsanex.Tests
             Assert.Equal(0, "".ToInt());
             Assert.Null("abc".ToIntNull());
             Assert.Equal(42, "٤٢".ToIntNull());
-            Assert.Null(DBNull.Value.ToDecimal());
+            Assert.Null(DBNull.Value.ToDecimalOrNull());
+            Assert.Equal(0m, DBNull.Value.ToDecimal());
             Assert.Equal(7.5m, ((object)"7.5").ToDecimal());
             Assert.Equal(0L, clsMath.val_long(null));
             Assert.Equal((byte)255, ClsNumber.NullToByte("300"));
