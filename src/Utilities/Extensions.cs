@@ -90,6 +90,16 @@ namespace Utilities
             foreach (var item in items) action(item);
         }
 
+        /// <summary>The text with its {0}, {1}, ... filled in (string.Format).</summary>
+        public static string Fill(this string format, params object[] args) => string.Format(format, args);
+
+        /// <summary>The MD5 hash of the text (UTF-8) as 32 hexadecimal digits.</summary>
+        public static string GetMd5(this string text)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                return string.Concat(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text ?? "")).Select(b => b.ToString("x2")));
+        }
+
         public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());
 
         // ---- Persian letters and digits ----

@@ -318,6 +318,9 @@ namespace Utilities
 
     /// <summary>How a report column shows its values, and the summaries a grid computes over a column.</summary>
     public enum ColumnFormat { date, numbrt, currency, currencyWithNoDecimals, Avg, Max, Min, Sum }
+
+    /// <summary>The text alignment of a column in the cost reports' grids.</summary>
+    public enum Alignment { Left, Center, FarRight }
 }
 
 namespace Utilities.Classes
