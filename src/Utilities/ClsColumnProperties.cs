@@ -196,7 +196,10 @@ namespace Utilities
 
         public DataGridViewContentAlignment Alignment { get; set; } = DataGridViewContentAlignment.MiddleRight;
 
-        public int Index { get; set; } = -1;
+        private int _index = -1;
+
+        /// <summary>The column's place in its grid once it is in one, else the place set for it.</summary>
+        public int Index { get => column?.DataGridView != null ? column.Index : _index; set => _index = value; }
         public int index { get => Index; set => Index = value; }
         public int DisplayIndex { get; set; } = -1;
         public int ColOrder { get => DisplayIndex; set => DisplayIndex = value; }

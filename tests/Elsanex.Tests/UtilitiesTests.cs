@@ -93,6 +93,7 @@ namespace Elsanex.Tests
             var grid = new DataGridView();
             col.SetColumns(ref grid);
             Assert.Same(col.Column, grid.Columns["Mablagh"]);
+            Assert.Equal(grid.Columns["Mablagh"].Index, col.Index);
             Assert.Equal("مبلغ", grid.Columns["Mablagh"].HeaderText);
             Assert.Equal("#,0", grid.Columns["Mablagh"].DefaultCellStyle.Format);
             Assert.True(grid.Columns["Mablagh"].ReadOnly);
