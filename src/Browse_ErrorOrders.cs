@@ -200,7 +200,7 @@ namespace Elsanex
             else
             { this.LstSelected.Clear(); }
 
-            DataTable dt = Utilities.Utilities.IEnumerableToDataTable(lstOrders);
+            DataTable dt = Utilities.GlobalSubs.LINQToDataTable(lstOrders);
             ds.Tables.Add(dt);
             // RecordID becomes the primary key, so two rows with the same RecordID, or a row
             // without one, make this assignment throw and nothing is bound. ds holds only this

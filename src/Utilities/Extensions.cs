@@ -100,6 +100,9 @@ namespace Utilities
                 return string.Concat(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text ?? "")).Select(b => b.ToString("x2")));
         }
 
+        /// <summary>The items as the rows of a table, a column per public property.</summary>
+        public static System.Data.DataTable ToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) => GlobalSubs.LINQToDataTable(items);
+
         public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());
 
         // ---- Persian letters and digits ----
