@@ -907,7 +907,7 @@ namespace Utilities
         dobare,
     }
 
-    public enum EnSetrr
+    public enum EnSetrr : long
     {
         Add,
         AddNew,
@@ -980,9 +980,6 @@ namespace Utilities
         callform,
         getPropertyValueAsSetrr,
         get_LevelAfloat,
-        ksetEditRecord,
-        ksetInsertNewRecord,
-        ksetShowRecord,
         non,
         registering,
         rizrizi,
@@ -1005,6 +1002,10 @@ namespace Utilities
         شماره_همراه_1,
         شماره_همراه_2,
         نمایش_لیست_ثابت_های_مالیات,
+        // The record modes are tested as flags (HasFlag): bits of their own, above the other values.
+        ksetEditRecord = 1L << 40,
+        ksetInsertNewRecord = 1L << 41,
+        ksetShowRecord = 1L << 42,
     }
 
     public enum EnSetrrMode

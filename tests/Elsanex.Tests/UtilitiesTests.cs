@@ -74,7 +74,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void FilterOperandFlagsCombineAConversionWithOneComparison()
+        public void FlagEnumerationsPassOnlyForTheirOwnBits()
         {
             var op = FilterOperand.StringToInt | FilterOperand.GreaterThan;
             Assert.True(op.HasFlag(FilterOperand.StringToInt));
@@ -84,6 +84,10 @@ namespace Elsanex.Tests
             // The plain choices never pass for a flag of the account card's filter.
             Assert.False(FilterOperand.Contains.HasFlag(FilterOperand.Equal));
             Assert.False(FilterOperand.Between.HasFlag(FilterOperand.StringToNull));
+            // The forms' record modes are tested the same way.
+            Assert.True(EnSetrr.ksetShowRecord.HasFlag(EnSetrr.ksetShowRecord));
+            Assert.False(EnSetrr.Browse.HasFlag(EnSetrr.ksetShowRecord));
+            Assert.False(EnSetrr.ksetInsertNewRecord.HasFlag(EnSetrr.ksetShowRecord));
         }
 
         [Fact]
