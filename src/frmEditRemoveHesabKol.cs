@@ -1,4 +1,4 @@
-using Elsanex.DataBaseControlers;
+using DataBaseControlers;
 using Utilities;
 using System;
 using System.Collections.Generic;
