@@ -32,6 +32,10 @@ namespace Utilities
 
         public ClsColumnProperties(string name) { Name = name; DataPropertyName = name; }
 
+        public ClsColumnProperties(bool visible) { Visible = visible; }
+
+        public ClsColumnProperties(int index) { Index = index; }
+
         public ClsColumnProperties(string name, string headerText) : this(name) { HeaderText = headerText; }
 
         /// <summary>A column named after a property whose settings the screen keeps under one use (EnSetrr).</summary>
