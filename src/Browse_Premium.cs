@@ -339,7 +339,7 @@ namespace Elsanex
                 }
                 // The result is turned into a DataTable so that Load can call DtPremium.Select on
                 // it.
-                DtPremium = Utils.ListToDataSet(result.ToList<object>());
+                DtPremium = GlobalSubs.LINQToDataTable(result.ToList<object>());
                 SetGrid();
             }
             catch (Exception ex)

@@ -184,7 +184,7 @@ int codeKala2, string nameKala2,  string pSerial, int codeAnbar, string nameAnba
             }
             catch (Exception ex)
             {
-                Utils.ShowErrorMessage(string.Format("خطا در پرینت فاکتور  {0}.", ex.Message));
+                PublicFunctions.ShowErrorMessage(string.Format("خطا در پرینت فاکتور  {0}.", ex.Message));
             }
         }
          

@@ -1,4 +1,5 @@
 using DataBaseControlers;
+using Utilities;
 using System.Windows.Forms;
 using Elsanex;
 

@@ -68,11 +68,13 @@ namespace Utilities
             System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime ||
             component?.Site?.DesignMode == true;
 
-        /// <summary>The items as the rows of a table, a column per public property.</summary>
+        /// <summary>The items as the rows of a table, a column per public property (of the first item's class
+        /// when the list holds plain objects).</summary>
         public static System.Data.DataTable LINQToDataTable<T>(System.Collections.Generic.IEnumerable<T> items)
         {
-            var t = new System.Data.DataTable(typeof(T).Name);
-            var props = typeof(T).GetProperties();
+            var type = typeof(T) == typeof(object) ? items.FirstOrDefault()?.GetType() ?? typeof(object) : typeof(T);
+            var t = new System.Data.DataTable(type.Name);
+            var props = type.GetProperties();
             foreach (var p in props) t.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
             foreach (var item in items) t.Rows.Add(props.Select(p => p.GetValue(item, null) ?? DBNull.Value).ToArray());
             return t;

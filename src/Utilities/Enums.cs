@@ -1509,45 +1509,46 @@ namespace Utilities
         All,
     }
 
-    namespace Amin8Resources
+    public enum EnGovTaxFactorState
     {
-        public enum EnGovTaxFactorState
-        {
         Equality,
         Successful,
         UnSuccessful,
         Unknown,
     }
 
-        public enum EnGovTaxInsr
-        {
-            HasInsr,
-            NotInsr,
+    public enum EnGovTaxInsr
+    {
+        HasInsr,
+        NotInsr,
         ByCustomDateTime,
         ByFactorCreateDateTime,
         NonInsr,
     }
 
-        public enum EnGovTaxPattern
-        {
-            Empty,
-            FetchPattern,
-            FullPattern,
+    public enum EnGovTaxPattern
+    {
+        Empty,
+        FetchPattern,
+        FullPattern,
         SendGoodsItemList,
         SendInvoice,
     }
 
-        public enum EnGovTaxType
-        {
-            Empty,
-            NewServer,
-            OldServer,
+    public enum EnGovTaxType
+    {
+        Empty,
+        NewServer,
+        OldServer,
         RegisterConsumption,
         RegisterFixinvpersonnel,
         RegisterInventory,
         SendGoodsItemList,
         SendInvoice,
     }
+
+    namespace Amin8Resources
+    {
 
         public enum EnKeysGridMaster
         {
