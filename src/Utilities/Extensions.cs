@@ -59,6 +59,13 @@ namespace Utilities
 
         public static string ToText(this object value) => CheckStringToString(value);
 
+        public static string ToStringOrEmpty(this object value) => CheckStringToString(value);
+
+        public static string CastToStr(this object value) => CheckStringToString(value);
+
+        /// <summary>Persian and Arabic digits turned into Latin ones.</summary>
+        public static string PersianToEnglish(this string text) => ClsNumber.ToLatinDigits(text);
+
         public static string ToStr(this object value) => CheckStringToString(value);
 
         public static bool IsNull(this object value) => value == null || value is DBNull;
