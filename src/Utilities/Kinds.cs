@@ -7,7 +7,8 @@ namespace Utilities
 
     /// <summary>How a grid filter compares a column with the typed text. A flag set: the
     /// String* conversions combine with one comparison (see the account card's filter).
-    /// Several names stand for one comparison, as the screens name them.</summary>
+    /// The screens name one comparison in several ways; those names share its value, so that
+    /// a screen's filter answers whichever name the grid passes.</summary>
     [Flags]
     public enum FilterOperand : long
     {
@@ -29,14 +30,22 @@ namespace Utilities
         StringToDecimal = 1L << 14,
         StringToNull = 1L << 15,
         // The rest are plain choices, never combined: numbered above the flag bits.
-        Contains = 1L << 32, StartsWith, EndsWith, NotContains, Equals, EndWith, StartWith, DoesNotContain,
-        EqualTo, EqualToDate, NotStartsWith, NotEqualTo, NotEndsWith, MoreThan, EQUAL, NotEqualToString, Like,
-        LessThanOrEqualToDate, LessThanOrEqualTo, LessThanDate, GreaterThanOrEqualToDate, GreaterThanOrEqualTo,
-        GreaterThanDate, EqualToString, BeginWith, UNEQUAL, UNCONTAINS, Start, STARTSWITH, LessOrEqualTo, IsNotEmpty,
-        IsEmpty, In, GreaterOrEqualTo, FilterContaining, Contain, CONTAINS, Auto, All, stratsWith, NotLIKE, NotEquals,
-        NOTEQUAL, LIKE, IsEqualTo, ExtEqual, End, Different, Contains2, start, lessThanEqualTo, lessThan,
-        gratherThanEqualTo, gratherThan, equals, UNSTARTSWITH, StartWithHash, NotNull, NoEqual, NoContains, IsNot,
-        Is, Finish, EndsWithHash, EndsWithDollar, DoesNotConatain, Between
+        Contains = 1L << 32, StartsWith, EndsWith, NotContains, NotStartsWith, NotEndsWith, EqualToDate,
+        LessThanDate, LessThanOrEqualToDate, GreaterThanDate, GreaterThanOrEqualToDate, IsEmpty, IsNotEmpty, In, Between,
+        Auto, All, NotNull, ExtEqual, StartWithHash, EndsWithHash, EndsWithDollar,
+
+        // Other names of the same comparisons.
+        Equals = Equal, EqualTo = Equal, EQUAL = Equal, IsEqualTo = Equal, equals = Equal, Is = Equal, EqualToString = Equal,
+        NotEqualTo = NotEqual, UNEQUAL = NotEqual, NOTEQUAL = NotEqual, NotEquals = NotEqual, NoEqual = NotEqual,
+        Different = NotEqual, IsNot = NotEqual, NotEqualToString = NotEqual,
+        MoreThan = GreaterThan, gratherThan = GreaterThan, lessThan = LessThan,
+        GreaterThanOrEqualTo = GreaterThanOrEqual, GreaterOrEqualTo = GreaterThanOrEqual, gratherThanEqualTo = GreaterThanOrEqual,
+        LessThanOrEqualTo = LessThanOrEqual, LessOrEqualTo = LessThanOrEqual, lessThanEqualTo = LessThanOrEqual,
+        Contain = Contains, CONTAINS = Contains, FilterContaining = Contains, Contains2 = Contains, Like = Contains, LIKE = Contains,
+        StartWith = StartsWith, BeginWith = StartsWith, Start = StartsWith, STARTSWITH = StartsWith, stratsWith = StartsWith, start = StartsWith,
+        EndWith = EndsWith, End = EndsWith, Finish = EndsWith,
+        DoesNotContain = NotContains, UNCONTAINS = NotContains, NoContains = NotContains, DoesNotConatain = NotContains, NotLIKE = NotContains,
+        UNSTARTSWITH = NotStartsWith
     }
 
     public enum Operand { Null, Equal, NotEqual, Contains, NotContains, BeginWith, NotBeginWith, EndsWith, NotEndsWith }

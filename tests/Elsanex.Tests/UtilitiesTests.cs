@@ -84,6 +84,11 @@ namespace Elsanex.Tests
             // The plain choices never pass for a flag of the account card's filter.
             Assert.False(FilterOperand.Contains.HasFlag(FilterOperand.Equal));
             Assert.False(FilterOperand.Between.HasFlag(FilterOperand.StringToNull));
+            // The screens' other names of a comparison are that comparison.
+            Assert.Equal(FilterOperand.Contains, FilterOperand.Contain);
+            Assert.Equal(FilterOperand.StartsWith, FilterOperand.BeginWith);
+            Assert.True((FilterOperand.StringToInt | FilterOperand.MoreThan).HasFlag(FilterOperand.GreaterThan));
+            Assert.NotEqual(FilterOperand.StartsWith, FilterOperand.NotStartsWith);
             // The forms' record modes are tested the same way.
             Assert.True(EnSetrr.ksetShowRecord.HasFlag(EnSetrr.ksetShowRecord));
             Assert.False(EnSetrr.Browse.HasFlag(EnSetrr.ksetShowRecord));
