@@ -110,7 +110,7 @@ namespace Utilities
         public ClsColumnProperties(string name, Type dataType, string format, int width, EnVisibility visibility, int displayIndex,
             string headerText, EnSummaryCall summary, EnSummaryCall groupSummary) : this(name)
         {
-            DataType = dataType; Format = format; Width = width; Visible = visibility.ToString() != "Invisible" && visibility.ToString() != "Hidden";
+            DataType = dataType; Format = format; Width = width; Visible = visibility == EnVisibility.Visible;
             DisplayIndex = displayIndex; HeaderText = headerText; SummaryCall = summary; GroupSummaryCall = groupSummary;
         }
 
