@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Data.Linq;
 using POS_PC.POS;
-using POS;
 
 namespace Elsanex
 {

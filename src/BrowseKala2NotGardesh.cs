@@ -5,7 +5,6 @@ namespace Elsanex
     using System;
     using System.Windows.Forms;
 
-    using Elsanex.Controls;
     using Elsanex.DataSets;
     using Elsanex.Reports;
     using AccessApplication;

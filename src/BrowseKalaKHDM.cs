@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
-using GlobalFunctionsDataAccess;
 using UserControls;
 
 namespace Elsanex

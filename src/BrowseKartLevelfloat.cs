@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
-using KarinAccountAmin;
 
 namespace Elsanex
 {

@@ -9,7 +9,6 @@ using UserControls;
 using System.Data.SqlClient;
 using DevExpress.XtraGauges.Core.Base;
 using System.Data.Linq;
-using Elsanex.Class;
 namespace Elsanex
 {
     public partial class BrowseKhalesKarkerdBazaryab : Amin8Form

@@ -7,7 +7,6 @@ using DataBaseControlers;
 using System.Linq;
 using System.Linq.Expressions;
 using POS_PC.POS;
-using POS;
 using System.Collections.Generic;
 using System.Drawing;
 

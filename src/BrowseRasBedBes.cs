@@ -6,7 +6,6 @@ using UserControls;
 using DataBaseControlers;
 using System.Linq;
 using POS_PC.POS;
-using POS;
 using System.Collections;
 using System.Data;
 using System.Drawing;

@@ -9,7 +9,6 @@ namespace Elsanex
     using Elsanex;
     using DataBaseControlers;
     using DevComponents.DotNetBar;
-    using Users;
     using UserControls;
     using Utilities;
 

@@ -6,7 +6,6 @@ namespace Elsanex
     using System.Linq.Expressions;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Users;
     using UserControls;
     using Utilities;
 

@@ -12,7 +12,6 @@ using System.Data.Linq;
 using Elsanex.Elsanex;
 using FastMember;
 using System.Linq.Expressions;
-using Amin8DataBaseControlers;
 
 
 namespace Elsanex

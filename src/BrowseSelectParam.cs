@@ -8,7 +8,6 @@ using Elsanex.Classes;
 using DataBaseControlers;
 using Utilities;
 using DevComponents.DotNetBar;
-using Elsanex.DataSet;
 namespace Elsanex
 {
     /// <summary>

@@ -7,7 +7,6 @@ using DataBaseControlers;
 using DataBaseControlers.Properties;
 using DevComponents.DotNetBar;
 using Microsoft.Office.Interop;
-using Elsanex.Controller;
 using Utilities;
 
 namespace Elsanex

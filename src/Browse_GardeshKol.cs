@@ -10,12 +10,10 @@ using Utilities;
 using DataBaseControlers;
 using System.Linq.Expressions;
 using DevComponents.DotNetBar;
-using Factories;
 using Microsoft.Reporting.WinForms;
 using ServiceControlers;
 using Neodynamic.SDK.Barcode;
 using Neodynamic.SDK.Printing;
-using ReportCatch;
 
 
 namespace Elsanex

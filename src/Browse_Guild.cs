@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
-using KarinAccountAmin;
 using UserControls;
 
 namespace Elsanex

@@ -12,7 +12,6 @@ using DataBaseControlers;
 using DevComponents.DotNetBar;
 using Utilities;
 using System.Collections;
-using Entity;
 namespace Elsanex
 {
     /// <summary>

@@ -8,8 +8,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using Elsanex.Reports.EsnadHesabdari.InventoryControl;
-using Elsanex.Reports.Others;
 using DataBaseControlers;
 using DevComponents.DotNetBar;
 using UserControls;

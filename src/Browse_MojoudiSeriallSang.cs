@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Elsanex.ClsClasses;
-using Elsanex.ClsReports;
 using DataBaseControlers;
 using Utilities;
 using Elsanex.IxlaFen;
-using Elsanex.EasyDynamicReportsNamespace;
 
 namespace Elsanex
 {

@@ -12,7 +12,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using Elsanex.Properties;
 using Utilities;
-using Elsanex.clsClasses;
 using Microsoft.SqlServer.Server;
 using System.Drawing.Printing;
 using DevComponents.DotNetBar;

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using System.Linq.Expressions;
 using Utilities;
 using DataBaseControlers;
-using NewUserControl;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using UserControls;
-using NewElsanex.UserControls;
 namespace Elsanex
 {
     public class Browse_PorsantPattern : Amin8Form

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Utilities;
-using Elsanex.Controls.Infrustructure.Extensions;
-using Elsanex.Resources.Language;
-using Elsanex.View.Models;
 using DataBaseControlers;
 using DevComponents.DotNetBar;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Elsanex.FennotroDataSetTableAdapters;
 using Utilities;
 using DataBaseControlers;
 using RichTextBoxExtended;

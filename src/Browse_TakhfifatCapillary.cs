@@ -7,7 +7,6 @@ using Utilities;
 using DataBaseControlers;
 using clsDataBase;
 using UserControls;
-using clsDataBase.Tables;
 using DevComponents.DotNetBar;
 using System.Linq;
 using ServiceControlers;

@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.Excel;
 using System.Linq.Expressions;
 using System.Linq;
-using Elsanex.CrystaReports;
 using DevComponents.DotNetBar;
 
 namespace Elsanex

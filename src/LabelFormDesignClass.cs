@@ -1,6 +1,4 @@
-using _Imports;
 using DevComponents.DotNetBar.SuperGrid;
-using Elsanex.ServiceReference;
 using System.Data.Objects;
 
 namespace Elsanex

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using UserControls;
 using Utilities;
-using MyExtentions;
 using DataBaseControlers;
 
 namespace Elsanex

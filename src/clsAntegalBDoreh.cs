@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Utilities;
 using DataBaseControlers;
 using System.Linq.Expressions;
-using Amin8DataBaseControlers;
 using FastMember;
 using Elsanex.Elsanex;
 

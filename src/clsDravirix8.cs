@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using DataBaseControlers;
 using DataBaseControlers.Class;
 using DataBaseControlers.Class.F_C;
-using Menu__Modiriyati;
 using Microsoft.Office.Interop.Excel;
 using Utilities;
-using Vezarat.Class;
 using Elsanex;
 using Excel = Microsoft.Office.Interop.Excel;
 using DataBaseControlers.Class._Menu___Modiriyati;
@@ -14,8 +12,6 @@ using DataBaseControlers.Class._1.D._2___Gozareshat;
 using DataBaseControlers.Class._30var;
 using DataBaseControlers.Class._25var._1._2_Gozaresh;
 using DataBaseControlers.Class.R_Reports;
-using Elsanex.CUtilities;
-using Elsanex.Reports._R_.G_15var;
 using Elsanex.Menu__Modiriyati;
 
 namespace Elsanex

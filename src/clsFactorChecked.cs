@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using mLib;
-using mLib.Common;
 
 namespace Elsanex
 {

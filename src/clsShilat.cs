@@ -4,7 +4,6 @@ using DataBaseControlers;
 using Utilities;
 using System.Drawing.Design;
 using clsPublicFunction;
-using FilterControls;
 using Janus.Windows.GridEX;
 using System.Transactions;
 using System.Windows.Forms;

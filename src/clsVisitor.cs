@@ -1,5 +1,3 @@
-using Elsanex.Report._11_Visiter;
-using Elsanex.Report._11_Visiter.Pursant;
 using DataBaseControlers;
 using DataBaseControlers.Group;
 using DataBaseControlers.Kala;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
-using Elsanex.Class;
 using System.Xml.Linq;
 
 namespace Elsanex

@@ -12,7 +12,6 @@ using DevComponents.DotNetBar.Controls;
 using ServiceControlers;
 using Neodynamic.SDK.Barcode;
 using Neodynamic.SDK.Printing;
-using ReportCatch;
 
 namespace Elsanex
 {

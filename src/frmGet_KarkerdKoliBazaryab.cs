@@ -9,7 +9,6 @@ using DataBaseControlers;
 using ServiceControlers;
 using UserControls;
 using clsDataBase;
-using clsDataBase.Tables;
 using DevComponents.DotNetBar;
 
 namespace Elsanex

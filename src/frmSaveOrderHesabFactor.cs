@@ -9,9 +9,6 @@ using clsDataBase;
 using DataBaseControlers;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using mMsg;
-using mProject;
-using mTools;
 using Microsoft.Reporting.WinForms;
 using POS_PC;
 using ServiceControlers;
@@ -20,7 +17,6 @@ using Utilities;
 using ReportParameter = Microsoft.Reporting.WinForms.ReportParameter;
 using Utilities;
 using DataBaseControlers;
-using clsReport;
 
 namespace Elsanex
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using KarinAccountAmin;
 using Utilities;
 using DataBaseControlers;
 using UserControls;

@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using DebugApex;
 using DataBaseControlers;
 using System.Linq;
 using System.Linq.Expressions;
 using Utilities;
-using Elsanex.Menu_Mantagh;
 using System.Data;
 using DataBaseControlers.Class.F_Cost;
-using Elsanex.Menu__Pay._GeneralForPay;
 
 namespace Elsanex.Menu__Cost
 {

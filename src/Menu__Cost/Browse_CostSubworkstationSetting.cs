@@ -1,7 +1,6 @@
 using DataBaseControlers;
 using DataBaseControlers.Class;
 using DataBaseControlers.Class.F_Cost;
-using Elsanex.View;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using Facets.Search;
 
 namespace Elsanex.Menu__Cost
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 #region Reports
 using System.Linq;
-using Elsanex.Class;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Cost;
 using DataBaseControlers.Controlers;

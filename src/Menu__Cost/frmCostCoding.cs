@@ -11,8 +11,6 @@ using System.Reflection.Emit;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using Facets;
-using Facets.CoreFacet;
-using Facets.TransactionFacet;
 
 namespace Elsanex.Menu__Cost
 {

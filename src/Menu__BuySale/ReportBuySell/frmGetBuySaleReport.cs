@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Elsanex.Menu__BuySale.PrintBuySell;
 using clsDataBase;
 using Microsoft.VisualBasic;
 using Utilities;

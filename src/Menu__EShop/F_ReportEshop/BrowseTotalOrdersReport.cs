@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Orders;
 using DevComponents.DotNetBar;
-using KeysData;
 using Utilities;
 using System.IO;
 

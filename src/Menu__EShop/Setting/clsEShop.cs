@@ -1,4 +1,3 @@
-using HesaberPatterns;
 using DataBaseControlers;
 using Utilities;
 

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using System.IO;
 
-using Elsanex.User_Control.DataGridMaster;
 
 using Elsanex.Classes;
 using Elsanex.Classes.GeneralMethods;
@@ -29,7 +28,6 @@ using Elsanex;
 using Elsanex.Constants;
 using Elsanex.GeneralMethods;
 using Elsanex.Properties;
-using Elsanex.Classes.TaxStuff;
 using DataBaseControlers.Class.F_TaxStuff;
 
 namespace Elsanex.Menu__Modiriyati.F_TaxStuff

@@ -4,8 +4,6 @@ using Utilities;
 using System.Windows.Forms;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Modiriyati;
-using MyListControl;
-using Elsanex.BaseForms;
 
 namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 {

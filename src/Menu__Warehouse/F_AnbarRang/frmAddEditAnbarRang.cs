@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
-using MainClass;
 using System.Data.SqlClient;
 using DataBaseControlers.Class.F_AnbarRang;
 using Utilities;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
 using UserControls;
-using MainClass;
 using System.Linq.Expressions;
 
 namespace Elsanex.Menu__Warehouse.F_ReportWarehouse

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Utilities;
 using UserControls;
 using System.Linq.Expressions;
-using Facets.Search;
 using DataBaseControlers.Class.F_User;
 using DataBaseControlers.Class.F_Warehouse;
 

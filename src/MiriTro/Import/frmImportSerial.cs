@@ -13,8 +13,6 @@ using System.Linq.Expressions;
 using System.Data.Linq;
 using System.Windows.Forms.VisualStyles;
 using SortableBindingList;
-using Elsanex.MiriTro.Sakht;
-using Elsanex.MiriTro.Change;
 
 namespace Elsanex.MiriTro.Import
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Forms;
 using DataBaseControlers;
 using System.Linq;
-using Elsanex.Controls;
 using Elsanex;
 using NumLockDll;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.Linq;
 using DataBaseControlers;
 using DevComponents.DotNetBar;
-using Elsanex.Menu__Kala.Report.RepBrow;
 using mCoreLib.PersianDate;
 namespace Elsanex.Menu__Cost.ReportCost.Gauge
 {

@@ -9,7 +9,6 @@ using System.Data;
 using DataBaseControlers;
 using System.Threading;
 using DevComponents.DotNetBar;
-using Elsanex.Menu__Kala.Report.RepBrow;
 namespace Elsanex.Menu__Marketer.Report.ReportSellVisitor
 {
     public partial class Browse_ReportSellVisitor : Amin8Form

@@ -1,4 +1,3 @@
-using Elsanex.Z_Z.AdminPanel;
 using SoltaRioExeSecure.Exe;
 
 
