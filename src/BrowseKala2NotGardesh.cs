@@ -16,7 +16,6 @@ namespace Elsanex
     using Elsanex.Classes;
     using System.Linq;
     using System.Linq.Expressions;
-    using KTypeSanad = clsSanadDocument.ENum_KTypeSanad;
 
 
     using Classes;
