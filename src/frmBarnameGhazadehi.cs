@@ -19,7 +19,7 @@ namespace Elsanex
 
             // Fetched once here so the event handlers can reuse objSelects instead of asking
             // clsDataBase again.
-            objSelects = clsDataBase.SelectsInstance();
+            objSelects = clsDataBase.Selects.GetSelects();
 
             // Each form gets its own empty date-range list, so opening the window twice does not
             // share entries between instances.

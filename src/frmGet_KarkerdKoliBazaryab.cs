@@ -17,7 +17,7 @@ namespace Elsanex
     {
         #region Constructor...
         public frmGet_KarkerdKoliBazaryab(user pCurrentUser, EnSetrr pESetrr) :
-            base(pCurrentUser, pESetrr, "فرم دریافت گزارش کارکرد  کولی بازاریاب", clsDataBase.FormState.Normal)
+            base(pCurrentUser, pESetrr, "فرم دریافت گزارش کارکرد  کولی بازاریاب", FormState.Normal)
         {
             InitializeComponent();
         }

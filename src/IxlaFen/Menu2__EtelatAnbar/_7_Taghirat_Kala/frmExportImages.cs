@@ -10,7 +10,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala {
     /// </summary>
     public class frmExportImages : Elsanex.Amin8Form {
 
-        Elsanex.clsDataBase.Selects objSelects;
+        clsDataBase.Selects objSelects;
         private System.ComponentModel.IContainer components;
         private UserControls.NewUCGroupPanel gpMain;
         private System.Windows.Forms.Panel paAll;
@@ -71,7 +71,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala {
             this.KeyPreview = true;
             this.DefineKey();
             //-------
-            this.objSelects = new Elsanex.clsDataBase.Selects(objServerInfo);
+            this.objSelects = new clsDataBase.Selects(objServerInfo);
             this.currTable = objSelects.Anbar;
             gpMain.labTitle.Text = TextDLG["parsor"];
         }

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Linq.Expressions;
+using DataBaseControlers;
+
+namespace clsDataBase
+{
+    /// <summary>
+    /// Reads for the screens' lookups: names of codes, rows of a table as a DataTable, and lists of
+    /// the context's tables. Every instance reads the program's database through its own context;
+    /// what a screen hands the constructor (its filter, user, schema or connection) names that
+    /// same database.
+    /// </summary>
+    public class Selects : IDisposable
+    {
+        readonly LinqDataBaseDataContext db;
+
+        public Selects()
+        {
+            db = new LinqDataBaseDataContext();
+        }
+
+        public Selects(object source) : this()
+        {
+        }
+
+        public Selects(string connection, object databaseType)
+        {
+            db = new LinqDataBaseDataContext(string.IsNullOrEmpty(connection) ? LinqDataBaseDataContext.ConnectionString : connection);
+        }
+
+        /// <summary>A new instance over the program's database.</summary>
+        public static Selects GetSelects()
+        {
+            return new Selects();
+        }
+
+        /// <summary>The result of the screen's last filtering, kept for the screen to bind.</summary>
+        public dynamic selectResult { get; set; }
+
+        /// <summary>Every row of the context's table of T.</summary>
+        public List<T> StructSelect_List<T>() where T : class
+        {
+            return db.GetTable<T>().ToList();
+        }
+
+        /// <summary>The rows of the table of T that match the filter (all rows when it is null), in the given order when one is given.</summary>
+        public List<T> StructSelectByFilterList<T>(Expression<Func<T, object>> orderBy, Expression<Func<T, bool>> filter) where T : class
+        {
+            IQueryable<T> rows = db.GetTable<T>();
+            if (filter != null)
+                rows = rows.Where(filter);
+            if (orderBy != null)
+                rows = rows.OrderBy(orderBy);
+            return rows.ToList();
+        }
+
+        /// <summary>SELECT fild FROM table WHERE where ORDER BY orderBy, the parts as the screen writes them.</summary>
+        public DataTable Get_Where(string fild, string table, string where, string orderBy)
+        {
+            string sql = "SELECT " + fild + " FROM " + table + " WHERE " + (string.IsNullOrEmpty(where) ? "1=1" : where);
+            if (!string.IsNullOrEmpty(orderBy))
+                sql += " ORDER BY " + orderBy;
+            return Query(sql);
+        }
+
+        /// <summary>The goods groups that match the condition.</summary>
+        public DataTable ShowGorouhKalaAsDataTable(string cond)
+        {
+            return Query("SELECT * FROM tblGorouhKala WHERE " + cond);
+        }
+
+        /// <summary>The stores that match the condition.</summary>
+        public DataTable ShowStoreAsDataTable(string cond)
+        {
+            return Query("SELECT * FROM tblStore WHERE " + cond);
+        }
+
+        /// <summary>The warehouse's name; empty for an unknown code.</summary>
+        public string GetTitleAnbar(long code)
+        {
+            return db.Anbars.Where(p => p.idAnbar == code).Select(p => p.NameAnbar).FirstOrDefault() ?? string.Empty;
+        }
+
+        /// <summary>The goods group's name; empty for an unknown code.</summary>
+        public string GetTitleGorouhKala(long code)
+        {
+            return db.GorouheKalas.Where(p => p.idGorouheKala == code).Select(p => p.NameGorouheKala).FirstOrDefault() ?? string.Empty;
+        }
+
+        /// <summary>The names of the warehouses in a comma-separated list of codes, joined with commas.</summary>
+        public string GetTitleListAnbar(string codes)
+        {
+            var list = (codes ?? string.Empty).Split(new[] { ',', '،' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim());
+            return string.Join("، ", list.Select(p => { long code; return long.TryParse(p, out code) ? GetTitleAnbar(code) : string.Empty; }).Where(p => p.Length > 0));
+        }
+
+        DataTable Query(string sql)
+        {
+            bool open = db.Connection.State == ConnectionState.Open;
+            if (!open)
+                db.Connection.Open();
+            try
+            {
+                using (DbCommand command = ((DbConnection)db.Connection).CreateCommand())
+                {
+                    command.CommandText = sql;
+                    DataTable table = new DataTable();
+                    using (DbDataReader reader = command.ExecuteReader())
+                        table.Load(reader);
+                    return table;
+                }
+            }
+            finally
+            {
+                if (!open)
+                    db.Connection.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            db.Dispose();
+        }
+    }
+}
