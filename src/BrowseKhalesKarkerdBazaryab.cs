@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Kernel;
 using Utilities;
 using System.Linq;
 using DataBaseControlers;

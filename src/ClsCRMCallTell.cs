@@ -1,7 +1,6 @@
 using DataBaseControlers;
 using Utilities;
 using System.Windows.Forms;
-using Kernel;
 using System.Data.Linq; 
 namespace Elsanex
 {
