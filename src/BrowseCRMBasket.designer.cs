@@ -15,7 +15,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 using Utilities;
 using UserControls;
-using x = Elsanex.GlobalVariable;
 using DataBaseControlers;
 
 namespace Elsanex

@@ -9,7 +9,6 @@ using DataBaseControlers;
 using DevComponents.DotNetBar;
 using Utilities;
 using System.Data.Linq;
-using Elsanex.Elsanex;
 using FastMember;
 using System.Linq.Expressions;
 

@@ -3,7 +3,6 @@ using Utilities;
 using DataBaseControlers;
 using System.Linq.Expressions;
 using FastMember;
-using Elsanex.Elsanex;
 
 namespace Elsanex
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Elsanex.Utilities;
+using Utilities;
 using DataBaseControlers;
 using UserControls;
 

@@ -1,5 +1,5 @@
 using DataBaseControlers;
-using Elsanex.Utilities;
+using Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
