@@ -98,6 +98,34 @@ namespace clsDataBase
             return string.Join("، ", list.Select(p => { long code; return long.TryParse(p, out code) ? GetTitleAnbar(code) : string.Empty; }).Where(p => p.Length > 0));
         }
 
+        /// <summary>Names of codes for the labels beside the code boxes.</summary>
+        public LabelNames ForLabel { get { return new LabelNames(this); } }
+
+        /// <summary>Finds the name of a code; false when no row has the code.</summary>
+        public class LabelNames
+        {
+            readonly Selects selects;
+
+            internal LabelNames(Selects selects)
+            {
+                this.selects = selects;
+            }
+
+            /// <summary>The goods group's name. The tables keep no active flag, so activeOnly changes nothing.</summary>
+            public bool GorouhKalaItem(int code, bool activeOnly, out string name)
+            {
+                name = selects.GetTitleGorouhKala(code);
+                return name.Length > 0;
+            }
+
+            /// <summary>The warehouse's name. The tables keep no active flag, so activeOnly changes nothing.</summary>
+            public bool AnbarItem(int code, bool activeOnly, out string name)
+            {
+                name = selects.GetTitleAnbar(code);
+                return name.Length > 0;
+            }
+        }
+
         DataTable Query(string sql)
         {
             bool open = db.Connection.State == ConnectionState.Open;
