@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Kernel;
 using Utilities;
 using System.Linq;
 using DataBaseControlers;
@@ -9,7 +8,6 @@ using UserControls;
 using System.Data.SqlClient;
 using DevExpress.XtraGauges.Core.Base;
 using System.Data.Linq;
-using Elsanex.Class;
 namespace Elsanex
 {
     public partial class BrowseKhalesKarkerdBazaryab : Amin8Form

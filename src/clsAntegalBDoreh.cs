@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using Utilities;
 using DataBaseControlers;
 using System.Linq.Expressions;
-using Amin8DataBaseControlers;
 using FastMember;
-using Elsanex.Elsanex;
 
 namespace Elsanex
 {
