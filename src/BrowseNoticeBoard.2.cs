@@ -12,7 +12,7 @@ namespace Elsanex
     /// Notice board browser. It lists announcements by status and date range, supports add, edit
     /// and delete, and column 0 shares a notice with a user.
     /// </summary>
-    public class BrowseNoticeBoard : Amin8Form
+    public partial class BrowseNoticeBoard : Amin8Form
     {
         #region Define Variable
 
@@ -358,9 +358,6 @@ namespace Elsanex
         }
         #endregion
         #region DoSort
-        private void DoSort()
-        {
-        }
         #endregion
 
         #region /*DoSearch*/

@@ -14,7 +14,7 @@ namespace Elsanex
     /// <summary>
     /// Main
     /// </summary>
-    public class BrowseSMSTemplate : Fennotro8Form
+    public partial class BrowseSMSTemplate : Fennotro8Form
     {
         #region Define Component
 
@@ -167,12 +167,6 @@ namespace Elsanex
 
 
 
-        /// <summary>
-        /// DoEnter
-        /// </summary>
-        private void DoEnter()
-        {
-        }
 
 
         /// <summary>
@@ -183,37 +177,7 @@ namespace Elsanex
             btnCancel_Click(null, null);
         }
 
-        /// <summary>
-        /// SetGrid
-        /// </summary>
-        private void SetGrid()
-        {
-            grdSMSTemplate.SetDetailProperty<viewSMSTemplate>(TblDB);
 
-            // The lambdas only name the view properties, so renaming a property breaks the build
-            // instead of silently unbinding a column.
-            ColTemplate_ID.DataField = Utilities.GetPropertyName<viewSMSTemplate>(() => VSMSTemplate.Template_Id);
-            ColTemplate_Name.DataField = Utilities.GetPropertyName<viewSMSTemplate>(() => VSMSTemplate.Template_Name);
-            ColTemplate_Text.DataField = Utilities.GetPropertyName<viewSMSTemplate>(() => VSMSTemplate.Template_Text);
-            grdSMSTemplate.AmincolumnProperties.AddRange(ColumnProperties);
-            grdSMSTemplate.Final();
-
-            // This query is deferred under LINQ to SQL, so rows are read from the database when
-            // the binding source enumerates it.
-            bndSMSTemplate.DataSource = (from p in TblDB.viewSMSTemplates select p);
-        }
-
-        /// <summary>
-        /// Fetch
-        /// </summary>
-        private void Fetch()
-        {
-            // With an empty grid nothing is reloaded and the form is not repainted.
-            if (grdSMSTemplate.RowCount == 0)
-                return;
-            grdSMSTemplate.Fetch();
-            this.Refresh();
-        }
         #endregion
 
         #region Methods
@@ -305,13 +269,6 @@ namespace Elsanex
             }
         }
 
-        /// <summary>
-        /// DoGridSetting
-        /// </summary>
-        private void DoGridSetting()
-        {
-            ShowGridSetting(grdSMSTemplate);
-        }
 
         /// <summary>
         /// DoExportToWord

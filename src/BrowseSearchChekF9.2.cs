@@ -13,7 +13,7 @@ namespace Elsanex
     /// Lists the cheques of the bank account of the cheque passed in, shows the selected cheque's
     /// status and opens a cheque's voucher in frmSanad. Deleting is refused in every case.
     /// </summary>
-    public class BrowseSearchChekF9 : Amin8Form
+    public partial class BrowseSearchChekF9 : Amin8Form
     {
         #region
         List<TFViewAmaliatChekResult> ListViewChekF9 = new List<TFViewAmaliatChekResult>();
@@ -32,47 +32,6 @@ namespace Elsanex
         ColPro__ElectronicCheck;
         #endregion
         #region Controls
-        private System.ComponentModel.IContainer components;
-        private Amin8DataGridView dataGridView1;
-        private UserControls.MyCheckBox chBoxDelEdit;
-        private Amin8ShowLevelAfloat ShowLevelAfloat;
-        private System.Windows.Forms.Panel panel15;
-        private UserControls.NewUCGroupPanel GPanelDetail;
-        private UserControls.UCLabel lblFactor;
-        private UserControls.UCLabel lblTopicFactor;
-        private UserControls.UCLabel lblTopicOnvanCode_kf;
-        private UserControls.UCLabel LblTopicActive;
-        private UserControls.UCLabel lblRadifChek;
-        private UserControls.UCLabel lblBank;
-        private UserControls.UCLabel lblTopicNumber;
-        private UserControls.UCLabel lblTopicBankShobe;
-        private UserControls.UCLabel lblShomarehChek;
-        private UserControls.UCLabel lblTopicRadif;
-        private UserControls.UCLabel lblSharhChek;
-        private UserControls.UCLabel lblTopicSharh;
-        private UserControls.UCLabel lblTileSahebHesab;
-        private UserControls.UCLabel lblCodeSahebHesab;
-        private UserControls.UCLabel lblShomareHesab;
-        private UserControls.UCLabel lblTopicCode_kf;
-        private UserControls.UCLabel lblMablagChek;
-        private UserControls.UCLabel lblBarat;
-        private UserControls.UCLabel lblTopicBarat;
-        private UserControls.UCLabel lblTarikhSarresid;
-        private UserControls.UCLabel labActive;
-        private UserControls.UCLabel lblTopicMablag;
-        private UserControls.UCLabel lblTopicDateSo;
-        private UserControls.UCLabel lblTarikhSodoor;
-        private UserControls.UCLabel lblTopicDateCh;
-        private UserControls.UCLabel label10;
-        private UserControls.UCLabel lblShomareSanad;
-        private UserControls.UCLabel lblTopicSan_no;
-        private UserControls.UCLabel LabOnvanDaftar;
-        private UserControls.UCLabel amin8Label2;
-        private UserControls.UCLabel ucLabel2;
-        private UserControls.UCLabel labChekSerial;
-        private UserControls.UCLabel ucLabel3;
-        private UserControls.UCLabel LblSayadNumber;
-        private UserControls.UCLabel LblElectronicCheck;
         #endregion
         #region Constructor
         public BrowseSearchChekF9(EnSetrr pESetrr, user pCurrentUsers

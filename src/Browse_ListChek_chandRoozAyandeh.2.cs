@@ -171,8 +171,6 @@ namespace Elsanex
         #region "System Method"
 
 
-        protected override void DoSetHotkeyParams()
-        { }
         /// <summary>
         /// In whichever grid has focus, clears the row highlight and moves the current cell to
         /// column 1 of the same row. It does nothing when focus is not on a grid.
@@ -515,34 +513,6 @@ namespace Elsanex
             }
         }
 
-        /// <summary>
-        /// RowCount includes hidden rows, so labTedadP counts every fetched row. This runs after
-        /// SetGrid_P and replaces the position text DoNext wrote there.
-        /// </summary>
-        private void Calculate_p()
-        {
-            try
-            {
-                long SumMablagh = 0;
-                int count = 0;
-
-                count = dataGridView_P.RowCount;
-                for (int Rowindex = 0; Rowindex < count; Rowindex++)
-                {
-                    SumMablagh = SumMablagh + Convert.ToInt64(dataGridView_P.Rows[Rowindex].Cells["Mablagh"].Value);
-
-                }
-                labTedadP.Text = Utilities.GlobalSubs.Comma(count);
-            }
-            catch (Exception ex)
-            {
-                new Utilities.WinException(ex);
-            }
-            finally
-            {
-                Cursor.Current = System.Windows.Forms.Cursors.Default;
-            }
-        }
 
         private void fetch_D(bool ISLoad)
         {
@@ -681,29 +651,6 @@ namespace Elsanex
             }
         }
 
-        private void Calculate_D()
-        {
-            try
-            {
-                long SumMablagh = 0;
-                // Counts hidden rows too, and replaces any position text in labTedadD.
-                int count = dataGridView_D.RowCount;
-                for (int Rowindex = 0; Rowindex < count; Rowindex++)
-                {
-                    SumMablagh = SumMablagh + Convert.ToInt64(dataGridView_D.Rows[Rowindex].Cells["Mablagh"].Value);
-
-                }
-                labTedadD.Text = Utilities.GlobalSubs.Comma(count);
-            }
-            catch (Exception ex)
-            {
-                new Utilities.WinException(ex);
-            }
-            finally
-            {
-                Cursor.Current = System.Windows.Forms.Cursors.Default;
-            }
-        }
 
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
@@ -795,13 +742,7 @@ namespace Elsanex
 
         }
 
-        private void DoPrintDarWithPreview()
-        {
-        }
 
-        private void DoPrintDarWithOutPreview()
-        {
-        }
 
         private void DoPrintPar(bool Preview)
         {
@@ -822,13 +763,7 @@ namespace Elsanex
 
         }
 
-        private void DoPrintParWithPreview()
-        {
-        }
 
-        private void DoPrintParWithOutPreview()
-        {
-        }
 
         private void DefineKey()
         {

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 namespace Elsanex
 {
-    public class clsPublicFunction
+    public partial class clsPublicFunction
     {
-        public class Common : Utilities.clsUTCommon
+        public partial class Common : Utilities.clsUTCommon
         {
             [System.Runtime.InteropServices.DllImport("gdi32", EntryPoint = "AddFontResource")]
             private static extern int AddFontResource(string strFontFilePath);

@@ -11,7 +11,7 @@ namespace Elsanex
     /// <summary>
     /// Main
     /// </summary>
-    public class frmCRMRelation : Fennotro8Form
+    public partial class frmCRMRelation : Fennotro8Form
     {
 
         #region Define Component
@@ -223,23 +223,8 @@ namespace Elsanex
         }
 
 
-        /// <summary>
-        /// DoEnter
-        /// </summary>
-        private void DoEnter()
-        {
-            // Routes to register, which saves only in Add or Edit state.
-            btnRegister_Click(null, null);
-        }
 
 
-        /// <summary>
-        /// DoExit
-        /// </summary>
-        private void DoExit()
-        {
-            btnCancel_Click(null, null);
-        }
 
         /// <summary>
         /// CheckData
@@ -305,24 +290,6 @@ namespace Elsanex
             return true;
         }
 
-        /// <summary>
-        /// SaveData
-        /// </summary>
-        private bool SaveData()
-        {
-
-            // Add inserts and Edit updates. Any other state writes nothing and still reports
-            // success.
-            if (FormState == FormState.Add)
-            {
-                return DoAdd(TblDB);
-            }
-            if (FormState == FormState.Edit)
-            {
-                return DoUpdate(TblDB);                
-            }
-            return true;
-        }
 
         /// <summary>
         /// DoSave
@@ -390,12 +357,6 @@ namespace Elsanex
                 DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
-        /// <summary>
-        /// frmCall_Load
-        /// </summary>
-        private void frmCall_Load(object sender, EventArgs e)
-        {
-        }
 
 
         /// <summary>

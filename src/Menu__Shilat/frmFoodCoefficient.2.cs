@@ -18,7 +18,7 @@ namespace Elsanex.Menu__Shilat
     /// btnDelete_Click writes the typed FCR into the ICFood and Foods records, and BtnEdit_Click
     /// removes a coefficient.
     /// </summary>
-    public class frmFoodCoefficient : Amin8Form
+    public partial class frmFoodCoefficient : Amin8Form
     {
         #region Properties
 
@@ -157,29 +157,6 @@ namespace Elsanex.Menu__Shilat
             GetCodeFood(Utilities.ChekMode.OnlyData, true);
         }
         /// <summary>
-        /// Only Edit and New raise DoEvent here; other modes do nothing. A false result only shows
-        /// the event error.
-        /// </summary>
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            if (pESetrr == EnSetrr.Edit)
-            {
-                if (!DoEvent(currentUser, EnSetrr.Edit, "وزن محصول  " + this.TxtFCR1.Text.Trim(), "http://"))
-                {
-                    showMessage(Language.Tranlate(Resource1.ErorrDontRiseEvent));
-                }
-            }
-            else
-                if (pESetrr == EnSetrr.New)
-                {
-                    if (!DoEvent(currentUser, EnSetrr.New, "وزن محصول   " + this.TxtFCR1.Text.Trim(), "http://"))
-                    {
-                        showMessage(Language.Tranlate(Resource1.ErorrDontRiseEvent));
-                    }
-                }
-
-        }
-        /// <summary>
         /// Raises DoEvent by mode, then writes the FCR in every mode, whether or not DoEvent
         /// succeeded.
         /// </summary>
@@ -244,23 +221,6 @@ namespace Elsanex.Menu__Shilat
                     { dataHelper.RunSqlCommand("UPDATE    ICFood SET FCR1 =" + fcr + " WHERE     (RefICFishID = " + this.IDFish + ") AND (ICFoodID = " + this.IDFood + ")"); dataHelper.RunSqlCommand("UPDATE    Foods SET FCR =" + fcr + " WHERE     (ID = " + this.IDFood + ")"); }
             // The form closes after this path in every mode, including when no update ran.
             DoExit();
-        }
-        /// <summary>
-        /// Needs a loaded row, that is ID above 0. Otherwise nothing happens and the form stays
-        /// open. The action is logged as a Delete.
-        /// </summary>
-        private void BtnEdit_Click(object sender, EventArgs e)
-        {
-            if (this.ID > 0)
-            {
-                User.RememberLasrAction("Delete", "", "Delete", "FoodCoefficient  " + NameFood + "  فرش  " + NameFish, "");
-                // Both statements go in one command text. FCR1 is cleared on every ICFood row of
-                // this fish, across all foods, before the coefficient row is removed.
-                dataHelper.RunSqlCommand(
-                    string.Format("UPDATE ICFood SET FCR1 = NULL WHERE  RefICFishID = {0}", this.IDFish)
-                    + string.Format(" DELETE FROM FoodCoefficient WHERE  ID = {0}", this.ID));
-                DoExit();
-            }
         }
         #endregion Event Load
         #endregion
@@ -759,9 +719,6 @@ namespace Elsanex.Menu__Shilat
             this.Close();
         }
 
-        private void DefineKey()
-        {
-        }
         #endregion
 
         #region Windows Form Designer generated code

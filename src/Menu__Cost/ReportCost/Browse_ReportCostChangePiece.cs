@@ -101,9 +101,6 @@ namespace Elsanex.Menu__Cost.ReportCost
         #endregion 
 
         #region Event Handling
-        private void frmCostDomain_Shown(object sender, EventArgs e)
-        {
-        }
         /// <summary>
         /// Columns must exist before fetch binds rows, so fetch is called with false to avoid
         /// building the grid twice.

@@ -204,10 +204,6 @@ namespace Elsanex.Menu__Cost.ReportCost
             BSCostStoneArea234.DataSource = lstbndKalaForoushBazaryab;
             ADGVCostStoneArea234.DataSource = BSCostStoneArea234;
         }
-        public Expression<Func<clsViewCostStoneArea234, bool>> filterMethodCostStoneArea234(string propertyName, string filterString, FilterOperand filterOperand)
-        {
-            return filterMethodHelp(propertyName, filterString, filterOperand);
-        }
         /// <summary>
         /// Runs on Ctrl+End. It first repeats the breakdown query only to check that the region has
         /// rows, then queries the comparison against the other regions in ListViewCostDomain. The
@@ -471,10 +467,6 @@ namespace Elsanex.Menu__Cost.ReportCost
 
 
         #region _ ME METHODS RDWand + ELSANEX KEY _
-        public Expression<Func<clsViewComparCostBetweenDomain, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
-        {
-            return filterMethodHelp(propertyName, filterString, filterOperand);
-        }
         /// <summary>
         /// Both grids are printed in order. An exception from the first grid skips the second and
         /// shows the error message.

@@ -20,7 +20,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 	/// Form with two grids, stone-area costs and comparisons between cost domains. Each grid has
 	/// its own binding list and its own filter builder.
 	/// </summary>
-	public class Browse_ReportCostStoneArea234 : Amin8Form
+	public partial class Browse_ReportCostStoneArea234 : Amin8Form
 	{
 		private System.ComponentModel.IContainer components = null;
 		private NewAmin8DataGridView ADGVCostStoneArea234;
@@ -41,38 +41,10 @@ namespace Elsanex.Menu__Cost.ReportCost
 		private UCLabel ucLabel7;
 		private UCButton BtnShow;
 		private BindingSource bSViewComparCostBetweenDomain;
-		private bool showGotr = true;
-		/// <summary>
-		/// Has no initializer, so it is null until assigned.
-		/// </summary>
-		private List<clsViewCostDomain> ListViewCostDomain;
-		private Amin8BindingList<clsViewCostStoneArea234> lstbndKalaForoushBazaryab = new Amin8BindingList<clsViewCostStoneArea234>();
-		private Amin8BindingList<clsViewComparCostBetweenDomain> ABListComparCostBetweenDomain = new Amin8BindingList<clsViewComparCostBetweenDomain>();
-		private clsViewCostStoneArea234 view = new clsViewCostStoneArea234();
-		private clsViewComparCostBetweenDomain viewComparCostBetweenDomain = new clsViewComparCostBetweenDomain();
-		private string title = "";
-		private int CostDomain_ID = 0;
-		private string nameDomain = "";
-		private clsViewCostWorkStation ViewCostWorkStation = new clsViewCostWorkStation();
 		protected override void Dispose(bool disposing)
 		{
 		}
 		private void InitializeComponent()
-		{
-		}
-		public Browse_ReportCostStoneArea234(EnSetrr pESetrr, user pCurrentUsers, int CostDomain_ID, string nameDomain, clsViewCostWorkStation ViewCostWorkStation)
-		{
-		}
-		private void Browse_ReportCostStoneArea234_Load(object sender, EventArgs e)
-		{
-		}
-		private void Browse_ReportCostStoneArea234_Shown(object sender, EventArgs e)
-		{
-		}
-		public void setGridCostStoneArea234()
-		{
-		}
-		private void fetchCostStoneArea234()
 		{
 		}
 		/// <summary>
@@ -194,21 +166,6 @@ namespace Elsanex.Menu__Cost.ReportCost
 			// body stays null for any other operand, and Lambda throws ArgumentNullException.
 			return Expression.Lambda<Func<clsViewCostStoneArea234, bool>>(body, parameter);
 		}
-		private void DoCompare()
-		{
-		}
-		public void setGridComparCostBetweenDomain()
-		{
-		}
-		private void fetchComparCostBetweenDomain(bool WithSetGrid)
-		{
-		}
-		/// <summary>
-		/// Evaluate count , sum , avg , and .... of column
-		/// </summary>
-		private void Amin8DataGridView1_OnListChanged(EnGridSummaryCall CallAs)
-		{
-		}
 		/// <summary>
 		/// return a expression to filtered
 		/// </summary>
@@ -323,73 +280,10 @@ namespace Elsanex.Menu__Cost.ReportCost
 			// If no case matches, body is left null and the lambda cannot be built.
 			return Expression.Lambda<Func<clsViewComparCostBetweenDomain, bool>>(body, parameter);
 		}
-		public void DoPrint(bool Preview)
-		{
-		}
 		private void DoPrintWithPreview()
 		{
 		}
 		private void DoPrintWithOutPreview()
-		{
-		}
-		/// <summary>
-		/// close page
-		/// </summary>
-		private void DoExit()
-		{
-		}
-		/// <summary>
-		/// Moves the home.
-		/// </summary>
-		private void DoHome()
-		{
-		}
-		/// <summary>
-		/// Moves the end.
-		/// </summary>
-		private void DoEnd()
-		{
-		}
-		/// <summary>
-		/// sorting list
-		/// </summary>
-		private void DoSort()
-		{
-		}
-		/// <summary>
-		/// search in grid
-		/// </summary>
-		private void DoSearch()
-		{
-		}
-		/// <summary>
-		/// Does the select row.
-		/// </summary>
-		private void DoSelectRow()
-		{
-		}
-		/// <summary>
-		/// Does the select all.
-		/// </summary>
-		private void DoSelectAll()
-		{
-		}
-		/// <summary>
-		/// Does the reverse selection
-		/// </summary>
-		private void DoReverseSelect()
-		{
-		}
-		/// <summary>
-		/// Defines the key.
-		/// </summary>
-		private void DefineKey()
-		{
-		}
-		private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
-		{
-		}
-		private void BtnShow_Click(object sender, EventArgs e)
 		{
 		}
 	}

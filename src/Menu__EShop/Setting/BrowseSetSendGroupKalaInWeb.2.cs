@@ -132,10 +132,6 @@ namespace Elsanex.Menu__EShop.Setting
             bindingSource1.DataSource = AList;
             dataGridView1.DataSource = bindingSource1;
         }
-        public Expression<Func<ClsViewSetSendGroupKalaInWeb, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
-        {
-            return filterMethodHelp(propertyName, filterString, filterOperand);
-        }
         /// <summary>
         /// Per-user column settings are applied first, because the Column calls below build on
         /// them. fetch runs last so data binds to configured columns.

@@ -22,47 +22,9 @@ namespace Elsanex.Menu__EShop.Setting
 		public UCLabel lab_Search;
 		private NewAmin8DataGridView dataGridView1;
 		private BindingSource bindingSource1;
-		private Amin8BindingList<ClsViewSetSendGroupKalaInWeb> AList = new Amin8BindingList<ClsViewSetSendGroupKalaInWeb>();
-		private ClsViewSetSendGroupKalaInWeb v = null;
-		private ClsColumnProperties ColPro__code = new ClsColumnProperties();
-		private ClsColumnProperties ColPro__name = new ClsColumnProperties();
-		private ClsColumnProperties ColPro__DateSend = new ClsColumnProperties();
-		private ClsColumnProperties ColPro__TimeSend = new ClsColumnProperties();
-		private ClsColumnProperties ColPro__TypeShow = new ClsColumnProperties();
-		private ClsColumnProperties ColPro__RowVersion = new ClsColumnProperties();
-		private ClsColumnProperties ColPro__RecordID = new ClsColumnProperties();
 		private Amin8BubbleBar amin8BubbleBar1;
 		private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
-		public ClsViewSetSendGroupKalaInWeb ViewSetSendGroupKalaInWeb
-		{
-			get;
-			set;
-		}
-		public BrowseSetSendGroupKalaInWeb(EnSetrr pESetrr, user pCurrentUser)
-		{
-		}
-		private void BrowseSetSendGroupKalaInWeb_Load(object sender, EventArgs e)
-		{
-		}
-		private void BrowseSetSendGroupKalaInWeb_Shown(object sender, EventArgs e)
-		{
-		}
-		private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
-		{
-		}
-		private void dataGridView1_OnListChanged(EnGridSummaryCall CallAs)
-		{
-		}
 		private ClsViewSetSendGroupKalaInWeb currentView = new ClsViewSetSendGroupKalaInWeb();
-		/// <summary>
-		/// Evaluate count , sum , avg , and .... of column
-		/// </summary>
-		private void Evaluate()
-		{
-		}
-		private void fetch(bool isLoade)
-		{
-		}
 		/// <summary>
 		/// return a expression to filtered
 		/// </summary>
@@ -189,80 +151,10 @@ namespace Elsanex.Menu__EShop.Setting
 			// throws ArgumentNullException.
 			return Expression.Lambda<Func<ClsViewSetSendGroupKalaInWeb, bool>>(body, parameter);
 		}
-		private void SetGrid()
-		{
-		}
-		/// <summary>
-		/// sorting list
-		/// </summary>
-		private void DoSort()
-		{
-		}
-		/// <summary>
-		/// search in grid
-		/// </summary>
-		private void DoSearch()
-		{
-		}
-		/// <summary>
-		/// Print grid
-		/// </summary>
-		/// <param name="Preview">flag for show and print or only print</param>
-		private void DoPrint(bool Preview)
-		{
-		}
 		private void DoPrintWithPreview()
 		{
 		}
 		private void DoPrintWithOutPreview()
-		{
-		}
-		/// <summary>
-		/// close page
-		/// </summary>
-		private void DoExit()
-		{
-		}
-		/// <summary>
-		/// Moves the end.
-		/// </summary>
-		private void DoEnd()
-		{
-		}
-		/// <summary>
-		/// Moves the home.
-		/// </summary>
-		private void DoHome()
-		{
-		}
-		/// <summary>
-		/// Does the select row.
-		/// </summary>
-		private void DoSelectRow()
-		{
-		}
-		/// <summary>
-		/// Does the select all.
-		/// </summary>
-		private void DoSelectAll()
-		{
-		}
-		/// <summary>
-		/// Does the reverse selection
-		/// </summary>
-		private void DoReverseSelect()
-		{
-		}
-		/// <summary>
-		/// Does show atribut of select row in MessageBox.Show ;
-		/// </summary>
-		private void DoShowInfo()
-		{
-		}
-		/// <summary>
-		/// Defines the key.
-		/// </summary>
-		private void DefineKey()
 		{
 		}
 	}

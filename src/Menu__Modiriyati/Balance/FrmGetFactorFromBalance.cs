@@ -10,7 +10,7 @@ using KarinWirelessAPI;
 
 namespace Elsanex.Menu__Modiriyati.Balance
 {
-    public class FrmGetFactorFromBalance : Amin8Form
+    public partial class FrmGetFactorFromBalance : Amin8Form
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -439,10 +439,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
         #region .   Events   .
 
-        private void btnEdit_Click(object sender, EventArgs e)
-        {
-
-        }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
@@ -634,10 +630,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
         }
         #endregion
         #region SetNodesImageKey
-        private void SetNodesImageKey(string scaleIp)
-        {
-
-        }
         #endregion
         #region SetSize
         private void SetSize()
@@ -690,10 +682,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
         }
 
         #region FetchTViewBalance
-        private void FetchTViewBalance()
-        {
-            TViewBalance.Fetch(objDBBalanceSetting.DataSet);
-        }
         #endregion
         #region .   Select Method   .
         #region Fetch
@@ -735,11 +723,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
 
 
-        private void SetBindingList()
-        {
-            ABindingList = new Amin8BindingList<clsViewBalanceFactor>(ListViewBalanceFactor);
-            bindingSource1.DataSource = ABindingList;
-        }
 
         #endregion
         #region SetGrid
@@ -765,10 +748,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
         #endregion
         #region .   Key Method   .
         #region DefineKey
-        private void DefineKey()
-        {
-
-        }
         #endregion
         #region DoEnter
         private void DoEnter()
@@ -825,12 +804,5 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
         }
 
-        private void BtnDelList_Click(object sender, EventArgs e)
-        {
-
-
-
-            
-        }
     }
 }

@@ -17,112 +17,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
     public partial class frmAddNewTaxStuff : Amin8Form
     {
         #region ---  Object ---
-        /// <summary>
-        /// Created in the Load handler, so it is null until the form has loaded.
-        /// </summary>
-        clsDBTaxStuff objDBTaxStuff;
         #endregion
         #region --- Properties ---
-        /// <summary>
-        /// Result read by the caller after the form closes: OK after a successful save, Retry from
-        /// the edit button, Cancel from Exit or Escape.
-        /// </summary>
-        public System.Windows.Forms.DialogResult DResult { get; set; }
-        public decimal ID { get; set; }
-        public string DescriptionOfID { get; set; }
-        /// <summary>
-        /// The caller sets this to the current description, so an unchanged description skips the
-        /// duplicate check in BtnSave_Click.
-        /// </summary>
-        public string OldDescriptionOfID { get; set; }
-        public string Date { get; set; }
-        public string Type { get; set; }
-        public byte Vat { get; set; }
-        public decimal OldID { get; set; }
         #endregion
-        /// <summary>
-        /// The connection is opened here, before Load creates objDBTaxStuff. OldID is the key of
-        /// the record that LoadData reads in Edit mode.
-        /// </summary>
-        public frmAddNewTaxStuff(EnSetrr ESetrr, user CurrentUsers, decimal OldID)
-        {
-            InitializeComponent();
-            Class.DBCntrller.OpenConnection(ESetrr);
-            this.ESetrr = ESetrr;
-            this.CurrentUser = CurrentUsers;
-            this.OldID = OldID;
-        }
-        private void frmAddNewTaxStuff_Load(object sender, EventArgs e)
-        {
-            objDBTaxStuff = new clsDBTaxStuff(ESetrr);
-            TxtVat.setDecimalMask((frmMainDefualt)this.MdiParent, 1, EnDigitNumber.Digit_1);
-            DefineKey();
-            this.EvaluateForm();
-        }
-        /// <summary>
-        /// Checks run in this order: length, duplicate ID, duplicate description, VAT parse. Each
-        /// failure returns with the form still open. If the description check fails, ID and
-        /// DescriptionOfID have already been assigned, so callers should act only on DResult.
-        /// </summary>
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            // Only the character count is checked here, so "12345678" passes and "1234567" does
-            // not.
-            if (txtID.Text.Length != 8)
-            {
-                btnWarning.ShowWarning(Menu__Modiriyati.Lan.ValueOfIdLessThen8Digit, BtnSave);
-                return;
-            }
-            // The duplicate check is skipped when the ID is unchanged, so an edited record is not
-            // rejected for matching itself.
-            if (OldID != Convert.ToDecimal(txtID.Text))
-            {
-                if (!ctrlOldCount(objDBTaxStuff.IsReplicatedID, Convert.ToDecimal(txtID.Text)))
-                {
-                    btnWarning.ShowWarning(Menu__Modiriyati.Lan.SimilarIDExist, BtnSave);
-                    return;
-                }
-            }
-            ID = Convert.ToDecimal(txtID.Text);
-            DescriptionOfID = TxtDescriptionOfID.Text;
-            if (OldDescriptionOfID != TxtDescriptionOfID.Text)
-            {
-                if (!ctrlOldCount(objDBTaxStuff.IsReplicated, TxtDescriptionOfID.Text))
-                {
-                    btnWarning.ShowWarning(Menu__Modiriyati.Lan.SimilarDescriptionOfIDExist, BtnSave);
-                    return;
-                }
-            }
-            Date = TxtDate.Text;
-            Type = TxtType.Text;
-            decimal temp;
-            // When the VAT text does not parse, the save button is re-triggered through
-            // DefaultButton and the form stays open.
-            if (decimal.TryParse(TxtVat.Text, out temp))
-                Vat = Convert.ToByte(TxtVat.Text);
-            else
-            {
-                DefaultButton.hitBtn(BtnSave);
-                return;
-            }
-            DResult = System.Windows.Forms.DialogResult.OK;
-            this.Close();
-        }
-        private void BtnEdit_Click(object sender, EventArgs e)
-        {
-            DResult = System.Windows.Forms.DialogResult.Retry;
-            this.Close();
-        }
-        private void BtnExit_Click(object sender, EventArgs e)
-        {
-            DoExit();
-        }
         #region --- For Form ---
-        private void DoExit()
-        {
-            DResult = System.Windows.Forms.DialogResult.Cancel;
-            this.Close();
-        }
         private void DoPre()
         {
             this.SelectNextControl(this.ActiveControl, false, true, true, true);
@@ -133,27 +31,6 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // no such guard.
             if (TLPanelEdit.Visible == false) return;
             this.SelectNextControl(this.ActiveControl, true, true, true, false);
-        }
-        private void DefineKey()
-        {
-            // KeyPreview lets the form see Escape, PageUp and PageDown before the focused text box
-            // does.
-            this.KeyPreview = true;
-            this.KeyDown += delegate(object sender, KeyEventArgs e)
-            {
-                switch (e.KeyCode)
-                {
-                    case Keys.Escape:
-                        DoExit();
-                        break;
-                    case Keys.PageUp:
-                        DoPre();
-                        break;
-                    case Keys.PageDown:
-                        DoNext();
-                        break;
-                }
-            };
         }
         /// <summary>
         /// Edit and Insert share the same layout. Only Browse_View shows the other button panel,
@@ -180,42 +57,6 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     propertiesInterface(true);
                     break;
             }
-        }
-        private void EvaluateForm()
-        {
-            SetDefault();
-            lan();
-            // Only Edit mode loads the stored record. Insert starts with empty fields.
-            switch (ESetrr)
-            {
-                case EnSetrr.Browse_View:
-                    btnMoreAction.Visible = true;
-                    btnWarning.Visible = true;
-                    break;
-                case EnSetrr.Edit:
-                    btnMoreAction.Visible = true;
-                    btnWarning.Visible = true;
-                    LoadData();
-                    break;
-                case EnSetrr.Insert:
-                    btnMoreAction.Visible = false;
-                    btnWarning.Visible = true;
-                    break;
-            }
-        }
-        private void LoadData()
-        {
-            DataTable dataTable = Class.DBCntrller.RunSqlReturnDT("select top 1 * from TaxStuff Where " +
-                                                                    "ID=" + OldID, ESetrr);
-
-            List<DataRow> table = dataTable.AsEnumerable().ToList();
-            // If no row matches OldID, every field keeps its designer value.
-            if (table.Count == 0) return;
-            txtID.Text = table[0]["ID"].ToString();
-            TxtDescriptionOfID.Text = table[0]["ShomarehMaliatiYa"].ToString();
-            TxtDate.Text = table[0]["TarikhMoadarPardakht"].ToString();
-            TxtType.Text = table[0]["NobtMoadarPardakht"].ToString();
-            TxtVat.Text = table[0]["DarsadMaliat"].ToString();
         }
         #endregion
 

@@ -8,7 +8,7 @@ using DataBaseControlers;
 
 namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 {
-    public class frmAddNewTaxStuff : Amin8Form
+    public partial class frmAddNewTaxStuff : Amin8Form
     {
         private clsDBTaxStuff objDBTaxStuff;
         private System.ComponentModel.IContainer components;
@@ -167,15 +167,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             }
         }
 
-        private void DoPre()
-        {
-            
-        }
 
-        private void DoNext()
-        {
-            
-        }
 
         private void DefineKey()
         {
@@ -185,12 +177,6 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.AddKeyAction(new KeyActionDictionary(this.DoNext, new KeyEventHandler(BtnEdit_Click), EnShortcuts.F10, "F_Save"));
         }
 
-        private void SetDefault()
-        {
-            // A new record starts with number 0.
-            if (EStatus == EnSetrr.Add)
-                txtID.Text = "0";
-        }
 
         private void EvaluateForm()
         {

@@ -14,7 +14,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
     /// Read-only list of goods attribute types and their prices. When the form closes, the chosen
     /// row is handed back through ViewAnbarRang.
     /// </summary>
-    public class Browse_GoodsAttributeType : Amin8Form
+    public partial class Browse_GoodsAttributeType : Amin8Form
     {
         #region Variables
 
@@ -50,16 +50,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             Evaluate();
         }
 
-        private void Browse_GoodsAttributeType_KeyDown(object sender, KeyEventArgs e)
-        {
 
-        }
-
-        private void Browse_GoodsAttributeType_KeyUp(object sender, KeyEventArgs e)
-        {
-
-
-        }
 
         /// <summary>
         /// The selection has to be read here, before base.Close_Form runs. With several rows
@@ -225,10 +216,6 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         #endregion
 
         #region Procedures Methods
-        private void DoSort()
-        {
-            
-        }
 
         /// <summary>
         /// Switches between search mode and the toolbar. The two branches are mirror images, so two
@@ -251,20 +238,8 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             }
         }
 
-        private void DoPrint(Boolean Preview)
-        {
-            
-        }
 
-        private void DoPrintWithPreview()
-        {
-            
-        }
 
-        private void DoPrintWithOutPreview()
-        {
-            
-        }
 
         private void DoExit()
         {
@@ -289,10 +264,6 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
                 dataGridView1.Rows[dataGridView1.CurrentRow.Index].Selected = true;
         }
 
-        private void DoSelectAll()
-        {
-            dataGridView1.SelectAll();
-        }
 
         /// <summary>
         /// Flips every row, so calling it twice restores the original selection. With no rows it

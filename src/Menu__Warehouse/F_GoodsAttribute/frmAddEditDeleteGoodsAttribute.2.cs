@@ -22,7 +22,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
     /// values. pESetrr picks the mode. Load, Shown and btnEslah_Click decide which panels and
     /// buttons are usable in each mode.
     /// </summary>
-    public class frmAddEditDeleteGoodsAttribute : Amin8Form
+    public partial class frmAddEditDeleteGoodsAttribute : Amin8Form
     {
         #region Variables
 
@@ -673,21 +673,6 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         #endregion Fetch Data
 
         #region DoSave & SaveData & CheckData
-        /// <summary>
-        /// Shows the saved message only when SaveData reports success.
-        /// </summary>
-        private bool DoSave()
-        {
-            if (SaveData())
-            {
-                this.showMessage(Resource1.SavedParticular);
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
         private void setGrid()
         {
             #region Set Grid
@@ -819,17 +804,6 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             }
             catch { this.ID = 1; }
             TxtOldID.Text = ID.ToString();
-        }
-        /// <summary>
-        /// Clears the name, the type and the two value boxes only. TxtOldID and the detail list
-        /// keep their contents.
-        /// </summary>
-        private void SetEmpty()
-        {
-            txtName.ResetText();
-            cmBoxType.Text = "";
-            txtValue1.ResetText();
-            txtValue2.ResetText();
         }
         /// <summary>
         /// Runs CheckData first. False means nothing was written.
@@ -967,14 +941,8 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             EvaluateForm();
             return true;
         }
-        private void DefineKey()
-        {
-        }
         #endregion DoSave & SaveData & CheckData
 
-        private void EvaluateForm()
-        {
-        }
         private void SelectNextControl()
         {
             this.ProcessTabKey(true);

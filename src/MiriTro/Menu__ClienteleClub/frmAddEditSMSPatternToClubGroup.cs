@@ -19,7 +19,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
     /// Form that links SMS greeting patterns to one club group, given by GroupID. ESetrr selects
     /// insert, edit or show layout.
     /// </summary>
-    public class frmAddEditSMSPatternToClubGroup : Amin8Form
+    public partial class frmAddEditSMSPatternToClubGroup : Amin8Form
     {
         public int GroupID { get; set; }
         public string GroupName { get; set; }
@@ -64,15 +64,6 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             LabGroupName.Text = GroupName;
         }
 
-        void txtGroupID_KeyDown(object sender, KeyEventArgs e)
-        {
-            // Enter, Down and Up each turn NumLock off and move focus forward one control.
-            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
-            {
-                NumLock.setNumLock(false);
-                this.DoEnter();
-            }
-        }
 
         /// <summary>
         /// The grid reloads every time focus leaves the group box.
@@ -287,9 +278,6 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             }
         }
 
-        private void DefaultValue()
-        {
-        }
 
         void DoExit_Cancel()
         {
@@ -306,19 +294,12 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             this.Dispose();
         }
 
-        void DefineKey()
-        {
-        }
 
         void DoEnter()
         {
             SendKeys.Send("{Tab}");
         }
 
-        void DoDown()
-        {
-            SendKeys.Send("{Tab}");
-        }
 
         void DoUp()
         {

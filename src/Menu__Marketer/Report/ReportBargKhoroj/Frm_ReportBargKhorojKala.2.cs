@@ -15,7 +15,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
     /// Report of goods leaving on exit slips. The first grid totals bundles and quantities per
     /// product group, and the second per visitor and driver. Data loads on Load and again on F5.
     /// </summary>
-    public class Frm_ReportBargKhorojKala : Amin8Form
+    public partial class Frm_ReportBargKhorojKala : Amin8Form
     {
         #region Designer Fields
 

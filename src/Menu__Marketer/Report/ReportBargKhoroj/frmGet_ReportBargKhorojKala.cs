@@ -21,7 +21,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
     /// This dialog collects the account, dates and either a factor number or a report ID. It
     /// exposes the fetched rows through DtSelected and the properties below.
     /// </summary>
-    public class frmGet_ReportBargKhorojKala : Fennotro8Form
+    public partial class frmGet_ReportBargKhorojKala : Fennotro8Form
     {
         clsDataBase.Selects objSelects = new Selects();
         /// <summary>
@@ -256,10 +256,6 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
 
         }
 
-        private void frmGet_ReportBargKhorojKala_Load(object sender, EventArgs e)
-        {
-
-        }
 
         private void frmGet_ReportBargKhorojKala_Shown(object sender, EventArgs e)
         {
@@ -269,10 +265,6 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             txtCodeHesab.Focus();
         }
 
-        private void txtCodeHesab_Leave(object sender, EventArgs e)
-        {
-            laNameHesab.Text = GetNameHesab(sender, txtCodeHesab);
-        }
 
         private void TxtFactor_KeyDown(object sender, KeyEventArgs e)
         {
@@ -597,14 +589,6 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             DoExit();
         }
 
-        /// <summary>
-        /// Enter then presses OK.
-        /// </summary>
-        private void DefineKey()
-        {
-            btnOK.Focus();
-            AcceptButton = btnOK;
-        }
 
         private void DoPre()
         {
@@ -635,10 +619,6 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             Close();
         }
 
-        private void SetDefault()
-        {
-
-        }
 
         private void SetLocSize()
         {
@@ -654,10 +634,6 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
                 RBtnFilterBy.Checked = false;
         }
 
-        private void TxtReportID_KeyDown(object sender, KeyEventArgs e)
-        {
-            
-        }
 
         private void TxtReportID_Leave(object sender, EventArgs e)
         {
