@@ -3,6 +3,7 @@ using Utilities;
 using DataBaseControlers;
 using System.Linq.Expressions;
 using FastMember;
+using Elsanex;
 
 namespace Elsanex
 {
