@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.Class.F_CnfTax
+{
+    public partial class clsDBCnfTax
+    {
+    }
+
+    public partial class cmdChangeClientProductVersion
+    {
+    }
+}

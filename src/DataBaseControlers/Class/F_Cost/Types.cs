@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.Class.F_Cost
+{
+    public partial class abridge
+    {
+        public string Name { get; set; }
+        public decimal Summary { get; set; }
+    }
+
+    public partial class clsAmin8CostMachineryInteruptionReason
+    {
+    }
+
+    public partial class clsCnfPrintList
+    {
+    }
+
+    public partial class clsDBCostReportMachinerInteruption
+    {
+        public string Factor { get; set; }
+    }
+
+    public partial class clsDBSelectCost
+    {
+    }
+
+    public partial class clsExportData
+    {
+    }
+
+    public partial class clsViewAnalyzeEstimatedKalaMasrafi
+    {
+    }
+
+    public partial class clsViewCostChangePiece
+    {
+        public string CodeCala { get; set; }
+        public string Description { get; set; }
+        public string NameCala { get; set; }
+        public string NameWorkstation { get; set; }
+    }
+
+    public partial class clsViewCostDomain
+    {
+        public string CostDomain { get; set; }
+        public long CostDomainID { get; set; }
+        public int DomainDayCount { get; set; }
+        public string DomainName { get; set; }
+        public int DomainTimeCount { get; set; }
+        public string Factor { get; set; }
+        public decimal HazinehGayreAmaliati { get; set; }
+        public decimal HazinehHayati { get; set; }
+        public decimal Hazinehlstekhdam_shabane { get; set; }
+        public decimal HazinehMostaghim { get; set; }
+        public decimal HazinehNemodar { get; set; }
+        public decimal HazinehNeyroudastie { get; set; }
+        public bool IsFrevardin { get; set; }
+        public string Kh_forName { get; set; }
+        public string Name { get; set; }
+        public string STREndTime { get; set; }
+        public string STRStartTime { get; set; }
+        public decimal TedadNafarateNahaee_shabane_Domain { get; set; }
+        public long WorkStationID { get; set; }
+    }
+
+    public partial class clsViewCostEstimateKalaMasrafi
+    {
+        public long Code_cala { get; set; }
+        public string Name_cala { get; set; }
+        public decimal SumAllPriceEstimate { get; set; }
+        public decimal TotalDailyConsumePrice { get; set; }
+        public decimal TotalTimeConsumePrice { get; set; }
+        public decimal TotalYearConsumePrice { get; set; }
+        public string use_cala2_forVahed_in_cala1 { get; set; }
+        public string UseCala2ForVahed { get; set; }
+        public decimal zayat_cala2 { get; set; }
+    }
+
+    public partial class clsViewCostKalaMasrafi
+    {
+        public decimal BahayeVahedProp { get; set; }
+        public string DastgahProp { get; set; }
+        public decimal HazinehKol { get; set; }
+        public decimal HazinehKolProp { get; set; }
+        public string KalaMasrafiNameProp { get; set; }
+        public string MavadeMasrafiProp { get; set; }
+        public decimal priceProp { get; set; }
+        public decimal TedadHarVahedProp { get; set; }
+        public decimal TedadMasrofShodehProp { get; set; }
+        public decimal ValueCostProp { get; set; }
+    }
+
+    public partial class clsViewCostMachineryInteruption
+    {
+        public string EditStateSelect { get; set; }
+        public string StartDateShift { get; set; }
+    }
+
+    public partial class clsViewCostMachineryInteruptionReason
+    {
+        public int costmachineryinteruptionreason_id { get; set; }
+        public string task_name { get; set; }
+    }
+
+    public partial class clsViewCostRelationHesab
+    {
+        public int TypeHazineh { get; set; }
+    }
+
+    public partial class clsViewCostSarbar
+    {
+        public string Enheraf { get; set; }
+        public decimal MablaghePeseeshbini { get; set; }
+        public decimal MablaghVagheei { get; set; }
+    }
+
+    public partial class clsViewCostStonInDomain
+    {
+        public string CostDomain { get; set; }
+        public long CostDomainID { get; set; }
+        public decimal HazinehGayreAmaliati { get; set; }
+        public decimal HazinehHayati { get; set; }
+        public decimal Hazinehlstekhdam_shabane { get; set; }
+        public decimal HazinehMostaghim { get; set; }
+        public decimal HazinehNemodar { get; set; }
+        public decimal HazinehNeyroudastie { get; set; }
+        public string Name { get; set; }
+        public decimal TedadNafarateNahaee_shabane_Domain { get; set; }
+        public long WorkStationID { get; set; }
+    }
+
+    public partial class clsViewCostSubworkstationSetting
+    {
+        public string IDSub { get; set; }
+    }
+
+    public partial class clsViewCostUsedMaterialInMonth
+    {
+        public string BBActualEfficiency { get; set; }
+        public string BBActualExistence { get; set; }
+        public string BBCodeCala { get; set; }
+        public string BBCodeCoorasheNaghsh { get; set; }
+        public string BBCountBackForUse { get; set; }
+        public decimal BBEqivalentUseAmount { get; set; }
+        public decimal BBEstimatedUseAmount { get; set; }
+        public string BBMinimumInventory { get; set; }
+        public string BBNameCala { get; set; }
+        public string BBNameCoorasheNaghsh { get; set; }
+        public string BBRequftment { get; set; }
+        public string BBStandardUseForPlan { get; set; }
+        public decimal BBUseAmountOfMonth { get; set; }
+        public decimal BBUseAmountOfThirtyDay { get; set; }
+        public string KalaName { get; set; }
+        public string WorkStationName { get; set; }
+    }
+
+    public partial class clsViewCostWorkStation
+    {
+        public long CostWorkStation_ID { get; set; }
+        public decimal DarsadZayat { get; set; }
+        public long Field_WorkStationCode { get; set; }
+        public decimal MasrafMostanim { get; set; }
+        public string MoreInfo { get; set; }
+        public long ParentWorkStationCode { get; set; }
+        public decimal Tedad { get; set; }
+        public decimal TedadNafarateNahaee_shabane_WorkStation { get; set; }
+        public long WorkStationCode { get; set; }
+        public string WorkStationName { get; set; }
+        public decimal Zayat { get; set; }
+    }
+
+    public partial class clsViewCostWorkStationMasrafKup
+    {
+    }
+
+    public partial class clsViewEfflciencyKup
+    {
+    }
+
+    public partial class clsViewMoghayeratGheymatMasraf
+    {
+    }
+
+    public partial class clsViewSortedKalaByLevelFloat
+    {
+    }
+
+    public partial class costdomain
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.Class.F_Factor.View.Report
+{
+    public partial class clsSetTaxSetting
+    {
+    }
+
+    public partial class clsViewListsFactorGov
+    {
+    }
+
+    public partial class clsViewReportFactorHeaderGovTaxe
+    {
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.Class.F_Factor.View
+{
+    public partial class clsViewFactorHeaderGovTaxe
+    {
+        public int? BillingID { get; set; }
+        public string CNT_NUMBER { get; set; }
+        public string codefactor { get; set; }
+        public string GOV { get; set; }
+        public int ID { get; set; }
+        public bool Is_Selected { get; set; }
+        public string Number_Of_Return_Factor_Short { get; set; }
+        public string supply_name { get; set; }
+        public string VENDORNAME1 { get; set; }
+    }
+
+    public partial class clsViewFactorKharidForosh
+    {
+        public string F_Factor_Free_Property { get; set; }
+        public bool Select_ { get; set; }
+    }
+
+    public partial class clsViewKartRyaliKala
+    {
+        public string code_cala { get; set; }
+        public string FactorShomareh { get; set; }
+        public int IndexOverbar { get; set; }
+        public string InitAnbar { get; set; }
+        public string InitCost { get; set; }
+        public int InitCount { get; set; }
+        public int InpCount { get; set; }
+        public string InpPrace { get; set; }
+        public string KarwardShomareh { get; set; }
+        public string name_cala { get; set; }
+        public string Name_Factor_Searshi { get; set; }
+        public string NamevahedAsli { get; set; }
+        public string NamevahedFari { get; set; }
+        public decimal NewForoshAmount { get; set; }
+        public bool NotActive { get; set; }
+        public int OutCount { get; set; }
+        public string OutPrace { get; set; }
+        public int RowIndex { get; set; }
+        public string Shomareh_Factor { get; set; }
+        public string Shomareh_Sanad { get; set; }
+    }
+
+    public partial class clsViewRelationPersonalHesab
+    {
+    }
+
+    public partial class clsViewReportBargKhorojFactor
+    {
+    }
+
+    public partial class clsViewReportBargKhorojFactor_Hesab
+    {
+        public long FactorRanandeCode { get; set; }
+        public string FactorRanandName { get; set; }
+        public long FactorVisitorCode { get; set; }
+        public string FactorVisitorName { get; set; }
+        public decimal SumBeste { get; set; }
+        public double SumTedad { get; set; }
+    }
+
+    public partial class clsViewReportBargKhorojFactor_Kala
+    {
+        public long MasterID { get; set; }
+        public string MasterName { get; set; }
+        public int ReportBargKhorojKalaSortIndex { get; set; }
+        public long StuffGroupCode { get; set; }
+        public string StuffGroupName { get; set; }
+        public decimal SumBeste { get; set; }
+        public double SumTedad { get; set; }
+    }
+
+    public partial class clsViewReportForoshWithCity
+    {
+        public string Mobile3 { get; set; }
+        public string MobilePerson2 { get; set; }
+        public string Phon1 { get; set; }
+        public string Phon2 { get; set; }
+        public string Phon3 { get; set; }
+    }
+
+    public partial class flxAutoSizeModes
+    {
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.Class.F_GoodsAttribute
+{
+    public partial class clsDBGoodsAttribute
+    {
+    }
+
+    public partial class clsDBGoodsAttributeDetails
+    {
+    }
+
+    public partial class clsDBGoodsAttributeValue
+    {
+    }
+
+    public partial class clsGoodsAttribute
+    {
+    }
+
+    public partial class clsViewGoodsAttribute
+    {
+        public string AttrFieldName { get; set; }
+        public string Code_ana { get; set; }
+        public string Code_cala { get; set; }
+        public long DetailRecordID { get; set; }
+        public int ID { get; set; }
+        public string NameAna { get; set; }
+        public string NameGoodsAttrib { get; set; }
+        public Guid RecordID { get; set; }
+        public string Title { get; set; }
+        public int Type { get; set; }
+        public string TypeSTR { get; set; }
+        public string Value { get; set; }
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
+    }
+
+    public partial class clsViewGoodsAttributeType
+    {
+    }
+
+    public partial class datadictionary
+    {
+        public string CodeKey { get; set; }
+    }
+
+    public partial class goodsattributevalue
+    {
+        public decimal CodeKala { get; set; }
+    }
+}

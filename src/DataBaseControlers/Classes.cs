@@ -1,0 +1,680 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers
+{
+    public partial class AccountChart
+    {
+    }
+
+    public partial class AccountFilter
+    {
+    }
+
+    public partial class AdminTools
+    {
+    }
+
+    public partial class AppSetting
+    {
+        public bool UseVolumeLicense { get; set; }
+    }
+
+    public partial class ArrayEndOfGrid
+    {
+        public bool IsNumberRow { get; set; }
+        public string Key { get; set; }
+        public string ValueType { get; set; }
+    }
+
+    public partial class BankHesab
+    {
+    }
+
+    public partial class BasicInfoController
+    {
+    }
+
+    public partial class BrowseInGridOneValueControl
+    {
+        public string Left { get; set; }
+        public int Top { get; set; }
+    }
+
+    public partial class BrowseSortInGridViewControl
+    {
+        public string Left { get; set; }
+        public int Top { get; set; }
+        public string txtOnvan { get; set; }
+    }
+
+    public partial class BrowseSumGroupByKalaAndItsDetails
+    {
+        public string Height { get; set; }
+        public string Left { get; set; }
+        public int Top { get; set; }
+        public string Width { get; set; }
+    }
+
+    public partial class BrowseSumTedadGroupByKalaDAL
+    {
+    }
+
+    public partial class ButtonGradientColor
+    {
+        public string Start { get; set; }
+    }
+
+    public partial class Cheque_Daryaftani_Search
+    {
+    }
+
+    public partial class ClassLibrary1
+    {
+    }
+
+    public partial class Class_All
+    {
+    }
+
+    public partial class ClsViewReportSellVisitor
+    {
+        public string cName { get; set; }
+        public string GlGroupName { get; set; }
+    }
+
+    public partial class ClsViewStore
+    {
+        public long ID { get; set; }
+    }
+
+    public partial class Constants
+    {
+        public string BusinessUtilities { get; set; }
+        public string ClsMessage { get; set; }
+        public string ClsParamUtilitis { get; set; }
+        public string ClsUtilitis { get; set; }
+        public string factorType { get; set; }
+        public string ListMetod { get; set; }
+    }
+
+    public partial class CostExtraField
+    {
+    }
+
+    public partial class CostGroup
+    {
+    }
+
+    public partial class CurrentUsers
+    {
+    }
+
+    public partial class DB
+    {
+    }
+
+    public partial class DBSelectContext
+    {
+    }
+
+    public partial class DataBaseUtilities
+    {
+    }
+
+    public partial class DataBaseWorker
+    {
+        public string ErrorMessage { get; set; }
+        public bool IsError { get; set; }
+    }
+
+    public partial class DataSet1
+    {
+        public string Tables { get; set; }
+    }
+
+    public partial class DevexpressControler
+    {
+    }
+
+    public partial class DoC_assign_no
+    {
+    }
+
+    public partial class ESetrr
+    {
+        public string SortF { get; set; }
+        public string TitleFooter { get; set; }
+        public string TitleGrid { get; set; }
+    }
+
+    public enum EnFormState
+    {
+        None
+    }
+
+    public partial class FormController
+    {
+    }
+
+    public partial class ItemInfo
+    {
+    }
+
+    public partial class LevelAfloatType
+    {
+        public string KalaMostaghim { get; set; }
+    }
+
+    public partial class Library
+    {
+        public string Messages { get; set; }
+    }
+
+    public partial class ListComboCode
+    {
+        public decimal OperationMojodi { get; set; }
+        public decimal TypePrice { get; set; }
+    }
+
+    public partial class MasterSanadSearch
+    {
+    }
+
+    public partial class MbtnShowPic
+    {
+    }
+
+    public partial class Messages
+    {
+        public string AminMessages { get; set; }
+        public string CurrentLanguageValues { get; set; }
+        public string FMessageInfo { get; set; }
+        public string Forms { get; set; }
+        public string IconType { get; set; }
+    }
+
+    public partial class MoeinQoroh
+    {
+    }
+
+    public partial class Moeins
+    {
+    }
+
+    public partial class MyObject
+    {
+    }
+
+    public partial class Opratinal_Action
+    {
+    }
+
+    public partial class ParamAccess
+    {
+        public string CompanyName { get; set; }
+    }
+
+    public partial class ParametersName
+    {
+        public string BranchID { get; set; }
+        public string CompanyID { get; set; }
+        public string CurrentDate { get; set; }
+        public string MyLang { get; set; }
+        public string Time { get; set; }
+        public string TimeTo { get; set; }
+        public string WorkStationID { get; set; }
+    }
+
+    public partial class PreviewKeysToDice
+    {
+    }
+
+    public partial class ProjectTimeSummary
+    {
+    }
+
+    public partial class ReportViewerForm
+    {
+        public bool ShowPrintDialog { get; set; }
+    }
+
+    public partial class Sanad
+    {
+    }
+
+    public partial class SanadTitleForm
+    {
+    }
+
+    public partial class Sanadgozashtan
+    {
+    }
+
+    public partial class SarfaslLock
+    {
+    }
+
+    public partial class SendEvent
+    {
+    }
+
+    public partial class Server
+    {
+        public string CurrentComLangKey { get; set; }
+    }
+
+    public partial class SetrrDataBase
+    {
+    }
+
+    public partial class StaticListDocType
+    {
+    }
+
+    public partial class TableColumnSetting
+    {
+        public string __ColumnName { get; set; }
+        public string _DBColumnDesc { get; set; }
+        public string _DBColumnName { get; set; }
+        public string ColumnName { get; set; }
+        public string DataType { get; set; }
+        public string DefaultValueInImport { get; set; }
+        public string DisplayName { get; set; }
+        public string ImportColumnSetting { get; set; }
+        public string IsNullable { get; set; }
+        public long KID { get; set; }
+        public string Properties { get; set; }
+        public string TableColumnSettingID { get; set; }
+        public string TableName { get; set; }
+    }
+
+    public partial class Utility
+    {
+        public string DgvFormatCurrency { get; set; }
+    }
+
+    public partial class WorkFlowRule
+    {
+        public string Report_users { get; set; }
+    }
+
+    public partial class ___EditRelationMaliatHoghoghRiz
+    {
+        public long RecentlyAddCode { get; set; }
+    }
+
+    public partial class _parameter
+    {
+        public long ID { get; set; }
+        public string Month { get; set; }
+        public string ParameterName { get; set; }
+        public bool ParameterSelect { get; set; }
+        public string Parent { get; set; }
+        public string Year { get; set; }
+    }
+
+    public partial class _personalmonth
+    {
+        public string _DBStatus { get; set; }
+        public int Month { get; set; }
+        public decimal PersonalAmount1 { get; set; }
+        public decimal PersonalAmount10 { get; set; }
+        public decimal PersonalAmount2 { get; set; }
+        public decimal PersonalAmount3 { get; set; }
+        public decimal PersonalAmount4 { get; set; }
+        public decimal PersonalAmount7 { get; set; }
+        public decimal PersonalAmount8 { get; set; }
+        public decimal PersonalAmount9 { get; set; }
+        public int PersonalId { get; set; }
+        public int Year { get; set; }
+    }
+
+    public partial class cls
+    {
+    }
+
+    public partial class clsAccess
+    {
+    }
+
+    public partial class clsBrow
+    {
+    }
+
+    public partial class clsBugTracer
+    {
+    }
+
+    public partial class clsCBO
+    {
+        public long LeafId { get; set; }
+    }
+
+    public partial class clsChangeSave
+    {
+    }
+
+    public partial class clsChek
+    {
+        public partial class EnDBErrChek { }
+    }
+
+    public partial class clsClassIncDecAsasiAutomaticDocHeader
+    {
+    }
+
+    public partial class clsCls
+    {
+    }
+
+    public partial class clsColumnProperty
+    {
+    }
+
+    public partial class clsCommonEnum
+    {
+    }
+
+    public partial class clsCompare
+    {
+    }
+
+    public partial class clsConPhrmStatic
+    {
+    }
+
+    public partial class clsConstants
+    {
+    }
+
+    public partial class clsConvertor
+    {
+    }
+
+    public partial class clsCostMahsolats
+    {
+    }
+
+    public partial class clsCostPlan
+    {
+    }
+
+    public partial class clsDAL
+    {
+    }
+
+    public partial class clsData
+    {
+    }
+
+    public partial class clsDataAndSetting
+    {
+    }
+
+    public partial class clsDataGridViewSetting
+    {
+    }
+
+    public partial class clsDataGrideViewRenderer
+    {
+    }
+
+    public partial class clsDatabase
+    {
+    }
+
+    public partial class clsDefine
+    {
+    }
+
+    public partial class clsDirectory
+    {
+    }
+
+    public partial class clsDravirix
+    {
+    }
+
+    public partial class clsDynamicProperty
+    {
+    }
+
+    public partial class clsEnumUti
+    {
+    }
+
+    public partial class clsEshterak
+    {
+    }
+
+    public partial class clsExQuery
+    {
+        public string StrQuery { get; set; }
+    }
+
+    public partial class clsFennotroLock
+    {
+    }
+
+    public partial class clsFilterExpression
+    {
+    }
+
+    public partial class clsGalvazo
+    {
+    }
+
+    public partial class clsGeneral
+    {
+    }
+
+    public partial class clsGetPrice
+    {
+    }
+
+    public partial class clsHelper
+    {
+    }
+
+    public partial class clsInitialization
+    {
+    }
+
+    public partial class clsKala
+    {
+    }
+
+    public partial class clsKol
+    {
+        public string Code { get; set; }
+        public int Id { get; set; }
+        public int LevelAfloatID1 { get; set; }
+        public int LevelAfloatID2 { get; set; }
+        public int LevelAfloatID3 { get; set; }
+        public string MahHesab { get; set; }
+        public bool Mali { get; set; }
+        public string Onvan { get; set; }
+        public int OwnerKol { get; set; }
+        public int OwnerN { get; set; }
+        public long Saghf_Etbar { get; set; }
+        public long Saghf_EtbarMojoodi { get; set; }
+        public int TypeClass { get; set; }
+    }
+
+    public partial class clsList
+    {
+    }
+
+    public partial class clsLog
+    {
+    }
+
+    public partial class clsMahiat
+    {
+    }
+
+    public partial class clsMainMenu
+    {
+    }
+
+    public partial class clsMassageBox
+    {
+    }
+
+    public partial class clsMessageBoxHolder
+    {
+    }
+
+    public partial class clsMessageBoxHolders
+    {
+    }
+
+    public partial class clsMethodCaller
+    {
+    }
+
+    public partial class clsMojoodySetrresh
+    {
+    }
+
+    public partial class clsN
+    {
+        public int MapId { get; set; }
+    }
+
+    public partial class clsNoticeBoard
+    {
+        public int CountUserSee { get; set; }
+        public string Date { get; set; }
+        public string Deactive { get; set; }
+        public string File_ID_Attach { get; set; }
+        public string Message { get; set; }
+        public long NoticeBoard_ID { get; set; }
+        public long Owner_ID { get; set; }
+        public int radif { get; set; }
+        public string Roles { get; set; }
+        public string Subject { get; set; }
+        public string Time { get; set; }
+        public string User_ID_Sabt { get; set; }
+        public string UserRoleName_Sabt { get; set; }
+    }
+
+    public partial class clsOk_Cancel
+    {
+    }
+
+    public partial class clsOrders
+    {
+        public string CodeCharge { get; set; }
+        public string CodeHesabCustomer { get; set; }
+        public string CodeTafsiliPerson { get; set; }
+        public decimal dberrRoundDarsad { get; set; }
+        public string dberrRoundFactor { get; set; }
+        public long pric_count { get; set; }
+        public long PricRound { get; set; }
+        public long sum_price { get; set; }
+    }
+
+    public partial class clsOut<T>
+    {
+        public string Mt { get; set; }
+        public string Result { get; set; }
+        public string Status { get; set; }
+    }
+
+    public partial class clsPic
+    {
+    }
+
+    public partial class clsPrint
+    {
+        public string PrintViewer { get; set; }
+    }
+
+    public partial class clsPrintController
+    {
+    }
+
+    public partial class clsPrintIQ1
+    {
+    }
+
+    public partial class clsPublic
+    {
+    }
+
+    public partial class clsReportKhalaseKharidForoush
+    {
+    }
+
+    public partial class clsRooz
+    {
+    }
+
+    public partial class clsSMS
+    {
+        public string clsSMSPattern { get; set; }
+    }
+
+    public partial class clsSearch
+    {
+        public string ControlerFilterOn { get; set; }
+    }
+
+    public partial class clsSelection
+    {
+    }
+
+    public partial class clsSendEMmail
+    {
+        public string attachement { get; set; }
+        public string Body { get; set; }
+        public string From { get; set; }
+        public string lstcnf { get; set; }
+        public string Subject { get; set; }
+        public string To { get; set; }
+    }
+
+    public partial class clsShortcutKey
+    {
+    }
+
+    public partial class clsShowMessage
+    {
+        public string DoExit { get; set; }
+        public string DoNext { get; set; }
+        public string DoPre { get; set; }
+        public string ListMessage { get; set; }
+    }
+
+    public partial class clsStringFormating
+    {
+    }
+
+    public partial class clsTagFilter
+    {
+        public partial class clsTagFilterAnbar { }
+    }
+
+    public partial class clsTransaction
+    {
+    }
+
+    public partial class clsUserController
+    {
+    }
+
+    public partial class clsValidateNumTel
+    {
+    }
+
+    public partial class clsValidationControles
+    {
+    }
+
+    public partial class clsWhereFields
+    {
+    }
+}

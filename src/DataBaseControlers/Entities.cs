@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers
+{
+    public partial class aBubButtonCaller
+    {
+    }
+
+    public partial class aTextBoxCaller
+    {
+    }
+
+    public partial class accountheaderforstockholder
+    {
+        public decimal Fld_CodeHesab { get; set; }
+        public int Fld_EGroup { get; set; }
+        public int Fld_EType { get; set; }
+        public int Fld_ID { get; set; }
+        public bool Fld_IsGroup { get; set; }
+        public int Fld_NATURE { get; set; }
+        public string Fld_OnvanHesab { get; set; }
+        public long Fld_SooratHesabToGroupCode { get; set; }
+        public int ItemID { get; set; }
+    }
+
+    public partial class active
+    {
+        public partial class FormManager { }
+        public partial class Button { }
+        public partial class ToolBarManager { }
+        public partial class BubbleButton { }
+    }
+
+    public partial class aspnet_Users
+    {
+    }
+
+    public partial class barcode
+    {
+        public string CurrentUsers { get; set; }
+        public string ESetrr { get; set; }
+    }
+
+    public partial class barcodepattern
+    {
+    }
+
+    public partial class calendar
+    {
+    }
+
+    public partial class clDB
+    {
+    }
+
+    public partial class clienteleclubgroup
+    {
+        public string GroupName { get; set; }
+    }
+
+    public partial class clienteleclubgroupsmspattern
+    {
+        public long ClienteleClubGroupID { get; set; }
+        public long SMSPatternID { get; set; }
+    }
+
+    public partial class column
+    {
+        public string ColumnName { get; set; }
+        public string TypeName { get; set; }
+    }
+
+    public partial class control
+    {
+        public bool Selected { get; set; }
+    }
+
+    public partial class controls
+    {
+    }
+
+    public partial class cost
+    {
+    }
+
+    public partial class crm_PvSet
+    {
+        public string BaseUrl { get; set; }
+        public int ChargeType1 { get; set; }
+        public string ClientID { get; set; }
+        public int EDoNotSendRowsInGovTax { get; set; }
+        public int ID { get; set; }
+        public string Privatekey { get; set; }
+        public System.Data.Linq.Binary row_version { get; set; }
+        public int? TaxeSerial { get; set; }
+    }
+
+    public partial class crmcallmobile
+    {
+    }
+
+    public partial class customReportPrm
+    {
+    }
+
+    public partial class dataGridView
+    {
+        public partial class RecordsChanged { }
+    }
+
+    public partial class data_base1
+    {
+    }
+
+    public partial class database
+    {
+    }
+
+    public partial class decimaltxt
+    {
+    }
+
+    public partial class delegate_EditSMSService
+    {
+    }
+
+    public partial class dlgOnListChange
+    {
+    }
+
+    public partial class enmKeyNames
+    {
+    }
+
+    public partial class faceSylerioDataContext
+    {
+        public string CostUsedMaterialInMonth_View { get; set; }
+    }
+
+    public partial class factorchecked
+    {
+        public long fId { get; set; }
+    }
+
+    public partial class financeyear
+    {
+        public string CurrentYear_CodeFix { get; set; }
+    }
+
+    public partial class gleListBond_SatandardTableStyle
+    {
+        public string GridColumnStyles { get; set; }
+        public string ListeCollone { get; set; }
+        public string MappingName { get; set; }
+    }
+
+    public partial class hesabsaghfetebarmoshtarak
+    {
+        public string Code_Hesab_Moshtarak { get; set; }
+        public int Code_Hesab_Mostaghel { get; set; }
+        public string Code_system_asnad { get; set; }
+    }
+
+    public partial class hidentemplate
+    {
+        public int ID { get; set; }
+        public long IDUser { get; set; }
+    }
+
+    public partial class idPermission
+    {
+        public int Employee { get; set; }
+        public int Manager { get; set; }
+        public int Programmer { get; set; }
+    }
+
+    public partial class keyItem
+    {
+    }
+
+    public partial class levelafloatscheduling
+    {
+        public string DayNoneVisit { get; set; }
+        public bool DoesActive { get; set; }
+        public int IDLevel { get; set; }
+        public string levelafloatschedulingdetails { get; set; }
+        public int NOCDMinTimeBetweenVisitors { get; set; }
+        public int NOCDVisitorPresenceInterval { get; set; }
+    }
+
+    public partial class levelafloatschedulingdetail
+    {
+        public string DayOfWeek { get; set; }
+        public string EndTime { get; set; }
+        public string StartTime { get; set; }
+    }
+
+    public partial class listex<T>
+    {
+    }
+
+    public partial class mFactorKharid
+    {
+        public string ctlKambariAmin1 { get; set; }
+        public bool ShowInTaskbar { get; set; }
+    }
+
+    public partial class mReSize
+    {
+    }
+
+    public partial class mtable
+    {
+        public string Caption { get; set; }
+        public string RadifOfTable { get; set; }
+    }
+
+    public partial class mtableLogin
+    {
+        public string LoginDate { get; set; }
+    }
+
+    public partial class myCombo
+    {
+        public string DataField { get; set; }
+    }
+
+    public partial class myTextBox
+    {
+        public string DataField { get; set; }
+        public string Text { get; set; }
+    }
+
+    public partial class parameterFrm
+    {
+    }
+
+    public partial class porsantpattern
+    {
+    }
+
+    public partial class raschek
+    {
+        public string Date_ch { get; set; }
+        public string Date_ch2 { get; set; }
+        public string Day { get; set; }
+        public string Description { get; set; }
+        public decimal Mablagh { get; set; }
+        public string Number_Chek { get; set; }
+        public int Radif_Chek { get; set; }
+        public string San_No { get; set; }
+        public string sh_hesab { get; set; }
+        public string shobe { get; set; }
+    }
+
+    public partial class registryKey
+    {
+        public string GaugeFormat { get; set; }
+        public int GaugeMajorTickCount { get; set; }
+        public string GaugeRange { get; set; }
+        public string GaugeRange0Color { get; set; }
+        public string GaugeTickmarkShowText { get; set; }
+    }
+
+    public partial class roozannex
+    {
+    }
+
+    public partial class san_no
+    {
+        public partial class CodeSanadsType { }
+    }
+
+    public enum sender_search
+    {
+        None
+    }
+
+    public partial class smspatternitem
+    {
+        public int? ChangeAfterDayCount { get; set; }
+        public int? ChangeBeforeDayCount { get; set; }
+        public string IDListItem { get; set; }
+        public int Position { get; set; }
+        public int Priority { get; set; }
+        public int SMSPatternID { get; set; }
+        public string SMSPatternItemType { get; set; }
+    }
+
+    public partial class sodoorcheque
+    {
+    }
+
+    public partial class sort
+    {
+        public DataTable db_dtResult { get; set; }
+    }
+
+    public partial class ssharh
+    {
+    }
+
+    public partial class stFactor
+    {
+    }
+
+    public partial class stHelpMe
+    {
+    }
+
+    public partial class stTitle
+    {
+    }
+
+    public partial class stocksetting
+    {
+    }
+
+    public partial class substation
+    {
+    }
+
+    public partial class surface
+    {
+    }
+
+    public partial class taTblTemplate
+    {
+    }
+
+    public partial class telrelation
+    {
+    }
+
+    public partial class usercontroler
+    {
+    }
+
+    public partial class usp_Oftens_TBLsettingOnlinePanel_SelectResult
+    {
+    }
+
+    public partial class usp_Oftens_TBLsettingOnline_SelectResult
+    {
+    }
+
+    public partial class workflow
+    {
+    }
+
+    public partial class xGridCoulmnFormat
+    {
+        public string ColName { get; set; }
+        public string Format { get; set; }
+    }
+
+    public partial class zalmerex_financialYearEntity
+    {
+        public decimal Code { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.Enums
+{
+    public enum EnDataBaseTypes
+    {
+        None
+    }
+}

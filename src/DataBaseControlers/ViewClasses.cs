@@ -1,0 +1,1117 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers
+{
+    public partial class TFClienteleClubCustomerResult
+    {
+        public string CodeHesab { get; set; }
+        public string CustomerName { get; set; }
+        public string GroupName { get; set; }
+        public string Mobile1 { get; set; }
+        public long PBD_ID { get; set; }
+    }
+
+    public partial class TFListAsnadResult
+    {
+        public string Properties { get; set; }
+    }
+
+    public partial class TFTelResult
+    {
+        public string TxCreateDate { get; set; }
+        public string TxCreateTime { get; set; }
+    }
+
+    public partial class TFViewAmaliatChekResult
+    {
+        public string Name_Bank { get; set; }
+        public int Number { get; set; }
+        public string OnvanDaftarName { get; set; }
+        public string Sh_Hesab { get; set; }
+    }
+
+    public partial class TFileMaliatHoghoughRiz
+    {
+    }
+
+    public partial class VewKhalesKarkerdBazryab
+    {
+        public string pApplyAvamelType { get; set; }
+        public long pCode_Hesab { get; set; }
+        public string pEndTarikh { get; set; }
+        public int pGhate_Masroq { get; set; }
+        public string pShowHesab { get; set; }
+        public string pStartTarikh { get; set; }
+    }
+
+    public partial class ViewAminsetting
+    {
+    }
+
+    public partial class ViewBarbari
+    {
+        public string BarbariName { get; set; }
+        public int BarbariRadif { get; set; }
+    }
+
+    public partial class ViewBayganiAlarm
+    {
+    }
+
+    public partial class ViewBedBesLevelAfloat
+    {
+        public int mandeh { get; set; }
+    }
+
+    public partial class ViewCRMCartable
+    {
+        public string FromDate { get; set; }
+        public string FromTime { get; set; }
+        public string ToDate { get; set; }
+        public string ToTime { get; set; }
+    }
+
+    public partial class ViewCRMEmail
+    {
+        public string EntityList { get; set; }
+        public int StatusID { get; set; }
+        public int UserID { get; set; }
+    }
+
+    public partial class ViewCRMNoticeBoard
+    {
+        public string DL { get; set; }
+        public string Subject { get; set; }
+    }
+
+    public partial class ViewDataBaseControler<T>
+    {
+    }
+
+    public partial class ViewFactorAvamel
+    {
+    }
+
+    public partial class ViewFactorHeaderBon
+    {
+        public string Code_kf { get; set; }
+        public string Code_kfName { get; set; }
+        public string Factor { get; set; }
+        public int Flag_for { get; set; }
+        public string kh_for { get; set; }
+        public string kh_forName { get; set; }
+        public decimal mablaghkol { get; set; }
+    }
+
+    public partial class ViewGPSPoint
+    {
+        public string ViewLBPoint { get; set; }
+    }
+
+    public partial class ViewHidenTemplate
+    {
+        public long ChkTemplate_ID { get; set; }
+        public string fullname { get; set; }
+        public long iduser { get; set; }
+        public string UserName { get; set; }
+    }
+
+    public partial class ViewKarkerdKoliBazaryab
+    {
+        public decimal AverageTedad { get; set; }
+        public decimal SumFaktor { get; set; }
+        public decimal SumKhalesMablagForosh { get; set; }
+        public decimal SumMablagBazaryab { get; set; }
+        public decimal SumMablagBForosh { get; set; }
+        public decimal SumMablagTakhfifBForosh { get; set; }
+        public decimal SumTedad { get; set; }
+    }
+
+    public partial class ViewLevelAfloatHesabTitle
+    {
+        public int Id { get; set; }
+        public string lstClsLevelAfloatHesab_Level1 { get; set; }
+        public string lstClsLevelAfloatHesab_Level2 { get; set; }
+        public string lstClsLevelAfloatHesab_Level3 { get; set; }
+        public string Value { get; set; }
+    }
+
+    public partial class ViewListAsnad
+    {
+    }
+
+    public partial class ViewMandehLevelfloat
+    {
+        public int afloat_Level1 { get; set; }
+        public string afloat_Level2 { get; set; }
+        public string afloat_Level3 { get; set; }
+        public string Code { get; set; }
+        public long CodeHesabConcat { get; set; }
+        public string ColPro__fax_Level1 { get; set; }
+        public string ColPro__mem_Level1 { get; set; }
+        public string ColPro__Mobile1_Level1 { get; set; }
+        public string ColPro__Mobile2_Level1 { get; set; }
+        public string ColPro__tel_no_Level1 { get; set; }
+        public string Concat_Level1 { get; set; }
+        public string id_Level1 { get; set; }
+        public string id_Level2 { get; set; }
+        public string id_Level3 { get; set; }
+        public decimal MandehBed { get; set; }
+        public decimal MandehBes { get; set; }
+        public string Name_Level1 { get; set; }
+        public string Name_Level2 { get; set; }
+        public string Name_Level3 { get; set; }
+        public string nameTypeLevel1 { get; set; }
+        public string nameTypeLevel2 { get; set; }
+        public string nameTypeLevel3 { get; set; }
+        public int R_number { get; set; }
+        public string s_size { get; set; }
+        public decimal SumBed { get; set; }
+        public decimal SumBes { get; set; }
+        public string t_size { get; set; }
+        public string Tash { get; set; }
+        public long y_nameHesab { get; set; }
+    }
+
+    public partial class ViewMojodiKalaPrice
+    {
+        public int AnbarCode { get; set; }
+        public string CalaName { get; set; }
+        public int GroupSelectedDocCode { get; set; }
+    }
+
+    public partial class ViewPorsantDetail
+    {
+    }
+
+    public partial class ViewPorsantPattern
+    {
+    }
+
+    public partial class ViewReferFactorDataTable
+    {
+    }
+
+    public partial class ViewSanadRoozane
+    {
+    }
+
+    public partial class ViewSpeedFactor
+    {
+    }
+
+    public partial class ViewStockHolderBuy
+    {
+        public string NameGood { get; set; }
+        public int RecIndex { get; set; }
+    }
+
+    public partial class ViewSubCode
+    {
+    }
+
+    public partial class ViewTakhfifat
+    {
+        public string PrimKey { get; set; }
+    }
+
+    public partial class ViewTitleSanad
+    {
+    }
+
+    public partial class ViewTreeParam
+    {
+        public string code22 { get; set; }
+        public string desc22 { get; set; }
+        public int recindex { get; set; }
+        public int type { get; set; }
+    }
+
+    public partial class ViewVisitor
+    {
+    }
+
+    public partial class ViewWorkflowTask
+    {
+    }
+
+    public partial class View_LevelAfloat
+    {
+        public int IDLevel { get; set; }
+    }
+
+    public partial class clsViewAccountDetail
+    {
+    }
+
+    public partial class clsViewAdvancedManufactoringFormula
+    {
+        public string NameFormul { get; set; }
+    }
+
+    public partial class clsViewAnalysisBuyClienteleClub
+    {
+    }
+
+    public partial class clsViewAzKhalighBimarEdit
+    {
+    }
+
+    public partial class clsViewBalanceKala
+    {
+        public string BalanceIP { get; set; }
+        public string FBalance_IP { get; set; }
+        public long FCode { get; set; }
+        public long FID { get; set; }
+        public int FMemoryNumber { get; set; }
+        public string FName { get; set; }
+        public string FName2 { get; set; }
+        public int FNhajm { get; set; }
+        public bool FShow { get; set; }
+        public string FType { get; set; }
+        public string FVahed { get; set; }
+        public long ID { get; set; }
+        public string NameBalance { get; set; }
+        public int NumberBooth { get; set; }
+        public string objclsDataBase { get; set; }
+        public string objclsDBBalanceKala { get; set; }
+        public int OldID { get; set; }
+        public decimal TypePirce { get; set; }
+    }
+
+    public partial class clsViewBalanceSetting
+    {
+        public string FIP { get; set; }
+        public long ID { get; set; }
+        public string NameBalance { get; set; }
+        public string objclsDBBalanceSetting { get; set; }
+    }
+
+    public partial class clsViewCRMEmail
+    {
+    }
+
+    public partial class clsViewCityTownships
+    {
+        public string TownshipName { get; set; }
+    }
+
+    public partial class clsViewClienteleClubDossierPrestige
+    {
+    }
+
+    public partial class clsViewClienteleClubTownship_Buy_Prestige
+    {
+        public long Id { get; set; }
+    }
+
+    public partial class clsViewCostMahsoulatProduction
+    {
+    }
+
+    public partial class clsViewCustomerClub
+    {
+        public int CodeBank { get; set; }
+        public string ryalName { get; set; }
+        public string Status { get; set; }
+    }
+
+    public partial class clsViewDaftarhKolMonth
+    {
+    }
+
+    public partial class clsViewDaftarhRooznamehMonth
+    {
+    }
+
+    public partial class clsViewDastorVazandebyCalaByMablaghAverage
+    {
+    }
+
+    public partial class clsViewDastorVazandebyCalaByMablaghKol
+    {
+    }
+
+    public partial class clsViewExitHesab
+    {
+    }
+
+    public partial class clsViewFacturInfo
+    {
+    }
+
+    public partial class clsViewFindParentKala
+    {
+        public string vNamadKala { get; set; }
+        public string vNameKala { get; set; }
+        public string vNameVahedAsli { get; set; }
+        public decimal vTedad { get; set; }
+    }
+
+    public partial class clsViewFishEditedBriz
+    {
+        public string Code_kf_After { get; set; }
+        public string Event { get; set; }
+    }
+
+    public partial class clsViewForoushBazaryab
+    {
+        public string IDForoush { get; set; }
+    }
+
+    public partial class clsViewForoushWithTypeService
+    {
+    }
+
+    public partial class clsViewGoodsSleepReport
+    {
+    }
+
+    public partial class clsViewGozareshAvamel
+    {
+        public string Factor { get; set; }
+        public string Fields { get; set; }
+        public string Kh_for { get; set; }
+        public decimal Mablagh_avamel { get; set; }
+        public decimal Maliat { get; set; }
+        public string Name { get; set; }
+        public string Name1 { get; set; }
+        public string Name2 { get; set; }
+        public string Name3 { get; set; }
+        public decimal Price { get; set; }
+        public string Takkh { get; set; }
+        public string TakkhHF { get; set; }
+        public partial class Viewfields { }
+    }
+
+    public partial class clsViewHamkaranEdit
+    {
+    }
+
+    public partial class clsViewHesabLevel
+    {
+        public decimal? code_hesab { get; set; }
+        public string HesabMem { get; set; }
+        public string HesabMobile1 { get; set; }
+        public string HesabMobile2 { get; set; }
+        public string HesabPhon { get; set; }
+        public long? levelAfloatL1ID { get; set; }
+        public long? levelAfloatL2ID { get; set; }
+        public long? levelAfloatL3ID { get; set; }
+        public string LogicalOperatorString { get; set; }
+        public string nameLevelAfloatL1 { get; set; }
+        public string nameTypeLevelAfloatL1 { get; set; }
+        public string Onvan { get; set; }
+    }
+
+    public partial class clsViewImportExcel
+    {
+        public int clmNumber { get; set; }
+        public string clmType { get; set; }
+        public string ColName { get; set; }
+        public string ColumnName { get; set; }
+        public int ColumnOrder { get; set; }
+        public string DataType { get; set; }
+        public string DB_ColumnName { get; set; }
+        public string ExcelColumnName { get; set; }
+        public string FieldNameExcel { get; set; }
+        public string Format { get; set; }
+        public string ImportColumnSetting { get; set; }
+        public string ImportID { get; set; }
+        public string Properties { get; set; }
+    }
+
+    public partial class clsViewItemNotExistsInNewDoreh
+    {
+        public long FactorCode { get; set; }
+        public string FactorDate { get; set; }
+        public string ItemName { get; set; }
+        public int Radif { get; set; }
+        public string RadifKala { get; set; }
+        public string RadifParvande { get; set; }
+        public string SabtDate { get; set; }
+    }
+
+    public partial class clsViewKala2NotGardesh
+    {
+        public string NameCala { get; set; }
+    }
+
+    public partial class clsViewKalaKHDM
+    {
+    }
+
+    public partial class clsViewKartHesab
+    {
+        public decimal bed { get; set; }
+        public string bedeh { get; set; }
+        public decimal bes { get; set; }
+        public string bestan { get; set; }
+        public decimal? code { get; set; }
+        public string codeAgh { get; set; }
+        public string codeMeli { get; set; }
+        public string date { get; set; }
+        public DateTime date2 { get; set; }
+        public string dateModat { get; set; }
+        public string factor { get; set; }
+        public string kh_for { get; set; }
+        public decimal mandeh { get; set; }
+        public decimal mandeh_0 { get; set; }
+        public string NameLevelAfloatL1 { get; set; }
+        public string NameLevelAfloatL2 { get; set; }
+        public string NameLevelAfloatL3 { get; set; }
+        public string NameTypeLevelAfloatL1 { get; set; }
+        public string NameTypeLevelAfloatL2 { get; set; }
+        public string NameTypeLevelAfloatL3 { get; set; }
+        public string onvan { get; set; }
+        public long? radif { get; set; }
+        public long recindex { get; set; }
+        public long? ridifsan { get; set; }
+        public string san_no { get; set; }
+        public string sharh { get; set; }
+        public string time { get; set; }
+        public string viewLock { get; set; }
+    }
+
+    public partial class clsViewKartHesabBeRizFactor
+    {
+    }
+
+    public partial class clsViewKhalaseKharidForoush
+    {
+    }
+
+    public partial class clsViewKholaseKharidForosh
+    {
+    }
+
+    public partial class clsViewListMoshtareyanBazaryab
+    {
+        public long _id { get; set; }
+        public string Address { get; set; }
+        public string Fields { get; set; }
+        public decimal mandehRialVA { get; set; }
+        public string Mobile { get; set; }
+        public string Name1 { get; set; }
+        public string Name2 { get; set; }
+        public string Name3 { get; set; }
+        public string NameStreet { get; set; }
+        public string NameVisitor { get; set; }
+        public string OnvanHesab { get; set; }
+        public string Tel { get; set; }
+    }
+
+    public partial class clsViewMandehForoush
+    {
+    }
+
+    public partial class clsViewMandehForoushPos
+    {
+    }
+
+    public partial class clsViewMasirEdit
+    {
+    }
+
+    public partial class clsViewMasrafTajmi
+    {
+        public string Caption { get; set; }
+        public long CodeCostType { get; set; }
+        public long codeTafHesabbedNew { get; set; }
+        public long codeTafHesabbesNew { get; set; }
+        public long codeTafHesabNew { get; set; }
+        public decimal DarsadCost { get; set; }
+        public long hesabbed { get; set; }
+        public long hesabbes { get; set; }
+        public string marksign { get; set; }
+        public long TafsiliDelKhah { get; set; }
+        public string Toziyhat { get; set; }
+        public long typekolkol { get; set; }
+        public long typekolkolM { get; set; }
+    }
+
+    public partial class clsViewMaxPathBazaryab
+    {
+    }
+
+    public partial class clsViewMojoudiAdvance
+    {
+        public string Guid_Kala { get; set; }
+    }
+
+    public partial class clsViewMojoudiAdvanceBRiz
+    {
+        public string Name_Cala { get; set; }
+        public string Name_gorouh { get; set; }
+        public string Name_Level1 { get; set; }
+        public string Name_Level2 { get; set; }
+        public string Name_Level3 { get; set; }
+        public string Serial { get; set; }
+    }
+
+    public partial class clsViewMojoudiAnbar
+    {
+    }
+
+    public partial class clsViewMojoudiSeriallSang
+    {
+        public string FilterExpression { get; set; }
+        public bool IsSelected { get; set; }
+        public string name_kala { get; set; }
+    }
+
+    public partial class clsViewMoshtareyanBazaryab
+    {
+        public string Address { get; set; }
+        public string DisplayMember { get; set; }
+        public string NameAnbar { get; set; }
+        public string NameStreet { get; set; }
+        public string OnvanHesab { get; set; }
+    }
+
+    public partial class clsViewMoshtariEdit
+    {
+    }
+
+    public partial class clsViewMsnmEdit
+    {
+    }
+
+    public partial class clsViewMsnoEdit
+    {
+    }
+
+    public partial class clsViewNSnmEdit
+    {
+    }
+
+    public partial class clsViewNotParentRadif
+    {
+    }
+
+    public partial class clsViewOftAndKoshtarBRiz
+    {
+    }
+
+    public partial class clsViewOftAndKoshtarBRiz2
+    {
+    }
+
+    public partial class clsViewOftTozieAnbar
+    {
+        public string ID_Level1 { get; set; }
+        public string ID_Level2 { get; set; }
+        public string ID_Level3 { get; set; }
+        public string IDLevel1 { get; set; }
+        public string IDLevel2 { get; set; }
+        public string IDLevel3 { get; set; }
+        public int Radif { get; set; }
+    }
+
+    public partial class clsViewOrdersError
+    {
+    }
+
+    public partial class clsViewPOSSetting
+    {
+        public string POS_CodeName { get; set; }
+        public string ProName { get; set; }
+    }
+
+    public partial class clsViewPriceKala2
+    {
+        public decimal PriceGroup1s { get; set; }
+        public decimal PriceGroup2s { get; set; }
+        public decimal PriceGroup3s { get; set; }
+        public decimal PriceGroupKalas { get; set; }
+        public decimal PriceKalas { get; set; }
+    }
+
+    public partial class clsViewPriceRoozanehOlgo
+    {
+        public string SQL { get; set; }
+        public string TheDatabase { get; set; }
+    }
+
+    public partial class clsViewProductsProfitSummary
+    {
+        public string code_Product { get; set; }
+        public string groupName { get; set; }
+        public string name_Product { get; set; }
+    }
+
+    public partial class clsViewReportTalafatSeidKasriAzafi
+    {
+        public string Code_kkk { get; set; }
+        public string CodeKala { get; set; }
+        public DateTime Date { get; set; }
+        public string Factor { get; set; }
+        public int Kh_for { get; set; }
+        public string NameKala { get; set; }
+        public string NameKh_for { get; set; }
+        public double Price { get; set; }
+        public double PriceKol { get; set; }
+        public decimal Tedad { get; set; }
+    }
+
+    public partial class clsViewReportVisitVisitor
+    {
+        public string CodeHesab { get; set; }
+        public string Date { get; set; }
+        public string DateOrder { get; set; }
+        public bool IsSelected { get; set; }
+        public string NameFile { get; set; }
+        public string NameHesab { get; set; }
+        public string NameLevel1 { get; set; }
+        public string Note { get; set; }
+        public string NumFactor { get; set; }
+        public string NumOrder { get; set; }
+        public string Price { get; set; }
+        public string TedadFactor { get; set; }
+        public string VisitorNameHesab { get; set; }
+        public string Weight { get; set; }
+    }
+
+    public partial class clsViewSMSPattern
+    {
+        public long? ID { get; set; }
+        public string Name { get; set; }
+        public string SMSPatternType { get; set; }
+        public string vSMSPattern { get; set; }
+    }
+
+    public partial class clsViewSMSPatternItemProperties
+    {
+        public string C { get; set; }
+        public int ChangeAfterDayCount { get; set; }
+        public int ChangeBeforeDayCount { get; set; }
+        public string HeaderText { get; set; }
+        public string IDListItem { get; set; }
+        public string LenStandar { get; set; }
+        public int Position { get; set; }
+        public int Priority { get; set; }
+        public int PropertyType { get; set; }
+    }
+
+    public partial class clsViewSMSPatternItems
+    {
+    }
+
+    public partial class clsViewSaghfeKharid
+    {
+    }
+
+    public partial class clsViewSarJamTedadiKala
+    {
+    }
+
+    public partial class clsViewSherkatbimehEdit
+    {
+    }
+
+    public partial class clsViewSherkatpakhshEdit
+    {
+    }
+
+    public partial class clsViewSherkatrahbariEdit
+    {
+    }
+
+    public partial class clsViewSherkatvavatEdit
+    {
+    }
+
+    public partial class clsViewShowEtebarHesab
+    {
+    }
+
+    public partial class clsViewTafzili1Edit
+    {
+    }
+
+    public partial class clsViewTafzili2Edit
+    {
+    }
+
+    public partial class clsViewTafzili3Edit
+    {
+    }
+
+    public partial class clsViewTafziliCenterEdit
+    {
+    }
+
+    public partial class clsViewTagPosition
+    {
+        public int CurrentIndex { get; set; }
+        public string EndTag { get; set; }
+        public string IndexItemInText { get; set; }
+        public string LenAll { get; set; }
+        public int LenStandar { get; set; }
+        public string PatternItemNameFa { get; set; }
+        public string StarTag { get; set; }
+        public string Y { get; set; }
+    }
+
+    public partial class clsViewTanin11Edit
+    {
+    }
+
+    public partial class clsViewTanin12Edit
+    {
+    }
+
+    public partial class clsViewTanin13Edit
+    {
+    }
+
+    public partial class clsViewTedadAmaliatFactor
+    {
+        public long FactorKharidID { get; set; }
+        public string FactorKharidTypeName { get; set; }
+        public string jtCalaName { get; set; }
+        public string StoreName { get; set; }
+    }
+
+    public partial class clsViewTolidMasraf
+    {
+    }
+
+    public partial class clsViewTreeGoodsReport
+    {
+        public string Name { get; set; }
+        public string PropCodeCala { get; set; }
+        public string PropCodeType { get; set; }
+    }
+
+    public partial class clsViewVajNagadVaChekAshkhas
+    {
+    }
+
+    public partial class clsViewVisitorScheduling
+    {
+        public int DayOfWeek { get; set; }
+        public string EndTime { get; set; }
+        public int IDLevelAfloat { get; set; }
+        public string StartTime { get; set; }
+    }
+
+    public partial class clsViewVisitorStreet
+    {
+    }
+
+    public partial class clsViewVorodKhorojNotAnbar
+    {
+        public int Anbar { get; set; }
+        public int Code_cala { get; set; }
+        public string lstSrcAnbar { get; set; }
+        public string lstSrcCode_cala { get; set; }
+    }
+
+    public partial class clsViewWorkflow
+    {
+    }
+
+    public partial class clsViewWorkflowTask
+    {
+        public int Code { get; set; }
+        public string Name { get; set; }
+    }
+
+    public partial class clsViewkholaseBazaryab
+    {
+    }
+
+    public partial class clsViewkholaseForoushBazaryab
+    {
+        public string BargForoush { get; set; }
+        public string BargMaliyat { get; set; }
+        public decimal BargTakhfif { get; set; }
+        public string Chek { get; set; }
+        public string Chek2 { get; set; }
+        public string CodeVisitor { get; set; }
+        public string Forooshناخالص { get; set; }
+        public string Maliyat { get; set; }
+        public string Naghd { get; set; }
+        public string Naghd2 { get; set; }
+        public string NameVisitor { get; set; }
+        public string Pos { get; set; }
+        public decimal SumBaste { get; set; }
+        public decimal SumTedad { get; set; }
+        public decimal Takhfif { get; set; }
+        public decimal TedadFactor { get; set; }
+    }
+
+    public partial class clsViewkholaseForoushBazaryabBtafkik
+    {
+        public decimal BargForoush { get; set; }
+        public decimal BargMaliyat { get; set; }
+        public decimal BargTakhfif { get; set; }
+        public decimal Chek { get; set; }
+        public decimal Chek2 { get; set; }
+        public int CodeStreet { get; set; }
+        public int CodeVisitor { get; set; }
+        public decimal Foroush { get; set; }
+        public decimal Maliyat { get; set; }
+        public decimal MandehFactor { get; set; }
+        public decimal Naghd { get; set; }
+        public decimal Naghd2 { get; set; }
+        public string NameStreet { get; set; }
+        public string NameVisitor { get; set; }
+        public decimal Pos { get; set; }
+        public decimal SumBaste { get; set; }
+        public decimal SumTedad { get; set; }
+        public decimal Takhfif { get; set; }
+        public int TedadFactor { get; set; }
+    }
+
+    public partial class clsViewtbltxtboxtypevalue
+    {
+        public long ParentCode { get; set; }
+        public string value1 { get; set; }
+        public string value2 { get; set; }
+    }
+
+    public partial class clsviewCostMahsolatInCostDomain
+    {
+        public string CodeAnbar { get; set; }
+        public string CodeGorouh { get; set; }
+        public string CodeMahsolat { get; set; }
+        public string NameAnbar { get; set; }
+        public string nameGorouh { get; set; }
+        public string NameMahsolat { get; set; }
+    }
+
+    public partial class viewAsnadLevelAfloat
+    {
+        public decimal co_no { get; set; }
+        public string DD { get; set; }
+        public string DM { get; set; }
+        public decimal forma_no { get; set; }
+        public decimal kh_no { get; set; }
+        public string namebranch { get; set; }
+        public string namecooperation { get; set; }
+        public string namekh_for { get; set; }
+        public string namelevelafloat_barrasi { get; set; }
+        public string namelevelafloat_L1 { get; set; }
+        public string namelevelafloat_L2 { get; set; }
+        public string namelevelafloat_L3 { get; set; }
+        public string nametypelevelafloat_barrasi { get; set; }
+        public string nametypelevelafloat_L1 { get; set; }
+        public string nametypelevelafloat_L2 { get; set; }
+        public string nametypelevelafloat_L3 { get; set; }
+        public string nameuserowner { get; set; }
+        public decimal op_D { get; set; }
+        public decimal op_P { get; set; }
+        public decimal owner { get; set; }
+        public string Photo { get; set; }
+        public decimal san_code { get; set; }
+        public string san_desc { get; set; }
+        public decimal san_no { get; set; }
+        public bool? SelectedNodeInfo { get; set; }
+        public decimal shobe_no { get; set; }
+        public decimal type_no { get; set; }
+        public string viewLock { get; set; }
+        public string ViewLock { get; set; }
+    }
+
+    public partial class viewBaresiyeKarKardOnHesab
+    {
+    }
+
+    public partial class viewBargeSafi
+    {
+        public bool Check { get; set; }
+    }
+
+    public partial class viewBasketFilter
+    {
+    }
+
+    public partial class viewFactorMarsaleForBargSafi
+    {
+    }
+
+    public partial class viewGardeshHesabKol
+    {
+    }
+
+    public partial class viewHadafFrosh
+    {
+        public decimal gheymat { get; set; }
+        public string kod_cala { get; set; }
+        public int recIndex { get; set; }
+        public string sharh { get; set; }
+        public decimal tedad { get; set; }
+        public string type_fac { get; set; }
+        public string TypeFaktor { get; set; }
+        public string vahed { get; set; }
+    }
+
+    public partial class viewKartLevelfloat
+    {
+    }
+
+    public partial class viewListBedBes
+    {
+        public string bankaccountname { get; set; }
+        public long code { get; set; }
+        public string LastDateFactorAfterTasvi { get; set; }
+        public string LastDateSaleBuy { get; set; }
+        public long Level1Code { get; set; }
+        public string Level1CodeSelect { get; set; }
+        public long Level2Code { get; set; }
+        public string Level2CodeSelect { get; set; }
+        public long Level3Code { get; set; }
+        public string Level3CodeSelect { get; set; }
+        public decimal mablaghmbedehkar { get; set; }
+        public decimal mablaghmbestankar { get; set; }
+        public decimal mablaghmmbedehkar { get; set; }
+        public decimal mablaghmmbestankar { get; set; }
+        public decimal mablaghmmtasbestankar { get; set; }
+        public decimal mablaghmmtashbedehkar { get; set; }
+        public decimal mablaghmtasbestankar { get; set; }
+        public decimal mablaghmtashbedehkar { get; set; }
+        public string name { get; set; }
+        public int RNumber { get; set; }
+        public string tafzili_FatherName { get; set; }
+        public string tafzili_mem { get; set; }
+        public string tafzili_tel { get; set; }
+        public decimal TasBedBes { get; set; }
+    }
+
+    public partial class viewLock
+    {
+        public string lockbep { get; set; }
+        public string lockref { get; set; }
+        public string lockref2 { get; set; }
+    }
+
+    public partial class viewMakharejeBargeSafi
+    {
+    }
+
+    public partial class viewMessage
+    {
+        public long EValidationCode { get; set; }
+        public int Index { get; set; }
+        public string ListValidation { get; set; }
+        public string LocationSelected { get; set; }
+        public string Message { get; set; }
+        public string MessageCaption { get; set; }
+        public string Messages { get; set; }
+        public int Result { get; set; }
+        public string Source { get; set; }
+        public string Text { get; set; }
+        public string Title { get; set; }
+        public DateTime TM { get; set; }
+        public string Type { get; set; }
+    }
+
+    public partial class viewMojavezSabtVaEslahAsnad
+    {
+        public decimal amaliat { get; set; }
+        public decimal bargozideh { get; set; }
+        public decimal co_no { get; set; }
+        public decimal darsad { get; set; }
+        public string DD { get; set; }
+        public string DM { get; set; }
+        public decimal factor { get; set; }
+        public string fields { get; set; }
+        public decimal has_avarez { get; set; }
+        public decimal kh_factor { get; set; }
+        public decimal kh_no { get; set; }
+        public string kh_tarikh { get; set; }
+        public decimal mojavez_code { get; set; }
+        public decimal mojavez_no { get; set; }
+        public decimal monasebat { get; set; }
+        public decimal mosavab { get; set; }
+        public string namebranch { get; set; }
+        public string namecooperation { get; set; }
+        public string nameKH_For { get; set; }
+        public string namelevelafloat_barrasi { get; set; }
+        public string namelevelafloat_L1 { get; set; }
+        public string namelevelafloat_L2 { get; set; }
+        public string namelevelafloat_L3 { get; set; }
+        public string nametypelevelafloat_barrasi { get; set; }
+        public string nametypelevelafloat_L1 { get; set; }
+        public string nametypelevelafloat_L2 { get; set; }
+        public string nametypelevelafloat_L3 { get; set; }
+        public string nameusersfirst { get; set; }
+        public string no_factor { get; set; }
+        public string onvan { get; set; }
+        public decimal op_D { get; set; }
+        public decimal op_P { get; set; }
+        public decimal owner { get; set; }
+        public string Photo { get; set; }
+        public decimal prn_no { get; set; }
+        public string san_desc { get; set; }
+        public decimal san_no { get; set; }
+        public decimal san_type { get; set; }
+        public bool? SelectedNodeInfo { get; set; }
+        public string sharh { get; set; }
+        public decimal target_co_no { get; set; }
+        public decimal target_shobe_no { get; set; }
+        public string tedad_no { get; set; }
+        public decimal type_change_no { get; set; }
+        public decimal us_no { get; set; }
+        public string viewLock { get; set; }
+        public string ViewLock { get; set; }
+    }
+
+    public partial class viewReportAmarFactor
+    {
+    }
+
+    public partial class viewSMSService
+    {
+        public string BayganiTypeName { get; set; }
+        public string name { get; set; }
+        public string SendTypeName { get; set; }
+        public string Template_Name { get; set; }
+    }
+
+    public partial class viewTel
+    {
+        public string code_tel { get; set; }
+    }
+
+    public partial class viewTypeLevelAfloatInCreate
+    {
+        public string astr_title { get; set; }
+        public string bstr_title { get; set; }
+        public string id { get; set; }
+        public bool IsSelected { get; set; }
+    }
+
+    public partial class viewcnfhesab
+    {
+    }
+
+    public partial class viewstockholderPATTERN
+    {
+        public decimal? AccountAndSharesCode { get; set; }
+        public decimal? BuyerAccountCode { get; set; }
+        public string Fld_Address { get; set; }
+        public string Fld_Archive { get; set; }
+        public double? Fld_Authenticity { get; set; }
+        public string Fld_DaftarTabtSaham { get; set; }
+        public string Fld_Date { get; set; }
+        public string Fld_FatherName { get; set; }
+        public int Fld_ID { get; set; }
+        public string Fld_MelliCode { get; set; }
+        public string Fld_NameMember { get; set; }
+        public int Fld_oldID { get; set; }
+        public string Fld_PersonalCode { get; set; }
+        public string Fld_PhoneMobile { get; set; }
+        public string Fld_ShenasNameDateIssue { get; set; }
+        public string Fld_ShenasNameEmission { get; set; }
+    }
+
+    public partial class vwKalaFake
+    {
+        public int PrimKey { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.ViewModels
+{
+    public partial class alertAlarm
+    {
+    }
+
+    public partial class clsCRMAlarm
+    {
+    }
+
+    public partial class clsViewCRMAlarm
+    {
+        public long AccountID { get; set; }
+        public int AccountNumber { get; set; }
+        public string EndDate { get; set; }
+        public string EndTime { get; set; }
+        public long ID { get; set; }
+        public string lstCRMAlarm { get; set; }
+        public string Name { get; set; }
+        public int Priority { get; set; }
+        public string propCRMAlarm { get; set; }
+        public string ReminderDate { get; set; }
+        public string ReminderTime { get; set; }
+        public string StartDate { get; set; }
+        public string StartTime { get; set; }
+        public string Title { get; set; }
+        public long TypeID { get; set; }
+        public long user_id { get; set; }
+        public string UserName { get; set; }
+    }
+}
