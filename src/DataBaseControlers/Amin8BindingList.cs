@@ -1,0 +1,230 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// The list that the screens bind to their grids: a BindingList that remembers a current position, filters
+    /// (keeping the rows it hides) and sorts by a property, turning the order round when the same property is
+    /// sorted twice.
+    /// </summary>
+    public class Amin8BindingList<T> : BindingList<T>
+    {
+        private List<T> allItems;
+        private string sortedBy;
+        private bool sortedDescending;
+
+        public Amin8BindingList() { }
+
+        public Amin8BindingList(IEnumerable<T> items)
+        {
+            AddRange(items);
+        }
+
+        public Amin8BindingList(IContainer container) { }
+
+        public Amin8BindingList(LinqDataBaseDataContext db)
+        {
+            Database = db;
+        }
+
+        /// <summary>The rows, whether the screen has read them already, and the object that owns the list.</summary>
+        public Amin8BindingList(IEnumerable<T> items, bool loaded, object owner) : this(items)
+        {
+            Owner = owner;
+        }
+
+        /// <summary>The rows, whether new rows may be added, the change the screen reports, whether the list raises
+        /// its change events, and the owner.</summary>
+        public Amin8BindingList(IEnumerable<T> items, bool allowNew, ListChangedType changeType, bool raiseEvents, object owner) : this(items)
+        {
+            AllowNew = allowNew;
+            RaiseListChangedEvents = raiseEvents;
+            Owner = owner;
+        }
+
+        public LinqDataBaseDataContext Database { get; set; }
+        public object Owner { get; set; }
+
+        /// <summary>The index of the current row.</summary>
+        public int Position { get; set; }
+
+        public T Current
+        {
+            get { return Position >= 0 && Position < Count ? this[Position] : default(T); }
+        }
+
+        public T SelectedItem
+        {
+            get { return Current; }
+        }
+
+        public string ClassName
+        {
+            get { return typeof(T).Name; }
+        }
+
+        /// <summary>The number of rows, the hidden ones of a filter included.</summary>
+        public int preDefinedCount
+        {
+            get { return allItems != null ? allItems.Count : Count; }
+        }
+
+        /// <summary>The number of rows the filter lets through.</summary>
+        public int CountOfFilteredItem
+        {
+            get { return Count; }
+        }
+
+        /// <summary>The filter that stays on beside the one the user gives.</summary>
+        public Expression<Func<T, bool>> DefaultViewFilter { get; set; }
+
+        /// <summary>The order the rows come in when the user hasn't sorted them.</summary>
+        public Func<IEnumerable<T>, IEnumerable<T>> DefaultViewSorter { get; set; }
+
+        public void AddRange(IEnumerable<T> items)
+        {
+            if (items == null)
+                return;
+            bool raise = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            foreach (T item in items)
+            {
+                Add(item);
+                if (allItems != null)
+                    allItems.Add(item);
+            }
+            RaiseListChangedEvents = raise;
+            ResetBindings();
+        }
+
+        /// <summary>The 1-based number of the row at this position, as the navigator shows it.</summary>
+        public int showCurrentItemIndex(int position)
+        {
+            return Count == 0 ? 0 : position + 1;
+        }
+
+        /// <summary>Shows only the rows that match (and the default filter); null shows every row again.</summary>
+        public void Filter(Expression<Func<T, bool>> predicate)
+        {
+            if (allItems == null)
+                allItems = this.ToList();
+            IEnumerable<T> rows = allItems;
+            if (DefaultViewFilter != null)
+                rows = rows.Where(DefaultViewFilter.Compile());
+            if (predicate != null)
+                rows = rows.Where(predicate.Compile());
+            if (DefaultViewSorter != null)
+                rows = DefaultViewSorter(rows);
+            Reload(rows.ToList());
+        }
+
+        public void RemoveFilter()
+        {
+            if (allItems == null)
+                return;
+            List<T> rows = allItems;
+            allItems = null;
+            Reload(rows);
+        }
+
+        /// <summary>
+        /// Sorts the rows by the property; sorting by the same property again reverses the order. The row given
+        /// stays the current one.
+        /// </summary>
+        public void Sort<TKey>(Expression<Func<T, TKey>> key, T current)
+        {
+            string name = MemberName(key);
+            sortedDescending = name == sortedBy && !sortedDescending;
+            sortedBy = name;
+            Func<T, TKey> f = key.Compile();
+            List<T> rows = sortedDescending ? this.OrderByDescending(f).ToList() : this.OrderBy(f).ToList();
+            Reload(rows);
+            int i = current == null ? -1 : IndexOf(current);
+            Position = i >= 0 ? i : 0;
+        }
+
+        /// <summary>The index of the property among T's properties, which is its column in a grid that makes its
+        /// own columns.</summary>
+        public int getPropertyIndex<TProperty>(Expression<Func<T, TProperty>> property)
+        {
+            string name = MemberName(property);
+            return Array.FindIndex(typeof(T).GetProperties(), p => p.Name == name);
+        }
+
+        /// <summary>Puts the distinct values into the combo box cell's items.</summary>
+        public void AddColectionToDataGridViewCombobox<TItem>(IEnumerable values, DataGridViewComboBoxCell cell)
+        {
+            foreach (object value in values.Cast<object>().Where(v => v != null).Distinct())
+                if (!cell.Items.Contains(value))
+                    cell.Items.Add(value);
+        }
+
+        /// <summary>Commits the row being added.</summary>
+        public void EndEdit()
+        {
+            if (Count > 0)
+                EndNew(Count - 1);
+        }
+
+        public void ReplaceCurrent(T item)
+        {
+            if (Position >= 0 && Position < Count)
+                this[Position] = item;
+        }
+
+        /// <summary>A copy of the row with the same property values.</summary>
+        public T CloneRow(T row)
+        {
+            return (T)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, null);
+        }
+
+        /// <summary>A new list of copies of the rows.</summary>
+        public Amin8BindingList<T> DeepCopy()
+        {
+            return new Amin8BindingList<T>(this.Select(CloneRow).ToList());
+        }
+
+        public void ListChangedAnonymous(ListChangedType type, int index)
+        {
+            OnListChanged(new ListChangedEventArgs(type, index));
+        }
+
+        /// <summary>Clearing the list drops the rows a filter hides too.</summary>
+        protected override void ClearItems()
+        {
+            if (!reloading)
+                allItems = null;
+            base.ClearItems();
+        }
+
+        private bool reloading;
+
+        private void Reload(List<T> rows)
+        {
+            bool raise = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            reloading = true;
+            ClearItems();
+            reloading = false;
+            foreach (T row in rows)
+                base.InsertItem(Count, row);
+            RaiseListChangedEvents = raise;
+            ResetBindings();
+        }
+
+        private static string MemberName(LambdaExpression e)
+        {
+            Expression body = e.Body;
+            if (body is UnaryExpression u)
+                body = u.Operand;
+            return (body as MemberExpression)?.Member.Name;
+        }
+    }
+}
