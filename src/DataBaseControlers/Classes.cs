@@ -18,6 +18,25 @@ namespace DataBaseControlers
 
     public partial class AppSetting
     {
+        public int AgsatDarDay { get; set; }
+        public int AgsatDarVamDay { get; set; }
+        public int AgsatParDay { get; set; }
+        public int AgsatParVamDay { get; set; }
+        public bool AlarmBachNumber { get; set; }
+        public string AlarmBirthDate { get; set; }
+        public bool AlarmFakturModat { get; set; }
+        public string AlarmSpouseBirthDate { get; set; }
+        public decimal BebexPrice { get; set; }
+        public string BirthDate { get; set; }
+        public int ChekDarDay { get; set; }
+        public int ChekParDay { get; set; }
+        public string CompanyName { get; set; }
+        public bool IsArzeshAfzoodeActive { get; set; }
+        public decimal PriceBuyForbite { get; set; }
+        public decimal PriceSaleForbite { get; set; }
+        public int RuzModatFactor { get; set; }
+        public bool ShowSefaresh { get; set; }
+        public string SpouseBirthDate { get; set; }
         public bool UseVolumeLicense { get; set; }
     }
 
@@ -34,6 +53,7 @@ namespace DataBaseControlers
 
     public partial class BasicInfoController
     {
+        public string EnBasicInfoTable { get; set; }
     }
 
     public partial class BrowseInGridOneValueControl
@@ -72,6 +92,8 @@ namespace DataBaseControlers
 
     public partial class ClassLibrary1
     {
+        public string DebugMemory { get; set; }
+        public string DesktopAlert { get; set; }
     }
 
     public partial class Class_All
@@ -95,7 +117,10 @@ namespace DataBaseControlers
         public string ClsMessage { get; set; }
         public string ClsParamUtilitis { get; set; }
         public string ClsUtilitis { get; set; }
+        public string CodeColumn { get; set; }
+        public string factorTitle { get; set; }
         public string factorType { get; set; }
+        public string KeyCtrl { get; set; }
         public string ListMetod { get; set; }
     }
 
@@ -109,6 +134,36 @@ namespace DataBaseControlers
 
     public partial class CurrentUsers
     {
+        public string AccessTools { get; set; }
+        public string amin8Database { get; set; }
+        public string Branch_Name { get; set; }
+        public long BranchID { get; set; }
+        public string CodeUser { get; set; }
+        public long CompanyID { get; set; }
+        public long CurrentDorehPeriodId { get; set; }
+        public string DataSets { get; set; }
+        public string DorehControlMode { get; set; }
+        public string Family { get; set; }
+        public string id { get; set; }
+        public string ID { get; set; }
+        public string IDParentBranch { get; set; }
+        public long MKod { get; set; }
+        public string Moassese_Name { get; set; }
+        public string Name { get; set; }
+        public string Schema_Name { get; set; }
+        public string Security_DefinitionGridFields_AddShowGrid { get; set; }
+        public string SeeAllGoodsByStockInvoice { get; set; }
+        public string user_name { get; set; }
+        public string User_Name { get; set; }
+        public string UserCode1 { get; set; }
+        public string UserCode2 { get; set; }
+        public string UserCode3 { get; set; }
+        public long UserId { get; set; }
+        public string UserInfo { get; set; }
+        public string UserName { get; set; }
+        public string UsName { get; set; }
+        public long year_id { get; set; }
+        public string Zone { get; set; }
     }
 
     public partial class DB
@@ -144,9 +199,30 @@ namespace DataBaseControlers
 
     public partial class ESetrr
     {
+        public bool AdamAzTarighToTarikh { get; set; }
+        public string Database { get; set; }
+        public string DateType { get; set; }
+        public bool English { get; set; }
+        public string Font { get; set; }
+        public bool Ins { get; set; }
+        public bool IsXwin { get; set; }
+        public string listDefaultSetting { get; set; }
+        public string LogPath { get; set; }
+        public bool MajbooriBuyGoroohKala { get; set; }
+        public string MasterSelected { get; set; }
+        public string Password { get; set; }
+        public string PmnAddAmin8LevelAfloat { get; set; }
+        public bool SalamatAddElsanex { get; set; }
+        public string Server { get; set; }
+        public string ShomareSerialBarname { get; set; }
         public string SortF { get; set; }
+        public string TahayeKonande { get; set; }
+        public decimal TedadTakhfifHesab { get; set; }
+        public decimal TedadTakhfifSatr { get; set; }
         public string TitleFooter { get; set; }
         public string TitleGrid { get; set; }
+        public string User { get; set; }
+        public double zarib { get; set; }
     }
 
     public enum EnFormState
@@ -184,15 +260,20 @@ namespace DataBaseControlers
 
     public partial class MbtnShowPic
     {
+        public string Tag { get; set; }
+        public bool Visible { get; set; }
     }
 
     public partial class Messages
     {
         public string AminMessages { get; set; }
         public string CurrentLanguageValues { get; set; }
+        public string ErrorMessages { get; set; }
         public string FMessageInfo { get; set; }
         public string Forms { get; set; }
         public string IconType { get; set; }
+        public string MyMessageBox { get; set; }
+        public string QuestionMessage { get; set; }
     }
 
     public partial class MoeinQoroh
@@ -205,6 +286,12 @@ namespace DataBaseControlers
 
     public partial class MyObject
     {
+        public string boItem { get; set; }
+        public string cPhotoPath { get; set; }
+        public bool ShowData { get; set; }
+        public string txtPathImage { get; set; }
+        public string txtPrintTarikh { get; set; }
+        public string txtTitleGroup { get; set; }
     }
 
     public partial class Opratinal_Action
@@ -271,6 +358,7 @@ namespace DataBaseControlers
 
     public partial class StaticListDocType
     {
+        public string EnumDocTypeName { get; set; }
     }
 
     public partial class TableColumnSetting
@@ -292,7 +380,10 @@ namespace DataBaseControlers
 
     public partial class Utility
     {
+        public bool CheckCoReportInCode { get; set; }
         public string DgvFormatCurrency { get; set; }
+        public string FieldNameCmNorRep { get; set; }
+        public string PG_BrowseSs { get; set; }
     }
 
     public partial class WorkFlowRule
@@ -375,10 +466,12 @@ namespace DataBaseControlers
 
     public partial class clsCommonEnum
     {
+        public string enuSubSystem { get; set; }
     }
 
     public partial class clsCompare
     {
+        public string Greater { get; set; }
     }
 
     public partial class clsConPhrmStatic
@@ -387,6 +480,7 @@ namespace DataBaseControlers
 
     public partial class clsConstants
     {
+        public string DatabaseType { get; set; }
     }
 
     public partial class clsConvertor
@@ -517,10 +611,13 @@ namespace DataBaseControlers
 
     public partial class clsMainMenu
     {
+        public string FromOutCurrentUsers { get; set; }
+        public bool IsDoingSaveInClose { get; set; }
     }
 
     public partial class clsMassageBox
     {
+        public string DialogResult { get; set; }
     }
 
     public partial class clsMessageBoxHolder
@@ -586,6 +683,9 @@ namespace DataBaseControlers
 
     public partial class clsPic
     {
+        public string ArrowRight32 { get; set; }
+        public string Exit32 { get; set; }
+        public string PayPrint32 { get; set; }
     }
 
     public partial class clsPrint
@@ -616,6 +716,10 @@ namespace DataBaseControlers
     public partial class clsSMS
     {
         public string clsSMSPattern { get; set; }
+        public string sample { get; set; }
+        public string sampleAfter { get; set; }
+        public string sampleBefroe { get; set; }
+        public string TagMatchEvaluator { get; set; }
     }
 
     public partial class clsSearch
@@ -625,6 +729,9 @@ namespace DataBaseControlers
 
     public partial class clsSelection
     {
+        public string SelectAll { get; set; }
+        public int SelectRow { get; set; }
+        public string UnSelectAll { get; set; }
     }
 
     public partial class clsSendEMmail
@@ -646,6 +753,8 @@ namespace DataBaseControlers
         public string DoExit { get; set; }
         public string DoNext { get; set; }
         public string DoPre { get; set; }
+        public string EnDeliveryMessage { get; set; }
+        public string EnMessage { get; set; }
         public string ListMessage { get; set; }
     }
 
@@ -664,6 +773,7 @@ namespace DataBaseControlers
 
     public partial class clsUserController
     {
+        public bool CheckFilterAs { get; set; }
     }
 
     public partial class clsValidateNumTel
@@ -672,6 +782,7 @@ namespace DataBaseControlers
 
     public partial class clsValidationControles
     {
+        public string ValidationControles { get; set; }
     }
 
     public partial class clsWhereFields

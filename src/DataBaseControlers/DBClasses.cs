@@ -102,6 +102,7 @@ namespace DataBaseControlers
 
     public partial class clsDBFisheryReports
     {
+        public string ReportType { get; set; }
     }
 
     public partial class clsDBGroups
@@ -114,6 +115,7 @@ namespace DataBaseControlers
 
     public partial class clsDBHesab
     {
+        public string objManager { get; set; }
     }
 
     public partial class clsDBHidenTemplate
@@ -142,6 +144,7 @@ namespace DataBaseControlers
 
     public partial class clsDBLevels
     {
+        public string LevelHesabDictionary { get; set; }
     }
 
     public partial class clsDBOtherControler
@@ -246,11 +249,13 @@ namespace DataBaseControlers
 
     public partial class clsDB_MarkazRoozHoghough
     {
+        public string We_Cr { get; set; }
         public partial class MarkazRoozHoghoughPropertiesList { }
     }
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
+        public string T_Relation_Hoghough_Riz { get; set; }
         public partial class Relation_Hoghough_Riz_PropertiesSet { }
     }
 

@@ -41,6 +41,7 @@ namespace DataBaseControlers
     {
         public string CurrentUsers { get; set; }
         public string ESetrr { get; set; }
+        public string ValidationMessage { get; set; }
     }
 
     public partial class barcodepattern
@@ -132,10 +133,25 @@ namespace DataBaseControlers
 
     public partial class enmKeyNames
     {
+        public string del { get; set; }
+        public string exit { get; set; }
+        public string jadid { get; set; }
+        public string main { get; set; }
+        public string preview { get; set; }
+        public string preview1 { get; set; }
+        public string print { get; set; }
+        public string sabt { get; set; }
+        public string save { get; set; }
+        public string search { get; set; }
+        public string select_all { get; set; }
+        public string select_row { get; set; }
+        public string select_row_reverse { get; set; }
+        public string sort { get; set; }
     }
 
     public partial class faceSylerioDataContext
     {
+        public string CostChangePiece_View { get; set; }
         public string CostUsedMaterialInMonth_View { get; set; }
     }
 
@@ -192,7 +208,7 @@ namespace DataBaseControlers
 
     public partial class levelafloatschedulingdetail
     {
-        public string DayOfWeek { get; set; }
+        public int DayOfWeek { get; set; }
         public string EndTime { get; set; }
         public string StartTime { get; set; }
     }
@@ -320,6 +336,8 @@ namespace DataBaseControlers
 
     public partial class substation
     {
+        public long SubstationID { get; set; }
+        public string SubstationName { get; set; }
     }
 
     public partial class surface

@@ -15,6 +15,8 @@ namespace DataBaseControlers
 
     public partial class TFListAsnadResult
     {
+        public string _HLines { get; set; }
+        public string _HRef { get; set; }
         public string Properties { get; set; }
     }
 
@@ -26,6 +28,7 @@ namespace DataBaseControlers
 
     public partial class TFViewAmaliatChekResult
     {
+        public string BSource_ChangeCurrentItem { get; set; }
         public string Name_Bank { get; set; }
         public int Number { get; set; }
         public string OnvanDaftarName { get; set; }
@@ -48,6 +51,8 @@ namespace DataBaseControlers
 
     public partial class ViewAminsetting
     {
+        public int SuperAdminUserId { get; set; }
+        public long UserLoginId { get; set; }
     }
 
     public partial class ViewBarbari
@@ -75,6 +80,7 @@ namespace DataBaseControlers
 
     public partial class ViewCRMEmail
     {
+        public int DummyID { get; set; }
         public string EntityList { get; set; }
         public int StatusID { get; set; }
         public int UserID { get; set; }
@@ -196,6 +202,22 @@ namespace DataBaseControlers
 
     public partial class ViewSanadRoozane
     {
+        public DateTime DateContact { get; set; }
+        public string NameConcatKol { get; set; }
+        public string NameConcatLevel1 { get; set; }
+        public string NameConcatLevel2 { get; set; }
+        public string NameConcatLevel3 { get; set; }
+        public string NameConcatMoin { get; set; }
+        public string NameConcatTafzil { get; set; }
+        public string NameConcatThrong { get; set; }
+        public string NameUserDateTimeController { get; set; }
+        public string NameUserDateTimeSabt { get; set; }
+        public string NameUserDateTimeSupport { get; set; }
+        public string NameUserDateTimeTrenchant { get; set; }
+        public string SharhSanad { get; set; }
+        public string ValueConcatLevel1 { get; set; }
+        public string ValueConcatLevel2 { get; set; }
+        public string ValueConcatLevel3 { get; set; }
     }
 
     public partial class ViewSpeedFactor
@@ -235,11 +257,44 @@ namespace DataBaseControlers
 
     public partial class ViewWorkflowTask
     {
+        public int? DelayDay { get; set; }
+        public int? DelayHour { get; set; }
+        public int? DelayMinute { get; set; }
+        public string Description { get; set; }
+        public bool End1 { get; set; }
+        public bool End2 { get; set; }
+        public bool End3 { get; set; }
+        public bool End4 { get; set; }
+        public bool End5 { get; set; }
+        public int FileSendVoiceUser { get; set; }
+        public string Name { get; set; }
+        public string NameState1 { get; set; }
+        public string NameState2 { get; set; }
+        public string NameState3 { get; set; }
+        public string NameState4 { get; set; }
+        public string NameState5 { get; set; }
+        public int? NextStep1 { get; set; }
+        public int? NextStep2 { get; set; }
+        public int? NextStep3 { get; set; }
+        public int? NextStep4 { get; set; }
+        public int? NextStep5 { get; set; }
+        public string ReceiverUser { get; set; }
+        public string ReceiverUser2 { get; set; }
+        public long? SelectUserSendSmsUser { get; set; }
+        public long? SelectUserSendVoiceUser { get; set; }
+        public bool SendSmsCustomer { get; set; }
+        public bool SendSmsUser { get; set; }
+        public bool SendVoiceUser { get; set; }
+        public int TaskOtherUser { get; set; }
+        public int TemplateSendSmsCustomer { get; set; }
+        public int TemplateSendSmsUser { get; set; }
+        public string TypeTask { get; set; }
     }
 
     public partial class View_LevelAfloat
     {
         public int IDLevel { get; set; }
+        public long LevelCode { get; set; }
     }
 
     public partial class clsViewAccountDetail
@@ -291,10 +346,14 @@ namespace DataBaseControlers
 
     public partial class clsViewCRMEmail
     {
+        public long ColPro_ID { get; set; }
     }
 
     public partial class clsViewCityTownships
     {
+        public long CityID { get; set; }
+        public string CityName { get; set; }
+        public long TownshipID { get; set; }
         public string TownshipName { get; set; }
     }
 
@@ -363,6 +422,7 @@ namespace DataBaseControlers
 
     public partial class clsViewForoushWithTypeService
     {
+        public string Khales { get; set; }
     }
 
     public partial class clsViewGoodsSleepReport
@@ -441,6 +501,8 @@ namespace DataBaseControlers
 
     public partial class clsViewKalaKHDM
     {
+        public int Index { get; set; }
+        public decimal MablagEntekhsbi { get; set; }
     }
 
     public partial class clsViewKartHesab
@@ -534,6 +596,11 @@ namespace DataBaseControlers
 
     public partial class clsViewMaxPathBazaryab
     {
+        public string Javayez { get; set; }
+        public string Khales { get; set; }
+        public decimal MablagForoush { get; set; }
+        public decimal TakhfifHF { get; set; }
+        public decimal TakhfifRadifi { get; set; }
     }
 
     public partial class clsViewMojoudiAdvance
@@ -607,7 +674,10 @@ namespace DataBaseControlers
         public string IDLevel1 { get; set; }
         public string IDLevel2 { get; set; }
         public string IDLevel3 { get; set; }
+        public string OftTozie { get; set; }
         public int Radif { get; set; }
+        public decimal TedadKhoroj { get; set; }
+        public decimal TedadVoroud { get; set; }
     }
 
     public partial class clsViewOrdersError
@@ -669,6 +739,7 @@ namespace DataBaseControlers
         public string NumFactor { get; set; }
         public string NumOrder { get; set; }
         public string Price { get; set; }
+        public string R_F_GP { get; set; }
         public string TedadFactor { get; set; }
         public string VisitorNameHesab { get; set; }
         public string Weight { get; set; }
@@ -685,14 +756,12 @@ namespace DataBaseControlers
     public partial class clsViewSMSPatternItemProperties
     {
         public string C { get; set; }
-        public int ChangeAfterDayCount { get; set; }
-        public int ChangeBeforeDayCount { get; set; }
-        public string HeaderText { get; set; }
+        public int? ChangeAfterDayCount { get; set; }
+        public int? ChangeBeforeDayCount { get; set; }
         public string IDListItem { get; set; }
-        public string LenStandar { get; set; }
         public int Position { get; set; }
         public int Priority { get; set; }
-        public int PropertyType { get; set; }
+        public string PropertyType { get; set; }
     }
 
     public partial class clsViewSMSPatternItems
@@ -788,18 +857,39 @@ namespace DataBaseControlers
 
     public partial class clsViewVajNagadVaChekAshkhas
     {
+        public bool xSelected { get; set; }
     }
 
     public partial class clsViewVisitorScheduling
     {
+        public string DayNoneVisitColumnName { get; set; }
         public int DayOfWeek { get; set; }
+        public string DoesActiveColumnName { get; set; }
         public string EndTime { get; set; }
+        public string EndTimeChaharshanbeColumnName { get; set; }
+        public string EndTimeDoshanbeColumnName { get; set; }
+        public string EndTimeEjomeColumnName { get; set; }
+        public string EndTimePanjshanbeColumnName { get; set; }
+        public string EndTimeSeshanbeColumnName { get; set; }
+        public string EndTimeShanbeColumnName { get; set; }
+        public string EndTimeYeshanbeColumnName { get; set; }
         public int IDLevelAfloat { get; set; }
+        public string IDLevelAfloatColumnName { get; set; }
+        public string NameVisitorAdminColumnName { get; set; }
+        public string NameVisitorColumnName { get; set; }
         public string StartTime { get; set; }
+        public string StartTimeChaharshanbeColumnName { get; set; }
+        public string StartTimeDoshanbeColumnName { get; set; }
+        public string StartTimeEjomeColumnName { get; set; }
+        public string StartTimePanjshanbeColumnName { get; set; }
+        public string StartTimeSeshanbeColumnName { get; set; }
+        public string StartTimeShanbeColumnName { get; set; }
+        public string StartTimeYeshanbeColumnName { get; set; }
     }
 
     public partial class clsViewVisitorStreet
     {
+        public string CodeTitleVisitor { get; set; }
     }
 
     public partial class clsViewVorodKhorojNotAnbar
@@ -923,7 +1013,19 @@ namespace DataBaseControlers
 
     public partial class viewBargeSafi
     {
+        public string alktronik { get; set; }
+        public string bijak { get; set; }
+        public string chap { get; set; }
         public bool Check { get; set; }
+        public string control { get; set; }
+        public string dam { get; set; }
+        public string gashte { get; set; }
+        public decimal Get_sell_TedadVahed { get; set; }
+        public decimal Get_sell_VazneKhales { get; set; }
+        public decimal Get_sell_VaznVahed { get; set; }
+        public string sell { get; set; }
+        public string sell_NgND { get; set; }
+        public string transfer { get; set; }
     }
 
     public partial class viewBasketFilter
@@ -991,6 +1093,9 @@ namespace DataBaseControlers
 
     public partial class viewMakharejeBargeSafi
     {
+        public decimal SumPrice { get; set; }
+        public decimal TotalTedad { get; set; }
+        public decimal vazn { get; set; }
     }
 
     public partial class viewMessage
@@ -1020,6 +1125,7 @@ namespace DataBaseControlers
         public string DM { get; set; }
         public decimal factor { get; set; }
         public string fields { get; set; }
+        public string fieldsE { get; set; }
         public decimal has_avarez { get; set; }
         public decimal kh_factor { get; set; }
         public decimal kh_no { get; set; }
@@ -1068,6 +1174,8 @@ namespace DataBaseControlers
     public partial class viewSMSService
     {
         public string BayganiTypeName { get; set; }
+        public string DB { get; set; }
+        public string FilterExpression { get; set; }
         public string name { get; set; }
         public string SendTypeName { get; set; }
         public string Template_Name { get; set; }

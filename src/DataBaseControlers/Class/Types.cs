@@ -6,9 +6,11 @@ namespace DataBaseControlers.Class
 {
     public partial class FV
     {
+        public string GoodsAttribute { get; set; }
     }
 
     public partial class Hoghough
     {
+        public decimal ViewParameterMaliatHoghough { get; set; }
     }
 }

@@ -16,6 +16,17 @@ namespace DataBaseControlers.ViewModels
     {
         public long AccountID { get; set; }
         public int AccountNumber { get; set; }
+        public string ColPro_EndDate { get; set; }
+        public string ColPro_EndTime { get; set; }
+        public long ColPro_ID { get; set; }
+        public string ColPro_Name { get; set; }
+        public int ColPro_Priority { get; set; }
+        public string ColPro_ReminderDate { get; set; }
+        public string ColPro_ReminderTime { get; set; }
+        public string ColPro_StartDate { get; set; }
+        public string ColPro_StartTime { get; set; }
+        public string ColPro_Title { get; set; }
+        public string ColPro_UserName { get; set; }
         public string EndDate { get; set; }
         public string EndTime { get; set; }
         public long ID { get; set; }

@@ -6,22 +6,28 @@ namespace DataBaseControlers.general
 {
     public partial class clsChangeHistory
     {
+        public string GetInstance { get; set; }
     }
 
     public partial class clsCodClsGorouhKala
     {
+        public string GetInstance { get; set; }
     }
 
     public partial class clsDefaultRibbonTab
     {
+        public string Edit { get; set; }
+        public string View { get; set; }
     }
 
     public partial class clsFishEdited
     {
+        public string GetInstance { get; set; }
     }
 
     public partial class clsForoushBTafkikMoien
     {
+        public string GetInstance { get; set; }
     }
 
     public partial class clsMyExtensionMethod
@@ -30,6 +36,7 @@ namespace DataBaseControlers.general
 
     public partial class clsReports
     {
+        public string GetInstance { get; set; }
     }
 
     public partial class clsViewChangeHistory
@@ -50,5 +57,7 @@ namespace DataBaseControlers.general
 
     public partial class clsViewForoushBTafkikMoien
     {
+        public decimal MablaghKhaleesFakharbTotal { get; set; }
+        public decimal SumPriceAvamel { get; set; }
     }
 }

@@ -21,6 +21,8 @@ namespace DataBaseControlers.Class.F_Cost
     public partial class clsDBCostReportMachinerInteruption
     {
         public string Factor { get; set; }
+        public bool Is_Selected { get; set; }
+        public double LineBreakTime { get; set; }
     }
 
     public partial class clsDBSelectCost
@@ -33,6 +35,22 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewAnalyzeEstimatedKalaMasrafi
     {
+        public decimal AmoodEstimatedKalaMasrafetcID { get; set; }
+        public string DesPredictionQuantity { get; set; }
+        public string DesRealQuantity { get; set; }
+        public string FFormula { get; set; }
+        public bool IsVisibleModeF6 { get; set; }
+        public long KalaGroupID { get; set; }
+        public decimal MasrafGheyreMostaghimKol { get; set; }
+        public decimal MasrafMostaghimKol { get; set; }
+        public string MCaption { get; set; }
+        public string MCons { get; set; }
+        public string NameKalaGroup { get; set; }
+        public string PersianName { get; set; }
+        public string PredictionQuantity { get; set; }
+        public int PredictionUnitPrice { get; set; }
+        public int Radif { get; set; }
+        public string RealQuantity { get; set; }
     }
 
     public partial class clsViewCostChangePiece
@@ -69,13 +87,16 @@ namespace DataBaseControlers.Class.F_Cost
     public partial class clsViewCostEstimateKalaMasrafi
     {
         public long Code_cala { get; set; }
+        public int DailyConsume { get; set; }
         public string Name_cala { get; set; }
         public decimal SumAllPriceEstimate { get; set; }
+        public decimal TimeConsume { get; set; }
         public decimal TotalDailyConsumePrice { get; set; }
         public decimal TotalTimeConsumePrice { get; set; }
         public decimal TotalYearConsumePrice { get; set; }
         public string use_cala2_forVahed_in_cala1 { get; set; }
         public string UseCala2ForVahed { get; set; }
+        public decimal YearConsume { get; set; }
         public decimal zayat_cala2 { get; set; }
     }
 
@@ -95,7 +116,14 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewCostMachineryInteruption
     {
+        public string DurationIde { get; set; }
+        public string DurationShift { get; set; }
         public string EditStateSelect { get; set; }
+        public string FinalDateShift { get; set; }
+        public decimal KalaMasrafi { get; set; }
+        public string MCaption { get; set; }
+        public string MCons { get; set; }
+        public string OnvanMachine { get; set; }
         public string StartDateShift { get; set; }
     }
 
@@ -107,6 +135,14 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewCostRelationHesab
     {
+        public string CodeHesabControl { get; set; }
+        public string CodeHesabOffset { get; set; }
+        public string CodeHesabReal { get; set; }
+        public string EditStateCostRelationHesab { get; set; }
+        public string MCons { get; set; }
+        public string OnvanHesabControl { get; set; }
+        public string OnvanHesabOffset { get; set; }
+        public string OnvanHesabReal { get; set; }
         public int TypeHazineh { get; set; }
     }
 
@@ -134,6 +170,7 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewCostSubworkstationSetting
     {
+        public string __p { get; set; }
         public string IDSub { get; set; }
     }
 
@@ -161,7 +198,7 @@ namespace DataBaseControlers.Class.F_Cost
     {
         public long CostWorkStation_ID { get; set; }
         public decimal DarsadZayat { get; set; }
-        public long Field_WorkStationCode { get; set; }
+        public string Field_WorkStationCode { get; set; }
         public decimal MasrafMostanim { get; set; }
         public string MoreInfo { get; set; }
         public long ParentWorkStationCode { get; set; }
@@ -182,10 +219,17 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewMoghayeratGheymatMasraf
     {
+        public string CodeKooteh { get; set; }
+        public decimal GheymatPishbin { get; set; }
+        public string NameKooteh { get; set; }
     }
 
     public partial class clsViewSortedKalaByLevelFloat
     {
+        public long CostDomainID { get; set; }
+        public long ID { get; set; }
+        public int Masvat { get; set; }
+        public decimal RealPrice { get; set; }
     }
 
     public partial class costdomain

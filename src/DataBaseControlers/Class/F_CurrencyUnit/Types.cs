@@ -6,5 +6,6 @@ namespace DataBaseControlers.Class.F_CurrencyUnit
 {
     public partial class clsViewCurrencyUnits
     {
+        public string CurrencyUnitName { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace DataBaseControlers.Class.F_Modiriyati
 {
     public partial class clsPubMessageMessage
     {
+        public string MessageNotCorect { get; set; }
     }
 }

@@ -38,9 +38,23 @@ namespace DataBaseControlers.Class.F_Shilat
 
     public partial class clsViewReportBiometryHistory
     {
+        public long BranchCode { get; set; }
+        public long MaliCode { get; set; }
+        public string MaliName { get; set; }
+        public long MantagheCode { get; set; }
+        public string SampleComment { get; set; }
+        public int SampleCount { get; set; }
+        public string ServiceCommandName { get; set; }
     }
 
     public partial class clsViewReportMedicinesFoodNeed
     {
+        public string CalaGroupName { get; set; }
+        public string CalaTypeName { get; set; }
+        public string CodeKala { get; set; }
+        public string NameKala { get; set; }
+        public string PurchaseMeasure { get; set; }
+        public string ShobeName { get; set; }
+        public string Shomarker2 { get; set; }
     }
 }

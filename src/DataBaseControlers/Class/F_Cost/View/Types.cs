@@ -23,7 +23,11 @@ namespace DataBaseControlers.Class.F_Cost.View
 
     public partial class clsViewZayatStonInLineDomain
     {
+        public decimal MasrafTolid { get; set; }
         public string Name { get; set; }
+        public decimal PercentZayat { get; set; }
+        public string TolidMojud { get; set; }
+        public decimal Zayat { get; set; }
     }
 
     public partial class clsViewZayatStonInLineWorkStation

@@ -31,7 +31,7 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string InitAnbar { get; set; }
         public string InitCost { get; set; }
         public int InitCount { get; set; }
-        public int InpCount { get; set; }
+        public int? InpCount { get; set; }
         public string InpPrace { get; set; }
         public string KarwardShomareh { get; set; }
         public string name_cala { get; set; }
@@ -40,11 +40,13 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string NamevahedFari { get; set; }
         public decimal NewForoshAmount { get; set; }
         public bool NotActive { get; set; }
-        public int OutCount { get; set; }
+        public int? OutCount { get; set; }
         public string OutPrace { get; set; }
         public int RowIndex { get; set; }
         public string Shomareh_Factor { get; set; }
         public string Shomareh_Sanad { get; set; }
+        public int Total { get; set; }
+        public string VSortMethod { get; set; }
     }
 
     public partial class clsViewRelationPersonalHesab
@@ -87,5 +89,6 @@ namespace DataBaseControlers.Class.F_Factor.View
 
     public partial class flxAutoSizeModes
     {
+        public string None { get; set; }
     }
 }

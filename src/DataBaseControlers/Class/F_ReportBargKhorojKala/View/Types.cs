@@ -18,5 +18,6 @@ namespace DataBaseControlers.Class.F_ReportBargKhorojKala.View
 
     public partial class ViewReportBargKhorojKala
     {
+        public int RecordCount { get; set; }
     }
 }
