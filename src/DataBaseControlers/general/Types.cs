@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.general
+{
+    public partial class clsChangeHistory
+    {
+        public string GetInstance { get; set; }
+    }
+
+    public partial class clsCodClsGorouhKala
+    {
+        public string GetInstance { get; set; }
+    }
+
+    public partial class clsDefaultRibbonTab
+    {
+        public string Edit { get; set; }
+        public string View { get; set; }
+    }
+
+    public partial class clsFishEdited
+    {
+        public string GetInstance { get; set; }
+    }
+
+    public partial class clsForoushBTafkikMoien
+    {
+        public string GetInstance { get; set; }
+    }
+
+    public partial class clsMyExtensionMethod
+    {
+    }
+
+    public partial class clsReports
+    {
+        public string GetInstance { get; set; }
+    }
+
+    public partial class clsViewChangeHistory
+    {
+        public int CauseChange { get; set; }
+        public long Code { get; set; }
+        public DateTime Date { get; set; }
+        public string DescribtionBacker { get; set; }
+        public string DescribtionProgrammer { get; set; }
+        public string DescribtionUser { get; set; }
+        public string Name { get; set; }
+        public bool RowVisible { get; set; }
+    }
+
+    public partial class clsViewFishEdited
+    {
+    }
+
+    public partial class clsViewForoushBTafkikMoien
+    {
+        public decimal MablaghKhaleesFakharbTotal { get; set; }
+        public decimal SumPriceAvamel { get; set; }
+    }
+}
