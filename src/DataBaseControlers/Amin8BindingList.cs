@@ -97,8 +97,6 @@ namespace DataBaseControlers
             foreach (T item in items)
             {
                 Add(item);
-                if (allItems != null)
-                    allItems.Add(item);
             }
             RaiseListChangedEvents = raise;
             ResetBindings();
@@ -158,6 +156,48 @@ namespace DataBaseControlers
             return Array.FindIndex(typeof(T).GetProperties(), p => p.Name == name);
         }
 
+        /// <summary>Takes the current row from the binding source that shows this list.</summary>
+        public void SelectCur(BindingSource source)
+        {
+            if (source != null)
+                Position = source.Position;
+        }
+
+        /// <summary>Puts these rows in place of all the rows, dropping any filter.</summary>
+        public void ReplaceAll(IEnumerable<T> items)
+        {
+            Reload(items == null ? new List<T>() : items.ToList());
+            allItems = null;
+        }
+
+        private PropertyDescriptor sortProperty;
+        private ListSortDirection sortDirection;
+        private bool isSorted;
+
+        protected override bool SupportsSortingCore { get { return true; } }
+        protected override bool IsSortedCore { get { return isSorted; } }
+        protected override PropertyDescriptor SortPropertyCore { get { return sortProperty; } }
+        protected override ListSortDirection SortDirectionCore { get { return sortDirection; } }
+
+        /// <summary>Sorts by a column, as a grid asks when its header is clicked; rows with equal values keep their order.</summary>
+        protected override void ApplySortCore(PropertyDescriptor prop, ListSortDirection direction)
+        {
+            IComparer<object> comparer = Comparer<object>.Create((x, y) => Comparer.Default.Compare(x == DBNull.Value ? null : x, y == DBNull.Value ? null : y));
+            List<T> rows = direction == ListSortDirection.Ascending
+                ? this.OrderBy(x => prop.GetValue(x), comparer).ToList()
+                : this.OrderByDescending(x => prop.GetValue(x), comparer).ToList();
+            sortProperty = prop;
+            sortDirection = direction;
+            isSorted = true;
+            Reload(rows);
+        }
+
+        protected override void RemoveSortCore()
+        {
+            isSorted = false;
+            sortProperty = null;
+        }
+
         /// <summary>Puts the distinct values into the combo box cell's items.</summary>
         public void AddColectionToDataGridViewCombobox<TItem>(IEnumerable values, DataGridViewComboBoxCell cell)
         {
@@ -196,6 +236,21 @@ namespace DataBaseControlers
             OnListChanged(new ListChangedEventArgs(type, index));
         }
 
+        /// <summary>A row added while a filter is on stays when the filter is removed.</summary>
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            if (allItems != null)
+                allItems.Add(item);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            if (allItems != null)
+                allItems.Remove(this[index]);
+            base.RemoveItem(index);
+        }
+
         /// <summary>Clearing the list drops the rows a filter hides too.</summary>
         protected override void ClearItems()
         {
@@ -225,6 +280,18 @@ namespace DataBaseControlers
             if (body is UnaryExpression u)
                 body = u.Operand;
             return (body as MemberExpression)?.Member.Name;
+        }
+    }
+
+    /// <summary>The same list under the name the Fennotro8 screens use.</summary>
+    public class Fennotro8BindingList<T> : Amin8BindingList<T>
+    {
+        public Fennotro8BindingList()
+        {
+        }
+
+        public Fennotro8BindingList(IEnumerable<T> items) : base(items)
+        {
         }
     }
 }

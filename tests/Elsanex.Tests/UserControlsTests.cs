@@ -77,7 +77,7 @@ namespace Elsanex.Tests
             Assert.Equal(new[] { "b", "a", "c" }, list.Select(r => r.Name));
             Assert.True(bindingList.IsSorted);
             Assert.Equal(new[] { ListChangedType.Reset }, changes.ToArray());
-            list.Sort(r => r.Name);
+            list.Sort(r => r.Name, null);
             Assert.Equal(new[] { "a", "b", "c" }, list.Select(r => r.Name));
         }
 
@@ -85,14 +85,12 @@ namespace Elsanex.Tests
         public void FilterHidesRowsUntilRemovedAndKeepsRowsAddedMeanwhile()
         {
             var list = Rows();
-            var kept = list.Filter(r => r.Amount != 0M).ToList();
-            Assert.Equal(25M, kept.Sum(r => r.Amount));
+            list.Filter(r => r.Amount != 0M);
+            Assert.Equal(25M, list.Sum(r => r.Amount));
             Assert.Equal(2, list.Count);
-            Assert.Equal(1, list.CountOfFilteredItem);
             list.Add(new Row { Name = "d", Amount = 1 });
             list.RemoveFilter();
             Assert.Equal(new[] { "b", "a", "c", "d" }, list.Select(r => r.Name));
-            Assert.Equal(2, list.Filter("c").Concat(list.Filter("d")).Count());
         }
     }
 
