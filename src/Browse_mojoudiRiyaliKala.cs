@@ -8,7 +8,6 @@ using DataBaseControlers;
 using Utilities;
 using UserControls;
 using Janus.Windows.GridEX;
-using VBuserControls;
 using DateLibrary;
 
 
@@ -184,7 +183,7 @@ int codeKala2, string nameKala2,  string pSerial, int codeAnbar, string nameAnba
             }
             catch (Exception ex)
             {
-                Utils.ShowErrorMessage(string.Format("خطا در پرینت فاکتور  {0}.", ex.Message));
+                PublicFunctions.ShowErrorMessage(string.Format("خطا در پرینت فاکتور  {0}.", ex.Message));
             }
         }
          
