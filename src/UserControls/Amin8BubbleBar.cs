@@ -51,6 +51,12 @@ namespace Elsanex
 
         public bool ContainerControlProcessDialogKey { get; set; }
 
+        /// <summary>Whether the button is the bar's button of that name.</summary>
+        public bool ContainsButton(BaseItem button, string name)
+        {
+            return button != null && string.Equals(button.Name, name, StringComparison.OrdinalIgnoreCase);
+        }
+
         public void DefineKey(Keys key, Action action)
         {
             keys[key] = action;

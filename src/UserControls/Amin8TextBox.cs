@@ -113,6 +113,34 @@ namespace Elsanex
             return GetLong;
         }
 
+        private string minDate;
+        private string maxDate;
+
+        /// <summary>The earliest date (as yyyy/MM/dd) the box takes; an earlier one becomes it on leaving.</summary>
+        public void SetMinDate(string date)
+        {
+            minDate = date;
+        }
+
+        /// <summary>The latest date (as yyyy/MM/dd) the box takes; a later one becomes it on leaving.</summary>
+        public void SetMaxDate(string date)
+        {
+            maxDate = date;
+        }
+
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            // Dates written yyyy/MM/dd with their zeros compare as text.
+            if (Text.Length > 0)
+            {
+                if (!string.IsNullOrEmpty(minDate) && string.CompareOrdinal(Text, minDate) < 0)
+                    Text = minDate;
+                else if (!string.IsNullOrEmpty(maxDate) && string.CompareOrdinal(Text, maxDate) > 0)
+                    Text = maxDate;
+            }
+            base.OnValidating(e);
+        }
+
         private bool IsNumeric
         {
             get { return textType == txType.Justint || textType == txType.Number || textType == txType.Money; }

@@ -24,6 +24,10 @@ namespace UserControls
             get { return value; }
             set
             {
+                if (value is int && Minimum.HasValue && (int)value < Minimum.Value)
+                    value = Minimum.Value;
+                if (value is int && Maximum.HasValue && (int)value > Maximum.Value)
+                    value = Maximum.Value;
                 this.value = value;
                 IFormattable formattable = value as IFormattable;
                 Text = formattable != null && !string.IsNullOrEmpty(InputMask)
@@ -31,6 +35,11 @@ namespace UserControls
                     : Convert.ToString(value);
             }
         }
+
+        /// <summary>The least and the greatest number Value shows; a number beyond them shows as the bound.</summary>
+        public int? Minimum { get; set; }
+
+        public int? Maximum { get; set; }
 
         /// <summary>The .NET format that Value is shown with, such as "#,0".</summary>
         public string InputMask { get; set; }
