@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -50,6 +51,35 @@ namespace Elsanex
         public bool ThemeAware { get; set; }
 
         public bool ContainerControlProcessDialogKey { get; set; }
+
+        public ItemCollection<BubbleButton> ListButton
+        {
+            get { return Buttons; }
+        }
+
+        public void PerformClickItem(BaseItem item)
+        {
+            if (item != null)
+                item.PerformClick();
+        }
+
+        /// <summary>Moves the focus to the button of that name.</summary>
+        public void SelectItem(string name)
+        {
+            BubbleButton button = Buttons[name];
+            if (button != null)
+                button.Focus();
+        }
+
+        /// <summary>The number of buttons of the tab that are shown.</summary>
+        public int CountUserVisibleButton(BubbleBarTab tab)
+        {
+            int count = 0;
+            foreach (BubbleButton button in tab.Buttons)
+                if (button.Visible)
+                    count++;
+            return count;
+        }
 
         /// <summary>Whether the button is the bar's button of that name.</summary>
         public bool ContainsButton(BaseItem button, string name)
@@ -131,10 +161,52 @@ namespace Elsanex
             key = k | modifiers;
             return true;
         }
+    
+        public bool Animated { get; set; }
+        public int AnimationSpeed { get; set; }
+        public bool BubbleTabItemsCenterline { get; set; }
+        public int ButtonWidth { get; set; }
+        public string Caption { get; set; }
+        public bool CommandButton { get; set; }
+        public Size DefaultImageSize { get; set; }
+        public Font DockTabFont { get; set; }
+        public bool DragDropSupport { get; set; }
+        public bool EnableItemHotTracking { get; set; }
+        public bool ExpandFill { get; set; }
+        public bool ExpandOnClick { get; set; }
+        public bool FadeEffect { get; set; }
+        public Color FadeOverlayColor2 { get; set; }
+        public int FirstItemIndex { get; set; }
+        public bool FocusCuesEnabled { get; set; }
+        public bool FullRowSelect { get; set; }
+        public bool HidePrintPreview { get; set; }
+        public int ImageIndex { get; set; }
+        public Color ImageTransparentColor { get; set; }
+        public Size ImageUpdateSize { get; set; }
+        public int Indent { get; set; }
+        public string ItemGroup { get; set; }
+        public int ItemPadding { get; set; }
+        public int ItemWidth { get; set; }
+        public bool ListenForNavigation { get; set; }
+        public bool NeedReinit { get; set; }
+        public int RecentlyUsedSize { get; set; }
+        public bool ResizeButtonsOnDpiChange { get; set; }
+        public bool Selectable { get; set; }
+        public DevComponents.DotNetBar.eSizeMode SizeMode { get; set; }
+        public bool StartButtonVisible { get; set; }
+        public bool Stretch { get; set; }
+        public Font TabFont { get; set; }
+        public int TabSpacing { get; set; }
+        public string TitleText { get; set; }
+        public int TooltipDuration { get; set; }
+        public string p_CommandName { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
     public class Fennotro8BubbleBar : Amin8BubbleBar
     {
+    
+        public Color BubbleSingleLineColor { get; set; }
+        public bool BubbleTotalTextVisible { get; set; }
     }
 }

@@ -268,6 +268,47 @@ namespace Elsanex
             }
             return new string(chars);
         }
+    
+
+        /// <summary>The most characters the box takes.</summary>
+        public int Limit
+        {
+            get { return MaxLength; }
+            set { MaxLength = value; }
+        }
+
+        public bool TextBoxEnabled
+        {
+            get { return Enabled; }
+            set { Enabled = value; }
+        }
+
+        public bool Rtl
+        {
+            get { return RightToLeft == RightToLeft.Yes; }
+            set { RightToLeft = value ? RightToLeft.Yes : RightToLeft.No; }
+        }
+
+        public bool FontBold
+        {
+            get { return Font.Bold; }
+            set { Font = new System.Drawing.Font(Font, value ? Font.Style | System.Drawing.FontStyle.Bold : Font.Style & ~System.Drawing.FontStyle.Bold); }
+        }
+
+        public bool AllowNegative { get; set; }
+        public bool BackchangeEnter { get; set; }
+        public bool CanShowResault { get; set; }
+        public int CornerRadius { get; set; }
+        public bool DecimalPlaceOn { get; set; }
+        public bool EnabelOK { get; set; }
+        public bool ExGotFocus { get; set; }
+        public bool Fa { get; set; }
+        public bool FirstCapitalLetter { get; set; }
+        public bool HandleLeave { get; set; }
+        public bool MinDateReadOnly { get; set; }
+        public bool NextControlsOutThisForm_HandleEnter { get; set; }
+        public bool RightClickEnabled { get; set; }
+        public bool SystemConnectedToolTip { get; set; }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
@@ -289,5 +330,9 @@ namespace Elsanex
         {
             get { return TextOut; }
         }
+    
+        public string Comment { get; set; }
+        public bool LeftRightFormat { get; set; }
+        public bool RaiseEvents { get; set; }
     }
 }

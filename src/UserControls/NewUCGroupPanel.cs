@@ -306,6 +306,9 @@ namespace UserControls
         public bool createGradientRectangle { get; set; }
         public bool isShowingText { get; set; }
         public string realText { get; set; }
+    
+        public string Border { get; set; }
+        public DevComponents.DotNetBar.eDockSide DockSide { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>

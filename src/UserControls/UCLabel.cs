@@ -114,6 +114,9 @@ namespace UserControls
         public int labelWidth { get; set; }
         public Padding textMarginIn { get; set; }
         public string textTitle { get; set; }
+    
+        public DevComponents.DotNetBar.eDotNetBarStyle Label_style { get; set; }
+        public int SelectedIndex { get; set; }
     }
 
     /// <summary>The label under another name a screen uses.</summary>

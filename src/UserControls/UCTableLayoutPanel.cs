@@ -54,5 +54,7 @@ namespace UserControls
         public float RowHigh { get; set; }
         public bool RtlTable { get; set; }
         public bool ShowBorder { get; set; }
+    
+        public int CurrentRow { get; set; }
     }
 }
