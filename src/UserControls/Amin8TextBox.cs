@@ -113,6 +113,33 @@ namespace Elsanex
             return GetLong;
         }
 
+        /// <summary>The date the box holds, as it is written (yyyy/MM/dd).</summary>
+        public string GetDate
+        {
+            get { return TextOut.Trim(); }
+        }
+
+        /// <summary>The number the box holds; 0 when it holds none.</summary>
+        public int ValueObject
+        {
+            get { return IntV ?? 0; }
+        }
+
+        public bool IsNullOrTextBoxEmpty()
+        {
+            return TextOut.Trim().Length == 0;
+        }
+
+        /// <summary>Writes the digits of the text in Persian.</summary>
+        public void Amin8TextPersianAdad()
+        {
+            var chars = Text.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+                if (chars[i] >= '0' && chars[i] <= '9')
+                    chars[i] = (char)('\u06F0' + chars[i] - '0');
+            Text = new string(chars);
+        }
+
         private string minDate;
         private string maxDate;
 
