@@ -4,40 +4,32 @@ using System.Data;
 
 namespace DataBaseControlers
 {
-    public partial class AccountChart
-    {
-    }
-
-    public partial class AccountFilter
-    {
-    }
-
     public partial class AdminTools
     {
     }
 
     public partial class AppSetting
     {
-        public int AgsatDarDay { get; set; }
-        public int AgsatDarVamDay { get; set; }
-        public int AgsatParDay { get; set; }
-        public int AgsatParVamDay { get; set; }
-        public bool AlarmBachNumber { get; set; }
-        public string AlarmBirthDate { get; set; }
-        public bool AlarmFakturModat { get; set; }
-        public string AlarmSpouseBirthDate { get; set; }
-        public decimal BebexPrice { get; set; }
-        public string BirthDate { get; set; }
-        public int ChekDarDay { get; set; }
-        public int ChekParDay { get; set; }
-        public string CompanyName { get; set; }
-        public bool IsArzeshAfzoodeActive { get; set; }
-        public decimal PriceBuyForbite { get; set; }
-        public decimal PriceSaleForbite { get; set; }
-        public int RuzModatFactor { get; set; }
-        public bool ShowSefaresh { get; set; }
-        public string SpouseBirthDate { get; set; }
-        public bool UseVolumeLicense { get; set; }
+        public static int AgsatDarDay { get; set; }
+        public static int AgsatDarVamDay { get; set; }
+        public static int AgsatParDay { get; set; }
+        public static int AgsatParVamDay { get; set; }
+        public static bool AlarmBachNumber { get; set; }
+        public static string AlarmBirthDate { get; set; }
+        public static bool AlarmFakturModat { get; set; }
+        public static string AlarmSpouseBirthDate { get; set; }
+        public static decimal BebexPrice { get; set; }
+        public static string BirthDate { get; set; }
+        public static int ChekDarDay { get; set; }
+        public static int ChekParDay { get; set; }
+        public static string CompanyName { get; set; }
+        public static bool IsArzeshAfzoodeActive { get; set; }
+        public static decimal PriceBuyForbite { get; set; }
+        public static decimal PriceSaleForbite { get; set; }
+        public static int RuzModatFactor { get; set; }
+        public static bool ShowSefaresh { get; set; }
+        public static string SpouseBirthDate { get; set; }
+        public static bool UseVolumeLicense { get; set; }
     }
 
     public partial class ArrayEndOfGrid
@@ -47,53 +39,24 @@ namespace DataBaseControlers
         public string ValueType { get; set; }
     }
 
-    public partial class BankHesab
-    {
-    }
-
     public partial class BasicInfoController
     {
-        public string EnBasicInfoTable { get; set; }
-    }
-
-    public partial class BrowseInGridOneValueControl
-    {
-        public string Left { get; set; }
-        public int Top { get; set; }
-    }
-
-    public partial class BrowseSortInGridViewControl
-    {
-        public string Left { get; set; }
-        public int Top { get; set; }
-        public string txtOnvan { get; set; }
-    }
-
-    public partial class BrowseSumGroupByKalaAndItsDetails
-    {
-        public string Height { get; set; }
-        public string Left { get; set; }
-        public int Top { get; set; }
-        public string Width { get; set; }
+        public static string EnBasicInfoTable { get; set; }
     }
 
     public partial class BrowseSumTedadGroupByKalaDAL
     {
     }
 
-    public partial class ButtonGradientColor
+    public enum ButtonGradientColor
     {
-        public string Start { get; set; }
-    }
-
-    public partial class Cheque_Daryaftani_Search
-    {
+        Start
     }
 
     public partial class ClassLibrary1
     {
-        public string DebugMemory { get; set; }
-        public string DesktopAlert { get; set; }
+        public static string DebugMemory { get; set; }
+        public static string DesktopAlert { get; set; }
     }
 
     public partial class Class_All
@@ -117,57 +80,11 @@ namespace DataBaseControlers
         public string ClsMessage { get; set; }
         public string ClsParamUtilitis { get; set; }
         public string ClsUtilitis { get; set; }
-        public string CodeColumn { get; set; }
-        public string factorTitle { get; set; }
         public string factorType { get; set; }
-        public string KeyCtrl { get; set; }
-        public string ListMetod { get; set; }
-    }
-
-    public partial class CostExtraField
-    {
-    }
-
-    public partial class CostGroup
-    {
-    }
-
-    public partial class CurrentUsers
-    {
-        public string AccessTools { get; set; }
-        public string amin8Database { get; set; }
-        public string Branch_Name { get; set; }
-        public long BranchID { get; set; }
-        public string CodeUser { get; set; }
-        public long CompanyID { get; set; }
-        public long CurrentDorehPeriodId { get; set; }
-        public string DataSets { get; set; }
-        public string DorehControlMode { get; set; }
-        public string Family { get; set; }
-        public string id { get; set; }
-        public string ID { get; set; }
-        public string IDParentBranch { get; set; }
-        public long MKod { get; set; }
-        public string Moassese_Name { get; set; }
-        public string Name { get; set; }
-        public string Schema_Name { get; set; }
-        public string Security_DefinitionGridFields_AddShowGrid { get; set; }
-        public string SeeAllGoodsByStockInvoice { get; set; }
-        public string user_name { get; set; }
-        public string User_Name { get; set; }
-        public string UserCode1 { get; set; }
-        public string UserCode2 { get; set; }
-        public string UserCode3 { get; set; }
-        public long UserId { get; set; }
-        public string UserInfo { get; set; }
-        public string UserName { get; set; }
-        public string UsName { get; set; }
-        public long year_id { get; set; }
-        public string Zone { get; set; }
-    }
-
-    public partial class DB
-    {
+        public static string CodeColumn { get; set; }
+        public static string factorTitle { get; set; }
+        public static string KeyCtrl { get; set; }
+        public static string ListMetod { get; set; }
     }
 
     public partial class DBSelectContext
@@ -193,38 +110,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class DoC_assign_no
-    {
-    }
-
-    public partial class ESetrr
-    {
-        public bool AdamAzTarighToTarikh { get; set; }
-        public string Database { get; set; }
-        public string DateType { get; set; }
-        public bool English { get; set; }
-        public string Font { get; set; }
-        public bool Ins { get; set; }
-        public bool IsXwin { get; set; }
-        public string listDefaultSetting { get; set; }
-        public string LogPath { get; set; }
-        public bool MajbooriBuyGoroohKala { get; set; }
-        public string MasterSelected { get; set; }
-        public string Password { get; set; }
-        public string PmnAddAmin8LevelAfloat { get; set; }
-        public bool SalamatAddElsanex { get; set; }
-        public string Server { get; set; }
-        public string ShomareSerialBarname { get; set; }
-        public string SortF { get; set; }
-        public string TahayeKonande { get; set; }
-        public decimal TedadTakhfifHesab { get; set; }
-        public decimal TedadTakhfifSatr { get; set; }
-        public string TitleFooter { get; set; }
-        public string TitleGrid { get; set; }
-        public string User { get; set; }
-        public double zarib { get; set; }
-    }
-
     public enum EnFormState
     {
         None
@@ -238,109 +123,47 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class LevelAfloatType
+    public enum LevelAfloatType
     {
-        public string KalaMostaghim { get; set; }
+        KalaMostaghim
     }
 
     public partial class Library
     {
-        public string Messages { get; set; }
+        public static string Messages { get; set; }
     }
 
-    public partial class ListComboCode
+    public enum ListComboCode
     {
-        public decimal OperationMojodi { get; set; }
-        public decimal TypePrice { get; set; }
-    }
-
-    public partial class MasterSanadSearch
-    {
+        OperationMojodi, TypePrice
     }
 
     public partial class MbtnShowPic
     {
-        public string Tag { get; set; }
-        public bool Visible { get; set; }
+        public static string Tag { get; set; }
+        public static bool Visible { get; set; }
     }
 
     public partial class Messages
     {
         public string AminMessages { get; set; }
-        public string CurrentLanguageValues { get; set; }
-        public string ErrorMessages { get; set; }
-        public string FMessageInfo { get; set; }
         public string Forms { get; set; }
         public string IconType { get; set; }
-        public string MyMessageBox { get; set; }
-        public string QuestionMessage { get; set; }
-    }
-
-    public partial class MoeinQoroh
-    {
-    }
-
-    public partial class Moeins
-    {
-    }
-
-    public partial class MyObject
-    {
-        public string boItem { get; set; }
-        public string cPhotoPath { get; set; }
-        public bool ShowData { get; set; }
-        public string txtPathImage { get; set; }
-        public string txtPrintTarikh { get; set; }
-        public string txtTitleGroup { get; set; }
-    }
-
-    public partial class Opratinal_Action
-    {
+        public static string CurrentLanguageValues { get; set; }
+        public static string ErrorMessages { get; set; }
+        public static string FMessageInfo { get; set; }
+        public static string MyMessageBox { get; set; }
+        public static string QuestionMessage { get; set; }
     }
 
     public partial class ParamAccess
     {
-        public string CompanyName { get; set; }
+        public static string CompanyName { get; set; }
     }
 
-    public partial class ParametersName
+    public enum ParametersName
     {
-        public string BranchID { get; set; }
-        public string CompanyID { get; set; }
-        public string CurrentDate { get; set; }
-        public string MyLang { get; set; }
-        public string Time { get; set; }
-        public string TimeTo { get; set; }
-        public string WorkStationID { get; set; }
-    }
-
-    public partial class PreviewKeysToDice
-    {
-    }
-
-    public partial class ProjectTimeSummary
-    {
-    }
-
-    public partial class ReportViewerForm
-    {
-        public bool ShowPrintDialog { get; set; }
-    }
-
-    public partial class Sanad
-    {
-    }
-
-    public partial class SanadTitleForm
-    {
-    }
-
-    public partial class Sanadgozashtan
-    {
-    }
-
-    public partial class SarfaslLock
-    {
+        BranchID, CompanyID, CurrentDate, MyLang, Time, TimeTo, WorkStationID
     }
 
     public partial class SendEvent
@@ -349,7 +172,7 @@ namespace DataBaseControlers
 
     public partial class Server
     {
-        public string CurrentComLangKey { get; set; }
+        public static string CurrentComLangKey { get; set; }
     }
 
     public partial class SetrrDataBase
@@ -358,7 +181,7 @@ namespace DataBaseControlers
 
     public partial class StaticListDocType
     {
-        public string EnumDocTypeName { get; set; }
+        public static string EnumDocTypeName { get; set; }
     }
 
     public partial class TableColumnSetting
@@ -380,20 +203,15 @@ namespace DataBaseControlers
 
     public partial class Utility
     {
-        public bool CheckCoReportInCode { get; set; }
-        public string DgvFormatCurrency { get; set; }
-        public string FieldNameCmNorRep { get; set; }
-        public string PG_BrowseSs { get; set; }
+        public static bool CheckCoReportInCode { get; set; }
+        public static string DgvFormatCurrency { get; set; }
+        public static string FieldNameCmNorRep { get; set; }
+        public static string PG_BrowseSs { get; set; }
     }
 
     public partial class WorkFlowRule
     {
         public string Report_users { get; set; }
-    }
-
-    public partial class ___EditRelationMaliatHoghoghRiz
-    {
-        public long RecentlyAddCode { get; set; }
     }
 
     public partial class _parameter
@@ -420,10 +238,6 @@ namespace DataBaseControlers
         public decimal PersonalAmount9 { get; set; }
         public int PersonalId { get; set; }
         public int Year { get; set; }
-    }
-
-    public partial class cls
-    {
     }
 
     public partial class clsAccess
@@ -466,12 +280,12 @@ namespace DataBaseControlers
 
     public partial class clsCommonEnum
     {
-        public string enuSubSystem { get; set; }
+        public static string enuSubSystem { get; set; }
     }
 
-    public partial class clsCompare
+    public enum clsCompare
     {
-        public string Greater { get; set; }
+        Greater
     }
 
     public partial class clsConPhrmStatic
@@ -480,7 +294,7 @@ namespace DataBaseControlers
 
     public partial class clsConstants
     {
-        public string DatabaseType { get; set; }
+        public static string DatabaseType { get; set; }
     }
 
     public partial class clsConvertor
@@ -611,13 +425,13 @@ namespace DataBaseControlers
 
     public partial class clsMainMenu
     {
-        public string FromOutCurrentUsers { get; set; }
-        public bool IsDoingSaveInClose { get; set; }
+        public static string FromOutCurrentUsers { get; set; }
+        public static bool IsDoingSaveInClose { get; set; }
     }
 
     public partial class clsMassageBox
     {
-        public string DialogResult { get; set; }
+        public static string DialogResult { get; set; }
     }
 
     public partial class clsMessageBoxHolder
@@ -683,9 +497,9 @@ namespace DataBaseControlers
 
     public partial class clsPic
     {
-        public string ArrowRight32 { get; set; }
-        public string Exit32 { get; set; }
-        public string PayPrint32 { get; set; }
+        public static string ArrowRight32 { get; set; }
+        public static string Exit32 { get; set; }
+        public static string PayPrint32 { get; set; }
     }
 
     public partial class clsPrint
@@ -694,10 +508,6 @@ namespace DataBaseControlers
     }
 
     public partial class clsPrintController
-    {
-    }
-
-    public partial class clsPrintIQ1
     {
     }
 
@@ -716,10 +526,10 @@ namespace DataBaseControlers
     public partial class clsSMS
     {
         public string clsSMSPattern { get; set; }
-        public string sample { get; set; }
-        public string sampleAfter { get; set; }
-        public string sampleBefroe { get; set; }
-        public string TagMatchEvaluator { get; set; }
+        public static string sample { get; set; }
+        public static string sampleAfter { get; set; }
+        public static string sampleBefroe { get; set; }
+        public static string TagMatchEvaluator { get; set; }
     }
 
     public partial class clsSearch
@@ -729,9 +539,9 @@ namespace DataBaseControlers
 
     public partial class clsSelection
     {
-        public string SelectAll { get; set; }
-        public int SelectRow { get; set; }
-        public string UnSelectAll { get; set; }
+        public static string SelectAll { get; set; }
+        public static int SelectRow { get; set; }
+        public static string UnSelectAll { get; set; }
     }
 
     public partial class clsSendEMmail
@@ -753,9 +563,9 @@ namespace DataBaseControlers
         public string DoExit { get; set; }
         public string DoNext { get; set; }
         public string DoPre { get; set; }
-        public string EnDeliveryMessage { get; set; }
-        public string EnMessage { get; set; }
         public string ListMessage { get; set; }
+        public static string EnDeliveryMessage { get; set; }
+        public static string EnMessage { get; set; }
     }
 
     public partial class clsStringFormating
@@ -773,7 +583,7 @@ namespace DataBaseControlers
 
     public partial class clsUserController
     {
-        public bool CheckFilterAs { get; set; }
+        public static bool CheckFilterAs { get; set; }
     }
 
     public partial class clsValidateNumTel
@@ -782,7 +592,7 @@ namespace DataBaseControlers
 
     public partial class clsValidationControles
     {
-        public string ValidationControles { get; set; }
+        public static string ValidationControles { get; set; }
     }
 
     public partial class clsWhereFields

@@ -82,7 +82,7 @@ namespace DataBaseControlers
 
     public partial class clsDBFactor
     {
-        public string EnDBErrFactor { get; set; }
+        public static string EnDBErrFactor { get; set; }
     }
 
     public partial class clsDBFactorRoozH
@@ -102,7 +102,7 @@ namespace DataBaseControlers
 
     public partial class clsDBFisheryReports
     {
-        public string ReportType { get; set; }
+        public static string ReportType { get; set; }
     }
 
     public partial class clsDBGroups
@@ -115,7 +115,7 @@ namespace DataBaseControlers
 
     public partial class clsDBHesab
     {
-        public string objManager { get; set; }
+        public static string objManager { get; set; }
     }
 
     public partial class clsDBHidenTemplate
@@ -144,7 +144,7 @@ namespace DataBaseControlers
 
     public partial class clsDBLevels
     {
-        public string LevelHesabDictionary { get; set; }
+        public static string LevelHesabDictionary { get; set; }
     }
 
     public partial class clsDBOtherControler
@@ -249,13 +249,13 @@ namespace DataBaseControlers
 
     public partial class clsDB_MarkazRoozHoghough
     {
-        public string We_Cr { get; set; }
+        public static string We_Cr { get; set; }
         public partial class MarkazRoozHoghoughPropertiesList { }
     }
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
-        public string T_Relation_Hoghough_Riz { get; set; }
+        public static string T_Relation_Hoghough_Riz { get; set; }
         public partial class Relation_Hoghough_Riz_PropertiesSet { }
     }
 

@@ -82,10 +82,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class cost
-    {
-    }
-
     public partial class crm_PvSet
     {
         public string BaseUrl { get; set; }
@@ -104,11 +100,6 @@ namespace DataBaseControlers
 
     public partial class customReportPrm
     {
-    }
-
-    public partial class dataGridView
-    {
-        public partial class RecordsChanged { }
     }
 
     public partial class data_base1
@@ -131,28 +122,15 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class enmKeyNames
+    public enum enmKeyNames
     {
-        public string del { get; set; }
-        public string exit { get; set; }
-        public string jadid { get; set; }
-        public string main { get; set; }
-        public string preview { get; set; }
-        public string preview1 { get; set; }
-        public string print { get; set; }
-        public string sabt { get; set; }
-        public string save { get; set; }
-        public string search { get; set; }
-        public string select_all { get; set; }
-        public string select_row { get; set; }
-        public string select_row_reverse { get; set; }
-        public string sort { get; set; }
+        del, exit, jadid, main, preview, preview1, print, sabt, save, search, select_all, select_row, select_row_reverse, sort
     }
 
     public partial class faceSylerioDataContext
     {
-        public string CostChangePiece_View { get; set; }
-        public string CostUsedMaterialInMonth_View { get; set; }
+        public static string CostChangePiece_View { get; set; }
+        public static string CostUsedMaterialInMonth_View { get; set; }
     }
 
     public partial class factorchecked
@@ -162,7 +140,7 @@ namespace DataBaseControlers
 
     public partial class financeyear
     {
-        public string CurrentYear_CodeFix { get; set; }
+        public static string CurrentYear_CodeFix { get; set; }
     }
 
     public partial class gleListBond_SatandardTableStyle
@@ -185,11 +163,9 @@ namespace DataBaseControlers
         public long IDUser { get; set; }
     }
 
-    public partial class idPermission
+    public enum idPermission
     {
-        public int Employee { get; set; }
-        public int Manager { get; set; }
-        public int Programmer { get; set; }
+        Employee, Manager, Programmer
     }
 
     public partial class keyItem
@@ -215,12 +191,6 @@ namespace DataBaseControlers
 
     public partial class listex<T>
     {
-    }
-
-    public partial class mFactorKharid
-    {
-        public string ctlKambariAmin1 { get; set; }
-        public bool ShowInTaskbar { get; set; }
     }
 
     public partial class mReSize
@@ -249,10 +219,6 @@ namespace DataBaseControlers
         public string Text { get; set; }
     }
 
-    public partial class parameterFrm
-    {
-    }
-
     public partial class porsantpattern
     {
     }
@@ -271,27 +237,18 @@ namespace DataBaseControlers
         public string shobe { get; set; }
     }
 
-    public partial class registryKey
+    public enum registryKey
     {
-        public string GaugeFormat { get; set; }
-        public int GaugeMajorTickCount { get; set; }
-        public string GaugeRange { get; set; }
-        public string GaugeRange0Color { get; set; }
-        public string GaugeTickmarkShowText { get; set; }
+        GaugeFormat, GaugeMajorTickCount, GaugeRange, GaugeRange0Color, GaugeTickmarkShowText
     }
 
     public partial class roozannex
     {
     }
 
-    public partial class san_no
-    {
-        public partial class CodeSanadsType { }
-    }
-
     public enum sender_search
     {
-        None
+        Column, Operand, Operator
     }
 
     public partial class smspatternitem
@@ -303,15 +260,6 @@ namespace DataBaseControlers
         public int Priority { get; set; }
         public int SMSPatternID { get; set; }
         public string SMSPatternItemType { get; set; }
-    }
-
-    public partial class sodoorcheque
-    {
-    }
-
-    public partial class sort
-    {
-        public DataTable db_dtResult { get; set; }
     }
 
     public partial class ssharh

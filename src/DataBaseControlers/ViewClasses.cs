@@ -28,11 +28,11 @@ namespace DataBaseControlers
 
     public partial class TFViewAmaliatChekResult
     {
-        public string BSource_ChangeCurrentItem { get; set; }
         public string Name_Bank { get; set; }
         public int Number { get; set; }
         public string OnvanDaftarName { get; set; }
         public string Sh_Hesab { get; set; }
+        public static string BSource_ChangeCurrentItem { get; set; }
     }
 
     public partial class TFileMaliatHoghoughRiz
@@ -51,8 +51,8 @@ namespace DataBaseControlers
 
     public partial class ViewAminsetting
     {
-        public int SuperAdminUserId { get; set; }
-        public long UserLoginId { get; set; }
+        public static int SuperAdminUserId { get; set; }
+        public static long UserLoginId { get; set; }
     }
 
     public partial class ViewBarbari
@@ -80,8 +80,8 @@ namespace DataBaseControlers
 
     public partial class ViewCRMEmail
     {
-        public int DummyID { get; set; }
         public string EntityList { get; set; }
+        public static int DummyID { get; set; }
         public int StatusID { get; set; }
         public int UserID { get; set; }
     }
@@ -239,10 +239,6 @@ namespace DataBaseControlers
         public string PrimKey { get; set; }
     }
 
-    public partial class ViewTitleSanad
-    {
-    }
-
     public partial class ViewTreeParam
     {
         public string code22 { get; set; }
@@ -257,38 +253,38 @@ namespace DataBaseControlers
 
     public partial class ViewWorkflowTask
     {
-        public int? DelayDay { get; set; }
-        public int? DelayHour { get; set; }
-        public int? DelayMinute { get; set; }
-        public string Description { get; set; }
-        public bool End1 { get; set; }
-        public bool End2 { get; set; }
-        public bool End3 { get; set; }
-        public bool End4 { get; set; }
-        public bool End5 { get; set; }
-        public int FileSendVoiceUser { get; set; }
-        public string Name { get; set; }
-        public string NameState1 { get; set; }
-        public string NameState2 { get; set; }
-        public string NameState3 { get; set; }
-        public string NameState4 { get; set; }
-        public string NameState5 { get; set; }
-        public int? NextStep1 { get; set; }
-        public int? NextStep2 { get; set; }
-        public int? NextStep3 { get; set; }
-        public int? NextStep4 { get; set; }
-        public int? NextStep5 { get; set; }
-        public string ReceiverUser { get; set; }
-        public string ReceiverUser2 { get; set; }
-        public long? SelectUserSendSmsUser { get; set; }
-        public long? SelectUserSendVoiceUser { get; set; }
-        public bool SendSmsCustomer { get; set; }
-        public bool SendSmsUser { get; set; }
-        public bool SendVoiceUser { get; set; }
-        public int TaskOtherUser { get; set; }
-        public int TemplateSendSmsCustomer { get; set; }
-        public int TemplateSendSmsUser { get; set; }
-        public string TypeTask { get; set; }
+        public static int? DelayDay { get; set; }
+        public static int? DelayHour { get; set; }
+        public static int? DelayMinute { get; set; }
+        public static string Description { get; set; }
+        public static bool End1 { get; set; }
+        public static bool End2 { get; set; }
+        public static bool End3 { get; set; }
+        public static bool End4 { get; set; }
+        public static bool End5 { get; set; }
+        public static int FileSendVoiceUser { get; set; }
+        public static string Name { get; set; }
+        public static string NameState1 { get; set; }
+        public static string NameState2 { get; set; }
+        public static string NameState3 { get; set; }
+        public static string NameState4 { get; set; }
+        public static string NameState5 { get; set; }
+        public static int? NextStep1 { get; set; }
+        public static int? NextStep2 { get; set; }
+        public static int? NextStep3 { get; set; }
+        public static int? NextStep4 { get; set; }
+        public static int? NextStep5 { get; set; }
+        public static string ReceiverUser { get; set; }
+        public static string ReceiverUser2 { get; set; }
+        public static long? SelectUserSendSmsUser { get; set; }
+        public static long? SelectUserSendVoiceUser { get; set; }
+        public static bool SendSmsCustomer { get; set; }
+        public static bool SendSmsUser { get; set; }
+        public static bool SendVoiceUser { get; set; }
+        public static int TaskOtherUser { get; set; }
+        public static int TemplateSendSmsCustomer { get; set; }
+        public static int TemplateSendSmsUser { get; set; }
+        public static string TypeTask { get; set; }
     }
 
     public partial class View_LevelAfloat
@@ -346,7 +342,7 @@ namespace DataBaseControlers
 
     public partial class clsViewCRMEmail
     {
-        public long ColPro_ID { get; set; }
+        public static long ColPro_ID { get; set; }
     }
 
     public partial class clsViewCityTownships
@@ -862,29 +858,29 @@ namespace DataBaseControlers
 
     public partial class clsViewVisitorScheduling
     {
-        public string DayNoneVisitColumnName { get; set; }
         public int DayOfWeek { get; set; }
-        public string DoesActiveColumnName { get; set; }
         public string EndTime { get; set; }
-        public string EndTimeChaharshanbeColumnName { get; set; }
-        public string EndTimeDoshanbeColumnName { get; set; }
-        public string EndTimeEjomeColumnName { get; set; }
-        public string EndTimePanjshanbeColumnName { get; set; }
-        public string EndTimeSeshanbeColumnName { get; set; }
-        public string EndTimeShanbeColumnName { get; set; }
-        public string EndTimeYeshanbeColumnName { get; set; }
         public int IDLevelAfloat { get; set; }
-        public string IDLevelAfloatColumnName { get; set; }
-        public string NameVisitorAdminColumnName { get; set; }
-        public string NameVisitorColumnName { get; set; }
         public string StartTime { get; set; }
-        public string StartTimeChaharshanbeColumnName { get; set; }
-        public string StartTimeDoshanbeColumnName { get; set; }
-        public string StartTimeEjomeColumnName { get; set; }
-        public string StartTimePanjshanbeColumnName { get; set; }
-        public string StartTimeSeshanbeColumnName { get; set; }
-        public string StartTimeShanbeColumnName { get; set; }
-        public string StartTimeYeshanbeColumnName { get; set; }
+        public static string DayNoneVisitColumnName { get; set; }
+        public static string DoesActiveColumnName { get; set; }
+        public static string EndTimeChaharshanbeColumnName { get; set; }
+        public static string EndTimeDoshanbeColumnName { get; set; }
+        public static string EndTimeEjomeColumnName { get; set; }
+        public static string EndTimePanjshanbeColumnName { get; set; }
+        public static string EndTimeSeshanbeColumnName { get; set; }
+        public static string EndTimeShanbeColumnName { get; set; }
+        public static string EndTimeYeshanbeColumnName { get; set; }
+        public static string IDLevelAfloatColumnName { get; set; }
+        public static string NameVisitorAdminColumnName { get; set; }
+        public static string NameVisitorColumnName { get; set; }
+        public static string StartTimeChaharshanbeColumnName { get; set; }
+        public static string StartTimeDoshanbeColumnName { get; set; }
+        public static string StartTimeEjomeColumnName { get; set; }
+        public static string StartTimePanjshanbeColumnName { get; set; }
+        public static string StartTimeSeshanbeColumnName { get; set; }
+        public static string StartTimeShanbeColumnName { get; set; }
+        public static string StartTimeYeshanbeColumnName { get; set; }
     }
 
     public partial class clsViewVisitorStreet
@@ -959,8 +955,8 @@ namespace DataBaseControlers
 
     public partial class clsViewtbltxtboxtypevalue
     {
-        public long ParentCode { get; set; }
-        public string value1 { get; set; }
+        public string ParentCode { get; set; }
+        public long value1 { get; set; }
         public string value2 { get; set; }
     }
 
@@ -1125,7 +1121,6 @@ namespace DataBaseControlers
         public string DM { get; set; }
         public decimal factor { get; set; }
         public string fields { get; set; }
-        public string fieldsE { get; set; }
         public decimal has_avarez { get; set; }
         public decimal kh_factor { get; set; }
         public decimal kh_no { get; set; }
@@ -1158,6 +1153,7 @@ namespace DataBaseControlers
         public decimal san_type { get; set; }
         public bool? SelectedNodeInfo { get; set; }
         public string sharh { get; set; }
+        public static string fieldsE { get; set; }
         public decimal target_co_no { get; set; }
         public decimal target_shobe_no { get; set; }
         public string tedad_no { get; set; }
@@ -1174,10 +1170,10 @@ namespace DataBaseControlers
     public partial class viewSMSService
     {
         public string BayganiTypeName { get; set; }
-        public string DB { get; set; }
-        public string FilterExpression { get; set; }
         public string name { get; set; }
         public string SendTypeName { get; set; }
+        public static string DB { get; set; }
+        public static string FilterExpression { get; set; }
         public string Template_Name { get; set; }
     }
 

@@ -6,11 +6,11 @@ namespace DataBaseControlers.Class
 {
     public partial class FV
     {
-        public string GoodsAttribute { get; set; }
+        public static string GoodsAttribute { get; set; }
     }
 
     public partial class Hoghough
     {
-        public decimal ViewParameterMaliatHoghough { get; set; }
+        public static decimal ViewParameterMaliatHoghough { get; set; }
     }
 }

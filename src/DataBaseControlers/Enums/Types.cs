@@ -6,6 +6,6 @@ namespace DataBaseControlers.Enums
 {
     public enum EnDataBaseTypes
     {
-        None
+        SqlServer
     }
 }

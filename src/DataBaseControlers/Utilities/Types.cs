@@ -4,15 +4,13 @@ using System.Data;
 
 namespace DataBaseControlers.Utilities
 {
-    public partial class CellContentType
+    public enum CellContentType
     {
-        public string Alphanumeric { get; set; }
-        public string Numeric { get; set; }
+        Alphanumeric, Numeric
     }
 
-    public partial class ValidationMethod
+    public enum ValidationMethod
     {
-        public string Constraints_LessthanOrEqualTo { get; set; }
-        public string None { get; set; }
+        Constraints_LessthanOrEqualTo, None
     }
 }

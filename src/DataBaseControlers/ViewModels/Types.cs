@@ -16,17 +16,6 @@ namespace DataBaseControlers.ViewModels
     {
         public long AccountID { get; set; }
         public int AccountNumber { get; set; }
-        public string ColPro_EndDate { get; set; }
-        public string ColPro_EndTime { get; set; }
-        public long ColPro_ID { get; set; }
-        public string ColPro_Name { get; set; }
-        public int ColPro_Priority { get; set; }
-        public string ColPro_ReminderDate { get; set; }
-        public string ColPro_ReminderTime { get; set; }
-        public string ColPro_StartDate { get; set; }
-        public string ColPro_StartTime { get; set; }
-        public string ColPro_Title { get; set; }
-        public string ColPro_UserName { get; set; }
         public string EndDate { get; set; }
         public string EndTime { get; set; }
         public long ID { get; set; }
@@ -38,6 +27,17 @@ namespace DataBaseControlers.ViewModels
         public string ReminderTime { get; set; }
         public string StartDate { get; set; }
         public string StartTime { get; set; }
+        public static string ColPro_EndDate { get; set; }
+        public static string ColPro_EndTime { get; set; }
+        public static long ColPro_ID { get; set; }
+        public static string ColPro_Name { get; set; }
+        public static int ColPro_Priority { get; set; }
+        public static string ColPro_ReminderDate { get; set; }
+        public static string ColPro_ReminderTime { get; set; }
+        public static string ColPro_StartDate { get; set; }
+        public static string ColPro_StartTime { get; set; }
+        public static string ColPro_Title { get; set; }
+        public static string ColPro_UserName { get; set; }
         public string Title { get; set; }
         public long TypeID { get; set; }
         public long user_id { get; set; }

@@ -6,28 +6,27 @@ namespace DataBaseControlers.general
 {
     public partial class clsChangeHistory
     {
-        public string GetInstance { get; set; }
+        public static string GetInstance { get; set; }
     }
 
     public partial class clsCodClsGorouhKala
     {
-        public string GetInstance { get; set; }
+        public static string GetInstance { get; set; }
     }
 
-    public partial class clsDefaultRibbonTab
+    public enum clsDefaultRibbonTab
     {
-        public string Edit { get; set; }
-        public string View { get; set; }
+        Edit, View
     }
 
     public partial class clsFishEdited
     {
-        public string GetInstance { get; set; }
+        public static string GetInstance { get; set; }
     }
 
     public partial class clsForoushBTafkikMoien
     {
-        public string GetInstance { get; set; }
+        public static string GetInstance { get; set; }
     }
 
     public partial class clsMyExtensionMethod
@@ -36,7 +35,7 @@ namespace DataBaseControlers.general
 
     public partial class clsReports
     {
-        public string GetInstance { get; set; }
+        public static string GetInstance { get; set; }
     }
 
     public partial class clsViewChangeHistory

@@ -43,14 +43,14 @@ namespace DataBaseControlers.Class.F_Cost
         public long KalaGroupID { get; set; }
         public decimal MasrafGheyreMostaghimKol { get; set; }
         public decimal MasrafMostaghimKol { get; set; }
-        public string MCaption { get; set; }
-        public string MCons { get; set; }
         public string NameKalaGroup { get; set; }
         public string PersianName { get; set; }
         public string PredictionQuantity { get; set; }
         public int PredictionUnitPrice { get; set; }
         public int Radif { get; set; }
         public string RealQuantity { get; set; }
+        public static string MCaption { get; set; }
+        public static string MCons { get; set; }
     }
 
     public partial class clsViewCostChangePiece
@@ -94,10 +94,10 @@ namespace DataBaseControlers.Class.F_Cost
         public decimal TotalDailyConsumePrice { get; set; }
         public decimal TotalTimeConsumePrice { get; set; }
         public decimal TotalYearConsumePrice { get; set; }
-        public string use_cala2_forVahed_in_cala1 { get; set; }
+        public decimal use_cala2_forVahed_in_cala1 { get; set; }
         public string UseCala2ForVahed { get; set; }
         public decimal YearConsume { get; set; }
-        public decimal zayat_cala2 { get; set; }
+        public string zayat_cala2 { get; set; }
     }
 
     public partial class clsViewCostKalaMasrafi
@@ -121,10 +121,10 @@ namespace DataBaseControlers.Class.F_Cost
         public string EditStateSelect { get; set; }
         public string FinalDateShift { get; set; }
         public decimal KalaMasrafi { get; set; }
-        public string MCaption { get; set; }
-        public string MCons { get; set; }
         public string OnvanMachine { get; set; }
         public string StartDateShift { get; set; }
+        public static string MCaption { get; set; }
+        public static string MCons { get; set; }
     }
 
     public partial class clsViewCostMachineryInteruptionReason
@@ -139,10 +139,10 @@ namespace DataBaseControlers.Class.F_Cost
         public string CodeHesabOffset { get; set; }
         public string CodeHesabReal { get; set; }
         public string EditStateCostRelationHesab { get; set; }
-        public string MCons { get; set; }
         public string OnvanHesabControl { get; set; }
         public string OnvanHesabOffset { get; set; }
         public string OnvanHesabReal { get; set; }
+        public static string MCons { get; set; }
         public int TypeHazineh { get; set; }
     }
 
@@ -170,8 +170,8 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewCostSubworkstationSetting
     {
-        public string __p { get; set; }
         public string IDSub { get; set; }
+        public static string __p { get; set; }
     }
 
     public partial class clsViewCostUsedMaterialInMonth

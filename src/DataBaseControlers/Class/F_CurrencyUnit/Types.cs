@@ -6,6 +6,6 @@ namespace DataBaseControlers.Class.F_CurrencyUnit
 {
     public partial class clsViewCurrencyUnits
     {
-        public string CurrencyUnitName { get; set; }
+        public static string CurrencyUnitName { get; set; }
     }
 }

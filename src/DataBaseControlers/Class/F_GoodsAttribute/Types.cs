@@ -40,7 +40,7 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
 
     public partial class clsViewGoodsAttributeType
     {
-        public string PropertyNames { get; set; }
+        public static string PropertyNames { get; set; }
     }
 
     public partial class datadictionary

@@ -13,7 +13,7 @@ namespace DataBaseControlers.Class.F_GoodsUnit
 
     public enum clsEnumTask
     {
-        None
+        enAdd, enDel, enDelete, enEdit
     }
 
     public partial class clsSL

@@ -4,8 +4,8 @@ using System.Data;
 
 namespace DataBaseControlers.Class.F_Modiriyati
 {
-    public partial class clsPubMessageMessage
+    public enum clsPubMessageMessage
     {
-        public string MessageNotCorect { get; set; }
+        MessageNotCorect
     }
 }

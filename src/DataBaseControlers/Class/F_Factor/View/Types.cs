@@ -45,8 +45,8 @@ namespace DataBaseControlers.Class.F_Factor.View
         public int RowIndex { get; set; }
         public string Shomareh_Factor { get; set; }
         public string Shomareh_Sanad { get; set; }
+        public static string VSortMethod { get; set; }
         public int Total { get; set; }
-        public string VSortMethod { get; set; }
     }
 
     public partial class clsViewRelationPersonalHesab
@@ -87,8 +87,8 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string Phon3 { get; set; }
     }
 
-    public partial class flxAutoSizeModes
+    public enum flxAutoSizeModes
     {
-        public string None { get; set; }
+        None
     }
 }

@@ -18,6 +18,6 @@ namespace DataBaseControlers.Class.F_ReportBargKhorojKala.View
 
     public partial class ViewReportBargKhorojKala
     {
-        public int RecordCount { get; set; }
+        public static int RecordCount { get; set; }
     }
 }

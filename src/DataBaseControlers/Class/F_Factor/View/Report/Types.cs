@@ -8,10 +8,6 @@ namespace DataBaseControlers.Class.F_Factor.View.Report
     {
     }
 
-    public partial class clsViewListsFactorGov
-    {
-    }
-
     public partial class clsViewReportFactorHeaderGovTaxe
     {
     }
