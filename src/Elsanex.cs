@@ -1,3 +1,5 @@
+using Elsanex.IxlaFen.POS;
+
 namespace Elsanex
 {
     /// <summary>

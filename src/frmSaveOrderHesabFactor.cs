@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Elsanex;
 using Elsanex.Properties;
+using Elsanex.IxlaFen.POS;
 using clsDataBase;
 using DataBaseControlers;
 using DevComponents.DotNetBar;
@@ -160,7 +161,7 @@ namespace Elsanex
                     txtHesabPos.Tag = ResultPayment.PanNumber.Trim() + "-" + CurrentUser.CodeSrerForosh.ToString();
                     labNameHesabPos.Text = ResultPayment.PosName.Trim();
                     txtHesabPos.Text = StrLib.DoShowPOSCode(txtHesabPos.Tag.ToString(), 20);
-                    mablagPos = ResultPayment.Amount;
+                    mablagPos = (long)ResultPayment.Amount;
                     txtMablagPos.Text = StrLib.FormatingRial(mablagPos);
                 }
                 else
