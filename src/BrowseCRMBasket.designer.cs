@@ -15,7 +15,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 using Utilities;
 using UserControls;
-using x = Elsanex.GlobalVariable;
 using DataBaseControlers;
 
 namespace Elsanex
@@ -61,7 +60,7 @@ namespace Elsanex
 			this.grpAll = new UserControls.NewUCGroupPanel();
 			this.grdCRMBasket = new UserControls.NewAmin8DataGridView(this.components);
 			this.lblSearch = new UserControls.UCLabel();
-			this.amin8BubbleBar1 = new UserControls.Amin8BubbleBar();
+			this.amin8BubbleBar1 = new Amin8BubbleBar();
 			this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
 			this.bndCRMBasket = new System.Windows.Forms.BindingSource(this.components);
 			this.ColProBasket_ID = new Utilities.ClsColumnProperties();
@@ -484,7 +483,7 @@ namespace Elsanex
             try
             {
                 System.Windows.Forms.DialogResult i;
-                i = MyMessageBox.Show("آیا " + GGlobalCaptionRecordName + " جاری حذف شود؟", GGlobalCaptionDelete, MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes, MessageBoxOptions.RightAlign);
+                i = UCMessageBox.Show("آیا " + GGlobalCaptionRecordName + " جاری حذف شود؟", GGlobalCaptionDelete, MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes, MessageBoxOptions.RightAlign);
 
                 if (i == System.Windows.Forms.DialogResult.Yes)
                 {

@@ -2,9 +2,8 @@ using System.Windows.Forms;
 using Utilities;
 using DataBaseControlers;
 using System.Linq.Expressions;
-using Amin8DataBaseControlers;
 using FastMember;
-using Elsanex.Elsanex;
+using Elsanex;
 
 namespace Elsanex
 {

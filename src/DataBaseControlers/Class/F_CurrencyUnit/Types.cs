@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers.Class.F_CurrencyUnit
+{
+    public partial class clsViewCurrencyUnits
+    {
+        public string CurrencyUnitName { get; set; }
+    }
+}
