@@ -1,0 +1,72 @@
+using System;
+using System.Globalization;
+using System.Resources;
+using System.Windows.Forms;
+using Utilities;
+
+namespace Elsanex
+{
+    /// <summary>Helpers the screens share: their captions from the string resources, number and menu text
+    /// clean-up, and the common look of their grids.</summary>
+    public static class ClsMain
+    {
+        static readonly ResourceManager strings = new ResourceManager("Elsanex.ClsMain", typeof(ClsMain).Assembly);
+
+        /// <summary>The caption stored under key (ClsMain.resx); the key itself where none is stored.</summary>
+        public static string GetResourceStr(string key)
+        {
+            string text = null;
+            try
+            {
+                text = strings.GetString(key, CultureInfo.CurrentUICulture);
+            }
+            catch (MissingManifestResourceException)
+            {
+            }
+            return string.IsNullOrEmpty(text) ? key : text;
+        }
+
+        /// <summary>A menu caption without its access-key marks ('&amp;').</summary>
+        public static string MenuTextRemoveUnderLine(string text)
+        {
+            return (text ?? "").Replace("&&", "\0").Replace("&", "").Replace("\0", "&");
+        }
+
+        /// <summary>Persian or Arabic digits written as 0-9, so dates and numbers typed in Persian can be read.</summary>
+        public static string ReplaceNumberWithStandard(string text)
+        {
+            return ClsNumber.ToLatinDigits(text ?? "");
+        }
+
+        /// <summary>True when the value (a grid cell, say) holds a number, in any digits.</summary>
+        public static bool IsNumeric(object value)
+        {
+            if (value == null || value == DBNull.Value)
+                return false;
+            decimal d;
+            return decimal.TryParse(ReplaceNumberWithStandard(Convert.ToString(value, CultureInfo.InvariantCulture)).Trim(),
+                NumberStyles.Number, CultureInfo.InvariantCulture, out d);
+        }
+
+        /// <summary>The look every list grid shares: right to left, read only, whole rows selected.</summary>
+        public static void DataGridViewSetting(DataGridView grid)
+        {
+            grid.RightToLeft = RightToLeft.Yes;
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.MultiSelect = false;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            grid.RowHeadersVisible = false;
+            grid.AutoGenerateColumns = false;
+        }
+
+        /// <summary>Asks the user with the program's message box and gives the answer.</summary>
+        public static DialogResult MyMessageBox(string text, string caption, EnMessageBoxButtons buttons, EnMessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons == EnMessageBoxButtons.YesNo ? MessageBoxButtons.YesNo : MessageBoxButtons.OK,
+                icon == EnMessageBoxIcon.Question ? MessageBoxIcon.Question : MessageBoxIcon.None,
+                MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+        }
+    }
+}
