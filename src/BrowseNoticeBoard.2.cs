@@ -12,7 +12,7 @@ namespace Elsanex
     /// Notice board browser. It lists announcements by status and date range, supports add, edit
     /// and delete, and column 0 shares a notice with a user.
     /// </summary>
-    public partial class BrowseNoticeBoard : Amin8Form
+    public class BrowseNoticeBoard : Amin8Form
     {
         #region Define Variable
 
@@ -684,6 +684,18 @@ namespace Elsanex
         }
 
         #endregion
+        // Moved from BrowseNoticeBoard.cs, which stays out of the build: the fuller copies of these members.
+        /// <summary>
+        /// Sorts ascending on the current cell's column. It does nothing when no cell is current.
+        /// </summary>
+        private void DoSort()
+        {
+            if (grdNoticeBoard.CurrentCell == null)
+            {
+                return;
+            }
+            grdNoticeBoard.Sort(grdNoticeBoard.Columns[grdNoticeBoard.CurrentCell.ColumnIndex], System.ComponentModel.ListSortDirection.Ascending);
+        }
     }
 
 }

@@ -21,7 +21,7 @@ namespace Elsanex
     /// Generic report viewer. When no table or dataset is passed in, it builds an empty schema from
     /// the report's setting file and fills it with the query built from the filter list.
     /// </summary>
-    public partial class BrowsePreviewReports : Elsanex.Fennotro8Form
+    public class BrowsePreviewReports : Elsanex.Fennotro8Form
     {
         private bool SetSizeComplete = false, HasOperation = false, FirstTime = true;
         private string SelectCode;

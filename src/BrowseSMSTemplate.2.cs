@@ -18,149 +18,143 @@ namespace Elsanex
     /// Grid browser for SMS templates, with grid settings, Excel and Word export, and first/last
     /// row navigation from the bubble bar.
     /// </summary>
-    public partial class BrowseSMSTemplate
+    public class BrowseSMSTemplate : Amin8Form
     {
         #region Controls
+        private System.ComponentModel.IContainer components;
+        private UserControls.NewUCGroupPanel grpAll;
+        private NewAmin8DataGridView grdSMSTemplate;
+        public UserControls.UCLabel lblSearch;
+        private Amin8BubbleBar amin8BubbleBar1;
+        private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
+        private System.Windows.Forms.BindingSource bndSMSTemplate;
         #endregion
 
         #region Class Members
 
         #region ClmnDgProp
+        private Utilities.ClsColumnProperties ColTemplate_ID;
+        private Utilities.ClsColumnProperties ColMmultiMode;
+        private Utilities.ClsColumnProperties ColTemplate_Name;
+        private Utilities.ClsColumnProperties ColTemplate_Text;
+        private viewSMSTemplate VSMSTemplate;
+        private LinqDataBaseDataContext db;
+        List<viewSMSTemplate> lstSelected = new List<viewSMSTemplate>();
         #endregion
 
         #endregion
 
         #region Designer
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.grpAll = new UserControls.NewUCGroupPanel();
+            this.grdSMSTemplate = new NewAmin8DataGridView();
+            this.lblSearch = new UserControls.UCLabel();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
+            this.bndSMSTemplate = new System.Windows.Forms.BindingSource(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.bndSMSTemplate)).BeginInit();
+            this.SuspendLayout();
+
+            this.grpAll.Controls.Add(this.grdSMSTemplate);
+            this.grpAll.Controls.Add(this.lblSearch);
+            this.grpAll.Dock = System.Windows.Forms.DockStyle.Fill;
+
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+
+            this.Controls.Add(this.grpAll);
+            this.Controls.Add(this.amin8BubbleBar1);
+            ((System.ComponentModel.ISupportInitialize)(this.bndSMSTemplate)).EndInit();
+            this.ResumeLayout(false);
+        }
         #endregion
 
         #region Property
+        public List<viewSMSTemplate> LstSelected
+        {
+            get { return lstSelected; }
+            set { lstSelected = value; }
+        }
         #endregion
 
         #region Constructor
+        /// <summary>
+        /// The pdb argument is stored, but every Fetch replaces db with a new context.
+        /// </summary>
+        public BrowseSMSTemplate(EnSetrr pESetrr, user PCurrentUser, FormState pFormState, LinqDataBaseDataContext pdb = null)
+            : base(PCurrentUser, pESetrr)
+        {
+            InitializeComponent();
+            this.FormState = pFormState;
+            this.SetGridProperties();
+            this.db = pdb;
+        }
         #endregion
 
         #region Methods
 
         #region Define key
+        /// <summary>
+        /// ایجاد کلید های عملیاتی فرم
+        /// </summary>
+        private void DefineKey()
+        {
+            this.K = new clsPublicFunction.clsKeys();
+        }
         #endregion
 
         #region Do Enter
 
-        private void DoEnter()
-        {
-            this.DefineKey();
-            this.OrderByColumnIndex = -1;
-            this.Fetch();
-            if (this.VSMSTemplate != null)
-                this.lblSearch.Text = this.VSMSTemplate.Template_Name;
-        }
         #endregion
 
         #region Do exit
 
+        private void DoExit()
+        {
+        }
         #endregion
 
         #region Set grid
        
-        /// <summary>
-        /// Builds a hidden id column, the name and text columns, and a checkbox column shown only
-        /// in SelectMulti.
-        /// </summary>
-        private void SetGrid()
-        {
-            SetGridProperties();
-            this.ColTemplate_ID = new ClsColumnProperties() { ColumnHidden = true };
-            this.ColTemplate_Name = new ClsColumnProperties() { HeaderText = "عنوان الگوی پیامک" };
-            this.ColTemplate_Text = new ClsColumnProperties() { HeaderText = "متن الگوی پیامک" };
-            // The checkbox column's name and header come from the FormState enum name, e.g.
-            // "col_SelectMulti".
-            this.ColMmultiMode = new ClsColumnProperties() { ColumnName = "col_" + FormState, HeaderText = this.FormState.ToString(), CellType = ColType.CheckBox };
-            switch (this.FormState)
-            {
-                case Utilities.FormState.Browse:
-                    this.ColMmultiMode.ColumnHidden = true;
-                    break;
-                case Utilities.FormState.SelectOne:
-                    this.ColMmultiMode.ColumnHidden = true;
-                    break;
-                case Utilities.FormState.SelectMulti:
-                    this.ColMmultiMode.ColumnHidden = false;
-                    break;
-            }
-
-            this.gridSetting.ShowSelector = false;
-            this.gridSetting.AllowEditing = false;
-            this.gridSetting.AutoGenerateColumns = false;
-
-            this.grdSMSTemplate.Columns.Clear();
-            this.grdSMSTemplate.Data = this.bndSMSTemplate;
-            this.grdSMSTemplate.Columns.Add(this.ColTemplate_ID.SetGridColumnProperty());
-            this.grdSMSTemplate.Columns.Add(this.ColTemplate_Name.SetGridColumnProperty());
-            this.grdSMSTemplate.Columns.Add(this.ColTemplate_Text.SetGridColumnProperty());
-            this.grdSMSTemplate.Columns.Add(this.ColMmultiMode.SetGridColumnProperty());
-            this.grdSMSTemplate.ItemCount = 10;
-
-            
-            this.grdSMSTemplate.RootTable.Columns[0].BackColor = SystemColors.Control;
-            this.grdSMSTemplate.RootTable.Columns[0].FormatStyle.BackColor = SystemColors.Control;
-            this.grdSMSTemplate.RootTable.Columns[0].CellStyle.BackColor = SystemColors.Control;
-
-           
-            this.grdSMSTemplate.RootTable.Columns[4].FormatStyle.BackColor = SystemColors.Control;
-            this.grdSMSTemplate.RootTable.Columns[4].CellStyle.BackColor = SystemColors.Control;
-
-            // Only in SelectMulti is column 1 made editable and tinted.
-            if (this.FormState == FormState.SelectMulti)
-            {
-                this.grdSMSTemplate.RootTable.Columns[1].ReadOnly = false;
-                this.grdSMSTemplate.RootTable.Columns[1].BackColor = Color.AntiqueWhite;
-                this.grdSMSTemplate.RootTable.Columns[1].FormatStyle.BackColor = Color.AntiqueWhite;
-                this.grdSMSTemplate.RootTable.Columns[1].CellStyle.BackColor = Color.AntiqueWhite;
-            }
-
-        }
         #endregion
 
         #region Fetch
-        /// <summary>
-        /// Requeries through a new data context and keeps the cursor near the previous row.
-        /// </summary>
-        private void Fetch()
-        {
-            int rowid = 0;
-
-            if (this.grdSMSTemplate.CurrentRow != null)
-                rowid = this.grdSMSTemplate.CurrentRow.RowIndex;
-
-            this.db = new LinqDataBaseDataContext(this.CurrentUser.Sal, this.CurrentUser.Ostan, this.ESetrr.EIsArchive);
-            
-            // The sort key is a constant, so no column sets the row order.
-            var query = db.viewSMSTemplate.OrderBy(Enredis => false);
-
-            this.bndSMSTemplate.DataSource = query;
-            
-
-            if (rowid > 0)
-            {
-                // A row past the new end is clamped to the last row: row 7 with 5 rows returns to
-                // row 4.
-                if (rowid >= this.bndSMSTemplate.Count)
-                    rowid = this.bndSMSTemplate.Count - 1;
-                this.grdSMSTemplate.CurrentRow = this.grdSMSTemplate.GetRow(new ColumnActionEventArgs(rowid));
-
-                this.grdSMSTemplate.Row = rowid;
-            }
-            else
-            {
-                this.grdSMSTemplate.CurrentRow = this.grdSMSTemplate.GetRow(new ColumnActionEventArgs(0));
-                this.grdSMSTemplate.Row = 0;
-            }
-            
-        }
         #endregion
 
         #region FiltermethodSearch
+        public Expression<Func<viewSMSTemplate, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
+        {
+            // Arabic kaf and yeh are mapped to their Persian forms in both the filter and each
+            // value, so text typed with either keyboard matches.
+            filterString = filterString.Replace("ی", "ی").Replace("ك", "ک").Replace("ي", "ی").Replace("ت", "ت");
+            switch (filterOperand)
+            {
+                case FilterOperand.StartWith:
+                    
+                    return profile => profile.PropertyValue(propertyName).ToString().Replace("ی", "ی").Replace("ك", "ک").Replace("ي", "ی").Replace("ت", "ت").StartsWith(filterString);
+
+                case FilterOperand.Contains:
+
+                    return profile => profile.PropertyValue(propertyName).ToString().Replace("ی", "ی").Replace("ك", "ک").Replace("ي", "ی").Replace("ت", "ت").Contains(filterString);
+
+                // An operand other than StartWith or Contains yields no filter (null).
+                default:
+                    return null;
+
+            }
+        }
 
 
         #endregion
@@ -168,38 +162,84 @@ namespace Elsanex
 
         #region Events
 
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
 
         
         #endregion
 
         #region BubbleBar
-        #region DoGridSetting
         /// <summary>
-        /// The settings window opens modeless, so the grid stays usable while it is shown.
+        /// Dispatch matches the bubble-bar button names exactly; an unknown name does nothing.
         /// </summary>
-        private void DoGridSetting()
+        private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
-            List<Amin8GridSetting> list = new List<Amin8GridSetting>();
-            list.Add(Amin8GridSetting.None);
-            list.Add(Amin8GridSetting.Excel);
-            list.Add(Amin8GridSetting.Html);
-            list.Add(Amin8GridSetting.Word);
-            list.Add(Amin8GridSetting.SelectColumns);
-            list.Add(Amin8GridSetting.SetColumnsWidthSize);
-            list.Add(Amin8GridSetting.Print);
-            NewAmin8GridSetting GridSetting = new NewAmin8GridSetting(this.CurrentUser, this.grdSMSTemplate, list);
-            GridSetting.Show();
+            switch (e.ButtonName)
+            {
+                case "Setting":
+                    this.DoGridSetting();
+                    break;
+                case "Excel":
+                    this.DoExportToExcel();
+                    break;
+                case "Word":
+                    this.DoExportToWord();
+                    break;
+                case "Home":
+                    this.DoHome();
+                    break;
+                case "End":
+                    this.DoEnd();
+                    break;
+            }
         }
+        #region DoGridSetting
 
         #endregion
+        private void DoExportToWord()
+        {
+            NewAmin8Tools.Export(Elsanex_Export.Word, this.grdSMSTemplate, this.FormTitle);
+        }
 
+        private void DoExportToExcel()
+        {
+            NewAmin8Tools.Export(Elsanex_Export.Excel, this.grdSMSTemplate, this.FormTitle);
+        }
 
+        private void DoHome()
+        {
+            this.grdSMSTemplate.CurrentRow = this.grdSMSTemplate.GetRow(new ColumnActionEventArgs(0));
+            this.grdSMSTemplate.Row = 0;
+        }
 
+        private void DoEnd()
+        {
+            this.grdSMSTemplate.SetCurrentRow(this.grdSMSTemplate.RowCount - 1);
+            this.grdSMSTemplate.Row = this.grdSMSTemplate.RowCount - 1;
+        }
 
+        private void DoAdd()
+        {
+        }
 
+        private void DoEdit()
+        {
+        }
 
+        private void DoDelete()
+        {
+        }
 
+        private void DoSort()
+        {
+        }
 
+        private void DoSearch()
+        {
+        }
 
 
         #endregion

@@ -18,6 +18,7 @@ namespace Elsanex
         }
         bool DoChang = false;
         bool HotKeyEnter = false;
+        private bool NumberEntered = false, PointEntered = false, DelEntered = false, BackEntered = false;
         private int oldCellColumnIndex = 0;
         private int oldCellRowIndex = 0;
         private DataGridViewCellStyle m_selectCellStyle;
@@ -44,6 +45,8 @@ namespace Elsanex
         }
         private List<Color> ColorList = new List<Color>();
         private Dictionary<int, List<long>> SelectedColorList = new Dictionary<int, List<long>>();
+        private Color _DefaultBackColor;
+        private Color SelectSeceltionBackColor;
         private Color _SelectedForColored;
         ArrayList RowSelected = new ArrayList();
         ArrayList listRowSelected = new ArrayList();
@@ -190,6 +193,7 @@ namespace Elsanex
             }
             set { }
         }
+        private string finalFilter;
         public string DefaultFilter
         {
             get
@@ -198,6 +202,7 @@ namespace Elsanex
             }
             set { }
         }
+        private string finalFilterTemp;
         private string defaultFilter;
         private string[] col_text;
         private string[] col_name;
@@ -723,10 +728,5 @@ namespace Elsanex
             None = 0,
             FennotroTheme = 1,
         }
-        private bool NumberEntered = false, PointEntered = false, DelEntered = false, BackEntered = false;
-        private Color _DefaultBackColor;
-        private Color SelectSeceltionBackColor;
-        private string finalFilter;
-        private string finalFilterTemp;
     }
 }

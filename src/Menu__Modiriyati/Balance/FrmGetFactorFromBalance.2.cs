@@ -17,19 +17,61 @@ namespace Elsanex.Menu__Modiriyati.Balance
     /// <summary>
     ///فرم خواندن فاکتور 
     /// </summary>
-    public partial class FrmGetFactorFromBalance : Amin8Form
+    public class FrmGetFactorFromBalance : Amin8Form
     {
         #region Fields
 
+        private System.ComponentModel.IContainer components;
+        private UserControls.UCTableLayoutPanel amin8TableLayoutPanel1;
+        private UserControls.UCButton btnCancel;
+        private UserControls.NewUCGroupPanel grpAll;
+        private UserControls.NewUCGroupPanel newUCGroupPanel1;
+        private NewAmin8DataGridView newAmin8DataGridView1;
+        private System.Windows.Forms.BindingSource bindingSource1;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private UserControls.UCTreeView TViewBalance;
+        private System.Windows.Forms.ImageList imageList1;
+        private UserControls.UCButton BtnGetFactore;
+        private UserControls.UCButton BtnDelList;
+        DataBaseControlers.Class.F_Balance.clsDBBalanceKala objDBBalanceKala;
+        DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objDBBalanceSetting;
+        clsViewBalanceFactor VBalance;
+        List<clsViewBalanceFactor> ListViewBalanceFactor;
+        Amin8BindingList<DataBaseControlers.clsViewBalanceFactor> ABindingList;
+        List<clsViewBalanceSetting> ListViewBalanceSetting;
+        private KarinWirelessAPI.Karin karin;
         #endregion
 
         #region Constructors
 
+        /// <summary>
+        ///     سازنده کلاس
+        /// </summary>
+        /// <param name="pESetrr"></param>
+        public FrmGetFactorFromBalance(EnSetrr pESetrr, user pCurrentUsers)
+            : base()
+        {
+            InitializeComponent();
+
+            CurrUser = pCurrentUsers;
+        }
         #endregion
 
         #region Properties
+        public int RootImage
+        {
+            get { return 0; }
+        }
 
+        public int playImage
+        {
+            get { return 0; }
+        }
 
+        public int stopImage
+        {
+            get { return 0; }
+        }
 
         #endregion
 
@@ -37,118 +79,249 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
         #region Sub
 
+        /// <summary>
+        ///     بارگیری فرم
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FrmGetFactorFromBalance_Load(object sender, EventArgs e)
+        {
+            // Fetch walks the tree nodes, and those are added by FetchTViewBalance on the next
+            // line. Reordering these calls changes what the grid shows on first load.
+            Fetch();
+            DefineKey();
+            FetchTViewBalance();
+            SetDefault();
+            SetSize();
+            SetBindingList();
+            SetGrid();
+        }
 
+        /// <summary>
+        ///     ورود به حالت ویرایش
+        /// </summary>
+        private void DoEnter()
+        {
+            ESetrr = Utilities.EnSetrr.Edit;
+        }
 
+        private void DoExit()
+        {
+            this.Close();
+        }
         #endregion
 
         #region Events
 
+        /// <summary>
+        ///     بسته شدن فرم
+        /// </summary>
+        /// <param name="sender">منبع تولید کننده رویداد</param>
+        /// <param name="e">پارامترهای رویداد</param>
+        private void FrmGetFactorFromBalance_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The last scale client is disposed when the form closes, so no further invoices are
+            // queued against a form that is going away.
+            karinDispose();
+        }
+
 
         /// <summary>
-        ///     کلیک روی دکمه ویرایش
+        ///     کلیک روی دکمه انصراف
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnEdit_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
-            switch (FormMode)
+            // Every mode closes the form. The switch only lists the modes that are handled.
+            switch (ESetrr)
             {
-                case Utilities.FormMode.Saved:
-                    ESetrr = EnSetrr.Edit;
+                case EnSetrr.Record:
+                case EnSetrr.Edit:
+                    this.Close();
+                    break;
+                case EnSetrr.Watch:
+                    this.Close();
                     break;
             }
         }
-
 
         #endregion
 
         #region Method
 
-
-
-
-
-        /// <summary>
-        ///     تنظیم تصویر گره ترازو
-        /// </summary>
-        private void SetNodesImageKey(string scaleIp)
+        private void Karin_OnGetFactorFromScale(string scaleName, string scaleIp, KarinWirelessAPI.FactorModel factor)
         {
-           
-
-            // Only top-level nodes are searched. A node matches when its Name equals the given
-            // string exactly.
-            List<TreeNode> folders = this.TViewBalance.Nodes.Cast<TreeNode>().ToList<TreeNode>();
-
-            foreach (TreeNode folder in folders)
+            // BeginInvoke queues the work on the thread that owns the form, so the grid and tree
+            // are only touched there, and the event returns without waiting. This needs the form's
+            // window handle to still exist.
+            this.BeginInvoke(new MethodInvoker(delegate ()
             {
-                if(folder.Name.ToString()==scaleIp)
+                BalanceFactorToExel DataBaseExportFactore;
+                DataBaseExportFactore = new BalanceFactorToExel();
+                // The invoice is saved before it is exported. Fetch then reloads every node's
+                // factors from the database so the grid reflects the save.
+                SaveBalanceFactor(factor);
+                DataBaseExportFactore.ToExel(factor);
+                Fetch();
+            }));
+        }
+
+        private void SaveBalanceFactor(KarinWirelessAPI.FactorModel factor)
+        {
+            
+            Guid guid = new Guid();
+            objDBBalanceSetting = new DataBaseControlers.Class.F_Balance.clsDBBalanceSetting();
+            objDBBalanceKala = new DataBaseControlers.Class.F_Balance.clsDBBalanceKala(CurrUser);
+            DataBaseControlers.Class.F_Balance.cls_BalanceFactor objclsBalanceFactor;
+            objDBBalanceSetting = new clsDBBalanceSetting();
+            objclsBalanceFactor = new DataBaseControlers.Class.F_Balance.cls_BalanceFactor();
+            DataBaseControlers.Class.F_Balance.cls_BalanceFactorItem objclsBalanceFactorItem =
+                            new DataBaseControlers.Class.F_Balance.cls_BalanceFactorItem();
+
+            int Balance_ID;
+
+            guid = Guid.NewGuid();
+            // The invoice must carry at least one weighing. The first weighing's time, together
+            // with the scale name and IP, is the key used to find an existing setting.
+            Balance_ID = objDBBalanceSetting.GetBalance_IDByWeightTimeAndIP( factor.weighmentListForFactor[0].dateTime, factor.scaleName, factor.scaleIp);
+            // A zero ID means no setting matched. Only then are a new balancesetting and all the
+            // weighings added. When a match exists, nothing is saved.
+            if (Balance_ID == 0)
+            {
+                balancesetting objBalancesetting = new balancesetting();
+                objBalancesetting.ScaleName =  factor.scaleName;
+                objBalancesetting.ScaleTCPAddress = factor.scaleIp;
+                // scalePort must parse as an Int32. Otherwise Convert throws before anything is
+                // submitted.
+                objBalancesetting.PortNumber = Convert.ToInt32(factor.scalePort);
+                objBalancesetting.ProductionCode = 1;
+                objBalancesetting.isActive = true;
+                objBalancesetting.GUID = guid.ToString();
+                objBalancesetting.WeightTime = factor.weighmentListForFactor[0].dateTime;
+                // Adding through CurrUser's association makes SubmitChanges insert the row only if
+                // CurrUser is tracked by the same context as db.
+                CurrUser.balancesettings.Add(objBalancesetting);
+                db.SubmitChanges();
+
+                foreach (var in1 in factor.weighmentListForFactor)
                 {
-                    // Index 1 of imageList1 is applied to a matching node. Nodes that never match
-                    // keep their current image.
-                    folder.ImageIndex = 1;
-                    folder.SelectedImageIndex = 1;
+                    balancefactoritem objBalanceFactorItem = new balancefactoritem();
+                    if (Balance_ID == 0)
+                    {
+                        objclsBalanceFactorItem.GUIDBalanceFactor = objclsBalanceFactor.GetGUIDByFactorTimeAndType(in1.dateTime);
+                        objBalanceFactorItem.BalanceFactor_ID = objclsBalanceFactor.GetBalanceID();
+                        // weighmentType must convert to Int32 to fill WeightingType_ID.
+                        objBalanceFactorItem.WeightingType_ID = Convert.ToInt32(in1.weighmentType);
+                        objBalanceFactorItem.WeightTime = in1.dateTime;
+                        objBalanceFactorItem.Weight = in1.weight;
+                        objBalanceFactorItem.GUID = Guid.Parse(objclsBalanceFactorItem.GetGUIDByFactorTimeAndType(in1.dateTime));
+                        CurrUser.balancefactoritems.Add(objBalanceFactorItem);
+                        // Each weighing is submitted on its own. A failure partway through leaves
+                        // the earlier items stored.
+                        db.SubmitChanges();
+                    }
+
                 }
             }
-            this.TViewBalance.Refresh();
+
         }
+
+
+
 
    
+        private void SetSize()
+        {
+            
+        }
 
+        /// <summary>
+        ///     تنظیم مقدار پایه
+        /// </summary>
+        private void SetDefault()
+        {
+        }
 
+        private bool IsConnected(string Balance_IP)  
+        {
+            return true;
+        }
 
         #endregion
 
-        private void FetchTViewBalance()
+        public Expression<Func<clsViewBalanceFactor, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
         {
-            balancesetting balancesetting;
-            balancesetting = db.balancesettings.Where(d => d.isActive == true).FirstOrDefault();
-            if (balancesetting != null)
-            {
-                objDBBalanceSetting = new DataBaseControlers.Class.F_Balance.clsDBBalanceSetting();
-                objDBBalanceSetting.LoadData(TViewBalance);
-            }
-            else
-            {
-                objDBBalanceSetting = new DataBaseControlers.Class.F_Balance.clsDBBalanceSetting();
-                objDBBalanceSetting.LoadData(TViewBalance);
-            }
+            return null;
         }
-
-        private void SetBindingList()
+        private void Fetch()
         {
-            if (ABindingList != null)
-                foreach (var item in ABindingList)
+            // Any failure while reading or building rows is shown in a message box. The grid keeps
+            // whatever was bound last.
+            try            
+            {
+               
+                objDBBalanceSetting = new clsDBBalanceSetting( );
+                VBalance = new clsViewBalanceFactor();
+                ListViewBalanceFactor = new List<clsViewBalanceFactor>();
+
+                foreach (TreeNode node in TViewBalance.Nodes)
                 {
-                    VBalance = new clsViewBalanceFactor(item.lblFactorNumber, item.Balance_ID, item.txtLastScalingIP, item.lblScalingDateTime,item.guid, item.CarCode, item.Prodaction_ID, item.CustomerCode, item.SaleKind_ID);
-                    ListViewBalanceFactor.Add(VBalance);
 
-                    ABindingList = new Amin8BindingList<clsViewBalanceFactor>(ListViewBalanceFactor);
-                    newAmin8DataGridView1.DataSource = ABindingList;
+                    TreeNode CurrentTreeNode = node;
+                    // Each node's Name must be an integer setting ID. A FormatException here is
+                    // caught below, shown to the user, and ends the loop for the remaining nodes.
+                    int ID = Convert.ToInt32(CurrentTreeNode.Name);
+
+                    var ListGetBalanceFactorFromBalanceFactorByIDSetting = objDBBalanceSetting.GetBalanceFactorFromBalanceFactorByIDSetting(ID);
+                    if (ListGetBalanceFactorFromBalanceFactorByIDSetting.Any())
+                        foreach (var item in ListGetBalanceFactorFromBalanceFactorByIDSetting)
+                        {
+                            // The tbleProdaction association is dereferenced, so every factor row
+                            // needs a production row.
+                            VBalance = new clsViewBalanceFactor(item.FactorNumber, item.Balance_ID, item.Factor_IP, item.DateTime, item.GUID, item.Plak, item.tbleProdaction.Name, item.CustomerCode.ToString(), item.SaleKind_ID);
+
+                            ListViewBalanceFactor.Add(VBalance);
+
+                            // ListViewBalanceFactor accumulates across all nodes, so each rebind
+                            // shows everything gathered so far. If no node has factors, the grid
+                            // keeps its previous data source.
+                            ABindingList = new Amin8BindingList<DataBaseControlers.clsViewBalanceFactor>(ListViewBalanceFactor);
+                            newAmin8DataGridView1.DataSource = ABindingList;
+                        }
+                    // The node's own Name is passed back, so SetNodesImageKey compares against the
+                    // setting ID text.
+                    SetNodesImageKey(Convert.ToString(ID));
+                }
+
+            }
+            catch (Exception ex)
+            {
+                MessageBoxShow.ExceptionShow(this, WindowsState.Create, ex.Message);
             }
         }
 
 
-        private void DefineKey()
+        private void SetGrid()
         {
-            // Called once from Load. A second call would subscribe again and run each click
-            // handler twice.
-            BtnGetFactore.Click += new System.EventHandler(this.BtnGetFactore_Click);
-            BtnDelList.Click += new System.EventHandler(this.BtnDelList_Click);
+                AddColumnsInfo();
         }
+
         #endregion
         #region [کلیک دکمه دریافت فاکتور از ترازو]
-        #endregion
-        #region [کلیک دکمه حذف همه فاکتورها]
         /// <summary>
-        /// رویداد کلیک روی دکمه حذف همه فاکتورها
+        /// رویداد کلیک روی دکمه دریافت فاکتور از ترازو
         /// </summary>
         /// <param name="sender">منبع تولیدکننده رویداد</param>
         /// <param name="e">پارامترهای رویداد</param>
-        private void BtnDelList_Click(object sender, EventArgs e)
+        private void BtnGetFactore_Click(object sender, EventArgs e)
         {
+            // The user is re-validated from the stored settings credentials on every click. A null
+            // result makes the click do nothing.
             CurrUser = StaticForms.frmLogin.GiveMeAUser(UserValidity.Validate, StaticVariables.clsSettings.UserName, StaticVariables.clsSettings.Password);
             if (CurrUser != null)
             {
+                // Only Record and Edit reach the scale. In Watch the click does nothing.
                 switch (ESetrr)
                 {
                     case EnSetrr.Record:
@@ -164,13 +337,19 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
                             var item = ListViewBalanceSetting.FirstOrDefault();
 
+                            // The setting needs a non-empty address. PortNumber is nullable, and
+                            // .Value throws InvalidOperationException when no port is stored.
                             if (item != null && !String.IsNullOrEmpty(item.ScaleTCPAddress))
                             {
                                 string ScalePort = Convert.ToString(item.PortNumber.Value);
                                 string ScaleIP = Convert.ToString(item.ScaleTCPAddress);
 
+                                // Each click creates a new client. The karin field keeps only the
+                                // latest one, which is the one karinDispose releases.
                                 karin = new KarinWirelessAPI.Karin();
                                 #region Get Factor
+                                // The handler is attached before StartApplication, so it is in
+                                // place before any invoice can be raised.
                                 karin.OnGetFactorFromScale += new KarinWirelessAPI.Karin.GetFactorFromScaleDelegate(this.Karin_OnGetFactorFromScale);
 
                                 #endregion
@@ -180,17 +359,138 @@ namespace Elsanex.Menu__Modiriyati.Balance
                             else
                                 MessageBox.Show(this, "نام دستگاه ترازو و یا آدرس IP و یا شماره پورت ترازو مشخص نیست .", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
-
+                     
                         break;
                 }
             }
-
+          
         }
         #endregion
+        #region [کلیک دکمه حذف همه فاکتورها]
+        #endregion
         #region [آزاد کردن منابع]
+        /// <summary>
+        /// متد آزاد کردن منابع
+        /// </summary>
+        private void karinDispose()
+        {
+            if (karin != null)
+                karin.Dispose();
+        }
         #endregion
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.grpAll = new UserControls.NewUCGroupPanel();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.TViewBalance = new UserControls.UCTreeView();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.newUCGroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.newAmin8DataGridView1 = new NewAmin8DataGridView();
+            this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
+            this.amin8TableLayoutPanel1 = new UserControls.UCTableLayoutPanel();
+            this.BtnGetFactore = new UserControls.UCButton();
+            this.BtnDelList = new UserControls.UCButton();
+            this.btnCancel = new UserControls.UCButton();
+            this.grpAll.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.newUCGroupPanel1.SuspendLayout();
+            this.amin8TableLayoutPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // grpAll
+            // 
+            this.grpAll.Controls.Add(this.splitContainer1);
+            this.grpAll.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpAll.Name = "grpAll";
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Panel1.Controls.Add(this.TViewBalance);
+            this.splitContainer1.Panel2.Controls.Add(this.newUCGroupPanel1);
+            this.splitContainer1.SplitterDistance = 200;
+            // 
+            // TViewBalance
+            // 
+            this.TViewBalance.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TViewBalance.ImageList = this.imageList1;
+            this.TViewBalance.Name = "TViewBalance";
+            // 
+            // imageList1
+            // 
+            this.imageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imageList1.ImageSize = new System.Drawing.Size(16, 16);
+            // 
+            // newUCGroupPanel1
+            // 
+            this.newUCGroupPanel1.Controls.Add(this.newAmin8DataGridView1);
+            this.newUCGroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newUCGroupPanel1.Name = "newUCGroupPanel1";
+            // 
+            // newAmin8DataGridView1
+            // 
+            this.newAmin8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8DataGridView1.Name = "newAmin8DataGridView1";
+            // 
+            // amin8TableLayoutPanel1
+            // 
+            this.amin8TableLayoutPanel1.Controls.Add(this.BtnGetFactore);
+            this.amin8TableLayoutPanel1.Controls.Add(this.BtnDelList);
+            this.amin8TableLayoutPanel1.Controls.Add(this.btnCancel);
+            this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.amin8TableLayoutPanel1.Name = "amin8TableLayoutPanel1";
+            this.amin8TableLayoutPanel1.Size = new System.Drawing.Size(784, 40);
+            // 
+            // BtnGetFactore
+            // 
+            this.BtnGetFactore.Name = "BtnGetFactore";
+            this.BtnGetFactore.Size = new System.Drawing.Size(120, 30);
+            this.BtnGetFactore.Text = "دریافت فاکتور";
+            // 
+            // BtnDelList
+            // 
+            this.BtnDelList.Name = "BtnDelList";
+            this.BtnDelList.Size = new System.Drawing.Size(120, 30);
+            this.BtnDelList.Text = "حذف لیست";
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(120, 30);
+            this.btnCancel.Text = "انصراف";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // FrmGetFactorFromBalance
+            // 
+            this.ClientSize = new System.Drawing.Size(784, 461);
+            this.Controls.Add(this.grpAll);
+            this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.Name = "FrmGetFactorFromBalance";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Load += new System.EventHandler(this.FrmGetFactorFromBalance_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmGetFactorFromBalance_FormClosing);
+            this.amin8TableLayoutPanel1.ResumeLayout(false);
+            this.newUCGroupPanel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.grpAll.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
 
     }
 }

@@ -15,7 +15,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
     /// Report of goods leaving on exit slips. The first grid totals bundles and quantities per
     /// product group, and the second per visitor and driver. Data loads on Load and again on F5.
     /// </summary>
-    public partial class Frm_ReportBargKhorojKala : Amin8Form
+    public class Frm_ReportBargKhorojKala : Amin8Form
     {
         #region Designer Fields
 
@@ -1206,5 +1206,8 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
         }
 
         #endregion
+        // Moved from Frm_ReportBargKhorojKala.cs, which stays out of the build: the fuller copies of these members.
+        clsViewReportBargKhorojFactor_Kala view_kala;
+        clsViewReportBargKhorojFactor_Hesab view_hesab;
     }
 }
