@@ -358,9 +358,6 @@ namespace Elsanex
         }
         #endregion
         #region DoSort
-        private void DoSort()
-        {
-        }
         #endregion
 
         #region /*DoSearch*/
@@ -687,6 +684,18 @@ namespace Elsanex
         }
 
         #endregion
+        // Moved from BrowseNoticeBoard.cs, which stays out of the build: the fuller copies of these members.
+        /// <summary>
+        /// Sorts ascending on the current cell's column. It does nothing when no cell is current.
+        /// </summary>
+        private void DoSort()
+        {
+            if (grdNoticeBoard.CurrentCell == null)
+            {
+                return;
+            }
+            grdNoticeBoard.Sort(grdNoticeBoard.Columns[grdNoticeBoard.CurrentCell.ColumnIndex], System.ComponentModel.ListSortDirection.Ascending);
+        }
     }
 
 }

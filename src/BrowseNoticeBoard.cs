@@ -425,17 +425,6 @@ namespace Elsanex
         private void DoDelete()
         {
         }
-        /// <summary>
-        /// Sorts ascending on the current cell's column. It does nothing when no cell is current.
-        /// </summary>
-        private void DoSort()
-        {
-            if (grdNoticeBoard.CurrentCell == null)
-            {
-                return;
-            }
-            grdNoticeBoard.Sort(grdNoticeBoard.Columns[grdNoticeBoard.CurrentCell.ColumnIndex], System.ComponentModel.ListSortDirection.Ascending);
-        }
         private void DoSearch()
         {
         }

@@ -9,10 +9,8 @@ using DataBaseControlers;
 using DevComponents.DotNetBar;
 using Utilities;
 using System.Data.Linq;
-using Elsanex.Elsanex;
 using FastMember;
 using System.Linq.Expressions;
-using Amin8DataBaseControlers;
 
 
 namespace Elsanex

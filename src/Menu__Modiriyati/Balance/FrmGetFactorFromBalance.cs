@@ -7,6 +7,9 @@ using DataBaseControlers.Class.F_Balance;
 using Utilities;
 using System.Linq.Expressions;
 using KarinWirelessAPI;
+using System.ComponentModel;
+using System.Data;
+using UserControls;
 
 namespace Elsanex.Menu__Modiriyati.Balance
 {
@@ -439,10 +442,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
         #region .   Events   .
 
-        private void btnEdit_Click(object sender, EventArgs e)
-        {
-
-        }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
@@ -634,10 +633,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
         }
         #endregion
         #region SetNodesImageKey
-        private void SetNodesImageKey(string scaleIp)
-        {
-
-        }
         #endregion
         #region SetSize
         private void SetSize()
@@ -690,10 +685,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
         }
 
         #region FetchTViewBalance
-        private void FetchTViewBalance()
-        {
-            TViewBalance.Fetch(objDBBalanceSetting.DataSet);
-        }
         #endregion
         #region .   Select Method   .
         #region Fetch
@@ -735,11 +726,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
 
 
-        private void SetBindingList()
-        {
-            ABindingList = new Amin8BindingList<clsViewBalanceFactor>(ListViewBalanceFactor);
-            bindingSource1.DataSource = ABindingList;
-        }
 
         #endregion
         #region SetGrid
@@ -765,10 +751,6 @@ namespace Elsanex.Menu__Modiriyati.Balance
         #endregion
         #region .   Key Method   .
         #region DefineKey
-        private void DefineKey()
-        {
-
-        }
         #endregion
         #region DoEnter
         private void DoEnter()
@@ -825,12 +807,124 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
         }
 
+        // Moved from FrmGetFactorFromBalance.2.cs, which stays out of the build: the fuller copies of these members.
+        /// <summary>
+        ///     کلیک روی دکمه ویرایش
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            switch (FormMode)
+            {
+                case Utilities.FormMode.Saved:
+                    ESetrr = EnSetrr.Edit;
+                    break;
+            }
+        }
+        /// <summary>
+        ///     تنظیم تصویر گره ترازو
+        /// </summary>
+        private void SetNodesImageKey(string scaleIp)
+        {
+           
+
+            // Only top-level nodes are searched. A node matches when its Name equals the given
+            // string exactly.
+            List<TreeNode> folders = this.TViewBalance.Nodes.Cast<TreeNode>().ToList<TreeNode>();
+
+            foreach (TreeNode folder in folders)
+            {
+                if(folder.Name.ToString()==scaleIp)
+                {
+                    // Index 1 of imageList1 is applied to a matching node. Nodes that never match
+                    // keep their current image.
+                    folder.ImageIndex = 1;
+                    folder.SelectedImageIndex = 1;
+                }
+            }
+            this.TViewBalance.Refresh();
+        }
+        private void FetchTViewBalance()
+        {
+            balancesetting balancesetting;
+            balancesetting = db.balancesettings.Where(d => d.isActive == true).FirstOrDefault();
+            if (balancesetting != null)
+            {
+                objDBBalanceSetting = new DataBaseControlers.Class.F_Balance.clsDBBalanceSetting();
+                objDBBalanceSetting.LoadData(TViewBalance);
+            }
+            else
+            {
+                objDBBalanceSetting = new DataBaseControlers.Class.F_Balance.clsDBBalanceSetting();
+                objDBBalanceSetting.LoadData(TViewBalance);
+            }
+        }
+        private void SetBindingList()
+        {
+            if (ABindingList != null)
+                foreach (var item in ABindingList)
+                {
+                    VBalance = new clsViewBalanceFactor(item.lblFactorNumber, item.Balance_ID, item.txtLastScalingIP, item.lblScalingDateTime,item.guid, item.CarCode, item.Prodaction_ID, item.CustomerCode, item.SaleKind_ID);
+                    ListViewBalanceFactor.Add(VBalance);
+
+                    ABindingList = new Amin8BindingList<clsViewBalanceFactor>(ListViewBalanceFactor);
+                    newAmin8DataGridView1.DataSource = ABindingList;
+            }
+        }
+        private void DefineKey()
+        {
+            // Called once from Load. A second call would subscribe again and run each click
+            // handler twice.
+            BtnGetFactore.Click += new System.EventHandler(this.BtnGetFactore_Click);
+            BtnDelList.Click += new System.EventHandler(this.BtnDelList_Click);
+        }
+        /// <summary>
+        /// رویداد کلیک روی دکمه حذف همه فاکتورها
+        /// </summary>
+        /// <param name="sender">منبع تولیدکننده رویداد</param>
+        /// <param name="e">پارامترهای رویداد</param>
         private void BtnDelList_Click(object sender, EventArgs e)
         {
+            CurrUser = StaticForms.frmLogin.GiveMeAUser(UserValidity.Validate, StaticVariables.clsSettings.UserName, StaticVariables.clsSettings.Password);
+            if (CurrUser != null)
+            {
+                switch (ESetrr)
+                {
+                    case EnSetrr.Record:
+                    case EnSetrr.Edit:
+                        TreeNode CurrentTreeNode = (TreeNode)TViewBalance.SelectedNode;
+                        if (CurrentTreeNode != null)
+                        {
+                            int ID = Convert.ToInt32(CurrentTreeNode.Name);
 
+                            objDBBalanceSetting = new clsDBBalanceSetting();
+                            ListViewBalanceSetting = new List<clsViewBalanceSetting>();
+                            ListViewBalanceSetting = objDBBalanceSetting.GetBalanceIPFromBalanceSettingByID(ID);
 
+                            var item = ListViewBalanceSetting.FirstOrDefault();
 
-            
+                            if (item != null && !String.IsNullOrEmpty(item.ScaleTCPAddress))
+                            {
+                                string ScalePort = Convert.ToString(item.PortNumber.Value);
+                                string ScaleIP = Convert.ToString(item.ScaleTCPAddress);
+
+                                karin = new KarinWirelessAPI.Karin();
+                                #region Get Factor
+                                karin.OnGetFactorFromScale += new KarinWirelessAPI.Karin.GetFactorFromScaleDelegate(this.Karin_OnGetFactorFromScale);
+
+                                #endregion
+
+                                karin.StartApplication(ScaleIP, Convert.ToInt32(ScalePort));
+                            }
+                            else
+                                MessageBox.Show(this, "نام دستگاه ترازو و یا آدرس IP و یا شماره پورت ترازو مشخص نیست .", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        }
+
+                        break;
+                }
+            }
+
         }
     }
 }

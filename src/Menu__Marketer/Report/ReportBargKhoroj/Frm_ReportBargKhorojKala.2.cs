@@ -1206,5 +1206,8 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
         }
 
         #endregion
+        // Moved from Frm_ReportBargKhorojKala.cs, which stays out of the build: the fuller copies of these members.
+        clsViewReportBargKhorojFactor_Kala view_kala;
+        clsViewReportBargKhorojFactor_Hesab view_hesab;
     }
 }

@@ -105,8 +105,6 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
         List<Int64> ListIDLevel3;
         ClsColumnProperties ColPro__factor = new ClsColumnProperties();
         ClsColumnProperties ColPro__kh_for = new ClsColumnProperties();
-        clsViewReportBargKhorojFactor_Kala view_kala;
-        clsViewReportBargKhorojFactor_Hesab view_hesab;
         #endregion
 
         #region Constructor
