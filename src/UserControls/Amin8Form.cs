@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
@@ -26,7 +25,6 @@ namespace Elsanex
         public delegate void aShortcutDelegate();
 
         private readonly Dictionary<Keys, Action> hotkeys = new Dictionary<Keys, Action>();
-        private readonly Dictionary<Keys, string> hotkeyTitles = new Dictionary<Keys, string>();
         private bool hotkeysSet;
         private KeyEventHandler keyDown;
 
@@ -117,12 +115,6 @@ namespace Elsanex
             set { Name = value; }
         }
 
-        /// <summary>The keys the screen binds, with their titles, for a help list.</summary>
-        public IDictionary<Keys, string> HotkeyTitles
-        {
-            get { return hotkeyTitles; }
-        }
-
         /// <summary>
         /// A KeyDown handler of the screen takes the keys it wants; only the keys no handler takes
         /// fall to the base (Escape closes, function keys run bar buttons).
@@ -141,7 +133,6 @@ namespace Elsanex
         public void AddHotkeyParams(string title, Keys key, Action action)
         {
             hotkeys[key] = action;
-            hotkeyTitles[key] = title;
         }
 
         /// <summary>Binds the key, and the second key with the given modifiers, to the action.</summary>
@@ -154,7 +145,7 @@ namespace Elsanex
 
         public void AddKey(Keys key, Action action)
         {
-            AddHotkeyParams(key.ToString(), key, action);
+            hotkeys[key] = action;
         }
 
         public void DefineKeyDown(Keys key, Action action)
@@ -204,8 +195,7 @@ namespace Elsanex
 
         public void ShowErrorMessage(string message)
         {
-            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error,
-                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            UserControls.UCMessageBox.Show(message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public void ShowError(Exception ex)
