@@ -25,6 +25,7 @@ namespace Elsanex
         public delegate void aShortcutDelegate();
 
         private readonly Dictionary<Keys, Action> hotkeys = new Dictionary<Keys, Action>();
+        private readonly Dictionary<Keys, string> hotkeyTitles = new Dictionary<Keys, string>();
         private bool hotkeysSet;
         private KeyEventHandler keyDown;
 
@@ -115,6 +116,12 @@ namespace Elsanex
             set { Name = value; }
         }
 
+        /// <summary>The keys the screen binds, with their titles, for the key help window.</summary>
+        public IDictionary<Keys, string> HotkeyTitles
+        {
+            get { return hotkeyTitles; }
+        }
+
         /// <summary>
         /// A KeyDown handler of the screen takes the keys it wants; only the keys no handler takes
         /// fall to the base (Escape closes, function keys run bar buttons).
@@ -133,6 +140,7 @@ namespace Elsanex
         public void AddHotkeyParams(string title, Keys key, Action action)
         {
             hotkeys[key] = action;
+            hotkeyTitles[key] = title;
         }
 
         /// <summary>Binds the key, and the second key with the given modifiers, to the action.</summary>
