@@ -153,7 +153,7 @@ namespace Elsanex
 
         public void AddKey(Keys key, Action action)
         {
-            hotkeys[key] = action;
+            AddHotkeyParams(key.ToString(), key, action);
         }
 
         public void DefineKeyDown(Keys key, Action action)
