@@ -46,7 +46,16 @@ namespace UserControls
             }
         }
 
-        public string Description { get; set; }
+        /// <summary>What the button does, as the designer names it.</summary>
+        public enum MyButtonDescription
+        {
+            Ok,
+            Edit,
+            Exit,
+            Download,
+        }
+
+        public MyButtonDescription Description { get; set; }
 
         public Keys ShortcutKeys { get; set; }
 
