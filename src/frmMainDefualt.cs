@@ -7,7 +7,7 @@ namespace Elsanex
     /// <summary>
     /// The MDI main window: one menu entry per area, under it an item for each screen of that area.
     /// </summary>
-    public class frmMainDefualt : Form
+    public partial class frmMainDefualt : Form
     {
         public MenuStrip mainMenu;
         public ToolStripMenuItem mnuHesabdari;
@@ -51,6 +51,20 @@ namespace Elsanex
             screen.Show();
         }
 
+        // Each area's screens join its menu entry in a file of their own (frmMainDefualt.<Area>.cs).
+        partial void AddHesabdariScreens();
+        partial void AddKhazanehDariScreens();
+        partial void AddBuySaleScreens();
+        partial void AddWarehouseScreens();
+        partial void AddMarketerScreens();
+        partial void AddHoghoughScreens();
+        partial void AddModiriyatiScreens();
+        partial void AddCostScreens();
+        partial void AddShilatScreens();
+        partial void AddEShopScreens();
+        partial void AddClubScreens();
+        partial void AddToolsScreens();
+
         private ToolStripMenuItem Area(string name, string text)
         {
             var area = new ToolStripMenuItem(text) { Name = name };
@@ -75,6 +89,18 @@ namespace Elsanex
             mnuClub = Area("mnuClub", "باشگاه مشتریان و CRM");
             mnuTools = Area("mnuTools", "تنظیمات و ابزار");
             mnuHelp = Area("mnuHelp", "راهنما");
+            AddHesabdariScreens();
+            AddKhazanehDariScreens();
+            AddBuySaleScreens();
+            AddWarehouseScreens();
+            AddMarketerScreens();
+            AddHoghoughScreens();
+            AddModiriyatiScreens();
+            AddCostScreens();
+            AddShilatScreens();
+            AddEShopScreens();
+            AddClubScreens();
+            AddToolsScreens();
             Controls.Add(mainMenu);
             MainMenuStrip = mainMenu;
             IsMdiContainer = true;
