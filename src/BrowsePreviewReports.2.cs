@@ -692,29 +692,6 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
 
 
-        private void DefaultValue()
-        {
-            ProgramData.UIArmedBandit.UserControlId = ProgramData.AppConfig.UI_ArmedBandit.UserControlId;
-            ProgramData.UIArmedBandit.UserControlWidth = ProgramData.AppConfig.UI_ArmedBandit.UserControlWidth;
-            ProgramData.UIArmedBandit.UserControlHeight = ProgramData.AppConfig.UI_ArmedBandit.UserControlHeight;
-            ProgramData.UIArmedBandit.UserControlColorWarning = ProgramData.AppConfig.UI_ArmedBandit.UserControlColorWarning;
-            ProgramData.UIArmedBandit.UserControlColorBase = ProgramData.AppConfig.UI_ArmedBandit.UserControlColorBase;
-            ProgramData.UIArmedBandit.UserControlColorError = ProgramData.AppConfig.UI_ArmedBandit.UserControlColorError;
-            ProgramData.UIArmedBandit.UserControlColorInformation = ProgramData.AppConfig.UI_ArmedBandit.UserControlColorInformation;
-            ProgramData.UIArmedBandit.UserControlColorSuccess = ProgramData.AppConfig.UI_ArmedBandit.UserControlColorSuccess;
-            fetch(false, false);
-
-            // After that fetch, the list is rebuilt from the full template set, so at load the
-            // grid shows every template with no group filter.
-            ListvSMSPattern = ProgramData.access.FillSMSPattern();
-
-            AListViewSMSPattern = new Fennotro8BindingList<clsViewSMSPattern>(ListvSMSPattern);
-            lblSearch.DataBindings.Clear();
-            lblSearch.DataBindings.Add("text", AListViewSMSPattern, "Count", true);
-
-            fennotro8DataGridView1.DataSource = AListViewSMSPattern;
-            txtGroupID.SelectAll();
-        }
 
 
         private void DefineKey()
@@ -723,17 +700,6 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         }
 
 
-        private void DoDown()
-        {
-            if (fennotro8DataGridView1.Rows.Count > 0)
-            {
-                fennotro8DataGridView1.CurrentCell = fennotro8DataGridView1.Rows[fennotro8DataGridView1.Rows.Count - 1].Cells["Title"];
-            }
-            else
-            {
-                new frmMessege(ProgramData.UIArmedBandit).Show();
-            }
-        }
 
 
 

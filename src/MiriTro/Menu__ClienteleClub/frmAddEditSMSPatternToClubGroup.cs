@@ -278,6 +278,9 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             }
         }
 
+        private void DefaultValue()
+        {
+        }
 
         void DoExit_Cancel()
         {
@@ -300,6 +303,10 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             SendKeys.Send("{Tab}");
         }
 
+        void DoDown()
+        {
+            SendKeys.Send("{Tab}");
+        }
 
         void DoUp()
         {

@@ -12,15 +12,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 this.DoEnter();
             }
         }
-        private void DefaultValue()
-        {
-        }
         void DefineKey()
         {
-        }
-        void DoDown()
-        {
-            SendKeys.Send("{Tab}");
         }
     }
 }
