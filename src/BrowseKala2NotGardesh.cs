@@ -5,7 +5,6 @@ namespace Elsanex
     using System;
     using System.Windows.Forms;
 
-    using Elsanex.Controls;
     using Elsanex.DataSets;
     using Elsanex.Reports;
     using AccessApplication;
@@ -17,7 +16,6 @@ namespace Elsanex
     using Elsanex.Classes;
     using System.Linq;
     using System.Linq.Expressions;
-    using KTypeSanad = clsSanadDocument.ENum_KTypeSanad;
 
 
     using Classes;

@@ -141,7 +141,7 @@ namespace Elsanex
             FormState = pFormState;
             // Uses the caller's context when one is given, otherwise opens a new one. TblDB points
             // to the same context, so SetGrid queries it.
-            db = (pdb == null) ? new LinqDataBaseDataContext(GetDataBaseConnetionString()) : pdb;
+            db = (pdb == null) ? new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString) : pdb;
             TblDB = db;
             SetRunnerAccess();
             // The base keys are set first so that the local DefineKey can then replace the Enter
@@ -477,7 +477,7 @@ namespace Elsanex
             if (this.grdSMSTemplate.CurrentRow != null)
                 rowid = this.grdSMSTemplate.CurrentRow.RowIndex;
 
-            this.db = new LinqDataBaseDataContext(this.CurrentUser.Sal, this.CurrentUser.Ostan, this.ESetrr.EIsArchive);
+            this.db = new LinqDataBaseDataContext();
             
             // The sort key is a constant, so no column sets the row order.
             var query = db.viewSMSTemplate.OrderBy(Enredis => false);

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using System.Linq.Expressions;
 using Utilities;
 using DataBaseControlers;
-using NewUserControl;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using UserControls;
-using NewElsanex.UserControls;
 namespace Elsanex
 {
     public class Browse_PorsantPattern : Amin8Form
@@ -30,7 +28,7 @@ namespace Elsanex
 
         public Browse_PorsantPattern(EnSetrr pESetrr, user PCurrentUser, FormState pformState, LinqDataBaseDataContext pdb = null)
         {
-            if (pdb == null) pdb = Shared.GetDb();
+            if (pdb == null) pdb = new LinqDataBaseDataContext();
             InitializeComponent();
             this.grdPorsantPattern.ApplyThemeOnGrid(dbAccess.mySetting);
             this.grpAll.ApplyThemeOnPanel(dbAccess.mySetting);

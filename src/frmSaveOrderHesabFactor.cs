@@ -5,13 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Elsanex;
 using Elsanex.Properties;
+using Elsanex.IxlaFen.POS;
 using clsDataBase;
 using DataBaseControlers;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using mMsg;
-using mProject;
-using mTools;
 using Microsoft.Reporting.WinForms;
 using POS_PC;
 using ServiceControlers;
@@ -20,7 +18,6 @@ using Utilities;
 using ReportParameter = Microsoft.Reporting.WinForms.ReportParameter;
 using Utilities;
 using DataBaseControlers;
-using clsReport;
 
 namespace Elsanex
 {
@@ -160,7 +157,7 @@ namespace Elsanex
                     txtHesabPos.Tag = ResultPayment.PanNumber.Trim() + "-" + CurrentUser.CodeSrerForosh.ToString();
                     labNameHesabPos.Text = ResultPayment.PosName.Trim();
                     txtHesabPos.Text = StrLib.DoShowPOSCode(txtHesabPos.Tag.ToString(), 20);
-                    mablagPos = ResultPayment.Amount;
+                    mablagPos = (long)ResultPayment.Amount;
                     txtMablagPos.Text = StrLib.FormatingRial(mablagPos);
                 }
                 else

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
-using MainClass;
 using System.Data.SqlClient;
 using DataBaseControlers.Class.F_AnbarRang;
 using Utilities;
@@ -682,7 +681,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
         /// </summary>
         private void setMaxID()
         {
-            DataBaseControlers.Amin8DataClassesDataContext objDc = new Amin8DataClassesDataContext();
+            DataBaseControlers.LinqDataBaseDataContext objDc = new LinqDataBaseDataContext();
             using (SqlConnection sqlConnection1 = new SqlConnection(objDc.Connection.ConnectionString))
             {
                 SqlCommand cmd = new SqlCommand();

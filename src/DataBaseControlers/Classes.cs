@@ -1,0 +1,601 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace DataBaseControlers
+{
+    public partial class AdminTools
+    {
+    }
+
+    public partial class AppSetting
+    {
+        public static int AgsatDarDay { get; set; }
+        public static int AgsatDarVamDay { get; set; }
+        public static int AgsatParDay { get; set; }
+        public static int AgsatParVamDay { get; set; }
+        public static bool AlarmBachNumber { get; set; }
+        public static string AlarmBirthDate { get; set; }
+        public static bool AlarmFakturModat { get; set; }
+        public static string AlarmSpouseBirthDate { get; set; }
+        public static decimal BebexPrice { get; set; }
+        public static string BirthDate { get; set; }
+        public static int ChekDarDay { get; set; }
+        public static int ChekParDay { get; set; }
+        public static string CompanyName { get; set; }
+        public static bool IsArzeshAfzoodeActive { get; set; }
+        public static decimal PriceBuyForbite { get; set; }
+        public static decimal PriceSaleForbite { get; set; }
+        public static int RuzModatFactor { get; set; }
+        public static bool ShowSefaresh { get; set; }
+        public static string SpouseBirthDate { get; set; }
+        public static bool UseVolumeLicense { get; set; }
+    }
+
+    public partial class ArrayEndOfGrid
+    {
+        public bool IsNumberRow { get; set; }
+        public string Key { get; set; }
+        public string ValueType { get; set; }
+    }
+
+    public partial class BasicInfoController
+    {
+        public static string EnBasicInfoTable { get; set; }
+    }
+
+    public partial class BrowseSumTedadGroupByKalaDAL
+    {
+    }
+
+    public enum ButtonGradientColor
+    {
+        Start
+    }
+
+    public partial class ClassLibrary1
+    {
+        public static string DebugMemory { get; set; }
+        public static string DesktopAlert { get; set; }
+    }
+
+    public partial class Class_All
+    {
+    }
+
+    public partial class ClsViewReportSellVisitor
+    {
+        public string cName { get; set; }
+        public string GlGroupName { get; set; }
+    }
+
+    public partial class ClsViewStore
+    {
+        public long ID { get; set; }
+    }
+
+    public partial class Constants
+    {
+        public string BusinessUtilities { get; set; }
+        public string ClsMessage { get; set; }
+        public string ClsParamUtilitis { get; set; }
+        public string ClsUtilitis { get; set; }
+        public string factorType { get; set; }
+        public static string CodeColumn { get; set; }
+        public static string factorTitle { get; set; }
+        public static string KeyCtrl { get; set; }
+        public static string ListMetod { get; set; }
+    }
+
+    public partial class DBSelectContext
+    {
+    }
+
+    public partial class DataBaseUtilities
+    {
+    }
+
+    public partial class DataBaseWorker
+    {
+        public string ErrorMessage { get; set; }
+        public bool IsError { get; set; }
+    }
+
+    public partial class DataSet1
+    {
+        public string Tables { get; set; }
+    }
+
+    public partial class DevexpressControler
+    {
+    }
+
+    public enum EnFormState
+    {
+        None
+    }
+
+    public partial class FormController
+    {
+    }
+
+    public partial class ItemInfo
+    {
+    }
+
+    public enum LevelAfloatType
+    {
+        KalaMostaghim
+    }
+
+    public partial class Library
+    {
+        public static string Messages { get; set; }
+    }
+
+    public enum ListComboCode
+    {
+        OperationMojodi, TypePrice
+    }
+
+    public partial class MbtnShowPic
+    {
+        public static string Tag { get; set; }
+        public static bool Visible { get; set; }
+    }
+
+    public partial class Messages
+    {
+        public string AminMessages { get; set; }
+        public string Forms { get; set; }
+        public string IconType { get; set; }
+        public static string CurrentLanguageValues { get; set; }
+        public static string ErrorMessages { get; set; }
+        public static string FMessageInfo { get; set; }
+        public static string MyMessageBox { get; set; }
+        public static string QuestionMessage { get; set; }
+    }
+
+    public partial class ParamAccess
+    {
+        public static string CompanyName { get; set; }
+    }
+
+    public enum ParametersName
+    {
+        BranchID, CompanyID, CurrentDate, MyLang, Time, TimeTo, WorkStationID
+    }
+
+    public partial class SendEvent
+    {
+    }
+
+    public partial class Server
+    {
+        public static string CurrentComLangKey { get; set; }
+    }
+
+    public partial class SetrrDataBase
+    {
+    }
+
+    public partial class StaticListDocType
+    {
+        public static string EnumDocTypeName { get; set; }
+    }
+
+    public partial class TableColumnSetting
+    {
+        public string __ColumnName { get; set; }
+        public string _DBColumnDesc { get; set; }
+        public string _DBColumnName { get; set; }
+        public string ColumnName { get; set; }
+        public string DataType { get; set; }
+        public string DefaultValueInImport { get; set; }
+        public string DisplayName { get; set; }
+        public string ImportColumnSetting { get; set; }
+        public string IsNullable { get; set; }
+        public long KID { get; set; }
+        public string Properties { get; set; }
+        public string TableColumnSettingID { get; set; }
+        public string TableName { get; set; }
+    }
+
+    public partial class Utility
+    {
+        public static bool CheckCoReportInCode { get; set; }
+        public static string DgvFormatCurrency { get; set; }
+        public static string FieldNameCmNorRep { get; set; }
+        public static string PG_BrowseSs { get; set; }
+    }
+
+    public partial class WorkFlowRule
+    {
+        public string Report_users { get; set; }
+    }
+
+    public partial class _parameter
+    {
+        public long ID { get; set; }
+        public string Month { get; set; }
+        public string ParameterName { get; set; }
+        public bool ParameterSelect { get; set; }
+        public string Parent { get; set; }
+        public string Year { get; set; }
+    }
+
+    public partial class _personalmonth
+    {
+        public string _DBStatus { get; set; }
+        public int Month { get; set; }
+        public decimal PersonalAmount1 { get; set; }
+        public decimal PersonalAmount10 { get; set; }
+        public decimal PersonalAmount2 { get; set; }
+        public decimal PersonalAmount3 { get; set; }
+        public decimal PersonalAmount4 { get; set; }
+        public decimal PersonalAmount7 { get; set; }
+        public decimal PersonalAmount8 { get; set; }
+        public decimal PersonalAmount9 { get; set; }
+        public int PersonalId { get; set; }
+        public int Year { get; set; }
+    }
+
+    public partial class clsAccess
+    {
+    }
+
+    public partial class clsBrow
+    {
+    }
+
+    public partial class clsBugTracer
+    {
+    }
+
+    public partial class clsCBO
+    {
+        public long LeafId { get; set; }
+    }
+
+    public partial class clsChangeSave
+    {
+    }
+
+    public partial class clsChek
+    {
+        public partial class EnDBErrChek { }
+    }
+
+    public partial class clsClassIncDecAsasiAutomaticDocHeader
+    {
+    }
+
+    public partial class clsCls
+    {
+    }
+
+    public partial class clsColumnProperty
+    {
+    }
+
+    public partial class clsCommonEnum
+    {
+        public static string enuSubSystem { get; set; }
+    }
+
+    public enum clsCompare
+    {
+        Greater
+    }
+
+    public partial class clsConPhrmStatic
+    {
+    }
+
+    public partial class clsConstants
+    {
+        public static string DatabaseType { get; set; }
+    }
+
+    public partial class clsConvertor
+    {
+    }
+
+    public partial class clsCostMahsolats
+    {
+    }
+
+    public partial class clsCostPlan
+    {
+    }
+
+    public partial class clsDAL
+    {
+    }
+
+    public partial class clsData
+    {
+    }
+
+    public partial class clsDataAndSetting
+    {
+    }
+
+    public partial class clsDataGridViewSetting
+    {
+    }
+
+    public partial class clsDataGrideViewRenderer
+    {
+    }
+
+    public partial class clsDatabase
+    {
+    }
+
+    public partial class clsDefine
+    {
+    }
+
+    public partial class clsDirectory
+    {
+    }
+
+    public partial class clsDravirix
+    {
+    }
+
+    public partial class clsDynamicProperty
+    {
+    }
+
+    public partial class clsEnumUti
+    {
+    }
+
+    public partial class clsEshterak
+    {
+    }
+
+    public partial class clsExQuery
+    {
+        public string StrQuery { get; set; }
+    }
+
+    public partial class clsFennotroLock
+    {
+    }
+
+    public partial class clsFilterExpression
+    {
+    }
+
+    public partial class clsGalvazo
+    {
+    }
+
+    public partial class clsGeneral
+    {
+    }
+
+    public partial class clsGetPrice
+    {
+    }
+
+    public partial class clsHelper
+    {
+    }
+
+    public partial class clsInitialization
+    {
+    }
+
+    public partial class clsKala
+    {
+    }
+
+    public partial class clsKol
+    {
+        public string Code { get; set; }
+        public int Id { get; set; }
+        public int LevelAfloatID1 { get; set; }
+        public int LevelAfloatID2 { get; set; }
+        public int LevelAfloatID3 { get; set; }
+        public string MahHesab { get; set; }
+        public bool Mali { get; set; }
+        public string Onvan { get; set; }
+        public int OwnerKol { get; set; }
+        public int OwnerN { get; set; }
+        public long Saghf_Etbar { get; set; }
+        public long Saghf_EtbarMojoodi { get; set; }
+        public int TypeClass { get; set; }
+    }
+
+    public partial class clsList
+    {
+    }
+
+    public partial class clsLog
+    {
+    }
+
+    public partial class clsMahiat
+    {
+    }
+
+    public partial class clsMainMenu
+    {
+        public static string FromOutCurrentUsers { get; set; }
+        public static bool IsDoingSaveInClose { get; set; }
+    }
+
+    public partial class clsMassageBox
+    {
+        public static string DialogResult { get; set; }
+    }
+
+    public partial class clsMessageBoxHolder
+    {
+    }
+
+    public partial class clsMessageBoxHolders
+    {
+    }
+
+    public partial class clsMethodCaller
+    {
+    }
+
+    public partial class clsMojoodySetrresh
+    {
+    }
+
+    public partial class clsN
+    {
+        public int MapId { get; set; }
+    }
+
+    public partial class clsNoticeBoard
+    {
+        public int CountUserSee { get; set; }
+        public string Date { get; set; }
+        public string Deactive { get; set; }
+        public string File_ID_Attach { get; set; }
+        public string Message { get; set; }
+        public long NoticeBoard_ID { get; set; }
+        public long Owner_ID { get; set; }
+        public int radif { get; set; }
+        public string Roles { get; set; }
+        public string Subject { get; set; }
+        public string Time { get; set; }
+        public string User_ID_Sabt { get; set; }
+        public string UserRoleName_Sabt { get; set; }
+    }
+
+    public partial class clsOk_Cancel
+    {
+    }
+
+    public partial class clsOrders
+    {
+        public string CodeCharge { get; set; }
+        public string CodeHesabCustomer { get; set; }
+        public string CodeTafsiliPerson { get; set; }
+        public decimal dberrRoundDarsad { get; set; }
+        public string dberrRoundFactor { get; set; }
+        public long pric_count { get; set; }
+        public long PricRound { get; set; }
+        public long sum_price { get; set; }
+    }
+
+    public partial class clsOut<T>
+    {
+        public string Mt { get; set; }
+        public string Result { get; set; }
+        public string Status { get; set; }
+    }
+
+    public partial class clsPic
+    {
+        public static string ArrowRight32 { get; set; }
+        public static string Exit32 { get; set; }
+        public static string PayPrint32 { get; set; }
+    }
+
+    public partial class clsPrint
+    {
+        public string PrintViewer { get; set; }
+    }
+
+    public partial class clsPrintController
+    {
+    }
+
+    public partial class clsPublic
+    {
+    }
+
+    public partial class clsReportKhalaseKharidForoush
+    {
+    }
+
+    public partial class clsRooz
+    {
+    }
+
+    public partial class clsSMS
+    {
+        public string clsSMSPattern { get; set; }
+        public static string sample { get; set; }
+        public static string sampleAfter { get; set; }
+        public static string sampleBefroe { get; set; }
+        public static string TagMatchEvaluator { get; set; }
+    }
+
+    public partial class clsSearch
+    {
+        public string ControlerFilterOn { get; set; }
+    }
+
+    public partial class clsSelection
+    {
+        public static string SelectAll { get; set; }
+        public static int SelectRow { get; set; }
+        public static string UnSelectAll { get; set; }
+    }
+
+    public partial class clsSendEMmail
+    {
+        public string attachement { get; set; }
+        public string Body { get; set; }
+        public string From { get; set; }
+        public string lstcnf { get; set; }
+        public string Subject { get; set; }
+        public string To { get; set; }
+    }
+
+    public partial class clsShortcutKey
+    {
+    }
+
+    public partial class clsShowMessage
+    {
+        public string DoExit { get; set; }
+        public string DoNext { get; set; }
+        public string DoPre { get; set; }
+        public string ListMessage { get; set; }
+        public static string EnDeliveryMessage { get; set; }
+        public static string EnMessage { get; set; }
+    }
+
+    public partial class clsStringFormating
+    {
+    }
+
+    public partial class clsTagFilter
+    {
+        public partial class clsTagFilterAnbar { }
+    }
+
+    public partial class clsTransaction
+    {
+    }
+
+    public partial class clsUserController
+    {
+        public static bool CheckFilterAs { get; set; }
+    }
+
+    public partial class clsValidateNumTel
+    {
+    }
+
+    public partial class clsValidationControles
+    {
+        public static string ValidationControles { get; set; }
+    }
+
+    public partial class clsWhereFields
+    {
+    }
+}
