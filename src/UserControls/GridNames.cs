@@ -46,6 +46,46 @@ namespace Elsanex
             return CurrentRow.Index + 1 < Rows.Count ? Rows[CurrentRow.Index + 1] : CurrentRow;
         }
 
+        /// <summary>The number of rows with data (the new-row line not counted).</summary>
+        public int RowsCount()
+        {
+            return Rows.Count - (AllowUserToAddRows && Rows.Count > 0 ? 1 : 0);
+        }
+
+        /// <summary>The index of the current row (-1 when there is none); setting it moves to that row.</summary>
+        public int CurrentRowIndex
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstShownColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The width the shown columns and the row headers take.</summary>
+        public int TotalWidth
+        {
+            get { return Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + (RowHeadersVisible ? RowHeadersWidth : 0); }
+        }
+
+        /// <summary>Moves the focus to the grid, on its first cell when none is current.</summary>
+        public void SetFocus()
+        {
+            Focus();
+            if (CurrentCell == null && Rows.Count > 0 && FirstShownColumn() >= 0)
+                CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        private int FirstShownColumn()
+        {
+            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return first == null ? -1 : first.Index;
+        }
+
         public void GoFirst()
         {
             GoTo(0);
@@ -66,14 +106,7 @@ namespace Elsanex
         {
             if (rowIndex < 0 || rowIndex >= Rows.Count)
                 return;
-            int column = CurrentCell != null ? CurrentCell.ColumnIndex : -1;
-            if (column < 0 || !Columns[column].Visible)
-            {
-                column = -1;
-                foreach (DataGridViewColumn c in Columns)
-                    if (c.Visible && (column < 0 || c.DisplayIndex < Columns[column].DisplayIndex))
-                        column = c.Index;
-            }
+            int column = CurrentCell != null && Columns[CurrentCell.ColumnIndex].Visible ? CurrentCell.ColumnIndex : FirstShownColumn();
             if (column >= 0)
                 CurrentCell = Rows[rowIndex].Cells[column];
         }
@@ -81,6 +114,46 @@ namespace Elsanex
 
     public partial class Fennotro8DataGridView : DataGridView
     {
+
+        /// <summary>The number of rows with data (the new-row line not counted).</summary>
+        public int RowsCount()
+        {
+            return Rows.Count - (AllowUserToAddRows && Rows.Count > 0 ? 1 : 0);
+        }
+
+        /// <summary>The index of the current row (-1 when there is none); setting it moves to that row.</summary>
+        public int CurrentRowIndex
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstShownColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The width the shown columns and the row headers take.</summary>
+        public int TotalWidth
+        {
+            get { return Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + (RowHeadersVisible ? RowHeadersWidth : 0); }
+        }
+
+        /// <summary>Moves the focus to the grid, on its first cell when none is current.</summary>
+        public void SetFocus()
+        {
+            Focus();
+            if (CurrentCell == null && Rows.Count > 0 && FirstShownColumn() >= 0)
+                CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        private int FirstShownColumn()
+        {
+            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return first == null ? -1 : first.Index;
+        }
     }
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView
