@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -80,6 +83,20 @@ namespace Elsanex
                 CurrentCell = Rows[0].Cells[FirstShownColumn()];
         }
 
+        /// <summary>The rows' items of that type that match, in the order the grid shows them.</summary>
+        public List<T> GetSelectedRows<T>(Func<T, bool> match)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().Where(match).ToList();
+        }
+
+        /// <summary>Adds a text column that shows the property of that name.</summary>
+        public DataGridViewTextBoxColumn CreateTextBoxColumn(string name, int width)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name, Width = width };
+            Columns.Add(column);
+            return column;
+        }
+
         private int FirstShownColumn()
         {
             DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
@@ -147,6 +164,20 @@ namespace Elsanex
             Focus();
             if (CurrentCell == null && Rows.Count > 0 && FirstShownColumn() >= 0)
                 CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        /// <summary>The rows' items of that type that match, in the order the grid shows them.</summary>
+        public List<T> GetSelectedRows<T>(Func<T, bool> match)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().Where(match).ToList();
+        }
+
+        /// <summary>Adds a text column that shows the property of that name.</summary>
+        public DataGridViewTextBoxColumn CreateTextBoxColumn(string name, int width)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name, Width = width };
+            Columns.Add(column);
+            return column;
         }
 
         private int FirstShownColumn()
