@@ -277,6 +277,9 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             }
         }
 
+        private void DefaultValue()
+        {
+        }
 
         void DoExit_Cancel()
         {
@@ -299,6 +302,10 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             SendKeys.Send("{Tab}");
         }
 
+        void DoDown()
+        {
+            SendKeys.Send("{Tab}");
+        }
 
         void DoUp()
         {
