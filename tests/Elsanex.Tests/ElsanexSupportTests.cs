@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Elsanex.IxlaFen.POS;
@@ -91,6 +93,36 @@ namespace Elsanex.Tests
                 Assert.True(plain.Press(Keys.Escape));
             }
             Assert.Equal("next,exit,", ran);
+        }
+
+        private class Placed
+        {
+            public TempControlLocation Location { get; set; }
+        }
+
+        private class GridRow : ITypeDescriptorContext
+        {
+            public PropertyDescriptor PropertyDescriptor { get; set; }
+            public IContainer Container => null;
+            public object Instance => null;
+            public void OnComponentChanged() { }
+            public bool OnComponentChanging() => true;
+            public object GetService(Type serviceType) => null;
+        }
+
+        [Fact]
+        public void TemplateSizesAndPlacesAreEditedAsTwoNumbersInThePropertyGrid()
+        {
+            TypeConverter converter = TypeDescriptor.GetConverter(typeof(TempControlLocation));
+            Assert.IsType<TempControlLocationConverter>(converter);
+            Assert.Equal("1.5; 2", converter.ConvertTo(null, CultureInfo.InvariantCulture, new TempControlLocation(1.5f, 2f), typeof(string)));
+            Assert.Equal("3; 4.25", TypeDescriptor.GetConverter(typeof(TempControlSize)).ConvertTo(null, CultureInfo.InvariantCulture, new TempControlSize(3f, 4.25f), typeof(string)));
+
+            var row = new GridRow { PropertyDescriptor = TypeDescriptor.GetProperties(typeof(Placed))["Location"] };
+            var typed = (TempControlLocation)converter.ConvertFrom(row, CultureInfo.InvariantCulture, " 7 ; 8.5");
+            Assert.Equal(7f, typed.X);
+            Assert.Equal(8.5f, typed.Y);
+            Assert.Throws<FormatException>(() => converter.ConvertFrom(row, CultureInfo.InvariantCulture, "7"));
         }
     }
 }
