@@ -3,6 +3,8 @@ namespace Elsanex
     /// <summary>The kind of values a chart field's column holds.</summary>
     public enum ColumnType
     {
-        General
+        General,
+        /// <summary>Numbers: typed digits show as Persian digits.</summary>
+        عددی
     }
 }

@@ -138,6 +138,26 @@ namespace Utilities
             Visible = visibility != AttColumn.cNotVisble; Position = (int)position; Attributes = new[] { visibility, position, kind, widthUnit };
         }
 
+        /// <summary>The settings the grid reads but the user can't change: kind, edit rights and a value range shown as 1/0.</summary>
+        public class NonChangingParameters
+        {
+            private readonly ClsColumnProperties owner;
+
+            internal NonChangingParameters(ClsColumnProperties owner) { this.owner = owner; }
+
+            public string ColumnName => owner.Name;
+            public int IndexColumn => owner.Index;
+            public Elsanex.ColumnType ColumnType { get; set; }
+            public bool Changable { get; set; } = true;
+            public bool ListColumnBetween { get; set; }
+            public decimal StartRange { get; set; }
+            public decimal EndRange { get; set; }
+        }
+
+        private NonChangingParameters nonChangParameters;
+
+        public NonChangingParameters NonChangParameters => nonChangParameters ?? (nonChangParameters = new NonChangingParameters(this));
+
         // ---- one setting under the names the screens give it ----
         public string Name { get => _name; set { _name = value ?? ""; if (column != null) column.Name = _name; } }
         public string name { get => Name; set => Name = value; }

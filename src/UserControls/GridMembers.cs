@@ -1,0 +1,317 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using UserControls;
+using Utilities;
+using Excel = Microsoft.Office.Interop.Excel;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace Elsanex
+{
+    // Members of the program's grids that work on the grids' own fields: construction, styles, the
+    // search (F8), the selection of rows by key (Ctrl+Space), the list-change call and the export.
+    public partial class NewFennotro8DataGridView
+    {
+        public NewFennotro8DataGridView()
+        {
+            InitializeComponent();
+            SetDefaultStyles();
+        }
+
+        /// <summary>The looks the grid starts with: cells, column and row headers and the selected rows.</summary>
+        private void SetDefaultStyles()
+        {
+            if (a_DefaultCellStyle == null)
+                a_DefaultCellStyle = new DataGridViewCellStyle { BackColor = Color.White, ForeColor = Color.Black, SelectionBackColor = Color.FromArgb(200, 221, 237), SelectionForeColor = Color.Black, Font = Font };
+            if (r_DefaultCellStyle == null)
+                r_DefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.FromArgb(62, 96, 145), ForeColor = Color.White, Font = Font, WrapMode = DataGridViewTriState.True };
+            if (RTDefaultCellStyle == null)
+                RTDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.WhiteSmoke, Font = Font };
+            if (CHDefaultCellStyle == null)
+                CHDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter };
+            if (m_selectCellStyle == null)
+                m_selectCellStyle = new DataGridViewCellStyle();
+            m_selectCellStyle.BackColor = Color.FromArgb(200, 221, 237);
+            SelectSeceltionBackColor = m_selectCellStyle.BackColor;
+            _DefaultBackColor = a_DefaultCellStyle.BackColor;
+            if (_SelectedForColored.IsEmpty)
+                _SelectedForColored = Color.Black;
+            if (RowSelected == null)
+                RowSelected = new ArrayList();
+        }
+
+        /// <summary>
+        /// Takes the screen's use and user for the grid (the user's settings and the export title go by
+        /// them) and puts the grid's looks on; SetDefault first sets the looks back to the defaults.
+        /// </summary>
+        public void GridSetStyles(EnSetrr? pESetrr, user pCurrentUser, bool SetDefault = true)
+        {
+            if (pESetrr.HasValue)
+                _ESetrr = pESetrr.Value;
+            if (pCurrentUser != null)
+                _currentUser = pCurrentUser;
+            if (SetDefault)
+                SetDefaultStyles();
+            EnableHeadersVisualStyles = false;
+            DefaultCellStyle = a_DefaultCellStyle;
+            ColumnHeadersDefaultCellStyle = r_DefaultCellStyle;
+            RowHeadersDefaultCellStyle = RTDefaultCellStyle;
+        }
+
+        /// <summary>What the grid is given to search on: per column the text sought, the column, where the
+        /// text may stand (anyplace, frontend, midfrontend) and the column's kind; ctl shows the search.</summary>
+        public void AddSearchData(string[] pcol_text, string[] pcol_name, string[] pcol_default, string[] pcol_Type, Control ctl = null, bool pDoSearch = false, bool pDateYaer4Char = false)
+        {
+            col_text = pcol_text;
+            col_name = pcol_name;
+            col_default = pcol_default;
+            col_Type = pcol_Type;
+            if (ctl != null)
+                m_lblSearch = ctl;
+            if (pDoSearch)
+                SearchF8();
+        }
+
+        /// <summary>Builds the search from the texts given per column, ANDed with the default filter, and shows the rows that match.</summary>
+        public void SearchF8()
+        {
+            if (col_text == null)
+                return;
+            m_searchExpr = GridSearch.Build(col_text, col_name, col_default, col_Type, defaultFilter);
+            DoSearching();
+        }
+
+        /// <summary>Shows again only the rows that the last search found.</summary>
+        public void DoSearching()
+        {
+            GridSearch.Apply(DataSource, m_searchExpr);
+            if (m_lblSearch != null)
+                m_lblSearch.Text = string.IsNullOrEmpty(m_searchExpr) ? "<<بدون جستجو>>" : "جستجو بر فیلد ها : " + m_searchExpr;
+        }
+
+        /// <summary>Tells the screen that the grid's rows changed, so that it shows its sums anew.</summary>
+        private void DoDVListChang(EnGridSummaryCall CallAs)
+        {
+            OnListChanged?.Invoke(CallAs);
+        }
+
+        /// <summary>Selects the current row by its key (setKey) or takes it out of the selection, and
+        /// moves on; true when the row is now selected.</summary>
+        internal bool selectRow(bool goNext = true)
+        {
+            if (CurrentRow == null || string.IsNullOrEmpty(Key) || !Columns.Contains(Key))
+                return true;
+            if (RowSelected == null)
+                RowSelected = new ArrayList();
+            DataGridViewRow row = CurrentRow;
+            string keyValue = Convert.ToString(row.Cells[Key].Value);
+            if (keyValue == "")
+                return true;
+            bool selected = !RowSelected.Contains(keyValue);
+            if (selected)
+                RowSelected.Add(keyValue);
+            else
+                RowSelected.Remove(keyValue);
+            row.DefaultCellStyle.BackColor = selected ? SelectSeceltionBackColor : BackColor;
+            row.DefaultCellStyle.ForeColor = selected ? SelectedForColored : ForeColor;
+            if (goNext && row.Index + 1 < Rows.Count && CurrentCell != null)
+                CurrentCell = Rows[row.Index + 1].Cells[CurrentCell.ColumnIndex];
+            return selected;
+        }
+
+        /// <summary>Notes a 0 or a point typed in a cell's editing box, which the price keys read.</summary>
+        private void Control_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            NumberEntered = e.KeyChar == '0';
+            PointEntered = e.KeyChar == '.';
+            BackEntered = false;
+            DelEntered = false;
+        }
+
+        /// <summary>Writes the shown columns and rows to an Excel file (named after the title, in the temporary folder).</summary>
+        public bool ExportToExcel(string Title = "")
+        {
+            return GridExport.ToExcel(this, GridExport.FileName(this, Title, ".xlsx")) != null;
+        }
+
+        /// <summary>Writes the shown columns and rows as a table to a Word file.</summary>
+        public bool ExportToWord(string Title = "")
+        {
+            return GridExport.ToWord(this, GridExport.FileName(this, Title, ".docx")) != null;
+        }
+
+        /// <summary>The window where the user shows or hides the grid's columns.</summary>
+        public void ShowGridViewSettingForm()
+        {
+            using (var selector = new DataGridViewColumnSelector(Columns))
+                selector.ShowDialog(FindForm());
+        }
+    }
+
+    public partial class Fennotro8DataGridView
+    {
+        public Fennotro8DataGridView()
+        {
+            InitializeComponent();
+        }
+    }
+
+    public static partial class clsCommon
+    {
+        /// <summary>The program's look for a grid: right to left, the headers in the grid's own colours.</summary>
+        public static void SetStyleDataGridView(DataGridView grid)
+        {
+            grid.RightToLeft = RightToLeft.Yes;
+            grid.EnableHeadersVisualStyles = false;
+        }
+    }
+}
+
+namespace UserControls
+{
+    /// <summary>The row filter (DataView.RowFilter syntax) that the grids' search builds, and where it is applied.</summary>
+    public static class GridSearch
+    {
+        /// <summary>
+        /// One condition per column whose text is not empty: text columns match with LIKE ('*' is any text;
+        /// "frontend" matches the start, else anywhere), number columns by value, dates by their start.
+        /// The conditions and the default filter are joined with AND.
+        /// </summary>
+        public static string Build(string[] texts, string[] names, string[] places, string[] types, string defaultFilter)
+        {
+            var parts = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < texts.Length; i++)
+            {
+                string text = texts[i];
+                if (string.IsNullOrWhiteSpace(text) || names == null || i >= names.Length)
+                    continue;
+                string column = "[" + names[i] + "]";
+                string type = types != null && i < types.Length && types[i] != null ? types[i].ToLowerInvariant() : "string";
+                string place = places != null && i < places.Length && places[i] != null ? places[i].ToLowerInvariant() : "";
+                decimal number;
+                switch (type)
+                {
+                    case "int":
+                    case "long":
+                    case "byte":
+                    case "numeric":
+                    case "decimal":
+                        if (decimal.TryParse(text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out number))
+                            parts.Add(column + " = " + number.ToString(CultureInfo.InvariantCulture));
+                        break;
+                    case "date":
+                        parts.Add("CONVERT(" + column + ", 'System.String') LIKE '" + Quote(text.Trim()) + "%'");
+                        break;
+                    case "string":
+                        string pattern = Quote(text.Trim()).Replace('*', '%');
+                        parts.Add(column + " LIKE '" + (place == "frontend" ? "" : "%") + pattern + "%'");
+                        break;
+                }
+            }
+            if (!string.IsNullOrWhiteSpace(defaultFilter))
+                parts.Add("(" + defaultFilter + ")");
+            return string.Join(" AND ", parts);
+        }
+
+        /// <summary>Shows only the rows of the grid's source that match the filter (all rows for an empty one).</summary>
+        public static void Apply(object dataSource, string filter)
+        {
+            var view = dataSource as DataView ?? (dataSource as DataTable)?.DefaultView;
+            if (view != null)
+                view.RowFilter = filter ?? "";
+            else if (dataSource is BindingSource binding && binding.SupportsFiltering)
+                binding.Filter = filter;
+        }
+
+        private static string Quote(string text)
+        {
+            return text.Replace("'", "''").Replace("[", "[[]");
+        }
+    }
+
+    /// <summary>Writes a grid's shown columns and rows to Excel or Word files, through the Office automation.</summary>
+    public static class GridExport
+    {
+        public static string FileName(DataGridView grid, string title, string extension)
+        {
+            string name = string.IsNullOrWhiteSpace(title) ? grid.Name : title;
+            foreach (char c in Path.GetInvalidFileNameChars())
+                name = name.Replace(c, '_');
+            return Path.Combine(Path.GetTempPath(), (name == "" ? "Grid" : name) + extension);
+        }
+
+        private static DataGridViewColumn[] Shown(DataGridView grid)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
+        }
+
+        private static DataGridViewRow[] DataRows(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+        }
+
+        /// <summary>The header line, then one line per row with the cells as the grid shows them; the file's name, or null when it can't be written.</summary>
+        public static string ToExcel(DataGridView grid, string fileName)
+        {
+            var columns = Shown(grid);
+            var rows = DataRows(grid);
+            var excel = new Excel.Application();
+            try
+            {
+                Excel.Worksheet sheet = excel.Workbooks.Add().Worksheets[1];
+                for (int c = 0; c < columns.Length; c++)
+                {
+                    sheet.Cells[1, c + 1] = columns[c].HeaderText;
+                    for (int r = 0; r < rows.Length; r++)
+                        sheet.Cells[r + 2, c + 1] = rows[r].Cells[columns[c].Index].FormattedValue;
+                }
+                sheet.Parent.SaveAs(fileName);
+                return fileName;
+            }
+            catch (IOException)
+            {
+                return null;
+            }
+            finally
+            {
+                excel.Quit();
+            }
+        }
+
+        /// <summary>A table with the header line and the rows, as the grid shows them; the file's name, or null when it can't be written.</summary>
+        public static string ToWord(DataGridView grid, string fileName)
+        {
+            var columns = Shown(grid);
+            var rows = DataRows(grid);
+            var word = new Word.Application();
+            try
+            {
+                Word.Document document = word.Documents.Add();
+                Word.Table table = document.Tables.Add(document.Content, rows.Length + 1, Math.Max(columns.Length, 1));
+                for (int c = 0; c < columns.Length; c++)
+                {
+                    table.Cell(1, c + 1).Range.Text = columns[c].HeaderText;
+                    for (int r = 0; r < rows.Length; r++)
+                        table.Cell(r + 2, c + 1).Range.Text = Convert.ToString(rows[r].Cells[columns[c].Index].FormattedValue);
+                }
+                document.SaveAs(fileName);
+                return fileName;
+            }
+            catch (IOException)
+            {
+                return null;
+            }
+            finally
+            {
+                word.Quit();
+            }
+        }
+    }
+}
