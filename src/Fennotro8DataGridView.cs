@@ -110,22 +110,29 @@ namespace Elsanex
 
         internal void SetCurentCell(int rowNumber, string columnName = "")
         {
+            if (rowNumber < 0 || rowNumber >= Rows.Count) return;
+            DataGridViewColumn column = columnName != "" && Columns.Contains(columnName) ? Columns[columnName] : Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (column != null) CurrentCell = Rows[rowNumber].Cells[column.Index];
         }
 
         #region GPS
         internal void GoPrevious()
         {
+            SetCurentCell(CurrentRowIndex - 1, CurrentCell == null ? "" : CurrentCell.OwningColumn.Name);
         }
         internal void GoNext()
         {
+            SetCurentCell(CurrentRowIndex + 1, CurrentCell == null ? "" : CurrentCell.OwningColumn.Name);
         }
         #endregion
 
         public void GoFirst()
         {
+            SetCurentCell(0, CurrentCell == null ? "" : CurrentCell.OwningColumn.Name);
         }
         public void GoEnd()
         {
+            SetCurentCell(RowsCount() - 1, CurrentCell == null ? "" : CurrentCell.OwningColumn.Name);
         }
 
         private void SetProp()
@@ -151,20 +158,20 @@ namespace Elsanex
 
         public bool ExportToWord(bool OpenWord, String FullFileName)
         {
-            return true;
+            return UserControls.GridExport.ToWord(this, FullFileName) != null;
         }
         #endregion
 
         #region Excel
         public bool ExportToExcel(bool OpenExcel, String FullFileName)
         {
-            return true;
+            return UserControls.GridExport.ToExcel(this, FullFileName) != null;
         }
         #endregion
 
         private bool ColumnTypeIsGuid(string columnName)
         {
-            return true;
+            return Columns.Contains(columnName) && Columns[columnName].ValueType == typeof(Guid);
         }
         #endregion
 
@@ -196,6 +203,7 @@ namespace Elsanex
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
+            base.OnDataBindingComplete(e);
         }
 
 
@@ -209,6 +217,7 @@ namespace Elsanex
 
         protected override void OnEnter(EventArgs e)
         {
+            base.OnEnter(e);
         }
 
 
@@ -232,9 +241,11 @@ namespace Elsanex
         #region ToolStrip
         private void MenuItemExcel_Click(object sender, EventArgs e)
         {
+            DoExportToExcel();
         }
         private void MenuItemWord_Click(object sender, EventArgs e)
         {
+            DoExportToWord();
         }
         #endregion
 
@@ -259,9 +270,11 @@ namespace Elsanex
 
         internal void DoExportToExcel()
         {
+            ExportToExcel(true, UserControls.GridExport.FileName(this, "", ".xlsx"));
         }
         internal void DoExportToWord()
         {
+            ExportToWord(true, UserControls.GridExport.FileName(this, "", ".docx"));
         }
 
         #region Create Table

@@ -91,6 +91,10 @@ namespace Elsanex
         /// <summary>Shows again only the rows that the last search found.</summary>
         public void DoSearching()
         {
+            // A row in edit would stay in the view whatever the filter: the edit ends first.
+            EndEdit();
+            if (DataSource != null && BindingContext != null)
+                BindingContext[DataSource].EndCurrentEdit();
             GridSearch.Apply(DataSource, m_searchExpr);
             if (m_lblSearch != null)
                 m_lblSearch.Text = string.IsNullOrEmpty(m_searchExpr) ? "<<بدون جستجو>>" : "جستجو بر فیلد ها : " + m_searchExpr;
@@ -124,6 +128,157 @@ namespace Elsanex
             if (goNext && row.Index + 1 < Rows.Count && CurrentCell != null)
                 CurrentCell = Rows[row.Index + 1].Cells[CurrentCell.ColumnIndex];
             return selected;
+        }
+
+        /// <summary>The key under which a row is selected: its setKey cell, else its place in the grid.</summary>
+        private string RowKey(DataGridViewRow row)
+        {
+            return !string.IsNullOrEmpty(Key) && Columns.Contains(Key) ? Convert.ToString(row.Cells[Key].Value) : row.Index.ToString(CultureInfo.InvariantCulture);
+        }
+
+        private void SetRowSelected(DataGridViewRow row, bool selected)
+        {
+            if (RowSelected == null)
+                RowSelected = new ArrayList();
+            string key = RowKey(row);
+            if (selected && !RowSelected.Contains(key))
+                RowSelected.Add(key);
+            else if (!selected)
+                RowSelected.Remove(key);
+            row.DefaultCellStyle.BackColor = selected ? SelectSeceltionBackColor : BackColor;
+            row.DefaultCellStyle.ForeColor = selected ? SelectedForColored : ForeColor;
+        }
+
+        private System.Collections.Generic.IEnumerable<DataGridViewRow> DataRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+        }
+
+        /// <summary>Whether the row is among the rows selected by key.</summary>
+        public bool IsSelectedRow(int RowIndex)
+        {
+            return RowSelected != null && RowIndex >= 0 && RowIndex < Rows.Count && RowSelected.Contains(RowKey(Rows[RowIndex]));
+        }
+
+        /// <summary>Selects every row.</summary>
+        public void SelectAllRowMethod()
+        {
+            foreach (DataGridViewRow row in DataRows())
+                SetRowSelected(row, true);
+        }
+
+        /// <summary>Selects the rows that were not selected and unselects the others.</summary>
+        public void ReverseSelect()
+        {
+            foreach (DataGridViewRow row in DataRows())
+                SetRowSelected(row, !IsSelectedRow(row.Index));
+        }
+
+        /// <summary>Selects every row (Browse screens' name).</summary>
+        public void dgvSelectAll()
+        {
+            SelectAllRowMethod();
+        }
+
+        /// <summary>The indexes of the selected rows, in the grid's order; null when none is selected.</summary>
+        public System.Collections.Generic.List<int> dgvIndexSelectMore()
+        {
+            var indexes = DataRows().Where(r => IsSelectedRow(r.Index)).Select(r => r.Index).ToList();
+            return indexes.Count == 0 ? null : indexes;
+        }
+
+        /// <summary>How many rows are selected.</summary>
+        public int dgvCountSelectCurrentRow()
+        {
+            return DataRows().Count(r => IsSelectedRow(r.Index));
+        }
+
+        /// <summary>The item of the first selected row, else of the current row; null when there is none of that type.</summary>
+        public T GetFirstSelectedRecord<T>() where T : class
+        {
+            DataGridViewRow row = DataRows().FirstOrDefault(r => IsSelectedRow(r.Index)) ?? CurrentRow;
+            return row == null ? null : row.DataBoundItem as T;
+        }
+
+        /// <summary>The sum of a column's values over the rows the grid shows (empty cells count 0).</summary>
+        public object getSummaryValue(string ColumnName)
+        {
+            return GridSums.Sum(this, ColumnName);
+        }
+
+        /// <summary>The names of the columns whose settings ask for a sum.</summary>
+        public System.Collections.Generic.List<string> ColumnsToBeSummedCollection
+        {
+            get { return ListColumnProperties.Where(p => p.SummaryCall == EnSummaryCall.Sum).Select(p => p.Name).ToList(); }
+        }
+
+        /// <summary>The highest display place of the grid's columns (0 when it has none).</summary>
+        public int MaxColumnDisplayIndex
+        {
+            get { return Columns.Count == 0 ? 0 : Columns.Cast<DataGridViewColumn>().Max(c => c.DisplayIndex); }
+        }
+
+        private ColumnPropertiesCollection columnProperties;
+
+        /// <summary>The settings of the grid's columns: adding one adds its column to the grid, removing takes it out.</summary>
+        public ColumnPropertiesCollection ColumnProperties
+        {
+            get { return columnProperties ?? (columnProperties = new ColumnPropertiesCollection(this)); }
+        }
+
+        public class ColumnPropertiesCollection : System.Collections.ObjectModel.Collection<ClsColumnProperties>
+        {
+            private readonly NewFennotro8DataGridView grid;
+
+            internal ColumnPropertiesCollection(NewFennotro8DataGridView grid) { this.grid = grid; }
+
+            protected override void InsertItem(int index, ClsColumnProperties item)
+            {
+                base.InsertItem(index, item);
+                grid.ListColumnProperties.Add(item);
+                if (!grid.Columns.Contains(item.Column))
+                    grid.Columns.Add(item.Column);
+            }
+
+            protected override void RemoveItem(int index)
+            {
+                Forget(this[index]);
+                base.RemoveItem(index);
+            }
+
+            protected override void ClearItems()
+            {
+                foreach (ClsColumnProperties item in this)
+                    Forget(item);
+                base.ClearItems();
+            }
+
+            private void Forget(ClsColumnProperties item)
+            {
+                grid.ListColumnProperties.Remove(item);
+                if (grid.Columns.Contains(item.Column))
+                    grid.Columns.Remove(item.Column);
+            }
+        }
+
+        public void MoveFirst()
+        {
+            GoFirst();
+        }
+
+        public void MoveLast()
+        {
+            GoEnd();
+        }
+
+        public void MoveNext()
+        {
+            GoNext();
+        }
+
+        public void DoEnd()
+        {
+            GoEnd();
         }
 
         /// <summary>Notes a 0 or a point typed in a cell's editing box, which the price keys read.</summary>
@@ -161,6 +316,52 @@ namespace Elsanex
         {
             InitializeComponent();
         }
+
+        public void MoveFirst()
+        {
+            GoFirst();
+        }
+
+        public void MoveLast()
+        {
+            GoEnd();
+        }
+
+        public void MoveNext()
+        {
+            GoNext();
+        }
+
+        /// <summary>The column shown for the property: found by name or bound property, else added as a text column.</summary>
+        private DataGridViewColumn ColumnFor(string name)
+        {
+            DataGridViewColumn column = Columns.Contains(name) ? Columns[name] : Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == name);
+            return column ?? CreateTextBoxColumn(name, 100);
+        }
+
+        /// <summary>Gives the column of the property its caption and width.</summary>
+        public void setColData(string name, string headerText, int width)
+        {
+            DataGridViewColumn column = ColumnFor(name);
+            column.HeaderText = headerText;
+            column.Width = Math.Max(width, 2);
+        }
+
+        /// <summary>Shows or hides the column of the property.</summary>
+        public void setColVisible(string name, bool visible)
+        {
+            ColumnFor(name).Visible = visible;
+        }
+
+        /// <summary>The value of a row's cell as the type asked for; an empty cell gives the type's default.</summary>
+        public T ReadCell<T>(int rowIndex, string columnName)
+        {
+            object value = Rows[rowIndex].Cells[columnName].Value;
+            if (value == null || value is DBNull)
+                return default(T);
+            Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            return (T)Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+        }
     }
 
     public static partial class clsCommon
@@ -176,12 +377,35 @@ namespace Elsanex
 
 namespace UserControls
 {
+    /// <summary>The sums of a grid's columns over the rows it shows.</summary>
+    public static class GridSums
+    {
+        /// <summary>The sum of the column's values (by column name or bound property); empty and non-numeric cells count 0.</summary>
+        public static decimal Sum(DataGridView grid, string column)
+        {
+            DataGridViewColumn c = grid.Columns.Contains(column) ? grid.Columns[column]
+                : grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.DataPropertyName == column);
+            if (c == null)
+                return 0;
+            decimal sum = 0, value;
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                object cell = row.IsNewRow ? null : row.Cells[c.Index].Value;
+                if (cell == null || cell is DBNull)
+                    continue;
+                if (cell is IConvertible && decimal.TryParse(Convert.ToString(cell, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out value))
+                    sum += value;
+            }
+            return sum;
+        }
+    }
+
     /// <summary>The row filter (DataView.RowFilter syntax) that the grids' search builds, and where it is applied.</summary>
     public static class GridSearch
     {
         /// <summary>
-        /// One condition per column whose text is not empty: text columns match with LIKE ('*' is any text;
-        /// "frontend" matches the start, else anywhere), number columns by value, dates by their start.
+        /// One condition per column whose text is not empty: text columns match with LIKE ("frontend" at the
+        /// start, else anywhere; words split by '*' match if any does), number columns by value, dates by their start.
         /// The conditions and the default filter are joined with AND.
         /// </summary>
         public static string Build(string[] texts, string[] names, string[] places, string[] types, string defaultFilter)
@@ -210,8 +434,10 @@ namespace UserControls
                         parts.Add("CONVERT(" + column + ", 'System.String') LIKE '" + Quote(text.Trim()) + "%'");
                         break;
                     case "string":
-                        string pattern = Quote(text.Trim()).Replace('*', '%');
-                        parts.Add(column + " LIKE '" + (place == "frontend" ? "" : "%") + pattern + "%'");
+                        string start = place == "frontend" ? "" : "%";
+                        var words = text.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries).Select(w => "(" + column + " LIKE '" + start + Quote(w.Trim()).Replace("%", "[%]") + "%')").ToArray();
+                        if (words.Length > 0)
+                            parts.Add(words.Length == 1 ? words[0] : "(" + string.Join(" OR ", words) + ")");
                         break;
                 }
             }

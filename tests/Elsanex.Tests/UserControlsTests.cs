@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -91,6 +92,113 @@ namespace Elsanex.Tests
             list.Add(new Row { Name = "d", Amount = 1 });
             list.RemoveFilter();
             Assert.Equal(new[] { "b", "a", "c", "d" }, list.Select(r => r.Name));
+        }
+    }
+
+    public class UserControlsGridTests
+    {
+        private static DataTable Goods()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Price", typeof(decimal));
+            table.Columns.Add("Kind", typeof(int));
+            table.Rows.Add("Ali Cheese", 20m, 1);
+            table.Rows.Add("Bread", 5m, 1);
+            table.Rows.Add("Alibaba Rice", 40m, 2);
+            table.Rows.Add("Oil", 20m, 2);
+            return table;
+        }
+
+        private static string[] Shown(NewAmin8DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Name"].Value).ToArray();
+        }
+
+        private static void OnForm(System.Action<NewAmin8DataGridView> test)
+        {
+            using (var form = new Form())
+            {
+                var grid = new NewAmin8DataGridView { AllowUserToAddRows = false, DataSource = Goods() };
+                var label = new Label();
+                form.Controls.Add(grid);
+                form.Controls.Add(label);
+                form.Show();
+                grid.lblSearch = label;
+                test(grid);
+            }
+        }
+
+        [Fact]
+        public void F8SearchKeepsTheRowsMatchingEveryColumnWithinTheDefaultFilter()
+        {
+            OnForm(grid =>
+            {
+                grid.DefaultFilter = "Kind = 2";
+                grid.AddSearchData(new[] { "ali*ric", "" }, new[] { "Name", "Price" }, new[] { "midfrontend", "" }, new[] { "string", "decimal" });
+                grid.SearchF8();
+                Assert.Equal(new[] { "Alibaba Rice" }, Shown(grid));
+                Assert.Contains("Name", grid.lblSearch.Text);
+
+                grid.AddSearchData(new[] { "", "" }, new[] { "Name", "Price" }, new[] { "", "" }, new[] { "string", "decimal" }, null, true);
+                Assert.Equal(new[] { "Alibaba Rice", "Oil" }, Shown(grid));
+            });
+        }
+
+        [Fact]
+        public void NumberSearchMatchesTheValueAndAStartSearchOnlyTheBeginning()
+        {
+            OnForm(grid =>
+            {
+                grid.AddSearchData(new[] { "20", "ali" }, new[] { "Price", "Name" }, new[] { "", "frontend" }, new[] { "decimal", "string" }, null, true);
+                Assert.Equal(new[] { "Ali Cheese" }, Shown(grid));
+                grid.AddSearchData(new[] { "rice" }, new[] { "Name" }, new[] { "frontend" }, new[] { "string" }, null, true);
+                Assert.Empty(Shown(grid));
+            });
+        }
+
+        [Fact]
+        public void ColumnSumsFollowTheRowsTheSearchLeavesAndTheSettingsThatAskForThem()
+        {
+            OnForm(grid =>
+            {
+                grid.ColumnProperties.Add(new Utilities.ClsColumnProperties("Price") { SummaryCall = Utilities.EnSummaryCall.Sum });
+                Assert.Equal(new[] { "Price" }, grid.ColumnsToBeSummedCollection.ToArray());
+                Assert.Equal(85m, grid.getSummaryValue("Price"));
+                grid.AddSearchData(new[] { "20" }, new[] { "Price" }, new[] { "" }, new[] { "decimal" }, null, true);
+                Assert.Equal(40m, grid.getSummaryValue("Price"));
+                grid.ColumnProperties.Clear();
+                Assert.Empty(grid.ColumnsToBeSummedCollection);
+            });
+        }
+
+        [Fact]
+        public void SelectAllAndReverseKeepTheSelectionByRow()
+        {
+            OnForm(grid =>
+            {
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                grid.ReverseSelect();
+                Assert.Equal(new List<int> { 0, 1, 2, 3 }, grid.dgvIndexSelectMore());
+                grid.ReverseSelect();
+                Assert.Null(grid.dgvIndexSelectMore());
+                grid.SelectAllRowMethod();
+                Assert.Equal(4, grid.dgvCountSelectCurrentRow());
+                Assert.Equal("Ali Cheese", ((DataRowView)grid.GetFirstSelectedRecord<DataRowView>())["Name"]);
+            });
+        }
+
+        [Fact]
+        public void ChangedSourceTellsTheScreenToShowItsSumsAnew()
+        {
+            OnForm(grid =>
+            {
+                var calls = new List<Utilities.EnGridSummaryCall>();
+                grid.DoListChang = new[] { Utilities.EnGridSummaryCall.GRIDVIEW };
+                grid.OnListChanged += calls.Add;
+                grid.DataSource = Goods();
+                Assert.Contains(Utilities.EnGridSummaryCall.GRIDVIEW, calls);
+            });
         }
     }
 
