@@ -15,9 +15,9 @@ namespace DataBaseControlers
         public static int AgsatParDay { get; set; }
         public static int AgsatParVamDay { get; set; }
         public static bool AlarmBachNumber { get; set; }
-        public static string AlarmBirthDate { get; set; }
+        public static bool AlarmBirthDate { get; set; }
         public static bool AlarmFakturModat { get; set; }
-        public static string AlarmSpouseBirthDate { get; set; }
+        public static bool AlarmSpouseBirthDate { get; set; }
         public static decimal BebexPrice { get; set; }
         public static string BirthDate { get; set; }
         public static int ChekDarDay { get; set; }
@@ -36,12 +36,12 @@ namespace DataBaseControlers
     {
         public bool IsNumberRow { get; set; }
         public string Key { get; set; }
-        public string ValueType { get; set; }
+        public global::Utilities.ValueType ValueType { get; set; }
     }
 
     public partial class BasicInfoController
     {
-        public static string EnBasicInfoTable { get; set; }
+        public enum EnBasicInfoTable { ParaMonth, ParaDayType }
     }
 
     public partial class BrowseSumTedadGroupByKalaDAL
@@ -84,7 +84,13 @@ namespace DataBaseControlers
         public static string CodeColumn { get; set; }
         public static string factorTitle { get; set; }
         public static string KeyCtrl { get; set; }
-        public static string ListMetod { get; set; }
+        public static class ListMetod
+        {
+            public const string Afrad = "Afrad";
+            public const string Tafzili = "Tafzili";
+            public const string GheirTafzili = "GheirTafzili";
+            public const string Mostaghel = "Mostaghel";
+        }
     }
 
     public partial class DBSelectContext
@@ -144,18 +150,6 @@ namespace DataBaseControlers
         public static bool Visible { get; set; }
     }
 
-    public partial class Messages
-    {
-        public string AminMessages { get; set; }
-        public string Forms { get; set; }
-        public string IconType { get; set; }
-        public static string CurrentLanguageValues { get; set; }
-        public static string ErrorMessages { get; set; }
-        public static string FMessageInfo { get; set; }
-        public static string MyMessageBox { get; set; }
-        public static string QuestionMessage { get; set; }
-    }
-
     public partial class ParamAccess
     {
         public static string CompanyName { get; set; }
@@ -181,7 +175,7 @@ namespace DataBaseControlers
 
     public partial class StaticListDocType
     {
-        public static string EnumDocTypeName { get; set; }
+        public enum EnumDocTypeName { Peyman }
     }
 
     public partial class TableColumnSetting
@@ -199,14 +193,6 @@ namespace DataBaseControlers
         public string Properties { get; set; }
         public string TableColumnSettingID { get; set; }
         public string TableName { get; set; }
-    }
-
-    public partial class Utility
-    {
-        public static bool CheckCoReportInCode { get; set; }
-        public static string DgvFormatCurrency { get; set; }
-        public static string FieldNameCmNorRep { get; set; }
-        public static string PG_BrowseSs { get; set; }
     }
 
     public partial class WorkFlowRule
@@ -280,7 +266,7 @@ namespace DataBaseControlers
 
     public partial class clsCommonEnum
     {
-        public static string enuSubSystem { get; set; }
+        public enum enuSubSystem { Acc }
     }
 
     public enum clsCompare
@@ -425,13 +411,13 @@ namespace DataBaseControlers
 
     public partial class clsMainMenu
     {
-        public static string FromOutCurrentUsers { get; set; }
+        public static DataBaseControlers.user FromOutCurrentUsers { get; set; }
         public static bool IsDoingSaveInClose { get; set; }
     }
 
     public partial class clsMassageBox
     {
-        public static string DialogResult { get; set; }
+        public static System.Windows.Forms.DialogResult DialogResult { get; set; }
     }
 
     public partial class clsMessageBoxHolder
@@ -481,8 +467,8 @@ namespace DataBaseControlers
         public string CodeCharge { get; set; }
         public string CodeHesabCustomer { get; set; }
         public string CodeTafsiliPerson { get; set; }
-        public decimal dberrRoundDarsad { get; set; }
-        public string dberrRoundFactor { get; set; }
+        public global::Utilities.EnDarParVam dberrRoundDarsad { get; set; }
+        public global::Utilities.EnDarParVamRound dberrRoundFactor { get; set; }
         public long pric_count { get; set; }
         public long PricRound { get; set; }
         public long sum_price { get; set; }
@@ -491,8 +477,8 @@ namespace DataBaseControlers
     public partial class clsOut<T>
     {
         public string Mt { get; set; }
-        public string Result { get; set; }
-        public string Status { get; set; }
+        public DataBaseControlers.ViewFactorHeaderBon Result { get; set; }
+        public global::Utilities.EnMessageType Status { get; set; }
     }
 
     public partial class clsPic
@@ -556,16 +542,6 @@ namespace DataBaseControlers
 
     public partial class clsShortcutKey
     {
-    }
-
-    public partial class clsShowMessage
-    {
-        public string DoExit { get; set; }
-        public string DoNext { get; set; }
-        public string DoPre { get; set; }
-        public string ListMessage { get; set; }
-        public static string EnDeliveryMessage { get; set; }
-        public static string EnMessage { get; set; }
     }
 
     public partial class clsStringFormating

@@ -82,7 +82,7 @@ namespace DataBaseControlers
 
     public partial class clsDBFactor
     {
-        public static string EnDBErrFactor { get; set; }
+        public enum EnDBErrFactor { Succsess, FactorClosed, FactorRowsDeleted, ChkKolMablagh }
     }
 
     public partial class clsDBFactorRoozH
@@ -102,7 +102,10 @@ namespace DataBaseControlers
 
     public partial class clsDBFisheryReports
     {
-        public static string ReportType { get; set; }
+        public static class ReportType
+        {
+            public const string Factor = "Factor";
+        }
     }
 
     public partial class clsDBGroups
@@ -191,7 +194,7 @@ namespace DataBaseControlers
     public partial class clsDBSMSPatternItems
     {
         public string Setrr { get; set; }
-        public string smspatternitem { get; set; }
+        public DataBaseControlers.smspatternitem smspatternitem { get; set; }
     }
 
     public partial class clsDBSSharh
@@ -255,7 +258,10 @@ namespace DataBaseControlers
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
-        public static string T_Relation_Hoghough_Riz { get; set; }
+        public static class T_Relation_Hoghough_Riz
+        {
+            public const string ColumnNamesMatching = "ColumnNamesMatching";
+        }
         public partial class Relation_Hoghough_Riz_PropertiesSet { }
     }
 

@@ -39,7 +39,7 @@ namespace DataBaseControlers
 
     public partial class barcode
     {
-        public string CurrentUsers { get; set; }
+        public DataBaseControlers.user CurrentUsers { get; set; }
         public string ESetrr { get; set; }
         public string ValidationMessage { get; set; }
     }
@@ -146,7 +146,7 @@ namespace DataBaseControlers
     public partial class gleListBond_SatandardTableStyle
     {
         public string GridColumnStyles { get; set; }
-        public string ListeCollone { get; set; }
+        public System.Collections.ArrayList ListeCollone { get; set; }
         public string MappingName { get; set; }
     }
 
@@ -237,9 +237,13 @@ namespace DataBaseControlers
         public string shobe { get; set; }
     }
 
-    public enum registryKey
+    public partial class registryKey
     {
-        GaugeFormat, GaugeMajorTickCount, GaugeRange, GaugeRange0Color, GaugeTickmarkShowText
+        public static string GaugeFormat { get; set; }
+        public static int GaugeMajorTickCount { get; set; }
+        public static string GaugeRange { get; set; }
+        public static string GaugeRange0Color { get; set; }
+        public static string GaugeTickmarkShowText { get; set; }
     }
 
     public partial class roozannex
@@ -255,11 +259,11 @@ namespace DataBaseControlers
     {
         public int? ChangeAfterDayCount { get; set; }
         public int? ChangeBeforeDayCount { get; set; }
-        public string IDListItem { get; set; }
+        public int IDListItem { get; set; }
         public int Position { get; set; }
         public int Priority { get; set; }
         public int SMSPatternID { get; set; }
-        public string SMSPatternItemType { get; set; }
+        public int SMSPatternItemType { get; set; }
     }
 
     public partial class ssharh

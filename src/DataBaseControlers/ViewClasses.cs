@@ -6,11 +6,30 @@ namespace DataBaseControlers
 {
     public partial class TFClienteleClubCustomerResult
     {
+        public string address { get; set; }
+        public string CityName { get; set; }
+        public string CodeCity1 { get; set; }
+        public string CodeCity2 { get; set; }
+        public string CodeCity3 { get; set; }
+        public string CodeCityFax1 { get; set; }
         public string CodeHesab { get; set; }
+        public string codePosti { get; set; }
         public string CustomerName { get; set; }
+        public string Email { get; set; }
+        public int groupID { get; set; }
         public string GroupName { get; set; }
         public string Mobile1 { get; set; }
-        public long PBD_ID { get; set; }
+        public string Mobile2 { get; set; }
+        public string Mobile3 { get; set; }
+        public string name { get; set; }
+        public string onvanMobile1 { get; set; }
+        public string onvanMobile2 { get; set; }
+        public string onvanMobile3 { get; set; }
+        public int PBD_ID { get; set; }
+        public int TelID { get; set; }
+        public string TownshipName { get; set; }
+        public string webSite { get; set; }
+        public string ZoneName { get; set; }
     }
 
     public partial class TFListAsnadResult
@@ -41,11 +60,11 @@ namespace DataBaseControlers
 
     public partial class VewKhalesKarkerdBazryab
     {
-        public string pApplyAvamelType { get; set; }
+        public global::Utilities.ApplyAvamelType pApplyAvamelType { get; set; }
         public long pCode_Hesab { get; set; }
         public string pEndTarikh { get; set; }
         public int pGhate_Masroq { get; set; }
-        public string pShowHesab { get; set; }
+        public global::Utilities.EnRenderTypeMoeen pShowHesab { get; set; }
         public string pStartTarikh { get; set; }
     }
 
@@ -274,8 +293,8 @@ namespace DataBaseControlers
         public static int? NextStep3 { get; set; }
         public static int? NextStep4 { get; set; }
         public static int? NextStep5 { get; set; }
-        public static string ReceiverUser { get; set; }
-        public static string ReceiverUser2 { get; set; }
+        public static DataBaseControlers.user ReceiverUser { get; set; }
+        public static DataBaseControlers.user ReceiverUser2 { get; set; }
         public static long? SelectUserSendSmsUser { get; set; }
         public static long? SelectUserSendVoiceUser { get; set; }
         public static bool SendSmsCustomer { get; set; }
@@ -284,7 +303,7 @@ namespace DataBaseControlers
         public static int TaskOtherUser { get; set; }
         public static int TemplateSendSmsCustomer { get; set; }
         public static int TemplateSendSmsUser { get; set; }
-        public static string TypeTask { get; set; }
+        public static global::Utilities.EnTypeTask TypeTask { get; set; }
     }
 
     public partial class View_LevelAfloat
@@ -314,8 +333,8 @@ namespace DataBaseControlers
     {
         public string BalanceIP { get; set; }
         public string FBalance_IP { get; set; }
-        public long FCode { get; set; }
-        public long FID { get; set; }
+        public string FCode { get; set; }
+        public int FID { get; set; }
         public int FMemoryNumber { get; set; }
         public string FName { get; set; }
         public string FName2 { get; set; }
@@ -327,7 +346,7 @@ namespace DataBaseControlers
         public string NameBalance { get; set; }
         public int NumberBooth { get; set; }
         public string objclsDataBase { get; set; }
-        public string objclsDBBalanceKala { get; set; }
+        public DataBaseControlers.Class.F_Balance.clsDBBalanceKala objclsDBBalanceKala { get; set; }
         public int OldID { get; set; }
         public decimal TypePirce { get; set; }
     }
@@ -337,7 +356,7 @@ namespace DataBaseControlers
         public string FIP { get; set; }
         public long ID { get; set; }
         public string NameBalance { get; set; }
-        public string objclsDBBalanceSetting { get; set; }
+        public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
     }
 
     public partial class clsViewCRMEmail
@@ -530,7 +549,7 @@ namespace DataBaseControlers
         public string san_no { get; set; }
         public string sharh { get; set; }
         public string time { get; set; }
-        public string viewLock { get; set; }
+        public DataBaseControlers.viewLock viewLock { get; set; }
     }
 
     public partial class clsViewKartHesabBeRizFactor
@@ -754,10 +773,11 @@ namespace DataBaseControlers
         public string C { get; set; }
         public int? ChangeAfterDayCount { get; set; }
         public int? ChangeBeforeDayCount { get; set; }
+        public string HeaderText { get; set; }
         public string IDListItem { get; set; }
         public int Position { get; set; }
         public int Priority { get; set; }
-        public string PropertyType { get; set; }
+        public int PropertyType { get; set; }
     }
 
     public partial class clsViewSMSPatternItems
@@ -811,12 +831,12 @@ namespace DataBaseControlers
     public partial class clsViewTagPosition
     {
         public int CurrentIndex { get; set; }
-        public string EndTag { get; set; }
+        public System.Drawing.Point EndTag { get; set; }
         public string IndexItemInText { get; set; }
-        public string LenAll { get; set; }
+        public int LenAll { get; set; }
         public int LenStandar { get; set; }
         public string PatternItemNameFa { get; set; }
-        public string StarTag { get; set; }
+        public System.Drawing.Point StarTag { get; set; }
         public string Y { get; set; }
     }
 
@@ -955,8 +975,8 @@ namespace DataBaseControlers
 
     public partial class clsViewtbltxtboxtypevalue
     {
-        public string ParentCode { get; set; }
-        public long value1 { get; set; }
+        public long ParentCode { get; set; }
+        public string value1 { get; set; }
         public string value2 { get; set; }
     }
 
@@ -1096,7 +1116,7 @@ namespace DataBaseControlers
 
     public partial class viewMessage
     {
-        public long EValidationCode { get; set; }
+        public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
         public string ListValidation { get; set; }
         public string LocationSelected { get; set; }
@@ -1153,7 +1173,17 @@ namespace DataBaseControlers
         public decimal san_type { get; set; }
         public bool? SelectedNodeInfo { get; set; }
         public string sharh { get; set; }
-        public static string fieldsE { get; set; }
+        public static class fieldsE
+        {
+            public const string mojavez_2_0 = "mojavez_2_0";
+            public const string mojavez_3_0 = "mojavez_3_0";
+            public const string mojavez_1_0 = "mojavez_1_0";
+            public const string mojavez_4_0 = "mojavez_4_0";
+            public const string mojavez_5_0 = "mojavez_5_0";
+            public const string mojavez_6_0 = "mojavez_6_0";
+            public const string mojavez_7_0 = "mojavez_7_0";
+            public const string mojavez_8_0 = "mojavez_8_0";
+        }
         public decimal target_co_no { get; set; }
         public decimal target_shobe_no { get; set; }
         public string tedad_no { get; set; }
@@ -1172,7 +1202,7 @@ namespace DataBaseControlers
         public string BayganiTypeName { get; set; }
         public string name { get; set; }
         public string SendTypeName { get; set; }
-        public static string DB { get; set; }
+        public static DataBaseControlers.LinqDataBaseDataContext DB { get; set; }
         public static string FilterExpression { get; set; }
         public string Template_Name { get; set; }
     }
@@ -1199,7 +1229,7 @@ namespace DataBaseControlers
         public decimal? AccountAndSharesCode { get; set; }
         public decimal? BuyerAccountCode { get; set; }
         public string Fld_Address { get; set; }
-        public string Fld_Archive { get; set; }
+        public bool Fld_Archive { get; set; }
         public double? Fld_Authenticity { get; set; }
         public string Fld_DaftarTabtSaham { get; set; }
         public string Fld_Date { get; set; }

@@ -25,7 +25,7 @@ namespace DataBaseControlers.ViewModels
         public string propCRMAlarm { get; set; }
         public string ReminderDate { get; set; }
         public string ReminderTime { get; set; }
-        public string StartDate { get; set; }
+        public int StartDate { get; set; }
         public string StartTime { get; set; }
         public static string ColPro_EndDate { get; set; }
         public static string ColPro_EndTime { get; set; }

@@ -34,12 +34,12 @@ namespace DataBaseControlers.Class.F_Anbar
         public decimal ProfitPercentagePr7 { get; set; }
         public string RefPersonName { get; set; }
         public long UnitTypeID { get; set; }
-        public decimal? ViewSetPriceforWithCurrencyPrices { get; set; }
+        public System.Collections.Generic.List<DataBaseControlers.Class.F_Anbar.ClsViewSetPriceforWithCurrencyPrice> ViewSetPriceforWithCurrencyPrices { get; set; }
     }
 
     public partial class clsDBAnbar
     {
         public int Calaji { get; set; }
-        public string User { get; set; }
+        public DataBaseControlers.user User { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace DataBaseControlers.Class.F_Balance
 {
     public partial class balancefactor
     {
-        public long bfbarcode { get; set; }
+        public string bfbarcode { get; set; }
         public string bfClientip { get; set; }
         public string bfClientname { get; set; }
         public string bfclientport { get; set; }
@@ -15,10 +15,10 @@ namespace DataBaseControlers.Class.F_Balance
         public bool bfDoDelete { get; set; }
         public bool bffactorrefuse { get; set; }
         public bool bfisclosefactorbalance { get; set; }
-        public string bfNumberfactor { get; set; }
-        public string bfnumbermemory { get; set; }
-        public decimal bfsumfactor { get; set; }
-        public decimal bfsumuntax { get; set; }
+        public int bfNumberfactor { get; set; }
+        public int bfnumbermemory { get; set; }
+        public long bfsumfactor { get; set; }
+        public long bfsumuntax { get; set; }
         public string bftime { get; set; }
         public long UserProfileId { get; set; }
     }

@@ -49,16 +49,20 @@ namespace DataBaseControlers.Class.F_Cost
         public int PredictionUnitPrice { get; set; }
         public int Radif { get; set; }
         public string RealQuantity { get; set; }
-        public static string MCaption { get; set; }
-        public static string MCons { get; set; }
+        public static class MCaption
+        {
+            public const string RADIF = "RADIF";
+        }
+        public static class MCons
+        {
+            public const string RADIF = "RADIF";
+            public const string NAMEHASTE = "NAMEHASTE";
+        }
     }
 
     public partial class clsViewCostChangePiece
     {
-        public string CodeCala { get; set; }
         public string Description { get; set; }
-        public string NameCala { get; set; }
-        public string NameWorkstation { get; set; }
     }
 
     public partial class clsViewCostDomain
@@ -75,6 +79,7 @@ namespace DataBaseControlers.Class.F_Cost
         public decimal HazinehMostaghim { get; set; }
         public decimal HazinehNemodar { get; set; }
         public decimal HazinehNeyroudastie { get; set; }
+        public long ID { get; set; }
         public bool IsFrevardin { get; set; }
         public string Kh_forName { get; set; }
         public string Name { get; set; }
@@ -94,10 +99,10 @@ namespace DataBaseControlers.Class.F_Cost
         public decimal TotalDailyConsumePrice { get; set; }
         public decimal TotalTimeConsumePrice { get; set; }
         public decimal TotalYearConsumePrice { get; set; }
-        public decimal use_cala2_forVahed_in_cala1 { get; set; }
+        public string use_cala2_forVahed_in_cala1 { get; set; }
         public string UseCala2ForVahed { get; set; }
         public decimal YearConsume { get; set; }
-        public string zayat_cala2 { get; set; }
+        public decimal zayat_cala2 { get; set; }
     }
 
     public partial class clsViewCostKalaMasrafi
@@ -118,13 +123,25 @@ namespace DataBaseControlers.Class.F_Cost
     {
         public string DurationIde { get; set; }
         public string DurationShift { get; set; }
-        public string EditStateSelect { get; set; }
+        public global::Utilities.EnumEditState EditStateSelect { get; set; }
         public string FinalDateShift { get; set; }
         public decimal KalaMasrafi { get; set; }
         public string OnvanMachine { get; set; }
         public string StartDateShift { get; set; }
-        public static string MCaption { get; set; }
-        public static string MCons { get; set; }
+        public static class MCaption
+        {
+            public const string LENDDATESHIFT = "LENDDATESHIFT";
+        }
+        public static class MCons
+        {
+            public const string KALAMASRAFI = "KALAMASRAFI";
+            public const string ONVANMACHINE = "ONVANMACHINE";
+            public const string STARTSHIFT = "STARTSHIFT";
+            public const string FINALSHIFT = "FINALSHIFT";
+            public const string DURATIONSHIFT = "DURATIONSHIFT";
+            public const string ID = "ID";
+            public const string DURATIDE = "DURATIDE";
+        }
     }
 
     public partial class clsViewCostMachineryInteruptionReason
@@ -138,11 +155,19 @@ namespace DataBaseControlers.Class.F_Cost
         public string CodeHesabControl { get; set; }
         public string CodeHesabOffset { get; set; }
         public string CodeHesabReal { get; set; }
-        public string EditStateCostRelationHesab { get; set; }
+        public global::Utilities.EnumEditState EditStateCostRelationHesab { get; set; }
         public string OnvanHesabControl { get; set; }
         public string OnvanHesabOffset { get; set; }
         public string OnvanHesabReal { get; set; }
-        public static string MCons { get; set; }
+        public static class MCons
+        {
+            public const string CODEHESABCONTROL = "CODEHESABCONTROL";
+            public const string ONVANHESABCONTROL = "ONVANHESABCONTROL";
+            public const string CODEHESABREAL = "CODEHESABREAL";
+            public const string ONVANHESABREAL = "ONVANHESABREAL";
+            public const string CODEHESABOFFSET = "CODEHESABOFFSET";
+            public const string ONVANHESABOFFSET = "ONVANHESABOFFSET";
+        }
         public int TypeHazineh { get; set; }
     }
 
@@ -171,7 +196,14 @@ namespace DataBaseControlers.Class.F_Cost
     public partial class clsViewCostSubworkstationSetting
     {
         public string IDSub { get; set; }
-        public static string __p { get; set; }
+        public static class __p
+        {
+            public const string prIDSub = "prIDSub";
+            public const string prWorkStationName = "prWorkStationName";
+            public const string prmMozdRatio = "prmMozdRatio";
+            public const string prmSarbarRatio = "prmSarbarRatio";
+            public const string prmKalamasrafiRatio = "prmKalamasrafiRatio";
+        }
     }
 
     public partial class clsViewCostUsedMaterialInMonth
@@ -190,8 +222,6 @@ namespace DataBaseControlers.Class.F_Cost
         public string BBStandardUseForPlan { get; set; }
         public decimal BBUseAmountOfMonth { get; set; }
         public decimal BBUseAmountOfThirtyDay { get; set; }
-        public string KalaName { get; set; }
-        public string WorkStationName { get; set; }
     }
 
     public partial class clsViewCostWorkStation

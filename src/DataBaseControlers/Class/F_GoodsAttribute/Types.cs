@@ -40,7 +40,17 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
 
     public partial class clsViewGoodsAttributeType
     {
-        public static string PropertyNames { get; set; }
+        public static class PropertyNames
+        {
+            public const string PriceArea = "PriceArea";
+            public const string PriceShowPlace = "PriceShowPlace";
+            public const string PriceColor = "PriceColor";
+            public const string PricePackingRatio = "PricePackingRatio";
+            public const string PriceCustomerCash = "PriceCustomerCash";
+            public const string WholesalePriceCustomerCash = "WholesalePriceCustomerCash";
+            public const string WholesalePriceSizeShow = "WholesalePriceSizeShow";
+            public const string Cod = "Cod";
+        }
     }
 
     public partial class datadictionary

@@ -8,7 +8,7 @@ namespace DataBaseControlers.Class.F_TaxStuff
     {
         public long Barcode { get; set; }
         public string FirstSerial { get; set; }
-        public string GovTaxOperationState { get; set; }
+        public global::Utilities.EnGovTaxFactorState GovTaxOperationState { get; set; }
         public string ID { get; set; }
         public decimal id_Lng { get; set; }
         public string Moshakhasat { get; set; }
@@ -24,11 +24,11 @@ namespace DataBaseControlers.Class.F_TaxStuff
 
     public partial class ViewHeadreSendInvoiceToGovTax
     {
-        public int AqtsadiNumber { get; set; }
+        public string AqtsadiNumber { get; set; }
         public string CreateDateTime { get; set; }
         public string FactorID { get; set; }
-        public long FactorMoveID { get; set; }
-        public string GovTaxOperationState { get; set; }
+        public string FactorMoveID { get; set; }
+        public global::Utilities.EnGovTaxFactorState GovTaxOperationState { get; set; }
         public long ID { get; set; }
         public string IDOrSerial { get; set; }
         public bool Selected { get; set; }

@@ -7,7 +7,7 @@ namespace DataBaseControlers.Class._Menu___Modiriyati
     public partial class clsListTaxStuff
     {
         public string Date { get; set; }
-        public long DescriptionOfID { get; set; }
+        public string DescriptionOfID { get; set; }
         public decimal ID { get; set; }
         public string Type { get; set; }
         public decimal Vat { get; set; }

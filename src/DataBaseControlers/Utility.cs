@@ -1,0 +1,36 @@
+using System;
+using System.Globalization;
+
+namespace DataBaseControlers
+{
+    /// <summary>Small helpers of the screens: the view-only test, Persian dates and money text.</summary>
+    public static class Utility
+    {
+        /// <summary>The grid format of money columns.</summary>
+        public static string DgvFormatCurrency { get; set; } = "#,##0";
+
+        public static bool CheckCoReportInCode { get; set; }
+        public static string FieldNameCmNorRep { get; set; }
+        public static string PG_BrowseSs { get; set; }
+
+        /// <summary>True when the screen only shows the record, so its inputs are read-only.</summary>
+        public static bool IsReadOnly_OnlyView(global::Utilities.FormState state)
+        {
+            return state == global::Utilities.FormState.View;
+        }
+
+        /// <summary>The day of a Persian date written yyyy/mm/dd.</summary>
+        public static DateTime ConvertToDateTime(string persianDate)
+        {
+            string[] p = persianDate.Split('/');
+            return new PersianCalendar().ToDateTime(int.Parse(p[0]), int.Parse(p[1]), int.Parse(p[2]), 0, 0, 0, 0);
+        }
+
+        /// <summary>The amount with thousands separators and no decimals.</summary>
+        public static string FormatMoney(string amount)
+        {
+            decimal d;
+            return decimal.TryParse(amount, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? Math.Round(d).ToString("#,##0") : amount;
+        }
+    }
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// Shows the screens' messages: at once (show, Show, ShowError, OK, ...), or gathered while a job runs
+    /// (AddMessage, ListMessage) and shown together at its end (ShowMessage). NotShow writes an error to the
+    /// trace log without showing it.
+    /// </summary>
+    public class clsShowMessage
+    {
+        public enum EnMessage { Information, Warning, Error }
+        public enum EnDeliveryMessage { OneTime }
+
+        private readonly IWin32Window owner;
+        private readonly string text;
+        private readonly string caption;
+
+        public clsShowMessage() { ListMessage = new List<viewMessage>(); }
+
+        public clsShowMessage(user currentUser) : this() { CurrentUser = currentUser; }
+
+        public clsShowMessage(List<viewMessage> messages) { ListMessage = messages ?? new List<viewMessage>(); }
+
+        public clsShowMessage(IQueryable<viewMessage> messages) : this(messages?.ToList()) { }
+
+        public clsShowMessage(IWin32Window owner) : this() { this.owner = owner; }
+
+        public clsShowMessage(IWin32Window owner, string text) : this(owner, text, "") { }
+
+        public clsShowMessage(IWin32Window owner, string text, string caption) : this(owner)
+        {
+            this.text = text;
+            this.caption = caption;
+        }
+
+        public user CurrentUser { get; set; }
+
+        /// <summary>The messages gathered so far.</summary>
+        public List<viewMessage> ListMessage { get; set; }
+
+        /// <summary>What the message window's buttons do (previous, next, close).</summary>
+        public Action DoPre { get; set; }
+        public Action DoNext { get; set; }
+        public Action DoExit { get; set; }
+
+        /// <summary>Shows the message the object was made with.</summary>
+        public void show()
+        {
+            MessageBox.Show(owner, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public DialogResult Show(string title, string message)
+        {
+            return MessageBox.Show(owner, message, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public DialogResult Show(string title)
+        {
+            return Show(title, "");
+        }
+
+        public void AddMessage(string title, string message, EnMessage type, EnDeliveryMessage delivery = EnDeliveryMessage.OneTime)
+        {
+            ListMessage.Add(new viewMessage { Title = title, Message = message, Type = type.ToString(), TM = DateTime.Now });
+        }
+
+        public void ClearMessage()
+        {
+            ListMessage.Clear();
+        }
+
+        public int Count()
+        {
+            return ListMessage.Count;
+        }
+
+        /// <summary>Shows the gathered messages in one window.</summary>
+        public void ShowMessage()
+        {
+            if (ListMessage == null || ListMessage.Count == 0)
+                return;
+            MessageBox.Show(owner, string.Join(Environment.NewLine + Environment.NewLine,
+                ListMessage.Select(m => string.IsNullOrEmpty(m.Title) ? m.Message : m.Title + ": " + m.Message)), "پیام ها",
+                MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public void ShowMessageTimer(string title, bool showEmpty)
+        {
+            if (showEmpty || (ListMessage != null && ListMessage.Count > 0))
+                ShowMessage();
+        }
+
+        /// <summary>Writes the error to the trace log without showing it.</summary>
+        public void NotShow(Exception ex)
+        {
+            Trace.WriteLine(DateTime.Now + " " + ex);
+        }
+
+        public void NotShow(Exception ex, global::Utilities.TypeLogFile logFile)
+        {
+            Trace.WriteLine(DateTime.Now + " " + logFile + " " + ex);
+        }
+
+        public void ShowError(string message)
+        {
+            MessageBox.Show(owner, message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        public void ErrorMessage(string message)
+        {
+            ShowError(message);
+        }
+
+        public void SuccessMessage(string message)
+        {
+            MessageBox.Show(owner, message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public DialogResult QuestionMessage(string message)
+        {
+            return MessageBox.Show(owner, message, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
+        /// <summary>Shows the message and waits until the user closes it.</summary>
+        public void WaitForKey(string title, string message)
+        {
+            MessageBox.Show(owner, message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        public void OK()
+        {
+            SuccessMessage("عملیات با موفقیت انجام شد");
+        }
+
+        public void NoSave()
+        {
+            ShowError("اطلاعات ذخیره نشد");
+        }
+
+        public void NoEdite()
+        {
+            ShowError("اطلاعات ویرایش نشد");
+        }
+    }
+}
