@@ -108,6 +108,43 @@ namespace DataBaseControlers
             return Count == 0 ? 0 : position + 1;
         }
 
+        /// <summary>Makes the filter for a column, a text and an operand (the screen's own filterMethod).</summary>
+        public Func<string, string, global::Utilities.FilterOperand, Expression<Func<T, bool>>> filterMethod { get; set; }
+
+        /// <summary>Setting it filters the rows by it.</summary>
+        public Expression<Func<T, bool>> SimpleFilter
+        {
+            get { return simpleFilter; }
+            set { simpleFilter = value; Filter(value); }
+        }
+        private Expression<Func<T, bool>> simpleFilter;
+
+        /// <summary>Setting it filters the rows by it.</summary>
+        public Expression<Func<T, bool>> FilterExpression
+        {
+            get { return simpleFilter; }
+            set { SimpleFilter = value; }
+        }
+
+        /// <summary>Shows the rows whose property matches the text by the operand, through filterMethod; without
+        /// one, the rows whose property contains the text.</summary>
+        public void Find(string propertyName, string pattern, global::Utilities.FilterOperand operand)
+        {
+            if (string.IsNullOrEmpty(propertyName) || string.IsNullOrEmpty(pattern))
+            {
+                Filter(null);
+                return;
+            }
+            if (filterMethod != null)
+            {
+                Filter(filterMethod(propertyName, pattern, operand));
+                return;
+            }
+            PropertyInfo property = typeof(T).GetProperty(propertyName);
+            if (property != null)
+                Filter(row => (Convert.ToString(property.GetValue(row, null)) ?? "").Contains(pattern));
+        }
+
         /// <summary>Shows only the rows that match (and the default filter); null shows every row again.</summary>
         public void Filter(Expression<Func<T, bool>> predicate)
         {
