@@ -72,6 +72,8 @@ namespace DataBaseControlers
     public partial class ClsViewStore
     {
         public long ID { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public ClsViewStore(global::Utilities.EnSetrr eSetrr) { ESetrr = eSetrr; }
     }
 
     public partial class Constants
@@ -249,6 +251,7 @@ namespace DataBaseControlers
 
     public partial class clsChek
     {
+        public clsChek() { }
         public partial class EnDBErrChek { }
     }
 
@@ -350,6 +353,7 @@ namespace DataBaseControlers
 
     public partial class clsFennotroLock
     {
+        public clsFennotroLock() { }
     }
 
     public partial class clsFilterExpression
@@ -521,6 +525,7 @@ namespace DataBaseControlers
     public partial class clsSearch
     {
         public string ControlerFilterOn { get; set; }
+        public clsSearch() { }
     }
 
     public partial class clsSelection

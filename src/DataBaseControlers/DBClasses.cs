@@ -10,6 +10,9 @@ namespace DataBaseControlers
 
     public partial class ClsDBSelects
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public ClsDBSelects() { }
+        public ClsDBSelects(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class ClsDBSelectsLevel
@@ -32,6 +35,9 @@ namespace DataBaseControlers
 
     public partial class clsDBChart
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public clsDBChart(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
     }
 
     public partial class clsDBChekAmaliat
@@ -110,6 +116,8 @@ namespace DataBaseControlers
 
     public partial class clsDBGroups
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBGroups(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBHadafFrosh
@@ -131,14 +139,20 @@ namespace DataBaseControlers
 
     public partial class clsDBLevelAfloatRelation
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatRelation(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloatScheduling
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatScheduling(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloatSchedulingDetail
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatSchedulingDetail(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloats
@@ -219,14 +233,20 @@ namespace DataBaseControlers
 
     public partial class clsDBSubAgent
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBSubAgent(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTel
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelDetails
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTelDetails(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelMobile
@@ -243,6 +263,8 @@ namespace DataBaseControlers
 
     public partial class clsDBUseConcourse
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public clsDBUseConcourse(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class clsDB_Column

@@ -46,6 +46,8 @@ namespace DataBaseControlers
 
     public partial class barcodepattern
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public barcodepattern(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class calendar

@@ -43,6 +43,7 @@ namespace DataBaseControlers
     {
         public string TxCreateDate { get; set; }
         public string TxCreateTime { get; set; }
+        public TFTelResult() { }
     }
 
     public partial class TFViewAmaliatChekResult
@@ -141,6 +142,7 @@ namespace DataBaseControlers
         public string fullname { get; set; }
         public long iduser { get; set; }
         public string UserName { get; set; }
+        public ViewHidenTemplate() { }
     }
 
     public partial class ViewKarkerdKoliBazaryab
@@ -507,6 +509,9 @@ namespace DataBaseControlers
         public string RadifKala { get; set; }
         public string RadifParvande { get; set; }
         public string SabtDate { get; set; }
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public clsViewItemNotExistsInNewDoreh(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
     }
 
     public partial class clsViewKala2NotGardesh
@@ -675,10 +680,12 @@ namespace DataBaseControlers
 
     public partial class clsViewOftAndKoshtarBRiz
     {
+        public clsViewOftAndKoshtarBRiz() { }
     }
 
     public partial class clsViewOftAndKoshtarBRiz2
     {
+        public clsViewOftAndKoshtarBRiz2() { }
     }
 
     public partial class clsViewOftTozieAnbar
@@ -1129,6 +1136,7 @@ namespace DataBaseControlers
         public string Title { get; set; }
         public DateTime TM { get; set; }
         public string Type { get; set; }
+        public viewMessage() { }
     }
 
     public partial class viewMojavezSabtVaEslahAsnad
@@ -1205,6 +1213,9 @@ namespace DataBaseControlers
         public static DataBaseControlers.LinqDataBaseDataContext DB { get; set; }
         public static string FilterExpression { get; set; }
         public string Template_Name { get; set; }
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public viewSMSService() { }
+        public viewSMSService(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class viewTel

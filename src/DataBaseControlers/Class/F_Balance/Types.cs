@@ -60,6 +60,9 @@ namespace DataBaseControlers.Class.F_Balance
         public string orderBy { get; set; }
         public long ViewID { get; set; }
         public string whereList { get; set; }
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBBalanceSetting() { }
+        public clsDBBalanceSetting(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsTypeKala
@@ -69,5 +72,6 @@ namespace DataBaseControlers.Class.F_Balance
     public partial class clsViewBalanceFactor
     {
         public string FBalance_IP { get; set; }
+        public clsViewBalanceFactor() { }
     }
 }

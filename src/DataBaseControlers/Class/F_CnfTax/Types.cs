@@ -6,6 +6,7 @@ namespace DataBaseControlers.Class.F_CnfTax
 {
     public partial class clsDBCnfTax
     {
+        public clsDBCnfTax() { }
     }
 
     public partial class cmdChangeClientProductVersion

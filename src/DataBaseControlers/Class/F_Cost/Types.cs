@@ -237,6 +237,7 @@ namespace DataBaseControlers.Class.F_Cost
         public long WorkStationCode { get; set; }
         public string WorkStationName { get; set; }
         public decimal Zayat { get; set; }
+        public clsViewCostWorkStation() { }
     }
 
     public partial class clsViewCostWorkStationMasrafKup

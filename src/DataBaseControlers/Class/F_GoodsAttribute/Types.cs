@@ -6,10 +6,12 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
 {
     public partial class clsDBGoodsAttribute
     {
+        public clsDBGoodsAttribute() { }
     }
 
     public partial class clsDBGoodsAttributeDetails
     {
+        public clsDBGoodsAttributeDetails() { }
     }
 
     public partial class clsDBGoodsAttributeValue

@@ -43,6 +43,7 @@ namespace DataBaseControlers.Class.F_TaxStuff
 
     public partial class clsDBTaxStuff
     {
+        public clsDBTaxStuff() { }
     }
 
     public partial class clsViewGovTaxReport

@@ -6,6 +6,7 @@ namespace DataBaseControlers.Class.F_Anbar.View
 {
     public partial class ClsViewSetSendGroupKalaInWeb
     {
+        public ClsViewSetSendGroupKalaInWeb() { }
     }
 
     public partial class ClsViewSetSendKalaInWeb

@@ -15,6 +15,7 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string Number_Of_Return_Factor_Short { get; set; }
         public string supply_name { get; set; }
         public string VENDORNAME1 { get; set; }
+        public clsViewFactorHeaderGovTaxe() { }
     }
 
     public partial class clsViewFactorKharidForosh
