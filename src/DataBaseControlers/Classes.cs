@@ -162,10 +162,6 @@ namespace DataBaseControlers
         BranchID, CompanyID, CurrentDate, MyLang, Time, TimeTo, WorkStationID
     }
 
-    public partial class SendEvent
-    {
-    }
-
     public partial class Server
     {
         public static string CurrentComLangKey { get; set; }
@@ -429,10 +425,6 @@ namespace DataBaseControlers
     }
 
     public partial class clsMessageBoxHolders
-    {
-    }
-
-    public partial class clsMethodCaller
     {
     }
 
