@@ -46,3 +46,8 @@ namespace DataBaseControlers.Class.F_Taxes { internal static class NamespaceDoc 
 namespace DataBaseControlers.dm { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Reports { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Commerce { internal static class NamespaceDoc { } }
+namespace DataBaseControlers.Menu_BuySell.ReportBuySale { internal static class NamespaceDoc { } }
+namespace DataBaseControlers.Class.F_DocStuff.Access { internal static class NamespaceDoc { } }
+namespace DataBaseControlers.Class.F_Tanzimat.Access { internal static class NamespaceDoc { } }
+namespace DataBaseControlers.Class.F_Taxes.Access { internal static class NamespaceDoc { } }
+namespace DataBaseControlers.Class.F_Commerce.F_Buy { internal static class NamespaceDoc { } }
