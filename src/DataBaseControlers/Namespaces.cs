@@ -35,17 +35,12 @@ namespace DataBaseControlers.ViewClasses { internal static class NamespaceDoc { 
 namespace DataBaseControlers.Visitor { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.enumrate { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Controlers { internal static class NamespaceDoc { } }
-namespace DataBaseControlers.Menu_BuySell { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Citys { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Cost.Access { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Prs.View { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Anbar.Access { internal static class NamespaceDoc { } }
-namespace DataBaseControlers.Class.F_DocStuff { internal static class NamespaceDoc { } }
-namespace DataBaseControlers.Class.F_Tanzimat { internal static class NamespaceDoc { } }
-namespace DataBaseControlers.Class.F_Taxes { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.dm { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Reports { internal static class NamespaceDoc { } }
-namespace DataBaseControlers.Class.F_Commerce { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Menu_BuySell.ReportBuySale { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_DocStuff.Access { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Tanzimat.Access { internal static class NamespaceDoc { } }
