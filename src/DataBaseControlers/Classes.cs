@@ -248,7 +248,7 @@ namespace DataBaseControlers
     public partial class clsChek
     {
         public clsChek() { }
-        public partial class EnDBErrChek { }
+        public enum EnDBErrChek { Succsess, ExistChekInCodeCharge, ExistEvent, CurentUserNotIsManger, TotalAmountMinorFounds, Unsuccstable }
     }
 
     public partial class clsClassIncDecAsasiAutomaticDocHeader

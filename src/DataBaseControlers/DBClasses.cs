@@ -298,7 +298,7 @@ namespace DataBaseControlers
 
     public partial class clsDB_parameter
     {
-        public partial class ParameterCode { }
+        public enum ParameterCode { All, Elat_Mamooriat, Jalase, Olgo_Mamoriat, Sayer, Settings111, TarifSal9, Ezafat, Morakhasi, GupPezeshki, Morekhasi, Nobat, Pezeshki, Kasri, Tatil, Mamoriat }
     }
 
     public partial class clsDB_settingsanadhoghough
