@@ -235,7 +235,7 @@ namespace DataBaseControlers
                 Columns.Add("High", typeof(string));
                 Columns.Add("Picture", typeof(string));
                 Columns.Add("TemplateID", typeof(int));
-                Columns.Add("Width", typeof(string));
+                Columns.Add("Width", typeof(int));
             }
 
             public tblChkTemplateRow this[int index] { get { return (tblChkTemplateRow)Rows[index]; } }
@@ -251,7 +251,7 @@ namespace DataBaseControlers
             public string High { get { return this["High"] as string; } set { this["High"] = value; } }
             public string Picture { get { return this["Picture"] as string; } set { this["Picture"] = value; } }
             public int TemplateID { get { return (int)this["TemplateID"]; } set { this["TemplateID"] = value; } }
-            public string Width { get { return this["Width"] as string; } set { this["Width"] = value; } }
+            public int Width { get { return (int)this["Width"]; } set { this["Width"] = value; } }
         }
 
         public partial class tblChkTxtBoxDataTable : TypedTableBase<tblChkTxtBoxRow>
@@ -259,8 +259,14 @@ namespace DataBaseControlers
             public tblChkTxtBoxDataTable() : base()
             {
                 TableName = "tblChkTxtBox";
+                Columns.Add("Font", typeof(string));
+                Columns.Add("Height", typeof(int));
                 Columns.Add("IDTextBox", typeof(string));
                 Columns.Add("TemplateID", typeof(int));
+                Columns.Add("TxtBoxTypeID", typeof(long));
+                Columns.Add("Width", typeof(int));
+                Columns.Add("X", typeof(int));
+                Columns.Add("Y", typeof(int));
             }
 
             public tblChkTxtBoxRow this[int index] { get { return (tblChkTxtBoxRow)Rows[index]; } }
@@ -273,8 +279,14 @@ namespace DataBaseControlers
         public partial class tblChkTxtBoxRow : DataRow
         {
             internal tblChkTxtBoxRow(DataRowBuilder builder) : base(builder) { }
+            public string Font { get { return this["Font"] as string; } set { this["Font"] = value; } }
+            public int Height { get { return (int)this["Height"]; } set { this["Height"] = value; } }
             public string IDTextBox { get { return this["IDTextBox"] as string; } set { this["IDTextBox"] = value; } }
             public int TemplateID { get { return (int)this["TemplateID"]; } set { this["TemplateID"] = value; } }
+            public long TxtBoxTypeID { get { return (long)this["TxtBoxTypeID"]; } set { this["TxtBoxTypeID"] = value; } }
+            public int Width { get { return (int)this["Width"]; } set { this["Width"] = value; } }
+            public int X { get { return (int)this["X"]; } set { this["X"] = value; } }
+            public int Y { get { return (int)this["Y"]; } set { this["Y"] = value; } }
         }
 
         public partial class tblChkTxtBoxTypeDataTable : TypedTableBase<tblChkTxtBoxTypeRow>
