@@ -18,14 +18,14 @@ namespace DataBaseControlers
         public static bool AlarmBirthDate { get; set; }
         public static bool AlarmFakturModat { get; set; }
         public static bool AlarmSpouseBirthDate { get; set; }
-        public static decimal BebexPrice { get; set; }
+        public static string BebexPrice { get; set; }
         public static string BirthDate { get; set; }
         public static int ChekDarDay { get; set; }
         public static int ChekParDay { get; set; }
         public static string CompanyName { get; set; }
         public static bool IsArzeshAfzoodeActive { get; set; }
-        public static decimal PriceBuyForbite { get; set; }
-        public static decimal PriceSaleForbite { get; set; }
+        public static string PriceBuyForbite { get; set; }
+        public static string PriceSaleForbite { get; set; }
         public static int RuzModatFactor { get; set; }
         public static bool ShowSefaresh { get; set; }
         public static string SpouseBirthDate { get; set; }

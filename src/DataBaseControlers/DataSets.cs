@@ -233,7 +233,7 @@ namespace DataBaseControlers
             {
                 TableName = "tblChkTemplate";
                 Columns.Add("High", typeof(string));
-                Columns.Add("Picture", typeof(string));
+                Columns.Add("Picture", typeof(int));
                 Columns.Add("TemplateID", typeof(int));
                 Columns.Add("Width", typeof(int));
             }
@@ -249,7 +249,7 @@ namespace DataBaseControlers
         {
             internal tblChkTemplateRow(DataRowBuilder builder) : base(builder) { }
             public string High { get { return this["High"] as string; } set { this["High"] = value; } }
-            public string Picture { get { return this["Picture"] as string; } set { this["Picture"] = value; } }
+            public int Picture { get { return (int)this["Picture"]; } set { this["Picture"] = value; } }
             public int TemplateID { get { return (int)this["TemplateID"]; } set { this["TemplateID"] = value; } }
             public int Width { get { return (int)this["Width"]; } set { this["Width"] = value; } }
         }
@@ -295,7 +295,7 @@ namespace DataBaseControlers
             {
                 TableName = "tblChkTxtBoxType";
                 Columns.Add("HasFloat", typeof(bool));
-                Columns.Add("Key", typeof(string));
+                Columns.Add("Key", typeof(bool));
                 Columns.Add("TxtBoxTypeID", typeof(long));
                 Columns.Add("TxtBoxTypeValue", typeof(string));
             }
@@ -311,7 +311,7 @@ namespace DataBaseControlers
         {
             internal tblChkTxtBoxTypeRow(DataRowBuilder builder) : base(builder) { }
             public bool HasFloat { get { return (bool)this["HasFloat"]; } set { this["HasFloat"] = value; } }
-            public string Key { get { return this["Key"] as string; } set { this["Key"] = value; } }
+            public bool Key { get { return (bool)this["Key"]; } set { this["Key"] = value; } }
             public long TxtBoxTypeID { get { return (long)this["TxtBoxTypeID"]; } set { this["TxtBoxTypeID"] = value; } }
             public string TxtBoxTypeValue { get { return this["TxtBoxTypeValue"] as string; } set { this["TxtBoxTypeValue"] = value; } }
         }

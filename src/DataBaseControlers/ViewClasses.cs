@@ -391,7 +391,7 @@ namespace DataBaseControlers
     {
         public int CodeBank { get; set; }
         public string ryalName { get; set; }
-        public string Status { get; set; }
+        public bool Status { get; set; }
     }
 
     public partial class clsViewDaftarhKolMonth
@@ -439,7 +439,7 @@ namespace DataBaseControlers
 
     public partial class clsViewForoushWithTypeService
     {
-        public string Khales { get; set; }
+        public long? Khales { get; set; }
     }
 
     public partial class clsViewGoodsSleepReport
@@ -616,7 +616,7 @@ namespace DataBaseControlers
 
     public partial class clsViewMaxPathBazaryab
     {
-        public string Javayez { get; set; }
+        public long? Javayez { get; set; }
         public string Khales { get; set; }
         public decimal MablagForoush { get; set; }
         public decimal TakhfifHF { get; set; }
@@ -696,7 +696,7 @@ namespace DataBaseControlers
         public string IDLevel1 { get; set; }
         public string IDLevel2 { get; set; }
         public string IDLevel3 { get; set; }
-        public string OftTozie { get; set; }
+        public long? OftTozie { get; set; }
         public int Radif { get; set; }
         public decimal TedadKhoroj { get; set; }
         public decimal TedadVoroud { get; set; }
@@ -761,7 +761,7 @@ namespace DataBaseControlers
         public string NumFactor { get; set; }
         public string NumOrder { get; set; }
         public string Price { get; set; }
-        public string R_F_GP { get; set; }
+        public long R_F_GP { get; set; }
         public string TedadFactor { get; set; }
         public string VisitorNameHesab { get; set; }
         public string Weight { get; set; }
@@ -939,18 +939,18 @@ namespace DataBaseControlers
 
     public partial class clsViewkholaseForoushBazaryab
     {
-        public string BargForoush { get; set; }
-        public string BargMaliyat { get; set; }
+        public long? BargForoush { get; set; }
+        public long? BargMaliyat { get; set; }
         public decimal BargTakhfif { get; set; }
-        public string Chek { get; set; }
+        public long? Chek { get; set; }
         public string Chek2 { get; set; }
         public string CodeVisitor { get; set; }
-        public string Forooshناخالص { get; set; }
-        public string Maliyat { get; set; }
-        public string Naghd { get; set; }
+        public long? Forooshناخالص { get; set; }
+        public long? Maliyat { get; set; }
+        public long? Naghd { get; set; }
         public string Naghd2 { get; set; }
         public string NameVisitor { get; set; }
-        public string Pos { get; set; }
+        public long? Pos { get; set; }
         public decimal SumBaste { get; set; }
         public decimal SumTedad { get; set; }
         public decimal Takhfif { get; set; }
@@ -1227,7 +1227,7 @@ namespace DataBaseControlers
     {
         public string astr_title { get; set; }
         public string bstr_title { get; set; }
-        public string id { get; set; }
+        public int id { get; set; }
         public bool IsSelected { get; set; }
     }
 

@@ -19,9 +19,9 @@ namespace DataBaseControlers.ViewModels
         public string EndDate { get; set; }
         public string EndTime { get; set; }
         public long ID { get; set; }
-        public string lstCRMAlarm { get; set; }
+        public System.Collections.Generic.IEnumerable<DataBaseControlers.ViewModels.clsViewCRMAlarm> lstCRMAlarm { get; set; }
         public string Name { get; set; }
-        public int Priority { get; set; }
+        public string Priority { get; set; }
         public string propCRMAlarm { get; set; }
         public string ReminderDate { get; set; }
         public string ReminderTime { get; set; }
@@ -29,9 +29,9 @@ namespace DataBaseControlers.ViewModels
         public string StartTime { get; set; }
         public static string ColPro_EndDate { get; set; }
         public static string ColPro_EndTime { get; set; }
-        public static long ColPro_ID { get; set; }
+        public static string ColPro_ID { get; set; }
         public static string ColPro_Name { get; set; }
-        public static int ColPro_Priority { get; set; }
+        public static string ColPro_Priority { get; set; }
         public static string ColPro_ReminderDate { get; set; }
         public static string ColPro_ReminderTime { get; set; }
         public static string ColPro_StartDate { get; set; }

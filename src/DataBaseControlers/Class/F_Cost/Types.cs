@@ -173,7 +173,7 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewCostSarbar
     {
-        public string Enheraf { get; set; }
+        public long? Enheraf { get; set; }
         public decimal MablaghePeseeshbini { get; set; }
         public decimal MablaghVagheei { get; set; }
     }

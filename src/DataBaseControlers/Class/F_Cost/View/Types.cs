@@ -26,7 +26,7 @@ namespace DataBaseControlers.Class.F_Cost.View
         public decimal MasrafTolid { get; set; }
         public string Name { get; set; }
         public decimal PercentZayat { get; set; }
-        public string TolidMojud { get; set; }
+        public long? TolidMojud { get; set; }
         public decimal Zayat { get; set; }
     }
 
