@@ -69,18 +69,55 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Browse_AdvancedManufactoringFormula_Load(object sender, EventArgs e)
         {
+            setGrid();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Browse_AdvancedManufactoringFormula_Shown(object sender, EventArgs e)
         {
+            fetch();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void setGrid()
         {
+            dgvAdvancedManufactoringFormula.AutoGenerateColumns = false;
+            dgvAdvancedManufactoringFormula.Columns.Clear();
+            ColCodeFormul = new ClsColumnProperties("CodeFormul", 80, "کد فرمول");
+            ColNameFormul = new ClsColumnProperties("NameFormul", 200, "نام فرمول");
+            ColCode_cala = new ClsColumnProperties("Code_cala", 80, "کد کالا");
+            ColNameKala = new ClsColumnProperties("NameKala", 200, "نام کالا");
+            ColDefaultFormul = new ClsColumnProperties("DefaultFormul", 70, "پیش فرض") { DataType = typeof(bool) };
+            ColMozd = new ClsColumnProperties("Mozd", 100, "دستمزد") { Format = "#,0" };
+            ColSarbar = new ClsColumnProperties("Sarbar", 100, "سربار") { Format = "#,0" };
+            foreach (ClsColumnProperties col in new[] { ColCodeFormul, ColNameFormul, ColCode_cala, ColNameKala, ColDefaultFormul, ColMozd, ColSarbar })
+                dgvAdvancedManufactoringFormula.Columns.Add(col.Column);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fetch()
         {
+            // The formulas of the goods item the screen was opened for, or of every item.
+            db = new LinqDataBaseDataContext();
+            var formulas = from f in db.AdvancedManufactoringFormulas
+                           join k in db.Kalas on f.Code_cala equals k.idKala into kalas
+                           from k in kalas.DefaultIfEmpty()
+                           where codeKala == 0 || f.Code_cala == codeKala
+                           orderby f.Code_cala, f.CodeFormul
+                           select new clsViewAdvancedManufactoringFormula
+                           {
+                               CodeFormul = f.CodeFormul,
+                               NameFormul = f.NameFormul,
+                               Code_cala = f.Code_cala,
+                               NameKala = k.NameKala,
+                               DefaultFormul = f.DefaultFormul,
+                               Mozd = f.Mozd,
+                               Sarbar = f.Sarbar
+                           };
+            lstbndAdvancedManufactoringFormula = new Amin8BindingList<clsViewAdvancedManufactoringFormula>(formulas.ToList());
+            bndAdvancedManufactoringFormula.DataSource = lstbndAdvancedManufactoringFormula;
+            dgvAdvancedManufactoringFormula.DataSource = bndAdvancedManufactoringFormula;
+            foreach (DataGridViewRow row in dgvAdvancedManufactoringFormula.Rows)
+                if (((clsViewAdvancedManufactoringFormula)row.DataBoundItem).CodeFormul == SelectCodeFormul)
+                    dgvAdvancedManufactoringFormula.CurrentCell = row.Cells[0];
+            lab_search.Text = "تعداد فرمول ها: " + lstbndAdvancedManufactoringFormula.Count;
         }
 
 
@@ -129,6 +166,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DoExit()
         {
+            Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -158,7 +196,14 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DoSelectRow()
         {
-            
+            VAdvancedManufactoringFormula = bndAdvancedManufactoringFormula.Current as clsViewAdvancedManufactoringFormula;
+            if (VAdvancedManufactoringFormula == null)
+                return;
+            SelectCodeFormul = VAdvancedManufactoringFormula.CodeFormul;
+            Mozd = VAdvancedManufactoringFormula.Mozd;
+            Sarbar = VAdvancedManufactoringFormula.Sarbar;
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -240,7 +285,18 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
-
+            switch (e.ButtonName)
+            {
+                case "btnFetch":
+                    fetch();
+                    break;
+                case "btnSelect":
+                    DoSelectRow();
+                    break;
+                case "btnExit":
+                    DoExit();
+                    break;
+            }
         }
 
         #region Windows Form Designer generated code
@@ -279,6 +335,42 @@ namespace Elsanex
         
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.newAmin8GroupPanel1 = new NewUCGroupPanel();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
+            this.dgvAdvancedManufactoringFormula = new NewAmin8DataGridView();
+            this.lab_search = new UCLabel();
+            this.bndAdvancedManufactoringFormula = new BindingSource(this.components);
+            this.SuspendLayout();
+            foreach (string[] button in new[] { new[] { "btnFetch", "بازخوانی" }, new[] { "btnSelect", "انتخاب" }, new[] { "btnExit", "خروج" } })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = button[0], Text = button[1], TooltipText = button[1] });
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.amin8BubbleBar1.Dock = DockStyle.Fill;
+            this.amin8BubbleBar1.ButtonClick += this.amin8BubbleBar1_ButtonClick;
+            this.newAmin8GroupPanel1.Dock = DockStyle.Top;
+            this.newAmin8GroupPanel1.Height = 70;
+            this.newAmin8GroupPanel1.Controls.Add(this.amin8BubbleBar1);
+            this.dgvAdvancedManufactoringFormula.Dock = DockStyle.Fill;
+            this.dgvAdvancedManufactoringFormula.ReadOnly = true;
+            this.dgvAdvancedManufactoringFormula.AllowUserToAddRows = false;
+            this.dgvAdvancedManufactoringFormula.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvAdvancedManufactoringFormula.CellDoubleClick += (s, e) => DoSelectRow();
+            this.lab_search.Dock = DockStyle.Bottom;
+            this.Controls.Add(this.dgvAdvancedManufactoringFormula);
+            this.Controls.Add(this.lab_search);
+            this.Controls.Add(this.newAmin8GroupPanel1);
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Name = "Browse_AdvancedManufactoringFormula";
+            this.Text = "فرمول های تولید";
+            this.RightToLeft = RightToLeft.Yes;
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>The formula the user chose with Select (null until then).</summary>
+        internal clsViewAdvancedManufactoringFormula SelectedFormula
+        {
+            get { return VAdvancedManufactoringFormula; }
         }
 
         #endregion

@@ -376,9 +376,13 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public clsViewAdvancedManufactoringFormula AdvancedManufactoringFormula(Utilities.EnSetrr ESetrr, user CurrentUsers, int codeKala = 0, long CodeFormul = 0)
         {
-            // The local is declared and returned unchanged, so the result is always null.
+            // The formula the user picks in the browse screen, or null when none is picked.
             clsViewAdvancedManufactoringFormula View = null;
-
+            using (var frm = new Browse_AdvancedManufactoringFormula(ESetrr, CurrentUsers, codeKala, CodeFormul))
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                    View = frm.SelectedFormula;
+            }
             return View;
         }
         #endregion

@@ -548,3 +548,13 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- warehouse
+CREATE TABLE [dbo].[AdvancedManufactoringFormula] (
+    [CodeFormul] BIGINT NOT NULL PRIMARY KEY,
+    [NameFormul] NVARCHAR(100) NULL,
+    [Code_cala] INT NOT NULL,
+    [DefaultFormul] BIT NOT NULL DEFAULT 0,
+    [Mozd] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Sarbar] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO

@@ -300,6 +300,12 @@ namespace DataBaseControlers
     public partial class clsViewAdvancedManufactoringFormula
     {
         public string NameFormul { get; set; }
+        public long CodeFormul { get; set; }
+        public int Code_cala { get; set; }
+        public string NameKala { get; set; }
+        public bool DefaultFormul { get; set; }
+        public decimal Mozd { get; set; }
+        public decimal Sarbar { get; set; }
     }
 
     public partial class clsViewAnalysisBuyClienteleClub

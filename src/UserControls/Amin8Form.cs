@@ -290,6 +290,20 @@ namespace Elsanex
             }
             return false;
         }
+
+        /// <summary>The screen's load work: raised as the screen loads.</summary>
+        public event EventHandler StartForm
+        {
+            add { Load += value; }
+            remove { Load -= value; }
+        }
+
+        /// <summary>The screen's work once it shows: raised when it is first shown.</summary>
+        public event EventHandler ShowForm
+        {
+            add { Shown += value; }
+            remove { Shown -= value; }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

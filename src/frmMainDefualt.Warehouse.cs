@@ -1,0 +1,13 @@
+using Utilities;
+
+namespace Elsanex
+{
+    // The warehouse and goods screens under the main window's warehouse menu.
+    public partial class frmMainDefualt
+    {
+        partial void AddWarehouseScreens()
+        {
+            AddScreen(mnuWarehouse, "فرمول های تولید", () => new Browse_AdvancedManufactoringFormula(EnSetrr.Browse, Program.User));
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class WarehouseTests
+    {
+        public WarehouseTests(DatabaseFixture database)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (db.AdvancedManufactoringFormulas.Any())
+                    return;
+                db.Kalas.InsertAllOnSubmit(new[]
+                {
+                    new Kala { idKala = 501, NameKala = "میز" },
+                    new Kala { idKala = 502, NameKala = "صندلی" }
+                });
+                db.AdvancedManufactoringFormulas.InsertAllOnSubmit(new[]
+                {
+                    new AdvancedManufactoringFormula { CodeFormul = 1, NameFormul = "میز چوبی", Code_cala = 501, DefaultFormul = true, Mozd = 150000, Sarbar = 20000 },
+                    new AdvancedManufactoringFormula { CodeFormul = 2, NameFormul = "میز فلزی", Code_cala = 501, Mozd = 90000, Sarbar = 10000 },
+                    new AdvancedManufactoringFormula { CodeFormul = 3, NameFormul = "صندلی ساده", Code_cala = 502, Mozd = 40000, Sarbar = 5000 }
+                });
+                db.SubmitChanges();
+            }
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c))
+                    yield return d;
+            }
+        }
+
+        static List<clsViewAdvancedManufactoringFormula> Rows(Form screen)
+        {
+            var grid = All(screen).OfType<DataGridView>().Single();
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewAdvancedManufactoringFormula)r.DataBoundItem).ToList();
+        }
+
+        [Fact]
+        public void ManufacturingFormulasOpenFromTheWarehouseMenuWithTheirGoods()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var item = main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "فرمول های تولید");
+                item.PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_AdvancedManufactoringFormula>().Single();
+                var rows = Rows(screen);
+                Assert.Equal(new long[] { 1, 2, 3 }, rows.Select(r => r.CodeFormul));
+                Assert.Equal(new[] { "میز", "میز", "صندلی" }, rows.Select(r => r.NameKala));
+                Assert.True(rows[0].DefaultFormul);
+                Assert.Equal(90000, rows[1].Mozd);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FormulasOfOneGoodsItemAndTheFormulaChosenWithSelect()
+        {
+            using (var screen = new Browse_AdvancedManufactoringFormula(EnSetrr.Browse, Program.User, 501, 2))
+            {
+                screen.Show();
+                Application.DoEvents();
+                var rows = Rows(screen);
+                Assert.Equal(new[] { "میز چوبی", "میز فلزی" }, rows.Select(r => r.NameFormul));
+
+                // The formula the screen was opened on is the current row; Select hands it back.
+                var bar = All(screen).OfType<Amin8BubbleBar>().Single();
+                bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == "btnSelect").PerformClick();
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+                Assert.Equal(2, screen.SelectCodeFormul);
+                Assert.Equal(90000, screen.Mozd);
+                Assert.Equal(10000, screen.Sarbar);
+            }
+        }
+    }
+}
