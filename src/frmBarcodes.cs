@@ -24,14 +24,14 @@ namespace Elsanex
         public frmBarcodes(user pCurrentUser, string barcode)
         {
             InitializeComponent();
-            this.CurentUser = pCurrentUser;
+            this.CurrentUser = pCurrentUser;
             // This value stays the result unless a valid new one is registered.
             this.barcode = barcode;
             this.DefineKey();
-            this.BeginInvoke((MethodInvoker)delegate
+            this.Shown += delegate
             {
                 this.DoEnter();
-            });
+            };
 
         }
 

@@ -170,6 +170,18 @@ namespace DataBaseControlers
 
     public partial class keyItem
     {
+        public keyItem(System.Windows.Forms.Keys key)
+        {
+            Key = key;
+        }
+
+        /// <summary>A key with a modifier (Alt, Control, Shift) held.</summary>
+        public keyItem(System.Windows.Forms.Keys modifier, System.Windows.Forms.Keys key)
+        {
+            Key = modifier | key;
+        }
+
+        public System.Windows.Forms.Keys Key { get; private set; }
     }
 
     public partial class levelafloatscheduling

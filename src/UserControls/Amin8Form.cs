@@ -308,6 +308,14 @@ namespace Elsanex
             add { Shown += value; }
             remove { Shown -= value; }
         }
+
+        private KeyDefineCollection alwaysKeys;
+
+        /// <summary>The keys the screen always answers to, each pressing a button of the screen by its name.</summary>
+        public KeyDefineCollection AlwaysKeys
+        {
+            get { return alwaysKeys ?? (alwaysKeys = new KeyDefineCollection(this)); }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

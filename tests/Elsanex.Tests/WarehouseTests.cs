@@ -89,5 +89,48 @@ namespace Elsanex.Tests
                 Assert.Equal(10000, screen.Sarbar);
             }
         }
+        [Fact]
+        public void AGoodsItemWithoutFormulasListsNoneAndSelectHandsBackNothing()
+        {
+            using (var screen = new Browse_AdvancedManufactoringFormula(EnSetrr.Browse, Program.User, 999))
+            {
+                screen.Show();
+                Application.DoEvents();
+                Assert.Empty(Rows(screen));
+                var bar = All(screen).OfType<Amin8BubbleBar>().Single();
+                bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == "btnSelect").PerformClick();
+                Assert.Equal(DialogResult.None, screen.DialogResult);
+                Assert.Equal(0, screen.SelectCodeFormul);
+            }
+        }
+
+        [Fact]
+        public void BarcodeDialogTakesOnlyATenCharacterBarcodeAndEscapeCancels()
+        {
+            using (var dialog = new frmBarcodes(Program.User, "1111111111"))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                var box = All(dialog).OfType<Amin8TextBox>().Single();
+                var register = All(dialog).OfType<Button>().Single(b => b.Name == "btnRegister");
+                All(dialog).OfType<Button>().Single(b => b.Name == "btnEdit").PerformClick();
+                box.Text = "12345";
+                register.PerformClick();
+                Assert.Equal("1111111111", dialog.barcode);
+                Assert.True(dialog.Visible);
+                box.Text = "6260000000";
+                register.PerformClick();
+                Assert.Equal("6260000000", dialog.barcode);
+                Assert.False(dialog.Visible);
+            }
+            using (var dialog = new frmBarcodes(Program.User, "1111111111"))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Assert.True(dialog.RunHotkey(Keys.Escape));
+                Assert.False(dialog.Visible);
+                Assert.Equal("1111111111", dialog.barcode);
+            }
+        }
     }
 }
