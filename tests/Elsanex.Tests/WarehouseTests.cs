@@ -47,6 +47,12 @@ namespace Elsanex.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewAdvancedManufactoringFormula)r.DataBoundItem).ToList();
         }
 
+        static void Press(Form screen, string button)
+        {
+            var bar = All(screen).OfType<Amin8BubbleBar>().Single();
+            bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == button).PerformClick();
+        }
+
         [Fact]
         public void ManufacturingFormulasOpenFromTheWarehouseMenuWithTheirGoods()
         {
@@ -81,14 +87,14 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "میز چوبی", "میز فلزی" }, rows.Select(r => r.NameFormul));
 
                 // The formula the screen was opened on is the current row; Select hands it back.
-                var bar = All(screen).OfType<Amin8BubbleBar>().Single();
-                bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == "btnSelect").PerformClick();
+                Press(screen, "btnSelect");
                 Assert.Equal(DialogResult.OK, screen.DialogResult);
                 Assert.Equal(2, screen.SelectCodeFormul);
                 Assert.Equal(90000, screen.Mozd);
                 Assert.Equal(10000, screen.Sarbar);
             }
         }
+
         [Fact]
         public void AGoodsItemWithoutFormulasListsNoneAndSelectHandsBackNothing()
         {
@@ -97,8 +103,7 @@ namespace Elsanex.Tests
                 screen.Show();
                 Application.DoEvents();
                 Assert.Empty(Rows(screen));
-                var bar = All(screen).OfType<Amin8BubbleBar>().Single();
-                bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == "btnSelect").PerformClick();
+                Press(screen, "btnSelect");
                 Assert.Equal(DialogResult.None, screen.DialogResult);
                 Assert.Equal(0, screen.SelectCodeFormul);
             }
