@@ -10,6 +10,9 @@ namespace DataBaseControlers
 
     public partial class ClsDBSelects
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public ClsDBSelects() { }
+        public ClsDBSelects(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class ClsDBSelectsLevel
@@ -32,6 +35,9 @@ namespace DataBaseControlers
 
     public partial class clsDBChart
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public clsDBChart(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
     }
 
     public partial class clsDBChekAmaliat
@@ -82,7 +88,7 @@ namespace DataBaseControlers
 
     public partial class clsDBFactor
     {
-        public static string EnDBErrFactor { get; set; }
+        public enum EnDBErrFactor { Succsess, FactorClosed, FactorRowsDeleted, ChkKolMablagh }
     }
 
     public partial class clsDBFactorRoozH
@@ -102,11 +108,16 @@ namespace DataBaseControlers
 
     public partial class clsDBFisheryReports
     {
-        public static string ReportType { get; set; }
+        public static class ReportType
+        {
+            public const string Factor = "Factor";
+        }
     }
 
     public partial class clsDBGroups
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBGroups(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBHadafFrosh
@@ -128,14 +139,20 @@ namespace DataBaseControlers
 
     public partial class clsDBLevelAfloatRelation
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatRelation(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloatScheduling
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatScheduling(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloatSchedulingDetail
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatSchedulingDetail(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloats
@@ -191,7 +208,7 @@ namespace DataBaseControlers
     public partial class clsDBSMSPatternItems
     {
         public string Setrr { get; set; }
-        public string smspatternitem { get; set; }
+        public DataBaseControlers.smspatternitem smspatternitem { get; set; }
     }
 
     public partial class clsDBSSharh
@@ -216,14 +233,20 @@ namespace DataBaseControlers
 
     public partial class clsDBSubAgent
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBSubAgent(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTel
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelDetails
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTelDetails(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelMobile
@@ -240,6 +263,8 @@ namespace DataBaseControlers
 
     public partial class clsDBUseConcourse
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public clsDBUseConcourse(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class clsDB_Column
@@ -255,7 +280,10 @@ namespace DataBaseControlers
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
-        public static string T_Relation_Hoghough_Riz { get; set; }
+        public static class T_Relation_Hoghough_Riz
+        {
+            public const string ColumnNamesMatching = "ColumnNamesMatching";
+        }
         public partial class Relation_Hoghough_Riz_PropertiesSet { }
     }
 
@@ -270,7 +298,7 @@ namespace DataBaseControlers
 
     public partial class clsDB_parameter
     {
-        public partial class ParameterCode { }
+        public enum ParameterCode { All, Elat_Mamooriat, Jalase, Olgo_Mamoriat, Sayer, Settings111, TarifSal9, Ezafat, Morakhasi, GupPezeshki, Morekhasi, Nobat, Pezeshki, Kasri, Tatil, Mamoriat }
     }
 
     public partial class clsDB_settingsanadhoghough
