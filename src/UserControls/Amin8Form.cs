@@ -294,6 +294,28 @@ namespace Elsanex
             }
             return false;
         }
+
+        /// <summary>The screen's load work: raised as the screen loads.</summary>
+        public event EventHandler StartForm
+        {
+            add { Load += value; }
+            remove { Load -= value; }
+        }
+
+        /// <summary>The screen's work once it shows: raised when it is first shown.</summary>
+        public event EventHandler ShowForm
+        {
+            add { Shown += value; }
+            remove { Shown -= value; }
+        }
+
+        private KeyDefineCollection alwaysKeys;
+
+        /// <summary>The keys the screen always answers to, each pressing a button of the screen by its name.</summary>
+        public KeyDefineCollection AlwaysKeys
+        {
+            get { return alwaysKeys ?? (alwaysKeys = new KeyDefineCollection(this)); }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
