@@ -598,4 +598,8 @@ namespace DataBaseControlers
     public partial class clsWhereFields
     {
     }
+
+    public partial class clsLevelAfloat
+    {
+    }
 }

@@ -46,3 +46,6 @@ namespace DataBaseControlers.Class.F_Taxes { internal static class NamespaceDoc 
 namespace DataBaseControlers.dm { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Reports { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Commerce { internal static class NamespaceDoc { } }
+namespace DataBaseControlers.Menu_BuySell.ReportBuySale { internal static class NamespaceDoc { } }
+namespace Utilities.DataShow.Class { internal static class NamespaceDoc { } }
+namespace Elsanex.Menu__Cost { internal static class NamespaceDoc { } }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Utilities;
+using DataBaseControlers;
 using clsDataBase;
 using DataBaseControlers.Menu_BuySell.ReportBuySale;
 using Elsanex.Menu__BuySale;

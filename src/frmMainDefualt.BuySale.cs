@@ -1,0 +1,13 @@
+using Utilities;
+
+namespace Elsanex
+{
+    // Sales, purchase and pricing: the screens of this area that are built, under mnuBuySale.
+    public partial class frmMainDefualt
+    {
+        partial void AddBuySaleScreens()
+        {
+            AddScreen(mnuBuySale, "الگوی قیمت", () => new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse));
+        }
+    }
+}
