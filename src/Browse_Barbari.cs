@@ -301,7 +301,7 @@ namespace Elsanex
             // database.
             lst = Ccust.GetAllItemByN_Factor(N_factor).ToList();
 
-            dtSharh = EnumerableRowCollectionExtensions.ToDataTable(lst.AsEnumerable());
+            dtSharh = lst.AsEnumerable().ToDataTable();
             dv = new DataView(dtSharh);
             // Reapplies the current search; a null or empty filter shows every row.
             dv.RowFilter = finalFilter;
@@ -371,7 +371,7 @@ namespace Elsanex
                     // The table and view are rebuilt from the reordered list with the kept filter.
                     // DoSearch then reapplies the search text on top.
                     dtSharh = new DataTable();
-                    dtSharh = EnumerableRowCollectionExtensions.ToDataTable(lst.AsEnumerable());
+                    dtSharh = lst.AsEnumerable().ToDataTable();
                     dv = new DataView(dtSharh);
                     dv.RowFilter = finalFilter;
                     dataGridView1.DataSource = dv;
@@ -396,7 +396,7 @@ namespace Elsanex
                     }
 
                     dtSharh = new DataTable();
-                    dtSharh = EnumerableRowCollectionExtensions.ToDataTable(lst.AsEnumerable());
+                    dtSharh = lst.AsEnumerable().ToDataTable();
                     dv = new DataView(dtSharh);
                     dv.RowFilter = finalFilter;
                     dataGridView1.DataSource = dv;

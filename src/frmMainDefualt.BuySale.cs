@@ -8,6 +8,7 @@ namespace Elsanex
         partial void AddBuySaleScreens()
         {
             AddScreen(mnuBuySale, "الگوی قیمت", () => new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse));
+            AddScreen(mnuBuySale, "باربری ها", () => new Browse_Barbari(Program.User, EnSetrr.Browse, FormState.Browse, "Barbari"));
         }
     }
 }

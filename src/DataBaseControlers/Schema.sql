@@ -548,3 +548,6 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- sales and purchase
+CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
+GO

@@ -131,6 +131,19 @@ namespace Elsanex
             key = k | modifiers;
             return true;
         }
+
+        /// <summary>Whether the select button hands the clicked row back to the caller.</summary>
+        public bool SelectOnClick { get; set; }
+
+        /// <summary>Whether the close button also hands the selected rows back.</summary>
+        public bool ShowCloseButton { get; set; }
+
+        /// <summary>Lets the form see the keys before the grid, and shows each button's key after its tooltip.</summary>
+        public void SetShortKeys(Form form, DataGridView grid)
+        {
+            form.KeyPreview = true;
+            ShowKeyShortCut();
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -97,6 +97,12 @@ namespace Elsanex
         /// <summary>What the screen was opened for (browse, add, edit, ...).</summary>
         public EnSetrr pESetrr { get; set; }
 
+        public EnSetrr ESetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
         public FormState pFormState { get; set; }
 
         public string Title
@@ -289,6 +295,52 @@ namespace Elsanex
                     return true;
             }
             return false;
+        }
+
+        /// <summary>The state the screen was opened in (new, edit, list, ...).</summary>
+        public FormState FormState { get; set; }
+
+        /// <summary>Whether a report opened the screen; a row is then not picked by clicking it.</summary>
+        public bool IsFromReport { get; set; }
+
+        /// <summary>
+        /// What the screen's bars offer: the add, edit, delete and print buttons, picking a row by its click, and a
+        /// close button that also hands the selected rows back.
+        /// </summary>
+        public void SetDefaultEditAndAddState(bool add, bool selectOnClick, bool edit, bool delete, bool print, bool showCloseButton)
+        {
+            foreach (Amin8BubbleBar bar in ControlsOf<Amin8BubbleBar>(this))
+            {
+                bar.SelectOnClick = selectOnClick;
+                bar.ShowCloseButton = showCloseButton;
+                var shown = new Dictionary<string, bool> { { "btnAdd", add }, { "btnEdit", edit }, { "btnDelete", delete }, { "btnPrint", print } };
+                foreach (DevComponents.DotNetBar.BubbleBarTab tab in bar.Tabs)
+                    foreach (DevComponents.DotNetBar.BubbleButton button in tab.Buttons)
+                        if (shown.ContainsKey(button.Name))
+                            button.Visible = shown[button.Name];
+            }
+        }
+
+        /// <summary>Clears the row filter of the screen's grids, so that they show every row again.</summary>
+        public void DoReset()
+        {
+            foreach (DataGridView grid in ControlsOf<DataGridView>(this))
+            {
+                var view = grid.DataSource as System.Data.DataView;
+                if (view != null)
+                    view.RowFilter = "";
+            }
+        }
+
+        private static IEnumerable<T> ControlsOf<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T)
+                    yield return (T)c;
+                foreach (T inner in ControlsOf<T>(c))
+                    yield return inner;
+            }
         }
     }
 

@@ -81,6 +81,102 @@ namespace Elsanex
 
     public partial class Fennotro8DataGridView : DataGridView
     {
+        private string[] headers, headersEng;
+        private int[] widths;
+        private bool namesOnBinding;
+
+        /// <summary>The captions of the columns named in HeadersEng, pair by pair; other columns are hidden.</summary>
+        public string[] Headers
+        {
+            get { return headers; }
+            set { headers = value; NameColumns(); }
+        }
+
+        /// <summary>The names of the columns shown, in the order they are shown.</summary>
+        public string[] HeadersEng
+        {
+            get { return headersEng; }
+            set { headersEng = value; NameColumns(); }
+        }
+
+        /// <summary>The widths of the columns, in the order of HeadersEng (else of the columns).</summary>
+        public int[] Widths
+        {
+            get { return widths; }
+            set { widths = value; SizeColumns(); }
+        }
+
+        public void MoveFirst()
+        {
+            MoveTo(0);
+        }
+
+        public void MoveLast()
+        {
+            MoveTo(Rows.Count - 1);
+        }
+
+        public void MoveNext()
+        {
+            MoveTo(CurrentRow == null ? 0 : CurrentRow.Index + 1);
+        }
+
+        private void MoveTo(int rowIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= Rows.Count)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+                if (c.Visible)
+                {
+                    CurrentCell = Rows[rowIndex].Cells[CurrentCell != null && Columns[CurrentCell.ColumnIndex].Visible ? CurrentCell.ColumnIndex : c.Index];
+                    return;
+                }
+        }
+
+        /// <summary>Captions, order and widths are set again each time the grid binds new columns.</summary>
+        private void NameColumns()
+        {
+            if (!namesOnBinding)
+            {
+                namesOnBinding = true;
+                DataBindingComplete += (s, e) => { NameColumns(); };
+            }
+            if (headers == null || headersEng == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                int i = System.Array.IndexOf(headersEng, c.DataPropertyName != "" ? c.DataPropertyName : c.Name);
+                c.Visible = i >= 0 && i < headers.Length;
+                if (c.Visible)
+                    c.HeaderText = headers[i];
+            }
+            int order = 0;
+            foreach (string name in headersEng)
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible && (c.DataPropertyName == name || c.Name == name))
+                        c.DisplayIndex = System.Math.Min(order++, Columns.Count - 1);
+            SizeColumns();
+        }
+
+        private void SizeColumns()
+        {
+            if (widths == null)
+                return;
+            for (int i = 0; i < widths.Length; i++)
+            {
+                DataGridViewColumn column = null;
+                if (headersEng != null && i < headersEng.Length)
+                {
+                    foreach (DataGridViewColumn c in Columns)
+                        if (c.DataPropertyName == headersEng[i] || c.Name == headersEng[i])
+                            column = c;
+                }
+                else if (i < Columns.Count)
+                    column = Columns[i];
+                if (column != null)
+                    column.Width = widths[i];
+            }
+        }
     }
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView

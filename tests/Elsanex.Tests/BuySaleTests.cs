@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DataBaseControlers;
 using Xunit;
 
 namespace Elsanex.Tests
@@ -65,6 +66,52 @@ namespace Elsanex.Tests
                 Assert.Equal("خرده", rows[1].Cells[2].Value);
                 Assert.All(rows, r => Assert.Equal(false, r.Cells[1].Value));
             }
+        }
+
+        [Fact]
+        public void CarriersOpenFromTheMenuSortedByName()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.barbaris.DeleteAllOnSubmit(db.barbaris);
+                db.barbaris.InsertOnSubmit(new barbari { BarbariName = "کاوه", Tel = "021-1", City = "تهران" });
+                db.barbaris.InsertOnSubmit(new barbari { BarbariName = "البرز", Mobile = "0912", City = "کرج" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_Barbari>(main, "باربری ها");
+                var grid = Grid(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "البرز", "کاوه" }, rows.Select(r => r.Cells["BarbariName"].Value).ToArray());
+                Assert.Equal("کرج", rows[0].Cells["City"].Value);
+                Assert.Equal("نام باربری", grid.Columns["BarbariName"].HeaderText);
+                Assert.Equal(200, grid.Columns["City"].Width);
+                Assert.False(grid.Columns["BarbariRadif"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
+        {
+            Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
+            Assert.Equal("", Utilities.DataProvider.CreateFilter(null, "x"));
+            var table = new DataTable();
+            table.Columns.Add("BarbariName");
+            table.Columns.Add("City");
+            table.Rows.Add("کاوه", "تهران");
+            table.Rows.Add("البرز", "کرج");
+            table.Rows.Add("O'Neil [1]", "قم");
+            var view = new DataView(table) { RowFilter = Utilities.DataProvider.CreateFilter(new[] { "BarbariName", "City" }, "کر") };
+            Assert.Equal(1, view.Count);
+            Assert.Equal("البرز", view[0]["BarbariName"]);
+            view.RowFilter = Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, "O'Neil [1");
+            Assert.Equal(1, view.Count);
         }
     }
 }
