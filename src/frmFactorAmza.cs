@@ -53,7 +53,7 @@ namespace Elsanex
         private void DoExit()
         {
             // As in the browse form, this throws when no control named btnExit exists.
-            ToolStripButton btnFlagForExit = (ToolStripButton) this.Controls.Find("btnExit", true)[0];
+            Control btnFlagForExit = this.Controls.Find("btnExit", true)[0];
             btnFlagForExit.Enabled = true;
             this.Close();
         }

@@ -9,6 +9,8 @@ namespace Elsanex
         {
             AddScreen(mnuBuySale, "الگوی قیمت", () => new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "باربری ها", () => new Browse_Barbari(Program.User, EnSetrr.Browse, FormState.Browse, "Barbari"));
+            AddScreen(mnuBuySale, "امضاء فاکتور", () => new frmFactorAmza(Program.User, EnSetrr.Show));
+            AddScreen(mnuBuySale, "کپی از فاکتور دیگر", () => new frmCopyOtherFactor(Program.User, EnSetrr.New));
         }
     }
 }

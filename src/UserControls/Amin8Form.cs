@@ -303,6 +303,9 @@ namespace Elsanex
         /// <summary>Whether a report opened the screen; a row is then not picked by clicking it.</summary>
         public bool IsFromReport { get; set; }
 
+        /// <summary>The controls the screen registers as its own inputs, in order.</summary>
+        public List<Control> FormElements { get; set; }
+
         /// <summary>
         /// What the screen's bars offer: the add, edit, delete and print buttons, picking a row by its click, and a
         /// close button that also hands the selected rows back.
