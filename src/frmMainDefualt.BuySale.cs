@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Utilities;
 
 namespace Elsanex
@@ -9,6 +10,8 @@ namespace Elsanex
         {
             AddScreen(mnuBuySale, "الگوی قیمت", () => new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "باربری ها", () => new Browse_Barbari(Program.User, EnSetrr.Browse, FormState.Browse, "Barbari"));
+            AddScreen(mnuBuySale, "ورود و خروج کالا", () => new Menu__BuySale.ReportBuySell.Browse_KolVorodkhorojKala(EnSetrr.Browse, Program.User,
+                Program.User.EndDate, 0, 0, 0, new List<long>(), new List<long>(), new List<long>(), false, false, false, false, false));
             AddScreen(mnuBuySale, "امضاء فاکتور", () => new frmFactorAmza(Program.User, EnSetrr.Show));
             AddScreen(mnuBuySale, "کپی از فاکتور دیگر", () => new frmCopyOtherFactor(Program.User, EnSetrr.New));
         }

@@ -304,6 +304,15 @@ namespace Elsanex
         /// <summary>The controls the screen registers as its own inputs, in order.</summary>
         public List<Control> FormElements { get; set; }
 
+        /// <summary>The screen, under the name its column settings read the screen's language from.</summary>
+        protected Amin8Form currentClass
+        {
+            get { return this; }
+        }
+
+        /// <summary>The language of the screen's captions.</summary>
+        public EnLanguage Language { get; set; }
+
         /// <summary>
         /// What the screen's bars offer: the add, edit, delete and print buttons, picking a row by its click, and a
         /// close button that also hands the selected rows back.

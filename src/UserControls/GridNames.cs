@@ -127,6 +127,56 @@ namespace Elsanex
             if (column >= 0)
                 CurrentCell = Rows[rowIndex].Cells[column];
         }
+
+        public void MoveFirst()
+        {
+            GoFirst();
+        }
+
+        public void MoveLast()
+        {
+            GoEnd();
+        }
+
+        /// <summary>Selects the current row, or clears it when it is selected.</summary>
+        public void SelectRow()
+        {
+            if (CurrentRow != null)
+                CurrentRow.Selected = !CurrentRow.Selected;
+        }
+
+        /// <summary>Selects the rows that are not selected and clears those that are.</summary>
+        public void ReverseSelect()
+        {
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    row.Selected = !row.Selected;
+        }
+
+        /// <summary>Sorts the rows on the current column, the other way round each time, where the rows can be sorted.</summary>
+        public void ShowSortPanel()
+        {
+            if (CurrentCell == null || Columns[CurrentCell.ColumnIndex].SortMode == DataGridViewColumnSortMode.NotSortable)
+                return;
+            var sortable = DataSource as System.ComponentModel.IBindingList;
+            if (DataSource != null && (sortable == null || !sortable.SupportsSorting))
+            {
+                var source = DataSource as BindingSource;
+                if (source == null || !source.SupportsSorting)
+                    return;
+            }
+            DataGridViewColumn column = Columns[CurrentCell.ColumnIndex];
+            Sort(column, SortedColumn == column && SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
+        }
+
+        /// <summary>How the user filters the rows: Automatic lets him filter as he types in the search box.</summary>
+        public Janus.Windows.GridEX.FilterMode FilterMode { get; set; }
+
+        public void AllowFilter(Janus.Windows.GridEX.FilterMode mode)
+        {
+            FilterMode = mode;
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView

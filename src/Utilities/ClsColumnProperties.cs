@@ -410,5 +410,8 @@ namespace Utilities
             foreach (var c in columns) t.Rows.Add(c.Name, c.HeaderText, c.DataPropertyName, c.Width, c.Visible);
             return t;
         }
+
+        /// <summary>The editor the column's filter box uses (text, number spinner, list).</summary>
+        public object FilterEditType { get; set; }
     }
 }
