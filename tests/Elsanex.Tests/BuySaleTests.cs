@@ -32,6 +32,27 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void EveryScreenOfTheAreaOpensFromTheMenu()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                foreach (ToolStripItem item in main.mnuBuySale.DropDownItems)
+                {
+                    int before = main.MdiChildren.Length;
+                    item.PerformClick();
+                    Application.DoEvents();
+                    Assert.True(main.MdiChildren.Length == before + 1, item.Text);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void PricePatternsOpenFromTheMenuAndListThePatternsTheCallerHandsIn()
         {
             var main = Program.Start("admin", "admin");
@@ -108,10 +129,9 @@ namespace Elsanex.Tests
             table.Rows.Add("البرز", "کرج");
             table.Rows.Add("O'Neil [1]", "قم");
             var view = new DataView(table) { RowFilter = Utilities.DataProvider.CreateFilter(new[] { "BarbariName", "City" }, "کر") };
-            Assert.Equal(1, view.Count);
-            Assert.Equal("البرز", view[0]["BarbariName"]);
+            Assert.Equal("البرز", Assert.Single(view.Cast<DataRowView>())["BarbariName"]);
             view.RowFilter = Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, "O'Neil [1");
-            Assert.Equal(1, view.Count);
+            Assert.Single(view.Cast<DataRowView>());
         }
     }
 }
