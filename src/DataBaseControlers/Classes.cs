@@ -571,4 +571,8 @@ namespace DataBaseControlers
     public partial class clsWhereFields
     {
     }
+
+    public partial class clsLevelAfloat
+    {
+    }
 }

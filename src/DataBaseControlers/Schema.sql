@@ -558,3 +558,6 @@ CREATE TABLE [dbo].[AdvancedManufactoringFormula] (
     [Sarbar] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
 GO
+-- sales and purchase
+CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
+GO

@@ -1,0 +1,137 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Sales, purchase and pricing: each job opened as the main window's menu opens it.</summary>
+    [Collection("Database")]
+    public class BuySaleTests
+    {
+        readonly DatabaseFixture database;
+
+        public BuySaleTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            var item = main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption);
+            item.PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static DataGridView Grid(Form form, string name)
+        {
+            return (DataGridView)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void EveryScreenOfTheAreaOpensFromTheMenu()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                foreach (ToolStripItem item in main.mnuBuySale.DropDownItems)
+                {
+                    int before = main.MdiChildren.Length;
+                    item.PerformClick();
+                    Application.DoEvents();
+                    Assert.True(main.MdiChildren.Length == before + 1, item.Text);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PricePatternsOpenFromTheMenuAndListThePatternsTheCallerHandsIn()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<BrowsePricePattern>(main, "الگوی قیمت");
+                var grid = Grid(screen, "grdPricePattern");
+                Assert.Equal(5, grid.ColumnCount);
+                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(0, screen.PricePattern_ID);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+
+            using (var screen = new BrowsePricePattern("الگوی قیمت", null, Utilities.EnSetrr.Browse))
+            {
+                var patterns = new DataTable();
+                patterns.Columns.Add("PricingPattern_GUID", typeof(int));
+                patterns.Columns.Add("Caption");
+                patterns.Columns.Add("Description");
+                patterns.Columns.Add("PricingPatternType");
+                patterns.Rows.Add(1, "عمده", "فروش عمده", "فروش");
+                patterns.Rows.Add(2, "خرده", "فروش خرده", "فروش");
+                screen.DTPricePattern = patterns;
+                screen.Show();
+                Application.DoEvents();
+                var grid = Grid(screen, "grdPricePattern");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { 1, 2 }, rows.Select(r => r.Cells[0].Value).ToArray());
+                Assert.Equal("خرده", rows[1].Cells[2].Value);
+                Assert.All(rows, r => Assert.Equal(false, r.Cells[1].Value));
+            }
+        }
+
+        [Fact]
+        public void CarriersOpenFromTheMenuSortedByName()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.barbaris.DeleteAllOnSubmit(db.barbaris);
+                db.barbaris.InsertOnSubmit(new barbari { BarbariName = "کاوه", Tel = "021-1", City = "تهران" });
+                db.barbaris.InsertOnSubmit(new barbari { BarbariName = "البرز", Mobile = "0912", City = "کرج" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_Barbari>(main, "باربری ها");
+                var grid = Grid(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "البرز", "کاوه" }, rows.Select(r => r.Cells["BarbariName"].Value).ToArray());
+                Assert.Equal("کرج", rows[0].Cells["City"].Value);
+                Assert.Equal("نام باربری", grid.Columns["BarbariName"].HeaderText);
+                Assert.Equal(200, grid.Columns["City"].Width);
+                Assert.False(grid.Columns["BarbariRadif"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
+        {
+            Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
+            Assert.Equal("", Utilities.DataProvider.CreateFilter(null, "x"));
+            var table = new DataTable();
+            table.Columns.Add("BarbariName");
+            table.Columns.Add("City");
+            table.Rows.Add("کاوه", "تهران");
+            table.Rows.Add("البرز", "کرج");
+            table.Rows.Add("O'Neil [1]", "قم");
+            var view = new DataView(table) { RowFilter = Utilities.DataProvider.CreateFilter(new[] { "BarbariName", "City" }, "کر") };
+            Assert.Equal("البرز", Assert.Single(view.Cast<DataRowView>())["BarbariName"]);
+            view.RowFilter = Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, "O'Neil [1");
+            Assert.Single(view.Cast<DataRowView>());
+        }
+    }
+}
