@@ -566,6 +566,21 @@ namespace DataBaseControlers
         public string ListMessage { get; set; }
         public static string EnDeliveryMessage { get; set; }
         public static string EnMessage { get; set; }
+
+        public clsShowMessage()
+        {
+        }
+
+        /// <summary>Messages for the user's screens; they show in the program's message box.</summary>
+        public clsShowMessage(user currentUser)
+        {
+        }
+
+        /// <summary>Shows an error in the program's message box.</summary>
+        public void ErrorMessage(string text)
+        {
+            global::Utilities.MsgBox.ShowError(text);
+        }
     }
 
     public partial class clsStringFormating

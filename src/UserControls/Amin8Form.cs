@@ -97,6 +97,12 @@ namespace Elsanex
         /// <summary>What the screen was opened for (browse, add, edit, ...).</summary>
         public EnSetrr pESetrr { get; set; }
 
+        public EnSetrr ESetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
         public FormState pFormState { get; set; }
 
         public string Title

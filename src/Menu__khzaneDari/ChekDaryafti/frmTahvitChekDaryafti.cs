@@ -40,6 +40,7 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
         private UserControls.UCLabel ucLabel3;
         private Fennotro8TextBox TxtSayadCode;
         private UserControls.UCLabel ucLabel4;
+        private UserControls.UCLabel fennotro8MaskedLabel4;
 
         #region PublicData
 
@@ -122,6 +123,7 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
             set { this.TxtSayadName.Text = value; }
         }
         Utilities.EnAmaliatChek EAmaliatChek;
+        DataBaseControlers.clsShowMessage objShowMessage = new DataBaseControlers.clsShowMessage();
         #endregion
 
         public frmTahvitChekDaryafti(
@@ -137,6 +139,7 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
             InitializeComponent();
 
             this.setDefaultValue();
+            this.DefineKey();
         }
 
         /// <summary>
@@ -195,8 +198,8 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
             {
                 case Utilities.EnAmaliatChek.EditChekResult:
                     {
-                        this.btnSapt.Shortcut = eShortcut.Enter;
-                        this.btnCancel.Shortcut = eShortcut.Esc;
+                        this.btnSapt.ShortcutKeys = Keys.Enter;
+                        this.btnCancel.ShortcutKeys = Keys.Escape;
                         break;
                     }
             }
@@ -400,6 +403,7 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
             this.txtDateAmaliat = new Fennotro8TextBox();
             this.LabNumber = new UserControls.UCLabel();
             this.fennotro8Label4 = new UserControls.UCLabel();
+            this.fennotro8MaskedLabel4 = new UserControls.UCLabel();
             this.fennotro8Label1 = new UserControls.UCLabel();
             this.fennotro8Label9 = new UserControls.UCLabel();
             this.fennotro8Label3 = new UserControls.UCLabel();

@@ -1,0 +1,15 @@
+using DataBaseControlers;
+using Utilities;
+using Elsanex.Menu__khzaneDari.ChekDaryafti;
+
+namespace Elsanex
+{
+    public partial class frmMainDefualt
+    {
+        partial void AddKhazanehDariScreens()
+        {
+            AddScreen(mnuKhazanehDari, "ویرایش و تحویل چک دریافتی",
+                () => new frmTahvitChekDaryafti(EnSetrr.Edit, Program.User, EnAmaliatChek.EditChekResult, new TFViewAmaliatChekResult()));
+        }
+    }
+}
