@@ -81,7 +81,7 @@ namespace Elsanex
         #region ClickAndEvents
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
-            String Name = ((BubbleBarButton)sender).Name.ToString();
+            String Name = ((BubbleButton)sender).Name.ToString();
 
             switch (Name)
             {
@@ -347,9 +347,75 @@ namespace Elsanex
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.lblSearch = new UCLabel();
+            this.dataGridViewBank = new Amin8DataGridView();
+            this.dataGridViewShobe = new Amin8DataGridView();
+            this.newAmin8GroupPanel1 = new NewUCGroupPanel();
+            this.newAmin8GroupPanel2 = new NewUCGroupPanel();
+            this.splitContainer1 = new SplitContainer();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new BubbleBarTab(this.components);
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.SuspendLayout();
+
+            this.lblSearch.Dock = DockStyle.Top;
+            this.lblSearch.Name = "lblSearch";
+
+            foreach (Amin8DataGridView grid in new[] { this.dataGridViewBank, this.dataGridViewShobe })
+            {
+                grid.Dock = DockStyle.Fill;
+                grid.ReadOnly = true;
+                grid.AllowUserToAddRows = false;
+                grid.AllowUserToDeleteRows = false;
+                grid.MultiSelect = false;
+                grid.RowHeadersVisible = false;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                grid.RightToLeft = RightToLeft.Yes;
+            }
+            this.dataGridViewBank.Name = "dataGridViewBank";
+            this.dataGridViewShobe.Name = "dataGridViewShobe";
+
+            this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
+            this.newAmin8GroupPanel1.Text = "بانک";
+            this.newAmin8GroupPanel1.Controls.Add(this.dataGridViewBank);
+            this.newAmin8GroupPanel2.Dock = DockStyle.Fill;
+            this.newAmin8GroupPanel2.Text = "شعبه";
+            this.newAmin8GroupPanel2.Controls.Add(this.dataGridViewShobe);
+
+            this.splitContainer1.Dock = DockStyle.Fill;
+            this.splitContainer1.Orientation = Orientation.Horizontal;
+            this.splitContainer1.Panel1.Controls.Add(this.newAmin8GroupPanel1);
+            this.splitContainer1.Panel2.Controls.Add(this.newAmin8GroupPanel2);
+
+            this.bubbleBarTab1.Buttons.Add(new BubbleButton { Name = "bubViewReceipt", Text = "انتخاب" });
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.amin8BubbleBar1.Dock = DockStyle.Bottom;
+            this.amin8BubbleBar1.ButtonClick += new ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+
+            this.ClientSize = new System.Drawing.Size(420, 480);
+            this.Controls.Add(this.splitContainer1);
+            this.Controls.Add(this.lblSearch);
+            this.Controls.Add(this.amin8BubbleBar1);
+            this.Name = "BrowseListBankAndShobe";
+            this.Text = "لیست بانک و شعبه";
+            this.Load += new EventHandler(this.BrowseListBankAndShobe_Load);
+            this.Shown += new EventHandler(this.BrowseListBankAndShobe_Shown);
+            this.FormClosing += new FormClosingEventHandler(this.BrowseListBankAndShobe_FormClosing);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }

@@ -196,6 +196,14 @@ namespace DataBaseControlers
 
     public partial class clsDBSSharh
     {
+        /// <summary>The titles whose column compares with the value as the parameter says (such as Sharh_Group = 2), by code.</summary>
+        public System.Collections.Generic.List<ssharh> fetchlist(clsDBParameter parameter, string title, int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return System.Linq.Enumerable.ToList(db.ExecuteQuery<ssharh>(
+                    "SELECT * FROM [dbo].[ssharh] WHERE [" + parameter.FieldsName + "] " + parameter.SympolInEquality + " {0} ORDER BY [Code]",
+                    parameter.FieldsValue));
+        }
     }
 
     public partial class clsDBStockHolder

@@ -548,3 +548,6 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- treasury
+CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
+GO

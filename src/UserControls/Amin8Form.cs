@@ -296,6 +296,12 @@ namespace Elsanex
             }
             return false;
         }
+
+        public user currUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

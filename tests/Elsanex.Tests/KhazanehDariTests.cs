@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DataBaseControlers;
 using Elsanex.Menu__khzaneDari.ChekDaryafti;
 using Xunit;
 
@@ -55,6 +56,53 @@ namespace Elsanex.Tests
             try { action(); }
             finally { timer.Dispose(); }
             return texts;
+        }
+
+        static void PressKey(Form screen, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new KeyEventArgs(key) });
+        }
+
+        [Fact]
+        public void BankListShowsTheBanksAndBranchesAndGivesTheChosenBank()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(db.ssharhs);
+                db.ssharhs.InsertAllOnSubmit(new[]
+                {
+                    new ssharh { Sharh = "ملت", Sharh_Group = 2 },
+                    new ssharh { Sharh = "شعبه مرکزی", Sharh_Group = 3 },
+                    new ssharh { Sharh = "سپه", Sharh_Group = 2 },
+                    new ssharh { Sharh = "پرداخت نقدی", Sharh_Group = 1 },
+                });
+                db.SubmitChanges();
+            }
+            var screen = Open<BrowseListBankAndShobe>("لیست بانک و شعبه");
+            Application.DoEvents();
+            var banks = Field<Amin8DataGridView>(screen, "dataGridViewBank");
+            var branches = Field<Amin8DataGridView>(screen, "dataGridViewShobe");
+            Assert.Equal(new[] { "ملت", "سپه" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+            Assert.Equal(new[] { "شعبه مرکزی" }, branches.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+
+            banks.CurrentCell = banks.Rows[1].Cells[1];
+            PressKey(screen, Keys.Enter);
+            Assert.Equal("سپه", screen.BankAndShobe);
+        }
+
+        [Fact]
+        public void BankListGivesNoTitleWhenThereIsNoBank()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(db.ssharhs);
+                db.SubmitChanges();
+            }
+            var screen = Open<BrowseListBankAndShobe>("لیست بانک و شعبه");
+            Application.DoEvents();
+            Assert.Equal(0, Field<Amin8DataGridView>(screen, "dataGridViewBank").RowCount);
+            PressKey(screen, Keys.Escape);
+            Assert.Equal("", screen.BankAndShobe);
         }
 
         [Fact]
