@@ -91,6 +91,32 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void BankListGivesTheBranchAfterCtrlUpSwitchesToTheBranches()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(db.ssharhs);
+                db.ssharhs.InsertAllOnSubmit(new[]
+                {
+                    new ssharh { Sharh = "ملت", Sharh_Group = 2 },
+                    new ssharh { Sharh = "شعبه مرکزی", Sharh_Group = 3 },
+                    new ssharh { Sharh = "شعبه ونک", Sharh_Group = 3 },
+                });
+                db.SubmitChanges();
+            }
+            var screen = Open<BrowseListBankAndShobe>("لیست بانک و شعبه");
+            Application.DoEvents();
+            var banks = Field<Amin8DataGridView>(screen, "dataGridViewBank");
+            var branches = Field<Amin8DataGridView>(screen, "dataGridViewShobe");
+            branches.CurrentCell = branches.Rows[1].Cells[1];
+            banks.Focus();
+            Application.DoEvents();
+            PressKey(screen, Keys.Control | Keys.Up);
+            PressKey(screen, Keys.Enter);
+            Assert.Equal("شعبه ونک", screen.BankAndShobe);
+        }
+
+        [Fact]
         public void BankListGivesNoTitleWhenThereIsNoBank()
         {
             using (var db = new LinqDataBaseDataContext())
