@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuKhazanehDari, "ویرایش و تحویل چک دریافتی",
                 () => new frmTahvitChekDaryafti(EnSetrr.Edit, Program.User, EnAmaliatChek.EditChekResult, new TFViewAmaliatChekResult()));
             AddScreen(mnuKhazanehDari, "لیست بانک و شعبه", () => new BrowseListBankAndShobe(true, EnSetrr.Browse, Program.User));
+            AddScreen(mnuKhazanehDari, "الگوهای چاپ چک", () => new Browse_Vosol_Check(Program.User, EnSetrr.Browse));
         }
     }
 }
