@@ -465,6 +465,42 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
             this.Controls.Add(this.newFennotro8GroupPanel1);
             this.Controls.Add(this.panel1);
 
+            // Places and captions: each caption on the right of its value, one pair a row; the labels that
+            // only hold the cheque's values for the properties are not shown.
+            int row = 0;
+            foreach (System.Windows.Forms.Control[] pair in new[]
+            {
+                new System.Windows.Forms.Control[] { this.lblTopicOnvanCode_kf, this.LabOnvanDaftar },
+                new System.Windows.Forms.Control[] { this.lblTopicBankShobe, this.LabNameBank },
+                new System.Windows.Forms.Control[] { this.LabSh_Hesab, this.LabNumber },
+                new System.Windows.Forms.Control[] { this.lblTarikhSodoor, this.lblTopicDateSo },
+                new System.Windows.Forms.Control[] { this.lblTarikhSarresid, this.lblTopicDateCh },
+                new System.Windows.Forms.Control[] { this.lblMablagChek, this.lblTopicMablag },
+                new System.Windows.Forms.Control[] { this.lblSharhChek, this.lblTopicSharh },
+                new System.Windows.Forms.Control[] { this.lblCodeSahebHesab, this.lblTileSahebHesab },
+                new System.Windows.Forms.Control[] { this.ucLabel3, this.TxtSayadName },
+                new System.Windows.Forms.Control[] { this.ucLabel4, this.TxtSayadCode },
+            })
+            {
+                pair[0].SetBounds(230, 28 + row * 26, 150, 22);
+                pair[1].SetBounds(10, 28 + row * 26, 210, 22);
+                row++;
+            }
+            this.txtDateAmaliat.Visible = this.LabRadif_ch.Visible = this.fennotro8MaskedLabel4.Visible = false;
+            this.fennotro8Label1.Visible = this.fennotro8Label3.Visible = this.fennotro8Label4.Visible = this.fennotro8Label9.Visible = false;
+            this.lblMablagChek.Text = "مبلغ چک :";
+            this.lblSharhChek.Text = "شرح چک :";
+            this.lblTopicBankShobe.Text = "بانک :";
+            this.ucLabel3.Text = "نام صیاد :";
+            this.ucLabel4.Text = "شناسه صیاد :";
+            this.btnSapt.Text = "Enter ثبت";
+            this.BtnEdit.Text = "اصلاح";
+            this.btnCancel.Text = "Esc انصراف";
+            this.btnSapt.Dock = this.BtnEdit.Dock = this.btnCancel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panel1.Height = 32;
+            this.ClientSize = new System.Drawing.Size(400, 330);
+            this.Text = "ویرایش چک دریافتی";
+
             this.panel1.ResumeLayout(false);
             this.newFennotro8GroupPanel1.ResumeLayout(false);
             this.ResumeLayout(false);
