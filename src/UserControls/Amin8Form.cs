@@ -374,6 +374,12 @@ namespace Elsanex
                     yield return inner;
             }
         }
+
+        public user currUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
