@@ -548,3 +548,19 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- warehouse
+CREATE TABLE [dbo].[AdvancedManufactoringFormula] (
+    [CodeFormul] BIGINT NOT NULL PRIMARY KEY,
+    [NameFormul] NVARCHAR(100) NULL,
+    [Code_cala] INT NOT NULL,
+    [DefaultFormul] BIT NOT NULL DEFAULT 0,
+    [Mozd] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Sarbar] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+-- sales and purchase
+CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
+GO
+-- treasury
+CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
+GO

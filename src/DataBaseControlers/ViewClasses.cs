@@ -6,11 +6,30 @@ namespace DataBaseControlers
 {
     public partial class TFClienteleClubCustomerResult
     {
+        public string address { get; set; }
+        public string CityName { get; set; }
+        public string CodeCity1 { get; set; }
+        public string CodeCity2 { get; set; }
+        public string CodeCity3 { get; set; }
+        public string CodeCityFax1 { get; set; }
         public string CodeHesab { get; set; }
+        public string codePosti { get; set; }
         public string CustomerName { get; set; }
+        public string Email { get; set; }
+        public int groupID { get; set; }
         public string GroupName { get; set; }
         public string Mobile1 { get; set; }
-        public long PBD_ID { get; set; }
+        public string Mobile2 { get; set; }
+        public string Mobile3 { get; set; }
+        public string name { get; set; }
+        public string onvanMobile1 { get; set; }
+        public string onvanMobile2 { get; set; }
+        public string onvanMobile3 { get; set; }
+        public int PBD_ID { get; set; }
+        public int TelID { get; set; }
+        public string TownshipName { get; set; }
+        public string webSite { get; set; }
+        public string ZoneName { get; set; }
     }
 
     public partial class TFListAsnadResult
@@ -24,6 +43,7 @@ namespace DataBaseControlers
     {
         public string TxCreateDate { get; set; }
         public string TxCreateTime { get; set; }
+        public TFTelResult() { }
     }
 
     public partial class TFViewAmaliatChekResult
@@ -41,11 +61,11 @@ namespace DataBaseControlers
 
     public partial class VewKhalesKarkerdBazryab
     {
-        public string pApplyAvamelType { get; set; }
+        public global::Utilities.ApplyAvamelType pApplyAvamelType { get; set; }
         public long pCode_Hesab { get; set; }
         public string pEndTarikh { get; set; }
         public int pGhate_Masroq { get; set; }
-        public string pShowHesab { get; set; }
+        public global::Utilities.EnRenderTypeMoeen pShowHesab { get; set; }
         public string pStartTarikh { get; set; }
     }
 
@@ -122,6 +142,7 @@ namespace DataBaseControlers
         public string fullname { get; set; }
         public long iduser { get; set; }
         public string UserName { get; set; }
+        public ViewHidenTemplate() { }
     }
 
     public partial class ViewKarkerdKoliBazaryab
@@ -274,8 +295,8 @@ namespace DataBaseControlers
         public static int? NextStep3 { get; set; }
         public static int? NextStep4 { get; set; }
         public static int? NextStep5 { get; set; }
-        public static string ReceiverUser { get; set; }
-        public static string ReceiverUser2 { get; set; }
+        public static DataBaseControlers.user ReceiverUser { get; set; }
+        public static DataBaseControlers.user ReceiverUser2 { get; set; }
         public static long? SelectUserSendSmsUser { get; set; }
         public static long? SelectUserSendVoiceUser { get; set; }
         public static bool SendSmsCustomer { get; set; }
@@ -284,7 +305,7 @@ namespace DataBaseControlers
         public static int TaskOtherUser { get; set; }
         public static int TemplateSendSmsCustomer { get; set; }
         public static int TemplateSendSmsUser { get; set; }
-        public static string TypeTask { get; set; }
+        public static global::Utilities.EnTypeTask TypeTask { get; set; }
     }
 
     public partial class View_LevelAfloat
@@ -300,6 +321,12 @@ namespace DataBaseControlers
     public partial class clsViewAdvancedManufactoringFormula
     {
         public string NameFormul { get; set; }
+        public long CodeFormul { get; set; }
+        public int Code_cala { get; set; }
+        public string NameKala { get; set; }
+        public bool DefaultFormul { get; set; }
+        public decimal Mozd { get; set; }
+        public decimal Sarbar { get; set; }
     }
 
     public partial class clsViewAnalysisBuyClienteleClub
@@ -314,8 +341,8 @@ namespace DataBaseControlers
     {
         public string BalanceIP { get; set; }
         public string FBalance_IP { get; set; }
-        public long FCode { get; set; }
-        public long FID { get; set; }
+        public string FCode { get; set; }
+        public int FID { get; set; }
         public int FMemoryNumber { get; set; }
         public string FName { get; set; }
         public string FName2 { get; set; }
@@ -327,7 +354,7 @@ namespace DataBaseControlers
         public string NameBalance { get; set; }
         public int NumberBooth { get; set; }
         public string objclsDataBase { get; set; }
-        public string objclsDBBalanceKala { get; set; }
+        public DataBaseControlers.Class.F_Balance.clsDBBalanceKala objclsDBBalanceKala { get; set; }
         public int OldID { get; set; }
         public decimal TypePirce { get; set; }
     }
@@ -337,7 +364,7 @@ namespace DataBaseControlers
         public string FIP { get; set; }
         public long ID { get; set; }
         public string NameBalance { get; set; }
-        public string objclsDBBalanceSetting { get; set; }
+        public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
     }
 
     public partial class clsViewCRMEmail
@@ -370,7 +397,7 @@ namespace DataBaseControlers
     {
         public int CodeBank { get; set; }
         public string ryalName { get; set; }
-        public string Status { get; set; }
+        public bool Status { get; set; }
     }
 
     public partial class clsViewDaftarhKolMonth
@@ -418,7 +445,7 @@ namespace DataBaseControlers
 
     public partial class clsViewForoushWithTypeService
     {
-        public string Khales { get; set; }
+        public long? Khales { get; set; }
     }
 
     public partial class clsViewGoodsSleepReport
@@ -488,6 +515,9 @@ namespace DataBaseControlers
         public string RadifKala { get; set; }
         public string RadifParvande { get; set; }
         public string SabtDate { get; set; }
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public clsViewItemNotExistsInNewDoreh(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
     }
 
     public partial class clsViewKala2NotGardesh
@@ -530,7 +560,7 @@ namespace DataBaseControlers
         public string san_no { get; set; }
         public string sharh { get; set; }
         public string time { get; set; }
-        public string viewLock { get; set; }
+        public DataBaseControlers.viewLock viewLock { get; set; }
     }
 
     public partial class clsViewKartHesabBeRizFactor
@@ -592,7 +622,7 @@ namespace DataBaseControlers
 
     public partial class clsViewMaxPathBazaryab
     {
-        public string Javayez { get; set; }
+        public long? Javayez { get; set; }
         public string Khales { get; set; }
         public decimal MablagForoush { get; set; }
         public decimal TakhfifHF { get; set; }
@@ -656,10 +686,12 @@ namespace DataBaseControlers
 
     public partial class clsViewOftAndKoshtarBRiz
     {
+        public clsViewOftAndKoshtarBRiz() { }
     }
 
     public partial class clsViewOftAndKoshtarBRiz2
     {
+        public clsViewOftAndKoshtarBRiz2() { }
     }
 
     public partial class clsViewOftTozieAnbar
@@ -670,7 +702,7 @@ namespace DataBaseControlers
         public string IDLevel1 { get; set; }
         public string IDLevel2 { get; set; }
         public string IDLevel3 { get; set; }
-        public string OftTozie { get; set; }
+        public long? OftTozie { get; set; }
         public int Radif { get; set; }
         public decimal TedadKhoroj { get; set; }
         public decimal TedadVoroud { get; set; }
@@ -735,7 +767,7 @@ namespace DataBaseControlers
         public string NumFactor { get; set; }
         public string NumOrder { get; set; }
         public string Price { get; set; }
-        public string R_F_GP { get; set; }
+        public long R_F_GP { get; set; }
         public string TedadFactor { get; set; }
         public string VisitorNameHesab { get; set; }
         public string Weight { get; set; }
@@ -754,10 +786,11 @@ namespace DataBaseControlers
         public string C { get; set; }
         public int? ChangeAfterDayCount { get; set; }
         public int? ChangeBeforeDayCount { get; set; }
+        public string HeaderText { get; set; }
         public string IDListItem { get; set; }
         public int Position { get; set; }
         public int Priority { get; set; }
-        public string PropertyType { get; set; }
+        public int PropertyType { get; set; }
     }
 
     public partial class clsViewSMSPatternItems
@@ -811,12 +844,12 @@ namespace DataBaseControlers
     public partial class clsViewTagPosition
     {
         public int CurrentIndex { get; set; }
-        public string EndTag { get; set; }
+        public System.Drawing.Point EndTag { get; set; }
         public string IndexItemInText { get; set; }
-        public string LenAll { get; set; }
+        public int LenAll { get; set; }
         public int LenStandar { get; set; }
         public string PatternItemNameFa { get; set; }
-        public string StarTag { get; set; }
+        public System.Drawing.Point StarTag { get; set; }
         public string Y { get; set; }
     }
 
@@ -912,18 +945,18 @@ namespace DataBaseControlers
 
     public partial class clsViewkholaseForoushBazaryab
     {
-        public string BargForoush { get; set; }
-        public string BargMaliyat { get; set; }
+        public long? BargForoush { get; set; }
+        public long? BargMaliyat { get; set; }
         public decimal BargTakhfif { get; set; }
-        public string Chek { get; set; }
+        public long? Chek { get; set; }
         public string Chek2 { get; set; }
         public string CodeVisitor { get; set; }
-        public string Forooshناخالص { get; set; }
-        public string Maliyat { get; set; }
-        public string Naghd { get; set; }
+        public long? Forooshناخالص { get; set; }
+        public long? Maliyat { get; set; }
+        public long? Naghd { get; set; }
         public string Naghd2 { get; set; }
         public string NameVisitor { get; set; }
-        public string Pos { get; set; }
+        public long? Pos { get; set; }
         public decimal SumBaste { get; set; }
         public decimal SumTedad { get; set; }
         public decimal Takhfif { get; set; }
@@ -955,8 +988,8 @@ namespace DataBaseControlers
 
     public partial class clsViewtbltxtboxtypevalue
     {
-        public string ParentCode { get; set; }
-        public long value1 { get; set; }
+        public long ParentCode { get; set; }
+        public string value1 { get; set; }
         public string value2 { get; set; }
     }
 
@@ -1096,7 +1129,7 @@ namespace DataBaseControlers
 
     public partial class viewMessage
     {
-        public long EValidationCode { get; set; }
+        public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
         public string ListValidation { get; set; }
         public string LocationSelected { get; set; }
@@ -1109,6 +1142,7 @@ namespace DataBaseControlers
         public string Title { get; set; }
         public DateTime TM { get; set; }
         public string Type { get; set; }
+        public viewMessage() { }
     }
 
     public partial class viewMojavezSabtVaEslahAsnad
@@ -1153,7 +1187,17 @@ namespace DataBaseControlers
         public decimal san_type { get; set; }
         public bool? SelectedNodeInfo { get; set; }
         public string sharh { get; set; }
-        public static string fieldsE { get; set; }
+        public static class fieldsE
+        {
+            public const string mojavez_2_0 = "mojavez_2_0";
+            public const string mojavez_3_0 = "mojavez_3_0";
+            public const string mojavez_1_0 = "mojavez_1_0";
+            public const string mojavez_4_0 = "mojavez_4_0";
+            public const string mojavez_5_0 = "mojavez_5_0";
+            public const string mojavez_6_0 = "mojavez_6_0";
+            public const string mojavez_7_0 = "mojavez_7_0";
+            public const string mojavez_8_0 = "mojavez_8_0";
+        }
         public decimal target_co_no { get; set; }
         public decimal target_shobe_no { get; set; }
         public string tedad_no { get; set; }
@@ -1172,9 +1216,12 @@ namespace DataBaseControlers
         public string BayganiTypeName { get; set; }
         public string name { get; set; }
         public string SendTypeName { get; set; }
-        public static string DB { get; set; }
+        public static DataBaseControlers.LinqDataBaseDataContext DB { get; set; }
         public static string FilterExpression { get; set; }
         public string Template_Name { get; set; }
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public viewSMSService() { }
+        public viewSMSService(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class viewTel
@@ -1186,7 +1233,7 @@ namespace DataBaseControlers
     {
         public string astr_title { get; set; }
         public string bstr_title { get; set; }
-        public string id { get; set; }
+        public int id { get; set; }
         public bool IsSelected { get; set; }
     }
 
@@ -1199,7 +1246,7 @@ namespace DataBaseControlers
         public decimal? AccountAndSharesCode { get; set; }
         public decimal? BuyerAccountCode { get; set; }
         public string Fld_Address { get; set; }
-        public string Fld_Archive { get; set; }
+        public bool Fld_Archive { get; set; }
         public double? Fld_Authenticity { get; set; }
         public string Fld_DaftarTabtSaham { get; set; }
         public string Fld_Date { get; set; }

@@ -106,25 +106,15 @@ namespace Elsanex
             OnListChanged?.Invoke(CallAs);
         }
 
-        /// <summary>Selects the current row by its key (setKey) or takes it out of the selection, and
-        /// moves on; true when the row is now selected.</summary>
+        /// <summary>Selects the current row by its key (setKey, else its place) or takes it out of the
+        /// selection, and moves on; true when the row is now selected.</summary>
         internal bool selectRow(bool goNext = true)
         {
-            if (CurrentRow == null || string.IsNullOrEmpty(Key) || !Columns.Contains(Key))
-                return true;
-            if (RowSelected == null)
-                RowSelected = new ArrayList();
             DataGridViewRow row = CurrentRow;
-            string keyValue = Convert.ToString(row.Cells[Key].Value);
-            if (keyValue == "")
+            if (row == null || row.IsNewRow || RowKey(row) == "")
                 return true;
-            bool selected = !RowSelected.Contains(keyValue);
-            if (selected)
-                RowSelected.Add(keyValue);
-            else
-                RowSelected.Remove(keyValue);
-            row.DefaultCellStyle.BackColor = selected ? SelectSeceltionBackColor : BackColor;
-            row.DefaultCellStyle.ForeColor = selected ? SelectedForColored : ForeColor;
+            bool selected = !IsSelectedRow(row.Index);
+            SetRowSelected(row, selected);
             if (goNext && row.Index + 1 < Rows.Count && CurrentCell != null)
                 CurrentCell = Rows[row.Index + 1].Cells[CurrentCell.ColumnIndex];
             return selected;
@@ -147,6 +137,7 @@ namespace Elsanex
                 RowSelected.Remove(key);
             row.DefaultCellStyle.BackColor = selected ? SelectSeceltionBackColor : BackColor;
             row.DefaultCellStyle.ForeColor = selected ? SelectedForColored : ForeColor;
+            row.Selected = selected;
         }
 
         private System.Collections.Generic.IEnumerable<DataGridViewRow> DataRows()
@@ -261,16 +252,6 @@ namespace Elsanex
             }
         }
 
-        public void MoveFirst()
-        {
-            GoFirst();
-        }
-
-        public void MoveLast()
-        {
-            GoEnd();
-        }
-
         public void MoveNext()
         {
             GoNext();
@@ -315,21 +296,6 @@ namespace Elsanex
         public Fennotro8DataGridView()
         {
             InitializeComponent();
-        }
-
-        public void MoveFirst()
-        {
-            GoFirst();
-        }
-
-        public void MoveLast()
-        {
-            GoEnd();
-        }
-
-        public void MoveNext()
-        {
-            GoNext();
         }
 
         /// <summary>The column shown for the property: found by name or bound property, else added as a text column.</summary>
