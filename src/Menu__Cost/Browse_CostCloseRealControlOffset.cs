@@ -125,7 +125,7 @@ namespace Elsanex.Menu__Cost
             this.viewCostWorkStation = pViewCostWorkStation;
             this.azTarikh = pAzTarikh;
             this.taTarikh = pTaTarikh;
-            this.SetrrModeObject = pESetrr;
+            this.pESetrr = pESetrr;
             this.CurrentUsers = pCurrentUsers;
 
             fetch();
@@ -148,7 +148,7 @@ namespace Elsanex.Menu__Cost
 
             // Registered under the static component name, not an instance name, so every instance
             // of this form shares the same E001 entry.
-            MessageList.defineMessage(Browse_CostCloseRealControlOffset.ComponentNameStatic, "E001", "Browse_CostCloseRealControlOffset.E001", currentCultureInfo); //جمع
+            MessageList.defineMessage(typeof(Browse_CostCloseRealControlOffset).Name, "E001", "Browse_CostCloseRealControlOffset.E001", currentCultureInfo); //جمع
 
             #endregion
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Facet.Combinatorics;
 using DataBaseControlers;
 using DataBaseControlers.enumrate;
 using System.ComponentModel;

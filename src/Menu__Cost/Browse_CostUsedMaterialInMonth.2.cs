@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Utilities;
-using mCoreWindowsFC;
 using System.Drawing;
 using System.Linq.Expressions;
 using DataBaseControlers.Class.F_Cost;

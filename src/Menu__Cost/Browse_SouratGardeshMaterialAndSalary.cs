@@ -9,7 +9,6 @@ using DataBaseControlers;
 using DataBaseControlers.Class.F_Cost;
 using DataBaseControlers.Controlers;
 using DataBaseControlers.Extensions;
-using PerstLib;
 using UserControls;
 using Utilities;
 

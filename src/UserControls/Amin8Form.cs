@@ -290,6 +290,12 @@ namespace Elsanex
             }
             return false;
         }
+
+        /// <summary>The base form's load step, which a screen may run itself: it binds the screen's keys.</summary>
+        protected void Amin8BaseForm_Load(object sender, EventArgs e)
+        {
+            SetHotkeys();
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

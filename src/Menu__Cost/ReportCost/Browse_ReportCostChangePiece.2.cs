@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Utilities;
-using mCoreWindowsFC;
 using System.Drawing;
 using System.Linq.Expressions;
 using DataBaseControlers.Class.F_Cost;

@@ -1,0 +1,16 @@
+using DataBaseControlers;
+using DataBaseControlers.Class.F_Cost;
+using Elsanex.Menu__Cost;
+using Utilities;
+
+namespace Elsanex
+{
+    /// <summary>The cost accounting screens under the main window's cost menu.</summary>
+    public partial class frmMainDefualt
+    {
+        partial void AddCostScreens()
+        {
+            AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));
+        }
+    }
+}
