@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
@@ -97,6 +96,12 @@ namespace Elsanex
         /// <summary>What the screen was opened for (browse, add, edit, ...).</summary>
         public EnSetrr pESetrr { get; set; }
 
+        public EnSetrr ESetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
         public FormState pFormState { get; set; }
 
         public string Title
@@ -111,7 +116,7 @@ namespace Elsanex
             set { Name = value; }
         }
 
-        /// <summary>The keys the screen binds, with their titles, for a help list.</summary>
+        /// <summary>The keys the screen binds, with their titles, for the key help window.</summary>
         public IDictionary<Keys, string> HotkeyTitles
         {
             get { return hotkeyTitles; }
@@ -198,8 +203,7 @@ namespace Elsanex
 
         public void ShowErrorMessage(string message)
         {
-            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error,
-                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            UserControls.UCMessageBox.Show(message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public void ShowError(Exception ex)
