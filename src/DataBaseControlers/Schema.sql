@@ -548,3 +548,12 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- cost
+CREATE TABLE [dbo].[CostRelationHesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TypeHazineh] INT NOT NULL DEFAULT 0,
+    [CodeHesabControl] DECIMAL(18,0) NULL,
+    [CodeHesabReal] DECIMAL(18,0) NULL,
+    [CodeHesabOffset] DECIMAL(18,0) NULL
+)
+GO

@@ -200,6 +200,14 @@ namespace Elsanex
         public string TitleText { get; set; }
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
+
+        /// <summary>Each button without an icon shows its tooltip as its text.</summary>
+        public void ShowIcone()
+        {
+            foreach (BubbleButton button in Buttons)
+                if (button.Image == null && string.IsNullOrEmpty(button.Text))
+                    button.Text = button.Tooltip;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

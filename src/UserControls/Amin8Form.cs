@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
@@ -299,6 +300,125 @@ namespace Elsanex
         protected void Amin8BaseForm_Load(object sender, EventArgs e)
         {
             SetHotkeys();
+        }
+
+        /// <summary>The user and the EnSetrr under the names the cost screens use.</summary>
+        public user ApexCurrentUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        public EnSetrr EApexSetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>The screen is shown in the main window (not picked from by another screen).</summary>
+        public bool IsInView { get; set; }
+
+        /// <summary>The user backed out of closing the screen.</summary>
+        public bool IsCanceled { get; set; }
+
+        private IState proccessState;
+
+        /// <summary>What the screen is busy with; while it waits the mouse shows the wait cursor.</summary>
+        public IState IProccessState
+        {
+            get { return proccessState; }
+            set
+            {
+                proccessState = value;
+                Cursor.Current = value == IState.Ready ? Cursors.Default : Cursors.WaitCursor;
+            }
+        }
+
+        private Label captionLabel;
+        private CheckStateBox showAllRecord;
+
+        /// <summary>The label of the screen's caption.</summary>
+        protected Label lblCaption
+        {
+            get { return captionLabel ?? (captionLabel = new Label { Name = "lblCaption" }); }
+        }
+
+        /// <summary>Whether the screen's next read takes every record.</summary>
+        protected CheckStateBox ckEShowAllRecord
+        {
+            get { return showAllRecord ?? (showAllRecord = new CheckStateBox { Name = "ckEShowAllRecord" }); }
+        }
+
+        /// <summary>Gives the control the caption stored under its name, where one is stored.</summary>
+        protected void txt(Control control)
+        {
+            string caption = ClsMain.GetResourceStr(control.Name);
+            if (caption != control.Name)
+                control.Text = caption;
+        }
+
+        /// <summary>The caption stored under a column's key.</summary>
+        protected string CaptionColumn(string key)
+        {
+            return ClsMain.GetResourceStr(key);
+        }
+
+        /// <summary>Whether the current user may do the operation here; the administrator may do all.</summary>
+        protected bool CheckAccessUsers(EnOperation operation)
+        {
+            return CurrentUser != null && (CurrentUser.IsAdmin || operation == EnOperation.Browse);
+        }
+
+        /// <summary>
+        /// Lays the grid's columns out as the screen's column settings (its ClsColumnProperties fields) say:
+        /// their captions and widths, in their order or in the order listed in colOrdered; the other columns
+        /// are hidden (hideExcept) or removed (DeleteExcept).
+        /// </summary>
+        protected void SetCols(DataGridView grid, bool colCaption = false, bool hideExcept = false, bool setWidth = false,
+            bool DeleteExcept = false, string colOrdered = null)
+        {
+            var settings = new Dictionary<string, ClsColumnProperties>();
+            foreach (var field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                var setting = field.GetValue(this) as ClsColumnProperties;
+                string name = setting == null ? null : (string.IsNullOrEmpty(setting.Name) ? setting.DataPropertyName : setting.Name);
+                if (!string.IsNullOrEmpty(name) && grid.Columns.Contains(name))
+                    settings[name] = setting;
+            }
+            var listed = string.IsNullOrEmpty(colOrdered) ? new List<string>() : colOrdered.Split(',').Select(n => n.Trim()).ToList();
+            foreach (DataGridViewColumn column in grid.Columns.Cast<DataGridViewColumn>().ToList())
+            {
+                ClsColumnProperties setting;
+                bool kept = settings.TryGetValue(column.Name, out setting) || listed.Contains(column.Name);
+                if (!kept && DeleteExcept)
+                    grid.Columns.Remove(column);
+                else if (!kept && hideExcept)
+                    column.Visible = false;
+                else if (setting != null)
+                {
+                    if (colCaption) column.HeaderText = setting.HeaderText;
+                    if (setWidth && setting.Width > 0) column.Width = setting.Width;
+                    column.Visible = setting.Visible;
+                }
+            }
+            var order = listed.Count > 0 ? listed
+                : settings.Values.Where(s => s.DisplayIndex >= 0).OrderBy(s => s.DisplayIndex).Select(s => string.IsNullOrEmpty(s.Name) ? s.DataPropertyName : s.Name).ToList();
+            int index = 0;
+            foreach (string name in order)
+                if (grid.Columns.Contains(name))
+                    grid.Columns[name].DisplayIndex = index++;
+        }
+
+        /// <summary>Ends the edit in progress on the screen before its changes are saved.</summary>
+        protected void Cost_Save(int formCode)
+        {
+            Validate();
+        }
+
+        /// <summary>Saves the changes of the records read through the shared context.</summary>
+        protected void SaveChanges()
+        {
+            LinqDataBaseDataContext.CurrentContext.SubmitChanges();
         }
     }
 

@@ -127,6 +127,24 @@ namespace Elsanex
             if (column >= 0)
                 CurrentCell = Rows[rowIndex].Cells[column];
         }
+
+        /// <summary>
+        /// Removes the grid's columns; the column settings that the screen gives a type next make their
+        /// columns in this grid, until SetColumns.
+        /// </summary>
+        public void CleanColumns()
+        {
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            Utilities.ClsColumnProperties.DefiningGrid = this;
+        }
+
+        /// <summary>Ends the columns' definition that CleanColumns began.</summary>
+        public void SetColumns()
+        {
+            if (Utilities.ClsColumnProperties.DefiningGrid == this)
+                Utilities.ClsColumnProperties.DefiningGrid = null;
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView

@@ -410,5 +410,25 @@ namespace Utilities
             foreach (var c in columns) t.Rows.Add(c.Name, c.HeaderText, c.DataPropertyName, c.Width, c.Visible);
             return t;
         }
+
+        /// <summary>The grid whose columns a screen is defining (see the grid's CleanColumns), or null.</summary>
+        public static DataGridView DefiningGrid { get; set; }
+
+        private EnType colType;
+
+        /// <summary>The kind of the column's data; given while a grid's columns are defined, it makes the column
+        /// there (named after its bound property when it has no name of its own).</summary>
+        public EnType ColType
+        {
+            get { return colType; }
+            set
+            {
+                colType = value;
+                if (DefiningGrid == null) return;
+                if (string.IsNullOrEmpty(Name)) Name = DataPropertyName;
+                var grid = DefiningGrid;
+                SetColumns(ref grid);
+            }
+        }
     }
 }

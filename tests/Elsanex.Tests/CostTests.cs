@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Elsanex.Menu__Cost;
@@ -22,6 +23,36 @@ namespace Elsanex.Tests
             main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
             Application.DoEvents();
             return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void CostHeadingsShowTheirControlRealAndOffsetAccountsWithTitles()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostRelationHesab]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab] WHERE [code] IN (1101, 5101, 6101)");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1101, {0}), (5101, {1}), (6101, {2})", "موجودی مواد", "هزینه مواد", "تسهیم مواد");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostRelationHesab] ([TypeHazineh], [CodeHesabControl], [CodeHesabReal], [CodeHesabOffset]) VALUES (1, 1101, 5101, 6101), (2, 1101, NULL, NULL)");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_CostRelationHesab>(main, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست");
+                var grid = Field<DataGridView>(screen, "dgvCostRelationHesab");
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("1101", grid.Rows[0].Cells["CodeHesabControl"].Value);
+                Assert.Equal("موجودی مواد", grid.Rows[0].Cells["OnvanHesabControl"].Value);
+                Assert.Equal("هزینه مواد", grid.Rows[0].Cells["OnvanHesabReal"].Value);
+                Assert.Equal("تسهیم مواد", grid.Rows[0].Cells["OnvanHesabOffset"].Value);
+                Assert.Equal("", grid.Rows[1].Cells["OnvanHesabReal"].Value);
+                Assert.True(grid.Columns["CodeHesabControl"].ReadOnly);
+                Assert.False(grid.Columns["CodeHesabOffset"].ReadOnly);
+            }
         }
 
         [Fact]

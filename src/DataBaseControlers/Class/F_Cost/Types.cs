@@ -135,15 +135,6 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewCostRelationHesab
     {
-        public string CodeHesabControl { get; set; }
-        public string CodeHesabOffset { get; set; }
-        public string CodeHesabReal { get; set; }
-        public string EditStateCostRelationHesab { get; set; }
-        public string OnvanHesabControl { get; set; }
-        public string OnvanHesabOffset { get; set; }
-        public string OnvanHesabReal { get; set; }
-        public static string MCons { get; set; }
-        public int TypeHazineh { get; set; }
     }
 
     public partial class clsViewCostSarbar

@@ -1,0 +1,41 @@
+using System.Windows.Forms;
+using Utilities;
+
+namespace Elsanex
+{
+    /// <summary>What a screen is busy with; while it waits the mouse shows the wait cursor.</summary>
+    public enum IState { Ready, Wait, WaitLong }
+
+    /// <summary>A check box read and set as an EnCheckState.</summary>
+    public class CheckStateBox : CheckBox
+    {
+        public EnCheckState ECheckState
+        {
+            get { return Checked ? EnCheckState.Enable : EnCheckState.Disable; }
+            set { Checked = value == EnCheckState.Enable; }
+        }
+    }
+
+    /// <summary>The cost screens' questions, right to left with a Persian title.</summary>
+    public static class ToplamMessage
+    {
+        public const string MessageExit = "آیا از این صفحه خارج می شوید؟";
+        public const string MessageTitle = "پیغام";
+
+        public static DialogResult Show(string text, string title, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, title, buttons, icon, MessageBoxDefaultButton.Button1,
+                MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+        }
+    }
+}
+
+namespace Elsanex.Menu__Cost
+{
+    /// <summary>The tags of the cost screens' bar buttons, which their click handlers switch on.</summary>
+    public static class BubbleBar
+    {
+        public const string btnExit = "btnExit", btnInsert = "btnInsert", btnPrevious = "btnPrevious", btnNext = "btnNext",
+            btnHome = "btnHome", btnEnd = "btnEnd", btnSort = "btnSort", btnSearch = "btnSearch";
+    }
+}
