@@ -564,3 +564,13 @@ GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO
+GO
+-- cost
+CREATE TABLE [dbo].[CostRelationHesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TypeHazineh] INT NOT NULL DEFAULT 0,
+    [CodeHesabControl] DECIMAL(18,0) NULL,
+    [CodeHesabReal] DECIMAL(18,0) NULL,
+    [CodeHesabOffset] DECIMAL(18,0) NULL
+)
+GO
