@@ -127,7 +127,7 @@ namespace Elsanex
 
             this.IsGhanone = IsGhanone;
 
-            txtAzTarikh.Text =NPersianDateTime.GetPersianDate( pDate);
+            txtAzTarikh.Text =PublicFunctions.MiladiToShamsi( pDate);
             
         }
         #endregion
@@ -399,7 +399,7 @@ namespace Elsanex
             // SanadHead.CommonForPrint.
             SanadHead vSanadHead = VSanadRoozane.AsSanadHead();
 
-            vSanadHead.CommonForPrint(CurrentSetting.ESetrr, CurrentUsers, Preview: Preview);
+            vSanadHead.CommonForPrint(pESetrr, CurrentUsers, Preview: Preview);
         }
 
         #endregion

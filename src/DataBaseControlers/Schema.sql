@@ -548,3 +548,27 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- accounting
+CREATE TABLE [dbo].[ViewSanadRoozane] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [SanadType] INT NOT NULL DEFAULT 0,
+    [NumberContact] DECIMAL(18,0) NOT NULL,
+    [RadifContact] INT NOT NULL DEFAULT 0,
+    [DateContact] DATETIME NOT NULL,
+    [NameConcatThrong] NVARCHAR(200) NULL,
+    [NameConcatKol] NVARCHAR(200) NULL,
+    [NameConcatMoin] NVARCHAR(200) NULL,
+    [NameConcatTafzil] NVARCHAR(200) NULL,
+    [NameConcatLevel1] NVARCHAR(200) NULL,
+    [ValueConcatLevel1] NVARCHAR(200) NULL,
+    [NameConcatLevel2] NVARCHAR(200) NULL,
+    [ValueConcatLevel2] NVARCHAR(200) NULL,
+    [NameConcatLevel3] NVARCHAR(200) NULL,
+    [ValueConcatLevel3] NVARCHAR(200) NULL,
+    [NameUserDateTimeSabt] NVARCHAR(200) NULL,
+    [NameUserDateTimeController] NVARCHAR(200) NULL,
+    [NameUserDateTimeSupport] NVARCHAR(200) NULL,
+    [NameUserDateTimeTrenchant] NVARCHAR(200) NULL,
+    [SharhSanad] NVARCHAR(1000) NULL
+)
+GO

@@ -290,6 +290,30 @@ namespace Elsanex
             }
             return false;
         }
+
+        /// <summary>Sets what the screen is opened for and who works in it.</summary>
+        public void SetHeader(EnSetrr pESetrr, user pCurrentUser)
+        {
+            this.pESetrr = pESetrr;
+            CurrentUser = pCurrentUser;
+        }
+
+        /// <summary>The keys after which the screen's grid recomputes its totals.</summary>
+        public List<Keys> KeyCalc { get; set; } = new List<Keys>();
+
+        /// <summary>Commits the edit of the focused control to what it is bound to.</summary>
+        protected bool SabtChanges()
+        {
+            return Validate();
+        }
+
+        /// <summary>Closes the screen and brings the one it was opened from (when given) to the front.</summary>
+        public void BackToPrevScreen(Form prevScreen)
+        {
+            Close();
+            if (prevScreen != null && !prevScreen.IsDisposed)
+                prevScreen.Activate();
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

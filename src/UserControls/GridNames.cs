@@ -77,6 +77,29 @@ namespace Elsanex
             if (column >= 0)
                 CurrentCell = Rows[rowIndex].Cells[column];
         }
+
+        /// <summary>
+        /// The grid's total for a summary call: the number of rows when no column is named, else the sum of
+        /// that column over the rows; it is kept in <see cref="SummaryValue"/>.
+        /// </summary>
+        public decimal GridCalc(Utilities.EnGridSummaryCall callAs, string columnName)
+        {
+            decimal total = 0;
+            foreach (DataGridViewRow row in Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                if (string.IsNullOrEmpty(columnName))
+                    total++;
+                else if (row.Cells[columnName].Value != null && row.Cells[columnName].Value != System.DBNull.Value)
+                    total += System.Convert.ToDecimal(row.Cells[columnName].Value);
+            }
+            SummaryValue = total;
+            return total;
+        }
+
+        /// <summary>The total that GridCalc computed last.</summary>
+        public decimal SummaryValue { get; private set; }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
