@@ -151,9 +151,17 @@ namespace DataBaseControlers
         public string IconType { get; set; }
         public static string CurrentLanguageValues { get; set; }
         public static string ErrorMessages { get; set; }
-        public static string FMessageInfo { get; set; }
+        /// <summary>The captions of the informing messages, by their code.</summary>
+        public static readonly System.Collections.Generic.Dictionary<FMessageInformations, string> FMessageInfo =
+            new System.Collections.Generic.Dictionary<FMessageInformations, string> { { FMessageInformations.RecordCount, "تعداد رکورد" } };
         public static string MyMessageBox { get; set; }
         public static string QuestionMessage { get; set; }
+    }
+
+    /// <summary>The codes of the informing messages (Messages.FMessageInfo).</summary>
+    public enum FMessageInformations
+    {
+        RecordCount,
     }
 
     public partial class ParamAccess

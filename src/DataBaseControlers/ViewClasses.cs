@@ -481,6 +481,11 @@ namespace DataBaseControlers
 
     public partial class clsViewItemNotExistsInNewDoreh
     {
+        public clsViewItemNotExistsInNewDoreh() { }
+
+        /// <summary>The list's reader, for the screen opened for this use by this user.</summary>
+        public clsViewItemNotExistsInNewDoreh(global::Utilities.EnSetrr pESetrr, user pCurrentUser) { }
+
         public long FactorCode { get; set; }
         public string FactorDate { get; set; }
         public string ItemName { get; set; }

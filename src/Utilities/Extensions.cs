@@ -186,6 +186,20 @@ namespace Utilities
         /// <summary>Shows the error's message.</summary>
         public static void ErrMsg(this Exception error) =>
             MessageBox.Show(error.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+
+        /// <summary>A date kept as digits ("14050101") as it is shown ("1405/01/01"); other text stays as it is.</summary>
+        public static string DateIntToStr(this string date)
+        {
+            string d = (date ?? "").Trim();
+            return d.Length == 8 && d.All(char.IsDigit) ? d.Substring(0, 4) + "/" + d.Substring(4, 2) + "/" + d.Substring(6, 2) : d;
+        }
+    }
+
+    /// <summary>Conditions built up for a list's filter.</summary>
+    public static class PredicateExtensions
+    {
+        /// <summary>The condition that every item meets, to start a filter from.</summary>
+        public static System.Linq.Expressions.Expression<Func<T, bool>> Begin<T>() => item => true;
     }
 
     namespace Extensions
