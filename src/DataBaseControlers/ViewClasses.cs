@@ -508,6 +508,8 @@ namespace DataBaseControlers
 
     public partial class clsViewItemNotExistsInNewDoreh
     {
+        public clsViewItemNotExistsInNewDoreh() { }
+
         public long FactorCode { get; set; }
         public string FactorDate { get; set; }
         public string ItemName { get; set; }
