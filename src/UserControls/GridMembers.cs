@@ -262,6 +262,132 @@ namespace Elsanex
             GoEnd();
         }
 
+        /// <summary>Takes every row out of the selection.</summary>
+        public void DoUnSelectAll()
+        {
+            foreach (DataGridViewRow row in DataRows())
+                SetRowSelected(row, false);
+        }
+
+        /// <summary>Selects the current row or takes it out of the selection (Ctrl+Space), and moves on.</summary>
+        public void SelectRowMethod()
+        {
+            selectRow();
+        }
+
+        public void dgvSelectCurrentRow()
+        {
+            selectRow();
+        }
+
+        public void SelectedAll()
+        {
+            SelectAllRowMethod();
+        }
+
+        public void ChangeAllRowSelection()
+        {
+            SelectAllRowMethod();
+        }
+
+        public void SelectedReverse()
+        {
+            ReverseSelect();
+        }
+
+        public void ChangeReverseRowSelection()
+        {
+            ReverseSelect();
+        }
+
+        public void dgvSelectReverse()
+        {
+            ReverseSelect();
+        }
+
+        /// <summary>How many rows are selected.</summary>
+        public int GetSelectedRowCount
+        {
+            get { return dgvCountSelectCurrentRow(); }
+        }
+
+        /// <summary>The keys (setKey) of the selected rows, as numbers.</summary>
+        public System.Collections.Generic.List<long> SelectedRowsID
+        {
+            get
+            {
+                long id;
+                return DataRows().Where(r => IsSelectedRow(r.Index)).Select(r => RowKey(r))
+                    .Where(k => long.TryParse(k, NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
+                    .Select(k => long.Parse(k, CultureInfo.InvariantCulture)).ToList();
+            }
+        }
+
+        /// <summary>The number of rows with data.</summary>
+        public int dgvCountRow()
+        {
+            return RowsCount();
+        }
+
+        public void DoHome()
+        {
+            GoFirst();
+        }
+
+        public void HomeRow()
+        {
+            GoFirst();
+        }
+
+        public void EndRow()
+        {
+            GoEnd();
+        }
+
+        public void ListHome()
+        {
+            GoFirst();
+        }
+
+        public void ListEnd()
+        {
+            GoEnd();
+        }
+
+        public void dgvSelectFirstRow()
+        {
+            GoFirst();
+        }
+
+        public void dgvSelectLastRow()
+        {
+            GoEnd();
+        }
+
+        /// <summary>Moves to the first or the last row.</summary>
+        public void gotoRecord(EnMove move)
+        {
+            if (move == EnMove.First)
+                GoFirst();
+            else
+                GoEnd();
+        }
+
+        /// <summary>One text column per property name (caption = name), where the grid has none of that name.</summary>
+        public void CreateColumnPropertyFromList(System.Collections.Generic.List<string> names)
+        {
+            AutoGenerateColumns = false;
+            foreach (string name in names)
+                if (!Columns.Contains(name))
+                    CreateTextBoxColumn(name, 100);
+        }
+
+        /// <summary>The columns the user may sort the rows on.</summary>
+        public System.Collections.Generic.List<string> sortableColumns { get; } = new System.Collections.Generic.List<string>();
+
+        /// <summary>The columns the user may filter the rows on.</summary>
+        public System.Collections.Generic.List<string> filterableColumns { get; } = new System.Collections.Generic.List<string>();
+
         /// <summary>Notes a 0 or a point typed in a cell's editing box, which the price keys read.</summary>
         private void Control_KeyPress(object sender, KeyPressEventArgs e)
         {
