@@ -564,7 +564,6 @@ GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO
-GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -572,6 +571,7 @@ CREATE TABLE [dbo].[CostRelationHesab] (
     [CodeHesabControl] DECIMAL(18,0) NULL,
     [CodeHesabReal] DECIMAL(18,0) NULL,
     [CodeHesabOffset] DECIMAL(18,0) NULL
+)
 GO
 -- accounting
 CREATE TABLE [dbo].[ViewSanadRoozane] (
