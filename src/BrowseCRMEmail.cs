@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Utilities;
 using System.Data.Linq;
 using DataBaseControlers;
-using System.Windows.Media.Animation;
 using DevComponents.DotNetBar;
 
 namespace Elsanex

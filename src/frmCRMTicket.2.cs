@@ -24,6 +24,7 @@ namespace Elsanex
         private int OldID;
 
         private LinqDataBaseDataContext db;
+        private ErrorProvider errorProvider1 = new ErrorProvider();
         int Template_ID;
 
         private System.ComponentModel.IContainer components;
@@ -61,11 +62,11 @@ namespace Elsanex
 
             Template_ID = pTemplate_ID;
             db = pdb;
-            CurrUser = PCurrentUser;
+            CurrentUser = PCurrentUser;
 
             this.Text = pTitle;
 
-            NowState = formState;
+            pFormState = formState;
             this.ESetrr = pESetrr;
             OldID = pOldID;
 
@@ -161,14 +162,13 @@ namespace Elsanex
                     // The numeric telephone ID is stored as its decimal text.
                     ticket.Telephone_Code = telID.ToString();
                
-                    // Convert.ToDateTime parses with the current culture and throws
-                    // FormatException on text it cannot read. Nothing here catches it, so no
-                    // insert is attempted.
-                    ticket.SendDateTime = Convert.ToDateTime(txtDate.Text);
+                    // The date is read as the Persian date shown; text that is no date throws
+                    // FormatException. Nothing here catches it, so no insert is attempted.
+                    ticket.SendDateTime = PersianDate.Parse(txtDate.Text).ToDateTime();
                     ticket.Comment = txtSendComment.Text;
                     ticket.Client_ID = null;
                     ticket.ArchivesState_ID = 1;
-                    ticket.User_ID = CurrUser.ID;
+                    ticket.User_ID = CurrentUser.ID;
                     ticket.Template_ID = Template_ID;
                     db.tblTickets.InsertOnSubmit(ticket);
                     db.SubmitChanges();
@@ -179,10 +179,10 @@ namespace Elsanex
                     // instead of inserting a second one.
                     OldID = ticket.ID;
 
-                    OldUser = CurrUser;
+                    OldUser = CurrentUser;
 
                     ESetrr = Utilities.EnSetrr.Edit;
-                    NowState = Utilities.FormState.LoadData;
+                    pFormState = Utilities.FormState.LoadData;
 
                     break;
 
@@ -192,17 +192,17 @@ namespace Elsanex
                     tblTickets rowticket = db.tblTickets.Where(d => d.ID == OldID).FirstOrDefault();
                     rowticket.Telephone_Code = telID.ToString();
                    
-                    rowticket.SendDateTime = Convert.ToDateTime(txtDate.Text);
+                    rowticket.SendDateTime = PersianDate.Parse(txtDate.Text).ToDateTime();
                     rowticket.Comment = txtSendComment.Text;
                     rowticket.Client_ID = null;
                     rowticket.ArchivesState_ID = 1;
-                    rowticket.User_ID = CurrUser.ID;
+                    rowticket.User_ID = CurrentUser.ID;
                     rowticket.Template_ID = Template_ID;
                     db.SubmitChanges();
 
 
 
-                    NowState = Utilities.FormState.LoadData;
+                    pFormState = Utilities.FormState.LoadData;
                     break;
             }
 
@@ -240,6 +240,7 @@ namespace Elsanex
 
         private void frmCall_Load(object sender, EventArgs e)
         {
+            DefineKey();
             // Today's date is the default. For Edit and Watch it is replaced below by the stored
             // date, but only when the ticket is found.
             txtDate.Text = PublicFuncs.ConvertDateTime_To_StringPersian(DateTime.Now, 1);
@@ -262,7 +263,7 @@ namespace Elsanex
 
                 case Utilities.EnSetrr.Record:
 
-                    NowState = Utilities.FormState.LoadData;
+                    pFormState = Utilities.FormState.LoadData;
                     break;
             }
         }
@@ -286,7 +287,7 @@ namespace Elsanex
                 case Utilities.FormMode.Saved:
 
                     ESetrr = EnSetrr.Edit;
-                    NowState = Utilities.FormState.Enter;
+                    pFormState = Utilities.FormState.Enter;
                     break;
             }
         }
@@ -298,7 +299,7 @@ namespace Elsanex
                 case Utilities.FormMode.Saved:
 
                     ESetrr = EnSetrr.Edit;
-                    NowState = Utilities.FormState.Enter;
+                    pFormState = Utilities.FormState.Enter;
                     break;
             }
         }

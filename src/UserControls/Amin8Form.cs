@@ -294,6 +294,12 @@ namespace Elsanex
             }
             return false;
         }
+
+        /// <summary>Saved once the form shows a stored record (its state is LoadData), else new.</summary>
+        public FormMode FormMode
+        {
+            get { return pFormState == FormState.LoadData ? FormMode.Saved : FormMode.New; }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

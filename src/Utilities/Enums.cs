@@ -1575,4 +1575,11 @@ namespace Utilities
 
     }
 
+    /// <summary>Whether the record a form shows is new or saved.</summary>
+    public enum FormMode
+    {
+        New,
+        Saved
+    }
+
 }

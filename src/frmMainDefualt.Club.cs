@@ -1,0 +1,14 @@
+using DataBaseControlers;
+using Utilities;
+
+namespace Elsanex
+{
+    // The customer club, CRM and SMS screens under the main window's club menu.
+    public partial class frmMainDefualt
+    {
+        partial void AddClubScreens()
+        {
+            AddScreen(mnuClub, "ثبت تماس", () => new frmCRMTicket("ثبت تماس", FormState.Add, 0, Program.User, EnSetrr.Record, default(EnTypeCRMCall), 0, new LinqDataBaseDataContext()));
+        }
+    }
+}
