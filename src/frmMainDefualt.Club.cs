@@ -9,6 +9,12 @@ namespace Elsanex
         partial void AddClubScreens()
         {
             AddScreen(mnuClub, "ثبت تماس", () => new frmCRMTicket("ثبت تماس", FormState.Add, 0, Program.User, EnSetrr.Record, default(EnTypeCRMCall), 0, new LinqDataBaseDataContext()));
+            AddScreen(mnuClub, "تنظیمات ایمیل", () =>
+            {
+                using (var setting = new frmSettingEmail("تنظیمات ایمیل", Program.User, EnSetrr.Edit))
+                    setting.ShowDialog(this);
+                return null;
+            });
         }
     }
 }

@@ -183,7 +183,8 @@ namespace Elsanex
                 db.cnfs.Where(p => p.code == "SMTPPort").FirstOrDefault().txt = GeneralData.SmptPort;
                 db.cnfs.Where(p => p.code == "SMTPUsername").FirstOrDefault().txt = GeneralData.SmptUser;
                 db.cnfs.Where(p => p.code == "SMTPPassword").FirstOrDefault().txt = GeneralData.SmptPass;
-                return db.SubmitChanges().IsNotExecuted();
+                db.SubmitChanges();
+                return true;
             }
         }
 

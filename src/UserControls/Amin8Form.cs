@@ -300,6 +300,35 @@ namespace Elsanex
         {
             get { return pFormState == FormState.LoadData ? FormMode.Saved : FormMode.New; }
         }
+
+        /// <summary>The screen's action for Enter.</summary>
+        public Action Key_Enter
+        {
+            set { AddKey(Keys.Enter, value); }
+        }
+
+        /// <summary>The screen's action for Escape.</summary>
+        public Action Key_Exit
+        {
+            set { AddKey(Keys.Escape, value); }
+        }
+
+        /// <summary>Sets the screen's text boxes for its mode: read-only to view, editable to edit or register.</summary>
+        public void AdviseSetr(EnAdvise advise)
+        {
+            SetReadOnly(this, advise == EnAdvise.View);
+        }
+
+        private static void SetReadOnly(Control parent, bool readOnly)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                TextBoxBase box = c as TextBoxBase;
+                if (box != null)
+                    box.ReadOnly = readOnly;
+                SetReadOnly(c, readOnly);
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

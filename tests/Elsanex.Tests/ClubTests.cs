@@ -19,6 +19,28 @@ namespace Elsanex.Tests
             return main.MdiChildren.OfType<T>().Last();
         }
 
+        /// <summary>Runs the action on the first shown form of that type (a dialog, a message box) once the
+        /// message loop that shows it runs; the returned timer stops when disposed.</summary>
+        static Timer WhenShown(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static bool IsMessageBox(Form f)
+        {
+            return f.GetType().Name.Contains("MessageBox");
+        }
+
         static void Click(Form form, string button)
         {
             ((Button)form.Controls.Find(button, true).Single()).PerformClick();
@@ -47,6 +69,51 @@ namespace Elsanex.Tests
                 Assert.Throws<FormatException>(() => Click(ticket, "btnRegister"));
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("تماس دوم", db.tblTickets.Single(t => t.Comment.StartsWith("تماس")).Comment);
+            }
+        }
+    
+        [Fact]
+        public void EmailSettingsAreSavedAndAWrongPortIsRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "تنظیمات ایمیل");
+                string shownServer = null;
+                using (WhenShown(f => f is frmSettingEmail, f =>
+                {
+                    var setting = (frmSettingEmail)f;
+                    shownServer = setting.txtSMPTServer.Text;
+                    setting.txtSMPTServer.Text = "127.0.0.1";
+                    setting.txtSMPTPort.Text = "2525";
+                    setting.txtSMPTUsername.Text = "club";
+                    setting.txtSMPTPassword.Text = "secret";
+                    Click(setting, "btnRegister");
+                }))
+                    item.PerformClick();
+                Assert.Equal("localhost", shownServer);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal("127.0.0.1", db.cnfs.Single(c => c.code == "SMTP").txt);
+                    Assert.Equal("2525", db.cnfs.Single(c => c.code == "SMTPPort").txt);
+                    Assert.Equal("club", db.cnfs.Single(c => c.code == "SMTPUsername").txt);
+                }
+                Assert.Equal("secret", GeneralData.SmptPass);
+
+                // A port that is no number is refused with a message, and nothing is saved.
+                bool refused = false;
+                using (WhenShown(f => f is frmSettingEmail, f =>
+                {
+                    var setting = (frmSettingEmail)f;
+                    setting.txtSMPTPort.Text = "port";
+                    using (WhenShown(IsMessageBox, m => { refused = true; m.Close(); }))
+                        Click(setting, "btnRegister");
+                    Click(setting, "btnCancel");
+                }))
+                    item.PerformClick();
+                Assert.True(refused);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("2525", db.cnfs.Single(c => c.code == "SMTPPort").txt);
             }
         }
     }
