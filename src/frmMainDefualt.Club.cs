@@ -1,4 +1,5 @@
 using DataBaseControlers;
+using Elsanex.MiriTro.Menu__ClienteleClub;
 using Utilities;
 
 namespace Elsanex
@@ -8,6 +9,8 @@ namespace Elsanex
     {
         partial void AddClubScreens()
         {
+            var club = new clsClienteleClub();
+            AddScreen(mnuClub, "گروه های باشگاه مشتریان", () => { club.AddEditClienteleClubGroup(EnSetrr.Record, Program.User); return null; });
             AddScreen(mnuClub, "ثبت تماس", () => new frmCRMTicket("ثبت تماس", FormState.Add, 0, Program.User, EnSetrr.Record, default(EnTypeCRMCall), 0, new LinqDataBaseDataContext()));
             AddScreen(mnuClub, "تنظیمات ایمیل", () =>
             {

@@ -548,3 +548,7 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+
+-- customer club and CRM
+CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
+GO

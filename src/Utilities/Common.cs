@@ -259,6 +259,9 @@ namespace Utilities
         public object DataValue => Value ?? ID;
 
         public override string ToString() => Name;
+
+        /// <summary>An item for an enumeration's value: its number is the ID the list selects by.</summary>
+        public ListCombo(Enum id, string name, bool enabled) : this(name, Convert.ToInt32(id)) { }
     }
 
 }

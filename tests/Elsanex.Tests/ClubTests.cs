@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
+using Elsanex.MiriTro.Menu__ClienteleClub;
 using Utilities;
 using Xunit;
 
@@ -114,6 +115,63 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("2525", db.cnfs.Single(c => c.code == "SMTPPort").txt);
+            }
+        }
+    
+        [Fact]
+        public void ClubGroupIsAddedWithTheNextCodeAndARepeatedCodeOrEmptyNameIsRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گروه های باشگاه مشتریان");
+                string proposed = null;
+                int messages = 0, selected = -1;
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    var group = (frmAddEditClienteleClubGroup)f;
+                    proposed = group.txtID.Text;
+                    group.txtName.Text = "مشتریان طلایی";
+                    var type = (ComboBox)group.Controls.Find("CmBoxTypeGroup", true).Single();
+                    selected = Convert.ToInt32(type.SelectedValue);
+                    type.SelectedValue = (int)EnTypeGroupClienteleClubGroup.Normal5;
+                    using (WhenShown(IsMessageBox, m => { messages++; m.Close(); }))
+                        Click(group, "btnShow");
+                }))
+                    item.PerformClick();
+                Assert.Equal("1", proposed);
+                Assert.Equal((int)EnTypeGroupClienteleClubGroup.GroupA, selected);
+                Assert.Equal(1, messages);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.clienteleclubgroups.Single();
+                    Assert.Equal(1, row.Code);
+                    Assert.Equal("مشتریان طلایی", row.GroupName);
+                    Assert.Equal((int)EnTypeGroupClienteleClubGroup.Normal5, row.TypeGroup);
+                }
+
+                // The next group is offered code 2; code 1 again, or no name, is refused and nothing is added.
+                bool stayedOpen = false;
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    var group = (frmAddEditClienteleClubGroup)f;
+                    proposed = group.txtID.Text;
+                    group.txtID.Text = "1";
+                    group.txtName.Text = "تکراری";
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(group, "btnShow");
+                    group.txtID.Text = "5";
+                    group.txtName.Text = "";
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(group, "btnShow");
+                    stayedOpen = group.Visible;
+                    group.Close();
+                }))
+                    item.PerformClick();
+                Assert.Equal("2", proposed);
+                Assert.True(stayedOpen);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(1, db.clienteleclubgroups.Count());
             }
         }
     }

@@ -8,8 +8,8 @@ using System.Runtime.CompilerServices;
 namespace Elsanex.MiriTro.Menu__ClienteleClub
 {
     /// <summary>
-    /// Every member here returns at once: no database access, no form is shown, and the pESetrr and
-    /// pCurrentUsers arguments are never read.
+    /// The customer club's menu: each member opens its screen with the setting and the current user.
+    /// Members whose screens are not here yet return at once.
     /// </summary>
     public class clsClienteleClub
     {
@@ -54,6 +54,13 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddEditClienteleClubGroup(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            using (var frm = new frmAddEditClienteleClubGroup(pESetrr, pCurrentUsers))
+            {
+                frm.Status = Utilities.FormState.Add;
+                frm.FormState1 = Utilities.FormState.Add;
+                frm.ETypeGroup = Utilities.EnTypeGroupClienteleClubGroup.GroupA;
+                frm.ShowDialog();
+            }
         }
         #endregion
 

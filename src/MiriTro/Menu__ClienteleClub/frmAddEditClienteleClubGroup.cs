@@ -70,6 +70,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             this.txtOldID = new Amin8TextBox();
             this.labOldNameGroup = new UserControls.UCLabel();
             this.btnShow = new UserControls.UCButton();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
             this.btnEdit = new UserControls.UCButton();
             this.btnDelete = new UserControls.UCButton();
             this.btnCancel = new UserControls.UCButton();
@@ -174,6 +175,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             this.CmBoxTypeGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CmBoxTypeGroup.Location = new System.Drawing.Point(10, 61);
             this.CmBoxTypeGroup.Name = "CmBoxTypeGroup";
+            this.CmBoxTypeGroup.DisplayMember = "Name";
+            this.CmBoxTypeGroup.ValueMember = "ID";
             this.CmBoxTypeGroup.Size = new System.Drawing.Size(280, 21);
             // 
             // btnShow
@@ -205,7 +208,10 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(420, 220);
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "frmAddEditClienteleClubGroup";
             this.Load += new System.EventHandler(this.frmAddEditClienteleClubGroup_Load);
             this.pnlOldAnbar.ResumeLayout(false);
@@ -539,6 +545,76 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             {
                 txtID.Text = txtOldID.Text;
             }
+        }
+
+        //###########################################################################
+        // The members this screen reads that its file lacked.
+        private Amin8BubbleBar amin8BubbleBar1;
+        private EnSetrr existSetrr;
+        private user existUser;
+        /// <summary>The buttons the next message shows.</summary>
+        private MessageBoxButtons User_Button = MessageBoxButtons.OK;
+
+        /// <summary>The state the screen shows (Add, Edit, Show, Delete); FormState1 is the state it saves in.</summary>
+        public FormState Status { set; get; }
+        public FormState FormState1 { set; get; }
+
+        /// <summary>The caption of the screen's messages.</summary>
+        private string SetMessage
+        {
+            get { return Text; }
+        }
+
+        /// <summary>Shows the message with the screen's current buttons; code is the message's number, shown after it.</summary>
+        private DialogResult ShowMessage(string text, string caption, string code = null)
+        {
+            return UserControls.UCMessageBox.Show(string.IsNullOrEmpty(code) ? text : text + " (" + code + ")", caption, User_Button);
+        }
+
+        private DialogResult ShowMessage(string text, MessageBoxButtons buttons, MessageBoxIcon icon, int defaultButton)
+        {
+            return UserControls.UCMessageBox.Show(text, SetMessage, buttons, icon, defaultButton >= 2 ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>Creates the data class the screen saves through.</summary>
+        private void dbCheck()
+        {
+            objDBClienteleClubGroup = new clsDBClienteleClubGroup();
+        }
+
+        /// <summary>The captions of the labels and buttons; the save button reads as the state's action.</summary>
+        private void text4(FormState state)
+        {
+            laCodeAnbar.Text = "کد گروه";
+            laNameAnbar.Text = "نام گروه";
+            ucLabel1.Text = "نوع گروه";
+            amin8Label2.Text = "کد قبلی";
+            btnShow.Text = state == FormState.Show ? "نمایش" : "ثبت";
+            btnEdit.Text = "اصلاح";
+            btnDelete.Text = "حذف";
+            btnCancel.Text = "انصراف";
+        }
+
+        /// <summary>A length in units (a third of the font's line) in pixels.</summary>
+        private int convertUnitToPixel(int units)
+        {
+            return units * Font.Height / 3;
+        }
+
+        /// <summary>Moves the caret of the focused text box to its start.</summary>
+        private void DoHome()
+        {
+            var box = ActiveControl as TextBoxBase;
+            if (box != null)
+                box.SelectionStart = 0;
+        }
+
+        /// <summary>Moves the caret of the focused text box to its end.</summary>
+        private void DoEnd()
+        {
+            var box = ActiveControl as TextBoxBase;
+            if (box != null)
+                box.SelectionStart = box.TextLength;
         }
     }
 }
