@@ -597,3 +597,7 @@ CREATE TABLE [dbo].[ViewSanadRoozane] (
     [SharhSanad] NVARCHAR(1000) NULL
 )
 GO
+
+-- customer club and CRM
+CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
+GO
