@@ -137,7 +137,14 @@ namespace Elsanex
             {
                 if (!this.Setting_FillModeColumn)
                 {
-                    e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                    try
+                    {
+                        e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        // Mono sizes the column before the rows hold its cells; the mode is kept.
+                    }
                     if (e.Column.Width > 1)
                     {
                         if (e.Column.Index == this.ColumnCount - 1)
