@@ -401,8 +401,7 @@ namespace Elsanex
             {
                 base.OnDataSourceChanged(e);
 
-                // A non-DataTable source throws here and is only logged below.
-                if (((DataTable)this.DataSource) == null) return;
+                if (this.DataSource == null) return;
 
                 #region ColorList
 

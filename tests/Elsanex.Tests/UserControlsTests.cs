@@ -198,6 +198,9 @@ namespace Elsanex.Tests
                 grid.OnListChanged += calls.Add;
                 grid.DataSource = Goods();
                 Assert.Contains(Utilities.EnGridSummaryCall.GRIDVIEW, calls);
+                calls.Clear();
+                grid.DataSource = new BindingSource { DataSource = new List<string> { "a" } };
+                Assert.Contains(Utilities.EnGridSummaryCall.GRIDVIEW, calls);
             });
         }
     }
