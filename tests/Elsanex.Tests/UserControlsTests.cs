@@ -189,6 +189,26 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void ExcelExportWritesTheShownColumnsAndRowsAsTheGridShowsThem()
+        {
+            OnForm(grid =>
+            {
+                grid.Columns["Kind"].Visible = false;
+                grid.AddSearchData(new[] { "20" }, new[] { "Price" }, new[] { "" }, new[] { "decimal" }, null, true);
+                Assert.True(grid.ExportToExcel("GridExportTest"));
+                var excel = new Microsoft.Office.Interop.Excel.Application();
+                var sheet = excel.Workbooks.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GridExportTest.xlsx")).Worksheets[1];
+                Assert.Equal("Name", sheet.Cells[1, 1].Text);
+                Assert.Equal("Price", sheet.Cells[1, 2].Text);
+                Assert.Equal("", sheet.Cells[1, 3].Text);
+                Assert.Equal("Ali Cheese", sheet.Cells[2, 1].Text);
+                Assert.Equal("Oil", sheet.Cells[3, 1].Text);
+                Assert.Equal("", sheet.Cells[4, 1].Text);
+                excel.Quit();
+            });
+        }
+
+        [Fact]
         public void ChangedSourceTellsTheScreenToShowItsSumsAnew()
         {
             OnForm(grid =>
