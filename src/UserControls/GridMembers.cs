@@ -29,11 +29,11 @@ namespace Elsanex
         private void SetDefaultStyles()
         {
             if (a_DefaultCellStyle == null)
-                a_DefaultCellStyle = new DataGridViewCellStyle { BackColor = Color.White, ForeColor = Color.Black, SelectionBackColor = Color.FromArgb(200, 221, 237), SelectionForeColor = Color.Black, Font = Font };
+                a_DefaultCellStyle = new DataGridViewCellStyle { BackColor = Color.White, ForeColor = Color.Black, SelectionBackColor = Color.FromArgb(200, 221, 237), SelectionForeColor = Color.Black };
             if (r_DefaultCellStyle == null)
-                r_DefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.FromArgb(62, 96, 145), ForeColor = Color.White, Font = Font, WrapMode = DataGridViewTriState.True };
+                r_DefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.FromArgb(62, 96, 145), ForeColor = Color.White, WrapMode = DataGridViewTriState.True };
             if (RTDefaultCellStyle == null)
-                RTDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.WhiteSmoke, Font = Font };
+                RTDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.WhiteSmoke };
             if (CHDefaultCellStyle == null)
                 CHDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter };
             if (m_selectCellStyle == null)
