@@ -382,6 +382,16 @@ namespace Elsanex
                     CreateTextBoxColumn(name, 100);
         }
 
+        /// <summary>Shows a column for each of the properties, captioned from the program's string resources.</summary>
+        public void SetHeaderText(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                DataGridViewColumn column = Columns.Contains(name) ? Columns[name] : CreateTextBoxColumn(name, 100);
+                column.HeaderText = ClsMain.GetResourceStr(name);
+            }
+        }
+
         /// <summary>The columns the user may sort the rows on.</summary>
         public System.Collections.Generic.List<string> sortableColumns { get; } = new System.Collections.Generic.List<string>();
 
