@@ -29,11 +29,11 @@ namespace Elsanex
         private void SetDefaultStyles()
         {
             if (a_DefaultCellStyle == null)
-                a_DefaultCellStyle = new DataGridViewCellStyle { BackColor = Color.White, ForeColor = Color.Black, SelectionBackColor = Color.FromArgb(200, 221, 237), SelectionForeColor = Color.Black };
+                a_DefaultCellStyle = new DataGridViewCellStyle { BackColor = Color.White, ForeColor = Color.Black, SelectionBackColor = Color.FromArgb(200, 221, 237), SelectionForeColor = Color.Black, Font = Font };
             if (r_DefaultCellStyle == null)
-                r_DefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.FromArgb(62, 96, 145), ForeColor = Color.White, WrapMode = DataGridViewTriState.True };
+                r_DefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.FromArgb(62, 96, 145), ForeColor = Color.White, Font = Font, WrapMode = DataGridViewTriState.True };
             if (RTDefaultCellStyle == null)
-                RTDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.WhiteSmoke };
+                RTDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter, BackColor = Color.WhiteSmoke, Font = Font };
             if (CHDefaultCellStyle == null)
                 CHDefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleCenter };
             if (m_selectCellStyle == null)
@@ -60,6 +60,7 @@ namespace Elsanex
             if (SetDefault)
                 SetDefaultStyles();
             EnableHeadersVisualStyles = false;
+            a_DefaultCellStyle.Font = r_DefaultCellStyle.Font = RTDefaultCellStyle.Font = Font;
             DefaultCellStyle = a_DefaultCellStyle;
             ColumnHeadersDefaultCellStyle = r_DefaultCellStyle;
             RowHeadersDefaultCellStyle = RTDefaultCellStyle;
