@@ -43,8 +43,8 @@ namespace Elsanex
             _DefaultBackColor = a_DefaultCellStyle.BackColor;
             if (_SelectedForColored.IsEmpty)
                 _SelectedForColored = Color.Black;
-            if (RowSelected == null)
-                RowSelected = new ArrayList();
+            if (listRowSelected == null)
+                listRowSelected = new ArrayList();
         }
 
         /// <summary>
@@ -129,13 +129,13 @@ namespace Elsanex
 
         private void SetRowSelected(DataGridViewRow row, bool selected)
         {
-            if (RowSelected == null)
-                RowSelected = new ArrayList();
+            if (listRowSelected == null)
+                listRowSelected = new ArrayList();
             string key = RowKey(row);
-            if (selected && !RowSelected.Contains(key))
-                RowSelected.Add(key);
+            if (selected && !listRowSelected.Contains(key))
+                listRowSelected.Add(key);
             else if (!selected)
-                RowSelected.Remove(key);
+                listRowSelected.Remove(key);
             row.DefaultCellStyle.BackColor = selected ? SelectSeceltionBackColor : BackColor;
             row.DefaultCellStyle.ForeColor = selected ? SelectedForColored : ForeColor;
             row.Selected = selected;
@@ -149,7 +149,7 @@ namespace Elsanex
         /// <summary>Whether the row is among the rows selected by key.</summary>
         public bool IsSelectedRow(int RowIndex)
         {
-            return RowSelected != null && RowIndex >= 0 && RowIndex < Rows.Count && RowSelected.Contains(RowKey(Rows[RowIndex]));
+            return listRowSelected != null && RowIndex >= 0 && RowIndex < Rows.Count && listRowSelected.Contains(RowKey(Rows[RowIndex]));
         }
 
         /// <summary>Selects every row.</summary>
