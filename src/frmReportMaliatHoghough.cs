@@ -7,7 +7,6 @@ using DataBaseControlers;
 using UserControls;
 using Utilities;
 using Microsoft.Reporting.WinForms;
-using MicroCafeDotNet35;
 using System.Drawing.Printing;
 using System.Drawing;
 using System.Drawing.Imaging;
