@@ -307,7 +307,7 @@ namespace Elsanex
                 {
                     if (strP == "Col" + i.ToString())
                     {
-                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.MdiName, strP, "Del", true);
+                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.ToString(), strP, "Del", true);
                     }
                         
                 }
@@ -386,7 +386,7 @@ namespace Elsanex
                 {
                     if (strP == "Col" + i.ToString())
                     {
-                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.MdiName, strP, "Create", true);
+                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.ToString(), strP, "Create", true);
                     }
 
                 }
@@ -464,7 +464,7 @@ namespace Elsanex
                 {
                     if (strP == "Col" + i.ToString())
                     {
-                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.MdiName, strP, "Edit", true);
+                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.ToString(), strP, "Edit", true);
                     }
 
                 }
@@ -543,7 +543,7 @@ namespace Elsanex
                 {
                     if (strP == "Col" + i.ToString())
                     {
-                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.MdiName, strP, "View", true);
+                        DataBaseControlers.usercontroler.SetPermissionsColumn(pCurrentUser.ID, pESetrr.ToString(), strP, "View", true);
                     }
 
                 }
@@ -636,6 +636,7 @@ namespace Elsanex
 
         public void Browse_RelationPersonalHesab(user pCurrentUser, EnSetrr pESetrr)
         {
+            Global.gMainForm.OpenScreen(new Browse_RelationPersonalHesab(pCurrentUser, pESetrr));
         }
     }
 }

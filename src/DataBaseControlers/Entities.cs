@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -308,6 +309,20 @@ namespace DataBaseControlers
 
     public partial class usercontroler
     {
+        /// <summary>Grants (or takes back) one permission ("Del", "Create", "Edit", "View") on a screen's column to a user.</summary>
+        public static void SetPermissionsColumn(int userId, string formName, string columnName, string permission, bool value)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.GetTable<PermissionsColumn>().FirstOrDefault(p => p.UserID == userId && p.FormName == formName
+                    && p.ColumnName == columnName && p.Permission == permission);
+                if (row == null)
+                    db.GetTable<PermissionsColumn>().InsertOnSubmit(row = new PermissionsColumn
+                    { UserID = userId, FormName = formName, ColumnName = columnName, Permission = permission });
+                row.Value = value;
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class usp_Oftens_TBLsettingOnlinePanel_SelectResult

@@ -548,3 +548,20 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- payroll and tax
+CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name_Gheymat] NVARCHAR(100) NULL,
+    [NameFa] NVARCHAR(200) NULL,
+    [Code_Hesab1] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Hesab2] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Hesab3] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[PermissionsColumn] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UserID] INT NOT NULL,
+    [FormName] NVARCHAR(100) NULL,
+    [ColumnName] NVARCHAR(100) NULL,
+    [Permission] NVARCHAR(20) NULL,
+    [Value] BIT NOT NULL DEFAULT 0)
+GO

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
@@ -293,6 +294,55 @@ namespace Elsanex
                     return true;
             }
             return false;
+        }
+
+        private static List<System.Drawing.Image> imageList;
+
+        /// <summary>The screens' images, one for each EnImageListForm (blank placeholders).</summary>
+        public static List<System.Drawing.Image> ImageList
+        {
+            get
+            {
+                return imageList ?? (imageList = Enum.GetNames(typeof(EnImageListForm))
+                    .Select(n => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)).ToList());
+            }
+        }
+
+        private FormPicture staticControls;
+
+        /// <summary>The screen's fixed picture, shown as the window's icon.</summary>
+        public FormPicture StaticControls
+        {
+            get { return staticControls ?? (staticControls = new FormPicture(this)); }
+        }
+
+        /// <summary>Redraws the screen at once, before a long load.</summary>
+        public void Invalid_Refresh()
+        {
+            Invalidate(true);
+            Update();
+        }
+
+        public class FormPicture
+        {
+            private readonly Form form;
+            private System.Drawing.Image image;
+
+            public FormPicture(Form form)
+            {
+                this.form = form;
+            }
+
+            public System.Drawing.Image Image
+            {
+                get { return image; }
+                set
+                {
+                    image = value;
+                    if (value is System.Drawing.Bitmap bitmap)
+                        form.Icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon());
+                }
+            }
         }
     }
 

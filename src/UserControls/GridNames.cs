@@ -185,6 +185,36 @@ namespace Elsanex
             DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
             return first == null ? -1 : first.Index;
         }
+
+        /// <summary>The grid's columns, one text column for each property named, in that order.</summary>
+        public void SetStructure(Utilities.ClsColumnProperties[] structure)
+        {
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            foreach (Utilities.ClsColumnProperties p in structure)
+            {
+                var column = CreateTextBoxColumn(p.Name, p.Width > 0 ? p.Width : 100);
+                column.DataPropertyName = string.IsNullOrEmpty(p.DataPropertyName) ? p.Name : p.DataPropertyName;
+                column.HeaderText = p.HeaderText ?? p.Name;
+            }
+        }
+
+        /// <summary>Shows the rows of the data source that was just set, from the first.</summary>
+        public void DrawData()
+        {
+            Refresh();
+            SelectFirstRow();
+        }
+
+        public void SelectFirstRow()
+        {
+            CurrentRowIndex = 0;
+        }
+
+        public void SelectLastRow()
+        {
+            CurrentRowIndex = RowsCount() - 1;
+        }
     }
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView

@@ -1,0 +1,31 @@
+using System.Data.Linq.Mapping;
+
+namespace DataBaseControlers.Class.F_Factor.View
+{
+    /// <summary>A sales price type with the account its amounts post to and that account's three codes (view dbo.ViewRelationPersonalHesab).</summary>
+    [Table(Name = "dbo.ViewRelationPersonalHesab")]
+    public partial class clsViewRelationPersonalHesab
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string Name_Gheymat { get; set; }
+        [Column] public string NameFa { get; set; }
+        [Column] public decimal Code_Hesab1 { get; set; }
+        [Column] public decimal Code_Hesab2 { get; set; }
+        [Column] public decimal Code_Hesab3 { get; set; }
+    }
+}
+
+namespace DataBaseControlers
+{
+    /// <summary>Whether a user may delete, create, edit or view one column of a screen (table dbo.PermissionsColumn).</summary>
+    [Table(Name = "dbo.PermissionsColumn")]
+    public partial class PermissionsColumn
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int UserID { get; set; }
+        [Column] public string FormName { get; set; }
+        [Column] public string ColumnName { get; set; }
+        [Column] public string Permission { get; set; }
+        [Column] public bool Value { get; set; }
+    }
+}

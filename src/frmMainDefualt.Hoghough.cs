@@ -1,0 +1,13 @@
+using Utilities;
+
+namespace Elsanex
+{
+    partial class frmMainDefualt
+    {
+        partial void AddHoghoughScreens()
+        {
+            var hoghogh = new clsHoghogh();
+            AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
+        }
+    }
+}
