@@ -138,19 +138,10 @@ namespace Elsanex
             GoEnd();
         }
 
-        /// <summary>Selects the current row, or clears it when it is selected.</summary>
+        /// <summary>Selects the current row, or clears it when it is selected (as Ctrl+Space does, staying on the row).</summary>
         public void SelectRow()
         {
-            if (CurrentRow != null)
-                CurrentRow.Selected = !CurrentRow.Selected;
-        }
-
-        /// <summary>Selects the rows that are not selected and clears those that are.</summary>
-        public void ReverseSelect()
-        {
-            foreach (DataGridViewRow row in Rows)
-                if (!row.IsNewRow)
-                    row.Selected = !row.Selected;
+            selectRow(false);
         }
 
         /// <summary>Sorts the rows on the current column, the other way round each time, where the rows can be sorted.</summary>
