@@ -27,6 +27,13 @@ namespace UserControls
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
+        /// <summary>A panel that its container disposes with the form.</summary>
+        public NewUCGroupPanel(System.ComponentModel.IContainer container) : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
         public string Title
         {
             get { return Text; }
@@ -253,6 +260,9 @@ namespace UserControls
         public int HeightBack1 { get; set; }
         public int HorizontalSpacing { get; set; }
         public ContentAlignment ImageAlign { get; set; }
+        public Image Image { get; set; }
+        public PointF CenterPointOffset { get; set; }
+        public Janus.Windows.GridEX.LineAlignment TextLineAlignment { get; set; }
         public Color InnerBorderColor { get; set; }
         public float InnerBorderWidth { get; set; }
         public bool IsActiveSearch { get; set; }

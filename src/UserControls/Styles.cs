@@ -68,6 +68,12 @@ namespace UserControls
         public Cornerstype Corners { get; }
 
         public int Radius { get; }
+
+        /// <summary>A radius alone rounds all four corners.</summary>
+        public static implicit operator CornerstypeClass(int radius)
+        {
+            return new CornerstypeClass(Cornerstype.TopLeft | Cornerstype.TopRight | Cornerstype.BottomLeft | Cornerstype.BottomRight, radius);
+        }
     }
 
     /// <summary>The captions a save-or-edit button shows.</summary>
