@@ -224,6 +224,9 @@ namespace Elsanex
 
             internal ColumnPropertiesCollection(NewFennotro8DataGridView grid) { this.grid = grid; }
 
+            /// <summary>The same settings, under the name some screens add them to.</summary>
+            public ColumnPropertiesCollection Columns => this;
+
             protected override void InsertItem(int index, ClsColumnProperties item)
             {
                 base.InsertItem(index, item);
