@@ -557,3 +557,14 @@ CREATE TABLE [dbo].[CostRelationHesab] (
     [CodeHesabOffset] DECIMAL(18,0) NULL
 )
 GO
+CREATE TABLE [dbo].[CostMachineryInteruption] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [KalaMasrafi] NVARCHAR(200) NULL,
+    [OnvanMachine] NVARCHAR(200) NULL,
+    [StartDateShift] NVARCHAR(20) NULL,
+    [FinalDateShift] NVARCHAR(20) NULL,
+    [DurationShift] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DurationIde] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO

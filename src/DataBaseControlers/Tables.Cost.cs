@@ -8,6 +8,7 @@ namespace DataBaseControlers
     public partial class LinqDataBaseDataContext
     {
         public Table<CostRelationHesab> CostRelationHesabs { get { return GetTable<CostRelationHesab>(); } }
+        public Table<CostMachineryInteruption> CostMachineryInteruptions { get { return GetTable<CostMachineryInteruption>(); } }
     }
 
     /// <summary>
@@ -22,5 +23,22 @@ namespace DataBaseControlers
         [Column] public decimal? CodeHesabControl { get; set; }
         [Column] public decimal? CodeHesabReal { get; set; }
         [Column] public decimal? CodeHesabOffset { get; set; }
+    }
+
+    /// <summary>
+    /// A stoppage of a machine in a cost area: the consumed item and the machine, the shift's start and end
+    /// (dates as text), the shift's length and the idle time (table dbo.CostMachineryInteruption).
+    /// </summary>
+    [Table(Name = "dbo.CostMachineryInteruption")]
+    public partial class CostMachineryInteruption
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public long CostDomainID { get; set; }
+        [Column] public string KalaMasrafi { get; set; }
+        [Column] public string OnvanMachine { get; set; }
+        [Column] public string StartDateShift { get; set; }
+        [Column] public string FinalDateShift { get; set; }
+        [Column] public decimal DurationShift { get; set; }
+        [Column] public decimal DurationIde { get; set; }
     }
 }

@@ -112,7 +112,7 @@ namespace Elsanex.Menu__Cost
             dgvCostMachineryInteruption.CleanColumns();
             dgvCostMachineryInteruption.SetColumns();
             SetCols(dgvCostMachineryInteruption, colCaption: true, hideExcept: true, setWidth: true, DeleteExcept: true
-                , colOrdered: clsViewCostMachineryInteruption.MCons.KALAMASRAFI + ","+ clsViewCostMachineryInteruption.MCons.ONVANMACHINE + "," + clsViewCostMachineryInteruption.MCons.STARTSHIFT+ "," + clsViewCostMachineryInteruption.MCons.FINALSHIFT + "," + clsViewCostMachineryInteruption.MCons.DURATIONSHIFT + ",DURATIDE,ModifyDate");
+                , colOrdered: clsViewCostMachineryInteruption.MCons.KALAMASRAFI + ","+ clsViewCostMachineryInteruption.MCons.ONVANMACHINE + "," + clsViewCostMachineryInteruption.MCons.STARTSHIFT+ "," + clsViewCostMachineryInteruption.MCons.FINALSHIFT + "," + clsViewCostMachineryInteruption.MCons.DURATIONSHIFT + "," + clsViewCostMachineryInteruption.MCons.DURATIDE + ",ModifyDate");
             
         }
         #endregion
@@ -408,7 +408,7 @@ namespace Elsanex.Menu__Cost
                 var cnfPrintList = new clsCnfPrintList(ApexCurrentUsers);
                 // The report layout is chosen by this form's resource ID, not by TFormID as in
                 // DoPrint.
-                cnfPrintList.FetchByFormID(ElsaNex.Properties.Resources.F_Costing_Browse_CostMachineryInteruption);
+                cnfPrintList.FetchByFormID(Elsanex.Properties.Resources.F_Costing_Browse_CostMachineryInteruption);
 
                 cnfPrintList.PrintStandardReport(Dt, rowParameters, valueParameters, true);
             }

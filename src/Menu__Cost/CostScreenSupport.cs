@@ -6,6 +6,12 @@ namespace Elsanex
     /// <summary>What a screen is busy with; while it waits the mouse shows the wait cursor.</summary>
     public enum IState { Ready, Wait, WaitLong }
 
+    /// <summary>The database a record list is read from: the program's settings or the working data.</summary>
+    public enum DataBaseType { Config, Data }
+
+    /// <summary>The kind of a message, which its box's title tells.</summary>
+    public enum MessageType { Information, Warning, Error }
+
     /// <summary>A check box read and set as an EnCheckState.</summary>
     public class CheckStateBox : CheckBox
     {
@@ -22,6 +28,12 @@ namespace Elsanex
         public const string MessageExit = "آیا از این صفحه خارج می شوید؟";
         public const string MessageTitle = "پیغام";
 
+        /// <summary>The title of a message box of the kind.</summary>
+        public static string Caption(MessageType type)
+        {
+            return type == MessageType.Error ? "خطا" : type == MessageType.Warning ? "هشدار" : MessageTitle;
+        }
+
         public static DialogResult Show(string text, string title, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return MessageBox.Show(text, title, buttons, icon, MessageBoxDefaultButton.Button1,
@@ -36,6 +48,7 @@ namespace Elsanex.Menu__Cost
     public static class BubbleBar
     {
         public const string btnExit = "btnExit", btnInsert = "btnInsert", btnPrevious = "btnPrevious", btnNext = "btnNext",
-            btnHome = "btnHome", btnEnd = "btnEnd", btnSort = "btnSort", btnSearch = "btnSearch";
+            btnHome = "btnHome", btnEnd = "btnEnd", btnSort = "btnSort", btnSearch = "btnSearch", btnRefresh = "btnRefresh",
+            btnPrintPrev = "btnPrintPrev", F3 = "F3";
     }
 }

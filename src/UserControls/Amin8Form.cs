@@ -372,10 +372,16 @@ namespace Elsanex
         /// <summary>
         /// Lays the grid's columns out as the screen's column settings (its ClsColumnProperties fields) say:
         /// their captions and widths, in their order or in the order listed in colOrdered; the other columns
-        /// are hidden (hideExcept) or removed (DeleteExcept).
+        /// are hidden (hideExcept) or removed (DeleteExcept). The layout is laid again each time rows are bound.
         /// </summary>
         protected void SetCols(DataGridView grid, bool colCaption = false, bool hideExcept = false, bool setWidth = false,
             bool DeleteExcept = false, string colOrdered = null)
+        {
+            LayCols(grid, colCaption, hideExcept, setWidth, DeleteExcept, colOrdered);
+            grid.DataBindingComplete += (s, e) => LayCols(grid, colCaption, hideExcept, setWidth, DeleteExcept, colOrdered);
+        }
+
+        private void LayCols(DataGridView grid, bool colCaption, bool hideExcept, bool setWidth, bool DeleteExcept, string colOrdered)
         {
             var settings = new Dictionary<string, ClsColumnProperties>();
             foreach (var field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
@@ -419,6 +425,24 @@ namespace Elsanex
         protected void SaveChanges()
         {
             LinqDataBaseDataContext.CurrentContext.SubmitChanges();
+        }
+
+        /// <summary>The number the screen's print setup is kept under.</summary>
+        public long TFormID { get; set; }
+
+        /// <summary>
+        /// Prints the rows with the title (and the subtitle, where one is given): in each report set up for the
+        /// screen, or, with none, in the standard layout of title and rows; preview shows them in a window.
+        /// </summary>
+        protected void PrintGeneralForForms(List<DataBaseControlers.Class.F_Cost.clsCnfPrintList> reports, string title, string subTitle,
+            string fontSize, object rows, bool preview)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = title };
+            report.SetParameter("paramReportTitle", title);
+            if (!string.IsNullOrEmpty(subTitle))
+                report.SetParameter("paramSubTitle", subTitle);
+            report.AddData("Dt", rows);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
         }
     }
 

@@ -134,7 +134,6 @@ namespace Elsanex
         /// </summary>
         public void CleanColumns()
         {
-            AutoGenerateColumns = false;
             Columns.Clear();
             Utilities.ClsColumnProperties.DefiningGrid = this;
         }
@@ -144,6 +143,82 @@ namespace Elsanex
         {
             if (Utilities.ClsColumnProperties.DefiningGrid == this)
                 Utilities.ClsColumnProperties.DefiningGrid = null;
+        }
+
+        /// <summary>The row object shown in the current row, or null.</summary>
+        public object CurrentObject()
+        {
+            return CurrentRow == null ? null : CurrentRow.DataBoundItem;
+        }
+
+        /// <summary>Sorts the rows by the current column, ascending, or descending when it is already so sorted.</summary>
+        public void DoSort()
+        {
+            if (CurrentCell == null)
+                return;
+            DataGridViewColumn column = Columns[CurrentCell.ColumnIndex];
+            var direction = SortedColumn == column && SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending;
+            var list = (DataSource is BindingSource ? ((BindingSource)DataSource).List : DataSource) as System.ComponentModel.IBindingList;
+            if (DataSource is BindingSource ? ((BindingSource)DataSource).SupportsSorting : list != null && list.SupportsSorting)
+                Sort(column, direction);
+        }
+
+        /// <summary>Asks for a text and goes to the first row after the current one whose cell in the current column holds it.</summary>
+        public void DoSearch()
+        {
+            if (CurrentCell == null)
+                return;
+            using (var form = new Form { Text = "جستجو", Size = new Size(320, 90), StartPosition = FormStartPosition.CenterParent, RightToLeft = RightToLeft.Yes })
+            {
+                var text = new TextBox { Dock = DockStyle.Top };
+                var ok = new Button { Text = "جستجو", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                form.Controls.Add(text);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(FindForm()) == DialogResult.OK)
+                    FindText(text.Text);
+            }
+        }
+
+        /// <summary>Goes to the first row after the current one whose cell in the current column holds the text.</summary>
+        public bool FindText(string text)
+        {
+            int column = CurrentCell.ColumnIndex;
+            for (int i = 1; i <= Rows.Count; i++)
+            {
+                int row = (CurrentCell.RowIndex + i) % Rows.Count;
+                if (System.Convert.ToString(Rows[row].Cells[column].Value).Contains(text))
+                {
+                    CurrentCell = Rows[row].Cells[column];
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Writes the title and the shown columns' captions and cells, tab separated, to a Word file in the folder.</summary>
+        public string DataGridToWord(string title, DataBaseControlers.user user, string folder, string fileName)
+        {
+            return WriteCells(title, System.IO.Path.Combine(folder, fileName));
+        }
+
+        /// <summary>Writes the title and the shown columns' captions and cells, tab separated, to an Excel file in the folder.</summary>
+        public string DataGridToExcel(string title, DataBaseControlers.user user, string folder)
+        {
+            return WriteCells(title, System.IO.Path.Combine(folder, "Excel.xls"));
+        }
+
+        private string WriteCells(string title, string path)
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var text = new StringBuilder(title).AppendLine();
+            text.AppendLine(string.Join("\t", shown.Select(c => c.HeaderText)));
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    text.AppendLine(string.Join("\t", shown.Select(c => System.Convert.ToString(row.Cells[c.Index].FormattedValue))));
+            System.IO.File.WriteAllText(path, text.ToString(), Encoding.UTF8);
+            return path;
         }
     }
 

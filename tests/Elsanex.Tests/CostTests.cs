@@ -56,6 +56,29 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void MachineStoppagesListInTheirOrderWithTheShiftColumns()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostMachineryInteruption]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostMachineryInteruption] ([CostDomainID], [KalaMasrafi], [OnvanMachine], [StartDateShift], [FinalDateShift], [DurationShift], [DurationIde]) VALUES (1, {0}, {1}, '1405/01/05', '1405/01/05', 8, 1.5), (2, {2}, {3}, '1405/01/06', '1405/01/07', 16, 4)",
+                    "تسمه", "برش 1", "روغن", "پرس 2");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_CostMachineryInteruption>(main, "توقفات ماشین آلات");
+                var grid = Field<DataGridView>(screen, "dgvCostMachineryInteruption");
+                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n);
+                Assert.Equal(new[] { "DurationIde", "DurationShift", "FinalDateShift", "KalaMasrafi", "OnvanMachine", "StartDateShift" }, shown);
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(2, rows.Count);
+                Assert.Equal("برش 1", rows[0].Cells["OnvanMachine"].Value);
+                Assert.Equal(4m, rows[1].Cells["DurationIde"].Value);
+                Assert.Same(rows[0].DataBoundItem, screen.SelectedCostMachineryInteruption);
+            }
+        }
+
+        [Fact]
         public void ControlRealAndOffsetClosingOpensForTheUserWithItsTotalMessage()
         {
             using (var main = new frmMainDefualt())

@@ -116,15 +116,28 @@ namespace DataBaseControlers.Class.F_Cost
 
     public partial class clsViewCostMachineryInteruption
     {
-        public string DurationIde { get; set; }
-        public string DurationShift { get; set; }
-        public string EditStateSelect { get; set; }
+        public long ID { get; set; }
+        public decimal DurationIde { get; set; }
+        public decimal DurationShift { get; set; }
+        public global::Utilities.EnumEditState EditStateSelect { get; set; }
+        public bool Select { get; set; }
         public string FinalDateShift { get; set; }
-        public decimal KalaMasrafi { get; set; }
+        public string KalaMasrafi { get; set; }
         public string OnvanMachine { get; set; }
         public string StartDateShift { get; set; }
-        public static string MCaption { get; set; }
-        public static string MCons { get; set; }
+
+        /// <summary>The property names of the row, as the grid's columns are named.</summary>
+        public static class MCons
+        {
+            public const string ID = "ID", KALAMASRAFI = "KalaMasrafi", ONVANMACHINE = "OnvanMachine", STARTSHIFT = "StartDateShift",
+                FINALSHIFT = "FinalDateShift", DURATIONSHIFT = "DurationShift", DURATIDE = "DurationIde";
+        }
+
+        /// <summary>The captions of the row's columns.</summary>
+        public static class MCaption
+        {
+            public const string LENDDATESHIFT = "پایان شیفت";
+        }
     }
 
     public partial class clsViewCostMachineryInteruptionReason
