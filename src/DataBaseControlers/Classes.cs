@@ -15,17 +15,17 @@ namespace DataBaseControlers
         public static int AgsatParDay { get; set; }
         public static int AgsatParVamDay { get; set; }
         public static bool AlarmBachNumber { get; set; }
-        public static string AlarmBirthDate { get; set; }
+        public static bool AlarmBirthDate { get; set; }
         public static bool AlarmFakturModat { get; set; }
-        public static string AlarmSpouseBirthDate { get; set; }
-        public static decimal BebexPrice { get; set; }
+        public static bool AlarmSpouseBirthDate { get; set; }
+        public static string BebexPrice { get; set; }
         public static string BirthDate { get; set; }
         public static int ChekDarDay { get; set; }
         public static int ChekParDay { get; set; }
         public static string CompanyName { get; set; }
         public static bool IsArzeshAfzoodeActive { get; set; }
-        public static decimal PriceBuyForbite { get; set; }
-        public static decimal PriceSaleForbite { get; set; }
+        public static string PriceBuyForbite { get; set; }
+        public static string PriceSaleForbite { get; set; }
         public static int RuzModatFactor { get; set; }
         public static bool ShowSefaresh { get; set; }
         public static string SpouseBirthDate { get; set; }
@@ -36,12 +36,12 @@ namespace DataBaseControlers
     {
         public bool IsNumberRow { get; set; }
         public string Key { get; set; }
-        public string ValueType { get; set; }
+        public global::Utilities.ValueType ValueType { get; set; }
     }
 
     public partial class BasicInfoController
     {
-        public static string EnBasicInfoTable { get; set; }
+        public enum EnBasicInfoTable { ParaMonth, ParaDayType }
     }
 
     public partial class BrowseSumTedadGroupByKalaDAL
@@ -72,6 +72,8 @@ namespace DataBaseControlers
     public partial class ClsViewStore
     {
         public long ID { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public ClsViewStore(global::Utilities.EnSetrr eSetrr) { ESetrr = eSetrr; }
     }
 
     public partial class Constants
@@ -84,7 +86,13 @@ namespace DataBaseControlers
         public static string CodeColumn { get; set; }
         public static string factorTitle { get; set; }
         public static string KeyCtrl { get; set; }
-        public static string ListMetod { get; set; }
+        public static class ListMetod
+        {
+            public const string Afrad = "Afrad";
+            public const string Tafzili = "Tafzili";
+            public const string GheirTafzili = "GheirTafzili";
+            public const string Mostaghel = "Mostaghel";
+        }
     }
 
     public partial class DBSelectContext
@@ -151,9 +159,17 @@ namespace DataBaseControlers
         public string IconType { get; set; }
         public static string CurrentLanguageValues { get; set; }
         public static string ErrorMessages { get; set; }
-        public static string FMessageInfo { get; set; }
+        /// <summary>The captions of the informing messages, by their code.</summary>
+        public static readonly System.Collections.Generic.Dictionary<FMessageInformations, string> FMessageInfo =
+            new System.Collections.Generic.Dictionary<FMessageInformations, string> { { FMessageInformations.RecordCount, "تعداد رکورد" } };
         public static string MyMessageBox { get; set; }
         public static string QuestionMessage { get; set; }
+    }
+
+    /// <summary>The codes of the informing messages (Messages.FMessageInfo).</summary>
+    public enum FMessageInformations
+    {
+        RecordCount,
     }
 
     public partial class ParamAccess
@@ -164,10 +180,6 @@ namespace DataBaseControlers
     public enum ParametersName
     {
         BranchID, CompanyID, CurrentDate, MyLang, Time, TimeTo, WorkStationID
-    }
-
-    public partial class SendEvent
-    {
     }
 
     public partial class Server
@@ -181,7 +193,7 @@ namespace DataBaseControlers
 
     public partial class StaticListDocType
     {
-        public static string EnumDocTypeName { get; set; }
+        public enum EnumDocTypeName { Peyman }
     }
 
     public partial class TableColumnSetting
@@ -199,14 +211,6 @@ namespace DataBaseControlers
         public string Properties { get; set; }
         public string TableColumnSettingID { get; set; }
         public string TableName { get; set; }
-    }
-
-    public partial class Utility
-    {
-        public static bool CheckCoReportInCode { get; set; }
-        public static string DgvFormatCurrency { get; set; }
-        public static string FieldNameCmNorRep { get; set; }
-        public static string PG_BrowseSs { get; set; }
     }
 
     public partial class WorkFlowRule
@@ -263,7 +267,8 @@ namespace DataBaseControlers
 
     public partial class clsChek
     {
-        public partial class EnDBErrChek { }
+        public clsChek() { }
+        public enum EnDBErrChek { Succsess, ExistChekInCodeCharge, ExistEvent, CurentUserNotIsManger, TotalAmountMinorFounds, Unsuccstable }
     }
 
     public partial class clsClassIncDecAsasiAutomaticDocHeader
@@ -280,7 +285,7 @@ namespace DataBaseControlers
 
     public partial class clsCommonEnum
     {
-        public static string enuSubSystem { get; set; }
+        public enum enuSubSystem { Acc }
     }
 
     public enum clsCompare
@@ -364,6 +369,7 @@ namespace DataBaseControlers
 
     public partial class clsFennotroLock
     {
+        public clsFennotroLock() { }
     }
 
     public partial class clsFilterExpression
@@ -425,13 +431,13 @@ namespace DataBaseControlers
 
     public partial class clsMainMenu
     {
-        public static string FromOutCurrentUsers { get; set; }
+        public static DataBaseControlers.user FromOutCurrentUsers { get; set; }
         public static bool IsDoingSaveInClose { get; set; }
     }
 
     public partial class clsMassageBox
     {
-        public static string DialogResult { get; set; }
+        public static System.Windows.Forms.DialogResult DialogResult { get; set; }
     }
 
     public partial class clsMessageBoxHolder
@@ -439,10 +445,6 @@ namespace DataBaseControlers
     }
 
     public partial class clsMessageBoxHolders
-    {
-    }
-
-    public partial class clsMethodCaller
     {
     }
 
@@ -481,8 +483,8 @@ namespace DataBaseControlers
         public string CodeCharge { get; set; }
         public string CodeHesabCustomer { get; set; }
         public string CodeTafsiliPerson { get; set; }
-        public decimal dberrRoundDarsad { get; set; }
-        public string dberrRoundFactor { get; set; }
+        public global::Utilities.EnDarParVam dberrRoundDarsad { get; set; }
+        public global::Utilities.EnDarParVamRound dberrRoundFactor { get; set; }
         public long pric_count { get; set; }
         public long PricRound { get; set; }
         public long sum_price { get; set; }
@@ -491,8 +493,8 @@ namespace DataBaseControlers
     public partial class clsOut<T>
     {
         public string Mt { get; set; }
-        public string Result { get; set; }
-        public string Status { get; set; }
+        public DataBaseControlers.ViewFactorHeaderBon Result { get; set; }
+        public global::Utilities.EnMessageType Status { get; set; }
     }
 
     public partial class clsPic
@@ -535,6 +537,7 @@ namespace DataBaseControlers
     public partial class clsSearch
     {
         public string ControlerFilterOn { get; set; }
+        public clsSearch() { }
     }
 
     public partial class clsSelection
@@ -556,16 +559,6 @@ namespace DataBaseControlers
 
     public partial class clsShortcutKey
     {
-    }
-
-    public partial class clsShowMessage
-    {
-        public string DoExit { get; set; }
-        public string DoNext { get; set; }
-        public string DoPre { get; set; }
-        public string ListMessage { get; set; }
-        public static string EnDeliveryMessage { get; set; }
-        public static string EnMessage { get; set; }
     }
 
     public partial class clsStringFormating
@@ -596,6 +589,10 @@ namespace DataBaseControlers
     }
 
     public partial class clsWhereFields
+    {
+    }
+
+    public partial class clsLevelAfloat
     {
     }
 }

@@ -296,6 +296,92 @@ namespace Elsanex
             return false;
         }
 
+        /// <summary>The screen's load work: raised as the screen loads.</summary>
+        public event EventHandler StartForm
+        {
+            add { Load += value; }
+            remove { Load -= value; }
+        }
+
+        /// <summary>The screen's work once it shows: raised when it is first shown.</summary>
+        public event EventHandler ShowForm
+        {
+            add { Shown += value; }
+            remove { Shown -= value; }
+        }
+
+        private KeyDefineCollection alwaysKeys;
+
+        /// <summary>The keys the screen always answers to, each pressing a button of the screen by its name.</summary>
+        public KeyDefineCollection AlwaysKeys
+        {
+            get { return alwaysKeys ?? (alwaysKeys = new KeyDefineCollection(this)); }
+        }
+
+        /// <summary>The state the screen was opened in (new, edit, list, ...).</summary>
+        public FormState FormState { get; set; }
+
+        /// <summary>Whether a report opened the screen; a row is then not picked by clicking it.</summary>
+        public bool IsFromReport { get; set; }
+
+        /// <summary>The controls the screen registers as its own inputs, in order.</summary>
+        public List<Control> FormElements { get; set; }
+
+        /// <summary>The screen, under the name its column settings read the screen's language from.</summary>
+        protected Amin8Form currentClass
+        {
+            get { return this; }
+        }
+
+        /// <summary>The language of the screen's captions.</summary>
+        public EnLanguage Language { get; set; }
+
+        /// <summary>
+        /// What the screen's bars offer: the add, edit, delete and print buttons, picking a row by its click, and a
+        /// close button that also hands the selected rows back.
+        /// </summary>
+        public void SetDefaultEditAndAddState(bool add, bool selectOnClick, bool edit, bool delete, bool print, bool showCloseButton)
+        {
+            foreach (Amin8BubbleBar bar in ControlsOf<Amin8BubbleBar>(this))
+            {
+                bar.SelectOnClick = selectOnClick;
+                bar.ShowCloseButton = showCloseButton;
+                var shown = new Dictionary<string, bool> { { "btnAdd", add }, { "btnEdit", edit }, { "btnDelete", delete }, { "btnPrint", print } };
+                foreach (DevComponents.DotNetBar.BubbleBarTab tab in bar.Tabs)
+                    foreach (DevComponents.DotNetBar.BubbleButton button in tab.Buttons)
+                        if (shown.ContainsKey(button.Name))
+                            button.Visible = shown[button.Name];
+            }
+        }
+
+        /// <summary>Clears the row filter of the screen's grids, so that they show every row again.</summary>
+        public void DoReset()
+        {
+            foreach (DataGridView grid in ControlsOf<DataGridView>(this))
+            {
+                var view = grid.DataSource as System.Data.DataView;
+                if (view != null)
+                    view.RowFilter = "";
+            }
+        }
+
+        private static IEnumerable<T> ControlsOf<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T)
+                    yield return (T)c;
+                foreach (T inner in ControlsOf<T>(c))
+                    yield return inner;
+            }
+        }
+
+        public user currUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
         /// <summary>The base form's load step, which a screen may run itself: it binds the screen's keys.</summary>
         protected void Amin8BaseForm_Load(object sender, EventArgs e)
         {
@@ -443,6 +529,30 @@ namespace Elsanex
                 report.SetParameter("paramSubTitle", subTitle);
             report.AddData("Dt", rows);
             DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
+        /// <summary>Sets what the screen is opened for and who works in it.</summary>
+        public void SetHeader(EnSetrr pESetrr, user pCurrentUser)
+        {
+            this.pESetrr = pESetrr;
+            CurrentUser = pCurrentUser;
+        }
+
+        /// <summary>The keys after which the screen's grid recomputes its totals.</summary>
+        public List<Keys> KeyCalc { get; set; } = new List<Keys>();
+
+        /// <summary>Commits the edit of the focused control to what it is bound to.</summary>
+        protected bool SabtChanges()
+        {
+            return Validate();
+        }
+
+        /// <summary>Closes the screen and brings the one it was opened from (when given) to the front.</summary>
+        public void BackToPrevScreen(Form prevScreen)
+        {
+            Close();
+            if (prevScreen != null && !prevScreen.IsDisposed)
+                prevScreen.Activate();
         }
     }
 

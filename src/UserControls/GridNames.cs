@@ -128,6 +128,56 @@ namespace Elsanex
                 CurrentCell = Rows[rowIndex].Cells[column];
         }
 
+        public void MoveFirst()
+        {
+            GoFirst();
+        }
+
+        public void MoveLast()
+        {
+            GoEnd();
+        }
+
+        /// <summary>Selects the current row, or clears it when it is selected.</summary>
+        public void SelectRow()
+        {
+            if (CurrentRow != null)
+                CurrentRow.Selected = !CurrentRow.Selected;
+        }
+
+        /// <summary>Selects the rows that are not selected and clears those that are.</summary>
+        public void ReverseSelect()
+        {
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    row.Selected = !row.Selected;
+        }
+
+        /// <summary>Sorts the rows on the current column, the other way round each time, where the rows can be sorted.</summary>
+        public void ShowSortPanel()
+        {
+            if (CurrentCell == null || Columns[CurrentCell.ColumnIndex].SortMode == DataGridViewColumnSortMode.NotSortable)
+                return;
+            var sortable = DataSource as System.ComponentModel.IBindingList;
+            if (DataSource != null && (sortable == null || !sortable.SupportsSorting))
+            {
+                var source = DataSource as BindingSource;
+                if (source == null || !source.SupportsSorting)
+                    return;
+            }
+            DataGridViewColumn column = Columns[CurrentCell.ColumnIndex];
+            Sort(column, SortedColumn == column && SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
+        }
+
+        /// <summary>How the user filters the rows: Automatic lets him filter as he types in the search box.</summary>
+        public Janus.Windows.GridEX.FilterMode FilterMode { get; set; }
+
+        public void AllowFilter(Janus.Windows.GridEX.FilterMode mode)
+        {
+            FilterMode = mode;
+        }
+
         /// <summary>
         /// Removes the grid's columns; the column settings that the screen gives a type next make their
         /// columns in this grid, until SetColumns.
@@ -220,10 +270,129 @@ namespace Elsanex
             System.IO.File.WriteAllText(path, text.ToString(), Encoding.UTF8);
             return path;
         }
+
+        /// <summary>
+        /// The grid's total for a summary call: the number of rows when no column is named, else the sum of
+        /// that column over the rows; it is kept in <see cref="SummaryValue"/>.
+        /// </summary>
+        public decimal GridCalc(Utilities.EnGridSummaryCall callAs, string columnName)
+        {
+            decimal total = 0;
+            foreach (DataGridViewRow row in Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                if (string.IsNullOrEmpty(columnName))
+                    total++;
+                else if (row.Cells[columnName].Value != null && row.Cells[columnName].Value != System.DBNull.Value)
+                    total += System.Convert.ToDecimal(row.Cells[columnName].Value);
+            }
+            SummaryValue = total;
+            return total;
+        }
+
+        /// <summary>The total that GridCalc computed last.</summary>
+        public decimal SummaryValue { get; private set; }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
     {
+        private string[] headers, headersEng;
+        private int[] widths;
+        private bool namesOnBinding;
+
+        /// <summary>The captions of the columns named in HeadersEng, pair by pair; other columns are hidden.</summary>
+        public string[] Headers
+        {
+            get { return headers; }
+            set { headers = value; NameColumns(); }
+        }
+
+        /// <summary>The names of the columns shown, in the order they are shown.</summary>
+        public string[] HeadersEng
+        {
+            get { return headersEng; }
+            set { headersEng = value; NameColumns(); }
+        }
+
+        /// <summary>The widths of the columns, in the order of HeadersEng (else of the columns).</summary>
+        public int[] Widths
+        {
+            get { return widths; }
+            set { widths = value; SizeColumns(); }
+        }
+
+        public void MoveFirst()
+        {
+            MoveTo(0);
+        }
+
+        public void MoveLast()
+        {
+            MoveTo(Rows.Count - 1);
+        }
+
+        public void MoveNext()
+        {
+            MoveTo(CurrentRow == null ? 0 : CurrentRow.Index + 1);
+        }
+
+        private void MoveTo(int rowIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= Rows.Count)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+                if (c.Visible)
+                {
+                    CurrentCell = Rows[rowIndex].Cells[CurrentCell != null && Columns[CurrentCell.ColumnIndex].Visible ? CurrentCell.ColumnIndex : c.Index];
+                    return;
+                }
+        }
+
+        /// <summary>Captions, order and widths are set again each time the grid binds new columns.</summary>
+        private void NameColumns()
+        {
+            if (!namesOnBinding)
+            {
+                namesOnBinding = true;
+                DataBindingComplete += (s, e) => { NameColumns(); };
+            }
+            if (headers == null || headersEng == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                int i = System.Array.IndexOf(headersEng, c.DataPropertyName != "" ? c.DataPropertyName : c.Name);
+                c.Visible = i >= 0 && i < headers.Length;
+                if (c.Visible)
+                    c.HeaderText = headers[i];
+            }
+            int order = 0;
+            foreach (string name in headersEng)
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible && (c.DataPropertyName == name || c.Name == name))
+                        c.DisplayIndex = System.Math.Min(order++, Columns.Count - 1);
+            SizeColumns();
+        }
+
+        private void SizeColumns()
+        {
+            if (widths == null)
+                return;
+            for (int i = 0; i < widths.Length; i++)
+            {
+                DataGridViewColumn column = null;
+                if (headersEng != null && i < headersEng.Length)
+                {
+                    foreach (DataGridViewColumn c in Columns)
+                        if (c.DataPropertyName == headersEng[i] || c.Name == headersEng[i])
+                            column = c;
+                }
+                else if (i < Columns.Count)
+                    column = Columns[i];
+                if (column != null)
+                    column.Width = widths[i];
+            }
+        }
 
         /// <summary>The number of rows with data (the new-row line not counted).</summary>
         public int RowsCount()

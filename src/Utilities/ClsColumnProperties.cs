@@ -411,6 +411,9 @@ namespace Utilities
             return t;
         }
 
+        /// <summary>The editor the column's filter box uses (text, number spinner, list).</summary>
+        public object FilterEditType { get; set; }
+
         /// <summary>The grid whose columns a screen is defining (see the grid's CleanColumns), or null.</summary>
         public static DataGridView DefiningGrid { get; set; }
 

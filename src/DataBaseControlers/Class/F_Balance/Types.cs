@@ -6,7 +6,7 @@ namespace DataBaseControlers.Class.F_Balance
 {
     public partial class balancefactor
     {
-        public long bfbarcode { get; set; }
+        public string bfbarcode { get; set; }
         public string bfClientip { get; set; }
         public string bfClientname { get; set; }
         public string bfclientport { get; set; }
@@ -15,10 +15,10 @@ namespace DataBaseControlers.Class.F_Balance
         public bool bfDoDelete { get; set; }
         public bool bffactorrefuse { get; set; }
         public bool bfisclosefactorbalance { get; set; }
-        public string bfNumberfactor { get; set; }
-        public string bfnumbermemory { get; set; }
-        public decimal bfsumfactor { get; set; }
-        public decimal bfsumuntax { get; set; }
+        public int bfNumberfactor { get; set; }
+        public int bfnumbermemory { get; set; }
+        public long bfsumfactor { get; set; }
+        public long bfsumuntax { get; set; }
         public string bftime { get; set; }
         public long UserProfileId { get; set; }
     }
@@ -60,6 +60,9 @@ namespace DataBaseControlers.Class.F_Balance
         public string orderBy { get; set; }
         public long ViewID { get; set; }
         public string whereList { get; set; }
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBBalanceSetting() { }
+        public clsDBBalanceSetting(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsTypeKala
@@ -69,5 +72,6 @@ namespace DataBaseControlers.Class.F_Balance
     public partial class clsViewBalanceFactor
     {
         public string FBalance_IP { get; set; }
+        public clsViewBalanceFactor() { }
     }
 }

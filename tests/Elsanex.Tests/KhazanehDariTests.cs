@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Elsanex.Menu__khzaneDari.ChekDaryafti;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>The treasury menu: cheque screens opened from the main window, on a fresh database.</summary>
+    [Collection("Database")]
+    public class KhazanehDariTests : IDisposable
+    {
+        readonly frmMainDefualt main;
+
+        public KhazanehDariTests(DatabaseFixture database)
+        {
+            main = Program.Start("admin", "admin");
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+        }
+
+        /// <summary>Opens the screen of a treasury menu item inside the main window.</summary>
+        T Open<T>(string caption) where T : Form
+        {
+            var item = main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption);
+            item.PerformClick();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        /// <summary>Runs an action, answering each message box it shows; gives the messages' texts.</summary>
+        static List<string> AnsweringMessages(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+
+        static void PressKey(Form screen, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new KeyEventArgs(key) });
+        }
+
+        [Fact]
+        public void BankListShowsTheBanksAndBranchesAndGivesTheChosenBank()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(db.ssharhs);
+                db.ssharhs.InsertAllOnSubmit(new[]
+                {
+                    new ssharh { Sharh = "ملت", Sharh_Group = 2 },
+                    new ssharh { Sharh = "شعبه مرکزی", Sharh_Group = 3 },
+                    new ssharh { Sharh = "سپه", Sharh_Group = 2 },
+                    new ssharh { Sharh = "پرداخت نقدی", Sharh_Group = 1 },
+                });
+                db.SubmitChanges();
+            }
+            var screen = Open<BrowseListBankAndShobe>("لیست بانک و شعبه");
+            Application.DoEvents();
+            var banks = Field<Amin8DataGridView>(screen, "dataGridViewBank");
+            var branches = Field<Amin8DataGridView>(screen, "dataGridViewShobe");
+            Assert.Equal(new[] { "ملت", "سپه" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+            Assert.Equal(new[] { "شعبه مرکزی" }, branches.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+
+            banks.CurrentCell = banks.Rows[1].Cells[1];
+            PressKey(screen, Keys.Enter);
+            Assert.Equal("سپه", screen.BankAndShobe);
+        }
+
+        [Fact]
+        public void BankListGivesTheBranchAfterCtrlUpSwitchesToTheBranches()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(db.ssharhs);
+                db.ssharhs.InsertAllOnSubmit(new[]
+                {
+                    new ssharh { Sharh = "ملت", Sharh_Group = 2 },
+                    new ssharh { Sharh = "شعبه مرکزی", Sharh_Group = 3 },
+                    new ssharh { Sharh = "شعبه ونک", Sharh_Group = 3 },
+                });
+                db.SubmitChanges();
+            }
+            var screen = Open<BrowseListBankAndShobe>("لیست بانک و شعبه");
+            Application.DoEvents();
+            var banks = Field<Amin8DataGridView>(screen, "dataGridViewBank");
+            var branches = Field<Amin8DataGridView>(screen, "dataGridViewShobe");
+            branches.CurrentCell = branches.Rows[1].Cells[1];
+            banks.Focus();
+            Application.DoEvents();
+            PressKey(screen, Keys.Control | Keys.Up);
+            PressKey(screen, Keys.Enter);
+            Assert.Equal("شعبه ونک", screen.BankAndShobe);
+        }
+
+        [Fact]
+        public void BankListGivesNoTitleWhenThereIsNoBank()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(db.ssharhs);
+                db.SubmitChanges();
+            }
+            var screen = Open<BrowseListBankAndShobe>("لیست بانک و شعبه");
+            Application.DoEvents();
+            Assert.Equal(0, Field<Amin8DataGridView>(screen, "dataGridViewBank").RowCount);
+            PressKey(screen, Keys.Escape);
+            Assert.Equal("", screen.BankAndShobe);
+        }
+
+        [Fact]
+        public void ReceivedChequeAcceptsASayadCodeWhoseCheckDigitFits()
+        {
+            var screen = Open<frmTahvitChekDaryafti>("ویرایش و تحویل چک دریافتی");
+            screen.SayadCode = "1111111111111118";
+            var messages = AnsweringMessages(() => Field<UserControls.UCButton>(screen, "btnSapt").PerformClick());
+            Assert.Empty(messages);
+            Assert.Equal(DialogResult.OK, screen.DialogResult);
+        }
+
+        [Fact]
+        public void ReceivedChequeRefusesASayadCodeOfWrongLengthOrCheckDigit()
+        {
+            foreach (var code in new[] { "123", "1111111111111111", "11111111111111a8" })
+            {
+                var screen = Open<frmTahvitChekDaryafti>("ویرایش و تحویل چک دریافتی");
+                screen.SayadCode = code;
+                var messages = AnsweringMessages(() => Field<UserControls.UCButton>(screen, "btnSapt").PerformClick());
+                Assert.Single(messages);
+                Assert.NotEqual(DialogResult.OK, screen.DialogResult);
+                Assert.Equal("", screen.SayadCode);
+                screen.Close();
+            }
+        }
+    }
+}
