@@ -454,14 +454,14 @@ namespace Elsanex.Menu__Cost
             // The wait state is set before sorting so that it is already in effect while the grid
             // sorts.
             IProccessState = IState.WaitLong;
-            dgvCostMachineryInteruption.DoSort();
+            dgvCostMachineryInteruption.SortByCurrentColumn();
         }
         #endregion
         #region DoSearch
         void DoSearch()
         {
             IProccessState = IState.WaitLong;
-            dgvCostMachineryInteruption.DoSearch();
+            dgvCostMachineryInteruption.SearchInCurrentColumn();
         }
         #endregion
         #region DoUnSelectAll

@@ -138,19 +138,10 @@ namespace Elsanex
             GoEnd();
         }
 
-        /// <summary>Selects the current row, or clears it when it is selected.</summary>
+        /// <summary>Selects the current row, or clears it when it is selected (as Ctrl+Space does, staying on the row).</summary>
         public void SelectRow()
         {
-            if (CurrentRow != null)
-                CurrentRow.Selected = !CurrentRow.Selected;
-        }
-
-        /// <summary>Selects the rows that are not selected and clears those that are.</summary>
-        public void ReverseSelect()
-        {
-            foreach (DataGridViewRow row in Rows)
-                if (!row.IsNewRow)
-                    row.Selected = !row.Selected;
+            selectRow(false);
         }
 
         /// <summary>Sorts the rows on the current column, the other way round each time, where the rows can be sorted.</summary>
@@ -202,7 +193,7 @@ namespace Elsanex
         }
 
         /// <summary>Sorts the rows by the current column, ascending, or descending when it is already so sorted.</summary>
-        public void DoSort()
+        public void SortByCurrentColumn()
         {
             if (CurrentCell == null)
                 return;
@@ -215,7 +206,7 @@ namespace Elsanex
         }
 
         /// <summary>Asks for a text and goes to the first row after the current one whose cell in the current column holds it.</summary>
-        public void DoSearch()
+        public void SearchInCurrentColumn()
         {
             if (CurrentCell == null)
                 return;
@@ -446,6 +437,36 @@ namespace Elsanex
         {
             DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
             return first == null ? -1 : first.Index;
+        }
+
+        /// <summary>The grid's columns, one text column for each property named, in that order.</summary>
+        public void SetStructure(Utilities.ClsColumnProperties[] structure)
+        {
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            foreach (Utilities.ClsColumnProperties p in structure)
+            {
+                var column = CreateTextBoxColumn(p.Name, p.Width > 0 ? p.Width : 100);
+                column.DataPropertyName = string.IsNullOrEmpty(p.DataPropertyName) ? p.Name : p.DataPropertyName;
+                column.HeaderText = p.HeaderText ?? p.Name;
+            }
+        }
+
+        /// <summary>Shows the rows of the data source that was just set, from the first.</summary>
+        public void DrawData()
+        {
+            Refresh();
+            SelectFirstRow();
+        }
+
+        public void SelectFirstRow()
+        {
+            CurrentRowIndex = 0;
+        }
+
+        public void SelectLastRow()
+        {
+            CurrentRowIndex = RowsCount() - 1;
         }
     }
 
