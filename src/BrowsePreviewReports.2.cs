@@ -13,7 +13,6 @@ using DevComponents.DotNetBar;
 using PhoneCallsManagement;
 
 
-using SelectBoxControl;
 
 namespace Elsanex
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using DataBaseControlers;
 using Utilities;
 using System.Drawing.Design;
-using clsPublicFunction;
 using Janus.Windows.GridEX;
 using System.Transactions;
 using System.Windows.Forms;

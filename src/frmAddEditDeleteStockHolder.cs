@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 
 using Utilities;
-using clsPublicFunction;
 using DevComponents.DotNetBar;
 using clsDataBase;
 using UserControls;

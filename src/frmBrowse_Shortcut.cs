@@ -54,7 +54,7 @@ namespace Elsanex
             Title = pTitle;
             // Whether the button bar can be customized is taken from the settings passed in, not
             // fixed by the designer.
-            amin8BubbleBar1.BarParent.EnableCustomize = pESetrr.ESetrr_EnableCustomize;
+            amin8BubbleBar1.BarParent.EnableCustomize = pESetrr == EnSetrr.ESetrr_EnableCustomize;
 
         }
         #endregion

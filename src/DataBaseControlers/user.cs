@@ -49,6 +49,9 @@ namespace DataBaseControlers
         public int Sal { get { return year_id; } }
         public int CUserID { get { return ID; } }
         public int CodeUser { get { return ID; } }
+        /// <summary>The user's access level: 0 for an administrator, 2 for other users (screens let levels 0
+        /// and 1 delete).</summary>
+        public int AccessLevel { get { return IsAdmin ? 0 : 2; } }
 
         /// <summary>All the program's users.</summary>
         public static List<user> SelectAll()

@@ -2,14 +2,11 @@ using System;
 using System.Linq;
 using Utilities;
 using System.Data.SqlClient;
-using PublicSub;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Data;
 using DataBaseControlers.Class.F_Shilat;
-using Resources;
 using DataBaseControlers;
-using Elsanex.PublicClass;
 
 namespace Elsanex.Menu__Shilat
 {

@@ -213,6 +213,9 @@ namespace Elsanex
         public string TitleText { get; set; }
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
+
+        /// <summary>The bar whose tabs and settings the screens reach: this bar itself.</summary>
+        public Amin8BubbleBar BarParent { get { return this; } }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -78,6 +78,10 @@ namespace DevComponents.DotNetBar
 
         public bool AntiAlias { get; set; }
         public bool Expanded { get; set; } = true;
+        /// <summary>Whether the user may rearrange the buttons (kept; the stand-in offers no customizing).</summary>
+        public bool EnableCustomize { get; set; }
+        /// <summary>Whether a popup of the bar is open (the stand-in opens none).</summary>
+        public bool IsPopupOpen { get; set; }
         public string LicenseKey { get; set; }
         public int BackColorGradientAngle { get; set; }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
