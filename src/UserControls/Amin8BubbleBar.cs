@@ -216,6 +216,14 @@ namespace Elsanex
 
         /// <summary>The bar whose tabs and settings the screens reach: this bar itself.</summary>
         public Amin8BubbleBar BarParent { get { return this; } }
+
+        /// <summary>Each button without an icon shows its tooltip as its text.</summary>
+        public void ShowIcone()
+        {
+            foreach (BubbleButton button in Buttons)
+                if (button.Image == null && string.IsNullOrEmpty(button.Text))
+                    button.Text = button.Tooltip;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
