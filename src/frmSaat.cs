@@ -208,7 +208,7 @@ namespace Elsanex
         private void DefineKey()
         {
             KeyPreview = true;
-            KeyDown += new KeyEventHandler(DefaultKeyDown);
+            KeyDown += new KeyEventHandler(OnKeyDown);
         }
     }
 }

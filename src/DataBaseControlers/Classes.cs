@@ -246,6 +246,14 @@ namespace DataBaseControlers
 
     public partial class clsAccess
     {
+        /// <summary>
+        /// What a user may do on a screen opened in the given state: a screen opened to add a record gives
+        /// A4_Add, any other A4_Edit. The program keeps no access rights per screen, so every user may enter.
+        /// </summary>
+        public static global::Utilities.EnAccess GetFormTypeAccess(global::Utilities.EnFormName formName, global::Utilities.EnSetrr setrr, user currentUser)
+        {
+            return setrr == global::Utilities.EnSetrr.Add ? global::Utilities.EnAccess.A4_Add : global::Utilities.EnAccess.A4_Edit;
+        }
     }
 
     public partial class clsBrow

@@ -530,6 +530,9 @@ namespace Elsanex
             if (prevScreen != null && !prevScreen.IsDisposed)
                 prevScreen.Activate();
         }
+
+        /// <summary>What the user may do on the screen (clsAccess.GetFormTypeAccess), read when it opens.</summary>
+        public EnAccess EAccess { get; set; }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -195,6 +195,13 @@ namespace Utilities
         }
     }
 
+    /// <summary>A text read as a value of a given type.</summary>
+    public static class ConvertExtensions
+    {
+        /// <summary>The text as a value of that type (digits read as numbers); fails on text that isn't one.</summary>
+        public static T Convert<T>(this string text) => (T)System.Convert.ChangeType(text, typeof(T), CultureInfo.InvariantCulture);
+    }
+
     /// <summary>Conditions built up for a list's filter.</summary>
     public static class PredicateExtensions
     {
