@@ -533,6 +533,90 @@ namespace Elsanex
 
         /// <summary>What the user may do on the screen (clsAccess.GetFormTypeAccess), read when it opens.</summary>
         public EnAccess EAccess { get; set; }
+
+        /// <summary>Saved once the form shows a stored record (its state is LoadData), else new.</summary>
+        public FormMode FormMode
+        {
+            get { return pFormState == FormState.LoadData ? FormMode.Saved : FormMode.New; }
+        }
+
+        /// <summary>The screen's action for Enter.</summary>
+        public Action Key_Enter
+        {
+            set { AddKey(Keys.Enter, value); }
+        }
+
+        /// <summary>The screen's action for Escape.</summary>
+        public Action Key_Exit
+        {
+            set { AddKey(Keys.Escape, value); }
+        }
+
+        /// <summary>Sets the screen's text boxes for its mode: read-only to view, editable to edit or register.</summary>
+        public void AdviseSetr(EnAdvise advise)
+        {
+            SetReadOnly(this, advise == EnAdvise.View);
+        }
+
+        private static void SetReadOnly(Control parent, bool readOnly)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                TextBoxBase box = c as TextBoxBase;
+                if (box != null)
+                    box.ReadOnly = readOnly;
+                SetReadOnly(c, readOnly);
+            }
+        }
+
+        private static List<System.Drawing.Image> imageList;
+
+        /// <summary>The screens' images, one for each EnImageListForm (blank placeholders).</summary>
+        public static List<System.Drawing.Image> ImageList
+        {
+            get
+            {
+                return imageList ?? (imageList = Enum.GetNames(typeof(EnImageListForm))
+                    .Select(n => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)).ToList());
+            }
+        }
+
+        private FormPicture staticControls;
+
+        /// <summary>The screen's fixed picture, shown as the window's icon.</summary>
+        public FormPicture StaticControls
+        {
+            get { return staticControls ?? (staticControls = new FormPicture(this)); }
+        }
+
+        /// <summary>Redraws the screen at once, before a long load.</summary>
+        public void Invalid_Refresh()
+        {
+            Invalidate(true);
+            Update();
+        }
+
+        public class FormPicture
+        {
+            private readonly Form form;
+            private System.Drawing.Image image;
+
+            public FormPicture(Form form)
+            {
+                this.form = form;
+            }
+
+            public System.Drawing.Image Image
+            {
+                get { return image; }
+                set
+                {
+                    image = value;
+                    if (value is System.Drawing.Bitmap bitmap)
+                        form.Icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon());
+                }
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
