@@ -555,6 +555,9 @@ namespace Elsanex
                 prevScreen.Activate();
         }
 
+        /// <summary>What the user may do on the screen (clsAccess.GetFormTypeAccess), read when it opens.</summary>
+        public EnAccess EAccess { get; set; }
+
         /// <summary>Saved once the form shows a stored record (its state is LoadData), else new.</summary>
         public FormMode FormMode
         {
