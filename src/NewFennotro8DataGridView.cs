@@ -587,7 +587,10 @@ namespace Elsanex
             base.OnLeave(e);
 
             // Leaving clears the current cell and selection, so highlighted rows do not survive
-            // loss of focus.
+            // loss of focus. Mono also raises Leave on the grid that keeps the focus (when its
+            // window is activated); that is no leaving.
+            if (this.Focused) return;
+
             this.CurrentCell = null;
 
             this.ClearSelection();

@@ -25,6 +25,28 @@ namespace Elsanex
             SetDefaultStyles();
         }
 
+        /// <summary>
+        /// Mono binds the rows again when the grid's window is made and, with EditOnEnter, opens the current
+        /// cell for editing before the cell can hold its editing box (a NullReferenceException inside Mono);
+        /// the first cell is then made current without opening it.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            try
+            {
+                base.OnHandleCreated(e);
+            }
+            catch (NullReferenceException)
+            {
+                DataGridViewEditMode mode = EditMode;
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+                DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+                if (first != null && Rows.Count > 0)
+                    CurrentCell = Rows[0].Cells[first.Index];
+                EditMode = mode;
+            }
+        }
+
         /// <summary>The looks the grid starts with: cells, column and row headers and the selected rows.</summary>
         private void SetDefaultStyles()
         {
