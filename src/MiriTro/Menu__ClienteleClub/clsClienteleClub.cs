@@ -243,6 +243,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ReportAnalysisBuyClienteleClub(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            // No filter: every customer, good, group and date.
+            new ClienteleClubReport.Browse_ReportAnalysisBuyClienteleClub(pESetrr, pCurrentUsers, 0, "", 0, "", 0, "", null, "", "").Show();
         }
         #endregion
 
