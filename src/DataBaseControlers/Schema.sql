@@ -552,3 +552,52 @@ GO
 -- customer club and CRM
 CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
 GO
+-- warehouse
+CREATE TABLE [dbo].[AdvancedManufactoringFormula] (
+    [CodeFormul] BIGINT NOT NULL PRIMARY KEY,
+    [NameFormul] NVARCHAR(100) NULL,
+    [Code_cala] INT NOT NULL,
+    [DefaultFormul] BIT NOT NULL DEFAULT 0,
+    [Mozd] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Sarbar] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+-- sales and purchase
+CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
+GO
+-- treasury
+CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
+GO
+-- cost
+CREATE TABLE [dbo].[CostRelationHesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TypeHazineh] INT NOT NULL DEFAULT 0,
+    [CodeHesabControl] DECIMAL(18,0) NULL,
+    [CodeHesabReal] DECIMAL(18,0) NULL,
+    [CodeHesabOffset] DECIMAL(18,0) NULL
+)
+GO
+-- accounting
+CREATE TABLE [dbo].[ViewSanadRoozane] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [SanadType] INT NOT NULL DEFAULT 0,
+    [NumberContact] DECIMAL(18,0) NOT NULL,
+    [RadifContact] INT NOT NULL DEFAULT 0,
+    [DateContact] DATETIME NOT NULL,
+    [NameConcatThrong] NVARCHAR(200) NULL,
+    [NameConcatKol] NVARCHAR(200) NULL,
+    [NameConcatMoin] NVARCHAR(200) NULL,
+    [NameConcatTafzil] NVARCHAR(200) NULL,
+    [NameConcatLevel1] NVARCHAR(200) NULL,
+    [ValueConcatLevel1] NVARCHAR(200) NULL,
+    [NameConcatLevel2] NVARCHAR(200) NULL,
+    [ValueConcatLevel2] NVARCHAR(200) NULL,
+    [NameConcatLevel3] NVARCHAR(200) NULL,
+    [ValueConcatLevel3] NVARCHAR(200) NULL,
+    [NameUserDateTimeSabt] NVARCHAR(200) NULL,
+    [NameUserDateTimeController] NVARCHAR(200) NULL,
+    [NameUserDateTimeSupport] NVARCHAR(200) NULL,
+    [NameUserDateTimeTrenchant] NVARCHAR(200) NULL,
+    [SharhSanad] NVARCHAR(1000) NULL
+)
+GO
