@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Transactions;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
@@ -187,7 +188,7 @@ namespace Elsanex
             InitializeComponent();
             SmallIcon = true;
             CurrentUser = PCurrentUser;
-            ErpSetrrState = pESetrr;
+            ESetrr = pESetrr;
             db = pdb;
             telIDA = ptelIDA;
             telIDB = ptelIDB;
@@ -278,7 +279,7 @@ namespace Elsanex
                     #region If Error
                     // An empty comment is rejected only in Save mode, and focus is moved to the
                     // field for correction.
-                    if (txtComment.FennotroText.IsEmpty)
+                    if (string.IsNullOrEmpty(txtComment.TextFennotro))
                     {
                         ShowMessageBox(EnMessageInfo.NotEmpty, fennotro8Label1.Text);
                         txtComment.Focus();
@@ -411,9 +412,9 @@ namespace Elsanex
                 }
             }
 
-            // Register is enabled in the editing modes; View disables it and offers Edit and
+            // Register is enabled in Add and the editing modes; View disables it and offers Edit and
             // Delete instead.
-            if (FormState == Utilities.FormState.Update || FormState == Utilities.FormState.Append || FormState == Utilities.FormState.MultiEdit)
+            if (FormState == Utilities.FormState.Add || FormState == Utilities.FormState.Update || FormState == Utilities.FormState.Append || FormState == Utilities.FormState.MultiEdit)
             {
                 btnRegister.Text = "{Enter}ثبت";
                 this.AcceptButton = btnRegister;
@@ -489,6 +490,13 @@ namespace Elsanex
         private void frmCall_Load(object sender, EventArgs e)
         {
             DoEnter();
+        }
+
+        /// <summary>Deletes the relation being edited.</summary>
+        private void DoDelete(LinqDataBaseDataContext tblDB)
+        {
+            tblDB.CRM_Relations.DeleteAllOnSubmit(tblDB.CRM_Relations.Where(p => p.RelationCode == OldID));
+            tblDB.SubmitChanges();
         }
     }
 }

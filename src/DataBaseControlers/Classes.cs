@@ -129,6 +129,11 @@ namespace DataBaseControlers
 
     public partial class ItemInfo
     {
+        /// <summary>Tells the user that the record was not saved, and why.</summary>
+        public static void ErrorInsertMessage(System.Exception ex)
+        {
+            UserControls.UCMessageBox.Show("ثبت انجام نشد: " + ex.Message, "خطا", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+        }
     }
 
     public enum LevelAfloatType

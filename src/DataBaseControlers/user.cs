@@ -62,6 +62,11 @@ namespace DataBaseControlers
         {
             return DateTime.Now;
         }
+
+        public int User_id { get { return ID; } }
+
+        /// <summary>The date and time records the user makes now carry.</summary>
+        public DateTime Date { get { return Now(); } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

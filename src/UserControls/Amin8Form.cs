@@ -590,5 +590,82 @@ namespace Elsanex
             : base(pTitle, pFormState, pCurrentUser, pESetrr)
         {
         }
+
+        /// <summary>The state the screen is in (Add, Edit, View, ...).</summary>
+        public FormState FormState
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
+        /// <summary>Shows the title bar's icon at the small (16 pixel) size.</summary>
+        public bool SmallIcon
+        {
+            get { return smallIcon; }
+            set
+            {
+                smallIcon = value;
+                if (value && Icon != null)
+                    Icon = new System.Drawing.Icon(Icon, 16, 16);
+            }
+        }
+        private bool smallIcon;
+
+        /// <summary>True while the screen runs inside another job, which does the registering itself.</summary>
+        public bool IsRunning { get; set; }
+
+        /// <summary>What the user may do on this screen.</summary>
+        public List<ModeControl> AccessMod
+        {
+            get { return accessMod ?? (accessMod = Enum.GetValues(typeof(ModeControl)).Cast<ModeControl>().ToList()); }
+        }
+        private List<ModeControl> accessMod;
+
+        /// <summary>The screen's database context under the name the CRM screens use.</summary>
+        public LinqDataBaseDataContext TblDB
+        {
+            get { return db; }
+        }
+
+        /// <summary>The screen's keys: the one that registers, the one that cancels, and the others listed.</summary>
+        public FormKeys objKey
+        {
+            get { return formKeys; }
+        }
+        private readonly FormKeys formKeys = new FormKeys();
+
+        public FormKeys K
+        {
+            get { return formKeys; }
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == formKeys.Ent.Key && formKeys.Ent.Key != Keys.None && AcceptButton != null)
+            {
+                AcceptButton.PerformClick();
+                return true;
+            }
+            if (keyData == formKeys.CancelKeyInfo.Key && formKeys.CancelKeyInfo.Key != Keys.None && CancelButton != null)
+            {
+                CancelButton.PerformClick();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>Shows the message for the kind of error, with the field it is about when given.</summary>
+        public DialogResult ShowMessageBox(EnMessageInfo info, string field = "")
+        {
+            string text;
+            switch (info)
+            {
+                case EnMessageInfo.NotEmpty: text = "مقدار نباید خالی باشد"; break;
+                case EnMessageInfo.RepeatError: text = "این مورد تکراری است"; break;
+                case EnMessageInfo.UnsuccessfullConnectivity: text = "ارتباط برقرار نشد"; break;
+                default: text = info.ToString(); break;
+            }
+            return UserControls.UCMessageBox.Show(string.IsNullOrEmpty(field) ? text : field + ": " + text, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
     }
 }

@@ -1575,6 +1575,14 @@ namespace Utilities
 
     }
 
+    /// <summary>What a user may do on a screen.</summary>
+    public enum ModeControl
+    {
+        Register,
+        Edit,
+        Delete
+    }
+
     /// <summary>Whether the record a form shows is new or saved.</summary>
     public enum FormMode
     {

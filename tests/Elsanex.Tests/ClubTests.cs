@@ -37,6 +37,11 @@ namespace Elsanex.Tests
             return timer;
         }
 
+        static string Texts(Control c)
+        {
+            return c.Text + "|" + string.Join("|", c.Controls.Cast<Control>().Select(Texts));
+        }
+
         static bool IsMessageBox(Form f)
         {
             return f.GetType().Name.Contains("MessageBox");
@@ -172,6 +177,28 @@ namespace Elsanex.Tests
                 Assert.True(stayedOpen);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(1, db.clienteleclubgroups.Count());
+            }
+        }
+    
+        [Fact]
+        public void PhoneRelationOfAPairAlreadyRelatedInEitherOrderIsRefused()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.CRM_Relations.InsertOnSubmit(new CRM_Relation { TelIDA = 5, TelIDB = 9, Comment = "همکار" });
+                db.SubmitChanges();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            using (var relation = new frmCRMRelation("ارتباط", FormState.Add, 0, new user { ID = 1 }, EnSetrr.Record, 9, 5, db))
+            {
+                relation.Show();
+                relation.txtComment.Text = "تکراری";
+                string shown = null;
+                using (WhenShown(IsMessageBox, m => { shown = Texts(m); m.Close(); }))
+                    Click(relation, "btnRegister");
+                Assert.NotNull(shown);
+                Assert.NotEqual(DialogResult.OK, relation.DialogResult);
+                Assert.False(db.TelRelationship.Any());
             }
         }
     }
