@@ -548,10 +548,6 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
-
--- customer club and CRM
-CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
-GO
 -- warehouse
 CREATE TABLE [dbo].[AdvancedManufactoringFormula] (
     [CodeFormul] BIGINT NOT NULL PRIMARY KEY,
@@ -577,6 +573,17 @@ CREATE TABLE [dbo].[CostRelationHesab] (
     [CodeHesabOffset] DECIMAL(18,0) NULL
 )
 GO
+CREATE TABLE [dbo].[CostMachineryInteruption] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [KalaMasrafi] NVARCHAR(200) NULL,
+    [OnvanMachine] NVARCHAR(200) NULL,
+    [StartDateShift] NVARCHAR(20) NULL,
+    [FinalDateShift] NVARCHAR(20) NULL,
+    [DurationShift] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DurationIde] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[ViewSanadRoozane] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -600,4 +607,25 @@ CREATE TABLE [dbo].[ViewSanadRoozane] (
     [NameUserDateTimeTrenchant] NVARCHAR(200) NULL,
     [SharhSanad] NVARCHAR(1000) NULL
 )
+GO
+
+-- customer club and CRM
+CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
+GO
+-- payroll and tax
+CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name_Gheymat] NVARCHAR(100) NULL,
+    [NameFa] NVARCHAR(200) NULL,
+    [Code_Hesab1] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Hesab2] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Hesab3] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[PermissionsColumn] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UserID] INT NOT NULL,
+    [FormName] NVARCHAR(100) NULL,
+    [ColumnName] NVARCHAR(100) NULL,
+    [Permission] NVARCHAR(20) NULL,
+    [Value] BIT NOT NULL DEFAULT 0)
 GO

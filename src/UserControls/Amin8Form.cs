@@ -296,41 +296,6 @@ namespace Elsanex
             return false;
         }
 
-        /// <summary>Saved once the form shows a stored record (its state is LoadData), else new.</summary>
-        public FormMode FormMode
-        {
-            get { return pFormState == FormState.LoadData ? FormMode.Saved : FormMode.New; }
-        }
-
-        /// <summary>The screen's action for Enter.</summary>
-        public Action Key_Enter
-        {
-            set { AddKey(Keys.Enter, value); }
-        }
-
-        /// <summary>The screen's action for Escape.</summary>
-        public Action Key_Exit
-        {
-            set { AddKey(Keys.Escape, value); }
-        }
-
-        /// <summary>Sets the screen's text boxes for its mode: read-only to view, editable to edit or register.</summary>
-        public void AdviseSetr(EnAdvise advise)
-        {
-            SetReadOnly(this, advise == EnAdvise.View);
-        }
-
-        private static void SetReadOnly(Control parent, bool readOnly)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                TextBoxBase box = c as TextBoxBase;
-                if (box != null)
-                    box.ReadOnly = readOnly;
-                SetReadOnly(c, readOnly);
-            }
-        }
-
         /// <summary>The screen's load work: raised as the screen loads.</summary>
         public event EventHandler StartForm
         {
@@ -493,10 +458,16 @@ namespace Elsanex
         /// <summary>
         /// Lays the grid's columns out as the screen's column settings (its ClsColumnProperties fields) say:
         /// their captions and widths, in their order or in the order listed in colOrdered; the other columns
-        /// are hidden (hideExcept) or removed (DeleteExcept).
+        /// are hidden (hideExcept) or removed (DeleteExcept). The layout is laid again each time rows are bound.
         /// </summary>
         protected void SetCols(DataGridView grid, bool colCaption = false, bool hideExcept = false, bool setWidth = false,
             bool DeleteExcept = false, string colOrdered = null)
+        {
+            LayCols(grid, colCaption, hideExcept, setWidth, DeleteExcept, colOrdered);
+            grid.DataBindingComplete += (s, e) => LayCols(grid, colCaption, hideExcept, setWidth, DeleteExcept, colOrdered);
+        }
+
+        private void LayCols(DataGridView grid, bool colCaption, bool hideExcept, bool setWidth, bool DeleteExcept, string colOrdered)
         {
             var settings = new Dictionary<string, ClsColumnProperties>();
             foreach (var field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
@@ -542,6 +513,24 @@ namespace Elsanex
             LinqDataBaseDataContext.CurrentContext.SubmitChanges();
         }
 
+        /// <summary>The number the screen's print setup is kept under.</summary>
+        public long TFormID { get; set; }
+
+        /// <summary>
+        /// Prints the rows with the title (and the subtitle, where one is given): in each report set up for the
+        /// screen, or, with none, in the standard layout of title and rows; preview shows them in a window.
+        /// </summary>
+        protected void PrintGeneralForForms(List<DataBaseControlers.Class.F_Cost.clsCnfPrintList> reports, string title, string subTitle,
+            string fontSize, object rows, bool preview)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = title };
+            report.SetParameter("paramReportTitle", title);
+            if (!string.IsNullOrEmpty(subTitle))
+                report.SetParameter("paramSubTitle", subTitle);
+            report.AddData("Dt", rows);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
         /// <summary>Sets what the screen is opened for and who works in it.</summary>
         public void SetHeader(EnSetrr pESetrr, user pCurrentUser)
         {
@@ -564,6 +553,93 @@ namespace Elsanex
             Close();
             if (prevScreen != null && !prevScreen.IsDisposed)
                 prevScreen.Activate();
+        }
+
+        /// <summary>What the user may do on the screen (clsAccess.GetFormTypeAccess), read when it opens.</summary>
+        public EnAccess EAccess { get; set; }
+
+        /// <summary>Saved once the form shows a stored record (its state is LoadData), else new.</summary>
+        public FormMode FormMode
+        {
+            get { return pFormState == FormState.LoadData ? FormMode.Saved : FormMode.New; }
+        }
+
+        /// <summary>The screen's action for Enter.</summary>
+        public Action Key_Enter
+        {
+            set { AddKey(Keys.Enter, value); }
+        }
+
+        /// <summary>The screen's action for Escape.</summary>
+        public Action Key_Exit
+        {
+            set { AddKey(Keys.Escape, value); }
+        }
+
+        /// <summary>Sets the screen's text boxes for its mode: read-only to view, editable to edit or register.</summary>
+        public void AdviseSetr(EnAdvise advise)
+        {
+            SetReadOnly(this, advise == EnAdvise.View);
+        }
+
+        private static void SetReadOnly(Control parent, bool readOnly)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                TextBoxBase box = c as TextBoxBase;
+                if (box != null)
+                    box.ReadOnly = readOnly;
+                SetReadOnly(c, readOnly);
+            }
+        }
+
+        private static List<System.Drawing.Image> imageList;
+
+        /// <summary>The screens' images, one for each EnImageListForm (blank placeholders).</summary>
+        public static List<System.Drawing.Image> ImageList
+        {
+            get
+            {
+                return imageList ?? (imageList = Enum.GetNames(typeof(EnImageListForm))
+                    .Select(n => (System.Drawing.Image)new System.Drawing.Bitmap(16, 16)).ToList());
+            }
+        }
+
+        private FormPicture staticControls;
+
+        /// <summary>The screen's fixed picture, shown as the window's icon.</summary>
+        public FormPicture StaticControls
+        {
+            get { return staticControls ?? (staticControls = new FormPicture(this)); }
+        }
+
+        /// <summary>Redraws the screen at once, before a long load.</summary>
+        public void Invalid_Refresh()
+        {
+            Invalidate(true);
+            Update();
+        }
+
+        public class FormPicture
+        {
+            private readonly Form form;
+            private System.Drawing.Image image;
+
+            public FormPicture(Form form)
+            {
+                this.form = form;
+            }
+
+            public System.Drawing.Image Image
+            {
+                get { return image; }
+                set
+                {
+                    image = value;
+                    if (value is System.Drawing.Bitmap bitmap)
+                        form.Icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon());
+                }
+            }
         }
     }
 
