@@ -4,14 +4,14 @@ src/Elsanex.csproj so that the normal build is green and holds as many files as 
 Run from the repository root.
   settle.py            files now in NotYetBuilding are tried again; those that keep failing stay out
   settle.py FILE...    only these files (paths under src/) are tried
-A file is tried with its partial siblings (A.cs, A.Designer.cs, A.2.cs): they join or stay out together."""
+A file is tried with its Designer file (A.cs with A.Designer.cs): they join or stay out together."""
 import glob, os, re, subprocess, sys
 
 PROJ = 'src/Elsanex.csproj'
 ERR = re.compile(r"^(?P<path>[^(\n]+)\(\d+,\d+\): error CS\d+")
 
 def stem(f):
-    return re.sub(r'(\.\d)?(\.designer|\.Designer)?\.cs$', '', f)
+    return re.sub(r'(\.designer|\.Designer)?\.cs$', '', f)
 
 def read_excluded():
     txt = open(PROJ, encoding='utf-8').read()
