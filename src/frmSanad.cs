@@ -15,7 +15,7 @@ namespace Elsanex
     /// EStateFrmSanad records whether the box holds a new number (NewFrmsanad) or one to look up
     /// (CheckFrmSanad).
     /// </summary>
-    public class frmSanad : Amin8Form
+    public partial class frmSanad : Amin8Form
     {
         private System.ComponentModel.IContainer components;
         private UserControls.NewUCGroupPanel newAmin8GroupPanel1;
@@ -533,7 +533,7 @@ namespace Elsanex
                             // Whether to warn is up to the caller: the Enter and Leave paths pass
                             // different values.
                             if (showMessage)
-                                KmessageBox.Warning("بالاتر", "شماره سند");
+                                UCMessageBox.Show("بالاتر", "شماره سند", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return EnchekSanNo.PrimaryNOK;
                         }
                         else
@@ -564,7 +564,7 @@ namespace Elsanex
                         {
                             if (showMessage)
                             {
-                                KmessageBox.Information("شماره سند" + "\n" + "مورد نظر جهت مشاهده پیدا نشد.");
+                                UCMessageBox.Information("شماره سند" + "\n" + "مورد نظر جهت مشاهده پیدا نشد.");
                             }
                             return EnchekSanNo.PrimaryNOK;
                         }
@@ -653,7 +653,7 @@ namespace Elsanex
                 // No match shows the not-found message and returns without touching the bindings.
                 if (dt.Rows.Count == 0)
                 {
-                    KmessageBox.Information("شماره سند" + "\n" + "مورد نظر جهت مشاهده پیدا نشد.");
+                    UCMessageBox.Information("شماره سند" + "\n" + "مورد نظر جهت مشاهده پیدا نشد.");
                     return;
                 }
                 objDBRoozHeader = new clsDBRoozHeader();
@@ -671,7 +671,7 @@ namespace Elsanex
                 // Only lines whose NoeBorBes equals the name of EtypeBorBes.bes are shown. The
                 // comparison is against the member name as text, so renaming that member changes
                 // which lines appear.
-                fKBindingSourceBody.DataSource = objDBRoozHeader.fk_DBRoozBody.Where(body => body.NoeBorBes == EtypeBorBes.bes.ToString());
+                fKBindingSourceBody.DataSource = objDBRoozHeader.fk_DBRoozBody.Where(body => body.NoeBorBes == EtypeBorBes.bes.ToString()).ToList();
                 SetControlPose();
                 // The caption comes from the first line of the full, unfiltered body list, not
                 // from the filtered grid rows.
@@ -688,7 +688,7 @@ namespace Elsanex
             catch (Exception ex)
             {
                 // Covers every step above, including header lookup, binding and caption lookups.
-                KmessageBox.Danger("خطا");
+                UCMessageBox.Show("خطا", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -315,6 +316,12 @@ namespace DataBaseControlers
 
     public partial class clsCostPlan
     {
+        /// <summary>The title of the account group (dbo.hesab) that a voucher row belongs to.</summary>
+        public static string GetBelongTo(int controlType)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.hesabs.Where(p => p.code == controlType).Select(p => p.title).FirstOrDefault() ?? "";
+        }
     }
 
     public partial class clsDAL

@@ -172,7 +172,7 @@ namespace DataBaseControlers
 
     public partial class clsDBRoozHeader
     {
-        public string fk_DBRoozBody { get; set; }
+        public List<clsDBRooz> fk_DBRoozBody { get; set; } = new List<clsDBRooz>();
         public long UserId { get; set; }
     }
 

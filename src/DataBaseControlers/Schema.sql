@@ -572,3 +572,28 @@ CREATE TABLE [dbo].[ViewSanadRoozane] (
     [SharhSanad] NVARCHAR(1000) NULL
 )
 GO
+CREATE TABLE [dbo].[roozheader] (
+    [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DorehId] INT NOT NULL,
+    [san_no] DECIMAL(18,0) NOT NULL,
+    [Date] NVARCHAR(10) NULL,
+    [Sharh] NVARCHAR(1000) NULL,
+    [Vazz] INT NOT NULL DEFAULT 0,
+    [UserId] BIGINT NOT NULL DEFAULT 0,
+    [DefineDatabase] DECIMAL(18,0) NOT NULL DEFAULT 3,
+    [SanadType] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[rooz] (
+    [RecordID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeRooz] BIGINT NOT NULL,
+    [radif] INT NOT NULL DEFAULT 0,
+    [code] DECIMAL(18,0) NOT NULL,
+    [onvan] NVARCHAR(200) NULL,
+    [bedeh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [bestan] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [sharh] NVARCHAR(1000) NULL,
+    [NoeBorBes] NVARCHAR(3) NULL,
+    [ControlType] INT NOT NULL DEFAULT 0
+)
+GO

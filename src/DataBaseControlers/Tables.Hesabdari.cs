@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -101,5 +103,191 @@ namespace DataBaseControlers
     {
         /// <summary>A voucher dated in the future: "0" refuses to print it, "1" asks, anything else prints.</summary>
         IfDateFutur,
+    }
+
+    /// <summary>
+    /// A voucher's header (table dbo.roozheader): its number in a fiscal period (DorehId, the year), date,
+    /// description, state, kind (SanadType: final or temporary) and the database it was defined in
+    /// (DefineDatabase: 3 the new one, 4 the old one), with its rows.
+    /// </summary>
+    public partial class clsDBRoozHeader
+    {
+        public long CodeRooz { get; set; }
+        public int DorehId { get; set; }
+        public decimal san_no { get; set; }
+        public string Date { get; set; }
+        public string Sharh { get; set; }
+        public int Vazz { get; set; }
+        public decimal DefineDatabase { get; set; }
+        public int SanadType { get; set; }
+
+        public decimal SumBedeh { get { return fk_DBRoozBody.Sum(p => p.bedeh); } }
+        public decimal SumBestan { get { return fk_DBRoozBody.Sum(p => p.bestan); } }
+    }
+
+    /// <summary>A row of a voucher (table dbo.rooz): the account, its debit or credit and description.</summary>
+    public partial class clsDBRooz
+    {
+        public long RecordID { get; set; }
+        public long CodeRooz { get; set; }
+        public int radif { get; set; }
+        public decimal code { get; set; }
+        public string onvan { get; set; }
+        public decimal bedeh { get; set; }
+        public decimal bestan { get; set; }
+        public string sharh { get; set; }
+        /// <summary>The row's side as EtypeBorBes names it: "bed" (debit) or "bes" (credit).</summary>
+        public string NoeBorBes { get; set; }
+        /// <summary>The operation the row was made by (ClsCostPlan.GetBelongTo names it).</summary>
+        public int ControlType { get; set; }
+    }
+
+    /// <summary>The side of a voucher row.</summary>
+    public enum EtypeBorBes
+    {
+        bed,
+        bes,
+    }
+
+    /// <summary>Which vouchers a user works on: all, those of the new database, or those of the old one.</summary>
+    public enum DorehControlMode
+    {
+        AllMode,
+        NewMode,
+        OldMode,
+    }
+
+    /// <summary>
+    /// The vouchers of a fiscal period. "Tavalodi" is the code of the user's DorehControlMode: "5" all vouchers,
+    /// "3" those of the new database, "4" those of the old one (DefineDatabase).
+    /// </summary>
+    public static class DBRoozHeader
+    {
+        private const string Headers = "SELECT * FROM [dbo].[roozheader] WHERE [DorehId] = @p0";
+
+        private static string ByMode(string tavalodi)
+        {
+            return tavalodi == "5" ? "" : " AND [DefineDatabase] = @p2";
+        }
+
+        /// <summary>Runs the query with @p0, @p1, ... taking the values, and returns its rows.</summary>
+        internal static DataTable Query(string sql, params object[] values)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var con = (DbConnection)db.Connection;
+                con.Open();
+                using (DbCommand cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        DbParameter p = cmd.CreateParameter();
+                        p.ParameterName = "@p" + i;
+                        p.Value = values[i] ?? DBNull.Value;
+                        cmd.Parameters.Add(p);
+                    }
+                    var table = new DataTable();
+                    using (DbDataReader reader = cmd.ExecuteReader())
+                        table.Load(reader);
+                    return table;
+                }
+            }
+        }
+
+        /// <summary>Whether the period holds a voucher of that number.</summary>
+        public static bool IsExistsSanNo(string sanNo, int dorehId, string tavalodi)
+        {
+            return FetchBySanNo(dorehId, sanNo, tavalodi).Rows.Count > 0;
+        }
+
+        /// <summary>The period's largest voucher number; DBNull when it has none.</summary>
+        public static object FindMaxSanNo(int dorehId, string tavalodi)
+        {
+            DataTable t = Query("SELECT MAX([san_no]) AS [MaxSanNo] FROM [dbo].[roozheader] WHERE [DorehId] = @p0" + ByMode(tavalodi).Replace("@p2", "@p1"),
+                dorehId, tavalodi.ToDecimal());
+            return t.Rows.Count == 0 ? DBNull.Value : t.Rows[0][0];
+        }
+
+        /// <summary>The headers of the period's voucher of that number.</summary>
+        public static DataTable FetchBySanNo(int dorehId, string sanNo, string tavalodi)
+        {
+            return Query(Headers + " AND [san_no] = @p1" + ByMode(tavalodi), dorehId, sanNo.ToDecimal(), tavalodi.ToDecimal());
+        }
+
+        /// <summary>Records a new voucher with no rows yet; returns its code.</summary>
+        public static long Insert(clsDBRoozHeader header)
+        {
+            Query("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [Vazz], [UserId], [DefineDatabase], [SanadType]) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                header.DorehId, header.san_no, header.Date, header.Sharh, header.Vazz, header.UserId, header.DefineDatabase, header.SanadType);
+            header.CodeRooz = Query(Headers + " AND [san_no] = @p1 ORDER BY [CodeRooz] DESC", header.DorehId, header.san_no).Rows[0]["CodeRooz"].ToLong();
+            return header.CodeRooz;
+        }
+    }
+
+    /// <summary>A voucher read whole: its header with its rows.</summary>
+    public static class RoozHeader
+    {
+        /// <summary>The voucher of that code in the period (defined in that database), with its rows in order.</summary>
+        public static clsDBRoozHeader GetObject_byID(decimal codeRooz, int dorehId, decimal defineDatabase)
+        {
+            DataTable h = DBRoozHeader.Query("SELECT * FROM [dbo].[roozheader] WHERE [CodeRooz] = @p0 AND [DorehId] = @p1 AND [DefineDatabase] = @p2",
+                codeRooz, dorehId, defineDatabase);
+            if (h.Rows.Count == 0)
+                return null;
+            DataRow r = h.Rows[0];
+            var header = new clsDBRoozHeader
+            {
+                CodeRooz = r["CodeRooz"].ToLong(),
+                DorehId = r["DorehId"].ToInt(),
+                san_no = r["san_no"].ToDecimal(),
+                Date = r["Date"].CheckStringToString(),
+                Sharh = r["Sharh"].CheckStringToString(),
+                Vazz = r["Vazz"].ToInt(),
+                UserId = r["UserId"].ToLong(),
+                DefineDatabase = r["DefineDatabase"].ToDecimal(),
+                SanadType = r["SanadType"].ToInt(),
+            };
+            foreach (DataRow b in DBRoozHeader.Query("SELECT * FROM [dbo].[rooz] WHERE [CodeRooz] = @p0 ORDER BY [radif]", header.CodeRooz).Rows)
+                header.fk_DBRoozBody.Add(new clsDBRooz
+                {
+                    RecordID = b["RecordID"].ToLong(),
+                    CodeRooz = header.CodeRooz,
+                    radif = b["radif"].ToInt(),
+                    code = b["code"].ToDecimal(),
+                    onvan = b["onvan"].CheckStringToString(),
+                    bedeh = b["bedeh"].ToDecimal(),
+                    bestan = b["bestan"].ToDecimal(),
+                    sharh = b["sharh"].CheckStringToString(),
+                    NoeBorBes = b["NoeBorBes"].CheckStringToString(),
+                    ControlType = b["ControlType"].ToInt(),
+                });
+            return header;
+        }
+    }
+
+    /// <summary>The voucher a screen works on.</summary>
+    public partial class Sanad
+    {
+        public clsDBRoozHeader rooz_header { get; set; }
+    }
+
+    /// <summary>The program's users by code.</summary>
+    public static class UserControler
+    {
+        /// <summary>The user's name and family name; empty for an unknown code.</summary>
+        public static string GetNamebyCode(decimal code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                user u = db.user.FirstOrDefault(p => p.ID == (int)code);
+                return u == null ? "" : (u.Name + " " + u.Family).Trim();
+            }
+        }
+    }
+
+    /// <summary>The typed DataSet of invoices and vouchers that screens hold as a component.</summary>
+    public partial class DstFactor : DataSet
+    {
     }
 }

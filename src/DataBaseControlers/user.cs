@@ -62,6 +62,11 @@ namespace DataBaseControlers
         {
             return DateTime.Now;
         }
+        /// <summary>Which vouchers the user works on (all by default).</summary>
+        public DorehControlMode DorehControlMode { get; set; }
+
+        /// <summary>The fiscal period the user works in.</summary>
+        public int CurrentDorehPeriodId { get { return year_id; } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

@@ -71,5 +71,72 @@ namespace Elsanex.Tests
                 Assert.Equal(8M, rows[0].Cells["NumberContact"].Value);
             }
         }
-    }
+    
+        static long AddVoucher(LinqDataBaseDataContext db, int doreh, decimal number, int defineDatabase, string sharh)
+        {
+            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId], [DefineDatabase]) VALUES ({0}, {1}, {2}, {3}, {4}, {5})",
+                doreh, number, "1405/01/15", sharh, Program.User.ID, defineDatabase);
+            return db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [DorehId] = {0} AND [san_no] = {1}", doreh, number).First();
+        }
+
+        static void AddVoucherRow(LinqDataBaseDataContext db, long codeRooz, int radif, decimal code, string onvan, decimal bedeh, decimal bestan, int group)
+        {
+            db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes], [ControlType]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})",
+                codeRooz, radif, code, onvan, bedeh, bestan, bedeh > 0 ? "bed" : "bes", group);
+        }
+
+        [Fact]
+        public void VoucherScreenOpensTheLatestVoucherOfThePeriodWithItsRowsAndTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                long first = AddVoucher(db, 1405, 4, 3, "افتتاحیه");
+                AddVoucherRow(db, first, 1, 101, "صندوق", 500, 0, 1);
+                long latest = AddVoucher(db, 1405, 5, 3, "فروش نقدی");
+                AddVoucherRow(db, latest, 1, 101, "صندوق", 1200, 0, 1);
+                AddVoucherRow(db, latest, 2, 401, "فروش", 0, 1000, 1);
+                AddVoucherRow(db, latest, 3, 402, "مالیات فروش", 0, 200, 1);
+                AddVoucher(db, 1404, 9, 3, "سال پیش");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<frmSanad>(main, "سند حسابداری");
+                Assert.Equal("5", Field<Control>(screen, "TxtSan_no").Text);
+                Assert.Equal("فروش نقدی", Field<Control>(screen, "txtSharhSanad").Text);
+                Assert.Equal("1405/01/15", Field<Control>(screen, "txtDate").Text);
+                // the rows grid lists the credit rows, the totals cover the whole voucher
+                var grid = Field<DataGridView>(screen, "DGViewBody");
+                Assert.Equal(new[] { 401M, 402M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["code"].Value));
+                Assert.Equal("1,200", Field<Control>(screen, "lblSumBedeh").Text);
+                Assert.Equal("1,200", Field<Control>(screen, "lblSumBestan").Text);
+                Assert.Equal("دارایی", Field<Control>(screen, "LabOnvanThrong").Text);
+                Assert.Equal(Program.User.ID + " : مدیر سیستم", Field<Control>(screen, "laUser").Text);
+            }
+        }
+
+        [Fact]
+        public void VoucherNumbersAreCheckedInThePeriodAndTheUsersDatabase()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                AddVoucher(db, 1405, 3, 3, "جدید");
+                AddVoucher(db, 1405, 8, 4, "قدیم");
+                AddVoucher(db, 1404, 20, 3, "سال پیش");
+            }
+            // "5": every voucher of the period, "3": the new database's, "4": the old one's
+            Assert.True(DBRoozHeader.IsExistsSanNo("8", 1405, "5"));
+            Assert.False(DBRoozHeader.IsExistsSanNo("8", 1405, "3"));
+            Assert.True(DBRoozHeader.IsExistsSanNo("8", 1405, "4"));
+            Assert.False(DBRoozHeader.IsExistsSanNo("20", 1405, "5"));
+            Assert.Equal(8M, Convert.ToDecimal(DBRoozHeader.FindMaxSanNo(1405, "5")));
+            Assert.Equal(3M, Convert.ToDecimal(DBRoozHeader.FindMaxSanNo(1405, "3")));
+            Assert.Equal(DBNull.Value, DBRoozHeader.FindMaxSanNo(1403, "5"));
+        }
+}
 }
