@@ -10,8 +10,8 @@ namespace Elsanex
         partial void AddHesabdariScreens()
         {
             AddScreen(mnuHesabdari, "سند حسابداری", () => new frmSanad(Program.User, -1, 0));
-            AddScreen(mnuHesabdari, "سندهای روزانه قطعی", () => new BrowseSanadRoozane(EnSetrr.Free_Setrr, Program.User, EnSanadISGhanone.Ghatie, DateTime.Now.ToString()));
-            AddScreen(mnuHesabdari, "سندهای روزانه موقت", () => new BrowseSanadRoozane(EnSetrr.Free_Setrr, Program.User, EnSanadISGhanone.Movaghat, DateTime.Now.ToString()));
+            AddScreen(mnuHesabdari, "سندهای روزانه قطعی", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Ghatie, DateTime.Now.ToString()));
+            AddScreen(mnuHesabdari, "سندهای روزانه موقت", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Movaghat, DateTime.Now.ToString()));
         }
     }
 }

@@ -549,29 +549,6 @@ GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
 -- accounting
-CREATE TABLE [dbo].[ViewSanadRoozane] (
-    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [SanadType] INT NOT NULL DEFAULT 0,
-    [NumberContact] DECIMAL(18,0) NOT NULL,
-    [RadifContact] INT NOT NULL DEFAULT 0,
-    [DateContact] DATETIME NOT NULL,
-    [NameConcatThrong] NVARCHAR(200) NULL,
-    [NameConcatKol] NVARCHAR(200) NULL,
-    [NameConcatMoin] NVARCHAR(200) NULL,
-    [NameConcatTafzil] NVARCHAR(200) NULL,
-    [NameConcatLevel1] NVARCHAR(200) NULL,
-    [ValueConcatLevel1] NVARCHAR(200) NULL,
-    [NameConcatLevel2] NVARCHAR(200) NULL,
-    [ValueConcatLevel2] NVARCHAR(200) NULL,
-    [NameConcatLevel3] NVARCHAR(200) NULL,
-    [ValueConcatLevel3] NVARCHAR(200) NULL,
-    [NameUserDateTimeSabt] NVARCHAR(200) NULL,
-    [NameUserDateTimeController] NVARCHAR(200) NULL,
-    [NameUserDateTimeSupport] NVARCHAR(200) NULL,
-    [NameUserDateTimeTrenchant] NVARCHAR(200) NULL,
-    [SharhSanad] NVARCHAR(1000) NULL
-)
-GO
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [DorehId] INT NOT NULL,
@@ -596,4 +573,16 @@ CREATE TABLE [dbo].[rooz] (
     [NoeBorBes] NVARCHAR(3) NULL,
     [ControlType] INT NOT NULL DEFAULT 0
 )
+GO
+CREATE VIEW [dbo].[ViewSanadRoozane] AS
+SELECT r.[RecordID] AS [ID], h.[SanadType], h.[san_no] AS [NumberContact], r.[radif] AS [RadifContact], h.[Date] AS [DateSanad],
+    g.[title] AS [NameConcatThrong], k.[title] AS [NameConcatKol], CONVERT(NVARCHAR(20), r.[code]) + N' - ' + r.[onvan] AS [NameConcatMoin],
+    u.[Name] + N' ' + u.[Family] + N' ' + h.[Date] AS [NameUserDateTimeSabt], h.[Sharh] AS [SharhSanad], r.[sharh] AS [SharhRadif],
+    r.[bedeh] AS [Bedeh], r.[bestan] AS [Bestan]
+FROM [dbo].[rooz] r
+INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
+LEFT JOIN [dbo].[hesab] g ON g.[code] = r.[ControlType]
+LEFT JOIN [dbo].[hesab] m ON m.[code] = r.[code]
+LEFT JOIN [dbo].[hesab] k ON k.[code] = m.[Code_Hesab_kol]
+LEFT JOIN [dbo].[user] u ON u.[ID] = h.[UserId]
 GO

@@ -12,15 +12,21 @@ using Utilities;
 namespace DataBaseControlers
 {
     /// <summary>
-    /// A row of a day's voucher (view dbo.ViewSanadRoozane): the voucher's number, row and date, its account
-    /// at each level, its floating levels, the users who recorded and checked it, and its kind (SanadType:
-    /// the value of EnSanadISGhanone, final or temporary).
+    /// A row of a voucher as the day's vouchers list it (view dbo.ViewSanadRoozane over dbo.roozheader and
+    /// dbo.rooz): the voucher's number, row and date, the row's account with its group and general account, the
+    /// user who recorded it, the descriptions and the amounts; SanadType is the value of EnSanadISGhanone (final or
+    /// temporary).
     /// </summary>
     public partial class ViewSanadRoozane
     {
         public int SanadType { get; set; }
         public decimal NumberContact { get; set; }
         public int RadifContact { get; set; }
+        /// <summary>The voucher's date as it is kept ("yyyy/MM/dd"); DateContact is the same day.</summary>
+        public string DateSanad { get; set; }
+        public string SharhRadif { get; set; }
+        public decimal Bedeh { get; set; }
+        public decimal Bestan { get; set; }
 
         /// <summary>
         /// The rows that the condition picks, in voucher and row order. The condition is written as
@@ -38,6 +44,8 @@ namespace DataBaseControlers
             {
                 var rows = db.ExecuteQuery<ViewSanadRoozane>("SELECT * FROM [dbo].[ViewSanadRoozane] " + condition +
                     " ORDER BY [NumberContact], [RadifContact]", values.ToArray()).ToList();
+                foreach (ViewSanadRoozane row in rows)
+                    row.DateContact = PersianDate.TryParse(row.DateSanad, out PersianDate date) ? date.ToDateTime() : DateTime.MinValue;
                 return new Amin8BindingList<ViewSanadRoozane>(rows);
             }
         }

@@ -30,26 +30,22 @@ namespace Elsanex.Tests
             return main.MdiChildren.OfType<T>().Last();
         }
 
-        static void AddSanadRow(LinqDataBaseDataContext db, EnSanadISGhanoneRow row)
-        {
-            db.ExecuteCommand("INSERT INTO [dbo].[ViewSanadRoozane] ([SanadType], [NumberContact], [RadifContact], [DateContact], [NameConcatKol], [NameConcatMoin], [SharhSanad]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
-                row.Type, row.Number, row.Radif, new DateTime(2026, 3, 21), row.Kol, row.Moin, row.Sharh);
-        }
-
-        class EnSanadISGhanoneRow
-        {
-            public int Type; public decimal Number; public int Radif; public string Kol, Moin, Sharh;
-        }
-
         [Fact]
         public void DailyVouchersShowOnlyTheChosenKindAndTheCurrentRowsAccounts()
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.ExecuteCommand("DELETE FROM [dbo].[ViewSanadRoozane]");
-                AddSanadRow(db, new EnSanadISGhanoneRow { Type = (int)Utilities.EnSanadISGhanone.Ghatie, Number = 7, Radif = 2, Kol = "1 - دارایی", Moin = "101 - صندوق", Sharh = "فروش نقدی" });
-                AddSanadRow(db, new EnSanadISGhanoneRow { Type = (int)Utilities.EnSanadISGhanone.Ghatie, Number = 7, Radif = 1, Kol = "4 - درآمد", Moin = "401 - فروش", Sharh = "فروش نقدی" });
-                AddSanadRow(db, new EnSanadISGhanoneRow { Type = (int)Utilities.EnSanadISGhanone.Movaghat, Number = 8, Radif = 1, Kol = "2 - بدهی", Moin = "201 - وام", Sharh = "موقت" });
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (10, {0})", "دارایی جاری");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (101, {0}, 10)", "صندوق");
+                long final = AddVoucher(db, 1405, 7, 3, "فروش نقدی", (int)Utilities.EnSanadISGhanone.Ghatie);
+                AddVoucherRow(db, final, 2, 401, "فروش", 0, 900, 4);
+                AddVoucherRow(db, final, 1, 101, "صندوق", 900, 0, 1);
+                long temporary = AddVoucher(db, 1405, 8, 3, "موقت", (int)Utilities.EnSanadISGhanone.Movaghat);
+                AddVoucherRow(db, temporary, 1, 201, "وام", 0, 50, 2);
             }
             using (var main = new frmMainDefualt())
             {
@@ -60,8 +56,11 @@ namespace Elsanex.Tests
                 // rows in voucher-row order: row 1 first
                 Assert.Equal(1, grid.Rows[0].Cells["RadifContact"].Value);
                 grid.CurrentCell = grid.Rows[1].Cells["NumberContact"];
-                Assert.Equal("1 - دارایی", Field<Control>(screen, "labOnvanKol").Text);
+                grid.CurrentCell = grid.Rows[0].Cells["NumberContact"];
+                Assert.Equal("دارایی", Field<Control>(screen, "LabOnvanThrong").Text);
+                Assert.Equal("دارایی جاری", Field<Control>(screen, "labOnvanKol").Text);
                 Assert.Equal("101 - صندوق", Field<Control>(screen, "labOnvanMoin").Text);
+                Assert.Equal("مدیر سیستم 1405/01/15", Field<Control>(screen, "labSabtEslah").Text);
                 Assert.Equal("شرح سند:فروش نقدی", Field<Control>(screen, "LblSharhSanad").Text);
                 Assert.Equal(2, Field<NewAmin8DataGridView>(screen, "dataGridView1").GridCalc(Utilities.EnGridSummaryCall.ShowTotalRowsInFooter, ""));
 
@@ -72,10 +71,10 @@ namespace Elsanex.Tests
             }
         }
     
-        static long AddVoucher(LinqDataBaseDataContext db, int doreh, decimal number, int defineDatabase, string sharh)
+        static long AddVoucher(LinqDataBaseDataContext db, int doreh, decimal number, int defineDatabase, string sharh, int sanadType = 0)
         {
-            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId], [DefineDatabase]) VALUES ({0}, {1}, {2}, {3}, {4}, {5})",
-                doreh, number, "1405/01/15", sharh, Program.User.ID, defineDatabase);
+            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId], [DefineDatabase], [SanadType]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
+                doreh, number, "1405/01/15", sharh, Program.User.ID, defineDatabase, sanadType);
             return db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [DorehId] = {0} AND [san_no] = {1}", doreh, number).First();
         }
 
