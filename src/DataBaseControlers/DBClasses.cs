@@ -10,6 +10,9 @@ namespace DataBaseControlers
 
     public partial class ClsDBSelects
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public ClsDBSelects() { }
+        public ClsDBSelects(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class ClsDBSelectsLevel
@@ -32,6 +35,9 @@ namespace DataBaseControlers
 
     public partial class clsDBChart
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public clsDBChart(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
     }
 
     public partial class clsDBChekAmaliat
@@ -82,7 +88,7 @@ namespace DataBaseControlers
 
     public partial class clsDBFactor
     {
-        public static string EnDBErrFactor { get; set; }
+        public enum EnDBErrFactor { Succsess, FactorClosed, FactorRowsDeleted, ChkKolMablagh }
     }
 
     public partial class clsDBFactorRoozH
@@ -102,11 +108,16 @@ namespace DataBaseControlers
 
     public partial class clsDBFisheryReports
     {
-        public static string ReportType { get; set; }
+        public static class ReportType
+        {
+            public const string Factor = "Factor";
+        }
     }
 
     public partial class clsDBGroups
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBGroups(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBHadafFrosh
@@ -128,14 +139,20 @@ namespace DataBaseControlers
 
     public partial class clsDBLevelAfloatRelation
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatRelation(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloatScheduling
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatScheduling(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloatSchedulingDetail
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBLevelAfloatSchedulingDetail(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloats
@@ -191,11 +208,19 @@ namespace DataBaseControlers
     public partial class clsDBSMSPatternItems
     {
         public string Setrr { get; set; }
-        public string smspatternitem { get; set; }
+        public DataBaseControlers.smspatternitem smspatternitem { get; set; }
     }
 
     public partial class clsDBSSharh
     {
+        /// <summary>The titles whose column compares with the value as the parameter says (such as Sharh_Group = 2), by code.</summary>
+        public System.Collections.Generic.List<ssharh> fetchlist(clsDBParameter parameter, string title, int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return System.Linq.Enumerable.ToList(db.ExecuteQuery<ssharh>(
+                    "SELECT * FROM [dbo].[ssharh] WHERE [" + parameter.FieldsName + "] " + parameter.SympolInEquality + " {0} ORDER BY [Code]",
+                    parameter.FieldsValue));
+        }
     }
 
     public partial class clsDBStockHolder
@@ -216,14 +241,20 @@ namespace DataBaseControlers
 
     public partial class clsDBSubAgent
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBSubAgent(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTel
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelDetails
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTelDetails(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelMobile
@@ -240,6 +271,8 @@ namespace DataBaseControlers
 
     public partial class clsDBUseConcourse
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public clsDBUseConcourse(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class clsDB_Column
@@ -255,7 +288,10 @@ namespace DataBaseControlers
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
-        public static string T_Relation_Hoghough_Riz { get; set; }
+        public static class T_Relation_Hoghough_Riz
+        {
+            public const string ColumnNamesMatching = "ColumnNamesMatching";
+        }
         public partial class Relation_Hoghough_Riz_PropertiesSet { }
     }
 
@@ -270,7 +306,7 @@ namespace DataBaseControlers
 
     public partial class clsDB_parameter
     {
-        public partial class ParameterCode { }
+        public enum ParameterCode { All, Elat_Mamooriat, Jalase, Olgo_Mamoriat, Sayer, Settings111, TarifSal9, Ezafat, Morakhasi, GupPezeshki, Morekhasi, Nobat, Pezeshki, Kasri, Tatil, Mamoriat }
     }
 
     public partial class clsDB_settingsanadhoghough

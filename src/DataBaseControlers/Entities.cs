@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -39,13 +40,15 @@ namespace DataBaseControlers
 
     public partial class barcode
     {
-        public string CurrentUsers { get; set; }
+        public DataBaseControlers.user CurrentUsers { get; set; }
         public string ESetrr { get; set; }
         public string ValidationMessage { get; set; }
     }
 
     public partial class barcodepattern
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public barcodepattern(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class calendar
@@ -146,7 +149,7 @@ namespace DataBaseControlers
     public partial class gleListBond_SatandardTableStyle
     {
         public string GridColumnStyles { get; set; }
-        public string ListeCollone { get; set; }
+        public System.Collections.ArrayList ListeCollone { get; set; }
         public string MappingName { get; set; }
     }
 
@@ -170,6 +173,18 @@ namespace DataBaseControlers
 
     public partial class keyItem
     {
+        public keyItem(System.Windows.Forms.Keys key)
+        {
+            Key = key;
+        }
+
+        /// <summary>A key with a modifier (Alt, Control, Shift) held.</summary>
+        public keyItem(System.Windows.Forms.Keys modifier, System.Windows.Forms.Keys key)
+        {
+            Key = modifier | key;
+        }
+
+        public System.Windows.Forms.Keys Key { get; private set; }
     }
 
     public partial class levelafloatscheduling
@@ -237,9 +252,13 @@ namespace DataBaseControlers
         public string shobe { get; set; }
     }
 
-    public enum registryKey
+    public partial class registryKey
     {
-        GaugeFormat, GaugeMajorTickCount, GaugeRange, GaugeRange0Color, GaugeTickmarkShowText
+        public static string GaugeFormat { get; set; }
+        public static int GaugeMajorTickCount { get; set; }
+        public static string GaugeRange { get; set; }
+        public static string GaugeRange0Color { get; set; }
+        public static string GaugeTickmarkShowText { get; set; }
     }
 
     public partial class roozannex
@@ -255,11 +274,11 @@ namespace DataBaseControlers
     {
         public int? ChangeAfterDayCount { get; set; }
         public int? ChangeBeforeDayCount { get; set; }
-        public string IDListItem { get; set; }
+        public int IDListItem { get; set; }
         public int Position { get; set; }
         public int Priority { get; set; }
         public int SMSPatternID { get; set; }
-        public string SMSPatternItemType { get; set; }
+        public int SMSPatternItemType { get; set; }
     }
 
     public partial class ssharh
@@ -302,6 +321,20 @@ namespace DataBaseControlers
 
     public partial class usercontroler
     {
+        /// <summary>Grants (or takes back) one permission ("Del", "Create", "Edit", "View") on a screen's column to a user.</summary>
+        public static void SetPermissionsColumn(int userId, string formName, string columnName, string permission, bool value)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.GetTable<PermissionsColumn>().FirstOrDefault(p => p.UserID == userId && p.FormName == formName
+                    && p.ColumnName == columnName && p.Permission == permission);
+                if (row == null)
+                    db.GetTable<PermissionsColumn>().InsertOnSubmit(row = new PermissionsColumn
+                    { UserID = userId, FormName = formName, ColumnName = columnName, Permission = permission });
+                row.Value = value;
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class usp_Oftens_TBLsettingOnlinePanel_SelectResult

@@ -548,6 +548,42 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+-- warehouse
+CREATE TABLE [dbo].[AdvancedManufactoringFormula] (
+    [CodeFormul] BIGINT NOT NULL PRIMARY KEY,
+    [NameFormul] NVARCHAR(100) NULL,
+    [Code_cala] INT NOT NULL,
+    [DefaultFormul] BIT NOT NULL DEFAULT 0,
+    [Mozd] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Sarbar] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+-- sales and purchase
+CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
+GO
+-- treasury
+CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
+GO
+-- cost
+CREATE TABLE [dbo].[CostRelationHesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TypeHazineh] INT NOT NULL DEFAULT 0,
+    [CodeHesabControl] DECIMAL(18,0) NULL,
+    [CodeHesabReal] DECIMAL(18,0) NULL,
+    [CodeHesabOffset] DECIMAL(18,0) NULL
+)
+GO
+CREATE TABLE [dbo].[CostMachineryInteruption] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [KalaMasrafi] NVARCHAR(200) NULL,
+    [OnvanMachine] NVARCHAR(200) NULL,
+    [StartDateShift] NVARCHAR(20) NULL,
+    [FinalDateShift] NVARCHAR(20) NULL,
+    [DurationShift] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DurationIde] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -585,4 +621,25 @@ LEFT JOIN [dbo].[hesab] g ON g.[code] = r.[ControlType]
 LEFT JOIN [dbo].[hesab] m ON m.[code] = r.[code]
 LEFT JOIN [dbo].[hesab] k ON k.[code] = m.[Code_Hesab_kol]
 LEFT JOIN [dbo].[user] u ON u.[ID] = h.[UserId]
+GO
+
+-- customer club and CRM
+CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
+GO
+-- payroll and tax
+CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name_Gheymat] NVARCHAR(100) NULL,
+    [NameFa] NVARCHAR(200) NULL,
+    [Code_Hesab1] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Hesab2] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Hesab3] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[PermissionsColumn] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UserID] INT NOT NULL,
+    [FormName] NVARCHAR(100) NULL,
+    [ColumnName] NVARCHAR(100) NULL,
+    [Permission] NVARCHAR(20) NULL,
+    [Value] BIT NOT NULL DEFAULT 0)
 GO

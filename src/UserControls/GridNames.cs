@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -46,6 +49,60 @@ namespace Elsanex
             return CurrentRow.Index + 1 < Rows.Count ? Rows[CurrentRow.Index + 1] : CurrentRow;
         }
 
+        /// <summary>The number of rows with data (the new-row line not counted).</summary>
+        public int RowsCount()
+        {
+            return Rows.Count - (AllowUserToAddRows && Rows.Count > 0 ? 1 : 0);
+        }
+
+        /// <summary>The index of the current row (-1 when there is none); setting it moves to that row.</summary>
+        public int CurrentRowIndex
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstShownColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The width the shown columns and the row headers take.</summary>
+        public int TotalWidth
+        {
+            get { return Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + (RowHeadersVisible ? RowHeadersWidth : 0); }
+        }
+
+        /// <summary>Moves the focus to the grid, on its first cell when none is current.</summary>
+        public void SetFocus()
+        {
+            Focus();
+            if (CurrentCell == null && Rows.Count > 0 && FirstShownColumn() >= 0)
+                CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        /// <summary>The rows' items of that type that match, in the order the grid shows them.</summary>
+        public List<T> GetSelectedRows<T>(Func<T, bool> match)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().Where(match).ToList();
+        }
+
+        /// <summary>Adds a text column that shows the property of that name.</summary>
+        public DataGridViewTextBoxColumn CreateTextBoxColumn(string name, int width)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name, Width = width };
+            Columns.Add(column);
+            return column;
+        }
+
+        private int FirstShownColumn()
+        {
+            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return first == null ? -1 : first.Index;
+        }
+
         public void GoFirst()
         {
             GoTo(0);
@@ -66,16 +123,143 @@ namespace Elsanex
         {
             if (rowIndex < 0 || rowIndex >= Rows.Count)
                 return;
-            int column = CurrentCell != null ? CurrentCell.ColumnIndex : -1;
-            if (column < 0 || !Columns[column].Visible)
-            {
-                column = -1;
-                foreach (DataGridViewColumn c in Columns)
-                    if (c.Visible && (column < 0 || c.DisplayIndex < Columns[column].DisplayIndex))
-                        column = c.Index;
-            }
+            int column = CurrentCell != null && Columns[CurrentCell.ColumnIndex].Visible ? CurrentCell.ColumnIndex : FirstShownColumn();
             if (column >= 0)
                 CurrentCell = Rows[rowIndex].Cells[column];
+        }
+
+        public void MoveFirst()
+        {
+            GoFirst();
+        }
+
+        public void MoveLast()
+        {
+            GoEnd();
+        }
+
+        /// <summary>Selects the current row, or clears it when it is selected (as Ctrl+Space does, staying on the row).</summary>
+        public void SelectRow()
+        {
+            selectRow(false);
+        }
+
+        /// <summary>Sorts the rows on the current column, the other way round each time, where the rows can be sorted.</summary>
+        public void ShowSortPanel()
+        {
+            if (CurrentCell == null || Columns[CurrentCell.ColumnIndex].SortMode == DataGridViewColumnSortMode.NotSortable)
+                return;
+            var sortable = DataSource as System.ComponentModel.IBindingList;
+            if (DataSource != null && (sortable == null || !sortable.SupportsSorting))
+            {
+                var source = DataSource as BindingSource;
+                if (source == null || !source.SupportsSorting)
+                    return;
+            }
+            DataGridViewColumn column = Columns[CurrentCell.ColumnIndex];
+            Sort(column, SortedColumn == column && SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
+        }
+
+        /// <summary>How the user filters the rows: Automatic lets him filter as he types in the search box.</summary>
+        public Janus.Windows.GridEX.FilterMode FilterMode { get; set; }
+
+        public void AllowFilter(Janus.Windows.GridEX.FilterMode mode)
+        {
+            FilterMode = mode;
+        }
+
+        /// <summary>
+        /// Removes the grid's columns; the column settings that the screen gives a type next make their
+        /// columns in this grid, until SetColumns.
+        /// </summary>
+        public void CleanColumns()
+        {
+            Columns.Clear();
+            Utilities.ClsColumnProperties.DefiningGrid = this;
+        }
+
+        /// <summary>Ends the columns' definition that CleanColumns began.</summary>
+        public void SetColumns()
+        {
+            if (Utilities.ClsColumnProperties.DefiningGrid == this)
+                Utilities.ClsColumnProperties.DefiningGrid = null;
+        }
+
+        /// <summary>The row object shown in the current row, or null.</summary>
+        public object CurrentObject()
+        {
+            return CurrentRow == null ? null : CurrentRow.DataBoundItem;
+        }
+
+        /// <summary>Sorts the rows by the current column, ascending, or descending when it is already so sorted.</summary>
+        public void SortByCurrentColumn()
+        {
+            if (CurrentCell == null)
+                return;
+            DataGridViewColumn column = Columns[CurrentCell.ColumnIndex];
+            var direction = SortedColumn == column && SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending;
+            var list = (DataSource is BindingSource ? ((BindingSource)DataSource).List : DataSource) as System.ComponentModel.IBindingList;
+            if (DataSource is BindingSource ? ((BindingSource)DataSource).SupportsSorting : list != null && list.SupportsSorting)
+                Sort(column, direction);
+        }
+
+        /// <summary>Asks for a text and goes to the first row after the current one whose cell in the current column holds it.</summary>
+        public void SearchInCurrentColumn()
+        {
+            if (CurrentCell == null)
+                return;
+            using (var form = new Form { Text = "جستجو", Size = new Size(320, 90), StartPosition = FormStartPosition.CenterParent, RightToLeft = RightToLeft.Yes })
+            {
+                var text = new TextBox { Dock = DockStyle.Top };
+                var ok = new Button { Text = "جستجو", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                form.Controls.Add(text);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(FindForm()) == DialogResult.OK)
+                    FindText(text.Text);
+            }
+        }
+
+        /// <summary>Goes to the first row after the current one whose cell in the current column holds the text.</summary>
+        public bool FindText(string text)
+        {
+            int column = CurrentCell.ColumnIndex;
+            for (int i = 1; i <= Rows.Count; i++)
+            {
+                int row = (CurrentCell.RowIndex + i) % Rows.Count;
+                if (System.Convert.ToString(Rows[row].Cells[column].Value).Contains(text))
+                {
+                    CurrentCell = Rows[row].Cells[column];
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Writes the title and the shown columns' captions and cells, tab separated, to a Word file in the folder.</summary>
+        public string DataGridToWord(string title, DataBaseControlers.user user, string folder, string fileName)
+        {
+            return WriteCells(title, System.IO.Path.Combine(folder, fileName));
+        }
+
+        /// <summary>Writes the title and the shown columns' captions and cells, tab separated, to an Excel file in the folder.</summary>
+        public string DataGridToExcel(string title, DataBaseControlers.user user, string folder)
+        {
+            return WriteCells(title, System.IO.Path.Combine(folder, "Excel.xls"));
+        }
+
+        private string WriteCells(string title, string path)
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var text = new StringBuilder(title).AppendLine();
+            text.AppendLine(string.Join("\t", shown.Select(c => c.HeaderText)));
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    text.AppendLine(string.Join("\t", shown.Select(c => System.Convert.ToString(row.Cells[c.Index].FormattedValue))));
+            System.IO.File.WriteAllText(path, text.ToString(), Encoding.UTF8);
+            return path;
         }
 
         /// <summary>
@@ -104,6 +288,186 @@ namespace Elsanex
 
     public partial class Fennotro8DataGridView : DataGridView
     {
+        private string[] headers, headersEng;
+        private int[] widths;
+        private bool namesOnBinding;
+
+        /// <summary>The captions of the columns named in HeadersEng, pair by pair; other columns are hidden.</summary>
+        public string[] Headers
+        {
+            get { return headers; }
+            set { headers = value; NameColumns(); }
+        }
+
+        /// <summary>The names of the columns shown, in the order they are shown.</summary>
+        public string[] HeadersEng
+        {
+            get { return headersEng; }
+            set { headersEng = value; NameColumns(); }
+        }
+
+        /// <summary>The widths of the columns, in the order of HeadersEng (else of the columns).</summary>
+        public int[] Widths
+        {
+            get { return widths; }
+            set { widths = value; SizeColumns(); }
+        }
+
+        public void MoveFirst()
+        {
+            MoveTo(0);
+        }
+
+        public void MoveLast()
+        {
+            MoveTo(Rows.Count - 1);
+        }
+
+        public void MoveNext()
+        {
+            MoveTo(CurrentRow == null ? 0 : CurrentRow.Index + 1);
+        }
+
+        private void MoveTo(int rowIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= Rows.Count)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+                if (c.Visible)
+                {
+                    CurrentCell = Rows[rowIndex].Cells[CurrentCell != null && Columns[CurrentCell.ColumnIndex].Visible ? CurrentCell.ColumnIndex : c.Index];
+                    return;
+                }
+        }
+
+        /// <summary>Captions, order and widths are set again each time the grid binds new columns.</summary>
+        private void NameColumns()
+        {
+            if (!namesOnBinding)
+            {
+                namesOnBinding = true;
+                DataBindingComplete += (s, e) => { NameColumns(); };
+            }
+            if (headers == null || headersEng == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                int i = System.Array.IndexOf(headersEng, c.DataPropertyName != "" ? c.DataPropertyName : c.Name);
+                c.Visible = i >= 0 && i < headers.Length;
+                if (c.Visible)
+                    c.HeaderText = headers[i];
+            }
+            int order = 0;
+            foreach (string name in headersEng)
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible && (c.DataPropertyName == name || c.Name == name))
+                        c.DisplayIndex = System.Math.Min(order++, Columns.Count - 1);
+            SizeColumns();
+        }
+
+        private void SizeColumns()
+        {
+            if (widths == null)
+                return;
+            for (int i = 0; i < widths.Length; i++)
+            {
+                DataGridViewColumn column = null;
+                if (headersEng != null && i < headersEng.Length)
+                {
+                    foreach (DataGridViewColumn c in Columns)
+                        if (c.DataPropertyName == headersEng[i] || c.Name == headersEng[i])
+                            column = c;
+                }
+                else if (i < Columns.Count)
+                    column = Columns[i];
+                if (column != null)
+                    column.Width = widths[i];
+            }
+        }
+
+        /// <summary>The number of rows with data (the new-row line not counted).</summary>
+        public int RowsCount()
+        {
+            return Rows.Count - (AllowUserToAddRows && Rows.Count > 0 ? 1 : 0);
+        }
+
+        /// <summary>The index of the current row (-1 when there is none); setting it moves to that row.</summary>
+        public int CurrentRowIndex
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstShownColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The width the shown columns and the row headers take.</summary>
+        public int TotalWidth
+        {
+            get { return Columns.GetColumnsWidth(DataGridViewElementStates.Visible) + (RowHeadersVisible ? RowHeadersWidth : 0); }
+        }
+
+        /// <summary>Moves the focus to the grid, on its first cell when none is current.</summary>
+        public void SetFocus()
+        {
+            Focus();
+            if (CurrentCell == null && Rows.Count > 0 && FirstShownColumn() >= 0)
+                CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        /// <summary>The rows' items of that type that match, in the order the grid shows them.</summary>
+        public List<T> GetSelectedRows<T>(Func<T, bool> match)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().Where(match).ToList();
+        }
+
+        /// <summary>Adds a text column that shows the property of that name.</summary>
+        public DataGridViewTextBoxColumn CreateTextBoxColumn(string name, int width)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name, Width = width };
+            Columns.Add(column);
+            return column;
+        }
+
+        private int FirstShownColumn()
+        {
+            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return first == null ? -1 : first.Index;
+        }
+
+        /// <summary>The grid's columns, one text column for each property named, in that order.</summary>
+        public void SetStructure(Utilities.ClsColumnProperties[] structure)
+        {
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            foreach (Utilities.ClsColumnProperties p in structure)
+            {
+                var column = CreateTextBoxColumn(p.Name, p.Width > 0 ? p.Width : 100);
+                column.DataPropertyName = string.IsNullOrEmpty(p.DataPropertyName) ? p.Name : p.DataPropertyName;
+                column.HeaderText = p.HeaderText ?? p.Name;
+            }
+        }
+
+        /// <summary>Shows the rows of the data source that was just set, from the first.</summary>
+        public void DrawData()
+        {
+            Refresh();
+            SelectFirstRow();
+        }
+
+        public void SelectFirstRow()
+        {
+            CurrentRowIndex = 0;
+        }
+
+        public void SelectLastRow()
+        {
+            CurrentRowIndex = RowsCount() - 1;
+        }
     }
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView

@@ -138,6 +138,26 @@ namespace Utilities
             Visible = visibility != AttColumn.cNotVisble; Position = (int)position; Attributes = new[] { visibility, position, kind, widthUnit };
         }
 
+        /// <summary>The settings the grid reads but the user can't change: kind, edit rights and a value range shown as 1/0.</summary>
+        public class NonChangingParameters
+        {
+            private readonly ClsColumnProperties owner;
+
+            internal NonChangingParameters(ClsColumnProperties owner) { this.owner = owner; }
+
+            public string ColumnName => owner.Name;
+            public int IndexColumn => owner.Index;
+            public Elsanex.ColumnType ColumnType { get; set; }
+            public bool Changable { get; set; } = true;
+            public bool ListColumnBetween { get; set; }
+            public decimal StartRange { get; set; }
+            public decimal EndRange { get; set; }
+        }
+
+        private NonChangingParameters nonChangParameters;
+
+        public NonChangingParameters NonChangParameters => nonChangParameters ?? (nonChangParameters = new NonChangingParameters(this));
+
         // ---- one setting under the names the screens give it ----
         public string Name { get => _name; set { _name = value ?? ""; if (column != null) column.Name = _name; } }
         public string name { get => Name; set => Name = value; }
@@ -409,6 +429,29 @@ namespace Utilities
             t.Columns.Add("Width", typeof(int)); t.Columns.Add("Visible", typeof(bool));
             foreach (var c in columns) t.Rows.Add(c.Name, c.HeaderText, c.DataPropertyName, c.Width, c.Visible);
             return t;
+        }
+
+        /// <summary>The editor the column's filter box uses (text, number spinner, list).</summary>
+        public object FilterEditType { get; set; }
+
+        /// <summary>The grid whose columns a screen is defining (see the grid's CleanColumns), or null.</summary>
+        public static DataGridView DefiningGrid { get; set; }
+
+        private EnType colType;
+
+        /// <summary>The kind of the column's data; given while a grid's columns are defined, it makes the column
+        /// there (named after its bound property when it has no name of its own).</summary>
+        public EnType ColType
+        {
+            get { return colType; }
+            set
+            {
+                colType = value;
+                if (DefiningGrid == null) return;
+                if (string.IsNullOrEmpty(Name)) Name = DataPropertyName;
+                var grid = DefiningGrid;
+                SetColumns(ref grid);
+            }
         }
     }
 }

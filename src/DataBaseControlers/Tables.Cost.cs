@@ -1,0 +1,44 @@
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace DataBaseControlers
+{
+    // The cost accounting tables (Schema.sql, block "-- cost").
+
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<CostRelationHesab> CostRelationHesabs { get { return GetTable<CostRelationHesab>(); } }
+        public Table<CostMachineryInteruption> CostMachineryInteruptions { get { return GetTable<CostMachineryInteruption>(); } }
+    }
+
+    /// <summary>
+    /// A cost heading of one kind (consumed materials, wages, overhead) with the control, real and offset
+    /// accounts its cost is closed through (table dbo.CostRelationHesab).
+    /// </summary>
+    [Table(Name = "dbo.CostRelationHesab")]
+    public partial class CostRelationHesab
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int TypeHazineh { get; set; }
+        [Column] public decimal? CodeHesabControl { get; set; }
+        [Column] public decimal? CodeHesabReal { get; set; }
+        [Column] public decimal? CodeHesabOffset { get; set; }
+    }
+
+    /// <summary>
+    /// A stoppage of a machine in a cost area: the consumed item and the machine, the shift's start and end
+    /// (dates as text), the shift's length and the idle time (table dbo.CostMachineryInteruption).
+    /// </summary>
+    [Table(Name = "dbo.CostMachineryInteruption")]
+    public partial class CostMachineryInteruption
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public long CostDomainID { get; set; }
+        [Column] public string KalaMasrafi { get; set; }
+        [Column] public string OnvanMachine { get; set; }
+        [Column] public string StartDateShift { get; set; }
+        [Column] public string FinalDateShift { get; set; }
+        [Column] public decimal DurationShift { get; set; }
+        [Column] public decimal DurationIde { get; set; }
+    }
+}

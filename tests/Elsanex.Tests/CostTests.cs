@@ -1,0 +1,93 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Elsanex.Menu__Cost;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>The cost accounting jobs, opened from the main window's cost menu on a fresh database.</summary>
+    [Collection("Database")]
+    public class CostTests
+    {
+        public CostTests(DatabaseFixture database)
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        /// <summary>Opens the screen of the cost menu item with this caption inside the main window.</summary>
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void CostHeadingsShowTheirControlRealAndOffsetAccountsWithTitles()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostRelationHesab]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab] WHERE [code] IN (1101, 5101, 6101)");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1101, {0}), (5101, {1}), (6101, {2})", "موجودی مواد", "هزینه مواد", "تسهیم مواد");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostRelationHesab] ([TypeHazineh], [CodeHesabControl], [CodeHesabReal], [CodeHesabOffset]) VALUES (1, 1101, 5101, 6101), (2, 1101, NULL, NULL)");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_CostRelationHesab>(main, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست");
+                var grid = Field<DataGridView>(screen, "dgvCostRelationHesab");
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("1101", grid.Rows[0].Cells["CodeHesabControl"].Value);
+                Assert.Equal("موجودی مواد", grid.Rows[0].Cells["OnvanHesabControl"].Value);
+                Assert.Equal("هزینه مواد", grid.Rows[0].Cells["OnvanHesabReal"].Value);
+                Assert.Equal("تسهیم مواد", grid.Rows[0].Cells["OnvanHesabOffset"].Value);
+                Assert.Equal("", grid.Rows[1].Cells["OnvanHesabReal"].Value);
+                Assert.True(grid.Columns["CodeHesabControl"].ReadOnly);
+                Assert.False(grid.Columns["CodeHesabOffset"].ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void MachineStoppagesListInTheirOrderWithTheShiftColumns()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostMachineryInteruption]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostMachineryInteruption] ([CostDomainID], [KalaMasrafi], [OnvanMachine], [StartDateShift], [FinalDateShift], [DurationShift], [DurationIde]) VALUES (1, {0}, {1}, '1405/01/05', '1405/01/05', 8, 1.5), (2, {2}, {3}, '1405/01/06', '1405/01/07', 16, 4)",
+                    "تسمه", "برش 1", "روغن", "پرس 2");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_CostMachineryInteruption>(main, "توقفات ماشین آلات");
+                var grid = Field<DataGridView>(screen, "dgvCostMachineryInteruption");
+                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n);
+                Assert.Equal(new[] { "DurationIde", "DurationShift", "FinalDateShift", "KalaMasrafi", "OnvanMachine", "StartDateShift" }, shown);
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(2, rows.Count);
+                Assert.Equal("برش 1", rows[0].Cells["OnvanMachine"].Value);
+                Assert.Equal(4m, rows[1].Cells["DurationIde"].Value);
+                Assert.Same(rows[0].DataBoundItem, screen.SelectedCostMachineryInteruption);
+            }
+        }
+
+        [Fact]
+        public void ControlRealAndOffsetClosingOpensForTheUserWithItsTotalMessage()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_CostCloseRealControlOffset>(main, "کنترل، واقعی و آفست");
+                Assert.Same(Program.User, screen.CurrentUser);
+                Assert.Equal(Utilities.EnSetrr.Browse, screen.pESetrr);
+                Assert.Contains(MessageList.messages.Keys, k => k.StartsWith("Browse_CostCloseRealControlOffset.E001"));
+            }
+        }
+    }
+}
