@@ -99,11 +99,11 @@ namespace Elsanex
             });
         }
 
-        /// <summary>Tells that the number in the box can't be used here, and puts the cursor back in it.</summary>
+        /// <summary>Puts the period's largest voucher number back in the box after a number that can't be used.</summary>
         private void KamInsertScanno()
         {
-            UserControls.UCMessageBox.Information("شماره سند" + "\n" + "معتبر نیست.");
-            TxtSan_no.Focus();
+            san_no = MaxSanNO;
+            TxtSan_no.SelectAll();
         }
 
         /// <summary>Shows the voucher's totals and makes the row asked for (GoToRadif) current.</summary>

@@ -114,6 +114,27 @@ namespace Elsanex.Tests
                 Assert.Equal("1,200", Field<Control>(screen, "lblSumBestan").Text);
                 Assert.Equal("دارایی", Field<Control>(screen, "LabOnvanThrong").Text);
                 Assert.Equal(Program.User.ID + " : مدیر سیستم", Field<Control>(screen, "laUser").Text);
+
+                // a number the period doesn't hold is refused with a message, and the shown voucher stays
+                var box = Field<Control>(screen, "TxtSan_no");
+                box.Text = "9";
+                bool messageShown = false;
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            messageShown = true;
+                            f.Close();
+                        }
+                };
+                closer.Start();
+                typeof(frmSanad).GetMethod("TxtSan_no_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { box, new KeyEventArgs(Keys.Enter) });
+                closer.Stop();
+                Assert.True(messageShown);
+                Assert.Equal("5", box.Text);
+                Assert.Equal(2, grid.Rows.Count);
             }
         }
 
