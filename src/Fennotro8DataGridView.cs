@@ -294,5 +294,25 @@ namespace Elsanex
         #endregion 
         #endregion 
 
+        /// <summary>The columns' widths, by index, in percent of the grid's width.</summary>
+        public float[] ColumnWidth
+        {
+            set
+            {
+                int width = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0);
+                for (int i = 0; i < value.Length && i < Columns.Count; i++)
+                    Columns[i].Width = Math.Max(2, (int)(width * value[i] / 100));
+            }
+        }
+
+        /// <summary>Makes the cell of that row and column current (the row selected when asked) and shows it.</summary>
+        public void FocusCountinus(bool selectRow, int rowIndex, int columnIndex)
+        {
+            if (rowIndex < 0 || rowIndex >= Rows.Count || columnIndex < 0 || columnIndex >= Columns.Count)
+                return;
+            CurrentCell = Rows[rowIndex].Cells[columnIndex];
+            if (selectRow)
+                Rows[rowIndex].Selected = true;
+        }
     }
 }

@@ -555,6 +555,12 @@ namespace Elsanex
                 prevScreen.Activate();
         }
 
+        /// <summary>Binds the method to the key combination keyData (key is the combination's main key).</summary>
+        public void AddKey(Keys key, clsMethodCaller action, Keys keyData)
+        {
+            AddHotkeyParams(keyData.ToString(), keyData, () => action());
+        }
+
         /// <summary>Saved once the form shows a stored record (its state is LoadData), else new.</summary>
         public FormMode FormMode
         {
