@@ -293,9 +293,4 @@ namespace DataBaseControlers
             }
         }
     }
-
-    /// <summary>The typed DataSet of invoices and vouchers that screens hold as a component.</summary>
-    public partial class DstFactor : DataSet
-    {
-    }
 }

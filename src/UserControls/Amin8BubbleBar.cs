@@ -214,6 +214,9 @@ namespace Elsanex
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
 
+        /// <summary>The bar whose tabs and settings the screens reach: this bar itself.</summary>
+        public Amin8BubbleBar BarParent { get { return this; } }
+
         /// <summary>Each button without an icon shows its tooltip as its text.</summary>
         public void ShowIcone()
         {
