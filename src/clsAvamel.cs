@@ -8,7 +8,7 @@ namespace Elsanex
     {
         public void Avamel(user CurrentUser, Utilities.EnSetrr ESetrr)
         {
-
+            new Browse_Avamel("عوامل", FormState.Browse, CurrentUser, ESetrr).Show();
         }
 
         /// <summary>

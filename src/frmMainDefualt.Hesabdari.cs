@@ -9,9 +9,11 @@ namespace Elsanex
     {
         partial void AddHesabdariScreens()
         {
+            var avamel = new clsAvamel();
             AddScreen(mnuHesabdari, "سند حسابداری", () => new frmSanad(Program.User, -1, 0));
             AddScreen(mnuHesabdari, "سندهای روزانه قطعی", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Ghatie, DateTime.Now.ToString()));
             AddScreen(mnuHesabdari, "سندهای روزانه موقت", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Movaghat, DateTime.Now.ToString()));
+            AddScreen(mnuHesabdari, "عوامل", () => { avamel.Avamel(Program.User, EnSetrr.Browse); return null; });
         }
     }
 }
