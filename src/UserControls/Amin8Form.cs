@@ -555,6 +555,12 @@ namespace Elsanex
                 prevScreen.Activate();
         }
 
+        /// <summary>Binds the method to the key combination keyData (key is the combination's main key).</summary>
+        public void AddKey(Keys key, clsMethodCaller action, Keys keyData)
+        {
+            AddHotkeyParams(keyData.ToString(), keyData, () => action());
+        }
+
         /// <summary>What the user may do on the screen (clsAccess.GetFormTypeAccess), read when it opens.</summary>
         public EnAccess EAccess { get; set; }
 

@@ -30,26 +30,22 @@ namespace Elsanex.Tests
             return main.MdiChildren.OfType<T>().Last();
         }
 
-        static void AddSanadRow(LinqDataBaseDataContext db, EnSanadISGhanoneRow row)
-        {
-            db.ExecuteCommand("INSERT INTO [dbo].[ViewSanadRoozane] ([SanadType], [NumberContact], [RadifContact], [DateContact], [NameConcatKol], [NameConcatMoin], [SharhSanad]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
-                row.Type, row.Number, row.Radif, new DateTime(2026, 3, 21), row.Kol, row.Moin, row.Sharh);
-        }
-
-        class EnSanadISGhanoneRow
-        {
-            public int Type; public decimal Number; public int Radif; public string Kol, Moin, Sharh;
-        }
-
         [Fact]
         public void DailyVouchersShowOnlyTheChosenKindAndTheCurrentRowsAccounts()
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.ExecuteCommand("DELETE FROM [dbo].[ViewSanadRoozane]");
-                AddSanadRow(db, new EnSanadISGhanoneRow { Type = (int)Utilities.EnSanadISGhanone.Ghatie, Number = 7, Radif = 2, Kol = "1 - دارایی", Moin = "101 - صندوق", Sharh = "فروش نقدی" });
-                AddSanadRow(db, new EnSanadISGhanoneRow { Type = (int)Utilities.EnSanadISGhanone.Ghatie, Number = 7, Radif = 1, Kol = "4 - درآمد", Moin = "401 - فروش", Sharh = "فروش نقدی" });
-                AddSanadRow(db, new EnSanadISGhanoneRow { Type = (int)Utilities.EnSanadISGhanone.Movaghat, Number = 8, Radif = 1, Kol = "2 - بدهی", Moin = "201 - وام", Sharh = "موقت" });
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (10, {0})", "دارایی جاری");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (101, {0}, 10)", "صندوق");
+                long final = AddVoucher(db, 1405, 7, 3, "فروش نقدی", (int)Utilities.EnSanadISGhanone.Ghatie);
+                AddVoucherRow(db, final, 2, 401, "فروش", 0, 900, 4);
+                AddVoucherRow(db, final, 1, 101, "صندوق", 900, 0, 1);
+                long temporary = AddVoucher(db, 1405, 8, 3, "موقت", (int)Utilities.EnSanadISGhanone.Movaghat);
+                AddVoucherRow(db, temporary, 1, 201, "وام", 0, 50, 2);
             }
             using (var main = new frmMainDefualt())
             {
@@ -60,8 +56,11 @@ namespace Elsanex.Tests
                 // rows in voucher-row order: row 1 first
                 Assert.Equal(1, grid.Rows[0].Cells["RadifContact"].Value);
                 grid.CurrentCell = grid.Rows[1].Cells["NumberContact"];
-                Assert.Equal("1 - دارایی", Field<Control>(screen, "labOnvanKol").Text);
+                grid.CurrentCell = grid.Rows[0].Cells["NumberContact"];
+                Assert.Equal("دارایی", Field<Control>(screen, "LabOnvanThrong").Text);
+                Assert.Equal("دارایی جاری", Field<Control>(screen, "labOnvanKol").Text);
                 Assert.Equal("101 - صندوق", Field<Control>(screen, "labOnvanMoin").Text);
+                Assert.Equal("مدیر سیستم 1405/01/15", Field<Control>(screen, "labSabtEslah").Text);
                 Assert.Equal("شرح سند:فروش نقدی", Field<Control>(screen, "LblSharhSanad").Text);
                 Assert.Equal(2, Field<NewAmin8DataGridView>(screen, "dataGridView1").GridCalc(Utilities.EnGridSummaryCall.ShowTotalRowsInFooter, ""));
 
@@ -71,5 +70,93 @@ namespace Elsanex.Tests
                 Assert.Equal(8M, rows[0].Cells["NumberContact"].Value);
             }
         }
-    }
+    
+        static long AddVoucher(LinqDataBaseDataContext db, int doreh, decimal number, int defineDatabase, string sharh, int sanadType = 0)
+        {
+            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId], [DefineDatabase], [SanadType]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
+                doreh, number, "1405/01/15", sharh, Program.User.ID, defineDatabase, sanadType);
+            return db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [DorehId] = {0} AND [san_no] = {1}", doreh, number).First();
+        }
+
+        static void AddVoucherRow(LinqDataBaseDataContext db, long codeRooz, int radif, decimal code, string onvan, decimal bedeh, decimal bestan, int group)
+        {
+            db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes], [ControlType]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})",
+                codeRooz, radif, code, onvan, bedeh, bestan, bedeh > 0 ? "bed" : "bes", group);
+        }
+
+        [Fact]
+        public void VoucherScreenOpensTheLatestVoucherOfThePeriodWithItsRowsAndTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                long first = AddVoucher(db, 1405, 4, 3, "افتتاحیه");
+                AddVoucherRow(db, first, 1, 101, "صندوق", 500, 0, 1);
+                long latest = AddVoucher(db, 1405, 5, 3, "فروش نقدی");
+                AddVoucherRow(db, latest, 1, 101, "صندوق", 1200, 0, 1);
+                AddVoucherRow(db, latest, 2, 401, "فروش", 0, 1000, 1);
+                AddVoucherRow(db, latest, 3, 402, "مالیات فروش", 0, 200, 1);
+                AddVoucher(db, 1404, 9, 3, "سال پیش");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<frmSanad>(main, "سند حسابداری");
+                Assert.Equal("5", Field<Control>(screen, "TxtSan_no").Text);
+                Assert.Equal("فروش نقدی", Field<Control>(screen, "txtSharhSanad").Text);
+                Assert.Equal("1405/01/15", Field<Control>(screen, "txtDate").Text);
+                // the rows grid lists the credit rows, the totals cover the whole voucher
+                var grid = Field<DataGridView>(screen, "DGViewBody");
+                Assert.Equal(new[] { 401M, 402M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["code"].Value));
+                Assert.Equal("1,200", Field<Control>(screen, "lblSumBedeh").Text);
+                Assert.Equal("1,200", Field<Control>(screen, "lblSumBestan").Text);
+                Assert.Equal("دارایی", Field<Control>(screen, "LabOnvanThrong").Text);
+                Assert.Equal(Program.User.ID + " : مدیر سیستم", Field<Control>(screen, "laUser").Text);
+
+                // a number the period doesn't hold is refused with a message, and the shown voucher stays
+                var box = Field<Control>(screen, "TxtSan_no");
+                box.Text = "9";
+                bool messageShown = false;
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            messageShown = true;
+                            f.Close();
+                        }
+                };
+                closer.Start();
+                typeof(frmSanad).GetMethod("TxtSan_no_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { box, new KeyEventArgs(Keys.Enter) });
+                closer.Stop();
+                Assert.True(messageShown);
+                Assert.Equal("5", box.Text);
+                Assert.Equal(2, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void VoucherNumbersAreCheckedInThePeriodAndTheUsersDatabase()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                AddVoucher(db, 1405, 3, 3, "جدید");
+                AddVoucher(db, 1405, 8, 4, "قدیم");
+                AddVoucher(db, 1404, 20, 3, "سال پیش");
+            }
+            // "5": every voucher of the period, "3": the new database's, "4": the old one's
+            Assert.True(DBRoozHeader.IsExistsSanNo("8", 1405, "5"));
+            Assert.False(DBRoozHeader.IsExistsSanNo("8", 1405, "3"));
+            Assert.True(DBRoozHeader.IsExistsSanNo("8", 1405, "4"));
+            Assert.False(DBRoozHeader.IsExistsSanNo("20", 1405, "5"));
+            Assert.Equal(8M, Convert.ToDecimal(DBRoozHeader.FindMaxSanNo(1405, "5")));
+            Assert.Equal(3M, Convert.ToDecimal(DBRoozHeader.FindMaxSanNo(1405, "3")));
+            Assert.Equal(DBNull.Value, DBRoozHeader.FindMaxSanNo(1403, "5"));
+        }
+}
 }
