@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Utilities;
-using clsPublicFunction;
 using DevComponents.DotNetBar;
 using clsDataBase;
 using DataBaseControlers;

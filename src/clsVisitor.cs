@@ -1,6 +1,5 @@
 using DataBaseControlers;
 using DataBaseControlers.Group;
-using DataBaseControlers.Kala;
 using DataBaseControlers.Moshtari;
 using DataBaseControlers.Setting;
 using DataBaseControlers.Visitor;

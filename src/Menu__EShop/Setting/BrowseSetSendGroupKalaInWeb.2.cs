@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DataBaseControlers.Class.F_Citys;
 using Utilities;
 using System.Web;
-using fgj;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Prs;
 using DataBaseControlers.Class.F_Prs.View;

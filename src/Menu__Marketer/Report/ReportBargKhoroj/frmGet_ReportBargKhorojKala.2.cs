@@ -7,7 +7,6 @@ using System.Text;
 using Utilities;
 using System.Linq;
 using clsDataBase;
-using mFacetsPersian;
 using DevComponents.DotNetBar;
 using System.Data;
 using DataBaseControlers;
