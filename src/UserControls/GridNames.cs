@@ -177,6 +177,47 @@ namespace Elsanex
         {
             FilterMode = mode;
         }
+
+        /// <summary>
+        /// Removes the grid's columns; the column settings that the screen gives a type next make their
+        /// columns in this grid, until SetColumns.
+        /// </summary>
+        public void CleanColumns()
+        {
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            Utilities.ClsColumnProperties.DefiningGrid = this;
+        }
+
+        /// <summary>Ends the columns' definition that CleanColumns began.</summary>
+        public void SetColumns()
+        {
+            if (Utilities.ClsColumnProperties.DefiningGrid == this)
+                Utilities.ClsColumnProperties.DefiningGrid = null;
+        }
+
+        /// <summary>
+        /// The grid's total for a summary call: the number of rows when no column is named, else the sum of
+        /// that column over the rows; it is kept in <see cref="SummaryValue"/>.
+        /// </summary>
+        public decimal GridCalc(Utilities.EnGridSummaryCall callAs, string columnName)
+        {
+            decimal total = 0;
+            foreach (DataGridViewRow row in Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                if (string.IsNullOrEmpty(columnName))
+                    total++;
+                else if (row.Cells[columnName].Value != null && row.Cells[columnName].Value != System.DBNull.Value)
+                    total += System.Convert.ToDecimal(row.Cells[columnName].Value);
+            }
+            SummaryValue = total;
+            return total;
+        }
+
+        /// <summary>The total that GridCalc computed last.</summary>
+        public decimal SummaryValue { get; private set; }
     }
 
     public partial class Fennotro8DataGridView : DataGridView

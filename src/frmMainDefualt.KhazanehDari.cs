@@ -1,0 +1,17 @@
+using DataBaseControlers;
+using Utilities;
+using Elsanex.Menu__khzaneDari.ChekDaryafti;
+
+namespace Elsanex
+{
+    public partial class frmMainDefualt
+    {
+        partial void AddKhazanehDariScreens()
+        {
+            AddScreen(mnuKhazanehDari, "ویرایش و تحویل چک دریافتی",
+                () => new frmTahvitChekDaryafti(EnSetrr.Edit, Program.User, EnAmaliatChek.EditChekResult, new TFViewAmaliatChekResult()));
+            AddScreen(mnuKhazanehDari, "لیست بانک و شعبه", () => new BrowseListBankAndShobe(true, EnSetrr.Browse, Program.User));
+            AddScreen(mnuKhazanehDari, "الگوهای چاپ چک", () => new Browse_Vosol_Check(Program.User, EnSetrr.Browse));
+        }
+    }
+}
