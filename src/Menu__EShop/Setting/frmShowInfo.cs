@@ -32,6 +32,7 @@ namespace Elsanex.Menu__EShop.Setting
         public UserControls.UCLabel labName;
         private UserControls.UCLabel LblDate;
         public UserControls.UCLabel LabDate;
+        private System.Windows.Forms.PictureBox pgrdUpdate = new System.Windows.Forms.PictureBox(), pgrdInsert = new System.Windows.Forms.PictureBox();
 
         bool CopyCode = false;//برای مشخص کردن آخرین ریت ترک قرار گرفته شده در قسمت کد
         bool CopyRecordID = false;
@@ -297,7 +298,7 @@ namespace Elsanex.Menu__EShop.Setting
             base.KeyDown += new KeyEventHandler((object s, KeyEventArgs e) =>
             {
 
-                if (CtrlDown == true)
+                if (e.Control)
                 {
                     if (e.KeyCode == Keys.K)//Ctrl + K
                     {
