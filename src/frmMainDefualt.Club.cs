@@ -1,0 +1,23 @@
+using DataBaseControlers;
+using Elsanex.MiriTro.Menu__ClienteleClub;
+using Utilities;
+
+namespace Elsanex
+{
+    // The customer club, CRM and SMS screens under the main window's club menu.
+    public partial class frmMainDefualt
+    {
+        partial void AddClubScreens()
+        {
+            var club = new clsClienteleClub();
+            AddScreen(mnuClub, "گروه های باشگاه مشتریان", () => { club.AddEditClienteleClubGroup(EnSetrr.Record, Program.User); return null; });
+            AddScreen(mnuClub, "ثبت تماس", () => new frmCRMTicket("ثبت تماس", FormState.Add, 0, Program.User, EnSetrr.Record, default(EnTypeCRMCall), 0, new LinqDataBaseDataContext()));
+            AddScreen(mnuClub, "تنظیمات ایمیل", () =>
+            {
+                using (var setting = new frmSettingEmail("تنظیمات ایمیل", Program.User, EnSetrr.Edit))
+                    setting.ShowDialog(this);
+                return null;
+            });
+        }
+    }
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Elsanex.MiriTro.Menu__ClienteleClub;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class ClubTests
+    {
+        /// <summary>Opens a screen through its item under the club menu, as a user does.</summary>
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == caption);
+            item.PerformClick();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>Runs the action on the first shown form of that type (a dialog, a message box) once the
+        /// message loop that shows it runs; the returned timer stops when disposed.</summary>
+        static Timer WhenShown(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static bool IsMessageBox(Form f)
+        {
+            return f.GetType().Name.Contains("MessageBox");
+        }
+
+        static void Click(Form form, string button)
+        {
+            ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+        }
+
+        [Fact]
+        public void CallTicketIsSavedWithThePersianDateAndAWrongDateIsRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var ticket = OpenFromMenu<frmCRMTicket>(main, "ثبت تماس");
+                Assert.Equal(PersianDate.TodayString, ticket.txtDate.Text);
+                ticket.txtDate.Text = "1405/02/10";
+                ticket.txtSendComment.Text = "تماس برای پیگیری";
+                Click(ticket, "btnRegister");
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.tblTickets.Single(t => t.Comment == "تماس برای پیگیری");
+                    Assert.Equal(new PersianDate(1405, 2, 10).ToDateTime(), row.SendDateTime);
+                    Assert.Equal(Program.User.ID, row.User_ID);
+                }
+                // A second save edits the same ticket instead of adding one.
+                ticket.txtSendComment.Text = "تماس دوم";
+                Click(ticket, "btnRegister");
+                ticket.txtDate.Text = "no date";
+                Assert.Throws<FormatException>(() => Click(ticket, "btnRegister"));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("تماس دوم", db.tblTickets.Single(t => t.Comment.StartsWith("تماس")).Comment);
+            }
+        }
+    
+        [Fact]
+        public void EmailSettingsAreSavedAndAWrongPortIsRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "تنظیمات ایمیل");
+                string shownServer = null;
+                using (WhenShown(f => f is frmSettingEmail, f =>
+                {
+                    var setting = (frmSettingEmail)f;
+                    shownServer = setting.txtSMPTServer.Text;
+                    setting.txtSMPTServer.Text = "127.0.0.1";
+                    setting.txtSMPTPort.Text = "2525";
+                    setting.txtSMPTUsername.Text = "club";
+                    setting.txtSMPTPassword.Text = "secret";
+                    Click(setting, "btnRegister");
+                }))
+                    item.PerformClick();
+                Assert.Equal("localhost", shownServer);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal("127.0.0.1", db.cnfs.Single(c => c.code == "SMTP").txt);
+                    Assert.Equal("2525", db.cnfs.Single(c => c.code == "SMTPPort").txt);
+                    Assert.Equal("club", db.cnfs.Single(c => c.code == "SMTPUsername").txt);
+                }
+                Assert.Equal("secret", GeneralData.SmptPass);
+
+                // A port that is no number is refused with a message, and nothing is saved.
+                bool refused = false;
+                using (WhenShown(f => f is frmSettingEmail, f =>
+                {
+                    var setting = (frmSettingEmail)f;
+                    setting.txtSMPTPort.Text = "port";
+                    using (WhenShown(IsMessageBox, m => { refused = true; m.Close(); }))
+                        Click(setting, "btnRegister");
+                    Click(setting, "btnCancel");
+                }))
+                    item.PerformClick();
+                Assert.True(refused);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("2525", db.cnfs.Single(c => c.code == "SMTPPort").txt);
+            }
+        }
+    
+        [Fact]
+        public void ClubGroupIsAddedWithTheNextCodeAndARepeatedCodeOrEmptyNameIsRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گروه های باشگاه مشتریان");
+                string proposed = null;
+                int messages = 0, selected = -1;
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    var group = (frmAddEditClienteleClubGroup)f;
+                    proposed = group.txtID.Text;
+                    group.txtName.Text = "مشتریان طلایی";
+                    var type = (ComboBox)group.Controls.Find("CmBoxTypeGroup", true).Single();
+                    selected = Convert.ToInt32(type.SelectedValue);
+                    type.SelectedValue = (int)EnTypeGroupClienteleClubGroup.Normal5;
+                    using (WhenShown(IsMessageBox, m => { messages++; m.Close(); }))
+                        Click(group, "btnShow");
+                }))
+                    item.PerformClick();
+                Assert.Equal("1", proposed);
+                Assert.Equal((int)EnTypeGroupClienteleClubGroup.GroupA, selected);
+                Assert.Equal(1, messages);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.clienteleclubgroups.Single();
+                    Assert.Equal(1, row.Code);
+                    Assert.Equal("مشتریان طلایی", row.GroupName);
+                    Assert.Equal((int)EnTypeGroupClienteleClubGroup.Normal5, row.TypeGroup);
+                }
+
+                // The next group is offered code 2; code 1 again, or no name, is refused and nothing is added.
+                bool stayedOpen = false;
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    var group = (frmAddEditClienteleClubGroup)f;
+                    proposed = group.txtID.Text;
+                    group.txtID.Text = "1";
+                    group.txtName.Text = "تکراری";
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(group, "btnShow");
+                    group.txtID.Text = "5";
+                    group.txtName.Text = "";
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(group, "btnShow");
+                    stayedOpen = group.Visible;
+                    group.Close();
+                }))
+                    item.PerformClick();
+                Assert.Equal("2", proposed);
+                Assert.True(stayedOpen);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(1, db.clienteleclubgroups.Count());
+            }
+        }
+    }
+}
