@@ -10,6 +10,7 @@ using Utilities;
 using UserControls;
 using System.Data.Linq.SqlClient;
 using System.Linq.Expressions;
+using LinqKit;
 
 namespace Elsanex
 {

@@ -159,9 +159,9 @@ namespace DataBaseControlers
     public partial class ViewLevelAfloatHesabTitle
     {
         public int Id { get; set; }
-        public string lstClsLevelAfloatHesab_Level1 { get; set; }
-        public string lstClsLevelAfloatHesab_Level2 { get; set; }
-        public string lstClsLevelAfloatHesab_Level3 { get; set; }
+        public List<ClsLevelAfloatHesab> lstClsLevelAfloatHesab_Level1 { get; set; } = new List<ClsLevelAfloatHesab>();
+        public List<ClsLevelAfloatHesab> lstClsLevelAfloatHesab_Level2 { get; set; } = new List<ClsLevelAfloatHesab>();
+        public List<ClsLevelAfloatHesab> lstClsLevelAfloatHesab_Level3 { get; set; } = new List<ClsLevelAfloatHesab>();
         public string Value { get; set; }
     }
 
