@@ -55,7 +55,7 @@ namespace Elsanex
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.Text = "amin8BubbleBar1";
-            this.amin8BubbleBar1.ButtonClick += new System.EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // bubbleBarTab1
             // 
@@ -294,6 +294,24 @@ namespace Elsanex
         }
 
         private void DoSearch()
+        {
+
+        }
+
+        private void DoSelectRow()
+        {
+            var row = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.DataBoundItem as clsViewVisitorStreet;
+            if (row != null)
+                row.CheckState = row.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
+            dataGridView1.Refresh();
+        }
+
+        private void DoPrintWithPreview()
+        {
+
+        }
+
+        private void DoPrintWithOutPreview()
         {
 
         }

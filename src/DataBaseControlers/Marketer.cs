@@ -5,4 +5,10 @@ namespace DataBaseControlers
     {
         public decimal CodeHesabIn { get; set; }
     }
+
+    /// <summary>The status of the area-to-shop assignments that the relation list shows.</summary>
+    public enum enumfilteragentstatus
+    {
+        FilterStatus = 1
+    }
 }

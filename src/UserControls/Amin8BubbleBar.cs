@@ -221,6 +221,17 @@ namespace Elsanex
                 if (button.Image == null && string.IsNullOrEmpty(button.Text))
                     button.Text = button.Tooltip;
         }
+
+        /// <summary>The buttons that move over, edit, delete or print the grid's rows are enabled when the
+        /// grid holds more than <paramref name="minimumRows"/> rows and the screen allows them.</summary>
+        public void SetItemsStatusOfNavigationBar(System.Windows.Forms.DataGridView grid, int minimumRows, bool enabled)
+        {
+            bool on = enabled && grid != null && grid.Rows.Count > minimumRows;
+            foreach (BubbleButton button in Buttons)
+                if (button.Name == BubbleButton.BtnHome || button.Name == BubbleButton.BtnEnd || button.Name == BubbleButton.BtnEdit
+                    || button.Name == BubbleButton.BtnDelete || button.Name == "btnPrint")
+                    button.Enabled = on;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

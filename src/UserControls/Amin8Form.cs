@@ -614,6 +614,15 @@ namespace Elsanex
                 }
             }
         }
+
+        /// <summary>The buttons the screen answers with when it is used to choose rows (OK and Cancel in fast select).</summary>
+        public MessageBoxButtons Button { get; set; } = MessageBoxButtons.OK;
+
+        /// <summary>The base's keys: the screen sees every key first, so its bound keys and Escape work in any control.</summary>
+        protected void DefineKey()
+        {
+            KeyPreview = true;
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

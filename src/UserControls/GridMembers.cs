@@ -415,6 +415,25 @@ namespace Elsanex
             using (var selector = new DataGridViewColumnSelector(Columns))
                 selector.ShowDialog(FindForm());
         }
+
+        /// <summary>A column showing the property of that name under the header, shown or hidden.</summary>
+        public DataGridViewTextBoxColumn AddColumns(string name, string headerText, bool visible)
+        {
+            return AddColumns(name, headerText, string.Empty, visible, false, 100);
+        }
+
+        /// <summary>A column showing the property of that name: header, display format, shown or hidden, editable
+        /// or read-only, width.</summary>
+        public DataGridViewTextBoxColumn AddColumns(string name, string headerText, string format, bool visible, bool editable, int width)
+        {
+            AutoGenerateColumns = false;
+            var column = CreateTextBoxColumn(name, width);
+            column.HeaderText = headerText;
+            column.DefaultCellStyle.Format = format;
+            column.Visible = visible;
+            column.ReadOnly = !editable;
+            return column;
+        }
     }
 
     public partial class Fennotro8DataGridView

@@ -25,6 +25,21 @@ namespace Elsanex.Tests
         static Control Named(Form screen, string name) => All(screen).Single(c => c.Name == name);
 
         [Fact]
+        public void AreaToShopAssignmentsOpenFromTheMarketersMenuWithTheirColumns()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "تخصیص منطقه به فروشگاه").PerformClick();
+                var list = main.MdiChildren.OfType<BrowseLevelAfloatRelation>().Last();
+                var grid = All(list).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "منطقه تعمیرگاه", "نام منطقه تعمیرگاه", "کد تعمیرگاه", "تعمیرگاه", "نام تعمیرگاه", "نام رسیور" },
+                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
+                Assert.Equal("IDStreet", grid.Columns[2].DataPropertyName);
+            }
+        }
+
+        [Fact]
         public void WebShopRecordInfoShowsTheSentRecordAndHighlightsTheFieldCopiedLast()
         {
             using (var info = new frmShowInfo(EnSetrr.Show, null, 125.50m, 1, "میز چوبی", "R-77", "14030105", "10:30", 3))

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Utilities;
+
+namespace Elsanex
+{
+    // The marketer (visitor) screens under the main window's marketers menu.
+    public partial class frmMainDefualt
+    {
+        partial void AddMarketerScreens()
+        {
+            AddScreen(mnuMarketer, "تخصیص منطقه به فروشگاه", () => new BrowseLevelAfloatRelation(EnSetrr.Browse, Program.User, new List<long>(), new List<long>()));
+        }
+    }
+}
