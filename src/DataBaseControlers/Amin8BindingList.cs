@@ -318,6 +318,19 @@ namespace DataBaseControlers
                 body = u.Operand;
             return (body as MemberExpression)?.Member.Name;
         }
+
+        /// <summary>The grid hears nothing of the changes until <see cref="ResumeEvents"/>.</summary>
+        public void SuspendEvents()
+        {
+            RaiseListChangedEvents = false;
+        }
+
+        /// <summary>The grid hears of changes again and shows the rows as they now are.</summary>
+        public void ResumeEvents()
+        {
+            RaiseListChangedEvents = true;
+            ResetBindings();
+        }
     }
 
     /// <summary>The same list under the name the Fennotro8 screens use.</summary>

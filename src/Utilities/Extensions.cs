@@ -193,6 +193,8 @@ namespace Utilities
             string d = (date ?? "").Trim();
             return d.Length == 8 && d.All(char.IsDigit) ? d.Substring(0, 4) + "/" + d.Substring(4, 2) + "/" + d.Substring(6, 2) : d;
         }
+
+        public static string RoundToString(this long? value) => ClsNumber.ToMoney(value ?? 0);
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>
