@@ -830,7 +830,7 @@ namespace Elsanex
                     item.Cells[amin8DataGridView1.ColumnCount - 1].Value = des.Where(x => x.IDLevel == ((View_LevelAfloat)item.DataBoundItem).IDLevel).SingleOrDefault() != null ? true : false;
                 }
                 if (des != null && des.Count() > 0)
-                    amin8DataGridView1.SetRowFocus((View_LevelAfloat)amin8DataGridView1.Rows[amin8DataGridView1.Rows.GetFirstRow(DataGridViewElementStates.None)].DataBoundItem, "IDLevel");
+                    amin8DataGridView1.SetRowFocus((View_LevelAfloat)amin8DataGridView1.Rows[amin8DataGridView1.Rows.GetFirstRow(DataGridViewElementStates.Visible)].DataBoundItem, "IDLevel");
             }
         }
 
@@ -861,7 +861,7 @@ namespace Elsanex
                     item.Cells[amin8DataGridView1.ColumnCount - 1].Value = des.Where(x => x.IDLevel == ((View_LevelAfloat)item.DataBoundItem).IDLevel).SingleOrDefault() != null ? true : false;
                 }
                 if (des != null && des.Count() > 0)
-                    amin8DataGridView1.SetRowFocus((View_LevelAfloat)amin8DataGridView1.Rows[amin8DataGridView1.Rows.GetFirstRow(DataGridViewElementStates.None)].DataBoundItem, "IDLevel");
+                    amin8DataGridView1.SetRowFocus((View_LevelAfloat)amin8DataGridView1.Rows[amin8DataGridView1.Rows.GetFirstRow(DataGridViewElementStates.Visible)].DataBoundItem, "IDLevel");
             }
         }
 

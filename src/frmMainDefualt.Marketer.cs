@@ -8,6 +8,8 @@ namespace Elsanex
     {
         partial void AddMarketerScreens()
         {
+            AddScreen(mnuMarketer, "ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.New));
+            AddScreen(mnuMarketer, "ویرایش ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.Edit));
             AddScreen(mnuMarketer, "تخصیص منطقه به فروشگاه", () => new BrowseLevelAfloatRelation(EnSetrr.Browse, Program.User, new List<long>(), new List<long>()));
         }
     }

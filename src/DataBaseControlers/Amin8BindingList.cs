@@ -29,9 +29,12 @@ namespace DataBaseControlers
 
         public Amin8BindingList(IContainer container) { }
 
+        /// <summary>The rows of T that the database holds, when T is one of its tables or views.</summary>
         public Amin8BindingList(LinqDataBaseDataContext db)
         {
             Database = db;
+            if (db != null && typeof(T).GetCustomAttributes(typeof(System.Data.Linq.Mapping.TableAttribute), true).Length > 0)
+                AddRange(db.GetTable(typeof(T)).Cast<T>());
         }
 
         /// <summary>The rows, whether the screen has read them already, and the object that owns the list.</summary>

@@ -542,9 +542,6 @@ namespace DataBaseControlers
 
     public partial class clsSelection
     {
-        public static string SelectAll { get; set; }
-        public static int SelectRow { get; set; }
-        public static string UnSelectAll { get; set; }
     }
 
     public partial class clsSendEMmail
@@ -585,7 +582,6 @@ namespace DataBaseControlers
 
     public partial class clsValidationControles
     {
-        public static string ValidationControles { get; set; }
     }
 
     public partial class clsWhereFields

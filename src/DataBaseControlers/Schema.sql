@@ -629,3 +629,8 @@ CREATE TABLE [dbo].[PermissionsColumn] (
     [Permission] NVARCHAR(20) NULL,
     [Value] BIT NOT NULL DEFAULT 0)
 GO
+-- marketers and web shop
+CREATE VIEW [dbo].[View_LevelAfloat] AS
+SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]
+FROM [dbo].[ViewLevelAfloat]
+GO

@@ -310,8 +310,6 @@ namespace DataBaseControlers
 
     public partial class View_LevelAfloat
     {
-        public int IDLevel { get; set; }
-        public long LevelCode { get; set; }
     }
 
     public partial class clsViewAccountDetail

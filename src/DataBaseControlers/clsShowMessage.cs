@@ -64,6 +64,15 @@ namespace DataBaseControlers
             return Show(title, "");
         }
 
+        /// <summary>A question asks Yes or No; the other kinds show OK with their icon.</summary>
+        public DialogResult Show(string title, string message, MessagesStatus status)
+        {
+            if (status == MessagesStatus.Question)
+                return MessageBox.Show(owner, message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            return MessageBox.Show(owner, message, title, MessageBoxButtons.OK,
+                status == MessagesStatus.Error ? MessageBoxIcon.Error : status == MessagesStatus.Warning ? MessageBoxIcon.Warning : MessageBoxIcon.Information);
+        }
+
         public void AddMessage(string title, string message, EnMessage type, EnDeliveryMessage delivery = EnDeliveryMessage.OneTime)
         {
             ListMessage.Add(new viewMessage { Title = title, Message = message, Type = type.ToString(), TM = DateTime.Now });
@@ -147,4 +156,7 @@ namespace DataBaseControlers
             ShowError("اطلاعات ویرایش نشد");
         }
     }
+
+    /// <summary>The kind of a message that clsShowMessage shows.</summary>
+    public enum MessagesStatus { Information, Warning, Error, Question }
 }

@@ -647,6 +647,33 @@ namespace Elsanex
         {
             KeyPreview = true;
         }
+
+        /// <summary>What the screen was opened for, under the name of its field.</summary>
+        protected EnSetrr _ESetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>What the user may do on the screen.</summary>
+        protected Authorize authorize { get; } = new Authorize();
+
+        /// <summary>True while the screen prints.</summary>
+        protected bool djPrinting;
+
+        /// <summary>The base's part of a screen's evaluation: a screen opened only to show a record takes no input.</summary>
+        protected void EvaluateForm()
+        {
+            foreach (Control c in Controls)
+                if (c is TextBoxBase box)
+                    box.ReadOnly = pESetrr == EnSetrr.Show;
+        }
+
+        /// <summary>The user's rights on a screen.</summary>
+        public class Authorize
+        {
+            public bool View { get; set; } = true;
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -417,22 +417,66 @@ namespace Elsanex
         }
 
         /// <summary>A column showing the property of that name under the header, shown or hidden.</summary>
-        public DataGridViewTextBoxColumn AddColumns(string name, string headerText, bool visible)
+        public DataGridViewColumn AddColumns(string name, string headerText, bool visible)
         {
-            return AddColumns(name, headerText, string.Empty, visible, false, 100);
+            DataGridViewColumn column = AddColumns(name, headerText, string.Empty, true, false, 100);
+            column.Visible = visible;
+            return column;
         }
 
-        /// <summary>A column showing the property of that name: header, display format, shown or hidden, editable
-        /// or read-only, width.</summary>
-        public DataGridViewTextBoxColumn AddColumns(string name, string headerText, string format, bool visible, bool editable, int width)
+        /// <summary>A column showing the property of that name: header, display format, read-only or editable, frozen
+        /// at the side or not, width. The CheckState column is the rows' tick box.</summary>
+        public DataGridViewColumn AddColumns(string name, string headerText, string format, bool readOnly, bool frozen, int width)
         {
             AutoGenerateColumns = false;
-            var column = CreateTextBoxColumn(name, width);
+            DataGridViewColumn column;
+            if (name == "CheckState")
+            {
+                column = new DataGridViewCheckBoxColumn { Name = name, Width = width };
+                Columns.Add(column);
+                CellContentClick -= TickClicked;
+                CellContentClick += TickClicked;
+            }
+            else
+                column = CreateTextBoxColumn(name, width);
             column.HeaderText = headerText;
             column.DefaultCellStyle.Format = format;
-            column.Visible = visible;
-            column.ReadOnly = !editable;
+            column.ReadOnly = readOnly;
+            column.Frozen = frozen;
             return column;
+        }
+
+        /// <summary>A click on a row's tick box ticks its item (CheckState) or clears it; what the screen writes into the
+        /// tick boxes only shows.</summary>
+        private void TickClicked(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || Columns[e.ColumnIndex].Name != "CheckState")
+                return;
+            object item = Rows[e.RowIndex].DataBoundItem;
+            var property = item?.GetType().GetProperty("CheckState");
+            if (property == null)
+                return;
+            bool tick = (CheckState)property.GetValue(item, null) != CheckState.Checked;
+            property.SetValue(item, tick ? CheckState.Checked : CheckState.Unchecked, null);
+            EndEdit();
+            Rows[e.RowIndex].Cells[e.ColumnIndex].Value = tick;
+        }
+
+        /// <summary>Makes current the row whose property of that name holds the item's value.</summary>
+        public void SetRowFocus<T>(T item, string propertyName)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            if (item == null || property == null)
+                return;
+            object value = property.GetValue(item, null);
+            foreach (DataGridViewRow row in Rows)
+                if (row.DataBoundItem is T bound && Equals(property.GetValue(bound, null), value))
+                {
+                    int column = FirstShownColumn();
+                    if (column >= 0)
+                        CurrentCell = row.Cells[column];
+                    return;
+                }
         }
     }
 

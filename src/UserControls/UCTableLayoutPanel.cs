@@ -56,5 +56,22 @@ namespace UserControls
         public bool ShowBorder { get; set; }
     
         public int CurrentRow { get; set; }
+
+        /// <summary>What the panel's inputs are for: adding a record or editing one.</summary>
+        public Utilities.TableMode Tableenum { get; set; }
+
+        /// <summary>The input that has the focus; setting it gives that input the focus.</summary>
+        public Control ActiveControl
+        {
+            get { return activeControl; }
+            set { activeControl = value; value?.Focus(); }
+        }
+        private Control activeControl;
     }
+}
+
+namespace Utilities
+{
+    /// <summary>What a panel's inputs are for: adding a record or editing one.</summary>
+    public enum TableMode { Add, Edit }
 }

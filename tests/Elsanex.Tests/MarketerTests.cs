@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DataBaseControlers;
 using Elsanex.Menu__EShop.Setting;
 using Utilities;
 using Xunit;
@@ -10,7 +12,102 @@ namespace Elsanex.Tests
     [Collection("Database")]
     public class MarketerTests
     {
-        public MarketerTests(DatabaseFixture database) { }
+        public MarketerTests(DatabaseFixture database)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (db.ViewLevelAfloats.Any(v => v.IDLevelAfloat == 700))
+                    return;
+                // A visitor (code 70) and three areas (codes 71..73) as floating levels.
+                foreach (var row in new[] { new { Id = 700, Code = 70, Name = "ویزیتور شمال" }, new { Id = 701, Code = 71, Name = "خیابان آزادی" },
+                    new { Id = 702, Code = 72, Name = "خیابان انقلاب" }, new { Id = 703, Code = 73, Name = "خیابان بهار" } })
+                    db.ExecuteCommand("INSERT INTO ViewLevelAfloat (code, name, IDLevelAfloat) VALUES ({0}, {1}, {2})", row.Code, row.Name, row.Id);
+            }
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == caption).PerformClick();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>Types the text into the box and leaves it, as the user does.</summary>
+        static void TypeAndLeave(Form screen, string box, string text)
+        {
+            var input = (TextBox)Named(screen, box);
+            input.Text = text;
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(input, new object[] { System.EventArgs.Empty });
+        }
+
+        static List<View_LevelAfloat> Areas(Form screen) =>
+            All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (View_LevelAfloat)r.DataBoundItem).ToList();
+
+        /// <summary>Runs the action on the first shown message box once the message loop shows it.</summary>
+        static Timer WhenMessageShown(Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>The areas whose tick box shows ticked.</summary>
+        static long[] ShownTicked(Form screen) =>
+            All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                .Where(r => true.Equals(r.Cells["CheckState"].Value)).Select(r => ((View_LevelAfloat)r.DataBoundItem).LevelCode).OrderBy(c => c).ToArray();
+
+        /// <summary>Clicks the tick box of the area with that code.</summary>
+        static void Tick(Form screen, long code)
+        {
+            var grid = All(screen).OfType<DataGridView>().Single();
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((View_LevelAfloat)r.DataBoundItem).LevelCode == code);
+            typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["CheckState"].Index, row.Index) });
+        }
+
+        [Fact]
+        public void VisitorIsLinkedToTheTickedAreasAndTheLinksOfTheTickedAreasAreRemoved()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var add = OpenFromMenu<FrmLevelAfloatRelation>(main, "ارتباط بازاریاب و منطقه");
+                TypeAndLeave(add, "txtVisitorAdd", "70");
+                Assert.Equal("ویزیتور شمال", Named(add, "LabNameVisitorAdd").Text);
+                Tick(add, 71);
+                Tick(add, 72);
+                ((Button)Named(add, "BtnSave")).PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 701, 702 }, db.levelafloatrelations.Where(r => r.IDLevelAFloat == 700).Select(r => r.IDLevel).OrderBy(i => i).ToArray());
+
+                var edit = OpenFromMenu<FrmLevelAfloatRelation>(main, "ویرایش ارتباط بازاریاب و منطقه");
+                TypeAndLeave(edit, "txtVisitorEdit", "70");
+                Assert.Equal(new long[] { 71, 72 }, ShownTicked(edit));
+                Tick(edit, 71);
+                ((Button)Named(edit, "BtnSave")).PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 702 }, db.levelafloatrelations.Where(r => r.IDLevelAFloat == 700).Select(r => r.IDLevel).ToArray());
+
+                // Linking the visitor again to an area it already serves is refused, and nothing is added.
+                var again = OpenFromMenu<FrmLevelAfloatRelation>(main, "ارتباط بازاریاب و منطقه");
+                TypeAndLeave(again, "txtVisitorAdd", "70");
+                Tick(again, 72);
+                Tick(again, 73);
+                bool refused = false;
+                using (WhenMessageShown(m => { refused = true; m.Close(); }))
+                    ((Button)Named(again, "BtnSave")).PerformClick();
+                Assert.True(refused);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 702 }, db.levelafloatrelations.Where(r => r.IDLevelAFloat == 700).Select(r => r.IDLevel).ToArray());
+            }
+        }
 
         static IEnumerable<Control> All(Control parent)
         {
