@@ -38,6 +38,23 @@ namespace DataBaseControlers
         public System.Windows.Forms.CheckState CheckState { get; set; }
     }
 
+    /// <summary>A visitor's link to an area it serves, with both names (view dbo.ViewVisitorStreet); CheckState is the
+    /// tick of the screen that lists them.</summary>
+    [Table(Name = "dbo.ViewVisitorStreet")]
+    public partial class clsViewVisitorStreet
+    {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public string CodeTitleVisitor { get; set; }
+        [Column] public string CodeConcatVisitor { get; set; }
+        [Column] public string NameVisitor { get; set; }
+        [Column] public long IDStreet { get; set; }
+        [Column] public string CodeConcatStreet { get; set; }
+        [Column] public string NameStreet { get; set; }
+        public System.Windows.Forms.CheckState CheckState { get; set; }
+        public int Status { get; set; }
+        public string AuthorizeName { get; set; }
+    }
+
     public partial class clsValidationControles
     {
         /// <summary>The rows of T that a text box's text names.</summary>

@@ -634,3 +634,10 @@ CREATE VIEW [dbo].[View_LevelAfloat] AS
 SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]
 FROM [dbo].[ViewLevelAfloat]
 GO
+CREATE VIEW [dbo].[ViewVisitorStreet] AS
+SELECT r.[ID], v.[CodeTitle] AS [CodeTitleVisitor], v.[codeConcat] AS [CodeConcatVisitor], v.[name] AS [NameVisitor],
+    CAST(r.[IDLevel] AS BIGINT) AS [IDStreet], s.[codeConcat] AS [CodeConcatStreet], s.[name] AS [NameStreet]
+FROM [dbo].[levelafloatrelation] r
+    LEFT JOIN [dbo].[ViewLevelAfloat] v ON v.[IDLevelAfloat] = r.[IDLevelAFloat]
+    LEFT JOIN [dbo].[ViewLevelAfloat] s ON s.[IDLevelAfloat] = r.[IDLevel]
+GO

@@ -918,15 +918,6 @@ namespace DataBaseControlers
 
     public partial class clsViewVisitorStreet
     {
-        public string CodeTitleVisitor { get; set; }
-        public System.Windows.Forms.CheckState CheckState { get; set; }
-        public int Status { get; set; }
-        public string CodeConcatVisitor { get; set; }
-        public string NameVisitor { get; set; }
-        public long IDStreet { get; set; }
-        public string CodeConcatStreet { get; set; }
-        public string NameStreet { get; set; }
-        public string AuthorizeName { get; set; }
     }
 
     public partial class clsViewVorodKhorojNotAnbar

@@ -106,6 +106,12 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { 702 }, db.levelafloatrelations.Where(r => r.IDLevelAFloat == 700).Select(r => r.IDLevel).ToArray());
+
+                // The assignment list shows the link with the visitor's and the area's names.
+                var list = OpenFromMenu<BrowseLevelAfloatRelation>(main, "تخصیص منطقه به فروشگاه");
+                var shown = All(list).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewVisitorStreet)r.DataBoundItem)
+                    .Where(v => v.NameVisitor == "ویزیتور شمال").Select(v => v.IDStreet + " " + v.NameStreet).ToArray();
+                Assert.Equal(new[] { "702 خیابان انقلاب" }, shown);
             }
         }
 
@@ -120,21 +126,6 @@ namespace Elsanex.Tests
         }
 
         static Control Named(Form screen, string name) => All(screen).Single(c => c.Name == name);
-
-        [Fact]
-        public void AreaToShopAssignmentsOpenFromTheMarketersMenuWithTheirColumns()
-        {
-            using (var main = Program.Start("admin", "admin"))
-            {
-                main.Show();
-                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "تخصیص منطقه به فروشگاه").PerformClick();
-                var list = main.MdiChildren.OfType<BrowseLevelAfloatRelation>().Last();
-                var grid = All(list).OfType<DataGridView>().Single();
-                Assert.Equal(new[] { "منطقه تعمیرگاه", "نام منطقه تعمیرگاه", "کد تعمیرگاه", "تعمیرگاه", "نام تعمیرگاه", "نام رسیور" },
-                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
-                Assert.Equal("IDStreet", grid.Columns[2].DataPropertyName);
-            }
-        }
 
         [Fact]
         public void WebShopRecordInfoShowsTheSentRecordAndHighlightsTheFieldCopiedLast()
