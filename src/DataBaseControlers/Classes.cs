@@ -562,9 +562,6 @@ namespace DataBaseControlers
 
     public partial class clsSelection
     {
-        public static string SelectAll { get; set; }
-        public static int SelectRow { get; set; }
-        public static string UnSelectAll { get; set; }
     }
 
     public partial class clsSendEMmail
@@ -605,7 +602,6 @@ namespace DataBaseControlers
 
     public partial class clsValidationControles
     {
-        public static string ValidationControles { get; set; }
     }
 
     public partial class clsWhereFields

@@ -159,9 +159,9 @@ namespace DataBaseControlers
     public partial class ViewLevelAfloatHesabTitle
     {
         public int Id { get; set; }
-        public string lstClsLevelAfloatHesab_Level1 { get; set; }
-        public string lstClsLevelAfloatHesab_Level2 { get; set; }
-        public string lstClsLevelAfloatHesab_Level3 { get; set; }
+        public List<ClsLevelAfloatHesab> lstClsLevelAfloatHesab_Level1 { get; set; } = new List<ClsLevelAfloatHesab>();
+        public List<ClsLevelAfloatHesab> lstClsLevelAfloatHesab_Level2 { get; set; } = new List<ClsLevelAfloatHesab>();
+        public List<ClsLevelAfloatHesab> lstClsLevelAfloatHesab_Level3 { get; set; } = new List<ClsLevelAfloatHesab>();
         public string Value { get; set; }
     }
 
@@ -310,8 +310,6 @@ namespace DataBaseControlers
 
     public partial class View_LevelAfloat
     {
-        public int IDLevel { get; set; }
-        public long LevelCode { get; set; }
     }
 
     public partial class clsViewAccountDetail
@@ -920,7 +918,6 @@ namespace DataBaseControlers
 
     public partial class clsViewVisitorStreet
     {
-        public string CodeTitleVisitor { get; set; }
     }
 
     public partial class clsViewVorodKhorojNotAnbar
