@@ -43,8 +43,8 @@ namespace Elsanex
             _DefaultBackColor = a_DefaultCellStyle.BackColor;
             if (_SelectedForColored.IsEmpty)
                 _SelectedForColored = Color.Black;
-            if (RowSelected == null)
-                RowSelected = new ArrayList();
+            if (listRowSelected == null)
+                listRowSelected = new ArrayList();
         }
 
         /// <summary>
@@ -60,6 +60,7 @@ namespace Elsanex
             if (SetDefault)
                 SetDefaultStyles();
             EnableHeadersVisualStyles = false;
+            a_DefaultCellStyle.Font = r_DefaultCellStyle.Font = RTDefaultCellStyle.Font = Font;
             DefaultCellStyle = a_DefaultCellStyle;
             ColumnHeadersDefaultCellStyle = r_DefaultCellStyle;
             RowHeadersDefaultCellStyle = RTDefaultCellStyle;
@@ -128,13 +129,13 @@ namespace Elsanex
 
         private void SetRowSelected(DataGridViewRow row, bool selected)
         {
-            if (RowSelected == null)
-                RowSelected = new ArrayList();
+            if (listRowSelected == null)
+                listRowSelected = new ArrayList();
             string key = RowKey(row);
-            if (selected && !RowSelected.Contains(key))
-                RowSelected.Add(key);
+            if (selected && !listRowSelected.Contains(key))
+                listRowSelected.Add(key);
             else if (!selected)
-                RowSelected.Remove(key);
+                listRowSelected.Remove(key);
             row.DefaultCellStyle.BackColor = selected ? SelectSeceltionBackColor : BackColor;
             row.DefaultCellStyle.ForeColor = selected ? SelectedForColored : ForeColor;
             row.Selected = selected;
@@ -148,7 +149,7 @@ namespace Elsanex
         /// <summary>Whether the row is among the rows selected by key.</summary>
         public bool IsSelectedRow(int RowIndex)
         {
-            return RowSelected != null && RowIndex >= 0 && RowIndex < Rows.Count && RowSelected.Contains(RowKey(Rows[RowIndex]));
+            return listRowSelected != null && RowIndex >= 0 && RowIndex < Rows.Count && listRowSelected.Contains(RowKey(Rows[RowIndex]));
         }
 
         /// <summary>Selects every row.</summary>
@@ -222,6 +223,9 @@ namespace Elsanex
             private readonly NewFennotro8DataGridView grid;
 
             internal ColumnPropertiesCollection(NewFennotro8DataGridView grid) { this.grid = grid; }
+
+            /// <summary>The same settings, under the name some screens add them to.</summary>
+            public ColumnPropertiesCollection Columns => this;
 
             protected override void InsertItem(int index, ClsColumnProperties item)
             {
@@ -380,6 +384,16 @@ namespace Elsanex
             foreach (string name in names)
                 if (!Columns.Contains(name))
                     CreateTextBoxColumn(name, 100);
+        }
+
+        /// <summary>Shows a column for each of the properties, captioned from the program's string resources.</summary>
+        public void SetHeaderText(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                DataGridViewColumn column = Columns.Contains(name) ? Columns[name] : CreateTextBoxColumn(name, 100);
+                column.HeaderText = ClsMain.GetResourceStr(name);
+            }
         }
 
         /// <summary>The columns the user may sort the rows on.</summary>
