@@ -655,3 +655,14 @@ FROM [dbo].[levelafloatrelation] r
     LEFT JOIN [dbo].[ViewLevelAfloat] v ON v.[IDLevelAfloat] = r.[IDLevelAFloat]
     LEFT JOIN [dbo].[ViewLevelAfloat] s ON s.[IDLevelAfloat] = r.[IDLevel]
 GO
+-- stock
+CREATE TABLE [dbo].[Mojoudi] (
+    [Id_Mojoudi] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Id_Gorouh] INT NOT NULL DEFAULT 0,
+    [Anbar_Code] INT NOT NULL,
+    [Code_Kala] INT NOT NULL,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Input] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Output] DECIMAL(18,3) NOT NULL DEFAULT 0
+)
+GO
