@@ -137,5 +137,35 @@ namespace Elsanex.Tests
                 Assert.Equal("1111111111", dialog.barcode);
             }
         }
+
+        [Fact]
+        public void StockOnHandSumsEachWarehousesInAndOutMovementsUpToTheDate()
+        {
+            int central = 11, shop = 12;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Anbar_Code = central, Code_Kala = 601, Tarikh = "1405/01/10", Input = 10 },
+                    new Mojoudi { Anbar_Code = central, Code_Kala = 601, Tarikh = "1405/02/01", Output = 4 },
+                    new Mojoudi { Anbar_Code = central, Code_Kala = 601, Tarikh = "1405/03/01", Output = 5 },
+                    new Mojoudi { Anbar_Code = shop, Code_Kala = 601, Tarikh = "1405/01/15", Output = 2 },
+                    new Mojoudi { Anbar_Code = shop, Code_Kala = 602, Tarikh = "1405/01/15", Input = 7 }
+                });
+                db.SubmitChanges();
+            }
+            var date = PersianDate.ToMiladi("1405/02/15").Value;
+
+            var stock = clsMojodi.GetMojoudiKalaDarAnbarha(601, false, 0, null, date);
+            Assert.Equal(new[] { central, shop }, stock.Select(r => r.Anbar_Code));
+            Assert.Equal(new[] { 6m, -2m }, stock.Select(r => r.Tedad));
+            Assert.Equal(new[] { 10m, 0m }, stock.Select(r => r.Input));
+
+            Assert.Equal(1m, clsMojodi.GetMojoudiKalaDarAnbarha(601, false, central, null, PersianDate.ToMiladi("1405/03/01").Value).Single().Tedad);
+            Assert.Empty(clsMojodi.GetMojoudiKalaDarAnbarha(601, false, shop, null, PersianDate.ToMiladi("1405/01/14").Value));
+
+            var negative = new clsMojodi { CodeKala = 601, TaTarikh = "1405/02/15", Condition = 1 };
+            Assert.Equal(shop, negative.GetMojodi().Single().Anbar_Code);
+        }
     }
 }
