@@ -562,6 +562,11 @@ namespace Elsanex
 
             base.OnEnter(e);
 
+            // Entered with no current cell, the grid makes its first shown cell current (as DataGridView does on
+            // Windows, and Mono's does not).
+            if (this.CurrentCell == null && this.Rows.Count > 0 && this.FirstShownColumn() >= 0)
+                this.CurrentCell = this.Rows[0].Cells[this.FirstShownColumn()];
+
             this.Focus();
 
             this.Select();
@@ -587,10 +592,21 @@ namespace Elsanex
             base.OnLeave(e);
 
             // Leaving clears the current cell and selection, so highlighted rows do not survive
-            // loss of focus.
-            this.CurrentCell = null;
+            // loss of focus. Mono also raises Leave when the main window activates the screen again, while the
+            // screen keeps the grid as its active control: the grid has not been left then.
+            if (this.FindForm() == null || this.FindForm().ActiveControl != this)
+                this.CurrentCell = null;
 
             this.ClearSelection();
+        }
+
+        /// <summary>
+        /// Mono's edit focuses its editing box even while the grid has no focus (as when the rows bind before the
+        /// screen shows); the grid's Enter and Leave would then take the current cell away in the middle of the edit.
+        /// </summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            return this.ContainsFocus && base.BeginEdit(selectAll);
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

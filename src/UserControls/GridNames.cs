@@ -99,7 +99,8 @@ namespace Elsanex
 
         private int FirstShownColumn()
         {
-            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            // Mono keeps no Visible flag in a column's state, so GetFirstColumn(Visible) finds none there.
+            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
             return first == null ? -1 : first.Index;
         }
 
