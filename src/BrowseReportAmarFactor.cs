@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using clsPublicFunction;
+using static Elsanex.clsPublicFunction;
 using DataBaseControlers;
 using Utilities;
 

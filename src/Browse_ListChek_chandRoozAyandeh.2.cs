@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
 using System.Data.Linq;
-using clsPublicFunction;
+using static Elsanex.clsPublicFunction;
 namespace Elsanex
 {
     public partial class Browse_ListChek_chandRoozAyandeh : Amin8Form

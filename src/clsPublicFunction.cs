@@ -1388,5 +1388,148 @@ namespace Elsanex
 	}
         #endregion
         }
+        /// <summary>A key handler's action: what a screen does on Enter, Escape, Down or Up.</summary>
+        public delegate void KeyDelegate();
+
+        /// <summary>
+        /// The keys of a screen. Ent and CancelKeyInfo name the register and cancel keys; hook lists
+        /// further key combinations (SendKeys notation, "^{F6}"); the long constructor routes Enter,
+        /// Escape, Down and Up pressed on the form to the screen's actions.
+        /// </summary>
+        public class clsKeys : FormKeys, IDisposable
+        {
+            private Form form;
+            private Button[] buttons;
+            private TextBox[] textBoxes;
+            private KeyDelegate doEnter, doExit, doDown, doUp;
+            private bool enterHandled, exitHandled, downHandled, upHandled;
+
+            public clsKeys() { }
+
+            /// <summary>Enter in one of the text boxes presses the first of the buttons that can be pressed.</summary>
+            public clsKeys(Button[] pButtons, TextBox[] pTextBoxes, Form pForm)
+            {
+                buttons = pButtons;
+                textBoxes = pTextBoxes;
+                Attach(pForm);
+            }
+
+            /// <summary>
+            /// Each of the four keys (Enter, Escape, Down, Up) is routed to its action when its flag is
+            /// set; the flag after each action says the key is used up by it. The form's own key handler
+            /// still runs first.
+            /// </summary>
+            public clsKeys(bool useEnter, bool useExit, bool useDown, bool useUp, Form pForm, KeyEventHandler formKeyDown,
+                KeyDelegate pDoEnter, bool pEnterHandled, KeyDelegate pDoExit, bool pExitHandled,
+                KeyDelegate pDoDown, bool pDownHandled, KeyDelegate pDoUp, bool pUpHandled,
+                bool useOtherKeys, KeyDelegate pDoOther, bool pOtherHandled, bool keyPreview)
+            {
+                if (useEnter) { doEnter = pDoEnter; enterHandled = pEnterHandled; }
+                if (useExit) { doExit = pDoExit; exitHandled = pExitHandled; }
+                if (useDown) { doDown = pDoDown; downHandled = pDownHandled; }
+                if (useUp) { doUp = pDoUp; upHandled = pUpHandled; }
+                Attach(pForm);
+            }
+
+            private void Attach(Form pForm)
+            {
+                form = pForm;
+                if (form == null) return;
+                form.KeyPreview = true;
+                form.KeyDown += Form_KeyDown;
+            }
+
+            private void Form_KeyDown(object sender, KeyEventArgs e)
+            {
+                if (e.Handled) return;
+                if (textBoxes != null && e.KeyCode == Keys.Enter && Array.IndexOf(textBoxes, form.ActiveControl) >= 0)
+                {
+                    Button b = Array.Find(buttons ?? new Button[0], x => x != null && x.Enabled && x.Visible);
+                    if (b != null) { b.PerformClick(); e.Handled = e.SuppressKeyPress = true; }
+                    return;
+                }
+                KeyDelegate action = null;
+                bool handled = false;
+                switch (e.KeyCode)
+                {
+                    case Keys.Enter: action = doEnter; handled = enterHandled; break;
+                    case Keys.Escape: action = doExit; handled = exitHandled; break;
+                    case Keys.Down: action = doDown; handled = downHandled; break;
+                    case Keys.Up: action = doUp; handled = upHandled; break;
+                }
+                if (action == null) return;
+                action();
+                if (handled) e.Handled = e.SuppressKeyPress = true;
+            }
+
+            /// <summary>Lists a key combination written as SendKeys writes it ("^{F6}": Ctrl+F6).</summary>
+            public void hook(string command)
+            {
+                Keys key = Keys.None;
+                string rest = command;
+                for (; rest.Length > 0 && "^+%".IndexOf(rest[0]) >= 0; rest = rest.Substring(1))
+                    key |= rest[0] == '^' ? Keys.Control : rest[0] == '+' ? Keys.Shift : Keys.Alt;
+                key |= (Keys)Enum.Parse(typeof(Keys), rest.Trim('{', '}'), true);
+                if (GetKey(key) == null) NewKeyInfoCollection.Add(new NewKeyInfo(key, command));
+            }
+
+            /// <summary>Drops the listed key combinations (and the form's routing too when the flag is set).</summary>
+            public void unHook(bool withForm)
+            {
+                NewKeyInfoCollection.Clear();
+                if (withForm) Dispose();
+            }
+
+            public void Dispose()
+            {
+                if (form != null) form.KeyDown -= Form_KeyDown;
+                form = null;
+            }
+        }
+
+        /// <summary>A key that presses a button of the button's form while the button can be pressed.</summary>
+        public class KeyValue
+        {
+            private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Button, System.Collections.Generic.List<Keys>> passed =
+                new System.Runtime.CompilerServices.ConditionalWeakTable<Button, System.Collections.Generic.List<Keys>>();
+
+            public KeyValue(Keys key, Button button)
+            {
+                Key = key;
+                Button = button;
+                Form f = button.FindForm();
+                System.Collections.Generic.List<Keys> keys = passed.GetOrCreateValue(button);
+                if (f == null || keys.Contains(key)) return;
+                keys.Add(key);
+                f.KeyPreview = true;
+                f.KeyDown += (s, e) =>
+                {
+                    if (e.KeyData == Key && Button.Enabled && Button.Visible)
+                    {
+                        Button.PerformClick();
+                        e.Handled = e.SuppressKeyPress = true;
+                    }
+                };
+            }
+
+            public Keys Key { get; }
+            public Button Button { get; }
+        }
+
+        /// <summary>Document-side checks a screen runs before it opens.</summary>
+        public class sanad
+        {
+            /// <summary>
+            /// Sets the user a screen works for: an empty one becomes the logged-in user. Access rights
+            /// are kept per user, not per screen (see clsAccess), so a screen may open whenever a user is set.
+            /// </summary>
+            public bool set_rrr(ref DataBaseControlers.user pCurrentUser, Utilities.EnSetrr ESetrr, bool checkUser, bool checkYear, bool showMessage)
+            {
+                if (pCurrentUser == null) pCurrentUser = Program.User;
+                if (pCurrentUser != null || !checkUser) return true;
+                if (showMessage) MessageBox.Show("کاربر مشخص نیست");
+                return false;
+            }
+        }
     }
 }

@@ -70,6 +70,37 @@ namespace DataBaseControlers
 
     public partial class clsDBCommon
     {
+        /// <summary>
+        /// The fiscal years up to the given one, as the ID/Name table a year choice lists (ID the year,
+        /// Name its title).
+        /// </summary>
+        public System.Data.DataTable GetYears(int salmali, string expressionTable)
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            dt.Columns.Add("ID", typeof(string));
+            dt.Columns.Add("Name", typeof(string));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var y in System.Linq.Enumerable.ToList(System.Linq.Queryable.OrderBy(System.Linq.Queryable.Where(db.salmalis, p => p.year_id <= salmali), p => p.year_id)))
+                    dt.Rows.Add(y.year_id.ToString(), y.title);
+            return dt;
+        }
+
+        /// <summary>
+        /// Which of the three floating levels are switched on, and their titles: settings HESAB_LEVEL1..3
+        /// ("1" or "True" is on) and LEVEL1..3 of dbo.cnf. A level without a setting is off.
+        /// </summary>
+        public void GetActiveLevelAfloat(out bool HESAB_LEVEL1, out string LEVEL1, out bool HESAB_LEVEL2, out string LEVEL2,
+            out bool HESAB_LEVEL3, out string LEVEL3, global::Utilities.EnSetrr ESetrr)
+        {
+            System.Collections.Generic.Dictionary<string, string> c;
+            using (var db = new LinqDataBaseDataContext())
+                c = System.Linq.Enumerable.ToDictionary(System.Linq.Queryable.Where(db.cnfs, p => p.code.StartsWith("HESAB_LEVEL") || p.code.StartsWith("LEVEL")), p => p.code.ToUpper(), p => p.txt ?? "");
+            System.Func<string, string> get = k => c.ContainsKey(k) ? c[k] : "";
+            System.Func<string, bool> on = k => get(k) == "1" || get(k).ToLower() == "true";
+            HESAB_LEVEL1 = on("HESAB_LEVEL1"); LEVEL1 = get("LEVEL1");
+            HESAB_LEVEL2 = on("HESAB_LEVEL2"); LEVEL2 = get("LEVEL2");
+            HESAB_LEVEL3 = on("HESAB_LEVEL3"); LEVEL3 = get("LEVEL3");
+        }
     }
 
     public partial class clsDBCurrentUserCreator

@@ -7,6 +7,9 @@ namespace Utilities
     {
         /// <summary>How many times a failed save is tried again before the error is shown.</summary>
         public static int FailCount = 3;
+
+        /// <summary>The fiscal year in use.</summary>
+        public static int salmali { get { return Elsanex.Kernel.CurrentSalMaliCode; } }
     }
 
     /// <summary>Helpers a screen keeps for the current user; the screens create them and read no member yet.</summary>
