@@ -1402,6 +1402,7 @@ namespace Elsanex
             private Button[] buttons;
             private TextBox[] textBoxes;
             private KeyDelegate doEnter, doExit, doDown, doUp;
+            private KeyEventHandler otherKeys;
             private bool enterHandled, exitHandled, downHandled, upHandled;
 
             public clsKeys() { }
@@ -1416,8 +1417,8 @@ namespace Elsanex
 
             /// <summary>
             /// Each of the four keys (Enter, Escape, Down, Up) is routed to its action when its flag is
-            /// set; the flag after each action says the key is used up by it. The form's own key handler
-            /// still runs first.
+            /// set; the flag after each action says the key is used up by it. Other keys go to the form's
+            /// own key handler.
             /// </summary>
             public clsKeys(bool useEnter, bool useExit, bool useDown, bool useUp, Form pForm, KeyEventHandler formKeyDown,
                 KeyDelegate pDoEnter, bool pEnterHandled, KeyDelegate pDoExit, bool pExitHandled,
@@ -1428,6 +1429,7 @@ namespace Elsanex
                 if (useExit) { doExit = pDoExit; exitHandled = pExitHandled; }
                 if (useDown) { doDown = pDoDown; downHandled = pDownHandled; }
                 if (useUp) { doUp = pDoUp; upHandled = pUpHandled; }
+                otherKeys = formKeyDown;
                 Attach(pForm);
             }
 
@@ -1457,7 +1459,11 @@ namespace Elsanex
                     case Keys.Down: action = doDown; handled = downHandled; break;
                     case Keys.Up: action = doUp; handled = upHandled; break;
                 }
-                if (action == null) return;
+                if (action == null)
+                {
+                    if (otherKeys != null) otherKeys(sender, e);
+                    return;
+                }
                 action();
                 if (handled) e.Handled = e.SuppressKeyPress = true;
             }

@@ -6,6 +6,7 @@ using System.Drawing.Design;
 using Janus.Windows.GridEX;
 using System.Transactions;
 using System.Windows.Forms;
+using static Elsanex.clsPublicFunction;
 
 namespace Elsanex
 {

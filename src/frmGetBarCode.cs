@@ -184,7 +184,7 @@ namespace Elsanex
         private void frmGetBarCode_Load(object sender, EventArgs e)
         {
             DefineKey();
-            if (objClsKeys == null) objClsKeys = new clsPublicFunction.clsKeys(true, true, true, true, this, KeyDown, new clsPublicFunction.KeyDelegate(DoEnter), true, new clsPublicFunction.KeyDelegate(DoExit), true, new clsPublicFunction.KeyDelegate(DoDown), true, new clsPublicFunction.KeyDelegate(DoUp), true, false, null, true, true);
+            if (objClsKeys == null) objClsKeys = new clsPublicFunction.clsKeys(true, true, true, true, this, OnKeyDown, new clsPublicFunction.KeyDelegate(DoEnter), true, new clsPublicFunction.KeyDelegate(DoExit), true, new clsPublicFunction.KeyDelegate(DoDown), true, new clsPublicFunction.KeyDelegate(DoUp), true, false, null, true, true);
             oldTypeKb = TypeKb;
             TypeKb = "animated";
 
