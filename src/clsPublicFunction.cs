@@ -14,7 +14,7 @@ namespace Elsanex
 
             #region caption   //مبدا CAPTION
 
-            public string GetColumnCaptionForChart(string tableName, string columnName)
+            public override string GetColumnCaption(string tableName, string columnName)
             {
                 // Stays empty when the table name matches none of the branches, so an unknown
                 // table gives an empty caption rather than the column name.
@@ -1520,6 +1520,25 @@ namespace Elsanex
 
             public Keys Key { get; }
             public Button Button { get; }
+        }
+
+        /// <summary>Presses the screen's button, as its key does, when the button can be pressed.</summary>
+        public static void ButtonClick(Form form, Button button)
+        {
+            if (button != null && button.Enabled && button.Visible && !form.IsDisposed) button.PerformClick();
+        }
+
+        /// <summary>An amount as the sum labels show it: grouped by thousands, no decimals; other text stays as it is.</summary>
+        public static string TolTipMoney(string amount)
+        {
+            decimal d;
+            return decimal.TryParse(amount, out d) ? d.ToString("#,0") : amount;
+        }
+
+        /// <summary>"yyyy/MM/dd" with two-digit month and day, so that dates sort as text.</summary>
+        public static string ConvertPersianDateToSortableString(string shamsi)
+        {
+            return Utilities.ClsUtile.ConvertPersianDateToSortableString(shamsi);
         }
 
         /// <summary>Document-side checks a screen runs before it opens.</summary>
