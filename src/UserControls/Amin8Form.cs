@@ -683,6 +683,13 @@ namespace Elsanex
         {
             public bool View { get; set; } = true;
         }
+
+        /// <summary>What the screen was opened for, under the name the Fennotro8 dialogs use.</summary>
+        public EnSetrr ErpSetrrState
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

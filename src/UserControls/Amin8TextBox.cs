@@ -361,5 +361,23 @@ namespace Elsanex
         public string Comment { get; set; }
         public bool LeftRightFormat { get; set; }
         public bool RaiseEvents { get; set; }
+
+        /// <summary>The typed text read as a value: FennotroNumeric is its number, 0 when it holds none.</summary>
+        public FennotroTextValue FennotroText
+        {
+            get { return new FennotroTextValue(TextOut); }
+        }
+
+        public class FennotroTextValue
+        {
+            private readonly string text;
+
+            public FennotroTextValue(string text) { this.text = text; }
+
+            public double FennotroNumeric
+            {
+                get { double v; return double.TryParse(ToLatinDigits(text), NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : 0; }
+            }
+        }
     }
 }
