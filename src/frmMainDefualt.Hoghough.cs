@@ -7,6 +7,7 @@ namespace Elsanex
         partial void AddHoghoughScreens()
         {
             var hoghogh = new clsHoghogh();
+            AddScreen(mnuHoghough, "گزارش فصلی مالیات", () => { using (var options = new frmGetFasliMaliat(Program.User, EnSetrr.Browse)) options.ShowDialog(this); return null; });
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
         }
     }

@@ -316,6 +316,12 @@ namespace Elsanex
             get { return staticControls ?? (staticControls = new FormPicture(this)); }
         }
 
+        public EnSetrr ErpSetrrState
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
         /// <summary>Redraws the screen at once, before a long load.</summary>
         public void Invalid_Refresh()
         {

@@ -357,6 +357,32 @@ namespace Elsanex
         {
             get { return TextOut; }
         }
+
+        /// <summary>The typed text read as a number (0 when it is none) or as empty.</summary>
+        public FennotroValue FennotroText
+        {
+            get { return new FennotroValue(TextOut); }
+        }
+
+        public class FennotroValue
+        {
+            private readonly string text;
+
+            public FennotroValue(string text)
+            {
+                this.text = text ?? "";
+            }
+
+            public bool IsEmpty
+            {
+                get { return text.Trim().Length == 0; }
+            }
+
+            public double FennotroNumeric
+            {
+                get { double v; return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0d; }
+            }
+        }
     
         public string Comment { get; set; }
         public bool LeftRightFormat { get; set; }

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Factor.View;
+using Utilities;
 using Xunit;
 
 namespace Elsanex.Tests
@@ -60,6 +61,77 @@ namespace Elsanex.Tests
             finally
             {
                 main.Dispose();
+            }
+        }
+
+        /// <summary>Runs the menu item and, once its modal dialog is up, hands the dialog to act.</summary>
+        static void OnDialogFromMenu<T>(frmMainDefualt main, string caption, System.Action<T> act) where T : Form
+        {
+            main.Show();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible)
+                    return;
+                timer.Stop();
+                act(dialog);
+            };
+            timer.Start();
+            main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void SeasonalTaxOptionsOpenFromTheMenuAndGiveTheChosenOptions()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                frmGetFasliMaliat options = null;
+                EnTypeMoshakhaseMaliati firstMoshakhase = 0, chosenMoshakhase = 0;
+                EnTypeMablagMaliati firstMablag = 0, chosenMablag = 0;
+                double maxMablag = 0;
+                OnDialogFromMenu<frmGetFasliMaliat>(main, "گزارش فصلی مالیات", dialog =>
+                {
+                    options = dialog;
+                    firstMoshakhase = dialog.TypeMoshakhaseMaliati;
+                    firstMablag = dialog.TypeMablagMaliati;
+                    dialog.rdbAllHesabFactor.Checked = true;
+                    dialog.rdbAllHesabMoshakhase.Checked = true;
+                    dialog.Controls.Find("txtMablagFactor", true).Single().Text = "2500000";
+                    dialog.AzTarikh = " 1405/01/01 ";
+                    chosenMoshakhase = dialog.TypeMoshakhaseMaliati;
+                    chosenMablag = dialog.TypeMablagMaliati;
+                    maxMablag = dialog.MaxMablagFactor;
+                    ((Button)dialog.Controls.Find("Btn_Ok", true).Single()).PerformClick();
+                });
+                Assert.NotNull(options);
+                Assert.Equal(DialogResult.OK, options.DialogResult);
+                Assert.Equal(EnTypeMoshakhaseMaliati.Hamechi, firstMoshakhase);
+                Assert.Equal(EnTypeMablagMaliati.MablaghMoshakhas, firstMablag);
+                Assert.Equal(EnTypeMoshakhaseMaliati.Hesabha, chosenMoshakhase);
+                Assert.Equal(EnTypeMablagMaliati.Hamechi, chosenMablag);
+                Assert.Equal(2500000d, maxMablag);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SeasonalTaxOptionsCancelAndReadNoAmountFromText()
+        {
+            using (var dialog = new frmGetFasliMaliat(null, EnSetrr.Browse))
+            {
+                dialog.Show();
+                dialog.Controls.Find("txtMablagFactor", true).Single().Text = "abc";
+                Assert.Equal(0d, dialog.MaxMablagFactor);
+                dialog.rdbValueMoshakhase.Checked = true;
+                Assert.Equal(EnTypeMoshakhaseMaliati.NoMoshakhas, dialog.TypeMoshakhaseMaliati);
+                ((Button)dialog.Controls.Find("btnCancel", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
             }
         }
     }
