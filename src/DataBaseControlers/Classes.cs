@@ -152,6 +152,26 @@ namespace DataBaseControlers
         public static bool Visible { get; set; }
     }
 
+    public partial class Messages
+    {
+        public string AminMessages { get; set; }
+        public string Forms { get; set; }
+        public string IconType { get; set; }
+        public static string CurrentLanguageValues { get; set; }
+        public static string ErrorMessages { get; set; }
+        /// <summary>The captions of the informing messages, by their code.</summary>
+        public static readonly System.Collections.Generic.Dictionary<FMessageInformations, string> FMessageInfo =
+            new System.Collections.Generic.Dictionary<FMessageInformations, string> { { FMessageInformations.RecordCount, "تعداد رکورد" } };
+        public static string MyMessageBox { get; set; }
+        public static string QuestionMessage { get; set; }
+    }
+
+    /// <summary>The codes of the informing messages (Messages.FMessageInfo).</summary>
+    public enum FMessageInformations
+    {
+        RecordCount,
+    }
+
     public partial class ParamAccess
     {
         public static string CompanyName { get; set; }
@@ -569,6 +589,10 @@ namespace DataBaseControlers
     }
 
     public partial class clsWhereFields
+    {
+    }
+
+    public partial class clsLevelAfloat
     {
     }
 }

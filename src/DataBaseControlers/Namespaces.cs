@@ -46,3 +46,4 @@ namespace DataBaseControlers.Class.F_DocStuff.Access { internal static class Nam
 namespace DataBaseControlers.Class.F_Tanzimat.Access { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Taxes.Access { internal static class NamespaceDoc { } }
 namespace DataBaseControlers.Class.F_Commerce.F_Buy { internal static class NamespaceDoc { } }
+namespace Utilities.DataShow.Class { internal static class NamespaceDoc { } }

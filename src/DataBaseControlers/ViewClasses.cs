@@ -321,6 +321,12 @@ namespace DataBaseControlers
     public partial class clsViewAdvancedManufactoringFormula
     {
         public string NameFormul { get; set; }
+        public long CodeFormul { get; set; }
+        public int Code_cala { get; set; }
+        public string NameKala { get; set; }
+        public bool DefaultFormul { get; set; }
+        public decimal Mozd { get; set; }
+        public decimal Sarbar { get; set; }
     }
 
     public partial class clsViewAnalysisBuyClienteleClub
@@ -502,6 +508,8 @@ namespace DataBaseControlers
 
     public partial class clsViewItemNotExistsInNewDoreh
     {
+        public clsViewItemNotExistsInNewDoreh() { }
+
         public long FactorCode { get; set; }
         public string FactorDate { get; set; }
         public string ItemName { get; set; }

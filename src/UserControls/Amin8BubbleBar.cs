@@ -161,6 +161,19 @@ namespace Elsanex
             key = k | modifiers;
             return true;
         }
+
+        /// <summary>Whether the select button hands the clicked row back to the caller.</summary>
+        public bool SelectOnClick { get; set; }
+
+        /// <summary>Whether the close button also hands the selected rows back.</summary>
+        public bool ShowCloseButton { get; set; }
+
+        /// <summary>Lets the form see the keys before the grid, and shows each button's key after its tooltip.</summary>
+        public void SetShortKeys(Form form, DataGridView grid)
+        {
+            form.KeyPreview = true;
+            ShowKeyShortCut();
+        }
     
         public bool Animated { get; set; }
         public int AnimationSpeed { get; set; }
@@ -200,6 +213,14 @@ namespace Elsanex
         public string TitleText { get; set; }
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
+
+        /// <summary>Each button without an icon shows its tooltip as its text.</summary>
+        public void ShowIcone()
+        {
+            foreach (BubbleButton button in Buttons)
+                if (button.Image == null && string.IsNullOrEmpty(button.Text))
+                    button.Text = button.Tooltip;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -296,6 +296,276 @@ namespace Elsanex
             return false;
         }
 
+        /// <summary>The screen's load work: raised as the screen loads.</summary>
+        public event EventHandler StartForm
+        {
+            add { Load += value; }
+            remove { Load -= value; }
+        }
+
+        /// <summary>The screen's work once it shows: raised when it is first shown.</summary>
+        public event EventHandler ShowForm
+        {
+            add { Shown += value; }
+            remove { Shown -= value; }
+        }
+
+        private KeyDefineCollection alwaysKeys;
+
+        /// <summary>The keys the screen always answers to, each pressing a button of the screen by its name.</summary>
+        public KeyDefineCollection AlwaysKeys
+        {
+            get { return alwaysKeys ?? (alwaysKeys = new KeyDefineCollection(this)); }
+        }
+
+        /// <summary>The state the screen was opened in (new, edit, list, ...).</summary>
+        public FormState FormState { get; set; }
+
+        /// <summary>Whether a report opened the screen; a row is then not picked by clicking it.</summary>
+        public bool IsFromReport { get; set; }
+
+        /// <summary>The controls the screen registers as its own inputs, in order.</summary>
+        public List<Control> FormElements { get; set; }
+
+        /// <summary>The screen, under the name its column settings read the screen's language from.</summary>
+        protected Amin8Form currentClass
+        {
+            get { return this; }
+        }
+
+        /// <summary>The language of the screen's captions.</summary>
+        public EnLanguage Language { get; set; }
+
+        /// <summary>
+        /// What the screen's bars offer: the add, edit, delete and print buttons, picking a row by its click, and a
+        /// close button that also hands the selected rows back.
+        /// </summary>
+        public void SetDefaultEditAndAddState(bool add, bool selectOnClick, bool edit, bool delete, bool print, bool showCloseButton)
+        {
+            foreach (Amin8BubbleBar bar in ControlsOf<Amin8BubbleBar>(this))
+            {
+                bar.SelectOnClick = selectOnClick;
+                bar.ShowCloseButton = showCloseButton;
+                var shown = new Dictionary<string, bool> { { "btnAdd", add }, { "btnEdit", edit }, { "btnDelete", delete }, { "btnPrint", print } };
+                foreach (DevComponents.DotNetBar.BubbleBarTab tab in bar.Tabs)
+                    foreach (DevComponents.DotNetBar.BubbleButton button in tab.Buttons)
+                        if (shown.ContainsKey(button.Name))
+                            button.Visible = shown[button.Name];
+            }
+        }
+
+        /// <summary>Clears the row filter of the screen's grids, so that they show every row again.</summary>
+        public void DoReset()
+        {
+            foreach (DataGridView grid in ControlsOf<DataGridView>(this))
+            {
+                var view = grid.DataSource as System.Data.DataView;
+                if (view != null)
+                    view.RowFilter = "";
+            }
+        }
+
+        private static IEnumerable<T> ControlsOf<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T)
+                    yield return (T)c;
+                foreach (T inner in ControlsOf<T>(c))
+                    yield return inner;
+            }
+        }
+
+        public user currUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The base form's load step, which a screen may run itself: it binds the screen's keys.</summary>
+        protected void Amin8BaseForm_Load(object sender, EventArgs e)
+        {
+            SetHotkeys();
+        }
+
+        /// <summary>The user and the EnSetrr under the names the cost screens use.</summary>
+        public user ApexCurrentUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        public EnSetrr EApexSetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>The screen is shown in the main window (not picked from by another screen).</summary>
+        public bool IsInView { get; set; }
+
+        /// <summary>The user backed out of closing the screen.</summary>
+        public bool IsCanceled { get; set; }
+
+        private IState proccessState;
+
+        /// <summary>What the screen is busy with; while it waits the mouse shows the wait cursor.</summary>
+        public IState IProccessState
+        {
+            get { return proccessState; }
+            set
+            {
+                proccessState = value;
+                Cursor.Current = value == IState.Ready ? Cursors.Default : Cursors.WaitCursor;
+            }
+        }
+
+        private Label captionLabel;
+        private CheckStateBox showAllRecord;
+
+        /// <summary>The label of the screen's caption.</summary>
+        protected Label lblCaption
+        {
+            get { return captionLabel ?? (captionLabel = new Label { Name = "lblCaption" }); }
+        }
+
+        /// <summary>Whether the screen's next read takes every record.</summary>
+        protected CheckStateBox ckEShowAllRecord
+        {
+            get { return showAllRecord ?? (showAllRecord = new CheckStateBox { Name = "ckEShowAllRecord" }); }
+        }
+
+        /// <summary>Gives the control the caption stored under its name, where one is stored.</summary>
+        protected void txt(Control control)
+        {
+            string caption = ClsMain.GetResourceStr(control.Name);
+            if (caption != control.Name)
+                control.Text = caption;
+        }
+
+        /// <summary>The caption stored under a column's key.</summary>
+        protected string CaptionColumn(string key)
+        {
+            return ClsMain.GetResourceStr(key);
+        }
+
+        /// <summary>Whether the current user may do the operation here; the administrator may do all.</summary>
+        protected bool CheckAccessUsers(EnOperation operation)
+        {
+            return CurrentUser != null && (CurrentUser.IsAdmin || operation == EnOperation.Browse);
+        }
+
+        /// <summary>
+        /// Lays the grid's columns out as the screen's column settings (its ClsColumnProperties fields) say:
+        /// their captions and widths, in their order or in the order listed in colOrdered; the other columns
+        /// are hidden (hideExcept) or removed (DeleteExcept).
+        /// </summary>
+        protected void SetCols(DataGridView grid, bool colCaption = false, bool hideExcept = false, bool setWidth = false,
+            bool DeleteExcept = false, string colOrdered = null)
+        {
+            var settings = new Dictionary<string, ClsColumnProperties>();
+            foreach (var field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                var setting = field.GetValue(this) as ClsColumnProperties;
+                string name = setting == null ? null : (string.IsNullOrEmpty(setting.Name) ? setting.DataPropertyName : setting.Name);
+                if (!string.IsNullOrEmpty(name) && grid.Columns.Contains(name))
+                    settings[name] = setting;
+            }
+            var listed = string.IsNullOrEmpty(colOrdered) ? new List<string>() : colOrdered.Split(',').Select(n => n.Trim()).ToList();
+            foreach (DataGridViewColumn column in grid.Columns.Cast<DataGridViewColumn>().ToList())
+            {
+                ClsColumnProperties setting;
+                bool kept = settings.TryGetValue(column.Name, out setting) || listed.Contains(column.Name);
+                if (!kept && DeleteExcept)
+                    grid.Columns.Remove(column);
+                else if (!kept && hideExcept)
+                    column.Visible = false;
+                else if (setting != null)
+                {
+                    if (colCaption) column.HeaderText = setting.HeaderText;
+                    if (setWidth && setting.Width > 0) column.Width = setting.Width;
+                    column.Visible = setting.Visible;
+                }
+            }
+            var order = listed.Count > 0 ? listed
+                : settings.Values.Where(s => s.DisplayIndex >= 0).OrderBy(s => s.DisplayIndex).Select(s => string.IsNullOrEmpty(s.Name) ? s.DataPropertyName : s.Name).ToList();
+            int index = 0;
+            foreach (string name in order)
+                if (grid.Columns.Contains(name))
+                    grid.Columns[name].DisplayIndex = index++;
+        }
+
+        /// <summary>Ends the edit in progress on the screen before its changes are saved.</summary>
+        protected void Cost_Save(int formCode)
+        {
+            Validate();
+        }
+
+        /// <summary>Saves the changes of the records read through the shared context.</summary>
+        protected void SaveChanges()
+        {
+            LinqDataBaseDataContext.CurrentContext.SubmitChanges();
+        }
+
+        /// <summary>Sets what the screen is opened for and who works in it.</summary>
+        public void SetHeader(EnSetrr pESetrr, user pCurrentUser)
+        {
+            this.pESetrr = pESetrr;
+            CurrentUser = pCurrentUser;
+        }
+
+        /// <summary>The keys after which the screen's grid recomputes its totals.</summary>
+        public List<Keys> KeyCalc { get; set; } = new List<Keys>();
+
+        /// <summary>Commits the edit of the focused control to what it is bound to.</summary>
+        protected bool SabtChanges()
+        {
+            return Validate();
+        }
+
+        /// <summary>Closes the screen and brings the one it was opened from (when given) to the front.</summary>
+        public void BackToPrevScreen(Form prevScreen)
+        {
+            Close();
+            if (prevScreen != null && !prevScreen.IsDisposed)
+                prevScreen.Activate();
+        }
+
+        /// <summary>Saved once the form shows a stored record (its state is LoadData), else new.</summary>
+        public FormMode FormMode
+        {
+            get { return pFormState == FormState.LoadData ? FormMode.Saved : FormMode.New; }
+        }
+
+        /// <summary>The screen's action for Enter.</summary>
+        public Action Key_Enter
+        {
+            set { AddKey(Keys.Enter, value); }
+        }
+
+        /// <summary>The screen's action for Escape.</summary>
+        public Action Key_Exit
+        {
+            set { AddKey(Keys.Escape, value); }
+        }
+
+        /// <summary>Sets the screen's text boxes for its mode: read-only to view, editable to edit or register.</summary>
+        public void AdviseSetr(EnAdvise advise)
+        {
+            SetReadOnly(this, advise == EnAdvise.View);
+        }
+
+        private static void SetReadOnly(Control parent, bool readOnly)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                TextBoxBase box = c as TextBoxBase;
+                if (box != null)
+                    box.ReadOnly = readOnly;
+                SetReadOnly(c, readOnly);
+            }
+        }
+
         private static List<System.Drawing.Image> imageList;
 
         /// <summary>The screens' images, one for each EnImageListForm (blank placeholders).</summary>

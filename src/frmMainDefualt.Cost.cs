@@ -1,0 +1,17 @@
+using DataBaseControlers;
+using DataBaseControlers.Class.F_Cost;
+using Elsanex.Menu__Cost;
+using Utilities;
+
+namespace Elsanex
+{
+    /// <summary>The cost accounting screens under the main window's cost menu.</summary>
+    public partial class frmMainDefualt
+    {
+        partial void AddCostScreens()
+        {
+            AddScreen(mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست", () => new Browse_CostRelationHesab(EnSetrr.Browse, Program.User));
+            AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));
+        }
+    }
+}
