@@ -600,6 +600,7 @@ GO
 
 -- customer club and CRM
 CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
+GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
