@@ -33,6 +33,29 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void EveryScreenOfTheAreaOpensFromTheMenu()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                foreach (ToolStripItem item in main.mnuHoghough.DropDownItems)
+                {
+                    if (item.Text == "گزارش فصلی مالیات")
+                        continue; // a modal dialog: opened by its own test
+                    int before = main.MdiChildren.Length;
+                    item.PerformClick();
+                    Application.DoEvents();
+                    Assert.True(main.MdiChildren.Length == before + 1, item.Text);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void PriceTypeAccountRelationsListEachPriceTypeWithItsAccountCodes()
         {
             using (var db = new LinqDataBaseDataContext())
