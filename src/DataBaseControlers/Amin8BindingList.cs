@@ -330,5 +330,16 @@ namespace DataBaseControlers
         public Fennotro8BindingList(IEnumerable<T> items) : base(items)
         {
         }
+
+        /// <summary>Puts these items in place of the list's items, and tells the bound grid once.</summary>
+        public void Reseter(IEnumerable<T> items)
+        {
+            RaiseListChangedEvents = false;
+            Clear();
+            foreach (T item in items)
+                Add(item);
+            RaiseListChangedEvents = true;
+            ResetBindings();
+        }
     }
 }

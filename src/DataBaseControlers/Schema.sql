@@ -618,3 +618,10 @@ CREATE TABLE [dbo].[PermissionsColumn] (
     [Permission] NVARCHAR(20) NULL,
     [Value] BIT NOT NULL DEFAULT 0)
 GO
+CREATE TABLE [dbo].[TaxStuff] (
+    [ID] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [DescriptionOfID] NVARCHAR(500) NULL,
+    [Date] NVARCHAR(20) NULL,
+    [Type] NVARCHAR(100) NULL,
+    [Vat] DECIMAL(18,2) NOT NULL DEFAULT 0)
+GO

@@ -29,3 +29,17 @@ namespace DataBaseControlers
         [Column] public bool Value { get; set; }
     }
 }
+
+namespace DataBaseControlers.Class.F_TaxStuff
+{
+    /// <summary>A goods or service code of the tax office, with its VAT rate (table dbo.TaxStuff).</summary>
+    [Table(Name = "dbo.TaxStuff")]
+    public partial class TaxStuff
+    {
+        [Column(IsPrimaryKey = true)] public decimal ID { get; set; }
+        [Column] public string DescriptionOfID { get; set; }
+        [Column] public string Date { get; set; }
+        [Column] public string Type { get; set; }
+        [Column] public decimal Vat { get; set; }
+    }
+}

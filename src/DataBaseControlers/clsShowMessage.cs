@@ -126,6 +126,22 @@ namespace DataBaseControlers
             return MessageBox.Show(owner, message, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
+        /// <summary>A message named by an enum value: its text is the caption stored under that name.</summary>
+        public void SuccessMessage(Enum message)
+        {
+            SuccessMessage(Elsanex.ClsMain.GetResourceStr(message.ToString()));
+        }
+
+        public void ShowMessageResult(Enum message)
+        {
+            SuccessMessage(message);
+        }
+
+        public DialogResult QuestionMessage(Enum message)
+        {
+            return QuestionMessage(Elsanex.ClsMain.GetResourceStr(message.ToString()));
+        }
+
         /// <summary>Shows the message and waits until the user closes it.</summary>
         public void WaitForKey(string title, string message)
         {

@@ -592,6 +592,25 @@ namespace Elsanex
             set { ESetrr = value; }
         }
 
+        /// <summary>Moves the focus to the next input of the screen.</summary>
+        public void DoNext()
+        {
+            SelectNextControl(ActiveControl, true, true, true, true);
+        }
+
+        /// <summary>Moves the focus to the previous input of the screen.</summary>
+        public void DoPre()
+        {
+            SelectNextControl(ActiveControl, false, true, true, true);
+        }
+
+        /// <summary>Lets the screen's grids show a cell's whole text as its tool tip.</summary>
+        public void IncludeInToolTip()
+        {
+            foreach (DataGridView grid in ControlsOf<DataGridView>(this))
+                grid.ShowCellToolTips = true;
+        }
+
         /// <summary>Redraws the screen at once, before a long load.</summary>
         public void Invalid_Refresh()
         {

@@ -209,6 +209,33 @@ namespace Elsanex
 
         /// <summary>The total that GridCalc computed last.</summary>
         public decimal SummaryValue { get; private set; }
+
+        private int fixedCol;
+
+        /// <summary>The number of columns, from the first, that stay in place while the grid scrolls sideways.</summary>
+        public int FixedCol
+        {
+            get { return fixedCol; }
+            set
+            {
+                fixedCol = value;
+                foreach (DataGridViewColumn column in Columns)
+                    column.Frozen = column.DisplayIndex < value;
+            }
+        }
+
+        /// <summary>The items of the list the grid is bound to.</summary>
+        public IEnumerable<object> GetBindingList()
+        {
+            var source = DataSource as BindingSource;
+            var list = (source != null ? source.List : DataSource) as System.Collections.IEnumerable;
+            return list == null ? new List<object>() : list.Cast<object>().ToList();
+        }
+
+        public void RowsSelectReverse()
+        {
+            ReverseSelect();
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView

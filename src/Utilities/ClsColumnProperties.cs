@@ -453,5 +453,14 @@ namespace Utilities
                 SetColumns(ref grid);
             }
         }
+
+        /// <summary>The type of the column's values.</summary>
+        public Type ValueType { get => DataType; set => DataType = value; }
+
+        /// <summary>The grid column made from these settings, so a screen can add the settings to a grid's columns.</summary>
+        public static implicit operator DataGridViewColumn(ClsColumnProperties properties)
+        {
+            return properties.Column;
+        }
     }
 }

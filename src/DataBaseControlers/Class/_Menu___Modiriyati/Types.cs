@@ -4,6 +4,10 @@ using System.Data;
 
 namespace DataBaseControlers.Class._Menu___Modiriyati
 {
+}
+
+namespace DataBaseControlers.Class.F_TaxStuff
+{
     public partial class clsListTaxStuff
     {
         public string Date { get; set; }
