@@ -137,7 +137,14 @@ namespace Elsanex
             {
                 if (!this.Setting_FillModeColumn)
                 {
-                    e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                    try
+                    {
+                        e.Column.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        // Mono sizes the column before the rows hold its cells; the mode is kept.
+                    }
                     if (e.Column.Width > 1)
                     {
                         if (e.Column.Index == this.ColumnCount - 1)
@@ -394,8 +401,7 @@ namespace Elsanex
             {
                 base.OnDataSourceChanged(e);
 
-                // A non-DataTable source throws here and is only logged below.
-                if (((DataTable)this.DataSource) == null) return;
+                if (this.DataSource == null) return;
 
                 #region ColorList
 
@@ -581,7 +587,10 @@ namespace Elsanex
             base.OnLeave(e);
 
             // Leaving clears the current cell and selection, so highlighted rows do not survive
-            // loss of focus.
+            // loss of focus. Mono also raises Leave on the grid that keeps the focus (when its
+            // window is activated); that is no leaving.
+            if (this.Focused) return;
+
             this.CurrentCell = null;
 
             this.ClearSelection();

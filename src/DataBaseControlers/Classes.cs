@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -129,6 +130,11 @@ namespace DataBaseControlers
 
     public partial class ItemInfo
     {
+        /// <summary>Tells the user that the record was not saved, and why.</summary>
+        public static void ErrorInsertMessage(System.Exception ex)
+        {
+            UserControls.UCMessageBox.Show("ثبت انجام نشد: " + ex.Message, "خطا", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+        }
     }
 
     public enum LevelAfloatType
@@ -246,6 +252,14 @@ namespace DataBaseControlers
 
     public partial class clsAccess
     {
+        /// <summary>
+        /// What a user may do on a screen opened in the given state: a screen opened to add a record gives
+        /// A4_Add, any other A4_Edit. The program keeps no access rights per screen, so every user may enter.
+        /// </summary>
+        public static global::Utilities.EnAccess GetFormTypeAccess(global::Utilities.EnFormName formName, global::Utilities.EnSetrr setrr, user currentUser)
+        {
+            return setrr == global::Utilities.EnSetrr.Add ? global::Utilities.EnAccess.A4_Add : global::Utilities.EnAccess.A4_Edit;
+        }
     }
 
     public partial class clsBrow
@@ -312,6 +326,12 @@ namespace DataBaseControlers
 
     public partial class clsCostPlan
     {
+        /// <summary>The title of the account group (dbo.hesab) that a voucher row belongs to.</summary>
+        public static string GetBelongTo(int controlType)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.hesabs.Where(p => p.code == controlType).Select(p => p.title).FirstOrDefault() ?? "";
+        }
     }
 
     public partial class clsDAL
@@ -542,9 +562,6 @@ namespace DataBaseControlers
 
     public partial class clsSelection
     {
-        public static string SelectAll { get; set; }
-        public static int SelectRow { get; set; }
-        public static string UnSelectAll { get; set; }
     }
 
     public partial class clsSendEMmail
@@ -585,7 +602,6 @@ namespace DataBaseControlers
 
     public partial class clsValidationControles
     {
-        public static string ValidationControles { get; set; }
     }
 
     public partial class clsWhereFields

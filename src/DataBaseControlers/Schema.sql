@@ -573,29 +573,54 @@ CREATE TABLE [dbo].[CostRelationHesab] (
     [CodeHesabOffset] DECIMAL(18,0) NULL
 )
 GO
--- accounting
-CREATE TABLE [dbo].[ViewSanadRoozane] (
-    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [SanadType] INT NOT NULL DEFAULT 0,
-    [NumberContact] DECIMAL(18,0) NOT NULL,
-    [RadifContact] INT NOT NULL DEFAULT 0,
-    [DateContact] DATETIME NOT NULL,
-    [NameConcatThrong] NVARCHAR(200) NULL,
-    [NameConcatKol] NVARCHAR(200) NULL,
-    [NameConcatMoin] NVARCHAR(200) NULL,
-    [NameConcatTafzil] NVARCHAR(200) NULL,
-    [NameConcatLevel1] NVARCHAR(200) NULL,
-    [ValueConcatLevel1] NVARCHAR(200) NULL,
-    [NameConcatLevel2] NVARCHAR(200) NULL,
-    [ValueConcatLevel2] NVARCHAR(200) NULL,
-    [NameConcatLevel3] NVARCHAR(200) NULL,
-    [ValueConcatLevel3] NVARCHAR(200) NULL,
-    [NameUserDateTimeSabt] NVARCHAR(200) NULL,
-    [NameUserDateTimeController] NVARCHAR(200) NULL,
-    [NameUserDateTimeSupport] NVARCHAR(200) NULL,
-    [NameUserDateTimeTrenchant] NVARCHAR(200) NULL,
-    [SharhSanad] NVARCHAR(1000) NULL
+CREATE TABLE [dbo].[CostMachineryInteruption] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [KalaMasrafi] NVARCHAR(200) NULL,
+    [OnvanMachine] NVARCHAR(200) NULL,
+    [StartDateShift] NVARCHAR(20) NULL,
+    [FinalDateShift] NVARCHAR(20) NULL,
+    [DurationShift] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DurationIde] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
+GO
+-- accounting
+CREATE TABLE [dbo].[roozheader] (
+    [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DorehId] INT NOT NULL,
+    [san_no] DECIMAL(18,0) NOT NULL,
+    [Date] NVARCHAR(10) NULL,
+    [Sharh] NVARCHAR(1000) NULL,
+    [Vazz] INT NOT NULL DEFAULT 0,
+    [UserId] BIGINT NOT NULL DEFAULT 0,
+    [DefineDatabase] DECIMAL(18,0) NOT NULL DEFAULT 3,
+    [SanadType] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[rooz] (
+    [RecordID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeRooz] BIGINT NOT NULL,
+    [radif] INT NOT NULL DEFAULT 0,
+    [code] DECIMAL(18,0) NOT NULL,
+    [onvan] NVARCHAR(200) NULL,
+    [bedeh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [bestan] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [sharh] NVARCHAR(1000) NULL,
+    [NoeBorBes] NVARCHAR(3) NULL,
+    [ControlType] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[ViewSanadRoozane] AS
+SELECT r.[RecordID] AS [ID], h.[SanadType], h.[san_no] AS [NumberContact], r.[radif] AS [RadifContact], h.[Date] AS [DateSanad],
+    g.[title] AS [NameConcatThrong], k.[title] AS [NameConcatKol], CONVERT(NVARCHAR(20), r.[code]) + N' - ' + r.[onvan] AS [NameConcatMoin],
+    u.[Name] + N' ' + u.[Family] + N' ' + h.[Date] AS [NameUserDateTimeSabt], h.[Sharh] AS [SharhSanad], r.[sharh] AS [SharhRadif],
+    r.[bedeh] AS [Bedeh], r.[bestan] AS [Bestan]
+FROM [dbo].[rooz] r
+INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
+LEFT JOIN [dbo].[hesab] g ON g.[code] = r.[ControlType]
+LEFT JOIN [dbo].[hesab] m ON m.[code] = r.[code]
+LEFT JOIN [dbo].[hesab] k ON k.[code] = m.[Code_Hesab_kol]
+LEFT JOIN [dbo].[user] u ON u.[ID] = h.[UserId]
 GO
 
 -- customer club and CRM
@@ -624,4 +649,27 @@ CREATE TABLE [dbo].[TaxStuff] (
     [Date] NVARCHAR(20) NULL,
     [Type] NVARCHAR(100) NULL,
     [Vat] DECIMAL(18,2) NOT NULL DEFAULT 0)
+GO
+-- marketers and web shop
+CREATE VIEW [dbo].[View_LevelAfloat] AS
+SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]
+FROM [dbo].[ViewLevelAfloat]
+GO
+CREATE VIEW [dbo].[ViewVisitorStreet] AS
+SELECT r.[ID], v.[CodeTitle] AS [CodeTitleVisitor], v.[codeConcat] AS [CodeConcatVisitor], v.[name] AS [NameVisitor],
+    CAST(r.[IDLevel] AS BIGINT) AS [IDStreet], s.[codeConcat] AS [CodeConcatStreet], s.[name] AS [NameStreet]
+FROM [dbo].[levelafloatrelation] r
+    LEFT JOIN [dbo].[ViewLevelAfloat] v ON v.[IDLevelAfloat] = r.[IDLevelAFloat]
+    LEFT JOIN [dbo].[ViewLevelAfloat] s ON s.[IDLevelAfloat] = r.[IDLevel]
+GO
+-- stock
+CREATE TABLE [dbo].[Mojoudi] (
+    [Id_Mojoudi] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Id_Gorouh] INT NOT NULL DEFAULT 0,
+    [Anbar_Code] INT NOT NULL,
+    [Code_Kala] INT NOT NULL,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Input] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Output] DECIMAL(18,3) NOT NULL DEFAULT 0
+)
 GO

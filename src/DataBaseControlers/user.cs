@@ -49,6 +49,9 @@ namespace DataBaseControlers
         public int Sal { get { return year_id; } }
         public int CUserID { get { return ID; } }
         public int CodeUser { get { return ID; } }
+        /// <summary>The user's access level: 0 for an administrator, 2 for other users (screens let levels 0
+        /// and 1 delete).</summary>
+        public int AccessLevel { get { return IsAdmin ? 0 : 2; } }
 
         /// <summary>All the program's users.</summary>
         public static List<user> SelectAll()
@@ -62,6 +65,17 @@ namespace DataBaseControlers
         {
             return DateTime.Now;
         }
+
+        public int User_id { get { return ID; } }
+
+        /// <summary>The date and time records the user makes now carry.</summary>
+        public DateTime Date { get { return Now(); } }
+
+        /// <summary>Which vouchers the user works on (all by default).</summary>
+        public DorehControlMode DorehControlMode { get; set; }
+
+        /// <summary>The fiscal period the user works in.</summary>
+        public int CurrentDorehPeriodId { get { return year_id; } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

@@ -214,12 +214,26 @@ namespace Elsanex
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
 
+        /// <summary>The bar whose tabs and settings the screens reach: this bar itself.</summary>
+        public Amin8BubbleBar BarParent { get { return this; } }
+
         /// <summary>Each button without an icon shows its tooltip as its text.</summary>
         public void ShowIcone()
         {
             foreach (BubbleButton button in Buttons)
                 if (button.Image == null && string.IsNullOrEmpty(button.Text))
                     button.Text = button.Tooltip;
+        }
+
+        /// <summary>The buttons that move over, edit, delete or print the grid's rows are enabled when the
+        /// grid holds more than <paramref name="minimumRows"/> rows and the screen allows them.</summary>
+        public void SetItemsStatusOfNavigationBar(System.Windows.Forms.DataGridView grid, int minimumRows, bool enabled)
+        {
+            bool on = enabled && grid != null && grid.Rows.Count > minimumRows;
+            foreach (BubbleButton button in Buttons)
+                if (button.Name == BubbleButton.BtnHome || button.Name == BubbleButton.BtnEnd || button.Name == BubbleButton.BtnEdit
+                    || button.Name == BubbleButton.BtnDelete || button.Name == "btnPrint")
+                    button.Enabled = on;
         }
     }
 

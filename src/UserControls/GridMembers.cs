@@ -25,6 +25,28 @@ namespace Elsanex
             SetDefaultStyles();
         }
 
+        /// <summary>
+        /// Mono binds the rows again when the grid's window is made and, with EditOnEnter, opens the current
+        /// cell for editing before the cell can hold its editing box (a NullReferenceException inside Mono);
+        /// the first cell is then made current without opening it.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            try
+            {
+                base.OnHandleCreated(e);
+            }
+            catch (NullReferenceException)
+            {
+                DataGridViewEditMode mode = EditMode;
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+                DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+                if (first != null && Rows.Count > 0)
+                    CurrentCell = Rows[0].Cells[first.Index];
+                EditMode = mode;
+            }
+        }
+
         /// <summary>The looks the grid starts with: cells, column and row headers and the selected rows.</summary>
         private void SetDefaultStyles()
         {
@@ -43,8 +65,8 @@ namespace Elsanex
             _DefaultBackColor = a_DefaultCellStyle.BackColor;
             if (_SelectedForColored.IsEmpty)
                 _SelectedForColored = Color.Black;
-            if (RowSelected == null)
-                RowSelected = new ArrayList();
+            if (listRowSelected == null)
+                listRowSelected = new ArrayList();
         }
 
         /// <summary>
@@ -60,6 +82,7 @@ namespace Elsanex
             if (SetDefault)
                 SetDefaultStyles();
             EnableHeadersVisualStyles = false;
+            a_DefaultCellStyle.Font = r_DefaultCellStyle.Font = RTDefaultCellStyle.Font = Font;
             DefaultCellStyle = a_DefaultCellStyle;
             ColumnHeadersDefaultCellStyle = r_DefaultCellStyle;
             RowHeadersDefaultCellStyle = RTDefaultCellStyle;
@@ -128,13 +151,13 @@ namespace Elsanex
 
         private void SetRowSelected(DataGridViewRow row, bool selected)
         {
-            if (RowSelected == null)
-                RowSelected = new ArrayList();
+            if (listRowSelected == null)
+                listRowSelected = new ArrayList();
             string key = RowKey(row);
-            if (selected && !RowSelected.Contains(key))
-                RowSelected.Add(key);
+            if (selected && !listRowSelected.Contains(key))
+                listRowSelected.Add(key);
             else if (!selected)
-                RowSelected.Remove(key);
+                listRowSelected.Remove(key);
             row.DefaultCellStyle.BackColor = selected ? SelectSeceltionBackColor : BackColor;
             row.DefaultCellStyle.ForeColor = selected ? SelectedForColored : ForeColor;
             row.Selected = selected;
@@ -148,7 +171,7 @@ namespace Elsanex
         /// <summary>Whether the row is among the rows selected by key.</summary>
         public bool IsSelectedRow(int RowIndex)
         {
-            return RowSelected != null && RowIndex >= 0 && RowIndex < Rows.Count && RowSelected.Contains(RowKey(Rows[RowIndex]));
+            return listRowSelected != null && RowIndex >= 0 && RowIndex < Rows.Count && listRowSelected.Contains(RowKey(Rows[RowIndex]));
         }
 
         /// <summary>Selects every row.</summary>
@@ -222,6 +245,9 @@ namespace Elsanex
             private readonly NewFennotro8DataGridView grid;
 
             internal ColumnPropertiesCollection(NewFennotro8DataGridView grid) { this.grid = grid; }
+
+            /// <summary>The same settings, under the name some screens add them to.</summary>
+            public ColumnPropertiesCollection Columns => this;
 
             protected override void InsertItem(int index, ClsColumnProperties item)
             {
@@ -382,6 +408,16 @@ namespace Elsanex
                     CreateTextBoxColumn(name, 100);
         }
 
+        /// <summary>Shows a column for each of the properties, captioned from the program's string resources.</summary>
+        public void SetHeaderText(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                DataGridViewColumn column = Columns.Contains(name) ? Columns[name] : CreateTextBoxColumn(name, 100);
+                column.HeaderText = ClsMain.GetResourceStr(name);
+            }
+        }
+
         /// <summary>The columns the user may sort the rows on.</summary>
         public System.Collections.Generic.List<string> sortableColumns { get; } = new System.Collections.Generic.List<string>();
 
@@ -414,6 +450,69 @@ namespace Elsanex
         {
             using (var selector = new DataGridViewColumnSelector(Columns))
                 selector.ShowDialog(FindForm());
+        }
+
+        /// <summary>A column showing the property of that name under the header, shown or hidden.</summary>
+        public DataGridViewColumn AddColumns(string name, string headerText, bool visible)
+        {
+            DataGridViewColumn column = AddColumns(name, headerText, string.Empty, true, false, 100);
+            column.Visible = visible;
+            return column;
+        }
+
+        /// <summary>A column showing the property of that name: header, display format, read-only or editable, frozen
+        /// at the side or not, width. The CheckState column is the rows' tick box.</summary>
+        public DataGridViewColumn AddColumns(string name, string headerText, string format, bool readOnly, bool frozen, int width)
+        {
+            AutoGenerateColumns = false;
+            DataGridViewColumn column;
+            if (name == "CheckState")
+            {
+                column = new DataGridViewCheckBoxColumn { Name = name, Width = width };
+                Columns.Add(column);
+                CellContentClick -= TickClicked;
+                CellContentClick += TickClicked;
+            }
+            else
+                column = CreateTextBoxColumn(name, width);
+            column.HeaderText = headerText;
+            column.DefaultCellStyle.Format = format;
+            column.ReadOnly = readOnly;
+            column.Frozen = frozen;
+            return column;
+        }
+
+        /// <summary>A click on a row's tick box ticks its item (CheckState) or clears it; what the screen writes into the
+        /// tick boxes only shows.</summary>
+        private void TickClicked(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || Columns[e.ColumnIndex].Name != "CheckState")
+                return;
+            object item = Rows[e.RowIndex].DataBoundItem;
+            var property = item?.GetType().GetProperty("CheckState");
+            if (property == null)
+                return;
+            bool tick = (CheckState)property.GetValue(item, null) != CheckState.Checked;
+            property.SetValue(item, tick ? CheckState.Checked : CheckState.Unchecked, null);
+            EndEdit();
+            Rows[e.RowIndex].Cells[e.ColumnIndex].Value = tick;
+        }
+
+        /// <summary>Makes current the row whose property of that name holds the item's value.</summary>
+        public void SetRowFocus<T>(T item, string propertyName)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            if (item == null || property == null)
+                return;
+            object value = property.GetValue(item, null);
+            foreach (DataGridViewRow row in Rows)
+                if (row.DataBoundItem is T bound && Equals(property.GetValue(bound, null), value))
+                {
+                    int column = FirstShownColumn();
+                    if (column >= 0)
+                        CurrentCell = row.Cells[column];
+                    return;
+                }
         }
     }
 

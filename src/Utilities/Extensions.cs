@@ -193,6 +193,15 @@ namespace Utilities
             string d = (date ?? "").Trim();
             return d.Length == 8 && d.All(char.IsDigit) ? d.Substring(0, 4) + "/" + d.Substring(4, 2) + "/" + d.Substring(6, 2) : d;
         }
+
+        public static string RoundToString(this long? value) => ClsNumber.ToMoney(value ?? 0);
+    }
+
+    /// <summary>A text read as a value of a given type.</summary>
+    public static class ConvertExtensions
+    {
+        /// <summary>The text as a value of that type (digits read as numbers); fails on text that isn't one.</summary>
+        public static T Convert<T>(this string text) => (T)System.Convert.ChangeType(text, typeof(T), CultureInfo.InvariantCulture);
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>

@@ -184,7 +184,28 @@ namespace Elsanex.Tests
                 Assert.Null(grid.dgvIndexSelectMore());
                 grid.SelectAllRowMethod();
                 Assert.Equal(4, grid.dgvCountSelectCurrentRow());
+                Assert.Equal(new[] { "0", "1", "2", "3" }, grid.ListRowSelected.Cast<string>().ToArray());
                 Assert.Equal("Ali Cheese", ((DataRowView)grid.GetFirstSelectedRecord<DataRowView>())["Name"]);
+            });
+        }
+
+        [Fact]
+        public void ExcelExportWritesTheShownColumnsAndRowsAsTheGridShowsThem()
+        {
+            OnForm(grid =>
+            {
+                grid.Columns["Kind"].Visible = false;
+                grid.AddSearchData(new[] { "20" }, new[] { "Price" }, new[] { "" }, new[] { "decimal" }, null, true);
+                Assert.True(grid.ExportToExcel("GridExportTest"));
+                var excel = new Microsoft.Office.Interop.Excel.Application();
+                var sheet = excel.Workbooks.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GridExportTest.xlsx")).Worksheets[1];
+                Assert.Equal("Name", sheet.Cells[1, 1].Text);
+                Assert.Equal("Price", sheet.Cells[1, 2].Text);
+                Assert.Equal("", sheet.Cells[1, 3].Text);
+                Assert.Equal("Ali Cheese", sheet.Cells[2, 1].Text);
+                Assert.Equal("Oil", sheet.Cells[3, 1].Text);
+                Assert.Equal("", sheet.Cells[4, 1].Text);
+                excel.Quit();
             });
         }
 
@@ -197,6 +218,9 @@ namespace Elsanex.Tests
                 grid.DoListChang = new[] { Utilities.EnGridSummaryCall.GRIDVIEW };
                 grid.OnListChanged += calls.Add;
                 grid.DataSource = Goods();
+                Assert.Contains(Utilities.EnGridSummaryCall.GRIDVIEW, calls);
+                calls.Clear();
+                grid.DataSource = new BindingSource { DataSource = new List<string> { "a" } };
                 Assert.Contains(Utilities.EnGridSummaryCall.GRIDVIEW, calls);
             });
         }
