@@ -643,6 +643,13 @@ CREATE TABLE [dbo].[PermissionsColumn] (
     [Permission] NVARCHAR(20) NULL,
     [Value] BIT NOT NULL DEFAULT 0)
 GO
+CREATE TABLE [dbo].[TaxStuff] (
+    [ID] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [DescriptionOfID] NVARCHAR(500) NULL,
+    [Date] NVARCHAR(20) NULL,
+    [Type] NVARCHAR(100) NULL,
+    [Vat] DECIMAL(18,2) NOT NULL DEFAULT 0)
+GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS
 SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]

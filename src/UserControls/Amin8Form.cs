@@ -619,6 +619,31 @@ namespace Elsanex
             get { return staticControls ?? (staticControls = new FormPicture(this)); }
         }
 
+        public EnSetrr ErpSetrrState
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>Moves the focus to the next input of the screen.</summary>
+        public void DoNext()
+        {
+            SelectNextControl(ActiveControl, true, true, true, true);
+        }
+
+        /// <summary>Moves the focus to the previous input of the screen.</summary>
+        public void DoPre()
+        {
+            SelectNextControl(ActiveControl, false, true, true, true);
+        }
+
+        /// <summary>Lets the screen's grids show a cell's whole text as its tool tip.</summary>
+        public void IncludeInToolTip()
+        {
+            foreach (DataGridView grid in ControlsOf<DataGridView>(this))
+                grid.ShowCellToolTips = true;
+        }
+
         /// <summary>Redraws the screen at once, before a long load.</summary>
         public void Invalid_Refresh()
         {
@@ -684,12 +709,6 @@ namespace Elsanex
             public bool View { get; set; } = true;
         }
 
-        /// <summary>What the screen was opened for, under the name the Fennotro8 dialogs use.</summary>
-        public EnSetrr ErpSetrrState
-        {
-            get { return pESetrr; }
-            set { pESetrr = value; }
-        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -357,27 +357,36 @@ namespace Elsanex
         {
             get { return TextOut; }
         }
+
+        /// <summary>The typed text read as a number (0 when it is none) or as empty.</summary>
+        public FennotroValue FennotroText
+        {
+            get { return new FennotroValue(TextOut); }
+        }
+
+        public class FennotroValue
+        {
+            private readonly string text;
+
+            public FennotroValue(string text)
+            {
+                this.text = text ?? "";
+            }
+
+            public bool IsEmpty
+            {
+                get { return text.Trim().Length == 0; }
+            }
+
+            public double FennotroNumeric
+            {
+                get { double v; return double.TryParse(ToLatinDigits(text), NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0d; }
+            }
+        }
     
         public string Comment { get; set; }
         public bool LeftRightFormat { get; set; }
         public bool RaiseEvents { get; set; }
 
-        /// <summary>The typed text read as a value: FennotroNumeric is its number, 0 when it holds none.</summary>
-        public FennotroTextValue FennotroText
-        {
-            get { return new FennotroTextValue(TextOut); }
-        }
-
-        public class FennotroTextValue
-        {
-            private readonly string text;
-
-            public FennotroTextValue(string text) { this.text = text; }
-
-            public double FennotroNumeric
-            {
-                get { double v; return double.TryParse(ToLatinDigits(text), NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : 0; }
-            }
-        }
     }
 }
