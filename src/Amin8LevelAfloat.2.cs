@@ -1123,12 +1123,12 @@ namespace Elsanex
 
         private void txtLevel1_Leave(object sender, EventArgs e)
         {
-            EvaluateForm(CodeHesab: null, CodeTitle: txtLevel2.Value, setEnabled: true);
+            EvaluateForm(CodeHesab: null, CodeTitle: txtLevel2.DecimalValue, setEnabled: true);
         }
 
         private void txtLevel2_Leave(object sender, EventArgs e)
         {
-            EvaluateForm(CodeHesab: txtLevel1.Value, CodeTitle: txtLevel2.Value, setEnabled: true);
+            EvaluateForm(CodeHesab: txtLevel1.DecimalValue, CodeTitle: txtLevel2.DecimalValue, setEnabled: true);
         }
 
         private void txtLevel3_Leave(object sender, EventArgs e)

@@ -17,6 +17,29 @@ namespace DataBaseControlers
 
     public partial class ClsDBSelectsLevel
     {
+        private DataSet dsSelectSettingsLevel;
+
+        /// <summary>
+        /// The level settings the level picker shows at first (table SelectSettingsLevel): the code
+        /// of each level (CodeHesab10/20/30) and its floating level's name (NameLevelAfloat1/2/3).
+        /// No row until a screen puts one in.
+        /// </summary>
+        public DataSet DsSelectSettingsLevel
+        {
+            get
+            {
+                if (dsSelectSettingsLevel == null)
+                {
+                    dsSelectSettingsLevel = new DataSet("DsSelectSettingsLevel");
+                    DataTable table = dsSelectSettingsLevel.Tables.Add("SelectSettingsLevel");
+                    foreach (string column in new[] { "CodeHesab10", "CodeHesab20", "CodeHesab30" })
+                        table.Columns.Add(column, typeof(long));
+                    foreach (string column in new[] { "NameLevelAfloat1", "NameLevelAfloat2", "NameLevelAfloat3" })
+                        table.Columns.Add(column, typeof(string));
+                }
+                return dsSelectSettingsLevel;
+            }
+        }
     }
 
     public partial class ClsDBcalendar

@@ -1,5 +1,6 @@
 using System;
 using System.Data.Linq;
+using System.Linq;
 using System.Data.Linq.Mapping;
 
 namespace DataBaseControlers
@@ -419,6 +420,29 @@ namespace DataBaseControlers
         [Column] public string Level1 { get; set; }
         [Column] public string Level2 { get; set; }
         [Column] public string Level3 { get; set; }
+
+        public ViewLevelAfloat() { }
+
+        /// <summary>The floating level whose ID is given, read from the view; its fields stay empty when there is none.</summary>
+        public ViewLevelAfloat(long IDLevelAfloat)
+        {
+            this.IDLevelAfloat = IDLevelAfloat;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.ViewLevelAfloats.FirstOrDefault(v => v.IDLevelAfloat == IDLevelAfloat);
+                if (row == null)
+                    return;
+                foreach (var property in typeof(ViewLevelAfloat).GetProperties())
+                    if (property.IsDefined(typeof(ColumnAttribute), false))
+                        property.SetValue(this, property.GetValue(row, null), null);
+            }
+        }
+
+        /// <summary>The kind of document the level is picked for.</summary>
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public string NameLevelAfloat { get { return nameLevelAfloat; } }
+        /// <summary>The account code of the level, as the level checks take it.</summary>
+        public decimal? CodeSpecial { get { return CodeHesab; } }
     }
 
     [Table(Name = "dbo.SubAdvancedManufactoringFormula")]

@@ -336,6 +336,74 @@ namespace Elsanex
         public bool NextControlsOutThisForm_HandleEnter { get; set; }
         public bool RightClickEnabled { get; set; }
         public bool SystemConnectedToolTip { get; set; }
+
+        // Settings the designer gives the level boxes of Amin8LevelAfloat.
+        public bool AllowPaintBackColor { get; set; }
+        public bool DefaultCanBeMinus { get; set; }
+        public bool DefaultCanBeZero { get; set; }
+        public long DefaultMaxValue { get; set; }
+        public long DefaultMinValue { get; set; }
+        public int DivideBy { get; set; }
+        public bool DontAskForFixZero { get; set; }
+        public bool DontSaveHistory { get; set; }
+        public Utilities.YesNoEn ECanBeMinus { get; set; }
+        public Utilities.YesNoEn ECanBeZero { get; set; }
+        public bool ECompelOnHaveFocus { get; set; }
+        public bool ECompelOnLeave { get; set; }
+        public Utilities.EnTextBoxDataType EDataType { get; set; }
+        public Utilities.EnFormatValue EFormatValue { get; set; }
+        public Utilities.EnLostFocusMode ELostFocusMode { get; set; }
+        public Utilities.EnNumericBoxMaxValue EMaxValue { get; set; }
+        public Utilities.EnNumericBoxMinValue EMinValue { get; set; }
+        public bool FixZero { get; set; }
+        public bool FixZeroIfIsNullOrEmpty { get; set; }
+        public string Hesabs { get; set; }
+        public bool HesabTafzilsDontGetsZeroCode { get; set; }
+        public Utilities.EnHesabType HesabType { get; set; }
+        public Utilities.EnKeyPressControlState KeyPressControlState { get; set; }
+        public int MaxLengthEnableEnter { get; set; }
+        public Utilities.OnlyAddHesabKol OnlyAddHesabKol { get; set; }
+        public int OnlyOneLevel { get; set; }
+        public bool OnlyPositive { get; set; }
+        public OnlyTafsil OnlyTafsil { get; set; }
+        public int OnlyWithLevel { get; set; }
+        public bool OverWriteMode { get; set; }
+        public bool ProgramMode { get; set; }
+        public bool RemoveSeparator { get; set; }
+        public bool RepetPounding { get; set; }
+        public bool SelectAllByLoadUserControl { get; set; }
+        public bool SelectOnGotFocus { get; set; }
+        public int SelModeSearch { get; set; }
+        public bool SetByEnter { get; set; }
+        public bool ShowFormatValue { get; set; }
+        public System.Drawing.Font TheFirst { get; set; }
+        public System.Drawing.Font TheLast { get; set; }
+        public string ThrowErrorMs { get; set; }
+        public string ToolTipText { get; set; }
+        public Utilities.EnTextBoxValidate Validate { get; set; }
+        public bool VisibleInfo { get; set; }
+        public bool WriterByObject { get; set; }
+        public bool WriterHesab { get; set; }
+        public string ZFormatValue { get; set; }
+        /// <summary>The kind of code the box searches for; 255 is any kind.</summary>
+        public byte nCodeType { get; set; }
+
+        /// <summary>True when the box passes its own check: a box that validates must not be empty.</summary>
+        public bool ValidateIt(string title)
+        {
+            return Validate == Utilities.EnTextBoxValidate.NonValidate || !IsNullOrTextBoxEmpty();
+        }
+
+        /// <summary>Binds the box to a code column, with its direction and length; true when it is bound.</summary>
+        public bool DataBindingsNTLDESC(Binding binding, string desc, cEnTxtDir dir, int maxLength, bool EnabledCoponent = true)
+        {
+            DataBindings.Add(binding);
+            RightToLeft = dir == cEnTxtDir.ENxLeft2Right ? RightToLeft.No : RightToLeft.Yes;
+            MaxLength = maxLength;
+            if (EnabledCoponent)
+                Enabled = true;
+            return DataBindings.Count > 0;
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
@@ -361,5 +429,17 @@ namespace Elsanex
         public string Comment { get; set; }
         public bool LeftRightFormat { get; set; }
         public bool RaiseEvents { get; set; }
+    }
+
+    /// <summary>The direction a text box writes in.</summary>
+    public enum cEnTxtDir
+    {
+        ENxLeft2Right,
+        ENxRight2Left,
+    }
+
+    public enum OnlyTafsil
+    {
+        Non,
     }
 }

@@ -117,6 +117,14 @@ namespace UserControls
     
         public DevComponents.DotNetBar.eDotNetBarStyle Label_style { get; set; }
         public int SelectedIndex { get; set; }
+
+        /// <summary>Binds the label to a source that only it reads; true when the binding is in place.</summary>
+        public bool DataBindsWithNull(Binding binding, string propertyName, DataSourceUpdateMode updateMode)
+        {
+            binding.DataSourceUpdateMode = updateMode;
+            DataBindings.Add(binding);
+            return DataBindings[propertyName] != null;
+        }
     }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -1590,4 +1590,11 @@ namespace Utilities
         Saved
     }
 
+    /// <summary>The columns that name a floating level of each level in a filter.</summary>
+    public enum EnLevelName
+    {
+        L1_Exception1,
+        L2_Exception1,
+        L3_Exception1,
+    }
 }

@@ -153,5 +153,16 @@ namespace clsDataBase
         {
             db.Dispose();
         }
+
+        /// <summary>The column that holds the name of a level's floating level (view ViewLevelAfloat).</summary>
+        public string getSLevelName(Utilities.EnLevelName ELevelName)
+        {
+            switch (ELevelName)
+            {
+                case Utilities.EnLevelName.L1_Exception1: return "Level1";
+                case Utilities.EnLevelName.L2_Exception1: return "Level2";
+                default: return "Level3";
+            }
+        }
     }
 }
