@@ -607,8 +607,4 @@ namespace DataBaseControlers
     public partial class clsWhereFields
     {
     }
-
-    public partial class clsLevelAfloat
-    {
-    }
 }

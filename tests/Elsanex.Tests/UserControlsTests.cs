@@ -301,4 +301,38 @@ namespace Elsanex.Tests
             }
         }
     }
+
+    [Collection("Database")]
+    public class UserControlsLevelAfloatTests
+    {
+        [Fact]
+        public void PickingALevelFillsItsCodeAndTitleAndCleaningItMakesTheRequiredLevelFail()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewLevelAfloat] WHERE [IDLevelAfloat] = 9001");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewLevelAfloat] ([code], [IDLevelAfloat], [nameLevelAfloat], [CodeHesab]) VALUES (1, 9001, {0}, 1101)", "پروژه الف");
+            }
+            using (var form = new Form())
+            {
+                var levels = new Amin8LevelAfloat { IsOptional1 = true };
+                form.Controls.Add(levels);
+                form.Show();
+                levels.cleanLevel();
+
+                Assert.False(levels.SetViewLevelAfloat(Utilities.EnLevel.One, 0, true));
+                Assert.True(levels.SetViewLevelAfloat(Utilities.EnLevel.One, 9001, true));
+                levels.SetControlsValue(1);
+                Assert.Equal("1101", levels.LevelCode1);
+                Assert.Equal("پروژه الف", levels.OnvanConcatLevel);
+                Assert.True(levels.IsValidLevel1().Item1);
+
+                levels.cleanLevel(1);
+                Assert.Equal("", levels.LevelCode1);
+                var check = levels.IsValidLevel1();
+                Assert.False(check.Item1);
+                Assert.Equal("سطح اول : در این سطح مقدار معتبر وجود ندارد", check.Item2.Single());
+            }
+        }
+    }
 }
