@@ -326,9 +326,12 @@ namespace Elsanex.Tests
                 Assert.Equal("1101", levels.LevelCode1);
                 Assert.Equal("پروژه الف", levels.OnvanConcatLevel);
                 Assert.True(levels.IsValidLevel1().Item1);
+                Assert.Equal(new List<long> { 9001 }, levels.ListIDLevel1);
+                Assert.Equal("1", levels.TitleExpLevelAfloat);
 
                 levels.cleanLevel(1);
                 Assert.Equal("", levels.LevelCode1);
+                Assert.Equal("", levels.TitleExpLevelAfloat);
                 var check = levels.IsValidLevel1();
                 Assert.False(check.Item1);
                 Assert.Equal("سطح اول : در این سطح مقدار معتبر وجود ندارد", check.Item2.Single());

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using Utilities;
+
+namespace Elsanex
+{
+    /// <summary>What the report dialogs read from the level picker: the picked levels' IDs and which level names the report.</summary>
+    public partial class Amin8LevelAfloat
+    {
+        private List<long> listIDLevel1 = new List<long>();
+        private List<long> listIDLevel2 = new List<long>();
+        private List<long> listIDLevel3 = new List<long>();
+
+        /// <summary>The ID of the level-1 floating level once one is picked; before that, the list the screen set.</summary>
+        public List<long> ListIDLevel1
+        {
+            get { return vLevelAfloat1 != null ? GetList(EnLevel.One) : listIDLevel1; }
+            set { listIDLevel1 = value ?? new List<long>(); }
+        }
+
+        public List<long> ListIDLevel2
+        {
+            get { return vLevelAfloat2 != null ? GetList(EnLevel.Two) : listIDLevel2; }
+            set { listIDLevel2 = value ?? new List<long>(); }
+        }
+
+        public List<long> ListIDLevel3
+        {
+            get { return vLevelAfloat3 != null ? GetList(EnLevel.Three) : listIDLevel3; }
+            set { listIDLevel3 = value ?? new List<long>(); }
+        }
+
+        /// <summary>"1", "2" or "3": the first level that holds a name, as OnvanConcatLevel picks it; empty when none does.</summary>
+        public string TitleExpLevelAfloat
+        {
+            get
+            {
+                if (labNameLevel1.Text.Trim() != "...") return "1";
+                if (labNameLevel2.Text.Trim() != "...") return "2";
+                return labNameLevel3.Text.Trim() != "..." ? "3" : "";
+            }
+        }
+
+        /// <summary>The name of that level.</summary>
+        public string ExpLevelAfloat
+        {
+            get { return TitleExpLevelAfloat.Length == 0 ? "" : OnvanConcatLevel; }
+        }
+    }
+}
