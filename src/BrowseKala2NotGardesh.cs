@@ -5,7 +5,6 @@ namespace Elsanex
     using System;
     using System.Windows.Forms;
 
-    using Elsanex.DataSets;
     using Elsanex.Reports;
     using AccessApplication;
     using DataBaseControlers;

@@ -10,7 +10,6 @@ using DataBaseControlers;
 using UserControls;
 
 using Janus.Windows.GridEX;
-using mCoreLib;
 
 using PosInterface;
 

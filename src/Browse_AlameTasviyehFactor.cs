@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Utilities;
 using UserControls;
 using DataBaseControlers;
-using DateLibrary;
 
 namespace Elsanex
 {

@@ -7,7 +7,6 @@ using Utilities;
 using DataBaseControlers;
 using RichTextBoxExtended;
 using UserControls;
-using mCoreLib;
 
 namespace Elsanex
 {

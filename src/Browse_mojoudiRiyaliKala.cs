@@ -8,7 +8,6 @@ using DataBaseControlers;
 using Utilities;
 using UserControls;
 using Janus.Windows.GridEX;
-using DateLibrary;
 
 
 namespace Elsanex

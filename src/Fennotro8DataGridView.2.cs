@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using Word = Microsoft.Office.Interop.Word;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using Elsanex.Controllers;
 namespace Elsanex
 {
     public partial class Fennotro8DataGridView : DataGridView

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar.SuperGrid;
-using System.Data.Objects;
 
 namespace Elsanex
 {

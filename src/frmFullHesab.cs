@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
 using UserControls;
 using Utilities;
-using Utilities.Interface;
 
 
 namespace Elsanex

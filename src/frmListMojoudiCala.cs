@@ -11,7 +11,6 @@ namespace Elsanex
     using UserControls;
     using Utilities;
     using Elsanex.Reports;
-    using Elsanex.DataSets;
 
     using Elsanex.Classes;
     #endregion

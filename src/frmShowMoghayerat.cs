@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Utilities;
 using UserControls;
 using DataBaseControlers;
-using Facet.Combinatorics;
 
 namespace Elsanex
 {

@@ -12,9 +12,7 @@ using DataBaseControlers;
 using DataBaseControlers.Class.F_Cost;
 using DevComponents.DotNetBar;
 using Utilities;
-using Utilities.FUT_Cost;
 using clsUTCostEstimateKalaMasrafi = Utilities.FUT_Cost.clsUTCostEstimateKalaMasrafi;
-using Utilities.FUT_CnfHesab;
 
 #endregion
 

@@ -13,7 +13,6 @@ using System.IO;
 
 
 using Elsanex.Classes;
-using Elsanex.Classes.GeneralMethods;
 
 using DataBaseControlers;
 using DataBaseControlers.Class;
@@ -21,12 +20,9 @@ using DataBaseControlers.Class;
 using Utilities.Amin8Resources;
 using Utilities;
 
-using Utilities.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Elsanex;
-using Elsanex.Constants;
-using Elsanex.GeneralMethods;
 using Elsanex.Properties;
 using DataBaseControlers.Class.F_TaxStuff;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Elsanex.Forms;
-using Elsanex.PublicClass;
 using Elsanex.Reports;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_CurrencyUnit;

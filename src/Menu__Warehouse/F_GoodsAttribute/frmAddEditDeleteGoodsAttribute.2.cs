@@ -9,11 +9,8 @@ using System.Data.Linq.SqlClient;
 using DataBaseControlers.Class.F_Commerce.F_Buy;
 using DataBaseControlers.Class.F_GoodsAttribute;
 using Utilities;
-using PublicSub;
 using Elsanex.Report;
-using Resources;
 using DataBaseControlers;
-using Elsanex.PublicClass;
 
 namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 {

@@ -1,7 +1,6 @@
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Factor.View;
 using Utilities;
-using Elsanex.ValidationManager;
 using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
