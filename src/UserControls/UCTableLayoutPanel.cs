@@ -67,6 +67,39 @@ namespace UserControls
             set { activeControl = value; value?.Focus(); }
         }
         private Control activeControl;
+
+        /// <summary>Raised when one of the panel's inputs gets the focus; container is that input.</summary>
+        public event LocalGotFocusEventHandler GetFocus;
+
+        /// <summary>Raised when the focus leaves the panel.</summary>
+        public event LocalLooseFocusEventHandler LooseFocus;
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.Enter += (sender, args) => GetFocus?.Invoke(this, new GetFocusEventArgs((Control)sender));
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            LooseFocus?.Invoke(this, new LooseFocusEventArgs());
+        }
+    }
+
+    public delegate void LocalGotFocusEventHandler(object sender, GetFocusEventArgs e);
+    public delegate void LocalLooseFocusEventHandler(object sender, LooseFocusEventArgs e);
+
+    /// <summary>The input of a panel that got the focus.</summary>
+    public class GetFocusEventArgs : EventArgs
+    {
+        public GetFocusEventArgs(Control container) { this.container = container; }
+        public readonly Control container;
+    }
+
+    /// <summary>The focus has left a panel.</summary>
+    public class LooseFocusEventArgs : EventArgs
+    {
     }
 }
 
