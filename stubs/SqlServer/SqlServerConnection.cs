@@ -65,8 +65,11 @@ namespace Stubs.SqlServer
             var dir = Path.GetDirectoryName(Path.GetFullPath(file));
             if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
             // Write-ahead journal: one connection may write while others read.
-            Inner = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Version = 3 }.ConnectionString + ";Journal Mode=WAL");
+            // Enlist=N: the connection joins the ambient transaction below, once, as EnlistTransaction does.
+            Inner = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Version = 3 }.ConnectionString + ";Journal Mode=WAL;Enlist=N");
             Inner.Open();
+            enlisted = null;
+            EnlistTransaction(System.Transactions.Transaction.Current);
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
@@ -82,7 +85,16 @@ namespace Stubs.SqlServer
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new SqlServerTransaction(this, Inner.BeginTransaction());
 
-        public override void EnlistTransaction(System.Transactions.Transaction transaction) => Inner.EnlistTransaction(transaction);
+        /// <summary>The transaction that the connection has joined: it commits or rolls back with it.</summary>
+        System.Transactions.Transaction enlisted;
+
+        /// <summary>Joins the transaction; joining the same one again is accepted, as on SQL Server.</summary>
+        public override void EnlistTransaction(System.Transactions.Transaction transaction)
+        {
+            if (transaction == null || transaction.Equals(enlisted)) return;
+            Inner.EnlistTransaction(transaction);
+            enlisted = transaction;
+        }
 
         protected override DbCommand CreateDbCommand() => new SqlServerCommand { Connection = this };
 

@@ -198,8 +198,26 @@ namespace Elsanex.Tests
                     Click(relation, "btnRegister");
                 Assert.NotNull(shown);
                 Assert.NotEqual(DialogResult.OK, relation.DialogResult);
-                Assert.False(db.TelRelationship.Any());
+                Assert.False(db.TelRelationship.Any(t => t.TelID1 == 9 && t.TelID2 == 5));
             }
+        }
+
+        [Fact]
+        public void NewPhoneRelationIsSavedInItsTransaction()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            using (var relation = new frmCRMRelation("ارتباط", FormState.Add, 0, new user { ID = 1 }, EnSetrr.Record, 3, 4, db))
+            {
+                relation.Show();
+                relation.txtComment.Text = "برادر";
+                string shown = null;
+                using (WhenShown(IsMessageBox, m => { shown = Texts(m); m.Close(); }))
+                    Click(relation, "btnRegister");
+                Assert.Null(shown);
+                Assert.Equal(DialogResult.OK, relation.DialogResult);
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal("برادر", db.TelRelationship.Single(t => t.TelID1 == 3 && t.TelID2 == 4).Comment);
         }
     }
 }
