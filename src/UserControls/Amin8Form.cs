@@ -709,6 +709,40 @@ namespace Elsanex
             public bool View { get; set; } = true;
         }
 
+        /// <summary>Takes the screen's user and mode.</summary>
+        public void Setr(user pCurrentUser, EnSetrr pESetrr)
+        {
+            CurrentUser = pCurrentUser;
+            this.pESetrr = pESetrr;
+        }
+
+        public void Close_Form()
+        {
+            Close();
+        }
+
+        /// <summary>The grid that SetGridColumnsPropertis gives the columns of _ColumnsPropertis, summing those at ListSummaryIndex.</summary>
+        protected DataGridView _dataGridView;
+        protected List<ClsColumnProperties> _ColumnsPropertis;
+        protected List<long> ListSummaryIndex;
+
+        protected void SetGridColumnsPropertis()
+        {
+            _dataGridView.AutoGenerateColumns = false;
+            _dataGridView.Columns.Clear();
+            for (int i = 0; i < _ColumnsPropertis.Count; i++)
+            {
+                ClsColumnProperties property = _ColumnsPropertis[i];
+                if (ListSummaryIndex != null && ListSummaryIndex.Contains(i))
+                    property.SummaryCall = EnSummaryCall.Sum;
+                if (_dataGridView is Elsanex.NewFennotro8DataGridView grid)
+                    grid.ColumnProperties.Add(property);
+                else
+                    _dataGridView.Columns.Add(property.Column);
+                if (property.Width == 0)
+                    property.Visible = false;
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

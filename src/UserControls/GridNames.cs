@@ -312,6 +312,130 @@ namespace Elsanex
         {
             ReverseSelect();
         }
+
+        /// <summary>The stored procedures that fetch, save and delete the grid's rows, and the table it updates.</summary>
+        public string DataSetDBScript_Fetch { get; set; }
+        public string DataSetDBScript_Save { get; set; }
+        public string DataSetDBScript_Delete { get; set; }
+        public string Update_On_Table { get; set; }
+
+        /// <summary>Whether the row of sums and the grid's own side panel are shown.</summary>
+        public bool IsSummaryRowVisible { get; set; }
+        public bool IsVisibleSpecialPanel { get; set; }
+
+        /// <summary>Asked for the filter of a column when the user filters on it.</summary>
+        public event Amin8DataGridView.FilterMethodEvent OnFilterMethodColumn;
+
+        /// <summary>The grid's settings, kept under the screen's name.</summary>
+        public GridProperty cGridProperty { get; } = new GridProperty();
+
+        public class GridProperty
+        {
+            public string FormName { get; private set; }
+            public string Key { get; private set; }
+
+            public void Initialize(string formName, string key)
+            {
+                FormName = formName;
+                Key = key;
+            }
+        }
+
+        /// <summary>Removes the column settings and their columns.</summary>
+        public void ClearColumnProperties()
+        {
+            ColumnProperties.Clear();
+        }
+
+        /// <summary>Shows only the columns of the column settings, in the order they were added.</summary>
+        public void ApplyToColumnProperties()
+        {
+            AutoGenerateColumns = false;
+            var kept = ColumnProperties.Select(p => p.Column).ToList();
+            foreach (DataGridViewColumn column in Columns.Cast<DataGridViewColumn>().Where(c => !kept.Contains(c)).ToList())
+                Columns.Remove(column);
+            for (int i = 0; i < kept.Count; i++)
+                if (Columns.Contains(kept[i]))
+                    kept[i].DisplayIndex = System.Math.Min(i, Columns.Count - 1);
+        }
+
+        /// <summary>Shows the list's rows anew, through the binding source the grid is bound to where there is one.</summary>
+        public void DataBindRefresh(object list)
+        {
+            var source = DataSource as BindingSource;
+            if (source == null)
+                DataSource = list;
+            else if (source.DataSource != list)
+                source.DataSource = list;
+            else
+                source.ResetBindings(false);
+            DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        public void showDialogOnSort()
+        {
+            ShowSortPanel();
+        }
+
+        public void showDialogOnSearch()
+        {
+            SearchInCurrentColumn();
+        }
+
+        public void SetSort()
+        {
+            ShowSortPanel();
+        }
+
+        public void SetFilter()
+        {
+            SearchInCurrentColumn();
+        }
+
+        public void MoveToBegin()
+        {
+            GoFirst();
+        }
+
+        public void MoveToEnd()
+        {
+            GoEnd();
+        }
+
+        /// <summary>Whether the user may choose the shown columns.</summary>
+        public Janus.Windows.GridEX.ChooserState ChooserState { get; set; }
+
+        /// <summary>The back colour of the rows' comment lines.</summary>
+        public Color StyleColorBackComment { get; set; }
+
+        /// <summary>Adds the column of the setting (once), shown at that place (counted from 1), in place of a column made for the same property.</summary>
+        public Utilities.ClsColumnProperties Col_Add(int position, Utilities.ClsColumnProperties property)
+        {
+            foreach (DataGridViewColumn column in Columns.Cast<DataGridViewColumn>()
+                .Where(c => c != property.Column && c.DataPropertyName == property.DataPropertyName && !ColumnProperties.Any(p => p.Column == c)).ToList())
+                Columns.Remove(column);
+            if (!ColumnProperties.Contains(property))
+                ColumnProperties.Add(property);
+            else if (!Columns.Contains(property.Column))
+                Columns.Add(property.Column);
+            property.Column.DisplayIndex = System.Math.Max(0, System.Math.Min(position - 1, Columns.Count - 1));
+            return property;
+        }
+
+        /// <summary>Makes current the first row whose item's property of that name holds the value.</summary>
+        public bool SelectOneRowByPropertyValue<T>(string propertyName, object value)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            if (property == null)
+                return false;
+            foreach (DataGridViewRow row in Rows)
+                if (row.DataBoundItem is T && Equals(System.Convert.ToString(property.GetValue(row.DataBoundItem, null)), System.Convert.ToString(value)))
+                {
+                    CurrentRowIndex = row.Index;
+                    return true;
+                }
+            return false;
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
@@ -504,5 +628,7 @@ namespace Elsanex
 
     public class Amin8DataGridView : Fennotro8DataGridView
     {
+        /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
+        public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
     }
 }

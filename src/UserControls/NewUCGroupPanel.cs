@@ -177,6 +177,8 @@ namespace UserControls
                 using (var brush = new LinearGradientBrush(new Rectangle(0, 0, Math.Max(1, Width), CaptionHeight + 1),
                     SystemColors.ControlLightLight, SystemColors.ControlLight, LinearGradientMode.Vertical))
                     e.Graphics.FillRectangle(brush, title);
+                if (icon != null)
+                    e.Graphics.DrawIcon(icon, new Rectangle(RightToLeft == RightToLeft.Yes ? Width - CaptionHeight : 2, 2, CaptionHeight - 4, CaptionHeight - 4));
                 TextRenderer.DrawText(e.Graphics, Text, Font, Rectangle.Inflate(title, -4, 0), ForeColor,
                     TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis |
                     (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left));
@@ -319,6 +321,21 @@ namespace UserControls
     
         public string Border { get; set; }
         public DevComponents.DotNetBar.eDockSide DockSide { get; set; }
+
+        /// <summary>The part of the panel that holds its items (the panel itself, as ContentPanel).</summary>
+        public Panel ItemPanel
+        {
+            get { return ContentPanel; }
+        }
+
+        private Icon icon;
+
+        /// <summary>The icon drawn at the title's start.</summary>
+        public Icon Icon
+        {
+            get { return icon ?? SystemIcons.Application; }
+            set { icon = value; Invalidate(); }
+        }
     }
 
     /// <summary>The group panel under its older name.</summary>
