@@ -436,6 +436,110 @@ namespace Elsanex
                 }
             return false;
         }
+
+        public void JumpToHome()
+        {
+            GoFirst();
+        }
+
+        public void JumpToEnd()
+        {
+            GoEnd();
+        }
+
+        public void PerformFirstKey()
+        {
+            GoFirst();
+        }
+
+        public void PerformLastKey()
+        {
+            GoEnd();
+        }
+
+        public void DataMoveFirst()
+        {
+            GoFirst();
+        }
+
+        public void DataMoveLast()
+        {
+            GoEnd();
+        }
+
+        public void DataMoveNext()
+        {
+            GoNext();
+        }
+
+        public void DataMovePrevious()
+        {
+            if (CurrentRowIndex > 0)
+                CurrentRowIndex = CurrentRowIndex - 1;
+        }
+
+        public void selectAll()
+        {
+            dgvSelectAll();
+        }
+
+        public void DataSort()
+        {
+            ShowSortPanel();
+        }
+
+        public void dgvSortDialog()
+        {
+            ShowSortPanel();
+        }
+
+        /// <summary>Sorts on the current column (the message is the dialog's title where one is shown).</summary>
+        public void ShowSortForm(string message)
+        {
+            ShowSortPanel();
+        }
+
+        public void DataSearch()
+        {
+            SearchInCurrentColumn();
+        }
+
+        public void dgvSearchDialog()
+        {
+            SearchInCurrentColumn();
+        }
+
+        /// <summary>The number of rows with data.</summary>
+        public int RecordsCount
+        {
+            get { return RowsCount(); }
+        }
+
+        public int TotalItemInDb
+        {
+            get { return RowsCount(); }
+        }
+
+        /// <summary>Shows the rows of the bound list anew.</summary>
+        public void ForceRefresh()
+        {
+            var source = DataSource as BindingSource;
+            if (source != null)
+                source.ResetBindings(false);
+            Refresh();
+        }
+
+        /// <summary>The sum of the column (by name or bound property) over the rows.</summary>
+        public T dgvSumcolumn<T>(string columnName)
+        {
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == columnName || c.DataPropertyName == columnName);
+            decimal total = 0;
+            if (column != null)
+                foreach (DataGridViewRow row in Rows)
+                    if (!row.IsNewRow && row.Cells[column.Index].Value != null && row.Cells[column.Index].Value != System.DBNull.Value)
+                        total += System.Convert.ToDecimal(row.Cells[column.Index].Value);
+            return (T)System.Convert.ChangeType(total, typeof(T));
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
@@ -619,6 +723,53 @@ namespace Elsanex
         public void SelectLastRow()
         {
             CurrentRowIndex = RowsCount() - 1;
+        }
+
+        public void MoveToBegin()
+        {
+            MoveFirst();
+        }
+
+        public void MoveToEnd()
+        {
+            MoveLast();
+        }
+
+        /// <summary>Whether the user may choose the shown columns.</summary>
+        public Janus.Windows.GridEX.ChooserState ChooserState { get; set; }
+
+        /// <summary>Adds the column of the setting (once), shown at that place (counted from 1), in place of a column made for the same property.</summary>
+        public Utilities.ClsColumnProperties Col_Add(int position, Utilities.ClsColumnProperties property)
+        {
+            foreach (DataGridViewColumn column in Columns.Cast<DataGridViewColumn>()
+                .Where(c => c != property.Column && c.DataPropertyName == property.DataPropertyName).ToList())
+                Columns.Remove(column);
+            if (!Columns.Contains(property.Column))
+                Columns.Add(property.Column);
+            property.Column.DisplayIndex = System.Math.Max(0, System.Math.Min(position - 1, Columns.Count - 1));
+            return property;
+        }
+
+        /// <summary>The item of the first selected row, else of the current row; null when there is none of that type.</summary>
+        public T GetFirstSelectedRecord<T>() where T : class
+        {
+            DataGridViewRow row = SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).FirstOrDefault() ?? CurrentRow;
+            return row == null ? null : row.DataBoundItem as T;
+        }
+
+        /// <summary>Makes current the first row whose item's property of that name holds the value.</summary>
+        public bool SelectOneRowByPropertyValue<T>(string propertyName, object value)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            if (property == null)
+                return false;
+            foreach (DataGridViewRow row in Rows)
+                if (row.DataBoundItem is T && Equals(System.Convert.ToString(property.GetValue(row.DataBoundItem, null)), System.Convert.ToString(value)))
+                {
+                    CurrentRowIndex = row.Index;
+                    return true;
+                }
+            return false;
         }
     }
 
