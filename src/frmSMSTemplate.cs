@@ -164,7 +164,7 @@ namespace Elsanex
             txtTemplate_ID.DataBindings.Add(new Binding("Text", bask, "Code"));
             txtTitle.DataBindings.Add(new Binding("Text", bask, "Title"));
             txtText.DataBindings.Add(new Binding("Text", bask, "Text"));
-            db = pdb;
+            db = base.db = pdb;
             
             formstate = formState;
             ESetrr = pESetrr;

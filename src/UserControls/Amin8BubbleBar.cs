@@ -235,6 +235,12 @@ namespace Elsanex
                     || button.Name == BubbleButton.BtnDelete || button.Name == "btnPrint")
                     button.Enabled = on;
         }
+
+        /// <summary>The bar's buttons, as the actions it offers.</summary>
+        public ItemCollection<BubbleButton> BarActions
+        {
+            get { return Buttons; }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

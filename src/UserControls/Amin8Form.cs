@@ -845,5 +845,20 @@ namespace Elsanex
             }
             return UserControls.UCMessageBox.Show(string.IsNullOrEmpty(field) ? text : field + ": " + text, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
+
+        /// <summary>Writes the changes of the screen's database context; false, with the error shown, when that fails.</summary>
+        protected bool SaveData()
+        {
+            try
+            {
+                db.SubmitChanges();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+                return false;
+            }
+        }
     }
 }

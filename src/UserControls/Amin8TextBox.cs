@@ -404,6 +404,20 @@ namespace Elsanex
                 Enabled = true;
             return DataBindings.Count > 0;
         }
+
+        /// <summary>Whether the text, when there is one, is wrong for the box: shorter or longer than its mask, or no number in a number box.</summary>
+        public bool ErrorProvider
+        {
+            get
+            {
+                if (Text.Length == 0)
+                    return false;
+                if (!string.IsNullOrEmpty(mask) && Text.Length != mask.Length)
+                    return true;
+                decimal number;
+                return IsNumeric && !decimal.TryParse(TextOut, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number);
+            }
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
