@@ -163,6 +163,11 @@ namespace UserControls
 
     public class UCTextBox : TextBox
     {
+        /// <summary>Whether the box holds a value (what a screen checks before it lets the entry be saved).</summary>
+        public new bool Validated()
+        {
+            return Text.Trim().Length > 0;
+        }
     }
 
     /// <summary>A text box of several lines.</summary>
