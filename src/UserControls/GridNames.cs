@@ -540,6 +540,17 @@ namespace Elsanex
                         total += System.Convert.ToDecimal(row.Cells[column.Index].Value);
             return (T)System.Convert.ChangeType(total, typeof(T));
         }
+
+        /// <summary>The column last given; each one given is added after the others, and only given columns are shown.</summary>
+        public Utilities.ClsColumnProperties CadColumn
+        {
+            get { return ColumnProperties.LastOrDefault(); }
+            set
+            {
+                AutoGenerateColumns = false;
+                ColumnProperties.Add(value);
+            }
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
@@ -770,6 +781,20 @@ namespace Elsanex
                     return true;
                 }
             return false;
+        }
+
+        private Utilities.ClsColumnProperties cadColumn;
+
+        /// <summary>The column last given; each one given is added after the others, and only given columns are shown.</summary>
+        public Utilities.ClsColumnProperties CadColumn
+        {
+            get { return cadColumn; }
+            set
+            {
+                AutoGenerateColumns = false;
+                cadColumn = value;
+                Columns.Add(value.Column);
+            }
         }
     }
 
