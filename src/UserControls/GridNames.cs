@@ -551,6 +551,24 @@ namespace Elsanex
                 ColumnProperties.Add(value);
             }
         }
+
+        /// <summary>The settings of the column of that name (or bound property): those given before, else of the grid's column, else of a new column.</summary>
+        public Utilities.ClsColumnProperties Column(string name)
+        {
+            Utilities.ClsColumnProperties property = ColumnProperties.FirstOrDefault(p => p.Name == name || p.DataPropertyName == name);
+            if (property != null)
+                return property;
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == name || c.DataPropertyName == name);
+            property = column != null ? new Utilities.ClsColumnProperties(column) : new Utilities.ClsColumnProperties(name);
+            ColumnProperties.Add(property);
+            return property;
+        }
+
+        /// <summary>The binding source the grid is bound to, or null.</summary>
+        public BindingSource BindingSource
+        {
+            get { return DataSource as BindingSource; }
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
