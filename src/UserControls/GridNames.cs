@@ -814,6 +814,13 @@ namespace Elsanex
                 Columns.Add(value.Column);
             }
         }
+
+        /// <summary>Makes the first shown cell of the first row current.</summary>
+        public void MoveToHomeCell()
+        {
+            if (Rows.Count > 0 && FirstShownColumn() >= 0)
+                CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
     }
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView
