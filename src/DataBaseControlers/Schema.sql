@@ -673,3 +673,22 @@ CREATE TABLE [dbo].[Mojoudi] (
     [Output] DECIMAL(18,3) NOT NULL DEFAULT 0
 )
 GO
+-- import
+CREATE TABLE [dbo].[ImportColumnSetting] (
+    [KID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DB_TableName] NVARCHAR(128) NULL,
+    [DB_ColumnName] NVARCHAR(128) NULL,
+    [DBColumnDesc] NVARCHAR(200) NULL,
+    [ExcelColumnName] NVARCHAR(200) NULL,
+    [ExcelColumnDataType] NVARCHAR(50) NULL,
+    [Format] NVARCHAR(50) NULL,
+    [DefaultValue] NVARCHAR(200) NULL,
+    [InImport] BIT NULL,
+    [Required] BIT NOT NULL DEFAULT 0,
+    [IsMabna] BIT NOT NULL DEFAULT 0,
+    [TBLColumnKID] BIGINT NULL,
+    [RefImportColumnKID] INT NULL,
+    [Prn] INT NULL,
+    [EnImportType] INT NOT NULL DEFAULT 0
+)
+GO

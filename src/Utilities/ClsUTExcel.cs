@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ExcelDataReader;
 
 namespace Utilities
@@ -37,6 +40,96 @@ namespace Utilities
                 }
                 return table;
             }
+        }
+            /// <summary>The file the user picks with the filter given; "" when none is chosen.</summary>
+        public string GetFileName(string filter)
+        {
+            using (var dialog = new OpenFileDialog { Filter = filter })
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : "";
+        }
+
+        /// <summary>Whether the file is an Excel workbook that can be read.</summary>
+        public bool IsDbExcel(string fileName)
+        {
+            string ext = Path.GetExtension(fileName ?? "").ToLowerInvariant();
+            return File.Exists(fileName) && (ext == ".xls" || ext == ".xlsx" || ext == ".xlsb");
+        }
+
+        /// <summary>Every sheet of the workbook, one table each, named as the sheet; null when it can't be read.</summary>
+        public DataSet Fun_OpenObject(string fileName)
+        {
+            try
+            {
+                var set = new DataSet();
+                DataTable sheet;
+                for (int i = 1; (sheet = Read_Excel_to_Dataset(fileName, i)) != null; i++)
+                    set.Tables.Add(sheet.TableName != "" && !set.Tables.Contains(sheet.TableName) ? sheet : Renamed(sheet, "Sheet" + i));
+                return set;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private static DataTable Renamed(DataTable table, string name)
+        {
+            table.TableName = name;
+            return table;
+        }
+
+        /// <summary>The names of the sheets of a workbook opened with Fun_OpenObject.</summary>
+        public List<string> Fun_GetAllSheetNames(object excel)
+        {
+            return ((DataSet)excel).Tables.Cast<DataTable>().Select(t => t.TableName).ToList();
+        }
+
+        /// <summary>The rows of the named sheets, one after another, under the columns of them all.</summary>
+        public DataTable Fun_GetSelectedData(object excel, List<string> sheetNames)
+        {
+            var result = new DataTable();
+            foreach (string name in sheetNames)
+                result.Merge(((DataSet)excel).Tables[name], false, MissingSchemaAction.Add);
+            return result;
+        }
+
+        /// <summary>The rows of every sheet of the file in one table.</summary>
+        public DataTable GetExcelAllTableToDataTable(string fileName)
+        {
+            var excel = Fun_OpenObject(fileName);
+            return Fun_GetSelectedData(excel, Fun_GetAllSheetNames(excel));
+        }
+
+        /// <summary>The rows of the file's first sheet.</summary>
+        public DataTable GetExcelData(string fileName)
+        {
+            return Read_Excel_to_Dataset(fileName, 1);
+        }
+
+        /// <summary>The rows of the file's first sheet; null when the file can't be read.</summary>
+        public DataTable ReadData(string fileName)
+        {
+            try { return Read_Excel_to_Dataset(fileName, 1); }
+            catch (Exception) { return null; }
+        }
+
+        /// <summary>One T a row, its properties filled from the columns of the same name.</summary>
+        public List<T> ConvertDataTableToListNative<T>(DataTable table) where T : new()
+        {
+            var list = new List<T>();
+            foreach (DataRow row in table.Rows)
+            {
+                var item = new T();
+                foreach (var prop in typeof(T).GetProperties().Where(p => p.CanWrite && table.Columns.Contains(p.Name)))
+                {
+                    object value = row[prop.Name];
+                    if (value == DBNull.Value || value == null) continue;
+                    Type type = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                    prop.SetValue(item, type.IsEnum ? Enum.Parse(type, value.ToString()) : Convert.ChangeType(value, type), null);
+                }
+                list.Add(item);
+            }
+            return list;
         }
     }
 }

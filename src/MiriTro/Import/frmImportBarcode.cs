@@ -463,7 +463,7 @@ namespace Elsanex.MiriTro.Import
                 List<ImportColumnSetting> ListImportColumnSetting = AListAppointmentImportColumnSetting.ToList();
                 // Every setting whose FindColumnName matches receives the Excel column name.
                 foreach (var item in ListImportColumnSetting)
-                    if (item.FindColumnName == DB_ColumnName)
+                    if (item.DB_ColumnName == DB_ColumnName)
                         item.ExcelColumnName = ExcelColumnName;
 
                 // Set and Save ListImportColumnSetting(IsRwquired)
@@ -475,7 +475,7 @@ namespace Elsanex.MiriTro.Import
 
             // The row is absent when the column has ViewList false; FirstOrDefault then returns
             // null and nothing is selected.
-            var item = DGVAppointment.Rows.Cast<DataGridViewRow>().Where(p => ((ImportColumnSetting)p.DataBoundItem).FindColumnName == ColPro__A_ColumnName.Name).FirstOrDefault();
+            var item = DGVAppointment.Rows.Cast<DataGridViewRow>().Where(p => ((ImportColumnSetting)p.DataBoundItem).DB_ColumnName == ColPro__A_ColumnName.Name).FirstOrDefault();
             if (item != null)
             {
                 item.Selected = true;
@@ -501,8 +501,8 @@ namespace Elsanex.MiriTro.Import
                 // Every listed column needs a TableColumnSetting with the same Name, or
                 // .DisplayName throws.
                 string Agent = zList.Find(p => p.Name == item.Name).DisplayName;
-                ImportColumnSetting data = (ImportColumnSetting)objFaDB.ListColumnSchemeImportClass.Find(p => p.Name == item.Name);
-                data.FindColumnName = item.Name;
+                ImportColumnSetting data = (ImportColumnSetting)objFaDB.ListColumnSchemeImportClass.Find(p => p.DB_ColumnName == item.Name);
+                data.DB_ColumnName = item.Name;
                 data.ExcelColumnName = data.ExcelColumnName;
                 data.Agent = Agent;
                 data.Title = item.Title;
@@ -533,7 +533,7 @@ namespace Elsanex.MiriTro.Import
             DGVAppointment.Columns[GetName.NameProperty<ImportColumnSetting>(x => x.WritePermission)].MyColumnVisible(this, "مجوز نوشتن");
             DGVAppointment.Columns[GetName.NameProperty<ImportColumnSetting>(x => x.NullPermission)].MyColumnVisible(this, "محدوده عدم شمول");
             DGVAppointment.Columns[GetName.NameProperty<ImportColumnSetting>(x => x.Title)].Visible = false;
-            DGVAppointment.Columns[GetName.NameProperty<ImportColumnSetting>(x => x.FindColumnName)].Visible = false;
+            DGVAppointment.Columns[GetName.NameProperty<ImportColumnSetting>(x => x.DB_ColumnName)].Visible = false;
 
 
             DGVAppointment.DefaultWrite = false;
@@ -577,7 +577,7 @@ namespace Elsanex.MiriTro.Import
                         continue;
                     // FindColumnName must name a barcode property that accepts a string, or
                     // SetValue throws.
-                    prop = t.GetProperty(colScheme.FindColumnName);
+                    prop = t.GetProperty(colScheme.DB_ColumnName);
                     string name = colScheme.ExcelColumnName;
 
                     // DBNull becomes null; any other cell is stored as its ToString text.
@@ -996,7 +996,7 @@ namespace Elsanex.MiriTro.Import
                 new clsShowMessage(this, "ستون پایگاه داده: " + ((ImportColumnSetting)p).Title, "تخصیص قبلی حذف گردید").show();
             }
             // The target setting is found by the control's Name.
-            p = ListImportColumnSetting.Find(item => item.Name == ((Control)sender).Name);
+            p = ListImportColumnSetting.Find(item => item.DB_ColumnName == ((Control)sender).Name);
             if (p != null)
                 p.ExcelColumnName = ExcelColumnName;
         }
@@ -1031,8 +1031,8 @@ namespace Elsanex.MiriTro.Import
                 // When InImport is false, HesType counts as not required.
                 if((InImport == false) && c.Name == "HesType" )
                     return "";
-                zCol = ListImportColumnSetting.Find(p => p.FindColumnName == c.Name);
-                return (zCol == null) ? "" : zCol.FindColumnName;
+                zCol = ListImportColumnSetting.Find(p => p.DB_ColumnName == c.Name);
+                return (zCol == null) ? "" : zCol.DB_ColumnName;
             }).ToList();
             // Logical And
             List<string> val = val1.Zip(val11, (v1, v2) => ((v1 != "") && (v1 == v2) ? "تخصیص صورت گرفته است" : "") ).ToList();

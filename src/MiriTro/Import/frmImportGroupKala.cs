@@ -495,7 +495,7 @@ namespace Elsanex.MiriTro.Import
                             Format = ClsViewImportExcel2!=null ? ClsViewImportExcel2.Format : null ,
                             DefaultValue = item.DefaultValueInImport == null ? null : item.DefaultValueInImport,
                             DBTableColumnSetting = item,
-                            TableName = item.TableName,
+                            DB_TableName = item.TableName,
                             InImport = true,
                             ExcelColumnName = item1.ExcelColumnName,
                             DataType = item1.DataType,

@@ -425,7 +425,7 @@ namespace Elsanex.MiriTro.Import
                 // An existing mapping for this DB column is overwritten in place. The return skips
                 // the removal below, so in this case the chosen Excel column stays in the Excel
                 // list.
-                tpDB = AListAppointmentImportColumnSetting.FirstOrDefault(z => z.DBColumnName == dGVDBColumns.CurrentRow.Cells[DataBindingType._ColumnName.ToString()].Value.ToString());
+                tpDB = AListAppointmentImportColumnSetting.FirstOrDefault(z => z.DB_ColumnName == dGVDBColumns.CurrentRow.Cells[DataBindingType._ColumnName.ToString()].Value.ToString());
                 if (tpDB != null)
                 {
                     tpDB.ExcelColumnName = dGVExcelColumns.CurrentRow.Cells["ColumnName"].Value.ToString();
@@ -434,7 +434,7 @@ namespace Elsanex.MiriTro.Import
                 }
                 AListAppointmentImportColumnSetting.Add(new ImportColumnSetting
                     {
-                        DBColumnName = dGVDBColumns.CurrentRow.Cells[DataBindingType._ColumnName.ToString()].Value.ToString(),
+                        DB_ColumnName = dGVDBColumns.CurrentRow.Cells[DataBindingType._ColumnName.ToString()].Value.ToString(),
                         ExcelColumnName = dGVExcelColumns.CurrentRow.Cells["ColumnName"].Value.ToString(),
                         ExcelColumnDataType = dGVExcelColumns.CurrentRow.Cells["DataType"].Value.ToString(),
                     });
@@ -451,7 +451,7 @@ namespace Elsanex.MiriTro.Import
                 if (dGVDBColumns.CurrentRow == null || DGVAppointment.CurrentRow == null)
                     return;
 
-                tpDB = AListAppointmentImportColumnSetting.FirstOrDefault(z => z.DBColumnName == dGVDBColumns.CurrentRow.Cells[DataBindingType._ColumnName.ToString()].Value.ToString());
+                tpDB = AListAppointmentImportColumnSetting.FirstOrDefault(z => z.DB_ColumnName == dGVDBColumns.CurrentRow.Cells[DataBindingType._ColumnName.ToString()].Value.ToString());
                 if (tpDB != null)
                 {
                     // The Excel column is returned to the list, and the mapping is blanked so the
@@ -473,7 +473,7 @@ namespace Elsanex.MiriTro.Import
             List<ImportColumnSetting> tpImportColumnSetting = new List<ImportColumnSetting>();
             data.ForEach(z => tpImportColumnSetting.Add(new ImportColumnSetting
             {
-                DBColumnName = z.__ColumnName,
+                DB_ColumnName = z.__ColumnName,
                 DBColumnDesc = z._DBColumnDesc,
                 ExcelColumnName = "",
                 ExcelColumnDataType = "",
@@ -531,7 +531,7 @@ namespace Elsanex.MiriTro.Import
                         )
                         continue;
 
-                    tpEl = AListAppointmentImportColumnSetting.FirstOrDefault(z => z.DBColumnName == property.Name);
+                    tpEl = AListAppointmentImportColumnSetting.FirstOrDefault(z => z.DB_ColumnName == property.Name);
 
                     // A blank ExcelColumnName counts as unmapped. That covers both a DB column
                     // never mapped and one whose mapping was removed, which leaves the entry with
