@@ -8,6 +8,7 @@ namespace Elsanex
         partial void AddWarehouseScreens()
         {
             AddScreen(mnuWarehouse, "فرمول های تولید", () => new Browse_AdvancedManufactoringFormula(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "ورود سریال ها از اکسل", () => new Elsanex.MiriTro.Import.frmImportSerial(EnSetrr.Default, Program.User));
         }
     }
 }

@@ -211,7 +211,7 @@ namespace DataBaseControlers
         public string DataType { get; set; }
         public string DefaultValueInImport { get; set; }
         public string DisplayName { get; set; }
-        public string ImportColumnSetting { get; set; }
+        public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string IsNullable { get; set; }
         public long KID { get; set; }
         public string Properties { get; set; }

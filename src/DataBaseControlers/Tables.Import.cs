@@ -20,6 +20,21 @@ namespace DataBaseControlers
     [Table(Name = "dbo.ImportColumnSetting")]
     public partial class ImportColumnSetting
     {
+        public ImportColumnSetting()
+        {
+        }
+
+        public ImportColumnSetting(string tableName, string excelColumnName, string columnName, bool add, bool dgv0, bool required, bool isMabna)
+        {
+            DB_TableName = tableName;
+            ExcelColumnName = excelColumnName;
+            DB_ColumnName = columnName;
+            Add = add;
+            DGV0 = dgv0;
+            Required = required;
+            IsMabna = isMabna;
+        }
+
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int KID { get; set; }
         [Column] public string DB_TableName { get; set; }
         [Column] public string DB_ColumnName { get; set; }
@@ -45,6 +60,7 @@ namespace DataBaseControlers
         public bool? WritePermission { get; set; }
         public bool? NullPermission { get; set; }
         public bool Add { get; set; }
+        public bool DGV0 { get; set; }
         public bool IsNew { get; set; }
         public TableColumnSetting DBTableColumnSetting { get; set; }
 

@@ -499,7 +499,7 @@ namespace DataBaseControlers
         public string ExcelColumnName { get; set; }
         public string FieldNameExcel { get; set; }
         public string Format { get; set; }
-        public string ImportColumnSetting { get; set; }
+        public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string ImportID { get; set; }
         public string Properties { get; set; }
     }

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using DataBaseControlers;
 using Utilities;
 
@@ -22,6 +26,71 @@ namespace Facets
         public object ExecuteScalar(string sql)
         {
             return TableExecuteScalar(sql);
+        }
+            /// <summary>Conversions between the screens' lists and data tables.</summary>
+        public FunctionBL FunctionBL
+        {
+            get { return new FunctionBL(); }
+        }
+
+        /// <summary>The table the serial import fills: its rows are tozih.</summary>
+        private const string SerialImportTable = "tozih";
+
+        /// <summary>
+        /// The column settings of the table the serial import fills, one row a column (TableName, ColumnName,
+        /// DataType, IsNullable); identity columns only when isIdentity is true.
+        /// </summary>
+        public DataTable u_qg_xx_GetListTableColumnSetting(bool? inImport, bool? isIdentity)
+        {
+            var meta = Mapping.GetTables().First(t => t.TableName == "dbo." + SerialImportTable);
+            var table = new DataTable();
+            foreach (var name in new[] { "TableName", "ColumnName", "DataType", "IsNullable" })
+                table.Columns.Add(name);
+            foreach (var m in meta.RowType.PersistentDataMembers.Where(m => isIdentity == true || !m.IsDbGenerated))
+                table.Rows.Add(SerialImportTable, m.MappedName, m.DbType, m.CanBeNull.ToString());
+            if (table.Rows.Count == 0)
+                table.Rows.Add(SerialImportTable, null, null, null);
+            return table;
+        }
+
+        /// <summary>
+        /// Inserts the rows of the data table into the named table: the columns the table holds, identity columns
+        /// only when isIdentity is true.
+        /// </summary>
+        public void u_qg_xx_import(ref DataTable data, string tableName, bool? inImport, bool? isIdentity)
+        {
+            var meta = Mapping.GetTables().First(t => t.TableName == "dbo." + tableName);
+            DataTable rows = data;
+            var columns = meta.RowType.PersistentDataMembers
+                .Where(m => (isIdentity == true || !m.IsDbGenerated) && rows.Columns.Contains(m.MappedName)).ToList();
+            string sql = columns.Count == 0
+                ? "INSERT INTO " + meta.TableName + " DEFAULT VALUES"
+                : "INSERT INTO " + meta.TableName + " (" + string.Join(", ", columns.Select(c => "[" + c.MappedName + "]")) + ") VALUES ("
+                  + string.Join(", ", columns.Select((c, i) => "{" + i + "}")) + ")";
+            foreach (DataRow row in rows.Rows)
+                ExecuteCommand(sql, columns.Select(c => row[c.MappedName] == DBNull.Value ? null : row[c.MappedName]).ToArray());
+        }
+    }
+
+    /// <summary>Conversions between lists of rows and data tables.</summary>
+    public class FunctionBL
+    {
+        /// <summary>A data table with one column a public property of T and one row an item.</summary>
+        public DataTable fnDataSetToDataTable<T>(IEnumerable<T> items)
+        {
+            var props = typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
+            var table = new DataTable(typeof(T).Name);
+            foreach (var p in props)
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (var item in items)
+                table.Rows.Add(props.Select(p => p.GetValue(item, null) ?? DBNull.Value).ToArray());
+            return table;
+        }
+
+        /// <summary>One T a row of the table, its properties filled from the columns of the same name.</summary>
+        public Amin8BindingList<T> fnDataTableToBindingList<T>(DataTable table) where T : new()
+        {
+            return new Amin8BindingList<T>(new ClsUTExcel().ConvertDataTableToListNative<T>(table));
         }
     }
 }

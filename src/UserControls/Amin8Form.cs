@@ -709,6 +709,45 @@ namespace Elsanex
             public bool View { get; set; } = true;
         }
 
+        /// <summary>What the screen was opened for, under the name some screens use.</summary>
+        public EnSetrr SetrrEnum
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>Shows a message with the screen's title and the icon given (the number is the message's code).</summary>
+        public DialogResult DoMessage(int code, MesgBoxIcon icon, string message)
+        {
+            return UserControls.UCMessageBox.Show(message, Text, MessageBoxButtons.OK, (MessageBoxIcon)icon);
+        }
+
+        /// <summary>Binds the grid to the list, through the grid's binding source where it has one.</summary>
+        public void ParentBindingSource_SetBindingSource(object list, DataGridView grid)
+        {
+            var source = grid.DataSource as BindingSource;
+            if (source != null)
+                source.DataSource = list;
+            else
+                grid.DataSource = list;
+        }
+
+        /// <summary>Lets the columns of the screen's grids fill their width.</summary>
+        public void SetColumnProperties()
+        {
+            foreach (var grid in AllControls(this).OfType<DataGridView>())
+                grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var child in AllControls(c))
+                    yield return child;
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -811,5 +850,13 @@ namespace Elsanex
             }
             return UserControls.UCMessageBox.Show(string.IsNullOrEmpty(field) ? text : field + ": " + text, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
+    }
+
+    /// <summary>The icons DoMessage shows.</summary>
+    public enum MesgBoxIcon
+    {
+        Warning = MessageBoxIcon.Warning,
+        Error = MessageBoxIcon.Error,
+        Information = MessageBoxIcon.Information,
     }
 }
