@@ -38,19 +38,25 @@ namespace Facets
 
         /// <summary>
         /// The column settings of the table the serial import fills, one row a column (TableName, ColumnName,
-        /// DataType, IsNullable); identity columns only when isIdentity is true.
+        /// DataType, IsNullable); a null isIdentity takes identity columns and others alike.
         /// </summary>
         public DataTable u_qg_xx_GetListTableColumnSetting(bool? inImport, bool? isIdentity)
         {
-            var meta = Mapping.GetTables().First(t => t.TableName == "dbo." + SerialImportTable);
+            var meta = MappedTable(SerialImportTable);
             var table = new DataTable();
             foreach (var name in new[] { "TableName", "ColumnName", "DataType", "IsNullable" })
                 table.Columns.Add(name);
-            foreach (var m in meta.RowType.PersistentDataMembers.Where(m => isIdentity == true || !m.IsDbGenerated))
+            foreach (var m in meta.RowType.PersistentDataMembers.Where(m => isIdentity == null || m.IsDbGenerated == isIdentity))
                 table.Rows.Add(SerialImportTable, m.MappedName, m.DbType, m.CanBeNull.ToString());
-            if (table.Rows.Count == 0)
-                table.Rows.Add(SerialImportTable, null, null, null);
             return table;
+        }
+
+        /// <summary>The mapping of the program's table of that name.</summary>
+        private System.Data.Linq.Mapping.MetaTable MappedTable(string tableName)
+        {
+            var type = typeof(LinqDataBaseDataContext).Assembly.GetTypes().First(t => t.GetCustomAttributes(typeof(System.Data.Linq.Mapping.TableAttribute), false)
+                .Cast<System.Data.Linq.Mapping.TableAttribute>().Any(a => a.Name == "dbo." + tableName));
+            return Mapping.GetTable(type);
         }
 
         /// <summary>
@@ -59,7 +65,7 @@ namespace Facets
         /// </summary>
         public void u_qg_xx_import(ref DataTable data, string tableName, bool? inImport, bool? isIdentity)
         {
-            var meta = Mapping.GetTables().First(t => t.TableName == "dbo." + tableName);
+            var meta = MappedTable(tableName);
             DataTable rows = data;
             var columns = meta.RowType.PersistentDataMembers
                 .Where(m => (isIdentity == true || !m.IsDbGenerated) && rows.Columns.Contains(m.MappedName)).ToList();

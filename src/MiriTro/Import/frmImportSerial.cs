@@ -70,7 +70,7 @@ namespace Elsanex.MiriTro.Import
 
         private Amin8BindingList<TableColumnSetting> listDBTableColumnSetting;
         private Amin8BindingList<clsViewImportExcel> listViewImportExcel;
-        private Amin8BindingList<ImportColumnSetting> listAppointmentImportColumnSetting;
+        private Amin8BindingList<ImportColumnSetting> listAppointmentImportColumnSetting = new Amin8BindingList<ImportColumnSetting>();
         private Amin8BindingList<tozih> listDataForImport;
 
         private Amin8BindingList<TableColumnSetting> AListDBTableColumnSetting
@@ -114,6 +114,8 @@ namespace Elsanex.MiriTro.Import
             SetrrEnum = pESetrr;
             Application.DoEvents();
             InitializeComponent();
+            objFaDB = new Facets.clsFaDB(pESetrr, pCurrentUsers);
+            objUTExcel = new Utilities.ClsUTExcel();
 
             // This message list lasts as long as the form. Messages added later pile up across
             // clicks, and every ShowMessage call counts them all.
