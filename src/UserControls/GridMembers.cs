@@ -47,6 +47,17 @@ namespace Elsanex
             }
         }
 
+        /// <summary>
+        /// Mono, clearing the rows of a grid whose current cell is open for editing (EditOnEnter), ends the edit
+        /// after it has let go of the cell (a NullReferenceException inside Mono): the edit is ended first here.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (columnIndex < 0 && IsCurrentCellInEditMode)
+                EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
         /// <summary>The looks the grid starts with: cells, column and row headers and the selected rows.</summary>
         private void SetDefaultStyles()
         {
