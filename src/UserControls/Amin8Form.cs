@@ -722,14 +722,16 @@ namespace Elsanex
             return UserControls.UCMessageBox.Show(message, Text, MessageBoxButtons.OK, (MessageBoxIcon)icon);
         }
 
-        /// <summary>Binds the grid to the list, through the grid's binding source where it has one.</summary>
+        /// <summary>Binds the grid to the list, through the grid's binding source where it has one, its columns anew.</summary>
         public void ParentBindingSource_SetBindingSource(object list, DataGridView grid)
         {
             var source = grid.DataSource as BindingSource;
             if (source != null)
                 source.DataSource = list;
-            else
-                grid.DataSource = list;
+            if (grid.IsCurrentCellInEditMode)
+                grid.EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            grid.DataSource = null;
+            grid.DataSource = (object)source ?? list;
         }
 
         /// <summary>Lets the columns of the screen's grids fill their width.</summary>

@@ -63,11 +63,21 @@ namespace Elsanex.Tests
             return All(screen).OfType<T>().Single(c => c.Name == name);
         }
 
+        static void Tick(DataGridView grid, string column)
+        {
+            grid.Rows[0].Cells[column].Value = true;
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+        }
+
         [Fact]
-        public void SerialImportReadsTheWorkbooksColumnsBesideTheTablesColumns()
+        public void SerialImportSendsOneRowPerSheetRowOnceAColumnIsMapped()
         {
             Directory.CreateDirectory(database.Folder);
             string file = Workbook(database.Folder, new[] { new[] { "Serial", "Note" }, new[] { "A-100", "x" }, new[] { "A-101", "y" } });
+            int before;
+            using (var db = new LinqDataBaseDataContext())
+                before = db.GetTable<tozih>().Count();
             var main = Program.Start("admin", "admin");
             try
             {
@@ -82,11 +92,20 @@ namespace Elsanex.Tests
                 Find<Button>(screen, "BtnSurvey").PerformClick();
                 Assert.Equal("ID", ((TableColumnSetting)dbColumns.Rows[0].DataBoundItem).ColumnName);
                 Assert.Equal(new[] { "Serial", "Note" }, excelColumns.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((clsViewImportExcel)r.DataBoundItem).FieldNameExcel));
+
+                // The table's column and the sheet's first column are ticked and mapped; the rows follow the sheet.
+                Tick(dbColumns, "Column_DBColumns_Column1");
+                Tick(excelColumns, "Column_ExcelColumns_Column1");
+                Find<Button>(screen, "BtnAppointment").PerformClick();
+                Find<Button>(screen, "BtnSurvey").PerformClick();
+                Find<Button>(screen, "btnRegister").PerformClick();
             }
             finally
             {
                 main.Dispose();
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(before + 2, db.GetTable<tozih>().Count());
         }
     }
 }
