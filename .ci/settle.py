@@ -52,6 +52,13 @@ def main():
     excluded = read_excluded()
     cands = set(excluded) if len(sys.argv) < 2 else set(a[4:] if a.startswith('src/') else a for a in sys.argv[1:])
     cands = set().union(*[groups[stem(c)] for c in cands]) if cands else set()
+    if len(sys.argv) < 2:
+        # files in the build that fail now are tried again like the others
+        now_bad = failing(excluded)
+        if now_bad is None:
+            sys.exit(1)
+        for b in now_bad:
+            cands |= groups[stem(b)]
     fixed_out = excluded - cands
     out = set(cands)      # candidates still out
     pending = [set(cands)]  # sets of candidates to try together
