@@ -143,7 +143,8 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void TolidMasraf(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            Global.gMainForm.OpenScreen(new Browse_TolidMasraf(ESetrr, CurrentUsers, CurrentUsers.StartDate, CurrentUsers.EndDate, new System.Data.DataTable(), 0, "", 0, "", "", "",
+                new List<long>(), new List<long>(), new List<long>()));
         }
         #endregion 
 

@@ -21,6 +21,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void GoodsSleepReport(Utilities.EnSetrr pESetrr, user pCurrentUsers)
         {
+            Global.gMainForm.OpenScreen(new Menu__Warehouse.F_ReportWarehouse.frmGoodsSleepReport(pESetrr, pCurrentUsers));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

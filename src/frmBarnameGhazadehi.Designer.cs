@@ -43,6 +43,7 @@ namespace Elsanex
         /// the contents of this method with the code editor.
         private void InitializeComponent()
         {
+            btnDelete = new UserControls.UCButton();
         }
 
         #endregion

@@ -7,6 +7,8 @@ namespace Elsanex
     {
         partial void AddModiriyatiScreens()
         {
+            AddScreen(mnuModiriyati, "اصناف", () => new Browse_Guild(EnSetrr.Browse, Program.User));
+            AddScreen(mnuModiriyati, "طراحی نمودار", () => new Browse_ChartDesign(Program.User, EnSetrr.Browse));
             AddScreen(mnuModiriyati, "تنظیم ساعت سیستم", () => new frmSaat(EnSetrr.Edit, Program.User));
         }
     }

@@ -8,6 +8,8 @@ namespace Elsanex
         partial void AddWarehouseScreens()
         {
             AddScreen(mnuWarehouse, "فرمول های تولید", () => new Browse_AdvancedManufactoringFormula(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "کالاهای راکد", () => { new clsWarehouse().GoodsSleepReport(EnSetrr.Show, Program.User); return null; });
+            AddScreen(mnuWarehouse, "تولید مصرف", () => { new clsAli().TolidMasraf(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

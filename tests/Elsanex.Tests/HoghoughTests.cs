@@ -43,6 +43,8 @@ namespace Elsanex.Tests
                 {
                     if (item.Text == "گزارش فصلی مالیات")
                         continue; // a modal dialog: opened by its own test
+                    if (item.Text == "کالا و خدمات مالیاتی")
+                        continue; // tells with a message box that the list is empty: opened by MenuTests
                     int before = main.MdiChildren.Length;
                     item.PerformClick();
                     Application.DoEvents();

@@ -67,6 +67,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.fennotro8GroupPanel1.SuspendLayout();
             this.SuspendLayout();
 
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnPrint", Tooltip = "چاپ" });
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnPrintWithOutPreview", Tooltip = "چاپ بدون پیش نمایش" });
             this.bubbleBarTab1.Buttons.Add(this.mbtnDeleteAll);
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;

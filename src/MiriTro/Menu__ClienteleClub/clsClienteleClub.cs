@@ -215,6 +215,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReportClienteleClubDossierPrestige(DataBaseControlers.user pCurrentUsers, long CodeCustomer = 0, string nameCustomer = "")
         {
+            Global.gMainForm.OpenScreen(new Browse_ClienteleClubDossierPrestige(Utilities.EnSetrr.Show, pCurrentUsers, CodeCustomer, nameCustomer, pCurrentUsers.EndDate,
+                pCurrentUsers.StartDate, 0, double.MaxValue, new System.Data.DataTable()));
         }
         #endregion
 

@@ -1,0 +1,14 @@
+using Utilities;
+
+namespace Elsanex
+{
+    // The settings and workstation tools under the main window's tools menu.
+    public partial class frmMainDefualt
+    {
+        partial void AddToolsScreens()
+        {
+            AddScreen(mnuTools, "کلیدهای میانبر", () => new frmBrowse_Shortcut(Program.User, EnSetrr.Browse, "کلیدهای میانبر"));
+            AddScreen(mnuTools, "ساخت پوسته", () => new FrmCreateTheme());
+        }
+    }
+}

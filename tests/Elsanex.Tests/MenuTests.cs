@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>
+    /// Every item of every area of the main window's menu opens a window without an error message (a message
+    /// titled "خطا"); a screen may still tell that it found no rows.
+    /// </summary>
+    [Collection("Database")]
+    public class MenuTests
+    {
+        readonly DatabaseFixture database;
+
+        public MenuTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static bool IsMessageBox(Form f)
+        {
+            return f.GetType().Name.Contains("MessageBox");
+        }
+
+        static object MessageText(Form box)
+        {
+            var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return text == null ? "" : text.GetValue(box);
+        }
+
+        [Fact]
+        public void EveryMenuItemOpensAWindowWithoutAnErrorMessage()
+        {
+            var failures = new List<string>();
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                foreach (ToolStripMenuItem area in main.mainMenu.Items)
+                {
+                    foreach (ToolStripItem item in area.DropDownItems.Cast<ToolStripItem>().ToList())
+                    {
+                        var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                        var opened = new List<Form>();
+                        var messages = new List<string>();
+                        // A modal dialog or message box runs its own loop: the timer ticks inside it, notes it and closes it.
+                        var timer = new Timer { Interval = 50 };
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).Reverse().ToList())
+                            {
+                                if (IsMessageBox(f))
+                                {
+                                    messages.Add(f.Text + ": " + MessageText(f));
+                                    f.Close();
+                                }
+                                else if (f.Modal)
+                                {
+                                    opened.Add(f);
+                                    f.Close();
+                                }
+                            }
+                        };
+                        timer.Start();
+                        try
+                        {
+                            item.PerformClick();
+                            Application.DoEvents();
+                        }
+                        catch (System.Exception error)
+                        {
+                            failures.Add(area.Text + " / " + item.Text + ": " + error);
+                            continue;
+                        }
+                        finally
+                        {
+                            timer.Dispose();
+                        }
+                        opened.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && !IsMessageBox(f)));
+                        if (opened.Count == 0)
+                            failures.Add(area.Text + " / " + item.Text + ": no window opened");
+                        if (messages.Any(m => m.StartsWith("خطا")))
+                            failures.Add(area.Text + " / " + item.Text + ": " + string.Join(" | ", messages));
+                        foreach (var f in opened.Where(f => !f.IsDisposed).ToList())
+                            f.Close();
+                        Application.DoEvents();
+                    }
+                }
+            }
+            Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+    }
+}
