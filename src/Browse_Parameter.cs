@@ -328,7 +328,7 @@ namespace Elsanex
 
             // List mode hides the select column and leaves the grid editable. Search mode shows
             // the checkbox column and makes the grid read-only.
-            if (enSetrr == Utilities.EnSetrr.FrmList)
+            if (ESetrr == Utilities.EnSetrr.FrmList)
             {
                 bubbleButton15.Visible = false;
                 bubbleButton18.Visible = false;
@@ -338,7 +338,7 @@ namespace Elsanex
 
                 dataGridView1.Columns["clmSelect"].Visible = false;
             }
-            else if (enSetrr == EnSetrr.FrmSearch)
+            else if (ESetrr == EnSetrr.FrmSearch)
             {
                 bubbleButton15.Visible = true;
                 bubbleButton18.Visible = true;
@@ -353,9 +353,9 @@ namespace Elsanex
                 dataGridView1.Columns["clmSelect"].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
-            dataGridView1.ReadOnly = enSetrr == EnSetrr.FrmList ? false : true;
+            dataGridView1.ReadOnly = ESetrr == EnSetrr.FrmList ? false : true;
 
-            bubbleButton20.Visible = enSetrr == EnSetrr.FrmList ? true : false;
+            bubbleButton20.Visible = ESetrr == EnSetrr.FrmList ? true : false;
             bubbleButton20.Checked = false;
             
         }
@@ -374,7 +374,7 @@ namespace Elsanex
             // Reloads from the database and rebinds, replacing any search or sort view.
             lst_parameters = clsDB_parameter.fetchAll(year, month, parameterCode, parameterType, DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
 
-            dt = lst_parameters.CopyToDataTable();
+            dt = lst_parameters.ToDataTable();
 
             dataGridView1.DataSource = dt;
 
@@ -395,7 +395,7 @@ namespace Elsanex
         {
             // In search mode, result IDs come from a fresh fetch of entries whose ParameterSelect
             // is set, not from the grid's cells.
-            if (enSetrr == Utilities.EnSetrr.FrmSearch)
+            if (ESetrr == Utilities.EnSetrr.FrmSearch)
             {
                 //پاک کردن نتایج جستجو ی قبلی
                 SelectedRows.Clear();
@@ -505,7 +505,7 @@ namespace Elsanex
         {
             DataRow dr = ((DataRowView)(dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].DataBoundItem)).Row;
 
-            parameterFrm frm_AdEdit = new parameterFrm(CurrentUser, enSetrr, Convert.ToInt64(dr["ID"]));
+            parameterFrm frm_AdEdit = new parameterFrm(CurrentUser, ESetrr, Convert.ToInt64(dr["ID"]));
 
             // The list is reloaded only when the edit form returns OK.
             if (frm_AdEdit.ShowDialog() == DialogResult.OK)
@@ -514,7 +514,7 @@ namespace Elsanex
 
         private void DoAdd()
         {
-            parameterFrm frm_AdEdit = new parameterFrm(CurrentUser, enSetrr);
+            parameterFrm frm_AdEdit = new parameterFrm(CurrentUser, ESetrr);
 
             if (frm_AdEdit.ShowDialog() == DialogResult.OK)
                 fetch();

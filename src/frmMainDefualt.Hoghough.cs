@@ -12,6 +12,7 @@ namespace Elsanex
             AddScreen(mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان", () => new IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, Program.User.year_id.ToString()));
             AddScreen(mnuHoghough, "ستون های گزارش کاربر", () => new frmAddEditReportColumn(Program.User, EnSetrr.Add));
             AddScreen(mnuHoghough, "کالا و خدمات مالیاتی", () => new Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff(EnSetrr.Browse, Program.User));
+            AddScreen(mnuHoghough, "پارامترهای حقوق", () => new Browse_Parameter(Program.User, EnSetrr.FrmList));
         }
     }
 }

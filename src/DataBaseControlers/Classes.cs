@@ -224,16 +224,6 @@ namespace DataBaseControlers
         public string Report_users { get; set; }
     }
 
-    public partial class _parameter
-    {
-        public long ID { get; set; }
-        public string Month { get; set; }
-        public string ParameterName { get; set; }
-        public bool ParameterSelect { get; set; }
-        public string Parent { get; set; }
-        public string Year { get; set; }
-    }
-
     public partial class _personalmonth
     {
         public string _DBStatus { get; set; }

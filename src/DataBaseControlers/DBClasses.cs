@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -338,6 +339,15 @@ namespace DataBaseControlers
     {
         public static string We_Cr { get; set; }
         public partial class MarkazRoozHoghoughPropertiesList { }
+
+        /// <summary>The payroll-day rows of the screen: one row per cost centre (markaz) and person.</summary>
+        public partial class MarkazRoozHoghoughPropertiesList : List<MarkazRoozHoghoughProperties> { }
+
+        public class MarkazRoozHoghoughProperties
+        {
+            public string CodeMarkazHoghough { get; set; }
+            public string NameMarkazHoghough { get; set; }
+        }
     }
 
     public partial class clsDB_Relation_Hoghough_Riz
@@ -361,6 +371,94 @@ namespace DataBaseControlers
     public partial class clsDB_parameter
     {
         public enum ParameterCode { All, Elat_Mamooriat, Jalase, Olgo_Mamoriat, Sayer, Settings111, TarifSal9, Ezafat, Morakhasi, GupPezeshki, Morekhasi, Nobat, Pezeshki, Kasri, Tatil, Mamoriat }
+
+        /// <summary>The parameters of a kind (All: every kind), of the year, month and type given (null: any), in code order.</summary>
+        public static List<_parameter> fetchAll(string year, string month, ParameterCode code, string type, string connectionString)
+        {
+            return fetchAll(year, month, code, type, "", connectionString);
+        }
+
+        /// <summary>As above, those whose name holds the text given ("" : every name).</summary>
+        public static List<_parameter> fetchAll(string year, string month, ParameterCode code, string type, string name, string connectionString)
+        {
+            using (var db = new LinqDataBaseDataContext(connectionString))
+            {
+                IQueryable<_parameter> rows = db.GetTable<_parameter>();
+                if (code != ParameterCode.All)
+                    rows = rows.Where(p => p.ParameterCode == (int)code);
+                if (!string.IsNullOrEmpty(year))
+                    rows = rows.Where(p => p.Year == year);
+                if (!string.IsNullOrEmpty(month))
+                    rows = rows.Where(p => p.Month == month);
+                if (!string.IsNullOrEmpty(type))
+                    rows = rows.Where(p => p.ParameterType == type);
+                if (!string.IsNullOrEmpty(name))
+                    rows = rows.Where(p => p.ParameterName.Contains(name));
+                return rows.OrderBy(p => p.ID).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The parameter of the code, with its parent and the parent's children (the parameter itself among them); a
+        /// parameter at the top of its kind has as parent the kind itself (ID 0), whose children are the kind's top
+        /// parameters. Null when there is no such parameter.
+        /// </summary>
+        public static _parameter getParameterProperties(long id, string connectionString)
+        {
+            using (var db = new LinqDataBaseDataContext(connectionString))
+            {
+                var table = db.GetTable<_parameter>();
+                var p = table.FirstOrDefault(r => r.ID == id);
+                if (p == null)
+                    return null;
+                var parent = p.ParentID == null ? new _parameter { ParameterCode = p.ParameterCode, ParameterType = p.ParameterType }
+                                                : table.FirstOrDefault(r => r.ID == p.ParentID) ?? new _parameter { ID = p.ParentID.Value };
+                long? parentId = p.ParentID;
+                parent.Childs = (parentId == null ? table.Where(r => r.ParentID == null && r.ParameterCode == p.ParameterCode)
+                                                  : table.Where(r => r.ParentID == parentId)).OrderBy(r => r.ID).ToList();
+                parent.Childs = parent.Childs.Select(c => c.ID == p.ID ? p : c).ToList();
+                p.Parent = parent;
+                p.Childs = table.Where(r => r.ParentID == p.ID).OrderBy(r => r.ID).ToList();
+                return p;
+            }
+        }
+
+        /// <summary>
+        /// Writes the parent's children back: those no longer in its list are deleted (with what stands under
+        /// them), new ones (ID 0) are added under it, the others take their names, year and month from the list.
+        /// </summary>
+        public static bool saveChanges(_parameter parent, string connectionString)
+        {
+            using (var db = new LinqDataBaseDataContext(connectionString))
+            {
+                var table = db.GetTable<_parameter>();
+                long? parentId = parent.ID == 0 ? (long?)null : parent.ID;
+                var stored = (parentId == null ? table.Where(r => r.ParentID == null && r.ParameterCode == parent.ParameterCode)
+                                               : table.Where(r => r.ParentID == parentId)).ToList();
+                var kept = new HashSet<long>(parent.Childs.Select(c => c.ID));
+                var gone = new Queue<_parameter>(stored.Where(r => !kept.Contains(r.ID)));
+                while (gone.Count > 0)
+                {
+                    var g = gone.Dequeue();
+                    foreach (var under in table.Where(r => r.ParentID == g.ID).ToList())
+                        gone.Enqueue(under);
+                    table.DeleteOnSubmit(g);
+                }
+                foreach (var c in parent.Childs)
+                {
+                    var row = c.ID == 0 ? null : stored.FirstOrDefault(r => r.ID == c.ID);
+                    if (row == null)
+                        table.InsertOnSubmit(row = new _parameter { ParentID = parentId, ParameterCode = parent.ParameterCode });
+                    row.ParameterName = c.ParameterName;
+                    row.ParameterType = c.ParameterType;
+                    row.Year = c.Year;
+                    row.Month = c.Month;
+                    row.ParameterSelect = c.ParameterSelect;
+                }
+                db.SubmitChanges();
+                return true;
+            }
+        }
     }
 
     public partial class clsDB_settingsanadhoghough

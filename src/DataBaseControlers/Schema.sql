@@ -650,6 +650,16 @@ CREATE TABLE [dbo].[TaxStuff] (
     [Type] NVARCHAR(100) NULL,
     [Vat] DECIMAL(18,2) NOT NULL DEFAULT 0)
 GO
+CREATE TABLE [dbo].[parameter] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParentID] BIGINT NULL,
+    [ParameterCode] INT NOT NULL DEFAULT 0,
+    [ParameterType] NVARCHAR(20) NULL,
+    [ParameterName] NVARCHAR(200) NULL,
+    [Year] NVARCHAR(4) NULL,
+    [Month] NVARCHAR(2) NULL,
+    [ParameterSelect] BIT NOT NULL DEFAULT 0)
+GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS
 SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 
 namespace DataBaseControlers.Class.F_Factor.View
@@ -41,5 +42,32 @@ namespace DataBaseControlers.Class.F_TaxStuff
         [Column] public string Date { get; set; }
         [Column] public string Type { get; set; }
         [Column] public decimal Vat { get; set; }
+    }
+}
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// A payroll parameter (table dbo.parameter): a holiday, shift, mission, ... of one kind (ParameterCode), for a
+    /// year and month where it is bound to one. Parameters stand in a tree: a parameter's children are the items
+    /// under it (ParentID).
+    /// </summary>
+    [Table(Name = "dbo.parameter")]
+    public partial class _parameter
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public long? ParentID { get; set; }
+        [Column] public int ParameterCode { get; set; }
+        [Column] public string ParameterType { get; set; }
+        [Column] public string ParameterName { get; set; }
+        [Column] public string Year { get; set; }
+        [Column] public string Month { get; set; }
+        [Column] public bool ParameterSelect { get; set; }
+
+        /// <summary>The parameter this one stands under, as clsDB_parameter.getParameterProperties reads it.</summary>
+        public _parameter Parent { get; set; }
+
+        /// <summary>The parameters under this one; clsDB_parameter.saveChanges writes the list back.</summary>
+        public List<_parameter> Childs { get; set; } = new List<_parameter>();
     }
 }

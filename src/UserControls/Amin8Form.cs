@@ -785,6 +785,17 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
+        public DialogResult ShowMsg(EnMsg msg)
+        {
+            switch (msg)
+            {
+                case EnMsg.Changes: return UserControls.UCMessageBox.Show("تغییرات ذخیره شود؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                case EnMsg.Delete: return UserControls.UCMessageBox.Show("آیا از حذف مطمئن هستید؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                default: return UserControls.UCMessageBox.Show("حذف انجام شد", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

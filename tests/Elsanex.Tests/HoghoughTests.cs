@@ -159,5 +159,66 @@ namespace Elsanex.Tests
                 Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
             }
         }
+
+        static void SetParameters(params _parameter[] rows)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<_parameter>().DeleteAllOnSubmit(db.GetTable<_parameter>());
+                db.SubmitChanges();
+                db.GetTable<_parameter>().InsertAllOnSubmit(rows);
+                db.SubmitChanges();
+            }
+        }
+
+        [Fact]
+        public void PayrollParametersListTheParametersFromTheMenu()
+        {
+            SetParameters(new _parameter { ParameterCode = (int)clsDB_parameter.ParameterCode.Tatil, ParameterType = "6", ParameterName = "تعطیل رسمی", Year = "1405" },
+                          new _parameter { ParameterCode = (int)clsDB_parameter.ParameterCode.Nobat, ParameterType = "8", ParameterName = "نوبت شب", Year = "1405" });
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_Parameter>(main, "پارامترهای حقوق");
+                var grid = Grid(screen, "dataGridView1");
+                var names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["clmName"].Value).ToArray();
+                Assert.Equal(new object[] { "تعطیل رسمی", "نوبت شب" }, names);
+                Assert.False(grid.Columns["clmSelect"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PayrollParametersOfAKindAndTheirDeleteThroughTheParent()
+        {
+            SetParameters(new _parameter { ParameterCode = (int)clsDB_parameter.ParameterCode.Tatil, ParameterName = "تعطیلات", Year = "1405" },
+                          new _parameter { ParameterCode = (int)clsDB_parameter.ParameterCode.Kasri, ParameterName = "کسری کار", Year = "1404" });
+            string cs = LinqDataBaseDataContext.ConnectionString;
+            var holidays = clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Tatil, null, cs).Single();
+            var parent = holidays;
+            parent.Childs.Add(new _parameter { ParameterName = "نوروز" });
+            parent.Childs.Add(new _parameter { ParameterName = "عاشورا" });
+            Assert.True(clsDB_parameter.saveChanges(parent, cs));
+            Assert.Equal(4, clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.All, null, cs).Count);
+            Assert.Equal(new[] { "کسری کار" }, clsDB_parameter.fetchAll("1404", null, clsDB_parameter.ParameterCode.All, null, cs).Select(p => p.ParameterName));
+
+            var nowruz = clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Tatil, null, "نوروز", cs).Single();
+            var read = clsDB_parameter.getParameterProperties(nowruz.ID, cs);
+            Assert.Equal("تعطیلات", read.Parent.ParameterName);
+            Assert.Equal(2, read.Parent.Childs.Count);
+            read.Parent.Childs.Remove(read);
+            Assert.True(clsDB_parameter.saveChanges(read.Parent, cs));
+            Assert.Equal(new[] { "تعطیلات", "عاشورا" }, clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Tatil, null, cs).Select(p => p.ParameterName));
+
+            // a top parameter's parent is its kind: deleting it deletes what stands under it
+            var top = clsDB_parameter.getParameterProperties(holidays.ID, cs);
+            top.Parent.Childs.Remove(top);
+            clsDB_parameter.saveChanges(top.Parent, cs);
+            Assert.Empty(clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Tatil, null, cs));
+            Assert.Single(clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Kasri, null, cs));
+        }
     }
 }
