@@ -1,3 +1,4 @@
+using System.Linq;
 using Utilities;
 
 namespace Elsanex
@@ -13,6 +14,15 @@ namespace Elsanex
             AddScreen(mnuHoghough, "ستون های گزارش کاربر", () => new frmAddEditReportColumn(Program.User, EnSetrr.Add));
             AddScreen(mnuHoghough, "کالا و خدمات مالیاتی", () => new Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff(EnSetrr.Browse, Program.User));
             AddScreen(mnuHoghough, "پارامترهای حقوق", () => new Browse_Parameter(Program.User, EnSetrr.FrmList));
+            AddScreen(mnuHoghough, "تنظیمات فاکتور برای مودیان مالیاتی", () =>
+            {
+                // the settings are edited once they are saved, and entered while there are none
+                bool saved;
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    saved = db.GetTable<DataBaseControlers.crm_PvSet>().Any();
+                new Menu__Modiriyati.F_cnfTax.clsCnfTax().SaveCnfTax(saved ? EnSetrr.E : EnSetrr.N, Program.User);
+                return null;
+            });
         }
     }
 }

@@ -85,18 +85,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class crm_PvSet
-    {
-        public string BaseUrl { get; set; }
-        public int ChargeType1 { get; set; }
-        public string ClientID { get; set; }
-        public int EDoNotSendRowsInGovTax { get; set; }
-        public int ID { get; set; }
-        public string Privatekey { get; set; }
-        public System.Data.Linq.Binary row_version { get; set; }
-        public int? TaxeSerial { get; set; }
-    }
-
     public partial class crmcallmobile
     {
     }

@@ -660,6 +660,16 @@ CREATE TABLE [dbo].[parameter] (
     [Month] NVARCHAR(2) NULL,
     [ParameterSelect] BIT NOT NULL DEFAULT 0)
 GO
+CREATE TABLE [dbo].[crm_PvSet] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BaseUrl] NVARCHAR(500) NULL,
+    [ClientID] NVARCHAR(200) NULL,
+    [Privatekey] NVARCHAR(MAX) NULL,
+    [TaxeSerial] INT NULL,
+    [ChargeType1] INT NOT NULL DEFAULT 0,
+    [EDoNotSendRowsInGovTax] INT NOT NULL DEFAULT 0,
+    [row_version] VARBINARY(8) NULL)
+GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS
 SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]

@@ -71,3 +71,24 @@ namespace DataBaseControlers
         public List<_parameter> Childs { get; set; } = new List<_parameter>();
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// The settings of the tax-payer system (moadian) the invoices are sent to (table dbo.crm_PvSet): its address,
+    /// the client ID and private key, the last serial sent, whether descriptions (ChargeType1) and discount rows
+    /// are sent.
+    /// </summary>
+    [Table(Name = "dbo.crm_PvSet")]
+    public partial class crm_PvSet
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string BaseUrl { get; set; }
+        [Column] public string ClientID { get; set; }
+        [Column] public string Privatekey { get; set; }
+        [Column] public int? TaxeSerial { get; set; }
+        [Column] public int ChargeType1 { get; set; }
+        [Column] public int EDoNotSendRowsInGovTax { get; set; }
+        [Column] public System.Data.Linq.Binary row_version { get; set; }
+    }
+}

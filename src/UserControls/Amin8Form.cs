@@ -175,6 +175,8 @@ namespace Elsanex
         /// <summary>Runs the action bound to the key; false when none is.</summary>
         public bool RunHotkey(Keys keyData)
         {
+            if (!ActiveKeydown)
+                return false;
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
@@ -796,6 +798,33 @@ namespace Elsanex
                 default: return UserControls.UCMessageBox.Show("حذف انجام شد", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
+
+        /// <summary>The screen's number and its user, as the screens that carry a number give them.</summary>
+        public void SetInfo(int formCode, user currentUser, object tag)
+        {
+            FormCode = formCode;
+            CurrentUser = currentUser;
+        }
+
+        public int FormCode { get; private set; }
+
+        /// <summary>While false, the screen's bound keys don't run (a screen opened only to look).</summary>
+        public bool ActiveKeydown { get; set; } = true;
+
+        public bool HideControlBox
+        {
+            get { return !ControlBox; }
+            set { ControlBox = !value; }
+        }
+
+        public bool HideMinMaximize
+        {
+            get { return !MinimizeBox && !MaximizeBox; }
+            set { MinimizeBox = MaximizeBox = !value; }
+        }
+
+        public bool ButtomExitVisible { get; set; }
+        public bool ShowRegion { get; set; }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -418,6 +418,23 @@ namespace Elsanex
                 return IsNumeric && !decimal.TryParse(TextOut, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number);
             }
         }
+
+        // Settings the designer gives the boxes of the tax-payer settings screen.
+        public MyTextBox.BoxDirectionType BoxDirection { get; set; }
+        public MyTextBox.DataType Data_Type { get; set; }
+        public object ComeFromClass { get; set; }
+        public string ErrorMessageForNullOrEmpty { get; set; }
+        public object FireOtherClass_KeyDown { get; set; }
+        public Control NextControlsInThisForm { get; set; }
+        public Control NextControlsOutThisForm { get; set; }
+        public Control NextControlsOutThisForm_AccessEnter { get; set; }
+        public object Tag1 { get; set; }
+
+        /// <summary>The designer gives some boxes a transparent back colour.</summary>
+        public Amin8TextBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
@@ -483,4 +500,13 @@ namespace Elsanex
     {
         Non,
     }
+}
+
+namespace Elsanex.MyTextBox
+{
+    /// <summary>Where a text box stands in its box (the designer's BoxDirection).</summary>
+    public enum BoxDirectionType { None, RightToLeft, LeftToRight }
+
+    /// <summary>The kind of value a text box holds (the designer's Data_Type).</summary>
+    public enum DataType { String, Numeric, Date, Money }
 }

@@ -176,6 +176,7 @@ namespace UserControls
         public UCMultilineTextBox()
         {
             Multiline = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public bool BackchangeEnter { get; set; }
@@ -183,6 +184,11 @@ namespace UserControls
         public bool ExGotFocus { get; set; }
         public bool HandleLeave { get; set; }
         public bool NextControlsOutThisForm_HandleEnter { get; set; }
+        public object ComeFromClass { get; set; }
+        public object FireOtherClass_KeyDown { get; set; }
+        public Control NextControlsInThisForm { get; set; }
+        public Control NextControlsOutThisForm { get; set; }
+        public Control NextControlsOutThisForm_AccessEnter { get; set; }
     }
 
     public class UCRichTextBox : RichTextBox

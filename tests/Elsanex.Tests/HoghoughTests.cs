@@ -41,7 +41,7 @@ namespace Elsanex.Tests
                 main.Show();
                 foreach (ToolStripItem item in main.mnuHoghough.DropDownItems)
                 {
-                    if (item.Text == "گزارش فصلی مالیات")
+                    if (item.Text == "گزارش فصلی مالیات" || item.Text == "تنظیمات فاکتور برای مودیان مالیاتی")
                         continue; // a modal dialog: opened by its own test
                     if (item.Text == "کالا و خدمات مالیاتی")
                         continue; // tells with a message box that the list is empty: opened by MenuTests
@@ -219,6 +219,99 @@ namespace Elsanex.Tests
             clsDB_parameter.saveChanges(top.Parent, cs);
             Assert.Empty(clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Tatil, null, cs));
             Assert.Single(clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Kasri, null, cs));
+        }
+
+        /// <summary>Runs the action on the first shown form that matches (a dialog, a message box) once the message
+        /// loop that shows it runs; the returned timer stops when disposed.</summary>
+        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static bool IsMessageBox(Form f)
+        {
+            return f.GetType().Name.Contains("MessageBox");
+        }
+
+        static string Box(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single().Text;
+        }
+
+        static void Type(Form form, string name, string text)
+        {
+            form.Controls.Find(name, true).Single().Text = text;
+        }
+
+        static void Click(Form form, string name)
+        {
+            ((Button)form.Controls.Find(name, true).Single()).PerformClick();
+        }
+
+        [Fact]
+        public void TaxPayerSettingsAreEnteredOnceAndThenEditedFromTheMenu()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<crm_PvSet>().DeleteAllOnSubmit(db.GetTable<crm_PvSet>());
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                const string caption = "تنظیمات فاکتور برای مودیان مالیاتی";
+                string shownClient = null, refused = null;
+                OnDialogFromMenu<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main, caption, dialog =>
+                {
+                    shownClient = Box(dialog, "TxtClientID");
+                    Type(dialog, "TxtBaseUrl", " ");
+                    using (WhenShown(IsMessageBox, m => { refused = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
+                        Click(dialog, "btnRegister");
+                    Type(dialog, "TxtBaseUrl", "http://127.0.0.1/moadian");
+                    Type(dialog, "TxtClientID", "A1B2C3");
+                    Type(dialog, "TxtPrivatekey", "KEY");
+                    Type(dialog, "TxtTaxeSerial", "41");
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(dialog, "btnEdit");
+                });
+                Assert.Equal("YOUR_CLIENT_ID", shownClient);
+                Assert.Equal("خطا|OK", refused); // "not saved"
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.GetTable<crm_PvSet>().Single();
+                    Assert.Equal("http://127.0.0.1/moadian", row.BaseUrl);
+                    Assert.Equal("A1B2C3", row.ClientID);
+                    Assert.Equal(41, row.TaxeSerial);
+                }
+
+                string shownUrl = null;
+                OnDialogFromMenu<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main, caption, dialog =>
+                {
+                    shownUrl = Box(dialog, "TxtBaseUrl");
+                    Assert.False(dialog.Controls.Find("tlpBottom", true).Single().Visible);
+                    Type(dialog, "TxtTaxeSerial", "42");
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Assert.True(dialog.RunHotkey(Keys.Enter)); // the buttons are hidden: Enter saves
+                    Assert.True(dialog.RunHotkey(Keys.Escape));
+                });
+                Assert.Equal("http://127.0.0.1/moadian", shownUrl);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(42, db.GetTable<crm_PvSet>().Single().TaxeSerial);
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
     }
 }

@@ -16,6 +16,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
         public frm_SaveCnfTax(EnSetrr ESetrr, DataBaseControlers.user CurrentUsers)
         {
             SetInfo(50021, CurrentUsers, null);
+            this.ESetrr = ESetrr;
             InitializeComponent();
             // Key handling stays active only in edit mode.
             if (ESetrr != EnSetrr.E)
@@ -83,7 +84,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
         private void frm_SaveCnfTax_Load(object sender, EventArgs e)
         {
             if (objDBCnfTax == null)
-                objDBCnfTax = new DataBaseControlers.Class.F_CnfTax.clsDBCnfTax(connection._DataContext_Elsanex);
+                objDBCnfTax = new DataBaseControlers.Class.F_CnfTax.clsDBCnfTax(new LinqDataBaseDataContext());
             objShowMessage = new clsShowMessage(CurrentUsers);
             // fetch has to run before EvaluateForm, because EvaluateForm reads the row_version
             // that fetch sets.
@@ -91,7 +92,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
             EvaluateForm();
             // Only edit mode keeps the loaded values and binds keys; add and view modes get the
             // placeholder defaults.
-            if (SetrrValue != EnSetrr.E)
+            if (ESetrr != EnSetrr.E)
                 SetDefault();
             else DefineKey();
         }
@@ -130,7 +131,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
         private void EvaluateForm()
         {
             // Outside edit mode the description option can't be changed from this form.
-            if (SetrrValue != EnSetrr.E)
+            if (ESetrr != EnSetrr.E)
             {
                 ChBoxSendDescription.Enabled = false;
             }
@@ -157,7 +158,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
 
         private bool SaveData()
         {
-            if (SetrrValue == EnSetrr.N)
+            if (ESetrr == EnSetrr.N)
             {
                 // Whitespace-only input counts as blank, and the values are trimmed before insert.
                 if (TxtBaseUrl.Text.Trim() == "" || TxtClientID.Text.Trim() == "" || TxtPrivatekey.Text.Trim() == "")
@@ -184,7 +185,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
                     return false;
                 }
             }
-            else if (SetrrValue == EnSetrr.E)
+            else if (ESetrr == EnSetrr.E)
             {
                 // Edit mode assumes a settings row exists and uses the first one. First() throws
                 // on an empty table.
@@ -218,7 +219,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
 
         private void fetch(bool IsLoad)
         {
-            if (SetrrValue != EnSetrr.N)
+            if (ESetrr != EnSetrr.N)
             {
                 // View and edit modes both need at least one settings row; add mode skips this
                 // read.
