@@ -13,7 +13,7 @@ namespace Elsanex
     /// are shown according to the user's column permissions, filtered on ProName or POS_CodeName,
     /// and ordered by one of those two.
     /// </summary>
-    public class Browse_POSSetting : Amin8Form
+    public partial class Browse_POSSetting : Amin8Form
     {
         #region Properties Column For View
         /// <summary>
@@ -131,9 +131,9 @@ namespace Elsanex
             InitializeComponent();
 
             //Methods get as parameters when (FormName user pCurrentUser,StyleType pStyleType,FormState pformState)
-            FormName = pESetrr.MdiName;
+            FormName = pESetrr.ToString();
             CurrentUser = PCurrentUser;
-            formState = pformState;
+            pFormState = pformState;
 
 
             //When after OpenConnection to Obcect Type {db.ObjectTrackingEnabled=false}
@@ -149,7 +149,8 @@ namespace Elsanex
                 
                 //Define Key Enter For this form For Value new {DefineKey Inner class Method this form}
                 DefineKey();
-                
+                SetGrid();
+                Fetch();
             };
 
         }
@@ -377,10 +378,10 @@ namespace Elsanex
             // Clearing first makes the binding source rebind even when the new query has the same
             // reference type as before.
             bndPOSSetting.DataSource = null;
-            bndPOSSetting.DataSource = lstPOSSettings;
+            bndPOSSetting.DataSource = lstPOSSettings.ToList();
             // Set only after the new data is bound, so an exception above leaves formState
             // unchanged.
-            formState = FormState.Browse;
+            pFormState = FormState.Browse;
         }
 
 

@@ -36,7 +36,7 @@ namespace Elsanex
             /// </summary>
             internal void POSSetting(EnSetrr ESetrr, user CurrentUsers)
             {
-                
+                new Browse_POSSetting(ESetrr, CurrentUsers, FormState.Browse, new LinqDataBaseDataContext()).Show();
             }
 
             /// <summary>

@@ -126,6 +126,32 @@ namespace DataBaseControlers
 
     public partial class FormController
     {
+        /// <summary>
+        /// Lets the user choose the grid's columns that are shown (a check list of the columns); the choice is
+        /// kept as the user's view permissions of the screen's columns and applied to the grid.
+        /// </summary>
+        public static void SetGridSetting(string formName, System.Windows.Forms.DataGridView grid, int userId)
+        {
+            using (var dialog = new System.Windows.Forms.Form { Text = "تنظیم ستون ها", RightToLeft = System.Windows.Forms.RightToLeft.Yes, RightToLeftLayout = true,
+                       StartPosition = System.Windows.Forms.FormStartPosition.CenterParent, ClientSize = new System.Drawing.Size(300, 360) })
+            {
+                var list = new System.Windows.Forms.CheckedListBox { Dock = System.Windows.Forms.DockStyle.Fill, CheckOnClick = true };
+                var ok = new System.Windows.Forms.Button { Text = "تایید", DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
+                var columns = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().ToList();
+                foreach (var c in columns)
+                    list.Items.Add(c.HeaderText, c.Visible);
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    columns[i].Visible = list.GetItemChecked(i);
+                    usercontroler.SetPermissionsColumn(userId, formName, columns[i].Name, "View", columns[i].Visible);
+                }
+            }
+        }
     }
 
     public partial class ItemInfo
@@ -521,6 +547,17 @@ namespace DataBaseControlers
 
     public partial class clsPrintController
     {
+        /// <summary>Writes the grid's shown columns and rows to a Word file named after the title; false when it can't be written.</summary>
+        public static bool ExportDataGridViewToWord(System.Windows.Forms.DataGridView grid, string title, bool shownColumnsOnly)
+        {
+            return UserControls.GridExport.ToWord(grid, UserControls.GridExport.FileName(grid, title, ".docx")) != null;
+        }
+
+        /// <summary>Writes the grid's shown columns and rows to an Excel file named after the title; false when it can't be written.</summary>
+        public static bool ExportDataGridViewToExcel(System.Windows.Forms.DataGridView grid, string title, bool shownColumnsOnly)
+        {
+            return UserControls.GridExport.ToExcel(grid, UserControls.GridExport.FileName(grid, title, ".xlsx")) != null;
+        }
     }
 
     public partial class clsPublic

@@ -531,7 +531,7 @@ CREATE TABLE [dbo].[crmrelation] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
 GO
 CREATE TABLE [dbo].[crmattach] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
 GO
-CREATE TABLE [dbo].[possetting] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+CREATE TABLE [dbo].[possetting] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ProName] NVARCHAR(100) NULL, [POS_IP] NVARCHAR(50) NULL, [System_IP] NVARCHAR(50) NULL, [POS_Code] INT NOT NULL DEFAULT 0, [POS_CodeName] NVARCHAR(50) NULL)
 GO
 -- First start: the administrator (user name admin, password admin), the current fiscal year and the company.
 INSERT INTO [dbo].[salmali] ([year_id], [title], [StartDate], [EndDate]) VALUES (1405, N'سال مالی 1405', N'1405/01/01', N'1405/12/29')
@@ -711,4 +711,8 @@ CREATE TABLE [dbo].[ImportColumnSetting] (
     [Prn] INT NULL,
     [EnImportType] INT NOT NULL DEFAULT 0
 )
+GO
+-- management
+CREATE VIEW [dbo].[ViewPOSSetting] AS
+SELECT [ID], [ProName], [POS_IP], [System_IP], [POS_Code], [POS_CodeName] FROM [dbo].[possetting]
 GO

@@ -712,12 +712,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class clsViewPOSSetting
-    {
-        public string POS_CodeName { get; set; }
-        public string ProName { get; set; }
-    }
-
     public partial class clsViewPriceKala2
     {
         public decimal PriceGroup1s { get; set; }

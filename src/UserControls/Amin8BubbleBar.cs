@@ -241,6 +241,18 @@ namespace Elsanex
         {
             get { return Buttons; }
         }
+
+        /// <summary>The button last clicked, as SelectRelatedTab records it.</summary>
+        public BaseItem SelectedButton { get; private set; }
+
+        /// <summary>Shows the tab that holds the button and records the button as the one selected.</summary>
+        public void SelectRelatedTab(BaseItem button)
+        {
+            SelectedButton = button;
+            foreach (BubbleBarTab tab in Tabs)
+                if (tab.Buttons.Contains(button as BubbleButton))
+                    SelectedTab = tab;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

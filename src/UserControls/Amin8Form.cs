@@ -825,6 +825,57 @@ namespace Elsanex
 
         public bool ButtomExitVisible { get; set; }
         public bool ShowRegion { get; set; }
+
+        /// <summary>The descriptions of the screen's keys, for its key help.</summary>
+        public Dictionary<string, string> KeysDesc { get; } = new Dictionary<string, string>();
+
+        /// <summary>The screen's main grid.</summary>
+        public DataGridView AmainGrid { get; set; }
+
+        /// <summary>The message window the screen shows its results in, and the windows kept by name.</summary>
+        public Form frmMessageResult { get; set; }
+        public Dictionary<string, Form> FormMessage { get; } = new Dictionary<string, Form>();
+
+        /// <summary>Raised before the main grid goes to Word, so that the screen gives the report its title.</summary>
+        public event Action DoExportToWord_Grid;
+        public string gristersTitleForm { get; set; }
+
+        /// <summary>Raises DoExportToWord_Grid.</summary>
+        protected void OnExportToWordGrid()
+        {
+            DoExportToWord_Grid?.Invoke();
+        }
+
+        /// <summary>The settings of the grid's columns, by property name, in the order they were added.</summary>
+        public Dictionary<string, ClsColumnProperties> ColumnsByFormName { get; } = new Dictionary<string, ClsColumnProperties>();
+
+        /// <summary>
+        /// Whether the current user may see the column of the screen (asFilter: filter on it), as the table of column
+        /// permissions says; a column the table says nothing about is allowed.
+        /// </summary>
+        public bool CheckPermissions(string formName, string columnName, bool asFilter = false)
+        {
+            if (CurrentUser == null)
+                return true;
+            string permission = asFilter ? "Filter" : "View";
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.GetTable<PermissionsColumn>().FirstOrDefault(p => p.UserID == CurrentUser.ID && p.FormName == formName
+                    && p.ColumnName == columnName && p.Permission == permission);
+                return row == null || row.Value;
+            }
+        }
+
+        /// <summary>The screen's error log: writes the error to the program's error file.</summary>
+        protected static readonly ScreenLog log = new ScreenLog();
+
+        public class ScreenLog
+        {
+            public void Error(string where, Exception ex)
+            {
+                new ClsErrorLog(where, ex.Source, ex.Message, ex.ToString(), DateTime.Now);
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -55,6 +55,27 @@ namespace Elsanex
         {
             if (columnIndex < 0 && IsCurrentCellInEditMode)
                 EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            if (EditMode == DataGridViewEditMode.EditOnEnter && columnIndex >= 0)
+            {
+                // bound while its screen loads, Mono may open the cell before it can hold its editing box (a
+                // NullReferenceException inside Mono): the cell is then made current without opening it
+                try
+                {
+                    return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                }
+                catch (NullReferenceException)
+                {
+                    EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+                    try
+                    {
+                        return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                    }
+                    finally
+                    {
+                        EditMode = DataGridViewEditMode.EditOnEnter;
+                    }
+                }
+            }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 

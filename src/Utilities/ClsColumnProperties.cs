@@ -457,6 +457,9 @@ namespace Utilities
         /// <summary>The type of the column's values.</summary>
         public Type ValueType { get => DataType; set => DataType = value; }
 
+        /// <summary>The text the column's rows are filtered by (with FilterOperand); empty: no filter.</summary>
+        public string FilterString { get; set; }
+
         /// <summary>The grid column made from these settings, so a screen can add the settings to a grid's columns.</summary>
         public static implicit operator DataGridViewColumn(ClsColumnProperties properties)
         {
