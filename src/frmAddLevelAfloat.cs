@@ -12,7 +12,7 @@ namespace Elsanex
     /// <summary>
     /// معرفی نوع دارایی
     /// </summary>
-    public class frmAddLevelAfloat : Amin8Form
+    public partial class frmAddLevelAfloat : Amin8Form
     {
         #region " Windows Form Designer generated code "
 
@@ -56,6 +56,128 @@ namespace Elsanex
         [System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.amin8GroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.TreeLevelAfloat = new UserControls.UCTreeView();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.tableLayoutPanel1 = new UserControls.UCTableLayoutPanel();
+            this.tableLayoutPanel2 = new UserControls.UCTableLayoutPanel();
+            this.tableLayoutPanel3 = new UserControls.UCTableLayoutPanel();
+            this.amin8Label1 = new UserControls.UCLabel();
+            this.amin8Label2 = new UserControls.UCLabel();
+            this.LblKey = new UserControls.UCLabel();
+            this.txtFName = new Amin8TextBox();
+            this.txtCodeAfloat = new Amin8TextBox();
+            this.txtTAfloat = new Amin8TextBox();
+            this.txtLevel1 = new Amin8TextBox();
+            this.txtLevel2 = new Amin8TextBox();
+            this.txtLevel3 = new Amin8TextBox();
+            this.btnAdd = new UserControls.UCButton();
+            this.btnEslah = new UserControls.UCButton();
+            this.btnUpDate = new UserControls.UCButton();
+            this.btnDelete = new UserControls.UCButton();
+            this.btnCancel = new UserControls.UCButton();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
+            this.SuspendLayout();
+
+            this.TreeLevelAfloat.Name = "TreeLevelAfloat";
+            this.TreeLevelAfloat.Dock = DockStyle.Fill;
+            this.TreeLevelAfloat.HideSelection = false;
+            this.TreeLevelAfloat.KeyDown += new KeyEventHandler(this.TreeLevelAfloat_KeyDown);
+            this.TreeLevelAfloat.MouseDoubleClick += new MouseEventHandler(this.TreeLevelAfloat_MouseDoubleClick);
+
+            this.amin8Label1.Name = "amin8Label1";
+            this.amin8Label1.Text = "عنوان";
+            this.amin8Label2.Name = "amin8Label2";
+            this.amin8Label2.Text = "کد";
+            this.LblKey.Name = "LblKey";
+            this.txtFName.Name = "txtFName";
+            this.txtFName.Dock = DockStyle.Fill;
+            this.txtFName.Leave += new EventHandler(this.txtFName_Leave);
+            this.txtCodeAfloat.Name = "txtCodeAfloat";
+            this.txtCodeAfloat.ReadOnly = true;
+            this.txtTAfloat.Name = "txtTAfloat";
+            this.txtTAfloat.ReadOnly = true;
+            this.txtLevel1.Name = "txtLevel1";
+            this.txtLevel2.Name = "txtLevel2";
+            this.txtLevel3.Name = "txtLevel3";
+
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.Dock = DockStyle.Top;
+            this.tableLayoutPanel1.Height = 60;
+            this.tableLayoutPanel1.ColumnCount = 4;
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.Controls.Add(this.amin8Label1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtFName, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.txtTAfloat, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.LblKey, 3, 0);
+            this.tableLayoutPanel1.Controls.Add(this.amin8Label2, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.txtCodeAfloat, 1, 1);
+
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.Dock = DockStyle.Top;
+            this.tableLayoutPanel2.Height = 30;
+            this.tableLayoutPanel2.ColumnCount = 3;
+            this.tableLayoutPanel2.RowCount = 1;
+            this.tableLayoutPanel2.Controls.Add(this.txtLevel1, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.txtLevel2, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.txtLevel3, 2, 0);
+
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "افزودن";
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
+            this.btnEslah.Name = "btnEslah";
+            this.btnEslah.Text = "اصلاح";
+            this.btnEslah.Click += new EventHandler(this.btnEslah_Click);
+            this.btnUpDate.Name = "btnUpDate";
+            this.btnUpDate.Text = "بروزرسانی";
+            this.btnUpDate.Visible = false;
+            this.btnUpDate.Click += new EventHandler(this.btnUpdate_Click);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Text = "حذف";
+            this.btnDelete.Visible = false;
+            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
+            this.btnCancel.Visible = false;
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+
+            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+            this.tableLayoutPanel3.Dock = DockStyle.Top;
+            this.tableLayoutPanel3.Height = 34;
+            this.tableLayoutPanel3.ColumnCount = 5;
+            this.tableLayoutPanel3.RowCount = 1;
+            this.tableLayoutPanel3.Controls.Add(this.btnAdd, 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnEslah, 1, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnUpDate, 2, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnDelete, 3, 0);
+            this.tableLayoutPanel3.Controls.Add(this.btnCancel, 4, 0);
+
+            this.panel1.Name = "panel1";
+            this.panel1.Dock = DockStyle.Right;
+            this.panel1.Width = 420;
+            this.panel1.Controls.Add(this.tableLayoutPanel3);
+            this.panel1.Controls.Add(this.tableLayoutPanel2);
+            this.panel1.Controls.Add(this.tableLayoutPanel1);
+
+            this.amin8GroupPanel1.Name = "amin8GroupPanel1";
+            this.amin8GroupPanel1.Dock = DockStyle.Fill;
+            this.amin8GroupPanel1.Controls.Add(this.TreeLevelAfloat);
+            this.amin8GroupPanel1.Controls.Add(this.panel1);
+
+            this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = DockStyle.Bottom;
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.Controls.Add(this.amin8GroupPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
+            this.Name = "frmAddLevelAfloat";
+            this.Text = "معرفی نوع دارایی";
+            this.RightToLeft = RightToLeft.Yes;
+            this.ResumeLayout(false);
         }
         #endregion
 
@@ -100,6 +222,8 @@ namespace Elsanex
             CurrentUsers = pCurrentUsers;
 
             InitializeComponent();
+            objLevelAfloat = new clsLevelAfloat();
+            fetchTreeLevelAfloat(string.Empty);
         }
         #endregion
 

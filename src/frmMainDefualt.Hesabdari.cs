@@ -14,6 +14,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "سندهای روزانه قطعی", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Ghatie, DateTime.Now.ToString()));
             AddScreen(mnuHesabdari, "سندهای روزانه موقت", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Movaghat, DateTime.Now.ToString()));
             AddScreen(mnuHesabdari, "عوامل", () => { avamel.Avamel(Program.User, EnSetrr.Browse); return null; });
+            AddScreen(mnuHesabdari, "معرفی نوع دارایی", () => new frmAddLevelAfloat(EnSetrr.Browse, Program.User, new levelafloat(), FormState.Add));
         }
     }
 }

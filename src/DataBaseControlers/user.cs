@@ -76,6 +76,9 @@ namespace DataBaseControlers
 
         /// <summary>The fiscal period the user works in.</summary>
         public int CurrentDorehPeriodId { get { return year_id; } }
+
+        /// <summary>The language zone whose letters the user's texts are written in (0: Persian).</summary>
+        public int Zone { get; set; }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>
