@@ -72,18 +72,18 @@ namespace Elsanex
             #endregion
 
             #region ColPro
-            this.ColPro__code_hesab = new ClsColumnProperties(this.dataGridView1.Columns["code_hesab"], typeof(ListAsnad).GetProperty("code_hesab"));
-            this.ColPro__Onvan = new ClsColumnProperties(this.dataGridView1.Columns["Onvan"], typeof(ListAsnad).GetProperty("Onvan"));
-            this.ColPro__nameTypeLevelAfloatL1 = new ClsColumnProperties(this.dataGridView1.Columns["nameTypeLevelAfloatL1"], typeof(ListAsnad).GetProperty("nameTypeLevelAfloatL1"));
-            this.ColPro__nameLevelAfloatL1 = new ClsColumnProperties(this.dataGridView1.Columns["nameLevelAfloatL1"], typeof(ListAsnad).GetProperty("nameLevelAfloatL1"));
-            this.ColPro__nameTypeLevelAfloatL2 = new ClsColumnProperties(this.dataGridView1.Columns["nameTypeLevelAfloatL2"], typeof(ListAsnad).GetProperty("nameTypeLevelAfloatL2"));
-            this.ColPro__nameLevelAfloatL2 = new ClsColumnProperties(this.dataGridView1.Columns["nameLevelAfloatL2"], typeof(ListAsnad).GetProperty("nameLevelAfloatL2"));
-            this.ColPro__nameTypeLevelAfloatL3 = new ClsColumnProperties(this.dataGridView1.Columns["nameTypeLevelAfloatL3"], typeof(ListAsnad).GetProperty("nameTypeLevelAfloatL3"));
-            this.ColPro__nameLevelAfloatL3 = new ClsColumnProperties(this.dataGridView1.Columns["nameLevelAfloatL3"], typeof(ListAsnad).GetProperty("nameLevelAfloatL3"));
-            this.ColPro__HesabMem = new ClsColumnProperties(this.dataGridView1.Columns["HesabMem"], typeof(ListAsnad).GetProperty("HesabMem"));
-            this.ColPro__HesabMobile1 = new ClsColumnProperties(this.dataGridView1.Columns["HesabMobile1"], typeof(ListAsnad).GetProperty("HesabMobile1"));
-            this.ColPro__HesabMobile2 = new ClsColumnProperties(this.dataGridView1.Columns["HesabMobile2"], typeof(ListAsnad).GetProperty("HesabMobile2"));
-            this.ColPro__HesabPhon = new ClsColumnProperties(this.dataGridView1.Columns["HesabPhon"], typeof(ListAsnad).GetProperty("HesabPhon"));
+            this.ColPro__code_hesab = new ClsColumnProperties(this.dataGridView1.Columns["code_hesab"], typeof(clsViewHesabLevel).GetProperty("code_hesab"));
+            this.ColPro__Onvan = new ClsColumnProperties(this.dataGridView1.Columns["Onvan"], typeof(clsViewHesabLevel).GetProperty("Onvan"));
+            this.ColPro__nameTypeLevelAfloatL1 = new ClsColumnProperties(this.dataGridView1.Columns["nameTypeLevelAfloatL1"], typeof(clsViewHesabLevel).GetProperty("nameTypeLevelAfloatL1"));
+            this.ColPro__nameLevelAfloatL1 = new ClsColumnProperties(this.dataGridView1.Columns["nameLevelAfloatL1"], typeof(clsViewHesabLevel).GetProperty("nameLevelAfloatL1"));
+            this.ColPro__nameTypeLevelAfloatL2 = new ClsColumnProperties(this.dataGridView1.Columns["nameTypeLevelAfloatL2"], typeof(clsViewHesabLevel).GetProperty("nameTypeLevelAfloatL2"));
+            this.ColPro__nameLevelAfloatL2 = new ClsColumnProperties(this.dataGridView1.Columns["nameLevelAfloatL2"], typeof(clsViewHesabLevel).GetProperty("nameLevelAfloatL2"));
+            this.ColPro__nameTypeLevelAfloatL3 = new ClsColumnProperties(this.dataGridView1.Columns["nameTypeLevelAfloatL3"], typeof(clsViewHesabLevel).GetProperty("nameTypeLevelAfloatL3"));
+            this.ColPro__nameLevelAfloatL3 = new ClsColumnProperties(this.dataGridView1.Columns["nameLevelAfloatL3"], typeof(clsViewHesabLevel).GetProperty("nameLevelAfloatL3"));
+            this.ColPro__HesabMem = new ClsColumnProperties(this.dataGridView1.Columns["HesabMem"], typeof(clsViewHesabLevel).GetProperty("HesabMem"));
+            this.ColPro__HesabMobile1 = new ClsColumnProperties(this.dataGridView1.Columns["HesabMobile1"], typeof(clsViewHesabLevel).GetProperty("HesabMobile1"));
+            this.ColPro__HesabMobile2 = new ClsColumnProperties(this.dataGridView1.Columns["HesabMobile2"], typeof(clsViewHesabLevel).GetProperty("HesabMobile2"));
+            this.ColPro__HesabPhon = new ClsColumnProperties(this.dataGridView1.Columns["HesabPhon"], typeof(clsViewHesabLevel).GetProperty("HesabPhon"));
             #endregion
 
             // The show flags and IsLastLevel are stored before SetGrid below, which reads them to
@@ -107,6 +107,7 @@ namespace Elsanex
             this.SetGrid();
             this.DefineKey();
 
+            this.ListViewHesabLevel = VamViewHesabLevel.Fetch();
             fetch();
             // Show is called from the constructor, so the form becomes visible as soon as it is
             // built, and its Load event is raised during this call.
@@ -127,7 +128,7 @@ namespace Elsanex
             this.dataGridView1.ClearSelection();
             // All rows are created at once, so list index i is also the grid row index. This holds
             // because the rows were just cleared.
-            this.dataGridView1.Rows.Add(this.ListViewHesabLevel.Count);
+            if (this.ListViewHesabLevel.Count > 0) this.dataGridView1.Rows.Add(this.ListViewHesabLevel.Count);
             for (int i = 0; i < this.ListViewHesabLevel.Count; i++)
             {
                 this.ColPro__code_hesab.SetValuePropertyAtCell(this.ListViewHesabLevel[i], i);
@@ -337,7 +338,7 @@ namespace Elsanex
                     // foreach. Both passes must see the same list contents, or i runs past the
                     // rows added or leaves rows blank.
                     var listVehad = this.ListViewHesabLevel.AsParallel().AsSequential().Where(WhereLamda.Compile());
-                    dataGridView1.Rows.Add(listVehad.ToList().Count);
+                    if (listVehad.Any()) dataGridView1.Rows.Add(listVehad.ToList().Count);
                     int i = 0;
                     foreach (clsViewHesabLevel itemvw in listVehad)
                     {
@@ -463,7 +464,7 @@ namespace Elsanex
                 dataGridView1.Rows.Clear();
                 dataGridView1.ClearSelection();
 
-                dataGridView1.Rows.Add(this.ListViewHesabLevel.Count);
+                if (this.ListViewHesabLevel.Count > 0) dataGridView1.Rows.Add(this.ListViewHesabLevel.Count);
                 for (int i = 0; i < this.ListViewHesabLevel.Count; i++)
                 {
                     this.ColPro__code_hesab.SetValuePropertyAtCell(this.ListViewHesabLevel[i], i);

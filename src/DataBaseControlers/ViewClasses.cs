@@ -481,10 +481,14 @@ namespace DataBaseControlers
         public long? levelAfloatL1ID { get; set; }
         public long? levelAfloatL2ID { get; set; }
         public long? levelAfloatL3ID { get; set; }
-        public string LogicalOperatorString { get; set; }
+        public Elsanex.LogicalOperatorString LogicalOperatorString { get; set; }
         public string nameLevelAfloatL1 { get; set; }
         public string nameTypeLevelAfloatL1 { get; set; }
         public string Onvan { get; set; }
+        public string nameLevelAfloatL2 { get; set; }
+        public string nameTypeLevelAfloatL2 { get; set; }
+        public string nameLevelAfloatL3 { get; set; }
+        public string nameTypeLevelAfloatL3 { get; set; }
     }
 
     public partial class clsViewImportExcel

@@ -785,6 +785,62 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        /// <summary>Takes the screen's mode and user before its controls are made.</summary>
+        protected void ConstructorStartDefine(EnSetrr pESetrr, user pCurrentUsers)
+        {
+            Setr(pCurrentUsers, pESetrr);
+        }
+
+        /// <summary>The service the screen was opened for.</summary>
+        public eSetrrFirstView ServiceMethod { get; set; }
+
+        /// <summary>
+        /// Sets the grid's column of this name (added when missing): header, value type, shown or not, width in
+        /// pixels and how the user may filter on it.
+        /// </summary>
+        protected DataGridViewColumn Clm_DataGrivView(DataGridView grid, string name, string title, Type type, bool VisibleOrNot, int widthInPixel,
+            enFilteringOnGrid FilteringOnGrid, enFilterType FilterType, enFilterCondition FilterCondition)
+        {
+            var column = grid.Columns[name];
+            if (column == null)
+                column = grid.Columns[grid.Columns.Add(name, title)];
+            column.HeaderText = title;
+            column.ValueType = type;
+            column.Visible = VisibleOrNot;
+            column.Width = Math.Max(widthInPixel, 2);
+            column.Tag = new ColumnFilter { FilteringOnGrid = FilteringOnGrid, FilterType = FilterType, FilterCondition = FilterCondition };
+            return column;
+        }
+
+        /// <summary>Colours the grid for the way it is used: a lookup list is read only and chosen by whole rows.</summary>
+        protected void Colorize(DataGridView grid, GridState state)
+        {
+            grid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.AliceBlue;
+            if (state == GridState.LoolupEditor)
+            {
+                grid.ReadOnly = true;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            }
+        }
+
+        private readonly Dictionary<enmKeyNames, Keys> shortCuts = new Dictionary<enmKeyNames, Keys>();
+
+        /// <summary>Gives the screen's general actions their keys; the first key given to an action holds.</summary>
+        protected void ShortCuts(List<KeyValuePair<enmKeyNames, Keys>> keys)
+        {
+            foreach (var key in keys)
+                if (!shortCuts.ContainsKey(key.Key))
+                    shortCuts[key.Key] = key.Value;
+        }
+
+        /// <summary>Binds the general action's key (as ShortCuts gave it) to the method; an action with no key stays unbound.</summary>
+        protected void AddGeneralEventActionToHotkeys(enmKeyNames name, ClHotkeyParam param)
+        {
+            Keys key;
+            if (param.Enabled && shortCuts.TryGetValue(name, out key))
+                AddHotkeyParams(name.ToString(), key, param.Action);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

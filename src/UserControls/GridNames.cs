@@ -831,5 +831,10 @@ namespace Elsanex
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
+
+        /// <summary>How the user may filter the grid's columns, as the screen sets them up.</summary>
+        public Elsanex.enFilteringOnGrid SetFilteringProperty { get; set; }
+        public Elsanex.enFilterType SetFilterType { get; set; }
+        public Elsanex.enFilterCondition SetFilterCondition { get; set; }
     }
 }

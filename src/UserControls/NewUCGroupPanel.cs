@@ -336,6 +336,12 @@ namespace UserControls
             get { return icon ?? SystemIcons.Application; }
             set { icon = value; Invalidate(); }
         }
+
+        /// <summary>The panel's group of task items; its Tag carries what the screen keeps with them.</summary>
+        public Panel TaskItemGroup
+        {
+            get { return ContentPanel; }
+        }
     }
 
     /// <summary>The group panel under its older name.</summary>

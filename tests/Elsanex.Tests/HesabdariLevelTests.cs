@@ -74,5 +74,31 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(1, db.GetTable<levelafloat>().Count());
         }
+
+        [Fact]
+        public void AccountListShowsEachAccountWithItsFloatingLevels()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewLevelAfloat]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (10101, {0})", "صندوق");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (10102, {0})", "بانک");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewLevelAfloat] ([code], [IDLevelAfloat], [name], [CodeHesab], [TAfloat], [nameTypeLevelAfloat]) VALUES (1, 7, {0}, 10102, 1, {1})", "شعبه مرکزی", "شعبه");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewLevelAfloat] ([code], [IDLevelAfloat], [name], [CodeHesab], [TAfloat], [nameTypeLevelAfloat]) VALUES (2, 8, {0}, 10102, 2, {1})", "پروژه الف", "پروژه");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseHesabLevel>(main, "فهرست حساب ها با سطوح شناور");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(10101m, grid.Rows[0].Cells["code_hesab"].Value);
+                Assert.Equal("بانک", grid.Rows[1].Cells["Onvan"].Value);
+                Assert.Equal("شعبه مرکزی", grid.Rows[1].Cells["nameLevelAfloatL1"].Value);
+                Assert.Equal("پروژه", grid.Rows[1].Cells["nameTypeLevelAfloatL2"].Value);
+                Assert.Null(grid.Rows[0].Cells["nameLevelAfloatL1"].Value);
+                Assert.Equal("تعداد : 2", Field<Control>(screen, "labCount").Text);
+            }
+        }
     }
 }
