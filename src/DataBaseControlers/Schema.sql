@@ -650,6 +650,26 @@ CREATE TABLE [dbo].[TaxStuff] (
     [Type] NVARCHAR(100) NULL,
     [Vat] DECIMAL(18,2) NOT NULL DEFAULT 0)
 GO
+CREATE TABLE [dbo].[parameter] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParentID] BIGINT NULL,
+    [ParameterCode] INT NOT NULL DEFAULT 0,
+    [ParameterType] NVARCHAR(20) NULL,
+    [ParameterName] NVARCHAR(200) NULL,
+    [Year] NVARCHAR(4) NULL,
+    [Month] NVARCHAR(2) NULL,
+    [ParameterSelect] BIT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[crm_PvSet] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BaseUrl] NVARCHAR(500) NULL,
+    [ClientID] NVARCHAR(200) NULL,
+    [Privatekey] NVARCHAR(MAX) NULL,
+    [TaxeSerial] INT NULL,
+    [ChargeType1] INT NOT NULL DEFAULT 0,
+    [EDoNotSendRowsInGovTax] INT NOT NULL DEFAULT 0,
+    [row_version] VARBINARY(8) NULL)
+GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS
 SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]

@@ -175,6 +175,8 @@ namespace Elsanex
         /// <summary>Runs the action bound to the key; false when none is.</summary>
         public bool RunHotkey(Keys keyData)
         {
+            if (!ActiveKeydown)
+                return false;
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
@@ -841,6 +843,44 @@ namespace Elsanex
             if (param.Enabled && shortCuts.TryGetValue(name, out key))
                 AddHotkeyParams(name.ToString(), key, param.Action);
         }
+
+        /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
+        public DialogResult ShowMsg(EnMsg msg)
+        {
+            switch (msg)
+            {
+                case EnMsg.Changes: return UserControls.UCMessageBox.Show("تغییرات ذخیره شود؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                case EnMsg.Delete: return UserControls.UCMessageBox.Show("آیا از حذف مطمئن هستید؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                default: return UserControls.UCMessageBox.Show("حذف انجام شد", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>The screen's number and its user, as the screens that carry a number give them.</summary>
+        public void SetInfo(int formCode, user currentUser, object tag)
+        {
+            FormCode = formCode;
+            CurrentUser = currentUser;
+        }
+
+        public int FormCode { get; private set; }
+
+        /// <summary>While false, the screen's bound keys don't run (a screen opened only to look).</summary>
+        public bool ActiveKeydown { get; set; } = true;
+
+        public bool HideControlBox
+        {
+            get { return !ControlBox; }
+            set { ControlBox = !value; }
+        }
+
+        public bool HideMinMaximize
+        {
+            get { return !MinimizeBox && !MaximizeBox; }
+            set { MinimizeBox = MaximizeBox = !value; }
+        }
+
+        public bool ButtomExitVisible { get; set; }
+        public bool ShowRegion { get; set; }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
