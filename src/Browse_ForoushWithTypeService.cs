@@ -272,7 +272,7 @@ namespace Elsanex
             };
             // DefineKey runs once from Load. Calling it again would attach the key and button
             // handlers a second time.
-            amin8BubbleBar1.ButtonClick += new EventHandler<ClickEventArgs>(amin8BubbleBar1_ButtonClick);
+            amin8BubbleBar1.ButtonClick += new ClickEventHandler(amin8BubbleBar1_ButtonClick);
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)

@@ -235,6 +235,8 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ForoushWithTypeService(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
+            Global.gMainForm.OpenScreen(new Browse_ForoushWithTypeService(ESetrr, CurrentUsers, CurrentUsers.StartDate, CurrentUsers.EndDate,
+                new System.Data.DataTable(), new List<user> { CurrentUsers }, true, true, true));
         }
         #endregion
 

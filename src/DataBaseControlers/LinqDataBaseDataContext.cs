@@ -140,6 +140,7 @@ namespace DataBaseControlers
                 u.Moassese_Name = c.Moassese_Name;
                 u.Branch_Name = c.Branch_Name;
                 u.MKod = c.MKod;
+                u.RecordCompany = c;
             }
             salmali year = salmalis.FirstOrDefault(p => p.year_id == u.year_id) ?? salmalis.OrderByDescending(p => p.year_id).FirstOrDefault();
             if (year != null)

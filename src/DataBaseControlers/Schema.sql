@@ -561,6 +561,14 @@ GO
 -- sales and purchase
 CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
 GO
+ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [TypeService] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[user] ADD [GroupNerkhCode] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[company] ADD [CodeShobe] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[company] ADD [HesabDar] BIT NOT NULL DEFAULT 0
+GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO

@@ -443,7 +443,7 @@ namespace DataBaseControlers
 
     public partial class clsViewForoushWithTypeService
     {
-        public long? Khales { get; set; }
+        public long Khales { get; set; }
     }
 
     public partial class clsViewGoodsSleepReport

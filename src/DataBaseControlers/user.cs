@@ -76,6 +76,13 @@ namespace DataBaseControlers
 
         /// <summary>The fiscal period the user works in.</summary>
         public int CurrentDorehPeriodId { get { return year_id; } }
+
+        /// <summary>The price group (nerkh) of the user's sales.</summary>
+        [Column(DbType = "Int NOT NULL")]
+        public int GroupNerkhCode { get; set; }
+
+        /// <summary>The company the user works in, read at login.</summary>
+        public company RecordCompany { get; set; }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>
@@ -90,6 +97,14 @@ namespace DataBaseControlers
         public string Branch_Name { get; set; }
         [Column(DbType = "NVarChar(20)")]
         public string MKod { get; set; }
+
+        /// <summary>The branch (shobe) of the company.</summary>
+        [Column(DbType = "Int NOT NULL")]
+        public int CodeShobe { get; set; }
+
+        /// <summary>Whether the company's reports are made for its accountant (hesabdar).</summary>
+        [Column(DbType = "Bit NOT NULL")]
+        public bool HesabDar { get; set; }
     }
 
     /// <summary>A fiscal year (table dbo.salmali), Persian dates as text.</summary>

@@ -785,6 +785,20 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        public user _CurrentUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>Whether the item's property of this name shows the filter text (an equality filter of a list).</summary>
+        public static bool KeepInside<T>(T item, string propertyName, string filterString)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            object value = property == null ? null : property.GetValue(item, null);
+            return Convert.ToString(value) == (filterString ?? "");
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -23,6 +23,7 @@ namespace Elsanex
         {
             InitializeComponent();
             SetDefaultStyles();
+            DataSourceChanged += WatchBoundSource;
         }
 
         /// <summary>
@@ -524,6 +525,47 @@ namespace Elsanex
                         CurrentCell = row.Cells[column];
                     return;
                 }
+        }
+
+        private BindingSource boundSource;
+
+        /// <summary>
+        /// Mono makes the columns of a grid bound to a binding source only when the grid's DataSource is set: when
+        /// the source is given a list while the grid has no columns yet, the grid is bound to it anew (once the
+        /// source has moved to its first row).
+        /// </summary>
+        private void WatchBoundSource(object sender, EventArgs e)
+        {
+            var source = DataSource as BindingSource;
+            if (source == boundSource)
+                return;
+            if (boundSource != null)
+                boundSource.DataSourceChanged -= BoundSourceChanged;
+            boundSource = source;
+            if (boundSource != null)
+                boundSource.DataSourceChanged += BoundSourceChanged;
+        }
+
+        private void BoundSourceChanged(object sender, EventArgs e)
+        {
+            if (IsHandleCreated)
+                BeginInvoke((Action)BindAnew);
+            else
+                BindAnew();
+        }
+
+        private void BindAnew()
+        {
+            var source = boundSource;
+            if (IsDisposed || source == null || !AutoGenerateColumns || Columns.Count > 0)
+                return;
+            if (IsCurrentCellInEditMode)
+                EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            DataGridViewEditMode mode = EditMode;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            DataSource = null;
+            DataSource = source;
+            EditMode = mode;
         }
     }
 

@@ -118,6 +118,40 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SalesByServiceTypeListTheYearsInvoicesWithAServiceAndSumTheirNet()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, sh_F = "10", Date_Factor = end, Hs_C = 5001, NameHesab = "رضا", Price_Factor = 1200.4m, TypeService = 2 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, sh_F = "11", Date_Factor = start, Hs_C = 5002, NameHesab = "علی", Price_Factor = 800, TypeService = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, sh_F = "12", Date_Factor = start, Hs_C = 5003, Price_Factor = 500, TypeService = 0 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, sh_F = "13", Date_Factor = "1300/01/01", Hs_C = 5004, Price_Factor = 700, TypeService = 3 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_ForoushWithTypeService>(main, "گزارش فروش بر حسب نوع سرویس");
+                Application.DoEvents();
+                var grid = Grid(screen, "dgvForoushWithTypeService");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "11", "10" }, rows.Select(r => r.Cells["Factor"].Value).ToArray());
+                Assert.Equal(new[] { "سالن", "بیرون بر" }, rows.Select(r => r.Cells["ServiceType"].Value).ToArray());
+                Assert.Equal(2000L.ToString("n0"), screen.Controls.Find("lab1", true).Single().Text);
+                Assert.Equal("2", screen.Controls.Find("lab_search", true).Single().Text);
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "گزارش فروش بر حسب نوع سرویس").ToList())
+                    f.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));

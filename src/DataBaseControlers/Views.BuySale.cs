@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Linq.Mapping;
+using System.Linq;
+
+namespace DataBaseControlers
+{
+    /// <summary>The service an invoice was sold with: 1 in the hall (salon), 2 taken out (beron-bar), 3 in person (hozouri).</summary>
+    public partial class ViewFactorAmaliat
+    {
+        [Column] public int TypeService { get; set; }
+    }
+
+    /// <summary>The names of the bound properties of the sales-by-service-type list.</summary>
+    public static class b_ForoushWithTypeService
+    {
+        public const string Khales = "Khales";
+    }
+
+    /// <summary>A sale of the sales-by-service-type report: the invoice, its account, its net amount and its service.</summary>
+    public partial class clsViewForoushWithTypeService
+    {
+        readonly user currentUser;
+
+        public clsViewForoushWithTypeService() { }
+
+        public clsViewForoushWithTypeService(user pCurrentUser)
+        {
+            currentUser = pCurrentUser;
+        }
+
+        public int Radif { get; set; }
+        public string Date { get; set; }
+        public string NameOperation { get; set; }
+        public string Factor { get; set; }
+        public decimal CodeHesab { get; set; }
+        public string OnvanHesab { get; set; }
+        public int TypeService { get; set; }
+        public string ServiceType { get; set; }
+
+        /// <summary>The invoice's service by its code (salon, beron-bar, hozouri).</summary>
+        public static string ServiceName(int typeService)
+        {
+            switch (typeService)
+            {
+                case 1: return "سالن";
+                case 2: return "بیرون بر";
+                case 3: return "حضوری";
+                default: return "";
+            }
+        }
+
+        /// <summary>
+        /// The invoices dated in the range (Persian dates as text, both ends included) that carry a service,
+        /// in date and invoice order; onlyWithService false keeps those without one too.
+        /// </summary>
+        public DataTable Get_ForoushWithTypeService(string azTarikh, string taTarikh, bool onlyWithService)
+        {
+            var table = new DataTable("ForoushWithTypeService");
+            table.Columns.Add("Date_Factor", typeof(string));
+            table.Columns.Add("Name_P_N", typeof(string));
+            table.Columns.Add("sh_F", typeof(string));
+            table.Columns.Add("Hs_C", typeof(decimal));
+            table.Columns.Add("NameHesab", typeof(string));
+            table.Columns.Add("Price_Factor", typeof(decimal));
+            table.Columns.Add("TypeService", typeof(int));
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.ViewFactorAmaliats.Where(f => string.Compare(f.Date_Factor, azTarikh) >= 0 && string.Compare(f.Date_Factor, taTarikh) <= 0);
+                if (onlyWithService)
+                    rows = rows.Where(f => f.TypeService != 0);
+                foreach (var f in rows.OrderBy(f => f.Date_Factor).ThenBy(f => f.R_F).ToList())
+                    table.Rows.Add(f.Date_Factor, f.Name_P_N, f.sh_F, f.Hs_C, f.NameHesab, f.Price_Factor, f.TypeService);
+            }
+            return table;
+        }
+
+        /// <summary>The rows of the table as the report's lines, numbered from 1.</summary>
+        public List<clsViewForoushWithTypeService> ListViewForoushWithTypeService(DataTable dtSelected)
+        {
+            var list = new List<clsViewForoushWithTypeService>();
+            if (dtSelected == null)
+                return list;
+            foreach (DataRow r in dtSelected.Rows)
+            {
+                int typeService = Convert.ToInt32(r["TypeService"]);
+                list.Add(new clsViewForoushWithTypeService
+                {
+                    Radif = list.Count + 1,
+                    Date = r["Date_Factor"] as string,
+                    NameOperation = r["Name_P_N"] as string,
+                    Factor = r["sh_F"] as string,
+                    CodeHesab = Convert.ToDecimal(r["Hs_C"]),
+                    OnvanHesab = r["NameHesab"] as string,
+                    Khales = (long)Math.Round(Convert.ToDecimal(r["Price_Factor"])),
+                    TypeService = typeService,
+                    ServiceType = ServiceName(typeService),
+                });
+            }
+            return list;
+        }
+    }
+}

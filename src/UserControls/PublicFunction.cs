@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using DataBaseControlers;
+using DataBaseControlers.Class.F_Cost;
+using Stubs.Reports;
+
+namespace UserControls
+{
+    /// <summary>The reports that the list screens print, and the company values their headers carry.</summary>
+    public static class PublicFunction
+    {
+        /// <summary>Whether the company's reports are made for its accountant.</summary>
+        public static bool IsHesabDar(company recordCompany)
+        {
+            return recordCompany != null && recordCompany.HesabDar;
+        }
+
+        /// <summary>Sales by service type: the lines given, under the date range and the company's values (preview: a window, else printed).</summary>
+        public static void RptForoushWithTypeService(List<clsViewForoushWithTypeService> lst, string azTarikh, string taTarikh,
+            bool isHesabDar, int groupNerkhCode, long codeShobe, bool preview = true)
+        {
+            var report = new PlainReport { Title = "گزارش فروش بر حسب نوع سرویس" };
+            report.SetParameter("AzTarikh", azTarikh);
+            report.SetParameter("TaTarikh", taTarikh);
+            report.SetParameter("IsHesabDar", isHesabDar);
+            report.SetParameter("GroupNerkhCode", groupNerkhCode);
+            report.SetParameter("CodeShobe", codeShobe);
+            report.AddData("ForoushWithTypeService", lst);
+            clsCnfPrintList.Show(report, preview);
+        }
+    }
+}
