@@ -17,7 +17,7 @@ namespace Elsanex
     /// Lists purchase contracts, optionally narrowed to one kh_for and/or one Factor, and prints
     /// the receipt report for the current row.
     /// </summary>
-    public class BrowseFactorHeaderBon : Amin8Form
+    public partial class BrowseFactorHeaderBon : Amin8Form
     {
         #region Variables
         private ViewFactorHeaderBon vo = null;
@@ -129,7 +129,7 @@ namespace Elsanex
             this.ColProCode_kfName = new ClsColumnProperties(this.grdBon.Columns.Add("Code_kfName", "نام قرارداد خرید"));
             this.ColProKh_forName = new ClsColumnProperties(this.grdBon.Columns.Add("kh_forName", "نام تامین کننده"));
             this.ColProFactor = new ClsColumnProperties(this.grdBon.Columns.Add("Factor", "بابت فاکتور"));
-            this.ColProMablag = new ClsColumnProperties(this.grdBon.Columns.Add("pablaghkol", "مبلغ کل"));
+            this.ColProMablag = new ClsColumnProperties(this.grdBon.Columns.Add("mablaghkol", "مبلغ کل"));
 
 
             this.grdBon.Columns["Radif"].HeaderText = "ردیف";
@@ -137,21 +137,21 @@ namespace Elsanex
             this.grdBon.Columns["Code_kfName"].HeaderText = "نام قرارداد خرید";
             this.grdBon.Columns["kh_forName"].HeaderText = "نام تامین کننده";
             this.grdBon.Columns["Factor"].HeaderText = "بابت فاکتور";
-            this.grdBon.Columns["pablaghkol"].HeaderText = "مبلغ کل";
+            this.grdBon.Columns["mablaghkol"].HeaderText = "مبلغ کل";
 
             this.grdBon.Columns["Radif"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.grdBon.Columns["Code_kf"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.grdBon.Columns["Code_kfName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.grdBon.Columns["kh_forName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.grdBon.Columns["Factor"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
-            this.grdBon.Columns["pablaghkol"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
+            this.grdBon.Columns["mablaghkol"].AutoSizeMode = DataGridViewAutoSizeColumnMode.ColumnHeader;
 
             this.grdBon.Columns["Radif"].Width = 65;
             this.grdBon.Columns["Code_kf"].Width = 70;
             this.grdBon.Columns["Code_kfName"].Width = 200;
             this.grdBon.Columns["kh_forName"].Width = 220;
             this.grdBon.Columns["Factor"].Width = 115;
-            this.grdBon.Columns["pablaghkol"].Width = 150;
+            this.grdBon.Columns["mablaghkol"].Width = 150;
         }
         #endregion Private
 

@@ -16,6 +16,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "کپی از فاکتور دیگر", () => new frmCopyOtherFactor(Program.User, EnSetrr.New));
             AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport());
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
+            AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
         }
     }

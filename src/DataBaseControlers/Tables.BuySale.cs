@@ -9,6 +9,78 @@ namespace DataBaseControlers
     public partial class LinqDataBaseDataContext
     {
         public Table<barbari> barbaris { get { return GetTable<barbari>(); } }
+
+        /// <summary>The company whose database this is, as the screens' titles show it.</summary>
+        public string info
+        {
+            get
+            {
+                company c = companies.FirstOrDefault();
+                return c == null || string.IsNullOrEmpty(c.Moassese_Name) ? "" : "(" + c.Moassese_Name + ")";
+            }
+        }
+
+        /// <summary>The purchase contracts with the invoice each was made for.</summary>
+        public IQueryable<ViewFactorHeaderBon> ViewFactorHeaderBon()
+        {
+            return GetTable<ViewFactorHeaderBon>().OrderBy(v => v.Code_kf);
+        }
+
+        /// <summary>The lines of the receipt of a purchase contract (flag 0: all its lines).</summary>
+        public IQueryable<ViewFactFoo> ViewFactFoo(int code_kf, int flag)
+        {
+            return GetTable<ViewFactFoo>().Where(v => v.Code_kf == code_kf && (flag == 0 || v.Flag == flag)).OrderBy(v => v.Radif);
+        }
+
+        /// <summary>The contacts of a group (1: the management).</summary>
+        public IQueryable<ViewDrugGorupcontact> ViewDrugGorupcontacts(int groupID)
+        {
+            return GetTable<ViewDrugGorupcontact>().Where(v => v.GroupID == groupID).OrderBy(v => v.ID);
+        }
+    }
+
+    /// <summary>A purchase contract (kf), its supplier (kh_for), the invoice it was made for, its type (Flag_for: 1 to 3 sale and return) and total.</summary>
+    [Table(Name = "dbo.ViewFactorHeaderBon")]
+    public partial class ViewFactorHeaderBon
+    {
+        [Column(IsPrimaryKey = true)] public int Code_kf { get; set; }
+        [Column] public string Code_kfName { get; set; }
+        [Column] public int kh_for { get; set; }
+        [Column] public string kh_forName { get; set; }
+        [Column] public int Factor { get; set; }
+        [Column] public int Flag_for { get; set; }
+        [Column] public decimal mablaghkol { get; set; }
+
+        /// <summary>The contracts of this supplier made for this invoice.</summary>
+        public static List<ViewFactorHeaderBon> Select(int kh_for, int factor)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.ViewFactorHeaderBon().Where(v => v.kh_for == kh_for && v.Factor == factor).ToList();
+        }
+    }
+
+    /// <summary>A line of a purchase contract's receipt: the goods, quantity, price and amount.</summary>
+    [Table(Name = "dbo.ViewFactFoo")]
+    public partial class ViewFactFoo
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int Code_kf { get; set; }
+        [Column] public int Flag { get; set; }
+        [Column] public int Radif { get; set; }
+        [Column] public string NameKala { get; set; }
+        [Column] public decimal Tedad { get; set; }
+        [Column] public decimal Fee { get; set; }
+        [Column] public decimal Mablagh { get; set; }
+    }
+
+    /// <summary>A contact of a group: name and mobile.</summary>
+    [Table(Name = "dbo.ViewDrugGorupcontacts")]
+    public partial class ViewDrugGorupcontact
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int GroupID { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public string Mobile { get; set; }
     }
 
     /// <summary>A carrier (barbari) that takes the goods of an invoice: its name, phones, manager and place of work.</summary>

@@ -120,17 +120,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class ViewFactorHeaderBon
-    {
-        public string Code_kf { get; set; }
-        public string Code_kfName { get; set; }
-        public string Factor { get; set; }
-        public int Flag_for { get; set; }
-        public string kh_for { get; set; }
-        public string kh_forName { get; set; }
-        public decimal mablaghkol { get; set; }
-    }
-
     public partial class ViewGPSPoint
     {
         public string ViewLBPoint { get; set; }

@@ -799,6 +799,50 @@ namespace Elsanex
             object value = property == null ? null : property.GetValue(item, null);
             return Convert.ToString(value) == (filterString ?? "");
         }
+
+        public user CurentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        private UserControls.UCLabel infoLabel;
+
+        /// <summary>The line at the foot of the screen that tells what it shows.</summary>
+        public UserControls.UCLabel lblInfo
+        {
+            get
+            {
+                if (infoLabel == null)
+                {
+                    infoLabel = new UserControls.UCLabel { Name = "lblInfo", Dock = DockStyle.Bottom, AutoSize = false, Height = 22 };
+                    Controls.Add(infoLabel);
+                }
+                return infoLabel;
+            }
+        }
+
+        /// <summary>The screen's database, font and page title, as the screens read them.</summary>
+        public ScreenInfo gi
+        {
+            get { return new ScreenInfo(this); }
+        }
+
+        public class ScreenInfo
+        {
+            private readonly Amin8Form form;
+
+            public ScreenInfo(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public LinqDataBaseDataContext Database { get { return form.db; } }
+            public string FontName { get { return form.Font.Name; } }
+            public float FontSize { get { return form.Font.Size; } }
+            public ScreenInfo page { get { return this; } }
+            public string title { get { return form.Text; } }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

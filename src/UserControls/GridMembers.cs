@@ -557,7 +557,7 @@ namespace Elsanex
         private void BindAnew()
         {
             var source = boundSource;
-            if (IsDisposed || source == null || !AutoGenerateColumns || Columns.Count > 0)
+            if (IsDisposed || source == null || !AutoGenerateColumns && !Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName != ""))
                 return;
             if (IsCurrentCellInEditMode)
                 EndEdit(DataGridViewDataErrorContexts.LeaveControl);

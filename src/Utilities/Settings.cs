@@ -50,5 +50,11 @@ namespace Utilities
                 e.Handled = e.SuppressKeyPress = true;
             }
         }
+
+        /// <summary>Whether the text shows the filter text (a Contains filter of a list); empty text shows nothing.</summary>
+        public static bool compare(string text, string filter)
+        {
+            return text != null && text.IndexOf(filter ?? "", StringComparison.OrdinalIgnoreCase) >= 0;
+        }
     }
 }

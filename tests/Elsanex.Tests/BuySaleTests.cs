@@ -152,6 +152,36 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void PurchaseContractsListWithTheirSupplierInvoiceAndTotal()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<ViewFactorHeaderBon>().DeleteAllOnSubmit(db.GetTable<ViewFactorHeaderBon>());
+                db.GetTable<ViewFactorHeaderBon>().InsertOnSubmit(new ViewFactorHeaderBon { Code_kf = 7, Code_kfName = "گندم", kh_for = 3, kh_forName = "تعاونی", Factor = 40, Flag_for = 1, mablaghkol = 900000 });
+                db.GetTable<ViewFactorHeaderBon>().InsertOnSubmit(new ViewFactorHeaderBon { Code_kf = 2, Code_kfName = "جو", kh_for = 5, kh_forName = "کشت", Factor = 41, Flag_for = 2, mablaghkol = 250000 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<BrowseFactorHeaderBon>(main, "قراردادهای خرید");
+                Application.DoEvents();
+                var grid = Grid(screen, "grdBon");
+                var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new object[] { 2, 7 }, rows.Select(r => r.Cells["Code_kf"].Value).ToArray());
+                Assert.Equal("کشت", rows[0].Cells["kh_forName"].Value);
+                Assert.Equal(900000m, rows[1].Cells["mablaghkol"].Value);
+                Assert.Equal("2", rows[1].Cells["Radif"].FormattedValue);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            Assert.Equal(7, Assert.Single(ViewFactorHeaderBon.Select(3, 40)).Code_kf);
+            Assert.Empty(ViewFactorHeaderBon.Select(3, 41));
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
