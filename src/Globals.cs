@@ -6,6 +6,23 @@ namespace Elsanex
     public static class Globals
     {
         public static UsersInformations m_UsersInformations = new UsersInformations();
+
+        /// <summary>The keys of the program's settings (appSettings).</summary>
+        public static class KeyAppIniFile
+        {
+            /// <summary>"True": the screens show the short (controller's) layout.</summary>
+            public const string ModContorool = "ModContorool";
+        }
+    }
+
+    /// <summary>Reads the program's settings (appSettings) by key.</summary>
+    public class clsGenerally
+    {
+        /// <summary>The setting's text; empty when it is not set.</summary>
+        public string GetAppIniFile(string key)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[key] ?? "";
+        }
     }
 
     public class UsersInformations

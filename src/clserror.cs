@@ -7,6 +7,16 @@ namespace Elsanex
 {
     public class clsError
     {
+        public clsError() { }
+
+        /// <summary>The errors of a screen the user works in.</summary>
+        public clsError(DataBaseControlers.user pCurrentUser)
+        {
+            CurrentUser = pCurrentUser;
+        }
+
+        public DataBaseControlers.user CurrentUser { get; set; }
+
         /// <summary>
         /// When omitted, ESetrr defaults to EnSetrr.non and owner to null.
         /// </summary>

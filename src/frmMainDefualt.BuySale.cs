@@ -17,6 +17,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport());
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
+            AddScreen(mnuBuySale, "ورود و اصلاح سفارش", () => new frmSefaresh_(EnSetrr.Browse, Program.User, "editsefaresh", Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
         }
     }

@@ -227,6 +227,7 @@ namespace Elsanex
             this.txtTaTarikh.Text = TaTarikh;
             this.CurUser = pCurrentUsers;
             this.objErrore = new clsError(pCurrentUsers);
+            this.objSelects = new clsDataBase.Selects();
             this.ShowOrEdit = pShowOrEdit;
 
         }
@@ -287,7 +288,7 @@ namespace Elsanex
                 this.txtCodeAnbar.Text = "t";
 
             // After the warehouse field is resolved, focus goes to btnOK.
-            this.btnOK.Focus();
+            this.btnShow.Focus();
         }
 
         /// <summary>
@@ -361,7 +362,7 @@ namespace Elsanex
                         //==============================================                    
 
                         if (msg != null)
-                            Message.frmPopUp.ShowPopUpSizeXY("لطفا اطلاعات را کامل کنید " + msg, false, 500, 100);
+                            UserControls.UCMessageBox.Show("لطفا اطلاعات را کامل کنید " + msg);
                         else
                         {
                             this.DialogResult = DialogResult.OK;
@@ -426,7 +427,7 @@ namespace Elsanex
             this.txtAzTarikh.Location = new System.Drawing.Point(369, 130);
             this.txtTaTarikh.Location = new System.Drawing.Point(-155, 130);
 
-            this.btnOK.Location = new System.Drawing.Point(375, 420);
+            this.btnShow.Location = new System.Drawing.Point(375, 420);
             this.btnShow.Location = new System.Drawing.Point(160, 420);
 
             this.btnCancel.Location = new System.Drawing.Point(280, 420);

@@ -83,6 +83,11 @@ namespace DataBaseControlers
 
         /// <summary>The company the user works in, read at login.</summary>
         public company RecordCompany { get; set; }
+
+        public int code { get { return ID; } }
+
+        /// <summary>The user's kind: 1 an administrator, 0 another user.</summary>
+        public int user_Enum { get { return IsAdmin ? 1 : 0; } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

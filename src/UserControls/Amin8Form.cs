@@ -960,6 +960,25 @@ namespace Elsanex
                 return false;
             }
         }
+
+        /// <summary>The user who works with the screen.</summary>
+        public user CurUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The screen itself, as the screens name it.</summary>
+        public Fennotro8Form frm
+        {
+            get { return this; }
+        }
+
+        /// <summary>Shows the screen's errors.</summary>
+        public clsError objErrore { get; set; }
+
+        /// <summary>Reads the program's settings.</summary>
+        public clsGenerally objGenerally { get; } = new clsGenerally();
     }
 
     /// <summary>The icons DoMessage shows.</summary>

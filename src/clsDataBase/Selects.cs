@@ -164,5 +164,18 @@ namespace clsDataBase
                 default: return "Level3";
             }
         }
+
+        /// <summary>The warehouse's name (empty for an unknown code); every user may pick every warehouse, since the
+        /// tables keep no warehouse of a user, and they keep no active flag either.</summary>
+        public string AnbarVarrifyP(bool allUsers, int codeAnbar, int codeUser, bool activeOnly)
+        {
+            return GetTitleAnbar(codeAnbar);
+        }
+
+        /// <summary>The goods group's name; empty for an unknown code.</summary>
+        public string GrohKalaVarrifyP(int codeGorouhKala)
+        {
+            return GetTitleGorouhKala(codeGorouhKala);
+        }
     }
 }

@@ -26,6 +26,30 @@ namespace Elsanex.Tests
             return main.MdiChildren.OfType<T>().Last();
         }
 
+        /// <summary>Runs the action on the first shown form that matches once the message loop that shows it runs.</summary>
+        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Types the text into the box and leaves it, as the user does.</summary>
+        static void Enter(Form form, string box, string text)
+        {
+            form.Controls.Find(box, true).Single().Text = text;
+            form.GetType().GetMethod(box + "_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { form, System.EventArgs.Empty });
+        }
+
         static DataGridView Grid(Form form, string name)
         {
             return (DataGridView)form.Controls.Find(name, true).Single();
@@ -179,6 +203,49 @@ namespace Elsanex.Tests
             }
             Assert.Equal(7, Assert.Single(ViewFactorHeaderBon.Select(3, 40)).Code_kf);
             Assert.Empty(ViewFactorHeaderBon.Select(3, 41));
+        }
+
+        [Fact]
+        public void OrderEntryNamesTheWarehouseAndAccountAndRefusesAnUnknownAccount()
+        {
+            int anbar;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.anbar (code_cala, name) VALUES ({0}, {1})", 0, "انبار مرکزی");
+                anbar = db.Anbars.Single(a => a.NameAnbar == "انبار مرکزی").idAnbar;
+                db.hesabs.InsertOnSubmit(new hesab { code = 7001, title = "خرید کالا" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var order = OpenFromMenu<frmSefaresh_>(main, "ورود و اصلاح سفارش");
+                Assert.Equal(Program.User.StartDate, order.AzTarikh);
+                Enter(order, "txtCodeAnbar", anbar.ToString());
+                Enter(order, "txtCodeHesab", "7001");
+                Assert.Equal("انبار مرکزی", order.NameAnbar);
+                Assert.Equal("خرید کالا", order.NameHesab);
+
+                Enter(order, "txtCodeHesab", "7002");
+                Assert.Equal(0L, order.CodeHesab);
+                bool refused = false;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                    ((Button)order.Controls.Find("btnShow", true).Single()).PerformClick();
+                Assert.True(refused);
+                Assert.Equal("t", order.Controls.Find("txtCodeHesab", true).Single().Text);
+                Assert.False(order.IsDisposed);
+
+                Enter(order, "txtCodeHesab", "7001");
+                var mojodi = order.mojodi;
+                ((Button)order.Controls.Find("btnShow", true).Single()).PerformClick();
+                Assert.True(order.IsDisposed);
+                Assert.Equal(anbar, mojodi.CodeAnbar);
+                Assert.Equal(7001L, mojodi.CodeHesab);
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
 
         [Fact]
