@@ -244,6 +244,9 @@ namespace Elsanex
             this.txtCodeHesab.Text = "1";
 
             this.txtCodeAnbar.Text = "1";
+            this.EvaluateForm();
+            this.SetLocSize();
+            this.DefineKey();
                 this.DoEnter();
         }
 
