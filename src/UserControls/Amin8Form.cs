@@ -881,6 +881,64 @@ namespace Elsanex
 
         public bool ButtomExitVisible { get; set; }
         public bool ShowRegion { get; set; }
+
+        public user _CurrentUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>Whether the item's property of this name shows the filter text (an equality filter of a list).</summary>
+        public static bool KeepInside<T>(T item, string propertyName, string filterString)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            object value = property == null ? null : property.GetValue(item, null);
+            return Convert.ToString(value) == (filterString ?? "");
+        }
+
+        public user CurentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        private UserControls.UCLabel infoLabel;
+
+        /// <summary>The line at the foot of the screen that tells what it shows.</summary>
+        public UserControls.UCLabel lblInfo
+        {
+            get
+            {
+                if (infoLabel == null)
+                {
+                    infoLabel = new UserControls.UCLabel { Name = "lblInfo", Dock = DockStyle.Bottom, AutoSize = false, Height = 22 };
+                    Controls.Add(infoLabel);
+                }
+                return infoLabel;
+            }
+        }
+
+        /// <summary>The screen's database, font and page title, as the screens read them.</summary>
+        public ScreenInfo gi
+        {
+            get { return new ScreenInfo(this); }
+        }
+
+        public class ScreenInfo
+        {
+            private readonly Amin8Form form;
+
+            public ScreenInfo(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public LinqDataBaseDataContext Database { get { return form.db; } }
+            public string FontName { get { return form.Font.Name; } }
+            public float FontSize { get { return form.Font.Size; } }
+            public ScreenInfo page { get { return this; } }
+            public string title { get { return form.Text; } }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -998,6 +1056,25 @@ namespace Elsanex
                 return false;
             }
         }
+
+        /// <summary>The user who works with the screen.</summary>
+        public user CurUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The screen itself, as the screens name it.</summary>
+        public Fennotro8Form frm
+        {
+            get { return this; }
+        }
+
+        /// <summary>Shows the screen's errors.</summary>
+        public clsError objErrore { get; set; }
+
+        /// <summary>Reads the program's settings.</summary>
+        public clsGenerally objGenerally { get; } = new clsGenerally();
     }
 
     /// <summary>The icons DoMessage shows.</summary>
