@@ -45,6 +45,10 @@ namespace Elsanex
         private Amin8BubbleBar amin8BubbleBar1;
         private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
         private UserControls.NewUCGroupPanel gp;
+        private ToolTip tlsSearch;
+        private UserControls.MyCheckBox tlsSort;
+        private StatusStrip statusStrip1;
+        private ToolStripControlHost toolStripRecordCount1;
 
         public Browse_SelectAnbar(user pCurrentUser, EnSetrr pESetrr
             , EnStoreType storeTypeToShow = EnStoreType.همه)
@@ -71,6 +75,8 @@ namespace Elsanex
         }
         private void DefineKey()
         {
+            DefineKeyDown(Keys.Enter, DoExit);
+            DefineKeyDown(Keys.Escape, Close);
         }
         private void DoEnter()
         {
@@ -189,7 +195,7 @@ namespace Elsanex
             dataGridView1.FilterAndSortEnabled = true;
             tlsSearch.SetToolTip(lblSearch, "عبارت جستجو");
             tlsSearch.SetToolTip(tlsSort, "جستجوی دقیق");
-            tlsSearch.SetToolTip(tlsSearch, "جستجو");
+            tlsSearch.SetToolTip(gp, "جستجو");
             fetch();
         }
         private void Browse_SelectAnbar_Shown(object sender, EventArgs e)
@@ -221,6 +227,7 @@ namespace Elsanex
         }
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            DoExit();
         }
 
         #region Designer
@@ -239,6 +246,10 @@ namespace Elsanex
             this.amin8BubbleBar1 = new Amin8BubbleBar();
             this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
             this.gp = new UserControls.NewUCGroupPanel();
+            this.tlsSearch = new ToolTip(this.components);
+            this.tlsSort = new UserControls.MyCheckBox();
+            this.toolStripRecordCount1 = new ToolStripControlHost(new System.Windows.Forms.Label());
+            this.statusStrip1 = new StatusStrip();
             this.gp.SuspendLayout();
             this.SuspendLayout();
 
@@ -262,8 +273,15 @@ namespace Elsanex
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
+            this.tlsSort.Name = "tlsSort";
+            this.tlsSort.Text = "جستجوی دقیق";
+            this.tlsSort.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gp.Controls.Add(this.tlsSort);
+            this.statusStrip1.Items.Add(this.toolStripRecordCount1);
+
             this.Controls.Add(this.gp);
             this.Controls.Add(this.amin8BubbleBar1);
+            this.Controls.Add(this.statusStrip1);
             this.Name = "Browse_SelectAnbar";
             this.Text = "انتخاب انبار";
             this.gp.ResumeLayout(false);

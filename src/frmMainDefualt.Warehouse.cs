@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "ورود سریال ها از اکسل", () => new Elsanex.MiriTro.Import.frmImportSerial(EnSetrr.Default, Program.User));
             AddScreen(mnuWarehouse, "کالاهای راکد", () => { new clsWarehouse().GoodsSleepReport(EnSetrr.Show, Program.User); return null; });
             AddScreen(mnuWarehouse, "تولید مصرف", () => { new clsAli().TolidMasraf(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuWarehouse, "انتخاب انبار", () => new Browse_SelectAnbar(Program.User, EnSetrr.Browse));
         }
     }
 }

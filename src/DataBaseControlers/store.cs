@@ -16,13 +16,15 @@ namespace DataBaseControlers
 
         /// <summary>
         /// The stores a screen may choose from: all of them, or those of the type (Type holds the store type's
-        /// number: 0 a warehouse, 1 a showroom). The table has the columns Code, Name and Type.
+        /// number: 0 a warehouse, 1 a showroom). The table has the columns code, name (captioned as the picker
+        /// shows them: warehouse, showroom or, for all stores, store) and Type.
         /// </summary>
         public DataTable Get_storesIsActive(global::Utilities.EnStoreType storeType)
         {
+            string of = storeType == global::Utilities.EnStoreType.نمایشگاه ? "نمایشگاه" : storeType == global::Utilities.EnStoreType.همه ? "انبار" : "انبار خودرو";
             var table = new DataTable("store");
-            table.Columns.Add("Code", typeof(int));
-            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("کد " + of, typeof(int));
+            table.Columns.Add("نام " + of, typeof(string));
             table.Columns.Add("Type", typeof(int));
             using (var db = new LinqDataBaseDataContext())
             {

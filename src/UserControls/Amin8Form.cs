@@ -785,6 +785,22 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        /// <summary>What the current user may do on the screen: the administrator edits and sees currency values; others browse.</summary>
+        public FormAccess access
+        {
+            get
+            {
+                bool admin = CurrentUser != null && CurrentUser.IsAdmin;
+                return new FormAccess { edit = admin, showArz = admin };
+            }
+        }
+
+        /// <summary>Reads whole numbers from text.</summary>
+        protected static readonly NumberCheck checkInt = new NumberCheck();
+
+        /// <summary>The program's shared grid services.</summary>
+        protected static ComponentUtility mComponentUtility { get { return ComponentUtility.Instance; } }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

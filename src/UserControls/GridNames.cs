@@ -831,5 +831,64 @@ namespace Elsanex
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
+
+        /// <summary>The look of a list to pick from: read only, whole rows selected, no rows added or deleted by the user.</summary>
+        public void DoStandardSetting()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            MultiSelect = false;
+        }
+
+        private bool filterAndSortEnabled;
+
+        /// <summary>Whether the user may sort the rows by a column's header.</summary>
+        public bool FilterAndSortEnabled
+        {
+            get { return filterAndSortEnabled; }
+            set
+            {
+                filterAndSortEnabled = value;
+                foreach (DataGridViewColumn column in Columns)
+                    column.SortMode = value ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            if (filterAndSortEnabled)
+                e.Column.SortMode = DataGridViewColumnSortMode.Automatic;
+        }
+
+        private Control recordCounter;
+        private Form recordScreen;
+        private string recordTitle;
+
+        /// <summary>Shows the number of the grid's rows in the control, and, given the screen, in its title too, each time rows are bound.</summary>
+        public void ShowRecordCountInNavigator(Control counter, Form screen = null)
+        {
+            if (recordScreen != screen)
+                recordTitle = screen != null ? screen.Text : null;
+            recordCounter = counter;
+            recordScreen = screen;
+            ShowRecordCount();
+        }
+
+        private void ShowRecordCount()
+        {
+            if (recordCounter != null)
+                recordCounter.Text = Rows.Count + " رکورد";
+            if (recordScreen != null)
+                recordScreen.Text = recordTitle + " (" + Rows.Count + ")";
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            ShowRecordCount();
+        }
     }
 }

@@ -167,5 +167,49 @@ namespace Elsanex.Tests
             var negative = new clsMojodi { CodeKala = 601, TaTarikh = "1405/02/15", Condition = 1 };
             Assert.Equal(shop, negative.GetMojodi().Single().Anbar_Code);
         }
+
+        [Fact]
+        public void StorePickerOpensFromTheWarehouseMenuAndHandsBackTheStoreChosen()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<store>().InsertAllOnSubmit(new[]
+                {
+                    new store { Code = 31, Name = "انبار مرکزی", Type = 0 },
+                    new store { Code = 32, Name = "نمایشگاه شهر", Type = 1 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "انتخاب انبار").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_SelectAnbar>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => new[] { 31, 32 }.Contains((int)r.Cells["کد انبار"].Value)).ToList();
+                Assert.Equal(new[] { "انبار مرکزی", "نمایشگاه شهر" }, rows.Select(r => (string)r.Cells["نام انبار"].Value));
+
+                grid.CurrentCell = rows[1].Cells["نام انبار"];
+                Assert.True(screen.RunHotkey(Keys.Enter));
+                Assert.Equal(32, screen.codeAnbar);
+                Assert.Equal("نمایشگاه شهر", screen.nameAnbar);
+                Assert.False(screen.Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+
+            // Opened for showrooms, the picker lists only them.
+            using (var picker = new Browse_SelectAnbar(Program.User, EnSetrr.Browse, EnStoreType.نمایشگاه))
+            {
+                picker.Show();
+                Application.DoEvents();
+                var grid = All(picker).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { 32 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["کد نمایشگاه"].Value));
+            }
+        }
     }
 }
