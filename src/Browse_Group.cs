@@ -25,9 +25,14 @@ namespace Elsanex
         private ClsColumnProperties ColCode;
         private ClsColumnProperties ColName;
 
-        public Browse_Group(user PCurrentUsers, EnSetrr pESetrr)
+        private Expression<Func<clsViewGroup, bool>> Exp = c => true;
+
+        public Browse_Group(user PCurrentUsers, EnSetrr pESetrr) : base(PCurrentUsers, pESetrr)
         {
             InitializeComponent();
+            SetGrid();
+            DefineKey();
+            fetch();
         }
 
         protected override void Dispose(bool disposing)
@@ -96,7 +101,7 @@ namespace Elsanex
             dgv.SuspendLayout();
             // Rows come ordered by codeGroup. The search label is shown only when no group passes
             // the filter.
-            var v = from c in LinqDataBaseDataContext.CurrentContext.clsViewGroup
+            var v = from c in LinqDataBaseDataContext.CurrentContext.clsViewGroup.AsEnumerable()
                     where Exp.Compile()(c)
                     orderby c.codeGroup
                     select c;
@@ -113,7 +118,7 @@ namespace Elsanex
             switch (propertyName)
             {
                 case "نام گروه":
-                    return filter(c => c.NameGroup, filterString, filterOperand);
+                    return filter<clsViewGroup>(c => c.NameGroup, filterString, filterOperand);
                 default:
                     return null;
             }
@@ -154,7 +159,7 @@ namespace Elsanex
             LinqDataBaseDataContext.CurrentContext.SubmitChanges();
             lblSearch.Visible = lstbndGroup.Count == 0;
             // The log entry records the acting user's code and the deleted group's name.
-            object[] Prams = { ESetrr.LogPath, Utilities.Classes.UserMessages.MessageVoilations.DeleteNameGroup, CUser.codeUser, NGroup, Utilities.Classes.UserMessages.NameForm.Browse, Utilities.Classes.UserMessages.DoneMessage.No };
+            object[] Prams = { Utilities.Logging.LogPath, Utilities.Classes.UserMessages.MessageVoilations.DeleteNameGroup, CUser.CodeUser, NGroup, Utilities.Classes.UserMessages.NameForm.Browse, Utilities.Classes.UserMessages.DoneMessage.No };
             Utilities.Logging.Logger(Prams);
         }
 

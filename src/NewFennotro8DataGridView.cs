@@ -359,10 +359,9 @@ namespace Elsanex
                 this.Resize -= this.Fennotro8DataGridView2_Resize;
             }
 
-            // Requires DataSource to be a DataTable, since the cast throws for any other list
-            // type. AcceptChanges marks all rows unchanged after binding.
+            // For a DataTable, AcceptChanges marks all rows unchanged after binding.
             if (this.DataSource != null && this.ListColumnProperties.Any(x => !x.NonChangParameters.ListColumnBetween))
-                ((DataTable)this.DataSource).AcceptChanges();
+                (this.DataSource as DataTable)?.AcceptChanges();
 
             Elsanex.clsCommon.SetStyleDataGridView(this);
         }

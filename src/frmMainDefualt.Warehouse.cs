@@ -12,6 +12,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "کالاهای راکد", () => { new clsWarehouse().GoodsSleepReport(EnSetrr.Show, Program.User); return null; });
             AddScreen(mnuWarehouse, "تولید مصرف", () => { new clsAli().TolidMasraf(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuWarehouse, "انتخاب انبار", () => new Browse_SelectAnbar(Program.User, EnSetrr.Browse));
+            AddScreen(mnuWarehouse, "گروه ها", () => new Browse_Group(Program.User, EnSetrr.Browse));
         }
     }
 }

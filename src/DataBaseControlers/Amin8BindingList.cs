@@ -334,6 +334,12 @@ namespace DataBaseControlers
             RaiseListChangedEvents = true;
             ResetBindings();
         }
+        /// <summary>The grid shows the current row anew, as it now is.</summary>
+        public void ResetCurrentItem()
+        {
+            if (Position >= 0 && Position < Count)
+                ResetItem(Position);
+        }
     }
 
     /// <summary>The same list under the name the Fennotro8 screens use.</summary>

@@ -801,6 +801,35 @@ namespace Elsanex
 
         /// <summary>The program's shared grid services.</summary>
         protected static ComponentUtility mComponentUtility { get { return ComponentUtility.Instance; } }
+
+        /// <summary>The current user, under the name the browse screens use.</summary>
+        public user CUser { get { return CurrentUser; } }
+
+        /// <summary>Asks the user the screen's questions.</summary>
+        protected static readonly MessageAsker Msg = new MessageAsker();
+
+        /// <summary>
+        /// The test a row passes when the text property filtered on compares with the text as the operand says
+        /// (equal, not equal, contains, starts or ends with, and their negations); any other operand lets all rows pass.
+        /// </summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> filter<T>(System.Linq.Expressions.Expression<Func<T, string>> property, string filterString, FilterOperand filterOperand)
+        {
+            var value = System.Linq.Expressions.Expression.Constant(filterString ?? "");
+            var text = System.Linq.Expressions.Expression.Coalesce(property.Body, System.Linq.Expressions.Expression.Constant(""));
+            System.Linq.Expressions.Expression test;
+            switch (filterOperand)
+            {
+                case FilterOperand.Equal: test = System.Linq.Expressions.Expression.Equal(text, value); break;
+                case FilterOperand.NotEqual: test = System.Linq.Expressions.Expression.NotEqual(text, value); break;
+                case FilterOperand.Contains: case FilterOperand.NotContains: test = System.Linq.Expressions.Expression.Call(text, "Contains", null, value); break;
+                case FilterOperand.StartsWith: case FilterOperand.NotStartsWith: test = System.Linq.Expressions.Expression.Call(text, "StartsWith", null, value); break;
+                case FilterOperand.EndsWith: case FilterOperand.NotEndsWith: test = System.Linq.Expressions.Expression.Call(text, "EndsWith", null, value); break;
+                default: test = System.Linq.Expressions.Expression.Constant(true); break;
+            }
+            if (filterOperand == FilterOperand.NotContains || filterOperand == FilterOperand.NotStartsWith || filterOperand == FilterOperand.NotEndsWith)
+                test = System.Linq.Expressions.Expression.Not(test);
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, property.Parameters);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -52,4 +52,14 @@ namespace Elsanex
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
     }
+
+    /// <summary>The screens' questions to the user (Amin8Form.Msg).</summary>
+    public class MessageAsker
+    {
+        /// <summary>Asks a yes/no question; the answer is Yes or No.</summary>
+        public DialogResult Question(string text)
+        {
+            return UserControls.UCMessageBox.Show(text, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+    }
 }

@@ -462,5 +462,7 @@ namespace Utilities
         {
             return properties.Column;
         }
+        /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
+        public DataGridViewCellStyle CadStyle => DefaultCellStyle;
     }
 }

@@ -211,5 +211,44 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { 32 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["کد نمایشگاه"].Value));
             }
         }
+
+        [Fact]
+        public void GroupsOpenFromTheWarehouseMenuInCodeOrderAndANewGroupJoinsThem()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clsGroup.InsertAllOnSubmit(new[]
+                {
+                    new clsGroup { codeGroup = 702, NameGroup = "لوازم اداری" },
+                    new clsGroup { codeGroup = 701, NameGroup = "مواد اولیه" }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گروه ها").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_Group>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                System.Func<List<clsViewGroup>> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewGroup)r.DataBoundItem).Where(g => g.codeGroup > 700).ToList();
+                Assert.Equal(new[] { "مواد اولیه", "لوازم اداری" }, rows().Select(g => g.NameGroup));
+
+                // F3 opens the entry of a new group, offered the next code; saved, it joins the list and the table.
+                Assert.True(screen.RunHotkey(Keys.F3));
+                var add = All(screen).OfType<Add_Group>().Single();
+                All(add).OfType<Amin8TextBox>().Single(b => b.Name == "txtName").Text = "ابزار";
+                Assert.Equal("703", All(add).OfType<Amin8TextBox>().Single(b => b.Name == "txtCode").Text);
+                Assert.True(add.Save());
+                Assert.Equal(new[] { "مواد اولیه", "لوازم اداری", "ابزار" }, rows().Select(g => g.NameGroup));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("ابزار", db.clsGroup.Single(g => g.codeGroup == 703).NameGroup);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
