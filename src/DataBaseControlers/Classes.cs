@@ -322,6 +322,19 @@ namespace DataBaseControlers
 
     public partial class clsCostMahsolats
     {
+        /// <summary>The online payment accounts (the banks of the gateway) with their active state.</summary>
+        public static List<clsViewCustomerClub> fetchAll(DataBaseAccess access)
+        {
+            return access.Rows("SELECT * FROM dbo.usp_Oftens_TBLsettingOnlineReal_Select()").Select(p => new clsViewCustomerClub
+            {
+                CodeBank = System.Convert.ToInt32(p["CodeBank"]),
+                ryalName = p.Table.Columns.Contains("ryalName") ? System.Convert.ToString(p["ryalName"]) : "",
+                Status = System.Convert.ToBoolean(p["Status"]),
+                Name_Bank = p.Table.Columns.Contains("Name_Bank") ? System.Convert.ToString(p["Name_Bank"]) : "",
+                Bank = p.Table.Columns.Contains("Bank") ? System.Convert.ToString(p["Bank"]) : "",
+                Sheba = p.Table.Columns.Contains("Sheba") ? System.Convert.ToString(p["Sheba"]) : "",
+            }).ToList();
+        }
     }
 
     public partial class clsCostPlan
@@ -402,6 +415,19 @@ namespace DataBaseControlers
 
     public partial class clsGeneral
     {
+        /// <summary>The panel gateways of the online shop (table-valued function usp_Oftens_TBLsettingOnlinePanel_Select).</summary>
+        public static List<usp_Oftens_TBLsettingOnlinePanel_SelectResult> fetchOftens_TBLsettingOnlinePanel_Select()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.ExecuteQuery<usp_Oftens_TBLsettingOnlinePanel_SelectResult>("SELECT * FROM dbo.usp_Oftens_TBLsettingOnlinePanel_Select()").ToList();
+        }
+
+        /// <summary>The online gateways of the online shop (table-valued function usp_Oftens_TBLsettingOnline_Select).</summary>
+        public static List<usp_Oftens_TBLsettingOnline_SelectResult> fetchOftens_TBLsettingOnline_Select()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.ExecuteQuery<usp_Oftens_TBLsettingOnline_SelectResult>("SELECT * FROM dbo.usp_Oftens_TBLsettingOnline_Select()").ToList();
+        }
     }
 
     public partial class clsGetPrice
@@ -414,6 +440,17 @@ namespace DataBaseControlers
 
     public partial class clsInitialization
     {
+        /// <summary>Runs the SQL on the company database and returns the first column of its first row.</summary>
+        public static object EXECUTE_SCALAR(string sql, Dictionary<string, string> parameters = null)
+        {
+            return new DataBaseAccess().Run(sql, System.Data.CommandType.Text, parameters, cmd => cmd.ExecuteScalar());
+        }
+
+        /// <summary>Runs the SQL on the company database with its named parameters; the rows it changed.</summary>
+        public static int EXECUTE_NONQUERY(string sql, Dictionary<string, string> parameters = null)
+        {
+            return new DataBaseAccess().Run(sql, System.Data.CommandType.Text, parameters, cmd => cmd.ExecuteNonQuery());
+        }
     }
 
     public partial class clsKala
@@ -439,6 +476,17 @@ namespace DataBaseControlers
 
     public partial class clsList
     {
+        /// <summary>
+        /// The rows of the stored procedure on the database of the connection string; the parameters are given as
+        /// name, value, name, value...
+        /// </summary>
+        public static List<System.Data.DataRow> SqlExecuteReaderData(string connectionString, string procedure, string[] parameters)
+        {
+            var named = new Dictionary<string, string>();
+            for (int i = 0; i + 1 < parameters.Length; i += 2)
+                named[parameters[i].TrimStart('@')] = parameters[i + 1];
+            return new DataBaseAccess(connectionString).Rows(procedure, System.Data.CommandType.StoredProcedure, named);
+        }
     }
 
     public partial class clsLog

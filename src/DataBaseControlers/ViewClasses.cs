@@ -396,6 +396,9 @@ namespace DataBaseControlers
         public int CodeBank { get; set; }
         public string ryalName { get; set; }
         public bool Status { get; set; }
+        public string Name_Bank { get; set; }
+        public string Bank { get; set; }
+        public string Sheba { get; set; }
     }
 
     public partial class clsViewDaftarhKolMonth

@@ -866,6 +866,8 @@ namespace Elsanex
                 AcceptButton.PerformClick();
                 return true;
             }
+            if (IsTransferEnabled && MovesFocus(keyData))
+                return true;
             if (keyData == formKeys.CancelKeyInfo.Key && formKeys.CancelKeyInfo.Key != Keys.None && CancelButton != null)
             {
                 CancelButton.PerformClick();
@@ -901,6 +903,46 @@ namespace Elsanex
                 ShowError(ex);
                 return false;
             }
+        }
+
+        /// <summary>The database the screen reaches with its own SQL.</summary>
+        public DataBaseAccess DBAccess { get; set; }
+
+        /// <summary>Whether keys move the focus between the screen's fields (each key by its own switch below).</summary>
+        public bool IsTransferEnabled { get; set; }
+
+        /// <summary>Enter moves to the next field.</summary>
+        public bool IsEnterEnable { get; set; }
+
+        /// <summary>Down arrow moves to the next field (not out of a grid or a list, which use it themselves).</summary>
+        public bool IsArrowDownEnable { get; set; }
+
+        /// <summary>Up arrow moves to the previous field (not out of a grid or a list).</summary>
+        public bool IsArrowUpEnable { get; set; }
+
+        private bool MovesFocus(Keys keyData)
+        {
+            Control active = ActiveControl;
+            while (active is ContainerControl container && container.ActiveControl != null)
+                active = container.ActiveControl;
+            bool ownArrows = active is DataGridView || active is ComboBox || active is ListBox
+                || (active is TextBoxBase box && box.Multiline);
+            bool forward;
+            if (keyData == Keys.Enter && IsEnterEnable && !(active is DataGridView) && !(active is ButtonBase))
+                forward = true;
+            else if (keyData == Keys.Down && IsArrowDownEnable && !ownArrows)
+                forward = true;
+            else if (keyData == Keys.Up && IsArrowUpEnable && !ownArrows)
+                forward = false;
+            else
+                return false;
+            return SelectNextControl(active ?? this, forward, true, true, true);
+        }
+
+        /// <summary>Whether the value is given (not null or blank) and equals the expected one.</summary>
+        protected static bool IsValidNZ(string value, string expected)
+        {
+            return !string.IsNullOrWhiteSpace(value) && value == expected;
         }
     }
 

@@ -147,6 +147,19 @@ namespace UserControls
 
         public Color FocusBorderColor { get; set; }
         public bool FocusBorderEnable { get; set; }
+
+        /// <summary>The items listed: each shown by its name, SelectedValue its key.</summary>
+        public List<Utilities.ListCombo> ListItem
+        {
+            get { return DataSource as List<Utilities.ListCombo>; }
+            set
+            {
+                DataSource = null;
+                DisplayMember = "Name";
+                ValueMember = "ID";
+                DataSource = value;
+            }
+        }
     }
 
     public class MyRadioButton : RadioButton

@@ -14,7 +14,7 @@ namespace Elsanex.Menu__EShop.Setting
         }
         public void SettingEShopHesab(user pCurrentUser)
         {
-
+            Global.gMainForm.OpenScreen(new frmSettingEShopHesab(EnSetrr.Edit, pCurrentUser));
         }
 
 
