@@ -404,7 +404,10 @@ CREATE TABLE [dbo].[CostEstimateKalaMasrafi] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [CostWorkStation_ID] BIGINT NOT NULL,
     [CostProduct_ID] BIGINT NOT NULL,
-    [Code_Kala] BIGINT NOT NULL
+    [Code_Kala] BIGINT NOT NULL,
+    [Count_useBar] DECIMAL(18,6) NOT NULL DEFAULT 0,
+    [BuyPrice] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DirectType] INT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[cnfhesab] (

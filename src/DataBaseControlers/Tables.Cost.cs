@@ -9,6 +9,7 @@ namespace DataBaseControlers
     {
         public Table<CostRelationHesab> CostRelationHesabs { get { return GetTable<CostRelationHesab>(); } }
         public Table<CostMachineryInteruption> CostMachineryInteruptions { get { return GetTable<CostMachineryInteruption>(); } }
+        public Table<anbar> anbars { get { return GetTable<anbar>(); } }
     }
 
     /// <summary>

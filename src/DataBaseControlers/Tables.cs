@@ -620,6 +620,9 @@ namespace DataBaseControlers
         [Column] public long CostWorkStation_ID { get; set; }
         [Column] public long CostProduct_ID { get; set; }
         [Column] public long Code_Kala { get; set; }
+        [Column] public decimal Count_useBar { get; set; }
+        [Column] public decimal BuyPrice { get; set; }
+        [Column] public int DirectType { get; set; }
     }
 
     /// <summary>A control account of the settings with its kind (view dbo.ViewCnfHesab).</summary>

@@ -84,20 +84,56 @@ namespace DataBaseControlers.Class.F_Cost
         public long WorkStationID { get; set; }
     }
 
+    /// <summary>
+    /// A material of a product's cost estimate at a workstation: its yearly consumption (Count_useBar) spread
+    /// over the working days (DailyConsume) and hours (TimeConsume), and the price of each at the buy price.
+    /// </summary>
     public partial class clsViewCostEstimateKalaMasrafi
     {
+        private decimal count_useBar;
+        public int CostEstimateKalaMasrafi_ID { get; set; }
         public long Code_cala { get; set; }
-        public int DailyConsume { get; set; }
         public string Name_cala { get; set; }
-        public decimal SumAllPriceEstimate { get; set; }
+        public decimal? CodeHesabControl { get; set; }
+        public string OnvanHesabControl { get; set; }
+        public int DirectType { get; set; }
+        public decimal BuyPrice { get; set; }
+        public int CountWorkDay { get; set; }
+        public decimal DailyWorkTime { get; set; }
+        public decimal YearlyCapacity { get; set; }
+        public int UsingUnitTime { get; set; }
+        public decimal YearConsume { get; set; }
+        public decimal DailyConsume { get; set; }
         public decimal TimeConsume { get; set; }
+        public decimal TotalYearConsumePrice { get; set; }
         public decimal TotalDailyConsumePrice { get; set; }
         public decimal TotalTimeConsumePrice { get; set; }
-        public decimal TotalYearConsumePrice { get; set; }
+        public decimal SumAllPriceEstimate { get; set; }
+        /// <summary>The material used for one unit of the product: the yearly consumption over the yearly capacity.</summary>
         public decimal use_cala2_forVahed_in_cala1 { get; set; }
-        public string UseCala2ForVahed { get; set; }
-        public decimal YearConsume { get; set; }
+        public decimal count_use_cala2_forVahed_in_cala1 { get { return use_cala2_forVahed_in_cala1; } }
         public string zayat_cala2 { get; set; }
+        public string UseCala2ForVahed { get; set; }
+        public string UseCountCala2ForVahed { get { return UseCala2ForVahed; } }
+
+        /// <summary>The yearly consumption; setting it computes the rest of the row.</summary>
+        public decimal Count_useBar
+        {
+            get { return count_useBar; }
+            set { count_useBar = value; Update_Visible_Always(); }
+        }
+
+        /// <summary>Computes the daily and hourly consumption and the prices from the yearly consumption and the buy price.</summary>
+        public void Update_Visible_Always()
+        {
+            YearConsume = count_useBar;
+            DailyConsume = CountWorkDay == 0 ? 0 : YearConsume / CountWorkDay;
+            TimeConsume = DailyWorkTime == 0 ? 0 : DailyConsume / DailyWorkTime;
+            use_cala2_forVahed_in_cala1 = YearlyCapacity == 0 ? 0 : YearConsume / YearlyCapacity;
+            TotalYearConsumePrice = YearConsume * BuyPrice;
+            TotalDailyConsumePrice = DailyConsume * BuyPrice;
+            TotalTimeConsumePrice = TimeConsume * BuyPrice;
+        }
     }
 
     public partial class clsViewCostKalaMasrafi
