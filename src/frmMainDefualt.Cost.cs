@@ -1,6 +1,7 @@
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Cost;
 using Elsanex.Menu__Cost;
+using Elsanex.Menu__Cost.ReportCost;
 using Utilities;
 
 namespace Elsanex
@@ -13,6 +14,7 @@ namespace Elsanex
             AddScreen(mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست", () => new Browse_CostRelationHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "توقفات ماشین آلات", () => new Browse_CostMachineryInteruption(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));
+            AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () => new frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User));
         }
     }
 }

@@ -22,6 +22,12 @@ namespace Elsanex
         }
     }
 
+    /// <summary>The keys of a dialog's buttons: previous and next field (with Ctrl) and exit.</summary>
+    public static class Amin8Keys
+    {
+        public const Keys PreviousBtn = Keys.Up, NextBtn = Keys.Down, ExitBtn = Keys.Escape;
+    }
+
     /// <summary>The cost screens' questions, right to left with a Persian title.</summary>
     public static class ToplamMessage
     {

@@ -785,6 +785,10 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        // cost screens
+        /// <summary>How the screen's window is drawn: as a plain form.</summary>
+        public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

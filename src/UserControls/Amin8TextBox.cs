@@ -418,6 +418,25 @@ namespace Elsanex
                 return IsNumeric && !decimal.TryParse(TextOut, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number);
             }
         }
+
+        // cost screens
+        /// <summary>The whole number the box holds; 0 when it holds none.</summary>
+        public int GetIntValue()
+        {
+            return IntV ?? 0;
+        }
+
+        /// <summary>The number the box holds; 0 when it holds none.</summary>
+        public decimal GetDecimalValue()
+        {
+            return DecimalValue;
+        }
+
+        /// <summary>Puts today's date (yyyy/MM/dd) in the box.</summary>
+        public void NowDate()
+        {
+            Text = Utilities.PersianDate.TodayString;
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

@@ -89,5 +89,33 @@ namespace Elsanex.Tests
                 Assert.Contains(MessageList.messages.Keys, k => k.StartsWith("Browse_CostCloseRealControlOffset.E001"));
             }
         }
+
+        [Fact]
+        public void ProfitAndLossDialogStartsAtTodayAndNamesTheAccountsAndStoresEntered()
+        {
+            int store;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab] WHERE [code] IN (8101)");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (8101, {0})", "دستمزد تولید");
+                db.ExecuteCommand("INSERT INTO [dbo].[anbar] ([code_cala], [name]) VALUES (0, {0})", "انبار مواد");
+                store = db.Anbars.Max(a => a.idAnbar);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2>(main, "گزارش سود و زیان بهای تمام شده");
+                Assert.Equal(Utilities.PersianDate.TodayString, Field<Amin8TextBox>(screen, "txtAzTarikh").Text);
+                Field<Amin8TextBox>(screen, "txtCodeHesabDastmozTolid").Text = "8101";
+                Field<Amin8TextBox>(screen, "txtCodeAnbarMavad").Text = store.ToString();
+                Field<Amin8TextBox>(screen, "txtCodeHesabSarbarTolid").Text = "9999";
+                foreach (var handler in new[] { "txtCodeHesabDastmozTolid_Leave", "txtCodeAnbarMavad_Leave", "txtCodeHesabSarbarTolid_Leave", "btnOK_Click" })
+                    screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("دستمزد تولید", screen.NameHesabDastmozTolid);
+                Assert.Equal("انبار مواد", screen.NameAnbarMavad);
+                Assert.Equal("", screen.NameHesabSarbarTolid);
+                Assert.Equal(Utilities.PersianDate.TodayString, screen.TaTarikh);
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+            }
+        }
     }
 }

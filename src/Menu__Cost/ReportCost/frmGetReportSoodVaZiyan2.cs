@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -155,7 +156,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             TypescurrentForm = DevComponents.DotNetBar.eFormDesignType.NormalForm;
             // ESetrr has to be assigned before SetLocSize runs, because that method reads
-            // ESetrr.zarib.
+            // AutoScaleFactor.Width.
             base.ESetrr = pESetrr;
             base.CurrentUsers = pCurrentUsers;
         }
@@ -182,34 +183,44 @@ namespace Elsanex.Menu__Cost.ReportCost
         #region Control Event(s)
         private void txtCodeAnbarMavad_Leave(object sender, EventArgs e)
         {
+            NameAnbarMavad = objSelects.GetTitleAnbar(CodeAnbarMavad);
         }
 
         private void txtCodeAnbarMhsol_Leave(object sender, EventArgs e)
         {
+            NameAnbarMhsol = objSelects.GetTitleAnbar(CodeAnbarMhsol);
         }
 
         private void txtCodeHesabDastmozTolid_Leave(object sender, EventArgs e)
         {
+            NameHesabDastmozTolid = LinqDataBaseDataContext.CurrentContext.hesabs.Where(h => h.code == CodeHesabDastmozTolid).Select(h => h.title).FirstOrDefault() ?? "";
         }
 
         private void txtCodeHesabSarbarTolid_Leave(object sender, EventArgs e)
         {
+            NameHesabSarbarTolid = LinqDataBaseDataContext.CurrentContext.hesabs.Where(h => h.code == CodeHesabSarbarTolid).Select(h => h.title).FirstOrDefault() ?? "";
         }
 
         private void txtCodeHesabKharidKala_Leave(object sender, EventArgs e)
         {
+            NameHesabKharidKala = LinqDataBaseDataContext.CurrentContext.hesabs.Where(h => h.code == CodeHesabKharidKala).Select(h => h.title).FirstOrDefault() ?? "";
         }
 
         private void textCodeHazinEdari_Leave(object sender, EventArgs e)
         {
+            NameHazinEdari = LinqDataBaseDataContext.CurrentContext.hesabs.Where(h => h.code == CodeHazinEdari).Select(h => h.title).FirstOrDefault() ?? "";
         }
 
         private void textCodeHazinFor_Leave(object sender, EventArgs e)
         {
+            NameHazinFor = LinqDataBaseDataContext.CurrentContext.hesabs.Where(h => h.code == CodeHazinFor).Select(h => h.title).FirstOrDefault() ?? "";
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            AzTarikh = txtAzTarikh.Text;
+            TaTarikh = txtTaTarikh.Text;
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -286,11 +297,11 @@ namespace Elsanex.Menu__Cost.ReportCost
 
         private void SetLocSize()
         {
-            // Every figure is scaled by ESetrr.zarib, and the int casts truncate. With zarib = 1.5
+            // Every figure is scaled by AutoScaleFactor.Width, and the int casts truncate. With zarib = 1.5
             // the form lands at x = 1310 (873.9555 × 1.5 = 1310.93) and is 492 wide (328.1414 ×
             // 1.5 = 492.21).
-            this.Location = new System.Drawing.Point((int)(873.9555F * ESetrr.zarib), (int)(80.31678F * ESetrr.zarib));
-            this.Size = new System.Drawing.Size((int)(328.1414F * ESetrr.zarib), (int)(325.8204F * ESetrr.zarib));
+            this.Location = new System.Drawing.Point((int)(873.9555F * AutoScaleFactor.Width), (int)(80.31678F * AutoScaleFactor.Width));
+            this.Size = new System.Drawing.Size((int)(328.1414F * AutoScaleFactor.Width), (int)(325.8204F * AutoScaleFactor.Width));
         }
 
         #endregion
