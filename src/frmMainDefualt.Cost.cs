@@ -15,6 +15,8 @@ namespace Elsanex
             AddScreen(mnuCost, "توقفات ماشین آلات", () => new Browse_CostMachineryInteruption(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () => new frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User));
+            AddScreen(mnuCost, "تحلیل برآوردی و واقعی بر اساس سطوح شناور", () => new Browse_SortedTolidByLevelFloat(Program.User, EnSetrr.Browse, 0, "",
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnDirectType), 0));
         }
     }
 }

@@ -587,6 +587,27 @@ CREATE TABLE [dbo].[CostMachineryInteruption] (
     [DurationIde] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[AmoodEstimatedKalaMasrafetc] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [DirectType] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [KalaGroupID] BIGINT NOT NULL DEFAULT 0,
+    [NameKalaGroup] NVARCHAR(200) NULL,
+    [PersianName] NVARCHAR(200) NULL,
+    [FFormula] NVARCHAR(200) NULL,
+    [PredictionQuantity] NVARCHAR(100) NULL,
+    [DesPredictionQuantity] NVARCHAR(400) NULL,
+    [RealQuantity] NVARCHAR(100) NULL,
+    [DesRealQuantity] NVARCHAR(400) NULL,
+    [PredictionUnitPrice] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [RealUnitPrice] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [MasrafMostaghimKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [MasrafGheyreMostaghimKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [IsVisibleModeF6] BIT NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -10,6 +10,7 @@ namespace DataBaseControlers
         public Table<CostRelationHesab> CostRelationHesabs { get { return GetTable<CostRelationHesab>(); } }
         public Table<CostMachineryInteruption> CostMachineryInteruptions { get { return GetTable<CostMachineryInteruption>(); } }
         public Table<anbar> anbars { get { return GetTable<anbar>(); } }
+        public Table<AmoodEstimatedKalaMasrafetc> AmoodEstimatedKalaMasrafetcs { get { return GetTable<AmoodEstimatedKalaMasrafetc>(); } }
     }
 
     /// <summary>
@@ -41,5 +42,34 @@ namespace DataBaseControlers
         [Column] public string FinalDateShift { get; set; }
         [Column] public decimal DurationShift { get; set; }
         [Column] public decimal DurationIde { get; set; }
+    }
+
+    /// <summary>
+    /// A column of the analysis of a cost area's estimated against actual consumption on a date: a goods group
+    /// with its cost account, how its quantity is estimated and measured (with their descriptions), the estimated
+    /// and actual unit prices, and the direct and indirect consumption the overhead share is figured from
+    /// (table dbo.AmoodEstimatedKalaMasrafetc).
+    /// </summary>
+    [Table(Name = "dbo.AmoodEstimatedKalaMasrafetc")]
+    public partial class AmoodEstimatedKalaMasrafetc
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public long CostDomainID { get; set; }
+        [Column] public long WorkStationID { get; set; }
+        [Column] public int DirectType { get; set; }
+        [Column] public string Tarikh { get; set; }
+        [Column] public long KalaGroupID { get; set; }
+        [Column] public string NameKalaGroup { get; set; }
+        [Column] public string PersianName { get; set; }
+        [Column] public string FFormula { get; set; }
+        [Column] public string PredictionQuantity { get; set; }
+        [Column] public string DesPredictionQuantity { get; set; }
+        [Column] public string RealQuantity { get; set; }
+        [Column] public string DesRealQuantity { get; set; }
+        [Column] public decimal PredictionUnitPrice { get; set; }
+        [Column] public decimal RealUnitPrice { get; set; }
+        [Column] public decimal MasrafMostaghimKol { get; set; }
+        [Column] public decimal MasrafGheyreMostaghimKol { get; set; }
+        [Column] public bool IsVisibleModeF6 { get; set; }
     }
 }

@@ -180,7 +180,7 @@ namespace Elsanex.Menu__Cost
             ColShowMavad = new ClsColumnProperties() { ColFieldName = "ColBtnShowMavad", ColOrder = 7, ColCaption = CaptionColumn("C_Tolid_ColShowMavad"), ColWidth = 80, ColEnable = true, ColType = EnType.Text, ColVisible = true };
             // Superseded by the assignment after SetCols. The grid ends up read-only whatever the
             // access. Button cells still raise CellClick on a read-only grid.
-            newAmin8DataGridView1.ReadOnly = !CheckAccessUsers(Det_AccessLevel.Browse);
+            newAmin8DataGridView1.ReadOnly = !CheckAccessUsers(EnOperation.Browse);
             newAmin8DataGridView1.SetColumns();
             // The button column's name is listed here because it is looked up by name right after
             // this call, and that lookup must find it.
@@ -343,7 +343,7 @@ namespace Elsanex.Menu__Cost
         /// </summary>
         private void newAmin8DataGridView1_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (newAmin8DataGridView1.Rows.Count > 0)
+            if (newAmin8DataGridView1.CurrentRow != null)
             {
                 var rows = newAmin8DataGridView1.CurrentRow;
                 // The cast needs the cell value to be a boxed int. A null or a differently typed

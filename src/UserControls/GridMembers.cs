@@ -35,6 +35,9 @@ namespace Elsanex
             try
             {
                 base.OnHandleCreated(e);
+                if (currentCellChangedBeforeHandle && CurrentCell != null)
+                    base.OnCurrentCellChanged(EventArgs.Empty);
+                currentCellChangedBeforeHandle = false;
             }
             catch (NullReferenceException)
             {
@@ -45,6 +48,20 @@ namespace Elsanex
                     CurrentCell = Rows[0].Cells[first.Index];
                 EditMode = mode;
             }
+        }
+
+        private bool currentCellChangedBeforeHandle;
+
+        /// <summary>
+        /// Mono binds the rows of a grid that has no window yet without their values, and again, with them, when
+        /// the window is made: the screen hears of the current cell once the window is made.
+        /// </summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            if (IsHandleCreated)
+                base.OnCurrentCellChanged(e);
+            else
+                currentCellChangedBeforeHandle = true;
         }
 
         /// <summary>

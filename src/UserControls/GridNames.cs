@@ -171,12 +171,13 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// Removes the grid's columns; the column settings that the screen gives a type next make their
+        /// Removes the grid's columns but its buttons; the column settings that the screen gives a type next make their
         /// columns in this grid, until SetColumns.
         /// </summary>
         public void CleanColumns()
         {
-            Columns.Clear();
+            foreach (var column in Columns.Cast<DataGridViewColumn>().Where(c => !(c is DataGridViewButtonColumn)).ToList())
+                Columns.Remove(column);
             Utilities.ClsColumnProperties.DefiningGrid = this;
         }
 
@@ -825,6 +826,18 @@ namespace Elsanex
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView
     {
+        // cost screens
+        /// <summary>Sorts the rows on the current column, the other way round each time.</summary>
+        public new void DoSort()
+        {
+            ShowSortPanel();
+        }
+
+        /// <summary>Opens the search on the grid's rows.</summary>
+        public new void DoSearch()
+        {
+            DoSearching();
+        }
     }
 
     public class Amin8DataGridView : Fennotro8DataGridView

@@ -358,6 +358,13 @@ namespace Utilities
         /// <summary>Adds the column to the grid.</summary>
         public void SetColumns(ref DataGridView grid)
         {
+            // a column of the same name that the grid holds already (a designer's button column) is taken as this one's
+            if (column == null && grid != null && !string.IsNullOrEmpty(_name) && grid.Columns.Contains(_name))
+            {
+                column = grid.Columns[_name];
+                ApplyTo(column);
+                return;
+            }
             var c = MakeColumn();
             if (grid != null && !grid.Columns.Contains(c)) grid.Columns.Add(c);
         }

@@ -117,5 +117,30 @@ namespace Elsanex.Tests
                 Assert.Equal(DialogResult.OK, screen.DialogResult);
             }
         }
+
+        [Fact]
+        public void AnalysisByFloatingLevelsNumbersThisYearsColumnsAndScalesTheEstimatedPrice()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[AmoodEstimatedKalaMasrafetc]");
+                db.ExecuteCommand("INSERT INTO [dbo].[AmoodEstimatedKalaMasrafetc] ([CostDomainID], [Tarikh], [KalaGroupID], [NameKalaGroup], [PersianName], [FFormula], [PredictionUnitPrice], [MasrafMostaghimKol], [MasrafGheyreMostaghimKol]) VALUES " +
+                    "(1, {0}, 7, {1}, {2}, NULL, 0.35, 1000, 250), (2, {3}, 8, {4}, {2}, {5}, 0.5, 0, 0), (1, {6}, 9, {7}, {2}, NULL, 1, 0, 0)",
+                    year + "/01/02", "رنگ", "مواد مصرفی", year + "/01/01", "چسب", "10×2", (int.Parse(year) - 1) + "/12/29", "پارسال");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_SortedTolidByLevelFloat>(main, "تحلیل برآوردی و واقعی بر اساس سطوح شناور");
+                var rows = Field<NewAmin8DataGridView>(screen, "newAmin8DataGridView1").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (DataBaseControlers.Class.F_Cost.clsViewAnalyzeEstimatedKalaMasrafi)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "چسب", "رنگ" }, rows.Select(r => r.NameKalaGroup));
+                Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.Radif));
+                Assert.Equal(35m, rows[1].PredictionUnitPrice);
+                Assert.Equal("250×100÷1000", rows[1].FFormula);
+                Assert.Equal("10×2", rows[0].FFormula);
+                Assert.Contains("مواد مصرفی", screen.lblSearch.Text);
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class.F_Cost
 {
@@ -33,24 +34,71 @@ namespace DataBaseControlers.Class.F_Cost
     {
     }
 
+    /// <summary>
+    /// A row of the analysis of a cost area's estimated against actual consumption (AmoodEstimatedKalaMasrafetc),
+    /// numbered in its order (Radif).
+    /// </summary>
     public partial class clsViewAnalyzeEstimatedKalaMasrafi
     {
+        private readonly user currentUser;
+
+        public clsViewAnalyzeEstimatedKalaMasrafi() { }
+
+        public clsViewAnalyzeEstimatedKalaMasrafi(user currentUser, bool forView)
+        {
+            this.currentUser = currentUser;
+        }
+
+        public int Radif { get; set; }
         public decimal AmoodEstimatedKalaMasrafetcID { get; set; }
-        public string DesPredictionQuantity { get; set; }
-        public string DesRealQuantity { get; set; }
-        public string FFormula { get; set; }
-        public bool IsVisibleModeF6 { get; set; }
         public long KalaGroupID { get; set; }
-        public decimal MasrafGheyreMostaghimKol { get; set; }
-        public decimal MasrafMostaghimKol { get; set; }
         public string NameKalaGroup { get; set; }
         public string PersianName { get; set; }
+        public string FFormula { get; set; }
         public string PredictionQuantity { get; set; }
-        public int PredictionUnitPrice { get; set; }
-        public int Radif { get; set; }
+        public string DesPredictionQuantity { get; set; }
         public string RealQuantity { get; set; }
-        public static string MCaption { get; set; }
-        public static string MCons { get; set; }
+        public string DesRealQuantity { get; set; }
+        public decimal PredictionUnitPrice { get; set; }
+        public decimal RealUnitPrice { get; set; }
+        public decimal MasrafMostaghimKol { get; set; }
+        public decimal MasrafGheyreMostaghimKol { get; set; }
+        public bool IsVisibleModeF6 { get; set; }
+
+        /// <summary>The property names of the row, as the grid's columns are named.</summary>
+        public static class MCons
+        {
+            public const string RADIF = "Radif", NAMEHASTE = "NameKalaGroup";
+        }
+
+        /// <summary>The captions of the row's columns.</summary>
+        public static class MCaption
+        {
+            public const string RADIF = "ردیف";
+        }
+
+        /// <summary>
+        /// The analysis rows of the cost area (every area for 0) and workstation (every one for 0) of the direct
+        /// type, dated within the range (yyyy/MM/dd), numbered from 1 in date and entry order.
+        /// </summary>
+        public Amin8BindingList<clsViewAnalyzeEstimatedKalaMasrafi> FetchAnalyzeFloat(long costDomainID, string azTarikh, string taTarikh, global::Utilities.EnDirectType directType, long workStationID)
+        {
+            int type = (int)directType;
+            var rows = LinqDataBaseDataContext.CurrentContext.AmoodEstimatedKalaMasrafetcs
+                .Where(a => (costDomainID == 0 || a.CostDomainID == costDomainID) && (workStationID == 0 || a.WorkStationID == workStationID) && a.DirectType == type)
+                .ToList()
+                .Where(a => string.CompareOrdinal(a.Tarikh ?? "", azTarikh ?? "") >= 0 && string.CompareOrdinal(a.Tarikh ?? "", taTarikh ?? "") <= 0)
+                .OrderBy(a => a.Tarikh).ThenBy(a => a.ID);
+            int radif = 0;
+            return new Amin8BindingList<clsViewAnalyzeEstimatedKalaMasrafi>(rows.Select(a => new clsViewAnalyzeEstimatedKalaMasrafi
+            {
+                Radif = ++radif, AmoodEstimatedKalaMasrafetcID = a.ID, KalaGroupID = a.KalaGroupID, NameKalaGroup = a.NameKalaGroup,
+                PersianName = a.PersianName, FFormula = a.FFormula, PredictionQuantity = a.PredictionQuantity,
+                DesPredictionQuantity = a.DesPredictionQuantity, RealQuantity = a.RealQuantity, DesRealQuantity = a.DesRealQuantity,
+                PredictionUnitPrice = a.PredictionUnitPrice, RealUnitPrice = a.RealUnitPrice, MasrafMostaghimKol = a.MasrafMostaghimKol,
+                MasrafGheyreMostaghimKol = a.MasrafGheyreMostaghimKol, IsVisibleModeF6 = a.IsVisibleModeF6,
+            }).ToList());
+        }
     }
 
     public partial class clsViewCostChangePiece
