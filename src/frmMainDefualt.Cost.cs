@@ -1,3 +1,4 @@
+using System.Linq;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Cost;
 using Elsanex.Menu__Cost;
@@ -17,6 +18,15 @@ namespace Elsanex
             AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () => new frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "تحلیل برآوردی و واقعی بر اساس سطوح شناور", () => new Browse_SortedTolidByLevelFloat(Program.User, EnSetrr.Browse, 0, "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnDirectType), 0));
+            // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
+            AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
+            {
+                var domains = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().ToList();
+                if (domains.Count == 0)
+                    domains.Add(new clsViewCostDomain { Name = "" });
+                return new Browse_CostStonInDomain(EnSetrr.Browse, Program.User, domains, string.Format("{0:0000}/01/01", PersianDate.Today.Year),
+                    PersianDate.TodayString, 1, new clsViewCostWorkStation());
+            });
         }
     }
 }

@@ -608,6 +608,32 @@ CREATE TABLE [dbo].[AmoodEstimatedKalaMasrafetc] (
     [IsVisibleModeF6] BIT NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[CostDomain] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomain] NVARCHAR(200) NULL,
+    [CostDomainID] BIGINT NULL,
+    [DomainDayCount] INT NOT NULL DEFAULT 0,
+    [DomainName] NVARCHAR(200) NULL,
+    [DomainTimeCount] INT NOT NULL DEFAULT 0,
+    [Factor] NVARCHAR(100) NULL,
+    [HazinehGayreAmaliati] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehHayati] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Hazinehlstekhdam_shabane] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehMostaghim] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehNemodar] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehNeyroudastie] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [IsFrevardin] BIT NOT NULL DEFAULT 0,
+    [Kh_forName] NVARCHAR(100) NULL,
+    [Name] NVARCHAR(200) NULL,
+    [STREndTime] NVARCHAR(10) NULL,
+    [STRStartTime] NVARCHAR(10) NULL,
+    [TedadNafarateNahaee_shabane_Domain] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[clsViewCostDomain] AS
+SELECT * FROM CostDomain
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,

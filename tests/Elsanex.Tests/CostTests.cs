@@ -142,5 +142,25 @@ namespace Elsanex.Tests
                 Assert.Contains("مواد مصرفی", screen.lblSearch.Text);
             }
         }
+
+        [Fact]
+        public void StoneCostSumsTheCostsOfEveryCostDomain()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostDomain]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([Name], [HazinehMostaghim], [HazinehHayati], [TedadNafarateNahaee_shabane_Domain]) VALUES ({0}, 1000000, 300, 4), ({1}, 500000, 200, 8)",
+                    "برش", "ساب");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_CostStonInDomain>(main, "بهای تمام شده سنگ در دامنه هزینه");
+                Assert.Equal("برش", Field<Control>(screen, "lbl_Col2_1").Text);
+                Assert.Equal(string.Format("{0:n0}", 1500000m), Field<Control>(screen, "lbl_Col3_12").Text);
+                Assert.Equal("500", Field<Control>(screen, "lbl_Col3_18").Text);
+                Assert.Equal("-", Field<Control>(screen, "lbl_Col3_21").Text);
+                Assert.False(Field<Control>(screen, "lbl_Col1_14").Enabled);
+            }
+        }
     }
 }

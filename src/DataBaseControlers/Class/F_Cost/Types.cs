@@ -109,27 +109,34 @@ namespace DataBaseControlers.Class.F_Cost
         public string NameWorkstation { get; set; }
     }
 
+    /// <summary>
+    /// A cost time domain: a period of a workstation's cost area with its days and hours and the costs gathered in
+    /// it, direct, non-operating, vital, labour, overhead and night staffing, and its night staff count (view
+    /// dbo.clsViewCostDomain over dbo.CostDomain).
+    /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.clsViewCostDomain")]
     public partial class clsViewCostDomain
     {
-        public string CostDomain { get; set; }
-        public long CostDomainID { get; set; }
-        public int DomainDayCount { get; set; }
-        public string DomainName { get; set; }
-        public int DomainTimeCount { get; set; }
-        public string Factor { get; set; }
-        public decimal HazinehGayreAmaliati { get; set; }
-        public decimal HazinehHayati { get; set; }
-        public decimal Hazinehlstekhdam_shabane { get; set; }
-        public decimal HazinehMostaghim { get; set; }
-        public decimal HazinehNemodar { get; set; }
-        public decimal HazinehNeyroudastie { get; set; }
-        public bool IsFrevardin { get; set; }
-        public string Kh_forName { get; set; }
-        public string Name { get; set; }
-        public string STREndTime { get; set; }
-        public string STRStartTime { get; set; }
-        public decimal TedadNafarateNahaee_shabane_Domain { get; set; }
-        public long WorkStationID { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string CostDomain { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long? CostDomainID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int DomainDayCount { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string DomainName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int DomainTimeCount { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Factor { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehGayreAmaliati { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehHayati { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Hazinehlstekhdam_shabane { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehMostaghim { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehNemodar { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehNeyroudastie { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public bool IsFrevardin { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Kh_forName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Name { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string STREndTime { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string STRStartTime { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal TedadNafarateNahaee_shabane_Domain { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long WorkStationID { get; set; }
     }
 
     /// <summary>
@@ -244,7 +251,7 @@ namespace DataBaseControlers.Class.F_Cost
     public partial class clsViewCostStonInDomain
     {
         public string CostDomain { get; set; }
-        public long CostDomainID { get; set; }
+        public long? CostDomainID { get; set; }
         public decimal HazinehGayreAmaliati { get; set; }
         public decimal HazinehHayati { get; set; }
         public decimal Hazinehlstekhdam_shabane { get; set; }
