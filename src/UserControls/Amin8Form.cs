@@ -984,6 +984,10 @@ namespace Elsanex
                 test = System.Linq.Expressions.Expression.Not(test);
             return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, property.Parameters);
         }
+
+        // cost screens
+        /// <summary>How the screen's window is drawn: as a plain form.</summary>
+        public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
