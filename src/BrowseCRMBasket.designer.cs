@@ -48,6 +48,8 @@ namespace Elsanex
         private ClsColumnProperties ColProEmail;
         private ClsColumnProperties ColProSMS;
         private ClsColumnProperties ColProFax;
+        private UCButton btnCancel = new UCButton();
+        private Amin8TextBox txt0 = new Amin8TextBox();
 
         //NOTE: The following procedure is required by the Windows Form Designer
         //It can be modified using the Windows Form Designer.  
@@ -58,7 +60,7 @@ namespace Elsanex
 			this.components = new System.ComponentModel.Container();
 			System.Windows.Forms.DataGridViewCellStyle DataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			this.grpAll = new UserControls.NewUCGroupPanel();
-			this.grdCRMBasket = new UserControls.NewAmin8DataGridView(this.components);
+			this.grdCRMBasket = new NewAmin8DataGridView(this.components);
 			this.lblSearch = new UserControls.UCLabel();
 			this.amin8BubbleBar1 = new Amin8BubbleBar();
 			this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
@@ -140,7 +142,7 @@ namespace Elsanex
 			this.amin8BubbleBar1.Size = new System.Drawing.Size(588, 25);
 			this.amin8BubbleBar1.TabIndex = 51583;
 			this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
-			this.amin8BubbleBar1.ButtonClick += new System.EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+			this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 			//
 			//bubbleBarTab1
 			//
@@ -227,6 +229,7 @@ namespace Elsanex
 			InitializeComponent();
 			//Add any initialization after the InitializeComponent() call
 			this.txt0.Visible = false;
+            Load += (s, e) => DoEnter();
 		}
 
 		//####################################################################################
@@ -257,8 +260,8 @@ namespace Elsanex
                 SetGrid();
 
                 amin8BubbleBar1.Buttons.Clear();
-                amin8BubbleBar1.Buttons.Add(new UserControls.Amin8BubbleBarButton("ث", "انتخاب", Program.Ks));
-			    amin8BubbleBar1.Buttons.Add(new UserControls.Amin8BubbleBarButton("z", "لغو", Program.Ks));
+                amin8BubbleBar1.Buttons.Add(new Amin8BubbleBarButton("ث", "انتخاب", Program.Ks));
+			    amin8BubbleBar1.Buttons.Add(new Amin8BubbleBarButton("z", "لغو", Program.Ks));
 
                 FormatBubbleBarButtons();
             } catch (Exception ex) {
@@ -387,7 +390,7 @@ namespace Elsanex
         {
             try
             {
-                UserControls.Amin8DataGridView.ExportGrid(base.GridHandle, FileFormat.Word, false, true, null, CurrentUser.LastName);
+                Amin8DataGridView.ExportGrid(base.GridHandle, FileFormat.Word, false, true, null, CurrentUser.LastName);
             }
             catch (Exception ex)
             {
@@ -403,7 +406,7 @@ namespace Elsanex
         {
             try
             {
-                UserControls.Amin8DataGridView.ExportGrid(base.GridHandle, FileFormat.Excel, false, true, null, CurrentUser.LastName);
+                Amin8DataGridView.ExportGrid(base.GridHandle, FileFormat.Excel, false, true, null, CurrentUser.LastName);
             }
             catch (Exception ex)
             {

@@ -53,5 +53,8 @@ namespace Elsanex
                 User.Name, User.Family, User.user_name, User.Moassese_Name, User.Branch_Name, User.year_id);
             return Global.gMainForm;
         }
+
+        /// <summary>The font whose glyphs the screens' bar buttons show as their symbols.</summary>
+        public static System.Drawing.Font Ks { get; } = new System.Drawing.Font("Tahoma", 12f);
     }
 }

@@ -291,6 +291,11 @@ namespace DataBaseControlers
 
     public partial class clsCls
     {
+        /// <summary>Shows the error to the user.</summary>
+        public static void my_ErrorHandling(System.Exception ex)
+        {
+            UserControls.UserMessages.ShowErrorMessage(ex.Message);
+        }
     }
 
     public partial class clsColumnProperty

@@ -335,7 +335,11 @@ CREATE TABLE [dbo].[dactor] (
 GO
 CREATE TABLE [dbo].[viewCRMBasket] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Basket_IsDelete] BIT NOT NULL DEFAULT 0
+    [Basket_IsDelete] BIT NOT NULL DEFAULT 0,
+    [Basket_Name] NVARCHAR(100) NULL,
+    [EMail] INT NOT NULL DEFAULT 0,
+    [SMS] INT NOT NULL DEFAULT 0,
+    [Fax] INT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[viewCRMParameter] (

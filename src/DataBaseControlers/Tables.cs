@@ -511,6 +511,10 @@ namespace DataBaseControlers
     {
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public bool Basket_IsDelete { get; set; }
+        [Column] public string Basket_Name { get; set; }
+        [Column] public int EMail { get; set; }
+        [Column] public int SMS { get; set; }
+        [Column] public int Fax { get; set; }
     }
 
     [Table(Name = "dbo.viewCRMParameter")]

@@ -250,4 +250,21 @@ namespace Elsanex
         public Color BubbleSingleLineColor { get; set; }
         public bool BubbleTotalTextVisible { get; set; }
     }
+
+    /// <summary>A bar button drawn as one glyph of the program's symbol font, named by its caption.</summary>
+    public class Amin8BubbleBarButton : BubbleButton
+    {
+        public Amin8BubbleBarButton(string symbol, string caption, Font symbolFont)
+        {
+            Symbol = symbol;
+            SymbolFont = symbolFont;
+            Name = caption;
+            Text = caption;
+            Tooltip = caption;
+        }
+
+        public string Symbol { get; set; }
+
+        public Font SymbolFont { get; set; }
+    }
 }

@@ -785,6 +785,50 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        /// <summary>What a browse screen was opened for.</summary>
+        public EnSetrr EsetrrBrowse
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>The title a browse screen shows, when it names one.</summary>
+        public string GTopicTitleName { get; set; }
+
+        /// <summary>The words a browse screen's messages name its rows and its delete with.</summary>
+        public string GGlobalCaptionRecordName { get; set; } = "رکورد";
+        public string GGlobalCaptionDelete { get; set; } = "حذف";
+
+        /// <summary>The property a browse screen's search box looks in, and how it compares.</summary>
+        public string GSearchFildName { get; set; }
+        public FilterOperand GSearchCriteria { get; set; } = FilterOperand.Contains;
+
+        /// <summary>The work every browse screen does as it opens: it shows its title.</summary>
+        protected void DoGlobalEnter()
+        {
+            if (!string.IsNullOrEmpty(GTopicTitleName))
+                Text = GTopicTitleName;
+        }
+
+        /// <summary>A browse screen's exit: it closes.</summary>
+        protected void DefaultExit()
+        {
+            Close();
+        }
+
+        /// <summary>Shows each button of the screen's bars with its key after its tooltip.</summary>
+        protected void FormatBubbleBarButtons()
+        {
+            foreach (var bar in AllControls(this).OfType<Elsanex.Amin8BubbleBar>())
+                bar.ShowKeyShortCut();
+        }
+
+        /// <summary>The screen's grid (its first).</summary>
+        public DataGridView GridHandle
+        {
+            get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -90,7 +90,7 @@ namespace Elsanex
                 _ESetrr = pESetrr.Value;
             if (pCurrentUser != null)
                 _currentUser = pCurrentUser;
-            if (SetDefault)
+            if (SetDefault || a_DefaultCellStyle == null)
                 SetDefaultStyles();
             EnableHeadersVisualStyles = false;
             a_DefaultCellStyle.Font = r_DefaultCellStyle.Font = RTDefaultCellStyle.Font = Font;
@@ -525,6 +525,18 @@ namespace Elsanex
                     return;
                 }
         }
+
+        /// <summary>Whether the user may edit the columns' cells (the grid's ReadOnly, the other way round).</summary>
+        public bool ColumnReadOnly { get { return ReadOnly; } set { ReadOnly = value; } }
+
+        /// <summary>The navigator bar that moves over the grid's rows, if the screen has one.</summary>
+        public object DataNavigator { get; set; }
+
+        /// <summary>The name of the property that keys the rows.</summary>
+        public string PrimaryColumn { get; set; }
+
+        /// <summary>The name of the property of a row that the grid hands back when a row is chosen.</summary>
+        public string SelectMember { get; set; }
     }
 
     public partial class Fennotro8DataGridView

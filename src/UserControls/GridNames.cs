@@ -825,11 +825,29 @@ namespace Elsanex
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView
     {
+        public NewAmin8DataGridView()
+        {
+        }
+
+        public NewAmin8DataGridView(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
     }
 
     public class Amin8DataGridView : Fennotro8DataGridView
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
+
+        /// <summary>Writes the grid's shown columns and rows to a Word or Excel file named after the title (the grid's
+        /// name when none) and the user; the file's name, or null when it can't be written.</summary>
+        public static string ExportGrid(DataGridView grid, FileFormat format, bool selectedOnly, bool withHeader, string title, string userName)
+        {
+            string name = UserControls.GridExport.FileName(grid, (title ?? grid.Name) + "_" + userName, format == FileFormat.Word ? ".docx" : ".xlsx");
+            return format == FileFormat.Word ? UserControls.GridExport.ToWord(grid, name) : UserControls.GridExport.ToExcel(grid, name);
+        }
     }
+
+    /// <summary>The kinds of file a grid is exported to.</summary>
+    public enum FileFormat { Excel, Word }
 }

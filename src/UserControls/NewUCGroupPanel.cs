@@ -336,6 +336,9 @@ namespace UserControls
             get { return icon ?? SystemIcons.Application; }
             set { icon = value; Invalidate(); }
         }
+
+        /// <summary>The sides whose edges the panel draws as the screen sets them.</summary>
+        public DevComponents.DotNetBar.Validator.BorderSide CustomizableEdges { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>

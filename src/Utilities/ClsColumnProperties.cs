@@ -293,7 +293,18 @@ namespace Utilities
         public object ColRenderStringFormat { get; set; }
         public object formatStyle { get; set; }
         public object filterMethod { get; set; }
-        public object GridHandles { get; set; }
+        /// <summary>The grid the column belongs to: given a grid, the column joins its columns.</summary>
+        public object GridHandles
+        {
+            get { return gridHandles; }
+            set
+            {
+                gridHandles = value;
+                if (value is DataGridView grid && !grid.Columns.Contains(Column))
+                    grid.Columns.Add(Column);
+            }
+        }
+        private object gridHandles;
 
         public bool ColumnCriteria { get; set; }
         public bool Ex { get; set; }

@@ -40,6 +40,8 @@ namespace DevComponents.DotNetBar
 
         // Screens also give a tab's Style a whole DotNetBar look; the look is kept as a fresh style.
         public static implicit operator ElementStyle(eDotNetBarStyle style) => new ElementStyle();
+
+        public Color LineColor1 { get; set; }
     }
 
     public class ColorHSL

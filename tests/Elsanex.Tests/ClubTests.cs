@@ -181,6 +181,25 @@ namespace Elsanex.Tests
         }
     
         [Fact]
+        public void CustomerBasketsShowTheirNameAndTheirCountsOfContacts()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.viewCRMBaskets.InsertOnSubmit(new viewCRMBasket { Basket_Name = "سبد نمایشگاه", EMail = 4, SMS = 7, Fax = 2 });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var basket = OpenFromMenu<BrowseCRMBasket>(main, "سبدهای مشتریان");
+                var grid = (DataGridView)basket.Controls.Find("grdCRMBasket", true).Single();
+                Func<string, DataGridViewColumn> column = p => grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == p);
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[column("Basket_Name").Index].Value == "سبد نمایشگاه");
+                Assert.Equal(new object[] { 4, 7, 2 }, new[] { "EMail", "SMS", "Fax" }.Select(c => row.Cells[column(c).Index].Value));
+                Assert.Equal("تعداد با همراه", column("SMS").HeaderText);
+            }
+        }
+
+        [Fact]
         public void PhoneRelationOfAPairAlreadyRelatedInEitherOrderIsRefused()
         {
             using (var db = new LinqDataBaseDataContext())
