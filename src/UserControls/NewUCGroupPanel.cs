@@ -342,6 +342,9 @@ namespace UserControls
         {
             get { return ContentPanel; }
         }
+
+        /// <summary>The sides whose edges the panel draws as the screen sets them.</summary>
+        public DevComponents.DotNetBar.Validator.BorderSide CustomizableEdges { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>
