@@ -37,7 +37,7 @@ namespace Elsanex
         public BrowseSearchChekF9(EnSetrr pESetrr, user pCurrentUsers
                                                   , TFViewAmaliatChekResult Pchek)
         {
-            SetComponent();
+            InitializeComponent();
 
             ESetrr = pESetrr;
             Currentchek = Pchek;

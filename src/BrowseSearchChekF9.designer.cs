@@ -146,6 +146,21 @@ namespace Elsanex
             resources.ApplyResources(this.LblElectronicCheck, "LblElectronicCheck");
             resources.ApplyResources(this.GPanelDetail.ItemPanel, "GPanelDetail.ItemPanel");
             resources.ApplyResources(this.GPanelDetail, "GPanelDetail");
+            // the screen's controls, which its resources give no place
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.CurrentCellChanged += new System.EventHandler(this.dataGridView1_CurrentCellChanged);
+            this.ShowLevelAfloat.Name = "ShowLevelAfloat";
+            this.ShowLevelAfloat.Dock = System.Windows.Forms.DockStyle.Top;
+            this.labActive.Name = "labActive";
+            this.labActive.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.chBoxDelEdit.Name = "chBoxDelEdit";
+            this.chBoxDelEdit.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.chBoxDelEdit.CheckedChanged += new System.EventHandler(this.chBoxDelEdit_CheckedChanged);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.ShowLevelAfloat);
+            this.Controls.Add(this.labActive);
+            this.Controls.Add(this.chBoxDelEdit);
             // BrowseSearchChekF9
             this.KeyPreview = true;
             resources.ApplyResources(this, "$this");

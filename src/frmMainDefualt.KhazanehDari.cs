@@ -12,6 +12,7 @@ namespace Elsanex
                 () => new frmTahvitChekDaryafti(EnSetrr.Edit, Program.User, EnAmaliatChek.EditChekResult, new TFViewAmaliatChekResult()));
             AddScreen(mnuKhazanehDari, "لیست بانک و شعبه", () => new BrowseListBankAndShobe(true, EnSetrr.Browse, Program.User));
             AddScreen(mnuKhazanehDari, "الگوهای چاپ چک", () => new Browse_Vosol_Check(Program.User, EnSetrr.Browse));
+            AddScreen(mnuKhazanehDari, "جستجوی چک", () => new BrowseSearchChekF9(EnSetrr.Browsing, Program.User, new TFViewAmaliatChekResult()));
         }
     }
 }

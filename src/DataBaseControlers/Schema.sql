@@ -585,6 +585,26 @@ GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO
+CREATE TABLE [dbo].[AmaliatChek] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeBank] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Name_Bank] NVARCHAR(100) NULL,
+    [Sh_Hesab] NVARCHAR(50) NULL,
+    [OnvanDaftarName] NVARCHAR(100) NULL,
+    [Number] INT NOT NULL DEFAULT 0,
+    [san_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [san_noAmaliat] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [onvanTypeAfloat_l1] NVARCHAR(100) NULL,
+    [ConcatLevel1] NVARCHAR(50) NULL,
+    [nameLevelAfloat_l1] NVARCHAR(200) NULL,
+    [onvanTypeAfloat_l2] NVARCHAR(100) NULL,
+    [ConcatLevel2] NVARCHAR(50) NULL,
+    [nameLevelAfloat_l2] NVARCHAR(200) NULL,
+    [onvanTypeAfloat_l3] NVARCHAR(100) NULL,
+    [ConcatLevel3] NVARCHAR(50) NULL,
+    [nameLevelAfloat_l3] NVARCHAR(200) NULL,
+    [ElectronicCheck] BIT NOT NULL DEFAULT 0)
+GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -46,15 +46,6 @@ namespace DataBaseControlers
         public TFTelResult() { }
     }
 
-    public partial class TFViewAmaliatChekResult
-    {
-        public string Name_Bank { get; set; }
-        public int Number { get; set; }
-        public string OnvanDaftarName { get; set; }
-        public string Sh_Hesab { get; set; }
-        public static string BSource_ChangeCurrentItem { get; set; }
-    }
-
     public partial class TFileMaliatHoghoughRiz
     {
     }

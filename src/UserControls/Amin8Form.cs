@@ -933,6 +933,53 @@ namespace Elsanex
             }
         }
 
+        /// <summary>The grid the screen builds its columns on (SetGridDynamically).</summary>
+        public DataGridView datagrid { get; set; }
+
+        /// <summary>Makes datagrid ready for columns added one by one: none of its own, none made from its source.</summary>
+        protected void SetGridDynamically()
+        {
+            if (datagrid == null)
+                return;
+            datagrid.AutoGenerateColumns = false;
+            datagrid.Columns.Clear();
+        }
+
+        /// <summary>The answer the screen gives the one that opened it, kept until it closes.</summary>
+        protected DialogResult _eDialogResult { get; set; }
+
+        /// <summary>The current user's ID; 0 when no user works on the screen.</summary>
+        public int UserId
+        {
+            get { return CurrentUser == null ? 0 : CurrentUser.ID; }
+        }
+
+        /// <summary>The screen takes its keys before its controls do.</summary>
+        protected void SetMODparam()
+        {
+            KeyPreview = true;
+        }
+
+        // A grid's actions, bound to the screen's keys: each binds its key to the screen's method of the action's name.
+        protected void DoEditOnGrid(object sender, System.ComponentModel.CancelEventArgs e) { BindScreenAction(Keys.F2, "DoEdit"); }
+        protected void DoSpaceOnGrid(object sender, KeyEventArgs e) { BindScreenAction(e == null ? Keys.Space : e.KeyCode, "DoSpace"); }
+        protected void DoEnterPress(object sender, KeyEventArgs e) { BindScreenAction(e == null ? Keys.Enter : e.KeyCode, "DoEnter"); }
+        protected void DoCloseForm() { BindScreenAction(Keys.Escape, "DoExit"); }
+
+        private void BindScreenAction(Keys key, string action)
+        {
+            for (Type type = GetType(); type != null && type != typeof(Form); type = type.BaseType)
+            {
+                var method = type.GetMethod(action, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
+                    | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                if (method != null)
+                {
+                    AddHotkeyParams(action, key, () => method.Invoke(this, null));
+                    return;
+                }
+            }
+        }
+
         public user _CurrentUsers
         {
             get { return CurrentUser; }

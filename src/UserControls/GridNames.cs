@@ -924,6 +924,61 @@ namespace Elsanex
             string name = UserControls.GridExport.FileName(grid, (title ?? grid.Name) + "_" + userName, format == FileFormat.Word ? ".docx" : ".xlsx");
             return format == FileFormat.Word ? UserControls.GridExport.ToWord(grid, name) : UserControls.GridExport.ToExcel(grid, name);
         }
+
+        private GridActionKeys actionKeys;
+
+        /// <summary>The grid's action keys: F2 asks to edit, Space, Enter and Escape ask for their actions.</summary>
+        public GridActionKeys ActionKeys
+        {
+            get { return actionKeys ?? (actionKeys = new GridActionKeys(this)); }
+        }
+
+        /// <summary>Whether the user may edit the cells.</summary>
+        public void Editable(bool editable)
+        {
+            ReadOnly = !editable;
+        }
+
+        /// <summary>The index of the current row; -1 when there is none.</summary>
+        public int SafeCurrentRow()
+        {
+            return CurrentRow == null ? -1 : CurrentRow.Index;
+        }
+    }
+
+    /// <summary>The actions a grid's keys ask its screen for, raised once InitiateKeyDown hooks the grid's keys.</summary>
+    public class GridActionKeys
+    {
+        private readonly DataGridView grid;
+        private bool hooked;
+
+        public GridActionKeys(DataGridView grid)
+        {
+            this.grid = grid;
+        }
+
+        public event System.ComponentModel.CancelEventHandler EditOnGrid;
+        public event KeyEventHandler SpaceOnGrid;
+        public event KeyEventHandler EnterPress;
+        public event Action CloseForm;
+
+        /// <summary>Hooks the grid's keys (once): F2 raises EditOnGrid, Space SpaceOnGrid, Enter EnterPress, Escape CloseForm.</summary>
+        public void InitiateKeyDown()
+        {
+            if (hooked)
+                return;
+            hooked = true;
+            grid.KeyDown += (s, e) =>
+            {
+                switch (e.KeyCode)
+                {
+                    case Keys.F2: EditOnGrid?.Invoke(grid, new System.ComponentModel.CancelEventArgs()); break;
+                    case Keys.Space: SpaceOnGrid?.Invoke(grid, e); break;
+                    case Keys.Enter: EnterPress?.Invoke(grid, e); break;
+                    case Keys.Escape: CloseForm?.Invoke(); break;
+                }
+            };
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

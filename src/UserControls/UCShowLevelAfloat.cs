@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace UserControls
@@ -74,6 +75,17 @@ namespace UserControls
             Location = location;
             Visible = true;
             BringToFront();
+        }
+
+        /// <summary>Shows the items of the source, and shows them again whenever the source changes.</summary>
+        public void DataBinder(BindingSource source)
+        {
+            if (source == null)
+                return;
+            EventHandler show = (s, e) => DataSource = source.List.Cast<object>().ToList();
+            source.DataSourceChanged += show;
+            source.ListChanged += (s, e) => show(s, e);
+            show(source, EventArgs.Empty);
         }
 
         private void Fill()

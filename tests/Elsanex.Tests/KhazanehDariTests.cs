@@ -155,5 +155,35 @@ namespace Elsanex.Tests
                 screen.Close();
             }
         }
+
+        [Fact]
+        public void ChequeSearchListsTheChequesWithTheLevelsOfTheCurrentOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<TFViewAmaliatChekResult>().DeleteAllOnSubmit(db.GetTable<TFViewAmaliatChekResult>());
+                db.SubmitChanges();
+                db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
+                {
+                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 502, san_no = 12, san_noAmaliat = 7, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "1001", nameLevelAfloat_l1 = "رضایی" },
+                    new TFViewAmaliatChekResult { CodeBank = 10102, Name_Bank = "ملت", Number = 301, san_no = 4, san_noAmaliat = 3, ElectronicCheck = true },
+                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 501, san_no = 12, san_noAmaliat = 6 },
+                });
+                db.SubmitChanges();
+            }
+            Assert.Equal(new[] { 501, 502 }, TFViewAmaliatChekResult.GetAll_byCodeHesab(10101).Select(c => c.Number));
+
+            var screen = Open<BrowseSearchChekF9>("جستجوی چک");
+            Application.DoEvents();
+            var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+            Assert.Equal(new object[] { 3m, 6m, 7m }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["san_noAmaliat"].Value).ToArray());
+            Assert.Equal("سند عملیات", grid.Columns["san_noAmaliat"].HeaderText);
+            Assert.IsType<DataGridViewCheckBoxColumn>(grid.Columns["ElectronicCheck"]);
+
+            grid.CurrentCell = grid.Rows[2].Cells["san_noAmaliat"];
+            var levels = (UserControls.UCShowLevelAfloat)screen.Controls.Find("ShowLevelAfloat", true).Single();
+            Assert.Equal(new object[] { "شخص: 1001 رضایی" }, ((System.Collections.IEnumerable)levels.DataSource).Cast<object>().ToArray());
+            Assert.Equal("DoSpace", screen.HotkeyTitles[Keys.Space]);
+        }
     }
 }
