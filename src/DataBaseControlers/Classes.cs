@@ -170,7 +170,22 @@ namespace DataBaseControlers
 
     public partial class Library
     {
-        public static string Messages { get; set; }
+        /// <summary>The texts of the program's messages, by subject.</summary>
+        public static class Messages
+        {
+            public static class Maliat
+            {
+                public const string CreateFile = "فایل مالیات حقوق ساخته شود؟";
+                public const string SuccessfulCreate = "فایل مالیات حقوق ساخته شد";
+                public const string SuccessLocation = "محل فایل: $FileName$";
+                public const string NotSuccessfulCreate = "فایل مالیات حقوق ساخته نشد";
+            }
+
+            public static class ReturnSanadMessges
+            {
+                public const string DoNotFindAnyRecords = "هیچ رکوردی یافت نشد";
+            }
+        }
     }
 
     public enum ListComboCode

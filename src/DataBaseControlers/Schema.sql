@@ -758,6 +758,22 @@ CREATE TABLE [dbo].[crm_PvSet] (
     [EDoNotSendRowsInGovTax] INT NOT NULL DEFAULT 0,
     [row_version] VARBINARY(8) NULL)
 GO
+CREATE TABLE [dbo].[MaliatHoghoughRiz] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DskmType] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Column1] NVARCHAR(100) NULL,
+    [Column2] FLOAT NOT NULL DEFAULT 0,
+    [Column3] NVARCHAR(100) NULL,
+    [Column4] FLOAT NOT NULL DEFAULT 0,
+    [Column5] NVARCHAR(100) NULL,
+    [Column6] NVARCHAR(100) NULL,
+    [Column7] NVARCHAR(100) NULL,
+    [Column8] NVARCHAR(100) NULL,
+    [Column9] FLOAT NOT NULL DEFAULT 0,
+    [Column10] FLOAT NOT NULL DEFAULT 0,
+    [Column11] FLOAT NOT NULL DEFAULT 0)
+GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS
 SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 
@@ -90,5 +91,91 @@ namespace DataBaseControlers
         [Column] public int ChargeType1 { get; set; }
         [Column] public int EDoNotSendRowsInGovTax { get; set; }
         [Column] public System.Data.Linq.Binary row_version { get; set; }
+    }
+}
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// A line of the payroll-tax file (table dbo.MaliatHoghoughRiz): of one kind of the file (personnel, salaries in
+    /// rials, in currency, in both: its DskmType), of a date, with the eleven fields the tax office's file holds.
+    /// </summary>
+    [Table(Name = "dbo.MaliatHoghoughRiz")]
+    public partial class MaliatHoghoughRiz
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int DskmType { get; set; }
+        [Column] public string Tarikh { get; set; }
+        [Column] public string Column1 { get; set; }
+        [Column] public double Column2 { get; set; }
+        [Column] public string Column3 { get; set; }
+        [Column] public double Column4 { get; set; }
+        [Column] public string Column5 { get; set; }
+        [Column] public string Column6 { get; set; }
+        [Column] public string Column7 { get; set; }
+        [Column] public string Column8 { get; set; }
+        [Column] public double Column9 { get; set; }
+        [Column] public double Column10 { get; set; }
+        [Column] public double Column11 { get; set; }
+    }
+
+    /// <summary>The payroll-tax file: its lines of a kind and period, and the text file made of them.</summary>
+    public partial class TFileMaliatHoghoughRiz
+    {
+        /// <summary>
+        /// The lines of the kind dated in the period (no date: any), in the order they were entered, as a table whose
+        /// columns are the ID, the first field, the date and the ten other fields.
+        /// </summary>
+        public static System.Data.DataTable CreateFileMaliatHoghoug(string connectionString, global::Utilities.EnDskmType dskmType, string startDate, string endDate)
+        {
+            var table = new System.Data.DataTable("MaliatHoghoughRiz");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("Column1", typeof(string));
+            table.Columns.Add("Tarikh", typeof(string));
+            table.Columns.Add("Column2", typeof(double));
+            table.Columns.Add("Column3", typeof(string));
+            table.Columns.Add("Column4", typeof(double));
+            table.Columns.Add("Column5", typeof(string));
+            table.Columns.Add("Column6", typeof(string));
+            table.Columns.Add("Column7", typeof(string));
+            table.Columns.Add("Column8", typeof(string));
+            table.Columns.Add("Column9", typeof(double));
+            table.Columns.Add("Column10", typeof(double));
+            table.Columns.Add("Column11", typeof(double));
+            using (var db = new LinqDataBaseDataContext(connectionString))
+            {
+                var lines = db.GetTable<MaliatHoghoughRiz>().Where(m => m.DskmType == (int)dskmType).OrderBy(m => m.ID).ToList()
+                    .Where(m => (string.IsNullOrEmpty(startDate) || string.CompareOrdinal(m.Tarikh, startDate) >= 0)
+                             && (string.IsNullOrEmpty(endDate) || string.CompareOrdinal(m.Tarikh, endDate) <= 0));
+                foreach (var m in lines)
+                    table.Rows.Add(m.ID, m.Column1, m.Tarikh, m.Column2, m.Column3, m.Column4, m.Column5, m.Column6, m.Column7, m.Column8, m.Column9, m.Column10, m.Column11);
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// Writes the file: a line per row, its eleven fields (not the ID nor the date) separated by commas, numbers
+        /// without decimals; false when there is no row to write.
+        /// </summary>
+        public static bool CreateFiles(string fileName, System.Data.DataTable lines, user currentUser)
+        {
+            if (lines == null || lines.Rows.Count == 0)
+                return false;
+            var text = new System.Text.StringBuilder();
+            foreach (System.Data.DataRow row in lines.Rows)
+            {
+                var fields = new List<string>();
+                for (int i = 0; i < lines.Columns.Count; i++)
+                {
+                    string name = lines.Columns[i].ColumnName;
+                    if (name == "ID" || name == "Tarikh")
+                        continue;
+                    fields.Add(row[i] is double d ? d.ToString("0", System.Globalization.CultureInfo.InvariantCulture) : System.Convert.ToString(row[i]));
+                }
+                text.AppendLine(string.Join(",", fields));
+            }
+            System.IO.File.WriteAllText(fileName, text.ToString(), new System.Text.UTF8Encoding(false));
+            return true;
+        }
     }
 }

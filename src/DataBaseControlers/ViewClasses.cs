@@ -46,10 +46,6 @@ namespace DataBaseControlers
         public TFTelResult() { }
     }
 
-    public partial class TFileMaliatHoghoughRiz
-    {
-    }
-
     public partial class VewKhalesKarkerdBazryab
     {
         public global::Utilities.ApplyAvamelType pApplyAvamelType { get; set; }

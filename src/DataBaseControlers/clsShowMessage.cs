@@ -146,6 +146,12 @@ namespace DataBaseControlers
             SuccessMessage(message);
         }
 
+        /// <summary>Tells the result of an action; with a second text, that text under the first.</summary>
+        public void ShowMessageResult(string message, string detail = null)
+        {
+            SuccessMessage(string.IsNullOrEmpty(detail) ? message : message + Environment.NewLine + detail);
+        }
+
         public DialogResult QuestionMessage(Enum message)
         {
             return QuestionMessage(Elsanex.ClsMain.GetResourceStr(message.ToString()));

@@ -91,6 +91,9 @@ namespace DataBaseControlers
 
         /// <summary>The user's kind: 1 an administrator, 0 another user.</summary>
         public int user_Enum { get { return IsAdmin ? 1 : 0; } }
+
+        /// <summary>The month the user works in: the year and month (yyyy/MM) of today's Persian date.</summary>
+        public string Month { get { return global::Utilities.PersianDate.ToShamsi(System.DateTime.Now).Substring(0, 7); } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

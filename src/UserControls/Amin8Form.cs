@@ -1308,6 +1308,14 @@ namespace Elsanex
         {
             return !string.IsNullOrWhiteSpace(value) && value == expected;
         }
+
+        private clsShowMessage showMessage;
+
+        /// <summary>The screen's messages, shown over it.</summary>
+        protected clsShowMessage objShowMessage
+        {
+            get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -570,6 +570,17 @@ namespace Elsanex
         {
             get { return DataSource as BindingSource; }
         }
+
+        /// <summary>The columns a search of the grid looks in; all its shown columns when none are chosen.</summary>
+        public List<DataGridViewColumn> SearchColumns { get; } = new List<DataGridViewColumn>();
+
+        /// <summary>The selected columns (those of the selected cells when no whole column is selected) become the ones the search looks in.</summary>
+        public void IncludeInSearch()
+        {
+            SearchColumns.Clear();
+            var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
+            SearchColumns.AddRange(columns.Distinct());
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView

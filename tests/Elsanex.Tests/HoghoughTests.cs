@@ -313,5 +313,48 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void PayrollTaxFileListsTheLinesOfTheChosenKindAndWritesThem()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<MaliatHoghoughRiz>().DeleteAllOnSubmit(db.GetTable<MaliatHoghoughRiz>());
+                db.SubmitChanges();
+                db.GetTable<MaliatHoghoughRiz>().InsertAllOnSubmit(new[]
+                {
+                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Personnel, Tarikh = "1405/01/31", Column1 = "0012345678", Column2 = 1, Column3 = "رضایی", Column4 = 25000000, Column9 = 3, Column10 = 4, Column11 = 1250000 },
+                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Riali, Tarikh = "1405/01/31", Column1 = "0098765432", Column2 = 2 },
+                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Personnel, Tarikh = "1405/02/31", Column1 = "0011111111", Column2 = 3 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz>(main, "ایجاد فایل مالیات حقوق");
+                FieldOf<RadioButton>(screen, "RBtnTPersonnel").Checked = true;
+                var grid = FieldOf<DataGridView>(screen, "newFennotro8DataGridView1");
+                Assert.Equal(new object[] { "0012345678", "0011111111" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Column1"].Value).ToArray());
+                Assert.Equal(1250000d, grid.Rows[0].Cells["Column11"].Value);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+
+            var lines = TFileMaliatHoghoughRiz.CreateFileMaliatHoghoug(LinqDataBaseDataContext.ConnectionString, EnDskmType.Personnel, "1405/01/01", "1405/01/31");
+            Assert.Equal(1, lines.Rows.Count);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".FSH");
+            Assert.True(TFileMaliatHoghoughRiz.CreateFiles(file, lines, null));
+            Assert.Equal("0012345678,1,رضایی,25000000,,,,,3,4,1250000", System.IO.File.ReadAllText(file).TrimEnd());
+            System.IO.File.Delete(file);
+            Assert.False(TFileMaliatHoghoughRiz.CreateFiles(file, TFileMaliatHoghoughRiz.CreateFileMaliatHoghoug(LinqDataBaseDataContext.ConnectionString, EnDskmType.Arzi, null, null), null));
+        }
+
+        static T FieldOf<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+        }
     }
 }

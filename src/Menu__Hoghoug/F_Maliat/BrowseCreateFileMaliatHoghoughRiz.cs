@@ -290,6 +290,10 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
         private void SetGrid()
         {
             this.newFennotro8DataGridView1.AutoGenerateColumns = false;
+            // a column for each of the eleven fields of the file's lines
+            if (this.newFennotro8DataGridView1.Columns.Count == 0)
+                foreach (var field in typeof(ClsViewRelationParameterMaliatHoghoughRiz).GetProperties().Where(p => p.Name.StartsWith("Column")))
+                    this.newFennotro8DataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = field.Name, DataPropertyName = field.Name, HeaderText = field.Name });
         }
 
         private EnDskmType GetEnDskmType()

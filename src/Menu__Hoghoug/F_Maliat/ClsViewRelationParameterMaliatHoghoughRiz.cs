@@ -80,5 +80,18 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
             get { return _PHoghoughType; }
             set { _PHoghoughType = value; }
         }
+
+        // The eleven fields of a line of the payroll-tax file, as the file screen shows them.
+        public string Column1 { get; set; }
+        public double Column2 { get; set; }
+        public string Column3 { get; set; }
+        public double Column4 { get; set; }
+        public string Column5 { get; set; }
+        public string Column6 { get; set; }
+        public string Column7 { get; set; }
+        public string Column8 { get; set; }
+        public double Column9 { get; set; }
+        public double Column10 { get; set; }
+        public double Column11 { get; set; }
     }
 }
