@@ -151,6 +151,10 @@ namespace DataBaseControlers
         /// <summary>Shows only the rows that match (and the default filter); null shows every row again.</summary>
         public void Filter(Expression<Func<T, bool>> predicate)
         {
+            var filtering = new FilteringEventArgs();
+            BeforeFiltering?.Invoke(this, filtering);
+            if (filtering.FilterAction == OperationType.ReloadAndFilter && refreshRequested != null)
+                allItems = refreshRequested(this, EventArgs.Empty).ToList();
             if (allItems == null)
                 allItems = this.ToList();
             IEnumerable<T> rows = allItems;
@@ -333,6 +337,101 @@ namespace DataBaseControlers
         {
             RaiseListChangedEvents = true;
             ResetBindings();
+        }
+
+        // The list set up in one chain (WithAdding(...).WithRemoving(...)...): what new rows are, whether rows may
+        // be added or removed (asked when the list is set up), edited, filtered through the screen's filter method.
+
+        /// <summary>New rows are made by <paramref name="create"/>; none may be added when <paramref name="allow"/> cancels.</summary>
+        public Amin8BindingList<T> WithAdding(EventHandler<ListValueEventArgs<T>> create, CancelEventHandler allow)
+        {
+            var ask = new CancelEventArgs();
+            allow?.Invoke(this, ask);
+            AllowNew = !ask.Cancel;
+            AddingNew += (sender, e) =>
+            {
+                var made = new ListValueEventArgs<T>();
+                create(this, made);
+                e.NewObject = made.Value;
+            };
+            return this;
+        }
+
+        /// <summary>No row may be removed when <paramref name="allow"/> cancels.</summary>
+        public Amin8BindingList<T> WithRemoving(CancelEventHandler allow)
+        {
+            var ask = new CancelEventArgs();
+            allow?.Invoke(this, ask);
+            AllowRemove = !ask.Cancel;
+            return this;
+        }
+
+        public Amin8BindingList<T> WithEditing()
+        {
+            AllowEdit = true;
+            return this;
+        }
+
+        public Amin8BindingList<T> WithFiltering(Func<string, string, global::Utilities.FilterOperand, Expression<Func<T, bool>>> filter)
+        {
+            filterMethod = filter;
+            return this;
+        }
+
+        /// <summary>The grid's footers follow the list: it tells of every change.</summary>
+        public Amin8BindingList<T> WithSummaries()
+        {
+            RaiseListChangedEvents = true;
+            return this;
+        }
+
+        /// <summary>Asked before each filter: whether the rows are read again first.</summary>
+        public event EventHandler<FilteringEventArgs> BeforeFiltering;
+
+        public delegate IEnumerable<T> RefreshHandler(object sender, EventArgs e);
+
+        private RefreshHandler refreshRequested;
+
+        /// <summary>Where the rows are read from; the list reads them as soon as it is told.</summary>
+        public event RefreshHandler RefreshRequested
+        {
+            add
+            {
+                refreshRequested += value;
+                ReplaceAll(value(this, EventArgs.Empty));
+            }
+            remove { refreshRequested -= value; }
+        }
+
+        /// <summary>Begins a change of the rows (a filter or a reload): ends the row being edited; true when the change may go on.</summary>
+        public bool StartsChange(bool endEdit)
+        {
+            if (endEdit)
+                EndEdit();
+            return true;
+        }
+    }
+
+    /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>
+    public enum OperationType { Filter, ReloadAndFilter }
+
+    public class FilteringEventArgs : EventArgs
+    {
+        public OperationType FilterAction { get; set; } = OperationType.Filter;
+    }
+
+    /// <summary>The value an event hands back (the new row of a list).</summary>
+    public class ListValueEventArgs<TValue> : EventArgs
+    {
+        public TValue Value { get; set; }
+    }
+
+    public static class SuperListExtensions
+    {
+        /// <summary>The rows of the query that pass the filter (the filter runs on the rows read).</summary>
+        public static List<T> ToSuperList<T>(this IQueryable<T> source, Expression<Func<T, bool>> filter)
+        {
+            return source.AsEnumerable().Where(filter.Compile()).ToList();
         }
     }
 

@@ -692,3 +692,24 @@ CREATE TABLE [dbo].[ImportColumnSetting] (
     [EnImportType] INT NOT NULL DEFAULT 0
 )
 GO
+-- eshop
+CREATE TABLE [dbo].[SendKalaInWeb] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeType] INT NOT NULL DEFAULT 1,
+    [code] DECIMAL(18,0) NOT NULL,
+    [RecordID] NVARCHAR(50) NULL,
+    [DateSend] NVARCHAR(10) NULL,
+    [TimeSend] NVARCHAR(8) NULL,
+    [TypeShow] TINYINT NOT NULL DEFAULT 0,
+    [RowVersion] BIGINT NOT NULL DEFAULT 0,
+    [IsDeleted] BIT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[ViewSetSendKalaInWeb] AS
+SELECT s.ID, s.CodeType, CASE s.CodeType WHEN 2 THEN N'گروه کالا' ELSE N'کالا' END AS nameType, s.code, s.RecordID,
+    s.TimeSend, s.DateSend, CASE s.CodeType WHEN 2 THEN g.NameGroup ELSE a.name END AS name, s.TypeShow, s.RowVersion,
+    s.IsDeleted, CASE s.CodeType WHEN 2 THEN g.NameGroup ELSE a.name END AS Expr1
+FROM SendKalaInWeb s
+    LEFT JOIN anbar a ON s.CodeType <> 2 AND a.code_cala = s.code
+    LEFT JOIN clsGroup g ON s.CodeType = 2 AND g.codeGroup = s.code
+GO

@@ -785,6 +785,53 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        private ClsCurrentSetrr currentSetrr;
+
+        /// <summary>The screen's settings in its current use (made from ESetrr on first use).</summary>
+        public ClsCurrentSetrr CurrentSetrr
+        {
+            get { return currentSetrr ?? (currentSetrr = new ClsCurrentSetrr(ESetrr)); }
+            set { currentSetrr = value; }
+        }
+
+        private TextBox textFind;
+
+        /// <summary>The box at the top of the screen where the user types the text that the search (F6) looks for.</summary>
+        public TextBox TextFind
+        {
+            get
+            {
+                if (textFind == null)
+                {
+                    textFind = new TextBox { Name = "TextFind", Dock = DockStyle.Top, RightToLeft = RightToLeft.Yes };
+                    Controls.Add(textFind);
+                }
+                return textFind;
+            }
+        }
+
+        /// <summary>
+        /// The rows whose property of that name, as text, matches the text by the operand (equal, not equal, starts or
+        /// ends with, does not contain; else contains); an empty text or an unknown property lets every row pass.
+        /// </summary>
+        protected static System.Linq.Expressions.Expression<Func<T, bool>> ResolveExpression<T>(string propertyName, string filterString, FilterOperand filterOperand)
+        {
+            var property = typeof(T).GetProperty(propertyName ?? "");
+            if (string.IsNullOrEmpty(filterString) || property == null)
+                return row => true;
+            string text = filterString.ToLower();
+            Func<T, string> value = row => (Convert.ToString(property.GetValue(row, null)) ?? "").ToLower();
+            switch (filterOperand)
+            {
+                case FilterOperand.Equal: return row => value(row) == text;
+                case FilterOperand.NotEqual: return row => value(row) != text;
+                case FilterOperand.StartsWith: return row => value(row).StartsWith(text);
+                case FilterOperand.EndsWith: return row => value(row).EndsWith(text);
+                case FilterOperand.NotContains: return row => !value(row).Contains(text);
+                default: return row => value(row).Contains(text);
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

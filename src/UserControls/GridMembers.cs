@@ -23,6 +23,33 @@ namespace Elsanex
         {
             InitializeComponent();
             SetDefaultStyles();
+            DataSourceChanged += FollowBindingSource;
+        }
+
+        /// <summary>
+        /// Mono ties a column to its row property only when the grid's DataSource is set: columns a screen adds while
+        /// its binding source holds no list yet stay unbound when the list comes; the grid is then bound again.
+        /// </summary>
+        private BindingSource followedSource;
+
+        private void FollowBindingSource(object sender, EventArgs e)
+        {
+            if (followedSource != null)
+                followedSource.DataSourceChanged -= RebindToSource;
+            followedSource = DataSource as BindingSource;
+            if (followedSource != null)
+                followedSource.DataSourceChanged += RebindToSource;
+        }
+
+        private void RebindToSource(object sender, EventArgs e)
+        {
+            if (!Columns.Cast<DataGridViewColumn>().Any(c => !string.IsNullOrEmpty(c.DataPropertyName) && !c.IsDataBound))
+                return;
+            object source = DataSource;
+            if (IsCurrentCellInEditMode)
+                EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            DataSource = null;
+            DataSource = source;
         }
 
         /// <summary>
@@ -524,6 +551,58 @@ namespace Elsanex
                         CurrentCell = row.Cells[column];
                     return;
                 }
+        }
+
+        // The buttons of the grid's record navigator as the screens reach them (to hide them, or to keep the
+        // search's state in the find button's text: "جستجو" while no search is on).
+        public ToolStripButton NewToolStripButton { get; } = new ToolStripButton("افزودن");
+        public ToolStripButton DeleteToolStripButton { get; } = new ToolStripButton("حذف");
+        public ToolStripButton SaveToolStripButton { get; } = new ToolStripButton("ذخیره");
+        public ToolStripButton FirstToolStripButton { get; } = new ToolStripButton("اولین");
+        public ToolStripButton PreviousToolStripButton { get; } = new ToolStripButton("قبلی");
+        public ToolStripButton NextToolStripButton { get; } = new ToolStripButton("بعدی");
+        public ToolStripButton LastToolStripButton { get; } = new ToolStripButton("آخرین");
+        public ToolStripButton FindToolStripButton { get; } = new ToolStripButton("جستجو");
+
+        /// <summary>The number of rows the user has selected.</summary>
+        public int SelectedRowsCount => SelectedRows.Count;
+
+        /// <summary>The grid's usual settings for a list that is browsed: read only, no new row, right to left.</summary>
+        public void SetGridPara()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>Shares the grid's width among its shown columns.</summary>
+        public void AdaptColumnsToWidth()
+        {
+            foreach (DataGridViewColumn column in Columns)
+                if (column.Visible)
+                    column.MinimumWidth = Math.Max(column.MinimumWidth, 20);
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
+
+        /// <summary>Shows the current row's values, column by column, for the screen named.</summary>
+        public void ShowColumnInfo(string formName)
+        {
+            if (CurrentRow == null)
+                return;
+            var lines = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex)
+                .Select(c => c.HeaderText + ": " + Convert.ToString(CurrentRow.Cells[c.Index].FormattedValue));
+            UCMessageBox.Show(string.Join(Environment.NewLine, lines), formName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>Shows every row again: takes off the filter of the list the grid shows.</summary>
+        public void RemoveFilter()
+        {
+            object list = DataSource is BindingSource b ? b.List : DataSource;
+            if (list is IBindingListView view)
+                view.RemoveFilter();
+            else
+                list?.GetType().GetMethod("RemoveFilter", Type.EmptyTypes)?.Invoke(list, null);
         }
     }
 

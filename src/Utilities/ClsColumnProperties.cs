@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -188,7 +189,7 @@ namespace Utilities
         public string ContentColumn { get => DataPropertyName; set => DataPropertyName = value; }
         public string BoundColumn { get => DataPropertyName; set => DataPropertyName = value; }
 
-        public int Width { get => _width; set { _width = value; if (column != null) column.Width = Math.Max(value, 2); } }
+        public int Width { get => _width; set { _width = value; if (column != null) column.Width = Math.Max(value, column.MinimumWidth); } }
         public int width { get => Width; set => Width = value; }
         public int ColWidth { get => Width; set => Width = value; }
         public int ColumnWidth { get => Width; set => Width = value; }
@@ -411,7 +412,7 @@ namespace Utilities
         private void ApplyTo(DataGridViewColumn c)
         {
             c.Name = _name; c.HeaderText = _headerText; c.DataPropertyName = _dataPropertyName;
-            c.Width = Math.Max(_width, 2); c.ReadOnly = _readOnly; c.Visible = _visible; c.ToolTipText = ToolTipText;
+            c.Width = Math.Max(_width, c.MinimumWidth); c.ReadOnly = _readOnly; c.Visible = _visible; c.ToolTipText = ToolTipText;
             if (cellStyle != null) c.DefaultCellStyle = cellStyle;
             if (!string.IsNullOrEmpty(_format)) c.DefaultCellStyle.Format = _format;
             c.DefaultCellStyle.Alignment = Alignment;
@@ -461,6 +462,34 @@ namespace Utilities
         public static implicit operator DataGridViewColumn(ClsColumnProperties properties)
         {
             return properties.Column;
+        }
+
+        /// <summary>
+        /// A column of the grid bound to the property of that name and type, whose title and width come from the
+        /// screen's saved column configuration in that language (a new one when none is saved).
+        /// </summary>
+        public ClsColumnProperties(string name, string culture, Type dataType, DataGridView grid,
+            List<ClsColumnConfig> columns, Dictionary<string, Type> properties, HashSet<string> views) : this(name)
+        {
+            DataType = dataType;
+            configGrid = grid;
+            ColumnConfig = columns.FirstOrDefault(c => c.ColumnName == name && c.Culture == culture) ?? new ClsColumnConfig(name, culture, columns);
+            properties[name] = dataType;
+            Form form = grid?.FindForm();
+            if (form != null)
+                views.Add(form.GetType().FullName);
+        }
+
+        private readonly DataGridView configGrid;
+
+        /// <summary>The saved title and width of the column.</summary>
+        public ClsColumnConfig ColumnConfig { get; }
+
+        /// <summary>Adds the column to its grid, after the columns already there.</summary>
+        public void Add()
+        {
+            var grid = configGrid;
+            SetColumns(ref grid);
         }
     }
 }

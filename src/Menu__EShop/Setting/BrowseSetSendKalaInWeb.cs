@@ -32,6 +32,7 @@ namespace Elsanex.Menu__EShop.Setting
         private Amin8BubbleBar amin8BubbleBar1;
         private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
         private DevComponents.DotNetBar.BubbleButton mbtnDeleteAll;
+        private DevComponents.DotNetBar.BubbleButton mbtnDeleteRow;
         private NewUCGroupPanel amin8GroupPanel1;
         private Panel panel1;
         private UCTableLayoutPanel tableLayoutPanel1;
@@ -64,8 +65,8 @@ namespace Elsanex.Menu__EShop.Setting
             this.Load += new EventHandler(this.BrowseSetSendKalaInWeb_Load);
             this.Shown += new EventHandler(this.BrowseSetSendKalaInWeb_Shown);
             amin8BubbleBar1.PopupAnimation = DevComponents.DotNetBar.ePopupAnimation.SystemDefault;
-            amin8BubbleBar1.ButtonClick += new EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
-            dataGridView1.OnListChanged += new dataGridView.RecordsChanged(this.dataGridView1_OnListChanged);
+            amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+            dataGridView1.OnListChanged += new ListChanged(this.dataGridView1_OnListChanged);
 
             // Moving to the first and last row is done with F9/F10 or the bubble bar buttons
             // instead of these grid toolbar buttons.
@@ -93,6 +94,7 @@ namespace Elsanex.Menu__EShop.Setting
             this.amin8BubbleBar1 = new Amin8BubbleBar();
             this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
             this.mbtnDeleteAll = new DevComponents.DotNetBar.BubbleButton();
+            this.mbtnDeleteRow = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnDeleteRow", Visible = false };
             this.amin8GroupPanel1 = new NewUCGroupPanel();
             this.dataGridView1 = new NewAmin8DataGridView();
             this.bindingSource1 = new BindingSource(this.components);
@@ -400,7 +402,7 @@ namespace Elsanex.Menu__EShop.Setting
         private void DoSort()
         {
            
-            dataGridView1.Sort();
+            dataGridView1.SortByCurrentColumn();
             bindingSource1.ResetBindings(false);
         }
         private void DoSearch()

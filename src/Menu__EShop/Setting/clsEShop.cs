@@ -4,7 +4,7 @@ using Utilities;
 namespace Elsanex.Menu__EShop.Setting
 {
     /// <summary>
-    /// Online-shop menu entries; every body is empty, so calling any of them has no effect.
+    /// Online-shop menu entries: those whose screen is here open it in the main window; the others are empty.
     /// </summary>
     public class clsEShop
     {
@@ -25,7 +25,7 @@ namespace Elsanex.Menu__EShop.Setting
 
         internal void SetSendKalaInWeb(EnSetrr pESetrr, user pCurrentUsers)
         {
-
+            Global.gMainForm.OpenScreen(new BrowseSetSendKalaInWeb(pESetrr, pCurrentUsers));
         }
 
         internal void SetSendGroupKalaInWeb(EnSetrr pESetrr, user pCurrentUsers)

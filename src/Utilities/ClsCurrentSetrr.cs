@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Utilities
+{
+    /// <summary>
+    /// The settings of a screen in its current use (EnSetrr): the words it shows (lists), its options (setings) and
+    /// the saved configuration of its grid columns (columns, with each column's data type in properties and the
+    /// screens that showed it in views).
+    /// </summary>
+    public class ClsCurrentSetrr
+    {
+        public ClsCurrentSetrr(EnSetrr setrr)
+        {
+            Setrr = setrr;
+            setings[SetingConstants.DateSearch_Method] = "1";
+        }
+
+        public EnSetrr Setrr { get; }
+
+        public TextList lists { get; } = new TextList();
+        public Dictionary<string, string> setings { get; } = new Dictionary<string, string>();
+        public List<ClsColumnConfig> columns { get; } = new List<ClsColumnConfig>();
+        public Dictionary<string, Type> properties { get; } = new Dictionary<string, Type>();
+        public HashSet<string> views { get; } = new HashSet<string>();
+
+        public static implicit operator ClsCurrentSetrr(EnSetrr setrr) => new ClsCurrentSetrr(setrr);
+
+        /// <summary>Words by key; a word with no entry is shown as its key.</summary>
+        public class TextList : Dictionary<string, string>
+        {
+            public new string this[string key]
+            {
+                get { return TryGetValue(key, out string text) ? text : key; }
+                set { base[key] = value; }
+            }
+        }
+    }
+
+    /// <summary>The names of a screen's options in ClsCurrentSetrr.setings.</summary>
+    public static class SetingConstants
+    {
+        /// <summary>How the search filters: "0" shows every row, "1" the rows holding the text sought.</summary>
+        public const string DateSearch_Method = "DateSearch_Method";
+    }
+
+    /// <summary>The saved look of a grid column in one language: its title and the width it was last shown at.</summary>
+    public class ClsColumnConfig
+    {
+        private readonly List<ClsColumnConfig> store;
+
+        public ClsColumnConfig(string columnName, string culture, List<ClsColumnConfig> store)
+        {
+            ColumnName = columnName;
+            Culture = culture;
+            ColumnTitle = Elsanex.ClsMain.GetResourceStr(columnName);
+            this.store = store;
+        }
+
+        public string ColumnName { get; }
+        public string Culture { get; }
+        public string ColumnTitle { get; set; }
+        public int? RealDisplayWidth { get; set; }
+
+        /// <summary>Keeps the configuration among the screen's saved columns (once).</summary>
+        public void Insert()
+        {
+            if (store != null && !store.Contains(this))
+                store.Add(this);
+        }
+    }
+}
