@@ -410,6 +410,13 @@ namespace DataBaseControlers
                 EndEdit();
             return true;
         }
+
+        /// <summary>The grid shows the current row anew, as it now is.</summary>
+        public void ResetCurrentItem()
+        {
+            if (Position >= 0 && Position < Count)
+                ResetItem(Position);
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -224,16 +224,6 @@ namespace DataBaseControlers
         public string Report_users { get; set; }
     }
 
-    public partial class _parameter
-    {
-        public long ID { get; set; }
-        public string Month { get; set; }
-        public string ParameterName { get; set; }
-        public bool ParameterSelect { get; set; }
-        public string Parent { get; set; }
-        public string Year { get; set; }
-    }
-
     public partial class _personalmonth
     {
         public string _DBStatus { get; set; }
@@ -291,6 +281,11 @@ namespace DataBaseControlers
 
     public partial class clsCls
     {
+        /// <summary>Shows the error to the user.</summary>
+        public static void my_ErrorHandling(System.Exception ex)
+        {
+            UserControls.UserMessages.ShowErrorMessage(ex.Message);
+        }
     }
 
     public partial class clsColumnProperty

@@ -120,17 +120,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class ViewFactorHeaderBon
-    {
-        public string Code_kf { get; set; }
-        public string Code_kfName { get; set; }
-        public string Factor { get; set; }
-        public int Flag_for { get; set; }
-        public string kh_for { get; set; }
-        public string kh_forName { get; set; }
-        public decimal mablaghkol { get; set; }
-    }
-
     public partial class ViewGPSPoint
     {
         public string ViewLBPoint { get; set; }
@@ -446,7 +435,7 @@ namespace DataBaseControlers
 
     public partial class clsViewForoushWithTypeService
     {
-        public long? Khales { get; set; }
+        public long Khales { get; set; }
     }
 
     public partial class clsViewGoodsSleepReport
@@ -484,10 +473,14 @@ namespace DataBaseControlers
         public long? levelAfloatL1ID { get; set; }
         public long? levelAfloatL2ID { get; set; }
         public long? levelAfloatL3ID { get; set; }
-        public string LogicalOperatorString { get; set; }
+        public Elsanex.LogicalOperatorString LogicalOperatorString { get; set; }
         public string nameLevelAfloatL1 { get; set; }
         public string nameTypeLevelAfloatL1 { get; set; }
         public string Onvan { get; set; }
+        public string nameLevelAfloatL2 { get; set; }
+        public string nameTypeLevelAfloatL2 { get; set; }
+        public string nameLevelAfloatL3 { get; set; }
+        public string nameTypeLevelAfloatL3 { get; set; }
     }
 
     public partial class clsViewImportExcel

@@ -175,6 +175,8 @@ namespace Elsanex
         /// <summary>Runs the action bound to the key; false when none is.</summary>
         public bool RunHotkey(Keys keyData)
         {
+            if (!ActiveKeydown)
+                return false;
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
@@ -832,6 +834,250 @@ namespace Elsanex
                 default: return row => value(row).Contains(text);
             }
         }
+        /// <summary>Takes the screen's mode and user before its controls are made.</summary>
+        protected void ConstructorStartDefine(EnSetrr pESetrr, user pCurrentUsers)
+        {
+            Setr(pCurrentUsers, pESetrr);
+        }
+
+        /// <summary>The service the screen was opened for.</summary>
+        public eSetrrFirstView ServiceMethod { get; set; }
+
+        /// <summary>
+        /// Sets the grid's column of this name (added when missing): header, value type, shown or not, width in
+        /// pixels and how the user may filter on it.
+        /// </summary>
+        protected DataGridViewColumn Clm_DataGrivView(DataGridView grid, string name, string title, Type type, bool VisibleOrNot, int widthInPixel,
+            enFilteringOnGrid FilteringOnGrid, enFilterType FilterType, enFilterCondition FilterCondition)
+        {
+            var column = grid.Columns[name];
+            if (column == null)
+                column = grid.Columns[grid.Columns.Add(name, title)];
+            column.HeaderText = title;
+            column.ValueType = type;
+            column.Visible = VisibleOrNot;
+            column.Width = Math.Max(widthInPixel, 2);
+            column.Tag = new ColumnFilter { FilteringOnGrid = FilteringOnGrid, FilterType = FilterType, FilterCondition = FilterCondition };
+            return column;
+        }
+
+        /// <summary>Colours the grid for the way it is used: a lookup list is read only and chosen by whole rows.</summary>
+        protected void Colorize(DataGridView grid, GridState state)
+        {
+            grid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.AliceBlue;
+            if (state == GridState.LoolupEditor)
+            {
+                grid.ReadOnly = true;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            }
+        }
+
+        private readonly Dictionary<enmKeyNames, Keys> shortCuts = new Dictionary<enmKeyNames, Keys>();
+
+        /// <summary>Gives the screen's general actions their keys; the first key given to an action holds.</summary>
+        protected void ShortCuts(List<KeyValuePair<enmKeyNames, Keys>> keys)
+        {
+            foreach (var key in keys)
+                if (!shortCuts.ContainsKey(key.Key))
+                    shortCuts[key.Key] = key.Value;
+        }
+
+        /// <summary>Binds the general action's key (as ShortCuts gave it) to the method; an action with no key stays unbound.</summary>
+        protected void AddGeneralEventActionToHotkeys(enmKeyNames name, ClHotkeyParam param)
+        {
+            Keys key;
+            if (param.Enabled && shortCuts.TryGetValue(name, out key))
+                AddHotkeyParams(name.ToString(), key, param.Action);
+        }
+
+        /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
+        public DialogResult ShowMsg(EnMsg msg)
+        {
+            switch (msg)
+            {
+                case EnMsg.Changes: return UserControls.UCMessageBox.Show("تغییرات ذخیره شود؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                case EnMsg.Delete: return UserControls.UCMessageBox.Show("آیا از حذف مطمئن هستید؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                default: return UserControls.UCMessageBox.Show("حذف انجام شد", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>The screen's number and its user, as the screens that carry a number give them.</summary>
+        public void SetInfo(int formCode, user currentUser, object tag)
+        {
+            FormCode = formCode;
+            CurrentUser = currentUser;
+        }
+
+        public int FormCode { get; private set; }
+
+        /// <summary>While false, the screen's bound keys don't run (a screen opened only to look).</summary>
+        public bool ActiveKeydown { get; set; } = true;
+
+        public bool HideControlBox
+        {
+            get { return !ControlBox; }
+            set { ControlBox = !value; }
+        }
+
+        public bool HideMinMaximize
+        {
+            get { return !MinimizeBox && !MaximizeBox; }
+            set { MinimizeBox = MaximizeBox = !value; }
+        }
+
+        public bool ButtomExitVisible { get; set; }
+        public bool ShowRegion { get; set; }
+
+        public user _CurrentUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>Whether the item's property of this name shows the filter text (an equality filter of a list).</summary>
+        public static bool KeepInside<T>(T item, string propertyName, string filterString)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            object value = property == null ? null : property.GetValue(item, null);
+            return Convert.ToString(value) == (filterString ?? "");
+        }
+
+        public user CurentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        private UserControls.UCLabel infoLabel;
+
+        /// <summary>The line at the foot of the screen that tells what it shows.</summary>
+        public UserControls.UCLabel lblInfo
+        {
+            get
+            {
+                if (infoLabel == null)
+                {
+                    infoLabel = new UserControls.UCLabel { Name = "lblInfo", Dock = DockStyle.Bottom, AutoSize = false, Height = 22 };
+                    Controls.Add(infoLabel);
+                }
+                return infoLabel;
+            }
+        }
+
+        /// <summary>The screen's database, font and page title, as the screens read them.</summary>
+        public ScreenInfo gi
+        {
+            get { return new ScreenInfo(this); }
+        }
+
+        public class ScreenInfo
+        {
+            private readonly Amin8Form form;
+
+            public ScreenInfo(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public LinqDataBaseDataContext Database { get { return form.db; } }
+            public string FontName { get { return form.Font.Name; } }
+            public float FontSize { get { return form.Font.Size; } }
+            public ScreenInfo page { get { return this; } }
+            public string title { get { return form.Text; } }
+        }
+
+        /// <summary>What the current user may do on the screen: the administrator edits and sees currency values; others browse.</summary>
+        public FormAccess access
+        {
+            get
+            {
+                bool admin = CurrentUser != null && CurrentUser.IsAdmin;
+                return new FormAccess { edit = admin, showArz = admin };
+            }
+        }
+
+        /// <summary>Reads whole numbers from text.</summary>
+        protected static readonly NumberCheck checkInt = new NumberCheck();
+
+        /// <summary>The program's shared grid services.</summary>
+        protected static ComponentUtility mComponentUtility { get { return ComponentUtility.Instance; } }
+
+        /// <summary>The current user, under the name the browse screens use.</summary>
+        public user CUser { get { return CurrentUser; } }
+
+        /// <summary>Asks the user the screen's questions.</summary>
+        protected static readonly MessageAsker Msg = new MessageAsker();
+
+        /// <summary>
+        /// The test a row passes when the text property filtered on compares with the text as the operand says
+        /// (equal, not equal, contains, starts or ends with, and their negations); any other operand lets all rows pass.
+        /// </summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> filter<T>(System.Linq.Expressions.Expression<Func<T, string>> property, string filterString, FilterOperand filterOperand)
+        {
+            var value = System.Linq.Expressions.Expression.Constant(filterString ?? "");
+            var text = System.Linq.Expressions.Expression.Coalesce(property.Body, System.Linq.Expressions.Expression.Constant(""));
+            System.Linq.Expressions.Expression test;
+            switch (filterOperand)
+            {
+                case FilterOperand.Equal: test = System.Linq.Expressions.Expression.Equal(text, value); break;
+                case FilterOperand.NotEqual: test = System.Linq.Expressions.Expression.NotEqual(text, value); break;
+                case FilterOperand.Contains: case FilterOperand.NotContains: test = System.Linq.Expressions.Expression.Call(text, "Contains", null, value); break;
+                case FilterOperand.StartsWith: case FilterOperand.NotStartsWith: test = System.Linq.Expressions.Expression.Call(text, "StartsWith", null, value); break;
+                case FilterOperand.EndsWith: case FilterOperand.NotEndsWith: test = System.Linq.Expressions.Expression.Call(text, "EndsWith", null, value); break;
+                default: test = System.Linq.Expressions.Expression.Constant(true); break;
+            }
+            if (filterOperand == FilterOperand.NotContains || filterOperand == FilterOperand.NotStartsWith || filterOperand == FilterOperand.NotEndsWith)
+                test = System.Linq.Expressions.Expression.Not(test);
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, property.Parameters);
+        }
+
+        // cost screens
+        /// <summary>How the screen's window is drawn: as a plain form.</summary>
+        public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
+
+        /// <summary>What a browse screen was opened for.</summary>
+        public EnSetrr EsetrrBrowse
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>The title a browse screen shows, when it names one.</summary>
+        public string GTopicTitleName { get; set; }
+
+        /// <summary>The words a browse screen's messages name its rows and its delete with.</summary>
+        public string GGlobalCaptionRecordName { get; set; } = "رکورد";
+        public string GGlobalCaptionDelete { get; set; } = "حذف";
+
+        /// <summary>The property a browse screen's search box looks in, and how it compares.</summary>
+        public string GSearchFildName { get; set; }
+        public FilterOperand GSearchCriteria { get; set; } = FilterOperand.Contains;
+
+        /// <summary>The work every browse screen does as it opens: it shows its title.</summary>
+        protected void DoGlobalEnter()
+        {
+            if (!string.IsNullOrEmpty(GTopicTitleName))
+                Text = GTopicTitleName;
+        }
+
+        /// <summary>A browse screen's exit: it closes.</summary>
+        protected void DefaultExit()
+        {
+            Close();
+        }
+
+        /// <summary>Shows each button of the screen's bars with its key after its tooltip.</summary>
+        protected void FormatBubbleBarButtons()
+        {
+            foreach (var bar in AllControls(this).OfType<Elsanex.Amin8BubbleBar>())
+                bar.ShowKeyShortCut();
+        }
+
+        /// <summary>The screen's grid (its first).</summary>
+        public DataGridView GridHandle
+        {
+            get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -951,6 +1197,25 @@ namespace Elsanex
                 return false;
             }
         }
+
+        /// <summary>The user who works with the screen.</summary>
+        public user CurUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The screen itself, as the screens name it.</summary>
+        public Fennotro8Form frm
+        {
+            get { return this; }
+        }
+
+        /// <summary>Shows the screen's errors.</summary>
+        public clsError objErrore { get; set; }
+
+        /// <summary>Reads the program's settings.</summary>
+        public clsGenerally objGenerally { get; } = new clsGenerally();
 
         /// <summary>The database the screen reaches with its own SQL.</summary>
         public DataBaseAccess DBAccess { get; set; }

@@ -171,12 +171,13 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// Removes the grid's columns; the column settings that the screen gives a type next make their
+        /// Removes the grid's columns but its buttons; the column settings that the screen gives a type next make their
         /// columns in this grid, until SetColumns.
         /// </summary>
         public void CleanColumns()
         {
-            Columns.Clear();
+            foreach (var column in Columns.Cast<DataGridViewColumn>().Where(c => !(c is DataGridViewButtonColumn)).ToList())
+                Columns.Remove(column);
             Utilities.ClsColumnProperties.DefiningGrid = this;
         }
 
@@ -825,11 +826,106 @@ namespace Elsanex
 
     public class NewAmin8DataGridView : NewFennotro8DataGridView
     {
+        // cost screens
+        /// <summary>Sorts the rows on the current column, the other way round each time.</summary>
+        public new void DoSort()
+        {
+            ShowSortPanel();
+        }
+
+        /// <summary>Opens the search on the grid's rows.</summary>
+        public new void DoSearch()
+        {
+            DoSearching();
+        }
+
+        public NewAmin8DataGridView()
+        {
+        }
+
+        public NewAmin8DataGridView(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
     }
 
     public class Amin8DataGridView : Fennotro8DataGridView
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
+
+        /// <summary>How the user may filter the grid's columns, as the screen sets them up.</summary>
+        public Elsanex.enFilteringOnGrid SetFilteringProperty { get; set; }
+        public Elsanex.enFilterType SetFilterType { get; set; }
+        public Elsanex.enFilterCondition SetFilterCondition { get; set; }
+
+        /// <summary>The look of a list to pick from: read only, whole rows selected, no rows added or deleted by the user.</summary>
+        public void DoStandardSetting()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            MultiSelect = false;
+        }
+
+        private bool filterAndSortEnabled;
+
+        /// <summary>Whether the user may sort the rows by a column's header.</summary>
+        public bool FilterAndSortEnabled
+        {
+            get { return filterAndSortEnabled; }
+            set
+            {
+                filterAndSortEnabled = value;
+                foreach (DataGridViewColumn column in Columns)
+                    column.SortMode = value ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            if (filterAndSortEnabled)
+                e.Column.SortMode = DataGridViewColumnSortMode.Automatic;
+        }
+
+        private Control recordCounter;
+        private Form recordScreen;
+        private string recordTitle;
+
+        /// <summary>Shows the number of the grid's rows in the control, and, given the screen, in its title too, each time rows are bound.</summary>
+        public void ShowRecordCountInNavigator(Control counter, Form screen = null)
+        {
+            if (recordScreen != screen)
+                recordTitle = screen != null ? screen.Text : null;
+            recordCounter = counter;
+            recordScreen = screen;
+            ShowRecordCount();
+        }
+
+        private void ShowRecordCount()
+        {
+            if (recordCounter != null)
+                recordCounter.Text = Rows.Count + " رکورد";
+            if (recordScreen != null)
+                recordScreen.Text = recordTitle + " (" + Rows.Count + ")";
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            ShowRecordCount();
+        }
+
+        /// <summary>Writes the grid's shown columns and rows to a Word or Excel file named after the title (the grid's
+        /// name when none) and the user; the file's name, or null when it can't be written.</summary>
+        public static string ExportGrid(DataGridView grid, FileFormat format, bool selectedOnly, bool withHeader, string title, string userName)
+        {
+            string name = UserControls.GridExport.FileName(grid, (title ?? grid.Name) + "_" + userName, format == FileFormat.Word ? ".docx" : ".xlsx");
+            return format == FileFormat.Word ? UserControls.GridExport.ToWord(grid, name) : UserControls.GridExport.ToExcel(grid, name);
+        }
     }
+
+    /// <summary>The kinds of file a grid is exported to.</summary>
+    public enum FileFormat { Excel, Word }
 }

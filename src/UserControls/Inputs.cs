@@ -189,6 +189,7 @@ namespace UserControls
         public UCMultilineTextBox()
         {
             Multiline = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public bool BackchangeEnter { get; set; }
@@ -196,6 +197,11 @@ namespace UserControls
         public bool ExGotFocus { get; set; }
         public bool HandleLeave { get; set; }
         public bool NextControlsOutThisForm_HandleEnter { get; set; }
+        public object ComeFromClass { get; set; }
+        public object FireOtherClass_KeyDown { get; set; }
+        public Control NextControlsInThisForm { get; set; }
+        public Control NextControlsOutThisForm { get; set; }
+        public Control NextControlsOutThisForm_AccessEnter { get; set; }
     }
 
     public class UCRichTextBox : RichTextBox

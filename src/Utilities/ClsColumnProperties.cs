@@ -294,7 +294,18 @@ namespace Utilities
         public object ColRenderStringFormat { get; set; }
         public object formatStyle { get; set; }
         public object filterMethod { get; set; }
-        public object GridHandles { get; set; }
+        /// <summary>The grid the column belongs to: given a grid, the column joins its columns.</summary>
+        public object GridHandles
+        {
+            get { return gridHandles; }
+            set
+            {
+                gridHandles = value;
+                if (value is DataGridView grid && !grid.Columns.Contains(Column))
+                    grid.Columns.Add(Column);
+            }
+        }
+        private object gridHandles;
 
         public bool ColumnCriteria { get; set; }
         public bool Ex { get; set; }
@@ -359,6 +370,13 @@ namespace Utilities
         /// <summary>Adds the column to the grid.</summary>
         public void SetColumns(ref DataGridView grid)
         {
+            // a column of the same name that the grid holds already (a designer's button column) is taken as this one's
+            if (column == null && grid != null && !string.IsNullOrEmpty(_name) && grid.Columns.Contains(_name))
+            {
+                column = grid.Columns[_name];
+                ApplyTo(column);
+                return;
+            }
             var c = MakeColumn();
             if (grid != null && !grid.Columns.Contains(c)) grid.Columns.Add(c);
         }
@@ -491,5 +509,7 @@ namespace Utilities
             var grid = configGrid;
             SetColumns(ref grid);
         }
+        /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
+        public DataGridViewCellStyle CadStyle => DefaultCellStyle;
     }
 }

@@ -34,6 +34,7 @@ namespace Elsanex.Tests
                 {
                     main.Show();
                     main.mnuEShop.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "کالاهای ارسال شده به فروشگاه اینترنتی").PerformClick();
+                    Application.DoEvents();
                     var screen = main.MdiChildren.OfType<BrowseSetSendKalaInWeb>().Last();
                     var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                     Assert.Equal(new[] { "کالا 501 میز چوبی R-77", "گروه کالا 61 مبلمان G-9" }, Shown(grid));
