@@ -106,7 +106,7 @@ namespace Elsanex
                     orderby c.codeGroup
                     select c;
             lstbndGroup = new Amin8BindingList<clsViewGroup>(v);
-            bndGroup.DataSource = lstbndGroup;
+            ParentBindingSource_SetBindingSource(lstbndGroup, dgv);
             dgv.ResumeLayout();
             lblSearch.Visible = lstbndGroup.Count == 0;
         }

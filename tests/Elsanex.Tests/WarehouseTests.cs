@@ -234,6 +234,7 @@ namespace Elsanex.Tests
                 var grid = All(screen).OfType<DataGridView>().Single();
                 System.Func<List<clsViewGroup>> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewGroup)r.DataBoundItem).Where(g => g.codeGroup > 700).ToList();
                 Assert.Equal(new[] { "مواد اولیه", "لوازم اداری" }, rows().Select(g => g.NameGroup));
+                Assert.Equal(new object[] { 701, "مواد اولیه" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
 
                 // F3 opens the entry of a new group, offered the next code; saved, it joins the list and the table.
                 Assert.True(screen.RunHotkey(Keys.F3));
