@@ -335,7 +335,11 @@ CREATE TABLE [dbo].[dactor] (
 GO
 CREATE TABLE [dbo].[viewCRMBasket] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Basket_IsDelete] BIT NOT NULL DEFAULT 0
+    [Basket_IsDelete] BIT NOT NULL DEFAULT 0,
+    [Basket_Name] NVARCHAR(100) NULL,
+    [EMail] INT NOT NULL DEFAULT 0,
+    [SMS] INT NOT NULL DEFAULT 0,
+    [Fax] INT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[viewCRMParameter] (
@@ -404,7 +408,10 @@ CREATE TABLE [dbo].[CostEstimateKalaMasrafi] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [CostWorkStation_ID] BIGINT NOT NULL,
     [CostProduct_ID] BIGINT NOT NULL,
-    [Code_Kala] BIGINT NOT NULL
+    [Code_Kala] BIGINT NOT NULL,
+    [Count_useBar] DECIMAL(18,6) NOT NULL DEFAULT 0,
+    [BuyPrice] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DirectType] INT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[cnfhesab] (
@@ -561,6 +568,20 @@ GO
 -- sales and purchase
 CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
 GO
+ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [TypeService] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[user] ADD [GroupNerkhCode] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[company] ADD [CodeShobe] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[company] ADD [HesabDar] BIT NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[ViewFactorHeaderBon] ([Code_kf] INT NOT NULL PRIMARY KEY, [Code_kfName] NVARCHAR(100) NULL, [kh_for] INT NOT NULL DEFAULT 0, [kh_forName] NVARCHAR(200) NULL, [Factor] INT NOT NULL DEFAULT 0, [Flag_for] INT NOT NULL DEFAULT 0, [mablaghkol] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ViewFactFoo] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code_kf] INT NOT NULL, [Flag] INT NOT NULL DEFAULT 0, [Radif] INT NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Fee] DECIMAL(18,0) NOT NULL DEFAULT 0, [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ViewDrugGorupcontacts] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [GroupID] INT NOT NULL, [Name] NVARCHAR(100) NULL, [Mobile] NVARCHAR(50) NULL)
+GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO
@@ -583,6 +604,53 @@ CREATE TABLE [dbo].[CostMachineryInteruption] (
     [DurationShift] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [DurationIde] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
+GO
+CREATE TABLE [dbo].[AmoodEstimatedKalaMasrafetc] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [DirectType] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [KalaGroupID] BIGINT NOT NULL DEFAULT 0,
+    [NameKalaGroup] NVARCHAR(200) NULL,
+    [PersianName] NVARCHAR(200) NULL,
+    [FFormula] NVARCHAR(200) NULL,
+    [PredictionQuantity] NVARCHAR(100) NULL,
+    [DesPredictionQuantity] NVARCHAR(400) NULL,
+    [RealQuantity] NVARCHAR(100) NULL,
+    [DesRealQuantity] NVARCHAR(400) NULL,
+    [PredictionUnitPrice] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [RealUnitPrice] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [MasrafMostaghimKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [MasrafGheyreMostaghimKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [IsVisibleModeF6] BIT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[CostDomain] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomain] NVARCHAR(200) NULL,
+    [CostDomainID] BIGINT NULL,
+    [DomainDayCount] INT NOT NULL DEFAULT 0,
+    [DomainName] NVARCHAR(200) NULL,
+    [DomainTimeCount] INT NOT NULL DEFAULT 0,
+    [Factor] NVARCHAR(100) NULL,
+    [HazinehGayreAmaliati] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehHayati] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Hazinehlstekhdam_shabane] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehMostaghim] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehNemodar] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [HazinehNeyroudastie] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [IsFrevardin] BIT NOT NULL DEFAULT 0,
+    [Kh_forName] NVARCHAR(100) NULL,
+    [Name] NVARCHAR(200) NULL,
+    [STREndTime] NVARCHAR(10) NULL,
+    [STRStartTime] NVARCHAR(10) NULL,
+    [TedadNafarateNahaee_shabane_Domain] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[clsViewCostDomain] AS
+SELECT * FROM CostDomain
 GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
@@ -649,6 +717,26 @@ CREATE TABLE [dbo].[TaxStuff] (
     [Date] NVARCHAR(20) NULL,
     [Type] NVARCHAR(100) NULL,
     [Vat] DECIMAL(18,2) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[parameter] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParentID] BIGINT NULL,
+    [ParameterCode] INT NOT NULL DEFAULT 0,
+    [ParameterType] NVARCHAR(20) NULL,
+    [ParameterName] NVARCHAR(200) NULL,
+    [Year] NVARCHAR(4) NULL,
+    [Month] NVARCHAR(2) NULL,
+    [ParameterSelect] BIT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[crm_PvSet] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BaseUrl] NVARCHAR(500) NULL,
+    [ClientID] NVARCHAR(200) NULL,
+    [Privatekey] NVARCHAR(MAX) NULL,
+    [TaxeSerial] INT NULL,
+    [ChargeType1] INT NOT NULL DEFAULT 0,
+    [EDoNotSendRowsInGovTax] INT NOT NULL DEFAULT 0,
+    [row_version] VARBINARY(8) NULL)
 GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS

@@ -511,6 +511,10 @@ namespace DataBaseControlers
     {
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public bool Basket_IsDelete { get; set; }
+        [Column] public string Basket_Name { get; set; }
+        [Column] public int EMail { get; set; }
+        [Column] public int SMS { get; set; }
+        [Column] public int Fax { get; set; }
     }
 
     [Table(Name = "dbo.viewCRMParameter")]
@@ -620,6 +624,9 @@ namespace DataBaseControlers
         [Column] public long CostWorkStation_ID { get; set; }
         [Column] public long CostProduct_ID { get; set; }
         [Column] public long Code_Kala { get; set; }
+        [Column] public decimal Count_useBar { get; set; }
+        [Column] public decimal BuyPrice { get; set; }
+        [Column] public int DirectType { get; set; }
     }
 
     /// <summary>A control account of the settings with its kind (view dbo.ViewCnfHesab).</summary>

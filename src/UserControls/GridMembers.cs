@@ -23,6 +23,7 @@ namespace Elsanex
         {
             InitializeComponent();
             SetDefaultStyles();
+            DataSourceChanged += WatchBoundSource;
         }
 
         /// <summary>
@@ -35,6 +36,9 @@ namespace Elsanex
             try
             {
                 base.OnHandleCreated(e);
+                if (currentCellChangedBeforeHandle && CurrentCell != null)
+                    base.OnCurrentCellChanged(EventArgs.Empty);
+                currentCellChangedBeforeHandle = false;
             }
             catch (NullReferenceException)
             {
@@ -45,6 +49,20 @@ namespace Elsanex
                     CurrentCell = Rows[0].Cells[first.Index];
                 EditMode = mode;
             }
+        }
+
+        private bool currentCellChangedBeforeHandle;
+
+        /// <summary>
+        /// Mono binds the rows of a grid that has no window yet without their values, and again, with them, when
+        /// the window is made: the screen hears of the current cell once the window is made.
+        /// </summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            if (IsHandleCreated)
+                base.OnCurrentCellChanged(e);
+            else
+                currentCellChangedBeforeHandle = true;
         }
 
         /// <summary>
@@ -90,7 +108,7 @@ namespace Elsanex
                 _ESetrr = pESetrr.Value;
             if (pCurrentUser != null)
                 _currentUser = pCurrentUser;
-            if (SetDefault)
+            if (SetDefault || a_DefaultCellStyle == null)
                 SetDefaultStyles();
             EnableHeadersVisualStyles = false;
             a_DefaultCellStyle.Font = r_DefaultCellStyle.Font = RTDefaultCellStyle.Font = Font;
@@ -525,6 +543,59 @@ namespace Elsanex
                     return;
                 }
         }
+
+        private BindingSource boundSource;
+
+        /// <summary>
+        /// Mono makes the columns of a grid bound to a binding source only when the grid's DataSource is set: when
+        /// the source is given a list while the grid has no columns yet, the grid is bound to it anew (once the
+        /// source has moved to its first row).
+        /// </summary>
+        private void WatchBoundSource(object sender, EventArgs e)
+        {
+            var source = DataSource as BindingSource;
+            if (source == boundSource)
+                return;
+            if (boundSource != null)
+                boundSource.DataSourceChanged -= BoundSourceChanged;
+            boundSource = source;
+            if (boundSource != null)
+                boundSource.DataSourceChanged += BoundSourceChanged;
+        }
+
+        private void BoundSourceChanged(object sender, EventArgs e)
+        {
+            if (IsHandleCreated)
+                BeginInvoke((Action)BindAnew);
+            else
+                BindAnew();
+        }
+
+        private void BindAnew()
+        {
+            var source = boundSource;
+            if (IsDisposed || source == null || !AutoGenerateColumns && !Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName != ""))
+                return;
+            if (IsCurrentCellInEditMode)
+                EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            DataGridViewEditMode mode = EditMode;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            DataSource = null;
+            DataSource = source;
+            EditMode = mode;
+        }
+
+        /// <summary>Whether the user may edit the columns' cells (the grid's ReadOnly, the other way round).</summary>
+        public bool ColumnReadOnly { get { return ReadOnly; } set { ReadOnly = value; } }
+
+        /// <summary>The navigator bar that moves over the grid's rows, if the screen has one.</summary>
+        public object DataNavigator { get; set; }
+
+        /// <summary>The name of the property that keys the rows.</summary>
+        public string PrimaryColumn { get; set; }
+
+        /// <summary>The name of the property of a row that the grid hands back when a row is chosen.</summary>
+        public string SelectMember { get; set; }
     }
 
     public partial class Fennotro8DataGridView
