@@ -13,6 +13,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "تولید مصرف", () => { new clsAli().TolidMasraf(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuWarehouse, "انتخاب انبار", () => new Browse_SelectAnbar(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "گروه ها", () => new Browse_Group(Program.User, EnSetrr.Browse));
+            AddScreen(mnuWarehouse, "واحد اصلی کالا", () => new Menu__Warehouse.F_GoodsUnit.Browse_GoodsUnit(EnSetrr.Browse, Program.User));
         }
     }
 }

@@ -780,3 +780,12 @@ CREATE TABLE [dbo].[ImportColumnSetting] (
     [EnImportType] INT NOT NULL DEFAULT 0
 )
 GO
+-- warehouse
+CREATE TABLE [dbo].[GoodsUnit] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeGoodsUnit] BIGINT NOT NULL,
+    [CodeGoodsUnitMain] BIGINT NOT NULL DEFAULT 0,
+    [NameGoodsUnit] NVARCHAR(100) NULL,
+    [EnNameGoodsUnit] NVARCHAR(100) NULL
+)
+GO

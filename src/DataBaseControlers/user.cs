@@ -91,6 +91,9 @@ namespace DataBaseControlers
 
         /// <summary>The user's kind: 1 an administrator, 0 another user.</summary>
         public int user_Enum { get { return IsAdmin ? 1 : 0; } }
+
+        /// <summary>The connection string of the database the user works in.</summary>
+        public string dataBase { get { return LinqDataBaseDataContext.ConnectionString; } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

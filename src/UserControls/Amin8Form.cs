@@ -959,6 +959,53 @@ namespace Elsanex
         /// <summary>The current user, under the name the browse screens use.</summary>
         public user CUser { get { return CurrentUser; } }
 
+        private readonly List<Keys> setterKeys = new List<Keys>();
+
+        /// <summary>Binds the keys written as "Control, Shift, F" to a button of the screen's bars: the keys click it.</summary>
+        public void AddHotKey(string keys, DevComponents.DotNetBar.BaseItem button)
+        {
+            AddSetterKey(keys, button.Text, () => button.PerformClick());
+        }
+
+        /// <summary>Binds the keys written as "Control, End" to what the named key ("End") does on the screen.</summary>
+        public void AddHotKey(string keys, string keyName)
+        {
+            Keys key = (Keys)Enum.Parse(typeof(Keys), keyName);
+            AddSetterKey(keys, keyName, () => { if (!RunHotkey(key)) PerformKey(this, key); });
+        }
+
+        private void AddSetterKey(string keys, string title, Action action)
+        {
+            Keys key = (Keys)Enum.Parse(typeof(Keys), keys);
+            AddHotkeyParams(title, key, action);
+            setterKeys.Add(key);
+        }
+
+        /// <summary>Takes back the keys that AddHotKey bound.</summary>
+        public void DeleteKey()
+        {
+            foreach (Keys key in setterKeys)
+            {
+                hotkeys.Remove(key);
+                hotkeyTitles.Remove(key);
+            }
+            setterKeys.Clear();
+        }
+
+        /// <summary>Runs what AddHotKey bound to the key pressed with the modifiers now held; false when nothing is bound to it.</summary>
+        public bool IsKeyJustSetter(Keys keyCode)
+        {
+            Keys key = keyCode | ModifierKeys;
+            return setterKeys.Contains(key) && RunHotkey(key);
+        }
+
+        /// <summary>Writes the screen's first grid to an Excel file named after the screen.</summary>
+        public bool ExportToExcel()
+        {
+            var grid = AllControls(this).OfType<NewFennotro8DataGridView>().FirstOrDefault();
+            return grid != null && grid.ExportToExcel(Text);
+        }
+
         /// <summary>Asks the user the screen's questions.</summary>
         protected static readonly MessageAsker Msg = new MessageAsker();
 

@@ -251,5 +251,43 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void GoodsUnitsOpenFromTheWarehouseMenuWithoutTheMainUnitAndRefreshShowsANewOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GoodsUnits.InsertAllOnSubmit(new[]
+                {
+                    new GoodsUnit { CodeGoodsUnit = 1, CodeGoodsUnitMain = 1, NameGoodsUnit = "عدد", EnNameGoodsUnit = "Piece" },
+                    new GoodsUnit { CodeGoodsUnit = 3, CodeGoodsUnitMain = 2, NameGoodsUnit = "کارتن", EnNameGoodsUnit = "Carton" },
+                    new GoodsUnit { CodeGoodsUnit = 2, CodeGoodsUnitMain = 1, NameGoodsUnit = "بسته", EnNameGoodsUnit = "Pack" }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "واحد اصلی کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_GoodsUnit.Browse_GoodsUnit>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                System.Func<List<object[]>> cells = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Take(4).Select(c => c.Value).ToArray()).ToList();
+                Assert.Equal(new[] { new object[] { 2L, 1L, "بسته", "Pack" }, new object[] { 3L, 2L, "کارتن", "Carton" } }, cells());
+
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GoodsUnits.InsertOnSubmit(new GoodsUnit { CodeGoodsUnit = 4, CodeGoodsUnitMain = 1, NameGoodsUnit = "جین" });
+                    db.SubmitChanges();
+                }
+                All(screen).OfType<Amin8BubbleBar>().Single().Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Key == "F3Refresh").PerformClick();
+                Assert.Equal(new object[] { 2L, 3L, 4L }, cells().Select(c => c[0]));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

@@ -34,6 +34,16 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
         private Amin8BubbleBar amin8BubbleBar1;
         private BubbleBarTab bubbleBarTab1;
         private BubbleButton mbtnDeleteAll;
+        private BubbleButton mbtnPrintPreview;
+        private BubbleButton mbtnPrint;
+        private BubbleButton mbtnSort;
+        private BubbleButton btnSearchData;
+        private BubbleButton mbtnRefreshData;
+        private BubbleButton mbtnCloseWindow;
+        private BubbleButton mbtnSelectRow;
+        private BubbleButton mbtnSelectAll;
+        private BubbleButton mbtnReverseSelect;
+        private BubbleButton mbtnExportRowtoExcel;
         private Panel panel1;
         private UserControls.NewUCGroupPanel amin8GroupPanel1;
 
