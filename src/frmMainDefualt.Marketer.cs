@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuMarketer, "ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.New));
             AddScreen(mnuMarketer, "ویرایش ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.Edit));
             AddScreen(mnuMarketer, "تخصیص منطقه به فروشگاه", () => new BrowseLevelAfloatRelation(EnSetrr.Browse, Program.User, new List<long>(), new List<long>()));
+            AddScreen(mnuMarketer, "حساب های تفصیلی بازاریاب در انتظار تایید", () => new BrowseVisitorAccountDetailToHesab(EnSetrr.Browse, Program.User));
         }
     }
 }
