@@ -341,6 +341,8 @@ namespace Elsanex
 
         internal void AddHesabKol()
         {
+            using (var add = new frmAddHesabKol(EnSetrr.Add, Program.User))
+                add.ShowDialog();
         }
         #endregion
 

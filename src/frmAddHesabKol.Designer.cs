@@ -427,7 +427,7 @@ namespace Elsanex
             // 
             this.dgv.AllowDrop = true;
             this.dgv.BindingSource1 = null;
-            this.dgv.ColumnBoundState1 = System.Data.UpdateStatus.Unchanged;
+            this.dgv.ColumnBoundState1 = System.Data.DataRowState.Unchanged;
             this.dgv.CountMember = null;
             this.dgv.DataGridCanEdit = true;
             this.dgv.DataGridKeyColumns = new string[0];

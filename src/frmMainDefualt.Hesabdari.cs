@@ -14,6 +14,9 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "سندهای روزانه قطعی", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Ghatie, DateTime.Now.ToString()));
             AddScreen(mnuHesabdari, "سندهای روزانه موقت", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Movaghat, DateTime.Now.ToString()));
             AddScreen(mnuHesabdari, "عوامل", () => { avamel.Avamel(Program.User, EnSetrr.Browse); return null; });
+            var hesab = new clsHesab();
+            AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
+            AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, PersianDate.TodayString, PersianDate.TodayString, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
         }
     }
 }

@@ -44,6 +44,23 @@ namespace DataBaseControlers
         public string TxCreateDate { get; set; }
         public string TxCreateTime { get; set; }
         public TFTelResult() { }
+
+        /// <summary>An account's four phone numbers, each under the kind given (EnTypePhone values).</summary>
+        public TFTelResult(int typeTel1, int typeTel2, int typeTel3, int typeTel4)
+        {
+            TypeTel1 = typeTel1;
+            TypeTel2 = typeTel2;
+            TypeTel3 = typeTel3;
+            TypeTel4 = typeTel4;
+        }
+        public int TypeTel1 { get; set; }
+        public int TypeTel2 { get; set; }
+        public int TypeTel3 { get; set; }
+        public int TypeTel4 { get; set; }
+        public string Tel1 { get; set; }
+        public string Tel2 { get; set; }
+        public string Tel3 { get; set; }
+        public string Tel4 { get; set; }
     }
 
     public partial class TFViewAmaliatChekResult

@@ -785,6 +785,44 @@ namespace Elsanex
                     yield return child;
             }
         }
+
+        /// <summary>The panel that fills the screen and holds its controls, made when a screen first uses it.</summary>
+        protected Panel Elsanex_Fill_Panel
+        {
+            get
+            {
+                if (fillPanel == null)
+                {
+                    fillPanel = new Panel { Dock = DockStyle.Fill, Name = "Elsanex_Fill_Panel" };
+                    Controls.Add(fillPanel);
+                }
+                return fillPanel;
+            }
+        }
+        private Panel fillPanel;
+
+        /// <summary>The icon of the title bar.</summary>
+        public System.Drawing.Icon IconObject
+        {
+            get { return Icon; }
+            set { Icon = value; }
+        }
+
+        /// <summary>Whether the title bar shows the maximize button.</summary>
+        public bool ShowMaximumButton
+        {
+            get { return MaximizeBox; }
+            set { MaximizeBox = value; }
+        }
+
+        /// <summary>The text the wait sign shows while the screen's report prints in the background.</summary>
+        public string PrintWaitMessage { get; private set; }
+
+        /// <summary>Sets the text the wait sign shows while the screen's report prints in the background.</summary>
+        protected void ReportPrintAsynWith_ucWait(string message)
+        {
+            PrintWaitMessage = message;
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -418,6 +418,18 @@ namespace Elsanex
                 return IsNumeric && !decimal.TryParse(TextOut, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number);
             }
         }
+
+        /// <summary>The designer's settings of the box: what it holds, how it checks and shows its text.</summary>
+        public bool isenable { get { return Enabled; } set { Enabled = value; } }
+        public bool SelectTextOnFocus { get { return SelectOnGotFocus; } set { SelectOnGotFocus = value; } }
+        public bool IsValid { get; set; }
+        public System.Drawing.Color FocuesdColor { get; set; }
+        public bool DisableSpaceFirstLastKey { get; set; }
+        public string CustomStringCharacters { get; set; }
+        public bool BeforeTextChanged { get; set; }
+        public Type ValidatingType { get; set; }
+        public string Datavalue { get; set; }
+        public bool PersianMaskEnable { get; set; }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

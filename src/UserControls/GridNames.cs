@@ -831,5 +831,48 @@ namespace Elsanex
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
+
+        /// <summary>What the row marker column shows.</summary>
+        public enum EdataRowStateIndicatorMode
+        {
+            RowMarker,
+            RowState,
+            BothRowMarkerAndRowState,
+        }
+
+        /// <summary>Whether the user may edit the grid's cells.</summary>
+        public bool DataGridCanEdit
+        {
+            get { return !ReadOnly; }
+            set { ReadOnly = !value; }
+        }
+
+        /// <summary>The designer's settings of the grid: its sources, keys, state and the timer of its refresh.</summary>
+        public BindingSource BindingSource1 { get; set; }
+        public BindingSource ownerBindingSource { get; set; }
+        public System.Data.DataRowState ColumnBoundState1 { get; set; }
+        public string CountMember { get; set; }
+        public string[] DataGridKeyColumns { get; set; }
+        public string DataMember1 { get; set; }
+        public object dtCommand { get; set; }
+        public object Updatablecommand { get; set; }
+        public bool FilterOff { get; set; }
+        public bool GroupByBoxVisible { get; set; }
+        public bool IsDirty { get; set; }
+        public bool IsMemorizingColumn { get; set; }
+        public bool IsMemorizingSortingState { get; set; }
+        public bool SaveSortState { get; set; }
+        public long? LastUserID { get; set; }
+        public EdataRowStateIndicatorMode RowStateIconMode { get; set; }
+        public bool RowStateIndicatorColumnVisible { get; set; }
+        public string SetBoundProperty { get; set; }
+        public string SetCountBoundProperty { get; set; }
+        public bool Show72ColumnsAndSucceed { get; set; }
+        public string SummaryString { get; set; }
+        public bool ThemedCheckBox { get; set; }
+        public int TimerCount { get; set; }
+        public bool TimerFlag { get; set; }
+        public TimeSpan TimerTick { get; set; }
+        public TimeSpan? TimerTickNext { get; set; }
     }
 }

@@ -147,6 +147,20 @@ namespace UserControls
 
         public Color FocusBorderColor { get; set; }
         public bool FocusBorderEnable { get; set; }
+
+        /// <summary>The box's colour; a transparent one, which a combo box can't show, is taken opaque.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? Color.FromArgb(255, value) : value; }
+        }
+
+        /// <summary>The height of an item, as the designer writes it.</summary>
+        public new float ItemHeight
+        {
+            get { return base.ItemHeight; }
+            set { base.ItemHeight = (int)value; }
+        }
     }
 
     public class MyRadioButton : RadioButton

@@ -158,5 +158,62 @@ namespace Elsanex.Tests
             Assert.Equal(3M, Convert.ToDecimal(DBRoozHeader.FindMaxSanNo(1405, "3")));
             Assert.Equal(DBNull.Value, DBRoozHeader.FindMaxSanNo(1403, "5"));
         }
+        [Fact]
+        public void GeneralAccountDialogGivesTheGroupsNextCodeAndRefusesAnEmptyTitle()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (11, {0}, 1)", "دارایی جاری");
+            }
+            var messages = new System.Collections.Generic.List<string>();
+            string shownCode = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        messages.Add(f.Text);
+                        f.Close();
+                        return;
+                    }
+                }
+                var add = Application.OpenForms.OfType<frmAddHesabKol>().FirstOrDefault();
+                if (add == null || !add.Visible)
+                    return;
+                var group = Field<Control>(add, "txtCodeThrongHesab");
+                if (group.Text == "")
+                {
+                    group.Text = "1";
+                    typeof(frmAddHesabKol).GetMethod("txtCodeThrongHesab_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(add, new object[] { group, EventArgs.Empty });
+                    shownCode = Field<Control>(add, "mtxtCodeKol").Text;
+                    add.BeginInvoke((Action)Field<Button>(add, "btnGhabol").PerformClick);   // no title yet: refused
+                }
+                else if (Field<Control>(add, "atxtNameKol").Text == "")
+                {
+                    Field<Control>(add, "atxtNameKol").Text = "دارایی ثابت";
+                    add.BeginInvoke((Action)Field<Button>(add, "btnGhabol").PerformClick);
+                }
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ایجاد حساب کل").PerformClick();
+                timer.Stop();
+            }
+            Assert.Equal("12", shownCode);
+            // the refusal, then the message that the account was saved
+            Assert.Equal(new[] { "خطا", "پیام" }, messages);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var added = db.hesabs.Single(h => h.code == 12);
+                Assert.Equal("دارایی ثابت", added.title);
+                Assert.Equal(1M, added.Code_Hesab_kol);
+            }
+        }
 }
 }
