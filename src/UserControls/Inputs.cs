@@ -148,6 +148,19 @@ namespace UserControls
         public Color FocusBorderColor { get; set; }
         public bool FocusBorderEnable { get; set; }
 
+        /// <summary>The items listed: each shown by its name, SelectedValue its key.</summary>
+        public List<Utilities.ListCombo> ListItem
+        {
+            get { return DataSource as List<Utilities.ListCombo>; }
+            set
+            {
+                DataSource = null;
+                DisplayMember = "Name";
+                ValueMember = "ID";
+                DataSource = value;
+            }
+        }
+
         /// <summary>The box's colour; a transparent one, which a combo box can't show, is taken opaque.</summary>
         public override Color BackColor
         {
@@ -190,6 +203,7 @@ namespace UserControls
         public UCMultilineTextBox()
         {
             Multiline = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public bool BackchangeEnter { get; set; }
@@ -197,6 +211,11 @@ namespace UserControls
         public bool ExGotFocus { get; set; }
         public bool HandleLeave { get; set; }
         public bool NextControlsOutThisForm_HandleEnter { get; set; }
+        public object ComeFromClass { get; set; }
+        public object FireOtherClass_KeyDown { get; set; }
+        public Control NextControlsInThisForm { get; set; }
+        public Control NextControlsOutThisForm { get; set; }
+        public Control NextControlsOutThisForm_AccessEnter { get; set; }
     }
 
     public class UCRichTextBox : RichTextBox

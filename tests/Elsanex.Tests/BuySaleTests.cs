@@ -26,6 +26,30 @@ namespace Elsanex.Tests
             return main.MdiChildren.OfType<T>().Last();
         }
 
+        /// <summary>Runs the action on the first shown form that matches once the message loop that shows it runs.</summary>
+        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Types the text into the box and leaves it, as the user does.</summary>
+        static void Enter(Form form, string box, string text)
+        {
+            form.Controls.Find(box, true).Single().Text = text;
+            form.GetType().GetMethod(box + "_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { form, System.EventArgs.Empty });
+        }
+
         static DataGridView Grid(Form form, string name)
         {
             return (DataGridView)form.Controls.Find(name, true).Single();
@@ -110,6 +134,113 @@ namespace Elsanex.Tests
                 Assert.Equal("نام باربری", grid.Columns["BarbariName"].HeaderText);
                 Assert.Equal(200, grid.Columns["City"].Width);
                 Assert.False(grid.Columns["BarbariRadif"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SalesByServiceTypeListTheYearsInvoicesWithAServiceAndSumTheirNet()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, sh_F = "10", Date_Factor = end, Hs_C = 5001, NameHesab = "رضا", Price_Factor = 1200.4m, TypeService = 2 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, sh_F = "11", Date_Factor = start, Hs_C = 5002, NameHesab = "علی", Price_Factor = 800, TypeService = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, sh_F = "12", Date_Factor = start, Hs_C = 5003, Price_Factor = 500, TypeService = 0 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, sh_F = "13", Date_Factor = "1300/01/01", Hs_C = 5004, Price_Factor = 700, TypeService = 3 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_ForoushWithTypeService>(main, "گزارش فروش بر حسب نوع سرویس");
+                Application.DoEvents();
+                var grid = Grid(screen, "dgvForoushWithTypeService");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "11", "10" }, rows.Select(r => r.Cells["Factor"].Value).ToArray());
+                Assert.Equal(new[] { "سالن", "بیرون بر" }, rows.Select(r => r.Cells["ServiceType"].Value).ToArray());
+                Assert.Equal(2000L.ToString("n0"), screen.Controls.Find("lab1", true).Single().Text);
+                Assert.Equal("2", screen.Controls.Find("lab_search", true).Single().Text);
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "گزارش فروش بر حسب نوع سرویس").ToList())
+                    f.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PurchaseContractsListWithTheirSupplierInvoiceAndTotal()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<ViewFactorHeaderBon>().DeleteAllOnSubmit(db.GetTable<ViewFactorHeaderBon>());
+                db.GetTable<ViewFactorHeaderBon>().InsertOnSubmit(new ViewFactorHeaderBon { Code_kf = 7, Code_kfName = "گندم", kh_for = 3, kh_forName = "تعاونی", Factor = 40, Flag_for = 1, mablaghkol = 900000 });
+                db.GetTable<ViewFactorHeaderBon>().InsertOnSubmit(new ViewFactorHeaderBon { Code_kf = 2, Code_kfName = "جو", kh_for = 5, kh_forName = "کشت", Factor = 41, Flag_for = 2, mablaghkol = 250000 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<BrowseFactorHeaderBon>(main, "قراردادهای خرید");
+                Application.DoEvents();
+                var grid = Grid(screen, "grdBon");
+                var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new object[] { 2, 7 }, rows.Select(r => r.Cells["Code_kf"].Value).ToArray());
+                Assert.Equal("کشت", rows[0].Cells["kh_forName"].Value);
+                Assert.Equal(900000m, rows[1].Cells["mablaghkol"].Value);
+                Assert.Equal("2", rows[1].Cells["Radif"].FormattedValue);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            Assert.Equal(7, Assert.Single(ViewFactorHeaderBon.Select(3, 40)).Code_kf);
+            Assert.Empty(ViewFactorHeaderBon.Select(3, 41));
+        }
+
+        [Fact]
+        public void OrderEntryNamesTheWarehouseAndAccountAndRefusesAnUnknownAccount()
+        {
+            int anbar;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.anbar (code_cala, name) VALUES ({0}, {1})", 0, "انبار مرکزی");
+                anbar = db.Anbars.Single(a => a.NameAnbar == "انبار مرکزی").idAnbar;
+                db.hesabs.InsertOnSubmit(new hesab { code = 7001, title = "خرید کالا" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var order = OpenFromMenu<frmSefaresh_>(main, "ورود و اصلاح سفارش");
+                Assert.Equal(Program.User.StartDate, order.AzTarikh);
+                Enter(order, "txtCodeAnbar", anbar.ToString());
+                Enter(order, "txtCodeHesab", "7001");
+                Assert.Equal("انبار مرکزی", order.NameAnbar);
+                Assert.Equal("خرید کالا", order.NameHesab);
+
+                Enter(order, "txtCodeHesab", "7002");
+                Assert.Equal(0L, order.CodeHesab);
+                bool refused = false;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                    ((Button)order.Controls.Find("btnShow", true).Single()).PerformClick();
+                Assert.True(refused);
+                Assert.Equal("t", order.Controls.Find("txtCodeHesab", true).Single().Text);
+                Assert.False(order.IsDisposed);
+
+                Enter(order, "txtCodeHesab", "7001");
+                var mojodi = order.mojodi;
+                ((Button)order.Controls.Find("btnShow", true).Single()).PerformClick();
+                Assert.True(order.IsDisposed);
+                Assert.Equal(anbar, mojodi.CodeAnbar);
+                Assert.Equal(7001L, mojodi.CodeHesab);
             }
             finally
             {

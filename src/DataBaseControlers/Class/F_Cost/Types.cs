@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class.F_Cost
 {
@@ -33,24 +34,71 @@ namespace DataBaseControlers.Class.F_Cost
     {
     }
 
+    /// <summary>
+    /// A row of the analysis of a cost area's estimated against actual consumption (AmoodEstimatedKalaMasrafetc),
+    /// numbered in its order (Radif).
+    /// </summary>
     public partial class clsViewAnalyzeEstimatedKalaMasrafi
     {
+        private readonly user currentUser;
+
+        public clsViewAnalyzeEstimatedKalaMasrafi() { }
+
+        public clsViewAnalyzeEstimatedKalaMasrafi(user currentUser, bool forView)
+        {
+            this.currentUser = currentUser;
+        }
+
+        public int Radif { get; set; }
         public decimal AmoodEstimatedKalaMasrafetcID { get; set; }
-        public string DesPredictionQuantity { get; set; }
-        public string DesRealQuantity { get; set; }
-        public string FFormula { get; set; }
-        public bool IsVisibleModeF6 { get; set; }
         public long KalaGroupID { get; set; }
-        public decimal MasrafGheyreMostaghimKol { get; set; }
-        public decimal MasrafMostaghimKol { get; set; }
         public string NameKalaGroup { get; set; }
         public string PersianName { get; set; }
+        public string FFormula { get; set; }
         public string PredictionQuantity { get; set; }
-        public int PredictionUnitPrice { get; set; }
-        public int Radif { get; set; }
+        public string DesPredictionQuantity { get; set; }
         public string RealQuantity { get; set; }
-        public static string MCaption { get; set; }
-        public static string MCons { get; set; }
+        public string DesRealQuantity { get; set; }
+        public decimal PredictionUnitPrice { get; set; }
+        public decimal RealUnitPrice { get; set; }
+        public decimal MasrafMostaghimKol { get; set; }
+        public decimal MasrafGheyreMostaghimKol { get; set; }
+        public bool IsVisibleModeF6 { get; set; }
+
+        /// <summary>The property names of the row, as the grid's columns are named.</summary>
+        public static class MCons
+        {
+            public const string RADIF = "Radif", NAMEHASTE = "NameKalaGroup";
+        }
+
+        /// <summary>The captions of the row's columns.</summary>
+        public static class MCaption
+        {
+            public const string RADIF = "ردیف";
+        }
+
+        /// <summary>
+        /// The analysis rows of the cost area (every area for 0) and workstation (every one for 0) of the direct
+        /// type, dated within the range (yyyy/MM/dd), numbered from 1 in date and entry order.
+        /// </summary>
+        public Amin8BindingList<clsViewAnalyzeEstimatedKalaMasrafi> FetchAnalyzeFloat(long costDomainID, string azTarikh, string taTarikh, global::Utilities.EnDirectType directType, long workStationID)
+        {
+            int type = (int)directType;
+            var rows = LinqDataBaseDataContext.CurrentContext.AmoodEstimatedKalaMasrafetcs
+                .Where(a => (costDomainID == 0 || a.CostDomainID == costDomainID) && (workStationID == 0 || a.WorkStationID == workStationID) && a.DirectType == type)
+                .ToList()
+                .Where(a => string.CompareOrdinal(a.Tarikh ?? "", azTarikh ?? "") >= 0 && string.CompareOrdinal(a.Tarikh ?? "", taTarikh ?? "") <= 0)
+                .OrderBy(a => a.Tarikh).ThenBy(a => a.ID);
+            int radif = 0;
+            return new Amin8BindingList<clsViewAnalyzeEstimatedKalaMasrafi>(rows.Select(a => new clsViewAnalyzeEstimatedKalaMasrafi
+            {
+                Radif = ++radif, AmoodEstimatedKalaMasrafetcID = a.ID, KalaGroupID = a.KalaGroupID, NameKalaGroup = a.NameKalaGroup,
+                PersianName = a.PersianName, FFormula = a.FFormula, PredictionQuantity = a.PredictionQuantity,
+                DesPredictionQuantity = a.DesPredictionQuantity, RealQuantity = a.RealQuantity, DesRealQuantity = a.DesRealQuantity,
+                PredictionUnitPrice = a.PredictionUnitPrice, RealUnitPrice = a.RealUnitPrice, MasrafMostaghimKol = a.MasrafMostaghimKol,
+                MasrafGheyreMostaghimKol = a.MasrafGheyreMostaghimKol, IsVisibleModeF6 = a.IsVisibleModeF6,
+            }).ToList());
+        }
     }
 
     public partial class clsViewCostChangePiece
@@ -61,43 +109,86 @@ namespace DataBaseControlers.Class.F_Cost
         public string NameWorkstation { get; set; }
     }
 
+    /// <summary>
+    /// A cost time domain: a period of a workstation's cost area with its days and hours and the costs gathered in
+    /// it, direct, non-operating, vital, labour, overhead and night staffing, and its night staff count (view
+    /// dbo.clsViewCostDomain over dbo.CostDomain).
+    /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.clsViewCostDomain")]
     public partial class clsViewCostDomain
     {
-        public string CostDomain { get; set; }
-        public long CostDomainID { get; set; }
-        public int DomainDayCount { get; set; }
-        public string DomainName { get; set; }
-        public int DomainTimeCount { get; set; }
-        public string Factor { get; set; }
-        public decimal HazinehGayreAmaliati { get; set; }
-        public decimal HazinehHayati { get; set; }
-        public decimal Hazinehlstekhdam_shabane { get; set; }
-        public decimal HazinehMostaghim { get; set; }
-        public decimal HazinehNemodar { get; set; }
-        public decimal HazinehNeyroudastie { get; set; }
-        public bool IsFrevardin { get; set; }
-        public string Kh_forName { get; set; }
-        public string Name { get; set; }
-        public string STREndTime { get; set; }
-        public string STRStartTime { get; set; }
-        public decimal TedadNafarateNahaee_shabane_Domain { get; set; }
-        public long WorkStationID { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string CostDomain { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long? CostDomainID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int DomainDayCount { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string DomainName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int DomainTimeCount { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Factor { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehGayreAmaliati { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehHayati { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Hazinehlstekhdam_shabane { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehMostaghim { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehNemodar { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal HazinehNeyroudastie { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public bool IsFrevardin { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Kh_forName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Name { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string STREndTime { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string STRStartTime { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal TedadNafarateNahaee_shabane_Domain { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long WorkStationID { get; set; }
     }
 
+    /// <summary>
+    /// A material of a product's cost estimate at a workstation: its yearly consumption (Count_useBar) spread
+    /// over the working days (DailyConsume) and hours (TimeConsume), and the price of each at the buy price.
+    /// </summary>
     public partial class clsViewCostEstimateKalaMasrafi
     {
+        private decimal count_useBar;
+        public int CostEstimateKalaMasrafi_ID { get; set; }
         public long Code_cala { get; set; }
-        public int DailyConsume { get; set; }
         public string Name_cala { get; set; }
-        public decimal SumAllPriceEstimate { get; set; }
+        public decimal? CodeHesabControl { get; set; }
+        public string OnvanHesabControl { get; set; }
+        public int DirectType { get; set; }
+        public decimal BuyPrice { get; set; }
+        public int CountWorkDay { get; set; }
+        public decimal DailyWorkTime { get; set; }
+        public decimal YearlyCapacity { get; set; }
+        public int UsingUnitTime { get; set; }
+        public decimal YearConsume { get; set; }
+        public decimal DailyConsume { get; set; }
         public decimal TimeConsume { get; set; }
+        public decimal TotalYearConsumePrice { get; set; }
         public decimal TotalDailyConsumePrice { get; set; }
         public decimal TotalTimeConsumePrice { get; set; }
-        public decimal TotalYearConsumePrice { get; set; }
+        public decimal SumAllPriceEstimate { get; set; }
+        /// <summary>The material used for one unit of the product: the yearly consumption over the yearly capacity.</summary>
         public decimal use_cala2_forVahed_in_cala1 { get; set; }
-        public string UseCala2ForVahed { get; set; }
-        public decimal YearConsume { get; set; }
+        public decimal count_use_cala2_forVahed_in_cala1 { get { return use_cala2_forVahed_in_cala1; } }
         public string zayat_cala2 { get; set; }
+        public string UseCala2ForVahed { get; set; }
+        public string UseCountCala2ForVahed { get { return UseCala2ForVahed; } }
+
+        /// <summary>The yearly consumption; setting it computes the rest of the row.</summary>
+        public decimal Count_useBar
+        {
+            get { return count_useBar; }
+            set { count_useBar = value; Update_Visible_Always(); }
+        }
+
+        /// <summary>Computes the daily and hourly consumption and the prices from the yearly consumption and the buy price.</summary>
+        public void Update_Visible_Always()
+        {
+            YearConsume = count_useBar;
+            DailyConsume = CountWorkDay == 0 ? 0 : YearConsume / CountWorkDay;
+            TimeConsume = DailyWorkTime == 0 ? 0 : DailyConsume / DailyWorkTime;
+            use_cala2_forVahed_in_cala1 = YearlyCapacity == 0 ? 0 : YearConsume / YearlyCapacity;
+            TotalYearConsumePrice = YearConsume * BuyPrice;
+            TotalDailyConsumePrice = DailyConsume * BuyPrice;
+            TotalTimeConsumePrice = TimeConsume * BuyPrice;
+        }
     }
 
     public partial class clsViewCostKalaMasrafi
@@ -160,7 +251,7 @@ namespace DataBaseControlers.Class.F_Cost
     public partial class clsViewCostStonInDomain
     {
         public string CostDomain { get; set; }
-        public long CostDomainID { get; set; }
+        public long? CostDomainID { get; set; }
         public decimal HazinehGayreAmaliati { get; set; }
         public decimal HazinehHayati { get; set; }
         public decimal Hazinehlstekhdam_shabane { get; set; }
