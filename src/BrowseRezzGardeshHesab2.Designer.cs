@@ -18,11 +18,89 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.ds = new System.Windows.Forms.BindingSource(this.components);
+            this.newAmin8GroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.dataGridView1 = new NewAmin8DataGridView();
+            this.amin8TableLayoutPanel1 = new UserControls.UCTableLayoutPanel();
+            this.amin8Label1 = new UserControls.UCLabel();
+            this.LabBedeh = new UserControls.UCLabel();
+            this.amin8Label2 = new UserControls.UCLabel();
+            this.LabBestan = new UserControls.UCLabel();
+            this.amin8Label3 = new UserControls.UCLabel();
+            this.LabMandeh = new UserControls.UCLabel();
+            ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            this.newAmin8GroupPanel1.SuspendLayout();
+            this.amin8TableLayoutPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            // 
+            // newAmin8GroupPanel1
+            // 
+            this.newAmin8GroupPanel1.Controls.Add(this.dataGridView1);
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
+            // 
+            // amin8TableLayoutPanel1
+            // 
+            this.amin8TableLayoutPanel1.ColumnCount = 6;
+            for (int i = 0; i < 6; i++)
+                this.amin8TableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 16.66F));
+            this.amin8TableLayoutPanel1.Controls.Add(this.amin8Label1, 0, 0);
+            this.amin8TableLayoutPanel1.Controls.Add(this.LabBedeh, 1, 0);
+            this.amin8TableLayoutPanel1.Controls.Add(this.amin8Label2, 2, 0);
+            this.amin8TableLayoutPanel1.Controls.Add(this.LabBestan, 3, 0);
+            this.amin8TableLayoutPanel1.Controls.Add(this.amin8Label3, 4, 0);
+            this.amin8TableLayoutPanel1.Controls.Add(this.LabMandeh, 5, 0);
+            this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.amin8TableLayoutPanel1.Height = 30;
+            this.amin8TableLayoutPanel1.Name = "amin8TableLayoutPanel1";
+            this.amin8TableLayoutPanel1.RowCount = 1;
+            this.amin8Label1.Name = "amin8Label1";
+            this.amin8Label1.Text = "جمع بدهکار :";
+            this.LabBedeh.Name = "LabBedeh";
+            this.amin8Label2.Name = "amin8Label2";
+            this.amin8Label2.Text = "جمع بستانکار :";
+            this.LabBestan.Name = "LabBestan";
+            this.amin8Label3.Name = "amin8Label3";
+            this.amin8Label3.Text = "مانده :";
+            this.LabMandeh.Name = "LabMandeh";
+            // 
+            // BrowseRezzGardeshHesab2
+            // 
+            this.ClientSize = new System.Drawing.Size(900, 500);
+            this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.Name = "BrowseRezzGardeshHesab2";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Text = "ریز گردش حساب";
+            this.Load += new System.EventHandler(this.BrowseRezzGardeshHesab2_Load);
+            this.Shown += new System.EventHandler(this.BrowseRezzGardeshHesab2_Shown);
+            ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            this.newAmin8GroupPanel1.ResumeLayout(false);
+            this.amin8TableLayoutPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private IContainer components;

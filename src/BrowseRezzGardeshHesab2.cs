@@ -62,6 +62,10 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BrowseRezzGardeshHesab2_Load(object sender, EventArgs e)
         {
+            if (vhesab != null)
+                Text = Text + " " + vhesab.Code + " - " + vhesab.Name_Hesab;
+            SetGrid();
+            fetch(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,6 +76,18 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetGrid()
         {
+            dataGridView1.Columns.Clear();
+            CColP__RowNumber = new ClsColumnProperties("RowNumber", "ردیف", 50);
+            CColP__Date = new ClsColumnProperties("Date", "تاریخ", 90);
+            CColP__San_no = new ClsColumnProperties("San_no", "شماره سند", 80);
+            CColP__sharh = new ClsColumnProperties("sharh", "شرح", 300);
+            CColP__bedeh = new ClsColumnProperties("bedeh", "بدهکار", 110);
+            CColP__bestan = new ClsColumnProperties("bestan", "بستانکار", 110);
+            CColP__mandeh = new ClsColumnProperties("mandeh", "مانده", 110);
+            foreach (ClsColumnProperties column in new[] { CColP__RowNumber, CColP__Date, CColP__San_no, CColP__sharh, CColP__bedeh, CColP__bestan, CColP__mandeh })
+                dataGridView1.Columns.Add(column.Column);
+            foreach (string money in new[] { "bedeh", "bestan", "mandeh" })
+                dataGridView1.Columns[money].DefaultCellStyle.Format = "#,0";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,6 +98,11 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fetch(bool isLoad)
         {
+            ABListViewKartHesabBeRizFactor = new Amin8BindingList<clsViewKartHesabBeRizFactor>(
+                clsViewKartHesabBeRizFactor.Select(vhesab == null ? (decimal?)null : vhesab.code, date1, date2));
+            ds.DataSource = ABListViewKartHesabBeRizFactor;
+            dataGridView1.DataSource = ds;
+            dataGridView1_OnListChanged(EnGridSummaryCall.BindingListListChanged);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -93,6 +114,15 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dataGridView1_OnListChanged(EnGridSummaryCall CallAs)
         {
+            decimal bedeh = 0, bestan = 0;
+            foreach (clsViewKartHesabBeRizFactor row in ABListViewKartHesabBeRizFactor)
+            {
+                bedeh += row.bedeh;
+                bestan += row.bestan;
+            }
+            LabBedeh.Text = bedeh.ToString("#,0");
+            LabBestan.Text = bestan.ToString("#,0");
+            LabMandeh.Text = (bedeh - bestan).ToString("#,0");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,7 +18,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "فهرست حساب ها با سطوح شناور", () => new BrowseHesabLevel(EnSetrr.Browse, Program.User, null, null, null, null, true, "سطح 1", true, "سطح 2", true, "سطح 3", false));
             var hesab = new clsHesab();
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
-            AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, PersianDate.TodayString, PersianDate.TodayString, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
+            AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, new PersianDate(PersianDate.Today.Year, 1, 1).ToString(), PersianDate.TodayString, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
         }
     }
 }

@@ -576,8 +576,46 @@ namespace DataBaseControlers
         public DataBaseControlers.viewLock viewLock { get; set; }
     }
 
+    /// <summary>
+    /// A voucher row of one account in the account's detailed turnover: its place in the list, the voucher's date
+    /// and number, the row's number and description, its amounts and the account's balance after it.
+    /// </summary>
     public partial class clsViewKartHesabBeRizFactor
     {
+        public int RowNumber { get; set; }
+        public string Date { get; set; }
+        public decimal San_no { get; set; }
+        public int Radif { get; set; }
+        public decimal code { get; set; }
+        public string sharh { get; set; }
+        public decimal bedeh { get; set; }
+        public decimal bestan { get; set; }
+        public decimal mandeh { get; set; }
+
+        /// <summary>
+        /// The voucher rows of the account (of every account when none is given) dated from az to ta, in date,
+        /// voucher and row order, each with the balance (debit less credit) the rows up to it leave.
+        /// </summary>
+        public static List<clsViewKartHesabBeRizFactor> Select(decimal? code, string az, string ta)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = new List<clsViewKartHesabBeRizFactor>(db.ExecuteQuery<clsViewKartHesabBeRizFactor>(
+                    "SELECT h.[Date] AS [Date], h.[san_no] AS [San_no], r.[radif] AS [Radif], r.[code] AS [code], " +
+                    "COALESCE(r.[sharh], h.[Sharh]) AS [sharh], r.[bedeh] AS [bedeh], r.[bestan] AS [bestan] " +
+                    "FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] " +
+                    "WHERE h.[Date] >= {0} AND h.[Date] <= {1} " + (code.HasValue ? "AND r.[code] = {2} " : "") +
+                    "ORDER BY h.[Date], h.[san_no], r.[radif]", code.HasValue ? new object[] { az, ta, code.Value } : new object[] { az, ta }));
+                decimal mandeh = 0;
+                for (int i = 0; i < rows.Count; i++)
+                {
+                    mandeh += rows[i].bedeh - rows[i].bestan;
+                    rows[i].mandeh = mandeh;
+                    rows[i].RowNumber = i + 1;
+                }
+                return rows;
+            }
+        }
     }
 
     public partial class clsViewKhalaseKharidForoush

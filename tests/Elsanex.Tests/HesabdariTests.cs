@@ -215,5 +215,38 @@ namespace Elsanex.Tests
                 Assert.Equal(1M, added.Code_Hesab_kol);
             }
         }
+        [Fact]
+        public void AccountTurnoverListsTheYearsRowsInDateOrderWithTheRunningBalance()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                long later = AddVoucher(db, 1405, 2, 3, "فروش");
+                db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", year + "/01/20", later);
+                AddVoucherRow(db, later, 1, 101, "صندوق", 0, 300, 1);
+                long first = AddVoucher(db, 1405, 1, 3, "افتتاحیه");
+                db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", year + "/01/02", first);
+                AddVoucherRow(db, first, 1, 101, "صندوق", 1000, 0, 1);
+                AddVoucherRow(db, first, 2, 301, "سرمایه", 0, 1000, 3);
+                long lastYear = AddVoucher(db, 1404, 9, 3, "سال پیش");
+                db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", (int.Parse(year) - 1) + "/12/01", lastYear);
+                AddVoucherRow(db, lastYear, 1, 101, "صندوق", 50, 0, 1);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseRezzGardeshHesab2>(main, "ریز گردش حساب");
+                var rows = Field<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { 1M, 1M, 2M }, rows.Select(r => (decimal)r.Cells["San_no"].Value));
+                Assert.Equal(new[] { 1000M, 0M, -300M }, rows.Select(r => (decimal)r.Cells["mandeh"].Value));
+                Assert.Equal("1,000", Field<Control>(screen, "LabBedeh").Text);
+                Assert.Equal("1,300", Field<Control>(screen, "LabBestan").Text);
+                Assert.Equal("-300", Field<Control>(screen, "LabMandeh").Text);
+            }
+            // one account's rows only
+            var cash = DataBaseControlers.clsViewKartHesabBeRizFactor.Select(101, year + "/01/01", year + "/12/30");
+            Assert.Equal(new[] { 1000M, 700M }, cash.Select(r => r.mandeh));
+        }
 }
 }
