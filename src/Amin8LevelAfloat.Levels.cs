@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 using Utilities;
 
 namespace Elsanex
@@ -45,5 +46,11 @@ namespace Elsanex
         {
             get { return TitleExpLevelAfloat.Length == 0 ? "" : OnvanConcatLevel; }
         }
+
+        /// <summary>The bar of buttons the picker's keys run beside the screen's.</summary>
+        public Amin8BubbleBar ControlAfloat { get; set; }
+
+        /// <summary>The screen the picker stands on.</summary>
+        public new Control Container { get; set; }
     }
 }

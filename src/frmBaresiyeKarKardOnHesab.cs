@@ -97,7 +97,7 @@ namespace Elsanex
             InitializeComponent();
             // In the designer the form is built but nothing more. Returning here keeps the hotkey
             // setup and Bindings, which loads vhesab, from running at design time.
-            if ((pESetrr.DesignMode) || (Utilities.GlobalSubs.IsComponentInDesignMode(txtCodeHesab)))
+            if ((pESetrr == EnSetrr.DesignMode) || (Utilities.GlobalSubs.IsComponentInDesignMode(txtCodeHesab)))
             { return; }
 
             try
@@ -165,9 +165,9 @@ namespace Elsanex
                 // The combo index goes unchanged to fetchByparameter, so the order of the combo's
                 // items is part of that call's meaning.
                 myComboBox1.SelectedIndex = 0;
-                // Shows the first account of vhesab by default. If that table is empty, the index
-                // throws, the handler reports it, and SetDate below is skipped.
-                txtCodeHesab.Text = vhesab.tblhesab[0].CodeHesab.ToString();
+                // Shows the first account of vhesab by default; with no accounts the box stays empty.
+                if (vhesab.tblhesab.Count > 0)
+                    txtCodeHesab.Text = vhesab.tblhesab[0].CodeHesab.ToString();
                 txtCodeHesab.Focus();
                 if (EISOldChek == Utilities.EnISOldChek.IsOldChek)
                     fetchChekStatus();
@@ -408,11 +408,11 @@ namespace Elsanex
                 ds.Tables.Add(dtBaresiyeKarKard);
                 // The embedded report name and the data source name "DataSet1" must match the
                 // rdlc. Every parameter name added below must also be defined in that report.
-                ReportViewerForm f = new ReportViewerForm(eSetrr, currentUsers, "Reports.rpBaresiyeKarkard.rdlc", "DataSet1", ds.Tables[0], "گزارش  کارکرد بارسیه حساب", false);
+                ReportViewerForm f = new ReportViewerForm(ESetrr, CurrentUsers, "Reports.rpBaresiyeKarkard.rdlc", "DataSet1", ds.Tables[0], "گزارش  کارکرد بارسیه حساب", false);
 
                 f.AddParameter("TedadReportParam", "1");
                 f.AddParameter("GToGroupParam", "0");
-                f.AddParameter("UserNameParam", currentUsers.UserName);
+                f.AddParameter("UserNameParam", CurrentUsers.UserName);
                 f.AddParameter("NameHesabParam", labNameHesab.Text);
                 f.AddParameter("TaTarikhParam", txtTaTarikh.Text);
                 // In cash mode the first group title is a single space rather than empty.

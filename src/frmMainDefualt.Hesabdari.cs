@@ -16,6 +16,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "عوامل", () => { avamel.Avamel(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHesabdari, "معرفی نوع دارایی", () => new frmAddLevelAfloat(EnSetrr.Browse, Program.User, new levelafloat(), FormState.Add));
             AddScreen(mnuHesabdari, "فهرست حساب ها با سطوح شناور", () => new BrowseHesabLevel(EnSetrr.Browse, Program.User, null, null, null, null, true, "سطح 1", true, "سطح 2", true, "سطح 3", false));
+            AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
         }
     }
 }

@@ -110,9 +110,9 @@ namespace DataBaseControlers
         public bool IsError { get; set; }
     }
 
-    public partial class DataSet1
+    /// <summary>The data set a screen hands its report rows in.</summary>
+    public partial class DataSet1 : System.Data.DataSet
     {
-        public string Tables { get; set; }
     }
 
     public partial class DevexpressControler

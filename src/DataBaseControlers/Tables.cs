@@ -279,6 +279,27 @@ namespace DataBaseControlers
         public decimal bes { get; set; }
         public DateTime? date { get; set; }
         public int LayerLen { get; set; }
+
+        /// <summary>The accounts this object holds, as a screen's account box reads them.</summary>
+        public System.Collections.Generic.List<tblhesabRow> tblhesab { get; set; } = new System.Collections.Generic.List<tblhesabRow>();
+
+        /// <summary>An account's code and name.</summary>
+        public class tblhesabRow
+        {
+            public long CodeHesab { get; set; }
+            public string Value { get; set; }
+        }
+
+        /// <summary>Whether an account of this code is held; the one found is put first.</summary>
+        public bool FindByCodeHesab(long codeHesab)
+        {
+            var found = tblhesab.FirstOrDefault(h => h.CodeHesab == codeHesab);
+            if (found == null)
+                return false;
+            tblhesab.Remove(found);
+            tblhesab.Insert(0, found);
+            return true;
+        }
     }
 
     /// <summary>An opening balance line carried into a new year (table dbo.potential).</summary>

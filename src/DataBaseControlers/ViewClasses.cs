@@ -1041,6 +1041,28 @@ namespace DataBaseControlers
 
     public partial class viewBaresiyeKarKardOnHesab
     {
+        /// <summary>
+        /// The account's voucher rows up to the date (yyyy/MM/dd), oldest first, with the balance after each row
+        /// (mandeh: debits less credits so far). Mode 0 takes every voucher, 1 the final ones, 2 the temporary
+        /// ones.
+        /// </summary>
+        public DataTable fetchByparameter(long codeHesab, string taTarikh, int mode)
+        {
+            DataTable table = DBRoozHeader.Query(
+                "SELECT h.[Date] AS [tarikh], h.[san_no], r.[sharh], r.[bedeh] AS [bed], r.[bestan] AS [bes] FROM [dbo].[rooz] r" +
+                " INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]" +
+                " WHERE r.[code] = @p0 AND h.[Date] <= @p1" + (mode == 0 ? "" : " AND h.[SanadType] = @p2") +
+                " ORDER BY h.[Date], h.[san_no], r.[radif]",
+                codeHesab, taTarikh, mode == 1 ? (int)global::Utilities.EnSanadISGhanone.Ghatie : (int)global::Utilities.EnSanadISGhanone.Movaghat);
+            table.Columns.Add("mandeh", typeof(decimal));
+            decimal mandeh = 0;
+            foreach (DataRow row in table.Rows)
+            {
+                mandeh += Convert.ToDecimal(row["bed"]) - Convert.ToDecimal(row["bes"]);
+                row["mandeh"] = mandeh;
+            }
+            return table;
+        }
     }
 
     public partial class viewBargeSafi

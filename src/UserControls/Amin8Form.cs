@@ -841,6 +841,45 @@ namespace Elsanex
             if (param.Enabled && shortCuts.TryGetValue(name, out key))
                 AddHotkeyParams(name.ToString(), key, param.Action);
         }
+
+        /// <summary>Writes the box right to left, as Persian text is written.</summary>
+        protected void FarsiBox(Control box)
+        {
+            box.RightToLeft = RightToLeft.Yes;
+        }
+
+        private KeyActionsByName previewKeysToDice;
+
+        /// <summary>The screen's keys by their names (Keys.X.ToString()): setting one binds the key to the action.</summary>
+        public KeyActionsByName PreviewKeysToDice
+        {
+            get { return previewKeysToDice ?? (previewKeysToDice = new KeyActionsByName(this)); }
+        }
+
+        /// <summary>The titles of the program's shared keys, as GlobalSubs.SetHotkeyDic hands them.</summary>
+        public Dictionary<string, string> HotKeyDic;
+
+        /// <summary>Keys by name, each bound to its action on the screen.</summary>
+        public class KeyActionsByName
+        {
+            private readonly Amin8Form owner;
+            private readonly Dictionary<string, Action> actions = new Dictionary<string, Action>();
+
+            public KeyActionsByName(Amin8Form owner)
+            {
+                this.owner = owner;
+            }
+
+            public Action this[string key]
+            {
+                get { Action a; return actions.TryGetValue(key, out a) ? a : null; }
+                set
+                {
+                    actions[key] = value;
+                    owner.AddKey((Keys)Enum.Parse(typeof(Keys), key), value);
+                }
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -83,6 +83,19 @@ namespace Utilities
         /// <summary>A number (or its text) with thousands separators.</summary>
         public static string Comma(object value) =>
             value == null || value is DBNull ? "0" : ClsNumber.ToMoney(value is string s ? ClsNumber.ToDecimal(s) : Convert.ToDecimal(value, CultureInfo.InvariantCulture));
+
+        /// <summary>The titles of the program's shared keys (by key name), which every screen shows.</summary>
+        public static System.Collections.Generic.Dictionary<string, string> HotKeyDic { get; } = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "Escape", "خروج" },
+            { "Enter", "بعدی" },
+        };
+
+        /// <summary>Hands the screen the program's shared key titles.</summary>
+        public static void SetHotkeyDic(ref System.Collections.Generic.Dictionary<string, string> dic)
+        {
+            dic = HotKeyDic;
+        }
     }
 
     public static class CommaAdder

@@ -100,5 +100,47 @@ namespace Elsanex.Tests
                 Assert.Equal("تعداد : 2", Field<Control>(screen, "labCount").Text);
             }
         }
+
+        static void AddVoucherRow(LinqDataBaseDataContext db, decimal number, string date, int sanadType, decimal code, decimal bedeh, decimal bestan)
+        {
+            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [UserId], [SanadType]) VALUES ({0}, {1}, {2}, {3}, {4})",
+                Program.User.year_id, number, date, Program.User.ID, sanadType);
+            long codeRooz = db.ExecuteQuery<long>("SELECT MAX([CodeRooz]) FROM [dbo].[roozheader]").First();
+            db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh], [bestan]) VALUES ({0}, 1, {1}, {2}, {3})", codeRooz, code, bedeh, bestan);
+        }
+
+        [Fact]
+        public void AccountActivityShowsTheBalanceOfTheAccountUpToTheDate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (101, {0})", "صندوق ها");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (10101, {0}, 101)", "صندوق");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (10102, {0}, 101)", "بانک");
+                AddVoucherRow(db, 1, "1405/01/10", (int)Utilities.EnSanadISGhanone.Ghatie, 10101, 1000, 0);
+                AddVoucherRow(db, 2, "1405/02/10", (int)Utilities.EnSanadISGhanone.Movaghat, 10101, 0, 300);
+                AddVoucherRow(db, 3, "1405/03/10", (int)Utilities.EnSanadISGhanone.Ghatie, 10101, 50, 0);
+                AddVoucherRow(db, 4, "1405/02/11", (int)Utilities.EnSanadISGhanone.Ghatie, 10102, 70, 0);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<frmBaresiyeKarKardOnHesab>(main, "بررسی کارکرد حساب");
+                // the first final account is offered
+                var code = Field<TextBox>(screen, "txtCodeHesab");
+                Assert.Equal("10101", code.Text);
+                Field<TextBox>(screen, "txtTaTarikh").Text = "1405/02/30";
+                Field<Button>(screen, "btnShow").PerformClick();
+                Assert.Equal("700", Field<Control>(screen, "labMandeh").Text);
+                Assert.Equal(new[] { 1000m, 700m }, Field<System.Data.DataTable>(screen, "dtBaresiyeKarKard").Rows.Cast<System.Data.DataRow>().Select(r => (decimal)r["mandeh"]));
+                // final vouchers only
+                Field<ComboBox>(screen, "myComboBox1").SelectedIndex = 1;
+                Field<TextBox>(screen, "txtTaTarikh").Text = "1405/12/29";
+                Field<Button>(screen, "btnShow").PerformClick();
+                Assert.Equal("1,050", Field<Control>(screen, "labMandeh").Text);
+            }
+        }
     }
 }
