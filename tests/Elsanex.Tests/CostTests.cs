@@ -89,5 +89,78 @@ namespace Elsanex.Tests
                 Assert.Contains(MessageList.messages.Keys, k => k.StartsWith("Browse_CostCloseRealControlOffset.E001"));
             }
         }
+
+        [Fact]
+        public void ProfitAndLossDialogStartsAtTodayAndNamesTheAccountsAndStoresEntered()
+        {
+            int store;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab] WHERE [code] IN (8101)");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (8101, {0})", "دستمزد تولید");
+                db.ExecuteCommand("INSERT INTO [dbo].[anbar] ([code_cala], [name]) VALUES (0, {0})", "انبار مواد");
+                store = db.Anbars.Max(a => a.idAnbar);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2>(main, "گزارش سود و زیان بهای تمام شده");
+                Assert.Equal(Utilities.PersianDate.TodayString, Field<Amin8TextBox>(screen, "txtAzTarikh").Text);
+                Field<Amin8TextBox>(screen, "txtCodeHesabDastmozTolid").Text = "8101";
+                Field<Amin8TextBox>(screen, "txtCodeAnbarMavad").Text = store.ToString();
+                Field<Amin8TextBox>(screen, "txtCodeHesabSarbarTolid").Text = "9999";
+                foreach (var handler in new[] { "txtCodeHesabDastmozTolid_Leave", "txtCodeAnbarMavad_Leave", "txtCodeHesabSarbarTolid_Leave", "btnOK_Click" })
+                    screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("دستمزد تولید", screen.NameHesabDastmozTolid);
+                Assert.Equal("انبار مواد", screen.NameAnbarMavad);
+                Assert.Equal("", screen.NameHesabSarbarTolid);
+                Assert.Equal(Utilities.PersianDate.TodayString, screen.TaTarikh);
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void AnalysisByFloatingLevelsNumbersThisYearsColumnsAndScalesTheEstimatedPrice()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[AmoodEstimatedKalaMasrafetc]");
+                db.ExecuteCommand("INSERT INTO [dbo].[AmoodEstimatedKalaMasrafetc] ([CostDomainID], [Tarikh], [KalaGroupID], [NameKalaGroup], [PersianName], [FFormula], [PredictionUnitPrice], [MasrafMostaghimKol], [MasrafGheyreMostaghimKol]) VALUES " +
+                    "(1, {0}, 7, {1}, {2}, NULL, 0.35, 1000, 250), (2, {3}, 8, {4}, {2}, {5}, 0.5, 0, 0), (1, {6}, 9, {7}, {2}, NULL, 1, 0, 0)",
+                    year + "/01/02", "رنگ", "مواد مصرفی", year + "/01/01", "چسب", "10×2", (int.Parse(year) - 1) + "/12/29", "پارسال");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_SortedTolidByLevelFloat>(main, "تحلیل برآوردی و واقعی بر اساس سطوح شناور");
+                var rows = Field<NewAmin8DataGridView>(screen, "newAmin8DataGridView1").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (DataBaseControlers.Class.F_Cost.clsViewAnalyzeEstimatedKalaMasrafi)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "چسب", "رنگ" }, rows.Select(r => r.NameKalaGroup));
+                Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.Radif));
+                Assert.Equal(35m, rows[1].PredictionUnitPrice);
+                Assert.Equal("250×100÷1000", rows[1].FFormula);
+                Assert.Equal("10×2", rows[0].FFormula);
+                Assert.Contains("مواد مصرفی", screen.lblSearch.Text);
+            }
+        }
+
+        [Fact]
+        public void StoneCostSumsTheCostsOfEveryCostDomain()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostDomain]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([Name], [HazinehMostaghim], [HazinehHayati], [TedadNafarateNahaee_shabane_Domain]) VALUES ({0}, 1000000, 300, 4), ({1}, 500000, 200, 8)",
+                    "برش", "ساب");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_CostStonInDomain>(main, "بهای تمام شده سنگ در دامنه هزینه");
+                Assert.Equal("برش", Field<Control>(screen, "lbl_Col2_1").Text);
+                Assert.Equal(string.Format("{0:n0}", 1500000m), Field<Control>(screen, "lbl_Col3_12").Text);
+                Assert.Equal("500", Field<Control>(screen, "lbl_Col3_18").Text);
+                Assert.Equal("-", Field<Control>(screen, "lbl_Col3_21").Text);
+                Assert.False(Field<Control>(screen, "lbl_Col1_14").Enabled);
+            }
+        }
     }
 }

@@ -167,5 +167,88 @@ namespace Elsanex.Tests
             var negative = new clsMojodi { CodeKala = 601, TaTarikh = "1405/02/15", Condition = 1 };
             Assert.Equal(shop, negative.GetMojodi().Single().Anbar_Code);
         }
+
+        [Fact]
+        public void StorePickerOpensFromTheWarehouseMenuAndHandsBackTheStoreChosen()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<store>().InsertAllOnSubmit(new[]
+                {
+                    new store { Code = 31, Name = "انبار مرکزی", Type = 0 },
+                    new store { Code = 32, Name = "نمایشگاه شهر", Type = 1 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "انتخاب انبار").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_SelectAnbar>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => new[] { 31, 32 }.Contains((int)r.Cells["کد انبار"].Value)).ToList();
+                Assert.Equal(new[] { "انبار مرکزی", "نمایشگاه شهر" }, rows.Select(r => (string)r.Cells["نام انبار"].Value));
+
+                grid.CurrentCell = rows[1].Cells["نام انبار"];
+                Assert.True(screen.RunHotkey(Keys.Enter));
+                Assert.Equal(32, screen.codeAnbar);
+                Assert.Equal("نمایشگاه شهر", screen.nameAnbar);
+                Assert.False(screen.Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+
+            // Opened for showrooms, the picker lists only them.
+            using (var picker = new Browse_SelectAnbar(Program.User, EnSetrr.Browse, EnStoreType.نمایشگاه))
+            {
+                picker.Show();
+                Application.DoEvents();
+                var grid = All(picker).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { 32 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["کد نمایشگاه"].Value));
+            }
+        }
+
+        [Fact]
+        public void GroupsOpenFromTheWarehouseMenuInCodeOrderAndANewGroupJoinsThem()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clsGroup.InsertAllOnSubmit(new[]
+                {
+                    new clsGroup { codeGroup = 702, NameGroup = "لوازم اداری" },
+                    new clsGroup { codeGroup = 701, NameGroup = "مواد اولیه" }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گروه ها").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_Group>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                System.Func<List<clsViewGroup>> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewGroup)r.DataBoundItem).Where(g => g.codeGroup > 700).ToList();
+                Assert.Equal(new[] { "مواد اولیه", "لوازم اداری" }, rows().Select(g => g.NameGroup));
+
+                // F3 opens the entry of a new group, offered the next code; saved, it joins the list and the table.
+                Assert.True(screen.RunHotkey(Keys.F3));
+                var add = All(screen).OfType<Add_Group>().Single();
+                All(add).OfType<Amin8TextBox>().Single(b => b.Name == "txtName").Text = "ابزار";
+                Assert.Equal("703", All(add).OfType<Amin8TextBox>().Single(b => b.Name == "txtCode").Text);
+                Assert.True(add.Save());
+                Assert.Equal(new[] { "مواد اولیه", "لوازم اداری", "ابزار" }, rows().Select(g => g.NameGroup));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("ابزار", db.clsGroup.Single(g => g.codeGroup == 703).NameGroup);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
