@@ -88,6 +88,24 @@ namespace DataBaseControlers
     public partial class ViewBedBesLevelAfloat
     {
         public int mandeh { get; set; }
+        public decimal Code { get; set; }
+        public string onvan { get; set; }
+        public string Tash { get; set; }
+        public int R_number { get; set; }
+        public long? IDLevelAfloat_L1 { get; set; }
+        public string NameLevelAfloat_L1 { get; set; }
+        public string nameTypeLevelAfloat_L1 { get; set; }
+        public string Mobile1_Level1 { get; set; }
+        public string Mobile2_Level1 { get; set; }
+        public string tel_no_Level1 { get; set; }
+        public string fax_Level1 { get; set; }
+        public string mem_Level1 { get; set; }
+        public long? IDLevelAfloat_L2 { get; set; }
+        public string NameLevelAfloat_L2 { get; set; }
+        public string nameTypeLevelAfloat_L2 { get; set; }
+        public long? IDLevelAfloat_L3 { get; set; }
+        public string NameLevelAfloat_L3 { get; set; }
+        public string nameTypeLevelAfloat_L3 { get; set; }
     }
 
     public partial class ViewCRMCartable

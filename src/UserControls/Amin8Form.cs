@@ -836,6 +836,16 @@ namespace Elsanex
                     shortCuts[key.Key] = key.Value;
         }
 
+        /// <summary>As ShortCuts, then the general actions named in defaults take the program's keys unless given
+        /// one: exit Escape, main Home.</summary>
+        protected void ShortCuts(List<KeyValuePair<enmKeyNames, Keys>> keys, enmKeyNames[] defaults)
+        {
+            ShortCuts(keys);
+            foreach (var name in defaults)
+                if (!shortCuts.ContainsKey(name) && (name == enmKeyNames.exit || name == enmKeyNames.main))
+                    shortCuts[name] = name == enmKeyNames.exit ? Keys.Escape : Keys.Home;
+        }
+
         /// <summary>Binds the general action's key (as ShortCuts gave it) to the method; an action with no key stays unbound.</summary>
         protected void AddGeneralEventActionToHotkeys(enmKeyNames name, ClHotkeyParam param)
         {
@@ -860,6 +870,9 @@ namespace Elsanex
 
         /// <summary>The titles of the program's shared keys, as GlobalSubs.SetHotkeyDic hands them.</summary>
         public Dictionary<string, string> HotKeyDic;
+
+        /// <summary>The keys the screen answers, by the modifier they are pressed with.</summary>
+        protected List<KeyValuePair<ActiveKey, List<Keys>>> ActiveKeyDefines { get; } = new List<KeyValuePair<ActiveKey, List<Keys>>>();
 
         /// <summary>Keys by name, each bound to its action on the screen.</summary>
         public class KeyActionsByName
