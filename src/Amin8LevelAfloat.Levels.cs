@@ -52,5 +52,35 @@ namespace Elsanex
 
         /// <summary>The screen the picker stands on.</summary>
         public new Control Container { get; set; }
+
+        /// <summary>The captions of the three levels.</summary>
+        public string Title1 { get { return labLevel1.Text; } set { labLevel1.Text = value; } }
+        public string Title2 { get { return labLevel2.Text; } set { labLevel2.Text = value; } }
+        public string Title3 { get { return labLevel3.Text; } set { labLevel3.Text = value; } }
+
+        /// <summary>The codes written in the three level boxes.</summary>
+        public string CodeLevel1 { get { return LevelCode1; } set { txtLevel1.Text = value; } }
+        public string CodeLevel2 { get { return LevelCode2; } set { txtLevel2.Text = value; } }
+        public string CodeLevel3 { get { return LevelCode3; } set { txtLevel3.Text = value; } }
+
+        /// <summary>The group of controls the screen's keys move through, the picker's among them.</summary>
+        public CustomControlGroup CustCtrlGroup { get; set; }
+
+        private int levelCount = 3;
+
+        /// <summary>How many of the three levels the picker shows.</summary>
+        public int LevelCount
+        {
+            get { return levelCount; }
+            set
+            {
+                levelCount = value;
+                labLevel3.Visible = txtLevel3.Visible = labNameLevel3.Visible = value >= 3;
+                labLevel2.Visible = txtLevel2.Visible = labNameLevel2.Visible = value >= 2;
+            }
+        }
+
+        /// <summary>Whether the chart of accounts has a third level.</summary>
+        public bool ExistLevel3 { get; set; }
     }
 }

@@ -159,3 +159,11 @@ namespace Elsanex
         }
     }
 }
+
+namespace Elsanex
+{
+    /// <summary>The controls a screen's keys move through, in order.</summary>
+    public class CustomControlGroup : System.Collections.Generic.List<Control>
+    {
+    }
+}

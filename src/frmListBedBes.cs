@@ -27,6 +27,7 @@ namespace Elsanex
             SetSubSystem(clsCommonEnum.enuSubSystem.Acc);
             ESetrrLevel = pESetrr;
             CurrentUsers = pCurrentUsers;
+            objSelects = new clsDataBase.Selects();
         }
 
         #region Properties

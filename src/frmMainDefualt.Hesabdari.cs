@@ -17,6 +17,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "معرفی نوع دارایی", () => new frmAddLevelAfloat(EnSetrr.Browse, Program.User, new levelafloat(), FormState.Add));
             AddScreen(mnuHesabdari, "فهرست حساب ها با سطوح شناور", () => new BrowseHesabLevel(EnSetrr.Browse, Program.User, null, null, null, null, true, "سطح 1", true, "سطح 2", true, "سطح 3", false));
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
+            AddScreen(mnuHesabdari, "برگه بدهکاران", () => { new frmListBedBes(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
         }
     }
 }

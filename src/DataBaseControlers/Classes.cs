@@ -313,6 +313,11 @@ namespace DataBaseControlers
 
     public partial class clsConvertor
     {
+        /// <summary>The date as a Persian date (yyyy/MM/dd).</summary>
+        public static string ChangeMiladiToShamsi(DateTime date)
+        {
+            return global::Utilities.PersianDate.ToShamsi(date);
+        }
     }
 
     public partial class clsCostMahsolats
@@ -623,6 +628,11 @@ namespace DataBaseControlers
 
     public partial class clsStringFormating
     {
+        /// <summary>The text with a space before it, so a number stands apart from the caption it follows.</summary>
+        public static string AddSpaceLeft(string text)
+        {
+            return " " + text;
+        }
     }
 
     public partial class clsTagFilter

@@ -871,6 +871,43 @@ namespace Elsanex
         /// <summary>The titles of the program's shared keys, as GlobalSubs.SetHotkeyDic hands them.</summary>
         public Dictionary<string, string> HotKeyDic;
 
+        /// <summary>The controls the screen's keys move through.</summary>
+        protected CustomControlGroup CtrlGroup { get; set; }
+
+        /// <summary>The part of the program (accounting, treasury ...) the screen belongs to.</summary>
+        public clsCommonEnum.enuSubSystem SubSystem { get; private set; }
+
+        protected void SetSubSystem(clsCommonEnum.enuSubSystem subSystem)
+        {
+            SubSystem = subSystem;
+        }
+
+        /// <summary>Whether the screen takes Alt with a key as a shortcut.</summary>
+        public bool AltKeyAcceptorAndProcess { get; set; } = true;
+
+        /// <summary>Runs the action bound to the pressed key; the key is then handled.</summary>
+        protected void KeyAct(object sender, KeyEventArgs e)
+        {
+            if (!AltKeyAcceptorAndProcess && e.Alt)
+                return;
+            if (RunHotkey(e.KeyData))
+                e.Handled = true;
+        }
+
+        private bool tahomaFont;
+
+        /// <summary>Whether the screen is written in Tahoma.</summary>
+        public bool TahomaFont
+        {
+            get { return tahomaFont; }
+            set
+            {
+                tahomaFont = value;
+                if (value)
+                    Font = new System.Drawing.Font("Tahoma", Font.Size);
+            }
+        }
+
         /// <summary>The keys the screen answers, by the modifier they are pressed with.</summary>
         protected List<KeyValuePair<ActiveKey, List<Keys>>> ActiveKeyDefines { get; } = new List<KeyValuePair<ActiveKey, List<Keys>>>();
 

@@ -177,5 +177,46 @@ namespace clsDataBase
         {
             return GetTitleGorouhKala(codeGorouhKala);
         }
+
+        /// <summary>The depth of the chart of accounts (dbo.hesab): 1 when no account has a parent.</summary>
+        private int HesabLevels()
+        {
+            var parents = db.GetTable<DataBaseControlers.viewhesab>().ToDictionary(h => h.code, h => h.Code_Hesab_kol);
+            int depth = 0;
+            foreach (var code in parents.Keys)
+            {
+                int d = 1;
+                decimal? parent = parents[code];
+                while (parent != null && parents.ContainsKey(parent.Value) && d <= parents.Count)
+                {
+                    d++;
+                    parent = parents[parent.Value];
+                }
+                depth = System.Math.Max(depth, d);
+            }
+            return System.Math.Max(depth, 1);
+        }
+
+        /// <summary>What the chart of accounts holds: whether it has a third level.</summary>
+        public TableInfoOfHesab TableInfo
+        {
+            get { return new TableInfoOfHesab { IsExistLevel3 = HesabLevels() >= 3 }; }
+        }
+
+        /// <summary>How the chart of accounts groups: the number of its levels.</summary>
+        public GroupInfoOfHesab GroupInfo
+        {
+            get { return new GroupInfoOfHesab { LevelToGroup = HesabLevels() }; }
+        }
+
+        public class TableInfoOfHesab
+        {
+            public bool IsExistLevel3 { get; set; }
+        }
+
+        public class GroupInfoOfHesab
+        {
+            public int LevelToGroup { get; set; }
+        }
     }
 }

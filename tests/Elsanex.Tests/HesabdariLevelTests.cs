@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -141,6 +142,56 @@ namespace Elsanex.Tests
                 Field<Button>(screen, "btnShow").PerformClick();
                 Assert.Equal("1,050", Field<Control>(screen, "labMandeh").Text);
             }
+        }
+
+        [Fact]
+        public void DebtorsDialogTakesAnExistingAccountAndRefusesAnUnknownOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (101, {0}, 1)", "بدهکاران");
+            }
+            frmListBedBes dialog = null;
+            string refused = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                if (message != null)
+                {
+                    refused = message.Text;
+                    message.Close();
+                    return;
+                }
+                dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                var code = Field<TextBox>(dialog, "txtCodeHesab");
+                var sabt = Field<Button>(dialog, "btnSabt");
+                // the click is posted, so that this tick ends before the click's message box opens
+                code.Text = refused == null ? "999" : "101";
+                if (refused != null)
+                    timer.Stop();
+                dialog.BeginInvoke((Action)(() => sabt.PerformClick()));
+                if (refused == null)
+                    timer.Interval = 300;
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "برگه بدهکاران").PerformClick();
+                timer.Dispose();
+            }
+            Assert.NotNull(refused);
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal("بدهکاران", dialog.NameHesab);
+            Assert.Equal("101", dialog.txtCodeHesabText);
+            // "without closing vouchers" starts checked: the period moves back 36500 days
+            Assert.True(dialog.ShowWithoutEndDoc);
+            Assert.Equal(Utilities.PersianDate.ToShamsi(clsControler.MyFunctions.GetAzTarikh(Program.User).AddDays(-36500)), dialog.DateModat);
         }
     }
 }
