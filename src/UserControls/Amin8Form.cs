@@ -788,6 +788,52 @@ namespace Elsanex
             }
         }
 
+        private ClsCurrentSetrr currentSetrr;
+
+        /// <summary>The screen's settings in its current use (made from ESetrr on first use).</summary>
+        public ClsCurrentSetrr CurrentSetrr
+        {
+            get { return currentSetrr ?? (currentSetrr = new ClsCurrentSetrr(ESetrr)); }
+            set { currentSetrr = value; }
+        }
+
+        private TextBox textFind;
+
+        /// <summary>The box at the top of the screen where the user types the text that the search (F6) looks for.</summary>
+        public TextBox TextFind
+        {
+            get
+            {
+                if (textFind == null)
+                {
+                    textFind = new TextBox { Name = "TextFind", Dock = DockStyle.Top, RightToLeft = RightToLeft.Yes };
+                    Controls.Add(textFind);
+                }
+                return textFind;
+            }
+        }
+
+        /// <summary>
+        /// The rows whose property of that name, as text, matches the text by the operand (equal, not equal, starts or
+        /// ends with, does not contain; else contains); an empty text or an unknown property lets every row pass.
+        /// </summary>
+        protected static System.Linq.Expressions.Expression<Func<T, bool>> ResolveExpression<T>(string propertyName, string filterString, FilterOperand filterOperand)
+        {
+            var property = typeof(T).GetProperty(propertyName ?? "");
+            if (string.IsNullOrEmpty(filterString) || property == null)
+                return row => true;
+            string text = filterString.ToLower();
+            Func<T, string> value = row => (Convert.ToString(property.GetValue(row, null)) ?? "").ToLower();
+            switch (filterOperand)
+            {
+                case FilterOperand.Equal: return row => value(row) == text;
+                case FilterOperand.NotEqual: return row => value(row) != text;
+                case FilterOperand.StartsWith: return row => value(row).StartsWith(text);
+                case FilterOperand.EndsWith: return row => value(row).EndsWith(text);
+                case FilterOperand.NotContains: return row => !value(row).Contains(text);
+                default: return row => value(row).Contains(text);
+            }
+        }
         /// <summary>Takes the screen's mode and user before its controls are made.</summary>
         protected void ConstructorStartDefine(EnSetrr pESetrr, user pCurrentUsers)
         {
@@ -1047,6 +1093,53 @@ namespace Elsanex
 
         /// <summary>The current user, under the name the browse screens use.</summary>
         public user CUser { get { return CurrentUser; } }
+
+        private readonly List<Keys> setterKeys = new List<Keys>();
+
+        /// <summary>Binds the keys written as "Control, Shift, F" to a button of the screen's bars: the keys click it.</summary>
+        public void AddHotKey(string keys, DevComponents.DotNetBar.BaseItem button)
+        {
+            AddSetterKey(keys, button.Text, () => button.PerformClick());
+        }
+
+        /// <summary>Binds the keys written as "Control, End" to what the named key ("End") does on the screen.</summary>
+        public void AddHotKey(string keys, string keyName)
+        {
+            Keys key = (Keys)Enum.Parse(typeof(Keys), keyName);
+            AddSetterKey(keys, keyName, () => { if (!RunHotkey(key)) PerformKey(this, key); });
+        }
+
+        private void AddSetterKey(string keys, string title, Action action)
+        {
+            Keys key = (Keys)Enum.Parse(typeof(Keys), keys);
+            AddHotkeyParams(title, key, action);
+            setterKeys.Add(key);
+        }
+
+        /// <summary>Takes back the keys that AddHotKey bound.</summary>
+        public void DeleteKey()
+        {
+            foreach (Keys key in setterKeys)
+            {
+                hotkeys.Remove(key);
+                hotkeyTitles.Remove(key);
+            }
+            setterKeys.Clear();
+        }
+
+        /// <summary>Runs what AddHotKey bound to the key pressed with the modifiers now held; false when nothing is bound to it.</summary>
+        public bool IsKeyJustSetter(Keys keyCode)
+        {
+            Keys key = keyCode | ModifierKeys;
+            return setterKeys.Contains(key) && RunHotkey(key);
+        }
+
+        /// <summary>Writes the screen's first grid to an Excel file named after the screen.</summary>
+        public bool ExportToExcel()
+        {
+            var grid = AllControls(this).OfType<NewFennotro8DataGridView>().FirstOrDefault();
+            return grid != null && grid.ExportToExcel(Text);
+        }
 
         /// <summary>Asks the user the screen's questions.</summary>
         protected static readonly MessageAsker Msg = new MessageAsker();
