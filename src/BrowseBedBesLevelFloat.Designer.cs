@@ -38,7 +38,7 @@ namespace Elsanex
             foreach (var name in new[] { "Code", "onvan", "Tash", "mandeh", "R_number",
                 "IDLevelAfloat_L1", "NameLevelAfloat_L1", "nameTypeLevelAfloat_L1", "Mobile1_Level1", "Mobile2_Level1", "tel_no_Level1", "fax_Level1", "mem_Level1",
                 "IDLevelAfloat_L2", "NameLevelAfloat_L2", "nameTypeLevelAfloat_L2", "IDLevelAfloat_L3", "NameLevelAfloat_L3", "nameTypeLevelAfloat_L3" })
-                this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name });
+                this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, Visible = false });
             this.dataGridView1.CurrentCellChanged += new System.EventHandler(this.dataGridView1_CurrentCellChanged);
 
             this.labSum.Name = "labSum";

@@ -41,7 +41,7 @@ namespace Elsanex
             this.dataGridView1.RowHeadersVisible = false;
             foreach (var name in new[] { "code_hesab", "Onvan", "HesabMobile1", "HesabMobile2", "HesabPhon", "HesabMem",
                 "nameTypeLevelAfloatL1", "nameLevelAfloatL1", "nameTypeLevelAfloatL2", "nameLevelAfloatL2", "nameTypeLevelAfloatL3", "nameLevelAfloatL3" })
-                this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name });
+                this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, Visible = false });
             this.dataGridView1.CurrentCellChanged += new System.EventHandler(this.dataGridView1_CurrentCellChanged);
 
             this.SearchRahkarKarbar.Name = "SearchRahkarKarbar";
