@@ -46,19 +46,6 @@ namespace DataBaseControlers
         public TFTelResult() { }
     }
 
-    public partial class TFViewAmaliatChekResult
-    {
-        public string Name_Bank { get; set; }
-        public int Number { get; set; }
-        public string OnvanDaftarName { get; set; }
-        public string Sh_Hesab { get; set; }
-        public static string BSource_ChangeCurrentItem { get; set; }
-    }
-
-    public partial class TFileMaliatHoghoughRiz
-    {
-    }
-
     public partial class VewKhalesKarkerdBazryab
     {
         public global::Utilities.ApplyAvamelType pApplyAvamelType { get; set; }
@@ -724,12 +711,6 @@ namespace DataBaseControlers
 
     public partial class clsViewOrdersError
     {
-    }
-
-    public partial class clsViewPOSSetting
-    {
-        public string POS_CodeName { get; set; }
-        public string ProName { get; set; }
     }
 
     public partial class clsViewPriceKala2

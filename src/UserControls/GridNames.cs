@@ -570,6 +570,17 @@ namespace Elsanex
         {
             get { return DataSource as BindingSource; }
         }
+
+        /// <summary>The columns a search of the grid looks in; all its shown columns when none are chosen.</summary>
+        public List<DataGridViewColumn> SearchColumns { get; } = new List<DataGridViewColumn>();
+
+        /// <summary>The selected columns (those of the selected cells when no whole column is selected) become the ones the search looks in.</summary>
+        public void IncludeInSearch()
+        {
+            SearchColumns.Clear();
+            var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
+            SearchColumns.AddRange(columns.Distinct());
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
@@ -923,6 +934,61 @@ namespace Elsanex
         {
             string name = UserControls.GridExport.FileName(grid, (title ?? grid.Name) + "_" + userName, format == FileFormat.Word ? ".docx" : ".xlsx");
             return format == FileFormat.Word ? UserControls.GridExport.ToWord(grid, name) : UserControls.GridExport.ToExcel(grid, name);
+        }
+
+        private GridActionKeys actionKeys;
+
+        /// <summary>The grid's action keys: F2 asks to edit, Space, Enter and Escape ask for their actions.</summary>
+        public GridActionKeys ActionKeys
+        {
+            get { return actionKeys ?? (actionKeys = new GridActionKeys(this)); }
+        }
+
+        /// <summary>Whether the user may edit the cells.</summary>
+        public void Editable(bool editable)
+        {
+            ReadOnly = !editable;
+        }
+
+        /// <summary>The index of the current row; -1 when there is none.</summary>
+        public int SafeCurrentRow()
+        {
+            return CurrentRow == null ? -1 : CurrentRow.Index;
+        }
+    }
+
+    /// <summary>The actions a grid's keys ask its screen for, raised once InitiateKeyDown hooks the grid's keys.</summary>
+    public class GridActionKeys
+    {
+        private readonly DataGridView grid;
+        private bool hooked;
+
+        public GridActionKeys(DataGridView grid)
+        {
+            this.grid = grid;
+        }
+
+        public event System.ComponentModel.CancelEventHandler EditOnGrid;
+        public event KeyEventHandler SpaceOnGrid;
+        public event KeyEventHandler EnterPress;
+        public event Action CloseForm;
+
+        /// <summary>Hooks the grid's keys (once): F2 raises EditOnGrid, Space SpaceOnGrid, Enter EnterPress, Escape CloseForm.</summary>
+        public void InitiateKeyDown()
+        {
+            if (hooked)
+                return;
+            hooked = true;
+            grid.KeyDown += (s, e) =>
+            {
+                switch (e.KeyCode)
+                {
+                    case Keys.F2: EditOnGrid?.Invoke(grid, new System.ComponentModel.CancelEventArgs()); break;
+                    case Keys.Space: SpaceOnGrid?.Invoke(grid, e); break;
+                    case Keys.Enter: EnterPress?.Invoke(grid, e); break;
+                    case Keys.Escape: CloseForm?.Invoke(); break;
+                }
+            };
         }
     }
 
