@@ -19,6 +19,8 @@ namespace Elsanex
             var hesab = new clsHesab();
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, new PersianDate(PersianDate.Today.Year, 1, 1).ToString(), PersianDate.TodayString, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
+            AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
+            AddScreen(mnuHesabdari, "برگه بدهکاران", () => { new frmListBedBes(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
         }
     }
 }

@@ -110,9 +110,9 @@ namespace DataBaseControlers
         public bool IsError { get; set; }
     }
 
-    public partial class DataSet1
+    /// <summary>The data set a screen hands its report rows in.</summary>
+    public partial class DataSet1 : System.Data.DataSet
     {
-        public string Tables { get; set; }
     }
 
     public partial class DevexpressControler
@@ -354,6 +354,11 @@ namespace DataBaseControlers
 
     public partial class clsConvertor
     {
+        /// <summary>The date as a Persian date (yyyy/MM/dd).</summary>
+        public static string ChangeMiladiToShamsi(DateTime date)
+        {
+            return global::Utilities.PersianDate.ToShamsi(date);
+        }
     }
 
     public partial class clsCostMahsolats
@@ -675,6 +680,11 @@ namespace DataBaseControlers
 
     public partial class clsStringFormating
     {
+        /// <summary>The text with a space before it, so a number stands apart from the caption it follows.</summary>
+        public static string AddSpaceLeft(string text)
+        {
+            return " " + text;
+        }
     }
 
     public partial class clsTagFilter

@@ -955,41 +955,6 @@ namespace Elsanex
         {
             return CurrentRow == null ? -1 : CurrentRow.Index;
         }
-    }
-
-    /// <summary>The actions a grid's keys ask its screen for, raised once InitiateKeyDown hooks the grid's keys.</summary>
-    public class GridActionKeys
-    {
-        private readonly DataGridView grid;
-        private bool hooked;
-
-        public GridActionKeys(DataGridView grid)
-        {
-            this.grid = grid;
-        }
-
-        public event System.ComponentModel.CancelEventHandler EditOnGrid;
-        public event KeyEventHandler SpaceOnGrid;
-        public event KeyEventHandler EnterPress;
-        public event Action CloseForm;
-
-        /// <summary>Hooks the grid's keys (once): F2 raises EditOnGrid, Space SpaceOnGrid, Enter EnterPress, Escape CloseForm.</summary>
-        public void InitiateKeyDown()
-        {
-            if (hooked)
-                return;
-            hooked = true;
-            grid.KeyDown += (s, e) =>
-            {
-                switch (e.KeyCode)
-                {
-                    case Keys.F2: EditOnGrid?.Invoke(grid, new System.ComponentModel.CancelEventArgs()); break;
-                    case Keys.Space: SpaceOnGrid?.Invoke(grid, e); break;
-                    case Keys.Enter: EnterPress?.Invoke(grid, e); break;
-                    case Keys.Escape: CloseForm?.Invoke(); break;
-                }
-            };
-        }
 
         /// <summary>What the row marker column shows.</summary>
         public enum EdataRowStateIndicatorMode
@@ -1033,6 +998,42 @@ namespace Elsanex
         public bool TimerFlag { get; set; }
         public TimeSpan TimerTick { get; set; }
         public TimeSpan? TimerTickNext { get; set; }
+    }
+
+    /// <summary>The actions a grid's keys ask its screen for, raised once InitiateKeyDown hooks the grid's keys.</summary>
+    public class GridActionKeys
+    {
+        private readonly DataGridView grid;
+        private bool hooked;
+
+        public GridActionKeys(DataGridView grid)
+        {
+            this.grid = grid;
+        }
+
+        public event System.ComponentModel.CancelEventHandler EditOnGrid;
+        public event KeyEventHandler SpaceOnGrid;
+        public event KeyEventHandler EnterPress;
+        public event Action CloseForm;
+
+        /// <summary>Hooks the grid's keys (once): F2 raises EditOnGrid, Space SpaceOnGrid, Enter EnterPress, Escape CloseForm.</summary>
+        public void InitiateKeyDown()
+        {
+            if (hooked)
+                return;
+            hooked = true;
+            grid.KeyDown += (s, e) =>
+            {
+                switch (e.KeyCode)
+                {
+                    case Keys.F2: EditOnGrid?.Invoke(grid, new System.ComponentModel.CancelEventArgs()); break;
+                    case Keys.Space: SpaceOnGrid?.Invoke(grid, e); break;
+                    case Keys.Enter: EnterPress?.Invoke(grid, e); break;
+                    case Keys.Escape: CloseForm?.Invoke(); break;
+                }
+            };
+        }
+
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>
