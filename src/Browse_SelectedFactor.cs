@@ -292,7 +292,7 @@ namespace Elsanex
                 ColProTitleName = new ClsColumnProperties(db.GetColumnTitleProperty("colTITR").First(), true);
                 ColProPriceFactor = new ClsColumnProperties(db.GetColumnTitleProperty("colPRG").First(), true);
 
-                ColProSh_San_f.ColTitle.IsIncludeSpecialColumn = true;
+                ColProSh_San_f.IsIncludeSpecialColumn = true;
                 ColProCode_KF.IsIncludeSpecialColumn = true;
                 if (ColProCode_KF.dtProperties == null)
                 {
@@ -313,7 +313,7 @@ namespace Elsanex
                 // SetGrid, so the hide happens first.
                 if (enSetrr == EnSetrr.Browse_SelectedFactorForSolvHesab)
                 {
-                    ColProTitleName.ColTitle.IsIncludeSpecialColumn = true;
+                    ColProTitleName.IsIncludeSpecialColumn = true;
                     dgvSelectedFactor.SetGridColumnVisibility(ColProTitleName.FieldName, true);
                 }
 
@@ -420,7 +420,7 @@ namespace Elsanex
             ColProTitleName = new ClsColumnProperties(db.GetColumnTitleProperty("colTITR").First(), true);
             ColProPriceFactor = new ClsColumnProperties(db.GetColumnTitleProperty("colPRG").First(), true);
 
-            ColProSh_San_f.ColTitle.IsIncludeSpecialColumn = true;
+            ColProSh_San_f.IsIncludeSpecialColumn = true;
             ColProCode_KF.IsIncludeSpecialColumn = true;
             if (ColProCode_KF.dtProperties == null)
             {
@@ -460,9 +460,9 @@ namespace Elsanex
         /// </summary>
         private void Fetch()
         {
-            lstSelectFactor = new Amin8BindingList<ViewFactorAmaliat>(this.db);
+            lstSelectFactor = new Amin8BindingList<ViewFactorAmaliat>() { Database = this.db };
 
-            var qFactor = from p in db.ViewFactorAmaliats
+            IQueryable<ViewFactorAmaliat> qFactor = from p in db.ViewFactorAmaliats
                           where
                             (
                                 (codeHesab != -1 && p.Hs_C == int.Parse(codeHesab.ToString())) ||
@@ -470,9 +470,9 @@ namespace Elsanex
                             )
                             &&
                             (
-                                (ListIDLevel1.Count > 0 && ListIDLevel1.IndexOf(p.TitleLevel1R_Tanzimat_Hesab_Kol) != -1) ||
-                                (ListIDLevel2.Count > 0 && ListIDLevel2.IndexOf(p.TitleLevel2R_Tanzimat_Hesab_Kol) != -1) ||
-                                (ListIDLevel3.Count > 0 && ListIDLevel3.IndexOf(p.TitleLevel3R_Tanzimat_Hesab_Kol) != -1) ||
+                                (ListIDLevel1.Count > 0 && ListIDLevel1.Contains(p.TitleLevel1R_Tanzimat_Hesab_Kol)) ||
+                                (ListIDLevel2.Count > 0 && ListIDLevel2.Contains(p.TitleLevel2R_Tanzimat_Hesab_Kol)) ||
+                                (ListIDLevel3.Count > 0 && ListIDLevel3.Contains(p.TitleLevel3R_Tanzimat_Hesab_Kol)) ||
                                 (ListIDLevel1.Count == 0 && ListIDLevel2.Count == 0 && ListIDLevel3.Count == 0)
                             )
                             && p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0
@@ -691,7 +691,7 @@ namespace Elsanex
             Search._lstSecondColumnTitle = new List<string>();
 
             dgvSelectedFactor.SearchObject = new clsSearch();
-            dgvSelectedFactor.DoSearch(filterMethod, Definition.ColDateOrder, Definition.ColOmumi);
+            dgvSelectedFactor.dgvSearchDialog();
         }
 
         private void DoSearch()
@@ -702,7 +702,7 @@ namespace Elsanex
             Search._lstSecondColumnTitle = new List<string>();
 
             dgvSelectedFactor.SearchObject = new clsSearch();
-            dgvSelectedFactor.DoSearch(filterMethod);
+            dgvSelectedFactor.dgvSearchDialog();
         }
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
 
@@ -52,6 +53,16 @@ namespace Elsanex
             Global.gMainForm.Text = string.Format("Elsanex - {0} {1} ({2}) - {3} {4} - سال مالی {5}",
                 User.Name, User.Family, User.user_name, User.Moassese_Name, User.Branch_Name, User.year_id);
             return Global.gMainForm;
+        }
+
+        /// <summary>The language the program's texts are in.</summary>
+        public static string LanguageDescription = "فارسی";
+
+        /// <summary>Whether the goods of the invoices go through warehouses (the database holds warehouses).</summary>
+        public static bool HavActiveAnbar()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.Anbars.Any();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Utilities;
 
 namespace Elsanex
@@ -18,6 +19,12 @@ namespace Elsanex
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
             AddScreen(mnuBuySale, "ورود و اصلاح سفارش", () => new frmSefaresh_(EnSetrr.Browse, Program.User, "editsefaresh", Program.User.StartDate, Program.User.EndDate));
+            AddScreen(mnuBuySale, "گزارش فاکتورهای عملیات", () =>
+            {
+                var db = new DataBaseControlers.LinqDataBaseDataContext();
+                return new Browse_SelectedFactor(EnSetrr.Browse_SelectedFactor, Program.User, FormState.Browse, -3, -3, Program.User.StartDate, Program.User.EndDate,
+                    -1, -1, db.ViewFactorAmaliats.Select(p => p.N_P).Distinct().ToList(), -1, "", "", "", new List<long>(), new List<long>(), new List<long>(), db);
+            });
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
         }
     }

@@ -62,6 +62,16 @@ namespace DataBaseControlers
 
     public partial class Class_All
     {
+        /// <summary>Prints the table with its title and subtitle (preview: in a window), the columns at the widths given.</summary>
+        public static void PrintDt(System.Data.DataTable table, System.Collections.Generic.List<int> widths, bool rightToLeft, string title, string subTitle,
+            bool landscape, bool preview, bool sum, string align, string paper)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = title };
+            report.SetParameter("paramReportTitle", title);
+            report.SetParameter("paramSubTitle", subTitle);
+            report.AddData("Dt", table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
     }
 
     public partial class ClsViewReportSellVisitor

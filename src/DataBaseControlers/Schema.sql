@@ -578,6 +578,10 @@ CREATE TABLE [dbo].[ViewFactFoo] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [
 GO
 CREATE TABLE [dbo].[ViewDrugGorupcontacts] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [GroupID] INT NOT NULL, [Name] NVARCHAR(100) NULL, [Mobile] NVARCHAR(50) NULL)
 GO
+CREATE TABLE [dbo].[ColumnTitleProperty] ([Code] NVARCHAR(50) NOT NULL PRIMARY KEY, [FieldName] NVARCHAR(100) NULL, [Title] NVARCHAR(100) NULL)
+GO
+INSERT INTO [dbo].[ColumnTitleProperty] ([Code], [FieldName], [Title]) VALUES (N'colFactor', N'R_F', N'فاکتور'), (N'colSh_San_f', N'Sh_San_f', N'شماره سند'), (N'colDATE', N'Date_Factor', N'تاریخ'), (N'colCOD', N'Hs_C', N'کد حساب'), (N'colNN', N'NameHesab', N'نام حساب'), (N'colTITR', N'Name_P_N', N'عنوان معامله'), (N'colPRG', N'Price_Factor', N'مبلغ')
+GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO

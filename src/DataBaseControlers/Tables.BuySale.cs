@@ -20,6 +20,12 @@ namespace DataBaseControlers
             }
         }
 
+        /// <summary>The field and title of a report column, by its key.</summary>
+        public IQueryable<ColumnTitleProperty> GetColumnTitleProperty(string code)
+        {
+            return GetTable<ColumnTitleProperty>().Where(c => c.Code == code);
+        }
+
         /// <summary>The purchase contracts with the invoice each was made for.</summary>
         public IQueryable<ViewFactorHeaderBon> ViewFactorHeaderBon()
         {
@@ -81,6 +87,15 @@ namespace DataBaseControlers
         [Column] public int GroupID { get; set; }
         [Column] public string Name { get; set; }
         [Column] public string Mobile { get; set; }
+    }
+
+    /// <summary>A report column's key, the field it shows and its title.</summary>
+    [Table(Name = "dbo.ColumnTitleProperty")]
+    public partial class ColumnTitleProperty
+    {
+        [Column(IsPrimaryKey = true)] public string Code { get; set; }
+        [Column] public string FieldName { get; set; }
+        [Column] public string Title { get; set; }
     }
 
     /// <summary>A carrier (barbari) that takes the goods of an invoice: its name, phones, manager and place of work.</summary>

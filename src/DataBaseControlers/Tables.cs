@@ -120,7 +120,7 @@ namespace DataBaseControlers
         [Column] public decimal Hs_C { get; set; }
         [Column] public string NameHesab { get; set; }
         [Column] public decimal Price_Factor { get; set; }
-        [Column] public decimal C_Total_B { get; set; }
+        [Column] public double C_Total_B { get; set; }
         [Column] public decimal price_factor_weight { get; set; }
         [Column] public long TitleLevel1R_Tanzimat_Hesab_Kol { get; set; }
         [Column] public long TitleLevel2R_Tanzimat_Hesab_Kol { get; set; }

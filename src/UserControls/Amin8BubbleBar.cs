@@ -241,6 +241,18 @@ namespace Elsanex
         {
             get { return Buttons; }
         }
+
+        /// <summary>The name of the tab the bar shows.</summary>
+        public string BarTab
+        {
+            get { return SelectedTab == null ? "" : SelectedTab.Name; }
+            set
+            {
+                foreach (BubbleBarTab tab in Tabs)
+                    if (tab.Name == value)
+                        SelectedTab = tab;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

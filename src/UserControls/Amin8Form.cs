@@ -896,6 +896,20 @@ namespace Elsanex
             return Convert.ToString(value) == (filterString ?? "");
         }
 
+        public EnSetrr enSetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        private KeyHandler screenKeys;
+
+        /// <summary>Hands the screen's keys to its controls.</summary>
+        public KeyHandler keyHandler
+        {
+            get { return screenKeys ?? (screenKeys = new KeyHandler()); }
+        }
+
         public user CurentUser
         {
             get { return CurrentUser; }

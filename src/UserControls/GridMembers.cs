@@ -584,6 +584,88 @@ namespace Elsanex
             DataSource = source;
             EditMode = mode;
         }
+
+        /// <summary>The file the user's column layout of this grid is kept in.</summary>
+        public string CustomizeDir { get; set; }
+
+        /// <summary>The search the grid's search dialog runs.</summary>
+        public clsSearch SearchObject { get; set; }
+
+        private readonly System.Collections.Generic.Dictionary<string, string> givenTitles = new System.Collections.Generic.Dictionary<string, string>();
+        private readonly System.Collections.Generic.Dictionary<string, bool> givenVisibility = new System.Collections.Generic.Dictionary<string, bool>();
+        private readonly System.Collections.Generic.Dictionary<string, int> givenWidths = new System.Collections.Generic.Dictionary<string, int>();
+        private readonly System.Collections.Generic.Dictionary<string, string> givenFormats = new System.Collections.Generic.Dictionary<string, string>();
+        private bool givenSettingsWatched;
+
+        /// <summary>The titles of the columns bound to these fields.</summary>
+        public void SetGridColumnsTitle(System.Collections.Generic.List<Utilities.ClsColumnProperties> columns)
+        {
+            foreach (var column in columns)
+                givenTitles[column.FieldName] = column.HeaderText;
+            ApplyGivenSettings();
+        }
+
+        /// <summary>Shows or hides the column bound to the field.</summary>
+        public void SetGridColumnVisibility(string fieldName, bool visible)
+        {
+            givenVisibility[fieldName] = visible;
+            ApplyGivenSettings();
+        }
+
+        /// <summary>The widths of the columns bound to these fields, in the same order.</summary>
+        public void SetGridColumnWidth(System.Collections.Generic.List<string> fieldNames, System.Collections.Generic.List<int> widths)
+        {
+            for (int i = 0; i < fieldNames.Count && i < widths.Count; i++)
+                givenWidths[fieldNames[i]] = widths[i];
+            ApplyGivenSettings();
+        }
+
+        /// <summary>The display formats of the columns named.</summary>
+        public void SetGridColumnsFormat(System.Collections.Generic.List<xGridCoulmnFormat> formats)
+        {
+            foreach (var format in formats)
+                givenFormats[format.ColName] = format.Format;
+            ApplyGivenSettings();
+        }
+
+        /// <summary>Fits each column's width to its contents.</summary>
+        public void BestFitColumns()
+        {
+            AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+
+        /// <summary>The widths of the shown columns, in their display order.</summary>
+        public System.Collections.Generic.List<int> GetWidthColumns()
+        {
+            return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Width).ToList();
+        }
+
+        private void ApplyGivenSettings()
+        {
+            if (!givenSettingsWatched)
+            {
+                givenSettingsWatched = true;
+                ColumnAdded += (s, e) => ApplyGivenSettings(e.Column);
+            }
+            foreach (DataGridViewColumn column in Columns)
+                ApplyGivenSettings(column);
+        }
+
+        private void ApplyGivenSettings(DataGridViewColumn column)
+        {
+            string field = string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName;
+            string text;
+            bool visible;
+            int width;
+            if (givenTitles.TryGetValue(field, out text))
+                column.HeaderText = text;
+            if (givenVisibility.TryGetValue(field, out visible))
+                column.Visible = visible;
+            if (givenWidths.TryGetValue(field, out width))
+                column.Width = width;
+            if (givenFormats.TryGetValue(field, out text))
+                column.DefaultCellStyle.Format = text;
+        }
     }
 
     public partial class Fennotro8DataGridView

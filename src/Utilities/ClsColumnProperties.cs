@@ -471,5 +471,11 @@ namespace Utilities
         }
         /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
         public DataGridViewCellStyle CadStyle => DefaultCellStyle;
+
+        /// <summary>A column as the program's column titles name it: its field and title, shown or hidden.</summary>
+        public ClsColumnProperties(DataBaseControlers.ColumnTitleProperty title, bool visible) : this(title.FieldName, title.Title)
+        {
+            Visible = visible;
+        }
     }
 }

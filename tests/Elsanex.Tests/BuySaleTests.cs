@@ -249,6 +249,68 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void OperationInvoicesListTheRangesInvoicesButTransfersAndTotalTheirQuantityAndWeight()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 5, Date_Factor = start, DATE_SYS = new System.DateTime(2026, 3, 21), Hs_C = 10, NameHesab = "رضا", C_Total_B = 120, price_factor_weight = 10.5m, Price_Factor = 1000 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, kts = 4, N_P = 5, Date_Factor = start, DATE_SYS = new System.DateTime(2026, 3, 22), C_Total_B = 7, price_factor_weight = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 0, N_P = 6, Date_Factor = end, DATE_SYS = new System.DateTime(2026, 4, 1), Hs_C = 11, NameHesab = "علی", C_Total_B = 45, price_factor_weight = 2, Price_Factor = 300 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, kts = 1, N_P = 5, Date_Factor = "1300/01/01", DATE_SYS = new System.DateTime(2020, 1, 1), C_Total_B = 9, price_factor_weight = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            bool message = false;
+            try
+            {
+                Browse_SelectedFactor screen;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { message = true; m.Close(); }))
+                    screen = OpenFromMenu<Browse_SelectedFactor>(main, "گزارش فاکتورهای عملیات");
+                Assert.False(message);
+                var grid = Grid(screen, "dgvSelectedFactor");
+                Assert.Equal(new[] { 3, 1 }, screen.LstSelected.Select(f => f.R_F).ToArray());
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("تاریخ", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Date_Factor").HeaderText);
+                Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name_P_N").Visible);
+                Assert.Equal("165", screen.Controls.Find("labSumTedad", true).Single().Text);
+                Assert.Equal("12.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SettlementModeNetsSalesAgainstReturnsAndLeavesOutOtherKinds()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 5, Date_Factor = start, C_Total_B = 120, price_factor_weight = 10.5m });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 6, N_P = 6, Date_Factor = end, C_Total_B = 45, price_factor_weight = 12 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 5, kts = 5, N_P = 5, Date_Factor = end, C_Total_B = 8, price_factor_weight = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 6, kts = 1, N_P = 7, Date_Factor = end, C_Total_B = 3, price_factor_weight = 1 });
+                db.SubmitChanges();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            using (var screen = new Browse_SelectedFactor(Utilities.EnSetrr.Browse_SelectedFactorForSolvHesab, Program.User, Utilities.FormState.Browse, -3, -3, start, end,
+                -1, -1, new System.Collections.Generic.List<int> { 5, 6 }, -1, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), db))
+            {
+                Assert.Equal(new[] { 1, 3 }, screen.LstSelected.Select(f => f.R_F).OrderBy(r => r).ToArray());
+                Assert.Equal("78", screen.Controls.Find("labSumTedad", true).Single().Text);
+                Assert.Equal("-0.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
+                Assert.Equal(System.Drawing.Color.Red, screen.Controls.Find("LabSumWeight", true).Single().ForeColor);
+                Assert.True(Grid(screen, "dgvSelectedFactor").Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name_P_N").Visible);
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
