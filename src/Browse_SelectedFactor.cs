@@ -235,9 +235,9 @@ namespace Elsanex
                 if (enSetrr == EnSetrr.Browse_SelectedFactor)
                 {
                     sumTedad = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
-                    p.kts != 4).Sum(p => p.C_Total_B);
+                    p.kts != 4).Sum(p => (double?)p.C_Total_B) ?? 0;
                     sumWeight = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
-                        p.kts != 4).Sum(p => p.price_factor_weight);
+                        p.kts != 4).Sum(p => (decimal?)p.price_factor_weight) ?? 0;
                 }
                 else if (enSetrr == EnSetrr.Browse_SelectedFactorForSolvHesab)
                 {
@@ -245,13 +245,13 @@ namespace Elsanex
                     // with kts 0 or 6 are subtracted. For example, quantities of 120 and 45 give
                     // 75. Rows with any other kts value are left out of both groups.
                     sumTedad1 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
-                        (p.kts == 1 || p.kts == 3)).Sum(p => p.C_Total_B);
+                        (p.kts == 1 || p.kts == 3)).Sum(p => (double?)p.C_Total_B) ?? 0;
                     sumTedad2 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
-                    (p.kts == 0 || p.kts == 6)).Sum(p => p.C_Total_B);
+                    (p.kts == 0 || p.kts == 6)).Sum(p => (double?)p.C_Total_B) ?? 0;
                     sumWeight1 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
-                        (p.kts == 1 || p.kts == 3)).Sum(p => p.price_factor_weight);
+                        (p.kts == 1 || p.kts == 3)).Sum(p => (decimal?)p.price_factor_weight) ?? 0;
                     sumWeight2 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
-                        (p.kts == 0 || p.kts == 6)).Sum(p => p.price_factor_weight);
+                        (p.kts == 0 || p.kts == 6)).Sum(p => (decimal?)p.price_factor_weight) ?? 0;
                     sumTedad = sumTedad1 - sumTedad2;
                     sumWeight = sumWeight1 - sumWeight2;
                 }

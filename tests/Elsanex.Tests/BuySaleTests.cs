@@ -308,6 +308,14 @@ namespace Elsanex.Tests
                 Assert.Equal(System.Drawing.Color.Red, screen.Controls.Find("LabSumWeight", true).Single().ForeColor);
                 Assert.True(Grid(screen, "dgvSelectedFactor").Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name_P_N").Visible);
             }
+            // A range without invoices totals nothing.
+            using (var db = new LinqDataBaseDataContext())
+            using (var screen = new Browse_SelectedFactor(Utilities.EnSetrr.Browse_SelectedFactor, Program.User, Utilities.FormState.Browse, -3, -3, "1300/02/01", "1300/12/29",
+                -1, -1, new System.Collections.Generic.List<int> { 5 }, -1, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), db))
+            {
+                Assert.Empty(screen.LstSelected);
+                Assert.Equal("0", screen.Controls.Find("labSumTedad", true).Single().Text);
+            }
         }
 
         [Fact]
