@@ -64,5 +64,8 @@ namespace Elsanex
             using (var db = new LinqDataBaseDataContext())
                 return db.Anbars.Any();
         }
+
+        /// <summary>The font whose glyphs the screens' bar buttons show as their symbols.</summary>
+        public static System.Drawing.Font Ks { get; } = new System.Drawing.Font("Tahoma", 12f);
     }
 }

@@ -335,7 +335,11 @@ CREATE TABLE [dbo].[dactor] (
 GO
 CREATE TABLE [dbo].[viewCRMBasket] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [Basket_IsDelete] BIT NOT NULL DEFAULT 0
+    [Basket_IsDelete] BIT NOT NULL DEFAULT 0,
+    [Basket_Name] NVARCHAR(100) NULL,
+    [EMail] INT NOT NULL DEFAULT 0,
+    [SMS] INT NOT NULL DEFAULT 0,
+    [Fax] INT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[viewCRMParameter] (
@@ -778,5 +782,14 @@ CREATE TABLE [dbo].[ImportColumnSetting] (
     [RefImportColumnKID] INT NULL,
     [Prn] INT NULL,
     [EnImportType] INT NOT NULL DEFAULT 0
+)
+GO
+-- warehouse
+CREATE TABLE [dbo].[GoodsUnit] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeGoodsUnit] BIGINT NOT NULL,
+    [CodeGoodsUnitMain] BIGINT NOT NULL DEFAULT 0,
+    [NameGoodsUnit] NVARCHAR(100) NULL,
+    [EnNameGoodsUnit] NVARCHAR(100) NULL
 )
 GO

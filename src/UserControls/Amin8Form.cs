@@ -973,6 +973,53 @@ namespace Elsanex
         /// <summary>The current user, under the name the browse screens use.</summary>
         public user CUser { get { return CurrentUser; } }
 
+        private readonly List<Keys> setterKeys = new List<Keys>();
+
+        /// <summary>Binds the keys written as "Control, Shift, F" to a button of the screen's bars: the keys click it.</summary>
+        public void AddHotKey(string keys, DevComponents.DotNetBar.BaseItem button)
+        {
+            AddSetterKey(keys, button.Text, () => button.PerformClick());
+        }
+
+        /// <summary>Binds the keys written as "Control, End" to what the named key ("End") does on the screen.</summary>
+        public void AddHotKey(string keys, string keyName)
+        {
+            Keys key = (Keys)Enum.Parse(typeof(Keys), keyName);
+            AddSetterKey(keys, keyName, () => { if (!RunHotkey(key)) PerformKey(this, key); });
+        }
+
+        private void AddSetterKey(string keys, string title, Action action)
+        {
+            Keys key = (Keys)Enum.Parse(typeof(Keys), keys);
+            AddHotkeyParams(title, key, action);
+            setterKeys.Add(key);
+        }
+
+        /// <summary>Takes back the keys that AddHotKey bound.</summary>
+        public void DeleteKey()
+        {
+            foreach (Keys key in setterKeys)
+            {
+                hotkeys.Remove(key);
+                hotkeyTitles.Remove(key);
+            }
+            setterKeys.Clear();
+        }
+
+        /// <summary>Runs what AddHotKey bound to the key pressed with the modifiers now held; false when nothing is bound to it.</summary>
+        public bool IsKeyJustSetter(Keys keyCode)
+        {
+            Keys key = keyCode | ModifierKeys;
+            return setterKeys.Contains(key) && RunHotkey(key);
+        }
+
+        /// <summary>Writes the screen's first grid to an Excel file named after the screen.</summary>
+        public bool ExportToExcel()
+        {
+            var grid = AllControls(this).OfType<NewFennotro8DataGridView>().FirstOrDefault();
+            return grid != null && grid.ExportToExcel(Text);
+        }
+
         /// <summary>Asks the user the screen's questions.</summary>
         protected static readonly MessageAsker Msg = new MessageAsker();
 
@@ -1002,6 +1049,50 @@ namespace Elsanex
         // cost screens
         /// <summary>How the screen's window is drawn: as a plain form.</summary>
         public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
+
+        /// <summary>What a browse screen was opened for.</summary>
+        public EnSetrr EsetrrBrowse
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>The title a browse screen shows, when it names one.</summary>
+        public string GTopicTitleName { get; set; }
+
+        /// <summary>The words a browse screen's messages name its rows and its delete with.</summary>
+        public string GGlobalCaptionRecordName { get; set; } = "رکورد";
+        public string GGlobalCaptionDelete { get; set; } = "حذف";
+
+        /// <summary>The property a browse screen's search box looks in, and how it compares.</summary>
+        public string GSearchFildName { get; set; }
+        public FilterOperand GSearchCriteria { get; set; } = FilterOperand.Contains;
+
+        /// <summary>The work every browse screen does as it opens: it shows its title.</summary>
+        protected void DoGlobalEnter()
+        {
+            if (!string.IsNullOrEmpty(GTopicTitleName))
+                Text = GTopicTitleName;
+        }
+
+        /// <summary>A browse screen's exit: it closes.</summary>
+        protected void DefaultExit()
+        {
+            Close();
+        }
+
+        /// <summary>Shows each button of the screen's bars with its key after its tooltip.</summary>
+        protected void FormatBubbleBarButtons()
+        {
+            foreach (var bar in AllControls(this).OfType<Elsanex.Amin8BubbleBar>())
+                bar.ShowKeyShortCut();
+        }
+
+        /// <summary>The screen's grid (its first).</summary>
+        public DataGridView GridHandle
+        {
+            get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
