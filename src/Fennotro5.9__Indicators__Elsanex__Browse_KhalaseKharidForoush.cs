@@ -68,6 +68,7 @@ namespace Elsanex
         {
             InitializeComponent();
             this.SetrrInitialize(pESetrr, pCurrentUsers);
+            this.VKhalaseKharidForoush = new clsViewKhalaseKharidForoush();
             this.azTarikh = azTarikh;
             this.taTarikh = taTarikh;
             this.codeAnbar = codeAnbar;
@@ -115,7 +116,7 @@ namespace Elsanex
 
 
 
-            dgvKhalaseKharidForoush.OnListChanged += new dgvFennotro8ListChangedEventHandler(dgvKhalaseKharidForoush_OnListChanged);
+            dgvKhalaseKharidForoush.OnListChanged += new ListChanged(dgvKhalaseKharidForoush_OnListChanged);
             dgvKhalaseKharidForoush.NewColumnProperties(true, ColRadif, ColCodeKala, ColNameKala, ColFanni, ColTedadKharid,
                 ColTedadForosh, ColTedadMandeh);
         }

@@ -122,6 +122,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void KhalaseKharidForoush(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
+            Global.gMainForm.OpenScreen(new Browse_KhalaseKharidForoush(ESetrr, CurrentUsers, CurrentUsers.StartDate, CurrentUsers.EndDate, 0, "همه انبارها", true, true));
         }
         #endregion 
 

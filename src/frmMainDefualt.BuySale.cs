@@ -25,6 +25,7 @@ namespace Elsanex
                 return new Browse_SelectedFactor(EnSetrr.Browse_SelectedFactor, Program.User, FormState.Browse, -3, -3, Program.User.StartDate, Program.User.EndDate,
                     -1, -1, db.ViewFactorAmaliats.Select(p => p.N_P).Distinct().ToList(), -1, "", "", "", new List<long>(), new List<long>(), new List<long>(), db);
             });
+            AddScreen(mnuBuySale, "خلاصه خرید و فروش کالا", () => { new clsAli().KhalaseKharidForoush(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
         }
     }

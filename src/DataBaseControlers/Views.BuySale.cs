@@ -102,3 +102,57 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A goods' purchases, sales and what is left of them in a warehouse over a date range.</summary>
+    public partial class clsViewKhalaseKharidForoush
+    {
+        public int Radif { get; set; }
+        public string CodeKala { get; set; }
+        public string NameKala { get; set; }
+        public string FanniKalal { get; set; }
+        public float TedadKharid { get; set; }
+        public float TedadForosh { get; set; }
+        public float TedadMandeh { get; set; }
+
+        /// <summary>
+        /// Per goods that moved in the warehouse (0: every warehouse) between the dates (Persian, both ends
+        /// included): the quantity received (bought), the quantity issued (sold) and the difference, in goods
+        /// code order, numbered from 1. forEdit: whether the list takes edits (it is a report: it does not).
+        /// </summary>
+        public Fennotro8BindingList<clsViewKhalaseKharidForoush> GetValues(bool forEdit, string azTarikh, string taTarikh, int codeAnbar)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var moves = db.Mojoudis.Where(m => (codeAnbar == 0 || m.Anbar_Code == codeAnbar)
+                    && string.Compare(m.Tarikh, azTarikh) >= 0 && string.Compare(m.Tarikh, taTarikh) <= 0).ToList();
+                var names = db.Kalas.ToList().ToDictionary(k => k.idKala, k => k.NameKala);
+                var fanni = db.anbars.Where(a => a.fanni != null).ToList().GroupBy(a => a.code_cala).ToDictionary(g => g.Key, g => g.First().fanni);
+                var rows = moves.GroupBy(m => m.Code_Kala).OrderBy(g => g.Key).Select((g, i) =>
+                {
+                    string name, spec;
+                    names.TryGetValue(g.Key, out name);
+                    fanni.TryGetValue(g.Key, out spec);
+                    decimal bought = g.Sum(m => m.Input), sold = g.Sum(m => m.Output);
+                    return new clsViewKhalaseKharidForoush
+                    {
+                        Radif = i + 1,
+                        CodeKala = g.Key.ToString(),
+                        NameKala = name,
+                        FanniKalal = spec,
+                        TedadKharid = (float)bought,
+                        TedadForosh = (float)sold,
+                        TedadMandeh = (float)(bought - sold),
+                    };
+                });
+                return new Fennotro8BindingList<clsViewKhalaseKharidForoush>(rows.ToList()) { AllowNew = forEdit, AllowEdit = forEdit, AllowRemove = forEdit };
+            }
+        }
+    }
+
+    /// <summary>The rows a purchase and sale summary report prints.</summary>
+    public partial class clsReportKhalaseKharidForoush : List<object>
+    {
+    }
+}

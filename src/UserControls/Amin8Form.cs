@@ -1017,7 +1017,7 @@ namespace Elsanex
         public bool ExportToExcel()
         {
             var grid = AllControls(this).OfType<NewFennotro8DataGridView>().FirstOrDefault();
-            return grid != null && grid.ExportToExcel(Text);
+            return grid != null && grid.ExportToExcel(Text).Count > 0;
         }
 
         /// <summary>Asks the user the screen's questions.</summary>
@@ -1169,6 +1169,12 @@ namespace Elsanex
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            DelegateCallDel action;
+            if (keyActions.TryGetValue((AmKeys)keyData, out action))
+            {
+                action();
+                return true;
+            }
             if (keyData == formKeys.Ent.Key && formKeys.Ent.Key != Keys.None && AcceptButton != null)
             {
                 AcceptButton.PerformClick();
@@ -1231,6 +1237,65 @@ namespace Elsanex
 
         /// <summary>Reads the program's settings.</summary>
         public clsGenerally objGenerally { get; } = new clsGenerally();
+
+        /// <summary>Sets what the screen is opened for and who works in it.</summary>
+        public void SetrrInitialize(EnSetrr pESetrr, user pCurrentUser)
+        {
+            this.pESetrr = pESetrr;
+            CurrentUser = pCurrentUser;
+        }
+
+        private readonly Dictionary<AmKeys, DelegateCallDel> keyActions = new Dictionary<AmKeys, DelegateCallDel>();
+
+        /// <summary>The actions the screen's keys run.</summary>
+        public Dictionary<AmKeys, DelegateCallDel> KeyActions
+        {
+            get { return keyActions; }
+        }
+
+        /// <summary>Where the help of the screen is called from and which of its titles it shows.</summary>
+        public HelpParameters HelpParams { get; } = new HelpParameters();
+
+        public class HelpParameters
+        {
+            public int IntCallSource { get; set; }
+            public int IntTitle { get; set; }
+        }
+
+        /// <summary>The state of the screen's list: whether its rows take edits, whether its search fields are shown.</summary>
+        public ListState CBindingSource { get; } = new ListState();
+
+        public class ListState
+        {
+            public bool StatuesForEdit { get; set; }
+            public bool GroupSettingIsVisible { get; set; }
+        }
+
+        /// <summary>The texts the screen's bar shows for its commands.</summary>
+        public MessageBar FMessageBar { get; } = new MessageBar();
+
+        public class MessageBar
+        {
+            public string MessageForDoSort { get; set; } = "مرتب سازی";
+            public string MessageForDoSearch { get; set; } = "جستجو";
+        }
+
+        /// <summary>The search fields: the column, the comparison and the text searched for.</summary>
+        public ComboBox cmbColl { get; } = new ComboBox { Name = "cmbColl", DropDownStyle = ComboBoxStyle.DropDownList };
+        public ComboBox cmbOps { get; } = new ComboBox { Name = "cmbOps", DropDownStyle = ComboBoxStyle.DropDownList };
+        public TextBox txtSrc { get; } = new TextBox { Name = "txtSrc" };
+
+        /// <summary>The caption the screen's prints carry.</summary>
+        public string MyCaption
+        {
+            get { return Text; }
+        }
+
+        /// <summary>Whether the screen may close: a screen whose rows take no edits always may.</summary>
+        public bool ThisCanExit()
+        {
+            return !CBindingSource.StatuesForEdit || Validate();
+        }
 
         /// <summary>The database the screen reaches with its own SQL.</summary>
         public DataBaseAccess DBAccess { get; set; }

@@ -462,10 +462,13 @@ namespace Elsanex
             DelEntered = false;
         }
 
-        /// <summary>Writes the shown columns and rows to an Excel file (named after the title, in the temporary folder).</summary>
-        public bool ExportToExcel(string Title = "")
+        /// <summary>Writes the shown columns and rows to an Excel file (named after the title, in the temporary folder);
+        /// the rows written (their bound items), none when the file can't be written.</summary>
+        public System.Collections.Generic.List<object> ExportToExcel(string Title = "")
         {
-            return GridExport.ToExcel(this, GridExport.FileName(this, Title, ".xlsx")) != null;
+            if (GridExport.ToExcel(this, GridExport.FileName(this, Title, ".xlsx")) == null)
+                return new System.Collections.Generic.List<object>();
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).Select(r => r.DataBoundItem).ToList();
         }
 
         /// <summary>Writes the shown columns and rows as a table to a Word file.</summary>
@@ -678,6 +681,75 @@ namespace Elsanex
 
         /// <summary>The name of the property of a row that the grid hands back when a row is chosen.</summary>
         public string SelectMember { get; set; }
+
+        /// <summary>Whether the grid's columns with totals are defined, so the screen may show them.</summary>
+        public bool FooterSumControlInited { get; private set; }
+
+        /// <summary>The grid's columns from the settings (the columns held before taken out first where clear is
+        /// given), in their order; columns with a total make the grid tell the screen when its rows are bound.</summary>
+        public void NewColumnProperties(bool clear, params Utilities.ClsColumnProperties[] columns)
+        {
+            AutoGenerateColumns = false;
+            if (clear)
+                Columns.Clear();
+            DataGridView grid = this;
+            foreach (var column in columns)
+                column.SetColumns(ref grid);
+            if (columns.Any(c => c.SummaryCall != EnSummaryCall.None))
+            {
+                FooterSumControlInited = true;
+                DoListChang = new[] { EnGridSummaryCall.GRIDVIEW };
+            }
+        }
+
+        /// <summary>The column's title in the caption label and the total of its shown rows, in its format, in the value label.</summary>
+        public void FooterSumControl(string columnName, Label caption, Label value, EnGridSummaryCall callAs)
+        {
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == columnName || c.DataPropertyName == columnName);
+            if (column == null)
+                return;
+            caption.Text = column.HeaderText;
+            value.Text = dgvSumcolumn<decimal>(columnName).ToString(string.IsNullOrEmpty(column.DefaultCellStyle.Format) ? "n0" : column.DefaultCellStyle.Format);
+        }
+
+        /// <summary>Prints the shown columns and rows under the caption (preview: in a window); true, as the grid prints them itself.</summary>
+        public bool DoPrint(bool preview, string caption)
+        {
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var table = new DataTable(Name);
+            foreach (var column in columns)
+                table.Columns.Add(column.HeaderText == "" || table.Columns.Contains(column.HeaderText) ? column.Name : column.HeaderText);
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && row.Visible)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            var report = new Stubs.Reports.PlainReport { Title = caption };
+            report.AddData(table.TableName, table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+            return true;
+        }
+
+        /// <summary>Sorts the rows on a column the user picks (the message is the sort's title).</summary>
+        public void Sort(string message)
+        {
+            ShowSortForm(message);
+        }
+
+        /// <summary>Moves to the first row whose cell in the column picked holds the text; with no text, searches the current column.</summary>
+        public void Search(ComboBox column, ComboBox operation, TextBox text, string message)
+        {
+            DataGridViewColumn searched = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.HeaderText == column.Text || c.Name == column.Text);
+            if (searched == null || string.IsNullOrEmpty(text.Text))
+            {
+                dgvSearchDialog();
+                return;
+            }
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && Convert.ToString(row.Cells[searched.Index].FormattedValue).Contains(text.Text))
+                {
+                    CurrentCell = row.Cells[searched.Index];
+                    return;
+                }
+        }
     }
 
     public partial class Fennotro8DataGridView

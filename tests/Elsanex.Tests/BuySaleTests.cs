@@ -319,6 +319,44 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void PurchaseAndSaleSummaryTotalsEachGoodsMovementsOfTheYear()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Mojoudis.DeleteAllOnSubmit(db.Mojoudis);
+                db.Kalas.DeleteAllOnSubmit(db.Kalas);
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 21, NameKala = "برنج" });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 7, NameKala = "روغن" });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 21, Tarikh = start, Input = 100 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 2, Code_Kala = 21, Tarikh = end, Output = 30.5m });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 7, Tarikh = end, Input = 12, Output = 2 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 7, Tarikh = "1300/01/01", Input = 500 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_KhalaseKharidForoush>(main, "خلاصه خرید و فروش کالا");
+                var grid = Grid(screen, "dgvKhalaseKharidForoush");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "7", "21" }, rows.Select(r => r.Cells["CodeKala"].Value).ToArray());
+                Assert.Equal("برنج", rows[1].Cells["NameKala"].Value);
+                Assert.Equal(69.5f, rows[1].Cells["TedadMandeh"].Value);
+                Assert.Equal(112m.ToString("N3"), screen.Controls.Find("lab1", true).Single().Text);
+                Assert.Equal(79.5m.ToString("N3"), screen.Controls.Find("lab3", true).Single().Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            var warehouse1 = new clsViewKhalaseKharidForoush().GetValues(false, start, end, 1);
+            Assert.Equal(new[] { 10f, 100f }, warehouse1.Select(v => v.TedadMandeh).ToArray());
+            Assert.False(warehouse1.AllowEdit);
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));

@@ -196,7 +196,7 @@ namespace Elsanex.Tests
             {
                 grid.Columns["Kind"].Visible = false;
                 grid.AddSearchData(new[] { "20" }, new[] { "Price" }, new[] { "" }, new[] { "decimal" }, null, true);
-                Assert.True(grid.ExportToExcel("GridExportTest"));
+                Assert.NotEmpty(grid.ExportToExcel("GridExportTest"));
                 var excel = new Microsoft.Office.Interop.Excel.Application();
                 var sheet = excel.Workbooks.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GridExportTest.xlsx")).Worksheets[1];
                 Assert.Equal("Name", sheet.Cells[1, 1].Text);
