@@ -204,6 +204,29 @@ namespace Elsanex
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.btnShow);
             this.Controls.Add(this.btnCancel);
+            // the places and sizes of the fields: one row per code, then the dates, then the buttons
+            this.ClientSize = new System.Drawing.Size(560, 300);
+            this.newFennotro8GroupPanel1.SetBounds(10, 10, 540, 230);
+            this.panel1.SetBounds(10, 10, 540, 230);
+            this.panel1.Visible = false;
+            this.pnlAnbar.SetBounds(10, 10, 520, 40);
+            this.pnlCala.SetBounds(10, 55, 520, 40);
+            this.pnlKharid.SetBounds(10, 100, 520, 40);
+            this.pnlAmar.SetBounds(10, 145, 520, 70);
+            foreach (var row in new[] { new Control[] { lblCodeAnbar, txtCodeAnbar, lblNameAnbar }, new Control[] { label4, txtCodeGrohKala, labNameGrohKala },
+                new Control[] { label5, txtCodeHesab, labNameHesab }, new Control[] { label6, txtAzTarikh, label3 } })
+            {
+                row[0].SetBounds(430, 10, 80, 20);
+                row[1].SetBounds(330, 8, 90, 22);
+                row[2].SetBounds(10, 10, 310, 20);
+            }
+            this.label7.SetBounds(230, 10, 80, 20);
+            this.txtTaTarikh.SetBounds(130, 8, 90, 22);
+            this.label3.SetBounds(10, 40, 500, 20);
+            this.btnShow.SetBounds(300, 255, 100, 30);
+            this.btnShow.Text = "تایید";
+            this.btnCancel.SetBounds(180, 255, 100, 30);
+            this.btnCancel.Text = "انصراف";
             this.Name = "frmSefaresh_";
             this.Load += new System.EventHandler(this.frmSefaresh__Load);
             this.pnlAnbar.ResumeLayout(false);
@@ -245,7 +268,6 @@ namespace Elsanex
 
             this.txtCodeAnbar.Text = "1";
             this.EvaluateForm();
-            this.SetLocSize();
             this.DefineKey();
                 this.DoEnter();
         }
