@@ -253,6 +253,18 @@ namespace Elsanex
                 if (tab.Buttons.Contains(button as BubbleButton))
                     SelectedTab = tab;
         }
+
+        /// <summary>The name of the tab the bar shows.</summary>
+        public string BarTab
+        {
+            get { return SelectedTab == null ? "" : SelectedTab.Name; }
+            set
+            {
+                foreach (BubbleBarTab tab in Tabs)
+                    if (tab.Name == value)
+                        SelectedTab = tab;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
