@@ -29,7 +29,7 @@ namespace Elsanex
         ClsColumnProperties ColProEmail__StatusName = new ClsColumnProperties("StatusName", "وضعیت", 100);
         ClsColumnProperties ColProEmail__radif = new ClsColumnProperties("radif", "ردیف", 50);
         ClsColumnProperties ColProEmail__UserName = new ClsColumnProperties("UserName", "ایجاد کننده", 150);
-        ViewCRMEmail VCRMEmail;
+        ViewCRMEmail VCRMEmail = new ViewCRMEmail();
         LinqDataBaseDataContext db;
         List<user> _ListUser;
         #region ConstructorAndMethods
@@ -171,7 +171,7 @@ namespace Elsanex
 
             // The super-admin account is left out, and every remaining user ID is passed as the
             // creator filter.
-            _ListUser = db.user.Where(p => p.UserID != ViewAminsetting.SuperAdminUserId).ToList();
+            _ListUser = db.user.Where(p => p.ID != ViewAminsetting.SuperAdminUserId).ToList();
 
             VCRMEmail.BuildGridAndList(enShowRecords.All,
                 Utilities.TSUtilities.BuildStringListFromProperty<user>(user.ColPro_UserID, _ListUser), Utilities.TSUtilities.GetPersianDateFromString(txtFromDate.Text), Utilities.TSUtilities.GetPersianDateFromString(txtToDate.Text));

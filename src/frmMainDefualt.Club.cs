@@ -21,6 +21,7 @@ namespace Elsanex
                     setting.ShowDialog(this);
                 return null;
             });
+            AddScreen(mnuClub, "ایمیل های ارسال شده", () => new BrowseCRMEmail(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "سبدهای مشتریان", () => new BrowseCRMBasket(EnSetrr.Show, Program.User, FormState.Show));
         }
     }

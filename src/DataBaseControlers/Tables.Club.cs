@@ -7,6 +7,24 @@ namespace DataBaseControlers
     public partial class LinqDataBaseDataContext
     {
         public Table<clienteleclubgroup> clienteleclubgroups { get { return GetTable<clienteleclubgroup>(); } }
+        public Table<CRM_Email> CRM_Emails { get { return GetTable<CRM_Email>(); } }
+    }
+
+    /// <summary>An e-mail sent, or waiting to be sent, to a contact: its sender, receiver, text, Persian date and
+    /// time, status (ViewCRMEmail.EnStatus) and the user who wrote it (table dbo.CRM_Email).</summary>
+    [Table(Name = "dbo.CRM_Email")]
+    public partial class CRM_Email
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public string Mail { get; set; }
+        [Column] public string ToEMail { get; set; }
+        [Column] public string Subject { get; set; }
+        [Column] public string Message { get; set; }
+        [Column] public string Date { get; set; }
+        [Column] public string Time { get; set; }
+        [Column] public int StatusID { get; set; }
+        [Column] public int UserID { get; set; }
     }
 
     /// <summary>A customer club group: its code, name and kind (table dbo.ClienteleClubGroup).</summary>

@@ -98,14 +98,6 @@ namespace DataBaseControlers
         public string ToTime { get; set; }
     }
 
-    public partial class ViewCRMEmail
-    {
-        public string EntityList { get; set; }
-        public static int DummyID { get; set; }
-        public int StatusID { get; set; }
-        public int UserID { get; set; }
-    }
-
     public partial class ViewCRMNoticeBoard
     {
         public string DL { get; set; }
@@ -363,11 +355,6 @@ namespace DataBaseControlers
         public long ID { get; set; }
         public string NameBalance { get; set; }
         public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
-    }
-
-    public partial class clsViewCRMEmail
-    {
-        public static long ColPro_ID { get; set; }
     }
 
     public partial class clsViewCityTownships

@@ -76,6 +76,9 @@ namespace DataBaseControlers
 
         /// <summary>The fiscal period the user works in.</summary>
         public int CurrentDorehPeriodId { get { return year_id; } }
+
+        /// <summary>The names of the properties lists of users key and show them by.</summary>
+        public const string ColPro_UserID = "UserID", ColPro_UserName = "UserName";
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

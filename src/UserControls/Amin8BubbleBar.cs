@@ -246,9 +246,58 @@ namespace Elsanex
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
     public class Fennotro8BubbleBar : Amin8BubbleBar
     {
+        /// <summary>Runs the main action of that name (a BubbleBarButton.BubbleMainButton): its button's click, or,
+        /// where the bar shows no such button, the bar's ButtonClick for it.</summary>
+        public void mainButtonBuilder(string name)
+        {
+            BubbleButton button = Buttons[name];
+            if (button != null)
+                button.PerformClick();
+            else
+                RaiseButtonClick(new BubbleBarButton { Name = name });
+        }
+
+        /// <summary>Runs the bar's own action of that name (a BubbleBarButton.BubbleSubButton): DoExit closes the
+        /// screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
+        public void subButtonBuilder(string name)
+        {
+            switch (name)
+            {
+                case BubbleBarButton.BubbleSubButton.DoExit:
+                    FindForm()?.Close();
+                    break;
+                case BubbleBarButton.BubbleSubButton.DoMoveFirst:
+                    foreach (BubbleButton button in Buttons)
+                        if (button.Visible && button.Enabled)
+                        {
+                            button.Focus();
+                            return;
+                        }
+                    Focus();
+                    break;
+                case BubbleBarButton.BubbleSubButton.DoMoveFocus:
+                    Focus();
+                    break;
+            }
+        }
     
         public Color BubbleSingleLineColor { get; set; }
         public bool BubbleTotalTextVisible { get; set; }
+    }
+
+    /// <summary>A bar button; the names of the bar's actions, as its clicked button's name gives them.</summary>
+    public class BubbleBarButton : BubbleButton
+    {
+        public static class BubbleMainButton
+        {
+            public const string DoExit = "DoExit", DoPrint = "DoPrint", DoSort = "DoSort", DoSearch = "DoSearch",
+                DoMoveFirst = "DoMoveFirst", DoMovePrevious = "DoMovePrevious", DoMoveNext = "DoMoveNext", DoMoveLast = "DoMoveLast", DoSelect = "DoSelect";
+        }
+
+        public static class BubbleSubButton
+        {
+            public const string DoExit = "DoExit", DoMoveFirst = "DoMoveFirst", DoMoveFocus = "DoMoveFocus";
+        }
     }
 
     /// <summary>A bar button drawn as one glyph of the program's symbol font, named by its caption.</summary>

@@ -829,6 +829,24 @@ namespace Elsanex
         {
             get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
         }
+
+        /// <summary>Takes what the screen was opened for.</summary>
+        protected void Set_ESetrr(EnSetrr pESetrr)
+        {
+            this.pESetrr = pESetrr;
+        }
+
+        /// <summary>The properties every screen has alike: it sees the keys before its controls.</summary>
+        protected void EvenProperty()
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>Draws the control again, so its border shows in the colour it has now.</summary>
+        protected void AnimationBorderColorIncrease(Control control)
+        {
+            control.Invalidate();
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

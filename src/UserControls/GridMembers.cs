@@ -576,6 +576,87 @@ namespace Elsanex
             Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
             return (T)Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
+
+        // The colours the screen gives: per column caption, or per column caption and cell text ("caption:text").
+        private readonly System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>> foreColors = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>>(), backColors = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>>();
+
+        /// <summary>Colours the text of the columns of those captions ("a,b"), or of the rows whose cell under the
+        /// caption holds the text ("caption:text").</summary>
+        public void DoColorFore(string captions, Color color)
+        {
+            foreColors.Add(new System.Collections.Generic.KeyValuePair<string, Color>(captions, color));
+            Invalidate();
+        }
+
+        /// <summary>Colours the back of the columns or rows as DoColorFore chooses them.</summary>
+        public void DoColorBack(string captions, Color color)
+        {
+            backColors.Add(new System.Collections.Generic.KeyValuePair<string, Color>(captions, color));
+            Invalidate();
+        }
+
+        private static Color? ColorOf(DataGridView grid, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>> rules, int row, int column)
+        {
+            Color? found = null;
+            foreach (var rule in rules)
+            {
+                int colon = rule.Key.IndexOf(':');
+                if (colon < 0)
+                {
+                    if (rule.Key.Split(',').Contains(grid.Columns[column].HeaderText))
+                        found = rule.Value;
+                    continue;
+                }
+                string caption = rule.Key.Substring(0, colon), text = rule.Key.Substring(colon + 1);
+                var keyColumn = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.HeaderText == caption);
+                if (keyColumn != null && Convert.ToString(grid.Rows[row].Cells[keyColumn.Index].Value) == text)
+                    found = rule.Value;
+            }
+            return found;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.CellStyle == null)
+                return;
+            Color? fore = ColorOf(this, foreColors, e.RowIndex, e.ColumnIndex), back = ColorOf(this, backColors, e.RowIndex, e.ColumnIndex);
+            if (fore.HasValue)
+                e.CellStyle.ForeColor = fore.Value;
+            if (back.HasValue)
+                e.CellStyle.BackColor = back.Value;
+        }
+
+        /// <summary>Draws the grid again in its styles (its colours).</summary>
+        public new void StyleChanged()
+        {
+            Invalidate();
+        }
+
+        /// <summary>Sorts the rows by the current column, ascending, or descending when they are already so sorted.</summary>
+        public void SetSort()
+        {
+            if (CurrentCell == null)
+                return;
+            DataGridViewColumn column = Columns[CurrentCell.ColumnIndex];
+            Sort(column, SortedColumn == column && SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
+        }
+
+        /// <summary>Shows only the rows whose cell in the current column holds the current cell's text; again, all rows.</summary>
+        public void SetFilter()
+        {
+            CurrencyManager manager = BindingContext != null && DataSource != null ? (CurrencyManager)BindingContext[DataSource, DataMember] : null;
+            bool filtered = Rows.Cast<DataGridViewRow>().Any(r => !r.Visible);
+            string text = CurrentCell == null ? null : Convert.ToString(CurrentCell.Value);
+            int column = CurrentCell == null ? -1 : CurrentCell.ColumnIndex;
+            CurrentCell = null;
+            manager?.SuspendBinding();
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    row.Visible = filtered || column < 0 || Convert.ToString(row.Cells[column].Value) == text;
+            manager?.ResumeBinding();
+        }
     }
 
     public static partial class clsCommon

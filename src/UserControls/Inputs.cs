@@ -147,6 +147,18 @@ namespace UserControls
 
         public Color FocusBorderColor { get; set; }
         public bool FocusBorderEnable { get; set; }
+
+        /// <summary>The chosen item's place; choosing the first item of a list that is still empty chooses nothing.</summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                if (value == 0 && Items.Count == 0)
+                    return;
+                base.SelectedIndex = value;
+            }
+        }
     }
 
     public class MyRadioButton : RadioButton

@@ -151,5 +151,13 @@ namespace UserControls
         public Image XMLFace { get; set; }
         public Color GradientColor1 { get; set; }
         public Color GradientColor2 { get; set; }
+
+        /// <summary>Takes away the menu the button opens.</summary>
+        public void RemoveContexMenu()
+        {
+            if (ContextMenuStrip != null)
+                ContextMenuStrip.Dispose();
+            ContextMenuStrip = null;
+        }
     }
 }

@@ -306,6 +306,9 @@ namespace Utilities
         }
         private object gridHandles;
 
+        /// <summary>Whether the user may show or hide the column in the column chooser.</summary>
+        public bool EnabledInChooser { get; set; } = true;
+
         public bool ColumnCriteria { get; set; }
         public bool Ex { get; set; }
         public bool AutoComplete { get; set; }

@@ -262,6 +262,27 @@ namespace Utilities
 
         /// <summary>An item for an enumeration's value: its number is the ID the list selects by.</summary>
         public ListCombo(Enum id, string name, bool enabled) : this(name, Convert.ToInt32(id)) { }
+
+        /// <summary>Fills the combo with the items, after an item of key 0 named allText (when given) that stands
+        /// for them all, and selects the item whose key is selectedID (the first when none).</summary>
+        public static void BuildListCombo(System.Windows.Forms.ComboBox combo, System.Collections.Generic.IEnumerable<ListCombo> items,
+            UltraDropDownStyle style, string allText, string selectedID)
+        {
+            var list = new System.Collections.Generic.List<ListCombo>();
+            if (!string.IsNullOrEmpty(allText))
+                list.Add(new ListCombo(allText, 0));
+            list.AddRange(items);
+            combo.DropDownStyle = style == UltraDropDownStyle.DropDownList ? System.Windows.Forms.ComboBoxStyle.DropDownList : System.Windows.Forms.ComboBoxStyle.DropDown;
+            combo.DisplayMember = "Name";
+            combo.ValueMember = "ID";
+            combo.DataSource = list;
+            int index = list.FindIndex(i => Convert.ToString(i.ID) == selectedID);
+            if (list.Count > 0)
+                combo.SelectedIndex = Math.Max(index, 0);
+        }
     }
+
+    /// <summary>Whether a list box may also be typed in (DropDown) or only chosen from (DropDownList).</summary>
+    public enum UltraDropDownStyle { DropDown, DropDownList }
 
 }

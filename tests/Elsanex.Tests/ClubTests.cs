@@ -200,6 +200,40 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SentEmailsOfTheDatesAreListedWithTheirStatusAndAWrongDateIsRefused()
+        {
+            string today = PersianDate.TodayString, old = new PersianDate(DateTime.Now.AddYears(-3)).ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                int admin = db.user.Single(u => u.user_name == "admin").ID;
+                db.CRM_Emails.InsertAllOnSubmit(new[]
+                {
+                    new CRM_Email { Name = "فروش", Mail = "sale@club.test", ToEMail = "a@club.test", Subject = "تخفیف", Date = today, Time = "10:00", StatusID = 1, UserID = admin },
+                    new CRM_Email { Name = "فروش", Mail = "sale@club.test", ToEMail = "b@club.test", Subject = "تخفیف", Date = today, Time = "11:00", StatusID = 2, UserID = admin },
+                    new CRM_Email { Name = "فروش", Mail = "sale@club.test", ToEMail = "c@club.test", Subject = "قدیمی", Date = old, Time = "09:00", StatusID = 1, UserID = admin },
+                });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var browse = OpenFromMenu<BrowseCRMEmail>(main, "ایمیل های ارسال شده");
+                Application.DoEvents();
+                var grid = (DataGridView)browse.Controls.Find("grdEmail", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewCRMEmail)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "a@club.test", "b@club.test" }, rows.Select(r => r.ToEMail));
+                Assert.Equal(new[] { "ارسال شده", "ناموفق" }, rows.Select(r => r.StatusName));
+
+                // A from-date that is no date is refused with a message, and the list stays as it was.
+                browse.txtFromDate.Text = "date";
+                bool refused = false;
+                using (WhenShown(IsMessageBox, m => { refused = true; m.Close(); }))
+                    Click(browse, "btnShow");
+                Assert.True(refused);
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            }
+        }
+
+        [Fact]
         public void PhoneRelationOfAPairAlreadyRelatedInEitherOrderIsRefused()
         {
             using (var db = new LinqDataBaseDataContext())
