@@ -23,6 +23,7 @@ namespace Elsanex
         {
             InitializeComponent();
             SetDefaultStyles();
+            DataSourceChanged += WatchBoundSource;
         }
 
         /// <summary>
@@ -35,6 +36,9 @@ namespace Elsanex
             try
             {
                 base.OnHandleCreated(e);
+                if (currentCellChangedBeforeHandle && CurrentCell != null)
+                    base.OnCurrentCellChanged(EventArgs.Empty);
+                currentCellChangedBeforeHandle = false;
             }
             catch (NullReferenceException)
             {
@@ -45,6 +49,20 @@ namespace Elsanex
                     CurrentCell = Rows[0].Cells[first.Index];
                 EditMode = mode;
             }
+        }
+
+        private bool currentCellChangedBeforeHandle;
+
+        /// <summary>
+        /// Mono binds the rows of a grid that has no window yet without their values, and again, with them, when
+        /// the window is made: the screen hears of the current cell once the window is made.
+        /// </summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            if (IsHandleCreated)
+                base.OnCurrentCellChanged(e);
+            else
+                currentCellChangedBeforeHandle = true;
         }
 
         /// <summary>
@@ -524,6 +542,47 @@ namespace Elsanex
                         CurrentCell = row.Cells[column];
                     return;
                 }
+        }
+
+        private BindingSource boundSource;
+
+        /// <summary>
+        /// Mono makes the columns of a grid bound to a binding source only when the grid's DataSource is set: when
+        /// the source is given a list while the grid has no columns yet, the grid is bound to it anew (once the
+        /// source has moved to its first row).
+        /// </summary>
+        private void WatchBoundSource(object sender, EventArgs e)
+        {
+            var source = DataSource as BindingSource;
+            if (source == boundSource)
+                return;
+            if (boundSource != null)
+                boundSource.DataSourceChanged -= BoundSourceChanged;
+            boundSource = source;
+            if (boundSource != null)
+                boundSource.DataSourceChanged += BoundSourceChanged;
+        }
+
+        private void BoundSourceChanged(object sender, EventArgs e)
+        {
+            if (IsHandleCreated)
+                BeginInvoke((Action)BindAnew);
+            else
+                BindAnew();
+        }
+
+        private void BindAnew()
+        {
+            var source = boundSource;
+            if (IsDisposed || source == null || !AutoGenerateColumns && !Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName != ""))
+                return;
+            if (IsCurrentCellInEditMode)
+                EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            DataGridViewEditMode mode = EditMode;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            DataSource = null;
+            DataSource = source;
+            EditMode = mode;
         }
 
         /// <summary>Whether the user may edit the columns' cells (the grid's ReadOnly, the other way round).</summary>

@@ -148,6 +148,19 @@ namespace UserControls
         public Color FocusBorderColor { get; set; }
         public bool FocusBorderEnable { get; set; }
 
+        /// <summary>The items listed: each shown by its name, SelectedValue its key.</summary>
+        public List<Utilities.ListCombo> ListItem
+        {
+            get { return DataSource as List<Utilities.ListCombo>; }
+            set
+            {
+                DataSource = null;
+                DisplayMember = "Name";
+                ValueMember = "ID";
+                DataSource = value;
+            }
+        }
+
         /// <summary>The chosen item's place; choosing the first item of a list that is still empty chooses nothing.</summary>
         public override int SelectedIndex
         {
@@ -188,6 +201,7 @@ namespace UserControls
         public UCMultilineTextBox()
         {
             Multiline = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public bool BackchangeEnter { get; set; }
@@ -195,6 +209,11 @@ namespace UserControls
         public bool ExGotFocus { get; set; }
         public bool HandleLeave { get; set; }
         public bool NextControlsOutThisForm_HandleEnter { get; set; }
+        public object ComeFromClass { get; set; }
+        public object FireOtherClass_KeyDown { get; set; }
+        public Control NextControlsInThisForm { get; set; }
+        public Control NextControlsOutThisForm { get; set; }
+        public Control NextControlsOutThisForm_AccessEnter { get; set; }
     }
 
     public class UCRichTextBox : RichTextBox

@@ -337,6 +337,12 @@ namespace UserControls
             set { icon = value; Invalidate(); }
         }
 
+        /// <summary>The panel's group of task items; its Tag carries what the screen keeps with them.</summary>
+        public Panel TaskItemGroup
+        {
+            get { return ContentPanel; }
+        }
+
         /// <summary>The sides whose edges the panel draws as the screen sets them.</summary>
         public DevComponents.DotNetBar.Validator.BorderSide CustomizableEdges { get; set; }
     }
