@@ -29,7 +29,7 @@ namespace Elsanex
         private ClsColumnProperties ColDeactiveName = new ClsColumnProperties("DeactiveName", "وضعیت", "بردن به رکورد");
 
         private ViewCRMNoticeBoard vCRMNoticeBoard;
-        private List<user> _ListUser;
+        private List<user> _ListUser = user.SelectAll();
         /// <summary>
         /// A separate context from CurrentContext. Sharing goes through this one, while delete goes
         /// through CurrentContext, so the two do not share change tracking.

@@ -3,8 +3,21 @@ using System.Windows.Forms;
 namespace Elsanex
 {
     /// <summary>Plain notices and yes/no questions to the user.</summary>
-    public static class MessageShow
+    public class MessageShow
     {
+        private readonly System.Exception error;
+
+        /// <summary>A notice of the error, shown by ShowDialog.</summary>
+        public MessageShow(System.Exception error)
+        {
+            this.error = error;
+        }
+
+        public DialogResult ShowDialog()
+        {
+            return MessageBox.Show(error.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, Rtl);
+        }
+
         const MessageBoxOptions Rtl = MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign;
 
         public static void ShowMessage(string text)

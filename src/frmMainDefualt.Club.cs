@@ -22,6 +22,7 @@ namespace Elsanex
                 return null;
             });
             AddScreen(mnuClub, "ایمیل های ارسال شده", () => new BrowseCRMEmail(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "تابلو اعلانات", () => new BrowseNoticeBoard(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "سبدهای مشتریان", () => new BrowseCRMBasket(EnSetrr.Show, Program.User, FormState.Show));
         }
     }

@@ -98,12 +98,6 @@ namespace DataBaseControlers
         public string ToTime { get; set; }
     }
 
-    public partial class ViewCRMNoticeBoard
-    {
-        public string DL { get; set; }
-        public string Subject { get; set; }
-    }
-
     public partial class ViewDataBaseControler<T>
     {
     }

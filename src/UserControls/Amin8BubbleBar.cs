@@ -241,6 +241,47 @@ namespace Elsanex
         {
             get { return Buttons; }
         }
+
+        /// <summary>The images the bar's buttons take theirs from.</summary>
+        public ImageList ImageList { get; set; }
+
+        /// <summary>Enables the buttons the task allows: browsing allows them all; adding and editing leave out
+        /// delete; deleting leaves out add and edit.</summary>
+        public void EvaluatePermission(Amin8Form.clsEnumTask task)
+        {
+            foreach (BubbleButton button in Buttons)
+                button.Enabled = task == Amin8Form.clsEnumTask.enBrowse
+                    || (task == Amin8Form.clsEnumTask.enAdd || task == Amin8Form.clsEnumTask.enEdit ? button.Name != BubbleButton.BtnDelete
+                        : button.Name != BubbleButton.BtnAdd && button.Name != BubbleButton.BtnEdit);
+        }
+
+        /// <summary>Shows the panel and focuses its control at that place.</summary>
+        public void DoShowAndFocus(Control panel, int index)
+        {
+            panel.Visible = true;
+            if (index >= 0 && index < panel.Controls.Count)
+                panel.Controls[index].Focus();
+        }
+
+        /// <summary>Hides the panel and focuses the bar's button at that place.</summary>
+        public void DoHideAndFocus(Control panel, int index)
+        {
+            panel.Visible = false;
+            if (index >= 0 && index < Buttons.Count)
+                Buttons[index].Focus();
+        }
+
+        /// <summary>Closes the screen of the bar.</summary>
+        public void DoExit(Form form)
+        {
+            form.Close();
+        }
+
+        /// <summary>Lets the bar's keys work while the control has the focus.</summary>
+        public void AddControlButtons(Control control)
+        {
+            control.KeyDown += (s, e) => e.Handled = e.Handled || PerformKey(e.KeyData);
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

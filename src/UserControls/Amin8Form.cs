@@ -1050,6 +1050,45 @@ namespace Elsanex
         {
             control.Invalidate();
         }
+
+        /// <summary>The tasks a CRM screen is opened for.</summary>
+        public enum clsEnumTask { enBrowse, enAdd, enEdit, enDelete, enDel }
+
+        /// <summary>The screen's user, under the name the CRM screens use.</summary>
+        public user FCurrentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The task the CRM screen was opened for.</summary>
+        public clsEnumTask FTaskOpen { get; set; }
+        public clsEnumTask ETSetrr { get; set; }
+
+        /// <summary>The buttons a CRM screen's bar offers, by name and caption.</summary>
+        private static readonly string[,] ToolBarButtons =
+        {
+            { "btnAdd", "جدید" }, { "btnEdit", "ویرایش" }, { "btnDelete", "حذف" }, { "btnSearch", "جستجو" }, { "btnShow", "فیلتر" }, { "btnCancel", "خروج" },
+        };
+
+        /// <summary>Gives a control its settings: the screen sees its keys first; a bar that has no buttons yet gets
+        /// the CRM screens' buttons.</summary>
+        protected void LoadControlSetting(Control control, DataGridView grid = null)
+        {
+            if (control is Form form)
+                form.KeyPreview = true;
+            var bar = control as Elsanex.Amin8BubbleBar;
+            if (bar == null || bar.Buttons.Count > 0)
+                return;
+            for (int i = 0; i < ToolBarButtons.GetLength(0); i++)
+                bar.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = ToolBarButtons[i, 0], Text = ToolBarButtons[i, 1], Tooltip = ToolBarButtons[i, 1] });
+        }
+
+        /// <summary>Runs after a refused choice: the focus goes back to the screen's first control.</summary>
+        protected void InvokeMethod()
+        {
+            SelectNextControl(null, true, true, true, true);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

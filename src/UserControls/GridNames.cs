@@ -848,7 +848,7 @@ namespace Elsanex
         }
     }
 
-    public class Amin8DataGridView : Fennotro8DataGridView
+    public partial class Amin8DataGridView : Fennotro8DataGridView
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
@@ -923,6 +923,24 @@ namespace Elsanex
         {
             string name = UserControls.GridExport.FileName(grid, (title ?? grid.Name) + "_" + userName, format == FileFormat.Word ? ".docx" : ".xlsx");
             return format == FileFormat.Word ? UserControls.GridExport.ToWord(grid, name) : UserControls.GridExport.ToExcel(grid, name);
+        }
+    }
+
+    public partial class Amin8DataGridView
+    {
+        /// <summary>Adds the column of the settings; the column added.</summary>
+        public DataGridViewColumn AddColumn(Utilities.ClsColumnProperties property)
+        {
+            if (!Columns.Contains(property.Column))
+                Columns.Add(property.Column);
+            return property.Column;
+        }
+
+        /// <summary>Adds the columns of the settings side by side (a date and its time).</summary>
+        public void SetColumnItem(params Utilities.ClsColumnProperties[] properties)
+        {
+            foreach (var property in properties)
+                AddColumn(property);
         }
     }
 

@@ -251,5 +251,14 @@ namespace UserControls
             if (Items.Count > 0)
                 SetItemCheckState(Items.Count - 1, state);
         }
+
+        /// <summary>Per item, in order: 1 when it is ticked, else 0.</summary>
+        public System.Collections.Generic.List<object> GetListPrimitive()
+        {
+            var flags = new System.Collections.Generic.List<object>();
+            for (int i = 0; i < Items.Count; i++)
+                flags.Add(GetItemChecked(i) ? 1 : 0);
+            return flags;
+        }
     }
 }

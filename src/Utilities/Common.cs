@@ -242,7 +242,7 @@ namespace Utilities
     }
 
     /// <summary>An item of a combo box or list: its shown name, its key and an optional value.</summary>
-    public class ListCombo
+    public partial class ListCombo
     {
         public ListCombo() { }
 
@@ -279,6 +279,15 @@ namespace Utilities
             int index = list.FindIndex(i => Convert.ToString(i.ID) == selectedID);
             if (list.Count > 0)
                 combo.SelectedIndex = Math.Max(index, 0);
+        }
+    }
+
+    public partial class ListCombo
+    {
+        /// <summary>The statuses the notice board lists notices by (shown by Value, keyed by ID).</summary>
+        public System.Collections.Generic.List<ListCombo> SelectCRMNoticeBoardStatus()
+        {
+            return DataBaseControlers.ViewCRMNoticeBoard.StatusNames.Select((name, i) => new ListCombo(name, i, name)).ToList();
         }
     }
 

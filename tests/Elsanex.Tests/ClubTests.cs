@@ -234,6 +234,40 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void NoticeBoardListsTheNoticesOfTheTickedStatusesAndSharesOneWithAUser()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                int admin = db.user.Single(u => u.user_name == "admin").ID;
+                db.NoticeBoards.InsertAllOnSubmit(new[]
+                {
+                    new NoticeBoard { Subject = "جلسه ماهانه", Message = "ساعت ده", User_ID_Sabt = admin, Date = PersianDate.TodayString, Time = "08:00" },
+                    new NoticeBoard { Subject = "اعلان قدیمی", User_ID_Sabt = admin, Date = PersianDate.TodayString, Time = "09:00", Deactive = true },
+                });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var board = OpenFromMenu<BrowseNoticeBoard>(main, "تابلو اعلانات");
+                var status = (CheckedListBox)board.Controls.Find("chlStatus", true).Single();
+                status.SetItemChecked(0, true);
+                var bar = (Amin8BubbleBar)board.Controls.Find("amin8BubbleBar1", true).Single();
+                bar.Buttons["btnSearch"].PerformClick();
+                var grid = (DataGridView)board.Controls.Find("grdNoticeBoard", true).Single();
+                var shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (ViewCRMNoticeBoard)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "جلسه ماهانه" }, shown.Select(n => n.Subject));
+                Assert.Equal("فعال", shown[0].DeactiveName);
+
+                // The first column shares the notice with the user chosen.
+                using (WhenShown(f => f is frmSelectOneUser, f => Click(f, "btnOk")))
+                    grid.GetType().GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(0, db.NoticeBoardUsers.Single(u => u.NoticeBoard_ID == shown[0].ColID).Status);
+            }
+        }
+
+        [Fact]
         public void PhoneRelationOfAPairAlreadyRelatedInEitherOrderIsRefused()
         {
             using (var db = new LinqDataBaseDataContext())
