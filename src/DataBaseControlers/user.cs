@@ -97,6 +97,9 @@ namespace DataBaseControlers
 
         /// <summary>The connection string of the database the user works in.</summary>
         public string dataBase { get { return LinqDataBaseDataContext.ConnectionString; } }
+
+        /// <summary>The names of the properties lists of users key and show them by.</summary>
+        public const string ColPro_UserID = "UserID", ColPro_UserName = "UserName";
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>
