@@ -564,6 +564,20 @@ GO
 -- sales and purchase
 CREATE TABLE [dbo].[barbari] ([BarbariRadif] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [BarbariName] NVARCHAR(100) NULL, [Tel] NVARCHAR(50) NULL, [Mobile] NVARCHAR(50) NULL, [MasoleBarbari] NVARCHAR(100) NULL, [City] NVARCHAR(100) NULL)
 GO
+ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [TypeService] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[user] ADD [GroupNerkhCode] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[company] ADD [CodeShobe] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[company] ADD [HesabDar] BIT NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[ViewFactorHeaderBon] ([Code_kf] INT NOT NULL PRIMARY KEY, [Code_kfName] NVARCHAR(100) NULL, [kh_for] INT NOT NULL DEFAULT 0, [kh_forName] NVARCHAR(200) NULL, [Factor] INT NOT NULL DEFAULT 0, [Flag_for] INT NOT NULL DEFAULT 0, [mablaghkol] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ViewFactFoo] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code_kf] INT NOT NULL, [Flag] INT NOT NULL DEFAULT 0, [Radif] INT NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Fee] DECIMAL(18,0) NOT NULL DEFAULT 0, [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ViewDrugGorupcontacts] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [GroupID] INT NOT NULL, [Name] NVARCHAR(100) NULL, [Mobile] NVARCHAR(50) NULL)
+GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO
@@ -699,6 +713,26 @@ CREATE TABLE [dbo].[TaxStuff] (
     [Date] NVARCHAR(20) NULL,
     [Type] NVARCHAR(100) NULL,
     [Vat] DECIMAL(18,2) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[parameter] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParentID] BIGINT NULL,
+    [ParameterCode] INT NOT NULL DEFAULT 0,
+    [ParameterType] NVARCHAR(20) NULL,
+    [ParameterName] NVARCHAR(200) NULL,
+    [Year] NVARCHAR(4) NULL,
+    [Month] NVARCHAR(2) NULL,
+    [ParameterSelect] BIT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[crm_PvSet] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BaseUrl] NVARCHAR(500) NULL,
+    [ClientID] NVARCHAR(200) NULL,
+    [Privatekey] NVARCHAR(MAX) NULL,
+    [TaxeSerial] INT NULL,
+    [ChargeType1] INT NOT NULL DEFAULT 0,
+    [EDoNotSendRowsInGovTax] INT NOT NULL DEFAULT 0,
+    [row_version] VARBINARY(8) NULL)
 GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS

@@ -175,6 +175,8 @@ namespace Elsanex
         /// <summary>Runs the action bound to the key; false when none is.</summary>
         public bool RunHotkey(Keys keyData)
         {
+            if (!ActiveKeydown)
+                return false;
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
@@ -789,6 +791,158 @@ namespace Elsanex
         // cost screens
         /// <summary>How the screen's window is drawn: as a plain form.</summary>
         public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
+
+        /// <summary>Takes the screen's mode and user before its controls are made.</summary>
+        protected void ConstructorStartDefine(EnSetrr pESetrr, user pCurrentUsers)
+        {
+            Setr(pCurrentUsers, pESetrr);
+        }
+
+        /// <summary>The service the screen was opened for.</summary>
+        public eSetrrFirstView ServiceMethod { get; set; }
+
+        /// <summary>
+        /// Sets the grid's column of this name (added when missing): header, value type, shown or not, width in
+        /// pixels and how the user may filter on it.
+        /// </summary>
+        protected DataGridViewColumn Clm_DataGrivView(DataGridView grid, string name, string title, Type type, bool VisibleOrNot, int widthInPixel,
+            enFilteringOnGrid FilteringOnGrid, enFilterType FilterType, enFilterCondition FilterCondition)
+        {
+            var column = grid.Columns[name];
+            if (column == null)
+                column = grid.Columns[grid.Columns.Add(name, title)];
+            column.HeaderText = title;
+            column.ValueType = type;
+            column.Visible = VisibleOrNot;
+            column.Width = Math.Max(widthInPixel, 2);
+            column.Tag = new ColumnFilter { FilteringOnGrid = FilteringOnGrid, FilterType = FilterType, FilterCondition = FilterCondition };
+            return column;
+        }
+
+        /// <summary>Colours the grid for the way it is used: a lookup list is read only and chosen by whole rows.</summary>
+        protected void Colorize(DataGridView grid, GridState state)
+        {
+            grid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.AliceBlue;
+            if (state == GridState.LoolupEditor)
+            {
+                grid.ReadOnly = true;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            }
+        }
+
+        private readonly Dictionary<enmKeyNames, Keys> shortCuts = new Dictionary<enmKeyNames, Keys>();
+
+        /// <summary>Gives the screen's general actions their keys; the first key given to an action holds.</summary>
+        protected void ShortCuts(List<KeyValuePair<enmKeyNames, Keys>> keys)
+        {
+            foreach (var key in keys)
+                if (!shortCuts.ContainsKey(key.Key))
+                    shortCuts[key.Key] = key.Value;
+        }
+
+        /// <summary>Binds the general action's key (as ShortCuts gave it) to the method; an action with no key stays unbound.</summary>
+        protected void AddGeneralEventActionToHotkeys(enmKeyNames name, ClHotkeyParam param)
+        {
+            Keys key;
+            if (param.Enabled && shortCuts.TryGetValue(name, out key))
+                AddHotkeyParams(name.ToString(), key, param.Action);
+        }
+
+        /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
+        public DialogResult ShowMsg(EnMsg msg)
+        {
+            switch (msg)
+            {
+                case EnMsg.Changes: return UserControls.UCMessageBox.Show("تغییرات ذخیره شود؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                case EnMsg.Delete: return UserControls.UCMessageBox.Show("آیا از حذف مطمئن هستید؟", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                default: return UserControls.UCMessageBox.Show("حذف انجام شد", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        /// <summary>The screen's number and its user, as the screens that carry a number give them.</summary>
+        public void SetInfo(int formCode, user currentUser, object tag)
+        {
+            FormCode = formCode;
+            CurrentUser = currentUser;
+        }
+
+        public int FormCode { get; private set; }
+
+        /// <summary>While false, the screen's bound keys don't run (a screen opened only to look).</summary>
+        public bool ActiveKeydown { get; set; } = true;
+
+        public bool HideControlBox
+        {
+            get { return !ControlBox; }
+            set { ControlBox = !value; }
+        }
+
+        public bool HideMinMaximize
+        {
+            get { return !MinimizeBox && !MaximizeBox; }
+            set { MinimizeBox = MaximizeBox = !value; }
+        }
+
+        public bool ButtomExitVisible { get; set; }
+        public bool ShowRegion { get; set; }
+
+        public user _CurrentUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>Whether the item's property of this name shows the filter text (an equality filter of a list).</summary>
+        public static bool KeepInside<T>(T item, string propertyName, string filterString)
+        {
+            var property = typeof(T).GetProperty(propertyName);
+            object value = property == null ? null : property.GetValue(item, null);
+            return Convert.ToString(value) == (filterString ?? "");
+        }
+
+        public user CurentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        private UserControls.UCLabel infoLabel;
+
+        /// <summary>The line at the foot of the screen that tells what it shows.</summary>
+        public UserControls.UCLabel lblInfo
+        {
+            get
+            {
+                if (infoLabel == null)
+                {
+                    infoLabel = new UserControls.UCLabel { Name = "lblInfo", Dock = DockStyle.Bottom, AutoSize = false, Height = 22 };
+                    Controls.Add(infoLabel);
+                }
+                return infoLabel;
+            }
+        }
+
+        /// <summary>The screen's database, font and page title, as the screens read them.</summary>
+        public ScreenInfo gi
+        {
+            get { return new ScreenInfo(this); }
+        }
+
+        public class ScreenInfo
+        {
+            private readonly Amin8Form form;
+
+            public ScreenInfo(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public LinqDataBaseDataContext Database { get { return form.db; } }
+            public string FontName { get { return form.Font.Name; } }
+            public float FontSize { get { return form.Font.Size; } }
+            public ScreenInfo page { get { return this; } }
+            public string title { get { return form.Text; } }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -906,6 +1060,25 @@ namespace Elsanex
                 return false;
             }
         }
+
+        /// <summary>The user who works with the screen.</summary>
+        public user CurUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The screen itself, as the screens name it.</summary>
+        public Fennotro8Form frm
+        {
+            get { return this; }
+        }
+
+        /// <summary>Shows the screen's errors.</summary>
+        public clsError objErrore { get; set; }
+
+        /// <summary>Reads the program's settings.</summary>
+        public clsGenerally objGenerally { get; } = new clsGenerally();
     }
 
     /// <summary>The icons DoMessage shows.</summary>
