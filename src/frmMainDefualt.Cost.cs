@@ -18,6 +18,9 @@ namespace Elsanex
             AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () => new frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "تحلیل برآوردی و واقعی بر اساس سطوح شناور", () => new Browse_SortedTolidByLevelFloat(Program.User, EnSetrr.Browse, 0, "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnDirectType), 0));
+            AddScreen(mnuCost, "مواد مصرفی در دامنه های هزینه", () => new Browse_CostKalaMasrafi(Program.User, EnSetrr.Browse,
+                LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().Select(d => (long?)d.ID).ToList(), "",
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, 0, default(EnTitleType)));
             // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
             AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
             {

@@ -648,6 +648,22 @@ GO
 CREATE VIEW [dbo].[clsViewCostDomain] AS
 SELECT * FROM CostDomain
 GO
+CREATE TABLE [dbo].[CostKalaMasrafi] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [KalaMasrafiName] NVARCHAR(200) NULL,
+    [Dastgah] NVARCHAR(200) NULL,
+    [MavadeMasrafi] NVARCHAR(200) NULL,
+    [TedadHarVahed] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [TedadMasrofShodeh] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [BahayeVahed] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [GomlekodVazife] NVARCHAR(100) NULL,
+    [AlooRadif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [AlooMavad] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,

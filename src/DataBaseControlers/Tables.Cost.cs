@@ -10,6 +10,7 @@ namespace DataBaseControlers
         public Table<CostRelationHesab> CostRelationHesabs { get { return GetTable<CostRelationHesab>(); } }
         public Table<CostMachineryInteruption> CostMachineryInteruptions { get { return GetTable<CostMachineryInteruption>(); } }
         public Table<anbar> anbars { get { return GetTable<anbar>(); } }
+        public Table<CostKalaMasrafi> CostKalaMasrafis { get { return GetTable<CostKalaMasrafi>(); } }
         public Table<AmoodEstimatedKalaMasrafetc> AmoodEstimatedKalaMasrafetcs { get { return GetTable<AmoodEstimatedKalaMasrafetc>(); } }
     }
 
@@ -71,5 +72,27 @@ namespace DataBaseControlers
         [Column] public decimal MasrafMostaghimKol { get; set; }
         [Column] public decimal MasrafGheyreMostaghimKol { get; set; }
         [Column] public bool IsVisibleModeF6 { get; set; }
+    }
+
+    /// <summary>
+    /// A consumable used in a cost domain at a workstation on a date: the unit (machine) and the material, the
+    /// use per unit of product, the count used and the unit price (table dbo.CostKalaMasrafi).
+    /// </summary>
+    [Table(Name = "dbo.CostKalaMasrafi")]
+    public partial class CostKalaMasrafi
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public long CostDomainID { get; set; }
+        [Column] public long WorkStationID { get; set; }
+        [Column] public string Tarikh { get; set; }
+        [Column] public string KalaMasrafiName { get; set; }
+        [Column] public string Dastgah { get; set; }
+        [Column] public string MavadeMasrafi { get; set; }
+        [Column] public decimal TedadHarVahed { get; set; }
+        [Column] public decimal TedadMasrofShodeh { get; set; }
+        [Column] public decimal BahayeVahed { get; set; }
+        [Column] public string GomlekodVazife { get; set; }
+        [Column] public decimal AlooRadif { get; set; }
+        [Column] public decimal AlooMavad { get; set; }
     }
 }

@@ -91,6 +91,12 @@ namespace DataBaseControlers
 
         /// <summary>The user's kind: 1 an administrator, 0 another user.</summary>
         public int user_Enum { get { return IsAdmin ? 1 : 0; } }
+
+        /// <summary>Whether the setting keeps what it guards (the cost columns) from the user: from all but the administrator.</summary>
+        public bool get_user_role(global::Utilities.EnDefaultSetting setting, global::Utilities.EnSetrr screenMode)
+        {
+            return !IsAdmin;
+        }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

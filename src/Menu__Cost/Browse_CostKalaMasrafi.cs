@@ -316,7 +316,7 @@ namespace Elsanex.Menu__Cost
             // VAnalyzeEstimatedKalaMasrafi, which that handler writes into.
             ABList = CoreLib.ClsLinq.MakeLink(ref newAmin8DataGridView1, fieldArray, 10);
 
-            newAmin8DataGridView1.OnListChanged = dataGridView1_OnListChanged;
+            newAmin8DataGridView1.OnListChanged += dataGridView1_OnListChanged;
             newAmin8DataGridView1.SummaryGroup = true;
 
             newAmin8DataGridView1.setColumns = fieldArray;
@@ -331,7 +331,7 @@ namespace Elsanex.Menu__Cost
 
             // A true role result hides the column. Contains guards against a column that MakeLink
             // did not create.
-            if (CurrentUsers.get_user_role(EnDefaultSetting.Browse_CostInfo, ESetrr.listDefaultSetting))
+            if (CurrentUsers.get_user_role(EnDefaultSetting.Browse_CostInfo, ESetrr))
             {
                 if (newAmin8DataGridView1.Columns.Contains("HazinehKol"))
                 {
@@ -339,7 +339,7 @@ namespace Elsanex.Menu__Cost
                 }
             }
 
-            if (CurrentUsers.get_user_role(EnDefaultSetting.Browse_CostCprice, ESetrr.listDefaultSetting))
+            if (CurrentUsers.get_user_role(EnDefaultSetting.Browse_CostCprice, ESetrr))
             {
                 if (newAmin8DataGridView1.Columns.Contains("price"))
                 {
@@ -484,7 +484,7 @@ namespace Elsanex.Menu__Cost
         {
             if (newAmin8DataGridView1.SummaryGroup)
             {
-                if (newAmin8DataGridView1.CurrencyManager != null && newAmin8DataGridView1.RowsCount > 0)
+                if (newAmin8DataGridView1.CurrencyManager != null && newAmin8DataGridView1.RowsCount() > 0)
                 {
                     VAnalyzeEstimatedKalaMasrafi.TedadMasrofShodehProp = (Convert.ToDecimal(newAmin8DataGridView1.getSummaryValue("TedadMasrofShodeh")));
                     VAnalyzeEstimatedKalaMasrafi.BahayeVahedProp = (Convert.ToDecimal(newAmin8DataGridView1.getSummaryValue("BahayeVahed")));
@@ -496,7 +496,7 @@ namespace Elsanex.Menu__Cost
             {
                 if (newAmin8DataGridView1.CurrencyManager != null)
                 {
-                    VAnalyzeEstimatedKalaMasrafi.TedadMasrofShodehProp = newAmin8DataGridView1.RowsCount;
+                    VAnalyzeEstimatedKalaMasrafi.TedadMasrofShodehProp = newAmin8DataGridView1.RowsCount();
                 }
             }
             if (lblSumPrice != null)
@@ -590,18 +590,18 @@ namespace Elsanex.Menu__Cost
             // Both print methods pass identical arguments except the fifth, which is true only
             // here.
             p.PrintGridBand(newAmin8DataGridView1, newAmin8DataGridView1.Columns, newAmin8DataGridView1.Rows, 33.46F, true,
-                            73.46F, 65, 45, 65, Application._path_Rpt_Footer, "", "",
+                            73.46F, 65, 45, 65, ClsPrintGrid._path_Rpt_Footer, "", "",
                             CoreLib.ClsGlobal.Title, CoreLib.ClsGlobal.Address, CoreLib.ClsGlobal.Tell, CoreLib.ClsGlobal.img(), Font,
-                            System.Drawing.Printing.PaperKind.A4, PageOrientation.Landscape, true, newAmin8DataGridView1.RowsCount, 690.28F, 60F);
+                            System.Drawing.Printing.PaperKind.A4, PageOrientation.Landscape, true, newAmin8DataGridView1.RowsCount(), 690.28F, 60F);
         }
 
         private void DoPrintF2()
         {
             ClsPrintGrid p = new ClsPrintGrid();
             p.PrintGridBand(newAmin8DataGridView1, newAmin8DataGridView1.Columns, newAmin8DataGridView1.Rows, 33.46F, false,
-                            73.46F, 65, 45, 65, Application._path_Rpt_Footer, "", "",
+                            73.46F, 65, 45, 65, ClsPrintGrid._path_Rpt_Footer, "", "",
                             CoreLib.ClsGlobal.Title, CoreLib.ClsGlobal.Address, CoreLib.ClsGlobal.Tell, CoreLib.ClsGlobal.img(), Font, System.Drawing.Printing.PaperKind.A4,
-                            PageOrientation.Landscape, true, newAmin8DataGridView1.RowsCount, 690.28F, 60F);
+                            PageOrientation.Landscape, true, newAmin8DataGridView1.RowsCount(), 690.28F, 60F);
         }
         #endregion Shortcuts
 

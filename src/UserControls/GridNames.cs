@@ -838,6 +838,35 @@ namespace Elsanex
         {
             DoSearching();
         }
+
+        /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
+        public bool SummaryGroup { get; set; }
+
+        /// <summary>The fields the grid's columns were made from.</summary>
+        public DataBaseControlers.Class.F_Cost.Field[] setColumns { get; set; }
+
+        /// <summary>The order the rows start in.</summary>
+        public DataBaseControlers.Class.F_Cost.DefultSort DefultSortField { get; set; }
+
+        /// <summary>The columns of the footer and the sum under each.</summary>
+        public DataBaseControlers.Class.F_Cost.abridge[] abridgeFields { get; set; }
+
+        /// <summary>The label the footer's sums are written in.</summary>
+        public Label lblSum { get; set; }
+
+        /// <summary>The position keeper of the rows shown; null before rows are bound.</summary>
+        public CurrencyManager CurrencyManager
+        {
+            get { return DataSource == null || BindingContext == null ? null : BindingContext[DataSource] as CurrencyManager; }
+        }
+
+        /// <summary>Makes the row at the index current (the first cell shown), where there is one.</summary>
+        public void MoveTo(int index)
+        {
+            var column = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (index >= 0 && index < Rows.Count && column != null)
+                CurrentCell = Rows[index].Cells[column.Index];
+        }
     }
 
     public class Amin8DataGridView : Fennotro8DataGridView

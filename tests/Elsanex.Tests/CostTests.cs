@@ -162,5 +162,31 @@ namespace Elsanex.Tests
                 Assert.False(Field<Control>(screen, "lbl_Col1_14").Enabled);
             }
         }
+
+        [Fact]
+        public void ConsumablesOfTheCostDomainsShowTheirWholeCostInNameOrder()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            long domain;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostKalaMasrafi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([Name]) VALUES ({0})", "پرداخت");
+                domain = db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostDomain>().Max(d => d.ID);
+                db.ExecuteCommand("INSERT INTO [dbo].[CostKalaMasrafi] ([CostDomainID], [Tarikh], [KalaMasrafiName], [MavadeMasrafi], [TedadMasrofShodeh], [BahayeVahed]) VALUES " +
+                    "({0}, {1}, {2}, {3}, 4, 2500), ({0}, {1}, {4}, {5}, 10, 300), ({6}, {1}, {7}, {7}, 1, 1)",
+                    domain, year + "/01/05", "ب", "سمباده", "الف", "دیسک", domain + 1000, "دامنه دیگر");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_CostKalaMasrafi>(main, "مواد مصرفی در دامنه های هزینه");
+                var grid = Field<NewAmin8DataGridView>(screen, "newAmin8DataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { "الف", "ب" }, rows.Select(r => r.Cells["KalaMasrafiName"].Value));
+                Assert.Equal(3000m, rows[0].Cells["HazinehKol"].Value);
+                Assert.Equal(10000m, rows[1].Cells["HazinehKol"].Value);
+                Assert.Equal(13000m, System.Convert.ToDecimal(grid.getSummaryValue("HazinehKol")));
+            }
+        }
     }
 }

@@ -5,10 +5,36 @@ using System.Linq;
 
 namespace DataBaseControlers.Class.F_Cost
 {
+    /// <summary>The sum a grid's footer shows under a column.</summary>
+    public enum summary { None, Sum }
+
+    /// <summary>A column of a grid's footer: the column's name and the sum shown under it.</summary>
     public partial class abridge
     {
         public string Name { get; set; }
-        public decimal Summary { get; set; }
+        public summary Summary { get; set; }
+    }
+
+    /// <summary>A column a grid is made with: its caption, bound property (Name), type, alignment, format, width and state.</summary>
+    public class Field
+    {
+        public string Title { get; set; }
+        public string Name { get; set; }
+        public Type DataType { get; set; }
+        public System.Windows.Forms.DataGridViewContentAlignment TextAlign { get; set; }
+        public string Format { get; set; }
+        public bool Visible { get; set; }
+        public bool ReadOnly { get; set; }
+        /// <summary>Whether the column takes part in the grid's search.</summary>
+        public bool setStatus { get; set; }
+        public int Width { get; set; }
+    }
+
+    /// <summary>The order the rows of a grid start in: by the property, ascending or descending.</summary>
+    public class DefultSort
+    {
+        public string Property { get; set; }
+        public System.ComponentModel.ListSortDirection Direction { get; set; }
     }
 
     public partial class clsAmin8CostMachineryInteruptionReason
@@ -191,18 +217,36 @@ namespace DataBaseControlers.Class.F_Cost
         }
     }
 
+    /// <summary>
+    /// A consumable used in a cost domain (CostKalaMasrafi): the unit and the material, the use per unit and the
+    /// count used, the unit price, and what follows from them: the whole cost (count × price), its value per day
+    /// of the period and its one percent. The ...Prop properties hold the same values under the names the
+    /// screen's filter and footer use.
+    /// </summary>
     public partial class clsViewCostKalaMasrafi
     {
-        public decimal BahayeVahedProp { get; set; }
-        public string DastgahProp { get; set; }
+        public string KalaMasrafiName { get; set; }
+        public string Dastgah { get; set; }
+        public string MavadeMasrafi { get; set; }
+        public decimal TedadHarVahed { get; set; }
+        public decimal TedadMasrofShodeh { get; set; }
+        public decimal BahayeVahed { get; set; }
+        public string GomlekodVazife { get; set; }
+        public decimal ValueCost { get; set; }
         public decimal HazinehKol { get; set; }
-        public decimal HazinehKolProp { get; set; }
-        public string KalaMasrafiNameProp { get; set; }
-        public string MavadeMasrafiProp { get; set; }
-        public decimal priceProp { get; set; }
-        public decimal TedadHarVahedProp { get; set; }
-        public decimal TedadMasrofShodehProp { get; set; }
-        public decimal ValueCostProp { get; set; }
+        public decimal price { get; set; }
+        public decimal AlooRadif { get; set; }
+        public decimal AlooMavad { get; set; }
+
+        public string KalaMasrafiNameProp { get { return KalaMasrafiName; } set { KalaMasrafiName = value; } }
+        public string DastgahProp { get { return Dastgah; } set { Dastgah = value; } }
+        public string MavadeMasrafiProp { get { return MavadeMasrafi; } set { MavadeMasrafi = value; } }
+        public decimal TedadHarVahedProp { get { return TedadHarVahed; } set { TedadHarVahed = value; } }
+        public decimal TedadMasrofShodehProp { get { return TedadMasrofShodeh; } set { TedadMasrofShodeh = value; } }
+        public decimal BahayeVahedProp { get { return BahayeVahed; } set { BahayeVahed = value; } }
+        public decimal ValueCostProp { get { return ValueCost; } set { ValueCost = value; } }
+        public decimal HazinehKolProp { get { return HazinehKol; } set { HazinehKol = value; } }
+        public decimal priceProp { get { return price; } set { price = value; } }
     }
 
     public partial class clsViewCostMachineryInteruption
