@@ -788,10 +788,6 @@ namespace Elsanex
             }
         }
 
-        // cost screens
-        /// <summary>How the screen's window is drawn: as a plain form.</summary>
-        public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
-
         /// <summary>Takes the screen's mode and user before its controls are made.</summary>
         protected void ConstructorStartDefine(EnSetrr pESetrr, user pCurrentUsers)
         {
@@ -943,6 +939,99 @@ namespace Elsanex
             public ScreenInfo page { get { return this; } }
             public string title { get { return form.Text; } }
         }
+
+        /// <summary>What the current user may do on the screen: the administrator edits and sees currency values; others browse.</summary>
+        public FormAccess access
+        {
+            get
+            {
+                bool admin = CurrentUser != null && CurrentUser.IsAdmin;
+                return new FormAccess { edit = admin, showArz = admin };
+            }
+        }
+
+        /// <summary>Reads whole numbers from text.</summary>
+        protected static readonly NumberCheck checkInt = new NumberCheck();
+
+        /// <summary>The program's shared grid services.</summary>
+        protected static ComponentUtility mComponentUtility { get { return ComponentUtility.Instance; } }
+
+        /// <summary>The current user, under the name the browse screens use.</summary>
+        public user CUser { get { return CurrentUser; } }
+
+        /// <summary>Asks the user the screen's questions.</summary>
+        protected static readonly MessageAsker Msg = new MessageAsker();
+
+        /// <summary>
+        /// The test a row passes when the text property filtered on compares with the text as the operand says
+        /// (equal, not equal, contains, starts or ends with, and their negations); any other operand lets all rows pass.
+        /// </summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> filter<T>(System.Linq.Expressions.Expression<Func<T, string>> property, string filterString, FilterOperand filterOperand)
+        {
+            var value = System.Linq.Expressions.Expression.Constant(filterString ?? "");
+            var text = System.Linq.Expressions.Expression.Coalesce(property.Body, System.Linq.Expressions.Expression.Constant(""));
+            System.Linq.Expressions.Expression test;
+            switch (filterOperand)
+            {
+                case FilterOperand.Equal: test = System.Linq.Expressions.Expression.Equal(text, value); break;
+                case FilterOperand.NotEqual: test = System.Linq.Expressions.Expression.NotEqual(text, value); break;
+                case FilterOperand.Contains: case FilterOperand.NotContains: test = System.Linq.Expressions.Expression.Call(text, "Contains", null, value); break;
+                case FilterOperand.StartsWith: case FilterOperand.NotStartsWith: test = System.Linq.Expressions.Expression.Call(text, "StartsWith", null, value); break;
+                case FilterOperand.EndsWith: case FilterOperand.NotEndsWith: test = System.Linq.Expressions.Expression.Call(text, "EndsWith", null, value); break;
+                default: test = System.Linq.Expressions.Expression.Constant(true); break;
+            }
+            if (filterOperand == FilterOperand.NotContains || filterOperand == FilterOperand.NotStartsWith || filterOperand == FilterOperand.NotEndsWith)
+                test = System.Linq.Expressions.Expression.Not(test);
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, property.Parameters);
+        }
+
+        // cost screens
+        /// <summary>How the screen's window is drawn: as a plain form.</summary>
+        public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
+
+        /// <summary>What a browse screen was opened for.</summary>
+        public EnSetrr EsetrrBrowse
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>The title a browse screen shows, when it names one.</summary>
+        public string GTopicTitleName { get; set; }
+
+        /// <summary>The words a browse screen's messages name its rows and its delete with.</summary>
+        public string GGlobalCaptionRecordName { get; set; } = "رکورد";
+        public string GGlobalCaptionDelete { get; set; } = "حذف";
+
+        /// <summary>The property a browse screen's search box looks in, and how it compares.</summary>
+        public string GSearchFildName { get; set; }
+        public FilterOperand GSearchCriteria { get; set; } = FilterOperand.Contains;
+
+        /// <summary>The work every browse screen does as it opens: it shows its title.</summary>
+        protected void DoGlobalEnter()
+        {
+            if (!string.IsNullOrEmpty(GTopicTitleName))
+                Text = GTopicTitleName;
+        }
+
+        /// <summary>A browse screen's exit: it closes.</summary>
+        protected void DefaultExit()
+        {
+            Close();
+        }
+
+        /// <summary>Shows each button of the screen's bars with its key after its tooltip.</summary>
+        protected void FormatBubbleBarButtons()
+        {
+            foreach (var bar in AllControls(this).OfType<Elsanex.Amin8BubbleBar>())
+                bar.ShowKeyShortCut();
+        }
+
+        /// <summary>The screen's grid (its first).</summary>
+        public DataGridView GridHandle
+        {
+            get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -1024,6 +1113,8 @@ namespace Elsanex
                 AcceptButton.PerformClick();
                 return true;
             }
+            if (IsTransferEnabled && MovesFocus(keyData))
+                return true;
             if (keyData == formKeys.CancelKeyInfo.Key && formKeys.CancelKeyInfo.Key != Keys.None && CancelButton != null)
             {
                 CancelButton.PerformClick();
@@ -1079,6 +1170,46 @@ namespace Elsanex
 
         /// <summary>Reads the program's settings.</summary>
         public clsGenerally objGenerally { get; } = new clsGenerally();
+
+        /// <summary>The database the screen reaches with its own SQL.</summary>
+        public DataBaseAccess DBAccess { get; set; }
+
+        /// <summary>Whether keys move the focus between the screen's fields (each key by its own switch below).</summary>
+        public bool IsTransferEnabled { get; set; }
+
+        /// <summary>Enter moves to the next field.</summary>
+        public bool IsEnterEnable { get; set; }
+
+        /// <summary>Down arrow moves to the next field (not out of a grid or a list, which use it themselves).</summary>
+        public bool IsArrowDownEnable { get; set; }
+
+        /// <summary>Up arrow moves to the previous field (not out of a grid or a list).</summary>
+        public bool IsArrowUpEnable { get; set; }
+
+        private bool MovesFocus(Keys keyData)
+        {
+            Control active = ActiveControl;
+            while (active is ContainerControl container && container.ActiveControl != null)
+                active = container.ActiveControl;
+            bool ownArrows = active is DataGridView || active is ComboBox || active is ListBox
+                || (active is TextBoxBase box && box.Multiline);
+            bool forward;
+            if (keyData == Keys.Enter && IsEnterEnable && !(active is DataGridView) && !(active is ButtonBase))
+                forward = true;
+            else if (keyData == Keys.Down && IsArrowDownEnable && !ownArrows)
+                forward = true;
+            else if (keyData == Keys.Up && IsArrowUpEnable && !ownArrows)
+                forward = false;
+            else
+                return false;
+            return SelectNextControl(active ?? this, forward, true, true, true);
+        }
+
+        /// <summary>Whether the value is given (not null or blank) and equals the expected one.</summary>
+        protected static bool IsValidNZ(string value, string expected)
+        {
+            return !string.IsNullOrWhiteSpace(value) && value == expected;
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -419,6 +419,23 @@ namespace Elsanex
             }
         }
 
+        // Settings the designer gives the boxes of the tax-payer settings screen.
+        public MyTextBox.BoxDirectionType BoxDirection { get; set; }
+        public MyTextBox.DataType Data_Type { get; set; }
+        public object ComeFromClass { get; set; }
+        public string ErrorMessageForNullOrEmpty { get; set; }
+        public object FireOtherClass_KeyDown { get; set; }
+        public Control NextControlsInThisForm { get; set; }
+        public Control NextControlsOutThisForm { get; set; }
+        public Control NextControlsOutThisForm_AccessEnter { get; set; }
+        public object Tag1 { get; set; }
+
+        /// <summary>The designer gives some boxes a transparent back colour.</summary>
+        public Amin8TextBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         // cost screens
         /// <summary>The whole number the box holds; 0 when it holds none.</summary>
         public int GetIntValue()
@@ -436,23 +453,6 @@ namespace Elsanex
         public void NowDate()
         {
             Text = Utilities.PersianDate.TodayString;
-        }
-
-        // Settings the designer gives the boxes of the tax-payer settings screen.
-        public MyTextBox.BoxDirectionType BoxDirection { get; set; }
-        public MyTextBox.DataType Data_Type { get; set; }
-        public object ComeFromClass { get; set; }
-        public string ErrorMessageForNullOrEmpty { get; set; }
-        public object FireOtherClass_KeyDown { get; set; }
-        public Control NextControlsInThisForm { get; set; }
-        public Control NextControlsOutThisForm { get; set; }
-        public Control NextControlsOutThisForm_AccessEnter { get; set; }
-        public object Tag1 { get; set; }
-
-        /// <summary>The designer gives some boxes a transparent back colour.</summary>
-        public Amin8TextBox()
-        {
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
     }
 
