@@ -2,7 +2,6 @@ using System.Linq;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Cost;
 using Elsanex.Menu__Cost;
-using Elsanex.Menu__Cost.ReportCost;
 using Utilities;
 
 namespace Elsanex
@@ -15,7 +14,7 @@ namespace Elsanex
             AddScreen(mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست", () => new Browse_CostRelationHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "توقفات ماشین آلات", () => new Browse_CostMachineryInteruption(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));
-            AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () => new frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User));
+            AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () => new Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "تحلیل برآوردی و واقعی بر اساس سطوح شناور", () => new Browse_SortedTolidByLevelFloat(Program.User, EnSetrr.Browse, 0, "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnDirectType), 0));
             AddScreen(mnuCost, "مواد مصرفی در دامنه های هزینه", () => new Browse_CostKalaMasrafi(Program.User, EnSetrr.Browse,
@@ -27,7 +26,7 @@ namespace Elsanex
                 var domains = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().ToList();
                 if (domains.Count == 0)
                     domains.Add(new clsViewCostDomain { Name = "" });
-                return new Browse_CostStonInDomain(EnSetrr.Browse, Program.User, domains, string.Format("{0:0000}/01/01", PersianDate.Today.Year),
+                return new Menu__Cost.ReportCost.Browse_CostStonInDomain(EnSetrr.Browse, Program.User, domains, string.Format("{0:0000}/01/01", PersianDate.Today.Year),
                     PersianDate.TodayString, 1, new clsViewCostWorkStation());
             });
         }
