@@ -1210,6 +1210,32 @@ namespace Elsanex
         {
             return !string.IsNullOrWhiteSpace(value) && value == expected;
         }
+
+        // cost screens
+        /// <summary>The sums under the screen's grid, written in mylblInfo.</summary>
+        protected readonly ClsSummaryLabel mySummarylaObject = new ClsSummaryLabel();
+
+        private Label infoLabel;
+
+        /// <summary>The label at the foot of the screen that the sums under the grid are written in.</summary>
+        protected Label mylblInfo
+        {
+            get
+            {
+                if (infoLabel == null)
+                {
+                    infoLabel = new Label { Name = "mylblInfo", Dock = DockStyle.Bottom, Height = 24, RightToLeft = RightToLeft.Yes };
+                    Controls.Add(infoLabel);
+                }
+                return infoLabel;
+            }
+        }
+
+        /// <summary>The pages printed without a preview.</summary>
+        protected int cc;
+
+        /// <summary>The name of the control that had the focus before the current one.</summary>
+        public string PreviousControlName { get; set; }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -596,7 +596,24 @@ namespace Elsanex
 
         /// <summary>The name of the property of a row that the grid hands back when a row is chosen.</summary>
         public string SelectMember { get; set; }
+
+        // cost screens
+        /// <summary>The title printed over the grid's rows.</summary>
+        public string PreviewHeader { get; set; }
+
+        /// <summary>Prints the shown columns of the grid's rows under PreviewHeader; preview shows them in a window first.</summary>
+        public void DoPrint(PrintOrientation orientation, PageSize size, PageMargin margin, bool preview)
+        {
+            new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, preview, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                PreviewHeader ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4,
+                orientation == PrintOrientation.Horizontal ? PageOrientation.Landscape : PageOrientation.Portrait, true, Rows.Count, 0, 0);
+        }
     }
+
+    /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>
+    public enum PrintOrientation { Vertical, Horizontal }
+    public enum PageSize { A4, A5 }
+    public enum PageMargin { Narrow, Normal, Wide }
 
     public partial class Fennotro8DataGridView
     {
