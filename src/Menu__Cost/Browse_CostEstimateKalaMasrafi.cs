@@ -458,7 +458,7 @@ namespace Elsanex.Menu__Cost {
             // the tables that hold them.
             DataTable dataTable = objUTCostEstimateKalaMasrafi.CheckCostEstimateKalaMasrafiConsume(Convert.ToInt64(dgvCostEstimateKalaMasrafi.CurrentRow.Cells[ColCostProduct_ID.ColName].Value), out isSPConsumExistKalaMasrafi);
             if(isSPConsumExistKalaMasrafi) {
-                MessageError(Resources.CanNotDeleteChild + Environment.NewLine + objUTCostEstimateKalaMasrafi.GetChildTables(dataTable));
+                MessageError(Properties.Resources.CanNotDeleteChild + Environment.NewLine + objUTCostEstimateKalaMasrafi.GetChildTables(dataTable));
                 return;
             }
             // This removes the current row from the bound list.
@@ -593,7 +593,7 @@ namespace Elsanex.Menu__Cost {
                 DataTable dataTable = objUTCostEstimateKalaMasrafi.CheckCostEstimateKalaMasrafiConsume(Convert.ToInt64(dgvCostEstimateKalaMasrafi.Rows[e.RowIndex].Cells[ColCostProduct_ID.ColName].Value), out isSPConsumExistKalaMasrafi);
                 if(isSPConsumExistKalaMasrafi)
                 {
-                    MessageError(Resources.CanNotDeleteChild + Environment.NewLine + objUTCostEstimateKalaMasrafi.GetChildTables(dataTable));
+                    MessageError(Properties.Resources.CanNotDeleteChild + Environment.NewLine + objUTCostEstimateKalaMasrafi.GetChildTables(dataTable));
                     return;
                 }
             }

@@ -28,6 +28,31 @@ namespace Elsanex
         public const Keys PreviousBtn = Keys.Up, NextBtn = Keys.Down, ExitBtn = Keys.Escape;
     }
 
+    /// <summary>How a grid's column is shown and the ways a grid's current row moves.</summary>
+    public static class FormGeneral
+    {
+        public enum GridShowType { Normal, ReadOnly }
+        public enum DataGridViewMoveDirection { Up, Down }
+    }
+
+    /// <summary>What a grid's footer shows under a column.</summary>
+    public enum DataGridViewSummaryFunction { None, Sum }
+
+    /// <summary>A small window that asks the user to wait while the screen reads its rows; Close takes it away.</summary>
+    public class WaitForm : Form
+    {
+        public WaitForm()
+        {
+            Text = "لطفا صبر کنید";
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            Size = new System.Drawing.Size(220, 40);
+            ShowInTaskbar = false;
+            Controls.Add(new Label { Text = "لطفا صبر کنید ...", Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            Cursor.Current = Cursors.WaitCursor;
+        }
+    }
+
     /// <summary>The cost screens' questions, right to left with a Persian title.</summary>
     public static class ToplamMessage
     {

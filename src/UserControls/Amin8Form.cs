@@ -989,6 +989,30 @@ namespace Elsanex
         /// <summary>How the screen's window is drawn: as a plain form.</summary>
         public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
 
+        /// <summary>Whether the screen has made its controls and read its rows, so that it may be shown.</summary>
+        public bool IsReadyFormForShow { get; set; }
+
+        /// <summary>The keys of the screen's actions: previous and next row, leaving, deleting the row.</summary>
+        public Keys PreKey { get; set; }
+        public Keys NextKey { get; set; }
+        public Keys ExitKey { get; set; }
+        public Keys DeleteKey { get; set; }
+
+        /// <summary>Shows the error under the screen's title.</summary>
+        protected void MessageError(string text)
+        {
+            UserControls.UCMessageBox.Show(text, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>Prints the rows of the screen's first grid under the screen's title, with a preview.</summary>
+        protected void MessagePrint()
+        {
+            var grid = AllControls(this).OfType<DataGridView>().FirstOrDefault();
+            if (grid != null)
+                new ClsPrintGrid().PrintGridBand(grid, grid.Columns, grid.Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                    Text, "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, grid.Rows.Count, 0, 0);
+        }
+
         /// <summary>What a browse screen was opened for.</summary>
         public EnSetrr EsetrrBrowse
         {

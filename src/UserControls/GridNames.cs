@@ -860,6 +860,15 @@ namespace Elsanex
             get { return DataSource == null || BindingContext == null ? null : BindingContext[DataSource] as CurrencyManager; }
         }
 
+        /// <summary>Moves the current row one up or down, where there is a row there.</summary>
+        public void Goto(FormGeneral.DataGridViewMoveDirection direction, bool select)
+        {
+            int index = (CurrentRow == null ? -1 : CurrentRow.Index) + (direction == FormGeneral.DataGridViewMoveDirection.Up ? -1 : 1);
+            MoveTo(index);
+            if (select && CurrentRow != null)
+                CurrentRow.Selected = true;
+        }
+
         /// <summary>Makes the row at the index current (the first cell shown), where there is one.</summary>
         public void MoveTo(int index)
         {

@@ -482,5 +482,25 @@ namespace Utilities
         }
         /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
         public DataGridViewCellStyle CadStyle => DefaultCellStyle;
+
+        // cost screens
+        /// <summary>(kind of showing, width, least width, hidden, resizable, frozen): a read-only kind makes the cells read only.</summary>
+        public void SetProperties(Elsanex.FormGeneral.GridShowType showType, int width, int minimumWidth, bool invisible, bool resizable, bool frozen)
+        {
+            SetProperties(width, showType == Elsanex.FormGeneral.GridShowType.ReadOnly, invisible, frozen);
+            if (column != null)
+            {
+                column.MinimumWidth = Math.Max(Math.Min(minimumWidth, width), 2);
+                column.Resizable = resizable ? DataGridViewTriState.True : DataGridViewTriState.False;
+            }
+        }
+
+        private readonly List<object> items = new List<object>();
+
+        /// <summary>The choices of a combo box column (of its grid column where it is one).</summary>
+        public System.Collections.IList Items
+        {
+            get { return (System.Collections.IList)(column as DataGridViewComboBoxColumn)?.Items ?? items; }
+        }
     }
 }

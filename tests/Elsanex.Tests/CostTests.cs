@@ -188,5 +188,29 @@ namespace Elsanex.Tests
                 Assert.Equal(13000m, System.Convert.ToDecimal(grid.getSummaryValue("HazinehKol")));
             }
         }
+
+        [Fact]
+        public void MaterialEstimateSpreadsTheYearlyUseOverWorkingDaysAndHoursAndTotalsOnLeaving()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostEstimateKalaMasrafi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[anbar] ([code_cala], [name]) VALUES (501, {0})", "ورق فولادی");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostEstimateKalaMasrafi] ([CostWorkStation_ID], [CostProduct_ID], [Code_Kala], [Count_useBar], [BuyPrice]) VALUES (3, 9, 501, 1000, 2), (3, 8, 501, 7, 7)");
+            }
+            using (var screen = new Browse_CostEstimateKalaMasrafi(Utilities.EnSetrr.Browse, Program.User, 3, "برش", 9, 77, "میز", 250, 8m, 2000, 0, 500))
+            {
+                var rows = Field<System.Collections.Generic.List<DataBaseControlers.Class.F_Cost.clsViewCostEstimateKalaMasrafi>>(screen, "ListCostEstimateKalaMasrafi");
+                var row = Assert.Single(rows);
+                Assert.Equal("ورق فولادی", row.Name_cala);
+                Assert.Equal(4m, row.DailyConsume);
+                Assert.Equal(0.5m, row.TimeConsume);
+                Assert.Equal(2000m, row.TotalYearConsumePrice);
+                Assert.Equal(2m, row.use_cala2_forVahed_in_cala1);
+                screen.GetType().GetMethod("DoExit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+                Assert.Equal(2000m + 8m + 1m, row.SumAllPriceEstimate);
+            }
+        }
     }
 }
