@@ -97,6 +97,9 @@ namespace DataBaseControlers
         {
             return !IsAdmin;
         }
+
+        /// <summary>The connection string of the database the user works in.</summary>
+        public string dataBase { get { return LinqDataBaseDataContext.ConnectionString; } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

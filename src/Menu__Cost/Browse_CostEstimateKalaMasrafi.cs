@@ -418,7 +418,7 @@ namespace Elsanex.Menu__Cost {
             PreKey = Keys.Up;
             NextKey = Keys.Down;
             ExitKey = Keys.Escape;
-            DeleteKey = Keys.Delete;
+            DelKey = Keys.Delete;
         }
 
         private void DoPre() {
