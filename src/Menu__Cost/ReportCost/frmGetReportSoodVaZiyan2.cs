@@ -155,8 +155,8 @@ namespace Elsanex.Menu__Cost.ReportCost
             InitializeComponent();
 
             TypescurrentForm = DevComponents.DotNetBar.eFormDesignType.NormalForm;
-            // ESetrr has to be assigned before SetLocSize runs, because that method reads
-            // AutoScaleFactor.Width.
+            // The screen takes its mode and user from the caller; SetLocSize scales by the form's
+            // own AutoScaleFactor.
             base.ESetrr = pESetrr;
             base.CurrentUsers = pCurrentUsers;
         }
@@ -297,7 +297,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 
         private void SetLocSize()
         {
-            // Every figure is scaled by AutoScaleFactor.Width, and the int casts truncate. With zarib = 1.5
+            // Every figure is scaled by AutoScaleFactor.Width, and the int casts truncate. With a factor of 1.5
             // the form lands at x = 1310 (873.9555 × 1.5 = 1310.93) and is 492 wide (328.1414 ×
             // 1.5 = 492.21).
             this.Location = new System.Drawing.Point((int)(873.9555F * AutoScaleFactor.Width), (int)(80.31678F * AutoScaleFactor.Width));
