@@ -73,6 +73,27 @@ namespace Elsanex
         {
             if (columnIndex < 0 && IsCurrentCellInEditMode)
                 EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            if (EditMode == DataGridViewEditMode.EditOnEnter && columnIndex >= 0)
+            {
+                // bound while its screen loads, Mono may open the cell before it can hold its editing box (a
+                // NullReferenceException inside Mono): the cell is then made current without opening it
+                try
+                {
+                    return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                }
+                catch (NullReferenceException)
+                {
+                    EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+                    try
+                    {
+                        return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+                    }
+                    finally
+                    {
+                        EditMode = DataGridViewEditMode.EditOnEnter;
+                    }
+                }
+            }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
@@ -462,10 +483,13 @@ namespace Elsanex
             DelEntered = false;
         }
 
-        /// <summary>Writes the shown columns and rows to an Excel file (named after the title, in the temporary folder).</summary>
-        public bool ExportToExcel(string Title = "")
+        /// <summary>Writes the shown columns and rows to an Excel file (named after the title, in the temporary folder);
+        /// the rows written (their bound items), none when the file can't be written.</summary>
+        public System.Collections.Generic.List<object> ExportToExcel(string Title = "")
         {
-            return GridExport.ToExcel(this, GridExport.FileName(this, Title, ".xlsx")) != null;
+            if (GridExport.ToExcel(this, GridExport.FileName(this, Title, ".xlsx")) == null)
+                return new System.Collections.Generic.List<object>();
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).Select(r => r.DataBoundItem).ToList();
         }
 
         /// <summary>Writes the shown columns and rows as a table to a Word file.</summary>
@@ -544,6 +568,57 @@ namespace Elsanex
                 }
         }
 
+        // The buttons of the grid's record navigator as the screens reach them (to hide them, or to keep the
+        // search's state in the find button's text: "جستجو" while no search is on).
+        public ToolStripButton NewToolStripButton { get; } = new ToolStripButton("افزودن");
+        public ToolStripButton DeleteToolStripButton { get; } = new ToolStripButton("حذف");
+        public ToolStripButton SaveToolStripButton { get; } = new ToolStripButton("ذخیره");
+        public ToolStripButton FirstToolStripButton { get; } = new ToolStripButton("اولین");
+        public ToolStripButton PreviousToolStripButton { get; } = new ToolStripButton("قبلی");
+        public ToolStripButton NextToolStripButton { get; } = new ToolStripButton("بعدی");
+        public ToolStripButton LastToolStripButton { get; } = new ToolStripButton("آخرین");
+        public ToolStripButton FindToolStripButton { get; } = new ToolStripButton("جستجو");
+
+        /// <summary>The number of rows the user has selected.</summary>
+        public int SelectedRowsCount => SelectedRows.Count;
+
+        /// <summary>The grid's usual settings for a list that is browsed: read only, no new row, right to left.</summary>
+        public void SetGridPara()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>Shares the grid's width among its shown columns.</summary>
+        public void AdaptColumnsToWidth()
+        {
+            foreach (DataGridViewColumn column in Columns)
+                if (column.Visible)
+                    column.MinimumWidth = Math.Max(column.MinimumWidth, 20);
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        }
+
+        /// <summary>Shows the current row's values, column by column, for the screen named.</summary>
+        public void ShowColumnInfo(string formName)
+        {
+            if (CurrentRow == null)
+                return;
+            var lines = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex)
+                .Select(c => c.HeaderText + ": " + Convert.ToString(CurrentRow.Cells[c.Index].FormattedValue));
+            UCMessageBox.Show(string.Join(Environment.NewLine, lines), formName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>Shows every row again: takes off the filter of the list the grid shows.</summary>
+        public void RemoveFilter()
+        {
+            object list = DataSource is BindingSource b ? b.List : DataSource;
+            if (list is IBindingListView view)
+                view.RemoveFilter();
+            else
+                list?.GetType().GetMethod("RemoveFilter", Type.EmptyTypes)?.Invoke(list, null);
+        }
         private BindingSource boundSource;
 
         /// <summary>
@@ -585,6 +660,88 @@ namespace Elsanex
             EditMode = mode;
         }
 
+        /// <summary>The file the user's column layout of this grid is kept in.</summary>
+        public string CustomizeDir { get; set; }
+
+        /// <summary>The search the grid's search dialog runs.</summary>
+        public clsSearch SearchObject { get; set; }
+
+        private readonly System.Collections.Generic.Dictionary<string, string> givenTitles = new System.Collections.Generic.Dictionary<string, string>();
+        private readonly System.Collections.Generic.Dictionary<string, bool> givenVisibility = new System.Collections.Generic.Dictionary<string, bool>();
+        private readonly System.Collections.Generic.Dictionary<string, int> givenWidths = new System.Collections.Generic.Dictionary<string, int>();
+        private readonly System.Collections.Generic.Dictionary<string, string> givenFormats = new System.Collections.Generic.Dictionary<string, string>();
+        private bool givenSettingsWatched;
+
+        /// <summary>The titles of the columns bound to these fields.</summary>
+        public void SetGridColumnsTitle(System.Collections.Generic.List<Utilities.ClsColumnProperties> columns)
+        {
+            foreach (var column in columns)
+                givenTitles[column.FieldName] = column.HeaderText;
+            ApplyGivenSettings();
+        }
+
+        /// <summary>Shows or hides the column bound to the field.</summary>
+        public void SetGridColumnVisibility(string fieldName, bool visible)
+        {
+            givenVisibility[fieldName] = visible;
+            ApplyGivenSettings();
+        }
+
+        /// <summary>The widths of the columns bound to these fields, in the same order.</summary>
+        public void SetGridColumnWidth(System.Collections.Generic.List<string> fieldNames, System.Collections.Generic.List<int> widths)
+        {
+            for (int i = 0; i < fieldNames.Count && i < widths.Count; i++)
+                givenWidths[fieldNames[i]] = widths[i];
+            ApplyGivenSettings();
+        }
+
+        /// <summary>The display formats of the columns named.</summary>
+        public void SetGridColumnsFormat(System.Collections.Generic.List<xGridCoulmnFormat> formats)
+        {
+            foreach (var format in formats)
+                givenFormats[format.ColName] = format.Format;
+            ApplyGivenSettings();
+        }
+
+        /// <summary>Fits each column's width to its contents.</summary>
+        public void BestFitColumns()
+        {
+            AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+
+        /// <summary>The widths of the shown columns, in their display order.</summary>
+        public System.Collections.Generic.List<int> GetWidthColumns()
+        {
+            return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Width).ToList();
+        }
+
+        private void ApplyGivenSettings()
+        {
+            if (!givenSettingsWatched)
+            {
+                givenSettingsWatched = true;
+                ColumnAdded += (s, e) => ApplyGivenSettings(e.Column);
+            }
+            foreach (DataGridViewColumn column in Columns)
+                ApplyGivenSettings(column);
+        }
+
+        private void ApplyGivenSettings(DataGridViewColumn column)
+        {
+            string field = string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName;
+            string text;
+            bool visible;
+            int width;
+            if (givenTitles.TryGetValue(field, out text))
+                column.HeaderText = text;
+            if (givenVisibility.TryGetValue(field, out visible))
+                column.Visible = visible;
+            if (givenWidths.TryGetValue(field, out width))
+                column.Width = width;
+            if (givenFormats.TryGetValue(field, out text))
+                column.DefaultCellStyle.Format = text;
+        }
+
         /// <summary>Whether the user may edit the columns' cells (the grid's ReadOnly, the other way round).</summary>
         public bool ColumnReadOnly { get { return ReadOnly; } set { ReadOnly = value; } }
 
@@ -607,6 +764,75 @@ namespace Elsanex
             new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, preview, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
                 PreviewHeader ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4,
                 orientation == PrintOrientation.Horizontal ? PageOrientation.Landscape : PageOrientation.Portrait, true, Rows.Count, 0, 0);
+        }
+
+        /// <summary>Whether the grid's columns with totals are defined, so the screen may show them.</summary>
+        public bool FooterSumControlInited { get; private set; }
+
+        /// <summary>The grid's columns from the settings (the columns held before taken out first where clear is
+        /// given), in their order; columns with a total make the grid tell the screen when its rows are bound.</summary>
+        public void NewColumnProperties(bool clear, params Utilities.ClsColumnProperties[] columns)
+        {
+            AutoGenerateColumns = false;
+            if (clear)
+                Columns.Clear();
+            DataGridView grid = this;
+            foreach (var column in columns)
+                column.SetColumns(ref grid);
+            if (columns.Any(c => c.SummaryCall != EnSummaryCall.None))
+            {
+                FooterSumControlInited = true;
+                DoListChang = new[] { EnGridSummaryCall.GRIDVIEW };
+            }
+        }
+
+        /// <summary>The column's title in the caption label and the total of its shown rows, in its format, in the value label.</summary>
+        public void FooterSumControl(string columnName, Label caption, Label value, EnGridSummaryCall callAs)
+        {
+            DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == columnName || c.DataPropertyName == columnName);
+            if (column == null)
+                return;
+            caption.Text = column.HeaderText;
+            value.Text = dgvSumcolumn<decimal>(columnName).ToString(string.IsNullOrEmpty(column.DefaultCellStyle.Format) ? "n0" : column.DefaultCellStyle.Format);
+        }
+
+        /// <summary>Prints the shown columns and rows under the caption (preview: in a window); true, as the grid prints them itself.</summary>
+        public bool DoPrint(bool preview, string caption)
+        {
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var table = new DataTable(Name);
+            foreach (var column in columns)
+                table.Columns.Add(column.HeaderText == "" || table.Columns.Contains(column.HeaderText) ? column.Name : column.HeaderText);
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && row.Visible)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            var report = new Stubs.Reports.PlainReport { Title = caption };
+            report.AddData(table.TableName, table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+            return true;
+        }
+
+        /// <summary>Sorts the rows on a column the user picks (the message is the sort's title).</summary>
+        public void Sort(string message)
+        {
+            ShowSortForm(message);
+        }
+
+        /// <summary>Moves to the first row whose cell in the column picked holds the text; with no text, searches the current column.</summary>
+        public void Search(ComboBox column, ComboBox operation, TextBox text, string message)
+        {
+            DataGridViewColumn searched = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.HeaderText == column.Text || c.Name == column.Text);
+            if (searched == null || string.IsNullOrEmpty(text.Text))
+            {
+                dgvSearchDialog();
+                return;
+            }
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && Convert.ToString(row.Cells[searched.Index].FormattedValue).Contains(text.Text))
+                {
+                    CurrentCell = row.Cells[searched.Index];
+                    return;
+                }
         }
     }
 
@@ -651,6 +877,87 @@ namespace Elsanex
                 return default(T);
             Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
             return (T)Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+        }
+
+        // The colours the screen gives: per column caption, or per column caption and cell text ("caption:text").
+        private readonly System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>> foreColors = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>>(), backColors = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>>();
+
+        /// <summary>Colours the text of the columns of those captions ("a,b"), or of the rows whose cell under the
+        /// caption holds the text ("caption:text").</summary>
+        public void DoColorFore(string captions, Color color)
+        {
+            foreColors.Add(new System.Collections.Generic.KeyValuePair<string, Color>(captions, color));
+            Invalidate();
+        }
+
+        /// <summary>Colours the back of the columns or rows as DoColorFore chooses them.</summary>
+        public void DoColorBack(string captions, Color color)
+        {
+            backColors.Add(new System.Collections.Generic.KeyValuePair<string, Color>(captions, color));
+            Invalidate();
+        }
+
+        private static Color? ColorOf(DataGridView grid, System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Color>> rules, int row, int column)
+        {
+            Color? found = null;
+            foreach (var rule in rules)
+            {
+                int colon = rule.Key.IndexOf(':');
+                if (colon < 0)
+                {
+                    if (rule.Key.Split(',').Contains(grid.Columns[column].HeaderText))
+                        found = rule.Value;
+                    continue;
+                }
+                string caption = rule.Key.Substring(0, colon), text = rule.Key.Substring(colon + 1);
+                var keyColumn = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.HeaderText == caption);
+                if (keyColumn != null && Convert.ToString(grid.Rows[row].Cells[keyColumn.Index].Value) == text)
+                    found = rule.Value;
+            }
+            return found;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.CellStyle == null)
+                return;
+            Color? fore = ColorOf(this, foreColors, e.RowIndex, e.ColumnIndex), back = ColorOf(this, backColors, e.RowIndex, e.ColumnIndex);
+            if (fore.HasValue)
+                e.CellStyle.ForeColor = fore.Value;
+            if (back.HasValue)
+                e.CellStyle.BackColor = back.Value;
+        }
+
+        /// <summary>Draws the grid again in its styles (its colours).</summary>
+        public new void StyleChanged()
+        {
+            Invalidate();
+        }
+
+        /// <summary>Sorts the rows by the current column, ascending, or descending when they are already so sorted.</summary>
+        public void SetSort()
+        {
+            if (CurrentCell == null)
+                return;
+            DataGridViewColumn column = Columns[CurrentCell.ColumnIndex];
+            Sort(column, SortedColumn == column && SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
+        }
+
+        /// <summary>Shows only the rows whose cell in the current column holds the current cell's text; again, all rows.</summary>
+        public void SetFilter()
+        {
+            CurrencyManager manager = BindingContext != null && DataSource != null ? (CurrencyManager)BindingContext[DataSource, DataMember] : null;
+            bool filtered = Rows.Cast<DataGridViewRow>().Any(r => !r.Visible);
+            string text = CurrentCell == null ? null : Convert.ToString(CurrentCell.Value);
+            int column = CurrentCell == null ? -1 : CurrentCell.ColumnIndex;
+            CurrentCell = null;
+            manager?.SuspendBinding();
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    row.Visible = filtered || column < 0 || Convert.ToString(row.Cells[column].Value) == text;
+            manager?.ResumeBinding();
         }
     }
 
