@@ -92,6 +92,12 @@ namespace DataBaseControlers
         /// <summary>The user's kind: 1 an administrator, 0 another user.</summary>
         public int user_Enum { get { return IsAdmin ? 1 : 0; } }
 
+        /// <summary>Whether the setting keeps what it guards (the cost columns) from the user: from all but the administrator.</summary>
+        public bool get_user_role(global::Utilities.EnDefaultSetting setting, global::Utilities.EnSetrr screenMode)
+        {
+            return !IsAdmin;
+        }
+
         /// <summary>The month the user works in: the year and month (yyyy/MM) of today's Persian date.</summary>
         public string Month { get { return global::Utilities.PersianDate.ToShamsi(System.DateTime.Now).Substring(0, 7); } }
 
