@@ -43,10 +43,11 @@ namespace Elsanex
         {
             get
             {
-                return null;
+                return viewDaftarhKolMonth;
             }
             set
             {
+                viewDaftarhKolMonth = value;
             }
         }
 
@@ -54,10 +55,11 @@ namespace Elsanex
         {
             get
             {
-                return 0;
+                return colorID;
             }
             set
             {
+                colorID = value;
             }
         }
 
@@ -65,10 +67,11 @@ namespace Elsanex
         {
             get
             {
-                return null;
+                return azTarikh;
             }
             set
             {
+                azTarikh = value;
             }
         }
 
@@ -76,10 +79,11 @@ namespace Elsanex
         {
             get
             {
-                return null;
+                return taTarikh;
             }
             set
             {
+                taTarikh = value;
             }
         }
 
@@ -87,10 +91,11 @@ namespace Elsanex
         {
             get
             {
-                return 0M;
+                return azSanad;
             }
             set
             {
+                azSanad = value;
             }
         }
 
@@ -98,10 +103,11 @@ namespace Elsanex
         {
             get
             {
-                return 0M;
+                return taSanad;
             }
             set
             {
+                taSanad = value;
             }
         }
 
@@ -109,10 +115,11 @@ namespace Elsanex
         {
             get
             {
-                return 0;
+                return rowCountInPage;
             }
             set
             {
+                rowCountInPage = value;
             }
         }
 
@@ -120,10 +127,11 @@ namespace Elsanex
         {
             get
             {
-                return 0M;
+                return codeHesab;
             }
             set
             {
+                codeHesab = value;
             }
         }
 
@@ -131,10 +139,11 @@ namespace Elsanex
         {
             get
             {
-                return null;
+                return onvanHesab;
             }
             set
             {
+                onvanHesab = value;
             }
         }
 
@@ -207,6 +216,11 @@ namespace Elsanex
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void DoEnd()
@@ -259,14 +273,69 @@ namespace Elsanex
 
         private void fetch()
         {
+            AListDaftarhKolMonth = new Fennotro8BindingList<clsViewDaftarhKolMonth>(clsViewDaftarhKolMonth.Select(CodeHesab, AzTarikh, TaTarikh, AzSanad, TaSanad));
+            ds.DataSource = AListDaftarhKolMonth;
+            dataGridView1.DataSource = ds;
+            lab_Search.Text = "تعداد ماه ها: " + AListDaftarhKolMonth.Count;
         }
 
         private void SetGrid()
         {
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                if (column.DataPropertyName != "Mah" && column.DataPropertyName != "NameMah")
+                    column.DefaultCellStyle.Format = "#,0";
         }
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.ds = new System.Windows.Forms.BindingSource(this.components);
+            this.fennotro8GroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.dataGridView1 = new NewFennotro8DataGridView();
+            this.lab_Search = new UserControls.UCLabel();
+            ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            this.fennotro8GroupPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            foreach (string[] column in new[]
+            {
+                new[] { "Mah", "ماه" }, new[] { "NameMah", "نام ماه" }, new[] { "Bedeh", "بدهکار" }, new[] { "Bestan", "بستانکار" },
+                new[] { "JamBedeh", "جمع بدهکار" }, new[] { "JamBestan", "جمع بستانکار" }, new[] { "Mandeh", "مانده" },
+            })
+                this.dataGridView1.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1] });
+            // 
+            // lab_Search
+            // 
+            this.lab_Search.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lab_Search.Name = "lab_Search";
+            // 
+            // fennotro8GroupPanel1
+            // 
+            this.fennotro8GroupPanel1.Controls.Add(this.dataGridView1);
+            this.fennotro8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fennotro8GroupPanel1.Name = "fennotro8GroupPanel1";
+            // 
+            // BrowseDaftarhKolMonth
+            // 
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.fennotro8GroupPanel1);
+            this.Controls.Add(this.lab_Search);
+            this.Name = "BrowseDaftarhKolMonth";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            this.fennotro8GroupPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DataBaseControlers;
 using Utilities;
 
@@ -17,8 +18,17 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "معرفی نوع دارایی", () => new frmAddLevelAfloat(EnSetrr.Browse, Program.User, new levelafloat(), FormState.Add));
             AddScreen(mnuHesabdari, "فهرست حساب ها با سطوح شناور", () => new BrowseHesabLevel(EnSetrr.Browse, Program.User, null, null, null, null, true, "سطح 1", true, "سطح 2", true, "سطح 3", false));
             var hesab = new clsHesab();
+            int year = PersianDate.Today.Year;
+            string yearStart = new PersianDate(year, 1, 1).ToString(), yearEnd = new PersianDate(year, 12, PersianDate.MonthDays(year, 12)).ToString();
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
-            AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, new PersianDate(PersianDate.Today.Year, 1, 1).ToString(), PersianDate.TodayString, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
+            AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
+            AddScreen(mnuHesabdari, "دفتر کل ماهانه", () =>
+            {
+                // the first general account of the chart (one with accounts under it), over this year's vouchers
+                var accounts = new clsDBHesab().GetListViewHesab();
+                var kol = accounts.Where(h => h.Code_Hesab_kol != null && accounts.Any(m => m.Code_Hesab_kol == h.code)).OrderBy(h => h.code).FirstOrDefault();
+                return new BrowseDaftarhKolMonth(EnSetrr.Browse, Program.User, yearStart, yearEnd, 0, decimal.MaxValue, 20, kol == null ? 0 : kol.code, kol == null ? "" : kol.Name_Hesab);
+            });
         }
     }
 }

@@ -26,6 +26,15 @@ namespace DataBaseControlers
             return new PersianCalendar().ToDateTime(int.Parse(p[0]), int.Parse(p[1]), int.Parse(p[2]), 0, 0, 0, 0);
         }
 
+        /// <summary>A Persian date as the server keeps it: yyyy/MM/dd, with two-digit month and day ("1405/1/2" gives "1405/01/02").</summary>
+        public static string ChangeDateToSarvar(string date)
+        {
+            if (string.IsNullOrWhiteSpace(date))
+                return date;
+            string[] p = date.Trim().Split('/');
+            return p.Length == 3 ? int.Parse(p[0]).ToString("0000") + "/" + int.Parse(p[1]).ToString("00") + "/" + int.Parse(p[2]).ToString("00") : date;
+        }
+
         /// <summary>The amount with thousands separators and no decimals.</summary>
         public static string FormatMoney(string amount)
         {

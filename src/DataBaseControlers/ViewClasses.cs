@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -407,8 +408,54 @@ namespace DataBaseControlers
         public string Sheba { get; set; }
     }
 
+    /// <summary>
+    /// A month of an account's general ledger: the month, its debit and credit turnover, the turnover from the
+    /// first month shown up to it, and the balance (debit less credit) that leaves.
+    /// </summary>
     public partial class clsViewDaftarhKolMonth
     {
+        public int Mah { get; set; }
+        public string NameMah { get; set; }
+        public decimal Bedeh { get; set; }
+        public decimal Bestan { get; set; }
+        public decimal JamBedeh { get; set; }
+        public decimal JamBestan { get; set; }
+        public decimal Mandeh { get; set; }
+
+        /// <summary>
+        /// The months of the account's voucher rows, with the rows of the accounts under it, dated from azTarikh
+        /// to taTarikh in vouchers numbered from azSanad to taSanad.
+        /// </summary>
+        public static List<clsViewDaftarhKolMonth> Select(decimal codeHesab, string azTarikh, string taTarikh, decimal azSanad, decimal taSanad)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.ExecuteQuery<clsViewKartHesabBeRizFactor>(
+                    "SELECT h.[Date] AS [Date], h.[san_no] AS [San_no], r.[radif] AS [Radif], r.[code] AS [code], r.[sharh] AS [sharh], " +
+                    "r.[bedeh] AS [bedeh], r.[bestan] AS [bestan] " +
+                    "FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] " +
+                    "LEFT JOIN [dbo].[hesab] m ON m.[code] = r.[code] " +
+                    "WHERE (r.[code] = {0} OR m.[Code_Hesab_kol] = {0}) AND h.[Date] >= {1} AND h.[Date] <= {2} " +
+                    "AND h.[san_no] >= {3} AND h.[san_no] <= {4}", codeHesab, azTarikh, taTarikh, azSanad, taSanad);
+                var months = new List<clsViewDaftarhKolMonth>();
+                foreach (var month in rows.GroupBy(r => int.Parse(r.Date.Substring(5, 2))).OrderBy(g => g.Key))
+                {
+                    var last = months.Count > 0 ? months[months.Count - 1] : new clsViewDaftarhKolMonth();
+                    var row = new clsViewDaftarhKolMonth
+                    {
+                        Mah = month.Key,
+                        NameMah = global::Utilities.PersianDate.MonthNames[month.Key - 1],
+                        Bedeh = month.Sum(r => r.bedeh),
+                        Bestan = month.Sum(r => r.bestan),
+                    };
+                    row.JamBedeh = last.JamBedeh + row.Bedeh;
+                    row.JamBestan = last.JamBestan + row.Bestan;
+                    row.Mandeh = row.JamBedeh - row.JamBestan;
+                    months.Add(row);
+                }
+                return months;
+            }
+        }
     }
 
     public partial class clsViewDaftarhRooznamehMonth

@@ -1117,6 +1117,21 @@ namespace Elsanex
         {
             PrintWaitMessage = message;
         }
+
+        /// <summary>The filter bar over the screen's grid (its first), made when a screen first uses it.</summary>
+        public UserControls.FilterCombo FilterComboChange1
+        {
+            get
+            {
+                if (filterCombo == null)
+                {
+                    filterCombo = new UserControls.FilterCombo(AllControls(this).OfType<DataGridView>().FirstOrDefault());
+                    Controls.Add(filterCombo);
+                }
+                return filterCombo;
+            }
+        }
+        private UserControls.FilterCombo filterCombo;
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -248,5 +248,44 @@ namespace Elsanex.Tests
             var cash = DataBaseControlers.clsViewKartHesabBeRizFactor.Select(101, year + "/01/01", year + "/12/30");
             Assert.Equal(new[] { 1000M, 700M }, cash.Select(r => r.mandeh));
         }
+        [Fact]
+        public void MonthlyGeneralLedgerSumsTheGeneralAccountsRowsByMonthAndFiltersThem()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (11, {0}, 1)", "دارایی جاری");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (1101, {0}, 11)", "صندوق");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (1102, {0}, 11)", "بانک");
+                foreach (var v in new[] { new { No = 1, Date = "/01/05", Code = 1101M, Bed = 1000M, Bes = 0M }, new { No = 2, Date = "/01/25", Code = 1102M, Bed = 500M, Bes = 0M },
+                    new { No = 3, Date = "/02/10", Code = 1101M, Bed = 0M, Bes = 300M }, new { No = 4, Date = "/02/11", Code = 2101M, Bed = 0M, Bes = 900M } })
+                {
+                    long head = AddVoucher(db, 1405, v.No, 3, "سند");
+                    db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", year + v.Date, head);
+                    AddVoucherRow(db, head, 1, v.Code, "", v.Bed, v.Bes, 1);
+                }
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseDaftarhKolMonth>(main, "دفتر کل ماهانه");
+                Assert.Equal("گردش حساب دارایی جاری در این دوره", screen.Text);
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { "فروردین", "اردیبهشت" }, rows.Select(r => (string)r.Cells["NameMah"].Value));
+                Assert.Equal(new[] { 1500M, 0M }, rows.Select(r => (decimal)r.Cells["Bedeh"].Value));
+                Assert.Equal(new[] { 1500M, 1200M }, rows.Select(r => (decimal)r.Cells["Mandeh"].Value));
+
+                // the filter bar: the total credit column, "less than or equal" 100 keeps the first month only
+                var filter = screen.FilterComboChange1;
+                Assert.Equal("JamBestan", ((DataGridViewColumn)filter.FilCtrlName_FilterComboBox.SelectedItem).Name);
+                filter.FilCtrlName_Operand.SelectedIndex = 5;
+                filter.FilCtrlName_Search1.Text = "100";
+                Assert.Equal(new[] { true, false }, rows.Select(r => r.Visible));
+            }
+        }
 }
 }
