@@ -22,6 +22,8 @@ namespace Elsanex
             string yearStart = new PersianDate(year, 1, 1).ToString(), yearEnd = new PersianDate(year, 12, PersianDate.MonthDays(year, 12)).ToString();
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
+            AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
+            AddScreen(mnuHesabdari, "برگه بدهکاران", () => { new frmListBedBes(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "دفتر کل ماهانه", () =>
             {
                 // the first general account of the chart (one with accounts under it), over this year's vouchers

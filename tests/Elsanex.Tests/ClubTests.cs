@@ -200,6 +200,74 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SentEmailsOfTheDatesAreListedWithTheirStatusAndAWrongDateIsRefused()
+        {
+            string today = PersianDate.TodayString, old = new PersianDate(DateTime.Now.AddYears(-3)).ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                int admin = db.user.Single(u => u.user_name == "admin").ID;
+                db.CRM_Emails.InsertAllOnSubmit(new[]
+                {
+                    new CRM_Email { Name = "فروش", Mail = "sale@club.test", ToEMail = "a@club.test", Subject = "تخفیف", Date = today, Time = "10:00", StatusID = 1, UserID = admin },
+                    new CRM_Email { Name = "فروش", Mail = "sale@club.test", ToEMail = "b@club.test", Subject = "تخفیف", Date = today, Time = "11:00", StatusID = 2, UserID = admin },
+                    new CRM_Email { Name = "فروش", Mail = "sale@club.test", ToEMail = "c@club.test", Subject = "قدیمی", Date = old, Time = "09:00", StatusID = 1, UserID = admin },
+                });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var browse = OpenFromMenu<BrowseCRMEmail>(main, "ایمیل های ارسال شده");
+                Application.DoEvents();
+                var grid = (DataGridView)browse.Controls.Find("grdEmail", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewCRMEmail)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "a@club.test", "b@club.test" }, rows.Select(r => r.ToEMail));
+                Assert.Equal(new[] { "ارسال شده", "ناموفق" }, rows.Select(r => r.StatusName));
+
+                // A from-date that is no date is refused with a message, and the list stays as it was.
+                browse.txtFromDate.Text = "date";
+                bool refused = false;
+                using (WhenShown(IsMessageBox, m => { refused = true; m.Close(); }))
+                    Click(browse, "btnShow");
+                Assert.True(refused);
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            }
+        }
+
+        [Fact]
+        public void NoticeBoardListsTheNoticesOfTheTickedStatusesAndSharesOneWithAUser()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                int admin = db.user.Single(u => u.user_name == "admin").ID;
+                db.NoticeBoards.InsertAllOnSubmit(new[]
+                {
+                    new NoticeBoard { Subject = "جلسه ماهانه", Message = "ساعت ده", User_ID_Sabt = admin, Date = PersianDate.TodayString, Time = "08:00" },
+                    new NoticeBoard { Subject = "اعلان قدیمی", User_ID_Sabt = admin, Date = PersianDate.TodayString, Time = "09:00", Deactive = true },
+                });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var board = OpenFromMenu<BrowseNoticeBoard>(main, "تابلو اعلانات");
+                var status = (CheckedListBox)board.Controls.Find("chlStatus", true).Single();
+                status.SetItemChecked(0, true);
+                var bar = (Amin8BubbleBar)board.Controls.Find("amin8BubbleBar1", true).Single();
+                bar.Buttons["btnSearch"].PerformClick();
+                var grid = (DataGridView)board.Controls.Find("grdNoticeBoard", true).Single();
+                var shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (ViewCRMNoticeBoard)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "جلسه ماهانه" }, shown.Select(n => n.Subject));
+                Assert.Equal("فعال", shown[0].DeactiveName);
+
+                // The first column shares the notice with the user chosen.
+                using (WhenShown(f => f is frmSelectOneUser, f => Click(f, "btnOk")))
+                    grid.GetType().GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(0, db.NoticeBoardUsers.Single(u => u.NoticeBoard_ID == shown[0].ColID).Status);
+            }
+        }
+
+        [Fact]
         public void PhoneRelationOfAPairAlreadyRelatedInEitherOrderIsRefused()
         {
             using (var db = new LinqDataBaseDataContext())
