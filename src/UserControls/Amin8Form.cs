@@ -1389,6 +1389,21 @@ namespace Elsanex
             PrintWaitMessage = message;
         }
 
+        /// <summary>The filter bar over the screen's grid (its first), made when a screen first uses it.</summary>
+        public UserControls.FilterCombo FilterComboChange1
+        {
+            get
+            {
+                if (filterCombo == null)
+                {
+                    filterCombo = new UserControls.FilterCombo(AllControls(this).OfType<DataGridView>().FirstOrDefault());
+                    Controls.Add(filterCombo);
+                }
+                return filterCombo;
+            }
+        }
+        private UserControls.FilterCombo filterCombo;
+
         /// <summary>Takes what the screen was opened for.</summary>
         protected void Set_ESetrr(EnSetrr pESetrr)
         {
