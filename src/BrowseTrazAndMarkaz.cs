@@ -385,6 +385,14 @@ namespace Elsanex
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnOk", Text = "مشاهده", Tooltip = "ENTER" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnPrint", Text = "چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnPrintPreview", Text = "پیش نمایش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnSearch", Text = "جستجو" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnHome", Text = "ابتدا" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnEnd", Text = "انتها" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnExit", Text = "خروج" } });
 
             this.ClientSize = new System.Drawing.Size(800, 500);
             this.Controls.Add(this.newAmin8GroupPanel1);

@@ -1556,5 +1556,25 @@ namespace Elsanex
                 return false;
             }
         }
+
+        /// <summary>
+        /// Puts a grid back to its plain look before it is filled: columns made from its rows, no row
+        /// headers, no column frozen (frozenColumn -1, else the columns up to it stay in place), and
+        /// the column named fillColumn, or headed fillHeader, taking the width left.
+        /// </summary>
+        public static void resetGridSetting(System.Windows.Forms.DataGridView grid, int frozenColumn, string fillColumn, string fillHeader)
+        {
+            grid.AutoGenerateColumns = true;
+            grid.RowHeadersVisible = false;
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (System.Windows.Forms.DataGridViewColumn column in grid.Columns)
+                {
+                    column.Frozen = column.Index <= frozenColumn;
+                    if (column.Name == fillColumn || column.HeaderText == fillHeader)
+                        column.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+                }
+            };
+        }
     }
 }

@@ -461,7 +461,7 @@ namespace Elsanex
             // 
             // txtTaTarikh
             // 
-            this.txtTaTarikh.Location = new System.Drawing.Point(2, 4);
+            this.txtTaTarikh.Location = new System.Drawing.Point(1, 105);
             this.txtTaTarikh.MaxLength = 10;
             this.txtTaTarikh.Name = "txtTaTarikh";
             this.txtTaTarikh.Size = new System.Drawing.Size(173, 23);
@@ -470,7 +470,6 @@ namespace Elsanex
             // 
             // pnlDateModate
             // 
-            this.pnlDateModate.Controls.Add(this.TxtDateModate);
             this.pnlDateModate.Location = new System.Drawing.Point(13, 44);
             this.pnlDateModate.Name = "pnlDateModate";
             this.pnlDateModate.Size = new System.Drawing.Size(183, 34);
@@ -487,7 +486,7 @@ namespace Elsanex
             // 
             // pnlTaTarikh
             // 
-            this.pnlTaTarikh.Controls.Add(this.txtTaTarikh);
+            this.groupBox1.Controls.Add(this.txtTaTarikh);
             this.pnlTaTarikh.Location = new System.Drawing.Point(13, 110);
             this.pnlTaTarikh.Name = "pnlTaTarikh";
             this.pnlTaTarikh.Size = new System.Drawing.Size(183, 34);
@@ -495,7 +494,6 @@ namespace Elsanex
             // 
             // pnlDateBedBes
             // 
-            this.pnlDateBedBes.Controls.Add(this.txtEndDateBedBes);
             this.pnlDateBedBes.Controls.Add(this.labNameHesab);
             this.pnlDateBedBes.Controls.Add(this.pnlTaTarikh);
             this.pnlDateBedBes.Controls.Add(this.pnlDateModate);
@@ -510,7 +508,6 @@ namespace Elsanex
             // 
             // pnlCodeHesab
             // 
-            this.pnlCodeHesab.Controls.Add(this.txtCodeHesab);
             this.pnlCodeHesab.Location = new System.Drawing.Point(13, 77);
             this.pnlCodeHesab.Name = "pnlCodeHesab";
             this.pnlCodeHesab.Size = new System.Drawing.Size(183, 34);

@@ -21,6 +21,12 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, new PersianDate(PersianDate.Today.Year, 1, 1).ToString(), PersianDate.TodayString, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
             AddScreen(mnuHesabdari, "برگه بدهکاران", () => { new frmListBedBes(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
+            AddScreen(mnuHesabdari, "تراز حساب و مرکز", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new BrowseTrazAndMarkaz(long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.AzTarikhText, dialog.TaTarikhText, "", "") : null;
+            });
         }
     }
 }

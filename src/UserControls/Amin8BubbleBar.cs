@@ -306,6 +306,14 @@ namespace Elsanex
         {
             control.KeyDown += (s, e) => e.Handled = e.Handled || PerformKey(e.KeyData);
         }
+
+        /// <summary>The standard button that was clicked, by its name (btnOk, btnPrint, ...); None for another.</summary>
+        public Amin8BubbleButtons GetButton(ClickEventArgs e)
+        {
+            Amin8BubbleButtons button;
+            string name = e.ButtonName ?? "";
+            return Enum.TryParse(name.StartsWith("btn") ? name.Substring(3) : name, true, out button) ? button : Amin8BubbleButtons.None;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -380,5 +388,11 @@ namespace Elsanex
         public string Symbol { get; set; }
 
         public Font SymbolFont { get; set; }
+    }
+
+    /// <summary>The standard buttons of a screen's bar, as GetButton names them.</summary>
+    public enum Amin8BubbleButtons
+    {
+        None, Ok, Point, Exit, Print, PrintPreview, Home, End, Sort, Search, Select, SelectAll
     }
 }

@@ -1421,6 +1421,38 @@ namespace Elsanex
         {
             SelectNextControl(null, true, true, true, true);
         }
+
+        /// <summary>A printed page's header: the screen's title, centred.</summary>
+        protected void link_CreateMarginalHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+            DrawPrintLine(e, Text);
+        }
+
+        /// <summary>A printed page's footer: today's date.</summary>
+        protected void link_CreateMarginalFooterArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+            DrawPrintLine(e, PersianDate.TodayString);
+        }
+
+        /// <summary>The first page's report header: nothing beyond the page header.</summary>
+        protected void link_CreateReportHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+        }
+
+        private void DrawPrintLine(DevExpress.XtraPrinting.CreateAreaEventArgs e, string text)
+        {
+            var line = new System.Drawing.Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, Font.Height + 6);
+            using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft })
+                e.Graph.DrawString(text, Font, System.Drawing.Brushes.Black, line, format);
+            if (e.Bounds.Height > line.Height * 2)
+                e.Bounds = new System.Drawing.Rectangle(e.Bounds.X, line.Bottom, e.Bounds.Width, e.Bounds.Height - line.Height);
+        }
+
+        /// <summary>The paper a grid is printed on: the link's own, A4 unless chosen otherwise.</summary>
+        protected System.Drawing.Printing.PaperKind GetPaperKind(DevExpress.XtraPrinting.PrintingSystem ps, DevExpress.XtraPrinting.Link link)
+        {
+            return link.PaperKind;
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
