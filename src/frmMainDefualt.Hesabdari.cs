@@ -30,6 +30,11 @@ namespace Elsanex
                 var accounts = new clsDBHesab().GetListViewHesab();
                 var kol = accounts.Where(h => h.Code_Hesab_kol != null && accounts.Any(m => m.Code_Hesab_kol == h.code)).OrderBy(h => h.code).FirstOrDefault();
                 return new BrowseDaftarhKolMonth(EnSetrr.Browse, Program.User, yearStart, yearEnd, 0, decimal.MaxValue, 20, kol == null ? 0 : kol.code, kol == null ? "" : kol.Name_Hesab);
+            AddScreen(mnuHesabdari, "تراز حساب و مرکز", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new BrowseTrazAndMarkaz(long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.AzTarikhText, dialog.TaTarikhText, "", "") : null;
             });
         }
     }
