@@ -47,7 +47,7 @@ namespace Elsanex
         private string AzTarikh;
         private string TaTarikh_P;
         private string TaTarikh_D;
-        private clsPublicFunction.Common objCommon;
+        private clsPublicFunction.Common objCommon = new clsPublicFunction.Common();
         private bool DoSetGrid_P;
         private bool DoSetGrid_D;
 
@@ -63,7 +63,7 @@ namespace Elsanex
         public Browse_ListChek_chandRoozAyandeh(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers, System.Data.DataTable dtListChek_D, System.Data.DataTable dtListChek_P, int type, string AzTarikh, string TaTarikh_P, string TaTarikh_D)
             : base(pESetrr, pCurrentUsers)
         {
-            if ((pESetrr.DesignMode) || (Utilities.GlobalSubs.IsComponentInDesignMode(this)))
+            if ((pESetrr == Utilities.EnSetrr.DesignMode) || (Utilities.GlobalSubs.IsComponentInDesignMode(this)))
             { return; }
 
             try
@@ -369,7 +369,7 @@ namespace Elsanex
             string TaTarikh = this.TaTarikh_P;
             try
             {
-                DataBaseControlers.TFViewAmaliatChekResult VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh).VAmaliatChek;
+                var VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh).VAmaliatChek;
 
 
                 // With no results the grid is unbound rather than left showing the previous rows.
@@ -403,7 +403,7 @@ namespace Elsanex
                 DataGridViewCellStyle cellstyle1 = new DataGridViewCellStyle();
                 cellstyle1.Font = new Font("b mitra", 12, FontStyle.Bold);
 
-                dataGridView_P.Columns["CheckNo"].DefaultCellStyle.Font = cellstyle1.Font;
+                dataGridView_P.Columns["ChekNo"].DefaultCellStyle.Font = cellstyle1.Font;
                 dataGridView_P.Columns["Mablagh"].DefaultCellStyle.Font = cellstyle1.Font;
                 // Now carries the time of day, and TimeSpan.Days drops the fraction. At 15:00, a
                 // cheque dated tomorrow is 9 hours ahead and one dated today is 15 hours behind,
@@ -520,7 +520,7 @@ namespace Elsanex
             string TaTarikh = this.TaTarikh_D;
             try
             {
-                DataBaseControlers.TFViewAmaliatChekResult VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh).VAmaliatChek;
+                var VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh).VAmaliatChek;
 
 
 
@@ -553,7 +553,7 @@ namespace Elsanex
                 DataGridViewCellStyle cellstyle1 = new DataGridViewCellStyle();
                 cellstyle1.Font = new Font("b mitra", 12, FontStyle.Bold);
 
-                dataGridView_D.Columns["CheckNo"].DefaultCellStyle.Font = cellstyle1.Font;
+                dataGridView_D.Columns["ChekNo"].DefaultCellStyle.Font = cellstyle1.Font;
                 dataGridView_D.Columns["Mablagh"].DefaultCellStyle.Font = cellstyle1.Font;
                 // The same day arithmetic as SetGrid_P: d counts whole 24-hour spans from the
                 // current time.

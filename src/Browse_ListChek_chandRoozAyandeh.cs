@@ -41,51 +41,27 @@ namespace Elsanex
 
 
         /// <summary>
-        /// Clears the grid and rebuilds it from dtListChek_P, so calling it again never duplicates
-        /// rows.
+        /// Fills the upper footer from the rows of the P grid, so calling it again gives the same
+        /// figures.
         /// </summary>
         private void Calculate_p()
         {
-            DataTable dtListChek = dtListChek_P;
-
             this.Cursor=Cursors.WaitCursor;
 
-                dataGridView_P.Rows.Clear();
-
-                foreach (DataRow row in dtListChek.Rows)
+                // The grid holds the cheques fetch_P bound to it; the footer gives their count and
+                // total. The amount is parsed back from the cell text using the current culture. An
+                // empty or non-numeric cell adds nothing. Amounts of 1500000 and 250000 give a total
+                // of 1750000.
+                labTedadP.Text = dataGridView_P.RowCount.ToString();
+                decimal jame = 0;
+                foreach (DataGridViewRow r in dataGridView_P.Rows)
                 {
-
-                    dataGridView_P.Rows.Add();
-
-                    // AllowUserToAddRows is false, so there is no placeholder row and Count - 1 is
-                    // the row just added. Count itself gives a 1-based row number.
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[0].Value = dataGridView_P.Rows.Count;
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count-1].Cells[1].Value = row["نام بانک"].ToString();
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[2].Value = row["شعبه"].ToString();
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[3].Value = row["کد همکار"].ToString();
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[4].Value = row["شماره چک"].ToString();
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[5].Value = row["تاریخ واریز"].ToString();
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[6].Value = row["از حساب"].ToString();
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[7].Value = row["تاریخ"].ToString();
-                    dataGridView_P.Rows[dataGridView_P.Rows.Count - 1].Cells[8].Value = row["مبلغ"].ToString();
-
-                    // The count and total are recomputed after every added row, so the labels end
-                    // with the figures for the whole table. With an empty table the loop body
-                    // never runs, and both labels keep their previous text.
-                    labTedadP.Text = dataGridView_P.RowCount.ToString();
-                    decimal jame = 0;
-                    foreach (DataGridViewRow r in dataGridView_P.Rows)
-                    {
-                        decimal mablagh;
-                        // The amount is parsed back from the cell text using the current culture.
-                        // An empty or non-numeric cell adds nothing. Amounts of 1500000 and 250000
-                        // give a total of 1750000.
-                        if (decimal.TryParse(Convert.ToString(r.Cells[8].Value), out mablagh)) jame += mablagh;
-                    }
-                    // The formatted total goes to laTedadP, while the row count goes to labTedadP.
-                    laTedadP.Text = objCommon.FormatNumber(jame, true);
-
+                    decimal mablagh;
+                    if (decimal.TryParse(Convert.ToString(r.Cells["Mablagh"].Value), out mablagh)) jame += mablagh;
                 }
+                // The formatted total goes to laTedadP, while the row count goes to labTedadP.
+                laTedadP.Text = objCommon.FormatNumber(jame, true);
+
                 this.Cursor=Cursors.Default;
             }
 
@@ -94,41 +70,21 @@ namespace Elsanex
         #region D
 
         /// <summary>
-        /// Mirrors Calculate_p, using dtListChek_D and the lower footer labels.
+        /// Mirrors Calculate_p, using the D grid and the lower footer labels.
         /// </summary>
         private void Calculate_D()
         {
-            DataTable dtListChek = dtListChek_D;
-
             this.Cursor = Cursors.WaitCursor;
 
-            dataGridView_D.Rows.Clear();
-
-            foreach (DataRow row in dtListChek.Rows)
+            labTedadD.Text = dataGridView_D.RowCount.ToString();
+            decimal jame = 0;
+            foreach (DataGridViewRow r in dataGridView_D.Rows)
             {
-
-                dataGridView_D.Rows.Add();
-
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[0].Value = dataGridView_D.Rows.Count;
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[1].Value = row["نام بانک"].ToString();
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[2].Value = row["شعبه"].ToString();
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[3].Value = row["کد همکار"].ToString();
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[4].Value = row["شماره چک"].ToString();
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[5].Value = row["تاریخ واریز"].ToString();
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[6].Value = row["از حساب"].ToString();
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[7].Value = row["تاریخ"].ToString();
-                dataGridView_D.Rows[dataGridView_D.Rows.Count - 1].Cells[8].Value = row["مبلغ"].ToString();
-
-                labTedadD.Text = dataGridView_D.RowCount.ToString();
-                decimal jame = 0;
-                foreach (DataGridViewRow r in dataGridView_D.Rows)
-                {
-                    decimal mablagh;
-                    if (decimal.TryParse(Convert.ToString(r.Cells[8].Value), out mablagh)) jame += mablagh;
-                }
-                laTedadD.Text = objCommon.FormatNumber(jame, true);
-
+                decimal mablagh;
+                if (decimal.TryParse(Convert.ToString(r.Cells["Mablagh"].Value), out mablagh)) jame += mablagh;
             }
+            laTedadD.Text = objCommon.FormatNumber(jame, true);
+
             this.Cursor = Cursors.Default;
         }
 
@@ -201,6 +157,9 @@ namespace Elsanex
             this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
             this.MBtnPrintF3 = new DevComponents.DotNetBar.BubbleButton();
             this.mBtnPrintPreviewF3 = new DevComponents.DotNetBar.BubbleButton();
+            this.MbtnToExcel = new DevComponents.DotNetBar.BubbleButton();
+            this.MbtnVieweReport = new DevComponents.DotNetBar.BubbleButton();
+            this.MbtnShowTree = new DevComponents.DotNetBar.BubbleButton();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -209,13 +168,17 @@ namespace Elsanex
             this.SuspendLayout();
 
             this.label1.Name = "label1";
+            this.label1.Text = "چک های پرداختی";
             this.label1.Dock = System.Windows.Forms.DockStyle.Top;
             this.label2.Name = "label2";
+            this.label2.Text = "چک های دریافتی";
             this.label2.Dock = System.Windows.Forms.DockStyle.Top;
 
             this.labJamP.Name = "labJamP";
             this.labDateP.Name = "labDateP";
             this.laJamP.Name = "laJamP";
+            this.laJamP.Text = "مبلغ روز:";
+            this.laRoozP.Text = "روز:";
             this.laTedadP.Name = "laTedadP";
             this.labRoozP.Name = "labRoozP";
             this.labTedadP.Name = "labTedadP";
@@ -237,10 +200,15 @@ namespace Elsanex
             this.dataGridView_P.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView_P.AllowUserToAddRows = false;
             this.dataGridView_P.AllowUserToDeleteRows = false;
+            this.dataGridView_P.AutoGenerateColumns = false;
+            this.dataGridView_P.ReadOnly = true;
+            this.dataGridView_P.Columns.AddRange(ChekColumns());
 
             this.labJamD.Name = "labJamD";
             this.labDateD.Name = "labDateD";
             this.laJamD.Name = "laJamD";
+            this.laJamD.Text = "مبلغ روز:";
+            this.laRoozD.Text = "روز:";
             this.laTedadD.Name = "laTedadD";
             this.labRoozD.Name = "labRoozD";
             this.labTedadD.Name = "labTedadD";
@@ -262,6 +230,9 @@ namespace Elsanex
             this.dataGridView_D.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView_D.AllowUserToAddRows = false;
             this.dataGridView_D.AllowUserToDeleteRows = false;
+            this.dataGridView_D.AutoGenerateColumns = false;
+            this.dataGridView_D.ReadOnly = true;
+            this.dataGridView_D.Columns.AddRange(ChekColumns());
 
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -275,9 +246,20 @@ namespace Elsanex
             this.MBtnPrintF3.Name = "btnPrintF3";
             this.mBtnPrintPreviewF3.Name = "bntPrintPreviewF3";
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.MBtnPrintF3.Text = "چاپ";
+            this.mBtnPrintPreviewF3.Text = "پیش نمایش";
+            this.MbtnToExcel.Name = "btnToExcel";
+            this.MbtnToExcel.Text = "اکسل";
+            this.MbtnVieweReport.Name = "btnVieweReport";
+            this.MbtnVieweReport.Text = "گزارش";
+            this.MbtnShowTree.Name = "btnShowTree";
+            this.MbtnShowTree.Text = "درخت";
             this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
                 this.MBtnPrintF3,
-                this.mBtnPrintPreviewF3});
+                this.mBtnPrintPreviewF3,
+                this.MbtnToExcel,
+                this.MbtnVieweReport,
+                this.MbtnShowTree});
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
@@ -299,6 +281,30 @@ namespace Elsanex
             this.splitContainer1.Panel2.PerformLayout();
             this.splitContainer1.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        private DevComponents.DotNetBar.BubbleButton MbtnToExcel;
+        private DevComponents.DotNetBar.BubbleButton MbtnVieweReport;
+        private DevComponents.DotNetBar.BubbleButton MbtnShowTree;
+
+        /// <summary>
+        /// The columns of a cheque grid: the row number, the operation, the amount with separators
+        /// (column 2, which SetGrid writes), the cheque, its due date and bank, and the bound amount,
+        /// number and flag that SetGrid reads.
+        /// </summary>
+        private static DataGridViewColumn[] ChekColumns()
+        {
+            Func<string, string, string, DataGridViewColumn> col = (name, header, property) =>
+                new DataGridViewTextBoxColumn { Name = name, HeaderText = header, DataPropertyName = property };
+            DataGridViewColumn[] cols =
+            {
+                col("RowNumber", "ردیف", ""), col("Amaliat", "عملیات", ""), col("MablaghText", "مبلغ", ""),
+                col("ChekNo", "شماره چک", "Number"), col("Tarikh", "تاریخ", "Tarikh"), col("Name_Bank", "بانک", "Name_Bank"),
+                col("Sh_Hesab", "شماره حساب", "Sh_Hesab"), col("Mablagh", "مبلغ", "Mablagh"),
+                col("Number", "شماره", "Number"), col("flag", "نوع", "")
+            };
+            cols[7].Visible = cols[9].Visible = false;
+            return cols;
         }
         #endregion
     }

@@ -13,6 +13,8 @@ namespace Elsanex
             AddScreen(mnuKhazanehDari, "لیست بانک و شعبه", () => new BrowseListBankAndShobe(true, EnSetrr.Browse, Program.User));
             AddScreen(mnuKhazanehDari, "الگوهای چاپ چک", () => new Browse_Vosol_Check(Program.User, EnSetrr.Browse));
             AddScreen(mnuKhazanehDari, "جستجوی چک", () => new BrowseSearchChekF9(EnSetrr.Browsing, Program.User, new TFViewAmaliatChekResult()));
+            AddScreen(mnuKhazanehDari, "لیست چک های چند روز آینده", () => new Browse_ListChek_chandRoozAyandeh(EnSetrr.Browse, Program.User, null, null, 2,
+                PersianDate.TodayString, PersianDate.ToShamsi(System.DateTime.Today.AddDays(6)), PersianDate.ToShamsi(System.DateTime.Today.AddDays(6))));
         }
     }
 }

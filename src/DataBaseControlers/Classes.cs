@@ -96,7 +96,7 @@ namespace DataBaseControlers
         public string factorType { get; set; }
         public static string CodeColumn { get; set; }
         public static string factorTitle { get; set; }
-        public static string KeyCtrl { get; set; }
+        public static string KeyCtrl { get; set; } = ", Control";
         public static class ListMetod
         {
             public const string Afrad = "Afrad";

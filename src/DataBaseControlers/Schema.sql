@@ -607,7 +607,9 @@ CREATE TABLE [dbo].[AmaliatChek] (
     [onvanTypeAfloat_l3] NVARCHAR(100) NULL,
     [ConcatLevel3] NVARCHAR(50) NULL,
     [nameLevelAfloat_l3] NVARCHAR(200) NULL,
-    [ElectronicCheck] BIT NOT NULL DEFAULT 0)
+    [ElectronicCheck] BIT NOT NULL DEFAULT 0,
+    [Tarikh] DATETIME NULL,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (

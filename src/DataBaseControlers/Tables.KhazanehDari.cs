@@ -34,7 +34,8 @@ namespace DataBaseControlers
     /// <summary>
     /// A cheque of an operation (table dbo.AmaliatChek): the bank account it is drawn on (CodeBank, with the bank, the
     /// account number and the cheque book), its number, the voucher it stands in and the voucher of its operation,
-    /// the three floating levels (type, code, name) it is booked under, and whether it is an electronic cheque.
+    /// the three floating levels (type, code, name) it is booked under, whether it is an electronic cheque, its due date
+    /// and its amount.
     /// </summary>
     [Table(Name = "dbo.AmaliatChek")]
     public partial class TFViewAmaliatChekResult
@@ -57,6 +58,8 @@ namespace DataBaseControlers
         [Column, System.ComponentModel.DisplayName("کد سطح ۳")] public string ConcatLevel3 { get; set; }
         [Column, System.ComponentModel.DisplayName("نام سطح ۳")] public string nameLevelAfloat_l3 { get; set; }
         [Column, System.ComponentModel.DisplayName("چک الکترونیک")] public bool ElectronicCheck { get; set; }
+        [Column, System.ComponentModel.DisplayName("تاریخ")] public System.DateTime? Tarikh { get; set; }
+        [Column, System.ComponentModel.DisplayName("مبلغ")] public decimal Mablagh { get; set; }
 
         /// <summary>The cheques drawn on the bank account of the code (0: every account), by voucher and cheque number.</summary>
         public static System.Collections.Generic.List<TFViewAmaliatChekResult> GetAll_byCodeHesab(decimal codeHesab)

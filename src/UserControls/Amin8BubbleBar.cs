@@ -265,6 +265,13 @@ namespace Elsanex
                         SelectedTab = tab;
             }
         }
+
+        /// <summary>Readies the bar's tool tabs as the screen opens: the first tab is shown unless one is.</summary>
+        public void IntialTabsBarTools()
+        {
+            if (SelectedTab == null && Tabs.Count > 0)
+                SelectedTab = Tabs[0];
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -977,6 +977,12 @@ namespace Elsanex
                     owner.AddKey((Keys)Enum.Parse(typeof(Keys), key), value);
                 }
             }
+
+            /// <summary>Binds the key (a name, with Constants.KeyCtrl after it for Ctrl) to the action.</summary>
+            public void Add(string key, Action action)
+            {
+                this[key] = action;
+            }
         }
 
         /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
@@ -1364,6 +1370,106 @@ namespace Elsanex
         {
             PrintWaitMessage = message;
         }
+
+        // Browse screens that list their keys on the hotkey bar: which keys the bar shows, and F3 (print) enabled.
+        public bool ShowF3 { get; set; }
+        public bool ShowF8 { get; set; }
+        public bool ShowF11 { get; set; }
+        public bool ShowF12 { get; set; }
+        public bool ShowEnter { get; set; }
+        public bool ShowShiftAltF7 { get; set; }
+        public bool ShowShiftCtrlF8 { get; set; }
+        public bool EnableF3 { get; set; }
+
+        /// <summary>The screen's settings as these screens read them: its icon, and whether it shows its records' images.</summary>
+        protected ScreenSetrr eSetrr
+        {
+            get { return new ScreenSetrr(ESetrr); }
+        }
+
+        public class ScreenSetrr
+        {
+            public ScreenSetrr(EnSetrr setrr)
+            {
+                Setrr = setrr;
+            }
+
+            public EnSetrr Setrr { get; private set; }
+
+            /// <summary>The screen shows an image button only where its records carry images; none of these do.</summary>
+            public bool ShowImage { get { return false; } }
+
+            /// <summary>Gives the screen the icon of the program's first window.</summary>
+            public void GetIcon(Form form)
+            {
+                if (Application.OpenForms.Count > 0 && Application.OpenForms[0] != form)
+                    form.Icon = Application.OpenForms[0].Icon;
+            }
+        }
+
+        /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
+        public event EventHandler HandlerMessageBox;
+
+        protected void RaiseMessageBox(string text)
+        {
+            HandlerMessageBox?.Invoke(text, EventArgs.Empty);
+        }
+
+        protected void EventMessageBox(object sender, EventArgs e)
+        {
+            UserControls.UCMessageBox.Show(Convert.ToString(sender), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private DataGridView ActiveGrid
+        {
+            get
+            {
+                Control active = ActiveControl;
+                while (active is ContainerControl container && container.ActiveControl != null && !(active is DataGridView))
+                    active = container.ActiveControl;
+                return active as DataGridView ?? ControlsOf<DataGridView>(this).FirstOrDefault(g => g.Visible);
+            }
+        }
+
+        private void MoveActiveGrid(Func<DataGridView, int> row)
+        {
+            DataGridView grid = ActiveGrid;
+            if (grid == null || grid.RowCount == 0)
+                return;
+            int index = Math.Max(0, Math.Min(grid.RowCount - 1, row(grid)));
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).DefaultIfEmpty(-1).First();
+            if (column >= 0 && grid.Rows[index].Visible && grid.Columns[column].Visible)
+                grid.CurrentCell = grid.Rows[index].Cells[column];
+        }
+
+        /// <summary>The first, last row of the active grid, or a page of it down or up.</summary>
+        protected void DoHome() { MoveActiveGrid(g => 0); }
+        protected void DoEnd() { MoveActiveGrid(g => g.RowCount - 1); }
+        protected void DoPageNext() { MoveActiveGrid(g => (g.CurrentCell == null ? 0 : g.CurrentCell.RowIndex) + Math.Max(1, g.DisplayedRowCount(false))); }
+        protected void DoPagePrior() { MoveActiveGrid(g => (g.CurrentCell == null ? 0 : g.CurrentCell.RowIndex) - Math.Max(1, g.DisplayedRowCount(false))); }
+
+        /// <summary>Shows the image held in the current row of the active grid.</summary>
+        protected void DoShowImage()
+        {
+            DataGridView grid = ActiveGrid;
+            if (grid == null || grid.CurrentRow == null)
+                return;
+            foreach (DataGridViewCell cell in grid.CurrentRow.Cells)
+            {
+                System.Drawing.Image image = cell.Value as System.Drawing.Image;
+                byte[] bytes = cell.Value as byte[];
+                if (image == null && bytes != null && bytes.Length > 0)
+                    image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(bytes));
+                if (image == null)
+                    continue;
+                using (var form = new Form { Text = Text, StartPosition = FormStartPosition.CenterParent, ClientSize = image.Size })
+                {
+                    form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, Image = image, SizeMode = PictureBoxSizeMode.Zoom });
+                    form.ShowDialog(this);
+                }
+                return;
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -1615,6 +1721,7 @@ namespace Elsanex
         {
             get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
+
     }
 
     /// <summary>The icons DoMessage shows.</summary>

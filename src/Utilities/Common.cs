@@ -44,6 +44,10 @@ namespace Utilities
         /// <summary>The Persian name of an invoice kind (an <see cref="EN_Factor"/> name).</summary>
         public string GetNameEnFactor(string factorKind) =>
             factorKind == EN_Factor.MahiRizi.ToString() ? "ماهی ریزی" : factorKind;
+
+        /// <summary>An amount as text, with thousands separators when comma is set.</summary>
+        public string FormatNumber(decimal value, bool comma) =>
+            comma ? ClsNumber.ToMoney(value) : value.ToString("0.##", CultureInfo.InvariantCulture);
     }
 
     /// <summary>Reading numbers out of cells, rows and texts: null, DBNull, empty or a non-number give 0.</summary>

@@ -185,5 +185,33 @@ namespace Elsanex.Tests
             Assert.Equal(new object[] { "شخص: 1001 رضایی" }, ((System.Collections.IEnumerable)levels.DataSource).Cast<object>().ToArray());
             Assert.Equal("DoSpace", screen.HotkeyTitles[Keys.Space]);
         }
+
+        [Fact]
+        public void ChequesOfTheComingDaysListsTheWeeksChequesColouredByDayWithTheirTotal()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<TFViewAmaliatChekResult>().DeleteAllOnSubmit(db.GetTable<TFViewAmaliatChekResult>());
+                db.SubmitChanges();
+                db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
+                {
+                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 12, Tarikh = DateTime.Today.AddDays(3), Mablagh = 250000 },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 11, Tarikh = DateTime.Today.AddDays(2), Mablagh = 1500000 },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 13, Tarikh = DateTime.Today.AddDays(9), Mablagh = 900000 },
+                    new TFViewAmaliatChekResult { Name_Bank = "سپه", Number = 14, Tarikh = DateTime.Today.AddDays(-1), Mablagh = 700000 },
+                });
+                db.SubmitChanges();
+            }
+
+            var screen = Open<Browse_ListChek_chandRoozAyandeh>("لیست چک های چند روز آینده");
+            Application.DoEvents();
+            var grid = Field<DataGridView>(screen, "dataGridView_P");
+            Assert.Equal(new object[] { 11, 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ChekNo"].Value).ToArray());
+            Assert.Equal("1,500,000", grid.Rows[0].Cells["MablaghText"].Value);
+            // Days are whole 24-hour spans from now: a cheque two days ahead is 1 day away (pink), three days ahead 2 (green).
+            Assert.Equal(new[] { System.Drawing.Color.DeepPink, System.Drawing.Color.PaleGreen }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor).ToArray());
+            Assert.Equal("2", Field<Control>(screen, "labTedadP").Text);
+            Assert.Equal("1,750,000", Field<Control>(screen, "laTedadP").Text);
+        }
     }
 }
