@@ -678,6 +678,22 @@ GO
 CREATE VIEW [dbo].[clsViewCostDomain] AS
 SELECT * FROM CostDomain
 GO
+CREATE TABLE [dbo].[CostKalaMasrafi] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [KalaMasrafiName] NVARCHAR(200) NULL,
+    [Dastgah] NVARCHAR(200) NULL,
+    [MavadeMasrafi] NVARCHAR(200) NULL,
+    [TedadHarVahed] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [TedadMasrofShodeh] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [BahayeVahed] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [GomlekodVazife] NVARCHAR(100) NULL,
+    [AlooRadif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [AlooMavad] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -719,6 +735,8 @@ GO
 
 -- customer club and CRM
 CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
+GO
+CREATE TABLE [dbo].[CRM_Email] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Mail] NVARCHAR(100) NULL, [ToEMail] NVARCHAR(100) NULL, [Subject] NVARCHAR(200) NULL, [Message] NVARCHAR(4000) NULL, [Date] NVARCHAR(10) NULL, [Time] NVARCHAR(8) NULL, [StatusID] INT NOT NULL, [UserID] INT NOT NULL)
 GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (

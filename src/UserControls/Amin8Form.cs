@@ -1289,6 +1289,30 @@ namespace Elsanex
         /// <summary>How the screen's window is drawn: as a plain form.</summary>
         public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
 
+        /// <summary>Whether the screen has made its controls and read its rows, so that it may be shown.</summary>
+        public bool IsReadyFormForShow { get; set; }
+
+        /// <summary>The keys of the screen's actions: previous and next row, leaving, deleting the row (DelKey).</summary>
+        public Keys PreKey { get; set; }
+        public Keys NextKey { get; set; }
+        public Keys ExitKey { get; set; }
+        public Keys DelKey { get; set; }
+
+        /// <summary>Shows the error under the screen's title.</summary>
+        protected void MessageError(string text)
+        {
+            UserControls.UCMessageBox.Show(text, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>Prints the rows of the screen's first grid under the screen's title, with a preview.</summary>
+        protected void MessagePrint()
+        {
+            var grid = AllControls(this).OfType<DataGridView>().FirstOrDefault();
+            if (grid != null)
+                new ClsPrintGrid().PrintGridBand(grid, grid.Columns, grid.Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                    Text, "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, grid.Rows.Count, 0, 0);
+        }
+
         /// <summary>What a browse screen was opened for.</summary>
         public EnSetrr EsetrrBrowse
         {
@@ -1469,6 +1493,63 @@ namespace Elsanex
                 }
                 return;
             }
+        }
+
+        /// <summary>Takes what the screen was opened for.</summary>
+        protected void Set_ESetrr(EnSetrr pESetrr)
+        {
+            this.pESetrr = pESetrr;
+        }
+
+        /// <summary>The properties every screen has alike: it sees the keys before its controls.</summary>
+        protected void EvenProperty()
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>Draws the control again, so its border shows in the colour it has now.</summary>
+        protected void AnimationBorderColorIncrease(Control control)
+        {
+            control.Invalidate();
+        }
+
+        /// <summary>The tasks a CRM screen is opened for.</summary>
+        public enum clsEnumTask { enBrowse, enAdd, enEdit, enDelete, enDel }
+
+        /// <summary>The screen's user, under the name the CRM screens use.</summary>
+        public user FCurrentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The task the CRM screen was opened for.</summary>
+        public clsEnumTask FTaskOpen { get; set; }
+        public clsEnumTask ETSetrr { get; set; }
+
+        /// <summary>The buttons a CRM screen's bar offers, by name and caption.</summary>
+        private static readonly string[,] ToolBarButtons =
+        {
+            { "btnAdd", "جدید" }, { "btnEdit", "ویرایش" }, { "btnDelete", "حذف" }, { "btnSearch", "جستجو" }, { "btnShow", "فیلتر" }, { "btnCancel", "خروج" },
+        };
+
+        /// <summary>Gives a control its settings: the screen sees its keys first; a bar that has no buttons yet gets
+        /// the CRM screens' buttons.</summary>
+        protected void LoadControlSetting(Control control, DataGridView grid = null)
+        {
+            if (control is Form form)
+                form.KeyPreview = true;
+            var bar = control as Elsanex.Amin8BubbleBar;
+            if (bar == null || bar.Buttons.Count > 0)
+                return;
+            for (int i = 0; i < ToolBarButtons.GetLength(0); i++)
+                bar.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = ToolBarButtons[i, 0], Text = ToolBarButtons[i, 1], Tooltip = ToolBarButtons[i, 1] });
+        }
+
+        /// <summary>Runs after a refused choice: the focus goes back to the screen's first control.</summary>
+        protected void InvokeMethod()
+        {
+            SelectNextControl(null, true, true, true, true);
         }
     }
 
@@ -1713,6 +1794,32 @@ namespace Elsanex
         {
             return !string.IsNullOrWhiteSpace(value) && value == expected;
         }
+
+        // cost screens
+        /// <summary>The sums under the screen's grid, written in mylblInfo.</summary>
+        protected readonly ClsSummaryLabel mySummarylaObject = new ClsSummaryLabel();
+
+        private Label infoLabel;
+
+        /// <summary>The label at the foot of the screen that the sums under the grid are written in.</summary>
+        protected Label mylblInfo
+        {
+            get
+            {
+                if (infoLabel == null)
+                {
+                    infoLabel = new Label { Name = "mylblInfo", Dock = DockStyle.Bottom, Height = 24, RightToLeft = RightToLeft.Yes };
+                    Controls.Add(infoLabel);
+                }
+                return infoLabel;
+            }
+        }
+
+        /// <summary>The pages printed without a preview.</summary>
+        protected int cc;
+
+        /// <summary>The name of the control that had the focus before the current one.</summary>
+        public string PreviousControlName { get; set; }
 
         private clsShowMessage showMessage;
 

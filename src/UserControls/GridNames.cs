@@ -850,6 +850,44 @@ namespace Elsanex
             DoSearching();
         }
 
+        /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
+        public bool SummaryGroup { get; set; }
+
+        /// <summary>The fields the grid's columns were made from.</summary>
+        public DataBaseControlers.Class.F_Cost.Field[] setColumns { get; set; }
+
+        /// <summary>The order the rows start in.</summary>
+        public DataBaseControlers.Class.F_Cost.DefultSort DefultSortField { get; set; }
+
+        /// <summary>The columns of the footer and the sum under each.</summary>
+        public DataBaseControlers.Class.F_Cost.abridge[] abridgeFields { get; set; }
+
+        /// <summary>The label the footer's sums are written in.</summary>
+        public Label lblSum { get; set; }
+
+        /// <summary>The position keeper of the rows shown; null before rows are bound.</summary>
+        public CurrencyManager CurrencyManager
+        {
+            get { return DataSource == null || BindingContext == null ? null : BindingContext[DataSource] as CurrencyManager; }
+        }
+
+        /// <summary>Moves the current row one up or down, where there is a row there.</summary>
+        public void Goto(FormGeneral.DataGridViewMoveDirection direction, bool select)
+        {
+            int index = (CurrentRow == null ? -1 : CurrentRow.Index) + (direction == FormGeneral.DataGridViewMoveDirection.Up ? -1 : 1);
+            MoveTo(index);
+            if (select && CurrentRow != null)
+                CurrentRow.Selected = true;
+        }
+
+        /// <summary>Makes the row at the index current (the first cell shown), where there is one.</summary>
+        public void MoveTo(int index)
+        {
+            var column = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (index >= 0 && index < Rows.Count && column != null)
+                CurrentCell = Rows[index].Cells[column.Index];
+        }
+
         public NewAmin8DataGridView()
         {
         }
@@ -859,7 +897,7 @@ namespace Elsanex
         }
     }
 
-    public class Amin8DataGridView : Fennotro8DataGridView
+    public partial class Amin8DataGridView : Fennotro8DataGridView
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
@@ -1034,6 +1072,24 @@ namespace Elsanex
             };
         }
 
+    }
+
+    public partial class Amin8DataGridView
+    {
+        /// <summary>Adds the column of the settings; the column added.</summary>
+        public DataGridViewColumn AddColumn(Utilities.ClsColumnProperties property)
+        {
+            if (!Columns.Contains(property.Column))
+                Columns.Add(property.Column);
+            return property.Column;
+        }
+
+        /// <summary>Adds the columns of the settings side by side (a date and its time).</summary>
+        public void SetColumnItem(params Utilities.ClsColumnProperties[] properties)
+        {
+            foreach (var property in properties)
+                AddColumn(property);
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

@@ -307,6 +307,9 @@ namespace Utilities
         }
         private object gridHandles;
 
+        /// <summary>Whether the user may show or hide the column in the column chooser.</summary>
+        public bool EnabledInChooser { get; set; } = true;
+
         public bool ColumnCriteria { get; set; }
         public bool Ex { get; set; }
         public bool AutoComplete { get; set; }
@@ -514,6 +517,26 @@ namespace Utilities
         }
         /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
         public DataGridViewCellStyle CadStyle => DefaultCellStyle;
+
+        // cost screens
+        /// <summary>(kind of showing, width, least width, hidden, resizable, frozen): a read-only kind makes the cells read only.</summary>
+        public void SetProperties(Elsanex.FormGeneral.GridShowType showType, int width, int minimumWidth, bool invisible, bool resizable, bool frozen)
+        {
+            SetProperties(width, showType == Elsanex.FormGeneral.GridShowType.ReadOnly, invisible, frozen);
+            if (column != null)
+            {
+                column.MinimumWidth = Math.Max(Math.Min(minimumWidth, width), 2);
+                column.Resizable = resizable ? DataGridViewTriState.True : DataGridViewTriState.False;
+            }
+        }
+
+        private readonly List<object> items = new List<object>();
+
+        /// <summary>The choices of a combo box column (of its grid column where it is one).</summary>
+        public System.Collections.IList Items
+        {
+            get { return (System.Collections.IList)(column as DataGridViewComboBoxColumn)?.Items ?? items; }
+        }
 
         /// <summary>A column as the program's column titles name it: its field and title, shown or hidden.</summary>
         public ClsColumnProperties(DataBaseControlers.ColumnTitleProperty title, bool visible) : this(title.FieldName, title.Title)
