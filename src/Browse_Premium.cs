@@ -422,7 +422,7 @@ namespace Elsanex
 					
 					 frmGetPremium PP = new frmGetPremium(FormState.Edit, Program.User, EnSetrr.Edit, pID);
 					
-					 ShowForm(PP, true, false, null, EnOpenType.ShowDialog);
+					 PP.ShowDialog(this);
 					
 					if ( PP.state == FormState.ok )
 					{
@@ -449,7 +449,7 @@ namespace Elsanex
 				
                 // Insert mode passes ID 0, meaning no existing record.
                 frmGetPremium Pre = new frmGetPremium(FormState.Insert, Program.User ,EnSetrr.PrimaryData,0);
-				ShowForm(Pre, true, false, null, EnOpenType.ShowDialog);
+				Pre.ShowDialog(this);
                 
                 // Only an ok result reruns the search to show the new row. Otherwise the dialog is
                 // disposed here.
@@ -638,7 +638,7 @@ namespace Elsanex
                     break;
             }
 
-            return DynamicExpression.ParseLambda<ViewPremium, bool>(filterString, null);
+            return (Expression<Func<ViewPremium, bool>>)System.Linq.Dynamic.Core.DynamicExpressionParser.ParseLambda(new[] { Expression.Parameter(typeof(ViewPremium), "x") }, typeof(bool), filterString);
         }
 
         #endregion

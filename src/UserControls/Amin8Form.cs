@@ -1551,6 +1551,141 @@ namespace Elsanex
         {
             SelectNextControl(null, true, true, true, true);
         }
+
+        // Screens that check their class and the database as they open (premiums, manufacturing formulas).
+        /// <summary>The number of the screen's class, which board checks.</summary>
+        public int ClassID { get; set; }
+
+        private FormBoard formBoard;
+
+        /// <summary>The screen's classes and version, checked against the screen's database context.</summary>
+        protected FormBoard board
+        {
+            get { return formBoard ?? (formBoard = new FormBoard()); }
+        }
+
+        public class FormBoard
+        {
+            private LinqDataBaseDataContext context;
+
+            /// <summary>The program's version, which the screen shows.</summary>
+            public string CurrentBoard
+            {
+                get { return Application.ProductVersion; }
+            }
+
+            public void DefineObjects(LinqDataBaseDataContext db)
+            {
+                context = db;
+            }
+
+            /// <summary>Whether the screen's class may open for the context's user: that user is one of the program's users.</summary>
+            public bool CheckClassIDs(int classID)
+            {
+                if (context == null)
+                    return false;
+                string name = context.CurrentUser;
+                return context.GetTable<user>().Any(u => u.Name == name);
+            }
+        }
+
+        /// <summary>Whether the database opens.</summary>
+        protected bool CheckDbConnection()
+        {
+            try
+            {
+                using (var context = new LinqDataBaseDataContext())
+                {
+                    context.Connection.Open();
+                    context.Connection.Close();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        protected void SetTitle(string title)
+        {
+            Text = title;
+        }
+
+        /// <summary>The program's version the screen runs under.</summary>
+        public string Version { get; private set; }
+
+        protected void SetVersion(string version)
+        {
+            Version = version;
+        }
+
+        /// <summary>What the user may do on the screen, as its access (EAccess) says.</summary>
+        protected ScreenPermissions DPermissions
+        {
+            get { return new ScreenPermissions(EAccess); }
+        }
+
+        public class ScreenPermissions
+        {
+            private readonly EnAccess access;
+
+            public ScreenPermissions(EnAccess access)
+            {
+                this.access = access;
+            }
+
+            public bool EditPossible
+            {
+                get { return access != EnAccess.Readonly && access != EnAccess.NotAccess && access != EnAccess.A4_NoAccess && access != EnAccess.A4_NoEnter; }
+            }
+        }
+
+        /// <summary>Shows the action buttons the user may use.</summary>
+        protected void SetUserAccesses(params DevComponents.DotNetBar.BubbleButton[] buttons)
+        {
+            foreach (var button in buttons)
+                button.Visible = DPermissions.EditPossible;
+        }
+
+        /// <summary>What the screen was opened for (insert, edit, ...).</summary>
+        public FormState FormStateOfOpening { get; set; }
+
+        public EnSetrr ESetRR
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A screen opened to browse takes three quarters of the screen; one opened for a record keeps its own size.</summary>
+        protected void SetSize()
+        {
+            if (ESetrr == EnSetrr.Browse)
+                Size = new System.Drawing.Size(Screen.PrimaryScreen.WorkingArea.Width * 3 / 4, Screen.PrimaryScreen.WorkingArea.Height * 3 / 4);
+        }
+
+        /// <summary>Makes the grid's first (last) row current; false when the grid has no rows.</summary>
+        protected bool MoveFirst(DataGridView grid)
+        {
+            return MoveGridTo(grid, 0);
+        }
+
+        protected bool MoveLast(DataGridView grid)
+        {
+            return MoveGridTo(grid, grid.RowCount - 1);
+        }
+
+        private static bool MoveGridTo(DataGridView grid, int row)
+        {
+            var column = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (row < 0 || row >= grid.RowCount || column == null)
+                return false;
+            grid.CurrentCell = grid.Rows[row].Cells[column.Index];
+            return true;
+        }
+
+        /// <summary>The title of the screen's printed report.</summary>
+        public string ReportPrintName { get; set; }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -895,6 +895,18 @@ namespace Elsanex
         public NewAmin8DataGridView(System.ComponentModel.IContainer container) : base(container)
         {
         }
+
+        /// <summary>While false, entering a cell raises no CellEnter (the screen turns it off while an action of its bar runs).</summary>
+        public bool EnterCellEvent { get; set; } = true;
+
+        protected override void OnCellEnter(DataGridViewCellEventArgs e)
+        {
+            if (EnterCellEvent)
+                base.OnCellEnter(e);
+        }
+
+        /// <summary>The text of the grid's row count, as the screen last gave it.</summary>
+        public string RowCountText { get; set; }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -543,5 +543,18 @@ namespace Utilities
         {
             Visible = visible;
         }
+
+        /// <summary>The alignment of the column's text, as the screens that spell it so give it.</summary>
+        public enDataGridViewContentAlignment TextAling
+        {
+            get { return (enDataGridViewContentAlignment)(int)Alignment; }
+            set { Alignment = (DataGridViewContentAlignment)(int)value; }
+        }
+
+        /// <summary>Widens the column to fit a cell's value (a number, say) as text.</summary>
+        public void AproxWidth(object value)
+        {
+            AproxWidth(Convert.ToString(value));
+        }
     }
 }

@@ -1597,4 +1597,19 @@ namespace Utilities
         L2_Exception1,
         L3_Exception1,
     }
+
+    /// <summary>The alignments of a grid column's text (as DataGridViewContentAlignment).</summary>
+    public enum enDataGridViewContentAlignment
+    {
+        NotSet = 0,
+        TopLeft = 1,
+        TopCenter = 2,
+        TopRight = 4,
+        MiddleLeft = 16,
+        MiddleCenter = 32,
+        MiddleRight = 64,
+        BottomLeft = 256,
+        BottomCenter = 512,
+        BottomRight = 1024,
+    }
 }

@@ -103,6 +103,11 @@ namespace DevComponents.DotNetBar
         public ButtonItem() { }
         public ButtonItem(string name) : base(name) { }
         public ButtonItem(string name, string text) : base(name, text) { }
+
+        /// <summary>The menu the button drops down, shown under the mouse by ShowContextMenu.</summary>
+        public System.Windows.Forms.ContextMenuStrip ContextMenuStrip { get; set; }
+
+        public void ShowContextMenu() => ContextMenuStrip?.Show(System.Windows.Forms.Cursor.Position);
     }
 
     public class BubbleButton : ButtonItem

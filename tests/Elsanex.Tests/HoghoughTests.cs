@@ -356,5 +356,77 @@ namespace Elsanex.Tests
         {
             return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
         }
+
+        [Fact]
+        public void PremiumTableListsTheRulesWithTheirAmountsAndHidesTheCodes()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Pro_ViewPremia.DeleteAllOnSubmit(db.Pro_ViewPremia);
+                db.Pro_ViewPremia.InsertAllOnSubmit(new[]
+                {
+                    new ViewPremium { Pro_MainCodeCala = 11, Pro_MainNameCala = "روغن", Pro_CodeHesab = 301, Pro_NameHesab = "پخش", Pro_PremiumCodeCala = 12, Pro_PremiumNameCala = "برنج", Pro_FromValue = 10, Pro_ToValue = 20, Pro_PremiumValue = 1 },
+                    new ViewPremium { Pro_MainCodeCala = 13, Pro_MainNameCala = "چای", Pro_PremiumCodeCala = 12, Pro_PremiumNameCala = "برنج", Pro_FromValue = 5, Pro_ToValue = 1500, Pro_PremiumValue = 2 },
+                });
+                db.SubmitChanges();
+            }
+
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_Premium>(main, "جدول پاداش");
+                var grid = Grid(screen, "grdPremium");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new object[] { "روغن", "چای" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pro_MainNameCala"].Value).ToArray());
+                Assert.Equal(1500m, grid.Rows[1].Cells["Pro_ToValue"].Value);
+                Assert.Equal("1,500", grid.Rows[1].Cells["Pro_ToValue"].FormattedValue);
+                Assert.False(grid.Columns["ID"].Visible);
+                Assert.False(grid.Columns["Pro_CodeHesab"].Visible);
+                Assert.Equal("کد محصول", grid.Columns["Pro_MainCodeCala"].HeaderText);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PremiumDialogSavesARuleWithTheGoodsNamesAndRefusesARangeFromAboveTo()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Pro_ViewPremia.DeleteAllOnSubmit(db.Pro_ViewPremia);
+                db.GetTable<Kala>().DeleteAllOnSubmit(db.GetTable<Kala>().Where(k => k.idKala == 71 || k.idKala == 72));
+                db.SubmitChanges();
+                db.GetTable<Kala>().InsertAllOnSubmit(new[] { new Kala { idKala = 71, NameKala = "عدس" }, new Kala { idKala = 72, NameKala = "لوبیا" } });
+                db.SubmitChanges();
+            }
+            System.Func<string, string, frmGetPremium> dialog = (from, to) =>
+            {
+                var d = new frmGetPremium(FormState.Insert, Program.User, EnSetrr.PrimaryData, 0);
+                var boxes = d.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ToList();
+                boxes[0].Text = "71"; boxes[5].Text = "72"; boxes[6].Text = from; boxes[7].Text = to; boxes[8].Text = "3";
+                return d;
+            };
+
+            var refused = dialog("50", "40");
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != refused && f.Modal).ToList()) box.Close(); };
+            timer.Start();
+            refused.Save();
+            timer.Dispose();
+            Assert.NotEqual(FormState.ok, refused.state);
+
+            var saved = dialog("40", "50");
+            saved.Save();
+            Assert.Equal(FormState.ok, saved.state);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rule = db.Pro_ViewPremia.Single();
+                Assert.Equal("عدس", rule.Pro_MainNameCala);
+                Assert.Equal("لوبیا", rule.Pro_PremiumNameCala);
+                Assert.Equal(50m, rule.Pro_ToValue);
+            }
+        }
     }
 }
