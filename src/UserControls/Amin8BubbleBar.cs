@@ -266,6 +266,13 @@ namespace Elsanex
             }
         }
 
+        /// <summary>Readies the bar's tool tabs as the screen opens: the first tab is shown unless one is.</summary>
+        public void IntialTabsBarTools()
+        {
+            if (SelectedTab == null && Tabs.Count > 0)
+                SelectedTab = Tabs[0];
+        }
+
         /// <summary>The images the bar's buttons take theirs from.</summary>
         public ImageList ImageList { get; set; }
 
