@@ -92,6 +92,9 @@ namespace DataBaseControlers
         /// <summary>The user's kind: 1 an administrator, 0 another user.</summary>
         public int user_Enum { get { return IsAdmin ? 1 : 0; } }
 
+        /// <summary>The month the user works in: the year and month (yyyy/MM) of today's Persian date.</summary>
+        public string Month { get { return global::Utilities.PersianDate.ToShamsi(System.DateTime.Now).Substring(0, 7); } }
+
         /// <summary>The connection string of the database the user works in.</summary>
         public string dataBase { get { return LinqDataBaseDataContext.ConnectionString; } }
     }

@@ -788,6 +788,52 @@ namespace Elsanex
             }
         }
 
+        private ClsCurrentSetrr currentSetrr;
+
+        /// <summary>The screen's settings in its current use (made from ESetrr on first use).</summary>
+        public ClsCurrentSetrr CurrentSetrr
+        {
+            get { return currentSetrr ?? (currentSetrr = new ClsCurrentSetrr(ESetrr)); }
+            set { currentSetrr = value; }
+        }
+
+        private TextBox textFind;
+
+        /// <summary>The box at the top of the screen where the user types the text that the search (F6) looks for.</summary>
+        public TextBox TextFind
+        {
+            get
+            {
+                if (textFind == null)
+                {
+                    textFind = new TextBox { Name = "TextFind", Dock = DockStyle.Top, RightToLeft = RightToLeft.Yes };
+                    Controls.Add(textFind);
+                }
+                return textFind;
+            }
+        }
+
+        /// <summary>
+        /// The rows whose property of that name, as text, matches the text by the operand (equal, not equal, starts or
+        /// ends with, does not contain; else contains); an empty text or an unknown property lets every row pass.
+        /// </summary>
+        protected static System.Linq.Expressions.Expression<Func<T, bool>> ResolveExpression<T>(string propertyName, string filterString, FilterOperand filterOperand)
+        {
+            var property = typeof(T).GetProperty(propertyName ?? "");
+            if (string.IsNullOrEmpty(filterString) || property == null)
+                return row => true;
+            string text = filterString.ToLower();
+            Func<T, string> value = row => (Convert.ToString(property.GetValue(row, null)) ?? "").ToLower();
+            switch (filterOperand)
+            {
+                case FilterOperand.Equal: return row => value(row) == text;
+                case FilterOperand.NotEqual: return row => value(row) != text;
+                case FilterOperand.StartsWith: return row => value(row).StartsWith(text);
+                case FilterOperand.EndsWith: return row => value(row).EndsWith(text);
+                case FilterOperand.NotContains: return row => !value(row).Contains(text);
+                default: return row => value(row).Contains(text);
+            }
+        }
         /// <summary>Takes the screen's mode and user before its controls are made.</summary>
         protected void ConstructorStartDefine(EnSetrr pESetrr, user pCurrentUsers)
         {
@@ -881,6 +927,104 @@ namespace Elsanex
 
         public bool ButtomExitVisible { get; set; }
         public bool ShowRegion { get; set; }
+
+        /// <summary>The descriptions of the screen's keys, for its key help.</summary>
+        public Dictionary<string, string> KeysDesc { get; } = new Dictionary<string, string>();
+
+        /// <summary>The screen's main grid.</summary>
+        public DataGridView AmainGrid { get; set; }
+
+        /// <summary>The message window the screen shows its results in, and the windows kept by name.</summary>
+        public Form frmMessageResult { get; set; }
+        public Dictionary<string, Form> FormMessage { get; } = new Dictionary<string, Form>();
+
+        /// <summary>Raised before the main grid goes to Word, so that the screen gives the report its title.</summary>
+        public event Action DoExportToWord_Grid;
+        public string gristersTitleForm { get; set; }
+
+        /// <summary>Raises DoExportToWord_Grid.</summary>
+        protected void OnExportToWordGrid()
+        {
+            DoExportToWord_Grid?.Invoke();
+        }
+
+        /// <summary>The settings of the grid's columns, by property name, in the order they were added.</summary>
+        public Dictionary<string, ClsColumnProperties> ColumnsByFormName { get; } = new Dictionary<string, ClsColumnProperties>();
+
+        /// <summary>
+        /// Whether the current user may see the column of the screen (asFilter: filter on it), as the table of column
+        /// permissions says; a column the table says nothing about is allowed.
+        /// </summary>
+        public bool CheckPermissions(string formName, string columnName, bool asFilter = false)
+        {
+            if (CurrentUser == null)
+                return true;
+            string permission = asFilter ? "Filter" : "View";
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.GetTable<PermissionsColumn>().FirstOrDefault(p => p.UserID == CurrentUser.ID && p.FormName == formName
+                    && p.ColumnName == columnName && p.Permission == permission);
+                return row == null || row.Value;
+            }
+        }
+
+        /// <summary>The screen's error log: writes the error to the program's error file.</summary>
+        protected static readonly ScreenLog log = new ScreenLog();
+
+        public class ScreenLog
+        {
+            public void Error(string where, Exception ex)
+            {
+                new ClsErrorLog(where, ex.Source, ex.Message, ex.ToString(), DateTime.Now);
+            }
+        }
+
+        /// <summary>The grid the screen builds its columns on (SetGridDynamically).</summary>
+        public DataGridView datagrid { get; set; }
+
+        /// <summary>Makes datagrid ready for columns added one by one: none of its own, none made from its source.</summary>
+        protected void SetGridDynamically()
+        {
+            if (datagrid == null)
+                return;
+            datagrid.AutoGenerateColumns = false;
+            datagrid.Columns.Clear();
+        }
+
+        /// <summary>The answer the screen gives the one that opened it, kept until it closes.</summary>
+        protected DialogResult _eDialogResult { get; set; }
+
+        /// <summary>The current user's ID; 0 when no user works on the screen.</summary>
+        public int UserId
+        {
+            get { return CurrentUser == null ? 0 : CurrentUser.ID; }
+        }
+
+        /// <summary>The screen takes its keys before its controls do.</summary>
+        protected void SetMODparam()
+        {
+            KeyPreview = true;
+        }
+
+        // A grid's actions, bound to the screen's keys: each binds its key to the screen's method of the action's name.
+        protected void DoEditOnGrid(object sender, System.ComponentModel.CancelEventArgs e) { BindScreenAction(Keys.F2, "DoEdit"); }
+        protected void DoSpaceOnGrid(object sender, KeyEventArgs e) { BindScreenAction(e == null ? Keys.Space : e.KeyCode, "DoSpace"); }
+        protected void DoEnterPress(object sender, KeyEventArgs e) { BindScreenAction(e == null ? Keys.Enter : e.KeyCode, "DoEnter"); }
+        protected void DoCloseForm() { BindScreenAction(Keys.Escape, "DoExit"); }
+
+        private void BindScreenAction(Keys key, string action)
+        {
+            for (Type type = GetType(); type != null && type != typeof(Form); type = type.BaseType)
+            {
+                var method = type.GetMethod(action, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
+                    | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                if (method != null)
+                {
+                    AddHotkeyParams(action, key, () => method.Invoke(this, null));
+                    return;
+                }
+            }
+        }
 
         public user _CurrentUsers
         {
@@ -1092,6 +1236,44 @@ namespace Elsanex
         public DataGridView GridHandle
         {
             get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
+        }
+
+        /// <summary>The panel that fills the screen and holds its controls, made when a screen first uses it.</summary>
+        protected Panel Elsanex_Fill_Panel
+        {
+            get
+            {
+                if (fillPanel == null)
+                {
+                    fillPanel = new Panel { Dock = DockStyle.Fill, Name = "Elsanex_Fill_Panel" };
+                    Controls.Add(fillPanel);
+                }
+                return fillPanel;
+            }
+        }
+        private Panel fillPanel;
+
+        /// <summary>The icon of the title bar.</summary>
+        public System.Drawing.Icon IconObject
+        {
+            get { return Icon; }
+            set { Icon = value; }
+        }
+
+        /// <summary>Whether the title bar shows the maximize button.</summary>
+        public bool ShowMaximumButton
+        {
+            get { return MaximizeBox; }
+            set { MaximizeBox = value; }
+        }
+
+        /// <summary>The text the wait sign shows while the screen's report prints in the background.</summary>
+        public string PrintWaitMessage { get; private set; }
+
+        /// <summary>Sets the text the wait sign shows while the screen's report prints in the background.</summary>
+        protected void ReportPrintAsynWith_ucWait(string message)
+        {
+            PrintWaitMessage = message;
         }
     }
 
@@ -1335,6 +1517,14 @@ namespace Elsanex
         protected static bool IsValidNZ(string value, string expected)
         {
             return !string.IsNullOrWhiteSpace(value) && value == expected;
+        }
+
+        private clsShowMessage showMessage;
+
+        /// <summary>The screen's messages, shown over it.</summary>
+        protected clsShowMessage objShowMessage
+        {
+            get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
     }
 
