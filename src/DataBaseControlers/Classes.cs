@@ -120,9 +120,9 @@ namespace DataBaseControlers
         public bool IsError { get; set; }
     }
 
-    public partial class DataSet1
+    /// <summary>The data set a screen hands its report rows in.</summary>
+    public partial class DataSet1 : System.Data.DataSet
     {
-        public string Tables { get; set; }
     }
 
     public partial class DevexpressControler
@@ -364,6 +364,11 @@ namespace DataBaseControlers
 
     public partial class clsConvertor
     {
+        /// <summary>The date as a Persian date (yyyy/MM/dd).</summary>
+        public static string ChangeMiladiToShamsi(DateTime date)
+        {
+            return global::Utilities.PersianDate.ToShamsi(date);
+        }
     }
 
     public partial class clsCostMahsolats
@@ -685,6 +690,11 @@ namespace DataBaseControlers
 
     public partial class clsStringFormating
     {
+        /// <summary>The text with a space before it, so a number stands apart from the caption it follows.</summary>
+        public static string AddSpaceLeft(string text)
+        {
+            return " " + text;
+        }
     }
 
     public partial class clsTagFilter

@@ -242,18 +242,6 @@ namespace Elsanex
             get { return Buttons; }
         }
 
-        /// <summary>The name of the tab the bar shows.</summary>
-        public string BarTab
-        {
-            get { return SelectedTab == null ? "" : SelectedTab.Name; }
-            set
-            {
-                foreach (BubbleBarTab tab in Tabs)
-                    if (tab.Name == value)
-                        SelectedTab = tab;
-            }
-        }
-
         /// <summary>The button last clicked, as SelectRelatedTab records it.</summary>
         public BaseItem SelectedButton { get; private set; }
 
@@ -264,6 +252,18 @@ namespace Elsanex
             foreach (BubbleBarTab tab in Tabs)
                 if (tab.Buttons.Contains(button as BubbleButton))
                     SelectedTab = tab;
+        }
+
+        /// <summary>The name of the tab the bar shows.</summary>
+        public string BarTab
+        {
+            get { return SelectedTab == null ? "" : SelectedTab.Name; }
+            set
+            {
+                foreach (BubbleBarTab tab in Tabs)
+                    if (tab.Name == value)
+                        SelectedTab = tab;
+            }
         }
     }
 

@@ -882,12 +882,101 @@ namespace Elsanex
                     shortCuts[key.Key] = key.Value;
         }
 
+        /// <summary>As ShortCuts, then the general actions named in defaults take the program's keys unless given
+        /// one: exit Escape, main Home.</summary>
+        protected void ShortCuts(List<KeyValuePair<enmKeyNames, Keys>> keys, enmKeyNames[] defaults)
+        {
+            ShortCuts(keys);
+            foreach (var name in defaults)
+                if (!shortCuts.ContainsKey(name) && (name == enmKeyNames.exit || name == enmKeyNames.main))
+                    shortCuts[name] = name == enmKeyNames.exit ? Keys.Escape : Keys.Home;
+        }
+
         /// <summary>Binds the general action's key (as ShortCuts gave it) to the method; an action with no key stays unbound.</summary>
         protected void AddGeneralEventActionToHotkeys(enmKeyNames name, ClHotkeyParam param)
         {
             Keys key;
             if (param.Enabled && shortCuts.TryGetValue(name, out key))
                 AddHotkeyParams(name.ToString(), key, param.Action);
+        }
+
+        /// <summary>Writes the box right to left, as Persian text is written.</summary>
+        protected void FarsiBox(Control box)
+        {
+            box.RightToLeft = RightToLeft.Yes;
+        }
+
+        private KeyActionsByName previewKeysToDice;
+
+        /// <summary>The screen's keys by their names (Keys.X.ToString()): setting one binds the key to the action.</summary>
+        public KeyActionsByName PreviewKeysToDice
+        {
+            get { return previewKeysToDice ?? (previewKeysToDice = new KeyActionsByName(this)); }
+        }
+
+        /// <summary>The titles of the program's shared keys, as GlobalSubs.SetHotkeyDic hands them.</summary>
+        public Dictionary<string, string> HotKeyDic;
+
+        /// <summary>The controls the screen's keys move through.</summary>
+        protected CustomControlGroup CtrlGroup { get; set; }
+
+        /// <summary>The part of the program (accounting, treasury ...) the screen belongs to.</summary>
+        public clsCommonEnum.enuSubSystem SubSystem { get; private set; }
+
+        protected void SetSubSystem(clsCommonEnum.enuSubSystem subSystem)
+        {
+            SubSystem = subSystem;
+        }
+
+        /// <summary>Whether the screen takes Alt with a key as a shortcut.</summary>
+        public bool AltKeyAcceptorAndProcess { get; set; } = true;
+
+        /// <summary>Runs the action bound to the pressed key; the key is then handled.</summary>
+        protected void KeyAct(object sender, KeyEventArgs e)
+        {
+            if (!AltKeyAcceptorAndProcess && e.Alt)
+                return;
+            if (RunHotkey(e.KeyData))
+                e.Handled = true;
+        }
+
+        private bool tahomaFont;
+
+        /// <summary>Whether the screen is written in Tahoma.</summary>
+        public bool TahomaFont
+        {
+            get { return tahomaFont; }
+            set
+            {
+                tahomaFont = value;
+                if (value)
+                    Font = new System.Drawing.Font("Tahoma", Font.Size);
+            }
+        }
+
+        /// <summary>The keys the screen answers, by the modifier they are pressed with.</summary>
+        protected List<KeyValuePair<ActiveKey, List<Keys>>> ActiveKeyDefines { get; } = new List<KeyValuePair<ActiveKey, List<Keys>>>();
+
+        /// <summary>Keys by name, each bound to its action on the screen.</summary>
+        public class KeyActionsByName
+        {
+            private readonly Amin8Form owner;
+            private readonly Dictionary<string, Action> actions = new Dictionary<string, Action>();
+
+            public KeyActionsByName(Amin8Form owner)
+            {
+                this.owner = owner;
+            }
+
+            public Action this[string key]
+            {
+                get { Action a; return actions.TryGetValue(key, out a) ? a : null; }
+                set
+                {
+                    actions[key] = value;
+                    owner.AddKey((Keys)Enum.Parse(typeof(Keys), key), value);
+                }
+            }
         }
 
         /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
