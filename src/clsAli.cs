@@ -160,7 +160,16 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OftBar(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            using (var f = new frmGet_OftBar(ESetrr, CurrentUsers))
+            {
+                if (f.ShowDialog() != DialogResult.OK)
+                    return;
+                var report = new Stubs.Reports.PlainReport { Title = "گزارش افت بار" };
+                report.SetParameter("AzTarikh", f.AzTarikh);
+                report.SetParameter("TaTarikh", f.TaTarikh);
+                report.AddData("infoAnbarOft", f.DtSelected);
+                DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, true);
+            }
         }
         #endregion
 

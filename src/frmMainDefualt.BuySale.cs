@@ -26,6 +26,7 @@ namespace Elsanex
                     -1, -1, db.ViewFactorAmaliats.Select(p => p.N_P).Distinct().ToList(), -1, "", "", "", new List<long>(), new List<long>(), new List<long>(), db);
             });
             AddScreen(mnuBuySale, "خلاصه خرید و فروش کالا", () => { new clsAli().KhalaseKharidForoush(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "گزارش افت بار", () => { new clsAli().OftBar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
         }
     }

@@ -424,6 +424,17 @@ namespace DataBaseControlers
 
     public partial class clsDefine
     {
+        /// <summary>Moves the focus to the screen's field before the current one.</summary>
+        public static void DoKeyPre(System.Windows.Forms.Form form)
+        {
+            form.SelectNextControl(form.ActiveControl, false, true, true, true);
+        }
+
+        /// <summary>Moves the focus to the screen's field after the current one.</summary>
+        public static void DoKeyNext(System.Windows.Forms.Form form)
+        {
+            form.SelectNextControl(form.ActiveControl, true, true, true, true);
+        }
     }
 
     public partial class clsDirectory

@@ -582,6 +582,8 @@ CREATE TABLE [dbo].[ViewFactFoo] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [
 GO
 CREATE TABLE [dbo].[ViewDrugGorupcontacts] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [GroupID] INT NOT NULL, [Name] NVARCHAR(100) NULL, [Mobile] NVARCHAR(50) NULL)
 GO
+CREATE TABLE [dbo].[infoAnbarOft] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Year] INT NOT NULL, [Code_Anbar] INT NOT NULL DEFAULT 0, [DateAddvand] NVARCHAR(10) NULL, [Code_Kala] INT NOT NULL DEFAULT 0, [Code_Type_Factor] INT NOT NULL DEFAULT 0, [Type_Factor] INT NOT NULL DEFAULT 0, [Bank_Shoemare] INT NOT NULL DEFAULT 0, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Oft] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
 CREATE TABLE [dbo].[ColumnTitleProperty] ([Code] NVARCHAR(50) NOT NULL PRIMARY KEY, [FieldName] NVARCHAR(100) NULL, [Title] NVARCHAR(100) NULL)
 GO
 INSERT INTO [dbo].[ColumnTitleProperty] ([Code], [FieldName], [Title]) VALUES (N'colFactor', N'R_F', N'فاکتور'), (N'colSh_San_f', N'Sh_San_f', N'شماره سند'), (N'colDATE', N'Date_Factor', N'تاریخ'), (N'colCOD', N'Hs_C', N'کد حساب'), (N'colNN', N'NameHesab', N'نام حساب'), (N'colTITR', N'Name_P_N', N'عنوان معامله'), (N'colPRG', N'Price_Factor', N'مبلغ')

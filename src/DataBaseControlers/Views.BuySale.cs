@@ -156,3 +156,30 @@ namespace DataBaseControlers
     {
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A picked floating level as a report's condition names it: its title, the comparison and the IDs it stands for.</summary>
+    public partial class ViewLevelAfloat
+    {
+        public string LevelAfloatTitle { get { return title ?? nameLevelAfloat; } }
+        public string Operator { get { return "="; } }
+        public List<long> ListIDLevelAfloat { get { return new List<long> { IDLevelAfloat }; } }
+    }
+
+    /// <summary>A loss line (oft) of a warehouse: the goods, the invoice type and bank it came through, its date and quantities.</summary>
+    [Table(Name = "dbo.infoAnbarOft")]
+    public partial class infoAnbarOft
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int Year { get; set; }
+        [Column] public int Code_Anbar { get; set; }
+        [Column] public string DateAddvand { get; set; }
+        [Column] public int Code_Kala { get; set; }
+        [Column] public int Code_Type_Factor { get; set; }
+        [Column] public int Type_Factor { get; set; }
+        [Column] public int Bank_Shoemare { get; set; }
+        [Column] public decimal Tedad { get; set; }
+        [Column] public decimal Oft { get; set; }
+    }
+}

@@ -466,6 +466,13 @@ namespace Elsanex
         public Type ValidatingType { get; set; }
         public string Datavalue { get; set; }
         public bool PersianMaskEnable { get; set; }
+
+        /// <summary>Takes the focus with its text selected, so what is typed replaces it.</summary>
+        public void SelectStart()
+        {
+            Focus();
+            SelectAll();
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

@@ -85,6 +85,12 @@ namespace UserControls
             base.OnLeave(e);
             LooseFocus?.Invoke(this, new LooseFocusEventArgs());
         }
+
+        /// <summary>The panel's control at that place.</summary>
+        public Control this[int index]
+        {
+            get { return Controls[index]; }
+        }
     }
 
     public delegate void LocalGotFocusEventHandler(object sender, GetFocusEventArgs e);

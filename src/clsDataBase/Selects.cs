@@ -165,6 +165,18 @@ namespace clsDataBase
             }
         }
 
+        /// <summary>Runs the stored procedure of that name (a method of the database context) with the parameters' values by name.</summary>
+        public DataTable DtDoSp(string procedure, params System.Data.SqlClient.SqlParameter[] parameters)
+        {
+            var method = typeof(LinqDataBaseDataContext).GetMethod(procedure);
+            var values = method.GetParameters().Select(p =>
+            {
+                var given = parameters.FirstOrDefault(q => q.ParameterName.TrimStart('@') == p.Name);
+                return given == null || given.Value == null ? null : Convert.ChangeType(given.Value, p.ParameterType);
+            }).ToArray();
+            return (DataTable)method.Invoke(db, values);
+        }
+
         /// <summary>The warehouse's name (empty for an unknown code); every user may pick every warehouse, since the
         /// tables keep no warehouse of a user, and they keep no active flag either.</summary>
         public string AnbarVarrifyP(bool allUsers, int codeAnbar, int codeUser, bool activeOnly)

@@ -42,6 +42,22 @@ namespace Elsanex.Tests
             return timer;
         }
 
+        static System.Collections.Generic.IEnumerable<DataGridView> AllGrids(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is DataGridView)
+                    yield return (DataGridView)c;
+                foreach (var g in AllGrids(c))
+                    yield return g;
+            }
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+        }
+
         /// <summary>Types the text into the box and leaves it, as the user does.</summary>
         static void Enter(Form form, string box, string text)
         {
@@ -65,9 +81,11 @@ namespace Elsanex.Tests
                 foreach (ToolStripItem item in main.mnuBuySale.DropDownItems)
                 {
                     int before = main.MdiChildren.Length;
-                    item.PerformClick();
+                    bool dialog = false;
+                    using (WhenShown(f => f.Modal, f => { dialog = true; f.Close(); }))
+                        item.PerformClick();
                     Application.DoEvents();
-                    Assert.True(main.MdiChildren.Length == before + 1, item.Text);
+                    Assert.True(main.MdiChildren.Length == before + 1 || dialog, item.Text);
                 }
             }
             finally
@@ -354,6 +372,54 @@ namespace Elsanex.Tests
             var warehouse1 = new clsViewKhalaseKharidForoush().GetValues(false, start, end, 1);
             Assert.Equal(new[] { 10f, 100f }, warehouse1.Select(v => v.TedadMandeh).ToArray());
             Assert.False(warehouse1.AllowEdit);
+        }
+
+        [Fact]
+        public void LoadLossReportShowsTheYearsLinesOfTheWarehouseAndRefusesAWrongDate()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            int year = Program.User.year_id;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<infoAnbarOft>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new infoAnbarOft { Year = year, Code_Anbar = 1, DateAddvand = start, Code_Kala = 21, Tedad = 100, Oft = 4.5m });
+                lines.InsertOnSubmit(new infoAnbarOft { Year = year, Code_Anbar = 2, DateAddvand = start, Code_Kala = 21, Tedad = 50, Oft = 1 });
+                lines.InsertOnSubmit(new infoAnbarOft { Year = year - 1, Code_Anbar = 1, DateAddvand = start, Code_Kala = 7, Tedad = 9, Oft = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                bool refused = false;
+                DialogResult first = DialogResult.None;
+                using (WhenShown(f => f is frmGet_OftBar, f =>
+                {
+                    Field<TextBox>(f, "txtAzTarikh").Text = start;
+                    Field<TextBox>(f, "txtTaTarikh").Text = "1405/13/40";
+                    Field<TextBox>(f, "txtCodeAnbar").Text = "1";
+                    using (WhenShown(m => m.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnOK").PerformClick();
+                    first = f.DialogResult;
+                    Field<TextBox>(f, "txtTaTarikh").Text = end;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت بار").PerformClick();
+                Application.DoEvents();
+                Assert.True(refused);
+                Assert.Equal(DialogResult.None, first);
+                var report = Application.OpenForms.Cast<Form>().Last(f => f.Text == "گزارش افت بار");
+                var lines = AllGrids(report).Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "infoAnbarOft");
+                Assert.Equal(4.5m, Assert.Single(lines.Rows.Cast<DataRow>())["Oft"]);
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "گزارش افت بار").ToList())
+                    f.Dispose();
+                main.Dispose();
+            }
         }
 
         [Fact]
