@@ -108,6 +108,31 @@ namespace Elsanex {
             this.gpMain.Dock = System.Windows.Forms.DockStyle.Fill;
 
             this.Controls.Add(this.gpMain);
+            // the sizes, places and captions of the fields: one row each, the buttons at the foot
+            this.ClientSize = new System.Drawing.Size(520, 520);
+            this.Text = "گزارش افت بار";
+            foreach (var row in new System.Windows.Forms.Control[][] { new System.Windows.Forms.Control[] { laAzTarikh, txtAzTarikh, laTaTarikh, txtTaTarikh }, new System.Windows.Forms.Control[] { laCodeAnbar, txtCodeAnbar, labTitleAnbar },
+                new System.Windows.Forms.Control[] { laCodeGorouhKala, txtCodeGorouhKala, labNameGorouhKala }, new System.Windows.Forms.Control[] { labNoeAmaliat, btnChoose, laNoeAmaliat } })
+            {
+                row[0].Parent.Height = 40;
+                row[0].SetBounds(400, 10, 100, 20);
+                row[1].SetBounds(290, 8, 100, 24);
+                row[2].SetBounds(180, 10, 100, 20);
+                if (row.Length > 3)
+                    row[3].SetBounds(70, 8, 100, 24);
+            }
+            this.tLPanelLevelAfloat.SetBounds(10, 8, 50, 24);
+            this.laAzTarikh.Text = "از تاریخ";
+            this.laTaTarikh.Text = "تا تاریخ";
+            this.laCodeAnbar.Text = "کد انبار";
+            this.laCodeGorouhKala.Text = "کد گروه کالا";
+            this.labNoeAmaliat.Text = "نوع عملیات";
+            this.btnChoose.Text = "انتخاب";
+            this.paBtn.Height = 45;
+            this.btnOK.SetBounds(270, 8, 100, 30);
+            this.btnOK.Text = "تایید";
+            this.btnExit.SetBounds(150, 8, 100, 30);
+            this.btnExit.Text = "خروج";
             this.Name = "frmGet_OftBar";
             this.Load += new System.EventHandler(this.frmGet_OftBar_Load);
             this.Shown += new System.EventHandler(this.frmGet_OftBar_Shown);
