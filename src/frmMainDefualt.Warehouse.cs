@@ -14,6 +14,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "انتخاب انبار", () => new Browse_SelectAnbar(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "گروه ها", () => new Browse_Group(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "واحد اصلی کالا", () => new Menu__Warehouse.F_GoodsUnit.Browse_GoodsUnit(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "لیست موجودی کالا", () => new frmListMojoudiCala(EnSetrr.Show, Program.User));
         }
     }
 }

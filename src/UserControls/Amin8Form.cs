@@ -1079,6 +1079,27 @@ namespace Elsanex
         {
             get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
         }
+
+        /// <summary>Registers the screen's own input controls (text boxes, check boxes, buttons), in tab
+        /// order, as its FormElements, unless the screen has registered them itself.</summary>
+        protected void DefinePublicControlledId()
+        {
+            if (FormElements != null && FormElements.Count > 0)
+                return;
+            var found = new List<Control>();
+            Action<Control> walk = null;
+            walk = parent =>
+            {
+                foreach (Control c in parent.Controls.Cast<Control>().OrderBy(x => x.TabIndex))
+                {
+                    if (c is TextBoxBase || c is ButtonBase || c is ComboBox)
+                        found.Add(c);
+                    walk(c);
+                }
+            };
+            walk(this);
+            FormElements = found;
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
