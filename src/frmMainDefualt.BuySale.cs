@@ -19,6 +19,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
             AddScreen(mnuBuySale, "ورود و اصلاح سفارش", () => new frmSefaresh_(EnSetrr.Browse, Program.User, "editsefaresh", Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "واحد پول", () => new Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit(EnSetrr.Browse, Program.User));
         }
     }
 }

@@ -789,3 +789,8 @@ CREATE TABLE [dbo].[GoodsUnit] (
     [EnNameGoodsUnit] NVARCHAR(100) NULL
 )
 GO
+CREATE TABLE [dbo].[CurrencyUnits] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ENTITY] NVARCHAR(100) NULL
+)
+GO

@@ -9,6 +9,7 @@ namespace DataBaseControlers
     {
         public Table<AdvancedManufactoringFormula> AdvancedManufactoringFormulas { get { return GetTable<AdvancedManufactoringFormula>(); } }
         public Table<GoodsUnit> GoodsUnits { get { return GetTable<GoodsUnit>(); } }
+        public Table<CurrencyUnit> CurrencyUnits { get { return GetTable<CurrencyUnit>(); } }
     }
 
     /// <summary>A manufacturing formula of a goods item: its name, whether it is the item's default, wage and overhead.</summary>
@@ -35,5 +36,13 @@ namespace DataBaseControlers
         [Column] public long CodeGoodsUnitMain { get; set; }
         [Column] public string NameGoodsUnit { get; set; }
         [Column] public string EnNameGoodsUnit { get; set; }
+    }
+
+    /// <summary>A currency unit (vahed-e pul) that goods prices may be given in: its code and name.</summary>
+    [Table(Name = "dbo.CurrencyUnits")]
+    public partial class CurrencyUnit
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string ENTITY { get; set; }
     }
 }

@@ -1100,6 +1100,59 @@ namespace Elsanex
             walk(this);
             FormElements = found;
         }
+
+        /// <summary>The title the screen shows.</summary>
+        public string Text_FormTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>Who works on the screen, as the program describes the user.</summary>
+        public string User_Info { get; set; }
+
+        /// <summary>The keys that close, preview and print the screen.</summary>
+        protected Keys Key1Exit { get; set; } = Keys.Escape;
+        protected Keys Key2Preview { get; set; } = Keys.Control | Keys.P;
+        protected Keys Key3Print { get; set; } = Keys.Control | Keys.O;
+
+        /// <summary>Whether the screen reads its keys on key down as well as on key up.</summary>
+        protected bool PublicKeyDownAndUp { get; set; } = true;
+
+        /// <summary>The action keys the screen defines (close, preview, print).</summary>
+        protected List<Keys> ActionKeys { get; } = new List<Keys>();
+
+        /// <summary>Which of the action buttons (close, preview, print) the screen offers.</summary>
+        protected bool[] ActionButtons { get; } = new bool[3];
+
+        /// <summary>The screen sees its keys first and takes its close, preview and print keys as its action keys.</summary>
+        protected void DefineActionKey()
+        {
+            KeyPreview = true;
+            ActionKeys.Clear();
+            ActionKeys.AddRange(new[] { Key1Exit, Key2Preview, Key3Print });
+        }
+
+        /// <summary>Offers the close, preview and print actions or not.</summary>
+        protected void DoActionButtons(bool exit, bool preview, bool print)
+        {
+            ActionButtons[0] = exit;
+            ActionButtons[1] = preview;
+            ActionButtons[2] = print;
+        }
+
+        /// <summary>A released key runs the action bound to it on the screen.</summary>
+        protected void KeyUpFunction(Keys key)
+        {
+            RunHotkey(key);
+        }
+
+        /// <summary>On closing, hands the focus back to the screen that opened this one.</summary>
+        protected void CloseFormSendOption(Form form, FormClosingEventArgs e)
+        {
+            if (!e.Cancel && form.Owner != null)
+                form.Owner.Activate();
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -596,6 +596,25 @@ namespace Elsanex
 
         /// <summary>The name of the property of a row that the grid hands back when a row is chosen.</summary>
         public string SelectMember { get; set; }
+
+        /// <summary>Orders the rows on the column, rising, where the bound list can be ordered.</summary>
+        public void do_Sort1(DataGridViewColumn column)
+        {
+            var list = (DataSource as BindingSource)?.List as IBindingList ?? DataSource as IBindingList;
+            if (column != null && list != null && list.SupportsSorting)
+                Sort(column, ListSortDirection.Ascending);
+        }
+
+        /// <summary>The items of the list whose shown cells contain the text; null when no text is given.</summary>
+        public DataBaseControlers.Fennotro8BindingList<T> DoFilters1<T>(DataBaseControlers.Fennotro8BindingList<T> list, string text, UserControls.NewUCGroupPanel panel)
+        {
+            if (list == null || string.IsNullOrEmpty(text))
+                return null;
+            var properties = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName))
+                .Select(c => typeof(T).GetProperty(c.DataPropertyName)).Where(pr => pr != null).ToList();
+            return new DataBaseControlers.Fennotro8BindingList<T>(list.Where(item =>
+                properties.Any(pr => Convert.ToString(pr.GetValue(item, null)).Contains(text))).ToList());
+        }
     }
 
     public partial class Fennotro8DataGridView

@@ -289,5 +289,34 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void CurrencyUnitsOpenFromTheSalesMenuInCodeOrderAndTheSearchKeepsTheMatches()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.CurrencyUnits.InsertAllOnSubmit(new[] { new CurrencyUnit { ENTITY = "ریال" }, new CurrencyUnit { ENTITY = "دلار" }, new CurrencyUnit { ENTITY = "یورو" } });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "واحد پول").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                System.Func<List<object>> names = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToList();
+                Assert.Equal(new object[] { "ریال", "دلار", "یورو" }, names());
+
+                All(screen).OfType<UserControls.UCLabel>().Single().Text = "ی";
+                All(screen).OfType<Amin8BubbleBar>().Single().Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Text == "جستجو").PerformClick();
+                Assert.Equal(new object[] { "ریال", "یورو" }, names());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

@@ -18,6 +18,7 @@ namespace Elsanex.Menu__Warehouse.F_CurrencyUnit
         private Fennotro8BindingList<clsViewCurrencyUnits> AListViewCurrencyUnit;
         private clsViewCurrencyUnits v;
         private clsViewCurrencyUnits filterItem;
+        private bool Ins;
         public clsViewCurrencyUnits ViewCurrencyUnit { get; set; }
 
         private System.ComponentModel.IContainer components;
@@ -39,7 +40,7 @@ namespace Elsanex.Menu__Warehouse.F_CurrencyUnit
             InitializeComponent();
             cAshk_Signhistory.CeTaBl = frmAssist.EnTable.CurrencyUnits;
             ESetrr = pESetrr;
-            ESetrr.Ins = true;
+            Ins = true;
             CurrentUsers = pCurrentUser;
         }
 
@@ -47,7 +48,7 @@ namespace Elsanex.Menu__Warehouse.F_CurrencyUnit
         {
             Text_FormTitle = "Kinds of Currency";
             User_Info = USERINFO.USERINFO.GetAbout(CurrentUsers);
-            if (!ESetrr.Ins)
+            if (!Ins)
                 Location = new System.Drawing.Point(0, 0);
             DefineActionKey();
             SetGrid();
@@ -223,7 +224,7 @@ namespace Elsanex.Menu__Warehouse.F_CurrencyUnit
                 || AListViewCurrencyUnit.Count == 0)
             {
                 XtraMessageBox.Show("هیچ قلمی برای چاپ وجود ندارد.",
-                    (ESetrr.English == true ? "Example-Co" : "شرکت نمونه"));
+                    (RightToLeft == RightToLeft.No ? "Example-Co" : "شرکت نمونه"));
                 return;
             }
             Print p = new Print();

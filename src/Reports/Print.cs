@@ -1,0 +1,30 @@
+using System.Collections;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using DataBaseControlers;
+
+namespace Elsanex.Reports
+{
+    /// <summary>Prints the lists of the base tables (currency units, ...): previewed in a window or sent to the printer.</summary>
+    public class Print
+    {
+        /// <summary>The currency units (ghalam-e pul) list, with the user who prints it.</summary>
+        public void DoGhalamPool(bool preview, user currentUser, IEnumerable rows)
+        {
+            var report = new ReportClass();
+            report.SetDataSource(rows);
+            report.SetParameterValue("User", USERINFO.USERINFO.GetAbout(currentUser));
+            if (!preview)
+            {
+                report.PrintToPrinter(1, false, 0, 0);
+                return;
+            }
+            using (var window = new Form { Text = "واحدهای پول", WindowState = FormWindowState.Maximized, RightToLeft = RightToLeft.Yes })
+            {
+                window.Controls.Add(new CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = report });
+                window.ShowDialog();
+            }
+        }
+    }
+}
