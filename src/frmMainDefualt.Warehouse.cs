@@ -15,6 +15,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "گروه ها", () => new Browse_Group(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "واحد اصلی کالا", () => new Menu__Warehouse.F_GoodsUnit.Browse_GoodsUnit(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "لیست موجودی کالا", () => new frmListMojoudiCala(EnSetrr.Show, Program.User));
+            AddScreen(mnuWarehouse, "رنگ های کالا", () => new Menu__Warehouse.F_AnbarRang.Browse_AnbarRang(EnSetrr.Browse, Program.User));
         }
     }
 }

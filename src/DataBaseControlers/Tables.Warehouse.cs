@@ -10,6 +10,7 @@ namespace DataBaseControlers
         public Table<AdvancedManufactoringFormula> AdvancedManufactoringFormulas { get { return GetTable<AdvancedManufactoringFormula>(); } }
         public Table<GoodsUnit> GoodsUnits { get { return GetTable<GoodsUnit>(); } }
         public Table<CurrencyUnit> CurrencyUnits { get { return GetTable<CurrencyUnit>(); } }
+        public Table<AnbarRang> AnbarRangs { get { return GetTable<AnbarRang>(); } }
     }
 
     /// <summary>A manufacturing formula of a goods item: its name, whether it is the item's default, wage and overhead.</summary>
@@ -44,5 +45,21 @@ namespace DataBaseControlers
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
         [Column] public string ENTITY { get; set; }
+    }
+
+    /// <summary>A colour (rang) that goods are kept in: its code and name, the colour it is drawn in
+    /// (Amin8Color, background, foreground), and the goods item and its colour variant it links.</summary>
+    [Table(Name = "dbo.AnbarRang")]
+    public partial class AnbarRang
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int Code { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public int Amin8Color { get; set; }
+        [Column] public int BGColor { get; set; }
+        [Column] public int FGColor { get; set; }
+        [Column] public string JandW { get; set; }
+        [Column] public decimal CodeKala { get; set; }
+        [Column] public int CodeKala2 { get; set; }
     }
 }

@@ -1199,6 +1199,29 @@ namespace Elsanex
             if (!e.Cancel && form.Owner != null)
                 form.Owner.Activate();
         }
+
+        /// <summary>Prints the rows the screen's grid shows as the report of that number: previewed in a window
+        /// when the label settings ask for a preview, else sent to the printer.</summary>
+        protected void DoPrint2(int reportNumber, LabelSetrr labelSetrr)
+        {
+            var grid = AllControls(this).OfType<DataGridView>().FirstOrDefault();
+            if (grid == null || grid.Rows.Count == 0)
+                return;
+            var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(item => item != null).ToList();
+            var report = new CrystalDecisions.CrystalReports.Engine.ReportClass();
+            report.SetDataSource(rows);
+            report.SetParameterValue("Report", reportNumber);
+            if (!labelSetrr.PreviewLabel)
+            {
+                report.PrintToPrinter(1, false, 0, 0);
+                return;
+            }
+            using (var window = new Form { Text = Text, WindowState = FormWindowState.Maximized, RightToLeft = RightToLeft.Yes })
+            {
+                window.Controls.Add(new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = report });
+                window.ShowDialog(this);
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -202,6 +202,21 @@ namespace Utilities
     {
         /// <summary>The text as a value of that type (digits read as numbers); fails on text that isn't one.</summary>
         public static T Convert<T>(this string text) => (T)System.Convert.ChangeType(text, typeof(T), CultureInfo.InvariantCulture);
+
+        /// <summary>The text with its quotes doubled, to stand as a value in a filter.</summary>
+        public static string EscapeString(this string text) => (text ?? "").Replace("'", "''");
+
+        /// <summary>The text without the Persian signs written over or under letters (short vowels, tanvin,
+        /// tashdid, sokun) and without the stretching sign, so that words compare by their letters.</summary>
+        public static string Persiansignachevaoart(this string text) =>
+            new string((text ?? "").Where(c => !(c >= '\u064B' && c <= '\u0652') && c != '\u0640').ToArray());
+
+        /// <summary>Whether the two texts are the same.</summary>
+        public static bool Eq(this string text, string other) => string.Equals(text, other);
+
+        public static bool NotEq(this string text, string other) => !string.Equals(text, other);
+
+        public static bool NotContains(this string text, string part) => !(text ?? "").Contains(part);
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>

@@ -318,5 +318,39 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
-    }
+
+        [Fact]
+        public void GoodsColoursOpenFromTheWarehouseMenuInCodeOrderShowingTheirNamesOnly()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.AnbarRangs.InsertAllOnSubmit(new[]
+                {
+                    new AnbarRang { Code = 2, Name = "آبی", Amin8Color = -16776961 },
+                    new AnbarRang { Code = 1, Name = "قرمز", Amin8Color = -65536 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "رنگ های کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_AnbarRang.Browse_AnbarRang>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "Name" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                Assert.Equal(new object[] { "قرمز", "آبی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+                Assert.Equal("آبی", screen.ViewAnbarRang.Name);
+                // The search text loses its vowel signs before it is compared.
+                var isRed = screen.filterMethod("Name", "قِرمز", FilterOperand.Is).Compile();
+                Assert.True(isRed(new DataBaseControlers.Class.F_AnbarRang.clsViewAnbarRang { Name = "قرمز" }));
+                Assert.False(isRed(new DataBaseControlers.Class.F_AnbarRang.clsViewAnbarRang { Name = "آبی" }));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+}
 }

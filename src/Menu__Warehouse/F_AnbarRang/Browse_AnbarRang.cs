@@ -167,7 +167,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
                     break;
             }
 
-            lmq = AList.Where(returnMethod).LastOrDefault();
+            lmq = AList.AsQueryable().Where(returnMethod).LastOrDefault();
 
             return returnMethod;
         }
@@ -184,7 +184,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
         void DoSort()
         {
                         dataGridView1.Visible = false;
-            dataGridView1.Sorting();
+            dataGridView1.SortByCurrentColumn();
             dataGridView1.Visible = true;
 
         }
@@ -192,7 +192,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
         void DoSearch()
         {
             dataGridView1.Visible = false;
-            dataGridView1.Filtering();
+            dataGridView1.SearchInCurrentColumn();
             dataGridView1.Visible = true;
 
             lab_Search.Text = ("پیدا شدن [" + dataGridView1.RowCount + "] مورد از [" + AList.Count + "] مورد");
@@ -323,6 +323,8 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.lab_Search.Dock = DockStyle.Bottom;
 
             this.dataGridView1.Dock = DockStyle.Fill;
+            foreach (string column in new[] { "Code", "Name", "Amin8Color", "BGColor", "FGColor", "JandW" })
+                this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column, DataPropertyName = column, HeaderText = column == "Name" ? "نام رنگ" : column });
 
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Controls.Add(this.dataGridView1);
