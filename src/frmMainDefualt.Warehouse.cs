@@ -16,6 +16,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "واحد اصلی کالا", () => new Menu__Warehouse.F_GoodsUnit.Browse_GoodsUnit(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "لیست موجودی کالا", () => new frmListMojoudiCala(EnSetrr.Show, Program.User));
             AddScreen(mnuWarehouse, "رنگ های کالا", () => new Menu__Warehouse.F_AnbarRang.Browse_AnbarRang(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "انواع خصوصیت های کالا", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType(EnSetrr.Browse, Program.User));
         }
     }
 }

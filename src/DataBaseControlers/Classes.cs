@@ -117,6 +117,19 @@ namespace DataBaseControlers
 
     public partial class DevexpressControler
     {
+        /// <summary>Makes the cell of that column in the grid's last row current, when the grid has rows.</summary>
+        public static void MoveLast(System.Windows.Forms.DataGridView grid, int column)
+        {
+            if (grid.Rows.Count > 0 && column >= 0 && column < grid.Columns.Count)
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[column];
+        }
+
+        /// <summary>Makes the cell of that column in the grid's first row current, when the grid has rows.</summary>
+        public static void MoveFirst(System.Windows.Forms.DataGridView grid, int column)
+        {
+            if (grid.Rows.Count > 0 && column >= 0 && column < grid.Columns.Count)
+                grid.CurrentCell = grid.Rows[0].Cells[column];
+        }
     }
 
     public enum EnFormState

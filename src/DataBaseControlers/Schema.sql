@@ -806,6 +806,17 @@ CREATE TABLE [dbo].[AnbarRang] (
     [CodeKala2] INT NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[GoodsAttributeType] (
+    [Cod] INT NOT NULL PRIMARY KEY,
+    [PriceArea] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceShowPlace] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceColor] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PricePackingRatio] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceCustomerCash] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [WholesalePriceCustomerCash] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [WholesalePriceSizeShow] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
 -- eshop
 CREATE TABLE [dbo].[SendKalaInWeb] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -11,6 +11,13 @@ namespace DataBaseControlers
         public Table<GoodsUnit> GoodsUnits { get { return GetTable<GoodsUnit>(); } }
         public Table<CurrencyUnit> CurrencyUnits { get { return GetTable<CurrencyUnit>(); } }
         public Table<AnbarRang> AnbarRangs { get { return GetTable<AnbarRang>(); } }
+        public Table<GoodsAttributeType> GoodsAttributeTypes { get { return GetTable<GoodsAttributeType>(); } }
+
+        /// <summary>Reads the goods attribute types with their prices.</summary>
+        public Class.F_GoodsAttribute.clsDalGoodsAttributeType DalGoodsAttributeType
+        {
+            get { return new Class.F_GoodsAttribute.clsDalGoodsAttributeType(this); }
+        }
     }
 
     /// <summary>A manufacturing formula of a goods item: its name, whether it is the item's default, wage and overhead.</summary>
@@ -61,5 +68,20 @@ namespace DataBaseControlers
         [Column] public string JandW { get; set; }
         [Column] public decimal CodeKala { get; set; }
         [Column] public int CodeKala2 { get; set; }
+    }
+
+    /// <summary>A type of goods attribute (Cod) with the prices that go with it: by area, place of show, colour,
+    /// packing ratio, for a cash customer, wholesale for a cash customer and wholesale by the size shown.</summary>
+    [Table(Name = "dbo.GoodsAttributeType")]
+    public partial class GoodsAttributeType
+    {
+        [Column(IsPrimaryKey = true)] public int Cod { get; set; }
+        [Column] public decimal PriceArea { get; set; }
+        [Column] public decimal PriceShowPlace { get; set; }
+        [Column] public decimal PriceColor { get; set; }
+        [Column] public decimal PricePackingRatio { get; set; }
+        [Column] public decimal PriceCustomerCash { get; set; }
+        [Column] public decimal WholesalePriceCustomerCash { get; set; }
+        [Column] public decimal WholesalePriceSizeShow { get; set; }
     }
 }

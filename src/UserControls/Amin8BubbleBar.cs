@@ -241,6 +241,12 @@ namespace Elsanex
         {
             get { return Buttons; }
         }
+
+        /// <summary>The bar's tabs, under the name some screens use.</summary>
+        public ItemCollection<BubbleBarTab> BubbleBarTabs
+        {
+            get { return Tabs; }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -1222,6 +1222,28 @@ namespace Elsanex
                 window.ShowDialog(this);
             }
         }
+
+        /// <summary>The order the user asked of the grid on the property's column ("Name ASC" or "Name DESC"); empty
+        /// when the grid is not ordered on it.</summary>
+        protected string DemandProperty(DataGridView grid, string propertyName)
+        {
+            var column = grid.SortedColumn;
+            if (column == null || grid.SortOrder == SortOrder.None || (column.DataPropertyName != propertyName && column.Name != propertyName))
+                return string.Empty;
+            return propertyName + (grid.SortOrder == SortOrder.Descending ? " DESC" : " ASC");
+        }
+
+        /// <summary>The sort of a binding source over the columns' orders, in the order given.</summary>
+        protected string GenerateSortStringValues(params string[] orders)
+        {
+            return string.Join(", ", orders.Where(o => !string.IsNullOrEmpty(o)));
+        }
+
+        /// <summary>The filter of a binding source that keeps the rows holding a value in each ordered column.</summary>
+        protected string GenerateFilterStringValues(params string[] orders)
+        {
+            return string.Join(" AND ", orders.Where(o => !string.IsNullOrEmpty(o)).Select(o => o.Split(' ')[0] + " IS NOT NULL"));
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -846,6 +846,36 @@ namespace Elsanex
         public NewAmin8DataGridView(System.ComponentModel.IContainer container) : base(container)
         {
         }
+
+        /// <summary>The index of the current row (-1 with none); set, it makes that row current.</summary>
+        public int RowSel
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstDisplayedColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The index of the first and of the last row (-1 when there are none).</summary>
+        public int FirstRow => Rows.Count > 0 ? 0 : -1;
+        public int LastRow => Rows.Count - 1;
+
+        /// <summary>Whether a cell is being edited.</summary>
+        public bool Editing => IsCurrentCellInEditMode;
+
+        /// <summary>The rows the user has chosen.</summary>
+        public DataGridViewSelectedRowCollection SelectedItems => SelectedRows;
+
+        private int FirstDisplayedColumn()
+        {
+            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return column == null ? -1 : column.Index;
+        }
     }
 
     public class Amin8DataGridView : Fennotro8DataGridView

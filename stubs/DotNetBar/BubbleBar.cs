@@ -32,7 +32,7 @@ namespace DevComponents.DotNetBar
         public int Index => Item?.ItemIndex ?? -1;
     }
 
-    public class BubbleBar : Control
+    public class BubbleBar : Control, System.ComponentModel.ISupportInitialize
     {
         private const int TabHeaderHeight = 24, Gap = 4, MaxImage = 48;
         private static readonly Regex Markup = new Regex("<[^>]*>");
@@ -322,6 +322,10 @@ namespace DevComponents.DotNetBar
                 _headers.Remove(tab);
             }
         }
+
+        // The designer's bracket around setting the bar up: nothing to defer here.
+        public void BeginInit() { }
+        public void EndInit() { }
 
         private static string Plain(string text) => text == null ? null : Markup.Replace(text, "").Trim();
 

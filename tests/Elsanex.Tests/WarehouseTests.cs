@@ -352,5 +352,40 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void GoodsAttributeTypesOpenFromTheWarehouseMenuWithTheirPricesAndHandBackTheRowChosen()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GoodsAttributeTypes.InsertAllOnSubmit(new[]
+                {
+                    new GoodsAttributeType { Cod = 2, PriceArea = 5000, PriceCustomerCash = 120000 },
+                    new GoodsAttributeType { Cod = 1, PriceArea = 3000, PriceCustomerCash = 90000 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "انواع خصوصیت های کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Cod"].Value));
+                Assert.Equal(new object[] { 90000m, 120000m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PriceCustomerCash"].Value));
+                Assert.True(grid.Columns["PriceArea"].ReadOnly);
+
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                screen.Close();
+                Assert.Equal(2, screen.ViewAnbarRang.Cod);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
 }
 }

@@ -149,7 +149,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 
             // A row is written only where its "Opration" cell differs from the new checkbox state,
             // so every row ends up matching it. Convert.ToBoolean reads a null cell as false.
-            foreach (Janus.Windows.GridEX.GridEXRow item in dataGridView1.GetRows())
+            foreach (DataGridViewRow item in dataGridView1.Rows)
             {
                 Object itemChecked = item.Cells["Opration"].Value;
                 if (Convert.ToBoolean(itemChecked) != ck.Checked) item.Cells["Opration"].Value = ck.Checked;

@@ -218,9 +218,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         #region Procedures Methods
 
         /// <summary>
-        /// Switches between search mode and the toolbar. The two branches are mirror images, so two
-        /// calls restore the designer's starting visibility (panel1 and the group panel hidden, bar
-        /// shown).
+        /// Switches between search mode and the toolbar. The two branches are mirror images.
         /// </summary>
         private void DoSearch()
         {
@@ -344,6 +342,11 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             this.dataGridView1.ShowRowErrors = false;
             this.dataGridView1.Size = new System.Drawing.Size(485, 282);
             this.dataGridView1.TabIndex = 1;
+            this.dataGridView1.AutoGenerateColumns = false;
+            string[] columns = { "Cod", "PriceArea", "PriceShowPlace", "PricePackingRatio", "PriceColor", "PriceCustomerCash", "WholesalePriceCustomerCash", "WholesalePriceSizeShow" };
+            string[] captions = { "کد", "قیمت متراژ", "قیمت محل نمایش", "قیمت نسبت بسته بندی", "قیمت رنگ", "قیمت مشتری نقدی", "قیمت عمده مشتری نقدی", "قیمت عمده نمایش اندازه" };
+            for (int i = 0; i < columns.Length; i++)
+                this.dataGridView1.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = columns[i], DataPropertyName = columns[i], HeaderText = captions[i] });
             // 
             // ds
             // 
@@ -372,7 +375,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             this.amin8BubbleBar1.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.bubbleBarTab1});
             this.amin8BubbleBar1.TextAlignment = DevComponents.DotNetBar.eBubbleTextAlignment.Bottom;
-            this.amin8BubbleBar1.ButtonClick += new System.EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // bubbleBarTab1
             // 
@@ -402,7 +405,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(485, 285);
             this.panel1.TabIndex = 2;
-            this.panel1.Visible = false;
+            this.panel1.Visible = true;
             // 
             // amin8GroupPanel1
             // 
@@ -414,7 +417,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             this.amin8GroupPanel1.Location = new System.Drawing.Point(0, 335);
             this.amin8GroupPanel1.Name = "amin8GroupPanel1";
             this.amin8GroupPanel1.Size = new System.Drawing.Size(485, 0);
-            this.amin8GroupPanel1.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.amin8GroupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.amin8GroupPanel1.StyleMouseDown.Class = "";
             this.amin8GroupPanel1.StyleMouseDown.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.amin8GroupPanel1.StyleMouseOver.Class = "";

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class.F_GoodsAttribute
 {
@@ -42,6 +43,15 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
 
     public partial class clsViewGoodsAttributeType
     {
+        public int Cod { get; set; }
+        public decimal PriceArea { get; set; }
+        public decimal PriceShowPlace { get; set; }
+        public decimal PriceColor { get; set; }
+        public decimal PricePackingRatio { get; set; }
+        public decimal PriceCustomerCash { get; set; }
+        public decimal WholesalePriceCustomerCash { get; set; }
+        public decimal WholesalePriceSizeShow { get; set; }
+
         public static class PropertyNames
         {
             public const string PriceArea = "PriceArea";
@@ -63,5 +73,28 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
     public partial class goodsattributevalue
     {
         public decimal CodeKala { get; set; }
+    }
+
+    /// <summary>Reads the goods attribute types (table GoodsAttributeType) through the context it is given.</summary>
+    public class clsDalGoodsAttributeType
+    {
+        private readonly LinqDataBaseDataContext db;
+
+        public clsDalGoodsAttributeType(LinqDataBaseDataContext db)
+        {
+            this.db = db;
+        }
+
+        /// <summary>The attribute types in code order, those of that code only when one is given.</summary>
+        public List<clsViewGoodsAttributeType> GetGoodsAttributeTypeView(int? cod)
+        {
+            return db.GoodsAttributeTypes.Where(g => cod == null || g.Cod == cod).OrderBy(g => g.Cod).ToList()
+                .Select(g => new clsViewGoodsAttributeType
+                {
+                    Cod = g.Cod, PriceArea = g.PriceArea, PriceShowPlace = g.PriceShowPlace, PriceColor = g.PriceColor,
+                    PricePackingRatio = g.PricePackingRatio, PriceCustomerCash = g.PriceCustomerCash,
+                    WholesalePriceCustomerCash = g.WholesalePriceCustomerCash, WholesalePriceSizeShow = g.WholesalePriceSizeShow
+                }).ToList();
+        }
     }
 }
