@@ -17,6 +17,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "لیست موجودی کالا", () => new frmListMojoudiCala(EnSetrr.Show, Program.User));
             AddScreen(mnuWarehouse, "رنگ های کالا", () => new Menu__Warehouse.F_AnbarRang.Browse_AnbarRang(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "انواع خصوصیت های کالا", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "چاپ بارکد", () => new frmBarcodePatternPrint(EnSetrr.Show, Program.User, 1, new DataBaseControlers.LinqDataBaseDataContext()));
         }
     }
 }

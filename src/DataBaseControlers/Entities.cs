@@ -49,6 +49,21 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public barcodepattern(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
+
+        /// <summary>The goods code a label pattern prints: the value of the pattern's "Kala" item, else the pattern's own
+        /// number; handed back in codeKala as well.</summary>
+        public int ReadKala(int recognition, ref string codeKala)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var item = System.Linq.Enumerable.FirstOrDefault(System.Linq.Queryable.Where(db.barcodepatternitems, p => p.Recognition == recognition && p.Field == "Kala"));
+                int code;
+                if (item == null || !int.TryParse(item.Value, out code))
+                    code = recognition;
+                codeKala = code.ToString();
+                return code;
+            }
+        }
     }
 
     public partial class calendar

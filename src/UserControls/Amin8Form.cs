@@ -1244,6 +1244,27 @@ namespace Elsanex
         {
             return string.Join(" AND ", orders.Where(o => !string.IsNullOrEmpty(o)).Select(o => o.Split(' ')[0] + " IS NOT NULL"));
         }
+
+        /// <summary>Whether the screen's fields may be left empty, and whether its numbers may be negative.</summary>
+        protected bool flagCanBeNull { get; set; }
+        protected bool flagCanBeNegativeAdad { get; set; }
+
+        /// <summary>The screen's data context, under the name the language and level readers take it by.</summary>
+        public LinqDataBaseDataContext dbControler
+        {
+            get { return db; }
+        }
+
+        /// <summary>Each label of the screen that shows nothing takes the caption stored for its name, where one is stored.</summary>
+        protected void DefaultLabelOnControl()
+        {
+            foreach (var label in AllControls(this).OfType<Label>().Where(l => string.IsNullOrEmpty(l.Text)))
+            {
+                string caption = ClsMain.GetResourceStr(label.Name);
+                if (caption != label.Name)
+                    label.Text = caption;
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

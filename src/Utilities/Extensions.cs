@@ -217,6 +217,9 @@ namespace Utilities
         public static bool NotEq(this string text, string other) => !string.Equals(text, other);
 
         public static bool NotContains(this string text, string part) => !(text ?? "").Contains(part);
+
+        /// <summary>The text as the screen's language writes it: Persian letters for the Arabic ones.</summary>
+        public static string ChangeToPersian(this EnLanguage language, string text) => (text ?? "").ArabiantoIran();
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>

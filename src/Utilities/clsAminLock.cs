@@ -33,4 +33,21 @@ namespace Utilities
     {
         Basic
     }
+
+    /// <summary>
+    /// The lock's print counter and paper settings that barcode printing reads. No lock is attached to this machine,
+    /// so it refuses: the count can't be read, and it holds no paper names or layout.
+    /// </summary>
+    public static class CodeCalaaPono1
+    {
+        public static string Zamin { get { return ""; } }
+        public static string ADrDrp { get { return ""; } }
+        public static string strVazrat { get { return ""; } }
+        public static string Tarh { get { return ""; } }
+
+        public static int GetInvNum(string kind)
+        {
+            throw new System.InvalidOperationException("قفل سخت افزاری پیدا نشد؛ چاپ بارکد ممکن نیست.");
+        }
+    }
 }

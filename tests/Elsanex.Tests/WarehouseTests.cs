@@ -387,5 +387,38 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void BarcodePrintOpensFromTheWarehouseMenuWithItsPatternsGoodsAndTheLockRefusesThePrint()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (!db.GorouheKalas.Any(g => g.idGorouheKala == 1))
+                    db.GorouheKalas.InsertOnSubmit(new GorouheKala { idGorouheKala = 1, NameGorouheKala = "لوازم", Barcod = "62" });
+                if (!db.Kalas.Any(k => k.idKala == 1))
+                    db.Kalas.InsertOnSubmit(new Kala { idKala = 1, NameKala = "مداد", PriceForush = 2500 });
+                db.barcodepatternitems.InsertOnSubmit(new barcodepatternitem { Recognition = 1, Field = "Kala", Checked = true, Value = "15" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "چاپ بارکد").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<frmBarcodePatternPrint>().Single();
+                Assert.Equal("15", screen.txtKala.Text);
+                Assert.Equal("لوازم", screen.labKala.Text);
+                Assert.Equal("2500", screen.txtPrice.Text.Split('.')[0]);
+                Assert.Equal("15", screen.GetBarcode);
+
+                var print = All(screen).OfType<Button>().Single(b => b.Name == "btnOK");
+                Assert.Throws<System.InvalidOperationException>(() => print.PerformClick());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
 }
 }
