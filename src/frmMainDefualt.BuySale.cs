@@ -28,6 +28,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "خلاصه خرید و فروش کالا", () => { new clsAli().KhalaseKharidForoush(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش افت بار", () => { new clsAli().OftBar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "واحد پول", () => new Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit(EnSetrr.Browse, Program.User));
         }
     }
 }

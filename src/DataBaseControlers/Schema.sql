@@ -855,6 +855,34 @@ CREATE TABLE [dbo].[GoodsUnit] (
     [EnNameGoodsUnit] NVARCHAR(100) NULL
 )
 GO
+CREATE TABLE [dbo].[CurrencyUnits] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ENTITY] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[AnbarRang] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] INT NOT NULL DEFAULT 0,
+    [Name] NVARCHAR(100) NULL,
+    [Amin8Color] INT NOT NULL DEFAULT 0,
+    [BGColor] INT NOT NULL DEFAULT 0,
+    [FGColor] INT NOT NULL DEFAULT 0,
+    [JandW] NVARCHAR(50) NULL,
+    [CodeKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeKala2] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[GoodsAttributeType] (
+    [Cod] INT NOT NULL PRIMARY KEY,
+    [PriceArea] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceShowPlace] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceColor] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PricePackingRatio] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceCustomerCash] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [WholesalePriceCustomerCash] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [WholesalePriceSizeShow] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
 -- eshop
 CREATE TABLE [dbo].[SendKalaInWeb] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -321,6 +321,12 @@ namespace Elsanex
             string name = e.ButtonName ?? "";
             return Enum.TryParse(name.StartsWith("btn") ? name.Substring(3) : name, true, out button) ? button : Amin8BubbleButtons.None;
         }
+
+        /// <summary>The bar's tabs, under the name some screens use.</summary>
+        public ItemCollection<BubbleBarTab> BubbleBarTabs
+        {
+            get { return Tabs; }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

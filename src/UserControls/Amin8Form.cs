@@ -1733,6 +1733,146 @@ namespace Elsanex
 
         /// <summary>The title of the screen's printed report.</summary>
         public string ReportPrintName { get; set; }
+
+        /// <summary>Registers the screen's own input controls (text boxes, check boxes, buttons), in tab
+        /// order, as its FormElements, unless the screen has registered them itself.</summary>
+        protected void DefinePublicControlledId()
+        {
+            if (FormElements != null && FormElements.Count > 0)
+                return;
+            var found = new List<Control>();
+            Action<Control> walk = null;
+            walk = parent =>
+            {
+                foreach (Control c in parent.Controls.Cast<Control>().OrderBy(x => x.TabIndex))
+                {
+                    if (c is TextBoxBase || c is ButtonBase || c is ComboBox)
+                        found.Add(c);
+                    walk(c);
+                }
+            };
+            walk(this);
+            FormElements = found;
+        }
+
+        /// <summary>The title the screen shows.</summary>
+        public string Text_FormTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>Who works on the screen, as the program describes the user.</summary>
+        public string User_Info { get; set; }
+
+        /// <summary>The keys that close, preview and print the screen.</summary>
+        protected Keys Key1Exit { get; set; } = Keys.Escape;
+        protected Keys Key2Preview { get; set; } = Keys.Control | Keys.P;
+        protected Keys Key3Print { get; set; } = Keys.Control | Keys.O;
+
+        /// <summary>Whether the screen reads its keys on key down as well as on key up.</summary>
+        protected bool PublicKeyDownAndUp { get; set; } = true;
+
+        /// <summary>The action keys the screen defines (close, preview, print).</summary>
+        protected List<Keys> ActionKeys { get; } = new List<Keys>();
+
+        /// <summary>Which of the action buttons (close, preview, print) the screen offers.</summary>
+        protected bool[] ActionButtons { get; } = new bool[3];
+
+        /// <summary>The screen sees its keys first and takes its close, preview and print keys as its action keys.</summary>
+        protected void DefineActionKey()
+        {
+            KeyPreview = true;
+            ActionKeys.Clear();
+            ActionKeys.AddRange(new[] { Key1Exit, Key2Preview, Key3Print });
+        }
+
+        /// <summary>Offers the close, preview and print actions or not.</summary>
+        protected void DoActionButtons(bool exit, bool preview, bool print)
+        {
+            ActionButtons[0] = exit;
+            ActionButtons[1] = preview;
+            ActionButtons[2] = print;
+        }
+
+        /// <summary>A released key runs the action bound to it on the screen.</summary>
+        protected void KeyUpFunction(Keys key)
+        {
+            RunHotkey(key);
+        }
+
+        /// <summary>On closing, hands the focus back to the screen that opened this one.</summary>
+        protected void CloseFormSendOption(Form form, FormClosingEventArgs e)
+        {
+            if (!e.Cancel && form.Owner != null)
+                form.Owner.Activate();
+        }
+
+        /// <summary>Prints the rows the screen's grid shows as the report of that number: previewed in a window
+        /// when the label settings ask for a preview, else sent to the printer.</summary>
+        protected void DoPrint2(int reportNumber, LabelSetrr labelSetrr)
+        {
+            var grid = AllControls(this).OfType<DataGridView>().FirstOrDefault();
+            if (grid == null || grid.Rows.Count == 0)
+                return;
+            var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(item => item != null).ToList();
+            var report = new CrystalDecisions.CrystalReports.Engine.ReportClass();
+            report.SetDataSource(rows);
+            report.SetParameterValue("Report", reportNumber);
+            if (!labelSetrr.PreviewLabel)
+            {
+                report.PrintToPrinter(1, false, 0, 0);
+                return;
+            }
+            using (var window = new Form { Text = Text, WindowState = FormWindowState.Maximized, RightToLeft = RightToLeft.Yes })
+            {
+                window.Controls.Add(new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = report });
+                window.ShowDialog(this);
+            }
+        }
+
+        /// <summary>The order the user asked of the grid on the property's column ("Name ASC" or "Name DESC"); empty
+        /// when the grid is not ordered on it.</summary>
+        protected string DemandProperty(DataGridView grid, string propertyName)
+        {
+            var column = grid.SortedColumn;
+            if (column == null || grid.SortOrder == SortOrder.None || (column.DataPropertyName != propertyName && column.Name != propertyName))
+                return string.Empty;
+            return propertyName + (grid.SortOrder == SortOrder.Descending ? " DESC" : " ASC");
+        }
+
+        /// <summary>The sort of a binding source over the columns' orders, in the order given.</summary>
+        protected string GenerateSortStringValues(params string[] orders)
+        {
+            return string.Join(", ", orders.Where(o => !string.IsNullOrEmpty(o)));
+        }
+
+        /// <summary>The filter of a binding source that keeps the rows holding a value in each ordered column.</summary>
+        protected string GenerateFilterStringValues(params string[] orders)
+        {
+            return string.Join(" AND ", orders.Where(o => !string.IsNullOrEmpty(o)).Select(o => o.Split(' ')[0] + " IS NOT NULL"));
+        }
+
+        /// <summary>Whether the screen's fields may be left empty, and whether its numbers may be negative.</summary>
+        protected bool flagCanBeNull { get; set; }
+        protected bool flagCanBeNegativeAdad { get; set; }
+
+        /// <summary>The screen's data context, under the name the language and level readers take it by.</summary>
+        public LinqDataBaseDataContext dbControler
+        {
+            get { return db; }
+        }
+
+        /// <summary>Each label of the screen that shows nothing takes the caption stored for its name, where one is stored.</summary>
+        protected void DefaultLabelOnControl()
+        {
+            foreach (var label in AllControls(this).OfType<Label>().Where(l => string.IsNullOrEmpty(l.Text)))
+            {
+                string caption = ClsMain.GetResourceStr(label.Name);
+                if (caption != label.Name)
+                    label.Text = caption;
+            }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

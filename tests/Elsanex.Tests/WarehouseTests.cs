@@ -289,5 +289,136 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
-    }
+
+        [Fact]
+        public void CurrencyUnitsOpenFromTheSalesMenuInCodeOrderAndTheSearchKeepsTheMatches()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.CurrencyUnits.InsertAllOnSubmit(new[] { new CurrencyUnit { ENTITY = "ریال" }, new CurrencyUnit { ENTITY = "دلار" }, new CurrencyUnit { ENTITY = "یورو" } });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "واحد پول").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                System.Func<List<object>> names = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToList();
+                Assert.Equal(new object[] { "ریال", "دلار", "یورو" }, names());
+
+                All(screen).OfType<UserControls.UCLabel>().Single().Text = "ی";
+                All(screen).OfType<Amin8BubbleBar>().Single().Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Text == "جستجو").PerformClick();
+                Assert.Equal(new object[] { "ریال", "یورو" }, names());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GoodsColoursOpenFromTheWarehouseMenuInCodeOrderShowingTheirNamesOnly()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.AnbarRangs.InsertAllOnSubmit(new[]
+                {
+                    new AnbarRang { Code = 2, Name = "آبی", Amin8Color = -16776961 },
+                    new AnbarRang { Code = 1, Name = "قرمز", Amin8Color = -65536 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "رنگ های کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_AnbarRang.Browse_AnbarRang>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "Name" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                Assert.Equal(new object[] { "قرمز", "آبی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+                Assert.Equal("آبی", screen.ViewAnbarRang.Name);
+                // The search text loses its vowel signs before it is compared.
+                var isRed = screen.filterMethod("Name", "قِرمز", FilterOperand.Is).Compile();
+                Assert.True(isRed(new DataBaseControlers.Class.F_AnbarRang.clsViewAnbarRang { Name = "قرمز" }));
+                Assert.False(isRed(new DataBaseControlers.Class.F_AnbarRang.clsViewAnbarRang { Name = "آبی" }));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GoodsAttributeTypesOpenFromTheWarehouseMenuWithTheirPricesAndHandBackTheRowChosen()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GoodsAttributeTypes.InsertAllOnSubmit(new[]
+                {
+                    new GoodsAttributeType { Cod = 2, PriceArea = 5000, PriceCustomerCash = 120000 },
+                    new GoodsAttributeType { Cod = 1, PriceArea = 3000, PriceCustomerCash = 90000 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "انواع خصوصیت های کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Cod"].Value));
+                Assert.Equal(new object[] { 90000m, 120000m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PriceCustomerCash"].Value));
+                Assert.True(grid.Columns["PriceArea"].ReadOnly);
+
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                screen.Close();
+                Assert.Equal(2, screen.ViewAnbarRang.Cod);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BarcodePrintOpensFromTheWarehouseMenuWithItsPatternsGoodsAndTheLockRefusesThePrint()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (!db.GorouheKalas.Any(g => g.idGorouheKala == 1))
+                    db.GorouheKalas.InsertOnSubmit(new GorouheKala { idGorouheKala = 1, NameGorouheKala = "لوازم", Barcod = "62" });
+                if (!db.Kalas.Any(k => k.idKala == 1))
+                    db.Kalas.InsertOnSubmit(new Kala { idKala = 1, NameKala = "مداد", PriceForush = 2500 });
+                db.barcodepatternitems.InsertOnSubmit(new barcodepatternitem { Recognition = 1, Field = "Kala", Checked = true, Value = "15" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "چاپ بارکد").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<frmBarcodePatternPrint>().Single();
+                Assert.Equal("15", screen.txtKala.Text);
+                Assert.Equal("لوازم", screen.labKala.Text);
+                Assert.Equal("2500", screen.txtPrice.Text.Split('.')[0]);
+                Assert.Equal("15", screen.GetBarcode);
+
+                var print = All(screen).OfType<Button>().Single(b => b.Name == "btnOK");
+                Assert.Throws<System.InvalidOperationException>(() => print.PerformClick());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+}
 }
