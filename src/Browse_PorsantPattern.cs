@@ -73,7 +73,7 @@ namespace Elsanex
 
         public Expression<Func<ViewPorsantPattern, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
         {
-            return filterMethod(propertyName, filterString, filterOperand, ConditionalOperator.Or);
+            return ServiceControlers.FilterDynamically.filterMethod<ViewPorsantPattern>(propertyName, filterString, filterOperand);
         }
         private void DoGridSetting()
         {
@@ -286,9 +286,9 @@ namespace Elsanex
             this.grpAll.Location = new System.Drawing.Point(0, 0);
             this.grpAll.Name = "grpAll";
             this.grpAll.Size = new System.Drawing.Size(770, 564);
-            this.grpAll.Style.Alignment = DevComponents.DotNetBar.Rendering.TextAlignment.Center;
-            this.grpAll.Style.BackColor1.Color = System.Drawing.SystemColors.Control;
-            this.grpAll.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(156)))), ((int)(((byte)(222)))), ((int)(((byte)(251)))));
+            this.grpAll.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.grpAll.Style.BackColor = System.Drawing.SystemColors.Control;
+            this.grpAll.Style.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(156)))), ((int)(((byte)(222)))), ((int)(((byte)(251)))));
             this.grpAll.Style.BackColorGradientAngle = 90;
             this.grpAll.Style.BackColorGradientType = DevComponents.DotNetBar.eGradientType.Linear;
             this.grpAll.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;            

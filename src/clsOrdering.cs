@@ -86,7 +86,15 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<ViewPorsantPattern> ListPorsantPattern(user pCurrentUsers, int? Code = null, FormState FState = FormState.Show, List<ViewPorsantPattern> LstFormSelected = null)
         {
-            return null;
+            var frm = new Browse_PorsantPattern(EnSetrr.Browse, pCurrentUsers, FState);
+            if (FState == FormState.Show)
+            {
+                Global.gMainForm.OpenScreen(frm);
+                return null;
+            }
+            frm.LstSelected = LstFormSelected ?? new List<ViewPorsantPattern>();
+            frm.ShowDialog();
+            return frm.LstSelected;
         }
         #endregion
 

@@ -12,6 +12,7 @@ namespace Elsanex
             AddScreen(mnuMarketer, "ویرایش ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.Edit));
             AddScreen(mnuMarketer, "تخصیص منطقه به فروشگاه", () => new BrowseLevelAfloatRelation(EnSetrr.Browse, Program.User, new List<long>(), new List<long>()));
             AddScreen(mnuMarketer, "حساب های تفصیلی بازاریاب در انتظار تایید", () => new BrowseVisitorAccountDetailToHesab(EnSetrr.Browse, Program.User));
+            AddScreen(mnuMarketer, "الگوهای پورسانت", () => { new clsOrdering().ListPorsantPattern(Program.User); return null; });
         }
     }
 }

@@ -241,6 +241,9 @@ namespace Elsanex
         {
             get { return Buttons; }
         }
+
+        /// <summary>The colour schemes the bar is drawn in.</summary>
+        public List<Color> Colors { get; } = new List<Color>();
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

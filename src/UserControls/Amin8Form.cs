@@ -1125,6 +1125,33 @@ namespace Elsanex
         {
             get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
         }
+
+        // list screens of the commission patterns
+        public EnSetrr ERole
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        public FormState formState
+        {
+            get { return FormState; }
+            set { FormState = value; }
+        }
+
+        /// <summary>The screen's key handler hooked to a grid's or the screen's KeyDown.</summary>
+        protected void DoGrdKeyEventHandle(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(sender, e);
+        }
+
+        /// <summary>What the user may do on the screen: the administrator all, the others browse.</summary>
+        protected Elsanex.EUserAccess DoSetting(Elsanex.EMenu menu, user pCurrentUser, LinqDataBaseDataContext pdb)
+        {
+            if (pCurrentUser == null)
+                return Elsanex.EUserAccess.None;
+            return pCurrentUser.IsAdmin ? Elsanex.EUserAccess.Full : Elsanex.EUserAccess.Browse;
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -846,6 +846,19 @@ namespace Elsanex
         public NewAmin8DataGridView(System.ComponentModel.IContainer container) : base(container)
         {
         }
+
+        // commission patterns list
+        public System.Drawing.Image ChooseMyPrinterButtonBackgroundImage { get; set; }
+
+        /// <summary>The keyboard layout the grid's cells are edited in.</summary>
+        public int KeyboardLCID { get; set; }
+
+        /// <summary>Takes the grid's font from the program's look.</summary>
+        public void ApplyThemeOnGrid(Elsanex.ThemeSetting setting)
+        {
+            if (setting != null && setting.GridFont != null)
+                Font = setting.GridFont;
+        }
     }
 
     public class Amin8DataGridView : Fennotro8DataGridView

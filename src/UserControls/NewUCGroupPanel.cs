@@ -345,6 +345,13 @@ namespace UserControls
 
         /// <summary>The sides whose edges the panel draws as the screen sets them.</summary>
         public DevComponents.DotNetBar.Validator.BorderSide CustomizableEdges { get; set; }
+
+        /// <summary>Takes the panel's font from the program's look.</summary>
+        public void ApplyThemeOnPanel(Elsanex.ThemeSetting setting)
+        {
+            if (setting != null && setting.Font != null)
+                Font = setting.Font;
+        }
     }
 
     /// <summary>The group panel under its older name.</summary>

@@ -42,6 +42,11 @@ namespace DevComponents.DotNetBar
         public static implicit operator ElementStyle(eDotNetBarStyle style) => new ElementStyle();
 
         public Color LineColor1 { get; set; }
+
+        public eBorderSide BorderSides { get; set; }
+        public int BorderWidth { get; set; }
+        public int CornerDiameter { get; set; }
+        public Font TextFont { get; set; }
     }
 
     public class ColorHSL

@@ -128,6 +128,19 @@ namespace Elsanex.Tests
         static Control Named(Form screen, string name) => All(screen).Single(c => c.Name == name);
 
         [Fact]
+        public void CommissionPatternsListOpensFromTheMarketersMenuInTheMainWindow()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var list = OpenFromMenu<Browse_PorsantPattern>(main, "الگوهای پورسانت");
+                Assert.Same(main, list.MdiParent);
+                Assert.EndsWith("لیست درصد کالا", list.Text);
+                Assert.Equal(EnSetrr.Browse, list.ESetrr);
+                Assert.Empty(All(list).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>());
+            }
+        }
+
+        [Fact]
         public void WebShopRecordInfoShowsTheSentRecordAndHighlightsTheFieldCopiedLast()
         {
             using (var info = new frmShowInfo(EnSetrr.Show, null, 125.50m, 1, "میز چوبی", "R-77", "14030105", "10:30", 3))
