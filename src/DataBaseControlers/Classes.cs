@@ -62,6 +62,16 @@ namespace DataBaseControlers
 
     public partial class Class_All
     {
+        /// <summary>Prints the table with its title and subtitle (preview: in a window), the columns at the widths given.</summary>
+        public static void PrintDt(System.Data.DataTable table, System.Collections.Generic.List<int> widths, bool rightToLeft, string title, string subTitle,
+            bool landscape, bool preview, bool sum, string align, string paper)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = title };
+            report.SetParameter("paramReportTitle", title);
+            report.SetParameter("paramSubTitle", subTitle);
+            report.AddData("Dt", table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
     }
 
     public partial class ClsViewReportSellVisitor
@@ -110,9 +120,9 @@ namespace DataBaseControlers
         public bool IsError { get; set; }
     }
 
-    public partial class DataSet1
+    /// <summary>The data set a screen hands its report rows in.</summary>
+    public partial class DataSet1 : System.Data.DataSet
     {
-        public string Tables { get; set; }
     }
 
     public partial class DevexpressControler
@@ -126,6 +136,32 @@ namespace DataBaseControlers
 
     public partial class FormController
     {
+        /// <summary>
+        /// Lets the user choose the grid's columns that are shown (a check list of the columns); the choice is
+        /// kept as the user's view permissions of the screen's columns and applied to the grid.
+        /// </summary>
+        public static void SetGridSetting(string formName, System.Windows.Forms.DataGridView grid, int userId)
+        {
+            using (var dialog = new System.Windows.Forms.Form { Text = "تنظیم ستون ها", RightToLeft = System.Windows.Forms.RightToLeft.Yes, RightToLeftLayout = true,
+                       StartPosition = System.Windows.Forms.FormStartPosition.CenterParent, ClientSize = new System.Drawing.Size(300, 360) })
+            {
+                var list = new System.Windows.Forms.CheckedListBox { Dock = System.Windows.Forms.DockStyle.Fill, CheckOnClick = true };
+                var ok = new System.Windows.Forms.Button { Text = "تایید", DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
+                var columns = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().ToList();
+                foreach (var c in columns)
+                    list.Items.Add(c.HeaderText, c.Visible);
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    columns[i].Visible = list.GetItemChecked(i);
+                    usercontroler.SetPermissionsColumn(userId, formName, columns[i].Name, "View", columns[i].Visible);
+                }
+            }
+        }
     }
 
     public partial class ItemInfo
@@ -144,7 +180,22 @@ namespace DataBaseControlers
 
     public partial class Library
     {
-        public static string Messages { get; set; }
+        /// <summary>The texts of the program's messages, by subject.</summary>
+        public static class Messages
+        {
+            public static class Maliat
+            {
+                public const string CreateFile = "فایل مالیات حقوق ساخته شود؟";
+                public const string SuccessfulCreate = "فایل مالیات حقوق ساخته شد";
+                public const string SuccessLocation = "محل فایل: $FileName$";
+                public const string NotSuccessfulCreate = "فایل مالیات حقوق ساخته نشد";
+            }
+
+            public static class ReturnSanadMessges
+            {
+                public const string DoNotFindAnyRecords = "هیچ رکوردی یافت نشد";
+            }
+        }
     }
 
     public enum ListComboCode
@@ -313,6 +364,11 @@ namespace DataBaseControlers
 
     public partial class clsConvertor
     {
+        /// <summary>The date as a Persian date (yyyy/MM/dd).</summary>
+        public static string ChangeMiladiToShamsi(DateTime date)
+        {
+            return global::Utilities.PersianDate.ToShamsi(date);
+        }
     }
 
     public partial class clsCostMahsolats
@@ -574,6 +630,17 @@ namespace DataBaseControlers
 
     public partial class clsPrintController
     {
+        /// <summary>Writes the grid's shown columns and rows to a Word file named after the title; false when it can't be written.</summary>
+        public static bool ExportDataGridViewToWord(System.Windows.Forms.DataGridView grid, string title, bool shownColumnsOnly)
+        {
+            return UserControls.GridExport.ToWord(grid, UserControls.GridExport.FileName(grid, title, ".docx")) != null;
+        }
+
+        /// <summary>Writes the grid's shown columns and rows to an Excel file named after the title; false when it can't be written.</summary>
+        public static bool ExportDataGridViewToExcel(System.Windows.Forms.DataGridView grid, string title, bool shownColumnsOnly)
+        {
+            return UserControls.GridExport.ToExcel(grid, UserControls.GridExport.FileName(grid, title, ".xlsx")) != null;
+        }
     }
 
     public partial class clsPublic
@@ -623,6 +690,11 @@ namespace DataBaseControlers
 
     public partial class clsStringFormating
     {
+        /// <summary>The text with a space before it, so a number stands apart from the caption it follows.</summary>
+        public static string AddSpaceLeft(string text)
+        {
+            return " " + text;
+        }
     }
 
     public partial class clsTagFilter

@@ -882,12 +882,101 @@ namespace Elsanex
                     shortCuts[key.Key] = key.Value;
         }
 
+        /// <summary>As ShortCuts, then the general actions named in defaults take the program's keys unless given
+        /// one: exit Escape, main Home.</summary>
+        protected void ShortCuts(List<KeyValuePair<enmKeyNames, Keys>> keys, enmKeyNames[] defaults)
+        {
+            ShortCuts(keys);
+            foreach (var name in defaults)
+                if (!shortCuts.ContainsKey(name) && (name == enmKeyNames.exit || name == enmKeyNames.main))
+                    shortCuts[name] = name == enmKeyNames.exit ? Keys.Escape : Keys.Home;
+        }
+
         /// <summary>Binds the general action's key (as ShortCuts gave it) to the method; an action with no key stays unbound.</summary>
         protected void AddGeneralEventActionToHotkeys(enmKeyNames name, ClHotkeyParam param)
         {
             Keys key;
             if (param.Enabled && shortCuts.TryGetValue(name, out key))
                 AddHotkeyParams(name.ToString(), key, param.Action);
+        }
+
+        /// <summary>Writes the box right to left, as Persian text is written.</summary>
+        protected void FarsiBox(Control box)
+        {
+            box.RightToLeft = RightToLeft.Yes;
+        }
+
+        private KeyActionsByName previewKeysToDice;
+
+        /// <summary>The screen's keys by their names (Keys.X.ToString()): setting one binds the key to the action.</summary>
+        public KeyActionsByName PreviewKeysToDice
+        {
+            get { return previewKeysToDice ?? (previewKeysToDice = new KeyActionsByName(this)); }
+        }
+
+        /// <summary>The titles of the program's shared keys, as GlobalSubs.SetHotkeyDic hands them.</summary>
+        public Dictionary<string, string> HotKeyDic;
+
+        /// <summary>The controls the screen's keys move through.</summary>
+        protected CustomControlGroup CtrlGroup { get; set; }
+
+        /// <summary>The part of the program (accounting, treasury ...) the screen belongs to.</summary>
+        public clsCommonEnum.enuSubSystem SubSystem { get; private set; }
+
+        protected void SetSubSystem(clsCommonEnum.enuSubSystem subSystem)
+        {
+            SubSystem = subSystem;
+        }
+
+        /// <summary>Whether the screen takes Alt with a key as a shortcut.</summary>
+        public bool AltKeyAcceptorAndProcess { get; set; } = true;
+
+        /// <summary>Runs the action bound to the pressed key; the key is then handled.</summary>
+        protected void KeyAct(object sender, KeyEventArgs e)
+        {
+            if (!AltKeyAcceptorAndProcess && e.Alt)
+                return;
+            if (RunHotkey(e.KeyData))
+                e.Handled = true;
+        }
+
+        private bool tahomaFont;
+
+        /// <summary>Whether the screen is written in Tahoma.</summary>
+        public bool TahomaFont
+        {
+            get { return tahomaFont; }
+            set
+            {
+                tahomaFont = value;
+                if (value)
+                    Font = new System.Drawing.Font("Tahoma", Font.Size);
+            }
+        }
+
+        /// <summary>The keys the screen answers, by the modifier they are pressed with.</summary>
+        protected List<KeyValuePair<ActiveKey, List<Keys>>> ActiveKeyDefines { get; } = new List<KeyValuePair<ActiveKey, List<Keys>>>();
+
+        /// <summary>Keys by name, each bound to its action on the screen.</summary>
+        public class KeyActionsByName
+        {
+            private readonly Amin8Form owner;
+            private readonly Dictionary<string, Action> actions = new Dictionary<string, Action>();
+
+            public KeyActionsByName(Amin8Form owner)
+            {
+                this.owner = owner;
+            }
+
+            public Action this[string key]
+            {
+                get { Action a; return actions.TryGetValue(key, out a) ? a : null; }
+                set
+                {
+                    actions[key] = value;
+                    owner.AddKey((Keys)Enum.Parse(typeof(Keys), key), value);
+                }
+            }
         }
 
         /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
@@ -928,6 +1017,104 @@ namespace Elsanex
         public bool ButtomExitVisible { get; set; }
         public bool ShowRegion { get; set; }
 
+        /// <summary>The descriptions of the screen's keys, for its key help.</summary>
+        public Dictionary<string, string> KeysDesc { get; } = new Dictionary<string, string>();
+
+        /// <summary>The screen's main grid.</summary>
+        public DataGridView AmainGrid { get; set; }
+
+        /// <summary>The message window the screen shows its results in, and the windows kept by name.</summary>
+        public Form frmMessageResult { get; set; }
+        public Dictionary<string, Form> FormMessage { get; } = new Dictionary<string, Form>();
+
+        /// <summary>Raised before the main grid goes to Word, so that the screen gives the report its title.</summary>
+        public event Action DoExportToWord_Grid;
+        public string gristersTitleForm { get; set; }
+
+        /// <summary>Raises DoExportToWord_Grid.</summary>
+        protected void OnExportToWordGrid()
+        {
+            DoExportToWord_Grid?.Invoke();
+        }
+
+        /// <summary>The settings of the grid's columns, by property name, in the order they were added.</summary>
+        public Dictionary<string, ClsColumnProperties> ColumnsByFormName { get; } = new Dictionary<string, ClsColumnProperties>();
+
+        /// <summary>
+        /// Whether the current user may see the column of the screen (asFilter: filter on it), as the table of column
+        /// permissions says; a column the table says nothing about is allowed.
+        /// </summary>
+        public bool CheckPermissions(string formName, string columnName, bool asFilter = false)
+        {
+            if (CurrentUser == null)
+                return true;
+            string permission = asFilter ? "Filter" : "View";
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.GetTable<PermissionsColumn>().FirstOrDefault(p => p.UserID == CurrentUser.ID && p.FormName == formName
+                    && p.ColumnName == columnName && p.Permission == permission);
+                return row == null || row.Value;
+            }
+        }
+
+        /// <summary>The screen's error log: writes the error to the program's error file.</summary>
+        protected static readonly ScreenLog log = new ScreenLog();
+
+        public class ScreenLog
+        {
+            public void Error(string where, Exception ex)
+            {
+                new ClsErrorLog(where, ex.Source, ex.Message, ex.ToString(), DateTime.Now);
+            }
+        }
+
+        /// <summary>The grid the screen builds its columns on (SetGridDynamically).</summary>
+        public DataGridView datagrid { get; set; }
+
+        /// <summary>Makes datagrid ready for columns added one by one: none of its own, none made from its source.</summary>
+        protected void SetGridDynamically()
+        {
+            if (datagrid == null)
+                return;
+            datagrid.AutoGenerateColumns = false;
+            datagrid.Columns.Clear();
+        }
+
+        /// <summary>The answer the screen gives the one that opened it, kept until it closes.</summary>
+        protected DialogResult _eDialogResult { get; set; }
+
+        /// <summary>The current user's ID; 0 when no user works on the screen.</summary>
+        public int UserId
+        {
+            get { return CurrentUser == null ? 0 : CurrentUser.ID; }
+        }
+
+        /// <summary>The screen takes its keys before its controls do.</summary>
+        protected void SetMODparam()
+        {
+            KeyPreview = true;
+        }
+
+        // A grid's actions, bound to the screen's keys: each binds its key to the screen's method of the action's name.
+        protected void DoEditOnGrid(object sender, System.ComponentModel.CancelEventArgs e) { BindScreenAction(Keys.F2, "DoEdit"); }
+        protected void DoSpaceOnGrid(object sender, KeyEventArgs e) { BindScreenAction(e == null ? Keys.Space : e.KeyCode, "DoSpace"); }
+        protected void DoEnterPress(object sender, KeyEventArgs e) { BindScreenAction(e == null ? Keys.Enter : e.KeyCode, "DoEnter"); }
+        protected void DoCloseForm() { BindScreenAction(Keys.Escape, "DoExit"); }
+
+        private void BindScreenAction(Keys key, string action)
+        {
+            for (Type type = GetType(); type != null && type != typeof(Form); type = type.BaseType)
+            {
+                var method = type.GetMethod(action, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
+                    | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                if (method != null)
+                {
+                    AddHotkeyParams(action, key, () => method.Invoke(this, null));
+                    return;
+                }
+            }
+        }
+
         public user _CurrentUsers
         {
             get { return CurrentUser; }
@@ -940,6 +1127,20 @@ namespace Elsanex
             var property = typeof(T).GetProperty(propertyName);
             object value = property == null ? null : property.GetValue(item, null);
             return Convert.ToString(value) == (filterString ?? "");
+        }
+
+        public EnSetrr enSetrr
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        private KeyHandler screenKeys;
+
+        /// <summary>Hands the screen's keys to its controls.</summary>
+        public KeyHandler keyHandler
+        {
+            get { return screenKeys ?? (screenKeys = new KeyHandler()); }
         }
 
         public user CurentUser
@@ -1049,7 +1250,7 @@ namespace Elsanex
         public bool ExportToExcel()
         {
             var grid = AllControls(this).OfType<NewFennotro8DataGridView>().FirstOrDefault();
-            return grid != null && grid.ExportToExcel(Text);
+            return grid != null && grid.ExportToExcel(Text).Count > 0;
         }
 
         /// <summary>Asks the user the screen's questions.</summary>
@@ -1152,6 +1353,101 @@ namespace Elsanex
                 return Elsanex.EUserAccess.None;
             return pCurrentUser.IsAdmin ? Elsanex.EUserAccess.Full : Elsanex.EUserAccess.Browse;
         }
+
+        /// <summary>The panel that fills the screen and holds its controls, made when a screen first uses it.</summary>
+        protected Panel Elsanex_Fill_Panel
+        {
+            get
+            {
+                if (fillPanel == null)
+                {
+                    fillPanel = new Panel { Dock = DockStyle.Fill, Name = "Elsanex_Fill_Panel" };
+                    Controls.Add(fillPanel);
+                }
+                return fillPanel;
+            }
+        }
+        private Panel fillPanel;
+
+        /// <summary>The icon of the title bar.</summary>
+        public System.Drawing.Icon IconObject
+        {
+            get { return Icon; }
+            set { Icon = value; }
+        }
+
+        /// <summary>Whether the title bar shows the maximize button.</summary>
+        public bool ShowMaximumButton
+        {
+            get { return MaximizeBox; }
+            set { MaximizeBox = value; }
+        }
+
+        /// <summary>The text the wait sign shows while the screen's report prints in the background.</summary>
+        public string PrintWaitMessage { get; private set; }
+
+        /// <summary>Sets the text the wait sign shows while the screen's report prints in the background.</summary>
+        protected void ReportPrintAsynWith_ucWait(string message)
+        {
+            PrintWaitMessage = message;
+        }
+
+        /// <summary>Takes what the screen was opened for.</summary>
+        protected void Set_ESetrr(EnSetrr pESetrr)
+        {
+            this.pESetrr = pESetrr;
+        }
+
+        /// <summary>The properties every screen has alike: it sees the keys before its controls.</summary>
+        protected void EvenProperty()
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>Draws the control again, so its border shows in the colour it has now.</summary>
+        protected void AnimationBorderColorIncrease(Control control)
+        {
+            control.Invalidate();
+        }
+
+        /// <summary>The tasks a CRM screen is opened for.</summary>
+        public enum clsEnumTask { enBrowse, enAdd, enEdit, enDelete, enDel }
+
+        /// <summary>The screen's user, under the name the CRM screens use.</summary>
+        public user FCurrentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The task the CRM screen was opened for.</summary>
+        public clsEnumTask FTaskOpen { get; set; }
+        public clsEnumTask ETSetrr { get; set; }
+
+        /// <summary>The buttons a CRM screen's bar offers, by name and caption.</summary>
+        private static readonly string[,] ToolBarButtons =
+        {
+            { "btnAdd", "جدید" }, { "btnEdit", "ویرایش" }, { "btnDelete", "حذف" }, { "btnSearch", "جستجو" }, { "btnShow", "فیلتر" }, { "btnCancel", "خروج" },
+        };
+
+        /// <summary>Gives a control its settings: the screen sees its keys first; a bar that has no buttons yet gets
+        /// the CRM screens' buttons.</summary>
+        protected void LoadControlSetting(Control control, DataGridView grid = null)
+        {
+            if (control is Form form)
+                form.KeyPreview = true;
+            var bar = control as Elsanex.Amin8BubbleBar;
+            if (bar == null || bar.Buttons.Count > 0)
+                return;
+            for (int i = 0; i < ToolBarButtons.GetLength(0); i++)
+                bar.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = ToolBarButtons[i, 0], Text = ToolBarButtons[i, 1], Tooltip = ToolBarButtons[i, 1] });
+        }
+
+        /// <summary>Runs after a refused choice: the focus goes back to the screen's first control.</summary>
+        protected void InvokeMethod()
+        {
+            SelectNextControl(null, true, true, true, true);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -1228,6 +1524,12 @@ namespace Elsanex
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            DelegateCallDel action;
+            if (keyActions.TryGetValue((AmKeys)keyData, out action))
+            {
+                action();
+                return true;
+            }
             if (keyData == formKeys.Ent.Key && formKeys.Ent.Key != Keys.None && AcceptButton != null)
             {
                 AcceptButton.PerformClick();
@@ -1291,6 +1593,65 @@ namespace Elsanex
         /// <summary>Reads the program's settings.</summary>
         public clsGenerally objGenerally { get; } = new clsGenerally();
 
+        /// <summary>Sets what the screen is opened for and who works in it.</summary>
+        public void SetrrInitialize(EnSetrr pESetrr, user pCurrentUser)
+        {
+            this.pESetrr = pESetrr;
+            CurrentUser = pCurrentUser;
+        }
+
+        private readonly Dictionary<AmKeys, DelegateCallDel> keyActions = new Dictionary<AmKeys, DelegateCallDel>();
+
+        /// <summary>The actions the screen's keys run.</summary>
+        public Dictionary<AmKeys, DelegateCallDel> KeyActions
+        {
+            get { return keyActions; }
+        }
+
+        /// <summary>Where the help of the screen is called from and which of its titles it shows.</summary>
+        public HelpParameters HelpParams { get; } = new HelpParameters();
+
+        public class HelpParameters
+        {
+            public int IntCallSource { get; set; }
+            public int IntTitle { get; set; }
+        }
+
+        /// <summary>The state of the screen's list: whether its rows take edits, whether its search fields are shown.</summary>
+        public ListState CBindingSource { get; } = new ListState();
+
+        public class ListState
+        {
+            public bool StatuesForEdit { get; set; }
+            public bool GroupSettingIsVisible { get; set; }
+        }
+
+        /// <summary>The texts the screen's bar shows for its commands.</summary>
+        public MessageBar FMessageBar { get; } = new MessageBar();
+
+        public class MessageBar
+        {
+            public string MessageForDoSort { get; set; } = "مرتب سازی";
+            public string MessageForDoSearch { get; set; } = "جستجو";
+        }
+
+        /// <summary>The search fields: the column, the comparison and the text searched for.</summary>
+        public ComboBox cmbColl { get; } = new ComboBox { Name = "cmbColl", DropDownStyle = ComboBoxStyle.DropDownList };
+        public ComboBox cmbOps { get; } = new ComboBox { Name = "cmbOps", DropDownStyle = ComboBoxStyle.DropDownList };
+        public TextBox txtSrc { get; } = new TextBox { Name = "txtSrc" };
+
+        /// <summary>The caption the screen's prints carry.</summary>
+        public string MyCaption
+        {
+            get { return Text; }
+        }
+
+        /// <summary>Whether the screen may close: a screen whose rows take no edits always may.</summary>
+        public bool ThisCanExit()
+        {
+            return !CBindingSource.StatuesForEdit || Validate();
+        }
+
         /// <summary>The database the screen reaches with its own SQL.</summary>
         public DataBaseAccess DBAccess { get; set; }
 
@@ -1329,6 +1690,14 @@ namespace Elsanex
         protected static bool IsValidNZ(string value, string expected)
         {
             return !string.IsNullOrWhiteSpace(value) && value == expected;
+        }
+
+        private clsShowMessage showMessage;
+
+        /// <summary>The screen's messages, shown over it.</summary>
+        protected clsShowMessage objShowMessage
+        {
+            get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
     }
 

@@ -160,6 +160,32 @@ namespace UserControls
                 DataSource = value;
             }
         }
+
+        /// <summary>The box's colour; a transparent one, which a combo box can't show, is taken opaque.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? Color.FromArgb(255, value) : value; }
+        }
+
+        /// <summary>The height of an item, as the designer writes it.</summary>
+        public new float ItemHeight
+        {
+            get { return base.ItemHeight; }
+            set { base.ItemHeight = (int)value; }
+        }
+
+        /// <summary>The chosen item's place; choosing the first item of a list that is still empty chooses nothing.</summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                if (value == 0 && Items.Count == 0)
+                    return;
+                base.SelectedIndex = value;
+            }
+        }
     }
 
     public class MyRadioButton : RadioButton
@@ -238,6 +264,15 @@ namespace UserControls
         {
             if (Items.Count > 0)
                 SetItemCheckState(Items.Count - 1, state);
+        }
+
+        /// <summary>Per item, in order: 1 when it is ticked, else 0.</summary>
+        public System.Collections.Generic.List<object> GetListPrimitive()
+        {
+            var flags = new System.Collections.Generic.List<object>();
+            for (int i = 0; i < Items.Count; i++)
+                flags.Add(GetItemChecked(i) ? 1 : 0);
+            return flags;
         }
     }
 }

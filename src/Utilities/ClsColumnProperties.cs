@@ -307,6 +307,9 @@ namespace Utilities
         }
         private object gridHandles;
 
+        /// <summary>Whether the user may show or hide the column in the column chooser.</summary>
+        public bool EnabledInChooser { get; set; } = true;
+
         public bool ColumnCriteria { get; set; }
         public bool Ex { get; set; }
         public bool AutoComplete { get; set; }
@@ -476,6 +479,9 @@ namespace Utilities
         /// <summary>The type of the column's values.</summary>
         public Type ValueType { get => DataType; set => DataType = value; }
 
+        /// <summary>The text the column's rows are filtered by (with FilterOperand); empty: no filter.</summary>
+        public string FilterString { get; set; }
+
         /// <summary>The grid column made from these settings, so a screen can add the settings to a grid's columns.</summary>
         public static implicit operator DataGridViewColumn(ClsColumnProperties properties)
         {
@@ -511,5 +517,11 @@ namespace Utilities
         }
         /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
         public DataGridViewCellStyle CadStyle => DefaultCellStyle;
+
+        /// <summary>A column as the program's column titles name it: its field and title, shown or hidden.</summary>
+        public ClsColumnProperties(DataBaseControlers.ColumnTitleProperty title, bool visible) : this(title.FieldName, title.Title)
+        {
+            Visible = visible;
+        }
     }
 }
