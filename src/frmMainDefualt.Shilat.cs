@@ -1,3 +1,4 @@
+using Elsanex.Menu__Shilat.F_ReportShilat;
 using Utilities;
 
 namespace Elsanex
@@ -8,6 +9,7 @@ namespace Elsanex
         partial void AddShilatScreens()
         {
             AddScreen(mnuShilat, "جدول برنامه غذادهی", () => new frmBarnameGhazadehi(Program.User, EnSetrr.Browse));
+            AddScreen(mnuShilat, "جدول تاریخچه نمونه گیری", () => new BrowseReportBiometryHistory(EnSetrr.Browse, Program.User, 0, 0, 0));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DataBaseControlers
     /// (keeping the rows it hides) and sorts by a property, turning the order round when the same property is
     /// sorted twice.
     /// </summary>
-    public class Amin8BindingList<T> : BindingList<T>
+    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList
     {
         private List<T> allItems;
         private string sortedBy;
@@ -416,6 +416,23 @@ namespace DataBaseControlers
         {
             if (Position >= 0 && Position < Count)
                 ResetItem(Position);
+        }
+
+        // fishery reports
+        /// <summary>Puts the rows given (a list of T) in place of all the rows.</summary>
+        object global::Utilities.IBindingList.DataSource
+        {
+            get { return this; }
+            set { ReplaceAll(value as IEnumerable<T>); }
+        }
+
+        /// <summary>The rows the user picked (DoSelectAll picks them all).</summary>
+        public List<T> SelectedItems { get; } = new List<T>();
+
+        public void SelectAll()
+        {
+            SelectedItems.Clear();
+            SelectedItems.AddRange(this);
         }
     }
 

@@ -856,3 +856,32 @@ FROM SendKalaInWeb s
     LEFT JOIN anbar a ON s.CodeType <> 2 AND a.code_cala = s.code
     LEFT JOIN clsGroup g ON s.CodeType = 2 AND g.codeGroup = s.code
 GO
+-- fishery
+CREATE TABLE [dbo].[ViewReportBiometryHistory] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [PoolID] DECIMAL(18,0) NOT NULL,
+    [PeriodID] BIGINT NOT NULL,
+    [PursuitID] BIGINT NOT NULL,
+    [BranchCode] BIGINT NOT NULL DEFAULT 0,
+    [MantagheCode] BIGINT NOT NULL DEFAULT 0,
+    [MaliCode] BIGINT NOT NULL DEFAULT 0,
+    [MaliName] NVARCHAR(100) NULL,
+    [ServiceCommandName] NVARCHAR(100) NULL,
+    [SampleCount] INT NOT NULL DEFAULT 0,
+    [SampleComment] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[ViewReportMedicinesFoodNeed] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeGorouhKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [IsFood] BIT NOT NULL DEFAULT 1,
+    [CodeKala] NVARCHAR(50) NULL,
+    [NameKala] NVARCHAR(100) NULL,
+    [PurchaseMeasure] NVARCHAR(50) NULL,
+    [CalaGroupName] NVARCHAR(100) NULL,
+    [CalaTypeName] NVARCHAR(100) NULL,
+    [ShobeName] NVARCHAR(100) NULL,
+    [Shomarker2] NVARCHAR(50) NULL
+)
+GO

@@ -1448,6 +1448,111 @@ namespace Elsanex
         {
             SelectNextControl(null, true, true, true, true);
         }
+
+        // fishery reports: the search on the current cell of a report list
+        /// <summary>The control that shows how many rows the list shows.</summary>
+        public Control MSctlSearch { get; set; }
+
+        /// <summary>The property, the text and the comparison of the search applied last.</summary>
+        public string CSearchProperty { get; set; }
+        public string cSearchPattern { get; set; }
+        public FilterOperand cFilterOperand { get; set; } = FilterOperand.Contains;
+
+        /// <summary>Shows the number of rows on MSctlSearch.</summary>
+        protected void StateShow(int count)
+        {
+            if (MSctlSearch != null)
+                MSctlSearch.Text = "جستجوی پیشرفته - تعدادرکورد : " + count;
+        }
+
+        /// <summary>The name of the screen's grid's current column ("" when none).</summary>
+        protected string GridColumnName
+        {
+            get
+            {
+                DataGridView grid = GridHandle;
+                return grid == null || grid.CurrentCell == null ? "" : grid.Columns[grid.CurrentCell.ColumnIndex].Name;
+            }
+        }
+
+        /// <summary>The columns of the screen's grid that the user may search in, by their captions.</summary>
+        protected ComboBox CmbSearch
+        {
+            get
+            {
+                if (cmbSearch == null)
+                    cmbSearch = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                cmbSearch.Items.Clear();
+                DataGridView grid = GridHandle;
+                if (grid != null)
+                    foreach (DataGridViewColumn column in grid.Columns)
+                        if (column.Visible)
+                            cmbSearch.Items.Add(column.HeaderText);
+                return cmbSearch;
+            }
+        }
+        private ComboBox cmbSearch;
+
+        /// <summary>Draws every other row of the grid in another colour.</summary>
+        protected void SetBackColorDataGridViewBetweenTwoRow(DataGridView grid)
+        {
+            grid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.AliceBlue;
+        }
+
+        /// <summary>The grid's menu: the searches on the current cell and the removal of the search.</summary>
+        protected ContextMenuStrip GetContextMenu()
+        {
+            var menu = new ContextMenuStrip { RightToLeft = RightToLeft.Yes };
+            menu.Items.Add("شامل", null, (s, e) => SearchByContains());
+            menu.Items.Add("شامل نباشد", null, (s, e) => SearchByUnContains());
+            menu.Items.Add("برابر", null, (s, e) => SearchByEqual());
+            menu.Items.Add("نابرابر", null, (s, e) => SearchByUnEqual());
+            menu.Items.Add("شروع با", null, (s, e) => SearchByStart());
+            menu.Items.Add("شروع نشود با", null, (s, e) => SearchByUnStart());
+            menu.Items.Add("حذف جستجو", null, (s, e) => DoDeleteAn());
+            return menu;
+        }
+
+        protected void SearchByContains() { SearchByCurrentCell(FilterOperand.Contains); }
+        protected void SearchByUnContains() { SearchByCurrentCell(FilterOperand.NotContains); }
+        protected void SearchByEqual() { SearchByCurrentCell(FilterOperand.Equal); }
+        protected void SearchByUnEqual() { SearchByCurrentCell(FilterOperand.NotEqual); }
+        protected void SearchByStart() { SearchByCurrentCell(FilterOperand.StartsWith); }
+        protected void SearchByUnStart() { SearchByCurrentCell(FilterOperand.NotStartsWith); }
+
+        /// <summary>Shows the rows whose value in the current column compares so with the current cell's.</summary>
+        private void SearchByCurrentCell(FilterOperand operand)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null || grid.CurrentCell == null)
+                return;
+            CSearchProperty = grid.Columns[grid.CurrentCell.ColumnIndex].DataPropertyName;
+            cSearchPattern = Convert.ToString(grid.CurrentCell.Value);
+            cFilterOperand = operand;
+            RunOnGridList("Find", CSearchProperty, cSearchPattern, cFilterOperand);
+        }
+
+        /// <summary>Removes the search: every row shows again.</summary>
+        protected void DoDeleteAn()
+        {
+            CSearchProperty = null;
+            cSearchPattern = null;
+            RunOnGridList("RemoveFilter");
+        }
+
+        /// <summary>Runs the method of the grid's bound list (an Amin8BindingList of the screen's rows) and shows the rows' count.</summary>
+        private void RunOnGridList(string method, params object[] arguments)
+        {
+            DataGridView grid = GridHandle;
+            object source = grid == null ? null : grid.DataSource;
+            var list = (source is BindingSource ? ((BindingSource)source).List : source) as System.Collections.IList;
+            if (list == null)
+                return;
+            var run = list.GetType().GetMethod(method, arguments.Select(a => a == null ? typeof(string) : a.GetType()).ToArray());
+            if (run != null)
+                run.Invoke(list, arguments);
+            StateShow(list.Count);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

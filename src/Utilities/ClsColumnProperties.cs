@@ -20,7 +20,7 @@ namespace Utilities
             COL_PREDICTEDPRICE = "PredictedPrice", COL_REALPRICE = "RealPrice", COL__TRADIF = "Radif",
             COL_PERANDAZEH = "PerAndazeh", COL_TEDAD = "Tedad", COL_CALAGROUPNAME = "CalaGroupName",
             COL_CALATYPENAME = "CalaTypeName", COL_SHOBENAME = "ShobeName", COL_BRANCHCODE = "BranchCode",
-            COL_MANTAGHEH = "Mantagheh", COL_HOGOGHCODE = "HoghoghCode", COL_HOGOGHNAME = "HoghoghName",
+            COL_MANTAGHEH = "MantagheCode", COL_HOGOGHCODE = "MaliCode", COL_HOGOGHNAME = "MaliName",
             COL_SERVICECOMMANDNAME = "ServiceCommandName", COL_SAMPLECOUNT = "SampleCount", COL_SAMPLECOMMENT = "SampleComment";
 
         private string _name = "", _headerText = "", _dataPropertyName = "", _format = "";

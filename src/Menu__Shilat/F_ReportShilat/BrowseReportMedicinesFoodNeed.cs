@@ -269,21 +269,21 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
         {
 
             if (filterOperand == FilterOperand.EQUAL)
-                return p => DataBaseControlers.clsFilterExpression.GenerateEqualStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString);
+                return DataBaseControlers.clsFilterExpression.GenerateEqualStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString);
             else if (filterOperand == FilterOperand.UNEQUAL)
-                return p => DataBaseControlers.clsFilterExpression.GenerateUnEqualStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString);
+                return DataBaseControlers.clsFilterExpression.GenerateUnEqualStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString);
 
             else if (filterOperand == FilterOperand.CONTAINS)
-                return p => DataBaseControlers.clsFilterExpression.GenerateContainsStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
+                return DataBaseControlers.clsFilterExpression.GenerateContainsStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
 
             else if (filterOperand == FilterOperand.UNCONTAINS)
-                return p => DataBaseControlers.clsFilterExpression.GenerateUnContainsStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
+                return DataBaseControlers.clsFilterExpression.GenerateUnContainsStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
 
             else if (filterOperand == FilterOperand.STARTSWITH)
-                return p => DataBaseControlers.clsFilterExpression.GenerateStartsWithStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
+                return DataBaseControlers.clsFilterExpression.GenerateStartsWithStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
 
             else 
-                return p => DataBaseControlers.clsFilterExpression.GenerateUnStartsWithStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
+                return DataBaseControlers.clsFilterExpression.GenerateUnStartsWithStatementForObject<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>(propertyName, filterString + String.Empty);
 
         }
         #endregion
@@ -372,22 +372,22 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
 
             // All four Facade settings must be in place before DoPrint, which is given both
             // callbacks and chooses by Preview.
-            Facade.UsedDataGridView = dataGridView1;
-            Facade.UsedForm = this;
-            Facade.MethodForPrintPreview = DoPrintWithPreview;
-            Facade.MethodForPrintWithOutPreview = DoPrintWithOutPreview;
+            t1.UsedDataGridView = dataGridView1;
+            t1.UsedForm = this;
+            t1.MethodForPrintPreview = DoPrintWithPreview;
+            t1.MethodForPrintWithOutPreview = DoPrintWithOutPreview;
 
-            Facade.DoPrint(Preview);
+            t1.DoPrint(Preview);
         }
 
         private void DoPrintWithPreview()
         {
-            Facade.Print(typeof(Menu__Grid._Report.module.Rptg01), " ", "جدول گزارش کالاهای پر مصرف مراکز فرعی");
+            t1.Print(typeof(Menu__Grid._Report.module.Rptg01), " ", "جدول گزارش کالاهای پر مصرف مراکز فرعی");
         }
 
         private void DoPrintWithOutPreview()
         {
-            Facade.PrintWithOutPreview(typeof(Menu__Grid._Report.module.Rptg01), " ", "جدول گزارش کالاهای پر مصرف  مراکز فرعی");
+            t1.PrintWithOutPreview(typeof(Menu__Grid._Report.module.Rptg01), " ", "جدول گزارش کالاهای پر مصرف  مراکز فرعی");
         }
 
         //=========================================
