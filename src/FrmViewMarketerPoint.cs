@@ -302,6 +302,8 @@ namespace Elsanex
             // FrmViewMarketerPoint
             // 
             this.ClientSize = new System.Drawing.Size(800, 600);
+            this.gMap1 = new GMapControl { Dock = System.Windows.Forms.DockStyle.Fill, Name = "gMap1" };
+            this.Controls.Add(this.gMap1);
             this.Controls.Add(this.tableLayoutPanel2);
             this.Controls.Add(this.amin8GroupPanel3);
             this.Name = "FrmViewMarketerPoint";
@@ -312,6 +314,24 @@ namespace Elsanex
             this.panel1.PerformLayout();
             this.tableLayoutPanel2.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        // The parts the screen's code uses that its Designer lacks: the map, its overlay of the marketers'
+        // markers, and the visitor picked by the code typed in txtVisitor.
+        private GMapControl gMap1;
+        private const string _overLayID = "marker";
+        private GMapOverlay marker = new GMapOverlay(_overLayID);
+        private GMapOverlay overlay;
+        private LevelAfloatBox _levelAfloatbox;
+        private LevelAfloatBox LevelAfloatbox
+        {
+            get { return _levelAfloatbox ?? (_levelAfloatbox = new LevelAfloatBox(txtVisitor)); }
+        }
+
+        /// <summary>A marker at the position, in a colour not used yet; the last point of a marketer stands out.</summary>
+        private GMapMarker CreateMarker(PointLatLng position, bool lastPoint)
+        {
+            return new GMarkerGoogle(position, lastPoint ? CreateRandomColor() : GMarkerGoogleType.gray);
         }
 
         #endregion
@@ -520,7 +540,7 @@ namespace Elsanex
                 lst = new List<ListCombo>(ListListCombo);
 
             int n = r.Next(lst.Count);
-            int id = lst[n].ID;
+            int id = (int)lst[n].ID;
             lst.RemoveAt(n);
             return (GMarkerGoogleType)id;
         }

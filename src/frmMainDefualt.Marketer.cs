@@ -13,6 +13,7 @@ namespace Elsanex
             AddScreen(mnuMarketer, "تخصیص منطقه به فروشگاه", () => new BrowseLevelAfloatRelation(EnSetrr.Browse, Program.User, new List<long>(), new List<long>()));
             AddScreen(mnuMarketer, "حساب های تفصیلی بازاریاب در انتظار تایید", () => new BrowseVisitorAccountDetailToHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuMarketer, "الگوهای پورسانت", () => { new clsOrdering().ListPorsantPattern(Program.User); return null; });
+            AddScreen(mnuMarketer, "نقاط بازاریاب روی نقشه", () => new FrmViewMarketerPoint(Program.User, EnSetrr.Browse));
         }
     }
 }

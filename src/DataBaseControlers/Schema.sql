@@ -885,3 +885,15 @@ CREATE TABLE [dbo].[ViewReportMedicinesFoodNeed] (
     [Shomarker2] NVARCHAR(50) NULL
 )
 GO
+-- marketers
+CREATE TABLE [dbo].[TbMarketerPoint] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IDLevelAfloat] BIGINT NOT NULL,
+    [PointDate] NVARCHAR(10) NULL,
+    [PointTime] NVARCHAR(8) NULL,
+    [Lat] FLOAT NOT NULL DEFAULT 0,
+    [Lng] FLOAT NOT NULL DEFAULT 0,
+    [Speed] FLOAT NOT NULL DEFAULT 0,
+    [BattryLevel] INT NOT NULL DEFAULT 0
+)
+GO

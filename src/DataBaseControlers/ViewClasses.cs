@@ -130,7 +130,7 @@ namespace DataBaseControlers
 
     public partial class ViewGPSPoint
     {
-        public string ViewLBPoint { get; set; }
+        public clsViewLBPoint ViewLBPoint { get; set; }
     }
 
     public partial class ViewHidenTemplate

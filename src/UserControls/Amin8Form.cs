@@ -1540,6 +1540,27 @@ namespace Elsanex
             RunOnGridList("RemoveFilter");
         }
 
+        // marketer points on the map
+        /// <summary>The buttons and the icon of the screen's title bar.</summary>
+        public Caption CMP_SetCaption { get; set; }
+        public ICon CMP_SetIcon { get; set; }
+
+        /// <summary>The dates a screen offers to pick from: today and the six days before it, newest first (yyyy/mm/dd).</summary>
+        protected void FillListTime(out string[] dayNames)
+        {
+            dayNames = Enumerable.Range(0, 7).Select(d => PersianDate.ToShamsi(DateTime.Today.AddDays(-d))).ToArray();
+        }
+
+        /// <summary>The screen's key handlers hooked to its KeyDown and KeyUp: the keys act as they go down.</summary>
+        protected void FrmFrm_Level_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(sender, e);
+        }
+
+        protected void FrmFrm_Level_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
         /// <summary>Runs the method of the grid's bound list (an Amin8BindingList of the screen's rows) and shows the rows' count.</summary>
         private void RunOnGridList(string method, params object[] arguments)
         {

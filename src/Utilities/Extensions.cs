@@ -195,6 +195,28 @@ namespace Utilities
         }
 
         public static string RoundToString(this long? value) => ClsNumber.ToMoney(value ?? 0);
+
+        // marketer points on the map
+        public static bool IsNullOrWhiteSpace(this string text) => string.IsNullOrWhiteSpace(text);
+
+        /// <summary>Whether the key pressed is Enter.</summary>
+        public static bool KeysEnter(this System.Windows.Forms.KeyEventArgs e) => e.KeyCode == System.Windows.Forms.Keys.Enter;
+    }
+
+    /// <summary>The buttons a screen's title bar offers.</summary>
+    [Flags]
+    public enum Caption
+    {
+        None = 0,
+        View = 1,
+        Refresh = 2,
+    }
+
+    /// <summary>The icon a screen's title bar shows.</summary>
+    public enum ICon
+    {
+        None,
+        View,
     }
 
     /// <summary>A text read as a value of a given type.</summary>

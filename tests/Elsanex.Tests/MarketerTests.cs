@@ -141,6 +141,36 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void MarketerMapShowsTheVisitorsLastPointOfTheDay()
+        {
+            string today = PersianDate.ToShamsi(System.DateTime.Today), yesterday = PersianDate.ToShamsi(System.DateTime.Today.AddDays(-1));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var p in new[] { new { Date = today, Time = "10:30", Lat = 35.70, Battery = 80 }, new { Date = today, Time = "09:05", Lat = 35.60, Battery = 90 },
+                    new { Date = yesterday, Time = "18:00", Lat = 35.90, Battery = 20 } })
+                    db.ExecuteCommand("INSERT INTO TbMarketerPoint (IDLevelAfloat, PointDate, PointTime, Lat, Lng, Speed, BattryLevel) VALUES (700, {0}, {1}, {2}, 51.4, 12.5, {3})",
+                        p.Date, p.Time, p.Lat, p.Battery);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var map = OpenFromMenu<FrmViewMarketerPoint>(main, "نقاط بازاریاب روی نقشه");
+                TypeAndLeave(map, "txtVisitor", "70");
+                ((Button)Named(map, "BtnShow")).PerformClick();
+                typeof(FrmViewMarketerPoint).GetMethod("timerLodeDate_Tick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(map, new object[] { null, System.EventArgs.Empty });
+
+                var gmap = All(map).OfType<GMap.NET.WindowsForms.GMapControl>().Single();
+                var shown = gmap.Overlays.Single(o => o.Id == "marker").Markers.Single();
+                Assert.Equal(35.70, shown.Position.Lat, 5);
+                Assert.Contains("ویزیتور شمال", shown.ToolTipText);
+                Assert.Contains("10:30", shown.ToolTipText);
+                Assert.Contains("80%", shown.ToolTipText);
+
+                // Leaving the visitor box once shown starts the time range at the visitor's last point.
+                TypeAndLeave(map, "txtVisitor", "70");
+                Assert.Equal("10:30", Named(map, "txtStartTime").Text);
+            }
+        }
+
+        [Fact]
         public void WebShopRecordInfoShowsTheSentRecordAndHighlightsTheFieldCopiedLast()
         {
             using (var info = new frmShowInfo(EnSetrr.Show, null, 125.50m, 1, "میز چوبی", "R-77", "14030105", "10:30", 3))
