@@ -131,7 +131,7 @@ namespace DataBaseControlers
 
     public partial class ViewGPSPoint
     {
-        public string ViewLBPoint { get; set; }
+        public clsViewLBPoint ViewLBPoint { get; set; }
     }
 
     public partial class ViewHidenTemplate

@@ -242,6 +242,9 @@ namespace Elsanex
             get { return Buttons; }
         }
 
+        /// <summary>The colour schemes the bar is drawn in.</summary>
+        public List<Color> Colors { get; } = new List<Color>();
+
         /// <summary>The button last clicked, as SelectRelatedTab records it.</summary>
         public BaseItem SelectedButton { get; private set; }
 

@@ -838,7 +838,7 @@ namespace Elsanex
         /// <summary>Orders the rows on the column, rising, where the bound list can be ordered.</summary>
         public void do_Sort1(DataGridViewColumn column)
         {
-            var list = (DataSource as BindingSource)?.List as IBindingList ?? DataSource as IBindingList;
+            var list = (DataSource as BindingSource)?.List as System.ComponentModel.IBindingList ?? DataSource as System.ComponentModel.IBindingList;
             if (column != null && list != null && list.SupportsSorting)
                 Sort(column, ListSortDirection.Ascending);
         }

@@ -937,6 +937,19 @@ namespace Elsanex
             var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
             return column == null ? -1 : column.Index;
         }
+
+        // commission patterns list
+        public System.Drawing.Image ChooseMyPrinterButtonBackgroundImage { get; set; }
+
+        /// <summary>The keyboard layout the grid's cells are edited in.</summary>
+        public int KeyboardLCID { get; set; }
+
+        /// <summary>Takes the grid's font from the program's look.</summary>
+        public void ApplyThemeOnGrid(Elsanex.ThemeSetting setting)
+        {
+            if (setting != null && setting.GridFont != null)
+                Font = setting.GridFont;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
