@@ -101,9 +101,9 @@ namespace DataBaseControlers
         public string Message { get; set; }
         public string Date { get; set; }
         public string Time { get; set; }
-        public int StatusID { get; set; }
+        [System.ComponentModel.Browsable(false)] public int StatusID { get; set; }
         public string StatusName { get; set; }
-        public int UserID { get; set; }
+        [System.ComponentModel.Browsable(false)] public int UserID { get; set; }
         public string UserName { get; set; }
     }
 }

@@ -603,6 +603,7 @@ namespace Elsanex
         public Fennotro8DataGridView()
         {
             InitializeComponent();
+            DataSourceChanged += WatchSource;
         }
 
         /// <summary>The column shown for the property: found by name or bound property, else added as a text column.</summary>
@@ -684,6 +685,35 @@ namespace Elsanex
                 e.CellStyle.ForeColor = fore.Value;
             if (back.HasValue)
                 e.CellStyle.BackColor = back.Value;
+        }
+
+        private BindingSource watchedSource;
+
+        /// <summary>
+        /// Mono takes a grid's cell values from the properties of its binding source's list as it was when the grid
+        /// was bound: when the source is given another list, the grid is bound to it anew.
+        /// </summary>
+        private void WatchSource(object sender, EventArgs e)
+        {
+            var source = DataSource as BindingSource;
+            if (source == watchedSource)
+                return;
+            if (watchedSource != null)
+                watchedSource.DataSourceChanged -= WatchedSourceChanged;
+            watchedSource = source;
+            if (source != null)
+                source.DataSourceChanged += WatchedSourceChanged;
+        }
+
+        private void WatchedSourceChanged(object sender, EventArgs e)
+        {
+            var source = watchedSource;
+            if (IsDisposed || source == null)
+                return;
+            if (IsCurrentCellInEditMode)
+                EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            DataSource = null;
+            DataSource = source;
         }
 
         /// <summary>Draws the grid again in its styles (its colours).</summary>

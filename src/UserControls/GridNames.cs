@@ -606,7 +606,7 @@ namespace Elsanex
 
         public void MoveLast()
         {
-            MoveTo(Rows.Count - 1);
+            MoveTo(Rows.Count - (AllowUserToAddRows && Rows.Count > 0 && Rows[Rows.Count - 1].IsNewRow ? 2 : 1));
         }
 
         public void MoveNext()

@@ -257,6 +257,7 @@ namespace Elsanex.Tests
                 var shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (ViewCRMNoticeBoard)r.DataBoundItem).ToList();
                 Assert.Equal(new[] { "جلسه ماهانه" }, shown.Select(n => n.Subject));
                 Assert.Equal("فعال", shown[0].DeactiveName);
+                Assert.Equal("جلسه ماهانه", grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Subject").Index].Value);
 
                 // The first column shares the notice with the user chosen.
                 using (WhenShown(f => f is frmSelectOneUser, f => Click(f, "btnOk")))
