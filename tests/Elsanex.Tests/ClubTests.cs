@@ -269,6 +269,40 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void ANoticeEditedFromTheBoardIsRefusedWithoutSubjectAndListedAgainWithTheNewOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.NoticeBoards.InsertOnSubmit(new NoticeBoard { Subject = "پیش نویس", User_ID_Sabt = db.user.Single(u => u.user_name == "admin").ID, Date = PersianDate.TodayString, Time = "07:00" });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var board = OpenFromMenu<BrowseNoticeBoard>(main, "تابلو اعلانات");
+                ((CheckedListBox)board.Controls.Find("chlStatus", true).Single()).SetItemChecked(0, true);
+                var bar = (Amin8BubbleBar)board.Controls.Find("amin8BubbleBar1", true).Single();
+                bar.Buttons["btnSearch"].PerformClick();
+                var grid = (DataGridView)board.Controls.Find("grdNoticeBoard", true).Single();
+                var draft = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "پیش نویس");
+                grid.CurrentCell = draft.Cells[1];
+
+                bool refused = false;
+                using (WhenShown(f => f is frmAddEditNoticeBoardProperties, f =>
+                {
+                    f.Controls.Find("txtSubject", true).Single().Text = " ";
+                    using (WhenShown(m => m != f && !(m is frmMainDefualt) && !(m is BrowseNoticeBoard), m => { refused = true; m.Close(); }))
+                        Click(f, "btnRegister");
+                    f.Controls.Find("txtSubject", true).Single().Text = "جلسه نهایی";
+                    Click(f, "btnRegister");
+                }))
+                    bar.Buttons["btnEdit"].PerformClick();
+                Assert.True(refused);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "جلسه نهایی");
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "پیش نویس");
+            }
+        }
+
+        [Fact]
         public void PhoneRelationOfAPairAlreadyRelatedInEitherOrderIsRefused()
         {
             using (var db = new LinqDataBaseDataContext())
