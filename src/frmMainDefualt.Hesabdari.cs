@@ -16,6 +16,11 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "عوامل", () => { avamel.Avamel(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHesabdari, "معرفی نوع دارایی", () => new frmAddLevelAfloat(EnSetrr.Browse, Program.User, new levelafloat(), FormState.Add));
             AddScreen(mnuHesabdari, "فهرست حساب ها با سطوح شناور", () => new BrowseHesabLevel(EnSetrr.Browse, Program.User, null, null, null, null, true, "سطح 1", true, "سطح 2", true, "سطح 3", false));
+            var hesab = new clsHesab();
+            AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
+            AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, new PersianDate(PersianDate.Today.Year, 1, 1).ToString(), PersianDate.TodayString, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
+            AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
+            AddScreen(mnuHesabdari, "برگه بدهکاران", () => { new frmListBedBes(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
         }
     }
 }

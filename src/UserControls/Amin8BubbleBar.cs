@@ -242,6 +242,30 @@ namespace Elsanex
             get { return Buttons; }
         }
 
+        /// <summary>The button last clicked, as SelectRelatedTab records it.</summary>
+        public BaseItem SelectedButton { get; private set; }
+
+        /// <summary>Shows the tab that holds the button and records the button as the one selected.</summary>
+        public void SelectRelatedTab(BaseItem button)
+        {
+            SelectedButton = button;
+            foreach (BubbleBarTab tab in Tabs)
+                if (tab.Buttons.Contains(button as BubbleButton))
+                    SelectedTab = tab;
+        }
+
+        /// <summary>The name of the tab the bar shows.</summary>
+        public string BarTab
+        {
+            get { return SelectedTab == null ? "" : SelectedTab.Name; }
+            set
+            {
+                foreach (BubbleBarTab tab in Tabs)
+                    if (tab.Name == value)
+                        SelectedTab = tab;
+            }
+        }
+
         /// <summary>The images the bar's buttons take theirs from.</summary>
         public ImageList ImageList { get; set; }
 

@@ -161,6 +161,20 @@ namespace UserControls
             }
         }
 
+        /// <summary>The box's colour; a transparent one, which a combo box can't show, is taken opaque.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? Color.FromArgb(255, value) : value; }
+        }
+
+        /// <summary>The height of an item, as the designer writes it.</summary>
+        public new float ItemHeight
+        {
+            get { return base.ItemHeight; }
+            set { base.ItemHeight = (int)value; }
+        }
+
         /// <summary>The chosen item's place; choosing the first item of a list that is still empty chooses nothing.</summary>
         public override int SelectedIndex
         {
