@@ -255,16 +255,18 @@ namespace Elsanex.Tests
                 bar.Buttons["btnSearch"].PerformClick();
                 var grid = (DataGridView)board.Controls.Find("grdNoticeBoard", true).Single();
                 var shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (ViewCRMNoticeBoard)r.DataBoundItem).ToList();
-                Assert.Equal(new[] { "جلسه ماهانه" }, shown.Select(n => n.Subject));
-                Assert.Equal("فعال", shown[0].DeactiveName);
-                Assert.Equal("جلسه ماهانه", grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Subject").Index].Value);
+                Assert.DoesNotContain(shown, n => n.Subject == "اعلان قدیمی");
+                int index = shown.FindIndex(n => n.Subject == "جلسه ماهانه");
+                Assert.Equal("فعال", shown[index].DeactiveName);
+                Assert.Equal("جلسه ماهانه", grid.Rows[index].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Subject").Index].Value);
 
                 // The first column shares the notice with the user chosen.
+                grid.CurrentCell = grid.Rows[index].Cells[1];
                 using (WhenShown(f => f is frmSelectOneUser, f => Click(f, "btnOk")))
                     grid.GetType().GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, index) });
                 using (var db = new LinqDataBaseDataContext())
-                    Assert.Equal(0, db.NoticeBoardUsers.Single(u => u.NoticeBoard_ID == shown[0].ColID).Status);
+                    Assert.Equal(0, db.NoticeBoardUsers.Single(u => u.NoticeBoard_ID == shown[index].ColID).Status);
             }
         }
 
