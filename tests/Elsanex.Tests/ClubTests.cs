@@ -255,15 +255,52 @@ namespace Elsanex.Tests
                 bar.Buttons["btnSearch"].PerformClick();
                 var grid = (DataGridView)board.Controls.Find("grdNoticeBoard", true).Single();
                 var shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (ViewCRMNoticeBoard)r.DataBoundItem).ToList();
-                Assert.Equal(new[] { "جلسه ماهانه" }, shown.Select(n => n.Subject));
-                Assert.Equal("فعال", shown[0].DeactiveName);
+                Assert.DoesNotContain(shown, n => n.Subject == "اعلان قدیمی");
+                int index = shown.FindIndex(n => n.Subject == "جلسه ماهانه");
+                Assert.Equal("فعال", shown[index].DeactiveName);
+                Assert.Equal("جلسه ماهانه", grid.Rows[index].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Subject").Index].Value);
 
                 // The first column shares the notice with the user chosen.
+                grid.CurrentCell = grid.Rows[index].Cells[1];
                 using (WhenShown(f => f is frmSelectOneUser, f => Click(f, "btnOk")))
                     grid.GetType().GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, index) });
                 using (var db = new LinqDataBaseDataContext())
-                    Assert.Equal(0, db.NoticeBoardUsers.Single(u => u.NoticeBoard_ID == shown[0].ColID).Status);
+                    Assert.Equal(0, db.NoticeBoardUsers.Single(u => u.NoticeBoard_ID == shown[index].ColID).Status);
+            }
+        }
+
+        [Fact]
+        public void ANoticeEditedFromTheBoardIsRefusedWithoutSubjectAndListedAgainWithTheNewOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.NoticeBoards.InsertOnSubmit(new NoticeBoard { Subject = "پیش نویس", User_ID_Sabt = db.user.Single(u => u.user_name == "admin").ID, Date = PersianDate.TodayString, Time = "07:00" });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var board = OpenFromMenu<BrowseNoticeBoard>(main, "تابلو اعلانات");
+                ((CheckedListBox)board.Controls.Find("chlStatus", true).Single()).SetItemChecked(0, true);
+                var bar = (Amin8BubbleBar)board.Controls.Find("amin8BubbleBar1", true).Single();
+                bar.Buttons["btnSearch"].PerformClick();
+                var grid = (DataGridView)board.Controls.Find("grdNoticeBoard", true).Single();
+                var draft = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "پیش نویس");
+                grid.CurrentCell = draft.Cells[1];
+
+                bool refused = false;
+                using (WhenShown(f => f is frmAddEditNoticeBoardProperties, f =>
+                {
+                    f.Controls.Find("txtSubject", true).Single().Text = " ";
+                    using (WhenShown(m => m != f && !(m is frmMainDefualt) && !(m is BrowseNoticeBoard), m => { refused = true; m.Close(); }))
+                        Click(f, "btnRegister");
+                    f.Controls.Find("txtSubject", true).Single().Text = "جلسه نهایی";
+                    Click(f, "btnRegister");
+                }))
+                    bar.Buttons["btnEdit"].PerformClick();
+                Assert.True(refused);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "جلسه نهایی");
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "پیش نویس");
             }
         }
 
