@@ -20,6 +20,7 @@ namespace Elsanex
             AddScreen(mnuCost, "مواد مصرفی در دامنه های هزینه", () => new Browse_CostKalaMasrafi(Program.User, EnSetrr.Browse,
                 LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().Select(d => (long?)d.ID).ToList(), "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, 0, default(EnTitleType)));
+            AddScreen(mnuCost, "صورت گردش مواد و دستمزد", () => new Browse_SouratGardeshMaterialAndSalary(EnSetrr.Browse, Program.User, 0, 0, ""));
             // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
             AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
             {

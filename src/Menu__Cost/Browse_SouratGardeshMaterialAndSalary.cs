@@ -83,12 +83,12 @@ namespace Elsanex.Menu__Cost
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
 
-            this.ColCodeHesabControl.Name = "ColCodeHesabControl";
-            this.ColOnvanHesabControl.Name = "ColOnvanHesabControl";
-            this.ColMablagPeshbini.Name = "ColMablagPeshbini";
-            this.ColSharh.Name = "ColSharh";
-            this.ColMablagReal.Name = "ColMablagReal";
-            this.ColMablagEnheraf.Name = "ColMablagEnheraf";
+            this.ColCodeHesabControl.Name = this.ColCodeHesabControl.DataPropertyName = "CodeHesabControl"; this.ColCodeHesabControl.HeaderText = "کد حساب کنترل";
+            this.ColOnvanHesabControl.Name = this.ColOnvanHesabControl.DataPropertyName = "OnvanHesabControl"; this.ColOnvanHesabControl.HeaderText = "عنوان حساب کنترل";
+            this.ColMablagPeshbini.Name = this.ColMablagPeshbini.DataPropertyName = "MablaghePeseeshbini"; this.ColMablagPeshbini.HeaderText = "مبلغ پیش بینی";
+            this.ColSharh.Name = this.ColSharh.DataPropertyName = "Sharh"; this.ColSharh.HeaderText = "شرح";
+            this.ColMablagReal.Name = this.ColMablagReal.DataPropertyName = "MablaghVagheei"; this.ColMablagReal.HeaderText = "مبلغ واقعی";
+            this.ColMablagEnheraf.Name = this.ColMablagEnheraf.DataPropertyName = "Enheraf"; this.ColMablagEnheraf.HeaderText = "انحراف";
 
             this.dgvSouratGardeshHazine.Name = "dgvSouratGardeshHazine";
             this.dgvSouratGardeshHazine.Dock = DockStyle.Fill;
@@ -156,14 +156,10 @@ namespace Elsanex.Menu__Cost
 
         private void SetGrid()
         {
-            objShowMessage = new clsShowMessage(EToolStripConfigsPayeh.PayGPay);
-            // A missing menu entry means no access. Otherwise the entry's view access decides what
-            // the grid allows.
-            EnAccess currentAcsess = new MenuController().GetMenu(MenuConst.MnuCost_600_030) == null
-                                         ? EnAccess.NotAccess
-                                         : new MenuController().GetMenu(MenuConst.MnuCost_600_030).AccessView;
-
-            objShowMessage.ApplyToDataGridView(dgvSouratGardeshHazine, currentAcsess);
+            objShowMessage = new clsShowMessage(CurrentUsers);
+            // The grid shows the statement to a user who may browse here; no one edits it.
+            dgvSouratGardeshHazine.ReadOnly = true;
+            dgvSouratGardeshHazine.Enabled = CheckAccessUsers(EnOperation.Browse);
         }
         #endregion
 
@@ -180,7 +176,7 @@ namespace Elsanex.Menu__Cost
         {
             try
             {
-                lstbndCostSarbar = VCostSarbar.GetCostSarbar(enumList.First, SaveAsExcel.IsChecked, CodeKala, CostDomainID);
+                lstbndCostSarbar = VCostSarbar.GetCostSarbar(CodeKala, CostDomainID);
                 bndSouratGardeshHazine.DataSource = lstbndCostSarbar;
                 dgvSouratGardeshHazine.Refresh();
                 dgvSouratGardeshHazine.ClearSelection();
@@ -199,9 +195,9 @@ namespace Elsanex.Menu__Cost
 
         private void DefineKey()
 		{
-			KeyDownFormEvents(btnPre, PublicMethods.EnFormStatus.First, ActionType.DefaultKey);
-			KeyDownFormEvents(btnNext, PublicMethods.EnFormStatus.First, ActionType.DefaultKey);
-			KeyDownFormEvents(btnExit, PublicMethods.EnFormStatus.First, ActionType.DefaultKey);
+			AddKey(Keys.Home, DoPre);
+			AddKey(Keys.End, DoNext);
+			AddKey(Keys.Escape, DoExit);
 		}
 
         private void DoPre()
@@ -244,7 +240,7 @@ namespace Elsanex.Menu__Cost
                 // when their ID is among the selected codes, so the report follows the stored data
                 // rather than the grid's current contents.
                 lstCostSarbar = VCostSarbar
-                    .GetCostSarbar(enumList.First, SaveAsExcel.IsChecked, CodeKala, CostDomainID)
+                    .GetCostSarbar(CodeKala, CostDomainID)
                     .Where(w => lstSelectedRecIndexes.Contains(w.ID))
                     .ToList();
 
@@ -260,7 +256,7 @@ namespace Elsanex.Menu__Cost
                     (
                         new RptCommonProperties
                         {
-                            lblToolVersionValue = PublicMethods.TEXT_VERSION,
+                            lblToolVersionValue = Application.ProductVersion,
                             lblPcNameChestValue = Environment.MachineName,
                             lblCurrentUserChestValue = CurrentUsers.ID + " - " + CurrentUsers.Name + " " + CurrentUsers.Family,
                             lblMablaghVagheiTotal = lblSumVaghei.Text,

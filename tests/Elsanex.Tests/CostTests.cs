@@ -212,5 +212,33 @@ namespace Elsanex.Tests
                 Assert.Equal(2000m + 8m + 1m, row.SumAllPriceEstimate);
             }
         }
+
+        [Fact]
+        public void MaterialAndSalaryStatementSetsWhatTheRealAccountSpentAgainstTheOffsetAccountsEstimate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostRelationHesab]");
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz] WHERE [code] IN (5101, 6101, 5102)");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostRelationHesab] ([TypeHazineh], [CodeHesabControl], [CodeHesabReal], [CodeHesabOffset]) VALUES (1, 1101, 5101, 6101), (2, 1102, 5102, NULL)");
+                db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date]) VALUES (1, 9001, '1405/02/01')");
+                long header = db.ExecuteQuery<long>("SELECT MAX([CodeRooz]) FROM [dbo].[roozheader]").Single();
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [code], [bedeh], [bestan]) VALUES ({0}, 5101, 700, 0), ({0}, 6101, 0, 500), ({0}, 5102, 300, 100)", header);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_SouratGardeshMaterialAndSalary>(main, "صورت گردش مواد و دستمزد");
+                var grid = Field<DataGridView>(screen, "dgvSouratGardeshHazine");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(2, rows.Count);
+                Assert.Equal("1101", rows[0].Cells["CodeHesabControl"].Value);
+                Assert.Equal(500m, rows[0].Cells["MablaghePeseeshbini"].Value);
+                Assert.Equal(700m, rows[0].Cells["MablaghVagheei"].Value);
+                Assert.Equal(200m, rows[0].Cells["Enheraf"].Value);
+                Assert.Equal(0m, rows[1].Cells["MablaghePeseeshbini"].Value);
+                Assert.Equal(200m, rows[1].Cells["Enheraf"].Value);
+                Assert.Equal("400", Field<Control>(screen, "lblSumEnheraf").Text);
+            }
+        }
     }
 }

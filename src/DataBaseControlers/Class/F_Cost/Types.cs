@@ -285,13 +285,6 @@ namespace DataBaseControlers.Class.F_Cost
     {
     }
 
-    public partial class clsViewCostSarbar
-    {
-        public string Enheraf { get; set; }
-        public decimal MablaghePeseeshbini { get; set; }
-        public decimal MablaghVagheei { get; set; }
-    }
-
     public partial class clsViewCostStonInDomain
     {
         public string CostDomain { get; set; }
