@@ -21,6 +21,9 @@ namespace Elsanex
                 LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().Select(d => (long?)d.ID).ToList(), "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, 0, default(EnTitleType)));
             AddScreen(mnuCost, "صورت گردش مواد و دستمزد", () => new Browse_SouratGardeshMaterialAndSalary(EnSetrr.Browse, Program.User, 0, 0, ""));
+            // the month gauges of the first workstation that recorded its capacity and output
+            AddScreen(mnuCost, "ظرفیت و تولید واقعی در ماه های سال", () => new Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInMonth(EnSetrr.Browse, Program.User,
+                LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
             // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
             AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
             {

@@ -692,6 +692,14 @@ CREATE TABLE [dbo].[CostKalaMasrafi] (
     [AlooMavad] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[CostProductionVolume] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Capacity] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Reales] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,

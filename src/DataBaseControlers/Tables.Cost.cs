@@ -12,6 +12,7 @@ namespace DataBaseControlers
         public Table<anbar> anbars { get { return GetTable<anbar>(); } }
         public Table<CostKalaMasrafi> CostKalaMasrafis { get { return GetTable<CostKalaMasrafi>(); } }
         public Table<AmoodEstimatedKalaMasrafetc> AmoodEstimatedKalaMasrafetcs { get { return GetTable<AmoodEstimatedKalaMasrafetc>(); } }
+        public Table<CostProductionVolume> CostProductionVolumes { get { return GetTable<CostProductionVolume>(); } }
     }
 
     /// <summary>
@@ -94,5 +95,19 @@ namespace DataBaseControlers
         [Column] public string GomlekodVazife { get; set; }
         [Column] public decimal AlooRadif { get; set; }
         [Column] public decimal AlooMavad { get; set; }
+    }
+
+    /// <summary>
+    /// What a workstation could make on a day (Capacity) and what it made (Reales), dates as "yyyy/MM/dd"
+    /// (table dbo.CostProductionVolume).
+    /// </summary>
+    [Table(Name = "dbo.CostProductionVolume")]
+    public partial class CostProductionVolume
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public long WorkStationID { get; set; }
+        [Column] public string Tarikh { get; set; }
+        [Column] public decimal Capacity { get; set; }
+        [Column] public decimal Reales { get; set; }
     }
 }

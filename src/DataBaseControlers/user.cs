@@ -150,4 +150,11 @@ namespace DataBaseControlers
         public Table<company> companies { get { return GetTable<company>(); } }
         public Table<salmali> salmalis { get { return GetTable<salmali>(); } }
     }
+
+    public partial class user
+    {
+        /// <summary>The company and branch the user works in; a database holds one company of one branch, so 0.</summary>
+        public long CompanyID { get; set; }
+        public long BranchID { get; set; }
+    }
 }

@@ -306,6 +306,15 @@ namespace Elsanex
         {
             control.KeyDown += (s, e) => e.Handled = e.Handled || PerformKey(e.KeyData);
         }
+
+        /// <summary>Whether the screen's data is loaded for printing, so a print need not fetch it again.</summary>
+        public bool PrintBool { get; set; }
+
+        /// <summary>Marks the screen's data as loaded for printing (true) or to be fetched again (false).</summary>
+        public void ChangePrintButtun(bool printed)
+        {
+            PrintBool = printed;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

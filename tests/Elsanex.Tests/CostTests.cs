@@ -240,5 +240,31 @@ namespace Elsanex.Tests
                 Assert.Equal("400", Field<Control>(screen, "lblSumEnheraf").Text);
             }
         }
+
+        [Fact]
+        public void MonthGaugesSetTheWorkstationsOutputAgainstItsCapacityInEachMonthOfTheYear()
+        {
+            string year = Utilities.PersianDate.YearGet(Utilities.PersianDate.TodayString);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostProductionVolume]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (7, {0}, 60, 50), (7, {1}, 40, 30), (7, {2}, 50, 55), (9, {0}, 1000, 1000), (7, {3}, 500, 500)",
+                    year + "/02/03", year + "/02/28", year + "/03/10", (int.Parse(year) - 1) + "/02/03");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInMonth>(main, "ظرفیت و تولید واقعی در ماه های سال");
+                var bar = Field<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1");
+                bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "bSearch").PerformClick();
+                var february = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_M2").Single;
+                Assert.Equal(100f, february.MaxValue);
+                Assert.Equal(80f, february.Value);
+                var march = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_M3");
+                Assert.Equal(55f, march.Single.Value);
+                Assert.Equal("خرداد", march.Labels[0].Text);
+                Assert.Equal(0f, Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_M1").Single.Value);
+                Assert.Equal(year, Field<Control>(screen, "newUCGroupPanel1").Text);
+            }
+        }
     }
 }

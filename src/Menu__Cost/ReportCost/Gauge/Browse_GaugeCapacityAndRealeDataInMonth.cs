@@ -18,7 +18,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
     /// Shows twelve circular gauges, CiG_M1 to CiG_M12, comparing actual output with capacity for
     /// one workstation. The query uses today's date from CurrentDate.
     /// </summary>
-    public class Browse_GaugeCapacityAndRealeDataInMonth : Amin8Form
+    public partial class Browse_GaugeCapacityAndRealeDataInMonth : Amin8Form
     {
         private System.ComponentModel.IContainer components;
         private Amin8BubbleBar amin8BubbleBar1;
@@ -366,6 +366,11 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
+                new DevComponents.DotNetBar.BubbleButton { Name = "bSearch", TooltipText = "نمایش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bPreview", TooltipText = "پیش نمایش چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bPrint", TooltipText = "چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bClose", TooltipText = "خروج" } });
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += this.amin8BubbleBar1_ButtonClick;
 
@@ -385,10 +390,12 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
 
             this.WorkStationID = WorkStationID;
             this.WorkStationName = WorkStationName;
+            this.CurrentUsers = CurrentUsers;
+            DefineKey();
 
             if (ESetrr == Utilities.EnSetrr.AddNew)
             {
-                DtbBindignElemntNavigator.Enabled = false;
+                amin8BubbleBar1.Enabled = false;
             }
         }
 
@@ -399,7 +406,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
         private void Browse_GaugeCapacityAndRealeDataInMonth_Load(object sender, EventArgs e)
         {
             this.Text = Folder_Billingالتكاليف.الأحجام_خلال_السنة;
-            amin8BubbleBar1.LoadLanguage(InfoLanguage, this.Tag.ToString());
+            amin8BubbleBar1.ShowKeyShortCut();
         }
 
         private void fetch()
@@ -458,7 +465,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
             // previous title stays.
             if (Table.Rows.Count > 0)
             {
-                newUCGroupPanel1.GroupPanelTitle = Utilities.Date_Time.GetYear(Table.Rows[0]["Date_From"].ToString());
+                newUCGroupPanel1.Title = Utilities.Date_Time.GetYear(Table.Rows[0]["Date_From"].ToString());
             }
         }
 
@@ -488,7 +495,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
             }
             catch
             {
-                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, Title, StringManger.GetString("msgThereareInvalid")).MyResult();
+                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, Title, ClsMain.GetResourceStr("msgThereareInvalid"));
             }
         }
 
@@ -503,14 +510,14 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
                                                                      InfoLanguage).GetChart();
             if (chart.Series.Count == 0)
             {
-                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, "", StringManger.GetString("msgNoDataToReport")).MyResult();
+                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, "", ClsMain.GetResourceStr("msgNoDataToReport"));
             }
             else
             {
                 chart.Titles.Clear();
                 chart.Legend.Visible = false;
                 chart.Titles.Add(new ChartTitle { Text = WorkStationName });
-                Classes.Printing.PrintChart_WithPreview(chart, StringManger.GetString("msgprintCapacityAndRealeDataInMonth"), false);
+                Classes.Printing.PrintChart_WithPreview(chart, ClsMain.GetResourceStr("msgprintCapacityAndRealeDataInMonth"), false);
             }
         }
 
@@ -525,7 +532,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
                                                                      InfoLanguage).GetChart();
             if (chart.Series.Count == 0)
             {
-                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, "", StringManger.GetString("msgNoDataToReport")).MyResult();
+                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, "", ClsMain.GetResourceStr("msgNoDataToReport"));
             }
             else
             {
@@ -543,11 +550,8 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
         /// </summary>
         private void DefineKey()
         {
-            switch (KeyData)
-            {
-                case Keys.F1: DoPrint(true); break;
-                case Keys.F2: DoExit(); break;
-            }
+            AddKey(Keys.F1, () => DoPrint(true));
+            AddKey(Keys.F2, DoExit);
         }
 
         /// <summary>
@@ -633,7 +637,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
         /// </summary>
         private Utilities.ColumnFormat GetFormat
         {
-            get { return Utilities.RegistryData.GetColumnFormat(DataBaseControlers.registryKey.GaugeFormat.ToString(), Utilities.EnColumntype.USD, 2, To4: false, UseCurrency: true); }
+            get { return Utilities.ColumnFormat.currency; }
         }
 
         /// <summary>
@@ -642,7 +646,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
         /// </summary>
         private int MajorTickCount
         {
-            get { return Convert.ToInt32(Utilities.RegistryData.GetNumberKey(DataBaseControlers.registryKey.GaugeMajorTickCount.ToString(), Convert.ToSingle(Utilities.Numeric.ValidateGuageDecimalPlaces(GetFormat.NoDecimalPlaces).Result))); }
+            get { return Convert.ToInt32(Utilities.RegistryData.GetNumberKey(DataBaseControlers.registryKey.GaugeMajorTickCount.ToString(), Convert.ToSingle(Utilities.Numeric.ValidateGuageDecimalPlaces(2).Result))); }
         }
 
         private string FormatString

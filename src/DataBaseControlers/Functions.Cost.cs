@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Utilities;
+
+namespace DataBaseControlers
+{
+    // The cost accounting procedures, computed over the tables of Schema.sql (block "-- cost").
+
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>
+        /// Procedure Prodact_Get_Summary_Volume_In_Month: for each month of the current date's year, in month order,
+        /// its first and last day (Date_From, Date_To) and the capacity and actual output (Reales) the workstation
+        /// recorded in it.
+        /// </summary>
+        public DataTable Prodact_Get_Summary_Volume_In_Month(string currentDate, long workStationID)
+        {
+            string year = PersianDate.YearGet(currentDate);
+            var volumes = CostProductionVolumes.Where(v => v.WorkStationID == workStationID).ToList();
+            var table = new DataTable("Prodact_Get_Summary_Volume_In_Month");
+            table.Columns.Add("Date_From", typeof(string));
+            table.Columns.Add("Date_To", typeof(string));
+            table.Columns.Add("Capacity", typeof(decimal));
+            table.Columns.Add("Reales", typeof(decimal));
+            for (int month = 1; month <= 12; month++)
+            {
+                string from = string.Format("{0}/{1:00}/01", year, month), to = string.Format("{0}/{1:00}/31", year, month);
+                var inMonth = volumes.Where(v => string.CompareOrdinal(v.Tarikh, from) >= 0 && string.CompareOrdinal(v.Tarikh, to) <= 0).ToList();
+                table.Rows.Add(from, to, inMonth.Sum(v => v.Capacity), inMonth.Sum(v => v.Reales));
+            }
+            return table;
+        }
+    }
+}
