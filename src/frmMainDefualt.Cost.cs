@@ -24,6 +24,8 @@ namespace Elsanex
             // the month gauges of the first workstation that recorded its capacity and output
             AddScreen(mnuCost, "ظرفیت و تولید واقعی در ماه های سال", () => new Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInMonth(EnSetrr.Browse, Program.User,
                 LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
+            AddScreen(mnuCost, "ظرفیت و تولید واقعی در روزهای هفته", () => new Menu__Cost.ReportCost.Browse_GaugeProdactCapacityAndProdactInWeek(EnSetrr.Browse, Program.User,
+                LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
             // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
             AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
             {

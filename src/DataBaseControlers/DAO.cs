@@ -32,6 +32,9 @@ namespace DataBaseControlers
                 case "Prodact_Get_Summary_Volume_In_Month":
                     return db.Prodact_Get_Summary_Volume_In_Month(Convert.ToString(Get(ParametersName.CurrentDate)),
                         Convert.ToInt64(Get(ParametersName.WorkStationID)));
+                case "Prodact_Get_Summary_Volume_In_Week":
+                    return db.Prodact_Get_Summary_Volume_In_Week(Convert.ToString(Get(ParametersName.CurrentDate)),
+                        Convert.ToInt64(Get(ParametersName.WorkStationID)));
                 default:
                     throw new NotSupportedException(QuarySelect);
             }

@@ -31,5 +31,29 @@ namespace DataBaseControlers
             }
             return table;
         }
+
+        /// <summary>
+        /// Procedure Prodact_Get_Summary_Volume_In_Week: for each day of the current date's week, Sunday first, its
+        /// order in the week (DayOrder "0" to "6"), its date (Day) and the capacity and actual output (Reales) the
+        /// workstation recorded on it.
+        /// </summary>
+        public DataTable Prodact_Get_Summary_Volume_In_Week(string currentDate, long workStationID)
+        {
+            PersianDate today = PersianDate.Parse(currentDate);
+            PersianDate sunday = today.AddDays(-(int)today.ToDateTime().DayOfWeek);
+            var volumes = CostProductionVolumes.Where(v => v.WorkStationID == workStationID).ToList();
+            var table = new DataTable("Prodact_Get_Summary_Volume_In_Week");
+            table.Columns.Add("DayOrder", typeof(string));
+            table.Columns.Add("Day", typeof(string));
+            table.Columns.Add("Capacity", typeof(decimal));
+            table.Columns.Add("Reales", typeof(decimal));
+            for (int day = 0; day < 7; day++)
+            {
+                string date = sunday.AddDays(day).ToString();
+                var onDay = volumes.Where(v => v.Tarikh == date).ToList();
+                table.Rows.Add(day.ToString(), date, onDay.Sum(v => v.Capacity), onDay.Sum(v => v.Reales));
+            }
+            return table;
+        }
     }
 }

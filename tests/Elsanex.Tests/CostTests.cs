@@ -266,5 +266,30 @@ namespace Elsanex.Tests
                 Assert.Equal(year, Field<Control>(screen, "newUCGroupPanel1").Text);
             }
         }
+
+        [Fact]
+        public void WeekGaugesNameTheDaysOfTheCurrentWeekFromSunday()
+        {
+            var today = Utilities.PersianDate.Today;
+            var sunday = today.AddDays(-(int)today.ToDateTime().DayOfWeek);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostProductionVolume]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (4, {0}, 10, 8)", sunday.AddDays(2).ToString());
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_GaugeProdactCapacityAndProdactInWeek>(main, "ظرفیت و تولید واقعی در روزهای هفته");
+                Field<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "bSearch").PerformClick();
+                Assert.Equal("یکشنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Sunday").Labels[0].Text);
+                Assert.Equal("سه شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Tuesday").Labels[0].Text);
+                Assert.Equal("شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Saturday").Labels[0].Text);
+            }
+            var week = new LinqDataBaseDataContext().Prodact_Get_Summary_Volume_In_Week(today.ToString(), 4);
+            Assert.Equal(7, week.Rows.Count);
+            Assert.Equal(sunday.ToString(), week.Rows[0]["Day"]);
+            Assert.Equal(10m, week.Rows[2]["Capacity"]);
+            Assert.Equal(8m, week.Rows[2]["Reales"]);
+        }
     }
 }

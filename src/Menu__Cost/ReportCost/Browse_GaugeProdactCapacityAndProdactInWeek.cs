@@ -19,7 +19,7 @@ namespace Elsanex.Menu__Cost.ReportCost
     /// plus a week average. CurrentDate chooses the week. It is sent as a string to the stored
     /// procedure and to the printed chart report.
     /// </summary>
-    public class Browse_GaugeProdactCapacityAndProdactInWeek : Amin8Form
+    public partial class Browse_GaugeProdactCapacityAndProdactInWeek : Amin8Form
     {
         private long WorkStationID = 0;
         private string WorkStationName;
@@ -107,10 +107,12 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             this.WorkStationID = pWorkStationID;
             this.WorkStationName = WorkStationName;
+            this.CurrentUsers = CurrentUsers;
+            DefineKey();
 
             if (ESetrr == Utilities.EnSetrr.AddNew)
             {
-                DtbBindignElemntNavigator.Enabled = false;
+                amin8BubbleBar1.Enabled = false;
             }
         }
 
@@ -123,7 +125,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         {
             string CurrentDate = Utilities.Date_Time.MyDate().Result;
             this.Text = Folder_Billingالتكاليف.الأحجام_في_الأسبوع;
-            amin8BubbleBar1.LoadLanguage(InfoLanguage, this.Tag.ToString());
+            amin8BubbleBar1.ShowKeyShortCut();
 
             this.CurrentDate = CurrentDate;
         }
@@ -218,7 +220,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// </summary>
         private void setDefault()
         {
-            this.CurrentDate = Convert.ToString(profixDate.DateEditDate(DateTime.Now, "/"));
+            this.CurrentDate = Utilities.PersianDate.TodayString;
             amin8BubbleBar1.ChangePrintButtun(false);
         }
 
@@ -248,7 +250,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             }
             catch (Exception e)
             {
-                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, this.Text, StringManger.GetString("msgIvalidDate")).MyResult();
+                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, this.Text, ClsMain.GetResourceStr("msgIvalidDate"));
             }
         }
 
@@ -265,14 +267,14 @@ namespace Elsanex.Menu__Cost.ReportCost
                                                                            InfoLanguage).GetChart();
             if (chart.Series.Count == 0)
             {
-                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, "", StringManger.GetString("msgNoDataToReport") ).MyResult();
+                Utilities.Date_Time.AscxMasseg(Utilities.EnMassegType.Error, "", ClsMain.GetResourceStr("msgNoDataToReport"));
             }
             else
             {
                 chart.Titles.Clear();
                 chart.Legend.Visible = false;
                 chart.Titles.Add(new ChartTitle { Text = WorkStationName });
-                Classes.Printing.PrintChart_WithPreview(chart, StringManger.GetString("msgprintProdactCapacityAndProdactInWeek"), false);
+                Classes.Printing.PrintChart_WithPreview(chart, ClsMain.GetResourceStr("msgprintProdactCapacityAndProdactInWeek"), false);
             }
         }
 
@@ -303,11 +305,8 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// </summary>
         private void DefineKey()
         {
-            switch (KeyData)
-            {
-                case Keys.F1: DoPr(); break;
-                case Keys.F2: DoExit(); break;
-            }
+            AddKey(Keys.F1, DoPr);
+            AddKey(Keys.F2, DoExit);
         }
 
         /// <summary>
@@ -382,7 +381,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         public Utilities.ColumnFormat GetFormat
         {
             // The default format is USD with 2 decimal places and the currency shown.
-            get { return Utilities.RegistryData.GetColumnFormat(DataBaseControlers.registryKey.GaugeFormat.ToString(), Utilities.EnColumntype.USD, 2, To4: false, UseCurrency: true); }
+            get { return Utilities.ColumnFormat.currency; }
         }
 
         /// <summary>
@@ -392,7 +391,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// </summary>
         public int MajorTickCount
         {
-            get { return Convert.ToInt32(Utilities.RegistryData.GetNumberKey(DataBaseControlers.registryKey.GaugeMajorTickCount.ToString(), Convert.ToSingle(Utilities.Numeric.ValidateGuageDecimalPlaces(GetFormat.NoDecimalPlaces).Result))); }
+            get { return Convert.ToInt32(Utilities.RegistryData.GetNumberKey(DataBaseControlers.registryKey.GaugeMajorTickCount.ToString(), Convert.ToSingle(Utilities.Numeric.ValidateGuageDecimalPlaces(2).Result))); }
         }
 
         public string FormatString
@@ -579,6 +578,11 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
+                new DevComponents.DotNetBar.BubbleButton { Name = "bSearch", TooltipText = "نمایش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bPreview", TooltipText = "پیش نمایش چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bPrint", TooltipText = "چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bClose", TooltipText = "خروج" } });
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += this.amin8BubbleBar1_ButtonClick;
 

@@ -17,12 +17,6 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
             get { return Utilities.enumlanguage.F; }
         }
 
-        /// <summary>The hours of the day the user's figures cover: the whole day.</summary>
-        private static class InfoUser
-        {
-            public const string Time = "00:00", TimeTo = "23:59";
-        }
-
         /// <summary>
         /// Sets the gauge of month index + 1 (CiG_M1 ... CiG_M12): its scale runs from 0 to the capacity, its needle
         /// stands at the actual output, its first label names the month and its second gives output against capacity.
