@@ -212,5 +212,84 @@ namespace Elsanex.Tests
                 Assert.Equal(2000m + 8m + 1m, row.SumAllPriceEstimate);
             }
         }
+
+        [Fact]
+        public void MaterialAndSalaryStatementSetsWhatTheRealAccountSpentAgainstTheOffsetAccountsEstimate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostRelationHesab]");
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz] WHERE [code] IN (5101, 6101, 5102)");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostRelationHesab] ([TypeHazineh], [CodeHesabControl], [CodeHesabReal], [CodeHesabOffset]) VALUES (1, 1101, 5101, 6101), (2, 1102, 5102, NULL)");
+                db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date]) VALUES (1, 9001, '1405/02/01')");
+                long header = db.ExecuteQuery<long>("SELECT MAX([CodeRooz]) FROM [dbo].[roozheader]").Single();
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [code], [bedeh], [bestan]) VALUES ({0}, 5101, 700, 0), ({0}, 6101, 0, 500), ({0}, 5102, 300, 100)", header);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_SouratGardeshMaterialAndSalary>(main, "صورت گردش مواد و دستمزد");
+                var grid = Field<DataGridView>(screen, "dgvSouratGardeshHazine");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(2, rows.Count);
+                Assert.Equal("1101", rows[0].Cells["CodeHesabControl"].Value);
+                Assert.Equal(500m, rows[0].Cells["MablaghePeseeshbini"].Value);
+                Assert.Equal(700m, rows[0].Cells["MablaghVagheei"].Value);
+                Assert.Equal(200m, rows[0].Cells["Enheraf"].Value);
+                Assert.Equal(0m, rows[1].Cells["MablaghePeseeshbini"].Value);
+                Assert.Equal(200m, rows[1].Cells["Enheraf"].Value);
+                Assert.Equal("400", Field<Control>(screen, "lblSumEnheraf").Text);
+            }
+        }
+
+        [Fact]
+        public void MonthGaugesSetTheWorkstationsOutputAgainstItsCapacityInEachMonthOfTheYear()
+        {
+            string year = Utilities.PersianDate.YearGet(Utilities.PersianDate.TodayString);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostProductionVolume]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (7, {0}, 60, 50), (7, {1}, 40, 30), (7, {2}, 50, 55), (9, {0}, 1000, 1000), (7, {3}, 500, 500)",
+                    year + "/02/03", year + "/02/28", year + "/03/10", (int.Parse(year) - 1) + "/02/03");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInMonth>(main, "ظرفیت و تولید واقعی در ماه های سال");
+                var bar = Field<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1");
+                bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "bSearch").PerformClick();
+                var february = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_M2").Single;
+                Assert.Equal(100f, february.MaxValue);
+                Assert.Equal(80f, february.Value);
+                var march = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_M3");
+                Assert.Equal(55f, march.Single.Value);
+                Assert.Equal("خرداد", march.Labels[0].Text);
+                Assert.Equal(0f, Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_M1").Single.Value);
+                Assert.Equal(year, Field<Control>(screen, "newUCGroupPanel1").Text);
+            }
+        }
+
+        [Fact]
+        public void WeekGaugesNameTheDaysOfTheCurrentWeekFromSunday()
+        {
+            var today = Utilities.PersianDate.Today;
+            var sunday = today.AddDays(-(int)today.ToDateTime().DayOfWeek);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostProductionVolume]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (4, {0}, 10, 8)", sunday.AddDays(2).ToString());
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_GaugeProdactCapacityAndProdactInWeek>(main, "ظرفیت و تولید واقعی در روزهای هفته");
+                Field<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "bSearch").PerformClick();
+                Assert.Equal("یکشنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Sunday").Labels[0].Text);
+                Assert.Equal("سه شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Tuesday").Labels[0].Text);
+                Assert.Equal("شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Saturday").Labels[0].Text);
+            }
+            var week = new LinqDataBaseDataContext().Prodact_Get_Summary_Volume_In_Week(today.ToString(), 4);
+            Assert.Equal(7, week.Rows.Count);
+            Assert.Equal(sunday.ToString(), week.Rows[0]["Day"]);
+            Assert.Equal(10m, week.Rows[2]["Capacity"]);
+            Assert.Equal(8m, week.Rows[2]["Reales"]);
+        }
     }
 }
