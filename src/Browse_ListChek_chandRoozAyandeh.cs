@@ -265,6 +265,7 @@ namespace Elsanex
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
+            this.ClientSize = new System.Drawing.Size(900, 520);
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_ListChek_chandRoozAyandeh";
