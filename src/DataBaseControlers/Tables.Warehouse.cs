@@ -9,6 +9,15 @@ namespace DataBaseControlers
     {
         public Table<AdvancedManufactoringFormula> AdvancedManufactoringFormulas { get { return GetTable<AdvancedManufactoringFormula>(); } }
         public Table<GoodsUnit> GoodsUnits { get { return GetTable<GoodsUnit>(); } }
+        public Table<CurrencyUnit> CurrencyUnits { get { return GetTable<CurrencyUnit>(); } }
+        public Table<AnbarRang> AnbarRangs { get { return GetTable<AnbarRang>(); } }
+        public Table<GoodsAttributeType> GoodsAttributeTypes { get { return GetTable<GoodsAttributeType>(); } }
+
+        /// <summary>Reads the goods attribute types with their prices.</summary>
+        public Class.F_GoodsAttribute.clsDalGoodsAttributeType DalGoodsAttributeType
+        {
+            get { return new Class.F_GoodsAttribute.clsDalGoodsAttributeType(this); }
+        }
     }
 
     /// <summary>A manufacturing formula of a goods item: its name, whether it is the item's default, wage and overhead.</summary>
@@ -35,5 +44,44 @@ namespace DataBaseControlers
         [Column] public long CodeGoodsUnitMain { get; set; }
         [Column] public string NameGoodsUnit { get; set; }
         [Column] public string EnNameGoodsUnit { get; set; }
+    }
+
+    /// <summary>A currency unit (vahed-e pul) that goods prices may be given in: its code and name.</summary>
+    [Table(Name = "dbo.CurrencyUnits")]
+    public partial class CurrencyUnit
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string ENTITY { get; set; }
+    }
+
+    /// <summary>A colour (rang) that goods are kept in: its code and name, the colour it is drawn in
+    /// (Amin8Color, background, foreground), and the goods item and its colour variant it links.</summary>
+    [Table(Name = "dbo.AnbarRang")]
+    public partial class AnbarRang
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int Code { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public int Amin8Color { get; set; }
+        [Column] public int BGColor { get; set; }
+        [Column] public int FGColor { get; set; }
+        [Column] public string JandW { get; set; }
+        [Column] public decimal CodeKala { get; set; }
+        [Column] public int CodeKala2 { get; set; }
+    }
+
+    /// <summary>A type of goods attribute (Cod) with the prices that go with it: by area, place of show, colour,
+    /// packing ratio, for a cash customer, wholesale for a cash customer and wholesale by the size shown.</summary>
+    [Table(Name = "dbo.GoodsAttributeType")]
+    public partial class GoodsAttributeType
+    {
+        [Column(IsPrimaryKey = true)] public int Cod { get; set; }
+        [Column] public decimal PriceArea { get; set; }
+        [Column] public decimal PriceShowPlace { get; set; }
+        [Column] public decimal PriceColor { get; set; }
+        [Column] public decimal PricePackingRatio { get; set; }
+        [Column] public decimal PriceCustomerCash { get; set; }
+        [Column] public decimal WholesalePriceCustomerCash { get; set; }
+        [Column] public decimal WholesalePriceSizeShow { get; set; }
     }
 }

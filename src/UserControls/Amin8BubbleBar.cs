@@ -242,6 +242,9 @@ namespace Elsanex
             get { return Buttons; }
         }
 
+        /// <summary>The colour schemes the bar is drawn in.</summary>
+        public List<Color> Colors { get; } = new List<Color>();
+
         /// <summary>The button last clicked, as SelectRelatedTab records it.</summary>
         public BaseItem SelectedButton { get; private set; }
 
@@ -312,6 +315,20 @@ namespace Elsanex
         public void AddControlButtons(Control control)
         {
             control.KeyDown += (s, e) => e.Handled = e.Handled || PerformKey(e.KeyData);
+        }
+
+        /// <summary>The standard button that was clicked, by its name (btnOk, btnPrint, ...); None for another.</summary>
+        public Amin8BubbleButtons GetButton(ClickEventArgs e)
+        {
+            Amin8BubbleButtons button;
+            string name = e.ButtonName ?? "";
+            return Enum.TryParse(name.StartsWith("btn") ? name.Substring(3) : name, true, out button) ? button : Amin8BubbleButtons.None;
+        }
+
+        /// <summary>The bar's tabs, under the name some screens use.</summary>
+        public ItemCollection<BubbleBarTab> BubbleBarTabs
+        {
+            get { return Tabs; }
         }
     }
 
@@ -387,5 +404,11 @@ namespace Elsanex
         public string Symbol { get; set; }
 
         public Font SymbolFont { get; set; }
+    }
+
+    /// <summary>The standard buttons of a screen's bar, as GetButton names them.</summary>
+    public enum Amin8BubbleButtons
+    {
+        None, Ok, Point, Exit, Print, PrintPreview, Home, End, Sort, Search, Select, SelectAll
     }
 }

@@ -1357,6 +1357,33 @@ namespace Elsanex
             get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
         }
 
+        // list screens of the commission patterns
+        public EnSetrr ERole
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        public FormState formState
+        {
+            get { return FormState; }
+            set { FormState = value; }
+        }
+
+        /// <summary>The screen's key handler hooked to a grid's or the screen's KeyDown.</summary>
+        protected void DoGrdKeyEventHandle(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(sender, e);
+        }
+
+        /// <summary>What the user may do on the screen: the administrator all, the others browse.</summary>
+        protected Elsanex.EUserAccess DoSetting(Elsanex.EMenu menu, user pCurrentUser, LinqDataBaseDataContext pdb)
+        {
+            if (pCurrentUser == null)
+                return Elsanex.EUserAccess.None;
+            return pCurrentUser.IsAdmin ? Elsanex.EUserAccess.Full : Elsanex.EUserAccess.Browse;
+        }
+
         /// <summary>The panel that fills the screen and holds its controls, made when a screen first uses it.</summary>
         protected Panel Elsanex_Fill_Panel
         {
@@ -1394,6 +1421,21 @@ namespace Elsanex
         {
             PrintWaitMessage = message;
         }
+
+        /// <summary>The filter bar over the screen's grid (its first), made when a screen first uses it.</summary>
+        public UserControls.FilterCombo FilterComboChange1
+        {
+            get
+            {
+                if (filterCombo == null)
+                {
+                    filterCombo = new UserControls.FilterCombo(AllControls(this).OfType<DataGridView>().FirstOrDefault());
+                    Controls.Add(filterCombo);
+                }
+                return filterCombo;
+            }
+        }
+        private UserControls.FilterCombo filterCombo;
 
         // Browse screens that list their keys on the hotkey bar: which keys the bar shows, and F3 (print) enabled.
         public bool ShowF3 { get; set; }
@@ -1552,6 +1594,38 @@ namespace Elsanex
             SelectNextControl(null, true, true, true, true);
         }
 
+        /// <summary>A printed page's header: the screen's title, centred.</summary>
+        protected void link_CreateMarginalHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+            DrawPrintLine(e, Text);
+        }
+
+        /// <summary>A printed page's footer: today's date.</summary>
+        protected void link_CreateMarginalFooterArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+            DrawPrintLine(e, PersianDate.TodayString);
+        }
+
+        /// <summary>The first page's report header: nothing beyond the page header.</summary>
+        protected void link_CreateReportHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+        }
+
+        private void DrawPrintLine(DevExpress.XtraPrinting.CreateAreaEventArgs e, string text)
+        {
+            var line = new System.Drawing.Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, Font.Height + 6);
+            using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft })
+                e.Graph.DrawString(text, Font, System.Drawing.Brushes.Black, line, format);
+            if (e.Bounds.Height > line.Height * 2)
+                e.Bounds = new System.Drawing.Rectangle(e.Bounds.X, line.Bottom, e.Bounds.Width, e.Bounds.Height - line.Height);
+        }
+
+        /// <summary>The paper a grid is printed on: the link's own, A4 unless chosen otherwise.</summary>
+        protected System.Drawing.Printing.PaperKind GetPaperKind(DevExpress.XtraPrinting.PrintingSystem ps, DevExpress.XtraPrinting.Link link)
+        {
+            return link.PaperKind;
+        }
+
         // Screens that check their class and the database as they open (premiums, manufacturing formulas).
         /// <summary>The number of the screen's class, which board checks.</summary>
         public int ClassID { get; set; }
@@ -1686,6 +1760,272 @@ namespace Elsanex
 
         /// <summary>The title of the screen's printed report.</summary>
         public string ReportPrintName { get; set; }
+
+        /// <summary>Registers the screen's own input controls (text boxes, check boxes, buttons), in tab
+        /// order, as its FormElements, unless the screen has registered them itself.</summary>
+        protected void DefinePublicControlledId()
+        {
+            if (FormElements != null && FormElements.Count > 0)
+                return;
+            var found = new List<Control>();
+            Action<Control> walk = null;
+            walk = parent =>
+            {
+                foreach (Control c in parent.Controls.Cast<Control>().OrderBy(x => x.TabIndex))
+                {
+                    if (c is TextBoxBase || c is ButtonBase || c is ComboBox)
+                        found.Add(c);
+                    walk(c);
+                }
+            };
+            walk(this);
+            FormElements = found;
+        }
+
+        /// <summary>The title the screen shows.</summary>
+        public string Text_FormTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>Who works on the screen, as the program describes the user.</summary>
+        public string User_Info { get; set; }
+
+        /// <summary>The keys that close, preview and print the screen.</summary>
+        protected Keys Key1Exit { get; set; } = Keys.Escape;
+        protected Keys Key2Preview { get; set; } = Keys.Control | Keys.P;
+        protected Keys Key3Print { get; set; } = Keys.Control | Keys.O;
+
+        /// <summary>Whether the screen reads its keys on key down as well as on key up.</summary>
+        protected bool PublicKeyDownAndUp { get; set; } = true;
+
+        /// <summary>The action keys the screen defines (close, preview, print).</summary>
+        protected List<Keys> ActionKeys { get; } = new List<Keys>();
+
+        /// <summary>Which of the action buttons (close, preview, print) the screen offers.</summary>
+        protected bool[] ActionButtons { get; } = new bool[3];
+
+        /// <summary>The screen sees its keys first and takes its close, preview and print keys as its action keys.</summary>
+        protected void DefineActionKey()
+        {
+            KeyPreview = true;
+            ActionKeys.Clear();
+            ActionKeys.AddRange(new[] { Key1Exit, Key2Preview, Key3Print });
+        }
+
+        /// <summary>Offers the close, preview and print actions or not.</summary>
+        protected void DoActionButtons(bool exit, bool preview, bool print)
+        {
+            ActionButtons[0] = exit;
+            ActionButtons[1] = preview;
+            ActionButtons[2] = print;
+        }
+
+        /// <summary>A released key runs the action bound to it on the screen.</summary>
+        protected void KeyUpFunction(Keys key)
+        {
+            RunHotkey(key);
+        }
+
+        /// <summary>On closing, hands the focus back to the screen that opened this one.</summary>
+        protected void CloseFormSendOption(Form form, FormClosingEventArgs e)
+        {
+            if (!e.Cancel && form.Owner != null)
+                form.Owner.Activate();
+        }
+
+        /// <summary>Prints the rows the screen's grid shows as the report of that number: previewed in a window
+        /// when the label settings ask for a preview, else sent to the printer.</summary>
+        protected void DoPrint2(int reportNumber, LabelSetrr labelSetrr)
+        {
+            var grid = AllControls(this).OfType<DataGridView>().FirstOrDefault();
+            if (grid == null || grid.Rows.Count == 0)
+                return;
+            var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(item => item != null).ToList();
+            var report = new CrystalDecisions.CrystalReports.Engine.ReportClass();
+            report.SetDataSource(rows);
+            report.SetParameterValue("Report", reportNumber);
+            if (!labelSetrr.PreviewLabel)
+            {
+                report.PrintToPrinter(1, false, 0, 0);
+                return;
+            }
+            using (var window = new Form { Text = Text, WindowState = FormWindowState.Maximized, RightToLeft = RightToLeft.Yes })
+            {
+                window.Controls.Add(new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = report });
+                window.ShowDialog(this);
+            }
+        }
+
+        /// <summary>The order the user asked of the grid on the property's column ("Name ASC" or "Name DESC"); empty
+        /// when the grid is not ordered on it.</summary>
+        protected string DemandProperty(DataGridView grid, string propertyName)
+        {
+            var column = grid.SortedColumn;
+            if (column == null || grid.SortOrder == SortOrder.None || (column.DataPropertyName != propertyName && column.Name != propertyName))
+                return string.Empty;
+            return propertyName + (grid.SortOrder == SortOrder.Descending ? " DESC" : " ASC");
+        }
+
+        /// <summary>The sort of a binding source over the columns' orders, in the order given.</summary>
+        protected string GenerateSortStringValues(params string[] orders)
+        {
+            return string.Join(", ", orders.Where(o => !string.IsNullOrEmpty(o)));
+        }
+
+        /// <summary>The filter of a binding source that keeps the rows holding a value in each ordered column.</summary>
+        protected string GenerateFilterStringValues(params string[] orders)
+        {
+            return string.Join(" AND ", orders.Where(o => !string.IsNullOrEmpty(o)).Select(o => o.Split(' ')[0] + " IS NOT NULL"));
+        }
+
+        /// <summary>Whether the screen's fields may be left empty, and whether its numbers may be negative.</summary>
+        protected bool flagCanBeNull { get; set; }
+        protected bool flagCanBeNegativeAdad { get; set; }
+
+        /// <summary>The screen's data context, under the name the language and level readers take it by.</summary>
+        public LinqDataBaseDataContext dbControler
+        {
+            get { return db; }
+        }
+
+        /// <summary>Each label of the screen that shows nothing takes the caption stored for its name, where one is stored.</summary>
+        protected void DefaultLabelOnControl()
+        {
+            foreach (var label in AllControls(this).OfType<Label>().Where(l => string.IsNullOrEmpty(l.Text)))
+            {
+                string caption = ClsMain.GetResourceStr(label.Name);
+                if (caption != label.Name)
+                    label.Text = caption;
+            }
+        }
+
+        // fishery reports: the search on the current cell of a report list
+        /// <summary>The control that shows how many rows the list shows.</summary>
+        public Control MSctlSearch { get; set; }
+
+        /// <summary>The property, the text and the comparison of the search applied last.</summary>
+        public string CSearchProperty { get; set; }
+        public string cSearchPattern { get; set; }
+        public FilterOperand cFilterOperand { get; set; } = FilterOperand.Contains;
+
+        /// <summary>Shows the number of rows on MSctlSearch.</summary>
+        protected void StateShow(int count)
+        {
+            if (MSctlSearch != null)
+                MSctlSearch.Text = "جستجوی پیشرفته - تعدادرکورد : " + count;
+        }
+
+        /// <summary>The name of the screen's grid's current column ("" when none).</summary>
+        protected string GridColumnName
+        {
+            get
+            {
+                DataGridView grid = GridHandle;
+                return grid == null || grid.CurrentCell == null ? "" : grid.Columns[grid.CurrentCell.ColumnIndex].Name;
+            }
+        }
+
+        /// <summary>The columns of the screen's grid that the user may search in, by their captions.</summary>
+        protected ComboBox CmbSearch
+        {
+            get
+            {
+                if (cmbSearch == null)
+                    cmbSearch = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                cmbSearch.Items.Clear();
+                DataGridView grid = GridHandle;
+                if (grid != null)
+                    foreach (DataGridViewColumn column in grid.Columns)
+                        if (column.Visible)
+                            cmbSearch.Items.Add(column.HeaderText);
+                return cmbSearch;
+            }
+        }
+        private ComboBox cmbSearch;
+
+        /// <summary>Draws every other row of the grid in another colour.</summary>
+        protected void SetBackColorDataGridViewBetweenTwoRow(DataGridView grid)
+        {
+            grid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.AliceBlue;
+        }
+
+        /// <summary>The grid's menu: the searches on the current cell and the removal of the search.</summary>
+        protected ContextMenuStrip GetContextMenu()
+        {
+            var menu = new ContextMenuStrip { RightToLeft = RightToLeft.Yes };
+            menu.Items.Add("شامل", null, (s, e) => SearchByContains());
+            menu.Items.Add("شامل نباشد", null, (s, e) => SearchByUnContains());
+            menu.Items.Add("برابر", null, (s, e) => SearchByEqual());
+            menu.Items.Add("نابرابر", null, (s, e) => SearchByUnEqual());
+            menu.Items.Add("شروع با", null, (s, e) => SearchByStart());
+            menu.Items.Add("شروع نشود با", null, (s, e) => SearchByUnStart());
+            menu.Items.Add("حذف جستجو", null, (s, e) => DoDeleteAn());
+            return menu;
+        }
+
+        protected void SearchByContains() { SearchByCurrentCell(FilterOperand.Contains); }
+        protected void SearchByUnContains() { SearchByCurrentCell(FilterOperand.NotContains); }
+        protected void SearchByEqual() { SearchByCurrentCell(FilterOperand.Equal); }
+        protected void SearchByUnEqual() { SearchByCurrentCell(FilterOperand.NotEqual); }
+        protected void SearchByStart() { SearchByCurrentCell(FilterOperand.StartsWith); }
+        protected void SearchByUnStart() { SearchByCurrentCell(FilterOperand.NotStartsWith); }
+
+        /// <summary>Shows the rows whose value in the current column compares so with the current cell's.</summary>
+        private void SearchByCurrentCell(FilterOperand operand)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null || grid.CurrentCell == null)
+                return;
+            CSearchProperty = grid.Columns[grid.CurrentCell.ColumnIndex].DataPropertyName;
+            cSearchPattern = Convert.ToString(grid.CurrentCell.Value);
+            cFilterOperand = operand;
+            RunOnGridList("Find", CSearchProperty, cSearchPattern, cFilterOperand);
+        }
+
+        /// <summary>Removes the search: every row shows again.</summary>
+        protected void DoDeleteAn()
+        {
+            CSearchProperty = null;
+            cSearchPattern = null;
+            RunOnGridList("RemoveFilter");
+        }
+
+        // marketer points on the map
+        /// <summary>The buttons and the icon of the screen's title bar.</summary>
+        public Caption CMP_SetCaption { get; set; }
+        public ICon CMP_SetIcon { get; set; }
+
+        /// <summary>The dates a screen offers to pick from: today and the six days before it, newest first (yyyy/mm/dd).</summary>
+        protected void FillListTime(out string[] dayNames)
+        {
+            dayNames = Enumerable.Range(0, 7).Select(d => PersianDate.ToShamsi(DateTime.Today.AddDays(-d))).ToArray();
+        }
+
+        /// <summary>The screen's key handlers hooked to its KeyDown and KeyUp: the keys act as they go down.</summary>
+        protected void FrmFrm_Level_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(sender, e);
+        }
+
+        protected void FrmFrm_Level_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
+        /// <summary>Runs the method of the grid's bound list (an Amin8BindingList of the screen's rows) and shows the rows' count.</summary>
+        private void RunOnGridList(string method, params object[] arguments)
+        {
+            DataGridView grid = GridHandle;
+            object source = grid == null ? null : grid.DataSource;
+            var list = (source is BindingSource ? ((BindingSource)source).List : source) as System.Collections.IList;
+            if (list == null)
+                return;
+            var run = list.GetType().GetMethod(method, arguments.Select(a => a == null ? typeof(string) : a.GetType()).ToArray());
+            if (run != null)
+                run.Invoke(list, arguments);
+            StateShow(list.Count);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -617,7 +617,7 @@ namespace Elsanex
 
         public void MoveLast()
         {
-            MoveTo(Rows.Count - 1);
+            MoveTo(Rows.Count - (AllowUserToAddRows && Rows.Count > 0 && Rows[Rows.Count - 1].IsNewRow ? 2 : 1));
         }
 
         public void MoveNext()
@@ -907,6 +907,49 @@ namespace Elsanex
 
         /// <summary>The text of the grid's row count, as the screen last gave it.</summary>
         public string RowCountText { get; set; }
+
+        /// <summary>The index of the current row (-1 with none); set, it makes that row current.</summary>
+        public int RowSel
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstDisplayedColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The index of the first and of the last row (-1 when there are none).</summary>
+        public int FirstRow => Rows.Count > 0 ? 0 : -1;
+        public int LastRow => Rows.Count - 1;
+
+        /// <summary>Whether a cell is being edited.</summary>
+        public bool Editing => IsCurrentCellInEditMode;
+
+        /// <summary>The rows the user has chosen.</summary>
+        public DataGridViewSelectedRowCollection SelectedItems => SelectedRows;
+
+        private int FirstDisplayedColumn()
+        {
+            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return column == null ? -1 : column.Index;
+        }
+
+        // commission patterns list
+        public System.Drawing.Image ChooseMyPrinterButtonBackgroundImage { get; set; }
+
+        /// <summary>The keyboard layout the grid's cells are edited in.</summary>
+        public int KeyboardLCID { get; set; }
+
+        /// <summary>Takes the grid's font from the program's look.</summary>
+        public void ApplyThemeOnGrid(Elsanex.ThemeSetting setting)
+        {
+            if (setting != null && setting.GridFont != null)
+                Font = setting.GridFont;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

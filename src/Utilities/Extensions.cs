@@ -195,6 +195,28 @@ namespace Utilities
         }
 
         public static string RoundToString(this long? value) => ClsNumber.ToMoney(value ?? 0);
+
+        // marketer points on the map
+        public static bool IsNullOrWhiteSpace(this string text) => string.IsNullOrWhiteSpace(text);
+
+        /// <summary>Whether the key pressed is Enter.</summary>
+        public static bool KeysEnter(this System.Windows.Forms.KeyEventArgs e) => e.KeyCode == System.Windows.Forms.Keys.Enter;
+    }
+
+    /// <summary>The buttons a screen's title bar offers.</summary>
+    [Flags]
+    public enum Caption
+    {
+        None = 0,
+        View = 1,
+        Refresh = 2,
+    }
+
+    /// <summary>The icon a screen's title bar shows.</summary>
+    public enum ICon
+    {
+        None,
+        View,
     }
 
     /// <summary>A text read as a value of a given type.</summary>
@@ -202,6 +224,24 @@ namespace Utilities
     {
         /// <summary>The text as a value of that type (digits read as numbers); fails on text that isn't one.</summary>
         public static T Convert<T>(this string text) => (T)System.Convert.ChangeType(text, typeof(T), CultureInfo.InvariantCulture);
+
+        /// <summary>The text with its quotes doubled, to stand as a value in a filter.</summary>
+        public static string EscapeString(this string text) => (text ?? "").Replace("'", "''");
+
+        /// <summary>The text without the Persian signs written over or under letters (short vowels, tanvin,
+        /// tashdid, sokun) and without the stretching sign, so that words compare by their letters.</summary>
+        public static string Persiansignachevaoart(this string text) =>
+            new string((text ?? "").Where(c => !(c >= '\u064B' && c <= '\u0652') && c != '\u0640').ToArray());
+
+        /// <summary>Whether the two texts are the same.</summary>
+        public static bool Eq(this string text, string other) => string.Equals(text, other);
+
+        public static bool NotEq(this string text, string other) => !string.Equals(text, other);
+
+        public static bool NotContains(this string text, string part) => !(text ?? "").Contains(part);
+
+        /// <summary>The text as the screen's language writes it: Persian letters for the Arabic ones.</summary>
+        public static string ChangeToPersian(this EnLanguage language, string text) => (text ?? "").ArabiantoIran();
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>
