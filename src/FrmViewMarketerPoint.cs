@@ -303,6 +303,7 @@ namespace Elsanex
             // 
             this.ClientSize = new System.Drawing.Size(800, 600);
             this.gMap1 = new GMapControl { Dock = System.Windows.Forms.DockStyle.Fill, Name = "gMap1" };
+            this.Text = "نقاط بازاریاب روی نقشه";
             this.Controls.Add(this.gMap1);
             this.Controls.Add(this.tableLayoutPanel2);
             this.Controls.Add(this.amin8GroupPanel3);
