@@ -538,7 +538,7 @@ CREATE TABLE [dbo].[crmrelation] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
 GO
 CREATE TABLE [dbo].[crmattach] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
 GO
-CREATE TABLE [dbo].[possetting] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY)
+CREATE TABLE [dbo].[possetting] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ProName] NVARCHAR(100) NULL, [POS_IP] NVARCHAR(50) NULL, [System_IP] NVARCHAR(50) NULL, [POS_Code] INT NOT NULL DEFAULT 0, [POS_CodeName] NVARCHAR(50) NULL)
 GO
 -- First start: the administrator (user name admin, password admin), the current fiscal year and the company.
 INSERT INTO [dbo].[salmali] ([year_id], [title], [StartDate], [EndDate]) VALUES (1405, N'سال مالی 1405', N'1405/01/01', N'1405/12/29')
@@ -582,8 +582,32 @@ CREATE TABLE [dbo].[ViewFactFoo] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [
 GO
 CREATE TABLE [dbo].[ViewDrugGorupcontacts] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [GroupID] INT NOT NULL, [Name] NVARCHAR(100) NULL, [Mobile] NVARCHAR(50) NULL)
 GO
+CREATE TABLE [dbo].[ColumnTitleProperty] ([Code] NVARCHAR(50) NOT NULL PRIMARY KEY, [FieldName] NVARCHAR(100) NULL, [Title] NVARCHAR(100) NULL)
+GO
+INSERT INTO [dbo].[ColumnTitleProperty] ([Code], [FieldName], [Title]) VALUES (N'colFactor', N'R_F', N'فاکتور'), (N'colSh_San_f', N'Sh_San_f', N'شماره سند'), (N'colDATE', N'Date_Factor', N'تاریخ'), (N'colCOD', N'Hs_C', N'کد حساب'), (N'colNN', N'NameHesab', N'نام حساب'), (N'colTITR', N'Name_P_N', N'عنوان معامله'), (N'colPRG', N'Price_Factor', N'مبلغ')
+GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
+GO
+CREATE TABLE [dbo].[AmaliatChek] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeBank] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Name_Bank] NVARCHAR(100) NULL,
+    [Sh_Hesab] NVARCHAR(50) NULL,
+    [OnvanDaftarName] NVARCHAR(100) NULL,
+    [Number] INT NOT NULL DEFAULT 0,
+    [san_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [san_noAmaliat] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [onvanTypeAfloat_l1] NVARCHAR(100) NULL,
+    [ConcatLevel1] NVARCHAR(50) NULL,
+    [nameLevelAfloat_l1] NVARCHAR(200) NULL,
+    [onvanTypeAfloat_l2] NVARCHAR(100) NULL,
+    [ConcatLevel2] NVARCHAR(50) NULL,
+    [nameLevelAfloat_l2] NVARCHAR(200) NULL,
+    [onvanTypeAfloat_l3] NVARCHAR(100) NULL,
+    [ConcatLevel3] NVARCHAR(50) NULL,
+    [nameLevelAfloat_l3] NVARCHAR(200) NULL,
+    [ElectronicCheck] BIT NOT NULL DEFAULT 0)
 GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (
@@ -652,6 +676,22 @@ GO
 CREATE VIEW [dbo].[clsViewCostDomain] AS
 SELECT * FROM CostDomain
 GO
+CREATE TABLE [dbo].[CostKalaMasrafi] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [KalaMasrafiName] NVARCHAR(200) NULL,
+    [Dastgah] NVARCHAR(200) NULL,
+    [MavadeMasrafi] NVARCHAR(200) NULL,
+    [TedadHarVahed] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [TedadMasrofShodeh] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [BahayeVahed] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [GomlekodVazife] NVARCHAR(100) NULL,
+    [AlooRadif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [AlooMavad] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -693,6 +733,8 @@ GO
 
 -- customer club and CRM
 CREATE TABLE [dbo].[ClienteleClubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [GroupName] NVARCHAR(100) NULL, [TypeGroup] INT NOT NULL)
+GO
+CREATE TABLE [dbo].[CRM_Email] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Mail] NVARCHAR(100) NULL, [ToEMail] NVARCHAR(100) NULL, [Subject] NVARCHAR(200) NULL, [Message] NVARCHAR(4000) NULL, [Date] NVARCHAR(10) NULL, [Time] NVARCHAR(8) NULL, [StatusID] INT NOT NULL, [UserID] INT NOT NULL)
 GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
@@ -738,6 +780,22 @@ CREATE TABLE [dbo].[crm_PvSet] (
     [EDoNotSendRowsInGovTax] INT NOT NULL DEFAULT 0,
     [row_version] VARBINARY(8) NULL)
 GO
+CREATE TABLE [dbo].[MaliatHoghoughRiz] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DskmType] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Column1] NVARCHAR(100) NULL,
+    [Column2] FLOAT NOT NULL DEFAULT 0,
+    [Column3] NVARCHAR(100) NULL,
+    [Column4] FLOAT NOT NULL DEFAULT 0,
+    [Column5] NVARCHAR(100) NULL,
+    [Column6] NVARCHAR(100) NULL,
+    [Column7] NVARCHAR(100) NULL,
+    [Column8] NVARCHAR(100) NULL,
+    [Column9] FLOAT NOT NULL DEFAULT 0,
+    [Column10] FLOAT NOT NULL DEFAULT 0,
+    [Column11] FLOAT NOT NULL DEFAULT 0)
+GO
 -- marketers and web shop
 CREATE VIEW [dbo].[View_LevelAfloat] AS
 SELECT CAST([IDLevelAfloat] AS INT) AS [IDLevel], [name] AS [NameLevel], CAST([code] AS BIGINT) AS [LevelCode], [TAfloat] AS [Status]
@@ -779,6 +837,10 @@ CREATE TABLE [dbo].[ImportColumnSetting] (
     [Prn] INT NULL,
     [EnImportType] INT NOT NULL DEFAULT 0
 )
+GO
+-- management
+CREATE VIEW [dbo].[ViewPOSSetting] AS
+SELECT [ID], [ProName], [POS_IP], [System_IP], [POS_Code], [POS_CodeName] FROM [dbo].[possetting]
 GO
 -- warehouse
 CREATE TABLE [dbo].[GoodsUnit] (

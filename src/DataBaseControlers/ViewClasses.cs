@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -44,19 +45,23 @@ namespace DataBaseControlers
         public string TxCreateDate { get; set; }
         public string TxCreateTime { get; set; }
         public TFTelResult() { }
-    }
 
-    public partial class TFViewAmaliatChekResult
-    {
-        public string Name_Bank { get; set; }
-        public int Number { get; set; }
-        public string OnvanDaftarName { get; set; }
-        public string Sh_Hesab { get; set; }
-        public static string BSource_ChangeCurrentItem { get; set; }
-    }
-
-    public partial class TFileMaliatHoghoughRiz
-    {
+        /// <summary>An account's four phone numbers, each under the kind given (EnTypePhone values).</summary>
+        public TFTelResult(int typeTel1, int typeTel2, int typeTel3, int typeTel4)
+        {
+            TypeTel1 = typeTel1;
+            TypeTel2 = typeTel2;
+            TypeTel3 = typeTel3;
+            TypeTel4 = typeTel4;
+        }
+        public int TypeTel1 { get; set; }
+        public int TypeTel2 { get; set; }
+        public int TypeTel3 { get; set; }
+        public int TypeTel4 { get; set; }
+        public string Tel1 { get; set; }
+        public string Tel2 { get; set; }
+        public string Tel3 { get; set; }
+        public string Tel4 { get; set; }
     }
 
     public partial class VewKhalesKarkerdBazryab
@@ -88,6 +93,24 @@ namespace DataBaseControlers
     public partial class ViewBedBesLevelAfloat
     {
         public int mandeh { get; set; }
+        public decimal Code { get; set; }
+        public string onvan { get; set; }
+        public string Tash { get; set; }
+        public int R_number { get; set; }
+        public long? IDLevelAfloat_L1 { get; set; }
+        public string NameLevelAfloat_L1 { get; set; }
+        public string nameTypeLevelAfloat_L1 { get; set; }
+        public string Mobile1_Level1 { get; set; }
+        public string Mobile2_Level1 { get; set; }
+        public string tel_no_Level1 { get; set; }
+        public string fax_Level1 { get; set; }
+        public string mem_Level1 { get; set; }
+        public long? IDLevelAfloat_L2 { get; set; }
+        public string NameLevelAfloat_L2 { get; set; }
+        public string nameTypeLevelAfloat_L2 { get; set; }
+        public long? IDLevelAfloat_L3 { get; set; }
+        public string NameLevelAfloat_L3 { get; set; }
+        public string nameTypeLevelAfloat_L3 { get; set; }
     }
 
     public partial class ViewCRMCartable
@@ -96,20 +119,6 @@ namespace DataBaseControlers
         public string FromTime { get; set; }
         public string ToDate { get; set; }
         public string ToTime { get; set; }
-    }
-
-    public partial class ViewCRMEmail
-    {
-        public string EntityList { get; set; }
-        public static int DummyID { get; set; }
-        public int StatusID { get; set; }
-        public int UserID { get; set; }
-    }
-
-    public partial class ViewCRMNoticeBoard
-    {
-        public string DL { get; set; }
-        public string Subject { get; set; }
     }
 
     public partial class ViewDataBaseControler<T>
@@ -354,11 +363,6 @@ namespace DataBaseControlers
         public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
     }
 
-    public partial class clsViewCRMEmail
-    {
-        public static long ColPro_ID { get; set; }
-    }
-
     public partial class clsViewCityTownships
     {
         public long CityID { get; set; }
@@ -390,8 +394,54 @@ namespace DataBaseControlers
         public string Sheba { get; set; }
     }
 
+    /// <summary>
+    /// A month of an account's general ledger: the month, its debit and credit turnover, the turnover from the
+    /// first month shown up to it, and the balance (debit less credit) that leaves.
+    /// </summary>
     public partial class clsViewDaftarhKolMonth
     {
+        public int Mah { get; set; }
+        public string NameMah { get; set; }
+        public decimal Bedeh { get; set; }
+        public decimal Bestan { get; set; }
+        public decimal JamBedeh { get; set; }
+        public decimal JamBestan { get; set; }
+        public decimal Mandeh { get; set; }
+
+        /// <summary>
+        /// The months of the account's voucher rows, with the rows of the accounts under it, dated from azTarikh
+        /// to taTarikh in vouchers numbered from azSanad to taSanad.
+        /// </summary>
+        public static List<clsViewDaftarhKolMonth> Select(decimal codeHesab, string azTarikh, string taTarikh, decimal azSanad, decimal taSanad)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.ExecuteQuery<clsViewKartHesabBeRizFactor>(
+                    "SELECT h.[Date] AS [Date], h.[san_no] AS [San_no], r.[radif] AS [Radif], r.[code] AS [code], r.[sharh] AS [sharh], " +
+                    "r.[bedeh] AS [bedeh], r.[bestan] AS [bestan] " +
+                    "FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] " +
+                    "LEFT JOIN [dbo].[hesab] m ON m.[code] = r.[code] " +
+                    "WHERE (r.[code] = {0} OR m.[Code_Hesab_kol] = {0}) AND h.[Date] >= {1} AND h.[Date] <= {2} " +
+                    "AND h.[san_no] >= {3} AND h.[san_no] <= {4}", codeHesab, azTarikh, taTarikh, azSanad, taSanad);
+                var months = new List<clsViewDaftarhKolMonth>();
+                foreach (var month in rows.GroupBy(r => int.Parse(r.Date.Substring(5, 2))).OrderBy(g => g.Key))
+                {
+                    var last = months.Count > 0 ? months[months.Count - 1] : new clsViewDaftarhKolMonth();
+                    var row = new clsViewDaftarhKolMonth
+                    {
+                        Mah = month.Key,
+                        NameMah = global::Utilities.PersianDate.MonthNames[month.Key - 1],
+                        Bedeh = month.Sum(r => r.bedeh),
+                        Bestan = month.Sum(r => r.bestan),
+                    };
+                    row.JamBedeh = last.JamBedeh + row.Bedeh;
+                    row.JamBestan = last.JamBestan + row.Bestan;
+                    row.Mandeh = row.JamBedeh - row.JamBestan;
+                    months.Add(row);
+                }
+                return months;
+            }
+        }
     }
 
     public partial class clsViewDaftarhRooznamehMonth
@@ -559,8 +609,46 @@ namespace DataBaseControlers
         public DataBaseControlers.viewLock viewLock { get; set; }
     }
 
+    /// <summary>
+    /// A voucher row of one account in the account's detailed turnover: its place in the list, the voucher's date
+    /// and number, the row's number and description, its amounts and the account's balance after it.
+    /// </summary>
     public partial class clsViewKartHesabBeRizFactor
     {
+        public int RowNumber { get; set; }
+        public string Date { get; set; }
+        public decimal San_no { get; set; }
+        public int Radif { get; set; }
+        public decimal code { get; set; }
+        public string sharh { get; set; }
+        public decimal bedeh { get; set; }
+        public decimal bestan { get; set; }
+        public decimal mandeh { get; set; }
+
+        /// <summary>
+        /// The voucher rows of the account (of every account when none is given) dated from az to ta, in date,
+        /// voucher and row order, each with the balance (debit less credit) the rows up to it leave.
+        /// </summary>
+        public static List<clsViewKartHesabBeRizFactor> Select(decimal? code, string az, string ta)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = new List<clsViewKartHesabBeRizFactor>(db.ExecuteQuery<clsViewKartHesabBeRizFactor>(
+                    "SELECT h.[Date] AS [Date], h.[san_no] AS [San_no], r.[radif] AS [Radif], r.[code] AS [code], " +
+                    "COALESCE(r.[sharh], h.[Sharh]) AS [sharh], r.[bedeh] AS [bedeh], r.[bestan] AS [bestan] " +
+                    "FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] " +
+                    "WHERE h.[Date] >= {0} AND h.[Date] <= {1} " + (code.HasValue ? "AND r.[code] = {2} " : "") +
+                    "ORDER BY h.[Date], h.[san_no], r.[radif]", code.HasValue ? new object[] { az, ta, code.Value } : new object[] { az, ta }));
+                decimal mandeh = 0;
+                for (int i = 0; i < rows.Count; i++)
+                {
+                    mandeh += rows[i].bedeh - rows[i].bestan;
+                    rows[i].mandeh = mandeh;
+                    rows[i].RowNumber = i + 1;
+                }
+                return rows;
+            }
+        }
     }
 
     public partial class clsViewKhalaseKharidForoush
@@ -706,12 +794,6 @@ namespace DataBaseControlers
 
     public partial class clsViewOrdersError
     {
-    }
-
-    public partial class clsViewPOSSetting
-    {
-        public string POS_CodeName { get; set; }
-        public string ProName { get; set; }
     }
 
     public partial class clsViewPriceKala2
@@ -1033,6 +1115,28 @@ namespace DataBaseControlers
 
     public partial class viewBaresiyeKarKardOnHesab
     {
+        /// <summary>
+        /// The account's voucher rows up to the date (yyyy/MM/dd), oldest first, with the balance after each row
+        /// (mandeh: debits less credits so far). Mode 0 takes every voucher, 1 the final ones, 2 the temporary
+        /// ones.
+        /// </summary>
+        public DataTable fetchByparameter(long codeHesab, string taTarikh, int mode)
+        {
+            DataTable table = DBRoozHeader.Query(
+                "SELECT h.[Date] AS [tarikh], h.[san_no], r.[sharh], r.[bedeh] AS [bed], r.[bestan] AS [bes] FROM [dbo].[rooz] r" +
+                " INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]" +
+                " WHERE r.[code] = @p0 AND h.[Date] <= @p1" + (mode == 0 ? "" : " AND h.[SanadType] = @p2") +
+                " ORDER BY h.[Date], h.[san_no], r.[radif]",
+                codeHesab, taTarikh, mode == 1 ? (int)global::Utilities.EnSanadISGhanone.Ghatie : (int)global::Utilities.EnSanadISGhanone.Movaghat);
+            table.Columns.Add("mandeh", typeof(decimal));
+            decimal mandeh = 0;
+            foreach (DataRow row in table.Rows)
+            {
+                mandeh += Convert.ToDecimal(row["bed"]) - Convert.ToDecimal(row["bes"]);
+                row["mandeh"] = mandeh;
+            }
+            return table;
+        }
     }
 
     public partial class viewBargeSafi

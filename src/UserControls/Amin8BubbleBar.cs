@@ -247,14 +247,136 @@ namespace Elsanex
         {
             get { return Tabs; }
         }
+
+        /// <summary>The button last clicked, as SelectRelatedTab records it.</summary>
+        public BaseItem SelectedButton { get; private set; }
+
+        /// <summary>Shows the tab that holds the button and records the button as the one selected.</summary>
+        public void SelectRelatedTab(BaseItem button)
+        {
+            SelectedButton = button;
+            foreach (BubbleBarTab tab in Tabs)
+                if (tab.Buttons.Contains(button as BubbleButton))
+                    SelectedTab = tab;
+        }
+
+        /// <summary>The name of the tab the bar shows.</summary>
+        public string BarTab
+        {
+            get { return SelectedTab == null ? "" : SelectedTab.Name; }
+            set
+            {
+                foreach (BubbleBarTab tab in Tabs)
+                    if (tab.Name == value)
+                        SelectedTab = tab;
+            }
+        }
+
+        /// <summary>The images the bar's buttons take theirs from.</summary>
+        public ImageList ImageList { get; set; }
+
+        /// <summary>Enables the buttons the task allows: browsing allows them all; adding and editing leave out
+        /// delete; deleting leaves out add and edit.</summary>
+        public void EvaluatePermission(Amin8Form.clsEnumTask task)
+        {
+            foreach (BubbleButton button in Buttons)
+                button.Enabled = task == Amin8Form.clsEnumTask.enBrowse
+                    || (task == Amin8Form.clsEnumTask.enAdd || task == Amin8Form.clsEnumTask.enEdit ? button.Name != BubbleButton.BtnDelete
+                        : button.Name != BubbleButton.BtnAdd && button.Name != BubbleButton.BtnEdit);
+        }
+
+        /// <summary>Shows the panel and focuses its control at that place.</summary>
+        public void DoShowAndFocus(Control panel, int index)
+        {
+            panel.Visible = true;
+            if (index >= 0 && index < panel.Controls.Count)
+                panel.Controls[index].Focus();
+        }
+
+        /// <summary>Hides the panel and focuses the bar's button at that place.</summary>
+        public void DoHideAndFocus(Control panel, int index)
+        {
+            panel.Visible = false;
+            if (index >= 0 && index < Buttons.Count)
+                Buttons[index].Focus();
+        }
+
+        /// <summary>Closes the screen of the bar.</summary>
+        public void DoExit(Form form)
+        {
+            form.Close();
+        }
+
+        /// <summary>Lets the bar's keys work while the control has the focus.</summary>
+        public void AddControlButtons(Control control)
+        {
+            control.KeyDown += (s, e) => e.Handled = e.Handled || PerformKey(e.KeyData);
+        }
+
+        /// <summary>The standard button that was clicked, by its name (btnOk, btnPrint, ...); None for another.</summary>
+        public Amin8BubbleButtons GetButton(ClickEventArgs e)
+        {
+            Amin8BubbleButtons button;
+            string name = e.ButtonName ?? "";
+            return Enum.TryParse(name.StartsWith("btn") ? name.Substring(3) : name, true, out button) ? button : Amin8BubbleButtons.None;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
     public class Fennotro8BubbleBar : Amin8BubbleBar
     {
+        /// <summary>Runs the main action of that name (a BubbleBarButton.BubbleMainButton): its button's click, or,
+        /// where the bar shows no such button, the bar's ButtonClick for it.</summary>
+        public void mainButtonBuilder(string name)
+        {
+            BubbleButton button = Buttons[name];
+            if (button != null)
+                button.PerformClick();
+            else
+                RaiseButtonClick(new BubbleBarButton { Name = name });
+        }
+
+        /// <summary>Runs the bar's own action of that name (a BubbleBarButton.BubbleSubButton): DoExit closes the
+        /// screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
+        public void subButtonBuilder(string name)
+        {
+            switch (name)
+            {
+                case BubbleBarButton.BubbleSubButton.DoExit:
+                    FindForm()?.Close();
+                    break;
+                case BubbleBarButton.BubbleSubButton.DoMoveFirst:
+                    foreach (BubbleButton button in Buttons)
+                        if (button.Visible && button.Enabled)
+                        {
+                            button.Focus();
+                            return;
+                        }
+                    Focus();
+                    break;
+                case BubbleBarButton.BubbleSubButton.DoMoveFocus:
+                    Focus();
+                    break;
+            }
+        }
     
         public Color BubbleSingleLineColor { get; set; }
         public bool BubbleTotalTextVisible { get; set; }
+    }
+
+    /// <summary>A bar button; the names of the bar's actions, as its clicked button's name gives them.</summary>
+    public class BubbleBarButton : BubbleButton
+    {
+        public static class BubbleMainButton
+        {
+            public const string DoExit = "DoExit", DoPrint = "DoPrint", DoSort = "DoSort", DoSearch = "DoSearch",
+                DoMoveFirst = "DoMoveFirst", DoMovePrevious = "DoMovePrevious", DoMoveNext = "DoMoveNext", DoMoveLast = "DoMoveLast", DoSelect = "DoSelect";
+        }
+
+        public static class BubbleSubButton
+        {
+            public const string DoExit = "DoExit", DoMoveFirst = "DoMoveFirst", DoMoveFocus = "DoMoveFocus";
+        }
     }
 
     /// <summary>A bar button drawn as one glyph of the program's symbol font, named by its caption.</summary>
@@ -272,5 +394,11 @@ namespace Elsanex
         public string Symbol { get; set; }
 
         public Font SymbolFont { get; set; }
+    }
+
+    /// <summary>The standard buttons of a screen's bar, as GetButton names them.</summary>
+    public enum Amin8BubbleButtons
+    {
+        None, Ok, Point, Exit, Print, PrintPreview, Home, End, Sort, Search, Select, SelectAll
     }
 }

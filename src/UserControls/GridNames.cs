@@ -570,6 +570,17 @@ namespace Elsanex
         {
             get { return DataSource as BindingSource; }
         }
+
+        /// <summary>The columns a search of the grid looks in; all its shown columns when none are chosen.</summary>
+        public List<DataGridViewColumn> SearchColumns { get; } = new List<DataGridViewColumn>();
+
+        /// <summary>The selected columns (those of the selected cells when no whole column is selected) become the ones the search looks in.</summary>
+        public void IncludeInSearch()
+        {
+            SearchColumns.Clear();
+            var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
+            SearchColumns.AddRange(columns.Distinct());
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
@@ -839,6 +850,44 @@ namespace Elsanex
             DoSearching();
         }
 
+        /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
+        public bool SummaryGroup { get; set; }
+
+        /// <summary>The fields the grid's columns were made from.</summary>
+        public DataBaseControlers.Class.F_Cost.Field[] setColumns { get; set; }
+
+        /// <summary>The order the rows start in.</summary>
+        public DataBaseControlers.Class.F_Cost.DefultSort DefultSortField { get; set; }
+
+        /// <summary>The columns of the footer and the sum under each.</summary>
+        public DataBaseControlers.Class.F_Cost.abridge[] abridgeFields { get; set; }
+
+        /// <summary>The label the footer's sums are written in.</summary>
+        public Label lblSum { get; set; }
+
+        /// <summary>The position keeper of the rows shown; null before rows are bound.</summary>
+        public CurrencyManager CurrencyManager
+        {
+            get { return DataSource == null || BindingContext == null ? null : BindingContext[DataSource] as CurrencyManager; }
+        }
+
+        /// <summary>Moves the current row one up or down, where there is a row there.</summary>
+        public void Goto(FormGeneral.DataGridViewMoveDirection direction, bool select)
+        {
+            int index = (CurrentRow == null ? -1 : CurrentRow.Index) + (direction == FormGeneral.DataGridViewMoveDirection.Up ? -1 : 1);
+            MoveTo(index);
+            if (select && CurrentRow != null)
+                CurrentRow.Selected = true;
+        }
+
+        /// <summary>Makes the row at the index current (the first cell shown), where there is one.</summary>
+        public void MoveTo(int index)
+        {
+            var column = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (index >= 0 && index < Rows.Count && column != null)
+                CurrentCell = Rows[index].Cells[column.Index];
+        }
+
         public NewAmin8DataGridView()
         {
         }
@@ -878,7 +927,7 @@ namespace Elsanex
         }
     }
 
-    public class Amin8DataGridView : Fennotro8DataGridView
+    public partial class Amin8DataGridView : Fennotro8DataGridView
     {
         /// <summary>Gives the filter of a column for the text the user filters it on.</summary>
         public delegate System.Linq.Expressions.LambdaExpression FilterMethodEvent(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
@@ -953,6 +1002,123 @@ namespace Elsanex
         {
             string name = UserControls.GridExport.FileName(grid, (title ?? grid.Name) + "_" + userName, format == FileFormat.Word ? ".docx" : ".xlsx");
             return format == FileFormat.Word ? UserControls.GridExport.ToWord(grid, name) : UserControls.GridExport.ToExcel(grid, name);
+        }
+
+        private GridActionKeys actionKeys;
+
+        /// <summary>The grid's action keys: F2 asks to edit, Space, Enter and Escape ask for their actions.</summary>
+        public GridActionKeys ActionKeys
+        {
+            get { return actionKeys ?? (actionKeys = new GridActionKeys(this)); }
+        }
+
+        /// <summary>Whether the user may edit the cells.</summary>
+        public void Editable(bool editable)
+        {
+            ReadOnly = !editable;
+        }
+
+        /// <summary>The index of the current row; -1 when there is none.</summary>
+        public int SafeCurrentRow()
+        {
+            return CurrentRow == null ? -1 : CurrentRow.Index;
+        }
+
+        /// <summary>What the row marker column shows.</summary>
+        public enum EdataRowStateIndicatorMode
+        {
+            RowMarker,
+            RowState,
+            BothRowMarkerAndRowState,
+        }
+
+        /// <summary>Whether the user may edit the grid's cells.</summary>
+        public bool DataGridCanEdit
+        {
+            get { return !ReadOnly; }
+            set { ReadOnly = !value; }
+        }
+
+        /// <summary>The designer's settings of the grid: its sources, keys, state and the timer of its refresh.</summary>
+        public BindingSource BindingSource1 { get; set; }
+        public BindingSource ownerBindingSource { get; set; }
+        public System.Data.DataRowState ColumnBoundState1 { get; set; }
+        public string CountMember { get; set; }
+        public string[] DataGridKeyColumns { get; set; }
+        public string DataMember1 { get; set; }
+        public object dtCommand { get; set; }
+        public object Updatablecommand { get; set; }
+        public bool FilterOff { get; set; }
+        public bool GroupByBoxVisible { get; set; }
+        public bool IsDirty { get; set; }
+        public bool IsMemorizingColumn { get; set; }
+        public bool IsMemorizingSortingState { get; set; }
+        public bool SaveSortState { get; set; }
+        public long? LastUserID { get; set; }
+        public EdataRowStateIndicatorMode RowStateIconMode { get; set; }
+        public bool RowStateIndicatorColumnVisible { get; set; }
+        public string SetBoundProperty { get; set; }
+        public string SetCountBoundProperty { get; set; }
+        public bool Show72ColumnsAndSucceed { get; set; }
+        public string SummaryString { get; set; }
+        public bool ThemedCheckBox { get; set; }
+        public int TimerCount { get; set; }
+        public bool TimerFlag { get; set; }
+        public TimeSpan TimerTick { get; set; }
+        public TimeSpan? TimerTickNext { get; set; }
+    }
+
+    /// <summary>The actions a grid's keys ask its screen for, raised once InitiateKeyDown hooks the grid's keys.</summary>
+    public class GridActionKeys
+    {
+        private readonly DataGridView grid;
+        private bool hooked;
+
+        public GridActionKeys(DataGridView grid)
+        {
+            this.grid = grid;
+        }
+
+        public event System.ComponentModel.CancelEventHandler EditOnGrid;
+        public event KeyEventHandler SpaceOnGrid;
+        public event KeyEventHandler EnterPress;
+        public event Action CloseForm;
+
+        /// <summary>Hooks the grid's keys (once): F2 raises EditOnGrid, Space SpaceOnGrid, Enter EnterPress, Escape CloseForm.</summary>
+        public void InitiateKeyDown()
+        {
+            if (hooked)
+                return;
+            hooked = true;
+            grid.KeyDown += (s, e) =>
+            {
+                switch (e.KeyCode)
+                {
+                    case Keys.F2: EditOnGrid?.Invoke(grid, new System.ComponentModel.CancelEventArgs()); break;
+                    case Keys.Space: SpaceOnGrid?.Invoke(grid, e); break;
+                    case Keys.Enter: EnterPress?.Invoke(grid, e); break;
+                    case Keys.Escape: CloseForm?.Invoke(); break;
+                }
+            };
+        }
+
+    }
+
+    public partial class Amin8DataGridView
+    {
+        /// <summary>Adds the column of the settings; the column added.</summary>
+        public DataGridViewColumn AddColumn(Utilities.ClsColumnProperties property)
+        {
+            if (!Columns.Contains(property.Column))
+                Columns.Add(property.Column);
+            return property.Column;
+        }
+
+        /// <summary>Adds the columns of the settings side by side (a date and its time).</summary>
+        public void SetColumnItem(params Utilities.ClsColumnProperties[] properties)
+        {
+            foreach (var property in properties)
+                AddColumn(property);
         }
     }
 

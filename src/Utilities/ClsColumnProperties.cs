@@ -307,6 +307,9 @@ namespace Utilities
         }
         private object gridHandles;
 
+        /// <summary>Whether the user may show or hide the column in the column chooser.</summary>
+        public bool EnabledInChooser { get; set; } = true;
+
         public bool ColumnCriteria { get; set; }
         public bool Ex { get; set; }
         public bool AutoComplete { get; set; }
@@ -476,6 +479,9 @@ namespace Utilities
         /// <summary>The type of the column's values.</summary>
         public Type ValueType { get => DataType; set => DataType = value; }
 
+        /// <summary>The text the column's rows are filtered by (with FilterOperand); empty: no filter.</summary>
+        public string FilterString { get; set; }
+
         /// <summary>The grid column made from these settings, so a screen can add the settings to a grid's columns.</summary>
         public static implicit operator DataGridViewColumn(ClsColumnProperties properties)
         {
@@ -511,5 +517,31 @@ namespace Utilities
         }
         /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
         public DataGridViewCellStyle CadStyle => DefaultCellStyle;
+
+        // cost screens
+        /// <summary>(kind of showing, width, least width, hidden, resizable, frozen): a read-only kind makes the cells read only.</summary>
+        public void SetProperties(Elsanex.FormGeneral.GridShowType showType, int width, int minimumWidth, bool invisible, bool resizable, bool frozen)
+        {
+            SetProperties(width, showType == Elsanex.FormGeneral.GridShowType.ReadOnly, invisible, frozen);
+            if (column != null)
+            {
+                column.MinimumWidth = Math.Max(Math.Min(minimumWidth, width), 2);
+                column.Resizable = resizable ? DataGridViewTriState.True : DataGridViewTriState.False;
+            }
+        }
+
+        private readonly List<object> items = new List<object>();
+
+        /// <summary>The choices of a combo box column (of its grid column where it is one).</summary>
+        public System.Collections.IList Items
+        {
+            get { return (System.Collections.IList)(column as DataGridViewComboBoxColumn)?.Items ?? items; }
+        }
+
+        /// <summary>A column as the program's column titles name it: its field and title, shown or hidden.</summary>
+        public ClsColumnProperties(DataBaseControlers.ColumnTitleProperty title, bool visible) : this(title.FieldName, title.Title)
+        {
+            Visible = visible;
+        }
     }
 }

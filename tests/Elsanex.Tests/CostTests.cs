@@ -162,5 +162,55 @@ namespace Elsanex.Tests
                 Assert.False(Field<Control>(screen, "lbl_Col1_14").Enabled);
             }
         }
+
+        [Fact]
+        public void ConsumablesOfTheCostDomainsShowTheirWholeCostInNameOrder()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            long domain;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostKalaMasrafi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([Name]) VALUES ({0})", "پرداخت");
+                domain = db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostDomain>().Max(d => d.ID);
+                db.ExecuteCommand("INSERT INTO [dbo].[CostKalaMasrafi] ([CostDomainID], [Tarikh], [KalaMasrafiName], [MavadeMasrafi], [TedadMasrofShodeh], [BahayeVahed]) VALUES " +
+                    "({0}, {1}, {2}, {3}, 4, 2500), ({0}, {1}, {4}, {5}, 10, 300), ({6}, {1}, {7}, {7}, 1, 1)",
+                    domain, year + "/01/05", "ب", "سمباده", "الف", "دیسک", domain + 1000, "دامنه دیگر");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_CostKalaMasrafi>(main, "مواد مصرفی در دامنه های هزینه");
+                var grid = Field<NewAmin8DataGridView>(screen, "newAmin8DataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { "الف", "ب" }, rows.Select(r => r.Cells["KalaMasrafiName"].Value));
+                Assert.Equal(3000m, rows[0].Cells["HazinehKol"].Value);
+                Assert.Equal(10000m, rows[1].Cells["HazinehKol"].Value);
+                Assert.Equal(13000m, System.Convert.ToDecimal(grid.getSummaryValue("HazinehKol")));
+            }
+        }
+
+        [Fact]
+        public void MaterialEstimateSpreadsTheYearlyUseOverWorkingDaysAndHoursAndTotalsOnLeaving()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostEstimateKalaMasrafi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[anbar] ([code_cala], [name]) VALUES (501, {0})", "ورق فولادی");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostEstimateKalaMasrafi] ([CostWorkStation_ID], [CostProduct_ID], [Code_Kala], [Count_useBar], [BuyPrice]) VALUES (3, 9, 501, 1000, 2), (3, 8, 501, 7, 7)");
+            }
+            using (var screen = new Browse_CostEstimateKalaMasrafi(Utilities.EnSetrr.Browse, Program.User, 3, "برش", 9, 77, "میز", 250, 8m, 2000, 0, 500))
+            {
+                var rows = Field<System.Collections.Generic.List<DataBaseControlers.Class.F_Cost.clsViewCostEstimateKalaMasrafi>>(screen, "ListCostEstimateKalaMasrafi");
+                var row = Assert.Single(rows);
+                Assert.Equal("ورق فولادی", row.Name_cala);
+                Assert.Equal(4m, row.DailyConsume);
+                Assert.Equal(0.5m, row.TimeConsume);
+                Assert.Equal(2000m, row.TotalYearConsumePrice);
+                Assert.Equal(2m, row.use_cala2_forVahed_in_cala1);
+                screen.GetType().GetMethod("DoExit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+                Assert.Equal(2000m + 8m + 1m, row.SumAllPriceEstimate);
+            }
+        }
     }
 }

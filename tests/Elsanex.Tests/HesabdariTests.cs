@@ -158,5 +158,134 @@ namespace Elsanex.Tests
             Assert.Equal(3M, Convert.ToDecimal(DBRoozHeader.FindMaxSanNo(1405, "3")));
             Assert.Equal(DBNull.Value, DBRoozHeader.FindMaxSanNo(1403, "5"));
         }
+        [Fact]
+        public void GeneralAccountDialogGivesTheGroupsNextCodeAndRefusesAnEmptyTitle()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (11, {0}, 1)", "دارایی جاری");
+            }
+            var messages = new System.Collections.Generic.List<string>();
+            string shownCode = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        messages.Add(f.Text);
+                        f.Close();
+                        return;
+                    }
+                }
+                var add = Application.OpenForms.OfType<frmAddHesabKol>().FirstOrDefault();
+                if (add == null || !add.Visible)
+                    return;
+                var group = Field<Control>(add, "txtCodeThrongHesab");
+                if (group.Text == "")
+                {
+                    group.Text = "1";
+                    typeof(frmAddHesabKol).GetMethod("txtCodeThrongHesab_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(add, new object[] { group, EventArgs.Empty });
+                    shownCode = Field<Control>(add, "mtxtCodeKol").Text;
+                    add.BeginInvoke((Action)Field<Button>(add, "btnGhabol").PerformClick);   // no title yet: refused
+                }
+                else if (Field<Control>(add, "atxtNameKol").Text == "")
+                {
+                    Field<Control>(add, "atxtNameKol").Text = "دارایی ثابت";
+                    add.BeginInvoke((Action)Field<Button>(add, "btnGhabol").PerformClick);
+                }
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ایجاد حساب کل").PerformClick();
+                timer.Stop();
+            }
+            Assert.Equal("12", shownCode);
+            // the refusal, then the message that the account was saved
+            Assert.Equal(new[] { "خطا", "پیام" }, messages);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var added = db.hesabs.Single(h => h.code == 12);
+                Assert.Equal("دارایی ثابت", added.title);
+                Assert.Equal(1M, added.Code_Hesab_kol);
+            }
+        }
+        [Fact]
+        public void AccountTurnoverListsTheYearsRowsInDateOrderWithTheRunningBalance()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                long later = AddVoucher(db, 1405, 2, 3, "فروش");
+                db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", year + "/01/20", later);
+                AddVoucherRow(db, later, 1, 101, "صندوق", 0, 300, 1);
+                long first = AddVoucher(db, 1405, 1, 3, "افتتاحیه");
+                db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", year + "/01/02", first);
+                AddVoucherRow(db, first, 1, 101, "صندوق", 1000, 0, 1);
+                AddVoucherRow(db, first, 2, 301, "سرمایه", 0, 1000, 3);
+                long lastYear = AddVoucher(db, 1404, 9, 3, "سال پیش");
+                db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", (int.Parse(year) - 1) + "/12/01", lastYear);
+                AddVoucherRow(db, lastYear, 1, 101, "صندوق", 50, 0, 1);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseRezzGardeshHesab2>(main, "ریز گردش حساب");
+                var rows = Field<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { 1M, 1M, 2M }, rows.Select(r => (decimal)r.Cells["San_no"].Value));
+                Assert.Equal(new[] { 1000M, 0M, -300M }, rows.Select(r => (decimal)r.Cells["mandeh"].Value));
+                Assert.Equal("1,000", Field<Control>(screen, "LabBedeh").Text);
+                Assert.Equal("1,300", Field<Control>(screen, "LabBestan").Text);
+                Assert.Equal("-300", Field<Control>(screen, "LabMandeh").Text);
+            }
+            // one account's rows only
+            var cash = DataBaseControlers.clsViewKartHesabBeRizFactor.Select(101, year + "/01/01", year + "/12/30");
+            Assert.Equal(new[] { 1000M, 700M }, cash.Select(r => r.mandeh));
+        }
+        [Fact]
+        public void MonthlyGeneralLedgerSumsTheGeneralAccountsRowsByMonthAndFiltersThem()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1, {0})", "دارایی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (11, {0}, 1)", "دارایی جاری");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (1101, {0}, 11)", "صندوق");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (1102, {0}, 11)", "بانک");
+                foreach (var v in new[] { new { No = 1, Date = "/01/05", Code = 1101M, Bed = 1000M, Bes = 0M }, new { No = 2, Date = "/01/25", Code = 1102M, Bed = 500M, Bes = 0M },
+                    new { No = 3, Date = "/02/10", Code = 1101M, Bed = 0M, Bes = 300M }, new { No = 4, Date = "/02/11", Code = 2101M, Bed = 0M, Bes = 900M } })
+                {
+                    long head = AddVoucher(db, 1405, v.No, 3, "سند");
+                    db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", year + v.Date, head);
+                    AddVoucherRow(db, head, 1, v.Code, "", v.Bed, v.Bes, 1);
+                }
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseDaftarhKolMonth>(main, "دفتر کل ماهانه");
+                Assert.Equal("گردش حساب دارایی جاری در این دوره", screen.Text);
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { "فروردین", "اردیبهشت" }, rows.Select(r => (string)r.Cells["NameMah"].Value));
+                Assert.Equal(new[] { 1500M, 0M }, rows.Select(r => (decimal)r.Cells["Bedeh"].Value));
+                Assert.Equal(new[] { 1500M, 1200M }, rows.Select(r => (decimal)r.Cells["Mandeh"].Value));
+
+                // the filter bar: the total credit column, "less than or equal" 100 keeps the first month only
+                var filter = screen.FilterComboChange1;
+                Assert.Equal("JamBestan", ((DataGridViewColumn)filter.FilCtrlName_FilterComboBox.SelectedItem).Name);
+                filter.FilCtrlName_Operand.SelectedIndex = 5;
+                filter.FilCtrlName_Search1.Text = "100";
+                Assert.Equal(new[] { true, false }, rows.Select(r => r.Visible));
+            }
+        }
 }
 }
