@@ -96,7 +96,7 @@ namespace DataBaseControlers
         public string factorType { get; set; }
         public static string CodeColumn { get; set; }
         public static string factorTitle { get; set; }
-        public static string KeyCtrl { get; set; }
+        public static string KeyCtrl { get; set; } = ", Control";
         public static class ListMetod
         {
             public const string Afrad = "Afrad";
@@ -437,6 +437,17 @@ namespace DataBaseControlers
 
     public partial class clsDefine
     {
+        /// <summary>Moves the focus to the screen's field before the current one.</summary>
+        public static void DoKeyPre(System.Windows.Forms.Form form)
+        {
+            form.SelectNextControl(form.ActiveControl, false, true, true, true);
+        }
+
+        /// <summary>Moves the focus to the screen's field after the current one.</summary>
+        public static void DoKeyNext(System.Windows.Forms.Form form)
+        {
+            form.SelectNextControl(form.ActiveControl, true, true, true, true);
+        }
     }
 
     public partial class clsDirectory

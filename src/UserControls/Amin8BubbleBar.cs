@@ -242,12 +242,6 @@ namespace Elsanex
             get { return Buttons; }
         }
 
-        /// <summary>The bar's tabs, under the name some screens use.</summary>
-        public ItemCollection<BubbleBarTab> BubbleBarTabs
-        {
-            get { return Tabs; }
-        }
-
         /// <summary>The button last clicked, as SelectRelatedTab records it.</summary>
         public BaseItem SelectedButton { get; private set; }
 
@@ -270,6 +264,13 @@ namespace Elsanex
                     if (tab.Name == value)
                         SelectedTab = tab;
             }
+        }
+
+        /// <summary>Readies the bar's tool tabs as the screen opens: the first tab is shown unless one is.</summary>
+        public void IntialTabsBarTools()
+        {
+            if (SelectedTab == null && Tabs.Count > 0)
+                SelectedTab = Tabs[0];
         }
 
         /// <summary>The images the bar's buttons take theirs from.</summary>
@@ -319,6 +320,12 @@ namespace Elsanex
             Amin8BubbleButtons button;
             string name = e.ButtonName ?? "";
             return Enum.TryParse(name.StartsWith("btn") ? name.Substring(3) : name, true, out button) ? button : Amin8BubbleButtons.None;
+        }
+
+        /// <summary>The bar's tabs, under the name some screens use.</summary>
+        public ItemCollection<BubbleBarTab> BubbleBarTabs
+        {
+            get { return Tabs; }
         }
     }
 

@@ -977,6 +977,12 @@ namespace Elsanex
                     owner.AddKey((Keys)Enum.Parse(typeof(Keys), key), value);
                 }
             }
+
+            /// <summary>Binds the key (a name, with Constants.KeyCtrl after it for Ctrl) to the action.</summary>
+            public void Add(string key, Action action)
+            {
+                this[key] = action;
+            }
         }
 
         /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
@@ -1351,6 +1357,383 @@ namespace Elsanex
             get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
         }
 
+        /// <summary>The panel that fills the screen and holds its controls, made when a screen first uses it.</summary>
+        protected Panel Elsanex_Fill_Panel
+        {
+            get
+            {
+                if (fillPanel == null)
+                {
+                    fillPanel = new Panel { Dock = DockStyle.Fill, Name = "Elsanex_Fill_Panel" };
+                    Controls.Add(fillPanel);
+                }
+                return fillPanel;
+            }
+        }
+        private Panel fillPanel;
+
+        /// <summary>The icon of the title bar.</summary>
+        public System.Drawing.Icon IconObject
+        {
+            get { return Icon; }
+            set { Icon = value; }
+        }
+
+        /// <summary>Whether the title bar shows the maximize button.</summary>
+        public bool ShowMaximumButton
+        {
+            get { return MaximizeBox; }
+            set { MaximizeBox = value; }
+        }
+
+        /// <summary>The text the wait sign shows while the screen's report prints in the background.</summary>
+        public string PrintWaitMessage { get; private set; }
+
+        /// <summary>Sets the text the wait sign shows while the screen's report prints in the background.</summary>
+        protected void ReportPrintAsynWith_ucWait(string message)
+        {
+            PrintWaitMessage = message;
+        }
+
+        /// <summary>The filter bar over the screen's grid (its first), made when a screen first uses it.</summary>
+        public UserControls.FilterCombo FilterComboChange1
+        {
+            get
+            {
+                if (filterCombo == null)
+                {
+                    filterCombo = new UserControls.FilterCombo(AllControls(this).OfType<DataGridView>().FirstOrDefault());
+                    Controls.Add(filterCombo);
+                }
+                return filterCombo;
+            }
+        }
+        private UserControls.FilterCombo filterCombo;
+
+        // Browse screens that list their keys on the hotkey bar: which keys the bar shows, and F3 (print) enabled.
+        public bool ShowF3 { get; set; }
+        public bool ShowF8 { get; set; }
+        public bool ShowF11 { get; set; }
+        public bool ShowF12 { get; set; }
+        public bool ShowEnter { get; set; }
+        public bool ShowShiftAltF7 { get; set; }
+        public bool ShowShiftCtrlF8 { get; set; }
+        public bool EnableF3 { get; set; }
+
+        /// <summary>The screen's settings as these screens read them: its icon, and whether it shows its records' images.</summary>
+        protected ScreenSetrr eSetrr
+        {
+            get { return new ScreenSetrr(ESetrr); }
+        }
+
+        public class ScreenSetrr
+        {
+            public ScreenSetrr(EnSetrr setrr)
+            {
+                Setrr = setrr;
+            }
+
+            public EnSetrr Setrr { get; private set; }
+
+            /// <summary>The screen shows an image button only where its records carry images; none of these do.</summary>
+            public bool ShowImage { get { return false; } }
+
+            /// <summary>Gives the screen the icon of the program's first window.</summary>
+            public void GetIcon(Form form)
+            {
+                if (Application.OpenForms.Count > 0 && Application.OpenForms[0] != form)
+                    form.Icon = Application.OpenForms[0].Icon;
+            }
+        }
+
+        /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
+        public event EventHandler HandlerMessageBox;
+
+        protected void RaiseMessageBox(string text)
+        {
+            HandlerMessageBox?.Invoke(text, EventArgs.Empty);
+        }
+
+        protected void EventMessageBox(object sender, EventArgs e)
+        {
+            UserControls.UCMessageBox.Show(Convert.ToString(sender), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private DataGridView ActiveGrid
+        {
+            get
+            {
+                Control active = ActiveControl;
+                while (active is ContainerControl container && container.ActiveControl != null && !(active is DataGridView))
+                    active = container.ActiveControl;
+                return active as DataGridView ?? ControlsOf<DataGridView>(this).FirstOrDefault(g => g.Visible);
+            }
+        }
+
+        private void MoveActiveGrid(Func<DataGridView, int> row)
+        {
+            DataGridView grid = ActiveGrid;
+            if (grid == null || grid.RowCount == 0)
+                return;
+            int index = Math.Max(0, Math.Min(grid.RowCount - 1, row(grid)));
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).DefaultIfEmpty(-1).First();
+            if (column >= 0 && grid.Rows[index].Visible && grid.Columns[column].Visible)
+                grid.CurrentCell = grid.Rows[index].Cells[column];
+        }
+
+        /// <summary>The first, last row of the active grid, or a page of it down or up.</summary>
+        protected void DoHome() { MoveActiveGrid(g => 0); }
+        protected void DoEnd() { MoveActiveGrid(g => g.RowCount - 1); }
+        protected void DoPageNext() { MoveActiveGrid(g => (g.CurrentCell == null ? 0 : g.CurrentCell.RowIndex) + Math.Max(1, g.DisplayedRowCount(false))); }
+        protected void DoPagePrior() { MoveActiveGrid(g => (g.CurrentCell == null ? 0 : g.CurrentCell.RowIndex) - Math.Max(1, g.DisplayedRowCount(false))); }
+
+        /// <summary>Shows the image held in the current row of the active grid.</summary>
+        protected void DoShowImage()
+        {
+            DataGridView grid = ActiveGrid;
+            if (grid == null || grid.CurrentRow == null)
+                return;
+            foreach (DataGridViewCell cell in grid.CurrentRow.Cells)
+            {
+                System.Drawing.Image image = cell.Value as System.Drawing.Image;
+                byte[] bytes = cell.Value as byte[];
+                if (image == null && bytes != null && bytes.Length > 0)
+                    image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(bytes));
+                if (image == null)
+                    continue;
+                using (var form = new Form { Text = Text, StartPosition = FormStartPosition.CenterParent, ClientSize = image.Size })
+                {
+                    form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, Image = image, SizeMode = PictureBoxSizeMode.Zoom });
+                    form.ShowDialog(this);
+                }
+                return;
+            }
+        }
+
+        /// <summary>Takes what the screen was opened for.</summary>
+        protected void Set_ESetrr(EnSetrr pESetrr)
+        {
+            this.pESetrr = pESetrr;
+        }
+
+        /// <summary>The properties every screen has alike: it sees the keys before its controls.</summary>
+        protected void EvenProperty()
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>Draws the control again, so its border shows in the colour it has now.</summary>
+        protected void AnimationBorderColorIncrease(Control control)
+        {
+            control.Invalidate();
+        }
+
+        /// <summary>The tasks a CRM screen is opened for.</summary>
+        public enum clsEnumTask { enBrowse, enAdd, enEdit, enDelete, enDel }
+
+        /// <summary>The screen's user, under the name the CRM screens use.</summary>
+        public user FCurrentUser
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>The task the CRM screen was opened for.</summary>
+        public clsEnumTask FTaskOpen { get; set; }
+        public clsEnumTask ETSetrr { get; set; }
+
+        /// <summary>The buttons a CRM screen's bar offers, by name and caption.</summary>
+        private static readonly string[,] ToolBarButtons =
+        {
+            { "btnAdd", "جدید" }, { "btnEdit", "ویرایش" }, { "btnDelete", "حذف" }, { "btnSearch", "جستجو" }, { "btnShow", "فیلتر" }, { "btnCancel", "خروج" },
+        };
+
+        /// <summary>Gives a control its settings: the screen sees its keys first; a bar that has no buttons yet gets
+        /// the CRM screens' buttons.</summary>
+        protected void LoadControlSetting(Control control, DataGridView grid = null)
+        {
+            if (control is Form form)
+                form.KeyPreview = true;
+            var bar = control as Elsanex.Amin8BubbleBar;
+            if (bar == null || bar.Buttons.Count > 0)
+                return;
+            for (int i = 0; i < ToolBarButtons.GetLength(0); i++)
+                bar.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = ToolBarButtons[i, 0], Text = ToolBarButtons[i, 1], Tooltip = ToolBarButtons[i, 1] });
+        }
+
+        /// <summary>Runs after a refused choice: the focus goes back to the screen's first control.</summary>
+        protected void InvokeMethod()
+        {
+            SelectNextControl(null, true, true, true, true);
+        }
+
+        /// <summary>A printed page's header: the screen's title, centred.</summary>
+        protected void link_CreateMarginalHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+            DrawPrintLine(e, Text);
+        }
+
+        /// <summary>A printed page's footer: today's date.</summary>
+        protected void link_CreateMarginalFooterArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+            DrawPrintLine(e, PersianDate.TodayString);
+        }
+
+        /// <summary>The first page's report header: nothing beyond the page header.</summary>
+        protected void link_CreateReportHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
+        {
+        }
+
+        private void DrawPrintLine(DevExpress.XtraPrinting.CreateAreaEventArgs e, string text)
+        {
+            var line = new System.Drawing.Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, Font.Height + 6);
+            using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft })
+                e.Graph.DrawString(text, Font, System.Drawing.Brushes.Black, line, format);
+            if (e.Bounds.Height > line.Height * 2)
+                e.Bounds = new System.Drawing.Rectangle(e.Bounds.X, line.Bottom, e.Bounds.Width, e.Bounds.Height - line.Height);
+        }
+
+        /// <summary>The paper a grid is printed on: the link's own, A4 unless chosen otherwise.</summary>
+        protected System.Drawing.Printing.PaperKind GetPaperKind(DevExpress.XtraPrinting.PrintingSystem ps, DevExpress.XtraPrinting.Link link)
+        {
+            return link.PaperKind;
+        }
+
+        // Screens that check their class and the database as they open (premiums, manufacturing formulas).
+        /// <summary>The number of the screen's class, which board checks.</summary>
+        public int ClassID { get; set; }
+
+        private FormBoard formBoard;
+
+        /// <summary>The screen's classes and version, checked against the screen's database context.</summary>
+        protected FormBoard board
+        {
+            get { return formBoard ?? (formBoard = new FormBoard()); }
+        }
+
+        public class FormBoard
+        {
+            private LinqDataBaseDataContext context;
+
+            /// <summary>The program's version, which the screen shows.</summary>
+            public string CurrentBoard
+            {
+                get { return Application.ProductVersion; }
+            }
+
+            public void DefineObjects(LinqDataBaseDataContext db)
+            {
+                context = db;
+            }
+
+            /// <summary>Whether the screen's class may open for the context's user: that user is one of the program's users.</summary>
+            public bool CheckClassIDs(int classID)
+            {
+                if (context == null)
+                    return false;
+                string name = context.CurrentUser;
+                return context.GetTable<user>().Any(u => u.Name == name);
+            }
+        }
+
+        /// <summary>Whether the database opens.</summary>
+        protected bool CheckDbConnection()
+        {
+            try
+            {
+                using (var context = new LinqDataBaseDataContext())
+                {
+                    context.Connection.Open();
+                    context.Connection.Close();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        protected void SetTitle(string title)
+        {
+            Text = title;
+        }
+
+        /// <summary>The program's version the screen runs under.</summary>
+        public string Version { get; private set; }
+
+        protected void SetVersion(string version)
+        {
+            Version = version;
+        }
+
+        /// <summary>What the user may do on the screen, as its access (EAccess) says.</summary>
+        protected ScreenPermissions DPermissions
+        {
+            get { return new ScreenPermissions(EAccess); }
+        }
+
+        public class ScreenPermissions
+        {
+            private readonly EnAccess access;
+
+            public ScreenPermissions(EnAccess access)
+            {
+                this.access = access;
+            }
+
+            public bool EditPossible
+            {
+                get { return access != EnAccess.Readonly && access != EnAccess.NotAccess && access != EnAccess.A4_NoAccess && access != EnAccess.A4_NoEnter; }
+            }
+        }
+
+        /// <summary>Shows the action buttons the user may use.</summary>
+        protected void SetUserAccesses(params DevComponents.DotNetBar.BubbleButton[] buttons)
+        {
+            foreach (var button in buttons)
+                button.Visible = DPermissions.EditPossible;
+        }
+
+        /// <summary>What the screen was opened for (insert, edit, ...).</summary>
+        public FormState FormStateOfOpening { get; set; }
+
+        public EnSetrr ESetRR
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A screen opened to browse takes three quarters of the screen; one opened for a record keeps its own size.</summary>
+        protected void SetSize()
+        {
+            if (ESetrr == EnSetrr.Browse)
+                Size = new System.Drawing.Size(Screen.PrimaryScreen.WorkingArea.Width * 3 / 4, Screen.PrimaryScreen.WorkingArea.Height * 3 / 4);
+        }
+
+        /// <summary>Makes the grid's first (last) row current; false when the grid has no rows.</summary>
+        protected bool MoveFirst(DataGridView grid)
+        {
+            return MoveGridTo(grid, 0);
+        }
+
+        protected bool MoveLast(DataGridView grid)
+        {
+            return MoveGridTo(grid, grid.RowCount - 1);
+        }
+
+        private static bool MoveGridTo(DataGridView grid, int row)
+        {
+            var column = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (row < 0 || row >= grid.RowCount || column == null)
+                return false;
+            grid.CurrentCell = grid.Rows[row].Cells[column.Index];
+            return true;
+        }
+
+        /// <summary>The title of the screen's printed report.</summary>
+        public string ReportPrintName { get; set; }
+
         /// <summary>Registers the screen's own input controls (text boxes, check boxes, buttons), in tab
         /// order, as its FormElements, unless the screen has registered them itself.</summary>
         protected void DefinePublicControlledId()
@@ -1489,148 +1872,6 @@ namespace Elsanex
                 if (caption != label.Name)
                     label.Text = caption;
             }
-        }
-
-        /// <summary>The panel that fills the screen and holds its controls, made when a screen first uses it.</summary>
-        protected Panel Elsanex_Fill_Panel
-        {
-            get
-            {
-                if (fillPanel == null)
-                {
-                    fillPanel = new Panel { Dock = DockStyle.Fill, Name = "Elsanex_Fill_Panel" };
-                    Controls.Add(fillPanel);
-                }
-                return fillPanel;
-            }
-        }
-        private Panel fillPanel;
-
-        /// <summary>The icon of the title bar.</summary>
-        public System.Drawing.Icon IconObject
-        {
-            get { return Icon; }
-            set { Icon = value; }
-        }
-
-        /// <summary>Whether the title bar shows the maximize button.</summary>
-        public bool ShowMaximumButton
-        {
-            get { return MaximizeBox; }
-            set { MaximizeBox = value; }
-        }
-
-        /// <summary>The text the wait sign shows while the screen's report prints in the background.</summary>
-        public string PrintWaitMessage { get; private set; }
-
-        /// <summary>Sets the text the wait sign shows while the screen's report prints in the background.</summary>
-        protected void ReportPrintAsynWith_ucWait(string message)
-        {
-            PrintWaitMessage = message;
-        }
-
-        /// <summary>The filter bar over the screen's grid (its first), made when a screen first uses it.</summary>
-        public UserControls.FilterCombo FilterComboChange1
-        {
-            get
-            {
-                if (filterCombo == null)
-                {
-                    filterCombo = new UserControls.FilterCombo(AllControls(this).OfType<DataGridView>().FirstOrDefault());
-                    Controls.Add(filterCombo);
-                }
-                return filterCombo;
-            }
-        }
-        private UserControls.FilterCombo filterCombo;
-
-        /// <summary>Takes what the screen was opened for.</summary>
-        protected void Set_ESetrr(EnSetrr pESetrr)
-        {
-            this.pESetrr = pESetrr;
-        }
-
-        /// <summary>The properties every screen has alike: it sees the keys before its controls.</summary>
-        protected void EvenProperty()
-        {
-            KeyPreview = true;
-        }
-
-        /// <summary>Draws the control again, so its border shows in the colour it has now.</summary>
-        protected void AnimationBorderColorIncrease(Control control)
-        {
-            control.Invalidate();
-        }
-
-        /// <summary>The tasks a CRM screen is opened for.</summary>
-        public enum clsEnumTask { enBrowse, enAdd, enEdit, enDelete, enDel }
-
-        /// <summary>The screen's user, under the name the CRM screens use.</summary>
-        public user FCurrentUser
-        {
-            get { return CurrentUser; }
-            set { CurrentUser = value; }
-        }
-
-        /// <summary>The task the CRM screen was opened for.</summary>
-        public clsEnumTask FTaskOpen { get; set; }
-        public clsEnumTask ETSetrr { get; set; }
-
-        /// <summary>The buttons a CRM screen's bar offers, by name and caption.</summary>
-        private static readonly string[,] ToolBarButtons =
-        {
-            { "btnAdd", "جدید" }, { "btnEdit", "ویرایش" }, { "btnDelete", "حذف" }, { "btnSearch", "جستجو" }, { "btnShow", "فیلتر" }, { "btnCancel", "خروج" },
-        };
-
-        /// <summary>Gives a control its settings: the screen sees its keys first; a bar that has no buttons yet gets
-        /// the CRM screens' buttons.</summary>
-        protected void LoadControlSetting(Control control, DataGridView grid = null)
-        {
-            if (control is Form form)
-                form.KeyPreview = true;
-            var bar = control as Elsanex.Amin8BubbleBar;
-            if (bar == null || bar.Buttons.Count > 0)
-                return;
-            for (int i = 0; i < ToolBarButtons.GetLength(0); i++)
-                bar.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = ToolBarButtons[i, 0], Text = ToolBarButtons[i, 1], Tooltip = ToolBarButtons[i, 1] });
-        }
-
-        /// <summary>Runs after a refused choice: the focus goes back to the screen's first control.</summary>
-        protected void InvokeMethod()
-        {
-            SelectNextControl(null, true, true, true, true);
-        }
-
-        /// <summary>A printed page's header: the screen's title, centred.</summary>
-        protected void link_CreateMarginalHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
-        {
-            DrawPrintLine(e, Text);
-        }
-
-        /// <summary>A printed page's footer: today's date.</summary>
-        protected void link_CreateMarginalFooterArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
-        {
-            DrawPrintLine(e, PersianDate.TodayString);
-        }
-
-        /// <summary>The first page's report header: nothing beyond the page header.</summary>
-        protected void link_CreateReportHeaderArea(object sender, DevExpress.XtraPrinting.CreateAreaEventArgs e)
-        {
-        }
-
-        private void DrawPrintLine(DevExpress.XtraPrinting.CreateAreaEventArgs e, string text)
-        {
-            var line = new System.Drawing.Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, Font.Height + 6);
-            using (var format = new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft })
-                e.Graph.DrawString(text, Font, System.Drawing.Brushes.Black, line, format);
-            if (e.Bounds.Height > line.Height * 2)
-                e.Bounds = new System.Drawing.Rectangle(e.Bounds.X, line.Bottom, e.Bounds.Width, e.Bounds.Height - line.Height);
-        }
-
-        /// <summary>The paper a grid is printed on: the link's own, A4 unless chosen otherwise.</summary>
-        protected System.Drawing.Printing.PaperKind GetPaperKind(DevExpress.XtraPrinting.PrintingSystem ps, DevExpress.XtraPrinting.Link link)
-        {
-            return link.PaperKind;
         }
     }
 
@@ -1909,6 +2150,7 @@ namespace Elsanex
         {
             get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
+
     }
 
     /// <summary>The icons DoMessage shows.</summary>

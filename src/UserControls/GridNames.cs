@@ -896,6 +896,18 @@ namespace Elsanex
         {
         }
 
+        /// <summary>While false, entering a cell raises no CellEnter (the screen turns it off while an action of its bar runs).</summary>
+        public bool EnterCellEvent { get; set; } = true;
+
+        protected override void OnCellEnter(DataGridViewCellEventArgs e)
+        {
+            if (EnterCellEvent)
+                base.OnCellEnter(e);
+        }
+
+        /// <summary>The text of the grid's row count, as the screen last gave it.</summary>
+        public string RowCountText { get; set; }
+
         /// <summary>The index of the current row (-1 with none); set, it makes that row current.</summary>
         public int RowSel
         {
