@@ -293,4 +293,10 @@ namespace DataBaseControlers
             }
         }
     }
+
+    /// <summary>A row of the vouchers list: the voucher's number.</summary>
+    public partial class ViewListAsnad
+    {
+        public decimal san_no { get; set; }
+    }
 }

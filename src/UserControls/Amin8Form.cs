@@ -780,7 +780,9 @@ namespace Elsanex
 
         private static IEnumerable<Control> AllControls(Control parent)
         {
-            foreach (Control c in parent.Controls)
+            // Mono lists a split container's second panel first; the panels are visited in their order
+            var split = parent as SplitContainer;
+            foreach (Control c in split != null ? new Control[] { split.Panel1, split.Panel2 } : parent.Controls.Cast<Control>())
             {
                 yield return c;
                 foreach (var child in AllControls(c))
@@ -2304,6 +2306,20 @@ namespace Elsanex
             get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
 
+        /// <summary>The screen's record navigator, when it has one of its own.</summary>
+        protected UserControls.UCBindingNavigator navigator1;
+
+        private readonly Dictionary<UserControls.ADataChangingEvents, List<Control>> enabledChanges = new Dictionary<UserControls.ADataChangingEvents, List<Control>>();
+
+        /// <summary>Registers a control that is disabled while the event's change is under way (the data being changed).</summary>
+        protected void AddEnabledChanges(UserControls.ADataChangingEvents changing, Control control)
+        {
+            if (control == null)
+                return;
+            if (!enabledChanges.ContainsKey(changing))
+                enabledChanges[changing] = new List<Control>();
+            enabledChanges[changing].Add(control);
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

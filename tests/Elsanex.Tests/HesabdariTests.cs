@@ -287,5 +287,19 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { true, false }, rows.Select(r => r.Visible));
             }
         }
-}
+
+        [Fact]
+        public void VoucherAnnexScreenOpensWithTheVouchersAndTheirAnnexesOnTheNavigator()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<MiriTro.Menu3__Hesabdari.Annex.frmAddEditDeleteAnnex>(main, "پیوست های اسناد");
+                var navigator = Field<UserControls.UCBindingNavigator>(screen, "bindingNavigator1");
+                Assert.Equal(new[] { "NADGViewListAsnad", "NADGViewAnnex" }, navigator.DataGridViews.Select(g => g.Name));
+                // the filter bar searches the vouchers grid, by its first column, with the sixth comparison
+                Assert.Equal("san_no", ((DataGridViewColumn)screen.FilterComboChange1.FilCtrlName_FilterComboBox.SelectedItem).Name);
+                Assert.Equal(5, screen.FilterComboChange1.FilCtrlName_Operand.SelectedIndex);
+            }
+        }
+    }
 }

@@ -15,7 +15,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
     /// Form with two grids: one lists vouchers, the other shows the annex files of the voucher
     /// selected in the first grid.
     /// </summary>
-    public class frmAddEditDeleteAnnex : Fennotro8Form
+    public partial class frmAddEditDeleteAnnex : Fennotro8Form
     {
         private Fennotro8BindingList<ViewListAsnad> AListViewListAsnad;
         private Fennotro8BindingList<roozannex> AListRoozAnnex;
@@ -99,12 +99,12 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
             // and shown the same way.
             this.CCDateT1.MinDateTime = Utility.ConvertToDateTime("1300/01/01");
             this.CCDateT1.MaxDateTime = UtilityDateTime.GetMaxDataTime((List<Control>) null, null, null);
-            this.CCDateT1.TypeCoding = base.ESetrr.DateCoding;
-            this.CCDateT1.TypeCodingDest = base.ESetrr.DateCodingForShow;
+            this.CCDateT1.TypeCoding = base.ESetrr.DateCoding();
+            this.CCDateT1.TypeCodingDest = base.ESetrr.DateCodingForShow();
             this.CCDateT2.MinDateTime = Utility.ConvertToDateTime("1300/01/01");
             this.CCDateT2.MaxDateTime = UtilityDateTime.GetMaxDataTime((List<Control>) null, null, null);
-            this.CCDateT2.TypeCoding = base.ESetrr.DateCoding;
-            this.CCDateT2.TypeCodingDest = base.ESetrr.DateCodingForShow;
+            this.CCDateT2.TypeCoding = base.ESetrr.DateCoding();
+            this.CCDateT2.TypeCodingDest = base.ESetrr.DateCodingForShow();
             // The default operand and filter column are picked by position, so reordering the
             // filter control's items changes these defaults.
             this.FilterComboChange1.FilCtrlName_Operand.SelectedIndex = 5;
@@ -260,6 +260,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
 
         private void InitializeComponent()
         {
+            this.LayoutControls();
         }
     }
 }
