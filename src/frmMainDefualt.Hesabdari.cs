@@ -38,6 +38,7 @@ namespace Elsanex
                     ? new BrowseTrazAndMarkaz(long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.AzTarikhText, dialog.TaTarikhText, "", "") : null;
             });
             AddScreen(mnuHesabdari, "پیوست های اسناد", () => new MiriTro.Menu3__Hesabdari.Annex.frmAddEditDeleteAnnex(EnSetrr.Browse, Program.User, 0, int.MaxValue, yearStart, yearEnd, default(EnSanadType), new System.Collections.Generic.List<decimal?>(), "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>()));
+            AddScreen(mnuHesabdari, "تبدیل حساب", () => new Menu__Hesabdari.Hesab.frmConvertHesab(EnSetrr.Browse, Program.User));
         }
     }
 }

@@ -352,6 +352,9 @@ namespace UserControls
             if (setting != null && setting.Font != null)
                 Font = setting.Font;
         }
+
+        /// <summary>The control the panel's title stands beside (the field it names).</summary>
+        public System.Windows.Forms.Control TitleLabel { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>

@@ -301,5 +301,21 @@ namespace Elsanex.Tests
                 Assert.Equal(5, screen.FilterComboChange1.FilCtrlName_Operand.SelectedIndex);
             }
         }
+
+        [Fact]
+        public void AccountConversionOffersTheLevelsASubsidiaryAccountCanBecome()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Hesabdari.Hesab.frmConvertHesab>(main, "تبدیل حساب");
+                // a detail account opens first: it may become a subsidiary account only
+                Assert.Equal("99/99/999", Field<Amin8TextBox>(screen, "txtCodeHesab").Mask);
+                Assert.False(Field<RadioButton>(screen, "RBtnConvertToKol").Visible);
+                Field<RadioButton>(screen, "RBtnHesabMoin").Checked = true;
+                Assert.Equal("99/99", Field<Amin8TextBox>(screen, "txtCodeHesab").Mask);
+                Assert.True(Field<RadioButton>(screen, "RBtnConvertToKol").Visible);
+                Assert.True(Field<Control>(screen, "groupBox2").Visible);
+            }
+        }
     }
 }

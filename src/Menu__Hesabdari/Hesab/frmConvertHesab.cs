@@ -19,7 +19,7 @@ namespace Elsanex.Menu__Hesabdari.Hesab
     {
         private clsDataBase.Selects objSelects;
         private DataBaseControlers.clsDBHesab objDBHesab;
-        private Utilities.clsUtHesab objUTHesab;
+        private Utilities.clsUtHesab objUTHesab = Utilities.clsUtHesab.GetclsUtHesab();
         private DataBaseControlers.viewhesab ViewCodeHesab;
 
         #region Propertyies
@@ -181,8 +181,8 @@ namespace Elsanex.Menu__Hesabdari.Hesab
         public frmConvertHesab(EnSetrr pESetrr, user pCurrentUser)
         {
             InitializeComponent();
-            SetrrEDataBase = pESetrr;
-            this.DataBaseOwner = pCurrentUser;
+            ESetrr = pESetrr;
+            this.CurrentUser = pCurrentUser;
         }
 
         #endregion
@@ -211,6 +211,7 @@ namespace Elsanex.Menu__Hesabdari.Hesab
         /// </summary>
         private void RBtnHesab_CheckedChanged(object sender, EventArgs e)
         {
+            if (!((RadioButton)sender).Checked) return; // the button just unchecked: its setter would check it again, endlessly
             string strlenMask = null;
             if (sender == this.RBtnHesabTafzil)
             {
@@ -285,6 +286,7 @@ namespace Elsanex.Menu__Hesabdari.Hesab
         /// </summary>
         private void RBtnConvertTo_CheckedChanged(object sender, EventArgs e)
         {
+            if (!((RadioButton)sender).Checked) return; // the button just unchecked: its setter would check it again, endlessly
             if (sender == this.RBtnConvertToTafzil)
             {
                 this.TLPnlNewKol.Visible = false;
