@@ -578,11 +578,12 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(800, 68);
             this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
-                new DevComponents.DotNetBar.BubbleButton { Name = "bSearch", TooltipText = "نمایش" },
-                new DevComponents.DotNetBar.BubbleButton { Name = "bPreview", TooltipText = "پیش نمایش چاپ" },
-                new DevComponents.DotNetBar.BubbleButton { Name = "bPrint", TooltipText = "چاپ" },
-                new DevComponents.DotNetBar.BubbleButton { Name = "bClose", TooltipText = "خروج" } });
+                new DevComponents.DotNetBar.BubbleButton { Name = "bSearch", Text = "نمایش", TooltipText = "نمایش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bPreview", Text = "پیش نمایش چاپ", TooltipText = "پیش نمایش چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bPrint", Text = "چاپ", TooltipText = "چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "bClose", Text = "خروج", TooltipText = "خروج" } });
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += this.amin8BubbleBar1_ButtonClick;
 
