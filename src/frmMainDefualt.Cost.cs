@@ -26,8 +26,6 @@ namespace Elsanex
                 LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
             AddScreen(mnuCost, "ظرفیت و تولید واقعی در روزهای هفته", () => new Menu__Cost.ReportCost.Browse_GaugeProdactCapacityAndProdactInWeek(EnSetrr.Browse, Program.User,
                 LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
-            // joined to SQL Server: the screen runs procedure Cost_uspIncreaseCostDomainSelect through its own connection
-            AddScreen(mnuCost, "موجودی، قیمت و بهای تمام شده محصولات در دامنه هزینه", () => new Menu__Cost.ReportCost.Browse_CostMahsolatInCostDomain(EnSetrr.Browse, Program.User, 0, "", 0, "", 0, ""));
             // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
             AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
             {
