@@ -14,6 +14,10 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "انتخاب انبار", () => new Browse_SelectAnbar(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "گروه ها", () => new Browse_Group(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "واحد اصلی کالا", () => new Menu__Warehouse.F_GoodsUnit.Browse_GoodsUnit(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "لیست موجودی کالا", () => new frmListMojoudiCala(EnSetrr.Show, Program.User));
+            AddScreen(mnuWarehouse, "رنگ های کالا", () => new Menu__Warehouse.F_AnbarRang.Browse_AnbarRang(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "انواع خصوصیت های کالا", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "چاپ بارکد", () => new frmBarcodePatternPrint(EnSetrr.Show, Program.User, 1, new DataBaseControlers.LinqDataBaseDataContext()));
         }
     }
 }

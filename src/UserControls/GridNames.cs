@@ -617,7 +617,7 @@ namespace Elsanex
 
         public void MoveLast()
         {
-            MoveTo(Rows.Count - 1);
+            MoveTo(Rows.Count - (AllowUserToAddRows && Rows.Count > 0 && Rows[Rows.Count - 1].IsNewRow ? 2 : 1));
         }
 
         public void MoveNext()
@@ -894,6 +894,61 @@ namespace Elsanex
 
         public NewAmin8DataGridView(System.ComponentModel.IContainer container) : base(container)
         {
+        }
+
+        /// <summary>While false, entering a cell raises no CellEnter (the screen turns it off while an action of its bar runs).</summary>
+        public bool EnterCellEvent { get; set; } = true;
+
+        protected override void OnCellEnter(DataGridViewCellEventArgs e)
+        {
+            if (EnterCellEvent)
+                base.OnCellEnter(e);
+        }
+
+        /// <summary>The text of the grid's row count, as the screen last gave it.</summary>
+        public string RowCountText { get; set; }
+
+        /// <summary>The index of the current row (-1 with none); set, it makes that row current.</summary>
+        public int RowSel
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstDisplayedColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The index of the first and of the last row (-1 when there are none).</summary>
+        public int FirstRow => Rows.Count > 0 ? 0 : -1;
+        public int LastRow => Rows.Count - 1;
+
+        /// <summary>Whether a cell is being edited.</summary>
+        public bool Editing => IsCurrentCellInEditMode;
+
+        /// <summary>The rows the user has chosen.</summary>
+        public DataGridViewSelectedRowCollection SelectedItems => SelectedRows;
+
+        private int FirstDisplayedColumn()
+        {
+            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return column == null ? -1 : column.Index;
+        }
+
+        // commission patterns list
+        public System.Drawing.Image ChooseMyPrinterButtonBackgroundImage { get; set; }
+
+        /// <summary>The keyboard layout the grid's cells are edited in.</summary>
+        public int KeyboardLCID { get; set; }
+
+        /// <summary>Takes the grid's font from the program's look.</summary>
+        public void ApplyThemeOnGrid(Elsanex.ThemeSetting setting)
+        {
+            if (setting != null && setting.GridFont != null)
+                Font = setting.GridFont;
         }
     }
 

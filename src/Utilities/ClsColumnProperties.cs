@@ -20,7 +20,7 @@ namespace Utilities
             COL_PREDICTEDPRICE = "PredictedPrice", COL_REALPRICE = "RealPrice", COL__TRADIF = "Radif",
             COL_PERANDAZEH = "PerAndazeh", COL_TEDAD = "Tedad", COL_CALAGROUPNAME = "CalaGroupName",
             COL_CALATYPENAME = "CalaTypeName", COL_SHOBENAME = "ShobeName", COL_BRANCHCODE = "BranchCode",
-            COL_MANTAGHEH = "Mantagheh", COL_HOGOGHCODE = "HoghoghCode", COL_HOGOGHNAME = "HoghoghName",
+            COL_MANTAGHEH = "MantagheCode", COL_HOGOGHCODE = "MaliCode", COL_HOGOGHNAME = "MaliName",
             COL_SERVICECOMMANDNAME = "ServiceCommandName", COL_SAMPLECOUNT = "SampleCount", COL_SAMPLECOMMENT = "SampleComment";
 
         private string _name = "", _headerText = "", _dataPropertyName = "", _format = "";
@@ -542,6 +542,19 @@ namespace Utilities
         public ClsColumnProperties(DataBaseControlers.ColumnTitleProperty title, bool visible) : this(title.FieldName, title.Title)
         {
             Visible = visible;
+        }
+
+        /// <summary>The alignment of the column's text, as the screens that spell it so give it.</summary>
+        public enDataGridViewContentAlignment TextAling
+        {
+            get { return (enDataGridViewContentAlignment)(int)Alignment; }
+            set { Alignment = (DataGridViewContentAlignment)(int)value; }
+        }
+
+        /// <summary>Widens the column to fit a cell's value (a number, say) as text.</summary>
+        public void AproxWidth(object value)
+        {
+            AproxWidth(Convert.ToString(value));
         }
     }
 }
