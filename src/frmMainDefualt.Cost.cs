@@ -26,6 +26,7 @@ namespace Elsanex
                 LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
             AddScreen(mnuCost, "ظرفیت و تولید واقعی در روزهای هفته", () => new Menu__Cost.ReportCost.Browse_GaugeProdactCapacityAndProdactInWeek(EnSetrr.Browse, Program.User,
                 LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
+            AddScreen(mnuCost, "ظرفیت و تولید واقعی ایستگاه های کاری", () => new Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInWorkStation(EnSetrr.Browse, Program.User));
             // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
             AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
             {

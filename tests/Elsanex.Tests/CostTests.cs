@@ -291,5 +291,28 @@ namespace Elsanex.Tests
             Assert.Equal(10m, week.Rows[2]["Capacity"]);
             Assert.Equal(8m, week.Rows[2]["Reales"]);
         }
+
+        [Fact]
+        public void WorkstationGaugesShowEachStationsOutputAsAShareOfItsCapacityOnTheDay()
+        {
+            var today = Utilities.PersianDate.Today;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostProductionVolume]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (3, {0}, 200, 150), (5, {0}, 0, 10), (3, {1}, 100, 40), (6, {1}, 50, 50)",
+                    today.ToString(), today.AddDays(-1).ToString());
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInWorkStation>(main, "ظرفیت و تولید واقعی ایستگاه های کاری");
+                var gauges = Field<DevExpress.XtraGauges.Win.GaugeControl>(screen, "gaugeControl1").Gauges.Cast<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>();
+                Assert.Equal(new[] { 75f }, gauges.Select(g => g.Single.Value));
+                var buttons = Field<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().ToList();
+                buttons.Single(b => b.Text == "العمل -1").PerformClick();
+                buttons.Single(b => b.Text == "تازه سازي").PerformClick();
+                Assert.Equal(new[] { 40f, 100f }, gauges.Select(g => g.Single.Value));
+                Assert.Equal("6", gauges.Last().Labels.Last().Text);
+            }
+        }
     }
 }

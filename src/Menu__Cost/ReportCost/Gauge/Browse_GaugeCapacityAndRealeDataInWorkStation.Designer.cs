@@ -35,6 +35,16 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
             // 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(800, 68);
+            this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnToday", Text = "العمل" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnYesterday", Text = "العمل -1" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnRefresh", Text = "تازه سازي" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnKeyBoard", Text = "صفحه كليد" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnPrint", Text = "چاپ" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnPrintWithoutPreview", Text = "چاپ بدون پيش نمایش " },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnHelp", Text = "راهنمائي" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "btnExit", Text = "پايان" } });
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += this.amin8BubbleBar1_ButtonClick;
             // 

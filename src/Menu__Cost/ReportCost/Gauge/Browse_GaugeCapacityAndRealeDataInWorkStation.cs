@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Utilities;
 using System.Data.SqlClient;
@@ -89,17 +90,34 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
         public Browse_GaugeCapacityAndRealeDataInWorkStation(EnSetrr ESetrr, user CurrentUsers)
         {
             InitializeComponent();
-            DoRunWorkFlow(ESetrr, CurrentUsers);
+            ConstructorStartDefine(ESetrr, CurrentUsers);
         }
         #endregion
         #region other methode
         private void Browse_GaugeCapacityAndRealeDataInWorkStation_Load(object sender, EventArgs e)
         {
+            setDefault();
+            fetch();
         }
         #region Functions
+        /// <summary>
+        /// One gauge for each workstation that had a capacity on CurrentDate, in workstation order: its needle at
+        /// the output as a percentage of the capacity, its label the workstation's number.
+        /// </summary>
         private void fetch()
         {
-
+            gaugeControl1.Gauges.Clear();
+            var onDay = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Where(v => v.Tarikh == CurrentDate).ToList();
+            foreach (var workStation in onDay.GroupBy(v => v.WorkStationID).OrderBy(g => g.Key))
+            {
+                decimal capacity = workStation.Sum(v => v.Capacity);
+                if (capacity <= 0)
+                    continue;
+                var gauge = NewG("gauge_" + workStation.Key, workStation.Key);
+                gauge.Single.Value = (float)(workStation.Sum(v => v.Reales) * 100 / capacity);
+                gauge.Labels.Add(new DevExpress.XtraGauges.Win.Base.LabelComponent { Text = workStation.Key.ToString() });
+                gaugeControl1.Gauges.AddRange(new DevExpress.XtraGauges.Base.IGauge[] { gauge });
+            }
         }
         #endregion
         #endregion
