@@ -16,7 +16,7 @@ namespace Elsanex
     /// Builds one cost-allocation row per column of dstCallFactor.DTableCall. On confirm it empties
     /// TblTafsili_Masraf_Tajmi, writes entries for qualifying columns and closes.
     /// </summary>
-    public class BrowseMasrafTajmi : Amin8Form
+    public partial class BrowseMasrafTajmi : Amin8Form
     {
         private System.ComponentModel.IContainer components;
         private NewAmin8DataGridView dgv;
@@ -66,10 +66,12 @@ namespace Elsanex
             this.dgv.CellValueChanged += this.amin8DataGridView1_CellValueChanged;
 
             this.btnShow.Name = "btnShow";
+            this.btnShow.Text = "نمایش";
             this.btnShow.Dock = DockStyle.Bottom;
             this.btnShow.Click += this.btnShow_Click;
 
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.Dock = DockStyle.Bottom;
             this.btnCancel.Click += this.btnCancel_Click;
 
@@ -89,6 +91,8 @@ namespace Elsanex
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "BrowseMasrafTajmi";
+            this.Text = "مصارف تجمیعی";
+            this.ClientSize = new System.Drawing.Size(900, 450);
             this.Load += this.BrowseMasrafTajmi_Load;
             this.Shown += this.BrowseMasrafTajmi_Shown;
             this.newAmin8GroupPanel1.ResumeLayout(false);
@@ -117,7 +121,7 @@ namespace Elsanex
         void Fetch()
         {
             dgv.SuspendLayout();
-            lda = (from c in LinqDataBaseDataContext.CurrentContext.clsViewMasrafTajmi where Exp.Compile()(c) select c).ToList();
+            lda = (from c in LinqDataBaseDataContext.CurrentContext.clsViewMasrafTajmi.AsEnumerable() where Exp.Compile()(c) select c).ToList();
             dgv.DataSource = new BindingSource { DataSource = lda };
             dgv.ResumeLayout();
         }
@@ -127,7 +131,7 @@ namespace Elsanex
             switch (propertyName)
             {
                 case "نام حساب":
-                    return filter(c => c.NameHesab, filterString, filterOperand);
+                    return filter<clsViewMasrafTajmi>(c => c.NameHesab, filterString, filterOperand);
                 default:
                     return null;
             }
@@ -184,19 +188,19 @@ namespace Elsanex
             lstDgv.Add(dgv);
 
             
-            ClsColumnProperties ColMark = new ClsColumnProperties("علامت", "علامت", 50, StGrid1);
+            ClsColumnProperties ColMark = new ClsColumnProperties("علامت", "marksign", 50, StGrid1);
             
             
-            ClsColumnProperties ColCaption = new ClsColumnProperties("عنوان حساب", "عنوان حساب", 150, StGrid1);
-            ClsColumnProperties ColCostTypeName = new ClsColumnProperties("عنوان نوع هزینه", "نوع هزینه", 180, StGrid1);
+            ClsColumnProperties ColCaption = new ClsColumnProperties("عنوان حساب", "Caption", 150, StGrid1);
+            ClsColumnProperties ColCostTypeName = new ClsColumnProperties("عنوان نوع هزینه", "CodeCostType", 180, StGrid1);
             
-            ClsColumnProperties ColGrohType = new ClsColumnProperties("نوع گروه تفصیلی", "نوع گروه تفصیلی", 120, StGrid1);
-            ClsColumnProperties ClsColGrohTypeM = new ClsColumnProperties("نوع گروه تفصیلی مشتری", "نوع گروه تفصیلی مشتری", 120, StGrid1);
-            ClsColumnProperties ColDelkhah = new ClsColumnProperties("تفصیلی دلخواه", "تفصیلی دلخواه", 100, StGrid1);
-            ClsColumnProperties ColHesabBes = new ClsColumnProperties("ح. بس.", "حساب بستانکار", 90, StGrid1);
-            ClsColumnProperties ColHesabBed = new ClsColumnProperties("ح. بده.", "حساب بدهکار", 90, StGrid1);
-            ClsColumnProperties ColDarsd= new ClsColumnProperties("درصد هزینه", "درصد هزینه", 60, StGrid);
-            ClsColumnProperties ColTozihat = new ClsColumnProperties("توضیحات", "توضیح", 100, StGrid);
+            ClsColumnProperties ColGrohType = new ClsColumnProperties("نوع گروه تفصیلی", "typekolkol", 120, StGrid1);
+            ClsColumnProperties ClsColGrohTypeM = new ClsColumnProperties("نوع گروه تفصیلی مشتری", "typekolkolM", 120, StGrid1);
+            ClsColumnProperties ColDelkhah = new ClsColumnProperties("تفصیلی دلخواه", "TafsiliDelKhah", 100, StGrid1);
+            ClsColumnProperties ColHesabBes = new ClsColumnProperties("ح. بس.", "hesabbes", 90, StGrid1);
+            ClsColumnProperties ColHesabBed = new ClsColumnProperties("ح. بده.", "hesabbed", 90, StGrid1);
+            ClsColumnProperties ColDarsd= new ClsColumnProperties("درصد هزینه", "DarsadCost", 60, StGrid);
+            ClsColumnProperties ColTozihat = new ClsColumnProperties("توضیحات", "Toziyhat", 100, StGrid);
 
 
             ColMark.CadEnAccess = EnAccess.Writable;
@@ -365,6 +369,8 @@ namespace Elsanex
         private void BrowseMasrafTajmi_Load(object sender, EventArgs e)
         {
             DefineKey();
+            Fetch();
+            SetGrid();
         }
 
         private void BrowseMasrafTajmi_Shown(object sender, EventArgs e)

@@ -27,6 +27,7 @@ namespace Elsanex
                 return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
                     ? new BrowseTrazAndMarkaz(long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.AzTarikhText, dialog.TaTarikhText, "", "") : null;
             });
+            AddScreen(mnuHesabdari, "مصارف تجمیعی", () => new BrowseMasrafTajmi(new DstFactor()));
         }
     }
 }

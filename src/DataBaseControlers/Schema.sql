@@ -856,3 +856,22 @@ FROM SendKalaInWeb s
     LEFT JOIN anbar a ON s.CodeType <> 2 AND a.code_cala = s.code
     LEFT JOIN clsGroup g ON s.CodeType = 2 AND g.codeGroup = s.code
 GO
+-- accounting: cost allocation to detail accounts
+CREATE TABLE [dbo].[TblTafsili_Masraf_Tajmi] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [marksign] NVARCHAR(50) NULL,
+    [Caption] NVARCHAR(200) NULL,
+    [NameHesab] NVARCHAR(200) NULL,
+    [CodeCostType] BIGINT NOT NULL DEFAULT 0,
+    [typekolkol] BIGINT NOT NULL DEFAULT 0,
+    [typekolkolM] BIGINT NOT NULL DEFAULT 0,
+    [TafsiliDelKhah] BIGINT NOT NULL DEFAULT 0,
+    [hesabbes] BIGINT NOT NULL DEFAULT 0,
+    [hesabbed] BIGINT NOT NULL DEFAULT 0,
+    [DarsadCost] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Toziyhat] NVARCHAR(500) NULL,
+    [codeTafHesabNew] BIGINT NOT NULL DEFAULT 0,
+    [codeTafHesabbedNew] BIGINT NOT NULL DEFAULT 0,
+    [codeTafHesabbesNew] BIGINT NOT NULL DEFAULT 0
+)
+GO

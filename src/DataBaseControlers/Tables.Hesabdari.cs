@@ -294,3 +294,12 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>The cost allocation rows of the detail accounts (dbo.TblTafsili_Masraf_Tajmi).</summary>
+        public System.Data.Linq.Table<clsViewMasrafTajmi> clsViewMasrafTajmi { get { return GetTable<clsViewMasrafTajmi>(); } }
+    }
+}

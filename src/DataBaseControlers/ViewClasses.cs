@@ -640,21 +640,23 @@ namespace DataBaseControlers
     {
     }
 
+    [System.Data.Linq.Mapping.Table(Name = "dbo.TblTafsili_Masraf_Tajmi")]
     public partial class clsViewMasrafTajmi
     {
-        public string Caption { get; set; }
-        public long CodeCostType { get; set; }
-        public long codeTafHesabbedNew { get; set; }
-        public long codeTafHesabbesNew { get; set; }
-        public long codeTafHesabNew { get; set; }
-        public decimal DarsadCost { get; set; }
-        public long hesabbed { get; set; }
-        public long hesabbes { get; set; }
-        public string marksign { get; set; }
-        public long TafsiliDelKhah { get; set; }
-        public string Toziyhat { get; set; }
-        public long typekolkol { get; set; }
-        public long typekolkolM { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Caption { get; set; }
+        [System.Data.Linq.Mapping.Column] public long CodeCostType { get; set; }
+        [System.Data.Linq.Mapping.Column] public long codeTafHesabbedNew { get; set; }
+        [System.Data.Linq.Mapping.Column] public long codeTafHesabbesNew { get; set; }
+        [System.Data.Linq.Mapping.Column] public long codeTafHesabNew { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal DarsadCost { get; set; }
+        [System.Data.Linq.Mapping.Column] public long hesabbed { get; set; }
+        [System.Data.Linq.Mapping.Column] public long hesabbes { get; set; }
+        [System.Data.Linq.Mapping.Column] public string marksign { get; set; }
+        [System.Data.Linq.Mapping.Column] public long TafsiliDelKhah { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Toziyhat { get; set; }
+        [System.Data.Linq.Mapping.Column] public long typekolkol { get; set; }
+        [System.Data.Linq.Mapping.Column] public long typekolkolM { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameHesab { get; set; }
     }
 
     public partial class clsViewMaxPathBazaryab

@@ -523,5 +523,11 @@ namespace Utilities
         {
             Visible = visible;
         }
+
+        /// <summary>A column titled headerText over the field name, width wide, read-only when its group's style starts so.</summary>
+        public ClsColumnProperties(string headerText, string name, int width, StyleGrid style) : this(name, headerText, width)
+        {
+            ReadOnly = style.ReadOnly;
+        }
     }
 }

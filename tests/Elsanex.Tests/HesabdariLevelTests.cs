@@ -193,5 +193,25 @@ namespace Elsanex.Tests
             Assert.True(dialog.ShowWithoutEndDoc);
             Assert.Equal(Utilities.PersianDate.ToShamsi(clsControler.MyFunctions.GetAzTarikh(Program.User).AddDays(-36500)), dialog.DateModat);
         }
+
+        [Fact]
+        public void CostAllocationShowsTheDetailAccountRowsAndMovesARowDown()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TblTafsili_Masraf_Tajmi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 12.5)", "1", "حمل");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 30)", "2", "بیمه");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseMasrafTajmi>(main, "مصارف تجمیعی");
+                var grid = Field<DataGridView>(screen, "dgv");
+                Assert.Equal(new[] { "حمل", "بیمه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Caption"].Value));
+                Assert.Equal(12.5m, grid.Rows[0].Cells["DarsadCost"].Value);
+                screen.GetType().GetMethod("DoDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
+            }
+        }
     }
 }
