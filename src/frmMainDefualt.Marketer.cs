@@ -12,6 +12,8 @@ namespace Elsanex
             AddScreen(mnuMarketer, "ویرایش ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.Edit));
             AddScreen(mnuMarketer, "تخصیص منطقه به فروشگاه", () => new BrowseLevelAfloatRelation(EnSetrr.Browse, Program.User, new List<long>(), new List<long>()));
             AddScreen(mnuMarketer, "حساب های تفصیلی بازاریاب در انتظار تایید", () => new BrowseVisitorAccountDetailToHesab(EnSetrr.Browse, Program.User));
+            AddScreen(mnuMarketer, "الگوهای پورسانت", () => { new clsOrdering().ListPorsantPattern(Program.User); return null; });
+            AddScreen(mnuMarketer, "نقاط بازاریاب روی نقشه", () => new FrmViewMarketerPoint(Program.User, EnSetrr.Browse));
         }
     }
 }

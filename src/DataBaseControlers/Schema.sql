@@ -582,6 +582,8 @@ CREATE TABLE [dbo].[ViewFactFoo] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [
 GO
 CREATE TABLE [dbo].[ViewDrugGorupcontacts] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [GroupID] INT NOT NULL, [Name] NVARCHAR(100) NULL, [Mobile] NVARCHAR(50) NULL)
 GO
+CREATE TABLE [dbo].[infoAnbarOft] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Year] INT NOT NULL, [Code_Anbar] INT NOT NULL DEFAULT 0, [DateAddvand] NVARCHAR(10) NULL, [Code_Kala] INT NOT NULL DEFAULT 0, [Code_Type_Factor] INT NOT NULL DEFAULT 0, [Type_Factor] INT NOT NULL DEFAULT 0, [Bank_Shoemare] INT NOT NULL DEFAULT 0, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Oft] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
 CREATE TABLE [dbo].[ColumnTitleProperty] ([Code] NVARCHAR(50) NOT NULL PRIMARY KEY, [FieldName] NVARCHAR(100) NULL, [Title] NVARCHAR(100) NULL)
 GO
 INSERT INTO [dbo].[ColumnTitleProperty] ([Code], [FieldName], [Title]) VALUES (N'colFactor', N'R_F', N'فاکتور'), (N'colSh_San_f', N'Sh_San_f', N'شماره سند'), (N'colDATE', N'Date_Factor', N'تاریخ'), (N'colCOD', N'Hs_C', N'کد حساب'), (N'colNN', N'NameHesab', N'نام حساب'), (N'colTITR', N'Name_P_N', N'عنوان معامله'), (N'colPRG', N'Price_Factor', N'مبلغ')
@@ -607,7 +609,9 @@ CREATE TABLE [dbo].[AmaliatChek] (
     [onvanTypeAfloat_l3] NVARCHAR(100) NULL,
     [ConcatLevel3] NVARCHAR(50) NULL,
     [nameLevelAfloat_l3] NVARCHAR(200) NULL,
-    [ElectronicCheck] BIT NOT NULL DEFAULT 0)
+    [ElectronicCheck] BIT NOT NULL DEFAULT 0,
+    [Tarikh] DATETIME NULL,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (
@@ -675,6 +679,30 @@ CREATE TABLE [dbo].[CostDomain] (
 GO
 CREATE VIEW [dbo].[clsViewCostDomain] AS
 SELECT * FROM CostDomain
+GO
+CREATE TABLE [dbo].[CostKalaMasrafi] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [KalaMasrafiName] NVARCHAR(200) NULL,
+    [Dastgah] NVARCHAR(200) NULL,
+    [MavadeMasrafi] NVARCHAR(200) NULL,
+    [TedadHarVahed] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [TedadMasrofShodeh] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [BahayeVahed] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [GomlekodVazife] NVARCHAR(100) NULL,
+    [AlooRadif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [AlooMavad] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[CostProductionVolume] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Capacity] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Reales] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
 GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
@@ -835,6 +863,34 @@ CREATE TABLE [dbo].[GoodsUnit] (
     [EnNameGoodsUnit] NVARCHAR(100) NULL
 )
 GO
+CREATE TABLE [dbo].[CurrencyUnits] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ENTITY] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[AnbarRang] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code] INT NOT NULL DEFAULT 0,
+    [Name] NVARCHAR(100) NULL,
+    [Amin8Color] INT NOT NULL DEFAULT 0,
+    [BGColor] INT NOT NULL DEFAULT 0,
+    [FGColor] INT NOT NULL DEFAULT 0,
+    [JandW] NVARCHAR(50) NULL,
+    [CodeKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeKala2] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[GoodsAttributeType] (
+    [Cod] INT NOT NULL PRIMARY KEY,
+    [PriceArea] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceShowPlace] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceColor] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PricePackingRatio] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceCustomerCash] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [WholesalePriceCustomerCash] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [WholesalePriceSizeShow] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
 -- eshop
 CREATE TABLE [dbo].[SendKalaInWeb] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -855,6 +911,47 @@ SELECT s.ID, s.CodeType, CASE s.CodeType WHEN 2 THEN N'گروه کالا' ELSE N
 FROM SendKalaInWeb s
     LEFT JOIN anbar a ON s.CodeType <> 2 AND a.code_cala = s.code
     LEFT JOIN clsGroup g ON s.CodeType = 2 AND g.codeGroup = s.code
+GO
+-- fishery
+CREATE TABLE [dbo].[ViewReportBiometryHistory] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [PoolID] DECIMAL(18,0) NOT NULL,
+    [PeriodID] BIGINT NOT NULL,
+    [PursuitID] BIGINT NOT NULL,
+    [BranchCode] BIGINT NOT NULL DEFAULT 0,
+    [MantagheCode] BIGINT NOT NULL DEFAULT 0,
+    [MaliCode] BIGINT NOT NULL DEFAULT 0,
+    [MaliName] NVARCHAR(100) NULL,
+    [ServiceCommandName] NVARCHAR(100) NULL,
+    [SampleCount] INT NOT NULL DEFAULT 0,
+    [SampleComment] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[ViewReportMedicinesFoodNeed] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeGorouhKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [IsFood] BIT NOT NULL DEFAULT 1,
+    [CodeKala] NVARCHAR(50) NULL,
+    [NameKala] NVARCHAR(100) NULL,
+    [PurchaseMeasure] NVARCHAR(50) NULL,
+    [CalaGroupName] NVARCHAR(100) NULL,
+    [CalaTypeName] NVARCHAR(100) NULL,
+    [ShobeName] NVARCHAR(100) NULL,
+    [Shomarker2] NVARCHAR(50) NULL
+)
+GO
+-- marketers
+CREATE TABLE [dbo].[TbMarketerPoint] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IDLevelAfloat] BIGINT NOT NULL,
+    [PointDate] NVARCHAR(10) NULL,
+    [PointTime] NVARCHAR(8) NULL,
+    [Lat] FLOAT NOT NULL DEFAULT 0,
+    [Lng] FLOAT NOT NULL DEFAULT 0,
+    [Speed] FLOAT NOT NULL DEFAULT 0,
+    [BattryLevel] INT NOT NULL DEFAULT 0
+)
 GO
 -- accounting: cost allocation to detail accounts
 CREATE TABLE [dbo].[TblTafsili_Masraf_Tajmi] (

@@ -92,6 +92,12 @@ namespace DataBaseControlers
         /// <summary>The user's kind: 1 an administrator, 0 another user.</summary>
         public int user_Enum { get { return IsAdmin ? 1 : 0; } }
 
+        /// <summary>Whether the setting keeps what it guards (the cost columns) from the user: from all but the administrator.</summary>
+        public bool get_user_role(global::Utilities.EnDefaultSetting setting, global::Utilities.EnSetrr screenMode)
+        {
+            return !IsAdmin;
+        }
+
         /// <summary>The month the user works in: the year and month (yyyy/MM) of today's Persian date.</summary>
         public string Month { get { return global::Utilities.PersianDate.ToShamsi(System.DateTime.Now).Substring(0, 7); } }
 
@@ -143,5 +149,12 @@ namespace DataBaseControlers
         public Table<user> user { get { return GetTable<user>(); } }
         public Table<company> companies { get { return GetTable<company>(); } }
         public Table<salmali> salmalis { get { return GetTable<salmali>(); } }
+    }
+
+    public partial class user
+    {
+        /// <summary>The company and branch the user works in; a database holds one company of one branch, so 0.</summary>
+        public long CompanyID { get; set; }
+        public long BranchID { get; set; }
     }
 }

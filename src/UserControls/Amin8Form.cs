@@ -977,6 +977,12 @@ namespace Elsanex
                     owner.AddKey((Keys)Enum.Parse(typeof(Keys), key), value);
                 }
             }
+
+            /// <summary>Binds the key (a name, with Constants.KeyCtrl after it for Ctrl) to the action.</summary>
+            public void Add(string key, Action action)
+            {
+                this[key] = action;
+            }
         }
 
         /// <summary>Asks before saving changes or deleting (OK / Cancel), or tells that a delete is done.</summary>
@@ -1283,6 +1289,30 @@ namespace Elsanex
         /// <summary>How the screen's window is drawn: as a plain form.</summary>
         public DevComponents.DotNetBar.eFormDesignType TypescurrentForm { get; set; }
 
+        /// <summary>Whether the screen has made its controls and read its rows, so that it may be shown.</summary>
+        public bool IsReadyFormForShow { get; set; }
+
+        /// <summary>The keys of the screen's actions: previous and next row, leaving, deleting the row (DelKey).</summary>
+        public Keys PreKey { get; set; }
+        public Keys NextKey { get; set; }
+        public Keys ExitKey { get; set; }
+        public Keys DelKey { get; set; }
+
+        /// <summary>Shows the error under the screen's title.</summary>
+        protected void MessageError(string text)
+        {
+            UserControls.UCMessageBox.Show(text, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>Prints the rows of the screen's first grid under the screen's title, with a preview.</summary>
+        protected void MessagePrint()
+        {
+            var grid = AllControls(this).OfType<DataGridView>().FirstOrDefault();
+            if (grid != null)
+                new ClsPrintGrid().PrintGridBand(grid, grid.Columns, grid.Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                    Text, "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, grid.Rows.Count, 0, 0);
+        }
+
         /// <summary>What a browse screen was opened for.</summary>
         public EnSetrr EsetrrBrowse
         {
@@ -1327,6 +1357,33 @@ namespace Elsanex
             get { return _dataGridView ?? AllControls(this).OfType<DataGridView>().FirstOrDefault(); }
         }
 
+        // list screens of the commission patterns
+        public EnSetrr ERole
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        public FormState formState
+        {
+            get { return FormState; }
+            set { FormState = value; }
+        }
+
+        /// <summary>The screen's key handler hooked to a grid's or the screen's KeyDown.</summary>
+        protected void DoGrdKeyEventHandle(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(sender, e);
+        }
+
+        /// <summary>What the user may do on the screen: the administrator all, the others browse.</summary>
+        protected Elsanex.EUserAccess DoSetting(Elsanex.EMenu menu, user pCurrentUser, LinqDataBaseDataContext pdb)
+        {
+            if (pCurrentUser == null)
+                return Elsanex.EUserAccess.None;
+            return pCurrentUser.IsAdmin ? Elsanex.EUserAccess.Full : Elsanex.EUserAccess.Browse;
+        }
+
         /// <summary>The panel that fills the screen and holds its controls, made when a screen first uses it.</summary>
         protected Panel Elsanex_Fill_Panel
         {
@@ -1363,6 +1420,121 @@ namespace Elsanex
         protected void ReportPrintAsynWith_ucWait(string message)
         {
             PrintWaitMessage = message;
+        }
+
+        /// <summary>The filter bar over the screen's grid (its first), made when a screen first uses it.</summary>
+        public UserControls.FilterCombo FilterComboChange1
+        {
+            get
+            {
+                if (filterCombo == null)
+                {
+                    filterCombo = new UserControls.FilterCombo(AllControls(this).OfType<DataGridView>().FirstOrDefault());
+                    Controls.Add(filterCombo);
+                }
+                return filterCombo;
+            }
+        }
+        private UserControls.FilterCombo filterCombo;
+
+        // Browse screens that list their keys on the hotkey bar: which keys the bar shows, and F3 (print) enabled.
+        public bool ShowF3 { get; set; }
+        public bool ShowF8 { get; set; }
+        public bool ShowF11 { get; set; }
+        public bool ShowF12 { get; set; }
+        public bool ShowEnter { get; set; }
+        public bool ShowShiftAltF7 { get; set; }
+        public bool ShowShiftCtrlF8 { get; set; }
+        public bool EnableF3 { get; set; }
+
+        /// <summary>The screen's settings as these screens read them: its icon, and whether it shows its records' images.</summary>
+        protected ScreenSetrr eSetrr
+        {
+            get { return new ScreenSetrr(ESetrr); }
+        }
+
+        public class ScreenSetrr
+        {
+            public ScreenSetrr(EnSetrr setrr)
+            {
+                Setrr = setrr;
+            }
+
+            public EnSetrr Setrr { get; private set; }
+
+            /// <summary>The screen shows an image button only where its records carry images; none of these do.</summary>
+            public bool ShowImage { get { return false; } }
+
+            /// <summary>Gives the screen the icon of the program's first window.</summary>
+            public void GetIcon(Form form)
+            {
+                if (Application.OpenForms.Count > 0 && Application.OpenForms[0] != form)
+                    form.Icon = Application.OpenForms[0].Icon;
+            }
+        }
+
+        /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
+        public event EventHandler HandlerMessageBox;
+
+        protected void RaiseMessageBox(string text)
+        {
+            HandlerMessageBox?.Invoke(text, EventArgs.Empty);
+        }
+
+        protected void EventMessageBox(object sender, EventArgs e)
+        {
+            UserControls.UCMessageBox.Show(Convert.ToString(sender), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private DataGridView ActiveGrid
+        {
+            get
+            {
+                Control active = ActiveControl;
+                while (active is ContainerControl container && container.ActiveControl != null && !(active is DataGridView))
+                    active = container.ActiveControl;
+                return active as DataGridView ?? ControlsOf<DataGridView>(this).FirstOrDefault(g => g.Visible);
+            }
+        }
+
+        private void MoveActiveGrid(Func<DataGridView, int> row)
+        {
+            DataGridView grid = ActiveGrid;
+            if (grid == null || grid.RowCount == 0)
+                return;
+            int index = Math.Max(0, Math.Min(grid.RowCount - 1, row(grid)));
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).DefaultIfEmpty(-1).First();
+            if (column >= 0 && grid.Rows[index].Visible && grid.Columns[column].Visible)
+                grid.CurrentCell = grid.Rows[index].Cells[column];
+        }
+
+        /// <summary>The first, last row of the active grid, or a page of it down or up.</summary>
+        protected void DoHome() { MoveActiveGrid(g => 0); }
+        protected void DoEnd() { MoveActiveGrid(g => g.RowCount - 1); }
+        protected void DoPageNext() { MoveActiveGrid(g => (g.CurrentCell == null ? 0 : g.CurrentCell.RowIndex) + Math.Max(1, g.DisplayedRowCount(false))); }
+        protected void DoPagePrior() { MoveActiveGrid(g => (g.CurrentCell == null ? 0 : g.CurrentCell.RowIndex) - Math.Max(1, g.DisplayedRowCount(false))); }
+
+        /// <summary>Shows the image held in the current row of the active grid.</summary>
+        protected void DoShowImage()
+        {
+            DataGridView grid = ActiveGrid;
+            if (grid == null || grid.CurrentRow == null)
+                return;
+            foreach (DataGridViewCell cell in grid.CurrentRow.Cells)
+            {
+                System.Drawing.Image image = cell.Value as System.Drawing.Image;
+                byte[] bytes = cell.Value as byte[];
+                if (image == null && bytes != null && bytes.Length > 0)
+                    image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(bytes));
+                if (image == null)
+                    continue;
+                using (var form = new Form { Text = Text, StartPosition = FormStartPosition.CenterParent, ClientSize = image.Size })
+                {
+                    form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, Image = image, SizeMode = PictureBoxSizeMode.Zoom });
+                    form.ShowDialog(this);
+                }
+                return;
+            }
         }
 
         /// <summary>Takes what the screen was opened for.</summary>
@@ -1452,6 +1624,407 @@ namespace Elsanex
         protected System.Drawing.Printing.PaperKind GetPaperKind(DevExpress.XtraPrinting.PrintingSystem ps, DevExpress.XtraPrinting.Link link)
         {
             return link.PaperKind;
+        }
+
+        // Screens that check their class and the database as they open (premiums, manufacturing formulas).
+        /// <summary>The number of the screen's class, which board checks.</summary>
+        public int ClassID { get; set; }
+
+        private FormBoard formBoard;
+
+        /// <summary>The screen's classes and version, checked against the screen's database context.</summary>
+        protected FormBoard board
+        {
+            get { return formBoard ?? (formBoard = new FormBoard()); }
+        }
+
+        public class FormBoard
+        {
+            private LinqDataBaseDataContext context;
+
+            /// <summary>The program's version, which the screen shows.</summary>
+            public string CurrentBoard
+            {
+                get { return Application.ProductVersion; }
+            }
+
+            public void DefineObjects(LinqDataBaseDataContext db)
+            {
+                context = db;
+            }
+
+            /// <summary>Whether the screen's class may open for the context's user: that user is one of the program's users.</summary>
+            public bool CheckClassIDs(int classID)
+            {
+                if (context == null)
+                    return false;
+                string name = context.CurrentUser;
+                return context.GetTable<user>().Any(u => u.Name == name);
+            }
+        }
+
+        /// <summary>Whether the database opens.</summary>
+        protected bool CheckDbConnection()
+        {
+            try
+            {
+                using (var context = new LinqDataBaseDataContext())
+                {
+                    context.Connection.Open();
+                    context.Connection.Close();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        protected void SetTitle(string title)
+        {
+            Text = title;
+        }
+
+        /// <summary>The program's version the screen runs under.</summary>
+        public string Version { get; private set; }
+
+        protected void SetVersion(string version)
+        {
+            Version = version;
+        }
+
+        /// <summary>What the user may do on the screen, as its access (EAccess) says.</summary>
+        protected ScreenPermissions DPermissions
+        {
+            get { return new ScreenPermissions(EAccess); }
+        }
+
+        public class ScreenPermissions
+        {
+            private readonly EnAccess access;
+
+            public ScreenPermissions(EnAccess access)
+            {
+                this.access = access;
+            }
+
+            public bool EditPossible
+            {
+                get { return access != EnAccess.Readonly && access != EnAccess.NotAccess && access != EnAccess.A4_NoAccess && access != EnAccess.A4_NoEnter; }
+            }
+        }
+
+        /// <summary>Shows the action buttons the user may use.</summary>
+        protected void SetUserAccesses(params DevComponents.DotNetBar.BubbleButton[] buttons)
+        {
+            foreach (var button in buttons)
+                button.Visible = DPermissions.EditPossible;
+        }
+
+        /// <summary>What the screen was opened for (insert, edit, ...).</summary>
+        public FormState FormStateOfOpening { get; set; }
+
+        public EnSetrr ESetRR
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A screen opened to browse takes three quarters of the screen; one opened for a record keeps its own size.</summary>
+        protected void SetSize()
+        {
+            if (ESetrr == EnSetrr.Browse)
+                Size = new System.Drawing.Size(Screen.PrimaryScreen.WorkingArea.Width * 3 / 4, Screen.PrimaryScreen.WorkingArea.Height * 3 / 4);
+        }
+
+        /// <summary>Makes the grid's first (last) row current; false when the grid has no rows.</summary>
+        protected bool MoveFirst(DataGridView grid)
+        {
+            return MoveGridTo(grid, 0);
+        }
+
+        protected bool MoveLast(DataGridView grid)
+        {
+            return MoveGridTo(grid, grid.RowCount - 1);
+        }
+
+        private static bool MoveGridTo(DataGridView grid, int row)
+        {
+            var column = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (row < 0 || row >= grid.RowCount || column == null)
+                return false;
+            grid.CurrentCell = grid.Rows[row].Cells[column.Index];
+            return true;
+        }
+
+        /// <summary>The title of the screen's printed report.</summary>
+        public string ReportPrintName { get; set; }
+
+        /// <summary>Registers the screen's own input controls (text boxes, check boxes, buttons), in tab
+        /// order, as its FormElements, unless the screen has registered them itself.</summary>
+        protected void DefinePublicControlledId()
+        {
+            if (FormElements != null && FormElements.Count > 0)
+                return;
+            var found = new List<Control>();
+            Action<Control> walk = null;
+            walk = parent =>
+            {
+                foreach (Control c in parent.Controls.Cast<Control>().OrderBy(x => x.TabIndex))
+                {
+                    if (c is TextBoxBase || c is ButtonBase || c is ComboBox)
+                        found.Add(c);
+                    walk(c);
+                }
+            };
+            walk(this);
+            FormElements = found;
+        }
+
+        /// <summary>The title the screen shows.</summary>
+        public string Text_FormTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>Who works on the screen, as the program describes the user.</summary>
+        public string User_Info { get; set; }
+
+        /// <summary>The keys that close, preview and print the screen.</summary>
+        protected Keys Key1Exit { get; set; } = Keys.Escape;
+        protected Keys Key2Preview { get; set; } = Keys.Control | Keys.P;
+        protected Keys Key3Print { get; set; } = Keys.Control | Keys.O;
+
+        /// <summary>Whether the screen reads its keys on key down as well as on key up.</summary>
+        protected bool PublicKeyDownAndUp { get; set; } = true;
+
+        /// <summary>The action keys the screen defines (close, preview, print).</summary>
+        protected List<Keys> ActionKeys { get; } = new List<Keys>();
+
+        /// <summary>Which of the action buttons (close, preview, print) the screen offers.</summary>
+        protected bool[] ActionButtons { get; } = new bool[3];
+
+        /// <summary>The screen sees its keys first and takes its close, preview and print keys as its action keys.</summary>
+        protected void DefineActionKey()
+        {
+            KeyPreview = true;
+            ActionKeys.Clear();
+            ActionKeys.AddRange(new[] { Key1Exit, Key2Preview, Key3Print });
+        }
+
+        /// <summary>Offers the close, preview and print actions or not.</summary>
+        protected void DoActionButtons(bool exit, bool preview, bool print)
+        {
+            ActionButtons[0] = exit;
+            ActionButtons[1] = preview;
+            ActionButtons[2] = print;
+        }
+
+        /// <summary>A released key runs the action bound to it on the screen.</summary>
+        protected void KeyUpFunction(Keys key)
+        {
+            RunHotkey(key);
+        }
+
+        /// <summary>On closing, hands the focus back to the screen that opened this one.</summary>
+        protected void CloseFormSendOption(Form form, FormClosingEventArgs e)
+        {
+            if (!e.Cancel && form.Owner != null)
+                form.Owner.Activate();
+        }
+
+        /// <summary>Prints the rows the screen's grid shows as the report of that number: previewed in a window
+        /// when the label settings ask for a preview, else sent to the printer.</summary>
+        protected void DoPrint2(int reportNumber, LabelSetrr labelSetrr)
+        {
+            var grid = AllControls(this).OfType<DataGridView>().FirstOrDefault();
+            if (grid == null || grid.Rows.Count == 0)
+                return;
+            var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(item => item != null).ToList();
+            var report = new CrystalDecisions.CrystalReports.Engine.ReportClass();
+            report.SetDataSource(rows);
+            report.SetParameterValue("Report", reportNumber);
+            if (!labelSetrr.PreviewLabel)
+            {
+                report.PrintToPrinter(1, false, 0, 0);
+                return;
+            }
+            using (var window = new Form { Text = Text, WindowState = FormWindowState.Maximized, RightToLeft = RightToLeft.Yes })
+            {
+                window.Controls.Add(new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = report });
+                window.ShowDialog(this);
+            }
+        }
+
+        /// <summary>The order the user asked of the grid on the property's column ("Name ASC" or "Name DESC"); empty
+        /// when the grid is not ordered on it.</summary>
+        protected string DemandProperty(DataGridView grid, string propertyName)
+        {
+            var column = grid.SortedColumn;
+            if (column == null || grid.SortOrder == SortOrder.None || (column.DataPropertyName != propertyName && column.Name != propertyName))
+                return string.Empty;
+            return propertyName + (grid.SortOrder == SortOrder.Descending ? " DESC" : " ASC");
+        }
+
+        /// <summary>The sort of a binding source over the columns' orders, in the order given.</summary>
+        protected string GenerateSortStringValues(params string[] orders)
+        {
+            return string.Join(", ", orders.Where(o => !string.IsNullOrEmpty(o)));
+        }
+
+        /// <summary>The filter of a binding source that keeps the rows holding a value in each ordered column.</summary>
+        protected string GenerateFilterStringValues(params string[] orders)
+        {
+            return string.Join(" AND ", orders.Where(o => !string.IsNullOrEmpty(o)).Select(o => o.Split(' ')[0] + " IS NOT NULL"));
+        }
+
+        /// <summary>Whether the screen's fields may be left empty, and whether its numbers may be negative.</summary>
+        protected bool flagCanBeNull { get; set; }
+        protected bool flagCanBeNegativeAdad { get; set; }
+
+        /// <summary>The screen's data context, under the name the language and level readers take it by.</summary>
+        public LinqDataBaseDataContext dbControler
+        {
+            get { return db; }
+        }
+
+        /// <summary>Each label of the screen that shows nothing takes the caption stored for its name, where one is stored.</summary>
+        protected void DefaultLabelOnControl()
+        {
+            foreach (var label in AllControls(this).OfType<Label>().Where(l => string.IsNullOrEmpty(l.Text)))
+            {
+                string caption = ClsMain.GetResourceStr(label.Name);
+                if (caption != label.Name)
+                    label.Text = caption;
+            }
+        }
+
+        // fishery reports: the search on the current cell of a report list
+        /// <summary>The control that shows how many rows the list shows.</summary>
+        public Control MSctlSearch { get; set; }
+
+        /// <summary>The property, the text and the comparison of the search applied last.</summary>
+        public string CSearchProperty { get; set; }
+        public string cSearchPattern { get; set; }
+        public FilterOperand cFilterOperand { get; set; } = FilterOperand.Contains;
+
+        /// <summary>Shows the number of rows on MSctlSearch.</summary>
+        protected void StateShow(int count)
+        {
+            if (MSctlSearch != null)
+                MSctlSearch.Text = "جستجوی پیشرفته - تعدادرکورد : " + count;
+        }
+
+        /// <summary>The name of the screen's grid's current column ("" when none).</summary>
+        protected string GridColumnName
+        {
+            get
+            {
+                DataGridView grid = GridHandle;
+                return grid == null || grid.CurrentCell == null ? "" : grid.Columns[grid.CurrentCell.ColumnIndex].Name;
+            }
+        }
+
+        /// <summary>The columns of the screen's grid that the user may search in, by their captions.</summary>
+        protected ComboBox CmbSearch
+        {
+            get
+            {
+                if (cmbSearch == null)
+                    cmbSearch = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                cmbSearch.Items.Clear();
+                DataGridView grid = GridHandle;
+                if (grid != null)
+                    foreach (DataGridViewColumn column in grid.Columns)
+                        if (column.Visible)
+                            cmbSearch.Items.Add(column.HeaderText);
+                return cmbSearch;
+            }
+        }
+        private ComboBox cmbSearch;
+
+        /// <summary>Draws every other row of the grid in another colour.</summary>
+        protected void SetBackColorDataGridViewBetweenTwoRow(DataGridView grid)
+        {
+            grid.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.AliceBlue;
+        }
+
+        /// <summary>The grid's menu: the searches on the current cell and the removal of the search.</summary>
+        protected ContextMenuStrip GetContextMenu()
+        {
+            var menu = new ContextMenuStrip { RightToLeft = RightToLeft.Yes };
+            menu.Items.Add("شامل", null, (s, e) => SearchByContains());
+            menu.Items.Add("شامل نباشد", null, (s, e) => SearchByUnContains());
+            menu.Items.Add("برابر", null, (s, e) => SearchByEqual());
+            menu.Items.Add("نابرابر", null, (s, e) => SearchByUnEqual());
+            menu.Items.Add("شروع با", null, (s, e) => SearchByStart());
+            menu.Items.Add("شروع نشود با", null, (s, e) => SearchByUnStart());
+            menu.Items.Add("حذف جستجو", null, (s, e) => DoDeleteAn());
+            return menu;
+        }
+
+        protected void SearchByContains() { SearchByCurrentCell(FilterOperand.Contains); }
+        protected void SearchByUnContains() { SearchByCurrentCell(FilterOperand.NotContains); }
+        protected void SearchByEqual() { SearchByCurrentCell(FilterOperand.Equal); }
+        protected void SearchByUnEqual() { SearchByCurrentCell(FilterOperand.NotEqual); }
+        protected void SearchByStart() { SearchByCurrentCell(FilterOperand.StartsWith); }
+        protected void SearchByUnStart() { SearchByCurrentCell(FilterOperand.NotStartsWith); }
+
+        /// <summary>Shows the rows whose value in the current column compares so with the current cell's.</summary>
+        private void SearchByCurrentCell(FilterOperand operand)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null || grid.CurrentCell == null)
+                return;
+            CSearchProperty = grid.Columns[grid.CurrentCell.ColumnIndex].DataPropertyName;
+            cSearchPattern = Convert.ToString(grid.CurrentCell.Value);
+            cFilterOperand = operand;
+            RunOnGridList("Find", CSearchProperty, cSearchPattern, cFilterOperand);
+        }
+
+        /// <summary>Removes the search: every row shows again.</summary>
+        protected void DoDeleteAn()
+        {
+            CSearchProperty = null;
+            cSearchPattern = null;
+            RunOnGridList("RemoveFilter");
+        }
+
+        // marketer points on the map
+        /// <summary>The buttons and the icon of the screen's title bar.</summary>
+        public Caption CMP_SetCaption { get; set; }
+        public ICon CMP_SetIcon { get; set; }
+
+        /// <summary>The dates a screen offers to pick from: today and the six days before it, newest first (yyyy/mm/dd).</summary>
+        protected void FillListTime(out string[] dayNames)
+        {
+            dayNames = Enumerable.Range(0, 7).Select(d => PersianDate.ToShamsi(DateTime.Today.AddDays(-d))).ToArray();
+        }
+
+        /// <summary>The screen's key handlers hooked to its KeyDown and KeyUp: the keys act as they go down.</summary>
+        protected void FrmFrm_Level_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(sender, e);
+        }
+
+        protected void FrmFrm_Level_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
+        /// <summary>Runs the method of the grid's bound list (an Amin8BindingList of the screen's rows) and shows the rows' count.</summary>
+        private void RunOnGridList(string method, params object[] arguments)
+        {
+            DataGridView grid = GridHandle;
+            object source = grid == null ? null : grid.DataSource;
+            var list = (source is BindingSource ? ((BindingSource)source).List : source) as System.Collections.IList;
+            if (list == null)
+                return;
+            var run = list.GetType().GetMethod(method, arguments.Select(a => a == null ? typeof(string) : a.GetType()).ToArray());
+            if (run != null)
+                run.Invoke(list, arguments);
+            StateShow(list.Count);
         }
     }
 
@@ -1697,6 +2270,32 @@ namespace Elsanex
             return !string.IsNullOrWhiteSpace(value) && value == expected;
         }
 
+        // cost screens
+        /// <summary>The sums under the screen's grid, written in mylblInfo.</summary>
+        protected readonly ClsSummaryLabel mySummarylaObject = new ClsSummaryLabel();
+
+        private Label infoLabel;
+
+        /// <summary>The label at the foot of the screen that the sums under the grid are written in.</summary>
+        protected Label mylblInfo
+        {
+            get
+            {
+                if (infoLabel == null)
+                {
+                    infoLabel = new Label { Name = "mylblInfo", Dock = DockStyle.Bottom, Height = 24, RightToLeft = RightToLeft.Yes };
+                    Controls.Add(infoLabel);
+                }
+                return infoLabel;
+            }
+        }
+
+        /// <summary>The pages printed without a preview.</summary>
+        protected int cc;
+
+        /// <summary>The name of the control that had the focus before the current one.</summary>
+        public string PreviousControlName { get; set; }
+
         private clsShowMessage showMessage;
 
         /// <summary>The screen's messages, shown over it.</summary>
@@ -1704,6 +2303,7 @@ namespace Elsanex
         {
             get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
+
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -754,6 +754,18 @@ namespace Elsanex
         /// <summary>The name of the property of a row that the grid hands back when a row is chosen.</summary>
         public string SelectMember { get; set; }
 
+        // cost screens
+        /// <summary>The title printed over the grid's rows.</summary>
+        public string PreviewHeader { get; set; }
+
+        /// <summary>Prints the shown columns of the grid's rows under PreviewHeader; preview shows them in a window first.</summary>
+        public void DoPrint(PrintOrientation orientation, PageSize size, PageMargin margin, bool preview)
+        {
+            new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, preview, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                PreviewHeader ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4,
+                orientation == PrintOrientation.Horizontal ? PageOrientation.Landscape : PageOrientation.Portrait, true, Rows.Count, 0, 0);
+        }
+
         /// <summary>Whether the grid's columns with totals are defined, so the screen may show them.</summary>
         public bool FooterSumControlInited { get; private set; }
 
@@ -822,13 +834,38 @@ namespace Elsanex
                     return;
                 }
         }
+
+        /// <summary>Orders the rows on the column, rising, where the bound list can be ordered.</summary>
+        public void do_Sort1(DataGridViewColumn column)
+        {
+            var list = (DataSource as BindingSource)?.List as System.ComponentModel.IBindingList ?? DataSource as System.ComponentModel.IBindingList;
+            if (column != null && list != null && list.SupportsSorting)
+                Sort(column, ListSortDirection.Ascending);
+        }
+
+        /// <summary>The items of the list whose shown cells contain the text; null when no text is given.</summary>
+        public DataBaseControlers.Fennotro8BindingList<T> DoFilters1<T>(DataBaseControlers.Fennotro8BindingList<T> list, string text, UserControls.NewUCGroupPanel panel)
+        {
+            if (list == null || string.IsNullOrEmpty(text))
+                return null;
+            var properties = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName))
+                .Select(c => typeof(T).GetProperty(c.DataPropertyName)).Where(pr => pr != null).ToList();
+            return new DataBaseControlers.Fennotro8BindingList<T>(list.Where(item =>
+                properties.Any(pr => Convert.ToString(pr.GetValue(item, null)).Contains(text))).ToList());
+        }
     }
+
+    /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>
+    public enum PrintOrientation { Vertical, Horizontal }
+    public enum PageSize { A4, A5 }
+    public enum PageMargin { Narrow, Normal, Wide }
 
     public partial class Fennotro8DataGridView
     {
         public Fennotro8DataGridView()
         {
             InitializeComponent();
+            DataSourceChanged += WatchSource;
         }
 
         /// <summary>The column shown for the property: found by name or bound property, else added as a text column.</summary>
@@ -910,6 +947,35 @@ namespace Elsanex
                 e.CellStyle.ForeColor = fore.Value;
             if (back.HasValue)
                 e.CellStyle.BackColor = back.Value;
+        }
+
+        private BindingSource watchedSource;
+
+        /// <summary>
+        /// Mono takes a grid's cell values from the properties of its binding source's list as it was when the grid
+        /// was bound: when the source is given another list, the grid is bound to it anew.
+        /// </summary>
+        private void WatchSource(object sender, EventArgs e)
+        {
+            var source = DataSource as BindingSource;
+            if (source == watchedSource)
+                return;
+            if (watchedSource != null)
+                watchedSource.DataSourceChanged -= WatchedSourceChanged;
+            watchedSource = source;
+            if (source != null)
+                source.DataSourceChanged += WatchedSourceChanged;
+        }
+
+        private void WatchedSourceChanged(object sender, EventArgs e)
+        {
+            var source = watchedSource;
+            if (IsDisposed || source == null)
+                return;
+            if (IsCurrentCellInEditMode)
+                EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+            DataSource = null;
+            DataSource = source;
         }
 
         /// <summary>Draws the grid again in its styles (its colours).</summary>

@@ -617,7 +617,7 @@ namespace Elsanex
 
         public void MoveLast()
         {
-            MoveTo(Rows.Count - 1);
+            MoveTo(Rows.Count - (AllowUserToAddRows && Rows.Count > 0 && Rows[Rows.Count - 1].IsNewRow ? 2 : 1));
         }
 
         public void MoveNext()
@@ -850,12 +850,105 @@ namespace Elsanex
             DoSearching();
         }
 
+        /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
+        public bool SummaryGroup { get; set; }
+
+        /// <summary>The fields the grid's columns were made from.</summary>
+        public DataBaseControlers.Class.F_Cost.Field[] setColumns { get; set; }
+
+        /// <summary>The order the rows start in.</summary>
+        public DataBaseControlers.Class.F_Cost.DefultSort DefultSortField { get; set; }
+
+        /// <summary>The columns of the footer and the sum under each.</summary>
+        public DataBaseControlers.Class.F_Cost.abridge[] abridgeFields { get; set; }
+
+        /// <summary>The label the footer's sums are written in.</summary>
+        public Label lblSum { get; set; }
+
+        /// <summary>The position keeper of the rows shown; null before rows are bound.</summary>
+        public CurrencyManager CurrencyManager
+        {
+            get { return DataSource == null || BindingContext == null ? null : BindingContext[DataSource] as CurrencyManager; }
+        }
+
+        /// <summary>Moves the current row one up or down, where there is a row there.</summary>
+        public void Goto(FormGeneral.DataGridViewMoveDirection direction, bool select)
+        {
+            int index = (CurrentRow == null ? -1 : CurrentRow.Index) + (direction == FormGeneral.DataGridViewMoveDirection.Up ? -1 : 1);
+            MoveTo(index);
+            if (select && CurrentRow != null)
+                CurrentRow.Selected = true;
+        }
+
+        /// <summary>Makes the row at the index current (the first cell shown), where there is one.</summary>
+        public void MoveTo(int index)
+        {
+            var column = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (index >= 0 && index < Rows.Count && column != null)
+                CurrentCell = Rows[index].Cells[column.Index];
+        }
+
         public NewAmin8DataGridView()
         {
         }
 
         public NewAmin8DataGridView(System.ComponentModel.IContainer container) : base(container)
         {
+        }
+
+        /// <summary>While false, entering a cell raises no CellEnter (the screen turns it off while an action of its bar runs).</summary>
+        public bool EnterCellEvent { get; set; } = true;
+
+        protected override void OnCellEnter(DataGridViewCellEventArgs e)
+        {
+            if (EnterCellEvent)
+                base.OnCellEnter(e);
+        }
+
+        /// <summary>The text of the grid's row count, as the screen last gave it.</summary>
+        public string RowCountText { get; set; }
+
+        /// <summary>The index of the current row (-1 with none); set, it makes that row current.</summary>
+        public int RowSel
+        {
+            get { return CurrentRow == null ? -1 : CurrentRow.Index; }
+            set
+            {
+                if (value < 0 || value >= Rows.Count)
+                    return;
+                int column = CurrentCell != null ? CurrentCell.ColumnIndex : FirstDisplayedColumn();
+                if (column >= 0)
+                    CurrentCell = Rows[value].Cells[column];
+            }
+        }
+
+        /// <summary>The index of the first and of the last row (-1 when there are none).</summary>
+        public int FirstRow => Rows.Count > 0 ? 0 : -1;
+        public int LastRow => Rows.Count - 1;
+
+        /// <summary>Whether a cell is being edited.</summary>
+        public bool Editing => IsCurrentCellInEditMode;
+
+        /// <summary>The rows the user has chosen.</summary>
+        public DataGridViewSelectedRowCollection SelectedItems => SelectedRows;
+
+        private int FirstDisplayedColumn()
+        {
+            var column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return column == null ? -1 : column.Index;
+        }
+
+        // commission patterns list
+        public System.Drawing.Image ChooseMyPrinterButtonBackgroundImage { get; set; }
+
+        /// <summary>The keyboard layout the grid's cells are edited in.</summary>
+        public int KeyboardLCID { get; set; }
+
+        /// <summary>Takes the grid's font from the program's look.</summary>
+        public void ApplyThemeOnGrid(Elsanex.ThemeSetting setting)
+        {
+            if (setting != null && setting.GridFont != null)
+                Font = setting.GridFont;
         }
     }
 

@@ -20,7 +20,7 @@ namespace Utilities
             COL_PREDICTEDPRICE = "PredictedPrice", COL_REALPRICE = "RealPrice", COL__TRADIF = "Radif",
             COL_PERANDAZEH = "PerAndazeh", COL_TEDAD = "Tedad", COL_CALAGROUPNAME = "CalaGroupName",
             COL_CALATYPENAME = "CalaTypeName", COL_SHOBENAME = "ShobeName", COL_BRANCHCODE = "BranchCode",
-            COL_MANTAGHEH = "Mantagheh", COL_HOGOGHCODE = "HoghoghCode", COL_HOGOGHNAME = "HoghoghName",
+            COL_MANTAGHEH = "MantagheCode", COL_HOGOGHCODE = "MaliCode", COL_HOGOGHNAME = "MaliName",
             COL_SERVICECOMMANDNAME = "ServiceCommandName", COL_SAMPLECOUNT = "SampleCount", COL_SAMPLECOMMENT = "SampleComment";
 
         private string _name = "", _headerText = "", _dataPropertyName = "", _format = "";
@@ -518,10 +518,43 @@ namespace Utilities
         /// <summary>The style of the column's cells (format, alignment), as the column shows them.</summary>
         public DataGridViewCellStyle CadStyle => DefaultCellStyle;
 
+        // cost screens
+        /// <summary>(kind of showing, width, least width, hidden, resizable, frozen): a read-only kind makes the cells read only.</summary>
+        public void SetProperties(Elsanex.FormGeneral.GridShowType showType, int width, int minimumWidth, bool invisible, bool resizable, bool frozen)
+        {
+            SetProperties(width, showType == Elsanex.FormGeneral.GridShowType.ReadOnly, invisible, frozen);
+            if (column != null)
+            {
+                column.MinimumWidth = Math.Max(Math.Min(minimumWidth, width), 2);
+                column.Resizable = resizable ? DataGridViewTriState.True : DataGridViewTriState.False;
+            }
+        }
+
+        private readonly List<object> items = new List<object>();
+
+        /// <summary>The choices of a combo box column (of its grid column where it is one).</summary>
+        public System.Collections.IList Items
+        {
+            get { return (System.Collections.IList)(column as DataGridViewComboBoxColumn)?.Items ?? items; }
+        }
+
         /// <summary>A column as the program's column titles name it: its field and title, shown or hidden.</summary>
         public ClsColumnProperties(DataBaseControlers.ColumnTitleProperty title, bool visible) : this(title.FieldName, title.Title)
         {
             Visible = visible;
+        }
+
+        /// <summary>The alignment of the column's text, as the screens that spell it so give it.</summary>
+        public enDataGridViewContentAlignment TextAling
+        {
+            get { return (enDataGridViewContentAlignment)(int)Alignment; }
+            set { Alignment = (DataGridViewContentAlignment)(int)value; }
+        }
+
+        /// <summary>Widens the column to fit a cell's value (a number, say) as text.</summary>
+        public void AproxWidth(object value)
+        {
+            AproxWidth(Convert.ToString(value));
         }
 
         /// <summary>A column titled headerText over the field name, width wide, read-only when its group's style starts so.</summary>
