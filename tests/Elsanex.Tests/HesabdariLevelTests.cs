@@ -189,6 +189,8 @@ namespace Elsanex.Tests
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
             Assert.Equal("بدهکاران", dialog.NameHesab);
             Assert.Equal("101", dialog.txtCodeHesabText);
+            // the account and the period boxes stand on the dialog, where the user sees them
+            Assert.All(new[] { "txtCodeHesab", "TxtDateModate", "txtTaTarikh" }, name => Assert.Same(dialog, Field<TextBox>(dialog, name).FindForm()));
             // "without closing vouchers" starts checked: the period moves back 36500 days
             Assert.True(dialog.ShowWithoutEndDoc);
             Assert.Equal(Utilities.PersianDate.ToShamsi(clsControler.MyFunctions.GetAzTarikh(Program.User).AddDays(-36500)), dialog.DateModat);
