@@ -177,6 +177,7 @@ namespace Elsanex
         private void BrowseReportAmarFactor_Shown(object sender, EventArgs e)
         {
             SetGrid();
+            fatch();
         }
 
         /// <summary>

@@ -421,10 +421,10 @@ namespace Elsanex
 
             // Ctrl+Up applies row 0's state to every row. Ctrl+Down applies it down to the
             // selected row and the opposite state below.
-            this.AddKey(Keys.Control | Keys.Up, new clsMethodCaller(DoSelectAll), new Object[] { true });
-            this.AddKey(Keys.Control | Keys.Down, new clsMethodCaller(DoSelectAll), new Object[] { false });
+            this.AddKey(Keys.Control | Keys.Up, () => DoSelectAll(true));
+            this.AddKey(Keys.Control | Keys.Down, () => DoSelectAll(false));
             this.AddKey(Keys.Insert, new clsMethodCaller(DoInsert), Keys.Insert);
-            this.AddKey(Keys.Control | Keys.E, new clsMethodCaller(ShowChec), false);
+            this.AddKey(Keys.Control | Keys.E, () => ShowChec(false));
             this.AddKey(Keys.Control | Keys.F, new clsMethodCaller(DoUnSelectAll), Keys.Control | Keys.F);
             this.AddKey(Keys.Control | Keys.End, new clsMethodCaller(DoEnd), Keys.Control | Keys.End);
             this.AddKey(Keys.Control | Keys.Home, new clsMethodCaller(DoHome), Keys.Control | Keys.Home);

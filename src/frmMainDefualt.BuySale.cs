@@ -29,6 +29,8 @@ namespace Elsanex
             AddScreen(mnuBuySale, "گزارش افت بار", () => { new clsAli().OftBar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "واحد پول", () => new Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit(EnSetrr.Browse, Program.User));
+            AddScreen(mnuBuySale, "لیست فاکتورها", () => new Browse_ListFactor1234("لیست فاکتورها", EN_Factor.MahiRizi, bargg.All, new string[0], Program.User, EnSetrr.Browse,
+                0, 0, 0, Program.User.StartDate, Program.User.EndDate, new List<string>(), false, "", new List<long>(), new List<long>(), new List<long>()));
         }
     }
 }

@@ -588,6 +588,8 @@ CREATE TABLE [dbo].[ColumnTitleProperty] ([Code] NVARCHAR(50) NOT NULL PRIMARY K
 GO
 INSERT INTO [dbo].[ColumnTitleProperty] ([Code], [FieldName], [Title]) VALUES (N'colFactor', N'R_F', N'فاکتور'), (N'colSh_San_f', N'Sh_San_f', N'شماره سند'), (N'colDATE', N'Date_Factor', N'تاریخ'), (N'colCOD', N'Hs_C', N'کد حساب'), (N'colNN', N'NameHesab', N'نام حساب'), (N'colTITR', N'Name_P_N', N'عنوان معامله'), (N'colPRG', N'Price_Factor', N'مبلغ')
 GO
+CREATE TABLE [dbo].[viewReportAmarFactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAnbar] INT NOT NULL DEFAULT 0, [CodeHesab] BIGINT NOT NULL DEFAULT 0, [levelAfliat] NVARCHAR(50) NULL, [kHesab] BIGINT NOT NULL DEFAULT 0, [kHesabftf] BIGINT NOT NULL DEFAULT 0, [CaptionHesabT] NVARCHAR(200) NULL, [DateCheq] NVARCHAR(10) NULL, [CaptionType] NVARCHAR(100) NULL, [No_Cheq] INT NOT NULL DEFAULT 0, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0, [TedadFactor] INT NOT NULL DEFAULT 0)
+GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO

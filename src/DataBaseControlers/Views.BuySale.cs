@@ -183,3 +183,33 @@ namespace DataBaseControlers
         [Column] public decimal Oft { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>The invoice statistics rows, per warehouse, account and level code.</summary>
+        public System.Data.Linq.Table<viewReportAmarFactor> viewReportAmarFactor { get { return GetTable<viewReportAmarFactor>(); } }
+    }
+
+    /// <summary>
+    /// An invoice statistics row: the warehouse, the account (kHesab) and its subsidiary account, the level code,
+    /// the invoice's date, type and number, its amount and the count of invoices it stands for.
+    /// </summary>
+    [Table(Name = "dbo.viewReportAmarFactor")]
+    public partial class viewReportAmarFactor
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [Column] public int CodeAnbar { get; set; }
+        [Column] public long CodeHesab { get; set; }
+        [Column] public string levelAfliat { get; set; }
+        [Column] public long kHesab { get; set; }
+        [Column] public long kHesabftf { get; set; }
+        [Column] public string CaptionHesabT { get; set; }
+        [Column] public string DateCheq { get; set; }
+        [Column] public string CaptionType { get; set; }
+        [Column] public int No_Cheq { get; set; }
+        [Column] public decimal Price { get; set; }
+        [Column] public int TedadFactor { get; set; }
+    }
+}

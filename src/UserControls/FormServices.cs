@@ -61,5 +61,11 @@ namespace Elsanex
         {
             return UserControls.UCMessageBox.Show(text, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
+
+        /// <summary>Warns the user with an OK box.</summary>
+        public void Warning(string text)
+        {
+            UserControls.UCMessageBox.Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
     }
 }

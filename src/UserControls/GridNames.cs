@@ -950,6 +950,74 @@ namespace Elsanex
             if (setting != null && setting.GridFont != null)
                 Font = setting.GridFont;
         }
+
+        // invoice lists
+        /// <summary>Whether the grid shows its scroll bars.</summary>
+        public bool Scrollable
+        {
+            get { return ScrollBars != ScrollBars.None; }
+            set { ScrollBars = value ? ScrollBars.Both : ScrollBars.None; }
+        }
+
+        /// <summary>Sets the height of the row at the index (of the rows to come where there is none yet).</summary>
+        public void SetRowHeight(int row, int height)
+        {
+            if (row >= 0 && row < Rows.Count)
+                Rows[row].Height = height;
+            else
+                RowTemplate.Height = height;
+        }
+
+        /// <summary>How each column sizes itself, by column index.</summary>
+        public DataBaseControlers.Class.F_Factor.View.flxAutoSizeModes[] ColumnsAutoSizeModes { get; set; }
+
+        /// <summary>The columns' shares of the grid's width, by column index.</summary>
+        public float[] ColumnWidthRations
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Select(c => c.FillWeight).ToArray(); }
+            set
+            {
+                for (int i = 0; value != null && i < value.Length && i < Columns.Count; i++)
+                {
+                    Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    Columns[i].FillWeight = value[i];
+                }
+            }
+        }
+
+        /// <summary>Lets the user sort on the column at the index, or not.</summary>
+        public void SetColumnSortable(int column, bool sortable)
+        {
+            if (column >= 0 && column < Columns.Count)
+                Columns[column].SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+        }
+
+        /// <summary>Makes the cell at the row and column current (select: that row becomes the one selected).</summary>
+        public void FocusCountinus(bool select, int row, int column)
+        {
+            if (row < 0 || row >= Rows.Count || column < 0 || column >= Columns.Count)
+                return;
+            CurrentCell = Rows[row].Cells[column];
+            if (select)
+                Rows[row].Selected = true;
+        }
+
+        /// <summary>The count of the rows the search left shown.</summary>
+        public int SearchTotalRows
+        {
+            get { return Rows.Cast<DataGridViewRow>().Count(r => r.Visible && !r.IsNewRow); }
+        }
+
+        /// <summary>The sum of the column at the index over the rows the search left shown.</summary>
+        public decimal GetSearchColumnSum(int column)
+        {
+            decimal total = 0;
+            if (column >= 0 && column < Columns.Count)
+                foreach (DataGridViewRow row in Rows)
+                    if (row.Visible && !row.IsNewRow && row.Cells[column].Value != null && row.Cells[column].Value != System.DBNull.Value)
+                        total += System.Convert.ToDecimal(row.Cells[column].Value);
+            return total;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -242,6 +242,10 @@ namespace Utilities
 
         /// <summary>The text as the screen's language writes it: Persian letters for the Arabic ones.</summary>
         public static string ChangeToPersian(this EnLanguage language, string text) => (text ?? "").ArabiantoIran();
+
+        /// <summary>The amount with thousands separators: whole, or rounded to that many decimals.</summary>
+        public static string Humanize(this decimal value, bool whole, int decimals = 0) =>
+            whole ? Math.Round(value).ToString("#,0") : Math.Round(value, decimals).ToString("#,0." + new string('#', Math.Max(decimals, 0)));
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>

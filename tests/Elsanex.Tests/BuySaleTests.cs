@@ -423,6 +423,39 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void InvoiceListOpensFromTheMenuAndInvoiceStatisticsShowTheRowsOfTheAccountWarehouseAndLevel()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                Assert.True(OpenFromMenu<Browse_ListFactor1234>(main, "لیست فاکتورها").Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.viewReportAmarFactor.DeleteAllOnSubmit(db.viewReportAmarFactor);
+                db.viewReportAmarFactor.InsertOnSubmit(new viewReportAmarFactor { CodeAnbar = 1, CodeHesab = 5001, levelAfliat = "10", kHesab = 5001, CaptionHesabT = "رضا", No_Cheq = 7, Price = 1500, TedadFactor = 2 });
+                db.viewReportAmarFactor.InsertOnSubmit(new viewReportAmarFactor { CodeAnbar = 2, CodeHesab = 5001, levelAfliat = "10", No_Cheq = 8, Price = 900, TedadFactor = 1 });
+                db.viewReportAmarFactor.InsertOnSubmit(new viewReportAmarFactor { CodeAnbar = 1, CodeHesab = 5001, levelAfliat = "20", No_Cheq = 9, Price = 400, TedadFactor = 1 });
+                db.SubmitChanges();
+            }
+            using (var screen = new BrowseReportAmarFactor(Program.User, Utilities.EnSetrr.Browse, 5001, "رضا", 1, "مرکزی", Program.User.StartDate, Program.User.EndDate, "10", "", null))
+            {
+                screen.Show();
+                Application.DoEvents();
+                var grid = Grid(screen, "dataGridView1");
+                var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal(8, grid.ColumnCount);
+                Assert.Equal(7, row.Cells["No_Cheq"].Value);
+                Assert.Equal(1500m, row.Cells["Price"].Value);
+                Assert.Equal("تعداد فاکتور", grid.Columns["TedadFactor"].HeaderText);
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));

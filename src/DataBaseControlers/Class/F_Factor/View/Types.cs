@@ -20,8 +20,21 @@ namespace DataBaseControlers.Class.F_Factor.View
 
     public partial class clsViewFactorKharidForosh
     {
-        public string F_Factor_Free_Property { get; set; }
+        public F_Factor_Free_Property F_Factor_Free_Property { get; set; } = new F_Factor_Free_Property();
         public bool Select_ { get; set; }
+
+        /// <summary>The titles of the invoice's floating levels (1 to 3).</summary>
+        public string OnvanLevel1 { get; set; }
+        public string OnvanLevel2 { get; set; }
+        public string OnvanLevel3 { get; set; }
+    }
+
+    /// <summary>The invoice's own figures in a list of invoices: its code, the sum of its quantities (S7) and of its discounts (S9).</summary>
+    public partial class F_Factor_Free_Property
+    {
+        public long CodeFaktor { get; set; }
+        public decimal F_Factor_S7_Sum { get; set; }
+        public decimal F_Factor_S9_Sum { get; set; }
     }
 
     public partial class clsViewKartRyaliKala
