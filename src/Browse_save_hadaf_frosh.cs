@@ -98,8 +98,8 @@ namespace Elsanex
             this.nameHesab = nameHesab;
             this.codeAnbar = codeAnbar;
             this.nameAnbar = nameAnbar;
-            objDBHadafFrosh = new DataBaseControlers.clsDBHadafFrosh(currentSetRr.DataBaseAccsess, this.con);
-            objDBSelects = new DataBaseControlers.ClsDBSelects(currentSetRr.DataBaseAccsess, this.con);
+            objDBHadafFrosh = new DataBaseControlers.clsDBHadafFrosh(this.db);
+            objDBSelects = new DataBaseControlers.ClsDBSelects(this.db);
 
         }
 

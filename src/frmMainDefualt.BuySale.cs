@@ -31,6 +31,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "واحد پول", () => new Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit(EnSetrr.Browse, Program.User));
             AddScreen(mnuBuySale, "لیست فاکتورها", () => new Browse_ListFactor1234("لیست فاکتورها", EN_Factor.MahiRizi, bargg.All, new string[0], Program.User, EnSetrr.Browse,
                 0, 0, 0, Program.User.StartDate, Program.User.EndDate, new List<string>(), false, "", new List<long>(), new List<long>(), new List<long>()));
+            AddScreen(mnuBuySale, "ثبت هدف فروش", () => new Browse_save_hadaf_frosh(EnSetrr.Browse, Program.User, null, "", null, ""));
         }
     }
 }

@@ -264,6 +264,12 @@ namespace DataBaseControlers
     public partial class StaticListDocType
     {
         public enum EnumDocTypeName { Peyman }
+
+        /// <summary>The name of the document type.</summary>
+        public static string GetValuename(EnumDocTypeName docType)
+        {
+            return docType.ToString();
+        }
     }
 
     public partial class TableColumnSetting

@@ -177,6 +177,8 @@ namespace DataBaseControlers
 
     public partial class clsDBHadafFrosh
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public clsDBHadafFrosh(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class clsDBHesab

@@ -1471,6 +1471,14 @@ namespace Elsanex
                 if (Application.OpenForms.Count > 0 && Application.OpenForms[0] != form)
                     form.Icon = Application.OpenForms[0].Icon;
             }
+
+            /// <summary>The printer settings: BPrinter 0 prints plainly (with or without preview), 1 on the express printer, 2 always previews.</summary>
+            public PrinterSettings stPrinters { get; } = new PrinterSettings();
+
+            public class PrinterSettings
+            {
+                public int BPrinter { get; set; }
+            }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2025,6 +2033,71 @@ namespace Elsanex
             if (run != null)
                 run.Invoke(list, arguments);
             StateShow(list.Count);
+        }
+
+        // sales targets
+        /// <summary>The screen's settings as the sales-target screens read them (printer route and the like).</summary>
+        protected ScreenSetrr currentSetRr
+        {
+            get { return eSetrr; }
+        }
+
+        protected ScreenSetrr CurrentSetRr
+        {
+            get { return eSetrr; }
+        }
+
+        /// <summary>Whether the user may change the screen's records.</summary>
+        public bool AccessEnabled
+        {
+            get { return EAccess != EnAccess.NotAccess && EAccess != EnAccess.Readonly && EAccess != EnAccess.A4_NoAccess; }
+        }
+
+        /// <summary>The printer of the express route: prints the screen's grid under a title.</summary>
+        protected Amin8Printer amin8Printer
+        {
+            get { return new Amin8Printer(this); }
+        }
+
+        /// <summary>Gives the grid's columns the header texts of their bound fields where they have none.</summary>
+        public void FillGridHeader()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            foreach (DataGridViewColumn column in grid.Columns)
+                if (string.IsNullOrEmpty(column.HeaderText))
+                    column.HeaderText = string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName;
+        }
+
+        /// <summary>Fits the heights of the grid's header and rows to their text.</summary>
+        public void ReSize_Columns_Height()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.AutoResizeColumnHeadersHeight();
+            grid.AutoResizeRows();
+        }
+    }
+
+    /// <summary>Prints a screen's grid on the express route: its rows under the document's title in the report window.</summary>
+    public class Amin8Printer
+    {
+        private readonly Amin8Form screen;
+
+        public Amin8Printer(Amin8Form screen)
+        {
+            this.screen = screen;
+        }
+
+        public void PrintExpress(string title)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = title };
+            DataGridView grid = screen.GridHandle;
+            if (grid != null && grid.DataSource != null)
+                report.AddData(screen.Name, grid.DataSource);
+            report.CreateWindow().Show();
         }
     }
 
