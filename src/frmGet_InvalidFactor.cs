@@ -95,8 +95,7 @@ namespace Elsanex
         private void btnExit_Click(object sender, EventArgs e)
         {
             // Exit needs a Yes to the confirmation; any other answer keeps the dialog open.
-            system.SetMessage.AlertYesNo("Exit");
-            if (system.SetMessage.DialogResult == System.Windows.Forms.DialogResult.Yes)
+            if (Msg.Question("آیا از این صفحه خارج می شوید؟") == System.Windows.Forms.DialogResult.Yes)
                 DoExit();
             else
                 return;

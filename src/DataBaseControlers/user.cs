@@ -101,6 +101,9 @@ namespace DataBaseControlers
         /// <summary>The month the user works in: the year and month (yyyy/MM) of today's Persian date.</summary>
         public string Month { get { return global::Utilities.PersianDate.ToShamsi(System.DateTime.Now).Substring(0, 7); } }
 
+        /// <summary>Today's Persian date (yyyy/MM/dd).</summary>
+        public string DateNow { get { return global::Utilities.PersianDate.ToShamsi(Now()); } }
+
         /// <summary>The connection string of the database the user works in.</summary>
         public string dataBase { get { return LinqDataBaseDataContext.ConnectionString; } }
 

@@ -27,5 +27,15 @@ namespace UserControls
             report.AddData("ForoushWithTypeService", lst);
             clsCnfPrintList.Show(report, preview);
         }
+
+        /// <summary>The Shamsi date a month before the date (its day kept, or the previous month's last day); the text as given when it is no date.</summary>
+        public static string ShamPrevios(string date)
+        {
+            Utilities.PersianDate d;
+            if (!Utilities.PersianDate.TryParse(date, out d))
+                return date;
+            int year = d.Month == 1 ? d.Year - 1 : d.Year, month = d.Month == 1 ? 12 : d.Month - 1;
+            return new Utilities.PersianDate(year, month, System.Math.Min(d.Day, Utilities.PersianDate.MonthDays(year, month))).ToString();
+        }
     }
 }
