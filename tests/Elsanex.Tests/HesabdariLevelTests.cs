@@ -189,9 +189,31 @@ namespace Elsanex.Tests
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
             Assert.Equal("بدهکاران", dialog.NameHesab);
             Assert.Equal("101", dialog.txtCodeHesabText);
+            // the account and the period boxes stand on the dialog, where the user sees them
+            Assert.All(new[] { "txtCodeHesab", "TxtDateModate", "txtTaTarikh" }, name => Assert.Same(dialog, Field<TextBox>(dialog, name).FindForm()));
             // "without closing vouchers" starts checked: the period moves back 36500 days
             Assert.True(dialog.ShowWithoutEndDoc);
             Assert.Equal(Utilities.PersianDate.ToShamsi(clsControler.MyFunctions.GetAzTarikh(Program.User).AddDays(-36500)), dialog.DateModat);
+        }
+
+        [Fact]
+        public void CostAllocationShowsTheDetailAccountRowsAndMovesARowDown()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TblTafsili_Masraf_Tajmi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 12.5)", "1", "حمل");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 30)", "2", "بیمه");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseMasrafTajmi>(main, "مصارف تجمیعی");
+                var grid = Field<DataGridView>(screen, "dgv");
+                Assert.Equal(new[] { "حمل", "بیمه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Caption"].Value));
+                Assert.Equal(12.5m, grid.Rows[0].Cells["DarsadCost"].Value);
+                screen.GetType().GetMethod("DoDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
+            }
         }
     }
 }
