@@ -32,6 +32,11 @@ namespace Elsanex
             AddScreen(mnuBuySale, "لیست فاکتورها", () => new Browse_ListFactor1234("لیست فاکتورها", EN_Factor.MahiRizi, bargg.All, new string[0], Program.User, EnSetrr.Browse,
                 0, 0, 0, Program.User.StartDate, Program.User.EndDate, new List<string>(), false, "", new List<long>(), new List<long>(), new List<long>()));
             AddScreen(mnuBuySale, "ثبت هدف فروش", () => new Browse_save_hadaf_frosh(EnSetrr.Browse, Program.User, null, "", null, ""));
+            AddScreen(mnuBuySale, "ردیف های بدون والد", () =>
+            {
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    return new BrowseNotParentRadif(db.GetTable<DataBaseControlers.factor>().ToList());
+            });
         }
     }
 }

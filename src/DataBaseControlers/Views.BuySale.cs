@@ -212,4 +212,38 @@ namespace DataBaseControlers
         [Column] public decimal Price { get; set; }
         [Column] public int TedadFactor { get; set; }
     }
+
+    public partial class factor
+    {
+        /// <summary>The invoice's row (radif), that its lines point at as their parent.</summary>
+        [Column] public int Radif { get; set; }
+    }
+
+    /// <summary>An invoice line whose parent row is missing: the row (Radif1), its invoice and date, its goods' code and name.</summary>
+    [Table(Name = "dbo.clsViewNotParentRadif")]
+    public partial class clsViewNotParentRadif
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [Column] public int Radif1 { get; set; }
+        [Column] public string Factor1 { get; set; }
+        [Column] public string Date1 { get; set; }
+        [Column] public int Selfcode1 { get; set; }
+        [Column] public string Namekala1 { get; set; }
+
+        /// <summary>The lines without parent among the rows given, in row order.</summary>
+        public static List<clsViewNotParentRadif> SelectAll(List<int> radifs)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewNotParentRadif>().Where(v => radifs.Contains(v.Radif1)).OrderBy(v => v.Radif1).ThenBy(v => v.ID).ToList();
+        }
+    }
+
+    public static class ViewPropertiesExtensions
+    {
+        /// <summary>The public properties of the row type (also for no row).</summary>
+        public static List<System.Reflection.PropertyInfo> PropertiesToList<T>(this T row)
+        {
+            return typeof(T).GetProperties().ToList();
+        }
+    }
 }

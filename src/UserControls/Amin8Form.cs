@@ -2079,6 +2079,127 @@ namespace Elsanex
             grid.AutoResizeColumnHeadersHeight();
             grid.AutoResizeRows();
         }
+
+        // rows without parent
+        /// <summary>The actions the screen runs on Escape (its exit), added with Add.</summary>
+        protected KeyActions lmethodexit
+        {
+            get { return new KeyActions(this, Keys.Escape); }
+        }
+
+        /// <summary>The columns the screen gives its grid, and the grid made from them.</summary>
+        public GridNavigator Navigator
+        {
+            get { return navigator ?? (navigator = new GridNavigator()); }
+        }
+
+        private GridNavigator navigator;
+
+        /// <summary>A search runs in the property of that name.</summary>
+        protected List<string> lstViewSearchProperties(string propertyName)
+        {
+            return new List<string> { propertyName };
+        }
+
+        /// <summary>Each property with the text looked for in it.</summary>
+        protected List<KeyValuePair<string, string>> lstViewProperties(List<string> properties, string filterString)
+        {
+            return properties.Select(p => new KeyValuePair<string, string>(p, filterString)).ToList();
+        }
+
+        /// <summary>
+        /// The condition a row meets when its properties hold the texts looked for (any of them with orAnd,
+        /// else all): Equal, NotEqual and the comparisons take the value as a number where both are numbers, else as text;
+        /// any other operand looks for the text inside the value.
+        /// </summary>
+        protected System.Linq.Expressions.Expression<Func<object, bool>> filterMethod_Or_And(FilterOperand filterOperand,
+            List<KeyValuePair<string, string>> properties, bool orAnd)
+        {
+            Func<object, KeyValuePair<string, string>, bool> holds = (row, p) =>
+            {
+                var property = row == null ? null : row.GetType().GetProperty(p.Key);
+                string value = property == null ? "" : Convert.ToString(property.GetValue(row, null));
+                decimal a, b;
+                bool numbers = decimal.TryParse(value, out a) & decimal.TryParse(p.Value, out b);
+                int compare = numbers ? a.CompareTo(b) : string.CompareOrdinal(value, p.Value);
+                switch (filterOperand)
+                {
+                    case FilterOperand.Equal: return compare == 0;
+                    case FilterOperand.NotEqual: return compare != 0;
+                    case FilterOperand.GreaterThan: return compare > 0;
+                    case FilterOperand.LessThan: return compare < 0;
+                    case FilterOperand.GreaterThanOrEqual: return compare >= 0;
+                    case FilterOperand.LessThanOrEqual: return compare <= 0;
+                    default: return value.Contains(p.Value ?? "");
+                }
+            };
+            return row => orAnd ? properties.Any(p => holds(row, p)) : properties.All(p => holds(row, p));
+        }
+
+        /// <summary>A button of the screen's bar runs the screen's action of the button's name (DoExit, DoHome, ...).</summary>
+        protected void amin8BubbleBarTool_OnClick(object sender, DevComponents.DotNetBar.ClickEventArgs e, Form screen)
+        {
+            if (e == null || e.Button == null || screen == null)
+                return;
+            var action = screen.GetType().GetMethod(e.Button.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (action != null)
+                action.Invoke(screen, null);
+        }
+    }
+
+    /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
+    public class KeyActions
+    {
+        private readonly Amin8Form screen;
+        private readonly Keys key;
+
+        public KeyActions(Amin8Form screen, Keys key)
+        {
+            this.screen = screen;
+            this.key = key;
+        }
+
+        public void Add(Action action)
+        {
+            screen.AddHotkeyParams(key.ToString(), key, action);
+        }
+    }
+
+    /// <summary>How the grid's columns take their widths.</summary>
+    public enum Grid_columns_Width
+    {
+        Auto,
+        Fixed
+    }
+
+    /// <summary>The columns a screen gives its grid, and the grid laid out from them over the rows' properties.</summary>
+    public class GridNavigator
+    {
+        public List<ClsColumnProperties> GridColumns { get; } = new List<ClsColumnProperties>();
+
+        private Grid_columns_Width widths = Grid_columns_Width.Fixed;
+
+        public void SetColumnWidth(Grid_columns_Width width)
+        {
+            widths = width;
+        }
+
+        /// <summary>Gives the grid the screen's columns, in order (only those, none made from the rows' properties).</summary>
+        public void GetGridWithNavigation(DataGridView grid, List<System.Reflection.PropertyInfo> properties, bool editable, bool addRows,
+            string allRowsText, object search, object sort, object filter)
+        {
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+            grid.ReadOnly = !editable;
+            grid.AllowUserToAddRows = addRows;
+            foreach (ClsColumnProperties column in GridColumns)
+            {
+                DataGridViewColumn gridColumn = column.Column;
+                if (widths == Grid_columns_Width.Auto)
+                    gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                grid.Columns.Add(gridColumn);
+            }
+        }
     }
 
     /// <summary>Prints a screen's grid on the express route: its rows under the document's title in the report window.</summary>

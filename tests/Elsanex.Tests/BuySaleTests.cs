@@ -472,6 +472,42 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void RowsWithoutParentListTheLinesOfTheInvoicesOnly()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<factor>().DeleteAllOnSubmit(db.GetTable<factor>());
+                db.GetTable<clsViewNotParentRadif>().DeleteAllOnSubmit(db.GetTable<clsViewNotParentRadif>());
+                db.GetTable<factor>().InsertOnSubmit(new factor { factor1 = 10, kh_for = 1, Radif = 1 });
+                db.GetTable<factor>().InsertOnSubmit(new factor { factor1 = 11, kh_for = 1, Radif = 2 });
+                db.GetTable<clsViewNotParentRadif>().InsertOnSubmit(new clsViewNotParentRadif { Radif1 = 2, Factor1 = "11", Date1 = "1405/01/05", Selfcode1 = 7, Namekala1 = "برنج" });
+                db.GetTable<clsViewNotParentRadif>().InsertOnSubmit(new clsViewNotParentRadif { Radif1 = 3, Factor1 = "12", Namekala1 = "روغن" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<BrowseNotParentRadif>(main, "ردیف های بدون والد");
+                var grid = Grid(screen, "dgv");
+                var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal(new[] { "Radif1", "Factor1", "Date1", "Selfcode1", "Namekala1" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
+                Assert.Equal("برنج", row.Cells[4].Value);
+                Assert.Equal("شماره فاکتور", grid.Columns[1].HeaderText);
+                Assert.False(screen.Controls.Find("paPayam", true).Single().Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var screen = new BrowseNotParentRadif(new System.Collections.Generic.List<factor> { new factor { Radif = 9 } }))
+            {
+                screen.Show();
+                Application.DoEvents();
+                Assert.True(screen.Controls.Find("paPayam", true).Single().Visible);
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
