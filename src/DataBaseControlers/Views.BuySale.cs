@@ -183,3 +183,67 @@ namespace DataBaseControlers
         [Column] public decimal Oft { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>The invoice statistics rows, per warehouse, account and level code.</summary>
+        public System.Data.Linq.Table<viewReportAmarFactor> viewReportAmarFactor { get { return GetTable<viewReportAmarFactor>(); } }
+    }
+
+    /// <summary>
+    /// An invoice statistics row: the warehouse, the account (kHesab) and its subsidiary account, the level code,
+    /// the invoice's date, type and number, its amount and the count of invoices it stands for.
+    /// </summary>
+    [Table(Name = "dbo.viewReportAmarFactor")]
+    public partial class viewReportAmarFactor
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [Column] public int CodeAnbar { get; set; }
+        [Column] public long CodeHesab { get; set; }
+        [Column] public string levelAfliat { get; set; }
+        [Column] public long kHesab { get; set; }
+        [Column] public long kHesabftf { get; set; }
+        [Column] public string CaptionHesabT { get; set; }
+        [Column] public string DateCheq { get; set; }
+        [Column] public string CaptionType { get; set; }
+        [Column] public int No_Cheq { get; set; }
+        [Column] public decimal Price { get; set; }
+        [Column] public int TedadFactor { get; set; }
+    }
+
+    public partial class factor
+    {
+        /// <summary>The invoice's row (radif), that its lines point at as their parent.</summary>
+        [Column] public int Radif { get; set; }
+    }
+
+    /// <summary>An invoice line whose parent row is missing: the row (Radif1), its invoice and date, its goods' code and name.</summary>
+    [Table(Name = "dbo.clsViewNotParentRadif")]
+    public partial class clsViewNotParentRadif
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [Column] public int Radif1 { get; set; }
+        [Column] public string Factor1 { get; set; }
+        [Column] public string Date1 { get; set; }
+        [Column] public int Selfcode1 { get; set; }
+        [Column] public string Namekala1 { get; set; }
+
+        /// <summary>The lines without parent among the rows given, in row order.</summary>
+        public static List<clsViewNotParentRadif> SelectAll(List<int> radifs)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewNotParentRadif>().Where(v => radifs.Contains(v.Radif1)).OrderBy(v => v.Radif1).ThenBy(v => v.ID).ToList();
+        }
+    }
+
+    public static class ViewPropertiesExtensions
+    {
+        /// <summary>The public properties of the row type (also for no row).</summary>
+        public static List<System.Reflection.PropertyInfo> PropertiesToList<T>(this T row)
+        {
+            return typeof(T).GetProperties().ToList();
+        }
+    }
+}
