@@ -724,7 +724,7 @@ namespace Elsanex
         /// </summary>
         private void DoSelectRow()
         {
-            List<long> lstSelectedRecIndexes = dgvRVisitVisitor.SelectailRows;
+            List<long> lstSelectedRecIndexes = dgvRVisitVisitor.SelectedRowsID;
 
             if (lstSelectedRecIndexes.Count > 0)
                 foreach (clsViewReportVisitVisitor item in lstbndkholaseBazaryab.Where(w => lstSelectedRecIndexes.Contains(w.R_F_GP)))

@@ -224,7 +224,7 @@ namespace Elsanex
         #region ReportVisitVisitor
         public void ReportVisitVisitor(EnSetrr ESetrr, user CurrentUsers)
         {
-         
+            Global.gMainForm.OpenScreen(new Browse_ReportVisitVisitor(ESetrr, CurrentUsers));
         }
         #endregion
 

@@ -953,3 +953,24 @@ CREATE TABLE [dbo].[TbMarketerPoint] (
     [BattryLevel] INT NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[VisitVisitor] (
+    [R_F_GP] INTEGER IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Date] NVARCHAR(10) NULL,
+    [CodeHesab] NVARCHAR(50) NULL,
+    [NameHesab] NVARCHAR(100) NULL,
+    [VisitorNameHesab] NVARCHAR(100) NULL,
+    [NameLevel1] NVARCHAR(100) NULL,
+    [NameFile] NVARCHAR(100) NULL,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0,
+    [IsVisit] BIT NOT NULL DEFAULT 1,
+    [TedadFactor] NVARCHAR(20) NULL,
+    [Weight] NVARCHAR(20) NULL,
+    [Price] NVARCHAR(20) NULL,
+    [NumOrder] NVARCHAR(20) NULL,
+    [DateOrder] NVARCHAR(10) NULL,
+    [NumFactor] NVARCHAR(20) NULL,
+    [Note] NVARCHAR(200) NULL
+)
+GO

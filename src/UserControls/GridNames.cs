@@ -850,6 +850,33 @@ namespace Elsanex
             DoSearching();
         }
 
+        // marketer reports
+        /// <summary>Shows only the rows whose item the screen's filter (property, text, comparison) keeps for the
+        /// current cell's column and text (Contains); the columns named are those the screen offers to search in.</summary>
+        public void DoSearch<T>(Func<string, string, Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filterMethod, params string[] columnNames)
+        {
+            if (CurrentCell == null)
+                return;
+            var test = filterMethod(Columns[CurrentCell.ColumnIndex].DataPropertyName, Convert.ToString(CurrentCell.Value), Utilities.FilterOperand.Contains);
+            if (test == null)
+                return;
+            var keep = test.Compile();
+            CurrentCell = null;
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && row.DataBoundItem is T)
+                    row.Visible = keep((T)row.DataBoundItem);
+        }
+
+        /// <summary>The widths of the columns bound to these fields, in the same order.</summary>
+        public void SetGridColumnWidth(string[] fieldNames, int[] widths)
+        {
+            SetGridColumnWidth(fieldNames.ToList(), widths.ToList());
+        }
+
+        /// <summary>The fields of the columns left out when the grid is printed or exported.</summary>
+        public System.Collections.Generic.List<string> ExcludedColumnFromPrint { get; } = new System.Collections.Generic.List<string>();
+        public System.Collections.Generic.List<string> ExcludedColumnFromExport { get; } = new System.Collections.Generic.List<string>();
+
         /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
         public bool SummaryGroup { get; set; }
 

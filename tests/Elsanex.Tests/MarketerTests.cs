@@ -190,5 +190,32 @@ namespace Elsanex.Tests
                 Assert.Equal(DialogResult.OK, info.DialogResult);
             }
         }
+
+        [Fact]
+        public void VisitsReportShowsTheVisitsWithASaleOfTheDaysTyped()
+        {
+            string today = PersianDate.ToShamsi(System.DateTime.Today), lastWeek = PersianDate.ToShamsi(System.DateTime.Today.AddDays(-7));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var v in new[] { new { Date = today, Code = "1201", Factor = "501", Visit = true }, new { Date = today, Code = "1202", Factor = "", Visit = true },
+                    new { Date = lastWeek, Code = "1203", Factor = "502", Visit = true }, new { Date = today, Code = "1204", Factor = "503", Visit = false } })
+                    db.ExecuteCommand("INSERT INTO VisitVisitor (Date, CodeHesab, NameHesab, VisitorNameHesab, NumFactor, IsVisit, TedadFactor) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
+                        v.Date, v.Code, "مشتری " + v.Code, "ویزیتور شمال", v.Factor, v.Visit, "2");
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var report = OpenFromMenu<Browse_ReportVisitVisitor>(main, "گزارش ویزیت بازاریاب");
+                Assert.True(report.HavSale);
+                Assert.False(report.OnlyVisit);
+                report.setGrid();
+                var shown = All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => ((clsViewReportVisitVisitor)r.DataBoundItem).CodeHesab).OrderBy(c => c);
+                // Today's visits with an invoice, the visitor there or not: the visit without a sale and last week's stay out.
+                Assert.Equal(new[] { "1201", "1204" }, shown);
+
+                Named(report, "txtAzTarikh").Text = lastWeek;
+                Named(report, "txtCodeHesab").Text = "1203";
+                report.setGrid();
+                Assert.Equal("1203", ((clsViewReportVisitVisitor)All(report).OfType<DataGridView>().Single().Rows[0].DataBoundItem).CodeHesab);
+                Assert.Single(All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>());
+            }
+        }
     }
 }
