@@ -109,6 +109,9 @@ namespace Elsanex
         private UCLabel lab8;
         private UCLabel lab9;
         private UCLabel lab10;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.ImageList imageList1;
+        bool showReportInPreview = true;
         #endregion
 
         #region Constructor
@@ -160,6 +163,25 @@ namespace Elsanex
         }
         public void setGrid()
         {
+            ColCodeVisitor = new ClsColumnProperties("CodeVisitor", "کد بازاریاب");
+            ColNameVisitor = new ClsColumnProperties("NameVisitor", "نام بازاریاب");
+            ColTedadFactor = new ClsColumnProperties("TedadFactor", "تعداد فاکتور");
+            ColSumTedad = new ClsColumnProperties("SumTedad", "جمع تعداد");
+            ColSumBaste = new ClsColumnProperties("SumBaste", "جمع بسته");
+            ColForoush = new ClsColumnProperties("Forooshناخالص", "فروش ناخالص");
+            ColBargForoush = new ClsColumnProperties("BargForoush", "برگشت از فروش");
+            ColTakhfif = new ClsColumnProperties("Takhfif", "تخفیف");
+            ColBargTakhfif = new ClsColumnProperties("BargTakhfif", "تخفیف برگشتی");
+            ColMaliyat = new ClsColumnProperties("Maliyat", "مالیات");
+            ColBargMaliyat = new ClsColumnProperties("BargMaliyat", "مالیات برگشتی");
+            ColNaghd = new ClsColumnProperties("Naghd", "نقد");
+            ColChek = new ClsColumnProperties("Chek", "چک");
+            ColNaghd2 = new ClsColumnProperties("Naghd2", "نقد ۲");
+            ColChek2 = new ClsColumnProperties("Chek2", "چک ۲");
+            ColPos = new ClsColumnProperties("Pos", "کارتخوان");
+            dgvkholaseForoushBazaryab.NewColumnProperties(true, ColCodeVisitor, ColNameVisitor, ColTedadFactor, ColSumTedad, ColSumBaste, ColForoush, ColBargForoush,
+                ColTakhfif, ColBargTakhfif, ColMaliyat, ColBargMaliyat, ColNaghd, ColChek, ColNaghd2, ColChek2, ColPos);
+            dgvkholaseForoushBazaryab_OnListChanged(EnGridSummaryCall.GRIDVIEW);
         }
         /// <summary>
         /// Runs the summary stored procedure and maps each result row to a non-null view row. It
@@ -169,7 +191,7 @@ namespace Elsanex
         {
             // The dates are strings converted with ToDate. The level lists travel as joined ids,
             // so ids 3, 7 and 12 become "3,7,12".
-            var iQueryTasviePurchaseTemp = MasterDC.sp_rpRFK_KholaseForoushBazaryab(azTarikh.ToDate(), taTarikh.ToDate(), codeAnbar, string.Join(",", ListIDLevel1.ToArray()), string.Join(",", ListIDLevel2.ToArray()), string.Join(",", ListIDLevel3.ToArray()));
+            var iQueryTasviePurchaseTemp = db.sp_rpRFK_KholaseForoushBazaryab(azTarikh.ToDate(), taTarikh.ToDate(), codeAnbar, string.Join(",", ListIDLevel1.ToArray()), string.Join(",", ListIDLevel2.ToArray()), string.Join(",", ListIDLevel3.ToArray()));
             // Rows are collected into a temporary list first. The database read finishes before
             // the bound list is cleared, and the grid never shows a half-filled list.
             List<DataBaseControlers.clsViewkholaseForoushBazaryab> ilstTotalbnd = new List<DataBaseControlers.clsViewkholaseForoushBazaryab>();
@@ -649,14 +671,14 @@ namespace Elsanex
             {
                 // The report file is resolved under the application path and must exist at
                 // ReportRFK\kholaseForoushBazaryab.rpt.
-                string fullDirectory = Utilities.Utility.GetApplicationPath() + "ReportRFK\\kholaseForoushBazaryab.rpt";
+                string fullDirectory = Utility.GetApplicationPath() + "ReportRFK\\kholaseForoushBazaryab.rpt";
                 // Pending edits on the form are committed before the report data is read.
                 Utility.CommitAllChanges(this);
                 {
                    
                     // The report uses its own stored procedure but the same filter arguments as
                     // the grid. ToList runs the query at once so the row count is known.
-                    var result = MasterDC.sp_rtRFK_KholaseForoushBazaryab(azTarikh.ToDate(), taTarikh.ToDate(), codeAnbar, string.Join(",", ListIDLevel1.ToArray()), string.Join(",", ListIDLevel2.ToArray()), string.Join(",", ListIDLevel3.ToArray())).ToList();
+                    var result = db.sp_rtRFK_KholaseForoushBazaryab(azTarikh.ToDate(), taTarikh.ToDate(), codeAnbar, string.Join(",", ListIDLevel1.ToArray()), string.Join(",", ListIDLevel2.ToArray()), string.Join(",", ListIDLevel3.ToArray())).ToList();
                     // An empty result shows the "notreporttonshow" message and prints nothing.
                     if (result.Count > 0)
                     {
@@ -667,7 +689,7 @@ namespace Elsanex
 
                         // QuotesFormultation wraps the title text before it is passed as a Crystal
                         // Reports formula.
-                        formulas.Add("Title", Utilities.Utility.QuotesFormultation("????????? ??????? ??? ????????"));
+                        formulas.Add("Title", Utility.QuotesFormultation("????????? ??????? ??? ????????"));
 
 
                         Utilities.CrystalReportSpecification crs =
@@ -676,11 +698,11 @@ namespace Elsanex
                                 formulas,
                                 rptParam.getSelectionFormula());
                         crs.Preview = showReportInPreview;
-                        Utilities.Utility.PrintReport(this, crs);
+                        Utility.PrintReport(this, crs);
                     }
                     else
                     {
-                        Utilities.Utility.MsgError("notreporttonshow");
+                        Utility.MsgError("notreporttonshow");
                         return;
                     }
                 }
@@ -699,7 +721,7 @@ namespace Elsanex
         {
             // Finds btnExit by name anywhere among the child controls. Find returns an empty array
             // when the name is absent, and the [0] index then throws.
-            ToolStripButton btnFlagForExit = (ToolStripButton)this.Controls.Find("btnExit", true)[0];
+            Control btnFlagForExit = this.Controls.Find("btnExit", true)[0];
             btnFlagForExit.Enabled = true;
             this.Close();
         }
@@ -898,14 +920,14 @@ namespace Elsanex
             this.amin8BubbleBar1.p_CommandName = "۱";
             this.amin8BubbleBar1.Size = new System.Drawing.Size(1014, 46);
             this.amin8BubbleBar1.TabIndex = 2;
-            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.BarClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // newAmin8GroupPanel1
             // 
             this.newAmin8GroupPanel1.ColoursList = new System.Drawing.Color[] {
         System.Drawing.SystemColors.ControlDarkDark,
         System.Drawing.SystemColors.InactiveCaption,
-        System.Drawing.SystemColors.ControlLight};
+        System.Drawing.SystemColors.ControlLight}[0];
             this.newAmin8GroupPanel1.ControlList = null;
             this.newAmin8GroupPanel1.Location = new System.Drawing.Point(1, 49);
             this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
@@ -1225,6 +1247,16 @@ namespace Elsanex
             this.lab10.Size = new System.Drawing.Size(499, 34);
             this.lab10.TabIndex = 46;
             this.lab10.TabStop = false;
+            // 
+            // imageList1, btnExit
+            // 
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
+            this.btnExit = new System.Windows.Forms.Button();
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Visible = false;
+            this.btnExit.Click += (s, e) => DoExit();
+            this.Controls.Add(this.btnExit);
             // 
             // Browse_kholaseForoushBazaryab
             // 

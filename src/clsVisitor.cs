@@ -31,6 +31,10 @@ namespace Elsanex
         #region kholaseForoushBazaryab
         public void kholaseForoushBazaryab(EnSetrr ESetrr, user CurrentUsers)
         {
+            // No parameter dialog stands in the program: this year to today, every warehouse, account and level.
+            string today = PersianDate.ToShamsi(System.DateTime.Today);
+            Global.gMainForm.OpenScreen(new Browse_kholaseForoushBazaryab(ESetrr, CurrentUsers, today.Substring(0, 4) + "/01/01", today, 0, "كل", 0, "كل", 0, "كل", "كل", "",
+                new List<long>(), new List<long>(), new List<long>()));
         }
         #endregion
 

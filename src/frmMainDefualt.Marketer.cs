@@ -14,6 +14,7 @@ namespace Elsanex
             AddScreen(mnuMarketer, "حساب های تفصیلی بازاریاب در انتظار تایید", () => new BrowseVisitorAccountDetailToHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuMarketer, "الگوهای پورسانت", () => { new clsOrdering().ListPorsantPattern(Program.User); return null; });
             AddScreen(mnuMarketer, "نقاط بازاریاب روی نقشه", () => new FrmViewMarketerPoint(Program.User, EnSetrr.Browse));
+            AddScreen(mnuMarketer, "خلاصه فروش بازاریاب", () => { new clsVisitor().kholaseForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitVisitor, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش وضعیت ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitStatusVisitor, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش فروش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitSaleVisitor, Program.User); return null; });

@@ -322,6 +322,11 @@ namespace DataBaseControlers
 
     public partial class clsBugTracer
     {
+        /// <summary>Records the error the screen caught, for whoever reads the program's trace.</summary>
+        public static void SaveBugTracer(Exception exception)
+        {
+            System.Diagnostics.Trace.TraceError(exception.ToString());
+        }
     }
 
     public partial class clsCBO

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.Linq;
+using Utilities;
 
 namespace DataBaseControlers
 {
@@ -142,6 +143,93 @@ namespace DataBaseControlers
                     NameLevel1 = v.NameLevel1, NameFile = v.NameFile, TedadFactor = v.TedadFactor, Weight = v.Weight, Price = v.Price,
                     NumOrder = v.NumOrder, DateOrder = v.DateOrder, NumFactor = v.NumFactor, Note = v.Note
                 }).ToList();
+        }
+    }
+    /// <summary>A visitor's sales invoice (or return, IsBargasht) with its quantities, amounts and what was paid how (table dbo.ForoushBazaryab).</summary>
+    [Table(Name = "dbo.ForoushBazaryab")]
+    public partial class ForoushBazaryab
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public long ID { get; set; }
+        /// <summary>yyyy/mm/dd</summary>
+        [Column] public string Tarikh { get; set; }
+        [Column] public int CodeAnbar { get; set; }
+        [Column] public long IDLevel1 { get; set; }
+        [Column] public long IDLevel2 { get; set; }
+        [Column] public long IDLevel3 { get; set; }
+        [Column] public int CodeVisitor { get; set; }
+        [Column] public string NameVisitor { get; set; }
+        [Column] public string NumFactor { get; set; }
+        [Column] public bool IsBargasht { get; set; }
+        [Column] public decimal Tedad { get; set; }
+        [Column] public decimal Baste { get; set; }
+        /// <summary>The gross amount, before discount and tax.</summary>
+        [Column] public decimal Mablagh { get; set; }
+        [Column] public decimal Takhfif { get; set; }
+        [Column] public decimal Maliyat { get; set; }
+        [Column] public decimal Naghd { get; set; }
+        [Column] public decimal Chek { get; set; }
+        [Column] public decimal Naghd2 { get; set; }
+        [Column] public decimal Chek2 { get; set; }
+        [Column] public decimal Pos { get; set; }
+    }
+
+    /// <summary>A visitor's sales summary row.</summary>
+    public class sp_rpRFK_KholaseForoushBazaryabResult
+    {
+        public int? CodeVisitor { get; set; }
+        public string NameVisitor { get; set; }
+        public decimal? TedadFactor { get; set; }
+        public decimal? SumTedad { get; set; }
+        public decimal? SumBaste { get; set; }
+        public long? Forooshناخالص { get; set; }
+        public long? BargForoush { get; set; }
+        public decimal? Takhfif { get; set; }
+        public decimal? BargTakhfif { get; set; }
+        public long? Maliyat { get; set; }
+        public long? BargMaliyat { get; set; }
+        public long? Naghd { get; set; }
+        public long? Chek { get; set; }
+        public long? Naghd2 { get; set; }
+        public long? Chek2 { get; set; }
+        public long? Pos { get; set; }
+    }
+
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>Per visitor, the invoices of the days azTarikh..taTarikh from the warehouse (0: all) and the floating
+        /// levels listed (ids joined by commas; empty: all): the number of sales invoices, their quantities, packs,
+        /// gross amount, discount and tax, the same amounts of the returns (Barg...), and what was paid in cash,
+        /// cheque, second cash and cheque accounts and card; in the order of the visitor's code.</summary>
+        public IEnumerable<sp_rpRFK_KholaseForoushBazaryabResult> sp_rpRFK_KholaseForoushBazaryab(DateTime azTarikh, DateTime taTarikh, int codeAnbar, string idsLevel1, string idsLevel2, string idsLevel3)
+        {
+            Func<string, List<long>> ids = text => (text ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse).ToList();
+            List<long> level1 = ids(idsLevel1), level2 = ids(idsLevel2), level3 = ids(idsLevel3);
+            return GetTable<ForoushBazaryab>().ToList()
+                .Where(f => !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= azTarikh.Date && f.Tarikh.ToDate() <= taTarikh.Date)
+                .Where(f => codeAnbar == 0 || f.CodeAnbar == codeAnbar)
+                .Where(f => (level1.Count == 0 || level1.Contains(f.IDLevel1)) && (level2.Count == 0 || level2.Contains(f.IDLevel2)) && (level3.Count == 0 || level3.Contains(f.IDLevel3)))
+                .GroupBy(f => f.CodeVisitor).OrderBy(g => g.Key)
+                .Select(g =>
+                {
+                    var sales = g.Where(f => !f.IsBargasht).ToList();
+                    var returns = g.Where(f => f.IsBargasht).ToList();
+                    return new sp_rpRFK_KholaseForoushBazaryabResult
+                    {
+                        CodeVisitor = g.Key, NameVisitor = g.First().NameVisitor, TedadFactor = sales.Count,
+                        SumTedad = sales.Sum(f => f.Tedad), SumBaste = sales.Sum(f => f.Baste),
+                        Forooshناخالص = (long)sales.Sum(f => f.Mablagh), BargForoush = (long)returns.Sum(f => f.Mablagh),
+                        Takhfif = sales.Sum(f => f.Takhfif), BargTakhfif = returns.Sum(f => f.Takhfif),
+                        Maliyat = (long)sales.Sum(f => f.Maliyat), BargMaliyat = (long)returns.Sum(f => f.Maliyat),
+                        Naghd = (long)g.Sum(f => f.Naghd), Chek = (long)g.Sum(f => f.Chek), Naghd2 = (long)g.Sum(f => f.Naghd2),
+                        Chek2 = (long)g.Sum(f => f.Chek2), Pos = (long)g.Sum(f => f.Pos)
+                    };
+                }).ToList();
+        }
+
+        /// <summary>The rows of the printed summary: those of the screen's.</summary>
+        public IEnumerable<sp_rpRFK_KholaseForoushBazaryabResult> sp_rtRFK_KholaseForoushBazaryab(DateTime azTarikh, DateTime taTarikh, int codeAnbar, string idsLevel1, string idsLevel2, string idsLevel3)
+        {
+            return sp_rpRFK_KholaseForoushBazaryab(azTarikh, taTarikh, codeAnbar, idsLevel1, idsLevel2, idsLevel3);
         }
     }
 }

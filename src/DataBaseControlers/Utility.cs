@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -40,6 +41,63 @@ namespace DataBaseControlers
         {
             decimal d;
             return decimal.TryParse(amount, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? Math.Round(d).ToString("#,##0") : amount;
+        }
+
+        // marketer reports
+        /// <summary>The program's folder, ending in its separator.</summary>
+        public static string GetApplicationPath()
+        {
+            return AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        /// <summary>Ends the edits under way on the form, so what is typed is in its data.</summary>
+        public static void CommitAllChanges(System.Windows.Forms.Form form)
+        {
+            form.Validate();
+        }
+
+        /// <summary>The text as a string of a report formula: in quotes, its quotes doubled.</summary>
+        public static string QuotesFormultation(string text)
+        {
+            return "\"" + (text ?? "").Replace("\"", "\"\"") + "\"";
+        }
+
+        /// <summary>Loads the report the specification names with its formulas, and shows it (Preview) or prints it.</summary>
+        public static void PrintReport(System.Windows.Forms.Form owner, global::Utilities.CrystalReportSpecification crs)
+        {
+            var report = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            report.Load(crs.ReportPath);
+            foreach (var formula in crs.Formulas)
+                report.SetParameterValue(formula.Key, formula.Value);
+            if (!crs.Preview)
+            {
+                report.PrintToPrinter(1, false, 0, 0);
+                return;
+            }
+            var viewer = new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = System.Windows.Forms.DockStyle.Fill, ReportSource = report };
+            var window = new System.Windows.Forms.Form { Text = owner.Text, Width = 900, Height = 600 };
+            window.Controls.Add(viewer);
+            window.Show(owner);
+        }
+
+        /// <summary>Shows the message of the key as an error.</summary>
+        public static void MsgError(string key)
+        {
+            global::UserControls.UCMessageBox.Show(global::Elsanex.ClsMain.GetResourceStr(key), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+        }
+
+        /// <summary>Makes the grid's first row current, where the list holds rows.</summary>
+        public static void HomeGridViewRow(System.Windows.Forms.DataGridView grid, System.Collections.IList list)
+        {
+            if (list.Count > 0 && grid.Rows.Count > 0)
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<System.Windows.Forms.DataGridViewCell>().FirstOrDefault(c => c.Visible);
+        }
+
+        /// <summary>Makes the grid's last row current, where the list holds rows.</summary>
+        public static void EndGridViewRow(System.Windows.Forms.DataGridView grid, System.Collections.IList list)
+        {
+            if (list.Count > 0 && grid.Rows.Count > 0)
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells.Cast<System.Windows.Forms.DataGridViewCell>().FirstOrDefault(c => c.Visible);
         }
     }
 }

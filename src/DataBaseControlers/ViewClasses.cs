@@ -1026,12 +1026,12 @@ namespace DataBaseControlers
         public long? BargMaliyat { get; set; }
         public decimal BargTakhfif { get; set; }
         public long? Chek { get; set; }
-        public string Chek2 { get; set; }
-        public string CodeVisitor { get; set; }
+        public long? Chek2 { get; set; }
+        public int CodeVisitor { get; set; }
         public long? Forooshناخالص { get; set; }
         public long? Maliyat { get; set; }
         public long? Naghd { get; set; }
-        public string Naghd2 { get; set; }
+        public long? Naghd2 { get; set; }
         public string NameVisitor { get; set; }
         public long? Pos { get; set; }
         public decimal SumBaste { get; set; }

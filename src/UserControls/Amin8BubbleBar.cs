@@ -214,6 +214,11 @@ namespace Elsanex
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
 
+        // marketer reports
+        /// <summary>The command the bar's screen runs under, and the permission the bar's buttons are checked against.</summary>
+        public string g_CommandName { get; set; }
+        public object PermissionTag { get; set; }
+
         /// <summary>The bar whose tabs and settings the screens reach: this bar itself.</summary>
         public Amin8BubbleBar BarParent { get { return this; } }
 

@@ -877,6 +877,13 @@ namespace Elsanex
         public System.Collections.Generic.List<string> ExcludedColumnFromPrint { get; } = new System.Collections.Generic.List<string>();
         public System.Collections.Generic.List<string> ExcludedColumnFromExport { get; } = new System.Collections.Generic.List<string>();
 
+        /// <summary>Whether the whole row shows as current, not only the cell.</summary>
+        public bool FullRowFocus
+        {
+            get { return SelectionMode == DataGridViewSelectionMode.FullRowSelect; }
+            set { SelectionMode = value ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
+        }
+
         /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
         public bool SummaryGroup { get; set; }
 

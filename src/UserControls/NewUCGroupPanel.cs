@@ -279,6 +279,9 @@ namespace UserControls
         public int NumRecordInPage { get; set; }
         public Color Panel_Color { get; set; }
         public string PersistControl { get; set; }
+        /// <summary>The controls the panel arranges, and those it keeps whatever the layout (none: all as placed).</summary>
+        public System.Collections.Generic.List<Control> ControlList { get; set; }
+        public System.Collections.Generic.List<Control> PersistControlList { get; set; }
         public Point Placment { get; set; }
         public int Radious { get; set; }
         public bool Reverse { get; set; }

@@ -217,5 +217,32 @@ namespace Elsanex.Tests
                 Assert.Single(All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>());
             }
         }
+
+        [Fact]
+        public void SalesSummaryTotalsEachVisitorsInvoicesAndReturnsOfThisYear()
+        {
+            string today = PersianDate.ToShamsi(System.DateTime.Today), lastYear = (int.Parse(today.Substring(0, 4)) - 1) + today.Substring(4);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = today, Visitor = 70, Return = false, Tedad = 10m, Mablagh = 1000000m, Naghd = 600000m },
+                    new { Date = today, Visitor = 70, Return = false, Tedad = 5m, Mablagh = 500000m, Naghd = 0m },
+                    new { Date = today, Visitor = 70, Return = true, Tedad = 2m, Mablagh = 200000m, Naghd = 0m },
+                    new { Date = lastYear, Visitor = 70, Return = false, Tedad = 99m, Mablagh = 9900000m, Naghd = 0m },
+                    new { Date = today, Visitor = 71, Return = false, Tedad = 1m, Mablagh = 300000m, Naghd = 300000m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, NameVisitor, IsBargasht, Tedad, Mablagh, Naghd) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
+                        f.Date, f.Visitor, "ویزیتور " + f.Visitor, f.Return, f.Tedad, f.Mablagh, f.Naghd);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var summary = OpenFromMenu<Browse_kholaseForoushBazaryab>(main, "خلاصه فروش بازاریاب");
+                var rows = All(summary).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewkholaseForoushBazaryab)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { 70, 71 }, rows.Select(r => r.CodeVisitor));
+                // Last year's invoice stays out; the return is shown apart from the sales.
+                Assert.Equal(2, rows[0].TedadFactor);
+                Assert.Equal(15, rows[0].SumTedad);
+                Assert.Equal(1500000, rows[0].Forooshناخالص);
+                Assert.Equal(200000, rows[0].BargForoush);
+                Assert.Equal(600000, rows[0].Naghd);
+                Assert.Equal("1,800,000", ((ClsColumnProperties)typeof(Browse_kholaseForoushBazaryab).GetField("ColForoush", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(summary)).FooterValue);
+            }
+        }
     }
 }
