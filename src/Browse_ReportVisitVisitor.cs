@@ -232,6 +232,33 @@ namespace Elsanex
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_ReportVisitVisitor";
+            this.Text = "گزارش ویزیت بازاریاب";
+            this.Size = new System.Drawing.Size(1000, 600);
+
+            // captions, and each row of filters laid from the right
+            this.laCodeHesab.Text = "کد حساب";
+            this.laAzTarikh.Text = "از تاریخ";
+            this.laTaTarikh.Text = "تا تاریخ";
+            this.ucLabel2.Text = "ویزیتور";
+            this.rbVisit.Text = "فقط ویزیت";
+            this.rbNotVisit.Text = "همه";
+            this.ChBoxHavSale.Text = "دارای فروش";
+            this.ChBoxHavVisit.Text = "دارای ویزیت";
+            this.btnOK.Text = "تایید";
+            this.BtnSelectSharh.Text = "شرح";
+            this.amin8TableLayoutPanel1.Height = 0;
+            foreach (Panel row in new[] { this.paHesab, this.paDate, this.panel2, this.panel3, this.panel4, this.panel5 })
+            {
+                row.Height = 30;
+                row.Width = 220;
+                foreach (Control c in row.Controls.Cast<Control>().ToList())
+                {
+                    if (c != this.panel4)
+                        c.Width = c is TextBox ? 110 : 100;
+                    c.Dock = DockStyle.Right;
+                    c.BringToFront();
+                }
+            }
             this.Load += this.Browse_ReportVisitVisitor_Load;
             this.Shown += this.Browse_ReportVisitVisitor_Shown;
             this.ResumeLayout(false);

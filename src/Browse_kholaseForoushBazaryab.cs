@@ -1260,7 +1260,7 @@ namespace Elsanex
             // 
             // Browse_kholaseForoushBazaryab
             // 
-            this.ClientSize = new System.Drawing.Size(1012, 409);
+            this.ClientSize = new System.Drawing.Size(1012, 794);
             this.ShowInTaskbar = false;
             this.Controls.Add(this.amin8TableLayoutPanel1);
             this.Controls.Add(this.dgvkholaseForoushBazaryab);
@@ -1276,8 +1276,8 @@ namespace Elsanex
             this.Shown += new System.EventHandler(this.Browse_kholaseForoushBazaryab_Shown);
             this.Controls.SetChildIndex(this.amin8BubbleBar1, 0);
             this.Controls.SetChildIndex(this.lab_search, 0);
-            this.Controls.SetChildIndex(this.dgvkholaseForoushBazaryab, 0);
             this.Controls.SetChildIndex(this.newAmin8GroupPanel1, 0);
+            this.Controls.SetChildIndex(this.dgvkholaseForoushBazaryab, 0);
             this.Controls.SetChildIndex(this.amin8TableLayoutPanel1, 0);
             ((System.ComponentModel.ISupportInitialize)(this.dgvkholaseForoushBazaryab)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bndkholaseForoushBazaryab)).EndInit();
