@@ -80,6 +80,15 @@ namespace Elsanex
         #region ------ Methods ------
         public void setGrid()
         {
+            ColRadif = new ClsColumnProperties(b_ViewMaxPathBazaryab.Radif, "ردیف");
+            ColCodeStreet = new ClsColumnProperties(b_ViewMaxPathBazaryab.CodeStreet, "کد مسیر");
+            ColNameStreet = new ClsColumnProperties(b_ViewMaxPathBazaryab.NameStreet, "نام مسیر");
+            ColMablagForoush = new ClsColumnProperties(b_ViewMaxPathBazaryab.MablagForoush, "مبلغ فروش");
+            ColTakhfifRadifi = new ClsColumnProperties(b_ViewMaxPathBazaryab.TakhfifRadifi, "تخفیف ردیفی");
+            ColJavayez = new ClsColumnProperties(b_ViewMaxPathBazaryab.Javayez, "جوایز");
+            ColTakhfifHF = new ClsColumnProperties(b_ViewMaxPathBazaryab.TakhfifHF, "تخفیف ها و فرآورده ها");
+            ColKhales = new ClsColumnProperties(b_ViewMaxPathBazaryab.Khales, "خالص");
+            dgvMaxPathBazaryab.NewColumnProperties(true, ColRadif, ColCodeStreet, ColNameStreet, ColMablagForoush, ColTakhfifRadifi, ColJavayez, ColTakhfifHF, ColKhales);
         }
 
         private void fetch()
@@ -167,7 +176,7 @@ namespace Elsanex
 
             // Besides the rows, the report receives the branch name, the caption, the date range
             // and the warehouse code and name.
-            PublicFunction.RptMaxPathBazaryab(_CurrentUsers.RecordCompany.NameShobe, lst,
+            PublicFunction.RptMaxPathBazaryab(_CurrentUsers.RecordCompany.Branch_Name, lst,
                 title, azTarikh, taTarikh, codeAnbar, nameAnbar, PublicFunction.IsHesabDar(_CurrentUsers.RecordCompany), _CurrentUsers.GroupNerkhCode,
                 (long)_CurrentUsers.RecordCompany.CodeShobe);
         }
@@ -288,7 +297,7 @@ namespace Elsanex
             };
             // DefineKey runs once from Load. Calling it again would attach the key and button
             // handlers a second time.
-            amin8BubbleBar1.ButtonClick += new EventHandler<ClickEventArgs>(amin8BubbleBar1_ButtonClick);
+            amin8BubbleBar1.ButtonClick += new ClickEventHandler(amin8BubbleBar1_ButtonClick);
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)

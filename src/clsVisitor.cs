@@ -131,7 +131,9 @@ namespace Elsanex
         #region MaxPathBazaryab
         public void MaxPathBazaryab(EnSetrr ESetrr, user CurrentUsers)
         {
-            
+            // No parameter dialog stands in the program: this year to today, every warehouse.
+            string today = PersianDate.ToShamsi(System.DateTime.Today);
+            Global.gMainForm.OpenScreen(new Browse_MaxPathBazaryab(ESetrr, CurrentUsers, today.Substring(0, 4) + "/01/01", today, 0, "كل"));
         }
         #endregion
 

@@ -171,6 +171,59 @@ namespace DataBaseControlers
         [Column] public decimal Naghd2 { get; set; }
         [Column] public decimal Chek2 { get; set; }
         [Column] public decimal Pos { get; set; }
+        /// <summary>The street (route) the customer is on.</summary>
+        [Column] public int CodeStreet { get; set; }
+        [Column] public string NameStreet { get; set; }
+        /// <summary>The prizes given, and the discounts of products (beside the row discounts, Takhfif).</summary>
+        [Column] public decimal Javayez { get; set; }
+        [Column] public decimal TakhfifHF { get; set; }
+    }
+
+    /// <summary>The fields of the street sales rows, as the grid's columns name them.</summary>
+    public static class b_ViewMaxPathBazaryab
+    {
+        public const string Radif = "Radif", CodeStreet = "CodeStreet", NameStreet = "NameStreet", MablagForoush = "MablagForoush",
+            TakhfifRadifi = "TakhfifRadifi", Javayez = "Javayez", TakhfifHF = "TakhfifHF", Khales = "Khales";
+    }
+
+    /// <summary>A street's sales: gross, row discounts, prizes, product discounts and what is left (Khales).</summary>
+    public partial class clsViewMaxPathBazaryab
+    {
+        private readonly user currentUser;
+
+        public clsViewMaxPathBazaryab() { }
+
+        public clsViewMaxPathBazaryab(user currentUser)
+        {
+            this.currentUser = currentUser;
+        }
+
+        public int Radif { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+
+        /// <summary>Per street, the sales invoices (returns aside) of the days azTarikh..taTarikh (yyyy/mm/dd) from the
+        /// warehouse (0: all); byKhales: the streets that sold most first, else in the order of their code; numbered from 1.</summary>
+        public IEnumerable<clsViewMaxPathBazaryab> FillSchShatPath(string azTarikh, string taTarikh, int codeAnbar, bool byKhales)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var streets = db.GetTable<ForoushBazaryab>().ToList()
+                    .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => codeAnbar == 0 || f.CodeAnbar == codeAnbar)
+                    .GroupBy(f => f.CodeStreet)
+                    .Select(g => new { Code = g.Key, Name = g.First().NameStreet, Mablagh = g.Sum(f => f.Mablagh), Takhfif = g.Sum(f => f.Takhfif),
+                        Javayez = g.Sum(f => f.Javayez), TakhfifHF = g.Sum(f => f.TakhfifHF) })
+                    .Select(g => new { g.Code, g.Name, g.Mablagh, g.Takhfif, g.Javayez, g.TakhfifHF, Khales = g.Mablagh - g.Takhfif - g.Javayez - g.TakhfifHF });
+                streets = byKhales ? streets.OrderByDescending(g => g.Khales) : streets.OrderBy(g => g.Code);
+                return streets.Select((g, i) => new clsViewMaxPathBazaryab
+                {
+                    Radif = i + 1, CodeStreet = g.Code, NameStreet = g.Name, MablagForoush = g.Mablagh, TakhfifRadifi = g.Takhfif,
+                    Javayez = g.Javayez, TakhfifHF = g.TakhfifHF, Khales = g.Khales.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                }).ToList();
+            }
+        }
     }
 
     /// <summary>A visitor's sales summary row.</summary>

@@ -706,7 +706,7 @@ namespace DataBaseControlers
 
     public partial class clsViewMaxPathBazaryab
     {
-        public long? Javayez { get; set; }
+        public decimal Javayez { get; set; }
         public string Khales { get; set; }
         public decimal MablagForoush { get; set; }
         public decimal TakhfifHF { get; set; }

@@ -27,5 +27,22 @@ namespace UserControls
             report.AddData("ForoushWithTypeService", lst);
             clsCnfPrintList.Show(report, preview);
         }
+
+        /// <summary>The streets that sold most: the rows given, under the branch, the title, the date range and warehouse, and the company's values (preview: a window, else printed).</summary>
+        public static void RptMaxPathBazaryab(string nameShobe, List<clsViewMaxPathBazaryab> lst, string title, string azTarikh, string taTarikh,
+            int codeAnbar, string nameAnbar, bool isHesabDar, int groupNerkhCode, long codeShobe, bool preview = true)
+        {
+            var report = new PlainReport { Title = string.IsNullOrEmpty(title) ? "بیشترین فروش مسیر بازاریاب" : title };
+            report.SetParameter("NameShobe", nameShobe);
+            report.SetParameter("AzTarikh", azTarikh);
+            report.SetParameter("TaTarikh", taTarikh);
+            report.SetParameter("CodeAnbar", codeAnbar);
+            report.SetParameter("NameAnbar", nameAnbar);
+            report.SetParameter("IsHesabDar", isHesabDar);
+            report.SetParameter("GroupNerkhCode", groupNerkhCode);
+            report.SetParameter("CodeShobe", codeShobe);
+            report.AddData("MaxPathBazaryab", lst);
+            clsCnfPrintList.Show(report, preview);
+        }
     }
 }

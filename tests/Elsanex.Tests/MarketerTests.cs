@@ -233,7 +233,8 @@ namespace Elsanex.Tests
             using (var main = Program.Start("admin", "admin"))
             {
                 var summary = OpenFromMenu<Browse_kholaseForoushBazaryab>(main, "خلاصه فروش بازاریاب");
-                var rows = All(summary).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewkholaseForoushBazaryab)r.DataBoundItem).ToList();
+                var rows = All(summary).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewkholaseForoushBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeVisitor == 70 || r.CodeVisitor == 71).ToList();
                 Assert.Equal(new[] { 70, 71 }, rows.Select(r => r.CodeVisitor));
                 // Last year's invoice stays out; the return is shown apart from the sales.
                 Assert.Equal(2, rows[0].TedadFactor);
@@ -241,7 +242,35 @@ namespace Elsanex.Tests
                 Assert.Equal(1500000, rows[0].Forooshناخالص);
                 Assert.Equal(200000, rows[0].BargForoush);
                 Assert.Equal(600000, rows[0].Naghd);
-                Assert.Equal("1,800,000", ((ClsColumnProperties)typeof(Browse_kholaseForoushBazaryab).GetField("ColForoush", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(summary)).FooterValue);
+                // The footer totals every visitor shown.
+                long shownGross = All(summary).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Sum(r => ((clsViewkholaseForoushBazaryab)r.DataBoundItem).Forooshناخالص ?? 0);
+                Assert.True(shownGross >= 1800000);
+                Assert.Equal(shownGross.RoundToString(), ((ClsColumnProperties)typeof(Browse_kholaseForoushBazaryab).GetField("ColForoush", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(summary)).FooterValue);
+            }
+        }
+
+        [Fact]
+        public void StreetsSalesListTheStreetThatSoldMostFirstWithWhatIsLeftAfterDiscountsAndPrizes()
+        {
+            string today = PersianDate.ToShamsi(System.DateTime.Today);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Street = 5, Name = "خیابان آزادی", Return = false, Mablagh = 400000m, Takhfif = 10000m, Javayez = 5000m },
+                    new { Street = 6, Name = "خیابان انقلاب", Return = false, Mablagh = 900000m, Takhfif = 50000m, Javayez = 0m },
+                    new { Street = 5, Name = "خیابان آزادی", Return = false, Mablagh = 100000m, Takhfif = 0m, Javayez = 0m },
+                    new { Street = 6, Name = "خیابان انقلاب", Return = true, Mablagh = 700000m, Takhfif = 0m, Javayez = 0m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, CodeStreet, NameStreet, IsBargasht, Mablagh, Takhfif, Javayez) VALUES ({0}, 90, {1}, {2}, {3}, {4}, {5}, {6})",
+                        today, f.Street, f.Name, f.Return, f.Mablagh, f.Takhfif, f.Javayez);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var streets = OpenFromMenu<Browse_MaxPathBazaryab>(main, "بیشترین فروش مسیر بازاریاب");
+                Application.DoEvents();
+                var rows = All(streets).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewMaxPathBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeStreet == 5 || r.CodeStreet == 6).ToList();
+                // Returns stay out: street 6 sold 900,000 less 50,000 discount, street 5 sold 500,000 less 15,000.
+                Assert.Equal(new[] { 6, 5 }, rows.Select(r => r.CodeStreet));
+                Assert.Equal("850000", rows[0].Khales);
+                Assert.Equal("485000", rows[1].Khales);
+                Assert.Equal(5000, rows[1].Javayez);
             }
         }
     }
