@@ -37,5 +37,22 @@ namespace UserControls
             int year = d.Month == 1 ? d.Year - 1 : d.Year, month = d.Month == 1 ? 12 : d.Month - 1;
             return new Utilities.PersianDate(year, month, System.Math.Min(d.Day, Utilities.PersianDate.MonthDays(year, month))).ToString();
         }
+
+        /// <summary>The streets that sold most: the rows given, under the branch, the title, the date range and warehouse, and the company's values (preview: a window, else printed).</summary>
+        public static void RptMaxPathBazaryab(string nameShobe, List<clsViewMaxPathBazaryab> lst, string title, string azTarikh, string taTarikh,
+            int codeAnbar, string nameAnbar, bool isHesabDar, int groupNerkhCode, long codeShobe, bool preview = true)
+        {
+            var report = new PlainReport { Title = string.IsNullOrEmpty(title) ? "بیشترین فروش مسیر بازاریاب" : title };
+            report.SetParameter("NameShobe", nameShobe);
+            report.SetParameter("AzTarikh", azTarikh);
+            report.SetParameter("TaTarikh", taTarikh);
+            report.SetParameter("CodeAnbar", codeAnbar);
+            report.SetParameter("NameAnbar", nameAnbar);
+            report.SetParameter("IsHesabDar", isHesabDar);
+            report.SetParameter("GroupNerkhCode", groupNerkhCode);
+            report.SetParameter("CodeShobe", codeShobe);
+            report.AddData("MaxPathBazaryab", lst);
+            clsCnfPrintList.Show(report, preview);
+        }
     }
 }

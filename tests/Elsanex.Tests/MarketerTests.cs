@@ -190,5 +190,88 @@ namespace Elsanex.Tests
                 Assert.Equal(DialogResult.OK, info.DialogResult);
             }
         }
+
+        [Fact]
+        public void VisitsReportShowsTheVisitsWithASaleOfTheDaysTyped()
+        {
+            string today = PersianDate.ToShamsi(System.DateTime.Today), lastWeek = PersianDate.ToShamsi(System.DateTime.Today.AddDays(-7));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var v in new[] { new { Date = today, Code = "1201", Factor = "501", Visit = true }, new { Date = today, Code = "1202", Factor = "", Visit = true },
+                    new { Date = lastWeek, Code = "1203", Factor = "502", Visit = true }, new { Date = today, Code = "1204", Factor = "503", Visit = false } })
+                    db.ExecuteCommand("INSERT INTO VisitVisitor (Date, CodeHesab, NameHesab, VisitorNameHesab, NumFactor, IsVisit, TedadFactor) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
+                        v.Date, v.Code, "مشتری " + v.Code, "ویزیتور شمال", v.Factor, v.Visit, "2");
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var report = OpenFromMenu<Browse_ReportVisitVisitor>(main, "گزارش ویزیت بازاریاب");
+                Assert.True(report.HavSale);
+                Assert.False(report.OnlyVisit);
+                report.setGrid();
+                var shown = All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => ((clsViewReportVisitVisitor)r.DataBoundItem).CodeHesab).OrderBy(c => c);
+                // Today's visits with an invoice, the visitor there or not: the visit without a sale and last week's stay out.
+                Assert.Equal(new[] { "1201", "1204" }, shown);
+
+                Named(report, "txtAzTarikh").Text = lastWeek;
+                Named(report, "txtCodeHesab").Text = "1203";
+                report.setGrid();
+                Assert.Equal("1203", ((clsViewReportVisitVisitor)All(report).OfType<DataGridView>().Single().Rows[0].DataBoundItem).CodeHesab);
+                Assert.Single(All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>());
+            }
+        }
+
+        [Fact]
+        public void SalesSummaryTotalsEachVisitorsInvoicesAndReturnsOfThisYear()
+        {
+            string today = PersianDate.ToShamsi(System.DateTime.Today), lastYear = (int.Parse(today.Substring(0, 4)) - 1) + today.Substring(4);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = today, Visitor = 70, Return = false, Tedad = 10m, Mablagh = 1000000m, Naghd = 600000m },
+                    new { Date = today, Visitor = 70, Return = false, Tedad = 5m, Mablagh = 500000m, Naghd = 0m },
+                    new { Date = today, Visitor = 70, Return = true, Tedad = 2m, Mablagh = 200000m, Naghd = 0m },
+                    new { Date = lastYear, Visitor = 70, Return = false, Tedad = 99m, Mablagh = 9900000m, Naghd = 0m },
+                    new { Date = today, Visitor = 71, Return = false, Tedad = 1m, Mablagh = 300000m, Naghd = 300000m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, NameVisitor, IsBargasht, Tedad, Mablagh, Naghd) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
+                        f.Date, f.Visitor, "ویزیتور " + f.Visitor, f.Return, f.Tedad, f.Mablagh, f.Naghd);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var summary = OpenFromMenu<Browse_kholaseForoushBazaryab>(main, "خلاصه فروش بازاریاب");
+                var rows = All(summary).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewkholaseForoushBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeVisitor == 70 || r.CodeVisitor == 71).ToList();
+                Assert.Equal(new[] { 70, 71 }, rows.Select(r => r.CodeVisitor));
+                // Last year's invoice stays out; the return is shown apart from the sales.
+                Assert.Equal(2, rows[0].TedadFactor);
+                Assert.Equal(15, rows[0].SumTedad);
+                Assert.Equal(1500000, rows[0].Forooshناخالص);
+                Assert.Equal(200000, rows[0].BargForoush);
+                Assert.Equal(600000, rows[0].Naghd);
+                // The footer totals every visitor shown.
+                long shownGross = All(summary).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Sum(r => ((clsViewkholaseForoushBazaryab)r.DataBoundItem).Forooshناخالص ?? 0);
+                Assert.True(shownGross >= 1800000);
+                Assert.Equal(shownGross.RoundToString(), ((ClsColumnProperties)typeof(Browse_kholaseForoushBazaryab).GetField("ColForoush", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(summary)).FooterValue);
+            }
+        }
+
+        [Fact]
+        public void StreetsSalesListTheStreetThatSoldMostFirstWithWhatIsLeftAfterDiscountsAndPrizes()
+        {
+            string today = PersianDate.ToShamsi(System.DateTime.Today);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Street = 5, Name = "خیابان آزادی", Return = false, Mablagh = 400000m, Takhfif = 10000m, Javayez = 5000m },
+                    new { Street = 6, Name = "خیابان انقلاب", Return = false, Mablagh = 900000m, Takhfif = 50000m, Javayez = 0m },
+                    new { Street = 5, Name = "خیابان آزادی", Return = false, Mablagh = 100000m, Takhfif = 0m, Javayez = 0m },
+                    new { Street = 6, Name = "خیابان انقلاب", Return = true, Mablagh = 700000m, Takhfif = 0m, Javayez = 0m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, CodeStreet, NameStreet, IsBargasht, Mablagh, Takhfif, Javayez) VALUES ({0}, 90, {1}, {2}, {3}, {4}, {5}, {6})",
+                        today, f.Street, f.Name, f.Return, f.Mablagh, f.Takhfif, f.Javayez);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var streets = OpenFromMenu<Browse_MaxPathBazaryab>(main, "بیشترین فروش مسیر بازاریاب");
+                Application.DoEvents();
+                var rows = All(streets).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewMaxPathBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeStreet == 5 || r.CodeStreet == 6).ToList();
+                // Returns stay out: street 6 sold 900,000 less 50,000 discount, street 5 sold 500,000 less 15,000.
+                Assert.Equal(new[] { 6, 5 }, rows.Select(r => r.CodeStreet));
+                Assert.Equal("850000", rows[0].Khales);
+                Assert.Equal("485000", rows[1].Khales);
+                Assert.Equal(5000, rows[1].Javayez);
+            }
+        }
     }
 }
