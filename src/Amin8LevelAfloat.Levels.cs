@@ -82,5 +82,36 @@ namespace Elsanex
 
         /// <summary>Whether the chart of accounts has a third level.</summary>
         public bool ExistLevel3 { get; set; }
+
+        /// <summary>The title and name of the level the report names (TitleExpLevelAfloat, ExpLevelAfloat).</summary>
+        public string Title { get { return TitleExpLevelAfloat; } }
+        public string Exp { get { return ExpLevelAfloat; } }
+
+        /// <summary>The codes picked in the three levels.</summary>
+        public string Level1 { get { return LevelCode1; } }
+        public string Level2 { get { return LevelCode2; } }
+        public string Level3 { get { return LevelCode3; } }
+
+        /// <summary>The floating level title the picker works under.</summary>
+        public int CodeTitleAfloat { get; private set; }
+
+        /// <summary>Sets the floating level title the picker works under, and shows its name as the picker's header.</summary>
+        public void ControlerLevelsAfloat(int codeTitle, string nameTitle)
+        {
+            CodeTitleAfloat = codeTitle;
+            TextHeader = nameTitle;
+        }
+
+        /// <summary>Sets the picker's default: the three levels' captions, and its code boxes cleared when asked.</summary>
+        public void SetDefault(bool clean, int code, bool enabled, string title1, string title2, string title3, string exp,
+            bool enabledL1, bool enabledL2, bool enabledL3)
+        {
+            Title1 = title1 ?? "";
+            Title2 = title2 ?? "";
+            Title3 = title3 ?? "";
+            if (clean)
+                txtLevel1.Text = txtLevel2.Text = txtLevel3.Text = "";
+            Enabled = enabled;
+        }
     }
 }

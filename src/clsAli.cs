@@ -349,7 +349,14 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GozareshSarJamTedadiKala(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            using (var f = new frmGet_SarJamTedadiKala(CurrentUsers, ESetrr) { ListCodeGorouhKala = new List<decimal> { 3, 4, 0 } })
+            {
+                if (f.ShowDialog() != DialogResult.OK)
+                    return;
+                Global.gMainForm.OpenScreen(new Browse_SarJamTedadiKala(ESetrr, CurrentUsers, f.codeTitle, f.nameTitle, f.CodeHesab, f.ListCodeGorouhKala,
+                    f.CodeKala2, f.CodeAnbar, f.ExpLevelAfloat, f.TitleExpLevelAfloat, f.AzFactor, f.TaFactor, f.AzTarikh, f.TaTarikh,
+                    f.NameHesab, f.NameGorouhKala, f.NameKala2, f.NameAnbar, f.DtSelected, f.ShowLevel1, f.ShowLevel2, f.ShowLevel3));
+            }
         }
         #endregion
 

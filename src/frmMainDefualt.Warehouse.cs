@@ -18,6 +18,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "رنگ های کالا", () => new Menu__Warehouse.F_AnbarRang.Browse_AnbarRang(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "انواع خصوصیت های کالا", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "چاپ بارکد", () => new frmBarcodePatternPrint(EnSetrr.Show, Program.User, 1, new DataBaseControlers.LinqDataBaseDataContext()));
+            AddScreen(mnuWarehouse, "سرجمع تعدادی کالا", () => { new clsAli().GozareshSarJamTedadiKala(EnSetrr.Show, Program.User); return null; });
         }
     }
 }

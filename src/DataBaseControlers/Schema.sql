@@ -253,7 +253,7 @@ CREATE TABLE [dbo].[type] (
     [parentId] INT NULL,
     [name] NVARCHAR(100) NULL,
     [name2] NVARCHAR(100) NULL,
-    [image] NVARCHAR(200) NULL,
+    [image] VARBINARY(MAX) NULL,
     [Level1] NVARCHAR(50) NULL,
     [Level2] NVARCHAR(50) NULL,
     [Level3] NVARCHAR(50) NULL
@@ -890,6 +890,24 @@ CREATE TABLE [dbo].[GoodsAttributeType] (
     [WholesalePriceCustomerCash] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [WholesalePriceSizeShow] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
+GO
+CREATE TABLE [dbo].[LevelsAfloat] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tablename] NVARCHAR(50) NULL,
+    [type] NVARCHAR(100) NULL,
+    [code] INT NOT NULL DEFAULT 0,
+    [name] NVARCHAR(100) NULL
+)
+GO
+ALTER TABLE [dbo].[Settings_Grid] ADD [Column_Font] NVARCHAR(100) NULL
+GO
+ALTER TABLE [dbo].[Settings_Grid] ADD [Column_Color] INT NOT NULL DEFAULT -16777216
+GO
+INSERT INTO [dbo].[type] ([code], [name], [name2], [image]) VALUES (152, N'سرجمع تعدادی کالا', N'کالا', 0x), (131, N'انبار', N'انبار', 0x)
+GO
+INSERT INTO [dbo].[type] ([code], [name], [name2], [image]) VALUES (153, N'کالا-کالا', N'کد کالا', 0x89504E470D0A1A0A0000000D49484452000000020000000108020000007B40E8DD0000000B49444154789C63680003000A870301C4C61F660000000049454E44AE426082), (154, N'گروه-کالا', N'گروه کالا', 0x)
+GO
+INSERT INTO [dbo].[Settings_Grid] ([Grid_Code], [Column_Name], [Column_Visible_Width], [Column_Font], [Column_Color]) VALUES (4, N'laNameGorouhKala', 100, N'Tahoma, 8.25pt', -16777216), (4, N'labCodeKala2', 20, NULL, -16777216)
 GO
 -- eshop
 CREATE TABLE [dbo].[SendKalaInWeb] (

@@ -12,6 +12,7 @@ namespace DataBaseControlers
         public Table<CurrencyUnit> CurrencyUnits { get { return GetTable<CurrencyUnit>(); } }
         public Table<AnbarRang> AnbarRangs { get { return GetTable<AnbarRang>(); } }
         public Table<GoodsAttributeType> GoodsAttributeTypes { get { return GetTable<GoodsAttributeType>(); } }
+        public Table<LevelsAfloat> LevelsAfloats { get { return GetTable<LevelsAfloat>(); } }
 
         /// <summary>Reads the goods attribute types with their prices.</summary>
         public Class.F_GoodsAttribute.clsDalGoodsAttributeType DalGoodsAttributeType
@@ -83,5 +84,32 @@ namespace DataBaseControlers
         [Column] public decimal PriceCustomerCash { get; set; }
         [Column] public decimal WholesalePriceCustomerCash { get; set; }
         [Column] public decimal WholesalePriceSizeShow { get; set; }
+    }
+
+    /// <summary>The floating level title a table's records carry, per record type (table dbo.LevelsAfloat).</summary>
+    [Table(Name = "dbo.LevelsAfloat")]
+    public partial class LevelsAfloat
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string tablename { get; set; }
+        [Column] public string type { get; set; }
+        [Column] public int code { get; set; }
+        [Column] public string name { get; set; }
+    }
+
+    /// <summary>The font and colour a screen's label or column is shown in.</summary>
+    public partial class Settings_Grid
+    {
+        [Column(Name = "Column_Font")] public string Column_FontText { get; set; }
+        [Column] public int Column_Color { get; set; }
+
+        public System.Drawing.Font Column_Font
+        {
+            get
+            {
+                return string.IsNullOrEmpty(Column_FontText) ? System.Drawing.SystemFonts.DefaultFont
+                    : (System.Drawing.Font)new System.Drawing.FontConverter().ConvertFromInvariantString(Column_FontText);
+            }
+        }
     }
 }

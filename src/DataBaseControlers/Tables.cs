@@ -406,7 +406,7 @@ namespace DataBaseControlers
         [Column] public int? parentId { get; set; }
         [Column] public string name { get; set; }
         [Column] public string name2 { get; set; }
-        [Column] public string image { get; set; }
+        [Column] public System.Data.Linq.Binary image { get; set; }
         [Column] public string Level1 { get; set; }
         [Column] public string Level2 { get; set; }
         [Column] public string Level3 { get; set; }

@@ -2026,6 +2026,24 @@ namespace Elsanex
                 run.Invoke(list, arguments);
             StateShow(list.Count);
         }
+        /// <summary>Opens the screen with its title and the module codes its settings are kept under.</summary>
+        public Amin8Form(user pCurrentUser, string pTitle, List<int> pModCodes, EnSetrr pESetrr) : this(pCurrentUser, pESetrr)
+        {
+            Text = pTitle;
+            if (pModCodes != null && pModCodes.Count > 0)
+                ModCode = pModCodes[0];
+        }
+
+        /// <summary>The module code the screen's grid and label settings (dbo.Settings_Grid) are kept under.</summary>
+        public int ModCode { get; set; }
+
+        /// <summary>The suffix of the name column the screen reads from the level titles ("name" + tableName).</summary>
+        protected string tableName = "";
+
+        private readonly FormGrids grids = new FormGrids();
+
+        /// <summary>The setting of the label or column the screen is dressing.</summary>
+        public FormGrids Grids { get { return grids; } }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -2304,7 +2322,8 @@ namespace Elsanex
             get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
 
-    }
+    
+}
 
     /// <summary>The icons DoMessage shows.</summary>
     public enum MesgBoxIcon
@@ -2312,5 +2331,11 @@ namespace Elsanex
         Warning = MessageBoxIcon.Warning,
         Error = MessageBoxIcon.Error,
         Information = MessageBoxIcon.Information,
+    }
+
+    /// <summary>A screen's grid settings: the one it reads now.</summary>
+    public class FormGrids
+    {
+        public Settings_Grid Setting { get; set; }
     }
 }

@@ -473,6 +473,12 @@ namespace Elsanex
             Focus();
             SelectAll();
         }
+
+        /// <summary>The solar (Shamsi) date the box holds, as written (yyyy/mm/dd).</summary>
+        public string ShamsiDate
+        {
+            get { return GetDate; }
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

@@ -125,7 +125,16 @@ namespace UserControls
             DataBindings.Add(binding);
             return DataBindings[propertyName] != null;
         }
-    }
+    
+        /// <summary>Shows the label's image scaled to the image size given, within the label's size.</summary>
+        public void ChangeWHImage(Size imageSize, Size labelSize)
+        {
+            Size = labelSize;
+            if (BackgroundImage != null)
+                BackgroundImage = new Bitmap(BackgroundImage, imageSize);
+            BackgroundImageLayout = ImageLayout.Center;
+        }
+}
 
     /// <summary>The label under another name a screen uses.</summary>
     public class UCUCLabel : UCLabel

@@ -110,6 +110,8 @@ namespace Utilities
         /// <summary>The items as the rows of a table, a column per public property.</summary>
         public static System.Data.DataTable ToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) => GlobalSubs.LINQToDataTable(items);
 
+        public static System.Data.DataTable CopyToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) where T : class => GlobalSubs.LINQToDataTable(items);
+
         public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());
 
         // ---- Persian letters and digits ----

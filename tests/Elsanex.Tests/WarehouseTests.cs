@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
@@ -420,5 +421,63 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
-}
+
+        [Fact]
+        public void QuantityTotalsOpenFromTheWarehouseMenuAndSumEachWarehousesMovementsInTheDates()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 701, NameKala = "پیچ", PriceForush = 2500 });
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Anbar_Code = 21, Code_Kala = 701, Tarikh = "1405/01/05", Input = 30 },
+                    new Mojoudi { Anbar_Code = 21, Code_Kala = 701, Tarikh = "1405/02/05", Output = 12 },
+                    new Mojoudi { Anbar_Code = 22, Code_Kala = 701, Tarikh = "1405/02/06", Input = 4 },
+                    new Mojoudi { Anbar_Code = 21, Code_Kala = 701, Tarikh = "1405/06/01", Output = 9 },
+                    new Mojoudi { Anbar_Code = 21, Code_Kala = 702, Tarikh = "1405/02/05", Input = 5 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                DataTable totals = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<frmGet_SarJamTedadiKala>().FirstOrDefault(d => d.Visible);
+                    if (f == null)
+                        return;
+                    timer.Stop();
+                    Field<TextBox>(f, "txtAzTarikh").Text = "1405/01/01";
+                    Field<TextBox>(f, "txtTaTarikh").Text = "1405/03/31";
+                    Field<TextBox>(f, "txtCodeGorouhKala").Text = "701";
+                    Field<Button>(f, "btnRegister").PerformClick();
+                    totals = f.DtSelected;
+                };
+                timer.Start();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سرجمع تعدادی کالا").PerformClick();
+                timer.Dispose();
+                Application.DoEvents();
+
+                Assert.Single(main.MdiChildren.OfType<Browse_SarJamTedadiKala>());
+                var rows = totals.Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { 21, 22 }, rows.Select(r => (int)r["codeanbar"]));
+                Assert.Equal(new[] { 30m, 4m }, rows.Select(r => (decimal)r["edafe"]));
+                Assert.Equal(new[] { 18m, 4m }, rows.Select(r => (decimal)r["mojodi"]));
+                Assert.All(rows, r => Assert.Equal("پیچ", r["namekala"]));
+                Assert.Equal(2500m, rows[0]["priceForosh"]);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+        }
+    }
 }
