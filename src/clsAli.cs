@@ -307,7 +307,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowPriceKala2(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            Global.gMainForm.OpenScreen(new Browse_PriceKala2(ESetrr, CurrentUsers));
         }
         #endregion
 

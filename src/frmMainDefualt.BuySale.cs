@@ -29,6 +29,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "گزارش افت بار", () => { new clsAli().OftBar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش فروش بر حسب نوع سرویس", () => { new clsAli().ForoushWithTypeService(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "واحد پول", () => new Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit(EnSetrr.Browse, Program.User));
+            AddScreen(mnuBuySale, "لیست قیمت جدید کالا", () => { new clsAli().ShowPriceKala2(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

@@ -69,6 +69,104 @@ namespace DataBaseControlers
             return MojodiAreUed(azTarikh, taTarikh, azFactor, taFactor, codeHesab, codeGorouh, 0, 0, codeKala, codeAnbar, codeAnbar2,
                 level1, level2, level3, exp, showLevel1, showLevel2, showLevel3, type1, type2);
         }
+
+        /// <summary>The first-level goods groups (no parent).</summary>
+        public List<PriceGroupResult> sp_PriceGroup1()
+        {
+            return PriceGroups(1);
+        }
+
+        /// <summary>The second-level goods groups.</summary>
+        public List<PriceGroupResult> sp_PriceGroup2()
+        {
+            return PriceGroups(2);
+        }
+
+        /// <summary>The third-level goods groups.</summary>
+        public List<PriceGroupResult> sp_PriceGroup3()
+        {
+            return PriceGroups(3);
+        }
+
+        /// <summary>The groups that goods are listed under.</summary>
+        public List<PriceGroupResult> sp_PriceGroupKala()
+        {
+            var used = Kalas.Select(k => k.CodeGorouh).Distinct().ToList();
+            return GorouheKalas.Where(g => used.Contains(g.idGorouheKala)).OrderBy(g => g.idGorouheKala).ToList()
+                .Select(g => new PriceGroupResult { Code = g.idGorouheKala, Name = g.NameGorouheKala }).ToList();
+        }
+
+        private List<PriceGroupResult> PriceGroups(int level)
+        {
+            var groups = GorouheKalas.ToList().ToDictionary(g => g.idGorouheKala);
+            return groups.Values.Where(g => GroupLevel(groups, g) == level).OrderBy(g => g.idGorouheKala)
+                .Select(g => new PriceGroupResult { Code = g.idGorouheKala, Name = g.NameGorouheKala }).ToList();
+        }
+
+        private static int GroupLevel(Dictionary<int, GorouheKala> groups, GorouheKala group)
+        {
+            int level = 1;
+            GorouheKala parent;
+            while (level < 3 && group.ParentId != 0 && groups.TryGetValue(group.ParentId, out parent))
+            {
+                group = parent;
+                level++;
+            }
+            return level;
+        }
+
+        /// <summary>
+        /// The price list of the goods on a date in a currency: each goods item with its sale price and the names
+        /// of its group and the groups above it (first, second and third level), in goods code order.
+        /// </summary>
+        public List<PriceKala2Result> sp_PriceKala2(string date, string currency)
+        {
+            var groups = GorouheKalas.ToList().ToDictionary(g => g.idGorouheKala);
+            return Kalas.OrderBy(k => k.idKala).ToList().Select(k =>
+            {
+                var names = new List<string>();
+                GorouheKala group;
+                int code = k.CodeGorouh;
+                while (names.Count < 3 && code != 0 && groups.TryGetValue(code, out group))
+                {
+                    names.Insert(0, group.NameGorouheKala);
+                    code = group.ParentId;
+                }
+                while (names.Count < 3)
+                    names.Add("");
+                return new PriceKala2Result
+                {
+                    CodeKala = k.idKala,
+                    NameKala = k.NameKala,
+                    PriceGroup1 = names[0],
+                    PriceGroup2 = names[1],
+                    PriceGroup3 = names[2],
+                    Price = k.PriceForush,
+                    Currency = currency,
+                    Date = date
+                };
+            }).ToList();
+        }
+    }
+
+    /// <summary>A goods group of the price list: its code and name.</summary>
+    public class PriceGroupResult
+    {
+        public int Code { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>A line of the goods price list.</summary>
+    public class PriceKala2Result
+    {
+        public int CodeKala { get; set; }
+        public string NameKala { get; set; }
+        public string PriceGroup1 { get; set; }
+        public string PriceGroup2 { get; set; }
+        public string PriceGroup3 { get; set; }
+        public decimal Price { get; set; }
+        public string Currency { get; set; }
+        public string Date { get; set; }
     }
 
     /// <summary>A line of the quantity totals: goods, group, warehouse, in, out, left and the goods' prices.</summary>

@@ -909,6 +909,10 @@ INSERT INTO [dbo].[type] ([code], [name], [name2], [image]) VALUES (153, N'کا�
 GO
 INSERT INTO [dbo].[Settings_Grid] ([Grid_Code], [Column_Name], [Column_Visible_Width], [Column_Font], [Column_Color]) VALUES (4, N'laNameGorouhKala', 100, N'Tahoma, 8.25pt', -16777216), (4, N'labCodeKala2', 20, NULL, -16777216)
 GO
+ALTER TABLE [dbo].[Kala] ADD [CodeGorouh] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[GorouheKala] ADD [ParentId] INT NOT NULL DEFAULT 0
+GO
 -- eshop
 CREATE TABLE [dbo].[SendKalaInWeb] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -112,4 +112,16 @@ namespace DataBaseControlers
             }
         }
     }
+
+    /// <summary>The goods group (third level) a goods item is listed under.</summary>
+    public partial class Kala
+    {
+        [Column] public int CodeGorouh { get; set; }
+    }
+
+    /// <summary>The group one level up (0 for a first-level group).</summary>
+    public partial class GorouheKala
+    {
+        [Column] public int ParentId { get; set; }
+    }
 }

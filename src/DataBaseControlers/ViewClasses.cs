@@ -798,11 +798,11 @@ namespace DataBaseControlers
 
     public partial class clsViewPriceKala2
     {
-        public decimal PriceGroup1s { get; set; }
-        public decimal PriceGroup2s { get; set; }
-        public decimal PriceGroup3s { get; set; }
-        public decimal PriceGroupKalas { get; set; }
-        public decimal PriceKalas { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroup1s { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroup2s { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroup3s { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroupKalas { get; set; }
+        public System.Collections.Generic.List<PriceKala2Result> PriceKalas { get; set; }
     }
 
     public partial class clsViewPriceRoozanehOlgo

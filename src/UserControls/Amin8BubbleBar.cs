@@ -396,6 +396,15 @@ namespace Elsanex
         {
             public const string DoExit = "DoExit", DoMoveFirst = "DoMoveFirst", DoMoveFocus = "DoMoveFocus";
         }
+
+        /// <summary>The key (with its modifiers) that clicks the button.</summary>
+        public ButtonHotkey Hotkey { get; } = new ButtonHotkey();
+
+        public class ButtonHotkey
+        {
+            public System.Windows.Forms.Keys HotKey { get; set; }
+            public System.Windows.Forms.Keys HotKeyModifiers { get; set; }
+        }
     }
 
     /// <summary>A bar button drawn as one glyph of the program's symbol font, named by its caption.</summary>

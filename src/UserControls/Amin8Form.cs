@@ -2044,6 +2044,25 @@ namespace Elsanex
 
         /// <summary>The setting of the label or column the screen is dressing.</summary>
         public FormGrids Grids { get { return grids; } }
+
+        /// <summary>The language the screen computes and shows its texts in.</summary>
+        public enLanguage SetLanguage { get; set; }
+
+        private ScreenSetting screenSetting;
+
+        /// <summary>The screen's user, opening mode and keys.</summary>
+        public ScreenSetting setting
+        {
+            get { return screenSetting ?? (screenSetting = new ScreenSetting()); }
+        }
+
+        private BaseConfig baseConfig;
+
+        /// <summary>The date and currency the screen's prices and prints are for.</summary>
+        public BaseConfig Basecfg
+        {
+            get { return baseConfig ?? (baseConfig = new BaseConfig()); }
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>
@@ -2337,5 +2356,34 @@ namespace Elsanex
     public class FormGrids
     {
         public Settings_Grid Setting { get; set; }
+    }
+
+    public enum enLanguage
+    {
+        fa,
+        en,
+    }
+
+    /// <summary>A screen's user and opening mode, and the keys of its bar's buttons.</summary>
+    public class ScreenSetting
+    {
+        public user curUser { get; set; }
+
+        public EnSetrr ESetrr { get; private set; }
+
+        public void SetSetting(EnSetrr pESetrr)
+        {
+            ESetrr = pESetrr;
+        }
+
+        public Keys KEnd = Keys.End, KHome = Keys.Home, KSort = Keys.F6, KFind = Keys.F3, KExit = Keys.Escape;
+        public Keys AltEnd = Keys.Control, AltHome = Keys.Control, AltSort = Keys.None, AltFind = Keys.None, AltExit = Keys.None;
+    }
+
+    /// <summary>The date (Shamsi, of the site) and currency a screen's prices are for.</summary>
+    public class BaseConfig
+    {
+        public string DateSite { get; set; } = PersianDate.TodayString;
+        public string Curr { get; set; } = "ریال";
     }
 }

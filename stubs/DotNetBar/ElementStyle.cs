@@ -37,6 +37,7 @@ namespace DevComponents.DotNetBar
         public StringAlignment Alignment { get; set; }
         public Color TextColor { get; set; }
         public eStyleRightToLeft RightToLeft { get; set; }
+        public Font Font { get; set; } = SystemFonts.DefaultFont;
 
         // Screens also give a tab's Style a whole DotNetBar look; the look is kept as a fresh style.
         public static implicit operator ElementStyle(eDotNetBarStyle style) => new ElementStyle();

@@ -475,6 +475,44 @@ namespace Elsanex.Tests
             }
         }
 
+        [Fact]
+        public void PriceListOpensFromTheSalesMenuWithEachGoodsPriceUnderItsThreeGroupLevels()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GorouheKalas.InsertAllOnSubmit(new[]
+                {
+                    new GorouheKala { idGorouheKala = 801, NameGorouheKala = "ابزار" },
+                    new GorouheKala { idGorouheKala = 802, NameGorouheKala = "ابزار دستی", ParentId = 801 },
+                    new GorouheKala { idGorouheKala = 803, NameGorouheKala = "آچار", ParentId = 802 }
+                });
+                db.Kalas.InsertAllOnSubmit(new[]
+                {
+                    new Kala { idKala = 811, NameKala = "آچار فرانسه", PriceForush = 450000, CodeGorouh = 803 },
+                    new Kala { idKala = 812, NameKala = "آچار تخت", PriceForush = 120000, CodeGorouh = 803 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "لیست قیمت جدید کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_PriceKala2>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => (int)r.Cells["CodeKala"].Value > 810 && (int)r.Cells["CodeKala"].Value < 820).ToList();
+                Assert.Equal(new[] { "آچار فرانسه", "آچار تخت" }, rows.Select(r => (string)r.Cells["NameKala"].Value));
+                Assert.Equal(new[] { 450000m, 120000m }, rows.Select(r => (decimal)r.Cells["Price"].Value));
+                Assert.All(rows, r => Assert.Equal(new object[] { "ابزار", "ابزار دستی", "آچار" },
+                    new[] { r.Cells["PriceGroup1"].Value, r.Cells["PriceGroup2"].Value, r.Cells["PriceGroup3"].Value }));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         static T Field<T>(object screen, string name)
         {
             return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
