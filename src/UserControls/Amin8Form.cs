@@ -2147,6 +2147,44 @@ namespace Elsanex
             if (action != null)
                 action.Invoke(screen, null);
         }
+
+        /// <summary>Opens the screen with its title and the module codes its settings are kept under.</summary>
+        public Amin8Form(user pCurrentUser, string pTitle, List<int> pModCodes, EnSetrr pESetrr) : this(pCurrentUser, pESetrr)
+        {
+            Text = pTitle;
+            if (pModCodes != null && pModCodes.Count > 0)
+                ModCode = pModCodes[0];
+        }
+
+        /// <summary>The module code the screen's grid and label settings (dbo.Settings_Grid) are kept under.</summary>
+        public int ModCode { get; set; }
+
+        /// <summary>The suffix of the name column the screen reads from the level titles ("name" + tableName).</summary>
+        protected string tableName = "";
+
+        private readonly FormGrids grids = new FormGrids();
+
+        /// <summary>The setting of the label or column the screen is dressing.</summary>
+        public FormGrids Grids { get { return grids; } }
+
+        /// <summary>The language the screen computes and shows its texts in.</summary>
+        public enLanguage SetLanguage { get; set; }
+
+        private ScreenSetting screenSetting;
+
+        /// <summary>The screen's user, opening mode and keys.</summary>
+        public ScreenSetting setting
+        {
+            get { return screenSetting ?? (screenSetting = new ScreenSetting()); }
+        }
+
+        private BaseConfig baseConfig;
+
+        /// <summary>The date and currency the screen's prices and prints are for.</summary>
+        public BaseConfig Basecfg
+        {
+            get { return baseConfig ?? (baseConfig = new BaseConfig()); }
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
@@ -2522,5 +2560,40 @@ namespace Elsanex
         Warning = MessageBoxIcon.Warning,
         Error = MessageBoxIcon.Error,
         Information = MessageBoxIcon.Information,
+    }
+
+    /// <summary>A screen's grid settings: the one it reads now.</summary>
+    public class FormGrids
+    {
+        public Settings_Grid Setting { get; set; }
+    }
+
+    public enum enLanguage
+    {
+        fa,
+        en,
+    }
+
+    /// <summary>A screen's user and opening mode, and the keys of its bar's buttons.</summary>
+    public class ScreenSetting
+    {
+        public user curUser { get; set; }
+
+        public EnSetrr ESetrr { get; private set; }
+
+        public void SetSetting(EnSetrr pESetrr)
+        {
+            ESetrr = pESetrr;
+        }
+
+        public Keys KEnd = Keys.End, KHome = Keys.Home, KSort = Keys.F6, KFind = Keys.F3, KExit = Keys.Escape;
+        public Keys AltEnd = Keys.Control, AltHome = Keys.Control, AltSort = Keys.None, AltFind = Keys.None, AltExit = Keys.None;
+    }
+
+    /// <summary>The date (Shamsi, of the site) and currency a screen's prices are for.</summary>
+    public class BaseConfig
+    {
+        public string DateSite { get; set; } = PersianDate.TodayString;
+        public string Curr { get; set; } = "ریال";
     }
 }
