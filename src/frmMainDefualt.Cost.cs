@@ -36,6 +36,9 @@ namespace Elsanex
                 return new Menu__Cost.ReportCost.Browse_CostStonInDomain(EnSetrr.Browse, Program.User, domains, string.Format("{0:0000}/01/01", PersianDate.Today.Year),
                     PersianDate.TodayString, 1, new clsViewCostWorkStation());
             });
+            // the dormant goods of the year in every store and goods group
+            AddScreen(mnuCost, "کالاهای راکد در بهای تمام شده", () => new Menu__Cost.ReportCost.Browse_ReportCostSleepKala(EnSetrr.Browse, Program.User,
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, "", "", "", 0, "", new System.Collections.Generic.List<decimal>(), 0));
         }
     }
 }

@@ -704,6 +704,17 @@ CREATE TABLE [dbo].[CostProductionVolume] (
     [Reales] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[ViewCostSleepKala] (
+    [CodeCala] BIGINT NOT NULL PRIMARY KEY,
+    [NameCala] NVARCHAR(200) NULL,
+    [SanadDate] NVARCHAR(10) NULL,
+    [Vahed] NVARCHAR(50) NULL,
+    [CostReportRang] NVARCHAR(100) NULL,
+    [DtCostReportRang] NVARCHAR(100) NULL,
+    [YekhtelafDt] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [CostKolAvasekDt] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -339,6 +339,19 @@ namespace Elsanex
         {
             PrintBool = printed;
         }
+
+        /// <summary>Sets the bar's buttons for the screen's state (its view state: every button usable).</summary>
+        public Amin8BubbleBar SetUpBubbleBarButtons
+        {
+            get { return this; }
+        }
+
+        public void PrepareGUI_FormatViewState()
+        {
+            foreach (BubbleBarTab tab in Tabs)
+                foreach (BubbleButton button in tab.Buttons)
+                    button.Enabled = true;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

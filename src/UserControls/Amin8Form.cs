@@ -2026,6 +2026,42 @@ namespace Elsanex
                 run.Invoke(list, arguments);
             StateShow(list.Count);
         }
+
+        // ---- the browse screens' paging state and the keys they register by name (Amin8KeyHandler) ----
+        /// <summary>The page of the browse screen being shown; 0 is the first page, which fetches the data.</summary>
+        public int CurrentPage { get; set; }
+
+        /// <summary>Why the screen's data is being loaded again (a record added on another screen, a sort).</summary>
+        public EnDatasetLoadMessage GlobalMessageChangedInForm { get; set; }
+
+        /// <summary>Whether the search box is open, so the search button's next press clears the search.</summary>
+        public bool BrowseSearchButtonIsPressed { get; set; }
+
+        /// <summary>The row index handed between screens; -1 once handled.</summary>
+        public int GlobalIndex { get; set; }
+
+        /// <summary>The user's own settings for this screen, by its type name.</summary>
+        public string CurrentFormUserSetting
+        {
+            get { return GetType().Name; }
+        }
+
+        public EnSetrr SetrrSt
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>Runs the method of the screen that the key is registered for under its type name (DefaultFormHotKeys).</summary>
+        public void BaseKeyUpHandler(object sender, KeyEventArgs e)
+        {
+            FormHotKeyInfo info = DefaultFormHotKeys.Get(GetType().Name);
+            if (info == null)
+                return;
+            Amin8KeyHandler pair = info.KeyPairList.FirstOrDefault(k => k.Key == e.KeyCode && k.Control == e.Control && k.Shift == e.Shift);
+            if (pair != null)
+                pair.HotKeyEvent.Run(this);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -253,6 +253,7 @@ namespace Utilities
 
     public enum EnDatasetLoadMessage
     {
+        None,
         AddNewRecordFromOtherForm,
         SortedByUserFirstTime,
     }
@@ -742,9 +743,10 @@ namespace Utilities
 
     public enum EnOrder
     {
+        [System.ComponentModel.Description("ASC")]
         Asce,
+        [System.ComponentModel.Description("DESC")]
         Desc,
-        GetDescription,
     }
 
     public enum EnOrderSendAs

@@ -201,6 +201,14 @@ namespace Utilities
 
         /// <summary>Whether the key pressed is Enter.</summary>
         public static bool KeysEnter(this System.Windows.Forms.KeyEventArgs e) => e.KeyCode == System.Windows.Forms.Keys.Enter;
+
+        /// <summary>The text of the value's Description attribute, else its name.</summary>
+        public static string GetDescription(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attribute = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return attribute == null ? value.ToString() : attribute.Description;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -314,5 +314,26 @@ namespace Elsanex.Tests
                 Assert.Equal("6", gauges.Last().Labels.Last().Text);
             }
         }
+
+        [Fact]
+        public void DormantGoodsListByCodeWithTheirQuantityAndCostTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewCostSleepKala]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewCostSleepKala] ([CodeCala], [NameCala], [SanadDate], [Vahed], [YekhtelafDt], [CostKolAvasekDt]) VALUES (12, {0}, '1405/02/01', {1}, 40, 1500000), (7, {2}, '1405/01/10', {1}, 10, 250000)",
+                    "کاشی 30", "متر", "سرامیک 60");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_ReportCostSleepKala>(main, "کالاهای راکد در بهای تمام شده");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { 7L, 12L }, rows.Select(r => r.Cells["CodeCala"].Value));
+                Assert.False(grid.Columns["CostReportRang"].Visible);
+                Assert.Equal("50", Field<Control>(screen, "LblSumWeight").Text);
+                Assert.Equal("1,750,000", Field<Control>(screen, "LblSumPrice").Text);
+            }
+        }
     }
 }

@@ -16,7 +16,7 @@ using DevComponents.DotNetBar;
 
 namespace Elsanex.Menu__Cost.ReportCost
 {
-     public  class Browse_ReportCostSleepKala : Amin8Form
+     public partial class Browse_ReportCostSleepKala : Amin8Form
     {
          DataBaseControlers.Amin8BindingList<  DataBaseControlers.Class.F_Cost.View.clsViewCostSleepKala  >  AList ;
          private DataBaseControlers.Class.F_Cost.View.clsViewCostSleepKala v;
@@ -634,6 +634,11 @@ namespace Elsanex.Menu__Cost.ReportCost
              // 
              // dataGridView1
              // 
+             this.ds.DataSource = typeof(DataBaseControlers.Class.F_Cost.View.clsViewCostSleepKala);
+             this.dataGridView1.AutoGenerateColumns = false;
+             foreach (var column in new[] { new[] { "CodeCala", "کد کالا" }, new[] { "NameCala", "نام کالا" }, new[] { "Vahed", "واحد" }, new[] { "SanadDate", "تاریخ آخرین گردش" },
+                 new[] { "YekhtelafDt", "مقدار" }, new[] { "CostKolAvasekDt", "بهای کل" }, new[] { "CostReportRang", "" }, new[] { "DtCostReportRang", "" } })
+                 this.dataGridView1.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1] });
              this.dataGridView1.DataSource = this.ds;
              this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
              this.dataGridView1.Name = "dataGridView1";

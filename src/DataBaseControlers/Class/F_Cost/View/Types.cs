@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class.F_Cost.View
 {
@@ -8,13 +9,48 @@ namespace DataBaseControlers.Class.F_Cost.View
     {
     }
 
+    /// <summary>A good of the cost report that lay dormant: its last movement date, unit, quantity and whole cost (dbo.ViewCostSleepKala).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewCostSleepKala")]
     public partial class clsViewCostSleepKala
     {
-        public long CodeCala { get; set; }
-        public string NameCala { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long CodeCala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameCala { get; set; }
+        /// <summary>The order the rows are read in, by code: "ASC" or "DESC".</summary>
         public string OrderField { get; set; }
-        public string SanadDate { get; set; }
-        public string Vahed { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string SanadDate { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Vahed { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string CostReportRang { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string DtCostReportRang { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal YekhtelafDt { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal CostKolAvasekDt { get; set; }
+
+        private List<clsViewCostSleepKala> records = new List<clsViewCostSleepKala>();
+        private clsViewCostSleepKala current;
+
+        /// <summary>Reads the rows of the view in the order of OrderField.</summary>
+        public void Fill()
+        {
+            var rows = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostSleepKala>();
+            records = (OrderField != null && OrderField.StartsWith("DESC") ? rows.OrderByDescending(r => r.CodeCala) : rows.OrderBy(r => r.CodeCala)).ToList();
+        }
+
+        /// <summary>The rows read, as the list the grid binds.</summary>
+        public Amin8BindingList<clsViewCostSleepKala> FinishRecord()
+        {
+            return new Amin8BindingList<clsViewCostSleepKala>(records);
+        }
+
+        /// <summary>Puts the position on the record.</summary>
+        public void Seek(clsViewCostSleepKala record)
+        {
+            current = record;
+        }
+
+        /// <summary>The record at the position.</summary>
+        public clsViewCostSleepKala ReadingRecord()
+        {
+            return current;
+        }
     }
 
     public partial class clsViewCostStoneArea234
