@@ -210,6 +210,12 @@ namespace Elsanex.Tests
                 // Today's visits with an invoice, the visitor there or not: the visit without a sale and last week's stay out.
                 Assert.Equal(new[] { "1201", "1204" }, shown);
 
+                // Visits only: those where the visitor was and sold nothing.
+                ((RadioButton)Named(report, "rbVisit")).Checked = true;
+                report.setGrid();
+                Assert.Equal(new[] { "1202" }, All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => ((clsViewReportVisitVisitor)r.DataBoundItem).CodeHesab));
+                ((RadioButton)Named(report, "rbNotVisit")).Checked = true;
+
                 Named(report, "txtAzTarikh").Text = lastWeek;
                 Named(report, "txtCodeHesab").Text = "1203";
                 report.setGrid();
