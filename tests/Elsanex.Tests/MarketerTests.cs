@@ -221,6 +221,14 @@ namespace Elsanex.Tests
                 report.setGrid();
                 Assert.Equal("1203", ((clsViewReportVisitVisitor)All(report).OfType<DataGridView>().Single().Rows[0].DataBoundItem).CodeHesab);
                 Assert.Single(All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>());
+
+                // Confirming with no row selected is refused and the report stays open.
+                All(report).OfType<DataGridView>().Single().ClearSelection();
+                bool refused = false;
+                using (WhenMessageShown(m => { refused = true; m.Close(); }))
+                    ((Button)Named(report, "btnOK")).PerformClick();
+                Assert.True(refused);
+                Assert.False(report.IsDisposed);
             }
         }
 
