@@ -51,8 +51,8 @@ namespace Utilities
 
         public ClsColumnProperties(string name, string headerText, string toolTipText) : this(name, headerText) { ToolTipText = toolTipText; }
 
-        /// <summary>A column named after a property, read-only or not.</summary>
-        public ClsColumnProperties(string name, bool readOnly) : this(name) { ReadOnly = readOnly; }
+        /// <summary>A column named after a property, read-only or not, titled with the property's caption (string resources).</summary>
+        public ClsColumnProperties(string name, bool readOnly) : this(name, global::Elsanex.ClsMain.GetResourceStr(name)) { ReadOnly = readOnly; }
 
         /// <summary>An existing grid column bound to a property of the row type.</summary>
         public ClsColumnProperties(DataGridViewColumn column, PropertyInfo property)
