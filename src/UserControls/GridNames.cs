@@ -852,7 +852,8 @@ namespace Elsanex
 
         // marketer reports
         /// <summary>Shows only the rows whose item the screen's filter (property, text, comparison) keeps for the
-        /// current cell's column and text (Contains); the columns named are those the screen offers to search in.</summary>
+        /// current cell's column and text (Contains), until the screen binds its rows again; the columns named are
+        /// those the screen offers to search in.</summary>
         public void DoSearch<T>(Func<string, string, Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filterMethod, params string[] columnNames)
         {
             if (CurrentCell == null)
@@ -861,10 +862,9 @@ namespace Elsanex
             if (test == null)
                 return;
             var keep = test.Compile();
-            CurrentCell = null;
-            foreach (DataGridViewRow row in Rows)
-                if (!row.IsNewRow && row.DataBoundItem is T)
-                    row.Visible = keep((T)row.DataBoundItem);
+            var list = DataSource as System.Collections.IEnumerable;
+            if (list != null)
+                DataSource = new System.ComponentModel.BindingList<T>(list.OfType<T>().Where(keep).ToList());
         }
 
         /// <summary>The widths of the columns bound to these fields, in the same order.</summary>
