@@ -32,6 +32,9 @@ namespace Elsanex
             AddScreen(mnuBuySale, "لیست فاکتورها", () => new Browse_ListFactor1234("لیست فاکتورها", EN_Factor.MahiRizi, bargg.All, new string[0], Program.User, EnSetrr.Browse,
                 0, 0, 0, Program.User.StartDate, Program.User.EndDate, new List<string>(), false, "", new List<long>(), new List<long>(), new List<long>()));
             AddScreen(mnuBuySale, "ثبت هدف فروش", () => new Browse_save_hadaf_frosh(EnSetrr.Browse, Program.User, null, "", null, ""));
+            AddScreen(mnuBuySale, "گزارش هدف فروش", () => new Browse_hadaf_frosh(EnSetrr.Browse, Program.User,
+                Program.User.StartDate.Substring(5) + "/" + Program.User.StartDate.Substring(0, 4), Program.User.EndDate.Substring(5) + "/" + Program.User.EndDate.Substring(0, 4),
+                0, "", 0, "", 0, ""));
             AddScreen(mnuBuySale, "ردیف های بدون والد", () =>
             {
                 using (var db = new DataBaseControlers.LinqDataBaseDataContext())

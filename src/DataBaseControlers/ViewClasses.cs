@@ -1172,14 +1172,14 @@ namespace DataBaseControlers
 
     public partial class viewHadafFrosh
     {
-        public decimal gheymat { get; set; }
-        public string kod_cala { get; set; }
-        public int recIndex { get; set; }
-        public string sharh { get; set; }
-        public decimal tedad { get; set; }
-        public string type_fac { get; set; }
-        public string TypeFaktor { get; set; }
-        public string vahed { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal gheymat { get; set; }
+        [System.Data.Linq.Mapping.Column] public string kod_cala { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int recIndex { get; set; }
+        [System.Data.Linq.Mapping.Column] public string sharh { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public string type_fac { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TypeFaktor { get; set; }
+        [System.Data.Linq.Mapping.Column] public string vahed { get; set; }
     }
 
     public partial class viewKartLevelfloat

@@ -238,6 +238,40 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>A sales target line: its date, account, warehouse and goods, its count, unit, price, invoice and kinds.</summary>
+    [Table(Name = "dbo.viewHadafFrosh")]
+    public partial class viewHadafFrosh
+    {
+        [Column] public string Date { get; set; }
+        [Column] public decimal code_hesab { get; set; }
+        [Column] public int code_anbar { get; set; }
+        [Column] public int code_cala { get; set; }
+    }
+
+    public partial class clsDBOtherControler
+    {
+        /// <summary>
+        /// The sales target lines dated in the range (both ends in; the dates as the report takes them, MM/dd/yyyy),
+        /// of the goods, account and warehouse given (0: of every one), in line order; the names are for the report's title.
+        /// </summary>
+        public static List<viewHadafFrosh> GetDataHadafFrosh(string date1, string date2, int code_cala, string name_cala, decimal code_hesab,
+            string name_hesab, int code_anbar, string name_anbar)
+        {
+            date1 = YearFirst(date1);
+            date2 = YearFirst(date2);
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<viewHadafFrosh>().Where(v => string.Compare(v.Date, date1) >= 0 && string.Compare(v.Date, date2) <= 0
+                    && (code_cala == 0 || v.code_cala == code_cala) && (code_hesab == 0 || v.code_hesab == code_hesab)
+                    && (code_anbar == 0 || v.code_anbar == code_anbar)).OrderBy(v => v.recIndex).ToList();
+        }
+
+        /// <summary>An MM/dd/yyyy date as yyyy/MM/dd, as the lines keep it.</summary>
+        private static string YearFirst(string date)
+        {
+            return date != null && date.Length == 10 && date[2] == '/' && date[5] == '/' ? date.Substring(6, 4) + "/" + date.Substring(0, 5) : date;
+        }
+    }
+
     public static class ViewPropertiesExtensions
     {
         /// <summary>The public properties of the row type (also for no row).</summary>

@@ -1479,6 +1479,9 @@ namespace Elsanex
             {
                 public int BPrinter { get; set; }
             }
+
+            /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
+            public bool IsDatePersian { get { return true; } }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2078,6 +2081,42 @@ namespace Elsanex
                 return;
             grid.AutoResizeColumnHeadersHeight();
             grid.AutoResizeRows();
+        }
+
+        // sales targets report
+        protected ScreenSetrr _pESetrr
+        {
+            get { return eSetrr; }
+        }
+
+        protected user _pCurrentUsers
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The item of that name of the screen's menus (its context menus and menu strip), or null.</summary>
+        public ToolStripItem MenuDynamicItems(string name)
+        {
+            foreach (var strip in AllControls(this).OfType<ToolStrip>().Concat(ContextMenus()))
+            {
+                var found = strip.Items.Find(name, true);
+                if (found.Length > 0)
+                    return found[0];
+            }
+            return null;
+        }
+
+        private IEnumerable<ToolStrip> ContextMenus()
+        {
+            return AllControls(this).Select(c => c.ContextMenuStrip).Where(m => m != null);
+        }
+
+        /// <summary>The sort menu's item: sorts the screen's grid on the current column.</summary>
+        public void mnuSort_Clicked(string name)
+        {
+            DataGridView grid = GridHandle;
+            if (grid != null && grid.CurrentCell != null)
+                grid.Sort(grid.Columns[grid.CurrentCell.ColumnIndex], System.ComponentModel.ListSortDirection.Ascending);
         }
 
         // rows without parent

@@ -1213,6 +1213,63 @@ namespace Elsanex
             foreach (var property in properties)
                 AddColumn(property);
         }
+
+        // sales targets report
+        private readonly List<string> calcColumns = new List<string>();
+        private readonly Dictionary<string, bool> masterLineColumns = new Dictionary<string, bool>();
+        private bool masterLine;
+
+        /// <summary>Whether the column's total shows in the total line.</summary>
+        public void setColMasterLine(string name, bool shown)
+        {
+            masterLineColumns[name] = shown;
+        }
+
+        /// <summary>Turns the total line on.</summary>
+        public void addMasterLineColumn()
+        {
+            masterLine = true;
+        }
+
+        /// <summary>The columns Calc totals.</summary>
+        public void setCalcs(params string[] names)
+        {
+            calcColumns.AddRange(names);
+        }
+
+        /// <summary>The totals Calc found, by column.</summary>
+        public Dictionary<string, decimal> CalcTotals { get; } = new Dictionary<string, decimal>();
+
+        /// <summary>Totals the columns given to setCalcs over the rows; the total line (SummaryString) shows those the line shows.</summary>
+        public void Calc()
+        {
+            CalcTotals.Clear();
+            foreach (string name in calcColumns)
+                CalcTotals[name] = UserControls.GridSums.Sum(this, name);
+            SummaryString = !masterLine ? "" : string.Join("  ", CalcTotals.Where(t => !masterLineColumns.ContainsKey(t.Key) || masterLineColumns[t.Key])
+                .Select(t => (Columns.Contains(t.Key) ? Columns[t.Key].HeaderText : t.Key) + ": " + t.Value.ToString("#,0.##")));
+        }
+
+        /// <summary>Ticks (column clmSelect), once the grid's events have run: the current row's tick flips, all are ticked, or every tick flips.</summary>
+        public void BeginInvoke(Utilities.GrideXEnum.action_enum action)
+        {
+            Action tick = () =>
+            {
+                if (!Columns.Contains("clmSelect"))
+                    return;
+                foreach (DataGridViewRow row in Rows)
+                {
+                    if (row.IsNewRow || (action == Utilities.GrideXEnum.action_enum.asChecked && row != CurrentRow))
+                        continue;
+                    bool ticked = row.Cells["clmSelect"].Value is bool && (bool)row.Cells["clmSelect"].Value;
+                    row.Cells["clmSelect"].Value = action == Utilities.GrideXEnum.action_enum.asCheckAll || !ticked;
+                }
+            };
+            if (IsHandleCreated)
+                base.BeginInvoke(tick);
+            else
+                tick();
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

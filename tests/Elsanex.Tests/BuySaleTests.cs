@@ -508,6 +508,36 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SalesTargetReportListsTheYearsTargetLinesAndTotalsTheirPrice()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<viewHadafFrosh>().DeleteAllOnSubmit(db.GetTable<viewHadafFrosh>());
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.StartDate, kod_cala = "101", tedad = 10, gheymat = 5, vahed = "کیلو", type_fac = "فروش" });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, kod_cala = "102", tedad = 3, gheymat = 2.4m });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = "1300/01/01", kod_cala = "103", tedad = 1, gheymat = 100 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_hadaf_frosh>(main, "گزارش هدف فروش");
+                Application.DoEvents();
+                var grid = (Amin8DataGridView)Grid(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { "101", "102" }, rows.Select(r => r.Cells["code_cala"].Value).ToArray());
+                Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
+                Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
+                Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
