@@ -156,7 +156,7 @@ namespace Elsanex
                     DetailRow["recIndex"] = dataGridView1.ReadCell<int?>(R, "recIndex");
                     DetailRow["tedad"] = dataGridView1.ReadCell<int?>(R, "tedad");
                     DetailRow["sharh"] = dataGridView1.ReadCell<int?>(R, "sharh");
-                    DetailRow["kod_cala"] = dataGridView1.ReadCell<string>(R, "kod_cala");
+                    DetailRow["kod_cala"] = dataGridView1.ReadCell<string>(R, "code_cala");
                     DetailRow["vahed"] = dataGridView1.ReadCell<string>(R, "vahed");
                     DetailRow["gheymat"] = dataGridView1.ReadCell<decimal?>(R, "gheymat");
                     DetailRow["type_fac"] = dataGridView1.ReadCell<string>(R, "type_fac");

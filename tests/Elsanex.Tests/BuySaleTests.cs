@@ -515,7 +515,7 @@ namespace Elsanex.Tests
             {
                 db.GetTable<viewHadafFrosh>().DeleteAllOnSubmit(db.GetTable<viewHadafFrosh>());
                 db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.StartDate, kod_cala = "101", tedad = 10, gheymat = 5, vahed = "کیلو", type_fac = "فروش" });
-                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, kod_cala = "102", tedad = 3, gheymat = 2.4m });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, kod_cala = "102", tedad = 3, gheymat = 2.4m, sharh = "55", vahed = "عدد", type_fac = "فروش", TypeFaktor = "فاکتور" });
                 db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = "1300/01/01", kod_cala = "103", tedad = 1, gheymat = 100 });
                 db.SubmitChanges();
             }
@@ -530,6 +530,18 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
                 Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
                 Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
+
+                bool refused = false;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                    screen.DoPrint(true);
+                Assert.True(refused);
+                rows[1].Cells["clmSelect"].Value = true;
+                screen.DoPrint(true);
+                var report = Application.OpenForms.Cast<Form>().Last(f => !(f is Browse_hadaf_frosh) && f.Text == "گزارش هدف فروش");
+                var line = Assert.Single(AllGrids(report).Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "گزارش هدف فروش").Rows.Cast<DataRow>());
+                Assert.Equal("102", line["kod_cala"]);
+                Assert.Equal("55", line["sharh"]);
+                report.Dispose();
             }
             finally
             {
