@@ -40,6 +40,7 @@ namespace Elsanex
                 using (var db = new DataBaseControlers.LinqDataBaseDataContext())
                     return new BrowseNotParentRadif(db.GetTable<DataBaseControlers.factor>().ToList());
             });
+            AddScreen(mnuBuySale, "لیست قیمت جدید کالا", () => { new clsAli().ShowPriceKala2(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

@@ -780,7 +780,9 @@ namespace Elsanex
 
         private static IEnumerable<Control> AllControls(Control parent)
         {
-            foreach (Control c in parent.Controls)
+            // Mono lists a split container's second panel first; the panels are visited in their order
+            var split = parent as SplitContainer;
+            foreach (Control c in split != null ? new Control[] { split.Panel1, split.Panel2 } : parent.Controls.Cast<Control>())
             {
                 yield return c;
                 foreach (var child in AllControls(c))
@@ -2184,6 +2186,80 @@ namespace Elsanex
             if (action != null)
                 action.Invoke(screen, null);
         }
+
+        /// <summary>Opens the screen with its title and the module codes its settings are kept under.</summary>
+        public Amin8Form(user pCurrentUser, string pTitle, List<int> pModCodes, EnSetrr pESetrr) : this(pCurrentUser, pESetrr)
+        {
+            Text = pTitle;
+            if (pModCodes != null && pModCodes.Count > 0)
+                ModCode = pModCodes[0];
+        }
+
+        /// <summary>The module code the screen's grid and label settings (dbo.Settings_Grid) are kept under.</summary>
+        public int ModCode { get; set; }
+
+        /// <summary>The suffix of the name column the screen reads from the level titles ("name" + tableName).</summary>
+        protected string tableName = "";
+
+        private readonly FormGrids grids = new FormGrids();
+
+        /// <summary>The setting of the label or column the screen is dressing.</summary>
+        public FormGrids Grids { get { return grids; } }
+
+        /// <summary>The language the screen computes and shows its texts in.</summary>
+        public enLanguage SetLanguage { get; set; }
+
+        private ScreenSetting screenSetting;
+
+        /// <summary>The screen's user, opening mode and keys.</summary>
+        public ScreenSetting setting
+        {
+            get { return screenSetting ?? (screenSetting = new ScreenSetting()); }
+        }
+
+        private BaseConfig baseConfig;
+
+        /// <summary>The date and currency the screen's prices and prints are for.</summary>
+        public BaseConfig Basecfg
+        {
+            get { return baseConfig ?? (baseConfig = new BaseConfig()); }
+        }
+
+        // ---- the browse screens' paging state and the keys they register by name (Amin8KeyHandler) ----
+        /// <summary>The page of the browse screen being shown; 0 is the first page, which fetches the data.</summary>
+        public int CurrentPage { get; set; }
+
+        /// <summary>Why the screen's data is being loaded again (a record added on another screen, a sort).</summary>
+        public EnDatasetLoadMessage GlobalMessageChangedInForm { get; set; }
+
+        /// <summary>Whether the search box is open, so the search button's next press clears the search.</summary>
+        public bool BrowseSearchButtonIsPressed { get; set; }
+
+        /// <summary>The row index handed between screens; -1 once handled.</summary>
+        public int GlobalIndex { get; set; }
+
+        /// <summary>The user's own settings for this screen, by its type name.</summary>
+        public string CurrentFormUserSetting
+        {
+            get { return GetType().Name; }
+        }
+
+        public EnSetrr SetrrSt
+        {
+            get { return pESetrr; }
+            set { pESetrr = value; }
+        }
+
+        /// <summary>Runs the method of the screen that the key is registered for under its type name (DefaultFormHotKeys).</summary>
+        public void BaseKeyUpHandler(object sender, KeyEventArgs e)
+        {
+            FormHotKeyInfo info = DefaultFormHotKeys.Get(GetType().Name);
+            if (info == null)
+                return;
+            Amin8KeyHandler pair = info.KeyPairList.FirstOrDefault(k => k.Key == e.KeyCode && k.Control == e.Control && k.Shift == e.Shift);
+            if (pair != null)
+                pair.HotKeyEvent.Run(this);
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
@@ -2537,6 +2613,20 @@ namespace Elsanex
             get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
 
+        /// <summary>The screen's record navigator, when it has one of its own.</summary>
+        protected UserControls.UCBindingNavigator navigator1;
+
+        private readonly Dictionary<UserControls.ADataChangingEvents, List<Control>> enabledChanges = new Dictionary<UserControls.ADataChangingEvents, List<Control>>();
+
+        /// <summary>Registers a control that is disabled while the event's change is under way (the data being changed).</summary>
+        protected void AddEnabledChanges(UserControls.ADataChangingEvents changing, Control control)
+        {
+            if (control == null)
+                return;
+            if (!enabledChanges.ContainsKey(changing))
+                enabledChanges[changing] = new List<Control>();
+            enabledChanges[changing].Add(control);
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>
@@ -2545,5 +2635,40 @@ namespace Elsanex
         Warning = MessageBoxIcon.Warning,
         Error = MessageBoxIcon.Error,
         Information = MessageBoxIcon.Information,
+    }
+
+    /// <summary>A screen's grid settings: the one it reads now.</summary>
+    public class FormGrids
+    {
+        public Settings_Grid Setting { get; set; }
+    }
+
+    public enum enLanguage
+    {
+        fa,
+        en,
+    }
+
+    /// <summary>A screen's user and opening mode, and the keys of its bar's buttons.</summary>
+    public class ScreenSetting
+    {
+        public user curUser { get; set; }
+
+        public EnSetrr ESetrr { get; private set; }
+
+        public void SetSetting(EnSetrr pESetrr)
+        {
+            ESetrr = pESetrr;
+        }
+
+        public Keys KEnd = Keys.End, KHome = Keys.Home, KSort = Keys.F6, KFind = Keys.F3, KExit = Keys.Escape;
+        public Keys AltEnd = Keys.Control, AltHome = Keys.Control, AltSort = Keys.None, AltFind = Keys.None, AltExit = Keys.None;
+    }
+
+    /// <summary>The date (Shamsi, of the site) and currency a screen's prices are for.</summary>
+    public class BaseConfig
+    {
+        public string DateSite { get; set; } = PersianDate.TodayString;
+        public string Curr { get; set; } = "ریال";
     }
 }

@@ -110,6 +110,8 @@ namespace Utilities
         /// <summary>The items as the rows of a table, a column per public property.</summary>
         public static System.Data.DataTable ToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) => GlobalSubs.LINQToDataTable(items);
 
+        public static System.Data.DataTable CopyToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) where T : class => GlobalSubs.LINQToDataTable(items);
+
         public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());
 
         // ---- Persian letters and digits ----
@@ -201,6 +203,14 @@ namespace Utilities
 
         /// <summary>Whether the key pressed is Enter.</summary>
         public static bool KeysEnter(this System.Windows.Forms.KeyEventArgs e) => e.KeyCode == System.Windows.Forms.Keys.Enter;
+
+        /// <summary>The text of the value's Description attribute, else its name.</summary>
+        public static string GetDescription(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attribute = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return attribute == null ? value.ToString() : attribute.Description;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -287,5 +287,35 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { true, false }, rows.Select(r => r.Visible));
             }
         }
-}
+
+        [Fact]
+        public void VoucherAnnexScreenOpensWithTheVouchersAndTheirAnnexesOnTheNavigator()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<MiriTro.Menu3__Hesabdari.Annex.frmAddEditDeleteAnnex>(main, "پیوست های اسناد");
+                var navigator = Field<UserControls.UCBindingNavigator>(screen, "bindingNavigator1");
+                Assert.Equal(new[] { "NADGViewListAsnad", "NADGViewAnnex" }, navigator.DataGridViews.Select(g => g.Name));
+                // the filter bar searches the vouchers grid, by its first column, with the sixth comparison
+                Assert.Equal("san_no", ((DataGridViewColumn)screen.FilterComboChange1.FilCtrlName_FilterComboBox.SelectedItem).Name);
+                Assert.Equal(5, screen.FilterComboChange1.FilCtrlName_Operand.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void AccountConversionOffersTheLevelsASubsidiaryAccountCanBecome()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Hesabdari.Hesab.frmConvertHesab>(main, "تبدیل حساب");
+                // a detail account opens first: it may become a subsidiary account only
+                Assert.Equal("99/99/999", Field<Amin8TextBox>(screen, "txtCodeHesab").Mask);
+                Assert.False(Field<RadioButton>(screen, "RBtnConvertToKol").Visible);
+                Field<RadioButton>(screen, "RBtnHesabMoin").Checked = true;
+                Assert.Equal("99/99", Field<Amin8TextBox>(screen, "txtCodeHesab").Mask);
+                Assert.True(Field<RadioButton>(screen, "RBtnConvertToKol").Visible);
+                Assert.True(Field<Control>(screen, "groupBox2").Visible);
+            }
+        }
+    }
 }
