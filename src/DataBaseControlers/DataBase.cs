@@ -27,5 +27,43 @@ namespace DataBaseControlers
                 return;
             db.Refresh(RefreshMode.OverwriteCurrentValues, db.GetTable(table.RowType.Type).Cast<object>().ToList());
         }
+
+        // club screens
+        /// <summary>Writes the shared context's added rows of a screen to the database and logs the event; false
+        /// (with the reason shown) when the database refuses them. The key stays as the screen gave it.</summary>
+        public static bool SaveAdd(global::Utilities.EventTypes eventType, ref int id, string formName, global::Utilities.EnumTableName table, string caption)
+        {
+            return Save(eventType, id, formName, table, caption);
+        }
+
+        /// <summary>Writes the shared context's changed rows of a screen to the database and logs the event.</summary>
+        public static bool SaveEdit(global::Utilities.EventTypes eventType, int id, string formName, global::Utilities.EnumTableName table, string caption)
+        {
+            return Save(eventType, id, formName, table, caption);
+        }
+
+        private static bool Save(global::Utilities.EventTypes eventType, int id, string formName, global::Utilities.EnumTableName table, string caption)
+        {
+            try
+            {
+                LinqDataBaseDataContext.CurrentContext.SubmitChanges();
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+                return false;
+            }
+            Logs.InsertLog(eventType, id, caption + " (" + formName + ")", table);
+            return true;
+        }
+    }
+
+    /// <summary>The program's log of what users do on its screens (written to the trace listeners).</summary>
+    public static class Logs
+    {
+        public static void InsertLog(global::Utilities.EventTypes eventType, int id, string description, global::Utilities.EnumTableName table)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + eventType + " " + table + " " + id + ": " + description);
+        }
     }
 }

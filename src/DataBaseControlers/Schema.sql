@@ -365,10 +365,11 @@ CREATE TABLE [dbo].[dastechek] (
 )
 GO
 CREATE TABLE [dbo].[clienteleclubgrouppattern] (
-    [code] INT NOT NULL PRIMARY KEY,
+    [code] INT NOT NULL,
     [name] NVARCHAR(100) NULL,
     [IsActive] BIT NOT NULL DEFAULT 1,
-    [clienteleclubgrouppattern_clienteleclubprestigepattern] INT NOT NULL DEFAULT 0
+    [clienteleclubprestigepattern_code] INT NOT NULL DEFAULT 0,
+    PRIMARY KEY ([code], [clienteleclubprestigepattern_code])
 )
 GO
 CREATE TABLE [dbo].[clienteleclubprestigepattern] (
@@ -554,6 +555,8 @@ GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
+GO
+INSERT INTO [dbo].[clienteleclubgrouppattern] ([code], [name], [IsActive], [clienteleclubprestigepattern_code]) VALUES (1000, N'گروه الگوی باشگاه مشتریان', 1, 0)
 GO
 -- warehouse
 CREATE TABLE [dbo].[AdvancedManufactoringFormula] (

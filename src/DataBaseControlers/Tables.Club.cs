@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Data.Linq;
+using System.Linq;
 using System.Data.Linq.Mapping;
 
 namespace DataBaseControlers
@@ -35,5 +37,31 @@ namespace DataBaseControlers
         [Column] public int Code { get; set; }
         [Column(Name = "GroupName")] private string groupName { get { return GroupName; } set { GroupName = value; } }
         [Column] public int TypeGroup { get; set; }
+    }
+
+    /// <summary>One prestige pattern of a club group: the rows of a group share its code, one row a pattern.</summary>
+    public partial class clienteleclubgrouppattern
+    {
+        /// <summary>The code of the group the row belongs to.</summary>
+        public int clienteleclubgrouppattern_code { get { return code; } }
+
+        /// <summary>The rows of this group (its patterns), as the database holds them.</summary>
+        public List<clienteleclubgrouppattern> clienteleclubgrouppattern_clienteleclubprestigepattern
+        {
+            get { return LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.Where(p => p.code == code).ToList(); }
+        }
+    }
+
+    public partial class clienteleclubprestigepattern
+    {
+        /// <summary>Whether the pattern is picked for the group on the screen (not stored).</summary>
+        public bool IsDefault { get; set; }
+
+        /// <summary>The codes of the patterns whose code reads as the given text.</summary>
+        public static List<long> GetListIDByCode(string code)
+        {
+            return LinqDataBaseDataContext.CurrentContext.clienteleclubprestigepattern.ToList()
+                .Where(p => p.code.ToString() == code).Select(p => (long)p.code).ToList();
+        }
     }
 }

@@ -584,7 +584,7 @@ namespace DataBaseControlers
         [Column(IsPrimaryKey = true)] public int code { get; set; }
         [Column] public string name { get; set; }
         [Column] public bool IsActive { get; set; }
-        [Column] public int clienteleclubgrouppattern_clienteleclubprestigepattern { get; set; }
+        [Column(IsPrimaryKey = true)] public int clienteleclubprestigepattern_code { get; set; }
     }
 
     [Table(Name = "dbo.clienteleclubprestigepattern")]

@@ -2026,6 +2026,28 @@ namespace Elsanex
                 run.Invoke(list, arguments);
             StateShow(list.Count);
         }
+
+        // club screens
+        /// <summary>The screen's name in the program's code, as the log names it.</summary>
+        public string EnglishName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>The screen's keys: Enter moves to the next field, Escape closes the screen.</summary>
+        protected void DefaultKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                AutoDoEnter();
+            else if (e.KeyCode == Keys.Escape)
+                Close();
+        }
+
+        /// <summary>Moves the focus to the next field.</summary>
+        protected void AutoDoEnter()
+        {
+            SelectNextControl(ActiveControl, true, true, true, true);
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -950,6 +950,102 @@ namespace Elsanex
             if (setting != null && setting.GridFont != null)
                 Font = setting.GridFont;
         }
+
+        // club screens: the grid's Janus-style view (getGridEx) and its checked items
+        /// <summary>Whether the user may edit the cells.</summary>
+        public Janus.Windows.GridEX.InheritableBoolean AllowEdit
+        {
+            get { return ReadOnly ? Janus.Windows.GridEX.InheritableBoolean.False : Janus.Windows.GridEX.InheritableBoolean.True; }
+            set { ReadOnly = value == Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        /// <summary>Whether the user may add and delete rows.</summary>
+        public void setAllowOperation(bool allow)
+        {
+            AllowUserToAddRows = allow;
+            AllowUserToDeleteRows = allow;
+        }
+
+        /// <summary>Shows the items as the grid's rows.</summary>
+        public void AddItems<T>(IList<T> items)
+        {
+            DataSource = items;
+        }
+
+        /// <summary>Values given to cells of several rows at once, not yet copied to their items (cells bound to a
+        /// property write their item at once, so only those that the screen records stand here).</summary>
+        public List<GridItemChange> ItemChanges { get; } = new List<GridItemChange>();
+
+        /// <summary>Whether the box for grouping rows by a column shows (the grid groups no rows).</summary>
+        public bool GroupByBoxVisible { get; set; }
+
+        /// <summary>The grid as the screens written for a Janus grid see it.</summary>
+        public GridExView getGridEx()
+        {
+            return new GridExView(this);
+        }
+
+        public class GridItemChange
+        {
+            public object NewValue { get; set; }
+            public List<Janus.Windows.GridEX.GridEXRow> LoadRows { get; } = new List<Janus.Windows.GridEX.GridEXRow>();
+        }
+
+        public class GridExView
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExView(NewAmin8DataGridView grid) { this.grid = grid; }
+            public List<GridItemChange> ItemChanges { get { return grid.ItemChanges; } }
+
+            /// <summary>The grid's columns by name (or by the property they show); a name the grid has no column of
+            /// gets one, showing the property of that name.</summary>
+            public GridExColumns Columns { get { return new GridExColumns(grid); } }
+
+            public List<GridExRow> GetRows()
+            {
+                return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new GridExRow(r)).ToList();
+            }
+        }
+
+        public class GridExColumns
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExColumns(NewAmin8DataGridView grid) { this.grid = grid; }
+            public GridExColumn this[string name]
+            {
+                get
+                {
+                    var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == name || c.DataPropertyName == name);
+                    if (column == null)
+                        grid.Columns.Add(column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name });
+                    return new GridExColumn(column);
+                }
+            }
+        }
+
+        public class GridExColumn
+        {
+            private readonly DataGridViewColumn column;
+            public GridExColumn(DataGridViewColumn column) { this.column = column; }
+            public string DataMember { get { return column.DataPropertyName; } set { column.DataPropertyName = value; } }
+            public Janus.Windows.GridEX.FilterEditType FilterEditType { get; set; }
+            public Janus.Windows.GridEX.EditType EditType
+            {
+                get { return column.ReadOnly ? Janus.Windows.GridEX.EditType.NoEdit : Janus.Windows.GridEX.EditType.TextBox; }
+                set { column.ReadOnly = value == Janus.Windows.GridEX.EditType.NoEdit; }
+            }
+            public bool ShowDropDown { get; set; }
+            public int Width { get { return column.Width; } set { column.Width = value; } }
+        }
+
+        public class GridExRow
+        {
+            private readonly DataGridViewRow row;
+            public GridExRow(DataGridViewRow row) { this.row = row; }
+            public object DataRow { get { return row.DataBoundItem; } }
+            /// <summary>The row's check mark (kept on the row).</summary>
+            public bool IsChecked { get { return Equals(row.Tag, true); } set { row.Tag = value; } }
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

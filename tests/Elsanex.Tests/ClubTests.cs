@@ -42,6 +42,13 @@ namespace Elsanex.Tests
             return c.Text + "|" + string.Join("|", c.Controls.Cast<Control>().Select(Texts));
         }
 
+        /// <summary>The text of a message box (Mono's message box keeps it in a field).</summary>
+        static string MessageText(Form box)
+        {
+            var field = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return field == null ? Texts(box) : Convert.ToString(field.GetValue(box));
+        }
+
         static bool IsMessageBox(Form f)
         {
             return f.GetType().Name.Contains("MessageBox");
@@ -342,6 +349,63 @@ namespace Elsanex.Tests
             }
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal("برادر", db.TelRelationship.Single(t => t.TelID1 == 3 && t.TelID2 == 4).Comment);
+        }
+            [Fact]
+        public void PrestigePatternTickedForTheClubGroupIsLinkedOnceAndNoneTickedIsRefused()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clienteleclubprestigepattern.DeleteAllOnSubmit(db.clienteleclubprestigepattern);
+                db.clienteleclubgrouppattern.DeleteAllOnSubmit(db.clienteleclubgrouppattern.Where(p => p.code == 1000 && p.clienteleclubprestigepattern_code != 0));
+                db.SubmitChanges();
+                db.clienteleclubprestigepattern.InsertOnSubmit(new clienteleclubprestigepattern { code = 1, name = "خرید ماهانه" });
+                db.clienteleclubprestigepattern.InsertOnSubmit(new clienteleclubprestigepattern { code = 2, name = "معرفی دوست" });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای باشگاه مشتریان دارای الگوی گروهی");
+                string groupLabel = null, refusal = null;
+                var saved = new System.Collections.Generic.List<string>();
+                int rows = 0;
+                using (WhenShown(f => f is FrmAddEditClienteleClubPatternToClubGroup, f =>
+                {
+                    var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
+                    groupLabel = f.Controls.Find("LabGroupName", true).Single().Text;
+                    rows = grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                        Click(f, "BtnSave");
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => (clienteleclubprestigepattern)r.DataBoundItem).Single(p => p.code == 2).IsDefault = true;
+                    // The question (titled "ثبت") is answered yes, what follows is read and closed.
+                    var handled = new System.Collections.Generic.HashSet<Form>();
+                    using (var answer = new Timer { Interval = 50 })
+                    {
+                        answer.Tick += (s, e) =>
+                        {
+                            foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Visible && IsMessageBox(m) && handled.Add(m)).ToList())
+                            {
+                                saved.Add(MessageText(m));
+                                if (m.Text == "ثبت")
+                                    m.DialogResult = DialogResult.Yes;
+                                else
+                                    m.Close();
+                            }
+                        };
+                        answer.Start();
+                        Click(f, "BtnSave");
+                    }
+                    f.Close();
+                }))
+                    item.PerformClick();
+                Assert.Contains("گروه الگوی باشگاه مشتریان", groupLabel);
+                Assert.Equal(2, rows);
+                Assert.Contains("یک الگو را انتخاب کنید", refusal);
+                Assert.Equal(2, saved.Count);
+                Assert.Contains("موفقیت", saved[1]);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 2 }, db.clienteleclubgrouppattern.Where(p => p.code == 1000 && p.clienteleclubprestigepattern_code != 0).Select(p => p.clienteleclubprestigepattern_code).ToArray());
+            }
         }
     }
 }

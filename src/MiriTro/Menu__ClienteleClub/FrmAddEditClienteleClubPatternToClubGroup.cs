@@ -334,6 +334,10 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 AutoDoEnter();
 
         }
+        private void DoSave()
+        {
+            BtnSave.PerformClick();
+        }
         private void DoDown()
         {
             if (ActiveControl is Amin8TextBox || ActiveControl is decimaltxt)

@@ -136,6 +136,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddEditClienteleClubPatternToClubGroup(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            using (var frm = new FrmAddEditClienteleClubPatternToClubGroup(pESetrr, pCurrentUsers))
+                frm.ShowDialog();
         }
         #endregion
 
