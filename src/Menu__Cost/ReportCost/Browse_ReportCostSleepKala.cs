@@ -688,10 +688,12 @@ namespace Elsanex.Menu__Cost.ReportCost
              // ucLabel2
              // 
              this.ucLabel2.Name = "ucLabel2";
+             this.ucLabel2.Text = "جمع مقدار";
              // 
              // ucLabel3
              // 
              this.ucLabel3.Name = "ucLabel3";
+             this.ucLabel3.Text = "جمع بهای کل";
              // 
              // LblSumWeight
              // 
@@ -711,6 +713,7 @@ namespace Elsanex.Menu__Cost.ReportCost
              // 
              this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
              this.panel1.Name = "panel1";
+             this.panel1.Height = 36;
              this.panel1.Controls.Add(this.amin8GroupPanel1);
              // 
              // Browse_ReportCostSleepKala
@@ -719,6 +722,7 @@ namespace Elsanex.Menu__Cost.ReportCost
              this.Controls.Add(this.panel1);
              this.Controls.Add(this.amin8BubbleBar1);
              this.Controls.Add(this.lab_Search);
+             this.ClientSize = new System.Drawing.Size(900, 500);
              this.KeyPreview = true;
              this.Name = "Browse_ReportCostSleepKala";
              this.Load += new System.EventHandler(this.Browse_ReportCostSleepKala_Load);
