@@ -253,7 +253,7 @@ CREATE TABLE [dbo].[type] (
     [parentId] INT NULL,
     [name] NVARCHAR(100) NULL,
     [name2] NVARCHAR(100) NULL,
-    [image] NVARCHAR(200) NULL,
+    [image] VARBINARY(MAX) NULL,
     [Level1] NVARCHAR(50) NULL,
     [Level2] NVARCHAR(50) NULL,
     [Level3] NVARCHAR(50) NULL
@@ -588,6 +588,12 @@ CREATE TABLE [dbo].[ColumnTitleProperty] ([Code] NVARCHAR(50) NOT NULL PRIMARY K
 GO
 INSERT INTO [dbo].[ColumnTitleProperty] ([Code], [FieldName], [Title]) VALUES (N'colFactor', N'R_F', N'فاکتور'), (N'colSh_San_f', N'Sh_San_f', N'شماره سند'), (N'colDATE', N'Date_Factor', N'تاریخ'), (N'colCOD', N'Hs_C', N'کد حساب'), (N'colNN', N'NameHesab', N'نام حساب'), (N'colTITR', N'Name_P_N', N'عنوان معامله'), (N'colPRG', N'Price_Factor', N'مبلغ')
 GO
+CREATE TABLE [dbo].[viewReportAmarFactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAnbar] INT NOT NULL DEFAULT 0, [CodeHesab] BIGINT NOT NULL DEFAULT 0, [levelAfliat] NVARCHAR(50) NULL, [kHesab] BIGINT NOT NULL DEFAULT 0, [kHesabftf] BIGINT NOT NULL DEFAULT 0, [CaptionHesabT] NVARCHAR(200) NULL, [DateCheq] NVARCHAR(10) NULL, [CaptionType] NVARCHAR(100) NULL, [No_Cheq] INT NOT NULL DEFAULT 0, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0, [TedadFactor] INT NOT NULL DEFAULT 0)
+GO
+ALTER TABLE [dbo].[factor] ADD [Radif] INT NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[clsViewNotParentRadif] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Radif1] INT NOT NULL DEFAULT 0, [Factor1] NVARCHAR(50) NULL, [Date1] NVARCHAR(10) NULL, [Selfcode1] INT NOT NULL DEFAULT 0, [Namekala1] NVARCHAR(200) NULL)
+GO
 -- treasury
 CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
 GO
@@ -902,6 +908,28 @@ CREATE TABLE [dbo].[GoodsAttributeType] (
     [WholesalePriceSizeShow] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[LevelsAfloat] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [tablename] NVARCHAR(50) NULL,
+    [type] NVARCHAR(100) NULL,
+    [code] INT NOT NULL DEFAULT 0,
+    [name] NVARCHAR(100) NULL
+)
+GO
+ALTER TABLE [dbo].[Settings_Grid] ADD [Column_Font] NVARCHAR(100) NULL
+GO
+ALTER TABLE [dbo].[Settings_Grid] ADD [Column_Color] INT NOT NULL DEFAULT -16777216
+GO
+INSERT INTO [dbo].[type] ([code], [name], [name2], [image]) VALUES (152, N'سرجمع تعدادی کالا', N'کالا', 0x), (131, N'انبار', N'انبار', 0x)
+GO
+INSERT INTO [dbo].[type] ([code], [name], [name2], [image]) VALUES (153, N'کالا-کالا', N'کد کالا', 0x89504E470D0A1A0A0000000D49484452000000020000000108020000007B40E8DD0000000B49444154789C63680003000A870301C4C61F660000000049454E44AE426082), (154, N'گروه-کالا', N'گروه کالا', 0x)
+GO
+INSERT INTO [dbo].[Settings_Grid] ([Grid_Code], [Column_Name], [Column_Visible_Width], [Column_Font], [Column_Color]) VALUES (4, N'laNameGorouhKala', 100, N'Tahoma, 8.25pt', -16777216), (4, N'labCodeKala2', 20, NULL, -16777216)
+GO
+ALTER TABLE [dbo].[Kala] ADD [CodeGorouh] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[GorouheKala] ADD [ParentId] INT NOT NULL DEFAULT 0
+GO
 -- eshop
 CREATE TABLE [dbo].[SendKalaInWeb] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -981,5 +1009,53 @@ CREATE TABLE [dbo].[TblTafsili_Masraf_Tajmi] (
     [codeTafHesabNew] BIGINT NOT NULL DEFAULT 0,
     [codeTafHesabbedNew] BIGINT NOT NULL DEFAULT 0,
     [codeTafHesabbesNew] BIGINT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[VisitVisitor] (
+    [R_F_GP] INTEGER IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Date] NVARCHAR(10) NULL,
+    [CodeHesab] NVARCHAR(50) NULL,
+    [NameHesab] NVARCHAR(100) NULL,
+    [VisitorNameHesab] NVARCHAR(100) NULL,
+    [NameLevel1] NVARCHAR(100) NULL,
+    [NameFile] NVARCHAR(100) NULL,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0,
+    [IsVisit] BIT NOT NULL DEFAULT 1,
+    [TedadFactor] NVARCHAR(20) NULL,
+    [Weight] NVARCHAR(20) NULL,
+    [Price] NVARCHAR(20) NULL,
+    [NumOrder] NVARCHAR(20) NULL,
+    [DateOrder] NVARCHAR(10) NULL,
+    [NumFactor] NVARCHAR(20) NULL,
+    [Note] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[ForoushBazaryab] (
+    [ID] INTEGER IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0,
+    [CodeVisitor] INT NOT NULL DEFAULT 0,
+    [NameVisitor] NVARCHAR(100) NULL,
+    [NumFactor] NVARCHAR(20) NULL,
+    [IsBargasht] BIT NOT NULL DEFAULT 0,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Baste] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Maliyat] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Naghd] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Chek] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Naghd2] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Chek2] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Pos] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeStreet] INT NOT NULL DEFAULT 0,
+    [NameStreet] NVARCHAR(100) NULL,
+    [Javayez] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifHF] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
 GO

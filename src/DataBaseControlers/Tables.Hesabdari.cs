@@ -293,6 +293,12 @@ namespace DataBaseControlers
             }
         }
     }
+
+    /// <summary>A row of the vouchers list: the voucher's number.</summary>
+    public partial class ViewListAsnad
+    {
+        public decimal san_no { get; set; }
+    }
 }
 
 namespace DataBaseControlers

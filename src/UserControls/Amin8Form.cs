@@ -780,7 +780,9 @@ namespace Elsanex
 
         private static IEnumerable<Control> AllControls(Control parent)
         {
-            foreach (Control c in parent.Controls)
+            // Mono lists a split container's second panel first; the panels are visited in their order
+            var split = parent as SplitContainer;
+            foreach (Control c in split != null ? new Control[] { split.Panel1, split.Panel2 } : parent.Controls.Cast<Control>())
             {
                 yield return c;
                 foreach (var child in AllControls(c))
@@ -1471,6 +1473,14 @@ namespace Elsanex
                 if (Application.OpenForms.Count > 0 && Application.OpenForms[0] != form)
                     form.Icon = Application.OpenForms[0].Icon;
             }
+
+            /// <summary>The printer settings: BPrinter 0 prints plainly (with or without preview), 1 on the express printer, 2 always previews.</summary>
+            public PrinterSettings stPrinters { get; } = new PrinterSettings();
+
+            public class PrinterSettings
+            {
+                public int BPrinter { get; set; }
+            }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2027,6 +2037,155 @@ namespace Elsanex
             StateShow(list.Count);
         }
 
+        // sales targets
+        /// <summary>The screen's settings as the sales-target screens read them (printer route and the like).</summary>
+        protected ScreenSetrr currentSetRr
+        {
+            get { return eSetrr; }
+        }
+
+        protected ScreenSetrr CurrentSetRr
+        {
+            get { return eSetrr; }
+        }
+
+        /// <summary>Whether the user may change the screen's records.</summary>
+        public bool AccessEnabled
+        {
+            get { return EAccess != EnAccess.NotAccess && EAccess != EnAccess.Readonly && EAccess != EnAccess.A4_NoAccess; }
+        }
+
+        /// <summary>The printer of the express route: prints the screen's grid under a title.</summary>
+        protected Amin8Printer amin8Printer
+        {
+            get { return new Amin8Printer(this); }
+        }
+
+        /// <summary>Gives the grid's columns the header texts of their bound fields where they have none.</summary>
+        public void FillGridHeader()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            foreach (DataGridViewColumn column in grid.Columns)
+                if (string.IsNullOrEmpty(column.HeaderText))
+                    column.HeaderText = string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName;
+        }
+
+        /// <summary>Fits the heights of the grid's header and rows to their text.</summary>
+        public void ReSize_Columns_Height()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.AutoResizeColumnHeadersHeight();
+            grid.AutoResizeRows();
+        }
+
+        // rows without parent
+        /// <summary>The actions the screen runs on Escape (its exit), added with Add.</summary>
+        protected KeyActions lmethodexit
+        {
+            get { return new KeyActions(this, Keys.Escape); }
+        }
+
+        /// <summary>The columns the screen gives its grid, and the grid made from them.</summary>
+        public GridNavigator Navigator
+        {
+            get { return navigator ?? (navigator = new GridNavigator()); }
+        }
+
+        private GridNavigator navigator;
+
+        /// <summary>A search runs in the property of that name.</summary>
+        protected List<string> lstViewSearchProperties(string propertyName)
+        {
+            return new List<string> { propertyName };
+        }
+
+        /// <summary>Each property with the text looked for in it.</summary>
+        protected List<KeyValuePair<string, string>> lstViewProperties(List<string> properties, string filterString)
+        {
+            return properties.Select(p => new KeyValuePair<string, string>(p, filterString)).ToList();
+        }
+
+        /// <summary>
+        /// The condition a row meets when its properties hold the texts looked for (any of them with orAnd,
+        /// else all): Equal, NotEqual and the comparisons take the value as a number where both are numbers, else as text;
+        /// any other operand looks for the text inside the value.
+        /// </summary>
+        protected System.Linq.Expressions.Expression<Func<object, bool>> filterMethod_Or_And(FilterOperand filterOperand,
+            List<KeyValuePair<string, string>> properties, bool orAnd)
+        {
+            Func<object, KeyValuePair<string, string>, bool> holds = (row, p) =>
+            {
+                var property = row == null ? null : row.GetType().GetProperty(p.Key);
+                string value = property == null ? "" : Convert.ToString(property.GetValue(row, null));
+                decimal a, b;
+                bool numbers = decimal.TryParse(value, out a) & decimal.TryParse(p.Value, out b);
+                int compare = numbers ? a.CompareTo(b) : string.CompareOrdinal(value, p.Value);
+                switch (filterOperand)
+                {
+                    case FilterOperand.Equal: return compare == 0;
+                    case FilterOperand.NotEqual: return compare != 0;
+                    case FilterOperand.GreaterThan: return compare > 0;
+                    case FilterOperand.LessThan: return compare < 0;
+                    case FilterOperand.GreaterThanOrEqual: return compare >= 0;
+                    case FilterOperand.LessThanOrEqual: return compare <= 0;
+                    default: return value.Contains(p.Value ?? "");
+                }
+            };
+            return row => orAnd ? properties.Any(p => holds(row, p)) : properties.All(p => holds(row, p));
+        }
+
+        /// <summary>A button of the screen's bar runs the screen's action of the button's name (DoExit, DoHome, ...).</summary>
+        protected void amin8BubbleBarTool_OnClick(object sender, DevComponents.DotNetBar.ClickEventArgs e, Form screen)
+        {
+            if (e == null || e.Button == null || screen == null)
+                return;
+            var action = screen.GetType().GetMethod(e.Button.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (action != null)
+                action.Invoke(screen, null);
+        }
+
+        /// <summary>Opens the screen with its title and the module codes its settings are kept under.</summary>
+        public Amin8Form(user pCurrentUser, string pTitle, List<int> pModCodes, EnSetrr pESetrr) : this(pCurrentUser, pESetrr)
+        {
+            Text = pTitle;
+            if (pModCodes != null && pModCodes.Count > 0)
+                ModCode = pModCodes[0];
+        }
+
+        /// <summary>The module code the screen's grid and label settings (dbo.Settings_Grid) are kept under.</summary>
+        public int ModCode { get; set; }
+
+        /// <summary>The suffix of the name column the screen reads from the level titles ("name" + tableName).</summary>
+        protected string tableName = "";
+
+        private readonly FormGrids grids = new FormGrids();
+
+        /// <summary>The setting of the label or column the screen is dressing.</summary>
+        public FormGrids Grids { get { return grids; } }
+
+        /// <summary>The language the screen computes and shows its texts in.</summary>
+        public enLanguage SetLanguage { get; set; }
+
+        private ScreenSetting screenSetting;
+
+        /// <summary>The screen's user, opening mode and keys.</summary>
+        public ScreenSetting setting
+        {
+            get { return screenSetting ?? (screenSetting = new ScreenSetting()); }
+        }
+
+        private BaseConfig baseConfig;
+
+        /// <summary>The date and currency the screen's prices and prints are for.</summary>
+        public BaseConfig Basecfg
+        {
+            get { return baseConfig ?? (baseConfig = new BaseConfig()); }
+        }
+
         // ---- the browse screens' paging state and the keys they register by name (Amin8KeyHandler) ----
         /// <summary>The page of the browse screen being shown; 0 is the first page, which fetches the data.</summary>
         public int CurrentPage { get; set; }
@@ -2061,6 +2220,81 @@ namespace Elsanex
             Amin8KeyHandler pair = info.KeyPairList.FirstOrDefault(k => k.Key == e.KeyCode && k.Control == e.Control && k.Shift == e.Shift);
             if (pair != null)
                 pair.HotKeyEvent.Run(this);
+        }
+    }
+
+    /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
+    public class KeyActions
+    {
+        private readonly Amin8Form screen;
+        private readonly Keys key;
+
+        public KeyActions(Amin8Form screen, Keys key)
+        {
+            this.screen = screen;
+            this.key = key;
+        }
+
+        public void Add(Action action)
+        {
+            screen.AddHotkeyParams(key.ToString(), key, action);
+        }
+    }
+
+    /// <summary>How the grid's columns take their widths.</summary>
+    public enum Grid_columns_Width
+    {
+        Auto,
+        Fixed
+    }
+
+    /// <summary>The columns a screen gives its grid, and the grid laid out from them over the rows' properties.</summary>
+    public class GridNavigator
+    {
+        public List<ClsColumnProperties> GridColumns { get; } = new List<ClsColumnProperties>();
+
+        private Grid_columns_Width widths = Grid_columns_Width.Fixed;
+
+        public void SetColumnWidth(Grid_columns_Width width)
+        {
+            widths = width;
+        }
+
+        /// <summary>Gives the grid the screen's columns, in order (only those, none made from the rows' properties).</summary>
+        public void GetGridWithNavigation(DataGridView grid, List<System.Reflection.PropertyInfo> properties, bool editable, bool addRows,
+            string allRowsText, object search, object sort, object filter)
+        {
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+            grid.ReadOnly = !editable;
+            grid.AllowUserToAddRows = addRows;
+            foreach (ClsColumnProperties column in GridColumns)
+            {
+                DataGridViewColumn gridColumn = column.Column;
+                if (widths == Grid_columns_Width.Auto)
+                    gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                grid.Columns.Add(gridColumn);
+            }
+        }
+    }
+
+    /// <summary>Prints a screen's grid on the express route: its rows under the document's title in the report window.</summary>
+    public class Amin8Printer
+    {
+        private readonly Amin8Form screen;
+
+        public Amin8Printer(Amin8Form screen)
+        {
+            this.screen = screen;
+        }
+
+        public void PrintExpress(string title)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = title };
+            DataGridView grid = screen.GridHandle;
+            if (grid != null && grid.DataSource != null)
+                report.AddData(screen.Name, grid.DataSource);
+            report.CreateWindow().Show();
         }
     }
 
@@ -2340,6 +2574,20 @@ namespace Elsanex
             get { return showMessage ?? (showMessage = new clsShowMessage(this)); }
         }
 
+        /// <summary>The screen's record navigator, when it has one of its own.</summary>
+        protected UserControls.UCBindingNavigator navigator1;
+
+        private readonly Dictionary<UserControls.ADataChangingEvents, List<Control>> enabledChanges = new Dictionary<UserControls.ADataChangingEvents, List<Control>>();
+
+        /// <summary>Registers a control that is disabled while the event's change is under way (the data being changed).</summary>
+        protected void AddEnabledChanges(UserControls.ADataChangingEvents changing, Control control)
+        {
+            if (control == null)
+                return;
+            if (!enabledChanges.ContainsKey(changing))
+                enabledChanges[changing] = new List<Control>();
+            enabledChanges[changing].Add(control);
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>
@@ -2348,5 +2596,40 @@ namespace Elsanex
         Warning = MessageBoxIcon.Warning,
         Error = MessageBoxIcon.Error,
         Information = MessageBoxIcon.Information,
+    }
+
+    /// <summary>A screen's grid settings: the one it reads now.</summary>
+    public class FormGrids
+    {
+        public Settings_Grid Setting { get; set; }
+    }
+
+    public enum enLanguage
+    {
+        fa,
+        en,
+    }
+
+    /// <summary>A screen's user and opening mode, and the keys of its bar's buttons.</summary>
+    public class ScreenSetting
+    {
+        public user curUser { get; set; }
+
+        public EnSetrr ESetrr { get; private set; }
+
+        public void SetSetting(EnSetrr pESetrr)
+        {
+            ESetrr = pESetrr;
+        }
+
+        public Keys KEnd = Keys.End, KHome = Keys.Home, KSort = Keys.F6, KFind = Keys.F3, KExit = Keys.Escape;
+        public Keys AltEnd = Keys.Control, AltHome = Keys.Control, AltSort = Keys.None, AltFind = Keys.None, AltExit = Keys.None;
+    }
+
+    /// <summary>The date (Shamsi, of the site) and currency a screen's prices are for.</summary>
+    public class BaseConfig
+    {
+        public string DateSite { get; set; } = PersianDate.TodayString;
+        public string Curr { get; set; } = "ریال";
     }
 }
