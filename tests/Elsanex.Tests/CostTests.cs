@@ -335,5 +335,28 @@ namespace Elsanex.Tests
                 Assert.Equal("1,750,000", Field<Control>(screen, "LblSumPrice").Text);
             }
         }
+
+        [Fact]
+        public void DormantGoodsTurnToDescendingOnControlSAndNarrowToTheNameSearchedOnControlF()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewCostSleepKala]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewCostSleepKala] ([CodeCala], [NameCala], [YekhtelafDt], [CostKolAvasekDt]) VALUES (12, {0}, 40, 1500000), (7, {1}, 10, 250000), (9, {2}, 5, 1000)",
+                    "کاشی 30", "سرامیک 60", "کاشی 20");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_ReportCostSleepKala>(main, "کالاهای راکد در بهای تمام شده");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic);
+                keyUp.Invoke(screen, new object[] { new KeyEventArgs(Keys.Control | Keys.S) });
+                Assert.Equal(new object[] { 12L, 9L, 7L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeCala"].Value));
+                keyUp.Invoke(screen, new object[] { new KeyEventArgs(Keys.Control | Keys.F) });
+                Field<TextBox>(screen, "tbSearch").Text = "کاشی";
+                Assert.Equal(new object[] { 12L, 9L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeCala"].Value));
+                Assert.Equal("45", Field<Control>(screen, "LblSumWeight").Text);
+            }
+        }
     }
 }
