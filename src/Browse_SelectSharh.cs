@@ -35,6 +35,7 @@ namespace Elsanex
             dataGridView1.SettingsCollectionCommand(PuSetting: pCurrentUser.FormSetting, PuName: Name);
 
             Essharh = pEnssharh;
+            SetGrid();
         }
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -202,7 +203,7 @@ namespace Elsanex
                 "Title", false, 500, true, false, 0, EnAlignment.Center, false);
             // Description column, 600 wide and centred; this is the text returned through sharh.
             ColPro___sshhr = new ClsColumnProperties(eDefault.DefaultNone, "شرح",
-                "sharh", false, 600, true, false,
+                "sshhr", false, 600, true, false,
                 0, EnAlignment.Center, false);
         }
 

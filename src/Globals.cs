@@ -13,6 +13,15 @@ namespace Elsanex
             /// <summary>"True": the screens show the short (controller's) layout.</summary>
             public const string ModContorool = "ModContorool";
         }
+
+        /// <summary>The titles of the screens opened, in the order they opened.</summary>
+        public static readonly System.Collections.Generic.List<string> OpenTabs = new System.Collections.Generic.List<string>();
+
+        /// <summary>Records the title of a screen that opens.</summary>
+        public static void AddNewTab(string title)
+        {
+            OpenTabs.Add(title);
+        }
     }
 
     /// <summary>Reads the program's settings (appSettings) by key.</summary>

@@ -38,6 +38,7 @@ namespace Elsanex
                     ? new BrowseTrazAndMarkaz(long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.AzTarikhText, dialog.TaTarikhText, "", "") : null;
             });
             AddScreen(mnuHesabdari, "مصارف تجمیعی", () => new BrowseMasrafTajmi(new DstFactor()));
+            AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
         }
     }
 }

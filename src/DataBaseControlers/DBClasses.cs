@@ -276,6 +276,25 @@ namespace DataBaseControlers
                     "SELECT * FROM [dbo].[ssharh] WHERE [" + parameter.FieldsName + "] " + parameter.SympolInEquality + " {0} ORDER BY [Code]",
                     parameter.FieldsValue));
         }
+
+        /// <summary>The description of that code (null where there is none), to delete through this class.</summary>
+        public int Code { get; private set; }
+
+        public clsDBSSharh Gettssharh(int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return System.Linq.Enumerable.Any(db.ssharhs, s => s.Code == code) ? new clsDBSSharh { Code = code } : null;
+        }
+
+        /// <summary>Deletes the description of the code read by Gettssharh.</summary>
+        public void Delete()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(System.Linq.Enumerable.Where(db.ssharhs, s => s.Code == Code));
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class clsDBStockHolder

@@ -589,7 +589,7 @@ GO
 INSERT INTO [dbo].[ColumnTitleProperty] ([Code], [FieldName], [Title]) VALUES (N'colFactor', N'R_F', N'فاکتور'), (N'colSh_San_f', N'Sh_San_f', N'شماره سند'), (N'colDATE', N'Date_Factor', N'تاریخ'), (N'colCOD', N'Hs_C', N'کد حساب'), (N'colNN', N'NameHesab', N'نام حساب'), (N'colTITR', N'Name_P_N', N'عنوان معامله'), (N'colPRG', N'Price_Factor', N'مبلغ')
 GO
 -- treasury
-CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
+CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL DEFAULT 0, [sshhr] NVARCHAR(400) NULL, [title] NVARCHAR(100) NULL, [T_CC] NVARCHAR(10) NULL, [sshhrA] BIT NULL, [sshhrN] BIT NULL, [sshhrM] BIT NULL, [sshhrGh] BIT NULL)
 GO
 CREATE TABLE [dbo].[AmaliatChek] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

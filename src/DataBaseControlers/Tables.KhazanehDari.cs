@@ -18,6 +18,14 @@ namespace DataBaseControlers
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int Code { get; set; }
         [Column] public string Sharh { get; set; }
         [Column] public int Sharh_Group { get; set; }
+        // the description texts the pickers show: the text, its title, its kind (Enssharh) and the lists it is offered in
+        [Column] public string sshhr { get; set; }
+        [Column(Name = "title")] public string Title { get; set; }
+        [Column] public string T_CC { get; set; }
+        [Column] public bool? sshhrA { get; set; }
+        [Column] public bool? sshhrN { get; set; }
+        [Column] public bool? sshhrM { get; set; }
+        [Column] public bool? sshhrGh { get; set; }
     }
 
     /// <summary>The column names of ssharh, for the queries that name a column.</summary>

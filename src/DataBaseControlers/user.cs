@@ -156,5 +156,8 @@ namespace DataBaseControlers
         /// <summary>The company and branch the user works in; a database holds one company of one branch, so 0.</summary>
         public long CompanyID { get; set; }
         public long BranchID { get; set; }
+
+        /// <summary>The user's saved settings of the screens' grids (none kept in the database: null).</summary>
+        public object FormSetting { get; set; }
     }
 }

@@ -339,6 +339,20 @@ namespace Elsanex
         {
             PrintBool = printed;
         }
+
+        /// <summary>Raised after ButtonClick when a button is clicked: the bar's selected item changes to it.</summary>
+        public event ClickEventHandler SelectedItemChanged;
+
+        protected override void OnButtonClick(ClickEventArgs e)
+        {
+            base.OnButtonClick(e);
+            SelectedItemChanged?.Invoke(e.Item, e);
+        }
+
+        /// <summary>The tabs of the description picker's lists: supervisor (third tab), period (fourth), final (fifth).</summary>
+        public BubbleBarTab BubbleBarTab_Nazer { get { return Tabs.Count > 2 ? Tabs[2] : null; } }
+        public BubbleBarTab BubbleBarTab_Modat { get { return Tabs.Count > 3 ? Tabs[3] : null; } }
+        public BubbleBarTab BubbleBarTab_Ghat { get { return Tabs.Count > 4 ? Tabs[4] : null; } }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -1145,6 +1145,76 @@ namespace Elsanex
             foreach (var property in properties)
                 AddColumn(property);
         }
+
+        /// <summary>The screen whose saved settings the grid keeps, by its name, and those settings.</summary>
+        public string SettingsName { get; private set; }
+        public object SettingsCollection { get; private set; }
+
+        public void SettingsCollectionCommand(object PuSetting, string PuName)
+        {
+            SettingsCollection = PuSetting;
+            SettingsName = PuName;
+        }
+
+        /// <summary>The title of the list the grid shows, written over its export and print.</summary>
+        public string ListTitle { get; set; }
+
+        /// <summary>Makes the grid's columns from the settings and returns the rows to bind, under the list's title.</summary>
+        public System.Collections.Generic.List<T> MakeList<T>(System.Collections.Generic.IEnumerable<T> rows, string title, params Utilities.ClsColumnProperties[] columns)
+        {
+            AutoGenerateColumns = false;
+            ListTitle = title;
+            SetColumnItem(columns);
+            return rows.ToList();
+        }
+
+        /// <summary>The row with the focus, else the first selected row.</summary>
+        public DataGridViewRow GetFocusedRowOrCurrent()
+        {
+            return CurrentRow ?? SelectedRows.Cast<DataGridViewRow>().FirstOrDefault();
+        }
+
+        /// <summary>The value read from the row's bound item; the default where the row holds no such item.</summary>
+        public TResult GetRowValue<T, TResult>(DataGridViewRow row, System.Func<T, TResult> value) where T : class
+        {
+            var item = row == null ? null : row.DataBoundItem as T;
+            return item == null ? default(TResult) : value(item);
+        }
+
+        public string GetRowValue<T>(DataGridViewRow row, System.Func<T, string> value) where T : class
+        {
+            return GetRowValue<T, string>(row, value);
+        }
+
+        /// <summary>Numbers shown with thousands separators.</summary>
+        public void FormatColumns()
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                var type = column.ValueType == null ? null : System.Nullable.GetUnderlyingType(column.ValueType) ?? column.ValueType;
+                if (string.IsNullOrEmpty(column.DefaultCellStyle.Format) && (type == typeof(int) || type == typeof(long) || type == typeof(decimal)))
+                    column.DefaultCellStyle.Format = "N0";
+            }
+        }
+
+        public new void DoubleBuffered(bool on)
+        {
+            base.DoubleBuffered = on;
+        }
+
+        /// <summary>Writes the shown rows under the list's title to an Excel file in the user's documents.</summary>
+        public string ExportToEXCEL()
+        {
+            string file = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), (ListTitle ?? "List") + ".xls");
+            return ExportToExcel(false, file) ? file : null;
+        }
+
+        /// <summary>Shows the print preview of the shown rows under the list's title.</summary>
+        public void DataGridPrint()
+        {
+            new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                ListTitle ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, Rows.Count, 0, 0);
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

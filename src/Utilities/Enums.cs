@@ -1612,4 +1612,10 @@ namespace Utilities
         BottomCenter = 512,
         BottomRight = 1024,
     }
+
+    /// <summary>The value a grid column starts new rows with: none.</summary>
+    public enum eDefault
+    {
+        DefaultNone,
+    }
 }

@@ -215,5 +215,42 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
             }
         }
+
+        [Fact]
+        public void DescriptionPickerListsTheDescriptionsAndHandsBackTheOneDoubleClicked()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ssharh]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [title], [sshhrN]) VALUES (0, {0}, {1}, 1)", "بابت خرید کالا", "خرید");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [title], [sshhrN]) VALUES (0, {0}, {1}, 0)", "بابت فروش کالا", "فروش");
+            }
+            DataLoad.Refresh("ssharh");
+            Browse_SelectSharh picker = null;
+            string[] shown = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                picker = Application.OpenForms.OfType<Browse_SelectSharh>().FirstOrDefault(f => f.Visible);
+                if (picker == null)
+                    return;
+                timer.Stop();
+                var grid = Field<DataGridView>(picker, "dataGridView1");
+                shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["sshhr"].Value).ToArray();
+                grid.CurrentCell = grid.Rows[1].Cells["sshhr"];
+                picker.GetType().GetMethod("dataGridView1_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(picker, new object[] { grid, new DataGridViewCellEventArgs(0, 1) });
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "انتخاب شرح").PerformClick();
+                timer.Dispose();
+            }
+            Assert.Equal(new[] { "بابت خرید کالا", "بابت فروش کالا" }, shown);
+            Assert.Equal(DialogResult.OK, picker.DialogResult);
+            Assert.Equal("بابت فروش کالا", picker.sharh);
+        }
     }
 }
