@@ -563,15 +563,14 @@ namespace Utilities
             ReadOnly = style.ReadOnly;
         }
 
-        /// <summary>(default value, caption, field name, read-only, width, shown, frozen, decimals, alignment, right-to-left text):
-        /// a column over the field, its numbers with that many decimals.</summary>
+        /// <summary>(default value, caption, field name, read-only, width, shown, frozen, decimals, alignment, and a
+        /// last flag the picker passes as false): a column over the field, its numbers with that many decimals.</summary>
         public ClsColumnProperties(eDefault defaultValue, string headerText, string name, bool readOnly, int width, bool visible, bool frozen,
-            int decimals, EnAlignment align, bool leftToRight) : this(name, headerText, width)
+            int decimals, EnAlignment align, bool summed) : this(name, headerText, width)
         {
             ReadOnly = readOnly; Visible = visible; Frozen = frozen;
             if (decimals > 0) Format = "N" + decimals;
-            Alignment = align == EnAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
-                : leftToRight ? DataGridViewContentAlignment.MiddleLeft : DataGridViewContentAlignment.MiddleRight;
+            if (align == EnAlignment.Center) Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
     }
 }
