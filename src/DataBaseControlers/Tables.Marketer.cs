@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.Linq;
+using Utilities;
 
 namespace DataBaseControlers
 {
@@ -87,6 +88,201 @@ namespace DataBaseControlers
         public clsViewLBPoint GetLastPoint(TbMarketerPoint filter)
         {
             return GetList(filter).Select(p => p.ViewLBPoint).LastOrDefault();
+        }
+    }
+    /// <summary>A visitor's visit of a customer on a day, with the sales invoice written there if any (table dbo.VisitVisitor).</summary>
+    [Table(Name = "dbo.VisitVisitor")]
+    public partial class VisitVisitor
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public long R_F_GP { get; set; }
+        /// <summary>yyyy/mm/dd</summary>
+        [Column] public string Date { get; set; }
+        /// <summary>The customer's account.</summary>
+        [Column] public string CodeHesab { get; set; }
+        [Column] public string NameHesab { get; set; }
+        [Column] public string VisitorNameHesab { get; set; }
+        [Column] public string NameLevel1 { get; set; }
+        [Column] public string NameFile { get; set; }
+        /// <summary>The floating levels (visitor, area, route) of the visit.</summary>
+        [Column] public long IDLevel1 { get; set; }
+        [Column] public long IDLevel2 { get; set; }
+        [Column] public long IDLevel3 { get; set; }
+        /// <summary>Whether the visitor was there (else only an invoice came in).</summary>
+        [Column] public bool IsVisit { get; set; }
+        [Column] public string TedadFactor { get; set; }
+        [Column] public string Weight { get; set; }
+        [Column] public string Price { get; set; }
+        [Column] public string NumOrder { get; set; }
+        [Column] public string DateOrder { get; set; }
+        /// <summary>The sales invoice; empty when the visit sold nothing.</summary>
+        [Column] public string NumFactor { get; set; }
+        [Column] public string Note { get; set; }
+    }
+
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>The visits of the dates azTarikh..taTarikh (yyyy/mm/dd or yyyymmdd): only visits without a sale
+        /// (onlyVisit), else those with a sale (havSale) and those where the visitor was (havVisit); of the account
+        /// (0: all) and the floating levels listed (none listed: all); in the order of their date.</summary>
+        public IEnumerable<clsViewReportVisitVisitor> GetViewReportVisitVisitor(string azTarikh, string taTarikh, bool onlyVisit, bool havSale, bool havVisit, decimal codeHesab,
+            string titleExpLevelAfloat, string expLevelAfloat, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            Func<string, string> day = d => (d ?? "").Replace("/", "");
+            string from = day(azTarikh), to = day(taTarikh), code = codeHesab.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Func<List<long>, long, bool> inLevels = (list, id) => list == null || list.Count == 0 || list.Contains(id);
+            return GetTable<VisitVisitor>().ToList()
+                .Where(v => string.CompareOrdinal(day(v.Date), from) >= 0 && string.CompareOrdinal(day(v.Date), to) <= 0)
+                .Where(v => onlyVisit ? v.IsVisit && string.IsNullOrEmpty(v.NumFactor)
+                    : (!havSale || !string.IsNullOrEmpty(v.NumFactor)) && (!havVisit || v.IsVisit))
+                .Where(v => codeHesab == 0 || v.CodeHesab == code)
+                .Where(v => inLevels(listIDLevel1, v.IDLevel1) && inLevels(listIDLevel2, v.IDLevel2) && inLevels(listIDLevel3, v.IDLevel3))
+                .OrderBy(v => day(v.Date)).ThenBy(v => v.R_F_GP)
+                .Select(v => new clsViewReportVisitVisitor
+                {
+                    R_F_GP = v.R_F_GP, Date = v.Date, CodeHesab = v.CodeHesab, NameHesab = v.NameHesab, VisitorNameHesab = v.VisitorNameHesab,
+                    NameLevel1 = v.NameLevel1, NameFile = v.NameFile, TedadFactor = v.TedadFactor, Weight = v.Weight, Price = v.Price,
+                    NumOrder = v.NumOrder, DateOrder = v.DateOrder, NumFactor = v.NumFactor, Note = v.Note
+                }).ToList();
+        }
+    }
+    /// <summary>A visitor's sales invoice (or return, IsBargasht) with its quantities, amounts and what was paid how (table dbo.ForoushBazaryab).</summary>
+    [Table(Name = "dbo.ForoushBazaryab")]
+    public partial class ForoushBazaryab
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public long ID { get; set; }
+        /// <summary>yyyy/mm/dd</summary>
+        [Column] public string Tarikh { get; set; }
+        [Column] public int CodeAnbar { get; set; }
+        [Column] public long IDLevel1 { get; set; }
+        [Column] public long IDLevel2 { get; set; }
+        [Column] public long IDLevel3 { get; set; }
+        [Column] public int CodeVisitor { get; set; }
+        [Column] public string NameVisitor { get; set; }
+        [Column] public string NumFactor { get; set; }
+        [Column] public bool IsBargasht { get; set; }
+        [Column] public decimal Tedad { get; set; }
+        [Column] public decimal Baste { get; set; }
+        /// <summary>The gross amount, before discount and tax.</summary>
+        [Column] public decimal Mablagh { get; set; }
+        [Column] public decimal Takhfif { get; set; }
+        [Column] public decimal Maliyat { get; set; }
+        [Column] public decimal Naghd { get; set; }
+        [Column] public decimal Chek { get; set; }
+        [Column] public decimal Naghd2 { get; set; }
+        [Column] public decimal Chek2 { get; set; }
+        [Column] public decimal Pos { get; set; }
+        /// <summary>The street (route) the customer is on.</summary>
+        [Column] public int CodeStreet { get; set; }
+        [Column] public string NameStreet { get; set; }
+        /// <summary>The prizes given, and the discounts of products (beside the row discounts, Takhfif).</summary>
+        [Column] public decimal Javayez { get; set; }
+        [Column] public decimal TakhfifHF { get; set; }
+    }
+
+    /// <summary>The fields of the street sales rows, as the grid's columns name them.</summary>
+    public static class b_ViewMaxPathBazaryab
+    {
+        public const string Radif = "Radif", CodeStreet = "CodeStreet", NameStreet = "NameStreet", MablagForoush = "MablagForoush",
+            TakhfifRadifi = "TakhfifRadifi", Javayez = "Javayez", TakhfifHF = "TakhfifHF", Khales = "Khales";
+    }
+
+    /// <summary>A street's sales: gross, row discounts, prizes, product discounts and what is left (Khales).</summary>
+    public partial class clsViewMaxPathBazaryab
+    {
+        private readonly user currentUser;
+
+        public clsViewMaxPathBazaryab() { }
+
+        public clsViewMaxPathBazaryab(user currentUser)
+        {
+            this.currentUser = currentUser;
+        }
+
+        public int Radif { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+
+        /// <summary>Per street, the sales invoices (returns aside) of the days azTarikh..taTarikh (yyyy/mm/dd) from the
+        /// warehouse (0: all); byKhales: the streets that sold most first, else in the order of their code; numbered from 1.</summary>
+        public IEnumerable<clsViewMaxPathBazaryab> FillSchShatPath(string azTarikh, string taTarikh, int codeAnbar, bool byKhales)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var streets = db.GetTable<ForoushBazaryab>().ToList()
+                    .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => codeAnbar == 0 || f.CodeAnbar == codeAnbar)
+                    .GroupBy(f => f.CodeStreet)
+                    .Select(g => new { Code = g.Key, Name = g.First().NameStreet, Mablagh = g.Sum(f => f.Mablagh), Takhfif = g.Sum(f => f.Takhfif),
+                        Javayez = g.Sum(f => f.Javayez), TakhfifHF = g.Sum(f => f.TakhfifHF) })
+                    .Select(g => new { g.Code, g.Name, g.Mablagh, g.Takhfif, g.Javayez, g.TakhfifHF, Khales = g.Mablagh - g.Takhfif - g.Javayez - g.TakhfifHF });
+                streets = byKhales ? streets.OrderByDescending(g => g.Khales) : streets.OrderBy(g => g.Code);
+                return streets.Select((g, i) => new clsViewMaxPathBazaryab
+                {
+                    Radif = i + 1, CodeStreet = g.Code, NameStreet = g.Name, MablagForoush = g.Mablagh, TakhfifRadifi = g.Takhfif,
+                    Javayez = g.Javayez, TakhfifHF = g.TakhfifHF, Khales = g.Khales.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                }).ToList();
+            }
+        }
+    }
+
+    /// <summary>A visitor's sales summary row.</summary>
+    public class sp_rpRFK_KholaseForoushBazaryabResult
+    {
+        public int? CodeVisitor { get; set; }
+        public string NameVisitor { get; set; }
+        public decimal? TedadFactor { get; set; }
+        public decimal? SumTedad { get; set; }
+        public decimal? SumBaste { get; set; }
+        public long? Forooshناخالص { get; set; }
+        public long? BargForoush { get; set; }
+        public decimal? Takhfif { get; set; }
+        public decimal? BargTakhfif { get; set; }
+        public long? Maliyat { get; set; }
+        public long? BargMaliyat { get; set; }
+        public long? Naghd { get; set; }
+        public long? Chek { get; set; }
+        public long? Naghd2 { get; set; }
+        public long? Chek2 { get; set; }
+        public long? Pos { get; set; }
+    }
+
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>Per visitor, the invoices of the days azTarikh..taTarikh from the warehouse (0: all) and the floating
+        /// levels listed (ids joined by commas; empty: all): the number of sales invoices, their quantities, packs,
+        /// gross amount, discount and tax, the same amounts of the returns (Barg...), and what was paid in cash,
+        /// cheque, second cash and cheque accounts and card; in the order of the visitor's code.</summary>
+        public IEnumerable<sp_rpRFK_KholaseForoushBazaryabResult> sp_rpRFK_KholaseForoushBazaryab(DateTime azTarikh, DateTime taTarikh, int codeAnbar, string idsLevel1, string idsLevel2, string idsLevel3)
+        {
+            Func<string, List<long>> ids = text => (text ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(long.Parse).ToList();
+            List<long> level1 = ids(idsLevel1), level2 = ids(idsLevel2), level3 = ids(idsLevel3);
+            return GetTable<ForoushBazaryab>().ToList()
+                .Where(f => !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= azTarikh.Date && f.Tarikh.ToDate() <= taTarikh.Date)
+                .Where(f => codeAnbar == 0 || f.CodeAnbar == codeAnbar)
+                .Where(f => (level1.Count == 0 || level1.Contains(f.IDLevel1)) && (level2.Count == 0 || level2.Contains(f.IDLevel2)) && (level3.Count == 0 || level3.Contains(f.IDLevel3)))
+                .GroupBy(f => f.CodeVisitor).OrderBy(g => g.Key)
+                .Select(g =>
+                {
+                    var sales = g.Where(f => !f.IsBargasht).ToList();
+                    var returns = g.Where(f => f.IsBargasht).ToList();
+                    return new sp_rpRFK_KholaseForoushBazaryabResult
+                    {
+                        CodeVisitor = g.Key, NameVisitor = g.First().NameVisitor, TedadFactor = sales.Count,
+                        SumTedad = sales.Sum(f => f.Tedad), SumBaste = sales.Sum(f => f.Baste),
+                        Forooshناخالص = (long)sales.Sum(f => f.Mablagh), BargForoush = (long)returns.Sum(f => f.Mablagh),
+                        Takhfif = sales.Sum(f => f.Takhfif), BargTakhfif = returns.Sum(f => f.Takhfif),
+                        Maliyat = (long)sales.Sum(f => f.Maliyat), BargMaliyat = (long)returns.Sum(f => f.Maliyat),
+                        Naghd = (long)g.Sum(f => f.Naghd), Chek = (long)g.Sum(f => f.Chek), Naghd2 = (long)g.Sum(f => f.Naghd2),
+                        Chek2 = (long)g.Sum(f => f.Chek2), Pos = (long)g.Sum(f => f.Pos)
+                    };
+                }).ToList();
+        }
+
+        /// <summary>The rows of the printed summary: those of the screen's.</summary>
+        public IEnumerable<sp_rpRFK_KholaseForoushBazaryabResult> sp_rtRFK_KholaseForoushBazaryab(DateTime azTarikh, DateTime taTarikh, int codeAnbar, string idsLevel1, string idsLevel2, string idsLevel3)
+        {
+            return sp_rpRFK_KholaseForoushBazaryab(azTarikh, taTarikh, codeAnbar, idsLevel1, idsLevel2, idsLevel3);
         }
     }
 }

@@ -708,7 +708,7 @@ namespace DataBaseControlers
 
     public partial class clsViewMaxPathBazaryab
     {
-        public long? Javayez { get; set; }
+        public decimal Javayez { get; set; }
         public string Khales { get; set; }
         public decimal MablagForoush { get; set; }
         public decimal TakhfifHF { get; set; }
@@ -800,11 +800,11 @@ namespace DataBaseControlers
 
     public partial class clsViewPriceKala2
     {
-        public decimal PriceGroup1s { get; set; }
-        public decimal PriceGroup2s { get; set; }
-        public decimal PriceGroup3s { get; set; }
-        public decimal PriceGroupKalas { get; set; }
-        public decimal PriceKalas { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroup1s { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroup2s { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroup3s { get; set; }
+        public System.Collections.Generic.List<PriceGroupResult> PriceGroupKalas { get; set; }
+        public System.Collections.Generic.List<PriceKala2Result> PriceKalas { get; set; }
     }
 
     public partial class clsViewPriceRoozanehOlgo
@@ -1028,12 +1028,12 @@ namespace DataBaseControlers
         public long? BargMaliyat { get; set; }
         public decimal BargTakhfif { get; set; }
         public long? Chek { get; set; }
-        public string Chek2 { get; set; }
-        public string CodeVisitor { get; set; }
+        public long? Chek2 { get; set; }
+        public int CodeVisitor { get; set; }
         public long? Forooshناخالص { get; set; }
         public long? Maliyat { get; set; }
         public long? Naghd { get; set; }
-        public string Naghd2 { get; set; }
+        public long? Naghd2 { get; set; }
         public string NameVisitor { get; set; }
         public long? Pos { get; set; }
         public decimal SumBaste { get; set; }

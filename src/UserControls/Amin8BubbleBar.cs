@@ -214,6 +214,11 @@ namespace Elsanex
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
 
+        // marketer reports
+        /// <summary>The command the bar's screen runs under, and the permission the bar's buttons are checked against.</summary>
+        public string g_CommandName { get; set; }
+        public object PermissionTag { get; set; }
+
         /// <summary>The bar whose tabs and settings the screens reach: this bar itself.</summary>
         public Amin8BubbleBar BarParent { get { return this; } }
 
@@ -340,6 +345,19 @@ namespace Elsanex
             PrintBool = printed;
         }
 
+        /// <summary>Sets the bar's buttons for the screen's state (its view state: every button usable).</summary>
+        public Amin8BubbleBar SetUpBubbleBarButtons
+        {
+            get { return this; }
+        }
+
+        public void PrepareGUI_FormatViewState()
+        {
+            foreach (BubbleBarTab tab in Tabs)
+                foreach (BubbleButton button in tab.Buttons)
+                    button.Enabled = true;
+        }
+
         /// <summary>Raised after ButtonClick when a button is clicked: the bar's selected item changes to it.</summary>
         public event ClickEventHandler SelectedItemChanged;
 
@@ -409,6 +427,15 @@ namespace Elsanex
         public static class BubbleSubButton
         {
             public const string DoExit = "DoExit", DoMoveFirst = "DoMoveFirst", DoMoveFocus = "DoMoveFocus";
+        }
+
+        /// <summary>The key (with its modifiers) that clicks the button.</summary>
+        public ButtonHotkey Hotkey { get; } = new ButtonHotkey();
+
+        public class ButtonHotkey
+        {
+            public System.Windows.Forms.Keys HotKey { get; set; }
+            public System.Windows.Forms.Keys HotKeyModifiers { get; set; }
         }
     }
 

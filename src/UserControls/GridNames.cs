@@ -850,6 +850,40 @@ namespace Elsanex
             DoSearching();
         }
 
+        // marketer reports
+        /// <summary>Shows only the rows whose item the screen's filter (property, text, comparison) keeps for the
+        /// current cell's column and text (Contains); the columns named are those the screen offers to search in.</summary>
+        public void DoSearch<T>(Func<string, string, Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filterMethod, params string[] columnNames)
+        {
+            if (CurrentCell == null)
+                return;
+            var test = filterMethod(Columns[CurrentCell.ColumnIndex].DataPropertyName, Convert.ToString(CurrentCell.Value), Utilities.FilterOperand.Contains);
+            if (test == null)
+                return;
+            var keep = test.Compile();
+            CurrentCell = null;
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && row.DataBoundItem is T)
+                    row.Visible = keep((T)row.DataBoundItem);
+        }
+
+        /// <summary>The widths of the columns bound to these fields, in the same order.</summary>
+        public void SetGridColumnWidth(string[] fieldNames, int[] widths)
+        {
+            SetGridColumnWidth(fieldNames.ToList(), widths.ToList());
+        }
+
+        /// <summary>The fields of the columns left out when the grid is printed or exported.</summary>
+        public System.Collections.Generic.List<string> ExcludedColumnFromPrint { get; } = new System.Collections.Generic.List<string>();
+        public System.Collections.Generic.List<string> ExcludedColumnFromExport { get; } = new System.Collections.Generic.List<string>();
+
+        /// <summary>Whether the whole row shows as current, not only the cell.</summary>
+        public bool FullRowFocus
+        {
+            get { return SelectionMode == DataGridViewSelectionMode.FullRowSelect; }
+            set { SelectionMode = value ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
+        }
+
         /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
         public bool SummaryGroup { get; set; }
 
@@ -949,6 +983,74 @@ namespace Elsanex
         {
             if (setting != null && setting.GridFont != null)
                 Font = setting.GridFont;
+        }
+
+        // invoice lists
+        /// <summary>Whether the grid shows its scroll bars.</summary>
+        public bool Scrollable
+        {
+            get { return ScrollBars != ScrollBars.None; }
+            set { ScrollBars = value ? ScrollBars.Both : ScrollBars.None; }
+        }
+
+        /// <summary>Sets the height of the row at the index (of the rows to come where there is none yet).</summary>
+        public void SetRowHeight(int row, int height)
+        {
+            if (row >= 0 && row < Rows.Count)
+                Rows[row].Height = height;
+            else
+                RowTemplate.Height = height;
+        }
+
+        /// <summary>How each column sizes itself, by column index.</summary>
+        public DataBaseControlers.Class.F_Factor.View.flxAutoSizeModes[] ColumnsAutoSizeModes { get; set; }
+
+        /// <summary>The columns' shares of the grid's width, by column index.</summary>
+        public float[] ColumnWidthRations
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Select(c => c.FillWeight).ToArray(); }
+            set
+            {
+                for (int i = 0; value != null && i < value.Length && i < Columns.Count; i++)
+                {
+                    Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    Columns[i].FillWeight = value[i];
+                }
+            }
+        }
+
+        /// <summary>Lets the user sort on the column at the index, or not.</summary>
+        public void SetColumnSortable(int column, bool sortable)
+        {
+            if (column >= 0 && column < Columns.Count)
+                Columns[column].SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+        }
+
+        /// <summary>Makes the cell at the row and column current (select: that row becomes the one selected).</summary>
+        public void FocusCountinus(bool select, int row, int column)
+        {
+            if (row < 0 || row >= Rows.Count || column < 0 || column >= Columns.Count)
+                return;
+            CurrentCell = Rows[row].Cells[column];
+            if (select)
+                Rows[row].Selected = true;
+        }
+
+        /// <summary>The count of the rows the search left shown.</summary>
+        public int SearchTotalRows
+        {
+            get { return Rows.Cast<DataGridViewRow>().Count(r => r.Visible && !r.IsNewRow); }
+        }
+
+        /// <summary>The sum of the column at the index over the rows the search left shown.</summary>
+        public decimal GetSearchColumnSum(int column)
+        {
+            decimal total = 0;
+            if (column >= 0 && column < Columns.Count)
+                foreach (DataGridViewRow row in Rows)
+                    if (row.Visible && !row.IsNewRow && row.Cells[column].Value != null && row.Cells[column].Value != System.DBNull.Value)
+                        total += System.Convert.ToDecimal(row.Cells[column].Value);
+            return total;
         }
     }
 
