@@ -252,5 +252,29 @@ namespace Elsanex.Tests
             Assert.Equal(DialogResult.OK, picker.DialogResult);
             Assert.Equal("بابت فروش کالا", picker.sharh);
         }
+
+        [Fact]
+        public void DescriptionPickerOfTheSupervisorListShowsOnlyTheDescriptionsOfferedThere()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ssharh]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [sshhrN]) VALUES (0, {0}, 1)", "بابت خرید کالا");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [sshhrN]) VALUES (0, {0}, 0)", "بابت فروش کالا");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr]) VALUES (0, {0})", "بابت حمل");
+            }
+            DataLoad.Refresh("ssharh");
+            string[] shown = null;
+            using (var picker = new Browse_SelectSharh(Program.User, Utilities.EnSetrr.Browse, Utilities.Enssharh.B))
+            {
+                picker.Shown += (s, e) =>
+                {
+                    shown = Field<DataGridView>(picker, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["sshhr"].Value).ToArray();
+                    picker.BeginInvoke((Action)picker.Close);
+                };
+                picker.ShowDialog();
+            }
+            Assert.Equal(new[] { "بابت خرید کالا" }, shown);
+        }
     }
 }
