@@ -49,6 +49,7 @@ namespace Elsanex
         {
             dataGridView1.DataSource = null;
             this.dataGridView1.ColumnCount = 7;
+            this.dataGridView1.Rows.Add(dt.Rows.Count + 1);
             this.dataGridView1[0, 0].Value = "کد فاکتور";
             this.dataGridView1[1, 0].Value = "نام و نام خانوادگی طرف حسا";
             this.dataGridView1[2, 0].Value = "شرح صورتحساب";
@@ -59,7 +60,6 @@ namespace Elsanex
 
             // There are seven widths, one per column.
             dataGridView1.ColumnWidth = new float[] { 8, 25, 30, 15, 10, 15, 10 };
-            this.dataGridView1.Rows.Add(dt.Rows.Count);
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // Example: dt row 0 goes to grid row 1, so a 3-row dt fills grid rows 1 to 3.

@@ -1059,3 +1059,18 @@ CREATE TABLE [dbo].[ForoushBazaryab] (
     [TakhfifHF] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
 GO
+-- accounting: invoices and the vouchers they are posted to
+ALTER TABLE [dbo].[headerfactor] ADD [Factor] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [FactorType] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Tarikh] NVARCHAR(10) NULL
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [NameTarafHesab] NVARCHAR(200) NULL
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Sharh] NVARCHAR(500) NULL
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [CodeRooz] BIGINT NULL
+GO

@@ -317,5 +317,35 @@ namespace Elsanex.Tests
                 Assert.True(Field<Control>(screen, "groupBox2").Visible);
             }
         }
+    
+        [Fact]
+        public void InvoicesWithoutVoucherListsTheYearsInvoicesNoVoucherHolds()
+        {
+            int year = Utilities.PersianDate.Today.Year;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[headerfactor]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                long posted = AddVoucher(db, year, 1, 3, "فروش");
+                string date = year + "/02/10";
+                db.ExecuteCommand("INSERT INTO [dbo].[headerfactor] ([Factor], [FactorType], [Tarikh], [NameTarafHesab], [Sharh], [Mablagh], [CodeRooz]) VALUES (12, {0}, {1}, {2}, {3}, 500, NULL)", "فروش", date, "علی رضایی", "نقدی");
+                db.ExecuteCommand("INSERT INTO [dbo].[headerfactor] ([Factor], [FactorType], [Tarikh], [NameTarafHesab], [Mablagh], [CodeRooz]) VALUES (11, {0}, {1}, {2}, 300, {3})", "خرید", date, "بهرام", posted);
+                db.ExecuteCommand("INSERT INTO [dbo].[headerfactor] ([Factor], [FactorType], [Tarikh], [NameTarafHesab], [Mablagh], [CodeRooz]) VALUES (10, {0}, {1}, {2}, 200, {3})", "فروش", date, "حسن", posted + 100);
+                db.ExecuteCommand("INSERT INTO [dbo].[headerfactor] ([Factor], [FactorType], [Tarikh], [Mablagh]) VALUES (9, {0}, {1}, 100)", "فروش", (year - 1) + "/12/20");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseListFactorNoSanad>(main, "فاکتورهای بدون سند");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                // row 0 holds the captions; the invoice posted to a voucher and last year's invoice are left out
+                Assert.Equal("کد فاکتور", grid[0, 0].Value);
+                Assert.Equal(4, grid.RowCount);
+                Assert.Equal(10, grid[3, 1].Value);
+                Assert.Equal("سند حذف شده", grid[6, 1].Value);
+                Assert.Equal("علی رضایی", grid[1, 2].Value);
+                Assert.Equal(500M, grid[5, 2].Value);
+                Assert.Equal("بدون سند", grid[6, 2].Value);
+            }
+        }
     }
 }
