@@ -550,6 +550,37 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void InvoiceListPrintsTheTickedInvoicesOfTheLevelsOrAllWithNoTick()
+        {
+            using (var list = new Browse_ListFactor1234("", Utilities.EN_Factor.MahiRizi, Utilities.bargg.All, new string[0], null, Utilities.EnSetrr.Browse,
+                0, 0, 0, "", "", new System.Collections.Generic.List<string>(), false, "", null, null, null, true))
+            {
+                var rows = new DataBaseControlers.Class.F_Factor.View.clsViewFactorKharidForosh[]
+                {
+                    new DataBaseControlers.Class.F_Factor.View.clsViewFactorKharidForosh { OnvanLevel1 = "شعبه ۱", Select_ = true },
+                    new DataBaseControlers.Class.F_Factor.View.clsViewFactorKharidForosh { OnvanLevel1 = "شعبه ۲", Select_ = true },
+                    new DataBaseControlers.Class.F_Factor.View.clsViewFactorKharidForosh { OnvanLevel1 = "شعبه ۱" },
+                };
+                for (int i = 0; i < rows.Length; i++)
+                    rows[i].F_Factor_Free_Property.CodeFaktor = 100 + i;
+                typeof(Browse_ListFactor1234).GetField("ABList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(list, new Amin8BindingList<DataBaseControlers.Class.F_Factor.View.clsViewFactorKharidForosh>(rows.ToList()));
+                typeof(Browse_ListFactor1234).GetField("OnvanLevel1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(list, "شعبه ۱");
+                var getPrint = typeof(Browse_ListFactor1234).GetMethod("GetDTPrint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+                var args = new object[2];
+                getPrint.Invoke(list, args);
+                Assert.Equal(new object[] { 100L }, ((DataTable)args[0]).Rows.Cast<DataRow>().Select(r => r["CodeFaktor"]).ToArray());
+                Assert.Equal(1L, args[1]);
+
+                rows[0].Select_ = rows[1].Select_ = false;
+                getPrint.Invoke(list, args);
+                Assert.Equal(new object[] { 100L, 102L }, ((DataTable)args[0]).Rows.Cast<DataRow>().Select(r => r["CodeFaktor"]).ToArray());
+                Assert.Equal(3L, args[1]);
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
