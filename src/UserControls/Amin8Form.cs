@@ -2260,6 +2260,28 @@ namespace Elsanex
             if (pair != null)
                 pair.HotKeyEvent.Run(this);
         }
+
+        // club screens
+        /// <summary>The screen's name in the program's code, as the log names it.</summary>
+        public string EnglishName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>The screen's keys: Enter moves to the next field, Escape closes the screen.</summary>
+        protected void DefaultKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                AutoDoEnter();
+            else if (e.KeyCode == Keys.Escape)
+                Close();
+        }
+
+        /// <summary>Moves the focus to the next field.</summary>
+        protected void AutoDoEnter()
+        {
+            SelectNextControl(ActiveControl, true, true, true, true);
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
