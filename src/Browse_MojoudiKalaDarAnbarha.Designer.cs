@@ -33,7 +33,7 @@ namespace Elsanex
             this.panel1 = new System.Windows.Forms.Panel();
             this.amin8GroupPanel1 = new UserControls.NewUCGroupPanel();
             this.lblSearch = new UserControls.UCLabel();
-            this.dataGridView1 = new Elsanex.NewAmin8DataGridView();
+            this.dataGridView1 = new Elsanex.Amin8DataGridView();
             this.tableLayoutPanel1 = new UserControls.UCTableLayoutPanel();
             this.labRe = new UserControls.UCLabel();
             this.laStatus = new UserControls.UCLabel();
@@ -103,7 +103,7 @@ namespace Elsanex
             // 
             this.dataGridView1.AllowDrop = true;
             this.dataGridView1.BindingSource1 = null;
-            this.dataGridView1.ColumnBoundState1 = System.Data.UpdateStatus.Unchanged;
+            this.dataGridView1.ColumnBoundState1 = System.Data.DataRowState.Unchanged;
             this.dataGridView1.CountMember = null;
             this.dataGridView1.DataGridCanEdit = false;
             this.dataGridView1.DataGridKeyColumns = new string[0];
@@ -120,7 +120,7 @@ namespace Elsanex
             this.dataGridView1.Location = new System.Drawing.Point(3, 3);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ownerBindingSource = null;
-            this.dataGridView1.RowStateIconMode = Elsanex.NewAmin8DataGridView.EdataRowStateIndicatorMode.BothRowMarkerAndRowState;
+            this.dataGridView1.RowStateIconMode = Elsanex.Amin8DataGridView.EdataRowStateIndicatorMode.BothRowMarkerAndRowState;
             this.dataGridView1.RowStateIndicatorColumnVisible = false;
             this.dataGridView1.SaveSortState = false;
             this.dataGridView1.SetBoundProperty = null;
@@ -135,6 +135,7 @@ namespace Elsanex
             this.dataGridView1.TimerTick = new System.TimeSpan(0L);
             this.dataGridView1.TimerTickNext = null;
             this.dataGridView1.Updatablecommand = null;
+            this.dataGridView1.DataSource = this.bndViewMojodi;
             this.dataGridView1.DataSourceChanged += new System.EventHandler(this.dataGridView1_DataSourceChanged);
             this.dataGridView1.SizeChanged += new System.EventHandler(this.dataGridView1_SizeChanged);
             this.dataGridView1.InitializingLayout += new System.EventHandler(this.dataGridView1_SizeChanged);
@@ -367,7 +368,7 @@ namespace Elsanex
             // 
             this.amin8BubbleBar1.AutoSizeTab = true;
             this.amin8BubbleBar1.BackColor = System.Drawing.Color.Transparent;
-            this.amin8BubbleBar1.Buttons.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.amin8BubbleBar1.Tabs.AddRange(new DevComponents.DotNetBar.BubbleBarTab[] {
             this.bubbleBarTab1});
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.amin8BubbleBar1.Focusable = false;
@@ -396,6 +397,11 @@ namespace Elsanex
             this.bubbleBarTab1.TabStop = false;
             this.bubbleBarTab1.Text = "گزینه ها";
             this.bubbleBarTab1.Tooltip = "گزینه ها";
+            this.bubbleBarTab1.SubItems.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
+            NewBubbleButton("boomExit"), NewBubbleButton("boomMantagheh_1"), NewBubbleButton("boomMantagheh_2"), NewBubbleButton("boomMantagheh_3"),
+            NewBubbleButton("boomKala"), NewBubbleButton("boomPreviewReport"), NewBubbleButton("boomPrintReport"), NewBubbleButton("boomSort"),
+            NewBubbleButton("boomFilter"), NewBubbleButton("boomSaveGrid"), NewBubbleButton("boomRestoreGrid"), NewBubbleButton("boomFooter"),
+            NewBubbleButton("boomSelectAll")});
             // 
             // bndViewMojodi
             // 
@@ -431,7 +437,7 @@ namespace Elsanex
 
         private System.Windows.Forms.Panel panel1;
         public UserControls.UCLabel lblSearch;
-        private Elsanex.NewAmin8DataGridView dataGridView1;
+        private Elsanex.Amin8DataGridView dataGridView1;
         private UserControls.UCTableLayoutPanel tableLayoutPanel1;
         private UserControls.UCLabel labIn;
         private UserControls.UCLabel labInSelect;

@@ -19,6 +19,8 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "انواع خصوصیت های کالا", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "چاپ بارکد", () => new frmBarcodePatternPrint(EnSetrr.Show, Program.User, 1, new DataBaseControlers.LinqDataBaseDataContext()));
             AddScreen(mnuWarehouse, "سرجمع تعدادی کالا", () => { new clsAli().GozareshSarJamTedadiKala(EnSetrr.Show, Program.User); return null; });
+            AddScreen(mnuWarehouse, "موجودی کالا در انبارها", () => new Browse_MojoudiKalaDarAnbarha("موجودی کالا در انبارها", 0, "", PersianDate.TodayString, new clsMojodi(),
+                null, null, null, false, false, false, false, new Amin8LevelAfloat(), 0, "", Program.User, EnSetrr.Show));
         }
     }
 }

@@ -339,6 +339,12 @@ namespace Elsanex
         {
             PrintBool = printed;
         }
+
+        /// <summary>The designer's settings of the bar: tabs sized to their buttons, focus, place at the screen's foot, the tab marked.</summary>
+        public bool AutoSizeTab { get; set; }
+        public bool Focusable { get; set; }
+        public bool isbottom { get; set; }
+        public System.Drawing.Point TabSelected { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

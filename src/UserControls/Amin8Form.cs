@@ -2063,6 +2063,85 @@ namespace Elsanex
         {
             get { return baseConfig ?? (baseConfig = new BaseConfig()); }
         }
+
+        /// <summary>Whether the user may size the screen, and whether it shows its menu.</summary>
+        public bool IsSizeable { get; set; }
+        public bool ShowMenu { get; set; }
+
+        /// <summary>The user the screen's data is read for.</summary>
+        public user DoBaseUser
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The screen's grid columns: name, caption and width (EnGridViewColumnDescription), one row a column.</summary>
+        protected string[,] DataGridView1CollumnDescription = new string[0, 3];
+
+        /// <summary>The column settings the screen's grid was given, one row a column.</summary>
+        protected System.Data.DataTable CloumnsPropertiesAsDataRow;
+
+        /// <summary>The row count from which the grid's footer shows sums.</summary>
+        protected int RowCountMustBeSummary;
+
+        /// <summary>Gives the grid's columns the captions and widths of the settings, and its direction.</summary>
+        protected void JolDataGridSetStyle(DataGridView grid, ClsColumnProperties[] columns, string caption, bool rightToLeft)
+        {
+            grid.RightToLeft = rightToLeft ? RightToLeft.Yes : RightToLeft.No;
+            foreach (ClsColumnProperties property in columns)
+            {
+                if (property == null || !grid.Columns.Contains(property.Name))
+                    continue;
+                if (!string.IsNullOrEmpty(property.HeaderText))
+                    grid.Columns[property.Name].HeaderText = property.HeaderText;
+                if (property.Width > 0)
+                    grid.Columns[property.Name].Width = property.Width;
+            }
+        }
+
+        /// <summary>The screen's first grid.</summary>
+        private DataGridView FirstGrid
+        {
+            get { return Controls.Find("dataGridView1", true).OfType<DataGridView>().FirstOrDefault(); }
+        }
+
+        /// <summary>Shows the count of the grid's rows.</summary>
+        protected void TableForCountAndSummaryInit()
+        {
+            ShowDataGridRowsCount(EnGridSummaryCall.GridLoadDataComplete);
+        }
+
+        protected void ShowDataGridRowsCount(EnGridSummaryCall callAs)
+        {
+            var grid = FirstGrid;
+            StateShow(grid == null ? 0 : grid.Rows.Count);
+        }
+
+        protected void dataGridView1_RefreshSummary(object sender, EventArgs e)
+        {
+            ShowDataGridRowsCount(EnGridSummaryCall.GridRecordSelected);
+        }
+
+        /// <summary>The print of the grid's rows with a preview, and straight to the printer.</summary>
+        protected PrintForm PrevForm
+        {
+            get { return GridPrint(false); }
+        }
+
+        protected PrintForm Print
+        {
+            get { return GridPrint(true); }
+        }
+
+        private PrintForm GridPrint(bool withoutPreview)
+        {
+            var print = new PrintForm(PreviewZoom.PageWidth) { FormName = Text };
+            var grid = FirstGrid;
+            if (grid != null)
+                print.SetDataTable(Stubs.Reports.PlainReport.ToTable(grid.DataSource is BindingSource ? ((BindingSource)grid.DataSource).List : grid.DataSource));
+            if (withoutPreview)
+                print.UsePreview("", "");
+            return print;
+        }
     }
 
     /// <summary>The base form under the name the Fennotro8 screens use.</summary>

@@ -1091,6 +1091,51 @@ namespace Elsanex
         public bool TimerFlag { get; set; }
         public TimeSpan TimerTick { get; set; }
         public TimeSpan? TimerTickNext { get; set; }
+
+        /// <summary>Whether the designer's checked state of the rows is shown.</summary>
+        public bool DesignSetChecked { get; set; }
+
+        /// <summary>The layout the designer gave the grid.</summary>
+        public Utilities.GridEXLayout GridEXLayout { get; set; }
+
+        /// <summary>Raised while the grid lays out its columns anew.</summary>
+        public event EventHandler InitializingLayout;
+
+        private readonly Dictionary<string, Tuple<int, bool, int>> savedLayout = new Dictionary<string, Tuple<int, bool, int>>();
+
+        /// <summary>Keeps each column's width, visibility and place, for RestoreLayoutGrid after the rows are bound anew.</summary>
+        public void SaveLayoutGrid()
+        {
+            savedLayout.Clear();
+            foreach (DataGridViewColumn c in Columns)
+                savedLayout[c.Name] = Tuple.Create(c.Width, c.Visible, c.DisplayIndex);
+        }
+
+        /// <summary>The filter kept under its caption, as SaveFilterGridNew last kept it.</summary>
+        public string SavedFilterCaption { get; private set; }
+        public string SavedFilter { get; private set; }
+
+        public void SaveFilterGridNew(string caption, string filter)
+        {
+            SavedFilterCaption = caption;
+            SavedFilter = filter;
+        }
+
+        /// <summary>Gives the columns the widths, visibility and places SaveLayoutGrid kept (layout: the screen's number of its layout).</summary>
+        public void RestoreLayoutGrid(int layout)
+        {
+            InitializingLayout?.Invoke(this, EventArgs.Empty);
+            foreach (DataGridViewColumn c in Columns)
+            {
+                Tuple<int, bool, int> kept;
+                if (!savedLayout.TryGetValue(c.Name, out kept))
+                    continue;
+                c.Width = kept.Item1;
+                c.Visible = kept.Item2;
+                if (kept.Item3 < Columns.Count)
+                    c.DisplayIndex = kept.Item3;
+            }
+        }
     }
 
     /// <summary>The actions a grid's keys ask its screen for, raised once InitiateKeyDown hooks the grid's keys.</summary>

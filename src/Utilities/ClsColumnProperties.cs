@@ -47,6 +47,19 @@ namespace Utilities
 
         public ClsColumnProperties(string name, int width, string headerText) : this(name) { Width = width; HeaderText = headerText; }
 
+        /// <summary>The settings as a table, one row a column: name, caption, width, visible.</summary>
+        public static System.Data.DataTable ColumnsPropertiesAsDataRow(ClsColumnProperties[] columns)
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Name");
+            table.Columns.Add("HeaderText");
+            table.Columns.Add("Width", typeof(int));
+            table.Columns.Add("Visible", typeof(bool));
+            foreach (var c in columns)
+                table.Rows.Add(c.Name, c.HeaderText, c.Width, c.Visible);
+            return table;
+        }
+
         public ClsColumnProperties(string name, string headerText, int width) : this(name, headerText) { Width = width; }
 
         public ClsColumnProperties(string name, string headerText, string toolTipText) : this(name, headerText) { ToolTipText = toolTipText; }

@@ -513,6 +513,42 @@ namespace Elsanex.Tests
             }
         }
 
+        [Fact]
+        public void StockInWarehousesOpensFromTheWarehouseMenuWithEachGoodsStockPerWarehouse()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 901, NameKala = "مهره" });
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Anbar_Code = 41, Code_Kala = 901, Tarikh = "1400/01/05", Input = 50 },
+                    new Mojoudi { Anbar_Code = 41, Code_Kala = 901, Tarikh = "1400/02/05", Output = 20 },
+                    new Mojoudi { Anbar_Code = 42, Code_Kala = 901, Tarikh = "1400/02/06", Input = 8 },
+                    new Mojoudi { Anbar_Code = 42, Code_Kala = 901, Tarikh = "1400/03/06", Output = 8 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "موجودی کالا در انبارها").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_MojoudiKalaDarAnbarha>().Single();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<viewMojodi>().Where(r => r.Code_Kala == 901).ToList();
+                // The warehouse whose stock went back to nil is left out.
+                var row = Assert.Single(rows);
+                Assert.Equal(41, row.Anbar_Code);
+                Assert.Equal(30m, row.Tedad);
+                Assert.Equal("مهره", row.Kala);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         static T Field<T>(object screen, string name)
         {
             return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);

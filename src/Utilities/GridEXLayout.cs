@@ -1,0 +1,7 @@
+namespace Utilities
+{
+    /// <summary>A grid layout the designer gives a grid.</summary>
+    public class GridEXLayout
+    {
+    }
+}
