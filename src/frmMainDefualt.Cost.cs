@@ -26,6 +26,7 @@ namespace Elsanex
                 LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
             AddScreen(mnuCost, "ظرفیت و تولید واقعی در روزهای هفته", () => new Menu__Cost.ReportCost.Browse_GaugeProdactCapacityAndProdactInWeek(EnSetrr.Browse, Program.User,
                 LinqDataBaseDataContext.CurrentContext.CostProductionVolumes.Select(v => v.WorkStationID).OrderBy(id => id).FirstOrDefault(), ""));
+            AddScreen(mnuCost, "ظرفیت و تولید واقعی ایستگاه های کاری", () => new Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInWorkStation(EnSetrr.Browse, Program.User));
             // the stone cost of every cost domain of the year, per unit of price 1; with no domain yet, one empty domain
             AddScreen(mnuCost, "بهای تمام شده سنگ در دامنه هزینه", () =>
             {
@@ -35,6 +36,9 @@ namespace Elsanex
                 return new Menu__Cost.ReportCost.Browse_CostStonInDomain(EnSetrr.Browse, Program.User, domains, string.Format("{0:0000}/01/01", PersianDate.Today.Year),
                     PersianDate.TodayString, 1, new clsViewCostWorkStation());
             });
+            // the dormant goods of the year in every store and goods group
+            AddScreen(mnuCost, "کالاهای راکد در بهای تمام شده", () => new Menu__Cost.ReportCost.Browse_ReportCostSleepKala(EnSetrr.Browse, Program.User,
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, "", "", "", 0, "", new System.Collections.Generic.List<decimal>(), 0));
         }
     }
 }

@@ -264,6 +264,12 @@ namespace DataBaseControlers
     public partial class StaticListDocType
     {
         public enum EnumDocTypeName { Peyman }
+
+        /// <summary>The name of the document type.</summary>
+        public static string GetValuename(EnumDocTypeName docType)
+        {
+            return docType.ToString();
+        }
     }
 
     public partial class TableColumnSetting
@@ -322,6 +328,11 @@ namespace DataBaseControlers
 
     public partial class clsBugTracer
     {
+        /// <summary>Records the error the screen caught, for whoever reads the program's trace.</summary>
+        public static void SaveBugTracer(Exception exception)
+        {
+            System.Diagnostics.Trace.TraceError(exception.ToString());
+        }
     }
 
     public partial class clsCBO

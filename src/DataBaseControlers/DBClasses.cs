@@ -177,6 +177,8 @@ namespace DataBaseControlers
 
     public partial class clsDBHadafFrosh
     {
+        public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
+        public clsDBHadafFrosh(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
     }
 
     public partial class clsDBHesab
@@ -275,6 +277,25 @@ namespace DataBaseControlers
                 return System.Linq.Enumerable.ToList(db.ExecuteQuery<ssharh>(
                     "SELECT * FROM [dbo].[ssharh] WHERE [" + parameter.FieldsName + "] " + parameter.SympolInEquality + " {0} ORDER BY [Code]",
                     parameter.FieldsValue));
+        }
+
+        /// <summary>The description of that code (null where there is none), to delete through this class.</summary>
+        public int Code { get; private set; }
+
+        public clsDBSSharh Gettssharh(int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return System.Linq.Enumerable.Any(db.ssharhs, s => s.Code == code) ? new clsDBSSharh { Code = code } : null;
+        }
+
+        /// <summary>Deletes the description of the code read by Gettssharh.</summary>
+        public void Delete()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ssharhs.DeleteAllOnSubmit(System.Linq.Enumerable.Where(db.ssharhs, s => s.Code == Code));
+                db.SubmitChanges();
+            }
         }
     }
 

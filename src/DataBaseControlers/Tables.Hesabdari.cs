@@ -293,4 +293,19 @@ namespace DataBaseControlers
             }
         }
     }
+
+    /// <summary>A row of the vouchers list: the voucher's number.</summary>
+    public partial class ViewListAsnad
+    {
+        public decimal san_no { get; set; }
+    }
+}
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>The cost allocation rows of the detail accounts (dbo.TblTafsili_Masraf_Tajmi).</summary>
+        public System.Data.Linq.Table<clsViewMasrafTajmi> clsViewMasrafTajmi { get { return GetTable<clsViewMasrafTajmi>(); } }
+    }
 }

@@ -687,26 +687,28 @@ namespace DataBaseControlers
     {
     }
 
+    [System.Data.Linq.Mapping.Table(Name = "dbo.TblTafsili_Masraf_Tajmi")]
     public partial class clsViewMasrafTajmi
     {
-        public string Caption { get; set; }
-        public long CodeCostType { get; set; }
-        public long codeTafHesabbedNew { get; set; }
-        public long codeTafHesabbesNew { get; set; }
-        public long codeTafHesabNew { get; set; }
-        public decimal DarsadCost { get; set; }
-        public long hesabbed { get; set; }
-        public long hesabbes { get; set; }
-        public string marksign { get; set; }
-        public long TafsiliDelKhah { get; set; }
-        public string Toziyhat { get; set; }
-        public long typekolkol { get; set; }
-        public long typekolkolM { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Caption { get; set; }
+        [System.Data.Linq.Mapping.Column] public long CodeCostType { get; set; }
+        [System.Data.Linq.Mapping.Column] public long codeTafHesabbedNew { get; set; }
+        [System.Data.Linq.Mapping.Column] public long codeTafHesabbesNew { get; set; }
+        [System.Data.Linq.Mapping.Column] public long codeTafHesabNew { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal DarsadCost { get; set; }
+        [System.Data.Linq.Mapping.Column] public long hesabbed { get; set; }
+        [System.Data.Linq.Mapping.Column] public long hesabbes { get; set; }
+        [System.Data.Linq.Mapping.Column] public string marksign { get; set; }
+        [System.Data.Linq.Mapping.Column] public long TafsiliDelKhah { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Toziyhat { get; set; }
+        [System.Data.Linq.Mapping.Column] public long typekolkol { get; set; }
+        [System.Data.Linq.Mapping.Column] public long typekolkolM { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameHesab { get; set; }
     }
 
     public partial class clsViewMaxPathBazaryab
     {
-        public long? Javayez { get; set; }
+        public decimal Javayez { get; set; }
         public string Khales { get; set; }
         public decimal MablagForoush { get; set; }
         public decimal TakhfifHF { get; set; }
@@ -1026,12 +1028,12 @@ namespace DataBaseControlers
         public long? BargMaliyat { get; set; }
         public decimal BargTakhfif { get; set; }
         public long? Chek { get; set; }
-        public string Chek2 { get; set; }
-        public string CodeVisitor { get; set; }
+        public long? Chek2 { get; set; }
+        public int CodeVisitor { get; set; }
         public long? Forooshناخالص { get; set; }
         public long? Maliyat { get; set; }
         public long? Naghd { get; set; }
-        public string Naghd2 { get; set; }
+        public long? Naghd2 { get; set; }
         public string NameVisitor { get; set; }
         public long? Pos { get; set; }
         public decimal SumBaste { get; set; }
@@ -1170,14 +1172,14 @@ namespace DataBaseControlers
 
     public partial class viewHadafFrosh
     {
-        public decimal gheymat { get; set; }
-        public string kod_cala { get; set; }
-        public int recIndex { get; set; }
-        public string sharh { get; set; }
-        public decimal tedad { get; set; }
-        public string type_fac { get; set; }
-        public string TypeFaktor { get; set; }
-        public string vahed { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal gheymat { get; set; }
+        [System.Data.Linq.Mapping.Column] public string kod_cala { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int recIndex { get; set; }
+        [System.Data.Linq.Mapping.Column] public string sharh { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public string type_fac { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TypeFaktor { get; set; }
+        [System.Data.Linq.Mapping.Column] public string vahed { get; set; }
     }
 
     public partial class viewKartLevelfloat

@@ -214,6 +214,11 @@ namespace Elsanex
         public int TooltipDuration { get; set; }
         public string p_CommandName { get; set; }
 
+        // marketer reports
+        /// <summary>The command the bar's screen runs under, and the permission the bar's buttons are checked against.</summary>
+        public string g_CommandName { get; set; }
+        public object PermissionTag { get; set; }
+
         /// <summary>The bar whose tabs and settings the screens reach: this bar itself.</summary>
         public Amin8BubbleBar BarParent { get { return this; } }
 
@@ -345,6 +350,33 @@ namespace Elsanex
         public bool Focusable { get; set; }
         public bool isbottom { get; set; }
         public System.Drawing.Point TabSelected { get; set; }
+
+        /// <summary>Sets the bar's buttons for the screen's state (its view state: every button usable).</summary>
+        public Amin8BubbleBar SetUpBubbleBarButtons
+        {
+            get { return this; }
+        }
+
+        public void PrepareGUI_FormatViewState()
+        {
+            foreach (BubbleBarTab tab in Tabs)
+                foreach (BubbleButton button in tab.Buttons)
+                    button.Enabled = true;
+        }
+
+        /// <summary>Raised after ButtonClick when a button is clicked: the bar's selected item changes to it.</summary>
+        public event ClickEventHandler SelectedItemChanged;
+
+        protected override void OnButtonClick(ClickEventArgs e)
+        {
+            base.OnButtonClick(e);
+            SelectedItemChanged?.Invoke(e.Item, e);
+        }
+
+        /// <summary>The tabs of the description picker's lists: supervisor (third tab), period (fourth), final (fifth).</summary>
+        public BubbleBarTab BubbleBarTab_Nazer { get { return Tabs.Count > 2 ? Tabs[2] : null; } }
+        public BubbleBarTab BubbleBarTab_Modat { get { return Tabs.Count > 3 ? Tabs[3] : null; } }
+        public BubbleBarTab BubbleBarTab_Ghat { get { return Tabs.Count > 4 ? Tabs[4] : null; } }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -253,6 +253,7 @@ namespace Utilities
 
     public enum EnDatasetLoadMessage
     {
+        None,
         AddNewRecordFromOtherForm,
         SortedByUserFirstTime,
     }
@@ -742,9 +743,10 @@ namespace Utilities
 
     public enum EnOrder
     {
+        [System.ComponentModel.Description("ASC")]
         Asce,
+        [System.ComponentModel.Description("DESC")]
         Desc,
-        GetDescription,
     }
 
     public enum EnOrderSendAs
@@ -1611,5 +1613,11 @@ namespace Utilities
         BottomLeft = 256,
         BottomCenter = 512,
         BottomRight = 1024,
+    }
+
+    /// <summary>The value a grid column starts new rows with: none.</summary>
+    public enum eDefault
+    {
+        DefaultNone,
     }
 }

@@ -203,6 +203,14 @@ namespace Utilities
 
         /// <summary>Whether the key pressed is Enter.</summary>
         public static bool KeysEnter(this System.Windows.Forms.KeyEventArgs e) => e.KeyCode == System.Windows.Forms.Keys.Enter;
+
+        /// <summary>The text of the value's Description attribute, else its name.</summary>
+        public static string GetDescription(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attribute = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return attribute == null ? value.ToString() : attribute.Description;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>
@@ -244,6 +252,10 @@ namespace Utilities
 
         /// <summary>The text as the screen's language writes it: Persian letters for the Arabic ones.</summary>
         public static string ChangeToPersian(this EnLanguage language, string text) => (text ?? "").ArabiantoIran();
+
+        /// <summary>The amount with thousands separators: whole, or rounded to that many decimals.</summary>
+        public static string Humanize(this decimal value, bool whole, int decimals = 0) =>
+            whole ? Math.Round(value).ToString("#,0") : Math.Round(value, decimals).ToString("#,0." + new string('#', Math.Max(decimals, 0)));
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>

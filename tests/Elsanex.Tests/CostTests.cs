@@ -291,5 +291,72 @@ namespace Elsanex.Tests
             Assert.Equal(10m, week.Rows[2]["Capacity"]);
             Assert.Equal(8m, week.Rows[2]["Reales"]);
         }
+
+        [Fact]
+        public void WorkstationGaugesShowEachStationsOutputAsAShareOfItsCapacityOnTheDay()
+        {
+            var today = Utilities.PersianDate.Today;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostProductionVolume]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (3, {0}, 200, 150), (5, {0}, 0, 10), (3, {1}, 100, 40), (6, {1}, 50, 50)",
+                    today.ToString(), today.AddDays(-1).ToString());
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Gauge.Browse_GaugeCapacityAndRealeDataInWorkStation>(main, "ظرفیت و تولید واقعی ایستگاه های کاری");
+                var gauges = Field<DevExpress.XtraGauges.Win.GaugeControl>(screen, "gaugeControl1").Gauges.Cast<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>();
+                Assert.Equal(new[] { 75f }, gauges.Select(g => g.Single.Value));
+                var buttons = Field<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().ToList();
+                buttons.Single(b => b.Text == "العمل -1").PerformClick();
+                buttons.Single(b => b.Text == "تازه سازي").PerformClick();
+                Assert.Equal(new[] { 40f, 100f }, gauges.Select(g => g.Single.Value));
+                Assert.Equal("6", gauges.Last().Labels.Last().Text);
+            }
+        }
+
+        [Fact]
+        public void DormantGoodsListByCodeWithTheirQuantityAndCostTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewCostSleepKala]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewCostSleepKala] ([CodeCala], [NameCala], [SanadDate], [Vahed], [YekhtelafDt], [CostKolAvasekDt]) VALUES (12, {0}, '1405/02/01', {1}, 40, 1500000), (7, {2}, '1405/01/10', {1}, 10, 250000)",
+                    "کاشی 30", "متر", "سرامیک 60");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_ReportCostSleepKala>(main, "کالاهای راکد در بهای تمام شده");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { 7L, 12L }, rows.Select(r => r.Cells["CodeCala"].Value));
+                Assert.False(grid.Columns["CostReportRang"].Visible);
+                Assert.Equal("50", Field<Control>(screen, "LblSumWeight").Text);
+                Assert.Equal("1,750,000", Field<Control>(screen, "LblSumPrice").Text);
+            }
+        }
+
+        [Fact]
+        public void DormantGoodsTurnToDescendingOnControlSAndNarrowToTheNameSearchedOnControlF()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewCostSleepKala]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewCostSleepKala] ([CodeCala], [NameCala], [YekhtelafDt], [CostKolAvasekDt]) VALUES (12, {0}, 40, 1500000), (7, {1}, 10, 250000), (9, {2}, 5, 1000)",
+                    "کاشی 30", "سرامیک 60", "کاشی 20");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_ReportCostSleepKala>(main, "کالاهای راکد در بهای تمام شده");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic);
+                keyUp.Invoke(screen, new object[] { new KeyEventArgs(Keys.Control | Keys.S) });
+                Assert.Equal(new object[] { 12L, 9L, 7L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeCala"].Value));
+                keyUp.Invoke(screen, new object[] { new KeyEventArgs(Keys.Control | Keys.F) });
+                Field<TextBox>(screen, "tbSearch").Text = "کاشی";
+                Assert.Equal(new object[] { 12L, 9L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeCala"].Value));
+                Assert.Equal("45", Field<Control>(screen, "LblSumWeight").Text);
+            }
+        }
     }
 }
