@@ -345,6 +345,12 @@ namespace Elsanex
             PrintBool = printed;
         }
 
+        /// <summary>The designer's settings of the bar: tabs sized to their buttons, focus, place at the screen's foot, the tab marked.</summary>
+        public bool AutoSizeTab { get; set; }
+        public bool Focusable { get; set; }
+        public bool isbottom { get; set; }
+        public System.Drawing.Point TabSelected { get; set; }
+
         /// <summary>Sets the bar's buttons for the screen's state (its view state: every button usable).</summary>
         public Amin8BubbleBar SetUpBubbleBarButtons
         {
