@@ -495,16 +495,19 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             // BtnSave
             // 
             this.BtnSave.Name = "BtnSave";
+            this.BtnSave.Text = "ثبت";
             this.BtnSave.Click += new System.EventHandler(this.BtnSave_Click);
             // 
             // btnEdit
             // 
             this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Text = "ویرایش";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnExit
             // 
             this.btnExit.Name = "btnExit";
+            this.btnExit.Text = "خروج";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // amin8TableLayoutPanel1
@@ -519,6 +522,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             // amin8Label1
             // 
             this.amin8Label1.Name = "amin8Label1";
+            this.amin8Label1.Text = "کد گروه";
             // 
             // txtGroupID
             // 
@@ -528,6 +532,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             // LabGroupName
             // 
             this.LabGroupName.Name = "LabGroupName";
+            this.LabGroupName.AutoSize = true;
+            this.LabGroupName.Text = "نام گروه:";
             // 
             // lblSearch
             // 
@@ -556,6 +562,9 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "FrmAddEditClienteleClubPatternToClubGroup";
+            this.ClientSize = new System.Drawing.Size(560, 420);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Load += new System.EventHandler(this.FrmAddEditClienteleClubPatternToClubGroup_Load);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.pnlAdd.ResumeLayout(false);
