@@ -850,6 +850,40 @@ namespace Elsanex
             DoSearching();
         }
 
+        // marketer reports
+        /// <summary>Shows only the rows whose item the screen's filter (property, text, comparison) keeps for the
+        /// current cell's column and text (Contains), until the screen binds its rows again; the columns named are
+        /// those the screen offers to search in.</summary>
+        public void DoSearch<T>(Func<string, string, Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filterMethod, params string[] columnNames)
+        {
+            if (CurrentCell == null)
+                return;
+            var test = filterMethod(Columns[CurrentCell.ColumnIndex].DataPropertyName, Convert.ToString(CurrentCell.Value), Utilities.FilterOperand.Contains);
+            if (test == null)
+                return;
+            var keep = test.Compile();
+            var list = DataSource as System.Collections.IEnumerable;
+            if (list != null)
+                DataSource = new System.ComponentModel.BindingList<T>(list.OfType<T>().Where(keep).ToList());
+        }
+
+        /// <summary>The widths of the columns bound to these fields, in the same order.</summary>
+        public void SetGridColumnWidth(string[] fieldNames, int[] widths)
+        {
+            SetGridColumnWidth(fieldNames.ToList(), widths.ToList());
+        }
+
+        /// <summary>The fields of the columns left out when the grid is printed or exported.</summary>
+        public System.Collections.Generic.List<string> ExcludedColumnFromPrint { get; } = new System.Collections.Generic.List<string>();
+        public System.Collections.Generic.List<string> ExcludedColumnFromExport { get; } = new System.Collections.Generic.List<string>();
+
+        /// <summary>Whether the whole row shows as current, not only the cell.</summary>
+        public bool FullRowFocus
+        {
+            get { return SelectionMode == DataGridViewSelectionMode.FullRowSelect; }
+            set { SelectionMode = value ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
+        }
+
         /// <summary>Whether the footer shows the sums of its columns (else the count of rows).</summary>
         public bool SummaryGroup { get; set; }
 
@@ -949,6 +983,74 @@ namespace Elsanex
         {
             if (setting != null && setting.GridFont != null)
                 Font = setting.GridFont;
+        }
+
+        // invoice lists
+        /// <summary>Whether the grid shows its scroll bars.</summary>
+        public bool Scrollable
+        {
+            get { return ScrollBars != ScrollBars.None; }
+            set { ScrollBars = value ? ScrollBars.Both : ScrollBars.None; }
+        }
+
+        /// <summary>Sets the height of the row at the index (of the rows to come where there is none yet).</summary>
+        public void SetRowHeight(int row, int height)
+        {
+            if (row >= 0 && row < Rows.Count)
+                Rows[row].Height = height;
+            else
+                RowTemplate.Height = height;
+        }
+
+        /// <summary>How each column sizes itself, by column index.</summary>
+        public DataBaseControlers.Class.F_Factor.View.flxAutoSizeModes[] ColumnsAutoSizeModes { get; set; }
+
+        /// <summary>The columns' shares of the grid's width, by column index.</summary>
+        public float[] ColumnWidthRations
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Select(c => c.FillWeight).ToArray(); }
+            set
+            {
+                for (int i = 0; value != null && i < value.Length && i < Columns.Count; i++)
+                {
+                    Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    Columns[i].FillWeight = value[i];
+                }
+            }
+        }
+
+        /// <summary>Lets the user sort on the column at the index, or not.</summary>
+        public void SetColumnSortable(int column, bool sortable)
+        {
+            if (column >= 0 && column < Columns.Count)
+                Columns[column].SortMode = sortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+        }
+
+        /// <summary>Makes the cell at the row and column current (select: that row becomes the one selected).</summary>
+        public void FocusCountinus(bool select, int row, int column)
+        {
+            if (row < 0 || row >= Rows.Count || column < 0 || column >= Columns.Count)
+                return;
+            CurrentCell = Rows[row].Cells[column];
+            if (select)
+                Rows[row].Selected = true;
+        }
+
+        /// <summary>The count of the rows the search left shown.</summary>
+        public int SearchTotalRows
+        {
+            get { return Rows.Cast<DataGridViewRow>().Count(r => r.Visible && !r.IsNewRow); }
+        }
+
+        /// <summary>The sum of the column at the index over the rows the search left shown.</summary>
+        public decimal GetSearchColumnSum(int column)
+        {
+            decimal total = 0;
+            if (column >= 0 && column < Columns.Count)
+                foreach (DataGridViewRow row in Rows)
+                    if (row.Visible && !row.IsNewRow && row.Cells[column].Value != null && row.Cells[column].Value != System.DBNull.Value)
+                        total += System.Convert.ToDecimal(row.Cells[column].Value);
+            return total;
         }
 
         // club screens: the grid's Janus-style view (getGridEx) and its checked items
@@ -1240,6 +1342,133 @@ namespace Elsanex
         {
             foreach (var property in properties)
                 AddColumn(property);
+        }
+
+        // sales targets report
+        private readonly List<string> calcColumns = new List<string>();
+        private readonly Dictionary<string, bool> masterLineColumns = new Dictionary<string, bool>();
+        private bool masterLine;
+
+        /// <summary>Whether the column's total shows in the total line.</summary>
+        public void setColMasterLine(string name, bool shown)
+        {
+            masterLineColumns[name] = shown;
+        }
+
+        /// <summary>Turns the total line on.</summary>
+        public void addMasterLineColumn()
+        {
+            masterLine = true;
+        }
+
+        /// <summary>The columns Calc totals.</summary>
+        public void setCalcs(params string[] names)
+        {
+            calcColumns.AddRange(names);
+        }
+
+        /// <summary>The totals Calc found, by column.</summary>
+        public Dictionary<string, decimal> CalcTotals { get; } = new Dictionary<string, decimal>();
+
+        /// <summary>Totals the columns given to setCalcs over the rows; the total line (SummaryString) shows those the line shows.</summary>
+        public void Calc()
+        {
+            CalcTotals.Clear();
+            foreach (string name in calcColumns)
+                CalcTotals[name] = UserControls.GridSums.Sum(this, name);
+            SummaryString = !masterLine ? "" : string.Join("  ", CalcTotals.Where(t => !masterLineColumns.ContainsKey(t.Key) || masterLineColumns[t.Key])
+                .Select(t => (Columns.Contains(t.Key) ? Columns[t.Key].HeaderText : t.Key) + ": " + t.Value.ToString("#,0.##")));
+        }
+
+        /// <summary>Ticks (column clmSelect), once the grid's events have run: the current row's tick flips, all are ticked, or every tick flips.</summary>
+        public void BeginInvoke(Utilities.GrideXEnum.action_enum action)
+        {
+            Action tick = () =>
+            {
+                if (!Columns.Contains("clmSelect"))
+                    return;
+                foreach (DataGridViewRow row in Rows)
+                {
+                    if (row.IsNewRow || (action == Utilities.GrideXEnum.action_enum.asChecked && row != CurrentRow))
+                        continue;
+                    bool ticked = row.Cells["clmSelect"].Value is bool && (bool)row.Cells["clmSelect"].Value;
+                    row.Cells["clmSelect"].Value = action == Utilities.GrideXEnum.action_enum.asCheckAll || !ticked;
+                }
+            };
+            if (IsHandleCreated)
+                base.BeginInvoke(tick);
+            else
+                tick();
+        }
+
+        /// <summary>The screen whose saved settings the grid keeps, by its name, and those settings.</summary>
+        public string SettingsName { get; private set; }
+        public object SettingsCollection { get; private set; }
+
+        public void SettingsCollectionCommand(object PuSetting, string PuName)
+        {
+            SettingsCollection = PuSetting;
+            SettingsName = PuName;
+        }
+
+        /// <summary>The title of the list the grid shows, written over its export and print.</summary>
+        public string ListTitle { get; set; }
+
+        /// <summary>Makes the grid's columns from the settings and returns the rows to bind, under the list's title.</summary>
+        public System.Collections.Generic.List<T> MakeList<T>(System.Collections.Generic.IEnumerable<T> rows, string title, params Utilities.ClsColumnProperties[] columns)
+        {
+            AutoGenerateColumns = false;
+            ListTitle = title;
+            SetColumnItem(columns);
+            return rows.ToList();
+        }
+
+        /// <summary>The row with the focus, else the first selected row.</summary>
+        public DataGridViewRow GetFocusedRowOrCurrent()
+        {
+            return CurrentRow ?? SelectedRows.Cast<DataGridViewRow>().FirstOrDefault();
+        }
+
+        /// <summary>The value read from the row's bound item; the default where the row holds no such item.</summary>
+        public TResult GetRowValue<T, TResult>(DataGridViewRow row, System.Func<T, TResult> value) where T : class
+        {
+            var item = row == null ? null : row.DataBoundItem as T;
+            return item == null ? default(TResult) : value(item);
+        }
+
+        public string GetRowValue<T>(DataGridViewRow row, System.Func<T, string> value) where T : class
+        {
+            return GetRowValue<T, string>(row, value);
+        }
+
+        /// <summary>Numbers shown with thousands separators.</summary>
+        public void FormatColumns()
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                var type = column.ValueType == null ? null : System.Nullable.GetUnderlyingType(column.ValueType) ?? column.ValueType;
+                if (string.IsNullOrEmpty(column.DefaultCellStyle.Format) && (type == typeof(int) || type == typeof(long) || type == typeof(decimal)))
+                    column.DefaultCellStyle.Format = "N0";
+            }
+        }
+
+        public new void DoubleBuffered(bool on)
+        {
+            base.DoubleBuffered = on;
+        }
+
+        /// <summary>Writes the shown rows under the list's title to an Excel file in the user's documents.</summary>
+        public string ExportToEXCEL()
+        {
+            string file = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), (ListTitle ?? "List") + ".xls");
+            return ExportToExcel(false, file) ? file : null;
+        }
+
+        /// <summary>Shows the print preview of the shown rows under the list's title.</summary>
+        public void DataGridPrint()
+        {
+            new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                ListTitle ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, Rows.Count, 0, 0);
         }
     }
 

@@ -110,6 +110,8 @@ namespace Utilities
         /// <summary>The items as the rows of a table, a column per public property.</summary>
         public static System.Data.DataTable ToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) => GlobalSubs.LINQToDataTable(items);
 
+        public static System.Data.DataTable CopyToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) where T : class => GlobalSubs.LINQToDataTable(items);
+
         public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());
 
         // ---- Persian letters and digits ----
@@ -201,6 +203,14 @@ namespace Utilities
 
         /// <summary>Whether the key pressed is Enter.</summary>
         public static bool KeysEnter(this System.Windows.Forms.KeyEventArgs e) => e.KeyCode == System.Windows.Forms.Keys.Enter;
+
+        /// <summary>The text of the value's Description attribute, else its name.</summary>
+        public static string GetDescription(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var attribute = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return attribute == null ? value.ToString() : attribute.Description;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>
@@ -242,6 +252,10 @@ namespace Utilities
 
         /// <summary>The text as the screen's language writes it: Persian letters for the Arabic ones.</summary>
         public static string ChangeToPersian(this EnLanguage language, string text) => (text ?? "").ArabiantoIran();
+
+        /// <summary>The amount with thousands separators: whole, or rounded to that many decimals.</summary>
+        public static string Humanize(this decimal value, bool whole, int decimals = 0) =>
+            whole ? Math.Round(value).ToString("#,0") : Math.Round(value, decimals).ToString("#,0." + new string('#', Math.Max(decimals, 0)));
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>

@@ -423,6 +423,133 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void InvoiceListOpensFromTheMenuAndInvoiceStatisticsShowTheRowsOfTheAccountWarehouseAndLevel()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                Assert.True(OpenFromMenu<Browse_ListFactor1234>(main, "لیست فاکتورها").Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.viewReportAmarFactor.DeleteAllOnSubmit(db.viewReportAmarFactor);
+                db.viewReportAmarFactor.InsertOnSubmit(new viewReportAmarFactor { CodeAnbar = 1, CodeHesab = 5001, levelAfliat = "10", kHesab = 5001, CaptionHesabT = "رضا", No_Cheq = 7, Price = 1500, TedadFactor = 2 });
+                db.viewReportAmarFactor.InsertOnSubmit(new viewReportAmarFactor { CodeAnbar = 2, CodeHesab = 5001, levelAfliat = "10", No_Cheq = 8, Price = 900, TedadFactor = 1 });
+                db.viewReportAmarFactor.InsertOnSubmit(new viewReportAmarFactor { CodeAnbar = 1, CodeHesab = 5001, levelAfliat = "20", No_Cheq = 9, Price = 400, TedadFactor = 1 });
+                db.SubmitChanges();
+            }
+            using (var screen = new BrowseReportAmarFactor(Program.User, Utilities.EnSetrr.Browse, 5001, "رضا", 1, "مرکزی", Program.User.StartDate, Program.User.EndDate, "10", "", null))
+            {
+                screen.Show();
+                Application.DoEvents();
+                var grid = Grid(screen, "dataGridView1");
+                var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal(8, grid.ColumnCount);
+                Assert.Equal(7, row.Cells["No_Cheq"].Value);
+                Assert.Equal(1500m, row.Cells["Price"].Value);
+                Assert.Equal("تعداد فاکتور", grid.Columns["TedadFactor"].HeaderText);
+            }
+        }
+
+        [Fact]
+        public void SalesTargetEntryOpensFromTheMenuWithAnEmptyGridAsItsCodeFetchesNothing()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_save_hadaf_frosh>(main, "ثبت هدف فروش");
+                Application.DoEvents();
+                Assert.Equal(0, Grid(screen, "dataGridView1").ColumnCount);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RowsWithoutParentListTheLinesOfTheInvoicesOnly()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<factor>().DeleteAllOnSubmit(db.GetTable<factor>());
+                db.GetTable<clsViewNotParentRadif>().DeleteAllOnSubmit(db.GetTable<clsViewNotParentRadif>());
+                db.GetTable<factor>().InsertOnSubmit(new factor { factor1 = 10, kh_for = 1, Radif = 1 });
+                db.GetTable<factor>().InsertOnSubmit(new factor { factor1 = 11, kh_for = 1, Radif = 2 });
+                db.GetTable<clsViewNotParentRadif>().InsertOnSubmit(new clsViewNotParentRadif { Radif1 = 2, Factor1 = "11", Date1 = "1405/01/05", Selfcode1 = 7, Namekala1 = "برنج" });
+                db.GetTable<clsViewNotParentRadif>().InsertOnSubmit(new clsViewNotParentRadif { Radif1 = 3, Factor1 = "12", Namekala1 = "روغن" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<BrowseNotParentRadif>(main, "ردیف های بدون والد");
+                var grid = Grid(screen, "dgv");
+                var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                Assert.Equal(new[] { "Radif1", "Factor1", "Date1", "Selfcode1", "Namekala1" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
+                Assert.Equal("برنج", row.Cells[4].Value);
+                Assert.Equal("شماره فاکتور", grid.Columns[1].HeaderText);
+                Assert.False(screen.Controls.Find("paPayam", true).Single().Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var screen = new BrowseNotParentRadif(new System.Collections.Generic.List<factor> { new factor { Radif = 9 } }))
+            {
+                screen.Show();
+                Application.DoEvents();
+                Assert.True(screen.Controls.Find("paPayam", true).Single().Visible);
+            }
+        }
+
+        [Fact]
+        public void SalesTargetReportListsTheYearsTargetLinesAndTotalsTheirPrice()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<viewHadafFrosh>().DeleteAllOnSubmit(db.GetTable<viewHadafFrosh>());
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.StartDate, kod_cala = "101", tedad = 10, gheymat = 5, vahed = "کیلو", type_fac = "فروش" });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, kod_cala = "102", tedad = 3, gheymat = 2.4m, sharh = "55", vahed = "عدد", type_fac = "فروش", TypeFaktor = "فاکتور" });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = "1300/01/01", kod_cala = "103", tedad = 1, gheymat = 100 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_hadaf_frosh>(main, "گزارش هدف فروش");
+                Application.DoEvents();
+                var grid = (Amin8DataGridView)Grid(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { "101", "102" }, rows.Select(r => r.Cells["code_cala"].Value).ToArray());
+                Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
+                Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
+                Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
+
+                bool refused = false;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                    screen.DoPrint(true);
+                Assert.True(refused);
+                rows[1].Cells["clmSelect"].Value = true;
+                screen.DoPrint(true);
+                var report = Application.OpenForms.Cast<Form>().Last(f => !(f is Browse_hadaf_frosh) && f.Text == "گزارش هدف فروش");
+                var line = Assert.Single(AllGrids(report).Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "گزارش هدف فروش").Rows.Cast<DataRow>());
+                Assert.Equal("102", line["kod_cala"]);
+                Assert.Equal("55", line["sharh"]);
+                report.Dispose();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));

@@ -189,9 +189,92 @@ namespace Elsanex.Tests
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
             Assert.Equal("بدهکاران", dialog.NameHesab);
             Assert.Equal("101", dialog.txtCodeHesabText);
+            // the account and the period boxes stand on the dialog, where the user sees them
+            Assert.All(new[] { "txtCodeHesab", "TxtDateModate", "txtTaTarikh" }, name => Assert.Same(dialog, Field<TextBox>(dialog, name).FindForm()));
             // "without closing vouchers" starts checked: the period moves back 36500 days
             Assert.True(dialog.ShowWithoutEndDoc);
             Assert.Equal(Utilities.PersianDate.ToShamsi(clsControler.MyFunctions.GetAzTarikh(Program.User).AddDays(-36500)), dialog.DateModat);
+        }
+
+        [Fact]
+        public void CostAllocationShowsTheDetailAccountRowsAndMovesARowDown()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TblTafsili_Masraf_Tajmi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 12.5)", "1", "حمل");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 30)", "2", "بیمه");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseMasrafTajmi>(main, "مصارف تجمیعی");
+                var grid = Field<DataGridView>(screen, "dgv");
+                Assert.Equal(new[] { "حمل", "بیمه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Caption"].Value));
+                Assert.Equal(12.5m, grid.Rows[0].Cells["DarsadCost"].Value);
+                screen.GetType().GetMethod("DoDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
+            }
+        }
+
+        [Fact]
+        public void DescriptionPickerListsTheDescriptionsAndHandsBackTheOneDoubleClicked()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ssharh]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [title], [sshhrN]) VALUES (0, {0}, {1}, 1)", "بابت خرید کالا", "خرید");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [title], [sshhrN]) VALUES (0, {0}, {1}, 0)", "بابت فروش کالا", "فروش");
+            }
+            DataLoad.Refresh("ssharh");
+            Browse_SelectSharh picker = null;
+            string[] shown = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                picker = Application.OpenForms.OfType<Browse_SelectSharh>().FirstOrDefault(f => f.Visible);
+                if (picker == null)
+                    return;
+                timer.Stop();
+                var grid = Field<DataGridView>(picker, "dataGridView1");
+                shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["sshhr"].Value).ToArray();
+                grid.CurrentCell = grid.Rows[1].Cells["sshhr"];
+                picker.GetType().GetMethod("dataGridView1_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(picker, new object[] { grid, new DataGridViewCellEventArgs(0, 1) });
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "انتخاب شرح").PerformClick();
+                timer.Dispose();
+            }
+            Assert.Equal(new[] { "بابت خرید کالا", "بابت فروش کالا" }, shown);
+            Assert.Equal(DialogResult.OK, picker.DialogResult);
+            Assert.Equal("بابت فروش کالا", picker.sharh);
+        }
+
+        [Fact]
+        public void DescriptionPickerOfTheSupervisorListShowsOnlyTheDescriptionsOfferedThere()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ssharh]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [sshhrN]) VALUES (0, {0}, 1)", "بابت خرید کالا");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr], [sshhrN]) VALUES (0, {0}, 0)", "بابت فروش کالا");
+                db.ExecuteCommand("INSERT INTO [dbo].[ssharh] ([Sharh_Group], [sshhr]) VALUES (0, {0})", "بابت حمل");
+            }
+            DataLoad.Refresh("ssharh");
+            string[] shown = null;
+            using (var picker = new Browse_SelectSharh(Program.User, Utilities.EnSetrr.Browse, Utilities.Enssharh.B))
+            {
+                picker.Shown += (s, e) =>
+                {
+                    shown = Field<DataGridView>(picker, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["sshhr"].Value).ToArray();
+                    picker.BeginInvoke((Action)picker.Close);
+                };
+                picker.ShowDialog();
+            }
+            Assert.Equal(new[] { "بابت خرید کالا" }, shown);
         }
     }
 }
