@@ -394,6 +394,10 @@ namespace Elsanex.Tests
                         };
                         answer.Start();
                         Click(f, "BtnSave");
+                        // The save empties the group code; saved again for the group with the same pattern ticked, it
+                        // is not linked a second time.
+                        f.Controls.Find("txtGroupID", true).Single().Text = "1000";
+                        Click(f, "BtnSave");
                     }
                     f.Close();
                 }))
@@ -401,8 +405,9 @@ namespace Elsanex.Tests
                 Assert.Contains("گروه الگوی باشگاه مشتریان", groupLabel);
                 Assert.Equal(2, rows);
                 Assert.Contains("یک الگو را انتخاب کنید", refusal);
-                Assert.Equal(2, saved.Count);
+                Assert.Equal(4, saved.Count);
                 Assert.Contains("موفقیت", saved[1]);
+                Assert.Contains("موفقیت", saved[3]);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { 2 }, db.clienteleclubgrouppattern.Where(p => p.code == 1000 && p.clienteleclubprestigepattern_code != 0).Select(p => p.clienteleclubprestigepattern_code).ToArray());
             }
