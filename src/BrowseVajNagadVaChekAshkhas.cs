@@ -44,6 +44,8 @@ namespace Elsanex
         private UserControls.UCLabel labMem;
         private UserControls.UCLabel ucLabel3;
         private UserControls.UCLabel labTel;
+        private Amin8TextBox txt_Search;
+        private UserControls.UCBindingNavigator BindingNavigator1;
 
         public BrowseVajNagadVaChekAshkhas(EnSetrr pESetrr, user pCurrentUser,string azTarikh, string taTarikh, List<viewhesab> ListViewHesab,bool ShowOnlyHavMandeh, bool WithBuy, bool WithSale)
         {
@@ -199,7 +201,7 @@ namespace Elsanex
             // Later calls refill the existing instance in place, so the list stays bound to ds and
             // the grid.
             if (AListViewCityTownships == null)
-                AListViewCityTownships = Elsanex.gLoginForm.ado.GetClsViewVajNagadVaChekAshkhasBindingList(azTarikh, taTarikh, ListViewHesab, ShowOnlyHavMandeh, WithBuy, WithSale);
+                AListViewCityTownships = Elsanex.Global.gLoginForm.ado.GetClsViewVajNagadVaChekAshkhasBindingList(azTarikh, taTarikh, ListViewHesab, ShowOnlyHavMandeh, WithBuy, WithSale);
             else
                 AListViewCityTownships.Fill(azTarikh, taTarikh, ListViewHesab, ShowOnlyHavMandeh, WithBuy, WithSale);
 
@@ -261,14 +263,14 @@ namespace Elsanex
             // Each sort reloads the rows from the database and rebuilds the bound list from them
             // in the requested order.
             List<DataBaseControlers.clsViewVajNagadVaChekAshkhas> ADataBaseControlerList =
-                Elsanex.gLoginForm.ado.GetclsViewVajNagadVaChekAshkhasList(azTarikh, taTarikh, ListViewHesab, ShowOnlyHavMandeh, WithBuy, WithSale);
+                Elsanex.Global.gLoginForm.ado.GetclsViewVajNagadVaChekAshkhasList(azTarikh, taTarikh, ListViewHesab, ShowOnlyHavMandeh, WithBuy, WithSale);
             
             // Only the first column showing a sort glyph is used. For example, a descending Amount
             // column gives " Amount Descending", which is trimmed to "Amount Descending".
             string order = (from col in dataGridView1.Columns.Cast<DataGridViewColumn>()
                             where col.SortMode != DataGridViewColumnSortMode.NotSortable
-                            && col.HeaderCell.SortGlyphDirection != SortOrder.None
-                            select " " + Elsanex.StaticMethods.GetpropertyName<clsViewVajNagadVaChekAshkhas>("", (Elsanex.StaticMethods.GetexplicitColumnFromPropertyDescription<clsViewVajNagadVaChekAshkhas>("", col.DataPropertyName))) + " " + (col.HeaderCell.SortGlyphDirection == SortOrder.Descending ? "Descending" : "")).FirstOrDefault();
+                            && col.HeaderCell.SortGlyphDirection != System.Windows.Forms.SortOrder.None
+                            select " " + Elsanex.StaticMethods.GetpropertyName<clsViewVajNagadVaChekAshkhas>("", (Elsanex.StaticMethods.GetexplicitColumnFromPropertyDescription<clsViewVajNagadVaChekAshkhas>("", col.DataPropertyName))) + " " + (col.HeaderCell.SortGlyphDirection == System.Windows.Forms.SortOrder.Descending ? "Descending" : "")).FirstOrDefault();
 
             // With no sorted column, the first grid column sorts ascending. This needs at least
             // one column in the grid.
@@ -414,6 +416,8 @@ namespace Elsanex
             this.labMem = new UserControls.UCLabel();
             this.ucLabel3 = new UserControls.UCLabel();
             this.labTel = new UserControls.UCLabel();
+            this.txt_Search = new Amin8TextBox();
+            this.BindingNavigator1 = new UserControls.UCBindingNavigator();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
             this.panel1.SuspendLayout();
@@ -482,6 +486,10 @@ namespace Elsanex
             // panel1
             // 
             this.panel1.Controls.Add(this.amin8GroupPanel1);
+            this.txt_Search.Dock = System.Windows.Forms.DockStyle.Top;
+            this.txt_Search.Name = "txt_Search";
+            this.txt_Search.TextChanged += (s, e) => DoSearch();
+            this.panel1.Controls.Add(this.txt_Search);
             this.panel1.Controls.Add(this.lab_Search);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Name = "panel1";
@@ -491,6 +499,9 @@ namespace Elsanex
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.amin8BubbleBar1);
+            this.BindingNavigator1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.BindingNavigator1.Name = "BindingNavigator1";
+            this.Controls.Add(this.BindingNavigator1);
             this.KeyPreview = true;
             this.Name = "BrowseVajNagadVaChekAshkhas";
             this.Load += new System.EventHandler(this.BrowseVajNagadVaChekAshkhas_Load);

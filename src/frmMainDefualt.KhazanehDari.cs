@@ -15,6 +15,8 @@ namespace Elsanex
             AddScreen(mnuKhazanehDari, "جستجوی چک", () => new BrowseSearchChekF9(EnSetrr.Browsing, Program.User, new TFViewAmaliatChekResult()));
             AddScreen(mnuKhazanehDari, "لیست چک های چند روز آینده", () => new Browse_ListChek_chandRoozAyandeh(EnSetrr.Browse, Program.User, null, null, 2,
                 PersianDate.TodayString, PersianDate.ToShamsi(System.DateTime.Today.AddDays(6)), PersianDate.ToShamsi(System.DateTime.Today.AddDays(6))));
+            AddScreen(mnuKhazanehDari, "وجه نقد و چک اشخاص", () => new BrowseVajNagadVaChekAshkhas(EnSetrr.Browse, Program.User,
+                "1300/01/01", PersianDate.TodayString, new System.Collections.Generic.List<viewhesab>(), false, true, true));
         }
     }
 }

@@ -434,6 +434,19 @@ namespace DataBaseControlers
             SelectedItems.Clear();
             SelectedItems.AddRange(this);
         }
+
+        /// <summary>Shows only the rows where one of the named properties (every property when none is named)
+        /// holds the text; an empty text shows every row.</summary>
+        public void Search(string text, string[] propertyNames)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                RemoveFilter();
+                return;
+            }
+            var properties = typeof(T).GetProperties().Where(p => propertyNames == null || propertyNames.Length == 0 || propertyNames.Contains(p.Name)).ToList();
+            Filter(item => properties.Any(p => Convert.ToString(p.GetValue(item, null)).Contains(text)));
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -94,3 +94,40 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<ViewVajNagadVaChekAshkhas> ViewVajNagadVaChekAshkhas { get { return GetTable<ViewVajNagadVaChekAshkhas>(); } }
+    }
+
+    /// <summary>
+    /// An invoice of a person and how it was settled (table dbo.ViewVajNagadVaChekAshkhas): the person's account, the
+    /// invoice's date (yyyy/mm/dd), whether it is a sale (1) or a purchase (2), its amount, and what of it was paid in
+    /// cash and in cheques.
+    /// </summary>
+    [Table(Name = "dbo.ViewVajNagadVaChekAshkhas")]
+    public partial class ViewVajNagadVaChekAshkhas
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public decimal CodeHesab { get; set; }
+        [Column] public string Tarikh { get; set; }
+        [Column] public int TypeFactor { get; set; }
+        [Column] public decimal MablaghFactor { get; set; }
+        [Column] public decimal Naghd { get; set; }
+        [Column] public decimal Chek { get; set; }
+    }
+
+    /// <summary>A person's invoices, cash and cheques over a span of dates, and what is left to settle.</summary>
+    public partial class clsViewVajNagadVaChekAshkhas
+    {
+        [System.ComponentModel.DisplayName("ردیف")] public int Row { get; set; }
+        [System.ComponentModel.DisplayName("کد حساب")] public decimal CodeHesab { get; set; }
+        [System.ComponentModel.DisplayName("نام حساب")] public string NameHesab { get; set; }
+        [System.ComponentModel.DisplayName("مبلغ فاکتور")] public decimal MablaghFactor { get; set; }
+        [System.ComponentModel.DisplayName("نقد")] public decimal Naghd { get; set; }
+        [System.ComponentModel.DisplayName("چک")] public decimal Chek { get; set; }
+        [System.ComponentModel.DisplayName("مانده")] public decimal Mandeh { get; set; }
+    }
+}

@@ -339,6 +339,12 @@ namespace Elsanex
         {
             PrintBool = printed;
         }
+
+        /// <summary>Shows the bar for a screen opened in that mode.</summary>
+        public void DoShow(Utilities.EnSetrr mode)
+        {
+            Visible = true;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -2003,6 +2003,10 @@ namespace Elsanex
             dayNames = Enumerable.Range(0, 7).Select(d => PersianDate.ToShamsi(DateTime.Today.AddDays(-d))).ToArray();
         }
 
+        // cash and cheques per person
+        /// <summary>The properties a screen's search looks in; none named means all of them.</summary>
+        protected string[] SetPropToSearch { get; set; }
+
         /// <summary>The screen's key handlers hooked to its KeyDown and KeyUp: the keys act as they go down.</summary>
         protected void FrmFrm_Level_KeyDown(object sender, KeyEventArgs e)
         {

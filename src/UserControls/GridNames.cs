@@ -950,6 +950,64 @@ namespace Elsanex
             if (setting != null && setting.GridFont != null)
                 Font = setting.GridFont;
         }
+
+        // cash and cheques per person
+        /// <summary>Puts the rows, in the order named ("Property" or "Property Descending"), into the bound list.</summary>
+        public void SortByGenericMultipleColumns<T>(ref DataBaseControlers.Amin8BindingList<T> list, System.Collections.Generic.List<T> rows, string order)
+        {
+            string[] parts = (order ?? "").Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            System.Reflection.PropertyInfo key = parts.Length > 0 ? typeof(T).GetProperty(parts[0]) : null;
+            System.Collections.Generic.IEnumerable<T> sorted = rows;
+            if (key != null)
+                sorted = parts.Length > 1 && parts[1] == "Descending" ? rows.OrderByDescending(r => key.GetValue(r, null)) : rows.OrderBy(r => key.GetValue(r, null));
+            list.ReplaceAll(sorted.ToList());
+        }
+
+        /// <summary>Marks no row of the list as chosen (its xSelected).</summary>
+        public void UnselectAllRows<T>(ref DataBaseControlers.Amin8BindingList<T> list)
+        {
+            foreach (T item in list) SetChosen(item, false);
+        }
+
+        /// <summary>Marks every row of the list as chosen.</summary>
+        public void SelectAllRows<T>(ref DataBaseControlers.Amin8BindingList<T> list)
+        {
+            foreach (T item in list) SetChosen(item, true);
+        }
+
+        /// <summary>Turns each row's choice round.</summary>
+        public void ReverseSelectRows<T>(ref DataBaseControlers.Amin8BindingList<T> list)
+        {
+            foreach (T item in list) SetChosen(item, !(bool)item.GetType().GetProperty("xSelected").GetValue(item, null));
+        }
+
+        static void SetChosen(object item, bool chosen)
+        {
+            item.GetType().GetProperty("xSelected").SetValue(item, chosen, null);
+        }
+
+        /// <summary>Selects that row alone.</summary>
+        public void SelectRow(int index)
+        {
+            ClearSelection();
+            if (index >= 0 && index < Rows.Count)
+                Rows[index].Selected = true;
+        }
+
+        /// <summary>Keys the grid hands on to its form rather than acting on them itself.</summary>
+        public System.Collections.Generic.HashSet<Keys> ClickableKeys { get; } = new System.Collections.Generic.HashSet<Keys>();
+
+        public void AddClickableKey(Keys key)
+        {
+            ClickableKeys.Add(key);
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (ClickableKeys.Contains(keyData))
+                return false;
+            return base.ProcessDialogKey(keyData);
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

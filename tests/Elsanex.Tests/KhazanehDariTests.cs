@@ -213,5 +213,38 @@ namespace Elsanex.Tests
             Assert.Equal("2", Field<Control>(screen, "labTedadP").Text);
             Assert.Equal("1,750,000", Field<Control>(screen, "laTedadP").Text);
         }
+
+        [Fact]
+        public void CashAndChequesPerPersonSumsEachPersonsInvoicesAndWhatIsLeft()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewVajNagadVaChekAshkhas.DeleteAllOnSubmit(db.ViewVajNagadVaChekAshkhas);
+                db.SubmitChanges();
+                db.ViewVajNagadVaChekAshkhas.InsertAllOnSubmit(new[]
+                {
+                    new ViewVajNagadVaChekAshkhas { CodeHesab = 2001, Tarikh = "1403/02/01", TypeFactor = 1, MablaghFactor = 1000, Naghd = 400, Chek = 500 },
+                    new ViewVajNagadVaChekAshkhas { CodeHesab = 2001, Tarikh = "1403/03/05", TypeFactor = 2, MablaghFactor = 300, Naghd = 300 },
+                    new ViewVajNagadVaChekAshkhas { CodeHesab = 2002, Tarikh = "1403/04/01", TypeFactor = 1, MablaghFactor = 700, Chek = 700 },
+                });
+                db.SubmitChanges();
+            }
+
+            // The program keeps its login window, whose database the screen reads.
+            Global.gLoginForm = new frmLogin();
+            var screen = Open<BrowseVajNagadVaChekAshkhas>("وجه نقد و چک اشخاص");
+            Application.DoEvents();
+            var grid = Field<DataGridView>(screen, "dataGridView1");
+            Assert.Equal(new object[] { 2001m, 2002m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeHesab"].Value).ToArray());
+            Assert.Equal(new object[] { 1300m, 700m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MablaghFactor"].Value).ToArray());
+            Assert.Equal(new object[] { 100m, 0m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Mandeh"].Value).ToArray());
+
+            // Sales only, from the third month, and only what is left unpaid: nobody.
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.Empty(db.GetclsViewVajNagadVaChekAshkhasList("1403/03/01", "1403/12/29", null, true, false, true));
+                Assert.Equal(new[] { 100m }, db.GetclsViewVajNagadVaChekAshkhasList("1403/01/01", "1403/12/29", null, true, true, true).Select(r => r.Mandeh));
+            }
+        }
     }
 }
