@@ -377,6 +377,12 @@ namespace Elsanex
         public BubbleBarTab BubbleBarTab_Nazer { get { return Tabs.Count > 2 ? Tabs[2] : null; } }
         public BubbleBarTab BubbleBarTab_Modat { get { return Tabs.Count > 3 ? Tabs[3] : null; } }
         public BubbleBarTab BubbleBarTab_Ghat { get { return Tabs.Count > 4 ? Tabs[4] : null; } }
+
+        /// <summary>Shows the bar for a screen opened in that mode.</summary>
+        public void DoShow(Utilities.EnSetrr mode)
+        {
+            Visible = true;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

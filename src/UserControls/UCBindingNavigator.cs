@@ -26,6 +26,12 @@ namespace UserControls
 
         public List<object> ListBindingSource { get; } = new List<object>();
 
+        public BindingSource Bindingsource
+        {
+            get { return BindingSource; }
+            set { BindingSource = value; }
+        }
+
         private void GridEntered(DataGridView grid)
         {
             int index = DataGridViews.IndexOf(grid);
@@ -49,5 +55,18 @@ namespace UserControls
                     item.Enter += (s, e) => navigator.GridEntered(item);
             }
         }
+    }
+
+    /// <summary>An input of a screen's edit panel.</summary>
+    public class MyEditControls : UserControl
+    {
+    }
+
+    /// <summary>The names of the bubble bar's standard buttons.</summary>
+    public static class Names
+    {
+        public const string bbtn_PrintWithPreview = "bbtn_PrintWithPreview";
+        public const string bbtn_Exit = "bbtn_Exit";
+        public const string bbtn_Fetch = "bbtn_Fetch";
     }
 }
