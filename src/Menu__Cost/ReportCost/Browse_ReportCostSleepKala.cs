@@ -655,10 +655,14 @@ namespace Elsanex.Menu__Cost.ReportCost
              // 
              this.bubbleBarTab1.Name = "bubbleBarTab1";
              this.bubbleBarTab1.Buttons.Add(this.mbtnDeleteAll);
+             foreach (var button in new[] { new[] { "btnSearch", "جستجو" }, new[] { "btnSort", "مرتب سازی" }, new[] { "btnSelectOne", "انتخاب" }, new[] { "btnSelectAll", "انتخاب همه" },
+                 new[] { "btnUnSelect", "عکس انتخاب" }, new[] { "btnPrintSetup", "تنظیمات چاپ" }, new[] { "btnPrintView", "پیش نمایش چاپ" }, new[] { "btnExit", "خروج" } })
+                 this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = button[0], Text = button[1], TooltipText = button[1] });
              // 
              // amin8BubbleBar1
              // 
              this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+             this.amin8BubbleBar1.Size = new System.Drawing.Size(900, 68);
              this.amin8BubbleBar1.Name = "amin8BubbleBar1";
              this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
              this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
