@@ -1481,6 +1481,9 @@ namespace Elsanex
             {
                 public int BPrinter { get; set; }
             }
+
+            /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
+            public bool IsDatePersian { get { return true; } }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2082,6 +2085,42 @@ namespace Elsanex
             grid.AutoResizeRows();
         }
 
+        // sales targets report
+        protected ScreenSetrr _pESetrr
+        {
+            get { return eSetrr; }
+        }
+
+        protected user _pCurrentUsers
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The item of that name of the screen's menus (its context menus and menu strip), or null.</summary>
+        public ToolStripItem MenuDynamicItems(string name)
+        {
+            foreach (var strip in AllControls(this).OfType<ToolStrip>().Concat(ContextMenus()))
+            {
+                var found = strip.Items.Find(name, true);
+                if (found.Length > 0)
+                    return found[0];
+            }
+            return null;
+        }
+
+        private IEnumerable<ToolStrip> ContextMenus()
+        {
+            return AllControls(this).Select(c => c.ContextMenuStrip).Where(m => m != null);
+        }
+
+        /// <summary>The sort menu's item: sorts the screen's grid on the current column.</summary>
+        public void mnuSort_Clicked(string name)
+        {
+            DataGridView grid = GridHandle;
+            if (grid != null && grid.CurrentCell != null)
+                grid.Sort(grid.Columns[grid.CurrentCell.ColumnIndex], System.ComponentModel.ListSortDirection.Ascending);
+        }
+
         // rows without parent
         /// <summary>The actions the screen runs on Escape (its exit), added with Add.</summary>
         protected KeyActions lmethodexit
@@ -2220,6 +2259,28 @@ namespace Elsanex
             Amin8KeyHandler pair = info.KeyPairList.FirstOrDefault(k => k.Key == e.KeyCode && k.Control == e.Control && k.Shift == e.Shift);
             if (pair != null)
                 pair.HotKeyEvent.Run(this);
+        }
+
+        // club screens
+        /// <summary>The screen's name in the program's code, as the log names it.</summary>
+        public string EnglishName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>The screen's keys: Enter moves to the next field, Escape closes the screen.</summary>
+        protected void DefaultKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                AutoDoEnter();
+            else if (e.KeyCode == Keys.Escape)
+                Close();
+        }
+
+        /// <summary>Moves the focus to the next field.</summary>
+        protected void AutoDoEnter()
+        {
+            SelectNextControl(ActiveControl, true, true, true, true);
         }
     }
 

@@ -51,8 +51,8 @@ namespace Utilities
 
         public ClsColumnProperties(string name, string headerText, string toolTipText) : this(name, headerText) { ToolTipText = toolTipText; }
 
-        /// <summary>A column named after a property, read-only or not.</summary>
-        public ClsColumnProperties(string name, bool readOnly) : this(name) { ReadOnly = readOnly; }
+        /// <summary>A column named after a property, read-only or not, titled with the property's caption (string resources).</summary>
+        public ClsColumnProperties(string name, bool readOnly) : this(name, global::Elsanex.ClsMain.GetResourceStr(name)) { ReadOnly = readOnly; }
 
         /// <summary>An existing grid column bound to a property of the row type.</summary>
         public ClsColumnProperties(DataGridViewColumn column, PropertyInfo property)
@@ -564,6 +564,16 @@ namespace Utilities
         public ClsColumnProperties(string headerText, string name, int width, StyleGrid style) : this(name, headerText, width)
         {
             ReadOnly = style.ReadOnly;
+        }
+
+        /// <summary>(default value, caption, field name, read-only, width, shown, frozen, decimals, alignment, and a
+        /// last flag the picker passes as false): a column over the field, its numbers with that many decimals.</summary>
+        public ClsColumnProperties(eDefault defaultValue, string headerText, string name, bool readOnly, int width, bool visible, bool frozen,
+            int decimals, EnAlignment align, bool summed) : this(name, headerText, width)
+        {
+            ReadOnly = readOnly; Visible = visible; Frozen = frozen;
+            if (decimals > 0) Format = "N" + decimals;
+            if (align == EnAlignment.Center) Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
     }
 }
