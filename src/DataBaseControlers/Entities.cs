@@ -135,7 +135,11 @@ namespace DataBaseControlers
 
     public partial class faceSylerioDataContext
     {
-        public static string CostChangePiece_View { get; set; }
+        /// <summary>The change pieces of the workstations, planned against actual use.</summary>
+        public static System.Linq.IQueryable<Class.F_Cost.clsViewCostChangePiece> CostChangePiece_View
+        {
+            get { return LinqDataBaseDataContext.CurrentContext.GetTable<Class.F_Cost.clsViewCostChangePiece>(); }
+        }
         public static string CostUsedMaterialInMonth_View { get; set; }
     }
 

@@ -726,6 +726,29 @@ CREATE TABLE [dbo].[ViewCostSleepKala] (
     [CostKolAvasekDt] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[CostChangePiece] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] INT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationName] NVARCHAR(200) NULL,
+    [CodeGorouhKala] INT NOT NULL DEFAULT 0,
+    [Code_Kala] INT NOT NULL DEFAULT 0,
+    [AzTarikh] NVARCHAR(10) NULL,
+    [TaTarikh] NVARCHAR(10) NULL,
+    [DefaultUse] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [RealUse] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [TedadKalaa] DECIMAL(18,4) NULL,
+    [Description] NVARCHAR(400) NULL
+)
+GO
+CREATE VIEW [dbo].[CostChangePiece_View] AS
+SELECT p.[ID] AS [CostDomainValueForHahsableID], p.[ID] AS [ChangePieceId], p.[CostDomainID], p.[WorkStationID], p.[CodeGorouhKala], p.[TedadKalaa],
+    p.[AzTarikh], p.[TaTarikh], d.[DomainName], p.[WorkStationName], k.[NameKala] AS [calaName],
+    p.[DefaultUse], p.[RealUse], p.[RealUse] - p.[DefaultUse] AS [differ], p.[Description]
+FROM [dbo].[CostChangePiece] p
+LEFT JOIN [dbo].[CostDomain] d ON d.[ID] = p.[CostDomainID]
+LEFT JOIN [dbo].[Kala] k ON k.[idKala] = p.[Code_Kala]
+GO
 -- accounting
 CREATE TABLE [dbo].[roozheader] (
     [CodeRooz] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -127,12 +127,32 @@ namespace DataBaseControlers.Class.F_Cost
         }
     }
 
+    /// <summary>
+    /// A change piece of a workstation in a cost domain: its period, the goods it is made of, the use planned for it
+    /// and the use found, and their difference (dbo.CostChangePiece_View).
+    /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.CostChangePiece_View")]
     public partial class clsViewCostChangePiece
     {
         public string CodeCala { get; set; }
-        public string Description { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Description { get; set; }
         public string NameCala { get; set; }
         public string NameWorkstation { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long CostDomainValueForHahsableID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long ChangePieceId { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CostDomainID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long WorkStationID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CodeGorouhKala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal? TedadKalaa { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string AzTarikh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string TaTarikh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string DomainName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string WorkStationName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string calaName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal DefaultUse { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal RealUse { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal differ { get; set; }
+        public bool Cheked { get; set; }
     }
 
     /// <summary>
