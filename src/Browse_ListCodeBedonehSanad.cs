@@ -28,14 +28,15 @@ namespace Elsanex
         private Elsanex.Amin8BubbleBar amin8BubbleBar1;
         private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
         private DevComponents.DotNetBar.BubbleButton mbtnDeleteAll;
+        private DataGridViewTextBoxColumn cl_ID = new DataGridViewTextBoxColumn { Name = "cl_ID", DataPropertyName = "codeFaktor" };
 
         #region ======================= Event Handlers Methods =======================
 
         public Browse_ListCodeBedonehSanad(EnSetrr pESetrr, user pCurrentUsers)
         {
             InitializeComponent();
-
-            this.FCurrentUsers = pCurrentUsers;
+            dataGridView1.Columns.Add(cl_ID);
+            this.CurrentUsers = pCurrentUsers;
             this.ESetrr = pESetrr;
 
         }
@@ -49,11 +50,11 @@ namespace Elsanex
         private void Browse_ListCodeBedonehSanad_Shown(object sender, EventArgs e)
         {
             SetGrid();
-            base.OnShown(null);
 
             // Skipped in design mode so the designer never touches the shared data set.
             if (!this.DesignMode)
             {
+                fetch();
                 this.Adi = MasterDataSet.AdiListCodeBedonehsanads;
                 this.Dt = MasterDataSet.tb_ListCodeBedonehSanad;
                 defineKey();
@@ -63,7 +64,7 @@ namespace Elsanex
                 dataGridView1.DataSource = MasterDataSet.tb_ListCodeBedonehSanad;
 
                 // Programmer users get no toolbar at all.
-                bubbleBarTab1.Visible = !this.FCurrentUsers.IsProgrammer;
+                bubbleBarTab1.Visible = !this.CurrentUsers.IsProgrammer;
             }//if (!this.DesignMode)
         }
 
@@ -106,6 +107,11 @@ namespace Elsanex
 
         private void fetch()
         {
+            // this year's invoices that no voucher holds
+            int year = PersianDate.Today.Year;
+            DataTable rows = db.ListFactorNoSanad(new PersianDate(year, 1, 1).ToString(), new PersianDate(year, 12, PersianDate.MonthDays(year, 12)).ToString());
+            MasterDataSet.tb_ListCodeBedonehSanad.Clear();
+            MasterDataSet.tb_ListCodeBedonehSanad.Merge(rows);
         }//private void fetch()
 
         private void SetGrid()
@@ -338,7 +344,7 @@ namespace Elsanex
             this.amin8BubbleBar1.AccessibleRole = System.Windows.Forms.AccessibleRole.ToolBar;
             this.amin8BubbleBar1.AntiAlias = true;
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.amin8BubbleBar1.ItemPaintStyle = DevComponents.DotNetBar.eSubItemPaintStyle.Office2003;
+            this.amin8BubbleBar1.ItemPaintStyle = DevComponents.DotNetBar.ePaintStyle.Office2010;
             this.amin8BubbleBar1.Location = new System.Drawing.Point(0, 510);
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.NeedReinit = false;
@@ -348,7 +354,7 @@ namespace Elsanex
             this.amin8BubbleBar1.TabIndex = 16;
             this.amin8BubbleBar1.TabStop = false;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
-            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.BubbleBarEventHandler(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // bubbleBarTab1
             // 

@@ -41,6 +41,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "پیوست های اسناد", () => new MiriTro.Menu3__Hesabdari.Annex.frmAddEditDeleteAnnex(EnSetrr.Browse, Program.User, 0, int.MaxValue, yearStart, yearEnd, default(EnSanadType), new System.Collections.Generic.List<decimal?>(), "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>()));
             AddScreen(mnuHesabdari, "تبدیل حساب", () => new Menu__Hesabdari.Hesab.frmConvertHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
+            AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
         }
     }
 }

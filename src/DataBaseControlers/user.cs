@@ -159,5 +159,7 @@ namespace DataBaseControlers
         /// <summary>The company and branch the user works in; a database holds one company of one branch, so 0.</summary>
         public long CompanyID { get; set; }
         public long BranchID { get; set; }
+        /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
+        public bool IsProgrammer { get; set; }
     }
 }

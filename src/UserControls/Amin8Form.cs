@@ -2221,6 +2221,53 @@ namespace Elsanex
             if (pair != null)
                 pair.HotKeyEvent.Run(this);
         }
+
+        /// <summary>The shared table a browse screen shows (Dt) and its order key (Adi); Key, the keys of its records.</summary>
+        public string Adi { get; set; }
+        public System.Data.DataTable Dt { get; set; }
+        public List<string> Key { get; } = new List<string>();
+        public string Format { get; set; }
+        public IndFormsWords FrmWord { get; set; }
+        public bool NeedPermission { get; set; }
+
+        /// <summary>Widens each label of the screen that its text does not fit.</summary>
+        protected void AutoFitLabel()
+        {
+            foreach (Label label in AllControls(this).OfType<Label>().Where(l => !l.AutoSize && l.PreferredWidth > l.Width).ToList())
+                label.Width = label.PreferredWidth;
+        }
+
+        /// <summary>Lays the screen out right to left for Persian.</summary>
+        protected void reinitLanguage(string cultureName)
+        {
+            RightToLeft = cultureName.StartsWith("fa") ? RightToLeft.Yes : RightToLeft.No;
+        }
+
+        /// <summary>Clears the selected rows of the screen's grids.</summary>
+        protected void DoDeSelect(Form form)
+        {
+            foreach (DataGridView grid in AllControls(form).OfType<DataGridView>())
+                grid.ClearSelection();
+        }
+
+        protected void DoSelectAll(Form form, ref Amin8BubbleBar bar)
+        {
+            foreach (DataGridView grid in AllControls(form).OfType<DataGridView>())
+                grid.SelectAll();
+        }
+
+        protected void DoUnSelectAll(Form form, ref Amin8BubbleBar bar)
+        {
+            DoDeSelect(form);
+        }
+
+        /// <summary>Sets the grid to fill its group panel, whose caption is the title.</summary>
+        protected void SetGroupPanelDataGrid(ref UserControls.NewUCGroupPanel panel, ref Amin8DataGridView grid, string title)
+        {
+            grid.Dock = DockStyle.Fill;
+            grid.BringToFront();
+            panel.Text = title;
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -1247,6 +1247,10 @@ namespace Elsanex
             foreach (var property in properties)
                 AddColumn(property);
         }
+
+        public bool FarsiLanguage { get; set; }
+        public Utilities.IndFormsWords FrmWord { get; set; }
+        public bool NeedReinit { get; set; }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

@@ -134,6 +134,9 @@ namespace UserControls
                 BackgroundImage = new Bitmap(BackgroundImage, imageSize);
             BackgroundImageLayout = ImageLayout.Center;
         }
+
+        public Utilities.IndFormsWords FrmWord { get; set; }
+        public string SharhTedakhol { get; set; }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

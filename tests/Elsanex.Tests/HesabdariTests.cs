@@ -346,6 +346,15 @@ namespace Elsanex.Tests
                 Assert.Equal(500M, grid[5, 2].Value);
                 Assert.Equal("بدون سند", grid[6, 2].Value);
             }
+
+            using (var main = new frmMainDefualt())
+            {
+                // the entry screen lists the same invoices from the shared table, with their count
+                var screen = OpenFromMenu<Browse_ListCodeBedonehSanad>(main, "لیست کدهای بدون سند");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new[] { 10, 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["NumberFactor"].Value));
+                Assert.Equal("2", Field<Control>(screen, "labTedad").Text);
+            }
         }
     }
 }
