@@ -168,6 +168,17 @@ namespace Elsanex
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
+            // layout: the grid fills the form above the confirm and exit buttons
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8GroupPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.newAmin8GroupPanel2.Height = 40;
+            this.BtnBali.Text = "تایید";
+            this.BtnBali.Location = new System.Drawing.Point(10, 8);
+            this.BtnExit.Text = "خروج";
+            this.BtnExit.Location = new System.Drawing.Point(95, 8);
+            this.amin8BubbleBar1.Visible = false;
+            this.ClientSize = new System.Drawing.Size(800, 450);
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.newAmin8GroupPanel2);
             this.Controls.Add(this.amin8BubbleBar1);

@@ -339,7 +339,7 @@ namespace Elsanex.Tests
                 var grid = Field<DataGridView>(screen, "dataGridView1");
                 // row 0 holds the captions; the invoice posted to a voucher and last year's invoice are left out
                 Assert.Equal("کد فاکتور", grid[0, 0].Value);
-                Assert.Equal(4, grid.RowCount);
+                Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal(10, grid[3, 1].Value);
                 Assert.Equal("سند حذف شده", grid[6, 1].Value);
                 Assert.Equal("علی رضایی", grid[1, 2].Value);
