@@ -42,6 +42,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "تبدیل حساب", () => new Menu__Hesabdari.Hesab.frmConvertHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
+            AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
         }
     }
 }

@@ -162,5 +162,8 @@ namespace DataBaseControlers
 
         /// <summary>The user's saved settings of the screens' grids (none kept in the database: null).</summary>
         public object FormSetting { get; set; }
+
+        /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
+        public bool IsProgrammer { get; set; }
     }
 }

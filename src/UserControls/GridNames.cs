@@ -1573,6 +1573,10 @@ namespace Elsanex
             new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
                 ListTitle ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, Rows.Count, 0, 0);
         }
+
+        public bool FarsiLanguage { get; set; }
+        public Utilities.IndFormsWords FrmWord { get; set; }
+        public bool NeedReinit { get; set; }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

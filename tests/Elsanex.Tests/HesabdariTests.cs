@@ -339,12 +339,21 @@ namespace Elsanex.Tests
                 var grid = Field<DataGridView>(screen, "dataGridView1");
                 // row 0 holds the captions; the invoice posted to a voucher and last year's invoice are left out
                 Assert.Equal("کد فاکتور", grid[0, 0].Value);
-                Assert.Equal(4, grid.RowCount);
+                Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal(10, grid[3, 1].Value);
                 Assert.Equal("سند حذف شده", grid[6, 1].Value);
                 Assert.Equal("علی رضایی", grid[1, 2].Value);
                 Assert.Equal(500M, grid[5, 2].Value);
                 Assert.Equal("بدون سند", grid[6, 2].Value);
+            }
+
+            using (var main = new frmMainDefualt())
+            {
+                // the entry screen lists the same invoices from the shared table, with their count
+                var screen = OpenFromMenu<Browse_ListCodeBedonehSanad>(main, "لیست کدهای بدون سند");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new[] { 10, 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["NumberFactor"].Value));
+                Assert.Equal("2", Field<Control>(screen, "labTedad").Text);
             }
         }
     }
