@@ -365,10 +365,11 @@ CREATE TABLE [dbo].[dastechek] (
 )
 GO
 CREATE TABLE [dbo].[clienteleclubgrouppattern] (
-    [code] INT NOT NULL PRIMARY KEY,
+    [code] INT NOT NULL,
     [name] NVARCHAR(100) NULL,
     [IsActive] BIT NOT NULL DEFAULT 1,
-    [clienteleclubgrouppattern_clienteleclubprestigepattern] INT NOT NULL DEFAULT 0
+    [clienteleclubprestigepattern_code] INT NOT NULL DEFAULT 0,
+    PRIMARY KEY ([code], [clienteleclubprestigepattern_code])
 )
 GO
 CREATE TABLE [dbo].[clienteleclubprestigepattern] (
@@ -555,6 +556,8 @@ INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPUsername', N'')
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTPPassword', N'')
 GO
+INSERT INTO [dbo].[clienteleclubgrouppattern] ([code], [name], [IsActive], [clienteleclubprestigepattern_code]) VALUES (1000, N'گروه الگوی باشگاه مشتریان', 1, 0)
+GO
 -- warehouse
 CREATE TABLE [dbo].[AdvancedManufactoringFormula] (
     [CodeFormul] BIGINT NOT NULL PRIMARY KEY,
@@ -594,8 +597,10 @@ ALTER TABLE [dbo].[factor] ADD [Radif] INT NOT NULL DEFAULT 0
 GO
 CREATE TABLE [dbo].[clsViewNotParentRadif] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Radif1] INT NOT NULL DEFAULT 0, [Factor1] NVARCHAR(50) NULL, [Date1] NVARCHAR(10) NULL, [Selfcode1] INT NOT NULL DEFAULT 0, [Namekala1] NVARCHAR(200) NULL)
 GO
+CREATE TABLE [dbo].[viewHadafFrosh] ([recIndex] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Date] NVARCHAR(10) NULL, [code_hesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [code_anbar] INT NOT NULL DEFAULT 0, [code_cala] INT NOT NULL DEFAULT 0, [kod_cala] NVARCHAR(50) NULL, [sharh] NVARCHAR(200) NULL, [tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [vahed] NVARCHAR(50) NULL, [gheymat] DECIMAL(18,0) NOT NULL DEFAULT 0, [type_fac] NVARCHAR(100) NULL, [TypeFaktor] NVARCHAR(100) NULL)
+GO
 -- treasury
-CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL)
+CREATE TABLE [dbo].[ssharh] ([Code] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Sharh] NVARCHAR(100) NULL, [Sharh_Group] INT NOT NULL DEFAULT 0, [sshhr] NVARCHAR(400) NULL, [title] NVARCHAR(100) NULL, [T_CC] NVARCHAR(10) NULL, [sshhrA] BIT NULL, [sshhrN] BIT NULL, [sshhrM] BIT NULL, [sshhrGh] BIT NULL)
 GO
 CREATE TABLE [dbo].[AmaliatChek] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

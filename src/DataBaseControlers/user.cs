@@ -161,5 +161,8 @@ namespace DataBaseControlers
         public long BranchID { get; set; }
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+
+        /// <summary>The user's saved settings of the screens' grids (none kept in the database: null).</summary>
+        public object FormSetting { get; set; }
     }
 }

@@ -852,7 +852,8 @@ namespace Elsanex
 
         // marketer reports
         /// <summary>Shows only the rows whose item the screen's filter (property, text, comparison) keeps for the
-        /// current cell's column and text (Contains); the columns named are those the screen offers to search in.</summary>
+        /// current cell's column and text (Contains), until the screen binds its rows again; the columns named are
+        /// those the screen offers to search in.</summary>
         public void DoSearch<T>(Func<string, string, Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filterMethod, params string[] columnNames)
         {
             if (CurrentCell == null)
@@ -861,10 +862,9 @@ namespace Elsanex
             if (test == null)
                 return;
             var keep = test.Compile();
-            CurrentCell = null;
-            foreach (DataGridViewRow row in Rows)
-                if (!row.IsNewRow && row.DataBoundItem is T)
-                    row.Visible = keep((T)row.DataBoundItem);
+            var list = DataSource as System.Collections.IEnumerable;
+            if (list != null)
+                DataSource = new System.ComponentModel.BindingList<T>(list.OfType<T>().Where(keep).ToList());
         }
 
         /// <summary>The widths of the columns bound to these fields, in the same order.</summary>
@@ -1051,6 +1051,102 @@ namespace Elsanex
                     if (row.Visible && !row.IsNewRow && row.Cells[column].Value != null && row.Cells[column].Value != System.DBNull.Value)
                         total += System.Convert.ToDecimal(row.Cells[column].Value);
             return total;
+        }
+
+        // club screens: the grid's Janus-style view (getGridEx) and its checked items
+        /// <summary>Whether the user may edit the cells.</summary>
+        public Janus.Windows.GridEX.InheritableBoolean AllowEdit
+        {
+            get { return ReadOnly ? Janus.Windows.GridEX.InheritableBoolean.False : Janus.Windows.GridEX.InheritableBoolean.True; }
+            set { ReadOnly = value == Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        /// <summary>Whether the user may add and delete rows.</summary>
+        public void setAllowOperation(bool allow)
+        {
+            AllowUserToAddRows = allow;
+            AllowUserToDeleteRows = allow;
+        }
+
+        /// <summary>Shows the items as the grid's rows.</summary>
+        public void AddItems<T>(IList<T> items)
+        {
+            DataSource = items;
+        }
+
+        /// <summary>Values given to cells of several rows at once, not yet copied to their items (cells bound to a
+        /// property write their item at once, so only those that the screen records stand here).</summary>
+        public List<GridItemChange> ItemChanges { get; } = new List<GridItemChange>();
+
+        /// <summary>Whether the box for grouping rows by a column shows (the grid groups no rows).</summary>
+        public bool GroupByBoxVisible { get; set; }
+
+        /// <summary>The grid as the screens written for a Janus grid see it.</summary>
+        public GridExView getGridEx()
+        {
+            return new GridExView(this);
+        }
+
+        public class GridItemChange
+        {
+            public object NewValue { get; set; }
+            public List<Janus.Windows.GridEX.GridEXRow> LoadRows { get; } = new List<Janus.Windows.GridEX.GridEXRow>();
+        }
+
+        public class GridExView
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExView(NewAmin8DataGridView grid) { this.grid = grid; }
+            public List<GridItemChange> ItemChanges { get { return grid.ItemChanges; } }
+
+            /// <summary>The grid's columns by name (or by the property they show); a name the grid has no column of
+            /// gets one, showing the property of that name.</summary>
+            public GridExColumns Columns { get { return new GridExColumns(grid); } }
+
+            public List<GridExRow> GetRows()
+            {
+                return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new GridExRow(r)).ToList();
+            }
+        }
+
+        public class GridExColumns
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExColumns(NewAmin8DataGridView grid) { this.grid = grid; }
+            public GridExColumn this[string name]
+            {
+                get
+                {
+                    var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == name || c.DataPropertyName == name);
+                    if (column == null)
+                        grid.Columns.Add(column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name });
+                    return new GridExColumn(column);
+                }
+            }
+        }
+
+        public class GridExColumn
+        {
+            private readonly DataGridViewColumn column;
+            public GridExColumn(DataGridViewColumn column) { this.column = column; }
+            public string DataMember { get { return column.DataPropertyName; } set { column.DataPropertyName = value; } }
+            public Janus.Windows.GridEX.FilterEditType FilterEditType { get; set; }
+            public Janus.Windows.GridEX.EditType EditType
+            {
+                get { return column.ReadOnly ? Janus.Windows.GridEX.EditType.NoEdit : Janus.Windows.GridEX.EditType.TextBox; }
+                set { column.ReadOnly = value == Janus.Windows.GridEX.EditType.NoEdit; }
+            }
+            public bool ShowDropDown { get; set; }
+            public int Width { get { return column.Width; } set { column.Width = value; } }
+        }
+
+        public class GridExRow
+        {
+            private readonly DataGridViewRow row;
+            public GridExRow(DataGridViewRow row) { this.row = row; }
+            public object DataRow { get { return row.DataBoundItem; } }
+            /// <summary>The row's check mark (kept on the row).</summary>
+            public bool IsChecked { get { return Equals(row.Tag, true); } set { row.Tag = value; } }
         }
     }
 
@@ -1251,6 +1347,132 @@ namespace Elsanex
         public bool FarsiLanguage { get; set; }
         public Utilities.IndFormsWords FrmWord { get; set; }
         public bool NeedReinit { get; set; }
+        // sales targets report
+        private readonly List<string> calcColumns = new List<string>();
+        private readonly Dictionary<string, bool> masterLineColumns = new Dictionary<string, bool>();
+        private bool masterLine;
+
+        /// <summary>Whether the column's total shows in the total line.</summary>
+        public void setColMasterLine(string name, bool shown)
+        {
+            masterLineColumns[name] = shown;
+        }
+
+        /// <summary>Turns the total line on.</summary>
+        public void addMasterLineColumn()
+        {
+            masterLine = true;
+        }
+
+        /// <summary>The columns Calc totals.</summary>
+        public void setCalcs(params string[] names)
+        {
+            calcColumns.AddRange(names);
+        }
+
+        /// <summary>The totals Calc found, by column.</summary>
+        public Dictionary<string, decimal> CalcTotals { get; } = new Dictionary<string, decimal>();
+
+        /// <summary>Totals the columns given to setCalcs over the rows; the total line (SummaryString) shows those the line shows.</summary>
+        public void Calc()
+        {
+            CalcTotals.Clear();
+            foreach (string name in calcColumns)
+                CalcTotals[name] = UserControls.GridSums.Sum(this, name);
+            SummaryString = !masterLine ? "" : string.Join("  ", CalcTotals.Where(t => !masterLineColumns.ContainsKey(t.Key) || masterLineColumns[t.Key])
+                .Select(t => (Columns.Contains(t.Key) ? Columns[t.Key].HeaderText : t.Key) + ": " + t.Value.ToString("#,0.##")));
+        }
+
+        /// <summary>Ticks (column clmSelect), once the grid's events have run: the current row's tick flips, all are ticked, or every tick flips.</summary>
+        public void BeginInvoke(Utilities.GrideXEnum.action_enum action)
+        {
+            Action tick = () =>
+            {
+                if (!Columns.Contains("clmSelect"))
+                    return;
+                foreach (DataGridViewRow row in Rows)
+                {
+                    if (row.IsNewRow || (action == Utilities.GrideXEnum.action_enum.asChecked && row != CurrentRow))
+                        continue;
+                    bool ticked = row.Cells["clmSelect"].Value is bool && (bool)row.Cells["clmSelect"].Value;
+                    row.Cells["clmSelect"].Value = action == Utilities.GrideXEnum.action_enum.asCheckAll || !ticked;
+                }
+            };
+            if (IsHandleCreated)
+                base.BeginInvoke(tick);
+            else
+                tick();
+        }
+
+        /// <summary>The screen whose saved settings the grid keeps, by its name, and those settings.</summary>
+        public string SettingsName { get; private set; }
+        public object SettingsCollection { get; private set; }
+
+        public void SettingsCollectionCommand(object PuSetting, string PuName)
+        {
+            SettingsCollection = PuSetting;
+            SettingsName = PuName;
+        }
+
+        /// <summary>The title of the list the grid shows, written over its export and print.</summary>
+        public string ListTitle { get; set; }
+
+        /// <summary>Makes the grid's columns from the settings and returns the rows to bind, under the list's title.</summary>
+        public System.Collections.Generic.List<T> MakeList<T>(System.Collections.Generic.IEnumerable<T> rows, string title, params Utilities.ClsColumnProperties[] columns)
+        {
+            AutoGenerateColumns = false;
+            ListTitle = title;
+            SetColumnItem(columns);
+            return rows.ToList();
+        }
+
+        /// <summary>The row with the focus, else the first selected row.</summary>
+        public DataGridViewRow GetFocusedRowOrCurrent()
+        {
+            return CurrentRow ?? SelectedRows.Cast<DataGridViewRow>().FirstOrDefault();
+        }
+
+        /// <summary>The value read from the row's bound item; the default where the row holds no such item.</summary>
+        public TResult GetRowValue<T, TResult>(DataGridViewRow row, System.Func<T, TResult> value) where T : class
+        {
+            var item = row == null ? null : row.DataBoundItem as T;
+            return item == null ? default(TResult) : value(item);
+        }
+
+        public string GetRowValue<T>(DataGridViewRow row, System.Func<T, string> value) where T : class
+        {
+            return GetRowValue<T, string>(row, value);
+        }
+
+        /// <summary>Numbers shown with thousands separators.</summary>
+        public void FormatColumns()
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                var type = column.ValueType == null ? null : System.Nullable.GetUnderlyingType(column.ValueType) ?? column.ValueType;
+                if (string.IsNullOrEmpty(column.DefaultCellStyle.Format) && (type == typeof(int) || type == typeof(long) || type == typeof(decimal)))
+                    column.DefaultCellStyle.Format = "N0";
+            }
+        }
+
+        public new void DoubleBuffered(bool on)
+        {
+            base.DoubleBuffered = on;
+        }
+
+        /// <summary>Writes the shown rows under the list's title to an Excel file in the user's documents.</summary>
+        public string ExportToEXCEL()
+        {
+            string file = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), (ListTitle ?? "List") + ".xls");
+            return ExportToExcel(false, file) ? file : null;
+        }
+
+        /// <summary>Shows the print preview of the shown rows under the list's title.</summary>
+        public void DataGridPrint()
+        {
+            new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                ListTitle ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, Rows.Count, 0, 0);
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>
