@@ -159,19 +159,11 @@ namespace DataBaseControlers
         /// <summary>The company and branch the user works in; a database holds one company of one branch, so 0.</summary>
         public long CompanyID { get; set; }
         public long BranchID { get; set; }
-<<<<<<< HEAD
 
         /// <summary>The user's saved settings of the screens' grids (none kept in the database: null).</summary>
         public object FormSetting { get; set; }
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
-=======
-        /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
-        public bool IsProgrammer { get; set; }
-
-        /// <summary>The user's saved settings of the screens' grids (none kept in the database: null).</summary>
-        public object FormSetting { get; set; }
->>>>>>> acc1
     }
 }

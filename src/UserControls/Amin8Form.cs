@@ -2344,7 +2344,6 @@ namespace Elsanex
                 pair.HotKeyEvent.Run(this);
         }
 
-<<<<<<< HEAD
         // club screens
         /// <summary>The screen's name in the program's code, as the log names it.</summary>
         public string EnglishName
@@ -2367,8 +2366,6 @@ namespace Elsanex
             SelectNextControl(ActiveControl, true, true, true, true);
         }
 
-=======
->>>>>>> acc1
         /// <summary>The shared table a browse screen shows (Dt) and its order key (Adi); Key, the keys of its records.</summary>
         public string Adi { get; set; }
         public System.Data.DataTable Dt { get; set; }
@@ -2414,31 +2411,6 @@ namespace Elsanex
             grid.Dock = DockStyle.Fill;
             grid.BringToFront();
             panel.Text = title;
-<<<<<<< HEAD
-=======
-        }
-
-        // club screens
-        /// <summary>The screen's name in the program's code, as the log names it.</summary>
-        public string EnglishName
-        {
-            get { return Name; }
-        }
-
-        /// <summary>The screen's keys: Enter moves to the next field, Escape closes the screen.</summary>
-        protected void DefaultKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-                AutoDoEnter();
-            else if (e.KeyCode == Keys.Escape)
-                Close();
-        }
-
-        /// <summary>Moves the focus to the next field.</summary>
-        protected void AutoDoEnter()
-        {
-            SelectNextControl(ActiveControl, true, true, true, true);
->>>>>>> acc1
         }
     }
 

@@ -1447,12 +1447,6 @@ namespace Elsanex
                 AddColumn(property);
         }
 
-<<<<<<< HEAD
-=======
-        public bool FarsiLanguage { get; set; }
-        public Utilities.IndFormsWords FrmWord { get; set; }
-        public bool NeedReinit { get; set; }
->>>>>>> acc1
         // sales targets report
         private readonly List<string> calcColumns = new List<string>();
         private readonly Dictionary<string, bool> masterLineColumns = new Dictionary<string, bool>();
@@ -1579,13 +1573,10 @@ namespace Elsanex
             new ClsPrintGrid().PrintGridBand(this, Columns, Rows, 0, true, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
                 ListTitle ?? "", "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, Rows.Count, 0, 0);
         }
-<<<<<<< HEAD
 
         public bool FarsiLanguage { get; set; }
         public Utilities.IndFormsWords FrmWord { get; set; }
         public bool NeedReinit { get; set; }
-=======
->>>>>>> acc1
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>
