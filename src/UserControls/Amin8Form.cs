@@ -2007,6 +2007,9 @@ namespace Elsanex
         /// <summary>The properties a screen's search looks in; none named means all of them.</summary>
         protected string[] SetPropToSearch { get; set; }
 
+        /// <summary>The name the screen's own settings are kept under.</summary>
+        public string innerName { get; set; }
+
         /// <summary>The screen's key handlers hooked to its KeyDown and KeyUp: the keys act as they go down.</summary>
         protected void FrmFrm_Level_KeyDown(object sender, KeyEventArgs e)
         {
