@@ -14,7 +14,6 @@ namespace Elsanex
             AddScreen(mnuHoghough, "ستون های گزارش کاربر", () => new frmAddEditReportColumn(Program.User, EnSetrr.Add));
             AddScreen(mnuHoghough, "کالا و خدمات مالیاتی", () => new Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff(EnSetrr.Browse, Program.User));
             AddScreen(mnuHoghough, "پارامترهای حقوق", () => new Browse_Parameter(Program.User, EnSetrr.FrmList));
-            AddScreen(mnuHoghough, "ارتباط پارامترهای ماه و روز", () => new frmRelation(Program.User, EnSetrr.Browse));
             AddScreen(mnuHoghough, "جدول پاداش", () => new Browse_Premium(Program.User, EnSetrr.Browse, "جدول پاداش", FormState.Browse));
             AddScreen(mnuHoghough, "ایجاد فایل مالیات حقوق", () => new Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz(Program.User, EnSetrr.Browse));
             AddScreen(mnuHoghough, "تنظیمات فاکتور برای مودیان مالیاتی", () =>
