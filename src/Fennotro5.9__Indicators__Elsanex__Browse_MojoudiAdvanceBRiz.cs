@@ -108,7 +108,7 @@ namespace Elsanex
                                         string OnvanLevel2, string OnvanLevel3)
         {
             InitializeComponent();
-            this.SetrrInitialize(pESetrr, pCurrentUsers);
+            this.SetHeader(pESetrr, pCurrentUsers);
 
             this.codeGorouhKala = codeGorouhKala;
             this.nameGorouhKala = nameGorouhKala;
@@ -251,7 +251,7 @@ namespace Elsanex
             #endregion
             // Subscribed before fetch binds the list, so list-change notifications reach the
             // handler from the first binding onward.
-            dgvMojoudiAdvanceBRiz.OnListChanged += new UserControls.dgvFennotro8ListChangedEventHandler(dgvMojoudiAdvanceBRiz_OnListChanged);
+            dgvMojoudiAdvanceBRiz.OnListChanged += new ListChanged(dgvMojoudiAdvanceBRiz_OnListChanged);
             // The argument order here is the column order in the grid.
             dgvMojoudiAdvanceBRiz.NewColumnProperties(true, ColRadif, ColDate, ColFactor, ColName, ColBargg, ColCode_KF, ColCode_cala, ColCode_kkk,
                 ColSerial, ColID_Level1, ColID_Level2, ColID_Level3, ColTedad, ColCost, ColPrice, ColVo_kh, ColAmat, ColTasir, ColPriceKol, ColMPrice,
