@@ -150,7 +150,7 @@ namespace Elsanex
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.Text = "amin8BubbleBar1";
             this.amin8BubbleBar1.Tooltips = true;
-            this.amin8BubbleBar1.ButtonClick += new System.EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // bubbleBarTab1
             // 

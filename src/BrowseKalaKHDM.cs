@@ -105,7 +105,7 @@ namespace Elsanex
             this.dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv.Size = new System.Drawing.Size(1046, 236);
             this.dgv.TabIndex = 0;
-            this.dgv.OnListChanged += new Utilities.GridSummaryCall(this.dgv_OnListChanged);
+            this.dgv.OnListChanged += new ListChanged(this.dgv_OnListChanged);
             // 
             // amin8TableLayoutPanel1
             // 

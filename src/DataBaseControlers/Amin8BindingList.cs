@@ -447,6 +447,16 @@ namespace DataBaseControlers
             var properties = typeof(T).GetProperties().Where(p => propertyNames == null || propertyNames.Length == 0 || propertyNames.Contains(p.Name)).ToList();
             Filter(item => properties.Any(p => Convert.ToString(p.GetValue(item, null)).Contains(text)));
         }
+
+        /// <summary>Handlers the screens hand the list for its changes (the designer clears them).</summary>
+        public EventHandler AddItemEventHandler { get; set; }
+        public EventHandler AddRangeEventHandler { get; set; }
+        public EventHandler ClearItemsEventHandler { get; set; }
+        public EventHandler InsertItemEventHandler { get; set; }
+        public EventHandler RemoveItemEventHandler { get; set; }
+
+        /// <summary>The screen's own filter of a column by a text, kept for the grid's filter panel.</summary>
+        public Func<string, string, global::Utilities.FilterOperand, Expression<Func<T, bool>>> FilterMethod { get; set; }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -573,8 +573,8 @@ namespace DataBaseControlers
 
     public partial class clsViewKalaKHDM
     {
-        public int Index { get; set; }
-        public decimal MablagEntekhsbi { get; set; }
+        public long Index { get; set; }
+        public double MablagEntekhsbi { get; set; }
     }
 
     public partial class clsViewKartHesab

@@ -383,6 +383,9 @@ namespace Elsanex
         {
             Visible = true;
         }
+
+        /// <summary>Whether the buttons show their tooltips.</summary>
+        public bool Tooltips { get; set; } = true;
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -2415,6 +2415,25 @@ namespace Elsanex
             grid.BringToFront();
             panel.Text = title;
         }
+
+        /// <summary>The look of the form's frame (the screens set Office2007); the frame is drawn by Windows Forms.</summary>
+        public DevComponents.DotNetBar.eDotNetBarStyle Style { get; set; }
+
+        /// <summary>The markup tag that wraps the title's text.</summary>
+        public string TextMarkupBodyTag { get; set; }
+
+        /// <summary>The text the screen's caption takes from the program's constant texts (NoText: its own).</summary>
+        public Utilities.TextConstantEnum TextConstantCode { get; set; }
+
+        /// <summary>Whether the screen may switch the keyboard to English, and whether it does on opening.</summary>
+        public bool AllowEnglishKeyboardLanguage { get; set; }
+        public bool EnglischKeybordLanguage { get; set; }
+
+        /// <summary>Whether left-to-right controls keep their direction in the right-to-left screen.</summary>
+        public bool LTRInRTL { get; set; }
+
+        /// <summary>Which side of the main window the screen opens on (0: where Windows puts it).</summary>
+        public int ShowOnLeftOrRight { get; set; }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -1206,6 +1206,29 @@ namespace Elsanex
                 return false;
             return base.ProcessDialogKey(keyData);
         }
+
+        /// <summary>The Index of the rows the user selected, read from each row's bound item.</summary>
+        public IList<long> GetSelectedIndexes()
+        {
+            return SelectedRows.Cast<DataGridViewRow>().Select(r => RowIndexValue(r)).Where(i => i.HasValue).Select(i => i.Value).OrderBy(i => i).ToList();
+        }
+
+        /// <summary>Selects the rows whose bound item's Index is in the list, and makes the given column's cell of the first current.</summary>
+        public void SelectIndexes(List<long> indexes, int columnIndex)
+        {
+            var rows = Rows.Cast<DataGridViewRow>().Where(r => { long? i = RowIndexValue(r); return i.HasValue && indexes.Contains(i.Value); }).ToList();
+            if (rows.Count > 0 && columnIndex >= 0 && columnIndex < ColumnCount && rows[0].Cells[columnIndex].Visible)
+                CurrentCell = rows[0].Cells[columnIndex];
+            ClearSelection();
+            foreach (var row in rows)
+                row.Selected = true;
+        }
+
+        private static long? RowIndexValue(DataGridViewRow row)
+        {
+            var property = row.DataBoundItem == null ? null : row.DataBoundItem.GetType().GetProperty("Index");
+            return property == null ? (long?)null : Convert.ToInt64(property.GetValue(row.DataBoundItem, null));
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

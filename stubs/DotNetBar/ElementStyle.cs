@@ -34,6 +34,7 @@ namespace DevComponents.DotNetBar
         public int PaddingLeft { get; set; }
         public int PaddingRight { get; set; }
         public eStyleTextAlignment TextAlignment { get; set; }
+        public eStyleTextAlignment TextLineAlignment { get; set; }
         public StringAlignment Alignment { get; set; }
         public Color TextColor { get; set; }
         public eStyleRightToLeft RightToLeft { get; set; }
