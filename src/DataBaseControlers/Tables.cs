@@ -300,6 +300,19 @@ namespace DataBaseControlers
             tblhesab.Insert(0, found);
             return true;
         }
+        /// <summary>The account's contact fields (of hesab_kf), whose names the column list of the reports gives.</summary>
+        public string mem { get; set; }
+        public string CodeCity1 { get; set; }
+        public string tel { get; set; }
+        public string CodeCity2 { get; set; }
+        public string phone2 { get; set; }
+        public string CodeCity3 { get; set; }
+        public string phone3 { get; set; }
+        public string CodeCityfax { get; set; }
+        public string fax { get; set; }
+        public string Mobile1 { get; set; }
+        public string Mobile2 { get; set; }
+        public string Mobile3 { get; set; }
     }
 
     /// <summary>An opening balance line carried into a new year (table dbo.potential).</summary>
