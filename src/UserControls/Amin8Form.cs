@@ -2415,6 +2415,32 @@ namespace Elsanex
             grid.BringToFront();
             panel.Text = title;
         }
+
+        /// <summary>Puts the screen's grids under its module code, whose column settings (dbo.Settings_Grid) their LoadSetting reads.</summary>
+        protected void NewSetGrid()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is Amin8DataGridView)
+                    ((Amin8DataGridView)control).GridCode = ModCode;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+        }
+
+        /// <summary>Binds the key, with the modifiers given, to the action on the form.</summary>
+        protected void SetKey(Form form, Keys key, Keys modifiers, Action action)
+        {
+            AddKey(key | modifiers, action);
+        }
+
+        /// <summary>Closes the screen, as the exit key does.</summary>
+        protected Action Action_DoExit
+        {
+            get { return Close; }
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

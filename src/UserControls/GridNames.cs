@@ -1577,6 +1577,41 @@ namespace Elsanex
         public bool FarsiLanguage { get; set; }
         public Utilities.IndFormsWords FrmWord { get; set; }
         public bool NeedReinit { get; set; }
+
+        // files-not-found list
+        /// <summary>The module code whose column settings (dbo.Settings_Grid) LoadSetting reads.</summary>
+        public int GridCode { get; set; }
+        public Utilities.GrideXEnum.store_state StoreState { get; set; }
+        private readonly Dictionary<string, Tuple<TypeCode, bool>> extraData = new Dictionary<string, Tuple<TypeCode, bool>>();
+
+        /// <summary>Shows the table's rows.</summary>
+        public void setDataSource(System.Data.DataTable table)
+        {
+            DataSource = table;
+        }
+
+        /// <summary>The type the column's values are of, and whether they read right to left (text as it is typed).</summary>
+        public void setExtraData(string name, TypeCode type, bool asText)
+        {
+            extraData[name] = Tuple.Create(type, asText);
+            if (Columns.Contains(name))
+                Columns[name].ValueType = Type.GetType("System." + type);
+        }
+
+        /// <summary>Gives the columns the widths saved for the grid's module code; a width of 0 hides the column.</summary>
+        public void LoadSetting()
+        {
+            var db = DataBaseControlers.LinqDataBaseDataContext.CurrentContext;
+            if (db == null)
+                return;
+            foreach (var s in db.Settings_Grids.Where(p => p.Grid_Code == GridCode).ToList())
+                if (Columns.Contains(s.Column_Name))
+                {
+                    Columns[s.Column_Name].Visible = s.Column_Visible_Width > 0;
+                    if (s.Column_Visible_Width > 0)
+                        Columns[s.Column_Name].Width = s.Column_Visible_Width;
+                }
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>
