@@ -67,5 +67,17 @@ namespace Elsanex
 
         /// <summary>The font whose glyphs the screens' bar buttons show as their symbols.</summary>
         public static System.Drawing.Font Ks { get; } = new System.Drawing.Font("Tahoma", 12f);
+
+        /// <summary>Where screens write the errors they catch.</summary>
+        public static readonly ErrHandle errHandle = new ErrHandle();
+    }
+
+    /// <summary>Writes a caught error, with where it came from, to the program's log.</summary>
+    public class ErrHandle
+    {
+        public void WriteError(string message, string source)
+        {
+            Utilities.LogManager.AddToExceptionLog(message, source);
+        }
     }
 }

@@ -726,6 +726,16 @@ CREATE TABLE [dbo].[ViewCostSleepKala] (
     [CostKolAvasekDt] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
 GO
+CREATE TABLE [dbo].[ViewZayatStonInLineWorkStation] (
+    [cls_ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomain_ID] INT NOT NULL,
+    [Name] NVARCHAR(200) NULL,
+    [TolidMojud] BIGINT NULL,
+    [MasrafTolid] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Zayat] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [PercentZayat] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
 CREATE TABLE [dbo].[CostChangePiece] (
     [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [CostDomainID] INT NOT NULL DEFAULT 0,

@@ -228,7 +228,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
         private void DoSelectRow()
         {
-            this.Fennotro8DataGridView1.SelectedRows();
+            this.Fennotro8DataGridView1.SelectRowMethod();
         }
         private void DoSelectAll()
         {

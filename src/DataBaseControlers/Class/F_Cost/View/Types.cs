@@ -66,8 +66,31 @@ namespace DataBaseControlers.Class.F_Cost.View
         public decimal Zayat { get; set; }
     }
 
+    /// <summary>The waste of a stone of a cost domain's line, by work station (dbo.ViewZayatStonInLineWorkStation).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewZayatStonInLineWorkStation")]
     public partial class clsViewZayatStonInLineWorkStation
     {
-        public long cls_ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public long cls_ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CostDomain_ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Name { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long? TolidMojud { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal MasrafTolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Zayat { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal PercentZayat { get; set; }
+
+        public clsViewZayatStonInLineWorkStation()
+        {
+        }
+
+        public clsViewZayatStonInLineWorkStation(bool isNew)
+        {
+        }
+
+        /// <summary>The rows of the cost domain, as the list the grid binds.</summary>
+        public Fennotro8BindingList<clsViewZayatStonInLineWorkStation> GetInLineWorkStation_Zayat(global::Utilities.EnSetrr eSetrr, int costDomainId)
+        {
+            return new Fennotro8BindingList<clsViewZayatStonInLineWorkStation>(LinqDataBaseDataContext.CurrentContext
+                .GetTable<clsViewZayatStonInLineWorkStation>().Where(r => r.CostDomain_ID == costDomainId).OrderBy(r => r.cls_ID).ToList());
+        }
     }
 }
