@@ -24,16 +24,35 @@ namespace Elsanex
         /// grid.
         /// </summary>
         [DisplayName("کادر چپ")]
-        public Utilities.ReportBorderType LeftBorder { get; set; }
+        public Utilities.ReportBorderType LeftBorder { get { return leftBorder; } set { leftBorder = value; Changed(); } }
 
         [DisplayName("کادر بالا")]
-        public Utilities.ReportBorderType TopBorder { get; set; }
+        public Utilities.ReportBorderType TopBorder { get { return topBorder; } set { topBorder = value; Changed(); } }
 
         [DisplayName("کادر راست")]
-        public Utilities.ReportBorderType RightBorder { get; set; }
+        public Utilities.ReportBorderType RightBorder { get { return rightBorder; } set { rightBorder = value; Changed(); } }
 
         [DisplayName("کادر پائین")]
-        public Utilities.ReportBorderType BottomBorder { get; set; }
+        public Utilities.ReportBorderType BottomBorder { get { return bottomBorder; } set { bottomBorder = value; Changed(); } }
+
+        /// <summary>Called after a side changes, so the field's container redraws its frame.</summary>
+        public delegate void BorderView();
+        private readonly System.Windows.Forms.Control owner;
+        private readonly BorderView redraw;
+
+        public clsBorder(System.Windows.Forms.Control owner, BorderView redraw)
+        {
+            this.owner = owner;
+            this.redraw = redraw;
+        }
+
+        public clsBorder(System.Windows.Forms.Control owner, System.Windows.Forms.Control view)
+            : this(owner, view == null ? null : new BorderView(view.Invalidate)) { }
+
+        private void Changed()
+        {
+            if (redraw != null) redraw();
+        }
     }
 
     /// <summary>

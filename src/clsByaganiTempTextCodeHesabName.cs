@@ -196,7 +196,7 @@ namespace Elsanex
 			{
 				if (_Borders == null)
 				{
-					_Borders = new clsBorder(PContainer, new clsBorder.BorderView(Invalidate));
+					_Borders = new clsBorder(PContainer, new clsBorder.BorderView(PContainer.Invalidate));
 				}
 				return _Borders;
 			}
