@@ -10,6 +10,17 @@ namespace DataBaseControlers
     {
         public Table<clienteleclubgroup> clienteleclubgroups { get { return GetTable<clienteleclubgroup>(); } }
         public Table<CRM_Email> CRM_Emails { get { return GetTable<CRM_Email>(); } }
+        public Table<FieldConfig> FieldConfigs { get { return GetTable<FieldConfig>(); } }
+    }
+
+    /// <summary>One stored setting of a field type of the club's templates: entry Ordinal of field type Code
+    /// (table dbo.FieldConfig).</summary>
+    [Table(Name = "dbo.FieldConfig")]
+    public partial class FieldConfig
+    {
+        [Column(IsPrimaryKey = true)] public int Code { get; set; }
+        [Column(IsPrimaryKey = true)] public int Ordinal { get; set; }
+        [Column] public string Value { get; set; }
     }
 
     /// <summary>An e-mail sent, or waiting to be sent, to a contact: its sender, receiver, text, Persian date and
