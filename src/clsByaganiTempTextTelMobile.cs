@@ -313,5 +313,8 @@ namespace Elsanex
 
             return arr;
         }
+
+        /// <summary>The text box whose look these settings set.</summary>
+        TextBox این_کنترل { get { return (TextBox)PContainer; } }
     }
 }
