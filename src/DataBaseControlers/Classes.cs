@@ -711,10 +711,10 @@ namespace DataBaseControlers
 
     public partial class clsSendEMmail
     {
-        public string attachement { get; set; }
+        public System.Collections.Generic.List<string> attachement { get; set; }
         public string Body { get; set; }
         public string From { get; set; }
-        public string lstcnf { get; set; }
+        public System.Collections.Generic.List<cnf> lstcnf { get; set; }
         public string Subject { get; set; }
         public string To { get; set; }
     }
