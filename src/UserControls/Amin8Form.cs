@@ -2415,6 +2415,9 @@ namespace Elsanex
             grid.BringToFront();
             panel.Text = title;
         }
+
+        /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
+        public string Message { get; set; }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -1206,6 +1206,16 @@ namespace Elsanex
                 return false;
             return base.ProcessDialogKey(keyData);
         }
+
+        /// <summary>Binds the grid's search and sort keys on its screen.</summary>
+        public void DoSetHotkeyParams()
+        {
+            var form = FindForm() as Amin8Form;
+            if (form == null)
+                return;
+            form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
+            form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
