@@ -1106,3 +1106,11 @@ GO
 -- treasury
 CREATE TABLE [dbo].[ViewVajNagadVaChekAshkhas] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeHesab] DECIMAL(18,0) NOT NULL, [Tarikh] NVARCHAR(10) NULL, [TypeFactor] INT NOT NULL DEFAULT 1, [MablaghFactor] DECIMAL(18,0) NOT NULL DEFAULT 0, [Naghd] DECIMAL(18,0) NOT NULL DEFAULT 0, [Chek] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
+-- payroll and tax: salary-tax parameters
+CREATE TABLE [dbo].[ParameterMaliatHoghough] (
+    [ID] TINYINT NOT NULL PRIMARY KEY,
+    [IDType] TINYINT NOT NULL DEFAULT 0,
+    [OnvanParameter] NVARCHAR(200) NULL,
+    [DataType] NVARCHAR(50) NULL,
+    [Description] NVARCHAR(500) NULL)
+GO

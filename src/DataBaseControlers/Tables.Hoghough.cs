@@ -179,3 +179,17 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A salary-tax parameter (table dbo.ParameterMaliatHoghough): its title, data type and description, per payroll type (IDType).</summary>
+    [Table(Name = "dbo.ParameterMaliatHoghough")]
+    public partial class ParameterMaliatHoghough
+    {
+        [Column(IsPrimaryKey = true)] public byte ID { get; set; }
+        [Column] public byte IDType { get; set; }
+        [Column] public string OnvanParameter { get; set; }
+        [Column] public string DataType { get; set; }
+        [Column] public string Description { get; set; }
+    }
+}

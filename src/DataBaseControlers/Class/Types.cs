@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class
 {
@@ -11,6 +12,16 @@ namespace DataBaseControlers.Class
 
     public partial class Hoghough
     {
-        public static decimal ViewParameterMaliatHoghough { get; set; }
+        /// <summary>The salary-tax parameters (table dbo.ParameterMaliatHoghough).</summary>
+        public static class ViewParameterMaliatHoghough
+        {
+            public static List<Elsanex.Menu__Hoghoug.F_Maliat.ClsViewParameterMaliatHoghough> GetListByCodeCarStat()
+            {
+                using (var db = new LinqDataBaseDataContext())
+                    return db.GetTable<ParameterMaliatHoghough>().OrderBy(p => p.ID).ToList()
+                        .Select(p => new Elsanex.Menu__Hoghoug.F_Maliat.ClsViewParameterMaliatHoghough(p.ID, (global::Utilities.EnDskmType)p.IDType, p.OnvanParameter, p.DataType, p.Description))
+                        .ToList();
+            }
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
         {
             // Returns a new list of the parameters whose DskmType matches. The list is empty when
             // nothing matches.
-            return DataBaseControlers.Class.Hoghough.ViewParameterMaliatHoghough.GetListByCodeCarStat().Where(o => o.DskmType == EDskmType).ToList();
+            return DataBaseControlers.Class.Hoghough.ViewParameterMaliatHoghough.GetListByCodeCarStat().Where(o => o.EDskmType == EDskmType).ToList();
         }
 
     }
