@@ -118,10 +118,10 @@ namespace Elsanex
             ReportParameter[] Params = new ReportParameter[37];
             // Each name must match a parameter declared in the report definition. The false
             // argument hides the parameter from the viewer's prompt area.
-            Params[0] = new ReportParameter("RptWorkShopName", _CurrentUsers.RecordCompany.WorkshopName, false);
-            Params[1] = new ReportParameter("RptBranchName", _CurrentUsers.RecordCompany.NameShobe, false);
-            Params[2] = new ReportParameter("RptSub", PublicFunction.GetSub(_CurrentUsers.CodeShobe), false);
-            Params[3] = new ReportParameter("RptUserName", _CurrentUsers.NameUser + "  " + _CurrentUsers.NameFamilyUser, false);
+            Params[0] = new ReportParameter("RptWorkShopName", _CurrentUsers.RecordCompany.Moassese_Name, false);
+            Params[1] = new ReportParameter("RptBranchName", _CurrentUsers.RecordCompany.Branch_Name, false);
+            Params[2] = new ReportParameter("RptSub", PublicFunction.GetSub(_CurrentUsers.RecordCompany.CodeShobe), false);
+            Params[3] = new ReportParameter("RptUserName", _CurrentUsers.Name + "  " + _CurrentUsers.Family, false);
             Params[4] = new ReportParameter("RptDateNow", PublicFunction.RptGeorgianToPersian(_CurrentUsers.DateNow), false);
             Params[5] = new ReportParameter("RptReportTitle", "گواهی پرداخت مالیات بر ارزش افزوده", false);
             Params[6] = new ReportParameter("RptReportFacode", "", false);

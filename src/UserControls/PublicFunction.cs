@@ -54,5 +54,20 @@ namespace UserControls
             report.AddData("MaxPathBazaryab", lst);
             clsCnfPrintList.Show(report, preview);
         }
+
+        /// <summary>A report's sub-title: the branch it is made for.</summary>
+        public static string GetSub(int codeShobe)
+        {
+            return "شعبه " + codeShobe;
+        }
+
+        /// <summary>A date for a report's header: a Gregorian date as its Shamsi date, a Shamsi date as given.</summary>
+        public static string RptGeorgianToPersian(string date)
+        {
+            System.DateTime d;
+            if (System.DateTime.TryParse(date, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d) && d.Year > 1700)
+                return Utilities.PersianDate.ToShamsi(d);
+            return date;
+        }
     }
 }
