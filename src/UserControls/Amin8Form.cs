@@ -2460,6 +2460,9 @@ namespace Elsanex
         {
             get { return Close; }
         }
+
+        /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
+        public string Message { get; set; }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -1229,6 +1229,16 @@ namespace Elsanex
             var property = row.DataBoundItem == null ? null : row.DataBoundItem.GetType().GetProperty("Index");
             return property == null ? (long?)null : Convert.ToInt64(property.GetValue(row.DataBoundItem, null));
         }
+
+        /// <summary>Binds the grid's search and sort keys on its screen.</summary>
+        public void DoSetHotkeyParams()
+        {
+            var form = FindForm() as Amin8Form;
+            if (form == null)
+                return;
+            form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
+            form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
