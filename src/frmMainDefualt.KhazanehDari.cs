@@ -17,6 +17,7 @@ namespace Elsanex
                 PersianDate.TodayString, PersianDate.ToShamsi(System.DateTime.Today.AddDays(6)), PersianDate.ToShamsi(System.DateTime.Today.AddDays(6))));
             AddScreen(mnuKhazanehDari, "وجه نقد و چک اشخاص", () => new BrowseVajNagadVaChekAshkhas(EnSetrr.Browse, Program.User,
                 "1300/01/01", PersianDate.TodayString, new System.Collections.Generic.List<viewhesab>(), false, true, true));
+            AddScreen(mnuKhazanehDari, "متن های چاپ چک", () => new FrmVosolTextBox(Program.User));
         }
     }
 }

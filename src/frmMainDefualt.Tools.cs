@@ -9,6 +9,8 @@ namespace Elsanex
         {
             AddScreen(mnuTools, "کلیدهای میانبر", () => new frmBrowse_Shortcut(Program.User, EnSetrr.Browse, "کلیدهای میانبر"));
             AddScreen(mnuTools, "ساخت پوسته", () => new FrmCreateTheme());
+            AddScreen(mnuTools, "تقویم", () => new frmTaghvim(Program.User));
+            AddScreen(mnuTools, "بازیابی اطلاعات", () => new frmSelectTypeRestore(EnSetrr.Browse, Program.User));
         }
     }
 }

@@ -34,6 +34,7 @@ namespace Elsanex.Tests
         public void EveryMenuItemOpensAWindowWithoutAnErrorMessage()
         {
             var failures = new List<string>();
+            Global.gLoginForm = new frmLogin(); // as Program.Main makes it before the login
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
