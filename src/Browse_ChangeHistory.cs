@@ -261,7 +261,7 @@ namespace Elsanex
         void fetch(List<clsViewChangeHistory> lstChangeHistory)
         {
             lstbndChangeHistory = new Amin8BindingList<clsViewChangeHistory>(lstChangeHistory);
-            lstbndChangeHistory.Sort = "Code asc";
+            lstbndChangeHistory.Sort("Code asc");
             bndChangeHistory.DataSource = lstbndChangeHistory;
             dgvChangeHistory.DataSource = bndChangeHistory;
         }
@@ -751,7 +751,7 @@ namespace Elsanex
                          FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2010 ? Properties.Resources.exit1 :
                          Properties.Resources.exit16, "خروج", EnumShortcutKeyStyle.Esc, "DoExit");
             // The continue button runs doEnter through the click handler.
-            ls.sglbtn(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.enter77 : Resources.Light.posNext_24, "ادامه", "doEnter", true, true);
+            ls.sglbtn(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.enter77 : Properties.Resources.posNext_24, "ادامه", "doEnter", true, true);
 
             ls.style(eButtonStyle.ImageAndText);
             #endregion

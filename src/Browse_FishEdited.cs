@@ -156,7 +156,7 @@ namespace Elsanex
         {
             ListUserID = ListUser.Select(p => p.UserNumber).ToList();
             lstbndFishEdited = new Amin8BindingList<clsViewFishEdited>(clsReports.GetInstance.fnViewFishEdited(azTarikh, taTarikh, ListUserID,dtSelected));
-            lstbndFishEdited.Sort = "Date asc";
+            lstbndFishEdited.Sort("Date asc");
             bndFishEdited.DataSource = lstbndFishEdited;
         }
         

@@ -237,7 +237,10 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ChangeHistory(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            List<DataBaseControlers.general.clsViewChangeHistory> list;
+            using (var db = new LinqDataBaseDataContext())
+                list = db.GetTable<DataBaseControlers.general.clsViewChangeHistory>().ToList();
+            Global.gMainForm.OpenScreen(new Browse_ChangeHistory(ESetrr, CurrentUsers, list) { ShowProgrammer = CurrentUsers.IsProgrammer });
         }
         #endregion
 
@@ -342,7 +345,14 @@ namespace Elsanex
         #region گزارش اختلاف قیمت با کاردکس
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FishEdited(Utilities.EnSetrr ESetrr, user CurrentUsers)
-        { }
+        {
+            using (var f = new frmGet_InvalidFactor(ESetrr, CurrentUsers))
+            {
+                if (f.ShowDialog() != DialogResult.OK)
+                    return;
+                Global.gMainForm.OpenScreen(new Browse_FishEdited(ESetrr, CurrentUsers, f.AzTarikh, f.TaTarikh, f.DtSelected, f.ListUser ?? user.SelectAll()));
+            }
+        }
         #endregion 
 
         #region گزارش سر جمع تعدادی کالا

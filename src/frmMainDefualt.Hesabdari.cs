@@ -43,6 +43,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
             AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
+            AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

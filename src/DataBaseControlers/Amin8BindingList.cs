@@ -457,6 +457,20 @@ namespace DataBaseControlers
 
         /// <summary>The screen's own filter of a column by a text, kept for the grid's filter panel.</summary>
         public Func<string, string, global::Utilities.FilterOperand, Expression<Func<T, bool>>> FilterMethod { get; set; }
+
+        /// <summary>Sorts the rows as a sort text says: a property and "asc" or "desc" ("Date asc").</summary>
+        public void Sort(string sort)
+        {
+            string[] parts = (sort ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            System.Reflection.PropertyInfo property = parts.Length == 0 ? null : typeof(T).GetProperty(parts[0]);
+            if (property == null)
+                return;
+            bool descending = parts.Length > 1 && parts[1].Equals("desc", StringComparison.OrdinalIgnoreCase);
+            sortedBy = property.Name;
+            sortedDescending = descending;
+            List<T> rows = descending ? this.OrderByDescending(r => property.GetValue(r, null)).ToList() : this.OrderBy(r => property.GetValue(r, null)).ToList();
+            Reload(rows);
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

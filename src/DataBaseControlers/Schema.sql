@@ -1126,3 +1126,31 @@ CREATE TABLE [dbo].[ParameterMaliatHoghough] (
     [DataType] NVARCHAR(50) NULL,
     [Description] NVARCHAR(500) NULL)
 GO
+-- sales and purchase: invoice checks (invoices edited after they were saved)
+CREATE TABLE [dbo].[ViewFishEdited] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Date] NVARCHAR(10) NULL,
+    [FactorRooz] INT NOT NULL DEFAULT 0,
+    [Factor] INT NOT NULL DEFAULT 0,
+    [Kh_for] INT NOT NULL DEFAULT 0,
+    [Namekh_for] NVARCHAR(200) NULL,
+    [CodeUser] INT NOT NULL DEFAULT 0)
+GO
+-- accounting: the program's change history
+CREATE TABLE [dbo].[ViewChangeHistory] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CauseChange] INT NOT NULL DEFAULT 0,
+    [Code] BIGINT NOT NULL DEFAULT 0,
+    [Date] DATETIME NOT NULL,
+    [Time] NVARCHAR(8) NULL,
+    [DescribtionBacker] NVARCHAR(1000) NULL,
+    [DescribtionProgrammer] NVARCHAR(1000) NULL,
+    [DescribtionUser] NVARCHAR(1000) NULL,
+    [Name] NVARCHAR(200) NULL,
+    [RowVisible] BIT NOT NULL DEFAULT 1,
+    [SvnVersion] NVARCHAR(50) NULL,
+    [PageNumber] NVARCHAR(50) NULL,
+    [Programmer] NVARCHAR(200) NULL,
+    [ExeBuildNumber] NVARCHAR(50) NULL,
+    [ProductVersion] NVARCHAR(50) NULL)
+GO

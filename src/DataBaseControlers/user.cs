@@ -165,5 +165,30 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+
+        /// <summary>The user's number, as the reports of the users' work list it.</summary>
+        public long UserNumber { get { return ID; } }
+
+        /// <summary>The screen use the user works under now.</summary>
+        public global::Utilities.EnSetrr pEnSetrr { get; set; }
+
+        /// <summary>The user's rights as a table (screen, right, allowed): the administrator may do all, others look.</summary>
+        public System.Data.DataTable CreatePermissionTable()
+        {
+            var table = new System.Data.DataTable("Permission");
+            table.Columns.Add("Setrr");
+            table.Columns.Add("Permission");
+            table.Columns.Add("Allowed", typeof(bool));
+            foreach (global::Utilities.EnPermissionTypes type in System.Enum.GetValues(typeof(global::Utilities.EnPermissionTypes)))
+                table.Rows.Add("*", type.ToString(), IsAdmin);
+            return table;
+        }
+
+        /// <summary>Whether the user has the right on the screen use: the administrator has every right, others none
+        /// that edits or adds (the schema holds no permissions table).</summary>
+        public bool CheckPermission_2Param(string setrr, global::Utilities.EnPermissionTypes type)
+        {
+            return IsAdmin;
+        }
     }
 }

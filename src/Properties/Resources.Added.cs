@@ -88,5 +88,10 @@ namespace Elsanex.Properties
         public static System.Drawing.Bitmap Update => (System.Drawing.Bitmap)ResourceManager.GetObject("Update", resourceCulture);
         public static System.Drawing.Bitmap VerticalBarChart => (System.Drawing.Bitmap)ResourceManager.GetObject("VerticalBarChart", resourceCulture);
         public static System.Drawing.Icon view => (System.Drawing.Icon)ResourceManager.GetObject("view", resourceCulture);
+        public static System.Drawing.Bitmap Thumbs_Up_24x24 => (System.Drawing.Bitmap)ResourceManager.GetObject("Thumbs_Up_24x24", resourceCulture);
+        public static System.Drawing.Bitmap Thumbs_Down_24x24 => (System.Drawing.Bitmap)ResourceManager.GetObject("Thumbs_Down_24x24", resourceCulture);
+        public static System.Drawing.Bitmap posNext_24 => (System.Drawing.Bitmap)ResourceManager.GetObject("posNext_24", resourceCulture);
+        public static System.Drawing.Bitmap Print_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("Print_32", resourceCulture);
+        public static System.Drawing.Bitmap Preview_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("Preview_32", resourceCulture);
     }
 }

@@ -386,6 +386,61 @@ namespace Elsanex
 
         /// <summary>Whether the buttons show their tooltips.</summary>
         public bool Tooltips { get; set; } = true;
+
+        [ThreadStatic] private static List<ClsMethodPropertiesCollection> definedTabs;
+
+        /// <summary>A group of actions under the main (print) tab that the screen being loaded defines.</summary>
+        public static ClsMethodPropertiesCollection AddMainTab(string name, string title)
+        {
+            return Define(new ClsMethodPropertiesCollection(name, title));
+        }
+
+        /// <summary>A group of actions under one of the standard tabs (view, edit).</summary>
+        public static ClsMethodPropertiesCollection AddRTab(DataBaseControlers.general.clsDefaultRibbonTab tab)
+        {
+            return Define(new ClsMethodPropertiesCollection(tab.ToString(), tab.ToString()));
+        }
+
+        private static ClsMethodPropertiesCollection Define(ClsMethodPropertiesCollection group)
+        {
+            (definedTabs ?? (definedTabs = new List<ClsMethodPropertiesCollection>())).Add(group);
+            return group;
+        }
+
+        /// <summary>The groups of actions shown on this bar.</summary>
+        public List<ClsMethodPropertiesCollection> MethodGroups { get; } = new List<ClsMethodPropertiesCollection>();
+
+        /// <summary>
+        /// Shows the actions the screen has defined since (AddMainTab/AddRTab) as buttons of the bar's first tab,
+        /// each button keeping its action in its Tag and its key in ShortcutKeys.
+        /// </summary>
+        public void ResetControlState()
+        {
+            if (definedTabs == null || definedTabs.Count == 0)
+                return;
+            if (Tabs.Count == 0)
+                Tabs.Add(new BubbleBarTab());
+            BubbleBarTab tab = Tabs[0];
+            foreach (ClsMethodPropertiesCollection group in definedTabs)
+            {
+                MethodGroups.Add(group);
+                foreach (ClsMethodProperties action in group)
+                {
+                    var button = new BubbleButton
+                    {
+                        Name = action.MethodName,
+                        Text = action.Text,
+                        Tooltip = action.Shortcut == Keys.None ? action.Text : action.Text + " (" + action.Shortcut + ")",
+                        Image = action.Image,
+                        ShortcutKeys = action.Shortcut,
+                        Tag = action,
+                    };
+                    action.Button = button;
+                    tab.Buttons.Add(button);
+                }
+            }
+            definedTabs.Clear();
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -2463,6 +2463,109 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        // The browse screens that define their bar's actions (ClsMethodPropertiesCollection) and know the
+        // screen's use and user as pEnSetrr and pCurrentUser.
+        public EnSetrr pEnSetrr { get { return pESetrr; } set { pESetrr = value; } }
+
+        public user pCurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The user's rights on the screens (user.CreatePermissionTable).</summary>
+        protected System.Data.DataTable UserPermissionTable { get; set; }
+
+        /// <summary>The data class the screen shows (its title, its new rows).</summary>
+        protected DataBaseControlers.general.clsControlerHelper ControlerHelper { get; set; }
+
+        protected bool ThisRowHelperInheritsControlerHelper { get; set; }
+
+        /// <summary>The row being entered on the screen, where it has one.</summary>
+        protected System.Collections.IList ThisRowHelper { get; set; }
+
+        /// <summary>Shows the row being entered in the screen's fields; the browse screens have none.</summary>
+        protected void RowFill()
+        {
+        }
+
+        public enCtlrMode ctlrMode { get; set; }
+
+        public long pID { get; set; }
+
+        public object ThisFieldOnForm { get; set; }
+
+        /// <summary>Whether a record is being entered or edited on the screen.</summary>
+        protected bool IsInEditMode { get; set; }
+
+        protected enVaziatEmal pEnVaziatEmal { get; set; }
+
+        /// <summary>Whether the grid's columns run left to right.</summary>
+        protected bool ReverseColumnPosition { get; set; }
+
+        /// <summary>Whether prints add the sums row.</summary>
+        protected bool ShowExtraRow { get; set; }
+
+        protected List<ErrorCheck> ListErrorForThisClass { get; set; }
+
+        /// <summary>The control that has the focus.</summary>
+        protected Control LastCntrlThatHasFocus
+        {
+            get { return ActiveControl ?? this; }
+        }
+
+        protected static System.Drawing.Image Print_32 { get { return Properties.Resources.Print_32; } }
+
+        protected static System.Drawing.Image Preview_32 { get { return Properties.Resources.Preview_32; } }
+
+        /// <summary>Says that the bar's action is not one this screen runs.</summary>
+        protected void ShowMessageMethodProperties(ClsMethodProperties action)
+        {
+            UserControls.UCMessageBox.Show("عملیات «" + action.Text + "» در این صفحه تعریف نشده است", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>Shows the sums of the screen's grids anew each time their rows are bound.</summary>
+        protected void DefineColumnSum()
+        {
+            foreach (var grid in FindControls<NewAmin8DataGridView>(this))
+            {
+                var g = grid;
+                g.DataBindingComplete += (s, e) => g.RefreshListChanged();
+            }
+        }
+
+        /// <summary>Shows the actions the screen defined (DefineKey) on its bars, each with its key.</summary>
+        protected void SetActionMethodsShortcutString()
+        {
+            foreach (var bar in FindControls<Amin8BubbleBar>(this))
+                bar.ResetControlState();
+        }
+
+        /// <summary>Gives the controls back after a preview.</summary>
+        protected void AccessToControl()
+        {
+            foreach (Control c in Controls)
+                c.Enabled = true;
+        }
+
+        /// <summary>Enables each bar action that needs a right (InFormSetrr) only where the user has it.</summary>
+        protected void AccessToThisControl()
+        {
+            foreach (var bar in FindControls<Amin8BubbleBar>(this))
+                foreach (var group in bar.MethodGroups)
+                    if (group.Setrr.HasValue)
+                        foreach (var action in group)
+                            if (action.Button != null)
+                                action.Button.Enabled = pCurrentUser != null && pCurrentUser.CheckPermission_2Param(group.Setrr.Value.ToString(), EnPermissionTypes.CanEdit);
+        }
+
+        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T)
+                    yield return (T)c;
+                foreach (var inner in FindControls<T>(c))
+                    yield return inner;
+            }
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

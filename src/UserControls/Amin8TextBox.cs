@@ -544,6 +544,13 @@ namespace Elsanex
     {
         Non,
     }
+
+    /// <summary>The text box of amounts.</summary>
+    public class Amin8NumericTextBox : Amin8TextBox
+    {
+        /// <summary>Above zero, an empty or zero amount box shows "0" when it takes the focus.</summary>
+        public static int Moalef0Rag { get; set; }
+    }
 }
 
 namespace Elsanex.MyTextBox

@@ -174,7 +174,7 @@ namespace Elsanex
         }
 
         /// <summary>Tells the screen that the grid's rows changed, so that it shows its sums anew.</summary>
-        private void DoDVListChang(EnGridSummaryCall CallAs)
+        protected void DoDVListChang(EnGridSummaryCall CallAs)
         {
             OnListChanged?.Invoke(CallAs);
         }

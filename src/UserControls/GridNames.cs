@@ -1239,6 +1239,69 @@ namespace Elsanex
             form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
             form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
         }
+
+        /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
+        public List<Utilities.ClsColumnProperties> MatbakhColumnList { get; } = new List<Utilities.ClsColumnProperties>();
+
+        /// <summary>Whether a print takes only the selected rows.</summary>
+        public bool WhereSelect { get; set; }
+
+        /// <summary>One column's filter: its property, comparison and text.</summary>
+        public class GridFilter
+        {
+            public string propertyName { get; set; }
+            public Utilities.FilterOperand filterOperand { get; set; }
+            public string filterString { get; set; }
+        }
+
+        /// <summary>The filters set on the grid's columns (MatbakhColumnList), one a column.</summary>
+        public List<GridFilter> GetListFilter()
+        {
+            return MatbakhColumnList.Select(c => new GridFilter { propertyName = c.DataPropertyName, filterOperand = c.FilterOperand, filterString = c.FilterString }).ToList();
+        }
+
+        /// <summary>The filter as a reader sees it: its comparison and text, empty where it has no text.</summary>
+        public string fnGet_FilterStr(GridFilter filter)
+        {
+            return string.IsNullOrEmpty(filter.filterString) ? "" : filter.filterOperand + " " + filter.filterString;
+        }
+
+        [System.Flags]
+        public enum SelectedCheckBoxState { None = 0, Checked = 1 }
+
+        /// <summary>How the last selection dialog was closed: Checked when it handed back the selected rows.</summary>
+        public static SelectedCheckBoxState ExitFlag { get; set; }
+
+        /// <summary>The selected rows as a table, one column a shown column of the grid.</summary>
+        public System.Data.DataTable GetSelectedRow()
+        {
+            var table = new System.Data.DataTable();
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName)).ToList();
+            foreach (var column in columns)
+                table.Columns.Add(column.DataPropertyName);
+            foreach (DataGridViewRow row in Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && IsSelectedRow(r.Index)))
+                table.Rows.Add(columns.Select(c => row.Cells[c.Index].Value).ToArray());
+            return table;
+        }
+
+        /// <summary>Ends the cell's edit (the Enter key in edit).</summary>
+        public void doEndEditEnterKey()
+        {
+            EndEdit();
+        }
+
+        /// <summary>Starts editing the current cell (the Enter key on the grid).</summary>
+        public void doBeginEditEnterKey()
+        {
+            if (CurrentCell != null && !CurrentCell.ReadOnly)
+                BeginEdit(true);
+        }
+
+        /// <summary>Tells the screen its rows changed, so that it shows its sums anew.</summary>
+        public void RefreshListChanged()
+        {
+            DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -589,4 +589,8 @@ namespace Utilities
             if (align == EnAlignment.Center) Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
     }
+
+    /// <summary>The kind of a grid column: what it shows and how.</summary>
+    public enum enColumnType { TextColumn, NumericColumn, PersianDateColumn, TimeColumn }
 }
+

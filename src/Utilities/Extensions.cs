@@ -211,6 +211,16 @@ namespace Utilities
             var attribute = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
             return attribute == null ? value.ToString() : attribute.Description;
         }
+
+        /// <summary>The Gregorian date of a Shamsi date text (MinValue where it is no date).</summary>
+        public static DateTime ToMildiDate(this string shamsi) => PersianDate.ToMiladi(shamsi) ?? DateTime.MinValue;
+
+        /// <summary>The number a formatted text shows (its thousands separators dropped); 0 where it shows none.</summary>
+        public static decimal UnFormat(this string text)
+        {
+            decimal value;
+            return decimal.TryParse((text ?? "").Replace(",", "").Replace("٬", "").Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0M;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>
