@@ -504,7 +504,7 @@ namespace Elsanex
             this.gp.Panel_Color = System.Drawing.Color.WhiteSmoke;
             this.gp.Size = new System.Drawing.Size(992, 62);
             this.gp.TabIndex = 360723793;
-            this.gp.titlepnl = UserControls.NewUCGroupPanel.Title.Left;
+            this.gp.titlepnl = UserControls.NewUCGroupPanel.TitlePnl.Left;
             this.gp.Title_align = System.Drawing.ContentAlignment.TopCenter;
             this.gp.tlsp = UserControls.NewUCGroupPanel.TitleLeftOrRight.Top;
             // 
@@ -517,7 +517,7 @@ namespace Elsanex
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Right;
             this.amin8BubbleBar1.Location = new System.Drawing.Point(890, 0);
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
-            this.amin8BubbleBar1.Orientation = System.Windows.Forms.Orientation.Vertical;
+            this.amin8BubbleBar1.Orientation = DevComponents.DotNetBar.eOrientation.Vertical;
             this.amin8BubbleBar1.Size = new System.Drawing.Size(102, 419);
             this.amin8BubbleBar1.TabIndex = 361257422;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
@@ -543,7 +543,7 @@ namespace Elsanex
             this.dataGridView1.AutoSizeRows = false;
             this.dataGridView1.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(249)))), ((int)(((byte)(255)))));
             this.dataGridView1.CellRowConditionIndex = 7;
-            this.dataGridView1.CellRowConditions = ((System.Collections.Generic.List<UserControls.Amin8DataGridView.RowCondition>)(resources.GetObject("dataGridView1.CellRowConditions")));
+            this.dataGridView1.CellRowConditions = ((System.Collections.Generic.List<Amin8DataGridView.RowCondition>)(resources.GetObject("dataGridView1.CellRowConditions")));
             this.dataGridView1.ColumnHeadersHeight = 55;
             this.dataGridView1.ColumnHeadersHeightAuto = true;
             this.dataGridView1.ColumnHightHeightResize = false;

@@ -477,8 +477,21 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>The subscriber (the company) the program is licensed to: its name, read by its number.</summary>
     public partial class clsEshterak
     {
+        public int ID { get; private set; }
+        public string Name { get; private set; }
+
+        public void LoadRecord(int ownerId)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                company c = db.companies.FirstOrDefault(x => x.ID == ownerId);
+                ID = ownerId;
+                Name = c == null ? "" : c.Moassese_Name;
+            }
+        }
     }
 
     public partial class clsExQuery

@@ -1154,3 +1154,18 @@ CREATE TABLE [dbo].[ViewChangeHistory] (
     [ExeBuildNumber] NVARCHAR(50) NULL,
     [ProductVersion] NVARCHAR(50) NULL)
 GO
+-- sales and purchase: the sold goods lines with their cost (gross profit on sales)
+CREATE TABLE [dbo].[ViewSodNakhalesForoush] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Factor] INT NOT NULL DEFAULT 0,
+    [Code_Kala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Code_GorouhKala] INT NOT NULL DEFAULT 0,
+    [Serial] NVARCHAR(50) NULL,
+    [Code_Anbar] INT NOT NULL DEFAULT 0,
+    [CodeHesab] BIGINT NOT NULL DEFAULT 0,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MablaghForoush] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [MablaghKharid] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO

@@ -169,6 +169,8 @@ namespace DataBaseControlers
         /// <summary>The user's number, as the reports of the users' work list it.</summary>
         public long UserNumber { get { return ID; } }
 
+        public int id { get { return ID; } }
+
         /// <summary>The screen use the user works under now.</summary>
         public global::Utilities.EnSetrr pEnSetrr { get; set; }
 

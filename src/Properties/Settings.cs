@@ -10,5 +10,8 @@ namespace Elsanex.Properties
 
         /// <summary>The report designs' folder, ending with a separator.</summary>
         public string ReportPath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports") + Path.DirectorySeparatorChar;
+
+        /// <summary>The report design of the gross profit on sales.</summary>
+        public string BrowseSod { get; set; } = "BrowseSod.mrt";
     }
 }

@@ -387,6 +387,11 @@ namespace Elsanex
         /// <summary>Whether the buttons show their tooltips.</summary>
         public bool Tooltips { get; set; } = true;
 
+        /// <summary>The bar's print, preview and exit buttons, by their names.</summary>
+        public BubbleButton btnprint { get { return Buttons["btnprint"]; } }
+        public BubbleButton btnPrivew { get { return Buttons["btnPrivew"]; } }
+        public BubbleButton btnExit { get { return Buttons["btnExit"]; } }
+
         [ThreadStatic] private static List<ClsMethodPropertiesCollection> definedTabs;
 
         /// <summary>A group of actions under the main (print) tab that the screen being loaded defines.</summary>
@@ -440,6 +445,11 @@ namespace Elsanex
                 }
             }
             definedTabs.Clear();
+            // A bar the screen laid out without a size takes the height (or width) of its buttons.
+            if (Dock == DockStyle.Top || Dock == DockStyle.Bottom)
+                Height = Math.Max(Height, 64);
+            else if (Dock == DockStyle.Left || Dock == DockStyle.Right)
+                Width = Math.Max(Width, 96);
         }
     }
 

@@ -1453,6 +1453,7 @@ namespace Elsanex
         protected ScreenSetrr eSetrr
         {
             get { return new ScreenSetrr(ESetrr); }
+            set { ESetrr = value.Setrr; }
         }
 
         public class ScreenSetrr
@@ -1484,6 +1485,14 @@ namespace Elsanex
 
             /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
             public bool IsDatePersian { get { return true; } }
+
+            /// <summary>The use as a number (the reports read it as the invoice type: TypeFactor).</summary>
+            public long intValue { get { return (long)Setrr; } }
+
+            public static implicit operator ScreenSetrr(EnSetrr setrr)
+            {
+                return new ScreenSetrr(setrr);
+            }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2555,6 +2564,11 @@ namespace Elsanex
                             if (action.Button != null)
                                 action.Button.Enabled = pCurrentUser != null && pCurrentUser.CheckPermission_2Param(group.Setrr.Value.ToString(), EnPermissionTypes.CanEdit);
         }
+
+        public user currentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The date up to which the screen's rows were last deleted (none kept: empty).</summary>
+        protected string GF_DBDelLasDate { get; set; }
 
         private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
         {

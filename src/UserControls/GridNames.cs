@@ -1243,6 +1243,21 @@ namespace Elsanex
         /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
         public List<Utilities.ClsColumnProperties> MatbakhColumnList { get; } = new List<Utilities.ClsColumnProperties>();
 
+        /// <summary>Turned off where the screen defined its columns (MatbakhColumnList), the grid keeps only those.</summary>
+        public new bool AutoGenerateColumns
+        {
+            get { return base.AutoGenerateColumns; }
+            set
+            {
+                base.AutoGenerateColumns = value;
+                if (value || MatbakhColumnList.Count == 0)
+                    return;
+                var defined = MatbakhColumnList.Select(c => c.Column).ToList();
+                foreach (DataGridViewColumn column in Columns.Cast<DataGridViewColumn>().Where(c => !defined.Contains(c)).ToList())
+                    Columns.Remove(column);
+            }
+        }
+
         /// <summary>Whether a print takes only the selected rows.</summary>
         public bool WhereSelect { get; set; }
 
@@ -1708,6 +1723,58 @@ namespace Elsanex
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
         }
+
+        // The designer settings of the gross-profit report's grid: how its rows, header and column chooser look.
+        public bool AddLessVisible { get; set; }
+        public bool AutoSizeRows { get; set; }
+        public bool ColumnHeadersHeightAuto { get; set; }
+        public bool ColumnHightHeightResize { get; set; }
+        public bool CustomizeDecryption { get; set; }
+        public bool HelpColumnChooserShow { get; set; }
+        public bool Sushi_Transmit { get; set; }
+        public bool Show_ColumnChooser { get; set; }
+        public bool Show_ColumnChooser_PrintPreview { get; set; }
+        public bool Show_G_Read_write { get; set; }
+        public bool Show_Preview { get; set; }
+        public bool tabMove { get; set; }
+
+        /// <summary>Whether the rows show their numbers in the row headers.</summary>
+        public bool Show_RowNumbers
+        {
+            get { return showRowNumbers; }
+            set { showRowNumbers = value; Invalidate(); }
+        }
+
+        private bool showRowNumbers;
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (showRowNumbers && RowHeadersVisible)
+                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), Font,
+                    new Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height), ForeColor);
+        }
+
+        /// <summary>The panel the column chooser opens in.</summary>
+        public Control PanelColumnChooser { get; set; }
+
+        /// <summary>Whether the user may choose the grid's columns.</summary>
+        public enum CustomizableColumnsToUser { DoesNotHaveIt, HasIt }
+
+        public CustomizableColumnsToUser CustomizableColumns { get; set; }
+
+        /// <summary>A colouring of the rows whose cell in the condition column meets it.</summary>
+        [System.Serializable]
+        public class RowCondition
+        {
+            public string Condition { get; set; }
+            public Color BackColor { get; set; }
+        }
+
+        /// <summary>The column the row colourings test.</summary>
+        public int CellRowConditionIndex { get; set; }
+
+        public List<RowCondition> CellRowConditions { get; set; }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

@@ -358,6 +358,15 @@ namespace UserControls
 
         /// <summary>The control the panel's title stands beside (the field it names).</summary>
         public System.Windows.Forms.Control TitleLabel { get; set; }
+
+        /// <summary>The side the title stands on, and the edge it is drawn at.</summary>
+        public enum TitlePnl { Left, Right }
+
+        public enum TitleLeftOrRight { Top, Bottom }
+
+        public TitlePnl titlepnl { get; set; }
+
+        public TitleLeftOrRight tlsp { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>

@@ -35,3 +35,25 @@ namespace Utilities
         }
     }
 }
+
+namespace Utilities
+{
+    /// <summary>The expressions every report shows in its header.</summary>
+    public static class clsReport
+    {
+        /// <summary>The company's name and today's date (Shamsi); with the date only where withCompany is false.</summary>
+        public static Dictionary<string, object> ref_SetExpression(bool withCompany)
+        {
+            var values = new Dictionary<string, object> { { "Date", PersianDate.TodayString } };
+            if (withCompany)
+            {
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                {
+                    var c = System.Linq.Enumerable.FirstOrDefault(db.companies);
+                    values["CompanyName"] = c == null ? "" : c.Moassese_Name;
+                }
+            }
+            return values;
+        }
+    }
+}

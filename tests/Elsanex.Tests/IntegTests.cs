@@ -127,12 +127,47 @@ namespace Elsanex.Tests
                 var screen = main.MdiChildren.OfType<Browse_ChangeHistory>().Last();
                 var grid = Grid(screen, "dgvChangeHistory");
                 Assert.Equal(new object[] { 1L, 2L, 2L }, Column(grid, "Code"));
+                Assert.Equal(14, grid.Columns.Count);
 
                 Field<TextBox>(screen, "txtAzTarikh").Text = "1403/01/01";
                 Field<TextBox>(screen, "txtTaTarikh").Text = "1403/12/29";
                 Field<TextBox>(screen, "txtOpCode").Text = "2";
                 Field<Button>(screen, "btnSearch").PerformClick();
                 Assert.Equal(new object[] { "گزارش جدید" }, Column(grid, "DescribtionUser"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GrossProfitOnSalesShowsFromTheMenuPerGoodsWithItsTotalsRow()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<ViewSodNakhalesForoush>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = start, Code_Kala = 7, NameKala = "برنج", Tedad = 10, MablaghForoush = 1000, MablaghKharid = 800 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = end, Code_Kala = 7, NameKala = "برنج", Tedad = 5, MablaghForoush = 1000, MablaghKharid = 700 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = start, Code_Kala = 3, NameKala = "روغن", Tedad = 2, MablaghForoush = 400, MablaghKharid = 500 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = "1300/01/01", Code_Kala = 3, NameKala = "روغن", Tedad = 9, MablaghForoush = 900, MablaghKharid = 100 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سود ناخالص فروش").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_SoudNaKhalesForoush>().Last();
+                var rows = screen.dv.Cast<System.Data.DataRowView>().ToList();
+                Assert.Equal(new object[] { 3, 7, DBNull.Value }, rows.Select(r => r["CodeKala"]).ToArray());
+                Assert.Equal(new object[] { -100m, 500m, 400m }, rows.Select(r => r["Sud"]).ToArray());
+                Assert.Equal(25m, rows[1]["DarsadSud"]);
+                Assert.Equal(17m, rows[2]["Tedad"]);
             }
             finally
             {
