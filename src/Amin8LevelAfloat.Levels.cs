@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Utilities;
 
@@ -112,6 +113,40 @@ namespace Elsanex
             if (clean)
                 txtLevel1.Text = txtLevel2.Text = txtLevel3.Text = "";
             Enabled = enabled;
+        }
+
+        /// <summary>The levels a report dialog offers (title, code), the first one taken while no level is picked.</summary>
+        public LevelChoices ComboData { get; } = new LevelChoices();
+
+        /// <summary>The offered level whose code is written in the first level box; the first offered one when none is.</summary>
+        private KeyValuePair<string, object> SelectedChoice
+        {
+            get
+            {
+                string code = LevelCode1;
+                var picked = ComboData.FirstOrDefault(c => c.Value + "" == code);
+                return picked.Key != null ? picked : ComboData.FirstOrDefault();
+            }
+        }
+
+        public string SelectedTitle { get { return SelectedChoice.Key ?? ""; } }
+        public string SelectedCode { get { return SelectedChoice.Value + ""; } }
+        public string codeLevelAfloat { get { return SelectedCode; } }
+
+        /// <summary>Which side an invoice row's amount is read from for commission ("Bestankar", "Bedehkar"), and which keys stand before the levels.</summary>
+        public string NameOfCost { get; set; } = "Bestankar";
+        public bool BestankarAfloat { get; set; }
+        public bool BdeHkarAfloat { get; set; }
+        public bool CodeKalaAfloat { get; set; }
+        public bool BarcodeAfloat { get; set; }
+        public bool SerialAfloat { get; set; }
+
+        public class LevelChoices : List<KeyValuePair<string, object>>
+        {
+            public void Add(string title, object code)
+            {
+                Add(new KeyValuePair<string, object>(title, code));
+            }
         }
     }
 }

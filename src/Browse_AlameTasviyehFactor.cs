@@ -238,7 +238,7 @@ namespace Elsanex
 
         private void DoExit()
         {
-            ((Browse_createNewSanadTasviyeh)Application.OpenForms["Browse_createNewSanadTasviyeh"]).updateData(false);
+            ((Browse_createNewSanadTasviyeh)Application.OpenForms["Browse_createNewSanadTasviyeh"])?.updateData(false);
             this.Close();
         }
 
@@ -394,7 +394,7 @@ namespace Elsanex
                         p.Key.LowestLevelSecondId, p.Key.LowestLevelThirdId, p.Key.LowestLevelFourthId,
                         p.Key.LowestLevelFifthId, p.Key.LowestLevelSixthId) * p.Sum);
                 // The cast to long drops any fraction: 1250.75 + 300.5 gives 1551.
-                labKhales.Value = (long)(labSumVizitor.Value + labSumBaste.Value);
+                labKhales.Value = (long)((decimal)labSumVizitor.Value + (decimal)labSumBaste.Value);
             }
             else
             {

@@ -43,6 +43,9 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
             AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
+            AddScreen(mnuHesabdari, "صورت سود و زیان", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, false, 0, 0));
+            AddScreen(mnuHesabdari, "تراز آزمایشی", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, true, 0, 0, "تراز آزمایشی") { sReportType = frmSoratSoodVaZiyan1.EnReportType.تراز_آزمایشی });
+            AddScreen(mnuHesabdari, "سود و زیان ماهانه", () => { new frmSoodVaZiyanMah(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Facets;
 using System.Data.Linq.SqlClient;
+using Elsanex.Properties;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Native;
 
@@ -15,7 +16,7 @@ namespace Elsanex
     /// Report-settings dialog. The caller reads the public properties after a DialogResult of OK.
     /// BtnOK sets OK only after both inventory boxes pass their check.
     /// </summary>
-    public class frmSoodVaZiyanMah : Amin8Form
+    public partial class frmSoodVaZiyanMah : Amin8Form
     {
         private System.ComponentModel.IContainer components = null;
         private UserControls.NewUCGroupPanel groupBox1;

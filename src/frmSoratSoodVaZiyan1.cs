@@ -9,7 +9,7 @@ using PosInterface;
 
 namespace Elsanex
 {
-    public class frmSoratSoodVaZiyan1 : Amin8Form
+    public partial class frmSoratSoodVaZiyan1 : Amin8Form
     {
         #region Designer
 

@@ -1126,3 +1126,8 @@ CREATE TABLE [dbo].[ParameterMaliatHoghough] (
     [DataType] NVARCHAR(50) NULL,
     [Description] NVARCHAR(500) NULL)
 GO
+-- accounting: income statement (stock valued at the goods' first unit price or their costing pattern)
+ALTER TABLE [dbo].[Kala] ADD [FiAvalieye] DECIMAL(18,2) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Kala] ADD [CostPattern] DECIMAL(18,2) NOT NULL DEFAULT 0
+GO

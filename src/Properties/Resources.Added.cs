@@ -5,6 +5,8 @@ namespace Elsanex.Properties
     public partial class Resources
     {
         public static string CanNotDeleteChild => ResourceManager.GetString("CanNotDeleteChild", resourceCulture);
+        public static string AllOfThem => ResourceManager.GetString("AllOfThem", resourceCulture);
+        public static string ProfitOrLossTitle => ResourceManager.GetString("ProfitOrLossTitle", resourceCulture);
         public static System.Drawing.Icon _٣Exit => (System.Drawing.Icon)ResourceManager.GetObject("٣Exit", resourceCulture);
         public static System.Drawing.Bitmap Apply_23_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("Apply_23_16", resourceCulture);
         public static System.Drawing.Bitmap arrown_left_cir_28 => (System.Drawing.Bitmap)ResourceManager.GetObject("arrown_left_cir_28", resourceCulture);

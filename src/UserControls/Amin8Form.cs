@@ -2463,6 +2463,21 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        // lists to pick rows from (settlement marking, goods ledger)
+        /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
+        protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
+
+        /// <summary>The count of the rows of the screen's list.</summary>
+        protected readonly UserControls.UCLabel labelCountRecord = new UserControls.UCLabel();
+
+        /// <summary>The screen's inputs, in the order the tab key moves through them.</summary>
+        public void SetAllFunction(System.Collections.ArrayList components)
+        {
+            int order = 0;
+            foreach (var control in components.OfType<Control>())
+                control.TabIndex = order++;
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

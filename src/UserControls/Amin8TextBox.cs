@@ -479,6 +479,26 @@ namespace Elsanex
         {
             get { return GetDate; }
         }
+
+        /// <summary>The date the box holds (yyyy/MM/dd); null when it is empty.</summary>
+        public string nDate
+        {
+            get { return IsNullOrTextBoxEmpty() ? null : GetDate; }
+        }
+
+        /// <summary>The amount the box holds (0 when none); setting it writes the amount.</summary>
+        public decimal IntText
+        {
+            get { return decimal.TryParse(Text.Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out var v) ? v : 0M; }
+            set { SetValue(value); }
+        }
+
+        /// <summary>Makes the box a date box that starts, while it is empty, at the given date.</summary>
+        public void BeforeEnter(DateTimePickerFormat format, DateTime date)
+        {
+            if (IsNullOrTextBoxEmpty())
+                Text = Utilities.PersianDate.ToShamsi(date);
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

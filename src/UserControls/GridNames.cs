@@ -1645,6 +1645,70 @@ namespace Elsanex
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
         }
+
+        // settlement marking of invoices, goods ledger: the grid under the names of a row grid
+        /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>
+        public event Janus.Windows.GridEX.RowActionEventHandler RowDoubleClick;
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && RowDoubleClick != null)
+                RowDoubleClick(this, new Janus.Windows.GridEX.RowActionEventArgs(null));
+        }
+
+        /// <summary>The rows that hold data (not the new row).</summary>
+        public DataGridViewRow[] GetRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+        }
+
+        /// <summary>The current row; null when there is none.</summary>
+        public DataGridViewRow GetRow()
+        {
+            return CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow;
+        }
+
+        /// <summary>Shows the rows of the source (of its member when one is named).</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        /// <summary>Makes the columns from the bound source's fields.</summary>
+        public void RetrieveStructure()
+        {
+            if (!AutoGenerateColumns)
+            {
+                AutoGenerateColumns = true;
+                var source = DataSource;
+                DataSource = null;
+                DataSource = source;
+            }
+        }
+
+        /// <summary>Reads the bound rows again.</summary>
+        public void Refetch()
+        {
+            var manager = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            Refresh();
+        }
+
+        /// <summary>Writes the value into the column of the current row.</summary>
+        public void SetDataValue(string column, object value)
+        {
+            if (GetRow() != null)
+                GetRow().Cells[column].Value = value;
+        }
+
+        /// <summary>Sizes the columns to their contents once the rows are bound.</summary>
+        public void SetupLayout()
+        {
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>
