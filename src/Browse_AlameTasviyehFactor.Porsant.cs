@@ -12,6 +12,21 @@ namespace Elsanex
         /// <summary>The package commission rate of each floating level, by the level's ID.</summary>
         public Dictionary<long, decimal> BasteRates { get; } = new Dictionary<long, decimal>();
 
+        /// <summary>Lays the list, the two grids and the totals and buttons under each other, in a window of a list's size.</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            ClientSize = new System.Drawing.Size(900, 620);
+            Text = "علامت تسویه فاکتورها";
+            btnShow.Text = "تایید";
+            btnCancel.Text = "انصراف";
+            tableLayoutPanel1.ColumnCount = 1;
+            tableLayoutPanel1.AutoScroll = true;
+            tableLayoutPanel2.ColumnCount = 8;
+            tableLayoutPanel2.AutoSize = true;
+            base.OnLoad(e);
+            gb1.Height = gp2.Height = (tableLayoutPanel1.Height - tableLayoutPanel2.Height - lblSearch.Height) / 2 - 12;
+        }
+
         /// <summary>The deepest of the levels that is set (not 0), from the first to the sixth; 0 when none is.</summary>
         private static long GetLowestLevelId(long l1, long l2, long l3, long l4, long l5, long l6)
         {

@@ -46,6 +46,12 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "صورت سود و زیان", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, false, 0, 0));
             AddScreen(mnuHesabdari, "تراز آزمایشی", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, true, 0, 0, "تراز آزمایشی") { sReportType = frmSoratSoodVaZiyan1.EnReportType.تراز_آزمایشی });
             AddScreen(mnuHesabdari, "سود و زیان ماهانه", () => { new frmSoodVaZiyanMah(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
+            AddScreen(mnuHesabdari, "علامت تسویه فاکتورها", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new Browse_AlameTasviyehFactor(true, 0, dialog.TaTarikhText, decimal.Parse(dialog.txtCodeHesabText), dialog.NameHesab, new Amin8LevelAfloat(), Program.User, EnSetrr.Browse) : null;
+            });
         }
     }
 }

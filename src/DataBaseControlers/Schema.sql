@@ -1131,3 +1131,27 @@ ALTER TABLE [dbo].[Kala] ADD [FiAvalieye] DECIMAL(18,2) NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[Kala] ADD [CostPattern] DECIMAL(18,2) NOT NULL DEFAULT 0
 GO
+-- accounting: settlement marking of invoices (an account's entries of the settlement documents, under the general, group and subsidiary levels)
+CREATE TABLE [dbo].[Level1] ([codekol] INT NOT NULL PRIMARY KEY, [title] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[Level2] ([codekol] INT NOT NULL, [kol] INT NOT NULL, [title] NVARCHAR(100) NULL, PRIMARY KEY ([codekol], [kol]))
+GO
+CREATE TABLE [dbo].[Level3] ([codekol] INT NOT NULL, [kol] INT NOT NULL, [moein] INT NOT NULL, [title] NVARCHAR(100) NULL, PRIMARY KEY ([codekol], [kol], [moein]))
+GO
+CREATE TABLE [dbo].[sanad] (
+    [sanadid] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codesanad] DECIMAL(18,0) NOT NULL,
+    [tarikh] NVARCHAR(10) NULL,
+    [title] NVARCHAR(200) NULL,
+    [sharh] NVARCHAR(500) NULL,
+    [codekol] INT NOT NULL,
+    [kol] INT NOT NULL,
+    [moein] INT NOT NULL,
+    [codehesab] DECIMAL(18,0) NOT NULL,
+    [namehesab] NVARCHAR(200) NULL,
+    [bestankar] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [tasviyeh] BIT NULL,
+    [hazfshode] BIT NOT NULL DEFAULT 0
+)
+GO

@@ -88,7 +88,7 @@ namespace Stubs.SqlServer
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             var c = Build();
-            try { return new SqlServerDataReader(c, c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), behavior.HasFlag(CommandBehavior.CloseConnection) ? Connection : null); }
+            try { return new SqlServerDataReader(c, c.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), behavior.HasFlag(CommandBehavior.CloseConnection) ? Connection : null, TSql.CastColumns(CommandText)); }
             catch (SqliteException e) { var f = Failed(e, c); c.Dispose(); throw f; }
             catch { c.Dispose(); throw; }
         }

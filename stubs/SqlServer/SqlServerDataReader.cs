@@ -15,10 +15,11 @@ namespace Stubs.SqlServer
         readonly SqliteCommand command;
         readonly SqliteDataReader inner;
         readonly SqlServerConnection closeWith;
+        readonly System.Collections.Generic.Dictionary<string, string> casts;
 
-        internal SqlServerDataReader(SqliteCommand command, SqliteDataReader inner, SqlServerConnection closeWith)
+        internal SqlServerDataReader(SqliteCommand command, SqliteDataReader inner, SqlServerConnection closeWith, System.Collections.Generic.Dictionary<string, string> casts = null)
         {
-            this.command = command; this.inner = inner; this.closeWith = closeWith;
+            this.command = command; this.inner = inner; this.closeWith = closeWith; this.casts = casts;
         }
 
         /// <summary>The .NET type of a declared T-SQL column type, or null when the column has none.</summary>
@@ -43,7 +44,7 @@ namespace Stubs.SqlServer
             }
         }
 
-        Type Target(int i) => Mapped(inner.GetDataTypeName(i));
+        Type Target(int i) => casts != null && casts.TryGetValue(inner.GetName(i), out var cast) ? Mapped(cast) : Mapped(inner.GetDataTypeName(i));
 
         static object Raw(SqliteDataReader r, int i)
         {

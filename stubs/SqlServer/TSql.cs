@@ -320,6 +320,18 @@ namespace Stubs.SqlServer
             return t;
         }
 
+        /// <summary>The T-SQL types of the result columns that the query names by a CAST of a plain expression
+        /// ("CAST(1 AS BIT) AS [id]"): SQLite keeps no type for such a column, SQL Server gives it the cast's.</summary>
+        internal static Dictionary<string, string> CastColumns(string sql)
+        {
+            var columns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(sql ?? "",
+                @"\bCAST\s*\(\s*[^()]*?\s+AS\s+(\w+)\s*(?:\([^()]*\))?\s*\)\s*(?:AS\s+)?\[?(\w+)\]?", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                if (!m.Groups[2].Value.Equals("FROM", StringComparison.OrdinalIgnoreCase))
+                    columns[m.Groups[2].Value] = m.Groups[1].Value;
+            return columns;
+        }
+
         /// <summary>SQLite storage class for a T-SQL type name (DATE for the date and time types), or null.</summary>
         internal static string Kind(string type)
         {

@@ -97,5 +97,52 @@ namespace Elsanex.Tests
                 Assert.Equal(4, dialog.Report.Content.Tables.Single().Rows.Count);
             }
         }
+
+        [Fact]
+        public void SettlementMarkingListsTheAccountsUnsettledEntriesAndMovesTheTickedOnesToTheSecondList()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("DELETE FROM [dbo].[sanad]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1101, {0})", "بازاریاب احمدی");
+                db.ExecuteCommand("INSERT INTO [dbo].[Level1] ([codekol], [title]) VALUES (1, {0})", "فروش");
+                db.ExecuteCommand("INSERT INTO [dbo].[Level2] ([codekol], [kol], [title]) VALUES (1, 2, {0})", "فروش نقدی");
+                db.ExecuteCommand("INSERT INTO [dbo].[Level3] ([codekol], [kol], [moein], [title]) VALUES (1, 2, 3, {0})", "فاکتور");
+                foreach (var e in new[] { "1:1405/03/01:1101:1000:150:0:0", "2:1405/02/01:1101:400:0:0:0", "3:1405/02/02:1101:700:0:1:0", "4:1405/02/03:1101:900:0:0:1", "5:1405/02/04:2202:300:0:0:0" })
+                {
+                    var v = e.Split(':');
+                    db.ExecuteCommand("INSERT INTO [dbo].[sanad] ([codesanad], [tarikh], [title], [sharh], [codekol], [kol], [moein], [codehesab], [namehesab], [bestankar], [takhfif], [tasviyeh], [hazfshode]) " +
+                        "VALUES ({0}, {1}, 'فاکتور', '', 1, 2, 3, {2}, '', {3}, {4}, {5}, {6})", decimal.Parse(v[0]), v[1], decimal.Parse(v[2]), decimal.Parse(v[3]), decimal.Parse(v[4]), v[5] == "1", v[6] == "1");
+                }
+            }
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Field<TextBox>(dialog, "txtCodeHesab").Text = "1101";
+                dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                var screen = OpenFromMenu<Browse_AlameTasviyehFactor>(main, "علامت تسویه فاکتورها");
+                timer.Dispose();
+                var entries = Field<Amin8DataGridView>(screen, "dataGridView1");
+                // the unsettled, not deleted entries of the account, oldest first, each ticked, the discount taken off
+                Assert.Equal(new[] { 2M, 1M }, entries.GetRows().Select(r => (decimal)r.Cells["codesanad"].Value));
+                Assert.All(entries.GetRows(), r => Assert.True((bool)r.Cells["id"].Value));
+                Assert.Equal(850M, System.Convert.ToDecimal(entries.GetRows()[1].Cells["mabCod"].Value));
+                entries.CurrentCell = entries.GetRows()[0].Cells["sharh"];
+                screen.GetType().GetMethod("DoInsert", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                var picked = Field<Amin8DataGridView>(screen, "dataGridView2").GetRows();
+                Assert.Equal("1", Assert.Single(picked).Cells["codesanad"].Value);
+                Assert.Equal("850", picked[0].Cells["mabCod"].Value);
+            }
+        }
     }
 }
