@@ -17,7 +17,7 @@ using Newtonsoft.Json;
 
 namespace Elsanex
 {
-    public class BrowseMojavezSabtVaEslahAsnad : Amin8Form
+    public partial class BrowseMojavezSabtVaEslahAsnad : Amin8Form
     {
 
         #region //Fields...

@@ -1126,3 +1126,9 @@ CREATE TABLE [dbo].[ParameterMaliatHoghough] (
     [DataType] NVARCHAR(50) NULL,
     [Description] NVARCHAR(500) NULL)
 GO
+-- accounting: permissions to register or edit vouchers
+CREATE TABLE [dbo].[mojavez] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [mojavez_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [state] INT NOT NULL DEFAULT 0)
+GO

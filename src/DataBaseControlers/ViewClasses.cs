@@ -1108,11 +1108,11 @@ namespace DataBaseControlers
         public decimal san_code { get; set; }
         public string san_desc { get; set; }
         public decimal san_no { get; set; }
-        public bool? SelectedNodeInfo { get; set; }
+        public DesktopPageObj SelectedNodeInfo { get; set; }
         public decimal shobe_no { get; set; }
         public decimal type_no { get; set; }
         public string viewLock { get; set; }
-        public string ViewLock { get; set; }
+        public viewLock ViewLock { get; set; }
     }
 
     public partial class viewBaresiyeKarKardOnHesab
@@ -1286,7 +1286,7 @@ namespace DataBaseControlers
         public string san_desc { get; set; }
         public decimal san_no { get; set; }
         public decimal san_type { get; set; }
-        public bool? SelectedNodeInfo { get; set; }
+        public DesktopPageObj SelectedNodeInfo { get; set; }
         public string sharh { get; set; }
         public static class fieldsE
         {
@@ -1305,7 +1305,7 @@ namespace DataBaseControlers
         public decimal type_change_no { get; set; }
         public decimal us_no { get; set; }
         public string viewLock { get; set; }
-        public string ViewLock { get; set; }
+        public viewLock ViewLock { get; set; }
     }
 
     public partial class viewReportAmarFactor

@@ -2463,6 +2463,52 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        // accounting: progress of a long fetch
+        private Form pbForm;
+        private ProgressBar pbBar;
+        private Label pbLabel;
+
+        /// <summary>Shows a small window with a progress bar over the screen while a long fetch runs.</summary>
+        protected void ShowPbForm()
+        {
+            HidePbForm();
+            pbBar = new ProgressBar { Dock = DockStyle.Bottom };
+            pbLabel = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, RightToLeft = RightToLeft.Yes };
+            pbForm = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, ControlBox = false, ShowInTaskbar = false, Size = new System.Drawing.Size(360, 100), StartPosition = FormStartPosition.CenterScreen };
+            pbForm.Controls.Add(pbLabel);
+            pbForm.Controls.Add(pbBar);
+            pbForm.Show(this);
+        }
+
+        /// <summary>Moves the bar on by step; a maximum above 0 starts it again from 0 up to it; a text replaces the caption.</summary>
+        protected void SetPbFormValue(int step, int maximum, string text)
+        {
+            if (pbBar == null)
+                return;
+            if (maximum > 0)
+            {
+                pbBar.Maximum = maximum;
+                pbBar.Value = 0;
+            }
+            pbBar.Value = Math.Min(pbBar.Maximum, pbBar.Value + step);
+            if (!string.IsNullOrEmpty(text))
+                pbLabel.Text = text;
+        }
+
+        protected void HidePbForm()
+        {
+            if (pbForm != null)
+                pbForm.Dispose();
+            pbForm = null;
+            pbBar = null;
+        }
+
+        /// <summary>Lets the window repaint during a long loop.</summary>
+        protected void DoEvents()
+        {
+            Application.DoEvents();
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
