@@ -43,6 +43,13 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
             AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
+            AddScreen(mnuHesabdari, "شرح حساب", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    new frmSharhHesab(Program.User, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab).ShowDialog();
+                return null;
+            });
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
         }
     }

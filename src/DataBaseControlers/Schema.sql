@@ -1132,3 +1132,8 @@ CREATE TABLE [dbo].[mojavez] (
     [mojavez_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [state] INT NOT NULL DEFAULT 0)
 GO
+-- accounting: account notes
+CREATE TABLE [dbo].[CodingSharh] (
+    [CodeHesab] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [Sharh] NVARCHAR(MAX) NULL)
+GO

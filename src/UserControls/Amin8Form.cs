@@ -180,7 +180,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return false;
+                return Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -2508,6 +2508,16 @@ namespace Elsanex
         protected void DoEvents()
         {
             Application.DoEvents();
+        }
+
+        /// <summary>Opens the screen over the program's main window, centred on it.</summary>
+        public void CurrentWindowscreate()
+        {
+            Form main = Global.gMainForm;
+            if (main == null || main == this || MdiParent != null)
+                return;
+            StartPosition = FormStartPosition.Manual;
+            Location = new System.Drawing.Point(main.Left + (main.Width - Width) / 2, main.Top + (main.Height - Height) / 2);
         }
     }
 

@@ -63,6 +63,40 @@ namespace Elsanex
         public bool Shift { get; private set; }
         public Amin8FormFunctionKeyTypes KeyType { get; private set; }
         public Elsanex_HotKey_Event HotKeyEvent { get; private set; }
+
+        // accounting: keys a screen defines by the number of the function key
+        private static readonly Dictionary<Form, Dictionary<Keys, System.Action>> screenKeys = new Dictionary<Form, Dictionary<Keys, System.Action>>();
+
+        /// <summary>Forgets the keys every screen defined so far.</summary>
+        public static void ClearKeys()
+        {
+            screenKeys.Clear();
+        }
+
+        /// <summary>
+        /// Binds function key F&lt;number&gt; (with Control when control is true) to the action on the screen; a null
+        /// screen is the one whose method the action is.
+        /// </summary>
+        public static void AddKey(int number, Form screen, System.Action action, bool control)
+        {
+            screen = screen ?? action.Target as Form;
+            if (screen == null)
+                return;
+            if (!screenKeys.ContainsKey(screen))
+                screenKeys[screen] = new Dictionary<Keys, System.Action>();
+            screenKeys[screen][(Keys.F1 + number - 1) | (control ? Keys.Control : Keys.None)] = action;
+        }
+
+        /// <summary>Runs the action the screen bound to the key; false when it bound none.</summary>
+        public static bool Run(Form screen, Keys keyData)
+        {
+            Dictionary<Keys, System.Action> keys;
+            System.Action action;
+            if (!screenKeys.TryGetValue(screen, out keys) || !keys.TryGetValue(keyData, out action))
+                return false;
+            action();
+            return true;
+        }
     }
 
     /// <summary>The keys of one screen, by the screen's type name.</summary>
