@@ -15,7 +15,7 @@ namespace Elsanex
     public partial class BrowseListBedBes : Amin8Form
     {
         private Amin8BindingList<viewListBedBes> ListViewListBedBes;
-        private clsDravirix objDravirix;
+        private clsDravirix objDravirix = new clsDravirix();
         private long code_hesab;
         private string onvanHesab;
         private string date1;

@@ -23,7 +23,14 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
-            AddScreen(mnuHesabdari, "برگه بدهکاران", () => { new frmListBedBes(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
+            AddScreen(mnuHesabdari, "برگه بدهکاران", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new BrowseListBedBes(EnSetrr.Browse, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.DateModat, dialog.AzTarikhText, dialog.TaTarikhText,
+                        dialog.TitleLevelAfloat, dialog.ListIDLevel1, dialog.ListIDLevel2, dialog.ListIDLevel3, dialog.GetExpLevelAfloat, dialog.chBoxMoeinChecked,
+                        dialog.chBoxTafzelChecked, false, Program.User, dialog.ShowLastDateSaleBuy, dialog.TopicLastDateSaleBuy, dialog.ShowWithoutEndDoc) : null;
+            });
             AddScreen(mnuHesabdari, "دفتر کل ماهانه", () =>
             {
                 // the first general account of the chart (one with accounts under it), over this year's vouchers

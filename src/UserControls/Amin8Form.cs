@@ -2510,6 +2510,49 @@ namespace Elsanex
             Application.DoEvents();
         }
 
+        // accounting: debtor/creditor lists
+        /// <summary>The site's settings.</summary>
+        public Utilities.EsetSettings Eset { get; } = new Utilities.EsetSettings();
+
+        /// <summary>The title printed over the screen's lists.</summary>
+        public string PageHeader
+        {
+            get { return Title ?? ""; }
+        }
+
+        /// <summary>The width a printed list has on the page (A4 less its margins, in hundredths of an inch).</summary>
+        public int WidthForPrint { get; set; } = 777;
+
+        /// <summary>The user's saved settings of the screen (widths of its columns), by name; none are kept: null.</summary>
+        protected Dictionary<string, string> UserSetting { get; set; }
+
+        /// <summary>The user the screen reads the database as.</summary>
+        protected user UserDB
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
+        public Keys LastComendoKey { get; set; }
+        public Keys LastComendoMouse { get; set; }
+
+        /// <summary>Set until the screen has been shown.</summary>
+        protected bool firsttime = true;
+
+        /// <summary>Set while the screen handles a change of its grid's current cell.</summary>
+        protected bool if_CurrentCellChanged;
+
+        /// <summary>Empties the text boxes among the controls and theirs.</summary>
+        protected void ClearControl(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is TextBoxBase)
+                    control.Text = "";
+                ClearControl(control.Controls);
+            }
+        }
+
         /// <summary>Opens the screen over the program's main window, centred on it.</summary>
         public void CurrentWindowscreate()
         {

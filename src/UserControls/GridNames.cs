@@ -1239,6 +1239,29 @@ namespace Elsanex
             form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
             form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>What a click of the mouse does to a row's mark.</summary>
+        public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
+
+        /// <summary>All the rows the screen bound, before any filter.</summary>
+        public object unFilteredBindingList { get; set; }
+
+        /// <summary>The screen's filter of the rows, by property, text and comparison.</summary>
+        public GridFilterMethod CpFilterB { get; } = new GridFilterMethod();
+
+        /// <summary>The rows carry the figures of a period as well as the balance.</summary>
+        public bool IsModat { get; set; }
+
+        /// <summary>Enter moves within the current column only, and changes the current cell.</summary>
+        public bool Enter_OnlyColumnName { get; set; }
+        public bool Enter_ChangeCurrentCell { get; set; }
+
+        /// <summary>The text the last search looked for.</summary>
+        public string ClearSearchString
+        {
+            get { return GridListSupport.SearchText(this); }
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

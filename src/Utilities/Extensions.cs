@@ -211,6 +211,14 @@ namespace Utilities
             var attribute = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
             return attribute == null ? value.ToString() : attribute.Description;
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>The date the text holds in the given format (DateTime.MinValue when it holds none).</summary>
+        public static DateTime ToDateTime(this string text, string format)
+        {
+            DateTime date;
+            return DateTime.TryParseExact((text ?? "").Trim(), format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -56,6 +56,8 @@ namespace DevComponents.DotNetBar
         public bool Visible { get => _visible; set { _visible = value; Changed(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; Changed(); } }
         public bool Checked { get => _checked; set { _checked = value; Changed(); } }
+        /// <summary>A click turns Checked over, as a toggle button.</summary>
+        public bool AutoCheckOnClick { get; set; }
         public Image Image { get => _image; set { _image = value; Changed(); } }
         public string Tooltip { get => _tooltip; set { _tooltip = value; Changed(); } }
         public string TooltipText { get => Tooltip; set => Tooltip = value; }
@@ -86,6 +88,8 @@ namespace DevComponents.DotNetBar
         {
             if (!Enabled)
                 return;
+            if (AutoCheckOnClick)
+                Checked = !Checked;
             OnClick(new ClickEventArgs(this));
             ContainerBar?.RaiseButtonClick(this);
         }
