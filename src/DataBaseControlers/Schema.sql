@@ -1155,3 +1155,14 @@ CREATE TABLE [dbo].[sanad] (
     [hazfshode] BIT NOT NULL DEFAULT 0
 )
 GO
+-- accounting: permissions to register or edit vouchers
+CREATE TABLE [dbo].[mojavez] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [mojavez_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [state] INT NOT NULL DEFAULT 0)
+GO
+-- accounting: account notes
+CREATE TABLE [dbo].[CodingSharh] (
+    [CodeHesab] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [Sharh] NVARCHAR(MAX) NULL)
+GO

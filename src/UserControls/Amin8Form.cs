@@ -180,7 +180,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return false;
+                return Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -2477,6 +2477,105 @@ namespace Elsanex
             int order = 0;
             foreach (var control in components.OfType<Control>())
                 control.TabIndex = order++;
+        }
+
+        // accounting: progress of a long fetch
+        private Form pbForm;
+        private ProgressBar pbBar;
+        private Label pbLabel;
+
+        /// <summary>Shows a small window with a progress bar over the screen while a long fetch runs.</summary>
+        protected void ShowPbForm()
+        {
+            HidePbForm();
+            pbBar = new ProgressBar { Dock = DockStyle.Bottom };
+            pbLabel = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, RightToLeft = RightToLeft.Yes };
+            pbForm = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, ControlBox = false, ShowInTaskbar = false, Size = new System.Drawing.Size(360, 100), StartPosition = FormStartPosition.CenterScreen };
+            pbForm.Controls.Add(pbLabel);
+            pbForm.Controls.Add(pbBar);
+            pbForm.Show(this);
+        }
+
+        /// <summary>Moves the bar on by step; a maximum above 0 starts it again from 0 up to it; a text replaces the caption.</summary>
+        protected void SetPbFormValue(int step, int maximum, string text)
+        {
+            if (pbBar == null)
+                return;
+            if (maximum > 0)
+            {
+                pbBar.Maximum = maximum;
+                pbBar.Value = 0;
+            }
+            pbBar.Value = Math.Min(pbBar.Maximum, pbBar.Value + step);
+            if (!string.IsNullOrEmpty(text))
+                pbLabel.Text = text;
+        }
+
+        protected void HidePbForm()
+        {
+            if (pbForm != null)
+                pbForm.Dispose();
+            pbForm = null;
+            pbBar = null;
+        }
+
+        /// <summary>Lets the window repaint during a long loop.</summary>
+        protected void DoEvents()
+        {
+            Application.DoEvents();
+        }
+
+        // accounting: debtor/creditor lists
+        /// <summary>The site's settings.</summary>
+        public Utilities.EsetSettings Eset { get; } = new Utilities.EsetSettings();
+
+        /// <summary>The title printed over the screen's lists.</summary>
+        public string PageHeader
+        {
+            get { return Title ?? ""; }
+        }
+
+        /// <summary>The width a printed list has on the page (A4 less its margins, in hundredths of an inch).</summary>
+        public int WidthForPrint { get; set; } = 777;
+
+        /// <summary>The user's saved settings of the screen (widths of its columns), by name; none are kept: null.</summary>
+        protected Dictionary<string, string> UserSetting { get; set; }
+
+        /// <summary>The user the screen reads the database as.</summary>
+        protected user UserDB
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
+        public Keys LastComendoKey { get; set; }
+        public Keys LastComendoMouse { get; set; }
+
+        /// <summary>Set until the screen has been shown.</summary>
+        protected bool firsttime = true;
+
+        /// <summary>Set while the screen handles a change of its grid's current cell.</summary>
+        protected bool if_CurrentCellChanged;
+
+        /// <summary>Empties the text boxes among the controls and theirs.</summary>
+        protected void ClearControl(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is TextBoxBase)
+                    control.Text = "";
+                ClearControl(control.Controls);
+            }
+        }
+
+        /// <summary>Opens the screen over the program's main window, centred on it.</summary>
+        public void CurrentWindowscreate()
+        {
+            Form main = Global.gMainForm;
+            if (main == null || main == this || MdiParent != null)
+                return;
+            StartPosition = FormStartPosition.Manual;
+            Location = new System.Drawing.Point(main.Left + (main.Width - Width) / 2, main.Top + (main.Height - Height) / 2);
         }
     }
 
