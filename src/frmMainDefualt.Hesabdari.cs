@@ -68,6 +68,8 @@ namespace Elsanex
                 return null;
             });
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
+
+            AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }
