@@ -40,6 +40,28 @@ namespace Elsanex
             MoveTo(grid, grid.Rows.Count - 1);
         }
 
+        /// <summary>Shows the rows in a window of their own (no print): read only or editable, sortable, with resizable
+        /// columns, with a row number column when asked; the window is named after the query.</summary>
+        public static Form ViewResultWIthOutPrint(object rows, bool isReadOnly, bool isSortable, bool isResizable, bool isEditable,
+            bool isAddRowno = true, string queryName = "", bool isSupportFilter = true)
+        {
+            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = isReadOnly && !isEditable, AllowUserToAddRows = false,
+                AllowUserToResizeColumns = isResizable, RightToLeft = RightToLeft.Yes, DataSource = rows };
+            if (isAddRowno)
+                grid.RowPostPaint += (s, e) => grid.Rows[e.RowIndex].HeaderCell.Value = (e.RowIndex + 1).ToString();
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewColumn column in grid.Columns)
+                    column.SortMode = isSortable ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            };
+            var form = new Form { Name = queryName, Text = queryName, Width = 800, Height = 500, RightToLeft = RightToLeft.Yes };
+            form.Controls.Add(grid);
+            if (Global.gMainForm != null && Global.gMainForm.IsMdiContainer)
+                form.MdiParent = Global.gMainForm;
+            form.Show();
+            return form;
+        }
+
         private static void MoveTo(DataGridView grid, int row)
         {
             var column = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();

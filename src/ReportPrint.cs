@@ -27,6 +27,58 @@ namespace Elsanex
         {
             public override string Title { get { return "گزارش هدف فروش"; } }
         }
+
+        /// <summary>The report's parameters, printed in its header.</summary>
+        public readonly List<ReportParameter> Parameters = new List<ReportParameter>();
+
+        protected ReportParameter Parameter(string name)
+        {
+            var parameter = new ReportParameter { Name = name };
+            Parameters.Add(parameter);
+            return parameter;
+        }
+
+        public class ReportParameter
+        {
+            public string Name { get; set; }
+            public object Value { get; set; }
+        }
+
+        /// <summary>The company's texts and shapes on the report, and the three-part paper layout: the plain report window lays them out itself.</summary>
+        public void MyCreateTextBox(string reportTexts, string nameTexts)
+        {
+        }
+
+        public void MyCreateShapBox(string reportTexts, string nameTexts)
+        {
+        }
+
+        public void SetThreeCoil(bool threeCoil, int margin)
+        {
+        }
+
+        /// <summary>Names the user who printed the report in its header.</summary>
+        public void SetTahrir(user currentUser)
+        {
+            Parameter("tahrir").Value = currentUser == null ? "" : currentUser.user_name;
+        }
+
+        /// <summary>The cheque receipts of a date, with their count and sum.</summary>
+        public class ReportRasChek : PublicReportClass
+        {
+            public readonly ReportParameter sum_mablag, sum_radef, month_date, day_date, shmsl;
+
+            public ReportRasChek()
+            {
+                sum_mablag = Parameter("sum_mablag");
+                sum_radef = Parameter("sum_radef");
+                month_date = Parameter("month_date");
+                day_date = Parameter("day_date");
+                shmsl = Parameter("shmsl");
+            }
+
+            public override string Title { get { return "رس چک"; } }
+        }
     }
 
     /// <summary>Prints a report with its parameters: previewed in a window, or printed.</summary>
@@ -43,6 +95,13 @@ namespace Elsanex
         public PrintSetup ParPrintSetup { get; } = new PrintSetup();
 
         public EnTypeOpenPrint TypeOpenPrint { get; set; }
+
+        /// <summary>Hands the report's parameters on to the print.</summary>
+        public void SetQuery()
+        {
+            foreach (var p in report.Parameters)
+                ParPrintSetup.AddKeyValue(p.Name, p.Value);
+        }
 
         public void Print()
         {

@@ -18,6 +18,33 @@ namespace Elsanex
             AddScreen(mnuKhazanehDari, "وجه نقد و چک اشخاص", () => new BrowseVajNagadVaChekAshkhas(EnSetrr.Browse, Program.User,
                 "1300/01/01", PersianDate.TodayString, new System.Collections.Generic.List<viewhesab>(), false, true, true));
             AddScreen(mnuKhazanehDari, "متن های چاپ چک", () => new FrmVosolTextBox(Program.User));
+            foreach (var resid in new[] { new { Type = EnTypeResid.Check, Title = "رسید چک" }, new { Type = EnTypeResid.ResidNagdi, Title = "رسید نقدی" } })
+                AddScreen(mnuKhazanehDari, resid.Title, () =>
+                {
+                    // the receipts of the span of dates asked
+                    using (var ask = new frmResidChekAndResidNagdi(EnSetrr.Browse, Program.User, resid.Title, resid.Type))
+                        return ask.ShowDialog(this) != System.Windows.Forms.DialogResult.OK ? null
+                            : new BrowseResidChekAndResidNagdi(EnSetrr.Browse, Program.User, resid.Type, resid.Title, ask.AzTarikh, ask.TaTarikh);
+                });
+            AddScreen(mnuKhazanehDari, "رس چک", () =>
+            {
+                // the receipts of the date asked: the screen takes it in the Gregorian calendar, as yyyy/MM/dd and as MM/dd/yyyy
+                using (var ask = new frmRasgiriChekDate(EnSetrr.Browse, Program.User, PersianDate.TodayString))
+                {
+                    if (ask.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                        return null;
+                    System.DateTime? day = PersianDate.ToMiladi(ask.date);
+                    if (day == null)
+                    {
+                        MsgBox.ShowError("تاریخ درست نیست");
+                        return null;
+                    }
+                    var inv = System.Globalization.CultureInfo.InvariantCulture;
+                    var screen = new Browse_RasChek(EnSetrr.Browse, Program.User, day.Value.ToString("yyyy/MM/dd", inv)) { DateRas = day.Value.ToString("MM/dd/yyyy", inv) };
+                    screen.fetch(true);
+                    return screen;
+                }
+            });
         }
     }
 }

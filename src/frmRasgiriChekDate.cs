@@ -70,11 +70,13 @@ namespace Elsanex
             // 
             resources.ApplyResources(this.btnShow, "btnShow");
             this.btnShow.Name = "btnShow";
+            this.btnShow.Click += (s, e) => DoPre();
             // 
             // btnCancel
             // 
             resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Click += (s, e) => DoExit();
             // 
             // frmRasgiriChekDate
             // 

@@ -129,6 +129,15 @@ namespace DataBaseControlers
 
     public partial class clsDBCurrentUserCreator
     {
+        /// <summary>Records what the user did (a deletion of the kind given) to the records of the key.</summary>
+        public static void StDoEditDataBase(user currentUser, Elsanex.CurrentUserCreator_primeryKey key, object oldRecord, global::Utilities.EnDelChek action)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.CurrentUserCreators.InsertOnSubmit(new CurrentUserCreator { UserId = currentUser == null ? 0 : currentUser.ID, Month = key.Month, Action = (int)action, Tarikh = DateTime.Now });
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class clsDBDailyStatus
@@ -234,6 +243,47 @@ namespace DataBaseControlers
 
     public partial class clsDBRasChek
     {
+        /// <summary>The cheque receipts of the date (yyyy/MM/dd), by row; none for a date that is not one.</summary>
+        public List<raschek> GetDataRasChekTate(string date)
+        {
+            DateTime day;
+            if (!DateTime.TryParseExact(date, "yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out day))
+                return new List<raschek>();
+            using (var db = new LinqDataBaseDataContext())
+                return db.rascheks.Where(r => r.Date_ch == day).OrderBy(r => r.Radif_Chek).ToList();
+        }
+
+        /// <summary>The cheques of the operation and side (received or paid) dated in the month (Persian) of this year.</summary>
+        public List<ViewListChek> GetDataViewListChek(global::Utilities.EnD_P side, global::Utilities.EnAmaliatChek operation, int month)
+        {
+            string prefix = global::Utilities.PersianDate.Today.Year.ToString("0000") + "/" + month.ToString("00") + "/";
+            using (var db = new LinqDataBaseDataContext())
+                return db.ViewListCheks.Where(c => c.D_P == (int)side && c.TypeAmaliat == (int)operation && c.Tarikh.StartsWith(prefix))
+                    .OrderBy(c => c.Tarikh).ThenBy(c => c.Number).ToList();
+        }
+
+        /// <summary>Deletes the receipts, so that they may be taken again.</summary>
+        public void DoDelete(List<raschek> receipts)
+        {
+            var keys = receipts.Select(r => r.Radif_Chek).ToList();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.rascheks.DeleteAllOnSubmit(db.rascheks.Where(r => keys.Contains(r.Radif_Chek)));
+                db.SubmitChanges();
+            }
+        }
+
+        /// <summary>Puts back the receipts of the list that are no longer in the table.</summary>
+        public void DoRestorRas(List<raschek> receipts)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var kept = db.rascheks.Select(r => r.Radif_Chek).ToList();
+                foreach (var r in receipts.Where(r => !kept.Contains(r.Radif_Chek)))
+                    db.rascheks.InsertOnSubmit(new raschek { Radif_Chek = r.Radif_Chek, Date_ch = r.Date_ch, Date_ch2 = r.Date_ch2, Mablagh = r.Mablagh, Number_Chek = r.Number_Chek, Description = r.Description, San_No = r.San_No, Day = r.Day, shobe = r.shobe, sh_hesab = r.sh_hesab });
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class clsDBRooz

@@ -245,20 +245,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class raschek
-    {
-        public string Date_ch { get; set; }
-        public string Date_ch2 { get; set; }
-        public string Day { get; set; }
-        public string Description { get; set; }
-        public decimal Mablagh { get; set; }
-        public string Number_Chek { get; set; }
-        public int Radif_Chek { get; set; }
-        public string San_No { get; set; }
-        public string sh_hesab { get; set; }
-        public string shobe { get; set; }
-    }
-
     public partial class registryKey
     {
         public static string GaugeFormat { get; set; }

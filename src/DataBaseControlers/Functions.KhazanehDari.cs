@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Linq;
 
 namespace DataBaseControlers
 {
@@ -40,6 +41,63 @@ namespace DataBaseControlers
         {
             return new Amin8BindingList<clsViewVajNagadVaChekAshkhas>(GetclsViewVajNagadVaChekAshkhasList(azTarikh, taTarikh, listViewHesab, showOnlyHavMandeh, withBuy, withSale));
         }
+    }
+
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<ResidChekAndResidNagdi> ResidChekAndResidNagdis { get { return GetTable<ResidChekAndResidNagdi>(); } }
+
+        /// <summary>The cheque receipts not yet received, dated from azTarikh to taTarikh (yyyy/mm/dd), by subject.</summary>
+        public List<ResidChekAndResidNagdiResult> BrowseResidCheckNaShode(string azTarikh, string taTarikh)
+        {
+            return ResidNaShode(global::Utilities.EnTypeResid.Check, azTarikh, taTarikh);
+        }
+
+        /// <summary>The cash receipts not yet done, dated from azTarikh to taTarikh (yyyy/mm/dd), by subject.</summary>
+        public List<ResidChekAndResidNagdiResult> BrowseResidNagdiNaShode(string azTarikh, string taTarikh)
+        {
+            return ResidNaShode(global::Utilities.EnTypeResid.ResidNagdi, azTarikh, taTarikh);
+        }
+
+        private List<ResidChekAndResidNagdiResult> ResidNaShode(global::Utilities.EnTypeResid type, string azTarikh, string taTarikh)
+        {
+            return ResidChekAndResidNagdis.Where(r => r.TypeResid == (int)type && !r.Shode).ToList()
+                .Where(r => string.CompareOrdinal(r.Tarikh, azTarikh) >= 0 && string.CompareOrdinal(r.Tarikh, taTarikh) <= 0)
+                .OrderBy(r => r.ShMozee)
+                .Select(r => new ResidChekAndResidNagdiResult { ShMozee = r.ShMozee, ShHesab = r.ShHesab, ShBank = r.ShBank, Sharh = r.Sharh, Zarib = r.Zarib, Mablagh = r.Mablagh })
+                .ToList();
+        }
+    }
+
+    /// <summary>
+    /// A receipt of a subject (table dbo.ResidChekAndResidNagdi): by cheque or in cash (EnTypeResid), its date
+    /// (yyyy/mm/dd), the subject's number, the account and bank, the description, the factor (or deduction), the
+    /// amount, and whether it has been received.
+    /// </summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ResidChekAndResidNagdi")]
+    public partial class ResidChekAndResidNagdi
+    {
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public int TypeResid { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Tarikh { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal ShMozee { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal ShHesab { get; set; }
+        [System.Data.Linq.Mapping.Column] public string ShBank { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Sharh { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Zarib { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Mablagh { get; set; }
+        [System.Data.Linq.Mapping.Column] public bool Shode { get; set; }
+    }
+
+    /// <summary>A row of the receipts lists.</summary>
+    public class ResidChekAndResidNagdiResult
+    {
+        public decimal ShMozee { get; set; }
+        public decimal ShHesab { get; set; }
+        public string ShBank { get; set; }
+        public string Sharh { get; set; }
+        public decimal Zarib { get; set; }
+        public decimal Mablagh { get; set; }
     }
 
     public static class VajNagadVaChekAshkhasExtensions

@@ -139,3 +139,64 @@ namespace DataBaseControlers
         [System.ComponentModel.DisplayName("مانده")] public decimal Mandeh { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<raschek> rascheks { get { return GetTable<raschek>(); } }
+        public Table<ViewListChek> ViewListCheks { get { return GetTable<ViewListChek>(); } }
+        public Table<CurrentUserCreator> CurrentUserCreators { get { return GetTable<CurrentUserCreator>(); } }
+    }
+
+    /// <summary>A cheque receipt (table dbo.raschek): its row, date, voucher, cheque number, amount, branch and account, day and description.</summary>
+    [Table(Name = "dbo.raschek")]
+    public partial class raschek
+    {
+        [Column(IsPrimaryKey = true)] public int Radif_Chek { get; set; }
+        [Column] public System.DateTime Date_ch { get; set; }
+        [Column] public System.DateTime? Date_ch2 { get; set; }
+        [Column] public int San_No { get; set; }
+        [Column] public int Number_Chek { get; set; }
+        [Column] public decimal Mablagh { get; set; }
+        [Column] public string shobe { get; set; }
+        [Column] public string sh_hesab { get; set; }
+        [Column] public int Day { get; set; }
+        [Column] public string Description { get; set; }
+    }
+
+    /// <summary>A cheque of an operation (table dbo.ViewListChek): received or paid (EnD_P), the operation (EnAmaliatChek), its date (yyyy/mm/dd), number, amount, bank and account.</summary>
+    [Table(Name = "dbo.ViewListChek")]
+    public partial class ViewListChek
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int D_P { get; set; }
+        [Column] public int TypeAmaliat { get; set; }
+        [Column, System.ComponentModel.DisplayName("تاریخ")] public string Tarikh { get; set; }
+        [Column, System.ComponentModel.DisplayName("شماره چک")] public int Number { get; set; }
+        [Column, System.ComponentModel.DisplayName("مبلغ")] public decimal Mablagh { get; set; }
+        [Column, System.ComponentModel.DisplayName("بانک")] public string Name_Bank { get; set; }
+        [Column, System.ComponentModel.DisplayName("شماره حساب")] public string Sh_Hesab { get; set; }
+        [Column, System.ComponentModel.DisplayName("شرح")] public string Description { get; set; }
+    }
+
+    /// <summary>What a user did to the records of a month (table dbo.CurrentUserCreator): the action (EnDelChek) and when.</summary>
+    [Table(Name = "dbo.CurrentUserCreator")]
+    public partial class CurrentUserCreator
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int UserId { get; set; }
+        [Column] public int Month { get; set; }
+        [Column] public int Action { get; set; }
+        [Column] public System.DateTime Tarikh { get; set; }
+    }
+}
+
+namespace Elsanex
+{
+    /// <summary>The key of the records an action of a user is recorded against: their month.</summary>
+    public class CurrentUserCreator_primeryKey
+    {
+        public int Month { get; set; }
+    }
+}

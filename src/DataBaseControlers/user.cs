@@ -165,5 +165,14 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+
+        /// <summary>The texts the user's company adds to its printed reports: on the cheque receipts report, and under its name.</summary>
+        public CustomCompany ECusCo { get; } = new CustomCompany();
+
+        public class CustomCompany
+        {
+            public string ToRasChek { get; set; } = "";
+            public string ToExName { get; set; } = "";
+        }
     }
 }

@@ -428,6 +428,13 @@ namespace Elsanex
     
         public Color BubbleSingleLineColor { get; set; }
         public bool BubbleTotalTextVisible { get; set; }
+
+        /// <summary>The tab whose buttons the bar shows.</summary>
+        public BubbleBarTab SelectedBubbleBarTab
+        {
+            get { return SelectedTab; }
+            set { SelectedTab = value; }
+        }
     }
 
     /// <summary>A bar button; the names of the bar's actions, as its clicked button's name gives them.</summary>

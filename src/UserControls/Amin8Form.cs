@@ -1484,6 +1484,22 @@ namespace Elsanex
 
             /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
             public bool IsDatePersian { get { return true; } }
+
+            /// <summary>Runs the screen's own SQL on the company database.</summary>
+            public ConnectionManager ConnectionManager { get; } = new ConnectionManager();
+
+            /// <summary>The print settings of the screen's reports.</summary>
+            public ConfigScreen EConfigS { get; } = new ConfigScreen();
+
+            public class ConfigScreen
+            {
+                /// <summary>Print on three-part continuous paper, and that paper's margin.</summary>
+                public bool PrintThreeCoil { get; set; }
+                public int PrintThreeCoilMH { get; set; }
+            }
+
+            /// <summary>The tabs the screens open in; the main window opens them as MDI children, so none.</summary>
+            public TabControl TabControlFormMain { get { return null; } }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2463,6 +2479,24 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        /// <summary>Binds the key, with the modifiers given, to the action on the button (Action_Click clicks it).</summary>
+        protected void SetKey(Form form, Keys key, Keys modifiers, Action<DevComponents.DotNetBar.BaseItem> action, DevComponents.DotNetBar.BaseItem button)
+        {
+            AddKey(key | modifiers, () => action(button));
+        }
+
+        /// <summary>Clicks the button as the user would.</summary>
+        protected void Action_Click(DevComponents.DotNetBar.BaseItem button)
+        {
+            button.PerformClick();
+        }
+
+        /// <summary>Shows the error that stopped an action.</summary>
+        protected void ShowMessageBoxException(Exception error)
+        {
+            MsgBox.ShowError(error.Message);
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
@@ -2830,6 +2864,27 @@ namespace Elsanex
                 enabledChanges[changing] = new List<Control>();
             enabledChanges[changing].Add(control);
         }
+
+        /// <summary>The name of the button that Enter presses on the screens opened from now on ("" for none).</summary>
+        public static string AcceptButtonDefault { get; private set; } = "";
+
+        public static void AcceptButtonDefaultChanged(string buttonName)
+        {
+            AcceptButtonDefault = buttonName ?? "";
+        }
+
+        /// <summary>Brings the screen to the front, with the focus.</summary>
+        protected void GoToGUI()
+        {
+            BringToFront();
+            Activate();
+        }
+
+        /// <summary>Whether the search of the list runs; the screen turns it on with its keys.</summary>
+        protected bool Line1 { get; set; }
+
+        /// <summary>Sorts a grid's column by the texts of its cells, in the order of the user's language.</summary>
+        protected System.Collections.IComparer StrCompGrid { get; } = StringComparer.CurrentCulture;
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -625,7 +625,7 @@ namespace Elsanex
             MoveTo(CurrentRow == null ? 0 : CurrentRow.Index + 1);
         }
 
-        private void MoveTo(int rowIndex)
+        public void MoveTo(int rowIndex)
         {
             if (rowIndex < 0 || rowIndex >= Rows.Count)
                 return;
@@ -832,6 +832,115 @@ namespace Elsanex
         {
             if (Rows.Count > 0 && FirstShownColumn() >= 0)
                 CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        // the Janus-style members of the receipts list (BrowseResidChekAndResidNagdi)
+        /// <summary>A grid disposed with the container's components.</summary>
+        public Fennotro8DataGridView(System.ComponentModel.IContainer container) : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
+        private Janus.Windows.GridEX.GridEXTable rootTable;
+        private Janus.Windows.GridEX.GridEXFormatStyle alternatingRowFormatStyle;
+
+        /// <summary>The grid's columns as Janus columns.</summary>
+        public Janus.Windows.GridEX.GridEXTable RootTable
+        {
+            get { return rootTable ?? (rootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+        }
+
+        /// <summary>Whether the grid shows a line of totals (the totals stand in the columns' settings).</summary>
+        public Janus.Windows.GridEX.InheritableBoolean TotalRow { get; set; }
+        public Janus.Windows.GridEX.GridEXFormatStyle TotalRowFormatStyle { get; } = new Janus.Windows.GridEX.GridEXFormatStyle();
+
+        public Janus.Windows.GridEX.GridEXFormatStyle AlternatingRowFormatStyle
+        {
+            get { return alternatingRowFormatStyle ?? (alternatingRowFormatStyle = new Janus.Windows.GridEX.GridEXFormatStyle(AlternatingRowsDefaultCellStyle)); }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowEdit
+        {
+            get { return ReadOnly ? Janus.Windows.GridEX.InheritableBoolean.False : Janus.Windows.GridEX.InheritableBoolean.True; }
+            set { ReadOnly = value == Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowAddNew
+        {
+            get { return AllowUserToAddRows ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { AllowUserToAddRows = value != Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowDelete
+        {
+            get { return AllowUserToDeleteRows ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { AllowUserToDeleteRows = value != Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        /// <summary>Whether the box for grouping rows by a column shows (the grid groups no rows).</summary>
+        public bool GroupByBoxVisible { get; set; }
+
+        /// <summary>Raised as the current cell changes.</summary>
+        public event EventHandler SelectCell
+        {
+            add { CurrentCellChanged += value; }
+            remove { CurrentCellChanged -= value; }
+        }
+
+        /// <summary>Binds the grid to the list dataMember of dataSource.</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        /// <summary>The index of the first row with a cell that holds the text; -1 when none does.</summary>
+        public int SearchRowIndex(string text)
+        {
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && row.Cells.Cast<DataGridViewCell>().Any(c => (Convert.ToString(c.FormattedValue) ?? "").Contains(text ?? "")))
+                    return row.Index;
+            return -1;
+        }
+
+        /// <summary>Makes the grid as high as its header and that many rows.</summary>
+        public void SetNTemplateRows(int rows)
+        {
+            Height = (ColumnHeadersVisible ? ColumnHeadersHeight : 0) + rows * RowTemplate.Height + 2;
+        }
+
+        /// <summary>The rows ticked in the column clmSelect.</summary>
+        public List<CheckedRow> GetCheckedRows()
+        {
+            if (!Columns.Contains("clmSelect"))
+                return new List<CheckedRow>();
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["clmSelect"].Value is bool && (bool)r.Cells["clmSelect"].Value)
+                .Select(r => new CheckedRow(r)).ToList();
+        }
+
+        public class CheckedRow
+        {
+            public CheckedRow(DataGridViewRow row) { Row = row; }
+            public DataGridViewRow Row { get; }
+            public int RowIndex { get { return Row.Index; } }
+        }
+
+        /// <summary>Whether the column holds true in one of the ticked rows (the largest of its values there).</summary>
+        public bool GetCheckedMaxValueInGrid(string column)
+        {
+            return Columns.Contains(column) && GetCheckedRows().Any(r => r.Row.Cells[column].Value is bool && (bool)r.Row.Cells[column].Value);
+        }
+
+        /// <summary>Gives the list column its values to choose from: the items of the list, by their member.</summary>
+        public void SetDataBindingValueListObject(string column, object list, string member)
+        {
+            var combo = Columns.Contains(column) ? Columns[column] as DataGridViewComboBoxColumn : null;
+            if (combo == null)
+                return;
+            combo.DataSource = list;
+            combo.ValueMember = member;
+            combo.DisplayMember = member;
         }
     }
 
@@ -1644,6 +1753,12 @@ namespace Elsanex
                     if (s.Column_Visible_Width > 0)
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
+        }
+
+        /// <summary>The column Calc totals; the value types it sums are those of its cells.</summary>
+        public void setCalcs(string name, System.Type[] types)
+        {
+            setCalcs(name);
         }
     }
 

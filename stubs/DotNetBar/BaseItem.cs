@@ -110,6 +110,7 @@ namespace DevComponents.DotNetBar
         public void ShowContextMenu() => ContextMenuStrip?.Show(System.Windows.Forms.Cursor.Position);
     }
 
+    [TypeConverter(typeof(BubbleButtonConverter))]
     public class BubbleButton : ButtonItem
     {
         // Names of the standard buttons, as screens compare them with the clicked button's name.
@@ -257,6 +258,21 @@ namespace DevComponents.DotNetBar
             while (o is BaseItem item)
                 o = item.Owner;
             (o as BubbleBar)?.RefreshItems();
+        }
+    }
+
+    /// <summary>Reads a button kept in a form's resources as "name" or "name|tooltip".</summary>
+    public class BubbleButtonConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) =>
+            sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            if (!(value is string text))
+                return base.ConvertFrom(context, culture, value);
+            string[] parts = text.Split('|');
+            return new BubbleButton { Name = parts[0], Tooltip = parts.Length > 1 ? parts[1] : "" };
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Janus.Windows.GridEX
 {
     public class GridEXTable
     {
-        internal GridEXTable(GridEX grid)
+        public GridEXTable(DataGridView grid)
         {
             Columns = new GridEXColumnCollection(grid);
         }
@@ -44,9 +44,9 @@ namespace Janus.Windows.GridEX
     {
         private static readonly ConditionalWeakTable<DataGridViewColumn, GridEXColumn> wrappers =
             new ConditionalWeakTable<DataGridViewColumn, GridEXColumn>();
-        private readonly GridEX grid;
+        private readonly DataGridView grid;
 
-        internal GridEXColumnCollection(GridEX grid) { this.grid = grid; }
+        internal GridEXColumnCollection(DataGridView grid) { this.grid = grid; }
 
         internal GridEXColumn Wrap(DataGridViewColumn c) => c == null ? null : wrappers.GetValue(c, k => new GridEXColumn(k));
 
@@ -199,7 +199,7 @@ namespace Janus.Windows.GridEX
         private TextAlignment textAlignment;
 
         public GridEXFormatStyle() { }
-        internal GridEXFormatStyle(DataGridViewCellStyle target) { this.target = target; }
+        public GridEXFormatStyle(DataGridViewCellStyle target) { this.target = target; }
 
         public Color BackColor { get => backColor; set { backColor = value; if (target != null) target.BackColor = value; } }
         public Color ForeColor { get => foreColor; set { foreColor = value; if (target != null) target.ForeColor = value; } }
