@@ -38,7 +38,7 @@ namespace Elsanex
         private NewUCGroupPanel myPanel1;
         private Amin8DataGridView dgv;
         private UCLabel laNameFamily;
-        private MaskedTextBox txtCodeKar;
+        private UCMaskedTextBox txtCodeKar;
         private UCLabel laCodeKar;
         private UCLabel labMonth;
         private StatusStrip statusStrip2;
@@ -109,6 +109,7 @@ namespace Elsanex
 
         private void Browse_SpreadSheettDay_Load(object sender, EventArgs e)
         {
+            DefineKey();
 
             #region LangChanged
 

@@ -16,7 +16,7 @@ namespace Elsanex
 
         public void Browse_SpreadSheettDay(user pCurrentUser, EnSetrr pESetrr)
         {
-            
+            Global.gMainForm.OpenScreen(new Browse_SpreadSheettDay(pCurrentUser, pESetrr));
         }
 
         public void Browse_Day(user pCurrentUser, EnSetrr pESetrr)

@@ -41,6 +41,11 @@ namespace Elsanex
 
         }
 
+        /// <summary>The calendar of no particular user.</summary>
+        public frmTaghvim() : this(null)
+        {
+        }
+
         /// <summary>
         /// Gets or sets a value indicating if comment should be shown.
         /// </summary>

@@ -193,3 +193,21 @@ namespace DataBaseControlers
         [Column] public string Description { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public System.Data.Linq.Table<Personel> Personels { get { return GetTable<Personel>(); } }
+    }
+
+    /// <summary>An employee (table dbo.Personel): the code, name and family name.</summary>
+    [Table(Name = "dbo.Personel")]
+    public partial class Personel
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string CodeKar { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public string Family { get; set; }
+    }
+}

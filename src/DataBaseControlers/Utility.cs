@@ -93,6 +93,27 @@ namespace DataBaseControlers
                 grid.CurrentCell = grid.Rows[0].Cells.Cast<System.Windows.Forms.DataGridViewCell>().FirstOrDefault(c => c.Visible);
         }
 
+        // payroll: the current employee of each kind of page, and the print of a page's report
+        /// <summary>The code chosen last on the pages of each kind (as "NPTY": an employee).</summary>
+        public static System.Collections.Generic.Dictionary<string, string> IdPnTypes { get; } = new System.Collections.Generic.Dictionary<string, string>();
+
+        public static void SetIdPnTypy(string type, string id)
+        {
+            IdPnTypes[type] = id;
+        }
+
+        /// <summary>Whether the page's report can be printed: defined in code, or its report file (Reports/name.rpt) is there.</summary>
+        public static bool CheckCR(string page, bool reportInCode)
+        {
+            return reportInCode || System.IO.File.Exists(System.IO.Path.Combine(GetApplicationPath(), "Reports", page + ".rpt"));
+        }
+
+        /// <summary>Applies the print settings (page size, report, font size); -6 when the print is cancelled, else 0.</summary>
+        public static int SetPrintSetting(int sizePage, string nameReport, int sizeFont)
+        {
+            return string.IsNullOrEmpty(nameReport) ? -6 : 0;
+        }
+
         /// <summary>Makes the grid's last row current, where the list holds rows.</summary>
         public static void EndGridViewRow(System.Windows.Forms.DataGridView grid, System.Collections.IList list)
         {

@@ -2497,6 +2497,48 @@ namespace Elsanex
         {
             MsgBox.ShowError(error.Message);
         }
+
+        /// <summary>The code of the screen's page (its name among the program's pages), and the grade of user it is opened for.</summary>
+        protected string PgCid { get; set; }
+        protected EnGrade EGrade { get; set; }
+
+        /// <summary>The screen's page: its English name is the screen's name.</summary>
+        protected PageItem Page_Item { get { return new PageItem { NameEng = Name }; } }
+
+        public class PageItem
+        {
+            public string NameEng { get; set; }
+        }
+
+        /// <summary>The image behind the screen's title (none).</summary>
+        protected System.Drawing.Image GetBackgroundImageForPnlTitle()
+        {
+            return null;
+        }
+
+        /// <summary>Closes the screen on Escape, whatever field has the focus.</summary>
+        protected void FormClosing_OnKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && !IsDisposed)
+            {
+                e.Handled = true;
+                Close();
+            }
+        }
+
+        /// <summary>Shows the calendar; the first date chosen in it is written into the box.</summary>
+        protected void ShowDateCalendar(frmTaghvim calendar, Control target)
+        {
+            if (calendar.ShowDialog(this) == DialogResult.OK && calendar.PersianDateSelected != null && calendar.PersianDateSelected.Count > 0)
+                target.Text = calendar.PersianDateSelected[0].ToString();
+        }
+
+        /// <summary>The print settings of the screen's report: the font size stays, the page is the default (0) and the report is the screen's.</summary>
+        protected void PsBtnPageSettingReport(ref int sizeFont, out int sizePage, out string nameReport)
+        {
+            sizePage = 0;
+            nameReport = Name;
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

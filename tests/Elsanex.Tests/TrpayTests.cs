@@ -134,5 +134,34 @@ namespace Elsanex.Tests
             Assert.Equal("2", Field<UserControls.UCLabel>(screen, "labCount").Text);
             Assert.StartsWith("چک های دریافت نشده 1403/01/01 تا 1403/03/31", screen.Text);
         }
+    
+        [Fact]
+        public void DailySheetTakesAKnownEmployeeOfTheCurrentMonthAndRefusesAnUnknownOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Personels.InsertOnSubmit(new Personel { CodeKar = "12345", Name = "علی", Family = "رضایی" });
+                db.SubmitChanges();
+            }
+            main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارکرد روزانه پرسنل").PerformClick();
+            var screen = main.MdiChildren.OfType<Browse_SpreadSheettDay>().Last();
+            var code = Field<UserControls.UCMaskedTextBox>(screen, "txtCodeKar");
+            var month = Field<UserControls.UCLabel>(screen, "labMonth");
+            var enter = Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNENTERANDEDIT");
+            var keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            Utility.IdPnTypes.Remove("NPTY");
+
+            code.Text = "99999";
+            keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
+            enter.PerformClick();
+            Assert.Equal("", month.Text);
+            Assert.False(Utility.IdPnTypes.ContainsKey("NPTY"));
+
+            code.Text = "12345";
+            keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
+            enter.PerformClick();
+            Assert.Equal(PersianDate.MonthNames[PersianDate.Today.Month - 1], month.Text);
+            Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
+        }
     }
 }
