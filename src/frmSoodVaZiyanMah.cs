@@ -12,6 +12,7 @@ using DevExpress.XtraCharts.Native;
 
 namespace Elsanex
 {
+    using Resources = Elsanex.Properties.Resources; // the images' namespace Resources would hide it
     /// <summary>
     /// Report-settings dialog. The caller reads the public properties after a DialogResult of OK.
     /// BtnOK sets OK only after both inventory boxes pass their check.

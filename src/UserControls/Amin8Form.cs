@@ -1484,6 +1484,22 @@ namespace Elsanex
 
             /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
             public bool IsDatePersian { get { return true; } }
+
+            /// <summary>Runs the screen's own SQL on the company database.</summary>
+            public ConnectionManager ConnectionManager { get; } = new ConnectionManager();
+
+            /// <summary>The print settings of the screen's reports.</summary>
+            public ConfigScreen EConfigS { get; } = new ConfigScreen();
+
+            public class ConfigScreen
+            {
+                /// <summary>Print on three-part continuous paper, and that paper's margin.</summary>
+                public bool PrintThreeCoil { get; set; }
+                public int PrintThreeCoilMH { get; set; }
+            }
+
+            /// <summary>The tabs the screens open in; the main window opens them as MDI children, so none.</summary>
+            public TabControl TabControlFormMain { get { return null; } }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2680,6 +2696,66 @@ namespace Elsanex
                     yield return inner;
             }
         }
+
+        /// <summary>Binds the key, with the modifiers given, to the action on the button (Action_Click clicks it).</summary>
+        protected void SetKey(Form form, Keys key, Keys modifiers, Action<DevComponents.DotNetBar.BaseItem> action, DevComponents.DotNetBar.BaseItem button)
+        {
+            AddKey(key | modifiers, () => action(button));
+        }
+
+        /// <summary>Clicks the button as the user would.</summary>
+        protected void Action_Click(DevComponents.DotNetBar.BaseItem button)
+        {
+            button.PerformClick();
+        }
+
+        /// <summary>Shows the error that stopped an action.</summary>
+        protected void ShowMessageBoxException(Exception error)
+        {
+            MsgBox.ShowError(error.Message);
+        }
+
+        /// <summary>The code of the screen's page (its name among the program's pages), and the grade of user it is opened for.</summary>
+        protected string PgCid { get; set; }
+        protected EnGrade EGrade { get; set; }
+
+        /// <summary>The screen's page: its English name is the screen's name.</summary>
+        protected PageItem Page_Item { get { return new PageItem { NameEng = Name }; } }
+
+        public class PageItem
+        {
+            public string NameEng { get; set; }
+        }
+
+        /// <summary>The image behind the screen's title (none).</summary>
+        protected System.Drawing.Image GetBackgroundImageForPnlTitle()
+        {
+            return null;
+        }
+
+        /// <summary>Closes the screen on Escape, whatever field has the focus.</summary>
+        protected void FormClosing_OnKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && !IsDisposed)
+            {
+                e.Handled = true;
+                Close();
+            }
+        }
+
+        /// <summary>Shows the calendar; the first date chosen in it is written into the box.</summary>
+        protected void ShowDateCalendar(frmTaghvim calendar, Control target)
+        {
+            if (calendar.ShowDialog(this) == DialogResult.OK && calendar.PersianDateSelected != null && calendar.PersianDateSelected.Count > 0)
+                target.Text = calendar.PersianDateSelected[0].ToString();
+        }
+
+        /// <summary>The print settings of the screen's report: the font size stays, the page is the default (0) and the report is the screen's.</summary>
+        protected void PsBtnPageSettingReport(ref int sizeFont, out int sizePage, out string nameReport)
+        {
+            sizePage = 0;
+            nameReport = Name;
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
@@ -3047,6 +3123,27 @@ namespace Elsanex
                 enabledChanges[changing] = new List<Control>();
             enabledChanges[changing].Add(control);
         }
+
+        /// <summary>The name of the button that Enter presses on the screens opened from now on ("" for none).</summary>
+        public static string AcceptButtonDefault { get; private set; } = "";
+
+        public static void AcceptButtonDefaultChanged(string buttonName)
+        {
+            AcceptButtonDefault = buttonName ?? "";
+        }
+
+        /// <summary>Brings the screen to the front, with the focus.</summary>
+        protected void GoToGUI()
+        {
+            BringToFront();
+            Activate();
+        }
+
+        /// <summary>Whether the search of the list runs; the screen turns it on with its keys.</summary>
+        protected bool Line1 { get; set; }
+
+        /// <summary>Sorts a grid's column by the texts of its cells, in the order of the user's language.</summary>
+        protected System.Collections.IComparer StrCompGrid { get; } = StringComparer.CurrentCulture;
     }
 
     /// <summary>The icons DoMessage shows.</summary>
