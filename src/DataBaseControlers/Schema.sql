@@ -1126,6 +1126,46 @@ CREATE TABLE [dbo].[ParameterMaliatHoghough] (
     [DataType] NVARCHAR(50) NULL,
     [Description] NVARCHAR(500) NULL)
 GO
+-- accounting: income statement (stock valued at the goods' first unit price or their costing pattern)
+ALTER TABLE [dbo].[Kala] ADD [FiAvalieye] DECIMAL(18,2) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Kala] ADD [CostPattern] DECIMAL(18,2) NOT NULL DEFAULT 0
+GO
+-- accounting: settlement marking of invoices (an account's entries of the settlement documents, under the general, group and subsidiary levels)
+CREATE TABLE [dbo].[Level1] ([codekol] INT NOT NULL PRIMARY KEY, [title] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[Level2] ([codekol] INT NOT NULL, [kol] INT NOT NULL, [title] NVARCHAR(100) NULL, PRIMARY KEY ([codekol], [kol]))
+GO
+CREATE TABLE [dbo].[Level3] ([codekol] INT NOT NULL, [kol] INT NOT NULL, [moein] INT NOT NULL, [title] NVARCHAR(100) NULL, PRIMARY KEY ([codekol], [kol], [moein]))
+GO
+CREATE TABLE [dbo].[sanad] (
+    [sanadid] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codesanad] DECIMAL(18,0) NOT NULL,
+    [tarikh] NVARCHAR(10) NULL,
+    [title] NVARCHAR(200) NULL,
+    [sharh] NVARCHAR(500) NULL,
+    [codekol] INT NOT NULL,
+    [kol] INT NOT NULL,
+    [moein] INT NOT NULL,
+    [codehesab] DECIMAL(18,0) NOT NULL,
+    [namehesab] NVARCHAR(200) NULL,
+    [bestankar] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [tasviyeh] BIT NULL,
+    [hazfshode] BIT NOT NULL DEFAULT 0
+)
+GO
+-- accounting: permissions to register or edit vouchers
+CREATE TABLE [dbo].[mojavez] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [mojavez_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [state] INT NOT NULL DEFAULT 0)
+GO
+-- accounting: account notes
+CREATE TABLE [dbo].[CodingSharh] (
+    [CodeHesab] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [Sharh] NVARCHAR(MAX) NULL)
+GO
 -- sales and purchase: invoice checks (invoices edited after they were saved)
 CREATE TABLE [dbo].[ViewFishEdited] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1168,4 +1208,16 @@ CREATE TABLE [dbo].[ViewSodNakhalesForoush] (
     [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
     [MablaghForoush] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [MablaghKharid] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- treasury: cheque receipts of a date, cheques of an operation, users' actions
+CREATE TABLE [dbo].[raschek] ([radif_chek] INT NOT NULL PRIMARY KEY, [date_ch] DATETIME NOT NULL, [date_ch2] DATETIME NULL, [san_no] INT NOT NULL DEFAULT 0, [number_chek] INT NOT NULL DEFAULT 0, [mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [shobe] NVARCHAR(100) NULL, [sh_hesab] NVARCHAR(50) NULL, [day] INT NOT NULL DEFAULT 0, [description] NVARCHAR(200) NULL)
+GO
+CREATE TABLE [dbo].[ViewListChek] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [D_P] INT NOT NULL DEFAULT 0, [TypeAmaliat] INT NOT NULL DEFAULT 0, [Tarikh] NVARCHAR(10) NULL, [Number] INT NOT NULL DEFAULT 0, [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [Name_Bank] NVARCHAR(100) NULL, [Sh_Hesab] NVARCHAR(50) NULL, [Description] NVARCHAR(200) NULL)
+GO
+CREATE TABLE [dbo].[CurrentUserCreator] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [UserId] INT NOT NULL DEFAULT 0, [Month] INT NOT NULL DEFAULT 0, [Action] INT NOT NULL DEFAULT 0, [Tarikh] DATETIME NOT NULL)
+GO
+CREATE TABLE [dbo].[ResidChekAndResidNagdi] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TypeResid] INT NOT NULL DEFAULT 0, [Tarikh] NVARCHAR(10) NULL, [ShMozee] DECIMAL(18,0) NOT NULL DEFAULT 0, [ShHesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [ShBank] NVARCHAR(100) NULL, [Sharh] NVARCHAR(200) NULL, [Zarib] DECIMAL(18,3) NOT NULL DEFAULT 0, [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [Shode] BIT NOT NULL DEFAULT 0)
+GO
+-- payroll and tax: employees
+CREATE TABLE [dbo].[Personel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeKar] NVARCHAR(10) NULL, [Name] NVARCHAR(100) NULL, [Family] NVARCHAR(100) NULL)
 GO

@@ -192,5 +192,14 @@ namespace DataBaseControlers
         {
             return IsAdmin;
         }
+
+        /// <summary>The texts the user's company adds to its printed reports: on the cheque receipts report, and under its name.</summary>
+        public CustomCompany ECusCo { get; } = new CustomCompany();
+
+        public class CustomCompany
+        {
+            public string ToRasChek { get; set; } = "";
+            public string ToExName { get; set; } = "";
+        }
     }
 }

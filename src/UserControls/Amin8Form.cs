@@ -180,7 +180,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return false;
+                return Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -1493,6 +1493,21 @@ namespace Elsanex
             {
                 return new ScreenSetrr(setrr);
             }
+            /// <summary>Runs the screen's own SQL on the company database.</summary>
+            public ConnectionManager ConnectionManager { get; } = new ConnectionManager();
+
+            /// <summary>The print settings of the screen's reports.</summary>
+            public ConfigScreen EConfigS { get; } = new ConfigScreen();
+
+            public class ConfigScreen
+            {
+                /// <summary>Print on three-part continuous paper, and that paper's margin.</summary>
+                public bool PrintThreeCoil { get; set; }
+                public int PrintThreeCoilMH { get; set; }
+            }
+
+            /// <summary>The tabs the screens open in; the main window opens them as MDI children, so none.</summary>
+            public TabControl TabControlFormMain { get { return null; } }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2473,6 +2488,120 @@ namespace Elsanex
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
 
+        // lists to pick rows from (settlement marking, goods ledger)
+        /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
+        protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
+
+        /// <summary>The count of the rows of the screen's list.</summary>
+        protected readonly UserControls.UCLabel labelCountRecord = new UserControls.UCLabel();
+
+        /// <summary>The screen's inputs, in the order the tab key moves through them.</summary>
+        public void SetAllFunction(System.Collections.ArrayList components)
+        {
+            int order = 0;
+            foreach (var control in components.OfType<Control>())
+                control.TabIndex = order++;
+        }
+
+        // accounting: progress of a long fetch
+        private Form pbForm;
+        private ProgressBar pbBar;
+        private Label pbLabel;
+
+        /// <summary>Shows a small window with a progress bar over the screen while a long fetch runs.</summary>
+        protected void ShowPbForm()
+        {
+            HidePbForm();
+            pbBar = new ProgressBar { Dock = DockStyle.Bottom };
+            pbLabel = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, RightToLeft = RightToLeft.Yes };
+            pbForm = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, ControlBox = false, ShowInTaskbar = false, Size = new System.Drawing.Size(360, 100), StartPosition = FormStartPosition.CenterScreen };
+            pbForm.Controls.Add(pbLabel);
+            pbForm.Controls.Add(pbBar);
+            pbForm.Show(this);
+        }
+
+        /// <summary>Moves the bar on by step; a maximum above 0 starts it again from 0 up to it; a text replaces the caption.</summary>
+        protected void SetPbFormValue(int step, int maximum, string text)
+        {
+            if (pbBar == null)
+                return;
+            if (maximum > 0)
+            {
+                pbBar.Maximum = maximum;
+                pbBar.Value = 0;
+            }
+            pbBar.Value = Math.Min(pbBar.Maximum, pbBar.Value + step);
+            if (!string.IsNullOrEmpty(text))
+                pbLabel.Text = text;
+        }
+
+        protected void HidePbForm()
+        {
+            if (pbForm != null)
+                pbForm.Dispose();
+            pbForm = null;
+            pbBar = null;
+        }
+
+        /// <summary>Lets the window repaint during a long loop.</summary>
+        protected void DoEvents()
+        {
+            Application.DoEvents();
+        }
+
+        // accounting: debtor/creditor lists
+        /// <summary>The site's settings.</summary>
+        public Utilities.EsetSettings Eset { get; } = new Utilities.EsetSettings();
+
+        /// <summary>The title printed over the screen's lists.</summary>
+        public string PageHeader
+        {
+            get { return Title ?? ""; }
+        }
+
+        /// <summary>The width a printed list has on the page (A4 less its margins, in hundredths of an inch).</summary>
+        public int WidthForPrint { get; set; } = 777;
+
+        /// <summary>The user's saved settings of the screen (widths of its columns), by name; none are kept: null.</summary>
+        protected Dictionary<string, string> UserSetting { get; set; }
+
+        /// <summary>The user the screen reads the database as.</summary>
+        protected user UserDB
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
+        public Keys LastComendoKey { get; set; }
+        public Keys LastComendoMouse { get; set; }
+
+        /// <summary>Set until the screen has been shown.</summary>
+        protected bool firsttime = true;
+
+        /// <summary>Set while the screen handles a change of its grid's current cell.</summary>
+        protected bool if_CurrentCellChanged;
+
+        /// <summary>Empties the text boxes among the controls and theirs.</summary>
+        protected void ClearControl(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is TextBoxBase)
+                    control.Text = "";
+                ClearControl(control.Controls);
+            }
+        }
+
+        /// <summary>Opens the screen over the program's main window, centred on it.</summary>
+        public void CurrentWindowscreate()
+        {
+            Form main = Global.gMainForm;
+            if (main == null || main == this || MdiParent != null)
+                return;
+            StartPosition = FormStartPosition.Manual;
+            Location = new System.Drawing.Point(main.Left + (main.Width - Width) / 2, main.Top + (main.Height - Height) / 2);
+        }
+
         // The browse screens that define their bar's actions (ClsMethodPropertiesCollection) and know the
         // screen's use and user as pEnSetrr and pCurrentUser.
         public EnSetrr pEnSetrr { get { return pESetrr; } set { pESetrr = value; } }
@@ -2579,6 +2708,66 @@ namespace Elsanex
                 foreach (var inner in FindControls<T>(c))
                     yield return inner;
             }
+        }
+
+        /// <summary>Binds the key, with the modifiers given, to the action on the button (Action_Click clicks it).</summary>
+        protected void SetKey(Form form, Keys key, Keys modifiers, Action<DevComponents.DotNetBar.BaseItem> action, DevComponents.DotNetBar.BaseItem button)
+        {
+            AddKey(key | modifiers, () => action(button));
+        }
+
+        /// <summary>Clicks the button as the user would.</summary>
+        protected void Action_Click(DevComponents.DotNetBar.BaseItem button)
+        {
+            button.PerformClick();
+        }
+
+        /// <summary>Shows the error that stopped an action.</summary>
+        protected void ShowMessageBoxException(Exception error)
+        {
+            MsgBox.ShowError(error.Message);
+        }
+
+        /// <summary>The code of the screen's page (its name among the program's pages), and the grade of user it is opened for.</summary>
+        protected string PgCid { get; set; }
+        protected EnGrade EGrade { get; set; }
+
+        /// <summary>The screen's page: its English name is the screen's name.</summary>
+        protected PageItem Page_Item { get { return new PageItem { NameEng = Name }; } }
+
+        public class PageItem
+        {
+            public string NameEng { get; set; }
+        }
+
+        /// <summary>The image behind the screen's title (none).</summary>
+        protected System.Drawing.Image GetBackgroundImageForPnlTitle()
+        {
+            return null;
+        }
+
+        /// <summary>Closes the screen on Escape, whatever field has the focus.</summary>
+        protected void FormClosing_OnKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && !IsDisposed)
+            {
+                e.Handled = true;
+                Close();
+            }
+        }
+
+        /// <summary>Shows the calendar; the first date chosen in it is written into the box.</summary>
+        protected void ShowDateCalendar(frmTaghvim calendar, Control target)
+        {
+            if (calendar.ShowDialog(this) == DialogResult.OK && calendar.PersianDateSelected != null && calendar.PersianDateSelected.Count > 0)
+                target.Text = calendar.PersianDateSelected[0].ToString();
+        }
+
+        /// <summary>The print settings of the screen's report: the font size stays, the page is the default (0) and the report is the screen's.</summary>
+        protected void PsBtnPageSettingReport(ref int sizeFont, out int sizePage, out string nameReport)
+        {
+            sizePage = 0;
+            nameReport = Name;
         }
     }
 
@@ -2947,6 +3136,27 @@ namespace Elsanex
                 enabledChanges[changing] = new List<Control>();
             enabledChanges[changing].Add(control);
         }
+
+        /// <summary>The name of the button that Enter presses on the screens opened from now on ("" for none).</summary>
+        public static string AcceptButtonDefault { get; private set; } = "";
+
+        public static void AcceptButtonDefaultChanged(string buttonName)
+        {
+            AcceptButtonDefault = buttonName ?? "";
+        }
+
+        /// <summary>Brings the screen to the front, with the focus.</summary>
+        protected void GoToGUI()
+        {
+            BringToFront();
+            Activate();
+        }
+
+        /// <summary>Whether the search of the list runs; the screen turns it on with its keys.</summary>
+        protected bool Line1 { get; set; }
+
+        /// <summary>Sorts a grid's column by the texts of its cells, in the order of the user's language.</summary>
+        protected System.Collections.IComparer StrCompGrid { get; } = StringComparer.CurrentCulture;
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -625,7 +625,7 @@ namespace Elsanex
             MoveTo(CurrentRow == null ? 0 : CurrentRow.Index + 1);
         }
 
-        private void MoveTo(int rowIndex)
+        public void MoveTo(int rowIndex)
         {
             if (rowIndex < 0 || rowIndex >= Rows.Count)
                 return;
@@ -832,6 +832,115 @@ namespace Elsanex
         {
             if (Rows.Count > 0 && FirstShownColumn() >= 0)
                 CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        // the Janus-style members of the receipts list (BrowseResidChekAndResidNagdi)
+        /// <summary>A grid disposed with the container's components.</summary>
+        public Fennotro8DataGridView(System.ComponentModel.IContainer container) : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
+        private Janus.Windows.GridEX.GridEXTable rootTable;
+        private Janus.Windows.GridEX.GridEXFormatStyle alternatingRowFormatStyle;
+
+        /// <summary>The grid's columns as Janus columns.</summary>
+        public Janus.Windows.GridEX.GridEXTable RootTable
+        {
+            get { return rootTable ?? (rootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+        }
+
+        /// <summary>Whether the grid shows a line of totals (the totals stand in the columns' settings).</summary>
+        public Janus.Windows.GridEX.InheritableBoolean TotalRow { get; set; }
+        public Janus.Windows.GridEX.GridEXFormatStyle TotalRowFormatStyle { get; } = new Janus.Windows.GridEX.GridEXFormatStyle();
+
+        public Janus.Windows.GridEX.GridEXFormatStyle AlternatingRowFormatStyle
+        {
+            get { return alternatingRowFormatStyle ?? (alternatingRowFormatStyle = new Janus.Windows.GridEX.GridEXFormatStyle(AlternatingRowsDefaultCellStyle)); }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowEdit
+        {
+            get { return ReadOnly ? Janus.Windows.GridEX.InheritableBoolean.False : Janus.Windows.GridEX.InheritableBoolean.True; }
+            set { ReadOnly = value == Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowAddNew
+        {
+            get { return AllowUserToAddRows ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { AllowUserToAddRows = value != Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowDelete
+        {
+            get { return AllowUserToDeleteRows ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { AllowUserToDeleteRows = value != Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        /// <summary>Whether the box for grouping rows by a column shows (the grid groups no rows).</summary>
+        public bool GroupByBoxVisible { get; set; }
+
+        /// <summary>Raised as the current cell changes.</summary>
+        public event EventHandler SelectCell
+        {
+            add { CurrentCellChanged += value; }
+            remove { CurrentCellChanged -= value; }
+        }
+
+        /// <summary>Binds the grid to the list dataMember of dataSource.</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        /// <summary>The index of the first row with a cell that holds the text; -1 when none does.</summary>
+        public int SearchRowIndex(string text)
+        {
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && row.Cells.Cast<DataGridViewCell>().Any(c => (Convert.ToString(c.FormattedValue) ?? "").Contains(text ?? "")))
+                    return row.Index;
+            return -1;
+        }
+
+        /// <summary>Makes the grid as high as its header and that many rows.</summary>
+        public void SetNTemplateRows(int rows)
+        {
+            Height = (ColumnHeadersVisible ? ColumnHeadersHeight : 0) + rows * RowTemplate.Height + 2;
+        }
+
+        /// <summary>The rows ticked in the column clmSelect.</summary>
+        public List<CheckedRow> GetCheckedRows()
+        {
+            if (!Columns.Contains("clmSelect"))
+                return new List<CheckedRow>();
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["clmSelect"].Value is bool && (bool)r.Cells["clmSelect"].Value)
+                .Select(r => new CheckedRow(r)).ToList();
+        }
+
+        public class CheckedRow
+        {
+            public CheckedRow(DataGridViewRow row) { Row = row; }
+            public DataGridViewRow Row { get; }
+            public int RowIndex { get { return Row.Index; } }
+        }
+
+        /// <summary>Whether the column holds true in one of the ticked rows (the largest of its values there).</summary>
+        public bool GetCheckedMaxValueInGrid(string column)
+        {
+            return Columns.Contains(column) && GetCheckedRows().Any(r => r.Row.Cells[column].Value is bool && (bool)r.Row.Cells[column].Value);
+        }
+
+        /// <summary>Gives the list column its values to choose from: the items of the list, by their member.</summary>
+        public void SetDataBindingValueListObject(string column, object list, string member)
+        {
+            var combo = Columns.Contains(column) ? Columns[column] as DataGridViewComboBoxColumn : null;
+            if (combo == null)
+                return;
+            combo.DataSource = list;
+            combo.ValueMember = member;
+            combo.DisplayMember = member;
         }
     }
 
@@ -1238,6 +1347,29 @@ namespace Elsanex
                 return;
             form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
             form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
+        }
+
+        // accounting: debtor/creditor lists
+        /// <summary>What a click of the mouse does to a row's mark.</summary>
+        public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
+
+        /// <summary>All the rows the screen bound, before any filter.</summary>
+        public object unFilteredBindingList { get; set; }
+
+        /// <summary>The screen's filter of the rows, by property, text and comparison.</summary>
+        public GridFilterMethod CpFilterB { get; } = new GridFilterMethod();
+
+        /// <summary>The rows carry the figures of a period as well as the balance.</summary>
+        public bool IsModat { get; set; }
+
+        /// <summary>Enter moves within the current column only, and changes the current cell.</summary>
+        public bool Enter_OnlyColumnName { get; set; }
+        public bool Enter_ChangeCurrentCell { get; set; }
+
+        /// <summary>The text the last search looked for.</summary>
+        public string ClearSearchString
+        {
+            get { return GridListSupport.SearchText(this); }
         }
 
         /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
@@ -1775,6 +1907,75 @@ namespace Elsanex
         public int CellRowConditionIndex { get; set; }
 
         public List<RowCondition> CellRowConditions { get; set; }
+        // settlement marking of invoices, goods ledger: the grid under the names of a row grid
+        /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>
+        public event Janus.Windows.GridEX.RowActionEventHandler RowDoubleClick;
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && RowDoubleClick != null)
+                RowDoubleClick(this, new Janus.Windows.GridEX.RowActionEventArgs(null));
+        }
+
+        /// <summary>The rows that hold data (not the new row).</summary>
+        public DataGridViewRow[] GetRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+        }
+
+        /// <summary>The current row; null when there is none.</summary>
+        public DataGridViewRow GetRow()
+        {
+            return CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow;
+        }
+
+        /// <summary>Shows the rows of the source (of its member when one is named).</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        /// <summary>Makes the columns from the bound source's fields.</summary>
+        public void RetrieveStructure()
+        {
+            if (!AutoGenerateColumns)
+            {
+                AutoGenerateColumns = true;
+                var source = DataSource;
+                DataSource = null;
+                DataSource = source;
+            }
+        }
+
+        /// <summary>Reads the bound rows again.</summary>
+        public void Refetch()
+        {
+            var manager = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            Refresh();
+        }
+
+        /// <summary>Writes the value into the column of the current row.</summary>
+        public void SetDataValue(string column, object value)
+        {
+            if (GetRow() != null)
+                GetRow().Cells[column].Value = value;
+        }
+
+        /// <summary>Sizes the columns to their contents once the rows are bound.</summary>
+        public void SetupLayout()
+        {
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+        }
+
+        /// <summary>The column Calc totals; the value types it sums are those of its cells.</summary>
+        public void setCalcs(string name, System.Type[] types)
+        {
+            setCalcs(name);
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

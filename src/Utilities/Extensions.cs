@@ -212,6 +212,14 @@ namespace Utilities
             return attribute == null ? value.ToString() : attribute.Description;
         }
 
+        // accounting: debtor/creditor lists
+        /// <summary>The date the text holds in the given format (DateTime.MinValue when it holds none).</summary>
+        public static DateTime ToDateTime(this string text, string format)
+        {
+            DateTime date;
+            return DateTime.TryParseExact((text ?? "").Trim(), format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+        }
+
         /// <summary>The Gregorian date of a Shamsi date text (MinValue where it is no date).</summary>
         public static DateTime ToMildiDate(this string shamsi) => PersianDate.ToMiladi(shamsi) ?? DateTime.MinValue;
 
