@@ -23,6 +23,9 @@ namespace Elsanex.DataSources
             get { return Lines.Count > 3 ? Lines[3] : FormName; }
         }
 
+        /// <summary>The caption printed over the report's lines.</summary>
+        public string Caption { get; set; }
+
         public void Dispose()
         {
         }

@@ -1221,3 +1221,24 @@ GO
 -- payroll and tax: employees
 CREATE TABLE [dbo].[Personel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeKar] NVARCHAR(10) NULL, [Name] NVARCHAR(100) NULL, [Family] NVARCHAR(100) NULL)
 GO
+-- sales and purchase: the net sheet's lines (goods of a load and the ways they went out)
+CREATE TABLE [dbo].[viewBargeSafi] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Matead] BIGINT NULL,
+    [NameKala] NVARCHAR(200) NULL,
+    [Barg] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [alktronik] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [bijak] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [chap] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [control] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [dam] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [gashte] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Get_sell_TedadVahed] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Get_sell_VazneKhales] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Get_sell_VaznVahed] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [sell] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [sell_NgND] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [transfer] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO

@@ -1141,21 +1141,33 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>
+    /// A line of the net sheet: a goods (Matead) of a load (Barg) on a date in a warehouse, with what of it went
+    /// out by each way (electronic, waybill, print, control, livestock, returned, sold, sold without invoice,
+    /// transferred) and the count and weights of its sales.
+    /// </summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.viewBargeSafi")]
     public partial class viewBargeSafi
     {
-        public string alktronik { get; set; }
-        public string bijak { get; set; }
-        public string chap { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long? Matead { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Barg { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Tarikh { get; set; }
+        [System.Data.Linq.Mapping.Column] public int CodeAnbar { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal alktronik { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal bijak { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal chap { get; set; }
         public bool Check { get; set; }
-        public string control { get; set; }
-        public string dam { get; set; }
-        public string gashte { get; set; }
-        public decimal Get_sell_TedadVahed { get; set; }
-        public decimal Get_sell_VazneKhales { get; set; }
-        public decimal Get_sell_VaznVahed { get; set; }
-        public string sell { get; set; }
-        public string sell_NgND { get; set; }
-        public string transfer { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal control { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal dam { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal gashte { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Get_sell_TedadVahed { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Get_sell_VazneKhales { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Get_sell_VaznVahed { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal sell { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal sell_NgND { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal transfer { get; set; }
     }
 
     public partial class viewBasketFilter

@@ -524,6 +524,9 @@ namespace Elsanex
             public System.Windows.Forms.Keys HotKey { get; set; }
             public System.Windows.Forms.Keys HotKeyModifiers { get; set; }
         }
+
+        /// <summary>The font of the button's caption.</summary>
+        public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont;
     }
 
     /// <summary>A bar button drawn as one glyph of the program's symbol font, named by its caption.</summary>

@@ -2659,14 +2659,9 @@ namespace Elsanex
             UserControls.UCMessageBox.Show("عملیات «" + action.Text + "» در این صفحه تعریف نشده است", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        /// <summary>Shows the sums of the screen's grids anew each time their rows are bound.</summary>
+        /// <summary>The sums of the screen's grids: each grid tells the screen anew when its rows are bound (OnListChanged).</summary>
         protected void DefineColumnSum()
         {
-            foreach (var grid in FindControls<NewAmin8DataGridView>(this))
-            {
-                var g = grid;
-                g.DataBindingComplete += (s, e) => g.RefreshListChanged();
-            }
         }
 
         /// <summary>Shows the actions the screen defined (DefineKey) on its bars, each with its key.</summary>
@@ -2695,6 +2690,18 @@ namespace Elsanex
         }
 
         public user currentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The order the screen's sort dialog chose for its rows (a property, then "desc" where it falls); empty: the query's own.</summary>
+        protected string NewOrder { get; set; } = "";
+
+        /// <summary>Puts the rows in the screen's list, making the list the first time.</summary>
+        protected void LoadDataBlob<T>(ref Amin8BindingList<T> list, IEnumerable<T> rows)
+        {
+            if (list == null)
+                list = new Amin8BindingList<T>(rows.ToList());
+            else
+                list.ReplaceAll(rows);
+        }
 
         /// <summary>The date up to which the screen's rows were last deleted (none kept: empty).</summary>
         protected string GF_DBDelLasDate { get; set; }
@@ -3180,7 +3187,7 @@ namespace Elsanex
     }
 
     /// <summary>A screen's user and opening mode, and the keys of its bar's buttons.</summary>
-    public class ScreenSetting
+    public class ScreenSetting : PublicVariablesMethods.Settings
     {
         public user curUser { get; set; }
 
@@ -3193,6 +3200,19 @@ namespace Elsanex
 
         public Keys KEnd = Keys.End, KHome = Keys.Home, KSort = Keys.F6, KFind = Keys.F3, KExit = Keys.Escape;
         public Keys AltEnd = Keys.Control, AltHome = Keys.Control, AltSort = Keys.None, AltFind = Keys.None, AltExit = Keys.None;
+
+        public Keys KPrint = Keys.P, KPrintWithOutPreview = Keys.O, KSelect = Keys.Space, KSelectAll = Keys.A, KUnSelectAll = Keys.U;
+        public Keys AltPrint = Keys.Control, AltPrintWithOutPreview = Keys.Control, AltSelect = Keys.None, AltSelectAll = Keys.Control, AltUnSelectAll = Keys.Control;
+    }
+
+    /// <summary>The program's settings the screens share.</summary>
+    public class PublicVariablesMethods
+    {
+        public class Settings
+        {
+            /// <summary>Whether the print button shows the preview first (the other print button then prints straight).</summary>
+            public bool AltPrnPrev { get; set; } = true;
+        }
     }
 
     /// <summary>The date (Shamsi, of the site) and currency a screen's prices are for.</summary>

@@ -1393,6 +1393,9 @@ namespace Elsanex
         /// <summary>Whether a print takes only the selected rows.</summary>
         public bool WhereSelect { get; set; }
 
+        /// <summary>The kind of the rows' data, as the search dialog is told it.</summary>
+        public Utilities.EnTypeData typeSearchObject { get; set; }
+
         /// <summary>One column's filter: its property, comparison and text.</summary>
         public class GridFilter
         {
@@ -1448,6 +1451,13 @@ namespace Elsanex
         public void RefreshListChanged()
         {
             DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        /// <summary>Each time its rows are bound anew the grid tells the screen (OnListChanged).</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            RefreshListChanged();
         }
     }
 

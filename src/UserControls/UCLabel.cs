@@ -137,6 +137,9 @@ namespace UserControls
 
         public Utilities.IndFormsWords FrmWord { get; set; }
         public string SharhTedakhol { get; set; }
+
+        /// <summary>The label that shows the count of a list's rows (this one), as the prints read it.</summary>
+        public UCLabel Navigator { get { return this; } }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -220,6 +220,19 @@ namespace Utilities
             return DateTime.TryParseExact((text ?? "").Trim(), format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? date : DateTime.MinValue;
         }
 
+        /// <summary>The grid's shown columns (named by their captions) and rows, with the cells as it shows them.</summary>
+        public static System.Data.DataTable ToDataTable(this System.Windows.Forms.DataGridView grid)
+        {
+            var table = new System.Data.DataTable(grid.Name);
+            var columns = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            foreach (var column in columns)
+                table.Columns.Add(string.IsNullOrEmpty(column.HeaderText) || table.Columns.Contains(column.HeaderText) ? column.Name : column.HeaderText);
+            foreach (System.Windows.Forms.DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            return table;
+        }
+
         /// <summary>The Gregorian date of a Shamsi date text (MinValue where it is no date).</summary>
         public static DateTime ToMildiDate(this string shamsi) => PersianDate.ToMiladi(shamsi) ?? DateTime.MinValue;
 

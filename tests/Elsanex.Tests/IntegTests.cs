@@ -174,5 +174,37 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void NetSheetShowsFromTheMenuTheLinesOfTheYearWithTheirTotals()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<viewBargeSafi>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new viewBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 1, Tarikh = start, sell = 10, transfer = 2, Get_sell_VazneKhales = 25.5m });
+                lines.InsertOnSubmit(new viewBargeSafi { Matead = 6, NameKala = "بوقلمون", Barg = 2, Tarikh = end, dam = 1, gashte = 0.5m, Get_sell_VazneKhales = 4 });
+                lines.InsertOnSubmit(new viewBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 3, Tarikh = "1300/01/01", sell = 99 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "برگه صافی").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_BargeSafi>().Last();
+                Assert.Equal(new object[] { 5L, 6L }, Column(Grid(screen, "dataGridView1"), "Matead"));
+                Assert.Equal("2", Field<Label>(screen, "lblTtlCount").Text);
+                Assert.Equal("13.5", Field<Label>(screen, "lblTtlSumMakharej").Text);
+                Assert.Equal("29.5", Field<Label>(screen, "lblTtlSumSumPrice").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
