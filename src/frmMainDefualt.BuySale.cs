@@ -44,6 +44,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "فاکتورهای ویرایش شده", () => { new clsAli().FishEdited(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "برگه صافی", () => new Browse_BargeSafi(Program.User, EnSetrr.Browse, true, 0, new List<int>(), Program.User.StartDate, Program.User.EndDate,
                 new List<long>(), new List<long>(), new List<long>(), "", null, 0, "همه انبارها"));
+            AddScreen(mnuBuySale, "جزییات گزارش تخفیف", () => new browseReportTakh14(EnSetrr.Browse, Program.User, 0, "", 0, "همه انبارها", Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "سود ناخالص فروش", () => new Browse_SoudNaKhalesForoush(0, 0, "", 0, "", "", 0, "همه انبارها", 0, "", 0, 0,
                 Program.User.StartDate, Program.User.EndDate, false, false, false, false, null, null, null, Program.User, EnSetrr.Browse));
         }

@@ -2691,6 +2691,12 @@ namespace Elsanex
 
         public user currentUser { get { return CurrentUser; } set { CurrentUser = value; } }
 
+        /// <summary>Gives the screen the program's look: right to left.</summary>
+        protected void StyleForm()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
         /// <summary>The order the screen's sort dialog chose for its rows (a property, then "desc" where it falls); empty: the query's own.</summary>
         protected string NewOrder { get; set; } = "";
 

@@ -206,5 +206,31 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void DiscountDetailShowsTheRowsTheReportHandsItWithoutItsCodeColumns()
+        {
+            var rows = DataBaseControlers.ProgramData.TableSatrTakhfif;
+            rows.Rows.Clear();
+            rows.Rows.Add(1, 101, "1403/01/10", 7, "برنج", 2m, 1000m, 100m, 10m, "", 0, 0, 0L, 0, 0);
+            rows.Rows.Add(2, 102, "1403/01/11", 8, "روغن", 1m, 500m, 0m, 0m, "", 0, 0, 0L, 0, 0);
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "جزییات گزارش تخفیف").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<browseReportTakh14>().Last();
+                var grid = Grid(screen, "fennotro8DataGridView1");
+                Assert.Equal(new object[] { "برنج", "روغن" }, Column(grid, "NameKala"));
+                Assert.False(grid.Columns["CodeKala"].Visible);
+                Assert.True(grid.Columns["MablaghTakhfif"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+                rows.Rows.Clear();
+            }
+        }
     }
 }

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// The data the program's screens share in memory: the discount report's detail rows (TableSatrTakhfif) and
+    /// the columns its detail screen shows (DatbleColumn16), the rows selected in a grid, the folder of the print
+    /// settings and the print of a grid.
+    /// </summary>
+    public static class ProgramData
+    {
+        /// <summary>The discount report's detail rows, as the report hands them to its detail screen.</summary>
+        public static DataTable TableSatrTakhfif { get; set; } = NewSatrTakhfif();
+
+        /// <summary>The columns of the discount detail grid: name, caption, type, width, default, format code,
+        /// shown (1), read only (1), caption and cell alignment.</summary>
+        public static DataTable DatbleColumn16
+        {
+            get
+            {
+                var table = new DataTable("Column16");
+                foreach (string name in new[] { "colName", "HeaderText", "colType", "colSize", "DefaultValue", "codeBuilder", "IsVisible", "IsReadOnly", "HeaderAlign", "Align" })
+                    table.Columns.Add(name);
+                foreach (DataColumn column in NewSatrTakhfif().Columns)
+                    table.Rows.Add(column.ColumnName, column.Caption, column.DataType == typeof(decimal) ? "decimal" : column.DataType == typeof(int) ? "int" : "string",
+                        column.DataType == typeof(string) ? 180 : 90, "", 0, Hidden.Contains(column.ColumnName) ? 0 : 1, 1, "Center", column.DataType == typeof(string) ? "Right" : "Left");
+                return table;
+            }
+        }
+
+        private static readonly HashSet<string> Hidden = new HashSet<string> { "CodeNirou", "SharhTakhfif", "CodeKalaGorouh", "CodeTaf", "CodeMahiyat", "CodePaye", "CodeKala" };
+
+        private static DataTable NewSatrTakhfif()
+        {
+            var table = new DataTable("SatrTakhfif");
+            table.Columns.Add("Radif", typeof(int)).Caption = "ردیف";
+            table.Columns.Add("Factor", typeof(int)).Caption = "فاکتور";
+            table.Columns.Add("Tarikh", typeof(string)).Caption = "تاریخ";
+            table.Columns.Add("CodeKala", typeof(int)).Caption = "کد کالا";
+            table.Columns.Add("NameKala", typeof(string)).Caption = "نام کالا";
+            table.Columns.Add("Tedad", typeof(decimal)).Caption = "تعداد";
+            table.Columns.Add("Mablagh", typeof(decimal)).Caption = "مبلغ";
+            table.Columns.Add("MablaghTakhfif", typeof(decimal)).Caption = "مبلغ تخفیف";
+            table.Columns.Add("DarsadTakhfif", typeof(decimal)).Caption = "درصد تخفیف";
+            table.Columns.Add("SharhTakhfif", typeof(string)).Caption = "شرح تخفیف";
+            table.Columns.Add("CodeNirou", typeof(int)).Caption = "کد نیرو";
+            table.Columns.Add("CodeKalaGorouh", typeof(int)).Caption = "گروه کالا";
+            table.Columns.Add("CodeTaf", typeof(long)).Caption = "تفصیلی";
+            table.Columns.Add("CodeMahiyat", typeof(int)).Caption = "ماهیت";
+            table.Columns.Add("CodePaye", typeof(int)).Caption = "پایه";
+            return table;
+        }
+
+        /// <summary>The rows selected in the grid last selected on (their places).</summary>
+        public static List<int> ListSelectedRows { get; } = new List<int>();
+
+        /// <summary>The folder of the print settings files, ending with a separator.</summary>
+        public static string TempPathDir
+        {
+            get { return Path.GetTempPath(); }
+        }
+
+        public static GridPrintDocument m_printDoc { get; } = new GridPrintDocument();
+    }
+
+    /// <summary>The print of a grid under a heading: the heading's texts, then the grid's shown columns and rows.</summary>
+    public class GridPrintDocument
+    {
+        public class PrintSetting
+        {
+            public string PrintName { get; set; }
+            public bool SettingEdited { get; set; }
+        }
+
+        public PrintSetting m_setting { get; } = new PrintSetting();
+
+        private readonly List<string> heading = new List<string>();
+
+        /// <summary>The heading: the texts of the panel's controls (in the font and column widths given).</summary>
+        public void InitTop(Control top, string font, object extra, int[] widths)
+        {
+            heading.Clear();
+            foreach (Control c in top.Controls)
+                if (!(c is DataGridView) && !string.IsNullOrEmpty(c.Text))
+                    heading.Add(c.Text);
+        }
+
+        public void Print(DataGridView grid, bool preview)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = m_setting.PrintName ?? "" };
+            for (int i = 0; i < heading.Count; i++)
+                report.SetParameter("Line" + (i + 1), heading[i]);
+            report.AddData(grid.Name, global::Utilities.Amin8Extensions.ToDataTable(grid));
+            Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+    }
+}
