@@ -78,4 +78,21 @@ namespace Elsanex
             report.SetParameter("Type", type);
         }
     }
+
+    /// <summary>The print of the sales by subsidiary account (Browse_ForoushBTafkikMoien): the account, goods groups,
+    /// warehouse and dates with the grid.</summary>
+    public class Browse_Report_ForoushBTafkikMoien : Browse_Report_Grid
+    {
+        public Browse_Report_ForoushBTafkikMoien(EnSetrr eSetrr, user currentUser, int keyColumn, bool showExtraRow, CurrencyManager currencyManager,
+            NewAmin8DataGridView grid, string filter, string nameHesab, List<string> namesGorouhKala, string nameAnbar, string azTarikh, string taTarikh)
+            : base(grid, "", filter)
+        {
+            report.SetParameter("NameHesab", nameHesab);
+            report.SetParameter("GorouhKala", string.Join("، ", namesGorouhKala));
+            report.SetParameter("NameAnbar", nameAnbar);
+            report.SetParameter("AzTarikh", azTarikh);
+            report.SetParameter("TaTarikh", taTarikh);
+        }
+    }
 }
+

@@ -388,7 +388,8 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ForoushBTafkikMoien(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            Global.gMainForm.OpenScreen(new Browse_ForoushBTafkikMoien(ESetrr, CurrentUsers, 0, new List<decimal>(), 0, CurrentUsers.StartDate, CurrentUsers.EndDate,
+                "همه حساب ها", "همه گروه ها", "همه انبارها"));
         }
         #endregion
 

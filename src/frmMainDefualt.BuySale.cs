@@ -42,6 +42,7 @@ namespace Elsanex
             });
             AddScreen(mnuBuySale, "لیست قیمت جدید کالا", () => { new clsAli().ShowPriceKala2(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای ویرایش شده", () => { new clsAli().FishEdited(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "فروش به تفکیک معین", () => { new clsAli().ForoushBTafkikMoien(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "برگه صافی", () => new Browse_BargeSafi(Program.User, EnSetrr.Browse, true, 0, new List<int>(), Program.User.StartDate, Program.User.EndDate,
                 new List<long>(), new List<long>(), new List<long>(), "", null, 0, "همه انبارها"));
             AddScreen(mnuBuySale, "جزییات گزارش تخفیف", () => new browseReportTakh14(EnSetrr.Browse, Program.User, 0, "", 0, "همه انبارها", Program.User.StartDate, Program.User.EndDate));

@@ -1242,3 +1242,29 @@ CREATE TABLE [dbo].[viewBargeSafi] (
     [sell_NgND] DECIMAL(18,3) NOT NULL DEFAULT 0,
     [transfer] DECIMAL(18,3) NOT NULL DEFAULT 0)
 GO
+-- sales and purchase: the goods sold to each account (sales by subsidiary account)
+CREATE TABLE [dbo].[ViewForoushBTafkikMoien] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeGorouhKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Radif] INT NOT NULL DEFAULT 0,
+    [CodeKoodeKala] NVARCHAR(50) NULL,
+    [TypeCode] NVARCHAR(50) NULL,
+    [NameGorouhKala] NVARCHAR(100) NULL,
+    [Codecala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [KoodeKala] NVARCHAR(50) NULL,
+    [TedadTotal] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [BasteTotal] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [NameVahed] NVARCHAR(50) NULL,
+    [MablagTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifHFTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [DarsadTakhfif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumPriceAvamel] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [MablaghKhaleesFakharbTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TarikholdNegoo] NVARCHAR(10) NULL,
+    [Onvan] NVARCHAR(200) NULL)
+GO

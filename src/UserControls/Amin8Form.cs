@@ -2659,9 +2659,11 @@ namespace Elsanex
             UserControls.UCMessageBox.Show("عملیات «" + action.Text + "» در این صفحه تعریف نشده است", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        /// <summary>The sums of the screen's grids: each grid tells the screen anew when its rows are bound (OnListChanged).</summary>
+        /// <summary>The sums of the screen's grids: each asks the screen for them now and each time its rows are bound.</summary>
         protected void DefineColumnSum()
         {
+            foreach (var grid in FindControls<NewAmin8DataGridView>(this))
+                grid.DefineSums();
         }
 
         /// <summary>Shows the actions the screen defined (DefineKey) on its bars, each with its key.</summary>

@@ -1453,11 +1453,37 @@ namespace Elsanex
             DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
         }
 
-        /// <summary>Each time its rows are bound anew the grid tells the screen (OnListChanged).</summary>
+        /// <summary>Each time its rows are bound anew the grid tells the screen (OnListChanged), and, where the screen
+        /// defined sums on it, asks it to sum them (CalculateSum).</summary>
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
             RefreshListChanged();
+            if (CalculatesSums)
+                DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>Whether the screen defined sums on the grid (Amin8Form.DefineColumnSum).</summary>
+        public bool CalculatesSums { get; private set; }
+
+        /// <summary>From now on the grid asks the screen for its sums each time its rows are bound; and now.</summary>
+        public void DefineSums()
+        {
+            CalculatesSums = true;
+            DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>Whether the grid shows a sums row, and only its first ten rows.</summary>
+        public bool showSumRow { get; set; }
+        public bool ShowTenRecord { get; set; }
+
+        /// <summary>Whether prints of the grid add the sums row.</summary>
+        public bool ShowExtraRow { get; set; }
+
+        /// <summary>Takes every row out of the selection.</summary>
+        public void UnSelectAllRowMethod()
+        {
+            DoUnSelectAll();
         }
     }
 

@@ -591,6 +591,6 @@ namespace Utilities
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>
-    public enum enColumnType { TextColumn, NumericColumn, PersianDateColumn, TimeColumn }
+    public enum enColumnType { TextColumn, NumericColumn, CurrencyColumn, PersianDateColumn, TimeColumn }
 }
 

@@ -232,5 +232,39 @@ namespace Elsanex.Tests
                 rows.Rows.Clear();
             }
         }
+
+        [Fact]
+        public void SalesBySubsidiaryAccountShowFromTheMenuWithTheirNetAndFactorTotals()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<clsViewForoushBTafkikMoien>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new clsViewForoushBTafkikMoien { Radif = 2, Tarikh = end, CodeHesab = 10, NameKala = "برنج", MablagTotal = 5000, SumPriceAvamel = 300, MablaghKhaleesFakharbTotal = 4700 });
+                lines.InsertOnSubmit(new clsViewForoushBTafkikMoien { Radif = 1, Tarikh = start, CodeHesab = 11, NameKala = "روغن", MablagTotal = 2000, SumPriceAvamel = 100, MablaghKhaleesFakharbTotal = 1900 });
+                lines.InsertOnSubmit(new clsViewForoushBTafkikMoien { Radif = 3, Tarikh = "1300/01/01", CodeHesab = 10, NameKala = "قند", MablagTotal = 9, MablaghKhaleesFakharbTotal = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "فروش به تفکیک معین").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_ForoushBTafkikMoien>().Last();
+                Assert.Equal(new object[] { "روغن", "برنج" }, Column(Grid(screen, "dgv"), "NameKala"));
+                Assert.Equal("400", Field<Label>(screen, "labSumPriceAvamel").Text);
+                Assert.Equal("6,600", Field<Label>(screen, "labSumMablagKhales").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+
+            var byAccount = clsReports.GetInstance.fnViewForoushBTafkikMoien(10, new System.Collections.Generic.List<decimal>(), 0, start, end);
+            Assert.Equal("برنج", Assert.Single(byAccount).NameKala);
+        }
     }
 }

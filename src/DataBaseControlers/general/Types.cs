@@ -30,9 +30,21 @@ namespace DataBaseControlers.general
         }
     }
 
+    /// <summary>The goods groups.</summary>
     public partial class clsCodClsGorouhKala
     {
-        public static string GetInstance { get; set; }
+        public static clsCodClsGorouhKala GetInstance { get; } = new clsCodClsGorouhKala();
+
+        /// <summary>The name of the goods group of that code ("" where there is none).</summary>
+        public string fnSelect_NameGorouhKala(decimal code, bool withCode, object db)
+        {
+            using (var context = new LinqDataBaseDataContext())
+            {
+                var group = context.GetTable<GorouheKala>().FirstOrDefault(g => g.idGorouheKala == (int)code);
+                string name = group == null ? "" : group.NameGorouheKala;
+                return withCode ? code + " - " + name : name;
+            }
+        }
     }
 
     public enum clsDefaultRibbonTab
@@ -51,9 +63,15 @@ namespace DataBaseControlers.general
         }
     }
 
-    public partial class clsForoushBTafkikMoien
+    /// <summary>The sales of an account by its goods (split by subsidiary account).</summary>
+    public partial class clsForoushBTafkikMoien : clsControlerHelper
     {
-        public static string GetInstance { get; set; }
+        public static clsForoushBTafkikMoien GetInstance { get; } = new clsForoushBTafkikMoien();
+
+        public override string GetTableName_Browse()
+        {
+            return "فروش به تفکیک معین";
+        }
     }
 
     public static partial class clsMyExtensionMethod
@@ -109,6 +127,24 @@ namespace DataBaseControlers.general
             }
         }
 
+        /// <summary>
+        /// The goods sold to the account (0: every account) of the goods groups listed (none listed: all) in the
+        /// warehouse (0 or -1: all) between the two dates (Shamsi, inclusive), in their order (Radif).
+        /// </summary>
+        public List<clsViewForoushBTafkikMoien> fnViewForoushBTafkikMoien(decimal codeHesab, List<decimal> listCodeGorouhKala, int codeAnbar, string azTarikh, string taTarikh)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.GetTable<clsViewForoushBTafkikMoien>()
+                    .Where(v => string.Compare(v.Tarikh, azTarikh) >= 0 && string.Compare(v.Tarikh, taTarikh) <= 0
+                        && (codeHesab == 0 || v.CodeHesab == codeHesab) && (codeAnbar <= 0 || v.CodeAnbar == codeAnbar))
+                    .ToList();
+                if (listCodeGorouhKala != null && listCodeGorouhKala.Count > 0)
+                    rows = rows.Where(v => listCodeGorouhKala.Contains(v.CodeGorouhKala)).ToList();
+                return rows.OrderBy(v => v.Radif).ToList();
+            }
+        }
+
         /// <summary>The selection table with (at least) the named columns: a new empty one where there is none.</summary>
         public static DataTable doReset_DataTable(ref DataTable dt, List<string> columns)
         {
@@ -156,9 +192,33 @@ namespace DataBaseControlers.general
         [System.Data.Linq.Mapping.Column] public int CodeUser { get; set; }
     }
 
+    /// <summary>A goods sold to an account: its group and kind, the quantity, packs and unit, the amount, its discounts,
+    /// the factors (avamel) added and the net amount, in a warehouse on a date.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewForoushBTafkikMoien")]
     public partial class clsViewForoushBTafkikMoien
     {
-        public decimal MablaghKhaleesFakharbTotal { get; set; }
-        public decimal SumPriceAvamel { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal CodeHesab { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal CodeGorouhKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public int CodeAnbar { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Tarikh { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Radif { get; set; }
+        [System.Data.Linq.Mapping.Column] public string CodeKoodeKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TypeCode { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameGorouhKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Codecala { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public string KoodeKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal TedadTotal { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal BasteTotal { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameVahed { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal MablagTotal { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal TakhfifTotal { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal TakhfifHFTotal { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal DarsadTakhfif { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal SumPriceAvamel { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal MablaghKhaleesFakharbTotal { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TarikholdNegoo { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Onvan { get; set; }
     }
 }
