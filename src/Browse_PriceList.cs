@@ -85,7 +85,7 @@ namespace Elsanex
             else if (e.Modifiers == Keys.Control && e.KeyValue == 69)//export 
             {
                 e.Handled = true;
-                AppExportSelectedForm(this);
+                Amin8DataGridView.ExportGrid(dataGridView1, FileFormat.Excel, false, true, Text, CurrentUser.LastName);
                 return;
             }
         }
@@ -162,12 +162,10 @@ namespace Elsanex
 
         private void Browse_PriceList_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // When a cell is still in edit mode, closing only commits the edit. The form id is
-            // released from CurrentUser only on the other branch.
+            // When a cell is still in edit mode, closing commits the edit (the main window keeps
+            // the open screens, so there is no form id to release).
             if (dataGridView1.IsCurrentCellInEditMode == true)
                 dataGridView1.EndEdit();
-            else
-                CurrentUser.DeleteFormId(CurrentFormId);
 
         }
 
@@ -177,7 +175,7 @@ namespace Elsanex
             if (e.Button == mbtnDeleteAll)
             {
                 // Rows are dropped only after the user answers Yes.
-                if (DMMessageBox.Show(this, MessageRegx.QRemoveSelectedRows, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                if (UCMessageBox.Show("ردیف های انتخاب شده حذف شوند؟", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     this.Evaluate();
             }
         }
@@ -431,7 +429,7 @@ namespace Elsanex
 
             // Code and title are joined without a separator. Code 1 with title "2 kg" gives "12
             // kg", which matches a search for "12".
-            foreach (pricelist tg in new pricelist(ESetrr).Fetch(FilterProperties, v => v.select == false && (v.code.ToString() + v.title).Contains(filterString)))
+            foreach (pricelist tg in new pricelist(ESetrr).Fetch(v => v.select == false && (v.code.ToString() + v.title).Contains(filterString)))
             {
                 DataBaseControlers.pricelist a = tg;
                 a.select = false;

@@ -486,7 +486,7 @@ CREATE TABLE [dbo].[pricelist] (
     [code] INT NOT NULL PRIMARY KEY,
     [title] NVARCHAR(100) NULL,
     [price] DECIMAL(18,2) NOT NULL DEFAULT 0,
-    [status] INT NOT NULL DEFAULT 0
+    [status] BIT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[stockholder] (

@@ -140,4 +140,22 @@ namespace DataBaseControlers
             }
         }
     }
+    /// <summary>The price lists as a screen of the given kind reads them.</summary>
+    public partial class pricelist
+    {
+        public pricelist()
+        {
+        }
+
+        public pricelist(global::Utilities.EnSetrr pESetrr)
+        {
+        }
+
+        /// <summary>The price lists that match the condition (it may read the unmapped select mark, so it runs on the rows read).</summary>
+        public List<pricelist> Fetch(System.Linq.Expressions.Expression<System.Func<pricelist, bool>> where)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<pricelist>().ToList().Where(where.Compile()).ToList();
+        }
+    }
 }

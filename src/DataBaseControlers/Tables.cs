@@ -760,7 +760,7 @@ namespace DataBaseControlers
         [Column(IsPrimaryKey = true)] public int code { get; set; }
         [Column] public string title { get; set; }
         [Column] public decimal price { get; set; }
-        [Column] public int status { get; set; }
+        [Column] public bool status { get; set; }
         public bool select { get; set; }
     }
 

@@ -194,6 +194,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void PriceList(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            Global.gMainForm.OpenScreen(new Browse_PriceList(pESetrr, pCurrentUsers));
         }
         #endregion
 

@@ -1,0 +1,91 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Sales, purchase and pricing (second part): each job opened as the main window's menu opens it.</summary>
+    [Collection("Database")]
+    public class SalesTests
+    {
+        readonly DatabaseFixture database;
+
+        public SalesTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static object Call(object screen, string method, params object[] args)
+        {
+            return screen.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, args);
+        }
+
+        /// <summary>Closes the first message box that the action shows; whether one was shown.</summary>
+        static bool Answers(System.Action action)
+        {
+            bool shown = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (box == null)
+                    return;
+                timer.Stop();
+                shown = true;
+                box.Close();
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        static DataGridView Grid(Form form, string name)
+        {
+            return (DataGridView)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void PriceListShowsTheListsAndDropsTheMarkedRows()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<pricelist>().DeleteAllOnSubmit(db.GetTable<pricelist>());
+                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 1, title = "عمده", price = 1000 });
+                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 2, title = "خرده", price = 1200 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_PriceList>(main, "لیست قیمت");
+                var grid = Grid(screen, "dataGridView1");
+                Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IDPriceList"].Value).OrderBy(c => c).ToArray());
+                Assert.Equal(1200m, grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IDPriceList"].Value == 2).Cells["price"].Value);
+                ((pricelist)grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IDPriceList"].Value == 1).DataBoundItem).select = true;
+                Assert.True(Answers(() => Call(screen, "Evaluate")));
+                Assert.Equal(new object[] { 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IDPriceList"].Value).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
