@@ -275,11 +275,11 @@ namespace Elsanex
             ucPrintManager.SelectedColumnPrint = false;
 
             reportParam.Add("ViewTitle", this.dgvOftTozieAnbar.Tag);
-            reportParam.Add("TahayeKonande", this.ESetrr.TahayeKonande);
-            reportParam.Add("telephone", this.ESetrr.Telephone1);
-            reportParam.Add("ShomareSerialBarname", this.ESetrr.ShomareSerialBarname);
-            reportParam.Add("TedadTakhfifHesab", this.ESetrr.TedadTakhfifHesab);
-            reportParam.Add("TedadTakhfifSatr", this.ESetrr.TedadTakhfifSatr);
+            reportParam.Add("TahayeKonande", AppSetting.TahayeKonande);
+            reportParam.Add("telephone", AppSetting.Telephone1);
+            reportParam.Add("ShomareSerialBarname", AppSetting.ShomareSerialBarname);
+            reportParam.Add("TedadTakhfifHesab", AppSetting.TedadTakhfifHesab);
+            reportParam.Add("TedadTakhfifSatr", AppSetting.TedadTakhfifSatr);
             reportParam.Add("MizanAccessValue", this.CUsers.user_Access);
             reportParam.Add("user_Access", this.CUsers.user_Access);
             reportParam.Add("user_Name", this.CUsers.user_Name);
@@ -320,11 +320,11 @@ namespace Elsanex
             ucPrintManager.SelectedColumnPrint = false;
 
             reportParam.Add("ViewTitle", this.dgvOftTozieAnbar.Tag);
-            reportParam.Add("TahayeKonande", this.ESetrr.TahayeKonande);
-            reportParam.Add("telephone", this.ESetrr.Telephone1);
-            reportParam.Add("ShomareSerialBarname", this.ESetrr.ShomareSerialBarname);
-            reportParam.Add("TedadTakhfifHesab", this.ESetrr.TedadTakhfifHesab);
-            reportParam.Add("TedadTakhfifSatr", this.ESetrr.TedadTakhfifSatr);
+            reportParam.Add("TahayeKonande", AppSetting.TahayeKonande);
+            reportParam.Add("telephone", AppSetting.Telephone1);
+            reportParam.Add("ShomareSerialBarname", AppSetting.ShomareSerialBarname);
+            reportParam.Add("TedadTakhfifHesab", AppSetting.TedadTakhfifHesab);
+            reportParam.Add("TedadTakhfifSatr", AppSetting.TedadTakhfifSatr);
             reportParam.Add("MizanAccessValue", this.CUsers.user_Access);
             reportParam.Add("user_Access", this.CUsers.user_Access);
             reportParam.Add("user_Name", this.CUsers.user_Name);

@@ -35,6 +35,7 @@ namespace Elsanex
             // 
             // dgv
             // 
+            this.dgv.AllowUserToAddRows = false;
             this.dgv.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv.Name = "dgv";
             this.dgv.TabIndex = 0;

@@ -330,10 +330,10 @@ namespace Elsanex
                 // Key names are what the report reads. The range and code fields are empty strings
                 // because this screen has no date or code range.
                 reportParam.Add("ViewTitle", dgv.Tag);
-                reportParam.Add("TahayeKonande", ESetrr.TahayeKonande);
-                reportParam.Add("ShomareSerialBarname", ESetrr.ShomareSerialBarname);
-                reportParam.Add("TedadTakhfifHesab", ESetrr.TedadTakhfifHesab);
-                reportParam.Add("TedadTakhfifSatr", ESetrr.TedadTakhfifSatr);
+                reportParam.Add("TahayeKonande", AppSetting.TahayeKonande);
+                reportParam.Add("ShomareSerialBarname", AppSetting.ShomareSerialBarname);
+                reportParam.Add("TedadTakhfifHesab", AppSetting.TedadTakhfifHesab);
+                reportParam.Add("TedadTakhfifSatr", AppSetting.TedadTakhfifSatr);
                 reportParam.Add("MizanAccessValue", CUsers.user_Access);
                 reportParam.Add("user_Access", CUsers.user_Access);
                 reportParam.Add("user_Name", CUsers.user_Name);
@@ -416,8 +416,8 @@ namespace Elsanex
 
         private void Browse_SaghfeKharid_Shown(object sender, EventArgs e)
         {
-            // CurrentRow is null on an empty grid, so this line needs at least one row.
-            DoStatus(Language.language_String("StRec") + "    " + (dgv.CurrentRow.Index + 1) + "   " +
+            // CurrentRow is null on an empty grid: record 0 of 0.
+            DoStatus(Language.language_String("StRec") + "    " + (dgv.CurrentRow == null ? 0 : dgv.CurrentRow.Index + 1) + "   " +
                Language.language_String("StOf") + "   " + dgv.Rows.Count, false, false);
         }
 
@@ -489,9 +489,9 @@ namespace Elsanex
 
         private void dgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            // Stores the column template's default new-row value, not the value of the cell being
-            // edited. The cast needs that default to be a boxed decimal.
-            this.oldSaghfeKharid = (decimal)ColSaghfeKharid.OceanColumn.CellTemplate.DefaultNewRowValue;
+            // Stores the column template's default new-row value (none: 0), not the value of the
+            // cell being edited.
+            this.oldSaghfeKharid = Convert.ToDecimal(ColSaghfeKharid.OceanColumn.CellTemplate.DefaultNewRowValue);
             this.oldRowIndex = e.RowIndex;
         }
 

@@ -371,7 +371,9 @@ namespace Elsanex
         #region سقف خرید بر اساس کاتالوگ
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaghfeKharid(Utilities.EnSetrr ESetrr, user CurrentUsers)
-        { }
+        {
+            Global.gMainForm.OpenScreen(new Browse_SaghfeKharid(ESetrr, CurrentUsers, 0, "", CurrentUsers.EndDate));
+        }
         #endregion 
 
         #region فروش بر اساس تفکیک به متری

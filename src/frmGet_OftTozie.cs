@@ -277,7 +277,7 @@ namespace Elsanex
                 return;
             }
 
-            if (this.txtTaTarikh.Text.Trim() == "" && ESetrr.AdamAzTarighToTarikh)
+            if (this.txtTaTarikh.Text.Trim() == "" && AppSetting.AdamAzTarighToTarikh)
             {
                 Utilities.Language.LoadFromXML();
 
@@ -288,7 +288,7 @@ namespace Elsanex
                 return;
             }
 
-            if (this.txtCodeGorouhKala.Text.Trim() == "" && ESetrr.MajbooriBuyGoroohKala)
+            if (this.txtCodeGorouhKala.Text.Trim() == "" && AppSetting.MajbooriBuyGoroohKala)
             {
                 Utilities.Language.LoadFromXML();
 
@@ -374,7 +374,7 @@ namespace Elsanex
                 return;
             }
 
-            if (this.txtTaTarikh.Text.Trim() == "" && ESetrr.AdamAzTarighToTarikh)
+            if (this.txtTaTarikh.Text.Trim() == "" && AppSetting.AdamAzTarighToTarikh)
             {
                 Utilities.Language.LoadFromXML();
 
@@ -385,7 +385,7 @@ namespace Elsanex
                 return;
             }
 
-            if (this.txtCodeGorouhKala.Text.Trim() == "" && ESetrr.MajbooriBuyGoroohKala)
+            if (this.txtCodeGorouhKala.Text.Trim() == "" && AppSetting.MajbooriBuyGoroohKala)
             {
                 Utilities.Language.LoadFromXML();
 
@@ -491,13 +491,13 @@ namespace Elsanex
 
             // The level panel shows only when SalamatAddElsanex is true and
             // PmnAddAmin8LevelAfloat is true.
-            if (ESetrr.SalamatAddElsanex == false)
+            if (AppSetting.SalamatAddElsanex == false)
             {
                 this.tLPanelLevelAfloat.Visible = false;
             }
             else
             {
-                this.tLPanelLevelAfloat.Visible = ESetrr.PmnAddAmin8LevelAfloat;
+                this.tLPanelLevelAfloat.Visible = AppSetting.PmnAddAmin8LevelAfloat;
             }
         }
 

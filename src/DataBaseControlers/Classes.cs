@@ -31,6 +31,18 @@ namespace DataBaseControlers
         public static bool ShowSefaresh { get; set; }
         public static string SpouseBirthDate { get; set; }
         public static bool UseVolumeLicense { get; set; }
+        /// <summary>Report filters: whether the to-date must be given, and the goods group.</summary>
+        public static bool AdamAzTarighToTarikh { get; set; }
+        public static bool MajbooriBuyGoroohKala { get; set; }
+        /// <summary>Whether the organisational levels are in use, and offered on the report filters.</summary>
+        public static bool SalamatAddElsanex { get; set; }
+        public static bool PmnAddAmin8LevelAfloat { get; set; }
+        /// <summary>The report headers: who prepared them, the telephone, the waybill serial and the discount counts.</summary>
+        public static string TahayeKonande { get; set; }
+        public static string Telephone1 { get; set; }
+        public static string ShomareSerialBarname { get; set; }
+        public static int TedadTakhfifHesab { get; set; }
+        public static int TedadTakhfifSatr { get; set; }
     }
 
     public partial class ArrayEndOfGrid
@@ -660,7 +672,37 @@ namespace DataBaseControlers
 
     public partial class clsPrint
     {
-        public string PrintViewer { get; set; }
+        public clsPrint()
+        {
+        }
+
+        /// <summary>The report of a screen, titled as the screen.</summary>
+        public clsPrint(global::Utilities.EnSetrr pESetrr, user pCurrentUser, System.Windows.Forms.Form screen)
+        {
+            PrintViewer = new Stubs.Reports.PlainReport { Title = screen.Text };
+        }
+
+        public Stubs.Reports.PlainReport PrintViewer { get; set; }
+
+        /// <summary>Shows the report in its window.</summary>
+        public void ShowDialog()
+        {
+            PrintViewer.CreateWindow().Show();
+        }
+    }
+
+    /// <summary>The printer settings asked for before a list is printed.</summary>
+    public class clsPrintIQ1
+    {
+        public clsPrintIQ1(global::Utilities.EnSetrr pESetrr, user pCurrentUser = null)
+        {
+        }
+
+        public System.Windows.Forms.DialogResult ShowDialog()
+        {
+            using (var dialog = new System.Windows.Forms.PrintDialog { UseEXDialog = true })
+                return dialog.ShowDialog();
+        }
     }
 
     public partial class clsPrintController

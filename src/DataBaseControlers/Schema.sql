@@ -1126,3 +1126,11 @@ CREATE TABLE [dbo].[ParameterMaliatHoghough] (
     [DataType] NVARCHAR(50) NULL,
     [Description] NVARCHAR(500) NULL)
 GO
+-- sales and purchase: purchase ceilings of the goods groups, and the groups and stores as the report filters look them up
+ALTER TABLE [dbo].[GorouheKala] ADD [SaghfeKharid] BIGINT NOT NULL DEFAULT 0
+GO
+CREATE VIEW [dbo].[tblGorouhKala] AS
+SELECT idGorouheKala AS CodeGorouhKala, NameGorouheKala AS FarsiName FROM GorouheKala
+GO
+CREATE VIEW [dbo].[tblStore] AS
+SELECT ID AS CodeStore, name AS FarsiName FROM anbar

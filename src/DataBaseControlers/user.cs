@@ -165,5 +165,10 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+
+        /// <summary>The user's name, family and access level as the report headers print them.</summary>
+        public string user_Name { get { return Name; } }
+        public string user_Family { get { return Family; } }
+        public int user_Access { get { return AccessLevel; } }
     }
 }

@@ -370,6 +370,7 @@ namespace Elsanex
         protected override void OnButtonClick(ClickEventArgs e)
         {
             base.OnButtonClick(e);
+            lastClicked = e.Item as BubbleButton ?? lastClicked;
             SelectedItemChanged?.Invoke(e.Item, e);
         }
 
@@ -386,6 +387,14 @@ namespace Elsanex
 
         /// <summary>Whether the buttons show their tooltips.</summary>
         public bool Tooltips { get; set; } = true;
+
+        /// <summary>The button clicked last, which the repeat key clicks again (a button of no bar before any click).</summary>
+        public BubbleButton ClickBubbleBarButton
+        {
+            get { return lastClicked ?? new BubbleButton(); }
+        }
+
+        private BubbleButton lastClicked;
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -2463,6 +2463,50 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        /// <summary>The screen's user, under the name the report filter screens give it.</summary>
+        public user CUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>Lays the screen's controls out for the program's language.</summary>
+        protected LangControl LangControl1
+        {
+            get { return new LangControl(this); }
+        }
+
+        private UserControls.UCPrintManager printManager;
+
+        /// <summary>The screen's print manager, which puts the report's parameters and lists in.</summary>
+        protected UserControls.UCPrintManager ucPrintManager
+        {
+            get { return printManager ?? (printManager = new UserControls.UCPrintManager()); }
+        }
+
+        /// <summary>Shows the text in the screen's status line (Message).</summary>
+        protected void DoStatus(string text, bool error, bool beep)
+        {
+            Message = text;
+        }
+    }
+
+    /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
+    public class LangControl
+    {
+        private readonly Form screen;
+
+        public LangControl(Form screen)
+        {
+            this.screen = screen;
+        }
+
+        public void ChangeCtlFont(EnSetrr pESetrr)
+        {
+            bool rtl = Utilities.Language.CurrentLanguage != "انگلیسی";
+            screen.RightToLeft = rtl ? RightToLeft.Yes : RightToLeft.No;
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -1008,6 +1008,12 @@ namespace Elsanex
                     row.Visible = filtered || column < 0 || Convert.ToString(row.Cells[column].Value) == text;
             manager?.ResumeBinding();
         }
+
+        /// <summary>The cell the user is on.</summary>
+        public DataGridViewCell ActiveCell
+        {
+            get { return CurrentCell; }
+        }
     }
 
     public static partial class clsCommon

@@ -191,6 +191,16 @@ namespace Utilities
         }
     }
 
+    /// <summary>The captions, read through a screen's language (the screens' Language.language_String).</summary>
+    public static class LanguageCaptions
+    {
+        public static void LoadFromXML(this EnLanguage language) => Language.LoadFromXML();
+
+        public static string language_String(this EnLanguage language, string key) => Language.language_String(key);
+
+        public static void language_LoadMemory(this EnLanguage language) => Language.LoadFromXML();
+    }
+
     /// <summary>The program's captions by key, read from its language file.</summary>
     public static class Language
     {

@@ -87,5 +87,43 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void PurchaseCeilingsShowEachGroupsStockValueAgainstItsCeilingAndSaveAnEditedCeiling()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Mojoudis.DeleteAllOnSubmit(db.Mojoudis);
+                db.Kalas.DeleteAllOnSubmit(db.Kalas);
+                db.GetTable<GorouheKala>().DeleteAllOnSubmit(db.GetTable<GorouheKala>());
+                db.GetTable<GorouheKala>().InsertOnSubmit(new GorouheKala { idGorouheKala = 1, NameGorouheKala = "لبنیات", SaghfeKharid = 5000 });
+                db.GetTable<GorouheKala>().InsertOnSubmit(new GorouheKala { idGorouheKala = 2, NameGorouheKala = "حبوبات", SaghfeKharid = 100 });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 11, NameKala = "شیر", PriceForush = 20, CodeGorouh = 1 });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 12, NameKala = "عدس", PriceForush = 50, CodeGorouh = 2 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Id_Gorouh = 1, Anbar_Code = 1, Code_Kala = 11, Input = 100, Output = 30 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Id_Gorouh = 2, Anbar_Code = 1, Code_Kala = 12, Input = 3 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_SaghfeKharid>(main, "سقف خرید گروه های کالا");
+                var grid = Grid(screen, "dgv");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { "لبنیات", "حبوبات" }, rows.Select(r => r.Cells["NameGorouhKala"].Value).ToArray());
+                Assert.Equal(new object[] { 1400m, 150m }, rows.Select(r => r.Cells["MojodiRiyali"].Value).ToArray());
+                Assert.Equal(new object[] { 3600m, 0m }, rows.Select(r => r.Cells["Mojaz"].Value).ToArray());
+                Assert.Equal(new object[] { 0m, 50m }, rows.Select(r => r.Cells["MojazNa"].Value).ToArray());
+
+                rows[1].Cells["SaghfeKharid"].Value = 400m;
+                Assert.Equal("سقف خرید 2 گروه کالا ثبت شد", screen.Message);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new long[] { 5000, 400 }, db.GetTable<GorouheKala>().OrderBy(g => g.idGorouheKala).Select(g => g.SaghfeKharid).ToArray());
+        }
     }
 }
