@@ -177,7 +177,18 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OftTozie(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            using (var f = new frmGet_OftTozie(ESetrr, CurrentUsers))
+            {
+                if (f.ShowDialog() != DialogResult.OK)
+                    return;
+                var anbars = new List<ClsViewStore>();
+                if (f.CodeAnbar != 0)
+                    anbars.Add(new ClsViewStore(ESetrr) { ID = f.CodeAnbar });
+                Global.gMainForm.OpenScreen(new Browse_OftTozieAnbar(ESetrr, CurrentUsers, f.AzTarikh, f.TaTarikh,
+                    clsViewOftTozieAnbar.Movements(f.AzTarikh, f.TaTarikh, f.CodeGorouhKala, f.CodeAnbar, true),
+                    clsViewOftTozieAnbar.Movements(f.AzTarikh, f.TaTarikh, f.CodeGorouhKala, f.CodeAnbar, false),
+                    0, "", anbars, f.TitleExpLevelAfloat, f.ExpLevelAfloat, f.ListIDLevel1, f.ListIDLevel2, f.ListIDLevel3));
+            }
         }
         #endregion
 

@@ -780,19 +780,6 @@ namespace DataBaseControlers
         public clsViewOftAndKoshtarBRiz2() { }
     }
 
-    public partial class clsViewOftTozieAnbar
-    {
-        public string ID_Level1 { get; set; }
-        public string ID_Level2 { get; set; }
-        public string ID_Level3 { get; set; }
-        public string IDLevel1 { get; set; }
-        public string IDLevel2 { get; set; }
-        public string IDLevel3 { get; set; }
-        public long? OftTozie { get; set; }
-        public int Radif { get; set; }
-        public decimal TedadKhoroj { get; set; }
-        public decimal TedadVoroud { get; set; }
-    }
 
     public partial class clsViewOrdersError
     {

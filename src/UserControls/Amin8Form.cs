@@ -2485,6 +2485,14 @@ namespace Elsanex
             get { return printManager ?? (printManager = new UserControls.UCPrintManager()); }
         }
 
+        /// <summary>The values of the column in the grid's selected rows, as numbers (0 for an empty cell).</summary>
+        protected IEnumerable<double> GetDgvTotalSelectedDataDouble(DataGridView grid, string column)
+        {
+            return grid.SelectedRows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells[column].Value)
+                .Select(v => v == null || v == DBNull.Value ? 0d : Convert.ToDouble(v));
+        }
+
         /// <summary>Shows the text in the screen's status line (Message).</summary>
         protected void DoStatus(string text, bool error, bool beep)
         {

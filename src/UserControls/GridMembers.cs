@@ -853,6 +853,9 @@ namespace Elsanex
             return new DataBaseControlers.Fennotro8BindingList<T>(list.Where(item =>
                 properties.Any(pr => Convert.ToString(pr.GetValue(item, null)).Contains(text))).ToList());
         }
+
+        /// <summary>The screen's own sums over the grid's rows, by column name (none until the screen adds them).</summary>
+        public System.Collections.Generic.List<string> CustomeList { get; } = new System.Collections.Generic.List<string>();
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>

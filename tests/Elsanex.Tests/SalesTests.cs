@@ -56,6 +56,27 @@ namespace Elsanex.Tests
             return shown;
         }
 
+        /// <summary>Runs the action on the first shown form that matches once the message loop that shows it runs.</summary>
+        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
         static DataGridView Grid(Form form, string name)
         {
             return (DataGridView)form.Controls.Find(name, true).Single();
@@ -125,5 +146,56 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(new long[] { 5000, 400 }, db.GetTable<GorouheKala>().OrderBy(g => g.idGorouheKala).Select(g => g.SaghfeKharid).ToArray());
         }
-    }
+
+        [Fact]
+        public void DistributionLossNetsEachDaysInAgainstOutPerWarehouseAndGoodsAndRefusesAMissingDate()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            int anbar;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.anbar (code_cala, name) VALUES ({0}, {1})", 0, "انبار توزیع");
+                anbar = db.Anbars.Where(a => a.NameAnbar == "انبار توزیع").Max(a => a.idAnbar);
+                db.Mojoudis.DeleteAllOnSubmit(db.Mojoudis);
+                db.Kalas.DeleteAllOnSubmit(db.Kalas);
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 21, NameKala = "مرغ" });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Input = 200 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Output = 190 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar + 1, Code_Kala = 21, Tarikh = start, Input = 50 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = "1300/01/01", Input = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                bool refused = false;
+                using (WhenShown(f => f is frmGet_OftTozie, f =>
+                {
+                    Field<TextBox>(f, "txtCodeAnbar").Text = anbar.ToString();
+                    using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnOK").PerformClick();
+                    Field<TextBox>(f, "txtAzTarikh").Text = start;
+                    Field<TextBox>(f, "txtTaTarikh").Text = end;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت توزیع").PerformClick();
+                Application.DoEvents();
+                Assert.True(refused);
+                var screen = main.MdiChildren.OfType<Browse_OftTozieAnbar>().Last();
+                var row = Assert.Single(Grid(screen, "dgvOftTozieAnbar").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                var line = (clsViewOftTozieAnbar)row.DataBoundItem;
+                Assert.Equal("مرغ", line.NameKala);
+                Assert.Equal(10d, line.OftTozie);
+                Assert.Equal(5d, line.DarSad);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.anbar WHERE ID = {0}", anbar);
+            }
+        }
+}
 }
