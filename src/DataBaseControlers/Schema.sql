@@ -486,7 +486,7 @@ CREATE TABLE [dbo].[pricelist] (
     [code] INT NOT NULL PRIMARY KEY,
     [title] NVARCHAR(100) NULL,
     [price] DECIMAL(18,2) NOT NULL DEFAULT 0,
-    [status] INT NOT NULL DEFAULT 0
+    [status] BIT NOT NULL DEFAULT 0
 )
 GO
 CREATE TABLE [dbo].[stockholder] (
@@ -1206,3 +1206,12 @@ GO
 -- payroll and tax: employees
 CREATE TABLE [dbo].[Personel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeKar] NVARCHAR(10) NULL, [Name] NVARCHAR(100) NULL, [Family] NVARCHAR(100) NULL)
 GO
+GO
+-- sales and purchase: purchase ceilings of the goods groups, and the groups and stores as the report filters look them up
+ALTER TABLE [dbo].[GorouheKala] ADD [SaghfeKharid] BIGINT NOT NULL DEFAULT 0
+GO
+CREATE VIEW [dbo].[tblGorouhKala] AS
+SELECT idGorouheKala AS CodeGorouhKala, NameGorouheKala AS FarsiName FROM GorouheKala
+GO
+CREATE VIEW [dbo].[tblStore] AS
+SELECT ID AS CodeStore, name AS FarsiName FROM anbar

@@ -199,5 +199,10 @@ namespace DataBaseControlers
             public string ToRasChek { get; set; } = "";
             public string ToExName { get; set; } = "";
         }
+
+        /// <summary>The user's name, family and access level as the report headers print them.</summary>
+        public string user_Name { get { return Name; } }
+        public string user_Family { get { return Family; } }
+        public int user_Access { get { return AccessLevel; } }
     }
 }
