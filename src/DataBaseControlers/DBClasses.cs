@@ -309,6 +309,8 @@ namespace DataBaseControlers
 
     public partial class clsDBStockSetting
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBStockSetting(DataBaseControlers.user currentUser, string service) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBStore

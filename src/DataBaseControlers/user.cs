@@ -165,5 +165,11 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+
+        /// <summary>Where the user's data classes reach the database: the program's connection string.</summary>
+        public string uQService
+        {
+            get { return LinqDataBaseDataContext.ConnectionString; }
+        }
     }
 }

@@ -274,7 +274,7 @@ namespace Elsanex
             {
                 e.Handled = true;
             }
-            else if (e.KeyData == Keys.Escape)
+            else if (e.KeyData == Keys.Escape && CloseOnEscape)
             {
                 e.Handled = true;
                 DoExit();
@@ -2463,6 +2463,91 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        /// <summary>The screen's texts (titles and messages) by key, from the program's strings.</summary>
+        public ScreenTexts TextDLG { get; } = new ScreenTexts();
+
+        /// <summary>The texts the screen hands on to the dialogs it opens.</summary>
+        public ScreenTexts objTextDLG { get; set; }
+
+        /// <summary>Which screen this is, for its saved settings.</summary>
+        public Enum kScreen { get; set; }
+
+        /// <summary>Where the screen's data is (null: the program's database).</summary>
+        public object objServerInfo { get; set; }
+
+        /// <summary>The table the screen works on.</summary>
+        public object currTable { get; set; }
+
+        /// <summary>The screen before this one in a chain of dialogs (F3 goes back to it); null when there is none.</summary>
+        public Action OnPre { get; set; }
+
+        public bool HasPervios
+        {
+            get { return OnPre != null; }
+        }
+
+        /// <summary>The screen after this one in a chain of dialogs (F4 goes on to it); null when there is none.</summary>
+        public Action OnNext { get; set; }
+
+        public bool HasNext
+        {
+            get { return OnNext != null; }
+        }
+
+        /// <summary>The look of the screen as the designer sets it.</summary>
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+
+        /// <summary>The screen's title.</summary>
+        public string ChangeTITLE
+        {
+            get { return Title; }
+            set { Title = value; }
+        }
+
+        /// <summary>False when the screen handles Escape itself instead of the base closing it.</summary>
+        public bool CloseOnEscape { get; set; } = true;
+
+        /// <summary>Tells the user the text.</summary>
+        public DialogResult ShowMsg(string text)
+        {
+            return UserControls.UCMessageBox.Show(text, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>The screen's messages, kept by the screen's name.</summary>
+        public Amin8MessBox Amin8Mess { get; set; }
+
+        /// <summary>The current user under the name the data screens use.</summary>
+        public user objCurrentUsers
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The screen's filter condition.</summary>
+        public string where { get; set; }
+
+        /// <summary>How the screen was opened, under the name the settings screens use.</summary>
+        public EnSetrr EnSetting
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>Where the screen first shows.</summary>
+        public FormStartPosition startPosition
+        {
+            get { return StartPosition; }
+            set { StartPosition = value; }
+        }
+    }
+
+    /// <summary>A screen's texts by key: the program's string of that key.</summary>
+    public class ScreenTexts
+    {
+        public string this[string key]
+        {
+            get { return ClsMain.GetResourceStr(key); }
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -179,6 +179,7 @@ namespace Elsanex
             if (!cleaning && CleanText())
                 return;
             base.OnTextChanged(e);
+            DoubleValueChanged?.Invoke(this, e);
         }
 
         /// <summary>Brings the text to the box's rule, keeping the caret after the same digits.</summary>
@@ -479,6 +480,19 @@ namespace Elsanex
         {
             get { return GetDate; }
         }
+
+        /// <summary>The number the box holds (an Int32), else its text; null when it is empty.</summary>
+        public object MyValue
+        {
+            get { return IntV.HasValue ? (object)IntV.Value : Value; }
+            set { SetValue(value); }
+        }
+
+        /// <summary>The digits shown after the decimal point.</summary>
+        public short DecimalPlaceNumber { get; set; }
+
+        /// <summary>Raised whenever the box's value changes.</summary>
+        public event EventHandler DoubleValueChanged;
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

@@ -358,6 +358,21 @@ namespace UserControls
 
         /// <summary>The control the panel's title stands beside (the field it names).</summary>
         public System.Windows.Forms.Control TitleLabel { get; set; }
+
+        /// <summary>The label of the panel's title: its text is the title the panel shows.</summary>
+        public Label labTitle
+        {
+            get
+            {
+                if (titleText == null)
+                {
+                    titleText = new Label();
+                    titleText.TextChanged += (sender, e) => Text = titleText.Text;
+                }
+                return titleText;
+            }
+        }
+        private Label titleText;
     }
 
     /// <summary>The group panel under its older name.</summary>

@@ -159,5 +159,20 @@ namespace UserControls
                 ContextMenuStrip.Dispose();
             ContextMenuStrip = null;
         }
+
+        /// <summary>The mouse state the button is drawn in (the designer's MouseDown).</summary>
+        public new Elsanex.MouseState MouseDown { get; set; }
+
+        /// <summary>The kind of button, as the designer names it.</summary>
+        public Elsanex.TypeButton MyTypeButton { get; set; }
     }
+}
+
+namespace Elsanex
+{
+    /// <summary>The mouse state a button is drawn in.</summary>
+    public enum MouseState { OUTOFF, OVER, DOWN }
+
+    /// <summary>The kind of a button: what it does on its screen.</summary>
+    public enum TypeButton { Type1, Exit, Print }
 }

@@ -91,6 +91,9 @@ namespace UserControls
         {
             get { return Controls[index]; }
         }
+
+        /// <summary>The control whose colours the panel takes.</summary>
+        public Control ControlForColor { get; set; }
     }
 
     public delegate void LocalGotFocusEventHandler(object sender, GetFocusEventArgs e);

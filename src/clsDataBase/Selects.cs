@@ -230,5 +230,39 @@ namespace clsDataBase
         {
             public int LevelToGroup { get; set; }
         }
+
+        /// <summary>The goods groups.</summary>
+        public GroupReads Group
+        {
+            get { return new GroupReads(db); }
+        }
+
+        /// <summary>The warehouses (table dbo.Anbar).</summary>
+        public System.Data.Linq.Table<Anbar> Anbar
+        {
+            get { return db.GetTable<Anbar>(); }
+        }
+
+        public class GroupReads
+        {
+            readonly LinqDataBaseDataContext db;
+
+            public GroupReads(LinqDataBaseDataContext db)
+            {
+                this.db = db;
+            }
+
+            /// <summary>The group of that code, or an empty one when there is none.</summary>
+            public clsGroup SelectRecord(int code)
+            {
+                return db.clsGroup.FirstOrDefault(g => g.codeGroup == code) ?? new clsGroup();
+            }
+
+            /// <summary>The name of the group of that code; empty when there is none.</summary>
+            public string Select_NameGorouh(long code)
+            {
+                return SelectRecord((int)code).NameGroup ?? "";
+            }
+        }
     }
 }

@@ -38,7 +38,7 @@ namespace Elsanex.Tests
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
-                foreach (ToolStripMenuItem area in main.mainMenu.Items)
+                foreach (ToolStripMenuItem area in main.mainMenu.Items.Cast<ToolStripMenuItem>().ToList())
                 {
                     foreach (ToolStripItem item in area.DropDownItems.Cast<ToolStripItem>().ToList())
                     {
