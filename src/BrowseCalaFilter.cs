@@ -107,7 +107,7 @@ namespace Elsanex
             pOrderByCond1 = "";
             ColumntSearchState1.ColumnToSearch = null;
 
-            MessageBox.Show("سر ستون مورد نظر سه بار کلیک شود تا مرتب شود", Amin8Const._AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("سر ستون مورد نظر سه بار کلیک شود تا مرتب شود", Shared.PRODUCT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
         }
         /// <summary>
@@ -122,6 +122,7 @@ namespace Elsanex
                 // Single throws when no row, or more than one row, has this id.
                 vt = db.ViewCalaFilter.Single(p => p.id == Int32.Parse(grdBayGani.SelectedCells[0].Value.ToString()));
                 db.ViewCalaFilter.DeleteOnSubmit(vt);
+                db.SubmitChanges();
                 // The log reads vt after DeleteOnSubmit. That call only marks the entity, so its
                 // fields are still available.
                 ftch.AddLog("مشخصات جدول کالای محدود شده حذف شد به شماره تعداد" + vt.id.ToString() +

@@ -5,7 +5,7 @@ using static Utilities.clsUtilities;
 namespace Elsanex
 {
     /// <summary>
-    /// Both bool methods return true for any input, and ManageCalaFilter does nothing.
+    /// Both bool methods return true for any input; ManageCalaFilter opens the list of restricted goods.
     /// </summary>
     public class clsCalaFilter
     {
@@ -16,7 +16,7 @@ namespace Elsanex
 
         internal void ManageCalaFilter(EnSetrr ESetrr, user CurrentUsers)
         {
-            
+            Global.gMainForm.OpenScreen(new BrowseCalaFilter("کالاهای محدود شده", FormState.Browse, CurrentUsers, ESetrr));
         }
 
         internal bool Delete(int OldID, LinqDataBaseDataContext db)

@@ -94,5 +94,23 @@ namespace Elsanex
                 action();
             }
         }
+
+        private readonly Dictionary<Keys, Action> commands = new Dictionary<Keys, Action>();
+
+        /// <summary>Binds the key to the action; CheckCommand runs it.</summary>
+        public void AddKey(Keys key, Action action)
+        {
+            commands[key] = action;
+        }
+
+        /// <summary>Runs the action bound to the key by AddKey; true when there is one.</summary>
+        public bool CheckCommand(Keys key)
+        {
+            Action action;
+            if (!commands.TryGetValue(key, out action))
+                return false;
+            action();
+            return true;
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "موجودی کالا در انبارها", () => new Browse_MojoudiKalaDarAnbarha("موجودی کالا در انبارها", 0, "", PersianDate.TodayString, new clsMojodi(),
                 null, null, null, false, false, false, false, new Amin8LevelAfloat(), 0, "", Program.User, EnSetrr.Show));
             AddScreen(mnuWarehouse, "کالاهای بدون گردش", () => new BrowseKala2NotGardesh(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "کالاهای محدود شده", () => { new clsCalaFilter().ManageCalaFilter(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
         }
     }

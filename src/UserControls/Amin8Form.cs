@@ -2539,6 +2539,96 @@ namespace Elsanex
             get { return StartPosition; }
             set { StartPosition = value; }
         }
+
+        /// <summary>Shows or hides the print, edit and delete buttons of the screen's bars.</summary>
+        public bool MnuPrintVisible { set { ShowBarButton("btnPrint", value); } }
+        public bool MnuEditVisible { set { ShowBarButton("btnEdit", value); } }
+        public bool MnuDeleteVisible { set { ShowBarButton("btnDelete", value); } }
+
+        private void ShowBarButton(string name, bool visible)
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                var bar = control as Amin8BubbleBar;
+                if (bar != null)
+                    foreach (var tab in bar.Tabs)
+                        foreach (var button in tab.Buttons.Where(b => b.Name == name))
+                            button.Visible = visible;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+        }
+
+        /// <summary>The list screen's condition as last set.</summary>
+        public string _WhereStatment { get; set; }
+
+        /// <summary>The user and the opening mode under the names the list screens use.</summary>
+        public user _LUser
+        {
+            get { return CurrentUser; }
+        }
+
+        public EnSetrr _LSetrr
+        {
+            get { return ESetrr; }
+        }
+
+        /// <summary>The word shown after a count of rows.</summary>
+        public string MefrdStr
+        {
+            get { return "مورد"; }
+        }
+
+        /// <summary>The list's order: by pOrderByCond (when pIsSortByCond), descending with pIsSortByCondDesc.</summary>
+        public string pOrderByCond { get; set; }
+        public bool pIsSortByCond { get; set; }
+        public bool pIsSortByCondDesc { get; set; }
+        public string pOrderBy1 { get; set; }
+        public bool pIsOrderBy1Desc { get; set; }
+        public bool pIsSortByCond1Desc { get; set; }
+        public string pExtraCondition { get; set; }
+        public string pOrderByCond1 { get; set; }
+
+        /// <summary>The column the list's search looks in (null: every column).</summary>
+        public ColumnSearchState ColumntSearchState1 { get; } = new ColumnSearchState();
+
+        /// <summary>The columns of the entity T as a list's columns.</summary>
+        public ISerPrinter2Colm<T> JConv34<T>() where T : class
+        {
+            return new EntityColumns<T>();
+        }
+
+        /// <summary>The rows of T's table in the screen's database that hold the text, in the list's order.</summary>
+        public IENumGMainTable ListByConditionExecByContext<T>(string text, ISerPrinter2Colm<T> columns) where T : class
+        {
+            string order = pIsSortByCond ? pOrderByCond : null;
+            return columns.Rows(db.GetTable<T>().ToList(), text, string.IsNullOrEmpty(order) ? null : (Func<IGMainTable, object>)(r => r.GetValue(order)), pIsSortByCondDesc);
+        }
+
+        /// <summary>After a search: the screen's summary of the rows found (the base shows none).</summary>
+        protected virtual void SetSomeData(string text, bool searched)
+        {
+        }
+
+        /// <summary>The record of what the user did on the screen.</summary>
+        public ActionLog ftch { get; } = new ActionLog();
+    }
+
+    /// <summary>The column a list's search looks in.</summary>
+    public class ColumnSearchState
+    {
+        public string ColumnToSearch { get; set; }
+    }
+
+    /// <summary>What the user did, written to the program's trace.</summary>
+    public class ActionLog
+    {
+        public void AddLog(string text, EnLogCategory category)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + category + ": " + text);
+        }
     }
 
     /// <summary>A screen's texts by key: the program's string of that key.</summary>

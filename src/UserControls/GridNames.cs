@@ -1645,6 +1645,19 @@ namespace Elsanex
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
         }
+
+        /// <summary>Gives the grid's column of that name the caption, width and visibility of the settings.</summary>
+        public void SetColumnMyApp(Enum column, Utilities.ClsColumnProperties properties)
+        {
+            var c = Columns[column.ToString()];
+            if (c == null)
+                return;
+            if (!string.IsNullOrEmpty(properties.HeaderText))
+                c.HeaderText = properties.HeaderText;
+            if (properties.Width > 0)
+                c.Width = properties.Width;
+            c.Visible = properties.Visible;
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

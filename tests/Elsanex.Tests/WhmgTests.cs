@@ -76,5 +76,58 @@ namespace Elsanex.Tests
                 }
             }
         }
+        static void Press(Form screen, string button)
+        {
+            var bar = All(screen).OfType<Amin8BubbleBar>().First();
+            bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == button).PerformClick();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c))
+                    yield return d;
+            }
+        }
+
+        [Fact]
+        public void RestrictedGoodsListShowsTheSavedRowsAndTakesANewOneForAKnownGoods()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 7101, NameKala = "دفتر" }, new Kala { idKala = 7102, NameKala = "مداد" } });
+                db.ViewCalaFilter.InsertOnSubmit(new ViewCalaFilter { code_cala = 7101, code_hesab = 1101, code_yektaShobe = 2 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<BrowseCalaFilter>(main.mnuWarehouse, "کالاهای محدود شده");
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Press(screen, "btnSearch");
+                Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+
+                bool refused = false;
+                using (WhenShown(f => f is frmCalaFilter, f =>
+                {
+                    Field<Amin8TextBox>(f, "txtCodeCala").Text = "7999";
+                    Field<Amin8TextBox>(f, "txtCodeHesab").Text = "1101";
+                    using (WhenShown(m => m.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnOK").PerformClick();
+                    Field<Amin8TextBox>(f, "txtCodeCala").Text = "7102";
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    Press(screen, "btnAdd");
+                Assert.True(refused);
+                Assert.Equal(new object[] { 7101, 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
