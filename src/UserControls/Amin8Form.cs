@@ -274,7 +274,7 @@ namespace Elsanex
             {
                 e.Handled = true;
             }
-            else if (e.KeyData == Keys.Escape)
+            else if (e.KeyData == Keys.Escape && CloseOnEscape)
             {
                 e.Handled = true;
                 DoExit();
@@ -2563,6 +2563,65 @@ namespace Elsanex
             get { return CurrentUser; }
         }
 
+        /// <summary>The screen's texts (titles and messages) by key, from the program's strings.</summary>
+        public ScreenTexts TextDLG { get; } = new ScreenTexts();
+
+        /// <summary>The texts the screen hands on to the dialogs it opens.</summary>
+        public ScreenTexts objTextDLG { get; set; }
+
+        /// <summary>Which screen this is, for its saved settings.</summary>
+        public Enum kScreen { get; set; }
+
+        /// <summary>Where the screen's data is (null: the program's database).</summary>
+        public object objServerInfo { get; set; }
+
+        /// <summary>The table the screen works on.</summary>
+        public object currTable { get; set; }
+
+        /// <summary>The screen before this one in a chain of dialogs (F3 goes back to it); null when there is none.</summary>
+        public Action OnPre { get; set; }
+
+        public bool HasPervios
+        {
+            get { return OnPre != null; }
+        }
+
+        /// <summary>The screen after this one in a chain of dialogs (F4 goes on to it); null when there is none.</summary>
+        public Action OnNext { get; set; }
+
+        public bool HasNext
+        {
+            get { return OnNext != null; }
+        }
+
+        /// <summary>The look of the screen as the designer sets it.</summary>
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+
+        /// <summary>The screen's title.</summary>
+        public string ChangeTITLE
+        {
+            get { return Title; }
+            set { Title = value; }
+        }
+
+        /// <summary>False when the screen handles Escape itself instead of the base closing it.</summary>
+        public bool CloseOnEscape { get; set; } = true;
+
+        /// <summary>Tells the user the text.</summary>
+        public DialogResult ShowMsg(string text)
+        {
+            return UserControls.UCMessageBox.Show(text, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>The screen's messages, kept by the screen's name.</summary>
+        public Amin8MessBox Amin8Mess { get; set; }
+
+        /// <summary>The current user under the name the data screens use.</summary>
+        public user objCurrentUsers
+        {
+            get { return CurrentUser; }
+        }
+
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
         public Keys LastComendoKey { get; set; }
         public Keys LastComendoMouse { get; set; }
@@ -2791,6 +2850,98 @@ namespace Elsanex
         {
             Message = text;
         }
+
+        /// <summary>The screen's filter condition.</summary>
+        public string where { get; set; }
+
+        /// <summary>How the screen was opened, under the name the settings screens use.</summary>
+        public EnSetrr EnSetting
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>Where the screen first shows.</summary>
+        public FormStartPosition startPosition
+        {
+            get { return StartPosition; }
+            set { StartPosition = value; }
+        }
+
+        /// <summary>Shows or hides the print, edit and delete buttons of the screen's bars.</summary>
+        public bool MnuPrintVisible { set { ShowBarButton("btnPrint", value); } }
+        public bool MnuEditVisible { set { ShowBarButton("btnEdit", value); } }
+        public bool MnuDeleteVisible { set { ShowBarButton("btnDelete", value); } }
+
+        private void ShowBarButton(string name, bool visible)
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                var bar = control as Amin8BubbleBar;
+                if (bar != null)
+                    foreach (var tab in bar.Tabs)
+                        foreach (var button in tab.Buttons.Where(b => b.Name == name))
+                            button.Visible = visible;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+        }
+
+        /// <summary>The list screen's condition as last set.</summary>
+        public string _WhereStatment { get; set; }
+
+        /// <summary>The user and the opening mode under the names the list screens use.</summary>
+        public user _LUser
+        {
+            get { return CurrentUser; }
+        }
+
+        public EnSetrr _LSetrr
+        {
+            get { return ESetrr; }
+        }
+
+        /// <summary>The word shown after a count of rows.</summary>
+        public string MefrdStr
+        {
+            get { return "مورد"; }
+        }
+
+        /// <summary>The list's order: by pOrderByCond (when pIsSortByCond), descending with pIsSortByCondDesc.</summary>
+        public string pOrderByCond { get; set; }
+        public bool pIsSortByCond { get; set; }
+        public bool pIsSortByCondDesc { get; set; }
+        public string pOrderBy1 { get; set; }
+        public bool pIsOrderBy1Desc { get; set; }
+        public bool pIsSortByCond1Desc { get; set; }
+        public string pExtraCondition { get; set; }
+        public string pOrderByCond1 { get; set; }
+
+        /// <summary>The column the list's search looks in (null: every column).</summary>
+        public ColumnSearchState ColumntSearchState1 { get; } = new ColumnSearchState();
+
+        /// <summary>The columns of the entity T as a list's columns.</summary>
+        public ISerPrinter2Colm<T> JConv34<T>() where T : class
+        {
+            return new EntityColumns<T>();
+        }
+
+        /// <summary>The rows of T's table in the screen's database that hold the text, in the list's order.</summary>
+        public IENumGMainTable ListByConditionExecByContext<T>(string text, ISerPrinter2Colm<T> columns) where T : class
+        {
+            string order = pIsSortByCond ? pOrderByCond : null;
+            return columns.Rows(db.GetTable<T>().ToList(), text, string.IsNullOrEmpty(order) ? null : (Func<IGMainTable, object>)(r => r.GetValue(order)), pIsSortByCondDesc);
+        }
+
+        /// <summary>After a search: the screen's summary of the rows found (the base shows none).</summary>
+        protected virtual void SetSomeData(string text, bool searched)
+        {
+        }
+
+        /// <summary>The record of what the user did on the screen.</summary>
+        public ActionLog ftch { get; } = new ActionLog();
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -2807,6 +2958,30 @@ namespace Elsanex
         {
             bool rtl = Utilities.Language.CurrentLanguage != "انگلیسی";
             screen.RightToLeft = rtl ? RightToLeft.Yes : RightToLeft.No;
+        }
+    }
+
+    /// <summary>The column a list's search looks in.</summary>
+    public class ColumnSearchState
+    {
+        public string ColumnToSearch { get; set; }
+    }
+
+    /// <summary>What the user did, written to the program's trace.</summary>
+    public class ActionLog
+    {
+        public void AddLog(string text, EnLogCategory category)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + category + ": " + text);
+        }
+    }
+
+    /// <summary>A screen's texts by key: the program's string of that key.</summary>
+    public class ScreenTexts
+    {
+        public string this[string key]
+        {
+            get { return ClsMain.GetResourceStr(key); }
         }
     }
 
