@@ -21,6 +21,7 @@ namespace Elsanex
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Browse_JameMehgdarFactorYekRooz));
             this.lblSearch = new UserControls.UCLabel();
             this.dataGridView1 = new Elsanex.NewAmin8DataGridView();
@@ -66,6 +67,7 @@ namespace Elsanex
             // gp
             // 
             resources.ApplyResources(this.gp, "gp");
+            this.gp.Controls.Add(this.dataGridView1);
             this.gp.GroupPanelName = "";
             this.gp.Name = "gp";
             // 

@@ -34,7 +34,7 @@ namespace Elsanex
             TaTarikh = taTarikh;
             this.CurrentUser = CurrentUser;
 
-            this.eSetrr = eSetrr;
+            this.ESetrr = eSetrr;
 
             InitializeComponent();
             dataGridView1.TitleText = "لیست فاکتور های فروش";

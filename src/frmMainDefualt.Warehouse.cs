@@ -1,3 +1,4 @@
+using System.Linq;
 using Utilities;
 
 namespace Elsanex
@@ -22,6 +23,18 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "موجودی کالا در انبارها", () => new Browse_MojoudiKalaDarAnbarha("موجودی کالا در انبارها", 0, "", PersianDate.TodayString, new clsMojodi(),
                 null, null, null, false, false, false, false, new Amin8LevelAfloat(), 0, "", Program.User, EnSetrr.Show));
             AddScreen(mnuWarehouse, "کالاهای بدون گردش", () => new BrowseKala2NotGardesh(EnSetrr.Browse, Program.User));
+            // the invoices of one day: those of the goods item and store of the latest invoice line, on its date
+            AddScreen(mnuWarehouse, "جمع مقدار فاکتورهای یک روز", () =>
+            {
+                var last = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.GetTable<DataBaseControlers.clsViewTedadAmaliatFactor>()
+                    .OrderByDescending(r => r.FactorKharidDate).ThenByDescending(r => r.ID).FirstOrDefault();
+                if (last == null)
+                {
+                    System.Windows.Forms.MessageBox.Show("فاکتوری ثبت نشده است", "پیغام");
+                    return null;
+                }
+                return new Browse_JameMehgdarFactorYekRooz(0, "", last.StoreID, last.Code_cala, last.FactorKharidDate, last.FactorKharidDate, Program.User, EnSetrr.Browse);
+            });
         }
     }
 }

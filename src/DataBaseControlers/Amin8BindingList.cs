@@ -457,6 +457,12 @@ namespace DataBaseControlers
 
         /// <summary>The screen's own filter of a column by a text, kept for the grid's filter panel.</summary>
         public Func<string, string, global::Utilities.FilterOperand, Expression<Func<T, bool>>> FilterMethod { get; set; }
+
+        /// <summary>The list as a grid sorts it by a column (this list sorts).</summary>
+        public Amin8BindingList<T> ToSortableBindingList()
+        {
+            return this;
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>
@@ -479,6 +485,12 @@ namespace DataBaseControlers
         public static List<T> ToSuperList<T>(this IQueryable<T> source, Expression<Func<T, bool>> filter)
         {
             return source.AsEnumerable().Where(filter.Compile()).ToList();
+        }
+
+        /// <summary>Shows only the rows of the source's list that match the filter.</summary>
+        public static void ApplyFilter<T>(this System.Windows.Forms.BindingSource source, Expression<Func<T, bool>> filter)
+        {
+            ((Amin8BindingList<T>)source.List).Filter(filter);
         }
     }
 

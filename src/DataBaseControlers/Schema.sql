@@ -1126,3 +1126,20 @@ CREATE TABLE [dbo].[ParameterMaliatHoghough] (
     [DataType] NVARCHAR(50) NULL,
     [Description] NVARCHAR(500) NULL)
 GO
+-- warehouse: invoice lines per goods item, store and day
+CREATE TABLE [dbo].[ViewTedadAmaliatFactor] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FactorKharidID] BIGINT NOT NULL DEFAULT 0,
+    [FactorKharidTypeName] NVARCHAR(100) NULL,
+    [jtCalaName] NVARCHAR(200) NULL,
+    [StoreName] NVARCHAR(100) NULL,
+    [StoreID] INT NOT NULL DEFAULT 0,
+    [Code_cala] INT NOT NULL DEFAULT 0,
+    [FactorKharidDate] NVARCHAR(10) NULL,
+    [ShomareFactor] INT NOT NULL DEFAULT 0,
+    [FactorKharidDesciption] NVARCHAR(500) NULL,
+    [FactorTotalToman] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [AsnadQuantity] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [AsnadTotalHazineToman] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO

@@ -945,12 +945,24 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A line of an invoice for one goods item in one store on its date: the invoice, its kind, its quantity
+    /// and cost (dbo.ViewTedadAmaliatFactor).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewTedadAmaliatFactor")]
     public partial class clsViewTedadAmaliatFactor
     {
-        public long FactorKharidID { get; set; }
-        public string FactorKharidTypeName { get; set; }
-        public string jtCalaName { get; set; }
-        public string StoreName { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long FactorKharidID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FactorKharidTypeName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string jtCalaName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string StoreName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int StoreID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int Code_cala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FactorKharidDate { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int ShomareFactor { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FactorKharidDesciption { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal FactorTotalToman { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal AsnadQuantity { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal AsnadTotalHazineToman { get; set; }
     }
 
     public partial class clsViewTolidMasraf

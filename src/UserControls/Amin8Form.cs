@@ -2463,6 +2463,14 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        // daily invoice quantities per goods: the texts of the screen's top box, left panel and status box, and what it prints
+        public string TopBoxText { get; set; }
+        public string LeftPanelText { get; set; }
+        public string StatusBoxText { get; set; }
+        public DataGridView DataGridviewToPrint { get; set; }
+        public Label lblDescriptions { get; set; }
+        public Label lblPageNumber { get; set; }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

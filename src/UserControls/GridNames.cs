@@ -1239,6 +1239,79 @@ namespace Elsanex
             form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
             form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
         }
+
+        // daily invoice quantities per goods: columns added by name, summed columns and page keys
+        /// <summary>The caption of the grid's list.</summary>
+        public string TitleText { get; set; }
+
+        /// <summary>Whether a click acts as the Enter key, and whether Enter moves on as Tab does (from each cell).</summary>
+        public bool ClickAsKey { get; set; }
+        public bool EnterAsTab { get; set; }
+        public bool EnterAsTabForEachCell { get; set; }
+
+        private readonly Dictionary<string, int> nativeWidths = new Dictionary<string, int>();
+
+        /// <summary>Adds a column showing the property, with its caption and width; numbers are shown with thousands separators.</summary>
+        public DataGridViewTextBoxColumn ColumnAdd(string name, bool visible, string dataPropertyName, AmincDataGridView.enmFilterOperand filterOperand,
+            string headerText, int width, AmincDataGridView.enmColumnType columnType, bool readOnly)
+        {
+            AutoGenerateColumns = false;
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = dataPropertyName, HeaderText = headerText, Width = width, Visible = visible, ReadOnly = readOnly };
+            if (columnType == AmincDataGridView.enmColumnType.Integer)
+            {
+                column.DefaultCellStyle.Format = "#,0";
+                column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            }
+            Columns.Add(column);
+            nativeWidths[name] = width;
+            return column;
+        }
+
+        /// <summary>Sizes the columns added by name to the percentage of their own width.</summary>
+        public void DoFormatColumns(int percent)
+        {
+            foreach (var width in nativeWidths)
+                if (Columns.Contains(width.Key))
+                    Columns[width.Key].Width = Math.Max(1, width.Value * percent / 100);
+        }
+
+        /// <summary>Gives the column its own width again, no wider than the screen.</summary>
+        public void EnforceNativeWidth(string name, int screenWidth)
+        {
+            int width;
+            if (Columns.Contains(name) && nativeWidths.TryGetValue(name, out width))
+                Columns[name].Width = Math.Max(1, Math.Min(width, screenWidth));
+        }
+
+        /// <summary>The columns whose totals the screen's labels show.</summary>
+        public List<string> SummaryColumns { get; } = new List<string>();
+
+        /// <summary>Asks the screen to show its totals again.</summary>
+        public event AmincDataGridView.OnSetSumLabels SetSumLabels;
+
+        public void RefreshSummaryLabels()
+        {
+            SetSumLabels?.Invoke(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        /// <summary>Moves the current row a page up or down, in the same column.</summary>
+        public void DoPageUp()
+        {
+            MoveByPage(-1);
+        }
+
+        public void DoPageDown()
+        {
+            MoveByPage(1);
+        }
+
+        private void MoveByPage(int direction)
+        {
+            if (RowCount == 0 || CurrentCell == null)
+                return;
+            int row = Math.Max(0, Math.Min(RowCount - 1, CurrentCell.RowIndex + direction * Math.Max(1, DisplayedRowCount(false))));
+            CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -110,8 +110,12 @@ namespace DevComponents.DotNetBar
         public void ShowContextMenu() => ContextMenuStrip?.Show(System.Windows.Forms.Cursor.Position);
     }
 
-    public class BubbleButton : ButtonItem
+    public class BubbleButton : ButtonItem, IButtonControl
     {
+        // A screen's accept button: Enter on the screen clicks it.
+        public DialogResult DialogResult { get; set; }
+        public void NotifyDefault(bool value) { }
+
         // Names of the standard buttons, as screens compare them with the clicked button's name.
         public const string BtnAdd = "btnAdd";
         public const string BtnDelete = "btnDelete";
