@@ -39,6 +39,9 @@ namespace Elsanex
             // the dormant goods of the year in every store and goods group
             AddScreen(mnuCost, "کالاهای راکد در بهای تمام شده", () => new Menu__Cost.ReportCost.Browse_ReportCostSleepKala(EnSetrr.Browse, Program.User,
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, "", "", "", 0, "", new System.Collections.Generic.List<decimal>(), 0));
+            // the change pieces of the first workstation that recorded one, in every cost domain and goods group
+            AddScreen(mnuCost, "گزارش هزینه های تغییر قطعه ساخت", () => new Menu__Cost.ReportCost.Browse_ReportCostChangePiece(0,
+                LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostChangePiece>().Select(p => p.WorkStationID).OrderBy(id => id).FirstOrDefault(), 0, "", 0, "", EnSetrr.Browse, Program.User));
         }
     }
 }

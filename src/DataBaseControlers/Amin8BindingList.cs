@@ -492,6 +492,12 @@ namespace DataBaseControlers
         {
             ((Amin8BindingList<T>)source.List).Filter(filter);
         }
+
+        /// <summary>The rows as a grid's list takes them.</summary>
+        public static List<T> ToQueryableListForGrid<T>(this List<T> rows)
+        {
+            return rows;
+        }
     }
 
     /// <summary>The same list under the name the Fennotro8 screens use.</summary>

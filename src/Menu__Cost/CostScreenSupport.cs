@@ -82,4 +82,43 @@ namespace Elsanex.Menu__Cost
             btnHome = "btnHome", btnEnd = "btnEnd", btnSort = "btnSort", btnSearch = "btnSearch", btnRefresh = "btnRefresh",
             btnPrintPrev = "btnPrintPrev", F3 = "F3";
     }
+
+    /// <summary>The lines printed over a cost report's rows.</summary>
+    public static class AmnReport
+    {
+        /// <summary>A header line of the report: its caption and value, and the widths they are printed in.</summary>
+        public class ReportHeader
+        {
+            public ReportHeader(string caption, string value, int captionWidth, int valueWidth)
+            {
+                Caption = caption;
+                Value = value;
+                CaptionWidth = captionWidth;
+                ValueWidth = valueWidth;
+            }
+
+            public string Caption { get; }
+            public string Value { get; }
+            public int CaptionWidth { get; }
+            public int ValueWidth { get; }
+        }
+    }
+
+    /// <summary>A box telling the user something, closed with its button.</summary>
+    public class InformationMessage : System.Windows.Forms.Form
+    {
+        public InformationMessage(string message)
+        {
+            Text = ToplamMessage.MessageTitle;
+            RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            RightToLeftLayout = true;
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            ClientSize = new System.Drawing.Size(320, 100);
+            var ok = new System.Windows.Forms.Button { Text = "تایید", DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
+            Controls.Add(new System.Windows.Forms.Label { Name = "lblMessage", Text = message, Dock = System.Windows.Forms.DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            Controls.Add(ok);
+            AcceptButton = ok;
+        }
+    }
 }

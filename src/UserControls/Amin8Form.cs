@@ -2471,6 +2471,14 @@ namespace Elsanex
         public DataGridView DataGridviewToPrint { get; set; }
         public Label lblDescriptions { get; set; }
         public Label lblPageNumber { get; set; }
+
+        // change-piece report: the screen's settings for its opening mode, with its messages
+        public ClsCurrentSetrr Setrr { get; set; }
+
+        public void SetSettings(ClsCurrentSetrr setrr)
+        {
+            ESetrr = setrr.Setrr;
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -1312,6 +1312,57 @@ namespace Elsanex
             int row = Math.Max(0, Math.Min(RowCount - 1, CurrentCell.RowIndex + direction * Math.Max(1, DisplayedRowCount(false))));
             CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
         }
+
+        // change-piece report: the grid laid out from its column settings, under a header, with a row count
+        /// <summary>The indexes of the selected rows, in order.</summary>
+        public int[] GetSelectedRowIndex()
+        {
+            return SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+
+        /// <summary>Makes the grid's columns from the settings, in their order, bound through the binding source.</summary>
+        public void SetPropertyGridView_New(Utilities.EnSetrr setrr, List<Utilities.ClsColumnProperties> columns, Amin8BubbleBar bar, ref BindingSource source)
+        {
+            NewColumnProperties(true, columns.ToArray());
+            DataSource = source;
+        }
+
+        /// <summary>The caption shown above the grid (and printed over it).</summary>
+        public NewAmin8DataGridView AddHeader(string caption)
+        {
+            PreviewHeader = caption;
+            if (Parent != null && !Parent.Controls.ContainsKey(Name + "Header"))
+                Parent.Controls.Add(new Label { Name = Name + "Header", Text = caption, Dock = DockStyle.Top, TextAlign = ContentAlignment.MiddleCenter });
+            return this;
+        }
+
+        /// <summary>The number of rows, shown under the grid each time rows are bound.</summary>
+        public NewAmin8DataGridView AddFooterRecordCount()
+        {
+            if (Parent == null || Parent.Controls.ContainsKey(Name + "Count"))
+                return this;
+            var count = new Label { Name = Name + "Count", Dock = DockStyle.Bottom, Height = 20 };
+            Parent.Controls.Add(count);
+            DataBindingComplete += (s, e) => count.Text = "تعداد رکورد: " + Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            return this;
+        }
+
+        /// <summary>Double-clicking a row clicks the bar's edit button.</summary>
+        public void AddColumnEditCommand(Amin8BubbleBar bar)
+        {
+            CellDoubleClick += (s, e) =>
+            {
+                var edit = bar.ListButton.FirstOrDefault(b => b.Name == "colbtnEdit");
+                if (e.RowIndex >= 0 && edit != null)
+                    bar.PerformClickItem(edit);
+            };
+        }
+
+        /// <summary>Prints the shown rows under the title and the header lines (caption and value).</summary>
+        public void DoPrint(BindingSource source, int widthPercent, int rowHeight, int headerWidth, int footerWidth, bool preview, string title, List<Elsanex.Menu__Cost.AmnReport.ReportHeader> headers)
+        {
+            DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

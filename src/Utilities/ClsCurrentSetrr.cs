@@ -27,6 +27,9 @@ namespace Utilities
 
         public static implicit operator ClsCurrentSetrr(EnSetrr setrr) => new ClsCurrentSetrr(setrr);
 
+        /// <summary>The message when no record is selected to edit.</summary>
+        public string InfMsgAskRecordEdit => "لطفا رکورد مورد نظر را انتخاب کنید";
+
         /// <summary>Words by key; a word with no entry is shown as its key.</summary>
         public class TextList : Dictionary<string, string>
         {

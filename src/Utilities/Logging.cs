@@ -21,6 +21,15 @@ namespace Utilities
             File.AppendAllText(path, string.Join(" | ", new object[] { DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }.Concat(prams.Skip(1))) + Environment.NewLine);
         }
     }
+
+    /// <summary>The log of the errors a screen caught: the method, the user and the error.</summary>
+    public static class LogException
+    {
+        public static void WriteLog(Exception exp, string methodName, string userName)
+        {
+            Logging.Logger(new object[] { Logging.LogPath, userName, methodName, exp.Message });
+        }
+    }
 }
 
 namespace Utilities.Classes

@@ -230,5 +230,24 @@ namespace clsDataBase
         {
             public int LevelToGroup { get; set; }
         }
+
+        // change-piece report: the screen's filter for its search
+        /// <summary>Makes the filter of a column for the text the user searches.</summary>
+        public delegate LambdaExpression FilterPropertyPlus(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
+
+        /// <summary>The screen's filter, and whether it filters every record read rather than those shown.</summary>
+        public FilterPropertyPlus Filter { get; private set; }
+        public bool FilterAllRecords { get; private set; }
+
+        public void SetFilter(FilterPropertyPlus filter, bool allRecords)
+        {
+            Filter = filter;
+            FilterAllRecords = allRecords;
+        }
+
+        /// <summary>The record count is shown under the grid by its own footer (AddFooterRecordCount), so nothing is left to do here.</summary>
+        public void SetCountRecords()
+        {
+        }
     }
 }

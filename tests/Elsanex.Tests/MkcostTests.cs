@@ -50,5 +50,27 @@ namespace Elsanex.Tests
                 Assert.StartsWith("انبار مرکزی : از تاریخ 1405/02/10 تا تاریخ 1405/02/10", screen.TopBoxText);
             }
         }
+
+        [Fact]
+        public void ChangePiecesOfTheWorkstationShowPlannedAgainstActualUse()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostChangePiece]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostChangePiece] ([CostDomainID], [WorkStationID], [WorkStationName], [AzTarikh], [TaTarikh], [DefaultUse], [RealUse], [TedadKalaa], [Description]) VALUES " +
+                    "(1, 7, {0}, '1405/01/01', '1405/01/31', 10, 12.5, NULL, 'a'), (1, 7, {0}, '1405/02/01', '1405/02/31', 8, 6, NULL, 'b'), " +
+                    "(1, 7, {0}, '1405/03/01', '1405/03/31', 5, 5, 3, 'c'), (1, 9, {1}, '1405/01/01', '1405/01/31', 4, 4, NULL, 'd')", "پرس", "برش");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open<Menu__Cost.ReportCost.Browse_ReportCostChangePiece>(main, main.mnuCost, "گزارش هزینه های تغییر قطعه ساخت");
+                var grid = Field<DataGridView>(screen, "dgvCostDomain");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (DataBaseControlers.Class.F_Cost.clsViewCostChangePiece)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "a", "b" }, rows.Select(r => r.Description));
+                Assert.Equal(new[] { 2.5m, -2m }, rows.Select(r => r.differ));
+                Assert.Equal("پرس", grid.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "WorkStationName").Value);
+                Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CostDomainValueForHahsableID").Visible);
+            }
+        }
     }
 }

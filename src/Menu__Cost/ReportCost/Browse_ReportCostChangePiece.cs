@@ -27,7 +27,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         ClsColumnProperties ColRealUse;
         ClsColumnProperties ColDifference;
 
-        clsDataBase.Selects objSelects;
+        clsDataBase.Selects objSelects = new clsDataBase.Selects();
         Amin8BindingList<clsViewCostChangePiece> lstbndCostDomain;
         List<clsViewCostChangePiece> ListViewCostChangePiece;
 
@@ -353,7 +353,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             _ListColumn.Add(ColDifference);
 
 
-            dgvCostDomain.SetPropertyGridView_New(this.EnSetrr, _ListColumn, this.amin8BubbleBar1, ref this.bndCostDomain);
+            dgvCostDomain.SetPropertyGridView_New(this.ESetrr, _ListColumn, this.amin8BubbleBar1, ref this.bndCostDomain);
 
             dgvCostDomain.DataSource = this.bndCostDomain;
 
