@@ -18,6 +18,9 @@ namespace Elsanex
         public static Action MethodForPrintPreview { get; set; }
         public static Action MethodForPrintWithOutPreview { get; set; }
 
+        /// <summary>The viewer a report screen's print helper shows its report in.</summary>
+        public static CrystalReportViewer TheRptViewer1 { get; set; }
+
         public static void DoPrint(bool preview)
         {
             Action print = preview ? MethodForPrintPreview : MethodForPrintWithOutPreview;

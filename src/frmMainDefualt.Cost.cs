@@ -42,6 +42,17 @@ namespace Elsanex
             // the change pieces of the first workstation that recorded one, in every cost domain and goods group
             AddScreen(mnuCost, "گزارش هزینه های تغییر قطعه ساخت", () => new Menu__Cost.ReportCost.Browse_ReportCostChangePiece(0,
                 LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostChangePiece>().Select(p => p.WorkStationID).OrderBy(id => id).FirstOrDefault(), 0, "", 0, "", EnSetrr.Browse, Program.User));
+            // the goods consumed over the year at the first workstation that recorded one
+            AddScreen(mnuCost, "گزارش مغایرت گیری قیمت مصرف", () => new Menu__Cost.ReportCost.Browse_CostMoghayeratGheymatMasraf(Program.User, EnSetrr.Browse, 0, "",
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString,
+                LinqDataBaseDataContext.CurrentContext.GetTable<clsViewMoghayeratGheymatMasraf>().Select(r => r.WorkStationID).OrderBy(id => id).FirstOrDefault(), "", default(EnDirectType)));
+            // the coupon efficiency of the first cost domain and workstation that recorded one
+            AddScreen(mnuCost, "گزارش راندمان کوپن", () =>
+            {
+                var first = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewEfflciencyKup>().OrderBy(r => r.CostDomain_ID).ThenBy(r => r.Cost_WorkStation_ID).FirstOrDefault();
+                return new Menu__Cost.ReportCost.Browse_CostReportEfflciencyKup(EnSetrr.Browse, Program.User, first == null ? 0 : first.CostDomain_ID, "",
+                    new clsViewCostWorkStation { CostWorkStation_ID = first == null ? 0 : first.Cost_WorkStation_ID });
+            });
         }
     }
 }

@@ -458,6 +458,31 @@ namespace DataBaseControlers
         /// <summary>The screen's own filter of a column by a text, kept for the grid's filter panel.</summary>
         public Func<string, string, global::Utilities.FilterOperand, Expression<Func<T, bool>>> FilterMethod { get; set; }
 
+        // coupon efficiency report: the rows read through a procedure of the context, with the parameters given
+        public Amin8BindingList(user currentUser)
+        {
+        }
+
+        /// <summary>The fields the list's conditions leave out.</summary>
+        public List<string> IgnoreConditions { get; } = new List<string>();
+
+        /// <summary>The procedure's parameters by name ("@Name").</summary>
+        public Dictionary<string, object> Parameters { get; } = new Dictionary<string, object>();
+
+        public void AddParameter(string name, object value)
+        {
+            Parameters[name] = value;
+        }
+
+        /// <summary>Puts in place of the rows those the context's method of that name returns for the parameters of the same names.</summary>
+        public void FetchProcedure(string name)
+        {
+            var db = LinqDataBaseDataContext.CurrentContext;
+            MethodInfo method = db.GetType().GetMethod(name);
+            object[] arguments = method.GetParameters().Select(p => Convert.ChangeType(Parameters["@" + p.Name], p.ParameterType)).ToArray();
+            ReplaceAll(((IEnumerable<T>)method.Invoke(db, arguments)).ToList());
+        }
+
         /// <summary>The list as a grid sorts it by a column (this list sorts).</summary>
         public Amin8BindingList<T> ToSortableBindingList()
         {

@@ -55,5 +55,18 @@ namespace DataBaseControlers
             }
             return table;
         }
+
+        /// <summary>
+        /// Procedure spr_Cost_CostReportEfflciencyKup: the coupon efficiency lines of the workstation in the cost domain,
+        /// by date and invoice, each with its total price (consumption times price).
+        /// </summary>
+        public List<Class.F_Cost.clsViewEfflciencyKup> spr_Cost_CostReportEfflciencyKup(int CostDomain_ID, long Cost_WorkStation_ID)
+        {
+            var rows = GetTable<Class.F_Cost.clsViewEfflciencyKup>().Where(r => r.CostDomain_ID == CostDomain_ID && r.Cost_WorkStation_ID == Cost_WorkStation_ID)
+                .OrderBy(r => r.Tarikh).ThenBy(r => r.FactorCode).ToList();
+            foreach (var row in rows)
+                row.PriceSum = row.Count * row.Price;
+            return rows;
+        }
     }
 }

@@ -1143,3 +1143,36 @@ CREATE TABLE [dbo].[ViewTedadAmaliatFactor] (
     [AsnadTotalHazineToman] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
 GO
+-- cost: consumption price discrepancy (estimated against actual price of the goods a workstation consumed)
+CREATE TABLE [dbo].[ViewMoghayeratGheymatMasraf] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeKooteh] NVARCHAR(50) NULL,
+    [NameKooteh] NVARCHAR(200) NULL,
+    [GheymatPishbin] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [RealPrice] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- cost: coupon efficiency of a workstation in a cost domain
+CREATE TABLE [dbo].[ViewEfflciencyKup] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomain_ID] INT NOT NULL DEFAULT 0,
+    [Cost_WorkStation_ID] BIGINT NOT NULL DEFAULT 0,
+    [kh_forosh] INT NOT NULL DEFAULT 0,
+    [nameKhForosh] NVARCHAR(200) NULL,
+    [FactorCode] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [FullKala] NVARCHAR(200) NULL,
+    [FullGroup] NVARCHAR(200) NULL,
+    [CommentName] NVARCHAR(200) NULL,
+    [AccountNum] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Manabar] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tull] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Count] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [UserName] NVARCHAR(100) NULL,
+    [Udate] NVARCHAR(10) NULL,
+    [Uhour] INT NOT NULL DEFAULT 0
+)
+GO

@@ -121,4 +121,61 @@ namespace Elsanex.Menu__Cost
             AcceptButton = ok;
         }
     }
+
+    /// <summary>The searches that a cost report's filter buttons and cells run on its list.</summary>
+    public static class FilterControl<T>
+    {
+        /// <summary>Shows the rows whose value in the current column compares with the current cell's by the code of the
+        /// button: 0 does not contain, 1 not equal, 2 contains, 3 equal, 4 does not start with, 5 starts with.</summary>
+        public static void SearchByCmbSelectedItemAndPattern(DataBaseControlers.Amin8BindingList<T> list, Amin8Form form, int code)
+        {
+            var operands = new[] { FilterOperand.NotContains, FilterOperand.NotEqual, FilterOperand.Contains, FilterOperand.Equal,
+                FilterOperand.NotStartsWith, FilterOperand.StartsWith };
+            form.SearchOnCurrentCell(operands[code]);
+        }
+
+        /// <summary>Shows the rows whose value in the column contains the value of the clicked row's cell.</summary>
+        public static void ContainsFilterOnColumn(DataBaseControlers.Amin8BindingList<T> list, System.Windows.Forms.DataGridView grid, string columnName, int rowIndex,
+            Amin8BubbleBar bar, Amin8Form form)
+        {
+            var column = grid.Columns[columnName];
+            form.CSearchProperty = column.DataPropertyName;
+            form.cSearchPattern = System.Convert.ToString(grid.Rows[rowIndex].Cells[column.Index].Value);
+            form.cFilterOperand = FilterOperand.Contains;
+            list.Find(form.CSearchProperty, form.cSearchPattern, form.cFilterOperand);
+        }
+    }
+
+    /// <summary>How the cost reports' columns behave: read only, text right to left, whole numbers with separators.</summary>
+    public static class CostColumnBehavior
+    {
+        public static void SetDefaultBehaviorColumn(this System.Windows.Forms.DataGridViewColumn column)
+        {
+            column.ReadOnly = true;
+            column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            column.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+        }
+
+        public static void SetDefaultBehaviorIntegerColumn(this System.Windows.Forms.DataGridViewTextBoxColumn column)
+        {
+            column.SetDefaultBehaviorColumn();
+            column.DefaultCellStyle.Format = "#,0";
+        }
+    }
+}
+
+namespace Elsanex.Menu__Cost.A_Class
+{
+    /// <summary>The look the cost reports' browse grids share.</summary>
+    public static class BrowseFormManagement
+    {
+        /// <summary>A list to look at: read only, no rows added or deleted by the user, whole rows selected.</summary>
+        public static void BrowseSetColumnProperties(System.Windows.Forms.DataGridView grid)
+        {
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+        }
+    }
 }

@@ -386,6 +386,20 @@ namespace Elsanex
 
         /// <summary>Whether the buttons show their tooltips.</summary>
         public bool Tooltips { get; set; } = true;
+
+        // consumption price discrepancy report: the button shown as the one chosen
+        private BaseItem selectedItem;
+
+        public BaseItem SelectedItem
+        {
+            get { return selectedItem; }
+            set
+            {
+                selectedItem = value;
+                foreach (BubbleButton button in Buttons)
+                    button.Checked = button == value;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

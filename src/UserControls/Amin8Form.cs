@@ -2479,6 +2479,21 @@ namespace Elsanex
         {
             ESetrr = setrr.Setrr;
         }
+
+        // consumption price discrepancy report: the wait cursor while rows are read, the sort order last chosen
+        // ("Asc", "Des" or "None") and the search on the current cell that its filter buttons run
+        protected bool Wait
+        {
+            get { return Cursor == Cursors.WaitCursor; }
+            set { Cursor = value ? Cursors.WaitCursor : Cursors.Default; }
+        }
+
+        public string CSortOrder { get; set; } = "None";
+
+        public void SearchOnCurrentCell(FilterOperand operand)
+        {
+            SearchByCurrentCell(operand);
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

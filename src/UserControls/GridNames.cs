@@ -1313,6 +1313,39 @@ namespace Elsanex
             CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
         }
 
+        // coupon efficiency report: the rows read through the grid's fetch procedure, and the rows shown as a table
+        /// <summary>Reads the rows of the bound list through the procedure DataSetDBScript_Fetch, with the list's parameters.</summary>
+        public void Fetch()
+        {
+            var source = DataSource as BindingSource;
+            object list = source != null ? source.DataSource : DataSource;
+            list.GetType().GetMethod("FetchProcedure").Invoke(list, new object[] { DataSetDBScript_Fetch });
+        }
+
+        /// <summary>The shown columns (by property name) of the shown rows, in their order.</summary>
+        public System.Data.DataTable DataTableSortFiltter
+        {
+            get
+            {
+                var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName)).OrderBy(c => c.DisplayIndex).ToList();
+                var table = new System.Data.DataTable(Name);
+                foreach (var column in columns)
+                    if (!table.Columns.Contains(column.DataPropertyName))
+                        table.Columns.Add(column.DataPropertyName);
+                foreach (DataGridViewRow row in Rows)
+                    if (!row.IsNewRow && row.Visible)
+                        table.Rows.Add(columns.GroupBy(c => c.DataPropertyName).Select(g => (object)Convert.ToString(row.Cells[g.First().Index].Value)).ToArray());
+                return table;
+            }
+        }
+
+        // consumption price discrepancy report
+        /// <summary>The grid's columns that have a caption.</summary>
+        public System.ComponentModel.BindingList<DataGridViewColumn> GetDataGridViewColumnByHeaderName()
+        {
+            return new System.ComponentModel.BindingList<DataGridViewColumn>(Columns.Cast<DataGridViewColumn>().Where(c => !string.IsNullOrEmpty(c.HeaderText)).ToList());
+        }
+
         // change-piece report: the grid laid out from its column settings, under a header, with a row count
         /// <summary>The indexes of the selected rows, in order.</summary>
         public int[] GetSelectedRowIndex()

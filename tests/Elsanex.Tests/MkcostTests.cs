@@ -72,5 +72,47 @@ namespace Elsanex.Tests
                 Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CostDomainValueForHahsableID").Visible);
             }
         }
+
+        [Fact]
+        public void ConsumptionPriceDiscrepancyShowsTheWorkstationsGoodsOfThePeriodWithBothPrices()
+        {
+            string year = string.Format("{0:0000}", Utilities.PersianDate.Today.Year);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewMoghayeratGheymatMasraf]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewMoghayeratGheymatMasraf] ([WorkStationID], [Tarikh], [CodeKooteh], [NameKooteh], [GheymatPishbin], [RealPrice]) VALUES " +
+                    "(4, {0}, 'K2', {2}, 1200, 1350), (4, {0}, 'K1', {3}, 500, 480), (4, {1}, 'K3', {3}, 1, 1), (6, {0}, 'K9', {2}, 7, 7)",
+                    year + "/01/01", (int.Parse(year) - 1) + "/12/29", "پیچ", "مهره");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open<Menu__Cost.ReportCost.Browse_CostMoghayeratGheymatMasraf>(main, main.mnuCost, "گزارش مغایرت گیری قیمت مصرف");
+                var grid = Field<DataGridView>(screen, "newAmin8DataGridView1");
+                Assert.Equal(new[] { "K1", "K2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CalaCode"].Value));
+                Assert.Equal(new object[] { 500m, 1200m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PredictedPrice"].Value));
+                Assert.Equal(new[] { 480m, 1350m }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataBaseControlers.Class.F_Cost.clsViewMoghayeratGheymatMasraf)r.DataBoundItem).RealPrice));
+                Assert.True(grid.ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void CouponEfficiencyReadsTheDomainsWorkstationLinesThroughItsProcedureWithTheirTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewEfflciencyKup]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewEfflciencyKup] ([CostDomain_ID], [Cost_WorkStation_ID], [FactorCode], [Tarikh], [FullKala], [Count], [Price]) VALUES " +
+                    "(2, 5, 12, '1405/01/03', {0}, 3, 1000), (2, 5, 11, '1405/01/02', {0}, 2.5, 400), (2, 8, 13, '1405/01/01', {0}, 1, 1), (3, 5, 14, '1405/01/01', {0}, 1, 1)", "کوپن");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open<Menu__Cost.ReportCost.Browse_CostReportEfflciencyKup>(main, main.mnuCost, "گزارش راندمان کوپن");
+                var rows = Field<BindingSource>(screen, "BindingSource1").List.Cast<DataBaseControlers.Class.F_Cost.clsViewEfflciencyKup>().ToList();
+                Assert.Equal(new[] { 11, 12 }, rows.Select(r => r.FactorCode));
+                Assert.Equal(new[] { 1000m, 3000m }, rows.Select(r => r.PriceSum));
+                var grid = Field<DataGridView>(screen, "Amin8DataGridView1");
+                Assert.Equal("شماره فاکتور", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "FactorCode").HeaderText);
+            }
+        }
     }
 }

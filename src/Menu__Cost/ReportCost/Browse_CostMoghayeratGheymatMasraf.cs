@@ -138,18 +138,18 @@ namespace Elsanex.Menu__Cost.ReportCost
             switch (filterOperand)
             {
                 case FilterOperand.EQUAL:
-                    return p => clsFilterExpression.GenerateEqualStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString);
+                    return clsFilterExpression.GenerateEqualStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString);
                 case FilterOperand.UNEQUAL:
-                    return p => clsFilterExpression.GenerateUnEqualStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString);
+                    return clsFilterExpression.GenerateUnEqualStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString);
                 case FilterOperand.CONTAINS:
-                    return p => clsFilterExpression.GenerateContainsStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
+                    return clsFilterExpression.GenerateContainsStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
                 case FilterOperand.UNCONTAINS:
-                    return p => clsFilterExpression.GenerateUnContainsStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
+                    return clsFilterExpression.GenerateUnContainsStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
                 case FilterOperand.STARTSWITH:
-                    return p => clsFilterExpression.GenerateStartsWithStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
+                    return clsFilterExpression.GenerateStartsWithStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
                 case FilterOperand.UNSTARTSWITH:
                 default:
-                    return p => clsFilterExpression.GenerateUnStartsWithStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
+                    return clsFilterExpression.GenerateUnStartsWithStatementForObject<clsViewMoghayeratGheymatMasraf>(propertyName, filterString + String.Empty);
             }
         }
         //----------------------------------
@@ -258,23 +258,23 @@ namespace Elsanex.Menu__Cost.ReportCost
         {
 
             // With an empty search combo neither print button does anything.
-            if (combo.Items.Count == 0)
+            if (CmbSearch.Items.Count == 0)
                 return;
 
 
-            Facade.UsedDataGridView = this.newAmin8DataGridView1;
-            Facade.UsedForm = this;
-            Facade.MethodForPrintPreview = DoPrintPreviesF2;
-            Facade.MethodForPrintWithOutPreview = DoPrintF2;
+            t1.UsedDataGridView = this.newAmin8DataGridView1;
+            t1.UsedForm = this;
+            t1.MethodForPrintPreview = DoPrintPreviesF2;
+            t1.MethodForPrintWithOutPreview = DoPrintF2;
 
-            Facade.DoPrint(Preview);
+            t1.DoPrint(Preview);
         }
         //------------------
         private void DoPrintPreviesF2()
         {
             // new DateTime() passes DateTime.MinValue. The preview path calls Print first and then
             // PrintPreview.
-            PrintHelper PH = new PrintHelper(Facade.TheRptViewer1, this.CostDomainName, this.WorkStationName, new DateTime(), null, null, "گزارش مغایرت گیری قیمت مصرف", newAmin8DataGridView1, CurrentUser);
+            PrintHelper PH = new PrintHelper(t1.TheRptViewer1, this.CostDomainName, this.WorkStationName, new DateTime(), null, null, "گزارش مغایرت گیری قیمت مصرف", newAmin8DataGridView1, CurrentUser);
             PH.Print();
             PH.PrintPreview();
 
@@ -282,7 +282,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         //------------------
         private void DoPrintF2()
         {
-            PrintHelper PH = new PrintHelper(Facade.TheRptViewer1, this.CostDomainName, this.WorkStationName, new DateTime(), null, null, "گزارش مغایرت گیری قیمت مصرف", newAmin8DataGridView1, CurrentUser);
+            PrintHelper PH = new PrintHelper(t1.TheRptViewer1, this.CostDomainName, this.WorkStationName, new DateTime(), null, null, "گزارش مغایرت گیری قیمت مصرف", newAmin8DataGridView1, CurrentUser);
 
             PH.Print();
 

@@ -178,7 +178,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             Amin8DataGridView1.ApplyToColumnProperties();
 
             Amin8DataGridView1.OnFilterMethodColumn += new Amin8DataGridView.FilterMethodEvent(filterMethod);
-            Amin8DataGridView1.OnListChanged += new Amin8DataGridView.ListChangedEvent(Amin8DataGridView1_OnListChanged);
+            Amin8DataGridView1.OnListChanged += new ListChanged(Amin8DataGridView1_OnListChanged);
         }
 
         

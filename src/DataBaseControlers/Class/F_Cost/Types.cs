@@ -365,15 +365,60 @@ namespace DataBaseControlers.Class.F_Cost
     {
     }
 
+    /// <summary>
+    /// A line of the coupon efficiency report of a workstation in a cost domain (dbo.ViewEfflciencyKup): the customer,
+    /// invoice and goods, the base card and Manabar figures, the output, the consumption for it and its price.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewEfflciencyKup")]
     public partial class clsViewEfflciencyKup
     {
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CostDomain_ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long Cost_WorkStation_ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int kh_forosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string nameKhForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int FactorCode { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Tarikh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FullKala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FullGroup { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string CommentName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal AccountNum { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Manabar { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Tull { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Count { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Price { get; set; }
+        public decimal PriceSum { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string UserName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Udate { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int Uhour { get; set; }
     }
 
+    /// <summary>
+    /// A goods item consumed at a workstation on a date, with the price estimated for it and the price it was
+    /// consumed at (dbo.ViewMoghayeratGheymatMasraf); the report's columns show the code, name and estimated price
+    /// under their column names.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewMoghayeratGheymatMasraf")]
     public partial class clsViewMoghayeratGheymatMasraf
     {
-        public string CodeKooteh { get; set; }
-        public decimal GheymatPishbin { get; set; }
-        public string NameKooteh { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long WorkStationID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Tarikh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string CodeKooteh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal GheymatPishbin { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameKooteh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal RealPrice { get; set; }
+        public string CalaCode { get { return CodeKooteh; } }
+        public string CalaName { get { return NameKooteh; } }
+        public decimal PredictedPrice { get { return GheymatPishbin; } }
+
+        /// <summary>The goods consumed at the workstation from one date to the other (both included), by code.</summary>
+        public List<clsViewMoghayeratGheymatMasraf> SelectByCostDomainID(string azTarikh, string taTarikh, long workStationID)
+        {
+            return DataBaseControlers.LinqDataBaseDataContext.CurrentContext.GetTable<clsViewMoghayeratGheymatMasraf>()
+                .Where(r => r.WorkStationID == workStationID && r.Tarikh.CompareTo(azTarikh) >= 0 && r.Tarikh.CompareTo(taTarikh) <= 0)
+                .OrderBy(r => r.CodeKooteh).ToList();
+        }
     }
 
     public partial class clsViewSortedKalaByLevelFloat
