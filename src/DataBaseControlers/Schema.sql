@@ -1215,3 +1215,54 @@ SELECT idGorouheKala AS CodeGorouhKala, NameGorouheKala AS FarsiName FROM Gorouh
 GO
 CREATE VIEW [dbo].[tblStore] AS
 SELECT ID AS CodeStore, name AS FarsiName FROM anbar
+GO
+-- warehouse: invoice lines per goods item, store and day
+CREATE TABLE [dbo].[ViewTedadAmaliatFactor] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FactorKharidID] BIGINT NOT NULL DEFAULT 0,
+    [FactorKharidTypeName] NVARCHAR(100) NULL,
+    [jtCalaName] NVARCHAR(200) NULL,
+    [StoreName] NVARCHAR(100) NULL,
+    [StoreID] INT NOT NULL DEFAULT 0,
+    [Code_cala] INT NOT NULL DEFAULT 0,
+    [FactorKharidDate] NVARCHAR(10) NULL,
+    [ShomareFactor] INT NOT NULL DEFAULT 0,
+    [FactorKharidDesciption] NVARCHAR(500) NULL,
+    [FactorTotalToman] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [AsnadQuantity] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [AsnadTotalHazineToman] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- cost: consumption price discrepancy (estimated against actual price of the goods a workstation consumed)
+CREATE TABLE [dbo].[ViewMoghayeratGheymatMasraf] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeKooteh] NVARCHAR(50) NULL,
+    [NameKooteh] NVARCHAR(200) NULL,
+    [GheymatPishbin] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [RealPrice] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- cost: coupon efficiency of a workstation in a cost domain
+CREATE TABLE [dbo].[ViewEfflciencyKup] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomain_ID] INT NOT NULL DEFAULT 0,
+    [Cost_WorkStation_ID] BIGINT NOT NULL DEFAULT 0,
+    [kh_forosh] INT NOT NULL DEFAULT 0,
+    [nameKhForosh] NVARCHAR(200) NULL,
+    [FactorCode] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [FullKala] NVARCHAR(200) NULL,
+    [FullGroup] NVARCHAR(200) NULL,
+    [CommentName] NVARCHAR(200) NULL,
+    [AccountNum] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Manabar] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tull] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Count] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [UserName] NVARCHAR(100) NULL,
+    [Udate] NVARCHAR(10) NULL,
+    [Uhour] INT NOT NULL DEFAULT 0
+)
+GO

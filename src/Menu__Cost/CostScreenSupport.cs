@@ -82,4 +82,100 @@ namespace Elsanex.Menu__Cost
             btnHome = "btnHome", btnEnd = "btnEnd", btnSort = "btnSort", btnSearch = "btnSearch", btnRefresh = "btnRefresh",
             btnPrintPrev = "btnPrintPrev", F3 = "F3";
     }
+
+    /// <summary>The lines printed over a cost report's rows.</summary>
+    public static class AmnReport
+    {
+        /// <summary>A header line of the report: its caption and value, and the widths they are printed in.</summary>
+        public class ReportHeader
+        {
+            public ReportHeader(string caption, string value, int captionWidth, int valueWidth)
+            {
+                Caption = caption;
+                Value = value;
+                CaptionWidth = captionWidth;
+                ValueWidth = valueWidth;
+            }
+
+            public string Caption { get; }
+            public string Value { get; }
+            public int CaptionWidth { get; }
+            public int ValueWidth { get; }
+        }
+    }
+
+    /// <summary>A box telling the user something, closed with its button.</summary>
+    public class InformationMessage : System.Windows.Forms.Form
+    {
+        public InformationMessage(string message)
+        {
+            Text = ToplamMessage.MessageTitle;
+            RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            RightToLeftLayout = true;
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            ClientSize = new System.Drawing.Size(320, 100);
+            var ok = new System.Windows.Forms.Button { Text = "تایید", DialogResult = System.Windows.Forms.DialogResult.OK, Dock = System.Windows.Forms.DockStyle.Bottom };
+            Controls.Add(new System.Windows.Forms.Label { Name = "lblMessage", Text = message, Dock = System.Windows.Forms.DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            Controls.Add(ok);
+            AcceptButton = ok;
+        }
+    }
+
+    /// <summary>The searches that a cost report's filter buttons and cells run on its list.</summary>
+    public static class FilterControl<T>
+    {
+        /// <summary>Shows the rows whose value in the current column compares with the current cell's by the code of the
+        /// button: 0 does not contain, 1 not equal, 2 contains, 3 equal, 4 does not start with, 5 starts with.</summary>
+        public static void SearchByCmbSelectedItemAndPattern(DataBaseControlers.Amin8BindingList<T> list, Amin8Form form, int code)
+        {
+            var operands = new[] { FilterOperand.NotContains, FilterOperand.NotEqual, FilterOperand.Contains, FilterOperand.Equal,
+                FilterOperand.NotStartsWith, FilterOperand.StartsWith };
+            form.SearchOnCurrentCell(operands[code]);
+        }
+
+        /// <summary>Shows the rows whose value in the column contains the value of the clicked row's cell.</summary>
+        public static void ContainsFilterOnColumn(DataBaseControlers.Amin8BindingList<T> list, System.Windows.Forms.DataGridView grid, string columnName, int rowIndex,
+            Amin8BubbleBar bar, Amin8Form form)
+        {
+            var column = grid.Columns[columnName];
+            form.CSearchProperty = column.DataPropertyName;
+            form.cSearchPattern = System.Convert.ToString(grid.Rows[rowIndex].Cells[column.Index].Value);
+            form.cFilterOperand = FilterOperand.Contains;
+            list.Find(form.CSearchProperty, form.cSearchPattern, form.cFilterOperand);
+        }
+    }
+
+    /// <summary>How the cost reports' columns behave: read only, text right to left, whole numbers with separators.</summary>
+    public static class CostColumnBehavior
+    {
+        public static void SetDefaultBehaviorColumn(this System.Windows.Forms.DataGridViewColumn column)
+        {
+            column.ReadOnly = true;
+            column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
+            column.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+        }
+
+        public static void SetDefaultBehaviorIntegerColumn(this System.Windows.Forms.DataGridViewTextBoxColumn column)
+        {
+            column.SetDefaultBehaviorColumn();
+            column.DefaultCellStyle.Format = "#,0";
+        }
+    }
+}
+
+namespace Elsanex.Menu__Cost.A_Class
+{
+    /// <summary>The look the cost reports' browse grids share.</summary>
+    public static class BrowseFormManagement
+    {
+        /// <summary>A list to look at: read only, no rows added or deleted by the user, whole rows selected.</summary>
+        public static void BrowseSetColumnProperties(System.Windows.Forms.DataGridView grid)
+        {
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+        }
+    }
 }

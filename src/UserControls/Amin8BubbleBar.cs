@@ -450,6 +450,20 @@ namespace Elsanex
         }
 
         private BubbleButton lastClicked;
+
+        // consumption price discrepancy report: the button shown as the one chosen
+        private BaseItem selectedItem;
+
+        public BaseItem SelectedItem
+        {
+            get { return selectedItem; }
+            set
+            {
+                selectedItem = value;
+                foreach (BubbleButton button in Buttons)
+                    button.Checked = button == value;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -2942,6 +2942,37 @@ namespace Elsanex
 
         /// <summary>The record of what the user did on the screen.</summary>
         public ActionLog ftch { get; } = new ActionLog();
+
+        // daily invoice quantities per goods: the texts of the screen's top box, left panel and status box, and what it prints
+        public string TopBoxText { get; set; }
+        public string LeftPanelText { get; set; }
+        public string StatusBoxText { get; set; }
+        public DataGridView DataGridviewToPrint { get; set; }
+        public Label lblDescriptions { get; set; }
+        public Label lblPageNumber { get; set; }
+
+        // change-piece report: the screen's settings for its opening mode, with its messages
+        public ClsCurrentSetrr Setrr { get; set; }
+
+        public void SetSettings(ClsCurrentSetrr setrr)
+        {
+            ESetrr = setrr.Setrr;
+        }
+
+        // consumption price discrepancy report: the wait cursor while rows are read, the sort order last chosen
+        // ("Asc", "Des" or "None") and the search on the current cell that its filter buttons run
+        protected bool Wait
+        {
+            get { return Cursor == Cursors.WaitCursor; }
+            set { Cursor = value ? Cursors.WaitCursor : Cursors.Default; }
+        }
+
+        public string CSortOrder { get; set; } = "None";
+
+        public void SearchOnCurrentCell(FilterOperand operand)
+        {
+            SearchByCurrentCell(operand);
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -1434,6 +1434,163 @@ namespace Elsanex
         {
             DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
         }
+
+        // daily invoice quantities per goods: columns added by name, summed columns and page keys
+        /// <summary>The caption of the grid's list.</summary>
+        public string TitleText { get; set; }
+
+        /// <summary>Whether a click acts as the Enter key, and whether Enter moves on as Tab does (from each cell).</summary>
+        public bool ClickAsKey { get; set; }
+        public bool EnterAsTab { get; set; }
+        public bool EnterAsTabForEachCell { get; set; }
+
+        private readonly Dictionary<string, int> nativeWidths = new Dictionary<string, int>();
+
+        /// <summary>Adds a column showing the property, with its caption and width; numbers are shown with thousands separators.</summary>
+        public DataGridViewTextBoxColumn ColumnAdd(string name, bool visible, string dataPropertyName, AmincDataGridView.enmFilterOperand filterOperand,
+            string headerText, int width, AmincDataGridView.enmColumnType columnType, bool readOnly)
+        {
+            AutoGenerateColumns = false;
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = dataPropertyName, HeaderText = headerText, Width = width, Visible = visible, ReadOnly = readOnly };
+            if (columnType == AmincDataGridView.enmColumnType.Integer)
+            {
+                column.DefaultCellStyle.Format = "#,0";
+                column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            }
+            Columns.Add(column);
+            nativeWidths[name] = width;
+            return column;
+        }
+
+        /// <summary>Sizes the columns added by name to the percentage of their own width.</summary>
+        public void DoFormatColumns(int percent)
+        {
+            foreach (var width in nativeWidths)
+                if (Columns.Contains(width.Key))
+                    Columns[width.Key].Width = Math.Max(1, width.Value * percent / 100);
+        }
+
+        /// <summary>Gives the column its own width again, no wider than the screen.</summary>
+        public void EnforceNativeWidth(string name, int screenWidth)
+        {
+            int width;
+            if (Columns.Contains(name) && nativeWidths.TryGetValue(name, out width))
+                Columns[name].Width = Math.Max(1, Math.Min(width, screenWidth));
+        }
+
+        /// <summary>The columns whose totals the screen's labels show.</summary>
+        public List<string> SummaryColumns { get; } = new List<string>();
+
+        /// <summary>Asks the screen to show its totals again.</summary>
+        public event AmincDataGridView.OnSetSumLabels SetSumLabels;
+
+        public void RefreshSummaryLabels()
+        {
+            SetSumLabels?.Invoke(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        /// <summary>Moves the current row a page up or down, in the same column.</summary>
+        public void DoPageUp()
+        {
+            MoveByPage(-1);
+        }
+
+        public void DoPageDown()
+        {
+            MoveByPage(1);
+        }
+
+        private void MoveByPage(int direction)
+        {
+            if (RowCount == 0 || CurrentCell == null)
+                return;
+            int row = Math.Max(0, Math.Min(RowCount - 1, CurrentCell.RowIndex + direction * Math.Max(1, DisplayedRowCount(false))));
+            CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
+        }
+
+        // coupon efficiency report: the rows read through the grid's fetch procedure, and the rows shown as a table
+        /// <summary>Reads the rows of the bound list through the procedure DataSetDBScript_Fetch, with the list's parameters.</summary>
+        public void Fetch()
+        {
+            var source = DataSource as BindingSource;
+            object list = source != null ? source.DataSource : DataSource;
+            list.GetType().GetMethod("FetchProcedure").Invoke(list, new object[] { DataSetDBScript_Fetch });
+        }
+
+        /// <summary>The shown columns (by property name) of the shown rows, in their order.</summary>
+        public System.Data.DataTable DataTableSortFiltter
+        {
+            get
+            {
+                var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName)).OrderBy(c => c.DisplayIndex).ToList();
+                var table = new System.Data.DataTable(Name);
+                foreach (var column in columns)
+                    if (!table.Columns.Contains(column.DataPropertyName))
+                        table.Columns.Add(column.DataPropertyName);
+                foreach (DataGridViewRow row in Rows)
+                    if (!row.IsNewRow && row.Visible)
+                        table.Rows.Add(columns.GroupBy(c => c.DataPropertyName).Select(g => (object)Convert.ToString(row.Cells[g.First().Index].Value)).ToArray());
+                return table;
+            }
+        }
+
+        // consumption price discrepancy report
+        /// <summary>The grid's columns that have a caption.</summary>
+        public System.ComponentModel.BindingList<DataGridViewColumn> GetDataGridViewColumnByHeaderName()
+        {
+            return new System.ComponentModel.BindingList<DataGridViewColumn>(Columns.Cast<DataGridViewColumn>().Where(c => !string.IsNullOrEmpty(c.HeaderText)).ToList());
+        }
+
+        // change-piece report: the grid laid out from its column settings, under a header, with a row count
+        /// <summary>The indexes of the selected rows, in order.</summary>
+        public int[] GetSelectedRowIndex()
+        {
+            return SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+
+        /// <summary>Makes the grid's columns from the settings, in their order, bound through the binding source.</summary>
+        public void SetPropertyGridView_New(Utilities.EnSetrr setrr, List<Utilities.ClsColumnProperties> columns, Amin8BubbleBar bar, ref BindingSource source)
+        {
+            NewColumnProperties(true, columns.ToArray());
+            DataSource = source;
+        }
+
+        /// <summary>The caption shown above the grid (and printed over it).</summary>
+        public NewAmin8DataGridView AddHeader(string caption)
+        {
+            PreviewHeader = caption;
+            if (Parent != null && !Parent.Controls.ContainsKey(Name + "Header"))
+                Parent.Controls.Add(new Label { Name = Name + "Header", Text = caption, Dock = DockStyle.Top, TextAlign = ContentAlignment.MiddleCenter });
+            return this;
+        }
+
+        /// <summary>The number of rows, shown under the grid each time rows are bound.</summary>
+        public NewAmin8DataGridView AddFooterRecordCount()
+        {
+            if (Parent == null || Parent.Controls.ContainsKey(Name + "Count"))
+                return this;
+            var count = new Label { Name = Name + "Count", Dock = DockStyle.Bottom, Height = 20 };
+            Parent.Controls.Add(count);
+            DataBindingComplete += (s, e) => count.Text = "تعداد رکورد: " + Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            return this;
+        }
+
+        /// <summary>Double-clicking a row clicks the bar's edit button.</summary>
+        public void AddColumnEditCommand(Amin8BubbleBar bar)
+        {
+            CellDoubleClick += (s, e) =>
+            {
+                var edit = bar.ListButton.FirstOrDefault(b => b.Name == "colbtnEdit");
+                if (e.RowIndex >= 0 && edit != null)
+                    bar.PerformClickItem(edit);
+            };
+        }
+
+        /// <summary>Prints the shown rows under the title and the header lines (caption and value).</summary>
+        public void DoPrint(BindingSource source, int widthPercent, int rowHeight, int headerWidth, int footerWidth, bool preview, string title, List<Elsanex.Menu__Cost.AmnReport.ReportHeader> headers)
+        {
+            DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
