@@ -277,6 +277,9 @@ namespace Elsanex
         /// <summary>Lays out the boxes and choices InitializeComponent makes, in the dialog's group box.</summary>
         protected override void OnLoad(EventArgs e)
         {
+            // the stock of each goods item at the start and the end of the period, filled as the dates are left
+            lstMojoudiAdvanceAvalDore = lstMojoudiAdvanceAvalDore ?? new List<clsViewMojoudiAdvance>();
+            lstMojoudiAdvancePayanDore = lstMojoudiAdvancePayanDore ?? new List<clsViewMojoudiAdvance>();
             label2.Text = "تا تاریخ";
             amin8Label1.Text = "از تاریخ";
             label3.Text = "موجودی اول دوره";
@@ -286,7 +289,7 @@ namespace Elsanex
             RBtnFirst.Checked = true;
             RBtnAuto.Text = "محاسبه موجودی";
             RBtnDasti.Text = "موجودی دستی";
-            RBtnDasti.Checked = true;
+            RBtnAuto.Checked = true;
             RBtnMoadleKharid.Text = "میانگین خرید";
             RBtnLastPrice.Text = "آخرین قیمت";
             RBtnPattern.Text = "الگو";

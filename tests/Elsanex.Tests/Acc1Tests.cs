@@ -99,6 +99,83 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void TrialBalanceOfADateRangeTakesOnlyItsVouchersAndAnEmptyOneIsRefused()
+        {
+            Books();
+            using (var main = new frmMainDefualt())
+            {
+                var dialog = OpenFromMenu<frmSoratSoodVaZiyan1>(main, "تراز آزمایشی");
+                Field<RadioButton>(dialog, "RBtnFilter").Checked = true;
+                Field<Amin8TextBox>(dialog, "txtAzTarikh").Text = "1405/02/04";
+                Field<Amin8TextBox>(dialog, "txtTaTarikh").Text = "1405/12/29";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                var cash = dialog.Report.Content.Tables.Single().Rows.Cast<DataRow>().Single(r => (decimal)r["CodeMoin"] == 1101);
+                Assert.Equal(0M, cash["Bedeh"]);
+                Assert.Equal(790M, cash["MandehBestan"]);
+
+                var report = dialog.Report;
+                string refused = null;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    refused = box.Text;
+                    box.Close();
+                };
+                timer.Start();
+                Field<Amin8TextBox>(dialog, "txtTaTarikh").Text = "1405/01/01";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                timer.Dispose();
+                Assert.Equal("خطا", refused);
+                Assert.Same(report, dialog.Report);
+            }
+        }
+
+        [Fact]
+        public void IncomeStatementOnAPermanentInventoryTakesTheCostAccountsAsTheCostOfGoodsSold()
+        {
+            Books();
+            using (var dialog = new frmSoratSoodVaZiyan1(Utilities.EnSetrr.Browse, Program.User, true, 0, 0))
+            {
+                dialog.Show();
+                Field<Amin8TextBox>(dialog, "txtMojodiyeAvalDore").Text = "100";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                var rows = dialog.Report.Content.Tables.Single().Rows.Cast<DataRow>().ToDictionary(r => (string)r["Title"], r => (decimal)r["Mablagh"]);
+                Assert.Equal(600M, rows["بهای تمام شده کالای فروش رفته"]);
+                Assert.DoesNotContain("موجودی اول دوره", rows.Keys);
+                Assert.Equal(210M, rows["سود خالص"]);
+            }
+        }
+
+        [Fact]
+        public void LeavingTheEndDateValuesTheStockOnHandAtThatDateAtTheGoodsFirstPrice()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[Mojoudi]");
+                db.ExecuteCommand("DELETE FROM [dbo].[Kala]");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [FiAvalieye]) VALUES (1, {0}, 20)", "پیچ");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [FiAvalieye]) VALUES (2, {0}, 5)", "مهره");
+                db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES (1, 1, '1405/02/01', 10, 0)");
+                db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES (1, 1, '1405/03/01', 0, 4)");
+                db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES (2, 2, '1405/06/01', 8, 0)");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var dialog = OpenFromMenu<frmSoratSoodVaZiyan1>(main, "صورت سود و زیان");
+                var end = Field<Amin8TextBox>(dialog, "txtTaTarikh");
+                end.Text = "1405/04/01";
+                dialog.GetType().GetMethod("txtTaTarikh_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { end, System.EventArgs.Empty });
+                // 6 items of the first goods at 20 on that date; the second came in later
+                Assert.Equal(120M, Field<Amin8TextBox>(dialog, "txtMojodiyePayanDore").IntText);
+                Assert.Equal(2, dialog.lstMojoudiAdvancePayanDoreMahsol.Count);
+            }
+        }
+
+        [Fact]
         public void SettlementMarkingListsTheAccountsUnsettledEntriesAndMovesTheTickedOnesToTheSecondList()
         {
             using (var db = new LinqDataBaseDataContext())
