@@ -219,6 +219,9 @@ namespace Elsanex.Tests
                 var picked = Field<Amin8DataGridView>(screen, "dataGridView2").GetRows();
                 Assert.Equal("1", Assert.Single(picked).Cells["codesanad"].Value);
                 Assert.Equal("850", picked[0].Cells["mabCod"].Value);
+                // opened from the menu, no settlement voucher screen waits for it: cancel just closes it
+                Field<Button>(screen, "btnCancel").PerformClick();
+                Assert.True(screen.IsDisposed);
             }
         }
     }
