@@ -177,7 +177,18 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OftTozie(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            using (var f = new frmGet_OftTozie(ESetrr, CurrentUsers))
+            {
+                if (f.ShowDialog() != DialogResult.OK)
+                    return;
+                var anbars = new List<ClsViewStore>();
+                if (f.CodeAnbar != 0)
+                    anbars.Add(new ClsViewStore(ESetrr) { ID = f.CodeAnbar });
+                Global.gMainForm.OpenScreen(new Browse_OftTozieAnbar(ESetrr, CurrentUsers, f.AzTarikh, f.TaTarikh,
+                    clsViewOftTozieAnbar.Movements(f.AzTarikh, f.TaTarikh, f.CodeGorouhKala, f.CodeAnbar, true),
+                    clsViewOftTozieAnbar.Movements(f.AzTarikh, f.TaTarikh, f.CodeGorouhKala, f.CodeAnbar, false),
+                    0, "", anbars, f.TitleExpLevelAfloat, f.ExpLevelAfloat, f.ListIDLevel1, f.ListIDLevel2, f.ListIDLevel3));
+            }
         }
         #endregion
 
@@ -237,7 +248,10 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ChangeHistory(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            List<DataBaseControlers.general.clsViewChangeHistory> list;
+            using (var db = new LinqDataBaseDataContext())
+                list = db.GetTable<DataBaseControlers.general.clsViewChangeHistory>().ToList();
+            Global.gMainForm.OpenScreen(new Browse_ChangeHistory(ESetrr, CurrentUsers, list) { ShowProgrammer = CurrentUsers.IsProgrammer });
         }
         #endregion
 
@@ -342,7 +356,14 @@ namespace Elsanex
         #region گزارش اختلاف قیمت با کاردکس
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FishEdited(Utilities.EnSetrr ESetrr, user CurrentUsers)
-        { }
+        {
+            using (var f = new frmGet_InvalidFactor(ESetrr, CurrentUsers))
+            {
+                if (f.ShowDialog() != DialogResult.OK)
+                    return;
+                Global.gMainForm.OpenScreen(new Browse_FishEdited(ESetrr, CurrentUsers, f.AzTarikh, f.TaTarikh, f.DtSelected, f.ListUser ?? user.SelectAll()));
+            }
+        }
         #endregion 
 
         #region گزارش سر جمع تعدادی کالا
@@ -371,7 +392,9 @@ namespace Elsanex
         #region سقف خرید بر اساس کاتالوگ
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaghfeKharid(Utilities.EnSetrr ESetrr, user CurrentUsers)
-        { }
+        {
+            Global.gMainForm.OpenScreen(new Browse_SaghfeKharid(ESetrr, CurrentUsers, 0, "", CurrentUsers.EndDate));
+        }
         #endregion 
 
         #region فروش بر اساس تفکیک به متری
