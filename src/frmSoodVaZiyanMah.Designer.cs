@@ -20,6 +20,20 @@ namespace Elsanex
         /// <summary>The keys of the dialog, each running its action.</summary>
         private DialogKeys Keys { get { return keys ?? (keys = new DialogKeys(this)); } }
 
+        /// <summary>Lays the year, the level, the two stock boxes, the level choices and the price kind under each other.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            ClientSize = new System.Drawing.Size(460, 470);
+            foreach (var panel in new[] { panel2, panel3, panel4, panel5 })
+                panel.Dock = DockStyle.Top;
+            panel2.Height = 30;
+            panel3.Height = 120;
+            panel4.Height = 70;
+            panel5.Height = 70;
+            ucMojodi1.Dock = DockStyle.Bottom;
+            base.OnLoad(e);
+        }
+
         /// <summary>Whether the box that must be filled holds a value.</summary>
         private static bool CheckIfImportant(Control box)
         {

@@ -176,6 +176,44 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void MonthlyProfitAndLossDialogRefusesEmptyStockAndHandsBackTheYearAndStock()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[Seyri]");
+                db.ExecuteCommand("INSERT INTO [dbo].[Seyri] ([tarikh]) VALUES ({0})", new System.DateTime(2025, 5, 1));
+                db.ExecuteCommand("INSERT INTO [dbo].[Seyri] ([tarikh]) VALUES ({0})", new System.DateTime(2026, 5, 1));
+            }
+            frmSoodVaZiyanMah dialog = null;
+            DialogResult refused = DialogResult.Abort;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                dialog = Application.OpenForms.OfType<frmSoodVaZiyanMah>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                refused = dialog.DialogResult;
+                Field<TextBox>(dialog, "txtMojodiyeAvalDore").Text = "1,250,000";
+                Field<TextBox>(dialog, "txtMojodiyePayanDore").Text = "300";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سود و زیان ماهانه").PerformClick();
+                timer.Dispose();
+            }
+            Assert.Equal(DialogResult.None, refused);
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal(2026, dialog.Year);
+            Assert.Equal(1250000M, dialog.MojodiyeAvalDore);
+            Assert.Equal(300M, dialog.MojodiyePayanDore);
+        }
+
+        [Fact]
         public void SettlementMarkingListsTheAccountsUnsettledEntriesAndMovesTheTickedOnesToTheSecondList()
         {
             using (var db = new LinqDataBaseDataContext())
