@@ -204,5 +204,11 @@ namespace DataBaseControlers
         public string user_Name { get { return Name; } }
         public string user_Family { get { return Family; } }
         public int user_Access { get { return AccessLevel; } }
+
+        /// <summary>Where the user's data classes reach the database: the program's connection string.</summary>
+        public string uQService
+        {
+            get { return LinqDataBaseDataContext.ConnectionString; }
+        }
     }
 }
