@@ -48,6 +48,10 @@ namespace Elsanex
             AddScreen(mnuBuySale, "جزییات گزارش تخفیف", () => new browseReportTakh14(EnSetrr.Browse, Program.User, 0, "", 0, "همه انبارها", Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "سود ناخالص فروش", () => new Browse_SoudNaKhalesForoush(0, 0, "", 0, "", "", 0, "همه انبارها", 0, "", 0, 0,
                 Program.User.StartDate, Program.User.EndDate, false, false, false, false, null, null, null, Program.User, EnSetrr.Browse));
+
+            AddScreen(mnuBuySale, "سقف خرید گروه های کالا", () => { new clsAli().SaghfeKharid(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "گزارش افت توزیع", () => { new clsAli().OftTozie(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

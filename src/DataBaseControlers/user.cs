@@ -201,5 +201,16 @@ namespace DataBaseControlers
             public string ToRasChek { get; set; } = "";
             public string ToExName { get; set; } = "";
         }
+
+        /// <summary>The user's name, family and access level as the report headers print them.</summary>
+        public string user_Name { get { return Name; } }
+        public string user_Family { get { return Family; } }
+        public int user_Access { get { return AccessLevel; } }
+
+        /// <summary>Where the user's data classes reach the database: the program's connection string.</summary>
+        public string uQService
+        {
+            get { return LinqDataBaseDataContext.ConnectionString; }
+        }
     }
 }

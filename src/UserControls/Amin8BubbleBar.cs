@@ -370,6 +370,7 @@ namespace Elsanex
         protected override void OnButtonClick(ClickEventArgs e)
         {
             base.OnButtonClick(e);
+            lastClicked = e.Item as BubbleButton ?? lastClicked;
             SelectedItemChanged?.Invoke(e.Item, e);
         }
 
@@ -450,6 +451,28 @@ namespace Elsanex
                 Height = Math.Max(Height, 64);
             else if (Dock == DockStyle.Left || Dock == DockStyle.Right)
                 Width = Math.Max(Width, 96);
+        }
+
+        /// <summary>The button clicked last, which the repeat key clicks again (a button of no bar before any click).</summary>
+        public BubbleButton ClickBubbleBarButton
+        {
+            get { return lastClicked ?? new BubbleButton(); }
+        }
+
+        private BubbleButton lastClicked;
+
+        // consumption price discrepancy report: the button shown as the one chosen
+        private BaseItem selectedItem;
+
+        public BaseItem SelectedItem
+        {
+            get { return selectedItem; }
+            set
+            {
+                selectedItem = value;
+                foreach (BubbleButton button in Buttons)
+                    button.Checked = button == value;
+            }
         }
     }
 
