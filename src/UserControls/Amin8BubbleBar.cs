@@ -413,6 +413,13 @@ namespace Elsanex
             return group;
         }
 
+        /// <summary>Drops the actions defined that no bar took (a screen without a bar).</summary>
+        public static void ForgetDefinedTabs()
+        {
+            if (definedTabs != null)
+                definedTabs.Clear();
+        }
+
         /// <summary>The groups of actions shown on this bar.</summary>
         public List<ClsMethodPropertiesCollection> MethodGroups { get; } = new List<ClsMethodPropertiesCollection>();
 

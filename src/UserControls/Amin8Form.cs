@@ -238,6 +238,9 @@ namespace Elsanex
         {
             SetHotkeys();
             base.OnLoad(e);
+            // The bar actions the screen defined as it loaded (Amin8BubbleBar.AddMainTab/AddRTab) go on its bar.
+            SetActionMethodsShortcutString();
+            Amin8BubbleBar.ForgetDefinedTabs();
         }
 
         private void SetHotkeys()

@@ -266,5 +266,22 @@ namespace Elsanex.Tests
             var byAccount = clsReports.GetInstance.fnViewForoushBTafkikMoien(10, new System.Collections.Generic.List<decimal>(), 0, start, end);
             Assert.Equal("برنج", Assert.Single(byAccount).NameKala);
         }
+
+        [Fact]
+        public void TheRowSelectionActionsOfABarNeedTheRightToEdit()
+        {
+            foreach (bool admin in new[] { false, true })
+            {
+                var clerk = new user { ID = 9, user_name = "clerk", IsAdmin = admin };
+                using (var screen = new Browse_ChangeHistory(Utilities.EnSetrr.Browse, clerk, new System.Collections.Generic.List<clsViewChangeHistory>()))
+                {
+                    screen.Show();
+                    Application.DoEvents();
+                    var buttons = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().ToList();
+                    Assert.Equal(admin, buttons.Single(b => b.Name == "DoSelectAll").Enabled);
+                    Assert.True(buttons.Single(b => b.Name == "DoExit").Enabled);
+                }
+            }
+        }
     }
 }
