@@ -57,6 +57,13 @@ namespace Elsanex
                     new frmSharhHesab(Program.User, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab).ShowDialog();
                 return null;
             });
+            foreach (var side in new[] { Constant.BedKarName, Constant.BesKarName })
+                AddScreen(mnuHesabdari, side == Constant.BedKarName ? "لیست بدهکاری حساب" : "لیست بستانکاری حساب", () =>
+                {
+                    var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                    return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                        ? new BrowseRasBedBes(EnSetrr.Browse, Program.User, side, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.TaTarikhText, 0) : null;
+                });
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
         }
     }

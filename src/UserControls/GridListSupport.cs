@@ -13,19 +13,16 @@ namespace Elsanex
     /// </summary>
     public static class GridListSupport
     {
-        /// <summary>The column of the settings takes their width, visibility and format; a caption replaces its title.</summary>
+        /// <summary>
+        /// The column of the settings takes their format (the first given) and the caption as its title; a caption
+        /// that only names the column's field (its property, or "_..."), or "-", leaves the title.
+        /// </summary>
         public static void SetColPro(this DataGridView grid, string caption, ClsColumnProperties column, params string[] formats)
         {
-            if (!string.IsNullOrEmpty(caption))
+            if (!string.IsNullOrEmpty(caption) && caption != "-" && !caption.StartsWith("_") && caption != column.Column.DataPropertyName)
                 column.HeaderText = caption;
             if (formats.Length > 0)
                 column.Format = formats[0];
-            DataGridViewColumn c = column.Column;
-            if (c.DataGridView == grid)
-            {
-                c.HeaderText = column.HeaderText;
-                c.Visible = column.Visible;
-            }
         }
 
         public static void SetCulumnSortMode(this DataGridView grid, DataGridViewColumnSortMode mode)

@@ -1668,6 +1668,25 @@ namespace Elsanex
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>What a click of the mouse does to a row's mark.</summary>
+        public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
+
+        /// <summary>The number of rows marked.</summary>
+        public int MouseSelectCount
+        {
+            get { return GridListSupport.MarkedCount(this); }
+        }
+
+        /// <summary>The text the last search looked for.</summary>
+        public string ClearSearchString
+        {
+            get { return GridListSupport.SearchText(this); }
+        }
+
+        /// <summary>The property of the rows a sort of the list goes by.</summary>
+        public string SortColumn { get; set; }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

@@ -588,5 +588,9 @@ namespace Utilities
             if (decimals > 0) Format = "N" + decimals;
             if (align == EnAlignment.Center) Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>(shown, width): a column of no field, as a printed list leaves a place empty.</summary>
+        public ClsColumnProperties(bool visible, int width) : this(visible) { Width = width; }
     }
 }

@@ -219,6 +219,24 @@ namespace Utilities
             DateTime date;
             return DateTime.TryParseExact((text ?? "").Trim(), format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? date : DateTime.MinValue;
         }
+
+        /// <summary>The (Gregorian) day of a Persian date text ("yyyy/MM/dd"); DateTime.MinValue when it holds none.</summary>
+        public static DateTime ToDateTime_GD(this string shamsi) => PersianDate.TryParse(shamsi, out var d) ? d.ToDateTime() : DateTime.MinValue;
+
+        /// <summary>Fills the table with the items: a column a public property (added where missing), a row an item.</summary>
+        public static void SmartLoad<T>(this System.Data.DataTable table, System.Collections.Generic.IEnumerable<T> items)
+        {
+            var properties = typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
+            foreach (var p in properties.Where(p => !table.Columns.Contains(p.Name)))
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (var item in items)
+            {
+                var row = table.NewRow();
+                foreach (var p in properties)
+                    row[p.Name] = p.GetValue(item, null) ?? (object)DBNull.Value;
+                table.Rows.Add(row);
+            }
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -140,5 +140,44 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "1406/01/05", "1405/04/01" }, rows.Select(r => r.Cells["ColumnLastDateSaleBuy"].Value));
             }
         }
+
+        [Fact]
+        public void DebitListShowsTheAccountsDebitRowsUpToTheDayWithTheirRunningBalanceAndTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1001, {0})", "علی");
+                AddVoucherRow(db, 1, "1405/01/10", 1001, 500, 0);
+                AddVoucherRow(db, 2, "1405/02/01", 1001, 0, 200);
+                AddVoucherRow(db, 3, "1405/03/01", 1001, 300, 0);
+                AddVoucherRow(db, 4, "1405/03/05", 2002, 700, 0);
+                AddVoucherRow(db, 5, "1405/08/01", 1001, 1000, 0);
+            }
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || Field<TextBox>(dialog, "txtCodeHesab").Text == "1001")
+                    return;
+                Field<TextBox>(dialog, "txtCodeHesab").Text = "1001";
+                Field<TextBox>(dialog, "txtTaTarikh").Text = "1405/06/31";
+                dialog.BeginInvoke((System.Action)Field<Button>(dialog, "btnSabt").PerformClick);
+            };
+            using (var main = new frmMainDefualt())
+            {
+                timer.Start();
+                var screen = OpenFromMenu<BrowseRasBedBes>(main, "لیست بدهکاری حساب");
+                timer.Dispose();
+                Assert.Equal("لیست بدهکاری علی", screen.Text);
+                var rows = Field<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { 1M, 3M }, rows.Select(r => r.Cells["ColumnSerial"].Value));
+                Assert.Equal(new object[] { 500M, 800M }, rows.Select(r => r.Cells["ColumnMandehMoin"].Value));
+                Assert.Equal("800", Field<Control>(screen, "labSumMandeh").Text);
+                Assert.Equal("2", Field<Control>(screen, "labCount").Text);
+            }
+        }
     }
 }
