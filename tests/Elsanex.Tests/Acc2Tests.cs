@@ -179,5 +179,78 @@ namespace Elsanex.Tests
                 Assert.Equal("2", Field<Control>(screen, "labCount").Text);
             }
         }
+
+        static void ChooseAccount(string code, string from, string to)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || Field<TextBox>(dialog, "txtCodeHesab").Text == code)
+                    return;
+                Field<TextBox>(dialog, "txtCodeHesab").Text = code;
+                if (from != null)
+                    Field<TextBox>(dialog, "TxtDateModate").Text = from;
+                Field<TextBox>(dialog, "txtTaTarikh").Text = to;
+                dialog.BeginInvoke((System.Action)Field<Button>(dialog, "btnSabt").PerformClick);
+                timer.Dispose();
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void DebtorListWritesTheLastSettlementDateAndTheLastDocumentAfterIt()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (10, {0})", "بدهکاران");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (1001, {0}, 10)", "علی");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (1002, {0}, 10)", "رضا");
+                AddVoucherRow(db, 1, "1405/01/10", 1001, 500, 0);
+                AddVoucherRow(db, 2, "1405/02/01", 1001, 0, 500);
+                AddVoucherRow(db, 3, "1405/03/01", 1001, 100, 0);
+                AddVoucherRow(db, 4, "1405/04/01", 1002, 100, 0);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                ChooseAccount("10", "1405/01/01", "1405/12/29");
+                var screen = OpenFromMenu<BrowseListBedBes>(main, "برگه بدهکاران");
+                var grid = Field<DataGridView>(screen, "amin8DataGridView1");
+                screen.RunHotkey(Keys.F5);
+                // 1001 came to zero on 1405/02/01; 1002 never did
+                Assert.Equal(new Utilities.PersianDate(1405, 2, 1).ToDateTime().ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), grid.Rows[0].Cells["ColumnLastDateTasvi"].Value);
+                Assert.Equal("", grid.Rows[1].Cells["ColumnLastDateTasvi"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["ColumnCode"];
+                screen.RunHotkey(Keys.F8);
+                Assert.Equal("1405/03/01", grid.Rows[0].Cells["ColumnLastDateFactorAfterTasvi"].Value);
+            }
+        }
+
+        [Fact]
+        public void CreditListShowsOnlyTheAccountsCreditRows()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (3001, {0})", "تامین کننده");
+                AddVoucherRow(db, 1, "1405/01/10", 3001, 0, 700);
+                AddVoucherRow(db, 2, "1405/02/01", 3001, 400, 0);
+                AddVoucherRow(db, 3, "1405/03/01", 3001, 0, 250);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                ChooseAccount("3001", null, "1405/12/29");
+                var screen = OpenFromMenu<BrowseRasBedBes>(main, "لیست بستانکاری حساب");
+                Assert.Equal("لیست بستانکاری تامین کننده", screen.Text);
+                var rows = Field<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { 700M, 250M }, rows.Select(r => r.Cells["ColumnBes"].Value));
+                Assert.Equal(new object[] { -700M, -950M }, rows.Select(r => r.Cells["ColumnMandehMoin"].Value));
+            }
+        }
     }
 }
