@@ -284,7 +284,6 @@ namespace DataBaseControlers
         public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string IsNullable { get; set; }
         public long KID { get; set; }
-        public string Properties { get; set; }
         public string TableColumnSettingID { get; set; }
         public string TableName { get; set; }
     }

@@ -35,9 +35,8 @@ namespace DataBaseControlers
 
     public partial class TFListAsnadResult
     {
-        public string _HLines { get; set; }
-        public string _HRef { get; set; }
-        public string Properties { get; set; }
+        public int _HLines { get; set; }
+        public int _HRef { get; set; }
     }
 
     public partial class TFTelResult
@@ -547,7 +546,6 @@ namespace DataBaseControlers
         public string Format { get; set; }
         public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string ImportID { get; set; }
-        public string Properties { get; set; }
     }
 
     public partial class clsViewItemNotExistsInNewDoreh
@@ -1232,7 +1230,7 @@ namespace DataBaseControlers
     {
         public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
-        public string ListValidation { get; set; }
+        public IEnumerable<viewMessage> ListValidation { get; set; }
         public string LocationSelected { get; set; }
         public string Message { get; set; }
         public string MessageCaption { get; set; }

@@ -38,6 +38,13 @@ namespace DataBaseControlers
             this.caption = caption;
         }
 
+        /// <summary>The screen's label of messages, and its controls each with the hint that the tool tip shows over it.</summary>
+        public clsShowMessage(Label messageLabel, List<ClsControlProperty> controls, ToolTip toolTip) : this()
+        {
+            foreach (ClsControlProperty c in controls)
+                toolTip.SetToolTip(c.Control, c.Text);
+        }
+
         public user CurrentUser { get; set; }
 
         /// <summary>The messages gathered so far.</summary>
@@ -181,4 +188,17 @@ namespace DataBaseControlers
 
     /// <summary>The kind of a message that clsShowMessage shows.</summary>
     public enum MessagesStatus { Information, Warning, Error, Question }
+
+    /// <summary>A control of a screen and a text about it.</summary>
+    public class ClsControlProperty
+    {
+        public ClsControlProperty(Control control, string text)
+        {
+            Control = control;
+            Text = text;
+        }
+
+        public Control Control { get; private set; }
+        public string Text { get; private set; }
+    }
 }

@@ -180,7 +180,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return Amin8KeyHandler.Run(this, keyData);
+                return RunKeyDownList(keyData) || Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -2551,6 +2551,28 @@ namespace Elsanex
                     control.Text = "";
                 ClearControl(control.Controls);
             }
+        }
+
+        // accounting: voucher import
+        /// <summary>Keys the screen binds, each to a method of it named.</summary>
+        protected List<CLKeyPress> objKeyDownList = new List<CLKeyPress>();
+
+        private bool RunKeyDownList(Keys keyData)
+        {
+            CLKeyPress key = objKeyDownList.FirstOrDefault(k => (k.sKey | k.sModifiers) == keyData);
+            if (key == null)
+                return false;
+            var method = GetType().GetMethod(key.MethodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (method == null)
+                return false;
+            method.Invoke(this, null);
+            return true;
+        }
+
+        /// <summary>Moves the focus to the next control (forward) or the one before.</summary>
+        protected void FindNextPreControl(bool forward)
+        {
+            SelectNextControl(ActiveControl, forward, true, true, true);
         }
 
         /// <summary>Opens the screen over the program's main window, centred on it.</summary>

@@ -1262,6 +1262,24 @@ namespace Elsanex
         {
             get { return GridListSupport.SearchText(this); }
         }
+
+        // accounting: voucher import
+        /// <summary>The grid shows a column for each member of its rows.</summary>
+        public void SetDefaultView()
+        {
+            AutoGenerateColumns = true;
+            object source = DataSource;
+            DataSource = null;
+            DataSource = source;
+        }
+
+        /// <summary>The member the grid's search looks in first.</summary>
+        public string DefaultFilterMember { get; private set; }
+
+        public void SetDefaultFilter(string member)
+        {
+            DefaultFilterMember = member;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -131,5 +131,75 @@ namespace Utilities
             }
             return list;
         }
+
+        // accounting: voucher import
+        /// <summary>
+        /// Whether the sheet's column of the settings (by name) has empty cells: their rows (1 the first row under
+        /// the titles) come back in emptyRows. A file that can't be read, or settings that name no column of it,
+        /// have none.
+        /// </summary>
+        public bool CheckExcelValidation(out List<int> emptyRows, string fileName, ClsColumnProperties column, bool? inImport)
+        {
+            emptyRows = new List<int>();
+            DataTable sheet = ReadData(fileName);
+            if (sheet == null || string.IsNullOrEmpty(column.Name) || !sheet.Columns.Contains(column.Name))
+                return false;
+            for (int i = 0; i < sheet.Rows.Count; i++)
+                if (string.IsNullOrWhiteSpace(Convert.ToString(sheet.Rows[i][column.Name])))
+                    emptyRows.Add(i + 1);
+            return emptyRows.Count > 0;
+        }
+
+        /// <summary>Settings of a sheet column that name no field are taken to bind the field of the column's own name.</summary>
+        public void GetCorrectExcelAppointment(ClsColumnProperties column)
+        {
+            if (string.IsNullOrEmpty(column.DataPropertyName))
+                column.DataPropertyName = column.Name;
+        }
+    }
+
+    /// <summary>Checks of an import before it is written.</summary>
+    public class ClsUTCore
+    {
+        /// <summary>False when the checks so far left an error among the messages.</summary>
+        public bool CheckExcelValidation(ClsColumnProperties columns, IEnumerable<DataBaseControlers.viewMessage> messages)
+        {
+            return !messages.Any(m => m.Type == "Error");
+        }
+    }
+
+    /// <summary>The names under which the import grids bind a column's members.</summary>
+    public enum DataBindingType
+    {
+        _ColumnName,
+    }
+
+    /// <summary>The program's texts by key.</summary>
+    public static class GlobalRes
+    {
+        /// <summary>The text of the key; the default given when the program has none.</summary>
+        public static string GetResourceWordDefault(string key, string defaultText)
+        {
+            string text = global::Elsanex.ClsMain.GetResourceStr(key);
+            return string.IsNullOrEmpty(text) || text == key ? defaultText : text;
+        }
+    }
+
+    public static class UserHelper
+    {
+        /// <summary>The whole number the value holds; 0 for none.</summary>
+        public static int cint(object value)
+        {
+            int number;
+            return int.TryParse(Convert.ToString(value), out number) ? number : 0;
+        }
+    }
+
+    /// <summary>A key of a screen (with its modifiers) and the name of the screen's method it runs.</summary>
+    public class CLKeyPress
+    {
+        public Keys sKey { get; set; }
+        public Keys sModifiers { get; set; }
+        public string MethodName { get; set; }
     }
 }

@@ -252,5 +252,27 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { -700M, -950M }, rows.Select(r => r.Cells["ColumnMandehMoin"].Value));
             }
         }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        [Fact]
+        public void VoucherImportOpensWaitingForAFileWithItsStepsClosedAndItsKeysBound()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<MiriTro.Import.frmImportSanad>(main, "ورود اسناد از اکسل");
+                Assert.Equal("Excel Files", screen.labNameFile.Text);
+                Assert.True(Find<Button>(screen, "btnFile").Enabled);
+                Assert.All(new[] { "BtnSurvey", "BtnAppointment", "BtnDelAppointment", "BtnMessage" }, name => Assert.False(Find<Button>(screen, name).Enabled));
+                Assert.Equal("btnFile", Field<ToolTip>(screen, "ToolTip1").GetToolTip(Find<Button>(screen, "btnFile")));
+                // Escape runs the screen's exit through the keys it defines
+                Assert.True(screen.RunHotkey(Keys.Escape));
+                Application.DoEvents();
+                Assert.True(screen.IsDisposed || !screen.Visible);
+            }
+        }
     }
 }

@@ -19,5 +19,20 @@ namespace Elsanex
             Title = title;
             Source = messageID.ToString();
         }
+
+        // accounting: voucher import
+        public string ParamMessage { get { return Message; } set { Message = value; } }
+
+        public MessageType ParamMessageType
+        {
+            get { MessageType type; return System.Enum.TryParse(Type, out type) ? type : MessageType.Information; }
+            set { Type = value.ToString(); }
+        }
+
+        /// <summary>The row of the sheet the message is about (0: the whole sheet).</summary>
+        public int ParamInRow { get { return Index; } set { Index = value; } }
+
+        /// <summary>Whether the message stops the import.</summary>
+        public bool ParamStatus { get; set; }
     }
 }

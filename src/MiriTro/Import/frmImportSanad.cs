@@ -60,7 +60,7 @@ namespace Elsanex.MiriTro.Import
         Amin8BindingList<TableColumnSetting> listDBTableColumnSetting;
         Amin8BindingList<clsViewImportExcel> listViewImportExcel;
         Amin8BindingList<ImportColumnSetting> listAppointmentImportColumnSetting;
-        Amin8BindingList<TFListAsnadResult> listDataForImport;
+        Amin8BindingList<TFListAsnadResult> listDataForImport = new Amin8BindingList<TFListAsnadResult>();
 
         /// <summary>
         /// Assign through these properties, not the fields, so the matching BindingSource is
@@ -368,14 +368,14 @@ namespace Elsanex.MiriTro.Import
             dGVDBColumns.SetDefaultView();
             dGVDBColumns.SetDefaultFilter("__ColumnName");
 
-            dGVDBColumns.Columns._DBColumnDesc.Visible = false;
-            dGVDBColumns.Columns._DBColumnName.Visible = false;
-            dGVDBColumns.Columns.DataType.Visible = false;
-            dGVDBColumns.Columns.MaxLength.Visible = false;
-            dGVDBColumns.Columns.IsNullable.Visible = false;
-            dGVDBColumns.Columns.IsIdentity.Visible = false;
-            dGVDBColumns.Columns.IsForeignKey.Visible = false;
-            dGVDBColumns.Columns._ColumnName.Visible = true;
+            dGVDBColumns.Columns["_DBColumnDesc"].Visible = false;
+            dGVDBColumns.Columns["_DBColumnName"].Visible = false;
+            dGVDBColumns.Columns["DataType"].Visible = false;
+            dGVDBColumns.Columns["MaxLength"].Visible = false;
+            dGVDBColumns.Columns["IsNullable"].Visible = false;
+            dGVDBColumns.Columns["IsIdentity"].Visible = false;
+            dGVDBColumns.Columns["IsForeignKey"].Visible = false;
+            dGVDBColumns.Columns["_ColumnName"].Visible = true;
         }
         #endregion
 
@@ -496,14 +496,14 @@ namespace Elsanex.MiriTro.Import
             dGVDBColumns.SetDefaultView();
             dGVDBColumns.SetDefaultFilter("__ColumnName");
 
-            dGVDBColumns.Columns._DBColumnDesc.Visible = false;
-            dGVDBColumns.Columns._DBColumnName.Visible = false;
-            dGVDBColumns.Columns.DataType.Visible = false;
-            dGVDBColumns.Columns.MaxLength.Visible = false;
-            dGVDBColumns.Columns.IsNullable.Visible = false;
-            dGVDBColumns.Columns.IsIdentity.Visible = false;
-            dGVDBColumns.Columns.IsForeignKey.Visible = false;
-            dGVDBColumns.Columns._ColumnName.Visible = true;
+            dGVDBColumns.Columns["_DBColumnDesc"].Visible = false;
+            dGVDBColumns.Columns["_DBColumnName"].Visible = false;
+            dGVDBColumns.Columns["DataType"].Visible = false;
+            dGVDBColumns.Columns["MaxLength"].Visible = false;
+            dGVDBColumns.Columns["IsNullable"].Visible = false;
+            dGVDBColumns.Columns["IsIdentity"].Visible = false;
+            dGVDBColumns.Columns["IsForeignKey"].Visible = false;
+            dGVDBColumns.Columns["_ColumnName"].Visible = true;
         }
         #endregion
 
@@ -626,13 +626,13 @@ namespace Elsanex.MiriTro.Import
             dGVExcelColumns.SetDefaultView();
             dGVExcelColumns.SetDefaultFilter("__ColumnName");
 
-            dGVDBColumns.Columns._DBColumnDesc.Visible = false;
-            dGVDBColumns.Columns._DBColumnName.Visible = false;
-            dGVDBColumns.Columns.DataType.Visible = false;
-            dGVDBColumns.Columns.MaxLength.Visible = false;
-            dGVDBColumns.Columns.IsNullable.Visible = false;
-            dGVDBColumns.Columns.IsIdentity.Visible = false;
-            dGVDBColumns.Columns.IsForeignKey.Visible = false;
+            dGVDBColumns.Columns["_DBColumnDesc"].Visible = false;
+            dGVDBColumns.Columns["_DBColumnName"].Visible = false;
+            dGVDBColumns.Columns["DataType"].Visible = false;
+            dGVDBColumns.Columns["MaxLength"].Visible = false;
+            dGVDBColumns.Columns["IsNullable"].Visible = false;
+            dGVDBColumns.Columns["IsIdentity"].Visible = false;
+            dGVDBColumns.Columns["IsForeignKey"].Visible = false;
         } 
         #endregion
 
@@ -784,6 +784,23 @@ namespace Elsanex.MiriTro.Import
             this.BtnDelAppointment.Click += new EventHandler(this.BtnDelAppointment_Click);
             this.BtnMessage.Click += new EventHandler(this.BtnMessage_Click);
             this.Shown += new EventHandler(this.frmImportTel_Shown);
+            // layout: the file and the steps above, the table's, the sheet's and the mapped columns, the rows to import, the register
+            foreach (var b in new[] { btnFile, BtnSurvey, BtnAppointment, BtnDelAppointment, BtnMessage, btnRegister, btnCancel })
+                b.Name = b == btnFile ? "btnFile" : b == BtnSurvey ? "BtnSurvey" : b == BtnAppointment ? "BtnAppointment" : b == BtnDelAppointment ? "BtnDelAppointment" : b == BtnMessage ? "BtnMessage" : b == btnRegister ? "btnRegister" : "btnCancel";
+            btnFile.Text = "انتخاب فایل"; BtnSurvey.Text = "بررسی"; BtnAppointment.Text = "تطبیق"; BtnDelAppointment.Text = "حذف تطبیق"; BtnMessage.Text = "بارگذاری"; btnRegister.Text = "ثبت"; btnCancel.Text = "انصراف";
+            lable1.Text = "فایل:"; labNameFile.Name = "labNameFile"; labNameFile.AutoSize = true;
+            dGVDBColumns.Name = "dGVDBColumns"; dGVExcelColumns.Name = "dGVExcelColumns"; DGVAppointment.Name = "DGVAppointment"; DGViewDataForImport.Name = "DGViewDataForImport";
+            var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+            top.Controls.AddRange(new Control[] { lable1, labNameFile, btnFile, BtnSurvey, BtnAppointment, BtnDelAppointment, BtnMessage });
+            tableLayoutPanel2.Dock = DockStyle.Fill; tableLayoutPanel2.ColumnCount = 3;
+            foreach (var g in new DataGridView[] { dGVDBColumns, dGVExcelColumns, DGVAppointment }) { g.Dock = DockStyle.Fill; tableLayoutPanel2.Controls.Add(g); }
+            splitContainer1.Dock = DockStyle.Fill; splitContainer1.Orientation = Orientation.Horizontal;
+            splitContainer1.Panel1.Controls.Add(tableLayoutPanel2); DGViewDataForImport.Dock = DockStyle.Fill; splitContainer1.Panel2.Controls.Add(DGViewDataForImport);
+            panel1.Dock = DockStyle.Bottom; panel1.Height = 36;
+            var bottom = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft };
+            bottom.Controls.AddRange(new Control[] { btnRegister, btnCancel, chkAutoNumber }); panel1.Controls.Add(bottom);
+            this.ClientSize = new System.Drawing.Size(900, 560); this.RightToLeft = RightToLeft.Yes; this.Text = "ورود اسناد از اکسل";
+            this.Controls.Add(splitContainer1); this.Controls.Add(top); this.Controls.Add(panel1);
         }
     }
 }
