@@ -1576,5 +1576,39 @@ namespace Elsanex
                 }
             };
         }
+
+        // accounting: balance sheet of an account
+        /// <summary>The time now: "pdate" the Persian day as yyyyMMdd, else the Persian day and the time ("yyyy/MM/dd HH:mm:ss").</summary>
+        public static string GetNowTime(string kind = "")
+        {
+            string day = Utilities.PersianDate.Today.ToString();
+            return kind == "pdate" ? day.Replace("/", "") : day + " " + DateTime.Now.ToString("HH:mm:ss");
+        }
+
+        /// <summary>The title of the account of that code; "" when there is none.</summary>
+        public static string GetBalanceSheetAccountName(long codeHesab)
+        {
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                return System.Linq.Enumerable.FirstOrDefault(db.ExecuteQuery<string>("SELECT [title] FROM [dbo].[hesab] WHERE [code] = {0}", codeHesab)) ?? "";
+        }
+
+        /// <summary>Whether a voucher row of the account stands on or before the day ("yyyy/MM/dd").</summary>
+        public static bool HesabIsSabteSanad(string codeHesab, string date, string condition)
+        {
+            decimal code;
+            if (!decimal.TryParse(codeHesab, out code))
+                return false;
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                return System.Linq.Enumerable.Any(db.ExecuteQuery<string>("SELECT h.[Date] FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] WHERE r.[code] = {0}", code),
+                    d => string.CompareOrdinal(d, date) <= 0);
+        }
+
+        /// <summary>Runs the command on its connection (opened when closed).</summary>
+        public static int ExecuteSimpleCommand(System.Data.Common.DbCommand command)
+        {
+            if (command.Connection.State != System.Data.ConnectionState.Open)
+                command.Connection.Open();
+            return command.ExecuteNonQuery();
+        }
     }
 }

@@ -64,6 +64,8 @@ namespace Elsanex
                     return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
                         ? new BrowseRasBedBes(EnSetrr.Browse, Program.User, side, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.TaTarikhText, 0) : null;
                 });
+            AddScreen(mnuHesabdari, "ترازنامه بدهکار", () => new frmRasBedBes(EnSetrr.Browse, Program.User, Constant.BedKarName));
+            AddScreen(mnuHesabdari, "ترازنامه بستانکار", () => new frmRasBedBes(EnSetrr.Browse, Program.User, Constant.BesKarName));
             AddScreen(mnuHesabdari, "ورود اسناد از اکسل", () => new MiriTro.Import.frmImportSanad(EnSetrr.Default, Program.User));
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
         }

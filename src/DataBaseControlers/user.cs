@@ -165,5 +165,9 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+
+        /// <summary>The person and the organisation of the user, which name the schema of the user's report tables.</summary>
+        public long Person_id { get { return ID; } }
+        public long Organ_id { get { return CompanyID; } }
     }
 }

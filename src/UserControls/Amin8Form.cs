@@ -2575,6 +2575,20 @@ namespace Elsanex
             SelectNextControl(ActiveControl, forward, true, true, true);
         }
 
+        // accounting: balance sheet of an account
+        /// <summary>The direction the screen's reports are written in.</summary>
+        protected string direction
+        {
+            get { return RightToLeft == RightToLeft.Yes ? "rtl" : "ltr"; }
+        }
+
+        /// <summary>Binds the program's key of the action (HotKeyActions) to the handler.</summary>
+        protected void BindAction(HotKeyActions action, ActionDoExit handler)
+        {
+            if (action == HotKeyActions.Action_15)
+                AddKey(Keys.Escape, () => handler());
+        }
+
         /// <summary>Opens the screen over the program's main window, centred on it.</summary>
         public void CurrentWindowscreate()
         {

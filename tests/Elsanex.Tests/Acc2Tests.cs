@@ -274,5 +274,47 @@ namespace Elsanex.Tests
                 Assert.True(screen.IsDisposed || !screen.Visible);
             }
         }
+
+        [Fact]
+        public void BalanceSheetDialogNamesTheAccountAndRefusesOneWithNoVoucherByTheDay()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1001, {0})", "علی");
+                AddVoucherRow(db, 1, "1405/05/10", 1001, 500, 0);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<frmRasBedBes>(main, "ترازنامه بدهکار");
+                Assert.Equal("ترازنامه بدهکار", screen.Text);
+                Assert.Equal(Utilities.PersianDate.Today.ToString().Replace("/", ""), screen.Date);
+                var code = Find<TextBox>(screen, "txtCodeHesab");
+                code.Text = "1001";
+                typeof(frmRasBedBes).GetMethod("txtCodeHesab_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { code, System.EventArgs.Empty });
+                Assert.Equal("علی", screen.NameHesab);
+
+                // the account's only voucher is after the day asked for: refused with a message, and the dialog closes
+                Find<TextBox>(screen, "txtDate").Text = "1405/02/01";
+                string message = null;
+                var closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                    if (box == null)
+                        return;
+                    message = box.Text;
+                    box.Close();
+                    closer.Stop();
+                };
+                closer.Start();
+                Find<Button>(screen, "btnShow").PerformClick();
+                closer.Dispose();
+                Assert.Equal("خطا", message);
+                Assert.True(screen.IsDisposed);
+            }
+        }
     }
 }
