@@ -66,6 +66,7 @@ namespace Elsanex
                 });
             AddScreen(mnuHesabdari, "ترازنامه بدهکار", () => new frmRasBedBes(EnSetrr.Browse, Program.User, Constant.BedKarName));
             AddScreen(mnuHesabdari, "ترازنامه بستانکار", () => new frmRasBedBes(EnSetrr.Browse, Program.User, Constant.BesKarName));
+            AddScreen(mnuHesabdari, "کدینگ ساده یا پیشرفته حساب", () => new frmFullHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "ورود اسناد از اکسل", () => new MiriTro.Import.frmImportSanad(EnSetrr.Default, Program.User));
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
         }
