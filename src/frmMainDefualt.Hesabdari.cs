@@ -50,6 +50,16 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
             AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
+            AddScreen(mnuHesabdari, "صورت سود و زیان", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, false, 0, 0));
+            AddScreen(mnuHesabdari, "تراز آزمایشی", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, true, 0, 0, "تراز آزمایشی") { sReportType = frmSoratSoodVaZiyan1.EnReportType.تراز_آزمایشی });
+            AddScreen(mnuHesabdari, "سود و زیان ماهانه", () => { new frmSoodVaZiyanMah(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
+            AddScreen(mnuHesabdari, "علامت تسویه فاکتورها", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new Browse_AlameTasviyehFactor(true, 0, dialog.TaTarikhText, decimal.Parse(dialog.txtCodeHesabText), dialog.NameHesab, new Amin8LevelAfloat(), Program.User, EnSetrr.Browse) : null;
+            });
+
             AddScreen(mnuHesabdari, "شرح حساب", () =>
             {
                 var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
@@ -69,6 +79,8 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "کدینگ ساده یا پیشرفته حساب", () => new frmFullHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "ورود اسناد از اکسل", () => new MiriTro.Import.frmImportSanad(EnSetrr.Default, Program.User));
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
+
+            AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

@@ -593,4 +593,8 @@ namespace Utilities
         /// <summary>(shown, width): a column of no field, as a printed list leaves a place empty.</summary>
         public ClsColumnProperties(bool visible, int width) : this(visible) { Width = width; }
     }
+
+    /// <summary>The kind of a grid column: what it shows and how.</summary>
+    public enum enColumnType { TextColumn, NumericColumn, PersianDateColumn, TimeColumn }
 }
+
