@@ -316,5 +316,36 @@ namespace Elsanex.Tests
                 Assert.True(screen.IsDisposed);
             }
         }
+
+        [Fact]
+        public void RasOfADebitRowChargesThePreviousBalanceForTheDaysBetweenAtTheRateOfTheFirstRow()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1001, {0})", "علی");
+                AddVoucherRow(db, 1, "1405/01/01", 1001, 600000, 0);
+                AddVoucherRow(db, 2, "1405/03/13", 1001, 300000, 0);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                ChooseAccount("1001", null, "1405/12/29");
+                var screen = OpenFromMenu<BrowseRasBedBes>(main, "لیست بدهکاری حساب");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Field<DevComponents.DotNetBar.BubbleButton>(screen, "mbtnEnableRas").PerformClick();
+                // the first row gives the day factor and the monthly rate
+                grid["ColumnTedDay", 0].Value = "1";
+                grid["ColumnRasMoeen", 0].Value = "3";
+                grid.CurrentCell = grid["ColumnBed", 1];
+                double days = (new Utilities.PersianDate(1405, 3, 13).ToDateTime() - new Utilities.PersianDate(1405, 1, 1).ToDateTime()).TotalDays;
+                double charge = 600000 * (1 * days / 365) * 3 / 30;
+                Assert.Equal("600,000", grid["ColumnTedDay", 1].Value);
+                Assert.Equal(charge.ToString("n0"), grid["ColumnRasMoeen", 1].Value);
+                Assert.Equal((600000 + days).ToString("n0"), Field<Control>(screen, "labTedDay").Text);
+                Assert.Equal((2 * charge).ToString("n0"), Field<Control>(screen, "labRas").Text);
+            }
+        }
     }
 }
