@@ -43,6 +43,17 @@ namespace Elsanex.Tests
             return (DataGridView)form.Controls.Find(name, true).Single();
         }
 
+        static System.Collections.Generic.IEnumerable<DataGridView> AllGrids(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is DataGridView)
+                    yield return (DataGridView)c;
+                foreach (var g in AllGrids(c))
+                    yield return g;
+            }
+        }
+
         static object[] Column(DataGridView grid, string name)
         {
             return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[name].Value).ToArray();
@@ -76,7 +87,14 @@ namespace Elsanex.Tests
                 var grid = Grid(screen, "dgvFishEdited");
                 Assert.Equal(new object[] { 11, 12 }, Column(grid, "Factor"));
                 Assert.Equal(new object[] { "1403/01/05", "1403/02/10" }, Column(grid, "Date"));
-                Assert.Contains(Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>(), b => b.Name == "DoExit");
+                var preview = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>()
+                    .Single(b => b.Name == "DoPrint" && true.Equals(((ClsMethodProperties)b.Tag).Tag));
+                preview.PerformClick();
+                var report = Application.OpenForms.Cast<Form>().Last(f => f.Text == screen.Text);
+                Assert.NotSame(screen, report);
+                var printed = AllGrids(report).Select(g => g.DataSource).OfType<System.Data.DataTable>().Single(t => t.TableName == "dgvFishEdited");
+                Assert.Equal(new object[] { "11", "12" }, printed.Rows.Cast<System.Data.DataRow>().Select(r => r["فاکتور"]).ToArray());
+                report.Dispose();
             }
             finally
             {
