@@ -176,7 +176,7 @@ namespace Elsanex
 
         public void Browse_RelationBimehHoghoughRiz(user pCurrentUser, EnSetrr pESetrr)
         {
-
+            Global.gMainForm.OpenScreen(new Browse_RelationBimehHoghoughRiz(pCurrentUser, pESetrr));
         }
         #endregion
 

@@ -423,11 +423,31 @@ namespace DataBaseControlers
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
+        /// <summary>The columns of the relations table and whether the lists show them.</summary>
         public static class T_Relation_Hoghough_Riz
         {
-            public const string ColumnNamesMatching = "ColumnNamesMatching";
+            public static readonly Dictionary<string, ColumnMatching> ColumnNamesMatching =
+                typeof(Relation_Hoghough_Riz_PropertiesSet).GetProperties().ToDictionary(p => p.Name, p => new ColumnMatching { ColumnName = p.Name });
         }
-        public partial class Relation_Hoghough_Riz_PropertiesSet { }
+
+        public class ColumnMatching
+        {
+            public string ColumnName { get; set; }
+            public bool ColumnVisibleInDGV { get; set; } = true;
+        }
+
+        /// <summary>The relations of the insurance and payroll items, by employee.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<Relation_Hoghough_Riz_PropertiesSet>().OrderBy(r => r.CODE_KARD).ThenBy(r => r.ID_RELATION_BIMEH_HOGHOUGH_RIZ).ToList();
+        }
+
+        /// <summary>The same, for a screen of that mode with those query options.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode)
+        {
+            return Get_List(currentUser);
+        }
     }
 
     public partial class clsDB_SettingDailyFunction

@@ -211,3 +211,36 @@ namespace DataBaseControlers
         [Column] public string Family { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class clsDB_Relation_Hoghough_Riz
+    {
+        /// <summary>
+        /// A relation of an employee's insurance and payroll items (table dbo.Relation_Hoghough_Riz): the employee (code,
+        /// name, family, number, national id), the kind of relation, the insured person, the accounts of the class, the
+        /// payroll source, the tax kind and the service province and organisation.
+        /// </summary>
+        [Table(Name = "dbo.Relation_Hoghough_Riz")]
+        public partial class Relation_Hoghough_Riz_PropertiesSet
+        {
+            [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID_RELATION_BIMEH_HOGHOUGH_RIZ { get; set; }
+            [Column] public string CODE_KARD { get; set; }
+            [Column] public string NAME_KARD { get; set; }
+            [Column, System.ComponentModel.DisplayName("نام خانوادگی")] public string NAME_KHANEVADEGI_KARD { get; set; }
+            [Column] public string NUMBER_KARD { get; set; }
+            [Column] public string PID_KARD { get; set; }
+            [Column] public int CODE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ { get; set; }
+            [Column, System.ComponentModel.DisplayName("نوع ارتباط")] public string TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ { get; set; }
+            [Column] public string NAME_SHAKHSE_BIMEH_HOGHOUGH_RIZ { get; set; }
+            [Column] public string COD_DONISH_BIMEH_HOGHOUGH_RIZ { get; set; }
+            [Column] public string CODE_SHOMARE_HESABE_TABAGHEH { get; set; }
+            [Column] public string CODE_KOL_TABAGHEH { get; set; }
+            [Column] public int CODE_MANBAE_HOGHOUGH { get; set; }
+            [Column] public int CODE_NAVE_MALIAT { get; set; }
+            [Column] public int NOE_OSTAN_KHEDMAT { get; set; }
+            [Column] public string NUMERIC_CODE_SAZMAN { get; set; }
+            [Column] public string TITLE_ESTAN_MARKAZ { get; set; }
+        }
+    }
+}

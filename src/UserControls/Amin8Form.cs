@@ -2539,6 +2539,50 @@ namespace Elsanex
             sizePage = 0;
             nameReport = Name;
         }
+
+        // the payroll lists' members: their user, mode, keys and access fields
+        /// <summary>The user the screen is opened for, and the screen's mode.</summary>
+        protected user lstCurrentUser { get { return CurrentUser; } }
+        protected EnSetrr Eqr { get { return ESetrr; } }
+
+        /// <summary>The keys the screen binds to its methods and bar buttons.</summary>
+        protected KeyCallers KeysCollection { get { return keyCallers ?? (keyCallers = new KeyCallers(this)); } }
+        private KeyCallers keyCallers;
+
+        public class KeyCallers
+        {
+            private readonly Amin8Form screen;
+
+            public KeyCallers(Amin8Form screen) { this.screen = screen; }
+
+            public void Add(Keys key, aTextBoxCaller caller) { screen.AddKey(key, caller.Call); }
+            public void Add(Keys key, aBubButtonCaller caller) { screen.AddKey(key, caller.Call); }
+        }
+
+        /// <summary>The access fields the screen's list shows as columns.</summary>
+        protected List<Af> LevelsBasket { get; set; }
+
+        /// <summary>Gives the list the access field of the command where the user may use it (an administrator).</summary>
+        protected void GetAfPermission(user currentUser, Af field, AccessLevels.AccessCommands command, List<Af> fields)
+        {
+            if (currentUser != null && currentUser.IsAdmin)
+                fields.Add(field);
+        }
+
+        /// <summary>Lays the screen out right to left for Persian (General.Language "fa" or none).</summary>
+        protected void SetLang()
+        {
+            RightToLeft = General.Language == "fa" || General.Language == "" ? RightToLeft.Yes : RightToLeft.No;
+        }
+
+        /// <summary>Lays out the screen's panels again.</summary>
+        protected void ArrangePanels()
+        {
+            PerformLayout();
+        }
+
+        /// <summary>Set once the screen has its rows and columns.</summary>
+        protected bool FormReady { get; set; }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -932,6 +932,19 @@ namespace Elsanex
             return Columns.Contains(column) && GetCheckedRows().Any(r => r.Row.Cells[column].Value is bool && (bool)r.Row.Cells[column].Value);
         }
 
+        /// <summary>Makes the row before the current one current.</summary>
+        public void MovePrevious()
+        {
+            MoveTo(CurrentRow == null ? 0 : CurrentRow.Index - 1);
+        }
+
+        /// <summary>Whether the columns are laid out from the right (as the grid's RightToLeft does).</summary>
+        public bool RightToLeftLayout
+        {
+            get { return RightToLeft == RightToLeft.Yes; }
+            set { RightToLeft = value ? RightToLeft.Yes : RightToLeft.No; }
+        }
+
         /// <summary>Gives the list column its values to choose from: the items of the list, by their member.</summary>
         public void SetDataBindingValueListObject(string column, object list, string member)
         {

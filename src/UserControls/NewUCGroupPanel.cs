@@ -90,10 +90,16 @@ namespace UserControls
             get { return this; }
         }
 
-        public Panel MyPanel
+        public NewUCGroupPanel MyPanel
         {
             get { return this; }
         }
+
+        /// <summary>Whether the panel shows its background image.</summary>
+        public bool MyShowBackroundImage { get; set; }
+
+        /// <summary>The form the panel belongs to.</summary>
+        public ContainerControl ContainerControl { get; set; }
 
         public Color BackgroundColor
         {

@@ -163,5 +163,26 @@ namespace Elsanex.Tests
             Assert.Equal(PersianDate.MonthNames[PersianDate.Today.Month - 1], month.Text);
             Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
         }
+    
+        [Fact]
+        public void InsurancePayrollRelationsListTheRelationsByEmployeeWithTheEditColumnOfAnAdministrator()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet>().InsertAllOnSubmit(new[]
+                {
+                    new clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet { CODE_KARD = "20", NAME_KHANEVADEGI_KARD = "کریمی", TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ = "همسر" },
+                    new clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet { CODE_KARD = "10", NAME_KHANEVADEGI_KARD = "احمدی", TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ = "فرزند" },
+                });
+                db.SubmitChanges();
+            }
+            main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارتباط بیمه و حقوق").PerformClick();
+            var screen = main.MdiChildren.OfType<Browse_RelationBimehHoghoughRiz>().Last();
+            Application.DoEvents();
+            var grid = Field<Amin8DataGridView>(screen, "dgv");
+            var family = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NAME_KHANEVADEGI_KARD");
+            Assert.Equal(new[] { "احمدی", "کریمی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[family.Index].Value));
+            Assert.IsType<DataGridViewImageColumn>(grid.Columns["Edit"]);
+        }
     }
 }
