@@ -20,7 +20,7 @@ namespace Elsanex
     public class Browse_Day : Amin8Form
     {
         DataBaseControlers.clsDB_MarkazRoozHoghough.MarkazRoozHoghoughPropertiesList lstMarkazRoozHoghoughProperties;
-        List<string> lstCodeKars;
+        List<string> lstCodeKars = new List<string>();
         
         DataTable dtBrowse;
         DataView dv;
@@ -177,7 +177,7 @@ namespace Elsanex
         /// </summary>
         private void LoadFloatLevels()
         {
-            DataBaseControlers.clsDB_Column objcolumn = this.dgv.CurrentCell.Column.Tag as DataBaseControlers.clsDB_Column;
+            DataBaseControlers.clsDB_Column objcolumn = this.dgv.CurrentCell.OwningColumn.Tag as DataBaseControlers.clsDB_Column;
             // Columns without a clsDB_Column tag, or with an EMPTY origin, do not open the level
             // panel.
             if (objcolumn == null || objcolumn.CDORG == AccessLevels.ColumnDataOrigins.EMPTY) return;

@@ -21,6 +21,7 @@ namespace Elsanex
 
         public void Browse_Day(user pCurrentUser, EnSetrr pESetrr)
         {
+            Global.gMainForm.OpenScreen(new Browse_Day(pCurrentUser, pESetrr));
         }
 
         public void Browse_Month(user pCurrentUser, EnSetrr pESetrr)

@@ -403,13 +403,34 @@ namespace DataBaseControlers
 
     public partial class clsDB_Column
     {
-        public string CDORG { get; set; }
+        /// <summary>Where the column's data comes from (EMPTY: it has none).</summary>
+        public global::Utilities.AccessLevels.ColumnDataOrigins CDORG { get; set; }
     }
 
     public partial class clsDB_MarkazRoozHoghough
     {
-        public static string We_Cr { get; set; }
+        /// <summary>The kind of report file the screens print, by language.</summary>
+        public static readonly Dictionary<string, global::Utilities.We_Cr> We_Cr = new Dictionary<string, global::Utilities.We_Cr>
+        {
+            { "fa", global::Utilities.We_Cr.CrystalEn }, { "en", global::Utilities.We_Cr.WestEn },
+        };
         public partial class MarkazRoozHoghoughPropertiesList { }
+
+        /// <summary>The payroll days of each person in each cost centre, by person and cost centre (ID first, as the edit dialog takes it).</summary>
+        public static DataTable GetMarkazRoozHoghoughTable(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode, MarkazRoozHoghoughPropertiesList properties, string language)
+        {
+            var table = new DataTable("MarkazRoozHoghough");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("CODE_PRSL", typeof(string));
+            table.Columns.Add("NAME_PRSL", typeof(string));
+            table.Columns.Add("CODE_MARKAZ", typeof(string));
+            table.Columns.Add("NAME_MARKAZ", typeof(string));
+            table.Columns.Add("ROOZ", typeof(int));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var r in db.MarkazRoozHoghoughs.OrderBy(r => r.CODE_PRSL).ThenBy(r => r.CODE_MARKAZ).ToList())
+                    table.Rows.Add(r.ID, r.CODE_PRSL, r.NAME_PRSL, r.CODE_MARKAZ, r.NAME_MARKAZ, r.ROOZ);
+            return table;
+        }
 
         /// <summary>The payroll-day rows of the screen: one row per cost centre (markaz) and person.</summary>
         public partial class MarkazRoozHoghoughPropertiesList : List<MarkazRoozHoghoughProperties> { }

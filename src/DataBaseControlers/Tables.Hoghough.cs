@@ -244,3 +244,23 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public System.Data.Linq.Table<MarkazRoozHoghough> MarkazRoozHoghoughs { get { return GetTable<MarkazRoozHoghough>(); } }
+    }
+
+    /// <summary>The payroll days of a person in a cost centre (table dbo.MarkazRoozHoghough).</summary>
+    [Table(Name = "dbo.MarkazRoozHoghough")]
+    public partial class MarkazRoozHoghough
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string CODE_PRSL { get; set; }
+        [Column] public string NAME_PRSL { get; set; }
+        [Column] public string CODE_MARKAZ { get; set; }
+        [Column] public string NAME_MARKAZ { get; set; }
+        [Column] public int ROOZ { get; set; }
+    }
+}

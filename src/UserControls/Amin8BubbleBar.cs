@@ -386,6 +386,13 @@ namespace Elsanex
 
         /// <summary>Whether the buttons show their tooltips.</summary>
         public bool Tooltips { get; set; } = true;
+
+        // the designer's looks of the payroll lists' bar: kept as set
+        public Color BubbleColor { get; set; }
+        public Color BubbleHoverTextColor { get; set; }
+        public BubbleButton DefaultBubbleButton { get; set; }
+        public BubbleBarTab DefaultTab { get; set; }
+        public bool ReverseMouseWheel { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

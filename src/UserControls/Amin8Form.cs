@@ -2583,6 +2583,46 @@ namespace Elsanex
 
         /// <summary>Set once the screen has its rows and columns.</summary>
         protected bool FormReady { get; set; }
+
+        /// <summary>The language the screen is shown in: the one asked for, else Persian.</summary>
+        protected string RegisterRequiredLanguage(string language)
+        {
+            return string.IsNullOrEmpty(language) ? "fa" : language;
+        }
+
+        private string search1Text = "";
+
+        /// <summary>Finds, as the user types, the first row whose cell in the current column starts with the typed text
+        /// (Backspace takes a letter back, Escape starts anew); the search shows in the screen's status line.</summary>
+        protected void Search1StrKeyPress(DataGridView grid, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Escape)
+                search1Text = "";
+            else if (e.KeyChar == (char)Keys.Back)
+                search1Text = search1Text.Length > 0 ? search1Text.Substring(0, search1Text.Length - 1) : "";
+            else if (!char.IsControl(e.KeyChar))
+                search1Text += e.KeyChar;
+            else
+                return;
+            e.Handled = true;
+            Message = search1Text;
+            if (grid.CurrentCell == null || search1Text == "")
+                return;
+            int column = grid.CurrentCell.ColumnIndex;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow && (Convert.ToString(row.Cells[column].Value) ?? "").StartsWith(search1Text, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    grid.CurrentCell = row.Cells[column];
+                    return;
+                }
+        }
+
+        /// <summary>Whether the current column of the grid has data of that origin (its clsDB_Column tag).</summary>
+        protected bool ColumnHaveEmptyOrigin(DataGridView grid, AccessLevels.ColumnDataOrigins origin)
+        {
+            var column = grid.CurrentCell == null ? null : grid.CurrentCell.OwningColumn.Tag as clsDB_Column;
+            return column != null && column.CDORG == origin;
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

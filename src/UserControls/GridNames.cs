@@ -945,6 +945,43 @@ namespace Elsanex
             set { RightToLeft = value ? RightToLeft.Yes : RightToLeft.No; }
         }
 
+        /// <summary>The current row and column (by index); setting them moves there.</summary>
+        public int Row
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.RowIndex; }
+            set { if (value >= 0 && value < Rows.Count && Columns.Count > 0) CurrentCell = Rows[value].Cells[Math.Max(Col, FirstShownColumn())]; }
+        }
+
+        public int Col
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+            set { if (value >= 0 && value < Columns.Count && Rows.Count > 0 && Columns[value].Visible) CurrentCell = Rows[Math.Max(Row, 0)].Cells[value]; }
+        }
+
+        public int ColCount { get { return Columns.Count; } }
+
+        // the designer's settings of the payroll lists' grid (sorting, export, lines, rows): kept as set
+        public bool AllowSortNode { get; set; }
+        public bool AutomaticSort { get; set; }
+        public bool ColumnAutoResize { get; set; }
+        public Control ExportExcelBtn { get; set; }
+        public string[] ExportGroupColumns { get; set; }
+        public string[] ExportGroupKeys { get; set; }
+        public string[] ExportGroupNames { get; set; }
+        public int FontSizeForRowHeight { get; set; }
+        public Color GridlinesColor { get { return GridColor; } set { GridColor = value; } }
+        public Janus.Windows.GridEX.GridlinesStyle GridlinesStyle { get; set; }
+        public object GWL { get; set; }
+        public bool HasPreferedRowHeight { get; set; }
+        public bool LockColumns { get; set; }
+        public int NbRow { get; set; }
+        public Janus.Windows.GridEX.NewRowStyle NewRowStyle { get; set; }
+        public Control ParentCaption { get; set; }
+        public string Script { get; set; }
+        public Label smallLabel { get; set; }
+        public bool TabToSide { get; set; }
+        public int VScrollBarWidth { get; set; }
+
         /// <summary>Gives the list column its values to choose from: the items of the list, by their member.</summary>
         public void SetDataBindingValueListObject(string column, object list, string member)
         {

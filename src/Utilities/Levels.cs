@@ -52,6 +52,13 @@ namespace Utilities
         public static List<Af> lstReturn { get; } = new List<Af>();
     }
 
+    /// <summary>The working settings of the payroll screens: their language and working year.</summary>
+    public static class WVars
+    {
+        public static string CLanguage { get; set; } = "fa";
+        public static int CWorkingSal { get { return PersianDate.Today.Year; } }
+    }
+
     /// <summary>The options of a list's query (its callers set none).</summary>
     public class Visualgo
     {
@@ -89,6 +96,24 @@ namespace Utilities
                 grid.Columns.Add(column);
                 column.DisplayIndex = Math.Min(field.HPos, grid.Columns.Count - 1);
             }
+        }
+
+        /// <summary>As above, for a list of those rows.</summary>
+        public static void TransduceColumns(DataGridView grid, List<Af> fields, object rows)
+        {
+            TransduceColumns(grid, fields);
+        }
+
+        /// <summary>An action that numbers the level panel's items anew from 1, in order (items the user's read right added keep their mark).</summary>
+        public static Action RefreshCounterShowLevel(object items, AccessLevels.AccessCommands command)
+        {
+            return () =>
+            {
+                int level = 0;
+                foreach (var item in (items as IEnumerable<clsHoghough.ShowLevelAfloatDataSource>) ?? Enumerable.Empty<clsHoghough.ShowLevelAfloatDataSource>())
+                    if (item.ShowLevel >= 0)
+                        item.ShowLevel = ++level;
+            };
         }
 
         /// <summary>Hides the columns whose values are no plain data (numbers, texts, dates, flags) that a cell can show.</summary>
@@ -141,6 +166,19 @@ namespace DataBaseControlers
                         button.PerformClick();
                         return;
                     }
+        }
+    }
+}
+
+namespace DataLayer
+{
+    /// <summary>The payroll rights of the users.</summary>
+    public class DataLayer
+    {
+        /// <summary>The cost centre the user may read on the payroll lists: the administrator reads them all (""), other users none (null).</summary>
+        public object HogRead(DataBaseControlers.user currentUser, Utilities.AccessLevels.AccessCommands command, Utilities.DameHogh part)
+        {
+            return currentUser != null && currentUser.IsAdmin ? "" : null;
         }
     }
 }

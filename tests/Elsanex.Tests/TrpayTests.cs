@@ -31,8 +31,8 @@ namespace Elsanex.Tests
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
         }
 
-        /// <summary>Clicks the menu item while a timer answers the dialog it opens (of type D).</summary>
-        static void ClickAnswering<D>(ToolStripMenuItem area, string caption, Action<D> answer) where D : Form
+        /// <summary>Clicks the menu item (or runs the click given) while a timer answers the dialog it opens (of type D).</summary>
+        static void ClickAnswering<D>(ToolStripMenuItem area, string caption, Action<D> answer, Action click = null) where D : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -44,7 +44,7 @@ namespace Elsanex.Tests
                 answer(dialog);
             };
             timer.Start();
-            try { area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick(); }
+            try { (click ?? (() => area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick()))(); }
             finally { timer.Dispose(); }
         }
 
@@ -183,6 +183,53 @@ namespace Elsanex.Tests
             var family = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NAME_KHANEVADEGI_KARD");
             Assert.Equal(new[] { "احمدی", "کریمی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[family.Index].Value));
             Assert.IsType<DataGridViewImageColumn>(grid.Columns["Edit"]);
+        }
+    
+        [Fact]
+        public void PayrollDaysListTheDaysOfEachPersonPerCostCentreAndSaveADaysEdit()
+        {
+            int id;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.MarkazRoozHoghoughs.InsertAllOnSubmit(new[]
+                {
+                    new MarkazRoozHoghough { CODE_PRSL = "2", NAME_PRSL = "رضا", CODE_MARKAZ = "M1", NAME_MARKAZ = "تولید", ROOZ = 30 },
+                    new MarkazRoozHoghough { CODE_PRSL = "1", NAME_PRSL = "مینا", CODE_MARKAZ = "M2", NAME_MARKAZ = "اداری", ROOZ = 25 },
+                });
+                db.SubmitChanges();
+                id = db.MarkazRoozHoghoughs.Single(r => r.CODE_PRSL == "1").ID;
+            }
+            main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "روزهای حقوقی پرسنل").PerformClick();
+            var screen = main.MdiChildren.OfType<Browse_Day>().Last();
+            Application.DoEvents();
+            var grid = Field<Amin8DataGridView>(screen, "dgv");
+            Assert.Equal(new[] { "مینا", "رضا" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["NAME_PRSL"].Value));
+            Assert.Equal("1", screen.lblSearch.Text);
+
+            // the days of the first row's record, edited through its ID cell; a wrong number is refused
+            grid.CurrentCell = grid.Rows[0].Cells["ID"];
+            ClickAnswering<frmdlgMarkazRoozHoghough>(null, null, dialog =>
+            {
+                var days = dialog.Controls.OfType<TextBox>().Single();
+                days.Text = "x";
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        timer.Dispose();
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                dialog.DoSave();
+                Assert.True(dialog.Visible);
+                days.Text = "22";
+                dialog.DoSave();
+            }, () => Field<DevComponents.DotNetBar.BubbleButton>(screen, "mbtnEditRoz").PerformClick());
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(22, db.MarkazRoozHoghoughs.Single(r => r.ID == id).ROOZ);
+            Assert.Equal(22, grid.Rows[0].Cells["ROOZ"].Value);
         }
     }
 }
