@@ -457,6 +457,51 @@ namespace DataBaseControlers
 
         /// <summary>The screen's own filter of a column by a text, kept for the grid's filter panel.</summary>
         public Func<string, string, global::Utilities.FilterOperand, Expression<Func<T, bool>>> FilterMethod { get; set; }
+
+        /// <summary>Sorts the rows as a sort text says: a property and "asc" or "desc" ("Date asc").</summary>
+        public void Sort(string sort)
+        {
+            string[] parts = (sort ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            System.Reflection.PropertyInfo property = parts.Length == 0 ? null : typeof(T).GetProperty(parts[0]);
+            if (property == null)
+                return;
+            bool descending = parts.Length > 1 && parts[1].Equals("desc", StringComparison.OrdinalIgnoreCase);
+            sortedBy = property.Name;
+            sortedDescending = descending;
+            List<T> rows = descending ? this.OrderByDescending(r => property.GetValue(r, null)).ToList() : this.OrderBy(r => property.GetValue(r, null)).ToList();
+            Reload(rows);
+        }
+
+        // coupon efficiency report: the rows read through a procedure of the context, with the parameters given
+        public Amin8BindingList(user currentUser)
+        {
+        }
+
+        /// <summary>The fields the list's conditions leave out.</summary>
+        public List<string> IgnoreConditions { get; } = new List<string>();
+
+        /// <summary>The procedure's parameters by name ("@Name").</summary>
+        public Dictionary<string, object> Parameters { get; } = new Dictionary<string, object>();
+
+        public void AddParameter(string name, object value)
+        {
+            Parameters[name] = value;
+        }
+
+        /// <summary>Puts in place of the rows those the context's method of that name returns for the parameters of the same names.</summary>
+        public void FetchProcedure(string name)
+        {
+            var db = LinqDataBaseDataContext.CurrentContext;
+            MethodInfo method = db.GetType().GetMethod(name);
+            object[] arguments = method.GetParameters().Select(p => Convert.ChangeType(Parameters["@" + p.Name], p.ParameterType)).ToArray();
+            ReplaceAll(((IEnumerable<T>)method.Invoke(db, arguments)).ToList());
+        }
+
+        /// <summary>The list as a grid sorts it by a column (this list sorts).</summary>
+        public Amin8BindingList<T> ToSortableBindingList()
+        {
+            return this;
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>
@@ -479,6 +524,18 @@ namespace DataBaseControlers
         public static List<T> ToSuperList<T>(this IQueryable<T> source, Expression<Func<T, bool>> filter)
         {
             return source.AsEnumerable().Where(filter.Compile()).ToList();
+        }
+
+        /// <summary>Shows only the rows of the source's list that match the filter.</summary>
+        public static void ApplyFilter<T>(this System.Windows.Forms.BindingSource source, Expression<Func<T, bool>> filter)
+        {
+            ((Amin8BindingList<T>)source.List).Filter(filter);
+        }
+
+        /// <summary>The rows as a grid's list takes them.</summary>
+        public static List<T> ToQueryableListForGrid<T>(this List<T> rows)
+        {
+            return rows;
         }
     }
 

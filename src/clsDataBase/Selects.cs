@@ -230,5 +230,58 @@ namespace clsDataBase
         {
             public int LevelToGroup { get; set; }
         }
+
+        /// <summary>The goods groups.</summary>
+        public GroupReads Group
+        {
+            get { return new GroupReads(db); }
+        }
+
+        /// <summary>The warehouses (table dbo.Anbar).</summary>
+        public System.Data.Linq.Table<Anbar> Anbar
+        {
+            get { return db.GetTable<Anbar>(); }
+        }
+
+        public class GroupReads
+        {
+            readonly LinqDataBaseDataContext db;
+
+            public GroupReads(LinqDataBaseDataContext db)
+            {
+                this.db = db;
+            }
+
+            /// <summary>The group of that code, or an empty one when there is none.</summary>
+            public clsGroup SelectRecord(int code)
+            {
+                return db.clsGroup.FirstOrDefault(g => g.codeGroup == code) ?? new clsGroup();
+            }
+
+            /// <summary>The name of the group of that code; empty when there is none.</summary>
+            public string Select_NameGorouh(long code)
+            {
+                return SelectRecord((int)code).NameGroup ?? "";
+            }
+        }
+
+        // change-piece report: the screen's filter for its search
+        /// <summary>Makes the filter of a column for the text the user searches.</summary>
+        public delegate LambdaExpression FilterPropertyPlus(string propertyName, string filterString, Utilities.FilterOperand filterOperand);
+
+        /// <summary>The screen's filter, and whether it filters every record read rather than those shown.</summary>
+        public FilterPropertyPlus Filter { get; private set; }
+        public bool FilterAllRecords { get; private set; }
+
+        public void SetFilter(FilterPropertyPlus filter, bool allRecords)
+        {
+            Filter = filter;
+            FilterAllRecords = allRecords;
+        }
+
+        /// <summary>The record count is shown under the grid by its own footer (AddFooterRecordCount), so nothing is left to do here.</summary>
+        public void SetCountRecords()
+        {
+        }
     }
 }
