@@ -22,6 +22,18 @@ namespace Elsanex
         {
             OpenTabs.Add(title);
         }
+
+        /// <summary>Hands out the codes of new records.</summary>
+        public static class PureCode
+        {
+            /// <summary>The next code of the table: one more than its largest code (1 for an empty table).</summary>
+            public static int NEWCode(string table, string codeColumn)
+            {
+                object max = new DataBaseControlers.DataBaseAccess().Run("SELECT MAX([" + codeColumn.Replace("]", "]]") + "]) FROM [dbo].[" + table.Replace("]", "]]") + "]",
+                    System.Data.CommandType.Text, null, cmd => cmd.ExecuteScalar());
+                return max == null || max is System.DBNull ? 1 : System.Convert.ToInt32(max) + 1;
+            }
+        }
     }
 
     /// <summary>Reads the program's settings (appSettings) by key.</summary>

@@ -1270,3 +1270,6 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- payroll and tax: the users' own kinds of parameter values
+CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)
+GO

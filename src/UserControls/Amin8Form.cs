@@ -2860,6 +2860,28 @@ namespace Elsanex
         /// <summary>Set once the screen has its rows and columns.</summary>
         protected bool FormReady { get; set; }
 
+        /// <summary>Lays the screen out for the program's language.</summary>
+        protected void ApplyLanguage()
+        {
+            SetLang();
+        }
+
+        /// <summary>The colours of an input while it has the focus, and after.</summary>
+        protected static System.Drawing.Color EditEnterColor { get { return System.Drawing.Color.LightYellow; } }
+        protected static System.Drawing.Color EditLeaveColor { get { return System.Drawing.SystemColors.Window; } }
+
+        /// <summary>Writes the error that stopped the screen to the program's log.</summary>
+        protected void DateWritingError(Exception error)
+        {
+            new ClsErrorLog(error.Source, error.Message, error.Message + error.StackTrace, Name, DateTime.Now);
+        }
+
+        /// <summary>Handles the key as the screen's own keys do (its KeyDown).</summary>
+        protected void Amin8Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(e);
+        }
+
         /// <summary>The language the screen is shown in: the one asked for, else Persian.</summary>
         protected string RegisterRequiredLanguage(string language)
         {

@@ -121,6 +121,17 @@ namespace UserControls
             get { return SelectedIndex >= 0 || (DropDownStyle != ComboBoxStyle.DropDownList && Text.Trim().Length > 0); }
         }
 
+        /// <summary>The chosen item: its value (or the item itself) in Tag, "" when none is chosen.</summary>
+        public DataRowValue SelectedDataRowValue
+        {
+            get { return new DataRowValue { Tag = SelectedValue ?? SelectedItem ?? "" }; }
+        }
+
+        public class DataRowValue
+        {
+            public object Tag { get; set; }
+        }
+
         /// <summary>The value of the chosen item (the chosen bank's code in the bank lists).</summary>
         public string SelectedBankCode()
         {

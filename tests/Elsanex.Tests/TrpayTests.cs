@@ -231,5 +231,33 @@ namespace Elsanex.Tests
                 Assert.Equal(22, db.MarkazRoozHoghoughs.Single(r => r.ID == id).ROOZ);
             Assert.Equal(22, grid.Rows[0].Cells["ROOZ"].Value);
         }
+    
+        [Fact]
+        public void ParameterDefinitionRefusesANumberWithoutItsLength()
+        {
+            main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تعریف پارامتر").PerformClick();
+            var screen = main.MdiChildren.OfType<frmEditParameter>().Last();
+            Assert.Equal(EnSetrr.New, screen.ESetrr);
+            Field<UserControls.MyRadioButton>(screen, "rbNumeric").Checked = true;
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick(); }
+            finally { timer.Dispose(); }
+            Assert.Equal(new[] { Text_Message.Error }, messages);
+
+            messages.Clear();
+            Field<Amin8TextBox>(screen, "txtLen").Text = "12";
+            Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
+            Assert.Empty(messages);
+        }
     }
 }
