@@ -455,8 +455,31 @@ namespace DataBaseControlers
 
         public class ColumnMatching
         {
+            private bool visible = true;
+
             public string ColumnName { get; set; }
-            public bool ColumnVisibleInDGV { get; set; } = true;
+
+            /// <summary>Whether the lists show the column: setting it shows or hides the column in the open lists of these relations.</summary>
+            public bool ColumnVisibleInDGV
+            {
+                get { return visible; }
+                set
+                {
+                    visible = value;
+                    var controls = new Stack<System.Windows.Forms.Control>(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Control>());
+                    while (controls.Count > 0)
+                    {
+                        var control = controls.Pop();
+                        var grid = control as System.Windows.Forms.DataGridView;
+                        if (grid != null && grid.DataSource is List<Relation_Hoghough_Riz_PropertiesSet>)
+                            foreach (System.Windows.Forms.DataGridViewColumn column in grid.Columns)
+                                if (column.DataPropertyName == ColumnName)
+                                    column.Visible = value;
+                        foreach (System.Windows.Forms.Control child in control.Controls)
+                            controls.Push(child);
+                    }
+                }
+            }
         }
 
         /// <summary>The relations of the insurance and payroll items, by employee.</summary>

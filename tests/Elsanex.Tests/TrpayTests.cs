@@ -183,6 +183,7 @@ namespace Elsanex.Tests
             var family = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NAME_KHANEVADEGI_KARD");
             Assert.Equal(new[] { "احمدی", "کریمی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[family.Index].Value));
             Assert.IsType<DataGridViewImageColumn>(grid.Columns["Edit"]);
+            Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CODE_KARD").Visible);
         }
     
         [Fact]
