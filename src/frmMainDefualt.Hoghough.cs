@@ -12,7 +12,6 @@ namespace Elsanex
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "روزهای حقوقی پرسنل", () => { hoghogh.Browse_Day(Program.User, Program.User.IsAdmin ? EnSetrr.Admin : EnSetrr.Browse); return null; });
-            AddScreen(mnuHoghough, "مقادیر پایه ماه و نوع روز", () => new frmRelation(Program.User, EnSetrr.Browse));
             AddScreen(mnuHoghough, "تعریف پارامتر", () => new frmEditParameter(Program.User, EnSetrr.New, null));
             AddScreen(mnuHoghough, "ارتباط بیمه و حقوق", () => { hoghogh.Browse_RelationBimehHoghoughRiz(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان", () => new IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, Program.User.year_id.ToString()));
