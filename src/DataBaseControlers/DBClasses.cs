@@ -405,13 +405,34 @@ namespace DataBaseControlers
 
     public partial class clsDB_Column
     {
-        public string CDORG { get; set; }
+        /// <summary>Where the column's data comes from (EMPTY: it has none).</summary>
+        public global::Utilities.AccessLevels.ColumnDataOrigins CDORG { get; set; }
     }
 
     public partial class clsDB_MarkazRoozHoghough
     {
-        public static string We_Cr { get; set; }
+        /// <summary>The kind of report file the screens print, by language.</summary>
+        public static readonly Dictionary<string, global::Utilities.We_Cr> We_Cr = new Dictionary<string, global::Utilities.We_Cr>
+        {
+            { "fa", global::Utilities.We_Cr.CrystalEn }, { "en", global::Utilities.We_Cr.WestEn },
+        };
         public partial class MarkazRoozHoghoughPropertiesList { }
+
+        /// <summary>The payroll days of each person in each cost centre, by person and cost centre (ID first, as the edit dialog takes it).</summary>
+        public static DataTable GetMarkazRoozHoghoughTable(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode, MarkazRoozHoghoughPropertiesList properties, string language)
+        {
+            var table = new DataTable("MarkazRoozHoghough");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("CODE_PRSL", typeof(string));
+            table.Columns.Add("NAME_PRSL", typeof(string));
+            table.Columns.Add("CODE_MARKAZ", typeof(string));
+            table.Columns.Add("NAME_MARKAZ", typeof(string));
+            table.Columns.Add("ROOZ", typeof(int));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var r in db.MarkazRoozHoghoughs.OrderBy(r => r.CODE_PRSL).ThenBy(r => r.CODE_MARKAZ).ToList())
+                    table.Rows.Add(r.ID, r.CODE_PRSL, r.NAME_PRSL, r.CODE_MARKAZ, r.NAME_MARKAZ, r.ROOZ);
+            return table;
+        }
 
         /// <summary>The payroll-day rows of the screen: one row per cost centre (markaz) and person.</summary>
         public partial class MarkazRoozHoghoughPropertiesList : List<MarkazRoozHoghoughProperties> { }
@@ -425,11 +446,54 @@ namespace DataBaseControlers
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
+        /// <summary>The columns of the relations table and whether the lists show them.</summary>
         public static class T_Relation_Hoghough_Riz
         {
-            public const string ColumnNamesMatching = "ColumnNamesMatching";
+            public static readonly Dictionary<string, ColumnMatching> ColumnNamesMatching =
+                typeof(Relation_Hoghough_Riz_PropertiesSet).GetProperties().ToDictionary(p => p.Name, p => new ColumnMatching { ColumnName = p.Name });
         }
-        public partial class Relation_Hoghough_Riz_PropertiesSet { }
+
+        public class ColumnMatching
+        {
+            private bool visible = true;
+
+            public string ColumnName { get; set; }
+
+            /// <summary>Whether the lists show the column: setting it shows or hides the column in the open lists of these relations.</summary>
+            public bool ColumnVisibleInDGV
+            {
+                get { return visible; }
+                set
+                {
+                    visible = value;
+                    var controls = new Stack<System.Windows.Forms.Control>(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Control>());
+                    while (controls.Count > 0)
+                    {
+                        var control = controls.Pop();
+                        var grid = control as System.Windows.Forms.DataGridView;
+                        if (grid != null && grid.DataSource is List<Relation_Hoghough_Riz_PropertiesSet>)
+                            foreach (System.Windows.Forms.DataGridViewColumn column in grid.Columns)
+                                if (column.DataPropertyName == ColumnName)
+                                    column.Visible = value;
+                        foreach (System.Windows.Forms.Control child in control.Controls)
+                            controls.Push(child);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The relations of the insurance and payroll items, by employee.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<Relation_Hoghough_Riz_PropertiesSet>().OrderBy(r => r.CODE_KARD).ThenBy(r => r.ID_RELATION_BIMEH_HOGHOUGH_RIZ).ToList();
+        }
+
+        /// <summary>The same, for a screen of that mode with those query options.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode)
+        {
+            return Get_List(currentUser);
+        }
     }
 
     public partial class clsDB_SettingDailyFunction

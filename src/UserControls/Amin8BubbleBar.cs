@@ -393,6 +393,12 @@ namespace Elsanex
         public BubbleButton btnPrivew { get { return Buttons["btnPrivew"]; } }
         public BubbleButton btnExit { get { return Buttons["btnExit"]; } }
 
+        // the designer's looks of the payroll lists' bar: kept as set
+        public Color BubbleColor { get; set; }
+        public Color BubbleHoverTextColor { get; set; }
+        public BubbleButton DefaultBubbleButton { get; set; }
+        public BubbleBarTab DefaultTab { get; set; }
+        public bool ReverseMouseWheel { get; set; }
         [ThreadStatic] private static List<ClsMethodPropertiesCollection> definedTabs;
 
         /// <summary>A group of actions under the main (print) tab that the screen being loaded defines.</summary>

@@ -2883,6 +2883,112 @@ namespace Elsanex
             nameReport = Name;
         }
 
+        // the payroll lists' members: their user, mode, keys and access fields
+        /// <summary>The user the screen is opened for, and the screen's mode.</summary>
+        protected user lstCurrentUser { get { return CurrentUser; } }
+        protected EnSetrr Eqr { get { return ESetrr; } }
+
+        /// <summary>The keys the screen binds to its methods and bar buttons.</summary>
+        protected KeyCallers KeysCollection { get { return keyCallers ?? (keyCallers = new KeyCallers(this)); } }
+        private KeyCallers keyCallers;
+
+        public class KeyCallers
+        {
+            private readonly Amin8Form screen;
+
+            public KeyCallers(Amin8Form screen) { this.screen = screen; }
+
+            public void Add(Keys key, aTextBoxCaller caller) { screen.AddKey(key, caller.Call); }
+            public void Add(Keys key, aBubButtonCaller caller) { screen.AddKey(key, caller.Call); }
+        }
+
+        /// <summary>The access fields the screen's list shows as columns.</summary>
+        protected List<Af> LevelsBasket { get; set; }
+
+        /// <summary>Gives the list the access field of the command where the user may use it (an administrator).</summary>
+        protected void GetAfPermission(user currentUser, Af field, AccessLevels.AccessCommands command, List<Af> fields)
+        {
+            if (currentUser != null && currentUser.IsAdmin)
+                fields.Add(field);
+        }
+
+        /// <summary>Lays the screen out right to left for Persian (General.Language "fa" or none).</summary>
+        protected void SetLang()
+        {
+            RightToLeft = General.Language == "fa" || General.Language == "" ? RightToLeft.Yes : RightToLeft.No;
+        }
+
+        /// <summary>Lays out the screen's panels again.</summary>
+        protected void ArrangePanels()
+        {
+            PerformLayout();
+        }
+
+        /// <summary>Set once the screen has its rows and columns.</summary>
+        protected bool FormReady { get; set; }
+
+        /// <summary>Lays the screen out for the program's language.</summary>
+        protected void ApplyLanguage()
+        {
+            SetLang();
+        }
+
+        /// <summary>The colours of an input while it has the focus, and after.</summary>
+        protected static System.Drawing.Color EditEnterColor { get { return System.Drawing.Color.LightYellow; } }
+        protected static System.Drawing.Color EditLeaveColor { get { return System.Drawing.SystemColors.Window; } }
+
+        /// <summary>Writes the error that stopped the screen to the program's log.</summary>
+        protected void DateWritingError(Exception error)
+        {
+            new ClsErrorLog(error.Source, error.Message, error.Message + error.StackTrace, Name, DateTime.Now);
+        }
+
+        /// <summary>Handles the key as the screen's own keys do (its KeyDown).</summary>
+        protected void Amin8Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(e);
+        }
+
+        /// <summary>The language the screen is shown in: the one asked for, else Persian.</summary>
+        protected string RegisterRequiredLanguage(string language)
+        {
+            return string.IsNullOrEmpty(language) ? "fa" : language;
+        }
+
+        private string search1Text = "";
+
+        /// <summary>Finds, as the user types, the first row whose cell in the current column starts with the typed text
+        /// (Backspace takes a letter back, Escape starts anew); the search shows in the screen's status line.</summary>
+        protected void Search1StrKeyPress(DataGridView grid, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Escape)
+                search1Text = "";
+            else if (e.KeyChar == (char)Keys.Back)
+                search1Text = search1Text.Length > 0 ? search1Text.Substring(0, search1Text.Length - 1) : "";
+            else if (!char.IsControl(e.KeyChar))
+                search1Text += e.KeyChar;
+            else
+                return;
+            e.Handled = true;
+            Message = search1Text;
+            if (grid.CurrentCell == null || search1Text == "")
+                return;
+            int column = grid.CurrentCell.ColumnIndex;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow && (Convert.ToString(row.Cells[column].Value) ?? "").StartsWith(search1Text, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    grid.CurrentCell = row.Cells[column];
+                    return;
+                }
+        }
+
+        /// <summary>Whether the current column of the grid has data of that origin (its clsDB_Column tag).</summary>
+        protected bool ColumnHaveEmptyOrigin(DataGridView grid, AccessLevels.ColumnDataOrigins origin)
+        {
+            var column = grid.CurrentCell == null ? null : grid.CurrentCell.OwningColumn.Tag as clsDB_Column;
+            return column != null && column.CDORG == origin;
+        }
+
         /// <summary>The screen's user, under the name the report filter screens give it.</summary>
         public user CUsers
         {
