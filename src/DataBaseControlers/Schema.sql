@@ -1126,6 +1126,74 @@ CREATE TABLE [dbo].[ParameterMaliatHoghough] (
     [DataType] NVARCHAR(50) NULL,
     [Description] NVARCHAR(500) NULL)
 GO
+-- accounting: income statement (stock valued at the goods' first unit price or their costing pattern)
+ALTER TABLE [dbo].[Kala] ADD [FiAvalieye] DECIMAL(18,2) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Kala] ADD [CostPattern] DECIMAL(18,2) NOT NULL DEFAULT 0
+GO
+-- accounting: settlement marking of invoices (an account's entries of the settlement documents, under the general, group and subsidiary levels)
+CREATE TABLE [dbo].[Level1] ([codekol] INT NOT NULL PRIMARY KEY, [title] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[Level2] ([codekol] INT NOT NULL, [kol] INT NOT NULL, [title] NVARCHAR(100) NULL, PRIMARY KEY ([codekol], [kol]))
+GO
+CREATE TABLE [dbo].[Level3] ([codekol] INT NOT NULL, [kol] INT NOT NULL, [moein] INT NOT NULL, [title] NVARCHAR(100) NULL, PRIMARY KEY ([codekol], [kol], [moein]))
+GO
+CREATE TABLE [dbo].[sanad] (
+    [sanadid] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [codesanad] DECIMAL(18,0) NOT NULL,
+    [tarikh] NVARCHAR(10) NULL,
+    [title] NVARCHAR(200) NULL,
+    [sharh] NVARCHAR(500) NULL,
+    [codekol] INT NOT NULL,
+    [kol] INT NOT NULL,
+    [moein] INT NOT NULL,
+    [codehesab] DECIMAL(18,0) NOT NULL,
+    [namehesab] NVARCHAR(200) NULL,
+    [bestankar] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [tasviyeh] BIT NULL,
+    [hazfshode] BIT NOT NULL DEFAULT 0
+)
+GO
+-- accounting: permissions to register or edit vouchers
+CREATE TABLE [dbo].[mojavez] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [mojavez_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [state] INT NOT NULL DEFAULT 0)
+GO
+-- accounting: account notes
+CREATE TABLE [dbo].[CodingSharh] (
+    [CodeHesab] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [Sharh] NVARCHAR(MAX) NULL)
+GO
+-- sales and purchase: invoice checks (invoices edited after they were saved)
+CREATE TABLE [dbo].[ViewFishEdited] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Date] NVARCHAR(10) NULL,
+    [FactorRooz] INT NOT NULL DEFAULT 0,
+    [Factor] INT NOT NULL DEFAULT 0,
+    [Kh_for] INT NOT NULL DEFAULT 0,
+    [Namekh_for] NVARCHAR(200) NULL,
+    [CodeUser] INT NOT NULL DEFAULT 0)
+GO
+-- accounting: the program's change history
+CREATE TABLE [dbo].[ViewChangeHistory] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CauseChange] INT NOT NULL DEFAULT 0,
+    [Code] BIGINT NOT NULL DEFAULT 0,
+    [Date] DATETIME NOT NULL,
+    [Time] NVARCHAR(8) NULL,
+    [DescribtionBacker] NVARCHAR(1000) NULL,
+    [DescribtionProgrammer] NVARCHAR(1000) NULL,
+    [DescribtionUser] NVARCHAR(1000) NULL,
+    [Name] NVARCHAR(200) NULL,
+    [RowVisible] BIT NOT NULL DEFAULT 1,
+    [SvnVersion] NVARCHAR(50) NULL,
+    [PageNumber] NVARCHAR(50) NULL,
+    [Programmer] NVARCHAR(200) NULL,
+    [ExeBuildNumber] NVARCHAR(50) NULL,
+    [ProductVersion] NVARCHAR(50) NULL)
+GO
 -- sales and purchase: purchase ceilings of the goods groups, and the groups and stores as the report filters look them up
 ALTER TABLE [dbo].[GorouheKala] ADD [SaghfeKharid] BIGINT NOT NULL DEFAULT 0
 GO

@@ -5,6 +5,8 @@ namespace Elsanex.Properties
     public partial class Resources
     {
         public static string CanNotDeleteChild => ResourceManager.GetString("CanNotDeleteChild", resourceCulture);
+        public static string AllOfThem => ResourceManager.GetString("AllOfThem", resourceCulture);
+        public static string ProfitOrLossTitle => ResourceManager.GetString("ProfitOrLossTitle", resourceCulture);
         public static System.Drawing.Icon _٣Exit => (System.Drawing.Icon)ResourceManager.GetObject("٣Exit", resourceCulture);
         public static System.Drawing.Bitmap Apply_23_16 => (System.Drawing.Bitmap)ResourceManager.GetObject("Apply_23_16", resourceCulture);
         public static System.Drawing.Bitmap arrown_left_cir_28 => (System.Drawing.Bitmap)ResourceManager.GetObject("arrown_left_cir_28", resourceCulture);
@@ -88,5 +90,10 @@ namespace Elsanex.Properties
         public static System.Drawing.Bitmap Update => (System.Drawing.Bitmap)ResourceManager.GetObject("Update", resourceCulture);
         public static System.Drawing.Bitmap VerticalBarChart => (System.Drawing.Bitmap)ResourceManager.GetObject("VerticalBarChart", resourceCulture);
         public static System.Drawing.Icon view => (System.Drawing.Icon)ResourceManager.GetObject("view", resourceCulture);
+        public static System.Drawing.Bitmap Thumbs_Up_24x24 => (System.Drawing.Bitmap)ResourceManager.GetObject("Thumbs_Up_24x24", resourceCulture);
+        public static System.Drawing.Bitmap Thumbs_Down_24x24 => (System.Drawing.Bitmap)ResourceManager.GetObject("Thumbs_Down_24x24", resourceCulture);
+        public static System.Drawing.Bitmap posNext_24 => (System.Drawing.Bitmap)ResourceManager.GetObject("posNext_24", resourceCulture);
+        public static System.Drawing.Bitmap Print_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("Print_32", resourceCulture);
+        public static System.Drawing.Bitmap Preview_32 => (System.Drawing.Bitmap)ResourceManager.GetObject("Preview_32", resourceCulture);
     }
 }

@@ -180,7 +180,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return false;
+                return Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -2463,6 +2463,223 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        // lists to pick rows from (settlement marking, goods ledger)
+        /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
+        protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
+
+        /// <summary>The count of the rows of the screen's list.</summary>
+        protected readonly UserControls.UCLabel labelCountRecord = new UserControls.UCLabel();
+
+        /// <summary>The screen's inputs, in the order the tab key moves through them.</summary>
+        public void SetAllFunction(System.Collections.ArrayList components)
+        {
+            int order = 0;
+            foreach (var control in components.OfType<Control>())
+                control.TabIndex = order++;
+        }
+
+        // accounting: progress of a long fetch
+        private Form pbForm;
+        private ProgressBar pbBar;
+        private Label pbLabel;
+
+        /// <summary>Shows a small window with a progress bar over the screen while a long fetch runs.</summary>
+        protected void ShowPbForm()
+        {
+            HidePbForm();
+            pbBar = new ProgressBar { Dock = DockStyle.Bottom };
+            pbLabel = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, RightToLeft = RightToLeft.Yes };
+            pbForm = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, ControlBox = false, ShowInTaskbar = false, Size = new System.Drawing.Size(360, 100), StartPosition = FormStartPosition.CenterScreen };
+            pbForm.Controls.Add(pbLabel);
+            pbForm.Controls.Add(pbBar);
+            pbForm.Show(this);
+        }
+
+        /// <summary>Moves the bar on by step; a maximum above 0 starts it again from 0 up to it; a text replaces the caption.</summary>
+        protected void SetPbFormValue(int step, int maximum, string text)
+        {
+            if (pbBar == null)
+                return;
+            if (maximum > 0)
+            {
+                pbBar.Maximum = maximum;
+                pbBar.Value = 0;
+            }
+            pbBar.Value = Math.Min(pbBar.Maximum, pbBar.Value + step);
+            if (!string.IsNullOrEmpty(text))
+                pbLabel.Text = text;
+        }
+
+        protected void HidePbForm()
+        {
+            if (pbForm != null)
+                pbForm.Dispose();
+            pbForm = null;
+            pbBar = null;
+        }
+
+        /// <summary>Lets the window repaint during a long loop.</summary>
+        protected void DoEvents()
+        {
+            Application.DoEvents();
+        }
+
+        // accounting: debtor/creditor lists
+        /// <summary>The site's settings.</summary>
+        public Utilities.EsetSettings Eset { get; } = new Utilities.EsetSettings();
+
+        /// <summary>The title printed over the screen's lists.</summary>
+        public string PageHeader
+        {
+            get { return Title ?? ""; }
+        }
+
+        /// <summary>The width a printed list has on the page (A4 less its margins, in hundredths of an inch).</summary>
+        public int WidthForPrint { get; set; } = 777;
+
+        /// <summary>The user's saved settings of the screen (widths of its columns), by name; none are kept: null.</summary>
+        protected Dictionary<string, string> UserSetting { get; set; }
+
+        /// <summary>The user the screen reads the database as.</summary>
+        protected user UserDB
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
+        public Keys LastComendoKey { get; set; }
+        public Keys LastComendoMouse { get; set; }
+
+        /// <summary>Set until the screen has been shown.</summary>
+        protected bool firsttime = true;
+
+        /// <summary>Set while the screen handles a change of its grid's current cell.</summary>
+        protected bool if_CurrentCellChanged;
+
+        /// <summary>Empties the text boxes among the controls and theirs.</summary>
+        protected void ClearControl(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is TextBoxBase)
+                    control.Text = "";
+                ClearControl(control.Controls);
+            }
+        }
+
+        /// <summary>Opens the screen over the program's main window, centred on it.</summary>
+        public void CurrentWindowscreate()
+        {
+            Form main = Global.gMainForm;
+            if (main == null || main == this || MdiParent != null)
+                return;
+            StartPosition = FormStartPosition.Manual;
+            Location = new System.Drawing.Point(main.Left + (main.Width - Width) / 2, main.Top + (main.Height - Height) / 2);
+        }
+
+        // The browse screens that define their bar's actions (ClsMethodPropertiesCollection) and know the
+        // screen's use and user as pEnSetrr and pCurrentUser.
+        public EnSetrr pEnSetrr { get { return pESetrr; } set { pESetrr = value; } }
+
+        public user pCurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The user's rights on the screens (user.CreatePermissionTable).</summary>
+        protected System.Data.DataTable UserPermissionTable { get; set; }
+
+        /// <summary>The data class the screen shows (its title, its new rows).</summary>
+        protected DataBaseControlers.general.clsControlerHelper ControlerHelper { get; set; }
+
+        protected bool ThisRowHelperInheritsControlerHelper { get; set; }
+
+        /// <summary>The row being entered on the screen, where it has one.</summary>
+        protected System.Collections.IList ThisRowHelper { get; set; }
+
+        /// <summary>Shows the row being entered in the screen's fields; the browse screens have none.</summary>
+        protected void RowFill()
+        {
+        }
+
+        public enCtlrMode ctlrMode { get; set; }
+
+        public long pID { get; set; }
+
+        public object ThisFieldOnForm { get; set; }
+
+        /// <summary>Whether a record is being entered or edited on the screen.</summary>
+        protected bool IsInEditMode { get; set; }
+
+        protected enVaziatEmal pEnVaziatEmal { get; set; }
+
+        /// <summary>Whether the grid's columns run left to right.</summary>
+        protected bool ReverseColumnPosition { get; set; }
+
+        /// <summary>Whether prints add the sums row.</summary>
+        protected bool ShowExtraRow { get; set; }
+
+        protected List<ErrorCheck> ListErrorForThisClass { get; set; }
+
+        /// <summary>The control that has the focus.</summary>
+        protected Control LastCntrlThatHasFocus
+        {
+            get { return ActiveControl ?? this; }
+        }
+
+        protected static System.Drawing.Image Print_32 { get { return Properties.Resources.Print_32; } }
+
+        protected static System.Drawing.Image Preview_32 { get { return Properties.Resources.Preview_32; } }
+
+        /// <summary>Says that the bar's action is not one this screen runs.</summary>
+        protected void ShowMessageMethodProperties(ClsMethodProperties action)
+        {
+            UserControls.UCMessageBox.Show("عملیات «" + action.Text + "» در این صفحه تعریف نشده است", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>Shows the sums of the screen's grids anew each time their rows are bound.</summary>
+        protected void DefineColumnSum()
+        {
+            foreach (var grid in FindControls<NewAmin8DataGridView>(this))
+            {
+                var g = grid;
+                g.DataBindingComplete += (s, e) => g.RefreshListChanged();
+            }
+        }
+
+        /// <summary>Shows the actions the screen defined (DefineKey) on its bars, each with its key.</summary>
+        protected void SetActionMethodsShortcutString()
+        {
+            foreach (var bar in FindControls<Amin8BubbleBar>(this))
+                bar.ResetControlState();
+        }
+
+        /// <summary>Gives the controls back after a preview.</summary>
+        protected void AccessToControl()
+        {
+            foreach (Control c in Controls)
+                c.Enabled = true;
+        }
+
+        /// <summary>Enables each bar action that needs a right (InFormSetrr) only where the user has it.</summary>
+        protected void AccessToThisControl()
+        {
+            foreach (var bar in FindControls<Amin8BubbleBar>(this))
+                foreach (var group in bar.MethodGroups)
+                    if (group.Setrr.HasValue)
+                        foreach (var action in group)
+                            if (action.Button != null)
+                                action.Button.Enabled = pCurrentUser != null && pCurrentUser.CheckPermission_2Param(group.Setrr.Value.ToString(), EnPermissionTypes.CanEdit);
+        }
+
+        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T)
+                    yield return (T)c;
+                foreach (var inner in FindControls<T>(c))
+                    yield return inner;
+            }
+        }
 
         /// <summary>The screen's user, under the name the report filter screens give it.</summary>
         public user CUsers

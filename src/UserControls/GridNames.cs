@@ -1239,6 +1239,92 @@ namespace Elsanex
             form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
             form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>What a click of the mouse does to a row's mark.</summary>
+        public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
+
+        /// <summary>All the rows the screen bound, before any filter.</summary>
+        public object unFilteredBindingList { get; set; }
+
+        /// <summary>The screen's filter of the rows, by property, text and comparison.</summary>
+        public GridFilterMethod CpFilterB { get; } = new GridFilterMethod();
+
+        /// <summary>The rows carry the figures of a period as well as the balance.</summary>
+        public bool IsModat { get; set; }
+
+        /// <summary>Enter moves within the current column only, and changes the current cell.</summary>
+        public bool Enter_OnlyColumnName { get; set; }
+        public bool Enter_ChangeCurrentCell { get; set; }
+
+        /// <summary>The text the last search looked for.</summary>
+        public string ClearSearchString
+        {
+            get { return GridListSupport.SearchText(this); }
+        }
+
+        /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
+        public List<Utilities.ClsColumnProperties> MatbakhColumnList { get; } = new List<Utilities.ClsColumnProperties>();
+
+        /// <summary>Whether a print takes only the selected rows.</summary>
+        public bool WhereSelect { get; set; }
+
+        /// <summary>One column's filter: its property, comparison and text.</summary>
+        public class GridFilter
+        {
+            public string propertyName { get; set; }
+            public Utilities.FilterOperand filterOperand { get; set; }
+            public string filterString { get; set; }
+        }
+
+        /// <summary>The filters set on the grid's columns (MatbakhColumnList), one a column.</summary>
+        public List<GridFilter> GetListFilter()
+        {
+            return MatbakhColumnList.Select(c => new GridFilter { propertyName = c.DataPropertyName, filterOperand = c.FilterOperand, filterString = c.FilterString }).ToList();
+        }
+
+        /// <summary>The filter as a reader sees it: its comparison and text, empty where it has no text.</summary>
+        public string fnGet_FilterStr(GridFilter filter)
+        {
+            return string.IsNullOrEmpty(filter.filterString) ? "" : filter.filterOperand + " " + filter.filterString;
+        }
+
+        [System.Flags]
+        public enum SelectedCheckBoxState { None = 0, Checked = 1 }
+
+        /// <summary>How the last selection dialog was closed: Checked when it handed back the selected rows.</summary>
+        public static SelectedCheckBoxState ExitFlag { get; set; }
+
+        /// <summary>The selected rows as a table, one column a shown column of the grid.</summary>
+        public System.Data.DataTable GetSelectedRow()
+        {
+            var table = new System.Data.DataTable();
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName)).ToList();
+            foreach (var column in columns)
+                table.Columns.Add(column.DataPropertyName);
+            foreach (DataGridViewRow row in Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && IsSelectedRow(r.Index)))
+                table.Rows.Add(columns.Select(c => row.Cells[c.Index].Value).ToArray());
+            return table;
+        }
+
+        /// <summary>Ends the cell's edit (the Enter key in edit).</summary>
+        public void doEndEditEnterKey()
+        {
+            EndEdit();
+        }
+
+        /// <summary>Starts editing the current cell (the Enter key on the grid).</summary>
+        public void doBeginEditEnterKey()
+        {
+            if (CurrentCell != null && !CurrentCell.ReadOnly)
+                BeginEdit(true);
+        }
+
+        /// <summary>Tells the screen its rows changed, so that it shows its sums anew.</summary>
+        public void RefreshListChanged()
+        {
+            DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -1644,6 +1730,70 @@ namespace Elsanex
                     if (s.Column_Visible_Width > 0)
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
+        }
+
+        // settlement marking of invoices, goods ledger: the grid under the names of a row grid
+        /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>
+        public event Janus.Windows.GridEX.RowActionEventHandler RowDoubleClick;
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && RowDoubleClick != null)
+                RowDoubleClick(this, new Janus.Windows.GridEX.RowActionEventArgs(null));
+        }
+
+        /// <summary>The rows that hold data (not the new row).</summary>
+        public DataGridViewRow[] GetRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+        }
+
+        /// <summary>The current row; null when there is none.</summary>
+        public DataGridViewRow GetRow()
+        {
+            return CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow;
+        }
+
+        /// <summary>Shows the rows of the source (of its member when one is named).</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        /// <summary>Makes the columns from the bound source's fields.</summary>
+        public void RetrieveStructure()
+        {
+            if (!AutoGenerateColumns)
+            {
+                AutoGenerateColumns = true;
+                var source = DataSource;
+                DataSource = null;
+                DataSource = source;
+            }
+        }
+
+        /// <summary>Reads the bound rows again.</summary>
+        public void Refetch()
+        {
+            var manager = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            Refresh();
+        }
+
+        /// <summary>Writes the value into the column of the current row.</summary>
+        public void SetDataValue(string column, object value)
+        {
+            if (GetRow() != null)
+                GetRow().Cells[column].Value = value;
+        }
+
+        /// <summary>Sizes the columns to their contents once the rows are bound.</summary>
+        public void SetupLayout()
+        {
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         }
     }
 
