@@ -197,5 +197,44 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM dbo.anbar WHERE ID = {0}", anbar);
             }
         }
+        [Fact]
+        public void PriceListDropsNothingWhenNoRowIsMarked()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<pricelist>().DeleteAllOnSubmit(db.GetTable<pricelist>());
+                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 5, title = "ویژه", price = 900 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_PriceList>(main, "لیست قیمت");
+                Assert.True(Answers(() => Call(screen, "Evaluate")));
+                Assert.Equal(1, Grid(screen, "dataGridView1").Rows.Count);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DistributionLossFilterRefusesAnUnknownWarehouse()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var filter = new frmGet_OftTozie(Utilities.EnSetrr.Browse, Program.User))
+            {
+                filter.Show();
+                Field<TextBox>(filter, "txtAzTarikh").Text = Program.User.StartDate;
+                Field<TextBox>(filter, "txtCodeAnbar").Text = "987654";
+                bool refused = false;
+                using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                    Field<Button>(filter, "btnOK").PerformClick();
+                Assert.True(refused);
+                Assert.Equal(DialogResult.None, filter.DialogResult);
+                Assert.Null(filter.AzTarikh);
+            }
+        }
 }
 }
