@@ -177,6 +177,14 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OftTozie(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
+            return;
+        }
+        #endregion
+
+        #region گزارش اف تی توزیع به  انبار گزارش
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OftTozieAnbar(Utilities.EnSetrr ESetrr, user CurrentUsers)
+        {
             using (var f = new frmGet_OftTozie(ESetrr, CurrentUsers))
             {
                 if (f.ShowDialog() != DialogResult.OK)
@@ -189,14 +197,6 @@ namespace Elsanex
                     clsViewOftTozieAnbar.Movements(f.AzTarikh, f.TaTarikh, f.CodeGorouhKala, f.CodeAnbar, false),
                     0, "", anbars, f.TitleExpLevelAfloat, f.ExpLevelAfloat, f.ListIDLevel1, f.ListIDLevel2, f.ListIDLevel3));
             }
-        }
-        #endregion
-
-        #region گزارش اف تی توزیع به  انبار گزارش
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OftTozieAnbar(Utilities.EnSetrr ESetrr, user CurrentUsers)
-        {
-            return;
         }
         #endregion
 

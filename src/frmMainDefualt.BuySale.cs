@@ -43,7 +43,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "لیست قیمت جدید کالا", () => { new clsAli().ShowPriceKala2(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای ویرایش شده", () => { new clsAli().FishEdited(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "سقف خرید گروه های کالا", () => { new clsAli().SaghfeKharid(EnSetrr.Browse, Program.User); return null; });
-            AddScreen(mnuBuySale, "گزارش افت توزیع", () => { new clsAli().OftTozie(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "گزارش افت توزیع به انبار", () => { new clsAli().OftTozieAnbar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
         }
     }

@@ -180,7 +180,7 @@ namespace Elsanex.Tests
                     Field<TextBox>(f, "txtTaTarikh").Text = end;
                     Field<Button>(f, "btnOK").PerformClick();
                 }))
-                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت توزیع").PerformClick();
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت توزیع به انبار").PerformClick();
                 Application.DoEvents();
                 Assert.True(refused);
                 var screen = main.MdiChildren.OfType<Browse_OftTozieAnbar>().Last();
