@@ -37,7 +37,7 @@ namespace Elsanex.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("Message"));
                 if (box == null)
                     return;
                 timer.Stop();
@@ -138,6 +138,13 @@ namespace Elsanex.Tests
 
                 rows[1].Cells["SaghfeKharid"].Value = 400m;
                 Assert.Equal("سقف خرید 2 گروه کالا ثبت شد", screen.Message);
+
+                // A ceiling that is no number is refused and leaves the saved one.
+                grid.CurrentCell = rows[0].Cells["SaghfeKharid"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "پنج";
+                Assert.True(Answers(() => grid.EndEdit()));
+                Assert.Equal(5000m, rows[0].Cells["SaghfeKharid"].Value);
             }
             finally
             {
