@@ -1194,6 +1194,19 @@ CREATE TABLE [dbo].[ViewChangeHistory] (
     [ExeBuildNumber] NVARCHAR(50) NULL,
     [ProductVersion] NVARCHAR(50) NULL)
 GO
+-- treasury: cheque receipts of a date, cheques of an operation, users' actions
+CREATE TABLE [dbo].[raschek] ([radif_chek] INT NOT NULL PRIMARY KEY, [date_ch] DATETIME NOT NULL, [date_ch2] DATETIME NULL, [san_no] INT NOT NULL DEFAULT 0, [number_chek] INT NOT NULL DEFAULT 0, [mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [shobe] NVARCHAR(100) NULL, [sh_hesab] NVARCHAR(50) NULL, [day] INT NOT NULL DEFAULT 0, [description] NVARCHAR(200) NULL)
+GO
+CREATE TABLE [dbo].[ViewListChek] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [D_P] INT NOT NULL DEFAULT 0, [TypeAmaliat] INT NOT NULL DEFAULT 0, [Tarikh] NVARCHAR(10) NULL, [Number] INT NOT NULL DEFAULT 0, [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [Name_Bank] NVARCHAR(100) NULL, [Sh_Hesab] NVARCHAR(50) NULL, [Description] NVARCHAR(200) NULL)
+GO
+CREATE TABLE [dbo].[CurrentUserCreator] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [UserId] INT NOT NULL DEFAULT 0, [Month] INT NOT NULL DEFAULT 0, [Action] INT NOT NULL DEFAULT 0, [Tarikh] DATETIME NOT NULL)
+GO
+CREATE TABLE [dbo].[ResidChekAndResidNagdi] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TypeResid] INT NOT NULL DEFAULT 0, [Tarikh] NVARCHAR(10) NULL, [ShMozee] DECIMAL(18,0) NOT NULL DEFAULT 0, [ShHesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [ShBank] NVARCHAR(100) NULL, [Sharh] NVARCHAR(200) NULL, [Zarib] DECIMAL(18,3) NOT NULL DEFAULT 0, [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [Shode] BIT NOT NULL DEFAULT 0)
+GO
+-- payroll and tax: employees
+CREATE TABLE [dbo].[Personel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeKar] NVARCHAR(10) NULL, [Name] NVARCHAR(100) NULL, [Family] NVARCHAR(100) NULL)
+GO
+GO
 -- sales and purchase: purchase ceilings of the goods groups, and the groups and stores as the report filters look them up
 ALTER TABLE [dbo].[GorouheKala] ADD [SaghfeKharid] BIGINT NOT NULL DEFAULT 0
 GO
@@ -1202,3 +1215,54 @@ SELECT idGorouheKala AS CodeGorouhKala, NameGorouheKala AS FarsiName FROM Gorouh
 GO
 CREATE VIEW [dbo].[tblStore] AS
 SELECT ID AS CodeStore, name AS FarsiName FROM anbar
+GO
+-- warehouse: invoice lines per goods item, store and day
+CREATE TABLE [dbo].[ViewTedadAmaliatFactor] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FactorKharidID] BIGINT NOT NULL DEFAULT 0,
+    [FactorKharidTypeName] NVARCHAR(100) NULL,
+    [jtCalaName] NVARCHAR(200) NULL,
+    [StoreName] NVARCHAR(100) NULL,
+    [StoreID] INT NOT NULL DEFAULT 0,
+    [Code_cala] INT NOT NULL DEFAULT 0,
+    [FactorKharidDate] NVARCHAR(10) NULL,
+    [ShomareFactor] INT NOT NULL DEFAULT 0,
+    [FactorKharidDesciption] NVARCHAR(500) NULL,
+    [FactorTotalToman] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [AsnadQuantity] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [AsnadTotalHazineToman] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- cost: consumption price discrepancy (estimated against actual price of the goods a workstation consumed)
+CREATE TABLE [dbo].[ViewMoghayeratGheymatMasraf] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeKooteh] NVARCHAR(50) NULL,
+    [NameKooteh] NVARCHAR(200) NULL,
+    [GheymatPishbin] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [RealPrice] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- cost: coupon efficiency of a workstation in a cost domain
+CREATE TABLE [dbo].[ViewEfflciencyKup] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomain_ID] INT NOT NULL DEFAULT 0,
+    [Cost_WorkStation_ID] BIGINT NOT NULL DEFAULT 0,
+    [kh_forosh] INT NOT NULL DEFAULT 0,
+    [nameKhForosh] NVARCHAR(200) NULL,
+    [FactorCode] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [FullKala] NVARCHAR(200) NULL,
+    [FullGroup] NVARCHAR(200) NULL,
+    [CommentName] NVARCHAR(200) NULL,
+    [AccountNum] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Manabar] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tull] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Count] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [UserName] NVARCHAR(100) NULL,
+    [Udate] NVARCHAR(10) NULL,
+    [Uhour] INT NOT NULL DEFAULT 0
+)
+GO

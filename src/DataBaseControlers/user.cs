@@ -191,9 +191,24 @@ namespace DataBaseControlers
             return IsAdmin;
         }
 
+        /// <summary>The texts the user's company adds to its printed reports: on the cheque receipts report, and under its name.</summary>
+        public CustomCompany ECusCo { get; } = new CustomCompany();
+
+        public class CustomCompany
+        {
+            public string ToRasChek { get; set; } = "";
+            public string ToExName { get; set; } = "";
+        }
+
         /// <summary>The user's name, family and access level as the report headers print them.</summary>
         public string user_Name { get { return Name; } }
         public string user_Family { get { return Family; } }
         public int user_Access { get { return AccessLevel; } }
+
+        /// <summary>Where the user's data classes reach the database: the program's connection string.</summary>
+        public string uQService
+        {
+            get { return LinqDataBaseDataContext.ConnectionString; }
+        }
     }
 }

@@ -450,6 +450,20 @@ namespace Elsanex
         }
 
         private BubbleButton lastClicked;
+
+        // consumption price discrepancy report: the button shown as the one chosen
+        private BaseItem selectedItem;
+
+        public BaseItem SelectedItem
+        {
+            get { return selectedItem; }
+            set
+            {
+                selectedItem = value;
+                foreach (BubbleButton button in Buttons)
+                    button.Checked = button == value;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -492,6 +506,13 @@ namespace Elsanex
     
         public Color BubbleSingleLineColor { get; set; }
         public bool BubbleTotalTextVisible { get; set; }
+
+        /// <summary>The tab whose buttons the bar shows.</summary>
+        public BubbleBarTab SelectedBubbleBarTab
+        {
+            get { return SelectedTab; }
+            set { SelectedTab = value; }
+        }
     }
 
     /// <summary>A bar button; the names of the bar's actions, as its clicked button's name gives them.</summary>
