@@ -84,7 +84,7 @@ namespace Elsanex
                 return;
 
 
-            if (Msgbox("آیا مطمئن هستید که این ردیف حذف شود؟", "توجه", MessageBoxButtons.OKCancel) == MsgBoxResult.Cancel)
+            if (MsgBox.Show("آیا مطمئن هستید که این ردیف حذف شود؟", "توجه", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 return;
 
 
@@ -95,7 +95,7 @@ namespace Elsanex
             // A result of 0 blocks the delete with a message, and nothing is removed.
             if (vPriceRoozanehOlgo.CanDelete((int)dgv.CurrentRow.Cells["code"].Value) == 0)
             {
-                MsgBox(ModName, "قبلا در یک بخش دیگر استفاده شده و نمی تواند پاک شود." + "\r" + "1000", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MsgBox.Show("قبلا در یک بخش دیگر استفاده شده و نمی تواند پاک شود." + "\r" + "1000", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 return;
             }
@@ -118,7 +118,7 @@ namespace Elsanex
 
                 if (result != "")
                 {
-                    Msgbox(result);
+                    MsgBox.ShowError(result);
                     return;
                 }
             }
@@ -239,12 +239,12 @@ namespace Elsanex
         /// </summary>
         private void Fetch()
         {
-            vPriceRoozanehOlgo.TheDatabase = (clsDataBase)dbControler;
+            vPriceRoozanehOlgo.TheDatabase = dbControler;
             vPriceRoozanehOlgo.Clear();
 
             dgv.DataSource = vPriceRoozanehOlgo.SQL;
 
-            this.Text = title + " (تعداد: " + dgv.RowCount.ToString() + ")";
+            this.Text = Title + " (تعداد: " + dgv.RowCount.ToString() + ")";
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace Elsanex
 
         private void Browse_PriceRoozanehOlgo_Load(object sender, EventArgs e)
         {
-            vPriceRoozanehOlgo = new clsViewPriceRoozanehOlgo((clsDataBase)dbControler);
+            vPriceRoozanehOlgo = new clsViewPriceRoozanehOlgo(dbControler);
 
             SetGrid();
 
@@ -339,7 +339,7 @@ namespace Elsanex
                     // column at 100 with width 80 gives left dgv.Left + 102 and width 76. Needs a
                     // current cell.
                     lblSearch.Left = dgv.Left + dgv.ColumnLeft(dgv.CurrentCell.ColumnIndex) + 2;
-                    lblSearch.Width = dgv.ColumnWidth(dgv.CurrentCell.ColumnIndex) - 4;
+                    lblSearch.Width = dgv.Columns[dgv.CurrentCell.ColumnIndex].Width - 4;
                     lblSearch.Top = dgv.Top + dgv.ColumnTop(dgv.CurrentCell.RowIndex);
                     lblSearch.Focus();
                     break;

@@ -1266,3 +1266,11 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- sales and purchase: the daily price page's goods and prices, and the log of deleted rows
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [codeKala] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceKharid] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceforosh] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[MessageLog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Action] INT NOT NULL DEFAULT 0, [Date] DATETIME NOT NULL)

@@ -794,12 +794,6 @@ namespace DataBaseControlers
         public System.Collections.Generic.List<PriceKala2Result> PriceKalas { get; set; }
     }
 
-    public partial class clsViewPriceRoozanehOlgo
-    {
-        public string SQL { get; set; }
-        public string TheDatabase { get; set; }
-    }
-
     public partial class clsViewProductsProfitSummary
     {
         public string code_Product { get; set; }

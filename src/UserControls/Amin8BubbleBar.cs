@@ -451,6 +451,34 @@ namespace Elsanex
 
         private BubbleButton lastClicked;
 
+        /// <summary>Puts the button on the bar (its first tab) where it is not yet; its place there.</summary>
+        public void DefineKey(ref int index, BubbleButton button)
+        {
+            if (Tabs.Count == 0)
+                Tabs.Add(new BubbleBarTab());
+            BubbleBarTab tab = Tabs[0];
+            foreach (BubbleBarTab t in Tabs)
+                if (t.Buttons.Contains(button))
+                    tab = t;
+            if (!tab.Buttons.Contains(button))
+                tab.Buttons.Add(button);
+            index = tab.Buttons.IndexOf(button);
+        }
+
+        /// <summary>The menu button: lists the bar's other buttons; choosing one clicks it.</summary>
+        public void useMenuClick(ClickEventArgs e)
+        {
+            var menu = new ContextMenuStrip { RightToLeft = RightToLeft.Yes };
+            foreach (BubbleBarTab tab in Tabs)
+                foreach (BubbleButton button in tab.Buttons)
+                    if (button != e.Item)
+                    {
+                        BubbleButton target = button;
+                        menu.Items.Add(target.Text, null, (s, a) => target.PerformClick());
+                    }
+            menu.Show(this, PointToClient(Cursor.Position));
+        }
+
         // consumption price discrepancy report: the button shown as the one chosen
         private BaseItem selectedItem;
 

@@ -2227,7 +2227,7 @@ namespace Elsanex
         private readonly FormGrids grids = new FormGrids();
 
         /// <summary>The setting of the label or column the screen is dressing.</summary>
-        public FormGrids Grids { get { return grids; } }
+        public FormGrids Grids { get { grids.Owner = this; return grids; } }
 
         /// <summary>The language the screen computes and shows its texts in.</summary>
         public enLanguage SetLanguage { get; set; }
@@ -2845,6 +2845,25 @@ namespace Elsanex
                 .Select(v => v == null || v == DBNull.Value ? 0d : Convert.ToDouble(v));
         }
 
+        /// <summary>The state the screen was opened in, under the name the price screens give it.</summary>
+        protected FormState mode
+        {
+            get { return FormState; }
+            set { FormState = value; }
+        }
+
+        /// <summary>The name the screen's grid settings are kept under: the screen's name.</summary>
+        protected string DefaultGridName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>Reports an error that stopped the screen's work.</summary>
+        protected void ErrorException(Exception ex)
+        {
+            ShowError(ex);
+        }
+
         /// <summary>Shows the text in the screen's status line (Message).</summary>
         protected void DoStatus(string text, bool error, bool beep)
         {
@@ -3416,6 +3435,62 @@ namespace Elsanex
     public class FormGrids
     {
         public Settings_Grid Setting { get; set; }
+
+        /// <summary>The screen whose grids these are.</summary>
+        public Form Owner { get; set; }
+
+        private DataGridView Grid
+        {
+            get
+            {
+                var controls = new Stack<Control>(Owner == null ? new Control[0] : Owner.Controls.Cast<Control>().ToArray());
+                while (controls.Count > 0)
+                {
+                    Control c = controls.Pop();
+                    if (c is DataGridView)
+                        return (DataGridView)c;
+                    foreach (Control child in c.Controls)
+                        controls.Push(child);
+                }
+                return null;
+            }
+        }
+
+        /// <summary>Makes the row whose cell of the column holds the code the current row.</summary>
+        public void SelectCurrentRowByCode(string column, object code)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || !grid.Columns.Contains(column))
+                return;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Convert.ToString(row.Cells[column].Value) == Convert.ToString(code))
+                {
+                    grid.CurrentCell = row.Cells[column].Visible ? row.Cells[column] : row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    row.Selected = true;
+                    return;
+                }
+        }
+
+        /// <summary>Makes the last row the current row.</summary>
+        public void SelectEnd()
+        {
+            Select(g => g.Rows.Count - 1);
+        }
+
+        /// <summary>Makes the first row the current row.</summary>
+        public void SelectHome()
+        {
+            Select(g => 0);
+        }
+
+        private void Select(Func<DataGridView, int> row)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || grid.Rows.Count == 0)
+                return;
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+            grid.CurrentCell = grid.Rows[row(grid)].Cells[column];
+        }
     }
 
     public enum enLanguage

@@ -2080,6 +2080,68 @@ namespace Elsanex
                 c.Width = properties.Width;
             c.Visible = properties.Visible;
         }
+
+        /// <summary>The columns a list shows by default (by name); the others are hidden once its rows are bound (SetColumns).</summary>
+        public string[] DefaultColumns { get; set; }
+
+        /// <summary>Shows only the default columns, now and after each binding, under the grid's and setting's names.</summary>
+        public void SetColumns(string gridName, string settingName)
+        {
+            if (!defaultColumnsBound)
+            {
+                defaultColumnsBound = true;
+                DataBindingComplete += (s, e) => ShowDefaultColumns();
+            }
+            ShowDefaultColumns();
+        }
+
+        private bool defaultColumnsBound;
+
+        private void ShowDefaultColumns()
+        {
+            if (DefaultColumns == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+                c.Visible = DefaultColumns.Contains(c.Name) || DefaultColumns.Contains(c.DataPropertyName);
+        }
+
+        /// <summary>Moves to the next shown cell of the row, or to the first of the next row.</summary>
+        public void NextCell()
+        {
+            if (CurrentCell == null)
+                return;
+            var next = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DisplayIndex > Columns[CurrentCell.ColumnIndex].DisplayIndex)
+                .OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (next != null)
+                CurrentCell = CurrentRow.Cells[next.Index];
+            else if (CurrentCell.RowIndex + 1 < Rows.Count)
+            {
+                var first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                CurrentCell = Rows[CurrentCell.RowIndex + 1].Cells[first.Index];
+            }
+        }
+
+        /// <summary>Moves a page of shown rows down (or up).</summary>
+        public void NextPage(bool down = true)
+        {
+            if (CurrentCell == null || Rows.Count == 0)
+                return;
+            int page = Math.Max(DisplayedRowCount(false), 1);
+            int row = down ? Math.Min(CurrentCell.RowIndex + page, Rows.Count - 1) : Math.Max(CurrentCell.RowIndex - page, 0);
+            CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
+        }
+
+        /// <summary>The left edge of the column's shown part, in the grid.</summary>
+        public int ColumnLeft(int column)
+        {
+            return GetColumnDisplayRectangle(column, false).Left;
+        }
+
+        /// <summary>The top edge of the row's shown part, in the grid.</summary>
+        public int ColumnTop(int row)
+        {
+            return GetRowDisplayRectangle(row, false).Top;
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

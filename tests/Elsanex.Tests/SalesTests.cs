@@ -243,5 +243,49 @@ namespace Elsanex.Tests
                 Assert.Null(filter.AzTarikh);
             }
         }
+        [Fact]
+        public void DailyPricePageListsEachGoodsPricesAndAddsARowOnlyForAKnownGoods()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clsPriceRoozanehOlgo.DeleteAllOnSubmit(db.clsPriceRoozanehOlgo);
+                db.Kalas.DeleteAllOnSubmit(db.Kalas);
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 31, NameKala = "گوجه" });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 32, NameKala = "پیاز" });
+                db.clsPriceRoozanehOlgo.InsertOnSubmit(new clsPriceRoozanehOlgo { code = 1, codeKala = 31, priceKharid = 100, priceforosh = 120 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_PriceRoozanehOlgo>(main, "صفحه قیمت روزانه الگو");
+                var grid = Grid(screen, "dgv");
+                var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("گوجه", row.Cells["nameKala"].Value);
+                Assert.Equal(120m, row.Cells["priceforosh"].Value);
+                Assert.Equal(new[] { "nameKala", "priceKharid", "priceforosh" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).ToArray());
+
+                bool refused = false;
+                using (WhenShown(f => f is Current_PriceRoozanehOlgo, f =>
+                {
+                    Field<TextBox>(f, "txtCodeKala").Text = "99";
+                    Field<TextBox>(f, "txtPriceKharid").Text = "50";
+                    Field<TextBox>(f, "txtPriceForosh").Text = "65";
+                    using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnOK").PerformClick();
+                    Field<TextBox>(f, "txtCodeKala").Text = "32";
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    Call(screen, "DoAdd");
+                Assert.True(refused);
+                Assert.Equal(new object[] { "گوجه", "پیاز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameKala"].Value).ToArray());
+                Assert.Equal(2, grid.CurrentRow.Index + 1);
+                Assert.Equal(65m, grid.CurrentRow.Cells["priceforosh"].Value);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
 }
 }
