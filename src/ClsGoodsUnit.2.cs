@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_GoodsUnit;
@@ -23,7 +24,7 @@ namespace Elsanex
 
             clsViewGoodsUnit viewGoodsUnit = new clsViewGoodsUnit();
 
-            switch (pESetrr)
+            switch (Task(pESetrr))
             {
                 case clsEnumTask.enAdd:
                     {
@@ -76,7 +77,7 @@ namespace Elsanex
 
             clsViewGoodsUnitRelation viewGoodsUnitRelation = new clsViewGoodsUnitRelation();
 
-            switch (pESetrr)
+            switch (Task(pESetrr))
             {
                 case clsEnumTask.enAdd:
                     {
@@ -122,5 +123,11 @@ namespace Elsanex
             return dt.Select(new ConvertListGoodsUnitRelation().IDR).First();
         }
         #endregion
+
+        /// <summary>The task of a menu's mode: Add, Edit or Delete (other modes: none of them).</summary>
+        private static clsEnumTask? Task(EnSetrr mode)
+        {
+            return mode == EnSetrr.Add ? clsEnumTask.enAdd : mode == EnSetrr.Edit ? clsEnumTask.enEdit : mode == EnSetrr.Delete ? clsEnumTask.enDelete : (clsEnumTask?)null;
+        }
     }
 }

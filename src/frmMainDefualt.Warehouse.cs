@@ -23,6 +23,7 @@ namespace Elsanex
                 null, null, null, false, false, false, false, new Amin8LevelAfloat(), 0, "", Program.User, EnSetrr.Show));
             AddScreen(mnuWarehouse, "کالاهای بدون گردش", () => new BrowseKala2NotGardesh(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "کالاهای محدود شده", () => { new clsCalaFilter().ManageCalaFilter(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuWarehouse, "ارتباط واحدهای کالا", () => new Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation(EnSetrr.Add, Program.User) { RelationID = 0, UnitMainID = 0 });
             AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
         }
     }

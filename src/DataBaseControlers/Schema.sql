@@ -920,6 +920,14 @@ CREATE TABLE [dbo].[GoodsUnit] (
     [EnNameGoodsUnit] NVARCHAR(100) NULL
 )
 GO
+CREATE TABLE [dbo].[GoodsUnitRelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RelationID] INT NOT NULL DEFAULT 0,
+    [UnitMainID] INT NOT NULL DEFAULT 0,
+    [UnitSecondaryID] INT NOT NULL DEFAULT 0,
+    [UnitRelation] FLOAT NULL
+)
+GO
 CREATE TABLE [dbo].[CurrencyUnits] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ENTITY] NVARCHAR(100) NULL

@@ -9,6 +9,7 @@ namespace DataBaseControlers
     {
         public Table<AdvancedManufactoringFormula> AdvancedManufactoringFormulas { get { return GetTable<AdvancedManufactoringFormula>(); } }
         public Table<GoodsUnit> GoodsUnits { get { return GetTable<GoodsUnit>(); } }
+        public Table<GoodsUnitRelation> GoodsUnitRelations { get { return GetTable<GoodsUnitRelation>(); } }
         public Table<CurrencyUnit> CurrencyUnits { get { return GetTable<CurrencyUnit>(); } }
         public Table<AnbarRang> AnbarRangs { get { return GetTable<AnbarRang>(); } }
         public Table<GoodsAttributeType> GoodsAttributeTypes { get { return GetTable<GoodsAttributeType>(); } }
@@ -45,6 +46,17 @@ namespace DataBaseControlers
         [Column] public long CodeGoodsUnitMain { get; set; }
         [Column] public string NameGoodsUnit { get; set; }
         [Column] public string EnNameGoodsUnit { get; set; }
+    }
+
+    /// <summary>How many of a secondary goods unit make one of a main unit (UnitRelation), under a relation code.</summary>
+    [Table(Name = "dbo.GoodsUnitRelation")]
+    public partial class GoodsUnitRelation
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int RelationID { get; set; }
+        [Column] public int UnitMainID { get; set; }
+        [Column] public int UnitSecondaryID { get; set; }
+        [Column] public double? UnitRelation { get; set; }
     }
 
     /// <summary>A currency unit (vahed-e pul) that goods prices may be given in: its code and name.</summary>

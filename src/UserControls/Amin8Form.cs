@@ -2614,6 +2614,9 @@ namespace Elsanex
 
         /// <summary>The record of what the user did on the screen.</summary>
         public ActionLog ftch { get; } = new ActionLog();
+
+        /// <summary>The task the caller opens an add/edit screen for (add unless it says otherwise).</summary>
+        public clsEnumTask FView_Task { get; set; } = clsEnumTask.enAdd;
     }
 
     /// <summary>The column a list's search looks in.</summary>

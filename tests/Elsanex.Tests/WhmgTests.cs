@@ -129,5 +129,56 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void GoodsUnitRelationTakesTheNextCodeAndSavesTheRatioOfTwoUnits()
+        {
+            int box, piece;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var units = new[] { new GoodsUnit { CodeGoodsUnit = 91, CodeGoodsUnitMain = 91, NameGoodsUnit = "عدد" }, new GoodsUnit { CodeGoodsUnit = 92, CodeGoodsUnitMain = 91, NameGoodsUnit = "کارتن" } };
+                db.GoodsUnits.InsertAllOnSubmit(units);
+                db.GoodsUnitRelations.InsertOnSubmit(new GoodsUnitRelation { RelationID = 4, UnitMainID = 1, UnitSecondaryID = 1, UnitRelation = 1 });
+                db.SubmitChanges();
+                piece = units[0].ID;
+                box = units[1].ID;
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation>(main.mnuWarehouse, "ارتباط واحدهای کالا");
+                Assert.Equal("5", Field<Amin8TextBox>(screen, "TxtRelationID").Text);
+                Field<Amin8TextBox>(screen, "TxtUnitMainID").Text = box.ToString();
+                screen.GetType().GetMethod("TxtUnitMainID_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, null });
+                Assert.Equal("کارتن", screen.UnitMainName);
+                Field<Amin8TextBox>(screen, "TxtUnitSecondaryID").Text = piece.ToString();
+                Field<Amin8TextBox>(screen, "txtUnitRelation").Text = "12";
+                Field<Button>(screen, "btnSave").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.GoodsUnitRelations.Single(r => r.UnitMainID == box);
+                    Assert.Equal(5, saved.RelationID);
+                    Assert.Equal(piece, saved.UnitSecondaryID);
+                    Assert.Equal(12d, saved.UnitRelation);
+                }
+
+                screen.FView_Task = Amin8Form.clsEnumTask.enEdit;
+                screen.ID = 999;
+                bool refused = false;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                    Field<Button>(screen, "btnSave").PerformClick();
+                Assert.True(refused);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GoodsUnits.DeleteAllOnSubmit(db.GoodsUnits.Where(u => u.CodeGoodsUnit >= 91));
+                    db.GoodsUnitRelations.DeleteAllOnSubmit(db.GoodsUnitRelations);
+                    db.SubmitChanges();
+                }
+            }
+        }
     }
 }

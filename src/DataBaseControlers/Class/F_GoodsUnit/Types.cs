@@ -8,7 +8,6 @@ namespace DataBaseControlers.Class.F_GoodsUnit
     {
         public string DBMessages { get; set; }
         public bool Error { get; set; }
-        public string L { get; set; }
     }
 
     public enum clsEnumTask
