@@ -23,7 +23,14 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
-            AddScreen(mnuHesabdari, "برگه بدهکاران", () => { new frmListBedBes(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
+            AddScreen(mnuHesabdari, "برگه بدهکاران", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new BrowseListBedBes(EnSetrr.Browse, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.DateModat, dialog.AzTarikhText, dialog.TaTarikhText,
+                        dialog.TitleLevelAfloat, dialog.ListIDLevel1, dialog.ListIDLevel2, dialog.ListIDLevel3, dialog.GetExpLevelAfloat, dialog.chBoxMoeinChecked,
+                        dialog.chBoxTafzelChecked, false, Program.User, dialog.ShowLastDateSaleBuy, dialog.TopicLastDateSaleBuy, dialog.ShowWithoutEndDoc) : null;
+            });
             AddScreen(mnuHesabdari, "دفتر کل ماهانه", () =>
             {
                 // the first general account of the chart (one with accounts under it), over this year's vouchers
@@ -43,6 +50,26 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
             AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
+            AddScreen(mnuHesabdari, "صورت سود و زیان", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, false, 0, 0));
+            AddScreen(mnuHesabdari, "تراز آزمایشی", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, true, 0, 0, "تراز آزمایشی") { sReportType = frmSoratSoodVaZiyan1.EnReportType.تراز_آزمایشی });
+            AddScreen(mnuHesabdari, "سود و زیان ماهانه", () => { new frmSoodVaZiyanMah(EnSetrr.Browse, Program.User).ShowDialog(); return null; });
+            AddScreen(mnuHesabdari, "علامت تسویه فاکتورها", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new Browse_AlameTasviyehFactor(true, 0, dialog.TaTarikhText, decimal.Parse(dialog.txtCodeHesabText), dialog.NameHesab, new Amin8LevelAfloat(), Program.User, EnSetrr.Browse) : null;
+            });
+
+            AddScreen(mnuHesabdari, "شرح حساب", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    new frmSharhHesab(Program.User, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab).ShowDialog();
+                return null;
+            });
+            AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
+
+            AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Utilities;
 
 namespace Elsanex
@@ -25,6 +26,19 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "کالاهای محدود شده", () => { new clsCalaFilter().ManageCalaFilter(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuWarehouse, "ارتباط واحدهای کالا", () => new Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation(EnSetrr.Add, Program.User) { RelationID = 0, UnitMainID = 0 });
             AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
+
+            // the invoices of one day: those of the goods item and store of the latest invoice line, on its date
+            AddScreen(mnuWarehouse, "جمع مقدار فاکتورهای یک روز", () =>
+            {
+                var last = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.GetTable<DataBaseControlers.clsViewTedadAmaliatFactor>()
+                    .OrderByDescending(r => r.FactorKharidDate).ThenByDescending(r => r.ID).FirstOrDefault();
+                if (last == null)
+                {
+                    System.Windows.Forms.MessageBox.Show("فاکتوری ثبت نشده است", "پیغام");
+                    return null;
+                }
+                return new Browse_JameMehgdarFactorYekRooz(0, "", last.StoreID, last.Code_cala, last.FactorKharidDate, last.FactorKharidDate, Program.User, EnSetrr.Browse);
+            });
         }
     }
 }

@@ -174,7 +174,7 @@ namespace Elsanex
         }
 
         /// <summary>Tells the screen that the grid's rows changed, so that it shows its sums anew.</summary>
-        private void DoDVListChang(EnGridSummaryCall CallAs)
+        protected void DoDVListChang(EnGridSummaryCall CallAs)
         {
             OnListChanged?.Invoke(CallAs);
         }
@@ -853,6 +853,9 @@ namespace Elsanex
             return new DataBaseControlers.Fennotro8BindingList<T>(list.Where(item =>
                 properties.Any(pr => Convert.ToString(pr.GetValue(item, null)).Contains(text))).ToList());
         }
+
+        /// <summary>The screen's own sums over the grid's rows, by column name (none until the screen adds them).</summary>
+        public System.Collections.Generic.List<string> CustomeList { get; } = new System.Collections.Generic.List<string>();
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>
@@ -1007,6 +1010,12 @@ namespace Elsanex
                 if (!row.IsNewRow)
                     row.Visible = filtered || column < 0 || Convert.ToString(row.Cells[column].Value) == text;
             manager?.ResumeBinding();
+        }
+
+        /// <summary>The cell the user is on.</summary>
+        public DataGridViewCell ActiveCell
+        {
+            get { return CurrentCell; }
         }
     }
 

@@ -625,7 +625,7 @@ namespace Elsanex
             MoveTo(CurrentRow == null ? 0 : CurrentRow.Index + 1);
         }
 
-        private void MoveTo(int rowIndex)
+        public void MoveTo(int rowIndex)
         {
             if (rowIndex < 0 || rowIndex >= Rows.Count)
                 return;
@@ -832,6 +832,115 @@ namespace Elsanex
         {
             if (Rows.Count > 0 && FirstShownColumn() >= 0)
                 CurrentCell = Rows[0].Cells[FirstShownColumn()];
+        }
+
+        // the Janus-style members of the receipts list (BrowseResidChekAndResidNagdi)
+        /// <summary>A grid disposed with the container's components.</summary>
+        public Fennotro8DataGridView(System.ComponentModel.IContainer container) : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
+        private Janus.Windows.GridEX.GridEXTable rootTable;
+        private Janus.Windows.GridEX.GridEXFormatStyle alternatingRowFormatStyle;
+
+        /// <summary>The grid's columns as Janus columns.</summary>
+        public Janus.Windows.GridEX.GridEXTable RootTable
+        {
+            get { return rootTable ?? (rootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+        }
+
+        /// <summary>Whether the grid shows a line of totals (the totals stand in the columns' settings).</summary>
+        public Janus.Windows.GridEX.InheritableBoolean TotalRow { get; set; }
+        public Janus.Windows.GridEX.GridEXFormatStyle TotalRowFormatStyle { get; } = new Janus.Windows.GridEX.GridEXFormatStyle();
+
+        public Janus.Windows.GridEX.GridEXFormatStyle AlternatingRowFormatStyle
+        {
+            get { return alternatingRowFormatStyle ?? (alternatingRowFormatStyle = new Janus.Windows.GridEX.GridEXFormatStyle(AlternatingRowsDefaultCellStyle)); }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowEdit
+        {
+            get { return ReadOnly ? Janus.Windows.GridEX.InheritableBoolean.False : Janus.Windows.GridEX.InheritableBoolean.True; }
+            set { ReadOnly = value == Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowAddNew
+        {
+            get { return AllowUserToAddRows ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { AllowUserToAddRows = value != Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean AllowDelete
+        {
+            get { return AllowUserToDeleteRows ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { AllowUserToDeleteRows = value != Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        /// <summary>Whether the box for grouping rows by a column shows (the grid groups no rows).</summary>
+        public bool GroupByBoxVisible { get; set; }
+
+        /// <summary>Raised as the current cell changes.</summary>
+        public event EventHandler SelectCell
+        {
+            add { CurrentCellChanged += value; }
+            remove { CurrentCellChanged -= value; }
+        }
+
+        /// <summary>Binds the grid to the list dataMember of dataSource.</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        /// <summary>The index of the first row with a cell that holds the text; -1 when none does.</summary>
+        public int SearchRowIndex(string text)
+        {
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow && row.Cells.Cast<DataGridViewCell>().Any(c => (Convert.ToString(c.FormattedValue) ?? "").Contains(text ?? "")))
+                    return row.Index;
+            return -1;
+        }
+
+        /// <summary>Makes the grid as high as its header and that many rows.</summary>
+        public void SetNTemplateRows(int rows)
+        {
+            Height = (ColumnHeadersVisible ? ColumnHeadersHeight : 0) + rows * RowTemplate.Height + 2;
+        }
+
+        /// <summary>The rows ticked in the column clmSelect.</summary>
+        public List<CheckedRow> GetCheckedRows()
+        {
+            if (!Columns.Contains("clmSelect"))
+                return new List<CheckedRow>();
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["clmSelect"].Value is bool && (bool)r.Cells["clmSelect"].Value)
+                .Select(r => new CheckedRow(r)).ToList();
+        }
+
+        public class CheckedRow
+        {
+            public CheckedRow(DataGridViewRow row) { Row = row; }
+            public DataGridViewRow Row { get; }
+            public int RowIndex { get { return Row.Index; } }
+        }
+
+        /// <summary>Whether the column holds true in one of the ticked rows (the largest of its values there).</summary>
+        public bool GetCheckedMaxValueInGrid(string column)
+        {
+            return Columns.Contains(column) && GetCheckedRows().Any(r => r.Row.Cells[column].Value is bool && (bool)r.Row.Cells[column].Value);
+        }
+
+        /// <summary>Gives the list column its values to choose from: the items of the list, by their member.</summary>
+        public void SetDataBindingValueListObject(string column, object list, string member)
+        {
+            var combo = Columns.Contains(column) ? Columns[column] as DataGridViewComboBoxColumn : null;
+            if (combo == null)
+                return;
+            combo.DataSource = list;
+            combo.ValueMember = member;
+            combo.DisplayMember = member;
         }
     }
 
@@ -1239,6 +1348,249 @@ namespace Elsanex
             form.AddHotkeyParams("جستجو (پیدا کن)", Keys.F, DoSearch);
             form.AddHotkeyParams("مرتب سازی", Keys.T, DoSort);
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>What a click of the mouse does to a row's mark.</summary>
+        public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
+
+        /// <summary>All the rows the screen bound, before any filter.</summary>
+        public object unFilteredBindingList { get; set; }
+
+        /// <summary>The screen's filter of the rows, by property, text and comparison.</summary>
+        public GridFilterMethod CpFilterB { get; } = new GridFilterMethod();
+
+        /// <summary>The rows carry the figures of a period as well as the balance.</summary>
+        public bool IsModat { get; set; }
+
+        /// <summary>Enter moves within the current column only, and changes the current cell.</summary>
+        public bool Enter_OnlyColumnName { get; set; }
+        public bool Enter_ChangeCurrentCell { get; set; }
+
+        /// <summary>The text the last search looked for.</summary>
+        public string ClearSearchString
+        {
+            get { return GridListSupport.SearchText(this); }
+        }
+
+        /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
+        public List<Utilities.ClsColumnProperties> MatbakhColumnList { get; } = new List<Utilities.ClsColumnProperties>();
+
+        /// <summary>Whether a print takes only the selected rows.</summary>
+        public bool WhereSelect { get; set; }
+
+        /// <summary>One column's filter: its property, comparison and text.</summary>
+        public class GridFilter
+        {
+            public string propertyName { get; set; }
+            public Utilities.FilterOperand filterOperand { get; set; }
+            public string filterString { get; set; }
+        }
+
+        /// <summary>The filters set on the grid's columns (MatbakhColumnList), one a column.</summary>
+        public List<GridFilter> GetListFilter()
+        {
+            return MatbakhColumnList.Select(c => new GridFilter { propertyName = c.DataPropertyName, filterOperand = c.FilterOperand, filterString = c.FilterString }).ToList();
+        }
+
+        /// <summary>The filter as a reader sees it: its comparison and text, empty where it has no text.</summary>
+        public string fnGet_FilterStr(GridFilter filter)
+        {
+            return string.IsNullOrEmpty(filter.filterString) ? "" : filter.filterOperand + " " + filter.filterString;
+        }
+
+        [System.Flags]
+        public enum SelectedCheckBoxState { None = 0, Checked = 1 }
+
+        /// <summary>How the last selection dialog was closed: Checked when it handed back the selected rows.</summary>
+        public static SelectedCheckBoxState ExitFlag { get; set; }
+
+        /// <summary>The selected rows as a table, one column a shown column of the grid.</summary>
+        public System.Data.DataTable GetSelectedRow()
+        {
+            var table = new System.Data.DataTable();
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName)).ToList();
+            foreach (var column in columns)
+                table.Columns.Add(column.DataPropertyName);
+            foreach (DataGridViewRow row in Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && IsSelectedRow(r.Index)))
+                table.Rows.Add(columns.Select(c => row.Cells[c.Index].Value).ToArray());
+            return table;
+        }
+
+        /// <summary>Ends the cell's edit (the Enter key in edit).</summary>
+        public void doEndEditEnterKey()
+        {
+            EndEdit();
+        }
+
+        /// <summary>Starts editing the current cell (the Enter key on the grid).</summary>
+        public void doBeginEditEnterKey()
+        {
+            if (CurrentCell != null && !CurrentCell.ReadOnly)
+                BeginEdit(true);
+        }
+
+        /// <summary>Tells the screen its rows changed, so that it shows its sums anew.</summary>
+        public void RefreshListChanged()
+        {
+            DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        // daily invoice quantities per goods: columns added by name, summed columns and page keys
+        /// <summary>The caption of the grid's list.</summary>
+        public string TitleText { get; set; }
+
+        /// <summary>Whether a click acts as the Enter key, and whether Enter moves on as Tab does (from each cell).</summary>
+        public bool ClickAsKey { get; set; }
+        public bool EnterAsTab { get; set; }
+        public bool EnterAsTabForEachCell { get; set; }
+
+        private readonly Dictionary<string, int> nativeWidths = new Dictionary<string, int>();
+
+        /// <summary>Adds a column showing the property, with its caption and width; numbers are shown with thousands separators.</summary>
+        public DataGridViewTextBoxColumn ColumnAdd(string name, bool visible, string dataPropertyName, AmincDataGridView.enmFilterOperand filterOperand,
+            string headerText, int width, AmincDataGridView.enmColumnType columnType, bool readOnly)
+        {
+            AutoGenerateColumns = false;
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = dataPropertyName, HeaderText = headerText, Width = width, Visible = visible, ReadOnly = readOnly };
+            if (columnType == AmincDataGridView.enmColumnType.Integer)
+            {
+                column.DefaultCellStyle.Format = "#,0";
+                column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            }
+            Columns.Add(column);
+            nativeWidths[name] = width;
+            return column;
+        }
+
+        /// <summary>Sizes the columns added by name to the percentage of their own width.</summary>
+        public void DoFormatColumns(int percent)
+        {
+            foreach (var width in nativeWidths)
+                if (Columns.Contains(width.Key))
+                    Columns[width.Key].Width = Math.Max(1, width.Value * percent / 100);
+        }
+
+        /// <summary>Gives the column its own width again, no wider than the screen.</summary>
+        public void EnforceNativeWidth(string name, int screenWidth)
+        {
+            int width;
+            if (Columns.Contains(name) && nativeWidths.TryGetValue(name, out width))
+                Columns[name].Width = Math.Max(1, Math.Min(width, screenWidth));
+        }
+
+        /// <summary>The columns whose totals the screen's labels show.</summary>
+        public List<string> SummaryColumns { get; } = new List<string>();
+
+        /// <summary>Asks the screen to show its totals again.</summary>
+        public event AmincDataGridView.OnSetSumLabels SetSumLabels;
+
+        public void RefreshSummaryLabels()
+        {
+            SetSumLabels?.Invoke(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        /// <summary>Moves the current row a page up or down, in the same column.</summary>
+        public void DoPageUp()
+        {
+            MoveByPage(-1);
+        }
+
+        public void DoPageDown()
+        {
+            MoveByPage(1);
+        }
+
+        private void MoveByPage(int direction)
+        {
+            if (RowCount == 0 || CurrentCell == null)
+                return;
+            int row = Math.Max(0, Math.Min(RowCount - 1, CurrentCell.RowIndex + direction * Math.Max(1, DisplayedRowCount(false))));
+            CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
+        }
+
+        // coupon efficiency report: the rows read through the grid's fetch procedure, and the rows shown as a table
+        /// <summary>Reads the rows of the bound list through the procedure DataSetDBScript_Fetch, with the list's parameters.</summary>
+        public void Fetch()
+        {
+            var source = DataSource as BindingSource;
+            object list = source != null ? source.DataSource : DataSource;
+            list.GetType().GetMethod("FetchProcedure").Invoke(list, new object[] { DataSetDBScript_Fetch });
+        }
+
+        /// <summary>The shown columns (by property name) of the shown rows, in their order.</summary>
+        public System.Data.DataTable DataTableSortFiltter
+        {
+            get
+            {
+                var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !string.IsNullOrEmpty(c.DataPropertyName)).OrderBy(c => c.DisplayIndex).ToList();
+                var table = new System.Data.DataTable(Name);
+                foreach (var column in columns)
+                    if (!table.Columns.Contains(column.DataPropertyName))
+                        table.Columns.Add(column.DataPropertyName);
+                foreach (DataGridViewRow row in Rows)
+                    if (!row.IsNewRow && row.Visible)
+                        table.Rows.Add(columns.GroupBy(c => c.DataPropertyName).Select(g => (object)Convert.ToString(row.Cells[g.First().Index].Value)).ToArray());
+                return table;
+            }
+        }
+
+        // consumption price discrepancy report
+        /// <summary>The grid's columns that have a caption.</summary>
+        public System.ComponentModel.BindingList<DataGridViewColumn> GetDataGridViewColumnByHeaderName()
+        {
+            return new System.ComponentModel.BindingList<DataGridViewColumn>(Columns.Cast<DataGridViewColumn>().Where(c => !string.IsNullOrEmpty(c.HeaderText)).ToList());
+        }
+
+        // change-piece report: the grid laid out from its column settings, under a header, with a row count
+        /// <summary>The indexes of the selected rows, in order.</summary>
+        public int[] GetSelectedRowIndex()
+        {
+            return SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+
+        /// <summary>Makes the grid's columns from the settings, in their order, bound through the binding source.</summary>
+        public void SetPropertyGridView_New(Utilities.EnSetrr setrr, List<Utilities.ClsColumnProperties> columns, Amin8BubbleBar bar, ref BindingSource source)
+        {
+            NewColumnProperties(true, columns.ToArray());
+            DataSource = source;
+        }
+
+        /// <summary>The caption shown above the grid (and printed over it).</summary>
+        public NewAmin8DataGridView AddHeader(string caption)
+        {
+            PreviewHeader = caption;
+            if (Parent != null && !Parent.Controls.ContainsKey(Name + "Header"))
+                Parent.Controls.Add(new Label { Name = Name + "Header", Text = caption, Dock = DockStyle.Top, TextAlign = ContentAlignment.MiddleCenter });
+            return this;
+        }
+
+        /// <summary>The number of rows, shown under the grid each time rows are bound.</summary>
+        public NewAmin8DataGridView AddFooterRecordCount()
+        {
+            if (Parent == null || Parent.Controls.ContainsKey(Name + "Count"))
+                return this;
+            var count = new Label { Name = Name + "Count", Dock = DockStyle.Bottom, Height = 20 };
+            Parent.Controls.Add(count);
+            DataBindingComplete += (s, e) => count.Text = "تعداد رکورد: " + Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            return this;
+        }
+
+        /// <summary>Double-clicking a row clicks the bar's edit button.</summary>
+        public void AddColumnEditCommand(Amin8BubbleBar bar)
+        {
+            CellDoubleClick += (s, e) =>
+            {
+                var edit = bar.ListButton.FirstOrDefault(b => b.Name == "colbtnEdit");
+                if (e.RowIndex >= 0 && edit != null)
+                    bar.PerformClickItem(edit);
+            };
+        }
+
+        /// <summary>Prints the shown rows under the title and the header lines (caption and value).</summary>
+        public void DoPrint(BindingSource source, int widthPercent, int rowHeight, int headerWidth, int footerWidth, bool preview, string title, List<Elsanex.Menu__Cost.AmnReport.ReportHeader> headers)
+        {
+            DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -1644,6 +1996,76 @@ namespace Elsanex
                     if (s.Column_Visible_Width > 0)
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
+        }
+
+        // settlement marking of invoices, goods ledger: the grid under the names of a row grid
+        /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>
+        public event Janus.Windows.GridEX.RowActionEventHandler RowDoubleClick;
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0 && RowDoubleClick != null)
+                RowDoubleClick(this, new Janus.Windows.GridEX.RowActionEventArgs(null));
+        }
+
+        /// <summary>The rows that hold data (not the new row).</summary>
+        public DataGridViewRow[] GetRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+        }
+
+        /// <summary>The current row; null when there is none.</summary>
+        public DataGridViewRow GetRow()
+        {
+            return CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow;
+        }
+
+        /// <summary>Shows the rows of the source (of its member when one is named).</summary>
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        /// <summary>Makes the columns from the bound source's fields.</summary>
+        public void RetrieveStructure()
+        {
+            if (!AutoGenerateColumns)
+            {
+                AutoGenerateColumns = true;
+                var source = DataSource;
+                DataSource = null;
+                DataSource = source;
+            }
+        }
+
+        /// <summary>Reads the bound rows again.</summary>
+        public void Refetch()
+        {
+            var manager = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            Refresh();
+        }
+
+        /// <summary>Writes the value into the column of the current row.</summary>
+        public void SetDataValue(string column, object value)
+        {
+            if (GetRow() != null)
+                GetRow().Cells[column].Value = value;
+        }
+
+        /// <summary>Sizes the columns to their contents once the rows are bound.</summary>
+        public void SetupLayout()
+        {
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+        }
+
+        /// <summary>The column Calc totals; the value types it sums are those of its cells.</summary>
+        public void setCalcs(string name, System.Type[] types)
+        {
+            setCalcs(name);
         }
 
         /// <summary>Gives the grid's column of that name the caption, width and visibility of the settings.</summary>

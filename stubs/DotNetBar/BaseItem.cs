@@ -56,6 +56,8 @@ namespace DevComponents.DotNetBar
         public bool Visible { get => _visible; set { _visible = value; Changed(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; Changed(); } }
         public bool Checked { get => _checked; set { _checked = value; Changed(); } }
+        /// <summary>A click turns Checked over, as a toggle button.</summary>
+        public bool AutoCheckOnClick { get; set; }
         public Image Image { get => _image; set { _image = value; Changed(); } }
         public string Tooltip { get => _tooltip; set { _tooltip = value; Changed(); } }
         public string TooltipText { get => Tooltip; set => Tooltip = value; }
@@ -86,6 +88,8 @@ namespace DevComponents.DotNetBar
         {
             if (!Enabled)
                 return;
+            if (AutoCheckOnClick)
+                Checked = !Checked;
             OnClick(new ClickEventArgs(this));
             ContainerBar?.RaiseButtonClick(this);
         }
@@ -110,8 +114,13 @@ namespace DevComponents.DotNetBar
         public void ShowContextMenu() => ContextMenuStrip?.Show(System.Windows.Forms.Cursor.Position);
     }
 
-    public class BubbleButton : ButtonItem
+    [TypeConverter(typeof(BubbleButtonConverter))]
+    public class BubbleButton : ButtonItem, IButtonControl
     {
+        // A screen's accept button: Enter on the screen clicks it.
+        public DialogResult DialogResult { get; set; }
+        public void NotifyDefault(bool value) { }
+
         // Names of the standard buttons, as screens compare them with the clicked button's name.
         public const string BtnAdd = "btnAdd";
         public const string BtnDelete = "btnDelete";
@@ -257,6 +266,21 @@ namespace DevComponents.DotNetBar
             while (o is BaseItem item)
                 o = item.Owner;
             (o as BubbleBar)?.RefreshItems();
+        }
+    }
+
+    /// <summary>Reads a button kept in a form's resources as "name" or "name|tooltip".</summary>
+    public class BubbleButtonConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) =>
+            sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            if (!(value is string text))
+                return base.ConvertFrom(context, culture, value);
+            string[] parts = text.Split('|');
+            return new BubbleButton { Name = parts[0], Tooltip = parts.Length > 1 ? parts[1] : "" };
         }
     }
 }
