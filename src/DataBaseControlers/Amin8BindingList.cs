@@ -502,6 +502,12 @@ namespace DataBaseControlers
         {
             return this;
         }
+
+        /// <summary>Takes the items in place of the list's items.</summary>
+        public void Load(IEnumerable<T> items)
+        {
+            ReplaceAll(items);
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

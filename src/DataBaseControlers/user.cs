@@ -210,5 +210,11 @@ namespace DataBaseControlers
         {
             get { return LinqDataBaseDataContext.ConnectionString; }
         }
+
+        /// <summary>The user's code under the name the goods attribute list uses.</summary>
+        public int UserCode
+        {
+            get { return ID; }
+        }
     }
 }

@@ -1591,6 +1591,13 @@ namespace Elsanex
         {
             DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
         }
+
+        /// <summary>The keys bound for the grid: they run on the grid's screen.</summary>
+        public Utilities.KeyDefineCollection AlwaysKeys
+        {
+            get { return gridKeys ?? (gridKeys = new Utilities.KeyDefineCollection(FindForm() as Elsanex.Amin8Form)); }
+        }
+        private Utilities.KeyDefineCollection gridKeys;
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -56,5 +56,20 @@ namespace Utilities
         {
             return text != null && text.IndexOf(filter ?? "", StringComparison.OrdinalIgnoreCase) >= 0;
         }
+
+        /// <summary>Key up on a screen: its keys are all taken on key down, so nothing is left to do.</summary>
+        public static void Key_Up(KeyEventArgs e, Form form)
+        {
+        }
+
+        /// <summary>A list screen closing: it keeps nothing that must be saved or released.</summary>
+        public static void CloserForm(object sender, FormClosingEventArgs e, Form form)
+        {
+        }
+
+        /// <summary>Refills the lists the screens share: the program keeps no such lists, each screen reads its own.</summary>
+        public static void ReFillList()
+        {
+        }
     }
 }

@@ -180,5 +180,53 @@ namespace Elsanex.Tests
                 }
             }
         }
+        [Fact]
+        public void GoodsAttributesListShowsTheAttributesAndDeletesThemAllOnceAsked()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GoodsAttributes.InsertAllOnSubmit(new[]
+                {
+                    new goodsattribute { ID = 1, RecordID = System.Guid.NewGuid(), NameGoodsAttrib = "رنگ", Title = "رنگ بدنه" },
+                    new goodsattribute { ID = 2, RecordID = System.Guid.NewGuid(), NameGoodsAttrib = "اندازه", Title = "ابعاد" }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttribute>(main.mnuWarehouse, "کالاهای دارای ویژگی");
+                Application.DoEvents();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(new object[] { "رنگ", "اندازه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NameAna"].Value));
+
+                var answered = new List<Form>();
+                using (var answer = new Timer { Interval = 50 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Visible && m.GetType().Name.Contains("MessageBox") && !answered.Contains(m)).ToList())
+                        {
+                            answered.Add(m);
+                            if (answered.Count == 1)
+                                m.DialogResult = DialogResult.Yes;
+                            else
+                                m.Close();
+                        }
+                    };
+                    answer.Start();
+                    Press(screen, "mbtnDeleteAll");
+                }
+                Assert.Equal(3, answered.Count); // the question, done, and the list is empty
+                Assert.Equal(0, grid.Rows.Count);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.GoodsAttributes.Any());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
     /// Browses goods attributes; rows, columns and delete-all act only when ESetrr is
     /// GoodsAttribute, so other modes show an empty grid.
     /// </summary>
-    public class Browse_GoodsAttribute : Amin8Form
+    public partial class Browse_GoodsAttribute : Amin8Form
     {
         #region Variables
         private Amin8BindingList<clsViewGoodsAttribute> AList = new Amin8BindingList<clsViewGoodsAttribute>();

@@ -21,6 +21,23 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
 
     public partial class clsGoodsAttribute
     {
+        /// <summary>The attribute as a row of the attribute list: its code and name are the list's field code and field.</summary>
+        public static clsViewGoodsAttribute View(goodsattribute attribute, int userCode)
+        {
+            return new clsViewGoodsAttribute
+            {
+                ID = attribute.ID,
+                RecordID = attribute.RecordID,
+                NameGoodsAttrib = attribute.NameGoodsAttrib,
+                Title = attribute.Title,
+                Type = attribute.Type,
+                Code_ana = attribute.ID.ToString(),
+                NameAna = attribute.NameGoodsAttrib,
+                Code_cala = "",
+                AttrFieldName = attribute.Title,
+                Value = ""
+            };
+        }
     }
 
     public partial class clsViewGoodsAttribute
