@@ -123,6 +123,10 @@ namespace Elsanex.Tests
                     Press(screen, "btnAdd");
                 Assert.True(refused);
                 Assert.Equal(new object[] { 7101, 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+
+                screen.GetType().GetField("txt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, "7102");
+                Press(screen, "btnSearch");
+                Assert.Equal(new object[] { 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
             }
             finally
             {
@@ -168,6 +172,19 @@ namespace Elsanex.Tests
                 using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
                     Field<Button>(screen, "btnSave").PerformClick();
                 Assert.True(refused);
+
+                int savedID;
+                using (var db = new LinqDataBaseDataContext())
+                    savedID = db.GoodsUnitRelations.Single(r => r.UnitMainID == box).ID;
+                var delete = new Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation(Utilities.EnSetrr.Delete, Program.User)
+                {
+                    FView_Task = Amin8Form.clsEnumTask.enDelete, ID = savedID, RelationID = 5, UnitMainID = box,
+                    ViewGoodsUnitRelation = new DataBaseControlers.Class.F_GoodsUnit.clsViewGoodsUnitRelation()
+                };
+                main.OpenScreen(delete);
+                Field<Button>(delete, "BtnDelete").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.GoodsUnitRelations.Any(r => r.ID == savedID));
             }
             finally
             {
