@@ -166,6 +166,10 @@ namespace DataBaseControlers
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
 
+        /// <summary>The person and the organisation of the user, which name the schema of the user's report tables.</summary>
+        public long Person_id { get { return ID; } }
+        public long Organ_id { get { return CompanyID; } }
+
         /// <summary>The user's number, as the reports of the users' work list it.</summary>
         public long UserNumber { get { return ID; } }
 

@@ -1372,6 +1372,24 @@ namespace Elsanex
             get { return GridListSupport.SearchText(this); }
         }
 
+        // accounting: voucher import
+        /// <summary>The grid shows a column for each member of its rows.</summary>
+        public void SetDefaultView()
+        {
+            AutoGenerateColumns = true;
+            object source = DataSource;
+            DataSource = null;
+            DataSource = source;
+        }
+
+        /// <summary>The member the grid's search looks in first.</summary>
+        public string DefaultFilterMember { get; private set; }
+
+        public void SetDefaultFilter(string member)
+        {
+            DefaultFilterMember = member;
+        }
+
         /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
         public List<Utilities.ClsColumnProperties> MatbakhColumnList { get; } = new List<Utilities.ClsColumnProperties>();
 
@@ -2004,6 +2022,25 @@ namespace Elsanex
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>What a click of the mouse does to a row's mark.</summary>
+        public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
+
+        /// <summary>The number of rows marked.</summary>
+        public int MouseSelectCount
+        {
+            get { return GridListSupport.MarkedCount(this); }
+        }
+
+        /// <summary>The text the last search looked for.</summary>
+        public string ClearSearchString
+        {
+            get { return GridListSupport.SearchText(this); }
+        }
+
+        /// <summary>The property of the rows a sort of the list goes by.</summary>
+        public string SortColumn { get; set; }
 
         // settlement marking of invoices, goods ledger: the grid under the names of a row grid
         /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>

@@ -588,6 +588,10 @@ namespace Utilities
             if (decimals > 0) Format = "N" + decimals;
             if (align == EnAlignment.Center) Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>(shown, width): a column of no field, as a printed list leaves a place empty.</summary>
+        public ClsColumnProperties(bool visible, int width) : this(visible) { Width = width; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>
