@@ -26,6 +26,8 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "کالاهای محدود شده", () => { new clsCalaFilter().ManageCalaFilter(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuWarehouse, "ارتباط واحدهای کالا", () => new Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation(EnSetrr.Add, Program.User) { RelationID = 0, UnitMainID = 0 });
             AddScreen(mnuWarehouse, "کالاهای دارای ویژگی", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttribute(EnSetrr.GoodsAttribute, Program.User));
+            AddScreen(mnuWarehouse, "موجودی ریالی کالا", () => new Browse_mojoudiRiyaliKala(Program.User, EnSetrr.Show, "موجودی ریالی کالا", TypeMojoudiRiyali.Kala1, 0, "", 0, "", "",
+                0, "", PersianDate.TodayString, new clsMojodi(), new Amin8LevelAfloat()));
             AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
 
             // the invoices of one day: those of the goods item and store of the latest invoice line, on its date

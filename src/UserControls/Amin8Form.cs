@@ -2982,6 +2982,58 @@ namespace Elsanex
         /// <summary>The task the caller opens an add/edit screen for (add unless it says otherwise).</summary>
         public clsEnumTask FView_Task { get; set; } = clsEnumTask.enAdd;
 
+        /// <summary>The action of F2, and its title in the key help.</summary>
+        public Action HotKeyF2 { set { AddKey(Keys.F2, value); } }
+        public string AFHF2 { set { hotkeyTitles[Keys.F2] = value; } }
+
+        /// <summary>Asks whether to print.</summary>
+        protected bool ConfirmPrintFact()
+        {
+            return Information.Question(messages.AskForPrint) == Answer.Yes;
+        }
+
+        /// <summary>The rows of the screen's grid, to print.</summary>
+        protected int GetCountFactorRow()
+        {
+            var grid = ScreenGrid();
+            return grid == null ? 0 : grid.Rows.Count;
+        }
+
+        /// <summary>Whether the screen's grid has rows to print.</summary>
+        protected bool HasFactorToPrint()
+        {
+            return GetCountFactorRow() > 0;
+        }
+
+        private DataGridView ScreenGrid()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is DataGridView)
+                    return (DataGridView)control;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            return null;
+        }
+
+        /// <summary>The invoice printers: the network printer the settings name (IPAddressPrt1, PortPrinter1), none when they name none.</summary>
+        public List<PrinterSetting> CommSet
+        {
+            get
+            {
+                var settings = System.Configuration.ConfigurationManager.AppSettings;
+                int port;
+                int.TryParse(settings["PortPrinter1"], out port);
+                return new List<PrinterSetting> { new PrinterSetting { IPAddressPrt1 = settings["IPAddressPrt1"], PortPrinter1 = port } };
+            }
+        }
+
+        /// <summary>The customer's version of the program the reports are laid out for.</summary>
+        public EnCustomeVersion EnCustomeVersion { get; set; }
+
         // daily invoice quantities per goods: the texts of the screen's top box, left panel and status box, and what it prints
         public string TopBoxText { get; set; }
         public string LeftPanelText { get; set; }
@@ -3030,6 +3082,15 @@ namespace Elsanex
             screen.RightToLeft = rtl ? RightToLeft.Yes : RightToLeft.No;
         }
     }
+
+    /// <summary>A printer invoices are printed on: its network address.</summary>
+    public class PrinterSetting
+    {
+        public string IPAddressPrt1 { get; set; }
+        public int PortPrinter1 { get; set; }
+    }
+
+    public enum EnCustomeVersion { Default }
 
     /// <summary>The column a list's search looks in.</summary>
     public class ColumnSearchState

@@ -2124,6 +2124,36 @@ namespace Elsanex
                 c.Width = properties.Width;
             c.Visible = properties.Visible;
         }
+
+        /// <summary>The colour of the lines between the rows.</summary>
+        public System.Drawing.Color RowDividerColor
+        {
+            get { return GridColor; }
+            set { GridColor = value; }
+        }
+
+        /// <summary>The rows of the grid's current view (Count: how many).</summary>
+        public BindingSource CurrentPerst
+        {
+            get { return new BindingSource(DataSource, DataMember); }
+        }
+
+        /// <summary>Takes the columns' widths and visibility saved in the file (a table of Name, Width, Visible), when there is one.</summary>
+        public void RestoreLayoutFromXml(string fileName)
+        {
+            if (!System.IO.File.Exists(fileName))
+                return;
+            var layout = new System.Data.DataTable("Columns");
+            layout.ReadXml(fileName);
+            foreach (System.Data.DataRow row in layout.Rows)
+            {
+                var c = Columns[Convert.ToString(row["Name"])];
+                if (c == null)
+                    continue;
+                c.Width = Convert.ToInt32(row["Width"]);
+                c.Visible = Convert.ToBoolean(row["Visible"]);
+            }
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

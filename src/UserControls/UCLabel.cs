@@ -137,6 +137,14 @@ namespace UserControls
 
         public Utilities.IndFormsWords FrmWord { get; set; }
         public string SharhTedakhol { get; set; }
+
+        /// <summary>The text box (by name) whose text the label shows as the search.</summary>
+        public string SearchTextBoxName { get; private set; }
+
+        public void SearchInTextBoxes(string textBoxName)
+        {
+            SearchTextBoxName = textBoxName;
+        }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

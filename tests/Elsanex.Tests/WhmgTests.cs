@@ -245,5 +245,44 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        static decimal StockValueShown(Form screen)
+        {
+            return System.Convert.ToDecimal(Field<UserControls.UCLabel>(screen, "labSumPriceKol").Value);
+        }
+
+        [Fact]
+        public void MonetaryStockValueIsTheStockOnHandAtTheGoodsPrice()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                decimal before = StockValueShown(Open<Browse_mojoudiRiyaliKala>(main.mnuWarehouse, "موجودی ریالی کالا"));
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 7201, NameKala = "سیمان", PriceForush = 1000 }, new Kala { idKala = 7202, NameKala = "گچ", PriceForush = 200 } });
+                    db.Mojoudis.InsertAllOnSubmit(new[]
+                    {
+                        new Mojoudi { Code_Kala = 7201, Anbar_Code = 1, Tarikh = "1405/01/10", Input = 10 },
+                        new Mojoudi { Code_Kala = 7201, Anbar_Code = 1, Tarikh = "1405/01/12", Output = 3 },
+                        new Mojoudi { Code_Kala = 7202, Anbar_Code = 1, Tarikh = "1405/01/12", Input = 5 }
+                    });
+                    db.SubmitChanges();
+                }
+                foreach (var old in main.MdiChildren)
+                    old.Close();
+                decimal after = StockValueShown(Open<Browse_mojoudiRiyaliKala>(main.mnuWarehouse, "موجودی ریالی کالا"));
+                Assert.Equal(7 * 1000 + 5 * 200, after - before);
+
+                var one = new Browse_mojoudiRiyaliKala(Program.User, Utilities.EnSetrr.Show, "", TypeMojoudiRiyali.Kala1, 0, "", 0, "", "7201",
+                    0, "", Utilities.PersianDate.TodayString, new Utilities.clsMojodi(), new Amin8LevelAfloat());
+                main.OpenScreen(one);
+                Assert.Equal(7000, StockValueShown(one));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
