@@ -1710,6 +1710,13 @@ namespace Elsanex
         {
             DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
         }
+
+        /// <summary>The keys bound for the grid: they run on the grid's screen.</summary>
+        public Utilities.KeyDefineCollection AlwaysKeys
+        {
+            get { return gridKeys ?? (gridKeys = new Utilities.KeyDefineCollection(FindForm() as Elsanex.Amin8Form)); }
+        }
+        private Utilities.KeyDefineCollection gridKeys;
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -2331,6 +2338,36 @@ namespace Elsanex
         public int ColumnTop(int row)
         {
             return GetRowDisplayRectangle(row, false).Top;
+        }
+
+        /// <summary>The colour of the lines between the rows.</summary>
+        public System.Drawing.Color RowDividerColor
+        {
+            get { return GridColor; }
+            set { GridColor = value; }
+        }
+
+        /// <summary>The rows of the grid's current view (Count: how many).</summary>
+        public BindingSource CurrentPerst
+        {
+            get { return new BindingSource(DataSource, DataMember); }
+        }
+
+        /// <summary>Takes the columns' widths and visibility saved in the file (a table of Name, Width, Visible), when there is one.</summary>
+        public void RestoreLayoutFromXml(string fileName)
+        {
+            if (!System.IO.File.Exists(fileName))
+                return;
+            var layout = new System.Data.DataTable("Columns");
+            layout.ReadXml(fileName);
+            foreach (System.Data.DataRow row in layout.Rows)
+            {
+                var c = Columns[Convert.ToString(row["Name"])];
+                if (c == null)
+                    continue;
+                c.Width = Convert.ToInt32(row["Width"]);
+                c.Visible = Convert.ToBoolean(row["Visible"]);
+            }
         }
     }
 
