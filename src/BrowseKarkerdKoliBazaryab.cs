@@ -225,7 +225,7 @@ namespace Elsanex
             ButtonX btn;
 
             btn = new ButtonX();
-            btn.Shortcut = Shortcut.ShiftEnter;
+            btn.Shortcut = (Shortcut)(Keys.Shift | Keys.Enter);
             btn.Click += (oo, ee) => DoExit();
             Controls.Add(btn);
 

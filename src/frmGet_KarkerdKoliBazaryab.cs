@@ -215,7 +215,8 @@ namespace Elsanex
             }
             if (!ControlIsValid(txtCodeGorouhKala.GetControlName, txtCodeGorouhKala.Text)) return;
 
-            // No DialogResult is set here. Only the cancel button sets Cancel explicitly.
+            // OK tells the caller the values were registered; the cancel button sets Cancel.
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
         #endregion

@@ -19,6 +19,22 @@ namespace Elsanex
             AddScreen(mnuMarketer, "گزارش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitVisitor, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش وضعیت ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitStatusVisitor, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش فروش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitSaleVisitor, Program.User); return null; });
+            // the dialog of the period and levels first, then the performance of the marketers in them
+            AddScreen(mnuMarketer, "کارکرد کلی بازاریاب", () =>
+            {
+                using (var dialog = new frmGet_KarkerdKoliBazaryab(Program.User, EnSetrr.Browse))
+                {
+                    if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                        return null;
+                    long codeHesab;
+                    int codeGorouhKala;
+                    long.TryParse(dialog.txtCodeHesab.Text, out codeHesab);
+                    int.TryParse(dialog.txtCodeGorouhKala.Text, out codeGorouhKala);
+                    return new BrowseKarkerdKoliBazaryab(Program.User, EnSetrr.Browse, dialog.txtAzTarikh.Text, dialog.txtTaTarikh.Text, codeHesab, dialog.labNameHesab.Text,
+                        codeGorouhKala, dialog.labNameGorouhKala.Text, dialog.ListKala, dialog.UcLevel.VLevelAfloat1, dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3,
+                        dialog.DtSelected);
+                }
+            });
         }
     }
 }

@@ -165,5 +165,8 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+
+        /// <summary>The user, as the screens hand it on.</summary>
+        public user pUser => this;
     }
 }

@@ -76,6 +76,10 @@ namespace Elsanex
             Text = pTitle;
         }
 
+        public Amin8Form(user pCurrentUser, EnSetrr pESetrr, string pTitle, FormState pFormState) : this(pTitle, pFormState, pCurrentUser, pESetrr)
+        {
+        }
+
         /// <summary>The user who works with the screen.</summary>
         public user CurrentUser { get; set; }
 
@@ -2493,6 +2497,23 @@ namespace Elsanex
         public void SearchOnCurrentCell(FilterOperand operand)
         {
             SearchByCurrentCell(operand);
+        }
+
+        // marketer performance dialog
+        /// <summary>Whether the value of the screen's control of that name is one it takes: a date box a Shamsi date, a
+        /// code box 0 (all) or a code its lookup finds; else says so and puts the focus on the control.</summary>
+        protected bool ControlIsValid(string controlName, string text)
+        {
+            Control control = Controls.Find(controlName, true).FirstOrDefault();
+            bool valid = control is UserControls.UCDateInput ? PersianDate.IsValid(text)
+                : control is UserControls.UCCodeTextBox ? text == "0" || ((UserControls.UCCodeTextBox)control).DataSource != null
+                : true;
+            if (!valid)
+            {
+                MessageBox.Show("مقدار وارد شده معتبر نیست", "پیغام");
+                control.Focus();
+            }
+            return valid;
         }
     }
 

@@ -1802,6 +1802,13 @@ namespace Elsanex
                         Columns[s.Column_Name].Width = s.Column_Visible_Width;
                 }
         }
+
+        // marketer performance: the screen fills the grid from its constructor, before the grid has a window
+        /// <summary>Runs the method on the grid's thread; at once where the grid has no window yet.</summary>
+        public new object Invoke(Delegate method)
+        {
+            return IsHandleCreated && InvokeRequired ? base.Invoke(method) : method.DynamicInvoke();
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

@@ -25,5 +25,14 @@ namespace UserControls
 
         /// <summary>The calendar the date is shown in.</summary>
         public EnDateCoding TypeCodingDest { get; set; }
+
+        // marketer performance dialog
+        public string GetControlName => Name;
+
+        /// <summary>Shows today's Shamsi date.</summary>
+        public void SetCurrentPersinaDate()
+        {
+            Text = PersianDate.TodayString;
+        }
     }
 }

@@ -136,4 +136,18 @@ namespace UserControls
             return UCMessageBox.Information(text);
         }
     }
+
+    public enum EMessageBoxButtons { OK, OKCancel, YesNo }
+
+    public enum EMessageBoxIcon { None, Hand, Information, Warning, Question }
+
+    /// <summary>The message box under the name the marketer screens use.</summary>
+    public static class EMessageBox
+    {
+        public static DialogResult Show(string text, EMessageBoxButtons buttons, EMessageBoxIcon icon)
+        {
+            return UCMessageBox.Show(text, "", buttons == EMessageBoxButtons.OK ? MessageBoxButtons.OK
+                : buttons == EMessageBoxButtons.OKCancel ? MessageBoxButtons.OKCancel : MessageBoxButtons.YesNo);
+        }
+    }
 }

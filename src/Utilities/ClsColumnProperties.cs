@@ -457,6 +457,8 @@ namespace Utilities
             if (ColTextColor != Color.Empty) c.DefaultCellStyle.ForeColor = ColTextColor;
             if (Frozen) c.Frozen = true;
             if (DisplayIndex >= 0 && c.DataGridView != null && DisplayIndex < c.DataGridView.Columns.Count) c.DisplayIndex = DisplayIndex;
+            if (SpecialType is SpecialTypes && (SpecialTypes)SpecialType == SpecialTypes.ReadOnly) c.ReadOnly = true;
+            if (FormatType is FormatStyle) c.DefaultCellStyle.Format = (FormatStyle)FormatType == FormatStyle.CurrencyFormat ? "#,0" : "0";
         }
 
         /// <summary>The settings of a list of columns as the rows of a table (name, caption, property, width, visible).</summary>

@@ -43,7 +43,8 @@ namespace Utilities
 
         public static long ToLong(string text) => (long)Math.Round(ToDecimal(text));
 
-        public static int ToInt(string text) => (int)Math.Round(ToDecimal(text));
+        /// <summary>The whole number, held within the range of an int (an open upper bound such as 9999999999 is the largest int).</summary>
+        public static int ToInt(string text) => (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Math.Round(ToDecimal(text))));
 
         public static decimal NullToDecimal(string text) => ToDecimal(text);
 

@@ -245,6 +245,18 @@ namespace clsDataBase
             FilterAllRecords = allRecords;
         }
 
+        // marketer performance dialog
+        /// <summary>The items of the list of that name (the direct goods: their codes and names), under the title given.</summary>
+        public DataTable LoadData(string list, string title)
+        {
+            var table = new DataTable(title);
+            table.Columns.Add("Code", typeof(int));
+            table.Columns.Add("Name", typeof(string));
+            foreach (var kala in db.GetTable<Kala>().OrderBy(k => k.idKala).ToList())
+                table.Rows.Add(kala.idKala, kala.NameKala);
+            return table;
+        }
+
         /// <summary>The record count is shown under the grid by its own footer (AddFooterRecordCount), so nothing is left to do here.</summary>
         public void SetCountRecords()
         {

@@ -114,5 +114,59 @@ namespace Elsanex.Tests
                 Assert.Equal("شماره فاکتور", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "FactorCode").HeaderText);
             }
         }
+
+        /// <summary>Runs the action on the first shown form of type T once the message loop that shows it runs.</summary>
+        static Timer WhenShown<T>(System.Action<T> action) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void MarketerPerformanceNetsEachMarketersSalesAgainstReturnsAndDiscountsOfThePeriod()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [CodeVisitor], [NameVisitor], [NumFactor], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
+                    "('1405/03/01', 8, {0}, '1', 0, 10, 1000000, 50000), ('1405/03/02', 8, {0}, '2', 0, 6, 400000, 0), ('1405/03/03', 8, {0}, '3', 1, 2, 200000, 10000), " +
+                    "('1405/03/02', 5, {1}, '4', 0, 4, 300000, 30000), ('1405/04/01', 5, {1}, '5', 0, 99, 999999, 0)", "رضایی", "کریمی");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                string refused = null;
+                var fill = WhenShown<frmGet_KarkerdKoliBazaryab>(dialog =>
+                {
+                    Field<Control>(dialog, "txtAzTarikh").Text = "1405/03/01";
+                    Field<Control>(dialog, "txtTaTarikh").Text = "1405/13/31";
+                    // a date the dialog refuses: it stays open
+                    var box = WhenShown<Form>(message => { refused = message.Controls.Count.ToString(); message.Close(); });
+                    Field<Button>(dialog, "btnRegister").PerformClick();
+                    box.Dispose();
+                    Field<Control>(dialog, "txtTaTarikh").Text = "1405/03/31";
+                    Field<Button>(dialog, "btnRegister").PerformClick();
+                });
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارکرد کلی بازاریاب").PerformClick();
+                fill.Dispose();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<BrowseKarkerdKoliBazaryab>().Last();
+                var rows = (ViewKarkerdKoliBazaryab)Field<DataGridView>(screen, "dataGridView1").DataSource;
+                Assert.Equal(new[] { 5, 8 }, rows.Select(r => r.Code_Visitor));
+                Assert.Equal(new[] { 270000m, 1160000m }, rows.Select(r => r.KhalesMablagForosh));
+                Assert.Equal("1,430,000", Field<Control>(screen, "labKhalesForosh").Text);
+                Assert.Equal("3", Field<Control>(screen, "labSumFactor").Text);
+                Assert.NotNull(refused);
+            }
+        }
     }
 }

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// The marketers' performance over a period: a row per marketer (his sales, returns, their discounts and the net),
+    /// and the totals of the period.
+    /// </summary>
+    public partial class ViewKarkerdKoliBazaryab : List<ViewKarkerdKoliBazaryab.Row>
+    {
+        public class Row
+        {
+            public int Code_Visitor { get; set; }
+            public string Name_Visitor { get; set; }
+            public decimal SumMablagForosh { get; set; }
+            public decimal SumMablagBForosh { get; set; }
+            public decimal SumMablagTakhfifForosh { get; set; }
+            public decimal SumMablagTakhfifBForosh { get; set; }
+            /// <summary>Sales less their discounts, less the returns net of their discounts.</summary>
+            public decimal KhalesMablagForosh { get; set; }
+        }
+
+        /// <summary>
+        /// The marketers' sales invoices and returns (ForoushBazaryab) from one date to the other (both included), on the
+        /// floating levels picked (a level not picked takes all); the marketers' rows in code order and the totals: the
+        /// quantity and amount sold, the number of sales invoices and the mean quantity of one.
+        /// </summary>
+        public static ViewKarkerdKoliBazaryab Select(string azTarikh, string taTarikh, ViewLevelAfloat level1, ViewLevelAfloat level2, ViewLevelAfloat level3)
+        {
+            long id1 = level1 == null ? 0 : level1.IDLevelAfloat, id2 = level2 == null ? 0 : level2.IDLevelAfloat, id3 = level3 == null ? 0 : level3.IDLevelAfloat;
+            var invoices = LinqDataBaseDataContext.CurrentContext.GetTable<ForoushBazaryab>()
+                .Where(f => f.Tarikh.CompareTo(azTarikh) >= 0 && f.Tarikh.CompareTo(taTarikh) <= 0
+                    && (id1 == 0 || f.IDLevel1 == id1) && (id2 == 0 || f.IDLevel2 == id2) && (id3 == 0 || f.IDLevel3 == id3)).ToList();
+            var view = new ViewKarkerdKoliBazaryab();
+            foreach (var visitor in invoices.GroupBy(f => f.CodeVisitor).OrderBy(g => g.Key))
+            {
+                var row = new Row
+                {
+                    Code_Visitor = visitor.Key,
+                    Name_Visitor = visitor.First().NameVisitor,
+                    SumMablagForosh = visitor.Where(f => !f.IsBargasht).Sum(f => f.Mablagh),
+                    SumMablagBForosh = visitor.Where(f => f.IsBargasht).Sum(f => f.Mablagh),
+                    SumMablagTakhfifForosh = visitor.Where(f => !f.IsBargasht).Sum(f => f.Takhfif),
+                    SumMablagTakhfifBForosh = visitor.Where(f => f.IsBargasht).Sum(f => f.Takhfif),
+                };
+                row.KhalesMablagForosh = row.SumMablagForosh - row.SumMablagTakhfifForosh - (row.SumMablagBForosh - row.SumMablagTakhfifBForosh);
+                view.Add(row);
+            }
+            var sales = invoices.Where(f => !f.IsBargasht).ToList();
+            view.SumTedad = sales.Sum(f => f.Tedad);
+            view.SumMablagBazaryab = sales.Sum(f => f.Mablagh);
+            view.SumFaktor = sales.Count;
+            view.AverageTedad = sales.Count == 0 ? 0 : view.SumTedad / sales.Count;
+            view.SumMablagBForosh = view.Sum(r => r.SumMablagBForosh);
+            view.SumMablagTakhfifBForosh = view.Sum(r => r.SumMablagTakhfifBForosh);
+            view.SumKhalesMablagForosh = view.Sum(r => r.KhalesMablagForosh);
+            return view;
+        }
+    }
+
+    /// <summary>The captions of floating levels.</summary>
+    public static class AFloatTools
+    {
+        /// <summary>The level's name ("" for no level).</summary>
+        public static string GetCaption(ViewLevelAfloat level)
+        {
+            return level == null ? "" : level.NameLevel ?? "";
+        }
+    }
+}
+
+namespace Elsanex
+{
+    /// <summary>The reports' queries, by subject (the marketers' sales and returns).</summary>
+    public static class Facade
+    {
+        public static class Method
+        {
+            public static class F_BargashtForosh
+            {
+                public static class F_BargashtForoshReports
+                {
+                    /// <summary>
+                    /// The marketers' performance over the period on the floating levels picked. The marketers' sales rows
+                    /// hold no account, goods or operation kind, so the account, goods group, goods and operations given
+                    /// narrow nothing.
+                    /// </summary>
+                    public static DataBaseControlers.ViewKarkerdKoliBazaryab SelectFormKarkerdKoli(string azTarikh, string taTarikh, string txt, long codeHesab,
+                        int codeGorouhKala, List<decimal> listKala, DataBaseControlers.ViewLevelAfloat level1, DataBaseControlers.ViewLevelAfloat level2,
+                        DataBaseControlers.ViewLevelAfloat level3, DataTable dtSelected)
+                    {
+                        return DataBaseControlers.ViewKarkerdKoliBazaryab.Select(azTarikh, taTarikh, level1, level2, level3);
+                    }
+                }
+            }
+        }
+    }
+}
