@@ -6,16 +6,10 @@ namespace Elsanex
     // The level picked, as the marketer performance dialog reads it.
     public partial class Amin8LevelAfloat
     {
-        /// <summary>The code of the level picked on the first level (0 when none).</summary>
-        public int SelectedCode
-        {
-            get { return VLevelAfloat1 == null ? 0 : (int)VLevelAfloat1.code; }
-        }
-
-        /// <summary>The name of the level picked on the first level ("" when none).</summary>
+        /// <summary>The title of the level picked.</summary>
         public string _SelectedTitle
         {
-            get { return VLevelAfloat1 == null ? "" : VLevelAfloat1.NameLevel; }
+            get { return SelectedTitle; }
         }
 
         /// <summary>Starts with no level picked, for the kind of list the screen reads.</summary>

@@ -197,7 +197,7 @@ namespace Elsanex
         private void btnRegister_Click(object sender, EventArgs e)
         {
             // Level codes 10 and 11 are not accepted as a selection.
-            if (ucLevel.SelectedCode == 10 || ucLevel.SelectedCode == 11)
+            if (ucLevel.SelectedCode == "10" || ucLevel.SelectedCode == "11")
             {
                 //مقدار نادرست
                 EMessageBox.Show("لطفا تراز موردنظر را انتخاب نماید.", EMessageBoxButtons.OK, EMessageBoxIcon.Hand);

@@ -780,19 +780,6 @@ namespace DataBaseControlers
         public clsViewOftAndKoshtarBRiz2() { }
     }
 
-    public partial class clsViewOftTozieAnbar
-    {
-        public string ID_Level1 { get; set; }
-        public string ID_Level2 { get; set; }
-        public string ID_Level3 { get; set; }
-        public string IDLevel1 { get; set; }
-        public string IDLevel2 { get; set; }
-        public string IDLevel3 { get; set; }
-        public long? OftTozie { get; set; }
-        public int Radif { get; set; }
-        public decimal TedadKhoroj { get; set; }
-        public decimal TedadVoroud { get; set; }
-    }
 
     public partial class clsViewOrdersError
     {
@@ -1120,11 +1107,11 @@ namespace DataBaseControlers
         public decimal san_code { get; set; }
         public string san_desc { get; set; }
         public decimal san_no { get; set; }
-        public bool? SelectedNodeInfo { get; set; }
+        public DesktopPageObj SelectedNodeInfo { get; set; }
         public decimal shobe_no { get; set; }
         public decimal type_no { get; set; }
         public string viewLock { get; set; }
-        public string ViewLock { get; set; }
+        public viewLock ViewLock { get; set; }
     }
 
     public partial class viewBaresiyeKarKardOnHesab
@@ -1298,7 +1285,7 @@ namespace DataBaseControlers
         public string san_desc { get; set; }
         public decimal san_no { get; set; }
         public decimal san_type { get; set; }
-        public bool? SelectedNodeInfo { get; set; }
+        public DesktopPageObj SelectedNodeInfo { get; set; }
         public string sharh { get; set; }
         public static class fieldsE
         {
@@ -1317,7 +1304,7 @@ namespace DataBaseControlers
         public decimal type_change_no { get; set; }
         public decimal us_no { get; set; }
         public string viewLock { get; set; }
-        public string ViewLock { get; set; }
+        public viewLock ViewLock { get; set; }
     }
 
     public partial class viewReportAmarFactor

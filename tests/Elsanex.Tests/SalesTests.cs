@@ -1,0 +1,201 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Sales, purchase and pricing (second part): each job opened as the main window's menu opens it.</summary>
+    [Collection("Database")]
+    public class SalesTests
+    {
+        readonly DatabaseFixture database;
+
+        public SalesTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static object Call(object screen, string method, params object[] args)
+        {
+            return screen.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, args);
+        }
+
+        /// <summary>Closes the first message box that the action shows; whether one was shown.</summary>
+        static bool Answers(System.Action action)
+        {
+            bool shown = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (box == null)
+                    return;
+                timer.Stop();
+                shown = true;
+                box.Close();
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        /// <summary>Runs the action on the first shown form that matches once the message loop that shows it runs.</summary>
+        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        static DataGridView Grid(Form form, string name)
+        {
+            return (DataGridView)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void PriceListShowsTheListsAndDropsTheMarkedRows()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<pricelist>().DeleteAllOnSubmit(db.GetTable<pricelist>());
+                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 1, title = "عمده", price = 1000 });
+                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 2, title = "خرده", price = 1200 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_PriceList>(main, "لیست قیمت");
+                var grid = Grid(screen, "dataGridView1");
+                Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IDPriceList"].Value).OrderBy(c => c).ToArray());
+                Assert.Equal(1200m, grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IDPriceList"].Value == 2).Cells["price"].Value);
+                ((pricelist)grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["IDPriceList"].Value == 1).DataBoundItem).select = true;
+                Assert.True(Answers(() => Call(screen, "Evaluate")));
+                Assert.Equal(new object[] { 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IDPriceList"].Value).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PurchaseCeilingsShowEachGroupsStockValueAgainstItsCeilingAndSaveAnEditedCeiling()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Mojoudis.DeleteAllOnSubmit(db.Mojoudis);
+                db.Kalas.DeleteAllOnSubmit(db.Kalas);
+                db.GetTable<GorouheKala>().DeleteAllOnSubmit(db.GetTable<GorouheKala>());
+                db.GetTable<GorouheKala>().InsertOnSubmit(new GorouheKala { idGorouheKala = 1, NameGorouheKala = "لبنیات", SaghfeKharid = 5000 });
+                db.GetTable<GorouheKala>().InsertOnSubmit(new GorouheKala { idGorouheKala = 2, NameGorouheKala = "حبوبات", SaghfeKharid = 100 });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 11, NameKala = "شیر", PriceForush = 20, CodeGorouh = 1 });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 12, NameKala = "عدس", PriceForush = 50, CodeGorouh = 2 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Id_Gorouh = 1, Anbar_Code = 1, Code_Kala = 11, Input = 100, Output = 30 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Id_Gorouh = 2, Anbar_Code = 1, Code_Kala = 12, Input = 3 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_SaghfeKharid>(main, "سقف خرید گروه های کالا");
+                var grid = Grid(screen, "dgv");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { "لبنیات", "حبوبات" }, rows.Select(r => r.Cells["NameGorouhKala"].Value).ToArray());
+                Assert.Equal(new object[] { 1400m, 150m }, rows.Select(r => r.Cells["MojodiRiyali"].Value).ToArray());
+                Assert.Equal(new object[] { 3600m, 0m }, rows.Select(r => r.Cells["Mojaz"].Value).ToArray());
+                Assert.Equal(new object[] { 0m, 50m }, rows.Select(r => r.Cells["MojazNa"].Value).ToArray());
+
+                rows[1].Cells["SaghfeKharid"].Value = 400m;
+                Assert.Equal("سقف خرید 2 گروه کالا ثبت شد", screen.Message);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new long[] { 5000, 400 }, db.GetTable<GorouheKala>().OrderBy(g => g.idGorouheKala).Select(g => g.SaghfeKharid).ToArray());
+        }
+
+        [Fact]
+        public void DistributionLossNetsEachDaysInAgainstOutPerWarehouseAndGoodsAndRefusesAMissingDate()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            int anbar;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.anbar (code_cala, name) VALUES ({0}, {1})", 0, "انبار توزیع");
+                anbar = db.Anbars.Where(a => a.NameAnbar == "انبار توزیع").Max(a => a.idAnbar);
+                db.Mojoudis.DeleteAllOnSubmit(db.Mojoudis);
+                db.Kalas.DeleteAllOnSubmit(db.Kalas);
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 21, NameKala = "مرغ" });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Input = 200 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Output = 190 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar + 1, Code_Kala = 21, Tarikh = start, Input = 50 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = "1300/01/01", Input = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                bool refused = false;
+                using (WhenShown(f => f is frmGet_OftTozie, f =>
+                {
+                    Field<TextBox>(f, "txtCodeAnbar").Text = anbar.ToString();
+                    using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnOK").PerformClick();
+                    Field<TextBox>(f, "txtAzTarikh").Text = start;
+                    Field<TextBox>(f, "txtTaTarikh").Text = end;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت توزیع").PerformClick();
+                Application.DoEvents();
+                Assert.True(refused);
+                var screen = main.MdiChildren.OfType<Browse_OftTozieAnbar>().Last();
+                var row = Assert.Single(Grid(screen, "dgvOftTozieAnbar").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                var line = (clsViewOftTozieAnbar)row.DataBoundItem;
+                Assert.Equal("مرغ", line.NameKala);
+                Assert.Equal(10d, line.OftTozie);
+                Assert.Equal(5d, line.DarSad);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.anbar WHERE ID = {0}", anbar);
+            }
+        }
+}
+}
