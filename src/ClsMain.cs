@@ -68,5 +68,22 @@ namespace Elsanex
                 icon == EnMessageBoxIcon.Question ? MessageBoxIcon.Question : MessageBoxIcon.None,
                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
         }
+
+        // marketer net performance report
+        /// <summary>The title of the kind of factors applied, and its number.</summary>
+        public static string[] GetTitleApplyAvamelType(ApplyAvamelType type)
+        {
+            return new[] { type.ToString(), ((int)type).ToString(CultureInfo.InvariantCulture) };
+        }
+
+        /// <summary>The values of the value column of the rows whose select column is ticked, joined with commas.</summary>
+        public static string ListSelectValueInColumn(BindingSource source, string selectColumn, string valueColumn, string prefix)
+        {
+            var values = new System.Collections.Generic.List<string>();
+            foreach (IGMainTable row in source.List)
+                if (true.Equals(row.GetValue(selectColumn)))
+                    values.Add(prefix + Convert.ToString(row.GetValue(valueColumn), CultureInfo.InvariantCulture));
+            return string.Join(",", values);
+        }
     }
 }

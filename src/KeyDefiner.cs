@@ -103,6 +103,12 @@ namespace Elsanex
             commands[key] = action;
         }
 
+        /// <summary>The program's keys for ticking all rows to print (Ctrl+A) and clearing them (Ctrl+Shift+A).</summary>
+        public void AddKey(Utilities.EnShortcutKey key, Action action)
+        {
+            AddKey(key == Utilities.EnShortcutKey.SelectAllSelectPrinter ? Keys.Control | Keys.A : Keys.Control | Keys.Shift | Keys.A, action);
+        }
+
         /// <summary>Runs the action bound to the key by AddKey; true when there is one.</summary>
         public bool CheckCommand(Keys key)
         {

@@ -35,6 +35,21 @@ namespace Elsanex
                         dialog.DtSelected);
                 }
             });
+            // the same dialog, then the marketer's net performance per goods item of the first level picked
+            AddScreen(mnuMarketer, "خلاصه عملکرد بازاریاب", () =>
+            {
+                using (var dialog = new frmGet_KarkerdKoliBazaryab(Program.User, EnSetrr.Browse))
+                {
+                    if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                        return null;
+                    long codeHesab;
+                    int codeGorouhKala;
+                    long.TryParse(dialog.txtCodeHesab.Text, out codeHesab);
+                    int.TryParse(dialog.txtCodeGorouhKala.Text, out codeGorouhKala);
+                    return new BrowseKhalesKarkerdBazaryab(Program.User, EnSetrr.Browse, dialog.txtAzTarikh.Text, dialog.txtTaTarikh.Text, codeHesab, codeGorouhKala,
+                        dialog.UcLevel.VLevelAfloat1 ?? new DataBaseControlers.ViewLevelAfloat(), dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3, default(ApplyAvamelType));
+                }
+            });
         }
     }
 }

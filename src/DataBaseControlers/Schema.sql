@@ -1266,3 +1266,18 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- marketers: net performance per goods item
+CREATE TABLE [dbo].[VewKhalesKarkerdBazryab] (
+    [code_cala] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(200) NULL,
+    [KhalesBasteForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [KhalesTedadForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [multiple] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [SumMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [KhalesMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CalaMode] INT NOT NULL DEFAULT 0
+)
+GO

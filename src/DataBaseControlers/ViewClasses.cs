@@ -64,8 +64,22 @@ namespace DataBaseControlers
         public string Tel4 { get; set; }
     }
 
+    /// <summary>A goods item of a marketer's net performance: its sales and returns (quantity, packs, amounts and discounts)
+    /// and the net (dbo.VewKhalesKarkerdBazryab); the p... members are the report's query parameters.</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.VewKhalesKarkerdBazryab")]
     public partial class VewKhalesKarkerdBazryab
     {
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int code_cala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string name { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesBasteForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesTedadForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal multiple { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagBForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagTakhfifForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagTakhfifBForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesMablagForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CalaMode { get; set; }
         public global::Utilities.ApplyAvamelType pApplyAvamelType { get; set; }
         public long pCode_Hesab { get; set; }
         public string pEndTarikh { get; set; }

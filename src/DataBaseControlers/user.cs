@@ -169,6 +169,9 @@ namespace DataBaseControlers
         /// <summary>The user, as the screens hand it on.</summary>
         public user pUser => this;
 
+        /// <summary>The company's name, as the reports print it.</summary>
+        public string Cchlx_CoName => AppSetting.CompanyName;
+
         /// <summary>The user's number, as the reports of the users' work list it.</summary>
         public long UserNumber { get { return ID; } }
 

@@ -2978,6 +2978,40 @@ namespace Elsanex
             SearchByCurrentCell(operand);
         }
 
+        // marketer net performance report: its print menu, the entity columns of its list, the search it runs once shown
+        public bool MnuPrintEnabled { get; set; }
+
+        /// <summary>The user's person settings of the screen: whether printing is closed to it (no such setting is kept).</summary>
+        protected PersonSetrr SetrrPerson { get; } = new PersonSetrr();
+
+        public class PersonSetrr
+        {
+            public bool NotExit { get; set; }
+        }
+
+        /// <summary>The columns of the entity of that type as a list's columns.</summary>
+        public ISerPrinter2Colm<T> JConvEntToJConvDB<T>(Type type) where T : class
+        {
+            return JConv34<T>();
+        }
+
+        /// <summary>Runs once the screen is shown, its panels laid out.</summary>
+        protected event Action AAfterPanelLevel2;
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            AAfterPanelLevel2?.Invoke();
+        }
+
+        /// <summary>The print settings the screen's report window is opened with, and the user under the report's name.</summary>
+        protected object _PFS { get; set; }
+
+        protected user LUser
+        {
+            get { return CurrentUser; }
+        }
+
         // marketer performance dialog
         /// <summary>Whether the value of the screen's control of that name is one it takes: a date box a Shamsi date, a
         /// code box 0 (all) or a code its lookup finds; else says so and puts the focus on the control.</summary>

@@ -35,6 +35,15 @@ namespace Utilities
 
         public ClsColumnProperties(bool visible) { Visible = visible; }
 
+        /// <summary>A list screen's column: shown or not, its caption, display format and input pattern, its width, how it
+        /// is searched, its type, its input control and the grid it is for.</summary>
+        public ClsColumnProperties(bool visible, string headerText, string format, string pattern, int minimum, int width, int maximum,
+            ModOrFind modOrFind, string typeName, EnTextControl textControl, string defaultValue, string gridName) : this(visible)
+        {
+            HeaderText = headerText;
+            Width = width;
+        }
+
         public ClsColumnProperties(int index) { Index = index; }
 
         public ClsColumnProperties(string name, string headerText) : this(name) { HeaderText = headerText; }

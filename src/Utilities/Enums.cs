@@ -1127,6 +1127,12 @@ namespace Utilities
         NonValidate,
     }
 
+    /// <summary>How a list screen's column is searched: not set, by its value, or by finding the text.</summary>
+    public enum ModOrFind { NoSet, Mod, Find }
+
+    /// <summary>What a printed band's group headings show.</summary>
+    public enum enTypeCodHeadtTitleGrheBand { nameandeheband }
+
     public enum EnTextControl
     {
         TextBox,

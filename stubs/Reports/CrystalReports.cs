@@ -108,5 +108,15 @@ namespace CrystalDecisions.Windows.Forms
         public void Zoom(int zoomLevel) { }
 
         public void PrintReport() => (source as ReportDocument)?.Content.Print();
+
+        // Which of the viewer's tools show (the plain view shows none of them).
+        public bool DisplayGroupTree { get; set; }
+        public bool ShowGotoPageButton { get; set; }
+        public bool ShowGroupTreeButton { get; set; }
+        public bool ShowLogo { get; set; }
+        public bool ShowParameterPanelButton { get; set; }
+        public bool ShowRefreshButton { get; set; }
+        public bool ShowTextSearchButton { get; set; }
+        public bool ShowPrintButton { get; set; }
     }
 }

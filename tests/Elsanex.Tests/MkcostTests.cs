@@ -168,5 +168,36 @@ namespace Elsanex.Tests
                 Assert.NotNull(refused);
             }
         }
+
+        [Fact]
+        public void MarketerNetPerformanceListsTheGoodsWithTheirNetTotalsOnceShown()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[VewKhalesKarkerdBazryab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[VewKhalesKarkerdBazryab] ([code_cala], [name], [KhalesTedadForosh], [KhalesBasteForosh], [SumMablagForosh], [KhalesMablagForosh]) VALUES " +
+                    "(21, {0}, 12, 1, 500000, 450000), (22, {1}, 3.5, 0, 90000, 80000)", "چای", "قند");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var fill = WhenShown<frmGet_KarkerdKoliBazaryab>(dialog =>
+                {
+                    Field<Control>(dialog, "txtAzTarikh").Text = "1405/01/01";
+                    Field<Control>(dialog, "txtTaTarikh").Text = "1405/06/31";
+                    Field<Button>(dialog, "btnRegister").PerformClick();
+                });
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "خلاصه عملکرد بازاریاب").PerformClick();
+                fill.Dispose();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<BrowseKhalesKarkerdBazaryab>().Last();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new object[] { 21, 22 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((Utilities.IGMainTable)r.DataBoundItem).GetValue("code_cala")));
+                Assert.Equal("خالص مبلغ فروش", grid.Columns["KhalesMablagForosh"].HeaderText);
+                Assert.False(grid.Columns["Select"].Visible);
+                Assert.Equal("530,000", Field<Control>(screen, "labKhalesForosh").Text);
+                Assert.Equal("15.5", Field<Control>(screen, "labJamTedad").Text);
+            }
+        }
     }
 }
