@@ -42,6 +42,9 @@ namespace Elsanex
             // the change pieces of the first workstation that recorded one, in every cost domain and goods group
             AddScreen(mnuCost, "گزارش هزینه های تغییر قطعه ساخت", () => new Menu__Cost.ReportCost.Browse_ReportCostChangePiece(0,
                 LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostChangePiece>().Select(p => p.WorkStationID).OrderBy(id => id).FirstOrDefault(), 0, "", 0, "", EnSetrr.Browse, Program.User));
+            // every cost workstation, with its parent and type
+            AddScreen(mnuCost, "کارگاه های هزینه", () => new Browse_CostWorkStation(0, 0, EnSetrr.Browse, Program.User, EnCostWorkStationShowLevel.Navigator));
+            AddScreen(mnuCost, "نسبت های زیر کارگاه ها", () => new Browse_CostSubworkstationSetting(0, EnSetrr.Browse, Program.User));
             // the goods consumed over the year at the first workstation that recorded one
             AddScreen(mnuCost, "گزارش مغایرت گیری قیمت مصرف", () => new Menu__Cost.ReportCost.Browse_CostMoghayeratGheymatMasraf(Program.User, EnSetrr.Browse, 0, "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString,

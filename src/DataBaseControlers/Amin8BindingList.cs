@@ -532,6 +532,13 @@ namespace DataBaseControlers
             ((Amin8BindingList<T>)source.List).Filter(filter);
         }
 
+        /// <summary>Takes the current row out of the source's list.</summary>
+        public static void Markfordelete(this System.Windows.Forms.BindingSource source)
+        {
+            if (source.Current != null)
+                source.RemoveCurrent();
+        }
+
         /// <summary>The rows as a grid's list takes them.</summary>
         public static List<T> ToQueryableListForGrid<T>(this List<T> rows)
         {

@@ -375,8 +375,21 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>How a grid's column shows its values: the alignment and cell style, on the grid given.</summary>
     public partial class clsColumnProperty
     {
+        public clsColumnProperty() { }
+
+        public clsColumnProperty(System.Windows.Forms.DataGridViewContentAlignment alignment, System.Windows.Forms.DataGridView grid, System.Windows.Forms.DataGridViewCellStyle cellStyle = null)
+        {
+            Alignment = alignment;
+            Grid = grid;
+            CellStyle = cellStyle;
+        }
+
+        public System.Windows.Forms.DataGridViewContentAlignment Alignment { get; set; }
+        public System.Windows.Forms.DataGridView Grid { get; set; }
+        public System.Windows.Forms.DataGridViewCellStyle CellStyle { get; set; }
     }
 
     public partial class clsCommonEnum
@@ -481,8 +494,19 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A property shown in a grid's column and the user's access to it.</summary>
     public partial class clsDynamicProperty
     {
+        public clsDynamicProperty() { }
+
+        public clsDynamicProperty(string propertyName, global::Utilities.eProtectionLivel protection)
+        {
+            PropertyName = propertyName;
+            Protection = protection;
+        }
+
+        public string PropertyName { get; set; }
+        public global::Utilities.eProtectionLivel Protection { get; set; }
     }
 
     public partial class clsEnumUti

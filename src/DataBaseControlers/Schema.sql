@@ -1281,3 +1281,23 @@ CREATE TABLE [dbo].[VewKhalesKarkerdBazryab] (
     [CalaMode] INT NOT NULL DEFAULT 0
 )
 GO
+-- cost: workstations, their types and parents
+CREATE TABLE [dbo].[CostWorkStationType] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[CostWorkStation] (
+    [WorkStationCode] BIGINT NOT NULL PRIMARY KEY,
+    [WorkStationName] NVARCHAR(200) NULL,
+    [ParentWorkStationCode] BIGINT NOT NULL DEFAULT 0,
+    [CostWorkStationTypeID] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[ViewCostWorkStation] AS
+SELECT w.[WorkStationCode], w.[WorkStationName], w.[ParentWorkStationCode], COALESCE(p.[WorkStationName], '') AS [ParentWorkStationName],
+    w.[CostWorkStationTypeID], COALESCE(t.[Name], '') AS [WorkStationTypeName]
+FROM [dbo].[CostWorkStation] w
+LEFT JOIN [dbo].[CostWorkStation] p ON p.[WorkStationCode] = w.[ParentWorkStationCode]
+LEFT JOIN [dbo].[CostWorkStationType] t ON t.[ID] = w.[CostWorkStationTypeID]
+GO

@@ -15,7 +15,7 @@ namespace Elsanex.Menu__Cost
     /// Cost workstation browse screen. In callform mode it allows multi-select for picking.
     /// Otherwise it is taken off the main form panel while open, and delete is disabled.
     /// </summary>
-    public class Browse_CostWorkStation : Amin8Form
+    public partial class Browse_CostWorkStation : Amin8Form
     {
         ClsColumnProperties ColID;
         ClsColumnProperties ColWorkStationName;

@@ -454,6 +454,12 @@ namespace Elsanex
         // consumption price discrepancy report: the button shown as the one chosen
         private BaseItem selectedItem;
 
+        /// <summary>The bar's background for the result of the last request (none: the plain background).</summary>
+        public void Task_SetSecondBackGround(enResultDynamic result)
+        {
+            BackColor = result == enResultDynamic.Error ? Color.MistyRose : result == enResultDynamic.Success ? Color.Honeydew : SystemColors.Control;
+        }
+
         public BaseItem SelectedItem
         {
             get { return selectedItem; }

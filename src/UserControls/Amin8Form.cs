@@ -2978,6 +2978,12 @@ namespace Elsanex
             SearchByCurrentCell(operand);
         }
 
+        /// <summary>Takes the search off the screen's list: every row shows again.</summary>
+        protected void ClearFilter()
+        {
+            DoDeleteAn();
+        }
+
         // marketer net performance report: its print menu, the entity columns of its list, the search it runs once shown
         public bool MnuPrintEnabled { get; set; }
 
@@ -3123,6 +3129,12 @@ namespace Elsanex
                     gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 grid.Columns.Add(gridColumn);
             }
+        }
+
+        /// <summary>The search the navigator keeps for the grid of that name (it keeps none: null).</summary>
+        public SearchedByState NewGetData(string propertyName, string text, FilterOperand operand, string key, string gridName, string title, object access)
+        {
+            return null;
         }
     }
 

@@ -1534,6 +1534,49 @@ namespace Elsanex
             }
         }
 
+        // sub-workstation shares: moving to the first and last row, Enter moving on, a new row under the current one's key
+        public void EnterFirstX(bool select)
+        {
+            MoveToRow(0, select);
+        }
+
+        public void EnterLastX(bool select)
+        {
+            MoveToRow(RowCount - 1, select);
+        }
+
+        private void MoveToRow(int row, bool select)
+        {
+            if (row < 0 || row >= RowCount || ColumnCount == 0)
+                return;
+            int column = CurrentCell != null ? CurrentCell.ColumnIndex : Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? 0;
+            CurrentCell = Rows[row].Cells[column];
+            if (select)
+                Rows[row].Selected = true;
+        }
+
+        /// <summary>Enter typed in the grid moves to the next cell, as Tab does.</summary>
+        public void EnterKeyPress(KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                ProcessTabKey(Keys.Tab);
+            }
+        }
+
+        /// <summary>Adds a row to the bound list whose property of that name takes the value given.</summary>
+        public void NewCell(Func<object> value, string propertyName)
+        {
+            var source = DataSource as BindingSource;
+            var list = (source != null ? source.List : DataSource) as System.ComponentModel.IBindingList;
+            if (list == null || !list.AllowNew)
+                return;
+            object key = value();
+            object row = list.AddNew();
+            row.GetType().GetProperty(propertyName).SetValue(row, key, null);
+        }
+
         // consumption price discrepancy report
         /// <summary>The grid's columns that have a caption.</summary>
         public System.ComponentModel.BindingList<DataGridViewColumn> GetDataGridViewColumnByHeaderName()

@@ -35,6 +35,25 @@ namespace Utilities
 
         public ClsColumnProperties(bool visible) { Visible = visible; }
 
+        /// <summary>A column of the property on the column's grid, with its alignment and style; hidden where access is denied.</summary>
+        public ClsColumnProperties(DataBaseControlers.clsDynamicProperty property, DataBaseControlers.clsColumnProperty look) : this(property.PropertyName)
+        {
+            HeaderText = global::Elsanex.ClsMain.GetResourceStr(property.PropertyName);
+            Visible = property.Protection != eProtectionLivel.Deny;
+            ReadOnly = property.Protection == eProtectionLivel.Deny;
+            Alignment = look.Alignment;
+            if (look.CellStyle != null)
+                DefaultCellStyle = look.CellStyle;
+            if (look.Grid != null)
+            {
+                var grid = look.Grid;
+                grid.AutoGenerateColumns = false;
+                if (grid.Columns.Contains(property.PropertyName))
+                    grid.Columns.Remove(property.PropertyName);
+                SetColumns(ref grid);
+            }
+        }
+
         /// <summary>A list screen's column: shown or not, its caption, display format and input pattern, its width, how it
         /// is searched, its type, its input control and the grid it is for.</summary>
         public ClsColumnProperties(bool visible, string headerText, string format, string pattern, int minimum, int width, int maximum,

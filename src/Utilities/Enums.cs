@@ -1127,6 +1127,14 @@ namespace Utilities
         NonValidate,
     }
 
+    /// <summary>The user's access to a column: none (hidden), full, or full but kept (the value shown and edited, not cleared).</summary>
+    public enum eProtectionLivel { Deny, Full, FullProtected }
+
+    /// <summary>A message box's buttons and the answer given.</summary>
+    public enum ShowButton { Yes, No, OK, Cancel }
+
+    public enum eMessageResult { Yes, No, OK, Cancel }
+
     /// <summary>How a list screen's column is searched: not set, by its value, or by finding the text.</summary>
     public enum ModOrFind { NoSet, Mod, Find }
 

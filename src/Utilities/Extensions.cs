@@ -29,6 +29,9 @@ namespace Utilities
 
         public static int ToInt(this object value) => (int)Math.Round(ToDecimalOrNull(value) ?? 0);
 
+        /// <summary>The value as a whole number (0 for none), under the name the cost screens use.</summary>
+        public static int ValueInt__(this object value) => ToInt(value);
+
         public static int To_Int(this string text) => ClsNumber.ToInt(text);
 
         public static int To_Int(this object value) => ToInt(value);

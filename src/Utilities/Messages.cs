@@ -111,4 +111,18 @@ namespace Utilities
             }
         }
     }
+
+    /// <summary>A question with the buttons given, answered as an eMessageResult.</summary>
+    public static class Amin8Message
+    {
+        public static eMessageResult Message(string title, string text, ShowButton[] buttons)
+        {
+            var kind = buttons.Contains(ShowButton.Yes) ? System.Windows.Forms.MessageBoxButtons.YesNo
+                : buttons.Contains(ShowButton.Cancel) ? System.Windows.Forms.MessageBoxButtons.OKCancel : System.Windows.Forms.MessageBoxButtons.OK;
+            var answer = System.Windows.Forms.MessageBox.Show(text, title, kind, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                System.Windows.Forms.MessageBoxOptions.RtlReading | System.Windows.Forms.MessageBoxOptions.RightAlign);
+            return answer == System.Windows.Forms.DialogResult.Yes ? eMessageResult.Yes : answer == System.Windows.Forms.DialogResult.No ? eMessageResult.No
+                : answer == System.Windows.Forms.DialogResult.Cancel ? eMessageResult.Cancel : eMessageResult.OK;
+        }
+    }
 }

@@ -199,5 +199,33 @@ namespace Elsanex.Tests
                 Assert.Equal("15.5", Field<Control>(screen, "labJamTedad").Text);
             }
         }
+
+        [Fact]
+        public void CostWorkstationsListWithTheirParentAndTypeAndTheSubworkstationSharesOpen()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostWorkStation]");
+                db.ExecuteCommand("DELETE FROM [dbo].[CostWorkStationType]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostWorkStationType] ([ID], [Name]) VALUES (1, {0})", "تولیدی");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostWorkStation] ([WorkStationCode], [WorkStationName], [ParentWorkStationCode], [CostWorkStationTypeID]) VALUES " +
+                    "(2, {0}, 1, 1), (1, {1}, 0, 1)", "پرس", "خط تولید");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open<Menu__Cost.Browse_CostWorkStation>(main, main.mnuCost, "کارگاه های هزینه");
+                var rows = Field<DataGridView>(screen, "dgvCostWorkStation").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (DataBaseControlers.Class.F_Cost.clsViewCostWorkStation)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "خط تولید", "پرس" }, rows.Select(r => r.WorkStationName));
+                Assert.Equal(new[] { "", "خط تولید" }, rows.Select(r => r.ParentWorkStationName));
+                Assert.Equal("تولیدی", rows[1].WorkStationTypeName);
+                Assert.False(Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnDeleteAll").Enabled);
+
+                var shares = Open<Menu__Cost.Browse_CostSubworkstationSetting>(main, main.mnuCost, "نسبت های زیر کارگاه ها");
+                var columns = Field<DataGridView>(shares, "dgvCostSubworkstationSetting").Columns.Cast<DataGridViewColumn>().ToList();
+                Assert.Equal(new[] { "MozdRatio", "SarbarRatio", "KalamasrafiRatio" }, columns.Where(c => c.Visible && c.DefaultCellStyle.Format.StartsWith("c")).Select(c => c.DataPropertyName));
+                Assert.False(columns.Single(c => c.DataPropertyName == "IDSub").Visible);
+            }
+        }
     }
 }

@@ -320,10 +320,21 @@ namespace DataBaseControlers.Class.F_Cost
         public long WorkStationID { get; set; }
     }
 
+    /// <summary>A sub-workstation's shares of its parent's wages, overhead and consumables.</summary>
     public partial class clsViewCostSubworkstationSetting
     {
         public string IDSub { get; set; }
-        public static string __p { get; set; }
+        public string WorkStationName { get; set; }
+        public decimal MozdRatio { get; set; }
+        public decimal SarbarRatio { get; set; }
+        public decimal KalamasrafiRatio { get; set; }
+
+        /// <summary>The names of the properties, as the columns take them.</summary>
+        public static class __p
+        {
+            public const string prIDSub = "IDSub", prWorkStationName = "WorkStationName", prmMozdRatio = "MozdRatio", prmSarbarRatio = "SarbarRatio",
+                prmKalamasrafiRatio = "KalamasrafiRatio";
+        }
     }
 
     public partial class clsViewCostUsedMaterialInMonth
@@ -346,19 +357,55 @@ namespace DataBaseControlers.Class.F_Cost
         public string WorkStationName { get; set; }
     }
 
+    /// <summary>A cost workstation with its parent's name and its type's name (view dbo.ViewCostWorkStation).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewCostWorkStation")]
     public partial class clsViewCostWorkStation
     {
         public long CostWorkStation_ID { get; set; }
         public decimal DarsadZayat { get; set; }
         public string Field_WorkStationCode { get; set; }
         public decimal MasrafMostanim { get; set; }
-        public string MoreInfo { get; set; }
-        public long ParentWorkStationCode { get; set; }
+        public RequestInfo MoreInfo { get; } = new RequestInfo();
+        [global::System.Data.Linq.Mapping.Column] public long ParentWorkStationCode { get; set; }
         public decimal Tedad { get; set; }
         public decimal TedadNafarateNahaee_shabane_WorkStation { get; set; }
-        public long WorkStationCode { get; set; }
-        public string WorkStationName { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long WorkStationCode { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string WorkStationName { get; set; }
         public decimal Zayat { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string ParentWorkStationName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CostWorkStationTypeID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string WorkStationTypeName { get; set; }
+
+        readonly user currentUser;
+        readonly CommandType command;
+
+        public clsViewCostWorkStation() { }
+
+        /// <summary>A request on the workstation of WorkStationCode, by the user.</summary>
+        public clsViewCostWorkStation(user currentUser, CommandType command)
+        {
+            this.currentUser = currentUser;
+            this.command = command;
+        }
+
+        /// <summary>Runs the request (a delete removes the workstation); its error, if any, is in MoreInfo.</summary>
+        public bool Execute()
+        {
+            MoreInfo.Error = "";
+            if (command == CommandType.dgDoDelete)
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[CostWorkStation] WHERE [WorkStationCode] = {0}", WorkStationCode);
+            return true;
+        }
+    }
+
+    /// <summary>What a grid's request on a record does.</summary>
+    public enum CommandType { dgDoDelete }
+
+    /// <summary>The error a request ended with ("" when none).</summary>
+    public class RequestInfo
+    {
+        public string Error { get; set; } = "";
     }
 
     public partial class clsViewCostWorkStationMasrafKup
