@@ -99,6 +99,121 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void TrialBalanceOfADateRangeTakesOnlyItsVouchersAndAnEmptyOneIsRefused()
+        {
+            Books();
+            using (var main = new frmMainDefualt())
+            {
+                var dialog = OpenFromMenu<frmSoratSoodVaZiyan1>(main, "تراز آزمایشی");
+                Field<RadioButton>(dialog, "RBtnFilter").Checked = true;
+                Field<Amin8TextBox>(dialog, "txtAzTarikh").Text = "1405/02/04";
+                Field<Amin8TextBox>(dialog, "txtTaTarikh").Text = "1405/12/29";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                var cash = dialog.Report.Content.Tables.Single().Rows.Cast<DataRow>().Single(r => (decimal)r["CodeMoin"] == 1101);
+                Assert.Equal(0M, cash["Bedeh"]);
+                Assert.Equal(790M, cash["MandehBestan"]);
+
+                var report = dialog.Report;
+                string refused = null;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    refused = box.Text;
+                    box.Close();
+                };
+                timer.Start();
+                Field<Amin8TextBox>(dialog, "txtTaTarikh").Text = "1405/01/01";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                timer.Dispose();
+                Assert.Equal("خطا", refused);
+                Assert.Same(report, dialog.Report);
+            }
+        }
+
+        [Fact]
+        public void IncomeStatementOnAPermanentInventoryTakesTheCostAccountsAsTheCostOfGoodsSold()
+        {
+            Books();
+            using (var dialog = new frmSoratSoodVaZiyan1(Utilities.EnSetrr.Browse, Program.User, true, 0, 0))
+            {
+                dialog.Show();
+                Field<Amin8TextBox>(dialog, "txtMojodiyeAvalDore").Text = "100";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                var rows = dialog.Report.Content.Tables.Single().Rows.Cast<DataRow>().ToDictionary(r => (string)r["Title"], r => (decimal)r["Mablagh"]);
+                Assert.Equal(600M, rows["بهای تمام شده کالای فروش رفته"]);
+                Assert.DoesNotContain("موجودی اول دوره", rows.Keys);
+                Assert.Equal(210M, rows["سود خالص"]);
+            }
+        }
+
+        [Fact]
+        public void LeavingTheEndDateValuesTheStockOnHandAtThatDateAtTheGoodsFirstPrice()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[Mojoudi]");
+                db.ExecuteCommand("DELETE FROM [dbo].[Kala]");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [FiAvalieye]) VALUES (1, {0}, 20)", "پیچ");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [FiAvalieye]) VALUES (2, {0}, 5)", "مهره");
+                db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES (1, 1, '1405/02/01', 10, 0)");
+                db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES (1, 1, '1405/03/01', 0, 4)");
+                db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES (2, 2, '1405/06/01', 8, 0)");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var dialog = OpenFromMenu<frmSoratSoodVaZiyan1>(main, "صورت سود و زیان");
+                var end = Field<Amin8TextBox>(dialog, "txtTaTarikh");
+                end.Text = "1405/04/01";
+                dialog.GetType().GetMethod("txtTaTarikh_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { end, System.EventArgs.Empty });
+                // 6 items of the first goods at 20 on that date; the second came in later
+                Assert.Equal(120M, Field<Amin8TextBox>(dialog, "txtMojodiyePayanDore").IntText);
+                Assert.Equal(2, dialog.lstMojoudiAdvancePayanDoreMahsol.Count);
+            }
+        }
+
+        [Fact]
+        public void MonthlyProfitAndLossDialogRefusesEmptyStockAndHandsBackTheYearAndStock()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[Seyri]");
+                db.ExecuteCommand("INSERT INTO [dbo].[Seyri] ([tarikh]) VALUES ({0})", new System.DateTime(2025, 5, 1));
+                db.ExecuteCommand("INSERT INTO [dbo].[Seyri] ([tarikh]) VALUES ({0})", new System.DateTime(2026, 5, 1));
+            }
+            frmSoodVaZiyanMah dialog = null;
+            DialogResult refused = DialogResult.Abort;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                dialog = Application.OpenForms.OfType<frmSoodVaZiyanMah>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                refused = dialog.DialogResult;
+                Field<TextBox>(dialog, "txtMojodiyeAvalDore").Text = "1,250,000";
+                Field<TextBox>(dialog, "txtMojodiyePayanDore").Text = "300";
+                Field<Button>(dialog, "BtnOK").PerformClick();
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سود و زیان ماهانه").PerformClick();
+                timer.Dispose();
+            }
+            Assert.Equal(DialogResult.None, refused);
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal(2026, dialog.Year);
+            Assert.Equal(1250000M, dialog.MojodiyeAvalDore);
+            Assert.Equal(300M, dialog.MojodiyePayanDore);
+        }
+
+        [Fact]
         public void SettlementMarkingListsTheAccountsUnsettledEntriesAndMovesTheTickedOnesToTheSecondList()
         {
             using (var db = new LinqDataBaseDataContext())
@@ -142,6 +257,9 @@ namespace Elsanex.Tests
                 var picked = Field<Amin8DataGridView>(screen, "dataGridView2").GetRows();
                 Assert.Equal("1", Assert.Single(picked).Cells["codesanad"].Value);
                 Assert.Equal("850", picked[0].Cells["mabCod"].Value);
+                // opened from the menu, no settlement voucher screen waits for it: cancel just closes it
+                Field<Button>(screen, "btnCancel").PerformClick();
+                Assert.True(screen.IsDisposed);
             }
         }
     }
