@@ -83,6 +83,11 @@ namespace Elsanex.Menu__Cost.ReportCost
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             this.bubbleBarTab1.Parent = this.amin8BubbleBar1;
+            // the bar's buttons, in the order the Enter (first: select) and Escape (eighth: exit) keys click them
+            foreach (var button in new[] { new { Name = "colbtnSelect", Text = "انتخاب" }, new { Name = "colbtnAdd", Text = "جدید" }, new { Name = "colbtnEdit", Text = "ویرایش" },
+                new { Name = "btnFind", Text = "جستجو" }, new { Name = "colbtnSort", Text = "مرتب سازی" }, new { Name = "btnPrintPreview", Text = "پیش نمایش چاپ" },
+                new { Name = "btnPrint", Text = "چاپ" }, new { Name = "btnExit", Text = "خروج" }, new { Name = "btnHome", Text = "ابتدا" }, new { Name = "btnEnd", Text = "انتها" } })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = button.Name, Text = button.Text, Tooltip = button.Text });
             // 
             // lab_search
             // 
