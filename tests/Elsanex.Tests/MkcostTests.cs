@@ -227,5 +227,21 @@ namespace Elsanex.Tests
                 Assert.False(columns.Single(c => c.DataPropertyName == "IDSub").Visible);
             }
         }
+
+        [Fact]
+        public void MarketerPerformanceKeepsToThePickedLevelAndAnOpenInvoiceBoundIsTheLargestNumber()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [IDLevel1], [CodeVisitor], [NameVisitor], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
+                    "('1405/03/01', 701, 8, 'a', 0, 1, 1000, 0), ('1405/03/01', 702, 8, 'a', 0, 1, 500, 0), ('1405/03/02', 701, 8, 'a', 1, 1, 200, 0)");
+            }
+            var view = Facade.Method.F_BargashtForosh.F_BargashtForoshReports.SelectFormKarkerdKoli("1405/03/01", "1405/03/31", "", 0, 0, new System.Collections.Generic.List<decimal>(),
+                new ViewLevelAfloat { IDLevelAfloat = 701 }, null, null, null);
+            Assert.Equal(800m, view.Single().KhalesMablagForosh);
+            Assert.Equal(1, view.SumFaktor);
+            Assert.Equal(int.MaxValue, Utilities.ClsNumber.ToInt("9999999999"));
+        }
     }
 }
