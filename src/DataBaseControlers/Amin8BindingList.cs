@@ -477,6 +477,12 @@ namespace DataBaseControlers
         {
         }
 
+        /// <summary>The expression of the sum of the rows' dues (delivery costs), as a grid's summary takes it.</summary>
+        public string StrDuesSUM
+        {
+            get { return "Sum(Dues)"; }
+        }
+
         /// <summary>The fields the list's conditions leave out.</summary>
         public List<string> IgnoreConditions { get; } = new List<string>();
 

@@ -1301,3 +1301,21 @@ FROM [dbo].[CostWorkStation] w
 LEFT JOIN [dbo].[CostWorkStation] p ON p.[WorkStationCode] = w.[ParentWorkStationCode]
 LEFT JOIN [dbo].[CostWorkStationType] t ON t.[ID] = w.[CostWorkStationTypeID]
 GO
+-- eshop: the web shop's orders
+CREATE TABLE [dbo].[ViewTotalOrdersReport] (
+    [Code] BIGINT NOT NULL PRIMARY KEY,
+    [Date_Order] NVARCHAR(10) NULL,
+    [Code_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Name_Hesab] NVARCHAR(200) NULL,
+    [Approved] INT NOT NULL DEFAULT 0,
+    [Discount] BIGINT NULL,
+    [FName] NVARCHAR(200) NULL,
+    [Name_Person] NVARCHAR(200) NULL,
+    [Price_Total] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [strGhalam] NVARCHAR(400) NULL,
+    [Taeon_Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tax] BIGINT NULL,
+    [Dues] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Source] INT NOT NULL DEFAULT 0
+)
+GO

@@ -1577,6 +1577,49 @@ namespace Elsanex
             row.GetType().GetProperty(propertyName).SetValue(row, key, null);
         }
 
+        // web-shop orders report: the grid's summaries, each the sum its expression ("Sum(Property)") takes over the rows shown
+        private readonly Dictionary<int, SummaryItem> summaryItems = new Dictionary<int, SummaryItem>();
+
+        public SummaryItem SummaryItems(int column, int kind, object date)
+        {
+            SummaryItem item;
+            if (!summaryItems.TryGetValue(column, out item))
+                summaryItems[column] = item = new SummaryItem(this);
+            return item;
+        }
+
+        public class SummaryItem : IFormattable
+        {
+            private readonly NewAmin8DataGridView grid;
+
+            public SummaryItem(NewAmin8DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            public string SummaryExpression { get; set; }
+
+            /// <summary>The sum of the property over the rows shown (0 without an expression).</summary>
+            public decimal Value
+            {
+                get
+                {
+                    var match = System.Text.RegularExpressions.Regex.Match(SummaryExpression ?? "", @"^Sum\((\w+)\)$");
+                    if (!match.Success)
+                        return 0;
+                    return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.DataBoundItem != null)
+                        .Select(r => r.DataBoundItem.GetType().GetProperty(match.Groups[1].Value)?.GetValue(r.DataBoundItem, null))
+                        .Sum(v => v == null ? 0m : Convert.ToDecimal(v));
+                }
+            }
+
+            public string ToString(string format) => Value.ToString(format);
+
+            public string ToString(string format, IFormatProvider provider) => Value.ToString(format, provider);
+
+            public override string ToString() => Value.ToString();
+        }
+
         // consumption price discrepancy report
         /// <summary>The grid's columns that have a caption.</summary>
         public System.ComponentModel.BindingList<DataGridViewColumn> GetDataGridViewColumnByHeaderName()

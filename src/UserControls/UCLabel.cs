@@ -137,6 +137,9 @@ namespace UserControls
 
         public Utilities.IndFormsWords FrmWord { get; set; }
         public string SharhTedakhol { get; set; }
+
+        /// <summary>The look of the search text the label shows (as a designer gives it).</summary>
+        public DataGridViewCellStyle DefaultCellStyle { get; set; }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -6,15 +6,36 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
+    /// <summary>A colour of a style, set by value (Color) or by name (ColorName); it stands where a Color is read or given.</summary>
+    public class ElementColor
+    {
+        public Color Color { get; set; }
+
+        public string ColorName
+        {
+            get { return Color.Name; }
+            set { Color = Color.FromName(value); }
+        }
+
+        public static implicit operator Color(ElementColor color) => color == null ? Color.Empty : color.Color;
+
+        public static implicit operator ElementColor(Color color) => new ElementColor { Color = color };
+    }
+
     public class ElementStyle
     {
         public string Class { get; set; }
         public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
+        public ElementColor BackColor2 { get; set; } = new ElementColor();
         public int BackColorGradientAngle { get; set; }
         public eGradientType BackColorGradientType { get; set; }
         public eBorderType Border { get; set; }
-        public Color BorderColor { get; set; }
+        public ElementColor BorderColor { get; set; } = new ElementColor();
+
+        // The gradient's first colour, the second border colour and the text colour, as a designer sets them (.Color, .ColorName).
+        public ElementColor BackColor1 { get; set; } = new ElementColor();
+        public ElementColor BorderColor2 { get; set; } = new ElementColor();
+        public ElementColor ForeColor { get; set; } = new ElementColor();
         public eStyleBorderType BorderTop { get; set; }
         public eStyleBorderType BorderBottom { get; set; }
         public eStyleBorderType BorderLeft { get; set; }

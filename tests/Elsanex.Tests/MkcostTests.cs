@@ -243,5 +243,29 @@ namespace Elsanex.Tests
             Assert.Equal(1, view.SumFaktor);
             Assert.Equal(int.MaxValue, Utilities.ClsNumber.ToInt("9999999999"));
         }
+
+        [Fact]
+        public void WebShopOrdersReportListsTheYearsOrdersWithTheirTotals()
+        {
+            string year = string.Format("{0:0000}", Utilities.PersianDate.Today.Year);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewTotalOrdersReport]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewTotalOrdersReport] ([Code], [Date_Order], [Code_Hesab], [Name_Hesab], [Name_Person], [Price_Total], [Tax], [Discount], [Dues], [Source]) VALUES " +
+                    "(1, {0}, 1101, 'h', {2}, 250000, 9000, 1000, 30000, 1), (2, {0}, 1101, 'h', {3}, 120000, 4000, NULL, 20000, 3), (3, {1}, 1101, 'h', {2}, 999, 1, 1, 1, 1)",
+                    year + "/01/01", (int.Parse(year) - 1) + "/12/29", "علی", "رضا");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                Global.gMainForm = main;
+                var screen = Open<Menu__EShop.F_ReportEshop.BrowseTotalOrdersReport>(main, main.mnuEShop, "گزارش کل فاکتورهای فروش");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new object[] { 1L, 2L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value));
+                Assert.EndsWith("2", Field<Control>(screen, "labSumCount").Text);
+                Assert.EndsWith("370,000", Field<Control>(screen, "labSumPrice").Text);
+                Assert.EndsWith("13,000", Field<Control>(screen, "labSumTax").Text);
+                Assert.EndsWith("50,000", Field<Control>(screen, "LabSumDues").Text);
+            }
+        }
     }
 }

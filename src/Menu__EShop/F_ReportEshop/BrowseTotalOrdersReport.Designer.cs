@@ -72,7 +72,7 @@ namespace Elsanex.Menu__EShop.F_ReportEshop
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dataGridView1.OnListChanged += new Elsanex.NewAmin8DataGridView.ListChanged(this.dataGridView1_OnListChanged);
+            this.dataGridView1.OnListChanged += new Elsanex.ListChanged(this.dataGridView1_OnListChanged);
             // 
             // ds
             // 

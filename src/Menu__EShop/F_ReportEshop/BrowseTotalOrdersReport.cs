@@ -235,7 +235,7 @@ namespace Elsanex.Menu__EShop.F_ReportEshop
             ds.DataSource = AList;
             // The filter is attached before the grid is bound, so the filters built by
             // CreateFilter go through filterMethod.
-            AList.Filter = filterMethod;
+            AList.filterMethod = filterMethod;
 
             DataSource = AList;
             // The range is compared as strings, inclusive at both ends. It only matches date order

@@ -20,7 +20,9 @@ namespace Elsanex.Menu__EShop.Setting
 
         internal void ReportEshop(EnSetrr pESetrr, user pCurrentUsers)
         {
-
+            // the orders of the year to date, of every account
+            Global.gMainForm.OpenScreen(new F_ReportEshop.BrowseTotalOrdersReport(pESetrr, pCurrentUsers, string.Format("{0:0000}/01/01", PersianDate.Today.Year),
+                PersianDate.TodayString, EnStatusApproved.NoApproved, 0));
         }
 
         internal void SetSendKalaInWeb(EnSetrr pESetrr, user pCurrentUsers)
