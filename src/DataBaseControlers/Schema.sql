@@ -1352,3 +1352,57 @@ GO
 ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceforosh] DECIMAL(18,0) NOT NULL DEFAULT 0
 GO
 CREATE TABLE [dbo].[MessageLog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Action] INT NOT NULL DEFAULT 0, [Date] DATETIME NOT NULL)
+GO
+-- marketers: net performance per goods item
+CREATE TABLE [dbo].[VewKhalesKarkerdBazryab] (
+    [code_cala] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(200) NULL,
+    [KhalesBasteForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [KhalesTedadForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [multiple] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [SumMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [KhalesMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CalaMode] INT NOT NULL DEFAULT 0
+)
+GO
+-- cost: workstations, their types and parents
+CREATE TABLE [dbo].[CostWorkStationType] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[CostWorkStation] (
+    [WorkStationCode] BIGINT NOT NULL PRIMARY KEY,
+    [WorkStationName] NVARCHAR(200) NULL,
+    [ParentWorkStationCode] BIGINT NOT NULL DEFAULT 0,
+    [CostWorkStationTypeID] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[ViewCostWorkStation] AS
+SELECT w.[WorkStationCode], w.[WorkStationName], w.[ParentWorkStationCode], COALESCE(p.[WorkStationName], '') AS [ParentWorkStationName],
+    w.[CostWorkStationTypeID], COALESCE(t.[Name], '') AS [WorkStationTypeName]
+FROM [dbo].[CostWorkStation] w
+LEFT JOIN [dbo].[CostWorkStation] p ON p.[WorkStationCode] = w.[ParentWorkStationCode]
+LEFT JOIN [dbo].[CostWorkStationType] t ON t.[ID] = w.[CostWorkStationTypeID]
+GO
+-- eshop: the web shop's orders
+CREATE TABLE [dbo].[ViewTotalOrdersReport] (
+    [Code] BIGINT NOT NULL PRIMARY KEY,
+    [Date_Order] NVARCHAR(10) NULL,
+    [Code_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Name_Hesab] NVARCHAR(200) NULL,
+    [Approved] INT NOT NULL DEFAULT 0,
+    [Discount] BIGINT NULL,
+    [FName] NVARCHAR(200) NULL,
+    [Name_Person] NVARCHAR(200) NULL,
+    [Price_Total] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [strGhalam] NVARCHAR(400) NULL,
+    [Taeon_Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tax] BIGINT NULL,
+    [Dues] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Source] INT NOT NULL DEFAULT 0
+)
+GO

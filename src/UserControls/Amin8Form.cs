@@ -76,6 +76,10 @@ namespace Elsanex
             Text = pTitle;
         }
 
+        public Amin8Form(user pCurrentUser, EnSetrr pESetrr, string pTitle, FormState pFormState) : this(pTitle, pFormState, pCurrentUser, pESetrr)
+        {
+        }
+
         /// <summary>The user who works with the screen.</summary>
         public user CurrentUser { get; set; }
 
@@ -3220,6 +3224,63 @@ namespace Elsanex
         {
             SearchByCurrentCell(operand);
         }
+
+        /// <summary>Takes the search off the screen's list: every row shows again.</summary>
+        protected void ClearFilter()
+        {
+            DoDeleteAn();
+        }
+
+        // marketer net performance report: its print menu, the entity columns of its list, the search it runs once shown
+        public bool MnuPrintEnabled { get; set; }
+
+        /// <summary>The user's person settings of the screen: whether printing is closed to it (no such setting is kept).</summary>
+        protected PersonSetrr SetrrPerson { get; } = new PersonSetrr();
+
+        public class PersonSetrr
+        {
+            public bool NotExit { get; set; }
+        }
+
+        /// <summary>The columns of the entity of that type as a list's columns.</summary>
+        public ISerPrinter2Colm<T> JConvEntToJConvDB<T>(Type type) where T : class
+        {
+            return JConv34<T>();
+        }
+
+        /// <summary>Runs once the screen is shown, its panels laid out.</summary>
+        protected event Action AAfterPanelLevel2;
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            AAfterPanelLevel2?.Invoke();
+        }
+
+        /// <summary>The print settings the screen's report window is opened with, and the user under the report's name.</summary>
+        protected object _PFS { get; set; }
+
+        protected user LUser
+        {
+            get { return CurrentUser; }
+        }
+
+        // marketer performance dialog
+        /// <summary>Whether the value of the screen's control of that name is one it takes: a date box a Shamsi date, a
+        /// code box 0 (all) or a code its lookup finds; else says so and puts the focus on the control.</summary>
+        protected bool ControlIsValid(string controlName, string text)
+        {
+            Control control = Controls.Find(controlName, true).FirstOrDefault();
+            bool valid = control is UserControls.UCDateInput ? PersianDate.IsValid(text)
+                : control is UserControls.UCCodeTextBox ? text == "0" || ((UserControls.UCCodeTextBox)control).DataSource != null
+                : true;
+            if (!valid)
+            {
+                MessageBox.Show("مقدار وارد شده معتبر نیست", "پیغام");
+                control.Focus();
+            }
+            return valid;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -3324,6 +3385,12 @@ namespace Elsanex
                     gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 grid.Columns.Add(gridColumn);
             }
+        }
+
+        /// <summary>The search the navigator keeps for the grid of that name (it keeps none: null).</summary>
+        public SearchedByState NewGetData(string propertyName, string text, FilterOperand operand, string key, string gridName, string title, object access)
+        {
+            return null;
         }
     }
 

@@ -1653,6 +1653,92 @@ namespace Elsanex
             }
         }
 
+        // sub-workstation shares: moving to the first and last row, Enter moving on, a new row under the current one's key
+        public void EnterFirstX(bool select)
+        {
+            MoveToRow(0, select);
+        }
+
+        public void EnterLastX(bool select)
+        {
+            MoveToRow(RowCount - 1, select);
+        }
+
+        private void MoveToRow(int row, bool select)
+        {
+            if (row < 0 || row >= RowCount || ColumnCount == 0)
+                return;
+            int column = CurrentCell != null ? CurrentCell.ColumnIndex : Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? 0;
+            CurrentCell = Rows[row].Cells[column];
+            if (select)
+                Rows[row].Selected = true;
+        }
+
+        /// <summary>Enter typed in the grid moves to the next cell, as Tab does.</summary>
+        public void EnterKeyPress(KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                ProcessTabKey(Keys.Tab);
+            }
+        }
+
+        /// <summary>Adds a row to the bound list whose property of that name takes the value given.</summary>
+        public void NewCell(Func<object> value, string propertyName)
+        {
+            var source = DataSource as BindingSource;
+            var list = (source != null ? source.List : DataSource) as System.ComponentModel.IBindingList;
+            if (list == null || !list.AllowNew)
+                return;
+            object key = value();
+            object row = list.AddNew();
+            row.GetType().GetProperty(propertyName).SetValue(row, key, null);
+        }
+
+        // web-shop orders report: the grid's summaries, each the sum its expression ("Sum(Property)") takes over the rows shown
+        private readonly Dictionary<int, SummaryItem> summaryItems = new Dictionary<int, SummaryItem>();
+
+        public SummaryItem SummaryItems(int column, int kind, object date)
+        {
+            SummaryItem item;
+            if (!summaryItems.TryGetValue(column, out item))
+                summaryItems[column] = item = new SummaryItem(this);
+            return item;
+        }
+
+        public class SummaryItem : IFormattable
+        {
+            private readonly NewAmin8DataGridView grid;
+
+            public SummaryItem(NewAmin8DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            public string SummaryExpression { get; set; }
+
+            /// <summary>The sum of the property over the rows shown (0 without an expression).</summary>
+            public decimal Value
+            {
+                get
+                {
+                    var match = System.Text.RegularExpressions.Regex.Match(SummaryExpression ?? "", @"^Sum\((\w+)\)$");
+                    if (!match.Success)
+                        return 0;
+                    return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.DataBoundItem != null)
+                        .Select(r => r.DataBoundItem.GetType().GetProperty(match.Groups[1].Value)?.GetValue(r.DataBoundItem, null))
+                        .Sum(v => v == null ? 0m : Convert.ToDecimal(v));
+                }
+            }
+
+            public string ToString(string format) => Value.ToString(format);
+
+            public string ToString(string format, IFormatProvider provider) => Value.ToString(format, provider);
+
+            public override string ToString() => Value.ToString();
+        }
+
         // consumption price discrepancy report
         /// <summary>The grid's columns that have a caption.</summary>
         public System.ComponentModel.BindingList<DataGridViewColumn> GetDataGridViewColumnByHeaderName()
@@ -2194,6 +2280,13 @@ namespace Elsanex
 
         /// <summary>The property of the rows a sort of the list goes by.</summary>
         public string SortColumn { get; set; }
+
+        // marketer performance: the screen fills the grid from its constructor, before the grid has a window
+        /// <summary>Runs the method on the grid's thread; at once where the grid has no window yet.</summary>
+        public new object Invoke(Delegate method)
+        {
+            return IsHandleCreated && InvokeRequired ? base.Invoke(method) : method.DynamicInvoke();
+        }
 
         // settlement marking of invoices, goods ledger: the grid under the names of a row grid
         /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>

@@ -148,6 +148,9 @@ namespace UserControls
         {
             SearchTextBoxName = textBoxName;
         }
+
+        /// <summary>The look of the search text the label shows (as a designer gives it).</summary>
+        public DataGridViewCellStyle DefaultCellStyle { get; set; }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -114,5 +114,158 @@ namespace Elsanex.Tests
                 Assert.Equal("شماره فاکتور", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "FactorCode").HeaderText);
             }
         }
+
+        /// <summary>Runs the action on the first shown form of type T once the message loop that shows it runs.</summary>
+        static Timer WhenShown<T>(System.Action<T> action) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void MarketerPerformanceNetsEachMarketersSalesAgainstReturnsAndDiscountsOfThePeriod()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [CodeVisitor], [NameVisitor], [NumFactor], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
+                    "('1405/03/01', 8, {0}, '1', 0, 10, 1000000, 50000), ('1405/03/02', 8, {0}, '2', 0, 6, 400000, 0), ('1405/03/03', 8, {0}, '3', 1, 2, 200000, 10000), " +
+                    "('1405/03/02', 5, {1}, '4', 0, 4, 300000, 30000), ('1405/04/01', 5, {1}, '5', 0, 99, 999999, 0)", "رضایی", "کریمی");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                string refused = null;
+                var fill = WhenShown<frmGet_KarkerdKoliBazaryab>(dialog =>
+                {
+                    Field<Control>(dialog, "txtAzTarikh").Text = "1405/03/01";
+                    Field<Control>(dialog, "txtTaTarikh").Text = "1405/13/31";
+                    // a date the dialog refuses: it stays open
+                    var box = WhenShown<Form>(message => { refused = message.Controls.Count.ToString(); message.Close(); });
+                    Field<Button>(dialog, "btnRegister").PerformClick();
+                    box.Dispose();
+                    Field<Control>(dialog, "txtTaTarikh").Text = "1405/03/31";
+                    Field<Button>(dialog, "btnRegister").PerformClick();
+                });
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارکرد کلی بازاریاب").PerformClick();
+                fill.Dispose();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<BrowseKarkerdKoliBazaryab>().Last();
+                var rows = (ViewKarkerdKoliBazaryab)Field<DataGridView>(screen, "dataGridView1").DataSource;
+                Assert.Equal(new[] { 5, 8 }, rows.Select(r => r.Code_Visitor));
+                Assert.Equal(new[] { 270000m, 1160000m }, rows.Select(r => r.KhalesMablagForosh));
+                Assert.Equal("1,430,000", Field<Control>(screen, "labKhalesForosh").Text);
+                Assert.Equal("3", Field<Control>(screen, "labSumFactor").Text);
+                Assert.NotNull(refused);
+            }
+        }
+
+        [Fact]
+        public void MarketerNetPerformanceListsTheGoodsWithTheirNetTotalsOnceShown()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[VewKhalesKarkerdBazryab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[VewKhalesKarkerdBazryab] ([code_cala], [name], [KhalesTedadForosh], [KhalesBasteForosh], [SumMablagForosh], [KhalesMablagForosh]) VALUES " +
+                    "(21, {0}, 12, 1, 500000, 450000), (22, {1}, 3.5, 0, 90000, 80000)", "چای", "قند");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var fill = WhenShown<frmGet_KarkerdKoliBazaryab>(dialog =>
+                {
+                    Field<Control>(dialog, "txtAzTarikh").Text = "1405/01/01";
+                    Field<Control>(dialog, "txtTaTarikh").Text = "1405/06/31";
+                    Field<Button>(dialog, "btnRegister").PerformClick();
+                });
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "خلاصه عملکرد بازاریاب").PerformClick();
+                fill.Dispose();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<BrowseKhalesKarkerdBazaryab>().Last();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new object[] { 21, 22 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((Utilities.IGMainTable)r.DataBoundItem).GetValue("code_cala")));
+                Assert.Equal("خالص مبلغ فروش", grid.Columns["KhalesMablagForosh"].HeaderText);
+                Assert.False(grid.Columns["Select"].Visible);
+                Assert.Equal("530,000", Field<Control>(screen, "labKhalesForosh").Text);
+                Assert.Equal("15.5", Field<Control>(screen, "labJamTedad").Text);
+            }
+        }
+
+        [Fact]
+        public void CostWorkstationsListWithTheirParentAndTypeAndTheSubworkstationSharesOpen()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostWorkStation]");
+                db.ExecuteCommand("DELETE FROM [dbo].[CostWorkStationType]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostWorkStationType] ([ID], [Name]) VALUES (1, {0})", "تولیدی");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostWorkStation] ([WorkStationCode], [WorkStationName], [ParentWorkStationCode], [CostWorkStationTypeID]) VALUES " +
+                    "(2, {0}, 1, 1), (1, {1}, 0, 1)", "پرس", "خط تولید");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open<Menu__Cost.Browse_CostWorkStation>(main, main.mnuCost, "کارگاه های هزینه");
+                var rows = Field<DataGridView>(screen, "dgvCostWorkStation").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (DataBaseControlers.Class.F_Cost.clsViewCostWorkStation)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "خط تولید", "پرس" }, rows.Select(r => r.WorkStationName));
+                Assert.Equal(new[] { "", "خط تولید" }, rows.Select(r => r.ParentWorkStationName));
+                Assert.Equal("تولیدی", rows[1].WorkStationTypeName);
+                Assert.False(Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnDeleteAll").Enabled);
+
+                var shares = Open<Menu__Cost.Browse_CostSubworkstationSetting>(main, main.mnuCost, "نسبت های زیر کارگاه ها");
+                var columns = Field<DataGridView>(shares, "dgvCostSubworkstationSetting").Columns.Cast<DataGridViewColumn>().ToList();
+                Assert.Equal(new[] { "MozdRatio", "SarbarRatio", "KalamasrafiRatio" }, columns.Where(c => c.Visible && c.DefaultCellStyle.Format.StartsWith("c")).Select(c => c.DataPropertyName));
+                Assert.False(columns.Single(c => c.DataPropertyName == "IDSub").Visible);
+            }
+        }
+
+        [Fact]
+        public void MarketerPerformanceKeepsToThePickedLevelAndAnOpenInvoiceBoundIsTheLargestNumber()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryab]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [IDLevel1], [CodeVisitor], [NameVisitor], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
+                    "('1405/03/01', 701, 8, 'a', 0, 1, 1000, 0), ('1405/03/01', 702, 8, 'a', 0, 1, 500, 0), ('1405/03/02', 701, 8, 'a', 1, 1, 200, 0)");
+            }
+            var view = Facade.Method.F_BargashtForosh.F_BargashtForoshReports.SelectFormKarkerdKoli("1405/03/01", "1405/03/31", "", 0, 0, new System.Collections.Generic.List<decimal>(),
+                new ViewLevelAfloat { IDLevelAfloat = 701 }, null, null, null);
+            Assert.Equal(800m, view.Single().KhalesMablagForosh);
+            Assert.Equal(1, view.SumFaktor);
+            Assert.Equal(int.MaxValue, Utilities.ClsNumber.ToInt("9999999999"));
+        }
+
+        [Fact]
+        public void WebShopOrdersReportListsTheYearsOrdersWithTheirTotals()
+        {
+            string year = string.Format("{0:0000}", Utilities.PersianDate.Today.Year);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewTotalOrdersReport]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewTotalOrdersReport] ([Code], [Date_Order], [Code_Hesab], [Name_Hesab], [Name_Person], [Price_Total], [Tax], [Discount], [Dues], [Source]) VALUES " +
+                    "(1, {0}, 1101, 'h', {2}, 250000, 9000, 1000, 30000, 1), (2, {0}, 1101, 'h', {3}, 120000, 4000, NULL, 20000, 3), (3, {1}, 1101, 'h', {2}, 999, 1, 1, 1, 1)",
+                    year + "/01/01", (int.Parse(year) - 1) + "/12/29", "علی", "رضا");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                Global.gMainForm = main;
+                var screen = Open<Menu__EShop.F_ReportEshop.BrowseTotalOrdersReport>(main, main.mnuEShop, "گزارش کل فاکتورهای فروش");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new object[] { 1L, 2L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value));
+                Assert.EndsWith("2", Field<Control>(screen, "labSumCount").Text);
+                Assert.EndsWith("370,000", Field<Control>(screen, "labSumPrice").Text);
+                Assert.EndsWith("13,000", Field<Control>(screen, "labSumTax").Text);
+                Assert.EndsWith("50,000", Field<Control>(screen, "LabSumDues").Text);
+            }
+        }
     }
 }
