@@ -25,6 +25,7 @@ namespace Elsanex
             AddScreen(mnuClub, "ایمیل های ارسال شده", () => new BrowseCRMEmail(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "تابلو اعلانات", () => new BrowseNoticeBoard(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "سبدهای مشتریان", () => new BrowseCRMBasket(EnSetrr.Show, Program.User, FormState.Show));
+            AddScreen(mnuClub, "حذف مشتری از باشگاه مشتریان", () => { club.RemovCustomerInClub(EnSetrr.Record, Program.User); return null; });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
         }
     }

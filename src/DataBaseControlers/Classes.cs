@@ -748,7 +748,14 @@ namespace DataBaseControlers
 
     public partial class clsValidateNumTel
     {
-    }
+    
+        /// <summary>Whether the text is a mobile number: eleven digits (Persian digits allowed) starting 09.</summary>
+        public bool WartelibNumbder(string number)
+        {
+            string s = global::Utilities.ClsNumber.ToLatinDigits(number ?? "").Trim();
+            return s.Length == 11 && s.StartsWith("09") && s.All(char.IsDigit);
+        }
+}
 
     public partial class clsValidationControles
     {

@@ -173,7 +173,14 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBGroups(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>The name of the club group of that code, empty when there is none.</summary>
+        public string SetNameSelectedIndexChange(int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.clienteleclubgroups.Where(g => g.Code == code).Select(g => g.GroupName).FirstOrDefault() ?? "";
+        }
+}
 
     public partial class clsDBHadafFrosh
     {
@@ -325,7 +332,66 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>The club members: phone book entries that belong to a club group, with the group's name and
+        /// their first three mobile numbers.</summary>
+        public System.Collections.Generic.List<TFClienteleClubCustomerResult> getPhoneBookforCustomer()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var groups = db.clienteleclubgroups.ToList();
+                var mobiles = db.telmobiles.ToList();
+                return db.tels.Where(t => t.ClienteleClubGroupID != null).OrderBy(t => t.ID).ToList().Select(t =>
+                {
+                    var m = mobiles.Where(x => x.TelID == t.ID).OrderBy(x => x.ID).ToList();
+                    System.Func<int, telmobile> at = i => i < m.Count ? m[i] : null;
+                    return new TFClienteleClubCustomerResult
+                    {
+                        TelID = (int)t.ID,
+                        PBD_ID = (int)t.ID,
+                        CustomerName = t.Name,
+                        name = t.Name,
+                        CodeHesab = t.CodeHesab?.ToString(),
+                        groupID = t.ClienteleClubGroupID.Value,
+                        GroupName = groups.Where(g => g.Code == t.ClienteleClubGroupID).Select(g => g.GroupName).FirstOrDefault(),
+                        Mobile1 = at(0)?.Mobile, onvanMobile1 = at(0)?.Onvan,
+                        Mobile2 = at(1)?.Mobile, onvanMobile2 = at(1)?.Onvan,
+                        Mobile3 = at(2)?.Mobile, onvanMobile3 = at(2)?.Onvan,
+                    };
+                }).ToList();
+            }
+        }
+
+        /// <summary>Adds a customer with one mobile number to the club group of the code given; the new entry's
+        /// number.</summary>
+        public double? AddCustomerClub(string customerName, string mobile, int groupID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var t = new tel { Name = customerName, ClienteleClubGroupID = groupID };
+                db.tels.InsertOnSubmit(t);
+                db.SubmitChanges();
+                db.telmobiles.InsertOnSubmit(new telmobile { TelID = t.ID, Mobile = mobile, Onvan = "همراه" });
+                db.SubmitChanges();
+                return t.ID;
+            }
+        }
+
+        /// <summary>Takes the member of that mobile number and account code out of the club (the phone book
+        /// keeps the entry); whether there was one.</summary>
+        public bool DoDelCustomerClubMember(string mobile, string codeHesab)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var ids = db.telmobiles.Where(m => m.Mobile == mobile).Select(m => m.TelID).ToList();
+                var members = db.tels.Where(t => ids.Contains(t.ID) && t.ClienteleClubGroupID != null).ToList()
+                    .Where(t => (t.CodeHesab?.ToString() ?? "") == (codeHesab ?? "")).ToList();
+                members.ForEach(t => t.ClienteleClubGroupID = null);
+                db.SubmitChanges();
+                return members.Count > 0;
+            }
+        }
+}
 
     public partial class clsDBTelDetails
     {

@@ -805,6 +805,18 @@ CREATE TABLE [dbo].[CRM_Email] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE TABLE [dbo].[FieldConfig] ([Code] INT NOT NULL, [Ordinal] INT NOT NULL, [Value] NVARCHAR(1000) NULL, PRIMARY KEY ([Code], [Ordinal]))
 GO
+ALTER TABLE [dbo].[tel] ADD [Name] NVARCHAR(200) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [CodeHesab] DECIMAL(18,0) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [ClienteleClubGroupID] INT NULL
+GO
+ALTER TABLE [dbo].[telmobile] ADD [TelID] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[telmobile] ADD [Mobile] NVARCHAR(20) NULL
+GO
+ALTER TABLE [dbo].[telmobile] ADD [Onvan] NVARCHAR(50) NULL
+GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -11,6 +11,25 @@ namespace DataBaseControlers
         public Table<clienteleclubgroup> clienteleclubgroups { get { return GetTable<clienteleclubgroup>(); } }
         public Table<CRM_Email> CRM_Emails { get { return GetTable<CRM_Email>(); } }
         public Table<FieldConfig> FieldConfigs { get { return GetTable<FieldConfig>(); } }
+        public Table<tel> tels { get { return GetTable<tel>(); } }
+        public Table<telmobile> telmobiles { get { return GetTable<telmobile>(); } }
+    }
+
+    /// <summary>A phone book entry: its name, account code and the club group (code) it is a member of, none
+    /// when it is no club member.</summary>
+    public partial class tel
+    {
+        [Column] public string Name { get; set; }
+        [Column] public decimal? CodeHesab { get; set; }
+        [Column] public int? ClienteleClubGroupID { get; set; }
+    }
+
+    /// <summary>A mobile number of a phone book entry, with its title.</summary>
+    public partial class telmobile
+    {
+        [Column] public long TelID { get; set; }
+        [Column] public string Mobile { get; set; }
+        [Column] public string Onvan { get; set; }
     }
 
     /// <summary>One stored setting of a field type of the club's templates: entry Ordinal of field type Code

@@ -31,7 +31,16 @@ namespace DataBaseControlers
         public string TownshipName { get; set; }
         public string webSite { get; set; }
         public string ZoneName { get; set; }
-    }
+    
+        /// <summary>The name of the property the expression reads.</summary>
+        public static string GetPName(System.Func<System.Linq.Expressions.Expression<System.Func<TFClienteleClubCustomerResult, object>>> property)
+        {
+            var body = property().Body;
+            if (body is System.Linq.Expressions.UnaryExpression u)
+                body = u.Operand;
+            return ((System.Linq.Expressions.MemberExpression)body).Member.Name;
+        }
+}
 
     public partial class TFListAsnadResult
     {

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -531,6 +532,24 @@ namespace Elsanex
         public bool LeftRightFormat { get; set; }
         public bool RaiseEvents { get; set; }
 
+        /// <summary>The code the box holds (a customer's or group's code): its number, 0 when it holds none.</summary>
+        public decimal CodeCustomer
+        {
+            get { return ValueDec ?? 0; }
+            set { Text = value.ToString(CultureInfo.InvariantCulture); }
+        }
+
+        /// <summary>Whether the box's value is accepted; a value that is not shows on a pink ground.</summary>
+        public bool IsValidate
+        {
+            get { return isValidate; }
+            set
+            {
+                isValidate = value;
+                BackColor = value ? SystemColors.Window : Color.MistyRose;
+            }
+        }
+        private bool isValidate = true;
     }
 
     /// <summary>The direction a text box writes in.</summary>

@@ -853,6 +853,106 @@ namespace Elsanex
             return new DataBaseControlers.Fennotro8BindingList<T>(list.Where(item =>
                 properties.Any(pr => Convert.ToString(pr.GetValue(item, null)).Contains(text))).ToList());
         }
+
+        /// <summary>The customer list the grid shows (the club screens' grid): its rows, columns and input box.</summary>
+        public CustomerDataGridView CustomeDataGridView
+        {
+            get { return customeDataGridView; }
+            set
+            {
+                customeDataGridView = value;
+                if (value != null)
+                    value.Grid = this;
+            }
+        }
+        private CustomerDataGridView customeDataGridView;
+
+        /// <summary>The item of the current row, null when there is none.</summary>
+        public object GetCurrentValuedatagrid
+        {
+            get { return CurrentRow?.DataBoundItem; }
+        }
+
+        /// <summary>The grid's input box under its rows, where a number is typed.</summary>
+        public TextBox txtInputGridView1
+        {
+            get
+            {
+                if (inputBox == null)
+                {
+                    inputBox = new TextBox { Name = "txtInputGridView1", RightToLeft = RightToLeft.No };
+                    Controls.Add(inputBox);
+                    inputBox.SetBounds(0, ClientSize.Height - inputBox.Height, ClientSize.Width, inputBox.Height);
+                    inputBox.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
+                }
+                return inputBox;
+            }
+        }
+        private TextBox inputBox;
+
+        /// <summary>The colour of the bar under the rows (the input box).</summary>
+        public Color StatusBarColor
+        {
+            get { return txtInputGridView1.BackColor; }
+            set { txtInputGridView1.BackColor = value; }
+        }
+
+        /// <summary>The colour of the rows.</summary>
+        public Color MiddelColor
+        {
+            get { return DefaultCellStyle.BackColor; }
+            set { DefaultCellStyle.BackColor = value; }
+        }
+
+        /// <summary>The colour of the column headers.</summary>
+        public Color HedarColor
+        {
+            get { return ColumnHeadersDefaultCellStyle.BackColor; }
+            set
+            {
+                EnableHeadersVisualStyles = false;
+                ColumnHeadersDefaultCellStyle.BackColor = value;
+            }
+        }
+
+        /// <summary>How a customer grid shows its rows; set as the grid's CustomeDataGridView.</summary>
+        public class CustomerDataGridView
+        {
+            internal NewFennotro8DataGridView Grid;
+        }
+
+        /// <summary>A customer grid that lists the customers with all their numbers; rows are added or edited only
+        /// as its settings allow.</summary>
+        public class CustomerDataGridViewAllAdd : CustomerDataGridView
+        {
+            public CustomerMobileAddGridViewDesignSize SizeUc { get; set; }
+            public CustomerTelInfoItemGrid CustomerTelInfo { get; set; }
+            public ListSetting fennotro8BindingListDel { get; } = new ListSetting();
+            /// <summary>Whether new rows may be entered (and saved) in the grid.</summary>
+            public bool enableSabtBtn { get; set; } = true;
+
+            /// <summary>The customers shown: setting it binds the grid to them.</summary>
+            public IList ListItemDataGrid
+            {
+                get { return Grid?.DataSource as IList; }
+                set
+                {
+                    Grid.AutoGenerateColumns = true;
+                    Grid.ReadOnly = !fennotro8BindingListDel.dgAvaliableEnable;
+                    Grid.AllowUserToAddRows = enableSabtBtn && fennotro8BindingListDel.dgAvaliableEnable;
+                    Grid.DataSource = value;
+                    if (SizeUc == CustomerMobileAddGridViewDesignSize.SmallWidth)
+                        foreach (DataGridViewColumn column in Grid.Columns)
+                            column.Width = 90;
+                }
+            }
+
+            /// <summary>Whether the rows of the list may be edited in the grid.</summary>
+            public class ListSetting
+            {
+                public bool dgAvaliableEnable { get; set; } = true;
+            }
+        }
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>

@@ -412,5 +412,43 @@ namespace Elsanex.Tests
                     Assert.Equal(new[] { 2 }, db.clienteleclubgrouppattern.Where(p => p.code == 1000 && p.clienteleclubprestigepattern_code != 0).Select(p => p.clienteleclubprestigepattern_code).ToArray());
             }
         }
+            [Fact]
+        public void ClubMembersAreListedWithTheirGroupAndOneIsTakenOutOfTheClub()
+        {
+            long member;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clienteleclubgroups.InsertOnSubmit(new clienteleclubgroup { Code = 71, GroupName = "نقره ای", TypeGroup = 0 });
+                var t = new tel { Name = "مریم احمدی", CodeHesab = 10101, ClienteleClubGroupID = 71 };
+                db.tels.InsertOnSubmit(t);
+                db.tels.InsertOnSubmit(new tel { Name = "نه عضو", CodeHesab = 10102 });
+                db.SubmitChanges();
+                member = t.ID;
+                db.telmobiles.InsertOnSubmit(new telmobile { TelID = member, Mobile = "09121234567", Onvan = "همراه" });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<frmRemoveCustomerInClub>(main, "حذف مشتری از باشگاه مشتریان");
+                var grid = (DataGridView)screen.Controls.Find("fennotro8DataGridView1", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.DoesNotContain(rows, r => ((TFClienteleClubCustomerResult)r.DataBoundItem).CustomerName == "نه عضو");
+                var row = rows.Single(r => ((TFClienteleClubCustomerResult)r.DataBoundItem).Mobile1 == "09121234567");
+                var shown = (TFClienteleClubCustomerResult)row.DataBoundItem;
+                Assert.Equal(new[] { "مریم احمدی", "نقره ای", "10101" }, new[] { shown.CustomerName, shown.GroupName, shown.CodeHesab });
+
+                grid.CurrentCell = row.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                Click(screen, "fennotro8Button3");
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var t = db.tels.Single(x => x.ID == member);
+                    Assert.Null(t.ClienteleClubGroupID);
+                    Assert.Equal("مریم احمدی", t.Name);
+                    // The group test counts the groups from the first code.
+                    db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 71));
+                    db.SubmitChanges();
+                }
+            }
+        }
     }
 }

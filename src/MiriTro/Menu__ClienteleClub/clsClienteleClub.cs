@@ -40,11 +40,12 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
         #region RemovClient
         /// <summary>
-        /// Returns without removing anyone; no data changes.
+        /// Opens the list of club members, from which one is taken out of the club.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemovCustomerInClub(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            Global.gMainForm.OpenScreen(new frmRemoveCustomerInClub(pESetrr, pCurrentUsers));
         }
         #endregion
 
