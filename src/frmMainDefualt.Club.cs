@@ -26,6 +26,7 @@ namespace Elsanex
             AddScreen(mnuClub, "تابلو اعلانات", () => new BrowseNoticeBoard(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "سبدهای مشتریان", () => new BrowseCRMBasket(EnSetrr.Show, Program.User, FormState.Show));
             AddScreen(mnuClub, "حذف مشتری از باشگاه مشتریان", () => { club.RemovCustomerInClub(EnSetrr.Record, Program.User); return null; });
+            AddScreen(mnuClub, "تاریخ تولد و مناسبت های اعضای باشگاه", () => { club.ClienteleClubBirthDateReport(EnSetrr.Show, Program.User, true, this); return null; });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
         }
     }

@@ -324,7 +324,21 @@ namespace DataBaseControlers
 
     public partial class clsBrow
     {
-    }
+            public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+
+        public clsBrow(DataBaseControlers.user currentUser, global::Utilities.EnSetrr eSetrr)
+        {
+            CurrentUser = currentUser;
+            ESetrr = eSetrr;
+        }
+
+        /// <summary>The program's message of that number (string resource Msg&lt;number&gt;).</summary>
+        public string ReadMsg(int number)
+        {
+            return Elsanex.ClsMain.GetResourceStr("Msg" + number);
+        }
+}
 
     public partial class clsBugTracer
     {

@@ -397,7 +397,19 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTelDetails(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>Whether a club member (the one of that entry, or any when none is given) has no mobile number,
+        /// so that no greeting can reach them.</summary>
+        public bool IncompleteChecking(long? telID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var members = db.tels.Where(t => t.ClienteleClubGroupID != null && (telID == null || t.ID == telID)).Select(t => t.ID).ToList();
+                var withMobile = db.telmobiles.Where(m => m.Mobile != null && m.Mobile != "").Select(m => m.TelID).ToList();
+                return members.Any(id => !withMobile.Contains(id));
+            }
+        }
+}
 
     public partial class clsDBTelMobile
     {

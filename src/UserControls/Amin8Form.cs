@@ -2463,6 +2463,15 @@ namespace Elsanex
 
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
+
+        /// <summary>The screen's buttons, in the order its keys step through them.</summary>
+        public List<Control> BtnList { get; } = new List<Control>();
+
+        /// <summary>The panel of the screen the user works in.</summary>
+        public Control GPnlCurrent { get; set; }
+
+        /// <summary>Whether the screen still asks the user before it closes (a dialog answered OK no longer does).</summary>
+        public bool AskUserOk { get; set; } = true;
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>

@@ -450,5 +450,38 @@ namespace Elsanex.Tests
                 }
             }
         }
+            [Fact]
+        public void BirthdayReportTakesADateRangeAndRefusesOneThatEndsBeforeItStarts()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "تاریخ تولد و مناسبت های اعضای باشگاه");
+                string refusal = null, from = null, shownFrom = null;
+                DialogResult result = DialogResult.None;
+                using (WhenShown(f => f is Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport.frmGet_ClienteleClubBirthDateReport, f =>
+                {
+                    var dialog = (Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport.frmGet_ClienteleClubBirthDateReport)f;
+                    shownFrom = dialog.FromBirthDate;
+                    // Month and day only: the range spans the whole year.
+                    dialog.WithMonth = true;
+                    dialog.BirthDate = true;
+                    dialog.FromBirthDate = "05/01";
+                    dialog.ToBirthDate = "02/01";
+                    using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                        Click(dialog, "btnPresent");
+                    Assert.True(dialog.Visible);
+                    dialog.ToBirthDate = "06/31";
+                    Click(dialog, "btnPresent");
+                    result = dialog.DialogResult;
+                    from = dialog.FromBirthDate;
+                }))
+                    item.PerformClick();
+                Assert.Equal(PersianDate.TodayString, shownFrom);
+                Assert.Contains("نباید بیشتر از تا تاریخ باشد", refusal);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal("05/01", from);
+            }
+        }
     }
 }

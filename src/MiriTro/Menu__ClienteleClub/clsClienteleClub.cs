@@ -307,12 +307,13 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         #endregion
         #region ClienteleClubBirthDateReport==========================================
         /// <summary>
-        /// owner is the IWin32Window to parent a dialog on. Nothing is shown, so IsMenu and owner
-        /// have no effect.
+        /// Asks for the date ranges of the birthday report in a dialog parented on owner.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ClienteleClubBirthDateReport(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers, bool IsMenu, System.Windows.Forms.IWin32Window owner)
         {
+            using (var frm = new ClienteleClubReport.frmGet_ClienteleClubBirthDateReport(pCurrentUsers, pESetrr))
+                frm.ShowDialog(owner);
         }
         #endregion
         #region ReportKartHesabClienteleClubCustomer==========================================
