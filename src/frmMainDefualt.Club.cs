@@ -27,6 +27,12 @@ namespace Elsanex
             AddScreen(mnuClub, "سبدهای مشتریان", () => new BrowseCRMBasket(EnSetrr.Show, Program.User, FormState.Show));
             AddScreen(mnuClub, "حذف مشتری از باشگاه مشتریان", () => { club.RemovCustomerInClub(EnSetrr.Record, Program.User); return null; });
             AddScreen(mnuClub, "تاریخ تولد و مناسبت های اعضای باشگاه", () => { club.ClienteleClubBirthDateReport(EnSetrr.Show, Program.User, true, this); return null; });
+            AddScreen(mnuClub, "الگوهای پیامک", () =>
+            {
+                using (var template = new frmSMSTemplate("تعریف الگوی پیامک", FormState.Insert, 0, Program.User, EnSetrr.NewRecord, new LinqDataBaseDataContext()))
+                    template.ShowDialog(this);
+                return null;
+            });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
         }
     }

@@ -36,7 +36,7 @@ namespace Elsanex
         int OldID = 0;
 
         LinqDataBaseDataContext db;
-        tblchktemplate bask;
+        tblchktemplate bask = new tblchktemplate();
 
         protected override void Dispose(bool disposing)
         {
@@ -90,31 +90,42 @@ namespace Elsanex
             // 
             this.pnlTemplate_ID.Controls.Add(this.txtTemplate_ID);
             this.pnlTemplate_ID.Controls.Add(this.fennotro8Label2);
+            this.pnlTemplate_ID.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTemplate_ID.Height = 30;
             this.pnlTemplate_ID.Name = "pnlTemplate_ID";
             // 
             // txtTemplate_ID
             // 
             this.txtTemplate_ID.Name = "txtTemplate_ID";
+            this.txtTemplate_ID.SetBounds(220, 3, 100, 24);
             // 
             // fennotro8Label2
             // 
             this.fennotro8Label2.Name = "fennotro8Label2";
+            this.fennotro8Label2.SetBounds(330, 3, 110, 24);
+            this.fennotro8Label2.Text = "کد الگو";
             // 
             // txtTitle
             // 
             this.txtTitle.Name = "txtTitle";
+            this.txtTitle.SetBounds(10, 36, 310, 24);
             // 
             // fennotro8Label7
             // 
             this.fennotro8Label7.Name = "fennotro8Label7";
+            this.fennotro8Label7.SetBounds(330, 36, 110, 24);
+            this.fennotro8Label7.Text = "عنوان الگو";
             // 
             // txtText
             // 
             this.txtText.Name = "txtText";
+            this.txtText.SetBounds(10, 68, 310, 110);
             // 
             // fennotro8Label1
             // 
             this.fennotro8Label1.Name = "fennotro8Label1";
+            this.fennotro8Label1.SetBounds(330, 68, 110, 24);
+            this.fennotro8Label1.Text = "متن الگو";
             // 
             // fennotro8TableLayoutPanel1
             // 
@@ -123,32 +134,41 @@ namespace Elsanex
             this.fennotro8TableLayoutPanel1.Controls.Add(this.btnDelete);
             this.fennotro8TableLayoutPanel1.Controls.Add(this.btnCancel);
             this.fennotro8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.fennotro8TableLayoutPanel1.ColumnCount = 4;
+            this.fennotro8TableLayoutPanel1.Height = 34;
             this.fennotro8TableLayoutPanel1.Name = "fennotro8TableLayoutPanel1";
             // 
             // btnRegister
             // 
             this.btnRegister.Name = "btnRegister";
+            this.btnRegister.Text = "ثبت";
             this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
             // 
             // btnEdit
             // 
             this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Text = "ویرایش";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
             // 
             this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Text = "حذف";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnCancel
             // 
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // frmSMSTemplate
             // 
             this.Controls.Add(this.grpAll);
             this.Name = "frmSMSTemplate";
+            this.ClientSize = new System.Drawing.Size(460, 260);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Load += new System.EventHandler(this.frmCall_Load);
             this.fennotro8TableLayoutPanel1.ResumeLayout(false);
             this.pnlTemplate_ID.ResumeLayout(false);

@@ -362,7 +362,13 @@ namespace DataBaseControlers
         [Column] public int Code { get; set; }
         [Column] public string Title { get; set; }
         [Column] public string Text { get; set; }
-    }
+    
+        /// <summary>The template as a log line tells it, with the user who changed it.</summary>
+        public string gettbllog(string userLog, LinqDataBaseDataContext db)
+        {
+            return "tblchktemplate " + TblChkTemplateId + " (" + Code + " " + Title + ") " + userLog;
+        }
+}
 
     /// <summary>An SMS sent or to send to a contact (table dbo.tblTickets).</summary>
     [Table(Name = "dbo.tblTickets")]

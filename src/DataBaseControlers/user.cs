@@ -165,5 +165,11 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
-    }
+    
+        /// <summary>Who did it, as a log line names the user.</summary>
+        public string GetuserLog()
+        {
+            return ID + " " + user_name;
+        }
+}
 }

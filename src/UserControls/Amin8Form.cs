@@ -2839,7 +2839,76 @@ namespace Elsanex
                 enabledChanges[changing] = new List<Control>();
             enabledChanges[changing].Add(control);
         }
-    }
+    
+        /// <summary>The state the screen is in, under the name the SMS screens use.</summary>
+        protected FormState formstate
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
+        /// <summary>Runs when the screen enters a state (a screen that needs more overrides it).</summary>
+        protected virtual void AfterEnter()
+        {
+        }
+
+        /// <summary>Runs when the screen has left a state.</summary>
+        protected virtual void AfterExit()
+        {
+        }
+
+        /// <summary>Sets the screen's boxes for its state: read-only while it only shows a record.</summary>
+        protected void LoadControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.ReadOnly = formstate == FormState.Show;
+        }
+
+        /// <summary>Empties the screen's boxes for the next entry.</summary>
+        protected void ClearControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.Text = "";
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                    yield return child;
+            }
+        }
+
+        /// <summary>Tells the user the database refused the change.</summary>
+        protected void OnError(Exception ex)
+        {
+            ShowError(ex);
+        }
+
+        /// <summary>Logs a record added (newRecord) or removed (oldRecord) by the screen's user.</summary>
+        protected void InserLog(string newRecord, string oldRecord, LinqDataBaseDataContext pdb)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + Name + " "
+                + (newRecord != null ? "insert " + newRecord : "delete " + oldRecord));
+        }
+
+        /// <summary>Shows a message, naming the fields it is about after it.</summary>
+        protected DialogResult AmsgBox(string text, MessageBoxIcon icon, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton, params string[] fields)
+        {
+            if (fields.Length > 0)
+                text += ": " + string.Join("، ", fields);
+            return MessageBox.Show(this, text, Text, buttons, icon, defaultButton);
+        }
+
+        /// <summary>The default buttons of AmsgBox.</summary>
+        protected static class DefaultButtons
+        {
+            public const MessageBoxDefaultButton Button1 = MessageBoxDefaultButton.Button1;
+            public const MessageBoxDefaultButton Button2 = MessageBoxDefaultButton.Button2;
+        }
+}
 
     /// <summary>The icons DoMessage shows.</summary>
     public enum MesgBoxIcon

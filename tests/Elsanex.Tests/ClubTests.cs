@@ -483,5 +483,50 @@ namespace Elsanex.Tests
                 Assert.Equal("05/01", from);
             }
         }
+            [Fact]
+        public void SmsTemplateIsSavedAndOneWithoutTitleOrWithTheDefaultCodeIsRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک");
+                var refusals = new System.Collections.Generic.List<string>();
+                string afterSave = null;
+                using (WhenShown(f => f is frmSMSTemplate, f =>
+                {
+                    var form = (frmSMSTemplate)f;
+                    Action<string, string, string> enter = (code, title, text) =>
+                    {
+                        form.txtTemplate_ID.Text = code;
+                        form.txtTitle.Text = title;
+                        form.Controls.Find("txtText", true).Single().Text = text;
+                        form.ValidateChildren();
+                    };
+                    enter("1", "پیش فرض", "سلام");
+                    using (WhenShown(IsMessageBox, m => { refusals.Add(MessageText(m)); m.Close(); }))
+                        Click(form, "btnRegister");
+                    enter("5", " ", "سلام");
+                    using (WhenShown(IsMessageBox, m => { refusals.Add(MessageText(m)); m.Close(); }))
+                        Click(form, "btnRegister");
+                    enter("5", "تبریک تولد", "تولدتان مبارک");
+                    Click(form, "btnRegister");
+                    afterSave = form.txtTitle.Text;
+                    // The emptied code box takes a number again before the form lets its focus go.
+                    form.txtTemplate_ID.Text = "6";
+                    form.Close();
+                }))
+                    item.PerformClick();
+                Assert.Equal(2, refusals.Count);
+                Assert.Contains("پیش فرض", refusals[0]);
+                Assert.Contains("عنوان الگو", refusals[1]);
+                Assert.Equal("", afterSave);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.tblchktemplates.Single(t => t.Code == 5);
+                    Assert.Equal(new[] { "تبریک تولد", "تولدتان مبارک" }, new[] { row.Title, row.Text });
+                    Assert.False(db.tblchktemplates.Any(t => t.Code == 1));
+                }
+            }
+        }
     }
 }
