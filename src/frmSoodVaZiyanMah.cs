@@ -6,16 +6,18 @@ using System.Collections.Generic;
 using System.Linq;
 using Facets;
 using System.Data.Linq.SqlClient;
+using Elsanex.Properties;
 using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Native;
 
 namespace Elsanex
 {
+    using Resources = Elsanex.Properties.Resources; // the images' namespace Resources would hide it
     /// <summary>
     /// Report-settings dialog. The caller reads the public properties after a DialogResult of OK.
     /// BtnOK sets OK only after both inventory boxes pass their check.
     /// </summary>
-    public class frmSoodVaZiyanMah : Amin8Form
+    public partial class frmSoodVaZiyanMah : Amin8Form
     {
         private System.ComponentModel.IContainer components = null;
         private UserControls.NewUCGroupPanel groupBox1;

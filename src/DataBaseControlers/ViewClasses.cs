@@ -44,9 +44,8 @@ namespace DataBaseControlers
 
     public partial class TFListAsnadResult
     {
-        public string _HLines { get; set; }
-        public string _HRef { get; set; }
-        public string Properties { get; set; }
+        public int _HLines { get; set; }
+        public int _HRef { get; set; }
     }
 
     public partial class TFTelResult
@@ -556,7 +555,6 @@ namespace DataBaseControlers
         public string Format { get; set; }
         public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string ImportID { get; set; }
-        public string Properties { get; set; }
     }
 
     public partial class clsViewItemNotExistsInNewDoreh
@@ -789,19 +787,6 @@ namespace DataBaseControlers
         public clsViewOftAndKoshtarBRiz2() { }
     }
 
-    public partial class clsViewOftTozieAnbar
-    {
-        public string ID_Level1 { get; set; }
-        public string ID_Level2 { get; set; }
-        public string ID_Level3 { get; set; }
-        public string IDLevel1 { get; set; }
-        public string IDLevel2 { get; set; }
-        public string IDLevel3 { get; set; }
-        public long? OftTozie { get; set; }
-        public int Radif { get; set; }
-        public decimal TedadKhoroj { get; set; }
-        public decimal TedadVoroud { get; set; }
-    }
 
     public partial class clsViewOrdersError
     {
@@ -954,12 +939,24 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A line of an invoice for one goods item in one store on its date: the invoice, its kind, its quantity
+    /// and cost (dbo.ViewTedadAmaliatFactor).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewTedadAmaliatFactor")]
     public partial class clsViewTedadAmaliatFactor
     {
-        public long FactorKharidID { get; set; }
-        public string FactorKharidTypeName { get; set; }
-        public string jtCalaName { get; set; }
-        public string StoreName { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long FactorKharidID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FactorKharidTypeName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string jtCalaName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string StoreName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int StoreID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int Code_cala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FactorKharidDate { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int ShomareFactor { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string FactorKharidDesciption { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal FactorTotalToman { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal AsnadQuantity { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal AsnadTotalHazineToman { get; set; }
     }
 
     public partial class clsViewTolidMasraf
@@ -1117,11 +1114,11 @@ namespace DataBaseControlers
         public decimal san_code { get; set; }
         public string san_desc { get; set; }
         public decimal san_no { get; set; }
-        public bool? SelectedNodeInfo { get; set; }
+        public DesktopPageObj SelectedNodeInfo { get; set; }
         public decimal shobe_no { get; set; }
         public decimal type_no { get; set; }
         public string viewLock { get; set; }
-        public string ViewLock { get; set; }
+        public viewLock ViewLock { get; set; }
     }
 
     public partial class viewBaresiyeKarKardOnHesab
@@ -1241,7 +1238,7 @@ namespace DataBaseControlers
     {
         public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
-        public string ListValidation { get; set; }
+        public IEnumerable<viewMessage> ListValidation { get; set; }
         public string LocationSelected { get; set; }
         public string Message { get; set; }
         public string MessageCaption { get; set; }
@@ -1295,7 +1292,7 @@ namespace DataBaseControlers
         public string san_desc { get; set; }
         public decimal san_no { get; set; }
         public decimal san_type { get; set; }
-        public bool? SelectedNodeInfo { get; set; }
+        public DesktopPageObj SelectedNodeInfo { get; set; }
         public string sharh { get; set; }
         public static class fieldsE
         {
@@ -1314,7 +1311,7 @@ namespace DataBaseControlers
         public decimal type_change_no { get; set; }
         public decimal us_no { get; set; }
         public string viewLock { get; set; }
-        public string ViewLock { get; set; }
+        public viewLock ViewLock { get; set; }
     }
 
     public partial class viewReportAmarFactor

@@ -180,7 +180,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return false;
+                return RunKeyDownList(keyData) || Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -274,7 +274,7 @@ namespace Elsanex
             {
                 e.Handled = true;
             }
-            else if (e.KeyData == Keys.Escape)
+            else if (e.KeyData == Keys.Escape && CloseOnEscape)
             {
                 e.Handled = true;
                 DoExit();
@@ -1484,6 +1484,22 @@ namespace Elsanex
 
             /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
             public bool IsDatePersian { get { return true; } }
+
+            /// <summary>Runs the screen's own SQL on the company database.</summary>
+            public ConnectionManager ConnectionManager { get; } = new ConnectionManager();
+
+            /// <summary>The print settings of the screen's reports.</summary>
+            public ConfigScreen EConfigS { get; } = new ConfigScreen();
+
+            public class ConfigScreen
+            {
+                /// <summary>Print on three-part continuous paper, and that paper's margin.</summary>
+                public bool PrintThreeCoil { get; set; }
+                public int PrintThreeCoilMH { get; set; }
+            }
+
+            /// <summary>The tabs the screens open in; the main window opens them as MDI children, so none.</summary>
+            public TabControl TabControlFormMain { get { return null; } }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2472,6 +2488,576 @@ namespace Elsanex
 
         /// <summary>Whether the screen still asks the user before it closes (a dialog answered OK no longer does).</summary>
         public bool AskUserOk { get; set; } = true;
+        // lists to pick rows from (settlement marking, goods ledger)
+        /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
+        protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
+
+        /// <summary>The count of the rows of the screen's list.</summary>
+        protected readonly UserControls.UCLabel labelCountRecord = new UserControls.UCLabel();
+
+        /// <summary>The screen's inputs, in the order the tab key moves through them.</summary>
+        public void SetAllFunction(System.Collections.ArrayList components)
+        {
+            int order = 0;
+            foreach (var control in components.OfType<Control>())
+                control.TabIndex = order++;
+        }
+
+        // accounting: progress of a long fetch
+        private Form pbForm;
+        private ProgressBar pbBar;
+        private Label pbLabel;
+
+        /// <summary>Shows a small window with a progress bar over the screen while a long fetch runs.</summary>
+        protected void ShowPbForm()
+        {
+            HidePbForm();
+            pbBar = new ProgressBar { Dock = DockStyle.Bottom };
+            pbLabel = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, RightToLeft = RightToLeft.Yes };
+            pbForm = new Form { FormBorderStyle = FormBorderStyle.FixedDialog, ControlBox = false, ShowInTaskbar = false, Size = new System.Drawing.Size(360, 100), StartPosition = FormStartPosition.CenterScreen };
+            pbForm.Controls.Add(pbLabel);
+            pbForm.Controls.Add(pbBar);
+            pbForm.Show(this);
+        }
+
+        /// <summary>Moves the bar on by step; a maximum above 0 starts it again from 0 up to it; a text replaces the caption.</summary>
+        protected void SetPbFormValue(int step, int maximum, string text)
+        {
+            if (pbBar == null)
+                return;
+            if (maximum > 0)
+            {
+                pbBar.Maximum = maximum;
+                pbBar.Value = 0;
+            }
+            pbBar.Value = Math.Min(pbBar.Maximum, pbBar.Value + step);
+            if (!string.IsNullOrEmpty(text))
+                pbLabel.Text = text;
+        }
+
+        protected void HidePbForm()
+        {
+            if (pbForm != null)
+                pbForm.Dispose();
+            pbForm = null;
+            pbBar = null;
+        }
+
+        /// <summary>Lets the window repaint during a long loop.</summary>
+        protected void DoEvents()
+        {
+            Application.DoEvents();
+        }
+
+        // accounting: debtor/creditor lists
+        /// <summary>The site's settings.</summary>
+        public Utilities.EsetSettings Eset { get; } = new Utilities.EsetSettings();
+
+        /// <summary>The title printed over the screen's lists.</summary>
+        public string PageHeader
+        {
+            get { return Title ?? ""; }
+        }
+
+        /// <summary>The width a printed list has on the page (A4 less its margins, in hundredths of an inch).</summary>
+        public int WidthForPrint { get; set; } = 777;
+
+        /// <summary>The user's saved settings of the screen (widths of its columns), by name; none are kept: null.</summary>
+        protected Dictionary<string, string> UserSetting { get; set; }
+
+        /// <summary>The user the screen reads the database as.</summary>
+        protected user UserDB
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The screen's texts (titles and messages) by key, from the program's strings.</summary>
+        public ScreenTexts TextDLG { get; } = new ScreenTexts();
+
+        /// <summary>The texts the screen hands on to the dialogs it opens.</summary>
+        public ScreenTexts objTextDLG { get; set; }
+
+        /// <summary>Which screen this is, for its saved settings.</summary>
+        public Enum kScreen { get; set; }
+
+        /// <summary>Where the screen's data is (null: the program's database).</summary>
+        public object objServerInfo { get; set; }
+
+        /// <summary>The table the screen works on.</summary>
+        public object currTable { get; set; }
+
+        /// <summary>The screen before this one in a chain of dialogs (F3 goes back to it); null when there is none.</summary>
+        public Action OnPre { get; set; }
+
+        public bool HasPervios
+        {
+            get { return OnPre != null; }
+        }
+
+        /// <summary>The screen after this one in a chain of dialogs (F4 goes on to it); null when there is none.</summary>
+        public Action OnNext { get; set; }
+
+        public bool HasNext
+        {
+            get { return OnNext != null; }
+        }
+
+        /// <summary>The look of the screen as the designer sets it.</summary>
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+
+        /// <summary>The screen's title.</summary>
+        public string ChangeTITLE
+        {
+            get { return Title; }
+            set { Title = value; }
+        }
+
+        /// <summary>False when the screen handles Escape itself instead of the base closing it.</summary>
+        public bool CloseOnEscape { get; set; } = true;
+
+        /// <summary>Tells the user the text.</summary>
+        public DialogResult ShowMsg(string text)
+        {
+            return UserControls.UCMessageBox.Show(text, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>The screen's messages, kept by the screen's name.</summary>
+        public Amin8MessBox Amin8Mess { get; set; }
+
+        /// <summary>The current user under the name the data screens use.</summary>
+        public user objCurrentUsers
+        {
+            get { return CurrentUser; }
+        }
+
+        /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
+        public Keys LastComendoKey { get; set; }
+        public Keys LastComendoMouse { get; set; }
+
+        /// <summary>Set until the screen has been shown.</summary>
+        protected bool firsttime = true;
+
+        /// <summary>Set while the screen handles a change of its grid's current cell.</summary>
+        protected bool if_CurrentCellChanged;
+
+        /// <summary>Empties the text boxes among the controls and theirs.</summary>
+        protected void ClearControl(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is TextBoxBase)
+                    control.Text = "";
+                ClearControl(control.Controls);
+            }
+        }
+
+        // accounting: voucher import
+        /// <summary>Keys the screen binds, each to a method of it named.</summary>
+        protected List<CLKeyPress> objKeyDownList = new List<CLKeyPress>();
+
+        private bool RunKeyDownList(Keys keyData)
+        {
+            CLKeyPress key = objKeyDownList.FirstOrDefault(k => (k.sKey | k.sModifiers) == keyData);
+            if (key == null)
+                return false;
+            var method = GetType().GetMethod(key.MethodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (method == null)
+                return false;
+            method.Invoke(this, null);
+            return true;
+        }
+
+        /// <summary>Moves the focus to the next control (forward) or the one before.</summary>
+        protected void FindNextPreControl(bool forward)
+        {
+            SelectNextControl(ActiveControl, forward, true, true, true);
+        }
+
+        // accounting: balance sheet of an account
+        /// <summary>The direction the screen's reports are written in.</summary>
+        protected string direction
+        {
+            get { return RightToLeft == RightToLeft.Yes ? "rtl" : "ltr"; }
+        }
+
+        /// <summary>Binds the program's key of the action (HotKeyActions) to the handler.</summary>
+        protected void BindAction(HotKeyActions action, ActionDoExit handler)
+        {
+            if (action == HotKeyActions.Action_15)
+                AddKey(Keys.Escape, () => handler());
+        }
+
+        /// <summary>Opens the screen over the program's main window, centred on it.</summary>
+        public void CurrentWindowscreate()
+        {
+            Form main = Global.gMainForm;
+            if (main == null || main == this || MdiParent != null)
+                return;
+            StartPosition = FormStartPosition.Manual;
+            Location = new System.Drawing.Point(main.Left + (main.Width - Width) / 2, main.Top + (main.Height - Height) / 2);
+        }
+
+        // The browse screens that define their bar's actions (ClsMethodPropertiesCollection) and know the
+        // screen's use and user as pEnSetrr and pCurrentUser.
+        public EnSetrr pEnSetrr { get { return pESetrr; } set { pESetrr = value; } }
+
+        public user pCurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The user's rights on the screens (user.CreatePermissionTable).</summary>
+        protected System.Data.DataTable UserPermissionTable { get; set; }
+
+        /// <summary>The data class the screen shows (its title, its new rows).</summary>
+        protected DataBaseControlers.general.clsControlerHelper ControlerHelper { get; set; }
+
+        protected bool ThisRowHelperInheritsControlerHelper { get; set; }
+
+        /// <summary>The row being entered on the screen, where it has one.</summary>
+        protected System.Collections.IList ThisRowHelper { get; set; }
+
+        /// <summary>Shows the row being entered in the screen's fields; the browse screens have none.</summary>
+        protected void RowFill()
+        {
+        }
+
+        public enCtlrMode ctlrMode { get; set; }
+
+        public long pID { get; set; }
+
+        public object ThisFieldOnForm { get; set; }
+
+        /// <summary>Whether a record is being entered or edited on the screen.</summary>
+        protected bool IsInEditMode { get; set; }
+
+        protected enVaziatEmal pEnVaziatEmal { get; set; }
+
+        /// <summary>Whether the grid's columns run left to right.</summary>
+        protected bool ReverseColumnPosition { get; set; }
+
+        /// <summary>Whether prints add the sums row.</summary>
+        protected bool ShowExtraRow { get; set; }
+
+        protected List<ErrorCheck> ListErrorForThisClass { get; set; }
+
+        /// <summary>The control that has the focus.</summary>
+        protected Control LastCntrlThatHasFocus
+        {
+            get { return ActiveControl ?? this; }
+        }
+
+        protected static System.Drawing.Image Print_32 { get { return Properties.Resources.Print_32; } }
+
+        protected static System.Drawing.Image Preview_32 { get { return Properties.Resources.Preview_32; } }
+
+        /// <summary>Says that the bar's action is not one this screen runs.</summary>
+        protected void ShowMessageMethodProperties(ClsMethodProperties action)
+        {
+            UserControls.UCMessageBox.Show("عملیات «" + action.Text + "» در این صفحه تعریف نشده است", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>Shows the sums of the screen's grids anew each time their rows are bound.</summary>
+        protected void DefineColumnSum()
+        {
+            foreach (var grid in FindControls<NewAmin8DataGridView>(this))
+            {
+                var g = grid;
+                g.DataBindingComplete += (s, e) => g.RefreshListChanged();
+            }
+        }
+
+        /// <summary>Shows the actions the screen defined (DefineKey) on its bars, each with its key.</summary>
+        protected void SetActionMethodsShortcutString()
+        {
+            foreach (var bar in FindControls<Amin8BubbleBar>(this))
+                bar.ResetControlState();
+        }
+
+        /// <summary>Gives the controls back after a preview.</summary>
+        protected void AccessToControl()
+        {
+            foreach (Control c in Controls)
+                c.Enabled = true;
+        }
+
+        /// <summary>Enables each bar action that needs a right (InFormSetrr) only where the user has it.</summary>
+        protected void AccessToThisControl()
+        {
+            foreach (var bar in FindControls<Amin8BubbleBar>(this))
+                foreach (var group in bar.MethodGroups)
+                    if (group.Setrr.HasValue)
+                        foreach (var action in group)
+                            if (action.Button != null)
+                                action.Button.Enabled = pCurrentUser != null && pCurrentUser.CheckPermission_2Param(group.Setrr.Value.ToString(), EnPermissionTypes.CanEdit);
+        }
+
+        private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T)
+                    yield return (T)c;
+                foreach (var inner in FindControls<T>(c))
+                    yield return inner;
+            }
+        }
+
+        /// <summary>Binds the key, with the modifiers given, to the action on the button (Action_Click clicks it).</summary>
+        protected void SetKey(Form form, Keys key, Keys modifiers, Action<DevComponents.DotNetBar.BaseItem> action, DevComponents.DotNetBar.BaseItem button)
+        {
+            AddKey(key | modifiers, () => action(button));
+        }
+
+        /// <summary>Clicks the button as the user would.</summary>
+        protected void Action_Click(DevComponents.DotNetBar.BaseItem button)
+        {
+            button.PerformClick();
+        }
+
+        /// <summary>Shows the error that stopped an action.</summary>
+        protected void ShowMessageBoxException(Exception error)
+        {
+            MsgBox.ShowError(error.Message);
+        }
+
+        /// <summary>The code of the screen's page (its name among the program's pages), and the grade of user it is opened for.</summary>
+        protected string PgCid { get; set; }
+        protected EnGrade EGrade { get; set; }
+
+        /// <summary>The screen's page: its English name is the screen's name.</summary>
+        protected PageItem Page_Item { get { return new PageItem { NameEng = Name }; } }
+
+        public class PageItem
+        {
+            public string NameEng { get; set; }
+        }
+
+        /// <summary>The image behind the screen's title (none).</summary>
+        protected System.Drawing.Image GetBackgroundImageForPnlTitle()
+        {
+            return null;
+        }
+
+        /// <summary>Closes the screen on Escape, whatever field has the focus.</summary>
+        protected void FormClosing_OnKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && !IsDisposed)
+            {
+                e.Handled = true;
+                Close();
+            }
+        }
+
+        /// <summary>Shows the calendar; the first date chosen in it is written into the box.</summary>
+        protected void ShowDateCalendar(frmTaghvim calendar, Control target)
+        {
+            if (calendar.ShowDialog(this) == DialogResult.OK && calendar.PersianDateSelected != null && calendar.PersianDateSelected.Count > 0)
+                target.Text = calendar.PersianDateSelected[0].ToString();
+        }
+
+        /// <summary>The print settings of the screen's report: the font size stays, the page is the default (0) and the report is the screen's.</summary>
+        protected void PsBtnPageSettingReport(ref int sizeFont, out int sizePage, out string nameReport)
+        {
+            sizePage = 0;
+            nameReport = Name;
+        }
+
+        /// <summary>The screen's user, under the name the report filter screens give it.</summary>
+        public user CUsers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        /// <summary>Lays the screen's controls out for the program's language.</summary>
+        protected LangControl LangControl1
+        {
+            get { return new LangControl(this); }
+        }
+
+        private UserControls.UCPrintManager printManager;
+
+        /// <summary>The screen's print manager, which puts the report's parameters and lists in.</summary>
+        protected UserControls.UCPrintManager ucPrintManager
+        {
+            get { return printManager ?? (printManager = new UserControls.UCPrintManager()); }
+        }
+
+        /// <summary>The values of the column in the grid's selected rows, as numbers (0 for an empty cell).</summary>
+        protected IEnumerable<double> GetDgvTotalSelectedDataDouble(DataGridView grid, string column)
+        {
+            return grid.SelectedRows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells[column].Value)
+                .Select(v => v == null || v == DBNull.Value ? 0d : Convert.ToDouble(v));
+        }
+
+        /// <summary>Shows the text in the screen's status line (Message).</summary>
+        protected void DoStatus(string text, bool error, bool beep)
+        {
+            Message = text;
+        }
+
+        /// <summary>The screen's filter condition.</summary>
+        public string where { get; set; }
+
+        /// <summary>How the screen was opened, under the name the settings screens use.</summary>
+        public EnSetrr EnSetting
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>Where the screen first shows.</summary>
+        public FormStartPosition startPosition
+        {
+            get { return StartPosition; }
+            set { StartPosition = value; }
+        }
+
+        /// <summary>Shows or hides the print, edit and delete buttons of the screen's bars.</summary>
+        public bool MnuPrintVisible { set { ShowBarButton("btnPrint", value); } }
+        public bool MnuEditVisible { set { ShowBarButton("btnEdit", value); } }
+        public bool MnuDeleteVisible { set { ShowBarButton("btnDelete", value); } }
+
+        private void ShowBarButton(string name, bool visible)
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                var bar = control as Amin8BubbleBar;
+                if (bar != null)
+                    foreach (var tab in bar.Tabs)
+                        foreach (var button in tab.Buttons.Where(b => b.Name == name))
+                            button.Visible = visible;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+        }
+
+        /// <summary>The list screen's condition as last set.</summary>
+        public string _WhereStatment { get; set; }
+
+        /// <summary>The user and the opening mode under the names the list screens use.</summary>
+        public user _LUser
+        {
+            get { return CurrentUser; }
+        }
+
+        public EnSetrr _LSetrr
+        {
+            get { return ESetrr; }
+        }
+
+        /// <summary>The word shown after a count of rows.</summary>
+        public string MefrdStr
+        {
+            get { return "مورد"; }
+        }
+
+        /// <summary>The list's order: by pOrderByCond (when pIsSortByCond), descending with pIsSortByCondDesc.</summary>
+        public string pOrderByCond { get; set; }
+        public bool pIsSortByCond { get; set; }
+        public bool pIsSortByCondDesc { get; set; }
+        public string pOrderBy1 { get; set; }
+        public bool pIsOrderBy1Desc { get; set; }
+        public bool pIsSortByCond1Desc { get; set; }
+        public string pExtraCondition { get; set; }
+        public string pOrderByCond1 { get; set; }
+
+        /// <summary>The column the list's search looks in (null: every column).</summary>
+        public ColumnSearchState ColumntSearchState1 { get; } = new ColumnSearchState();
+
+        /// <summary>The columns of the entity T as a list's columns.</summary>
+        public ISerPrinter2Colm<T> JConv34<T>() where T : class
+        {
+            return new EntityColumns<T>();
+        }
+
+        /// <summary>The rows of T's table in the screen's database that hold the text, in the list's order.</summary>
+        public IENumGMainTable ListByConditionExecByContext<T>(string text, ISerPrinter2Colm<T> columns) where T : class
+        {
+            string order = pIsSortByCond ? pOrderByCond : null;
+            return columns.Rows(db.GetTable<T>().ToList(), text, string.IsNullOrEmpty(order) ? null : (Func<IGMainTable, object>)(r => r.GetValue(order)), pIsSortByCondDesc);
+        }
+
+        /// <summary>After a search: the screen's summary of the rows found (the base shows none).</summary>
+        protected virtual void SetSomeData(string text, bool searched)
+        {
+        }
+
+        /// <summary>The record of what the user did on the screen.</summary>
+        public ActionLog ftch { get; } = new ActionLog();
+
+        // daily invoice quantities per goods: the texts of the screen's top box, left panel and status box, and what it prints
+        public string TopBoxText { get; set; }
+        public string LeftPanelText { get; set; }
+        public string StatusBoxText { get; set; }
+        public DataGridView DataGridviewToPrint { get; set; }
+        public Label lblDescriptions { get; set; }
+        public Label lblPageNumber { get; set; }
+
+        // change-piece report: the screen's settings for its opening mode, with its messages
+        public ClsCurrentSetrr Setrr { get; set; }
+
+        public void SetSettings(ClsCurrentSetrr setrr)
+        {
+            ESetrr = setrr.Setrr;
+        }
+
+        // consumption price discrepancy report: the wait cursor while rows are read, the sort order last chosen
+        // ("Asc", "Des" or "None") and the search on the current cell that its filter buttons run
+        protected bool Wait
+        {
+            get { return Cursor == Cursors.WaitCursor; }
+            set { Cursor = value ? Cursors.WaitCursor : Cursors.Default; }
+        }
+
+        public string CSortOrder { get; set; } = "None";
+
+        public void SearchOnCurrentCell(FilterOperand operand)
+        {
+            SearchByCurrentCell(operand);
+        }
+    }
+
+    /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
+    public class LangControl
+    {
+        private readonly Form screen;
+
+        public LangControl(Form screen)
+        {
+            this.screen = screen;
+        }
+
+        public void ChangeCtlFont(EnSetrr pESetrr)
+        {
+            bool rtl = Utilities.Language.CurrentLanguage != "انگلیسی";
+            screen.RightToLeft = rtl ? RightToLeft.Yes : RightToLeft.No;
+        }
+    }
+
+    /// <summary>The column a list's search looks in.</summary>
+    public class ColumnSearchState
+    {
+        public string ColumnToSearch { get; set; }
+    }
+
+    /// <summary>What the user did, written to the program's trace.</summary>
+    public class ActionLog
+    {
+        public void AddLog(string text, EnLogCategory category)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + category + ": " + text);
+        }
+    }
+
+    /// <summary>A screen's texts by key: the program's string of that key.</summary>
+    public class ScreenTexts
+    {
+        public string this[string key]
+        {
+            get { return ClsMain.GetResourceStr(key); }
+        }
     }
 
     /// <summary>Actions bound to a key of a screen: each one added runs on that key.</summary>
@@ -2908,7 +3494,28 @@ namespace Elsanex
             public const MessageBoxDefaultButton Button1 = MessageBoxDefaultButton.Button1;
             public const MessageBoxDefaultButton Button2 = MessageBoxDefaultButton.Button2;
         }
-}
+
+        /// <summary>The name of the button that Enter presses on the screens opened from now on ("" for none).</summary>
+        public static string AcceptButtonDefault { get; private set; } = "";
+
+        public static void AcceptButtonDefaultChanged(string buttonName)
+        {
+            AcceptButtonDefault = buttonName ?? "";
+        }
+
+        /// <summary>Brings the screen to the front, with the focus.</summary>
+        protected void GoToGUI()
+        {
+            BringToFront();
+            Activate();
+        }
+
+        /// <summary>Whether the search of the list runs; the screen turns it on with its keys.</summary>
+        protected bool Line1 { get; set; }
+
+        /// <summary>Sorts a grid's column by the texts of its cells, in the order of the user's language.</summary>
+        protected System.Collections.IComparer StrCompGrid { get; } = StringComparer.CurrentCulture;
+    }
 
     /// <summary>The icons DoMessage shows.</summary>
     public enum MesgBoxIcon
