@@ -335,7 +335,21 @@ namespace DataBaseControlers
 
     public partial class clsBrow
     {
-    }
+            public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+
+        public clsBrow(DataBaseControlers.user currentUser, global::Utilities.EnSetrr eSetrr)
+        {
+            CurrentUser = currentUser;
+            ESetrr = eSetrr;
+        }
+
+        /// <summary>The program's message of that number (string resource Msg&lt;number&gt;).</summary>
+        public string ReadMsg(int number)
+        {
+            return Elsanex.ClsMain.GetResourceStr("Msg" + number);
+        }
+}
 
     public partial class clsBugTracer
     {
@@ -826,7 +840,14 @@ namespace DataBaseControlers
 
     public partial class clsValidateNumTel
     {
-    }
+    
+        /// <summary>Whether the text is a mobile number: eleven digits (Persian digits allowed) starting 09.</summary>
+        public bool WartelibNumbder(string number)
+        {
+            string s = global::Utilities.ClsNumber.ToLatinDigits(number ?? "").Trim();
+            return s.Length == 11 && s.StartsWith("09") && s.All(char.IsDigit);
+        }
+}
 
     public partial class clsValidationControles
     {

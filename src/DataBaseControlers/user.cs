@@ -165,6 +165,12 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+    
+        /// <summary>Who did it, as a log line names the user.</summary>
+        public string GetuserLog()
+        {
+            return ID + " " + user_name;
+        }
 
         /// <summary>The person and the organisation of the user, which name the schema of the user's report tables.</summary>
         public long Person_id { get { return ID; } }

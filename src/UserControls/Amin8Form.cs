@@ -2495,6 +2495,14 @@ namespace Elsanex
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
 
+        /// <summary>The screen's buttons, in the order its keys step through them.</summary>
+        public List<Control> BtnList { get; } = new List<Control>();
+
+        /// <summary>The panel of the screen the user works in.</summary>
+        public Control GPnlCurrent { get; set; }
+
+        /// <summary>Whether the screen still asks the user before it closes (a dialog answered OK no longer does).</summary>
+        public bool AskUserOk { get; set; } = true;
         // lists to pick rows from (settlement marking, goods ledger)
         /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
         protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
@@ -3703,6 +3711,75 @@ namespace Elsanex
             if (!enabledChanges.ContainsKey(changing))
                 enabledChanges[changing] = new List<Control>();
             enabledChanges[changing].Add(control);
+        }
+    
+        /// <summary>The state the screen is in, under the name the SMS screens use.</summary>
+        protected FormState formstate
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
+        /// <summary>Runs when the screen enters a state (a screen that needs more overrides it).</summary>
+        protected virtual void AfterEnter()
+        {
+        }
+
+        /// <summary>Runs when the screen has left a state.</summary>
+        protected virtual void AfterExit()
+        {
+        }
+
+        /// <summary>Sets the screen's boxes for its state: read-only while it only shows a record.</summary>
+        protected void LoadControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.ReadOnly = formstate == FormState.Show;
+        }
+
+        /// <summary>Empties the screen's boxes for the next entry.</summary>
+        protected void ClearControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.Text = "";
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                    yield return child;
+            }
+        }
+
+        /// <summary>Tells the user the database refused the change.</summary>
+        protected void OnError(Exception ex)
+        {
+            ShowError(ex);
+        }
+
+        /// <summary>Logs a record added (newRecord) or removed (oldRecord) by the screen's user.</summary>
+        protected void InserLog(string newRecord, string oldRecord, LinqDataBaseDataContext pdb)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + Name + " "
+                + (newRecord != null ? "insert " + newRecord : "delete " + oldRecord));
+        }
+
+        /// <summary>Shows a message, naming the fields it is about after it.</summary>
+        protected DialogResult AmsgBox(string text, MessageBoxIcon icon, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton, params string[] fields)
+        {
+            if (fields.Length > 0)
+                text += ": " + string.Join("، ", fields);
+            return MessageBox.Show(this, text, Text, buttons, icon, defaultButton);
+        }
+
+        /// <summary>The default buttons of AmsgBox.</summary>
+        protected static class DefaultButtons
+        {
+            public const MessageBoxDefaultButton Button1 = MessageBoxDefaultButton.Button1;
+            public const MessageBoxDefaultButton Button2 = MessageBoxDefaultButton.Button2;
         }
 
         /// <summary>The name of the button that Enter presses on the screens opened from now on ("" for none).</summary>
