@@ -101,3 +101,13 @@ namespace Elsanex
         }
     }
 }
+
+namespace Elsanex
+{
+    public partial class clsLevelAfloat
+    {
+        // fishery periods: the level a tree code names and its row
+        public long IDManage { get; set; }
+        public levelafloat Tafsil { get; set; }
+    }
+}

@@ -1612,3 +1612,38 @@ namespace Elsanex
         }
     }
 }
+
+namespace Elsanex
+{
+    public partial class clsPublicFunction
+    {
+        // fishery periods: the screen's saved settings (none are kept per user or in general, as no access
+        // rights are: nothing to load) and the dialog that lists the chosen node's sub-nodes for correction
+        public static void LoadUsersSetting(System.Windows.Forms.Form form, string formName, int idUser, string setrr)
+        {
+        }
+
+        public static void LoadSetting(System.Windows.Forms.Form form)
+        {
+        }
+
+        /// <summary>Lists the items handed in (the chosen node's sub-nodes) for the user to pick the one to correct.</summary>
+        public class frmEslahatSelected : System.Windows.Forms.Form
+        {
+            public System.Windows.Forms.Control Target { get; set; }
+            public string Node_key { get; set; }
+            public System.Windows.Forms.Form OwnerForm { get; set; }
+
+            public frmEslahatSelected(object[] args)
+            {
+                var list = new System.Windows.Forms.ListBox { Dock = System.Windows.Forms.DockStyle.Fill, RightToLeft = System.Windows.Forms.RightToLeft.Yes };
+                if (args.Length > 0 && args[0] is System.Windows.Forms.TreeNodeCollection)
+                    foreach (System.Windows.Forms.TreeNode node in (System.Windows.Forms.TreeNodeCollection)args[0])
+                        list.Items.Add(node.Text);
+                Controls.Add(list);
+                RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+                StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            }
+        }
+    }
+}

@@ -147,7 +147,6 @@ namespace DataBaseControlers
 
     public partial class clsDBDorehShilat
     {
-        public string idb { get; set; }
     }
 
     public partial class clsDBFactor

@@ -316,13 +316,13 @@ CREATE TABLE [dbo].[Pro_ViewPremium] (
 )
 GO
 CREATE TABLE [dbo].[dorehshilat] (
-    [IDManage] INT NOT NULL PRIMARY KEY,
+    [IDManage] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [codedoreh] NVARCHAR(50) NULL,
     [name] NVARCHAR(100) NULL,
     [Preamble] NVARCHAR(200) NULL,
     [codelevelafloat] INT NOT NULL DEFAULT 0,
     [fromdate] NVARCHAR(10) NULL,
-    [todate] NVARCHAR(10) NULL,
+    [todate] INT NOT NULL DEFAULT 0,
     [accessname] NVARCHAR(100) NULL,
     [updated] BIT NOT NULL DEFAULT 0
 )
@@ -1417,4 +1417,11 @@ CREATE TABLE [dbo].[ViewTotalOrdersReport] (
     [Dues] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [Source] INT NOT NULL DEFAULT 0
 )
+GO
+-- fishery: the entries of a period, their activities, and the log of closed periods
+CREATE TABLE [dbo].[drperioddoreh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [iddoreh] INT NOT NULL DEFAULT 0, [idperioddorehact] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[drperioddorehact] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [idactor] INT NULL)
+GO
+CREATE TABLE [dbo].[dorehshilatlog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [IDDoreh] INT NOT NULL DEFAULT 0)
 GO

@@ -527,13 +527,13 @@ namespace DataBaseControlers
     [Table(Name = "dbo.dorehshilat")]
     public partial class dorehshilat
     {
-        [Column(IsPrimaryKey = true)] public int IDManage { get; set; }
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int IDManage { get; set; }
         [Column] public string codedoreh { get; set; }
         [Column] public string name { get; set; }
         [Column] public string Preamble { get; set; }
         [Column] public int codelevelafloat { get; set; }
         [Column] public string fromdate { get; set; }
-        [Column] public string todate { get; set; }
+        [Column] public int todate { get; set; }
         [Column] public string accessname { get; set; }
         [Column] public bool updated { get; set; }
     }

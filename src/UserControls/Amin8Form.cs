@@ -3289,6 +3289,86 @@ namespace Elsanex
             }
             return valid;
         }
+        // fishery periods under the level tree: the screen's state, its keys, its form name for access checks, the
+        // row it edits, whether it adds again after an insert, and the insert/update it runs
+        public FormState EState
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
+        protected Elsanex.clsPublicFunction.KeyValue keyPasser1, keyPasser2, keyPasser3, keyPasser4;
+
+        protected string curForm
+        {
+            get { return Name; }
+        }
+
+        protected string caption
+        {
+            get { return Text; }
+        }
+
+        public int IDManage { get; set; }
+        public bool ReturnInput { get; set; }
+        public bool ShowMessage { get; set; }
+        public long? SelectedItem { get; set; }
+        public EventHandler EditTafsil;
+
+        /// <summary>Fills the tree with the floating levels under a root (tag -1), each node tagged with its IDManage.</summary>
+        protected void FillLevel(UserControls.UCTreeView tree)
+        {
+            TreeNode root = tree.Nodes.Add("-1", "", "folder.Icon.BMP", "folder.Icon.BMP");
+            root.Tag = -1L;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var levels = db.GetTable<levelafloat>().OrderBy(l => l.f_code).ToList();
+                AddLevels(root, 0, levels);
+            }
+            root.Expand();
+        }
+
+        private static void AddLevels(TreeNode parent, long parentID, List<levelafloat> levels)
+        {
+            foreach (var level in levels.Where(l => l.IDUniqeKeyLevelAfloat == parentID && l.IDLevelafloat != parentID))
+            {
+                TreeNode node = parent.Nodes.Add(level.IDManage.ToString(), level.f_name, "folder.Icon.BMP", "folder.Icon.BMP");
+                node.Tag = (long)level.IDManage;
+                AddLevels(node, level.IDLevelafloat, levels);
+            }
+        }
+
+        /// <summary>Shows the buttons the screen's state allows: adding in add mode, saving and deleting once a row is chosen.</summary>
+        protected void CondShow()
+        {
+            foreach (var button in Controls.Find("btnAdd", true))
+                button.Enabled = EState != FormState.View;
+            foreach (var name in new[] { "btnUpDate", "btnDelete", "btnEslah" })
+                foreach (var button in Controls.Find(name, true))
+                    button.Enabled = EState == FormState.EditMode;
+        }
+
+        /// <summary>Saves the changes of the screen's row; a screen that edits through its own context overrides it.</summary>
+        protected virtual void DoUpDate()
+        {
+        }
+
+        /// <summary>Runs the insert (which queues its row and says whether to go on) and submits it on the table's
+        /// context; the exception it meets is handed back, else null.</summary>
+        protected Exception DoInsertIn<T>(object item, Func<bool> insert, System.Data.Linq.Table<T> table) where T : class
+        {
+            try
+            {
+                if (insert())
+                    table.Context.SubmitChanges();
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+        }
+
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

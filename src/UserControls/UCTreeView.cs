@@ -73,6 +73,12 @@ namespace UserControls
             return AllNodes(Nodes).Where(n => n.Checked).ToList();
         }
 
+        /// <summary>Whether the node is a branch of that level (the level below the root it stands at).</summary>
+        public bool IsBrand(TreeNode node, int levelNumber)
+        {
+            return node != null && node.Level == levelNumber;
+        }
+
         private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)

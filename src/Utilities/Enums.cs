@@ -1635,3 +1635,19 @@ namespace Utilities
         DefaultNone,
     }
 }
+
+namespace Utilities
+{
+    // fishery periods: the kind of a message box, the access a button asks for, what a selection holds, and the
+    // messages the level screens show
+    public enum TipoMessage { Information, ErrorHand }
+
+    public enum AccessState { Edit, Delete }
+
+    public enum enSelectedType { Nodes }
+
+    public class AmunitionPublic
+    {
+        public enum Message { NotHaveChildInLevelAfloat, DeleteTafsil, IsRepetitive }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class Whmg2Tests
+    {
+        public Whmg2Tests(DatabaseFixture database)
+        {
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c))
+                    yield return d;
+            }
+        }
+
+        static T Named<T>(Control screen, string name) where T : Control => All(screen).OfType<T>().Single(c => c.Name == name);
+
+        static ToolStripItem Item(ToolStripMenuItem area, string text) => area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text);
+
+        [Fact]
+        public void FisheryPeriodScreenAddsThePeriodUnderTheChosenLevel()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                Item(main.mnuShilat, "دوره های شیلات").PerformClick();
+                var screen = main.MdiChildren.OfType<FrmAddDorehShilat>().Last();
+                var tree = Named<TreeView>(screen, "TreeLevelAfloat");
+                Assert.Equal("-1", tree.SelectedNode.Tag.ToString());
+
+                Named<TextBox>(screen, "txtCodeAfloat").Text = "D-17";
+                Named<TextBox>(screen, "txtName").Text = "دوره بهار";
+                Named<TextBox>(screen, "txtFromDate").Text = "1405/01/01";
+                Named<TextBox>(screen, "txtToDate").Text = "14050331";
+                Named<Button>(screen, "btnAdd").PerformClick();
+
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var period = db.dorehshilats.Single(d => d.codedoreh == "D-17");
+                    Assert.Equal("-1.", period.Preamble);
+                    Assert.Equal("دوره بهار", period.name);
+                    Assert.Equal(14050331, period.todate);
+                }
+                screen.Close();
+            }
+        }
+    }
+}
