@@ -1425,3 +1425,6 @@ CREATE TABLE [dbo].[drperioddorehact] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY K
 GO
 CREATE TABLE [dbo].[dorehshilatlog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [IDDoreh] INT NOT NULL DEFAULT 0)
 GO
+-- management: the prices sent to the shop scales' cash keys
+CREATE TABLE [dbo].[balanceprice] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CashNumber] INT NOT NULL DEFAULT 0, [cRowNumber] INT NULL, [cScaleItemNo] INT NULL, [UnitPrice] BIGINT NULL, [cRetailPrice] BIGINT NULL, [LandingPrice] BIGINT NULL)
+GO
