@@ -514,6 +514,12 @@ namespace DataBaseControlers
         {
             ReplaceAll(items);
         }
+
+        // scales' invoices: the rows as a data-entry list whose check box (CheckBoxItemIsChecked) each row carries
+        public static List<T> SetDataEntryCheckBoxItem(List<T> rows)
+        {
+            return rows.ToList();
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -15,7 +15,7 @@ namespace DataBaseControlers
                 return balancesettings.Select(b => new clsViewBalanceSetting
                 {
                     ID = b.ID, NameBalance = b.ScaleName, FIP = b.ScaleTCPAddress, ScaleTCPAddress = b.ScaleTCPAddress,
-                    PortNumber = b.PortNumber, FIsDefault = b.isActive
+                    PortNumber = b.PortNumber, FIsDefault = b.isActive, CheckBoxItemIsChecked = b.isActive
                 });
             }
         }
@@ -57,7 +57,8 @@ namespace DataBaseControlers
     public partial class clsViewBalanceSetting
     {
         public string ScaleTCPAddress { get; set; }
-        public int PortNumber { get; set; }
+        public int? PortNumber { get; set; }
+        public bool CheckBoxItemIsChecked { get; set; }
         public bool FIsDefault { get; set; }
     }
 }

@@ -1428,3 +1428,7 @@ GO
 -- management: the prices sent to the shop scales' cash keys
 CREATE TABLE [dbo].[balanceprice] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CashNumber] INT NOT NULL DEFAULT 0, [cRowNumber] INT NULL, [cScaleItemNo] INT NULL, [UnitPrice] BIGINT NULL, [cRetailPrice] BIGINT NULL, [LandingPrice] BIGINT NULL)
 GO
+CREATE TABLE [dbo].[balancekala] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FID] INT NOT NULL DEFAULT 0, [FMemoryNumber] INT NOT NULL DEFAULT 0, [FCode] NVARCHAR(50) NULL, [FName] NVARCHAR(200) NULL, [FName2] NVARCHAR(200) NULL, [FBalance_IP] NVARCHAR(50) NULL, [FType] NVARCHAR(20) NULL, [FVahed] NVARCHAR(20) NULL)
+GO
+CREATE TABLE [dbo].[balancefactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [bfNumberfactor] INT NOT NULL DEFAULT 0, [bfnumbermemory] INT NOT NULL DEFAULT 0, [bfcodefactor] NVARCHAR(50) NULL, [bfbarcode] NVARCHAR(50) NULL, [bfClientname] NVARCHAR(100) NULL, [bfClientip] NVARCHAR(50) NULL, [bfclientport] NVARCHAR(10) NULL, [bfDate] NVARCHAR(10) NULL, [bftime] NVARCHAR(10) NULL, [bfsumfactor] BIGINT NOT NULL DEFAULT 0, [bfsumuntax] BIGINT NOT NULL DEFAULT 0, [bffactorrefuse] BIT NOT NULL DEFAULT 0, [bfisclosefactorbalance] BIT NOT NULL DEFAULT 0, [bfDoDelete] BIT NOT NULL DEFAULT 0, [UserProfileId] BIGINT NOT NULL DEFAULT 0)
+GO

@@ -109,6 +109,14 @@ namespace DataBaseControlers
 
         /// <summary>The names of the properties lists of users key and show them by.</summary>
         public const string ColPro_UserID = "UserID", ColPro_UserName = "UserName";
+
+        // scales' invoices: the user's profile ID the invoices are read for, and whether the grid fields dialog opens with each list
+        public long UserId
+        {
+            get { return ID; }
+        }
+
+        public bool? Security_DefinitionGridFields_AddShowGrid { get; set; } = false;
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

@@ -3369,6 +3369,9 @@ namespace Elsanex
             }
         }
 
+
+        // scales' invoices: the user confirmed again before the list is deleted
+        public user CurrUser { get; set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

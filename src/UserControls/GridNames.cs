@@ -1803,6 +1803,20 @@ namespace Elsanex
             get { return gridKeys ?? (gridKeys = new Utilities.KeyDefineCollection(FindForm() as Elsanex.Amin8Form)); }
         }
         private Utilities.KeyDefineCollection gridKeys;
+
+        // scales' invoices: Enter kept in the grid, the filter row's state, how Tab moves, and the columns of a row type
+        public bool AcceptsReturn { get; set; }
+        public bool FilterStringChanged { get; set; }
+        public enum EnTabKeyType { Normal }
+        public EnTabKeyType TabKeyType { get; set; }
+
+        /// <summary>A column for each public property of the row type, named and bound by the property.</summary>
+        public void Fetch<T>()
+        {
+            Columns.Clear();
+            foreach (var property in typeof(T).GetProperties())
+                Columns.Add(new DataGridViewTextBoxColumn { Name = property.Name, DataPropertyName = property.Name, HeaderText = property.Name });
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -388,6 +388,25 @@ namespace UserControls
             }
         }
         private Label titleText;
+
+        // scales' invoices: the styles of the outer panel, the panel, the title and the subtitle, and the title's image
+        public UCPanelStyle OutPnlStyle { get; } = new UCPanelStyle();
+        public UCPanelStyle PnlStyle { get; } = new UCPanelStyle();
+        public UCPanelStyle TitleBackStyle { get; } = new UCPanelStyle();
+        public UCPanelStyle SubTitleBackStyle { get; } = new UCPanelStyle();
+        public System.Drawing.Image TitleImage { get; set; }
+    }
+
+    /// <summary>How a part of the group panel is drawn.</summary>
+    public class UCPanelStyle
+    {
+        public Color BackColor { get; set; }
+        public Color ForeColor { get; set; }
+        public Font Font { get; set; }
+        public Cursor Cursor { get; set; }
+        public DockStyle Dock { get; set; }
+        public ContentAlignment ContentAlignment { get; set; }
+        public ImageLayout BackgroundImageLayout { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>

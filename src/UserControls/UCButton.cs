@@ -165,6 +165,9 @@ namespace UserControls
 
         /// <summary>The kind of button, as the designer names it.</summary>
         public Elsanex.TypeButton MyTypeButton { get; set; }
+
+        // scales' invoices: the drop-down kind of the button (none)
+        public object ComboType { get; set; }
     }
 }
 

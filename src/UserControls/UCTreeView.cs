@@ -88,5 +88,19 @@ namespace UserControls
                     yield return child;
             }
         }
+
+        // scales' invoices: the text of the node tagged with a scale's address, and its colour once the scale connects or disconnects
+        public string GetText(string tag)
+        {
+            TreeNode node = AllNodes(Nodes).FirstOrDefault(n => n.Tag != null && n.Tag.ToString() == tag);
+            return node == null ? "" : node.Text;
+        }
+
+        /// <summary>Marks the node of that address: its colour turns between connected (green) and not (the tree's).</summary>
+        public void SetClrNode(string tag)
+        {
+            foreach (TreeNode node in AllNodes(Nodes).Where(n => n.Tag != null && n.Tag.ToString() == tag))
+                node.ForeColor = node.ForeColor == System.Drawing.Color.Green ? ForeColor : System.Drawing.Color.Green;
+        }
     }
 }

@@ -374,6 +374,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
         private List<clsViewBalanceFactor> ListViewBalanceFactor;
         private Amin8BindingList<clsViewBalanceFactor> ABindingList;
         private List<clsViewBalanceSetting> ListViewBalanceSetting;
+        private System.Windows.Forms.Timer timer1 = new System.Windows.Forms.Timer();
         private Karin karin;
 
         public int RootImage { get { return 0; } }
@@ -403,7 +404,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             this.TViewBalance.AfterSelect += (x, y) =>
                 {
                     if (ABindingList != null)
-                        ABindingList.Filter = filterMethod;
+                        ABindingList.filterMethod = filterMethod;
                 };
 
 
@@ -482,7 +483,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
                FBalance_IP = Item.ScaleIp,
                FNhajm = 0,
                FName2 = Item.Name2,
-               FType = ConvertProductType(Item.Type.ToString()),
+               FType = ConvertProductType(Item.Type.ToString()).ToString(),
                FShow = true,
                FVahed = "Kg"
            });
@@ -716,6 +717,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
 
             SetBindingList();
+            bindingSource1.DataSource = ABindingList = new Amin8BindingList<clsViewBalanceFactor>(ListViewBalanceFactor);
             SetGrid();
 
 
