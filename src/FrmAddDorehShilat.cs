@@ -47,6 +47,7 @@ namespace Elsanex
         private EnTypeAfloat IDTypeLevel;
         private int CodeTypeLevelAfloat = 0;
         private string onvan;
+        private bool ShowMessage;
         private clsPublicFunction.clsKeys objClsKeys;
 
         private System.ComponentModel.IContainer components = null;

@@ -3311,7 +3311,6 @@ namespace Elsanex
 
         public int IDManage { get; set; }
         public bool ReturnInput { get; set; }
-        public bool ShowMessage { get; set; }
         public long? SelectedItem { get; set; }
         public EventHandler EditTafsil;
 
