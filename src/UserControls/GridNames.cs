@@ -1526,6 +1526,8 @@ namespace Elsanex
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
+            if (FindForm() == null || !FindForm().IsHandleCreated)
+                return; // columns laid out while the screen is made: its sums are not made yet
             RefreshListChanged();
             if (CalculatesSums)
                 DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
