@@ -296,7 +296,6 @@ namespace DataBaseControlers
         public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string IsNullable { get; set; }
         public long KID { get; set; }
-        public string Properties { get; set; }
         public string TableColumnSettingID { get; set; }
         public string TableName { get; set; }
     }
@@ -513,8 +512,21 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>The subscriber (the company) the program is licensed to: its name, read by its number.</summary>
     public partial class clsEshterak
     {
+        public int ID { get; private set; }
+        public string Name { get; private set; }
+
+        public void LoadRecord(int ownerId)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                company c = db.companies.FirstOrDefault(x => x.ID == ownerId);
+                ID = ownerId;
+                Name = c == null ? "" : c.Moassese_Name;
+            }
+        }
     }
 
     public partial class clsExQuery

@@ -172,8 +172,14 @@ namespace DataBaseControlers
         /// <summary>The company's name, as the reports print it.</summary>
         public string Cchlx_CoName => AppSetting.CompanyName;
 
+        /// <summary>The person and the organisation of the user, which name the schema of the user's report tables.</summary>
+        public long Person_id { get { return ID; } }
+        public long Organ_id { get { return CompanyID; } }
+
         /// <summary>The user's number, as the reports of the users' work list it.</summary>
         public long UserNumber { get { return ID; } }
+
+        public int id { get { return ID; } }
 
         /// <summary>The screen use the user works under now.</summary>
         public global::Utilities.EnSetrr pEnSetrr { get; set; }

@@ -184,7 +184,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return Amin8KeyHandler.Run(this, keyData);
+                return RunKeyDownList(keyData) || Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -242,6 +242,9 @@ namespace Elsanex
         {
             SetHotkeys();
             base.OnLoad(e);
+            // The bar actions the screen defined as it loaded (Amin8BubbleBar.AddMainTab/AddRTab) go on its bar.
+            SetActionMethodsShortcutString();
+            Amin8BubbleBar.ForgetDefinedTabs();
         }
 
         private void SetHotkeys()
@@ -1457,6 +1460,7 @@ namespace Elsanex
         protected ScreenSetrr eSetrr
         {
             get { return new ScreenSetrr(ESetrr); }
+            set { ESetrr = value.Setrr; }
         }
 
         public class ScreenSetrr
@@ -1489,6 +1493,13 @@ namespace Elsanex
             /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
             public bool IsDatePersian { get { return true; } }
 
+            /// <summary>The use as a number (the reports read it as the invoice type: TypeFactor).</summary>
+            public long intValue { get { return (long)Setrr; } }
+
+            public static implicit operator ScreenSetrr(EnSetrr setrr)
+            {
+                return new ScreenSetrr(setrr);
+            }
             /// <summary>Runs the screen's own SQL on the company database.</summary>
             public ConnectionManager ConnectionManager { get; } = new ConnectionManager();
 
@@ -2647,6 +2658,42 @@ namespace Elsanex
             }
         }
 
+        // accounting: voucher import
+        /// <summary>Keys the screen binds, each to a method of it named.</summary>
+        protected List<CLKeyPress> objKeyDownList = new List<CLKeyPress>();
+
+        private bool RunKeyDownList(Keys keyData)
+        {
+            CLKeyPress key = objKeyDownList.FirstOrDefault(k => (k.sKey | k.sModifiers) == keyData);
+            if (key == null)
+                return false;
+            var method = GetType().GetMethod(key.MethodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (method == null)
+                return false;
+            method.Invoke(this, null);
+            return true;
+        }
+
+        /// <summary>Moves the focus to the next control (forward) or the one before.</summary>
+        protected void FindNextPreControl(bool forward)
+        {
+            SelectNextControl(ActiveControl, forward, true, true, true);
+        }
+
+        // accounting: balance sheet of an account
+        /// <summary>The direction the screen's reports are written in.</summary>
+        protected string direction
+        {
+            get { return RightToLeft == RightToLeft.Yes ? "rtl" : "ltr"; }
+        }
+
+        /// <summary>Binds the program's key of the action (HotKeyActions) to the handler.</summary>
+        protected void BindAction(HotKeyActions action, ActionDoExit handler)
+        {
+            if (action == HotKeyActions.Action_15)
+                AddKey(Keys.Escape, () => handler());
+        }
+
         /// <summary>Opens the screen over the program's main window, centred on it.</summary>
         public void CurrentWindowscreate()
         {
@@ -2714,14 +2761,11 @@ namespace Elsanex
             UserControls.UCMessageBox.Show("عملیات «" + action.Text + "» در این صفحه تعریف نشده است", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        /// <summary>Shows the sums of the screen's grids anew each time their rows are bound.</summary>
+        /// <summary>The sums of the screen's grids: each asks the screen for them now and each time its rows are bound.</summary>
         protected void DefineColumnSum()
         {
             foreach (var grid in FindControls<NewAmin8DataGridView>(this))
-            {
-                var g = grid;
-                g.DataBindingComplete += (s, e) => g.RefreshListChanged();
-            }
+                grid.DefineSums();
         }
 
         /// <summary>Shows the actions the screen defined (DefineKey) on its bars, each with its key.</summary>
@@ -2748,6 +2792,29 @@ namespace Elsanex
                             if (action.Button != null)
                                 action.Button.Enabled = pCurrentUser != null && pCurrentUser.CheckPermission_2Param(group.Setrr.Value.ToString(), EnPermissionTypes.CanEdit);
         }
+
+        public user currentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>Gives the screen the program's look: right to left.</summary>
+        protected void StyleForm()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>The order the screen's sort dialog chose for its rows (a property, then "desc" where it falls); empty: the query's own.</summary>
+        protected string NewOrder { get; set; } = "";
+
+        /// <summary>Puts the rows in the screen's list, making the list the first time.</summary>
+        protected void LoadDataBlob<T>(ref Amin8BindingList<T> list, IEnumerable<T> rows)
+        {
+            if (list == null)
+                list = new Amin8BindingList<T>(rows.ToList());
+            else
+                list.ReplaceAll(rows);
+        }
+
+        /// <summary>The date up to which the screen's rows were last deleted (none kept: empty).</summary>
+        protected string GF_DBDelLasDate { get; set; }
 
         private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
         {
@@ -2818,6 +2885,112 @@ namespace Elsanex
         {
             sizePage = 0;
             nameReport = Name;
+        }
+
+        // the payroll lists' members: their user, mode, keys and access fields
+        /// <summary>The user the screen is opened for, and the screen's mode.</summary>
+        protected user lstCurrentUser { get { return CurrentUser; } }
+        protected EnSetrr Eqr { get { return ESetrr; } }
+
+        /// <summary>The keys the screen binds to its methods and bar buttons.</summary>
+        protected KeyCallers KeysCollection { get { return keyCallers ?? (keyCallers = new KeyCallers(this)); } }
+        private KeyCallers keyCallers;
+
+        public class KeyCallers
+        {
+            private readonly Amin8Form screen;
+
+            public KeyCallers(Amin8Form screen) { this.screen = screen; }
+
+            public void Add(Keys key, aTextBoxCaller caller) { screen.AddKey(key, caller.Call); }
+            public void Add(Keys key, aBubButtonCaller caller) { screen.AddKey(key, caller.Call); }
+        }
+
+        /// <summary>The access fields the screen's list shows as columns.</summary>
+        protected List<Af> LevelsBasket { get; set; }
+
+        /// <summary>Gives the list the access field of the command where the user may use it (an administrator).</summary>
+        protected void GetAfPermission(user currentUser, Af field, AccessLevels.AccessCommands command, List<Af> fields)
+        {
+            if (currentUser != null && currentUser.IsAdmin)
+                fields.Add(field);
+        }
+
+        /// <summary>Lays the screen out right to left for Persian (General.Language "fa" or none).</summary>
+        protected void SetLang()
+        {
+            RightToLeft = General.Language == "fa" || General.Language == "" ? RightToLeft.Yes : RightToLeft.No;
+        }
+
+        /// <summary>Lays out the screen's panels again.</summary>
+        protected void ArrangePanels()
+        {
+            PerformLayout();
+        }
+
+        /// <summary>Set once the screen has its rows and columns.</summary>
+        protected bool FormReady { get; set; }
+
+        /// <summary>Lays the screen out for the program's language.</summary>
+        protected void ApplyLanguage()
+        {
+            SetLang();
+        }
+
+        /// <summary>The colours of an input while it has the focus, and after.</summary>
+        protected static System.Drawing.Color EditEnterColor { get { return System.Drawing.Color.LightYellow; } }
+        protected static System.Drawing.Color EditLeaveColor { get { return System.Drawing.SystemColors.Window; } }
+
+        /// <summary>Writes the error that stopped the screen to the program's log.</summary>
+        protected void DateWritingError(Exception error)
+        {
+            new ClsErrorLog(error.Source, error.Message, error.Message + error.StackTrace, Name, DateTime.Now);
+        }
+
+        /// <summary>Handles the key as the screen's own keys do (its KeyDown).</summary>
+        protected void Amin8Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(e);
+        }
+
+        /// <summary>The language the screen is shown in: the one asked for, else Persian.</summary>
+        protected string RegisterRequiredLanguage(string language)
+        {
+            return string.IsNullOrEmpty(language) ? "fa" : language;
+        }
+
+        private string search1Text = "";
+
+        /// <summary>Finds, as the user types, the first row whose cell in the current column starts with the typed text
+        /// (Backspace takes a letter back, Escape starts anew); the search shows in the screen's status line.</summary>
+        protected void Search1StrKeyPress(DataGridView grid, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Escape)
+                search1Text = "";
+            else if (e.KeyChar == (char)Keys.Back)
+                search1Text = search1Text.Length > 0 ? search1Text.Substring(0, search1Text.Length - 1) : "";
+            else if (!char.IsControl(e.KeyChar))
+                search1Text += e.KeyChar;
+            else
+                return;
+            e.Handled = true;
+            Message = search1Text;
+            if (grid.CurrentCell == null || search1Text == "")
+                return;
+            int column = grid.CurrentCell.ColumnIndex;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow && (Convert.ToString(row.Cells[column].Value) ?? "").StartsWith(search1Text, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    grid.CurrentCell = row.Cells[column];
+                    return;
+                }
+        }
+
+        /// <summary>Whether the current column of the grid has data of that origin (its clsDB_Column tag).</summary>
+        protected bool ColumnHaveEmptyOrigin(DataGridView grid, AccessLevels.ColumnDataOrigins origin)
+        {
+            var column = grid.CurrentCell == null ? null : grid.CurrentCell.OwningColumn.Tag as clsDB_Column;
+            return column != null && column.CDORG == origin;
         }
 
         /// <summary>The screen's user, under the name the report filter screens give it.</summary>
@@ -3492,7 +3665,7 @@ namespace Elsanex
     }
 
     /// <summary>A screen's user and opening mode, and the keys of its bar's buttons.</summary>
-    public class ScreenSetting
+    public class ScreenSetting : PublicVariablesMethods.Settings
     {
         public user curUser { get; set; }
 
@@ -3505,6 +3678,19 @@ namespace Elsanex
 
         public Keys KEnd = Keys.End, KHome = Keys.Home, KSort = Keys.F6, KFind = Keys.F3, KExit = Keys.Escape;
         public Keys AltEnd = Keys.Control, AltHome = Keys.Control, AltSort = Keys.None, AltFind = Keys.None, AltExit = Keys.None;
+
+        public Keys KPrint = Keys.P, KPrintWithOutPreview = Keys.O, KSelect = Keys.Space, KSelectAll = Keys.A, KUnSelectAll = Keys.U;
+        public Keys AltPrint = Keys.Control, AltPrintWithOutPreview = Keys.Control, AltSelect = Keys.None, AltSelectAll = Keys.Control, AltUnSelectAll = Keys.Control;
+    }
+
+    /// <summary>The program's settings the screens share.</summary>
+    public class PublicVariablesMethods
+    {
+        public class Settings
+        {
+            /// <summary>Whether the print button shows the preview first (the other print button then prints straight).</summary>
+            public bool AltPrnPrev { get; set; } = true;
+        }
     }
 
     /// <summary>The date (Shamsi, of the site) and currency a screen's prices are for.</summary>

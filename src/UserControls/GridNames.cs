@@ -932,6 +932,56 @@ namespace Elsanex
             return Columns.Contains(column) && GetCheckedRows().Any(r => r.Row.Cells[column].Value is bool && (bool)r.Row.Cells[column].Value);
         }
 
+        /// <summary>Makes the row before the current one current.</summary>
+        public void MovePrevious()
+        {
+            MoveTo(CurrentRow == null ? 0 : CurrentRow.Index - 1);
+        }
+
+        /// <summary>Whether the columns are laid out from the right (as the grid's RightToLeft does).</summary>
+        public bool RightToLeftLayout
+        {
+            get { return RightToLeft == RightToLeft.Yes; }
+            set { RightToLeft = value ? RightToLeft.Yes : RightToLeft.No; }
+        }
+
+        /// <summary>The current row and column (by index); setting them moves there.</summary>
+        public int Row
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.RowIndex; }
+            set { if (value >= 0 && value < Rows.Count && Columns.Count > 0) CurrentCell = Rows[value].Cells[Math.Max(Col, FirstShownColumn())]; }
+        }
+
+        public int Col
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+            set { if (value >= 0 && value < Columns.Count && Rows.Count > 0 && Columns[value].Visible) CurrentCell = Rows[Math.Max(Row, 0)].Cells[value]; }
+        }
+
+        public int ColCount { get { return Columns.Count; } }
+
+        // the designer's settings of the payroll lists' grid (sorting, export, lines, rows): kept as set
+        public bool AllowSortNode { get; set; }
+        public bool AutomaticSort { get; set; }
+        public bool ColumnAutoResize { get; set; }
+        public Control ExportExcelBtn { get; set; }
+        public string[] ExportGroupColumns { get; set; }
+        public string[] ExportGroupKeys { get; set; }
+        public string[] ExportGroupNames { get; set; }
+        public int FontSizeForRowHeight { get; set; }
+        public Color GridlinesColor { get { return GridColor; } set { GridColor = value; } }
+        public Janus.Windows.GridEX.GridlinesStyle GridlinesStyle { get; set; }
+        public object GWL { get; set; }
+        public bool HasPreferedRowHeight { get; set; }
+        public bool LockColumns { get; set; }
+        public int NbRow { get; set; }
+        public Janus.Windows.GridEX.NewRowStyle NewRowStyle { get; set; }
+        public Control ParentCaption { get; set; }
+        public string Script { get; set; }
+        public Label smallLabel { get; set; }
+        public bool TabToSide { get; set; }
+        public int VScrollBarWidth { get; set; }
+
         /// <summary>Gives the list column its values to choose from: the items of the list, by their member.</summary>
         public void SetDataBindingValueListObject(string column, object list, string member)
         {
@@ -1372,11 +1422,47 @@ namespace Elsanex
             get { return GridListSupport.SearchText(this); }
         }
 
+        // accounting: voucher import
+        /// <summary>The grid shows a column for each member of its rows.</summary>
+        public void SetDefaultView()
+        {
+            AutoGenerateColumns = true;
+            object source = DataSource;
+            DataSource = null;
+            DataSource = source;
+        }
+
+        /// <summary>The member the grid's search looks in first.</summary>
+        public string DefaultFilterMember { get; private set; }
+
+        public void SetDefaultFilter(string member)
+        {
+            DefaultFilterMember = member;
+        }
+
         /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
         public List<Utilities.ClsColumnProperties> MatbakhColumnList { get; } = new List<Utilities.ClsColumnProperties>();
 
+        /// <summary>Turned off where the screen defined its columns (MatbakhColumnList), the grid keeps only those.</summary>
+        public new bool AutoGenerateColumns
+        {
+            get { return base.AutoGenerateColumns; }
+            set
+            {
+                base.AutoGenerateColumns = value;
+                if (value || MatbakhColumnList.Count == 0)
+                    return;
+                var defined = MatbakhColumnList.Select(c => c.Column).ToList();
+                foreach (DataGridViewColumn column in Columns.Cast<DataGridViewColumn>().Where(c => !defined.Contains(c)).ToList())
+                    Columns.Remove(column);
+            }
+        }
+
         /// <summary>Whether a print takes only the selected rows.</summary>
         public bool WhereSelect { get; set; }
+
+        /// <summary>The kind of the rows' data, as the search dialog is told it.</summary>
+        public Utilities.EnTypeData typeSearchObject { get; set; }
 
         /// <summary>One column's filter: its property, comparison and text.</summary>
         public class GridFilter
@@ -1433,6 +1519,39 @@ namespace Elsanex
         public void RefreshListChanged()
         {
             DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        /// <summary>Each time its rows are bound anew the grid tells the screen (OnListChanged), and, where the screen
+        /// defined sums on it, asks it to sum them (CalculateSum).</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            RefreshListChanged();
+            if (CalculatesSums)
+                DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>Whether the screen defined sums on the grid (Amin8Form.DefineColumnSum).</summary>
+        public bool CalculatesSums { get; private set; }
+
+        /// <summary>From now on the grid asks the screen for its sums each time its rows are bound; and now.</summary>
+        public void DefineSums()
+        {
+            CalculatesSums = true;
+            DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>Whether the grid shows a sums row, and only its first ten rows.</summary>
+        public bool showSumRow { get; set; }
+        public bool ShowTenRecord { get; set; }
+
+        /// <summary>Whether prints of the grid add the sums row.</summary>
+        public bool ShowExtraRow { get; set; }
+
+        /// <summary>Takes every row out of the selection.</summary>
+        public void UnSelectAllRowMethod()
+        {
+            DoUnSelectAll();
         }
 
         // daily invoice quantities per goods: columns added by name, summed columns and page keys
@@ -2090,6 +2209,77 @@ namespace Elsanex
         {
             return IsHandleCreated && InvokeRequired ? base.Invoke(method) : method.DynamicInvoke();
         }
+
+        // The designer settings of the gross-profit report's grid: how its rows, header and column chooser look.
+        public bool AddLessVisible { get; set; }
+        public bool AutoSizeRows { get; set; }
+        public bool ColumnHeadersHeightAuto { get; set; }
+        public bool ColumnHightHeightResize { get; set; }
+        public bool CustomizeDecryption { get; set; }
+        public bool HelpColumnChooserShow { get; set; }
+        public bool Sushi_Transmit { get; set; }
+        public bool Show_ColumnChooser { get; set; }
+        public bool Show_ColumnChooser_PrintPreview { get; set; }
+        public bool Show_G_Read_write { get; set; }
+        public bool Show_Preview { get; set; }
+        public bool tabMove { get; set; }
+
+        /// <summary>Whether the rows show their numbers in the row headers.</summary>
+        public bool Show_RowNumbers
+        {
+            get { return showRowNumbers; }
+            set { showRowNumbers = value; Invalidate(); }
+        }
+
+        private bool showRowNumbers;
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (showRowNumbers && RowHeadersVisible)
+                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), Font,
+                    new Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height), ForeColor);
+        }
+
+        /// <summary>The panel the column chooser opens in.</summary>
+        public Control PanelColumnChooser { get; set; }
+
+        /// <summary>Whether the user may choose the grid's columns.</summary>
+        public enum CustomizableColumnsToUser { DoesNotHaveIt, HasIt }
+
+        public CustomizableColumnsToUser CustomizableColumns { get; set; }
+
+        /// <summary>A colouring of the rows whose cell in the condition column meets it.</summary>
+        [System.Serializable]
+        public class RowCondition
+        {
+            public string Condition { get; set; }
+            public Color BackColor { get; set; }
+        }
+
+        /// <summary>The column the row colourings test.</summary>
+        public int CellRowConditionIndex { get; set; }
+
+        public List<RowCondition> CellRowConditions { get; set; }
+
+        // accounting: debtor/creditor lists
+        /// <summary>What a click of the mouse does to a row's mark.</summary>
+        public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
+
+        /// <summary>The number of rows marked.</summary>
+        public int MouseSelectCount
+        {
+            get { return GridListSupport.MarkedCount(this); }
+        }
+
+        /// <summary>The text the last search looked for.</summary>
+        public string ClearSearchString
+        {
+            get { return GridListSupport.SearchText(this); }
+        }
+
+        /// <summary>The property of the rows a sort of the list goes by.</summary>
+        public string SortColumn { get; set; }
 
         // settlement marking of invoices, goods ledger: the grid under the names of a row grid
         /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>
