@@ -805,6 +805,18 @@ CREATE TABLE [dbo].[CRM_Email] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE TABLE [dbo].[FieldConfig] ([Code] INT NOT NULL, [Ordinal] INT NOT NULL, [Value] NVARCHAR(1000) NULL, PRIMARY KEY ([Code], [Ordinal]))
 GO
+ALTER TABLE [dbo].[tel] ADD [Name] NVARCHAR(200) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [CodeHesab] DECIMAL(18,0) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [ClienteleClubGroupID] INT NULL
+GO
+ALTER TABLE [dbo].[telmobile] ADD [TelID] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[telmobile] ADD [Mobile] NVARCHAR(20) NULL
+GO
+ALTER TABLE [dbo].[telmobile] ADD [Onvan] NVARCHAR(50) NULL
+GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -918,6 +930,14 @@ CREATE TABLE [dbo].[GoodsUnit] (
     [CodeGoodsUnitMain] BIGINT NOT NULL DEFAULT 0,
     [NameGoodsUnit] NVARCHAR(100) NULL,
     [EnNameGoodsUnit] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[GoodsUnitRelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RelationID] INT NOT NULL DEFAULT 0,
+    [UnitMainID] INT NOT NULL DEFAULT 0,
+    [UnitSecondaryID] INT NOT NULL DEFAULT 0,
+    [UnitRelation] FLOAT NULL
 )
 GO
 CREATE TABLE [dbo].[CurrencyUnits] (
@@ -1332,6 +1352,19 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- payroll and tax: the users' own kinds of parameter values
+CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)
+GO
+GO
+-- sales and purchase: the daily price page's goods and prices, and the log of deleted rows
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [codeKala] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceKharid] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceforosh] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[MessageLog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Action] INT NOT NULL DEFAULT 0, [Date] DATETIME NOT NULL)
+GO
 -- marketers: net performance per goods item
 CREATE TABLE [dbo].[VewKhalesKarkerdBazryab] (
     [code_cala] INT NOT NULL PRIMARY KEY,
@@ -1384,7 +1417,4 @@ CREATE TABLE [dbo].[ViewTotalOrdersReport] (
     [Dues] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [Source] INT NOT NULL DEFAULT 0
 )
-GO
--- payroll and tax: the users' own kinds of parameter values
-CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)
 GO

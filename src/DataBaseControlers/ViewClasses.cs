@@ -31,7 +31,16 @@ namespace DataBaseControlers
         public string TownshipName { get; set; }
         public string webSite { get; set; }
         public string ZoneName { get; set; }
-    }
+    
+        /// <summary>The name of the property the expression reads.</summary>
+        public static string GetPName(System.Func<System.Linq.Expressions.Expression<System.Func<TFClienteleClubCustomerResult, object>>> property)
+        {
+            var body = property().Body;
+            if (body is System.Linq.Expressions.UnaryExpression u)
+                body = u.Operand;
+            return ((System.Linq.Expressions.MemberExpression)body).Member.Name;
+        }
+}
 
     public partial class TFListAsnadResult
     {
@@ -804,12 +813,6 @@ namespace DataBaseControlers
         public System.Collections.Generic.List<PriceGroupResult> PriceGroup3s { get; set; }
         public System.Collections.Generic.List<PriceGroupResult> PriceGroupKalas { get; set; }
         public System.Collections.Generic.List<PriceKala2Result> PriceKalas { get; set; }
-    }
-
-    public partial class clsViewPriceRoozanehOlgo
-    {
-        public string SQL { get; set; }
-        public string TheDatabase { get; set; }
     }
 
     public partial class clsViewProductsProfitSummary

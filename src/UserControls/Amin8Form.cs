@@ -2242,7 +2242,7 @@ namespace Elsanex
         private readonly FormGrids grids = new FormGrids();
 
         /// <summary>The setting of the label or column the screen is dressing.</summary>
-        public FormGrids Grids { get { return grids; } }
+        public FormGrids Grids { get { grids.Owner = this; return grids; } }
 
         /// <summary>The language the screen computes and shows its texts in.</summary>
         public enLanguage SetLanguage { get; set; }
@@ -2495,6 +2495,14 @@ namespace Elsanex
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
 
+        /// <summary>The screen's buttons, in the order its keys step through them.</summary>
+        public List<Control> BtnList { get; } = new List<Control>();
+
+        /// <summary>The panel of the screen the user works in.</summary>
+        public Control GPnlCurrent { get; set; }
+
+        /// <summary>Whether the screen still asks the user before it closes (a dialog answered OK no longer does).</summary>
+        public bool AskUserOk { get; set; } = true;
         // lists to pick rows from (settlement marking, goods ledger)
         /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
         protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
@@ -3022,6 +3030,25 @@ namespace Elsanex
                 .Select(v => v == null || v == DBNull.Value ? 0d : Convert.ToDouble(v));
         }
 
+        /// <summary>The state the screen was opened in, under the name the price screens give it.</summary>
+        protected FormState mode
+        {
+            get { return FormState; }
+            set { FormState = value; }
+        }
+
+        /// <summary>The name the screen's grid settings are kept under: the screen's name.</summary>
+        protected string DefaultGridName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>Reports an error that stopped the screen's work.</summary>
+        protected void ErrorException(Exception ex)
+        {
+            ShowError(ex);
+        }
+
         /// <summary>Shows the text in the screen's status line (Message).</summary>
         protected void DoStatus(string text, bool error, bool beep)
         {
@@ -3119,6 +3146,61 @@ namespace Elsanex
 
         /// <summary>The record of what the user did on the screen.</summary>
         public ActionLog ftch { get; } = new ActionLog();
+
+        /// <summary>The task the caller opens an add/edit screen for (add unless it says otherwise).</summary>
+        public clsEnumTask FView_Task { get; set; } = clsEnumTask.enAdd;
+
+        /// <summary>The action of F2, and its title in the key help.</summary>
+        public Action HotKeyF2 { set { AddKey(Keys.F2, value); } }
+        public string AFHF2 { set { hotkeyTitles[Keys.F2] = value; } }
+
+        /// <summary>Asks whether to print.</summary>
+        protected bool ConfirmPrintFact()
+        {
+            return Information.Question(messages.AskForPrint) == Answer.Yes;
+        }
+
+        /// <summary>The rows of the screen's grid, to print.</summary>
+        protected int GetCountFactorRow()
+        {
+            var grid = ScreenGrid();
+            return grid == null ? 0 : grid.Rows.Count;
+        }
+
+        /// <summary>Whether the screen's grid has rows to print.</summary>
+        protected bool HasFactorToPrint()
+        {
+            return GetCountFactorRow() > 0;
+        }
+
+        private DataGridView ScreenGrid()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is DataGridView)
+                    return (DataGridView)control;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            return null;
+        }
+
+        /// <summary>The invoice printers: the network printer the settings name (IPAddressPrt1, PortPrinter1), none when they name none.</summary>
+        public List<PrinterSetting> CommSet
+        {
+            get
+            {
+                var settings = System.Configuration.ConfigurationManager.AppSettings;
+                int port;
+                int.TryParse(settings["PortPrinter1"], out port);
+                return new List<PrinterSetting> { new PrinterSetting { IPAddressPrt1 = settings["IPAddressPrt1"], PortPrinter1 = port } };
+            }
+        }
+
+        /// <summary>The customer's version of the program the reports are laid out for.</summary>
+        public EnCustomeVersion EnCustomeVersion { get; set; }
 
         // daily invoice quantities per goods: the texts of the screen's top box, left panel and status box, and what it prints
         public string TopBoxText { get; set; }
@@ -3225,6 +3307,15 @@ namespace Elsanex
             screen.RightToLeft = rtl ? RightToLeft.Yes : RightToLeft.No;
         }
     }
+
+    /// <summary>A printer invoices are printed on: its network address.</summary>
+    public class PrinterSetting
+    {
+        public string IPAddressPrt1 { get; set; }
+        public int PortPrinter1 { get; set; }
+    }
+
+    public enum EnCustomeVersion { Default }
 
     /// <summary>The column a list's search looks in.</summary>
     public class ColumnSearchState
@@ -3621,6 +3712,75 @@ namespace Elsanex
                 enabledChanges[changing] = new List<Control>();
             enabledChanges[changing].Add(control);
         }
+    
+        /// <summary>The state the screen is in, under the name the SMS screens use.</summary>
+        protected FormState formstate
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
+        /// <summary>Runs when the screen enters a state (a screen that needs more overrides it).</summary>
+        protected virtual void AfterEnter()
+        {
+        }
+
+        /// <summary>Runs when the screen has left a state.</summary>
+        protected virtual void AfterExit()
+        {
+        }
+
+        /// <summary>Sets the screen's boxes for its state: read-only while it only shows a record.</summary>
+        protected void LoadControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.ReadOnly = formstate == FormState.Show;
+        }
+
+        /// <summary>Empties the screen's boxes for the next entry.</summary>
+        protected void ClearControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.Text = "";
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                    yield return child;
+            }
+        }
+
+        /// <summary>Tells the user the database refused the change.</summary>
+        protected void OnError(Exception ex)
+        {
+            ShowError(ex);
+        }
+
+        /// <summary>Logs a record added (newRecord) or removed (oldRecord) by the screen's user.</summary>
+        protected void InserLog(string newRecord, string oldRecord, LinqDataBaseDataContext pdb)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + Name + " "
+                + (newRecord != null ? "insert " + newRecord : "delete " + oldRecord));
+        }
+
+        /// <summary>Shows a message, naming the fields it is about after it.</summary>
+        protected DialogResult AmsgBox(string text, MessageBoxIcon icon, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton, params string[] fields)
+        {
+            if (fields.Length > 0)
+                text += ": " + string.Join("، ", fields);
+            return MessageBox.Show(this, text, Text, buttons, icon, defaultButton);
+        }
+
+        /// <summary>The default buttons of AmsgBox.</summary>
+        protected static class DefaultButtons
+        {
+            public const MessageBoxDefaultButton Button1 = MessageBoxDefaultButton.Button1;
+            public const MessageBoxDefaultButton Button2 = MessageBoxDefaultButton.Button2;
+        }
 
         /// <summary>The name of the button that Enter presses on the screens opened from now on ("" for none).</summary>
         public static string AcceptButtonDefault { get; private set; } = "";
@@ -3656,6 +3816,62 @@ namespace Elsanex
     public class FormGrids
     {
         public Settings_Grid Setting { get; set; }
+
+        /// <summary>The screen whose grids these are.</summary>
+        public Form Owner { get; set; }
+
+        private DataGridView Grid
+        {
+            get
+            {
+                var controls = new Stack<Control>(Owner == null ? new Control[0] : Owner.Controls.Cast<Control>().ToArray());
+                while (controls.Count > 0)
+                {
+                    Control c = controls.Pop();
+                    if (c is DataGridView)
+                        return (DataGridView)c;
+                    foreach (Control child in c.Controls)
+                        controls.Push(child);
+                }
+                return null;
+            }
+        }
+
+        /// <summary>Makes the row whose cell of the column holds the code the current row.</summary>
+        public void SelectCurrentRowByCode(string column, object code)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || !grid.Columns.Contains(column))
+                return;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Convert.ToString(row.Cells[column].Value) == Convert.ToString(code))
+                {
+                    grid.CurrentCell = row.Cells[column].Visible ? row.Cells[column] : row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    row.Selected = true;
+                    return;
+                }
+        }
+
+        /// <summary>Makes the last row the current row.</summary>
+        public void SelectEnd()
+        {
+            Select(g => g.Rows.Count - 1);
+        }
+
+        /// <summary>Makes the first row the current row.</summary>
+        public void SelectHome()
+        {
+            Select(g => 0);
+        }
+
+        private void Select(Func<DataGridView, int> row)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || grid.Rows.Count == 0)
+                return;
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+            grid.CurrentCell = grid.Rows[row(grid)].Cells[column];
+        }
     }
 
     public enum enLanguage

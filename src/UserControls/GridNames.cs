@@ -1796,6 +1796,13 @@ namespace Elsanex
         {
             DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
         }
+
+        /// <summary>The keys bound for the grid: they run on the grid's screen.</summary>
+        public Utilities.KeyDefineCollection AlwaysKeys
+        {
+            get { return gridKeys ?? (gridKeys = new Utilities.KeyDefineCollection(FindForm() as Elsanex.Amin8Form)); }
+        }
+        private Utilities.KeyDefineCollection gridKeys;
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -2203,13 +2210,6 @@ namespace Elsanex
                 }
         }
 
-        // marketer performance: the screen fills the grid from its constructor, before the grid has a window
-        /// <summary>Runs the method on the grid's thread; at once where the grid has no window yet.</summary>
-        public new object Invoke(Delegate method)
-        {
-            return IsHandleCreated && InvokeRequired ? base.Invoke(method) : method.DynamicInvoke();
-        }
-
         // The designer settings of the gross-profit report's grid: how its rows, header and column chooser look.
         public bool AddLessVisible { get; set; }
         public bool AutoSizeRows { get; set; }
@@ -2280,6 +2280,13 @@ namespace Elsanex
 
         /// <summary>The property of the rows a sort of the list goes by.</summary>
         public string SortColumn { get; set; }
+
+        // marketer performance: the screen fills the grid from its constructor, before the grid has a window
+        /// <summary>Runs the method on the grid's thread; at once where the grid has no window yet.</summary>
+        public new object Invoke(Delegate method)
+        {
+            return IsHandleCreated && InvokeRequired ? base.Invoke(method) : method.DynamicInvoke();
+        }
 
         // settlement marking of invoices, goods ledger: the grid under the names of a row grid
         /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>
@@ -2362,6 +2369,98 @@ namespace Elsanex
             if (properties.Width > 0)
                 c.Width = properties.Width;
             c.Visible = properties.Visible;
+        }
+
+        /// <summary>The columns a list shows by default (by name); the others are hidden once its rows are bound (SetColumns).</summary>
+        public string[] DefaultColumns { get; set; }
+
+        /// <summary>Shows only the default columns, now and after each binding, under the grid's and setting's names.</summary>
+        public void SetColumns(string gridName, string settingName)
+        {
+            if (!defaultColumnsBound)
+            {
+                defaultColumnsBound = true;
+                DataBindingComplete += (s, e) => ShowDefaultColumns();
+            }
+            ShowDefaultColumns();
+        }
+
+        private bool defaultColumnsBound;
+
+        private void ShowDefaultColumns()
+        {
+            if (DefaultColumns == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+                c.Visible = DefaultColumns.Contains(c.Name) || DefaultColumns.Contains(c.DataPropertyName);
+        }
+
+        /// <summary>Moves to the next shown cell of the row, or to the first of the next row.</summary>
+        public void NextCell()
+        {
+            if (CurrentCell == null)
+                return;
+            var next = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DisplayIndex > Columns[CurrentCell.ColumnIndex].DisplayIndex)
+                .OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (next != null)
+                CurrentCell = CurrentRow.Cells[next.Index];
+            else if (CurrentCell.RowIndex + 1 < Rows.Count)
+            {
+                var first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                CurrentCell = Rows[CurrentCell.RowIndex + 1].Cells[first.Index];
+            }
+        }
+
+        /// <summary>Moves a page of shown rows down (or up).</summary>
+        public void NextPage(bool down = true)
+        {
+            if (CurrentCell == null || Rows.Count == 0)
+                return;
+            int page = Math.Max(DisplayedRowCount(false), 1);
+            int row = down ? Math.Min(CurrentCell.RowIndex + page, Rows.Count - 1) : Math.Max(CurrentCell.RowIndex - page, 0);
+            CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
+        }
+
+        /// <summary>The left edge of the column's shown part, in the grid.</summary>
+        public int ColumnLeft(int column)
+        {
+            return GetColumnDisplayRectangle(column, false).Left;
+        }
+
+        /// <summary>The top edge of the row's shown part, in the grid.</summary>
+        public int ColumnTop(int row)
+        {
+            return GetRowDisplayRectangle(row, false).Top;
+        }
+
+        /// <summary>The colour of the lines between the rows.</summary>
+        public System.Drawing.Color RowDividerColor
+        {
+            get { return GridColor; }
+            set { GridColor = value; }
+        }
+
+        /// <summary>The rows of the grid's current view (Count: how many).</summary>
+        public BindingSource CurrentPerst
+        {
+            get { return new BindingSource(DataSource, DataMember); }
+        }
+
+        /// <summary>Takes the columns' widths and visibility saved in the file (a table of Name, Width, Visible), when there is one.</summary>
+        public void RestoreLayoutFromXml(string fileName)
+        {
+            if (!System.IO.File.Exists(fileName))
+                return;
+            var layout = new System.Data.DataTable("Columns");
+            layout.ReadXml(fileName);
+            foreach (System.Data.DataRow row in layout.Rows)
+            {
+                var c = Columns[Convert.ToString(row["Name"])];
+                if (c == null)
+                    continue;
+                c.Width = Convert.ToInt32(row["Width"]);
+                c.Visible = Convert.ToBoolean(row["Visible"]);
+            }
         }
     }
 
