@@ -12,6 +12,7 @@ namespace Elsanex
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "روزهای حقوقی پرسنل", () => { hoghogh.Browse_Day(Program.User, Program.User.IsAdmin ? EnSetrr.Admin : EnSetrr.Browse); return null; });
+            AddScreen(mnuHoghough, "تنظیمات کارکرد روزانه", () => new frmSettingDailyFunction(Program.User, EnSetrr.FrmSearch));
             AddScreen(mnuHoghough, "تعریف پارامتر", () => new frmEditParameter(Program.User, EnSetrr.New, null));
             AddScreen(mnuHoghough, "ارتباط بیمه و حقوق", () => { hoghogh.Browse_RelationBimehHoghoughRiz(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان", () => new IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, Program.User.year_id.ToString()));

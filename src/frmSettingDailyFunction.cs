@@ -414,7 +414,7 @@ namespace Elsanex
                 // Month matches no case leave the row unchanged.
                 switch (item.Month)
                 {
-                    case 0:
+                    case 1:
                         {
                             // This throws when the entry's PersonalId has no row in the employee
                             // table.
@@ -425,7 +425,7 @@ namespace Elsanex
                             dt.AcceptChanges();
                         }
                         break;
-                    case 1:
+                    case 2:
                         {
                             DataRow row = dt.Select("ID_Shakhs =" + item.PersonalId, "", DataViewRowState.CurrentRows)[0];
                             row.BeginEdit();
@@ -434,7 +434,7 @@ namespace Elsanex
                             dt.AcceptChanges();
                         }
                         break;
-                    case 2:
+                    case 3:
                         {
                             DataRow row = dt.Select("ID_Shakhs =" + item.PersonalId, "", DataViewRowState.CurrentRows)[0];
                             row.BeginEdit();
@@ -443,7 +443,7 @@ namespace Elsanex
                             dt.AcceptChanges();
                         }
                         break;
-                    case 3:
+                    case 4:
                         {
                             DataRow row = dt.Select("ID_Shakhs =" + item.PersonalId, "", DataViewRowState.CurrentRows)[0];
                             row.BeginEdit();
@@ -451,7 +451,7 @@ namespace Elsanex
                             row.EndEdit();
                             dt.AcceptChanges();
                         } break;
-                    case 4:
+                    case 11:
                         {
                             DataRow row = dt.Select("ID_Shakhs =" + item.PersonalId, "", DataViewRowState.CurrentRows)[0];
                             row.BeginEdit();
@@ -459,7 +459,7 @@ namespace Elsanex
                             row.EndEdit();
                             dt.AcceptChanges();
                         } break;
-                    case 5:
+                    case 12:
                         {
                             DataRow row = dt.Select("ID_Shakhs =" + item.PersonalId, "", DataViewRowState.CurrentRows)[0];
                             row.BeginEdit();
@@ -467,7 +467,7 @@ namespace Elsanex
                             row.EndEdit();
                             dt.AcceptChanges();
                         } break;
-                    case 6:
+                    case 13:
                         {
                             DataRow row = dt.Select("ID_Shakhs =" + item.PersonalId, "", DataViewRowState.CurrentRows)[0];
                             row.BeginEdit();
@@ -475,7 +475,7 @@ namespace Elsanex
                             row.EndEdit();
                             dt.AcceptChanges();
                         } break;
-                    case 7:
+                    case 14:
                         {
                             DataRow row = dt.Select("ID_Shakhs =" + item.PersonalId, "", DataViewRowState.CurrentRows)[0];
                             row.BeginEdit();
@@ -572,7 +572,7 @@ namespace Elsanex
             {
 
                 DataTable mylDt = new DataTable();
-                mylDt = dt.Select(null, null, DataViewRowState.CurrentRows).CopyToDataTable();
+                mylDt = System.Data.DataTableExtensions.CopyToDataTable(dt.Select(null, null, DataViewRowState.CurrentRows));
 
                 foreach (DataGridViewRow row in amin8DataGridView1.SelectedRows)
                 {
@@ -586,7 +586,7 @@ namespace Elsanex
                 DataRow[] remainingRows = mylDt.Select(null, null, DataViewRowState.CurrentRows);
                 // CopyToDataTable throws InvalidOperationException on an empty sequence. Clone
                 // keeps the columns when no rows remain.
-                amin8DataGridView1.DataSource = remainingRows.Length > 0 ? remainingRows.CopyToDataTable() : mylDt.Clone();
+                amin8DataGridView1.DataSource = remainingRows.Length > 0 ? System.Data.DataTableExtensions.CopyToDataTable(remainingRows) : mylDt.Clone();
 
                 // btnRad stays enabled only while rows are left.
                 btnRad.Enabled = amin8DataGridView1.Rows.Count > 0;

@@ -306,22 +306,6 @@ namespace DataBaseControlers
         public string Report_users { get; set; }
     }
 
-    public partial class _personalmonth
-    {
-        public string _DBStatus { get; set; }
-        public int Month { get; set; }
-        public decimal PersonalAmount1 { get; set; }
-        public decimal PersonalAmount10 { get; set; }
-        public decimal PersonalAmount2 { get; set; }
-        public decimal PersonalAmount3 { get; set; }
-        public decimal PersonalAmount4 { get; set; }
-        public decimal PersonalAmount7 { get; set; }
-        public decimal PersonalAmount8 { get; set; }
-        public decimal PersonalAmount9 { get; set; }
-        public int PersonalId { get; set; }
-        public int Year { get; set; }
-    }
-
     public partial class clsAccess
     {
         /// <summary>

@@ -498,11 +498,100 @@ namespace DataBaseControlers
 
     public partial class clsDB_SettingDailyFunction
     {
-        public partial class SettingDailyFunctionPropertiesList { }
+        private readonly string connectionString;
+
+        public clsDB_SettingDailyFunction(string connectionString)
+        {
+            this.connectionString = connectionString;
+        }
+
+        /// <summary>The daily-function limits kept for the employees (their entries of year 0).</summary>
+        public partial class SettingDailyFunctionPropertiesList
+        {
+            public List<_personalmonth> lst_SettingDailyFunction { get; set; } = new List<_personalmonth>();
+        }
+
+        /// <summary>The limits of every employee (the entries of year 0, of no parameter kind); the filter and flag take nothing out.</summary>
+        public SettingDailyFunctionPropertiesList fetchAll(string filter, bool all)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return new SettingDailyFunctionPropertiesList { lst_SettingDailyFunction = db.personalmonths.Where(p => p.Year == 0 && p.Code == 0).ToList() };
+        }
+
+        /// <summary>
+        /// A row for each employee: the links to their balance and to the parameters of kinds 6 to 10 (Level3 to Level7, each
+        /// followed by its clear link), their ID, code and names, and the daily-function limits (empty until fetch writes them).
+        /// </summary>
+        public DataTable FetchWithEmployeeData()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Movajodi");
+            for (int level = 3; level <= 7; level++)
+            {
+                table.Columns.Add("Level" + level);
+                table.Columns.Add("Level" + level + "_Del");
+            }
+            table.Columns.Add("ID", typeof(long));
+            table.Columns.Add("ID_Shakhs", typeof(int));
+            table.Columns.Add("Code");
+            table.Columns.Add("FirstName");
+            table.Columns.Add("LastName");
+            foreach (string limit in new[] { "Min_Daily_Increase", "Min_Daily_Allowance", "Min_Monthly_Increase", "Min_Monthly_Allowance", "maxDailyIncrease", "MaxDailyAllowance", "maxMonthlyIncrease", "maxMonthlyAllowance" })
+                table.Columns.Add(limit, typeof(decimal));
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var names = db.GetTable<_parameter>().ToList().ToDictionary(p => p.ID, p => p.ParameterName);
+                var chosen = db.personalmonths.Where(p => p.Code >= 6 && p.Code <= 10).ToList();
+                foreach (var person in db.Personels.OrderBy(p => p.CodeKar).ToList())
+                {
+                    var row = table.NewRow();
+                    row["Movajodi"] = "موجودی";
+                    for (int level = 3; level <= 7; level++)
+                    {
+                        var item = chosen.FirstOrDefault(c => c.PersonalId == person.ID && c.Code == level + 3);
+                        row["Level" + level] = item != null && names.ContainsKey(item.ParameterId) ? names[item.ParameterId] : "";
+                        row["Level" + level + "_Del"] = "حذف";
+                    }
+                    row["ID"] = person.ID;
+                    row["ID_Shakhs"] = person.ID;
+                    row["Code"] = person.CodeKar;
+                    row["FirstName"] = person.Name;
+                    row["LastName"] = person.Family;
+                    table.Rows.Add(row);
+                }
+            }
+            table.AcceptChanges();
+            return table;
+        }
+
+        /// <summary>Saves the limits edited (their status edit): each replaces the employee's entry of that slot.</summary>
+        public void Save(SettingDailyFunctionPropertiesList list)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var item in list.lst_SettingDailyFunction.Where(i => i._DBStatus.dbs == enDBStatus.edit))
+                {
+                    db.personalmonths.DeleteAllOnSubmit(db.personalmonths.Where(p => p.PersonalId == item.PersonalId && p.Year == item.Year && p.Month == item.Month && p.Code == 0));
+                    db.personalmonths.InsertOnSubmit(new _personalmonth
+                    {
+                        PersonalId = item.PersonalId, Year = item.Year, Month = item.Month, PersonalAmount1 = item.PersonalAmount1, PersonalAmount2 = item.PersonalAmount2,
+                        PersonalAmount3 = item.PersonalAmount3, PersonalAmount4 = item.PersonalAmount4, PersonalAmount7 = item.PersonalAmount7, PersonalAmount8 = item.PersonalAmount8,
+                        PersonalAmount9 = item.PersonalAmount9, PersonalAmount10 = item.PersonalAmount10,
+                    });
+                }
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class clsDB_Shakhs
     {
+        /// <summary>Whether the person (employee) of the ID is there to edit.</summary>
+        public static bool fillDBShakhs(int id, string connectionString)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.Personels.Any(p => p.ID == id);
+        }
     }
 
     public partial class clsDB_parameter

@@ -1273,3 +1273,6 @@ GO
 -- payroll and tax: the users' own kinds of parameter values
 CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)
 GO
+-- payroll and tax: the employees' entries of a month (parameters chosen) and their daily-function limits
+CREATE TABLE [dbo].[personalmonth] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PersonalId] INT NOT NULL DEFAULT 0, [Year] INT NOT NULL DEFAULT 0, [Month] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [ParameterId] BIGINT NOT NULL DEFAULT 0, [PersonalAmount1] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount2] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount3] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount4] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount7] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount8] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount9] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount10] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO

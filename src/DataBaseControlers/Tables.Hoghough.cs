@@ -264,3 +264,45 @@ namespace DataBaseControlers
         [Column] public int ROOZ { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public System.Data.Linq.Table<_personalmonth> personalmonths { get { return GetTable<_personalmonth>(); } }
+    }
+
+    /// <summary>Whether an entry is to be saved as edited, added or deleted, or stays.</summary>
+    public enum enDBStatus { none, add, edit, delete }
+
+    /// <summary>
+    /// An entry of an employee (table dbo.personalmonth): of a kind of parameter (Code 6 to 10, the parameter chosen) for
+    /// a year and month, or (Code 0, year 0) a daily-function limit whose slot is its month (1 to 4 minimums, 11 to 14 maximums).
+    /// </summary>
+    [Table(Name = "dbo.personalmonth")]
+    public partial class _personalmonth
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int PersonalId { get; set; }
+        [Column] public int Year { get; set; }
+        [Column] public int Month { get; set; }
+        [Column] public int Code { get; set; }
+        [Column] public long ParameterId { get; set; }
+        [Column] public decimal PersonalAmount1 { get; set; }
+        [Column] public decimal PersonalAmount2 { get; set; }
+        [Column] public decimal PersonalAmount3 { get; set; }
+        [Column] public decimal PersonalAmount4 { get; set; }
+        [Column] public decimal PersonalAmount7 { get; set; }
+        [Column] public decimal PersonalAmount8 { get; set; }
+        [Column] public decimal PersonalAmount9 { get; set; }
+        [Column] public decimal PersonalAmount10 { get; set; }
+
+        /// <summary>What is to be done with the entry when it is saved.</summary>
+        public DBStatus _DBStatus { get; } = new DBStatus();
+
+        public class DBStatus
+        {
+            public enDBStatus dbs { get; set; }
+        }
+    }
+}

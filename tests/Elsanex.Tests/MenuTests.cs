@@ -72,20 +72,19 @@ namespace Elsanex.Tests
                         catch (System.Exception error)
                         {
                             failures.Add(area.Text + " / " + item.Text + ": " + error);
-                            continue;
-                        }
-                        finally
-                        {
                             timer.Dispose();
+                            continue;
                         }
                         opened.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && !IsMessageBox(f)));
                         if (opened.Count == 0)
                             failures.Add(area.Text + " / " + item.Text + ": no window opened");
                         if (messages.Any(m => m.StartsWith("خطا")))
                             failures.Add(area.Text + " / " + item.Text + ": " + string.Join(" | ", messages));
+                        // a screen that asks before it closes is answered by the timer too
                         foreach (var f in opened.Where(f => !f.IsDisposed).ToList())
                             f.Close();
                         Application.DoEvents();
+                        timer.Dispose();
                     }
                 }
             }

@@ -260,5 +260,34 @@ namespace Elsanex.Tests
             Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
             Assert.Empty(messages);
         }
+    
+        [Fact]
+        public void DailyFunctionSettingsSaveAnEmployeesLimitAndShowItAgain()
+        {
+            int id;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var person = new Personel { CodeKar = "700", Name = "سارا", Family = "نوری" };
+                db.Personels.InsertOnSubmit(person);
+                db.SubmitChanges();
+                id = person.ID;
+            }
+            var menu = main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات کارکرد روزانه");
+            menu.PerformClick();
+            var screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
+            var grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+            row.Cells["Min_Daily_Increase"].Value = 500m;
+            Field<UserControls.UCButton>(screen, "btnRad").PerformClick();
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(500m, db.personalmonths.Single(p => p.PersonalId == id && p.Code == 0 && p.Month == 1).PersonalAmount1);
+
+            menu.PerformClick();
+            screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
+            grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
+            row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+            Assert.Equal(500m, row.Cells["Min_Daily_Increase"].Value);
+            Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
+        }
     }
 }
