@@ -296,7 +296,6 @@ namespace DataBaseControlers
         public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string IsNullable { get; set; }
         public long KID { get; set; }
-        public string Properties { get; set; }
         public string TableColumnSettingID { get; set; }
         public string TableName { get; set; }
     }
@@ -320,7 +319,21 @@ namespace DataBaseControlers
 
     public partial class clsBrow
     {
-    }
+            public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+
+        public clsBrow(DataBaseControlers.user currentUser, global::Utilities.EnSetrr eSetrr)
+        {
+            CurrentUser = currentUser;
+            ESetrr = eSetrr;
+        }
+
+        /// <summary>The program's message of that number (string resource Msg&lt;number&gt;).</summary>
+        public string ReadMsg(int number)
+        {
+            return Elsanex.ClsMain.GetResourceStr("Msg" + number);
+        }
+}
 
     public partial class clsBugTracer
     {
@@ -359,8 +372,21 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>How a grid's column shows its values: the alignment and cell style, on the grid given.</summary>
     public partial class clsColumnProperty
     {
+        public clsColumnProperty() { }
+
+        public clsColumnProperty(System.Windows.Forms.DataGridViewContentAlignment alignment, System.Windows.Forms.DataGridView grid, System.Windows.Forms.DataGridViewCellStyle cellStyle = null)
+        {
+            Alignment = alignment;
+            Grid = grid;
+            CellStyle = cellStyle;
+        }
+
+        public System.Windows.Forms.DataGridViewContentAlignment Alignment { get; set; }
+        public System.Windows.Forms.DataGridView Grid { get; set; }
+        public System.Windows.Forms.DataGridViewCellStyle CellStyle { get; set; }
     }
 
     public partial class clsCommonEnum
@@ -465,16 +491,40 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A property shown in a grid's column and the user's access to it.</summary>
     public partial class clsDynamicProperty
     {
+        public clsDynamicProperty() { }
+
+        public clsDynamicProperty(string propertyName, global::Utilities.eProtectionLivel protection)
+        {
+            PropertyName = propertyName;
+            Protection = protection;
+        }
+
+        public string PropertyName { get; set; }
+        public global::Utilities.eProtectionLivel Protection { get; set; }
     }
 
     public partial class clsEnumUti
     {
     }
 
+    /// <summary>The subscriber (the company) the program is licensed to: its name, read by its number.</summary>
     public partial class clsEshterak
     {
+        public int ID { get; private set; }
+        public string Name { get; private set; }
+
+        public void LoadRecord(int ownerId)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                company c = db.companies.FirstOrDefault(x => x.ID == ownerId);
+                ID = ownerId;
+                Name = c == null ? "" : c.Moassese_Name;
+            }
+        }
     }
 
     public partial class clsExQuery
@@ -774,7 +824,14 @@ namespace DataBaseControlers
 
     public partial class clsValidateNumTel
     {
-    }
+    
+        /// <summary>Whether the text is a mobile number: eleven digits (Persian digits allowed) starting 09.</summary>
+        public bool WartelibNumbder(string number)
+        {
+            string s = global::Utilities.ClsNumber.ToLatinDigits(number ?? "").Trim();
+            return s.Length == 11 && s.StartsWith("09") && s.All(char.IsDigit);
+        }
+}
 
     public partial class clsValidationControles
     {

@@ -388,6 +388,11 @@ namespace Elsanex
         /// <summary>Whether the buttons show their tooltips.</summary>
         public bool Tooltips { get; set; } = true;
 
+        /// <summary>The bar's print, preview and exit buttons, by their names.</summary>
+        public BubbleButton btnprint { get { return Buttons["btnprint"]; } }
+        public BubbleButton btnPrivew { get { return Buttons["btnPrivew"]; } }
+        public BubbleButton btnExit { get { return Buttons["btnExit"]; } }
+
         // the designer's looks of the payroll lists' bar: kept as set
         public Color BubbleColor { get; set; }
         public Color BubbleHoverTextColor { get; set; }
@@ -412,6 +417,13 @@ namespace Elsanex
         {
             (definedTabs ?? (definedTabs = new List<ClsMethodPropertiesCollection>())).Add(group);
             return group;
+        }
+
+        /// <summary>Drops the actions defined that no bar took (a screen without a bar).</summary>
+        public static void ForgetDefinedTabs()
+        {
+            if (definedTabs != null)
+                definedTabs.Clear();
         }
 
         /// <summary>The groups of actions shown on this bar.</summary>
@@ -447,6 +459,11 @@ namespace Elsanex
                 }
             }
             definedTabs.Clear();
+            // A bar the screen laid out without a size takes the height (or width) of its buttons.
+            if (Dock == DockStyle.Top || Dock == DockStyle.Bottom)
+                Height = Math.Max(Height, 64);
+            else if (Dock == DockStyle.Left || Dock == DockStyle.Right)
+                Width = Math.Max(Width, 96);
         }
 
         /// <summary>The button clicked last, which the repeat key clicks again (a button of no bar before any click).</summary>
@@ -457,8 +474,42 @@ namespace Elsanex
 
         private BubbleButton lastClicked;
 
+        /// <summary>Puts the button on the bar (its first tab) where it is not yet; its place there.</summary>
+        public void DefineKey(ref int index, BubbleButton button)
+        {
+            if (Tabs.Count == 0)
+                Tabs.Add(new BubbleBarTab());
+            BubbleBarTab tab = Tabs[0];
+            foreach (BubbleBarTab t in Tabs)
+                if (t.Buttons.Contains(button))
+                    tab = t;
+            if (!tab.Buttons.Contains(button))
+                tab.Buttons.Add(button);
+            index = tab.Buttons.IndexOf(button);
+        }
+
+        /// <summary>The menu button: lists the bar's other buttons; choosing one clicks it.</summary>
+        public void useMenuClick(ClickEventArgs e)
+        {
+            var menu = new ContextMenuStrip { RightToLeft = RightToLeft.Yes };
+            foreach (BubbleBarTab tab in Tabs)
+                foreach (BubbleButton button in tab.Buttons)
+                    if (button != e.Item)
+                    {
+                        BubbleButton target = button;
+                        menu.Items.Add(target.Text, null, (s, a) => target.PerformClick());
+                    }
+            menu.Show(this, PointToClient(Cursor.Position));
+        }
+
         // consumption price discrepancy report: the button shown as the one chosen
         private BaseItem selectedItem;
+
+        /// <summary>The bar's background for the result of the last request (none: the plain background).</summary>
+        public void Task_SetSecondBackGround(enResultDynamic result)
+        {
+            BackColor = result == enResultDynamic.Error ? Color.MistyRose : result == enResultDynamic.Success ? Color.Honeydew : SystemColors.Control;
+        }
 
         public BaseItem SelectedItem
         {
@@ -543,6 +594,9 @@ namespace Elsanex
             public System.Windows.Forms.Keys HotKey { get; set; }
             public System.Windows.Forms.Keys HotKeyModifiers { get; set; }
         }
+
+        /// <summary>The font of the button's caption.</summary>
+        public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont;
     }
 
     /// <summary>A bar button drawn as one glyph of the program's symbol font, named by its caption.</summary>
