@@ -2,7 +2,8 @@
 // BubbleButton, BubbleBarItem, ControlContainerItem, ItemContainer), and the item collections.
 // An item holds its text, image, state and sub-items; the BubbleBar that holds it shows it as a Windows
 // Forms button. Clicking it (or PerformClick) raises the item's Click and then the bar's ButtonClick.
-// Looks (paddings, alignments, sizes) are plain properties.
+// Looks (paddings, alignments, sizes) are plain properties. A BubbleButton kept in a form's resources reads from
+// the text "name|tooltip".
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
