@@ -289,5 +289,50 @@ namespace Elsanex.Tests
             Assert.Equal(500m, row.Cells["Min_Daily_Increase"].Value);
             Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
         }
+    
+        [Fact]
+        public void ChequeReceiptsDeletedAreRestoredFromTheListTheScreenHolds()
+        {
+            var day = new DateTime(2026, 1, 5);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.rascheks.InsertAllOnSubmit(new[]
+                {
+                    new raschek { Radif_Chek = 901, Date_ch = day, Number_Chek = 1, Mablagh = 100 },
+                    new raschek { Radif_Chek = 902, Date_ch = day, Number_Chek = 2, Mablagh = 200 },
+                });
+                db.SubmitChanges();
+            }
+            var receipts = new clsDBRasChek();
+            var list = receipts.GetDataRasChekTate("2026/01/05");
+            receipts.DoDelete(list);
+            Assert.Empty(receipts.GetDataRasChekTate("2026/01/05"));
+            receipts.DoRestorRas(list);
+            Assert.Equal(new[] { 901, 902 }, receipts.GetDataRasChekTate("2026/01/05").Select(r => r.Radif_Chek));
+            Assert.Empty(receipts.GetDataRasChekTate("1404/10/15"));
+        }
+
+        [Fact]
+        public void PayrollDaysGroupEditGivesEveryRecordOfTheCostCentreTheDays()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.MarkazRoozHoghoughs.DeleteAllOnSubmit(db.MarkazRoozHoghoughs);
+                db.MarkazRoozHoghoughs.InsertAllOnSubmit(new[]
+                {
+                    new MarkazRoozHoghough { CODE_PRSL = "1", CODE_MARKAZ = "A", ROOZ = 10 },
+                    new MarkazRoozHoghough { CODE_PRSL = "2", CODE_MARKAZ = "A", ROOZ = 12 },
+                    new MarkazRoozHoghough { CODE_PRSL = "3", CODE_MARKAZ = "B", ROOZ = 14 },
+                });
+                db.SubmitChanges();
+            }
+            using (var dialog = new frmMultifrmdlgMarkazRoozHoghough(Program.User, "fa", EnSetrr.Admin, EnumParvandeType.MashmooleKasri_Ghanooni, EnumTaeed.NASHODE))
+            {
+                dialog.Controls.OfType<TextBox>().Single().Text = "26";
+                dialog.DoSave();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { 26, 26, 14 }, db.MarkazRoozHoghoughs.OrderBy(r => r.CODE_PRSL).Select(r => r.ROOZ).ToList());
+        }
     }
 }
