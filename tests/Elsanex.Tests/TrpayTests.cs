@@ -260,5 +260,79 @@ namespace Elsanex.Tests
             Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
             Assert.Empty(messages);
         }
+    
+        [Fact]
+        public void DailyFunctionSettingsSaveAnEmployeesLimitAndShowItAgain()
+        {
+            int id;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var person = new Personel { CodeKar = "700", Name = "سارا", Family = "نوری" };
+                db.Personels.InsertOnSubmit(person);
+                db.SubmitChanges();
+                id = person.ID;
+            }
+            var menu = main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات کارکرد روزانه");
+            menu.PerformClick();
+            var screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
+            var grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+            row.Cells["Min_Daily_Increase"].Value = 500m;
+            Field<UserControls.UCButton>(screen, "btnRad").PerformClick();
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(500m, db.personalmonths.Single(p => p.PersonalId == id && p.Code == 0 && p.Month == 1).PersonalAmount1);
+
+            menu.PerformClick();
+            screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
+            grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
+            row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+            Assert.Equal(500m, row.Cells["Min_Daily_Increase"].Value);
+            Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
+        }
+    
+        [Fact]
+        public void ChequeReceiptsDeletedAreRestoredFromTheListTheScreenHolds()
+        {
+            var day = new DateTime(2026, 1, 5);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.rascheks.InsertAllOnSubmit(new[]
+                {
+                    new raschek { Radif_Chek = 901, Date_ch = day, Number_Chek = 1, Mablagh = 100 },
+                    new raschek { Radif_Chek = 902, Date_ch = day, Number_Chek = 2, Mablagh = 200 },
+                });
+                db.SubmitChanges();
+            }
+            var receipts = new clsDBRasChek();
+            var list = receipts.GetDataRasChekTate("2026/01/05");
+            receipts.DoDelete(list);
+            Assert.Empty(receipts.GetDataRasChekTate("2026/01/05"));
+            receipts.DoRestorRas(list);
+            Assert.Equal(new[] { 901, 902 }, receipts.GetDataRasChekTate("2026/01/05").Select(r => r.Radif_Chek));
+            Assert.Empty(receipts.GetDataRasChekTate("1404/10/15"));
+        }
+
+        [Fact]
+        public void PayrollDaysGroupEditGivesEveryRecordOfTheCostCentreTheDays()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.MarkazRoozHoghoughs.DeleteAllOnSubmit(db.MarkazRoozHoghoughs);
+                db.MarkazRoozHoghoughs.InsertAllOnSubmit(new[]
+                {
+                    new MarkazRoozHoghough { CODE_PRSL = "1", CODE_MARKAZ = "A", ROOZ = 10 },
+                    new MarkazRoozHoghough { CODE_PRSL = "2", CODE_MARKAZ = "A", ROOZ = 12 },
+                    new MarkazRoozHoghough { CODE_PRSL = "3", CODE_MARKAZ = "B", ROOZ = 14 },
+                });
+                db.SubmitChanges();
+            }
+            using (var dialog = new frmMultifrmdlgMarkazRoozHoghough(Program.User, "fa", EnSetrr.Admin, EnumParvandeType.MashmooleKasri_Ghanooni, EnumTaeed.NASHODE))
+            {
+                dialog.Controls.OfType<TextBox>().Single().Text = "26";
+                dialog.DoSave();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { 26, 26, 14 }, db.MarkazRoozHoghoughs.OrderBy(r => r.CODE_PRSL).Select(r => r.ROOZ).ToList());
+        }
     }
 }
