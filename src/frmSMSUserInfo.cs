@@ -58,7 +58,7 @@ namespace Elsanex
             DefineKey();
             // The form is registered only once it is shown, so a form that is never shown is never
             // listed.
-            this.ESetrr.OpenForms.Add(CurrentFormId, this);
+            OpenForms.Add(CurrentFormId, this);
         }
 
         private void DoExit(DialogResult dialogResult)

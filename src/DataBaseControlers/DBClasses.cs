@@ -14,7 +14,26 @@ namespace DataBaseControlers
         public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
         public ClsDBSelects() { }
         public ClsDBSelects(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
-    }
+    
+        /// <summary>The phone book entry of that number as the phone book view shows it (its code is its number).</summary>
+        public viewTel FindviewTel(long telID)
+        {
+            var t = DataContext.tels.FirstOrDefault(x => x.ID == telID);
+            return t == null ? null : new viewTel { code_tel = t.ID.ToString() };
+        }
+
+        /// <summary>Whether the phone book entry already belongs to the group.</summary>
+        public bool FindviewUseConcourse(long telID, long concourseID, string codeTel)
+        {
+            return DataContext.useconcourses.Any(u => u.telID == telID && u.concourseID == concourseID);
+        }
+
+        /// <summary>The largest value of the column over the rows that match, 0 when none do.</summary>
+        public decimal GetMaxColumn<T>(System.Linq.Expressions.Expression<Func<T, decimal?>> column, System.Linq.Expressions.Expression<Func<T, bool>> where) where T : class
+        {
+            return DataContext.GetTable<T>().Where(where).Max(column) ?? 0;
+        }
+}
 
     public partial class ClsDBSelectsLevel
     {
@@ -479,7 +498,14 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
         public clsDBUseConcourse(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
-    }
+    
+        /// <summary>Adds the phone book entry to the group under the number given.</summary>
+        public void addUseConcourse(long telID, string codeTel, long concourseID, decimal code)
+        {
+            DataContext.useconcourses.InsertOnSubmit(new useconcourse { telID = telID, code_tel = codeTel, concourseID = (int)concourseID, code = code });
+            DataContext.SubmitChanges();
+        }
+}
 
     public partial class clsDB_Column
     {

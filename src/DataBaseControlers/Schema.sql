@@ -139,9 +139,10 @@ CREATE TABLE [dbo].[concourse] (
 )
 GO
 CREATE TABLE [dbo].[useconcourse] (
-    [code] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [code] DECIMAL(18,0) NOT NULL,
     [telID] BIGINT NOT NULL,
-    [concourseID] INT NOT NULL
+    [concourseID] INT NOT NULL,
+    PRIMARY KEY ([concourseID], [code])
 )
 GO
 CREATE VIEW [dbo].[viewUseConcourse] AS
@@ -816,6 +817,8 @@ GO
 ALTER TABLE [dbo].[telmobile] ADD [Mobile] NVARCHAR(20) NULL
 GO
 ALTER TABLE [dbo].[telmobile] ADD [Onvan] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[useconcourse] ADD [code_tel] NVARCHAR(50) NULL
 GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (

@@ -13,6 +13,17 @@ namespace DataBaseControlers
         public Table<FieldConfig> FieldConfigs { get { return GetTable<FieldConfig>(); } }
         public Table<tel> tels { get { return GetTable<tel>(); } }
         public Table<telmobile> telmobiles { get { return GetTable<telmobile>(); } }
+        public Table<useconcourse> useconcourses { get { return GetTable<useconcourse>(); } }
+    }
+
+    /// <summary>A phone book entry's membership of a group (concourse): its number within the group.</summary>
+    [Table(Name = "dbo.useconcourse")]
+    public partial class useconcourse
+    {
+        [Column(IsPrimaryKey = true)] public decimal code { get; set; }
+        [Column] public long telID { get; set; }
+        [Column(IsPrimaryKey = true)] public int concourseID { get; set; }
+        [Column] public string code_tel { get; set; }
     }
 
     /// <summary>A phone book entry: its name, account code and the club group (code) it is a member of, none

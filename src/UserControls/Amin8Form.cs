@@ -2488,6 +2488,38 @@ namespace Elsanex
 
         /// <summary>Whether the screen still asks the user before it closes (a dialog answered OK no longer does).</summary>
         public bool AskUserOk { get; set; } = true;
+
+        /// <summary>Shows the message as a tip on the control it is about, and puts the focus there.</summary>
+        public void ActiveItem(ToolTipsMassage.MassageType type, Control control, string message)
+        {
+            control.Focus();
+            new ToolTip { IsBalloon = true, ToolTipIcon = ToolTipIcon.Warning }.Show(message, control, 0, control.Height, 3000);
+        }
+
+        /// <summary>Runs the handler when the key is pressed on the screen.</summary>
+        public void AssignKeyEvent(Keys key, EventHandler handler)
+        {
+            AddKey(key, () => handler(this, EventArgs.Empty));
+        }
+
+        /// <summary>The screen's key among the open screens.</summary>
+        public string CurrentFormId
+        {
+            get { return currentFormId ?? (currentFormId = Name + "#" + Guid.NewGuid().ToString("N")); }
+        }
+        private string currentFormId;
+
+        /// <summary>The screens shown, by their key; a screen leaves the list when it closes.</summary>
+        public static OpenFormList OpenForms { get; } = new OpenFormList();
+
+        public class OpenFormList : Dictionary<string, Form>
+        {
+            public new void Add(string id, Form form)
+            {
+                base.Add(id, form);
+                form.FormClosed += (s, e) => Remove(id);
+            }
+        }
         // lists to pick rows from (settlement marking, goods ledger)
         /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
         protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();

@@ -257,6 +257,8 @@ namespace UserControls
         /// <summary>The item's value: by ValueMember when one is set, else the item itself.</summary>
         public object GetItemValue(object item)
         {
+            if (item is global::Utilities.ListValueItem valueItem)
+                return valueItem.Value;
             return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
         }
 

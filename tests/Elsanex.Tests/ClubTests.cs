@@ -528,5 +528,44 @@ namespace Elsanex.Tests
                 }
             }
         }
+            [Fact]
+        public void PhoneBookEntryJoinsTheTickedGroupsAndTheLastOneWithTheNextNumberOfEachGroup()
+        {
+            long entry;
+            int first, last;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var a = new concourse { concourseName = "همکاران " };
+                var b = new concourse { concourseName = "خانواده" };
+                db.concourses.InsertAllOnSubmit(new[] { a, b });
+                var other = new tel { Name = "دیگری" };
+                var t = new tel { Name = "رضا کریمی" };
+                db.tels.InsertAllOnSubmit(new[] { other, t });
+                db.SubmitChanges();
+                first = a.concourseID;
+                last = db.concourses.Max(c => c.concourseID);
+                entry = t.ID;
+                db.useconcourses.InsertOnSubmit(new useconcourse { code = 7007, telID = other.ID, concourseID = first });
+                db.useconcourses.InsertOnSubmit(new useconcourse { code = 1, telID = other.ID, concourseID = first });
+                db.SubmitChanges();
+            }
+            using (var form = new frmTelAddToGroup(EnSetrr.Add, new user { ID = 1 }, entry))
+            {
+                form.Show();
+                var groups = (CheckedListBox)form.Controls.Find("ChListBoxConcourse", true).Single();
+                int index = groups.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "همکاران");
+                groups.SetItemChecked(index, true);
+                Click(form, "btnAdd");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var joined = db.useconcourses.Where(u => u.telID == entry).OrderBy(u => u.concourseID).ToList();
+                Assert.Equal(new[] { first, last }, joined.Select(u => u.concourseID));
+                // Each group numbers its members: the other group's first member is 1 whatever the first holds.
+                Assert.Equal(new[] { 7008m, 1m }, joined.Select(u => u.code));
+                Assert.Equal(entry.ToString(), joined[0].code_tel);
+            }
+        }
     }
 }
