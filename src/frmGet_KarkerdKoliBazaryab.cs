@@ -197,7 +197,7 @@ namespace Elsanex
         private void btnRegister_Click(object sender, EventArgs e)
         {
             // Level codes 10 and 11 are not accepted as a selection.
-            if (ucLevel.SelectedCode == 10 || ucLevel.SelectedCode == 11)
+            if (ucLevel.SelectedCode == "10" || ucLevel.SelectedCode == "11")
             {
                 //مقدار نادرست
                 EMessageBox.Show("لطفا تراز موردنظر را انتخاب نماید.", EMessageBoxButtons.OK, EMessageBoxIcon.Hand);
@@ -215,7 +215,8 @@ namespace Elsanex
             }
             if (!ControlIsValid(txtCodeGorouhKala.GetControlName, txtCodeGorouhKala.Text)) return;
 
-            // No DialogResult is set here. Only the cancel button sets Cancel explicitly.
+            // OK tells the caller the values were registered; the cancel button sets Cancel.
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
         #endregion

@@ -388,8 +388,21 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>How a grid's column shows its values: the alignment and cell style, on the grid given.</summary>
     public partial class clsColumnProperty
     {
+        public clsColumnProperty() { }
+
+        public clsColumnProperty(System.Windows.Forms.DataGridViewContentAlignment alignment, System.Windows.Forms.DataGridView grid, System.Windows.Forms.DataGridViewCellStyle cellStyle = null)
+        {
+            Alignment = alignment;
+            Grid = grid;
+            CellStyle = cellStyle;
+        }
+
+        public System.Windows.Forms.DataGridViewContentAlignment Alignment { get; set; }
+        public System.Windows.Forms.DataGridView Grid { get; set; }
+        public System.Windows.Forms.DataGridViewCellStyle CellStyle { get; set; }
     }
 
     public partial class clsCommonEnum
@@ -494,16 +507,40 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A property shown in a grid's column and the user's access to it.</summary>
     public partial class clsDynamicProperty
     {
+        public clsDynamicProperty() { }
+
+        public clsDynamicProperty(string propertyName, global::Utilities.eProtectionLivel protection)
+        {
+            PropertyName = propertyName;
+            Protection = protection;
+        }
+
+        public string PropertyName { get; set; }
+        public global::Utilities.eProtectionLivel Protection { get; set; }
     }
 
     public partial class clsEnumUti
     {
     }
 
+    /// <summary>The subscriber (the company) the program is licensed to: its name, read by its number.</summary>
     public partial class clsEshterak
     {
+        public int ID { get; private set; }
+        public string Name { get; private set; }
+
+        public void LoadRecord(int ownerId)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                company c = db.companies.FirstOrDefault(x => x.ID == ownerId);
+                ID = ownerId;
+                Name = c == null ? "" : c.Moassese_Name;
+            }
+        }
     }
 
     public partial class clsExQuery

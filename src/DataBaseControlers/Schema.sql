@@ -935,6 +935,14 @@ CREATE TABLE [dbo].[GoodsUnit] (
     [EnNameGoodsUnit] NVARCHAR(100) NULL
 )
 GO
+CREATE TABLE [dbo].[GoodsUnitRelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RelationID] INT NOT NULL DEFAULT 0,
+    [UnitMainID] INT NOT NULL DEFAULT 0,
+    [UnitSecondaryID] INT NOT NULL DEFAULT 0,
+    [UnitRelation] FLOAT NULL
+)
+GO
 CREATE TABLE [dbo].[CurrencyUnits] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ENTITY] NVARCHAR(100) NULL
@@ -1209,6 +1217,21 @@ CREATE TABLE [dbo].[ViewChangeHistory] (
     [ExeBuildNumber] NVARCHAR(50) NULL,
     [ProductVersion] NVARCHAR(50) NULL)
 GO
+-- sales and purchase: the sold goods lines with their cost (gross profit on sales)
+CREATE TABLE [dbo].[ViewSodNakhalesForoush] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Factor] INT NOT NULL DEFAULT 0,
+    [Code_Kala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Code_GorouhKala] INT NOT NULL DEFAULT 0,
+    [Serial] NVARCHAR(50) NULL,
+    [Code_Anbar] INT NOT NULL DEFAULT 0,
+    [CodeHesab] BIGINT NOT NULL DEFAULT 0,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MablaghForoush] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [MablaghKharid] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
 -- treasury: cheque receipts of a date, cheques of an operation, users' actions
 CREATE TABLE [dbo].[raschek] ([radif_chek] INT NOT NULL PRIMARY KEY, [date_ch] DATETIME NOT NULL, [date_ch2] DATETIME NULL, [san_no] INT NOT NULL DEFAULT 0, [number_chek] INT NOT NULL DEFAULT 0, [mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [shobe] NVARCHAR(100) NULL, [sh_hesab] NVARCHAR(50) NULL, [day] INT NOT NULL DEFAULT 0, [description] NVARCHAR(200) NULL)
 GO
@@ -1221,6 +1244,57 @@ GO
 -- payroll and tax: employees
 CREATE TABLE [dbo].[Personel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeKar] NVARCHAR(10) NULL, [Name] NVARCHAR(100) NULL, [Family] NVARCHAR(100) NULL)
 GO
+-- sales and purchase: the net sheet's lines (goods of a load and the ways they went out)
+CREATE TABLE [dbo].[viewBargeSafi] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Matead] BIGINT NULL,
+    [NameKala] NVARCHAR(200) NULL,
+    [Barg] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [alktronik] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [bijak] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [chap] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [control] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [dam] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [gashte] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Get_sell_TedadVahed] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Get_sell_VazneKhales] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Get_sell_VaznVahed] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [sell] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [sell_NgND] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [transfer] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
+-- sales and purchase: the goods sold to each account (sales by subsidiary account)
+CREATE TABLE [dbo].[ViewForoushBTafkikMoien] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeGorouhKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Radif] INT NOT NULL DEFAULT 0,
+    [CodeKoodeKala] NVARCHAR(50) NULL,
+    [TypeCode] NVARCHAR(50) NULL,
+    [NameGorouhKala] NVARCHAR(100) NULL,
+    [Codecala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [KoodeKala] NVARCHAR(50) NULL,
+    [TedadTotal] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [BasteTotal] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [NameVahed] NVARCHAR(50) NULL,
+    [MablagTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifHFTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [DarsadTakhfif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumPriceAvamel] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [MablaghKhaleesFakharbTotal] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TarikholdNegoo] NVARCHAR(10) NULL,
+    [Onvan] NVARCHAR(200) NULL)
+GO
+-- payroll and tax: insurance and payroll relations
+CREATE TABLE [dbo].[Relation_Hoghough_Riz] ([ID_RELATION_BIMEH_HOGHOUGH_RIZ] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE_KARD] NVARCHAR(10) NULL, [NAME_KARD] NVARCHAR(100) NULL, [NAME_KHANEVADEGI_KARD] NVARCHAR(100) NULL, [NUMBER_KARD] NVARCHAR(20) NULL, [PID_KARD] NVARCHAR(20) NULL, [CODE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ] INT NOT NULL DEFAULT 0, [TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ] NVARCHAR(100) NULL, [NAME_SHAKHSE_BIMEH_HOGHOUGH_RIZ] NVARCHAR(100) NULL, [COD_DONISH_BIMEH_HOGHOUGH_RIZ] NVARCHAR(20) NULL, [CODE_SHOMARE_HESABE_TABAGHEH] NVARCHAR(20) NULL, [CODE_KOL_TABAGHEH] NVARCHAR(20) NULL, [CODE_MANBAE_HOGHOUGH] INT NOT NULL DEFAULT 0, [CODE_NAVE_MALIAT] INT NOT NULL DEFAULT 0, [NOE_OSTAN_KHEDMAT] INT NOT NULL DEFAULT 0, [NUMERIC_CODE_SAZMAN] NVARCHAR(20) NULL, [TITLE_ESTAN_MARKAZ] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[MarkazRoozHoghough] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE_PRSL] NVARCHAR(10) NULL, [NAME_PRSL] NVARCHAR(200) NULL, [CODE_MARKAZ] NVARCHAR(20) NULL, [NAME_MARKAZ] NVARCHAR(200) NULL, [ROOZ] INT NOT NULL DEFAULT 0)
 GO
 -- sales and purchase: purchase ceilings of the goods groups, and the groups and stores as the report filters look them up
 ALTER TABLE [dbo].[GorouheKala] ADD [SaghfeKharid] BIGINT NOT NULL DEFAULT 0
@@ -1279,5 +1353,71 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [UserName] NVARCHAR(100) NULL,
     [Udate] NVARCHAR(10) NULL,
     [Uhour] INT NOT NULL DEFAULT 0
+)
+GO
+-- payroll and tax: the users' own kinds of parameter values
+CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)
+GO
+GO
+-- sales and purchase: the daily price page's goods and prices, and the log of deleted rows
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [codeKala] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceKharid] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceforosh] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[MessageLog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Action] INT NOT NULL DEFAULT 0, [Date] DATETIME NOT NULL)
+GO
+-- marketers: net performance per goods item
+CREATE TABLE [dbo].[VewKhalesKarkerdBazryab] (
+    [code_cala] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(200) NULL,
+    [KhalesBasteForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [KhalesTedadForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [multiple] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [SumMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [KhalesMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CalaMode] INT NOT NULL DEFAULT 0
+)
+GO
+-- cost: workstations, their types and parents
+CREATE TABLE [dbo].[CostWorkStationType] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[CostWorkStation] (
+    [WorkStationCode] BIGINT NOT NULL PRIMARY KEY,
+    [WorkStationName] NVARCHAR(200) NULL,
+    [ParentWorkStationCode] BIGINT NOT NULL DEFAULT 0,
+    [CostWorkStationTypeID] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[ViewCostWorkStation] AS
+SELECT w.[WorkStationCode], w.[WorkStationName], w.[ParentWorkStationCode], COALESCE(p.[WorkStationName], '') AS [ParentWorkStationName],
+    w.[CostWorkStationTypeID], COALESCE(t.[Name], '') AS [WorkStationTypeName]
+FROM [dbo].[CostWorkStation] w
+LEFT JOIN [dbo].[CostWorkStation] p ON p.[WorkStationCode] = w.[ParentWorkStationCode]
+LEFT JOIN [dbo].[CostWorkStationType] t ON t.[ID] = w.[CostWorkStationTypeID]
+GO
+-- eshop: the web shop's orders
+CREATE TABLE [dbo].[ViewTotalOrdersReport] (
+    [Code] BIGINT NOT NULL PRIMARY KEY,
+    [Date_Order] NVARCHAR(10) NULL,
+    [Code_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Name_Hesab] NVARCHAR(200) NULL,
+    [Approved] INT NOT NULL DEFAULT 0,
+    [Discount] BIGINT NULL,
+    [FName] NVARCHAR(200) NULL,
+    [Name_Person] NVARCHAR(200) NULL,
+    [Price_Total] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [strGhalam] NVARCHAR(400) NULL,
+    [Taeon_Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tax] BIGINT NULL,
+    [Dues] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Source] INT NOT NULL DEFAULT 0
 )
 GO

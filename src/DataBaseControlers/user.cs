@@ -176,8 +176,16 @@ namespace DataBaseControlers
         public long Person_id { get { return ID; } }
         public long Organ_id { get { return CompanyID; } }
 
+        /// <summary>The user, as the screens hand it on.</summary>
+        public user pUser => this;
+
+        /// <summary>The company's name, as the reports print it.</summary>
+        public string Cchlx_CoName => AppSetting.CompanyName;
+
         /// <summary>The user's number, as the reports of the users' work list it.</summary>
         public long UserNumber { get { return ID; } }
+
+        public int id { get { return ID; } }
 
         /// <summary>The screen use the user works under now.</summary>
         public global::Utilities.EnSetrr pEnSetrr { get; set; }
@@ -219,6 +227,12 @@ namespace DataBaseControlers
         public string uQService
         {
             get { return LinqDataBaseDataContext.ConnectionString; }
+        }
+
+        /// <summary>The user's code under the name the goods attribute list uses.</summary>
+        public int UserCode
+        {
+            get { return ID; }
         }
     }
 }

@@ -932,6 +932,56 @@ namespace Elsanex
             return Columns.Contains(column) && GetCheckedRows().Any(r => r.Row.Cells[column].Value is bool && (bool)r.Row.Cells[column].Value);
         }
 
+        /// <summary>Makes the row before the current one current.</summary>
+        public void MovePrevious()
+        {
+            MoveTo(CurrentRow == null ? 0 : CurrentRow.Index - 1);
+        }
+
+        /// <summary>Whether the columns are laid out from the right (as the grid's RightToLeft does).</summary>
+        public bool RightToLeftLayout
+        {
+            get { return RightToLeft == RightToLeft.Yes; }
+            set { RightToLeft = value ? RightToLeft.Yes : RightToLeft.No; }
+        }
+
+        /// <summary>The current row and column (by index); setting them moves there.</summary>
+        public int Row
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.RowIndex; }
+            set { if (value >= 0 && value < Rows.Count && Columns.Count > 0) CurrentCell = Rows[value].Cells[Math.Max(Col, FirstShownColumn())]; }
+        }
+
+        public int Col
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+            set { if (value >= 0 && value < Columns.Count && Rows.Count > 0 && Columns[value].Visible) CurrentCell = Rows[Math.Max(Row, 0)].Cells[value]; }
+        }
+
+        public int ColCount { get { return Columns.Count; } }
+
+        // the designer's settings of the payroll lists' grid (sorting, export, lines, rows): kept as set
+        public bool AllowSortNode { get; set; }
+        public bool AutomaticSort { get; set; }
+        public bool ColumnAutoResize { get; set; }
+        public Control ExportExcelBtn { get; set; }
+        public string[] ExportGroupColumns { get; set; }
+        public string[] ExportGroupKeys { get; set; }
+        public string[] ExportGroupNames { get; set; }
+        public int FontSizeForRowHeight { get; set; }
+        public Color GridlinesColor { get { return GridColor; } set { GridColor = value; } }
+        public Janus.Windows.GridEX.GridlinesStyle GridlinesStyle { get; set; }
+        public object GWL { get; set; }
+        public bool HasPreferedRowHeight { get; set; }
+        public bool LockColumns { get; set; }
+        public int NbRow { get; set; }
+        public Janus.Windows.GridEX.NewRowStyle NewRowStyle { get; set; }
+        public Control ParentCaption { get; set; }
+        public string Script { get; set; }
+        public Label smallLabel { get; set; }
+        public bool TabToSide { get; set; }
+        public int VScrollBarWidth { get; set; }
+
         /// <summary>Gives the list column its values to choose from: the items of the list, by their member.</summary>
         public void SetDataBindingValueListObject(string column, object list, string member)
         {
@@ -1393,8 +1443,26 @@ namespace Elsanex
         /// <summary>The settings of the grid's columns, as the screen defined them (for its filters and prints).</summary>
         public List<Utilities.ClsColumnProperties> MatbakhColumnList { get; } = new List<Utilities.ClsColumnProperties>();
 
+        /// <summary>Turned off where the screen defined its columns (MatbakhColumnList), the grid keeps only those.</summary>
+        public new bool AutoGenerateColumns
+        {
+            get { return base.AutoGenerateColumns; }
+            set
+            {
+                base.AutoGenerateColumns = value;
+                if (value || MatbakhColumnList.Count == 0)
+                    return;
+                var defined = MatbakhColumnList.Select(c => c.Column).ToList();
+                foreach (DataGridViewColumn column in Columns.Cast<DataGridViewColumn>().Where(c => !defined.Contains(c)).ToList())
+                    Columns.Remove(column);
+            }
+        }
+
         /// <summary>Whether a print takes only the selected rows.</summary>
         public bool WhereSelect { get; set; }
+
+        /// <summary>The kind of the rows' data, as the search dialog is told it.</summary>
+        public Utilities.EnTypeData typeSearchObject { get; set; }
 
         /// <summary>One column's filter: its property, comparison and text.</summary>
         public class GridFilter
@@ -1451,6 +1519,39 @@ namespace Elsanex
         public void RefreshListChanged()
         {
             DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+        }
+
+        /// <summary>Each time its rows are bound anew the grid tells the screen (OnListChanged), and, where the screen
+        /// defined sums on it, asks it to sum them (CalculateSum).</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            RefreshListChanged();
+            if (CalculatesSums)
+                DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>Whether the screen defined sums on the grid (Amin8Form.DefineColumnSum).</summary>
+        public bool CalculatesSums { get; private set; }
+
+        /// <summary>From now on the grid asks the screen for its sums each time its rows are bound; and now.</summary>
+        public void DefineSums()
+        {
+            CalculatesSums = true;
+            DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>Whether the grid shows a sums row, and only its first ten rows.</summary>
+        public bool showSumRow { get; set; }
+        public bool ShowTenRecord { get; set; }
+
+        /// <summary>Whether prints of the grid add the sums row.</summary>
+        public bool ShowExtraRow { get; set; }
+
+        /// <summary>Takes every row out of the selection.</summary>
+        public void UnSelectAllRowMethod()
+        {
+            DoUnSelectAll();
         }
 
         // daily invoice quantities per goods: columns added by name, summed columns and page keys
@@ -1552,6 +1653,92 @@ namespace Elsanex
             }
         }
 
+        // sub-workstation shares: moving to the first and last row, Enter moving on, a new row under the current one's key
+        public void EnterFirstX(bool select)
+        {
+            MoveToRow(0, select);
+        }
+
+        public void EnterLastX(bool select)
+        {
+            MoveToRow(RowCount - 1, select);
+        }
+
+        private void MoveToRow(int row, bool select)
+        {
+            if (row < 0 || row >= RowCount || ColumnCount == 0)
+                return;
+            int column = CurrentCell != null ? CurrentCell.ColumnIndex : Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? 0;
+            CurrentCell = Rows[row].Cells[column];
+            if (select)
+                Rows[row].Selected = true;
+        }
+
+        /// <summary>Enter typed in the grid moves to the next cell, as Tab does.</summary>
+        public void EnterKeyPress(KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                ProcessTabKey(Keys.Tab);
+            }
+        }
+
+        /// <summary>Adds a row to the bound list whose property of that name takes the value given.</summary>
+        public void NewCell(Func<object> value, string propertyName)
+        {
+            var source = DataSource as BindingSource;
+            var list = (source != null ? source.List : DataSource) as System.ComponentModel.IBindingList;
+            if (list == null || !list.AllowNew)
+                return;
+            object key = value();
+            object row = list.AddNew();
+            row.GetType().GetProperty(propertyName).SetValue(row, key, null);
+        }
+
+        // web-shop orders report: the grid's summaries, each the sum its expression ("Sum(Property)") takes over the rows shown
+        private readonly Dictionary<int, SummaryItem> summaryItems = new Dictionary<int, SummaryItem>();
+
+        public SummaryItem SummaryItems(int column, int kind, object date)
+        {
+            SummaryItem item;
+            if (!summaryItems.TryGetValue(column, out item))
+                summaryItems[column] = item = new SummaryItem(this);
+            return item;
+        }
+
+        public class SummaryItem : IFormattable
+        {
+            private readonly NewAmin8DataGridView grid;
+
+            public SummaryItem(NewAmin8DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            public string SummaryExpression { get; set; }
+
+            /// <summary>The sum of the property over the rows shown (0 without an expression).</summary>
+            public decimal Value
+            {
+                get
+                {
+                    var match = System.Text.RegularExpressions.Regex.Match(SummaryExpression ?? "", @"^Sum\((\w+)\)$");
+                    if (!match.Success)
+                        return 0;
+                    return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.DataBoundItem != null)
+                        .Select(r => r.DataBoundItem.GetType().GetProperty(match.Groups[1].Value)?.GetValue(r.DataBoundItem, null))
+                        .Sum(v => v == null ? 0m : Convert.ToDecimal(v));
+                }
+            }
+
+            public string ToString(string format) => Value.ToString(format);
+
+            public string ToString(string format, IFormatProvider provider) => Value.ToString(format, provider);
+
+            public override string ToString() => Value.ToString();
+        }
+
         // consumption price discrepancy report
         /// <summary>The grid's columns that have a caption.</summary>
         public System.ComponentModel.BindingList<DataGridViewColumn> GetDataGridViewColumnByHeaderName()
@@ -1609,6 +1796,13 @@ namespace Elsanex
         {
             DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
         }
+
+        /// <summary>The keys bound for the grid: they run on the grid's screen.</summary>
+        public Utilities.KeyDefineCollection AlwaysKeys
+        {
+            get { return gridKeys ?? (gridKeys = new Utilities.KeyDefineCollection(FindForm() as Elsanex.Amin8Form)); }
+        }
+        private Utilities.KeyDefineCollection gridKeys;
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -2016,6 +2210,58 @@ namespace Elsanex
                 }
         }
 
+        // The designer settings of the gross-profit report's grid: how its rows, header and column chooser look.
+        public bool AddLessVisible { get; set; }
+        public bool AutoSizeRows { get; set; }
+        public bool ColumnHeadersHeightAuto { get; set; }
+        public bool ColumnHightHeightResize { get; set; }
+        public bool CustomizeDecryption { get; set; }
+        public bool HelpColumnChooserShow { get; set; }
+        public bool Sushi_Transmit { get; set; }
+        public bool Show_ColumnChooser { get; set; }
+        public bool Show_ColumnChooser_PrintPreview { get; set; }
+        public bool Show_G_Read_write { get; set; }
+        public bool Show_Preview { get; set; }
+        public bool tabMove { get; set; }
+
+        /// <summary>Whether the rows show their numbers in the row headers.</summary>
+        public bool Show_RowNumbers
+        {
+            get { return showRowNumbers; }
+            set { showRowNumbers = value; Invalidate(); }
+        }
+
+        private bool showRowNumbers;
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (showRowNumbers && RowHeadersVisible)
+                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), Font,
+                    new Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height), ForeColor);
+        }
+
+        /// <summary>The panel the column chooser opens in.</summary>
+        public Control PanelColumnChooser { get; set; }
+
+        /// <summary>Whether the user may choose the grid's columns.</summary>
+        public enum CustomizableColumnsToUser { DoesNotHaveIt, HasIt }
+
+        public CustomizableColumnsToUser CustomizableColumns { get; set; }
+
+        /// <summary>A colouring of the rows whose cell in the condition column meets it.</summary>
+        [System.Serializable]
+        public class RowCondition
+        {
+            public string Condition { get; set; }
+            public Color BackColor { get; set; }
+        }
+
+        /// <summary>The column the row colourings test.</summary>
+        public int CellRowConditionIndex { get; set; }
+
+        public List<RowCondition> CellRowConditions { get; set; }
+
         // accounting: debtor/creditor lists
         /// <summary>What a click of the mouse does to a row's mark.</summary>
         public Utilities.EnMouseState DefaultMouseState { get; set; } = Utilities.EnMouseState.Selected;
@@ -2034,6 +2280,13 @@ namespace Elsanex
 
         /// <summary>The property of the rows a sort of the list goes by.</summary>
         public string SortColumn { get; set; }
+
+        // marketer performance: the screen fills the grid from its constructor, before the grid has a window
+        /// <summary>Runs the method on the grid's thread; at once where the grid has no window yet.</summary>
+        public new object Invoke(Delegate method)
+        {
+            return IsHandleCreated && InvokeRequired ? base.Invoke(method) : method.DynamicInvoke();
+        }
 
         // settlement marking of invoices, goods ledger: the grid under the names of a row grid
         /// <summary>Raised when the user double-clicks a row (the grid is the sender; the row is its current one).</summary>
@@ -2116,6 +2369,98 @@ namespace Elsanex
             if (properties.Width > 0)
                 c.Width = properties.Width;
             c.Visible = properties.Visible;
+        }
+
+        /// <summary>The columns a list shows by default (by name); the others are hidden once its rows are bound (SetColumns).</summary>
+        public string[] DefaultColumns { get; set; }
+
+        /// <summary>Shows only the default columns, now and after each binding, under the grid's and setting's names.</summary>
+        public void SetColumns(string gridName, string settingName)
+        {
+            if (!defaultColumnsBound)
+            {
+                defaultColumnsBound = true;
+                DataBindingComplete += (s, e) => ShowDefaultColumns();
+            }
+            ShowDefaultColumns();
+        }
+
+        private bool defaultColumnsBound;
+
+        private void ShowDefaultColumns()
+        {
+            if (DefaultColumns == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+                c.Visible = DefaultColumns.Contains(c.Name) || DefaultColumns.Contains(c.DataPropertyName);
+        }
+
+        /// <summary>Moves to the next shown cell of the row, or to the first of the next row.</summary>
+        public void NextCell()
+        {
+            if (CurrentCell == null)
+                return;
+            var next = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DisplayIndex > Columns[CurrentCell.ColumnIndex].DisplayIndex)
+                .OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (next != null)
+                CurrentCell = CurrentRow.Cells[next.Index];
+            else if (CurrentCell.RowIndex + 1 < Rows.Count)
+            {
+                var first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                CurrentCell = Rows[CurrentCell.RowIndex + 1].Cells[first.Index];
+            }
+        }
+
+        /// <summary>Moves a page of shown rows down (or up).</summary>
+        public void NextPage(bool down = true)
+        {
+            if (CurrentCell == null || Rows.Count == 0)
+                return;
+            int page = Math.Max(DisplayedRowCount(false), 1);
+            int row = down ? Math.Min(CurrentCell.RowIndex + page, Rows.Count - 1) : Math.Max(CurrentCell.RowIndex - page, 0);
+            CurrentCell = Rows[row].Cells[CurrentCell.ColumnIndex];
+        }
+
+        /// <summary>The left edge of the column's shown part, in the grid.</summary>
+        public int ColumnLeft(int column)
+        {
+            return GetColumnDisplayRectangle(column, false).Left;
+        }
+
+        /// <summary>The top edge of the row's shown part, in the grid.</summary>
+        public int ColumnTop(int row)
+        {
+            return GetRowDisplayRectangle(row, false).Top;
+        }
+
+        /// <summary>The colour of the lines between the rows.</summary>
+        public System.Drawing.Color RowDividerColor
+        {
+            get { return GridColor; }
+            set { GridColor = value; }
+        }
+
+        /// <summary>The rows of the grid's current view (Count: how many).</summary>
+        public BindingSource CurrentPerst
+        {
+            get { return new BindingSource(DataSource, DataMember); }
+        }
+
+        /// <summary>Takes the columns' widths and visibility saved in the file (a table of Name, Width, Visible), when there is one.</summary>
+        public void RestoreLayoutFromXml(string fileName)
+        {
+            if (!System.IO.File.Exists(fileName))
+                return;
+            var layout = new System.Data.DataTable("Columns");
+            layout.ReadXml(fileName);
+            foreach (System.Data.DataRow row in layout.Rows)
+            {
+                var c = Columns[Convert.ToString(row["Name"])];
+                if (c == null)
+                    continue;
+                c.Width = Convert.ToInt32(row["Width"]);
+                c.Visible = Convert.ToBoolean(row["Visible"]);
+            }
         }
     }
 

@@ -43,6 +43,17 @@ namespace Elsanex.Tests
             return (DataGridView)form.Controls.Find(name, true).Single();
         }
 
+        static System.Collections.Generic.IEnumerable<DataGridView> AllGrids(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is DataGridView)
+                    yield return (DataGridView)c;
+                foreach (var g in AllGrids(c))
+                    yield return g;
+            }
+        }
+
         static object[] Column(DataGridView grid, string name)
         {
             return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[name].Value).ToArray();
@@ -76,7 +87,14 @@ namespace Elsanex.Tests
                 var grid = Grid(screen, "dgvFishEdited");
                 Assert.Equal(new object[] { 11, 12 }, Column(grid, "Factor"));
                 Assert.Equal(new object[] { "1403/01/05", "1403/02/10" }, Column(grid, "Date"));
-                Assert.Contains(Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>(), b => b.Name == "DoExit");
+                var preview = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>()
+                    .Single(b => b.Name == "DoPrint" && true.Equals(((ClsMethodProperties)b.Tag).Tag));
+                preview.PerformClick();
+                var report = Application.OpenForms.Cast<Form>().Last(f => f.Text == screen.Text);
+                Assert.NotSame(screen, report);
+                var printed = AllGrids(report).Select(g => g.DataSource).OfType<System.Data.DataTable>().Single(t => t.TableName == "dgvFishEdited");
+                Assert.Equal(new object[] { "11", "12" }, printed.Rows.Cast<System.Data.DataRow>().Select(r => r["فاکتور"]).ToArray());
+                report.Dispose();
             }
             finally
             {
@@ -127,6 +145,7 @@ namespace Elsanex.Tests
                 var screen = main.MdiChildren.OfType<Browse_ChangeHistory>().Last();
                 var grid = Grid(screen, "dgvChangeHistory");
                 Assert.Equal(new object[] { 1L, 2L, 2L }, Column(grid, "Code"));
+                Assert.Equal(14, grid.Columns.Count);
 
                 Field<TextBox>(screen, "txtAzTarikh").Text = "1403/01/01";
                 Field<TextBox>(screen, "txtTaTarikh").Text = "1403/12/29";
@@ -137,6 +156,149 @@ namespace Elsanex.Tests
             finally
             {
                 main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GrossProfitOnSalesShowsFromTheMenuPerGoodsWithItsTotalsRow()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<ViewSodNakhalesForoush>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = start, Code_Kala = 7, NameKala = "برنج", Tedad = 10, MablaghForoush = 1000, MablaghKharid = 800 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = end, Code_Kala = 7, NameKala = "برنج", Tedad = 5, MablaghForoush = 1000, MablaghKharid = 700 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = start, Code_Kala = 3, NameKala = "روغن", Tedad = 2, MablaghForoush = 400, MablaghKharid = 500 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = "1300/01/01", Code_Kala = 3, NameKala = "روغن", Tedad = 9, MablaghForoush = 900, MablaghKharid = 100 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سود ناخالص فروش").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_SoudNaKhalesForoush>().Last();
+                var rows = screen.dv.Cast<System.Data.DataRowView>().ToList();
+                Assert.Equal(new object[] { 3, 7, DBNull.Value }, rows.Select(r => r["CodeKala"]).ToArray());
+                Assert.Equal(new object[] { -100m, 500m, 400m }, rows.Select(r => r["Sud"]).ToArray());
+                Assert.Equal(25m, rows[1]["DarsadSud"]);
+                Assert.Equal(17m, rows[2]["Tedad"]);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NetSheetShowsFromTheMenuTheLinesOfTheYearWithTheirTotals()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<viewBargeSafi>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new viewBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 1, Tarikh = start, sell = 10, transfer = 2, Get_sell_VazneKhales = 25.5m });
+                lines.InsertOnSubmit(new viewBargeSafi { Matead = 6, NameKala = "بوقلمون", Barg = 2, Tarikh = end, dam = 1, gashte = 0.5m, Get_sell_VazneKhales = 4 });
+                lines.InsertOnSubmit(new viewBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 3, Tarikh = "1300/01/01", sell = 99 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "برگه صافی").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_BargeSafi>().Last();
+                Assert.Equal(new object[] { 5L, 6L }, Column(Grid(screen, "dataGridView1"), "Matead"));
+                Assert.Equal("2", Field<Label>(screen, "lblTtlCount").Text);
+                Assert.Equal("13.5", Field<Label>(screen, "lblTtlSumMakharej").Text);
+                Assert.Equal("29.5", Field<Label>(screen, "lblTtlSumSumPrice").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DiscountDetailShowsTheRowsTheReportHandsItWithoutItsCodeColumns()
+        {
+            var rows = DataBaseControlers.ProgramData.TableSatrTakhfif;
+            rows.Rows.Clear();
+            rows.Rows.Add(1, 101, "1403/01/10", 7, "برنج", 2m, 1000m, 100m, 10m, "", 0, 0, 0L, 0, 0);
+            rows.Rows.Add(2, 102, "1403/01/11", 8, "روغن", 1m, 500m, 0m, 0m, "", 0, 0, 0L, 0, 0);
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "جزییات گزارش تخفیف").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<browseReportTakh14>().Last();
+                var grid = Grid(screen, "fennotro8DataGridView1");
+                Assert.Equal(new object[] { "برنج", "روغن" }, Column(grid, "NameKala"));
+                Assert.False(grid.Columns["CodeKala"].Visible);
+                Assert.True(grid.Columns["MablaghTakhfif"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+                rows.Rows.Clear();
+            }
+        }
+
+        [Fact]
+        public void SalesBySubsidiaryAccountShowFromTheMenuWithTheirNetAndFactorTotals()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<clsViewForoushBTafkikMoien>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new clsViewForoushBTafkikMoien { Radif = 2, Tarikh = end, CodeHesab = 10, NameKala = "برنج", MablagTotal = 5000, SumPriceAvamel = 300, MablaghKhaleesFakharbTotal = 4700 });
+                lines.InsertOnSubmit(new clsViewForoushBTafkikMoien { Radif = 1, Tarikh = start, CodeHesab = 11, NameKala = "روغن", MablagTotal = 2000, SumPriceAvamel = 100, MablaghKhaleesFakharbTotal = 1900 });
+                lines.InsertOnSubmit(new clsViewForoushBTafkikMoien { Radif = 3, Tarikh = "1300/01/01", CodeHesab = 10, NameKala = "قند", MablagTotal = 9, MablaghKhaleesFakharbTotal = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "فروش به تفکیک معین").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_ForoushBTafkikMoien>().Last();
+                Assert.Equal(new object[] { "روغن", "برنج" }, Column(Grid(screen, "dgv"), "NameKala"));
+                Assert.Equal("400", Field<Label>(screen, "labSumPriceAvamel").Text);
+                Assert.Equal("6,600", Field<Label>(screen, "labSumMablagKhales").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+
+            var byAccount = clsReports.GetInstance.fnViewForoushBTafkikMoien(10, new System.Collections.Generic.List<decimal>(), 0, start, end);
+            Assert.Equal("برنج", Assert.Single(byAccount).NameKala);
+        }
+
+        [Fact]
+        public void TheRowSelectionActionsOfABarNeedTheRightToEdit()
+        {
+            foreach (bool admin in new[] { false, true })
+            {
+                var clerk = new user { ID = 9, user_name = "clerk", IsAdmin = admin };
+                using (var screen = new Browse_ChangeHistory(Utilities.EnSetrr.Browse, clerk, new System.Collections.Generic.List<clsViewChangeHistory>()))
+                {
+                    screen.Show();
+                    Application.DoEvents();
+                    var buttons = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().ToList();
+                    Assert.Equal(admin, buttons.Single(b => b.Name == "DoSelectAll").Enabled);
+                    Assert.True(buttons.Single(b => b.Name == "DoExit").Enabled);
+                }
             }
         }
     }

@@ -37,7 +37,7 @@ namespace Elsanex.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("Message"));
                 if (box == null)
                     return;
                 timer.Stop();
@@ -138,6 +138,13 @@ namespace Elsanex.Tests
 
                 rows[1].Cells["SaghfeKharid"].Value = 400m;
                 Assert.Equal("سقف خرید 2 گروه کالا ثبت شد", screen.Message);
+
+                // A ceiling that is no number is refused and leaves the saved one.
+                grid.CurrentCell = rows[0].Cells["SaghfeKharid"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "پنج";
+                Assert.True(Answers(() => grid.EndEdit()));
+                Assert.Equal(5000m, rows[0].Cells["SaghfeKharid"].Value);
             }
             finally
             {
@@ -180,7 +187,7 @@ namespace Elsanex.Tests
                     Field<TextBox>(f, "txtTaTarikh").Text = end;
                     Field<Button>(f, "btnOK").PerformClick();
                 }))
-                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت توزیع").PerformClick();
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت توزیع به انبار").PerformClick();
                 Application.DoEvents();
                 Assert.True(refused);
                 var screen = main.MdiChildren.OfType<Browse_OftTozieAnbar>().Last();
@@ -195,6 +202,89 @@ namespace Elsanex.Tests
                 main.Dispose();
                 using (var db = new LinqDataBaseDataContext())
                     db.ExecuteCommand("DELETE FROM dbo.anbar WHERE ID = {0}", anbar);
+            }
+        }
+        [Fact]
+        public void PriceListDropsNothingWhenNoRowIsMarked()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<pricelist>().DeleteAllOnSubmit(db.GetTable<pricelist>());
+                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 5, title = "ویژه", price = 900 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_PriceList>(main, "لیست قیمت");
+                Assert.True(Answers(() => Call(screen, "Evaluate")));
+                Assert.Equal(1, Grid(screen, "dataGridView1").Rows.Count);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DistributionLossFilterRefusesAnUnknownWarehouse()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var filter = new frmGet_OftTozie(Utilities.EnSetrr.Browse, Program.User))
+            {
+                filter.Show();
+                Field<TextBox>(filter, "txtAzTarikh").Text = Program.User.StartDate;
+                Field<TextBox>(filter, "txtCodeAnbar").Text = "987654";
+                bool refused = false;
+                using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                    Field<Button>(filter, "btnOK").PerformClick();
+                Assert.True(refused);
+                Assert.Equal(DialogResult.None, filter.DialogResult);
+                Assert.Null(filter.AzTarikh);
+            }
+        }
+        [Fact]
+        public void DailyPricePageListsEachGoodsPricesAndAddsARowOnlyForAKnownGoods()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clsPriceRoozanehOlgo.DeleteAllOnSubmit(db.clsPriceRoozanehOlgo);
+                db.Kalas.DeleteAllOnSubmit(db.Kalas);
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 31, NameKala = "گوجه" });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 32, NameKala = "پیاز" });
+                db.clsPriceRoozanehOlgo.InsertOnSubmit(new clsPriceRoozanehOlgo { code = 1, codeKala = 31, priceKharid = 100, priceforosh = 120 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_PriceRoozanehOlgo>(main, "صفحه قیمت روزانه الگو");
+                var grid = Grid(screen, "dgv");
+                var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("گوجه", row.Cells["nameKala"].Value);
+                Assert.Equal(120m, row.Cells["priceforosh"].Value);
+                Assert.Equal(new[] { "nameKala", "priceKharid", "priceforosh" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).ToArray());
+
+                bool refused = false;
+                using (WhenShown(f => f is Current_PriceRoozanehOlgo, f =>
+                {
+                    Field<TextBox>(f, "txtCodeKala").Text = "99";
+                    Field<TextBox>(f, "txtPriceKharid").Text = "50";
+                    Field<TextBox>(f, "txtPriceForosh").Text = "65";
+                    using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnOK").PerformClick();
+                    Field<TextBox>(f, "txtCodeKala").Text = "32";
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    Call(screen, "DoAdd");
+                Assert.True(refused);
+                Assert.Equal(new object[] { "گوجه", "پیاز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameKala"].Value).ToArray());
+                Assert.Equal(2, grid.CurrentRow.Index + 1);
+                Assert.Equal(65m, grid.CurrentRow.Cells["priceforosh"].Value);
+            }
+            finally
+            {
+                main.Dispose();
             }
         }
 }
