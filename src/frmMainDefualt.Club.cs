@@ -33,6 +33,12 @@ namespace Elsanex
                     template.ShowDialog(this);
                 return null;
             });
+            AddScreen(mnuClub, "هشدارهای شروع برنامه", () =>
+            {
+                using (var alarms = new frmStartAlarm(EnSetrr.Edit, Program.User))
+                    alarms.ShowDialog(this);
+                return null;
+            });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
         }
     }

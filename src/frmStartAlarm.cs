@@ -312,7 +312,7 @@ namespace Elsanex
             {
                 if ((double.Parse(AppSetting.PriceSaleForbite) >= double.Parse(AppSetting.PriceBuyForbite)))
                 {
-                    MsgBox.MsgBox.ShowError(Naming.MsgActiveArzeshAfzodeInCash);
+                    MsgBox.ShowError(Naming.MsgActiveArzeshAfzodeInCash);
                     return;
 
                 }
@@ -321,7 +321,7 @@ namespace Elsanex
             {
                 if ((double.Parse(AppSetting.BebexPrice) >= double.Parse(AppSetting.PriceBuyForbite)))
                 {
-                    MsgBox.MsgBox.ShowError(Naming.MsgNotActiveArzeshAfzodeInCash);
+                    MsgBox.ShowError(Naming.MsgNotActiveArzeshAfzodeInCash);
                     return;
 
                 }
@@ -358,7 +358,7 @@ namespace Elsanex
             // Only the checkbox and day-count values go through AppSettingBase here. The birth
             // dates are assigned on AppSetting below, and everything is persisted by SaveSetting.
             AppSettingBase.SetBoolSetting("ShowSefaresh", ShowSefaresh);
-            AppSettingBase.SetBoolSetting("ChBoxAlarmBachNumber", AlarmBachNumber);
+            AppSettingBase.SetBoolSetting("AlarmBachNumber", AlarmBachNumber);
             AppSettingBase.SetBoolSetting("AlarmFakturModat", FactorModat);
             AppSettingBase.SetIntegerSetting("AgsatDarVamDay", AgsatDarVam);
             AppSettingBase.SetIntegerSetting("AgsatParVamDay", AgsatParVam);

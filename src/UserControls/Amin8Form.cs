@@ -2511,6 +2511,31 @@ namespace Elsanex
             new ToolTip { IsBalloon = true, ToolTipIcon = ToolTipIcon.Warning }.Show(message, control, 0, control.Height, 3000);
         }
 
+        /// <summary>Where a settings screen is: shown, loading its values, being edited, or done.</summary>
+        public enum ERunStatus { rsShown, rsLoading, rsEditing, rsFinished }
+
+        public ERunStatus FFormRunStatus { get; set; }
+
+        /// <summary>Lets the screen's inputs be changed only while it is being edited.</summary>
+        protected void ChangeState()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is TextBoxBase || control is CheckBox)
+                    control.Enabled = FFormRunStatus == ERunStatus.rsEditing;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+        }
+
+        /// <summary>The key presses the button.</summary>
+        protected void SetKey(Keys key, Button button)
+        {
+            AddKey(key, button.PerformClick);
+        }
+
         /// <summary>Runs the handler when the key is pressed on the screen.</summary>
         public void AssignKeyEvent(Keys key, EventHandler handler)
         {

@@ -567,5 +567,50 @@ namespace Elsanex.Tests
                 Assert.Equal(entry.ToString(), joined[0].code_tel);
             }
         }
+            [Fact]
+        public void StartUpRemindersAreEditedAndKeptAndRefusedWhileTheBasePriceIsNotBelowTheBuyPrice()
+        {
+            AppSetting.ChekDarDay = 3;
+            AppSetting.IsArzeshAfzoodeActive = false;
+            AppSetting.BebexPrice = "10";
+            AppSetting.PriceBuyForbite = "5";
+            try
+            {
+                using (var main = Program.Start("admin", "admin"))
+                {
+                    main.Show();
+                    var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "هشدارهای شروع برنامه");
+                    string shown = null, refusal = null;
+                    bool lockedAtFirst = false;
+                    DialogResult result = DialogResult.None;
+                    using (WhenShown(f => f is frmStartAlarm, f =>
+                    {
+                        var days = f.Controls.Find("TxtChekDarDay", true).Single();
+                        shown = days.Text;
+                        lockedAtFirst = !days.Enabled;
+                        Click(f, "BtnEdit");
+                        days.Text = "5";
+                        using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                            Click(f, "btnSave");
+                        AppSetting.PriceBuyForbite = "20";
+                        Click(f, "btnSave");
+                        result = f.DialogResult;
+                    }))
+                        item.PerformClick();
+                    Assert.Equal("3", shown);
+                    Assert.True(lockedAtFirst);
+                    Assert.Contains("مبلغ پایه", refusal);
+                    Assert.Equal(DialogResult.OK, result);
+                    Assert.Equal(5, AppSetting.ChekDarDay);
+                    using (var db = new LinqDataBaseDataContext())
+                        Assert.Equal("5", db.cnfs.Single(c => c.code == "ChekDarDay").txt);
+                }
+            }
+            finally
+            {
+                AppSetting.ChekDarDay = 0;
+                AppSetting.BebexPrice = AppSetting.PriceBuyForbite = null;
+            }
+        }
     }
 }
