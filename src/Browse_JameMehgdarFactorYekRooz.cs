@@ -116,7 +116,7 @@ namespace Elsanex
                                                                                             , Code_cala);
 
             // Null when the query returns no rows. Load reads the item name and store name from
-            // this first row.
+            // this first row, and shows none without it.
             VTedadAmaliatFactor = TedadAmaliatFactorBindingList.FirstOrDefault();
             bindingSource1.DataSource = TedadAmaliatFactorBindingList.ToSortableBindingList();
             // Totals are kept for quantity and cost.
@@ -171,8 +171,8 @@ namespace Elsanex
             dataGridView1.EnforceNativeWidth("FactorKharidDate", Width);
             dataGridView1.EnforceNativeWidth("ShomareFactor", Width);
 
-            LeftPanelText = VTedadAmaliatFactor.jtCalaName;
-            TopBoxText = VTedadAmaliatFactor.StoreName
+            LeftPanelText = VTedadAmaliatFactor?.jtCalaName;
+            TopBoxText = VTedadAmaliatFactor?.StoreName
                           + " : از تاریخ " + AzTarikh + " تا تاریخ " + TaTarikh
                           + "   لیست فاکتور های خرید ";
             // The status box repeats the top box text.

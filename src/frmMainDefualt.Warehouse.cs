@@ -30,16 +30,12 @@ namespace Elsanex
                 0, "", PersianDate.TodayString, new clsMojodi(), new Amin8LevelAfloat()));
             AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
 
-            // the invoices of one day: those of the goods item and store of the latest invoice line, on its date
+            // the invoices of one day: those of the goods item and store of the latest invoice line, on its date (today while there is none)
             AddScreen(mnuWarehouse, "جمع مقدار فاکتورهای یک روز", () =>
             {
                 var last = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.GetTable<DataBaseControlers.clsViewTedadAmaliatFactor>()
-                    .OrderByDescending(r => r.FactorKharidDate).ThenByDescending(r => r.ID).FirstOrDefault();
-                if (last == null)
-                {
-                    System.Windows.Forms.MessageBox.Show("فاکتوری ثبت نشده است", "پیغام");
-                    return null;
-                }
+                    .OrderByDescending(r => r.FactorKharidDate).ThenByDescending(r => r.ID).FirstOrDefault()
+                    ?? new DataBaseControlers.clsViewTedadAmaliatFactor { FactorKharidDate = PersianDate.TodayString };
                 return new Browse_JameMehgdarFactorYekRooz(0, "", last.StoreID, last.Code_cala, last.FactorKharidDate, last.FactorKharidDate, Program.User, EnSetrr.Browse);
             });
         }

@@ -44,14 +44,24 @@ namespace Utilities
             Alignment = look.Alignment;
             if (look.CellStyle != null)
                 DefaultCellStyle = look.CellStyle;
+            // The column joins its grid once the grid has a window (a screen makes its columns in its constructor, and the
+            // grid tells the screen of its rows as each column joins).
             if (look.Grid != null)
             {
-                var grid = look.Grid;
-                grid.AutoGenerateColumns = false;
-                if (grid.Columns.Contains(property.PropertyName))
-                    grid.Columns.Remove(property.PropertyName);
-                SetColumns(ref grid);
+                if (look.Grid.IsHandleCreated)
+                    JoinGrid(look.Grid);
+                else
+                    look.Grid.HandleCreated += (s, e) => JoinGrid(look.Grid);
             }
+        }
+
+        private void JoinGrid(DataGridView grid)
+        {
+            grid.AutoGenerateColumns = false;
+            if (grid.Columns.Contains(DataPropertyName) && grid.Columns[DataPropertyName] != column)
+                grid.Columns.Remove(DataPropertyName);
+            if (!grid.Columns.Contains(DataPropertyName))
+                SetColumns(ref grid);
         }
 
         /// <summary>A list screen's column: shown or not, its caption, display format and input pattern, its width, how it
