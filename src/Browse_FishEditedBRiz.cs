@@ -16,7 +16,7 @@ namespace Elsanex
     /// only the lines whose Event and after-invoice repeat. Rows are coloured by kind of change,
     /// and the price rises and cuts are totalled in the labels.
     /// </summary>
-    public class Browse_FishEditedBRiz : Amin8Form
+    public partial class Browse_FishEditedBRiz : Amin8Form
     {
         private IContainer components;
         private NewUCGroupPanel gb1;
@@ -361,7 +361,7 @@ namespace Elsanex
             dgvEditedFactor.SetColumnSummaryValue(ColTedad.ColumnName, EnGridColumnSummaryValueType.Sum, EnOpreation.Kol, AccessGrant.RestrictReadOnly);
             dgvEditedFactor.SetColumnSummaryValue(ColPriceKol.ColumnName, EnGridColumnSummaryValueType.Sum, EnOpreation.Kol, AccessGrant.RestrictReadOnly);
 
-            dgvEditedFactor.OnListChanged = dgvEditedFactor_OnListChanged;
+            dgvEditedFactor.OnListChanged += dgvEditedFactor_OnListChanged;
             dgvEditedFactor.RegisterSummaryCalculators();
             dgvEditedFactor.FillGridFromList(lstFishEditedBriz);
         }
@@ -383,7 +383,7 @@ namespace Elsanex
             dgvEndFactor.SetColumnSummaryValue(ColPriceKolDetail.ColumnName, EnGridColumnSummaryValueType.Sum, EnOpreation.Kol, AccessGrant.RestrictReadOnly);
             dgvEndFactor.SetColumnSummaryValue(ColEvent_AfterDetail.ColumnName, EnGridColumnSummaryValueType.Sum, EnOpreation.None, AccessGrant.RestrictRead, EnStatus.New);
             
-            dgvEndFactor.OnListChanged = dgvEndFactor_OnListChanged;
+            dgvEndFactor.OnListChanged += dgvEndFactor_OnListChanged;
             dgvEndFactor.RegisterSummaryCalculators();
             dgvEndFactor.FillGridFromList(lstFishEditedBrizDetail);
         }

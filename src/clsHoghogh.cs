@@ -67,7 +67,7 @@ namespace Elsanex
 
         public void frmRelation(user pCurrentUser, EnSetrr pESetrr)
         {
-
+            Global.gMainForm.OpenScreen(new frmRelation(pCurrentUser, pESetrr));
         }
 
 

@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuHoghough, "گزارش فصلی مالیات", () => { using (var options = new frmGetFasliMaliat(Program.User, EnSetrr.Browse)) options.ShowDialog(this); return null; });
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });
+            AddScreen(mnuHoghough, "پایه ماه و نوع روز", () => { hoghogh.frmRelation(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان", () => new IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, Program.User.year_id.ToString()));
             AddScreen(mnuHoghough, "ستون های گزارش کاربر", () => new frmAddEditReportColumn(Program.User, EnSetrr.Add));
             AddScreen(mnuHoghough, "کالا و خدمات مالیاتی", () => new Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff(EnSetrr.Browse, Program.User));

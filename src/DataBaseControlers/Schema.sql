@@ -1327,3 +1327,40 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- sales and purchase: the edit history of the invoices' lines
+CREATE TABLE [dbo].[ViewFishEditedBriz] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Event] BIGINT NOT NULL DEFAULT 0,
+    [Event_After] BIGINT NOT NULL DEFAULT 0,
+    [Row] INT NOT NULL DEFAULT 0,
+    [Row_After] INT NOT NULL DEFAULT 0,
+    [Color_ID] INT NOT NULL DEFAULT 0,
+    [Code_kf_Before] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_kf_After] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Kh_After] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_kf_Name] NVARCHAR(200) NULL,
+    [Date] NVARCHAR(20) NULL,
+    [UserName] NVARCHAR(100) NULL,
+    [Radif] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceKol] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tedad_Before] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tedad_After] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh_Before] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Mablagh_After] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- payroll: the basic-information lists (pay months, kinds of day) and the base value of a month for a kind of day
+CREATE TABLE [dbo].[BasicInfo] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TableType] INT NOT NULL DEFAULT 0,
+    [RecordID] INT NOT NULL DEFAULT 0,
+    [Name] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[ParaRelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParaMonth] INT NOT NULL DEFAULT 0,
+    [ParaDay] INT NOT NULL DEFAULT 0,
+    [Base] FLOAT NOT NULL DEFAULT 0)
+GO

@@ -471,10 +471,43 @@ namespace DataBaseControlers
         public decimal vTedad { get; set; }
     }
 
+    /// <summary>
+    /// A line of an invoice's edit history: the edit (Event) and the line's place in it (Row, Row_After), the invoice
+    /// and account before and after, the goods with its quantity and prices before and after, the colour of the
+    /// change (Color_ID: the ARGB of orange edited, blue deleted, red added), when and by whom.
+    /// </summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewFishEditedBriz")]
     public partial class clsViewFishEditedBriz
     {
-        public string Code_kf_After { get; set; }
-        public string Event { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long Event { get; set; }
+        [System.Data.Linq.Mapping.Column] public long Event_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Row { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Row_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Color_ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Code_kf_Before { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Code_kf_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Code_Kh_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Code_kf_Name { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [System.Data.Linq.Mapping.Column] public string UserName { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Radif { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Price { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal PriceKol { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad_Before { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Mablagh_Before { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Mablagh_After { get; set; }
+
+        /// <summary>The history lines of the invoice (before or after the edit), in their order.</summary>
+        public static List<clsViewFishEditedBriz> FetchFishEditedBriz(decimal kh_for, decimal factor)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewFishEditedBriz>().Where(v => v.Code_kf_Before == kh_for || v.Code_kf_After == kh_for)
+                    .OrderBy(v => v.Event).ThenBy(v => v.Row).ToList();
+        }
     }
 
     public partial class clsViewForoushBazaryab

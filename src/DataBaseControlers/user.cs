@@ -175,6 +175,9 @@ namespace DataBaseControlers
 
         public int id { get { return ID; } }
 
+        /// <summary>The decimals the user's amounts show.</summary>
+        public int NumberDigits { get; set; }
+
         /// <summary>The screen use the user works under now.</summary>
         public global::Utilities.EnSetrr pEnSetrr { get; set; }
 

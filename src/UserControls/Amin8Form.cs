@@ -2791,6 +2791,33 @@ namespace Elsanex
 
         public user currentUser { get { return CurrentUser; } set { CurrentUser = value; } }
 
+        /// <summary>The screen's user (its settings: the digits its numbers show).</summary>
+        protected user User { get { return CurrentUser; } }
+
+        private static System.Drawing.Image wallpaper;
+
+        /// <summary>Whether the main window shows its background picture.</summary>
+        protected bool WallpaperInUse
+        {
+            get { return Global.gMainForm != null && Global.gMainForm.BackgroundImage != null; }
+        }
+
+        /// <summary>Takes the main window's background picture away (while a report prints).</summary>
+        protected void ResetWallpaper()
+        {
+            if (!WallpaperInUse)
+                return;
+            wallpaper = Global.gMainForm.BackgroundImage;
+            Global.gMainForm.BackgroundImage = null;
+        }
+
+        /// <summary>Gives the main window its background picture back.</summary>
+        protected void SetWallpaper()
+        {
+            if (Global.gMainForm != null && wallpaper != null)
+                Global.gMainForm.BackgroundImage = wallpaper;
+        }
+
         /// <summary>Gives the screen the program's look: right to left.</summary>
         protected void StyleForm()
         {

@@ -1498,6 +1498,44 @@ namespace Elsanex
         /// <summary>Whether prints of the grid add the sums row.</summary>
         public bool ShowExtraRow { get; set; }
 
+        /// <summary>The column holding the rows' dates.</summary>
+        public string CDateColumnName { get; set; }
+
+        /// <summary>A column whose sum the screen shows (where the user's grant lets it); the screen sums it when its
+        /// grid is loaded (RegisterSummaryCalculators raises OnListChanged).</summary>
+        public void SetColumnSummaryValue(string columnName, Utilities.EnGridColumnSummaryValueType type, Utilities.EnOpreation operation, AccessGrant grant)
+        {
+        }
+
+        public void SetColumnSummaryValue(string columnName, Utilities.EnGridColumnSummaryValueType type, Utilities.EnOpreation operation, AccessGrant grant, Utilities.EnStatus status)
+        {
+        }
+
+        /// <summary>Tells the screen its grid is loaded, so that it lays its columns out and shows its sums.</summary>
+        public void RegisterSummaryCalculators()
+        {
+            DoDVListChang(Utilities.EnGridSummaryCall.OnLoad);
+        }
+
+        /// <summary>Shows the rows of the list (through the binding source the grid is bound to, where there is one).</summary>
+        public void FillGridFromList<T>(List<T> list)
+        {
+            var source = DataSource as BindingSource;
+            var bound = source == null ? DataSource as IList<T> : source.DataSource as IList<T>;
+            if (bound != null && list != null && !ReferenceEquals(bound, list) && bound.Count == 0)
+                foreach (T item in list)
+                    bound.Add(item);
+            if (source != null)
+                source.ResetBindings(false);
+        }
+
+        /// <summary>Makes the first row the current one.</summary>
+        public void SelectTop()
+        {
+            if (Rows.Count > 0 && !Rows[0].IsNewRow && FirstDisplayedCell != null)
+                CurrentCell = Rows[0].Cells[FirstDisplayedCell.ColumnIndex];
+        }
+
         /// <summary>Takes every row out of the selection.</summary>
         public void UnSelectAllRowMethod()
         {

@@ -548,6 +548,7 @@ namespace Utilities
     public enum EnLanguage
     {
         Arabic,
+        Farsi,
     }
 
     public enum EnLevel

@@ -251,6 +251,12 @@ namespace Utilities
             }
         }
 
+        /// <summary>Shows the column's numbers in the format, with that many decimals.</summary>
+        public static void FormatStyle(this System.Windows.Forms.DataGridViewColumn column, string format, int digits)
+        {
+            column.DefaultCellStyle.Format = digits > 0 ? format.Split('.')[0] + "." + new string('0', digits) : format;
+        }
+
         /// <summary>The Gregorian date of a Shamsi date text (MinValue where it is no date).</summary>
         public static DateTime ToMildiDate(this string shamsi) => PersianDate.ToMiladi(shamsi) ?? DateTime.MinValue;
 

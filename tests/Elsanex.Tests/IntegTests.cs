@@ -301,5 +301,66 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EditHistoryOfAnInvoiceListsItsLinesAndItsRepeatedEditsWithTheirRise()
+        {
+            int edited = System.Drawing.Color.Orange.ToArgb(), deleted = System.Drawing.Color.Blue.ToArgb();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<clsViewFishEditedBriz>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new clsViewFishEditedBriz { Event = 1, Row = 1, Row_After = 1, Code_kf_Before = 70, Code_kf_After = 70, Code_Kh_After = 5, NameKala = "برنج", Tedad = 2, Tedad_Before = 2, Tedad_After = 3, Mablagh_Before = 1000, Mablagh_After = 1500, Color_ID = edited });
+                lines.InsertOnSubmit(new clsViewFishEditedBriz { Event = 1, Row = 2, Row_After = 2, Code_kf_Before = 70, Code_kf_After = 70, Code_Kh_After = 5, NameKala = "روغن", Tedad = 1, Tedad_Before = 1, Tedad_After = 1, Mablagh_Before = 800, Mablagh_After = 0, Color_ID = deleted });
+                lines.InsertOnSubmit(new clsViewFishEditedBriz { Event = 2, Row = 1, Code_kf_Before = 71, Code_kf_After = 71, NameKala = "قند", Mablagh_Before = 5, Mablagh_After = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                using (var screen = new Browse_FishEditedBRiz(Utilities.EnSetrr.Browse, Program.User, 70, 1, "احمدی", 0.1m))
+                {
+                    screen.Show();
+                    Application.DoEvents();
+                    Assert.Equal(new object[] { "برنج", "روغن" }, Column(Grid(screen, "dgvEditedFactor"), "NameKala"));
+                    Assert.Equal(new object[] { "برنج" }, Column(Grid(screen, "dgvEndFactor"), "NameKala"));
+                    Assert.Equal("500", Field<Label>(screen, "lab1").Text);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BaseValuesOfAPayMonthShowFromThePayrollMenuWithTheirKindOfDay()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<BasicInfo>().DeleteAllOnSubmit(db.GetTable<BasicInfo>());
+                db.GetTable<ParaRelation>().DeleteAllOnSubmit(db.GetTable<ParaRelation>());
+                db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 0, RecordID = 1, Name = "فروردین" });
+                db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 1, RecordID = 2, Name = "تعطیل" });
+                db.GetTable<ParaRelation>().InsertOnSubmit(new ParaRelation { ParaMonth = 1, ParaDay = 2, Base = 1.5 });
+                db.GetTable<ParaRelation>().InsertOnSubmit(new ParaRelation { ParaMonth = 2, ParaDay = 2, Base = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پایه ماه و نوع روز").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<frmRelation>().Last();
+                var grid = Grid(screen, "dgv");
+                Assert.Equal(new object[] { 1.5 }, Column(grid, "rBase"));
+                Assert.Equal(new object[] { "تعطیل" }, Column(grid, "Column1"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
