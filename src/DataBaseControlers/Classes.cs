@@ -335,7 +335,21 @@ namespace DataBaseControlers
 
     public partial class clsBrow
     {
-    }
+            public DataBaseControlers.user CurrentUser { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+
+        public clsBrow(DataBaseControlers.user currentUser, global::Utilities.EnSetrr eSetrr)
+        {
+            CurrentUser = currentUser;
+            ESetrr = eSetrr;
+        }
+
+        /// <summary>The program's message of that number (string resource Msg&lt;number&gt;).</summary>
+        public string ReadMsg(int number)
+        {
+            return Elsanex.ClsMain.GetResourceStr("Msg" + number);
+        }
+}
 
     public partial class clsBugTracer
     {
@@ -374,8 +388,21 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>How a grid's column shows its values: the alignment and cell style, on the grid given.</summary>
     public partial class clsColumnProperty
     {
+        public clsColumnProperty() { }
+
+        public clsColumnProperty(System.Windows.Forms.DataGridViewContentAlignment alignment, System.Windows.Forms.DataGridView grid, System.Windows.Forms.DataGridViewCellStyle cellStyle = null)
+        {
+            Alignment = alignment;
+            Grid = grid;
+            CellStyle = cellStyle;
+        }
+
+        public System.Windows.Forms.DataGridViewContentAlignment Alignment { get; set; }
+        public System.Windows.Forms.DataGridView Grid { get; set; }
+        public System.Windows.Forms.DataGridViewCellStyle CellStyle { get; set; }
     }
 
     public partial class clsCommonEnum
@@ -480,8 +507,19 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A property shown in a grid's column and the user's access to it.</summary>
     public partial class clsDynamicProperty
     {
+        public clsDynamicProperty() { }
+
+        public clsDynamicProperty(string propertyName, global::Utilities.eProtectionLivel protection)
+        {
+            PropertyName = propertyName;
+            Protection = protection;
+        }
+
+        public string PropertyName { get; set; }
+        public global::Utilities.eProtectionLivel Protection { get; set; }
     }
 
     public partial class clsEnumUti
@@ -802,7 +840,14 @@ namespace DataBaseControlers
 
     public partial class clsValidateNumTel
     {
-    }
+    
+        /// <summary>Whether the text is a mobile number: eleven digits (Persian digits allowed) starting 09.</summary>
+        public bool WartelibNumbder(string number)
+        {
+            string s = global::Utilities.ClsNumber.ToLatinDigits(number ?? "").Trim();
+            return s.Length == 11 && s.StartsWith("09") && s.All(char.IsDigit);
+        }
+}
 
     public partial class clsValidationControles
     {

@@ -805,6 +805,18 @@ CREATE TABLE [dbo].[CRM_Email] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE TABLE [dbo].[FieldConfig] ([Code] INT NOT NULL, [Ordinal] INT NOT NULL, [Value] NVARCHAR(1000) NULL, PRIMARY KEY ([Code], [Ordinal]))
 GO
+ALTER TABLE [dbo].[tel] ADD [Name] NVARCHAR(200) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [CodeHesab] DECIMAL(18,0) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [ClienteleClubGroupID] INT NULL
+GO
+ALTER TABLE [dbo].[telmobile] ADD [TelID] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[telmobile] ADD [Mobile] NVARCHAR(20) NULL
+GO
+ALTER TABLE [dbo].[telmobile] ADD [Onvan] NVARCHAR(50) NULL
+GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -918,6 +930,14 @@ CREATE TABLE [dbo].[GoodsUnit] (
     [CodeGoodsUnitMain] BIGINT NOT NULL DEFAULT 0,
     [NameGoodsUnit] NVARCHAR(100) NULL,
     [EnNameGoodsUnit] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[GoodsUnitRelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RelationID] INT NOT NULL DEFAULT 0,
+    [UnitMainID] INT NOT NULL DEFAULT 0,
+    [UnitSecondaryID] INT NOT NULL DEFAULT 0,
+    [UnitRelation] FLOAT NULL
 )
 GO
 CREATE TABLE [dbo].[CurrencyUnits] (
@@ -1268,6 +1288,11 @@ CREATE TABLE [dbo].[ViewForoushBTafkikMoien] (
     [TarikholdNegoo] NVARCHAR(10) NULL,
     [Onvan] NVARCHAR(200) NULL)
 GO
+-- payroll and tax: insurance and payroll relations
+CREATE TABLE [dbo].[Relation_Hoghough_Riz] ([ID_RELATION_BIMEH_HOGHOUGH_RIZ] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE_KARD] NVARCHAR(10) NULL, [NAME_KARD] NVARCHAR(100) NULL, [NAME_KHANEVADEGI_KARD] NVARCHAR(100) NULL, [NUMBER_KARD] NVARCHAR(20) NULL, [PID_KARD] NVARCHAR(20) NULL, [CODE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ] INT NOT NULL DEFAULT 0, [TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ] NVARCHAR(100) NULL, [NAME_SHAKHSE_BIMEH_HOGHOUGH_RIZ] NVARCHAR(100) NULL, [COD_DONISH_BIMEH_HOGHOUGH_RIZ] NVARCHAR(20) NULL, [CODE_SHOMARE_HESABE_TABAGHEH] NVARCHAR(20) NULL, [CODE_KOL_TABAGHEH] NVARCHAR(20) NULL, [CODE_MANBAE_HOGHOUGH] INT NOT NULL DEFAULT 0, [CODE_NAVE_MALIAT] INT NOT NULL DEFAULT 0, [NOE_OSTAN_KHEDMAT] INT NOT NULL DEFAULT 0, [NUMERIC_CODE_SAZMAN] NVARCHAR(20) NULL, [TITLE_ESTAN_MARKAZ] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[MarkazRoozHoghough] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE_PRSL] NVARCHAR(10) NULL, [NAME_PRSL] NVARCHAR(200) NULL, [CODE_MARKAZ] NVARCHAR(20) NULL, [NAME_MARKAZ] NVARCHAR(200) NULL, [ROOZ] INT NOT NULL DEFAULT 0)
+GO
 -- sales and purchase: purchase ceilings of the goods groups, and the groups and stores as the report filters look them up
 ALTER TABLE [dbo].[GorouheKala] ADD [SaghfeKharid] BIGINT NOT NULL DEFAULT 0
 GO
@@ -1363,4 +1388,70 @@ CREATE TABLE [dbo].[ParaRelation] (
     [ParaMonth] INT NOT NULL DEFAULT 0,
     [ParaDay] INT NOT NULL DEFAULT 0,
     [Base] FLOAT NOT NULL DEFAULT 0)
+GO
+-- payroll and tax: the users' own kinds of parameter values
+CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)
+GO
+GO
+-- sales and purchase: the daily price page's goods and prices, and the log of deleted rows
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [codeKala] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceKharid] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [priceforosh] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[MessageLog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Action] INT NOT NULL DEFAULT 0, [Date] DATETIME NOT NULL)
+GO
+-- marketers: net performance per goods item
+CREATE TABLE [dbo].[VewKhalesKarkerdBazryab] (
+    [code_cala] INT NOT NULL PRIMARY KEY,
+    [name] NVARCHAR(200) NULL,
+    [KhalesBasteForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [KhalesTedadForosh] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [multiple] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [SumMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [SumMablagTakhfifBForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [KhalesMablagForosh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CalaMode] INT NOT NULL DEFAULT 0
+)
+GO
+-- cost: workstations, their types and parents
+CREATE TABLE [dbo].[CostWorkStationType] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL
+)
+GO
+CREATE TABLE [dbo].[CostWorkStation] (
+    [WorkStationCode] BIGINT NOT NULL PRIMARY KEY,
+    [WorkStationName] NVARCHAR(200) NULL,
+    [ParentWorkStationCode] BIGINT NOT NULL DEFAULT 0,
+    [CostWorkStationTypeID] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE VIEW [dbo].[ViewCostWorkStation] AS
+SELECT w.[WorkStationCode], w.[WorkStationName], w.[ParentWorkStationCode], COALESCE(p.[WorkStationName], '') AS [ParentWorkStationName],
+    w.[CostWorkStationTypeID], COALESCE(t.[Name], '') AS [WorkStationTypeName]
+FROM [dbo].[CostWorkStation] w
+LEFT JOIN [dbo].[CostWorkStation] p ON p.[WorkStationCode] = w.[ParentWorkStationCode]
+LEFT JOIN [dbo].[CostWorkStationType] t ON t.[ID] = w.[CostWorkStationTypeID]
+GO
+-- eshop: the web shop's orders
+CREATE TABLE [dbo].[ViewTotalOrdersReport] (
+    [Code] BIGINT NOT NULL PRIMARY KEY,
+    [Date_Order] NVARCHAR(10) NULL,
+    [Code_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Name_Hesab] NVARCHAR(200) NULL,
+    [Approved] INT NOT NULL DEFAULT 0,
+    [Discount] BIGINT NULL,
+    [FName] NVARCHAR(200) NULL,
+    [Name_Person] NVARCHAR(200) NULL,
+    [Price_Total] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [strGhalam] NVARCHAR(400) NULL,
+    [Taeon_Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tax] BIGINT NULL,
+    [Dues] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Source] INT NOT NULL DEFAULT 0
+)
 GO

@@ -31,7 +31,16 @@ namespace DataBaseControlers
         public string TownshipName { get; set; }
         public string webSite { get; set; }
         public string ZoneName { get; set; }
-    }
+    
+        /// <summary>The name of the property the expression reads.</summary>
+        public static string GetPName(System.Func<System.Linq.Expressions.Expression<System.Func<TFClienteleClubCustomerResult, object>>> property)
+        {
+            var body = property().Body;
+            if (body is System.Linq.Expressions.UnaryExpression u)
+                body = u.Operand;
+            return ((System.Linq.Expressions.MemberExpression)body).Member.Name;
+        }
+}
 
     public partial class TFListAsnadResult
     {
@@ -63,8 +72,22 @@ namespace DataBaseControlers
         public string Tel4 { get; set; }
     }
 
+    /// <summary>A goods item of a marketer's net performance: its sales and returns (quantity, packs, amounts and discounts)
+    /// and the net (dbo.VewKhalesKarkerdBazryab); the p... members are the report's query parameters.</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.VewKhalesKarkerdBazryab")]
     public partial class VewKhalesKarkerdBazryab
     {
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int code_cala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string name { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesBasteForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesTedadForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal multiple { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagBForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagTakhfifForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagTakhfifBForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesMablagForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CalaMode { get; set; }
         public global::Utilities.ApplyAvamelType pApplyAvamelType { get; set; }
         public long pCode_Hesab { get; set; }
         public string pEndTarikh { get; set; }
@@ -823,12 +846,6 @@ namespace DataBaseControlers
         public System.Collections.Generic.List<PriceGroupResult> PriceGroup3s { get; set; }
         public System.Collections.Generic.List<PriceGroupResult> PriceGroupKalas { get; set; }
         public System.Collections.Generic.List<PriceKala2Result> PriceKalas { get; set; }
-    }
-
-    public partial class clsViewPriceRoozanehOlgo
-    {
-        public string SQL { get; set; }
-        public string TheDatabase { get; set; }
     }
 
     public partial class clsViewProductsProfitSummary
