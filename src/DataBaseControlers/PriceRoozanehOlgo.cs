@@ -26,7 +26,7 @@ namespace DataBaseControlers
     /// <summary>The daily price page, read through the screen's database.</summary>
     public partial class clsViewPriceRoozanehOlgo
     {
-        private List<PriceRoozanehOlgoRow> rows;
+        private System.ComponentModel.BindingList<PriceRoozanehOlgoRow> rows;
 
         public clsViewPriceRoozanehOlgo(LinqDataBaseDataContext theDatabase)
         {
@@ -41,22 +41,22 @@ namespace DataBaseControlers
             rows = null;
         }
 
-        /// <summary>The page's rows in code order, each with its goods' name.</summary>
-        public List<PriceRoozanehOlgoRow> SQL
+        /// <summary>The page's rows in code order, each with its goods' name (a list the grid may delete from).</summary>
+        public System.ComponentModel.BindingList<PriceRoozanehOlgoRow> SQL
         {
             get
             {
                 if (rows == null)
                 {
                     var names = TheDatabase.Kalas.Select(k => new { k.idKala, k.NameKala }).ToList().ToDictionary(k => (decimal)k.idKala, k => k.NameKala);
-                    rows = TheDatabase.clsPriceRoozanehOlgo.OrderBy(p => p.code).ToList().Select(p => new PriceRoozanehOlgoRow
+                    rows = new System.ComponentModel.BindingList<PriceRoozanehOlgoRow>(TheDatabase.clsPriceRoozanehOlgo.OrderBy(p => p.code).ToList().Select(p => new PriceRoozanehOlgoRow
                     {
                         code = p.code,
                         codeKala = p.codeKala,
                         nameKala = names.TryGetValue(p.codeKala, out var n) ? n : p.name,
                         priceKharid = p.priceKharid,
                         priceforosh = p.priceforosh,
-                    }).ToList();
+                    }).ToList()) { AllowNew = false };
                 }
                 return rows;
             }

@@ -31,7 +31,7 @@ namespace Elsanex.Tests
         }
 
         /// <summary>Closes the first message box that the action shows; whether one was shown.</summary>
-        static bool Answers(System.Action action)
+        static bool Answers(System.Action action, DialogResult answer = DialogResult.Cancel)
         {
             bool shown = false;
             var timer = new Timer { Interval = 50 };
@@ -42,7 +42,11 @@ namespace Elsanex.Tests
                     return;
                 timer.Stop();
                 shown = true;
-                box.Close();
+                var button = AllButtons(box).FirstOrDefault(b => b.DialogResult == answer || b.Text == answer.ToString());
+                if (button != null)
+                    button.PerformClick();
+                else
+                    box.Close();
             };
             timer.Start();
             try
@@ -75,6 +79,17 @@ namespace Elsanex.Tests
         static T Field<T>(object screen, string name)
         {
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        static System.Collections.Generic.IEnumerable<Button> AllButtons(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button)
+                    yield return (Button)c;
+                foreach (var b in AllButtons(c))
+                    yield return b;
+            }
         }
 
         static DataGridView Grid(Form form, string name)
@@ -281,6 +296,17 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "گوجه", "پیاز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameKala"].Value).ToArray());
                 Assert.Equal(2, grid.CurrentRow.Index + 1);
                 Assert.Equal(65m, grid.CurrentRow.Cells["priceforosh"].Value);
+
+                // Deleting asks first: cancelled the row stays; confirmed it goes, and the log keeps its code.
+                Assert.True(Answers(() => Call(screen, "DoDelete")));
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.True(Answers(() => Call(screen, "DoDelete"), DialogResult.OK));
+                Assert.Equal(new object[] { "گوجه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameKala"].Value).ToArray());
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(new[] { 1 }, db.clsPriceRoozanehOlgo.Select(p => p.code).ToArray());
+                    Assert.Contains(2, db.GetTable<CMessageLog>().Select(l => l.Code).ToList());
+                }
             }
             finally
             {
