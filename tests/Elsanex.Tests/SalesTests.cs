@@ -30,7 +30,8 @@ namespace Elsanex.Tests
             return screen.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, args);
         }
 
-        /// <summary>Closes the first message box that the action shows; whether one was shown.</summary>
+        /// <summary>Gives the answer to the first message box that the action shows and closes any later one; whether
+        /// one was shown.</summary>
         static bool Answers(System.Action action, DialogResult answer = DialogResult.Cancel)
         {
             bool shown = false;
@@ -40,9 +41,8 @@ namespace Elsanex.Tests
                 var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("Message"));
                 if (box == null)
                     return;
-                timer.Stop();
+                var button = shown ? null : AllButtons(box).FirstOrDefault(b => b.DialogResult == answer || b.Text == answer.ToString());
                 shown = true;
-                var button = AllButtons(box).FirstOrDefault(b => b.DialogResult == answer || b.Text == answer.ToString());
                 if (button != null)
                     button.PerformClick();
                 else
