@@ -477,6 +477,12 @@ namespace DataBaseControlers
         {
         }
 
+        /// <summary>The expression of the sum of the rows' dues (delivery costs), as a grid's summary takes it.</summary>
+        public string StrDuesSUM
+        {
+            get { return "Sum(Dues)"; }
+        }
+
         /// <summary>The fields the list's conditions leave out.</summary>
         public List<string> IgnoreConditions { get; } = new List<string>();
 
@@ -501,6 +507,12 @@ namespace DataBaseControlers
         public Amin8BindingList<T> ToSortableBindingList()
         {
             return this;
+        }
+
+        /// <summary>Takes the items in place of the list's items.</summary>
+        public void Load(IEnumerable<T> items)
+        {
+            ReplaceAll(items);
         }
     }
 
@@ -530,6 +542,13 @@ namespace DataBaseControlers
         public static void ApplyFilter<T>(this System.Windows.Forms.BindingSource source, Expression<Func<T, bool>> filter)
         {
             ((Amin8BindingList<T>)source.List).Filter(filter);
+        }
+
+        /// <summary>Takes the current row out of the source's list.</summary>
+        public static void Markfordelete(this System.Windows.Forms.BindingSource source)
+        {
+            if (source.Current != null)
+                source.RemoveCurrent();
         }
 
         /// <summary>The rows as a grid's list takes them.</summary>

@@ -182,7 +182,14 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBGroups(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>The name of the club group of that code, empty when there is none.</summary>
+        public string SetNameSelectedIndexChange(int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.clienteleclubgroups.Where(g => g.Code == code).Select(g => g.GroupName).FirstOrDefault() ?? "";
+        }
+}
 
     public partial class clsDBHadafFrosh
     {
@@ -377,13 +384,84 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>The club members: phone book entries that belong to a club group, with the group's name and
+        /// their first three mobile numbers.</summary>
+        public System.Collections.Generic.List<TFClienteleClubCustomerResult> getPhoneBookforCustomer()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var groups = db.clienteleclubgroups.ToList();
+                var mobiles = db.telmobiles.ToList();
+                return db.tels.Where(t => t.ClienteleClubGroupID != null).OrderBy(t => t.ID).ToList().Select(t =>
+                {
+                    var m = mobiles.Where(x => x.TelID == t.ID).OrderBy(x => x.ID).ToList();
+                    System.Func<int, telmobile> at = i => i < m.Count ? m[i] : null;
+                    return new TFClienteleClubCustomerResult
+                    {
+                        TelID = (int)t.ID,
+                        PBD_ID = (int)t.ID,
+                        CustomerName = t.Name,
+                        name = t.Name,
+                        CodeHesab = t.CodeHesab?.ToString(),
+                        groupID = t.ClienteleClubGroupID.Value,
+                        GroupName = groups.Where(g => g.Code == t.ClienteleClubGroupID).Select(g => g.GroupName).FirstOrDefault(),
+                        Mobile1 = at(0)?.Mobile, onvanMobile1 = at(0)?.Onvan,
+                        Mobile2 = at(1)?.Mobile, onvanMobile2 = at(1)?.Onvan,
+                        Mobile3 = at(2)?.Mobile, onvanMobile3 = at(2)?.Onvan,
+                    };
+                }).ToList();
+            }
+        }
+
+        /// <summary>Adds a customer with one mobile number to the club group of the code given; the new entry's
+        /// number.</summary>
+        public double? AddCustomerClub(string customerName, string mobile, int groupID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var t = new tel { Name = customerName, ClienteleClubGroupID = groupID };
+                db.tels.InsertOnSubmit(t);
+                db.SubmitChanges();
+                db.telmobiles.InsertOnSubmit(new telmobile { TelID = t.ID, Mobile = mobile, Onvan = "همراه" });
+                db.SubmitChanges();
+                return t.ID;
+            }
+        }
+
+        /// <summary>Takes the member of that mobile number and account code out of the club (the phone book
+        /// keeps the entry); whether there was one.</summary>
+        public bool DoDelCustomerClubMember(string mobile, string codeHesab)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var ids = db.telmobiles.Where(m => m.Mobile == mobile).Select(m => m.TelID).ToList();
+                var members = db.tels.Where(t => ids.Contains(t.ID) && t.ClienteleClubGroupID != null).ToList()
+                    .Where(t => (t.CodeHesab?.ToString() ?? "") == (codeHesab ?? "")).ToList();
+                members.ForEach(t => t.ClienteleClubGroupID = null);
+                db.SubmitChanges();
+                return members.Count > 0;
+            }
+        }
+}
 
     public partial class clsDBTelDetails
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTelDetails(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>Whether a club member (the one of that entry, or any when none is given) has no mobile number,
+        /// so that no greeting can reach them.</summary>
+        public bool IncompleteChecking(long? telID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var members = db.tels.Where(t => t.ClienteleClubGroupID != null && (telID == null || t.ID == telID)).Select(t => t.ID).ToList();
+                var withMobile = db.telmobiles.Where(m => m.Mobile != null && m.Mobile != "").Select(m => m.TelID).ToList();
+                return members.Any(id => !withMobile.Contains(id));
+            }
+        }
+}
 
     public partial class clsDBTelMobile
     {
@@ -405,13 +483,34 @@ namespace DataBaseControlers
 
     public partial class clsDB_Column
     {
-        public string CDORG { get; set; }
+        /// <summary>Where the column's data comes from (EMPTY: it has none).</summary>
+        public global::Utilities.AccessLevels.ColumnDataOrigins CDORG { get; set; }
     }
 
     public partial class clsDB_MarkazRoozHoghough
     {
-        public static string We_Cr { get; set; }
+        /// <summary>The kind of report file the screens print, by language.</summary>
+        public static readonly Dictionary<string, global::Utilities.We_Cr> We_Cr = new Dictionary<string, global::Utilities.We_Cr>
+        {
+            { "fa", global::Utilities.We_Cr.CrystalEn }, { "en", global::Utilities.We_Cr.WestEn },
+        };
         public partial class MarkazRoozHoghoughPropertiesList { }
+
+        /// <summary>The payroll days of each person in each cost centre, by person and cost centre (ID first, as the edit dialog takes it).</summary>
+        public static DataTable GetMarkazRoozHoghoughTable(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode, MarkazRoozHoghoughPropertiesList properties, string language)
+        {
+            var table = new DataTable("MarkazRoozHoghough");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("CODE_PRSL", typeof(string));
+            table.Columns.Add("NAME_PRSL", typeof(string));
+            table.Columns.Add("CODE_MARKAZ", typeof(string));
+            table.Columns.Add("NAME_MARKAZ", typeof(string));
+            table.Columns.Add("ROOZ", typeof(int));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var r in db.MarkazRoozHoghoughs.OrderBy(r => r.CODE_PRSL).ThenBy(r => r.CODE_MARKAZ).ToList())
+                    table.Rows.Add(r.ID, r.CODE_PRSL, r.NAME_PRSL, r.CODE_MARKAZ, r.NAME_MARKAZ, r.ROOZ);
+            return table;
+        }
 
         /// <summary>The payroll-day rows of the screen: one row per cost centre (markaz) and person.</summary>
         public partial class MarkazRoozHoghoughPropertiesList : List<MarkazRoozHoghoughProperties> { }
@@ -425,20 +524,152 @@ namespace DataBaseControlers
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
+        /// <summary>The columns of the relations table and whether the lists show them.</summary>
         public static class T_Relation_Hoghough_Riz
         {
-            public const string ColumnNamesMatching = "ColumnNamesMatching";
+            public static readonly Dictionary<string, ColumnMatching> ColumnNamesMatching =
+                typeof(Relation_Hoghough_Riz_PropertiesSet).GetProperties().ToDictionary(p => p.Name, p => new ColumnMatching { ColumnName = p.Name });
         }
-        public partial class Relation_Hoghough_Riz_PropertiesSet { }
+
+        public class ColumnMatching
+        {
+            private bool visible = true;
+
+            public string ColumnName { get; set; }
+
+            /// <summary>Whether the lists show the column: setting it shows or hides the column in the open lists of these relations.</summary>
+            public bool ColumnVisibleInDGV
+            {
+                get { return visible; }
+                set
+                {
+                    visible = value;
+                    var controls = new Stack<System.Windows.Forms.Control>(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Control>());
+                    while (controls.Count > 0)
+                    {
+                        var control = controls.Pop();
+                        var grid = control as System.Windows.Forms.DataGridView;
+                        if (grid != null && grid.DataSource is List<Relation_Hoghough_Riz_PropertiesSet>)
+                            foreach (System.Windows.Forms.DataGridViewColumn column in grid.Columns)
+                                if (column.DataPropertyName == ColumnName)
+                                    column.Visible = value;
+                        foreach (System.Windows.Forms.Control child in control.Controls)
+                            controls.Push(child);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The relations of the insurance and payroll items, by employee.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<Relation_Hoghough_Riz_PropertiesSet>().OrderBy(r => r.CODE_KARD).ThenBy(r => r.ID_RELATION_BIMEH_HOGHOUGH_RIZ).ToList();
+        }
+
+        /// <summary>The same, for a screen of that mode with those query options.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode)
+        {
+            return Get_List(currentUser);
+        }
     }
 
     public partial class clsDB_SettingDailyFunction
     {
-        public partial class SettingDailyFunctionPropertiesList { }
+        private readonly string connectionString;
+
+        public clsDB_SettingDailyFunction(string connectionString)
+        {
+            this.connectionString = connectionString;
+        }
+
+        /// <summary>The daily-function limits kept for the employees (their entries of year 0).</summary>
+        public partial class SettingDailyFunctionPropertiesList
+        {
+            public List<_personalmonth> lst_SettingDailyFunction { get; set; } = new List<_personalmonth>();
+        }
+
+        /// <summary>The limits of every employee (the entries of year 0, of no parameter kind); the filter and flag take nothing out.</summary>
+        public SettingDailyFunctionPropertiesList fetchAll(string filter, bool all)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return new SettingDailyFunctionPropertiesList { lst_SettingDailyFunction = db.personalmonths.Where(p => p.Year == 0 && p.Code == 0).ToList() };
+        }
+
+        /// <summary>
+        /// A row for each employee: the links to their balance and to the parameters of kinds 6 to 10 (Level3 to Level7, each
+        /// followed by its clear link), their ID, code and names, and the daily-function limits (empty until fetch writes them).
+        /// </summary>
+        public DataTable FetchWithEmployeeData()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Movajodi");
+            for (int level = 3; level <= 7; level++)
+            {
+                table.Columns.Add("Level" + level);
+                table.Columns.Add("Level" + level + "_Del");
+            }
+            table.Columns.Add("ID", typeof(long));
+            table.Columns.Add("ID_Shakhs", typeof(int));
+            table.Columns.Add("Code");
+            table.Columns.Add("FirstName");
+            table.Columns.Add("LastName");
+            foreach (string limit in new[] { "Min_Daily_Increase", "Min_Daily_Allowance", "Min_Monthly_Increase", "Min_Monthly_Allowance", "maxDailyIncrease", "MaxDailyAllowance", "maxMonthlyIncrease", "maxMonthlyAllowance" })
+                table.Columns.Add(limit, typeof(decimal));
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var names = db.GetTable<_parameter>().ToList().ToDictionary(p => p.ID, p => p.ParameterName);
+                var chosen = db.personalmonths.Where(p => p.Code >= 6 && p.Code <= 10).ToList();
+                foreach (var person in db.Personels.OrderBy(p => p.CodeKar).ToList())
+                {
+                    var row = table.NewRow();
+                    row["Movajodi"] = "موجودی";
+                    for (int level = 3; level <= 7; level++)
+                    {
+                        var item = chosen.FirstOrDefault(c => c.PersonalId == person.ID && c.Code == level + 3);
+                        row["Level" + level] = item != null && names.ContainsKey(item.ParameterId) ? names[item.ParameterId] : "";
+                        row["Level" + level + "_Del"] = "حذف";
+                    }
+                    row["ID"] = person.ID;
+                    row["ID_Shakhs"] = person.ID;
+                    row["Code"] = person.CodeKar;
+                    row["FirstName"] = person.Name;
+                    row["LastName"] = person.Family;
+                    table.Rows.Add(row);
+                }
+            }
+            table.AcceptChanges();
+            return table;
+        }
+
+        /// <summary>Saves the limits edited (their status edit): each replaces the employee's entry of that slot.</summary>
+        public void Save(SettingDailyFunctionPropertiesList list)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var item in list.lst_SettingDailyFunction.Where(i => i._DBStatus.dbs == enDBStatus.edit))
+                {
+                    db.personalmonths.DeleteAllOnSubmit(db.personalmonths.Where(p => p.PersonalId == item.PersonalId && p.Year == item.Year && p.Month == item.Month && p.Code == 0));
+                    db.personalmonths.InsertOnSubmit(new _personalmonth
+                    {
+                        PersonalId = item.PersonalId, Year = item.Year, Month = item.Month, PersonalAmount1 = item.PersonalAmount1, PersonalAmount2 = item.PersonalAmount2,
+                        PersonalAmount3 = item.PersonalAmount3, PersonalAmount4 = item.PersonalAmount4, PersonalAmount7 = item.PersonalAmount7, PersonalAmount8 = item.PersonalAmount8,
+                        PersonalAmount9 = item.PersonalAmount9, PersonalAmount10 = item.PersonalAmount10,
+                    });
+                }
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class clsDB_Shakhs
     {
+        /// <summary>Whether the person (employee) of the ID is there to edit.</summary>
+        public static bool fillDBShakhs(int id, string connectionString)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.Personels.Any(p => p.ID == id);
+        }
     }
 
     public partial class clsDB_parameter

@@ -90,10 +90,16 @@ namespace UserControls
             get { return this; }
         }
 
-        public Panel MyPanel
+        public NewUCGroupPanel MyPanel
         {
             get { return this; }
         }
+
+        /// <summary>Whether the panel shows its background image.</summary>
+        public bool MyShowBackroundImage { get; set; }
+
+        /// <summary>The form the panel belongs to.</summary>
+        public ContainerControl ContainerControl { get; set; }
 
         public Color BackgroundColor
         {
@@ -358,6 +364,15 @@ namespace UserControls
 
         /// <summary>The control the panel's title stands beside (the field it names).</summary>
         public System.Windows.Forms.Control TitleLabel { get; set; }
+
+        /// <summary>The side the title stands on, and the edge it is drawn at.</summary>
+        public enum TitlePnl { Left, Right }
+
+        public enum TitleLeftOrRight { Top, Bottom }
+
+        public TitlePnl titlepnl { get; set; }
+
+        public TitleLeftOrRight tlsp { get; set; }
 
         /// <summary>The label of the panel's title: its text is the title the panel shows.</summary>
         public Label labTitle

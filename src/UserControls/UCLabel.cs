@@ -137,6 +137,20 @@ namespace UserControls
 
         public Utilities.IndFormsWords FrmWord { get; set; }
         public string SharhTedakhol { get; set; }
+
+        /// <summary>The label that shows the count of a list's rows (this one), as the prints read it.</summary>
+        public UCLabel Navigator { get { return this; } }
+
+        /// <summary>The text box (by name) whose text the label shows as the search.</summary>
+        public string SearchTextBoxName { get; private set; }
+
+        public void SearchInTextBoxes(string textBoxName)
+        {
+            SearchTextBoxName = textBoxName;
+        }
+
+        /// <summary>The look of the search text the label shows (as a designer gives it).</summary>
+        public DataGridViewCellStyle DefaultCellStyle { get; set; }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -35,6 +35,44 @@ namespace Utilities
 
         public ClsColumnProperties(bool visible) { Visible = visible; }
 
+        /// <summary>A column of the property on the column's grid, with its alignment and style; hidden where access is denied.</summary>
+        public ClsColumnProperties(DataBaseControlers.clsDynamicProperty property, DataBaseControlers.clsColumnProperty look) : this(property.PropertyName)
+        {
+            HeaderText = global::Elsanex.ClsMain.GetResourceStr(property.PropertyName);
+            Visible = property.Protection != eProtectionLivel.Deny;
+            ReadOnly = property.Protection == eProtectionLivel.Deny;
+            Alignment = look.Alignment;
+            if (look.CellStyle != null)
+                DefaultCellStyle = look.CellStyle;
+            // The column joins its grid once the grid has a window (a screen makes its columns in its constructor, and the
+            // grid tells the screen of its rows as each column joins).
+            if (look.Grid != null)
+            {
+                if (look.Grid.IsHandleCreated)
+                    JoinGrid(look.Grid);
+                else
+                    look.Grid.HandleCreated += (s, e) => JoinGrid(look.Grid);
+            }
+        }
+
+        private void JoinGrid(DataGridView grid)
+        {
+            grid.AutoGenerateColumns = false;
+            if (grid.Columns.Contains(DataPropertyName) && grid.Columns[DataPropertyName] != column)
+                grid.Columns.Remove(DataPropertyName);
+            if (!grid.Columns.Contains(DataPropertyName))
+                SetColumns(ref grid);
+        }
+
+        /// <summary>A list screen's column: shown or not, its caption, display format and input pattern, its width, how it
+        /// is searched, its type, its input control and the grid it is for.</summary>
+        public ClsColumnProperties(bool visible, string headerText, string format, string pattern, int minimum, int width, int maximum,
+            ModOrFind modOrFind, string typeName, EnTextControl textControl, string defaultValue, string gridName) : this(visible)
+        {
+            HeaderText = headerText;
+            Width = width;
+        }
+
         public ClsColumnProperties(int index) { Index = index; }
 
         public ClsColumnProperties(string name, string headerText) : this(name) { HeaderText = headerText; }
@@ -457,6 +495,8 @@ namespace Utilities
             if (ColTextColor != Color.Empty) c.DefaultCellStyle.ForeColor = ColTextColor;
             if (Frozen) c.Frozen = true;
             if (DisplayIndex >= 0 && c.DataGridView != null && DisplayIndex < c.DataGridView.Columns.Count) c.DisplayIndex = DisplayIndex;
+            if (SpecialType is SpecialTypes && (SpecialTypes)SpecialType == SpecialTypes.ReadOnly) c.ReadOnly = true;
+            if (FormatType is FormatStyle) c.DefaultCellStyle.Format = (FormatStyle)FormatType == FormatStyle.CurrencyFormat ? "#,0" : "0";
         }
 
         /// <summary>The settings of a list of columns as the rows of a table (name, caption, property, width, visible).</summary>
@@ -588,9 +628,13 @@ namespace Utilities
             if (decimals > 0) Format = "N" + decimals;
             if (align == EnAlignment.Center) Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
+
+        // accounting: debtor/creditor lists
+        /// <summary>(shown, width): a column of no field, as a printed list leaves a place empty.</summary>
+        public ClsColumnProperties(bool visible, int width) : this(visible) { Width = width; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>
-    public enum enColumnType { TextColumn, NumericColumn, PersianDateColumn, TimeColumn }
+    public enum enColumnType { TextColumn, NumericColumn, CurrencyColumn, PersianDateColumn, TimeColumn }
 }
 

@@ -29,6 +29,9 @@ namespace Utilities
 
         public static int ToInt(this object value) => (int)Math.Round(ToDecimalOrNull(value) ?? 0);
 
+        /// <summary>The value as a whole number (0 for none), under the name the cost screens use.</summary>
+        public static int ValueInt__(this object value) => ToInt(value);
+
         public static int To_Int(this string text) => ClsNumber.ToInt(text);
 
         public static int To_Int(this object value) => ToInt(value);
@@ -218,6 +221,37 @@ namespace Utilities
         {
             DateTime date;
             return DateTime.TryParseExact((text ?? "").Trim(), format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+        }
+
+        /// <summary>The grid's shown columns (named by their captions) and rows, with the cells as it shows them.</summary>
+        public static System.Data.DataTable ToDataTable(this System.Windows.Forms.DataGridView grid)
+        {
+            var table = new System.Data.DataTable(grid.Name);
+            var columns = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            foreach (var column in columns)
+                table.Columns.Add(string.IsNullOrEmpty(column.HeaderText) || table.Columns.Contains(column.HeaderText) ? column.Name : column.HeaderText);
+            foreach (System.Windows.Forms.DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            return table;
+        }
+
+        /// <summary>The (Gregorian) day of a Persian date text ("yyyy/MM/dd"); DateTime.MinValue when it holds none.</summary>
+        public static DateTime ToDateTime_GD(this string shamsi) => PersianDate.TryParse(shamsi, out var d) ? d.ToDateTime() : DateTime.MinValue;
+
+        /// <summary>Fills the table with the items: a column a public property (added where missing), a row an item.</summary>
+        public static void SmartLoad<T>(this System.Data.DataTable table, System.Collections.Generic.IEnumerable<T> items)
+        {
+            var properties = typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
+            foreach (var p in properties.Where(p => !table.Columns.Contains(p.Name)))
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (var item in items)
+            {
+                var row = table.NewRow();
+                foreach (var p in properties)
+                    row[p.Name] = p.GetValue(item, null) ?? (object)DBNull.Value;
+                table.Rows.Add(row);
+            }
         }
 
         /// <summary>The Gregorian date of a Shamsi date text (MinValue where it is no date).</summary>
