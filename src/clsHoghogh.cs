@@ -68,7 +68,7 @@ namespace Elsanex
 
         public void frmRelation(user pCurrentUser, EnSetrr pESetrr)
         {
-
+            Global.gMainForm.OpenScreen(new frmRelation(pCurrentUser, pESetrr));
         }
 
 

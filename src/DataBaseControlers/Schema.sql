@@ -139,9 +139,10 @@ CREATE TABLE [dbo].[concourse] (
 )
 GO
 CREATE TABLE [dbo].[useconcourse] (
-    [code] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [code] DECIMAL(18,0) NOT NULL,
     [telID] BIGINT NOT NULL,
-    [concourseID] INT NOT NULL
+    [concourseID] INT NOT NULL,
+    PRIMARY KEY ([concourseID], [code])
 )
 GO
 CREATE VIEW [dbo].[viewUseConcourse] AS
@@ -817,6 +818,8 @@ ALTER TABLE [dbo].[telmobile] ADD [Mobile] NVARCHAR(20) NULL
 GO
 ALTER TABLE [dbo].[telmobile] ADD [Onvan] NVARCHAR(50) NULL
 GO
+ALTER TABLE [dbo].[useconcourse] ADD [code_tel] NVARCHAR(50) NULL
+GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1352,9 +1355,48 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- sales and purchase: the edit history of the invoices' lines
+CREATE TABLE [dbo].[ViewFishEditedBriz] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Event] BIGINT NOT NULL DEFAULT 0,
+    [Event_After] BIGINT NOT NULL DEFAULT 0,
+    [Row] INT NOT NULL DEFAULT 0,
+    [Row_After] INT NOT NULL DEFAULT 0,
+    [Color_ID] INT NOT NULL DEFAULT 0,
+    [Code_kf_Before] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_kf_After] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Kh_After] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_kf_Name] NVARCHAR(200) NULL,
+    [Date] NVARCHAR(20) NULL,
+    [UserName] NVARCHAR(100) NULL,
+    [Radif] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceKol] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tedad_Before] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tedad_After] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh_Before] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Mablagh_After] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- payroll: the basic-information lists (pay months, kinds of day) and the base value of a month for a kind of day
+CREATE TABLE [dbo].[BasicInfo] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TableType] INT NOT NULL DEFAULT 0,
+    [RecordID] INT NOT NULL DEFAULT 0,
+    [Name] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[ParaRelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParaMonth] INT NOT NULL DEFAULT 0,
+    [ParaDay] INT NOT NULL DEFAULT 0,
+    [Base] FLOAT NOT NULL DEFAULT 0)
+GO
 -- payroll and tax: the users' own kinds of parameter values
 CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)
 GO
+-- payroll and tax: the employees' entries of a month (parameters chosen) and their daily-function limits
+CREATE TABLE [dbo].[personalmonth] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PersonalId] INT NOT NULL DEFAULT 0, [Year] INT NOT NULL DEFAULT 0, [Month] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [ParameterId] BIGINT NOT NULL DEFAULT 0, [PersonalAmount1] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount2] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount3] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount4] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount7] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount8] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount9] DECIMAL(18,0) NOT NULL DEFAULT 0, [PersonalAmount10] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
 -- sales and purchase: the daily price page's goods and prices, and the log of deleted rows
 ALTER TABLE [dbo].[clsPriceRoozanehOlgo] ADD [codeKala] DECIMAL(18,0) NOT NULL DEFAULT 0
