@@ -817,6 +817,25 @@ namespace Elsanex
             // 
             // FrmAddDorehShilat
             // 
+            // the layout: captions beside their fields, the tree under them and the buttons in a row
+            this.tableLayoutPanel1.ColumnCount = 2;
+            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel3, 2);
+            this.tableLayoutPanel3.ColumnCount = 5;
+            this.tableLayoutPanel3.AutoSize = true;
+            this.TreeLevelAfloat.Height = 260;
+            this.amin8Label1.Text = "مسیر";
+            this.amin8Label2.Text = "کد دوره";
+            this.amin8Label4.Text = "نام دوره";
+            this.amin8Label14.Text = "از تاریخ";
+            this.ucLabel1.Text = "تا تاریخ";
+            this.LblKey.Text = "سطح";
+            this.btnAdd.Text = "جدید (F6)";
+            this.btnEslah.Text = "اصلاحات (F4)";
+            this.btnUpDate.Text = "ثبت (F2)";
+            this.btnDelete.Text = "حذف (F3)";
+            this.btnCancel.Text = "انصراف";
+            this.ClientSize = new Size(560, 520);
+            this.Text = "دوره های شیلات";
             this.Controls.Add(this.amin8GroupPanel1);
             this.Name = "FrmAddDorehShilat";
             this.RightToLeft = RightToLeft.Yes;
