@@ -9,7 +9,7 @@ using System.Xml.Linq;
 
 namespace Elsanex
 {
-    public class frmBastanHesabDaem : Fennotro8Form
+    public partial class frmBastanHesabDaem : Fennotro8Form
     {
         #region Properties
         DataBaseControlers.viewhesab VCodeHesabEf = null, _VCodeHesabEkh = null;//For Enteghal
@@ -356,7 +356,7 @@ namespace Elsanex
                             if (!WorkUsers.Full)
                             {
                                 clsDataBase.Licence.AddViewLicenc(LicencValue.Sazmani);
-                                DBOld.user_viewlicenc.InsertOnSubmit(Licence.kh2);
+                                DBOld.user_viewlicenc.InsertOnSubmit(clsDataBase.Licence.kh2);
                             }
                             // Records that the account was not carried over because it does not
                             // balance. The row is saved at once, apart from any voucher. The date
@@ -724,7 +724,7 @@ namespace Elsanex
                                 if (!WorkUsers.Full)
                                 {
                                     clsDataBase.Licence.AddViewLicenc(LicencValue.Sazmani);
-                                    DBOld.user_viewlicenc.InsertOnSubmit(Licence.kh2);
+                                    DBOld.user_viewlicenc.InsertOnSubmit(clsDataBase.Licence.kh2);
                                 }
                                 DBOld.codetropic.InsertOnSubmit(new codetropic()
                                 {
@@ -831,7 +831,7 @@ namespace Elsanex
                                         adad = ListThrong[i],
                                         adad1 = ListThrong[i - 1],
                                         Date = TxtDateSanadEf.Text,
-                                        Rsan_no = (int)San_no.No,
+                                        Rsan_no = (int)san_no.No,
                                         Sharh = "دوره مالی " + DBNewSal.CurrentUser + " انتقالی از",
                                         strmark = "توسط ابزار خواندن و نوشتن از دوره مالی" + NameNewSal + "حساب کد" + VCodeHesab.code.ToString() + " " + VCodeHesab.title + " یا با بروز خطا تصحیح حساب منتقل نشده",
                                         Time = Function.GetTimeHHmmss(),
@@ -878,7 +878,7 @@ namespace Elsanex
                                         adad = fennotro8DataGridView1[3, i].Value.ToDecimal(),
                                         adad1 = 0,
                                         Date = TxtDateSanadEf.Text,
-                                        Rsan_no = (int)San_no.No,
+                                        Rsan_no = (int)san_no.No,
                                         Sharh = "حساب مبدا در عدم موازنه",
                                         strmark = "",
                                         Time = Function.GetTimeHHmmss(),
@@ -918,7 +918,7 @@ namespace Elsanex
                                             adad = fennotro8DataGridView1[tt - 2, i].Value.ToDecimal(),
                                             adad1 = fennotro8DataGridView1[tt - 1, i].Value.ToDecimal(),
                                             Date = TxtDateSanadEf.Text,
-                                            Rsan_no = (int)San_no.No,
+                                            Rsan_no = (int)san_no.No,
                                             Sharh = "دوره مالی " + DBNewSal.CurrentUser + " انتقالی از",
                                             strmark = "توسط ابزار خواندن و نوشتن از دوره مالی " + NameNewSal + " حساب کد" + VCodeHesab.code.ToString() + " " + VCodeHesab.title + " یا با بروز خطا تصحیح حساب منتقل نشده",
                                             Time = Function.GetTimeHHmmss(),
@@ -1288,6 +1288,7 @@ namespace Elsanex
             // 
             this.fennotro8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fennotro8DataGridView1.Name = "fennotro8DataGridView1";
+            this.fennotro8DataGridView1.ColumnCount = 11;
             // 
             // GPnlSanadEF
             // 

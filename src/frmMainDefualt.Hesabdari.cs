@@ -69,6 +69,7 @@ namespace Elsanex
             });
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
 
+            AddScreen(mnuHesabdari, "بستن حسابهای دائم", () => { new clsAntegalBDoreh().bastanHesabDaem(EnSetrr.AdditionAndEdittingAndDeleting); return null; });
             AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
         }
     }

@@ -227,7 +227,8 @@ namespace DataBaseControlers
 
     public partial class clsDBLevels
     {
-        public static string LevelHesabDictionary { get; set; }
+        /// <summary>The level number of each level of the chart of accounts.</summary>
+        public static System.Collections.Generic.Dictionary<LevelHesab, int> LevelHesabDictionary { get; } = new System.Collections.Generic.Dictionary<LevelHesab, int> { { LevelHesab.Kol, 1 }, { LevelHesab.Moin, 2 }, { LevelHesab.Tafsili, 3 } };
     }
 
     public partial class clsDBOtherControler

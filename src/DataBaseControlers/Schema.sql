@@ -150,8 +150,8 @@ FROM useconcourse u INNER JOIN concourse c ON c.concourseID = u.concourseID
 GO
 CREATE TABLE [dbo].[codetropic] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [adad] INT NOT NULL DEFAULT 0,
-    [adad1] INT NOT NULL DEFAULT 0,
+    [adad] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [adad1] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [Date] NVARCHAR(10) NULL,
     [Time] NVARCHAR(8) NULL,
     [Rsan_no] INT NOT NULL DEFAULT 0,
@@ -1264,5 +1264,12 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [UserName] NVARCHAR(100) NULL,
     [Udate] NVARCHAR(10) NULL,
     [Uhour] INT NOT NULL DEFAULT 0
+)
+GO
+-- accounting: permanent closing of accounts (a user's view of a licensed part)
+CREATE TABLE [dbo].[user_viewlicenc] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UserId] INT NOT NULL DEFAULT 0,
+    [Licenc] INT NOT NULL DEFAULT 0
 )
 GO

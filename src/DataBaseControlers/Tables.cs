@@ -242,8 +242,8 @@ namespace DataBaseControlers
     public partial class codetropic
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
-        [Column] public int adad { get; set; }
-        [Column] public int adad1 { get; set; }
+        [Column] public decimal adad { get; set; }
+        [Column] public decimal adad1 { get; set; }
         [Column] public string Date { get; set; }
         [Column] public string Time { get; set; }
         [Column] public int Rsan_no { get; set; }

@@ -588,6 +588,26 @@ namespace Utilities
             if (decimals > 0) Format = "N" + decimals;
             if (align == EnAlignment.Center) Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
+
+        /// <summary>The list the column's values are picked from (a code column's codes and titles).</summary>
+        public DataValue ValueProperty { get; set; }
+
+        /// <summary>The fore color of the column's cells while they are disabled.</summary>
+        public Color ForeDisable { get; set; }
+
+        /// <summary>A table of values: the value and display columns, and the level the values are of.</summary>
+        public class DataValue
+        {
+            public DataValue(DataTable table, string valueMember, string displayMember, int level)
+            {
+                Table = table; ValueMember = valueMember; DisplayMember = displayMember; Level = level;
+            }
+
+            public DataTable Table { get; private set; }
+            public string ValueMember { get; private set; }
+            public string DisplayMember { get; private set; }
+            public int Level { get; private set; }
+        }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

@@ -25,13 +25,15 @@ namespace Utilities
     /// <summary>The screens that the lock guards.</summary>
     public enum AminLockEnum
     {
-        تفصيل_حسابها_براساس_حسابها__فرمدسترسی
+        تفصيل_حسابها_براساس_حسابها__فرمدسترسی,
+        بستن_حسابهای_دائم
     }
 
     /// <summary>The level of the program that the lock grants.</summary>
     public enum ucLockStatus
     {
-        Basic
+        Basic,
+        Sazmani
     }
 
     /// <summary>

@@ -283,5 +283,19 @@ namespace clsDataBase
         public void SetCountRecords()
         {
         }
+
+        /// <summary>The accounts of the chart (code and title), for the code columns that pick an account.</summary>
+        public DataTable LevelTypesDataTable
+        {
+            get
+            {
+                var table = new DataTable("LevelTypes");
+                table.Columns.Add("code", typeof(decimal));
+                table.Columns.Add("title", typeof(string));
+                foreach (var h in db.hesabs.OrderBy(h => h.code).ToList())
+                    table.Rows.Add(h.code, h.title);
+                return table;
+            }
+        }
     }
 }
