@@ -19,7 +19,7 @@ namespace Elsanex
     /// recindex values in ListChecked, ListcheckedEdited and ListRadifInRas, never as grid row
     /// numbers.
     /// </summary>
-    public class Browse_KartHesab : Amin8Form
+    public partial class Browse_KartHesab : Amin8Form
     {
         /// <summary>
         /// These are the grid's record indexes by row, the same list used to map a grid row back to

@@ -70,6 +70,15 @@ namespace Elsanex
 
         /// <summary>Where screens write the errors they catch.</summary>
         public static readonly ErrHandle errHandle = new ErrHandle();
+
+        /// <summary>Which vouchers the accounting screens work on: all of them.</summary>
+        public static DataBaseControlers.DorehControlMode CurrentModeHesabdary = DataBaseControlers.DorehControlMode.AllMode;
+
+        /// <summary>The folder of the pictures the screens save (beside the database, in the user's application data).</summary>
+        public static string PicPath
+        {
+            get { return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Elsanex", "Pictures"); }
+        }
     }
 
     /// <summary>Writes a caught error, with where it came from, to the program's log.</summary>

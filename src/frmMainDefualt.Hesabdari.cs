@@ -69,6 +69,13 @@ namespace Elsanex
             });
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
 
+            AddScreen(mnuHesabdari, "کارت حساب", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new Browse_KartHesab(EnSetrr.کارت_حساب, Program.User, new AccountingController().GetKartHesab(decimal.Parse(dialog.txtCodeHesabText), dialog.AzTarikhText, dialog.TaTarikhText),
+                        dialog.NameHesab, null, "", dialog.AzTarikhText, dialog.TaTarikhText, false, false, false, false) : null;
+            });
             AddScreen(mnuHesabdari, "بستن حسابهای دائم", () => { new clsAntegalBDoreh().bastanHesabDaem(EnSetrr.AdditionAndEdittingAndDeleting); return null; });
             AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
         }

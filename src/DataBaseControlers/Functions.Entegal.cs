@@ -143,6 +143,8 @@ namespace DataBaseControlers
     public partial class LinqDataBaseDataContext
     {
         public Table<user_viewlicenc> user_viewlicenc { get { return GetTable<user_viewlicenc>(); } }
+        /// <summary>The machines (parties' devices) under an account, as the ledger card reads them.</summary>
+        public Table<tblMashin> tblMashin { get { return GetTable<tblMashin>(); } }
 
         /// <summary>The context's connection, which CloseEnd closes and lets go.</summary>
         public ContextConnection connection { get { return new ContextConnection(this); } }

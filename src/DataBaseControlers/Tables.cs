@@ -277,7 +277,7 @@ namespace DataBaseControlers
         public string Onvan { get { return onvan; } set { onvan = value; } }
         public decimal bed { get; set; }
         public decimal bes { get; set; }
-        public DateTime? date { get; set; }
+        public string date { get; set; }
         public int LayerLen { get; set; }
 
         /// <summary>The accounts this object holds, as a screen's account box reads them.</summary>

@@ -592,7 +592,7 @@ namespace DataBaseControlers
         public string factor { get; set; }
         public string kh_for { get; set; }
         public decimal mandeh { get; set; }
-        public decimal mandeh_0 { get; set; }
+        public string mandeh_0 { get; set; }
         public string NameLevelAfloatL1 { get; set; }
         public string NameLevelAfloatL2 { get; set; }
         public string NameLevelAfloatL3 { get; set; }

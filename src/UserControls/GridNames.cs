@@ -1591,6 +1591,106 @@ namespace Elsanex
         {
             DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
         }
+
+        // ledger card of an account
+        /// <summary>The record index (recindex) of the item bound to each row, in row order.</summary>
+        public List<decimal> ListRecIndex
+        {
+            get
+            {
+                return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.DataBoundItem != null)
+                    .Select(r => Convert.ToDecimal(r.DataBoundItem.GetType().GetProperty("recindex")?.GetValue(r.DataBoundItem, null) ?? 0m)).ToList();
+            }
+        }
+
+        /// <summary>The settings of the grid's columns (name and caption).</summary>
+        public List<Utilities.ClsColumnProperties> DBCul
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Select(c => new Utilities.ClsColumnProperties(c.Name, c.HeaderText)).ToList(); }
+        }
+
+        public bool ControlIsFocused { get { return ContainsFocus; } }
+
+        /// <summary>The totals worked out by CalculateSum or calCulateSummaryRow, in order.</summary>
+        public List<decimal> SummaryValues { get; } = new List<decimal>();
+
+        /// <summary>The widget column chosen over the grid (none: the grid's own columns are used).</summary>
+        public WidgetColumn SelectedWdigetColumn { get; set; }
+
+        public class WidgetColumn
+        {
+            public DataGridViewColumn DataGridViewColumn { get; set; }
+        }
+
+        /// <summary>Adds the total of the column's values to its grid's SummaryValues ("sum", or "balance": the same total).</summary>
+        public void CalculateSum(DataGridViewColumn column, string kind)
+        {
+            var grid = column == null ? null : column.DataGridView as NewAmin8DataGridView;
+            if (grid != null)
+                grid.SummaryValues.Add(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Sum(r => Utilities.Amin8Extensions.ToDecimal(r.Cells[column.Index].Value)));
+        }
+
+        /// <summary>The shown rows as an HTML table (captions, then the cells' shown texts).</summary>
+        public string ExportHtml()
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var html = new System.Text.StringBuilder("<table><tr>");
+            shown.ForEach(c => html.Append("<th>").Append(System.Net.WebUtility.HtmlEncode(c.HeaderText)).Append("</th>"));
+            html.Append("</tr>");
+            foreach (DataGridViewRow row in Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+            {
+                html.Append("<tr>");
+                shown.ForEach(c => html.Append("<td>").Append(System.Net.WebUtility.HtmlEncode(Convert.ToString(row.Cells[c.Index].FormattedValue))).Append("</td>"));
+                html.Append("</tr>");
+            }
+            return html.Append("</table>").ToString();
+        }
+
+        public void setColWidthByColumnHeader(bool fit)
+        {
+            if (fit)
+                AutoResizeColumns(DataGridViewAutoSizeColumnsMode.ColumnHeader);
+        }
+
+        /// <summary>Whether the totals must be worked out again.</summary>
+        public bool requireCalculate { get; set; }
+
+        /// <summary>Works out the totals of the amount columns (bedeh, bestan, mandeh) again when asked for.</summary>
+        public void calCulateSummaryRow()
+        {
+            if (!requireCalculate)
+                return;
+            SummaryValues.Clear();
+            foreach (string name in new[] { "bedeh", "bestan", "mandeh" }.Where(n => Columns.Contains(n)))
+                CalculateSum(Columns[name], "sum");
+            requireCalculate = false;
+        }
+
+        /// <summary>The rows folded under a parent row (none are folded).</summary>
+        private readonly List<int> parentCollapsedRowIndex = new List<int>();
+
+        public void clearParentCollapsedRowIndex()
+        {
+            parentCollapsedRowIndex.Clear();
+        }
+
+        /// <summary>The item of the current row; setting null leaves no row current.</summary>
+        public object CurrentItem
+        {
+            get { return CurrentRow == null ? null : CurrentRow.DataBoundItem; }
+            set
+            {
+                if (value == null)
+                    CurrentCell = null;
+            }
+        }
+
+        /// <summary>Works out the totals (of the amount columns) again.</summary>
+        public void AddTotalRow(bool show)
+        {
+            requireCalculate = true;
+            calCulateSummaryRow();
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

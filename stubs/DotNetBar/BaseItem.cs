@@ -180,13 +180,16 @@ namespace DevComponents.DotNetBar
             _owner = owner;
         }
 
-        /// <summary>The first item with this name (any case), or null.</summary>
+        /// <summary>The first item with this name (any case), else the first whose tag is this text, or null.</summary>
         public T this[string name]
         {
             get
             {
                 foreach (T item in this)
                     if (string.Equals(item.Name, name, StringComparison.OrdinalIgnoreCase))
+                        return item;
+                foreach (T item in this)
+                    if (item.Tag is string && (string)item.Tag == name)
                         return item;
                 return null;
             }
