@@ -21,6 +21,7 @@ namespace Elsanex
 
         public void Browse_Day(user pCurrentUser, EnSetrr pESetrr)
         {
+            Global.gMainForm.OpenScreen(new Browse_Day(pCurrentUser, pESetrr));
         }
 
         public void Browse_Month(user pCurrentUser, EnSetrr pESetrr)
@@ -67,7 +68,7 @@ namespace Elsanex
 
         public void frmRelation(user pCurrentUser, EnSetrr pESetrr)
         {
-
+            Global.gMainForm.OpenScreen(new frmRelation(pCurrentUser, pESetrr));
         }
 
 
@@ -176,7 +177,7 @@ namespace Elsanex
 
         public void Browse_RelationBimehHoghoughRiz(user pCurrentUser, EnSetrr pESetrr)
         {
-
+            Global.gMainForm.OpenScreen(new Browse_RelationBimehHoghoughRiz(pCurrentUser, pESetrr));
         }
         #endregion
 

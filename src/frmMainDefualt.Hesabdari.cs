@@ -67,6 +67,17 @@ namespace Elsanex
                     new frmSharhHesab(Program.User, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab).ShowDialog();
                 return null;
             });
+            foreach (var side in new[] { Constant.BedKarName, Constant.BesKarName })
+                AddScreen(mnuHesabdari, side == Constant.BedKarName ? "لیست بدهکاری حساب" : "لیست بستانکاری حساب", () =>
+                {
+                    var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                    return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                        ? new BrowseRasBedBes(EnSetrr.Browse, Program.User, side, long.Parse(dialog.txtCodeHesabText), dialog.NameHesab, dialog.TaTarikhText, 0) : null;
+                });
+            AddScreen(mnuHesabdari, "ترازنامه بدهکار", () => new frmRasBedBes(EnSetrr.Browse, Program.User, Constant.BedKarName));
+            AddScreen(mnuHesabdari, "ترازنامه بستانکار", () => new frmRasBedBes(EnSetrr.Browse, Program.User, Constant.BesKarName));
+            AddScreen(mnuHesabdari, "کدینگ ساده یا پیشرفته حساب", () => new frmFullHesab(EnSetrr.Browse, Program.User));
+            AddScreen(mnuHesabdari, "ورود اسناد از اکسل", () => new MiriTro.Import.frmImportSanad(EnSetrr.Default, Program.User));
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
 
             AddScreen(mnuHesabdari, "کارت حساب", () =>

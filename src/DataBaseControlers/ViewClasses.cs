@@ -31,13 +31,21 @@ namespace DataBaseControlers
         public string TownshipName { get; set; }
         public string webSite { get; set; }
         public string ZoneName { get; set; }
-    }
+    
+        /// <summary>The name of the property the expression reads.</summary>
+        public static string GetPName(System.Func<System.Linq.Expressions.Expression<System.Func<TFClienteleClubCustomerResult, object>>> property)
+        {
+            var body = property().Body;
+            if (body is System.Linq.Expressions.UnaryExpression u)
+                body = u.Operand;
+            return ((System.Linq.Expressions.MemberExpression)body).Member.Name;
+        }
+}
 
     public partial class TFListAsnadResult
     {
-        public string _HLines { get; set; }
-        public string _HRef { get; set; }
-        public string Properties { get; set; }
+        public int _HLines { get; set; }
+        public int _HRef { get; set; }
     }
 
     public partial class TFTelResult
@@ -64,8 +72,22 @@ namespace DataBaseControlers
         public string Tel4 { get; set; }
     }
 
+    /// <summary>A goods item of a marketer's net performance: its sales and returns (quantity, packs, amounts and discounts)
+    /// and the net (dbo.VewKhalesKarkerdBazryab); the p... members are the report's query parameters.</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.VewKhalesKarkerdBazryab")]
     public partial class VewKhalesKarkerdBazryab
     {
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int code_cala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string name { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesBasteForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesTedadForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal multiple { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagBForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagTakhfifForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SumMablagTakhfifBForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KhalesMablagForosh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CalaMode { get; set; }
         public global::Utilities.ApplyAvamelType pApplyAvamelType { get; set; }
         public long pCode_Hesab { get; set; }
         public string pEndTarikh { get; set; }
@@ -472,10 +494,43 @@ namespace DataBaseControlers
         public decimal vTedad { get; set; }
     }
 
+    /// <summary>
+    /// A line of an invoice's edit history: the edit (Event) and the line's place in it (Row, Row_After), the invoice
+    /// and account before and after, the goods with its quantity and prices before and after, the colour of the
+    /// change (Color_ID: the ARGB of orange edited, blue deleted, red added), when and by whom.
+    /// </summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewFishEditedBriz")]
     public partial class clsViewFishEditedBriz
     {
-        public string Code_kf_After { get; set; }
-        public string Event { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long Event { get; set; }
+        [System.Data.Linq.Mapping.Column] public long Event_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Row { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Row_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Color_ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Code_kf_Before { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Code_kf_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Code_Kh_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Code_kf_Name { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [System.Data.Linq.Mapping.Column] public string UserName { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Radif { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Price { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal PriceKol { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad_Before { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad_After { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Mablagh_Before { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Mablagh_After { get; set; }
+
+        /// <summary>The history lines of the invoice (before or after the edit), in their order.</summary>
+        public static List<clsViewFishEditedBriz> FetchFishEditedBriz(decimal kh_for, decimal factor)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewFishEditedBriz>().Where(v => v.Code_kf_Before == kh_for || v.Code_kf_After == kh_for)
+                    .OrderBy(v => v.Event).ThenBy(v => v.Row).ToList();
+        }
     }
 
     public partial class clsViewForoushBazaryab
@@ -547,7 +602,6 @@ namespace DataBaseControlers
         public string Format { get; set; }
         public System.Collections.Generic.List<ImportColumnSetting> ImportColumnSetting { get; set; } = new System.Collections.Generic.List<ImportColumnSetting>();
         public string ImportID { get; set; }
-        public string Properties { get; set; }
     }
 
     public partial class clsViewItemNotExistsInNewDoreh
@@ -792,12 +846,6 @@ namespace DataBaseControlers
         public System.Collections.Generic.List<PriceGroupResult> PriceGroup3s { get; set; }
         public System.Collections.Generic.List<PriceGroupResult> PriceGroupKalas { get; set; }
         public System.Collections.Generic.List<PriceKala2Result> PriceKalas { get; set; }
-    }
-
-    public partial class clsViewPriceRoozanehOlgo
-    {
-        public string SQL { get; set; }
-        public string TheDatabase { get; set; }
     }
 
     public partial class clsViewProductsProfitSummary
@@ -1140,21 +1188,33 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>
+    /// A line of the net sheet: a goods (Matead) of a load (Barg) on a date in a warehouse, with what of it went
+    /// out by each way (electronic, waybill, print, control, livestock, returned, sold, sold without invoice,
+    /// transferred) and the count and weights of its sales.
+    /// </summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.viewBargeSafi")]
     public partial class viewBargeSafi
     {
-        public string alktronik { get; set; }
-        public string bijak { get; set; }
-        public string chap { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long? Matead { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Barg { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Tarikh { get; set; }
+        [System.Data.Linq.Mapping.Column] public int CodeAnbar { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal alktronik { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal bijak { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal chap { get; set; }
         public bool Check { get; set; }
-        public string control { get; set; }
-        public string dam { get; set; }
-        public string gashte { get; set; }
-        public decimal Get_sell_TedadVahed { get; set; }
-        public decimal Get_sell_VazneKhales { get; set; }
-        public decimal Get_sell_VaznVahed { get; set; }
-        public string sell { get; set; }
-        public string sell_NgND { get; set; }
-        public string transfer { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal control { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal dam { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal gashte { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Get_sell_TedadVahed { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Get_sell_VazneKhales { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Get_sell_VaznVahed { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal sell { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal sell_NgND { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal transfer { get; set; }
     }
 
     public partial class viewBasketFilter
@@ -1231,7 +1291,7 @@ namespace DataBaseControlers
     {
         public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
-        public string ListValidation { get; set; }
+        public IEnumerable<viewMessage> ListValidation { get; set; }
         public string LocationSelected { get; set; }
         public string Message { get; set; }
         public string MessageCaption { get; set; }

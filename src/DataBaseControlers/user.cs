@@ -165,9 +165,30 @@ namespace DataBaseControlers
 
         /// <summary>A programmer of the program (no accounting toolbar on its browse screens); users of a site are not.</summary>
         public bool IsProgrammer { get; set; }
+    
+        /// <summary>Who did it, as a log line names the user.</summary>
+        public string GetuserLog()
+        {
+            return ID + " " + user_name;
+        }
+
+        /// <summary>The person and the organisation of the user, which name the schema of the user's report tables.</summary>
+        public long Person_id { get { return ID; } }
+        public long Organ_id { get { return CompanyID; } }
+
+        /// <summary>The user, as the screens hand it on.</summary>
+        public user pUser => this;
+
+        /// <summary>The company's name, as the reports print it.</summary>
+        public string Cchlx_CoName => AppSetting.CompanyName;
 
         /// <summary>The user's number, as the reports of the users' work list it.</summary>
         public long UserNumber { get { return ID; } }
+
+        public int id { get { return ID; } }
+
+        /// <summary>The decimals the user's amounts show.</summary>
+        public int NumberDigits { get; set; }
 
         /// <summary>The screen use the user works under now.</summary>
         public global::Utilities.EnSetrr pEnSetrr { get; set; }
@@ -209,6 +230,12 @@ namespace DataBaseControlers
         public string uQService
         {
             get { return LinqDataBaseDataContext.ConnectionString; }
+        }
+
+        /// <summary>The user's code under the name the goods attribute list uses.</summary>
+        public int UserCode
+        {
+            get { return ID; }
         }
     }
 }

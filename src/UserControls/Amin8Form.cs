@@ -76,6 +76,10 @@ namespace Elsanex
             Text = pTitle;
         }
 
+        public Amin8Form(user pCurrentUser, EnSetrr pESetrr, string pTitle, FormState pFormState) : this(pTitle, pFormState, pCurrentUser, pESetrr)
+        {
+        }
+
         /// <summary>The user who works with the screen.</summary>
         public user CurrentUser { get; set; }
 
@@ -180,7 +184,7 @@ namespace Elsanex
             SetHotkeys();
             Action action;
             if (!hotkeys.TryGetValue(keyData, out action) || action == null)
-                return Amin8KeyHandler.Run(this, keyData);
+                return RunKeyDownList(keyData) || Amin8KeyHandler.Run(this, keyData);
             action();
             return true;
         }
@@ -238,6 +242,9 @@ namespace Elsanex
         {
             SetHotkeys();
             base.OnLoad(e);
+            // The bar actions the screen defined as it loaded (Amin8BubbleBar.AddMainTab/AddRTab) go on its bar.
+            SetActionMethodsShortcutString();
+            Amin8BubbleBar.ForgetDefinedTabs();
         }
 
         private void SetHotkeys()
@@ -1453,6 +1460,7 @@ namespace Elsanex
         protected ScreenSetrr eSetrr
         {
             get { return new ScreenSetrr(ESetrr); }
+            set { ESetrr = value.Setrr; }
         }
 
         public class ScreenSetrr
@@ -1485,6 +1493,13 @@ namespace Elsanex
             /// <summary>Whether the screen writes its dates in the Persian calendar: the program's screens all do.</summary>
             public bool IsDatePersian { get { return true; } }
 
+            /// <summary>The use as a number (the reports read it as the invoice type: TypeFactor).</summary>
+            public long intValue { get { return (long)Setrr; } }
+
+            public static implicit operator ScreenSetrr(EnSetrr setrr)
+            {
+                return new ScreenSetrr(setrr);
+            }
             /// <summary>Runs the screen's own SQL on the company database.</summary>
             public ConnectionManager ConnectionManager { get; } = new ConnectionManager();
 
@@ -2227,7 +2242,7 @@ namespace Elsanex
         private readonly FormGrids grids = new FormGrids();
 
         /// <summary>The setting of the label or column the screen is dressing.</summary>
-        public FormGrids Grids { get { return grids; } }
+        public FormGrids Grids { get { grids.Owner = this; return grids; } }
 
         /// <summary>The language the screen computes and shows its texts in.</summary>
         public enLanguage SetLanguage { get; set; }
@@ -2480,6 +2495,71 @@ namespace Elsanex
         /// <summary>The screen's status line: the text of the current cell of a browse list.</summary>
         public string Message { get; set; }
 
+        /// <summary>The screen's buttons, in the order its keys step through them.</summary>
+        public List<Control> BtnList { get; } = new List<Control>();
+
+        /// <summary>The panel of the screen the user works in.</summary>
+        public Control GPnlCurrent { get; set; }
+
+        /// <summary>Whether the screen still asks the user before it closes (a dialog answered OK no longer does).</summary>
+        public bool AskUserOk { get; set; } = true;
+
+        /// <summary>Shows the message as a tip on the control it is about, and puts the focus there.</summary>
+        public void ActiveItem(ToolTipsMassage.MassageType type, Control control, string message)
+        {
+            control.Focus();
+            new ToolTip { IsBalloon = true, ToolTipIcon = ToolTipIcon.Warning }.Show(message, control, 0, control.Height, 3000);
+        }
+
+        /// <summary>Where a settings screen is: shown, loading its values, being edited, or done.</summary>
+        public enum ERunStatus { rsShown, rsLoading, rsEditing, rsFinished }
+
+        public ERunStatus FFormRunStatus { get; set; }
+
+        /// <summary>Lets the screen's inputs be changed only while it is being edited.</summary>
+        protected void ChangeState()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is TextBoxBase || control is CheckBox)
+                    control.Enabled = FFormRunStatus == ERunStatus.rsEditing;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+        }
+
+        /// <summary>The key presses the button.</summary>
+        protected void SetKey(Keys key, Button button)
+        {
+            AddKey(key, button.PerformClick);
+        }
+
+        /// <summary>Runs the handler when the key is pressed on the screen.</summary>
+        public void AssignKeyEvent(Keys key, EventHandler handler)
+        {
+            AddKey(key, () => handler(this, EventArgs.Empty));
+        }
+
+        /// <summary>The screen's key among the open screens.</summary>
+        public string CurrentFormId
+        {
+            get { return currentFormId ?? (currentFormId = Name + "#" + Guid.NewGuid().ToString("N")); }
+        }
+        private string currentFormId;
+
+        /// <summary>The screens shown, by their key; a screen leaves the list when it closes.</summary>
+        public static OpenFormList OpenForms { get; } = new OpenFormList();
+
+        public class OpenFormList : Dictionary<string, Form>
+        {
+            public new void Add(string id, Form form)
+            {
+                base.Add(id, form);
+                form.FormClosed += (s, e) => Remove(id);
+            }
+        }
         // lists to pick rows from (settlement marking, goods ledger)
         /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
         protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
@@ -2643,6 +2723,42 @@ namespace Elsanex
             }
         }
 
+        // accounting: voucher import
+        /// <summary>Keys the screen binds, each to a method of it named.</summary>
+        protected List<CLKeyPress> objKeyDownList = new List<CLKeyPress>();
+
+        private bool RunKeyDownList(Keys keyData)
+        {
+            CLKeyPress key = objKeyDownList.FirstOrDefault(k => (k.sKey | k.sModifiers) == keyData);
+            if (key == null)
+                return false;
+            var method = GetType().GetMethod(key.MethodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (method == null)
+                return false;
+            method.Invoke(this, null);
+            return true;
+        }
+
+        /// <summary>Moves the focus to the next control (forward) or the one before.</summary>
+        protected void FindNextPreControl(bool forward)
+        {
+            SelectNextControl(ActiveControl, forward, true, true, true);
+        }
+
+        // accounting: balance sheet of an account
+        /// <summary>The direction the screen's reports are written in.</summary>
+        protected string direction
+        {
+            get { return RightToLeft == RightToLeft.Yes ? "rtl" : "ltr"; }
+        }
+
+        /// <summary>Binds the program's key of the action (HotKeyActions) to the handler.</summary>
+        protected void BindAction(HotKeyActions action, ActionDoExit handler)
+        {
+            if (action == HotKeyActions.Action_15)
+                AddKey(Keys.Escape, () => handler());
+        }
+
         /// <summary>Opens the screen over the program's main window, centred on it.</summary>
         public void CurrentWindowscreate()
         {
@@ -2710,14 +2826,11 @@ namespace Elsanex
             UserControls.UCMessageBox.Show("عملیات «" + action.Text + "» در این صفحه تعریف نشده است", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        /// <summary>Shows the sums of the screen's grids anew each time their rows are bound.</summary>
+        /// <summary>The sums of the screen's grids: each asks the screen for them now and each time its rows are bound.</summary>
         protected void DefineColumnSum()
         {
             foreach (var grid in FindControls<NewAmin8DataGridView>(this))
-            {
-                var g = grid;
-                g.DataBindingComplete += (s, e) => g.RefreshListChanged();
-            }
+                grid.DefineSums();
         }
 
         /// <summary>Shows the actions the screen defined (DefineKey) on its bars, each with its key.</summary>
@@ -2744,6 +2857,56 @@ namespace Elsanex
                             if (action.Button != null)
                                 action.Button.Enabled = pCurrentUser != null && pCurrentUser.CheckPermission_2Param(group.Setrr.Value.ToString(), EnPermissionTypes.CanEdit);
         }
+
+        public user currentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The screen's user (its settings: the digits its numbers show).</summary>
+        protected user User { get { return CurrentUser; } }
+
+        private static System.Drawing.Image wallpaper;
+
+        /// <summary>Whether the main window shows its background picture.</summary>
+        protected bool WallpaperInUse
+        {
+            get { return Global.gMainForm != null && Global.gMainForm.BackgroundImage != null; }
+        }
+
+        /// <summary>Takes the main window's background picture away (while a report prints).</summary>
+        protected void ResetWallpaper()
+        {
+            if (!WallpaperInUse)
+                return;
+            wallpaper = Global.gMainForm.BackgroundImage;
+            Global.gMainForm.BackgroundImage = null;
+        }
+
+        /// <summary>Gives the main window its background picture back.</summary>
+        protected void SetWallpaper()
+        {
+            if (Global.gMainForm != null && wallpaper != null)
+                Global.gMainForm.BackgroundImage = wallpaper;
+        }
+
+        /// <summary>Gives the screen the program's look: right to left.</summary>
+        protected void StyleForm()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>The order the screen's sort dialog chose for its rows (a property, then "desc" where it falls); empty: the query's own.</summary>
+        protected string NewOrder { get; set; } = "";
+
+        /// <summary>Puts the rows in the screen's list, making the list the first time.</summary>
+        protected void LoadDataBlob<T>(ref Amin8BindingList<T> list, IEnumerable<T> rows)
+        {
+            if (list == null)
+                list = new Amin8BindingList<T>(rows.ToList());
+            else
+                list.ReplaceAll(rows);
+        }
+
+        /// <summary>The date up to which the screen's rows were last deleted (none kept: empty).</summary>
+        protected string GF_DBDelLasDate { get; set; }
 
         private static IEnumerable<T> FindControls<T>(Control parent) where T : Control
         {
@@ -2816,6 +2979,112 @@ namespace Elsanex
             nameReport = Name;
         }
 
+        // the payroll lists' members: their user, mode, keys and access fields
+        /// <summary>The user the screen is opened for, and the screen's mode.</summary>
+        protected user lstCurrentUser { get { return CurrentUser; } }
+        protected EnSetrr Eqr { get { return ESetrr; } }
+
+        /// <summary>The keys the screen binds to its methods and bar buttons.</summary>
+        protected KeyCallers KeysCollection { get { return keyCallers ?? (keyCallers = new KeyCallers(this)); } }
+        private KeyCallers keyCallers;
+
+        public class KeyCallers
+        {
+            private readonly Amin8Form screen;
+
+            public KeyCallers(Amin8Form screen) { this.screen = screen; }
+
+            public void Add(Keys key, aTextBoxCaller caller) { screen.AddKey(key, caller.Call); }
+            public void Add(Keys key, aBubButtonCaller caller) { screen.AddKey(key, caller.Call); }
+        }
+
+        /// <summary>The access fields the screen's list shows as columns.</summary>
+        protected List<Af> LevelsBasket { get; set; }
+
+        /// <summary>Gives the list the access field of the command where the user may use it (an administrator).</summary>
+        protected void GetAfPermission(user currentUser, Af field, AccessLevels.AccessCommands command, List<Af> fields)
+        {
+            if (currentUser != null && currentUser.IsAdmin)
+                fields.Add(field);
+        }
+
+        /// <summary>Lays the screen out right to left for Persian (General.Language "fa" or none).</summary>
+        protected void SetLang()
+        {
+            RightToLeft = General.Language == "fa" || General.Language == "" ? RightToLeft.Yes : RightToLeft.No;
+        }
+
+        /// <summary>Lays out the screen's panels again.</summary>
+        protected void ArrangePanels()
+        {
+            PerformLayout();
+        }
+
+        /// <summary>Set once the screen has its rows and columns.</summary>
+        protected bool FormReady { get; set; }
+
+        /// <summary>Lays the screen out for the program's language.</summary>
+        protected void ApplyLanguage()
+        {
+            SetLang();
+        }
+
+        /// <summary>The colours of an input while it has the focus, and after.</summary>
+        protected static System.Drawing.Color EditEnterColor { get { return System.Drawing.Color.LightYellow; } }
+        protected static System.Drawing.Color EditLeaveColor { get { return System.Drawing.SystemColors.Window; } }
+
+        /// <summary>Writes the error that stopped the screen to the program's log.</summary>
+        protected void DateWritingError(Exception error)
+        {
+            new ClsErrorLog(error.Source, error.Message, error.Message + error.StackTrace, Name, DateTime.Now);
+        }
+
+        /// <summary>Handles the key as the screen's own keys do (its KeyDown).</summary>
+        protected void Amin8Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(e);
+        }
+
+        /// <summary>The language the screen is shown in: the one asked for, else Persian.</summary>
+        protected string RegisterRequiredLanguage(string language)
+        {
+            return string.IsNullOrEmpty(language) ? "fa" : language;
+        }
+
+        private string search1Text = "";
+
+        /// <summary>Finds, as the user types, the first row whose cell in the current column starts with the typed text
+        /// (Backspace takes a letter back, Escape starts anew); the search shows in the screen's status line.</summary>
+        protected void Search1StrKeyPress(DataGridView grid, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Escape)
+                search1Text = "";
+            else if (e.KeyChar == (char)Keys.Back)
+                search1Text = search1Text.Length > 0 ? search1Text.Substring(0, search1Text.Length - 1) : "";
+            else if (!char.IsControl(e.KeyChar))
+                search1Text += e.KeyChar;
+            else
+                return;
+            e.Handled = true;
+            Message = search1Text;
+            if (grid.CurrentCell == null || search1Text == "")
+                return;
+            int column = grid.CurrentCell.ColumnIndex;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow && (Convert.ToString(row.Cells[column].Value) ?? "").StartsWith(search1Text, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    grid.CurrentCell = row.Cells[column];
+                    return;
+                }
+        }
+
+        /// <summary>Whether the current column of the grid has data of that origin (its clsDB_Column tag).</summary>
+        protected bool ColumnHaveEmptyOrigin(DataGridView grid, AccessLevels.ColumnDataOrigins origin)
+        {
+            var column = grid.CurrentCell == null ? null : grid.CurrentCell.OwningColumn.Tag as clsDB_Column;
+            return column != null && column.CDORG == origin;
+        }
+
         /// <summary>The screen's user, under the name the report filter screens give it.</summary>
         public user CUsers
         {
@@ -2843,6 +3112,25 @@ namespace Elsanex
             return grid.SelectedRows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells[column].Value)
                 .Select(v => v == null || v == DBNull.Value ? 0d : Convert.ToDouble(v));
+        }
+
+        /// <summary>The state the screen was opened in, under the name the price screens give it.</summary>
+        protected FormState mode
+        {
+            get { return FormState; }
+            set { FormState = value; }
+        }
+
+        /// <summary>The name the screen's grid settings are kept under: the screen's name.</summary>
+        protected string DefaultGridName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>Reports an error that stopped the screen's work.</summary>
+        protected void ErrorException(Exception ex)
+        {
+            ShowError(ex);
         }
 
         /// <summary>Shows the text in the screen's status line (Message).</summary>
@@ -2943,6 +3231,61 @@ namespace Elsanex
         /// <summary>The record of what the user did on the screen.</summary>
         public ActionLog ftch { get; } = new ActionLog();
 
+        /// <summary>The task the caller opens an add/edit screen for (add unless it says otherwise).</summary>
+        public clsEnumTask FView_Task { get; set; } = clsEnumTask.enAdd;
+
+        /// <summary>The action of F2, and its title in the key help.</summary>
+        public Action HotKeyF2 { set { AddKey(Keys.F2, value); } }
+        public string AFHF2 { set { hotkeyTitles[Keys.F2] = value; } }
+
+        /// <summary>Asks whether to print.</summary>
+        protected bool ConfirmPrintFact()
+        {
+            return Information.Question(messages.AskForPrint) == Answer.Yes;
+        }
+
+        /// <summary>The rows of the screen's grid, to print.</summary>
+        protected int GetCountFactorRow()
+        {
+            var grid = ScreenGrid();
+            return grid == null ? 0 : grid.Rows.Count;
+        }
+
+        /// <summary>Whether the screen's grid has rows to print.</summary>
+        protected bool HasFactorToPrint()
+        {
+            return GetCountFactorRow() > 0;
+        }
+
+        private DataGridView ScreenGrid()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is DataGridView)
+                    return (DataGridView)control;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            return null;
+        }
+
+        /// <summary>The invoice printers: the network printer the settings name (IPAddressPrt1, PortPrinter1), none when they name none.</summary>
+        public List<PrinterSetting> CommSet
+        {
+            get
+            {
+                var settings = System.Configuration.ConfigurationManager.AppSettings;
+                int port;
+                int.TryParse(settings["PortPrinter1"], out port);
+                return new List<PrinterSetting> { new PrinterSetting { IPAddressPrt1 = settings["IPAddressPrt1"], PortPrinter1 = port } };
+            }
+        }
+
+        /// <summary>The customer's version of the program the reports are laid out for.</summary>
+        public EnCustomeVersion EnCustomeVersion { get; set; }
+
         // daily invoice quantities per goods: the texts of the screen's top box, left panel and status box, and what it prints
         public string TopBoxText { get; set; }
         public string LeftPanelText { get; set; }
@@ -2973,6 +3316,63 @@ namespace Elsanex
         {
             SearchByCurrentCell(operand);
         }
+
+        /// <summary>Takes the search off the screen's list: every row shows again.</summary>
+        protected void ClearFilter()
+        {
+            DoDeleteAn();
+        }
+
+        // marketer net performance report: its print menu, the entity columns of its list, the search it runs once shown
+        public bool MnuPrintEnabled { get; set; }
+
+        /// <summary>The user's person settings of the screen: whether printing is closed to it (no such setting is kept).</summary>
+        protected PersonSetrr SetrrPerson { get; } = new PersonSetrr();
+
+        public class PersonSetrr
+        {
+            public bool NotExit { get; set; }
+        }
+
+        /// <summary>The columns of the entity of that type as a list's columns.</summary>
+        public ISerPrinter2Colm<T> JConvEntToJConvDB<T>(Type type) where T : class
+        {
+            return JConv34<T>();
+        }
+
+        /// <summary>Runs once the screen is shown, its panels laid out.</summary>
+        protected event Action AAfterPanelLevel2;
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            AAfterPanelLevel2?.Invoke();
+        }
+
+        /// <summary>The print settings the screen's report window is opened with, and the user under the report's name.</summary>
+        protected object _PFS { get; set; }
+
+        protected user LUser
+        {
+            get { return CurrentUser; }
+        }
+
+        // marketer performance dialog
+        /// <summary>Whether the value of the screen's control of that name is one it takes: a date box a Shamsi date, a
+        /// code box 0 (all) or a code its lookup finds; else says so and puts the focus on the control.</summary>
+        protected bool ControlIsValid(string controlName, string text)
+        {
+            Control control = Controls.Find(controlName, true).FirstOrDefault();
+            bool valid = control is UserControls.UCDateInput ? PersianDate.IsValid(text)
+                : control is UserControls.UCCodeTextBox ? text == "0" || ((UserControls.UCCodeTextBox)control).DataSource != null
+                : true;
+            if (!valid)
+            {
+                MessageBox.Show("مقدار وارد شده معتبر نیست", "پیغام");
+                control.Focus();
+            }
+            return valid;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -2991,6 +3391,15 @@ namespace Elsanex
             screen.RightToLeft = rtl ? RightToLeft.Yes : RightToLeft.No;
         }
     }
+
+    /// <summary>A printer invoices are printed on: its network address.</summary>
+    public class PrinterSetting
+    {
+        public string IPAddressPrt1 { get; set; }
+        public int PortPrinter1 { get; set; }
+    }
+
+    public enum EnCustomeVersion { Default }
 
     /// <summary>The column a list's search looks in.</summary>
     public class ColumnSearchState
@@ -3068,6 +3477,12 @@ namespace Elsanex
                     gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 grid.Columns.Add(gridColumn);
             }
+        }
+
+        /// <summary>The search the navigator keeps for the grid of that name (it keeps none: null).</summary>
+        public SearchedByState NewGetData(string propertyName, string text, FilterOperand operand, string key, string gridName, string title, object access)
+        {
+            return null;
         }
     }
 
@@ -3381,6 +3796,75 @@ namespace Elsanex
                 enabledChanges[changing] = new List<Control>();
             enabledChanges[changing].Add(control);
         }
+    
+        /// <summary>The state the screen is in, under the name the SMS screens use.</summary>
+        protected FormState formstate
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
+        /// <summary>Runs when the screen enters a state (a screen that needs more overrides it).</summary>
+        protected virtual void AfterEnter()
+        {
+        }
+
+        /// <summary>Runs when the screen has left a state.</summary>
+        protected virtual void AfterExit()
+        {
+        }
+
+        /// <summary>Sets the screen's boxes for its state: read-only while it only shows a record.</summary>
+        protected void LoadControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.ReadOnly = formstate == FormState.Show;
+        }
+
+        /// <summary>Empties the screen's boxes for the next entry.</summary>
+        protected void ClearControl()
+        {
+            foreach (var box in AllControls(this).OfType<TextBoxBase>())
+                box.Text = "";
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                    yield return child;
+            }
+        }
+
+        /// <summary>Tells the user the database refused the change.</summary>
+        protected void OnError(Exception ex)
+        {
+            ShowError(ex);
+        }
+
+        /// <summary>Logs a record added (newRecord) or removed (oldRecord) by the screen's user.</summary>
+        protected void InserLog(string newRecord, string oldRecord, LinqDataBaseDataContext pdb)
+        {
+            System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("s") + " " + Name + " "
+                + (newRecord != null ? "insert " + newRecord : "delete " + oldRecord));
+        }
+
+        /// <summary>Shows a message, naming the fields it is about after it.</summary>
+        protected DialogResult AmsgBox(string text, MessageBoxIcon icon, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton, params string[] fields)
+        {
+            if (fields.Length > 0)
+                text += ": " + string.Join("، ", fields);
+            return MessageBox.Show(this, text, Text, buttons, icon, defaultButton);
+        }
+
+        /// <summary>The default buttons of AmsgBox.</summary>
+        protected static class DefaultButtons
+        {
+            public const MessageBoxDefaultButton Button1 = MessageBoxDefaultButton.Button1;
+            public const MessageBoxDefaultButton Button2 = MessageBoxDefaultButton.Button2;
+        }
 
         /// <summary>The name of the button that Enter presses on the screens opened from now on ("" for none).</summary>
         public static string AcceptButtonDefault { get; private set; } = "";
@@ -3416,6 +3900,62 @@ namespace Elsanex
     public class FormGrids
     {
         public Settings_Grid Setting { get; set; }
+
+        /// <summary>The screen whose grids these are.</summary>
+        public Form Owner { get; set; }
+
+        private DataGridView Grid
+        {
+            get
+            {
+                var controls = new Stack<Control>(Owner == null ? new Control[0] : Owner.Controls.Cast<Control>().ToArray());
+                while (controls.Count > 0)
+                {
+                    Control c = controls.Pop();
+                    if (c is DataGridView)
+                        return (DataGridView)c;
+                    foreach (Control child in c.Controls)
+                        controls.Push(child);
+                }
+                return null;
+            }
+        }
+
+        /// <summary>Makes the row whose cell of the column holds the code the current row.</summary>
+        public void SelectCurrentRowByCode(string column, object code)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || !grid.Columns.Contains(column))
+                return;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Convert.ToString(row.Cells[column].Value) == Convert.ToString(code))
+                {
+                    grid.CurrentCell = row.Cells[column].Visible ? row.Cells[column] : row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    row.Selected = true;
+                    return;
+                }
+        }
+
+        /// <summary>Makes the last row the current row.</summary>
+        public void SelectEnd()
+        {
+            Select(g => g.Rows.Count - 1);
+        }
+
+        /// <summary>Makes the first row the current row.</summary>
+        public void SelectHome()
+        {
+            Select(g => 0);
+        }
+
+        private void Select(Func<DataGridView, int> row)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || grid.Rows.Count == 0)
+                return;
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+            grid.CurrentCell = grid.Rows[row(grid)].Cells[column];
+        }
     }
 
     public enum enLanguage
@@ -3425,7 +3965,7 @@ namespace Elsanex
     }
 
     /// <summary>A screen's user and opening mode, and the keys of its bar's buttons.</summary>
-    public class ScreenSetting
+    public class ScreenSetting : PublicVariablesMethods.Settings
     {
         public user curUser { get; set; }
 
@@ -3438,6 +3978,19 @@ namespace Elsanex
 
         public Keys KEnd = Keys.End, KHome = Keys.Home, KSort = Keys.F6, KFind = Keys.F3, KExit = Keys.Escape;
         public Keys AltEnd = Keys.Control, AltHome = Keys.Control, AltSort = Keys.None, AltFind = Keys.None, AltExit = Keys.None;
+
+        public Keys KPrint = Keys.P, KPrintWithOutPreview = Keys.O, KSelect = Keys.Space, KSelectAll = Keys.A, KUnSelectAll = Keys.U;
+        public Keys AltPrint = Keys.Control, AltPrintWithOutPreview = Keys.Control, AltSelect = Keys.None, AltSelectAll = Keys.Control, AltUnSelectAll = Keys.Control;
+    }
+
+    /// <summary>The program's settings the screens share.</summary>
+    public class PublicVariablesMethods
+    {
+        public class Settings
+        {
+            /// <summary>Whether the print button shows the preview first (the other print button then prints straight).</summary>
+            public bool AltPrnPrev { get; set; } = true;
+        }
     }
 
     /// <summary>The date (Shamsi, of the site) and currency a screen's prices are for.</summary>

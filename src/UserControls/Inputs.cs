@@ -121,6 +121,17 @@ namespace UserControls
             get { return SelectedIndex >= 0 || (DropDownStyle != ComboBoxStyle.DropDownList && Text.Trim().Length > 0); }
         }
 
+        /// <summary>The chosen item: its value (or the item itself) in Tag, "" when none is chosen.</summary>
+        public DataRowValue SelectedDataRowValue
+        {
+            get { return new DataRowValue { Tag = SelectedValue ?? SelectedItem ?? "" }; }
+        }
+
+        public class DataRowValue
+        {
+            public object Tag { get; set; }
+        }
+
         /// <summary>The value of the chosen item (the chosen bank's code in the bank lists).</summary>
         public string SelectedBankCode()
         {
@@ -257,6 +268,8 @@ namespace UserControls
         /// <summary>The item's value: by ValueMember when one is set, else the item itself.</summary>
         public object GetItemValue(object item)
         {
+            if (item is global::Utilities.ListValueItem valueItem)
+                return valueItem.Value;
             return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
         }
 

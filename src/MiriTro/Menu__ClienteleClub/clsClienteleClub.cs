@@ -40,11 +40,12 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
         #region RemovClient
         /// <summary>
-        /// Returns without removing anyone; no data changes.
+        /// Opens the list of club members, from which one is taken out of the club.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemovCustomerInClub(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            Global.gMainForm.OpenScreen(new frmRemoveCustomerInClub(pESetrr, pCurrentUsers));
         }
         #endregion
 
@@ -307,12 +308,13 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         #endregion
         #region ClienteleClubBirthDateReport==========================================
         /// <summary>
-        /// owner is the IWin32Window to parent a dialog on. Nothing is shown, so IsMenu and owner
-        /// have no effect.
+        /// Asks for the date ranges of the birthday report in a dialog parented on owner.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void ClienteleClubBirthDateReport(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers, bool IsMenu, System.Windows.Forms.IWin32Window owner)
         {
+            using (var frm = new ClienteleClubReport.frmGet_ClienteleClubBirthDateReport(pCurrentUsers, pESetrr))
+                frm.ShowDialog(owner);
         }
         #endregion
         #region ReportKartHesabClienteleClubCustomer==========================================
