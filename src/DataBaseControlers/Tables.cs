@@ -242,8 +242,8 @@ namespace DataBaseControlers
     public partial class codetropic
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
-        [Column] public int adad { get; set; }
-        [Column] public int adad1 { get; set; }
+        [Column] public decimal adad { get; set; }
+        [Column] public decimal adad1 { get; set; }
         [Column] public string Date { get; set; }
         [Column] public string Time { get; set; }
         [Column] public int Rsan_no { get; set; }
@@ -277,7 +277,7 @@ namespace DataBaseControlers
         public string Onvan { get { return onvan; } set { onvan = value; } }
         public decimal bed { get; set; }
         public decimal bes { get; set; }
-        public DateTime? date { get; set; }
+        public string date { get; set; }
         public int LayerLen { get; set; }
 
         /// <summary>The accounts this object holds, as a screen's account box reads them.</summary>
