@@ -1958,6 +1958,21 @@ namespace Elsanex
             foreach (var property in typeof(T).GetProperties())
                 Columns.Add(new DataGridViewTextBoxColumn { Name = property.Name, DataPropertyName = property.Name, HeaderText = property.Name });
         }
+
+        // shareholders' purchases: the grid's caption, the rows it last knew (first scrolled, previous, chosen, count),
+        // whether it shows whole rows only, its partner grid and the help it shows
+        public string CaptionText { get; set; }
+        public bool CaptionVisible { get; set; }
+        public int FirstScrollingRowIndex { get; set; } = -1;
+        public bool IntegralHeight { get; set; }
+        public bool IsCurrencyManagerRowChanged { get; set; }
+        public int OldRowCount { get; set; }
+        public object PartnerDataGridViewStyle { get; set; }
+        public NewAmin8DataGridView PartnerNewAmin8DataGridView { get; set; }
+        public int PreviousRowIndex { get; set; } = -1;
+        public int SelectedRowIndex { get; set; } = -1;
+        public enum HelpState { None }
+        public HelpState SetHelpState { get; set; }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -395,6 +395,9 @@ namespace UserControls
         public UCPanelStyle TitleBackStyle { get; } = new UCPanelStyle();
         public UCPanelStyle SubTitleBackStyle { get; } = new UCPanelStyle();
         public System.Drawing.Image TitleImage { get; set; }
+
+        // shareholders' purchases: the direction of the panel's gradient
+        public LinearGradientMode GradientType { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>
