@@ -521,6 +521,9 @@ namespace Elsanex
                     button.Checked = button == value;
             }
         }
+
+        // shareholders: the bar's standard buttons as a screen's designer names them
+        public DevComponents.DotNetBar.ButtonItem CButtonAdd, CButtonCart, CButtonDelete, CButtonDesc, CButtonEdit, CButtonEnd, CButtonExit, CButtonFilter1, CButtonFilter2, CButtonHome, CButtonInfo, CButtonPrevious, CButtonPrint, CButtonPrintPreview, CButtonRefresh, CButtonSave, CButtonSearch, CButtonSort, CButtonZoomIn, CButtonZoomOut;
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

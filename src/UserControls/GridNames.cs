@@ -1973,6 +1973,14 @@ namespace Elsanex
         public int SelectedRowIndex { get; set; } = -1;
         public enum HelpState { None }
         public HelpState SetHelpState { get; set; }
+
+        // shareholders: the columns sized to their content, and the lists and masters the grid is tied to (none here)
+        public System.Collections.Generic.List<string> AutoSizeColumns { get; } = new System.Collections.Generic.List<string>();
+        public object ahuTejarateFardi { get; set; }
+        public object lstMyProContainerPerStock { get; set; }
+        public object MasterArticleAccount { get; set; }
+        public object MasterGroup { get; set; }
+        public bool VisibleMojoodiKala { get; set; }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
