@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "طراحی نمودار", () => new Browse_ChartDesign(Program.User, EnSetrr.Browse));
             AddScreen(mnuModiriyati, "تنظیم ساعت سیستم", () => new frmSaat(EnSetrr.Edit, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات صندوق فروشگاهی", () => { new clsPOSSetting().POSSetting(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuModiriyati, "دریافت فاکتور از ترازو", () => new Menu__Modiriyati.Balance.FrmGetFactorFromBalance(EnSetrr.Browse, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات سهام", () => new frmSettingShares(Program.User, EnSetrr.Edit));
         }
     }

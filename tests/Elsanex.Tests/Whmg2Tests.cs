@@ -55,5 +55,31 @@ namespace Elsanex.Tests
                 screen.Close();
             }
         }
+
+        [Fact]
+        public void ScaleInvoicesScreenShowsTheScalesAndTheInvoicesOfTheActiveOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM balancesetting");
+                db.ExecuteCommand("DELETE FROM balancefactor");
+                db.ExecuteCommand("INSERT INTO balancesetting (User_ID, ScaleName, ScaleTCPAddress, PortNumber, ProductionCode, isActive) VALUES (1, {0}, '127.0.0.1', 5000, 0, 1)", "ترازو ۱");
+                db.ExecuteCommand("INSERT INTO balancesetting (User_ID, ScaleName, ScaleTCPAddress, PortNumber, ProductionCode, isActive) VALUES (1, {0}, '127.0.0.2', 5000, 0, 0)", "ترازو ۲");
+                foreach (var row in new[] { new { N = 7, Ip = "127.0.0.1", Sum = 120000 }, new { N = 8, Ip = "127.0.0.2", Sum = 5000 }, new { N = 9, Ip = "127.0.0.1", Sum = 30000 } })
+                    db.ExecuteCommand("INSERT INTO balancefactor (bfNumberfactor, bfClientip, bfsumfactor) VALUES ({0}, {1}, {2})", row.N, row.Ip, row.Sum);
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                Item(main.mnuModiriyati, "دریافت فاکتور از ترازو").PerformClick();
+                var screen = main.MdiChildren.OfType<Menu__Modiriyati.Balance.FrmGetFactorFromBalance>().Last();
+                var tree = Named<TreeView>(screen, "TViewBalance");
+                Assert.Equal(new[] { "ترازو ۱", "ترازو ۲" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "7 120000", "9 30000" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FNumberFactor"].Value + " " + r.Cells["FSum"].Value).ToArray());
+                screen.Close();
+            }
+        }
     }
 }
