@@ -11,6 +11,7 @@ namespace Elsanex
     {
         partial void AddCostScreens()
         {
+            AddScreen(mnuCost, "کدینگ هزینه", () => new frmCostCoding(EnSetrr.Edit, Program.User));
             AddScreen(mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست", () => new Browse_CostRelationHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "توقفات ماشین آلات", () => new Browse_CostMachineryInteruption(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));

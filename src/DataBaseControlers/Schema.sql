@@ -1423,3 +1423,6 @@ CREATE TABLE [dbo].[ViewTotalOrdersReport] (
     [Source] INT NOT NULL DEFAULT 0
 )
 GO
+-- cost: the cost settings kept by name (code lengths, the cost code of each kind of cost)
+CREATE TABLE [dbo].[CostSetting] ([Name] NVARCHAR(100) NOT NULL PRIMARY KEY, [Value] NVARCHAR(200) NULL)
+GO

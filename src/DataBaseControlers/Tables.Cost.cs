@@ -111,3 +111,19 @@ namespace DataBaseControlers
         [Column] public decimal Reales { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<CostSetting> CostSettings { get { return GetTable<CostSetting>(); } }
+    }
+
+    /// <summary>A cost setting kept by name (table dbo.CostSetting): the code lengths and each cost kind's code.</summary>
+    [Table(Name = "dbo.CostSetting")]
+    public partial class CostSetting
+    {
+        [Column(IsPrimaryKey = true)] public string Name { get; set; }
+        [Column] public string Value { get; set; }
+    }
+}

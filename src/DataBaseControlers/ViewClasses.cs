@@ -1366,6 +1366,11 @@ namespace DataBaseControlers
 
     public partial class viewcnfhesab
     {
+        /// <summary>The control accounts of the settings with their kinds.</summary>
+        public List<ViewCnfHesab> GetList_()
+        {
+            return LinqDataBaseDataContext.CurrentContext.ViewCnfHesabs.ToList();
+        }
     }
 
     public partial class viewstockholderPATTERN

@@ -3859,6 +3859,17 @@ namespace Elsanex
 
         /// <summary>Sorts a grid's column by the texts of its cells, in the order of the user's language.</summary>
         protected System.Collections.IComparer StrCompGrid { get; } = StringComparer.CurrentCulture;
+
+        // ---- the key table, the held-key guard and the open-form count of the cost coding screen ----
+        protected KeyDown xKeyDown;
+
+        public readonly TimerKeyDownHandler Handle_Timer_KeyDown = new TimerKeyDownHandler();
+
+        /// <summary>The number of the program's open windows, the main window included.</summary>
+        protected int Count_OpenForm
+        {
+            get { return Application.OpenForms.Count; }
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -584,6 +584,12 @@ namespace Elsanex
             }
         }
         private bool isValidate = true;
+
+        /// <summary>True when the box fails its check: text wrong for the box, or empty where it must be filled.</summary>
+        public bool IsThereError()
+        {
+            return ErrorProvider || !ValidateIt(Name);
+        }
     }
 
     /// <summary>The direction a text box writes in.</summary>

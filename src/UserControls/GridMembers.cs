@@ -955,6 +955,24 @@ namespace Elsanex
         }
         /// <summary>The screen's own sums over the grid's rows, by column name (none until the screen adds them).</summary>
         public System.Collections.Generic.List<string> CustomeList { get; } = new System.Collections.Generic.List<string>();
+
+        // ---- the column setup of the cost coding screen ----
+        /// <summary>Whether Enter leaves the cell for the next one (the grid's own Enter does).</summary>
+        public bool OnExitCellByEnter { get; set; }
+
+        /// <summary>Builds the grid's columns from their properties (title from ZText where it has one); the grid keeps
+        /// no search of its own, so its name and filter are not asked for.</summary>
+        public void Initialize<T>(Utilities.ClsColumnProperties[] columns, string gridName, Func<string, string, FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filterMethod)
+        {
+            Columns.Clear();
+            foreach (Utilities.ClsColumnProperties column in columns)
+            {
+                DataGridViewColumn gridColumn = column.Column;
+                if (!string.IsNullOrEmpty(column.ZText))
+                    gridColumn.HeaderText = column.ZText;
+                Columns.Add(gridColumn);
+            }
+        }
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>

@@ -14,6 +14,9 @@ namespace Utilities
         /// <summary>The number in a value (a cell, a computed sum); 0 for null, DBNull or a non-number.</summary>
         public static decimal ToDecimal(this object value) => ToDecimalOrNull(value) ?? 0m;
 
+        /// <summary>The number in a value; the given default for null, DBNull or a non-number.</summary>
+        public static decimal ToDecimal(this object value, decimal defaultValue) => ToDecimalOrNull(value) ?? defaultValue;
+
         /// <summary>The number in a value; null for null, DBNull or a non-number.</summary>
         public static decimal? ToDecimalOrNull(this object value)
         {

@@ -1,0 +1,61 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Cost coding, goods exit slips, visitor scheduling and a marketer's customers, opened from the main window on a fresh database.</summary>
+    [Collection("Database")]
+    public class Mkcost2Tests
+    {
+        public Mkcost2Tests(DatabaseFixture database)
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        static T Open<T>(frmMainDefualt main, ToolStripMenuItem area, string caption) where T : Form
+        {
+            main.Show();
+            area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void ANewWageCostCodeMovesTheVouchersFromTodayOnAndIsKept()
+        {
+            string today = Utilities.PersianDate.TodayString;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostSetting]");
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz] WHERE [CodeRooz] IN (9001, 9002)");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader] WHERE [CodeRooz] IN (9001, 9002)");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostSetting] ([Name], [Value]) VALUES ('CostCodeSanadID__CostKindID__3', '120')");
+                db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([CodeRooz], [DorehId], [san_no], [Date]) VALUES (9001, 1, 1, '1300/01/01'), (9002, 1, 2, {0})", today);
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh]) VALUES (9001, 1, 120, 10), (9002, 1, 120, 20)");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open<Menu__Cost.frmCostCoding>(main, main.mnuCost, "کدینگ هزینه");
+                var wage = Field<Amin8TextBox>(screen, "txt___ctrlMozd");
+                Assert.Equal("120", wage.Text);
+                Assert.Equal(new[] { "Code", "Onvan" }, Field<DataGridView>(screen, "dgv1").Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                wage.Text = "150";
+                Field<Button>(screen, "btnOK").PerformClick();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.Equal(120m, db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[rooz] WHERE [CodeRooz] = 9001").Single());
+                Assert.Equal(150m, db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[rooz] WHERE [CodeRooz] = 9002").Single());
+                Assert.Equal(150m, Menu__Cost.CostParameters.CostCodeSanadID__CostKindID__3);
+            }
+        }
+    }
+}
