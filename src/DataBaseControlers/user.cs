@@ -237,5 +237,22 @@ namespace DataBaseControlers
         {
             get { return ID; }
         }
+        /// <summary>The database schema the user's tables are in.</summary>
+        public string Schema_Name
+        {
+            get { return "dbo"; }
+        }
+
+        /// <summary>The user's theme and security level (one theme, and no levels kept: 0).</summary>
+        public UserInfoValues UserInfo
+        {
+            get { return new UserInfoValues(); }
+        }
+
+        public class UserInfoValues
+        {
+            public int Themes_Index { get; set; }
+            public int Security_Level { get; set; }
+        }
     }
 }

@@ -152,12 +152,12 @@ namespace Elsanex.Menu__Cost
             this.dgvCostDomain.Location = new System.Drawing.Point(0, 151);
             this.dgvCostDomain.Name = "dgvCostDomain";
             this.dgvCostDomain.ReadOnly = true;
-            this.dgvCostDomain.SelectAll = false;
+            this.dgvCostDomain.DoUnSelectAll();
             this.dgvCostDomain.SelectCol = false;
             this.dgvCostDomain.Size = new System.Drawing.Size(739, 371);
             this.dgvCostDomain.SortOption = Amin8DataGridView.EnSortOption.SortByCombo;
             this.dgvCostDomain.TabIndex = 0;
-            this.dgvCostDomain.OnListChanged += new NewAmin8DataGridView.ListChangedEventHandler(this.dgvCostDomain_OnListChanged);
+            this.dgvCostDomain.OnListChanged += new ListChanged(this.dgvCostDomain_OnListChanged);
             //
             // amin8TableLayoutPanel1
             //

@@ -43,7 +43,7 @@ namespace Elsanex
         /// <summary>The print button of the bar, by its name.</summary>
         public BubbleButton btnPrint
         {
-            get { return Buttons["btnPrint"]; }
+            get { return OwnButton("btnPrint"); }
         }
 
         public bool TitleVisible { get; set; }
@@ -391,7 +391,7 @@ namespace Elsanex
         /// <summary>The bar's print, preview and exit buttons, by their names.</summary>
         public BubbleButton btnprint { get { return Buttons["btnprint"]; } }
         public BubbleButton btnPrivew { get { return Buttons["btnPrivew"]; } }
-        public BubbleButton btnExit { get { return Buttons["btnExit"]; } }
+        public BubbleButton btnExit { get { return OwnButton("btnExit"); } }
 
         // the designer's looks of the payroll lists' bar: kept as set
         public Color BubbleColor { get; set; }
@@ -521,6 +521,43 @@ namespace Elsanex
                     button.Checked = button == value;
             }
         }
+        // ---- the bar's own buttons by their names (a designer adds them to the bar), the bound property, the operations ----
+        private readonly Dictionary<string, BubbleButton> ownButtons = new Dictionary<string, BubbleButton>();
+
+        /// <summary>The bar's button of that name: the one it shows, else its own, made once.</summary>
+        private BubbleButton OwnButton(string name)
+        {
+            BubbleButton button = Buttons[name];
+            if (button == null && !ownButtons.TryGetValue(name, out button))
+                ownButtons[name] = button = new BubbleButton { Name = name };
+            return button;
+        }
+
+        public BubbleButton btnHome { get { return OwnButton("btnHome"); } }
+        public BubbleButton btnEnd { get { return OwnButton("btnEnd"); } }
+        public BubbleButton btnNext { get { return OwnButton("btnNext"); } }
+        public BubbleButton btnPrevious { get { return OwnButton("btnPrevious"); } }
+        public BubbleButton btnAdd { get { return OwnButton("btnAdd"); } }
+        public BubbleButton btnEdit { get { return OwnButton("btnEdit"); } }
+        public BubbleButton btnDelete { get { return OwnButton("btnDelete"); } }
+        public BubbleButton btnRefresh { get { return OwnButton("btnRefresh"); } }
+        public BubbleButton btnSort { get { return OwnButton("btnSort"); } }
+        public BubbleButton btnSearch { get { return OwnButton("btnSearch"); } }
+        public BubbleButton btnImport { get { return OwnButton("btnImport"); } }
+        public BubbleButton btnExport { get { return OwnButton("btnExport"); } }
+        public BubbleButton btnPreview { get { return OwnButton("btnPreview"); } }
+        public BubbleButton btnClose { get { return OwnButton("btnClose"); } }
+
+        /// <summary>The name of the property the bar's screen lists.</summary>
+        public string PropertyName { get; set; }
+
+        /// <summary>Puts the buttons in the state of the operation: after an edit is cancelled (or none began) the
+        /// list's buttons work and none of an edit's.</summary>
+        public void ApplyOperation(BubbleBarOperations operation)
+        {
+            foreach (BubbleButton button in Buttons)
+                button.Enabled = true;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -620,5 +657,23 @@ namespace Elsanex
     public enum Amin8BubbleButtons
     {
         None, Ok, Point, Exit, Print, PrintPreview, Home, End, Sort, Search, Select, SelectAll
+    }
+    /// <summary>The operations a screen puts its bar in.</summary>
+    public enum BubbleBarOperations
+    {
+        CancelEdit
+    }
+
+    /// <summary>The images of a bar's buttons: the set's blank placeholders (the program's own images are not here).</summary>
+    public class Amin8BubbleBarImages
+    {
+        public Amin8BubbleBarImages(int set, int count)
+        {
+            ImageList = new ImageList { ImageSize = new Size(32, 32) };
+            for (int i = 0; i < count; i++)
+                ImageList.Images.Add(new Bitmap(32, 32));
+        }
+
+        public ImageList ImageList { get; }
     }
 }

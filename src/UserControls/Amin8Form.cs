@@ -3373,6 +3373,18 @@ namespace Elsanex
             }
             return valid;
         }
+        // ---- the columns a list screen offers in its sort and filter boxes ----
+        protected List<ClsColumnProperties> ComboColumns { get; } = new List<ClsColumnProperties>();
+
+        protected void PrepareAmin8ListComboRow()
+        {
+            ComboColumns.Clear();
+        }
+
+        protected void AddComboColumns(ClsColumnProperties column)
+        {
+            ComboColumns.Add(column);
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

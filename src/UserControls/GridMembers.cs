@@ -973,6 +973,79 @@ namespace Elsanex
                 Columns.Add(gridColumn);
             }
         }
+
+        // ---- the cost lists' grid: columns by their properties, row moves, the filter and sort boxes ----
+        /// <summary>Adds the column of the properties; the column added.</summary>
+        public DataGridViewColumn Add(Utilities.ClsColumnProperties property)
+        {
+            DataGridViewColumn column = property.Column;
+            Columns.Add(column);
+            return column;
+        }
+
+        /// <summary>Whether the screen shows the number of rows, the font of its total row, and the column picks.</summary>
+        public bool RowCountShow { get; set; }
+        public Font TotalFont { get; private set; }
+        public void TotalRowFont(Font font) { TotalFont = font; }
+        public bool SelectCol { get; set; }
+        public string FilterRowSelectPropertyName { get; set; }
+
+        public void MoveToFirstRow(Form screen) { GoFirst(); }
+        public void MoveToLastRow(Form screen) { GoEnd(); }
+        public void MoveToNextRow(Form screen) { GoNext(); }
+        public void MoveToPrevRow(Form screen) { GoTo(CurrentRow == null ? 0 : CurrentRow.Index - 1); }
+
+        /// <summary>Keeps the columns of those names in place while the rest scroll.</summary>
+        public void FreezeAmin8Column(string[] names)
+        {
+            foreach (string name in names)
+                if (Columns.Contains(name))
+                    Columns[name].Frozen = true;
+        }
+
+        public void AutoResizeRow()
+        {
+            AutoResizeRows();
+        }
+
+        /// <summary>How the rows are sorted: by a click on a column's header, or by the column picked in the sort box.</summary>
+        public Amin8DataGridView.EnSortOption SortOption { get; set; }
+        public bool ActiveSortBox { get; set; }
+
+        /// <summary>The filter box over the grid: its text, the column (property) it filters, how it compares.</summary>
+        public TextBox GetActiveFilterBox
+        {
+            get
+            {
+                if (filterBox == null)
+                {
+                    filterBox = new TextBox { Visible = false, Dock = DockStyle.Top };
+                    Controls.Add(filterBox);
+                }
+                return filterBox;
+            }
+        }
+        private TextBox filterBox;
+
+        /// <summary>The property of the current column (else of the first column) that the filter box filters.</summary>
+        public Control GetActiveFilterGridViewColumNames
+        {
+            get
+            {
+                DataGridViewColumn column = CurrentCell != null ? Columns[CurrentCell.ColumnIndex] : Columns.Cast<DataGridViewColumn>().FirstOrDefault();
+                filterColumn.Text = column == null ? "" : column.DataPropertyName;
+                return filterColumn;
+            }
+        }
+        private readonly Label filterColumn = new Label();
+
+        public FilterOperand GetSelectedFilterOperation { get; set; } = FilterOperand.StringIndexOf;
+
+        public bool ActiveFilterBox
+        {
+            get { return GetActiveFilterBox.Visible; }
+            set { GetActiveFilterBox.Visible = value; }
+        }
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>

@@ -2071,6 +2071,9 @@ namespace Elsanex
 
     public partial class Amin8DataGridView
     {
+        /// <summary>How a grid's rows are sorted: by a click on a column's header, or by the sort box's column.</summary>
+        public enum EnSortOption { SortByHeaderCell, SortByCombo }
+
         /// <summary>Adds the column of the settings; the column added.</summary>
         public DataGridViewColumn AddColumn(Utilities.ClsColumnProperties property)
         {

@@ -57,5 +57,26 @@ namespace Elsanex.Tests
                 Assert.Equal(150m, Menu__Cost.CostParameters.CostCodeSanadID__CostKindID__3);
             }
         }
+    
+
+        [Fact]
+        public void TimePeriodsShowTheFirstCostDomainInTheirLabelsAndGrid()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostDomain]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([DomainName], [STRStartTime], [STREndTime], [Kh_forName], [Factor], [DomainDayCount], [DomainTimeCount], [IsFrevardin]) VALUES " +
+                    "({0}, '08:00', '16:00', {1}, {2}, 25, 200, 1), ({3}, '16:00', '24:00', {1}, {2}, 20, 160, 0)", "شیفت صبح", "مستقیم", "افزایشی", "شیفت عصر");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open<Menu__Cost.Browse_CostTimeDomain>(main, main.mnuCost, "دوره های زمانی هزینه");
+                Assert.Equal("شیفت صبح", Field<Control>(screen, "lbl1").Text);
+                Assert.Equal("200", Field<Control>(screen, "lbl7").Text);
+                Assert.Equal("بله", Field<Control>(screen, "lbl8").Text);
+                var rows = Field<BindingSource>(screen, "bndCostDomain").List.Cast<DataBaseControlers.Class.F_Cost.clsViewCostDomain>().ToList();
+                Assert.Equal(new[] { "شیفت صبح" }, rows.Select(r => r.DomainName));
+            }
+        }
     }
 }
