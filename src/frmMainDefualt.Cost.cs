@@ -12,9 +12,13 @@ namespace Elsanex
         partial void AddCostScreens()
         {
             AddScreen(mnuCost, "کدینگ هزینه", () => new frmCostCoding(EnSetrr.Edit, Program.User));
-            // the time periods of the first cost domain
-            AddScreen(mnuCost, "دوره های زمانی هزینه", () => new Browse_CostTimeDomain(LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().Select(d => d.ID).OrderBy(id => id).FirstOrDefault(),
-                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, EnSetrr.Browse, Program.User));
+            // the time periods of the first cost domain (the screen shows one domain: none opens while there is none)
+            AddScreen(mnuCost, "دوره های زمانی هزینه", () =>
+            {
+                var first = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().OrderBy(d => d.ID).FirstOrDefault();
+                return first == null ? null : new Browse_CostTimeDomain(first.ID, string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString,
+                    EnSetrr.Browse, Program.User);
+            });
             AddScreen(mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست", () => new Browse_CostRelationHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "توقفات ماشین آلات", () => new Browse_CostMachineryInteruption(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));

@@ -975,9 +975,11 @@ namespace Elsanex
         }
 
         // ---- the cost lists' grid: columns by their properties, row moves, the filter and sort boxes ----
-        /// <summary>Adds the column of the properties; the column added.</summary>
+        /// <summary>Adds the column of the properties; the column added. A grid whose screen adds its columns shows
+        /// those alone.</summary>
         public DataGridViewColumn Add(Utilities.ClsColumnProperties property)
         {
+            AutoGenerateColumns = false;
             DataGridViewColumn column = property.Column;
             Columns.Add(column);
             return column;
