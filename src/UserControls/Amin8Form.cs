@@ -3385,6 +3385,9 @@ namespace Elsanex
         {
             ComboColumns.Add(column);
         }
+
+        /// <summary>The error log the screen writes the errors it catches to.</summary>
+        protected readonly LogFile objLogFile = new LogFile();
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
