@@ -237,6 +237,12 @@ namespace DataBaseControlers
         {
             get { return ID; }
         }
+        /// <summary>The database the user works in.</summary>
+        public LinqDataBaseDataContext amin8Database
+        {
+            get { return LinqDataBaseDataContext.CurrentContext; }
+        }
+
         /// <summary>The database schema the user's tables are in.</summary>
         public string Schema_Name
         {

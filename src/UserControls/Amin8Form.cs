@@ -3388,6 +3388,9 @@ namespace Elsanex
 
         /// <summary>The error log the screen writes the errors it catches to.</summary>
         protected readonly LogFile objLogFile = new LogFile();
+
+        /// <summary>Asks the user a question with the screen's buttons and icon.</summary>
+        protected readonly Amin8TaskDialog objTaskDialog = new Amin8TaskDialog();
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
