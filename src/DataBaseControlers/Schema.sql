@@ -1481,3 +1481,6 @@ CREATE TABLE [dbo].[balancekala] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [
 GO
 CREATE TABLE [dbo].[balancefactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [bfNumberfactor] INT NOT NULL DEFAULT 0, [bfnumbermemory] INT NOT NULL DEFAULT 0, [bfcodefactor] NVARCHAR(50) NULL, [bfbarcode] NVARCHAR(50) NULL, [bfClientname] NVARCHAR(100) NULL, [bfClientip] NVARCHAR(50) NULL, [bfclientport] NVARCHAR(10) NULL, [bfDate] NVARCHAR(10) NULL, [bftime] NVARCHAR(10) NULL, [bfsumfactor] BIGINT NOT NULL DEFAULT 0, [bfsumuntax] BIGINT NOT NULL DEFAULT 0, [bffactorrefuse] BIT NOT NULL DEFAULT 0, [bfisclosefactorbalance] BIT NOT NULL DEFAULT 0, [bfDoDelete] BIT NOT NULL DEFAULT 0, [UserProfileId] BIGINT NOT NULL DEFAULT 0)
 GO
+-- cost: the cost settings kept by name (code lengths, the cost code of each kind of cost)
+CREATE TABLE [dbo].[CostSetting] ([Name] NVARCHAR(100) NOT NULL PRIMARY KEY, [Value] NVARCHAR(200) NULL)
+GO

@@ -1399,6 +1399,11 @@ namespace DataBaseControlers
 
     public partial class viewcnfhesab
     {
+        /// <summary>The control accounts of the settings with their kinds.</summary>
+        public List<ViewCnfHesab> GetList_()
+        {
+            return LinqDataBaseDataContext.CurrentContext.ViewCnfHesabs.ToList();
+        }
     }
 
     public partial class viewstockholderPATTERN

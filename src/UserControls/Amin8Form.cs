@@ -3455,6 +3455,25 @@ namespace Elsanex
 
         // scales' invoices: the user confirmed again before the list is deleted
         public user CurrUser { get; set; }
+
+        // ---- the columns a list screen offers in its sort and filter boxes ----
+        protected List<ClsColumnProperties> ComboColumns { get; } = new List<ClsColumnProperties>();
+
+        protected void PrepareAmin8ListComboRow()
+        {
+            ComboColumns.Clear();
+        }
+
+        protected void AddComboColumns(ClsColumnProperties column)
+        {
+            ComboColumns.Add(column);
+        }
+
+        /// <summary>The error log the screen writes the errors it catches to.</summary>
+        protected readonly LogFile objLogFile = new LogFile();
+
+        /// <summary>Asks the user a question with the screen's buttons and icon.</summary>
+        protected readonly Amin8TaskDialog objTaskDialog = new Amin8TaskDialog();
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -3968,6 +3987,17 @@ namespace Elsanex
 
         /// <summary>Sorts a grid's column by the texts of its cells, in the order of the user's language.</summary>
         protected System.Collections.IComparer StrCompGrid { get; } = StringComparer.CurrentCulture;
+
+        // ---- the key table, the held-key guard and the open-form count of the cost coding screen ----
+        protected KeyDown xKeyDown;
+
+        public readonly TimerKeyDownHandler Handle_Timer_KeyDown = new TimerKeyDownHandler();
+
+        /// <summary>The number of the program's open windows, the main window included.</summary>
+        protected int Count_OpenForm
+        {
+            get { return Application.OpenForms.Count; }
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>
