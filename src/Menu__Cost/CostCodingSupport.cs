@@ -97,9 +97,12 @@ namespace Elsanex.Menu__Cost
         /// with no balance computed). The code is a number, written as one.</summary>
         public static string getMakhzen(bool withDebit, bool withCredit, bool withZero, int fromDate, int toDate, int level, ECalculationType calculation, decimal code)
         {
-            return "SELECT r.[RecordID], r.[CodeRooz], r.[code], r.[bedeh], r.[bestan] FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] WHERE r.[code] = "
-                + decimal.Truncate(code).ToString(CultureInfo.InvariantCulture);
+            Arguments = new object[] { decimal.Truncate(code) };
+            return "SELECT r.[RecordID], r.[CodeRooz], r.[code], r.[bedeh], r.[bestan] FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] WHERE r.[code] = {0}";
         }
+
+        /// <summary>The values the last query built here takes as its parameters ({0}, ...).</summary>
+        [ThreadStatic] internal static object[] Arguments;
     }
 
     public static class CDataBaseHelper
@@ -109,7 +112,7 @@ namespace Elsanex.Menu__Cost
             /// <summary>True when the query gives at least one row.</summary>
             public static bool EXISTS(string sql)
             {
-                return Convert.ToInt64(LinqDataBaseDataContext.CurrentContext.TableExecuteScalar("SELECT COUNT(*) FROM (" + sql + ") q")) > 0;
+                return LinqDataBaseDataContext.CurrentContext.ExecuteQuery<int>("SELECT COUNT(*) FROM (" + sql + ") q", BuildSql.Arguments ?? new object[0]).First() > 0;
             }
         }
     }
