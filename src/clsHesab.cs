@@ -270,6 +270,8 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void EditRemoveHesabKol(int Code)
         {
+            using (var form = new frmEditRemoveHesabKol(EnSetrr.Edit, Program.User) { CodeKol = Code, eEditRemove = EnEditRemove.E_NEW })
+                form.ShowDialog();
         }
         #endregion
 

@@ -9,6 +9,44 @@ namespace Elsanex
     {
         public clsLevelAfloat() { }
 
+        /// <summary>The floating level (EnLevelAfloat: 0 the first) whose entries this object loads.</summary>
+        public clsLevelAfloat(int level)
+        {
+            Level = level;
+        }
+
+        public int Level { get; private set; }
+
+        /// <summary>The entry LoadSangNums chose.</summary>
+        public int IdLevel { get; set; }
+
+        /// <summary>
+        /// The entries of this floating level, by code: those of the first level have no parent, those of the
+        /// second stand under one of the first, those of the third under one of the second.
+        /// </summary>
+        public System.Collections.Generic.List<ViewLevelAfloatHesabTitle> LoadData(int userId)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var levels = db.GetTable<levelafloat>().ToList();
+                var ids = new System.Collections.Generic.HashSet<long>(levels.Where(l => l.IDUniqeKeyLevelAfloat == 0 || l.IDUniqeKeyLevelAfloat == l.IDLevelafloat).Select(l => l.IDLevelafloat));
+                for (int depth = 0; depth < Level; depth++)
+                    ids = new System.Collections.Generic.HashSet<long>(levels.Where(l => ids.Contains(l.IDUniqeKeyLevelAfloat) && l.IDUniqeKeyLevelAfloat != l.IDLevelafloat).Select(l => l.IDLevelafloat));
+                return levels.Where(l => ids.Contains(l.IDLevelafloat)).OrderBy(l => l.f_code)
+                    .Select(l => new ViewLevelAfloatHesabTitle { Id = (int)l.IDLevelafloat, Value = l.f_name }).ToList();
+            }
+        }
+
+        /// <summary>Whether this floating level has entries; IdLevel is then its first entry.</summary>
+        public bool LoadSangNums(int userId)
+        {
+            var entries = LoadData(userId);
+            if (entries.Count == 0)
+                return false;
+            IdLevel = entries[0].Id;
+            return true;
+        }
+
         /// <summary>A level's tree node: its ID as Name, its name, a space and its code in nine characters as Text.</summary>
         static TreeNode NodeOf(levelafloat level)
         {

@@ -370,7 +370,7 @@ namespace Elsanex
         {
             // A negative value means the Id -1 caption row. Leaving the box selects row 0, which
             // the fetchCmBoxLevel methods fill with that caption row.
-            if (this.CmBoxLevel1.SelectedValue < 0)
+            if (Convert.ToInt32(this.CmBoxLevel1.SelectedValue) < 0)
             {
                 CmBoxLevel1.SelectedIndex = 0;
             }
@@ -378,7 +378,7 @@ namespace Elsanex
 
         private void CmBoxLevel2_Leave(object sender, EventArgs e)
         {
-            if (this.CmBoxLevel2.SelectedValue < 0)
+            if (Convert.ToInt32(this.CmBoxLevel2.SelectedValue) < 0)
             {
                 CmBoxLevel2.SelectedIndex = 0;
             }
@@ -386,7 +386,7 @@ namespace Elsanex
 
         private void CmBoxLevel3_Leave(object sender, EventArgs e)
         {
-            if (this.CmBoxLevel3.SelectedValue < 0)
+            if (Convert.ToInt32(this.CmBoxLevel3.SelectedValue) < 0)
             {
                 CmBoxLevel3.SelectedIndex = 0;
             }
@@ -399,7 +399,7 @@ namespace Elsanex
         /// </summary>
         private void CmBoxLevel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.CmBoxLevel1.SelectedValue > 0 && OnvanLevel2.Trim() != "")
+            if (Convert.ToInt32(this.CmBoxLevel1.SelectedValue) > 0 && OnvanLevel2.Trim() != "")
             {
                 this.CmBoxLevel2.Enabled = true;
             }
@@ -409,7 +409,7 @@ namespace Elsanex
                 this.CmBoxLevel2.SelectedIndex = 0;
             }
 
-            if (this.CmBoxLevel2.SelectedValue > 0 && OnvanLevel3.Trim() != "")
+            if (Convert.ToInt32(this.CmBoxLevel2.SelectedValue) > 0 && OnvanLevel3.Trim() != "")
             {
                 this.CmBoxLevel3.Enabled = true;
             }

@@ -21,6 +21,7 @@ namespace Elsanex
             int year = PersianDate.Today.Year;
             string yearStart = new PersianDate(year, 1, 1).ToString(), yearEnd = new PersianDate(year, 12, PersianDate.MonthDays(year, 12)).ToString();
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
+            AddScreen(mnuHesabdari, "حسابهای کل", () => { hesab.EditRemoveHesabKol(0); return null; });
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
             AddScreen(mnuHesabdari, "برگه بدهکاران", () =>

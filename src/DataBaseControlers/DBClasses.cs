@@ -192,7 +192,7 @@ namespace DataBaseControlers
 
     public partial class clsDBHesab
     {
-        public static string objManager { get; set; }
+        public static clsHesabManager objManager { get; } = new clsHesabManager();
     }
 
     public partial class clsDBHidenTemplate

@@ -1266,3 +1266,34 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- accounting: chart of accounts (the columns of a general account, merge nodes)
+ALTER TABLE [dbo].[hesab] ADD [OwnerKol] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [OwnerN] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [Mali] BIT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [LevelAfloatID1] INT NOT NULL DEFAULT -1
+GO
+ALTER TABLE [dbo].[hesab] ADD [LevelAfloatID2] INT NOT NULL DEFAULT -1
+GO
+ALTER TABLE [dbo].[hesab] ADD [LevelAfloatID3] INT NOT NULL DEFAULT -1
+GO
+ALTER TABLE [dbo].[hesab] ADD [Saghf_Etbar] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [Saghf_EtbarMojoodi] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [MahHesab] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[hesab] ADD [TypeClass] INT NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[hesabn] (
+    [Id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Onvan] NVARCHAR(200) NULL,
+    [Code] NVARCHAR(50) NULL,
+    [TypeClass] INT NOT NULL DEFAULT 0,
+    [Level] INT NOT NULL DEFAULT 0,
+    [OwnerKol] INT NOT NULL DEFAULT 0,
+    [OwnerN] INT NOT NULL DEFAULT 0,
+    [MapId] INT NOT NULL DEFAULT 0)
+GO

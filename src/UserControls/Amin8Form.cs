@@ -3009,6 +3009,45 @@ namespace Elsanex
         {
             SearchByCurrentCell(operand);
         }
+
+        // chart of accounts: the panel of the screen's control box, the program's settings and the names of their
+        // items, the Enter handler of its fields, emptying a field, the add-or-edit mode, the user, and the question
+        // before a remove
+        public Control ControlBoxPannel { get; set; }
+
+        public ClsProgramSetting CurrentSetting
+        {
+            get { return ClsProgramSetting.Current; }
+        }
+
+        public string Get_MohitName(string key, int maliAndAmar)
+        {
+            return ClsProgramSetting.MohitName(key, maliAndAmar);
+        }
+
+        protected void CommonControl_Enter(object sender, EventArgs e)
+        {
+            var box = sender as TextBoxBase;
+            if (box != null)
+                box.SelectAll();
+        }
+
+        protected void ResetControl(Control control)
+        {
+            control.Text = "";
+        }
+
+        public EnEditRemove eEditRemove { get; set; }
+
+        protected user currentUser
+        {
+            get { return CurrentUser; }
+        }
+
+        protected bool CheckDoRemoveItem()
+        {
+            return Messages.AminMessages.ShowOkCancelMessage("آیا از حذف اطمینان دارید؟");
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
