@@ -68,5 +68,9 @@ namespace Elsanex
                 icon == EnMessageBoxIcon.Question ? MessageBoxIcon.Question : MessageBoxIcon.None,
                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
         }
+
+        // subsidiary accounts: the account and cost centre whose detail figures the account screen reads
+        public static decimal ValueLocation { get; set; }
+        public static int CenterLocarion { get; set; }
     }
 }

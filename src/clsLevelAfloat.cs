@@ -17,6 +17,11 @@ namespace Elsanex
 
         public int Level { get; private set; }
 
+        public static clsLevelAfloat GetclsLevelAfloat()
+        {
+            return new clsLevelAfloat();
+        }
+
         /// <summary>The entry LoadSangNums chose.</summary>
         public int IdLevel { get; set; }
 

@@ -12,9 +12,9 @@ namespace Elsanex
 {
     /// <summary>
     /// Form for adding or editing a subsidiary account under a general account. The mode comes from
-    /// _eSetrr, and DialogResult is OK only after a successful save.
+    /// _ESetrr, and DialogResult is OK only after a successful save.
     /// </summary>
-    public class frmAddHesabMoin : Elsanex.Amin8Form
+    public partial class frmAddHesabMoin : Elsanex.Amin8Form
     {
         #region InitializeComponent
 
@@ -518,7 +518,7 @@ namespace Elsanex
             // Edit mode passes the form's own code to LastHesabCode. Add mode passes element 0 of
             // m_LastCode_Hesab, so that list must hold at least one item whenever sub-accounts are
             // possible.
-            if (_eSetrr == Utilities.EnSetrr.Edit)
+            if (_ESetrr == Utilities.EnSetrr.Edit)
             {
                 fecthHesab();
                 // When ISSubPossible fails the check, LastHesabCode gets 0. Otherwise it gets the
@@ -569,7 +569,7 @@ namespace Elsanex
         private void frmAddHesabMoin_Shown(object sender, EventArgs e)
         {
 
-            if (_eSetrr == Utilities.EnSetrr.Edit)
+            if (_ESetrr == Utilities.EnSetrr.Edit)
                 atxtNameMoin.Focus();
 
         }
@@ -790,7 +790,7 @@ namespace Elsanex
 
             if (list1.Count > 0)
             {
-                frmDetailbase.SelectAllLevel selectLevel = frmDetailbase.SelectAllLevel.GetfrmDetailbaseSelectAllLevel(_eSetrr, Utilities.EventTypes.Hesab);
+                frmDetailbase.SelectAllLevel selectLevel = frmDetailbase.SelectAllLevel.GetfrmDetailbaseSelectAllLevel(_ESetrr, Utilities.EventTypes.Hesab);
 
                 selectLevel.ShowDialog();
 
@@ -820,7 +820,7 @@ namespace Elsanex
         /// </summary>
         private void BtnBankAccount_Click(object sender, EventArgs e)
         {
-            frmAddHesabBankAccount add = frmAddHesabBankAccount.GetfrmAddHesabBankAccount(_eSetrr, listHesabBankAccount);
+            frmAddHesabBankAccount add = frmAddHesabBankAccount.GetfrmAddHesabBankAccount(_ESetrr, listHesabBankAccount);
 
             add.ShowDialog();
             if (add.DialogResult == DialogResult.OK)
@@ -916,7 +916,7 @@ namespace Elsanex
 
                     bool ext = objDBHesab.ExistHesab(hesab.Code_Hesab);
 
-                    if (_eSetrr == Utilities.EnSetrr.Edit)
+                    if (_ESetrr == Utilities.EnSetrr.Edit)
                         ext = false;
 
                     if (ext)
@@ -994,7 +994,7 @@ namespace Elsanex
         /// </summary>
         private void btnRad_Click(object sender, EventArgs e)
         {
-            if (_eSetrr == Utilities.EnSetrr.Edit)
+            if (_ESetrr == Utilities.EnSetrr.Edit)
             {
                 if (CheckInpute())
                 {
@@ -1168,7 +1168,7 @@ namespace Elsanex
             {
                 Utilities.EnTypePlight EType = new Utilities.EnTypePlight();
                 FormsTools.Constants.ClsParamUtilitis.GetItemForByVal(EType, item.Value, out EType);
-                lst.Add(new Utilities.ListCombo(item.Value, Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType)));
+                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType), item.Value));
             }
             CmBoxTypDude.DisplayMember = "Text";
             CmBoxTypDude.ValueMember = "Key";
@@ -1186,7 +1186,7 @@ namespace Elsanex
             {
                 Utilities.EnEtebarType EType = new Utilities.EnEtebarType();
                 FormsTools.Constants.ClsParamUtilitis.GetItemForByVal(EType, item.Value, out EType);
-                lst.Add(new Utilities.ListCombo(item.Value, Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType)));
+                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType), item.Value));
             }
             CmBoxSaghfEtbar.DisplayMember = "Text";
             CmBoxSaghfEtbar.ValueMember = "Key";
@@ -1204,7 +1204,7 @@ namespace Elsanex
             {
                 Utilities.EnTypePrice EType = new Utilities.EnTypePrice();
                 FormsTools.Constants.ClsParamUtilitis.GetItemForByVal(EType, item.Value, out EType);
-                lst.Add(new Utilities.ListCombo(item.Value, Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType)));
+                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType), item.Value));
             }
             CmBoxDefaultPricc.DisplayMember = "Text";
             CmBoxDefaultPricc.ValueMember = "Key";

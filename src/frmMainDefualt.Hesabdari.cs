@@ -22,6 +22,7 @@ namespace Elsanex
             string yearStart = new PersianDate(year, 1, 1).ToString(), yearEnd = new PersianDate(year, 12, PersianDate.MonthDays(year, 12)).ToString();
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
             AddScreen(mnuHesabdari, "حسابهای کل", () => { hesab.EditRemoveHesabKol(0); return null; });
+            AddScreen(mnuHesabdari, "ایجاد حساب معین", () => new frmAddHesabMoin(EnSetrr.Add, Program.User, 0));
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
             AddScreen(mnuHesabdari, "برگه بدهکاران", () =>

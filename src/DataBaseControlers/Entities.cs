@@ -162,9 +162,9 @@ namespace DataBaseControlers
 
     public partial class hesabsaghfetebarmoshtarak
     {
-        public string Code_Hesab_Moshtarak { get; set; }
+        public decimal Code_Hesab_Moshtarak { get; set; }
         public int Code_Hesab_Mostaghel { get; set; }
-        public string Code_system_asnad { get; set; }
+        public decimal Code_system_asnad { get; set; }
     }
 
     public partial class hidentemplate

@@ -1297,3 +1297,13 @@ CREATE TABLE [dbo].[hesabn] (
     [OwnerN] INT NOT NULL DEFAULT 0,
     [MapId] INT NOT NULL DEFAULT 0)
 GO
+ALTER TABLE [dbo].[hesab] ADD [Code_system_asnad] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [Picture_Address] NVARCHAR(200) NULL
+GO
+CREATE TABLE [dbo].[hesabsaghfetebarmoshtarak] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code_Hesab_Mostaghel] INT NOT NULL DEFAULT 0,
+    [Code_Hesab_Moshtarak] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_system_asnad] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO

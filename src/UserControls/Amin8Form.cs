@@ -3048,6 +3048,22 @@ namespace Elsanex
         {
             return Messages.AminMessages.ShowOkCancelMessage("آیا از حذف اطمینان دارید؟");
         }
+
+        // subsidiary accounts: the worker that refreshes a screen's list after a field is left
+        public static BackWorker BackGroundWorker { get; } = new BackWorker();
+
+        /// <summary>Runs a screen's refresh with the text it is for, once the screen's current event is done.</summary>
+        public class BackWorker
+        {
+            public void DoBackWork(string text, Action<string> work)
+            {
+                var form = Form.ActiveForm;
+                if (form != null && form.IsHandleCreated)
+                    form.BeginInvoke(work, text);
+                else
+                    work(text);
+            }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -271,6 +271,7 @@ namespace Utilities
         public string Title { get => Name; set => Name = value; }
         public string Text => Name;
         public object DataValue => Value ?? ID;
+        public object Key => ID;
 
         public override string ToString() => Name;
 

@@ -109,5 +109,67 @@ namespace Elsanex.Tests
                 Assert.True(db.hesabs.Any(h => h.code == 102));
             }
         }
+            /// <summary>Opens the subsidiary-account screen from the menu and runs the action on it; message boxes are
+        /// closed (their texts kept); gives whether the screen closed itself.</summary>
+        static bool OnSubsidiaryAccount(System.Action<frmAddHesabMoin> action, System.Collections.Generic.List<string> messages)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                if (box != null)
+                {
+                    messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text);
+                    box.Close();
+                }
+            };
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ایجاد حساب معین").PerformClick();
+                var screen = main.MdiChildren.OfType<frmAddHesabMoin>().Single();
+                action(screen);
+                var wait = System.Diagnostics.Stopwatch.StartNew();
+                while (!screen.IsDisposed && wait.ElapsedMilliseconds < 1000)
+                    Application.DoEvents();
+                timer.Dispose();
+                return screen.IsDisposed;
+            }
+        }
+
+        [Fact]
+        public void SubsidiaryAccountIsAddedUnderTheFirstGeneralAccountWithTheNextCode()
+        {
+            string kol = null, code = null;
+            var messages = new System.Collections.Generic.List<string>();
+            bool closed = OnSubsidiaryAccount(screen =>
+            {
+                kol = Field<Amin8TextBox>(screen, "mtxtCodeKol").Text;
+                code = Field<Amin8TextBox>(screen, "mtxtCodeMoin").Text;
+                Field<Amin8TextBox>(screen, "atxtNameMoin").Text = "صندوق شعبه";
+                Field<Button>(screen, "btnEslah").PerformClick();
+            }, messages);
+            Assert.True(closed);
+            Assert.Equal("101", kol);
+            Assert.Equal("10101", code);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var added = db.hesabs.Single(h => h.code == 10101);
+                Assert.Equal("صندوق شعبه", added.title);
+                Assert.Equal(101, added.Code_Hesab_kol);
+                Assert.Equal(1, db.ExecuteQuery<int>("SELECT COUNT(*) FROM [dbo].[hesabsaghfetebarmoshtarak] WHERE [Code_Hesab_Moshtarak] = 10101").Single());
+            }
+        }
+
+        [Fact]
+        public void SubsidiaryAccountWithoutTitleIsRefused()
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            Assert.False(OnSubsidiaryAccount(screen => Field<Button>(screen, "btnEslah").PerformClick(), messages));
+            Assert.Single(messages, m => m.EndsWith("خطا"));
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(4, db.hesabs.Count());
+        }
     }
 }
