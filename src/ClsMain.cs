@@ -69,6 +69,23 @@ namespace Elsanex
                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
         }
 
+        // marketer net performance report
+        /// <summary>The title of the kind of factors applied, and its number.</summary>
+        public static string[] GetTitleApplyAvamelType(ApplyAvamelType type)
+        {
+            return new[] { type.ToString(), ((int)type).ToString(CultureInfo.InvariantCulture) };
+        }
+
+        /// <summary>The values of the value column of the rows whose select column is ticked, joined with commas.</summary>
+        public static string ListSelectValueInColumn(BindingSource source, string selectColumn, string valueColumn, string prefix)
+        {
+            var values = new System.Collections.Generic.List<string>();
+            foreach (IGMainTable row in source.List)
+                if (true.Equals(row.GetValue(selectColumn)))
+                    values.Add(prefix + Convert.ToString(row.GetValue(valueColumn), CultureInfo.InvariantCulture));
+            return string.Join(",", values);
+        }
+
         // subsidiary accounts: the account and cost centre whose detail figures the account screen reads
         public static decimal ValueLocation { get; set; }
         public static int CenterLocarion { get; set; }

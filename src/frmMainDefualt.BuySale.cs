@@ -42,9 +42,16 @@ namespace Elsanex
             });
             AddScreen(mnuBuySale, "لیست قیمت جدید کالا", () => { new clsAli().ShowPriceKala2(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای ویرایش شده", () => { new clsAli().FishEdited(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "فروش به تفکیک معین", () => { new clsAli().ForoushBTafkikMoien(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "برگه صافی", () => new Browse_BargeSafi(Program.User, EnSetrr.Browse, true, 0, new List<int>(), Program.User.StartDate, Program.User.EndDate,
+                new List<long>(), new List<long>(), new List<long>(), "", null, 0, "همه انبارها"));
+            AddScreen(mnuBuySale, "جزییات گزارش تخفیف", () => new browseReportTakh14(EnSetrr.Browse, Program.User, 0, "", 0, "همه انبارها", Program.User.StartDate, Program.User.EndDate));
+            AddScreen(mnuBuySale, "سود ناخالص فروش", () => new Browse_SoudNaKhalesForoush(0, 0, "", 0, "", "", 0, "همه انبارها", 0, "", 0, 0,
+                Program.User.StartDate, Program.User.EndDate, false, false, false, false, null, null, null, Program.User, EnSetrr.Browse));
 
             AddScreen(mnuBuySale, "سقف خرید گروه های کالا", () => { new clsAli().SaghfeKharid(EnSetrr.Browse, Program.User); return null; });
-            AddScreen(mnuBuySale, "گزارش افت توزیع", () => { new clsAli().OftTozie(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "گزارش افت توزیع به انبار", () => { new clsAli().OftTozieAnbar(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "صفحه قیمت روزانه الگو", () => new Browse_PriceRoozanehOlgo("صفحه قیمت روزانه الگو", FormState.Browse, Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
         }
     }

@@ -182,7 +182,14 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBGroups(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>The name of the club group of that code, empty when there is none.</summary>
+        public string SetNameSelectedIndexChange(int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.clienteleclubgroups.Where(g => g.Code == code).Select(g => g.GroupName).FirstOrDefault() ?? "";
+        }
+}
 
     public partial class clsDBHadafFrosh
     {
@@ -377,13 +384,84 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>The club members: phone book entries that belong to a club group, with the group's name and
+        /// their first three mobile numbers.</summary>
+        public System.Collections.Generic.List<TFClienteleClubCustomerResult> getPhoneBookforCustomer()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var groups = db.clienteleclubgroups.ToList();
+                var mobiles = db.telmobiles.ToList();
+                return db.tels.Where(t => t.ClienteleClubGroupID != null).OrderBy(t => t.ID).ToList().Select(t =>
+                {
+                    var m = mobiles.Where(x => x.TelID == t.ID).OrderBy(x => x.ID).ToList();
+                    System.Func<int, telmobile> at = i => i < m.Count ? m[i] : null;
+                    return new TFClienteleClubCustomerResult
+                    {
+                        TelID = (int)t.ID,
+                        PBD_ID = (int)t.ID,
+                        CustomerName = t.Name,
+                        name = t.Name,
+                        CodeHesab = t.CodeHesab?.ToString(),
+                        groupID = t.ClienteleClubGroupID.Value,
+                        GroupName = groups.Where(g => g.Code == t.ClienteleClubGroupID).Select(g => g.GroupName).FirstOrDefault(),
+                        Mobile1 = at(0)?.Mobile, onvanMobile1 = at(0)?.Onvan,
+                        Mobile2 = at(1)?.Mobile, onvanMobile2 = at(1)?.Onvan,
+                        Mobile3 = at(2)?.Mobile, onvanMobile3 = at(2)?.Onvan,
+                    };
+                }).ToList();
+            }
+        }
+
+        /// <summary>Adds a customer with one mobile number to the club group of the code given; the new entry's
+        /// number.</summary>
+        public double? AddCustomerClub(string customerName, string mobile, int groupID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var t = new tel { Name = customerName, ClienteleClubGroupID = groupID };
+                db.tels.InsertOnSubmit(t);
+                db.SubmitChanges();
+                db.telmobiles.InsertOnSubmit(new telmobile { TelID = t.ID, Mobile = mobile, Onvan = "همراه" });
+                db.SubmitChanges();
+                return t.ID;
+            }
+        }
+
+        /// <summary>Takes the member of that mobile number and account code out of the club (the phone book
+        /// keeps the entry); whether there was one.</summary>
+        public bool DoDelCustomerClubMember(string mobile, string codeHesab)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var ids = db.telmobiles.Where(m => m.Mobile == mobile).Select(m => m.TelID).ToList();
+                var members = db.tels.Where(t => ids.Contains(t.ID) && t.ClienteleClubGroupID != null).ToList()
+                    .Where(t => (t.CodeHesab?.ToString() ?? "") == (codeHesab ?? "")).ToList();
+                members.ForEach(t => t.ClienteleClubGroupID = null);
+                db.SubmitChanges();
+                return members.Count > 0;
+            }
+        }
+}
 
     public partial class clsDBTelDetails
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTelDetails(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
+    
+        /// <summary>Whether a club member (the one of that entry, or any when none is given) has no mobile number,
+        /// so that no greeting can reach them.</summary>
+        public bool IncompleteChecking(long? telID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var members = db.tels.Where(t => t.ClienteleClubGroupID != null && (telID == null || t.ID == telID)).Select(t => t.ID).ToList();
+                var withMobile = db.telmobiles.Where(m => m.Mobile != null && m.Mobile != "").Select(m => m.TelID).ToList();
+                return members.Any(id => !withMobile.Contains(id));
+            }
+        }
+}
 
     public partial class clsDBTelMobile
     {
@@ -405,13 +483,34 @@ namespace DataBaseControlers
 
     public partial class clsDB_Column
     {
-        public string CDORG { get; set; }
+        /// <summary>Where the column's data comes from (EMPTY: it has none).</summary>
+        public global::Utilities.AccessLevels.ColumnDataOrigins CDORG { get; set; }
     }
 
     public partial class clsDB_MarkazRoozHoghough
     {
-        public static string We_Cr { get; set; }
+        /// <summary>The kind of report file the screens print, by language.</summary>
+        public static readonly Dictionary<string, global::Utilities.We_Cr> We_Cr = new Dictionary<string, global::Utilities.We_Cr>
+        {
+            { "fa", global::Utilities.We_Cr.CrystalEn }, { "en", global::Utilities.We_Cr.WestEn },
+        };
         public partial class MarkazRoozHoghoughPropertiesList { }
+
+        /// <summary>The payroll days of each person in each cost centre, by person and cost centre (ID first, as the edit dialog takes it).</summary>
+        public static DataTable GetMarkazRoozHoghoughTable(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode, MarkazRoozHoghoughPropertiesList properties, string language)
+        {
+            var table = new DataTable("MarkazRoozHoghough");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("CODE_PRSL", typeof(string));
+            table.Columns.Add("NAME_PRSL", typeof(string));
+            table.Columns.Add("CODE_MARKAZ", typeof(string));
+            table.Columns.Add("NAME_MARKAZ", typeof(string));
+            table.Columns.Add("ROOZ", typeof(int));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var r in db.MarkazRoozHoghoughs.OrderBy(r => r.CODE_PRSL).ThenBy(r => r.CODE_MARKAZ).ToList())
+                    table.Rows.Add(r.ID, r.CODE_PRSL, r.NAME_PRSL, r.CODE_MARKAZ, r.NAME_MARKAZ, r.ROOZ);
+            return table;
+        }
 
         /// <summary>The payroll-day rows of the screen: one row per cost centre (markaz) and person.</summary>
         public partial class MarkazRoozHoghoughPropertiesList : List<MarkazRoozHoghoughProperties> { }
@@ -425,11 +524,54 @@ namespace DataBaseControlers
 
     public partial class clsDB_Relation_Hoghough_Riz
     {
+        /// <summary>The columns of the relations table and whether the lists show them.</summary>
         public static class T_Relation_Hoghough_Riz
         {
-            public const string ColumnNamesMatching = "ColumnNamesMatching";
+            public static readonly Dictionary<string, ColumnMatching> ColumnNamesMatching =
+                typeof(Relation_Hoghough_Riz_PropertiesSet).GetProperties().ToDictionary(p => p.Name, p => new ColumnMatching { ColumnName = p.Name });
         }
-        public partial class Relation_Hoghough_Riz_PropertiesSet { }
+
+        public class ColumnMatching
+        {
+            private bool visible = true;
+
+            public string ColumnName { get; set; }
+
+            /// <summary>Whether the lists show the column: setting it shows or hides the column in the open lists of these relations.</summary>
+            public bool ColumnVisibleInDGV
+            {
+                get { return visible; }
+                set
+                {
+                    visible = value;
+                    var controls = new Stack<System.Windows.Forms.Control>(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Control>());
+                    while (controls.Count > 0)
+                    {
+                        var control = controls.Pop();
+                        var grid = control as System.Windows.Forms.DataGridView;
+                        if (grid != null && grid.DataSource is List<Relation_Hoghough_Riz_PropertiesSet>)
+                            foreach (System.Windows.Forms.DataGridViewColumn column in grid.Columns)
+                                if (column.DataPropertyName == ColumnName)
+                                    column.Visible = value;
+                        foreach (System.Windows.Forms.Control child in control.Controls)
+                            controls.Push(child);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The relations of the insurance and payroll items, by employee.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<Relation_Hoghough_Riz_PropertiesSet>().OrderBy(r => r.CODE_KARD).ThenBy(r => r.ID_RELATION_BIMEH_HOGHOUGH_RIZ).ToList();
+        }
+
+        /// <summary>The same, for a screen of that mode with those query options.</summary>
+        public static List<Relation_Hoghough_Riz_PropertiesSet> Get_List(user currentUser, global::Utilities.Visualgo query, global::Utilities.EnSetrr mode)
+        {
+            return Get_List(currentUser);
+        }
     }
 
     public partial class clsDB_SettingDailyFunction

@@ -412,5 +412,121 @@ namespace Elsanex.Tests
                     Assert.Equal(new[] { 2 }, db.clienteleclubgrouppattern.Where(p => p.code == 1000 && p.clienteleclubprestigepattern_code != 0).Select(p => p.clienteleclubprestigepattern_code).ToArray());
             }
         }
+            [Fact]
+        public void ClubMembersAreListedWithTheirGroupAndOneIsTakenOutOfTheClub()
+        {
+            long member;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clienteleclubgroups.InsertOnSubmit(new clienteleclubgroup { Code = 71, GroupName = "نقره ای", TypeGroup = 0 });
+                var t = new tel { Name = "مریم احمدی", CodeHesab = 10101, ClienteleClubGroupID = 71 };
+                db.tels.InsertOnSubmit(t);
+                db.tels.InsertOnSubmit(new tel { Name = "نه عضو", CodeHesab = 10102 });
+                db.SubmitChanges();
+                member = t.ID;
+                db.telmobiles.InsertOnSubmit(new telmobile { TelID = member, Mobile = "09121234567", Onvan = "همراه" });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<frmRemoveCustomerInClub>(main, "حذف مشتری از باشگاه مشتریان");
+                var grid = (DataGridView)screen.Controls.Find("fennotro8DataGridView1", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.DoesNotContain(rows, r => ((TFClienteleClubCustomerResult)r.DataBoundItem).CustomerName == "نه عضو");
+                var row = rows.Single(r => ((TFClienteleClubCustomerResult)r.DataBoundItem).Mobile1 == "09121234567");
+                var shown = (TFClienteleClubCustomerResult)row.DataBoundItem;
+                Assert.Equal(new[] { "مریم احمدی", "نقره ای", "10101" }, new[] { shown.CustomerName, shown.GroupName, shown.CodeHesab });
+
+                grid.CurrentCell = row.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                Click(screen, "fennotro8Button3");
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var t = db.tels.Single(x => x.ID == member);
+                    Assert.Null(t.ClienteleClubGroupID);
+                    Assert.Equal("مریم احمدی", t.Name);
+                    // The group test counts the groups from the first code.
+                    db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 71));
+                    db.SubmitChanges();
+                }
+            }
+        }
+            [Fact]
+        public void BirthdayReportTakesADateRangeAndRefusesOneThatEndsBeforeItStarts()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "تاریخ تولد و مناسبت های اعضای باشگاه");
+                string refusal = null, from = null, shownFrom = null;
+                DialogResult result = DialogResult.None;
+                using (WhenShown(f => f is Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport.frmGet_ClienteleClubBirthDateReport, f =>
+                {
+                    var dialog = (Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport.frmGet_ClienteleClubBirthDateReport)f;
+                    shownFrom = dialog.FromBirthDate;
+                    // Month and day only: the range spans the whole year.
+                    dialog.WithMonth = true;
+                    dialog.BirthDate = true;
+                    dialog.FromBirthDate = "05/01";
+                    dialog.ToBirthDate = "02/01";
+                    using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                        Click(dialog, "btnPresent");
+                    Assert.True(dialog.Visible);
+                    dialog.ToBirthDate = "06/31";
+                    Click(dialog, "btnPresent");
+                    result = dialog.DialogResult;
+                    from = dialog.FromBirthDate;
+                }))
+                    item.PerformClick();
+                Assert.Equal(PersianDate.TodayString, shownFrom);
+                Assert.Contains("نباید بیشتر از تا تاریخ باشد", refusal);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal("05/01", from);
+            }
+        }
+            [Fact]
+        public void SmsTemplateIsSavedAndOneWithoutTitleOrWithTheDefaultCodeIsRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک");
+                var refusals = new System.Collections.Generic.List<string>();
+                string afterSave = null;
+                using (WhenShown(f => f is frmSMSTemplate, f =>
+                {
+                    var form = (frmSMSTemplate)f;
+                    Action<string, string, string> enter = (code, title, text) =>
+                    {
+                        form.txtTemplate_ID.Text = code;
+                        form.txtTitle.Text = title;
+                        form.Controls.Find("txtText", true).Single().Text = text;
+                        form.ValidateChildren();
+                    };
+                    enter("1", "پیش فرض", "سلام");
+                    using (WhenShown(IsMessageBox, m => { refusals.Add(MessageText(m)); m.Close(); }))
+                        Click(form, "btnRegister");
+                    enter("5", " ", "سلام");
+                    using (WhenShown(IsMessageBox, m => { refusals.Add(MessageText(m)); m.Close(); }))
+                        Click(form, "btnRegister");
+                    enter("5", "تبریک تولد", "تولدتان مبارک");
+                    Click(form, "btnRegister");
+                    afterSave = form.txtTitle.Text;
+                    // The emptied code box takes a number again before the form lets its focus go.
+                    form.txtTemplate_ID.Text = "6";
+                    form.Close();
+                }))
+                    item.PerformClick();
+                Assert.Equal(2, refusals.Count);
+                Assert.Contains("پیش فرض", refusals[0]);
+                Assert.Contains("عنوان الگو", refusals[1]);
+                Assert.Equal("", afterSave);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.tblchktemplates.Single(t => t.Code == 5);
+                    Assert.Equal(new[] { "تبریک تولد", "تولدتان مبارک" }, new[] { row.Title, row.Text });
+                    Assert.False(db.tblchktemplates.Any(t => t.Code == 1));
+                }
+            }
+        }
     }
 }
