@@ -55,12 +55,12 @@ namespace Elsanex
 
             // Items exist only after InitializeComponent. Slots 0 to 5 must match the indices used
             // in Evaluate and DefineKey.
-            this.BubbleBarButton0 = this.amin8BubbleBar1.Items[0];
-            this.BubbleBarButton1 = this.amin8BubbleBar1.Items[1];
-            this.BubbleBarButton2 = this.amin8BubbleBar1.Items[2];
-            this.BubbleBarButton3 = this.amin8BubbleBar1.Items[3];
-            this.BubbleBarButton4 = this.amin8BubbleBar1.Items[4];
-            this.BubbleBarButton5 = this.amin8BubbleBar1.Items[5];
+            this.BubbleBarButton0 = (BubbleBarItem)this.amin8BubbleBar1.Items[0];
+            this.BubbleBarButton1 = (BubbleBarItem)this.amin8BubbleBar1.Items[1];
+            this.BubbleBarButton2 = (BubbleBarItem)this.amin8BubbleBar1.Items[2];
+            this.BubbleBarButton3 = (BubbleBarItem)this.amin8BubbleBar1.Items[3];
+            this.BubbleBarButton4 = (BubbleBarItem)this.amin8BubbleBar1.Items[4];
+            this.BubbleBarButton5 = (BubbleBarItem)this.amin8BubbleBar1.Items[5];
         }
 
         /// <summary>
@@ -126,10 +126,10 @@ namespace Elsanex
         /// </summary>
         private void fetch()
         {
-            vMSVEAsnad = viewMojavezSabtVaEslahAsnad.randomWithBetween(ESetrr.Server
-                                                                        , ESetrr.User
-                                                                        , ESetrr.Password
-                                                                        , ESetrr.Database
+            vMSVEAsnad = viewMojavezSabtVaEslahAsnad.randomWithBetween(ConnectionSetting.Server
+                                                                        , ConnectionSetting.User
+                                                                        , ConnectionSetting.Password
+                                                                        , ConnectionSetting.Database
                                                                         , this.currentusers.customerCode
                                                                         , basetitles.fishery
                                                                         , this.AzSan_no
@@ -144,10 +144,10 @@ namespace Elsanex
                 return;
             }
 
-            this.ListVMSVEAsnad = viewMojavezSabtVaEslahAsnad.find(ESetrr.Server
-                                                                     , ESetrr.User
-                                                                     , ESetrr.Password
-                                                                     , ESetrr.Database
+            this.ListVMSVEAsnad = viewMojavezSabtVaEslahAsnad.find(ConnectionSetting.Server
+                                                                     , ConnectionSetting.User
+                                                                     , ConnectionSetting.Password
+                                                                     , ConnectionSetting.Database
                                                                      , this.currentusers.customerCode
                                                                      , basetitles.fishery
                                                                      , this.AzSan_no
@@ -276,10 +276,10 @@ namespace Elsanex
                 return;
             }
 
-            dsReport = viewMojavezSabtVaEslahAsnad.returnReportdataset(this.ESetrr.Server
-                            , this.ESetrr.User
-                            , this.ESetrr.Password
-                            , this.ESetrr.Database
+            dsReport = viewMojavezSabtVaEslahAsnad.returnReportdataset(ConnectionSetting.Server
+                            , ConnectionSetting.User
+                            , ConnectionSetting.Password
+                            , ConnectionSetting.Database
                             , this.currentusers.customerCode
                             , basetitles.water
                             , ListVMSVEAsnad);
@@ -295,7 +295,7 @@ namespace Elsanex
                     {
                         // Only this customer setting passes header parameters, all taken from the
                         // first row.
-                        if (this.ESetrr.CustomerautomationSelect == "ixsalio")
+                        if (ConnectionSetting.CustomerautomationSelect == "ixsalio")
                         {
                             try
                             {
@@ -549,7 +549,7 @@ namespace Elsanex
             // dataGridView1
             // 
             this.dataGridView1.AllowAddDelete = false;
-            this.dataGridView1.AllowEdit = false;
+            this.dataGridView1.AllowEdit = Janus.Windows.GridEX.InheritableBoolean.False;
             this.dataGridView1.AllowRowSelect = false;
             this.dataGridView1.AllowUpDown = false;
             this.dataGridView1.BorderStyle = Janus.Windows.GridEX.BorderStyle.Flat;

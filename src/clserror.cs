@@ -25,5 +25,11 @@ namespace Elsanex
             
         }
 
+        /// <summary>Appends the text to the program's log file.</summary>
+        public static void WriteLogFile(string text)
+        {
+            Logging.Logger(new object[] { Logging.LogPath, text });
+        }
+
     }
 }

@@ -81,6 +81,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "کدینگ ساده یا پیشرفته حساب", () => new frmFullHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "ورود اسناد از اکسل", () => new MiriTro.Import.frmImportSanad(EnSetrr.Default, Program.User));
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
+            AddScreen(mnuHesabdari, "گزارش مجوز ثبت و اصلاح اسناد", () => new BrowseReportMojavezSabtVaEslahAsnad(EnSetrr.Browse, Program.User, 0, decimal.MaxValue, yearStart, yearEnd, new System.Collections.Generic.List<decimal>()));
 
             AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
         }

@@ -1281,7 +1281,7 @@ namespace DataBaseControlers
         public string DD { get; set; }
         public string DM { get; set; }
         public decimal factor { get; set; }
-        public string fields { get; set; }
+        public MojavezField[] fields { get; set; }
         public decimal has_avarez { get; set; }
         public decimal kh_factor { get; set; }
         public decimal kh_no { get; set; }
@@ -1314,16 +1314,17 @@ namespace DataBaseControlers
         public decimal san_type { get; set; }
         public DesktopPageObj SelectedNodeInfo { get; set; }
         public string sharh { get; set; }
-        public static class fieldsE
+        /// <summary>The index of each column in fields (0 is the report's title).</summary>
+        public enum fieldsE
         {
-            public const string mojavez_2_0 = "mojavez_2_0";
-            public const string mojavez_3_0 = "mojavez_3_0";
-            public const string mojavez_1_0 = "mojavez_1_0";
-            public const string mojavez_4_0 = "mojavez_4_0";
-            public const string mojavez_5_0 = "mojavez_5_0";
-            public const string mojavez_6_0 = "mojavez_6_0";
-            public const string mojavez_7_0 = "mojavez_7_0";
-            public const string mojavez_8_0 = "mojavez_8_0";
+            mojavez_1_0 = 1,
+            mojavez_2_0,
+            mojavez_3_0,
+            mojavez_4_0,
+            mojavez_5_0,
+            mojavez_6_0,
+            mojavez_7_0,
+            mojavez_8_0
         }
         public decimal target_co_no { get; set; }
         public decimal target_shobe_no { get; set; }

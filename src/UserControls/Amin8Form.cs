@@ -3324,6 +3324,152 @@ namespace Elsanex
             return Messages.AminMessages.ShowOkCancelMessage("آیا از حذف اطمینان دارید؟");
         }
 
+        // voucher permission report: the screen's base buttons (home, end, sort, search, print, exit) and the part
+        // that runs them on its active grid, its keys, the panel its grid lies in, its user and its images
+        private FormPanel _pnlForm;
+        private DevComponents.DotNetBar.BubbleBarItem[] _baseButtons;
+        private BasePropActions _baseProp;
+
+        /// <summary>The panel the screen's list lies in (made, and put on the screen, when first asked for).</summary>
+        public FormPanel pnlForm
+        {
+            get
+            {
+                if (_pnlForm == null)
+                {
+                    _pnlForm = new FormPanel { Name = "pnlForm" };
+                    Controls.Add(_pnlForm);
+                }
+                return _pnlForm;
+            }
+        }
+
+        public class FormPanel : Panel
+        {
+            public bool RtlTranslation { get; set; }
+        }
+
+        DevComponents.DotNetBar.BubbleBarItem BaseButton(int index)
+        {
+            if (_baseButtons == null)
+            {
+                string[] names = { "اول", "آخر", "مرتب سازی", "جستجو", "چاپ", "خروج" };
+                _baseButtons = names.Select((n, i) => new DevComponents.DotNetBar.BubbleBarItem { Name = "BubbleBarButton" + i, Text = n, TooltipText = n }).ToArray();
+            }
+            return _baseButtons[index];
+        }
+
+        public DevComponents.DotNetBar.BubbleBarItem BubbleBarButton0 { get { return BaseButton(0); } set { BaseButton(0); _baseButtons[0] = value; } }
+        public DevComponents.DotNetBar.BubbleBarItem BubbleBarButton1 { get { return BaseButton(1); } set { BaseButton(1); _baseButtons[1] = value; } }
+        public DevComponents.DotNetBar.BubbleBarItem BubbleBarButton2 { get { return BaseButton(2); } set { BaseButton(2); _baseButtons[2] = value; } }
+        public DevComponents.DotNetBar.BubbleBarItem BubbleBarButton3 { get { return BaseButton(3); } set { BaseButton(3); _baseButtons[3] = value; } }
+        public DevComponents.DotNetBar.BubbleBarItem BubbleBarButton4 { get { return BaseButton(4); } set { BaseButton(4); _baseButtons[4] = value; } }
+        public DevComponents.DotNetBar.BubbleBarItem BubbleBarButton5 { get { return BaseButton(5); } set { BaseButton(5); _baseButtons[5] = value; } }
+
+        /// <summary>A key and the bar button it presses.</summary>
+        public class ButtonKey
+        {
+            public DevComponents.DotNetBar.BaseItem control { get; set; }
+            public Keys key { get; set; }
+        }
+
+        public ButtonKey[] buttonKeyDefine { get; } = Enumerable.Range(0, 8).Select(i => new ButtonKey()).ToArray();
+
+        /// <summary>The grid the base buttons act on.</summary>
+        public DataGridView getActiveGrid { get; set; }
+
+        public user currentusers
+        {
+            get { return CurrentUser; }
+            set { CurrentUser = value; }
+        }
+
+        public bool keyPreview
+        {
+            get { return KeyPreview; }
+            set { KeyPreview = value; }
+        }
+
+        public ImageList newImageList { get; } = new ImageList();
+
+        protected BasePropActions BaseProp
+        {
+            get { return _baseProp ?? (_baseProp = new BasePropActions(this)); }
+        }
+
+        /// <summary>
+        /// The base buttons' work on the screen's active grid: first and last row, sort by the current column (turn
+        /// by turn ascending and descending), search (the grid takes the focus at its current column), exit. A bar
+        /// button runs the screen's own method of that work (DoHome, DoEnd, DoSort, DoSearch, DoPrintPreviesF2,
+        /// DoExit), by the button's place in the bar.
+        /// </summary>
+        public class BasePropActions
+        {
+            readonly Amin8Form form;
+            static readonly string[] Methods = { "DoHome", "DoEnd", "DoSort", "DoSearch", "DoPrintPreviesF2", "DoExit" };
+
+            public BasePropActions(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            DataGridView Grid
+            {
+                get { return form.getActiveGrid; }
+            }
+
+            void Go(int row)
+            {
+                if (Grid != null && Grid.Rows.Count > 0)
+                    Grid.CurrentCell = Grid.Rows[Math.Max(0, Math.Min(row, Grid.Rows.Count - 1))].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+            }
+
+            public void DoHome()
+            {
+                Go(0);
+            }
+
+            public void DoEnd()
+            {
+                Go(int.MaxValue);
+            }
+
+            public void DoSort()
+            {
+                if (Grid == null || Grid.CurrentCell == null || Grid.DataSource is System.Collections.IList && !(Grid.DataSource is System.ComponentModel.IBindingList))
+                    return;
+                var column = Grid.Columns[Grid.CurrentCell.ColumnIndex];
+                Grid.Sort(column, Grid.SortOrder == SortOrder.Ascending && Grid.SortedColumn == column ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending);
+            }
+
+            public void DoSearch()
+            {
+                if (Grid != null)
+                    Grid.Focus();
+            }
+
+            public void DoExit()
+            {
+                form.Close();
+            }
+
+            /// <summary>Whether the button of that place may be pressed: the grid's buttons while it has rows; exit always.</summary>
+            public bool BubbleBarButton(int index, Enabled_HeaderDetails part, DataGridView grid)
+            {
+                return index == 5 || grid != null && grid.Rows.Count > 0;
+            }
+
+            public void DoButton(DevComponents.DotNetBar.ClickEventArgs e)
+            {
+                int index = Array.IndexOf(form._baseButtons ?? new DevComponents.DotNetBar.BubbleBarItem[0], e.Item as DevComponents.DotNetBar.BubbleBarItem);
+                if (index < 0)
+                    return;
+                var method = form.GetType().GetMethod(Methods[index], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, Type.EmptyTypes, null);
+                if (method != null)
+                    method.Invoke(form, null);
+            }
+        }
+
         // subsidiary accounts: the worker that refreshes a screen's list after a field is left
         public static BackWorker BackGroundWorker { get; } = new BackWorker();
 

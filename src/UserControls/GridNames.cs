@@ -2464,6 +2464,65 @@ namespace Elsanex
                 c.Visible = Convert.ToBoolean(row["Visible"]);
             }
         }
+
+        // voucher permission report: the grid set up as the report screen's designer sets it (editing, rows, header
+        // styles, row headers, selection), and its rows given anew
+        public bool AllowAddDelete
+        {
+            get { return AllowUserToAddRows; }
+            set { AllowUserToAddRows = value; AllowUserToDeleteRows = value; }
+        }
+
+        public bool AllowRowSelect { get; set; }
+        public bool AllowUpDown { get; set; }
+
+        public Janus.Windows.GridEX.ColumnAutoSizeMode ColumnAutoSizeMode
+        {
+            get { return AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.None ? Janus.Windows.GridEX.ColumnAutoSizeMode.None : Janus.Windows.GridEX.ColumnAutoSizeMode.DisplayedCellsAndHeader; }
+            set { AutoSizeColumnsMode = value == Janus.Windows.GridEX.ColumnAutoSizeMode.None ? DataGridViewAutoSizeColumnsMode.None : DataGridViewAutoSizeColumnsMode.DisplayedCells; }
+        }
+
+        private Janus.Windows.GridEX.GridEXFormatStyle headerFormatStyle;
+
+        public Janus.Windows.GridEX.GridEXFormatStyle ColumnHeaderFormatStyle
+        {
+            get { return headerFormatStyle ?? (headerFormatStyle = new Janus.Windows.GridEX.GridEXFormatStyle(ColumnHeadersDefaultCellStyle)); }
+        }
+
+        public Janus.Windows.GridEX.GridEXFormatStyle HeaderFormatStyle
+        {
+            get { return ColumnHeaderFormatStyle; }
+        }
+
+        public Janus.Windows.GridEX.InheritableBoolean RowHeaders
+        {
+            get { return RowHeadersVisible ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { RowHeadersVisible = value == Janus.Windows.GridEX.InheritableBoolean.True; }
+        }
+
+        public bool RightToLeftLayout { get; set; }
+        public int SeclectedColumnIndex { get; set; }
+        public object SeclectedValues { get; set; }
+        public Janus.Windows.GridEX.ThemedArea ThemedAreas { get; set; }
+
+        public enum SelectType
+        {
+            SingleSelect,
+            MultiSelect
+        }
+
+        public SelectType selectType
+        {
+            get { return MultiSelect ? SelectType.MultiSelect : SelectType.SingleSelect; }
+            set { MultiSelect = value == SelectType.MultiSelect; }
+        }
+
+        /// <summary>Shows the rows of the list anew.</summary>
+        public void Refill(System.Collections.IList rows)
+        {
+            DataSource = null;
+            DataSource = rows;
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

@@ -151,6 +151,23 @@ namespace UserControls
 
         /// <summary>The look of the search text the label shows (as a designer gives it).</summary>
         public DataGridViewCellStyle DefaultCellStyle { get; set; }
+
+        // voucher permission report: the look the label takes under the mouse, its style names and the alignment
+        // of its text
+        public enum AatoStyleMouseDown { none, change_forecolor_enable }
+        public enum AatoStyleMouseOver { none, change_forecolor_enable }
+        public enum StyleItem { normal, metro }
+
+        public AatoStyleMouseDown AutoStyleMouseDown { get; set; }
+        public AatoStyleMouseOver AutoStyleMouseOver { get; set; }
+        public string Style { get; set; }
+        public StyleItem styleItem { get; set; }
+
+        public StringAlignment TextAlignment
+        {
+            get { return TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : TextAlign == ContentAlignment.MiddleLeft ? StringAlignment.Near : StringAlignment.Far; }
+            set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Near ? ContentAlignment.MiddleLeft : ContentAlignment.MiddleRight; }
+        }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

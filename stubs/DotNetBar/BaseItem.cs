@@ -152,6 +152,8 @@ namespace DevComponents.DotNetBar
 
     public class BubbleBarItem : BubbleButton
     {
+        /// <summary>The item as the button it shows.</summary>
+        public BubbleButton Button => this;
     }
 
     /// <summary>An item that shows a Windows Forms control in the bar.</summary>
@@ -215,6 +217,13 @@ namespace DevComponents.DotNetBar
 
         protected override void InsertItem(int index, T item)
         {
+            // a bubble bar item added to a tab's items is one of the tab's buttons
+            var tab = _owner as BubbleBarTab;
+            if (tab != null && !ReferenceEquals(this, tab.Buttons) && item is BubbleBarItem)
+            {
+                tab.Buttons.Add((BubbleButton)(BaseItem)item);
+                return;
+            }
             Detach(item);
             base.InsertItem(index, item);
             item.Owner = _owner;

@@ -110,6 +110,23 @@ namespace DevComponents.DotNetBar
         public eTooltipAnimation TooltipAnimation { get; set; }
         public eLayoutType LayoutType { get; set; }
 
+        /// <summary>The look of the collapsed bar's parts (drawn as nothing), and the images its buttons take by index.</summary>
+        public class BubbleAsset
+        {
+            public eBubbleAssetState Background { get; set; }
+        }
+
+        public BubbleAsset CollapseCenterBackgroundFocus { get; } = new BubbleAsset();
+        public BubbleAsset CollapseCenterBackgroundMouseDown { get; } = new BubbleAsset();
+        public BubbleAsset CollapseCenterBackgroundMouseOver { get; } = new BubbleAsset();
+        public BubbleAsset CollapseItemBackgroundFocus { get; } = new BubbleAsset();
+        public BubbleAsset CollapseItemBackgroundMouseDown { get; } = new BubbleAsset();
+        public BubbleAsset CollapseItemBackgroundMouseOver { get; } = new BubbleAsset();
+        public BubbleAsset CollapseSurroundingFocus { get; } = new BubbleAsset();
+        public BubbleAsset CollapseSurroundingMouseDown { get; } = new BubbleAsset();
+        public BubbleAsset CollapseSurroundingMouseOver { get; } = new BubbleAsset();
+        public ImageList Images { get; set; }
+
         /// <summary>Raises ButtonClick for a clicked item.</summary>
         protected internal virtual void RaiseButtonClick(BaseItem item) => OnButtonClick(new ClickEventArgs(item));
 

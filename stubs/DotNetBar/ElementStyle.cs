@@ -58,6 +58,8 @@ namespace DevComponents.DotNetBar
         public eStyleTextAlignment TextLineAlignment { get; set; }
         public StringAlignment Alignment { get; set; }
         public Color TextColor { get; set; }
+        public eColorSchemePart BackColor2SchemePart { get; set; }
+        public eColorSchemePart TextColorSchemePart { get; set; }
         public eStyleRightToLeft RightToLeft { get; set; }
         public Font Font { get; set; } = SystemFonts.DefaultFont;
 

@@ -171,5 +171,28 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(4, db.hesabs.Count());
         }
+            [Fact]
+        public void VoucherPermissionReportListsThePermissionsOfTheRangeWithTheirState()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[mojavez]");
+                db.ExecuteCommand("INSERT INTO [dbo].[mojavez] ([mojavez_no], [state]) VALUES (12, 8)");
+                db.ExecuteCommand("INSERT INTO [dbo].[mojavez] ([mojavez_no], [state]) VALUES (11, 1)");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش مجوز ثبت و اصلاح اسناد").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<BrowseReportMojavezSabtVaEslahAsnad>().Single();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+                Assert.Equal(new[] { "mojavez_code ردیف درخواست", "mojavez_no شماره مجوز", "sharh وضعیت" }, shown.Select(c => c.DataPropertyName + " " + c.HeaderText).OrderBy(t => t));
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mojavez_no"].FormattedValue + " " + r.Cells["sharh"].FormattedValue).ToArray();
+                Assert.Equal(new[] { "11 در انتظار", "12 صادر شده" }, rows);
+                Assert.Equal(viewMojavezSabtVaEslahAsnad.Title, Field<Label>(screen, "lblSearch").Text);
+            }
+        }
     }
 }
