@@ -85,5 +85,9 @@ namespace Elsanex
                     values.Add(prefix + Convert.ToString(row.GetValue(valueColumn), CultureInfo.InvariantCulture));
             return string.Join(",", values);
         }
+
+        // subsidiary accounts: the account and cost centre whose detail figures the account screen reads
+        public static decimal ValueLocation { get; set; }
+        public static int CenterLocarion { get; set; }
     }
 }

@@ -21,6 +21,8 @@ namespace Elsanex
             int year = PersianDate.Today.Year;
             string yearStart = new PersianDate(year, 1, 1).ToString(), yearEnd = new PersianDate(year, 12, PersianDate.MonthDays(year, 12)).ToString();
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
+            AddScreen(mnuHesabdari, "حسابهای کل", () => { hesab.EditRemoveHesabKol(0); return null; });
+            AddScreen(mnuHesabdari, "ایجاد حساب معین", () => new frmAddHesabMoin(EnSetrr.Add, Program.User, 0));
             AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
             AddScreen(mnuHesabdari, "برگه بدهکاران", () =>
@@ -79,6 +81,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "کدینگ ساده یا پیشرفته حساب", () => new frmFullHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "ورود اسناد از اکسل", () => new MiriTro.Import.frmImportSanad(EnSetrr.Default, Program.User));
             AddScreen(mnuHesabdari, "مجوز ثبت و اصلاح اسناد", () => new BrowseMojavezSabtVaEslahAsnad(Program.User, EnSetrr.Browse, 0, decimal.MaxValue, yearStart, yearEnd, new System.Data.DataTable()));
+            AddScreen(mnuHesabdari, "گزارش مجوز ثبت و اصلاح اسناد", () => new BrowseReportMojavezSabtVaEslahAsnad(EnSetrr.Browse, Program.User, 0, decimal.MaxValue, yearStart, yearEnd, new System.Collections.Generic.List<decimal>()));
 
             AddScreen(mnuHesabdari, "کارت حساب", () =>
             {

@@ -1484,3 +1484,44 @@ GO
 -- cost: the cost settings kept by name (code lengths, the cost code of each kind of cost)
 CREATE TABLE [dbo].[CostSetting] ([Name] NVARCHAR(100) NOT NULL PRIMARY KEY, [Value] NVARCHAR(200) NULL)
 GO
+-- accounting: chart of accounts (the columns of a general account, merge nodes)
+ALTER TABLE [dbo].[hesab] ADD [OwnerKol] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [OwnerN] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [Mali] BIT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [LevelAfloatID1] INT NOT NULL DEFAULT -1
+GO
+ALTER TABLE [dbo].[hesab] ADD [LevelAfloatID2] INT NOT NULL DEFAULT -1
+GO
+ALTER TABLE [dbo].[hesab] ADD [LevelAfloatID3] INT NOT NULL DEFAULT -1
+GO
+ALTER TABLE [dbo].[hesab] ADD [Saghf_Etbar] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [Saghf_EtbarMojoodi] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [MahHesab] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[hesab] ADD [TypeClass] INT NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[hesabn] (
+    [Id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Onvan] NVARCHAR(200) NULL,
+    [Code] NVARCHAR(50) NULL,
+    [TypeClass] INT NOT NULL DEFAULT 0,
+    [Level] INT NOT NULL DEFAULT 0,
+    [OwnerKol] INT NOT NULL DEFAULT 0,
+    [OwnerN] INT NOT NULL DEFAULT 0,
+    [MapId] INT NOT NULL DEFAULT 0)
+GO
+ALTER TABLE [dbo].[hesab] ADD [Code_system_asnad] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[hesab] ADD [Picture_Address] NVARCHAR(200) NULL
+GO
+CREATE TABLE [dbo].[hesabsaghfetebarmoshtarak] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Code_Hesab_Mostaghel] INT NOT NULL DEFAULT 0,
+    [Code_Hesab_Moshtarak] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_system_asnad] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
