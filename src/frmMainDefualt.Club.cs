@@ -39,6 +39,7 @@ namespace Elsanex
                     alarms.ShowDialog(this);
                 return null;
             });
+            AddScreen(mnuClub, "الگوهای پیامک تبریک گروه های باشگاه", () => { club.AddEditSMSPatternToClubGroup(EnSetrr.ksetEditRecord, Program.User); return null; });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
         }
     }

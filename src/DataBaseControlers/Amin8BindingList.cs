@@ -514,6 +514,19 @@ namespace DataBaseControlers
         {
             ReplaceAll(items);
         }
+
+        /// <summary>The rows the list holds now, as the list of rows the screen saves.</summary>
+        public List<T> ListDataMember
+        {
+            get { return this.ToList(); }
+        }
+
+        /// <summary>Lets the rows go, before the screen binds a new list in its place.</summary>
+        public void Dispose()
+        {
+            allItems = null;
+            Clear();
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

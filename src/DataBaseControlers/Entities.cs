@@ -79,12 +79,6 @@ namespace DataBaseControlers
         public string GroupName { get; set; }
     }
 
-    public partial class clienteleclubgroupsmspattern
-    {
-        public long ClienteleClubGroupID { get; set; }
-        public long SMSPatternID { get; set; }
-    }
-
     public partial class column
     {
         public string ColumnName { get; set; }
@@ -94,6 +88,9 @@ namespace DataBaseControlers
     public partial class control
     {
         public bool Selected { get; set; }
+        public int ServiceID { get; set; }
+        public string ControlName { get; set; }
+        public int? ControlRefID { get; set; }
     }
 
     public partial class controls

@@ -1423,3 +1423,8 @@ CREATE TABLE [dbo].[ViewTotalOrdersReport] (
     [Source] INT NOT NULL DEFAULT 0
 )
 GO
+-- club2: SMS greeting patterns and those chosen for each club group
+CREATE TABLE [dbo].[smspattern] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [PatternText] NVARCHAR(500) NULL, [SMSPatternType] INT NOT NULL DEFAULT 0, [PatternMessageReceiverTypeCaption] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[clienteleclubgroupsmspattern] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ClienteleClubGroupID] BIGINT NOT NULL, [SMSPatternID] BIGINT NOT NULL)
+GO

@@ -860,7 +860,7 @@ namespace DataBaseControlers
         public long? ID { get; set; }
         public string Name { get; set; }
         public string SMSPatternType { get; set; }
-        public string vSMSPattern { get; set; }
+        public smspattern vSMSPattern { get; set; }
     }
 
     public partial class clsViewSMSPatternItemProperties

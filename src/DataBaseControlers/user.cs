@@ -234,5 +234,18 @@ namespace DataBaseControlers
         {
             get { return ID; }
         }
+
+        /// <summary>Whether the user may work in the screen: the administrator may; any other user, or none, is
+        /// refused with a message.</summary>
+        public static global::Utilities.Results CheckEffectiveAccessUsers(user pUser, IEnumerable<object> services, IEnumerable<control> controls,
+            IEnumerable<object> modules, IEnumerable<object> cellPhoneBoxes, IEnumerable<object> netSettings)
+        {
+            bool ok = pUser != null && pUser.IsAdmin;
+            return new global::Utilities.Results
+            {
+                EnResult = ok ? global::Utilities.EnResult.Ok : global::Utilities.EnResult.Error,
+                MessageResults = ok ? "" : "شما به این بخش دسترسی ندارید"
+            };
+        }
     }
 }

@@ -3346,6 +3346,28 @@ namespace Elsanex
             }
             return valid;
         }
+
+        /// <summary>The user's settings of the screen's controls (grid columns), by service and control name.</summary>
+        public List<control> ListControlItemSetting { get; set; } = new List<control>();
+        /// <summary>The services, modules, mobile boxes and network settings the user's access is checked against.</summary>
+        public List<object> ListServiceData { get; set; } = new List<object>();
+        public List<object> ListModuleBOX { get; set; } = new List<object>();
+        public List<object> ListCellPhoneBox { get; set; } = new List<object>();
+        public List<object> ListNetSetting { get; set; } = new List<object>();
+
+        /// <summary>Colours the text boxes in the panel as the screen's editing state shows them: white where they
+        /// may be edited, grey where they are read only.</summary>
+        public static void SetTextBoxInTableLayoutColor(Control panel, Form form)
+        {
+            foreach (Control control in panel.Controls)
+            {
+                var box = control as TextBoxBase;
+                if (box != null)
+                    box.BackColor = box.ReadOnly || !box.Enabled ? System.Drawing.Color.Gainsboro : System.Drawing.Color.White;
+                else
+                    SetTextBoxInTableLayoutColor(control, form);
+            }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

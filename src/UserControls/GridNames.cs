@@ -1805,6 +1805,46 @@ namespace Elsanex
             get { return gridKeys ?? (gridKeys = new Utilities.KeyDefineCollection(FindForm() as Elsanex.Amin8Form)); }
         }
         private Utilities.KeyDefineCollection gridKeys;
+
+        // club: SMS greeting patterns of a group
+        /// <summary>Whether the row header marks the current row.</summary>
+        public bool ShowRowHeaderCurrentRowImage
+        {
+            get { return RowHeadersVisible; }
+            set { RowHeadersVisible = value; }
+        }
+
+        /// <summary>Shows the list: one column a property of its rows, in their order (so a property's index is its
+        /// column); a caption is picked from the captions the rows hold, other values are shown as text; objects
+        /// are not shown.</summary>
+        public void SetDataGridView<T>(DataBaseControlers.Amin8BindingList<T> list, List<DataBaseControlers.control> settings,
+            Utilities.EnGridViewName gridName, int serviceID, string title)
+        {
+            AutoGenerateColumns = false;
+            DataSource = null;
+            Columns.Clear();
+            foreach (System.Reflection.PropertyInfo property in typeof(T).GetProperties())
+            {
+                DataGridViewColumn column;
+                if (property.Name.EndsWith("Caption"))
+                {
+                    var combo = new DataGridViewComboBoxColumn();
+                    if (list != null)
+                        foreach (object value in list.Select(r => property.GetValue(r, null)).Where(v => v != null).Distinct())
+                            combo.Items.Add(value);
+                    column = combo;
+                }
+                else
+                    column = new DataGridViewTextBoxColumn();
+                column.Name = property.Name;
+                column.DataPropertyName = property.Name;
+                column.HeaderText = property.Name;
+                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                column.Visible = type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
+                Columns.Add(column);
+            }
+            DataSource = list;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

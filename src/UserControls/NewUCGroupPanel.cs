@@ -388,10 +388,19 @@ namespace UserControls
             }
         }
         private Label titleText;
+
+        /// <summary>How the panel shows its content: as a page (the default) or as a card.</summary>
+        public Amin8GroupPanelStyle AGPStyle { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>
     public class UCGroupPanel : NewUCGroupPanel
     {
     }
+}
+
+namespace UserControls
+{
+    /// <summary>How a group panel shows its content.</summary>
+    public enum Amin8GroupPanelStyle { Page, Card }
 }

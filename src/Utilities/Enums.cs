@@ -825,6 +825,7 @@ namespace Utilities
     public enum EnResult
     {
         Ok,
+        Error,
     }
 
     public enum EnRoozHeaderGroupLevelStatus

@@ -18,6 +18,25 @@ namespace Utilities
         public static EnDateCoding DateCoding(this EnSetrr setrr) => EnDateCoding.Shamsi;
 
         public static EnDateCoding DateCodingForShow(this EnSetrr setrr) => EnDateCoding.Shamsi;
+
+        /// <summary>Gives the screen the face of the program's language: right to left unless the language is English.</summary>
+        public static void SetFaceToComponent(this EnSetrr setrr, Form form)
+        {
+            form.RightToLeft = Language.CurrentLanguage != "انگلیسی" ? RightToLeft.Yes : RightToLeft.No;
+        }
+
+        /// <summary>The title of the screen's function: the label kept under the screen's name.</summary>
+        public static string getFunctionTitle(this EnSetrr setrr, string formName)
+        {
+            return Elsanex.ClsMain.GetResourceStr(formName);
+        }
+    }
+
+    /// <summary>The outcome of a check and the message it gives.</summary>
+    public class Results
+    {
+        public EnResult EnResult { get; set; }
+        public string MessageResults { get; set; }
     }
 
     public static class UtilityDateTime

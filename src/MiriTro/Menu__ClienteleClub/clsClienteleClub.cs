@@ -160,6 +160,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddEditSMSPatternToClubGroup(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            using (var frm = new frmAddEditSMSPatternToClubGroup(pESetrr, pCurrentUsers))
+                frm.ShowDialog();
         }
         #endregion
 

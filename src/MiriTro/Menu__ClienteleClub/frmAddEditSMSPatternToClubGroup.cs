@@ -50,7 +50,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             InitializeComponent();
             // This runs after InitializeComponent because it needs the group panel's controls to
             // exist.
-            Utilities.SetTextBoxInTableLayoutColor(newAmin8GroupPanel1, this);
+            Amin8Form.SetTextBoxInTableLayoutColor(newAmin8GroupPanel1, this);
         }
 
         void frmAddEditSMSPatternToClubGroup_Load(object sender, EventArgs e)

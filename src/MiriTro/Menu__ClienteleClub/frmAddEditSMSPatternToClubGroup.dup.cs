@@ -1,4 +1,6 @@
-// Copies of frmAddEditSMSPatternToClubGroup members that frmAddEditSMSPatternToClubGroup.cs also held; the copies built stand in the class's other files.
+// Members of frmAddEditSMSPatternToClubGroup that its layout calls (the group code box's keys), kept apart from the screen's file.
+using System.Windows.Forms;
+using NumLockDll;
 namespace Elsanex.MiriTro.Menu__ClienteleClub
 {
     partial class frmAddEditSMSPatternToClubGroup
