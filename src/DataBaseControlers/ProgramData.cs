@@ -64,6 +64,12 @@ namespace DataBaseControlers
         }
 
         public static GridPrintDocument m_printDoc { get; } = new GridPrintDocument();
+
+        /// <summary>The screens' reads of the database that are shared among them.</summary>
+        public static DataAccess access { get; } = new DataAccess();
+
+        /// <summary>The colour of a warning message.</summary>
+        public static System.Drawing.Color UIArmedBandit { get; } = System.Drawing.Color.Orange;
     }
 
     /// <summary>The print of a grid under a heading: the heading's texts, then the grid's shown columns and rows.</summary>
@@ -95,6 +101,24 @@ namespace DataBaseControlers
                 report.SetParameter("Line" + (i + 1), heading[i]);
             report.AddData(grid.Name, global::Utilities.Amin8Extensions.ToDataTable(grid));
             Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+    }
+
+    /// <summary>Shared reads of the database (ProgramData.access).</summary>
+    public class DataAccess
+    {
+        /// <summary>The club group of that code, for the screen that shows its name.</summary>
+        public clienteleclubgroup FillGroupIDForForm(int code)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return System.Linq.Enumerable.FirstOrDefault(System.Linq.Queryable.Where(db.clienteleclubgroups, g => g.Code == code));
+        }
+
+        /// <summary>The first club group that the query returns, none when it returns no row.</summary>
+        public clienteleclubgroup GetSingleClienteleClubGroup(string query)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return System.Linq.Enumerable.FirstOrDefault(db.ExecuteQuery<clienteleclubgroup>(query));
         }
     }
 }

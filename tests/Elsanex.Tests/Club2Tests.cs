@@ -32,32 +32,51 @@ namespace Elsanex.Tests
             {
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    db.clienteleclubgroups.InsertOnSubmit(new clienteleclubgroup { Code = 1, GroupName = "طلایی", TypeGroup = 0 });
+                    db.clienteleclubgroups.InsertOnSubmit(new clienteleclubgroup { Code = 71, GroupName = "طلایی", TypeGroup = 0 });
                     db.smspatterns.InsertOnSubmit(new smspattern { Name = "تبریک تولد", SMSPatternType = 1, PatternMessageReceiverTypeCaption = "مشتری" });
                     db.smspatterns.InsertOnSubmit(new smspattern { Name = "تبریک نوروز", SMSPatternType = 2, PatternMessageReceiverTypeCaption = "مشتری" });
                     db.SubmitChanges();
                     long birthday = db.smspatterns.Single(p => p.Name == "تبریک تولد").ID;
-                    db.clienteleclubgroupsmspatterns.InsertOnSubmit(new clienteleclubgroupsmspattern { ClienteleClubGroupID = 1, SMSPatternID = birthday });
+                    db.clienteleclubgroupsmspatterns.InsertOnSubmit(new clienteleclubgroupsmspattern { ClienteleClubGroupID = 71, SMSPatternID = birthday });
                     db.SubmitChanges();
                 }
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک تبریک گروه های باشگاه");
                 string[] shown = null;
+                string groupName = null, warning = null;
                 bool saveEnabled = false;
                 using (WhenShown(f => f is frmAddEditSMSPatternToClubGroup, f =>
                 {
                     var screen = (frmAddEditSMSPatternToClubGroup)f;
-                    screen.GroupID = 1;
-                    screen.GetType().GetMethod("txtGroupID_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(screen, new object[] { null, EventArgs.Empty });
+                    var code = (TextBox)f.Controls.Find("txtGroupID", true).Single();
+                    var keyDown = screen.GetType().GetMethod("txtGroupID_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    // Ctrl+Enter on the group's code finds the group, shows its name and its patterns.
+                    screen.GroupID = 71;
+                    code.Text = "71";
+                    keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
+                    groupName = f.Controls.Find("LabGroupName", true).Single().Text;
                     var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
                     shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
                     saveEnabled = f.Controls.Find("BtnSave", true).Single().Enabled;
+                    // A code no group has is refused with a warning.
+                    code.Text = "79";
+                    using (WhenShown(m => m is frmMessege, m => { warning = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
+                        keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
                     ((Button)f.Controls.Find("btnExit", true).Single()).PerformClick();
                 }))
                     item.PerformClick();
+                Assert.Equal("طلایی", groupName);
+                Assert.Contains("ذخیره نشده است", warning);
                 Assert.Equal(new[] { "تبریک تولد" }, shown);
                 Assert.True(saveEnabled);
+                // The database is shared by the tests: take this test's rows out again.
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.clienteleclubgroupsmspatterns.DeleteAllOnSubmit(db.clienteleclubgroupsmspatterns);
+                    db.smspatterns.DeleteAllOnSubmit(db.smspatterns);
+                    db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 71));
+                    db.SubmitChanges();
+                }
             }
         }
     }

@@ -1,6 +1,4 @@
-// Members of frmAddEditSMSPatternToClubGroup that its layout calls (the group code box's keys), kept apart from the screen's file.
-using System.Windows.Forms;
-using NumLockDll;
+// Copies of frmAddEditSMSPatternToClubGroup members that frmAddEditSMSPatternToClubGroup.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.MiriTro.Menu__ClienteleClub
 {
     partial class frmAddEditSMSPatternToClubGroup
