@@ -3368,6 +3368,12 @@ namespace Elsanex
                     SetTextBoxInTableLayoutColor(control, form);
             }
         }
+
+        /// <summary>Whether the screen shows a record it found or one it created.</summary>
+        public enuRecord RecordStatus { get; set; }
+
+        /// <summary>Whether the user may lay the screen's grid columns out himself.</summary>
+        public bool AllowGridSetting { get; set; } = true;
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
