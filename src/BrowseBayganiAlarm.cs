@@ -15,7 +15,7 @@ namespace Elsanex
     /// Read-only browser over a caller-supplied table of reminder alarms. It lets the user search,
     /// sort and pick one row, whose Baygani_ID the caller reads afterwards.
     /// </summary>
-    public class BrowseBayganiAlarm : Elsanex.Amin8Form
+    public partial class BrowseBayganiAlarm : Elsanex.Amin8Form
     {
         #region Define Variable
 

@@ -3374,6 +3374,31 @@ namespace Elsanex
 
         /// <summary>Whether the user may lay the screen's grid columns out himself.</summary>
         public bool AllowGridSetting { get; set; } = true;
+
+        /// <summary>The screen's buttons on its button bar, each with its key.</summary>
+        public ScreenButtons MyButton
+        {
+            get { return myButton ?? (myButton = new ScreenButtons(this)); }
+        }
+        private ScreenButtons myButton;
+
+        /// <summary>The screen's marks by name (e.g. CurCode: how the current record's code is read, or off).</summary>
+        public Dictionary<string, string> Tags { get; } = new Dictionary<string, string>();
+
+        public void DoTag(Control screen, string key, string value)
+        {
+            var form = screen as Amin8Form ?? this;
+            form.Tags[key] = value;
+        }
+
+        /// <summary>Puts the focus on the control of that name in the parent, or on the parent when it is so named
+        /// or no name is given.</summary>
+        public void DoFocus(Control parent, string name = null)
+        {
+            Control control = name == null || parent.Name == name ? parent : parent.Controls.Find(name, true).FirstOrDefault();
+            if (control != null)
+                control.Focus();
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
