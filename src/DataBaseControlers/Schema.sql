@@ -1428,3 +1428,8 @@ CREATE TABLE [dbo].[smspattern] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
 GO
 CREATE TABLE [dbo].[clienteleclubgroupsmspattern] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ClienteleClubGroupID] BIGINT NOT NULL, [SMSPatternID] BIGINT NOT NULL)
 GO
+-- club2: the column widths of a browse screen's grid saved for its title and user, and the browse screens' grid columns
+CREATE TABLE [dbo].[GridSize] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Title] NVARCHAR(200) NOT NULL, [UserID] INT NOT NULL, [ColumnName] NVARCHAR(100) NOT NULL, [Width] INT NOT NULL)
+GO
+CREATE TABLE [dbo].[BrowseGridSetting] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Type] NVARCHAR(50) NOT NULL, [Format] NVARCHAR(100) NOT NULL, [SqlTitle] NVARCHAR(200) NULL, [GridWidth] INT NOT NULL DEFAULT 100, [active] BIT NOT NULL DEFAULT 1)
+GO

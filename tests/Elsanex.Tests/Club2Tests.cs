@@ -79,5 +79,34 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ArchiveAlarmsOpenFromTheMenuAndTheChosenRowIsHandedBack()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "هشدارهای بایگانی").PerformClick();
+                var screen = main.MdiChildren.OfType<BrowseBayganiAlarm>().Last();
+                Assert.Equal(0, screen.DTBaygani.Rows.Count);
+                Assert.Equal(Utilities.enuRecord.Created, screen.RecordStatus);
+                screen.Close();
+
+                // With alarms handed in, the chosen row's Baygani_ID comes back (F10, the screen's Send key).
+                var alarms = new System.Data.DataTable();
+                alarms.Columns.Add("Baygani_ID", typeof(int));
+                alarms.Columns.Add("AlarmText");
+                alarms.Rows.Add(7, "تمدید قرارداد");
+                using (var browse = new BrowseBayganiAlarm(Program.User, Utilities.EnSetrr.Show, "هشدارها", alarms))
+                {
+                    browse.Show();
+                    var grid = (DataGridView)browse.Controls.Find("grdBayGani", true).Single();
+                    Assert.Equal(1, grid.Rows.Count);
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    browse.RunHotkey(Keys.F10);
+                    Assert.Equal(7, browse.Baygani_ID);
+                }
+            }
+        }
     }
 }
