@@ -242,8 +242,8 @@ namespace DataBaseControlers
     public partial class codetropic
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
-        [Column] public int adad { get; set; }
-        [Column] public int adad1 { get; set; }
+        [Column] public decimal adad { get; set; }
+        [Column] public decimal adad1 { get; set; }
         [Column] public string Date { get; set; }
         [Column] public string Time { get; set; }
         [Column] public int Rsan_no { get; set; }
@@ -277,7 +277,7 @@ namespace DataBaseControlers
         public string Onvan { get { return onvan; } set { onvan = value; } }
         public decimal bed { get; set; }
         public decimal bes { get; set; }
-        public DateTime? date { get; set; }
+        public string date { get; set; }
         public int LayerLen { get; set; }
 
         /// <summary>The accounts this object holds, as a screen's account box reads them.</summary>
@@ -527,13 +527,13 @@ namespace DataBaseControlers
     [Table(Name = "dbo.dorehshilat")]
     public partial class dorehshilat
     {
-        [Column(IsPrimaryKey = true)] public int IDManage { get; set; }
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int IDManage { get; set; }
         [Column] public string codedoreh { get; set; }
         [Column] public string name { get; set; }
         [Column] public string Preamble { get; set; }
         [Column] public int codelevelafloat { get; set; }
         [Column] public string fromdate { get; set; }
-        [Column] public string todate { get; set; }
+        [Column] public int todate { get; set; }
         [Column] public string accessname { get; set; }
         [Column] public bool updated { get; set; }
     }

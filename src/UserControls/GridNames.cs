@@ -1521,17 +1521,19 @@ namespace Elsanex
             DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
         }
 
-        /// <summary>Each time its rows are bound anew the grid tells the screen (OnListChanged), and, where the screen
-        /// defined sums on it, asks it to sum them (CalculateSum).</summary>
+        /// <summary>Each time its rows are bound anew the grid tells the screen that wants to know (TellsListChanges:
+        /// OnListChanged) and, where the screen defined sums on it, asks it to sum them (CalculateSum).</summary>
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
-            if (FindForm() == null || !FindForm().IsHandleCreated)
-                return; // columns laid out while the screen is made: its sums are not made yet
-            RefreshListChanged();
+            if (TellsListChanges)
+                RefreshListChanged();
             if (CalculatesSums)
                 DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
         }
+
+        /// <summary>Whether the grid tells its screen each time its rows are bound (the screen shows their totals).</summary>
+        public bool TellsListChanges { get; set; }
 
         /// <summary>Whether the screen defined sums on the grid (Amin8Form.DefineColumnSum).</summary>
         public bool CalculatesSums { get; private set; }
@@ -1549,6 +1551,44 @@ namespace Elsanex
 
         /// <summary>Whether prints of the grid add the sums row.</summary>
         public bool ShowExtraRow { get; set; }
+
+        /// <summary>The column holding the rows' dates.</summary>
+        public string CDateColumnName { get; set; }
+
+        /// <summary>A column whose sum the screen shows (where the user's grant lets it); the screen sums it when its
+        /// grid is loaded (RegisterSummaryCalculators raises OnListChanged).</summary>
+        public void SetColumnSummaryValue(string columnName, Utilities.EnGridColumnSummaryValueType type, Utilities.EnOpreation operation, AccessGrant grant)
+        {
+        }
+
+        public void SetColumnSummaryValue(string columnName, Utilities.EnGridColumnSummaryValueType type, Utilities.EnOpreation operation, AccessGrant grant, Utilities.EnStatus status)
+        {
+        }
+
+        /// <summary>Tells the screen its grid is loaded, so that it lays its columns out and shows its sums.</summary>
+        public void RegisterSummaryCalculators()
+        {
+            DoDVListChang(Utilities.EnGridSummaryCall.OnLoad);
+        }
+
+        /// <summary>Shows the rows of the list (through the binding source the grid is bound to, where there is one).</summary>
+        public void FillGridFromList<T>(List<T> list)
+        {
+            var source = DataSource as BindingSource;
+            var bound = source == null ? DataSource as IList<T> : source.DataSource as IList<T>;
+            if (bound != null && list != null && !ReferenceEquals(bound, list) && bound.Count == 0)
+                foreach (T item in list)
+                    bound.Add(item);
+            if (source != null)
+                source.ResetBindings(false);
+        }
+
+        /// <summary>Makes the first row the current one.</summary>
+        public void SelectTop()
+        {
+            if (Rows.Count > 0 && !Rows[0].IsNewRow && FirstDisplayedCell != null)
+                CurrentCell = Rows[0].Cells[FirstDisplayedCell.ColumnIndex];
+        }
 
         /// <summary>Takes every row out of the selection.</summary>
         public void UnSelectAllRowMethod()
@@ -1799,6 +1839,105 @@ namespace Elsanex
             DoPrint(preview, string.Join(Environment.NewLine, new[] { title }.Concat(headers.Select(h => h.Caption + " " + h.Value))));
         }
 
+        // ledger card of an account
+        /// <summary>The record index (recindex) of the item bound to each row, in row order.</summary>
+        public List<decimal> ListRecIndex
+        {
+            get
+            {
+                return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.DataBoundItem != null)
+                    .Select(r => Convert.ToDecimal(r.DataBoundItem.GetType().GetProperty("recindex")?.GetValue(r.DataBoundItem, null) ?? 0m)).ToList();
+            }
+        }
+
+        /// <summary>The settings of the grid's columns (name and caption).</summary>
+        public List<Utilities.ClsColumnProperties> DBCul
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Select(c => new Utilities.ClsColumnProperties(c.Name, c.HeaderText)).ToList(); }
+        }
+
+        public bool ControlIsFocused { get { return ContainsFocus; } }
+
+        /// <summary>The totals worked out by CalculateSum or calCulateSummaryRow, in order.</summary>
+        public List<decimal> SummaryValues { get; } = new List<decimal>();
+
+        /// <summary>The widget column chosen over the grid (none: the grid's own columns are used).</summary>
+        public WidgetColumn SelectedWdigetColumn { get; set; }
+
+        public class WidgetColumn
+        {
+            public DataGridViewColumn DataGridViewColumn { get; set; }
+        }
+
+        /// <summary>Adds the total of the column's values to its grid's SummaryValues ("sum", or "balance": the same total).</summary>
+        public void CalculateSum(DataGridViewColumn column, string kind)
+        {
+            var grid = column == null ? null : column.DataGridView as NewAmin8DataGridView;
+            if (grid != null)
+                grid.SummaryValues.Add(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Sum(r => Utilities.Amin8Extensions.ToDecimal(r.Cells[column.Index].Value)));
+        }
+
+        /// <summary>The shown rows as an HTML table (captions, then the cells' shown texts).</summary>
+        public string ExportHtml()
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var html = new System.Text.StringBuilder("<table><tr>");
+            shown.ForEach(c => html.Append("<th>").Append(System.Net.WebUtility.HtmlEncode(c.HeaderText)).Append("</th>"));
+            html.Append("</tr>");
+            foreach (DataGridViewRow row in Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+            {
+                html.Append("<tr>");
+                shown.ForEach(c => html.Append("<td>").Append(System.Net.WebUtility.HtmlEncode(Convert.ToString(row.Cells[c.Index].FormattedValue))).Append("</td>"));
+                html.Append("</tr>");
+            }
+            return html.Append("</table>").ToString();
+        }
+
+        public void setColWidthByColumnHeader(bool fit)
+        {
+            if (fit)
+                AutoResizeColumns(DataGridViewAutoSizeColumnsMode.ColumnHeader);
+        }
+
+        /// <summary>Whether the totals must be worked out again.</summary>
+        public bool requireCalculate { get; set; }
+
+        /// <summary>Works out the totals of the amount columns (bedeh, bestan, mandeh) again when asked for.</summary>
+        public void calCulateSummaryRow()
+        {
+            if (!requireCalculate)
+                return;
+            SummaryValues.Clear();
+            foreach (string name in new[] { "bedeh", "bestan", "mandeh" }.Where(n => Columns.Contains(n)))
+                CalculateSum(Columns[name], "sum");
+            requireCalculate = false;
+        }
+
+        /// <summary>The rows folded under a parent row (none are folded).</summary>
+        private readonly List<int> parentCollapsedRowIndex = new List<int>();
+
+        public void clearParentCollapsedRowIndex()
+        {
+            parentCollapsedRowIndex.Clear();
+        }
+
+        /// <summary>The item of the current row; setting null leaves no row current.</summary>
+        public object CurrentItem
+        {
+            get { return CurrentRow == null ? null : CurrentRow.DataBoundItem; }
+            set
+            {
+                if (value == null)
+                    CurrentCell = null;
+            }
+        }
+
+        /// <summary>Works out the totals (of the amount columns) again.</summary>
+        public void AddTotalRow(bool show)
+        {
+            requireCalculate = true;
+            calCulateSummaryRow();
+        }
         /// <summary>The keys bound for the grid: they run on the grid's screen.</summary>
         public Utilities.KeyDefineCollection AlwaysKeys
         {
@@ -1845,6 +1984,43 @@ namespace Elsanex
             }
             DataSource = list;
         }
+
+        // scales' invoices: Enter kept in the grid, the filter row's state, how Tab moves, and the columns of a row type
+        public bool AcceptsReturn { get; set; }
+        public bool FilterStringChanged { get; set; }
+        public enum EnTabKeyType { Normal }
+        public EnTabKeyType TabKeyType { get; set; }
+
+        /// <summary>A column for each public property of the row type, named and bound by the property.</summary>
+        public void Fetch<T>()
+        {
+            Columns.Clear();
+            foreach (var property in typeof(T).GetProperties())
+                Columns.Add(new DataGridViewTextBoxColumn { Name = property.Name, DataPropertyName = property.Name, HeaderText = property.Name });
+        }
+
+        // shareholders' purchases: the grid's caption, the rows it last knew (first scrolled, previous, chosen, count),
+        // whether it shows whole rows only, its partner grid and the help it shows
+        public string CaptionText { get; set; }
+        public bool CaptionVisible { get; set; }
+        public int FirstScrollingRowIndex { get; set; } = -1;
+        public bool IntegralHeight { get; set; }
+        public bool IsCurrencyManagerRowChanged { get; set; }
+        public int OldRowCount { get; set; }
+        public object PartnerDataGridViewStyle { get; set; }
+        public NewAmin8DataGridView PartnerNewAmin8DataGridView { get; set; }
+        public int PreviousRowIndex { get; set; } = -1;
+        public int SelectedRowIndex { get; set; } = -1;
+        public enum HelpState { None }
+        public HelpState SetHelpState { get; set; }
+
+        // shareholders: the columns sized to their content, and the lists and masters the grid is tied to (none here)
+        public System.Collections.Generic.List<string> AutoSizeColumns { get; } = new System.Collections.Generic.List<string>();
+        public object ahuTejarateFardi { get; set; }
+        public object lstMyProContainerPerStock { get; set; }
+        public object MasterArticleAccount { get; set; }
+        public object MasterGroup { get; set; }
+        public bool VisibleMojoodiKala { get; set; }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -391,6 +391,28 @@ namespace UserControls
 
         /// <summary>How the panel shows its content: as a page (the default) or as a card.</summary>
         public Amin8GroupPanelStyle AGPStyle { get; set; }
+
+        // scales' invoices: the styles of the outer panel, the panel, the title and the subtitle, and the title's image
+        public UCPanelStyle OutPnlStyle { get; } = new UCPanelStyle();
+        public UCPanelStyle PnlStyle { get; } = new UCPanelStyle();
+        public UCPanelStyle TitleBackStyle { get; } = new UCPanelStyle();
+        public UCPanelStyle SubTitleBackStyle { get; } = new UCPanelStyle();
+        public System.Drawing.Image TitleImage { get; set; }
+
+        // shareholders' purchases: the direction of the panel's gradient
+        public LinearGradientMode GradientType { get; set; }
+    }
+
+    /// <summary>How a part of the group panel is drawn.</summary>
+    public class UCPanelStyle
+    {
+        public Color BackColor { get; set; }
+        public Color ForeColor { get; set; }
+        public Font Font { get; set; }
+        public Cursor Cursor { get; set; }
+        public DockStyle Dock { get; set; }
+        public ContentAlignment ContentAlignment { get; set; }
+        public ImageLayout BackgroundImageLayout { get; set; }
     }
 
     /// <summary>The group panel under its older name.</summary>

@@ -548,6 +548,7 @@ namespace Utilities
     public enum EnLanguage
     {
         Arabic,
+        Farsi,
     }
 
     public enum EnLevel
@@ -1634,5 +1635,21 @@ namespace Utilities
     public enum eDefault
     {
         DefaultNone,
+    }
+}
+
+namespace Utilities
+{
+    // fishery periods: the kind of a message box, the access a button asks for, what a selection holds, and the
+    // messages the level screens show
+    public enum TipoMessage { Information, ErrorHand }
+
+    public enum AccessState { Edit, Delete }
+
+    public enum enSelectedType { Nodes }
+
+    public class AmunitionPublic
+    {
+        public enum Message { NotHaveChildInLevelAfloat, DeleteTafsil, IsRepetitive }
     }
 }
