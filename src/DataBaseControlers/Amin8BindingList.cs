@@ -515,6 +515,19 @@ namespace DataBaseControlers
             ReplaceAll(items);
         }
 
+        /// <summary>The rows the list holds now, as the list of rows the screen saves.</summary>
+        public List<T> ListDataMember
+        {
+            get { return this.ToList(); }
+        }
+
+        /// <summary>Lets the rows go, before the screen binds a new list in its place.</summary>
+        public void Dispose()
+        {
+            allItems = null;
+            Clear();
+        }
+
         // scales' invoices: the rows as a data-entry list whose check box (CheckBoxItemIsChecked) each row carries
         public static List<T> SetDataEntryCheckBoxItem(List<T> rows)
         {

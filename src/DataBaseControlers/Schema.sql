@@ -1467,6 +1467,16 @@ CREATE TABLE [dbo].[ViewTotalOrdersReport] (
     [Source] INT NOT NULL DEFAULT 0
 )
 GO
+-- club2: SMS greeting patterns and those chosen for each club group
+CREATE TABLE [dbo].[smspattern] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [PatternText] NVARCHAR(500) NULL, [SMSPatternType] INT NOT NULL DEFAULT 0, [PatternMessageReceiverTypeCaption] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[clienteleclubgroupsmspattern] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ClienteleClubGroupID] BIGINT NOT NULL, [SMSPatternID] BIGINT NOT NULL)
+GO
+-- club2: the column widths of a browse screen's grid saved for its title and user, and the browse screens' grid columns
+CREATE TABLE [dbo].[GridSize] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Title] NVARCHAR(200) NOT NULL, [UserID] INT NOT NULL, [ColumnName] NVARCHAR(100) NOT NULL, [Width] INT NOT NULL)
+GO
+CREATE TABLE [dbo].[BrowseGridSetting] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Type] NVARCHAR(50) NOT NULL, [Format] NVARCHAR(100) NOT NULL, [SqlTitle] NVARCHAR(200) NULL, [GridWidth] INT NOT NULL DEFAULT 100, [active] BIT NOT NULL DEFAULT 1)
+GO
 -- fishery: the entries of a period, their activities, and the log of closed periods
 CREATE TABLE [dbo].[drperioddoreh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [iddoreh] INT NOT NULL DEFAULT 0, [idperioddorehact] INT NOT NULL DEFAULT 0)
 GO

@@ -3373,6 +3373,60 @@ namespace Elsanex
             }
             return valid;
         }
+
+        /// <summary>The user's settings of the screen's controls (grid columns), by service and control name.</summary>
+        public List<control> ListControlItemSetting { get; set; } = new List<control>();
+        /// <summary>The services, modules, mobile boxes and network settings the user's access is checked against.</summary>
+        public List<object> ListServiceData { get; set; } = new List<object>();
+        public List<object> ListModuleBOX { get; set; } = new List<object>();
+        public List<object> ListCellPhoneBox { get; set; } = new List<object>();
+        public List<object> ListNetSetting { get; set; } = new List<object>();
+
+        /// <summary>Colours the text boxes in the panel as the screen's editing state shows them: white where they
+        /// may be edited, grey where they are read only.</summary>
+        public static void SetTextBoxInTableLayoutColor(Control panel, Form form)
+        {
+            foreach (Control control in panel.Controls)
+            {
+                var box = control as TextBoxBase;
+                if (box != null)
+                    box.BackColor = box.ReadOnly || !box.Enabled ? System.Drawing.Color.Gainsboro : System.Drawing.Color.White;
+                else
+                    SetTextBoxInTableLayoutColor(control, form);
+            }
+        }
+
+        /// <summary>Whether the screen shows a record it found or one it created.</summary>
+        public enuRecord RecordStatus { get; set; }
+
+        /// <summary>Whether the user may lay the screen's grid columns out himself.</summary>
+        public bool AllowGridSetting { get; set; } = true;
+
+        /// <summary>The screen's buttons on its button bar, each with its key.</summary>
+        public ScreenButtons MyButton
+        {
+            get { return myButton ?? (myButton = new ScreenButtons(this)); }
+        }
+        private ScreenButtons myButton;
+
+        /// <summary>The screen's marks by name (e.g. CurCode: how the current record's code is read, or off).</summary>
+        public Dictionary<string, string> Tags { get; } = new Dictionary<string, string>();
+
+        public void DoTag(Control screen, string key, string value)
+        {
+            var form = screen as Amin8Form ?? this;
+            form.Tags[key] = value;
+        }
+
+        /// <summary>Puts the focus on the control of that name in the parent, or on the parent when it is so named
+        /// or no name is given.</summary>
+        public void DoFocus(Control parent, string name = null)
+        {
+            Control control = name == null || parent.Name == name ? parent : parent.Controls.Find(name, true).FirstOrDefault();
+            if (control != null)
+                control.Focus();
+        }
+
         // fishery periods under the level tree: the screen's state, its keys, its form name for access checks, the
         // row it edits, whether it adds again after an insert, and the insert/update it runs
         public FormState EState

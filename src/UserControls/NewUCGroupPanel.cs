@@ -389,6 +389,9 @@ namespace UserControls
         }
         private Label titleText;
 
+        /// <summary>How the panel shows its content: as a page (the default) or as a card.</summary>
+        public Amin8GroupPanelStyle AGPStyle { get; set; }
+
         // scales' invoices: the styles of the outer panel, the panel, the title and the subtitle, and the title's image
         public UCPanelStyle OutPnlStyle { get; } = new UCPanelStyle();
         public UCPanelStyle PnlStyle { get; } = new UCPanelStyle();
@@ -416,4 +419,10 @@ namespace UserControls
     public class UCGroupPanel : NewUCGroupPanel
     {
     }
+}
+
+namespace UserControls
+{
+    /// <summary>How a group panel shows its content.</summary>
+    public enum Amin8GroupPanelStyle { Page, Card }
 }

@@ -826,6 +826,7 @@ namespace Utilities
     public enum EnResult
     {
         Ok,
+        Error,
     }
 
     public enum EnRoozHeaderGroupLevelStatus

@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Elsanex.MiriTro.Menu__ClienteleClub;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class Club2Tests
+    {
+        static Timer WhenShown(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void GroupSmsPatternsShowOnlyThePatternsChosenForTheGroup()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.clienteleclubgroups.InsertOnSubmit(new clienteleclubgroup { Code = 71, GroupName = "طلایی", TypeGroup = 0 });
+                    db.smspatterns.InsertOnSubmit(new smspattern { Name = "تبریک تولد", SMSPatternType = 1, PatternMessageReceiverTypeCaption = "مشتری" });
+                    db.smspatterns.InsertOnSubmit(new smspattern { Name = "تبریک نوروز", SMSPatternType = 2, PatternMessageReceiverTypeCaption = "مشتری" });
+                    db.SubmitChanges();
+                    long birthday = db.smspatterns.Single(p => p.Name == "تبریک تولد").ID;
+                    db.clienteleclubgroupsmspatterns.InsertOnSubmit(new clienteleclubgroupsmspattern { ClienteleClubGroupID = 71, SMSPatternID = birthday });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک تبریک گروه های باشگاه");
+                string[] shown = null;
+                string groupName = null, warning = null;
+                bool saveEnabled = false;
+                using (WhenShown(f => f is frmAddEditSMSPatternToClubGroup, f =>
+                {
+                    var screen = (frmAddEditSMSPatternToClubGroup)f;
+                    var code = (TextBox)f.Controls.Find("txtGroupID", true).Single();
+                    var keyDown = screen.GetType().GetMethod("txtGroupID_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    // Ctrl+Enter on the group's code finds the group, shows its name and its patterns.
+                    screen.GroupID = 71;
+                    code.Text = "71";
+                    keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
+                    groupName = f.Controls.Find("LabGroupName", true).Single().Text;
+                    var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
+                    shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
+                    saveEnabled = f.Controls.Find("BtnSave", true).Single().Enabled;
+                    // A code no group has is refused with a warning.
+                    code.Text = "79";
+                    using (WhenShown(m => m is frmMessege, m => { warning = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
+                        keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
+                    ((Button)f.Controls.Find("btnExit", true).Single()).PerformClick();
+                }))
+                    item.PerformClick();
+                Assert.Equal("طلایی", groupName);
+                Assert.Contains("ذخیره نشده است", warning);
+                Assert.Equal(new[] { "تبریک تولد" }, shown);
+                Assert.True(saveEnabled);
+                // The database is shared by the tests: take this test's rows out again.
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.clienteleclubgroupsmspatterns.DeleteAllOnSubmit(db.clienteleclubgroupsmspatterns);
+                    db.smspatterns.DeleteAllOnSubmit(db.smspatterns);
+                    db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 71));
+                    db.SubmitChanges();
+                }
+            }
+        }
+
+        [Fact]
+        public void ArchiveAlarmsOpenFromTheMenuAndTheChosenRowIsHandedBack()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "هشدارهای بایگانی").PerformClick();
+                var screen = main.MdiChildren.OfType<BrowseBayganiAlarm>().Last();
+                Assert.Equal(0, screen.DTBaygani.Rows.Count);
+                Assert.Equal(Utilities.enuRecord.Created, screen.RecordStatus);
+                screen.Close();
+
+                // With alarms handed in, the chosen row's Baygani_ID comes back (F10, the screen's Send key).
+                var alarms = new System.Data.DataTable();
+                alarms.Columns.Add("Baygani_ID", typeof(int));
+                alarms.Columns.Add("AlarmText");
+                alarms.Rows.Add(7, "تمدید قرارداد");
+                using (var browse = new BrowseBayganiAlarm(Program.User, Utilities.EnSetrr.Show, "هشدارها", alarms))
+                {
+                    browse.Show();
+                    var grid = (DataGridView)browse.Controls.Find("grdBayGani", true).Single();
+                    Assert.Equal(1, grid.Rows.Count);
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    browse.RunHotkey(Keys.F10);
+                    Assert.Equal(7, browse.Baygani_ID);
+                }
+            }
+        }
+    }
+}
