@@ -66,9 +66,9 @@ namespace Elsanex
 				if (grdFactors.SelectedRow != null)
 				{
 					var l = new List<ViewSpeedFactor>();
-					foreach (GridEXSelectedItem row in grdFactors.SelectedItems)
+					foreach (var row in grdFactors.SelectedItems)
 					{
-						ViewSpeedFactor t = (ViewSpeedFactor)row.GetRow().DataRow;
+						ViewSpeedFactor t = (ViewSpeedFactor)row.DataRow;
 						l.Add(t);
 					}
 					return l;
@@ -282,7 +282,7 @@ namespace Elsanex
 
 		private void DoExit()
 		{
-			Elsanex.BtnESC_Click(null, null);
+			base.DoExit();
 
 		}
 
@@ -331,7 +331,7 @@ namespace Elsanex
 		private void SetGrid()
 		{
 			int sh = grdFactors.GetSelectedValueInt("SH_FAC");
-			this.FillToList(VirtualQueryDB.Search(), sh);
+			this.Fetch();
 		}
 
 		public void Fetch()

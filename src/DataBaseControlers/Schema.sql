@@ -1460,3 +1460,6 @@ CREATE TABLE [dbo].[ViewTotalOrdersReport] (
     [Source] INT NOT NULL DEFAULT 0
 )
 GO
+-- sales and purchase: the invoices to refer to (speed and reserved invoices), with their totals
+CREATE TABLE [dbo].[ViewReferFactor] ([SH_FAC] INT NOT NULL PRIMARY KEY, [et_fac] INT NOT NULL DEFAULT 0, [kh_for] INT NOT NULL DEFAULT 0, [date_fac] DATETIME NULL, [MablagOmoomi] DECIMAL(18,0) NOT NULL DEFAULT 0, [TedadKol] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO

@@ -2504,6 +2504,79 @@ namespace Elsanex
                 c.Visible = Convert.ToBoolean(row["Visible"]);
             }
         }
+        // reserved / speed invoices not yet settled
+        /// <summary>The current row; null when there is none.</summary>
+        public Amin8GridRow SelectedRow
+        {
+            get { return GetRow() == null ? null : new Amin8GridRow(GetRow()); }
+        }
+
+        /// <summary>The selected rows, in grid order.</summary>
+        public IEnumerable<Amin8GridRow> SelectedItems
+        {
+            get { return SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).OrderBy(r => r.Index).Select(r => new Amin8GridRow(r)); }
+        }
+
+        /// <summary>The row at the position; null when there is none.</summary>
+        public Amin8GridRow GetRow(int position)
+        {
+            return position >= 0 && position < Rows.Count ? new Amin8GridRow(Rows[position]) : null;
+        }
+
+        /// <summary>The value of the column in the current row (the first row until one is current); null when there is no row.</summary>
+        public object GetValue(string column)
+        {
+            var row = GetRow() ?? GetRows().FirstOrDefault();
+            return row == null || !Columns.Contains(column) ? null : row.Cells[column].Value;
+        }
+
+        /// <summary>The column's value in the current row as a number; 0 when there is none.</summary>
+        public int GetSelectedValueInt(string column)
+        {
+            var value = GetValue(column);
+            return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
+        }
+
+        /// <summary>The number of rows with data.</summary>
+        public int GetTotalItems()
+        {
+            return RowsCount();
+        }
+
+        /// <summary>Sorts the rows again on the sorted column.</summary>
+        public void Refine()
+        {
+            if (SortedColumn != null && SortOrder != SortOrder.None)
+                Sort(SortedColumn, SortOrder == SortOrder.Ascending ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending);
+        }
+
+        /// <summary>Asks for a text and moves to the first row that shows it.</summary>
+        public void SearchForm()
+        {
+            using (var form = new Form { Text = "جستجو", RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, Width = 300, Height = 90 })
+            {
+                var text = new TextBox { Dock = DockStyle.Top };
+                var ok = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                form.Controls.Add(text);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(FindForm()) == DialogResult.OK && SearchRowIndex(text.Text) >= 0)
+                    MoveTo(SearchRowIndex(text.Text));
+            }
+        }
+    }
+
+    /// <summary>A row of an Amin8DataGridView, by its position, look and bound item.</summary>
+    public class Amin8GridRow
+    {
+        public Amin8GridRow(DataGridViewRow row) { Row = row; }
+
+        public DataGridViewRow Row { get; }
+        public int Position { get { return Row.Index; } }
+        public int Height { get { return Row.Height; } }
+        public object DataRow { get { return Row.DataBoundItem; } }
+        public DataGridViewCellStyle RowStyle { get { return Row.DefaultCellStyle; } }
+        public bool Selected { get { return Row.Selected; } set { Row.Selected = value; } }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>
