@@ -106,9 +106,9 @@ namespace Elsanex
         {
             grdFactors.RetrieveStructure();
             grdFactors.Refetch();
-            grdFactors.RootTable.Columns["ManfiOrMothbat"].ColumnType = ColumnType.DoubleText;
+            grdFactors.RootTable.Columns["ManfiOrMothbat"].ColumnType = Janus.Windows.GridEX.ColumnType.DoubleText;
             //عکس دارد یا خیر
-            grdFactors.RootTable.Columns["Pic"].ColumnType = ColumnType.CheckBox;
+            grdFactors.RootTable.Columns["Pic"].ColumnType = Janus.Windows.GridEX.ColumnType.CheckBox;
 
             ColumnStyle(
             new
@@ -157,11 +157,11 @@ namespace Elsanex
 
 
             grdFactors.RootTable.Columns["Pic"].Caption = "عکس";
-            grdFactors.RootTable.Columns["Pic"].ColumnType = ColumnType.CheckBox;
+            grdFactors.RootTable.Columns["Pic"].ColumnType = Janus.Windows.GridEX.ColumnType.CheckBox;
 
 
             grdFactors.RootTable.Columns["PicMini"].Caption = "بندانگشتی";
-            grdFactors.RootTable.Columns["Pic"].ColumnType = ColumnType.Picture;
+            grdFactors.RootTable.Columns["Pic"].ColumnType = Janus.Windows.GridEX.ColumnType.Picture;
 
 
             grdFactors.RootTable.Columns["user_ID"].Caption = "کاربر";

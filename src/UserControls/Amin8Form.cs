@@ -3373,6 +3373,38 @@ namespace Elsanex
             }
             return valid;
         }
+
+        // reserved / speed invoices not yet settled
+        /// <summary>The state the screen was opened in (the same as pFormState).</summary>
+        protected FormState _formState
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
+        /// <summary>The screen's actions for F2, F3, F5, F10 and Enter.</summary>
+        public Action KeyF2 { set { AddKey(Keys.F2, value); } }
+        public Action KeyF3 { set { AddKey(Keys.F3, value); } }
+        public Action KeyF5 { set { AddKey(Keys.F5, value); } }
+        public Action KeyF10 { set { AddKey(Keys.F10, value); } }
+        public Action KeyEnter { set { AddKey(Keys.Enter, value); } }
+
+        /// <summary>Shows the message over the screen.</summary>
+        public void ShowMassage(IWin32Window owner, string message)
+        {
+            UserControls.UCMessageBox.Show(message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>The ID of the record the user picked, for the caller.</summary>
+        public long RetVal { get; set; }
+
+        /// <summary>Closes the screen; with ask, only once the user agrees.</summary>
+        public void CloseMe(bool ask)
+        {
+            if (ask && UserControls.UCMessageBox.Show("آیا خارج می شوید؟", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            Close();
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

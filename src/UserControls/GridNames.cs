@@ -2564,6 +2564,70 @@ namespace Elsanex
                     MoveTo(SearchRowIndex(text.Text));
             }
         }
+
+        /// <summary>Whether the column headers show.</summary>
+        public Janus.Windows.GridEX.InheritableBoolean ColumnHeaders
+        {
+            get { return ColumnHeadersVisible ? Janus.Windows.GridEX.InheritableBoolean.True : Janus.Windows.GridEX.InheritableBoolean.False; }
+            set { ColumnHeadersVisible = value != Janus.Windows.GridEX.InheritableBoolean.False; }
+        }
+
+        /// <summary>The index of the current column; setting it moves the current cell there on the current (else the first) row.</summary>
+        public int CurrentColumnIndex
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+            set
+            {
+                int row = CurrentCell != null ? CurrentCell.RowIndex : (Rows.Count > 0 ? 0 : -1);
+                if (row >= 0 && value >= 0 && value < Columns.Count && Columns[value].Visible)
+                    CurrentCell = Rows[row].Cells[value];
+            }
+        }
+
+        /// <summary>The current column; null when there is no current cell.</summary>
+        public Janus.Windows.GridEX.GridEXColumn CurrentColumn
+        {
+            get { return CurrentCell == null ? null : RootTable.Columns[CurrentCell.ColumnIndex]; }
+        }
+
+        /// <summary>The position of the first row from startRow on whose cell in the column reads as the value, or -1.</summary>
+        public int FindValue(Janus.Windows.GridEX.GridEXColumn column, int startRow, object value)
+        {
+            if (column == null || column.Column.DataGridView != this)
+                return -1;
+            for (int i = Math.Max(0, startRow); i < Rows.Count; i++)
+                if (Convert.ToString(Rows[i].Cells[column.Column.Index].Value) == Convert.ToString(value))
+                    return i;
+            return -1;
+        }
+
+        /// <summary>The aggregate of the column's numbers over the rows (blank cells left out).</summary>
+        public decimal GetTotal(Janus.Windows.GridEX.GridEXColumn column, Janus.Windows.GridEX.AggregateFunction function)
+        {
+            if (column == null || column.Column.DataGridView != this)
+                return 0;
+            var values = GetRows().Select(r => r.Cells[column.Column.Index].Value).Where(v => v != null && v != DBNull.Value).Select(Convert.ToDecimal).ToList();
+            switch (function)
+            {
+                case Janus.Windows.GridEX.AggregateFunction.Count: return values.Count;
+                case Janus.Windows.GridEX.AggregateFunction.Sum: return values.Sum();
+                case Janus.Windows.GridEX.AggregateFunction.Min: return values.Count == 0 ? 0 : values.Min();
+                case Janus.Windows.GridEX.AggregateFunction.Max: return values.Count == 0 ? 0 : values.Max();
+                case Janus.Windows.GridEX.AggregateFunction.Average: return values.Count == 0 ? 0 : values.Average();
+                default: return 0;
+            }
+        }
+
+        /// <summary>Makes the row whose ID column holds the id the current one; whether there is one.</summary>
+        public bool SelectRecordByID(long id)
+        {
+            var column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.DataPropertyName, "ID", StringComparison.OrdinalIgnoreCase) || string.Equals(c.Name, "ID", StringComparison.OrdinalIgnoreCase));
+            var row = column == null ? null : GetRows().FirstOrDefault(r => r.Cells[column.Index].Value != null && r.Cells[column.Index].Value != DBNull.Value && Convert.ToInt64(r.Cells[column.Index].Value) == id);
+            if (row == null)
+                return false;
+            MoveTo(row.Index);
+            return true;
+        }
     }
 
     /// <summary>A row of an Amin8DataGridView, by its position, look and bound item.</summary>
