@@ -1463,3 +1463,6 @@ GO
 -- sales and purchase: the invoices to refer to (speed and reserved invoices), with their totals
 CREATE TABLE [dbo].[ViewReferFactor] ([SH_FAC] INT NOT NULL PRIMARY KEY, [et_fac] INT NOT NULL DEFAULT 0, [kh_for] INT NOT NULL DEFAULT 0, [date_fac] DATETIME NULL, [MablagOmoomi] DECIMAL(18,0) NOT NULL DEFAULT 0, [TedadKol] DECIMAL(18,3) NOT NULL DEFAULT 0)
 GO
+-- sales and purchase: the speed (restaurant table) invoices
+CREATE TABLE [dbo].[SpeedFactor] ([ID] BIGINT NOT NULL PRIMARY KEY, [Status] INT NOT NULL DEFAULT 0, [FactorDate] NVARCHAR(10) NULL, [IntFactorDate] INT NOT NULL DEFAULT 0, [ManfiOrMothbat] NVARCHAR(50) NULL, [DaramadSath] DECIMAL(18,0) NOT NULL DEFAULT 0, [DaramadAfzodeh] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bus_Name] NVARCHAR(200) NULL, [kh_for] INT NOT NULL DEFAULT 0, [JamKol] DECIMAL(18,0) NOT NULL DEFAULT 0, [TakhfifFactor] DECIMAL(18,0) NOT NULL DEFAULT 0, [TedadKala] DECIMAL(18,3) NOT NULL DEFAULT 0, [Pic] BIT NOT NULL DEFAULT 0, [PicMini] VARBINARY(MAX) NULL, [user_ID] INT NOT NULL DEFAULT 0)
+GO

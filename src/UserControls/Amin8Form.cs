@@ -3405,6 +3405,24 @@ namespace Elsanex
                 return;
             Close();
         }
+
+        /// <summary>Ends the screen's work: closes it with OK for the caller.</summary>
+        public void DoFinish()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>The invoices' rows in the report window (preview), else straight to the printer.</summary>
+        public void ShowFactorReport(System.Data.DataView rows, bool preview)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = Text };
+            report.AddData(Name, rows);
+            if (preview)
+                report.CreateWindow().Show();
+            else
+                report.Print();
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -269,6 +269,10 @@ namespace Utilities
             decimal value;
             return decimal.TryParse((text ?? "").Replace(",", "").Replace("٬", "").Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0M;
         }
+
+        /// <summary>The data row a grid row shows (bound to a table or view); null where it shows none.</summary>
+        public static System.Data.DataRow GetDataRow(this DataGridViewRow row) =>
+            row == null ? null : row.DataBoundItem is System.Data.DataRowView view ? view.Row : row.DataBoundItem as System.Data.DataRow;
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>
