@@ -174,6 +174,7 @@ namespace Elsanex
 			// 
 			this.grdFactors.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.grdFactors.Name = "grdFactors";
+			this.grdFactors.AllowUserToAddRows = false;
 			this.grdFactors.DataSourceChanged += new System.EventHandler(this.grdFactors_DataSourceChanged);
 			this.grdFactors.SizeChanged += new System.EventHandler(this.grdFactors_SizeChanged);
 			this.grdFactors.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdFactors_CellDoubleClick);

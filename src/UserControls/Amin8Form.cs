@@ -3406,6 +3406,13 @@ namespace Elsanex
             Close();
         }
 
+        /// <summary>The screen's setting (the same as ESetrr).</summary>
+        public EnSetrr setEsetrr
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
         /// <summary>Ends the screen's work: closes it with OK for the caller.</summary>
         public void DoFinish()
         {

@@ -632,6 +632,14 @@ namespace Utilities
         // accounting: debtor/creditor lists
         /// <summary>(shown, width): a column of no field, as a printed list leaves a place empty.</summary>
         public ClsColumnProperties(bool visible, int width) : this(visible) { Width = width; }
+
+        // loss/waste, catch, shortage/excess report
+        /// <summary>Adds the column to the grid.</summary>
+        public void SetColumns(ref Elsanex.NewAmin8DataGridView grid)
+        {
+            DataGridView g = grid;
+            SetColumns(ref g);
+        }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

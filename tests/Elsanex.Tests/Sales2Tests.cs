@@ -50,6 +50,13 @@ namespace Elsanex.Tests
                 Assert.Equal("500", Label(screen, "labJamMablagFactor"));
                 Assert.Equal("5", Label(screen, "labTedadFactor"));
                 Assert.Equal("2", Label(screen, "laJamTedadFactor"));
+
+                // A from-date after the invoices' date leaves none of them.
+                screen.txtAzTarikh.Text = "1499/12/29";
+                screen.txtTaTarikh.Text = "  /  /    ";
+                ((Button)screen.Controls.Find("btnSetFilter", true).Single()).PerformClick();
+                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("0", Label(screen, "labJamMablagFactor"));
             }
             finally
             {
