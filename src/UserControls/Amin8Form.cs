@@ -3406,6 +3406,12 @@ namespace Elsanex
             Close();
         }
 
+        /// <summary>Binds the key to the screen's action (its method's name), with its title in the key help.</summary>
+        public void ColumnKeyDefinition(Keys key, string methodName, string title, Action action, object tag)
+        {
+            AddHotkeyParams(title, key, action);
+        }
+
         /// <summary>The screen's setting (the same as ESetrr).</summary>
         public EnSetrr setEsetrr
         {
