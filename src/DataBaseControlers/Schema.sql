@@ -151,8 +151,8 @@ FROM useconcourse u INNER JOIN concourse c ON c.concourseID = u.concourseID
 GO
 CREATE TABLE [dbo].[codetropic] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [adad] INT NOT NULL DEFAULT 0,
-    [adad1] INT NOT NULL DEFAULT 0,
+    [adad] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [adad1] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [Date] NVARCHAR(10) NULL,
     [Time] NVARCHAR(8) NULL,
     [Rsan_no] INT NOT NULL DEFAULT 0,
@@ -317,13 +317,13 @@ CREATE TABLE [dbo].[Pro_ViewPremium] (
 )
 GO
 CREATE TABLE [dbo].[dorehshilat] (
-    [IDManage] INT NOT NULL PRIMARY KEY,
+    [IDManage] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [codedoreh] NVARCHAR(50) NULL,
     [name] NVARCHAR(100) NULL,
     [Preamble] NVARCHAR(200) NULL,
     [codelevelafloat] INT NOT NULL DEFAULT 0,
     [fromdate] NVARCHAR(10) NULL,
-    [todate] NVARCHAR(10) NULL,
+    [todate] INT NOT NULL DEFAULT 0,
     [accessname] NVARCHAR(100) NULL,
     [updated] BIT NOT NULL DEFAULT 0
 )
@@ -1355,6 +1355,13 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Uhour] INT NOT NULL DEFAULT 0
 )
 GO
+-- accounting: permanent closing of accounts (a user's view of a licensed part)
+CREATE TABLE [dbo].[user_viewlicenc] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UserId] INT NOT NULL DEFAULT 0,
+    [Licenc] INT NOT NULL DEFAULT 0
+)
+GO
 -- sales and purchase: the edit history of the invoices' lines
 CREATE TABLE [dbo].[ViewFishEditedBriz] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1465,4 +1472,21 @@ CREATE TABLE [dbo].[ViewReferFactor] ([SH_FAC] INT NOT NULL PRIMARY KEY, [et_fac
 GO
 -- sales and purchase: the speed (restaurant table) invoices
 CREATE TABLE [dbo].[SpeedFactor] ([ID] BIGINT NOT NULL PRIMARY KEY, [Status] INT NOT NULL DEFAULT 0, [FactorDate] NVARCHAR(10) NULL, [IntFactorDate] INT NOT NULL DEFAULT 0, [ManfiOrMothbat] NVARCHAR(50) NULL, [DaramadSath] DECIMAL(18,0) NOT NULL DEFAULT 0, [DaramadAfzodeh] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bus_Name] NVARCHAR(200) NULL, [kh_for] INT NOT NULL DEFAULT 0, [JamKol] DECIMAL(18,0) NOT NULL DEFAULT 0, [TakhfifFactor] DECIMAL(18,0) NOT NULL DEFAULT 0, [TedadKala] DECIMAL(18,3) NOT NULL DEFAULT 0, [Pic] BIT NOT NULL DEFAULT 0, [PicMini] VARBINARY(MAX) NULL, [user_ID] INT NOT NULL DEFAULT 0)
+GO
+-- fishery: the entries of a period, their activities, and the log of closed periods
+CREATE TABLE [dbo].[drperioddoreh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [iddoreh] INT NOT NULL DEFAULT 0, [idperioddorehact] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[drperioddorehact] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [idactor] INT NULL)
+GO
+CREATE TABLE [dbo].[dorehshilatlog] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [IDDoreh] INT NOT NULL DEFAULT 0)
+GO
+-- management: the prices sent to the shop scales' cash keys
+CREATE TABLE [dbo].[balanceprice] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CashNumber] INT NOT NULL DEFAULT 0, [cRowNumber] INT NULL, [cScaleItemNo] INT NULL, [UnitPrice] BIGINT NULL, [cRetailPrice] BIGINT NULL, [LandingPrice] BIGINT NULL)
+GO
+CREATE TABLE [dbo].[balancekala] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FID] INT NOT NULL DEFAULT 0, [FMemoryNumber] INT NOT NULL DEFAULT 0, [FCode] NVARCHAR(50) NULL, [FName] NVARCHAR(200) NULL, [FName2] NVARCHAR(200) NULL, [FBalance_IP] NVARCHAR(50) NULL, [FType] NVARCHAR(20) NULL, [FVahed] NVARCHAR(20) NULL)
+GO
+CREATE TABLE [dbo].[balancefactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [bfNumberfactor] INT NOT NULL DEFAULT 0, [bfnumbermemory] INT NOT NULL DEFAULT 0, [bfcodefactor] NVARCHAR(50) NULL, [bfbarcode] NVARCHAR(50) NULL, [bfClientname] NVARCHAR(100) NULL, [bfClientip] NVARCHAR(50) NULL, [bfclientport] NVARCHAR(10) NULL, [bfDate] NVARCHAR(10) NULL, [bftime] NVARCHAR(10) NULL, [bfsumfactor] BIGINT NOT NULL DEFAULT 0, [bfsumuntax] BIGINT NOT NULL DEFAULT 0, [bffactorrefuse] BIT NOT NULL DEFAULT 0, [bfisclosefactorbalance] BIT NOT NULL DEFAULT 0, [bfDoDelete] BIT NOT NULL DEFAULT 0, [UserProfileId] BIGINT NOT NULL DEFAULT 0)
+GO
+-- cost: the cost settings kept by name (code lengths, the cost code of each kind of cost)
+CREATE TABLE [dbo].[CostSetting] ([Name] NVARCHAR(100) NOT NULL PRIMARY KEY, [Value] NVARCHAR(200) NULL)
 GO

@@ -109,6 +109,14 @@ namespace DataBaseControlers
 
         /// <summary>The names of the properties lists of users key and show them by.</summary>
         public const string ColPro_UserID = "UserID", ColPro_UserName = "UserName";
+
+        // scales' invoices: the user's profile ID the invoices are read for, and whether the grid fields dialog opens with each list
+        public long UserId
+        {
+            get { return ID; }
+        }
+
+        public bool? Security_DefinitionGridFields_AddShowGrid { get; set; } = false;
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>
@@ -236,6 +244,29 @@ namespace DataBaseControlers
         public int UserCode
         {
             get { return ID; }
+        }
+        /// <summary>The database the user works in.</summary>
+        public LinqDataBaseDataContext amin8Database
+        {
+            get { return LinqDataBaseDataContext.CurrentContext; }
+        }
+
+        /// <summary>The database schema the user's tables are in.</summary>
+        public string Schema_Name
+        {
+            get { return "dbo"; }
+        }
+
+        /// <summary>The user's theme and security level (one theme, and no levels kept: 0).</summary>
+        public UserInfoValues UserInfo
+        {
+            get { return new UserInfoValues(); }
+        }
+
+        public class UserInfoValues
+        {
+            public int Themes_Index { get; set; }
+            public int Security_Level { get; set; }
         }
     }
 }

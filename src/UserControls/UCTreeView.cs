@@ -73,6 +73,12 @@ namespace UserControls
             return AllNodes(Nodes).Where(n => n.Checked).ToList();
         }
 
+        /// <summary>Whether the node is a branch of that level (the level below the root it stands at).</summary>
+        public bool IsBrand(TreeNode node, int levelNumber)
+        {
+            return node != null && node.Level == levelNumber;
+        }
+
         private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
@@ -81,6 +87,20 @@ namespace UserControls
                 foreach (TreeNode child in AllNodes(node.Nodes))
                     yield return child;
             }
+        }
+
+        // scales' invoices: the text of the node tagged with a scale's address, and its colour once the scale connects or disconnects
+        public string GetText(string tag)
+        {
+            TreeNode node = AllNodes(Nodes).FirstOrDefault(n => n.Tag != null && n.Tag.ToString() == tag);
+            return node == null ? "" : node.Text;
+        }
+
+        /// <summary>Marks the node of that address: its colour turns between connected (green) and not (the tree's).</summary>
+        public void SetClrNode(string tag)
+        {
+            foreach (TreeNode node in AllNodes(Nodes).Where(n => n.Tag != null && n.Tag.ToString() == tag))
+                node.ForeColor = node.ForeColor == System.Drawing.Color.Green ? ForeColor : System.Drawing.Color.Green;
         }
     }
 }
