@@ -66,9 +66,9 @@ namespace Elsanex
 				if (grdFactors.SelectedRow != null)
 				{
 					var l = new List<ViewSpeedFactor>();
-					foreach (GridEXSelectedItem row in grdFactors.SelectedItems)
+					foreach (var row in grdFactors.SelectedItems)
 					{
-						ViewSpeedFactor t = (ViewSpeedFactor)row.GetRow().DataRow;
+						ViewSpeedFactor t = (ViewSpeedFactor)row.DataRow;
 						l.Add(t);
 					}
 					return l;
@@ -174,6 +174,7 @@ namespace Elsanex
 			// 
 			this.grdFactors.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.grdFactors.Name = "grdFactors";
+			this.grdFactors.AllowUserToAddRows = false;
 			this.grdFactors.DataSourceChanged += new System.EventHandler(this.grdFactors_DataSourceChanged);
 			this.grdFactors.SizeChanged += new System.EventHandler(this.grdFactors_SizeChanged);
 			this.grdFactors.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdFactors_CellDoubleClick);
@@ -282,7 +283,7 @@ namespace Elsanex
 
 		private void DoExit()
 		{
-			Elsanex.BtnESC_Click(null, null);
+			base.DoExit();
 
 		}
 
@@ -331,7 +332,7 @@ namespace Elsanex
 		private void SetGrid()
 		{
 			int sh = grdFactors.GetSelectedValueInt("SH_FAC");
-			this.FillToList(VirtualQueryDB.Search(), sh);
+			this.Fetch();
 		}
 
 		public void Fetch()

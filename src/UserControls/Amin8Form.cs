@@ -3427,12 +3427,75 @@ namespace Elsanex
                 control.Focus();
         }
 
+        // reserved / speed invoices not yet settled
+        /// <summary>The state the screen was opened in (the same as pFormState).</summary>
+        protected FormState _formState
+        {
+            get { return pFormState; }
+            set { pFormState = value; }
+        }
+
         // fishery periods under the level tree: the screen's state, its keys, its form name for access checks, the
         // row it edits, whether it adds again after an insert, and the insert/update it runs
         public FormState EState
         {
             get { return pFormState; }
             set { pFormState = value; }
+        }
+
+        /// <summary>The screen's actions for F2, F3, F5, F10 and Enter.</summary>
+        public Action KeyF2 { set { AddKey(Keys.F2, value); } }
+        public Action KeyF3 { set { AddKey(Keys.F3, value); } }
+        public Action KeyF5 { set { AddKey(Keys.F5, value); } }
+        public Action KeyF10 { set { AddKey(Keys.F10, value); } }
+        public Action KeyEnter { set { AddKey(Keys.Enter, value); } }
+
+        /// <summary>Shows the message over the screen.</summary>
+        public void ShowMassage(IWin32Window owner, string message)
+        {
+            UserControls.UCMessageBox.Show(message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>The ID of the record the user picked, for the caller.</summary>
+        public long RetVal { get; set; }
+
+        /// <summary>Closes the screen; with ask, only once the user agrees.</summary>
+        public void CloseMe(bool ask)
+        {
+            if (ask && UserControls.UCMessageBox.Show("آیا خارج می شوید؟", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            Close();
+        }
+
+        /// <summary>Binds the key to the screen's action (its method's name), with its title in the key help.</summary>
+        public void ColumnKeyDefinition(Keys key, string methodName, string title, Action action, object tag)
+        {
+            AddHotkeyParams(title, key, action);
+        }
+
+        /// <summary>The screen's setting (the same as ESetrr).</summary>
+        public EnSetrr setEsetrr
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>Ends the screen's work: closes it with OK for the caller.</summary>
+        public void DoFinish()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>The invoices' rows in the report window (preview), else straight to the printer.</summary>
+        public void ShowFactorReport(System.Data.DataView rows, bool preview)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = Text };
+            report.AddData(Name, rows);
+            if (preview)
+                report.CreateWindow().Show();
+            else
+                report.Print();
         }
 
         protected Elsanex.clsPublicFunction.KeyValue keyPasser1, keyPasser2, keyPasser3, keyPasser4;
