@@ -21,6 +21,7 @@ namespace Elsanex
             AddScreen(mnuHoghough, "پارامترهای حقوق", () => new Browse_Parameter(Program.User, EnSetrr.FrmList));
             AddScreen(mnuHoghough, "جدول پاداش", () => new Browse_Premium(Program.User, EnSetrr.Browse, "جدول پاداش", FormState.Browse));
             AddScreen(mnuHoghough, "ایجاد فایل مالیات حقوق", () => new Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz(Program.User, EnSetrr.Browse));
+            AddScreen(mnuHoghough, "محاسبه قابل پرداخت", () => { using (var payable = new MiriTro.Personal.frmCopyPersonnelSanadHoghough()) payable.ShowDialog(this); return null; });
             AddScreen(mnuHoghough, "تنظیمات فاکتور برای مودیان مالیاتی", () =>
             {
                 // the settings are edited once they are saved, and entered while there are none

@@ -1420,3 +1420,19 @@ CREATE TABLE [dbo].[ViewTotalOrdersReport] (
     [Source] INT NOT NULL DEFAULT 0
 )
 GO
+-- payroll voucher: payroll-to-accounting settings, employees enabled and locked
+CREATE TABLE [dbo].[settingsanadhoghough] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeHoghogh] NVARCHAR(50) NULL,
+    [CodeHesabdari] NVARCHAR(50) NULL,
+    [Bedehkar] BIT NOT NULL DEFAULT 0,
+    [IDLevelAfloat1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevelAfloat2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevelAfloat3] BIGINT NOT NULL DEFAULT 0,
+    [Comment] NVARCHAR(400) NULL
+)
+GO
+ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
+GO
+ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
+GO
