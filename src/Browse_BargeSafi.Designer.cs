@@ -93,9 +93,11 @@ namespace Elsanex
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.OnListChanged += this.dataGridView1_OnListChanged;
+            this.dataGridView1.TellsListChanges = true;
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.Dock = DockStyle.Fill;
             this.dataGridView2.OnListChanged += this.dataGridView2_OnListChanged;
+            this.dataGridView2.TellsListChanges = true;
             this.columnManager2.DataGridView = this.dataGridView1;
             Totals(this.amin8TableLayoutPanel1, this.lblTtlCount, this.lblTtlSumSumPrice, this.lblTtlSumTedad, this.lblTtlSumVazn, this.lblTtlSumMakharej);
             Totals(this.amin8TableLayoutPanel2, this.lblDtlCount, this.lblDtlSumSumPrice, this.lblDtlSumTedad, this.lblDtlSumVazn, this.lblDtlSumMakharej);

@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuHoghough, "گزارش فصلی مالیات", () => { using (var options = new frmGetFasliMaliat(Program.User, EnSetrr.Browse)) options.ShowDialog(this); return null; });
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });
+            AddScreen(mnuHoghough, "پایه ماه و نوع روز", () => { hoghogh.frmRelation(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "روزهای حقوقی پرسنل", () => { hoghogh.Browse_Day(Program.User, Program.User.IsAdmin ? EnSetrr.Admin : EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "تنظیمات کارکرد روزانه", () => new frmSettingDailyFunction(Program.User, EnSetrr.FrmSearch));
             AddScreen(mnuHoghough, "تعریف پارامتر", () => new frmEditParameter(Program.User, EnSetrr.New, null));

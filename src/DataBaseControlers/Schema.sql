@@ -139,9 +139,10 @@ CREATE TABLE [dbo].[concourse] (
 )
 GO
 CREATE TABLE [dbo].[useconcourse] (
-    [code] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [code] DECIMAL(18,0) NOT NULL,
     [telID] BIGINT NOT NULL,
-    [concourseID] INT NOT NULL
+    [concourseID] INT NOT NULL,
+    PRIMARY KEY ([concourseID], [code])
 )
 GO
 CREATE VIEW [dbo].[viewUseConcourse] AS
@@ -150,8 +151,8 @@ FROM useconcourse u INNER JOIN concourse c ON c.concourseID = u.concourseID
 GO
 CREATE TABLE [dbo].[codetropic] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [adad] INT NOT NULL DEFAULT 0,
-    [adad1] INT NOT NULL DEFAULT 0,
+    [adad] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [adad1] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [Date] NVARCHAR(10) NULL,
     [Time] NVARCHAR(8) NULL,
     [Rsan_no] INT NOT NULL DEFAULT 0,
@@ -817,6 +818,8 @@ ALTER TABLE [dbo].[telmobile] ADD [Mobile] NVARCHAR(20) NULL
 GO
 ALTER TABLE [dbo].[telmobile] ADD [Onvan] NVARCHAR(50) NULL
 GO
+ALTER TABLE [dbo].[useconcourse] ADD [code_tel] NVARCHAR(50) NULL
+GO
 -- payroll and tax
 CREATE TABLE [dbo].[ViewRelationPersonalHesab] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1351,6 +1354,50 @@ CREATE TABLE [dbo].[ViewEfflciencyKup] (
     [Udate] NVARCHAR(10) NULL,
     [Uhour] INT NOT NULL DEFAULT 0
 )
+GO
+-- accounting: permanent closing of accounts (a user's view of a licensed part)
+CREATE TABLE [dbo].[user_viewlicenc] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UserId] INT NOT NULL DEFAULT 0,
+    [Licenc] INT NOT NULL DEFAULT 0
+)
+GO
+-- sales and purchase: the edit history of the invoices' lines
+CREATE TABLE [dbo].[ViewFishEditedBriz] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Event] BIGINT NOT NULL DEFAULT 0,
+    [Event_After] BIGINT NOT NULL DEFAULT 0,
+    [Row] INT NOT NULL DEFAULT 0,
+    [Row_After] INT NOT NULL DEFAULT 0,
+    [Color_ID] INT NOT NULL DEFAULT 0,
+    [Code_kf_Before] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_kf_After] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_Kh_After] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Code_kf_Name] NVARCHAR(200) NULL,
+    [Date] NVARCHAR(20) NULL,
+    [UserName] NVARCHAR(100) NULL,
+    [Radif] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [PriceKol] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tedad_Before] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tedad_After] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh_Before] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Mablagh_After] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- payroll: the basic-information lists (pay months, kinds of day) and the base value of a month for a kind of day
+CREATE TABLE [dbo].[BasicInfo] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TableType] INT NOT NULL DEFAULT 0,
+    [RecordID] INT NOT NULL DEFAULT 0,
+    [Name] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[ParaRelation] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ParaMonth] INT NOT NULL DEFAULT 0,
+    [ParaDay] INT NOT NULL DEFAULT 0,
+    [Base] FLOAT NOT NULL DEFAULT 0)
 GO
 -- payroll and tax: the users' own kinds of parameter values
 CREATE TABLE [dbo].[M_ParaUserDataType] ([ParaCode] INT NOT NULL PRIMARY KEY, [ParaName] NVARCHAR(100) NULL)

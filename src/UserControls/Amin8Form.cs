@@ -2503,6 +2503,63 @@ namespace Elsanex
 
         /// <summary>Whether the screen still asks the user before it closes (a dialog answered OK no longer does).</summary>
         public bool AskUserOk { get; set; } = true;
+
+        /// <summary>Shows the message as a tip on the control it is about, and puts the focus there.</summary>
+        public void ActiveItem(ToolTipsMassage.MassageType type, Control control, string message)
+        {
+            control.Focus();
+            new ToolTip { IsBalloon = true, ToolTipIcon = ToolTipIcon.Warning }.Show(message, control, 0, control.Height, 3000);
+        }
+
+        /// <summary>Where a settings screen is: shown, loading its values, being edited, or done.</summary>
+        public enum ERunStatus { rsShown, rsLoading, rsEditing, rsFinished }
+
+        public ERunStatus FFormRunStatus { get; set; }
+
+        /// <summary>Lets the screen's inputs be changed only while it is being edited.</summary>
+        protected void ChangeState()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is TextBoxBase || control is CheckBox)
+                    control.Enabled = FFormRunStatus == ERunStatus.rsEditing;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+        }
+
+        /// <summary>The key presses the button.</summary>
+        protected void SetKey(Keys key, Button button)
+        {
+            AddKey(key, button.PerformClick);
+        }
+
+        /// <summary>Runs the handler when the key is pressed on the screen.</summary>
+        public void AssignKeyEvent(Keys key, EventHandler handler)
+        {
+            AddKey(key, () => handler(this, EventArgs.Empty));
+        }
+
+        /// <summary>The screen's key among the open screens.</summary>
+        public string CurrentFormId
+        {
+            get { return currentFormId ?? (currentFormId = Name + "#" + Guid.NewGuid().ToString("N")); }
+        }
+        private string currentFormId;
+
+        /// <summary>The screens shown, by their key; a screen leaves the list when it closes.</summary>
+        public static OpenFormList OpenForms { get; } = new OpenFormList();
+
+        public class OpenFormList : Dictionary<string, Form>
+        {
+            public new void Add(string id, Form form)
+            {
+                base.Add(id, form);
+                form.FormClosed += (s, e) => Remove(id);
+            }
+        }
         // lists to pick rows from (settlement marking, goods ledger)
         /// <summary>The widths the user left the columns of the screen's grids at, by column name.</summary>
         protected readonly Dictionary<string, int> dgvColumnsWidthSaver = new Dictionary<string, int>();
@@ -2802,6 +2859,33 @@ namespace Elsanex
         }
 
         public user currentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The screen's user (its settings: the digits its numbers show).</summary>
+        protected user User { get { return CurrentUser; } }
+
+        private static System.Drawing.Image wallpaper;
+
+        /// <summary>Whether the main window shows its background picture.</summary>
+        protected bool WallpaperInUse
+        {
+            get { return Global.gMainForm != null && Global.gMainForm.BackgroundImage != null; }
+        }
+
+        /// <summary>Takes the main window's background picture away (while a report prints).</summary>
+        protected void ResetWallpaper()
+        {
+            if (!WallpaperInUse)
+                return;
+            wallpaper = Global.gMainForm.BackgroundImage;
+            Global.gMainForm.BackgroundImage = null;
+        }
+
+        /// <summary>Gives the main window its background picture back.</summary>
+        protected void SetWallpaper()
+        {
+            if (Global.gMainForm != null && wallpaper != null)
+                Global.gMainForm.BackgroundImage = wallpaper;
+        }
 
         /// <summary>Gives the screen the program's look: right to left.</summary>
         protected void StyleForm()
