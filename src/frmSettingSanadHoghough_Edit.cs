@@ -357,10 +357,10 @@ namespace Elsanex
                     if (IDLevelAFloat > 0)
                     {
                         this.ucLevel.cBox_levelAfloat3.Text =
-                            ItemInfo.getLevelAfloatTitle(ItemInfo.getCodeNIC(IDLevelAFloat, ESetrrLevel.EniC1));
+                            ItemInfo.getLevelAfloatTitle(ItemInfo.getCodeNIC(IDLevelAFloat, EnSetrr.EniC1));
 
                         this.ucLevel.cBox_levelAfloat3.Tag =
-                            ItemInfo.getCodeNIC(IDLevelAFloat, ESetrrLevel.EniC1).ToString();
+                            ItemInfo.getCodeNIC(IDLevelAFloat, EnSetrr.EniC1).ToString();
                     }
                     else
                     {
@@ -376,10 +376,10 @@ namespace Elsanex
                     if (IDLevelAFloat > 0)
                     {
                         this.ucLevel.cBox_levelAfloat2.Text =
-                            ItemInfo.getLevelAfloatTitle(ItemInfo.getCodeNIC(IDLevelAFloat, ESetrrLevel.EniC2));
+                            ItemInfo.getLevelAfloatTitle(ItemInfo.getCodeNIC(IDLevelAFloat, EnSetrr.EniC2));
 
                         this.ucLevel.cBox_levelAfloat2.Tag =
-                            ItemInfo.getCodeNIC(IDLevelAFloat, ESetrrLevel.EniC2).ToString();
+                            ItemInfo.getCodeNIC(IDLevelAFloat, EnSetrr.EniC2).ToString();
                     }
 
                     else
@@ -396,10 +396,10 @@ namespace Elsanex
                     if (IDLevelAFloat > 0)
                     {
                         this.ucLevel.cBox_levelAfloat1.Text =
-                            ItemInfo.getLevelAfloatTitle(ItemInfo.getCodeNIC(IDLevelAFloat, ESetrrLevel.EniC3));
+                            ItemInfo.getLevelAfloatTitle(ItemInfo.getCodeNIC(IDLevelAFloat, EnSetrr.EniC3));
 
                         this.ucLevel.cBox_levelAfloat1.Tag =
-                            ItemInfo.getCodeNIC(IDLevelAFloat, ESetrrLevel.EniC3).ToString();
+                            ItemInfo.getCodeNIC(IDLevelAFloat, EnSetrr.EniC3).ToString();
                     }
 
                     else

@@ -196,6 +196,24 @@ namespace DataBaseControlers
         {
             UserControls.UCMessageBox.Show("ثبت انجام نشد: " + ex.Message, "خطا", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
+
+        /// <summary>Tells the user that the code entered is not defined.</summary>
+        public static void InformationMessage()
+        {
+            UserControls.UCMessageBox.Show("کد وارد شده تعریف نشده است", "اطلاعات", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+        }
+
+        /// <summary>The code without the zeros it ends with.</summary>
+        public static string LeaveZeroFromRightFinalStr(string code)
+        {
+            return (code ?? "").TrimEnd('0');
+        }
+
+        /// <summary>The code filled with zeros on its left up to the length.</summary>
+        public static string FillZeroFromLeftFinalStr(string code, int length)
+        {
+            return (code ?? "").PadLeft(length, '0');
+        }
     }
 
     public enum LevelAfloatType

@@ -514,6 +514,19 @@ namespace Elsanex
 
         /// <summary>Raised whenever the box's value changes.</summary>
         public event EventHandler DoubleValueChanged;
+
+        /// <summary>The prefix a code starts with: an empty box shows it, so the user types the rest.</summary>
+        public string PreText
+        {
+            get { return preText; }
+            set
+            {
+                preText = value ?? "";
+                if (Text.Length == 0)
+                    Text = preText;
+            }
+        }
+        private string preText = "";
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
