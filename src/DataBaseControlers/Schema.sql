@@ -1541,3 +1541,19 @@ CREATE TABLE [dbo].[hesabsaghfetebarmoshtarak] (
     [Code_Hesab_Moshtarak] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [Code_system_asnad] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
+-- payroll voucher: payroll-to-accounting settings, employees enabled and locked
+CREATE TABLE [dbo].[settingsanadhoghough] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeHoghogh] NVARCHAR(50) NULL,
+    [CodeHesabdari] NVARCHAR(50) NULL,
+    [Bedehkar] BIT NOT NULL DEFAULT 0,
+    [IDLevelAfloat1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevelAfloat2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevelAfloat3] BIGINT NOT NULL DEFAULT 0,
+    [Comment] NVARCHAR(400) NULL
+)
+GO
+ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
+GO
+ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
+GO
