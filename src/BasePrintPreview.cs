@@ -1,3 +1,5 @@
+// Stands in for the report screens' print preview, which the first commit lacks: it shows the rows in a
+// window. Named in README.
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;

@@ -1,3 +1,5 @@
+// Browse_createNewSanadTasviyeh at the end of this file stands in for the settlement voucher screen, which the
+// first commit lacks (only the member the marking screen calls). Named in README.
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,3 +1,5 @@
+// Stands in for the cheque editor that Browse_RasChek opens, which the first commit lacks: an empty titled
+// window. Named in README.
 using System.Windows.Forms;
 using DataBaseControlers;
 

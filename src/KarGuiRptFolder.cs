@@ -1,3 +1,5 @@
+// Stands in for the goods print window and its helpers, which the first commit lacks: it shows the picked
+// goods' rows through the Crystal Reports stand-in. Named in README.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,3 +1,5 @@
+// Stands in for the invoice report engine (ctlKambariAmin), which the first commit lacks: it shows the
+// invoice's lines in a grid. Named in README.
 using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;

@@ -1,3 +1,5 @@
+// The cost time-domain screen's report classes (Rpt_CostDomain_Group, Rpt_CostDomain, FrmReportPreview) stand
+// in for report designs the first commit lacks: they show the rows through the report stand-ins. Named in README.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,3 +1,5 @@
+// Stands in for the report-template window, which the first commit lacks: it shows the report through the
+// ReportViewer stand-in. Named in README.
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 

@@ -1,3 +1,4 @@
+// Placeholder images of the receipts list, which the first commit lacks: blank bitmaps. Named in README.
 using System.Drawing;
 
 namespace Resources

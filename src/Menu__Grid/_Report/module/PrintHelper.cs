@@ -1,3 +1,4 @@
+// Stands in for the print helper the first commit lacks: it prints through the grid's own print. Named in README.
 using System;
 using System.Linq;
 using System.Windows.Forms;
