@@ -785,7 +785,7 @@ namespace Elsanex
                 grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
-        private static IEnumerable<Control> AllControls(Control parent)
+        protected static IEnumerable<Control> AllControls(Control parent)
         {
             // Mono lists a split container's second panel first; the panels are visited in their order
             var split = parent as SplitContainer;
@@ -4239,18 +4239,7 @@ namespace Elsanex
         /// <summary>Empties the screen's boxes for the next entry.</summary>
         protected void ClearControl()
         {
-            foreach (var box in AllControls(this).OfType<TextBoxBase>())
-                box.Text = "";
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in AllControls(c))
-                    yield return child;
-            }
+            ClearControl(Controls);
         }
 
         /// <summary>Tells the user the database refused the change.</summary>
