@@ -1557,3 +1557,16 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- pricing: the goods' sale prices at their seven levels, set from a currency rate
+CREATE TABLE [dbo].[CurrencyPriceKala] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeCala] INT NOT NULL,
+    [Level] INT NOT NULL,
+    [CurrencyUnitsID] INT NOT NULL DEFAULT 0,
+    [CurrencyPrice] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [ProfitPercentage] DECIMAL(9,4) NOT NULL DEFAULT 0,
+    [Expense] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DateSet] DATETIME NOT NULL
+)
+GO

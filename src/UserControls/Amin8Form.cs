@@ -3788,6 +3788,13 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        // sales2: the screen leaves its busy state (the wait cursor) when its work is done or dropped
+        protected void UnMakeBusy()
+        {
+            UseWaitCursor = false;
+            Cursor = Cursors.Default;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -51,6 +51,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         private UserControls.MyCheckBox chbProfitPr5;
         private UserControls.MyCheckBox chbProfitPr6;
         private UserControls.MyCheckBox chbProfitPr7;
+        private UserControls.UCButtonLocker UcButtonLocker1;
 
         protected override void Dispose(bool disposing)
         {
@@ -102,6 +103,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             this.chbProfitPr5 = new UserControls.MyCheckBox();
             this.chbProfitPr6 = new UserControls.MyCheckBox();
             this.chbProfitPr7 = new UserControls.MyCheckBox();
+            this.UcButtonLocker1 = new UserControls.UCButtonLocker(this.components) { Target = this.PanAll };
             this.PanAll.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.ucTableLayoutPanel1.SuspendLayout();
@@ -326,7 +328,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         {
             InitializeComponent();
 
-            base.DefineESetrr(pESetrr, pCurrentUsers);
+            base.SetrrInitialize(pESetrr, pCurrentUsers);
             this.ViewSetPriceforWithCurrencyPrice = ViewSetPriceforWithCurrencyPrice;
             this.ListViewCurrencyUnitsWithPrice = ListViewCurrencyUnitsWithPrice;
         }
@@ -775,6 +777,17 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         {
             chbPr7_CheckedChanged();
 
+        }
+
+        /// <summary>A level's percentage box takes input only while its level is on.</summary>
+        private void chbPr7_CheckedChanged()
+        {
+            txtProfitPercentagePr2.Enabled = chbProfitPr2.Checked;
+            txtProfitPercentagePr3.Enabled = chbProfitPr3.Checked;
+            txtProfitPercentagePr4.Enabled = chbProfitPr4.Checked;
+            txtProfitPercentagePr5.Enabled = chbProfitPr5.Checked;
+            txtProfitPercentagePr6.Enabled = chbProfitPr6.Checked;
+            txtProfitPercentagePr7.Enabled = chbProfitPr7.Checked;
         }
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class.F_Anbar
 {
@@ -41,5 +42,65 @@ namespace DataBaseControlers.Class.F_Anbar
     {
         public int Calaji { get; set; }
         public DataBaseControlers.user User { get; set; }
+
+        private readonly global::Utilities.EnSetrr ESetrr;
+
+        public clsDBAnbar(DataBaseControlers.user pCurrentUser, global::Utilities.EnSetrr pESetrr)
+        {
+            User = pCurrentUser;
+            ESetrr = pESetrr;
+        }
+
+        /// <summary>
+        /// Keeps the goods item's currency pricing: one row per level (the view's rows in level order, 1 to 7) with
+        /// the rate, unit, profit percentage and expense; the item's earlier rows are replaced. False when there is
+        /// nothing to keep.
+        /// </summary>
+        public bool SetCurrencyPrice(ClsViewSetPriceforWithCurrencyPrice view)
+        {
+            if (view == null || view.ViewSetPriceforWithCurrencyPrices == null || view.ViewSetPriceforWithCurrencyPrices.Count == 0) return false;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                int code = (int)view.CodeCala;
+                db.CurrencyPriceKalas.DeleteAllOnSubmit(db.CurrencyPriceKalas.Where(p => p.CodeCala == code));
+                int level = 0;
+                foreach (var row in view.ViewSetPriceforWithCurrencyPrices)
+                    db.CurrencyPriceKalas.InsertOnSubmit(new CurrencyPriceKala
+                    {
+                        CodeCala = code, Level = ++level, CurrencyUnitsID = view.CurrencyUnitsID, CurrencyPrice = row.CurrencyPrice,
+                        ProfitPercentage = row.ProfitPercentage, Expense = row.Expense, DateSet = DateTime.Now
+                    });
+                db.SubmitChanges();
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Works out the sale prices of goods item Calaji from its kept currency pricing: rate plus the profit
+        /// percentage, plus the expense, rounded to the given number of digits (3: to thousands). Level 1 always, and
+        /// it becomes the item's sale price; levels 2 to 7 where their flag is set. False when the item has no pricing.
+        /// </summary>
+        public bool MianginGheymat(int numberOfRandPrice, bool pr2, bool pr3, bool pr4, bool pr5, bool pr6, bool pr7, DataBaseControlers.user pCurrentUser)
+        {
+            var levels = new[] { true, pr2, pr3, pr4, pr5, pr6, pr7 };
+            decimal unit = (decimal)Math.Pow(10, Math.Max(0, numberOfRandPrice));
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.CurrencyPriceKalas.Where(p => p.CodeCala == Calaji).ToList();
+                if (rows.Count == 0) return false;
+                foreach (var row in rows.Where(r => r.Level >= 1 && r.Level <= 7 && levels[r.Level - 1]))
+                {
+                    decimal price = row.CurrencyPrice * (1 + row.ProfitPercentage / 100m) + row.Expense;
+                    row.Price = Math.Round(price / unit, MidpointRounding.AwayFromZero) * unit;
+                    if (row.Level == 1)
+                    {
+                        var kala = db.Kalas.FirstOrDefault(k => k.idKala == Calaji);
+                        if (kala != null) kala.PriceForush = row.Price;
+                    }
+                }
+                db.SubmitChanges();
+            }
+            return true;
+        }
     }
 }

@@ -1,0 +1,27 @@
+using System;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace DataBaseControlers
+{
+    // Pricing: the tables its screens read and write.
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<CurrencyPriceKala> CurrencyPriceKalas { get { return GetTable<CurrencyPriceKala>(); } }
+    }
+
+    /// <summary>A goods item's sale price at one level (1 to 7), set from a currency rate, a profit percentage and an expense.</summary>
+    [Table(Name = "dbo.CurrencyPriceKala")]
+    public partial class CurrencyPriceKala
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [Column] public int CodeCala { get; set; }
+        [Column] public int Level { get; set; }
+        [Column] public int CurrencyUnitsID { get; set; }
+        [Column] public decimal CurrencyPrice { get; set; }
+        [Column] public decimal ProfitPercentage { get; set; }
+        [Column] public decimal Expense { get; set; }
+        [Column] public decimal Price { get; set; }
+        [Column] public DateTime DateSet { get; set; }
+    }
+}
