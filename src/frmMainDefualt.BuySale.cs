@@ -54,6 +54,8 @@ namespace Elsanex
             AddScreen(mnuBuySale, "صفحه قیمت روزانه الگو", () => new Browse_PriceRoozanehOlgo("صفحه قیمت روزانه الگو", FormState.Browse, Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));
+            AddScreen(mnuBuySale, "خلاصه گزارش هزینه خرید فروش", () => new IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush(0, Program.User.StartDate, Program.User.EndDate,
+                true, false, false, false, false, 0, new List<int> { -1, -1, -1 }));
         }
     }
 }

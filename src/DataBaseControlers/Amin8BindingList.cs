@@ -533,6 +533,10 @@ namespace DataBaseControlers
         {
             return rows.ToList();
         }
+
+        // sales2: the handlers a screen's row counter runs as rows are added and as the list changes (none unless set)
+        public AddingNewEventHandler AddingUC { get; set; }
+        public ListChangedEventHandler ListChangedUC { get; set; }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

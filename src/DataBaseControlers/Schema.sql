@@ -1570,3 +1570,25 @@ CREATE TABLE [dbo].[CurrencyPriceKala] (
     [DateSet] DATETIME NOT NULL
 )
 GO
+-- sales and purchase: the purchase and sale lines of the goods, that the summary per goods sums
+CREATE TABLE [dbo].[ViewKholaseKharidForosh] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Date] NVARCHAR(10) NULL,
+    [CodeGorouhKala] INT NOT NULL DEFAULT 0,
+    [SharhGorouhKala] NVARCHAR(100) NULL,
+    [CodeShenasaiKala] NVARCHAR(50) NULL,
+    [NameKala] NVARCHAR(200) NULL,
+    [SumRemain] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Fi] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [mTakhfifKala] DECIMAL(9,4) NOT NULL DEFAULT 0,
+    [Meghdaretakhfif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumKhalesForoush] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumGheymatKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumTakhfifKal] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumTakhfifForo] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumMaliyat] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumFooterenKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumKharidVstFarsh] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO

@@ -3795,6 +3795,130 @@ namespace Elsanex
             UseWaitCursor = false;
             Cursor = Cursors.Default;
         }
+
+        // sales2: purchase/sale summary per goods: keys bound as key actions, the grid's row numbers and count, Persian dates
+        /// <summary>A key and the action it runs on the screen.</summary>
+        public class KeyAction
+        {
+            public KeyAction(Keys key, Action action)
+            {
+                Key = key;
+                Action = action;
+            }
+
+            public Keys Key { get; private set; }
+            public Action Action { get; private set; }
+        }
+
+        protected void SetKeyActions(KeyAction keyAction)
+        {
+            AddKey(keyAction.Key, keyAction.Action);
+        }
+
+        /// <summary>Binds the key with the modifier (Control, Shift, Alt) to the action.</summary>
+        protected void SetKeyActions(Keys modifier, KeyAction keyAction)
+        {
+            AddKey(keyAction.Key | modifier, keyAction.Action);
+        }
+
+        /// <summary>The key runs its action whichever control has the focus: the screen's keys are read before its controls' (ProcessCmdKey), so nothing more is needed.</summary>
+        protected void AddKeyEventRunsAllControlers(int key)
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>Types the screen's boxes in Persian: the Persian input language, when the machine has it.</summary>
+        protected void PearsonRight()
+        {
+            var persian = System.Windows.Forms.InputLanguage.InstalledInputLanguages.Cast<System.Windows.Forms.InputLanguage>().FirstOrDefault(l => l.Culture.TwoLetterISOLanguageName == "fa");
+            if (persian != null)
+                System.Windows.Forms.InputLanguage.CurrentInputLanguage = persian;
+        }
+
+        private bool showRowCount;
+        private string titleWithoutCount;
+
+        /// <summary>Whether the screen's title shows the number of its grid's rows (SetGridRowCount puts it there).</summary>
+        protected void ShowCountAndRaghm(bool show)
+        {
+            showRowCount = show;
+            SetGridRowCount();
+        }
+
+        /// <summary>Writes the number of the grid's rows after the screen's title.</summary>
+        protected void SetGridRowCount()
+        {
+            if (titleWithoutCount == null)
+                titleWithoutCount = Text;
+            DataGridView grid = GridHandle;
+            int count = grid == null ? 0 : grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            Text = showRowCount ? titleWithoutCount + " (" + count + ")" : titleWithoutCount;
+        }
+
+        /// <summary>Numbers the grid's rows in their headers, again each time its rows change; with the list's own handlers for added rows and changes, when it gives them.</summary>
+        protected void SetGridNumrator(int enableAction, System.ComponentModel.AddingNewEventHandler adding, System.ComponentModel.ListChangedEventHandler listChanged, UserControls.enAmin8GridRowCounterArrowType arrowType)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.RowHeadersVisible = true;
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.HeaderCell.Value = row.IsNewRow ? "" : (row.Index + 1).ToString();
+                SetGridRowCount();
+            };
+            var list = grid.DataSource as System.ComponentModel.IBindingList;
+            if (list != null && listChanged != null)
+                list.ListChanged += listChanged;
+            if (adding != null && grid.DataSource is BindingSource)
+                ((BindingSource)grid.DataSource).AddingNew += adding;
+        }
+
+        /// <summary>Closes the main window's active screen (this screen when it stands alone).</summary>
+        protected void CloseActiveChildForm()
+        {
+            Form active = MdiParent != null ? MdiParent.ActiveMdiChild : null;
+            (active ?? this).Close();
+        }
+
+        /// <summary>Whether the screen shows its dates in the Persian calendar.</summary>
+        public bool UsePersianDates { get; set; }
+
+        // sales2: currency price shares: an error message, keys that move the focus to the next or the previous box
+        protected void MessageBox_Error(string text)
+        {
+            MsgBox.ShowError(text);
+        }
+
+        /// <summary>A key that runs one of the screen's moves.</summary>
+        public class KeyTool
+        {
+            private readonly Amin8Form form;
+            private readonly Action action;
+
+            public KeyTool(Amin8Form form, Action action)
+            {
+                this.form = form;
+                this.action = action;
+            }
+
+            /// <summary>Binds the key, with the modifier when given, to the move.</summary>
+            public void SetKey(Keys key, Keys modifier = Keys.None)
+            {
+                form.AddKey(key | modifier, action);
+            }
+        }
+
+        protected KeyTool ToolSelectNextControl
+        {
+            get { return new KeyTool(this, () => ProcessTabKey(true)); }
+        }
+
+        protected KeyTool ToolSelectPreviousControl
+        {
+            get { return new KeyTool(this, () => ProcessTabKey(false)); }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

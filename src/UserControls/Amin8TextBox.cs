@@ -527,6 +527,13 @@ namespace Elsanex
             }
         }
         private string preText = "";
+
+        // sales2: whether the user may type in the box (an access check decides); a box not accessed is read-only
+        public bool Accessed
+        {
+            get { return !ReadOnly; }
+            set { ReadOnly = !value; }
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

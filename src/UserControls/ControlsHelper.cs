@@ -11,6 +11,12 @@ namespace UserControls
     {
         /// <summary>The fields a barcode label may print, separated by '^'.</summary>
         public static string Z_File3 = "PriceKol^Price^Gotr^Serial^Kala^Kala2^Tul^Arz^Barcode^Anbar^Tedad^Baste^Lebel";
+
+        // sales2: a screen's list goes to its binding source, that its grid and boxes read
+        public static void BindControls(object list, BindingSource source)
+        {
+            source.DataSource = list;
+        }
     }
 
     /// <summary>Values the screens share.</summary>

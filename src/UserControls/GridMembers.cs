@@ -1048,6 +1048,61 @@ namespace Elsanex
             get { return GetActiveFilterBox.Visible; }
             set { GetActiveFilterBox.Visible = value; }
         }
+
+        // sales2: purchase/sale summary per goods: moving through the rows, closing the filter box, columns by kind
+        /// <summary>Goes to the next shown cell of the row, else to the first cell of the next row; false at the grid's last cell.</summary>
+        public bool GoNextCellAfterLastCell()
+        {
+            if (CurrentCell == null)
+                return false;
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            int at = shown.IndexOf(Columns[CurrentCell.ColumnIndex]);
+            if (at + 1 < shown.Count)
+                CurrentCell = Rows[CurrentCell.RowIndex].Cells[shown[at + 1].Index];
+            else if (CurrentCell.RowIndex + 1 < Rows.Count && shown.Count > 0)
+                CurrentCell = Rows[CurrentCell.RowIndex + 1].Cells[shown[0].Index];
+            else
+                return false;
+            return true;
+        }
+
+        /// <summary>Hides the filter box and gives the grid the focus.</summary>
+        public void CloseFilterBox()
+        {
+            ActiveFilterBox = false;
+            Focus();
+        }
+
+        /// <summary>Goes to the last row, in the current column.</summary>
+        public void LastDataGridViewIsEnd()
+        {
+            GoToRow(Rows.Count - 1);
+        }
+
+        /// <summary>Goes to the first row, in the current column.</summary>
+        public void FirstDataGridViewIsHome()
+        {
+            GoToRow(0);
+        }
+
+        private void GoToRow(int index)
+        {
+            var column = CurrentCell != null ? Columns[CurrentCell.ColumnIndex] : Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (index >= 0 && index < Rows.Count && column != null && column.Visible)
+                CurrentCell = Rows[index].Cells[column.Index];
+        }
+
+        /// <summary>Adds a text column for the property; a number column (_NC) shows its values with thousands separators, right aligned (_AT).</summary>
+        public DataGridViewTextBoxColumn CreateTextBoxColumn(string name, int width, UserControls.CreateReqParams options)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name, Width = width };
+            if ((options & UserControls.CreateReqParams._NC) != 0)
+                column.DefaultCellStyle.Format = "#,0.##";
+            if ((options & UserControls.CreateReqParams._AT) != 0)
+                column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            Columns.Add(column);
+            return column;
+        }
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>

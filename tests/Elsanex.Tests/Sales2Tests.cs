@@ -144,5 +144,79 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void PurchaseSaleSummarySumsTheLinesOfEachGoodsItemInTheDateRange()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.ViewKholaseKharidForosh");
+                db.ViewKholaseKharidForoshs.InsertAllOnSubmit(new[]
+                {
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 3, Fi = 100, sumKhalesForoush = 270, sumGheymatKol = 300 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 2, Fi = 120, sumKhalesForoush = 240, sumGheymatKol = 240 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 2, SharhGorouhKala = "ابزار", CodeShenasaiKala = "B7", NameKala = "آچار", SumRemain = 1, Fi = 900, sumKhalesForoush = 900, sumGheymatKol = 900 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    // the lines fall inside the user's fiscal year, except B7 which is dated after it
+                    db.ExecuteCommand("UPDATE dbo.ViewKholaseKharidForosh SET Date = {0} WHERE CodeShenasaiKala = 'A1'", Program.User.StartDate);
+                    db.ExecuteCommand("UPDATE dbo.ViewKholaseKharidForosh SET Date = {0} WHERE CodeShenasaiKala = 'B7'", "9999/12/29");
+                }
+                var screen = OpenFromMenu<IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush>(main, "خلاصه گزارش هزینه خرید فروش");
+                var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Single(rows);
+                Assert.Equal("A1", rows[0].Cells["CodeShenasaiKala"].Value);
+                Assert.Equal(5m, rows[0].Cells["SumRemain"].Value);
+                Assert.Equal(120m, rows[0].Cells["Fi"].Value);
+                Assert.Equal(510m, rows[0].Cells["sumKhalesForoush"].Value);
+                Assert.Contains("هیچکدام", Label(screen, "lblSearch"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CurrencyUnitsShareOfAPriceIsTheTypedPercentageOfIt()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                // With no currency unit the dialog says so and closes.
+                Assert.Contains(Messages(() => new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.frmCalculatePricefor(
+                    new System.Collections.Generic.List<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice>(), EnSetrr.Edit, Program.User).Dispose()),
+                    m => m.Contains("واحد پولی"));
+
+                var dollar = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice { CodeUnit = 1, NameUnit = "دلار", PriceValue = 80000 };
+                var euro = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice { CodeUnit = 2, NameUnit = "یورو", PriceValue = 50000, Percent = 10 };
+                var units = new System.Collections.Generic.List<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice> { dollar, euro };
+                var screen = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.frmCalculatePricefor(units, EnSetrr.Edit, Program.User);
+                screen.ListViewCurrencyUnits = units;
+                main.Show();
+                screen.Show();
+                var boxes = Field<System.Collections.Generic.List<Amin8TextBox>>(screen, "ListAmin8TextBox");
+                Assert.Equal(2, boxes.Count);
+                boxes[0].Text = "25";
+                boxes[1].Text = "";
+                Call(screen, "btnCalculatePricefor_Click", screen, EventArgs.Empty);
+                // 25% of 80000; the blank box keeps the unit's own 10% of 50000.
+                Assert.Equal(20000d, dollar.Value);
+                Assert.Equal(5000d, euro.Value);
+                Assert.Equal("20000", boxes[0].Text);
+                screen.Dispose();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

@@ -284,6 +284,12 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         {
             this.Close();
         }
+
+        /// <summary>The formulas the units follow (those set), each once.</summary>
+        private List<string> getFormuls(List<clsViewCurrencyUnitsWithPrice> units)
+        {
+            return units.Where(u => !string.IsNullOrEmpty(u.Formul)).Select(u => u.Formul).Distinct().ToList();
+        }
         private void DefineKey()
         {
             // Enter moves forward and Shift+Enter backward through the boxes.

@@ -1,0 +1,20 @@
+using System;
+using System.Linq;
+using DataBaseControlers;
+
+namespace Utilities
+{
+    /// <summary>Small database look-ups the screens make by table and column name.</summary>
+    public static class Methods
+    {
+        /// <summary>The value of the column (named as alias) in the first row of the table that the where clause picks; "" when there is none.</summary>
+        public static string SqlExpressionStr(string keyField, string alias, string valueField, string table, string where)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                string value = db.ExecuteQuery<string>("SELECT CAST([" + valueField + "] AS NVARCHAR(400)) AS [" + alias + "] FROM [dbo].[" + table + "] " + where).FirstOrDefault();
+                return value ?? "";
+            }
+        }
+    }
+}
