@@ -38,6 +38,7 @@ namespace Elsanex
                     ?? new DataBaseControlers.clsViewTedadAmaliatFactor { FactorKharidDate = PersianDate.TodayString };
                 return new Browse_JameMehgdarFactorYekRooz(0, "", last.StoreID, last.Code_cala, last.FactorKharidDate, last.FactorKharidDate, Program.User, EnSetrr.Browse);
             });
+            AddScreen(mnuWarehouse, "ویژگی های کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmSaveGoodsAttributeValue(EnSetrr.Add, Program.User));
         }
     }
 }

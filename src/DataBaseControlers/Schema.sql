@@ -1557,3 +1557,13 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- warehouse: goods (attribute values of goods items)
+ALTER TABLE [dbo].[user] ADD [SeeAllGoodsByStockInvoice] BIT NULL
+GO
+CREATE TABLE [dbo].[goodsattributevalue] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeAtr] INT NOT NULL DEFAULT 0,
+    [CodeValue] NVARCHAR(50) NULL
+)
+GO

@@ -304,6 +304,26 @@ namespace Utilities
         {
             return DataBaseControlers.ViewCRMNoticeBoard.StatusNames.Select((name, i) => new ListCombo(name, i, name)).ToList();
         }
+
+        /// <summary>Shows the goods list (those whose name holds the filter) to pick one from with Enter or a double
+        /// click; Value is then the picked goods code, 0 when none is picked.</summary>
+        public void CallForm(string yearCode, bool ownGoodsOnly, string filter, DataBaseControlers.user user)
+        {
+            Value = 0;
+            List<ListCombo> goods;
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                goods = db.Kalas.OrderBy(k => k.idKala).ToList().Where(k => string.IsNullOrEmpty(filter) || (k.NameKala ?? "").Contains(filter))
+                    .Select(k => new ListCombo(k.idKala + "  " + k.NameKala, k.idKala)).ToList();
+            using (var form = new Form { Text = "کالاها", StartPosition = FormStartPosition.CenterParent, RightToLeft = RightToLeft.Yes, Size = new Size(400, 500) })
+            {
+                var list = new ListBox { Dock = DockStyle.Fill, DisplayMember = "Name", DataSource = goods };
+                list.DoubleClick += (s, e) => form.DialogResult = DialogResult.OK;
+                list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) form.DialogResult = DialogResult.OK; };
+                form.Controls.Add(list);
+                if (form.ShowDialog() == DialogResult.OK && list.SelectedItem is ListCombo picked)
+                    Value = picked.ID;
+            }
+        }
     }
 
     /// <summary>Whether a list box may also be typed in (DropDown) or only chosen from (DropDownList).</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers.Class.F_GoodsAttribute;
 using Utilities;
@@ -18,7 +19,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
     public class frmSaveGoodsAttributeValue : Amin8Form
     {
         #region private
-        private ListCombo ListCombo;
+        private ListCombo ListCombo = new ListCombo();
         private clsDBGoodsAttributeValue objDBGoodsAttributeValue;
         private clsDBGoodsAttributeDetails objDBGoodsAttributeDetails;
         List<Tuple<goodsattributevalue, Control>> ListAttributeValue;
@@ -70,7 +71,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
                 ListCombo.CallForm(DataBaseControlers.financeyear.CurrentYear_CodeFix, !(CurrentUsers.SeeAllGoodsByStockInvoice.HasValue && CurrentUsers.SeeAllGoodsByStockInvoice.Value), "", CurrentUsers);
                 // A value above zero means a goods item was picked. int.Parse throws if Value is
                 // not numeric.
-                if (int.Parse(ListCombo.Value) > 0)
+                if (int.Parse(Convert.ToString(ListCombo.Value)) > 0)
                 {
                     SetKala(ChekMode.ByCode);
                     SendKeys.Send("{TAB}");
@@ -85,7 +86,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         }
         private void ChBox_CheckedChanged(object sender, EventArgs e)
         {
-            var chBox = sender as Amin8CheckBox;
+            var chBox = sender as NewAmin8CheckBox;
             if (chBox.Checked)
                 (chBox.Tag as Control).Enabled = true;
             else
@@ -113,7 +114,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         #region functions
         private bool CheckData()
         {
-            CheckedListBox chLBAttrValue = ucTableLayoutPanel2.Controls[0] as CheckedListBox;
+            CheckedListBox chLBAttrValue = ucTableLayoutPanel2.Controls[0].Controls[0] as CheckedListBox;
             if(chLBAttrValue.CheckedItems.Count == 0)
             {
                 this.ShowErrorMessage("حداقل یک ویژگی موجود باشد.");
@@ -153,7 +154,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             var objgoodsattribute = objDBGoodsAttribute.GetGoodsAttributes();
             for (int i = 0; i < objgoodsattribute.Count; i++)
             {
-                current = ((UCGroupPanel)this.Controls[3]).Controls[i] as ListViewItemWithMahiat;
+                current = ucTableLayoutPanel2.Controls[i] as ListViewItemWithMahiat;
                 if (current != null)
                 {
                     var chlistbox = current.Controls[0] as CheckedListBox;
@@ -186,10 +187,8 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             {
                 foreach (var item in objgoodsattributevalue)
                 {
-                    // The row is looked up by CodeAtr, but SetGoodsAttribute places attribute i at
-                    // row i. This only works while an attribute's code equals its position in the
-                    // attribute list.
-                    ListViewItemWithMahiat allControls = (ListViewItemWithMahiat)ucTableLayoutPanel2.GetControlFromPosition(0, item.CodeAtr);
+                    // SetGoodsAttribute places attribute i of the attribute list at row i.
+                    ListViewItemWithMahiat allControls = (ListViewItemWithMahiat)ucTableLayoutPanel2.GetControlFromPosition(0, new clsDBGoodsAttribute().GetGoodsAttributes().FindIndex(a => a.ID == item.CodeAtr));
                     CheckedListBox chlistbox = (CheckedListBox)allControls.Controls[0];
                     for (int j = 0; j < chlistbox.Items.Count; j++)
                     {
@@ -209,7 +208,29 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         }
         private bool SetKala(Utilities.ChekMode mode, bool showMessage = false)
         {
-            
+            // The goods item picked with F2, else the one typed, else the one the form was opened for.
+            if (Convert.ToInt32(ListCombo.Value ?? 0) > 0)
+                TxtCodeKala.Text = Convert.ToString(ListCombo.Value);
+            else if (TxtCodeKala.Text.Trim() == "" && CodeKala > 0)
+                TxtCodeKala.Text = CodeKala.ToString();
+            ListCombo.Value = null;
+            int code;
+            Kala kala = null;
+            if (int.TryParse(TxtCodeKala.Text, out code))
+                using (var db = new LinqDataBaseDataContext())
+                    kala = db.Kalas.FirstOrDefault(k => k.idKala == code);
+            LabNameKala.Text = kala == null ? "" : kala.NameKala;
+            if (kala == null)
+                return false;
+            bool other = code != CodeKala;
+            CodeKala = code;
+            NameKala = kala.NameKala;
+            // Another goods item shows the values it is tagged with (the rows are built once the form has loaded).
+            if (other && ucTableLayoutPanel2.Controls.Count > 0)
+            {
+                SetGoodsAttribute();
+                SetID(mode);
+            }
             return true;
         }
         private void SetGoodsAttribute()
@@ -228,7 +249,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             for (int i = 0; i < objgoodsattribute.Count; i++)
             {
                 var attribute = objgoodsattribute[i];
-                item = new ListViewItemWithMahiat(attribute.TopicAtr,
+                item = new ListViewItemWithMahiat(attribute.NameGoodsAttrib,
                                                 DataBaseControlers.Server.CurrentComLangKey, "0135", ref objDBGoodsAttributeValue,
                                                 ref attribute, mode:1);
                 ucTableLayoutPanel2.RowCount++;

@@ -8,6 +8,13 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
     public partial class clsDBGoodsAttribute
     {
         public clsDBGoodsAttribute() { }
+
+        /// <summary>The goods attributes in code order.</summary>
+        public List<goodsattribute> GetGoodsAttributes()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GoodsAttributes.OrderBy(a => a.ID).ToList();
+        }
     }
 
     public partial class clsDBGoodsAttributeDetails
@@ -15,8 +22,41 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
         public clsDBGoodsAttributeDetails() { }
     }
 
+    /// <summary>The attribute values of a goods item: those read last are of the item that GetGoodsAttributeValue named.</summary>
     public partial class clsDBGoodsAttributeValue
     {
+        private decimal codeKala;
+
+        /// <summary>The values the goods item is tagged with, in attribute order.</summary>
+        public List<goodsattributevalue> GetGoodsAttributeValue(decimal pCodeKala)
+        {
+            codeKala = pCodeKala;
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<goodsattributevalue>().Where(v => v.CodeKala == pCodeKala).OrderBy(v => v.CodeAtr).ThenBy(v => v.ID).ToList();
+        }
+
+        /// <summary>Takes the value off the goods item last read.</summary>
+        public void DeleteRecord(string codeValue)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<goodsattributevalue>();
+                table.DeleteAllOnSubmit(table.Where(v => v.CodeKala == codeKala && v.CodeValue == codeValue).ToList());
+                db.SubmitChanges();
+            }
+        }
+
+        /// <summary>Tags the goods item with the value; the value gets its new ID.</summary>
+        public void AddRecord(ref goodsattributevalue value)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = new goodsattributevalue { CodeKala = value.CodeKala, CodeAtr = value.CodeAtr, CodeValue = value.CodeValue };
+                db.GetTable<goodsattributevalue>().InsertOnSubmit(row);
+                db.SubmitChanges();
+                value = row;
+            }
+        }
     }
 
     public partial class clsGoodsAttribute
@@ -87,9 +127,15 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
         public string CodeKey { get; set; }
     }
 
+    /// <summary>A value of an attribute that a goods item is tagged with (table dbo.goodsattributevalue): CodeValue is
+    /// the attribute value's code (goodsattribdetail.ID).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.goodsattributevalue")]
     public partial class goodsattributevalue
     {
-        public decimal CodeKala { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal CodeKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public int CodeAtr { get; set; }
+        [System.Data.Linq.Mapping.Column] public string CodeValue { get; set; }
     }
 
     /// <summary>Reads the goods attribute types (table GoodsAttributeType) through the context it is given.</summary>
