@@ -1590,5 +1590,14 @@ CREATE TABLE [dbo].[ViewKholaseKharidForosh] (
     [sumMaliyat] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [SumFooterenKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [SumKharidVstFarsh] DECIMAL(18,2) NOT NULL DEFAULT 0
+GO
+-- warehouse: goods (attribute values of goods items)
+ALTER TABLE [dbo].[user] ADD [SeeAllGoodsByStockInvoice] BIT NULL
+GO
+CREATE TABLE [dbo].[goodsattributevalue] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeAtr] INT NOT NULL DEFAULT 0,
+    [CodeValue] NVARCHAR(50) NULL
 )
 GO
