@@ -78,7 +78,7 @@ namespace Elsanex
         private ClsColumnProperties ColKPriceKol;
         #endregion
 
-        private clsViewMojoudiAdvanceBRiz VMojoudiAdvanceBRiz;
+        private clsViewMojoudiAdvanceBRiz VMojoudiAdvanceBRiz = new clsViewMojoudiAdvanceBRiz();
 
         private System.ComponentModel.IContainer components;
         private NewFennotro8DataGridView dgvMojoudiAdvanceBRiz;

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+﻿using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
@@ -292,7 +292,8 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void MojoudiAdvanceBRiz(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            Global.gMainForm.OpenScreen(new Browse_MojoudiAdvanceBRiz(ESetrr, CurrentUsers, 0, "", 0, "", 0, "", "", "", null, null, null, CurrentUsers.EndDate,
+                false, false, false, false, false, false, false, false, false, 0, "", "", ""));
         }
         #endregion
 

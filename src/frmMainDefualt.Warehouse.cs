@@ -28,6 +28,18 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "کالاهای دارای ویژگی", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttribute(EnSetrr.GoodsAttribute, Program.User));
             AddScreen(mnuWarehouse, "موجودی ریالی کالا", () => new Browse_mojoudiRiyaliKala(Program.User, EnSetrr.Show, "موجودی ریالی کالا", TypeMojoudiRiyali.Kala1, 0, "", 0, "", "",
                 0, "", PersianDate.TodayString, new clsMojodi(), new Amin8LevelAfloat()));
+            AddScreen(mnuWarehouse, "موجودی تفصیلی کالا", () => { new clsAli().MojoudiAdvanceBRiz(EnSetrr.Show, Program.User); return null; });
+            // a line of the latest manufacturing formula: its goods item made of the first other goods item
+            AddScreen(mnuWarehouse, "جزء فرمول تولید", () =>
+            {
+                var db = DataBaseControlers.LinqDataBaseDataContext.CurrentContext;
+                var formula = db.AdvancedManufactoringFormulas.OrderByDescending(f => f.CodeFormul).FirstOrDefault() ?? new DataBaseControlers.AdvancedManufactoringFormula();
+                var kalas = db.Kalas.OrderBy(k => k.idKala).ToList();
+                var a = kalas.FirstOrDefault(k => k.idKala == formula.Code_cala) ?? new DataBaseControlers.Kala { NameKala = "" };
+                var b = kalas.FirstOrDefault(k => k.idKala != a.idKala) ?? new DataBaseControlers.Kala { NameKala = "" };
+                return new frmGet_SubAdvancedManufactoringFormula(FormState.Add, Program.User, EnSetrr.Add, formula.CodeFormul, formula.NameFormul ?? "",
+                    a.idKala, a.NameKala ?? "", b.idKala, b.NameKala ?? "");
+            });
             AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
 
             // the invoices of one day: those of the goods item and store of the latest invoice line, on its date (today while there is none)

@@ -3788,6 +3788,35 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        // warehouse (wh2): the record dialogs of the manufacturing formulas
+        /// <summary>Whether the user asked to edit the record the dialog shows.</summary>
+        protected bool EditSupplied { get; set; }
+
+        /// <summary>Whether the records the dialog shows may go without leaving documents that use them (none here do).</summary>
+        protected bool PurchaseRecordsHaveNotDel { get; set; } = true;
+
+        /// <summary>Whether the header the dialog's record belongs to is picked; a dialog opened on its record has it.</summary>
+        protected bool HeaderSelectIsCorrect()
+        {
+            return true;
+        }
+
+        /// <summary>Shows the dialog's buttons the user may use.</summary>
+        protected void SetUserAccesses(params Control[] buttons)
+        {
+            foreach (var button in buttons)
+                button.Visible = DPermissions.EditPossible;
+        }
+
+        /// <summary>Whether the delete may go on (false: the screen stops), and whether the user may delete (allowed).</summary>
+        protected bool DoDelete(out bool allowed)
+        {
+            allowed = DPermissions.EditPossible;
+            if (!allowed)
+                ShowErrorMessage("شما مجوز حذف ندارید");
+            return true;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -18,6 +18,7 @@ namespace Utilities
         Warning = MessageBoxIcon.Warning,
         Error = MessageBoxIcon.Error,
         Question = MessageBoxIcon.Question,
+        Stop = MessageBoxIcon.Stop,
     }
 
     /// <summary>A message box given its title first, then its text (the program's message box).</summary>

@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class wh2Tests
+    {
+        public wh2Tests(DatabaseFixture database)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (db.Kalas.Any(k => k.idKala == 9201))
+                    return;
+                db.Kalas.InsertAllOnSubmit(new[]
+                {
+                    new Kala { idKala = 9201, NameKala = "سنگ مرمر", Barcod = "9201", FiAvalieye = 1000, PriceForush = 1500 },
+                    new Kala { idKala = 9202, NameKala = "سنگ گرانیت", Barcod = "9202", FiAvalieye = 2000, PriceForush = 2600 }
+                });
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Anbar_Code = 92, Code_Kala = 9201, Tarikh = "1400/01/05", Input = 10 },
+                    new Mojoudi { Anbar_Code = 92, Code_Kala = 9201, Tarikh = "1400/02/01", Output = 4 },
+                    new Mojoudi { Anbar_Code = 92, Code_Kala = 9202, Tarikh = "1400/01/10", Input = 3 },
+                    new Mojoudi { Anbar_Code = 92, Code_Kala = 9201, Tarikh = "1401/01/01", Input = 100 }
+                });
+                db.AdvancedManufactoringFormulas.InsertOnSubmit(new AdvancedManufactoringFormula { CodeFormul = 9201, NameFormul = "سنگ برش خورده", Code_cala = 9201 });
+                db.SubmitChanges();
+            }
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c))
+                    yield return d;
+            }
+        }
+
+        static List<T> Rows<T>(Form screen) => All(screen).OfType<DataGridView>().First().Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().ToList();
+
+        static T Open<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        [Fact]
+        public void DetailedStockShowsEachMovementWithTheStockAfterIt()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                Program.User.EndDate = "1400/12/29";
+                var rows = Rows<clsViewMojoudiAdvanceBRiz>(Open<Browse_MojoudiAdvanceBRiz>(main, "موجودی تفصیلی کالا"))
+                    .Where(r => r.Code_Cala == 9201 || r.Code_Cala == 9202).ToList();
+                Assert.Equal(new[] { 10f, 6f, 3f }, rows.Select(r => r.CurTedad));
+                Assert.Equal(new[] { 1f, -1f, 1f }, rows.Select(r => r.Vo_kh));
+                Assert.Equal(4000f, rows[1].PriceKol);
+                Assert.Equal(6000f, rows[2].MAllPrice);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    
+        [Fact]
+        public void FormulaLineDialogSavesTheGoodsPairOnce()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                for (int i = 0; i < 2; i++)
+                {
+                    var dialog = Open<frmGet_SubAdvancedManufactoringFormula>(main, "جزء فرمول تولید");
+                    var labels = All(dialog).OfType<Label>().ToDictionary(l => l.Name, l => l.Text);
+                    Assert.Equal("9201", labels["laCodeKala_a"]);
+                    Assert.Equal("سنگ مرمر", labels["labCodeKala_a"]);
+                    All(dialog).OfType<Button>().Single(b => b.Name == "btnRegister").PerformClick();
+                    dialog.Close();
+                }
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var line = db.SubAdvancedManufactoringFormulas.Where(l => l.CodeFormul == 9201).ToList().Single();
+                    Assert.Equal(9201, line.CodeCala_a);
+                    Assert.NotEqual(9201, line.CodeCala_b);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
