@@ -59,7 +59,7 @@ namespace Elsanex
 			this.ClientSize = new System.Drawing.Size(127, 93);
 			this.Controls.Add(this.barcc);
 			this.CurrentUser = null;
-			this.ESetrr = null;
+			this.ESetrr = default(Utilities.EnSetrr);
 			this.FingerPrintCondition = null;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;

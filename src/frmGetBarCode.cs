@@ -33,7 +33,7 @@ namespace Elsanex
         private void DefineKey()
         {
 
-            string nik = "KbFrm_" + this.Utilities.GenDatabaseConvertFrmNameToTableOfKbItem(this);
+            string nik = "KbFrm_" + Utilities.PublicFunctions.GenDatabaseConvertFrmNameToTableOfKbItem(this);
             nik = nik.Replace("..", ".");
 
             if (objFennotroDB.CheckTableExist(nik))
@@ -53,9 +53,9 @@ namespace Elsanex
                         detail = Convert.ToString(dr["KeysValues"]);
                         if (!string.IsNullOrEmpty(detail))
                         {
-                            if (txblk is TextBoxBlackDigit)
+                            if (txblk is Fennotro8TextBox)
                             {
-                                TextBoxBlackDigit ctld = (TextBoxBlackDigit)txblk;
+                                Fennotro8TextBox ctld = (Fennotro8TextBox)txblk;
                                 ctld.Kb_Search.Table_Name = Convert.ToString(dr["TableName"]);
                                 ctld.Kb_Search.Keys_Name = Convert.ToString(dr["KeysName"]);
                                 ctld.Kb_Search.Keys_Values = Convert.ToString(dr["KeysValues"]);

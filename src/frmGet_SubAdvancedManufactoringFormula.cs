@@ -239,7 +239,7 @@ namespace Elsanex
                     return;
 
                 bool fBool;
-                if (!base.DoDelete(out fBool))
+                if (!base.CanDelete(out fBool))
                     return;
                 if (!fBool)
                     return;

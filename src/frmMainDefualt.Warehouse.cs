@@ -40,6 +40,7 @@ namespace Elsanex
                 return new frmGet_SubAdvancedManufactoringFormula(FormState.Add, Program.User, EnSetrr.Add, formula.CodeFormul, formula.NameFormul ?? "",
                     a.idKala, a.NameKala ?? "", b.idKala, b.NameKala ?? "");
             });
+            AddScreen(mnuWarehouse, "انبارها", () => new clsStore(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
 
             // the invoices of one day: those of the goods item and store of the latest invoice line, on its date (today while there is none)

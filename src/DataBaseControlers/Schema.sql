@@ -1557,3 +1557,16 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- warehouse: who made and last changed a store, the sale invoices of a store, the items kept in a store
+ALTER TABLE [dbo].[store] ADD [CreatedBy] INT NULL
+GO
+ALTER TABLE [dbo].[store] ADD [CreatedDate] DATETIME NULL
+GO
+ALTER TABLE [dbo].[store] ADD [ChangedBy] INT NULL
+GO
+ALTER TABLE [dbo].[store] ADD [ChangedDate] DATETIME NULL
+GO
+CREATE TABLE [dbo].[FactFoSaleh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[item] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
+GO

@@ -137,3 +137,27 @@ namespace DataBaseControlers
         [Column] public int ParentId { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A store's sale invoices (FactFoSaleh: the invoices whose StoreCode is this store's code).</summary>
+    public partial class store
+    {
+        private System.Data.Linq.EntitySet<FactFoSaleh> factFoSaleh = new System.Data.Linq.EntitySet<FactFoSaleh>();
+
+        [Association(Storage = "factFoSaleh", ThisKey = "Code", OtherKey = "StoreCode")]
+        public System.Data.Linq.EntitySet<FactFoSaleh> FactFoSaleh
+        {
+            get { return factFoSaleh; }
+            set { factFoSaleh.Assign(value); }
+        }
+    }
+
+    /// <summary>A sale invoice and the store it sold from.</summary>
+    [Table(Name = "dbo.FactFoSaleh")]
+    public partial class FactFoSaleh
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int StoreCode { get; set; }
+    }
+}

@@ -3810,7 +3810,7 @@ namespace Elsanex
         }
 
         /// <summary>Whether the delete may go on (false: the screen stops), and whether the user may delete (allowed).</summary>
-        protected bool DoDelete(out bool allowed)
+        protected bool CanDelete(out bool allowed)
         {
             allowed = DPermissions.EditPossible;
             if (!allowed)

@@ -603,6 +603,46 @@ namespace Elsanex
         {
             return ErrorProvider || !ValidateIt(Name);
         }
+
+        // warehouse (wh2): the settings the barcode dialog's box is laid out with
+        /// <summary>The key search the box opens (its table, keys and shortcut), when one is set for it.</summary>
+        public global::Utilities.KbSearch Kb_Search { get; set; }
+        public string Kb_SearchQuery { get; set; }
+        public int? Kb_SearchSizeX { get; set; }
+        public int? Kb_SearchSizeY { get; set; }
+        /// <summary>The keys (SendKeys notation) that open the box's key search.</summary>
+        public string Shortcut { get; set; }
+        public int? CaptionWidth { get; set; }
+        public int? DecimialPoint { get; set; }
+        public global::Utilities.Direction Dir { get; set; }
+        public Control NextControl { get; set; }
+        public Control PrevControl { get; set; }
+        public Control ParentControl { get; set; }
+        public int? NumberofChar { get; set; }
+        public int? NumberofLine { get; set; }
+        public Numbertype NumType { get; set; }
+        public decimal? NumValue { get; set; }
+        public TextBoxStop StopType { get; set; }
+        public int? TextBoxWidth { get; set; }
+        public string TextDisplay { get; set; }
+        public string TextOrginal { get; set; }
+        public string TextPad { get; set; }
+        public int? TextWidth { get; set; }
+        public string Typed { get; set; }
+    }
+
+    /// <summary>What a text box takes: a number or any text.</summary>
+    public enum Numbertype
+    {
+        Number,
+        Text,
+    }
+
+    /// <summary>Where focus stops on a text box: nowhere special, or not at all.</summary>
+    public enum TextBoxStop
+    {
+        None,
+        NoStop,
     }
 
     /// <summary>The direction a text box writes in.</summary>

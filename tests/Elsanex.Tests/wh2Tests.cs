@@ -27,7 +27,6 @@ namespace Elsanex.Tests
                     new Mojoudi { Anbar_Code = 92, Code_Kala = 9202, Tarikh = "1400/01/10", Input = 3 },
                     new Mojoudi { Anbar_Code = 92, Code_Kala = 9201, Tarikh = "1401/01/01", Input = 100 }
                 });
-                db.AdvancedManufactoringFormulas.InsertOnSubmit(new AdvancedManufactoringFormula { CodeFormul = 9201, NameFormul = "سنگ برش خورده", Code_cala = 9201 });
                 db.SubmitChanges();
             }
         }
@@ -75,6 +74,11 @@ namespace Elsanex.Tests
         [Fact]
         public void FormulaLineDialogSavesTheGoodsPairOnce()
         {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.AdvancedManufactoringFormulas.InsertOnSubmit(new AdvancedManufactoringFormula { CodeFormul = 9201, NameFormul = "سنگ برش خورده", Code_cala = 9201 });
+                db.SubmitChanges();
+            }
             var main = Program.Start("admin", "admin");
             try
             {
@@ -93,6 +97,67 @@ namespace Elsanex.Tests
                     var line = db.SubAdvancedManufactoringFormulas.Where(l => l.CodeFormul == 9201).ToList().Single();
                     Assert.Equal(9201, line.CodeCala_a);
                     Assert.NotEqual(9201, line.CodeCala_b);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.AdvancedManufactoringFormulas.DeleteAllOnSubmit(db.AdvancedManufactoringFormulas.Where(f => f.CodeFormul == 9201));
+                    db.SubAdvancedManufactoringFormulas.DeleteAllOnSubmit(db.SubAdvancedManufactoringFormulas.Where(f => f.CodeFormul == 9201));
+                    db.SubmitChanges();
+                }
+            }
+        }
+    
+        [Fact]
+        public void EditingTheSellingStoreAsksForTheBarcodeUntilItIsRight()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<store>().DeleteAllOnSubmit(db.GetTable<store>().Where(s => s.Code == 2));
+                db.GetTable<store>().InsertOnSubmit(new store { Code = 2, Name = "انبار فروش", Type = 0 });
+                db.GetTable<FactFoSaleh>().InsertOnSubmit(new FactFoSaleh { StoreCode = 2 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<clsStore>(main, "انبارها");
+                var grid = All(screen).OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Code"].Value == 2).Cells[0];
+                All(screen).OfType<Amin8TextBox>().Single(t => t.Name == "txtName").Text = "انبار مرکزی";
+                var codes = new Queue<string>(new[] { "11111", "19699" });
+                var messages = new List<string>();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                    if (box != null)
+                    {
+                        messages.Add(All(box).Select(c => c.Text).FirstOrDefault(t => t.Contains("بار کد")) ?? box.Text);
+                        box.Close();
+                        return;
+                    }
+                    var dialog = Application.OpenForms.OfType<frmGetBarCode>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null || codes.Count == 0)
+                        return;
+                    dialog.barcc.Text = codes.Dequeue();
+                    dialog.ActiveControl = dialog.barcc;
+                    typeof(frmGetBarCode).GetMethod("DoEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, null);
+                };
+                timer.Start();
+                All(screen).OfType<Button>().Single(b => b.Name == "btnEdit").PerformClick();
+                timer.Dispose();
+                Assert.Empty(codes);
+                Assert.Single(messages);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.GetTable<store>().Single(s => s.Code == 2);
+                    Assert.Equal("انبار مرکزی", saved.Name);
+                    Assert.Equal(Program.User.ID, db.ExecuteQuery<int>("SELECT ChangedBy FROM store WHERE Code = 2").Single());
                 }
             }
             finally
