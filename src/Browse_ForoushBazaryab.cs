@@ -59,7 +59,7 @@ namespace Elsanex
 
             // Size is set before InitializeComponent, and the centering below relies on this Size.
             OrginalSize = new Point(850, 550);
-            Size = OrginalSize;
+            Size = (Size)OrginalSize;
 
             #region Setting Form
             InitializeComponent();
@@ -278,7 +278,7 @@ namespace Elsanex
             ColKhales,
             };
 
-            dgvForoushBazaryab.OnListChanged += new dlgOnListChange(dgvForoushBazaryab_OnListChanged);
+            dgvForoushBazaryab.OnListChanged += new ListChanged(dgvForoushBazaryab_OnListChanged);
             dgvForoushBazaryab.AddColumns(colNecessary);
             dgvForoushBazaryab.ShowPopupMenu = false;
         }

@@ -42,6 +42,12 @@ namespace Elsanex
             this.amin8Label6 = new UserControls.UCLabel();
             this.amin8Label5 = new UserControls.UCLabel();
             this.LabSMSPatternType = new UserControls.UCLabel();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.labNumberRow = new UserControls.UCLabel();
+            this.labCount = new UserControls.UCLabel();
             this.SuspendLayout();
             //
             // tableLayoutPanel2
@@ -95,6 +101,8 @@ namespace Elsanex
             //
             this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
             this.newAmin8GroupPanel1.Controls.Add(this.lblSearch);
+            this.newAmin8GroupPanel1.Controls.Add(this.labNumberRow);
+            this.newAmin8GroupPanel1.Controls.Add(this.labCount);
             //
             // amin8DataGridView1
             //
@@ -155,6 +163,7 @@ namespace Elsanex
             this.Controls.Add(this.amin8DataGridView1);
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "FrmLevelAfloatScheduling";
             this.Load += new System.EventHandler(this.FrmLevelAfloatScheduling_Load);
             this.ResumeLayout(false);
@@ -187,5 +196,8 @@ namespace Elsanex
         private UserControls.UCLabel amin8Label6;
         private UserControls.UCLabel amin8Label5;
         private UserControls.UCLabel LabSMSPatternType;
+        private Amin8BubbleBar amin8BubbleBar1;
+        private System.Windows.Forms.GroupBox groupBox3, groupBox4, groupBox5;
+        private UserControls.UCLabel labNumberRow, labCount;
     }
 }

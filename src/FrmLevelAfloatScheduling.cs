@@ -57,7 +57,7 @@ namespace Elsanex
             {
                 #region SetValues
                 this.Icon = Utilities.Properties.Resources.CalendarImage;
-                this.amin8BubbleBar1.VisitorStatusName = Language.loc.Txt_TitleLevelAfloatScheduling;
+                this.amin8BubbleBar1.VisitorStatusName = Utilities.Language.loc.Txt_TitleLevelAfloatScheduling;
                 this.Text = Utilities.EnFormName.FrmLevelAfloatScheduling.ToString();
                 #endregion
 
@@ -208,8 +208,8 @@ namespace Elsanex
             {
                 if (amin8DataGridView1.CurrentRow != null)
                     if (objTaskDialog.show(
-                   Language.loc.Message_Caption_DeleteSetrr,
-                   Language.loc.Message_DoYouWantDelete_Setrr,
+                   Utilities.Language.loc.Message_Caption_DeleteSetrr,
+                   Utilities.Language.loc.Message_DoYouWantDelete_Setrr,
                    "",
                    eTaskDialogButton.yes | eTaskDialogButton.cancel,
                    eTaskDialogIcon.DeleteWarning,
@@ -247,8 +247,8 @@ namespace Elsanex
                 // the dialog and changes nothing.
                 if (amin8DataGridView1.CurrentRow != null && SetVisitor(Utilities.ChekMode.Enter, txtVisitorEdit, LabNameVisitorEdit, ref viewVisitorEdit))
                     if (objTaskDialog.show(
-                   Language.loc.Message_Caption_DeleteSetrr,
-                   Language.loc.Message_DoYouWantDelete_Setrr,
+                   Utilities.Language.loc.Message_Caption_DeleteSetrr,
+                   Utilities.Language.loc.Message_DoYouWantDelete_Setrr,
                    "",
                    eTaskDialogButton.yes | eTaskDialogButton.cancel,
                    eTaskDialogIcon.DeleteWarning, CurrentUsers.amin8Database) == eTaskDialogResult.yes)
@@ -366,9 +366,9 @@ namespace Elsanex
             // Edit and Delete follow the first panel and Save the second. The panels are found by
             // the localized names in Language.loc; a name that matches no control yields null, and
             // reading Enabled then throws.
-            btnEdit.Enabled = (amin8TableLayoutPanel1.Controls[Language.loc.Txt_Name_amin8Panel1_UCPanel].Enabled);
-            BtnSave.Enabled = (amin8TableLayoutPanel1.Controls[Language.loc.Txt_Name_amin8Panel2_UCPanel].Enabled);
-            BtnDelete.Enabled = (amin8TableLayoutPanel1.Controls[Language.loc.Txt_Name_amin8Panel1_UCPanel].Enabled);
+            btnEdit.Enabled = (amin8TableLayoutPanel1.Controls[Utilities.Language.loc.Txt_Name_amin8Panel1_UCPanel].Enabled);
+            BtnSave.Enabled = (amin8TableLayoutPanel1.Controls[Utilities.Language.loc.Txt_Name_amin8Panel2_UCPanel].Enabled);
+            BtnDelete.Enabled = (amin8TableLayoutPanel1.Controls[Utilities.Language.loc.Txt_Name_amin8Panel1_UCPanel].Enabled);
         }
 
         private void setDefaultValue()
@@ -459,7 +459,7 @@ namespace Elsanex
             DataGridViewColumn ColPro__ColumnIDLevelAfloat = new DataGridViewColumn();
             ColPro__ColumnIDLevelAfloat.Name = clsViewVisitorScheduling.IDLevelAfloatColumnName;
             ColPro__ColumnIDLevelAfloat.Width = Variables.Size_Column__20;
-            ColPro__ColumnIDLevelAfloat.HeaderText = Language.loc.Txt_ColumnName_IDLevelAfloat;
+            ColPro__ColumnIDLevelAfloat.HeaderText = Utilities.Language.loc.Txt_ColumnName_IDLevelAfloat;
             ColPro__ColumnIDLevelAfloat.Visible = false;
             ColPro__ColumnIDLevelAfloat.ReadOnly = true;
             #endregion
@@ -468,7 +468,7 @@ namespace Elsanex
             DataGridViewColumn ColPro__ColumnNameVisitor = new DataGridViewColumn();
             ColPro__ColumnNameVisitor.Name = clsViewVisitorScheduling.NameVisitorColumnName;
             ColPro__ColumnNameVisitor.Width = Variables.Size_Column__65;
-            ColPro__ColumnNameVisitor.HeaderText = Language.loc.Txt_ColumnName_NameVisitor;
+            ColPro__ColumnNameVisitor.HeaderText = Utilities.Language.loc.Txt_ColumnName_NameVisitor;
             ColPro__ColumnNameVisitor.Resizable = ResizeColumnLook;
             ColPro__ColumnNameVisitor.ReadOnly = true;
             #endregion
@@ -477,7 +477,7 @@ namespace Elsanex
             DataGridViewColumn ColPro__ColumnNameVisitorAdmin = new DataGridViewColumn();
             ColPro__ColumnNameVisitorAdmin.Name = clsViewVisitorScheduling.NameVisitorAdminColumnName;
             ColPro__ColumnNameVisitorAdmin.Width = Variables.Size_Column__65;
-            ColPro__ColumnNameVisitorAdmin.HeaderText = Language.loc.Txt_ColumnName_NameVisitorAdmin;
+            ColPro__ColumnNameVisitorAdmin.HeaderText = Utilities.Language.loc.Txt_ColumnName_NameVisitorAdmin;
             ColPro__ColumnNameVisitorAdmin.Resizable = ResizeColumnLook;
             ColPro__ColumnNameVisitorAdmin.ReadOnly = true;
             #endregion
@@ -486,7 +486,7 @@ namespace Elsanex
             DataGridViewColumn ColPro__ColumnDoesActive = new DataGridViewColumn();
             ColPro__ColumnDoesActive.Name = clsViewVisitorScheduling.DoesActiveColumnName;
             ColPro__ColumnDoesActive.Width = Variables.Size_Column__65;
-            ColPro__ColumnDoesActive.HeaderText = Language.loc.Txt_ColumnName_DescriptionActive;
+            ColPro__ColumnDoesActive.HeaderText = Utilities.Language.loc.Txt_ColumnName_DescriptionActive;
             ColPro__ColumnDoesActive.Visible = true;
             ColPro__ColumnDoesActive.ReadOnly = true;
             #endregion
@@ -495,7 +495,7 @@ namespace Elsanex
             DataGridViewColumn ColPro__ColumnDayNoneVisit = new DataGridViewColumn();
             ColPro__ColumnDayNoneVisit.Name = clsViewVisitorScheduling.DayNoneVisitColumnName;
             ColPro__ColumnDayNoneVisit.Width = Variables.Size_Column__65;
-            ColPro__ColumnDayNoneVisit.HeaderText = Language.loc.Txt_ColumnName_DayNoneVisit;
+            ColPro__ColumnDayNoneVisit.HeaderText = Utilities.Language.loc.Txt_ColumnName_DayNoneVisit;
             ColPro__ColumnDayNoneVisit.Visible = true;
             ColPro__ColumnDayNoneVisit.ReadOnly = true;
             #endregion
@@ -529,15 +529,15 @@ namespace Elsanex
                 // A new column object per day, added to the grid at the end of the iteration.
                 ColumnDaysOfWeek = new Amin8DataGridViewDaysOfWeek();
 
-                ColumnDaysOfWeek.txtEndTimeColumnHeaderText = Language.loc.Txt_ColumnName_EndTime;
+                ColumnDaysOfWeek.txtEndTimeColumnHeaderText = Utilities.Language.loc.Txt_ColumnName_EndTime;
                 ColumnDaysOfWeek.txtEndTime = ColPro__EndTime.NameColumnEndTime;
                 ColumnDaysOfWeek.txtEndTime_Width = STWValue;
 
-                ColumnDaysOfWeek.txtStartTimeColumnHeaderText = Language.loc.Txt_ColumnName_StartTime;
+                ColumnDaysOfWeek.txtStartTimeColumnHeaderText = Utilities.Language.loc.Txt_ColumnName_StartTime;
                 ColumnDaysOfWeek.txtStartTime = ColPro__StartTime.NameColumnStartTime;
                 ColumnDaysOfWeek.txtStartTime_Width = STWValue;
 
-                ColumnDaysOfWeek.SubDayOfWeekHeaderText = Language.loc.Txt_TimeSchedule_TodayVisit_Column_Shanbe + Language.loc.Txt_TimeSchedule_TodayVisit_Column_Shanbe;
+                ColumnDaysOfWeek.SubDayOfWeekHeaderText = Utilities.Language.loc.Txt_TimeSchedule_TodayVisit_Column_Shanbe + Utilities.Language.loc.Txt_TimeSchedule_TodayVisit_Column_Shanbe;
 
                 ColumnDaysOfWeek.DaysOfWeekHeaderText = Variables.StringNullOrEmpty;
 

@@ -61,6 +61,10 @@ namespace Elsanex
         #region ForoushBazaryab
         public void ForoushBazaryab(EnSetrr ESetrr, user CurrentUsers)
         {
+            // No parameter dialog stands in the program: this year to today, every goods group, warehouse, account and level.
+            string today = PersianDate.ToShamsi(System.DateTime.Today);
+            Global.gMainForm.OpenScreen(new Browse_ForoushBazaryab(ESetrr, CurrentUsers, today.Substring(0, 4) + "/01/01", today, 0, "", 0, "", 0, "", "", "",
+                new List<long>(), new List<long>(), new List<long>()));
         }
         #endregion
 

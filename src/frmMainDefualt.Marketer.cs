@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Utilities;
 
 namespace Elsanex
@@ -10,11 +11,17 @@ namespace Elsanex
         {
             AddScreen(mnuMarketer, "ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.New));
             AddScreen(mnuMarketer, "ویرایش ارتباط بازاریاب و منطقه", () => new FrmLevelAfloatRelation(Program.User, EnSetrr.Edit));
+            // the saved schedules' days (level 0's are the default hours) are handed to the screen before it loads
+            AddScreen(mnuMarketer, "زمان بندی ویزیت بازاریاب", () => new FrmLevelAfloatScheduling(Program.User, EnSetrr.New)
+            {
+                ListViewVisitorScheduling = new DataBaseControlers.clsDBLevelAfloatScheduling(Program.User).GetViewVisitorScheduling(null, Variables.WorstDateTime).ToList()
+            });
             AddScreen(mnuMarketer, "تخصیص منطقه به فروشگاه", () => new BrowseLevelAfloatRelation(EnSetrr.Browse, Program.User, new List<long>(), new List<long>()));
             AddScreen(mnuMarketer, "حساب های تفصیلی بازاریاب در انتظار تایید", () => new BrowseVisitorAccountDetailToHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuMarketer, "الگوهای پورسانت", () => { new clsOrdering().ListPorsantPattern(Program.User); return null; });
             AddScreen(mnuMarketer, "نقاط بازاریاب روی نقشه", () => new FrmViewMarketerPoint(Program.User, EnSetrr.Browse));
             AddScreen(mnuMarketer, "خلاصه فروش بازاریاب", () => { new clsVisitor().kholaseForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuMarketer, "فروش بازاریاب به تفکیک کالا", () => { new clsVisitor().ForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "بیشترین فروش مسیر بازاریاب", () => { new clsVisitor().MaxPathBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitVisitor, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش وضعیت ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitStatusVisitor, Program.User); return null; });

@@ -741,6 +741,27 @@ namespace DataBaseControlers
         {
             PrintViewer.CreateWindow().Show();
         }
+
+        // marketers' sales per goods
+        /// <summary>The visitors' sales per goods item as the grid shows them, under the company's name and the filters
+        /// of the report; shown in a window (preview) or printed.</summary>
+        public static void PrintForoushBazaryab(System.Windows.Forms.DataGridView grid, string companyName, string azTarikh, string taTarikh, string gorouhKala,
+            string anbar, string hesab, string titleLevel, string expLevel, bool preview, bool landscape)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = "فروش بازاریاب" };
+            report.SetParameter("شرکت", companyName);
+            report.SetParameter("از تاریخ", azTarikh);
+            report.SetParameter("تا تاریخ", taTarikh);
+            report.SetParameter("گروه کالا", gorouhKala);
+            report.SetParameter("انبار", anbar);
+            report.SetParameter("حساب", hesab);
+            report.SetParameter(titleLevel, expLevel);
+            report.AddData("Rows", grid.DataSource);
+            if (preview)
+                report.CreateWindow().Show();
+            else
+                report.Print();
+        }
     }
 
     /// <summary>The printer settings asked for before a list is printed.</summary>

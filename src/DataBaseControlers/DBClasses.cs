@@ -234,18 +234,6 @@ namespace DataBaseControlers
         public clsDBLevelAfloatRelation(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
-    public partial class clsDBLevelAfloatScheduling
-    {
-        public DataBaseControlers.user CurrentUser { get; set; }
-        public clsDBLevelAfloatScheduling(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
-
-    public partial class clsDBLevelAfloatSchedulingDetail
-    {
-        public DataBaseControlers.user CurrentUser { get; set; }
-        public clsDBLevelAfloatSchedulingDetail(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
-
     public partial class clsDBLevelAfloats
     {
     }

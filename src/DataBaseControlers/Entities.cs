@@ -191,23 +191,6 @@ namespace DataBaseControlers
         public System.Windows.Forms.Keys Key { get; private set; }
     }
 
-    public partial class levelafloatscheduling
-    {
-        public string DayNoneVisit { get; set; }
-        public bool DoesActive { get; set; }
-        public int IDLevel { get; set; }
-        public string levelafloatschedulingdetails { get; set; }
-        public int NOCDMinTimeBetweenVisitors { get; set; }
-        public int NOCDVisitorPresenceInterval { get; set; }
-    }
-
-    public partial class levelafloatschedulingdetail
-    {
-        public int DayOfWeek { get; set; }
-        public string EndTime { get; set; }
-        public string StartTime { get; set; }
-    }
-
     public partial class listex<T>
     {
     }
@@ -253,11 +236,6 @@ namespace DataBaseControlers
 
     public partial class roozannex
     {
-    }
-
-    public enum sender_search
-    {
-        Column, Operand, Operator
     }
 
     public partial class smspatternitem

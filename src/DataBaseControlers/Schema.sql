@@ -1557,3 +1557,48 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- marketers: the visitors' visiting schedules and their days
+CREATE TABLE [dbo].[levelafloatscheduling] (
+    [IDLevel] INT NOT NULL PRIMARY KEY,
+    [DoesActive] BIT NOT NULL DEFAULT 1,
+    [DayNoneVisit] NVARCHAR(50) NULL,
+    [NOCDVisitorPresenceInterval] TINYINT NOT NULL DEFAULT 0,
+    [NOCDMinTimeBetweenVisitors] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[levelafloatschedulingdetail] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IDLevel] INT NOT NULL,
+    [DayOfWeek] TINYINT NOT NULL,
+    [StartTime] NVARCHAR(10) NULL,
+    [EndTime] NVARCHAR(10) NULL
+)
+GO
+-- marketers: the goods lines of the visitors' sales invoices and returns
+CREATE TABLE [dbo].[ForoushBazaryabKala] (
+    [ID] INTEGER IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [NumFactor] NVARCHAR(20) NULL,
+    [IsBargasht] BIT NOT NULL DEFAULT 0,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [CodeHesab] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0,
+    [CodeVisitor] INT NOT NULL DEFAULT 0,
+    [NameVisitor] NVARCHAR(100) NULL,
+    [CodeStreet] INT NOT NULL DEFAULT 0,
+    [NameStreet] NVARCHAR(100) NULL,
+    [CodeGorouhKala] INT NOT NULL DEFAULT 0,
+    [NameGorouhKala] NVARCHAR(100) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Vahed] NVARCHAR(30) NULL,
+    [TedadInBaste] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Javayez] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifHF] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO

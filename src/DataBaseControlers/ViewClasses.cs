@@ -533,11 +533,6 @@ namespace DataBaseControlers
         }
     }
 
-    public partial class clsViewForoushBazaryab
-    {
-        public string IDForoush { get; set; }
-    }
-
     public partial class clsViewForoushWithTypeService
     {
         public long Khales { get; set; }
@@ -1014,33 +1009,6 @@ namespace DataBaseControlers
     public partial class clsViewVajNagadVaChekAshkhas
     {
         public bool xSelected { get; set; }
-    }
-
-    public partial class clsViewVisitorScheduling
-    {
-        public int DayOfWeek { get; set; }
-        public string EndTime { get; set; }
-        public int IDLevelAfloat { get; set; }
-        public string StartTime { get; set; }
-        public static string DayNoneVisitColumnName { get; set; }
-        public static string DoesActiveColumnName { get; set; }
-        public static string EndTimeChaharshanbeColumnName { get; set; }
-        public static string EndTimeDoshanbeColumnName { get; set; }
-        public static string EndTimeEjomeColumnName { get; set; }
-        public static string EndTimePanjshanbeColumnName { get; set; }
-        public static string EndTimeSeshanbeColumnName { get; set; }
-        public static string EndTimeShanbeColumnName { get; set; }
-        public static string EndTimeYeshanbeColumnName { get; set; }
-        public static string IDLevelAfloatColumnName { get; set; }
-        public static string NameVisitorAdminColumnName { get; set; }
-        public static string NameVisitorColumnName { get; set; }
-        public static string StartTimeChaharshanbeColumnName { get; set; }
-        public static string StartTimeDoshanbeColumnName { get; set; }
-        public static string StartTimeEjomeColumnName { get; set; }
-        public static string StartTimePanjshanbeColumnName { get; set; }
-        public static string StartTimeSeshanbeColumnName { get; set; }
-        public static string StartTimeShanbeColumnName { get; set; }
-        public static string StartTimeYeshanbeColumnName { get; set; }
     }
 
     public partial class clsViewVisitorStreet

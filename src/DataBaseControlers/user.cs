@@ -282,5 +282,8 @@ namespace DataBaseControlers
                 MessageResults = ok ? "" : "شما به این بخش دسترسی ندارید"
             };
         }
+
+        // marketers: the branch the visitor lookups are made for (the user's own)
+        public long IDParentBranch => BranchID;
     }
 }

@@ -562,6 +562,10 @@ namespace Elsanex
             foreach (BubbleButton button in Buttons)
                 button.Enabled = true;
         }
+
+        // marketers' visiting schedules
+        /// <summary>The title of the visitor screen the bar belongs to.</summary>
+        public string VisitorStatusName { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -3788,6 +3788,28 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        // marketers' sales per goods: a screen made with the plain constructor sets itself up, its size, number and
+        // icon, and the keys that run its commands
+        /// <summary>Sets the screen up for its use: it takes the keys first.</summary>
+        public void Initialize(EnSetrr pESetrr)
+        {
+            ESetrr = pESetrr;
+            KeyPreview = true;
+        }
+
+        /// <summary>The size the screen opens in.</summary>
+        public System.Drawing.Point OrginalSize { get; set; }
+
+        /// <summary>The screen's number among the program's screens, and its icon's.</summary>
+        public long FormID { get; set; }
+        public int IconCode { get; set; }
+
+        /// <summary>The key (with its modifiers) runs the command.</summary>
+        public void AddButtonKey(UserControls.UCKeyPrim key)
+        {
+            AddHotkeyParams(key.KeyData.ToString(), key.KeyData, key.PerformClick);
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Elsanex
@@ -53,6 +54,23 @@ namespace Elsanex
                 case DialogResult.Cancel: return eTaskDialogResult.cancel;
                 default: return eTaskDialogResult.none;
             }
+        }
+
+        // marketers' visiting schedules: the question of leaving a screen, with the standard buttons
+        /// <summary>The buttons the next question offers.</summary>
+        public eTaskDialogButton[] subCommandButtons { get; set; }
+
+        /// <summary>The standard buttons: yes and cancel.</summary>
+        public eTaskDialogButton[] getStandardCommandButtonsArray()
+        {
+            return new[] { eTaskDialogButton.yes, eTaskDialogButton.cancel };
+        }
+
+        /// <summary>Asks whether to leave the screen, with the buttons set in subCommandButtons.</summary>
+        public eTaskDialogResult show(object database)
+        {
+            var buttons = (subCommandButtons ?? getStandardCommandButtonsArray()).Aggregate(eTaskDialogButton.none, (all, b) => all | b);
+            return show("خروج", "آیا مایل به خروج هستید؟", "", buttons, eTaskDialogIcon.Question, database);
         }
     }
 }

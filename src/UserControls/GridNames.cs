@@ -370,7 +370,7 @@ namespace Elsanex
                 source.DataSource = list;
             else
                 source.ResetBindings(false);
-            DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+            DoDVListChang(global::Utilities.EnGridSummaryCall.AfterGridFetch);
         }
 
         public void showDialogOnSort()
@@ -1518,7 +1518,7 @@ namespace Elsanex
         /// <summary>Tells the screen its rows changed, so that it shows its sums anew.</summary>
         public void RefreshListChanged()
         {
-            DoDVListChang(Utilities.EnGridSummaryCall.AfterGridFetch);
+            DoDVListChang(global::Utilities.EnGridSummaryCall.AfterGridFetch);
         }
 
         /// <summary>Each time its rows are bound anew the grid tells the screen that wants to know (TellsListChanges:
@@ -2021,6 +2021,111 @@ namespace Elsanex
         public object MasterArticleAccount { get; set; }
         public object MasterGroup { get; set; }
         public bool VisibleMojoodiKala { get; set; }
+
+        // marketers' sales per goods: the columns, the list the grid shows and the query that makes it
+        /// <summary>Adds the columns, in their order: numbers with group separators, with their colours.</summary>
+        public void AddColumns(global::Utilities.ClsColumnProperties[] columns)
+        {
+            DataGridView grid = this;
+            foreach (var column in columns)
+            {
+                column.SetColumns(ref grid);
+                var shown = Columns[column.Name];
+                if (shown == null)
+                    continue;
+                if (Equals(column.ColRenderStringFormat, global::Utilities.enStringFormat.Numaric))
+                    shown.DefaultCellStyle.Format = "#,0.###";
+                if (column.ColBackColor != Color.Empty)
+                    shown.DefaultCellStyle.BackColor = column.ColBackColor;
+                if (column.ColTextColor != Color.Empty)
+                    shown.DefaultCellStyle.ForeColor = column.ColTextColor;
+            }
+        }
+
+        /// <summary>Whether a right click offers the grid's menu.</summary>
+        public bool ShowPopupMenu { get; set; } = true;
+
+        /// <summary>The grid's own conditions (its search) and whether they join the next query.</summary>
+        public GridWhereList ClsProperty { get; } = new GridWhereList();
+
+        public class GridWhereList
+        {
+            public bool IsOpen { get; private set; } = true;
+            public void closeWherList() { IsOpen = false; }
+            public void openWherList() { IsOpen = true; }
+        }
+
+        /// <summary>The query of the grid's rows: their source and the conditions they meet.</summary>
+        public GridQuery IndexView1 { get; } = new GridQuery();
+
+        public class GridQuery
+        {
+            private System.Collections.IEnumerable source;
+            private readonly List<Func<object, bool>> conditions = new List<Func<object, bool>>();
+
+            /// <summary>The rows the query selects from.</summary>
+            public void AddNandAnd(bool and, object view, System.Collections.IEnumerable rows)
+            {
+                source = rows;
+            }
+
+            /// <summary>Keeps the rows whose property compares so with the value.</summary>
+            public void AddNandAnd(bool and, object current, string propertyName, decimal value, DataBaseControlers.clsCompare compare)
+            {
+                conditions.Add(row =>
+                {
+                    var property = row.GetType().GetProperty(propertyName);
+                    decimal own = property == null ? 0 : Convert.ToDecimal(property.GetValue(row, null) ?? 0m);
+                    return compare == DataBaseControlers.clsCompare.Greater && own > value;
+                });
+            }
+
+            /// <summary>The rows that meet every condition; the query is then empty for the next.</summary>
+            public System.Collections.IList ExecuteSelect(object view)
+            {
+                var rows = (source ?? new object[0]).Cast<object>().Where(r => conditions.All(c => c(r))).ToList();
+                var list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(view == null ? typeof(object) : view.GetType()));
+                foreach (var row in rows)
+                    list.Add(row);
+                source = null;
+                conditions.Clear();
+                return list;
+            }
+        }
+
+        /// <summary>The list the grid shows.</summary>
+        public dynamic MainDatasource
+        {
+            get { return mainDatasource; }
+            set
+            {
+                mainDatasource = value as System.Collections.IList ?? (value == null ? null : ((System.Collections.IEnumerable)value).Cast<object>().ToList());
+                DataSource = mainDatasource;
+                DoDVListChang(global::Utilities.EnGridSummaryCall.AfterGridFetch);
+            }
+        }
+        private System.Collections.IList mainDatasource;
+
+        // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
+        /// <summary>Shows the rows of the list; true once they are shown.</summary>
+        public bool FillGrid<T>(System.Collections.Generic.IList<T> list)
+        {
+            DataSource = list;
+            return true;
+        }
+
+        /// <summary>Shows the rows of the list, the number of rows under the title of the counted column (the key of an
+        /// end row counting rows) and the group panel's text; true once they are shown.</summary>
+        public bool FillGrid<T>(System.Collections.Generic.IList<T> list, System.Collections.Generic.List<DataBaseControlers.ArrayEndOfGrid> ends, string groupPanelText,
+            string columnTitle, ref UserControls.UCLabel labNumberRow, ref UserControls.UCLabel labCount)
+        {
+            FillGrid(list);
+            if (labNumberRow != null)
+                labNumberRow.Text = columnTitle;
+            if (labCount != null)
+                labCount.Text = ends != null && ends.Any(e => e.ValueType == global::Utilities.ValueType.CountRow) ? list.Count.ToString() : "";
+            return true;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

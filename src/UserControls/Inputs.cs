@@ -197,6 +197,18 @@ namespace UserControls
                 base.SelectedIndex = value;
             }
         }
+
+        // marketers' visiting schedules
+        /// <summary>Chooses the item shown as that text; none for an empty text or one no item shows.</summary>
+        public void Select(string text)
+        {
+            int index = string.IsNullOrEmpty(text) ? -1 : FindStringExact(text);
+            if (index < 0 && Items.Count == 0)
+                return;
+            SelectedIndex = index;
+            if (index < 0)
+                SelectedIndex = -1;
+        }
     }
 
     public class MyRadioButton : RadioButton

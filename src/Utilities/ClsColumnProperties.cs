@@ -659,6 +659,10 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+
+        // marketers' visiting schedules
+        /// <summary>The column's Persian title.</summary>
+        public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>
