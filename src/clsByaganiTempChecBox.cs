@@ -219,7 +219,7 @@ namespace Elsanex
             if (this.PContainer.GetType().ToString() == "System.Windows.Forms.Form")
             {
                 Microsoft.Office.Interop.Excel.Application exlApplication = CustomDataTables.GetExelOLE();
-                Microsoft.Office.Interop.Excel.Workbook TemplateWorkbook = CustomDataTables.GetTemplateFormExcelFile((this.PContainer as Form).Name, exlApplication, FormState.Active);
+                Microsoft.Office.Interop.Excel.Workbook TemplateWorkbook = CustomDataTables.GetTemplateFormExcelFile((this.PContainer as Form).Name, exlApplication, Utilities.FormState.Active);
                 // Excel collections are 1-based, so index 1 is the first sheet.
                 Microsoft.Office.Interop.Excel.Worksheet Worksheet = (Microsoft.Office.Interop.Excel.Worksheet)TemplateWorkbook.Worksheets[1];
                 TemplateWorkbook.Activate();

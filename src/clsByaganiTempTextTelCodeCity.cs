@@ -369,5 +369,8 @@ namespace Elsanex
             // check for null.
             return null;
         }
+
+        /// <summary>The text box whose look these settings set.</summary>
+        TextBox این_کنترل { get { return (TextBox)PContainer; } }
     }
 }

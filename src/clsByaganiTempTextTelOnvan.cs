@@ -297,7 +297,7 @@ namespace Elsanex
         public string[] GetValueTitles()
         {
             // The container's Tag fills the single positional parameter of the query.
-            DataTable dtTitles = PersianDate.ClsSdsQuery.i
+            DataTable dtTitles = Utilities.ClsSdsQuery.i
                 .Select("select titles from tbl_ViewOrders_Values_OrderTemp where TempValueId = ?",
                 PContainer.Tag);
             // With no stored row, the result is the name and the header as they stand, and either

@@ -233,7 +233,7 @@ namespace Elsanex
             {
                 Microsoft.Office.Interop.Excel.Application exlApplication = CustomDataTables.GetExelOLE();
                 // The template workbook is found by the form's Name.
-                Microsoft.Office.Interop.Excel.Workbook TemplateWorkbook = CustomDataTables.GetTemplateFormExcelFile((this.PContainer as Form).Name, exlApplication, FormState.Active);
+                Microsoft.Office.Interop.Excel.Workbook TemplateWorkbook = CustomDataTables.GetTemplateFormExcelFile((this.PContainer as Form).Name, exlApplication, Utilities.FormState.Active);
                 // Excel collections are 1-based, so index 1 is the first sheet.
                 Microsoft.Office.Interop.Excel.Worksheet Worksheet = (Microsoft.Office.Interop.Excel.Worksheet)TemplateWorkbook.Worksheets[1];
                 TemplateWorkbook.Activate();

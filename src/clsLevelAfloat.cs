@@ -9,6 +9,9 @@ namespace Elsanex
     {
         public clsLevelAfloat() { }
 
+        /// <summary>The floating levels a screen of that user works on.</summary>
+        public clsLevelAfloat(user currentUser, string service) { }
+
         /// <summary>The floating level (EnLevelAfloat: 0 the first) whose entries this object loads.</summary>
         public clsLevelAfloat(int level)
         {

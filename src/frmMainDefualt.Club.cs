@@ -48,6 +48,7 @@ namespace Elsanex
                 return new BrowseBayganiAlarm(Program.User, EnSetrr.Show, "هشدارهای بایگانی", alarms);
             });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
+            AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
         }
     }
 }

@@ -74,6 +74,8 @@ namespace DataBaseControlers
 
     public partial class clsDBAshkhas
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBAshkhas(DataBaseControlers.user currentUser, string service) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBChart
@@ -403,6 +405,7 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
+        public clsDBTel(DataBaseControlers.user currentUser, string service) : this(currentUser) { }
     
         /// <summary>The club members: phone book entries that belong to a club group, with the group's name and
         /// their first three mobile numbers.</summary>
@@ -484,10 +487,14 @@ namespace DataBaseControlers
 
     public partial class clsDBTelMobile
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTelMobile(DataBaseControlers.user currentUser, string service) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelPhone
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTelPhone(DataBaseControlers.user currentUser, string service) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTitle

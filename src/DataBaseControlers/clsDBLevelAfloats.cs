@@ -12,6 +12,8 @@ namespace DataBaseControlers
 
         public user CurrentUser { get; set; }
 
+        public clsDBLevelAfloats(user currentUser, string service) : this(currentUser) { }
+
         /// <summary>The number of floating levels of this type.</summary>
         public int GetCountLevel(global::Utilities.EnTypeAfloat type)
         {

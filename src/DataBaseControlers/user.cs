@@ -282,5 +282,8 @@ namespace DataBaseControlers
                 MessageResults = ok ? "" : "شما به این بخش دسترسی ندارید"
             };
         }
+
+        /// <summary>The user's company number, as a whole number.</summary>
+        public int CompanyIDInt { get { return (int)CompanyID; } }
     }
 }

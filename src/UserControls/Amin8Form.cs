@@ -2696,10 +2696,11 @@ namespace Elsanex
         /// <summary>The screen's messages, kept by the screen's name.</summary>
         public Amin8MessBox Amin8Mess { get; set; }
 
-        /// <summary>The current user under the name the data screens use.</summary>
+        /// <summary>The current user under the name the data screens use: the logged-in user where the screen was
+        /// handed none.</summary>
         public user objCurrentUsers
         {
-            get { return CurrentUser; }
+            get { return CurrentUser ?? Elsanex.Program.User; }
         }
 
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
@@ -3788,6 +3789,26 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        // phone book: the state its caller opened the screen in, the panel around its controls and the dialog it closes
+        public FormState MainFormState { get; set; }
+
+        private UserControls.NewUCGroupPanel _groupPanelForm;
+        public UserControls.NewUCGroupPanel groupPanelForm
+        {
+            get
+            {
+                if (_groupPanelForm == null)
+                {
+                    _groupPanelForm = new UserControls.NewUCGroupPanel { Dock = DockStyle.Fill };
+                    Controls.Add(_groupPanelForm);
+                    _groupPanelForm.SendToBack();
+                }
+                return _groupPanelForm;
+            }
+        }
+
+        public Form dlgForm { get { return this; } }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -1505,6 +1505,7 @@ namespace Utilities
         MultiEdit,
         SelectMulti,
         SelectOne,
+        Active,
     }
 
     public enum FormStatus
