@@ -11,6 +11,7 @@ namespace Elsanex
         public UserControls.UCLabel lblSearch;
         private System.Windows.Forms.Panel panel1;
         private UserControls.NewUCGroupPanel gp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColDataGrd3__recIndex, ColDataGrd3__TypeName, ColDataGrd3__value1, ColDataGrd3__value2, ColDataGrd3__valuetype, ColDataGrd3__parent_code, ColDataGrd3__pic_index;
 
         protected override void Dispose(bool disposing)
         {

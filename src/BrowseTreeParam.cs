@@ -135,7 +135,7 @@ namespace Elsanex
         {
             var Lst = CommonFillRelated.GertTblTxtBoxTypeValue(txtBoxType_ID);
            
-            dataGridView1.DataSource = new SortableBindingList<clsViewtbltxtboxtypevalue>(Lst);
+            dataGridView1.DataSource = new Amin8BindingList<clsViewtbltxtboxtypevalue>(Lst);
         }
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using DataBaseControlers;
 using Elsanex.MiriTro.Menu__ClienteleClub;
 using Utilities;
@@ -49,6 +50,11 @@ namespace Elsanex
             });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
+            AddScreen(mnuClub, "پارامترهای درختی بایگانی", () =>
+            {
+                using (var db = new LinqDataBaseDataContext())
+                    return new BrowseTreeParam(Program.User, EnSetrr.Show, db.tbltxtboxtypevalues.Select(v => v.TxtBoxTypeID).FirstOrDefault());
+            });
         }
     }
 }

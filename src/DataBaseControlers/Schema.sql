@@ -1557,3 +1557,21 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- archive (baygani): the values of the template field types (trees of parameters), the titles of template values
+CREATE TABLE [dbo].[tbltxtboxtypevalue] (
+    [recIndex] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TxtBoxTypeID] INT NOT NULL DEFAULT 0,
+    [TypeName] NVARCHAR(200) NULL,
+    [value1] BIGINT NOT NULL DEFAULT 0,
+    [value2] NVARCHAR(400) NULL,
+    [valuetype] INT NOT NULL DEFAULT 0,
+    [parent_code] BIGINT NOT NULL DEFAULT 0,
+    [pic_index] INT NOT NULL DEFAULT 0,
+    [IsFreeUserQuery] BIT NOT NULL DEFAULT 0,
+    [PathIfIsFreeUserQuery] NVARCHAR(400) NULL,
+    [ColumnAutoCodeIfIsFreeUserQuery] NVARCHAR(200) NULL)
+GO
+CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
+    [TempValueId] BIGINT NOT NULL PRIMARY KEY,
+    [titles] NVARCHAR(1000) NULL)
+GO

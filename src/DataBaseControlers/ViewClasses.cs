@@ -282,7 +282,7 @@ namespace DataBaseControlers
 
     public partial class ViewTreeParam
     {
-        public string code22 { get; set; }
+        public int code22 { get; set; }
         public string desc22 { get; set; }
         public int recindex { get; set; }
         public int type { get; set; }
@@ -1115,8 +1115,13 @@ namespace DataBaseControlers
     public partial class clsViewtbltxtboxtypevalue
     {
         public long ParentCode { get; set; }
-        public string value1 { get; set; }
+        public long value1 { get; set; }
         public string value2 { get; set; }
+        public int recIndex { get; set; }
+        public string TypeName { get; set; }
+        public int valuetype { get; set; }
+        public long parent_code { get { return ParentCode; } }
+        public int pic_index { get; set; }
     }
 
     public partial class clsviewCostMahsolatInCostDomain

@@ -3809,6 +3809,69 @@ namespace Elsanex
         }
 
         public Form dlgForm { get { return this; } }
+
+        // archive: the screen's actions for the arrow keys, a value as a whole number, and the columns of its grid
+        public Action Key_Up
+        {
+            set { AddKey(Keys.Up, value); }
+        }
+
+        public Action Key_Down
+        {
+            set { AddKey(Keys.Down, value); }
+        }
+
+        /// <summary>The node shown above the node (the node itself at the top).</summary>
+        public TreeNode NodeUp(TreeNode node)
+        {
+            return node == null ? null : node.PrevVisibleNode ?? node;
+        }
+
+        /// <summary>The node shown below the node (the node itself at the bottom).</summary>
+        public TreeNode NodeDown(TreeNode node)
+        {
+            return node == null ? null : node.NextVisibleNode ?? node;
+        }
+
+        /// <summary>The value as a whole number; 0 when it is empty or no number.</summary>
+        public int gint(object value)
+        {
+            int number;
+            return value == null || value == DBNull.Value || !int.TryParse(Convert.ToString(value), out number) ? 0 : number;
+        }
+
+        /// <summary>Empties the screen's grid of its columns, before the screen lays them out.</summary>
+        protected void ResetColumn()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, bool hidden)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            column = column ?? new DataGridViewTextBoxColumn();
+            column.Name = dataPropertyName;
+            column.DataPropertyName = dataPropertyName;
+            column.HeaderText = headerText;
+            column.Visible = !hidden;
+            grid.Columns.Add(column);
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title and width, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, int width, bool hidden)
+        {
+            Amin8ModifyColumn(column, dataPropertyName, headerText, hidden);
+            DataGridView grid = GridHandle;
+            if (grid != null && grid.Columns.Contains(dataPropertyName))
+                grid.Columns[dataPropertyName].Width = width;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2867,6 +2867,12 @@ namespace Elsanex
             MoveTo(row.Index);
             return true;
         }
+
+        // archive: the column widths the user saved for the screen of that name
+        public void ApplySetting(string formName)
+        {
+            Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
+        }
     }
 
     /// <summary>A row of an Amin8DataGridView, by its position, look and bound item.</summary>

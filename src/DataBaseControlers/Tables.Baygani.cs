@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Linq;
+
+namespace DataBaseControlers
+{
+    // archive (baygani): the values of the archive templates' field types (trees of parameters)
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<tbltxtboxtypevalue> tbltxtboxtypevalues { get { return GetTable<tbltxtboxtypevalue>(); } }
+    }
+
+    /// <summary>A value of a field type of the archive templates: its parameter (value1), title (value2) and the
+    /// parameter of its parent in the tree (parent_code, 0 at the root).</summary>
+    [Table(Name = "dbo.tbltxtboxtypevalue")]
+    public partial class tbltxtboxtypevalue
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int recIndex { get; set; }
+        [Column] public int TxtBoxTypeID { get; set; }
+        [Column] public string TypeName { get; set; }
+        [Column] public long value1 { get; set; }
+        [Column] public string value2 { get; set; }
+        [Column] public int valuetype { get; set; }
+        [Column] public long parent_code { get; set; }
+        [Column] public int pic_index { get; set; }
+        [Column] public bool IsFreeUserQuery { get; set; }
+        [Column] public string PathIfIsFreeUserQuery { get; set; }
+        [Column] public string ColumnAutoCodeIfIsFreeUserQuery { get; set; }
+    }
+
+    /// <summary>The lists the archive's screens fill their trees and grids from.</summary>
+    public static class CommonFillRelated
+    {
+        /// <summary>The values of the field type (all values when none is given), in their order.</summary>
+        public static List<clsViewtbltxtboxtypevalue> GertTblTxtBoxTypeValue(int? txtBoxTypeID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.tbltxtboxtypevalues.Where(v => txtBoxTypeID == null || v.TxtBoxTypeID == txtBoxTypeID).OrderBy(v => v.recIndex).ToList()
+                    .Select(v => new clsViewtbltxtboxtypevalue
+                    {
+                        recIndex = v.recIndex, TypeName = v.TypeName, value1 = v.value1, value2 = v.value2,
+                        valuetype = v.valuetype, ParentCode = v.parent_code, pic_index = v.pic_index
+                    }).ToList();
+        }
+    }
+}

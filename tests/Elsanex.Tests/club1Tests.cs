@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class club1Tests
+    {
+        static Form OpenFromClubMenu(frmMainDefualt main, string text)
+        {
+            var before = main.MdiChildren.ToList();
+            main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.Except(before).Single();
+        }
+
+        static object Call(object screen, string method)
+        {
+            return screen.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Type.EmptyTypes, null).Invoke(screen, null);
+        }
+
+        [Fact]
+        public void ArchiveTreeParametersShowUnderTheirParentAndTheTickedOnesAreTaken()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tbltxtboxtypevalues.InsertOnSubmit(new tbltxtboxtypevalue { TxtBoxTypeID = 7, value1 = 1, value2 = "ایران", parent_code = 0 });
+                    db.tbltxtboxtypevalues.InsertOnSubmit(new tbltxtboxtypevalue { TxtBoxTypeID = 7, value1 = 11, value2 = "تهران", parent_code = 1 });
+                    db.tbltxtboxtypevalues.InsertOnSubmit(new tbltxtboxtypevalue { TxtBoxTypeID = 7, value1 = 12, value2 = "شیراز", parent_code = 1 });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = (BrowseTreeParam)OpenFromClubMenu(main, "پارامترهای درختی بایگانی");
+                var tree = (TreeView)screen.Controls.Find("trvParams", true).Single();
+                Assert.Equal(new[] { "ایران" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "تهران", "شیراز" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                tree.Nodes[0].Nodes[1].Checked = true;
+                Call(screen, "DoEnter");
+                var taken = screen.LstSelected.Single();
+                Assert.Equal(12, taken.code22);
+                Assert.Equal("شیراز", taken.desc22);
+            }
+        }
+    }
+}
