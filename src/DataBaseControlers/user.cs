@@ -285,5 +285,8 @@ namespace DataBaseControlers
 
         /// <summary>The user's company number, as a whole number.</summary>
         public int CompanyIDInt { get { return (int)CompanyID; } }
+
+        /// <summary>How many times the user's parameter lists were shown.</summary>
+        public int frmCount { get; set; }
     }
 }

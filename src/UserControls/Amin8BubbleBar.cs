@@ -562,6 +562,21 @@ namespace Elsanex
             foreach (BubbleButton button in Buttons)
                 button.Enabled = true;
         }
+
+        // parameter lists: the bar's animation and the width its buttons take
+        public System.Windows.Forms.AnimationFrames AnimationFrames { get; set; }
+
+        public int ControlsWidth
+        {
+            get
+            {
+                int width = 0;
+                foreach (Control control in Controls)
+                    if (control.Visible)
+                        width += control.Width + control.Margin.Horizontal;
+                return width;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -655,6 +670,7 @@ namespace Elsanex
         public string Symbol { get; set; }
 
         public Font SymbolFont { get; set; }
+
     }
 
     /// <summary>The standard buttons of a screen's bar, as GetButton names them.</summary>
@@ -679,5 +695,14 @@ namespace Elsanex
         }
 
         public ImageList ImageList { get; }
+    }
+}
+
+namespace System.Windows.Forms
+{
+    /// <summary>The frames of a bar's button animation.</summary>
+    public enum AnimationFrames
+    {
+        Frames5
     }
 }

@@ -3821,6 +3821,39 @@ namespace Elsanex
             set { AddKey(Keys.Down, value); }
         }
 
+        /// <summary>The user under the name the parameter lists use; the monitors the screen's dialogs are placed on.</summary>
+        protected user m_currentUsers
+        {
+            get { return objCurrentUsers; }
+        }
+
+        protected int m_iMonitorCount
+        {
+            get { return Screen.AllScreens.Length; }
+        }
+
+        protected int m_iMainScreen
+        {
+            get { return Array.IndexOf(Screen.AllScreens, Screen.PrimaryScreen); }
+        }
+
+        /// <summary>The screen's captions, by their keys in the program's string resources.</summary>
+        protected readonly ScreenResources resources = new ScreenResources();
+
+        public class ScreenResources
+        {
+            public string View(string key)
+            {
+                return Elsanex.ClsMain.GetResourceStr(key);
+            }
+        }
+
+        /// <summary>Whether the grid (or a control in it) has the focus.</summary>
+        protected bool IsFocusOnGridEx(DataGridView grid)
+        {
+            return grid != null && grid.ContainsFocus;
+        }
+
         /// <summary>The node shown above the node (the node itself at the top).</summary>
         public TreeNode NodeUp(TreeNode node)
         {

@@ -2868,6 +2868,48 @@ namespace Elsanex
             return true;
         }
 
+        // parameter lists: the rows' order (the column, written "[name]", and its direction), the label of the search
+        private string sortCol;
+        private bool sortAsc = true;
+
+        public bool SortAsc
+        {
+            get { return sortAsc; }
+            set { sortAsc = value; ApplySortCol(); }
+        }
+
+        public string SortCol
+        {
+            get { return sortCol; }
+            set { sortCol = value; ApplySortCol(); }
+        }
+
+        private void ApplySortCol()
+        {
+            var view = DataSource as System.Data.DataView ?? (DataSource as System.Data.DataTable)?.DefaultView;
+            if (view != null)
+                view.Sort = string.IsNullOrEmpty(sortCol) ? "" : sortCol + (sortAsc ? " ASC" : " DESC");
+        }
+
+        public Control Search { get; set; }
+
+        /// <summary>Sorts the rows on the current column (turn by turn rising and falling).</summary>
+        public void ShowSortDialog(int monitorCount, int mainScreen, Utilities.ScreenOps.AlignType align)
+        {
+            SetSort();
+        }
+
+        /// <summary>Ticks or clears the check column (by its name, else its place) of every row.</summary>
+        public void SelectColCheckBoxForAll(int column, string name, bool check)
+        {
+            int index = Columns.Contains(name) ? Columns[name].Index : column;
+            if (index < 0 || index >= Columns.Count)
+                return;
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    row.Cells[index].Value = check;
+        }
+
         // archive: the column widths the user saved for the screen of that name
         public void ApplySetting(string formName)
         {

@@ -134,7 +134,7 @@ namespace UserControls
 
         public PaintType TitlePaintStyle { get; set; }
 
-        public ElementStyle Style { get; } = new ElementStyle();
+        public ElementStyle Style { get; set; } = new ElementStyle();
 
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
 
@@ -425,4 +425,14 @@ namespace UserControls
 {
     /// <summary>How a group panel shows its content.</summary>
     public enum Amin8GroupPanelStyle { Page, Card }
+
+    /// <summary>The looks a group panel is given.</summary>
+    public static class UCGroupPanelStyle
+    {
+        /// <summary>A plain card: the panel's own colours.</summary>
+        public static ElementStyle Card
+        {
+            get { return new ElementStyle(); }
+        }
+    }
 }

@@ -26,3 +26,15 @@ namespace Utilities
         }
     }
 }
+
+namespace Utilities
+{
+    /// <summary>Where a dialog is placed on its monitor.</summary>
+    public static class ScreenOps
+    {
+        public enum AlignType
+        {
+            MIDDLE_LEFT
+        }
+    }
+}

@@ -118,6 +118,9 @@ namespace Utilities
 
         public static System.Data.DataTable CopyToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) where T : class => GlobalSubs.LINQToDataTable(items);
 
+        /// <summary>The rows in a table of their own, with their table's columns.</summary>
+        public static System.Data.DataTable CopyToDataTable(this System.Data.DataRow[] rows) => System.Data.DataTableExtensions.CopyToDataTable(rows);
+
         public static string ReverseStr(this string text) => new string((text ?? "").Reverse().ToArray());
 
         // ---- Persian letters and digits ----

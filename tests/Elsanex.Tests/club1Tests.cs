@@ -47,5 +47,30 @@ namespace Elsanex.Tests
                 Assert.Equal("شیراز", taken.desc22);
             }
         }
+
+        [Fact]
+        public void FormatParameterListShowsTheRowsOfTheFormatsProjectWithoutItsKeyColumn()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var parameters = new System.Data.DataTable();
+                parameters.Columns.Add("Code", typeof(int));
+                parameters.Columns.Add("Project", typeof(int));
+                parameters.Columns.Add("Title");
+                parameters.Rows.Add(1, 1, "ساختمان");
+                parameters.Rows.Add(2, 2, "جاده");
+                parameters.Rows.Add(3, 2, "پل");
+                using (var screen = new BrowseSelectParam(Utilities.EnSetrr.Show, Program.User, Utilities.EnTypeParamFormatSanad.Project, 2, parameters))
+                {
+                    main.Show();
+                    main.OpenScreen(screen);
+                    Application.DoEvents();
+                    var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                    var shown = (System.Data.DataTable)grid.DataSource;
+                    Assert.Equal(new[] { "جاده", "پل" }, shown.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Title"]));
+                    Assert.False(shown.Columns.Contains("Project"));
+                }
+            }
+        }
     }
 }
