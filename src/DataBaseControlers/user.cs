@@ -285,5 +285,11 @@ namespace DataBaseControlers
 
         // marketers: the branch the visitor lookups are made for (the user's own)
         public long IDParentBranch => BranchID;
+
+        /// <summary>The user's company number, as a whole number.</summary>
+        public int CompanyIDInt { get { return (int)CompanyID; } }
+
+        /// <summary>How many times the user's parameter lists were shown.</summary>
+        public int frmCount { get; set; }
     }
 }

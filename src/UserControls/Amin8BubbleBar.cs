@@ -566,6 +566,21 @@ namespace Elsanex
         // marketers' visiting schedules
         /// <summary>The title of the visitor screen the bar belongs to.</summary>
         public string VisitorStatusName { get; set; }
+
+        // parameter lists: the bar's animation and the width its buttons take
+        public System.Windows.Forms.AnimationFrames AnimationFrames { get; set; }
+
+        public int ControlsWidth
+        {
+            get
+            {
+                int width = 0;
+                foreach (Control control in Controls)
+                    if (control.Visible)
+                        width += control.Width + control.Margin.Horizontal;
+                return width;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -659,6 +674,7 @@ namespace Elsanex
         public string Symbol { get; set; }
 
         public Font SymbolFont { get; set; }
+
     }
 
     /// <summary>The standard buttons of a screen's bar, as GetButton names them.</summary>
@@ -683,5 +699,14 @@ namespace Elsanex
         }
 
         public ImageList ImageList { get; }
+    }
+}
+
+namespace System.Windows.Forms
+{
+    /// <summary>The frames of a bar's button animation.</summary>
+    public enum AnimationFrames
+    {
+        Frames5
     }
 }

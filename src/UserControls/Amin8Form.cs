@@ -85,7 +85,7 @@ namespace Elsanex
 
         public user CurrentUsers
         {
-            get { return CurrentUser; }
+            get { return CurrentUser ?? Elsanex.Program.User; }
             set { CurrentUser = value; }
         }
 
@@ -2696,7 +2696,8 @@ namespace Elsanex
         /// <summary>The screen's messages, kept by the screen's name.</summary>
         public Amin8MessBox Amin8Mess { get; set; }
 
-        /// <summary>The current user under the name the data screens use.</summary>
+        /// <summary>The current user under the name the data screens use: the logged-in user where the screen was
+        /// handed none.</summary>
         public user objCurrentUsers
         {
             get { return CurrentUser; }
@@ -3969,6 +3970,122 @@ namespace Elsanex
         public void AddButtonKey(UserControls.UCKeyPrim key)
         {
             AddHotkeyParams(key.KeyData.ToString(), key.KeyData, key.PerformClick);
+        }
+
+        // phone book: the state its caller opened the screen in, the panel around its controls and the dialog it closes
+        public FormState MainFormState { get; set; }
+
+        private UserControls.NewUCGroupPanel _groupPanelForm;
+        public UserControls.NewUCGroupPanel groupPanelForm
+        {
+            get
+            {
+                if (_groupPanelForm == null)
+                {
+                    _groupPanelForm = new UserControls.NewUCGroupPanel { Dock = DockStyle.Fill };
+                    Controls.Add(_groupPanelForm);
+                    _groupPanelForm.SendToBack();
+                }
+                return _groupPanelForm;
+            }
+        }
+
+        public Form dlgForm { get { return this; } }
+
+        // archive: the screen's actions for the arrow keys, a value as a whole number, and the columns of its grid
+        public Action Key_Up
+        {
+            set { AddKey(Keys.Up, value); }
+        }
+
+        public Action Key_Down
+        {
+            set { AddKey(Keys.Down, value); }
+        }
+
+        /// <summary>The user under the name the parameter lists use; the monitors the screen's dialogs are placed on.</summary>
+        protected user m_currentUsers
+        {
+            get { return objCurrentUsers; }
+        }
+
+        protected int m_iMonitorCount
+        {
+            get { return Screen.AllScreens.Length; }
+        }
+
+        protected int m_iMainScreen
+        {
+            get { return Array.IndexOf(Screen.AllScreens, Screen.PrimaryScreen); }
+        }
+
+        /// <summary>The screen's captions, by their keys in the program's string resources.</summary>
+        protected readonly ScreenResources resources = new ScreenResources();
+
+        public class ScreenResources
+        {
+            public string View(string key)
+            {
+                return Elsanex.ClsMain.GetResourceStr(key);
+            }
+        }
+
+        /// <summary>Whether the grid (or a control in it) has the focus.</summary>
+        protected bool IsFocusOnGridEx(DataGridView grid)
+        {
+            return grid != null && grid.ContainsFocus;
+        }
+
+        /// <summary>The node shown above the node (the node itself at the top).</summary>
+        public TreeNode NodeUp(TreeNode node)
+        {
+            return node == null ? null : node.PrevVisibleNode ?? node;
+        }
+
+        /// <summary>The node shown below the node (the node itself at the bottom).</summary>
+        public TreeNode NodeDown(TreeNode node)
+        {
+            return node == null ? null : node.NextVisibleNode ?? node;
+        }
+
+        /// <summary>The value as a whole number; 0 when it is empty or no number.</summary>
+        public int gint(object value)
+        {
+            int number;
+            return value == null || value == DBNull.Value || !int.TryParse(Convert.ToString(value), out number) ? 0 : number;
+        }
+
+        /// <summary>Empties the screen's grid of its columns, before the screen lays them out.</summary>
+        protected void ResetColumn()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, bool hidden)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            column = column ?? new DataGridViewTextBoxColumn();
+            column.Name = dataPropertyName;
+            column.DataPropertyName = dataPropertyName;
+            column.HeaderText = headerText;
+            column.Visible = !hidden;
+            grid.Columns.Add(column);
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title and width, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, int width, bool hidden)
+        {
+            Amin8ModifyColumn(column, dataPropertyName, headerText, hidden);
+            DataGridView grid = GridHandle;
+            if (grid != null && grid.Columns.Contains(dataPropertyName))
+                grid.Columns[dataPropertyName].Width = width;
         }
     }
 
