@@ -15,7 +15,7 @@ namespace Elsanex
     /// Substation lookup. It loads all substations and keeps the last sort key in ProForSort and
     /// the last sort or search in FilterProperyt. Both are reapplied on reload.
     /// </summary>
-    public class BrowseSubstation : Amin8Form
+    public partial class BrowseSubstation : Amin8Form
     {
         public List<DataBaseControlers.substation> ListSubstationSelected;
         private DataBaseControlers.Amin8BindingList<DataBaseControlers.substation> AListSubstation;
@@ -435,6 +435,9 @@ namespace Elsanex
 
             this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "SubstationID", DataPropertyName = "SubstationID" });
+            this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "SubstationName", DataPropertyName = "SubstationName" });
 
             this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
             this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";

@@ -17,7 +17,7 @@ namespace Elsanex
     /// Lookup for cities, or for the townships of one city. Search and sort work on the list
     /// already in memory; only fetch reloads from the database.
     /// </summary>
-    public class BrowseViewCityTownship : Amin8Form
+    public partial class BrowseViewCityTownship : Amin8Form
     {
         #region Controls
         private System.ComponentModel.IContainer components;

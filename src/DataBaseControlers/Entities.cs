@@ -291,10 +291,12 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A power substation (post) an account belongs to (table dbo.substation).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.substation")]
     public partial class substation
     {
-        public long SubstationID { get; set; }
-        public string SubstationName { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long SubstationID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string SubstationName { get; set; }
     }
 
     public partial class surface

@@ -1557,3 +1557,10 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- management: power substations, and the cities with their townships
+CREATE TABLE [dbo].[substation] ([SubstationID] BIGINT NOT NULL PRIMARY KEY, [SubstationName] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CityID] BIGINT NOT NULL DEFAULT 0, [CityName] NVARCHAR(100) NULL, [TownshipID] BIGINT NOT NULL DEFAULT 0, [TownshipName] NVARCHAR(100) NULL, [Town] INT NOT NULL DEFAULT 0)
+GO
+CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
+GO

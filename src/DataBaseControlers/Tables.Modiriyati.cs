@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 
 namespace DataBaseControlers
@@ -34,5 +35,28 @@ namespace DataBaseControlers
         [Column] public string System_IP { get; set; }
         [Column] public int POS_Code { get; set; }
         [Column] public string POS_CodeName { get; set; }
+    }
+}
+
+namespace DataBaseControlers.Controlers
+{
+    /// <summary>The rows of the substations' list.</summary>
+    public class Controller_T_Substation<T> where T : substation, new()
+    {
+        public IEnumerable<T> GetRows()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<substation>().ToList().Select(s => new T { SubstationID = s.SubstationID, SubstationName = s.SubstationName }).ToList();
+        }
+    }
+
+    /// <summary>The cities or townships that match the condition, in the order given.</summary>
+    public class Controller_T_ViewCities<T> where T : clsViewCityTownships
+    {
+        public IEnumerable<T> GetRows<TKey>(System.Linq.Expressions.Expression<System.Func<T, bool>> where, System.Linq.Expressions.Expression<System.Func<T, TKey>> order)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<T>().Where(where).OrderBy(order).ToList();
+        }
     }
 }

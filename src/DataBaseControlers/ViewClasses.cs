@@ -385,12 +385,16 @@ namespace DataBaseControlers
         public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
     }
 
+    /// <summary>A city (Town 0) or one of a city's townships (Town 1) (view dbo.ViewCityTownship).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewCityTownship")]
     public partial class clsViewCityTownships
     {
-        public long CityID { get; set; }
-        public string CityName { get; set; }
-        public long TownshipID { get; set; }
-        public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long CityID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string CityName { get; set; }
+        [System.Data.Linq.Mapping.Column] public long TownshipID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Town { get; set; }
     }
 
     public partial class clsViewClienteleClubDossierPrestige

@@ -562,6 +562,9 @@ namespace Elsanex
             foreach (BubbleButton button in Buttons)
                 button.Enabled = true;
         }
+
+        /// <summary>How often the screen reloads its rows by itself; -1: it searches again at each key typed.</summary>
+        public int RefreshTime { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -3788,6 +3788,9 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        // substations, cities: the last sort or search of a browse screen, applied again when it reloads its rows
+        public List<FilterDescriptor> FilterProperyt { get; set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

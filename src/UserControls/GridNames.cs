@@ -2021,6 +2021,40 @@ namespace Elsanex
         public object MasterArticleAccount { get; set; }
         public object MasterGroup { get; set; }
         public bool VisibleMojoodiKala { get; set; }
+
+        // cities and townships: the captions of the columns named in HeadersEng, pair by pair; other columns are hidden
+        private string[] headers, headersEng;
+        private bool namesOnBinding;
+        public string[] Headers
+        {
+            get { return headers; }
+            set { headers = value; NameColumns(); }
+        }
+
+        public string[] HeadersEng
+        {
+            get { return headersEng; }
+            set { headersEng = value; NameColumns(); }
+        }
+
+        private void NameColumns()
+        {
+            if (!namesOnBinding)
+            {
+                namesOnBinding = true;
+                DataBindingComplete += (s, e) => { NameColumns(); };
+            }
+            if (headers == null || headersEng == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                int i = System.Array.IndexOf(headersEng, c.DataPropertyName != "" ? c.DataPropertyName : c.Name);
+                c.Visible = i >= 0 && i < headers.Length;
+                if (c.Visible)
+                    c.HeaderText = headers[i];
+            }
+        }
+
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
