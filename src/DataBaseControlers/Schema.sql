@@ -1678,3 +1678,10 @@ CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
     [TempValueId] BIGINT NOT NULL PRIMARY KEY,
     [titles] NVARCHAR(1000) NULL)
 GO
+-- management: power substations, and the cities with their townships
+CREATE TABLE [dbo].[substation] ([SubstationID] BIGINT NOT NULL PRIMARY KEY, [SubstationName] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CityID] BIGINT NOT NULL DEFAULT 0, [CityName] NVARCHAR(100) NULL, [TownshipID] BIGINT NOT NULL DEFAULT 0, [TownshipName] NVARCHAR(100) NULL, [Town] INT NOT NULL DEFAULT 0)
+GO
+CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
+GO

@@ -581,6 +581,9 @@ namespace Elsanex
                 return width;
             }
         }
+
+        /// <summary>How often the screen reloads its rows by itself; -1: it searches again at each key typed.</summary>
+        public int RefreshTime { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -4087,6 +4087,9 @@ namespace Elsanex
             if (grid != null && grid.Columns.Contains(dataPropertyName))
                 grid.Columns[dataPropertyName].Width = width;
         }
+
+        // substations, cities: the last sort or search of a browse screen, applied again when it reloads its rows
+        public List<FilterDescriptor> FilterProperyt { get; set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
