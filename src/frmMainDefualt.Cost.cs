@@ -64,6 +64,14 @@ namespace Elsanex
                 return new Menu__Cost.ReportCost.Browse_CostReportEfflciencyKup(EnSetrr.Browse, Program.User, first == null ? 0 : first.CostDomain_ID, "",
                     new clsViewCostWorkStation { CostWorkStation_ID = first == null ? 0 : first.Cost_WorkStation_ID });
             });
+            // the coupon consumption over the year of the goods item, cost domain and workstation of the latest line
+            AddScreen(mnuCost, "مصرف کوپن ایستگاه کاری", () =>
+            {
+                var last = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostWorkStationMasrafKup>().OrderByDescending(r => r.RadifCostWorkStationMasrafKup_ID).FirstOrDefault()
+                    ?? new clsViewCostWorkStationMasrafKup();
+                return new Browse_CostWorkStationMasrafKup(EnSetrr.Browse, Program.User, last.CodeKala, last.CostDomainID, "", last.WorkStationID, "",
+                    string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString);
+            });
         }
     }
 }

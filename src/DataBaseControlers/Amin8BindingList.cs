@@ -537,6 +537,20 @@ namespace DataBaseControlers
         // sales2: the handlers a screen's row counter runs as rows are added and as the list changes (none unless set)
         public AddingNewEventHandler AddingUC { get; set; }
         public ListChangedEventHandler ListChangedUC { get; set; }
+
+        // cost (wh2): a workstation's coupon consumption: a date range's two ends as parameters, and the rows saved
+        /// <summary>A parameter that is one end of a range (BetweenFirst: from, BetweenSecond: to); the procedure takes both ends.</summary>
+        public void AddParameter(string name, object value, global::Utilities.EnOperand operand)
+        {
+            AddParameter(name, value);
+        }
+
+        /// <summary>Hands the list's rows to the context's method of that name, which writes them.</summary>
+        public void SaveProcedure(string name)
+        {
+            var db = LinqDataBaseDataContext.CurrentContext;
+            db.GetType().GetMethod(name).Invoke(db, new object[] { this.ToList() });
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -1590,6 +1590,7 @@ CREATE TABLE [dbo].[ViewKholaseKharidForosh] (
     [sumMaliyat] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [SumFooterenKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [SumKharidVstFarsh] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
 GO
 -- warehouse: goods (attribute values of goods items)
 ALTER TABLE [dbo].[user] ADD [SeeAllGoodsByStockInvoice] BIT NULL
@@ -1613,7 +1614,6 @@ GO
 CREATE TABLE [dbo].[FactFoSaleh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
 GO
 CREATE TABLE [dbo].[item] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
-GO
 GO
 -- marketers: the visitors' visiting schedules and their days
 CREATE TABLE [dbo].[levelafloatscheduling] (
@@ -1684,4 +1684,24 @@ GO
 CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CityID] BIGINT NOT NULL DEFAULT 0, [CityName] NVARCHAR(100) NULL, [TownshipID] BIGINT NOT NULL DEFAULT 0, [TownshipName] NVARCHAR(100) NULL, [Town] INT NOT NULL DEFAULT 0)
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
+GO
+-- cost: the coupon consumption lines of a workstation in a cost domain
+CREATE TABLE [dbo].[Cost_CostWorkStationMasrafKup] (
+    [RadifCostWorkStationMasrafKup_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] INT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [khForosh] INT NOT NULL DEFAULT 0,
+    [NameKhForosh] NVARCHAR(200) NULL,
+    [FactorCode] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0,
+    [FullKala] NVARCHAR(200) NULL,
+    [GotrKala] NVARCHAR(50) NULL,
+    [Tull] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Arzz] NVARCHAR(50) NULL,
+    [Gatee] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Ton] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Masahat] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
 GO

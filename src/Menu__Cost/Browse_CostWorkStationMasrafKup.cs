@@ -171,7 +171,7 @@ namespace Elsanex.Menu__Cost
             // Must run after all the columns and flags above have been set.
             dgvCostWorkStationMasrafKup.ApplyToColumnProperties();
             dgvCostWorkStationMasrafKup.OnFilterMethodColumn += new Amin8DataGridView.FilterMethodEvent(filterMethod);
-            dgvCostWorkStationMasrafKup.OnListChanged += new Amin8DataGridView.ListChangedEvent(dgvCostWorkStationMasrafKup_OnListChanged);
+            dgvCostWorkStationMasrafKup.OnListChanged += new ListChanged(dgvCostWorkStationMasrafKup_OnListChanged);
         }
 
         private void fetch()

@@ -2160,6 +2160,28 @@ namespace Elsanex
             }
         }
 
+        // cost (wh2): a workstation's coupon consumption, read and saved through the grid's procedures
+        /// <summary>Reads the list's rows through the fetch procedure (when the grid names one), then shows them.</summary>
+        public new void DataBindRefresh(object list)
+        {
+            var fetch = list == null || string.IsNullOrEmpty(DataSetDBScript_Fetch) ? null : list.GetType().GetMethod("FetchProcedure");
+            if (fetch != null)
+                fetch.Invoke(list, new object[] { DataSetDBScript_Fetch });
+            base.DataBindRefresh(list);
+        }
+
+        /// <summary>Writes the bound list's rows through the procedure DataSetDBScript_Save; true once they are written.</summary>
+        public bool DataSave()
+        {
+            EndEdit();
+            var source = DataSource as BindingSource;
+            object list = source != null ? source.DataSource : DataSource;
+            var save = list == null || string.IsNullOrEmpty(DataSetDBScript_Save) ? null : list.GetType().GetMethod("SaveProcedure");
+            if (save == null)
+                return false;
+            save.Invoke(list, new object[] { DataSetDBScript_Save });
+            return true;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
+using Utilities;
 using Xunit;
 
 namespace Elsanex.Tests
@@ -159,6 +160,43 @@ namespace Elsanex.Tests
                     Assert.Equal("انبار مرکزی", saved.Name);
                     Assert.Equal(Program.User.ID, db.ExecuteQuery<int>("SELECT ChangedBy FROM store WHERE Code = 2").Single());
                 }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    
+        [Fact]
+        public void CouponConsumptionShowsTheLinesOfTheYearAndSavesAnEditedConsumption()
+        {
+            string today = PersianDate.TodayString;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostWorkStationMasrafKup>();
+                table.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.clsViewCostWorkStationMasrafKup { CodeKala = 9301, CostDomainID = 93, WorkStationID = 930, Tarikh = "1390/01/01", FactorCode = 1, Masahat = 1, Price = 1 });
+                db.SubmitChanges();
+                table.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.clsViewCostWorkStationMasrafKup { CodeKala = 9301, CostDomainID = 93, WorkStationID = 930, Tarikh = today, FactorCode = 7, Masahat = 2, Price = 500 });
+                db.SubmitChanges();
+                table.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.clsViewCostWorkStationMasrafKup { CodeKala = 9301, CostDomainID = 93, WorkStationID = 930, Tarikh = today, FactorCode = 8, Masahat = 3, Price = 100 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "مصرف کوپن ایستگاه کاری").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Cost.Browse_CostWorkStationMasrafKup>().Last();
+                var rows = Rows<DataBaseControlers.Class.F_Cost.clsViewCostWorkStationMasrafKup>(screen);
+                Assert.Equal(new[] { 7, 8 }, rows.Select(r => r.FactorCode));
+                Assert.Equal(new[] { 1000m, 300m }, rows.Select(r => r.PriceKol));
+
+                rows[1].Masahat = 4;
+                All(screen).OfType<Amin8BubbleBar>().Single().Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == "btnEnter").PerformClick();
+                Assert.Equal(400m, Rows<DataBaseControlers.Class.F_Cost.clsViewCostWorkStationMasrafKup>(screen)[1].PriceKol);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(4m, db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostWorkStationMasrafKup>().Single(r => r.CodeKala == 9301 && r.FactorCode == 8).Masahat);
             }
             finally
             {
