@@ -72,6 +72,10 @@ namespace Elsanex
                 return new Browse_CostWorkStationMasrafKup(EnSetrr.Browse, Program.User, last.CodeKala, last.CostDomainID, "", last.WorkStationID, "",
                     string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString);
             });
+            // the sales of the year of every goods item and store, with the customers' cities and phones
+            AddScreen(mnuCost, "فروش کالا با شهر", () => new Menu__Cost.ReportCost.Browse_ReportForoshWithCity(EnSetrr.Browse, Program.User,
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, "", 0, "", 0, "",
+                new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), ""));
         }
     }
 }

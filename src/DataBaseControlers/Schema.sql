@@ -1705,3 +1705,26 @@ CREATE TABLE [dbo].[Cost_CostWorkStationMasrafKup] (
     [Price] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
 GO
+-- cost: the sale lines of the goods with their customers' cities and phones
+CREATE TABLE [dbo].[ViewReportForoshWithCity] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [code_cala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Code_Anbar] INT NOT NULL DEFAULT 0,
+    [NameAnbar] NVARCHAR(100) NULL,
+    [NameHesab] NVARCHAR(200) NULL,
+    [City] NVARCHAR(100) NULL,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Phon1] NVARCHAR(50) NULL,
+    [Phon2] NVARCHAR(50) NULL,
+    [Phon3] NVARCHAR(50) NULL,
+    [MobilePerson2] NVARCHAR(50) NULL,
+    [Mobile3] NVARCHAR(50) NULL,
+    [mem] NVARCHAR(400) NULL,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0
+)
+GO

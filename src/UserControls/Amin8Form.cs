@@ -4603,6 +4603,53 @@ namespace Elsanex
         {
             get { return Application.OpenForms.Count; }
         }
+
+        // cost (wh2): sales by city: the time a report took to load, and the report the screen shows
+        /// <summary>Times the screen's loading of its report.</summary>
+        protected readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
+
+        /// <summary>How long the screen's report took to load (the stopwatch's time when SetTime was last called).</summary>
+        public TimeSpan LoadTime { get; private set; }
+
+        protected void SetTime()
+        {
+            LoadTime = sw.Elapsed;
+        }
+
+        /// <summary>
+        /// A maximized window in the main window already fills it, so it is docked no more (docking it as well sends
+        /// Mono's layout round without end).
+        /// </summary>
+        public override DockStyle Dock
+        {
+            get { return base.Dock; }
+            set
+            {
+                if (IsMdiChild && WindowState == FormWindowState.Maximized)
+                    return;
+                base.Dock = value;
+            }
+        }
+
+        /// <summary>The report the screen shows, as its print takes it.</summary>
+        protected readonly ShownReport bindingBg = new ShownReport();
+
+        public class ShownReport
+        {
+            public EnSetrr Kind { get; private set; }
+            public string Title { get; private set; }
+            public string Filter { get; private set; }
+            public string Detail { get; private set; }
+
+            /// <summary>Takes the report's kind, its title, the filter its rows are shown by and a detail line.</summary>
+            public void DisplayReport(EnSetrr kind, string title, string filter, string detail)
+            {
+                Kind = kind;
+                Title = title;
+                Filter = filter;
+                Detail = detail;
+            }
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -340,6 +340,14 @@ namespace Elsanex
                 FormName = formName;
                 Key = key;
             }
+
+            /// <summary>The columns the screen leaves out of the grid's settings (by name).</summary>
+            public System.Collections.Generic.List<string> RemovedColumns { get; } = new System.Collections.Generic.List<string>();
+
+            public void RemoveColumn(params string[] names)
+            {
+                RemovedColumns.AddRange(names);
+            }
         }
 
         /// <summary>Removes the column settings and their columns.</summary>
@@ -581,6 +589,9 @@ namespace Elsanex
             var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
             SearchColumns.AddRange(columns.Distinct());
         }
+
+        // cost (wh2): sales by city: the text the grid's rows are searched by (null while none is)
+        public string FilterSearcher { get; set; }
     }
 
     public partial class Fennotro8DataGridView : DataGridView

@@ -671,6 +671,9 @@ namespace Utilities
             : this(name, headerText, width, textAlign, dataType, align, readOnly, totalType, (object)rows, (object)value)
         {
         }
+
+        /// <summary>The column's name (the field it shows), as a designer names it.</summary>
+        public string Value { get => Name; set => Name = value; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

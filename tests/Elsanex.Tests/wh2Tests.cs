@@ -203,5 +203,38 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+    
+        [Fact]
+        public void SalesByCityListTheYearsSaleLinesWithTheCustomersPhones()
+        {
+            string today = PersianDate.TodayString;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<DataBaseControlers.Class.F_Factor.View.clsViewReportForoshWithCity>();
+                table.InsertAllOnSubmit(new[]
+                {
+                    new DataBaseControlers.Class.F_Factor.View.clsViewReportForoshWithCity { Tarikh = today, code_cala = 9402, City = "شیراز", Phon1 = "0711", Tedad = 2 },
+                    new DataBaseControlers.Class.F_Factor.View.clsViewReportForoshWithCity { Tarikh = today, code_cala = 9401, City = "تبریز", Phon1 = "0411", MobilePerson2 = "0914", Tedad = 5 },
+                    new DataBaseControlers.Class.F_Factor.View.clsViewReportForoshWithCity { Tarikh = "1390/05/05", code_cala = 9401, City = "تبریز", Tedad = 9 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "فروش کالا با شهر").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Cost.ReportCost.Browse_ReportForoshWithCity>().Last();
+                var rows = Rows<DataBaseControlers.Class.F_Factor.View.clsViewReportForoshWithCity>(screen);
+                Assert.Equal(new[] { 9401, 9402 }, rows.Where(r => r.code_cala >= 9401 && r.code_cala <= 9402).Select(r => r.code_cala));
+                Assert.Equal("0914", rows.Single(r => r.code_cala == 9401).MobilePerson2);
+                Assert.Equal(rows.Count.ToString(), All(screen).OfType<Label>().Single(l => l.Name == "lblSumTedad").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

@@ -430,7 +430,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
         private void DoSelectRow()
         {
-            this.Fennotro8DataGridView1.SelectedRows();
+            this.Fennotro8DataGridView1.SelectRow();
         }
         private void DoSelectAll()
         {

@@ -94,11 +94,11 @@ namespace DataBaseControlers.Class.F_Factor.View
 
     public partial class clsViewReportForoshWithCity
     {
-        public string Mobile3 { get; set; }
-        public string MobilePerson2 { get; set; }
-        public string Phon1 { get; set; }
-        public string Phon2 { get; set; }
-        public string Phon3 { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Mobile3 { get; set; }
+        [System.Data.Linq.Mapping.Column] public string MobilePerson2 { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Phon1 { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Phon2 { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Phon3 { get; set; }
     }
 
     public enum flxAutoSizeModes
