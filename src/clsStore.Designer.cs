@@ -65,6 +65,9 @@ namespace Elsanex
             foreach (var s in objFennotroDB.store.OrderBy(s => s.Code))
                 table.Rows.Add(s.Code, s.Name, s.Type);
             dataGridViewX1.DataSource = table;
+            dataGridViewX1.Columns["Code"].HeaderText = "کد انبار";
+            dataGridViewX1.Columns["Name"].HeaderText = "نام انبار";
+            dataGridViewX1.Columns["Type"].HeaderText = "نوع";
             TakeCurrent();
         }
 
