@@ -60,6 +60,7 @@ namespace Elsanex
 
             _formState = FS;
             InitializeComponent();
+            InitializeParts();
         }
 
         private void DefineKey()
@@ -133,7 +134,7 @@ namespace Elsanex
 
             grdFactors.RootTable.Columns["PicMini"].MinWidth = 35;
           
-            grdFactors.RootTable.Columns["ManfiOrMothbat"].Caption = Utilities.Constants.factorType;
+            grdFactors.RootTable.Columns["ManfiOrMothbat"].Caption = Constants.factorType;
 
           
             grdFactors.RootTable.Columns["Bus_Name"].Caption = "نام مشتری";

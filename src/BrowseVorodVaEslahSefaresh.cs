@@ -15,7 +15,7 @@ namespace Elsanex
     /// converted to the main unit. On Point, the selected rows are saved and the form closes. The
     /// optional clsMojodi is refreshed after saving.
     /// </summary>
-    public class BrowseVorodVaEslahSefaresh : Amin8Form
+    public partial class BrowseVorodVaEslahSefaresh : Amin8Form
     {
 
         private DataTable Dt_Mabdae;
@@ -56,6 +56,7 @@ namespace Elsanex
         public BrowseVorodVaEslahSefaresh(EnSetrr pESetrr, user pCurrentUsers, int codeAnbar, string nameAnbar, string ShowOrEdit ,int codeGroupKala, string NameGroupKala, long codeHesab, string onvan, string AzTarikh, string TaTarikh, Utilities.clsMojodi mojodi = null)
         {
             InitializeComponent();
+            InitializeParts();
             this.Text = "استعلام موجودی";
             this.codeAnbar = codeAnbar;
             this.nameAnbar = nameAnbar;
@@ -93,7 +94,7 @@ namespace Elsanex
                 DataRow[] DtRows = clsPublicFunction.GetSysTeBitAmarGirisheSefaresh(codeAnbar, CodeGorouhKala,codeHesab);
                 // CopyToDataTable throws on an empty array. When there are no rows, an empty table
                 // with no columns is used instead and the grid shows nothing.
-                this.Dt_Mabdae = DtRows.Length> 0 ? DtRows.CopyToDataTable() :new DataTable();
+                this.Dt_Mabdae = DtRows.Length> 0 ? System.Data.DataTableExtensions.CopyToDataTable(DtRows) :new DataTable();
                 dv = Dt_Mabdae.DefaultView;
                 dataGridView1.DataSource = dv;
             }

@@ -14,12 +14,13 @@ namespace Elsanex
     /// Browse screen over goods movements recorded without a warehouse, with search, sort and print
     /// on one grid.
     /// </summary>
-    public class Browse_VorodKhorojNotAnbar : Amin8Form
+    public partial class Browse_VorodKhorojNotAnbar : Amin8Form
     {
         Amin8BindingList<clsViewVorodKhorojNotAnbar> lstbndVorodKhorojNotAnbar;
         public Browse_VorodKhorojNotAnbar(EnSetrr pESetrr, user pCurrentUsers)
         {
             InitializeComponent();
+            InitializeParts();
             ESetrr = pESetrr;
             Application.DoEvents();
             CurrentUsers = pCurrentUsers;
@@ -172,14 +173,14 @@ namespace Elsanex
         }
         void DoSort()
         {
-            Sort(dgvVorodKhorojNotAnbar);
+            SortGrid(dgvVorodKhorojNotAnbar);
         }
         void DoSearch()
         {
             // The grid is given focus before Search runs on it, and the count is refreshed
             // afterwards to show the filtered rows.
             dgvVorodKhorojNotAnbar.Select();
-            Search(true, dgvVorodKhorojNotAnbar);
+            SearchGrid(true, dgvVorodKhorojNotAnbar);
             lab_search.Text = dgvVorodKhorojNotAnbar.Rows.Count + " ردیف یافت شد ";
         }
         void DoSelectRow()

@@ -90,7 +90,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void VorodKhorojNotAnbar(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            Global.gMainForm.OpenScreen(new Browse_VorodKhorojNotAnbar(ESetrr, CurrentUsers));
         }
         #endregion
 

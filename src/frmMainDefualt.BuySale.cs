@@ -18,7 +18,18 @@ namespace Elsanex
             AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport());
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
-            AddScreen(mnuBuySale, "ورود و اصلاح سفارش", () => new frmSefaresh_(EnSetrr.Browse, Program.User, "editsefaresh", Program.User.StartDate, Program.User.EndDate));
+            AddScreen(mnuBuySale, "ورود و اصلاح سفارش", () =>
+            {
+                // the order parameters, then, once accepted, the goods of the warehouse to order
+                var order = new frmSefaresh_(EnSetrr.Browse, Program.User, "editsefaresh", Program.User.StartDate, Program.User.EndDate);
+                order.FormClosed += (s, e) =>
+                {
+                    if (order.DialogResult == System.Windows.Forms.DialogResult.OK)
+                        OpenScreen(new BrowseVorodVaEslahSefaresh(EnSetrr.Browse, Program.User, order.CodeAnbar, order.NameAnbar, "editsefaresh", order.CodeGrohKala,
+                            order.NameGrohKala, order.CodeHesab, order.NameHesab, order.AzTarikh, order.TaTarikh, order.mojodi));
+                };
+                return order;
+            });
             AddScreen(mnuBuySale, "گزارش فاکتورهای عملیات", () =>
             {
                 var db = new DataBaseControlers.LinqDataBaseDataContext();
@@ -54,6 +65,33 @@ namespace Elsanex
             AddScreen(mnuBuySale, "صفحه قیمت روزانه الگو", () => new Browse_PriceRoozanehOlgo("صفحه قیمت روزانه الگو", FormState.Browse, Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));
+            AddScreen(mnuBuySale, "ورود و خروج انبار گزارش نشده", () => { new clsAli().VorodKhorojNotAnbar(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "فاکتورهای رزرو شده", () =>
+            {
+                var picked = ReservedFactors();
+                return new BrowseReservedFactor(Program.User, EnSetrr.Browse, FormState.Browse, picked.Rows.Count, Program.User.StartDate, Program.User.EndDate,
+                    default(EnSpeedFactorStatus), (int)EnSpeedFactorMiz.برابر, 0) { dtSelected = picked };
+            });
+        }
+
+        /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with
+        /// its invoice (FacID), account (FacAccID) and a place numbered -1, -2, ... (id).</summary>
+        static System.Data.DataTable ReservedFactors()
+        {
+            System.Data.DataTable picked;
+            using (var fadp = new DataBaseControlers.Factors.FactorsTableAdapter())
+                picked = fadp.FillByForSpeedFactor(default(EnSpeedFactorStatus), Program.User.StartDate, Program.User.EndDate);
+            picked.Columns.Add("FacID", typeof(long));
+            picked.Columns.Add("FacAccID", typeof(long));
+            picked.Columns.Add("id", typeof(int));
+            for (int i = 0; i < picked.Rows.Count; i++)
+            {
+                picked.Rows[i]["FacID"] = picked.Rows[i]["ID"];
+                picked.Rows[i]["FacAccID"] = 0L;
+                picked.Rows[i]["id"] = -(i + 1);
+            }
+            picked.AcceptChanges();
+            return picked;
         }
     }
 }

@@ -103,5 +103,41 @@ namespace Elsanex
             }
 
         }
+
+        // card payment (order payment): the terminal the payments go to, as the site saved it
+        /// <summary>The place a terminal's errors are reported under.</summary>
+        public string pr_SetrrErr1 { get; set; } = "پرداخت با کارتخوان";
+
+        /// <summary>The PC-POS terminal the site saved: which one (Target_number: empty the terminal set up by its
+        /// system's address and code, "sadad" the Sadad terminal) and where it is.</summary>
+        public static SavedPcPosSetting SavedPCPos { get; set; } = new SavedPcPosSetting();
+    }
+
+    public class SavedPcPosSetting
+    {
+        public PcPosEntry einst { get; set; } = new PcPosEntry();
+
+        /// <summary>A terminal object for this setting, to send payments through.</summary>
+        public PosInterface.PCPos ToPcPos()
+        {
+            var pcPos = new PosInterface.PCPos();
+            pcPos.CreatePcPosSetup(PosInterface.PosCom.PosSetup_PcPos(einst.Print_address, einst.Print_port, einst.SerialRs232));
+            return pcPos;
+        }
+    }
+
+    /// <summary>The saved terminal's kind (Target_number), network address and port, and serial port.</summary>
+    public class PcPosEntry
+    {
+        public string Target_number { get; set; } = "";
+        public string Print_address { get; set; } = "";
+        public int Print_port { get; set; }
+        public string SerialRs232 { get; set; } = "";
+    }
+
+    /// <summary>The settings the site saved: the card terminal's.</summary>
+    public static class mySetting
+    {
+        public static settingPos Pospos { get; set; } = new settingPos();
     }
 }

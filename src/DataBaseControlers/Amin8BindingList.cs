@@ -277,7 +277,7 @@ namespace DataBaseControlers
 
         public void ListChangedAnonymous(ListChangedType type, int index)
         {
-            OnListChanged(new ListChangedEventArgs(type, index));
+            base.OnListChanged(new ListChangedEventArgs(type, index));
         }
 
         /// <summary>A row added while a filter is on stays when the filter is removed.</summary>
@@ -532,6 +532,27 @@ namespace DataBaseControlers
         public static List<T> SetDataEntryCheckBoxItem(List<T> rows)
         {
             return rows.ToList();
+        }
+
+        // goods movement without warehouse: the list tells its screen when its rows change
+        private Amin8ListChangedEventHandler onListChanged;
+
+        /// <summary>Raised (ListChanged) after the list's rows change.</summary>
+        public new event Amin8ListChangedEventHandler OnListChanged
+        {
+            add
+            {
+                if (onListChanged == null)
+                    ListChanged += RaiseOnListChanged;
+                onListChanged += value;
+            }
+            remove { onListChanged -= value; }
+        }
+
+        private void RaiseOnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (onListChanged != null)
+                onListChanged(global::Utilities.EnGridSummaryCall.ListChanged);
         }
     }
 

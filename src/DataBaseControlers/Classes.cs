@@ -105,9 +105,10 @@ namespace DataBaseControlers
         public string ClsMessage { get; set; }
         public string ClsParamUtilitis { get; set; }
         public string ClsUtilitis { get; set; }
-        public string factorType { get; set; }
+        /// <summary>The caption of an invoice's kind, and the name of an invoice, in the screens' texts.</summary>
+        public static string factorType { get; set; } = "نوع فاکتور";
         public static string CodeColumn { get; set; }
-        public static string factorTitle { get; set; }
+        public static string factorTitle { get; set; } = "فاکتور";
         public static string KeyCtrl { get; set; } = ", Control";
         public static class ListMetod
         {

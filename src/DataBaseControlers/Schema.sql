@@ -1557,3 +1557,9 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- sales: orders (sefaresh) of goods, in their main unit
+CREATE TABLE [dbo].[GirisheSefaresh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeKala] INT NOT NULL DEFAULT 0, [Qty] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
+-- sales: goods movements recorded without their warehouse's documents
+CREATE TABLE [dbo].[ViewVorodKhorojNotAnbar] ([Radif] INT NOT NULL PRIMARY KEY, [Kh_for] INT NOT NULL DEFAULT 0, [Factor] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [Code_cala] INT NOT NULL DEFAULT 0, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Baste] DECIMAL(18,3) NOT NULL DEFAULT 0, [Anbar] INT NOT NULL DEFAULT 0, [RadifFactor] INT NOT NULL DEFAULT 0, [MablagForoush] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO

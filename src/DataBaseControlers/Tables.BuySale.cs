@@ -159,3 +159,21 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    // orders (sefaresh)
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<GirisheSefaresh> GirisheSefareshes { get { return GetTable<GirisheSefaresh>(); } }
+    }
+
+    /// <summary>An order of goods (girishe sefaresh): the goods and the quantity ordered, in its main unit.</summary>
+    [Table(Name = "dbo.GirisheSefaresh")]
+    public partial class GirisheSefaresh
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int CodeKala { get; set; }
+        [Column] public decimal Qty { get; set; }
+    }
+}

@@ -631,6 +631,9 @@ namespace DataBaseControlers
         [Column] public int code_cala { get; set; }
         [Column] public string name { get; set; }
         [Column] public string fanni { get; set; }
+
+        /// <summary>The table a list's warehouse column takes the warehouses' names from.</summary>
+        public const string pcode = "anbar";
     }
 
     /// <summary>An invoice (table dbo.factor): its number and whether it is a purchase or a sale (kh_for).</summary>

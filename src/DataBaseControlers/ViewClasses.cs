@@ -1047,12 +1047,30 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A movement of goods recorded without its warehouse's documents (an invoice's row): its place, the
+    /// invoice, customer and date, the goods, quantity and packs, the warehouse named on it and the sale's amount.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewVorodKhorojNotAnbar")]
     public partial class clsViewVorodKhorojNotAnbar
     {
-        public int Anbar { get; set; }
-        public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int Radif { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Kh_for { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Factor { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Baste { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Anbar { get; set; }
+        [System.Data.Linq.Mapping.Column] public int RadifFactor { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal MablagForoush { get; set; }
         public string lstSrcAnbar { get; set; }
         public string lstSrcCode_cala { get; set; }
+
+        /// <summary>Every movement, by date and place.</summary>
+        public static System.Collections.Generic.List<clsViewVorodKhorojNotAnbar> SelectAll()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewVorodKhorojNotAnbar>().OrderBy(v => v.Date).ThenBy(v => v.Radif).ToList();
+        }
     }
 
     public partial class clsViewWorkflow

@@ -282,5 +282,17 @@ namespace DataBaseControlers
                 MessageResults = ok ? "" : "شما به این بخش دسترسی ندارید"
             };
         }
+
+        // goods movement without warehouse: a screen's title kept with the screens the user opened
+        /// <summary>The titles of the screens the user opened in this run, latest last.</summary>
+        public List<string> OpenedForms { get; } = new List<string>();
+
+        /// <summary>Keeps the screen's title among those the user opened (once, latest last); whether it may open (it may).</summary>
+        public bool DefineNewFormAndUpdateMenu(string title)
+        {
+            OpenedForms.Remove(title);
+            OpenedForms.Add(title);
+            return true;
+        }
     }
 }

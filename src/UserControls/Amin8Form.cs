@@ -3788,6 +3788,98 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        // goods movement without warehouse: the list screens' searches, keys, sort, search and print
+        /// <summary>Whether a search's conditions are joined with OR (any holds) rather than AND.</summary>
+        protected bool goSearch;
+
+        /// <summary>The conditions of the searches made on the screen's list.</summary>
+        protected System.Collections.IList lstSearchExpresion;
+
+        /// <summary>A search runs in the property of that name (whose values are of the type).</summary>
+        protected List<string> lstViewSearchProperties(string propertyName, Type type)
+        {
+            return lstViewSearchProperties(propertyName);
+        }
+
+        /// <summary>The condition of a row the screen has tested itself: it holds (NotEqual: it does not).</summary>
+        protected System.Linq.Expressions.Expression<Func<object, bool>> filterMethod_Or_And(FilterOperand filterOperand, bool holds, bool orAnd)
+        {
+            bool result = filterOperand == FilterOperand.NotEqual ? !holds : holds;
+            return row => result;
+        }
+
+        protected KeyActions lMethodCtrlF { get { return new KeyActions(this, Keys.Control | Keys.F); } }
+        protected KeyActions lMethodF3 { get { return new KeyActions(this, Keys.F3); } }
+        protected KeyActions lMethodCtrlP { get { return new KeyActions(this, Keys.Control | Keys.P); } }
+        protected KeyActions lMethodCtrlEnter { get { return new KeyActions(this, Keys.Control | Keys.Enter); } }
+        protected KeyActions lMethodHome { get { return new KeyActions(this, Keys.Home); } }
+        protected KeyActions lMethodF6 { get { return new KeyActions(this, Keys.F6); } }
+        protected KeyActions lMethodF7 { get { return new KeyActions(this, Keys.F7); } }
+
+        /// <summary>Sorts the grid on its current column, the other way round each time.</summary>
+        protected void SortGrid(DataGridView grid)
+        {
+            if (grid.CurrentCell == null)
+                return;
+            var column = grid.Columns[grid.CurrentCell.ColumnIndex];
+            bool ascending = grid.SortedColumn != column || grid.SortOrder != SortOrder.Ascending;
+            grid.Sort(column, ascending ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending);
+        }
+
+        /// <summary>Asks for a text and moves to the first row whose cell in the current column starts with it.</summary>
+        protected void SearchGrid(bool fromCurrentColumn, DataGridView grid)
+        {
+            int column = fromCurrentColumn && grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : 0;
+            if (column < grid.Columns.Count)
+                grid.SelectCellwithWChar(column, grid.Columns[column].Name, "جستجو");
+        }
+
+        /// <summary>Prints the grid's shown columns and rows under the screen's title (preview: in the report window first).</summary>
+        protected void DoPrint_DGV(bool preview, DataGridView grid)
+        {
+            var columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var table = new System.Data.DataTable(Name);
+            foreach (var c in columns)
+                table.Columns.Add(c.HeaderText == "" || table.Columns.Contains(c.HeaderText) ? c.Name : c.HeaderText);
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            var report = new Stubs.Reports.PlainReport { Title = Text };
+            report.AddData(table.TableName, table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
+        // orders (sefaresh): a grid after a cell's edit
+        /// <summary>Shows the grid's rows anew, with the values the end of an edit wrote into them.</summary>
+        protected void MoveColumn4Refresh(DataGridView grid)
+        {
+            grid.Refresh();
+        }
+
+        // reserved invoices: the looks of a screen's columns, given by their names
+        /// <summary>Gives the column named by each property of the object, in each of the screen's grids that has it, the look the property holds.</summary>
+        public void ColumnStyle(object styles)
+        {
+            var grids = new List<DataGridView>();
+            var controls = new Stack<Control>(new Control[] { this });
+            while (controls.Count > 0)
+            {
+                var control = controls.Pop();
+                if (control is DataGridView)
+                    grids.Add((DataGridView)control);
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            foreach (var property in styles.GetType().GetProperties())
+                foreach (var grid in grids)
+                {
+                    var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == property.Name || c.DataPropertyName == property.Name);
+                    var style = property.GetValue(styles, null) as KarinDataGridStyle;
+                    if (column != null && style != null)
+                        style.ApplyTo(column);
+                }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -3892,6 +3984,25 @@ namespace Elsanex
                     gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 grid.Columns.Add(gridColumn);
             }
+        }
+
+        // goods movement without warehouse
+        private DataGridView grid;
+
+        /// <summary>Gives the grid the screen's columns over the rows' properties (the colours and the list code are the
+        /// original grid's looks, not kept).</summary>
+        public void CreateGrid(DataGridView grid, List<System.Reflection.PropertyInfo> properties, bool editable, bool addRows, string allRowsText,
+            List<int> colorColumns, List<System.Drawing.Color> backColors, List<System.Drawing.Color> foreColors, object listCode)
+        {
+            this.grid = grid;
+            GetGridWithNavigation(grid, properties, editable, addRows, allRowsText, null, null, null);
+        }
+
+        /// <summary>Shows the grid made last with its rows.</summary>
+        public void EditGridShow()
+        {
+            if (grid != null)
+                grid.Refresh();
         }
 
         /// <summary>The search the navigator keeps for the grid of that name (it keeps none: null).</summary>

@@ -527,6 +527,25 @@ namespace Elsanex
             }
         }
         private string preText = "";
+
+        // reserved invoices: the search box's hint
+        private string watermark;
+
+        /// <summary>The hint shown, greyed, in the box while it is empty and has not the focus.</summary>
+        public string Watermark
+        {
+            get { return watermark; }
+            set { watermark = value; Invalidate(); }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && TextLength == 0 && !Focused && !string.IsNullOrEmpty(watermark))
+                using (var g = CreateGraphics())
+                    TextRenderer.DrawText(g, watermark, Font, ClientRectangle, System.Drawing.SystemColors.GrayText,
+                        TextFormatFlags.VerticalCenter | (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left));
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

@@ -2867,6 +2867,127 @@ namespace Elsanex
             MoveTo(row.Index);
             return true;
         }
+
+        /// <summary>The columns a search of the grid may go by, and the one it goes by (set by the chooser made for the grid).</summary>
+        public Amin8GridEXSearchColumn SearchColumns { get; set; }
+        /// <summary>Makes, after the columns made from the bound table's fields, those the runtime left out (Mono makes none
+        /// for a picture's bytes, nor for a field whose name differs from another's only in case), as .NET makes them.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            var list = DataSource is System.ComponentModel.IListSource ? ((System.ComponentModel.IListSource)DataSource).GetList() : DataSource;
+            var table = list as System.ComponentModel.ITypedList;
+            if (!AutoGenerateColumns || table == null || !string.IsNullOrEmpty(DataMember))
+                return;
+            foreach (System.ComponentModel.PropertyDescriptor field in table.GetItemProperties(null))
+                if (!Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName == field.Name))
+                {
+                    var type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
+                    DataGridViewColumn column = type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type) ? new DataGridViewImageColumn { CellTemplate = new PictureCell() }
+                        : type == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    column.Name = column.DataPropertyName = column.HeaderText = field.Name;
+                    column.ValueType = type;
+                    column.ReadOnly = field.IsReadOnly;
+                    Columns.Add(column);
+                }
+        }
+
+        // orders (sefaresh): a line under the grid with the total of a column
+        private readonly List<GridTotalFooter> totalFooters = new List<GridTotalFooter>();
+
+        /// <summary>Shows the total of the column's values in a line under the grid (kept up by UpdateGrandTotalValues).</summary>
+        public GridTotalFooter AddTotalFooter(string column)
+        {
+            var footer = new GridTotalFooter(this, column);
+            totalFooters.Add(footer);
+            if (Parent != null)
+                Parent.Controls.Add(footer.Label);
+            if (totalFooters.Count == 1)
+                DataBindingComplete += (s, e) => UpdateGrandTotalValues();
+            UpdateGrandTotalValues();
+            return footer;
+        }
+
+        /// <summary>Sums the footers' columns anew.</summary>
+        public void UpdateGrandTotalValues()
+        {
+            foreach (var footer in totalFooters)
+                footer.Update();
+        }
+
+        /// <summary>A picture cell that shows no picture for an empty field.</summary>
+        private class PictureCell : DataGridViewImageCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return value == null || value == DBNull.Value ? null
+                    : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+        }
+    }
+
+    /// <summary>The total of a grid column's values, after its text (ConstantPart), with that many decimals (Precision).</summary>
+    public class GridTotalFooter
+    {
+        private readonly DataGridView grid;
+        private readonly string column;
+        private string constantPart = "";
+        private int precision = 2;
+
+        public GridTotalFooter(DataGridView grid, string column)
+        {
+            this.grid = grid;
+            this.column = column;
+            Label = new Label { Dock = DockStyle.Bottom, Height = 22, TextAlign = ContentAlignment.MiddleRight, RightToLeft = RightToLeft.Yes };
+        }
+
+        public Label Label { get; }
+        public string ConstantPart { get { return constantPart; } set { constantPart = value ?? ""; Update(); } }
+        public int Precision { get { return precision; } set { precision = value; Update(); } }
+
+        public decimal Value
+        {
+            get
+            {
+                if (!grid.Columns.Contains(column))
+                    return 0;
+                decimal sum = 0, value;
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (!row.IsNewRow && decimal.TryParse(Convert.ToString(row.Cells[column].Value), out value))
+                        sum += value;
+                return sum;
+            }
+        }
+
+        public void Update()
+        {
+            Label.Text = constantPart + Value.ToString("N" + Math.Max(0, precision));
+        }
+    }
+
+    /// <summary>The chooser of the column a grid's search goes by: the columns offered, and the chosen one.</summary>
+    public class Amin8GridEXSearchColumn
+    {
+        public Amin8GridEXSearchColumn(Amin8DataGridView grid)
+        {
+            grid.SearchColumns = this;
+        }
+
+        /// <summary>The columns offered (DropDownList.Columns).</summary>
+        public Amin8GridEXSearchColumn DropDownList { get { return this; } }
+
+        /// <summary>The chooser as its list shows it (DropDown.SelectedItem is the chooser with its chosen column).</summary>
+        public Amin8GridEXSearchColumn DropDown { get { return this; } }
+
+        public List<Janus.Windows.GridEX.GridEXColumn> Columns { get; } = new List<Janus.Windows.GridEX.GridEXColumn>();
+
+        public int SelectedIndex { get; set; }
+
+        public object SelectedItem { get { return SelectedIndex >= 0 && SelectedIndex < Columns.Count ? this : null; } }
+
+        /// <summary>The data member of the chosen column.</summary>
+        public string DataMember { get { return Columns[SelectedIndex].DataMember; } }
     }
 
     /// <summary>A row of an Amin8DataGridView, by its position, look and bound item.</summary>

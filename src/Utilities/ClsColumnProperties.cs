@@ -659,6 +659,13 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+
+        // goods movement without warehouse: the name a search of the column goes by
+        /// <summary>The property of the rows the column shows, as a search names it.</summary>
+        public string Alias
+        {
+            get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
+        }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

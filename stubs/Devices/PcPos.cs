@@ -87,6 +87,24 @@ namespace PosInterface
 
     public delegate void TransactionDoneEventHandler(TransactionResult result);
 
+    /// <summary>Makes terminal setups and the confirmation of a debit.</summary>
+    public static class PosCom
+    {
+        /// <summary>A PC-POS terminal at the system's network address, under its terminal code.</summary>
+        public static PosSetup PosSetup_PcPos(string systemIp, long posCode) =>
+            new PosSetup { Model = POS.PosModel.PcPos, Connection = PosConnectionType.Lan, IpAddress = systemIp ?? "", PosCode = posCode };
+
+        /// <summary>A terminal at the network address and port, or at the serial port where one is named.</summary>
+        public static PosSetup PosSetup_PcPos(string address, int port, string serialPort) =>
+            string.IsNullOrEmpty(serialPort)
+                ? new PosSetup { Model = POS.PosModel.PcPos, Connection = PosConnectionType.Lan, IpAddress = address ?? "", Port = port }
+                : new PosSetup { Model = POS.PosModel.PcPos, Connection = PosConnectionType.Serial, ComPort = serialPort };
+
+        /// <summary>The confirmation of the debit: its amount, invoice, state and serial.</summary>
+        public static POS_PC.Transaction DebitConfirmTransaction(POS_PC.Transaction debit) =>
+            new POS_PC.Transaction { Amount = debit.Amount, Factor = debit.Factor, Status = debit.Status, SerialId = debit.SerialId };
+    }
+
     public class PCPos
     {
         public enTransactionType TransactionType { get; set; }

@@ -261,6 +261,9 @@ namespace Janus.Windows.GridEX
 
         internal DataGridViewRow Row { get; }
 
+        /// <summary>The row of any DataGridView, as a grid row (screens whose grid is a plain DataGridView walk its rows so).</summary>
+        public static explicit operator GridEXRow(DataGridViewRow row) => row == null ? null : new GridEXRow(row.DataGridView as GridEX, row);
+
         public int RowIndex => Row.Index;
         public int Position => Row.Index;
         public object DataRow => Row.DataBoundItem;
@@ -271,7 +274,12 @@ namespace Janus.Windows.GridEX
         public GridEXFormatStyle RowStyle => new GridEXFormatStyle(Row.DefaultCellStyle);
 
         public bool Selected { get => Row.Selected; set => Row.Selected = value; }
-        public bool IsChecked { get => grid.IsChecked(Row); set => grid.SetChecked(Row, value); }
+        // In a grid that is no GridEX, a checked row is a selected one.
+        public bool IsChecked
+        {
+            get => grid != null ? grid.IsChecked(Row) : Row.Selected;
+            set { if (grid != null) grid.SetChecked(Row, value); else Row.Selected = value; }
+        }
 
         public override bool Equals(object obj) => obj is GridEXRow r && r.Row == Row;
         public override int GetHashCode() => Row.GetHashCode();
@@ -291,9 +299,10 @@ namespace Janus.Windows.GridEX
         {
             get
             {
-                var col = grid.RootTable.Columns[key];
+                var col = grid != null ? grid.RootTable.Columns[key]?.Column
+                    : row.DataGridView?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == key || c.DataPropertyName == key);
                 if (col == null) throw new ArgumentException("No column " + key, nameof(key));
-                return new GridEXCell(grid, row.Cells[col.Column.Index]);
+                return new GridEXCell(grid, row.Cells[col.Index]);
             }
         }
 
