@@ -1590,6 +1590,10 @@ CREATE TABLE [dbo].[ViewKholaseKharidForosh] (
     [sumMaliyat] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [SumFooterenKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
     [SumKharidVstFarsh] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+-- sales and purchase: the names of the operation titles
+ALTER TABLE [dbo].[title] ADD [Name] NVARCHAR(100) NULL
 GO
 -- warehouse: goods (attribute values of goods items)
 ALTER TABLE [dbo].[user] ADD [SeeAllGoodsByStockInvoice] BIT NULL
@@ -1613,7 +1617,6 @@ GO
 CREATE TABLE [dbo].[FactFoSaleh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
 GO
 CREATE TABLE [dbo].[item] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
-GO
 GO
 -- marketers: the visitors' visiting schedules and their days
 CREATE TABLE [dbo].[levelafloatscheduling] (
