@@ -85,7 +85,7 @@ namespace Elsanex
 
         public user CurrentUsers
         {
-            get { return CurrentUser ?? Elsanex.Program.User; }
+            get { return CurrentUser; }
             set { CurrentUser = value; }
         }
 
@@ -2700,7 +2700,7 @@ namespace Elsanex
         /// handed none.</summary>
         public user objCurrentUsers
         {
-            get { return CurrentUser; }
+            get { return CurrentUser ?? Elsanex.Program.User; }
         }
 
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
