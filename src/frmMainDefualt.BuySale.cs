@@ -72,6 +72,8 @@ namespace Elsanex
                 return new BrowseReservedFactor(Program.User, EnSetrr.Browse, FormState.Browse, picked.Rows.Count, Program.User.StartDate, Program.User.EndDate,
                     default(EnSpeedFactorStatus), (int)EnSpeedFactorMiz.برابر, 0) { dtSelected = picked };
             });
+            AddScreen(mnuBuySale, "خلاصه گزارش هزینه خرید فروش", () => new IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush(0, Program.User.StartDate, Program.User.EndDate,
+                true, false, false, false, false, 0, new List<int> { -1, -1, -1 }));
         }
 
         /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with

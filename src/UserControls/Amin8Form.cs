@@ -2696,10 +2696,11 @@ namespace Elsanex
         /// <summary>The screen's messages, kept by the screen's name.</summary>
         public Amin8MessBox Amin8Mess { get; set; }
 
-        /// <summary>The current user under the name the data screens use.</summary>
+        /// <summary>The current user under the name the data screens use: the logged-in user where the screen was
+        /// handed none.</summary>
         public user objCurrentUsers
         {
-            get { return CurrentUser; }
+            get { return CurrentUser ?? Elsanex.Program.User; }
         }
 
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
@@ -3880,6 +3881,307 @@ namespace Elsanex
                         style.ApplyTo(column);
                 }
         }
+
+        // sales2: the screen leaves its busy state (the wait cursor) when its work is done or dropped
+        protected void UnMakeBusy()
+        {
+            UseWaitCursor = false;
+            Cursor = Cursors.Default;
+        }
+
+        // sales2: purchase/sale summary per goods: keys bound as key actions, the grid's row numbers and count, Persian dates
+        /// <summary>A key and the action it runs on the screen.</summary>
+        public class KeyAction
+        {
+            public KeyAction(Keys key, Action action)
+            {
+                Key = key;
+                Action = action;
+            }
+
+            public Keys Key { get; private set; }
+            public Action Action { get; private set; }
+        }
+
+        protected void SetKeyActions(KeyAction keyAction)
+        {
+            AddKey(keyAction.Key, keyAction.Action);
+        }
+
+        /// <summary>Binds the key with the modifier (Control, Shift, Alt) to the action.</summary>
+        protected void SetKeyActions(Keys modifier, KeyAction keyAction)
+        {
+            AddKey(keyAction.Key | modifier, keyAction.Action);
+        }
+
+        /// <summary>The key runs its action whichever control has the focus: the screen's keys are read before its controls' (ProcessCmdKey), so nothing more is needed.</summary>
+        protected void AddKeyEventRunsAllControlers(int key)
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>Types the screen's boxes in Persian: the Persian input language, when the machine has it.</summary>
+        protected void PearsonRight()
+        {
+            var persian = System.Windows.Forms.InputLanguage.InstalledInputLanguages.Cast<System.Windows.Forms.InputLanguage>().FirstOrDefault(l => l.Culture.TwoLetterISOLanguageName == "fa");
+            if (persian != null)
+                System.Windows.Forms.InputLanguage.CurrentInputLanguage = persian;
+        }
+
+        private bool showRowCount;
+        private string titleWithoutCount;
+
+        /// <summary>Whether the screen's title shows the number of its grid's rows (SetGridRowCount puts it there).</summary>
+        protected void ShowCountAndRaghm(bool show)
+        {
+            showRowCount = show;
+            SetGridRowCount();
+        }
+
+        /// <summary>Writes the number of the grid's rows after the screen's title.</summary>
+        protected void SetGridRowCount()
+        {
+            if (titleWithoutCount == null)
+                titleWithoutCount = Text;
+            DataGridView grid = GridHandle;
+            int count = grid == null ? 0 : grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            Text = showRowCount ? titleWithoutCount + " (" + count + ")" : titleWithoutCount;
+        }
+
+        /// <summary>Numbers the grid's rows in their headers, again each time its rows change; with the list's own handlers for added rows and changes, when it gives them.</summary>
+        protected void SetGridNumrator(int enableAction, System.ComponentModel.AddingNewEventHandler adding, System.ComponentModel.ListChangedEventHandler listChanged, UserControls.enAmin8GridRowCounterArrowType arrowType)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.RowHeadersVisible = true;
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.HeaderCell.Value = row.IsNewRow ? "" : (row.Index + 1).ToString();
+                SetGridRowCount();
+            };
+            var list = grid.DataSource as System.ComponentModel.IBindingList;
+            if (list != null && listChanged != null)
+                list.ListChanged += listChanged;
+            if (adding != null && grid.DataSource is BindingSource)
+                ((BindingSource)grid.DataSource).AddingNew += adding;
+        }
+
+        /// <summary>Closes the main window's active screen (this screen when it stands alone).</summary>
+        protected void CloseActiveChildForm()
+        {
+            Form active = MdiParent != null ? MdiParent.ActiveMdiChild : null;
+            (active ?? this).Close();
+        }
+
+        /// <summary>Whether the screen shows its dates in the Persian calendar.</summary>
+        public bool UsePersianDates { get; set; }
+
+        // sales2: currency price shares: an error message, keys that move the focus to the next or the previous box
+        protected void MessageBox_Error(string text)
+        {
+            MsgBox.ShowError(text);
+        }
+
+        /// <summary>A key that runs one of the screen's moves.</summary>
+        public class KeyTool
+        {
+            private readonly Amin8Form form;
+            private readonly Action action;
+
+            public KeyTool(Amin8Form form, Action action)
+            {
+                this.form = form;
+                this.action = action;
+            }
+
+            /// <summary>Binds the key, with the modifier when given, to the move.</summary>
+            public void SetKey(Keys key, Keys modifier = Keys.None)
+            {
+                form.AddKey(key | modifier, action);
+            }
+        }
+
+        protected KeyTool ToolSelectNextControl
+        {
+            get { return new KeyTool(this, () => ProcessTabKey(true)); }
+        }
+
+        protected KeyTool ToolSelectPreviousControl
+        {
+            get { return new KeyTool(this, () => ProcessTabKey(false)); }
+        }
+
+        // warehouse (wh2): the record dialogs of the manufacturing formulas
+        /// <summary>Whether the user asked to edit the record the dialog shows.</summary>
+        protected bool EditSupplied { get; set; }
+
+        /// <summary>Whether the records the dialog shows may go without leaving documents that use them (none here do).</summary>
+        protected bool PurchaseRecordsHaveNotDel { get; set; } = true;
+
+        /// <summary>Whether the header the dialog's record belongs to is picked; a dialog opened on its record has it.</summary>
+        protected bool HeaderSelectIsCorrect()
+        {
+            return true;
+        }
+
+        /// <summary>Shows the dialog's buttons the user may use.</summary>
+        protected void SetUserAccesses(params Control[] buttons)
+        {
+            foreach (var button in buttons)
+                button.Visible = DPermissions.EditPossible;
+        }
+
+        /// <summary>Whether the delete may go on (false: the screen stops), and whether the user may delete (allowed).</summary>
+        protected bool CanDelete(out bool allowed)
+        {
+            allowed = DPermissions.EditPossible;
+            if (!allowed)
+                ShowErrorMessage("شما مجوز حذف ندارید");
+            return true;
+        }
+
+        // marketers' sales per goods: a screen made with the plain constructor sets itself up, its size, number and
+        // icon, and the keys that run its commands
+        /// <summary>Sets the screen up for its use: it takes the keys first.</summary>
+        public void Initialize(EnSetrr pESetrr)
+        {
+            ESetrr = pESetrr;
+            KeyPreview = true;
+        }
+
+        /// <summary>The size the screen opens in.</summary>
+        public System.Drawing.Point OrginalSize { get; set; }
+
+        /// <summary>The screen's number among the program's screens, and its icon's.</summary>
+        public long FormID { get; set; }
+        public int IconCode { get; set; }
+
+        /// <summary>The key (with its modifiers) runs the command.</summary>
+        public void AddButtonKey(UserControls.UCKeyPrim key)
+        {
+            AddHotkeyParams(key.KeyData.ToString(), key.KeyData, key.PerformClick);
+        }
+
+        // phone book: the state its caller opened the screen in, the panel around its controls and the dialog it closes
+        public FormState MainFormState { get; set; }
+
+        private UserControls.NewUCGroupPanel _groupPanelForm;
+        public UserControls.NewUCGroupPanel groupPanelForm
+        {
+            get
+            {
+                if (_groupPanelForm == null)
+                {
+                    _groupPanelForm = new UserControls.NewUCGroupPanel { Dock = DockStyle.Fill };
+                    Controls.Add(_groupPanelForm);
+                    _groupPanelForm.SendToBack();
+                }
+                return _groupPanelForm;
+            }
+        }
+
+        public Form dlgForm { get { return this; } }
+
+        // archive: the screen's actions for the arrow keys, a value as a whole number, and the columns of its grid
+        public Action Key_Up
+        {
+            set { AddKey(Keys.Up, value); }
+        }
+
+        public Action Key_Down
+        {
+            set { AddKey(Keys.Down, value); }
+        }
+
+        /// <summary>The user under the name the parameter lists use; the monitors the screen's dialogs are placed on.</summary>
+        protected user m_currentUsers
+        {
+            get { return objCurrentUsers; }
+        }
+
+        protected int m_iMonitorCount
+        {
+            get { return Screen.AllScreens.Length; }
+        }
+
+        protected int m_iMainScreen
+        {
+            get { return Array.IndexOf(Screen.AllScreens, Screen.PrimaryScreen); }
+        }
+
+        /// <summary>The screen's captions, by their keys in the program's string resources.</summary>
+        protected readonly ScreenResources resources = new ScreenResources();
+
+        public class ScreenResources
+        {
+            public string View(string key)
+            {
+                return Elsanex.ClsMain.GetResourceStr(key);
+            }
+        }
+
+        /// <summary>Whether the grid (or a control in it) has the focus.</summary>
+        protected bool IsFocusOnGridEx(DataGridView grid)
+        {
+            return grid != null && grid.ContainsFocus;
+        }
+
+        /// <summary>The node shown above the node (the node itself at the top).</summary>
+        public TreeNode NodeUp(TreeNode node)
+        {
+            return node == null ? null : node.PrevVisibleNode ?? node;
+        }
+
+        /// <summary>The node shown below the node (the node itself at the bottom).</summary>
+        public TreeNode NodeDown(TreeNode node)
+        {
+            return node == null ? null : node.NextVisibleNode ?? node;
+        }
+
+        /// <summary>The value as a whole number; 0 when it is empty or no number.</summary>
+        public int gint(object value)
+        {
+            int number;
+            return value == null || value == DBNull.Value || !int.TryParse(Convert.ToString(value), out number) ? 0 : number;
+        }
+
+        /// <summary>Empties the screen's grid of its columns, before the screen lays them out.</summary>
+        protected void ResetColumn()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, bool hidden)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            column = column ?? new DataGridViewTextBoxColumn();
+            column.Name = dataPropertyName;
+            column.DataPropertyName = dataPropertyName;
+            column.HeaderText = headerText;
+            column.Visible = !hidden;
+            grid.Columns.Add(column);
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title and width, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, int width, bool hidden)
+        {
+            Amin8ModifyColumn(column, dataPropertyName, headerText, hidden);
+            DataGridView grid = GridHandle;
+            if (grid != null && grid.Columns.Contains(dataPropertyName))
+                grid.Columns[dataPropertyName].Width = width;
+        }
+
+        // substations, cities: the last sort or search of a browse screen, applied again when it reloads its rows
+        public List<FilterDescriptor> FilterProperyt { get; set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

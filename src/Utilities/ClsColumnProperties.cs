@@ -666,6 +666,10 @@ namespace Utilities
         {
             get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
         }
+
+        // marketers' visiting schedules
+        /// <summary>The column's Persian title.</summary>
+        public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

@@ -76,18 +76,21 @@ namespace Elsanex.Tests
             {
                 db.ExecuteCommand("INSERT INTO dbo.anbar (code_cala, name) VALUES ({0}, {1})", 0, "انبار سفارش");
                 anbar = db.Anbars.Single(a => a.NameAnbar == "انبار سفارش").idAnbar;
-                db.ExecuteCommand("DELETE FROM dbo.GirisheSefaresh");
-                db.ExecuteCommand("INSERT INTO dbo.Kala (idKala, NameKala) VALUES (9101, N'برنج')");
-                db.ExecuteCommand("INSERT INTO dbo.Mojoudi (Anbar_Code, Code_Kala, Tarikh, Input, Output) VALUES ({0}, 9101, '1405/02/01', 10, 4)", anbar);
-                if (!db.hesabs.Any(h => h.code == 7101))
-                {
-                    db.hesabs.InsertOnSubmit(new hesab { code = 7101, title = "خرید برنج" });
-                    db.SubmitChanges();
-                }
             }
             var main = Program.Start("admin", "admin");
             try
             {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM dbo.GirisheSefaresh");
+                    db.ExecuteCommand("INSERT INTO dbo.Kala (idKala, NameKala) VALUES (91917, N'برنج')");
+                    db.ExecuteCommand("INSERT INTO dbo.Mojoudi (Anbar_Code, Code_Kala, Tarikh, Input, Output) VALUES ({0}, 91917, '1405/02/01', 10, 4)", anbar);
+                    if (!db.hesabs.Any(h => h.code == 7101))
+                    {
+                        db.hesabs.InsertOnSubmit(new hesab { code = 7101, title = "خرید برنج" });
+                        db.SubmitChanges();
+                    }
+                }
                 var order = OpenFromMenu<frmSefaresh_>(main, main.mnuBuySale, "ورود و اصلاح سفارش");
                 Enter(order, "txtCodeAnbar", anbar.ToString());
                 Enter(order, "txtCodeHesab", "7101");
@@ -95,7 +98,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var goods = main.MdiChildren.OfType<BrowseVorodVaEslahSefaresh>().Single();
                 var row = Rows(goods, "dataGridView1").Single();
-                Assert.Equal(9101, Convert.ToInt32(row.Cells["CodeKala"].Value));
+                Assert.Equal(91917, Convert.ToInt32(row.Cells["CodeKala"].Value));
                 Assert.Equal(6m, Convert.ToDecimal(row.Cells["Mojodi"].Value));
 
                 var grid = (DataGridView)goods.Controls.Find("dataGridView1", true).Single();
@@ -104,7 +107,7 @@ namespace Elsanex.Tests
                 row.Selected = true;
                 Click(goods, "btnPoint");
                 using (var db = new LinqDataBaseDataContext())
-                    Assert.Equal(5m, db.GirisheSefareshes.Single(o => o.CodeKala == 9101).Qty);
+                    Assert.Equal(5m, db.GirisheSefareshes.Single(o => o.CodeKala == 91917).Qty);
                 Assert.True(goods.IsDisposed);
             }
             finally
