@@ -59,6 +59,27 @@ namespace Elsanex
         public string Title2 { get { return labLevel2.Text; } set { labLevel2.Text = value; } }
         public string Title3 { get { return labLevel3.Text; } set { labLevel3.Text = value; } }
 
+        // sales2: purchase/sale report dialog: the picker made for a screen's setting, and each level's picked IDs
+        public Amin8LevelAfloat(EnSetrr pESetrr) : this()
+        {
+            _ESetrr = pESetrr;
+        }
+
+        /// <summary>The IDs picked on one level.</summary>
+        public class LevelPick
+        {
+            public LevelPick(List<long> ids)
+            {
+                LevelIDList = ids;
+            }
+
+            public List<long> LevelIDList { get; private set; }
+        }
+
+        public LevelPick LevelAfloat1 { get { return new LevelPick(ListIDLevel1); } }
+        public LevelPick LevelAfloat2 { get { return new LevelPick(ListIDLevel2); } }
+        public LevelPick LevelAfloat3 { get { return new LevelPick(ListIDLevel3); } }
+
         /// <summary>The codes written in the three level boxes.</summary>
         public string CodeLevel1 { get { return LevelCode1; } set { txtLevel1.Text = value; } }
         public string CodeLevel2 { get { return LevelCode2; } set { txtLevel2.Text = value; } }

@@ -1592,3 +1592,6 @@ CREATE TABLE [dbo].[ViewKholaseKharidForosh] (
     [SumKharidVstFarsh] DECIMAL(18,2) NOT NULL DEFAULT 0
 )
 GO
+-- sales and purchase: the names of the operation titles
+ALTER TABLE [dbo].[title] ADD [Name] NVARCHAR(100) NULL
+GO

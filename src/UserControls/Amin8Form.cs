@@ -3919,6 +3919,37 @@ namespace Elsanex
         {
             get { return new KeyTool(this, () => ProcessTabKey(false)); }
         }
+
+        // sales2: purchase/sale report dialog: the colours of the confirm and exit buttons, the screen's controls in order, right to left
+        public class FormUserColors
+        {
+            public System.Drawing.Color pOkFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+            public System.Drawing.Color pExitFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+        }
+
+        protected FormUserColors amin8FormUsers { get; } = new FormUserColors();
+
+        /// <summary>Adds the panel's controls (and theirs) to the screen's controls, in the order they stand.</summary>
+        protected void AddControlToList(Control panel)
+        {
+            if (FormElements == null)
+                FormElements = new List<Control>();
+            FormElements.AddRange(AllControls(panel).Where(c => !FormElements.Contains(c)).ToList());
+        }
+
+        /// <summary>Lays the control and all it holds out from right to left.</summary>
+        protected void SetRightLeftControls(Control control)
+        {
+            control.RightToLeft = RightToLeft.Yes;
+            foreach (Control c in AllControls(control))
+                c.RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>Whether the screen is shown as a dialog.</summary>
+        protected bool pAmin8FormShowDialog
+        {
+            get { return Modal; }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

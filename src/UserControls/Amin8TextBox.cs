@@ -534,6 +534,55 @@ namespace Elsanex
             get { return !ReadOnly; }
             set { ReadOnly = !value; }
         }
+
+        // sales2: purchase/sale report dialog: the box's kind of text, its limits and colours, and its value as a number or text
+        public clsDataBase.TextMode txtTextMode { get; set; }
+        public int txtID { get; set; }
+        public int txtLength { get; set; }
+        public int txtMinLength { get; set; }
+        /// <summary>Whether the box must be filled.</summary>
+        public bool txtMandatory { get; set; }
+        public decimal? Increment { get; set; }
+
+        public bool txtReadOnly
+        {
+            get { return ReadOnly; }
+            set { ReadOnly = value; }
+        }
+
+        public int txtMaxLength
+        {
+            get { return MaxLength; }
+            set { MaxLength = value; }
+        }
+
+        public HorizontalAlignment TextAlignment
+        {
+            get { return TextAlign; }
+            set { TextAlign = value; }
+        }
+
+        /// <summary>The colour of the box while it has the focus, and after it leaves it.</summary>
+        public Color EnterBackgroundColor { get; set; }
+        public Color ExitBackgroundColor { get; set; }
+
+        public decimal ValueDecimal
+        {
+            get { return DecimalValue; }
+            set { SetValue(value); }
+        }
+
+        public int ValueInt
+        {
+            get { return IntV ?? 0; }
+            set { SetValue(value); }
+        }
+
+        public string ValueString
+        {
+            get { return TextOut; }
+            set { Text = value; }
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

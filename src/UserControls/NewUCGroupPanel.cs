@@ -401,6 +401,21 @@ namespace UserControls
 
         // shareholders' purchases: the direction of the panel's gradient
         public LinearGradientMode GradientType { get; set; }
+
+        // sales2: purchase/sale report dialog: the panel's colours and whether its top shape is drawn
+        public Color ColorBackground
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        public Color ForColor
+        {
+            get { return ForeColor; }
+            set { ForeColor = value; }
+        }
+
+        public bool ShowTopShape { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>

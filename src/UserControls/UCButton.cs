@@ -168,6 +168,33 @@ namespace UserControls
 
         // scales' invoices: the drop-down kind of the button (none)
         public object ComboType { get; set; }
+
+        // sales2: purchase/sale report dialog: the button's title (markup dropped), its colours in each state, its exit confirmation
+        public string Title
+        {
+            get { return Text; }
+            set { Text = System.Text.RegularExpressions.Regex.Replace(value ?? "", "<[^>]*>", ""); }
+        }
+
+        public int Id { get; set; }
+        public Color BackgroundColor { get; set; }
+        public DevComponents.DotNetBar.Rendering.eGradientDirection BackgroundGradientMode { get; set; }
+        public Color ExlBackColorEnabled { get; set; }
+        public Color ExlBackColorDisabled { get; set; }
+        public Color ExlBackColorOver { get; set; }
+        public Color ExlBackColorOverChecked { get; set; }
+        public Color ForeColorDisabled { get; set; }
+        public Color ForeColorOver { get; set; }
+        public Color ForeColorOverChecked { get; set; }
+        public Color ForColorChecked { get; set; }
+        public Color MouseOverTextForeColor { get; set; }
+        public Color MouseOverTextForeColor2 { get; set; }
+        public Color SymbolColorOver { get; set; }
+        public Color TitleColor { get; set; }
+        public Color TitleColorOver { get; set; }
+        /// <summary>Whether the button asks (with messageExit) before it leaves the screen.</summary>
+        public bool NeedConfirmExit { get; set; }
+        public string messageExit { get; set; }
     }
 }
 

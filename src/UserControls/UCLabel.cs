@@ -168,6 +168,9 @@ namespace UserControls
             get { return TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : TextAlign == ContentAlignment.MiddleLeft ? StringAlignment.Near : StringAlignment.Far; }
             set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Near ? ContentAlignment.MiddleLeft : ContentAlignment.MiddleRight; }
         }
+
+        // sales2: purchase/sale report dialog: the name of the label's caption in the captions' list (none: its own text)
+        public string LocName { get; set; }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -94,6 +94,11 @@ namespace UserControls
 
         /// <summary>The control whose colours the panel takes.</summary>
         public Control ControlForColor { get; set; }
+
+        // sales2: purchase/sale report dialog: the panel's place in the screen's tab order, the column its controls start to span from, the decimals its numbers show
+        public int TabNumber { get; set; }
+        public int StartColSpan { get; set; }
+        public int CountDecimal { get; set; }
     }
 
     public delegate void LocalGotFocusEventHandler(object sender, GetFocusEventArgs e);

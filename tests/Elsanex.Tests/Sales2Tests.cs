@@ -53,8 +53,8 @@ namespace Elsanex.Tests
                 Assert.Equal("2", Label(screen, "laJamTedadFactor"));
 
                 // A from-date after the invoices' date leaves none of them.
-                screen.txtAzTarikh.Text = "1499/12/29";
-                screen.txtTaTarikh.Text = "  /  /    ";
+                Field<Amin8TextBox>(screen, "txtAzTarikh").Text = "1499/12/29";
+                Field<Amin8TextBox>(screen, "txtTaTarikh").Text = "  /  /    ";
                 ((Button)screen.Controls.Find("btnSetFilter", true).Single()).PerformClick();
                 Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("0", Label(screen, "labJamMablagFactor"));
@@ -212,6 +212,63 @@ namespace Elsanex.Tests
                 Assert.Equal(5000d, euro.Value);
                 Assert.Equal("20000", boxes[0].Text);
                 screen.Dispose();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PurchaseSaleReportDialogGathersItsConditions()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.title");
+                db.ExecuteCommand("INSERT INTO dbo.title (Code, Name) VALUES ({0}, {1})", 11, "فروش");
+                db.ExecuteCommand("INSERT INTO dbo.title (Code, Name) VALUES ({0}, {1})", 12, "خرید");
+                db.ExecuteCommand("DELETE FROM dbo.store WHERE Code IN (71, 72)");
+                db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 71, "انبار مرکزی");
+                db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 72, "انبار شعبه");
+                db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (4500, 450012)");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4500m, "بدهکاران");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Menu__BuySale.ReportBuySell.frmGetBuySaleReport>(main, "گزارش گیری خرید و فروش");
+                var picker = new Menu__BuySale.ReportBuySell.frmSelectCreateFactorType(null, 1, EnSetrr.Browse, Program.User);
+                Assert.True(picker.slct_DoIt());
+                var titles = (System.Data.DataTable)((DataGridView)picker.Controls.Find("grdTitles", true).Single()).DataSource;
+                titles.Rows[1][0] = true;
+                screen.DtSelected = picker.CreateFactorSelectList;
+                Assert.Equal(new[] { 12 }, screen.listTitleCode.ToArray());
+
+                Field<Amin8TextBox>(screen, "txtCodeAnbar").ValueInt = 72;
+                Call(screen, "txtCodeAnbar_Leave", screen, EventArgs.Empty);
+                Assert.Equal("انبار شعبه", screen.NameAnbar);
+                Field<Amin8TextBox>(screen, "txtListCodeAnbar").Text = "71 72";
+                Call(screen, "txtListCodeAnbar_Leave", screen, EventArgs.Empty);
+                Assert.Equal("[ انبار شعبه - انبار مرکزی ]", screen.labListTitleAnbar.Text);
+
+                // Codes under 100000 are groups of accounts, longer ones accounts; an unknown code shows "...".
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 4500m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("بدهکاران", screen.NameHesab);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 450012m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("علی رضایی", screen.NameHesab);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 999999m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("...", screen.NameHesab);
+
+                Field<Amin8TextBox>(screen, "txtAzTarikh").Text = "1403/01/01";
+                Field<Amin8TextBox>(screen, "txtTaTarikh").Text = "1403/06/31";
+                Call(screen, "btnOK_Click", screen, EventArgs.Empty);
+                Assert.Equal("1403/01/01", screen.AzTarikh);
+                Assert.Equal("1403/06/31", screen.TaTarikh);
+                picker.Dispose();
             }
             finally
             {

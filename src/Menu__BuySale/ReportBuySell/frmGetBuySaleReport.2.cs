@@ -68,7 +68,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
         { get { return txtCodeAnbar.ValueInt; } }
 
         public string NameAnbar
-        { get { return labTitleAnbar.Value; } }
+        { get { return Convert.ToString(labTitleAnbar.Value); } }
 
 
         public decimal CodeGorouhKala
@@ -79,7 +79,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 
         public string NameGorouhKala
         {
-            get { return labNameGorouhKala.Value; }
+            get { return Convert.ToString(labNameGorouhKala.Value); }
             set { labNameGorouhKala.Value = value; }
         }
 
@@ -94,7 +94,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 
         public string NameHesab
         {
-            get { return laNameHesab.Value; }
+            get { return Convert.ToString(laNameHesab.Value); }
         }
 
         public string TitleExpLevelAfloat
@@ -865,7 +865,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
             }
             // The list is split on single spaces, so doubled spaces give empty entries that match
             // nothing. Codes are compared as text, so "05" does not match code 5.
-            var lst = txtListCodeAnbar.Value.Split(' ');
+            var lst = Convert.ToString(txtListCodeAnbar.Value).Split(' ');
             var lstFind = ListAnbar.FindAll(a => lst.Contains(a.code.ToString()));
             if (lstFind != null && lstFind.Count > 0)
             {
@@ -888,12 +888,12 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
             // example, 4500 finds a group and 450012 finds an account.
             if (txtCodeHesab.ValueDecimal < 100000UL)
             {
-                var find = pESetrr.GroupHesabs.Find(v => v.code == txtCodeHesab.ValueDecimal);
+                var find = HesabLists.GroupHesabs.Find(v => v.code == txtCodeHesab.ValueDecimal);
                 laNameHesab.Value = find != null ? find.g_name : "...";
             }
             else
             {
-                var find = pESetrr.Hesabs.Find(v => v.code == txtCodeHesab.ValueDecimal);
+                var find = HesabLists.Hesabs.Find(v => v.code == txtCodeHesab.ValueDecimal);
                 laNameHesab.Value = find != null ? find.h_name : "...";
             }
         }
