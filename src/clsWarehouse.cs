@@ -66,6 +66,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void SetPriceforWithCurrencyPrice(user CurrentUsers, EnSetrr ESetrr)
         {
+            Global.gMainForm.OpenScreen(new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.BrowseSetPriceforWithCurrencyPrice(ESetrr, CurrentUsers));
         }
     }
 }

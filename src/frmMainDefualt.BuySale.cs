@@ -56,6 +56,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));
             AddScreen(mnuBuySale, "خلاصه گزارش هزینه خرید فروش", () => new IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush(0, Program.User.StartDate, Program.User.EndDate,
                 true, false, false, false, false, 0, new List<int> { -1, -1, -1 }));
+            AddScreen(mnuBuySale, "قیمت گذاری کالا با نرخ ارز", () => { new clsWarehouse().SetPriceforWithCurrencyPrice(Program.User, EnSetrr.Browse); return null; });
         }
     }
 }

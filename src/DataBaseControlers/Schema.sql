@@ -1595,3 +1595,19 @@ GO
 -- sales and purchase: the names of the operation titles
 ALTER TABLE [dbo].[title] ADD [Name] NVARCHAR(100) NULL
 GO
+-- pricing: the currency rates set for the goods, and the goods' stock as the currency price list reads it
+CREATE TABLE [dbo].[viewHistoryCurrencyPrice] (
+    [RowID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ID] INT NOT NULL,
+    [Date] DATETIME NULL,
+    [Value] DECIMAL(18,4) NULL
+)
+GO
+CREATE VIEW [dbo].[viewMojodyFull] AS
+SELECT Code_Kala AS AnbarId, SUM(Input - Output) AS Qty, SUM(Input - Output) AS Qty_WithOutPKH FROM Mojoudi GROUP BY Code_Kala
+GO
+CREATE VIEW [dbo].[viewMojodyWithPKH] AS
+SELECT Anbar_Code AS AnbarId, Code_Kala AS GoodsId, 0 AS UnitId, 0 AS Qty_WithPKH FROM Mojoudi GROUP BY Anbar_Code, Code_Kala
+GO
+ALTER TABLE [dbo].[user] ADD [Access_CalcuateFastMojody] INT NOT NULL DEFAULT 1
+GO

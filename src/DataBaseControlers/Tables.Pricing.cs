@@ -8,6 +8,17 @@ namespace DataBaseControlers
     public partial class LinqDataBaseDataContext
     {
         public Table<CurrencyPriceKala> CurrencyPriceKalas { get { return GetTable<CurrencyPriceKala>(); } }
+        public Table<viewHistoryCurrencyPrice> viewHistoryCurrencyPrices { get { return GetTable<viewHistoryCurrencyPrice>(); } }
+    }
+
+    /// <summary>The currency rates set for the goods (ID: the goods item), each with when it was set.</summary>
+    [Table(Name = "dbo.viewHistoryCurrencyPrice")]
+    public partial class viewHistoryCurrencyPrice
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int RowID { get; set; }
+        [Column] public int ID { get; set; }
+        [Column] public DateTime? Date { get; set; }
+        [Column] public decimal? Value { get; set; }
     }
 
     /// <summary>A goods item's sale price at one level (1 to 7), set from a currency rate, a profit percentage and an expense.</summary>

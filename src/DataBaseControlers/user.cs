@@ -166,6 +166,9 @@ namespace DataBaseControlers
     {
         /// <summary>The company and branch the user works in; a database holds one company of one branch, so 0.</summary>
         public long CompanyID { get; set; }
+
+        // sales2: whether the currency price list shows the goods' stock column (1: it does)
+        [Column] public int Access_CalcuateFastMojody { get; set; } = 1;
         public long BranchID { get; set; }
 
         /// <summary>The user's saved settings of the screens' grids (none kept in the database: null).</summary>

@@ -84,7 +84,7 @@ namespace Elsanex
     }
 
     /// <summary>Ways a screen comes into view, and how a bar shows the result of the last request.</summary>
-    public enum enTypeShow { LeftToRight, RightToLeft }
+    public enum enTypeShow { LeftToRight, RightToLeft, Fade }
 
     public enum enResultDynamic { Null, Success, Error }
 
@@ -94,6 +94,16 @@ namespace Elsanex
         public string PropertyName { get; set; }
         public string Text { get; set; } = "";
         public Utilities.FilterOperand FilterOperand { get; set; } = Utilities.FilterOperand.Contains;
+
+        // sales2: the filter the search puts on a list of rows: the property holding the text; none when the list has no such property
+        public string SetFilter(BindingSource source)
+        {
+            var list = source.List as ITypedList;
+            var properties = list != null ? list.GetItemProperties(null) : source.GetItemProperties(null);
+            if (string.IsNullOrEmpty(Text) || string.IsNullOrEmpty(PropertyName) || properties == null || properties.Find(PropertyName, false) == null)
+                return "";
+            return "[" + PropertyName + "] LIKE '%" + Text.Replace("'", "''") + "%'";
+        }
     }
 
     /// <summary>The user's access to the program's data, as a list's navigator takes it.</summary>
@@ -107,6 +117,23 @@ namespace Elsanex
         public static T CastTo<T>(object value)
         {
             return (T)Convert.ChangeType(value, typeof(T));
+        }
+
+        // sales2: the rows a query gives, from the program's database, as a table of that name
+        public static System.Data.DataTable DBGetDataTable(string sql, string name)
+        {
+            var table = new System.Data.DataTable(name != null && name.Contains("=") ? "Table" : name);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Connection.Open();
+                using (var command = db.Connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    using (var reader = command.ExecuteReader())
+                        table.Load(reader);
+                }
+            }
+            return table;
         }
     }
 }
@@ -141,7 +168,9 @@ namespace Elsanex.Menu__Cost
     public enum enMessage
     {
         [Description("آیا از حذف رکورد اطمینان دارید؟")] آیا_از_حذف_رکورد_اطمینان_دارید__,
-        [Description("حذف اطلاعات")] حذف_اطلاعات__
+        [Description("حذف اطلاعات")] حذف_اطلاعات__,
+        [Description("لطفا منتظر بمانید")] پیام_میشود_كه_منتظر_بمانید_لطفا,
+        [Description("آماده")] آماده
     }
 
     /// <summary>The SQL of counts of a table's rows, with the value as a parameter.</summary>
@@ -157,6 +186,14 @@ namespace Elsanex.Menu__Cost
         public static Query Select_Count(string table, string column, object value)
         {
             return new Query { Text = "SELECT COUNT(*) FROM [dbo].[" + table + "] WHERE [" + column + "] = {0}", Values = new[] { value } };
+        }
+
+        // sales2: the start of a query, and the rows of a table whose column holds the value (a code the program made)
+        public const string Select = "SELECT ";
+
+        public static string Select_C_Record_Where(string table, string column, string value)
+        {
+            return "SELECT * FROM [dbo].[" + table + "] WHERE [" + column + "] = '" + value.Replace("'", "''") + "'";
         }
     }
 

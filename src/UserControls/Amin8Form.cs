@@ -3950,6 +3950,102 @@ namespace Elsanex
         {
             get { return Modal; }
         }
+
+        // sales2: currency price list: the screen's status message, its place and way into view, its bar's search panel,
+        // refresh, selection and record count, its search and its columns by name
+        /// <summary>The status the screen shows (the message's text).</summary>
+        public string StatusMessage { get; private set; }
+
+        protected void Task_ChangeStatusMessage(Elsanex.Menu__Cost.enMessage message)
+        {
+            var field = typeof(Elsanex.Menu__Cost.enMessage).GetField(message.ToString());
+            var description = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            StatusMessage = description != null ? description.Description : message.ToString().Replace('_', ' ').Trim();
+        }
+
+        /// <summary>Puts the screen in the middle of the main window (of the screen, when it stands alone).</summary>
+        protected void AdjustLocation()
+        {
+            Control parent = MdiParent;
+            var area = parent != null ? parent.ClientRectangle : Screen.FromControl(this).WorkingArea;
+            Location = new System.Drawing.Point(Math.Max(0, (area.Width - Width) / 2), Math.Max(0, (area.Height - Height) / 2));
+        }
+
+        /// <summary>Brings the screen into view (a fade ends fully shown).</summary>
+        protected void DoShowInEffect(enTypeShow typeShow)
+        {
+            if (TopLevel && MdiParent == null)
+                Opacity = 1;
+        }
+
+        /// <summary>Shows the search panel when it is hidden and hides it when shown; the other panel keeps the rest.</summary>
+        protected void Task_BubbleBarSimple_ShowSearchPanel(Control searchPanel, bool visible, Control otherPanel)
+        {
+            searchPanel.Visible = !visible;
+            otherPanel.Dock = DockStyle.Fill;
+        }
+
+        /// <summary>Reads the screen's rows again (its own fetch).</summary>
+        protected void Task_BubbleBarSimple_Refresh()
+        {
+            var fetch = GetType().GetMethod("fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            if (fetch != null)
+                fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
+        }
+
+        protected void Task_BubbleBarSimple_SelectAll(DataGridView grid)
+        {
+            grid.SelectAll();
+        }
+
+        /// <summary>Shows on the bar which of the records is current: "record n of m".</summary>
+        protected void Task_BubbleBarSimple_SetPageNumberAndCenter(Amin8BubbleBar bar, int count, int position, int width)
+        {
+            bar.Text = count <= 0 ? "" : "رکورد " + (position + 1) + " از " + count;
+        }
+
+        /// <summary>The number of the rows the screen's grid shows.</summary>
+        protected int Record_Count
+        {
+            get
+            {
+                DataGridView grid = GridHandle;
+                return grid == null ? 0 : grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            }
+        }
+
+        /// <summary>What the screen's list is searched by (its rows' name unless the screen says another property).</summary>
+        protected SearchedByState SearchedBy { get; } = new SearchedByState { PropertyName = "Name" };
+
+        /// <summary>Whether the screen's reports are open.</summary>
+        protected bool frmlblReports { get; set; }
+
+        /// <summary>The screen's grid's columns, made by name.</summary>
+        protected GridColumns ColumnProperties
+        {
+            get { return new GridColumns(GridHandle); }
+        }
+
+        public class GridColumns
+        {
+            private readonly DataGridView grid;
+
+            public GridColumns(DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            /// <summary>Adds a read-only column showing the property, with its caption, width, alignment and format.</summary>
+            public ClsColumnProperties Add_Column(string name, string headerText, int width, System.Windows.Forms.DataGridViewContentAlignment alignment, string toolTip, string format,
+                bool b1, bool b2, bool b3, bool b4, bool b5, bool b6, bool b7, bool b8, int maximumWidth)
+            {
+                var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
+                DataGridView g = grid;
+                if (g != null)
+                    column.SetColumns(ref g);
+                return column;
+            }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -659,6 +659,13 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+
+        // sales2: currency price list: the column goes to the grid at that width
+        public void Add_to_DataGridView_Column(DataGridView grid, int width)
+        {
+            Width = width;
+            SetColumns(ref grid);
+        }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

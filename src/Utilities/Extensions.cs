@@ -276,6 +276,11 @@ namespace Utilities
         /// <summary>The data row a grid row shows (bound to a table or view); null where it shows none.</summary>
         public static System.Data.DataRow GetDataRow(this DataGridViewRow row) =>
             row == null ? null : row.DataBoundItem is System.Data.DataRowView view ? view.Row : row.DataBoundItem as System.Data.DataRow;
+
+        // sales2: currency price list: an amount written with thousands separators, and a text's number (else the default)
+        public static string ToDecimalString(this decimal value) => value.ToString("#,0.##", System.Globalization.CultureInfo.InvariantCulture);
+
+        public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -275,5 +275,49 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void CurrencyPriceListShowsTheGoodsWithTheirStockAndAverageRate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala IN (9201, 9202)");
+                db.ExecuteCommand("DELETE FROM dbo.Mojoudi WHERE Code_Kala = 9201");
+                db.ExecuteCommand("DELETE FROM dbo.viewHistoryCurrencyPrice WHERE ID = 9201");
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 9201, NameKala = "میلگرد", PriceForush = 5000 });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 9202, NameKala = "سیمان", PriceForush = 700 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9201, Tarikh = "1403/01/01", Input = 10, Output = 3 });
+                db.viewHistoryCurrencyPrices.InsertOnSubmit(new viewHistoryCurrencyPrice { ID = 9201, Date = new DateTime(2024, 5, 1, 9, 0, 0), Value = 100 });
+                db.viewHistoryCurrencyPrices.InsertOnSubmit(new viewHistoryCurrencyPrice { ID = 9201, Date = new DateTime(2024, 5, 2, 16, 0, 0), Value = 200 });
+                db.viewHistoryCurrencyPrices.InsertOnSubmit(new viewHistoryCurrencyPrice { ID = 9201, Date = new DateTime(2024, 5, 3, 8, 0, 0), Value = null });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "قیمت گذاری کالا با نرخ ارز").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.BrowseSetPriceforWithCurrencyPrice>().Last();
+                var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Name"].Value) == "میلگرد");
+                grid.CurrentCell = row.Cells["Name"];
+                Call(screen, "Evaluate");
+                Assert.Equal("7", Field<Control>(screen, "lab_mojode").Text);
+                // The rate without a value is left out of the average; the last rate set is of the morning of 1403/02/14.
+                Assert.Equal("میانگین 150 تومان", Field<Control>(screen, "lab_Miyangin").Text);
+                Assert.Contains("1403-02-14", Field<Control>(screen, "labelX11").Text);
+                Assert.Contains("صبح", Field<Control>(screen, "labelX11").Text);
+
+                // Searching by name keeps the matching goods only.
+                Field<Amin8TextBox>(screen, "txtCustomerName").Text = "سیم";
+                Call(screen, "DoSearch");
+                Assert.Equal(new[] { "سیمان" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

@@ -12,6 +12,7 @@ using UserControls;
 using System.Linq.Expressions;
 using DataBaseControlers.Class.F_User;
 using DataBaseControlers.Class.F_Warehouse;
+using Elsanex.Menu__Cost;
 
 namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
 {
@@ -65,6 +66,9 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         ClsColumnProperties ColPro__priceNakhales;
 
         ClsColumnProperties ColPro__DateLastPrice;
+        ClsColumnProperties ColPro__Name = new ClsColumnProperties("Name", "نام کالا");
+        ClsColumnProperties ColPro__ID = new ClsColumnProperties("GoodsID", "کد کالا");
+        long savePackingId;
 
         private System.ComponentModel.IContainer components;
         private NewAmin8DataGridView dataGridView1;
@@ -91,6 +95,16 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         private UCLabel lab_mojode;
         private UCLabel lab_mojodeWithOutPKH;
         private UCLabel lab_Miyangin;
+        private DevComponents.DotNetBar.BubbleButton btnFilter;
+        private DevComponents.DotNetBar.BubbleButton btnRefresh;
+        private DevComponents.DotNetBar.BubbleButton btnSelectAll;
+        private DevComponents.DotNetBar.BubbleButton btnCalculatePricefor;
+        private DevComponents.DotNetBar.BubbleButton btnShowCurrencyPrice;
+        private DevComponents.DotNetBar.BubbleButton btnEditPrice;
+        private UCLabel labelX11;
+        private UCLabel labLastcurrencyPrice;
+        private Amin8TextBox txtCustomerName;
+        private Amin8TextBox txtVirtualRecordBySearched;
         /// <summary>
         /// تابع سازنده فرم
         /// </summary>
@@ -377,6 +391,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         {
             //نام بندی
             ColPro__Name.Add_to_DataGridView_Column(dataGridView1, 350);
+            ColPro__ID.Add_to_DataGridView_Column(dataGridView1, 80);
 
 
             ColPro__price = ColumnProperties.Add_Column("PriceNotMadeToMeasure", "قیمت کالا", "PriceNotMadeToMeasure".Length * 10, System.Windows.Forms.DataGridViewContentAlignment.MiddleRight, "", "#,#", false, true, false, true, false, false, true, false, 128);
@@ -628,6 +643,16 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             this.lab_mojode = new UCLabel();
             this.lab_mojodeWithOutPKH = new UCLabel();
             this.lab_Miyangin = new UCLabel();
+            this.btnFilter = new DevComponents.DotNetBar.BubbleButton { Name = "btnFilter", TooltipText = "جستجو" };
+            this.btnRefresh = new DevComponents.DotNetBar.BubbleButton { Name = "btnRefresh", TooltipText = "بازخوانی" };
+            this.btnSelectAll = new DevComponents.DotNetBar.BubbleButton { Name = "btnSelectAll", TooltipText = "انتخاب همه" };
+            this.btnCalculatePricefor = new DevComponents.DotNetBar.BubbleButton { Name = "btnCalculatePricefor", TooltipText = "محاسبه قیمت" };
+            this.btnShowCurrencyPrice = new DevComponents.DotNetBar.BubbleButton { Name = "btnShowCurrencyPrice", TooltipText = "تاریخچه نرخ ارز" };
+            this.btnEditPrice = new DevComponents.DotNetBar.BubbleButton { Name = "btnEditPrice", TooltipText = "اصلاح قیمت" };
+            this.labelX11 = new UCLabel { Name = "labelX11" };
+            this.labLastcurrencyPrice = new UCLabel { Name = "labLastcurrencyPrice" };
+            this.txtCustomerName = new Amin8TextBox { Name = "txtCustomerName" };
+            this.txtVirtualRecordBySearched = new Amin8TextBox { Name = "txtVirtualRecordBySearched", Visible = false };
             ((ISupportInitialize)this.dataGridView1).BeginInit();
             ((ISupportInitialize)this.ds).BeginInit();
             this.panel1.SuspendLayout();
@@ -638,6 +663,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             this.mbtnDeleteAll.Name = "mbtnDeleteAll";
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             this.bubbleBarTab1.Buttons.Add(this.mbtnDeleteAll);
+            this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] { this.btnFilter, this.btnRefresh, this.btnSelectAll, this.btnCalculatePricefor, this.btnShowCurrencyPrice, this.btnEditPrice });
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = DockStyle.Top;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
@@ -662,6 +688,10 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             this.tableLayoutPanel1.Controls.Add(this.laKhalesAkharinKharid);
             this.tableLayoutPanel1.Controls.Add(this.labKhalesAkharinKharid);
             this.tableLayoutPanel1.Controls.Add(this.lab_Search);
+            this.tableLayoutPanel1.Controls.Add(this.txtCustomerName);
+            this.tableLayoutPanel1.Controls.Add(this.labelX11);
+            this.tableLayoutPanel1.Controls.Add(this.labLastcurrencyPrice);
+            this.tableLayoutPanel1.Controls.Add(this.txtVirtualRecordBySearched);
 
             this.amin8GroupPanel1.Name = "amin8GroupPanel1";
             this.amin8GroupPanel1.Dock = DockStyle.Top;

@@ -28,6 +28,20 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             InitializeComponent();
         }
 
+        /// <summary>The dialog for one goods item of the currency price list, filled through its properties.</summary>
+        public frmEditPrices()
+        {
+            InitializeComponent();
+        }
+
+        // the goods item edited (from the currency price list): who edits, its code and name, its prices
+        public DataBaseControlers.user SadcUsername { get; set; }
+        public long GoodsID { get; set; }
+        public string goodsFialedName { get; set; }
+        public int PriceaseBelPrice { get; set; }
+        public int PriceFanni { get; set; }
+        public int PriceNakhaleh { get; set; }
+
         private void AddPriceField(EnTypeReval type, decimal value)
         {
 
@@ -129,6 +143,18 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             public EnTypeReval TypePrice { get; set; }
             public decimal OldValue { get; set; }
             public decimal NewValue { get; set; }
+
+            // the change as the currency price list reads it: the price type, whether it adds or takes away, and by how much
+            public EnTypeReval Type { get { return TypePrice; } set { TypePrice = value; } }
+            public BasicMathOperation OperationType { get; set; }
+            public decimal Value { get; set; }
         }
+    }
+
+    /// <summary>Whether a price change adds to the price or takes from it.</summary>
+    public enum BasicMathOperation
+    {
+        Plus,
+        Minus
     }
 }

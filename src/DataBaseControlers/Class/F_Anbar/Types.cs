@@ -15,7 +15,7 @@ namespace DataBaseControlers.Class.F_Anbar
         public decimal CurrencyPriceForPr5 { get; set; }
         public decimal CurrencyPriceForPr6 { get; set; }
         public decimal CurrencyPriceForPr7 { get; set; }
-        public DateTime? CurrencyPriceRecords { get; set; }
+        public CurrencyPriceRecordList CurrencyPriceRecords { get; set; }
         public int CurrencyUnitsID { get; set; }
         public string EntityMablagh { get; set; }
         public decimal Expense { get; set; }
@@ -36,6 +36,83 @@ namespace DataBaseControlers.Class.F_Anbar
         public string RefPersonName { get; set; }
         public long UnitTypeID { get; set; }
         public System.Collections.Generic.List<DataBaseControlers.Class.F_Anbar.ClsViewSetPriceforWithCurrencyPrice> ViewSetPriceforWithCurrencyPrices { get; set; }
+
+        // the goods item as the currency price list shows it: its name, its prices, its stock and the date its price was last set
+        public string Name { get; set; }
+        public decimal PriceNotMadeToMeasure { get; set; }
+        public decimal FannIPrice { get; set; }
+        public decimal md_PriceNakhaleh { get; set; }
+        public decimal Qty { get; set; }
+        public decimal Qty_WithOutPKH { get; set; }
+        public decimal Qty_WithPKH { get; set; }
+        public string DateSetPrice { get; set; }
+    }
+
+    /// <summary>A currency rate kept for a goods item, and when.</summary>
+    public class S_WarehouseGoodsPriceHistory
+    {
+        public DateTime? Date { get; set; }
+        public decimal? Value { get; set; }
+    }
+
+    /// <summary>The currency rates kept for a goods item, and the date of the last.</summary>
+    public class CurrencyPriceRecordList : List<S_WarehouseGoodsPriceHistory>
+    {
+        public DateTime? Date
+        {
+            get { return this.Max(r => r.Date); }
+        }
+    }
+
+    /// <summary>The goods as the currency price list shows them.</summary>
+    public static class AmvFinalFactor
+    {
+        /// <summary>
+        /// Each goods item with its sale price, its stock (received less issued), the rates kept for it (the last as
+        /// its last rate) and the day its prices were last set from a rate (Persian).
+        /// </summary>
+        public static IEnumerable<ClsViewSetPriceforWithCurrencyPrice> ViewSetPriceforWithCurrencyPrice
+        {
+            get
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var stock = db.Mojoudis.GroupBy(m => m.Code_Kala).Select(g => new { g.Key, Qty = g.Sum(m => m.Input - m.Output) }).ToList().ToDictionary(s => s.Key, s => s.Qty);
+                    var history = db.viewHistoryCurrencyPrices.ToList().ToLookup(h => h.ID);
+                    var set = db.CurrencyPriceKalas.Where(p => p.Level == 1).ToList().ToDictionary(p => p.CodeCala);
+                    return db.Kalas.ToList().Select(k =>
+                    {
+                        decimal qty;
+                        stock.TryGetValue(k.idKala, out qty);
+                        CurrencyPriceKala price;
+                        set.TryGetValue(k.idKala, out price);
+                        var records = new CurrencyPriceRecordList();
+                        records.AddRange(history[k.idKala].OrderBy(h => h.Date).Select(h => new S_WarehouseGoodsPriceHistory { Date = h.Date, Value = h.Value }));
+                        return new ClsViewSetPriceforWithCurrencyPrice
+                        {
+                            ID = k.idKala, GoodsID = k.idKala, CodeCala = k.idKala, GoodsDepotId = k.idKala, IDDepot = "0", Name = k.NameKala, NameCala = k.NameKala,
+                            PriceNotMadeToMeasure = k.PriceForush, Qty = qty, Qty_WithOutPKH = qty, CurrencyPriceRecords = records,
+                            LastHistoryCurrencyPrice = records.Count == 0 ? "" : records.Last().Value.ToString(),
+                            DateSetPrice = price == null ? "" : global::Utilities.PersianDate.ToShamsi(price.DateSet),
+                            CurrencyPrice = price == null ? 0 : price.CurrencyPrice, ProfitPercentage = price == null ? 0 : price.ProfitPercentage,
+                            Expense = price == null ? 0 : price.Expense, CurrencyUnitsID = price == null ? 0 : price.CurrencyUnitsID, RefPersonName = k.NameKala
+                        };
+                    }).ToList();
+                }
+            }
+        }
+    }
+
+    /// <summary>What an invoice print of a goods item is set up with: the item and the user who prints.</summary>
+    public class SPrintofFactor
+    {
+        public long GoodsID { get; private set; }
+        public DataBaseControlers.user User { get; private set; }
+
+        public static SPrintofFactor GetInstancewith(long goodsID, DataBaseControlers.user user)
+        {
+            return new SPrintofFactor { GoodsID = goodsID, User = user };
+        }
     }
 
     public partial class clsDBAnbar
@@ -70,6 +147,7 @@ namespace DataBaseControlers.Class.F_Anbar
                         CodeCala = code, Level = ++level, CurrencyUnitsID = view.CurrencyUnitsID, CurrencyPrice = row.CurrencyPrice,
                         ProfitPercentage = row.ProfitPercentage, Expense = row.Expense, DateSet = DateTime.Now
                     });
+                db.viewHistoryCurrencyPrices.InsertOnSubmit(new viewHistoryCurrencyPrice { ID = code, Date = DateTime.Now, Value = view.CurrencyPrice });
                 db.SubmitChanges();
             }
             return true;
