@@ -1611,3 +1611,96 @@ SELECT Anbar_Code AS AnbarId, Code_Kala AS GoodsId, 0 AS UnitId, 0 AS Qty_WithPK
 GO
 ALTER TABLE [dbo].[user] ADD [Access_CalcuateFastMojody] INT NOT NULL DEFAULT 1
 GO
+-- warehouse: goods (attribute values of goods items)
+ALTER TABLE [dbo].[user] ADD [SeeAllGoodsByStockInvoice] BIT NULL
+GO
+CREATE TABLE [dbo].[goodsattributevalue] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeKala] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [CodeAtr] INT NOT NULL DEFAULT 0,
+    [CodeValue] NVARCHAR(50) NULL
+)
+GO
+-- warehouse: who made and last changed a store, the sale invoices of a store, the items kept in a store
+ALTER TABLE [dbo].[store] ADD [CreatedBy] INT NULL
+GO
+ALTER TABLE [dbo].[store] ADD [CreatedDate] DATETIME NULL
+GO
+ALTER TABLE [dbo].[store] ADD [ChangedBy] INT NULL
+GO
+ALTER TABLE [dbo].[store] ADD [ChangedDate] DATETIME NULL
+GO
+CREATE TABLE [dbo].[FactFoSaleh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[item] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
+GO
+-- marketers: the visitors' visiting schedules and their days
+CREATE TABLE [dbo].[levelafloatscheduling] (
+    [IDLevel] INT NOT NULL PRIMARY KEY,
+    [DoesActive] BIT NOT NULL DEFAULT 1,
+    [DayNoneVisit] NVARCHAR(50) NULL,
+    [NOCDVisitorPresenceInterval] TINYINT NOT NULL DEFAULT 0,
+    [NOCDMinTimeBetweenVisitors] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[levelafloatschedulingdetail] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IDLevel] INT NOT NULL,
+    [DayOfWeek] TINYINT NOT NULL,
+    [StartTime] NVARCHAR(10) NULL,
+    [EndTime] NVARCHAR(10) NULL
+)
+GO
+-- marketers: the goods lines of the visitors' sales invoices and returns
+CREATE TABLE [dbo].[ForoushBazaryabKala] (
+    [ID] INTEGER IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [NumFactor] NVARCHAR(20) NULL,
+    [IsBargasht] BIT NOT NULL DEFAULT 0,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [CodeHesab] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0,
+    [CodeVisitor] INT NOT NULL DEFAULT 0,
+    [NameVisitor] NVARCHAR(100) NULL,
+    [CodeStreet] INT NOT NULL DEFAULT 0,
+    [NameStreet] NVARCHAR(100) NULL,
+    [CodeGorouhKala] INT NOT NULL DEFAULT 0,
+    [NameGorouhKala] NVARCHAR(100) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Vahed] NVARCHAR(30) NULL,
+    [TedadInBaste] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Javayez] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifHF] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- archive (baygani): the values of the template field types (trees of parameters), the titles of template values
+CREATE TABLE [dbo].[tbltxtboxtypevalue] (
+    [recIndex] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TxtBoxTypeID] INT NOT NULL DEFAULT 0,
+    [TypeName] NVARCHAR(200) NULL,
+    [value1] BIGINT NOT NULL DEFAULT 0,
+    [value2] NVARCHAR(400) NULL,
+    [valuetype] INT NOT NULL DEFAULT 0,
+    [parent_code] BIGINT NOT NULL DEFAULT 0,
+    [pic_index] INT NOT NULL DEFAULT 0,
+    [IsFreeUserQuery] BIT NOT NULL DEFAULT 0,
+    [PathIfIsFreeUserQuery] NVARCHAR(400) NULL,
+    [ColumnAutoCodeIfIsFreeUserQuery] NVARCHAR(200) NULL)
+GO
+CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
+    [TempValueId] BIGINT NOT NULL PRIMARY KEY,
+    [titles] NVARCHAR(1000) NULL)
+GO
+-- management: power substations, and the cities with their townships
+CREATE TABLE [dbo].[substation] ([SubstationID] BIGINT NOT NULL PRIMARY KEY, [SubstationName] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CityID] BIGINT NOT NULL DEFAULT 0, [CityName] NVARCHAR(100) NULL, [TownshipID] BIGINT NOT NULL DEFAULT 0, [TownshipName] NVARCHAR(100) NULL, [Town] INT NOT NULL DEFAULT 0)
+GO
+CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
+GO

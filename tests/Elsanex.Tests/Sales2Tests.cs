@@ -75,6 +75,16 @@ namespace Elsanex.Tests
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
         }
 
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in Descendants(c))
+                    yield return d;
+            }
+        }
+
         /// <summary>Runs an action, closing each message box it shows; gives the messages' texts.</summary>
         static System.Collections.Generic.List<string> Messages(Action action)
         {
@@ -313,6 +323,52 @@ namespace Elsanex.Tests
                 Field<Amin8TextBox>(screen, "txtCustomerName").Text = "سیم";
                 Call(screen, "DoSearch");
                 Assert.Equal(new[] { "سیمان" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TaxReportDialogTakesASubjectDatesAndAKnownAccount()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش سامانه مودیان").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>().Last();
+                Assert.Equal(EnGovTaxSubject.FactorSale, screen.EGovTaxSubject);
+                Assert.Equal(Enum.GetValues(typeof(EnGovTaxSubject)).Length, Field<ComboBox>(screen, "CmBoxMozoo").Items.Count);
+
+                Field<RadioButton>(screen, "RBtnDate").Checked = true;
+                Assert.False(Field<Panel>(screen, "paFactor").Enabled);
+                Field<RadioButton>(screen, "RBtnFactor").Checked = true;
+                Assert.False(Field<Panel>(screen, "paDate").Enabled);
+                Assert.True(Field<Panel>(screen, "paFactor").Enabled);
+
+                // An account code with no name is refused (answer No: the dialog stays, not confirmed).
+                Field<Control>(screen, "txtCodeHesab").Text = "450012";
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                    var no = box == null ? null : Descendants(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.No);
+                    if (no != null) no.PerformClick(); else if (box != null) box.Close();
+                };
+                timer.Start();
+                try { Call(screen, "btnOK_Click", screen, EventArgs.Empty); }
+                finally { timer.Dispose(); }
+                Assert.False(screen.FormOK);
+                Assert.False(screen.IsDisposed);
+
+                Field<Control>(screen, "laNameHesab").Text = "علی رضایی";
+                Call(screen, "btnOK_Click", screen, EventArgs.Empty);
+                Assert.True(screen.FormOK);
+                Assert.Equal(450012m, screen.CodeHesabDisplayGoodDelivery);
+                Assert.Equal("علی رضایی", screen.NameHesabDisplayGoodDelivery);
             }
             finally
             {
