@@ -15,7 +15,7 @@ namespace Elsanex
                 Program.User.EndDate, 0, 0, 0, new List<long>(), new List<long>(), new List<long>(), false, false, false, false, false));
             AddScreen(mnuBuySale, "امضاء فاکتور", () => new frmFactorAmza(Program.User, EnSetrr.Show));
             AddScreen(mnuBuySale, "کپی از فاکتور دیگر", () => new frmCopyOtherFactor(Program.User, EnSetrr.New));
-            AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport());
+            AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport(EnSetrr.Browse, Program.User));
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
             AddScreen(mnuBuySale, "ورود و اصلاح سفارش", () =>
@@ -74,6 +74,7 @@ namespace Elsanex
             });
             AddScreen(mnuBuySale, "خلاصه گزارش هزینه خرید فروش", () => new IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush(0, Program.User.StartDate, Program.User.EndDate,
                 true, false, false, false, false, 0, new List<int> { -1, -1, -1 }));
+            AddScreen(mnuBuySale, "قیمت گذاری کالا با نرخ ارز", () => { new clsWarehouse().SetPriceforWithCurrencyPrice(Program.User, EnSetrr.Browse); return null; });
         }
 
         /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with

@@ -667,6 +667,13 @@ namespace Utilities
             get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
         }
 
+        // sales2: currency price list: the column goes to the grid at that width
+        public void Add_to_DataGridView_Column(DataGridView grid, int width)
+        {
+            Width = width;
+            SetColumns(ref grid);
+        }
+
         // marketers' visiting schedules
         /// <summary>The column's Persian title.</summary>
         public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
