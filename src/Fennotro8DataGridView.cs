@@ -314,5 +314,9 @@ namespace Elsanex
             if (selectRow)
                 Rows[rowIndex].Selected = true;
         }
+
+        /// <summary>The grid's title and the line under it, as its print shows them.</summary>
+        public string Title { get; set; }
+        public string FooterText { get; set; }
     }
 }

@@ -130,5 +130,11 @@ namespace Elsanex
             /// <summary>The kinds of customer-club group, comma separated.</summary>
             public static string CombeGroupPrice => "Normal, Discount";
         }
+
+        /// <summary>The name of the language the screens are written in; the texts of a code's label.</summary>
+        public static string CurrentLanguage => "فارسی";
+        public static string NotFind => "یافت نشد";
+        public static string CodeNotSelected => "کد درست وارد نشده است";
+        public static string Message2 => "پیغام";
     }
 }

@@ -45,6 +45,27 @@ namespace Elsanex
         {
             Application.DoEvents();
         }
+
+        /// <summary>Makes current the first row after the current one (from the top again) that holds the search label's
+        /// text in a shown cell; the label says so when none does.</summary>
+        public void DGVSearch(DataGridView grid, Label lblSearch)
+        {
+            string text = lblSearch.Text.Trim();
+            if (text == "" || grid.Rows.Count == 0)
+                return;
+            int start = grid.CurrentCell == null ? 0 : grid.CurrentCell.RowIndex + 1;
+            for (int n = 0; n < grid.Rows.Count; n++)
+            {
+                var row = grid.Rows[(start + n) % grid.Rows.Count];
+                var cell = row.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible && Convert.ToString(c.FormattedValue).Contains(text));
+                if (cell != null)
+                {
+                    grid.CurrentCell = cell;
+                    return;
+                }
+            }
+            lblSearch.Text = text + " ?";
+        }
     }
 
     /// <summary>Selects a grid's rows (all of them, or the others) and keeps their places in ProgramData.ListSelectedRows.</summary>

@@ -39,6 +39,17 @@ namespace Elsanex
                 return new Browse_JameMehgdarFactorYekRooz(0, "", last.StoreID, last.Code_cala, last.FactorKharidDate, last.FactorKharidDate, Program.User, EnSetrr.Browse);
             });
             AddScreen(mnuWarehouse, "ویژگی های کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmSaveGoodsAttributeValue(EnSetrr.Add, Program.User));
+
+            // the parameters of the goods stock list, then the list (its rows are the table that its caller hands it)
+            AddScreen(mnuWarehouse, "مشخصات موجودی کالا گروهی", () =>
+            {
+                var dialog = new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmCalaMogh(Program.User, EnSetrr.Show);
+                dialog.ShowDialog();
+                if (dialog.TaTarikh == null)
+                    return null;
+                return new frmBrowseCalaMogh(Program.User, EnSetrr.Show, dialog.TaTarikh, dialog.AzCodeKala, dialog.TaCodeKala, dialog.CodeGorouhKala,
+                    dialog.NameGorouhKala, dialog.CodeAnbar, dialog.NameAnbar, dialog.ESetPriceInListKala, dialog.EOperation);
+            });
         }
     }
 }

@@ -70,6 +70,10 @@ namespace DataBaseControlers
 
         /// <summary>The colour of a warning message.</summary>
         public static System.Drawing.Color UIArmedBandit { get; } = System.Drawing.Color.Orange;
+
+        /// <summary>The user and the mode that the option dialogs of the browse screens open with.</summary>
+        public static user m_currentUser { get { return Elsanex.Program.User; } }
+        public static global::Utilities.EnSetrr m_ESetrr { get; set; } = global::Utilities.EnSetrr.Browse;
     }
 
     /// <summary>The print of a grid under a heading: the heading's texts, then the grid's shown columns and rows.</summary>
@@ -79,6 +83,10 @@ namespace DataBaseControlers
         {
             public string PrintName { get; set; }
             public bool SettingEdited { get; set; }
+            public System.Drawing.Size PrintSize { get; set; }
+            public RectangleMargins FreeSpace { get; set; }
+            /// <summary>The columns' print layout (ProgramData.access.FillPrintStructure).</summary>
+            public DataTable m_printStructure { get; set; }
         }
 
         public PrintSetting m_setting { get; } = new PrintSetting();
@@ -94,7 +102,16 @@ namespace DataBaseControlers
                     heading.Add(c.Text);
         }
 
-        public void Print(DataGridView grid, bool preview)
+        /// <summary>The heading: the title, the two lines under it and the footer (the extra object aside).</summary>
+        public void InitTop(DataGridView[] grids, string title, object extra = null, string line2 = "", string line3 = "", string footer = "")
+        {
+            heading.Clear();
+            foreach (var text in new[] { title, line2, line3, footer })
+                if (!string.IsNullOrEmpty(text))
+                    heading.Add(text);
+        }
+
+        public void Print(DataGridView grid, bool preview = true)
         {
             var report = new Stubs.Reports.PlainReport { Title = m_setting.PrintName ?? "" };
             for (int i = 0; i < heading.Count; i++)
@@ -102,6 +119,20 @@ namespace DataBaseControlers
             report.AddData(grid.Name, global::Utilities.Amin8Extensions.ToDataTable(grid));
             Class.F_Cost.clsCnfPrintList.Show(report, preview);
         }
+    }
+
+    /// <summary>The free space around a print: left, top, right and bottom.</summary>
+    public class RectangleMargins
+    {
+        public RectangleMargins(int left, int top, int right, int bottom)
+        {
+            Left = left; Top = top; Right = right; Bottom = bottom;
+        }
+
+        public int Left { get; }
+        public int Top { get; }
+        public int Right { get; }
+        public int Bottom { get; }
     }
 
     /// <summary>Shared reads of the database (ProgramData.access).</summary>
@@ -119,6 +150,17 @@ namespace DataBaseControlers
         {
             using (var db = new LinqDataBaseDataContext())
                 return System.Linq.Enumerable.FirstOrDefault(db.ExecuteQuery<clienteleclubgroup>(query));
+        }
+
+        /// <summary>The print layout of that name: the table kept in the print settings folder (name.xml), an empty one
+        /// of that name while none is kept.</summary>
+        public DataTable FillPrintStructure(string name)
+        {
+            string path = Path.Combine(ProgramData.TempPathDir, name + ".xml");
+            var set = new DataSet();
+            if (File.Exists(path))
+                set.ReadXml(path);
+            return set.Tables.Count > 0 ? set.Tables[0] : new DataTable(name);
         }
     }
 }

@@ -8,5 +8,11 @@ namespace DataBaseControlers
     {
         /// <summary>Whether the user's goods lists show every goods item, not only those of his stock invoices.</summary>
         [Column] public bool? SeeAllGoodsByStockInvoice { get; set; }
+
+        /// <summary>The user's role: the administrator is a manager, any other user an employee.</summary>
+        public int idPermission { get { return (int)(IsAdmin ? DataBaseControlers.idPermission.Manager : DataBaseControlers.idPermission.Employee); } }
+
+        /// <summary>The name of the user, as the screens show whose access they work under.</summary>
+        public string namedastress { get { return ((Name ?? "") + " " + (Family ?? "")).Trim(); } }
     }
 }

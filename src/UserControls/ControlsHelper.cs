@@ -11,6 +11,10 @@ namespace UserControls
     {
         /// <summary>The fields a barcode label may print, separated by '^'.</summary>
         public static string Z_File3 = "PriceKol^Price^Gotr^Serial^Kala^Kala2^Tul^Arz^Barcode^Anbar^Tedad^Baste^Lebel";
+
+        /// <summary>The colour of a label that names what its code found (3) and of one that found nothing (2).</summary>
+        public static System.Drawing.Color sampleForeColor3 = System.Drawing.Color.Navy;
+        public static System.Drawing.Color sampleForeColor2 = System.Drawing.Color.Red;
     }
 
     /// <summary>Values the screens share.</summary>

@@ -172,6 +172,20 @@ namespace UserControls
             }
         }
 
+        /// <summary>Lists the items (for the list of that code), the first chosen.</summary>
+        public void Fill(IEnumerable<Utilities.ListCombo> items, DataBaseControlers.ListComboCode code, bool selectFirst)
+        {
+            ListItem = items.ToList();
+            if (selectFirst && Items.Count > 0)
+                SelectedIndex = 0;
+        }
+
+        /// <summary>Lists that one item (of key 0), chosen.</summary>
+        public void FillYek(string title)
+        {
+            Fill(new[] { new Utilities.ListCombo(title, 0) }, DataBaseControlers.ListComboCode.OperationMojodi, true);
+        }
+
         /// <summary>The box's colour; a transparent one, which a combo box can't show, is taken opaque.</summary>
         public override Color BackColor
         {

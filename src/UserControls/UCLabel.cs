@@ -168,6 +168,12 @@ namespace UserControls
             get { return TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : TextAlign == ContentAlignment.MiddleLeft ? StringAlignment.Near : StringAlignment.Far; }
             set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Near ? ContentAlignment.MiddleLeft : ContentAlignment.MiddleRight; }
         }
+
+        /// <summary>The label's text; "" while it says that the code was not found.</summary>
+        public string TextNotFindNaught()
+        {
+            return Text == Elsanex.Messages.NotFind ? "" : Text;
+        }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -32,6 +32,58 @@ namespace Elsanex.Tests
             return Global.gMainForm.MdiChildren.OfType<T>().Single();
         }
 
+        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void GoodsStockListTakesTheGroupNamedByItsCodeAndRefusesACodeThatIsNoNumber()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GorouheKalas.InsertOnSubmit(new GorouheKala { idGorouheKala = 8201, NameGorouheKala = "ابزار" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                bool refused = false;
+                using (WhenShown(f => f is IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmCalaMogh, f =>
+                {
+                    var code = Field<Amin8TextBox>(f, "txtCodeGorouhKala");
+                    code.Text = "ab";
+                    using (WhenShown(m => m != f && m.Text.Length > 0 && !(m is frmMainDefualt), m => { refused = true; m.Close(); }))
+                        Call(f, "txtCodeGorouhKala_Leave", null, System.EventArgs.Empty);
+                    code.Text = "8201";
+                    Call(f, "txtCodeGorouhKala_Leave", null, System.EventArgs.Empty);
+                    Assert.Equal("ابزار", Field<Control>(f, "labNameGorouhKala").Text);
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "مشخصات موجودی کالا گروهی").PerformClick();
+                var list = Global.gMainForm.MdiChildren.OfType<frmBrowseCalaMogh>().Single();
+                Assert.True(refused);
+                Assert.Equal("ابزار", Field<string>(list, "NameGorouhKala"));
+                Assert.Equal(8201m, Field<decimal>(list, "CodeGorouhKala"));
+                Assert.Equal(Utilities.EnSetPriceInListKala.none, Field<Utilities.EnSetPriceInListKala>(list, "ESetPriceInListKala"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void GoodsAttributeValuesReplaceTheItemsStoredValuesWithTheTickedOnes()
         {

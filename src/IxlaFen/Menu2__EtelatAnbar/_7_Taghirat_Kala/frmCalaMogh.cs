@@ -49,7 +49,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
         private UCLabel ucLabel1;
         private UCLabel ucLabel2;
         private MyComboBox cmbOperation;
-        private Selects objSelects;
+        private Selects objSelects = new Selects(LinqDataBaseDataContext.ConnectionString, clsConstants.DatabaseType);
 
         //متغییر
         internal EnSetPriceInListKala ESetPriceInListKala { get; set; }
@@ -421,17 +421,17 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
             {
                 // Languages are matched by their Persian names. Any other current language leaves
                 // the label text and colour unchanged.
-                if (Language.CurrentLanguage == "فارسی")
+                if (Messages.CurrentLanguage == "فارسی")
                 {
                     labNameGorouhKala.Text = "همه کالاهای باقیمانده برحسب گروه مشخصات";
                     labNameGorouhKala.ForeColor = ControlsHelper.sampleForeColor3;
                 }
-                if (Language.CurrentLanguage == "عربی")
+                if (Messages.CurrentLanguage == "عربی")
                 {
                     labNameGorouhKala.Text = "جميع المنتجات المتبقية حسب مجموعة الخصائص";
                     labNameGorouhKala.ForeColor = ControlsHelper.sampleForeColor3;
                 }
-                if (Language.CurrentLanguage == "انگلیسی")
+                if (Messages.CurrentLanguage == "انگلیسی")
                 {
                     labNameGorouhKala.Text = "All remaining goods by property set";
                     labNameGorouhKala.ForeColor = ControlsHelper.sampleForeColor3;
@@ -453,13 +453,13 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
                     {
                         // A numeric code with no group row is flagged with sampleForeColor2. The
                         // found and blank cases use sampleForeColor3.
-                        labNameGorouhKala.Text = Message.NotFind;
+                        labNameGorouhKala.Text = Messages.NotFind;
                         labNameGorouhKala.ForeColor = ControlsHelper.sampleForeColor2;
                     }
                 }
                 else
                 {
-                    MessageBox.Show(Message.CodeNotSelected, Message.Message2, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(Messages.CodeNotSelected, Messages.Message2, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // Refocusing keeps the user in the box until the text parses as an int.
                     txtCodeGorouhKala.Focus();
                     return;
@@ -490,13 +490,13 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
                     }
                     else
                     {
-                        labTitleAnbar.Text = Message.NotFind;
+                        labTitleAnbar.Text = Messages.NotFind;
                         labTitleAnbar.ForeColor = ControlsHelper.sampleForeColor2;
                     }
                 }
                 else
                 {
-                    MessageBox.Show(Message.CodeNotSelected, Message.Message2, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(Messages.CodeNotSelected, Messages.Message2, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txtCodeAnbar.Focus();
                     return;
                 }
@@ -522,7 +522,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
             // types 0, 1 and 5 are offered.
             if (cla._TypePrice == "0" || cla._TypePrice == "1")
             {
-                CmBoxTypePrice.Fill(dbcontrol.QreTypePrice3(CurrentUser), DataBaseControlers.ListComboCode.TypePrice, true);
+                CmBoxTypePrice.Fill(dbControler.QreTypePrice3(CurrentUser), DataBaseControlers.ListComboCode.TypePrice, true);
             }
             else
             {
@@ -530,7 +530,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
                 priceType[0] = 0;
                 priceType[1] = 1;
                 priceType[2] = 5;
-                IEnumerable<ListCombo> query3 = dbcontrol.QreTypePrice(CurrentUser, priceType);
+                IEnumerable<ListCombo> query3 = dbControler.QreTypePrice(CurrentUser, priceType);
                 CmBoxTypePrice.Fill(query3, DataBaseControlers.ListComboCode.TypePrice, true);
             }
         }
@@ -551,7 +551,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
                     // Codes 0, 4, 18 and 19 are removed and the rest sorted by title. A single
                     // code-0 entry titled for mojodiganbar is then appended, so it is always last.
                     var lstSub1 = from p in ResourceHelper.GetSetOperationInCalaMogh
-                                  where p.Code != 0 && p.Code != 4 && p.Code != 18 && p.Code != 19
+                                  where p.Code != "0" && p.Code != "4" && p.Code != "18" && p.Code != "19"
                                   select p;
 
                     var lstSub2 = from p in lstSub1
@@ -560,7 +560,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
 
                     lstSub2.ToList().ForEach(p => lst.Add(p));
                     var lstSub3 = new List<ListCombo>();
-                    lstSub3.Add(new ListCombo() { Code = 0, Title = ResourceHelper.SetOperationInCalaMogh(EnOperation.mojodiganbar) });
+                    lstSub3.Add(new ListCombo() { Code = "0", Title = ResourceHelper.SetOperationInCalaMogh(EnOperation.mojodiganbar) });
 
                     var lstSub4 = from p in lstSub3
                                   orderby p.Title
@@ -592,11 +592,11 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
 
         private void DoNext()
         {
-            TaTarikh = txtTaTarikh.Text.Amin8ToMiladi();
+            TaTarikh = txtTaTarikh.Text.Amin8ToMiladi().ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
             // Operation code 0 means no price type: ESetPriceInListKala becomes none whatever
             // CmBoxTypePrice shows.
-            if (cmbOperation.ValueMember == "0")
+            if (Convert.ToString(cmbOperation.SelectedValue) == "0")
             {
                 ESetPriceInListKala = EnSetPriceInListKala.none;
                 DoExit();
@@ -606,7 +606,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
                 // Codes 0 to 4 map to the five enum values. Any other code, such as 5 from the
                 // restricted list, leaves ESetPriceInListKala as it was. int.Parse throws on
                 // non-numeric text.
-                switch (int.Parse(CmBoxTypePrice.ValueMember))
+                switch (int.Parse(Convert.ToString(CmBoxTypePrice.SelectedValue)))
                 {
                     case 0:
                         {
