@@ -171,7 +171,13 @@ namespace UserControls
 
         // sales2: purchase/sale report dialog: the name of the label's caption in the captions' list (none: its own text)
         public string LocName { get; set; }
-}
+
+        /// <summary>The label's text; "" while it says that the code was not found.</summary>
+        public string TextNotFindNaught()
+        {
+            return Text == Elsanex.Messages.NotFind ? "" : Text;
+        }
+    }
 
     /// <summary>The label under another name a screen uses.</summary>
     public class UCUCLabel : UCLabel
