@@ -1710,3 +1710,23 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- cost: the coupon consumption lines of a workstation in a cost domain
+CREATE TABLE [dbo].[Cost_CostWorkStationMasrafKup] (
+    [RadifCostWorkStationMasrafKup_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] INT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [khForosh] INT NOT NULL DEFAULT 0,
+    [NameKhForosh] NVARCHAR(200) NULL,
+    [FactorCode] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0,
+    [FullKala] NVARCHAR(200) NULL,
+    [GotrKala] NVARCHAR(50) NULL,
+    [Tull] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Arzz] NVARCHAR(50) NULL,
+    [Gatee] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Ton] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Masahat] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
