@@ -160,6 +160,30 @@ namespace Elsanex
             //
             // FrmLevelAfloatScheduling
             //
+            // layout: the visitor to add with its intervals, the visitor to edit, the buttons; the list below
+            this.amin8Label1.Text = "کد بازاریاب";
+            this.amin8Label3.Text = "کد بازاریاب جایگزین";
+            this.amin8Label4.Text = "فاصله اعلام حضور";
+            this.amin8Label2.Text = "کمترین فاصله دو ویزیت";
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.tableLayoutPanel3, this.tableLayoutPanel2, this.LabNameVisitorAdd, this.txtVisitorAdd, this.amin8Label1,
+                this.LabNameVisitorEdit, this.txtVisitorEdit, this.amin8Label3 })
+                c.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayoutPanel2.ColumnCount = this.tableLayoutPanel3.ColumnCount = 4;
+            this.tableLayoutPanel2.Height = this.tableLayoutPanel3.Height = 30;
+            this.pnlAdd.Dock = this.pnlEdit.Dock = this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.amin8TableLayoutPanel1.ColumnCount = 3;
+            this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8TableLayoutPanel1.Height = 170;
+            this.BtnSave.Text = "ثبت";
+            this.btnEdit.Text = "جایگزینی";
+            this.BtnDelete.Text = "حذف";
+            this.btnExit.Text = "خروج";
+            this.amin8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.newAmin8GroupPanel1.Height = 60;
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Size = new System.Drawing.Size(900, 600);
+            this.Text = "زمان بندی ویزیت بازاریاب";
             this.Controls.Add(this.amin8DataGridView1);
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8TableLayoutPanel1);

@@ -42,6 +42,21 @@ namespace Elsanex
                         dialog.DtSelected);
                 }
             });
+            // the same dialog, then the visitors' sales per goods item of the period, account, goods group and levels picked
+            AddScreen(mnuMarketer, "گزارش فروش ویزیتور به تفکیک کالا", () =>
+            {
+                using (var dialog = new frmGet_KarkerdKoliBazaryab(Program.User, EnSetrr.Browse))
+                {
+                    if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                        return null;
+                    decimal codeHesab;
+                    int codeGorouhKala;
+                    decimal.TryParse(dialog.txtCodeHesab.Text, out codeHesab);
+                    int.TryParse(dialog.txtCodeGorouhKala.Text, out codeGorouhKala);
+                    return new Menu__Marketer.Report.ReportSellVisitor.Browse_ReportSellVisitor(EnSetrr.Browse, Program.User, dialog.txtAzTarikh.Text, dialog.txtTaTarikh.Text,
+                        codeHesab, dialog.labNameHesab.Text, codeGorouhKala, dialog.labNameGorouhKala.Text, dialog.UcLevel.VLevelAfloat1, dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3);
+                }
+            });
             // the same dialog, then the marketer's net performance per goods item of the first level picked
             AddScreen(mnuMarketer, "خلاصه عملکرد بازاریاب", () =>
             {

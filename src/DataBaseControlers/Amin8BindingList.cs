@@ -533,6 +533,12 @@ namespace DataBaseControlers
         {
             return rows.ToList();
         }
+
+        // visitors' sales report: the rows that meet a screen's filter (all rows for none)
+        public IEnumerable<T> Where(System.Linq.Expressions.Expression<Func<T, bool>> filter)
+        {
+            return filter == null ? this.ToList() : Enumerable.Where(this, filter.Compile());
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

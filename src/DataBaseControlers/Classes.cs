@@ -86,12 +86,6 @@ namespace DataBaseControlers
         }
     }
 
-    public partial class ClsViewReportSellVisitor
-    {
-        public string cName { get; set; }
-        public string GlGroupName { get; set; }
-    }
-
     public partial class ClsViewStore
     {
         public long ID { get; set; }

@@ -95,3 +95,40 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>The visitors' sales of a goods item: its group, the quantity, the number of invoices it is on and their
+    /// amount.</summary>
+    public partial class ClsViewReportSellVisitor
+    {
+        public int GlGroupCode { get; set; }
+        public string GlGroupName { get; set; }
+        public int cCode { get; set; }
+        public string cName { get; set; }
+        public decimal Tedad { get; set; }
+        public int CountFactor { get; set; }
+        public decimal PredictPriceWorkDay { get; set; }
+
+        /// <summary>The sales lines (returns left out) of the days azTarikh..taTarikh, of the account and the goods group
+        /// (0: all) and on the floating levels given (none: all), per goods item in the order of its group and code.</summary>
+        public static List<ClsViewReportSellVisitor> GetReportSellVisitor(string azTarikh, string taTarikh, decimal codeHesab, string nameHesab, int codeGorouhKala,
+            string nameGorouhKala, ViewLevelAfloat level1, ViewLevelAfloat level2, ViewLevelAfloat level3)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            long id1 = level1 == null ? 0 : level1.IDLevelAfloat, id2 = level2 == null ? 0 : level2.IDLevelAfloat, id3 = level3 == null ? 0 : level3.IDLevelAfloat;
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<ForoushBazaryabKala>().ToList()
+                    .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => (codeHesab == 0 || f.CodeHesab == codeHesab) && (codeGorouhKala == 0 || f.CodeGorouhKala == codeGorouhKala))
+                    .Where(f => (id1 == 0 || f.IDLevel1 == id1) && (id2 == 0 || f.IDLevel2 == id2) && (id3 == 0 || f.IDLevel3 == id3))
+                    .GroupBy(f => f.CodeKala)
+                    .Select(g => new ClsViewReportSellVisitor
+                    {
+                        GlGroupCode = g.First().CodeGorouhKala, GlGroupName = g.First().NameGorouhKala, cCode = g.Key, cName = g.First().NameKala,
+                        Tedad = g.Sum(f => f.Tedad), CountFactor = g.Select(f => f.NumFactor).Distinct().Count(), PredictPriceWorkDay = g.Sum(f => f.Mablagh)
+                    })
+                    .OrderBy(r => r.GlGroupCode).ThenBy(r => r.cCode).ToList();
+        }
+    }
+}

@@ -2106,6 +2106,48 @@ namespace Elsanex
         }
         private System.Collections.IList mainDatasource;
 
+        // visitors' sales report: the columns named by their titles, the sums of the report, and the grid's closing
+        /// <summary>Shows the first properties of the rows, in their order, under the titles given.</summary>
+        public void DoInitControl(global::Utilities.EnSetrr setrr, params string[] titles)
+        {
+            var type = (DataSource as System.Collections.IList)?.GetType().GetGenericArguments().FirstOrDefault();
+            if (type == null)
+                return;
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            var properties = type.GetProperties();
+            for (int i = 0; i < titles.Length && i < properties.Length; i++)
+                Columns.Add(new DataGridViewTextBoxColumn { Name = properties[i].Name, DataPropertyName = properties[i].Name, HeaderText = titles[i].Trim(), ReadOnly = true });
+        }
+
+        /// <summary>Sets the grid up for reading (whole rows are chosen, nothing is edited) and tells the screen its rows
+        /// are loaded.</summary>
+        public void DoInitGrid(global::Utilities.ClsColumnProperties properties)
+        {
+            ReadOnly = true;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            DoDVListChang(global::Utilities.EnGridSummaryCall.GridLoadDataComplete);
+        }
+
+        /// <summary>Raised when the grid asks its screen to close it.</summary>
+        public event Action DataGridViewClose;
+
+        /// <summary>Lets the rows go.</summary>
+        public void Close()
+        {
+            DataSource = null;
+        }
+
+        /// <summary>The number of invoices and the amount of the rows shown.</summary>
+        public decimal Get_SumCountFactor() => SumOf("CountFactor");
+        public decimal Get_SumPredictPriceWorkDayTitle() => SumOf("PredictPriceWorkDay");
+
+        private decimal SumOf(string propertyName)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(i => i != null)
+                .Sum(i => Convert.ToDecimal(i.GetType().GetProperty(propertyName)?.GetValue(i, null) ?? 0m));
+        }
+
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
         /// <summary>Shows the rows of the list; true once they are shown.</summary>
         public bool FillGrid<T>(System.Collections.Generic.IList<T> list)

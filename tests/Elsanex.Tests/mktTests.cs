@@ -100,5 +100,47 @@ namespace Elsanex.Tests
                 Assert.Equal("خیابان گلها", rows[0].NameSref);
             }
         }
+
+        [Fact]
+        public void VisitorSalesReportListsTheGoodsOfThePeriodWithTheirInvoicesAndTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = "1399/02/01", Factor = "81", Kala = 601, Tedad = 4m, Mablagh = 40000m, Return = false },
+                    new { Date = "1399/02/05", Factor = "82", Kala = 601, Tedad = 6m, Mablagh = 60000m, Return = false },
+                    new { Date = "1399/02/05", Factor = "82", Kala = 602, Tedad = 1m, Mablagh = 7000m, Return = false },
+                    new { Date = "1399/02/06", Factor = "83", Kala = 602, Tedad = 1m, Mablagh = 7000m, Return = true },
+                    new { Date = "1399/03/01", Factor = "84", Kala = 601, Tedad = 50m, Mablagh = 500000m, Return = false } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryabKala (Tarikh, NumFactor, IsBargasht, CodeVisitor, CodeGorouhKala, NameGorouhKala, CodeKala, NameKala, Tedad, Mablagh) " +
+                        "VALUES ({0}, {1}, {2}, 9171, 60, {3}, {4}, {5}, {6}, {7})", f.Date, f.Factor, f.Return, "لبنیات", f.Kala, "کالا " + f.Kala, f.Tedad, f.Mablagh);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var fill = new Timer { Interval = 50 };
+                fill.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<frmGet_KarkerdKoliBazaryab>().LastOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    fill.Stop();
+                    Named(dialog, "txtAzTarikh").Text = "1399/02/01";
+                    Named(dialog, "txtTaTarikh").Text = "1399/02/31";
+                    ((Button)Named(dialog, "btnRegister")).PerformClick();
+                };
+                fill.Start();
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گزارش فروش ویزیتور به تفکیک کالا").PerformClick();
+                fill.Dispose();
+                var report = main.MdiChildren.OfType<Menu__Marketer.Report.ReportSellVisitor.Browse_ReportSellVisitor>().Last();
+                Application.DoEvents();
+                var grid = All(report).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => (ClsViewReportSellVisitor)r.DataBoundItem).ToList();
+                // The return and the next month's invoice stay out.
+                Assert.Equal(new[] { 601, 602 }, rows.Select(r => r.cCode));
+                Assert.Equal(new[] { 10m, 1m }, rows.Select(r => r.Tedad));
+                Assert.Equal(new[] { 2, 1 }, rows.Select(r => r.CountFactor));
+                Assert.Equal("کالا، نام", grid.Columns["cName"].HeaderText);
+                Assert.Equal(3m.ToString("N"), Named(report, "lblSumCountFactor").Text);
+                Assert.Equal(107000m.ToString("N"), Named(report, "lblSumPredictPriceWorkDayTitle").Text);
+            }
+        }
     }
 }

@@ -349,7 +349,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportSellVisitor
             OptionHotkey.Pup_Grid_Tip = " ابتداء";
             OptionHotkey.Pdown_Grid_Tip = "  انتها";
 
-            ESetrr.IsXwin = true;
+            OptionHotkey.IsXwin = true;
             OptionHotkey.FaAdi = true;
             OptionHotkey.FaMali = false;
 
