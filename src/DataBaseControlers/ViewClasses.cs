@@ -282,7 +282,7 @@ namespace DataBaseControlers
 
     public partial class ViewTreeParam
     {
-        public string code22 { get; set; }
+        public int code22 { get; set; }
         public string desc22 { get; set; }
         public int recindex { get; set; }
         public int type { get; set; }
@@ -385,12 +385,16 @@ namespace DataBaseControlers
         public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
     }
 
+    /// <summary>A city (Town 0) or one of a city's townships (Town 1) (view dbo.ViewCityTownship).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewCityTownship")]
     public partial class clsViewCityTownships
     {
-        public long CityID { get; set; }
-        public string CityName { get; set; }
-        public long TownshipID { get; set; }
-        public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long CityID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string CityName { get; set; }
+        [System.Data.Linq.Mapping.Column] public long TownshipID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Town { get; set; }
     }
 
     public partial class clsViewClienteleClubDossierPrestige
@@ -1083,8 +1087,13 @@ namespace DataBaseControlers
     public partial class clsViewtbltxtboxtypevalue
     {
         public long ParentCode { get; set; }
-        public string value1 { get; set; }
+        public long value1 { get; set; }
         public string value2 { get; set; }
+        public int recIndex { get; set; }
+        public string TypeName { get; set; }
+        public int valuetype { get; set; }
+        public long parent_code { get { return ParentCode; } }
+        public int pic_index { get; set; }
     }
 
     public partial class clsviewCostMahsolatInCostDomain

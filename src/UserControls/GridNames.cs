@@ -2168,6 +2168,40 @@ namespace Elsanex
                 labCount.Text = ends != null && ends.Any(e => e.ValueType == global::Utilities.ValueType.CountRow) ? list.Count.ToString() : "";
             return true;
         }
+
+        // cities and townships: the captions of the columns named in HeadersEng, pair by pair; other columns are hidden
+        private string[] headers, headersEng;
+        private bool namesOnBinding;
+        public string[] Headers
+        {
+            get { return headers; }
+            set { headers = value; NameColumns(); }
+        }
+
+        public string[] HeadersEng
+        {
+            get { return headersEng; }
+            set { headersEng = value; NameColumns(); }
+        }
+
+        private void NameColumns()
+        {
+            if (!namesOnBinding)
+            {
+                namesOnBinding = true;
+                DataBindingComplete += (s, e) => { NameColumns(); };
+            }
+            if (headers == null || headersEng == null)
+                return;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                int i = System.Array.IndexOf(headersEng, c.DataPropertyName != "" ? c.DataPropertyName : c.Name);
+                c.Visible = i >= 0 && i < headers.Length;
+                if (c.Visible)
+                    c.HeaderText = headers[i];
+            }
+        }
+
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -3013,6 +3047,54 @@ namespace Elsanex
                 return false;
             MoveTo(row.Index);
             return true;
+        }
+
+        // parameter lists: the rows' order (the column, written "[name]", and its direction), the label of the search
+        private string sortCol;
+        private bool sortAsc = true;
+
+        public bool SortAsc
+        {
+            get { return sortAsc; }
+            set { sortAsc = value; ApplySortCol(); }
+        }
+
+        public string SortCol
+        {
+            get { return sortCol; }
+            set { sortCol = value; ApplySortCol(); }
+        }
+
+        private void ApplySortCol()
+        {
+            var view = DataSource as System.Data.DataView ?? (DataSource as System.Data.DataTable)?.DefaultView;
+            if (view != null)
+                view.Sort = string.IsNullOrEmpty(sortCol) ? "" : sortCol + (sortAsc ? " ASC" : " DESC");
+        }
+
+        public Control Search { get; set; }
+
+        /// <summary>Sorts the rows on the current column (turn by turn rising and falling).</summary>
+        public void ShowSortDialog(int monitorCount, int mainScreen, Utilities.ScreenOps.AlignType align)
+        {
+            SetSort();
+        }
+
+        /// <summary>Ticks or clears the check column (by its name, else its place) of every row.</summary>
+        public void SelectColCheckBoxForAll(int column, string name, bool check)
+        {
+            int index = Columns.Contains(name) ? Columns[name].Index : column;
+            if (index < 0 || index >= Columns.Count)
+                return;
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    row.Cells[index].Value = check;
+        }
+
+        // archive: the column widths the user saved for the screen of that name
+        public void ApplySetting(string formName)
+        {
+            Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
         }
     }
 
