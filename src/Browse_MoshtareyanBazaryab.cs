@@ -18,7 +18,7 @@ using DevComponents.DotNetBar;
 
 namespace Elsanex
 {
-    public class Browse_MoshtareyanBazaryab : Elsanex.Amin8Form
+    public partial class Browse_MoshtareyanBazaryab : Elsanex.Amin8Form
     {
         private Amin8BindingList<clsViewMoshtareyanBazaryab> lstbndMoshtareyanBazaryab;
         #region Properties
@@ -167,7 +167,7 @@ namespace Elsanex
             // Each column's data name must be a property of clsViewMoshtareyanBazaryab. The
             // visitor name column binds to DisplayMember.
             objFunc.SetColumnPropertis(this.dgvMoshtareyanBazaryab, this,
-                new IEnumerable[] 
+                new Utilities.ClsColumnProperties[] 
 				{
 					this.ColRadif = new Utilities.ClsColumnProperties(this.lstbndMoshtareyanBazaryab, "Radif",  global::Elsanex.Properties.String_Fa.Radif,  GridviewColumnType_Str.DgvIntegerColumn, 48, 1),
 					this.ColCodeVisitor = new Utilities.ClsColumnProperties(this.lstbndMoshtareyanBazaryab, "CodeVisitor",  String_Fa.CodeVisitor,  GridviewColumnType_Str.DgvIntegerColumn, 180, 2),
@@ -234,7 +234,7 @@ namespace Elsanex
             // names, or that total is not shown. They are the same nine values summed for the
             // previewed report.
             this.dgvMoshtareyanBazaryab.AddTotalRow(new string[] { "MablagFactor", "Takhfif", "Maliyat", "Naghd", "Bon", "Chek", "Pos", "MandehFactor", "MandehMoshtari" });
-            this.dgvMoshtareyanBazaryab.OnListChanged += new OnListChangedEventHandler(this.dgvMoshtareyanBazaryab_OnListChanged);
+            this.dgvMoshtareyanBazaryab.OnListChanged += new ListChanged(this.dgvMoshtareyanBazaryab_OnListChanged);
             this.DefineKey();
             // Keeps the button bar above the docked group panel, which would otherwise cover it.
             amin8BubbleBar1.BringToFront();

@@ -166,7 +166,7 @@ namespace Elsanex
     }
 
     /// <summary>The helpers of the closing's screens.</summary>
-    public static class Function
+    public class Function
     {
         /// <summary>Sets the property of the controls of that type under parent (by name, or those named in values); a bool among values is the value set, else true.</summary>
         public static void setValueToControls(Type type, Control parent, string name, object value, ButtonProperty property, params object[] values)
@@ -238,6 +238,14 @@ namespace Elsanex
                 list.Add(bed - bes);
             }
             return result;
+        }
+
+        // customers of a visitor: the grid's columns, in their order
+        /// <summary>Adds the columns to the grid.</summary>
+        public void SetColumnPropertis(DataGridView grid, Form form, Utilities.ClsColumnProperties[] columns)
+        {
+            foreach (var column in columns)
+                column.SetColumns(ref grid);
         }
     }
 

@@ -1688,3 +1688,16 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- marketers: the customers of the visitors' invoices, and what they paid by voucher
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [CodeHesab] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [OnvanHesab] NVARCHAR(200) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Tel] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Mobile] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Address] NVARCHAR(300) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Bon] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO

@@ -132,3 +132,75 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>The customer of a visitor's invoice, with the customer's telephones and address, and what was paid by
+    /// voucher (bon).</summary>
+    public partial class ForoushBazaryab
+    {
+        [Column] public long CodeHesab { get; set; }
+        [Column] public string OnvanHesab { get; set; }
+        [Column] public string Tel { get; set; }
+        [Column] public string Mobile { get; set; }
+        [Column] public string Address { get; set; }
+        [Column] public decimal Bon { get; set; }
+    }
+
+    /// <summary>A visitor's invoice to a customer: the amounts, what was paid how, what is left of the invoice and of
+    /// the customer's invoices listed.</summary>
+    public partial class clsViewMoshtareyanBazaryab
+    {
+        public int Radif { get; set; }
+        public int CodeVisitor { get; set; }
+        public string DisplayMember { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+        public string NameAnbar { get; set; }
+        public string Date { get; set; }
+        public string ShFactor { get; set; }
+        public decimal CodeHesab { get; set; }
+        public string OnvanHesab { get; set; }
+        public string Tel { get; set; }
+        public string Mobile { get; set; }
+        public string Address { get; set; }
+        public decimal? MablagFactor { get; set; }
+        public decimal? Takhfif { get; set; }
+        public string DarSadTakhfif { get; set; }
+        public decimal? Maliyat { get; set; }
+        public decimal? Naghd { get; set; }
+        public decimal? Bon { get; set; }
+        public decimal? Chek { get; set; }
+        public decimal? Pos { get; set; }
+        public decimal? MandehFactor { get; set; }
+        public decimal? MandehMoshtari { get; set; }
+
+        /// <summary>The visitors' sales invoices (returns left out) of the days azTarikh..taTarikh, of the warehouse and the
+        /// customer's account (0: all) and on the floating levels listed (none: all), in the order of the visitor, the
+        /// street, the customer and the date. What is left of an invoice is its amount less the discount, with the tax,
+        /// less what was paid (cash, voucher, cheque, card); what is left of the customer sums that over the customer's
+        /// invoices listed.</summary>
+        public static List<clsViewMoshtareyanBazaryab> Select(string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab,
+            List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
+            List<ForoushBazaryab> invoices;
+            using (var db = new LinqDataBaseDataContext())
+                invoices = db.GetTable<ForoushBazaryab>().ToList()
+                    .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => (codeAnbar == 0 || f.CodeAnbar == codeAnbar) && (codeHesab == 0 || f.CodeHesab == codeHesab))
+                    .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3))
+                    .OrderBy(f => f.CodeVisitor).ThenBy(f => f.CodeStreet).ThenBy(f => f.CodeHesab).ThenBy(f => f.Tarikh).ToList();
+            Func<ForoushBazaryab, decimal> left = f => f.Mablagh - f.Takhfif + f.Maliyat - f.Naghd - f.Bon - f.Chek - f.Pos;
+            var customers = invoices.GroupBy(f => f.CodeHesab).ToDictionary(g => g.Key, g => g.Sum(left));
+            return invoices.Select((f, i) => new clsViewMoshtareyanBazaryab
+            {
+                Radif = i + 1, CodeVisitor = f.CodeVisitor, DisplayMember = f.NameVisitor, CodeStreet = f.CodeStreet, NameStreet = f.NameStreet,
+                Date = f.Tarikh, ShFactor = f.NumFactor, CodeHesab = f.CodeHesab, OnvanHesab = f.OnvanHesab, Tel = f.Tel, Mobile = f.Mobile, Address = f.Address,
+                MablagFactor = f.Mablagh, Takhfif = f.Takhfif, DarSadTakhfif = f.Mablagh == 0 ? "0" : Math.Round(f.Takhfif * 100 / f.Mablagh, 2).ToString(System.Globalization.CultureInfo.InvariantCulture),
+                Maliyat = f.Maliyat, Naghd = f.Naghd, Bon = f.Bon, Chek = f.Chek, Pos = f.Pos, MandehFactor = left(f), MandehMoshtari = customers[f.CodeHesab]
+            }).ToList();
+        }
+    }
+}

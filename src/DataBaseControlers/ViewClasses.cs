@@ -794,15 +794,6 @@ namespace DataBaseControlers
         public string name_kala { get; set; }
     }
 
-    public partial class clsViewMoshtareyanBazaryab
-    {
-        public string Address { get; set; }
-        public string DisplayMember { get; set; }
-        public string NameAnbar { get; set; }
-        public string NameStreet { get; set; }
-        public string OnvanHesab { get; set; }
-    }
-
     public partial class clsViewMoshtariEdit
     {
     }

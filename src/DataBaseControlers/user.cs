@@ -286,6 +286,23 @@ namespace DataBaseControlers
         // marketers: the branch the visitor lookups are made for (the user's own)
         public long IDParentBranch => BranchID;
 
+        // customers of a visitor: the user's branch as the reports name it (the company's), and the visitors' invoices to
+        // their customers
+        public Branch CurrentBranch => new Branch { NameBranch = AppSetting.CompanyName };
+
+        public class Branch
+        {
+            public string NameBranch { get; set; }
+        }
+
+        /// <summary>The visitors' invoices to their customers (clsViewMoshtareyanBazaryab.Select); the screen's handlers
+        /// of a change made meanwhile by another user and the printing of sums are not needed to read them.</summary>
+        public List<clsViewMoshtareyanBazaryab> GetNewMoshtareyanBazaryab(Action onConflict, Action onConflictLoad, Action checkSync, bool printAllSummery,
+            string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab, string titleExpLevelAfloat, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            return clsViewMoshtareyanBazaryab.Select(azTarikh, taTarikh, codeAnbar, codeHesab, listIDLevel1, listIDLevel2, listIDLevel3);
+        }
+
         /// <summary>The user's company number, as a whole number.</summary>
         public int CompanyIDInt { get { return (int)CompanyID; } }
 

@@ -3950,6 +3950,16 @@ namespace Elsanex
             return true;
         }
 
+        // customers of a visitor: the screen's use and user under the names its base set them by, and the company's logo
+        public EnSetrr Amin8ESetrr { get { return ESetrr; } set { ESetrr = value; } }
+        public user Amin8CurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The company's logo the reports print; none is kept (null).</summary>
+        public System.Drawing.Image LogoExist()
+        {
+            return null;
+        }
+
         // marketers' sales per goods: a screen made with the plain constructor sets itself up, its size, number and
         // icon, and the keys that run its commands
         /// <summary>Sets the screen up for its use: it takes the keys first.</summary>

@@ -2148,6 +2148,51 @@ namespace Elsanex
                 .Sum(i => Convert.ToDecimal(i.GetType().GetProperty(propertyName)?.GetValue(i, null) ?? 0m));
         }
 
+        // customers of a visitor: the grid's printing, the sum of a field of its rows, its commands
+        /// <summary>The grid's printing: the document of its rows, the printer chosen, whether the sums print.</summary>
+        public GridPrint Print => print ?? (print = new GridPrint(this));
+        private GridPrint print;
+
+        public class GridPrint
+        {
+            private readonly DataGridView grid;
+            public GridPrint(DataGridView grid) { this.grid = grid; }
+            public bool PrintAllSummery { get; set; } = true;
+            public System.Drawing.Printing.PrintDocument DocumentDetail { get; } = new System.Drawing.Printing.PrintDocument();
+            public PrintDialog PrintDialog { get; } = new PrintDialog();
+            public System.Drawing.Printing.PrinterSettings PrintSettings { get; set; }
+
+            /// <summary>Prints the rows on the printer.</summary>
+            public void DirectPrints(string printerName)
+            {
+                var report = new Stubs.Reports.PlainReport { Title = grid.FindForm()?.Text ?? "" };
+                report.AddData("Rows", grid.DataSource);
+                report.Print(printerName);
+            }
+        }
+
+        /// <summary>The sum of the field over the rows shown.</summary>
+        public decimal SummaryT<T, TResult>(System.Linq.Expressions.Expression<Func<T, TResult>> field)
+        {
+            var read = field.Compile();
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().Sum(i => Convert.ToDecimal((object)read(i) ?? 0m));
+        }
+
+        /// <summary>The totals of the named columns, in their order, as the grid's sums.</summary>
+        public void AddTotalRow(string[] columns)
+        {
+            SummaryValues.Clear();
+            foreach (var name in columns.Where(n => Columns.Contains(n)))
+                CalculateSum(Columns[name], "sum");
+        }
+
+        public void GoHome() { GoFirst(); }
+        public void SortControl() { DoSort(); }
+        public void RunSearch() { DoSearch(); }
+        public void SelectCurrentRow() { selectRow(); }
+        public void SelectAllRow() { SelectAllRowMethod(); }
+        public void ReverseCurrentRowSelection() { ReverseSelect(); }
+
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
         /// <summary>Shows the rows of the list; true once they are shown.</summary>
         public bool FillGrid<T>(System.Collections.Generic.IList<T> list)

@@ -660,6 +660,16 @@ namespace Utilities
             SetColumns(ref g);
         }
 
+        // customers of a visitor: a column of the list's property, of its kind, width and place
+        public ClsColumnProperties(System.Collections.IEnumerable source, string name, string headerText, GridviewColumnType_Str type, int width = 100, int displayIndex = -1)
+            : this(name, headerText)
+        {
+            Width = width;
+            DisplayIndex = displayIndex;
+            ColumnType = type;
+            Format = type == GridviewColumnType_Str.DgvIntegerColumn ? "#,0" : type == GridviewColumnType_Str.DgvDecimalColumn3 ? "#,0.###" : Format;
+        }
+
         // marketers' visiting schedules
         /// <summary>The column's Persian title.</summary>
         public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }

@@ -16,3 +16,15 @@ namespace Utilities
         Both
     }
 }
+
+namespace Utilities
+{
+    /// <summary>The kind of a grid column: text, whole numbers, amounts (up to three decimals) or a Persian date.</summary>
+    public enum GridviewColumnType_Str
+    {
+        DgvStringColumn,
+        DgvIntegerColumn,
+        DgvDecimalColumn3,
+        DgvPDatePickerColumn
+    }
+}

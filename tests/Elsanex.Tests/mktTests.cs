@@ -142,5 +142,32 @@ namespace Elsanex.Tests
                 Assert.Equal(107000m.ToString("N"), Named(report, "lblSumPredictPriceWorkDayTitle").Text);
             }
         }
+
+        [Fact]
+        public void CustomersOfAVisitorListTheInvoicesOfThisYearWithWhatIsLeftOfEachAndOfTheCustomer()
+        {
+            string today = PersianDate.ToShamsi(DateTime.Today), lastYear = (int.Parse(today.Substring(0, 4)) - 1) + today.Substring(4);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = today, Factor = "901", Hesab = 50101L, Return = false, Mablagh = 500000m, Takhfif = 20000m, Maliyat = 45000m, Naghd = 300000m, Chek = 0m },
+                    new { Date = today, Factor = "902", Hesab = 50101L, Return = false, Mablagh = 200000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 150000m },
+                    new { Date = today, Factor = "903", Hesab = 50101L, Return = true, Mablagh = 90000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 0m },
+                    new { Date = lastYear, Factor = "904", Hesab = 50101L, Return = false, Mablagh = 900000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 0m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, NameVisitor, NumFactor, IsBargasht, CodeHesab, OnvanHesab, Mablagh, Takhfif, Maliyat, Naghd, Chek) " +
+                        "VALUES ({0}, 9171, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10})", f.Date, "ویزیتور جنوب", f.Factor, f.Return, f.Hesab, "فروشگاه نمونه", f.Mablagh, f.Takhfif, f.Maliyat, f.Naghd, f.Chek);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "مشتریان بازاریاب").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_MoshtareyanBazaryab>().Last();
+                Application.DoEvents();
+                var rows = All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewMoshtareyanBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeHesab == 50101).ToList();
+                // The return and last year's invoice stay out.
+                Assert.Equal(new[] { "901", "902" }, rows.Select(r => r.ShFactor));
+                Assert.Equal(new decimal?[] { 225000, 50000 }, rows.Select(r => r.MandehFactor));
+                Assert.All(rows, r => Assert.Equal(275000, r.MandehMoshtari));
+                Assert.Equal("4", rows[0].DarSadTakhfif);
+            }
+        }
     }
 }
