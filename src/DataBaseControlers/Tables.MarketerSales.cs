@@ -204,3 +204,65 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A visitor's sales summary on one street: the number of sales invoices, their quantities, packs, gross
+    /// amount, discount and tax, the same of the returns (Barg...), what was paid in cash, cheque, second cash and cheque
+    /// accounts and card, and what is left of the invoices.</summary>
+    public partial class clsViewkholaseForoushBazaryabBtafkik
+    {
+        public int CodeVisitor { get; set; }
+        public string NameVisitor { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+        public int TedadFactor { get; set; }
+        public decimal SumTedad { get; set; }
+        public decimal SumBaste { get; set; }
+        public decimal Foroush { get; set; }
+        public decimal BargForoush { get; set; }
+        public decimal Takhfif { get; set; }
+        public decimal BargTakhfif { get; set; }
+        public decimal Maliyat { get; set; }
+        public decimal BargMaliyat { get; set; }
+        public decimal Naghd { get; set; }
+        public decimal Chek { get; set; }
+        public decimal Naghd2 { get; set; }
+        public decimal Chek2 { get; set; }
+        public decimal Pos { get; set; }
+        public decimal MandehFactor { get; set; }
+
+        /// <summary>Per visitor and street (in that order), the invoices of the days azTarikh..taTarikh from the warehouse
+        /// and to the customer's account (0: all) on the floating levels listed (none: all). What is left is the sales net
+        /// of discount with their tax, less the returns the same way, less what was paid. The cash account (codeHesabNaghd)
+        /// only names where the cash went; the user and titles name the report.</summary>
+        public static List<clsViewkholaseForoushBazaryabBtafkik> kholaseForoushBazaryabBtafkik(string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab,
+            decimal codeHesabNaghd, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3, user currentUser, string titleExpLevelAfloat, string title)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<ForoushBazaryab>().ToList()
+                    .Where(f => !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => (codeAnbar == 0 || f.CodeAnbar == codeAnbar) && (codeHesab == 0 || f.CodeHesab == codeHesab))
+                    .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3))
+                    .GroupBy(f => new { f.CodeVisitor, f.CodeStreet }).OrderBy(g => g.Key.CodeVisitor).ThenBy(g => g.Key.CodeStreet)
+                    .Select(g =>
+                    {
+                        var sales = g.Where(f => !f.IsBargasht).ToList();
+                        var returns = g.Where(f => f.IsBargasht).ToList();
+                        var row = new clsViewkholaseForoushBazaryabBtafkik
+                        {
+                            CodeVisitor = g.Key.CodeVisitor, NameVisitor = g.First().NameVisitor, CodeStreet = g.Key.CodeStreet, NameStreet = g.First().NameStreet,
+                            TedadFactor = sales.Count, SumTedad = sales.Sum(f => f.Tedad), SumBaste = sales.Sum(f => f.Baste),
+                            Foroush = sales.Sum(f => f.Mablagh), BargForoush = returns.Sum(f => f.Mablagh), Takhfif = sales.Sum(f => f.Takhfif),
+                            BargTakhfif = returns.Sum(f => f.Takhfif), Maliyat = sales.Sum(f => f.Maliyat), BargMaliyat = returns.Sum(f => f.Maliyat),
+                            Naghd = g.Sum(f => f.Naghd), Chek = g.Sum(f => f.Chek), Naghd2 = g.Sum(f => f.Naghd2), Chek2 = g.Sum(f => f.Chek2), Pos = g.Sum(f => f.Pos)
+                        };
+                        row.MandehFactor = row.Foroush - row.Takhfif + row.Maliyat - (row.BargForoush - row.BargTakhfif + row.BargMaliyat)
+                            - row.Naghd - row.Chek - row.Naghd2 - row.Chek2 - row.Pos;
+                        return row;
+                    }).ToList();
+        }
+    }
+}

@@ -1052,29 +1052,6 @@ namespace DataBaseControlers
         public decimal TedadFactor { get; set; }
     }
 
-    public partial class clsViewkholaseForoushBazaryabBtafkik
-    {
-        public decimal BargForoush { get; set; }
-        public decimal BargMaliyat { get; set; }
-        public decimal BargTakhfif { get; set; }
-        public decimal Chek { get; set; }
-        public decimal Chek2 { get; set; }
-        public int CodeStreet { get; set; }
-        public int CodeVisitor { get; set; }
-        public decimal Foroush { get; set; }
-        public decimal Maliyat { get; set; }
-        public decimal MandehFactor { get; set; }
-        public decimal Naghd { get; set; }
-        public decimal Naghd2 { get; set; }
-        public string NameStreet { get; set; }
-        public string NameVisitor { get; set; }
-        public decimal Pos { get; set; }
-        public decimal SumBaste { get; set; }
-        public decimal SumTedad { get; set; }
-        public decimal Takhfif { get; set; }
-        public int TedadFactor { get; set; }
-    }
-
     public partial class clsViewtbltxtboxtypevalue
     {
         public long ParentCode { get; set; }
