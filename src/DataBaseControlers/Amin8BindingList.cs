@@ -555,6 +555,12 @@ namespace DataBaseControlers
                 onListChanged(global::Utilities.EnGridSummaryCall.ListChanged);
         }
 
+        // visitors' sales report: the rows that meet a screen's filter (all rows for none)
+        public IEnumerable<T> Where(System.Linq.Expressions.Expression<Func<T, bool>> filter)
+        {
+            return filter == null ? this.ToList() : Enumerable.Where(this, filter.Compile());
+        }
+
         // sales2: the handlers a screen's row counter runs as rows are added and as the list changes (none unless set)
         public AddingNewEventHandler AddingUC { get; set; }
         public ListChangedEventHandler ListChangedUC { get; set; }
