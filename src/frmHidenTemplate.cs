@@ -306,6 +306,7 @@ namespace Elsanex
         private UserControls.UCButton btnExit;
         private Amin8BubbleBar amin8BubbleBar1;
         private DevComponents.DotNetBar.BubbleBarTab bubbleBarTab1;
+        private DevComponents.DotNetBar.BubbleButton mbtnDelete, mbtnGhabol, mbtnUser, mbtnTemplate, mbtnExit;
 
         protected override void Dispose(bool disposing)
         {
@@ -351,6 +352,12 @@ namespace Elsanex
             // 
             this.bubbleBarTab1.Checked = true;
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.mbtnDelete = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnDelete", Text = "حذف", TooltipText = "حذف" };
+            this.mbtnGhabol = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnGhabol", Text = "قبول", TooltipText = "قبول" };
+            this.mbtnUser = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnUser", Text = "کاربر", TooltipText = "کاربر" };
+            this.mbtnTemplate = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnTemplate", Text = "الگو", TooltipText = "الگو" };
+            this.mbtnExit = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnExit", Text = "خروج", TooltipText = "خروج" };
+            this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] { this.mbtnDelete, this.mbtnGhabol, this.mbtnUser, this.mbtnTemplate, this.mbtnExit });
             // 
             // newAmin8GroupPanel1
             // 

@@ -222,8 +222,56 @@ namespace DataBaseControlers
         public static clsHesabManager objManager { get; } = new clsHesabManager();
     }
 
+    /// <summary>The templates hidden from users (table dbo.hidentemplate).</summary>
     public partial class clsDBHidenTemplate
     {
+        /// <summary>Every template hidden from a user, with the user's names.</summary>
+        public List<ViewHidenTemplate> SelectAll()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return (from h in db.hidentemplates
+                        join u in db.user on h.IDUser equals (long)u.ID
+                        orderby h.IDUser, h.ID
+                        select new { h.ID, h.IDUser, u.user_name, u.Name, u.Family }).ToList()
+                    .Select(r => new ViewHidenTemplate { ChkTemplate_ID = r.ID, iduser = r.IDUser, UserName = r.user_name, fullname = (r.Name + " " + r.Family).Trim() }).ToList();
+        }
+
+        /// <summary>The users who have hidden templates, once each.</summary>
+        public List<ViewHidenTemplate> SelectUser()
+        {
+            return SelectAll().GroupBy(h => h.iduser).Select(g => g.First()).ToList();
+        }
+
+        /// <summary>The rows of the query as choices (their ID column), which also read as the users of those IDs.</summary>
+        public clsCBOList SelectCBO(string query)
+        {
+            var list = new clsCBOList();
+            foreach (DataRow row in DBRoozHeader.Query(query).Rows)
+                list.Add(new clsCBO { LeafId = Convert.ToInt64(row[row.Table.Columns.Contains("ID") ? "ID" : row.Table.Columns[0].ColumnName]) });
+            return list;
+        }
+
+        /// <summary>Takes the templates back from their users.</summary>
+        public void DeleteRecords(List<hidentemplate> rows)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (hidentemplate row in rows)
+                    db.hidentemplates.DeleteAllOnSubmit(db.hidentemplates.Where(h => h.ID == row.ID && h.IDUser == row.IDUser));
+                db.SubmitChanges();
+            }
+        }
+    }
+
+    /// <summary>Choices read from a query; as users, the users whose IDs they are.</summary>
+    public class clsCBOList : List<clsCBO>
+    {
+        public static implicit operator List<user>(clsCBOList list)
+        {
+            var ids = list.Select(c => (int)c.LeafId).ToList();
+            using (var db = new LinqDataBaseDataContext())
+                return db.user.Where(u => ids.Contains(u.ID)).ToList();
+        }
     }
 
     public partial class clsDBLevelAfloatPoint

@@ -164,10 +164,22 @@ namespace DataBaseControlers
         public decimal Code_system_asnad { get; set; }
     }
 
+    /// <summary>A template hidden from a user (table dbo.hidentemplate): the template's ID and the user's.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.hidentemplate")]
     public partial class hidentemplate
     {
-        public int ID { get; set; }
-        public long IDUser { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long IDUser { get; set; }
+
+        /// <summary>Gives the user back every template hidden from them.</summary>
+        public static void DeleteByUser(int idUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.hidentemplates.DeleteAllOnSubmit(db.hidentemplates.Where(h => h.IDUser == idUser));
+                db.SubmitChanges();
+            }
+        }
     }
 
     public enum idPermission

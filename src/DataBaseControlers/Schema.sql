@@ -1575,3 +1575,12 @@ CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
     [TempValueId] BIGINT NOT NULL PRIMARY KEY,
     [titles] NVARCHAR(1000) NULL)
 GO
+-- archive (baygani): the templates hidden from users, and the templates under the name their lists use
+CREATE TABLE [dbo].[hidentemplate] (
+    [ID] INT NOT NULL,
+    [IDUser] BIGINT NOT NULL,
+    PRIMARY KEY ([ID], [IDUser]))
+GO
+CREATE VIEW [dbo].[template] AS
+SELECT TblChkTemplateId AS ID, Code, Title FROM tblchktemplate
+GO

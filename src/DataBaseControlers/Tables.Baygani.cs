@@ -9,6 +9,7 @@ namespace DataBaseControlers
     public partial class LinqDataBaseDataContext
     {
         public Table<tbltxtboxtypevalue> tbltxtboxtypevalues { get { return GetTable<tbltxtboxtypevalue>(); } }
+        public Table<hidentemplate> hidentemplates { get { return GetTable<hidentemplate>(); } }
     }
 
     /// <summary>A value of a field type of the archive templates: its parameter (value1), title (value2) and the

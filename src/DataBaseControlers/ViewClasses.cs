@@ -158,11 +158,19 @@ namespace DataBaseControlers
 
     public partial class ViewHidenTemplate
     {
-        public long ChkTemplate_ID { get; set; }
+        public int ChkTemplate_ID { get; set; }
         public string fullname { get; set; }
         public long iduser { get; set; }
         public string UserName { get; set; }
         public ViewHidenTemplate() { }
+
+        /// <summary>The template hidden from the user of that name.</summary>
+        public ViewHidenTemplate(int chkTemplateID, int idUser, string fullName)
+        {
+            ChkTemplate_ID = chkTemplateID;
+            iduser = idUser;
+            fullname = fullName;
+        }
     }
 
     public partial class ViewKarkerdKoliBazaryab

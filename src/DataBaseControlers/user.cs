@@ -286,6 +286,9 @@ namespace DataBaseControlers
         /// <summary>The user's company number, as a whole number.</summary>
         public int CompanyIDInt { get { return (int)CompanyID; } }
 
+        /// <summary>The user's first name and family name.</summary>
+        public string fullname { get { return ((Name ?? "") + " " + (Family ?? "")).Trim(); } }
+
         /// <summary>How many times the user's parameter lists were shown.</summary>
         public int frmCount { get; set; }
     }

@@ -86,4 +86,17 @@ namespace UserControls
             }
         }
     }
+
+    /// <summary>Grids laid out from their columns' settings.</summary>
+    public static class GridColumnsExtensions
+    {
+        /// <summary>Gives the grid exactly those columns (ClsColumnProperties), in order, bound to their properties.</summary>
+        public static void CreateGrid(this DataGridView grid, System.Collections.ArrayList columns, DataBaseControlers.user currentUser = null)
+        {
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+            foreach (Utilities.ClsColumnProperties column in columns)
+                grid.Columns.Add(column.Column);
+        }
+    }
 }

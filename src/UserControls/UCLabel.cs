@@ -116,7 +116,6 @@ namespace UserControls
         public string textTitle { get; set; }
     
         public DevComponents.DotNetBar.eDotNetBarStyle Label_style { get; set; }
-        public int SelectedIndex { get; set; }
 
         /// <summary>Binds the label to a source that only it reads; true when the binding is in place.</summary>
         public bool DataBindsWithNull(Binding binding, string propertyName, DataSourceUpdateMode updateMode)
@@ -167,6 +166,57 @@ namespace UserControls
         {
             get { return TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : TextAlign == ContentAlignment.MiddleLeft ? StringAlignment.Near : StringAlignment.Far; }
             set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Near ? ContentAlignment.MiddleLeft : ContentAlignment.MiddleRight; }
+        }
+
+        // hidden templates: the label shows the item chosen from a list (its DisplayMember), found by its ValueMember
+        private object dataSource;
+        private int selectedIndex = -1;
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                SelectedIndex = ListItems.Count > 0 ? 0 : -1;
+            }
+        }
+
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+
+        private System.Collections.IList ListItems
+        {
+            get { return dataSource as System.Collections.IList ?? new object[0]; }
+        }
+
+        private static object MemberOf(object item, string member)
+        {
+            var property = string.IsNullOrEmpty(member) || item == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(item)[member];
+            return property == null ? item : property.GetValue(item);
+        }
+
+        public int SelectedIndex
+        {
+            get { return selectedIndex; }
+            set
+            {
+                selectedIndex = value >= 0 && value < ListItems.Count ? value : -1;
+                Text = selectedIndex < 0 ? "" : Convert.ToString(MemberOf(ListItems[selectedIndex], DisplayMember));
+            }
+        }
+
+        public object SelectedValue
+        {
+            get { return selectedIndex < 0 ? null : MemberOf(ListItems[selectedIndex], ValueMember); }
+            set
+            {
+                int found = -1;
+                for (int i = 0; i < ListItems.Count && found < 0; i++)
+                    if (Equals(Convert.ToString(MemberOf(ListItems[i], ValueMember)), Convert.ToString(value)))
+                        found = i;
+                SelectedIndex = found;
+            }
         }
 }
 

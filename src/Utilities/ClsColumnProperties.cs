@@ -659,6 +659,41 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+
+        // archive and SMS lists: a column made from its settings
+        public ClsColumnProperties(ColumnProperties properties) : this(properties.Name, properties.HeaderText, properties.Width)
+        {
+            ReadOnly = properties.ReadOnly;
+            Column.HeaderCell.Style.Alignment = properties.HeaderAlignment;
+            Column.DefaultCellStyle.Alignment = properties.CellAlignment;
+            Column.AutoSizeMode = properties.AutoSizeMode;
+        }
+    }
+
+    /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>
+    public class ColumnProperties
+    {
+        public ColumnProperties(string name, string headerText, int width,
+            DataGridViewContentAlignment headerAlignment = DataGridViewContentAlignment.MiddleCenter,
+            DataGridViewContentAlignment cellAlignment = DataGridViewContentAlignment.MiddleCenter,
+            bool readOnly = true, DataGridViewAutoSizeColumnMode autoSizeMode = DataGridViewAutoSizeColumnMode.None, bool passtoconvert = false)
+        {
+            Name = name;
+            HeaderText = headerText;
+            Width = width;
+            HeaderAlignment = headerAlignment;
+            CellAlignment = cellAlignment;
+            ReadOnly = readOnly;
+            AutoSizeMode = autoSizeMode;
+        }
+
+        public string Name { get; }
+        public string HeaderText { get; }
+        public int Width { get; }
+        public DataGridViewContentAlignment HeaderAlignment { get; }
+        public DataGridViewContentAlignment CellAlignment { get; }
+        public bool ReadOnly { get; }
+        public DataGridViewAutoSizeColumnMode AutoSizeMode { get; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

@@ -31,5 +31,5 @@ namespace Utilities
     public enum enuRecord { Created, Found }
 
     /// <summary>Where a search on a browse screen starts and runs.</summary>
-    public enum Orders { FTDown }
+    public enum Orders { FTDown, First }
 }

@@ -72,5 +72,37 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TemplatesHiddenFromAUserAreListedAndGivenBackByDelete()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                int ali;
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var user = new user { user_name = "ali", Name = "علی", Family = "رضایی" };
+                    db.user.InsertOnSubmit(user);
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 1, Title = "قرارداد" });
+                    db.SubmitChanges();
+                    ali = user.ID;
+                    int template = db.tblchktemplates.Single(t => t.Title == "قرارداد").TblChkTemplateId;
+                    db.hidentemplates.InsertOnSubmit(new hidentemplate { ID = template, IDUser = ali });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = OpenFromClubMenu(main, "الگوهای مخفی از کاربران");
+                var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                var users = (UserControls.UCLabel)screen.Controls.Find("labUserName", true).Single();
+                Assert.Equal(new[] { "علی رضایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["fullname"].Value));
+                // a user who already has hidden templates is not offered again
+                Assert.DoesNotContain(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
+                Call(screen, "DoDelete");
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Empty(db.hidentemplates);
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Contains(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
+            }
+        }
     }
 }
