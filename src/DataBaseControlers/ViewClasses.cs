@@ -393,12 +393,16 @@ namespace DataBaseControlers
         public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
     }
 
+    /// <summary>A city (Town 0) or one of a city's townships (Town 1) (view dbo.ViewCityTownship).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewCityTownship")]
     public partial class clsViewCityTownships
     {
-        public long CityID { get; set; }
-        public string CityName { get; set; }
-        public long TownshipID { get; set; }
-        public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long CityID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string CityName { get; set; }
+        [System.Data.Linq.Mapping.Column] public long TownshipID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Town { get; set; }
     }
 
     public partial class clsViewClienteleClubDossierPrestige
@@ -539,11 +543,6 @@ namespace DataBaseControlers
                 return db.GetTable<clsViewFishEditedBriz>().Where(v => v.Code_kf_Before == kh_for || v.Code_kf_After == kh_for)
                     .OrderBy(v => v.Event).ThenBy(v => v.Row).ToList();
         }
-    }
-
-    public partial class clsViewForoushBazaryab
-    {
-        public string IDForoush { get; set; }
     }
 
     public partial class clsViewForoushWithTypeService
@@ -1022,33 +1021,6 @@ namespace DataBaseControlers
     public partial class clsViewVajNagadVaChekAshkhas
     {
         public bool xSelected { get; set; }
-    }
-
-    public partial class clsViewVisitorScheduling
-    {
-        public int DayOfWeek { get; set; }
-        public string EndTime { get; set; }
-        public int IDLevelAfloat { get; set; }
-        public string StartTime { get; set; }
-        public static string DayNoneVisitColumnName { get; set; }
-        public static string DoesActiveColumnName { get; set; }
-        public static string EndTimeChaharshanbeColumnName { get; set; }
-        public static string EndTimeDoshanbeColumnName { get; set; }
-        public static string EndTimeEjomeColumnName { get; set; }
-        public static string EndTimePanjshanbeColumnName { get; set; }
-        public static string EndTimeSeshanbeColumnName { get; set; }
-        public static string EndTimeShanbeColumnName { get; set; }
-        public static string EndTimeYeshanbeColumnName { get; set; }
-        public static string IDLevelAfloatColumnName { get; set; }
-        public static string NameVisitorAdminColumnName { get; set; }
-        public static string NameVisitorColumnName { get; set; }
-        public static string StartTimeChaharshanbeColumnName { get; set; }
-        public static string StartTimeDoshanbeColumnName { get; set; }
-        public static string StartTimeEjomeColumnName { get; set; }
-        public static string StartTimePanjshanbeColumnName { get; set; }
-        public static string StartTimeSeshanbeColumnName { get; set; }
-        public static string StartTimeShanbeColumnName { get; set; }
-        public static string StartTimeYeshanbeColumnName { get; set; }
     }
 
     public partial class clsViewVisitorStreet

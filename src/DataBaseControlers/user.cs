@@ -283,6 +283,9 @@ namespace DataBaseControlers
             };
         }
 
+        // marketers: the branch the visitor lookups are made for (the user's own)
+        public long IDParentBranch => BranchID;
+
         /// <summary>The user's company number, as a whole number.</summary>
         public int CompanyIDInt { get { return (int)CompanyID; } }
 

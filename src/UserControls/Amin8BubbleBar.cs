@@ -563,6 +563,10 @@ namespace Elsanex
                 button.Enabled = true;
         }
 
+        // marketers' visiting schedules
+        /// <summary>The title of the visitor screen the bar belongs to.</summary>
+        public string VisitorStatusName { get; set; }
+
         // parameter lists: the bar's animation and the width its buttons take
         public System.Windows.Forms.AnimationFrames AnimationFrames { get; set; }
 
@@ -577,6 +581,9 @@ namespace Elsanex
                 return width;
             }
         }
+
+        /// <summary>How often the screen reloads its rows by itself; -1: it searches again at each key typed.</summary>
+        public int RefreshTime { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -660,6 +660,10 @@ namespace Utilities
             SetColumns(ref g);
         }
 
+        // marketers' visiting schedules
+        /// <summary>The column's Persian title.</summary>
+        public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
+
         // archive and SMS lists: a column made from its settings
         public ClsColumnProperties(ColumnProperties properties) : this(properties.Name, properties.HeaderText, properties.Width)
         {
