@@ -417,9 +417,9 @@ namespace Elsanex
         private void SetGrid()
         {
             SetGridProperties();
-            this.ColTemplate_ID = new ClsColumnProperties() { ColumnHidden = true };
-            this.ColTemplate_Name = new ClsColumnProperties() { HeaderText = "عنوان الگوی پیامک" };
-            this.ColTemplate_Text = new ClsColumnProperties() { HeaderText = "متن الگوی پیامک" };
+            this.ColTemplate_ID = new ClsColumnProperties("Template_Id") { ColumnHidden = true };
+            this.ColTemplate_Name = new ClsColumnProperties("Template_Name") { HeaderText = "عنوان الگوی پیامک" };
+            this.ColTemplate_Text = new ClsColumnProperties("Template_Text") { HeaderText = "متن الگوی پیامک" };
             // The checkbox column's name and header come from the FormState enum name, e.g.
             // "col_SelectMulti".
             this.ColMmultiMode = new ClsColumnProperties() { ColumnName = "col_" + FormState, HeaderText = this.FormState.ToString(), CellType = ColType.CheckBox };
@@ -454,8 +454,8 @@ namespace Elsanex
             this.grdSMSTemplate.RootTable.Columns[0].CellStyle.BackColor = SystemColors.Control;
 
            
-            this.grdSMSTemplate.RootTable.Columns[4].FormatStyle.BackColor = SystemColors.Control;
-            this.grdSMSTemplate.RootTable.Columns[4].CellStyle.BackColor = SystemColors.Control;
+            this.grdSMSTemplate.RootTable.Columns[3].FormatStyle.BackColor = SystemColors.Control;
+            this.grdSMSTemplate.RootTable.Columns[3].CellStyle.BackColor = SystemColors.Control;
 
             // Only in SelectMulti is column 1 made editable and tinted.
             if (this.FormState == FormState.SelectMulti)
@@ -475,7 +475,7 @@ namespace Elsanex
             int rowid = 0;
 
             if (this.grdSMSTemplate.CurrentRow != null)
-                rowid = this.grdSMSTemplate.CurrentRow.RowIndex;
+                rowid = this.grdSMSTemplate.CurrentRow.Index;
 
             this.db = new LinqDataBaseDataContext();
             

@@ -210,7 +210,7 @@ CREATE TABLE [dbo].[tblchktemplate] (
 )
 GO
 CREATE VIEW [dbo].[viewSMSTemplate] AS
-SELECT TblChkTemplateId AS ID, Title FROM tblchktemplate
+SELECT TblChkTemplateId AS ID, Title, TblChkTemplateId AS Template_Id, Title AS Template_Name, [Text] AS Template_Text FROM tblchktemplate
 GO
 CREATE TABLE [dbo].[tblTickets] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -572,6 +572,9 @@ namespace DataBaseControlers
     {
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public string Title { get; set; }
+        [Column] public int Template_Id { get; set; }
+        [Column] public string Template_Name { get; set; }
+        [Column] public string Template_Text { get; set; }
     }
 
     /// <summary>An invoice header with its tax-office bill (table dbo.headerfactor).</summary>

@@ -633,6 +633,18 @@ namespace Elsanex
             get { return SelectedTab; }
             set { SelectedTab = value; }
         }
+
+        // SMS templates: the bar's search item (its search button)
+        public BaseItem SearchItem
+        {
+            get
+            {
+                foreach (BubbleButton button in Buttons)
+                    if (button.Name == "btnSearch")
+                        return button;
+                return new BubbleButton { Name = "btnSearch" };
+            }
+        }
     }
 
     /// <summary>A bar button; the names of the bar's actions, as its clicked button's name gives them.</summary>

@@ -4036,6 +4036,79 @@ namespace Elsanex
             return grid != null && grid.ContainsFocus;
         }
 
+        /// <summary>The display the screen is laid out for.</summary>
+        public ScreenDesignInfo ScreenDesign
+        {
+            get { return new ScreenDesignInfo(); }
+        }
+
+        public class ScreenDesignInfo
+        {
+            /// <summary>A display at least 1280 points wide (the screens show their big icons there).</summary>
+            public bool IsBigScreen
+            {
+                get { return Screen.PrimaryScreen.Bounds.Width >= 1280; }
+            }
+        }
+
+        /// <summary>Limits the screen to what its user may do: this database keeps no access rules per screen, so
+        /// every user who opened it may use it.</summary>
+        protected void SetRunnerAccess()
+        {
+        }
+
+        /// <summary>Lets go of the screen's database context before it closes.</summary>
+        protected void FreeFormResources()
+        {
+            if (dataContext != null)
+                dataContext.Dispose();
+            dataContext = null;
+        }
+
+        /// <summary>The column the screen's list was last ordered on (-1: none).</summary>
+        public int OrderByColumnIndex { get; set; } = -1;
+
+        /// <summary>Gives the screen's grid the program's common look.</summary>
+        protected void SetGridProperties()
+        {
+            if (GridHandle != null)
+                Elsanex.ClsMain.DataGridViewSetting(GridHandle);
+        }
+
+        /// <summary>The settings of the screen's grid: row selector shown, cells editable, columns made from the rows.</summary>
+        public GridSettingValues gridSetting
+        {
+            get { return new GridSettingValues(this); }
+        }
+
+        public class GridSettingValues
+        {
+            private readonly Amin8Form form;
+
+            public GridSettingValues(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public bool ShowSelector
+            {
+                get { return form.GridHandle != null && form.GridHandle.RowHeadersVisible; }
+                set { if (form.GridHandle != null) form.GridHandle.RowHeadersVisible = value; }
+            }
+
+            public bool AllowEditing
+            {
+                get { return form.GridHandle != null && !form.GridHandle.ReadOnly; }
+                set { if (form.GridHandle != null) form.GridHandle.ReadOnly = !value; }
+            }
+
+            public bool AutoGenerateColumns
+            {
+                get { return form.GridHandle != null && form.GridHandle.AutoGenerateColumns; }
+                set { if (form.GridHandle != null) form.GridHandle.AutoGenerateColumns = value; }
+            }
+        }
+
         /// <summary>The node shown above the node (the node itself at the top).</summary>
         public TreeNode NodeUp(TreeNode node)
         {
@@ -4281,6 +4354,7 @@ namespace Elsanex
         public LinqDataBaseDataContext TblDB
         {
             get { return db; }
+            set { db = value; }
         }
 
         /// <summary>The screen's keys: the one that registers, the one that cancels, and the others listed.</summary>

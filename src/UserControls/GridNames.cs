@@ -581,6 +581,58 @@ namespace Elsanex
             var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
             SearchColumns.AddRange(columns.Distinct());
         }
+
+        // SMS templates: the rows ticked in a check column, the bound list, the row to go to and the columns as Janus columns
+        public List<DataGridViewRow> GetCheckedRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells.Cast<DataGridViewCell>().Any(c => c is DataGridViewCheckBoxCell && Equals(c.Value, true))).ToList();
+        }
+
+        public void SortGrid()
+        {
+            ShowSortPanel();
+        }
+
+        public object Data
+        {
+            get { return DataSource; }
+            set { DataSource = value; }
+        }
+
+        /// <summary>The number of rows the grid is told it holds (its rows come from its list).</summary>
+        public int ItemCount { get; set; }
+
+        private Janus.Windows.GridEX.GridEXTable newRootTable;
+
+        public Janus.Windows.GridEX.GridEXTable RootTable
+        {
+            get { return newRootTable ?? (newRootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+        }
+
+        /// <summary>The row at the place the event names; null where there is none.</summary>
+        public DataGridViewRow GetRow(UserControls.ColumnActionEventArgs e)
+        {
+            return e.RowIndex >= 0 && e.RowIndex < Rows.Count ? Rows[e.RowIndex] : null;
+        }
+
+        /// <summary>The row of the current cell; set, the row becomes current.</summary>
+        public new DataGridViewRow CurrentRow
+        {
+            get { return base.CurrentRow; }
+            set { Row = value == null ? -1 : value.Index; }
+        }
+
+        /// <summary>The place of the current row; set, that row becomes current (at its first shown cell).</summary>
+        public int Row
+        {
+            get { return base.CurrentRow == null ? -1 : base.CurrentRow.Index; }
+            set
+            {
+                var cell = value >= 0 && value < Rows.Count ? Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible) : null;
+                if (cell != null)
+                    CurrentCell = cell;
+            }
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView

@@ -17,4 +17,29 @@ namespace UserControls
             StartPosition = FormStartPosition.CenterParent;
         }
     }
+
+    /// <summary>The tools a grid's settings window offers.</summary>
+    public enum Amin8GridSetting { None, Excel, Html, Word, SelectColumns, SetColumnsWidthSize, Print }
+
+    /// <summary>The settings window of a grid: the columns it shows, with the tools listed.</summary>
+    public class NewAmin8GridSetting : frm_Amin8DynamicColumnVisualSetting
+    {
+        public NewAmin8GridSetting(DataBaseControlers.user currentUser, DataGridView grid, System.Collections.Generic.List<Amin8GridSetting> tools) : base(currentUser, grid)
+        {
+            Tools = tools;
+        }
+
+        public System.Collections.Generic.List<Amin8GridSetting> Tools { get; }
+    }
+
+    /// <summary>The row an action on a grid is for, by its place.</summary>
+    public class ColumnActionEventArgs : System.EventArgs
+    {
+        public ColumnActionEventArgs(int rowIndex)
+        {
+            RowIndex = rowIndex;
+        }
+
+        public int RowIndex { get; }
+    }
 }

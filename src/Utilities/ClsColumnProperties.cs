@@ -664,6 +664,24 @@ namespace Utilities
         /// <summary>The column's Persian title.</summary>
         public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
 
+        // SMS templates: hidden columns, check box columns and the grid column of the settings
+        public bool ColumnHidden
+        {
+            get { return !Visible; }
+            set { Visible = !value; }
+        }
+
+        public global::Utilities.ColType CellType
+        {
+            get { return DataType == typeof(bool) ? global::Utilities.ColType.CheckBox : global::Utilities.ColType.TextBox; }
+            set { DataType = value == global::Utilities.ColType.CheckBox ? typeof(bool) : DataType == typeof(bool) ? null : DataType; }
+        }
+
+        public DataGridViewColumn SetGridColumnProperty()
+        {
+            return Column;
+        }
+
         // archive and SMS lists: a column made from its settings
         public ClsColumnProperties(ColumnProperties properties) : this(properties.Name, properties.HeaderText, properties.Width)
         {
@@ -702,5 +720,7 @@ namespace Utilities
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>
     public enum enColumnType { TextColumn, NumericColumn, CurrencyColumn, PersianDateColumn, TimeColumn }
-}
 
+    /// <summary>What a grid column's cells are.</summary>
+    public enum ColType { TextBox, CheckBox }
+}

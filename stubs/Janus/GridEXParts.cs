@@ -178,6 +178,7 @@ namespace Janus.Windows.GridEX
         }
 
         public GridEXFormatStyle FormatStyle { get; }
+        public GridEXFormatStyle CellStyle => FormatStyle;
         public ColumnType ColumnType { get; set; }
         public AggregateFunction AggregateFunction { get; set; }
         public bool IsTotalRowColumn { get; set; }

@@ -104,5 +104,29 @@ namespace Elsanex.Tests
                 Assert.Contains(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
             }
         }
+
+        [Fact]
+        public void SmsTemplateListShowsTheTemplatesAndHandsBackTheCurrentOne()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 11, Title = "تبریک تولد", Text = "تولدت مبارک" });
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 12, Title = "یادآوری قسط", Text = "قسط شما سررسید شد" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = (BrowseSMSTemplate)OpenFromClubMenu(main, "فهرست الگوهای پیامک");
+                var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                var names = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Template_Name"].Value)).ToList();
+                Assert.Contains("تبریک تولد", names);
+                Assert.Contains("قسط شما سررسید شد", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Template_Text"].Value)));
+                grid.CurrentCell = grid.Rows[names.IndexOf("یادآوری قسط")].Cells["Template_Name"];
+                Call(screen, "DoEdit");
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+                Assert.Equal("یادآوری قسط", screen.LstSelected.Single().Template_Name);
+            }
+        }
     }
 }
