@@ -210,7 +210,7 @@ CREATE TABLE [dbo].[tblchktemplate] (
 )
 GO
 CREATE VIEW [dbo].[viewSMSTemplate] AS
-SELECT TblChkTemplateId AS ID, Title FROM tblchktemplate
+SELECT TblChkTemplateId AS ID, Title, TblChkTemplateId AS Template_Id, Title AS Template_Name, [Text] AS Template_Text FROM tblchktemplate
 GO
 CREATE TABLE [dbo].[tblTickets] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1702,6 +1702,15 @@ GO
 CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
     [TempValueId] BIGINT NOT NULL PRIMARY KEY,
     [titles] NVARCHAR(1000) NULL)
+GO
+-- archive (baygani): the templates hidden from users, and the templates under the name their lists use
+CREATE TABLE [dbo].[hidentemplate] (
+    [ID] INT NOT NULL,
+    [IDUser] BIGINT NOT NULL,
+    PRIMARY KEY ([ID], [IDUser]))
+GO
+CREATE VIEW [dbo].[template] AS
+SELECT TblChkTemplateId AS ID, Code, Title FROM tblchktemplate
 GO
 -- management: power substations, and the cities with their townships
 CREATE TABLE [dbo].[substation] ([SubstationID] BIGINT NOT NULL PRIMARY KEY, [SubstationName] NVARCHAR(100) NULL)
