@@ -12,7 +12,7 @@ using Elsanex.Properties;
 
 namespace Elsanex
 {
-    public class BrowseCRMParameter : Amin8Form
+    public partial class BrowseCRMParameter : Amin8Form
     {
         #region Constructors
         /// <summary>
@@ -30,6 +30,7 @@ namespace Elsanex
             // A null list means every parameter is listed; an empty list matches no template, so
             // the grid stays empty.
             lstTemplateIDs = plstTemplateIDs;
+            Shown += (s, e) => Fetch();
 
             //Set Language
             grpAll.GroupTitle = Language._("");
@@ -211,13 +212,13 @@ namespace Elsanex
         private void DoExportToWord()
         {
             // The format flag must be set before Export, which reads it to pick the target.
-            grdCRMParameter.ExportToWord = true;
+            grdCRMParameter.ExportFormat = FileFormat.Word;
             grdCRMParameter.Export();
         }
 
         private void DoExportToExcel()
         {
-            grdCRMParameter.ExportToExcel = true;
+            grdCRMParameter.ExportFormat = FileFormat.Excel;
             grdCRMParameter.Export();
         }
 

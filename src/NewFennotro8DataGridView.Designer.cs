@@ -340,6 +340,7 @@ namespace Elsanex
         public user CurrentUser
         {
             get { return _currentUser; }
+            set { _currentUser = value; }
         }
 
         private bool HotKeyEnter;

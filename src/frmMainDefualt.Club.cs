@@ -48,6 +48,8 @@ namespace Elsanex
                 return new BrowseBayganiAlarm(Program.User, EnSetrr.Show, "هشدارهای بایگانی", alarms);
             });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
+            AddScreen(mnuClub, "فاکتورهای مشتریان", () => new BrowseCRMFactor(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "پارامترهای الگوها", () => new BrowseCRMParameter(FormState.Show, EnSetrr.Show, Program.User));
         }
     }
 }

@@ -1557,3 +1557,6 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- club2: the template title of a CRM parameter
+ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
+GO

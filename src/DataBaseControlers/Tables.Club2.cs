@@ -79,3 +79,12 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A CRM parameter's template title, shown beside the parameter.</summary>
+    public partial class viewCRMParameter
+    {
+        [Column] public string TemplateName { get; set; }
+    }
+}

@@ -3788,6 +3788,69 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        // club2: the CRM screens' keys, their grid's columns afresh, the column chooser, the screen's colours
+        /// <summary>The screen's action for the Up key.</summary>
+        public Action Key_Up { set { AddKey(Keys.Up, value); } }
+        /// <summary>The screen's action for the Down key.</summary>
+        public Action Key_Down { set { AddKey(Keys.Down, value); } }
+        /// <summary>The screen's action for Ctrl+Up.</summary>
+        public Action Key_CtrlUp { set { AddKey(Keys.Control | Keys.Up, value); } }
+        /// <summary>The screen's action for Ctrl+Down.</summary>
+        public Action Key_CtrlDown { set { AddKey(Keys.Control | Keys.Down, value); } }
+        /// <summary>The screen's action for Home.</summary>
+        public Action Key_Home { set { AddKey(Keys.Home, value); } }
+        /// <summary>The screen's action for End.</summary>
+        public Action Key_End { set { AddKey(Keys.End, value); } }
+
+        /// <summary>The screen's grid drops its columns and makes them again from the rows it is bound to.</summary>
+        protected void ResetColumn()
+        {
+            foreach (DataGridView grid in ControlsOf<DataGridView>(this))
+            {
+                object rows = grid.DataSource;
+                grid.DataSource = null;
+                grid.Columns.Clear();
+                grid.AutoGenerateColumns = true;
+                grid.DataSource = rows;
+            }
+        }
+
+        /// <summary>The window where the user shows or hides the columns of the screen's grid.</summary>
+        protected void SetColumn(Form screen, DataBaseControlers.LinqDataBaseDataContext db)
+        {
+            var grid = ControlsOf<DataGridView>(screen).FirstOrDefault();
+            if (grid != null)
+                using (var selector = new DataGridViewColumnSelector(grid.Columns))
+                    selector.ShowDialog(screen);
+        }
+
+        /// <summary>How a screen that picks rows was left (Ok: its choice stands).</summary>
+        public FormResult FormResult { get; set; }
+
+        private ScreenColors colorScheme;
+
+        /// <summary>The screen's colours by name ("Form.1": the screen's own background).</summary>
+        public ScreenColors ColorScheme
+        {
+            get { return colorScheme ?? (colorScheme = new ScreenColors(this)); }
+        }
+
+        public class ScreenColors
+        {
+            readonly Form form;
+
+            public ScreenColors(Form form)
+            {
+                this.form = form;
+            }
+
+            /// <summary>The colour of that name: the screen's background, or its text colour for "Text".</summary>
+            public System.Drawing.Color GetRequiredColor(string name)
+            {
+                return name == "Text" ? form.ForeColor : form.BackColor;
+            }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -527,6 +527,10 @@ namespace Elsanex
             }
         }
         private string preText = "";
+
+        // club2: the family of the screens' fonts
+        /// <summary>The font family the screens write in.</summary>
+        public static string defFontFamily = "Tahoma";
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

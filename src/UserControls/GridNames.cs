@@ -2021,6 +2021,77 @@ namespace Elsanex
         public object MasterArticleAccount { get; set; }
         public object MasterGroup { get; set; }
         public bool VisibleMojoodiKala { get; set; }
+
+        // club2: the CRM parameters' grid: its language, its menu, its columns' settings, export, sort and search
+        /// <summary>The language the grid's menu is in.</summary>
+        public Utilities.ClsLanguage LanguageFa { get; set; }
+
+        /// <summary>The grid's menu (BuildMenu fills it): export to Excel or Word, the columns shown.</summary>
+        public ContextMenu contMnuFinancial { get; } = new ContextMenu();
+
+        /// <summary>Fills the grid's menu.</summary>
+        public void BuildMenu()
+        {
+            contMnuFinancial.MenuItems.Clear();
+            bool english = LanguageFa == Utilities.ClsLanguage.English;
+            contMnuFinancial.MenuItems.Add(english ? "Excel" : "خروجی اکسل", (s, e) => ExportToExcel());
+            contMnuFinancial.MenuItems.Add(english ? "Word" : "خروجی ورد", (s, e) => ExportToWord());
+            contMnuFinancial.MenuItems.Add(english ? "Columns" : "تنظیم ستون ها", (s, e) => GridSetting());
+        }
+
+        /// <summary>Sets the columns for the rows just bound: the column "radif" numbers the rows where they carry no
+        /// number of their own, and the columns take the widths the screen's user saved for the screen.</summary>
+        public void ColumnsSetting(BindingSource rows)
+        {
+            if (Columns.Contains("radif") && !numbersRows)
+            {
+                numbersRows = true;
+                CellFormatting += (s, e) =>
+                {
+                    var item = e.RowIndex >= 0 ? Rows[e.RowIndex].DataBoundItem : null;
+                    if (item != null && Columns[e.ColumnIndex].Name == "radif" && item.GetType().GetProperty("radif") == null)
+                    {
+                        e.Value = e.RowIndex + 1;
+                        e.FormattingApplied = true;
+                    }
+                };
+            }
+            var screen = FindForm() as Amin8Form;
+            if (screen != null && screen.CurrentUser != null)
+                Utilities.GeneralFun.SetGridSize(this, screen.Name, screen.CurrentUser.ID);
+        }
+
+        private bool numbersRows;
+
+        /// <summary>The window where the user shows or hides the grid's columns.</summary>
+        public void GridSetting()
+        {
+            ShowGridViewSettingForm();
+        }
+
+        /// <summary>The kind of file Export writes.</summary>
+        public FileFormat ExportFormat { get; set; }
+
+        /// <summary>Writes the shown rows to an Excel or Word file, as ExportFormat says.</summary>
+        public void Export()
+        {
+            if (ExportFormat == FileFormat.Word)
+                ExportToWord();
+            else
+                ExportToExcel();
+        }
+
+        /// <summary>Sorts the rows on the current column, the other way round each time.</summary>
+        public void ColumnSort()
+        {
+            ShowSortPanel();
+        }
+
+        /// <summary>Asks for a text and goes to the next row whose cell in the current column holds it.</summary>
+        public void ColumnSearch(bool allColumns)
+        {
+            SearchInCurrentColumn();
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -2867,6 +2938,30 @@ namespace Elsanex
             MoveTo(row.Index);
             return true;
         }
+
+        // club2: the CRM invoices' search and saved column widths
+        /// <summary>Makes the next row below the current one that holds the text the current one; the label shows
+        /// the text sought, or that no further row holds it.</summary>
+        public void UpDownSearch(string text, Control label)
+        {
+            int from = CurrentCell == null ? 0 : CurrentCell.RowIndex + 1;
+            var row = GetRows().FirstOrDefault(r => r.Index >= from && r.Cells.Cast<DataGridViewCell>().Any(c => (Convert.ToString(c.FormattedValue) ?? "").Contains(text ?? "")));
+            if (row == null)
+            {
+                if (label != null)
+                    label.Text = "موردی یافت نشد";
+                return;
+            }
+            MoveTo(row.Index);
+        }
+
+        /// <summary>Gives the columns the widths the screen's user saved for the screen of that name (table GridSize).</summary>
+        public void ApplySetting(string screenName)
+        {
+            var screen = FindForm() as Amin8Form;
+            if (screen != null && screen.CurrentUser != null)
+                Utilities.GeneralFun.SetGridSize(this, screenName, screen.CurrentUser.ID);
+        }
     }
 
     /// <summary>A row of an Amin8DataGridView, by its position, look and bound item.</summary>
@@ -2880,6 +2975,34 @@ namespace Elsanex
         public object DataRow { get { return Row.DataBoundItem; } }
         public DataGridViewCellStyle RowStyle { get { return Row.DefaultCellStyle; } }
         public bool Selected { get { return Row.Selected; } set { Row.Selected = value; } }
+    }
+
+    /// <summary>Moves a grid's selection from its selected rows one row up or down (CRM invoices' arrow keys).</summary>
+    public static class Amin8GridRows
+    {
+        public static void MoveUp(this IEnumerable<Amin8GridRow> rows)
+        {
+            Move(rows.FirstOrDefault(), -1);
+        }
+
+        public static void MoveDown(this IEnumerable<Amin8GridRow> rows)
+        {
+            Move(rows.LastOrDefault(), 1);
+        }
+
+        static void Move(Amin8GridRow from, int step)
+        {
+            if (from == null)
+                return;
+            var grid = from.Row.DataGridView;
+            int index = from.Position + step;
+            if (index < 0 || index >= grid.Rows.Count || grid.Rows[index].IsNewRow)
+                return;
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+            grid.CurrentCell = grid.Rows[index].Cells[column];
+            grid.ClearSelection();
+            grid.Rows[index].Selected = true;
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

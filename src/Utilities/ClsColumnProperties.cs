@@ -659,6 +659,22 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+        // club2: the CRM parameters' columns
+        /// <summary>Adds the column of the property name to the grid with its header, width and alignment, at its place
+        /// (ordinal, from 1), hidden when asked; the group caption, cell style and field type are the grid's own.</summary>
+        public DataGridViewColumn AddColumn(DataGridView grid, string groupCaption, string name, string headerText, int width,
+            Infragistics.Win.UltraWinGrid.HAlign align, Infragistics.Win.UltraWinGrid.UltraGridColumn.UltraGridColumnStyle style,
+            int ordinal, DataBaseControlers.viewCRMParameter.EnTypeFeild type, bool hidden)
+        {
+            Name = name; DataPropertyName = name; HeaderText = headerText; Width = width; Visible = !hidden;
+            Alignment = align == Infragistics.Win.UltraWinGrid.HAlign.Center ? DataGridViewContentAlignment.MiddleCenter
+                : align == Infragistics.Win.UltraWinGrid.HAlign.Left ? DataGridViewContentAlignment.MiddleLeft : DataGridViewContentAlignment.MiddleRight;
+            grid.AutoGenerateColumns = false;
+            SetColumns(ref grid);
+            var added = grid.Columns[name];
+            added.DisplayIndex = Math.Min(Math.Max(ordinal - 1, 0), grid.Columns.Count - 1);
+            return added;
+        }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

@@ -1652,4 +1652,19 @@ namespace Utilities
     {
         public enum Message { NotHaveChildInLevelAfloat, DeleteTafsil, IsRepetitive }
     }
+
+    // club2: the language a grid's menu is written in; how a screen that picks rows was left
+    public enum ClsLanguage { Farsi, English }
+
+    public enum FormResult { None, Ok, Cancel }
+
+    /// <summary>A screen's text in the language it is set to (the screens are written in Persian; other languages
+    /// have no texts here, so the text stays as it is).</summary>
+    public static class LanguageTexts
+    {
+        public static string _(this EnLanguage language, string text)
+        {
+            return text;
+        }
+    }
 }

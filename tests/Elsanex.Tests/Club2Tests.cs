@@ -108,5 +108,54 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void CrmInvoicesOpenFromTheMenuAndTheirKeysMoveAndClose()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "فاکتورهای مشتریان").PerformClick();
+                var screen = main.MdiChildren.OfType<BrowseCRMFactor>().Last();
+                Application.DoEvents();
+                // Its grid's arrow keys move the current row; Escape closes the screen.
+                var grid = (DataGridView)screen.Controls.Find("grdFactor", true).Single();
+                grid.DataSource = new[] { new { sh_F = "101" }, new { sh_F = "102" } };
+                grid.Rows[0].Selected = true;
+                screen.RunHotkey(Keys.Down);
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                screen.RunHotkey(Keys.Escape);
+                Assert.True(screen.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void CrmParametersShowNumberedWithTheirTemplate()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.viewCRMParameters.InsertOnSubmit(new viewCRMParameter { ID = 901, TemplateID = 3, ParameterName = "نام مشتری", strType = "متن", TemplateName = "تبریک تولد" });
+                    db.viewCRMParameters.InsertOnSubmit(new viewCRMParameter { ID = 902, TemplateID = 3, ParameterName = "مانده حساب", strType = "عدد", TemplateName = "تبریک تولد" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "پارامترهای الگوها").PerformClick();
+                var screen = main.MdiChildren.OfType<BrowseCRMParameter>().Last();
+                Application.DoEvents();
+                var grid = (DataGridView)screen.Controls.Find("grdCRMParameter", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "نام مشتری", "مانده حساب" }, rows.Select(r => Convert.ToString(r.Cells["ParameterName"].Value)).ToArray());
+                Assert.Equal(new[] { "1", "2" }, rows.Select(r => Convert.ToString(r.Cells["radif"].FormattedValue)).ToArray());
+                Assert.All(rows, r => Assert.Equal("تبریک تولد", r.Cells["TemplateName"].Value));
+                screen.Close();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.viewCRMParameters.DeleteAllOnSubmit(db.viewCRMParameters);
+                    db.SubmitChanges();
+                }
+            }
+        }
     }
 }
