@@ -675,6 +675,10 @@ namespace Utilities
             added.DisplayIndex = Math.Min(Math.Max(ordinal - 1, 0), grid.Columns.Count - 1);
             return added;
         }
+
+        // marketers' visiting schedules
+        /// <summary>The column's Persian title.</summary>
+        public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

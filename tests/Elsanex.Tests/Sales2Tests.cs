@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DataBaseControlers;
+using Utilities;
 using Xunit;
 
 namespace Elsanex.Tests
@@ -57,6 +58,160 @@ namespace Elsanex.Tests
                 ((Button)screen.Controls.Find("btnSetFilter", true).Single()).PerformClick();
                 Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("0", Label(screen, "labJamMablagFactor"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        static object Call(object screen, string method, params object[] args)
+        {
+            return screen.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, args);
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
+        }
+
+        /// <summary>Runs an action, closing each message box it shows; gives the messages' texts.</summary>
+        static System.Collections.Generic.List<string> Messages(Action action)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box)));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+
+        [Fact]
+        public void CurrencyPriceSetsTheLevelPricesFromTheRateProfitAndExpenseRounded()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala = 9101");
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 9101, NameKala = "لوله", PriceForush = 0 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            var view = new DataBaseControlers.Class.F_Anbar.ClsViewSetPriceforWithCurrencyPrice
+            {
+                CodeCala = 9101, NameCala = "لوله", CurrencyUnitsID = 1, EntityMablagh = "دلار", CurrencyPrice = 50000m, Expense = 1234m,
+                ProfitPercentage = 10m, ProfitPercentagePr2 = 20m, ProfitPercentagePr3 = 30m, ProfitPercentagePr4 = 40m,
+                ProfitPercentagePr5 = 50m, ProfitPercentagePr6 = 60m, ProfitPercentagePr7 = 70m, NumberOfRandPrice = 3
+            };
+            var screen = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.frmSetCurrencyPrice(view,
+                new System.Collections.Generic.List<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice>(), EnSetrr.Edit, Program.User);
+            try
+            {
+                main.Show();
+                screen.Show();
+                Call(screen, "TxtCurrencyUnitsID_Leave", screen, EventArgs.Empty);
+                var levelTwo = Field<UserControls.MyCheckBox>(screen, "chbProfitPr2");
+                levelTwo.Checked = false;
+                Assert.False(Field<Control>(screen, "txtProfitPercentagePr2").Enabled);
+
+                // A rate of zero is refused and nothing is written.
+                Field<Fennotro8TextBox>(screen, "TxtCurrencyPrice").ValueDec = 0m;
+                Assert.Contains(Messages(() => Call(screen, "btnSave_Click", screen, EventArgs.Empty)), m => m.Contains("نرخ تسعیر"));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Empty(db.CurrencyPriceKalas.Where(p => p.CodeCala == 9101).ToList());
+
+                Field<Fennotro8TextBox>(screen, "TxtCurrencyPrice").ValueDec = 50000m;
+                Assert.Contains(Messages(() => Call(screen, "btnSave_Click", screen, EventArgs.Empty)), m => m.Contains("به درستی"));
+                Assert.False(Field<Control>(screen, "btnSave").Enabled);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    // 50000 + 10% + 1234 = 56234, rounded to thousands; level 2 is off and keeps no price, level 3 is 66234 -> 66000.
+                    Assert.Equal(56000m, db.Kalas.Single(k => k.idKala == 9101).PriceForush);
+                    var prices = db.CurrencyPriceKalas.Where(p => p.CodeCala == 9101).OrderBy(p => p.Level).Select(p => p.Price).ToArray();
+                    Assert.Equal(new[] { 56000m, 0m, 66000m, 71000m, 76000m, 81000m, 86000m }, prices);
+                }
+            }
+            finally
+            {
+                screen.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PurchaseSaleSummarySumsTheLinesOfEachGoodsItemInTheDateRange()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.ViewKholaseKharidForosh");
+                db.ViewKholaseKharidForoshs.InsertAllOnSubmit(new[]
+                {
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 3, Fi = 100, sumKhalesForoush = 270, sumGheymatKol = 300 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 2, Fi = 120, sumKhalesForoush = 240, sumGheymatKol = 240 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 2, SharhGorouhKala = "ابزار", CodeShenasaiKala = "B7", NameKala = "آچار", SumRemain = 1, Fi = 900, sumKhalesForoush = 900, sumGheymatKol = 900 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    // the lines fall inside the user's fiscal year, except B7 which is dated after it
+                    db.ExecuteCommand("UPDATE dbo.ViewKholaseKharidForosh SET Date = {0} WHERE CodeShenasaiKala = 'A1'", Program.User.StartDate);
+                    db.ExecuteCommand("UPDATE dbo.ViewKholaseKharidForosh SET Date = {0} WHERE CodeShenasaiKala = 'B7'", "9999/12/29");
+                }
+                var screen = OpenFromMenu<IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush>(main, "خلاصه گزارش هزینه خرید فروش");
+                var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Single(rows);
+                Assert.Equal("A1", rows[0].Cells["CodeShenasaiKala"].Value);
+                Assert.Equal(5m, rows[0].Cells["SumRemain"].Value);
+                Assert.Equal(120m, rows[0].Cells["Fi"].Value);
+                Assert.Equal(510m, rows[0].Cells["sumKhalesForoush"].Value);
+                Assert.Contains("هیچکدام", Label(screen, "lblSearch"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CurrencyUnitsShareOfAPriceIsTheTypedPercentageOfIt()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                // With no currency unit the dialog says so and closes.
+                Assert.Contains(Messages(() => new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.frmCalculatePricefor(
+                    new System.Collections.Generic.List<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice>(), EnSetrr.Edit, Program.User).Dispose()),
+                    m => m.Contains("واحد پولی"));
+
+                var dollar = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice { CodeUnit = 1, NameUnit = "دلار", PriceValue = 80000 };
+                var euro = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice { CodeUnit = 2, NameUnit = "یورو", PriceValue = 50000, Percent = 10 };
+                var units = new System.Collections.Generic.List<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice> { dollar, euro };
+                var screen = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.frmCalculatePricefor(units, EnSetrr.Edit, Program.User);
+                screen.ListViewCurrencyUnits = units;
+                main.Show();
+                screen.Show();
+                var boxes = Field<System.Collections.Generic.List<Amin8TextBox>>(screen, "ListAmin8TextBox");
+                Assert.Equal(2, boxes.Count);
+                boxes[0].Text = "25";
+                boxes[1].Text = "";
+                Call(screen, "btnCalculatePricefor_Click", screen, EventArgs.Empty);
+                // 25% of 80000; the blank box keeps the unit's own 10% of 50000.
+                Assert.Equal(20000d, dollar.Value);
+                Assert.Equal(5000d, euro.Value);
+                Assert.Equal("20000", boxes[0].Text);
+                screen.Dispose();
             }
             finally
             {
