@@ -1752,3 +1752,6 @@ ALTER TABLE [dbo].[ForoushBazaryab] ADD [Address] NVARCHAR(300) NULL
 GO
 ALTER TABLE [dbo].[ForoushBazaryab] ADD [Bon] DECIMAL(18,0) NOT NULL DEFAULT 0
 GO
+-- club2: the template title of a CRM parameter
+ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
+GO

@@ -547,6 +547,9 @@ namespace Elsanex
                         TextFormatFlags.VerticalCenter | (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left));
         }
 
+        // club2: the family of the screens' fonts
+        /// <summary>The font family the screens write in.</summary>
+        public static string defFontFamily = "Tahoma";
         // sales2: whether the user may type in the box (an access check decides); a box not accessed is read-only
         public bool Accessed
         {
