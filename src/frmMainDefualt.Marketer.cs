@@ -22,6 +22,7 @@ namespace Elsanex
             AddScreen(mnuMarketer, "نقاط بازاریاب روی نقشه", () => new FrmViewMarketerPoint(Program.User, EnSetrr.Browse));
             AddScreen(mnuMarketer, "خلاصه فروش بازاریاب", () => { new clsVisitor().kholaseForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "فروش بازاریاب به تفکیک کالا", () => { new clsVisitor().ForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuMarketer, "مشتریان بازاریاب", () => { new clsVisitor().MoshtareyanBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "بیشترین فروش مسیر بازاریاب", () => { new clsVisitor().MaxPathBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitVisitor, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش وضعیت ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitStatusVisitor, Program.User); return null; });
@@ -40,6 +41,21 @@ namespace Elsanex
                     return new BrowseKarkerdKoliBazaryab(Program.User, EnSetrr.Browse, dialog.txtAzTarikh.Text, dialog.txtTaTarikh.Text, codeHesab, dialog.labNameHesab.Text,
                         codeGorouhKala, dialog.labNameGorouhKala.Text, dialog.ListKala, dialog.UcLevel.VLevelAfloat1, dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3,
                         dialog.DtSelected);
+                }
+            });
+            // the same dialog, then the visitors' sales per goods item of the period, account, goods group and levels picked
+            AddScreen(mnuMarketer, "گزارش فروش ویزیتور به تفکیک کالا", () =>
+            {
+                using (var dialog = new frmGet_KarkerdKoliBazaryab(Program.User, EnSetrr.Browse))
+                {
+                    if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                        return null;
+                    decimal codeHesab;
+                    int codeGorouhKala;
+                    decimal.TryParse(dialog.txtCodeHesab.Text, out codeHesab);
+                    int.TryParse(dialog.txtCodeGorouhKala.Text, out codeGorouhKala);
+                    return new Menu__Marketer.Report.ReportSellVisitor.Browse_ReportSellVisitor(EnSetrr.Browse, Program.User, dialog.txtAzTarikh.Text, dialog.txtTaTarikh.Text,
+                        codeHesab, dialog.labNameHesab.Text, codeGorouhKala, dialog.labNameGorouhKala.Text, dialog.UcLevel.VLevelAfloat1, dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3);
                 }
             });
             // the same dialog, then the marketer's net performance per goods item of the first level picked

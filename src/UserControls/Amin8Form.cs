@@ -85,7 +85,7 @@ namespace Elsanex
 
         public user CurrentUsers
         {
-            get { return CurrentUser ?? Elsanex.Program.User; }
+            get { return CurrentUser; }
             set { CurrentUser = value; }
         }
 
@@ -2700,7 +2700,7 @@ namespace Elsanex
         /// handed none.</summary>
         public user objCurrentUsers
         {
-            get { return CurrentUser; }
+            get { return CurrentUser ?? Elsanex.Program.User; }
         }
 
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
@@ -3790,6 +3790,143 @@ namespace Elsanex
             }
         }
 
+        // goods movement without warehouse: the list screens' searches, keys, sort, search and print
+        /// <summary>Whether a search's conditions are joined with OR (any holds) rather than AND.</summary>
+        protected bool goSearch;
+
+        /// <summary>The conditions of the searches made on the screen's list.</summary>
+        protected System.Collections.IList lstSearchExpresion;
+
+        /// <summary>A search runs in the property of that name (whose values are of the type).</summary>
+        protected List<string> lstViewSearchProperties(string propertyName, Type type)
+        {
+            return lstViewSearchProperties(propertyName);
+        }
+
+        /// <summary>The condition of a row the screen has tested itself: it holds (NotEqual: it does not).</summary>
+        protected System.Linq.Expressions.Expression<Func<object, bool>> filterMethod_Or_And(FilterOperand filterOperand, bool holds, bool orAnd)
+        {
+            bool result = filterOperand == FilterOperand.NotEqual ? !holds : holds;
+            return row => result;
+        }
+
+        protected KeyActions lMethodCtrlF { get { return new KeyActions(this, Keys.Control | Keys.F); } }
+        protected KeyActions lMethodF3 { get { return new KeyActions(this, Keys.F3); } }
+        protected KeyActions lMethodCtrlP { get { return new KeyActions(this, Keys.Control | Keys.P); } }
+        protected KeyActions lMethodCtrlEnter { get { return new KeyActions(this, Keys.Control | Keys.Enter); } }
+        protected KeyActions lMethodHome { get { return new KeyActions(this, Keys.Home); } }
+        protected KeyActions lMethodF6 { get { return new KeyActions(this, Keys.F6); } }
+        protected KeyActions lMethodF7 { get { return new KeyActions(this, Keys.F7); } }
+
+        /// <summary>Sorts the grid on its current column, the other way round each time.</summary>
+        protected void SortGrid(DataGridView grid)
+        {
+            if (grid.CurrentCell == null)
+                return;
+            var column = grid.Columns[grid.CurrentCell.ColumnIndex];
+            bool ascending = grid.SortedColumn != column || grid.SortOrder != SortOrder.Ascending;
+            grid.Sort(column, ascending ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending);
+        }
+
+        /// <summary>Asks for a text and moves to the first row whose cell in the current column starts with it.</summary>
+        protected void SearchGrid(bool fromCurrentColumn, DataGridView grid)
+        {
+            int column = fromCurrentColumn && grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : 0;
+            if (column < grid.Columns.Count)
+                grid.SelectCellwithWChar(column, grid.Columns[column].Name, "جستجو");
+        }
+
+        /// <summary>Prints the grid's shown columns and rows under the screen's title (preview: in the report window first).</summary>
+        protected void DoPrint_DGV(bool preview, DataGridView grid)
+        {
+            var columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var table = new System.Data.DataTable(Name);
+            foreach (var c in columns)
+                table.Columns.Add(c.HeaderText == "" || table.Columns.Contains(c.HeaderText) ? c.Name : c.HeaderText);
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            var report = new Stubs.Reports.PlainReport { Title = Text };
+            report.AddData(table.TableName, table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
+        // orders (sefaresh): a grid after a cell's edit
+        /// <summary>Shows the grid's rows anew, with the values the end of an edit wrote into them.</summary>
+        protected void MoveColumn4Refresh(DataGridView grid)
+        {
+            grid.Refresh();
+        }
+
+        // reserved invoices: the looks of a screen's columns, given by their names
+        /// <summary>Gives the column named by each property of the object, in each of the screen's grids that has it, the look the property holds.</summary>
+        public void ColumnStyle(object styles)
+        {
+            var grids = new List<DataGridView>();
+            var controls = new Stack<Control>(new Control[] { this });
+            while (controls.Count > 0)
+            {
+                var control = controls.Pop();
+                if (control is DataGridView)
+                    grids.Add((DataGridView)control);
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            foreach (var property in styles.GetType().GetProperties())
+                foreach (var grid in grids)
+                {
+                    var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == property.Name || c.DataPropertyName == property.Name);
+                    var style = property.GetValue(styles, null) as KarinDataGridStyle;
+                    if (column != null && style != null)
+                        style.ApplyTo(column);
+                }
+        }
+
+        // club2: the CRM screens' keys, the column chooser, the screen's colours
+        /// <summary>The screen's action for Ctrl+Up.</summary>
+        public Action Key_CtrlUp { set { AddKey(Keys.Control | Keys.Up, value); } }
+        /// <summary>The screen's action for Ctrl+Down.</summary>
+        public Action Key_CtrlDown { set { AddKey(Keys.Control | Keys.Down, value); } }
+        /// <summary>The screen's action for Home.</summary>
+        public Action Key_Home { set { AddKey(Keys.Home, value); } }
+        /// <summary>The screen's action for End.</summary>
+        public Action Key_End { set { AddKey(Keys.End, value); } }
+
+        /// <summary>The window where the user shows or hides the columns of the screen's grid.</summary>
+        protected void SetColumn(Form screen, DataBaseControlers.LinqDataBaseDataContext db)
+        {
+            var grid = ControlsOf<DataGridView>(screen).FirstOrDefault();
+            if (grid != null)
+                using (var selector = new DataGridViewColumnSelector(grid.Columns))
+                    selector.ShowDialog(screen);
+        }
+
+        /// <summary>How a screen that picks rows was left (Ok: its choice stands).</summary>
+        public FormResult FormResult { get; set; }
+
+        private ScreenColors colorScheme;
+
+        /// <summary>The screen's colours by name ("Form.1": the screen's own background).</summary>
+        public ScreenColors ColorScheme
+        {
+            get { return colorScheme ?? (colorScheme = new ScreenColors(this)); }
+        }
+
+        public class ScreenColors
+        {
+            readonly Form form;
+
+            public ScreenColors(Form form)
+            {
+                this.form = form;
+            }
+
+            /// <summary>The colour of that name: the screen's background, or its text colour for "Text".</summary>
+            public System.Drawing.Color GetRequiredColor(string name)
+            {
+                return name == "Text" ? form.ForeColor : form.BackColor;
+            }
+        }
         // sales2: the screen leaves its busy state (the wait cursor) when its work is done or dropped
         protected void UnMakeBusy()
         {
@@ -3921,6 +4058,151 @@ namespace Elsanex
             get { return new KeyTool(this, () => ProcessTabKey(false)); }
         }
 
+        // sales2: purchase/sale report dialog: the colours of the confirm and exit buttons, the screen's controls in order, right to left
+        public class FormUserColors
+        {
+            public System.Drawing.Color pOkFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+            public System.Drawing.Color pExitFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+        }
+
+        protected FormUserColors amin8FormUsers { get; } = new FormUserColors();
+
+        /// <summary>Adds the panel's controls (and theirs) to the screen's controls, in the order they stand.</summary>
+        protected void AddControlToList(Control panel)
+        {
+            if (FormElements == null)
+                FormElements = new List<Control>();
+            FormElements.AddRange(AllControls(panel).Where(c => !FormElements.Contains(c)).ToList());
+        }
+
+        /// <summary>Lays the control and all it holds out from right to left.</summary>
+        protected void SetRightLeftControls(Control control)
+        {
+            control.RightToLeft = RightToLeft.Yes;
+            foreach (Control c in AllControls(control))
+                c.RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>Whether the screen is shown as a dialog.</summary>
+        protected bool pAmin8FormShowDialog
+        {
+            get { return Modal; }
+        }
+
+        // sales2: currency price list: the screen's status message, its place and way into view, its bar's search panel,
+        // refresh, selection and record count, its search and its columns by name
+        /// <summary>The status the screen shows (the message's text).</summary>
+        public string StatusMessage { get; private set; }
+
+        protected void Task_ChangeStatusMessage(Elsanex.Menu__Cost.enMessage message)
+        {
+            var field = typeof(Elsanex.Menu__Cost.enMessage).GetField(message.ToString());
+            var description = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            StatusMessage = description != null ? description.Description : message.ToString().Replace('_', ' ').Trim();
+        }
+
+        /// <summary>Puts the screen in the middle of the main window (of the screen, when it stands alone).</summary>
+        protected void AdjustLocation()
+        {
+            Control parent = MdiParent;
+            var area = parent != null ? parent.ClientRectangle : Screen.FromControl(this).WorkingArea;
+            Location = new System.Drawing.Point(Math.Max(0, (area.Width - Width) / 2), Math.Max(0, (area.Height - Height) / 2));
+        }
+
+        /// <summary>Brings the screen into view (a fade ends fully shown).</summary>
+        protected void DoShowInEffect(enTypeShow typeShow)
+        {
+            if (TopLevel && MdiParent == null)
+                Opacity = 1;
+        }
+
+        /// <summary>Shows the search panel when it is hidden and hides it when shown; the other panel keeps the rest.</summary>
+        protected void Task_BubbleBarSimple_ShowSearchPanel(Control searchPanel, bool visible, Control otherPanel)
+        {
+            searchPanel.Visible = !visible;
+            otherPanel.Dock = DockStyle.Fill;
+        }
+
+        /// <summary>Reads the screen's rows again (its own fetch).</summary>
+        protected void Task_BubbleBarSimple_Refresh()
+        {
+            var fetch = GetType().GetMethod("fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            if (fetch != null)
+                fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
+        }
+
+        protected void Task_BubbleBarSimple_SelectAll(DataGridView grid)
+        {
+            grid.SelectAll();
+        }
+
+        /// <summary>Shows on the bar which of the records is current: "record n of m".</summary>
+        protected void Task_BubbleBarSimple_SetPageNumberAndCenter(Amin8BubbleBar bar, int count, int position, int width)
+        {
+            bar.Text = count <= 0 ? "" : "رکورد " + (position + 1) + " از " + count;
+        }
+
+        /// <summary>The number of the rows the screen's grid shows.</summary>
+        protected int Record_Count
+        {
+            get
+            {
+                DataGridView grid = GridHandle;
+                return grid == null ? 0 : grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            }
+        }
+
+        /// <summary>What the screen's list is searched by (its rows' name unless the screen says another property).</summary>
+        protected SearchedByState SearchedBy { get; } = new SearchedByState { PropertyName = "Name" };
+
+        /// <summary>Whether the screen's reports are open.</summary>
+        protected bool frmlblReports { get; set; }
+
+        // sales2: tax report dialog: a child dialog made, set up and shown, and what follows its OK; the screen's controls enabled again
+        protected void DoShowChild<T>(Action<T> setUp, Action<T> afterOK) where T : Form, new()
+        {
+            using (var child = new T())
+            {
+                setUp(child);
+                if (child.ShowDialog(this) == DialogResult.OK)
+                    afterOK(child);
+            }
+        }
+
+        protected void DoEnable()
+        {
+            Enabled = true;
+            foreach (Control c in Controls)
+                c.Enabled = true;
+        }
+
+        /// <summary>The screen's grid's columns, made by name.</summary>
+        protected GridColumns ColumnProperties
+        {
+            get { return new GridColumns(GridHandle); }
+        }
+
+        public class GridColumns
+        {
+            private readonly DataGridView grid;
+
+            public GridColumns(DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            /// <summary>Adds a read-only column showing the property, with its caption, width, alignment and format.</summary>
+            public ClsColumnProperties Add_Column(string name, string headerText, int width, System.Windows.Forms.DataGridViewContentAlignment alignment, string toolTip, string format,
+                bool b1, bool b2, bool b3, bool b4, bool b5, bool b6, bool b7, bool b8, int maximumWidth)
+            {
+                var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
+                DataGridView g = grid;
+                if (g != null)
+                    column.SetColumns(ref g);
+                return column;
+            }
+        }
+
         // warehouse (wh2): the record dialogs of the manufacturing formulas
         /// <summary>Whether the user asked to edit the record the dialog shows.</summary>
         protected bool EditSupplied { get; set; }
@@ -3948,6 +4230,16 @@ namespace Elsanex
             if (!allowed)
                 ShowErrorMessage("شما مجوز حذف ندارید");
             return true;
+        }
+
+        // customers of a visitor: the screen's use and user under the names its base set them by, and the company's logo
+        public EnSetrr Amin8ESetrr { get { return ESetrr; } set { ESetrr = value; } }
+        public user Amin8CurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The company's logo the reports print; none is kept (null).</summary>
+        public System.Drawing.Image LogoExist()
+        {
+            return null;
         }
 
         // marketers' sales per goods: a screen made with the plain constructor sets itself up, its size, number and
@@ -4034,6 +4326,79 @@ namespace Elsanex
         protected bool IsFocusOnGridEx(DataGridView grid)
         {
             return grid != null && grid.ContainsFocus;
+        }
+
+        /// <summary>The display the screen is laid out for.</summary>
+        public ScreenDesignInfo ScreenDesign
+        {
+            get { return new ScreenDesignInfo(); }
+        }
+
+        public class ScreenDesignInfo
+        {
+            /// <summary>A display at least 1280 points wide (the screens show their big icons there).</summary>
+            public bool IsBigScreen
+            {
+                get { return Screen.PrimaryScreen.Bounds.Width >= 1280; }
+            }
+        }
+
+        /// <summary>Limits the screen to what its user may do: this database keeps no access rules per screen, so
+        /// every user who opened it may use it.</summary>
+        protected void SetRunnerAccess()
+        {
+        }
+
+        /// <summary>Lets go of the screen's database context before it closes.</summary>
+        protected void FreeFormResources()
+        {
+            if (dataContext != null)
+                dataContext.Dispose();
+            dataContext = null;
+        }
+
+        /// <summary>The column the screen's list was last ordered on (-1: none).</summary>
+        public int OrderByColumnIndex { get; set; } = -1;
+
+        /// <summary>Gives the screen's grid the program's common look.</summary>
+        protected void SetGridProperties()
+        {
+            if (GridHandle != null)
+                Elsanex.ClsMain.DataGridViewSetting(GridHandle);
+        }
+
+        /// <summary>The settings of the screen's grid: row selector shown, cells editable, columns made from the rows.</summary>
+        public GridSettingValues gridSetting
+        {
+            get { return new GridSettingValues(this); }
+        }
+
+        public class GridSettingValues
+        {
+            private readonly Amin8Form form;
+
+            public GridSettingValues(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public bool ShowSelector
+            {
+                get { return form.GridHandle != null && form.GridHandle.RowHeadersVisible; }
+                set { if (form.GridHandle != null) form.GridHandle.RowHeadersVisible = value; }
+            }
+
+            public bool AllowEditing
+            {
+                get { return form.GridHandle != null && !form.GridHandle.ReadOnly; }
+                set { if (form.GridHandle != null) form.GridHandle.ReadOnly = !value; }
+            }
+
+            public bool AutoGenerateColumns
+            {
+                get { return form.GridHandle != null && form.GridHandle.AutoGenerateColumns; }
+                set { if (form.GridHandle != null) form.GridHandle.AutoGenerateColumns = value; }
+            }
         }
 
         /// <summary>The node shown above the node (the node itself at the top).</summary>
@@ -4196,6 +4561,25 @@ namespace Elsanex
             }
         }
 
+        // goods movement without warehouse
+        private DataGridView grid;
+
+        /// <summary>Gives the grid the screen's columns over the rows' properties (the colours and the list code are the
+        /// original grid's looks, not kept).</summary>
+        public void CreateGrid(DataGridView grid, List<System.Reflection.PropertyInfo> properties, bool editable, bool addRows, string allRowsText,
+            List<int> colorColumns, List<System.Drawing.Color> backColors, List<System.Drawing.Color> foreColors, object listCode)
+        {
+            this.grid = grid;
+            GetGridWithNavigation(grid, properties, editable, addRows, allRowsText, null, null, null);
+        }
+
+        /// <summary>Shows the grid made last with its rows.</summary>
+        public void EditGridShow()
+        {
+            if (grid != null)
+                grid.Refresh();
+        }
+
         /// <summary>The search the navigator keeps for the grid of that name (it keeps none: null).</summary>
         public SearchedByState NewGetData(string propertyName, string text, FilterOperand operand, string key, string gridName, string title, object access)
         {
@@ -4281,6 +4665,7 @@ namespace Elsanex
         public LinqDataBaseDataContext TblDB
         {
             get { return db; }
+            set { db = value; }
         }
 
         /// <summary>The screen's keys: the one that registers, the one that cancels, and the others listed.</summary>

@@ -659,6 +659,46 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+        // club2: the CRM parameters' columns
+        /// <summary>Adds the column of the property name to the grid with its header, width and alignment, at its place
+        /// (ordinal, from 1), hidden when asked; the group caption, cell style and field type are the grid's own.</summary>
+        public DataGridViewColumn AddColumn(DataGridView grid, string groupCaption, string name, string headerText, int width,
+            Infragistics.Win.UltraWinGrid.HAlign align, Infragistics.Win.UltraWinGrid.UltraGridColumn.UltraGridColumnStyle style,
+            int ordinal, DataBaseControlers.viewCRMParameter.EnTypeFeild type, bool hidden)
+        {
+            Name = name; DataPropertyName = name; HeaderText = headerText; Width = width; Visible = !hidden;
+            Alignment = align == Infragistics.Win.UltraWinGrid.HAlign.Center ? DataGridViewContentAlignment.MiddleCenter
+                : align == Infragistics.Win.UltraWinGrid.HAlign.Left ? DataGridViewContentAlignment.MiddleLeft : DataGridViewContentAlignment.MiddleRight;
+            grid.AutoGenerateColumns = false;
+            SetColumns(ref grid);
+            var added = grid.Columns[name];
+            added.DisplayIndex = Math.Min(Math.Max(ordinal - 1, 0), grid.Columns.Count - 1);
+            return added;
+        }
+
+        // goods movement without warehouse: the name a search of the column goes by
+        /// <summary>The property of the rows the column shows, as a search names it.</summary>
+        public string Alias
+        {
+            get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
+        }
+
+        // sales2: currency price list: the column goes to the grid at that width
+        public void Add_to_DataGridView_Column(DataGridView grid, int width)
+        {
+            Width = width;
+            SetColumns(ref grid);
+        }
+
+        // customers of a visitor: a column of the list's property, of its kind, width and place
+        public ClsColumnProperties(System.Collections.IEnumerable source, string name, string headerText, GridviewColumnType_Str type, int width = 100, int displayIndex = -1)
+            : this(name, headerText)
+        {
+            Width = width;
+            DisplayIndex = displayIndex;
+            ColumnType = type;
+            Format = type == GridviewColumnType_Str.DgvIntegerColumn ? "#,0" : type == GridviewColumnType_Str.DgvDecimalColumn3 ? "#,0.###" : Format;
+        }
 
         // marketers' visiting schedules
         /// <summary>The column's Persian title.</summary>
@@ -674,9 +714,64 @@ namespace Utilities
 
         /// <summary>The column's name (the field it shows), as a designer names it.</summary>
         public string Value { get => Name; set => Name = value; }
+
+        // SMS templates: hidden columns, check box columns and the grid column of the settings
+        public bool ColumnHidden
+        {
+            get { return !Visible; }
+            set { Visible = !value; }
+        }
+
+        public global::Utilities.ColType CellType
+        {
+            get { return DataType == typeof(bool) ? global::Utilities.ColType.CheckBox : global::Utilities.ColType.TextBox; }
+            set { DataType = value == global::Utilities.ColType.CheckBox ? typeof(bool) : DataType == typeof(bool) ? null : DataType; }
+        }
+
+        public DataGridViewColumn SetGridColumnProperty()
+        {
+            return Column;
+        }
+
+        // archive and SMS lists: a column made from its settings
+        public ClsColumnProperties(ColumnProperties properties) : this(properties.Name, properties.HeaderText, properties.Width)
+        {
+            ReadOnly = properties.ReadOnly;
+            Column.HeaderCell.Style.Alignment = properties.HeaderAlignment;
+            Column.DefaultCellStyle.Alignment = properties.CellAlignment;
+            Column.AutoSizeMode = properties.AutoSizeMode;
+        }
+    }
+
+    /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>
+    public class ColumnProperties
+    {
+        public ColumnProperties(string name, string headerText, int width,
+            DataGridViewContentAlignment headerAlignment = DataGridViewContentAlignment.MiddleCenter,
+            DataGridViewContentAlignment cellAlignment = DataGridViewContentAlignment.MiddleCenter,
+            bool readOnly = true, DataGridViewAutoSizeColumnMode autoSizeMode = DataGridViewAutoSizeColumnMode.None, bool passtoconvert = false)
+        {
+            Name = name;
+            HeaderText = headerText;
+            Width = width;
+            HeaderAlignment = headerAlignment;
+            CellAlignment = cellAlignment;
+            ReadOnly = readOnly;
+            AutoSizeMode = autoSizeMode;
+        }
+
+        public string Name { get; }
+        public string HeaderText { get; }
+        public int Width { get; }
+        public DataGridViewContentAlignment HeaderAlignment { get; }
+        public DataGridViewContentAlignment CellAlignment { get; }
+        public bool ReadOnly { get; }
+        public DataGridViewAutoSizeColumnMode AutoSizeMode { get; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>
     public enum enColumnType { TextColumn, NumericColumn, CurrencyColumn, PersianDateColumn, TimeColumn }
-}
 
+    /// <summary>What a grid column's cells are.</summary>
+    public enum ColType { TextBox, CheckBox }
+}
