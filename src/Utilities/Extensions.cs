@@ -329,6 +329,61 @@ namespace Utilities
         /// <summary>The amount with thousands separators: whole, or rounded to that many decimals.</summary>
         public static string Humanize(this decimal value, bool whole, int decimals = 0) =>
             whole ? Math.Round(value).ToString("#,0") : Math.Round(value, decimals).ToString("#,0." + new string('#', Math.Max(decimals, 0)));
+
+        // cost (wh2): a grid column's search: the text searched for against a row's text or number
+        /// <summary>
+        /// Whether the row's text passes the search text as the operand says: equal, not equal, starts or ends with,
+        /// or their negations; contains for any other operand. An empty search lets every row pass.
+        /// </summary>
+        public static bool StringExpressionMethod(this string filter, string value, FilterOperand operand)
+        {
+            if (string.IsNullOrEmpty(filter))
+                return true;
+            value = value ?? "";
+            switch (operand)
+            {
+                case FilterOperand.Equal: return value == filter;
+                case FilterOperand.NotEqual: return value != filter;
+                case FilterOperand.StartsWith: return value.StartsWith(filter, StringComparison.Ordinal);
+                case FilterOperand.EndsWith: return value.EndsWith(filter, StringComparison.Ordinal);
+                case FilterOperand.NotContains: return !value.Contains(filter);
+                case FilterOperand.NotStartsWith: return !value.StartsWith(filter, StringComparison.Ordinal);
+                case FilterOperand.NotEndsWith: return !value.EndsWith(filter, StringComparison.Ordinal);
+                default: return value.Contains(filter);
+            }
+        }
+
+        /// <summary>
+        /// Whether the row's number compares with the searched number as the operand says (equal for any operand that
+        /// is no comparison). An empty search lets every row pass; a search that is no number, none.
+        /// </summary>
+        public static bool DecimalExpressionMethod(this string filter, decimal value, FilterOperand operand)
+        {
+            if (string.IsNullOrEmpty(filter))
+                return true;
+            decimal number;
+            if (!decimal.TryParse(ClsNumber.ToLatinDigits(filter), NumberStyles.Number, CultureInfo.InvariantCulture, out number))
+                return false;
+            switch (operand)
+            {
+                case FilterOperand.NotEqual: return value != number;
+                case FilterOperand.GreaterThan: return value > number;
+                case FilterOperand.LessThan: return value < number;
+                case FilterOperand.GreaterThanOrEqual: return value >= number;
+                case FilterOperand.LessThanOrEqual: return value <= number;
+                default: return value == number;
+            }
+        }
+
+        /// <summary>The same for a number the row holds as text (a text that is no number passes no search).</summary>
+        public static bool DecimalExpressionMethod(this string filter, string value, FilterOperand operand)
+        {
+            decimal number;
+            if (string.IsNullOrEmpty(filter))
+                return true;
+            return decimal.TryParse(ClsNumber.ToLatinDigits(value ?? ""), NumberStyles.Number, CultureInfo.InvariantCulture, out number)
+                && filter.DecimalExpressionMethod(number, operand);
+        }
     }
 
     /// <summary>Conditions built up for a list's filter.</summary>
