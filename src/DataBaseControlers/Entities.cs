@@ -137,7 +137,11 @@ namespace DataBaseControlers
         {
             get { return LinqDataBaseDataContext.CurrentContext.GetTable<Class.F_Cost.clsViewCostChangePiece>(); }
         }
-        public static string CostUsedMaterialInMonth_View { get; set; }
+        /// <summary>The goods used at the workstations, a line per date, goods item and invoice.</summary>
+        public static System.Linq.IQueryable<Class.F_Cost.clsViewCostUsedMaterialInMonth> CostUsedMaterialInMonth_View
+        {
+            get { return LinqDataBaseDataContext.CurrentContext.GetTable<Class.F_Cost.clsViewCostUsedMaterialInMonth>(); }
+        }
     }
 
     public partial class factorchecked

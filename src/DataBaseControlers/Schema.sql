@@ -1778,3 +1778,30 @@ GO
 -- club2: the template title of a CRM parameter
 ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
 GO
+-- cost: the goods used at the workstations
+CREATE TABLE [dbo].[CostUsedMaterialInMonth_View] (
+    [CostUsedMaterialInMonthID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [WorkStationId] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationName] NVARCHAR(200) NULL,
+    [KalaCode] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [KalaName] NVARCHAR(200) NULL,
+    [Satr] INT NOT NULL DEFAULT 0,
+    [FactorNumber] INT NOT NULL DEFAULT 0,
+    [PlanTypeID] INT NOT NULL DEFAULT 0,
+    [PlanTypeName] NVARCHAR(100) NULL,
+    [CostActionTypeId] INT NOT NULL DEFAULT 0,
+    [CostActionTypeName] NVARCHAR(100) NULL,
+    [CostPersonalCode] INT NOT NULL DEFAULT 0,
+    [CostPersonalName] NVARCHAR(200) NULL,
+    [DefaultUseInPieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [RealUsePieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafEstemal] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafEstemalPieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafEstemalWastage] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafWastagePieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [EstemalWastagePieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [CostPerPieces] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tafavot] DECIMAL(18,3) NOT NULL DEFAULT 0
+)
+GO

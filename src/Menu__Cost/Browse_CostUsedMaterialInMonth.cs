@@ -262,7 +262,7 @@ namespace Elsanex.Menu__Cost
                 this.newAmin8DataGridView1.AutoGenerateColumns = false;
                 this.newAmin8DataGridView1.DataSource = null;
                 this.newAmin8DataGridView1.Columns.Clear();
-                this.newAmin8DataGridView1.SetPropertyGridView(this.EnSetrr, _ListColumn, this.amin8BubbleBar1, ref this.bindingSource1);
+                this.newAmin8DataGridView1.SetPropertyGridView(this.ESetrr, _ListColumn, this.amin8BubbleBar1, ref this.bindingSource1);
                 this.newAmin8DataGridView1.DataSource = this.bindingSource1;
                 this.newAmin8DataGridView1.AddHeader("قیمت مصرفی مواد");
                 this.newAmin8DataGridView1.AddFooterRecordCount();

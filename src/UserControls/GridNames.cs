@@ -2402,6 +2402,40 @@ namespace Elsanex
             save.Invoke(list, new object[] { DataSetDBScript_Save });
             return true;
         }
+
+        /// <summary>Makes the grid's columns from the screen's column settings, bound through the binding source.</summary>
+        public void SetPropertyGridView(global::Utilities.EnSetrr setrr, System.Collections.Generic.List<global::Utilities.ClsColumnProperties> columns,
+            Amin8BubbleBar bar, ref BindingSource source)
+        {
+            SetPropertyGridView_New(setrr, columns, bar, ref source);
+        }
+
+        /// <summary>Hides the grid while it is made (the number: the percent of its work done), and shows it again.</summary>
+        public void DoHideGrid(int percent)
+        {
+            Visible = false;
+        }
+
+        public void DoShowGrid()
+        {
+            Visible = true;
+        }
+
+        /// <summary>Searches the current column, the bound list filtering by the screen's filter of a column.</summary>
+        public void nDoSearch<T>(Func<string, string, global::Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filter)
+        {
+            var source = DataSource as BindingSource;
+            var list = (source != null ? source.DataSource : DataSource) as DataBaseControlers.Amin8BindingList<T>;
+            if (list != null)
+                list.FilterMethod = filter;
+            SearchInCurrentColumn();
+        }
+
+        /// <summary>The same search where the program runs under a volume licence.</summary>
+        public void nDoSearch_VL<T>(Func<string, string, global::Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filter)
+        {
+            nDoSearch(filter);
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView

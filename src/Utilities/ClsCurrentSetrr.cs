@@ -39,6 +39,9 @@ namespace Utilities
                 set { base[key] = value; }
             }
         }
+
+        // cost (wh2): the question before an empty list is printed
+        public string InfMsgPrintF2 => "فهرست خالی است. باز هم چاپ شود؟";
     }
 
     /// <summary>The names of a screen's options in ClsCurrentSetrr.setings.</summary>

@@ -353,8 +353,8 @@ namespace DataBaseControlers.Class.F_Cost
         public string BBStandardUseForPlan { get; set; }
         public decimal BBUseAmountOfMonth { get; set; }
         public decimal BBUseAmountOfThirtyDay { get; set; }
-        public string KalaName { get; set; }
-        public string WorkStationName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string KalaName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string WorkStationName { get; set; }
     }
 
     /// <summary>A cost workstation with its parent's name and its type's name (view dbo.ViewCostWorkStation).</summary>
