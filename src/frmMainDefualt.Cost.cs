@@ -76,6 +76,14 @@ namespace Elsanex
             AddScreen(mnuCost, "فروش کالا با شهر", () => new Menu__Cost.ReportCost.Browse_ReportForoshWithCity(EnSetrr.Browse, Program.User,
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, "", 0, "", 0, "",
                 new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), ""));
+            // the goods used over the year at the workstation of the latest line, every goods item
+            AddScreen(mnuCost, "مصرف مواد در ماه", () =>
+            {
+                var last = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostUsedMaterialInMonth>().OrderByDescending(r => r.CostUsedMaterialInMonthID).FirstOrDefault()
+                    ?? new clsViewCostUsedMaterialInMonth();
+                return new Browse_CostUsedMaterialInMonth(Program.User, EnSetrr.Browse, string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString,
+                    last.WorkStationId, last.WorkStationName, new System.Collections.Generic.List<decimal>());
+            });
         }
     }
 }

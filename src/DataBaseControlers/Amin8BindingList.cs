@@ -578,6 +578,12 @@ namespace DataBaseControlers
             var db = LinqDataBaseDataContext.CurrentContext;
             db.GetType().GetMethod(name).Invoke(db, new object[] { this.ToList() });
         }
+
+        /// <summary>The list's rows.</summary>
+        public IList<T> List
+        {
+            get { return this; }
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

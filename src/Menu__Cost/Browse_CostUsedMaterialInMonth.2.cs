@@ -55,7 +55,7 @@ namespace Elsanex.Menu__Cost
                         ExcelApp oExcel = new ExcelApp();
                         clsCommon.CreateExcellDocument oExcellDocument = new clsCommon.CreateExcellDocument(oExcel);
 
-                        System.Data.DataTable Tbl = (System.Data.DataTable)newAmin8DataGridView1.DataSource; ;
+                        System.Data.DataTable Tbl = newAmin8DataGridView1.DataTableSortFiltter; ;
 
 
                         #region ADD Header

@@ -2410,6 +2410,17 @@ namespace Elsanex
             SetPropertyGridView_New(setrr, columns, bar, ref source);
         }
 
+        /// <summary>An edit button under the grid: it opens the current cell for editing (as F2 does), where the cell may be edited.</summary>
+        public NewAmin8DataGridView AddFooterEditCommand()
+        {
+            if (Parent == null || Parent.Controls.ContainsKey(Name + "Edit"))
+                return this;
+            var edit = new Button { Name = Name + "Edit", Text = "ویرایش", Dock = DockStyle.Bottom, Height = 24 };
+            edit.Click += (s, e) => { Focus(); BeginEdit(true); };
+            Parent.Controls.Add(edit);
+            return this;
+        }
+
         /// <summary>Hides the grid while it is made (the number: the percent of its work done), and shows it again.</summary>
         public void DoHideGrid(int percent)
         {

@@ -179,6 +179,14 @@ namespace Utilities
         public static PersianDate GetDateShamsi(string date) => PersianDate.Parse(date);
 
         public static string GetMyDateStringSh(PersianDate date) => date.ToString();
+
+        // cost (wh2): the file a report is exported to
+        /// <summary>The Excel file the user names to save to; empty when the user cancels.</summary>
+        public static string SaveDialogExcelFile()
+        {
+            using (var dialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx|Excel 97-2003 (*.xls)|*.xls", DefaultExt = "xlsx" })
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : "";
+        }
     }
 
     public static class InputLanguage

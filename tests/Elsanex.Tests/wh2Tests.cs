@@ -236,5 +236,37 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+    
+        [Fact]
+        public void GoodsUsedInTheMonthListTheWorkstationsLinesOfTheYear()
+        {
+            string today = PersianDate.TodayString;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostUsedMaterialInMonth>();
+                table.InsertAllOnSubmit(new[]
+                {
+                    new DataBaseControlers.Class.F_Cost.clsViewCostUsedMaterialInMonth { WorkStationId = 9501, Tarikh = "1390/01/01", KalaCode = 1, KalaName = "کهنه" },
+                    new DataBaseControlers.Class.F_Cost.clsViewCostUsedMaterialInMonth { WorkStationId = 9502, Tarikh = today, KalaCode = 2, KalaName = "دیگر" },
+                    new DataBaseControlers.Class.F_Cost.clsViewCostUsedMaterialInMonth { WorkStationId = 9501, Tarikh = today, KalaCode = 3, KalaName = "سیم", RealUsePieces = 12 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "مصرف مواد در ماه").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Cost.Browse_CostUsedMaterialInMonth>().Last();
+                var rows = Rows<DataBaseControlers.Class.F_Cost.clsViewCostUsedMaterialInMonth>(screen);
+                Assert.Equal(new[] { "سیم" }, rows.Select(r => r.KalaName));
+                Assert.Equal(12m, rows[0].RealUsePieces);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
