@@ -56,9 +56,67 @@ namespace Elsanex
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.gp = new NewUCGroupPanel();
+            this.dataGridView1 = new Amin8DataGridView();
+            this.lblSearch = new UCLabel();
+            this.tableLayoutPanel1 = new UCTableLayoutPanel();
+            this.laTedadFactor = new UCLabel();
+            this.labTedadFactor = new UCLabel();
+            this.laJamTedadFactor = new UCLabel();
+            this.labJamTedadFactor = new UCLabel();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new BubbleBarTab(this.components);
+            this.SuspendLayout();
+            this.lblSearch.Name = "lblSearch";
+            this.lblSearch.Dock = DockStyle.Top;
+            this.labJamTedadFactor.Name = "labJamTedadFactor";
+            this.labJamTedadFactor.Text = "جمع تعداد:";
+            this.laJamTedadFactor.Name = "laJamTedadFactor";
+            this.labTedadFactor.Name = "labTedadFactor";
+            this.laTedadFactor.Name = "laTedadFactor";
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.Dock = DockStyle.Bottom;
+            this.tableLayoutPanel1.Height = 28;
+            this.tableLayoutPanel1.ColumnCount = 4;
+            this.tableLayoutPanel1.RowCount = 1;
+            this.tableLayoutPanel1.Controls.Add(this.labJamTedadFactor, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.laJamTedadFactor, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.labTedadFactor, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.laTedadFactor, 3, 0);
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Dock = DockStyle.Fill;
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView1.DataSourceChanged += new EventHandler(this.dataGridView1_DataSourceChanged);
+            this.dataGridView1.SizeChanged += new EventHandler(this.dataGridView1_SizeChanged);
+            this.gp.Name = "gp";
+            this.gp.Dock = DockStyle.Fill;
+            this.gp.Controls.Add(this.dataGridView1);
+            this.gp.Controls.Add(this.lblSearch);
+            this.gp.Controls.Add(this.tableLayoutPanel1);
+            this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = DockStyle.Bottom;
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.amin8BubbleBar1.ButtonClick += new ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.RightToLeft = RightToLeft.Yes;
+            this.Text = "فاکتورهای مدت دار";
+            this.Controls.Add(this.gp);
+            this.Controls.Add(this.amin8BubbleBar1);
+            this.Name = "Browse_ListFactorModatDar";
+            this.Load += new EventHandler(this.Browse_ListFactorModatDar_Load);
+            this.Shown += new EventHandler(this.Browse_ListFactorModatDar_Shown);
+            this.ResumeLayout(false);
         }
 
         /// <summary>

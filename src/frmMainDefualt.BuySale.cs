@@ -66,6 +66,8 @@ namespace Elsanex
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));
             AddScreen(mnuBuySale, "ورود و خروج انبار گزارش نشده", () => { new clsAli().VorodKhorojNotAnbar(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "فاکتورهای مدت دار", () => new Browse_ListFactorModatDar("فاکتورهای مدت دار", 0, 0, Program.User.StartDate, Program.User.EndDate,
+                new List<int>(), "", "", Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "فاکتورهای رزرو شده", () =>
             {
                 var picked = ReservedFactors();

@@ -1694,3 +1694,6 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- sales: invoices with due dates (term invoices) of an account, and whether each due date is passed
+CREATE TABLE [dbo].[sarresidtarkibi] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Mode] INT NOT NULL DEFAULT 0, [CodeHesab] BIGINT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [FactorID] INT NOT NULL DEFAULT 0, [factorDescription] NVARCHAR(200) NULL, [SanadCount] DECIMAL(18,0) NOT NULL DEFAULT 0, [DateSarResid] NVARCHAR(10) NULL, [TitleCode] INT NOT NULL DEFAULT 0, [Pas] BIT NOT NULL DEFAULT 0)
+GO

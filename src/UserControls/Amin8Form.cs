@@ -3851,6 +3851,12 @@ namespace Elsanex
             DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
         }
 
+        // invoices with due dates: the program's settings the screen reads
+        protected ApplicationSetting currApplicationSetting
+        {
+            get { return ApplicationSetting.Current; }
+        }
+
         // orders (sefaresh): a grid after a cell's edit
         /// <summary>Shows the grid's rows anew, with the values the end of an edit wrote into them.</summary>
         protected void MoveColumn4Refresh(DataGridView grid)

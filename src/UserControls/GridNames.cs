@@ -3010,7 +3010,8 @@ namespace Elsanex
         /// <summary>The columns a search of the grid may go by, and the one it goes by (set by the chooser made for the grid).</summary>
         public Amin8GridEXSearchColumn SearchColumns { get; set; }
         /// <summary>Makes, after the columns made from the bound table's fields, those the runtime left out (Mono makes none
-        /// for a picture's bytes, nor for a field whose name differs from another's only in case), as .NET makes them.</summary>
+        /// for a picture's bytes, nor for a field whose name differs from another's only in case), as .NET makes them; a
+        /// column the screen made under a field's name shows that field, once.</summary>
         protected override void OnDataSourceChanged(EventArgs e)
         {
             base.OnDataSourceChanged(e);
@@ -3018,8 +3019,20 @@ namespace Elsanex
             var table = list as System.ComponentModel.ITypedList;
             if (!AutoGenerateColumns || table == null || !string.IsNullOrEmpty(DataMember))
                 return;
+            bool rebind = false;
             foreach (System.ComponentModel.PropertyDescriptor field in table.GetItemProperties(null))
-                if (!Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName == field.Name))
+            {
+                // a column the screen made under the field's name, bound to nothing, shows the field (in its place)
+                var named = Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName == field.Name || c.DataPropertyName == "" && c.Name == field.Name)
+                    .OrderBy(c => c.Index).ToList();
+                if (named.Count > 0)
+                {
+                    rebind |= named[0].DataPropertyName == "";
+                    named[0].DataPropertyName = field.Name;
+                    foreach (var repeat in named.Skip(1))
+                        Columns.Remove(repeat);
+                }
+                else
                 {
                     var type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
                     DataGridViewColumn column = type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type) ? new DataGridViewImageColumn { CellTemplate = new PictureCell() }
@@ -3029,6 +3042,14 @@ namespace Elsanex
                     column.ReadOnly = field.IsReadOnly;
                     Columns.Add(column);
                 }
+            }
+            // the rows are read again, so the columns bound now show their fields
+            if (rebind)
+            {
+                var source = DataSource;
+                DataSource = null;
+                DataSource = source;
+            }
         }
 
         // orders (sefaresh): a line under the grid with the total of a column
@@ -3052,6 +3073,28 @@ namespace Elsanex
         {
             foreach (var footer in totalFooters)
                 footer.Update();
+        }
+
+        // invoices with due dates: the current row's data row, the grid's row template, and its filters cleared
+        /// <summary>The table row of the current row; null when there is none or the grid shows no table.</summary>
+        public System.Data.DataRow GetCurrentDataRow()
+        {
+            var row = GetRow();
+            return row == null ? null : (row.DataBoundItem as System.Data.DataRowView)?.Row;
+        }
+
+        /// <summary>The row the grid's new rows are made like.</summary>
+        public DataGridViewRow Template
+        {
+            get { return RowTemplate; }
+        }
+
+        /// <summary>Shows every row of the grid's table again (its filter cleared).</summary>
+        public void ClearCustomFilters()
+        {
+            var view = DataSource as System.Data.DataView ?? (DataSource as System.Data.DataTable)?.DefaultView;
+            if (view != null)
+                view.RowFilter = "";
         }
 
         /// <summary>A picture cell that shows no picture for an empty field.</summary>

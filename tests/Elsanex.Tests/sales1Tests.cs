@@ -141,5 +141,29 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void TermInvoicesListThePeriodsInvoicesByDateAndTotalTheirDocuments()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.sarresidtarkibi");
+                db.ExecuteCommand("INSERT INTO dbo.sarresidtarkibi (Mode, CodeHesab, Date, FactorID, factorDescription, SanadCount, DateSarResid) VALUES (0, 7201, '1405/04/01', 31, N'فروش اقساطی', 3, '1405/07/01')");
+                db.ExecuteCommand("INSERT INTO dbo.sarresidtarkibi (Mode, CodeHesab, Date, FactorID, factorDescription, SanadCount, DateSarResid) VALUES (0, 7202, '1405/02/10', 30, N'فروش مدت دار', 2, '1405/05/10')");
+                db.ExecuteCommand("INSERT INTO dbo.sarresidtarkibi (Mode, CodeHesab, Date, FactorID, factorDescription, SanadCount, DateSarResid) VALUES (0, 7201, '1404/02/10', 29, N'پارسال', 9, '1404/05/10')");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_ListFactorModatDar>(main, main.mnuBuySale, "فاکتورهای مدت دار");
+                var rows = Rows(screen, "dataGridView1");
+                Assert.Equal(new[] { "30", "31" }, rows.Select(r => Convert.ToString(r.Cells["FactorID"].Value)).ToArray());
+                Assert.Equal("5", screen.Controls.Find("laJamTedadFactor", true).Single().Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
