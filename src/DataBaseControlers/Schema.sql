@@ -210,7 +210,7 @@ CREATE TABLE [dbo].[tblchktemplate] (
 )
 GO
 CREATE VIEW [dbo].[viewSMSTemplate] AS
-SELECT TblChkTemplateId AS ID, Title FROM tblchktemplate
+SELECT TblChkTemplateId AS ID, Title, TblChkTemplateId AS Template_Id, Title AS Template_Name, [Text] AS Template_Text FROM tblchktemplate
 GO
 CREATE TABLE [dbo].[tblTickets] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1601,6 +1601,22 @@ GO
 -- sales and purchase: the names of the operation titles
 ALTER TABLE [dbo].[title] ADD [Name] NVARCHAR(100) NULL
 GO
+-- pricing: the currency rates set for the goods, and the goods' stock as the currency price list reads it
+CREATE TABLE [dbo].[viewHistoryCurrencyPrice] (
+    [RowID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ID] INT NOT NULL,
+    [Date] DATETIME NULL,
+    [Value] DECIMAL(18,4) NULL
+)
+GO
+CREATE VIEW [dbo].[viewMojodyFull] AS
+SELECT Code_Kala AS AnbarId, SUM(Input - Output) AS Qty, SUM(Input - Output) AS Qty_WithOutPKH FROM Mojoudi GROUP BY Code_Kala
+GO
+CREATE VIEW [dbo].[viewMojodyWithPKH] AS
+SELECT Anbar_Code AS AnbarId, Code_Kala AS GoodsId, 0 AS UnitId, 0 AS Qty_WithPKH FROM Mojoudi GROUP BY Anbar_Code, Code_Kala
+GO
+ALTER TABLE [dbo].[user] ADD [Access_CalcuateFastMojody] INT NOT NULL DEFAULT 1
+GO
 -- warehouse: goods (attribute values of goods items)
 ALTER TABLE [dbo].[user] ADD [SeeAllGoodsByStockInvoice] BIT NULL
 GO
@@ -1687,6 +1703,15 @@ CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
     [TempValueId] BIGINT NOT NULL PRIMARY KEY,
     [titles] NVARCHAR(1000) NULL)
 GO
+-- archive (baygani): the templates hidden from users, and the templates under the name their lists use
+CREATE TABLE [dbo].[hidentemplate] (
+    [ID] INT NOT NULL,
+    [IDUser] BIGINT NOT NULL,
+    PRIMARY KEY ([ID], [IDUser]))
+GO
+CREATE VIEW [dbo].[template] AS
+SELECT TblChkTemplateId AS ID, Code, Title FROM tblchktemplate
+GO
 -- management: power substations, and the cities with their townships
 CREATE TABLE [dbo].[substation] ([SubstationID] BIGINT NOT NULL PRIMARY KEY, [SubstationName] NVARCHAR(100) NULL)
 GO
@@ -1696,4 +1721,40 @@ CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [Town
 GO
 -- sales: invoices with due dates (term invoices) of an account, and whether each due date is passed
 CREATE TABLE [dbo].[sarresidtarkibi] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Mode] INT NOT NULL DEFAULT 0, [CodeHesab] BIGINT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [FactorID] INT NOT NULL DEFAULT 0, [factorDescription] NVARCHAR(200) NULL, [SanadCount] DECIMAL(18,0) NOT NULL DEFAULT 0, [DateSarResid] NVARCHAR(10) NULL, [TitleCode] INT NOT NULL DEFAULT 0, [Pas] BIT NOT NULL DEFAULT 0)
+GO
+-- cost: the coupon consumption lines of a workstation in a cost domain
+CREATE TABLE [dbo].[Cost_CostWorkStationMasrafKup] (
+    [RadifCostWorkStationMasrafKup_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] INT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [khForosh] INT NOT NULL DEFAULT 0,
+    [NameKhForosh] NVARCHAR(200) NULL,
+    [FactorCode] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0,
+    [FullKala] NVARCHAR(200) NULL,
+    [GotrKala] NVARCHAR(50) NULL,
+    [Tull] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Arzz] NVARCHAR(50) NULL,
+    [Gatee] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Ton] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Masahat] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- marketers: the customers of the visitors' invoices, and what they paid by voucher
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [CodeHesab] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [OnvanHesab] NVARCHAR(200) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Tel] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Mobile] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Address] NVARCHAR(300) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Bon] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+-- club2: the template title of a CRM parameter
+ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
 GO

@@ -158,11 +158,19 @@ namespace DataBaseControlers
 
     public partial class ViewHidenTemplate
     {
-        public long ChkTemplate_ID { get; set; }
+        public int ChkTemplate_ID { get; set; }
         public string fullname { get; set; }
         public long iduser { get; set; }
         public string UserName { get; set; }
         public ViewHidenTemplate() { }
+
+        /// <summary>The template hidden from the user of that name.</summary>
+        public ViewHidenTemplate(int chkTemplateID, int idUser, string fullName)
+        {
+            ChkTemplate_ID = chkTemplateID;
+            iduser = idUser;
+            fullname = fullName;
+        }
     }
 
     public partial class ViewKarkerdKoliBazaryab
@@ -794,15 +802,6 @@ namespace DataBaseControlers
         public string name_kala { get; set; }
     }
 
-    public partial class clsViewMoshtareyanBazaryab
-    {
-        public string Address { get; set; }
-        public string DisplayMember { get; set; }
-        public string NameAnbar { get; set; }
-        public string NameStreet { get; set; }
-        public string OnvanHesab { get; set; }
-    }
-
     public partial class clsViewMoshtariEdit
     {
     }
@@ -1077,29 +1076,6 @@ namespace DataBaseControlers
         public decimal SumTedad { get; set; }
         public decimal Takhfif { get; set; }
         public decimal TedadFactor { get; set; }
-    }
-
-    public partial class clsViewkholaseForoushBazaryabBtafkik
-    {
-        public decimal BargForoush { get; set; }
-        public decimal BargMaliyat { get; set; }
-        public decimal BargTakhfif { get; set; }
-        public decimal Chek { get; set; }
-        public decimal Chek2 { get; set; }
-        public int CodeStreet { get; set; }
-        public int CodeVisitor { get; set; }
-        public decimal Foroush { get; set; }
-        public decimal Maliyat { get; set; }
-        public decimal MandehFactor { get; set; }
-        public decimal Naghd { get; set; }
-        public decimal Naghd2 { get; set; }
-        public string NameStreet { get; set; }
-        public string NameVisitor { get; set; }
-        public decimal Pos { get; set; }
-        public decimal SumBaste { get; set; }
-        public decimal SumTedad { get; set; }
-        public decimal Takhfif { get; set; }
-        public int TedadFactor { get; set; }
     }
 
     public partial class clsViewtbltxtboxtypevalue

@@ -100,5 +100,74 @@ namespace Elsanex.Tests
                 Assert.Equal("خیابان گلها", rows[0].NameSref);
             }
         }
+
+        [Fact]
+        public void VisitorSalesReportListsTheGoodsOfThePeriodWithTheirInvoicesAndTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = "1399/02/01", Factor = "81", Kala = 601, Tedad = 4m, Mablagh = 40000m, Return = false },
+                    new { Date = "1399/02/05", Factor = "82", Kala = 601, Tedad = 6m, Mablagh = 60000m, Return = false },
+                    new { Date = "1399/02/05", Factor = "82", Kala = 602, Tedad = 1m, Mablagh = 7000m, Return = false },
+                    new { Date = "1399/02/06", Factor = "83", Kala = 602, Tedad = 1m, Mablagh = 7000m, Return = true },
+                    new { Date = "1399/03/01", Factor = "84", Kala = 601, Tedad = 50m, Mablagh = 500000m, Return = false } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryabKala (Tarikh, NumFactor, IsBargasht, CodeVisitor, CodeGorouhKala, NameGorouhKala, CodeKala, NameKala, Tedad, Mablagh) " +
+                        "VALUES ({0}, {1}, {2}, 9171, 60, {3}, {4}, {5}, {6}, {7})", f.Date, f.Factor, f.Return, "لبنیات", f.Kala, "کالا " + f.Kala, f.Tedad, f.Mablagh);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var fill = new Timer { Interval = 50 };
+                fill.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<frmGet_KarkerdKoliBazaryab>().LastOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    fill.Stop();
+                    Named(dialog, "txtAzTarikh").Text = "1399/02/01";
+                    Named(dialog, "txtTaTarikh").Text = "1399/02/31";
+                    ((Button)Named(dialog, "btnRegister")).PerformClick();
+                };
+                fill.Start();
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گزارش فروش ویزیتور به تفکیک کالا").PerformClick();
+                fill.Dispose();
+                var report = main.MdiChildren.OfType<Menu__Marketer.Report.ReportSellVisitor.Browse_ReportSellVisitor>().Last();
+                Application.DoEvents();
+                var grid = All(report).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => (ClsViewReportSellVisitor)r.DataBoundItem).ToList();
+                // The return and the next month's invoice stay out.
+                Assert.Equal(new[] { 601, 602 }, rows.Select(r => r.cCode));
+                Assert.Equal(new[] { 10m, 1m }, rows.Select(r => r.Tedad));
+                Assert.Equal(new[] { 2, 1 }, rows.Select(r => r.CountFactor));
+                Assert.Equal("کالا، نام", grid.Columns["cName"].HeaderText);
+                Assert.Equal(3m.ToString("N"), Named(report, "lblSumCountFactor").Text);
+                Assert.Equal(107000m.ToString("N"), Named(report, "lblSumPredictPriceWorkDayTitle").Text);
+            }
+        }
+
+        [Fact]
+        public void CustomersOfAVisitorListTheInvoicesOfThisYearWithWhatIsLeftOfEachAndOfTheCustomer()
+        {
+            string today = PersianDate.ToShamsi(DateTime.Today), lastYear = (int.Parse(today.Substring(0, 4)) - 1) + today.Substring(4);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = today, Factor = "901", Hesab = 50101L, Return = false, Mablagh = 500000m, Takhfif = 20000m, Maliyat = 45000m, Naghd = 300000m, Chek = 0m },
+                    new { Date = today, Factor = "902", Hesab = 50101L, Return = false, Mablagh = 200000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 150000m },
+                    new { Date = today, Factor = "903", Hesab = 50101L, Return = true, Mablagh = 90000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 0m },
+                    new { Date = lastYear, Factor = "904", Hesab = 50101L, Return = false, Mablagh = 900000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 0m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, NameVisitor, NumFactor, IsBargasht, CodeHesab, OnvanHesab, Mablagh, Takhfif, Maliyat, Naghd, Chek) " +
+                        "VALUES ({0}, 9171, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10})", f.Date, "ویزیتور جنوب", f.Factor, f.Return, f.Hesab, "فروشگاه نمونه", f.Mablagh, f.Takhfif, f.Maliyat, f.Naghd, f.Chek);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "مشتریان بازاریاب").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_MoshtareyanBazaryab>().Last();
+                Application.DoEvents();
+                var rows = All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewMoshtareyanBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeHesab == 50101).ToList();
+                // The return and last year's invoice stay out.
+                Assert.Equal(new[] { "901", "902" }, rows.Select(r => r.ShFactor));
+                Assert.Equal(new decimal?[] { 225000, 50000 }, rows.Select(r => r.MandehFactor));
+                Assert.All(rows, r => Assert.Equal(275000, r.MandehMoshtari));
+                Assert.Equal("4", rows[0].DarSadTakhfif);
+            }
+        }
     }
 }

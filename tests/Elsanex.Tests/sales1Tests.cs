@@ -165,5 +165,41 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void InvoiceNumberRangePrintsTheTypesInvoicesBetweenTheNumbersInThePeriod()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.ViewReferFactor");
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (5, 1, 0, {0}, 700)", new DateTime(2026, 6, 1));
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (6, 2, 0, {0}, 800)", new DateTime(2026, 6, 1));
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (7, 1, 0, {0}, 900)", new DateTime(2020, 6, 1));
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<frmBetweenFactorNum>(main, main.mnuBuySale, "فاکتورهای بین دو شماره");
+                System.Data.DataTable printed = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var menu = Application.OpenForms.OfType<StiQuickMenuTool>().FirstOrDefault(f => f.Visible);
+                    if (menu == null)
+                        return;
+                    timer.Stop();
+                    printed = menu.ReportInputs.Single().Table;
+                    menu.Close();
+                };
+                timer.Start();
+                Click(screen, "btn3");
+                Assert.Equal(new[] { "5" }, printed.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["FactNum"])).ToArray());
+                Assert.Equal("700", Convert.ToString(printed.Rows[0]["fac_HesabCode"]));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

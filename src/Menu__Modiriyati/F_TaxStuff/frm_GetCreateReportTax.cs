@@ -302,6 +302,24 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
         public List<decimal> ListTitilCodeTax { get; set; }
 
+        /// <summary>Whether the dialog was closed with OK.</summary>
+        public bool FormOK { get; set; }
+
+        /// <summary>The account the report is for, as the dialog gives it (the typed account unless the caller set another).</summary>
+        public decimal CodeHesabDisplayGoodDelivery
+        {
+            get { return codeHesabDisplayGoodDelivery ?? CodeHesab; }
+            set { codeHesabDisplayGoodDelivery = value; }
+        }
+        private decimal? codeHesabDisplayGoodDelivery;
+
+        public string NameHesabDisplayGoodDelivery
+        {
+            get { return nameHesabDisplayGoodDelivery ?? NameHesab; }
+            set { nameHesabDisplayGoodDelivery = value; }
+        }
+        private string nameHesabDisplayGoodDelivery;
+
 
 
 
@@ -313,7 +331,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
             InitializeComponent();
             DefineKey();
-            base.DefineESetrr(pESetrr, pCurrentUsers);
+            base.SetrrInitialize(pESetrr, pCurrentUsers);
         }
 
         private void frm_GetCreateReportTax_Load(object sender, EventArgs e)
@@ -384,6 +402,21 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         private bool GetFactor()
         {
             return false;
+        }
+
+        /// <summary>A new subject drops the invoices chosen for the earlier one (they were chosen by its kind).</summary>
+        private void CmBoxMozoo_SelectedIndex()
+        {
+            ListViewFactorAmaliat = null;
+            LabFactor.Text = "";
+            SetEnableGBox();
+        }
+
+        /// <summary>The dates take no input when the report goes by invoices, nor the invoice choice when it goes by dates.</summary>
+        private void SetEnableGBox()
+        {
+            paDate.Enabled = !RBtnFactor.Checked;
+            paFactor.Enabled = !RBtnDate.Checked;
         }
         #endregion
         #region "Methods for Type Of Structure"
