@@ -247,7 +247,7 @@ namespace Elsanex
                 return;
 
             // Group header rows have no data row and are skipped.
-            if (dataGridView1.GetRow().IsRowGroup)
+            if (((Janus.Windows.GridEX.GridEXRow)dataGridView1.GetRow()).IsRowGroup)
                 return;
         }
         private void DoSelectAll()

@@ -9,7 +9,7 @@ using Utilities;
 
 namespace Elsanex
 {
-	public class frmDaftarKup : Amin8Form
+	public partial class frmDaftarKup : Amin8Form
 	{
 		private IContainer components;
 
@@ -355,10 +355,12 @@ namespace Elsanex
 
 		private void btnKharidKup_Click(object sender, EventArgs e)
 		{
+			ShowKup("Kharid");
 		}
 
 		private void BtnForushKup_Click(object sender, EventArgs e)
 		{
+			ShowKup("Forush");
 		}
 
 		/// <summary>

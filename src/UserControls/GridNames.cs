@@ -3031,10 +3031,10 @@ namespace Elsanex
             set { GridColor = value; }
         }
 
-        /// <summary>The rows of the grid's current view (Count: how many).</summary>
-        public BindingSource CurrentPerst
+        /// <summary>The rows of the grid's current view (Count: how many; Row: the current row's table row).</summary>
+        public GridCurrentView CurrentPerst
         {
-            get { return new BindingSource(DataSource, DataMember); }
+            get { return new GridCurrentView(this); }
         }
 
         /// <summary>Takes the columns' widths and visibility saved in the file (a table of Name, Width, Visible), when there is one.</summary>
@@ -3431,6 +3431,22 @@ namespace Elsanex
         public void ApplySetting(string formName)
         {
             Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
+        }
+    }
+
+    /// <summary>The rows a grid shows, and its current row's table row (null when it has none or shows no table).</summary>
+    public class GridCurrentView : BindingSource
+    {
+        private readonly DataGridView grid;
+
+        public GridCurrentView(DataGridView grid) : base(grid.DataSource, grid.DataMember)
+        {
+            this.grid = grid;
+        }
+
+        public System.Data.DataRow Row
+        {
+            get { return grid.CurrentRow == null ? null : (grid.CurrentRow.DataBoundItem as System.Data.DataRowView)?.Row; }
         }
     }
 

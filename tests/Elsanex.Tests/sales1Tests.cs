@@ -201,5 +201,24 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void GoodsLedgerDialogOpensThePurchaseLedgerForItsPeriod()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var dialog = OpenFromMenu<frmDaftarKup>(main, main.mnuBuySale, "دفتر کوپ");
+                ((Button)dialog.Controls.Find("btnKharidKup", true).Single()).PerformClick();
+                Application.DoEvents();
+                var ledger = main.MdiChildren.OfType<BrowseDaftarKup>().Single();
+                Assert.Equal(0, Rows(ledger, "dataGridView1").Length);
+                Assert.Equal("Kharid", dialog.ForushOrKharid);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
