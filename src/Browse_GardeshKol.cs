@@ -23,7 +23,7 @@ namespace Elsanex
     /// Totals for the shown columns appear in the labels under the grid, and the selected rows can
     /// be printed with an extra totals row.
     /// </summary>
-    public class Browse_GardeshKol : Amin8Form
+    public partial class Browse_GardeshKol : Amin8Form
     {
         private System.ComponentModel.IContainer components;
         public UCLabel lblSearch;
@@ -51,6 +51,7 @@ namespace Elsanex
             this.ta = ta;
             this.codeKol = codeKol;
             this.nameKol = nameKol;
+            InitializeParts();
         }
         #endregion
 

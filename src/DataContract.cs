@@ -36,13 +36,55 @@ namespace Elsanex
         public static CurrentSession Instance { get; } = new CurrentSession();
 
         public List<System.Windows.Forms.Control> ActiveList { get; } = new List<System.Windows.Forms.Control>();
-        public FactorReader tmpDB { get; } = new FactorReader();
+        public SessionReader tmpDB { get; } = new SessionReader();
         public bool showSalesLongDate { get; set; }
+
+        /// <summary>The colour scheme the user chose (0: the program's own).</summary>
+        public int CurrentColorScheme { get; set; }
+
+        /// <summary>The colour the user's preferences give a part of a screen: the screen's own while none is kept.</summary>
+        public System.Drawing.Color RefreshView(System.Drawing.Color color, PrefrenceState part)
+        {
+            return color;
+        }
+
+        public System.Drawing.Color RefreshView(System.Drawing.Color color, VarType kind)
+        {
+            return color;
+        }
     }
 
-    /// <summary>Reads invoices.</summary>
-    public class FactorReader
+    /// <summary>The parts of a screen whose colours the preferences keep.</summary>
+    public enum PrefrenceState { GridBackColor }
+
+    /// <summary>How a preference is kept.</summary>
+    public enum VarType { RetString }
+
+    /// <summary>The session's reads of invoices and of accounts.</summary>
+    public class SessionReader
     {
+        /// <summary>The turnover of each general account (kol) between the two Shamsi dates, from the vouchers' rows: its
+        /// code and name, debit and credit (Bedhkr, BesTankar), its balance on the debit or credit side (MantghiBedhkr,
+        /// MantghiBestankar) and the whole turnover (Jam), by code.</summary>
+        public System.Data.DataTable GetGardeshKols(string fromDate, string toDate)
+        {
+            var table = Utilities.GeneralFun.TableFill("SELECT k.[code] AS [Code_K], k.[title] AS [Name_K], SUM(r.[bedeh]) AS [Bedhkr], SUM(r.[bestan]) AS [BesTankar]"
+                + " FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] INNER JOIN [dbo].[hesab] m ON m.[code] = r.[code]"
+                + " INNER JOIN [dbo].[hesab] k ON k.[code] = m.[Code_Hesab_kol] WHERE h.[Date] >= @p0 AND h.[Date] <= @p1 GROUP BY k.[code], k.[title] ORDER BY k.[code]",
+                fromDate ?? "", toDate ?? "");
+            table.Columns.Add("MantghiBedhkr", typeof(decimal));
+            table.Columns.Add("MantghiBestankar", typeof(decimal));
+            table.Columns.Add("Jam", typeof(decimal));
+            foreach (System.Data.DataRow row in table.Rows)
+            {
+                decimal bed = Convert.ToDecimal(row["Bedhkr"]), bes = Convert.ToDecimal(row["BesTankar"]);
+                row["MantghiBedhkr"] = Math.Max(bed - bes, 0);
+                row["MantghiBestankar"] = Math.Max(bes - bed, 0);
+                row["Jam"] = bed + bes;
+            }
+            return table;
+        }
+
         /// <summary>The invoices of the type whose numbers are between the two, dated between the two Shamsi dates.</summary>
         public FactorQuery GetFactorListByNo(int factorType, string fromDate, string toDate, int fromNumber, int toNumber)
         {

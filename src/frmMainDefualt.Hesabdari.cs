@@ -92,6 +92,7 @@ namespace Elsanex
             });
             AddScreen(mnuHesabdari, "بستن حسابهای دائم", () => { new clsAntegalBDoreh().bastanHesabDaem(EnSetrr.AdditionAndEdittingAndDeleting); return null; });
             AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuHesabdari, "گردش حساب های کل", () => new Browse_GardeshKol(EnSetrr.Browse, Program.User, Program.User.StartDate, Program.User.EndDate, 0, ""));
         }
     }
 }

@@ -9,6 +9,9 @@ namespace Elsanex
     {
         public const string BazehShomeFactore = "بازه شماره فاکتور";
         public const string GardeshKol = "گردش کل";
+        public const string To = "تا";
+        public const string AmlakList = "گردش حساب های کل";
+        public const string jam = "جمع";
     }
 
     /// <summary>

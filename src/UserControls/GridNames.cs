@@ -2391,7 +2391,40 @@ namespace Elsanex
             save.Invoke(list, new object[] { DataSetDBScript_Save });
             return true;
         }
+
+        // account-group turnover: the field a search starts in, whether typing filters the rows, the first and last
+        // rows, and the selected rows as a table
+        public string CurrentFindField { get; set; }
+        public DataGridViewAutoFilterMode AutoFilterMode { get; set; }
+
+        public void First()
+        {
+            MoveFirst();
+        }
+
+        public void Last()
+        {
+            MoveLast();
+        }
+
+        /// <summary>The selected rows (all rows when none is selected), in grid order, under the names of the fields
+        /// the columns show, as the texts the grid shows.</summary>
+        public System.Data.DataTable SelectedRowsToDataTable()
+        {
+            var table = new System.Data.DataTable(Name);
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => !table.Columns.Contains(string.IsNullOrEmpty(c.DataPropertyName) ? c.Name : c.DataPropertyName)
+                && table.Columns.Add(string.IsNullOrEmpty(c.DataPropertyName) ? c.Name : c.DataPropertyName) != null).ToList();
+            var rows = Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            if (rows.Any(r => r.Selected))
+                rows = rows.Where(r => r.Selected).ToList();
+            foreach (var row in rows.OrderBy(r => r.Index))
+                table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            return table;
+        }
     }
+
+    /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
+    public enum DataGridViewAutoFilterMode { Off, Serviced }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
     {

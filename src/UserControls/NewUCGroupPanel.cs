@@ -107,6 +107,9 @@ namespace UserControls
             set { BackColor = value; }
         }
 
+        /// <summary>The colour of the panel's border shadow (account-group turnover), kept as set.</summary>
+        public Color BordershadowColor { get; set; }
+
         public Color GroupPanelColor
         {
             get { return BackColor; }

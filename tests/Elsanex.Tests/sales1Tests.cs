@@ -220,5 +220,32 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void AccountGroupTurnoverSumsEachGeneralAccountsDebitAndCreditInThePeriod()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES (97, N'دارایی آزمون')");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title, Code_Hesab_kol) VALUES (9701, N'صندوق آزمون', 97)");
+                db.ExecuteCommand("INSERT INTO dbo.roozheader (DorehId, san_no, Date) VALUES (1, 9901, '1405/02/01')");
+                long header = db.ExecuteQuery<long>("SELECT MAX(CodeRooz) FROM dbo.roozheader").Single();
+                db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 1, 9701, 500, 0)", header);
+                db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 2, 9701, 0, 200)", header);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_GardeshKol>(main, main.mnuHesabdari, "گردش حساب های کل");
+                var row = Rows(screen, "dataGridView1").Single(r => Convert.ToString(r.Cells["Name_K"].Value) == "دارایی آزمون");
+                Assert.Equal(500m, Convert.ToDecimal(row.Cells["Bedhkr"].Value));
+                Assert.Equal(300m, Convert.ToDecimal(row.Cells["MantghiBedhkr"].Value));
+                Assert.Equal(0m, Convert.ToDecimal(row.Cells["MantghiBestankar"].Value));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
