@@ -4061,7 +4061,10 @@ namespace Elsanex
                 var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
                 DataGridView g = grid;
                 if (g != null)
+                {
+                    g.AutoGenerateColumns = false;
                     column.SetColumns(ref g);
+                }
                 return column;
             }
         }

@@ -660,9 +660,10 @@ namespace Utilities
             SetColumns(ref g);
         }
 
-        // sales2: currency price list: the column goes to the grid at that width
+        // sales2: currency price list: the column goes to the grid at that width (a grid whose screen adds its columns shows those alone)
         public void Add_to_DataGridView_Column(DataGridView grid, int width)
         {
+            grid.AutoGenerateColumns = false;
             Width = width;
             SetColumns(ref grid);
         }
