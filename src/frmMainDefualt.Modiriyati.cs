@@ -16,6 +16,7 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "پست ها", () => new BrowseSubstation(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<byte>()));
             AddScreen(mnuModiriyati, "شهرها", () => new BrowseViewCityTownship(EnTypeCityTownship.City, 0, EnSetrr.Browse, Program.User));
             AddScreen(mnuModiriyati, "گزارش سامانه مودیان", () => new Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax(EnSetrr.Browse, Program.User));
+            AddScreen(mnuModiriyati, "ثبت شناسه مالیاتی جدید", () => new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Add, Program.User, -1));
         }
     }
 }

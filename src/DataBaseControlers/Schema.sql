@@ -1704,3 +1704,13 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- management (tax): the tax stuff records kept by number
+CREATE TABLE [dbo].[TaxSeyadBB] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [DescriptionOfID] NVARCHAR(200) NULL,
+    [Date] DATETIME NOT NULL,
+    [Type] NVARCHAR(50) NULL,
+    [Vat] TINYINT NOT NULL DEFAULT 0,
+    [UserName] NVARCHAR(50) NULL
+)
+GO

@@ -9,6 +9,19 @@ namespace DataBaseControlers
     {
         public Table<CurrencyPriceKala> CurrencyPriceKalas { get { return GetTable<CurrencyPriceKala>(); } }
         public Table<viewHistoryCurrencyPrice> viewHistoryCurrencyPrices { get { return GetTable<viewHistoryCurrencyPrice>(); } }
+        public Table<TaxSeyadBB> TaxSeyadBBs { get { return GetTable<TaxSeyadBB>(); } }
+    }
+
+    /// <summary>A tax stuff record: its number, description, date, kind, VAT percentage and the user who kept it.</summary>
+    [Table(Name = "dbo.TaxSeyadBB")]
+    public partial class TaxSeyadBB
+    {
+        [Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [Column] public string DescriptionOfID { get; set; }
+        [Column] public DateTime Date { get; set; }
+        [Column] public string Type { get; set; }
+        [Column] public byte Vat { get; set; }
+        [Column] public string UserName { get; set; }
     }
 
     /// <summary>The currency rates set for the goods (ID: the goods item), each with when it was set.</summary>

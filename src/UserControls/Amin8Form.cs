@@ -4039,6 +4039,35 @@ namespace Elsanex
                 c.Enabled = true;
         }
 
+        // sales2: tax stuff dialog: the state the screen is in, and its keys bound with the handler each runs
+        public EnSetrr EStatus
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A key of the screen and the handler it runs (the action stands for the same command).</summary>
+        public class KeyActionDictionary
+        {
+            public KeyActionDictionary(Action action, KeyEventHandler handler, EnShortcuts shortcut, string name)
+            {
+                Action = action;
+                Handler = handler;
+                Key = shortcut == EnShortcuts.ESC ? Keys.Escape : (Keys)Enum.Parse(typeof(Keys), shortcut.ToString());
+                Name = name;
+            }
+
+            public Action Action { get; private set; }
+            public KeyEventHandler Handler { get; private set; }
+            public Keys Key { get; private set; }
+            public string Name { get; private set; }
+        }
+
+        protected void AddKeyAction(KeyActionDictionary keyAction)
+        {
+            AddKey(keyAction.Key, () => keyAction.Handler(this, new KeyEventArgs(keyAction.Key)));
+        }
+
         /// <summary>The screen's grid's columns, made by name.</summary>
         protected GridColumns ColumnProperties
         {

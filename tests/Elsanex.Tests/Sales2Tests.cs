@@ -375,5 +375,52 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void TaxStuffDialogKeepsANewNumberOnceAndShowsItsDateInPersian()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM dbo.TaxSeyadBB");
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                Func<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff> open = () =>
+                {
+                    main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت شناسه مالیاتی جدید").PerformClick();
+                    Application.DoEvents();
+                    return main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff>().Last();
+                };
+                Action<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff> fill = screen =>
+                {
+                    Field<Control>(screen, "txtID").Text = "101";
+                    Field<Control>(screen, "TxtDescriptionOfID").Text = "پیچ و مهره";
+                    Field<Control>(screen, "TxtDate").Text = "1403/01/15";
+                    Field<Control>(screen, "TxtType").Text = "کالا";
+                    Field<Control>(screen, "TxtVat").Text = "9";
+                };
+                var first = open();
+                fill(first);
+                Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty));
+                Assert.Equal(DialogResult.OK, first.DResult);
+
+                // The same number again is refused.
+                var second = open();
+                fill(second);
+                Assert.Contains(Messages(() => Call(second, "BtnSave_Click", second, EventArgs.Empty)), m => m.Contains("تکراری"));
+                Assert.Equal(DialogResult.Cancel, second.DResult);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(9, db.TaxSeyadBBs.Single(t => t.ID == 101).Vat);
+
+                var shown = new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Show, Program.User, 101);
+                Assert.Equal("1403/01/15", Field<Control>(shown, "TxtDate").Text);
+                Assert.Equal("پیچ و مهره", Field<Control>(shown, "TxtDescriptionOfID").Text);
+                shown.Dispose();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

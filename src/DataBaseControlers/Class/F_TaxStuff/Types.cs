@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class.F_TaxStuff
 {
@@ -44,6 +45,63 @@ namespace DataBaseControlers.Class.F_TaxStuff
     public partial class clsDBTaxStuff
     {
         public clsDBTaxStuff() { }
+
+        // the tax stuff records (number, description, date, kind, VAT percentage) that the add/edit dialog keeps
+        /// <summary>Whether a record of that number is kept.</summary>
+        public bool ExistDBTaxSeyadBB(int id)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.TaxSeyadBBs.Any(t => t.ID == id);
+        }
+
+        /// <summary>Keeps a new record; false when the database refuses it.</summary>
+        public bool AddNewTaxSeyadBB(int id, string descriptionOfID, string date, string type, byte vat, string userName)
+        {
+            try
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.TaxSeyadBBs.InsertOnSubmit(new TaxSeyadBB { ID = id, DescriptionOfID = descriptionOfID, Date = DateTime.Parse(date), Type = type, Vat = vat, UserName = userName });
+                    db.SubmitChanges();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Writes the record kept under oldID with these values (its number may change); false when there is none or the database refuses.</summary>
+        public bool UpDate(decimal oldID, int id, string descriptionOfID, string date, string type, byte vat)
+        {
+            try
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.TaxSeyadBBs.FirstOrDefault(t => t.ID == (int)oldID);
+                    if (row == null)
+                        return false;
+                    var changed = new TaxSeyadBB { ID = id, DescriptionOfID = descriptionOfID, Date = DateTime.Parse(date), Type = type, Vat = vat, UserName = row.UserName };
+                    db.TaxSeyadBBs.DeleteOnSubmit(row);
+                    db.SubmitChanges();
+                    db.TaxSeyadBBs.InsertOnSubmit(changed);
+                    db.SubmitChanges();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>The record kept under that number; null when there is none.</summary>
+        public TaxSeyadBB GetData(decimal id)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.TaxSeyadBBs.FirstOrDefault(t => t.ID == (int)id);
+        }
     }
 
     public partial class clsViewGovTaxReport
