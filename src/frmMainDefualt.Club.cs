@@ -49,7 +49,11 @@ namespace Elsanex
                 return new BrowseBayganiAlarm(Program.User, EnSetrr.Show, "هشدارهای بایگانی", alarms);
             });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
+            AddScreen(mnuClub, "فاکتورهای مشتریان", () => new BrowseCRMFactor(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "پارامترهای الگوها", () => new BrowseCRMParameter(FormState.Show, EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
+            AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
+            AddScreen(mnuClub, "الگوهای مخفی از کاربران", () => new frmHidenTemplate(EnSetrr.Edit, Program.User));
             AddScreen(mnuClub, "پارامترهای درختی بایگانی", () =>
             {
                 using (var db = new LinqDataBaseDataContext())

@@ -158,11 +158,19 @@ namespace DataBaseControlers
 
     public partial class ViewHidenTemplate
     {
-        public long ChkTemplate_ID { get; set; }
+        public int ChkTemplate_ID { get; set; }
         public string fullname { get; set; }
         public long iduser { get; set; }
         public string UserName { get; set; }
         public ViewHidenTemplate() { }
+
+        /// <summary>The template hidden from the user of that name.</summary>
+        public ViewHidenTemplate(int chkTemplateID, int idUser, string fullName)
+        {
+            ChkTemplate_ID = chkTemplateID;
+            iduser = idUser;
+            fullname = fullName;
+        }
     }
 
     public partial class ViewKarkerdKoliBazaryab
@@ -794,15 +802,6 @@ namespace DataBaseControlers
         public string name_kala { get; set; }
     }
 
-    public partial class clsViewMoshtareyanBazaryab
-    {
-        public string Address { get; set; }
-        public string DisplayMember { get; set; }
-        public string NameAnbar { get; set; }
-        public string NameStreet { get; set; }
-        public string OnvanHesab { get; set; }
-    }
-
     public partial class clsViewMoshtariEdit
     {
     }
@@ -1019,12 +1018,30 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A movement of goods recorded without its warehouse's documents (an invoice's row): its place, the
+    /// invoice, customer and date, the goods, quantity and packs, the warehouse named on it and the sale's amount.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewVorodKhorojNotAnbar")]
     public partial class clsViewVorodKhorojNotAnbar
     {
-        public int Anbar { get; set; }
-        public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int Radif { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Kh_for { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Factor { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Baste { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Anbar { get; set; }
+        [System.Data.Linq.Mapping.Column] public int RadifFactor { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal MablagForoush { get; set; }
         public string lstSrcAnbar { get; set; }
         public string lstSrcCode_cala { get; set; }
+
+        /// <summary>Every movement, by date and place.</summary>
+        public static System.Collections.Generic.List<clsViewVorodKhorojNotAnbar> SelectAll()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewVorodKhorojNotAnbar>().OrderBy(v => v.Date).ThenBy(v => v.Radif).ToList();
+        }
     }
 
     public partial class clsViewWorkflow
@@ -1059,29 +1076,6 @@ namespace DataBaseControlers
         public decimal SumTedad { get; set; }
         public decimal Takhfif { get; set; }
         public decimal TedadFactor { get; set; }
-    }
-
-    public partial class clsViewkholaseForoushBazaryabBtafkik
-    {
-        public decimal BargForoush { get; set; }
-        public decimal BargMaliyat { get; set; }
-        public decimal BargTakhfif { get; set; }
-        public decimal Chek { get; set; }
-        public decimal Chek2 { get; set; }
-        public int CodeStreet { get; set; }
-        public int CodeVisitor { get; set; }
-        public decimal Foroush { get; set; }
-        public decimal Maliyat { get; set; }
-        public decimal MandehFactor { get; set; }
-        public decimal Naghd { get; set; }
-        public decimal Naghd2 { get; set; }
-        public string NameStreet { get; set; }
-        public string NameVisitor { get; set; }
-        public decimal Pos { get; set; }
-        public decimal SumBaste { get; set; }
-        public decimal SumTedad { get; set; }
-        public decimal Takhfif { get; set; }
-        public int TedadFactor { get; set; }
     }
 
     public partial class clsViewtbltxtboxtypevalue
