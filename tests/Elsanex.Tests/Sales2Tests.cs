@@ -240,6 +240,9 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM dbo.store WHERE Code IN (71, 72)");
                 db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 71, "انبار مرکزی");
                 db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 72, "انبار شعبه");
+                db.ExecuteCommand("DELETE FROM dbo.GorouheKala WHERE idGorouheKala IN (6, 7)");
+                db.ExecuteCommand("INSERT INTO dbo.GorouheKala (idGorouheKala, NameGorouheKala) VALUES ({0}, {1})", 6, "لوازم");
+                db.ExecuteCommand("INSERT INTO dbo.GorouheKala (idGorouheKala, NameGorouheKala) VALUES ({0}, {1})", 7, "ابزار");
                 db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (4500, 450012)");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4500m, "بدهکاران");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
@@ -261,6 +264,23 @@ namespace Elsanex.Tests
                 Field<Amin8TextBox>(screen, "txtListCodeAnbar").Text = "71 72";
                 Call(screen, "txtListCodeAnbar_Leave", screen, EventArgs.Empty);
                 Assert.Equal("[ انبار شعبه - انبار مرکزی ]", screen.labListTitleAnbar.Text);
+
+                // A goods group code is confirmed in the group picker, which gives back the group's code and name; -1 is none.
+                Field<Amin8TextBox>(screen, "txtCodeGorouhKala").ValueDecimal = 7m;
+                var picker2 = new Timer { Interval = 50 };
+                picker2.Tick += (s, e) =>
+                {
+                    var groups = Application.OpenForms.OfType<Menu__BuySale.ReportBuySell.frmGroupKala>().FirstOrDefault(f => f.Visible);
+                    if (groups != null) ((Button)groups.Controls.Find("btnOK", true).Single()).PerformClick();
+                };
+                picker2.Start();
+                try { Call(screen, "txtCodeGorouhKala_Leave", screen, EventArgs.Empty); }
+                finally { picker2.Dispose(); }
+                Assert.Equal(7m, screen.CodeGorouhKala);
+                Assert.Equal("ابزار", screen.NameGorouhKala);
+                Field<Amin8TextBox>(screen, "txtCodeGorouhKala").ValueDecimal = -1m;
+                Call(screen, "txtCodeGorouhKala_Leave", screen, EventArgs.Empty);
+                Assert.Equal("...", screen.NameGorouhKala);
 
                 // Codes under 100000 are groups of accounts, longer ones accounts; an unknown code shows "...".
                 Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 4500m;
