@@ -4126,7 +4126,8 @@ namespace Elsanex
         /// <summary>Reads the screen's rows again (its own fetch).</summary>
         protected void Task_BubbleBarSimple_Refresh()
         {
-            var fetch = GetType().GetMethod("fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            var fetch = GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .FirstOrDefault(m => m.Name == "fetch" && (m.GetParameters().Length == 0 || m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(bool)));
             if (fetch != null)
                 fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
         }
