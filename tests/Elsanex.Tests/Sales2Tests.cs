@@ -187,6 +187,10 @@ namespace Elsanex.Tests
                 Assert.Equal(120m, rows[0].Cells["Fi"].Value);
                 Assert.Equal(510m, rows[0].Cells["sumKhalesForoush"].Value);
                 Assert.Contains("هیچکدام", Label(screen, "lblSearch"));
+
+                // Without the date condition every date counts; a goods group keeps its own goods.
+                var ofGroup2 = clsViewKholaseKharidForosh.SelectGetKholaseKharidForosh(2, Program.User.StartDate, Program.User.EndDate, 0, 0, 0, 0, 0, 0, new System.Collections.Generic.List<int> { -1, -1, -1 });
+                Assert.Equal(new[] { "B7" }, ofGroup2.Select(r => r.CodeShenasaiKala).ToArray());
             }
             finally
             {
