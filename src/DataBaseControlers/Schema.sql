@@ -1758,3 +1758,13 @@ GO
 -- club2: the template title of a CRM parameter
 ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
 GO
+-- management (tax): the tax stuff records kept by number
+CREATE TABLE [dbo].[TaxSeyadBB] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [DescriptionOfID] NVARCHAR(200) NULL,
+    [Date] DATETIME NOT NULL,
+    [Type] NVARCHAR(50) NULL,
+    [Vat] TINYINT NOT NULL DEFAULT 0,
+    [UserName] NVARCHAR(50) NULL
+)
+GO

@@ -4146,7 +4146,8 @@ namespace Elsanex
         /// <summary>Reads the screen's rows again (its own fetch).</summary>
         protected void Task_BubbleBarSimple_Refresh()
         {
-            var fetch = GetType().GetMethod("fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            var fetch = GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .FirstOrDefault(m => m.Name == "fetch" && (m.GetParameters().Length == 0 || m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(bool)));
             if (fetch != null)
                 fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
         }
@@ -4196,6 +4197,35 @@ namespace Elsanex
                 c.Enabled = true;
         }
 
+        // sales2: tax stuff dialog: the state the screen is in, and its keys bound with the handler each runs
+        public EnSetrr EStatus
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A key of the screen and the handler it runs (the action stands for the same command).</summary>
+        public class KeyActionDictionary
+        {
+            public KeyActionDictionary(Action action, KeyEventHandler handler, EnShortcuts shortcut, string name)
+            {
+                Action = action;
+                Handler = handler;
+                Key = shortcut == EnShortcuts.ESC ? Keys.Escape : (Keys)Enum.Parse(typeof(Keys), shortcut.ToString());
+                Name = name;
+            }
+
+            public Action Action { get; private set; }
+            public KeyEventHandler Handler { get; private set; }
+            public Keys Key { get; private set; }
+            public string Name { get; private set; }
+        }
+
+        protected void AddKeyAction(KeyActionDictionary keyAction)
+        {
+            AddKey(keyAction.Key, () => keyAction.Handler(this, new KeyEventArgs(keyAction.Key)));
+        }
+
         /// <summary>The screen's grid's columns, made by name.</summary>
         protected GridColumns ColumnProperties
         {
@@ -4218,7 +4248,10 @@ namespace Elsanex
                 var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
                 DataGridView g = grid;
                 if (g != null)
+                {
+                    g.AutoGenerateColumns = false;
                     column.SetColumns(ref g);
+                }
                 return column;
             }
         }

@@ -683,9 +683,10 @@ namespace Utilities
             get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
         }
 
-        // sales2: currency price list: the column goes to the grid at that width
+        // sales2: currency price list: the column goes to the grid at that width (a grid whose screen adds its columns shows those alone)
         public void Add_to_DataGridView_Column(DataGridView grid, int width)
         {
+            grid.AutoGenerateColumns = false;
             Width = width;
             SetColumns(ref grid);
         }
