@@ -3788,6 +3788,48 @@ namespace Elsanex
                     work(text);
             }
         }
+
+        /// <summary>A message to the user under that caption, with the icon of its kind.</summary>
+        protected void ShowMessage(string caption, string text, InformationPrompt prompt)
+        {
+            MessageBox.Show(this, text, caption, MessageBoxButtons.OK, prompt == InformationPrompt.Error ? MessageBoxIcon.Error
+                : prompt == InformationPrompt.Yellow ? MessageBoxIcon.Warning : MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+        }
+
+        /// <summary>What the operation keys of an add/edit screen do (exit, save, cancel, edit, delete).</summary>
+        public IDBtnOperation PropIDBtnOperation { get; } = new IDBtnOperation();
+
+        /// <summary>After a record is saved the add/edit screen is done: it closes with OK.</summary>
+        protected void OnClick_btnSave()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>The edit button turns the screen to editing the record it shows.</summary>
+        protected void OnClick_btnEslah()
+        {
+            ESetrr = EnSetrr.Edit;
+        }
+
+        protected void OnClick_btnCancel()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>After a record is deleted the add/edit screen is done: it closes with OK.</summary>
+        protected void OnClick_btnDelete()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        public void SetActiveControl(Control control)
+        {
+            ActiveControl = control;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -4397,6 +4439,19 @@ namespace Elsanex
         public Keys KPrint = Keys.P, KPrintWithOutPreview = Keys.O, KSelect = Keys.Space, KSelectAll = Keys.A, KUnSelectAll = Keys.U;
         public Keys AltPrint = Keys.Control, AltPrintWithOutPreview = Keys.Control, AltSelect = Keys.None, AltSelectAll = Keys.Control, AltUnSelectAll = Keys.Control;
     }
+
+    /// <summary>What an add/edit screen's operation keys do.</summary>
+    public class IDBtnOperation
+    {
+        public Action PropBtnExit { get; set; }
+        public Action PropBtnSave { get; set; }
+        public Action PropBtnCancel { get; set; }
+        public EventHandler PropBtnEdit { get; set; }
+        public EventHandler PropBtnDelete { get; set; }
+    }
+
+    /// <summary>The kind of a message to the user: a notice, a warning or an error.</summary>
+    public enum InformationPrompt { Information, Yellow, Error }
 
     /// <summary>The program's settings the screens share.</summary>
     public class PublicVariablesMethods

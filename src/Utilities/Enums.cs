@@ -38,6 +38,7 @@ namespace Utilities
         Search,
         SetFromGridSettings,
         Source,
+        Equals,
         Undo,
         BackGround,
         FiledMode,

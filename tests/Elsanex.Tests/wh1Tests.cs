@@ -85,6 +85,34 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void GoodsColourLinkIsSavedOnceAndTheSameTwoGoodsAreRefusedAgain()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 8301, NameKala = "پیراهن" }, new Kala { idKala = 8302, NameKala = "پیراهن آبی" } });
+                db.SubmitChanges();
+            }
+            // the screen is not shown: its load asks SQL Server itself for the next registration number
+            for (int time = 0; time < 2; time++)
+                using (var screen = new Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang(Utilities.EnSetrr.Add, Program.User))
+                {
+                    Field<Amin8TextBox>(screen, "TxtCodeKala").Text = "8301";
+                    Field<Amin8TextBox>(screen, "TxtCodeKala2").Text = "8302";
+                    bool refused = false;
+                    using (WhenShown(m => m.GetType().Name.Contains("MessageBox") || m.Text == "پيغام", m => { refused = true; m.Close(); }))
+                        Call(screen, "btnSave_Click", null, System.EventArgs.Empty);
+                    Assert.Equal(time == 1, refused);
+                }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var links = db.AnbarRangs.Where(r => r.CodeKala == 8301).ToList();
+                db.AnbarRangs.DeleteAllOnSubmit(links);
+                db.SubmitChanges();
+                Assert.Equal(1, links.Count(r => r.CodeKala2 == 8302));
+            }
+        }
+
+        [Fact]
         public void GoodsAttributeValuesReplaceTheItemsStoredValuesWithTheTickedOnes()
         {
             using (var db = new LinqDataBaseDataContext())

@@ -5,9 +5,98 @@ using System.Linq;
 
 namespace DataBaseControlers.Class.F_AnbarRang
 {
+    /// <summary>The links of two goods items (table AnbarRang) that the add/edit screen reads and writes.</summary>
     public partial class clsDBAnbarRang
     {
+        /// <summary>Whether a link is kept for the first goods item (and the second, once given): the first item's link
+        /// gives its ID; both items linked already is an error to report.</summary>
+        public bool CheckDuplicateCodeKala(FillARang fill, global::Utilities.ChekMode mode)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.AnbarRangs.Where(r => r.CodeKala == fill.CodeKala && (fill.CodeKala2 == 0 || r.CodeKala2 == fill.CodeKala2)).OrderBy(r => r.ID).FirstOrDefault();
+                fill.sErrorMsg = row != null && fill.CodeKala2 != 0 ? "این دو کالا قبلا به هم مرتبط شده اند" : "";
+                if (row != null)
+                    fill.ID = row.ID;
+                return row != null;
+            }
+        }
+
+        /// <summary>A link of the same two goods items under another ID is an error (sError, sErrorMsg).</summary>
+        public bool CheckDuplicateCodeKala(clsViewAnbarRang view, global::Utilities.ChekMode mode)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                bool found = db.AnbarRangs.Any(r => r.CodeKala == view.CodeKala && r.CodeKala2 == view.CodeKala2 && r.ID != view.ID);
+                view.sError = found ? "1" : "";
+                view.sErrorMsg = found ? "این دو کالا قبلا به هم مرتبط شده اند" : "";
+                return found;
+            }
+        }
+
+        /// <summary>Saves the link (a new one gets its ID) or deletes it; an error found before is kept and nothing is
+        /// written.</summary>
+        public void SendParametersNoTrans(clsViewAnbarRang view, SprocCrud crud)
+        {
+            if (!string.IsNullOrEmpty(view.sError))
+                return;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.AnbarRangs.FirstOrDefault(r => r.ID == view.ID);
+                if (crud == SprocCrud.Delete)
+                {
+                    if (row != null)
+                        db.AnbarRangs.DeleteOnSubmit(row);
+                }
+                else
+                {
+                    if (row == null)
+                        db.AnbarRangs.InsertOnSubmit(row = new AnbarRang());
+                    row.CodeKala = view.CodeKala;
+                    row.CodeKala2 = view.CodeKala2;
+                }
+                db.SubmitChanges();
+                if (crud != SprocCrud.Delete)
+                    view.ID = row.ID;
+            }
+            view.sError = "";
+            view.sErrorMsg = "";
+        }
+
+        /// <summary>The goods item's name (NameKala) for its code.</summary>
+        public void SelectByCodeKalaNoTrans(clsViewAnbarRang view)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                view.NameKala = db.Kalas.Where(k => k.idKala == view.CodeKala).Select(k => k.NameKala).FirstOrDefault();
+        }
+
+        /// <summary>Whether a link of that ID is kept.</summary>
+        public bool SetID(int id, global::Utilities.ChekMode mode)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.AnbarRangs.Any(r => r.ID == id);
+        }
+
+        /// <summary>The link of that ID with its goods items' names, none when no link has it.</summary>
+        public clsViewAnbarRang GetViewAnbarRangByID(int id)
+        {
+            return AnbarRangControler.GetAll().FirstOrDefault(r => r.ID == id);
+        }
     }
+
+    /// <summary>The codes an add/edit screen checks a link by, and what the check found.</summary>
+    public class FillARang
+    {
+        public FillARang(global::Utilities.EnSetrr setrr) { }
+
+        public int ID { get; set; }
+        public decimal CodeKala { get; set; }
+        public decimal CodeKala2 { get; set; }
+        public string sErrorMsg { get; set; }
+    }
+
+    /// <summary>What a save of a record does: write it (new or changed) or delete it.</summary>
+    public enum SprocCrud { CreateOrRetrieve, Delete }
 
     public partial class clsViewAnbarRang
     {
