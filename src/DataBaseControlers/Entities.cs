@@ -191,23 +191,6 @@ namespace DataBaseControlers
         public System.Windows.Forms.Keys Key { get; private set; }
     }
 
-    public partial class levelafloatscheduling
-    {
-        public string DayNoneVisit { get; set; }
-        public bool DoesActive { get; set; }
-        public int IDLevel { get; set; }
-        public string levelafloatschedulingdetails { get; set; }
-        public int NOCDMinTimeBetweenVisitors { get; set; }
-        public int NOCDVisitorPresenceInterval { get; set; }
-    }
-
-    public partial class levelafloatschedulingdetail
-    {
-        public int DayOfWeek { get; set; }
-        public string EndTime { get; set; }
-        public string StartTime { get; set; }
-    }
-
     public partial class listex<T>
     {
     }
@@ -255,11 +238,6 @@ namespace DataBaseControlers
     {
     }
 
-    public enum sender_search
-    {
-        Column, Operand, Operator
-    }
-
     public partial class smspatternitem
     {
         public int? ChangeAfterDayCount { get; set; }
@@ -291,10 +269,12 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A power substation (post) an account belongs to (table dbo.substation).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.substation")]
     public partial class substation
     {
-        public long SubstationID { get; set; }
-        public string SubstationName { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long SubstationID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string SubstationName { get; set; }
     }
 
     public partial class surface

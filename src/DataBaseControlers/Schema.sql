@@ -1557,6 +1557,66 @@ ALTER TABLE [dbo].[Personel] ADD [IsEnable] BIT NULL
 GO
 ALTER TABLE [dbo].[Personel] ADD [IsLock] BIT NULL
 GO
+-- sales: orders (sefaresh) of goods, in their main unit
+CREATE TABLE [dbo].[GirisheSefaresh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeKala] INT NOT NULL DEFAULT 0, [Qty] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
+-- sales: goods movements recorded without their warehouse's documents
+CREATE TABLE [dbo].[ViewVorodKhorojNotAnbar] ([Radif] INT NOT NULL PRIMARY KEY, [Kh_for] INT NOT NULL DEFAULT 0, [Factor] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [Code_cala] INT NOT NULL DEFAULT 0, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Baste] DECIMAL(18,3) NOT NULL DEFAULT 0, [Anbar] INT NOT NULL DEFAULT 0, [RadifFactor] INT NOT NULL DEFAULT 0, [MablagForoush] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- pricing: the goods' sale prices at their seven levels, set from a currency rate
+CREATE TABLE [dbo].[CurrencyPriceKala] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeCala] INT NOT NULL,
+    [Level] INT NOT NULL,
+    [CurrencyUnitsID] INT NOT NULL DEFAULT 0,
+    [CurrencyPrice] DECIMAL(18,4) NOT NULL DEFAULT 0,
+    [ProfitPercentage] DECIMAL(9,4) NOT NULL DEFAULT 0,
+    [Expense] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [DateSet] DATETIME NOT NULL
+)
+GO
+-- sales and purchase: the purchase and sale lines of the goods, that the summary per goods sums
+CREATE TABLE [dbo].[ViewKholaseKharidForosh] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Date] NVARCHAR(10) NULL,
+    [CodeGorouhKala] INT NOT NULL DEFAULT 0,
+    [SharhGorouhKala] NVARCHAR(100) NULL,
+    [CodeShenasaiKala] NVARCHAR(50) NULL,
+    [NameKala] NVARCHAR(200) NULL,
+    [SumRemain] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Fi] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [mTakhfifKala] DECIMAL(9,4) NOT NULL DEFAULT 0,
+    [Meghdaretakhfif] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumKhalesForoush] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumGheymatKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumTakhfifKal] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumTakhfifForo] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [sumMaliyat] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumFooterenKol] DECIMAL(18,2) NOT NULL DEFAULT 0,
+    [SumKharidVstFarsh] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+-- sales and purchase: the names of the operation titles
+ALTER TABLE [dbo].[title] ADD [Name] NVARCHAR(100) NULL
+GO
+-- pricing: the currency rates set for the goods, and the goods' stock as the currency price list reads it
+CREATE TABLE [dbo].[viewHistoryCurrencyPrice] (
+    [RowID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ID] INT NOT NULL,
+    [Date] DATETIME NULL,
+    [Value] DECIMAL(18,4) NULL
+)
+GO
+CREATE VIEW [dbo].[viewMojodyFull] AS
+SELECT Code_Kala AS AnbarId, SUM(Input - Output) AS Qty, SUM(Input - Output) AS Qty_WithOutPKH FROM Mojoudi GROUP BY Code_Kala
+GO
+CREATE VIEW [dbo].[viewMojodyWithPKH] AS
+SELECT Anbar_Code AS AnbarId, Code_Kala AS GoodsId, 0 AS UnitId, 0 AS Qty_WithPKH FROM Mojoudi GROUP BY Anbar_Code, Code_Kala
+GO
+ALTER TABLE [dbo].[user] ADD [Access_CalcuateFastMojody] INT NOT NULL DEFAULT 1
+GO
 -- warehouse: goods (attribute values of goods items)
 ALTER TABLE [dbo].[user] ADD [SeeAllGoodsByStockInvoice] BIT NULL
 GO
@@ -1566,4 +1626,87 @@ CREATE TABLE [dbo].[goodsattributevalue] (
     [CodeAtr] INT NOT NULL DEFAULT 0,
     [CodeValue] NVARCHAR(50) NULL
 )
+GO
+-- warehouse: who made and last changed a store, the sale invoices of a store, the items kept in a store
+ALTER TABLE [dbo].[store] ADD [CreatedBy] INT NULL
+GO
+ALTER TABLE [dbo].[store] ADD [CreatedDate] DATETIME NULL
+GO
+ALTER TABLE [dbo].[store] ADD [ChangedBy] INT NULL
+GO
+ALTER TABLE [dbo].[store] ADD [ChangedDate] DATETIME NULL
+GO
+CREATE TABLE [dbo].[FactFoSaleh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[item] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StoreCode] INT NOT NULL DEFAULT 0)
+GO
+-- marketers: the visitors' visiting schedules and their days
+CREATE TABLE [dbo].[levelafloatscheduling] (
+    [IDLevel] INT NOT NULL PRIMARY KEY,
+    [DoesActive] BIT NOT NULL DEFAULT 1,
+    [DayNoneVisit] NVARCHAR(50) NULL,
+    [NOCDVisitorPresenceInterval] TINYINT NOT NULL DEFAULT 0,
+    [NOCDMinTimeBetweenVisitors] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[levelafloatschedulingdetail] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [IDLevel] INT NOT NULL,
+    [DayOfWeek] TINYINT NOT NULL,
+    [StartTime] NVARCHAR(10) NULL,
+    [EndTime] NVARCHAR(10) NULL
+)
+GO
+-- marketers: the goods lines of the visitors' sales invoices and returns
+CREATE TABLE [dbo].[ForoushBazaryabKala] (
+    [ID] INTEGER IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [NumFactor] NVARCHAR(20) NULL,
+    [IsBargasht] BIT NOT NULL DEFAULT 0,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [CodeHesab] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0,
+    [CodeVisitor] INT NOT NULL DEFAULT 0,
+    [NameVisitor] NVARCHAR(100) NULL,
+    [CodeStreet] INT NOT NULL DEFAULT 0,
+    [NameStreet] NVARCHAR(100) NULL,
+    [CodeGorouhKala] INT NOT NULL DEFAULT 0,
+    [NameGorouhKala] NVARCHAR(100) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Vahed] NVARCHAR(30) NULL,
+    [TedadInBaste] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Javayez] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TakhfifHF] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- archive (baygani): the values of the template field types (trees of parameters), the titles of template values
+CREATE TABLE [dbo].[tbltxtboxtypevalue] (
+    [recIndex] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TxtBoxTypeID] INT NOT NULL DEFAULT 0,
+    [TypeName] NVARCHAR(200) NULL,
+    [value1] BIGINT NOT NULL DEFAULT 0,
+    [value2] NVARCHAR(400) NULL,
+    [valuetype] INT NOT NULL DEFAULT 0,
+    [parent_code] BIGINT NOT NULL DEFAULT 0,
+    [pic_index] INT NOT NULL DEFAULT 0,
+    [IsFreeUserQuery] BIT NOT NULL DEFAULT 0,
+    [PathIfIsFreeUserQuery] NVARCHAR(400) NULL,
+    [ColumnAutoCodeIfIsFreeUserQuery] NVARCHAR(200) NULL)
+GO
+CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
+    [TempValueId] BIGINT NOT NULL PRIMARY KEY,
+    [titles] NVARCHAR(1000) NULL)
+GO
+-- management: power substations, and the cities with their townships
+CREATE TABLE [dbo].[substation] ([SubstationID] BIGINT NOT NULL PRIMARY KEY, [SubstationName] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CityID] BIGINT NOT NULL DEFAULT 0, [CityName] NVARCHAR(100) NULL, [TownshipID] BIGINT NOT NULL DEFAULT 0, [TownshipName] NVARCHAR(100) NULL, [Town] INT NOT NULL DEFAULT 0)
+GO
+CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO

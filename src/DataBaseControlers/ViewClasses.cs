@@ -282,7 +282,7 @@ namespace DataBaseControlers
 
     public partial class ViewTreeParam
     {
-        public string code22 { get; set; }
+        public int code22 { get; set; }
         public string desc22 { get; set; }
         public int recindex { get; set; }
         public int type { get; set; }
@@ -385,12 +385,16 @@ namespace DataBaseControlers
         public DataBaseControlers.Class.F_Balance.clsDBBalanceSetting objclsDBBalanceSetting { get; set; }
     }
 
+    /// <summary>A city (Town 0) or one of a city's townships (Town 1) (view dbo.ViewCityTownship).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewCityTownship")]
     public partial class clsViewCityTownships
     {
-        public long CityID { get; set; }
-        public string CityName { get; set; }
-        public long TownshipID { get; set; }
-        public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long CityID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string CityName { get; set; }
+        [System.Data.Linq.Mapping.Column] public long TownshipID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TownshipName { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Town { get; set; }
     }
 
     public partial class clsViewClienteleClubDossierPrestige
@@ -531,11 +535,6 @@ namespace DataBaseControlers
                 return db.GetTable<clsViewFishEditedBriz>().Where(v => v.Code_kf_Before == kh_for || v.Code_kf_After == kh_for)
                     .OrderBy(v => v.Event).ThenBy(v => v.Row).ToList();
         }
-    }
-
-    public partial class clsViewForoushBazaryab
-    {
-        public string IDForoush { get; set; }
     }
 
     public partial class clsViewForoushWithTypeService
@@ -1016,43 +1015,34 @@ namespace DataBaseControlers
         public bool xSelected { get; set; }
     }
 
-    public partial class clsViewVisitorScheduling
-    {
-        public int DayOfWeek { get; set; }
-        public string EndTime { get; set; }
-        public int IDLevelAfloat { get; set; }
-        public string StartTime { get; set; }
-        public static string DayNoneVisitColumnName { get; set; }
-        public static string DoesActiveColumnName { get; set; }
-        public static string EndTimeChaharshanbeColumnName { get; set; }
-        public static string EndTimeDoshanbeColumnName { get; set; }
-        public static string EndTimeEjomeColumnName { get; set; }
-        public static string EndTimePanjshanbeColumnName { get; set; }
-        public static string EndTimeSeshanbeColumnName { get; set; }
-        public static string EndTimeShanbeColumnName { get; set; }
-        public static string EndTimeYeshanbeColumnName { get; set; }
-        public static string IDLevelAfloatColumnName { get; set; }
-        public static string NameVisitorAdminColumnName { get; set; }
-        public static string NameVisitorColumnName { get; set; }
-        public static string StartTimeChaharshanbeColumnName { get; set; }
-        public static string StartTimeDoshanbeColumnName { get; set; }
-        public static string StartTimeEjomeColumnName { get; set; }
-        public static string StartTimePanjshanbeColumnName { get; set; }
-        public static string StartTimeSeshanbeColumnName { get; set; }
-        public static string StartTimeShanbeColumnName { get; set; }
-        public static string StartTimeYeshanbeColumnName { get; set; }
-    }
-
     public partial class clsViewVisitorStreet
     {
     }
 
+    /// <summary>A movement of goods recorded without its warehouse's documents (an invoice's row): its place, the
+    /// invoice, customer and date, the goods, quantity and packs, the warehouse named on it and the sale's amount.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewVorodKhorojNotAnbar")]
     public partial class clsViewVorodKhorojNotAnbar
     {
-        public int Anbar { get; set; }
-        public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int Radif { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Kh_for { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Factor { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Baste { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Anbar { get; set; }
+        [System.Data.Linq.Mapping.Column] public int RadifFactor { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal MablagForoush { get; set; }
         public string lstSrcAnbar { get; set; }
         public string lstSrcCode_cala { get; set; }
+
+        /// <summary>Every movement, by date and place.</summary>
+        public static System.Collections.Generic.List<clsViewVorodKhorojNotAnbar> SelectAll()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewVorodKhorojNotAnbar>().OrderBy(v => v.Date).ThenBy(v => v.Radif).ToList();
+        }
     }
 
     public partial class clsViewWorkflow
@@ -1115,8 +1105,13 @@ namespace DataBaseControlers
     public partial class clsViewtbltxtboxtypevalue
     {
         public long ParentCode { get; set; }
-        public string value1 { get; set; }
+        public long value1 { get; set; }
         public string value2 { get; set; }
+        public int recIndex { get; set; }
+        public string TypeName { get; set; }
+        public int valuetype { get; set; }
+        public long parent_code { get { return ParentCode; } }
+        public int pic_index { get; set; }
     }
 
     public partial class clsviewCostMahsolatInCostDomain

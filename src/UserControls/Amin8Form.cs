@@ -2696,10 +2696,11 @@ namespace Elsanex
         /// <summary>The screen's messages, kept by the screen's name.</summary>
         public Amin8MessBox Amin8Mess { get; set; }
 
-        /// <summary>The current user under the name the data screens use.</summary>
+        /// <summary>The current user under the name the data screens use: the logged-in user where the screen was
+        /// handed none.</summary>
         public user objCurrentUsers
         {
-            get { return CurrentUser; }
+            get { return CurrentUser ?? Elsanex.Program.User; }
         }
 
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
@@ -3830,6 +3831,543 @@ namespace Elsanex
         {
             ActiveControl = control;
         }
+        // goods movement without warehouse: the list screens' searches, keys, sort, search and print
+        /// <summary>Whether a search's conditions are joined with OR (any holds) rather than AND.</summary>
+        protected bool goSearch;
+
+        /// <summary>The conditions of the searches made on the screen's list.</summary>
+        protected System.Collections.IList lstSearchExpresion;
+
+        /// <summary>A search runs in the property of that name (whose values are of the type).</summary>
+        protected List<string> lstViewSearchProperties(string propertyName, Type type)
+        {
+            return lstViewSearchProperties(propertyName);
+        }
+
+        /// <summary>The condition of a row the screen has tested itself: it holds (NotEqual: it does not).</summary>
+        protected System.Linq.Expressions.Expression<Func<object, bool>> filterMethod_Or_And(FilterOperand filterOperand, bool holds, bool orAnd)
+        {
+            bool result = filterOperand == FilterOperand.NotEqual ? !holds : holds;
+            return row => result;
+        }
+
+        protected KeyActions lMethodCtrlF { get { return new KeyActions(this, Keys.Control | Keys.F); } }
+        protected KeyActions lMethodF3 { get { return new KeyActions(this, Keys.F3); } }
+        protected KeyActions lMethodCtrlP { get { return new KeyActions(this, Keys.Control | Keys.P); } }
+        protected KeyActions lMethodCtrlEnter { get { return new KeyActions(this, Keys.Control | Keys.Enter); } }
+        protected KeyActions lMethodHome { get { return new KeyActions(this, Keys.Home); } }
+        protected KeyActions lMethodF6 { get { return new KeyActions(this, Keys.F6); } }
+        protected KeyActions lMethodF7 { get { return new KeyActions(this, Keys.F7); } }
+
+        /// <summary>Sorts the grid on its current column, the other way round each time.</summary>
+        protected void SortGrid(DataGridView grid)
+        {
+            if (grid.CurrentCell == null)
+                return;
+            var column = grid.Columns[grid.CurrentCell.ColumnIndex];
+            bool ascending = grid.SortedColumn != column || grid.SortOrder != SortOrder.Ascending;
+            grid.Sort(column, ascending ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending);
+        }
+
+        /// <summary>Asks for a text and moves to the first row whose cell in the current column starts with it.</summary>
+        protected void SearchGrid(bool fromCurrentColumn, DataGridView grid)
+        {
+            int column = fromCurrentColumn && grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : 0;
+            if (column < grid.Columns.Count)
+                grid.SelectCellwithWChar(column, grid.Columns[column].Name, "جستجو");
+        }
+
+        /// <summary>Prints the grid's shown columns and rows under the screen's title (preview: in the report window first).</summary>
+        protected void DoPrint_DGV(bool preview, DataGridView grid)
+        {
+            var columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var table = new System.Data.DataTable(Name);
+            foreach (var c in columns)
+                table.Columns.Add(c.HeaderText == "" || table.Columns.Contains(c.HeaderText) ? c.Name : c.HeaderText);
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            var report = new Stubs.Reports.PlainReport { Title = Text };
+            report.AddData(table.TableName, table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
+        // orders (sefaresh): a grid after a cell's edit
+        /// <summary>Shows the grid's rows anew, with the values the end of an edit wrote into them.</summary>
+        protected void MoveColumn4Refresh(DataGridView grid)
+        {
+            grid.Refresh();
+        }
+
+        // reserved invoices: the looks of a screen's columns, given by their names
+        /// <summary>Gives the column named by each property of the object, in each of the screen's grids that has it, the look the property holds.</summary>
+        public void ColumnStyle(object styles)
+        {
+            var grids = new List<DataGridView>();
+            var controls = new Stack<Control>(new Control[] { this });
+            while (controls.Count > 0)
+            {
+                var control = controls.Pop();
+                if (control is DataGridView)
+                    grids.Add((DataGridView)control);
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            foreach (var property in styles.GetType().GetProperties())
+                foreach (var grid in grids)
+                {
+                    var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == property.Name || c.DataPropertyName == property.Name);
+                    var style = property.GetValue(styles, null) as KarinDataGridStyle;
+                    if (column != null && style != null)
+                        style.ApplyTo(column);
+                }
+        }
+
+        // sales2: the screen leaves its busy state (the wait cursor) when its work is done or dropped
+        protected void UnMakeBusy()
+        {
+            UseWaitCursor = false;
+            Cursor = Cursors.Default;
+        }
+
+        // sales2: purchase/sale summary per goods: keys bound as key actions, the grid's row numbers and count, Persian dates
+        /// <summary>A key and the action it runs on the screen.</summary>
+        public class KeyAction
+        {
+            public KeyAction(Keys key, Action action)
+            {
+                Key = key;
+                Action = action;
+            }
+
+            public Keys Key { get; private set; }
+            public Action Action { get; private set; }
+        }
+
+        protected void SetKeyActions(KeyAction keyAction)
+        {
+            AddKey(keyAction.Key, keyAction.Action);
+        }
+
+        /// <summary>Binds the key with the modifier (Control, Shift, Alt) to the action.</summary>
+        protected void SetKeyActions(Keys modifier, KeyAction keyAction)
+        {
+            AddKey(keyAction.Key | modifier, keyAction.Action);
+        }
+
+        /// <summary>The key runs its action whichever control has the focus: the screen's keys are read before its controls' (ProcessCmdKey), so nothing more is needed.</summary>
+        protected void AddKeyEventRunsAllControlers(int key)
+        {
+            KeyPreview = true;
+        }
+
+        /// <summary>Types the screen's boxes in Persian: the Persian input language, when the machine has it.</summary>
+        protected void PearsonRight()
+        {
+            var persian = System.Windows.Forms.InputLanguage.InstalledInputLanguages.Cast<System.Windows.Forms.InputLanguage>().FirstOrDefault(l => l.Culture.TwoLetterISOLanguageName == "fa");
+            if (persian != null)
+                System.Windows.Forms.InputLanguage.CurrentInputLanguage = persian;
+        }
+
+        private bool showRowCount;
+        private string titleWithoutCount;
+
+        /// <summary>Whether the screen's title shows the number of its grid's rows (SetGridRowCount puts it there).</summary>
+        protected void ShowCountAndRaghm(bool show)
+        {
+            showRowCount = show;
+            SetGridRowCount();
+        }
+
+        /// <summary>Writes the number of the grid's rows after the screen's title.</summary>
+        protected void SetGridRowCount()
+        {
+            if (titleWithoutCount == null)
+                titleWithoutCount = Text;
+            DataGridView grid = GridHandle;
+            int count = grid == null ? 0 : grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            Text = showRowCount ? titleWithoutCount + " (" + count + ")" : titleWithoutCount;
+        }
+
+        /// <summary>Numbers the grid's rows in their headers, again each time its rows change; with the list's own handlers for added rows and changes, when it gives them.</summary>
+        protected void SetGridNumrator(int enableAction, System.ComponentModel.AddingNewEventHandler adding, System.ComponentModel.ListChangedEventHandler listChanged, UserControls.enAmin8GridRowCounterArrowType arrowType)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.RowHeadersVisible = true;
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.HeaderCell.Value = row.IsNewRow ? "" : (row.Index + 1).ToString();
+                SetGridRowCount();
+            };
+            var list = grid.DataSource as System.ComponentModel.IBindingList;
+            if (list != null && listChanged != null)
+                list.ListChanged += listChanged;
+            if (adding != null && grid.DataSource is BindingSource)
+                ((BindingSource)grid.DataSource).AddingNew += adding;
+        }
+
+        /// <summary>Closes the main window's active screen (this screen when it stands alone).</summary>
+        protected void CloseActiveChildForm()
+        {
+            Form active = MdiParent != null ? MdiParent.ActiveMdiChild : null;
+            (active ?? this).Close();
+        }
+
+        /// <summary>Whether the screen shows its dates in the Persian calendar.</summary>
+        public bool UsePersianDates { get; set; }
+
+        // sales2: currency price shares: an error message, keys that move the focus to the next or the previous box
+        protected void MessageBox_Error(string text)
+        {
+            MsgBox.ShowError(text);
+        }
+
+        /// <summary>A key that runs one of the screen's moves.</summary>
+        public class KeyTool
+        {
+            private readonly Amin8Form form;
+            private readonly Action action;
+
+            public KeyTool(Amin8Form form, Action action)
+            {
+                this.form = form;
+                this.action = action;
+            }
+
+            /// <summary>Binds the key, with the modifier when given, to the move.</summary>
+            public void SetKey(Keys key, Keys modifier = Keys.None)
+            {
+                form.AddKey(key | modifier, action);
+            }
+        }
+
+        protected KeyTool ToolSelectNextControl
+        {
+            get { return new KeyTool(this, () => ProcessTabKey(true)); }
+        }
+
+        protected KeyTool ToolSelectPreviousControl
+        {
+            get { return new KeyTool(this, () => ProcessTabKey(false)); }
+        }
+
+        // sales2: purchase/sale report dialog: the colours of the confirm and exit buttons, the screen's controls in order, right to left
+        public class FormUserColors
+        {
+            public System.Drawing.Color pOkFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+            public System.Drawing.Color pExitFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+        }
+
+        protected FormUserColors amin8FormUsers { get; } = new FormUserColors();
+
+        /// <summary>Adds the panel's controls (and theirs) to the screen's controls, in the order they stand.</summary>
+        protected void AddControlToList(Control panel)
+        {
+            if (FormElements == null)
+                FormElements = new List<Control>();
+            FormElements.AddRange(AllControls(panel).Where(c => !FormElements.Contains(c)).ToList());
+        }
+
+        /// <summary>Lays the control and all it holds out from right to left.</summary>
+        protected void SetRightLeftControls(Control control)
+        {
+            control.RightToLeft = RightToLeft.Yes;
+            foreach (Control c in AllControls(control))
+                c.RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>Whether the screen is shown as a dialog.</summary>
+        protected bool pAmin8FormShowDialog
+        {
+            get { return Modal; }
+        }
+
+        // sales2: currency price list: the screen's status message, its place and way into view, its bar's search panel,
+        // refresh, selection and record count, its search and its columns by name
+        /// <summary>The status the screen shows (the message's text).</summary>
+        public string StatusMessage { get; private set; }
+
+        protected void Task_ChangeStatusMessage(Elsanex.Menu__Cost.enMessage message)
+        {
+            var field = typeof(Elsanex.Menu__Cost.enMessage).GetField(message.ToString());
+            var description = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            StatusMessage = description != null ? description.Description : message.ToString().Replace('_', ' ').Trim();
+        }
+
+        /// <summary>Puts the screen in the middle of the main window (of the screen, when it stands alone).</summary>
+        protected void AdjustLocation()
+        {
+            Control parent = MdiParent;
+            var area = parent != null ? parent.ClientRectangle : Screen.FromControl(this).WorkingArea;
+            Location = new System.Drawing.Point(Math.Max(0, (area.Width - Width) / 2), Math.Max(0, (area.Height - Height) / 2));
+        }
+
+        /// <summary>Brings the screen into view (a fade ends fully shown).</summary>
+        protected void DoShowInEffect(enTypeShow typeShow)
+        {
+            if (TopLevel && MdiParent == null)
+                Opacity = 1;
+        }
+
+        /// <summary>Shows the search panel when it is hidden and hides it when shown; the other panel keeps the rest.</summary>
+        protected void Task_BubbleBarSimple_ShowSearchPanel(Control searchPanel, bool visible, Control otherPanel)
+        {
+            searchPanel.Visible = !visible;
+            otherPanel.Dock = DockStyle.Fill;
+        }
+
+        /// <summary>Reads the screen's rows again (its own fetch).</summary>
+        protected void Task_BubbleBarSimple_Refresh()
+        {
+            var fetch = GetType().GetMethod("fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            if (fetch != null)
+                fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
+        }
+
+        protected void Task_BubbleBarSimple_SelectAll(DataGridView grid)
+        {
+            grid.SelectAll();
+        }
+
+        /// <summary>Shows on the bar which of the records is current: "record n of m".</summary>
+        protected void Task_BubbleBarSimple_SetPageNumberAndCenter(Amin8BubbleBar bar, int count, int position, int width)
+        {
+            bar.Text = count <= 0 ? "" : "رکورد " + (position + 1) + " از " + count;
+        }
+
+        /// <summary>The number of the rows the screen's grid shows.</summary>
+        protected int Record_Count
+        {
+            get
+            {
+                DataGridView grid = GridHandle;
+                return grid == null ? 0 : grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            }
+        }
+
+        /// <summary>What the screen's list is searched by (its rows' name unless the screen says another property).</summary>
+        protected SearchedByState SearchedBy { get; } = new SearchedByState { PropertyName = "Name" };
+
+        /// <summary>Whether the screen's reports are open.</summary>
+        protected bool frmlblReports { get; set; }
+
+        // sales2: tax report dialog: a child dialog made, set up and shown, and what follows its OK; the screen's controls enabled again
+        protected void DoShowChild<T>(Action<T> setUp, Action<T> afterOK) where T : Form, new()
+        {
+            using (var child = new T())
+            {
+                setUp(child);
+                if (child.ShowDialog(this) == DialogResult.OK)
+                    afterOK(child);
+            }
+        }
+
+        protected void DoEnable()
+        {
+            Enabled = true;
+            foreach (Control c in Controls)
+                c.Enabled = true;
+        }
+
+        /// <summary>The screen's grid's columns, made by name.</summary>
+        protected GridColumns ColumnProperties
+        {
+            get { return new GridColumns(GridHandle); }
+        }
+
+        public class GridColumns
+        {
+            private readonly DataGridView grid;
+
+            public GridColumns(DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            /// <summary>Adds a read-only column showing the property, with its caption, width, alignment and format.</summary>
+            public ClsColumnProperties Add_Column(string name, string headerText, int width, System.Windows.Forms.DataGridViewContentAlignment alignment, string toolTip, string format,
+                bool b1, bool b2, bool b3, bool b4, bool b5, bool b6, bool b7, bool b8, int maximumWidth)
+            {
+                var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
+                DataGridView g = grid;
+                if (g != null)
+                    column.SetColumns(ref g);
+                return column;
+            }
+        }
+
+        // warehouse (wh2): the record dialogs of the manufacturing formulas
+        /// <summary>Whether the user asked to edit the record the dialog shows.</summary>
+        protected bool EditSupplied { get; set; }
+
+        /// <summary>Whether the records the dialog shows may go without leaving documents that use them (none here do).</summary>
+        protected bool PurchaseRecordsHaveNotDel { get; set; } = true;
+
+        /// <summary>Whether the header the dialog's record belongs to is picked; a dialog opened on its record has it.</summary>
+        protected bool HeaderSelectIsCorrect()
+        {
+            return true;
+        }
+
+        /// <summary>Shows the dialog's buttons the user may use.</summary>
+        protected void SetUserAccesses(params Control[] buttons)
+        {
+            foreach (var button in buttons)
+                button.Visible = DPermissions.EditPossible;
+        }
+
+        /// <summary>Whether the delete may go on (false: the screen stops), and whether the user may delete (allowed).</summary>
+        protected bool CanDelete(out bool allowed)
+        {
+            allowed = DPermissions.EditPossible;
+            if (!allowed)
+                ShowErrorMessage("شما مجوز حذف ندارید");
+            return true;
+        }
+
+        // marketers' sales per goods: a screen made with the plain constructor sets itself up, its size, number and
+        // icon, and the keys that run its commands
+        /// <summary>Sets the screen up for its use: it takes the keys first.</summary>
+        public void Initialize(EnSetrr pESetrr)
+        {
+            ESetrr = pESetrr;
+            KeyPreview = true;
+        }
+
+        /// <summary>The size the screen opens in.</summary>
+        public System.Drawing.Point OrginalSize { get; set; }
+
+        /// <summary>The screen's number among the program's screens, and its icon's.</summary>
+        public long FormID { get; set; }
+        public int IconCode { get; set; }
+
+        /// <summary>The key (with its modifiers) runs the command.</summary>
+        public void AddButtonKey(UserControls.UCKeyPrim key)
+        {
+            AddHotkeyParams(key.KeyData.ToString(), key.KeyData, key.PerformClick);
+        }
+
+        // phone book: the state its caller opened the screen in, the panel around its controls and the dialog it closes
+        public FormState MainFormState { get; set; }
+
+        private UserControls.NewUCGroupPanel _groupPanelForm;
+        public UserControls.NewUCGroupPanel groupPanelForm
+        {
+            get
+            {
+                if (_groupPanelForm == null)
+                {
+                    _groupPanelForm = new UserControls.NewUCGroupPanel { Dock = DockStyle.Fill };
+                    Controls.Add(_groupPanelForm);
+                    _groupPanelForm.SendToBack();
+                }
+                return _groupPanelForm;
+            }
+        }
+
+        public Form dlgForm { get { return this; } }
+
+        // archive: the screen's actions for the arrow keys, a value as a whole number, and the columns of its grid
+        public Action Key_Up
+        {
+            set { AddKey(Keys.Up, value); }
+        }
+
+        public Action Key_Down
+        {
+            set { AddKey(Keys.Down, value); }
+        }
+
+        /// <summary>The user under the name the parameter lists use; the monitors the screen's dialogs are placed on.</summary>
+        protected user m_currentUsers
+        {
+            get { return objCurrentUsers; }
+        }
+
+        protected int m_iMonitorCount
+        {
+            get { return Screen.AllScreens.Length; }
+        }
+
+        protected int m_iMainScreen
+        {
+            get { return Array.IndexOf(Screen.AllScreens, Screen.PrimaryScreen); }
+        }
+
+        /// <summary>The screen's captions, by their keys in the program's string resources.</summary>
+        protected readonly ScreenResources resources = new ScreenResources();
+
+        public class ScreenResources
+        {
+            public string View(string key)
+            {
+                return Elsanex.ClsMain.GetResourceStr(key);
+            }
+        }
+
+        /// <summary>Whether the grid (or a control in it) has the focus.</summary>
+        protected bool IsFocusOnGridEx(DataGridView grid)
+        {
+            return grid != null && grid.ContainsFocus;
+        }
+
+        /// <summary>The node shown above the node (the node itself at the top).</summary>
+        public TreeNode NodeUp(TreeNode node)
+        {
+            return node == null ? null : node.PrevVisibleNode ?? node;
+        }
+
+        /// <summary>The node shown below the node (the node itself at the bottom).</summary>
+        public TreeNode NodeDown(TreeNode node)
+        {
+            return node == null ? null : node.NextVisibleNode ?? node;
+        }
+
+        /// <summary>The value as a whole number; 0 when it is empty or no number.</summary>
+        public int gint(object value)
+        {
+            int number;
+            return value == null || value == DBNull.Value || !int.TryParse(Convert.ToString(value), out number) ? 0 : number;
+        }
+
+        /// <summary>Empties the screen's grid of its columns, before the screen lays them out.</summary>
+        protected void ResetColumn()
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Clear();
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, bool hidden)
+        {
+            DataGridView grid = GridHandle;
+            if (grid == null)
+                return;
+            column = column ?? new DataGridViewTextBoxColumn();
+            column.Name = dataPropertyName;
+            column.DataPropertyName = dataPropertyName;
+            column.HeaderText = headerText;
+            column.Visible = !hidden;
+            grid.Columns.Add(column);
+        }
+
+        /// <summary>Adds to the screen's grid the column of that property, with its title and width, hidden or shown.</summary>
+        protected void Amin8ModifyColumn(DataGridViewColumn column, string dataPropertyName, string headerText, int width, bool hidden)
+        {
+            Amin8ModifyColumn(column, dataPropertyName, headerText, hidden);
+            DataGridView grid = GridHandle;
+            if (grid != null && grid.Columns.Contains(dataPropertyName))
+                grid.Columns[dataPropertyName].Width = width;
+        }
+
+        // substations, cities: the last sort or search of a browse screen, applied again when it reloads its rows
+        public List<FilterDescriptor> FilterProperyt { get; set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -3934,6 +4472,25 @@ namespace Elsanex
                     gridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 grid.Columns.Add(gridColumn);
             }
+        }
+
+        // goods movement without warehouse
+        private DataGridView grid;
+
+        /// <summary>Gives the grid the screen's columns over the rows' properties (the colours and the list code are the
+        /// original grid's looks, not kept).</summary>
+        public void CreateGrid(DataGridView grid, List<System.Reflection.PropertyInfo> properties, bool editable, bool addRows, string allRowsText,
+            List<int> colorColumns, List<System.Drawing.Color> backColors, List<System.Drawing.Color> foreColors, object listCode)
+        {
+            this.grid = grid;
+            GetGridWithNavigation(grid, properties, editable, addRows, allRowsText, null, null, null);
+        }
+
+        /// <summary>Shows the grid made last with its rows.</summary>
+        public void EditGridShow()
+        {
+            if (grid != null)
+                grid.Refresh();
         }
 
         /// <summary>The search the navigator keeps for the grid of that name (it keeps none: null).</summary>

@@ -527,6 +527,81 @@ namespace Elsanex
             }
         }
         private string preText = "";
+
+        // reserved invoices: the search box's hint
+        private string watermark;
+
+        /// <summary>The hint shown, greyed, in the box while it is empty and has not the focus.</summary>
+        public string Watermark
+        {
+            get { return watermark; }
+            set { watermark = value; Invalidate(); }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && TextLength == 0 && !Focused && !string.IsNullOrEmpty(watermark))
+                using (var g = CreateGraphics())
+                    TextRenderer.DrawText(g, watermark, Font, ClientRectangle, System.Drawing.SystemColors.GrayText,
+                        TextFormatFlags.VerticalCenter | (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left));
+        }
+
+        // sales2: whether the user may type in the box (an access check decides); a box not accessed is read-only
+        public bool Accessed
+        {
+            get { return !ReadOnly; }
+            set { ReadOnly = !value; }
+        }
+
+        // sales2: purchase/sale report dialog: the box's kind of text, its limits and colours, and its value as a number or text
+        public clsDataBase.TextMode txtTextMode { get; set; }
+        public int txtID { get; set; }
+        public int txtLength { get; set; }
+        public int txtMinLength { get; set; }
+        /// <summary>Whether the box must be filled.</summary>
+        public bool txtMandatory { get; set; }
+        public decimal? Increment { get; set; }
+
+        public bool txtReadOnly
+        {
+            get { return ReadOnly; }
+            set { ReadOnly = value; }
+        }
+
+        public int txtMaxLength
+        {
+            get { return MaxLength; }
+            set { MaxLength = value; }
+        }
+
+        public HorizontalAlignment TextAlignment
+        {
+            get { return TextAlign; }
+            set { TextAlign = value; }
+        }
+
+        /// <summary>The colour of the box while it has the focus, and after it leaves it.</summary>
+        public Color EnterBackgroundColor { get; set; }
+        public Color ExitBackgroundColor { get; set; }
+
+        public decimal ValueDecimal
+        {
+            get { return DecimalValue; }
+            set { SetValue(value); }
+        }
+
+        public int ValueInt
+        {
+            get { return IntV ?? 0; }
+            set { SetValue(value); }
+        }
+
+        public string ValueString
+        {
+            get { return TextOut; }
+            set { Text = value; }
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
@@ -603,6 +678,46 @@ namespace Elsanex
         {
             return ErrorProvider || !ValidateIt(Name);
         }
+
+        // warehouse (wh2): the settings the barcode dialog's box is laid out with
+        /// <summary>The key search the box opens (its table, keys and shortcut), when one is set for it.</summary>
+        public global::Utilities.KbSearch Kb_Search { get; set; }
+        public string Kb_SearchQuery { get; set; }
+        public int? Kb_SearchSizeX { get; set; }
+        public int? Kb_SearchSizeY { get; set; }
+        /// <summary>The keys (SendKeys notation) that open the box's key search.</summary>
+        public string Shortcut { get; set; }
+        public int? CaptionWidth { get; set; }
+        public int? DecimialPoint { get; set; }
+        public global::Utilities.Direction Dir { get; set; }
+        public Control NextControl { get; set; }
+        public Control PrevControl { get; set; }
+        public Control ParentControl { get; set; }
+        public int? NumberofChar { get; set; }
+        public int? NumberofLine { get; set; }
+        public Numbertype NumType { get; set; }
+        public decimal? NumValue { get; set; }
+        public TextBoxStop StopType { get; set; }
+        public int? TextBoxWidth { get; set; }
+        public string TextDisplay { get; set; }
+        public string TextOrginal { get; set; }
+        public string TextPad { get; set; }
+        public int? TextWidth { get; set; }
+        public string Typed { get; set; }
+    }
+
+    /// <summary>What a text box takes: a number or any text.</summary>
+    public enum Numbertype
+    {
+        Number,
+        Text,
+    }
+
+    /// <summary>Where focus stops on a text box: nowhere special, or not at all.</summary>
+    public enum TextBoxStop
+    {
+        None,
+        NoStop,
     }
 
     /// <summary>The direction a text box writes in.</summary>

@@ -15,6 +15,11 @@ namespace UserControls
         /// <summary>The colour of a label that names what its code found (3) and of one that found nothing (2).</summary>
         public static System.Drawing.Color sampleForeColor3 = System.Drawing.Color.Navy;
         public static System.Drawing.Color sampleForeColor2 = System.Drawing.Color.Red;
+        // sales2: a screen's list goes to its binding source, that its grid and boxes read
+        public static void BindControls(object list, BindingSource source)
+        {
+            source.DataSource = list;
+        }
     }
 
     /// <summary>Values the screens share.</summary>

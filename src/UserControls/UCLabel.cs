@@ -174,6 +174,8 @@ namespace UserControls
         {
             return Text == Elsanex.Messages.NotFind ? "" : Text;
         }
+        // sales2: purchase/sale report dialog: the name of the label's caption in the captions' list (none: its own text)
+        public string LocName { get; set; }
 }
 
     /// <summary>The label under another name a screen uses.</summary>

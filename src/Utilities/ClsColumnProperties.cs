@@ -659,6 +659,24 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+
+        // goods movement without warehouse: the name a search of the column goes by
+        /// <summary>The property of the rows the column shows, as a search names it.</summary>
+        public string Alias
+        {
+            get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
+        }
+
+        // sales2: currency price list: the column goes to the grid at that width
+        public void Add_to_DataGridView_Column(DataGridView grid, int width)
+        {
+            Width = width;
+            SetColumns(ref grid);
+        }
+
+        // marketers' visiting schedules
+        /// <summary>The column's Persian title.</summary>
+        public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
     }
 
     /// <summary>The kind of a grid column: what it shows and how.</summary>

@@ -1506,6 +1506,7 @@ namespace Utilities
         MultiEdit,
         SelectMulti,
         SelectOne,
+        Active,
     }
 
     public enum FormStatus
