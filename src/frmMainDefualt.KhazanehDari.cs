@@ -45,6 +45,13 @@ namespace Elsanex
                     return screen;
                 }
             });
+
+            // the balancing code of a cheque operation's voucher: the detail account, its title and a description
+            AddScreen(mnuKhazanehDari, "کد تراز سند", () =>
+            {
+                new frmSaveAndGetCodeTarazSanadEf(EnSetrr.Add, Program.User, "Welcome", new StruPkChek(), 0, 0, 0).ShowDialog();
+                return null;
+            });
         }
     }
 }

@@ -58,9 +58,9 @@ namespace Elsanex
 
                 // With this master selection the title comes from the level control. Otherwise it
                 // is whatever was assigned to Onvan, which is null if it was never set.
-                if ((ESetrr.MasterSelected == "lanraria"))
+                if ((ESetrr.ToString() == "lanraria"))
                 {
-                    VLvlAfL1.LvlAfloatOnvan = ucLevel.LevelOnvan;
+                    VLvlAfL1.LvlAfloatOnvan = ucLevel.OnvanConcatLevel;
                 }
                 else
                 {

@@ -15,4 +15,11 @@ namespace DataBaseControlers
         /// <summary>The name of the user, as the screens show whose access they work under.</summary>
         public string namedastress { get { return ((Name ?? "") + " " + (Family ?? "")).Trim(); } }
     }
+
+    public partial class ViewLevelAfloat
+    {
+        /// <summary>The level's ID and name under the names that the balancing-code dialog gives them.</summary>
+        public long LvlAfloatCode { get { return IDLevelAfloat; } set { IDLevelAfloat = value; } }
+        public string LvlAfloatOnvan { get { return nameLevelAfloat; } set { nameLevelAfloat = value; } }
+    }
 }

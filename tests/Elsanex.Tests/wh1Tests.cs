@@ -112,6 +112,43 @@ namespace Elsanex.Tests
             }
         }
 
+        static void PressKey(Form form, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(key) });
+        }
+
+        [Fact]
+        public void BalancingCodeDialogGivesTheTypedCodeAndDescriptionOnF6AndCancelsOnEscape()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                frmSaveAndGetCodeTarazSanadEf shown = null;
+                DialogResult result = DialogResult.None;
+                using (WhenShown(f => f is frmSaveAndGetCodeTarazSanadEf, f =>
+                {
+                    shown = (frmSaveAndGetCodeTarazSanadEf)f;
+                    Field<Amin8TextBox>(f, "txtCode").Text = "4012";
+                    Field<Amin8TextBox>(f, "txtSharh").Text = "تسویه چک";
+                    PressKey(f, Keys.F6);
+                    result = f.DialogResult;
+                }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کد تراز سند").PerformClick();
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(4012, shown.VLevelAfloatL2.LvlAfloatCode);
+                Assert.Equal("تسویه چک", shown.sharh);
+
+                using (WhenShown(f => f is frmSaveAndGetCodeTarazSanadEf && f != shown, f => { PressKey(f, Keys.Escape); result = f.DialogResult; }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کد تراز سند").PerformClick();
+                Assert.Equal(DialogResult.Cancel, result);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void GoodsAttributeValuesReplaceTheItemsStoredValuesWithTheTickedOnes()
         {
