@@ -187,7 +187,7 @@ namespace Elsanex
             // "0", "-2" or "abc" stop the save before anything else is checked.
             if(!int.TryParse(txtCount.Text, out count) || count <= 0)
             {
-                showMessage("تعداد روزهایی که غیر فعال می شود را صحیح وارد کنید.");
+                new clsShowMessage(this, "تعداد روزهایی که غیر فعال می شود را صحیح وارد کنید.").show();
                 return;
             }
 

@@ -46,6 +46,13 @@ namespace Elsanex
                 }
             });
 
+            // a new cheque print template (the bank, the cheque's size and picture)
+            AddScreen(mnuKhazanehDari, "الگوی چاپ چک جدید", () =>
+            {
+                new frmAEVosol(Program.User, EnSetrr.Add) { FormState = FormState.Insert }.ShowDialog();
+                return null;
+            });
+
             // the balancing code of a cheque operation's voucher: the detail account, its title and a description
             AddScreen(mnuKhazanehDari, "کد تراز سند", () =>
             {

@@ -361,6 +361,18 @@ namespace DataBaseControlers
         public DstFennotro()
         {
             Tables.Add(TblTemplate = new DataTable("TblTemplate"));
+            // the cheque print templates (dbo.TblTemplate)
+            var key = TblTemplate.Columns.Add("Template_ID", typeof(int));
+            key.AutoIncrement = true;
+            key.AutoIncrementSeed = -1;
+            key.AutoIncrementStep = -1;
+            TblTemplate.Columns.Add("BankName", typeof(string));
+            TblTemplate.Columns.Add("Multi", typeof(bool));
+            TblTemplate.Columns.Add("Width", typeof(int));
+            TblTemplate.Columns.Add("Height", typeof(int));
+            TblTemplate.Columns.Add("Count", typeof(int));
+            TblTemplate.Columns.Add("ImageFile", typeof(byte[]));
+            TblTemplate.PrimaryKey = new[] { key };
         }
 
         public DataTable TblTemplate { get; private set; }

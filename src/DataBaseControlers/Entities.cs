@@ -281,10 +281,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class taTblTemplate
-    {
-    }
-
     public partial class telrelation
     {
     }

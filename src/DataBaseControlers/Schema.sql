@@ -1710,3 +1710,14 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- treasury: cheque print templates
+CREATE TABLE [dbo].[TblTemplate] (
+    [Template_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BankName] NVARCHAR(200) NULL,
+    [Multi] BIT NOT NULL DEFAULT 0,
+    [Width] INT NOT NULL DEFAULT 0,
+    [Height] INT NOT NULL DEFAULT 0,
+    [Count] INT NOT NULL DEFAULT 0,
+    [ImageFile] VARBINARY(MAX) NULL
+)
+GO

@@ -607,6 +607,14 @@ namespace Elsanex
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
     public class Fennotro8TextBox : Amin8TextBox
     {
+        /// <summary>The box's custom state: Enable lets it be typed in.</summary>
+        public Utilities.EnCustomTextBox CT
+        {
+            get { return ct; }
+            set { ct = value; Enabled = value == Utilities.EnCustomTextBox.Enable; }
+        }
+        private Utilities.EnCustomTextBox ct;
+
         public decimal? ValueDec
         {
             get { decimal v; return decimal.TryParse(TextOut, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : (decimal?)null; }

@@ -150,6 +150,44 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void ChequeTemplateIsRefusedWithoutADayCountAndSavedWithItsPicture()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                bool refused = false;
+                DialogResult result = DialogResult.None;
+                using (WhenShown(f => f is frmAEVosol, f =>
+                {
+                    Field<Fennotro8TextBox>(f, "txtBankName").Text = "ملت";
+                    Field<Fennotro8TextBox>(f, "txtWidth").Text = "120";
+                    Field<Fennotro8TextBox>(f, "txtHeight").Text = "50";
+                    Field<Fennotro8TextBox>(f, "txtCount").Text = "0";
+                    Field<Button>(f, "btnSelectImage").Image = new System.Drawing.Bitmap(120, 50);
+                    using (WhenShown(m => m != f && m.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnRegister").PerformClick();
+                    Field<Fennotro8TextBox>(f, "txtCount").Text = "3";
+                    Field<Button>(f, "btnRegister").PerformClick();
+                    result = f.DialogResult;
+                }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "الگوی چاپ چک جدید").PerformClick();
+                Assert.True(refused);
+                Assert.Equal(DialogResult.OK, result);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.GetTable<TblTemplate>().Single(t => t.BankName == "ملت");
+                    Assert.Equal(new[] { 120, 50, 3 }, new[] { saved.Width, saved.Height, saved.Count });
+                    Assert.True(saved.ImageFile.Length > 0);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void GoodsAttributeValuesReplaceTheItemsStoredValuesWithTheTickedOnes()
         {
             using (var db = new LinqDataBaseDataContext())

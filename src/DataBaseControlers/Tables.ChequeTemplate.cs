@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Linq;
+
+namespace DataBaseControlers
+{
+    // The cheque print templates (Schema.sql, block "-- treasury: cheque print templates").
+
+    /// <summary>A cheque print template: the bank's name, whether it prints several cheques, the cheque's size, how
+    /// many days it stays off, and the cheque's picture.</summary>
+    [Table(Name = "dbo.TblTemplate")]
+    public partial class TblTemplate
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int Template_ID { get; set; }
+        [Column] public string BankName { get; set; }
+        [Column] public bool Multi { get; set; }
+        [Column] public int Width { get; set; }
+        [Column] public int Height { get; set; }
+        [Column] public int Count { get; set; }
+        [Column] public Binary ImageFile { get; set; }
+    }
+
+    /// <summary>Writes the rows of the data set's template table (DstFennotro.TblTemplate) to the database: a new
+    /// row is inserted and takes its key, a row of a kept key replaces it.</summary>
+    public partial class taTblTemplate : IDisposable
+    {
+        private readonly LinqDataBaseDataContext db = new LinqDataBaseDataContext();
+
+        public int Update(DataRow row)
+        {
+            int id = row.IsNull("Template_ID") ? 0 : Convert.ToInt32(row["Template_ID"]);
+            var table = db.GetTable<TblTemplate>();
+            var template = id > 0 ? table.FirstOrDefault(t => t.Template_ID == id) : null;
+            if (template == null)
+                table.InsertOnSubmit(template = new TblTemplate());
+            template.BankName = Convert.ToString(row["BankName"]);
+            template.Multi = !row.IsNull("Multi") && Convert.ToBoolean(row["Multi"]);
+            template.Width = row.IsNull("Width") ? 0 : Convert.ToInt32(row["Width"]);
+            template.Height = row.IsNull("Height") ? 0 : Convert.ToInt32(row["Height"]);
+            template.Count = row.IsNull("Count") ? 0 : Convert.ToInt32(row["Count"]);
+            template.ImageFile = row.IsNull("ImageFile") ? null : new Binary((byte[])row["ImageFile"]);
+            db.SubmitChanges();
+            row["Template_ID"] = template.Template_ID;
+            row.AcceptChanges();
+            return 1;
+        }
+
+        public void Dispose()
+        {
+            db.Dispose();
+        }
+    }
+}
