@@ -15,7 +15,7 @@ namespace Elsanex
     {
         private long codebank;
         dastechek DChek;
-        private Amin8BindingList<dastechek> ListDasteChek;
+        private Amin8BindingList<dastechek> ListDasteChek = new Amin8BindingList<dastechek>(new dastechek[0], false, ListChangedType.ItemAdded, true, null);
         private ClsColumnProperties ColPro__recIndex = new ClsColumnProperties(false);
         private ClsColumnProperties ColPro__ShomareHesab = new ClsColumnProperties(true);
         private ClsColumnProperties ColPro__serial = new ClsColumnProperties(true);
@@ -85,7 +85,7 @@ namespace Elsanex
         }
         private void SetDataSource()
         {
-            bindingSource1.DataSource = new Amin8BindingList<dastechek>(ListDasteChek, false, ListChangedType.ItemAdded, true, null);
+            bindingSource1.DataSource = ListDasteChek;
             bindingSource1.DataMember = null;
             this.bindingSourceB1.DataSource = bindingSource1;
             this.bindingSourceB1.DataMember = null;

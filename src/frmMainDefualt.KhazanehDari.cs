@@ -46,6 +46,10 @@ namespace Elsanex
                 }
             });
 
+            // the cheque books of a bank picked first
+            AddScreen(mnuKhazanehDari, "دسته چک های بانک", () =>
+                new FrmGetBank().ShowDialog() == System.Windows.Forms.DialogResult.OK ? new BrowseDeleteEditDasteChek(EnSetrr.Browse, Program.User) : null);
+
             // a new cheque print template (the bank, the cheque's size and picture)
             AddScreen(mnuKhazanehDari, "الگوی چاپ چک جدید", () =>
             {

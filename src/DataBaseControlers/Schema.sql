@@ -1721,3 +1721,12 @@ CREATE TABLE [dbo].[TblTemplate] (
     [ImageFile] VARBINARY(MAX) NULL
 )
 GO
+-- treasury: cheque books' numbers
+ALTER TABLE [dbo].[dastechek] ADD [ShomareHesab] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[dastechek] ADD [serial] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[dastechek] ADD [ShomareAval] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[dastechek] ADD [ShomareAkhar] BIGINT NOT NULL DEFAULT 0
+GO

@@ -53,3 +53,15 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A cheque book's account number, serial and first and last cheque numbers.</summary>
+    public partial class dastechek
+    {
+        [Column] public string ShomareHesab { get; set; }
+        [Column] public string serial { get; set; }
+        [Column] public long ShomareAval { get; set; }
+        [Column] public long ShomareAkhar { get; set; }
+    }
+}

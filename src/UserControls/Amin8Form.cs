@@ -3831,6 +3831,12 @@ namespace Elsanex
         {
             ActiveControl = control;
         }
+
+        /// <summary>The question a warning asks before the selected row is deleted.</summary>
+        protected string CurentSel
+        {
+            get { return "ردیف انتخاب شده حذف شود؟"; }
+        }
         // goods movement without warehouse: the list screens' searches, keys, sort, search and print
         /// <summary>Whether a search's conditions are joined with OR (any holds) rather than AND.</summary>
         protected bool goSearch;

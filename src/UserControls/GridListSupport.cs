@@ -50,7 +50,7 @@ namespace Elsanex
         }
 
         /// <summary>The shown columns share the grid's width: by the saved widths (percent) where given, else evenly when fill is set.</summary>
-        public static void SetPercentWidthForColumnsVisible(this DataGridView grid, bool fill, List<int> widths = null)
+        public static void SetPercentWidthForColumnsVisible(this DataGridView grid, bool fill = true, List<int> widths = null)
         {
             var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             if (shown.Count == 0)

@@ -188,6 +188,49 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void ChequeBooksOfThePickedBankAreListedAndOneIsDeletedOnlyWhenConfirmed()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.bank.InsertAllOnSubmit(new[] { new bank { code = 8701, name = "بانک آزمون" }, new bank { code = 8702, name = "بانک دیگر" } });
+                db.dastechek.InsertAllOnSubmit(new[] {
+                    new dastechek { codeBank = 8701, ShomareHesab = "101", ShomareAval = 1, ShomareAkhar = 50 },
+                    new dastechek { codeBank = 8701, ShomareHesab = "102", ShomareAval = 51, ShomareAkhar = 100 },
+                    new dastechek { codeBank = 8702, ShomareHesab = "201", ShomareAval = 1, ShomareAkhar = 25 } });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                using (WhenShown(f => f is FrmGetBank, f =>
+                {
+                    var banks = f.Controls.OfType<ListBox>().Single();
+                    banks.SelectedIndex = banks.Items.Cast<SimpleCodeName>().ToList().FindIndex(b => b.Code == 8701);
+                    f.AcceptButton.PerformClick();
+                }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "دسته چک های بانک").PerformClick();
+                Application.DoEvents();
+                var screen = Global.gMainForm.MdiChildren.OfType<BrowseDeleteEditDasteChek>().Single();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new[] { "101", "102" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((dastechek)r.DataBoundItem).ShomareHesab).ToArray());
+
+                using (WhenShown(f => f is frmWarning, f => f.CancelButton.PerformClick()))
+                    Call(screen, "btnDelete_Click", null, System.EventArgs.Empty);
+                Assert.Equal(2, grid.Rows.Count);
+                using (WhenShown(f => f is frmWarning, f => f.AcceptButton.PerformClick()))
+                    Call(screen, "btnDelete_Click", null, System.EventArgs.Empty);
+                Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "102", "201" }, db.dastechek.Where(d => d.codeBank >= 8701).OrderBy(d => d.ShomareHesab).Select(d => d.ShomareHesab).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void GoodsAttributeValuesReplaceTheItemsStoredValuesWithTheTickedOnes()
         {
             using (var db = new LinqDataBaseDataContext())
