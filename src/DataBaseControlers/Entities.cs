@@ -293,10 +293,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class taTblTemplate
-    {
-    }
-
     public partial class telrelation
     {
     }

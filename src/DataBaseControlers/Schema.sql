@@ -1768,3 +1768,23 @@ CREATE TABLE [dbo].[TaxSeyadBB] (
     [UserName] NVARCHAR(50) NULL
 )
 GO
+-- treasury: cheque print templates
+CREATE TABLE [dbo].[TblTemplate] (
+    [Template_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BankName] NVARCHAR(200) NULL,
+    [Multi] BIT NOT NULL DEFAULT 0,
+    [Width] INT NOT NULL DEFAULT 0,
+    [Height] INT NOT NULL DEFAULT 0,
+    [Count] INT NOT NULL DEFAULT 0,
+    [ImageFile] VARBINARY(MAX) NULL
+)
+GO
+-- treasury: cheque books' numbers
+ALTER TABLE [dbo].[dastechek] ADD [ShomareHesab] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[dastechek] ADD [serial] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[dastechek] ADD [ShomareAval] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[dastechek] ADD [ShomareAkhar] BIGINT NOT NULL DEFAULT 0
+GO

@@ -85,6 +85,152 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void GoodsColourLinkIsSavedOnceAndTheSameTwoGoodsAreRefusedAgain()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 8301, NameKala = "پیراهن" }, new Kala { idKala = 8302, NameKala = "پیراهن آبی" } });
+                db.SubmitChanges();
+            }
+            // the screen is not shown: its load asks SQL Server itself for the next registration number
+            for (int time = 0; time < 2; time++)
+                using (var screen = new Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang(Utilities.EnSetrr.Add, Program.User))
+                {
+                    Field<Amin8TextBox>(screen, "TxtCodeKala").Text = "8301";
+                    Field<Amin8TextBox>(screen, "TxtCodeKala2").Text = "8302";
+                    bool refused = false;
+                    using (WhenShown(m => m.GetType().Name.Contains("MessageBox") || m.Text == "پيغام", m => { refused = true; m.Close(); }))
+                        Call(screen, "btnSave_Click", null, System.EventArgs.Empty);
+                    Assert.Equal(time == 1, refused);
+                }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var links = db.AnbarRangs.Where(r => r.CodeKala == 8301).ToList();
+                db.AnbarRangs.DeleteAllOnSubmit(links);
+                db.SubmitChanges();
+                Assert.Equal(1, links.Count(r => r.CodeKala2 == 8302));
+            }
+        }
+
+        static void PressKey(Form form, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(key) });
+        }
+
+        [Fact]
+        public void BalancingCodeDialogGivesTheTypedCodeAndDescriptionOnF6AndCancelsOnEscape()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                frmSaveAndGetCodeTarazSanadEf shown = null;
+                DialogResult result = DialogResult.None;
+                using (WhenShown(f => f is frmSaveAndGetCodeTarazSanadEf, f =>
+                {
+                    shown = (frmSaveAndGetCodeTarazSanadEf)f;
+                    Field<Amin8TextBox>(f, "txtCode").Text = "4012";
+                    Field<Amin8TextBox>(f, "txtSharh").Text = "تسویه چک";
+                    PressKey(f, Keys.F6);
+                    result = f.DialogResult;
+                }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کد تراز سند").PerformClick();
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(4012, shown.VLevelAfloatL2.LvlAfloatCode);
+                Assert.Equal("تسویه چک", shown.sharh);
+
+                using (WhenShown(f => f is frmSaveAndGetCodeTarazSanadEf && f != shown, f => { PressKey(f, Keys.Escape); result = f.DialogResult; }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کد تراز سند").PerformClick();
+                Assert.Equal(DialogResult.Cancel, result);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ChequeTemplateIsRefusedWithoutADayCountAndSavedWithItsPicture()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                bool refused = false;
+                DialogResult result = DialogResult.None;
+                using (WhenShown(f => f is frmAEVosol, f =>
+                {
+                    Field<Fennotro8TextBox>(f, "txtBankName").Text = "ملت";
+                    Field<Fennotro8TextBox>(f, "txtWidth").Text = "120";
+                    Field<Fennotro8TextBox>(f, "txtHeight").Text = "50";
+                    Field<Fennotro8TextBox>(f, "txtCount").Text = "0";
+                    Field<Button>(f, "btnSelectImage").Image = new System.Drawing.Bitmap(120, 50);
+                    using (WhenShown(m => m != f && m.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
+                        Field<Button>(f, "btnRegister").PerformClick();
+                    Field<Fennotro8TextBox>(f, "txtCount").Text = "3";
+                    Field<Button>(f, "btnRegister").PerformClick();
+                    result = f.DialogResult;
+                }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "الگوی چاپ چک جدید").PerformClick();
+                Assert.True(refused);
+                Assert.Equal(DialogResult.OK, result);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.GetTable<TblTemplate>().Single(t => t.BankName == "ملت");
+                    Assert.Equal(new[] { 120, 50, 3 }, new[] { saved.Width, saved.Height, saved.Count });
+                    Assert.True(saved.ImageFile.Length > 0);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ChequeBooksOfThePickedBankAreListedAndOneIsDeletedOnlyWhenConfirmed()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.bank.InsertAllOnSubmit(new[] { new bank { code = 8701, name = "بانک آزمون" }, new bank { code = 8702, name = "بانک دیگر" } });
+                db.dastechek.InsertAllOnSubmit(new[] {
+                    new dastechek { codeBank = 8701, ShomareHesab = "101", ShomareAval = 1, ShomareAkhar = 50 },
+                    new dastechek { codeBank = 8701, ShomareHesab = "102", ShomareAval = 51, ShomareAkhar = 100 },
+                    new dastechek { codeBank = 8702, ShomareHesab = "201", ShomareAval = 1, ShomareAkhar = 25 } });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                using (WhenShown(f => f is FrmGetBank, f =>
+                {
+                    var banks = f.Controls.OfType<ListBox>().Single();
+                    banks.SelectedIndex = banks.Items.Cast<SimpleCodeName>().ToList().FindIndex(b => b.Code == 8701);
+                    f.AcceptButton.PerformClick();
+                }))
+                    main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "دسته چک های بانک").PerformClick();
+                Application.DoEvents();
+                var screen = Global.gMainForm.MdiChildren.OfType<BrowseDeleteEditDasteChek>().Single();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new[] { "101", "102" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((dastechek)r.DataBoundItem).ShomareHesab).ToArray());
+
+                using (WhenShown(f => f is frmWarning, f => f.CancelButton.PerformClick()))
+                    Call(screen, "btnDelete_Click", null, System.EventArgs.Empty);
+                Assert.Equal(2, grid.Rows.Count);
+                using (WhenShown(f => f is frmWarning, f => f.AcceptButton.PerformClick()))
+                    Call(screen, "btnDelete_Click", null, System.EventArgs.Empty);
+                Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "102", "201" }, db.dastechek.Where(d => d.codeBank >= 8701).OrderBy(d => d.ShomareHesab).Select(d => d.ShomareHesab).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void GoodsAttributeValuesReplaceTheItemsStoredValuesWithTheTickedOnes()
         {
             using (var db = new LinqDataBaseDataContext())
