@@ -713,6 +713,9 @@ namespace Utilities
         {
         }
 
+        /// <summary>The column's name (the field it shows), as a designer names it.</summary>
+        public string Value { get => Name; set => Name = value; }
+
         // SMS templates: hidden columns, check box columns and the grid column of the settings
         public bool ColumnHidden
         {
