@@ -62,7 +62,7 @@ namespace DataBaseControlers
     /// as the scheduling screen fills them; the columns of the days show the hours of their day.</summary>
     public partial class clsViewVisitorScheduling
     {
-        public int IDLevelAfloat { get; set; }
+        public long IDLevelAfloat { get; set; }
         public string NameVisitor { get; set; }
         public string NameVisitorAdmin { get; set; }
         public bool DoesActive { get; set; }

@@ -2194,9 +2194,11 @@ namespace Elsanex
         public void ReverseCurrentRowSelection() { ReverseSelect(); }
 
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
-        /// <summary>Shows the rows of the list; true once they are shown.</summary>
+        /// <summary>Shows the rows of the list, a column for each of their fields beside the screen's own columns; true
+        /// once they are shown.</summary>
         public bool FillGrid<T>(System.Collections.Generic.IList<T> list)
         {
+            AutoGenerateColumns = true;
             DataSource = list;
             return true;
         }

@@ -169,5 +169,42 @@ namespace Elsanex.Tests
                 Assert.Equal("4", rows[0].DarSadTakhfif);
             }
         }
+
+        [Fact]
+        public void VisitorScheduleOfTheCurrentRowIsDeletedWithItsDaysOnceConfirmed()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO levelafloatscheduling (IDLevel, DoesActive, NOCDVisitorPresenceInterval, NOCDMinTimeBetweenVisitors) VALUES (7105, 1, 5, 10)");
+                foreach (var day in new[] { 0, 1 })
+                    db.ExecuteCommand("INSERT INTO levelafloatschedulingdetail (IDLevel, DayOfWeek, StartTime, EndTime) VALUES (7105, {0}, '08:00', '12:00')", day);
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<FrmLevelAfloatScheduling>(main, "زمان بندی ویزیت بازاریاب");
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((clsViewVisitorScheduling)r.DataBoundItem).IDLevelAfloat == 7105);
+                grid.CurrentCell = row.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName].Visible ? row.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName]
+                    : row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                var confirm = new Timer { Interval = 50 };
+                confirm.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != main && f != screen && !(f is FrmLevelAfloatScheduling));
+                    var yes = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult != DialogResult.Cancel && b.DialogResult != DialogResult.No);
+                    if (yes == null)
+                        return;
+                    confirm.Stop();
+                    yes.PerformClick();
+                };
+                confirm.Start();
+                ((Button)Named(screen, "BtnDelete")).PerformClick();
+                confirm.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7105));
+                    Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7105));
+                }
+            }
+        }
     }
 }
