@@ -186,23 +186,57 @@ namespace Elsanex.Tests
                 var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((clsViewVisitorScheduling)r.DataBoundItem).IDLevelAfloat == 7105);
                 grid.CurrentCell = row.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName].Visible ? row.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName]
                     : row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                var confirm = new Timer { Interval = 50 };
-                confirm.Tick += (s, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != main && f != screen && !(f is FrmLevelAfloatScheduling));
-                    var yes = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult != DialogResult.Cancel && b.DialogResult != DialogResult.No);
-                    if (yes == null)
-                        return;
-                    confirm.Stop();
-                    yes.PerformClick();
-                };
-                confirm.Start();
-                ((Button)Named(screen, "BtnDelete")).PerformClick();
-                confirm.Dispose();
+                using (WhenAskedConfirm(main, screen))
+                    ((Button)Named(screen, "BtnDelete")).PerformClick();
                 using (var db = new LinqDataBaseDataContext())
                 {
                     Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7105));
                     Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7105));
+                }
+            }
+        }
+
+        /// <summary>Presses the confirming button of the question the screen asks, once the message loop shows it.</summary>
+        static Timer WhenAskedConfirm(Form main, Form screen)
+        {
+            var confirm = new Timer { Interval = 50 };
+            confirm.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != main && f != screen && !(f is FrmLevelAfloatScheduling));
+                var yes = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult != DialogResult.Cancel && b.DialogResult != DialogResult.No);
+                if (yes == null)
+                    return;
+                confirm.Stop();
+                yes.PerformClick();
+            };
+            confirm.Start();
+            return confirm;
+        }
+
+        [Fact]
+        public void VisitorScheduleOfTheCurrentRowIsReplacedByANewScheduleOfTheVisitorTyped()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO ViewLevelAfloat (code, name, IDLevelAfloat) VALUES (9177, {0}, 7107)", "ویزیتور غرب");
+                db.ExecuteCommand("INSERT INTO levelafloatscheduling (IDLevel, DoesActive, NOCDVisitorPresenceInterval, NOCDMinTimeBetweenVisitors) VALUES (7106, 1, 5, 10)");
+                db.ExecuteCommand("INSERT INTO levelafloatschedulingdetail (IDLevel, DayOfWeek, StartTime, EndTime) VALUES (7106, 3, '08:00', '12:00')");
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<FrmLevelAfloatScheduling>(main, "زمان بندی ویزیت بازاریاب");
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((clsViewVisitorScheduling)r.DataBoundItem).IDLevelAfloat == 7106);
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Named(screen, "txtVisitorEdit").Text = "7107";
+                using (WhenAskedConfirm(main, screen))
+                    ((Button)Named(screen, "btnEdit")).PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7106));
+                    Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7106));
+                    Assert.True(db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7107).DoesActive);
+                    Assert.Equal(7, db.GetTable<levelafloatschedulingdetail>().Count(d => d.IDLevel == 7107));
                 }
             }
         }
