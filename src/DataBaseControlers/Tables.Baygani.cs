@@ -45,4 +45,28 @@ namespace DataBaseControlers
                     }).ToList();
         }
     }
+
+    /// <summary>The archive's form templates (dbo.tblchktemplate) as the template lists show them.</summary>
+    public static class user_BayganiTemplate
+    {
+        /// <summary>The archive's templates: their ID, code and title, by ID.</summary>
+        public static System.Data.DataTable getBayganiTemplate()
+        {
+            var table = getSanaTemplate();
+            using (var db = new LinqDataBaseDataContext())
+                foreach (tblchktemplate template in db.tblchktemplates.OrderBy(t => t.TblChkTemplateId))
+                    table.Rows.Add(template.TblChkTemplateId, template.Code, template.Title);
+            return table;
+        }
+
+        /// <summary>The templates of the Sana industry forms (this database keeps none: no rows).</summary>
+        public static System.Data.DataTable getSanaTemplate()
+        {
+            var table = new System.Data.DataTable("template");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("Code", typeof(int));
+            table.Columns.Add("Title", typeof(string));
+            return table;
+        }
+    }
 }

@@ -289,6 +289,12 @@ namespace DataBaseControlers
         /// <summary>The user's company number, as a whole number.</summary>
         public int CompanyIDInt { get { return (int)CompanyID; } }
 
+        /// <summary>Tells the user of an error a screen met.</summary>
+        public void ShowError(System.Drawing.Point at, global::Utilities.EnVer version, global::Utilities.EnShowErrors then, string text)
+        {
+            global::Elsanex.ErrorLib.Base.ShowError(at, version, then, text);
+        }
+
         /// <summary>The user's first name and family name.</summary>
         public string fullname { get { return ((Name ?? "") + " " + (Family ?? "")).Trim(); } }
 

@@ -4036,6 +4036,37 @@ namespace Elsanex
             return grid != null && grid.ContainsFocus;
         }
 
+        // archive templates: a screen drawn "transparent" takes the colour of a window (a form has nothing behind it)
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? System.Drawing.SystemColors.Control : value; }
+        }
+
+        // archive templates: the key handler a screen hooks to its grid, its loading flags and the layout of its grid
+        protected void KeyPressHandler(object sender, KeyEventArgs e)
+        {
+            KeyAct(sender, e);
+        }
+
+        /// <summary>Set while the screen reads its rows.</summary>
+        protected bool fetching;
+
+        /// <summary>Set while the screen loads.</summary>
+        protected bool form_load;
+
+        /// <summary>Gives the grid the column widths its user saved for the screen.</summary>
+        protected void IniGridUser(Amin8DataGridView grid)
+        {
+            grid.ApplySetting(Name);
+        }
+
+        /// <summary>Gives the grid the program's common look.</summary>
+        protected void GridStruct(ref Amin8DataGridView grid)
+        {
+            ClsMain.DataGridViewSetting(grid);
+        }
+
         /// <summary>The display the screen is laid out for.</summary>
         public ScreenDesignInfo ScreenDesign
         {

@@ -3101,6 +3101,47 @@ namespace Elsanex
                     row.Cells[index].Value = check;
         }
 
+        // archive templates: the grid's settings as the designer gives them, and the row that shows as active
+        public bool AcceptsReturn { get; set; }
+        public bool Accessible { get; set; }
+        public bool FormatColumnsVisibleOnly { get; set; }
+        public bool FreezeFirstColumn { get; set; }
+        public bool Gactive { get; set; }
+        public object GridControl { get; set; }
+        public bool HideActiveInNotfocused { get; set; }
+        public string SqlLogFile { get; set; }
+        public bool SqlLoggingEnable { get; set; }
+        public Janus.Windows.GridEX.TabKeyBehavior TabKeyBehavior { get; set; }
+        public bool UpdateUISettings { get; set; }
+        public bool UpdateWhenNav { get; set; }
+
+        public int ColumnHeaderHeight
+        {
+            get { return ColumnHeadersHeight; }
+            set { ColumnHeadersHeight = Math.Max(value, 4); }
+        }
+
+        public int RowHeight
+        {
+            get { return RowTemplate.Height; }
+            set { RowTemplate.Height = value; }
+        }
+
+        /// <summary>Ends the editing of the current cell (no editing control stays shown).</summary>
+        public void HideActiveControl()
+        {
+            EndEdit();
+        }
+
+        /// <summary>Makes the row of that place current; -1 leaves no row selected.</summary>
+        public void SetActiveRowIndex(int index)
+        {
+            if (index < 0)
+                ClearSelection();
+            else if (index < Rows.Count)
+                MoveTo(index);
+        }
+
         // archive: the column widths the user saved for the screen of that name
         public void ApplySetting(string formName)
         {

@@ -401,6 +401,15 @@ namespace UserControls
 
         // shareholders' purchases: the direction of the panel's gradient
         public LinearGradientMode GradientType { get; set; }
+
+        // archive templates and SMS services: the title band's arrow, label and image, the border line, the default button
+        public Janus.Windows.UI.Dock.PanelArrowPosition ArrowPosition { get; set; }
+        public Janus.Windows.UI.Dock.LabelAlignment LabelAlignment { get; set; }
+        public Janus.Windows.UI.Dock.PanelLabelStyle LabelStyle { get; set; }
+        public IButtonControl DefaultButton { get; set; }
+        public Control DefaultControl { get; set; }
+        public DashStyle BorderLineStyle { get; set; }
+        public Image GroupImage { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>
@@ -433,6 +442,15 @@ namespace UserControls
         public static ElementStyle Card
         {
             get { return new ElementStyle(); }
+        }
+    }
+
+    /// <summary>The program's images by their names (the program's own images are not here: a blank placeholder).</summary>
+    public static class UCImage
+    {
+        public static Image GetImage(string name)
+        {
+            return Elsanex.Properties.Resources.ResourceManager.GetObject(name) as Image ?? new Bitmap(16, 16);
         }
     }
 }

@@ -137,7 +137,7 @@ namespace DevComponents.DotNetBar
 
         public Size ImageFixedSize { get; set; }
         public Size HotCustomSize { get; set; }
-        public eItemAlignment ItemAlignment { get; set; }
+        public ItemAlignmentValue ItemAlignment { get; set; }
         public eBubbleButtonSize SizeMode { get; set; }
         public eShortcut Shortcut { get; set; }
         public List<eShortcutKey> Shortcuts { get; } = new List<eShortcutKey>();
@@ -202,7 +202,18 @@ namespace DevComponents.DotNetBar
         public void AddRange(IEnumerable<BaseItem> items)
         {
             foreach (BaseItem item in items)
+            {
+                // Tabs handed to a bar's button list join the bar in place of its empty tab.
+                if (!(item is T) && item is BubbleBarTab tab && _owner is BubbleBarTab ownTab && ownTab.BubbleBar != null)
+                {
+                    BubbleBar bar = ownTab.BubbleBar;
+                    if (ownTab.Buttons.Count == 0)
+                        bar.Tabs.Remove(ownTab);
+                    bar.Tabs.Add(tab);
+                    continue;
+                }
                 Add((T)item);
+            }
         }
 
         public T Find(Predicate<T> match)

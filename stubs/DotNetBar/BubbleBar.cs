@@ -287,7 +287,7 @@ namespace DevComponents.DotNetBar
             }
             string text = Plain(item.Text);
             string tip = Plain(item.Tooltip);
-            button.Name = item.Name;
+            button.Name = item.Name ?? "";
             button.Text = string.IsNullOrEmpty(text) ? tip : text;
             if (button.Tag != item.Image)
             {

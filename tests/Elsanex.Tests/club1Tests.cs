@@ -128,5 +128,38 @@ namespace Elsanex.Tests
                 Assert.Equal("یادآوری قسط", screen.LstSelected.Single().Template_Name);
             }
         }
+
+        [Fact]
+        public void ArchiveFormListShowsTheArchiveTemplates()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 31, Title = "پرونده پرسنلی" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var seen = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        seen.Add(box.Text + ":" + (text == null ? "" : text.GetValue(box)));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                var screen = OpenFromClubMenu(main, "فرمهای بایگانی");
+                timer.Dispose();
+                Assert.Equal("", string.Join("|", seen));
+                Assert.Equal("فرمهای بایگانی", screen.Text);
+                var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
+                var rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
+                Assert.Contains(rows, r => (string)r["Title"] == "پرونده پرسنلی" && (int)r["Code"] == 31);
+            }
+        }
     }
 }

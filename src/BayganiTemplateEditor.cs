@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+
+namespace Elsanex
+{
+    /// <summary>The editor of the archive's form templates (dbo.tblchktemplate): their codes and titles, added,
+    /// changed or removed in a grid and saved when the editor closes.</summary>
+    public class BayganiTemplateEditor : Form
+    {
+        private readonly LinqDataBaseDataContext db = new LinqDataBaseDataContext();
+        private readonly BindingSource templates = new BindingSource();
+
+        public BayganiTemplateEditor()
+        {
+            Text = "طراحی فرمهای بایگانی";
+            RightToLeft = RightToLeft.Yes;
+            StartPosition = FormStartPosition.CenterParent;
+            templates.DataSource = db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).ToList();
+            var grid = new DataGridView { Dock = DockStyle.Fill, DataSource = templates, Name = "grid" };
+            Controls.Add(grid);
+            FormClosing += (s, e) => Save();
+        }
+
+        private void Save()
+        {
+            var kept = templates.List.Cast<tblchktemplate>().ToList();
+            db.tblchktemplates.DeleteAllOnSubmit(db.tblchktemplates.ToList().Where(t => !kept.Contains(t)));
+            db.tblchktemplates.InsertAllOnSubmit(kept.Where(t => t.TblChkTemplateId == 0));
+            db.SubmitChanges();
+        }
+    }
+
+    /// <summary>The editor of the Sana industry form templates, as the archive's.</summary>
+    public class SanaTemplateEditor : BayganiTemplateEditor
+    {
+    }
+}
