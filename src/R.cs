@@ -24,6 +24,18 @@ namespace Elsanex
         {
             return buttons.ContainsKey(key) ? buttons[key][1] : key;
         }
+
+        // SMS services: the program's messages by their codes, and the question before a deletion
+        public static void MesgShow(string code)
+        {
+            UserControls.UCMessageBox.Show(ClsMain.GetResourceStr(code), "پیام");
+        }
+
+        /// <summary>Whether the user confirms deleting the record of that name.</summary>
+        public static bool MesgDelete(string name)
+        {
+            return UserControls.UCMessageBox.Show("آیا " + name + " حذف شود؟", "حذف", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes;
+        }
     }
 
     /// <summary>The organisation's settings, as the configuration file holds them.</summary>
@@ -32,6 +44,14 @@ namespace Elsanex
         public static System.Collections.Specialized.NameValueCollection Settings
         {
             get { return System.Configuration.ConfigurationManager.AppSettings; }
+        }
+
+        // SMS services: the service a list handed back, and the program's database
+        public static int PrintText { get; set; }
+
+        public static DataBaseControlers.LinqDataBaseDataContext myDB
+        {
+            get { return new DataBaseControlers.LinqDataBaseDataContext(); }
         }
     }
 }

@@ -52,6 +52,7 @@ namespace Elsanex
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
             AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
             AddScreen(mnuClub, "فرمهای بایگانی", () => new BrowseBayganiTemplate(Program.User, EnSetrr.Show, "فرمهای بایگانی", EnTemplateType.BayganiTemplate));
+            AddScreen(mnuClub, "سرویس های پیامکی", () => new BrowseSMSService(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "الگوهای مخفی از کاربران", () => new frmHidenTemplate(EnSetrr.Edit, Program.User));
             AddScreen(mnuClub, "پارامترهای درختی بایگانی", () =>
             {

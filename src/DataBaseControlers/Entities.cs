@@ -117,9 +117,8 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class delegate_EditSMSService
-    {
-    }
+    /// <summary>An action of the SMS services (add, edit, group send), for the screen's use.</summary>
+    public delegate void delegate_EditSMSService(global::Utilities.EnSetrr setrr);
 
     public partial class dlgOnListChange
     {

@@ -1697,3 +1697,13 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- SMS services (automatic sending queue)
+CREATE TABLE [dbo].[SmsService] (
+    [Id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL,
+    [Template_ID] INT NOT NULL DEFAULT 0,
+    [SendType] INT NOT NULL DEFAULT 0,
+    [BayganiType] INT NOT NULL DEFAULT 0,
+    [Active] BIT NOT NULL DEFAULT 1,
+    [Valid] BIT NOT NULL DEFAULT 1)
+GO

@@ -10,6 +10,7 @@ namespace DataBaseControlers
     {
         public Table<tbltxtboxtypevalue> tbltxtboxtypevalues { get { return GetTable<tbltxtboxtypevalue>(); } }
         public Table<hidentemplate> hidentemplates { get { return GetTable<hidentemplate>(); } }
+        public Table<smsservice> smsservices { get { return GetTable<smsservice>(); } }
     }
 
     /// <summary>A value of a field type of the archive templates: its parameter (value1), title (value2) and the
@@ -68,5 +69,19 @@ namespace DataBaseControlers
             table.Columns.Add("Title", typeof(string));
             return table;
         }
+    }
+
+    /// <summary>An SMS service (table dbo.SmsService): an automatic sending of a template, its kind of sending and of
+    /// archive; a deleted service stays, inactive and invalid.</summary>
+    [Table(Name = "dbo.SmsService")]
+    public partial class smsservice
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int Id { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public int Template_ID { get; set; }
+        [Column] public int SendType { get; set; }
+        [Column] public int BayganiType { get; set; }
+        [Column] public bool Active { get; set; }
+        [Column] public bool Valid { get; set; }
     }
 }

@@ -1357,17 +1357,46 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>An SMS service (automatic sending) with its template's name and the names of its kinds of sending and
+    /// of archive.</summary>
     public partial class viewSMSService
     {
+        public int SmsService_ID { get; set; }
         public string BayganiTypeName { get; set; }
         public string name { get; set; }
         public string SendTypeName { get; set; }
         public static DataBaseControlers.LinqDataBaseDataContext DB { get; set; }
-        public static string FilterExpression { get; set; }
+        /// <summary>The filter of each column the list is searched on, by the view's property name.</summary>
+        public static Dictionary<string, Delegate> FilterExpression { get; } = new Dictionary<string, Delegate>();
         public string Template_Name { get; set; }
         public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
         public viewSMSService() { }
         public viewSMSService(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
+
+        /// <summary>The view's property of a column's name (any case); the name itself where there is none.</summary>
+        public static string PropertyVarNameConvertor(string name)
+        {
+            var property = typeof(viewSMSService).GetProperties().FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+            return property == null ? name : property.Name;
+        }
+
+        /// <summary>The active services, with their template's title, by name.</summary>
+        public List<viewSMSService> SelectAll()
+        {
+            var db = DataContext ?? DB ?? new LinqDataBaseDataContext();
+            return (from s in db.smsservices
+                    where s.Active
+                    join t in db.tblchktemplates on s.Template_ID equals t.TblChkTemplateId into templates
+                    from t in templates.DefaultIfEmpty()
+                    orderby s.Name
+                    select new { s.Id, s.Name, Template = t == null ? null : t.Title, s.SendType, s.BayganiType }).ToList()
+                .Select(s => new viewSMSService
+                {
+                    SmsService_ID = s.Id, name = s.Name, Template_Name = s.Template,
+                    SendTypeName = Convert.ToString(s.SendType),
+                    BayganiTypeName = Convert.ToString(s.BayganiType)
+                }).ToList();
+        }
     }
 
     public partial class viewTel

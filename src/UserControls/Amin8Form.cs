@@ -4036,6 +4036,46 @@ namespace Elsanex
             return grid != null && grid.ContainsFocus;
         }
 
+        // SMS services: the screen's list read again, the settings of its custom buttons, and its grid's tools
+        /// <summary>The filters of the screen's columns, by column.</summary>
+        public Dictionary<string, Delegate> FilterExpression { get; } = new Dictionary<string, Delegate>();
+
+        /// <summary>Reads the screen's rows again (its own Fetch).</summary>
+        public void DoRefresh()
+        {
+            var fetch = GetType().GetMethod("Fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, Type.EmptyTypes, null);
+            if (fetch != null)
+                fetch.Invoke(this, null);
+        }
+
+        /// <summary>The screen's custom buttons (group Custom): their codes, titles, classes, start methods and parameters;
+        /// none are kept.</summary>
+        protected System.Data.DataTable dt = CustomButtons();
+
+        private static System.Data.DataTable CustomButtons()
+        {
+            var table = new System.Data.DataTable();
+            foreach (string column in new[] { "SettingGroup", "Code", "Title", "Class", "StartMethod", "Parameters" })
+                table.Columns.Add(column);
+            return table;
+        }
+
+        protected void DoGridSetting()
+        {
+            if (GridHandle != null)
+                new UserControls.frm_Amin8DynamicColumnVisualSetting(CurrentUser, GridHandle).ShowDialog(this);
+        }
+
+        protected void DoExportToWord()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToWord(Text);
+        }
+
+        protected void DoExportToExcel()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToExcel(Text);
+        }
+
         // archive templates: a screen drawn "transparent" takes the colour of a window (a form has nothing behind it)
         public override System.Drawing.Color BackColor
         {

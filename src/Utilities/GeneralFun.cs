@@ -15,6 +15,12 @@ namespace Utilities
         /// property "btn" + code and the button image "_" + code.</summary>
         public static readonly string[] ButtonCodes = { "Home", "Search", "Exit", "Sort", "End", "Design", "SetValue" };
 
+        /// <summary>The program's type of that full name (null where there is none).</summary>
+        public static System.Type GetType(string fullName)
+        {
+            return typeof(GeneralFun).Assembly.GetType(fullName);
+        }
+
         /// <summary>Gives the grid's columns the widths saved for the screen's title and the user (table GridSize).</summary>
         public static void SetGridSize(System.Windows.Forms.DataGridView grid, string title, int userId)
         {

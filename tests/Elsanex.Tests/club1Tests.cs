@@ -161,5 +161,28 @@ namespace Elsanex.Tests
                 Assert.Contains(rows, r => (string)r["Title"] == "پرونده پرسنلی" && (int)r["Code"] == 31);
             }
         }
+
+        [Fact]
+        public void SmsServicesListTheActiveServicesWithTheirTemplate()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var template = new tblchktemplate { Code = 41, Title = "یادآوری سررسید" };
+                    db.tblchktemplates.InsertOnSubmit(template);
+                    db.SubmitChanges();
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "ارسال خودکار سررسید", Template_ID = template.TblChkTemplateId, SendType = 1, Active = true, Valid = true });
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "سرویس حذف شده", Template_ID = template.TblChkTemplateId, Active = false });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = OpenFromClubMenu(main, "سرویس های پیامکی");
+                var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("ارسال خودکار سررسید", row.Cells["Name"].Value);
+                Assert.Equal("یادآوری سررسید", row.Cells["Template_Name"].Value);
+            }
+        }
     }
 }
