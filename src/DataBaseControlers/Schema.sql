@@ -1811,3 +1811,13 @@ ALTER TABLE [dbo].[dastechek] ADD [ShomareAval] BIGINT NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[dastechek] ADD [ShomareAkhar] BIGINT NOT NULL DEFAULT 0
 GO
+-- SMS services (automatic sending queue)
+CREATE TABLE [dbo].[SmsService] (
+    [Id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL,
+    [Template_ID] INT NOT NULL DEFAULT 0,
+    [SendType] INT NOT NULL DEFAULT 0,
+    [BayganiType] INT NOT NULL DEFAULT 0,
+    [Active] BIT NOT NULL DEFAULT 1,
+    [Valid] BIT NOT NULL DEFAULT 1)
+GO

@@ -128,5 +128,61 @@ namespace Elsanex.Tests
                 Assert.Equal("یادآوری قسط", screen.LstSelected.Single().Template_Name);
             }
         }
+
+        [Fact]
+        public void ArchiveFormListShowsTheArchiveTemplates()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 31, Title = "پرونده پرسنلی" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var seen = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        seen.Add(box.Text + ":" + (text == null ? "" : text.GetValue(box)));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                var screen = OpenFromClubMenu(main, "فرمهای بایگانی");
+                timer.Dispose();
+                Assert.Equal("", string.Join("|", seen));
+                Assert.Equal("فرمهای بایگانی", screen.Text);
+                var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
+                var rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
+                Assert.Contains(rows, r => (string)r["Title"] == "پرونده پرسنلی" && (int)r["Code"] == 31);
+            }
+        }
+
+        [Fact]
+        public void SmsServicesListTheActiveServicesWithTheirTemplate()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var template = new tblchktemplate { Code = 41, Title = "یادآوری سررسید" };
+                    db.tblchktemplates.InsertOnSubmit(template);
+                    db.SubmitChanges();
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "ارسال خودکار سررسید", Template_ID = template.TblChkTemplateId, SendType = 1, Active = true, Valid = true });
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "سرویس حذف شده", Template_ID = template.TblChkTemplateId, Active = false });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = OpenFromClubMenu(main, "سرویس های پیامکی");
+                var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("ارسال خودکار سررسید", row.Cells["Name"].Value);
+                Assert.Equal("یادآوری سررسید", row.Cells["Template_Name"].Value);
+            }
+        }
     }
 }
