@@ -20,7 +20,7 @@ namespace Elsanex
     /// Lists due reminders. A timer opens a pop-up for each reminder that comes due and records its
     /// result, and users can deactivate or select reminders to take them off the list.
     /// </summary>
-    public class Browse_CRMAlarm : Fennotro8Form
+    public partial class Browse_CRMAlarm : Fennotro8Form
     {
         /// <summary>
         /// Owned by the form and set to null on bubble-bar exit. The timer and the buttons all read
@@ -42,7 +42,7 @@ namespace Elsanex
 
         ClsColumnProperties ColID = new ClsColumnProperties("ID", "کد", 30, true);
         ClsColumnProperties ColActiveDeactive = new ClsColumnProperties("ActiveDeactive", "فعال/غیرفعال", 30, false);
-        clsViewCRMAlarm VCRMAlarm;
+        clsViewCRMAlarm VCRMAlarm = clsViewCRMAlarm.FromNow();
         string title = "";
 
         /// <summary>

@@ -24,5 +24,17 @@ namespace Elsanex
         {
             UserControls.UserMessages.ShowErrorMessage(ex.Message);
         }
+
+        /// <summary>Asks the question with Yes and No; OK when the user answers Yes, else Cancel.</summary>
+        public static DialogResult MessageBox_QuestionYesNo(string question)
+        {
+            return UserControls.UCMessageBox.Show(question, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? DialogResult.OK : DialogResult.Cancel;
+        }
+
+        /// <summary>Stops the converter that turns typed text into Persian as the user types, where one runs (the
+        /// reminders screen stops it as it closes); nothing here starts one, so there is nothing to stop.</summary>
+        public static void StringConvertorStop()
+        {
+        }
     }
 }

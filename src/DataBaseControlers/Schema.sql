@@ -1691,3 +1691,6 @@ GO
 -- club2: the template title of a CRM parameter
 ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
 GO
+-- club2: the users' reminders (CRM alarms)
+CREATE TABLE [dbo].[CRMAlarm] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TypeID] INT NOT NULL DEFAULT 0, [AccountNumber] INT NOT NULL DEFAULT 0, [AccountID] BIGINT NOT NULL DEFAULT 0, [Name] NVARCHAR(100) NULL, [Title] NVARCHAR(400) NULL, [StartDate] INT NOT NULL DEFAULT 0, [StartTime] NVARCHAR(5) NULL, [EndDate] NVARCHAR(10) NULL, [EndTime] NVARCHAR(5) NULL, [ReminderDate] NVARCHAR(10) NULL, [ReminderTime] NVARCHAR(5) NULL, [Priority] NVARCHAR(50) NULL, [user_id] INT NOT NULL DEFAULT 0, [Active] BIT NOT NULL DEFAULT 1, [StatusDate] DATETIME NULL, [Result] NVARCHAR(MAX) NULL, [Phone] NVARCHAR(50) NULL, [ResultUserID] INT NULL)
+GO

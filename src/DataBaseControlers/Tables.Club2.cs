@@ -88,3 +88,37 @@ namespace DataBaseControlers
         [Column] public string TemplateName { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<CRMAlarm> CRMAlarms { get { return GetTable<CRMAlarm>(); } }
+    }
+
+    /// <summary>A reminder (CRM alarm) of a user: whom it is for (a phone book entry and its account), its subject,
+    /// start, end and reminder times, priority, whether it is active, and the result saved when it came due.</summary>
+    [Table(Name = "dbo.CRMAlarm")]
+    public partial class CRMAlarm
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int TypeID { get; set; }
+        [Column] public int AccountNumber { get; set; }
+        [Column] public long AccountID { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public string Title { get; set; }
+        [Column] public int StartDate { get; set; }
+        [Column] public string StartTime { get; set; }
+        [Column] public string EndDate { get; set; }
+        [Column] public string EndTime { get; set; }
+        [Column] public string ReminderDate { get; set; }
+        [Column] public string ReminderTime { get; set; }
+        [Column] public string Priority { get; set; }
+        [Column] public int user_id { get; set; }
+        [Column] public bool Active { get; set; }
+        [Column] public System.DateTime? StatusDate { get; set; }
+        [Column] public string Result { get; set; }
+        [Column] public string Phone { get; set; }
+        [Column] public int? ResultUserID { get; set; }
+    }
+}

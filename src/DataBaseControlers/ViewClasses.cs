@@ -99,7 +99,8 @@ namespace DataBaseControlers
     public partial class ViewAminsetting
     {
         public static int SuperAdminUserId { get; set; }
-        public static long UserLoginId { get; set; }
+        /// <summary>The logged-in user's ID.</summary>
+        public static long UserLoginId { get { return global::Elsanex.Program.User == null ? 0 : global::Elsanex.Program.User.ID; } }
     }
 
     public partial class ViewBarbari

@@ -601,13 +601,15 @@ namespace Elsanex
         }
 
         /// <summary>Runs the bar's own action of that name (a BubbleBarButton.BubbleSubButton): DoExit closes the
-        /// screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
+        /// shown screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
         public void subButtonBuilder(string name)
         {
             switch (name)
             {
                 case BubbleBarButton.BubbleSubButton.DoExit:
-                    FindForm()?.Close();
+                    // only a screen that shows is closed: a screen names the exit as it builds its bar, too
+                    if (FindForm() != null && FindForm().Visible)
+                        FindForm().Close();
                     break;
                 case BubbleBarButton.BubbleSubButton.DoMoveFirst:
                     foreach (BubbleButton button in Buttons)

@@ -1103,6 +1103,13 @@ namespace Elsanex
             Columns.Add(column);
             return column;
         }
+
+        // club2: the reminders' grid
+        /// <summary>Draws the grid again in its styles (its colours).</summary>
+        public new void StyleChanged()
+        {
+            Invalidate();
+        }
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>

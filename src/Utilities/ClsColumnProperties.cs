@@ -659,7 +659,10 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
-        // club2: the CRM parameters' columns
+        // club2: the reminders' and the CRM parameters' columns
+        /// <summary>(name, caption, width, shown): the column of the property of that name.</summary>
+        public ClsColumnProperties(string name, string headerText, int width, bool visible) : this(name, headerText, width) { Visible = visible; }
+
         /// <summary>Adds the column of the property name to the grid with its header, width and alignment, at its place
         /// (ordinal, from 1), hidden when asked; the group caption, cell style and field type are the grid's own.</summary>
         public DataGridViewColumn AddColumn(DataGridView grid, string groupCaption, string name, string headerText, int width,

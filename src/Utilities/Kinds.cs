@@ -50,6 +50,33 @@ namespace Utilities
 
     public enum Operand { Null, Equal, NotEqual, Contains, NotContains, BeginWith, NotBeginWith, EndsWith, NotEndsWith }
 
+    /// <summary>A grid filter's comparison as the number of its Operand (Operand.Null where it has none), as the
+    /// reminders' filter compares it.</summary>
+    public static class FilterOperandValues
+    {
+        extension(FilterOperand operand)
+        {
+            public int Value
+            {
+                get
+                {
+                    switch (operand)
+                    {
+                        case FilterOperand.Equal: return (int)Operand.Equal;
+                        case FilterOperand.NotEqual: return (int)Operand.NotEqual;
+                        case FilterOperand.Contains: return (int)Operand.Contains;
+                        case FilterOperand.NotContains: return (int)Operand.NotContains;
+                        case FilterOperand.StartsWith: return (int)Operand.BeginWith;
+                        case FilterOperand.NotStartsWith: return (int)Operand.NotBeginWith;
+                        case FilterOperand.EndsWith: return (int)Operand.EndsWith;
+                        case FilterOperand.NotEndsWith: return (int)Operand.NotEndsWith;
+                        default: return (int)Operand.Null;
+                    }
+                }
+            }
+        }
+    }
+
     public enum AttColumn { cVisble, cNotVisble, cTheFirst, cTheNotFirst, cTheLast, cG, cPercent }
 
     public enum EnsortType { Up, Down }

@@ -157,5 +157,53 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void RemindersListTheUsersActiveOnesAndDeactivateTheChosenOne()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                int admin = Program.User.ID;
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.CRMAlarms.InsertAllOnSubmit(new[]
+                    {
+                        new CRMAlarm { Name = "رضایی", Title = "تمدید قرارداد", user_id = admin, Active = true, StartTime = "  :  " },
+                        new CRMAlarm { Name = "احمدی", Title = "پیگیری چک", user_id = admin, Active = true, StartTime = "  :  " },
+                        new CRMAlarm { Name = "کریمی", Title = "انجام شده", user_id = admin, Active = false, StartTime = "  :  " },
+                        new CRMAlarm { Name = "نوری", Title = "کاربر دیگر", user_id = admin + 1, Active = true, StartTime = "  :  " },
+                    });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "یادآوری ها").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_CRMAlarm>().Last();
+                Application.DoEvents();
+                var grid = (DataGridView)screen.Controls.Find("dgvCRMAlarm", true).Single();
+                Func<string[]> titles = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => ((DataBaseControlers.ViewModels.clsViewCRMAlarm)r.DataBoundItem).Title).ToArray();
+                Assert.True(grid.Visible);
+                Assert.Equal(new[] { "تمدید قرارداد", "پیگیری چک" }, titles());
+
+                // The chosen reminder is deactivated once the user answers yes, and leaves the list.
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                string question = null;
+                using (WhenShown(m => m.GetType().Name.Contains("MessageBox"), m => { question = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.DialogResult = DialogResult.Yes; }))
+                    ((Button)screen.Controls.Find("btnDeactive", true).Single()).PerformClick();
+                Assert.NotNull(question);
+                Assert.Equal(new[] { "تمدید قرارداد" }, titles());
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var done = db.CRMAlarms.Single(a => a.Title == "پیگیری چک");
+                    Assert.False(done.Active);
+                    Assert.NotNull(done.StatusDate);
+                    db.CRMAlarms.DeleteAllOnSubmit(db.CRMAlarms);
+                    db.SubmitChanges();
+                }
+                screen.Close();
+            }
+        }
     }
 }
