@@ -16,7 +16,7 @@ namespace Elsanex
     /// statuses. Grid column 0 opens the item's detail, and columns 4 and 6 reassign the from and
     /// to user.
     /// </summary>
-    public class BrowseCartable : Amin8Form
+    public partial class BrowseCartable : Amin8Form
     {
         #region Define Variable
 

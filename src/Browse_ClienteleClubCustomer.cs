@@ -14,7 +14,7 @@ namespace Elsanex
     /// Member picker over the loyalty-club customer list. The calling screen reads
     /// listSelectedTFphonebook after the dialog closes. The grid rows stay in listTFphonebook.
     /// </summary>
-    public class Browse_ClienteleClubCustomer : Elsanex.Fennotro8Form
+    public partial class Browse_ClienteleClubCustomer : Elsanex.Fennotro8Form
     {
         #region Fields
         ClsColumnProperties ColPro__PBD_ID;
@@ -326,8 +326,6 @@ namespace Elsanex
             fennotro8GridExColumn6Renderer1.EnableMarkALL = true;
             fennotro8GridExColumn6Renderer1.EnableEditArea = true;
             fennotro8GridExColumn6Renderer1.MarkColumnIndex = 0;
-            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellType = "Checkbox";
-            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellRenderer = fennotro8GridExColumn6Renderer1;
 
             #region Column1
 
@@ -357,6 +355,8 @@ namespace Elsanex
             Elsanex.DataGridViewMaskColumn Fennotro8GridEXColumn6 = new Elsanex.DataGridViewMaskColumn("Fennotro8GridEXColumn6");
             ColPro__ZoneName = dataGridView_tel_number.AddColumnDef_Ex(Fennotro8GridEXColumn6, "فعال", true, false, false, false, 10);
             dataGridView_tel_number.AddColumn(Fennotro8GridEXColumn6);
+            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellType = "Checkbox";
+            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellRenderer = fennotro8GridExColumn6Renderer1;
             #endregion
 
             #region Column7

@@ -37,6 +37,9 @@ namespace Elsanex
     public static class Elsanex_Main
     {
         public static ImageList ImlResource { get; } = new ImageList();
+
+        /// <summary>The workflow diagram the main window shows (the task inbox hands the chosen task's flow here).</summary>
+        public static WorkflowDiagram workflowDiagram { get; set; } = new WorkflowDiagram();
     }
 
     /// <summary>Shows the wait cursor until disposed.</summary>

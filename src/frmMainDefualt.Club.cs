@@ -51,6 +51,8 @@ namespace Elsanex
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
             AddScreen(mnuClub, "فاکتورهای مشتریان", () => new BrowseCRMFactor(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "پارامترهای الگوها", () => new BrowseCRMParameter(FormState.Show, EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "انتخاب اعضای باشگاه مشتریان", () => { club.ClienteleClubCustomer(EnSetrr.Show, Program.User, true, 0, 0, ""); return null; });
+            AddScreen(mnuClub, "کارتابل", () => new BrowseCartable(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "یادآوری ها", () => new Browse_CRMAlarm(EnSetrr.Show, Program.User, DataBaseControlers.ViewModels.clsViewCRMAlarm.ActiveAlarms(0)));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
             AddScreen(mnuClub, "پارامترهای درختی بایگانی", () =>

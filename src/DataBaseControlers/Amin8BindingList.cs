@@ -602,5 +602,12 @@ namespace DataBaseControlers
             RaiseListChangedEvents = true;
             ResetBindings();
         }
+
+        // club2: the club members picker's chosen rows
+        /// <summary>A copy of the item (its fields copied), apart from the list's own row.</summary>
+        public T OriginalCopy(T item)
+        {
+            return item == null ? item : (T)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(item, null);
+        }
     }
 }

@@ -122,3 +122,77 @@ namespace DataBaseControlers
         [Column] public int? ResultUserID { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<ViewWorkFlowTask> ViewWorkFlowTasks { get { return GetTable<ViewWorkFlowTask>(); } }
+    }
+
+    /// <summary>A task of a workflow sent from one user to another (the task inbox's row): its flow, title, users,
+    /// dates (Gregorian "yyyy/MM/dd") and times, comments, status and priority, and its delays.</summary>
+    [Table(Name = "dbo.ViewWorkFlowTask")]
+    public partial class ViewWorkFlowTask
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string TicketTaskDescription { get; set; }
+        [Column] public int Flow_ID { get; set; }
+        [Column] public string ToDoTitle { get; set; }
+        [Column] public int FromUser_ID { get; set; }
+        [Column] public string FromUser_Name { get; set; }
+        [Column] public int ToUser_ID { get; set; }
+        [Column] public string ToUser_Name { get; set; }
+        [Column] public string Date { get; set; }
+        [Column] public string Time { get; set; }
+        [Column] public string DoDate { get; set; }
+        [Column] public string DoTime { get; set; }
+        [Column] public string CommentOldTask { get; set; }
+        [Column] public string Comment { get; set; }
+        [Column] public int TodoStatus { get; set; }
+        [Column] public string TodoStatusName { get; set; }
+        [Column] public int Priority { get; set; }
+        [Column] public string Operation { get; set; }
+        [Column] public string Factor { get; set; }
+        [Column] public string Delay { get; set; }
+        [Column] public int DelayDay { get; set; }
+        [Column] public int DelayHour { get; set; }
+        [Column] public int DelayMinute { get; set; }
+        [Column] public int TotalDelayDay { get; set; }
+        [Column] public int TotalDelayHour { get; set; }
+        [Column] public int TotalDelayMinute { get; set; }
+    }
+
+    /// <summary>The task inbox's search: the tasks sent to the users given, of the statuses ticked, between the dates.</summary>
+    public partial class ViewCRMCartable
+    {
+        public bool Error { get; set; }
+        public string Messages { get; set; }
+        public List<ViewWorkFlowTask> L { get; set; }
+
+        /// <summary>The tasks sent to the users (their IDs) whose status is ticked (flags in the order of
+        /// ListCombo.SelectToDoStatus), dated from..to (Gregorian "yyyy/MM/dd", either may be empty); L is null when
+        /// there are none; Error, with the message, when no status is ticked.</summary>
+        public ViewCRMCartable SelectViewCRMCartable(List<int> statusFlags, List<string> userIds, string fromDate, string toDate, user currentUser)
+        {
+            var result = new ViewCRMCartable { FromDate = fromDate, ToDate = toDate };
+            if (statusFlags == null || !statusFlags.Contains(1))
+            {
+                result.Error = true;
+                result.Messages = "حداقل یک وضعیت باید تیک زده شود";
+                return result;
+            }
+            var statuses = new global::Utilities.ListCombo().SelectToDoStatus().Select(s => System.Convert.ToInt32(s.ID))
+                .Where((id, i) => i < statusFlags.Count && statusFlags[i] == 1).ToList();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.ViewWorkFlowTasks.ToList().Where(t => userIds.Contains(t.ToUser_ID.ToString()) && statuses.Contains(t.TodoStatus)
+                    && (string.IsNullOrEmpty(fromDate) || string.CompareOrdinal(t.Date, fromDate) >= 0)
+                    && (string.IsNullOrEmpty(toDate) || string.CompareOrdinal(t.Date, toDate) <= 0))
+                    .OrderBy(t => t.Date).ThenBy(t => t.Time).ToList();
+                result.L = rows.Count == 0 ? null : rows;
+            }
+            return result;
+        }
+    }
+}

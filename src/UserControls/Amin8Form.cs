@@ -3812,6 +3812,53 @@ namespace Elsanex
         /// <summary>How a screen that picks rows was left (Ok: its choice stands).</summary>
         public FormResult FormResult { get; set; }
 
+        /// <summary>The hint the screen gives in the status bar (the keys' help); the main window shows no status bar,
+        /// so the screen keeps it.</summary>
+        public string StatusBarText { get; private set; }
+
+        protected void ShowDefaultStatusBar(string text)
+        {
+            StatusBarText = text;
+        }
+
+        /// <summary>Sorts the bound rows by the property, ascending, or descending when they are so sorted already.</summary>
+        protected void SortData(object column, BindingSource rows, string propertyName)
+        {
+            if (string.IsNullOrEmpty(propertyName) || rows == null || !rows.SupportsSorting)
+                return;
+            rows.Sort = propertyName + (rows.Sort == propertyName + " ASC" ? " DESC" : " ASC");
+        }
+
+        /// <summary>Makes current the first row whose property holds (or, by the comparison, starts with, ends with,
+        /// equals) the text.</summary>
+        protected void SearchData(DataGridView grid, BindingSource rows, string propertyName, string text, FilterOperand operand)
+        {
+            if (string.IsNullOrEmpty(propertyName) || rows == null || grid.Columns.Count == 0)
+                return;
+            text = text ?? "";
+            for (int i = 0; i < rows.Count && i < grid.Rows.Count; i++)
+            {
+                var property = rows[i] == null ? null : rows[i].GetType().GetProperty(propertyName);
+                string value = property == null ? "" : Convert.ToString(property.GetValue(rows[i], null)) ?? "";
+                bool found = operand == FilterOperand.StartsWith ? value.StartsWith(text) : operand == FilterOperand.EndsWith ? value.EndsWith(text)
+                    : operand == FilterOperand.Equal ? value == text : value.Contains(text);
+                if (found)
+                {
+                    grid.CurrentCell = grid.Rows[i].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible) ?? grid.CurrentCell;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>The screen's inputs follow what the user may do on it: where access was refused (EAccess), its bars
+        /// and buttons are disabled.</summary>
+        protected void CheckCurrentAccessComponents()
+        {
+            bool refused = EAccess == EnAccess.A4_NoAccess || EAccess == EnAccess.NotAccess;
+            foreach (Control bar in ControlsOf<Control>(this).Where(c => c is Amin8BubbleBar || c is Button))
+                bar.Enabled = !refused;
+        }
+
         private ScreenColors colorScheme;
 
         /// <summary>The screen's colours by name ("Form.1": the screen's own background).</summary>

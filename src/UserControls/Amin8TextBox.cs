@@ -528,7 +528,29 @@ namespace Elsanex
         }
         private string preText = "";
 
-        // club2: the family of the screens' fonts
+        // club2: the family of the screens' fonts; the task inbox's dates and times
+        /// <summary>The box's Persian date as the Gregorian date "yyyy/MM/dd" (the text as it is where it is no date).</summary>
+        public string MiladiDate
+        {
+            get
+            {
+                Utilities.PersianDate date;
+                return Utilities.PersianDate.TryParse(Text, out date) ? date.ToDateTime().ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : Text;
+            }
+        }
+
+        /// <summary>The key a date box searches by: its Gregorian date.</summary>
+        public string LKey
+        {
+            get { return MiladiDate; }
+        }
+
+        /// <summary>The box's time "HH:mm" (its text).</summary>
+        public string Time
+        {
+            get { return Text.Trim(); }
+        }
+
         /// <summary>The font family the screens write in.</summary>
         public static string defFontFamily = "Tahoma";
         // sales2: whether the user may type in the box (an access check decides); a box not accessed is read-only

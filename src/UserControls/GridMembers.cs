@@ -1104,11 +1104,61 @@ namespace Elsanex
             return column;
         }
 
-        // club2: the reminders' grid
+        // club2: the reminders' grid; the club members picker's grid
         /// <summary>Draws the grid again in its styles (its colours).</summary>
         public new void StyleChanged()
         {
             Invalidate();
+        }
+
+        private Janus.Windows.GridEX.GridEXTable rootTable;
+
+        /// <summary>The grid's columns as Janus columns.</summary>
+        public Janus.Windows.GridEX.GridEXTable RootTable
+        {
+            get { return rootTable ?? (rootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+        }
+
+        /// <summary>The current column; null when there is no current cell.</summary>
+        public Janus.Windows.GridEX.GridEXColumn CurrentColumn
+        {
+            get { return CurrentCell == null ? null : RootTable.Columns[CurrentCell.ColumnIndex]; }
+        }
+
+        /// <summary>The current row counted from 1; 0 when there is none.</summary>
+        public int Row
+        {
+            get { return CurrentCell == null ? 0 : CurrentCell.RowIndex + 1; }
+        }
+
+        /// <summary>The look of a list to pick from: read only, whole rows selected, no rows added or deleted by the user.</summary>
+        public void SetStandardDataGridView()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
+
+        /// <summary>The settings of the column: its caption, shown or not, read only, frozen, searched, and its width
+        /// (in characters); the column takes them.</summary>
+        public Utilities.ClsColumnProperties AddColumnDef_Ex(DataGridViewColumn column, string headerText, bool visible, bool readOnly, bool frozen, bool search, int width)
+        {
+            var property = new Utilities.ClsColumnProperties(column.Name, headerText) { Visible = visible, ReadOnly = readOnly, Frozen = frozen, Search = search };
+            column.HeaderText = headerText;
+            column.Visible = visible;
+            column.ReadOnly = readOnly;
+            column.Frozen = frozen;
+            column.Width = width * 10;
+            return property;
+        }
+
+        /// <summary>Adds the column to the grid.</summary>
+        public DataGridViewColumn AddColumn(DataGridViewColumn column)
+        {
+            if (!Columns.Contains(column))
+                Columns.Add(column);
+            return column;
         }
     }
 

@@ -3077,7 +3077,13 @@ namespace Elsanex
             return true;
         }
 
-        // club2: the CRM invoices' search
+        // club2: the CRM invoices' search; the task inbox's column widths
+        /// <summary>Fits the columns to the texts they show.</summary>
+        public void refreshColSize()
+        {
+            AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        }
+
         /// <summary>Makes the next row below the current one that holds the text the current one; the label shows
         /// the text sought, or that no further row holds it.</summary>
         public void UpDownSearch(string text, Control label)

@@ -168,6 +168,10 @@ namespace UserControls
 
         // scales' invoices: the drop-down kind of the button (none)
         public object ComboType { get; set; }
+
+        // club2: the task inbox's user button
+        /// <summary>The key of what the button chose (the task inbox's user button: the user's ID).</summary>
+        public object LKey { get; set; }
     }
 }
 

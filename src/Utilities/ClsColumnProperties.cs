@@ -660,6 +660,9 @@ namespace Utilities
             SetColumns(ref g);
         }
         // club2: the reminders' and the CRM parameters' columns
+        /// <summary>Whether the screen's search looks in the column.</summary>
+        public bool Search { get; set; }
+
         /// <summary>(name, caption, width, shown): the column of the property of that name.</summary>
         public ClsColumnProperties(string name, string headerText, int width, bool visible) : this(name, headerText, width) { Visible = visible; }
 

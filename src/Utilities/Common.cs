@@ -299,6 +299,25 @@ namespace Utilities
 
     public partial class ListCombo
     {
+        // club2: the task inbox's statuses and priorities
+        /// <summary>The statuses of a workflow task, in the order the inbox lists them (shown by Value, keyed by ID).</summary>
+        public System.Collections.Generic.List<ListCombo> SelectToDoStatus()
+        {
+            var statuses = new[] { Tuple.Create(1, "ارجاع"), Tuple.Create(2, "پیگیری"), Tuple.Create(3, "پیگیری بعدی"), Tuple.Create(4, "چاره اندیشی انجام نشده"),
+                Tuple.Create(5, "چاره اندیشی تکمیل شده"), Tuple.Create(7, "فعال"), Tuple.Create(-1, "غیر فعال"), Tuple.Create(-2, "خاتمه"), Tuple.Create(6, "خطا") };
+            return statuses.Select(s => new ListCombo(s.Item2, s.Item1, s.Item2)).ToList();
+        }
+
+        /// <summary>The priorities of a workflow task (E_FlowPriorityLevel, by their descriptions).</summary>
+        public System.Collections.Generic.List<ListCombo> SelectToDoPriority()
+        {
+            return Enum.GetValues(typeof(Elsanex.E_FlowPriorityLevel)).Cast<Elsanex.E_FlowPriorityLevel>().Select(p =>
+            {
+                var description = (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(typeof(Elsanex.E_FlowPriorityLevel).GetField(p.ToString()), typeof(System.ComponentModel.DescriptionAttribute));
+                return new ListCombo(description.Description, (int)p, description.Description);
+            }).ToList();
+        }
+
         /// <summary>The statuses the notice board lists notices by (shown by Value, keyed by ID).</summary>
         public System.Collections.Generic.List<ListCombo> SelectCRMNoticeBoardStatus()
         {

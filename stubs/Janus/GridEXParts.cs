@@ -24,6 +24,13 @@ namespace Janus.Windows.GridEX
         public GridEXPrintInfo PrintInfo { get; } = new GridEXPrintInfo();
     }
 
+    /// <summary>The kind of a column's cells ("Checkbox", ...) and the object that draws them.</summary>
+    public class GridEXCellStyle
+    {
+        public string CellType { get; set; }
+        public object CellRenderer { get; set; }
+    }
+
     /// <summary>The grouping of a table; the stand-in shows rows ungrouped.</summary>
     public class GridEXGroupCollection : List<GridEXColumn> { }
 
@@ -57,7 +64,8 @@ namespace Janus.Windows.GridEX
         /// <summary>The column whose key (name) or data member is key, or null.</summary>
         public GridEXColumn this[string key] =>
             Wrap(grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == key)
-                 ?? grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == key));
+                 ?? grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == key)
+                 ?? grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, key, StringComparison.OrdinalIgnoreCase)));
 
         public GridEXColumn Add(GridEXColumn column)
         {
@@ -116,6 +124,9 @@ namespace Janus.Windows.GridEX
         }
 
         public string Caption { get => Column.HeaderText; set => Column.HeaderText = value; }
+
+        /// <summary>How the column's cells are drawn (their kind and renderer), kept for the code that reads them.</summary>
+        public GridEXCellStyle CellStyle { get; } = new GridEXCellStyle();
 
         public string DataMember
         {

@@ -205,5 +205,97 @@ namespace Elsanex.Tests
                 screen.Close();
             }
         }
+
+        [Fact]
+        public void ClubMembersPickerHandsBackTheRowsChosenWithF12()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tels.InsertOnSubmit(new tel { Name = "مریم صادقی", ClienteleClubGroupID = 72 });
+                    db.tels.InsertOnSubmit(new tel { Name = "علی نادری", ClienteleClubGroupID = 72 });
+                    db.tels.InsertOnSubmit(new tel { Name = "بدون باشگاه" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                int shown = 0;
+                var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                System.Collections.Generic.List<TFClienteleClubCustomerResult> picked = null;
+                using (WhenShown(f => f is Browse_ClienteleClubCustomer, f =>
+                {
+                    var grid = (DataGridView)f.Controls.Find("dataGridView_tel_number", true).Single();
+                    shown = grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    // F12 takes the current member, Escape closes the list.
+                    grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.F12) });
+                    keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.F12) });
+                    keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Escape) });
+                    picked = (System.Collections.Generic.List<TFClienteleClubCustomerResult>)f.GetType().GetField("listSelectedTFphonebook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                }))
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "انتخاب اعضای باشگاه مشتریان").PerformClick();
+                Assert.Equal(2, shown);
+                Assert.Equal(new[] { "علی نادری " }, picked.Select(p => p.name).ToArray());
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tels.DeleteAllOnSubmit(db.tels);
+                    db.SubmitChanges();
+                }
+            }
+        }
+
+        [Fact]
+        public void TaskInboxListsTheUsersTasksOfTheTickedStatusesBetweenTheDates()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                int admin = Program.User.ID;
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ViewWorkFlowTasks.InsertAllOnSubmit(new[]
+                    {
+                        new ViewWorkFlowTask { ToDoTitle = "ارسال پیش فاکتور", ToUser_ID = admin, TodoStatus = 1, Date = "2026/12/10", Time = "09:00" },
+                        new ViewWorkFlowTask { ToDoTitle = "پیگیری پرداخت", ToUser_ID = admin, TodoStatus = 2, Date = "2026/12/11", Time = "10:00" },
+                        new ViewWorkFlowTask { ToDoTitle = "قدیمی", ToUser_ID = admin, TodoStatus = 1, Date = "2026/01/01", Time = "10:00" },
+                        new ViewWorkFlowTask { ToDoTitle = "کاربر دیگر", ToUser_ID = admin + 1, TodoStatus = 1, Date = "2026/12/10", Time = "10:00" },
+                    });
+                    db.SubmitChanges();
+                }
+                var messages = new System.Collections.Generic.List<string>();
+                using (var answer = new Timer { Interval = 50 })
+                {
+                    // The messages (no status ticked yet as the inbox opens) are noted and closed.
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Visible && m.GetType().Name.Contains("MessageBox")).ToList())
+                        {
+                            messages.Add(string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)));
+                            m.Close();
+                        }
+                    };
+                    answer.Start();
+                    main.Show();
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "کارتابل").PerformClick();
+                    var screen = main.MdiChildren.OfType<BrowseCartable>().Last();
+                    Application.DoEvents();
+                    var status = screen.Controls.Find("chlStatus", true).OfType<CheckedListBox>().First();
+                    status.SetItemChecked(0, true);
+                    status.SetItemChecked(1, true);
+                    screen.txtFromDate.Text = new Utilities.PersianDate(new DateTime(2026, 12, 1)).ToString();
+                    screen.txtToDate.Text = new Utilities.PersianDate(new DateTime(2026, 12, 31)).ToString();
+                    screen.Controls.Find("btnShow", true).OfType<Button>().First().PerformClick();
+                    var grid = screen.Controls.Find("grdCartable", true).OfType<DataGridView>().First();
+                    var titles = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((ViewWorkFlowTask)r.DataBoundItem).ToDoTitle).ToArray();
+                    Assert.Equal(new[] { "ارسال پیش فاکتور", "پیگیری پرداخت" }, titles);
+                    screen.Close();
+                }
+                Assert.NotEmpty(messages);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ViewWorkFlowTasks.DeleteAllOnSubmit(db.ViewWorkFlowTasks);
+                    db.SubmitChanges();
+                }
+            }
+        }
     }
 }

@@ -73,9 +73,12 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal List<DataBaseControlers.TFClienteleClubCustomerResult> ClienteleClubCustomer(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers, bool IsMenu, int ClienteleClubGroupID, long TelID, string Mobile, System.Windows.Forms.FormWindowState BrowseState = System.Windows.Forms.FormWindowState.Maximized, Utilities.EnTypeTel ETypeTel = Utilities.EnTypeTel.ClienteleClub)
         {
-            // Null, not an empty list: foreach or Count on the result throws unless the caller
-            // checks for null first.
-            return null;
+            // The members picked in the list, as they stand when it closes (Escape does not clear them).
+            using (var browse = new Browse_ClienteleClubCustomer(pESetrr, pCurrentUsers, null) { WindowState = BrowseState })
+            {
+                browse.ShowDialog();
+                return browse.listSelectedTFphonebook;
+            }
         }
         #endregion
 
