@@ -498,13 +498,13 @@ namespace Elsanex
         /// </summary>
         private void DoSelectRow()
         {
-            // The code treats Row - 1 as the list index, so Row 1 maps to index 0. A Row of 0 or
-            // less selects nothing.
-            if ((this.dataGridView_tel_number.Row - 1) >= 0)
+            // Row is the current row's index in the list; with no current row (-1) nothing is
+            // selected.
+            if ((this.dataGridView_tel_number.Row) >= 0)
             {
                 // The cast assumes dsPhoneboo still holds a Fennotro8BindingList. Any other data
                 // source throws InvalidCastException.
-                DataBaseControlers.TFClienteleClubCustomerResult _TFphonebook = ((Fennotro8BindingList<DataBaseControlers.TFClienteleClubCustomerResult>)(this.dsPhoneboo.List))[this.dataGridView_tel_number.Row - 1];
+                DataBaseControlers.TFClienteleClubCustomerResult _TFphonebook = ((Fennotro8BindingList<DataBaseControlers.TFClienteleClubCustomerResult>)(this.dsPhoneboo.List))[this.dataGridView_tel_number.Row];
 
                 if (_TFphonebook == null)
                     return;

@@ -55,6 +55,8 @@ namespace Elsanex
             AddScreen(mnuClub, "کارتابل", () => new BrowseCartable(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "یادآوری ها", () => new Browse_CRMAlarm(EnSetrr.Show, Program.User, DataBaseControlers.ViewModels.clsViewCRMAlarm.ActiveAlarms(0)));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
+            AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
+            AddScreen(mnuClub, "الگوهای مخفی از کاربران", () => new frmHidenTemplate(EnSetrr.Edit, Program.User));
             AddScreen(mnuClub, "پارامترهای درختی بایگانی", () =>
             {
                 using (var db = new LinqDataBaseDataContext())

@@ -277,7 +277,7 @@ namespace DataBaseControlers
 
         public void ListChangedAnonymous(ListChangedType type, int index)
         {
-            OnListChanged(new ListChangedEventArgs(type, index));
+            base.OnListChanged(new ListChangedEventArgs(type, index));
         }
 
         /// <summary>A row added while a filter is on stays when the filter is removed.</summary>
@@ -534,9 +534,50 @@ namespace DataBaseControlers
             return rows.ToList();
         }
 
+        // goods movement without warehouse: the list tells its screen when its rows change
+        private Amin8ListChangedEventHandler onListChanged;
+
+        /// <summary>Raised (ListChanged) after the list's rows change.</summary>
+        public new event Amin8ListChangedEventHandler OnListChanged
+        {
+            add
+            {
+                if (onListChanged == null)
+                    ListChanged += RaiseOnListChanged;
+                onListChanged += value;
+            }
+            remove { onListChanged -= value; }
+        }
+
+        private void RaiseOnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (onListChanged != null)
+                onListChanged(global::Utilities.EnGridSummaryCall.ListChanged);
+        }
+
+        // visitors' sales report: the rows that meet a screen's filter (all rows for none)
+        public IEnumerable<T> Where(System.Linq.Expressions.Expression<Func<T, bool>> filter)
+        {
+            return filter == null ? this.ToList() : Enumerable.Where(this, filter.Compile());
+        }
+
         // sales2: the handlers a screen's row counter runs as rows are added and as the list changes (none unless set)
         public AddingNewEventHandler AddingUC { get; set; }
         public ListChangedEventHandler ListChangedUC { get; set; }
+
+        // cost (wh2): a workstation's coupon consumption: a date range's two ends as parameters, and the rows saved
+        /// <summary>A parameter that is one end of a range (BetweenFirst: from, BetweenSecond: to); the procedure takes both ends.</summary>
+        public void AddParameter(string name, object value, global::Utilities.EnOperand operand)
+        {
+            AddParameter(name, value);
+        }
+
+        /// <summary>Hands the list's rows to the context's method of that name, which writes them.</summary>
+        public void SaveProcedure(string name)
+        {
+            var db = LinqDataBaseDataContext.CurrentContext;
+            db.GetType().GetMethod(name).Invoke(db, new object[] { this.ToList() });
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -528,7 +528,7 @@ namespace Elsanex
         }
         private string preText = "";
 
-        // club2: the family of the screens' fonts; the task inbox's dates and times
+        // club2: the task inbox's dates and times
         /// <summary>The box's Persian date as the Gregorian date "yyyy/MM/dd" (the text as it is where it is no date).</summary>
         public string MiladiDate
         {
@@ -551,6 +551,26 @@ namespace Elsanex
             get { return Text.Trim(); }
         }
 
+        // reserved invoices: the search box's hint
+        private string watermark;
+
+        /// <summary>The hint shown, greyed, in the box while it is empty and has not the focus.</summary>
+        public string Watermark
+        {
+            get { return watermark; }
+            set { watermark = value; Invalidate(); }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F && TextLength == 0 && !Focused && !string.IsNullOrEmpty(watermark))
+                using (var g = CreateGraphics())
+                    TextRenderer.DrawText(g, watermark, Font, ClientRectangle, System.Drawing.SystemColors.GrayText,
+                        TextFormatFlags.VerticalCenter | (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left));
+        }
+
+        // club2: the family of the screens' fonts
         /// <summary>The font family the screens write in.</summary>
         public static string defFontFamily = "Tahoma";
         // sales2: whether the user may type in the box (an access check decides); a box not accessed is read-only
@@ -558,6 +578,55 @@ namespace Elsanex
         {
             get { return !ReadOnly; }
             set { ReadOnly = !value; }
+        }
+
+        // sales2: purchase/sale report dialog: the box's kind of text, its limits and colours, and its value as a number or text
+        public clsDataBase.TextMode txtTextMode { get; set; }
+        public int txtID { get; set; }
+        public int txtLength { get; set; }
+        public int txtMinLength { get; set; }
+        /// <summary>Whether the box must be filled.</summary>
+        public bool txtMandatory { get; set; }
+        public decimal? Increment { get; set; }
+
+        public bool txtReadOnly
+        {
+            get { return ReadOnly; }
+            set { ReadOnly = value; }
+        }
+
+        public int txtMaxLength
+        {
+            get { return MaxLength; }
+            set { MaxLength = value; }
+        }
+
+        public HorizontalAlignment TextAlignment
+        {
+            get { return TextAlign; }
+            set { TextAlign = value; }
+        }
+
+        /// <summary>The colour of the box while it has the focus, and after it leaves it.</summary>
+        public Color EnterBackgroundColor { get; set; }
+        public Color ExitBackgroundColor { get; set; }
+
+        public decimal ValueDecimal
+        {
+            get { return DecimalValue; }
+            set { SetValue(value); }
+        }
+
+        public int ValueInt
+        {
+            get { return IntV ?? 0; }
+            set { SetValue(value); }
+        }
+
+        public string ValueString
+        {
+            get { return TextOut; }
+            set { Text = value; }
         }
     }
 

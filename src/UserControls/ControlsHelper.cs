@@ -17,6 +17,10 @@ namespace UserControls
         {
             source.DataSource = list;
         }
+
+        /// <summary>The colour of a label that names what its code found (3) and of one that found nothing (2).</summary>
+        public static System.Drawing.Color sampleForeColor3 = System.Drawing.Color.Navy;
+        public static System.Drawing.Color sampleForeColor2 = System.Drawing.Color.Red;
     }
 
     /// <summary>Values the screens share.</summary>

@@ -1111,24 +1111,10 @@ namespace Elsanex
             Invalidate();
         }
 
-        private Janus.Windows.GridEX.GridEXTable rootTable;
-
-        /// <summary>The grid's columns as Janus columns.</summary>
-        public Janus.Windows.GridEX.GridEXTable RootTable
-        {
-            get { return rootTable ?? (rootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
-        }
-
         /// <summary>The current column; null when there is no current cell.</summary>
         public Janus.Windows.GridEX.GridEXColumn CurrentColumn
         {
             get { return CurrentCell == null ? null : RootTable.Columns[CurrentCell.ColumnIndex]; }
-        }
-
-        /// <summary>The current row counted from 1; 0 when there is none.</summary>
-        public int Row
-        {
-            get { return CurrentCell == null ? 0 : CurrentCell.RowIndex + 1; }
         }
 
         /// <summary>The look of a list to pick from: read only, whole rows selected, no rows added or deleted by the user.</summary>

@@ -581,6 +581,58 @@ namespace Elsanex
             var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
             SearchColumns.AddRange(columns.Distinct());
         }
+
+        // SMS templates: the rows ticked in a check column, the bound list, the row to go to and the columns as Janus columns
+        public List<DataGridViewRow> GetCheckedRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells.Cast<DataGridViewCell>().Any(c => c is DataGridViewCheckBoxCell && Equals(c.Value, true))).ToList();
+        }
+
+        public void SortGrid()
+        {
+            ShowSortPanel();
+        }
+
+        public object Data
+        {
+            get { return DataSource; }
+            set { DataSource = value; }
+        }
+
+        /// <summary>The number of rows the grid is told it holds (its rows come from its list).</summary>
+        public int ItemCount { get; set; }
+
+        private Janus.Windows.GridEX.GridEXTable newRootTable;
+
+        public Janus.Windows.GridEX.GridEXTable RootTable
+        {
+            get { return newRootTable ?? (newRootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+        }
+
+        /// <summary>The row at the place the event names; null where there is none.</summary>
+        public DataGridViewRow GetRow(UserControls.ColumnActionEventArgs e)
+        {
+            return e.RowIndex >= 0 && e.RowIndex < Rows.Count ? Rows[e.RowIndex] : null;
+        }
+
+        /// <summary>The row of the current cell; set, the row becomes current.</summary>
+        public new DataGridViewRow CurrentRow
+        {
+            get { return base.CurrentRow; }
+            set { Row = value == null ? -1 : value.Index; }
+        }
+
+        /// <summary>The place of the current row; set, that row becomes current (at its first shown cell).</summary>
+        public int Row
+        {
+            get { return base.CurrentRow == null ? -1 : base.CurrentRow.Index; }
+            set
+            {
+                var cell = value >= 0 && value < Rows.Count ? Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible) : null;
+                if (cell != null)
+                    CurrentCell = cell;
+            }
+        }
     }
 
     public partial class Fennotro8DataGridView : DataGridView
@@ -2176,6 +2228,93 @@ namespace Elsanex
         }
         private System.Collections.IList mainDatasource;
 
+        // visitors' sales report: the columns named by their titles, the sums of the report, and the grid's closing
+        /// <summary>Shows the first properties of the rows, in their order, under the titles given.</summary>
+        public void DoInitControl(global::Utilities.EnSetrr setrr, params string[] titles)
+        {
+            var type = (DataSource as System.Collections.IList)?.GetType().GetGenericArguments().FirstOrDefault();
+            if (type == null)
+                return;
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            var properties = type.GetProperties();
+            for (int i = 0; i < titles.Length && i < properties.Length; i++)
+                Columns.Add(new DataGridViewTextBoxColumn { Name = properties[i].Name, DataPropertyName = properties[i].Name, HeaderText = titles[i].Trim(), ReadOnly = true });
+        }
+
+        /// <summary>Sets the grid up for reading (whole rows are chosen, nothing is edited) and tells the screen its rows
+        /// are loaded.</summary>
+        public void DoInitGrid(global::Utilities.ClsColumnProperties properties)
+        {
+            ReadOnly = true;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            DoDVListChang(global::Utilities.EnGridSummaryCall.GridLoadDataComplete);
+        }
+
+        /// <summary>Raised when the grid asks its screen to close it.</summary>
+        public event Action DataGridViewClose;
+
+        /// <summary>Lets the rows go.</summary>
+        public void Close()
+        {
+            DataSource = null;
+        }
+
+        /// <summary>The number of invoices and the amount of the rows shown.</summary>
+        public decimal Get_SumCountFactor() => SumOf("CountFactor");
+        public decimal Get_SumPredictPriceWorkDayTitle() => SumOf("PredictPriceWorkDay");
+
+        private decimal SumOf(string propertyName)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(i => i != null)
+                .Sum(i => Convert.ToDecimal(i.GetType().GetProperty(propertyName)?.GetValue(i, null) ?? 0m));
+        }
+
+        // customers of a visitor: the grid's printing, the sum of a field of its rows, its commands
+        /// <summary>The grid's printing: the document of its rows, the printer chosen, whether the sums print.</summary>
+        public GridPrint Print => print ?? (print = new GridPrint(this));
+        private GridPrint print;
+
+        public class GridPrint
+        {
+            private readonly DataGridView grid;
+            public GridPrint(DataGridView grid) { this.grid = grid; }
+            public bool PrintAllSummery { get; set; } = true;
+            public System.Drawing.Printing.PrintDocument DocumentDetail { get; } = new System.Drawing.Printing.PrintDocument();
+            public PrintDialog PrintDialog { get; } = new PrintDialog();
+            public System.Drawing.Printing.PrinterSettings PrintSettings { get; set; }
+
+            /// <summary>Prints the rows on the printer.</summary>
+            public void DirectPrints(string printerName)
+            {
+                var report = new Stubs.Reports.PlainReport { Title = grid.FindForm()?.Text ?? "" };
+                report.AddData("Rows", grid.DataSource);
+                report.Print(printerName);
+            }
+        }
+
+        /// <summary>The sum of the field over the rows shown.</summary>
+        public decimal SummaryT<T, TResult>(System.Linq.Expressions.Expression<Func<T, TResult>> field)
+        {
+            var read = field.Compile();
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().Sum(i => Convert.ToDecimal((object)read(i) ?? 0m));
+        }
+
+        /// <summary>The totals of the named columns, in their order, as the grid's sums.</summary>
+        public void AddTotalRow(string[] columns)
+        {
+            SummaryValues.Clear();
+            foreach (var name in columns.Where(n => Columns.Contains(n)))
+                CalculateSum(Columns[name], "sum");
+        }
+
+        public void GoHome() { GoFirst(); }
+        public void SortControl() { DoSort(); }
+        public void RunSearch() { DoSearch(); }
+        public void SelectCurrentRow() { selectRow(); }
+        public void SelectAllRow() { SelectAllRowMethod(); }
+        public void ReverseCurrentRowSelection() { ReverseSelect(); }
+
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
         /// <summary>Shows the rows of the list; true once they are shown.</summary>
         public bool FillGrid<T>(System.Collections.Generic.IList<T> list)
@@ -2230,6 +2369,28 @@ namespace Elsanex
             }
         }
 
+        // cost (wh2): a workstation's coupon consumption, read and saved through the grid's procedures
+        /// <summary>Reads the list's rows through the fetch procedure (when the grid names one), then shows them.</summary>
+        public new void DataBindRefresh(object list)
+        {
+            var fetch = list == null || string.IsNullOrEmpty(DataSetDBScript_Fetch) ? null : list.GetType().GetMethod("FetchProcedure");
+            if (fetch != null)
+                fetch.Invoke(list, new object[] { DataSetDBScript_Fetch });
+            base.DataBindRefresh(list);
+        }
+
+        /// <summary>Writes the bound list's rows through the procedure DataSetDBScript_Save; true once they are written.</summary>
+        public bool DataSave()
+        {
+            EndEdit();
+            var source = DataSource as BindingSource;
+            object list = source != null ? source.DataSource : DataSource;
+            var save = list == null || string.IsNullOrEmpty(DataSetDBScript_Save) ? null : list.GetType().GetMethod("SaveProcedure");
+            if (save == null)
+                return false;
+            save.Invoke(list, new object[] { DataSetDBScript_Save });
+            return true;
+        }
     }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
@@ -3084,6 +3245,65 @@ namespace Elsanex
             AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
 
+        /// <summary>The columns a search of the grid may go by, and the one it goes by (set by the chooser made for the grid).</summary>
+        public Amin8GridEXSearchColumn SearchColumns { get; set; }
+        /// <summary>Makes, after the columns made from the bound table's fields, those the runtime left out (Mono makes none
+        /// for a picture's bytes, nor for a field whose name differs from another's only in case), as .NET makes them.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            var list = DataSource is System.ComponentModel.IListSource ? ((System.ComponentModel.IListSource)DataSource).GetList() : DataSource;
+            var table = list as System.ComponentModel.ITypedList;
+            if (!AutoGenerateColumns || table == null || !string.IsNullOrEmpty(DataMember))
+                return;
+            foreach (System.ComponentModel.PropertyDescriptor field in table.GetItemProperties(null))
+                if (!Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName == field.Name))
+                {
+                    var type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
+                    DataGridViewColumn column = type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type) ? new DataGridViewImageColumn { CellTemplate = new PictureCell() }
+                        : type == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    column.Name = column.DataPropertyName = column.HeaderText = field.Name;
+                    column.ValueType = type;
+                    column.ReadOnly = field.IsReadOnly;
+                    Columns.Add(column);
+                }
+        }
+
+        // orders (sefaresh): a line under the grid with the total of a column
+        private readonly List<GridTotalFooter> totalFooters = new List<GridTotalFooter>();
+
+        /// <summary>Shows the total of the column's values in a line under the grid (kept up by UpdateGrandTotalValues).</summary>
+        public GridTotalFooter AddTotalFooter(string column)
+        {
+            var footer = new GridTotalFooter(this, column);
+            totalFooters.Add(footer);
+            if (Parent != null)
+                Parent.Controls.Add(footer.Label);
+            if (totalFooters.Count == 1)
+                DataBindingComplete += (s, e) => UpdateGrandTotalValues();
+            UpdateGrandTotalValues();
+            return footer;
+        }
+
+        /// <summary>Sums the footers' columns anew.</summary>
+        public void UpdateGrandTotalValues()
+        {
+            foreach (var footer in totalFooters)
+                footer.Update();
+        }
+
+        /// <summary>A picture cell that shows no picture for an empty field.</summary>
+        private class PictureCell : DataGridViewImageCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return value == null || value == DBNull.Value ? null
+                    : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+        }
+
+        // club2: the CRM invoices' search
         /// <summary>Makes the next row below the current one that holds the text the current one; the label shows
         /// the text sought, or that no further row holds it.</summary>
         public void UpDownSearch(string text, Control label)
@@ -3146,6 +3366,69 @@ namespace Elsanex
         {
             Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
         }
+    }
+
+    /// <summary>The total of a grid column's values, after its text (ConstantPart), with that many decimals (Precision).</summary>
+    public class GridTotalFooter
+    {
+        private readonly DataGridView grid;
+        private readonly string column;
+        private string constantPart = "";
+        private int precision = 2;
+
+        public GridTotalFooter(DataGridView grid, string column)
+        {
+            this.grid = grid;
+            this.column = column;
+            Label = new Label { Dock = DockStyle.Bottom, Height = 22, TextAlign = ContentAlignment.MiddleRight, RightToLeft = RightToLeft.Yes };
+        }
+
+        public Label Label { get; }
+        public string ConstantPart { get { return constantPart; } set { constantPart = value ?? ""; Update(); } }
+        public int Precision { get { return precision; } set { precision = value; Update(); } }
+
+        public decimal Value
+        {
+            get
+            {
+                if (!grid.Columns.Contains(column))
+                    return 0;
+                decimal sum = 0, value;
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (!row.IsNewRow && decimal.TryParse(Convert.ToString(row.Cells[column].Value), out value))
+                        sum += value;
+                return sum;
+            }
+        }
+
+        public void Update()
+        {
+            Label.Text = constantPart + Value.ToString("N" + Math.Max(0, precision));
+        }
+    }
+
+    /// <summary>The chooser of the column a grid's search goes by: the columns offered, and the chosen one.</summary>
+    public class Amin8GridEXSearchColumn
+    {
+        public Amin8GridEXSearchColumn(Amin8DataGridView grid)
+        {
+            grid.SearchColumns = this;
+        }
+
+        /// <summary>The columns offered (DropDownList.Columns).</summary>
+        public Amin8GridEXSearchColumn DropDownList { get { return this; } }
+
+        /// <summary>The chooser as its list shows it (DropDown.SelectedItem is the chooser with its chosen column).</summary>
+        public Amin8GridEXSearchColumn DropDown { get { return this; } }
+
+        public List<Janus.Windows.GridEX.GridEXColumn> Columns { get; } = new List<Janus.Windows.GridEX.GridEXColumn>();
+
+        public int SelectedIndex { get; set; }
+
+        public object SelectedItem { get { return SelectedIndex >= 0 && SelectedIndex < Columns.Count ? this : null; } }
+
+        /// <summary>The data member of the chosen column.</summary>
+        public string DataMember { get { return Columns[SelectedIndex].DataMember; } }
     }
 
     /// <summary>A row of an Amin8DataGridView, by its position, look and bound item.</summary>
