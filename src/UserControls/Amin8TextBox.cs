@@ -528,6 +528,29 @@ namespace Elsanex
         }
         private string preText = "";
 
+        // club2: the task inbox's dates and times
+        /// <summary>The box's Persian date as the Gregorian date "yyyy/MM/dd" (the text as it is where it is no date).</summary>
+        public string MiladiDate
+        {
+            get
+            {
+                Utilities.PersianDate date;
+                return Utilities.PersianDate.TryParse(Text, out date) ? date.ToDateTime().ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : Text;
+            }
+        }
+
+        /// <summary>The key a date box searches by: its Gregorian date.</summary>
+        public string LKey
+        {
+            get { return MiladiDate; }
+        }
+
+        /// <summary>The box's time "HH:mm" (its text).</summary>
+        public string Time
+        {
+            get { return Text.Trim(); }
+        }
+
         // reserved invoices: the search box's hint
         private string watermark;
 

@@ -3284,6 +3284,13 @@ namespace Elsanex
             return true;
         }
 
+        // club2: the CRM invoices' search; the task inbox's column widths
+        /// <summary>Fits the columns to the texts they show.</summary>
+        public void refreshColSize()
+        {
+            AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        }
+
         /// <summary>The columns a search of the grid may go by, and the one it goes by (set by the chooser made for the grid).</summary>
         public Amin8GridEXSearchColumn SearchColumns { get; set; }
         /// <summary>Makes, after the columns made from the bound table's fields, those the runtime left out (Mono makes none

@@ -57,7 +57,8 @@ namespace Janus.Windows.GridEX
         /// <summary>The column whose key (name) or data member is key, or null.</summary>
         public GridEXColumn this[string key] =>
             Wrap(grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == key)
-                 ?? grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == key));
+                 ?? grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == key)
+                 ?? grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, key, StringComparison.OrdinalIgnoreCase)));
 
         public GridEXColumn Add(GridEXColumn column)
         {
@@ -116,6 +117,7 @@ namespace Janus.Windows.GridEX
         }
 
         public string Caption { get => Column.HeaderText; set => Column.HeaderText = value; }
+
 
         public string DataMember
         {
@@ -201,6 +203,10 @@ namespace Janus.Windows.GridEX
 
         public GridEXFormatStyle() { }
         public GridEXFormatStyle(DataGridViewCellStyle target) { this.target = target; }
+
+        /// <summary>The kind of the cells ("Checkbox", ...) and the object that draws them, kept for the code that reads them.</summary>
+        public string CellType { get; set; }
+        public object CellRenderer { get; set; }
 
         public Color BackColor { get => backColor; set { backColor = value; if (target != null) target.BackColor = value; } }
         public Color ForeColor { get => foreColor; set { foreColor = value; if (target != null) target.ForeColor = value; } }
