@@ -356,7 +356,7 @@ namespace Elsanex
         #endregion
 
         private Amin8TextBox txtLevel3;
-        private Amin8TextBox txtLevel1;
+        public Amin8TextBox txtLevel1;
         private UserControls.UCLabel labLevel2;
         private Amin8TextBox txtLevel2;
         private UserControls.UCLabel labNameLevel1;

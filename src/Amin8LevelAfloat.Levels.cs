@@ -141,6 +141,19 @@ namespace Elsanex
         public bool BarcodeAfloat { get; set; }
         public bool SerialAfloat { get; set; }
 
+        // chart parameters: the table the levels are read for, the name of the level picked and its IDs
+        public string TableLevels { get; set; }
+
+        public string TitleLevels
+        {
+            get { return ExpLevelAfloat; }
+        }
+
+        public string ValueLevels
+        {
+            get { return string.Join(",", new[] { ListIDLevel1, ListIDLevel2, ListIDLevel3 }.FirstOrDefault(l => l.Count > 0) ?? new List<long>()); }
+        }
+
         public class LevelChoices : List<KeyValuePair<string, object>>
         {
             public void Add(string title, object code)

@@ -84,7 +84,7 @@ namespace Elsanex
 
         public void frmListColumnReport(user pCurrentUser, EnSetrr pESetrr)
         {
-
+            Global.gMainForm.OpenScreen(new frmListColumnReport(pCurrentUser, pESetrr));
         }
 
 
@@ -574,6 +574,26 @@ namespace Elsanex
 
         public void frmSettingSanadHoghough(user pCurrentUser, EnSetrr pESetrr)
         {
+            // a payroll-to-accounting voucher setting is entered in its edit dialog and saved on OK
+            using (var edit = new frmSettingSanadHoghough_Edit(pCurrentUser, pESetrr))
+            {
+                if (edit.ShowDialog(Global.gMainForm) != DialogResult.OK)
+                    return;
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GetTable<settingsanadhoghough>().InsertOnSubmit(new settingsanadhoghough
+                    {
+                        CodeHoghogh = edit.CodeHoghogh,
+                        CodeHesabdari = edit.CodeHesabdari,
+                        Bedehkar = edit.Bedehkar,
+                        IDLevelAfloat1 = edit.IDLevelAfloat1,
+                        IDLevelAfloat2 = edit.IDLevelAfloat2,
+                        IDLevelAfloat3 = edit.IDLevelAfloat3,
+                        Comment = edit.Comment,
+                    });
+                    db.SubmitChanges();
+                }
+            }
         }
         #endregion
         #region Clear

@@ -12,7 +12,7 @@ namespace Elsanex
     /// Every panel is hidden unless its constructor flag asks for it; callers read the chosen
     /// values through the public properties after OK.
     /// </summary>
-    public class frmGetChart : Amin8Form
+    public partial class frmGetChart : Amin8Form
     {
         public frmGetChart(EnSetrr pESetrr, user pCurrentUsers, string title
             , bool showSal = false
@@ -150,7 +150,7 @@ namespace Elsanex
             get
             {
                 if (pMah.Visible)
-                    return Convert.ToInt32(comMah.SelectedItem.Value);
+                    return Convert.ToInt32(comMah.SelectedDataRowValue.Tag);
                 return Kernel.intCurrentMonth;
             }
         }

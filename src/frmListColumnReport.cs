@@ -39,7 +39,7 @@ namespace Elsanex
             this.ESetrr = pESetrr;
 
             //-- Configuration Form
-            this.Text = this.ESetrr.Text;
+            this.Text = this.ESetrr.ToString();
             // A fixed single border stops the user from resizing the full-screen layout.
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
         }

@@ -17,11 +17,14 @@ namespace Elsanex
             AddScreen(mnuHoghough, "تعریف پارامتر", () => new frmEditParameter(Program.User, EnSetrr.New, null));
             AddScreen(mnuHoghough, "ارتباط بیمه و حقوق", () => { hoghogh.Browse_RelationBimehHoghoughRiz(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان", () => new IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, Program.User.year_id.ToString()));
+            AddScreen(mnuHoghough, "گزارش های کاربر", () => { hoghogh.frmListColumnReport(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "ستون های گزارش کاربر", () => new frmAddEditReportColumn(Program.User, EnSetrr.Add));
             AddScreen(mnuHoghough, "کالا و خدمات مالیاتی", () => new Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff(EnSetrr.Browse, Program.User));
             AddScreen(mnuHoghough, "پارامترهای حقوق", () => new Browse_Parameter(Program.User, EnSetrr.FrmList));
             AddScreen(mnuHoghough, "جدول پاداش", () => new Browse_Premium(Program.User, EnSetrr.Browse, "جدول پاداش", FormState.Browse));
             AddScreen(mnuHoghough, "ایجاد فایل مالیات حقوق", () => new Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz(Program.User, EnSetrr.Browse));
+            AddScreen(mnuHoghough, "ارتباط پارامترها با حسابداری", () => new frmErtebateParametr(Program.User, EnSetrr.Edit));
+            AddScreen(mnuHoghough, "تنظیمات سند حقوق", () => { hoghogh.frmSettingSanadHoghough(Program.User, EnSetrr.New); return null; });
             AddScreen(mnuHoghough, "محاسبه قابل پرداخت", () => { using (var payable = new MiriTro.Personal.frmCopyPersonnelSanadHoghough()) payable.ShowDialog(this); return null; });
             AddScreen(mnuHoghough, "تنظیمات فاکتور برای مودیان مالیاتی", () =>
             {

@@ -13,6 +13,7 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "تنظیمات صندوق فروشگاهی", () => { new clsPOSSetting().POSSetting(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuModiriyati, "دریافت فاکتور از ترازو", () => new Menu__Modiriyati.Balance.FrmGetFactorFromBalance(EnSetrr.Browse, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات سهام", () => new frmSettingShares(Program.User, EnSetrr.Edit));
+            AddScreen(mnuModiriyati, "پارامترهای نمودار", () => { using (var chart = new frmGetChart(EnSetrr.Browse, Program.User, "پارامترهای نمودار", showSalMali: true, showMah: true, showRyialTedad: true)) chart.ShowDialog(this); return null; });
             AddScreen(mnuModiriyati, "پست ها", () => new BrowseSubstation(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<byte>()));
             AddScreen(mnuModiriyati, "شهرها", () => new BrowseViewCityTownship(EnTypeCityTownship.City, 0, EnSetrr.Browse, Program.User));
         }

@@ -214,6 +214,126 @@ namespace DataBaseControlers
         {
             return (code ?? "").PadLeft(length, '0');
         }
+
+        // payroll voucher settings: the payroll code is a payroll parameter's code, the accounting code an account's code
+        public ItemInfo() { }
+
+        public ItemInfo(int sal, global::Utilities.EnSetrr pESetrr)
+        {
+            Sal = sal;
+            ESetrr = pESetrr;
+        }
+
+        public int Sal { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+
+        /// <summary>The text a payroll code starts with (none: the code is typed whole).</summary>
+        public static string ReturnHoghoghPreFix(int sal, global::Utilities.EnSetrr pESetrr)
+        {
+            return "";
+        }
+
+        /// <summary>The text an accounting code starts with (none: the code is typed whole).</summary>
+        public static string ReturnHesabdariPreFix(global::Utilities.EnSetrr pESetrr)
+        {
+            return "";
+        }
+
+        /// <summary>The caption of a floating level.</summary>
+        public static string getLevelTitle(global::Utilities.EnSetrr pESetrr, global::Utilities.EnLevel level)
+        {
+            return "کد سطح " + (level == global::Utilities.EnLevel.Level1 ? 1 : level == global::Utilities.EnLevel.Level2 ? 2 : 3) + " :";
+        }
+
+        /// <summary>The code of the floating level item with this ID; 0 when there is none.</summary>
+        public static long getCodeNIC(long id, global::Utilities.EnSetrr eniC)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<levelafloat>().Where(l => l.IDLevelafloat == id).Select(l => l.IDLevelafloat).FirstOrDefault();
+        }
+
+        /// <summary>The title of the floating level item with this code.</summary>
+        public static string getLevelAfloatTitle(long codeNIC)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<levelafloat>().Where(l => l.IDLevelafloat == codeNIC).Select(l => l.f_name).FirstOrDefault();
+        }
+
+        /// <summary>The parts of a payroll code; the first is null when the text is no code.</summary>
+        public static void SaveLevelTafzili(string code, out int? code1, out int? code2, out int? code3, out int? code4)
+        {
+            SaveLevelTafzili(code, out code1, out code2, out code3);
+            code4 = code1 == null ? (int?)null : 0;
+        }
+
+        /// <summary>The parts of an accounting code; the first is null when the text is no code.</summary>
+        public static void SaveLevelTafzili(string code, out int? code1, out int? code2, out int? code3)
+        {
+            int whole;
+            code1 = int.TryParse((code ?? "").Trim(), out whole) ? whole : (int?)null;
+            code2 = code3 = code1 == null ? (int?)null : 0;
+        }
+
+        /// <summary>Whether a payroll parameter has this code.</summary>
+        public bool SanadHoghoghiIsExistByCodes(int code1, int code2, int code3, int code4)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<_parameter>().Any(p => p.ParameterCode == code1);
+        }
+
+        /// <summary>The payroll code made of its parts.</summary>
+        public static string ReturnHoghoghFullCodeByCodes(long kol, long moeen, long tafzili, long tafziliAlk, int sal, global::Utilities.EnSetrr pESetrr)
+        {
+            return kol.ToString();
+        }
+
+        public string getCreateCodeHoghoghi(long key1, long key2, long key3, long key4)
+        {
+            return ReturnHoghoghFullCodeByCodes(key1, key2, key3, key4, Sal, ESetrr);
+        }
+
+        /// <summary>The accounting code made of its parts, with the account's title.</summary>
+        public static FullCodeHesabdariInfo ReturnHesabdariFullCodeByCodes(long kol, long moeen, long tafzili, long tafziliAlk, int sal, global::Utilities.EnSetrr pESetrr)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return new FullCodeHesabdariInfo { StrHesabdariCode = kol.ToString(), StrHesabdariTitle = db.GetTable<hesab>().Where(h => h.code == kol).Select(h => h.title).FirstOrDefault() };
+        }
+
+        /// <summary>The account with this code; null when there is none.</summary>
+        public ViewHesabdari getViewHesabdari(string code)
+        {
+            decimal value;
+            if (!decimal.TryParse((code ?? "").Trim(), out value))
+                return null;
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<hesab>().Where(h => h.code == value).Select(h => new ViewHesabdari { Code = h.code.ToString(), NameGroup3 = h.title }).FirstOrDefault();
+        }
+
+        /// <summary>Whether an account has the code made of these parts.</summary>
+        public bool SanadHesabdariIsExistByCodes(int code1, int code2, int code3)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<hesab>().Any(h => h.code == code1);
+        }
+
+        public string getCreateCodeHesabdari(long key1, long key2, long key3)
+        {
+            return key1.ToString();
+        }
+
+        /// <summary>An account as the voucher settings show it: its code and title.</summary>
+        public class ViewHesabdari
+        {
+            public string Code { get; set; }
+            public string NameGroup3 { get; set; }
+        }
+    }
+
+    /// <summary>An accounting code and the title of its account.</summary>
+    public class FullCodeHesabdariInfo
+    {
+        public string StrHesabdariCode { get; set; }
+        public string StrHesabdariTitle { get; set; }
     }
 
     public enum LevelAfloatType

@@ -1564,3 +1564,6 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- payroll and tax: the users' reports
+CREATE TABLE [dbo].[tblReportTitle] ([NumReport] INT NOT NULL PRIMARY KEY, [NameReport] NVARCHAR(200) NULL)
+GO

@@ -306,3 +306,33 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A user report: its number and name (table dbo.tblReportTitle).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.tblReportTitle")]
+    public partial class tblReportTitle
+    {
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int NumReport { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameReport { get; set; }
+    }
+
+    /// <summary>The first value a select gives; null when it gives no row.</summary>
+    public static class FieldValue
+    {
+        public static object GetFieldValue(string sql)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (db.Connection.State != System.Data.ConnectionState.Open)
+                    db.Connection.Open();
+                using (var command = db.Connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    var value = command.ExecuteScalar();
+                    return value == System.DBNull.Value ? null : value;
+                }
+            }
+        }
+    }
+}

@@ -565,6 +565,19 @@ namespace Elsanex
 
         /// <summary>How often the screen reloads its rows by itself; -1: it searches again at each key typed.</summary>
         public int RefreshTime { get; set; }
+
+        /// <summary>The buttons of all the bar's tabs.</summary>
+        public IEnumerable<BubbleButton> ButtonItems
+        {
+            get
+            {
+                var buttons = new List<BubbleButton>();
+                foreach (BubbleBarTab tab in Tabs)
+                    foreach (BubbleButton button in tab.Buttons)
+                        buttons.Add(button);
+                return buttons;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -2700,6 +2700,7 @@ namespace Elsanex
         public user objCurrentUsers
         {
             get { return CurrentUser; }
+            set { CurrentUser = value; }
         }
 
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
@@ -3791,6 +3792,12 @@ namespace Elsanex
 
         // substations, cities: the last sort or search of a browse screen, applied again when it reloads its rows
         public List<FilterDescriptor> FilterProperyt { get; set; }
+
+        // parameter relations: a combo box the user may or may not choose in
+        public void EnableDisableComboBox(ComboBox combo, bool enable)
+        {
+            combo.Enabled = enable;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -527,6 +527,9 @@ namespace Elsanex
             }
         }
         private string preText = "";
+
+        // chart parameters: whether the code box takes goods, goods groups or both
+        public global::Utilities.EnControlType ControlType { get; set; }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

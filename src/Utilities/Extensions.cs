@@ -35,6 +35,9 @@ namespace Utilities
         /// <summary>The value as a whole number (0 for none), under the name the cost screens use.</summary>
         public static int ValueInt__(this object value) => ToInt(value);
 
+        /// <summary>The value as a number (0 for none), as the user reports' buttons read their tags.</summary>
+        public static decimal ToNumeric(this object value) => ToDecimalOrNull(value) ?? 0;
+
         public static int To_Int(this string text) => ClsNumber.ToInt(text);
 
         public static int To_Int(this object value) => ToInt(value);

@@ -41,7 +41,7 @@ namespace Elsanex.Tests
                 main.Show();
                 foreach (ToolStripItem item in main.mnuHoghough.DropDownItems)
                 {
-                    if (item.Text == "گزارش فصلی مالیات" || item.Text == "تنظیمات فاکتور برای مودیان مالیاتی" || item.Text == "محاسبه قابل پرداخت")
+                    if (item.Text == "گزارش فصلی مالیات" || item.Text == "تنظیمات فاکتور برای مودیان مالیاتی" || item.Text == "محاسبه قابل پرداخت" || item.Text == "تنظیمات سند حقوق")
                         continue; // a modal dialog: opened by its own test
                     if (item.Text == "کالا و خدمات مالیاتی")
                         continue; // tells with a message box that the list is empty: opened by MenuTests

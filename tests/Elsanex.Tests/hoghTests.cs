@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -79,6 +80,159 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "اصفهان", "تهران" }, Column(grid, "TownshipName"));
                 Assert.Equal("نام شهر", grid.Columns["CityName"].HeaderText);
                 Assert.False(grid.Columns["Town"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void PayrollVoucherSettingFromThePayrollMenuRefusesAnUndefinedCodeAndSavesADefinedOne()
+        {
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
+                db.GetTable<DataBaseControlers.settingsanadhoghough>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers.settingsanadhoghough>());
+                db.GetTable<DataBaseControlers._parameter>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers._parameter>().Where(p => p.ParameterCode == 4101 || p.ParameterCode == 4999));
+                db.GetTable<DataBaseControlers.hesab>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers.hesab>().Where(h => h.code == 880101));
+                db.SubmitChanges();
+                db.GetTable<DataBaseControlers._parameter>().InsertOnSubmit(new DataBaseControlers._parameter { ParameterCode = 4101, ParameterName = "حقوق پایه" });
+                db.GetTable<DataBaseControlers.hesab>().InsertOnSubmit(new DataBaseControlers.hesab { code = 880101, title = "حقوق پرداختنی" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                int step = 0;
+                string message = null;
+                bool createOffered = false;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                    var box = forms.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    var create = forms.OfType<FrmNewAmin8CodeHoghough>().FirstOrDefault();
+                    var edit = forms.OfType<frmSettingSanadHoghough_Edit>().FirstOrDefault();
+                    if (box != null) { message = box.Text; box.Close(); return; }
+                    if (create != null) { createOffered = true; create.Close(); return; }
+                    if (edit == null || step > 1)
+                        return;
+                    edit.CodeHoghogh = step == 0 ? "4999" : "4101";
+                    edit.CodeHesabdari = "880101";
+                    edit.Comment = "حقوق ماه";
+                    step++;
+                    var ok = Field<UserControls.UCButton>(edit, "btnGhabol");
+                    edit.BeginInvoke((System.Action)ok.PerformClick);
+                };
+                timer.Start();
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات سند حقوق").PerformClick();
+                timer.Dispose();
+                Assert.Equal(2, step);
+                Assert.NotNull(message);
+                Assert.True(createOffered);
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                {
+                    var saved = db.GetTable<DataBaseControlers.settingsanadhoghough>().Single();
+                    Assert.Equal("4101", saved.CodeHoghogh);
+                    Assert.Equal("880101", saved.CodeHesabdari);
+                    Assert.Equal("حقوق ماه", saved.Comment);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+        [Fact]
+        public void ChartParametersFromTheManagementMenuWantAFiscalYearAndGiveTheMonthChosen()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                frmGetChart chart = null;
+                int clicks = 0;
+                bool refused = false;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    chart = chart ?? Application.OpenForms.OfType<frmGetChart>().FirstOrDefault(f => f.Visible);
+                    if (chart == null || !chart.Visible || clicks > 1)
+                        return;
+                    var year = Field<Amin8TextBox>(chart, "txtSalMali");
+                    if (clicks == 1)
+                    {
+                        refused = chart.Visible && chart.Permission == null;
+                        year.Text = Kernel.CurrentSalMaliCode.ToString();
+                    }
+                    else
+                        year.Text = "";
+                    clicks++;
+                    var ok = Field<UserControls.UCButton>(chart, "BtnOK");
+                    chart.BeginInvoke((System.Action)ok.PerformClick);
+                };
+                timer.Start();
+                main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پارامترهای نمودار").PerformClick();
+                timer.Dispose();
+                Assert.True(refused);
+                Assert.Equal(DialogResult.OK, chart.DialogResult);
+                Assert.Equal("Add", chart.Permission);
+                Assert.Equal(Kernel.intCurrentMonth, chart.Month);
+                Assert.Equal(Utilities.PersianDate.MonthNames[Kernel.intCurrentMonth - 1], chart.nameMonth);
+                Assert.Equal(Kernel.SalMaliName, chart.NameSalMali);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+        [Fact]
+        public void UserReportsListOpensFromThePayrollMenu()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Assert.IsType<frmListColumnReport>(Open(main.mnuHoghough, "گزارش های کاربر", main));
+                var grid = Grid(screen, "dgv");
+                Assert.Equal("cdgvNameReport", grid.Columns.Cast<DataGridViewColumn>().Single().Name);
+                Assert.Equal(FormBorderStyle.FixedSingle, screen.FormBorderStyle);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+        [Fact]
+        public void ParameterRelationsFromThePayrollMenuOfferThePayrollParametersForTheContractOnly()
+        {
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
+                db.GetTable<DataBaseControlers._parameter>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers._parameter>().Where(p => p.ParameterCode == 4201 || p.ParameterCode == 4202));
+                db.SubmitChanges();
+                db.GetTable<DataBaseControlers._parameter>().InsertOnSubmit(new DataBaseControlers._parameter { ParameterCode = 4201, ParameterName = "اضافه کار" });
+                db.GetTable<DataBaseControlers._parameter>().InsertOnSubmit(new DataBaseControlers._parameter { ParameterCode = 4202, ParameterName = "حق مسکن" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var dialog = Assert.IsType<frmErtebateParametr>(Open(main.mnuHoghough, "ارتباط پارامترها با حسابداری", main));
+                var contract = Field<ComboBox>(dialog, "cbParameterPeyman").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                Assert.Contains("4201 - اضافه کار", contract);
+                Assert.Contains("4202 - حق مسکن", contract);
+                Assert.False(Field<ComboBox>(dialog, "cbParameterKargah").Enabled);
+                Field<UserControls.UCButton>(dialog, "btn_Rad").PerformClick();
+                Assert.True(dialog.IsDisposed || !dialog.Visible);
+                Application.DoEvents();
+                Assert.False(main.IsDisposed);
+                Assert.Same(main, Global.gMainForm);
             }
             finally
             {
