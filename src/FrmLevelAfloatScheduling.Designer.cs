@@ -42,6 +42,12 @@ namespace Elsanex
             this.amin8Label6 = new UserControls.UCLabel();
             this.amin8Label5 = new UserControls.UCLabel();
             this.LabSMSPatternType = new UserControls.UCLabel();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.labNumberRow = new UserControls.UCLabel();
+            this.labCount = new UserControls.UCLabel();
             this.SuspendLayout();
             //
             // tableLayoutPanel2
@@ -95,6 +101,8 @@ namespace Elsanex
             //
             this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
             this.newAmin8GroupPanel1.Controls.Add(this.lblSearch);
+            this.newAmin8GroupPanel1.Controls.Add(this.labNumberRow);
+            this.newAmin8GroupPanel1.Controls.Add(this.labCount);
             //
             // amin8DataGridView1
             //
@@ -152,9 +160,34 @@ namespace Elsanex
             //
             // FrmLevelAfloatScheduling
             //
+            // layout: the visitor to add with its intervals, the visitor to edit, the buttons; the list below
+            this.amin8Label1.Text = "کد بازاریاب";
+            this.amin8Label3.Text = "کد بازاریاب جایگزین";
+            this.amin8Label4.Text = "فاصله اعلام حضور";
+            this.amin8Label2.Text = "کمترین فاصله دو ویزیت";
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.tableLayoutPanel3, this.tableLayoutPanel2, this.LabNameVisitorAdd, this.txtVisitorAdd, this.amin8Label1,
+                this.LabNameVisitorEdit, this.txtVisitorEdit, this.amin8Label3 })
+                c.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayoutPanel2.ColumnCount = this.tableLayoutPanel3.ColumnCount = 4;
+            this.tableLayoutPanel2.Height = this.tableLayoutPanel3.Height = 30;
+            this.pnlAdd.Dock = this.pnlEdit.Dock = this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.amin8TableLayoutPanel1.ColumnCount = 3;
+            this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8TableLayoutPanel1.Height = 170;
+            this.BtnSave.Text = "ثبت";
+            this.btnEdit.Text = "جایگزینی";
+            this.BtnDelete.Text = "حذف";
+            this.btnExit.Text = "خروج";
+            this.amin8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.newAmin8GroupPanel1.Height = 60;
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Size = new System.Drawing.Size(900, 600);
+            this.Text = "زمان بندی ویزیت بازاریاب";
             this.Controls.Add(this.amin8DataGridView1);
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "FrmLevelAfloatScheduling";
             this.Load += new System.EventHandler(this.FrmLevelAfloatScheduling_Load);
             this.ResumeLayout(false);
@@ -187,5 +220,8 @@ namespace Elsanex
         private UserControls.UCLabel amin8Label6;
         private UserControls.UCLabel amin8Label5;
         private UserControls.UCLabel LabSMSPatternType;
+        private Amin8BubbleBar amin8BubbleBar1;
+        private System.Windows.Forms.GroupBox groupBox3, groupBox4, groupBox5;
+        private UserControls.UCLabel labNumberRow, labCount;
     }
 }

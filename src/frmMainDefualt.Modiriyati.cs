@@ -16,6 +16,7 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "پارامترهای نمودار", () => { using (var chart = new frmGetChart(EnSetrr.Browse, Program.User, "پارامترهای نمودار", showSalMali: true, showMah: true, showRyialTedad: true)) chart.ShowDialog(this); return null; });
             AddScreen(mnuModiriyati, "پست ها", () => new BrowseSubstation(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<byte>()));
             AddScreen(mnuModiriyati, "شهرها", () => new BrowseViewCityTownship(EnTypeCityTownship.City, 0, EnSetrr.Browse, Program.User));
+            AddScreen(mnuModiriyati, "گزارش سامانه مودیان", () => new Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax(EnSetrr.Browse, Program.User));
         }
     }
 }

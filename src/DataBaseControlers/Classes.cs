@@ -86,12 +86,6 @@ namespace DataBaseControlers
         }
     }
 
-    public partial class ClsViewReportSellVisitor
-    {
-        public string cName { get; set; }
-        public string GlGroupName { get; set; }
-    }
-
     public partial class ClsViewStore
     {
         public long ID { get; set; }
@@ -105,9 +99,10 @@ namespace DataBaseControlers
         public string ClsMessage { get; set; }
         public string ClsParamUtilitis { get; set; }
         public string ClsUtilitis { get; set; }
-        public string factorType { get; set; }
+        /// <summary>The caption of an invoice's kind, and the name of an invoice, in the screens' texts.</summary>
+        public static string factorType { get; set; } = "نوع فاکتور";
         public static string CodeColumn { get; set; }
-        public static string factorTitle { get; set; }
+        public static string factorTitle { get; set; } = "فاکتور";
         public static string KeyCtrl { get; set; } = ", Control";
         public static class ListMetod
         {
@@ -860,6 +855,27 @@ namespace DataBaseControlers
         public void ShowDialog()
         {
             PrintViewer.CreateWindow().Show();
+        }
+
+        // marketers' sales per goods
+        /// <summary>The visitors' sales per goods item as the grid shows them, under the company's name and the filters
+        /// of the report; shown in a window (preview) or printed.</summary>
+        public static void PrintForoushBazaryab(System.Windows.Forms.DataGridView grid, string companyName, string azTarikh, string taTarikh, string gorouhKala,
+            string anbar, string hesab, string titleLevel, string expLevel, bool preview, bool landscape)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = "فروش بازاریاب" };
+            report.SetParameter("شرکت", companyName);
+            report.SetParameter("از تاریخ", azTarikh);
+            report.SetParameter("تا تاریخ", taTarikh);
+            report.SetParameter("گروه کالا", gorouhKala);
+            report.SetParameter("انبار", anbar);
+            report.SetParameter("حساب", hesab);
+            report.SetParameter(titleLevel, expLevel);
+            report.AddData("Rows", grid.DataSource);
+            if (preview)
+                report.CreateWindow().Show();
+            else
+                report.Print();
         }
     }
 

@@ -74,6 +74,8 @@ namespace DataBaseControlers
 
     public partial class clsDBAshkhas
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBAshkhas(DataBaseControlers.user currentUser, string service) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBChart
@@ -220,8 +222,56 @@ namespace DataBaseControlers
         public static clsHesabManager objManager { get; } = new clsHesabManager();
     }
 
+    /// <summary>The templates hidden from users (table dbo.hidentemplate).</summary>
     public partial class clsDBHidenTemplate
     {
+        /// <summary>Every template hidden from a user, with the user's names.</summary>
+        public List<ViewHidenTemplate> SelectAll()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return (from h in db.hidentemplates
+                        join u in db.user on h.IDUser equals (long)u.ID
+                        orderby h.IDUser, h.ID
+                        select new { h.ID, h.IDUser, u.user_name, u.Name, u.Family }).ToList()
+                    .Select(r => new ViewHidenTemplate { ChkTemplate_ID = r.ID, iduser = r.IDUser, UserName = r.user_name, fullname = (r.Name + " " + r.Family).Trim() }).ToList();
+        }
+
+        /// <summary>The users who have hidden templates, once each.</summary>
+        public List<ViewHidenTemplate> SelectUser()
+        {
+            return SelectAll().GroupBy(h => h.iduser).Select(g => g.First()).ToList();
+        }
+
+        /// <summary>The rows of the query as choices (their ID column), which also read as the users of those IDs.</summary>
+        public clsCBOList SelectCBO(string query)
+        {
+            var list = new clsCBOList();
+            foreach (DataRow row in DBRoozHeader.Query(query).Rows)
+                list.Add(new clsCBO { LeafId = Convert.ToInt64(row[row.Table.Columns.Contains("ID") ? "ID" : row.Table.Columns[0].ColumnName]) });
+            return list;
+        }
+
+        /// <summary>Takes the templates back from their users.</summary>
+        public void DeleteRecords(List<hidentemplate> rows)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (hidentemplate row in rows)
+                    db.hidentemplates.DeleteAllOnSubmit(db.hidentemplates.Where(h => h.ID == row.ID && h.IDUser == row.IDUser));
+                db.SubmitChanges();
+            }
+        }
+    }
+
+    /// <summary>Choices read from a query; as users, the users whose IDs they are.</summary>
+    public class clsCBOList : List<clsCBO>
+    {
+        public static implicit operator List<user>(clsCBOList list)
+        {
+            var ids = list.Select(c => (int)c.LeafId).ToList();
+            using (var db = new LinqDataBaseDataContext())
+                return db.user.Where(u => ids.Contains(u.ID)).ToList();
+        }
     }
 
     public partial class clsDBLevelAfloatPoint
@@ -232,18 +282,6 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBLevelAfloatRelation(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
-
-    public partial class clsDBLevelAfloatScheduling
-    {
-        public DataBaseControlers.user CurrentUser { get; set; }
-        public clsDBLevelAfloatScheduling(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
-    }
-
-    public partial class clsDBLevelAfloatSchedulingDetail
-    {
-        public DataBaseControlers.user CurrentUser { get; set; }
-        public clsDBLevelAfloatSchedulingDetail(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBLevelAfloats
@@ -403,6 +441,7 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBTel(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
+        public clsDBTel(DataBaseControlers.user currentUser, string service) : this(currentUser) { }
     
         /// <summary>The club members: phone book entries that belong to a club group, with the group's name and
         /// their first three mobile numbers.</summary>
@@ -484,10 +523,14 @@ namespace DataBaseControlers
 
     public partial class clsDBTelMobile
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTelMobile(DataBaseControlers.user currentUser, string service) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTelPhone
     {
+        public DataBaseControlers.user CurrentUser { get; set; }
+        public clsDBTelPhone(DataBaseControlers.user currentUser, string service) { CurrentUser = currentUser; }
     }
 
     public partial class clsDBTitle

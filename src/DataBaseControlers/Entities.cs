@@ -164,10 +164,22 @@ namespace DataBaseControlers
         public decimal Code_system_asnad { get; set; }
     }
 
+    /// <summary>A template hidden from a user (table dbo.hidentemplate): the template's ID and the user's.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.hidentemplate")]
     public partial class hidentemplate
     {
-        public int ID { get; set; }
-        public long IDUser { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long IDUser { get; set; }
+
+        /// <summary>Gives the user back every template hidden from them.</summary>
+        public static void DeleteByUser(int idUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.hidentemplates.DeleteAllOnSubmit(db.hidentemplates.Where(h => h.IDUser == idUser));
+                db.SubmitChanges();
+            }
+        }
     }
 
     public enum idPermission
@@ -189,23 +201,6 @@ namespace DataBaseControlers
         }
 
         public System.Windows.Forms.Keys Key { get; private set; }
-    }
-
-    public partial class levelafloatscheduling
-    {
-        public string DayNoneVisit { get; set; }
-        public bool DoesActive { get; set; }
-        public int IDLevel { get; set; }
-        public string levelafloatschedulingdetails { get; set; }
-        public int NOCDMinTimeBetweenVisitors { get; set; }
-        public int NOCDVisitorPresenceInterval { get; set; }
-    }
-
-    public partial class levelafloatschedulingdetail
-    {
-        public int DayOfWeek { get; set; }
-        public string EndTime { get; set; }
-        public string StartTime { get; set; }
     }
 
     public partial class listex<T>
@@ -253,11 +248,6 @@ namespace DataBaseControlers
 
     public partial class roozannex
     {
-    }
-
-    public enum sender_search
-    {
-        Column, Operand, Operator
     }
 
     public partial class smspatternitem

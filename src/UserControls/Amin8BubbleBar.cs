@@ -563,6 +563,25 @@ namespace Elsanex
                 button.Enabled = true;
         }
 
+        // marketers' visiting schedules
+        /// <summary>The title of the visitor screen the bar belongs to.</summary>
+        public string VisitorStatusName { get; set; }
+
+        // parameter lists: the bar's animation and the width its buttons take
+        public System.Windows.Forms.AnimationFrames AnimationFrames { get; set; }
+
+        public int ControlsWidth
+        {
+            get
+            {
+                int width = 0;
+                foreach (Control control in Controls)
+                    if (control.Visible)
+                        width += control.Width + control.Margin.Horizontal;
+                return width;
+            }
+        }
+
         /// <summary>How often the screen reloads its rows by itself; -1: it searches again at each key typed.</summary>
         public int RefreshTime { get; set; }
 
@@ -627,6 +646,18 @@ namespace Elsanex
             get { return SelectedTab; }
             set { SelectedTab = value; }
         }
+
+        // SMS templates: the bar's search item (its search button)
+        public BaseItem SearchItem
+        {
+            get
+            {
+                foreach (BubbleButton button in Buttons)
+                    if (button.Name == "btnSearch")
+                        return button;
+                return new BubbleButton { Name = "btnSearch" };
+            }
+        }
     }
 
     /// <summary>A bar button; the names of the bar's actions, as its clicked button's name gives them.</summary>
@@ -671,6 +702,7 @@ namespace Elsanex
         public string Symbol { get; set; }
 
         public Font SymbolFont { get; set; }
+
     }
 
     /// <summary>The standard buttons of a screen's bar, as GetButton names them.</summary>
@@ -695,5 +727,14 @@ namespace Elsanex
         }
 
         public ImageList ImageList { get; }
+    }
+}
+
+namespace System.Windows.Forms
+{
+    /// <summary>The frames of a bar's button animation.</summary>
+    public enum AnimationFrames
+    {
+        Frames5
     }
 }

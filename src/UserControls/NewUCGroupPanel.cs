@@ -134,7 +134,7 @@ namespace UserControls
 
         public PaintType TitlePaintStyle { get; set; }
 
-        public ElementStyle Style { get; } = new ElementStyle();
+        public ElementStyle Style { get; set; } = new ElementStyle();
 
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
 
@@ -401,6 +401,21 @@ namespace UserControls
 
         // shareholders' purchases: the direction of the panel's gradient
         public LinearGradientMode GradientType { get; set; }
+
+        // sales2: purchase/sale report dialog: the panel's colours and whether its top shape is drawn
+        public Color ColorBackground
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        public Color ForColor
+        {
+            get { return ForeColor; }
+            set { ForeColor = value; }
+        }
+
+        public bool ShowTopShape { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>
@@ -425,4 +440,14 @@ namespace UserControls
 {
     /// <summary>How a group panel shows its content.</summary>
     public enum Amin8GroupPanelStyle { Page, Card }
+
+    /// <summary>The looks a group panel is given.</summary>
+    public static class UCGroupPanelStyle
+    {
+        /// <summary>A plain card: the panel's own colours.</summary>
+        public static ElementStyle Card
+        {
+            get { return new ElementStyle(); }
+        }
+    }
 }

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class mktTests
+    {
+        public mktTests(DatabaseFixture database)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (db.ViewLevelAfloats.Any(v => v.IDLevelAfloat == 7100))
+                    return;
+                // A visitor as a floating level.
+                db.ExecuteCommand("INSERT INTO ViewLevelAfloat (code, name, IDLevelAfloat) VALUES (9171, {0}, 7100)", "ویزیتور جنوب");
+            }
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == caption).PerformClick();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c))
+                    yield return d;
+            }
+        }
+
+        static Control Named(Form screen, string name) => All(screen).Single(c => c.Name == name);
+
+        [Fact]
+        public void VisitorScheduleIsSavedWithItsSevenDaysOnlyOnceItsIntervalsAreChosen()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<FrmLevelAfloatScheduling>(main, "زمان بندی ویزیت بازاریاب");
+                Named(screen, "txtVisitorAdd").Text = "7100";
+                // No presence interval chosen: nothing is saved.
+                ((ComboBox)Named(screen, "CmBoxTimeInterval")).SelectedIndex = -1;
+                ((Button)Named(screen, "BtnSave")).PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7100));
+
+                ((ComboBox)Named(screen, "CmBoxTimeInterval")).SelectedValue = (byte)10;
+                ((ComboBox)Named(screen, "CmBoxMinDistance")).SelectedValue = 15;
+                ((Button)Named(screen, "BtnSave")).PerformClick();
+                Assert.Equal("ویزیتور جنوب", Named(screen, "LabNameVisitorAdd").Text);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7100);
+                    Assert.Equal(10, saved.NOCDVisitorPresenceInterval);
+                    Assert.Equal(15, saved.NOCDMinTimeBetweenVisitors);
+                    Assert.True(saved.DoesActive);
+                    Assert.Equal(new byte[] { 0, 1, 2, 3, 4, 5, 6 }, db.GetTable<levelafloatschedulingdetail>().Where(d => d.IDLevel == 7100).Select(d => d.DayOfWeek).OrderBy(d => d).ToArray());
+                }
+                // The next opening lists the visitor's days.
+                var again = OpenFromMenu<FrmLevelAfloatScheduling>(main, "زمان بندی ویزیت بازاریاب");
+                Assert.Equal(7, again.ListViewVisitorScheduling.Count(r => r.IDLevelAfloat == 7100 && r.NameVisitor == "ویزیتور جنوب"));
+            }
+        }
+
+        [Fact]
+        public void VisitorSalesPerGoodsSumTheLinesOfThisYearPerVisitorStreetAndGoodsLeavingReturnsOut()
+        {
+            string today = PersianDate.ToShamsi(DateTime.Today), lastYear = (int.Parse(today.Substring(0, 4)) - 1) + today.Substring(4);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = today, Return = false, Kala = 501, Tedad = 24m, Mablagh = 480000m, Takhfif = 10000m, Javayez = 2000m },
+                    new { Date = today, Return = false, Kala = 501, Tedad = 12m, Mablagh = 240000m, Takhfif = 0m, Javayez = 0m },
+                    new { Date = today, Return = true, Kala = 501, Tedad = 6m, Mablagh = 120000m, Takhfif = 0m, Javayez = 0m },
+                    new { Date = lastYear, Return = false, Kala = 501, Tedad = 99m, Mablagh = 990000m, Takhfif = 0m, Javayez = 0m },
+                    new { Date = today, Return = false, Kala = 502, Tedad = 5m, Mablagh = 50000m, Takhfif = 0m, Javayez = 0m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryabKala (Tarikh, IsBargasht, CodeVisitor, NameVisitor, CodeStreet, NameStreet, CodeKala, NameKala, TedadInBaste, Tedad, Mablagh, Takhfif, Javayez) " +
+                        "VALUES ({0}, {1}, 9171, {2}, 4, {3}, {4}, {5}, 12, {6}, {7}, {8}, {9})", f.Date, f.Return, "ویزیتور جنوب", "خیابان گلها", f.Kala, "کالا " + f.Kala, f.Tedad, f.Mablagh, f.Takhfif, f.Javayez);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "فروش بازاریاب به تفکیک کالا").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_ForoushBazaryab>().Last();
+                Application.DoEvents();
+                var rows = All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewForoushBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeVisitor == 9171).ToList();
+                Assert.Equal(new[] { 501, 502 }, rows.Select(r => r.CodeKala));
+                // 36 units sold this year (the return and last year's line stay out) make 3 packs of 12.
+                Assert.Equal(36, rows[0].TedadForoush);
+                Assert.Equal(3, rows[0].BasteForoush);
+                Assert.Equal(720000 - 10000 - 2000, rows[0].Khales);
+                Assert.Equal("خیابان گلها", rows[0].NameSref);
+            }
+        }
+
+        [Fact]
+        public void VisitorSalesReportListsTheGoodsOfThePeriodWithTheirInvoicesAndTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = "1399/02/01", Factor = "81", Kala = 601, Tedad = 4m, Mablagh = 40000m, Return = false },
+                    new { Date = "1399/02/05", Factor = "82", Kala = 601, Tedad = 6m, Mablagh = 60000m, Return = false },
+                    new { Date = "1399/02/05", Factor = "82", Kala = 602, Tedad = 1m, Mablagh = 7000m, Return = false },
+                    new { Date = "1399/02/06", Factor = "83", Kala = 602, Tedad = 1m, Mablagh = 7000m, Return = true },
+                    new { Date = "1399/03/01", Factor = "84", Kala = 601, Tedad = 50m, Mablagh = 500000m, Return = false } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryabKala (Tarikh, NumFactor, IsBargasht, CodeVisitor, CodeGorouhKala, NameGorouhKala, CodeKala, NameKala, Tedad, Mablagh) " +
+                        "VALUES ({0}, {1}, {2}, 9171, 60, {3}, {4}, {5}, {6}, {7})", f.Date, f.Factor, f.Return, "لبنیات", f.Kala, "کالا " + f.Kala, f.Tedad, f.Mablagh);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var fill = new Timer { Interval = 50 };
+                fill.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<frmGet_KarkerdKoliBazaryab>().LastOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    fill.Stop();
+                    Named(dialog, "txtAzTarikh").Text = "1399/02/01";
+                    Named(dialog, "txtTaTarikh").Text = "1399/02/31";
+                    ((Button)Named(dialog, "btnRegister")).PerformClick();
+                };
+                fill.Start();
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گزارش فروش ویزیتور به تفکیک کالا").PerformClick();
+                fill.Dispose();
+                var report = main.MdiChildren.OfType<Menu__Marketer.Report.ReportSellVisitor.Browse_ReportSellVisitor>().Last();
+                Application.DoEvents();
+                var grid = All(report).OfType<DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => (ClsViewReportSellVisitor)r.DataBoundItem).ToList();
+                // The return and the next month's invoice stay out.
+                Assert.Equal(new[] { 601, 602 }, rows.Select(r => r.cCode));
+                Assert.Equal(new[] { 10m, 1m }, rows.Select(r => r.Tedad));
+                Assert.Equal(new[] { 2, 1 }, rows.Select(r => r.CountFactor));
+                Assert.Equal("کالا، نام", grid.Columns["cName"].HeaderText);
+                Assert.Equal(3m.ToString("N"), Named(report, "lblSumCountFactor").Text);
+                Assert.Equal(107000m.ToString("N"), Named(report, "lblSumPredictPriceWorkDayTitle").Text);
+            }
+        }
+
+        [Fact]
+        public void CustomersOfAVisitorListTheInvoicesOfThisYearWithWhatIsLeftOfEachAndOfTheCustomer()
+        {
+            string today = PersianDate.ToShamsi(DateTime.Today), lastYear = (int.Parse(today.Substring(0, 4)) - 1) + today.Substring(4);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Date = today, Factor = "901", Hesab = 50101L, Return = false, Mablagh = 500000m, Takhfif = 20000m, Maliyat = 45000m, Naghd = 300000m, Chek = 0m },
+                    new { Date = today, Factor = "902", Hesab = 50101L, Return = false, Mablagh = 200000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 150000m },
+                    new { Date = today, Factor = "903", Hesab = 50101L, Return = true, Mablagh = 90000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 0m },
+                    new { Date = lastYear, Factor = "904", Hesab = 50101L, Return = false, Mablagh = 900000m, Takhfif = 0m, Maliyat = 0m, Naghd = 0m, Chek = 0m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, NameVisitor, NumFactor, IsBargasht, CodeHesab, OnvanHesab, Mablagh, Takhfif, Maliyat, Naghd, Chek) " +
+                        "VALUES ({0}, 9171, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10})", f.Date, "ویزیتور جنوب", f.Factor, f.Return, f.Hesab, "فروشگاه نمونه", f.Mablagh, f.Takhfif, f.Maliyat, f.Naghd, f.Chek);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "مشتریان بازاریاب").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_MoshtareyanBazaryab>().Last();
+                Application.DoEvents();
+                var rows = All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewMoshtareyanBazaryab)r.DataBoundItem)
+                    .Where(r => r.CodeHesab == 50101).ToList();
+                // The return and last year's invoice stay out.
+                Assert.Equal(new[] { "901", "902" }, rows.Select(r => r.ShFactor));
+                Assert.Equal(new decimal?[] { 225000, 50000 }, rows.Select(r => r.MandehFactor));
+                Assert.All(rows, r => Assert.Equal(275000, r.MandehMoshtari));
+                Assert.Equal("4", rows[0].DarSadTakhfif);
+            }
+        }
+    }
+}
