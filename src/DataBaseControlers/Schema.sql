@@ -1827,3 +1827,6 @@ GO
 -- club2: the workflow tasks sent between users (the task inbox)
 CREATE TABLE [dbo].[ViewWorkFlowTask] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TicketTaskDescription] NVARCHAR(100) NULL, [Flow_ID] INT NOT NULL DEFAULT 0, [ToDoTitle] NVARCHAR(200) NULL, [FromUser_ID] INT NOT NULL DEFAULT 0, [FromUser_Name] NVARCHAR(100) NULL, [ToUser_ID] INT NOT NULL DEFAULT 0, [ToUser_Name] NVARCHAR(100) NULL, [Date] NVARCHAR(10) NULL, [Time] NVARCHAR(5) NULL, [DoDate] NVARCHAR(10) NULL, [DoTime] NVARCHAR(5) NULL, [CommentOldTask] NVARCHAR(400) NULL, [Comment] NVARCHAR(400) NULL, [TodoStatus] INT NOT NULL DEFAULT 0, [TodoStatusName] NVARCHAR(50) NULL, [Priority] INT NOT NULL DEFAULT 0, [Operation] NVARCHAR(100) NULL, [Factor] NVARCHAR(50) NULL, [Delay] NVARCHAR(50) NULL, [DelayDay] INT NOT NULL DEFAULT 0, [DelayHour] INT NOT NULL DEFAULT 0, [DelayMinute] INT NOT NULL DEFAULT 0, [TotalDelayDay] INT NOT NULL DEFAULT 0, [TotalDelayHour] INT NOT NULL DEFAULT 0, [TotalDelayMinute] INT NOT NULL DEFAULT 0)
 GO
+-- payroll and tax: the users' reports
+CREATE TABLE [dbo].[tblReportTitle] ([NumReport] INT NOT NULL PRIMARY KEY, [NameReport] NVARCHAR(200) NULL)
+GO

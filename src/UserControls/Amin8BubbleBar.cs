@@ -593,6 +593,19 @@ namespace Elsanex
         public bool IsIndependent { get; set; }
         public Padding ItemMargin { get; set; }
         public bool ShowToolTips { get; set; }
+
+        /// <summary>The buttons of all the bar's tabs.</summary>
+        public IEnumerable<BubbleButton> ButtonItems
+        {
+            get
+            {
+                var buttons = new List<BubbleButton>();
+                foreach (BubbleBarTab tab in Tabs)
+                    foreach (BubbleButton button in tab.Buttons)
+                        buttons.Add(button);
+                return buttons;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

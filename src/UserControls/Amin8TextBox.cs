@@ -628,6 +628,9 @@ namespace Elsanex
             get { return TextOut; }
             set { Text = value; }
         }
+
+        // chart parameters: whether the code box takes goods, goods groups or both
+        public global::Utilities.EnControlType ControlType { get; set; }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

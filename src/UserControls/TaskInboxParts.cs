@@ -36,7 +36,7 @@ namespace Elsanex
 
     /// <summary>Adds a grid's columns from their settings: the caption (else the name), the bound property, shown or
     /// not, the alignment, width and whether the header sorts.</summary>
-    public class CommonFunctions
+    public partial class CommonFunctions
     {
         readonly DataGridView grid;
 
