@@ -121,12 +121,12 @@ namespace Elsanex
             this.panel2.TextLabel.ForeColor = System.Drawing.Color.RoyalBlue;
             this.panel2.TextLabel.Location = new System.Drawing.Point(2, -1);
             this.panel2.TextLabel.Name = "label1";
-            this.panel2.TextLabel.RightToLeft = UserControls.RightToLeft.No;
+            this.panel2.TextLabel.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.panel2.TextLabel.Size = new System.Drawing.Size(807, 24);
             this.panel2.TextLabel.TabIndex = 31;
             this.panel2.TextLabel.Text = "مشخصات چک بانکی";
             this.panel2.TextLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.panel2.TextLabel.TextDirection = UserControls.RightToLeft.No;
+            this.panel2.TextLabel.TextDirection = System.Windows.Forms.RightToLeft.No;
             this.panel2.TitleBackground = System.Drawing.Color.RoyalBlue;
             this.panel2.TitlePaintStyle = UserControls.PaintType.ModeColor;
             this.panel2.TitleRadIn = 6;
@@ -201,12 +201,12 @@ namespace Elsanex
             this.label3.ForeColor = System.Drawing.Color.Black;
             this.label3.Location = new System.Drawing.Point(707, 50);
             this.label3.Name = "label3";
-            this.label3.RightToLeft = UserControls.RightToLeft.No;
+            this.label3.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.label3.Size = new System.Drawing.Size(92, 21);
             this.label3.TabIndex = 7;
             this.label3.Text = "نام بانک";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label3.TextDirection = UserControls.RightToLeft.No;
+            this.label3.TextDirection = System.Windows.Forms.RightToLeft.No;
             // 
             // txtBankName
             // 
@@ -226,7 +226,7 @@ namespace Elsanex
             this.txtBankName.Size = new System.Drawing.Size(614, 22);
             this.txtBankName.TabIndex = 2;
             this.txtBankName.Text = "";
-            this.txtBankName.TextDirection = UserControls.RightToLeft.No;
+            this.txtBankName.TextDirection = System.Windows.Forms.RightToLeft.No;
             this.txtBankName.TextType = Elsanex.Amin8TextBox.txType.None;
             // 
             // label7
@@ -238,12 +238,12 @@ namespace Elsanex
             this.label7.ForeColor = System.Drawing.Color.Black;
             this.label7.Location = new System.Drawing.Point(681, 78);
             this.label7.Name = "label7";
-            this.label7.RightToLeft = UserControls.RightToLeft.No;
+            this.label7.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.label7.Size = new System.Drawing.Size(118, 22);
             this.label7.TabIndex = 10;
             this.label7.Text = "پهنای چک (میلی متر)";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label7.TextDirection = UserControls.RightToLeft.No;
+            this.label7.TextDirection = System.Windows.Forms.RightToLeft.No;
             // 
             // label6
             // 
@@ -254,12 +254,12 @@ namespace Elsanex
             this.label6.ForeColor = System.Drawing.Color.Black;
             this.label6.Location = new System.Drawing.Point(300, 78);
             this.label6.Name = "label6";
-            this.label6.RightToLeft = UserControls.RightToLeft.No;
+            this.label6.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.label6.Size = new System.Drawing.Size(151, 22);
             this.label6.TabIndex = 9;
             this.label6.Text = "ارتفاع چک (میلی متر)";
             this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label6.TextDirection = UserControls.RightToLeft.No;
+            this.label6.TextDirection = System.Windows.Forms.RightToLeft.No;
             // 
             // label5
             // 
@@ -270,12 +270,12 @@ namespace Elsanex
             this.label5.ForeColor = System.Drawing.Color.Black;
             this.label5.Location = new System.Drawing.Point(548, 50);
             this.label5.Name = "label5";
-            this.label5.RightToLeft = UserControls.RightToLeft.No;
+            this.label5.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.label5.Size = new System.Drawing.Size(40, 21);
             this.label5.TabIndex = 8;
             this.label5.Text = "عرض";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label5.TextDirection = UserControls.RightToLeft.No;
+            this.label5.TextDirection = System.Windows.Forms.RightToLeft.No;
             // 
             // label4
             // 
@@ -286,12 +286,12 @@ namespace Elsanex
             this.label4.ForeColor = System.Drawing.Color.Black;
             this.label4.Location = new System.Drawing.Point(48, 78);
             this.label4.Name = "label4";
-            this.label4.RightToLeft = UserControls.RightToLeft.No;
+            this.label4.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.label4.Size = new System.Drawing.Size(33, 22);
             this.label4.TabIndex = 6;
             this.label4.Text = "نقش";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.label4.TextDirection = UserControls.RightToLeft.No;
+            this.label4.TextDirection = System.Windows.Forms.RightToLeft.No;
             // 
             // label2
             // 
@@ -302,7 +302,7 @@ namespace Elsanex
             this.label2.ForeColor = System.Drawing.Color.Black;
             this.label2.Location = new System.Drawing.Point(799, 50);
             this.label2.Name = "label2";
-            this.label2.RightToLeft = UserControls.RightToLeft.No;
+            this.label2.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.label2.Size = new System.Drawing.Size(0, 21);
             this.label2.TabIndex = 4;
             this.label2.Text = "*";
@@ -410,7 +410,7 @@ namespace Elsanex
             this.txtWidth.Size = new System.Drawing.Size(97, 22);
             this.txtWidth.TabIndex = 55;
             this.txtWidth.Text = "0";
-            this.txtWidth.TextDirection = UserControls.RightToLeft.No;
+            this.txtWidth.TextDirection = System.Windows.Forms.RightToLeft.No;
             this.txtWidth.TextType = Elsanex.Amin8TextBox.txType.Justint;
             // 
             // txtHeight
@@ -432,7 +432,7 @@ namespace Elsanex
             this.txtHeight.Size = new System.Drawing.Size(97, 22);
             this.txtHeight.TabIndex = 54;
             this.txtHeight.Text = "0";
-            this.txtHeight.TextDirection = UserControls.RightToLeft.No;
+            this.txtHeight.TextDirection = System.Windows.Forms.RightToLeft.No;
             this.txtHeight.TextType = Elsanex.Amin8TextBox.txType.Justint;
             // 
             // frmCHAP_CH

@@ -46,6 +46,9 @@ namespace Elsanex
                 }
             });
 
+            // the cheque print layout (its load, save and picture bodies are empty in the first commit)
+            AddScreen(mnuKhazanehDari, "قالب چاپ چک", () => new frmCHAP_CH(Program.User, EnSetrr.Show));
+
             // the cheque books of a bank picked first
             AddScreen(mnuKhazanehDari, "دسته چک های بانک", () =>
                 new FrmGetBank().ShowDialog() == System.Windows.Forms.DialogResult.OK ? new BrowseDeleteEditDasteChek(EnSetrr.Browse, Program.User) : null);

@@ -3832,6 +3832,9 @@ namespace Elsanex
             ActiveControl = control;
         }
 
+        /// <summary>The panel of the screen's own control box (close, minimize) that a screen hands to ControlBoxPannel.</summary>
+        protected Panel pnlAminControl = new Panel();
+
         /// <summary>The question a warning asks before the selected row is deleted.</summary>
         protected string CurentSel
         {

@@ -602,6 +602,16 @@ namespace Elsanex
             get { return TextOut; }
             set { Text = value; }
         }
+
+        /// <summary>Designer settings of the box: its text direction, the data of its button, its display format,
+        /// whether it has up/down arrows, which characters it takes, and its address form (bytes, rich).</summary>
+        public System.Windows.Forms.RightToLeft TextDirection { get; set; }
+        public object ButtonData { get; set; }
+        public string FormatString { get; set; }
+        public bool HaveUpDown { get; set; }
+        public UserControls.AmIn InputAccepted { get; set; }
+        public byte[] IPAddress { get; set; }
+        public bool RichIP { get; set; }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

@@ -15,7 +15,7 @@ namespace UserControls
             ref goodsattribute attribute, int mode = 0)
         {
             var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, RightToLeft = RightToLeft.Yes };
-            var label = new UCLabel { Text = title, Dock = DockStyle.Top };
+            var label = new UCLabel { Text = title, Dock = DockStyle.Right, Width = 100 };
             var table = new DataTable();
             table.Columns.Add("Value", typeof(goodsattributevalue));
             table.Columns.Add("Title", typeof(string));

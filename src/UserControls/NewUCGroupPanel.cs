@@ -416,6 +416,22 @@ namespace UserControls
         }
 
         public bool ShowTopShape { get; set; }
+
+        /// <summary>The panel's caption label (added to the panel when it is first asked for), the pictures of its
+        /// options button and the answer that counts as success.</summary>
+        public UCLabel TextLabel
+        {
+            get
+            {
+                if (textLabel == null)
+                    Controls.Add(textLabel = new UCLabel { AutoSize = false });
+                return textLabel;
+            }
+        }
+        private UCLabel textLabel;
+        public PictureBox HideOptions { get; set; }
+        public PictureBox ShowOptions { get; set; }
+        public DialogResult SuccessfulOptions { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>

@@ -195,6 +195,10 @@ namespace UserControls
         /// <summary>Whether the button asks (with messageExit) before it leaves the screen.</summary>
         public bool NeedConfirmExit { get; set; }
         public string messageExit { get; set; }
+
+        /// <summary>The key the button stands for, and the size its picture is drawn at.</summary>
+        public object ButtonKey { get; set; }
+        public int ImageSize { get; set; }
     }
 }
 

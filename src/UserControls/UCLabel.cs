@@ -174,6 +174,9 @@ namespace UserControls
         {
             return Text == Elsanex.Messages.NotFind ? "" : Text;
         }
+
+        /// <summary>The direction the label's text is written in.</summary>
+        public System.Windows.Forms.RightToLeft TextDirection { get; set; }
         // sales2: purchase/sale report dialog: the name of the label's caption in the captions' list (none: its own text)
         public string LocName { get; set; }
 }

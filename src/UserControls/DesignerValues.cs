@@ -1,0 +1,5 @@
+namespace UserControls
+{
+    /// <summary>The characters a text box takes.</summary>
+    public enum AmIn { All }
+}
