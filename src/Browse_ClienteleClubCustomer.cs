@@ -14,7 +14,7 @@ namespace Elsanex
     /// Member picker over the loyalty-club customer list. The calling screen reads
     /// listSelectedTFphonebook after the dialog closes. The grid rows stay in listTFphonebook.
     /// </summary>
-    public class Browse_ClienteleClubCustomer : Elsanex.Fennotro8Form
+    public partial class Browse_ClienteleClubCustomer : Elsanex.Fennotro8Form
     {
         #region Fields
         ClsColumnProperties ColPro__PBD_ID;
@@ -326,8 +326,6 @@ namespace Elsanex
             fennotro8GridExColumn6Renderer1.EnableMarkALL = true;
             fennotro8GridExColumn6Renderer1.EnableEditArea = true;
             fennotro8GridExColumn6Renderer1.MarkColumnIndex = 0;
-            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellType = "Checkbox";
-            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellRenderer = fennotro8GridExColumn6Renderer1;
 
             #region Column1
 
@@ -357,6 +355,8 @@ namespace Elsanex
             Elsanex.DataGridViewMaskColumn Fennotro8GridEXColumn6 = new Elsanex.DataGridViewMaskColumn("Fennotro8GridEXColumn6");
             ColPro__ZoneName = dataGridView_tel_number.AddColumnDef_Ex(Fennotro8GridEXColumn6, "فعال", true, false, false, false, 10);
             dataGridView_tel_number.AddColumn(Fennotro8GridEXColumn6);
+            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellType = "Checkbox";
+            this.dataGridView_tel_number.RootTable.Columns["fennotro8GridEXColumn6"].CellStyle.CellRenderer = fennotro8GridExColumn6Renderer1;
             #endregion
 
             #region Column7
@@ -498,13 +498,13 @@ namespace Elsanex
         /// </summary>
         private void DoSelectRow()
         {
-            // The code treats Row - 1 as the list index, so Row 1 maps to index 0. A Row of 0 or
-            // less selects nothing.
-            if ((this.dataGridView_tel_number.Row - 1) >= 0)
+            // Row is the current row's index in the list; with no current row (-1) nothing is
+            // selected.
+            if ((this.dataGridView_tel_number.Row) >= 0)
             {
                 // The cast assumes dsPhoneboo still holds a Fennotro8BindingList. Any other data
                 // source throws InvalidCastException.
-                DataBaseControlers.TFClienteleClubCustomerResult _TFphonebook = ((Fennotro8BindingList<DataBaseControlers.TFClienteleClubCustomerResult>)(this.dsPhoneboo.List))[this.dataGridView_tel_number.Row - 1];
+                DataBaseControlers.TFClienteleClubCustomerResult _TFphonebook = ((Fennotro8BindingList<DataBaseControlers.TFClienteleClubCustomerResult>)(this.dsPhoneboo.List))[this.dataGridView_tel_number.Row];
 
                 if (_TFphonebook == null)
                     return;

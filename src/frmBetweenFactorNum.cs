@@ -19,7 +19,7 @@ namespace Elsanex
     /// Form for invoices of one type whose numbers lie between a start and an end number within a
     /// date range.
     /// </summary>
-    public class frmBetweenFactorNum : Amin8Form
+    public partial class frmBetweenFactorNum : Amin8Form
     {
         #region Constuctors ...
         /// <summary>
@@ -36,6 +36,7 @@ namespace Elsanex
             this.m_startFact = StartFact;
             this.m_endFact = endFact;
             this.m_title = title;
+            InitializeParts();
         }
         #endregion
 

@@ -555,9 +555,29 @@ namespace DataBaseControlers
                 onListChanged(global::Utilities.EnGridSummaryCall.ListChanged);
         }
 
+        // visitors' sales report: the rows that meet a screen's filter (all rows for none)
+        public IEnumerable<T> Where(System.Linq.Expressions.Expression<Func<T, bool>> filter)
+        {
+            return filter == null ? this.ToList() : Enumerable.Where(this, filter.Compile());
+        }
+
         // sales2: the handlers a screen's row counter runs as rows are added and as the list changes (none unless set)
         public AddingNewEventHandler AddingUC { get; set; }
         public ListChangedEventHandler ListChangedUC { get; set; }
+
+        // cost (wh2): a workstation's coupon consumption: a date range's two ends as parameters, and the rows saved
+        /// <summary>A parameter that is one end of a range (BetweenFirst: from, BetweenSecond: to); the procedure takes both ends.</summary>
+        public void AddParameter(string name, object value, global::Utilities.EnOperand operand)
+        {
+            AddParameter(name, value);
+        }
+
+        /// <summary>Hands the list's rows to the context's method of that name, which writes them.</summary>
+        public void SaveProcedure(string name)
+        {
+            var db = LinqDataBaseDataContext.CurrentContext;
+            db.GetType().GetMethod(name).Invoke(db, new object[] { this.ToList() });
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>
@@ -622,6 +642,13 @@ namespace DataBaseControlers
                 Add(item);
             RaiseListChangedEvents = true;
             ResetBindings();
+        }
+
+        // club2: the club members picker's chosen rows
+        /// <summary>A copy of the item (its fields copied), apart from the list's own row.</summary>
+        public T OriginalCopy(T item)
+        {
+            return item == null ? item : (T)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(item, null);
         }
     }
 }

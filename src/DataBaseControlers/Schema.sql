@@ -210,7 +210,7 @@ CREATE TABLE [dbo].[tblchktemplate] (
 )
 GO
 CREATE VIEW [dbo].[viewSMSTemplate] AS
-SELECT TblChkTemplateId AS ID, Title FROM tblchktemplate
+SELECT TblChkTemplateId AS ID, Title, TblChkTemplateId AS Template_Id, Title AS Template_Name, [Text] AS Template_Text FROM tblchktemplate
 GO
 CREATE TABLE [dbo].[tblTickets] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1703,12 +1703,93 @@ CREATE TABLE [dbo].[tbl_ViewOrders_Values_OrderTemp] (
     [TempValueId] BIGINT NOT NULL PRIMARY KEY,
     [titles] NVARCHAR(1000) NULL)
 GO
+-- archive (baygani): the templates hidden from users, and the templates under the name their lists use
+CREATE TABLE [dbo].[hidentemplate] (
+    [ID] INT NOT NULL,
+    [IDUser] BIGINT NOT NULL,
+    PRIMARY KEY ([ID], [IDUser]))
+GO
+CREATE VIEW [dbo].[template] AS
+SELECT TblChkTemplateId AS ID, Code, Title FROM tblchktemplate
+GO
 -- management: power substations, and the cities with their townships
 CREATE TABLE [dbo].[substation] ([SubstationID] BIGINT NOT NULL PRIMARY KEY, [SubstationName] NVARCHAR(100) NULL)
 GO
 CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CityID] BIGINT NOT NULL DEFAULT 0, [CityName] NVARCHAR(100) NULL, [TownshipID] BIGINT NOT NULL DEFAULT 0, [TownshipName] NVARCHAR(100) NULL, [Town] INT NOT NULL DEFAULT 0)
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
+GO
+-- sales: invoices with due dates (term invoices) of an account, and whether each due date is passed
+CREATE TABLE [dbo].[sarresidtarkibi] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Mode] INT NOT NULL DEFAULT 0, [CodeHesab] BIGINT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [FactorID] INT NOT NULL DEFAULT 0, [factorDescription] NVARCHAR(200) NULL, [SanadCount] DECIMAL(18,0) NOT NULL DEFAULT 0, [DateSarResid] NVARCHAR(10) NULL, [TitleCode] INT NOT NULL DEFAULT 0, [Pas] BIT NOT NULL DEFAULT 0)
+GO
+-- cost: the coupon consumption lines of a workstation in a cost domain
+CREATE TABLE [dbo].[Cost_CostWorkStationMasrafKup] (
+    [RadifCostWorkStationMasrafKup_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CostDomainID] INT NOT NULL DEFAULT 0,
+    [WorkStationID] BIGINT NOT NULL DEFAULT 0,
+    [khForosh] INT NOT NULL DEFAULT 0,
+    [NameKhForosh] NVARCHAR(200) NULL,
+    [FactorCode] INT NOT NULL DEFAULT 0,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0,
+    [FullKala] NVARCHAR(200) NULL,
+    [GotrKala] NVARCHAR(50) NULL,
+    [Tull] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Arzz] NVARCHAR(50) NULL,
+    [Gatee] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Ton] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Masahat] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Price] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- cost: the sale lines of the goods with their customers' cities and phones
+CREATE TABLE [dbo].[ViewReportForoshWithCity] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [code_cala] INT NOT NULL DEFAULT 0,
+    [NameKala] NVARCHAR(200) NULL,
+    [Code_Anbar] INT NOT NULL DEFAULT 0,
+    [NameAnbar] NVARCHAR(100) NULL,
+    [NameHesab] NVARCHAR(200) NULL,
+    [City] NVARCHAR(100) NULL,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Phon1] NVARCHAR(50) NULL,
+    [Phon2] NVARCHAR(50) NULL,
+    [Phon3] NVARCHAR(50) NULL,
+    [MobilePerson2] NVARCHAR(50) NULL,
+    [Mobile3] NVARCHAR(50) NULL,
+    [mem] NVARCHAR(400) NULL,
+    [IDLevel1] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel2] BIGINT NOT NULL DEFAULT 0,
+    [IDLevel3] BIGINT NOT NULL DEFAULT 0
+)
+GO
+-- marketers: the customers of the visitors' invoices, and what they paid by voucher
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [CodeHesab] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [OnvanHesab] NVARCHAR(200) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Tel] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Mobile] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Address] NVARCHAR(300) NULL
+GO
+ALTER TABLE [dbo].[ForoushBazaryab] ADD [Bon] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+-- club2: the template title of a CRM parameter
+ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
+GO
+-- management (tax): the tax stuff records kept by number
+CREATE TABLE [dbo].[TaxSeyadBB] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [DescriptionOfID] NVARCHAR(200) NULL,
+    [Date] DATETIME NOT NULL,
+    [Type] NVARCHAR(50) NULL,
+    [Vat] TINYINT NOT NULL DEFAULT 0,
+    [UserName] NVARCHAR(50) NULL
+)
 GO
 -- treasury: cheque print templates
 CREATE TABLE [dbo].[TblTemplate] (
@@ -1729,4 +1810,20 @@ GO
 ALTER TABLE [dbo].[dastechek] ADD [ShomareAval] BIGINT NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[dastechek] ADD [ShomareAkhar] BIGINT NOT NULL DEFAULT 0
+GO
+-- SMS services (automatic sending queue)
+CREATE TABLE [dbo].[SmsService] (
+    [Id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL,
+    [Template_ID] INT NOT NULL DEFAULT 0,
+    [SendType] INT NOT NULL DEFAULT 0,
+    [BayganiType] INT NOT NULL DEFAULT 0,
+    [Active] BIT NOT NULL DEFAULT 1,
+    [Valid] BIT NOT NULL DEFAULT 1)
+GO
+-- club2: the users' reminders (CRM alarms)
+CREATE TABLE [dbo].[CRMAlarm] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TypeID] INT NOT NULL DEFAULT 0, [AccountNumber] INT NOT NULL DEFAULT 0, [AccountID] BIGINT NOT NULL DEFAULT 0, [Name] NVARCHAR(100) NULL, [Title] NVARCHAR(400) NULL, [StartDate] INT NOT NULL DEFAULT 0, [StartTime] NVARCHAR(5) NULL, [EndDate] NVARCHAR(10) NULL, [EndTime] NVARCHAR(5) NULL, [ReminderDate] NVARCHAR(10) NULL, [ReminderTime] NVARCHAR(5) NULL, [Priority] NVARCHAR(50) NULL, [user_id] INT NOT NULL DEFAULT 0, [Active] BIT NOT NULL DEFAULT 1, [StatusDate] DATETIME NULL, [Result] NVARCHAR(MAX) NULL, [Phone] NVARCHAR(50) NULL, [ResultUserID] INT NULL)
+GO
+-- club2: the workflow tasks sent between users (the task inbox)
+CREATE TABLE [dbo].[ViewWorkFlowTask] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TicketTaskDescription] NVARCHAR(100) NULL, [Flow_ID] INT NOT NULL DEFAULT 0, [ToDoTitle] NVARCHAR(200) NULL, [FromUser_ID] INT NOT NULL DEFAULT 0, [FromUser_Name] NVARCHAR(100) NULL, [ToUser_ID] INT NOT NULL DEFAULT 0, [ToUser_Name] NVARCHAR(100) NULL, [Date] NVARCHAR(10) NULL, [Time] NVARCHAR(5) NULL, [DoDate] NVARCHAR(10) NULL, [DoTime] NVARCHAR(5) NULL, [CommentOldTask] NVARCHAR(400) NULL, [Comment] NVARCHAR(400) NULL, [TodoStatus] INT NOT NULL DEFAULT 0, [TodoStatusName] NVARCHAR(50) NULL, [Priority] INT NOT NULL DEFAULT 0, [Operation] NVARCHAR(100) NULL, [Factor] NVARCHAR(50) NULL, [Delay] NVARCHAR(50) NULL, [DelayDay] INT NOT NULL DEFAULT 0, [DelayHour] INT NOT NULL DEFAULT 0, [DelayMinute] INT NOT NULL DEFAULT 0, [TotalDelayDay] INT NOT NULL DEFAULT 0, [TotalDelayHour] INT NOT NULL DEFAULT 0, [TotalDelayMinute] INT NOT NULL DEFAULT 0)
 GO

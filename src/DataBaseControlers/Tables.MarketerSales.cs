@@ -95,3 +95,174 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>The visitors' sales of a goods item: its group, the quantity, the number of invoices it is on and their
+    /// amount.</summary>
+    public partial class ClsViewReportSellVisitor
+    {
+        public int GlGroupCode { get; set; }
+        public string GlGroupName { get; set; }
+        public int cCode { get; set; }
+        public string cName { get; set; }
+        public decimal Tedad { get; set; }
+        public int CountFactor { get; set; }
+        public decimal PredictPriceWorkDay { get; set; }
+
+        /// <summary>The sales lines (returns left out) of the days azTarikh..taTarikh, of the account and the goods group
+        /// (0: all) and on the floating levels given (none: all), per goods item in the order of its group and code.</summary>
+        public static List<ClsViewReportSellVisitor> GetReportSellVisitor(string azTarikh, string taTarikh, decimal codeHesab, string nameHesab, int codeGorouhKala,
+            string nameGorouhKala, ViewLevelAfloat level1, ViewLevelAfloat level2, ViewLevelAfloat level3)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            long id1 = level1 == null ? 0 : level1.IDLevelAfloat, id2 = level2 == null ? 0 : level2.IDLevelAfloat, id3 = level3 == null ? 0 : level3.IDLevelAfloat;
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<ForoushBazaryabKala>().ToList()
+                    .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => (codeHesab == 0 || f.CodeHesab == codeHesab) && (codeGorouhKala == 0 || f.CodeGorouhKala == codeGorouhKala))
+                    .Where(f => (id1 == 0 || f.IDLevel1 == id1) && (id2 == 0 || f.IDLevel2 == id2) && (id3 == 0 || f.IDLevel3 == id3))
+                    .GroupBy(f => f.CodeKala)
+                    .Select(g => new ClsViewReportSellVisitor
+                    {
+                        GlGroupCode = g.First().CodeGorouhKala, GlGroupName = g.First().NameGorouhKala, cCode = g.Key, cName = g.First().NameKala,
+                        Tedad = g.Sum(f => f.Tedad), CountFactor = g.Select(f => f.NumFactor).Distinct().Count(), PredictPriceWorkDay = g.Sum(f => f.Mablagh)
+                    })
+                    .OrderBy(r => r.GlGroupCode).ThenBy(r => r.cCode).ToList();
+        }
+    }
+}
+
+namespace DataBaseControlers
+{
+    /// <summary>The customer of a visitor's invoice, with the customer's telephones and address, and what was paid by
+    /// voucher (bon).</summary>
+    public partial class ForoushBazaryab
+    {
+        [Column] public long CodeHesab { get; set; }
+        [Column] public string OnvanHesab { get; set; }
+        [Column] public string Tel { get; set; }
+        [Column] public string Mobile { get; set; }
+        [Column] public string Address { get; set; }
+        [Column] public decimal Bon { get; set; }
+    }
+
+    /// <summary>A visitor's invoice to a customer: the amounts, what was paid how, what is left of the invoice and of
+    /// the customer's invoices listed.</summary>
+    public partial class clsViewMoshtareyanBazaryab
+    {
+        public int Radif { get; set; }
+        public int CodeVisitor { get; set; }
+        public string DisplayMember { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+        public string NameAnbar { get; set; }
+        public string Date { get; set; }
+        public string ShFactor { get; set; }
+        public decimal CodeHesab { get; set; }
+        public string OnvanHesab { get; set; }
+        public string Tel { get; set; }
+        public string Mobile { get; set; }
+        public string Address { get; set; }
+        public decimal? MablagFactor { get; set; }
+        public decimal? Takhfif { get; set; }
+        public string DarSadTakhfif { get; set; }
+        public decimal? Maliyat { get; set; }
+        public decimal? Naghd { get; set; }
+        public decimal? Bon { get; set; }
+        public decimal? Chek { get; set; }
+        public decimal? Pos { get; set; }
+        public decimal? MandehFactor { get; set; }
+        public decimal? MandehMoshtari { get; set; }
+
+        /// <summary>The visitors' sales invoices (returns left out) of the days azTarikh..taTarikh, of the warehouse and the
+        /// customer's account (0: all) and on the floating levels listed (none: all), in the order of the visitor, the
+        /// street, the customer and the date. What is left of an invoice is its amount less the discount, with the tax,
+        /// less what was paid (cash, voucher, cheque, card); what is left of the customer sums that over the customer's
+        /// invoices listed.</summary>
+        public static List<clsViewMoshtareyanBazaryab> Select(string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab,
+            List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
+            List<ForoushBazaryab> invoices;
+            using (var db = new LinqDataBaseDataContext())
+                invoices = db.GetTable<ForoushBazaryab>().ToList()
+                    .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => (codeAnbar == 0 || f.CodeAnbar == codeAnbar) && (codeHesab == 0 || f.CodeHesab == codeHesab))
+                    .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3))
+                    .OrderBy(f => f.CodeVisitor).ThenBy(f => f.CodeStreet).ThenBy(f => f.CodeHesab).ThenBy(f => f.Tarikh).ToList();
+            Func<ForoushBazaryab, decimal> left = f => f.Mablagh - f.Takhfif + f.Maliyat - f.Naghd - f.Bon - f.Chek - f.Pos;
+            var customers = invoices.GroupBy(f => f.CodeHesab).ToDictionary(g => g.Key, g => g.Sum(left));
+            return invoices.Select((f, i) => new clsViewMoshtareyanBazaryab
+            {
+                Radif = i + 1, CodeVisitor = f.CodeVisitor, DisplayMember = f.NameVisitor, CodeStreet = f.CodeStreet, NameStreet = f.NameStreet,
+                Date = f.Tarikh, ShFactor = f.NumFactor, CodeHesab = f.CodeHesab, OnvanHesab = f.OnvanHesab, Tel = f.Tel, Mobile = f.Mobile, Address = f.Address,
+                MablagFactor = f.Mablagh, Takhfif = f.Takhfif, DarSadTakhfif = f.Mablagh == 0 ? "0" : Math.Round(f.Takhfif * 100 / f.Mablagh, 2).ToString(System.Globalization.CultureInfo.InvariantCulture),
+                Maliyat = f.Maliyat, Naghd = f.Naghd, Bon = f.Bon, Chek = f.Chek, Pos = f.Pos, MandehFactor = left(f), MandehMoshtari = customers[f.CodeHesab]
+            }).ToList();
+        }
+    }
+}
+
+namespace DataBaseControlers
+{
+    /// <summary>A visitor's sales summary on one street: the number of sales invoices, their quantities, packs, gross
+    /// amount, discount and tax, the same of the returns (Barg...), what was paid in cash, cheque, second cash and cheque
+    /// accounts and card, and what is left of the invoices.</summary>
+    public partial class clsViewkholaseForoushBazaryabBtafkik
+    {
+        public int CodeVisitor { get; set; }
+        public string NameVisitor { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+        public int TedadFactor { get; set; }
+        public decimal SumTedad { get; set; }
+        public decimal SumBaste { get; set; }
+        public decimal Foroush { get; set; }
+        public decimal BargForoush { get; set; }
+        public decimal Takhfif { get; set; }
+        public decimal BargTakhfif { get; set; }
+        public decimal Maliyat { get; set; }
+        public decimal BargMaliyat { get; set; }
+        public decimal Naghd { get; set; }
+        public decimal Chek { get; set; }
+        public decimal Naghd2 { get; set; }
+        public decimal Chek2 { get; set; }
+        public decimal Pos { get; set; }
+        public decimal MandehFactor { get; set; }
+
+        /// <summary>Per visitor and street (in that order), the invoices of the days azTarikh..taTarikh from the warehouse
+        /// and to the customer's account (0: all) on the floating levels listed (none: all). What is left is the sales net
+        /// of discount with their tax, less the returns the same way, less what was paid. The cash account (codeHesabNaghd)
+        /// only names where the cash went; the user and titles name the report.</summary>
+        public static List<clsViewkholaseForoushBazaryabBtafkik> kholaseForoushBazaryabBtafkik(string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab,
+            decimal codeHesabNaghd, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3, user currentUser, string titleExpLevelAfloat, string title)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<ForoushBazaryab>().ToList()
+                    .Where(f => !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                    .Where(f => (codeAnbar == 0 || f.CodeAnbar == codeAnbar) && (codeHesab == 0 || f.CodeHesab == codeHesab))
+                    .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3))
+                    .GroupBy(f => new { f.CodeVisitor, f.CodeStreet }).OrderBy(g => g.Key.CodeVisitor).ThenBy(g => g.Key.CodeStreet)
+                    .Select(g =>
+                    {
+                        var sales = g.Where(f => !f.IsBargasht).ToList();
+                        var returns = g.Where(f => f.IsBargasht).ToList();
+                        var row = new clsViewkholaseForoushBazaryabBtafkik
+                        {
+                            CodeVisitor = g.Key.CodeVisitor, NameVisitor = g.First().NameVisitor, CodeStreet = g.Key.CodeStreet, NameStreet = g.First().NameStreet,
+                            TedadFactor = sales.Count, SumTedad = sales.Sum(f => f.Tedad), SumBaste = sales.Sum(f => f.Baste),
+                            Foroush = sales.Sum(f => f.Mablagh), BargForoush = returns.Sum(f => f.Mablagh), Takhfif = sales.Sum(f => f.Takhfif),
+                            BargTakhfif = returns.Sum(f => f.Takhfif), Maliyat = sales.Sum(f => f.Maliyat), BargMaliyat = returns.Sum(f => f.Maliyat),
+                            Naghd = g.Sum(f => f.Naghd), Chek = g.Sum(f => f.Chek), Naghd2 = g.Sum(f => f.Naghd2), Chek2 = g.Sum(f => f.Chek2), Pos = g.Sum(f => f.Pos)
+                        };
+                        row.MandehFactor = row.Foroush - row.Takhfif + row.Maliyat - (row.BargForoush - row.BargTakhfif + row.BargMaliyat)
+                            - row.Naghd - row.Chek - row.Naghd2 - row.Chek2 - row.Pos;
+                        return row;
+                    }).ToList();
+        }
+    }
+}

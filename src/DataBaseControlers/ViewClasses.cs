@@ -99,7 +99,8 @@ namespace DataBaseControlers
     public partial class ViewAminsetting
     {
         public static int SuperAdminUserId { get; set; }
-        public static long UserLoginId { get; set; }
+        /// <summary>The logged-in user's ID.</summary>
+        public static long UserLoginId { get { return global::Elsanex.Program.User == null ? 0 : global::Elsanex.Program.User.ID; } }
     }
 
     public partial class ViewBarbari
@@ -158,11 +159,19 @@ namespace DataBaseControlers
 
     public partial class ViewHidenTemplate
     {
-        public long ChkTemplate_ID { get; set; }
+        public int ChkTemplate_ID { get; set; }
         public string fullname { get; set; }
         public long iduser { get; set; }
         public string UserName { get; set; }
         public ViewHidenTemplate() { }
+
+        /// <summary>The template hidden from the user of that name.</summary>
+        public ViewHidenTemplate(int chkTemplateID, int idUser, string fullName)
+        {
+            ChkTemplate_ID = chkTemplateID;
+            iduser = idUser;
+            fullname = fullName;
+        }
     }
 
     public partial class ViewKarkerdKoliBazaryab
@@ -794,15 +803,6 @@ namespace DataBaseControlers
         public string name_kala { get; set; }
     }
 
-    public partial class clsViewMoshtareyanBazaryab
-    {
-        public string Address { get; set; }
-        public string DisplayMember { get; set; }
-        public string NameAnbar { get; set; }
-        public string NameStreet { get; set; }
-        public string OnvanHesab { get; set; }
-    }
-
     public partial class clsViewMoshtariEdit
     {
     }
@@ -1079,29 +1079,6 @@ namespace DataBaseControlers
         public decimal TedadFactor { get; set; }
     }
 
-    public partial class clsViewkholaseForoushBazaryabBtafkik
-    {
-        public decimal BargForoush { get; set; }
-        public decimal BargMaliyat { get; set; }
-        public decimal BargTakhfif { get; set; }
-        public decimal Chek { get; set; }
-        public decimal Chek2 { get; set; }
-        public int CodeStreet { get; set; }
-        public int CodeVisitor { get; set; }
-        public decimal Foroush { get; set; }
-        public decimal Maliyat { get; set; }
-        public decimal MandehFactor { get; set; }
-        public decimal Naghd { get; set; }
-        public decimal Naghd2 { get; set; }
-        public string NameStreet { get; set; }
-        public string NameVisitor { get; set; }
-        public decimal Pos { get; set; }
-        public decimal SumBaste { get; set; }
-        public decimal SumTedad { get; set; }
-        public decimal Takhfif { get; set; }
-        public int TedadFactor { get; set; }
-    }
-
     public partial class clsViewtbltxtboxtypevalue
     {
         public long ParentCode { get; set; }
@@ -1367,17 +1344,46 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>An SMS service (automatic sending) with its template's name and the names of its kinds of sending and
+    /// of archive.</summary>
     public partial class viewSMSService
     {
+        public int SmsService_ID { get; set; }
         public string BayganiTypeName { get; set; }
         public string name { get; set; }
         public string SendTypeName { get; set; }
         public static DataBaseControlers.LinqDataBaseDataContext DB { get; set; }
-        public static string FilterExpression { get; set; }
+        /// <summary>The filter of each column the list is searched on, by the view's property name.</summary>
+        public static Dictionary<string, Delegate> FilterExpression { get; } = new Dictionary<string, Delegate>();
         public string Template_Name { get; set; }
         public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
         public viewSMSService() { }
         public viewSMSService(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
+
+        /// <summary>The view's property of a column's name (any case); the name itself where there is none.</summary>
+        public static string PropertyVarNameConvertor(string name)
+        {
+            var property = typeof(viewSMSService).GetProperties().FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+            return property == null ? name : property.Name;
+        }
+
+        /// <summary>The active services, with their template's title, by name.</summary>
+        public List<viewSMSService> SelectAll()
+        {
+            var db = DataContext ?? DB ?? new LinqDataBaseDataContext();
+            return (from s in db.smsservices
+                    where s.Active
+                    join t in db.tblchktemplates on s.Template_ID equals t.TblChkTemplateId into templates
+                    from t in templates.DefaultIfEmpty()
+                    orderby s.Name
+                    select new { s.Id, s.Name, Template = t == null ? null : t.Title, s.SendType, s.BayganiType }).ToList()
+                .Select(s => new viewSMSService
+                {
+                    SmsService_ID = s.Id, name = s.Name, Template_Name = s.Template,
+                    SendTypeName = Convert.ToString(s.SendType),
+                    BayganiTypeName = Convert.ToString(s.BayganiType)
+                }).ToList();
+        }
     }
 
     public partial class viewTel

@@ -301,8 +301,34 @@ namespace DataBaseControlers
         // marketers: the branch the visitor lookups are made for (the user's own)
         public long IDParentBranch => BranchID;
 
+        // customers of a visitor: the user's branch as the reports name it (the company's), and the visitors' invoices to
+        // their customers
+        public Branch CurrentBranch => new Branch { NameBranch = AppSetting.CompanyName };
+
+        public class Branch
+        {
+            public string NameBranch { get; set; }
+        }
+
+        /// <summary>The visitors' invoices to their customers (clsViewMoshtareyanBazaryab.Select); the screen's handlers
+        /// of a change made meanwhile by another user and the printing of sums are not needed to read them.</summary>
+        public List<clsViewMoshtareyanBazaryab> GetNewMoshtareyanBazaryab(Action onConflict, Action onConflictLoad, Action checkSync, bool printAllSummery,
+            string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab, string titleExpLevelAfloat, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            return clsViewMoshtareyanBazaryab.Select(azTarikh, taTarikh, codeAnbar, codeHesab, listIDLevel1, listIDLevel2, listIDLevel3);
+        }
+
         /// <summary>The user's company number, as a whole number.</summary>
         public int CompanyIDInt { get { return (int)CompanyID; } }
+
+        /// <summary>Tells the user of an error a screen met.</summary>
+        public void ShowError(System.Drawing.Point at, global::Utilities.EnVer version, global::Utilities.EnShowErrors then, string text)
+        {
+            global::Elsanex.ErrorLib.Base.ShowError(at, version, then, text);
+        }
+
+        /// <summary>The user's first name and family name.</summary>
+        public string fullname { get { return ((Name ?? "") + " " + (Family ?? "")).Trim(); } }
 
         /// <summary>How many times the user's parameter lists were shown.</summary>
         public int frmCount { get; set; }

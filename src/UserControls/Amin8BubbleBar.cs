@@ -584,6 +584,15 @@ namespace Elsanex
 
         /// <summary>How often the screen reloads its rows by itself; -1: it searches again at each key typed.</summary>
         public int RefreshTime { get; set; }
+
+        // invoices between two numbers: the designer's settings of the bar, kept as set (the panel it stands by, its
+        // colour's red and green parts, whether it works on its own, its items' margin, whether tooltips show)
+        public Control ExTab { get; set; }
+        public int Red { get; set; }
+        public int Green { get; set; }
+        public bool IsIndependent { get; set; }
+        public Padding ItemMargin { get; set; }
+        public bool ShowToolTips { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -601,13 +610,15 @@ namespace Elsanex
         }
 
         /// <summary>Runs the bar's own action of that name (a BubbleBarButton.BubbleSubButton): DoExit closes the
-        /// screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
+        /// shown screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
         public void subButtonBuilder(string name)
         {
             switch (name)
             {
                 case BubbleBarButton.BubbleSubButton.DoExit:
-                    FindForm()?.Close();
+                    // only a screen that shows is closed: a screen names the exit as it builds its bar, too
+                    if (FindForm() != null && FindForm().Visible)
+                        FindForm().Close();
                     break;
                 case BubbleBarButton.BubbleSubButton.DoMoveFirst:
                     foreach (BubbleButton button in Buttons)
@@ -632,6 +643,18 @@ namespace Elsanex
         {
             get { return SelectedTab; }
             set { SelectedTab = value; }
+        }
+
+        // SMS templates: the bar's search item (its search button)
+        public BaseItem SearchItem
+        {
+            get
+            {
+                foreach (BubbleButton button in Buttons)
+                    if (button.Name == "btnSearch")
+                        return button;
+                return new BubbleButton { Name = "btnSearch" };
+            }
         }
     }
 

@@ -3901,6 +3901,26 @@ namespace Elsanex
             DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
         }
 
+        // invoices between two numbers: the session the screen works in, and its group panel's look
+        protected static CurrentSession current
+        {
+            get { return CurrentSession.Instance; }
+        }
+
+        /// <summary>Gives the group panel the look of the screens' panels (right to left, the session's controls).</summary>
+        protected void FillUCPanelProperties(UserControls.NewUCGroupPanel panel)
+        {
+            panel.RightToLeft = RightToLeft.Yes;
+            if (!current.ActiveList.Contains(panel))
+                current.ActiveList.Add(panel);
+        }
+
+        // invoices with due dates: the program's settings the screen reads
+        protected ApplicationSetting currApplicationSetting
+        {
+            get { return ApplicationSetting.Current; }
+        }
+
         // orders (sefaresh): a grid after a cell's edit
         /// <summary>Shows the grid's rows anew, with the values the end of an edit wrote into them.</summary>
         protected void MoveColumn4Refresh(DataGridView grid)
@@ -3932,6 +3952,98 @@ namespace Elsanex
                 }
         }
 
+        // club2: the CRM screens' keys, the column chooser, the screen's colours
+        /// <summary>The screen's action for Ctrl+Up.</summary>
+        public Action Key_CtrlUp { set { AddKey(Keys.Control | Keys.Up, value); } }
+        /// <summary>The screen's action for Ctrl+Down.</summary>
+        public Action Key_CtrlDown { set { AddKey(Keys.Control | Keys.Down, value); } }
+        /// <summary>The screen's action for Home.</summary>
+        public Action Key_Home { set { AddKey(Keys.Home, value); } }
+        /// <summary>The screen's action for End.</summary>
+        public Action Key_End { set { AddKey(Keys.End, value); } }
+
+        /// <summary>The window where the user shows or hides the columns of the screen's grid.</summary>
+        protected void SetColumn(Form screen, DataBaseControlers.LinqDataBaseDataContext db)
+        {
+            var grid = ControlsOf<DataGridView>(screen).FirstOrDefault();
+            if (grid != null)
+                using (var selector = new DataGridViewColumnSelector(grid.Columns))
+                    selector.ShowDialog(screen);
+        }
+
+        /// <summary>How a screen that picks rows was left (Ok: its choice stands).</summary>
+        public FormResult FormResult { get; set; }
+
+        /// <summary>The hint the screen gives in the status bar (the keys' help); the main window shows no status bar,
+        /// so the screen keeps it.</summary>
+        public string StatusBarText { get; private set; }
+
+        protected void ShowDefaultStatusBar(string text)
+        {
+            StatusBarText = text;
+        }
+
+        /// <summary>Sorts the bound rows by the property, ascending, or descending when they are so sorted already.</summary>
+        protected void SortData(object column, BindingSource rows, string propertyName)
+        {
+            if (string.IsNullOrEmpty(propertyName) || rows == null || !rows.SupportsSorting)
+                return;
+            rows.Sort = propertyName + (rows.Sort == propertyName + " ASC" ? " DESC" : " ASC");
+        }
+
+        /// <summary>Makes current the first row whose property holds (or, by the comparison, starts with, ends with,
+        /// equals) the text.</summary>
+        protected void SearchData(DataGridView grid, BindingSource rows, string propertyName, string text, FilterOperand operand)
+        {
+            if (string.IsNullOrEmpty(propertyName) || rows == null || grid.Columns.Count == 0)
+                return;
+            text = text ?? "";
+            for (int i = 0; i < rows.Count && i < grid.Rows.Count; i++)
+            {
+                var property = rows[i] == null ? null : rows[i].GetType().GetProperty(propertyName);
+                string value = property == null ? "" : Convert.ToString(property.GetValue(rows[i], null)) ?? "";
+                bool found = operand == FilterOperand.StartsWith ? value.StartsWith(text) : operand == FilterOperand.EndsWith ? value.EndsWith(text)
+                    : operand == FilterOperand.Equal ? value == text : value.Contains(text);
+                if (found)
+                {
+                    grid.CurrentCell = grid.Rows[i].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible) ?? grid.CurrentCell;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>The screen's inputs follow what the user may do on it: where access was refused (EAccess), its bars
+        /// and buttons are disabled.</summary>
+        protected void CheckCurrentAccessComponents()
+        {
+            bool refused = EAccess == EnAccess.A4_NoAccess || EAccess == EnAccess.NotAccess;
+            foreach (Control bar in ControlsOf<Control>(this).Where(c => c is Amin8BubbleBar || c is Button))
+                bar.Enabled = !refused;
+        }
+
+        private ScreenColors colorScheme;
+
+        /// <summary>The screen's colours by name ("Form.1": the screen's own background).</summary>
+        public ScreenColors ColorScheme
+        {
+            get { return colorScheme ?? (colorScheme = new ScreenColors(this)); }
+        }
+
+        public class ScreenColors
+        {
+            readonly Form form;
+
+            public ScreenColors(Form form)
+            {
+                this.form = form;
+            }
+
+            /// <summary>The colour of that name: the screen's background, or its text colour for "Text".</summary>
+            public System.Drawing.Color GetRequiredColor(string name)
+            {
+                return name == "Text" ? form.ForeColor : form.BackColor;
+            }
+        }
         // sales2: the screen leaves its busy state (the wait cursor) when its work is done or dropped
         protected void UnMakeBusy()
         {
@@ -4131,7 +4243,8 @@ namespace Elsanex
         /// <summary>Reads the screen's rows again (its own fetch).</summary>
         protected void Task_BubbleBarSimple_Refresh()
         {
-            var fetch = GetType().GetMethod("fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            var fetch = GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .FirstOrDefault(m => m.Name == "fetch" && (m.GetParameters().Length == 0 || m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(bool)));
             if (fetch != null)
                 fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
         }
@@ -4181,6 +4294,35 @@ namespace Elsanex
                 c.Enabled = true;
         }
 
+        // sales2: tax stuff dialog: the state the screen is in, and its keys bound with the handler each runs
+        public EnSetrr EStatus
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A key of the screen and the handler it runs (the action stands for the same command).</summary>
+        public class KeyActionDictionary
+        {
+            public KeyActionDictionary(Action action, KeyEventHandler handler, EnShortcuts shortcut, string name)
+            {
+                Action = action;
+                Handler = handler;
+                Key = shortcut == EnShortcuts.ESC ? Keys.Escape : (Keys)Enum.Parse(typeof(Keys), shortcut.ToString());
+                Name = name;
+            }
+
+            public Action Action { get; private set; }
+            public KeyEventHandler Handler { get; private set; }
+            public Keys Key { get; private set; }
+            public string Name { get; private set; }
+        }
+
+        protected void AddKeyAction(KeyActionDictionary keyAction)
+        {
+            AddKey(keyAction.Key, () => keyAction.Handler(this, new KeyEventArgs(keyAction.Key)));
+        }
+
         /// <summary>The screen's grid's columns, made by name.</summary>
         protected GridColumns ColumnProperties
         {
@@ -4203,7 +4345,10 @@ namespace Elsanex
                 var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
                 DataGridView g = grid;
                 if (g != null)
+                {
+                    g.AutoGenerateColumns = false;
                     column.SetColumns(ref g);
+                }
                 return column;
             }
         }
@@ -4235,6 +4380,16 @@ namespace Elsanex
             if (!allowed)
                 ShowErrorMessage("شما مجوز حذف ندارید");
             return true;
+        }
+
+        // customers of a visitor: the screen's use and user under the names its base set them by, and the company's logo
+        public EnSetrr Amin8ESetrr { get { return ESetrr; } set { ESetrr = value; } }
+        public user Amin8CurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        /// <summary>The company's logo the reports print; none is kept (null).</summary>
+        public System.Drawing.Image LogoExist()
+        {
+            return null;
         }
 
         // marketers' sales per goods: a screen made with the plain constructor sets itself up, its size, number and
@@ -4321,6 +4476,150 @@ namespace Elsanex
         protected bool IsFocusOnGridEx(DataGridView grid)
         {
             return grid != null && grid.ContainsFocus;
+        }
+
+        // SMS services: the screen's list read again, the settings of its custom buttons, and its grid's tools
+        /// <summary>The filters of the screen's columns, by column.</summary>
+        public Dictionary<string, Delegate> FilterExpression { get; } = new Dictionary<string, Delegate>();
+
+        /// <summary>Reads the screen's rows again (its own Fetch).</summary>
+        public void DoRefresh()
+        {
+            var fetch = GetType().GetMethod("Fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, Type.EmptyTypes, null);
+            if (fetch != null)
+                fetch.Invoke(this, null);
+        }
+
+        /// <summary>The screen's custom buttons (group Custom): their codes, titles, classes, start methods and parameters;
+        /// none are kept.</summary>
+        protected System.Data.DataTable dt = CustomButtons();
+
+        private static System.Data.DataTable CustomButtons()
+        {
+            var table = new System.Data.DataTable();
+            foreach (string column in new[] { "SettingGroup", "Code", "Title", "Class", "StartMethod", "Parameters" })
+                table.Columns.Add(column);
+            return table;
+        }
+
+        protected void DoGridSetting()
+        {
+            if (GridHandle != null)
+                new UserControls.frm_Amin8DynamicColumnVisualSetting(CurrentUser, GridHandle).ShowDialog(this);
+        }
+
+        protected void DoExportToWord()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToWord(Text);
+        }
+
+        protected void DoExportToExcel()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToExcel(Text);
+        }
+
+        // archive templates: a screen drawn "transparent" takes the colour of a window (a form has nothing behind it)
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? System.Drawing.SystemColors.Control : value; }
+        }
+
+        // archive templates: the key handler a screen hooks to its grid, its loading flags and the layout of its grid
+        protected void KeyPressHandler(object sender, KeyEventArgs e)
+        {
+            KeyAct(sender, e);
+        }
+
+        /// <summary>Set while the screen reads its rows.</summary>
+        protected bool fetching;
+
+        /// <summary>Set while the screen loads.</summary>
+        protected bool form_load;
+
+        /// <summary>Gives the grid the column widths its user saved for the screen.</summary>
+        protected void IniGridUser(Amin8DataGridView grid)
+        {
+            grid.ApplySetting(Name);
+        }
+
+        /// <summary>Gives the grid the program's common look.</summary>
+        protected void GridStruct(ref Amin8DataGridView grid)
+        {
+            ClsMain.DataGridViewSetting(grid);
+        }
+
+        /// <summary>The display the screen is laid out for.</summary>
+        public ScreenDesignInfo ScreenDesign
+        {
+            get { return new ScreenDesignInfo(); }
+        }
+
+        public class ScreenDesignInfo
+        {
+            /// <summary>A display at least 1280 points wide (the screens show their big icons there).</summary>
+            public bool IsBigScreen
+            {
+                get { return Screen.PrimaryScreen.Bounds.Width >= 1280; }
+            }
+        }
+
+        /// <summary>Limits the screen to what its user may do: this database keeps no access rules per screen, so
+        /// every user who opened it may use it.</summary>
+        protected void SetRunnerAccess()
+        {
+        }
+
+        /// <summary>Lets go of the screen's database context before it closes.</summary>
+        protected void FreeFormResources()
+        {
+            if (dataContext != null)
+                dataContext.Dispose();
+            dataContext = null;
+        }
+
+        /// <summary>The column the screen's list was last ordered on (-1: none).</summary>
+        public int OrderByColumnIndex { get; set; } = -1;
+
+        /// <summary>Gives the screen's grid the program's common look.</summary>
+        protected void SetGridProperties()
+        {
+            if (GridHandle != null)
+                Elsanex.ClsMain.DataGridViewSetting(GridHandle);
+        }
+
+        /// <summary>The settings of the screen's grid: row selector shown, cells editable, columns made from the rows.</summary>
+        public GridSettingValues gridSetting
+        {
+            get { return new GridSettingValues(this); }
+        }
+
+        public class GridSettingValues
+        {
+            private readonly Amin8Form form;
+
+            public GridSettingValues(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public bool ShowSelector
+            {
+                get { return form.GridHandle != null && form.GridHandle.RowHeadersVisible; }
+                set { if (form.GridHandle != null) form.GridHandle.RowHeadersVisible = value; }
+            }
+
+            public bool AllowEditing
+            {
+                get { return form.GridHandle != null && !form.GridHandle.ReadOnly; }
+                set { if (form.GridHandle != null) form.GridHandle.ReadOnly = !value; }
+            }
+
+            public bool AutoGenerateColumns
+            {
+                get { return form.GridHandle != null && form.GridHandle.AutoGenerateColumns; }
+                set { if (form.GridHandle != null) form.GridHandle.AutoGenerateColumns = value; }
+            }
         }
 
         /// <summary>The node shown above the node (the node itself at the top).</summary>
@@ -4587,6 +4886,7 @@ namespace Elsanex
         public LinqDataBaseDataContext TblDB
         {
             get { return db; }
+            set { db = value; }
         }
 
         /// <summary>The screen's keys: the one that registers, the one that cancels, and the others listed.</summary>
@@ -4908,6 +5208,53 @@ namespace Elsanex
         protected int Count_OpenForm
         {
             get { return Application.OpenForms.Count; }
+        }
+
+        // cost (wh2): sales by city: the time a report took to load, and the report the screen shows
+        /// <summary>Times the screen's loading of its report.</summary>
+        protected readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
+
+        /// <summary>How long the screen's report took to load (the stopwatch's time when SetTime was last called).</summary>
+        public TimeSpan LoadTime { get; private set; }
+
+        protected void SetTime()
+        {
+            LoadTime = sw.Elapsed;
+        }
+
+        /// <summary>
+        /// A maximized window in the main window already fills it, so it is docked no more (docking it as well sends
+        /// Mono's layout round without end).
+        /// </summary>
+        public override DockStyle Dock
+        {
+            get { return base.Dock; }
+            set
+            {
+                if (IsMdiChild && WindowState == FormWindowState.Maximized)
+                    return;
+                base.Dock = value;
+            }
+        }
+
+        /// <summary>The report the screen shows, as its print takes it.</summary>
+        protected readonly ShownReport bindingBg = new ShownReport();
+
+        public class ShownReport
+        {
+            public EnSetrr Kind { get; private set; }
+            public string Title { get; private set; }
+            public string Filter { get; private set; }
+            public string Detail { get; private set; }
+
+            /// <summary>Takes the report's kind, its title, the filter its rows are shown by and a detail line.</summary>
+            public void DisplayReport(EnSetrr kind, string title, string filter, string detail)
+            {
+                Kind = kind;
+                Title = title;
+                Filter = filter;
+                Detail = detail;
+            }
         }
     }
 

@@ -187,6 +187,10 @@ namespace Elsanex.Tests
                 Assert.Equal(120m, rows[0].Cells["Fi"].Value);
                 Assert.Equal(510m, rows[0].Cells["sumKhalesForoush"].Value);
                 Assert.Contains("هیچکدام", Label(screen, "lblSearch"));
+
+                // Without the date condition every date counts; a goods group keeps its own goods.
+                var ofGroup2 = clsViewKholaseKharidForosh.SelectGetKholaseKharidForosh(2, Program.User.StartDate, Program.User.EndDate, 0, 0, 0, 0, 0, 0, new System.Collections.Generic.List<int> { -1, -1, -1 });
+                Assert.Equal(new[] { "B7" }, ofGroup2.Select(r => r.CodeShenasaiKala).ToArray());
             }
             finally
             {
@@ -240,6 +244,9 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM dbo.store WHERE Code IN (71, 72)");
                 db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 71, "انبار مرکزی");
                 db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 72, "انبار شعبه");
+                db.ExecuteCommand("DELETE FROM dbo.GorouheKala WHERE idGorouheKala IN (6, 7)");
+                db.ExecuteCommand("INSERT INTO dbo.GorouheKala (idGorouheKala, NameGorouheKala) VALUES ({0}, {1})", 6, "لوازم");
+                db.ExecuteCommand("INSERT INTO dbo.GorouheKala (idGorouheKala, NameGorouheKala) VALUES ({0}, {1})", 7, "ابزار");
                 db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (4500, 450012)");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4500m, "بدهکاران");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
@@ -261,6 +268,23 @@ namespace Elsanex.Tests
                 Field<Amin8TextBox>(screen, "txtListCodeAnbar").Text = "71 72";
                 Call(screen, "txtListCodeAnbar_Leave", screen, EventArgs.Empty);
                 Assert.Equal("[ انبار شعبه - انبار مرکزی ]", screen.labListTitleAnbar.Text);
+
+                // A goods group code is confirmed in the group picker, which gives back the group's code and name; -1 is none.
+                Field<Amin8TextBox>(screen, "txtCodeGorouhKala").ValueDecimal = 7m;
+                var picker2 = new Timer { Interval = 50 };
+                picker2.Tick += (s, e) =>
+                {
+                    var groups = Application.OpenForms.OfType<Menu__BuySale.ReportBuySell.frmGroupKala>().FirstOrDefault(f => f.Visible);
+                    if (groups != null) ((Button)groups.Controls.Find("btnOK", true).Single()).PerformClick();
+                };
+                picker2.Start();
+                try { Call(screen, "txtCodeGorouhKala_Leave", screen, EventArgs.Empty); }
+                finally { picker2.Dispose(); }
+                Assert.Equal(7m, screen.CodeGorouhKala);
+                Assert.Equal("ابزار", screen.NameGorouhKala);
+                Field<Amin8TextBox>(screen, "txtCodeGorouhKala").ValueDecimal = -1m;
+                Call(screen, "txtCodeGorouhKala_Leave", screen, EventArgs.Empty);
+                Assert.Equal("...", screen.NameGorouhKala);
 
                 // Codes under 100000 are groups of accounts, longer ones accounts; an unknown code shows "...".
                 Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 4500m;
@@ -369,6 +393,53 @@ namespace Elsanex.Tests
                 Assert.True(screen.FormOK);
                 Assert.Equal(450012m, screen.CodeHesabDisplayGoodDelivery);
                 Assert.Equal("علی رضایی", screen.NameHesabDisplayGoodDelivery);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TaxStuffDialogKeepsANewNumberOnceAndShowsItsDateInPersian()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM dbo.TaxSeyadBB");
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                Func<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff> open = () =>
+                {
+                    main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت شناسه مالیاتی جدید").PerformClick();
+                    Application.DoEvents();
+                    return main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff>().Last();
+                };
+                Action<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff> fill = screen =>
+                {
+                    Field<Control>(screen, "txtID").Text = "101";
+                    Field<Control>(screen, "TxtDescriptionOfID").Text = "پیچ و مهره";
+                    Field<Control>(screen, "TxtDate").Text = "1403/01/15";
+                    Field<Control>(screen, "TxtType").Text = "کالا";
+                    Field<Control>(screen, "TxtVat").Text = "9";
+                };
+                var first = open();
+                fill(first);
+                Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty));
+                Assert.Equal(DialogResult.OK, first.DResult);
+
+                // The same number again is refused.
+                var second = open();
+                fill(second);
+                Assert.Contains(Messages(() => Call(second, "BtnSave_Click", second, EventArgs.Empty)), m => m.Contains("تکراری"));
+                Assert.Equal(DialogResult.Cancel, second.DResult);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(9, db.TaxSeyadBBs.Single(t => t.ID == 101).Vat);
+
+                var shown = new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Show, Program.User, 101);
+                Assert.Equal("1403/01/15", Field<Control>(shown, "TxtDate").Text);
+                Assert.Equal("پیچ و مهره", Field<Control>(shown, "TxtDescriptionOfID").Text);
+                shown.Dispose();
             }
             finally
             {

@@ -141,5 +141,111 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void TermInvoicesListThePeriodsInvoicesByDateAndTotalTheirDocuments()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.sarresidtarkibi");
+                db.ExecuteCommand("INSERT INTO dbo.sarresidtarkibi (Mode, CodeHesab, Date, FactorID, factorDescription, SanadCount, DateSarResid) VALUES (0, 7201, '1405/04/01', 31, N'فروش اقساطی', 3, '1405/07/01')");
+                db.ExecuteCommand("INSERT INTO dbo.sarresidtarkibi (Mode, CodeHesab, Date, FactorID, factorDescription, SanadCount, DateSarResid) VALUES (0, 7202, '1405/02/10', 30, N'فروش مدت دار', 2, '1405/05/10')");
+                db.ExecuteCommand("INSERT INTO dbo.sarresidtarkibi (Mode, CodeHesab, Date, FactorID, factorDescription, SanadCount, DateSarResid) VALUES (0, 7201, '1404/02/10', 29, N'پارسال', 9, '1404/05/10')");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_ListFactorModatDar>(main, main.mnuBuySale, "فاکتورهای مدت دار");
+                var rows = Rows(screen, "dataGridView1");
+                Assert.Equal(new[] { "30", "31" }, rows.Select(r => Convert.ToString(r.Cells["FactorID"].Value)).ToArray());
+                Assert.Equal("5", screen.Controls.Find("laJamTedadFactor", true).Single().Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void InvoiceNumberRangePrintsTheTypesInvoicesBetweenTheNumbersInThePeriod()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.ViewReferFactor");
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (5, 1, 0, {0}, 700)", new DateTime(2026, 6, 1));
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (6, 2, 0, {0}, 800)", new DateTime(2026, 6, 1));
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (7, 1, 0, {0}, 900)", new DateTime(2020, 6, 1));
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<frmBetweenFactorNum>(main, main.mnuBuySale, "فاکتورهای بین دو شماره");
+                System.Data.DataTable printed = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var menu = Application.OpenForms.OfType<StiQuickMenuTool>().FirstOrDefault(f => f.Visible);
+                    if (menu == null)
+                        return;
+                    timer.Stop();
+                    printed = menu.ReportInputs.Single().Table;
+                    menu.Close();
+                };
+                timer.Start();
+                Click(screen, "btn3");
+                Assert.Equal(new[] { "5" }, printed.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["FactNum"])).ToArray());
+                Assert.Equal("700", Convert.ToString(printed.Rows[0]["fac_HesabCode"]));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GoodsLedgerDialogOpensThePurchaseLedgerForItsPeriod()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var dialog = OpenFromMenu<frmDaftarKup>(main, main.mnuBuySale, "دفتر کوپ");
+                ((Button)dialog.Controls.Find("btnKharidKup", true).Single()).PerformClick();
+                Application.DoEvents();
+                var ledger = main.MdiChildren.OfType<BrowseDaftarKup>().Single();
+                Assert.Equal(0, Rows(ledger, "dataGridView1").Length);
+                Assert.Equal("Kharid", dialog.ForushOrKharid);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AccountGroupTurnoverSumsEachGeneralAccountsDebitAndCreditInThePeriod()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES (97, N'دارایی آزمون')");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title, Code_Hesab_kol) VALUES (9701, N'صندوق آزمون', 97)");
+                db.ExecuteCommand("INSERT INTO dbo.roozheader (DorehId, san_no, Date) VALUES (1, 9901, '1405/02/01')");
+                long header = db.ExecuteQuery<long>("SELECT MAX(CodeRooz) FROM dbo.roozheader").Single();
+                db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 1, 9701, 500, 0)", header);
+                db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 2, 9701, 0, 200)", header);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_GardeshKol>(main, main.mnuHesabdari, "گردش حساب های کل");
+                var row = Rows(screen, "dataGridView1").Single(r => Convert.ToString(r.Cells["Name_K"].Value) == "دارایی آزمون");
+                Assert.Equal(500m, Convert.ToDecimal(row.Cells["Bedhkr"].Value));
+                Assert.Equal(300m, Convert.ToDecimal(row.Cells["MantghiBedhkr"].Value));
+                Assert.Equal(0m, Convert.ToDecimal(row.Cells["MantghiBestankar"].Value));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
