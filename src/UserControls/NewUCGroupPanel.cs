@@ -420,6 +420,22 @@ namespace UserControls
 
         public bool ShowTopShape { get; set; }
 
+        /// <summary>The panel's caption label (added to the panel when it is first asked for), the pictures of its
+        /// options button and the answer that counts as success.</summary>
+        public UCLabel TextLabel
+        {
+            get
+            {
+                if (textLabel == null)
+                    Controls.Add(textLabel = new UCLabel { AutoSize = false });
+                return textLabel;
+            }
+        }
+        private UCLabel textLabel;
+        public PictureBox HideOptions { get; set; }
+        public PictureBox ShowOptions { get; set; }
+        public DialogResult SuccessfulOptions { get; set; }
+
         // archive templates and SMS services: the title band's arrow, label and image, the border line, the default button
         public Janus.Windows.UI.Dock.PanelArrowPosition ArrowPosition { get; set; }
         public Janus.Windows.UI.Dock.LabelAlignment LabelAlignment { get; set; }

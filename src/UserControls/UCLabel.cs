@@ -177,6 +177,9 @@ namespace UserControls
             return Text == Elsanex.Messages.NotFind ? "" : Text;
         }
 
+        /// <summary>The direction the label's text is written in.</summary>
+        public System.Windows.Forms.RightToLeft TextDirection { get; set; }
+
         // hidden templates: the label shows the item chosen from a list (its DisplayMember), found by its ValueMember
         private object dataSource;
         private int selectedIndex = -1;
