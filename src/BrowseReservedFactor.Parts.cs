@@ -66,8 +66,9 @@ namespace Elsanex
             {
             }
             var rows = source.ToList();
-            var table = rows.Count > 0 ? rows[0].Table
-                : typeof(EnumerableRowCollection).GetField("_table", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(source) as DataTable;
+            DataTable table = rows.Count > 0 ? rows[0].Table : null;
+            for (var type = source.GetType(); table == null && type != null; type = type.BaseType)
+                table = type.GetField("_table", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(source) as DataTable;
             var copy = table == null ? new DataTable() : table.Clone();
             foreach (var row in rows)
                 copy.ImportRow(row);

@@ -247,5 +247,23 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ReservedInvoicesWithNoneUnsettledShowAnEmptyList()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM dbo.SpeedFactor");
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<BrowseReservedFactor>(main, main.mnuBuySale, "فاکتورهای رزرو شده");
+                Assert.Empty(Rows(screen, "grdFactors"));
+                Assert.EndsWith(":0", screen.Controls.Find("lblTasviehNaShode", true).Single().Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
