@@ -593,6 +593,19 @@ namespace Elsanex
         public bool IsIndependent { get; set; }
         public Padding ItemMargin { get; set; }
         public bool ShowToolTips { get; set; }
+
+        /// <summary>The buttons of all the bar's tabs.</summary>
+        public IEnumerable<BubbleButton> ButtonItems
+        {
+            get
+            {
+                var buttons = new List<BubbleButton>();
+                foreach (BubbleBarTab tab in Tabs)
+                    foreach (BubbleButton button in tab.Buttons)
+                        buttons.Add(button);
+                return buttons;
+            }
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -610,13 +623,15 @@ namespace Elsanex
         }
 
         /// <summary>Runs the bar's own action of that name (a BubbleBarButton.BubbleSubButton): DoExit closes the
-        /// screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
+        /// shown screen, DoMoveFirst focuses the bar's first button, DoMoveFocus the bar.</summary>
         public void subButtonBuilder(string name)
         {
             switch (name)
             {
                 case BubbleBarButton.BubbleSubButton.DoExit:
-                    FindForm()?.Close();
+                    // only a screen that shows is closed: a screen names the exit as it builds its bar, too
+                    if (FindForm() != null && FindForm().Visible)
+                        FindForm().Close();
                     break;
                 case BubbleBarButton.BubbleSubButton.DoMoveFirst:
                     foreach (BubbleButton button in Buttons)

@@ -528,6 +528,29 @@ namespace Elsanex
         }
         private string preText = "";
 
+        // club2: the task inbox's dates and times
+        /// <summary>The box's Persian date as the Gregorian date "yyyy/MM/dd" (the text as it is where it is no date).</summary>
+        public string MiladiDate
+        {
+            get
+            {
+                Utilities.PersianDate date;
+                return Utilities.PersianDate.TryParse(Text, out date) ? date.ToDateTime().ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : Text;
+            }
+        }
+
+        /// <summary>The key a date box searches by: its Gregorian date.</summary>
+        public string LKey
+        {
+            get { return MiladiDate; }
+        }
+
+        /// <summary>The box's time "HH:mm" (its text).</summary>
+        public string Time
+        {
+            get { return Text.Trim(); }
+        }
+
         // reserved invoices: the search box's hint
         private string watermark;
 
@@ -605,11 +628,22 @@ namespace Elsanex
             get { return TextOut; }
             set { Text = value; }
         }
+
+        // chart parameters: whether the code box takes goods, goods groups or both
+        public global::Utilities.EnControlType ControlType { get; set; }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>
     public class Fennotro8TextBox : Amin8TextBox
     {
+        /// <summary>The box's custom state: Enable lets it be typed in.</summary>
+        public Utilities.EnCustomTextBox CT
+        {
+            get { return ct; }
+            set { ct = value; Enabled = value == Utilities.EnCustomTextBox.Enable; }
+        }
+        private Utilities.EnCustomTextBox ct;
+
         public decimal? ValueDec
         {
             get { decimal v; return decimal.TryParse(TextOut, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : (decimal?)null; }

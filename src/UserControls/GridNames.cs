@@ -340,6 +340,14 @@ namespace Elsanex
                 FormName = formName;
                 Key = key;
             }
+
+            /// <summary>The columns the screen leaves out of the grid's settings (by name).</summary>
+            public System.Collections.Generic.List<string> RemovedColumns { get; } = new System.Collections.Generic.List<string>();
+
+            public void RemoveColumn(params string[] names)
+            {
+                RemovedColumns.AddRange(names);
+            }
         }
 
         /// <summary>Removes the column settings and their columns.</summary>
@@ -581,6 +589,9 @@ namespace Elsanex
             var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
             SearchColumns.AddRange(columns.Distinct());
         }
+
+        // cost (wh2): sales by city: the text the grid's rows are searched by (null while none is)
+        public string FilterSearcher { get; set; }
 
         // SMS templates: the rows ticked in a check column, the bound list, the row to go to and the columns as Janus columns
         public List<DataGridViewRow> GetCheckedRows()
@@ -2316,9 +2327,11 @@ namespace Elsanex
         public void ReverseCurrentRowSelection() { ReverseSelect(); }
 
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
-        /// <summary>Shows the rows of the list; true once they are shown.</summary>
+        /// <summary>Shows the rows of the list, a column for each of their fields beside the screen's own columns; true
+        /// once they are shown.</summary>
         public bool FillGrid<T>(System.Collections.Generic.IList<T> list)
         {
+            AutoGenerateColumns = true;
             DataSource = list;
             return true;
         }
@@ -3271,6 +3284,13 @@ namespace Elsanex
             return true;
         }
 
+        // club2: the CRM invoices' search; the task inbox's column widths
+        /// <summary>Fits the columns to the texts they show.</summary>
+        public void refreshColSize()
+        {
+            AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        }
+
         /// <summary>The columns a search of the grid may go by, and the one it goes by (set by the chooser made for the grid).</summary>
         public Amin8GridEXSearchColumn SearchColumns { get; set; }
         /// <summary>Makes, after the columns made from the bound table's fields, those the runtime left out (Mono makes none
@@ -3458,6 +3478,47 @@ namespace Elsanex
             foreach (DataGridViewRow row in Rows)
                 if (!row.IsNewRow)
                     row.Cells[index].Value = check;
+        }
+
+        // archive templates: the grid's settings as the designer gives them, and the row that shows as active
+        public bool AcceptsReturn { get; set; }
+        public bool Accessible { get; set; }
+        public bool FormatColumnsVisibleOnly { get; set; }
+        public bool FreezeFirstColumn { get; set; }
+        public bool Gactive { get; set; }
+        public object GridControl { get; set; }
+        public bool HideActiveInNotfocused { get; set; }
+        public string SqlLogFile { get; set; }
+        public bool SqlLoggingEnable { get; set; }
+        public Janus.Windows.GridEX.TabKeyBehavior TabKeyBehavior { get; set; }
+        public bool UpdateUISettings { get; set; }
+        public bool UpdateWhenNav { get; set; }
+
+        public int ColumnHeaderHeight
+        {
+            get { return ColumnHeadersHeight; }
+            set { ColumnHeadersHeight = Math.Max(value, 4); }
+        }
+
+        public int RowHeight
+        {
+            get { return RowTemplate.Height; }
+            set { RowTemplate.Height = value; }
+        }
+
+        /// <summary>Ends the editing of the current cell (no editing control stays shown).</summary>
+        public void HideActiveControl()
+        {
+            EndEdit();
+        }
+
+        /// <summary>Makes the row of that place current; -1 leaves no row selected.</summary>
+        public void SetActiveRowIndex(int index)
+        {
+            if (index < 0)
+                ClearSelection();
+            else if (index < Rows.Count)
+                MoveTo(index);
         }
 
         // archive: the column widths the user saved for the screen of that name

@@ -659,7 +659,13 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
-        // club2: the CRM parameters' columns
+        // club2: the reminders' and the CRM parameters' columns
+        /// <summary>Whether the screen's search looks in the column.</summary>
+        public bool Search { get; set; }
+
+        /// <summary>(name, caption, width, shown): the column of the property of that name.</summary>
+        public ClsColumnProperties(string name, string headerText, int width, bool visible) : this(name, headerText, width) { Visible = visible; }
+
         /// <summary>Adds the column of the property name to the grid with its header, width and alignment, at its place
         /// (ordinal, from 1), hidden when asked; the group caption, cell style and field type are the grid's own.</summary>
         public DataGridViewColumn AddColumn(DataGridView grid, string groupCaption, string name, string headerText, int width,
@@ -683,9 +689,10 @@ namespace Utilities
             get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
         }
 
-        // sales2: currency price list: the column goes to the grid at that width
+        // sales2: currency price list: the column goes to the grid at that width (a grid whose screen adds its columns shows those alone)
         public void Add_to_DataGridView_Column(DataGridView grid, int width)
         {
+            grid.AutoGenerateColumns = false;
             Width = width;
             SetColumns(ref grid);
         }
@@ -711,6 +718,9 @@ namespace Utilities
             : this(name, headerText, width, textAlign, dataType, align, readOnly, totalType, (object)rows, (object)value)
         {
         }
+
+        /// <summary>The column's name (the field it shows), as a designer names it.</summary>
+        public string Value { get => Name; set => Name = value; }
 
         // SMS templates: hidden columns, check box columns and the grid column of the settings
         public bool ColumnHidden
