@@ -200,8 +200,8 @@ namespace Elsanex
                 var pName2 = Expression.Property(data, typeof(viewSMSTemplate).GetProperty(@"Template_Text"));
                 // The Contains method is found by name through reflection, and LINQ to SQL
                 // translates the call into a substring match in SQL.
-                Expression method1 = Expression.Call(pName1, typeof(String).GetMethod(@"Contains"), Expression.Constant(filterString));;
-                Expression method2 = Expression.Call(pName2, typeof(String).GetMethod(@"Contains"), Expression.Constant(filterString)); ;
+                Expression method1 = Expression.Call(pName1, typeof(String).GetMethod(@"Contains", new[] { typeof(string) }), Expression.Constant(filterString));;
+                Expression method2 = Expression.Call(pName2, typeof(String).GetMethod(@"Contains", new[] { typeof(string) }), Expression.Constant(filterString)); ;
                 modeCondition = Expression.OrElse(method1, method2);
             }
             return Expression.Lambda<Func<viewSMSTemplate, bool>>(modeCondition, data) as Expression<Func<viewSMSTemplate, bool>>;

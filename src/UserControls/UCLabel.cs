@@ -182,7 +182,19 @@ namespace UserControls
             }
         }
 
-        public string DisplayMember { get; set; }
+        private string displayMember;
+
+        /// <summary>The member of the items the label shows (set, the chosen item shows anew).</summary>
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set
+            {
+                displayMember = value;
+                SelectedIndex = selectedIndex;
+            }
+        }
+
         public string ValueMember { get; set; }
 
         private System.Collections.IList ListItems

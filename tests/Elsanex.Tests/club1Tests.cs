@@ -97,6 +97,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "علی رضایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["fullname"].Value));
                 // a user who already has hidden templates is not offered again
                 Assert.DoesNotContain(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
+                // accepting the chosen user twice adds one row of the user alone (no template yet)
+                var accept = screen.GetType().GetMethod("btnGhabol_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                accept.Invoke(screen, new object[] { null, null });
+                accept.Invoke(screen, new object[] { null, null });
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new[] { 0, 1 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ChkTemplate_ID"].Value).OrderBy(i => i).Select(i => i == 0 ? 0 : 1));
                 Call(screen, "DoDelete");
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Empty(db.hidentemplates);
@@ -126,6 +132,14 @@ namespace Elsanex.Tests
                 Call(screen, "DoEdit");
                 Assert.Equal(DialogResult.OK, screen.DialogResult);
                 Assert.Equal("یادآوری قسط", screen.LstSelected.Single().Template_Name);
+
+                // the search matches a template's title or its text; another column's search leaves every template
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var found = db.viewSMSTemplates.Where(screen.filterMethod("btnSearch", "قسط شما", default(Utilities.FilterOperand))).Select(t => t.Template_Name).ToList();
+                    Assert.Equal(new[] { "یادآوری قسط" }, found);
+                    Assert.Equal(db.viewSMSTemplates.Count(), db.viewSMSTemplates.Where(screen.filterMethod("Template_Name", "سررسید", default(Utilities.FilterOperand))).Count());
+                }
             }
         }
 
