@@ -49,6 +49,11 @@ namespace Elsanex
                 return new BrowseBayganiAlarm(Program.User, EnSetrr.Show, "هشدارهای بایگانی", alarms);
             });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));
+            AddScreen(mnuClub, "فاکتورهای مشتریان", () => new BrowseCRMFactor(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "پارامترهای الگوها", () => new BrowseCRMParameter(FormState.Show, EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "انتخاب اعضای باشگاه مشتریان", () => { club.ClienteleClubCustomer(EnSetrr.Show, Program.User, true, 0, 0, ""); return null; });
+            AddScreen(mnuClub, "کارتابل", () => new BrowseCartable(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "یادآوری ها", () => new Browse_CRMAlarm(EnSetrr.Show, Program.User, DataBaseControlers.ViewModels.clsViewCRMAlarm.ActiveAlarms(0)));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
             AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
             AddScreen(mnuClub, "فرمهای بایگانی", () => new BrowseBayganiTemplate(Program.User, EnSetrr.Show, "فرمهای بایگانی", EnTemplateType.BayganiTemplate));

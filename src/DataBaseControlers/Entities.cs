@@ -292,10 +292,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class taTblTemplate
-    {
-    }
-
     public partial class telrelation
     {
     }

@@ -166,6 +166,9 @@ namespace DataBaseControlers
     {
         /// <summary>The company and branch the user works in; a database holds one company of one branch, so 0.</summary>
         public long CompanyID { get; set; }
+
+        // sales2: whether the currency price list shows the goods' stock column (1: it does)
+        [Column] public int Access_CalcuateFastMojody { get; set; } = 1;
         public long BranchID { get; set; }
 
         /// <summary>The user's saved settings of the screens' grids (none kept in the database: null).</summary>
@@ -283,8 +286,37 @@ namespace DataBaseControlers
             };
         }
 
+        // goods movement without warehouse: a screen's title kept with the screens the user opened
+        /// <summary>The titles of the screens the user opened in this run, latest last.</summary>
+        public List<string> OpenedForms { get; } = new List<string>();
+
+        /// <summary>Keeps the screen's title among those the user opened (once, latest last); whether it may open (it may).</summary>
+        public bool DefineNewFormAndUpdateMenu(string title)
+        {
+            OpenedForms.Remove(title);
+            OpenedForms.Add(title);
+            return true;
+        }
+
         // marketers: the branch the visitor lookups are made for (the user's own)
         public long IDParentBranch => BranchID;
+
+        // customers of a visitor: the user's branch as the reports name it (the company's), and the visitors' invoices to
+        // their customers
+        public Branch CurrentBranch => new Branch { NameBranch = AppSetting.CompanyName };
+
+        public class Branch
+        {
+            public string NameBranch { get; set; }
+        }
+
+        /// <summary>The visitors' invoices to their customers (clsViewMoshtareyanBazaryab.Select); the screen's handlers
+        /// of a change made meanwhile by another user and the printing of sums are not needed to read them.</summary>
+        public List<clsViewMoshtareyanBazaryab> GetNewMoshtareyanBazaryab(Action onConflict, Action onConflictLoad, Action checkSync, bool printAllSummery,
+            string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab, string titleExpLevelAfloat, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            return clsViewMoshtareyanBazaryab.Select(azTarikh, taTarikh, codeAnbar, codeHesab, listIDLevel1, listIDLevel2, listIDLevel3);
+        }
 
         /// <summary>The user's company number, as a whole number.</summary>
         public int CompanyIDInt { get { return (int)CompanyID; } }

@@ -1103,6 +1103,49 @@ namespace Elsanex
             Columns.Add(column);
             return column;
         }
+
+        // club2: the reminders' grid; the club members picker's grid
+        /// <summary>Draws the grid again in its styles (its colours).</summary>
+        public new void StyleChanged()
+        {
+            Invalidate();
+        }
+
+        /// <summary>The current column; null when there is no current cell.</summary>
+        public Janus.Windows.GridEX.GridEXColumn CurrentColumn
+        {
+            get { return CurrentCell == null ? null : RootTable.Columns[CurrentCell.ColumnIndex]; }
+        }
+
+        /// <summary>The look of a list to pick from: read only, whole rows selected, no rows added or deleted by the user.</summary>
+        public void SetStandardDataGridView()
+        {
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
+
+        /// <summary>The settings of the column: its caption, shown or not, read only, frozen, searched, and its width
+        /// (in characters); the column takes them.</summary>
+        public Utilities.ClsColumnProperties AddColumnDef_Ex(DataGridViewColumn column, string headerText, bool visible, bool readOnly, bool frozen, bool search, int width)
+        {
+            var property = new Utilities.ClsColumnProperties(column.Name, headerText) { Visible = visible, ReadOnly = readOnly, Frozen = frozen, Search = search };
+            column.HeaderText = headerText;
+            column.Visible = visible;
+            column.ReadOnly = readOnly;
+            column.Frozen = frozen;
+            column.Width = width * 10;
+            return property;
+        }
+
+        /// <summary>Adds the column to the grid.</summary>
+        public DataGridViewColumn AddColumn(DataGridViewColumn column)
+        {
+            if (!Columns.Contains(column))
+                Columns.Add(column);
+            return column;
+        }
     }
 
     /// <summary>How a printed grid lies on the page, the page's size and its margins.</summary>

@@ -107,6 +107,9 @@ namespace UserControls
             set { BackColor = value; }
         }
 
+        /// <summary>The colour of the panel's border shadow (account-group turnover), kept as set.</summary>
+        public Color BordershadowColor { get; set; }
+
         public Color GroupPanelColor
         {
             get { return BackColor; }
@@ -401,6 +404,21 @@ namespace UserControls
 
         // shareholders' purchases: the direction of the panel's gradient
         public LinearGradientMode GradientType { get; set; }
+
+        // sales2: purchase/sale report dialog: the panel's colours and whether its top shape is drawn
+        public Color ColorBackground
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        public Color ForColor
+        {
+            get { return ForeColor; }
+            set { ForeColor = value; }
+        }
+
+        public bool ShowTopShape { get; set; }
 
         // archive templates and SMS services: the title band's arrow, label and image, the border line, the default button
         public Janus.Windows.UI.Dock.PanelArrowPosition ArrowPosition { get; set; }

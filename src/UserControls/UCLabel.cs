@@ -168,6 +168,15 @@ namespace UserControls
             set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Near ? ContentAlignment.MiddleLeft : ContentAlignment.MiddleRight; }
         }
 
+        // sales2: purchase/sale report dialog: the name of the label's caption in the captions' list (none: its own text)
+        public string LocName { get; set; }
+
+        /// <summary>The label's text; "" while it says that the code was not found.</summary>
+        public string TextNotFindNaught()
+        {
+            return Text == Elsanex.Messages.NotFind ? "" : Text;
+        }
+
         // hidden templates: the label shows the item chosen from a list (its DisplayMember), found by its ValueMember
         private object dataSource;
         private int selectedIndex = -1;
@@ -230,7 +239,7 @@ namespace UserControls
                 SelectedIndex = found;
             }
         }
-}
+    }
 
     /// <summary>The label under another name a screen uses.</summary>
     public class UCUCLabel : UCLabel

@@ -659,10 +659,68 @@ namespace Utilities
             DataGridView g = grid;
             SetColumns(ref g);
         }
+        // club2: the reminders' and the CRM parameters' columns
+        /// <summary>Whether the screen's search looks in the column.</summary>
+        public bool Search { get; set; }
+
+        /// <summary>(name, caption, width, shown): the column of the property of that name.</summary>
+        public ClsColumnProperties(string name, string headerText, int width, bool visible) : this(name, headerText, width) { Visible = visible; }
+
+        /// <summary>Adds the column of the property name to the grid with its header, width and alignment, at its place
+        /// (ordinal, from 1), hidden when asked; the group caption, cell style and field type are the grid's own.</summary>
+        public DataGridViewColumn AddColumn(DataGridView grid, string groupCaption, string name, string headerText, int width,
+            Infragistics.Win.UltraWinGrid.HAlign align, Infragistics.Win.UltraWinGrid.UltraGridColumn.UltraGridColumnStyle style,
+            int ordinal, DataBaseControlers.viewCRMParameter.EnTypeFeild type, bool hidden)
+        {
+            Name = name; DataPropertyName = name; HeaderText = headerText; Width = width; Visible = !hidden;
+            Alignment = align == Infragistics.Win.UltraWinGrid.HAlign.Center ? DataGridViewContentAlignment.MiddleCenter
+                : align == Infragistics.Win.UltraWinGrid.HAlign.Left ? DataGridViewContentAlignment.MiddleLeft : DataGridViewContentAlignment.MiddleRight;
+            grid.AutoGenerateColumns = false;
+            SetColumns(ref grid);
+            var added = grid.Columns[name];
+            added.DisplayIndex = Math.Min(Math.Max(ordinal - 1, 0), grid.Columns.Count - 1);
+            return added;
+        }
+
+        // goods movement without warehouse: the name a search of the column goes by
+        /// <summary>The property of the rows the column shows, as a search names it.</summary>
+        public string Alias
+        {
+            get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
+        }
+
+        // sales2: currency price list: the column goes to the grid at that width (a grid whose screen adds its columns shows those alone)
+        public void Add_to_DataGridView_Column(DataGridView grid, int width)
+        {
+            grid.AutoGenerateColumns = false;
+            Width = width;
+            SetColumns(ref grid);
+        }
+
+        // customers of a visitor: a column of the list's property, of its kind, width and place
+        public ClsColumnProperties(System.Collections.IEnumerable source, string name, string headerText, GridviewColumnType_Str type, int width = 100, int displayIndex = -1)
+            : this(name, headerText)
+        {
+            Width = width;
+            DisplayIndex = displayIndex;
+            ColumnType = type;
+            Format = type == GridviewColumnType_Str.DgvIntegerColumn ? "#,0" : type == GridviewColumnType_Str.DgvDecimalColumn3 ? "#,0.###" : Format;
+        }
 
         // marketers' visiting schedules
         /// <summary>The column's Persian title.</summary>
         public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
+
+        // cost (wh2): a summed column given the rows and the value of a row it sums
+        /// <summary>(name, caption, width, text alignment, data type, cell alignment, read only, total, rows, a row's value).</summary>
+        public ClsColumnProperties(string name, string headerText, int width, object textAlign, EnDataType dataType, DataGridViewContentAlignment align,
+            bool readOnly, EnTotalType totalType, System.Collections.IEnumerable rows, Func<dynamic, object> value)
+            : this(name, headerText, width, textAlign, dataType, align, readOnly, totalType, (object)rows, (object)value)
+        {
+        }
+
+        /// <summary>The column's name (the field it shows), as a designer names it.</summary>
+        public string Value { get => Name; set => Name = value; }
 
         // SMS templates: hidden columns, check box columns and the grid column of the settings
         public bool ColumnHidden

@@ -53,8 +53,8 @@ namespace Elsanex.Tests
                 Assert.Equal("2", Label(screen, "laJamTedadFactor"));
 
                 // A from-date after the invoices' date leaves none of them.
-                screen.txtAzTarikh.Text = "1499/12/29";
-                screen.txtTaTarikh.Text = "  /  /    ";
+                Field<Amin8TextBox>(screen, "txtAzTarikh").Text = "1499/12/29";
+                Field<Amin8TextBox>(screen, "txtTaTarikh").Text = "  /  /    ";
                 ((Button)screen.Controls.Find("btnSetFilter", true).Single()).PerformClick();
                 Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("0", Label(screen, "labJamMablagFactor"));
@@ -73,6 +73,16 @@ namespace Elsanex.Tests
         static T Field<T>(object screen, string name)
         {
             return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in Descendants(c))
+                    yield return d;
+            }
         }
 
         /// <summary>Runs an action, closing each message box it shows; gives the messages' texts.</summary>
@@ -177,6 +187,10 @@ namespace Elsanex.Tests
                 Assert.Equal(120m, rows[0].Cells["Fi"].Value);
                 Assert.Equal(510m, rows[0].Cells["sumKhalesForoush"].Value);
                 Assert.Contains("هیچکدام", Label(screen, "lblSearch"));
+
+                // Without the date condition every date counts; a goods group keeps its own goods.
+                var ofGroup2 = clsViewKholaseKharidForosh.SelectGetKholaseKharidForosh(2, Program.User.StartDate, Program.User.EndDate, 0, 0, 0, 0, 0, 0, new System.Collections.Generic.List<int> { -1, -1, -1 });
+                Assert.Equal(new[] { "B7" }, ofGroup2.Select(r => r.CodeShenasaiKala).ToArray());
             }
             finally
             {
@@ -212,6 +226,220 @@ namespace Elsanex.Tests
                 Assert.Equal(5000d, euro.Value);
                 Assert.Equal("20000", boxes[0].Text);
                 screen.Dispose();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PurchaseSaleReportDialogGathersItsConditions()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.title");
+                db.ExecuteCommand("INSERT INTO dbo.title (Code, Name) VALUES ({0}, {1})", 11, "فروش");
+                db.ExecuteCommand("INSERT INTO dbo.title (Code, Name) VALUES ({0}, {1})", 12, "خرید");
+                db.ExecuteCommand("DELETE FROM dbo.store WHERE Code IN (71, 72)");
+                db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 71, "انبار مرکزی");
+                db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type, AnbardariAddam) VALUES ({0}, {1}, 0, 0)", 72, "انبار شعبه");
+                db.ExecuteCommand("DELETE FROM dbo.GorouheKala WHERE idGorouheKala IN (6, 7)");
+                db.ExecuteCommand("INSERT INTO dbo.GorouheKala (idGorouheKala, NameGorouheKala) VALUES ({0}, {1})", 6, "لوازم");
+                db.ExecuteCommand("INSERT INTO dbo.GorouheKala (idGorouheKala, NameGorouheKala) VALUES ({0}, {1})", 7, "ابزار");
+                db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (4500, 450012)");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4500m, "بدهکاران");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Menu__BuySale.ReportBuySell.frmGetBuySaleReport>(main, "گزارش گیری خرید و فروش");
+                var picker = new Menu__BuySale.ReportBuySell.frmSelectCreateFactorType(null, 1, EnSetrr.Browse, Program.User);
+                Assert.True(picker.slct_DoIt());
+                var titles = (System.Data.DataTable)((DataGridView)picker.Controls.Find("grdTitles", true).Single()).DataSource;
+                titles.Rows[1][0] = true;
+                screen.DtSelected = picker.CreateFactorSelectList;
+                Assert.Equal(new[] { 12 }, screen.listTitleCode.ToArray());
+
+                Field<Amin8TextBox>(screen, "txtCodeAnbar").ValueInt = 72;
+                Call(screen, "txtCodeAnbar_Leave", screen, EventArgs.Empty);
+                Assert.Equal("انبار شعبه", screen.NameAnbar);
+                Field<Amin8TextBox>(screen, "txtListCodeAnbar").Text = "71 72";
+                Call(screen, "txtListCodeAnbar_Leave", screen, EventArgs.Empty);
+                Assert.Equal("[ انبار شعبه - انبار مرکزی ]", screen.labListTitleAnbar.Text);
+
+                // A goods group code is confirmed in the group picker, which gives back the group's code and name; -1 is none.
+                Field<Amin8TextBox>(screen, "txtCodeGorouhKala").ValueDecimal = 7m;
+                var picker2 = new Timer { Interval = 50 };
+                picker2.Tick += (s, e) =>
+                {
+                    var groups = Application.OpenForms.OfType<Menu__BuySale.ReportBuySell.frmGroupKala>().FirstOrDefault(f => f.Visible);
+                    if (groups != null) ((Button)groups.Controls.Find("btnOK", true).Single()).PerformClick();
+                };
+                picker2.Start();
+                try { Call(screen, "txtCodeGorouhKala_Leave", screen, EventArgs.Empty); }
+                finally { picker2.Dispose(); }
+                Assert.Equal(7m, screen.CodeGorouhKala);
+                Assert.Equal("ابزار", screen.NameGorouhKala);
+                Field<Amin8TextBox>(screen, "txtCodeGorouhKala").ValueDecimal = -1m;
+                Call(screen, "txtCodeGorouhKala_Leave", screen, EventArgs.Empty);
+                Assert.Equal("...", screen.NameGorouhKala);
+
+                // Codes under 100000 are groups of accounts, longer ones accounts; an unknown code shows "...".
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 4500m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("بدهکاران", screen.NameHesab);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 450012m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("علی رضایی", screen.NameHesab);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 999999m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("...", screen.NameHesab);
+
+                Field<Amin8TextBox>(screen, "txtAzTarikh").Text = "1403/01/01";
+                Field<Amin8TextBox>(screen, "txtTaTarikh").Text = "1403/06/31";
+                Call(screen, "btnOK_Click", screen, EventArgs.Empty);
+                Assert.Equal("1403/01/01", screen.AzTarikh);
+                Assert.Equal("1403/06/31", screen.TaTarikh);
+                picker.Dispose();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CurrencyPriceListShowsTheGoodsWithTheirStockAndAverageRate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala IN (9201, 9202)");
+                db.ExecuteCommand("DELETE FROM dbo.Mojoudi WHERE Code_Kala = 9201");
+                db.ExecuteCommand("DELETE FROM dbo.viewHistoryCurrencyPrice WHERE ID = 9201");
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 9201, NameKala = "میلگرد", PriceForush = 5000 });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 9202, NameKala = "سیمان", PriceForush = 700 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9201, Tarikh = "1403/01/01", Input = 10, Output = 3 });
+                db.viewHistoryCurrencyPrices.InsertOnSubmit(new viewHistoryCurrencyPrice { ID = 9201, Date = new DateTime(2024, 5, 1, 9, 0, 0), Value = 100 });
+                db.viewHistoryCurrencyPrices.InsertOnSubmit(new viewHistoryCurrencyPrice { ID = 9201, Date = new DateTime(2024, 5, 2, 16, 0, 0), Value = 200 });
+                db.viewHistoryCurrencyPrices.InsertOnSubmit(new viewHistoryCurrencyPrice { ID = 9201, Date = new DateTime(2024, 5, 3, 8, 0, 0), Value = null });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "قیمت گذاری کالا با نرخ ارز").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.BrowseSetPriceforWithCurrencyPrice>().Last();
+                var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Name"].Value) == "میلگرد");
+                grid.CurrentCell = row.Cells["Name"];
+                Call(screen, "Evaluate");
+                Assert.Equal("7", Field<Control>(screen, "lab_mojode").Text);
+                // The rate without a value is left out of the average; the last rate set is of the morning of 1403/02/14.
+                Assert.Equal("میانگین 150 تومان", Field<Control>(screen, "lab_Miyangin").Text);
+                Assert.Contains("1403-02-14", Field<Control>(screen, "labelX11").Text);
+                Assert.Contains("صبح", Field<Control>(screen, "labelX11").Text);
+
+                // Searching by name keeps the matching goods only.
+                Field<Amin8TextBox>(screen, "txtCustomerName").Text = "سیم";
+                Call(screen, "DoSearch");
+                Assert.Equal(new[] { "سیمان" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TaxReportDialogTakesASubjectDatesAndAKnownAccount()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش سامانه مودیان").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>().Last();
+                Assert.Equal(EnGovTaxSubject.FactorSale, screen.EGovTaxSubject);
+                Assert.Equal(Enum.GetValues(typeof(EnGovTaxSubject)).Length, Field<ComboBox>(screen, "CmBoxMozoo").Items.Count);
+
+                Field<RadioButton>(screen, "RBtnDate").Checked = true;
+                Assert.False(Field<Panel>(screen, "paFactor").Enabled);
+                Field<RadioButton>(screen, "RBtnFactor").Checked = true;
+                Assert.False(Field<Panel>(screen, "paDate").Enabled);
+                Assert.True(Field<Panel>(screen, "paFactor").Enabled);
+
+                // An account code with no name is refused (answer No: the dialog stays, not confirmed).
+                Field<Control>(screen, "txtCodeHesab").Text = "450012";
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                    var no = box == null ? null : Descendants(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.No);
+                    if (no != null) no.PerformClick(); else if (box != null) box.Close();
+                };
+                timer.Start();
+                try { Call(screen, "btnOK_Click", screen, EventArgs.Empty); }
+                finally { timer.Dispose(); }
+                Assert.False(screen.FormOK);
+                Assert.False(screen.IsDisposed);
+
+                Field<Control>(screen, "laNameHesab").Text = "علی رضایی";
+                Call(screen, "btnOK_Click", screen, EventArgs.Empty);
+                Assert.True(screen.FormOK);
+                Assert.Equal(450012m, screen.CodeHesabDisplayGoodDelivery);
+                Assert.Equal("علی رضایی", screen.NameHesabDisplayGoodDelivery);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TaxStuffDialogKeepsANewNumberOnceAndShowsItsDateInPersian()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM dbo.TaxSeyadBB");
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                Func<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff> open = () =>
+                {
+                    main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت شناسه مالیاتی جدید").PerformClick();
+                    Application.DoEvents();
+                    return main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff>().Last();
+                };
+                Action<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff> fill = screen =>
+                {
+                    Field<Control>(screen, "txtID").Text = "101";
+                    Field<Control>(screen, "TxtDescriptionOfID").Text = "پیچ و مهره";
+                    Field<Control>(screen, "TxtDate").Text = "1403/01/15";
+                    Field<Control>(screen, "TxtType").Text = "کالا";
+                    Field<Control>(screen, "TxtVat").Text = "9";
+                };
+                var first = open();
+                fill(first);
+                Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty));
+                Assert.Equal(DialogResult.OK, first.DResult);
+
+                // The same number again is refused.
+                var second = open();
+                fill(second);
+                Assert.Contains(Messages(() => Call(second, "BtnSave_Click", second, EventArgs.Empty)), m => m.Contains("تکراری"));
+                Assert.Equal(DialogResult.Cancel, second.DResult);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(9, db.TaxSeyadBBs.Single(t => t.ID == 101).Vat);
+
+                var shown = new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Show, Program.User, 101);
+                Assert.Equal("1403/01/15", Field<Control>(shown, "TxtDate").Text);
+                Assert.Equal("پیچ و مهره", Field<Control>(shown, "TxtDescriptionOfID").Text);
+                shown.Dispose();
             }
             finally
             {
