@@ -19,7 +19,7 @@ namespace Elsanex
 	/// Report browser listing each visitor's sales summary per street, with print, navigation,
 	/// sort, search and row-selection commands driven by the bubble bar and shortcut keys.
 	/// </summary>
-	public class Browse_kholaseForoushBazaryabBtafkik : Amin8Form
+	public partial class Browse_kholaseForoushBazaryabBtafkik : Amin8Form
 	{
 		private System.ComponentModel.IContainer components;
 		private NewAmin8DataGridView dgvkholaseForoushBazaryabBtafkik;
@@ -161,6 +161,8 @@ namespace Elsanex
 			// bubbleBarTab1
 			// 
 			this.bubbleBarTab1.Name = "bubbleBarTab1";
+			foreach (var item in new[] { "PrintItem", "PrintItemWithOutPreview", "ExitItem", "HomeItem", "EndItem", "SortItem", "SearchItem", "SelectRowItem", "SelectAllItem", "ReverseSelectItem", "HelpItem" })
+				this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleBarItem { Name = item });
 			// 
 			// lab_search
 			// 
@@ -206,6 +208,7 @@ namespace Elsanex
 			// 
 			// Browse_kholaseForoushBazaryabBtafkik
 			// 
+			this.dgvkholaseForoushBazaryabBtafkik.DataSource = this.bndkholaseForoushBazaryabBtafkik;
 			this.Controls.Add(this.dgvkholaseForoushBazaryabBtafkik);
 			this.Controls.Add(this.lab_search);
 			this.Controls.Add(this.newAmin8GroupPanel1);
@@ -292,43 +295,43 @@ List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3)
 		private void Browse_kholaseForoushBazaryabBtafkik_Load(object sender, EventArgs e)
 		{
 			{
-				BubbleBarItem PrintItem = amin8BubbleBar1.Items("PrintItem");
+				BubbleBarItem PrintItem = (BubbleBarItem)amin8BubbleBar1.Items["PrintItem"];
 				PrintItem.Image = UI_Pics.Print32Pic;
 				PrintItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem ExitItem = amin8BubbleBar1.Items("ExitItem");
+				BubbleBarItem ExitItem = (BubbleBarItem)amin8BubbleBar1.Items["ExitItem"];
 				ExitItem.Image = UI_Pics.Cancel32Pic;
 				ExitItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem HomeItem = amin8BubbleBar1.Items("HomeItem");
+				BubbleBarItem HomeItem = (BubbleBarItem)amin8BubbleBar1.Items["HomeItem"];
 				HomeItem.Image = UI_Pics.Home32Pic;
 				HomeItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem EndItem = amin8BubbleBar1.Items("EndItem");
+				BubbleBarItem EndItem = (BubbleBarItem)amin8BubbleBar1.Items["EndItem"];
 				EndItem.Image = UI_Pics.End32Pic;
 				EndItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem SearchItem = amin8BubbleBar1.Items("SearchItem");
+				BubbleBarItem SearchItem = (BubbleBarItem)amin8BubbleBar1.Items["SearchItem"];
 				SearchItem.Image = UI_Pics.Find32Pic;
 				SearchItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem SortItem = amin8BubbleBar1.Items("SortItem");
+				BubbleBarItem SortItem = (BubbleBarItem)amin8BubbleBar1.Items["SortItem"];
 				SortItem.Image = UI_Pics.ShortUp32Pic;
 				SortItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem SelectRowItem = amin8BubbleBar1.Items("SelectRowItem");
+				BubbleBarItem SelectRowItem = (BubbleBarItem)amin8BubbleBar1.Items["SelectRowItem"];
 				SelectRowItem.Image = UI_Pics.CheckCircle32Pic;
 				SelectRowItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem SelectAllItem = amin8BubbleBar1.Items("SelectAllItem");
+				BubbleBarItem SelectAllItem = (BubbleBarItem)amin8BubbleBar1.Items["SelectAllItem"];
 				SelectAllItem.Image = UI_Pics.CheckAll32Pic;
 				SelectAllItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem ReverseSelectItem = amin8BubbleBar1.Items("ReverseSelectItem");
+				BubbleBarItem ReverseSelectItem = (BubbleBarItem)amin8BubbleBar1.Items["ReverseSelectItem"];
 				ReverseSelectItem.Image = UI_Pics.CheckReverse32Pic;
 				ReverseSelectItem.ImageFixedSize = new Size(30, 30);
 
-				BubbleBarItem HelpItem = amin8BubbleBar1.Items("HelpItem");
+				BubbleBarItem HelpItem = (BubbleBarItem)amin8BubbleBar1.Items["HelpItem"];
 				HelpItem.Image = UI_Pics.helpForm32Pic;
 				HelpItem.ImageFixedSize = new Size(30, 30);
 
@@ -939,7 +942,7 @@ List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3)
 			int FormType = 0;
 			// The search filters rows through filterMethod, so its property names must match the
 			// column mapping names set in the constructor.
-			clsSearch search = new clsSearch(CommandKey, typeof(TeldaVio.Browse_Hesab), FormType, currentUsers);
+			clsSearch search = new clsSearch(CommandKey, typeof(Browse_KartHesab), FormType, currentUsers);
 			search.ControlerFilterOn = filterMethod;
 		} 
 

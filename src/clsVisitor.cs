@@ -45,6 +45,14 @@ namespace Elsanex
         #region kholaseForoushBazaryabBtafkik
         public void kholaseForoushBazaryabBtafkik(EnSetrr ESetrr, user CurrentUsers)
         {
+            // No parameter dialog stands in the program: this year to today, every warehouse and account, and every
+            // floating level at the first level (the screen reads its rows only for the levels named).
+            string today = PersianDate.ToShamsi(System.DateTime.Today);
+            List<long> levels;
+            using (var db = new LinqDataBaseDataContext())
+                levels = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(db.ViewLevelAfloats, v => v.IDLevelAfloat)));
+            Global.gMainForm.OpenScreen(new Browse_kholaseForoushBazaryabBtafkik(ESetrr, CurrentUsers, today.Substring(0, 4) + "/01/01", today, 0, "", 0, "", 0, "", "", "",
+                levels, new List<long>(), new List<long>()));
         }
         #endregion
 

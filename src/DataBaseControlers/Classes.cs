@@ -810,8 +810,22 @@ namespace DataBaseControlers
 
     public partial class clsSearch
     {
-        public string ControlerFilterOn { get; set; }
+        public object ControlerFilterOn { get; set; }
         public clsSearch() { }
+
+        // marketers' sales per street: the search of a screen (its key, the screen it picks from, its kind, its user)
+        public clsSearch(string commandKey, System.Type form, int formType, user currentUser)
+        {
+            CommandKey = commandKey;
+            Form = form;
+            FormType = formType;
+            CurrentUser = currentUser;
+        }
+
+        public string CommandKey { get; }
+        public System.Type Form { get; }
+        public int FormType { get; }
+        public user CurrentUser { get; }
     }
 
     public partial class clsSelection
@@ -830,6 +844,14 @@ namespace DataBaseControlers
 
     public partial class clsShortcutKey
     {
+        /// <summary>The shortcut keys of the screens' buttons: by the screen's key, the button's name.</summary>
+        public static System.Collections.Generic.Dictionary<string, System.Windows.Forms.Keys> Keys { get; } = new System.Collections.Generic.Dictionary<string, System.Windows.Forms.Keys>();
+
+        /// <summary>Keeps the key of the screen's button (its caption shows it).</summary>
+        public clsShortcutKey(string commandKey, string itemName, string caption, System.Windows.Forms.Keys key)
+        {
+            Keys[commandKey + "/" + itemName] = key;
+        }
     }
 
     public partial class clsStringFormating

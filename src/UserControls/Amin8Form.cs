@@ -1515,6 +1515,22 @@ namespace Elsanex
 
             /// <summary>The tabs the screens open in; the main window opens them as MDI children, so none.</summary>
             public TabControl TabControlFormMain { get { return null; } }
+
+            // marketers' sales per street: where the report definitions are, the report window and the printer
+            public string PrintOutPath => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports") + System.IO.Path.DirectorySeparatorChar;
+            public string PrinterName { get; set; }
+
+            /// <summary>A window showing the report.</summary>
+            public Form XReport(Microsoft.Reporting.WinForms.LocalReport report)
+            {
+                return report.ToPlainReport().CreateWindow();
+            }
+
+            /// <summary>Prints the report on the printer (the default one when none is named).</summary>
+            public void PrintReport(Microsoft.Reporting.WinForms.LocalReport report, string printerName)
+            {
+                report.ToPlainReport().Print(printerName);
+            }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>

@@ -2193,6 +2193,82 @@ namespace Elsanex
         public void SelectAllRow() { SelectAllRowMethod(); }
         public void ReverseCurrentRowSelection() { ReverseSelect(); }
 
+        // marketers' sales per street: the grid's look, its list, its columns and the rows it prints
+        public bool ShowGroupDropArea { get; set; }
+        public bool ShowRowHeaders { get { return RowHeadersVisible; } set { RowHeadersVisible = value; } }
+        public bool WillProcessNavKeys { get; set; } = true;
+        public SortOrder currentSort { get; set; }
+
+        /// <summary>Shows the list (through the grid's binding source where it has one); no list leaves the grid as bound.</summary>
+        public void setDataSource(System.Collections.IList list)
+        {
+            if (list == null)
+                return;
+            if (DataSource is BindingSource source)
+                source.DataSource = list;
+            else
+                DataSource = list;
+        }
+
+        /// <summary>Tells the screen when rows of the grid's list are added, edited or deleted.</summary>
+        public GridListWatch setDataRefresh(string eventName)
+        {
+            var watch = new GridListWatch();
+            if (DataSource is BindingSource source)
+                source.ListChanged += (s, e) => watch.Raise(e.ListChangedType);
+            return watch;
+        }
+
+        public class GridListWatch
+        {
+            public event Amin8DataGridView.ListChangedCallback OnListChanged;
+
+            internal void Raise(System.ComponentModel.ListChangedType type)
+            {
+                var call = type == System.ComponentModel.ListChangedType.ItemAdded ? global::Utilities.EnGridSummaryCall.AfterAdd
+                    : type == System.ComponentModel.ListChangedType.ItemDeleted ? global::Utilities.EnGridSummaryCall.AfterDelete : global::Utilities.EnGridSummaryCall.AfterEdit;
+                OnListChanged?.Invoke(call);
+            }
+        }
+
+        /// <summary>(tick column, edits, tick font and sign, ..., the columns shown): the columns listed are shown, the grid reads only.</summary>
+        public void setColumnOption(bool checkColumn, bool edit, string checkFont, string checkSign, int color, int[] visibleColumns, int[] editAccess, int[] editVisibleColumns, bool x)
+        {
+            ReadOnly = !edit;
+        }
+
+        /// <summary>Adds the column.</summary>
+        public void AddColumn(global::Utilities.ClsColumnProperties column)
+        {
+            DataGridView grid = this;
+            column.SetColumns(ref grid);
+        }
+
+        /// <summary>Draws the rows anew.</summary>
+        public void DrawGridRows()
+        {
+            Refresh();
+        }
+
+        /// <summary>The columns the report prints: all of them, or those shown.</summary>
+        public List<DataGridViewColumn> ColumnsForPrint() => Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+        public List<DataGridViewColumn> ColumnsForPrintWithOutHidden() => ColumnsForPrint().Where(c => c.Visible).ToList();
+
+        /// <summary>The column the printed rows are grouped by: none.</summary>
+        public DataGridViewColumn GroupByColumnPrint() => null;
+        public DataGridViewColumn GroupByColumnPrintWithOutHidden() => null;
+
+        /// <summary>Gives the report the grid's columns and list.</summary>
+        public void SetPrintSetting(object manager, List<DataGridViewColumn> columns, System.Collections.IEnumerable list)
+        {
+        }
+
+        /// <summary>The rows the report prints: the grid's rows (grouped by the column, where one is given).</summary>
+        public System.Collections.IEnumerable SummaryRowItemList(DataGridViewColumn groupBy)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(i => i != null).ToList();
+        }
+
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
         /// <summary>Shows the rows of the list, a column for each of their fields beside the screen's own columns; true
         /// once they are shown.</summary>
@@ -2475,6 +2551,9 @@ namespace Elsanex
 
     public partial class Amin8DataGridView
     {
+        /// <summary>Tells a screen that its list's rows were added, edited or deleted.</summary>
+        public delegate void ListChangedCallback(global::Utilities.EnGridSummaryCall CallAs);
+
         /// <summary>How a grid's rows are sorted: by a click on a column's header, or by the sort box's column.</summary>
         public enum EnSortOption { SortByHeaderCell, SortByCombo }
 

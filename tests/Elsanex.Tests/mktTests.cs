@@ -240,5 +240,32 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void SalesSummaryPerStreetTotalsEachVisitorsStreetAndWhatIsLeftOfItsInvoices()
+        {
+            string today = PersianDate.ToShamsi(DateTime.Today);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Street = 41, Return = false, Mablagh = 300000m, Takhfif = 10000m, Maliyat = 27000m, Naghd = 100000m },
+                    new { Street = 41, Return = true, Mablagh = 50000m, Takhfif = 0m, Maliyat = 4500m, Naghd = 0m },
+                    new { Street = 42, Return = false, Mablagh = 80000m, Takhfif = 0m, Maliyat = 0m, Naghd = 80000m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, IDLevel1, CodeVisitor, NameVisitor, CodeStreet, NameStreet, IsBargasht, Mablagh, Takhfif, Maliyat, Naghd) " +
+                        "VALUES ({0}, 7100, 9171, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8})", today, "ویزیتور جنوب", f.Street, "مسیر " + f.Street, f.Return, f.Mablagh, f.Takhfif, f.Maliyat, f.Naghd);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "خلاصه فروش بازاریاب به تفکیک مسیر").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_kholaseForoushBazaryabBtafkik>().Last();
+                Application.DoEvents();
+                var rows = All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewkholaseForoushBazaryabBtafkik)r.DataBoundItem)
+                    .Where(r => r.CodeVisitor == 9171).ToList();
+                Assert.Equal(new[] { 41, 42 }, rows.Select(r => r.CodeStreet));
+                Assert.Equal(1, rows[0].TedadFactor);
+                Assert.Equal(50000, rows[0].BargForoush);
+                // 300,000 less 10,000 with 27,000 tax, less the return's 54,500, less the 100,000 paid.
+                Assert.Equal(162500, rows[0].MandehFactor);
+                Assert.Equal(0, rows[1].MandehFactor);
+            }
+        }
     }
 }
