@@ -64,6 +64,18 @@ namespace Elsanex
                 return new Menu__Cost.ReportCost.Browse_CostReportEfflciencyKup(EnSetrr.Browse, Program.User, first == null ? 0 : first.CostDomain_ID, "",
                     new clsViewCostWorkStation { CostWorkStation_ID = first == null ? 0 : first.Cost_WorkStation_ID });
             });
+            // the coupon consumption over the year of the goods item, cost domain and workstation of the latest line
+            AddScreen(mnuCost, "مصرف کوپن ایستگاه کاری", () =>
+            {
+                var last = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostWorkStationMasrafKup>().OrderByDescending(r => r.RadifCostWorkStationMasrafKup_ID).FirstOrDefault()
+                    ?? new clsViewCostWorkStationMasrafKup();
+                return new Browse_CostWorkStationMasrafKup(EnSetrr.Browse, Program.User, last.CodeKala, last.CostDomainID, "", last.WorkStationID, "",
+                    string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString);
+            });
+            // the sales of the year of every goods item and store, with the customers' cities and phones
+            AddScreen(mnuCost, "فروش کالا با شهر", () => new Menu__Cost.ReportCost.Browse_ReportForoshWithCity(EnSetrr.Browse, Program.User,
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, "", 0, "", 0, "",
+                new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), ""));
         }
     }
 }

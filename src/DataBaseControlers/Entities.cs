@@ -117,9 +117,8 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class delegate_EditSMSService
-    {
-    }
+    /// <summary>An action of the SMS services (add, edit, group send), for the screen's use.</summary>
+    public delegate void delegate_EditSMSService(global::Utilities.EnSetrr setrr);
 
     public partial class dlgOnListChange
     {
@@ -164,10 +163,22 @@ namespace DataBaseControlers
         public decimal Code_system_asnad { get; set; }
     }
 
+    /// <summary>A template hidden from a user (table dbo.hidentemplate): the template's ID and the user's.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.hidentemplate")]
     public partial class hidentemplate
     {
-        public int ID { get; set; }
-        public long IDUser { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public long IDUser { get; set; }
+
+        /// <summary>Gives the user back every template hidden from them.</summary>
+        public static void DeleteByUser(int idUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.hidentemplates.DeleteAllOnSubmit(db.hidentemplates.Where(h => h.IDUser == idUser));
+                db.SubmitChanges();
+            }
+        }
     }
 
     public enum idPermission
@@ -278,10 +289,6 @@ namespace DataBaseControlers
     }
 
     public partial class surface
-    {
-    }
-
-    public partial class taTblTemplate
     {
     }
 

@@ -572,6 +572,9 @@ namespace DataBaseControlers
     {
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public string Title { get; set; }
+        [Column] public int Template_Id { get; set; }
+        [Column] public string Template_Name { get; set; }
+        [Column] public string Template_Text { get; set; }
     }
 
     /// <summary>An invoice header with its tax-office bill (table dbo.headerfactor).</summary>
@@ -631,6 +634,9 @@ namespace DataBaseControlers
         [Column] public int code_cala { get; set; }
         [Column] public string name { get; set; }
         [Column] public string fanni { get; set; }
+
+        /// <summary>The table a list's warehouse column takes the warehouses' names from.</summary>
+        public const string pcode = "anbar";
     }
 
     /// <summary>An invoice (table dbo.factor): its number and whether it is a purchase or a sale (kh_for).</summary>

@@ -158,11 +158,19 @@ namespace DataBaseControlers
 
     public partial class ViewHidenTemplate
     {
-        public long ChkTemplate_ID { get; set; }
+        public int ChkTemplate_ID { get; set; }
         public string fullname { get; set; }
         public long iduser { get; set; }
         public string UserName { get; set; }
         public ViewHidenTemplate() { }
+
+        /// <summary>The template hidden from the user of that name.</summary>
+        public ViewHidenTemplate(int chkTemplateID, int idUser, string fullName)
+        {
+            ChkTemplate_ID = chkTemplateID;
+            iduser = idUser;
+            fullname = fullName;
+        }
     }
 
     public partial class ViewKarkerdKoliBazaryab
@@ -1010,12 +1018,30 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A movement of goods recorded without its warehouse's documents (an invoice's row): its place, the
+    /// invoice, customer and date, the goods, quantity and packs, the warehouse named on it and the sale's amount.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewVorodKhorojNotAnbar")]
     public partial class clsViewVorodKhorojNotAnbar
     {
-        public int Anbar { get; set; }
-        public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int Radif { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Kh_for { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Factor { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Code_cala { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Tedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal Baste { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Anbar { get; set; }
+        [System.Data.Linq.Mapping.Column] public int RadifFactor { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal MablagForoush { get; set; }
         public string lstSrcAnbar { get; set; }
         public string lstSrcCode_cala { get; set; }
+
+        /// <summary>Every movement, by date and place.</summary>
+        public static System.Collections.Generic.List<clsViewVorodKhorojNotAnbar> SelectAll()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewVorodKhorojNotAnbar>().OrderBy(v => v.Date).ThenBy(v => v.Radif).ToList();
+        }
     }
 
     public partial class clsViewWorkflow
@@ -1317,17 +1343,46 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>An SMS service (automatic sending) with its template's name and the names of its kinds of sending and
+    /// of archive.</summary>
     public partial class viewSMSService
     {
+        public int SmsService_ID { get; set; }
         public string BayganiTypeName { get; set; }
         public string name { get; set; }
         public string SendTypeName { get; set; }
         public static DataBaseControlers.LinqDataBaseDataContext DB { get; set; }
-        public static string FilterExpression { get; set; }
+        /// <summary>The filter of each column the list is searched on, by the view's property name.</summary>
+        public static Dictionary<string, Delegate> FilterExpression { get; } = new Dictionary<string, Delegate>();
         public string Template_Name { get; set; }
         public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
         public viewSMSService() { }
         public viewSMSService(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
+
+        /// <summary>The view's property of a column's name (any case); the name itself where there is none.</summary>
+        public static string PropertyVarNameConvertor(string name)
+        {
+            var property = typeof(viewSMSService).GetProperties().FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+            return property == null ? name : property.Name;
+        }
+
+        /// <summary>The active services, with their template's title, by name.</summary>
+        public List<viewSMSService> SelectAll()
+        {
+            var db = DataContext ?? DB ?? new LinqDataBaseDataContext();
+            return (from s in db.smsservices
+                    where s.Active
+                    join t in db.tblchktemplates on s.Template_ID equals t.TblChkTemplateId into templates
+                    from t in templates.DefaultIfEmpty()
+                    orderby s.Name
+                    select new { s.Id, s.Name, Template = t == null ? null : t.Title, s.SendType, s.BayganiType }).ToList()
+                .Select(s => new viewSMSService
+                {
+                    SmsService_ID = s.Id, name = s.Name, Template_Name = s.Template,
+                    SendTypeName = Convert.ToString(s.SendType),
+                    BayganiTypeName = Convert.ToString(s.BayganiType)
+                }).ToList();
+        }
     }
 
     public partial class viewTel

@@ -3806,6 +3806,210 @@ namespace Elsanex
             }
         }
 
+        /// <summary>A message to the user under that caption, with the icon of its kind.</summary>
+        protected void ShowMessage(string caption, string text, InformationPrompt prompt)
+        {
+            MessageBox.Show(this, text, caption, MessageBoxButtons.OK, prompt == InformationPrompt.Error ? MessageBoxIcon.Error
+                : prompt == InformationPrompt.Yellow ? MessageBoxIcon.Warning : MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+        }
+
+        /// <summary>What the operation keys of an add/edit screen do (exit, save, cancel, edit, delete).</summary>
+        public IDBtnOperation PropIDBtnOperation { get; } = new IDBtnOperation();
+
+        /// <summary>After a record is saved the add/edit screen is done: it closes with OK.</summary>
+        protected void OnClick_btnSave()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>The edit button turns the screen to editing the record it shows.</summary>
+        protected void OnClick_btnEslah()
+        {
+            ESetrr = EnSetrr.Edit;
+        }
+
+        protected void OnClick_btnCancel()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>After a record is deleted the add/edit screen is done: it closes with OK.</summary>
+        protected void OnClick_btnDelete()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        public void SetActiveControl(Control control)
+        {
+            ActiveControl = control;
+        }
+
+        /// <summary>The question a warning asks before the selected row is deleted.</summary>
+        protected string CurentSel
+        {
+            get { return "ردیف انتخاب شده حذف شود؟"; }
+        }
+        // goods movement without warehouse: the list screens' searches, keys, sort, search and print
+        /// <summary>Whether a search's conditions are joined with OR (any holds) rather than AND.</summary>
+        protected bool goSearch;
+
+        /// <summary>The conditions of the searches made on the screen's list.</summary>
+        protected System.Collections.IList lstSearchExpresion;
+
+        /// <summary>A search runs in the property of that name (whose values are of the type).</summary>
+        protected List<string> lstViewSearchProperties(string propertyName, Type type)
+        {
+            return lstViewSearchProperties(propertyName);
+        }
+
+        /// <summary>The condition of a row the screen has tested itself: it holds (NotEqual: it does not).</summary>
+        protected System.Linq.Expressions.Expression<Func<object, bool>> filterMethod_Or_And(FilterOperand filterOperand, bool holds, bool orAnd)
+        {
+            bool result = filterOperand == FilterOperand.NotEqual ? !holds : holds;
+            return row => result;
+        }
+
+        protected KeyActions lMethodCtrlF { get { return new KeyActions(this, Keys.Control | Keys.F); } }
+        protected KeyActions lMethodF3 { get { return new KeyActions(this, Keys.F3); } }
+        protected KeyActions lMethodCtrlP { get { return new KeyActions(this, Keys.Control | Keys.P); } }
+        protected KeyActions lMethodCtrlEnter { get { return new KeyActions(this, Keys.Control | Keys.Enter); } }
+        protected KeyActions lMethodHome { get { return new KeyActions(this, Keys.Home); } }
+        protected KeyActions lMethodF6 { get { return new KeyActions(this, Keys.F6); } }
+        protected KeyActions lMethodF7 { get { return new KeyActions(this, Keys.F7); } }
+
+        /// <summary>Sorts the grid on its current column, the other way round each time.</summary>
+        protected void SortGrid(DataGridView grid)
+        {
+            if (grid.CurrentCell == null)
+                return;
+            var column = grid.Columns[grid.CurrentCell.ColumnIndex];
+            bool ascending = grid.SortedColumn != column || grid.SortOrder != SortOrder.Ascending;
+            grid.Sort(column, ascending ? System.ComponentModel.ListSortDirection.Ascending : System.ComponentModel.ListSortDirection.Descending);
+        }
+
+        /// <summary>Asks for a text and moves to the first row whose cell in the current column starts with it.</summary>
+        protected void SearchGrid(bool fromCurrentColumn, DataGridView grid)
+        {
+            int column = fromCurrentColumn && grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : 0;
+            if (column < grid.Columns.Count)
+                grid.SelectCellwithWChar(column, grid.Columns[column].Name, "جستجو");
+        }
+
+        /// <summary>Prints the grid's shown columns and rows under the screen's title (preview: in the report window first).</summary>
+        protected void DoPrint_DGV(bool preview, DataGridView grid)
+        {
+            var columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var table = new System.Data.DataTable(Name);
+            foreach (var c in columns)
+                table.Columns.Add(c.HeaderText == "" || table.Columns.Contains(c.HeaderText) ? c.Name : c.HeaderText);
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow)
+                    table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            var report = new Stubs.Reports.PlainReport { Title = Text };
+            report.AddData(table.TableName, table);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
+        // invoices between two numbers: the session the screen works in, and its group panel's look
+        protected static CurrentSession current
+        {
+            get { return CurrentSession.Instance; }
+        }
+
+        /// <summary>Gives the group panel the look of the screens' panels (right to left, the session's controls).</summary>
+        protected void FillUCPanelProperties(UserControls.NewUCGroupPanel panel)
+        {
+            panel.RightToLeft = RightToLeft.Yes;
+            if (!current.ActiveList.Contains(panel))
+                current.ActiveList.Add(panel);
+        }
+
+        // invoices with due dates: the program's settings the screen reads
+        protected ApplicationSetting currApplicationSetting
+        {
+            get { return ApplicationSetting.Current; }
+        }
+
+        // orders (sefaresh): a grid after a cell's edit
+        /// <summary>Shows the grid's rows anew, with the values the end of an edit wrote into them.</summary>
+        protected void MoveColumn4Refresh(DataGridView grid)
+        {
+            grid.Refresh();
+        }
+
+        // reserved invoices: the looks of a screen's columns, given by their names
+        /// <summary>Gives the column named by each property of the object, in each of the screen's grids that has it, the look the property holds.</summary>
+        public void ColumnStyle(object styles)
+        {
+            var grids = new List<DataGridView>();
+            var controls = new Stack<Control>(new Control[] { this });
+            while (controls.Count > 0)
+            {
+                var control = controls.Pop();
+                if (control is DataGridView)
+                    grids.Add((DataGridView)control);
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            foreach (var property in styles.GetType().GetProperties())
+                foreach (var grid in grids)
+                {
+                    var column = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == property.Name || c.DataPropertyName == property.Name);
+                    var style = property.GetValue(styles, null) as KarinDataGridStyle;
+                    if (column != null && style != null)
+                        style.ApplyTo(column);
+                }
+        }
+
+        // club2: the CRM screens' keys, the column chooser, the screen's colours
+        /// <summary>The screen's action for Ctrl+Up.</summary>
+        public Action Key_CtrlUp { set { AddKey(Keys.Control | Keys.Up, value); } }
+        /// <summary>The screen's action for Ctrl+Down.</summary>
+        public Action Key_CtrlDown { set { AddKey(Keys.Control | Keys.Down, value); } }
+        /// <summary>The screen's action for Home.</summary>
+        public Action Key_Home { set { AddKey(Keys.Home, value); } }
+        /// <summary>The screen's action for End.</summary>
+        public Action Key_End { set { AddKey(Keys.End, value); } }
+
+        /// <summary>The window where the user shows or hides the columns of the screen's grid.</summary>
+        protected void SetColumn(Form screen, DataBaseControlers.LinqDataBaseDataContext db)
+        {
+            var grid = ControlsOf<DataGridView>(screen).FirstOrDefault();
+            if (grid != null)
+                using (var selector = new DataGridViewColumnSelector(grid.Columns))
+                    selector.ShowDialog(screen);
+        }
+
+        /// <summary>How a screen that picks rows was left (Ok: its choice stands).</summary>
+        public FormResult FormResult { get; set; }
+
+        private ScreenColors colorScheme;
+
+        /// <summary>The screen's colours by name ("Form.1": the screen's own background).</summary>
+        public ScreenColors ColorScheme
+        {
+            get { return colorScheme ?? (colorScheme = new ScreenColors(this)); }
+        }
+
+        public class ScreenColors
+        {
+            readonly Form form;
+
+            public ScreenColors(Form form)
+            {
+                this.form = form;
+            }
+
+            /// <summary>The colour of that name: the screen's background, or its text colour for "Text".</summary>
+            public System.Drawing.Color GetRequiredColor(string name)
+            {
+                return name == "Text" ? form.ForeColor : form.BackColor;
+            }
+        }
         // sales2: the screen leaves its busy state (the wait cursor) when its work is done or dropped
         protected void UnMakeBusy()
         {
@@ -3937,6 +4141,184 @@ namespace Elsanex
             get { return new KeyTool(this, () => ProcessTabKey(false)); }
         }
 
+        // sales2: purchase/sale report dialog: the colours of the confirm and exit buttons, the screen's controls in order, right to left
+        public class FormUserColors
+        {
+            public System.Drawing.Color pOkFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+            public System.Drawing.Color pExitFctColor { get; set; } = System.Drawing.SystemColors.ActiveCaption;
+        }
+
+        protected FormUserColors amin8FormUsers { get; } = new FormUserColors();
+
+        /// <summary>Adds the panel's controls (and theirs) to the screen's controls, in the order they stand.</summary>
+        protected void AddControlToList(Control panel)
+        {
+            if (FormElements == null)
+                FormElements = new List<Control>();
+            FormElements.AddRange(AllControls(panel).Where(c => !FormElements.Contains(c)).ToList());
+        }
+
+        /// <summary>Lays the control and all it holds out from right to left.</summary>
+        protected void SetRightLeftControls(Control control)
+        {
+            control.RightToLeft = RightToLeft.Yes;
+            foreach (Control c in AllControls(control))
+                c.RightToLeft = RightToLeft.Yes;
+        }
+
+        /// <summary>Whether the screen is shown as a dialog.</summary>
+        protected bool pAmin8FormShowDialog
+        {
+            get { return Modal; }
+        }
+
+        // sales2: currency price list: the screen's status message, its place and way into view, its bar's search panel,
+        // refresh, selection and record count, its search and its columns by name
+        /// <summary>The status the screen shows (the message's text).</summary>
+        public string StatusMessage { get; private set; }
+
+        protected void Task_ChangeStatusMessage(Elsanex.Menu__Cost.enMessage message)
+        {
+            var field = typeof(Elsanex.Menu__Cost.enMessage).GetField(message.ToString());
+            var description = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            StatusMessage = description != null ? description.Description : message.ToString().Replace('_', ' ').Trim();
+        }
+
+        /// <summary>Puts the screen in the middle of the main window (of the screen, when it stands alone).</summary>
+        protected void AdjustLocation()
+        {
+            Control parent = MdiParent;
+            var area = parent != null ? parent.ClientRectangle : Screen.FromControl(this).WorkingArea;
+            Location = new System.Drawing.Point(Math.Max(0, (area.Width - Width) / 2), Math.Max(0, (area.Height - Height) / 2));
+        }
+
+        /// <summary>Brings the screen into view (a fade ends fully shown).</summary>
+        protected void DoShowInEffect(enTypeShow typeShow)
+        {
+            if (TopLevel && MdiParent == null)
+                Opacity = 1;
+        }
+
+        /// <summary>Shows the search panel when it is hidden and hides it when shown; the other panel keeps the rest.</summary>
+        protected void Task_BubbleBarSimple_ShowSearchPanel(Control searchPanel, bool visible, Control otherPanel)
+        {
+            searchPanel.Visible = !visible;
+            otherPanel.Dock = DockStyle.Fill;
+        }
+
+        /// <summary>Reads the screen's rows again (its own fetch).</summary>
+        protected void Task_BubbleBarSimple_Refresh()
+        {
+            var fetch = GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .FirstOrDefault(m => m.Name == "fetch" && (m.GetParameters().Length == 0 || m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(bool)));
+            if (fetch != null)
+                fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
+        }
+
+        protected void Task_BubbleBarSimple_SelectAll(DataGridView grid)
+        {
+            grid.SelectAll();
+        }
+
+        /// <summary>Shows on the bar which of the records is current: "record n of m".</summary>
+        protected void Task_BubbleBarSimple_SetPageNumberAndCenter(Amin8BubbleBar bar, int count, int position, int width)
+        {
+            bar.Text = count <= 0 ? "" : "رکورد " + (position + 1) + " از " + count;
+        }
+
+        /// <summary>The number of the rows the screen's grid shows.</summary>
+        protected int Record_Count
+        {
+            get
+            {
+                DataGridView grid = GridHandle;
+                return grid == null ? 0 : grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            }
+        }
+
+        /// <summary>What the screen's list is searched by (its rows' name unless the screen says another property).</summary>
+        protected SearchedByState SearchedBy { get; } = new SearchedByState { PropertyName = "Name" };
+
+        /// <summary>Whether the screen's reports are open.</summary>
+        protected bool frmlblReports { get; set; }
+
+        // sales2: tax report dialog: a child dialog made, set up and shown, and what follows its OK; the screen's controls enabled again
+        protected void DoShowChild<T>(Action<T> setUp, Action<T> afterOK) where T : Form, new()
+        {
+            using (var child = new T())
+            {
+                setUp(child);
+                if (child.ShowDialog(this) == DialogResult.OK)
+                    afterOK(child);
+            }
+        }
+
+        protected void DoEnable()
+        {
+            Enabled = true;
+            foreach (Control c in Controls)
+                c.Enabled = true;
+        }
+
+        // sales2: tax stuff dialog: the state the screen is in, and its keys bound with the handler each runs
+        public EnSetrr EStatus
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A key of the screen and the handler it runs (the action stands for the same command).</summary>
+        public class KeyActionDictionary
+        {
+            public KeyActionDictionary(Action action, KeyEventHandler handler, EnShortcuts shortcut, string name)
+            {
+                Action = action;
+                Handler = handler;
+                Key = shortcut == EnShortcuts.ESC ? Keys.Escape : (Keys)Enum.Parse(typeof(Keys), shortcut.ToString());
+                Name = name;
+            }
+
+            public Action Action { get; private set; }
+            public KeyEventHandler Handler { get; private set; }
+            public Keys Key { get; private set; }
+            public string Name { get; private set; }
+        }
+
+        protected void AddKeyAction(KeyActionDictionary keyAction)
+        {
+            AddKey(keyAction.Key, () => keyAction.Handler(this, new KeyEventArgs(keyAction.Key)));
+        }
+
+        /// <summary>The screen's grid's columns, made by name.</summary>
+        protected GridColumns ColumnProperties
+        {
+            get { return new GridColumns(GridHandle); }
+        }
+
+        public class GridColumns
+        {
+            private readonly DataGridView grid;
+
+            public GridColumns(DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            /// <summary>Adds a read-only column showing the property, with its caption, width, alignment and format.</summary>
+            public ClsColumnProperties Add_Column(string name, string headerText, int width, System.Windows.Forms.DataGridViewContentAlignment alignment, string toolTip, string format,
+                bool b1, bool b2, bool b3, bool b4, bool b5, bool b6, bool b7, bool b8, int maximumWidth)
+            {
+                var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
+                DataGridView g = grid;
+                if (g != null)
+                {
+                    g.AutoGenerateColumns = false;
+                    column.SetColumns(ref g);
+                }
+                return column;
+            }
+        }
+
         // warehouse (wh2): the record dialogs of the manufacturing formulas
         /// <summary>Whether the user asked to edit the record the dialog shows.</summary>
         protected bool EditSupplied { get; set; }
@@ -4060,6 +4442,150 @@ namespace Elsanex
         protected bool IsFocusOnGridEx(DataGridView grid)
         {
             return grid != null && grid.ContainsFocus;
+        }
+
+        // SMS services: the screen's list read again, the settings of its custom buttons, and its grid's tools
+        /// <summary>The filters of the screen's columns, by column.</summary>
+        public Dictionary<string, Delegate> FilterExpression { get; } = new Dictionary<string, Delegate>();
+
+        /// <summary>Reads the screen's rows again (its own Fetch).</summary>
+        public void DoRefresh()
+        {
+            var fetch = GetType().GetMethod("Fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, Type.EmptyTypes, null);
+            if (fetch != null)
+                fetch.Invoke(this, null);
+        }
+
+        /// <summary>The screen's custom buttons (group Custom): their codes, titles, classes, start methods and parameters;
+        /// none are kept.</summary>
+        protected System.Data.DataTable dt = CustomButtons();
+
+        private static System.Data.DataTable CustomButtons()
+        {
+            var table = new System.Data.DataTable();
+            foreach (string column in new[] { "SettingGroup", "Code", "Title", "Class", "StartMethod", "Parameters" })
+                table.Columns.Add(column);
+            return table;
+        }
+
+        protected void DoGridSetting()
+        {
+            if (GridHandle != null)
+                new UserControls.frm_Amin8DynamicColumnVisualSetting(CurrentUser, GridHandle).ShowDialog(this);
+        }
+
+        protected void DoExportToWord()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToWord(Text);
+        }
+
+        protected void DoExportToExcel()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToExcel(Text);
+        }
+
+        // archive templates: a screen drawn "transparent" takes the colour of a window (a form has nothing behind it)
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? System.Drawing.SystemColors.Control : value; }
+        }
+
+        // archive templates: the key handler a screen hooks to its grid, its loading flags and the layout of its grid
+        protected void KeyPressHandler(object sender, KeyEventArgs e)
+        {
+            KeyAct(sender, e);
+        }
+
+        /// <summary>Set while the screen reads its rows.</summary>
+        protected bool fetching;
+
+        /// <summary>Set while the screen loads.</summary>
+        protected bool form_load;
+
+        /// <summary>Gives the grid the column widths its user saved for the screen.</summary>
+        protected void IniGridUser(Amin8DataGridView grid)
+        {
+            grid.ApplySetting(Name);
+        }
+
+        /// <summary>Gives the grid the program's common look.</summary>
+        protected void GridStruct(ref Amin8DataGridView grid)
+        {
+            ClsMain.DataGridViewSetting(grid);
+        }
+
+        /// <summary>The display the screen is laid out for.</summary>
+        public ScreenDesignInfo ScreenDesign
+        {
+            get { return new ScreenDesignInfo(); }
+        }
+
+        public class ScreenDesignInfo
+        {
+            /// <summary>A display at least 1280 points wide (the screens show their big icons there).</summary>
+            public bool IsBigScreen
+            {
+                get { return Screen.PrimaryScreen.Bounds.Width >= 1280; }
+            }
+        }
+
+        /// <summary>Limits the screen to what its user may do: this database keeps no access rules per screen, so
+        /// every user who opened it may use it.</summary>
+        protected void SetRunnerAccess()
+        {
+        }
+
+        /// <summary>Lets go of the screen's database context before it closes.</summary>
+        protected void FreeFormResources()
+        {
+            if (dataContext != null)
+                dataContext.Dispose();
+            dataContext = null;
+        }
+
+        /// <summary>The column the screen's list was last ordered on (-1: none).</summary>
+        public int OrderByColumnIndex { get; set; } = -1;
+
+        /// <summary>Gives the screen's grid the program's common look.</summary>
+        protected void SetGridProperties()
+        {
+            if (GridHandle != null)
+                Elsanex.ClsMain.DataGridViewSetting(GridHandle);
+        }
+
+        /// <summary>The settings of the screen's grid: row selector shown, cells editable, columns made from the rows.</summary>
+        public GridSettingValues gridSetting
+        {
+            get { return new GridSettingValues(this); }
+        }
+
+        public class GridSettingValues
+        {
+            private readonly Amin8Form form;
+
+            public GridSettingValues(Amin8Form form)
+            {
+                this.form = form;
+            }
+
+            public bool ShowSelector
+            {
+                get { return form.GridHandle != null && form.GridHandle.RowHeadersVisible; }
+                set { if (form.GridHandle != null) form.GridHandle.RowHeadersVisible = value; }
+            }
+
+            public bool AllowEditing
+            {
+                get { return form.GridHandle != null && !form.GridHandle.ReadOnly; }
+                set { if (form.GridHandle != null) form.GridHandle.ReadOnly = !value; }
+            }
+
+            public bool AutoGenerateColumns
+            {
+                get { return form.GridHandle != null && form.GridHandle.AutoGenerateColumns; }
+                set { if (form.GridHandle != null) form.GridHandle.AutoGenerateColumns = value; }
+            }
         }
 
         /// <summary>The node shown above the node (the node itself at the top).</summary>
@@ -4222,6 +4748,25 @@ namespace Elsanex
             }
         }
 
+        // goods movement without warehouse
+        private DataGridView grid;
+
+        /// <summary>Gives the grid the screen's columns over the rows' properties (the colours and the list code are the
+        /// original grid's looks, not kept).</summary>
+        public void CreateGrid(DataGridView grid, List<System.Reflection.PropertyInfo> properties, bool editable, bool addRows, string allRowsText,
+            List<int> colorColumns, List<System.Drawing.Color> backColors, List<System.Drawing.Color> foreColors, object listCode)
+        {
+            this.grid = grid;
+            GetGridWithNavigation(grid, properties, editable, addRows, allRowsText, null, null, null);
+        }
+
+        /// <summary>Shows the grid made last with its rows.</summary>
+        public void EditGridShow()
+        {
+            if (grid != null)
+                grid.Refresh();
+        }
+
         /// <summary>The search the navigator keeps for the grid of that name (it keeps none: null).</summary>
         public SearchedByState NewGetData(string propertyName, string text, FilterOperand operand, string key, string gridName, string title, object access)
         {
@@ -4307,6 +4852,7 @@ namespace Elsanex
         public LinqDataBaseDataContext TblDB
         {
             get { return db; }
+            set { db = value; }
         }
 
         /// <summary>The screen's keys: the one that registers, the one that cancels, and the others listed.</summary>
@@ -4629,6 +5175,53 @@ namespace Elsanex
         {
             get { return Application.OpenForms.Count; }
         }
+
+        // cost (wh2): sales by city: the time a report took to load, and the report the screen shows
+        /// <summary>Times the screen's loading of its report.</summary>
+        protected readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
+
+        /// <summary>How long the screen's report took to load (the stopwatch's time when SetTime was last called).</summary>
+        public TimeSpan LoadTime { get; private set; }
+
+        protected void SetTime()
+        {
+            LoadTime = sw.Elapsed;
+        }
+
+        /// <summary>
+        /// A maximized window in the main window already fills it, so it is docked no more (docking it as well sends
+        /// Mono's layout round without end).
+        /// </summary>
+        public override DockStyle Dock
+        {
+            get { return base.Dock; }
+            set
+            {
+                if (IsMdiChild && WindowState == FormWindowState.Maximized)
+                    return;
+                base.Dock = value;
+            }
+        }
+
+        /// <summary>The report the screen shows, as its print takes it.</summary>
+        protected readonly ShownReport bindingBg = new ShownReport();
+
+        public class ShownReport
+        {
+            public EnSetrr Kind { get; private set; }
+            public string Title { get; private set; }
+            public string Filter { get; private set; }
+            public string Detail { get; private set; }
+
+            /// <summary>Takes the report's kind, its title, the filter its rows are shown by and a detail line.</summary>
+            public void DisplayReport(EnSetrr kind, string title, string filter, string detail)
+            {
+                Kind = kind;
+                Title = title;
+                Filter = filter;
+                Detail = detail;
+            }
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>
@@ -4725,6 +5318,19 @@ namespace Elsanex
         public Keys KPrint = Keys.P, KPrintWithOutPreview = Keys.O, KSelect = Keys.Space, KSelectAll = Keys.A, KUnSelectAll = Keys.U;
         public Keys AltPrint = Keys.Control, AltPrintWithOutPreview = Keys.Control, AltSelect = Keys.None, AltSelectAll = Keys.Control, AltUnSelectAll = Keys.Control;
     }
+
+    /// <summary>What an add/edit screen's operation keys do.</summary>
+    public class IDBtnOperation
+    {
+        public Action PropBtnExit { get; set; }
+        public Action PropBtnSave { get; set; }
+        public Action PropBtnCancel { get; set; }
+        public EventHandler PropBtnEdit { get; set; }
+        public EventHandler PropBtnDelete { get; set; }
+    }
+
+    /// <summary>The kind of a message to the user: a notice, a warning or an error.</summary>
+    public enum InformationPrompt { Information, Yellow, Error }
 
     /// <summary>The program's settings the screens share.</summary>
     public class PublicVariablesMethods

@@ -340,6 +340,14 @@ namespace Elsanex
                 FormName = formName;
                 Key = key;
             }
+
+            /// <summary>The columns the screen leaves out of the grid's settings (by name).</summary>
+            public System.Collections.Generic.List<string> RemovedColumns { get; } = new System.Collections.Generic.List<string>();
+
+            public void RemoveColumn(params string[] names)
+            {
+                RemovedColumns.AddRange(names);
+            }
         }
 
         /// <summary>Removes the column settings and their columns.</summary>
@@ -580,6 +588,61 @@ namespace Elsanex
             SearchColumns.Clear();
             var columns = SelectedColumns.Count > 0 ? SelectedColumns.Cast<DataGridViewColumn>() : SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningColumn);
             SearchColumns.AddRange(columns.Distinct());
+        }
+
+        // cost (wh2): sales by city: the text the grid's rows are searched by (null while none is)
+        public string FilterSearcher { get; set; }
+
+        // SMS templates: the rows ticked in a check column, the bound list, the row to go to and the columns as Janus columns
+        public List<DataGridViewRow> GetCheckedRows()
+        {
+            return Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells.Cast<DataGridViewCell>().Any(c => c is DataGridViewCheckBoxCell && Equals(c.Value, true))).ToList();
+        }
+
+        public void SortGrid()
+        {
+            ShowSortPanel();
+        }
+
+        public object Data
+        {
+            get { return DataSource; }
+            set { DataSource = value; }
+        }
+
+        /// <summary>The number of rows the grid is told it holds (its rows come from its list).</summary>
+        public int ItemCount { get; set; }
+
+        private Janus.Windows.GridEX.GridEXTable newRootTable;
+
+        public Janus.Windows.GridEX.GridEXTable RootTable
+        {
+            get { return newRootTable ?? (newRootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+        }
+
+        /// <summary>The row at the place the event names; null where there is none.</summary>
+        public DataGridViewRow GetRow(UserControls.ColumnActionEventArgs e)
+        {
+            return e.RowIndex >= 0 && e.RowIndex < Rows.Count ? Rows[e.RowIndex] : null;
+        }
+
+        /// <summary>The row of the current cell; set, the row becomes current.</summary>
+        public new DataGridViewRow CurrentRow
+        {
+            get { return base.CurrentRow; }
+            set { Row = value == null ? -1 : value.Index; }
+        }
+
+        /// <summary>The place of the current row; set, that row becomes current (at its first shown cell).</summary>
+        public int Row
+        {
+            get { return base.CurrentRow == null ? -1 : base.CurrentRow.Index; }
+            set
+            {
+                var cell = value >= 0 && value < Rows.Count ? Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible) : null;
+                if (cell != null)
+                    CurrentCell = cell;
+            }
         }
     }
 
@@ -2022,6 +2085,76 @@ namespace Elsanex
         public object MasterGroup { get; set; }
         public bool VisibleMojoodiKala { get; set; }
 
+        // club2: the CRM parameters' grid: its language, its menu, its columns' settings, export, sort and search
+        /// <summary>The language the grid's menu is in.</summary>
+        public Utilities.ClsLanguage LanguageFa { get; set; }
+
+        /// <summary>The grid's menu (BuildMenu fills it): export to Excel or Word, the columns shown.</summary>
+        public ContextMenu contMnuFinancial { get; } = new ContextMenu();
+
+        /// <summary>Fills the grid's menu.</summary>
+        public void BuildMenu()
+        {
+            contMnuFinancial.MenuItems.Clear();
+            bool english = LanguageFa == Utilities.ClsLanguage.English;
+            contMnuFinancial.MenuItems.Add(english ? "Excel" : "خروجی اکسل", (s, e) => ExportToExcel());
+            contMnuFinancial.MenuItems.Add(english ? "Word" : "خروجی ورد", (s, e) => ExportToWord());
+            contMnuFinancial.MenuItems.Add(english ? "Columns" : "تنظیم ستون ها", (s, e) => GridSetting());
+        }
+
+        /// <summary>Sets the columns for the rows just bound: the column "radif" numbers the rows where they carry no
+        /// number of their own, and the columns take the widths the screen's user saved for the screen.</summary>
+        public void ColumnsSetting(BindingSource rows)
+        {
+            if (Columns.Contains("radif") && !numbersRows)
+            {
+                numbersRows = true;
+                CellFormatting += (s, e) =>
+                {
+                    var item = e.RowIndex >= 0 ? Rows[e.RowIndex].DataBoundItem : null;
+                    if (item != null && Columns[e.ColumnIndex].Name == "radif" && item.GetType().GetProperty("radif") == null)
+                    {
+                        e.Value = e.RowIndex + 1;
+                        e.FormattingApplied = true;
+                    }
+                };
+            }
+            var screen = FindForm() as Amin8Form;
+            if (screen != null && screen.CurrentUser != null)
+                Utilities.GeneralFun.SetGridSize(this, screen.Name, screen.CurrentUser.ID);
+        }
+
+        private bool numbersRows;
+
+        /// <summary>The window where the user shows or hides the grid's columns.</summary>
+        public void GridSetting()
+        {
+            ShowGridViewSettingForm();
+        }
+
+        /// <summary>The kind of file Export writes.</summary>
+        public FileFormat ExportFormat { get; set; }
+
+        /// <summary>Writes the shown rows to an Excel or Word file, as ExportFormat says.</summary>
+        public void Export()
+        {
+            if (ExportFormat == FileFormat.Word)
+                ExportToWord();
+            else
+                ExportToExcel();
+        }
+
+        /// <summary>Sorts the rows on the current column, the other way round each time.</summary>
+        public void ColumnSort()
+        {
+            ShowSortPanel();
+        }
+
+        /// <summary>Asks for a text and goes to the next row whose cell in the current column holds it.</summary>
+        public void ColumnSearch(bool allColumns)
+        {
+            SearchInCurrentColumn();
+        }
         // marketers' sales per goods: the columns, the list the grid shows and the query that makes it
         /// <summary>Adds the columns, in their order: numbers with group separators, with their colours.</summary>
         public void AddColumns(global::Utilities.ClsColumnProperties[] columns)
@@ -2325,7 +2458,62 @@ namespace Elsanex
             }
         }
 
+        // cost (wh2): a workstation's coupon consumption, read and saved through the grid's procedures
+        /// <summary>Reads the list's rows through the fetch procedure (when the grid names one), then shows them.</summary>
+        public new void DataBindRefresh(object list)
+        {
+            var fetch = list == null || string.IsNullOrEmpty(DataSetDBScript_Fetch) ? null : list.GetType().GetMethod("FetchProcedure");
+            if (fetch != null)
+                fetch.Invoke(list, new object[] { DataSetDBScript_Fetch });
+            base.DataBindRefresh(list);
+        }
+
+        /// <summary>Writes the bound list's rows through the procedure DataSetDBScript_Save; true once they are written.</summary>
+        public bool DataSave()
+        {
+            EndEdit();
+            var source = DataSource as BindingSource;
+            object list = source != null ? source.DataSource : DataSource;
+            var save = list == null || string.IsNullOrEmpty(DataSetDBScript_Save) ? null : list.GetType().GetMethod("SaveProcedure");
+            if (save == null)
+                return false;
+            save.Invoke(list, new object[] { DataSetDBScript_Save });
+            return true;
+        }
+
+        // account-group turnover: the field a search starts in, whether typing filters the rows, the first and last
+        // rows, and the selected rows as a table
+        public string CurrentFindField { get; set; }
+        public DataGridViewAutoFilterMode AutoFilterMode { get; set; }
+
+        public void First()
+        {
+            MoveFirst();
+        }
+
+        public void Last()
+        {
+            MoveLast();
+        }
+
+        /// <summary>The selected rows (all rows when none is selected), in grid order, under the names of the fields
+        /// the columns show, as the texts the grid shows.</summary>
+        public System.Data.DataTable SelectedRowsToDataTable()
+        {
+            var table = new System.Data.DataTable(Name);
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => !table.Columns.Contains(string.IsNullOrEmpty(c.DataPropertyName) ? c.Name : c.DataPropertyName)
+                && table.Columns.Add(string.IsNullOrEmpty(c.DataPropertyName) ? c.Name : c.DataPropertyName) != null).ToList();
+            var rows = Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            if (rows.Any(r => r.Selected))
+                rows = rows.Where(r => r.Selected).ToList();
+            foreach (var row in rows.OrderBy(r => r.Index))
+                table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            return table;
+        }
     }
+
+    /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
+    public enum DataGridViewAutoFilterMode { Off, Serviced }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
     {
@@ -2968,10 +3156,10 @@ namespace Elsanex
             set { GridColor = value; }
         }
 
-        /// <summary>The rows of the grid's current view (Count: how many).</summary>
-        public BindingSource CurrentPerst
+        /// <summary>The rows of the grid's current view (Count: how many; Row: the current row's table row).</summary>
+        public GridCurrentView CurrentPerst
         {
-            get { return new BindingSource(DataSource, DataMember); }
+            get { return new GridCurrentView(this); }
         }
 
         /// <summary>Takes the columns' widths and visibility saved in the file (a table of Name, Width, Visible), when there is one.</summary>
@@ -3175,6 +3363,153 @@ namespace Elsanex
             return true;
         }
 
+        /// <summary>The columns a search of the grid may go by, and the one it goes by (set by the chooser made for the grid).</summary>
+        public Amin8GridEXSearchColumn SearchColumns { get; set; }
+        /// <summary>Makes, after the columns made from the bound table's fields, those the runtime left out (Mono makes none
+        /// for a picture's bytes, nor for a field whose name differs from another's only in case), as .NET makes them; a
+        /// column the screen made under a field's name shows that field, once.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            var list = DataSource is System.ComponentModel.IListSource ? ((System.ComponentModel.IListSource)DataSource).GetList() : DataSource;
+            var table = list as System.ComponentModel.ITypedList;
+            if (!AutoGenerateColumns || table == null || !string.IsNullOrEmpty(DataMember))
+                return;
+            bool rebind = false;
+            foreach (System.ComponentModel.PropertyDescriptor field in table.GetItemProperties(null))
+            {
+                // a column the screen made under the field's name, bound to nothing, shows the field (in its place)
+                var named = Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName == field.Name || c.DataPropertyName == "" && c.Name == field.Name)
+                    .OrderBy(c => c.Index).ToList();
+                if (named.Count > 0)
+                {
+                    rebind |= named[0].DataPropertyName == "";
+                    named[0].DataPropertyName = field.Name;
+                    foreach (var repeat in named.Skip(1))
+                        Columns.Remove(repeat);
+                }
+                else
+                {
+                    var type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
+                    DataGridViewColumn column = type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type) ? new DataGridViewImageColumn { CellTemplate = new PictureCell() }
+                        : type == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    column.Name = column.DataPropertyName = column.HeaderText = field.Name;
+                    column.ValueType = type;
+                    column.ReadOnly = field.IsReadOnly;
+                    Columns.Add(column);
+                }
+            }
+            // the rows are read again, so the columns bound now show their fields
+            if (rebind)
+            {
+                var source = DataSource;
+                DataSource = null;
+                DataSource = source;
+            }
+        }
+
+        // orders (sefaresh): a line under the grid with the total of a column
+        private readonly List<GridTotalFooter> totalFooters = new List<GridTotalFooter>();
+
+        /// <summary>Shows the total of the column's values in a line under the grid (kept up by UpdateGrandTotalValues).</summary>
+        public GridTotalFooter AddTotalFooter(string column)
+        {
+            var footer = new GridTotalFooter(this, column);
+            totalFooters.Add(footer);
+            if (Parent != null)
+                Parent.Controls.Add(footer.Label);
+            if (totalFooters.Count == 1)
+                DataBindingComplete += (s, e) => UpdateGrandTotalValues();
+            UpdateGrandTotalValues();
+            return footer;
+        }
+
+        /// <summary>Sums the footers' columns anew.</summary>
+        public void UpdateGrandTotalValues()
+        {
+            foreach (var footer in totalFooters)
+                footer.Update();
+        }
+
+        // invoices between two numbers: the designer's settings (the field a search starts in, long dates, the rows deleted
+        // lately, whether the rows are sorted, the colour of the lines between the columns), the first and last rows,
+        // and the columns' standard formats
+        public string CurrentFindField { get; set; }
+        public bool LongDate { get; set; }
+        public List<string> RecentlyDelete { get; set; } = new List<string>();
+        public new bool Sorted { get; set; }
+        public Color? VerticalBorderColor { get; set; }
+
+        public void First()
+        {
+            MoveFirst();
+        }
+
+        public void Last()
+        {
+            MoveLast();
+        }
+
+        /// <summary>Numbers show with their thousands grouped; dates kept as numbers (14050922) as dates.</summary>
+        public void NativeStandardFormatColumns()
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                var type = Nullable.GetUnderlyingType(column.ValueType ?? typeof(string)) ?? column.ValueType ?? typeof(string);
+                if (type == typeof(decimal) || type == typeof(double) || type == typeof(long) || type == typeof(float))
+                    Utilities.KarinDataGridStyle.Decimal().ApplyTo(column);
+            }
+        }
+
+        // invoices with due dates: the current row's data row, the grid's row template, and its filters cleared
+        /// <summary>The table row of the current row; null when there is none or the grid shows no table.</summary>
+        public System.Data.DataRow GetCurrentDataRow()
+        {
+            var row = GetRow();
+            return row == null ? null : (row.DataBoundItem as System.Data.DataRowView)?.Row;
+        }
+
+        /// <summary>The row the grid's new rows are made like.</summary>
+        public DataGridViewRow Template
+        {
+            get { return RowTemplate; }
+        }
+
+        /// <summary>Shows every row of the grid's table again (its filter cleared).</summary>
+        public void ClearCustomFilters()
+        {
+            var view = DataSource as System.Data.DataView ?? (DataSource as System.Data.DataTable)?.DefaultView;
+            if (view != null)
+                view.RowFilter = "";
+        }
+
+        /// <summary>A picture cell that shows no picture for an empty field.</summary>
+        private class PictureCell : DataGridViewImageCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return value == null || value == DBNull.Value ? null
+                    : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+        }
+
+        // club2: the CRM invoices' search
+        /// <summary>Makes the next row below the current one that holds the text the current one; the label shows
+        /// the text sought, or that no further row holds it.</summary>
+        public void UpDownSearch(string text, Control label)
+        {
+            int from = CurrentCell == null ? 0 : CurrentCell.RowIndex + 1;
+            var row = GetRows().FirstOrDefault(r => r.Index >= from && r.Cells.Cast<DataGridViewCell>().Any(c => (Convert.ToString(c.FormattedValue) ?? "").Contains(text ?? "")));
+            if (row == null)
+            {
+                if (label != null)
+                    label.Text = "موردی یافت نشد";
+                return;
+            }
+            MoveTo(row.Index);
+        }
+
         // parameter lists: the rows' order (the column, written "[name]", and its direction), the label of the search
         private string sortCol;
         private bool sortAsc = true;
@@ -3217,11 +3552,131 @@ namespace Elsanex
                     row.Cells[index].Value = check;
         }
 
+        // archive templates: the grid's settings as the designer gives them, and the row that shows as active
+        public bool AcceptsReturn { get; set; }
+        public bool Accessible { get; set; }
+        public bool FormatColumnsVisibleOnly { get; set; }
+        public bool FreezeFirstColumn { get; set; }
+        public bool Gactive { get; set; }
+        public object GridControl { get; set; }
+        public bool HideActiveInNotfocused { get; set; }
+        public string SqlLogFile { get; set; }
+        public bool SqlLoggingEnable { get; set; }
+        public Janus.Windows.GridEX.TabKeyBehavior TabKeyBehavior { get; set; }
+        public bool UpdateUISettings { get; set; }
+        public bool UpdateWhenNav { get; set; }
+
+        public int ColumnHeaderHeight
+        {
+            get { return ColumnHeadersHeight; }
+            set { ColumnHeadersHeight = Math.Max(value, 4); }
+        }
+
+        public int RowHeight
+        {
+            get { return RowTemplate.Height; }
+            set { RowTemplate.Height = value; }
+        }
+
+        /// <summary>Ends the editing of the current cell (no editing control stays shown).</summary>
+        public void HideActiveControl()
+        {
+            EndEdit();
+        }
+
+        /// <summary>Makes the row of that place current; -1 leaves no row selected.</summary>
+        public void SetActiveRowIndex(int index)
+        {
+            if (index < 0)
+                ClearSelection();
+            else if (index < Rows.Count)
+                MoveTo(index);
+        }
+
         // archive: the column widths the user saved for the screen of that name
         public void ApplySetting(string formName)
         {
             Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
         }
+    }
+
+    /// <summary>The rows a grid shows, and its current row's table row (null when it has none or shows no table).</summary>
+    public class GridCurrentView : BindingSource
+    {
+        private readonly DataGridView grid;
+
+        public GridCurrentView(DataGridView grid) : base(grid.DataSource, grid.DataMember)
+        {
+            this.grid = grid;
+        }
+
+        public System.Data.DataRow Row
+        {
+            get { return grid.CurrentRow == null ? null : (grid.CurrentRow.DataBoundItem as System.Data.DataRowView)?.Row; }
+        }
+    }
+
+    /// <summary>The total of a grid column's values, after its text (ConstantPart), with that many decimals (Precision).</summary>
+    public class GridTotalFooter
+    {
+        private readonly DataGridView grid;
+        private readonly string column;
+        private string constantPart = "";
+        private int precision = 2;
+
+        public GridTotalFooter(DataGridView grid, string column)
+        {
+            this.grid = grid;
+            this.column = column;
+            Label = new Label { Dock = DockStyle.Bottom, Height = 22, TextAlign = ContentAlignment.MiddleRight, RightToLeft = RightToLeft.Yes };
+        }
+
+        public Label Label { get; }
+        public string ConstantPart { get { return constantPart; } set { constantPart = value ?? ""; Update(); } }
+        public int Precision { get { return precision; } set { precision = value; Update(); } }
+
+        public decimal Value
+        {
+            get
+            {
+                if (!grid.Columns.Contains(column))
+                    return 0;
+                decimal sum = 0, value;
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (!row.IsNewRow && decimal.TryParse(Convert.ToString(row.Cells[column].Value), out value))
+                        sum += value;
+                return sum;
+            }
+        }
+
+        public void Update()
+        {
+            Label.Text = constantPart + Value.ToString("N" + Math.Max(0, precision));
+        }
+    }
+
+    /// <summary>The chooser of the column a grid's search goes by: the columns offered, and the chosen one.</summary>
+    public class Amin8GridEXSearchColumn
+    {
+        public Amin8GridEXSearchColumn(Amin8DataGridView grid)
+        {
+            grid.SearchColumns = this;
+        }
+
+        /// <summary>The columns offered (DropDownList.Columns).</summary>
+        public Amin8GridEXSearchColumn DropDownList { get { return this; } }
+
+        /// <summary>The chooser as its list shows it (DropDown.SelectedItem is the chooser with its chosen column).</summary>
+        public Amin8GridEXSearchColumn DropDown { get { return this; } }
+
+        public List<Janus.Windows.GridEX.GridEXColumn> Columns { get; } = new List<Janus.Windows.GridEX.GridEXColumn>();
+
+        public int SelectedIndex { get; set; }
+
+        public object SelectedItem { get { return SelectedIndex >= 0 && SelectedIndex < Columns.Count ? this : null; } }
+
+        /// <summary>The data member of the chosen column.</summary>
+        public string DataMember { get { return Columns[SelectedIndex].DataMember; } }
     }
 
     /// <summary>A row of an Amin8DataGridView, by its position, look and bound item.</summary>
@@ -3235,6 +3690,34 @@ namespace Elsanex
         public object DataRow { get { return Row.DataBoundItem; } }
         public DataGridViewCellStyle RowStyle { get { return Row.DefaultCellStyle; } }
         public bool Selected { get { return Row.Selected; } set { Row.Selected = value; } }
+    }
+
+    /// <summary>Moves a grid's selection from its selected rows one row up or down (CRM invoices' arrow keys).</summary>
+    public static class Amin8GridRows
+    {
+        public static void MoveUp(this IEnumerable<Amin8GridRow> rows)
+        {
+            Move(rows.FirstOrDefault(), -1);
+        }
+
+        public static void MoveDown(this IEnumerable<Amin8GridRow> rows)
+        {
+            Move(rows.LastOrDefault(), 1);
+        }
+
+        static void Move(Amin8GridRow from, int step)
+        {
+            if (from == null)
+                return;
+            var grid = from.Row.DataGridView;
+            int index = from.Position + step;
+            if (index < 0 || index >= grid.Rows.Count || grid.Rows[index].IsNewRow)
+                return;
+            int column = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+            grid.CurrentCell = grid.Rows[index].Cells[column];
+            grid.ClearSelection();
+            grid.Rows[index].Selected = true;
+        }
     }
 
     /// <summary>The kinds of file a grid is exported to.</summary>

@@ -72,5 +72,117 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TemplatesHiddenFromAUserAreListedAndGivenBackByDelete()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                int ali;
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var user = new user { user_name = "ali", Name = "علی", Family = "رضایی" };
+                    db.user.InsertOnSubmit(user);
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 1, Title = "قرارداد" });
+                    db.SubmitChanges();
+                    ali = user.ID;
+                    int template = db.tblchktemplates.Single(t => t.Title == "قرارداد").TblChkTemplateId;
+                    db.hidentemplates.InsertOnSubmit(new hidentemplate { ID = template, IDUser = ali });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = OpenFromClubMenu(main, "الگوهای مخفی از کاربران");
+                var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                var users = (UserControls.UCLabel)screen.Controls.Find("labUserName", true).Single();
+                Assert.Equal(new[] { "علی رضایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["fullname"].Value));
+                // a user who already has hidden templates is not offered again
+                Assert.DoesNotContain(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
+                Call(screen, "DoDelete");
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Empty(db.hidentemplates);
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Contains(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
+            }
+        }
+
+        [Fact]
+        public void SmsTemplateListShowsTheTemplatesAndHandsBackTheCurrentOne()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 11, Title = "تبریک تولد", Text = "تولدت مبارک" });
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 12, Title = "یادآوری قسط", Text = "قسط شما سررسید شد" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = (BrowseSMSTemplate)OpenFromClubMenu(main, "فهرست الگوهای پیامک");
+                var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                var names = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Template_Name"].Value)).ToList();
+                Assert.Contains("تبریک تولد", names);
+                Assert.Contains("قسط شما سررسید شد", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Template_Text"].Value)));
+                grid.CurrentCell = grid.Rows[names.IndexOf("یادآوری قسط")].Cells["Template_Name"];
+                Call(screen, "DoEdit");
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+                Assert.Equal("یادآوری قسط", screen.LstSelected.Single().Template_Name);
+            }
+        }
+
+        [Fact]
+        public void ArchiveFormListShowsTheArchiveTemplates()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 31, Title = "پرونده پرسنلی" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var seen = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        seen.Add(box.Text + ":" + (text == null ? "" : text.GetValue(box)));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                var screen = OpenFromClubMenu(main, "فرمهای بایگانی");
+                timer.Dispose();
+                Assert.Equal("", string.Join("|", seen));
+                Assert.Equal("فرمهای بایگانی", screen.Text);
+                var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
+                var rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
+                Assert.Contains(rows, r => (string)r["Title"] == "پرونده پرسنلی" && (int)r["Code"] == 31);
+            }
+        }
+
+        [Fact]
+        public void SmsServicesListTheActiveServicesWithTheirTemplate()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var template = new tblchktemplate { Code = 41, Title = "یادآوری سررسید" };
+                    db.tblchktemplates.InsertOnSubmit(template);
+                    db.SubmitChanges();
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "ارسال خودکار سررسید", Template_ID = template.TblChkTemplateId, SendType = 1, Active = true, Valid = true });
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "سرویس حذف شده", Template_ID = template.TblChkTemplateId, Active = false });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = OpenFromClubMenu(main, "سرویس های پیامکی");
+                var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("ارسال خودکار سررسید", row.Cells["Name"].Value);
+                Assert.Equal("یادآوری سررسید", row.Cells["Template_Name"].Value);
+            }
+        }
     }
 }
