@@ -1719,6 +1719,9 @@ CREATE TABLE [dbo].[citytownship] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE VIEW [dbo].[ViewCityTownship] AS SELECT [ID], [CityID], [CityName], [TownshipID], [TownshipName], [Town] FROM [dbo].[citytownship]
 GO
+-- sales: invoices with due dates (term invoices) of an account, and whether each due date is passed
+CREATE TABLE [dbo].[sarresidtarkibi] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Mode] INT NOT NULL DEFAULT 0, [CodeHesab] BIGINT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [FactorID] INT NOT NULL DEFAULT 0, [factorDescription] NVARCHAR(200) NULL, [SanadCount] DECIMAL(18,0) NOT NULL DEFAULT 0, [DateSarResid] NVARCHAR(10) NULL, [TitleCode] INT NOT NULL DEFAULT 0, [Pas] BIT NOT NULL DEFAULT 0)
+GO
 -- cost: the coupon consumption lines of a workstation in a cost domain
 CREATE TABLE [dbo].[Cost_CostWorkStationMasrafKup] (
     [RadifCostWorkStationMasrafKup_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1777,6 +1780,55 @@ ALTER TABLE [dbo].[ForoushBazaryab] ADD [Bon] DECIMAL(18,0) NOT NULL DEFAULT 0
 GO
 -- club2: the template title of a CRM parameter
 ALTER TABLE [dbo].[viewCRMParameter] ADD [TemplateName] NVARCHAR(100) NULL
+GO
+-- management (tax): the tax stuff records kept by number
+CREATE TABLE [dbo].[TaxSeyadBB] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [DescriptionOfID] NVARCHAR(200) NULL,
+    [Date] DATETIME NOT NULL,
+    [Type] NVARCHAR(50) NULL,
+    [Vat] TINYINT NOT NULL DEFAULT 0,
+    [UserName] NVARCHAR(50) NULL
+)
+GO
+-- treasury: cheque print templates
+CREATE TABLE [dbo].[TblTemplate] (
+    [Template_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BankName] NVARCHAR(200) NULL,
+    [Multi] BIT NOT NULL DEFAULT 0,
+    [Width] INT NOT NULL DEFAULT 0,
+    [Height] INT NOT NULL DEFAULT 0,
+    [Count] INT NOT NULL DEFAULT 0,
+    [ImageFile] VARBINARY(MAX) NULL
+)
+GO
+-- treasury: cheque books' numbers
+ALTER TABLE [dbo].[dastechek] ADD [ShomareHesab] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[dastechek] ADD [serial] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[dastechek] ADD [ShomareAval] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[dastechek] ADD [ShomareAkhar] BIGINT NOT NULL DEFAULT 0
+GO
+-- SMS services (automatic sending queue)
+CREATE TABLE [dbo].[SmsService] (
+    [Id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] NVARCHAR(200) NULL,
+    [Template_ID] INT NOT NULL DEFAULT 0,
+    [SendType] INT NOT NULL DEFAULT 0,
+    [BayganiType] INT NOT NULL DEFAULT 0,
+    [Active] BIT NOT NULL DEFAULT 1,
+    [Valid] BIT NOT NULL DEFAULT 1)
+GO
+-- club2: the users' reminders (CRM alarms)
+CREATE TABLE [dbo].[CRMAlarm] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TypeID] INT NOT NULL DEFAULT 0, [AccountNumber] INT NOT NULL DEFAULT 0, [AccountID] BIGINT NOT NULL DEFAULT 0, [Name] NVARCHAR(100) NULL, [Title] NVARCHAR(400) NULL, [StartDate] INT NOT NULL DEFAULT 0, [StartTime] NVARCHAR(5) NULL, [EndDate] NVARCHAR(10) NULL, [EndTime] NVARCHAR(5) NULL, [ReminderDate] NVARCHAR(10) NULL, [ReminderTime] NVARCHAR(5) NULL, [Priority] NVARCHAR(50) NULL, [user_id] INT NOT NULL DEFAULT 0, [Active] BIT NOT NULL DEFAULT 1, [StatusDate] DATETIME NULL, [Result] NVARCHAR(MAX) NULL, [Phone] NVARCHAR(50) NULL, [ResultUserID] INT NULL)
+GO
+-- club2: the workflow tasks sent between users (the task inbox)
+CREATE TABLE [dbo].[ViewWorkFlowTask] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TicketTaskDescription] NVARCHAR(100) NULL, [Flow_ID] INT NOT NULL DEFAULT 0, [ToDoTitle] NVARCHAR(200) NULL, [FromUser_ID] INT NOT NULL DEFAULT 0, [FromUser_Name] NVARCHAR(100) NULL, [ToUser_ID] INT NOT NULL DEFAULT 0, [ToUser_Name] NVARCHAR(100) NULL, [Date] NVARCHAR(10) NULL, [Time] NVARCHAR(5) NULL, [DoDate] NVARCHAR(10) NULL, [DoTime] NVARCHAR(5) NULL, [CommentOldTask] NVARCHAR(400) NULL, [Comment] NVARCHAR(400) NULL, [TodoStatus] INT NOT NULL DEFAULT 0, [TodoStatusName] NVARCHAR(50) NULL, [Priority] INT NOT NULL DEFAULT 0, [Operation] NVARCHAR(100) NULL, [Factor] NVARCHAR(50) NULL, [Delay] NVARCHAR(50) NULL, [DelayDay] INT NOT NULL DEFAULT 0, [DelayHour] INT NOT NULL DEFAULT 0, [DelayMinute] INT NOT NULL DEFAULT 0, [TotalDelayDay] INT NOT NULL DEFAULT 0, [TotalDelayHour] INT NOT NULL DEFAULT 0, [TotalDelayMinute] INT NOT NULL DEFAULT 0)
+GO
+-- payroll and tax: the users' reports
+CREATE TABLE [dbo].[tblReportTitle] ([NumReport] INT NOT NULL PRIMARY KEY, [NameReport] NVARCHAR(200) NULL)
 GO
 -- cost: the goods used at the workstations
 CREATE TABLE [dbo].[CostUsedMaterialInMonth_View] (

@@ -10,6 +10,7 @@ namespace DataBaseControlers
     {
         public Table<tbltxtboxtypevalue> tbltxtboxtypevalues { get { return GetTable<tbltxtboxtypevalue>(); } }
         public Table<hidentemplate> hidentemplates { get { return GetTable<hidentemplate>(); } }
+        public Table<smsservice> smsservices { get { return GetTable<smsservice>(); } }
     }
 
     /// <summary>A value of a field type of the archive templates: its parameter (value1), title (value2) and the
@@ -44,5 +45,43 @@ namespace DataBaseControlers
                         valuetype = v.valuetype, ParentCode = v.parent_code, pic_index = v.pic_index
                     }).ToList();
         }
+    }
+
+    /// <summary>The archive's form templates (dbo.tblchktemplate) as the template lists show them.</summary>
+    public static class user_BayganiTemplate
+    {
+        /// <summary>The archive's templates: their ID, code and title, by ID.</summary>
+        public static System.Data.DataTable getBayganiTemplate()
+        {
+            var table = getSanaTemplate();
+            using (var db = new LinqDataBaseDataContext())
+                foreach (tblchktemplate template in db.tblchktemplates.OrderBy(t => t.TblChkTemplateId))
+                    table.Rows.Add(template.TblChkTemplateId, template.Code, template.Title);
+            return table;
+        }
+
+        /// <summary>The templates of the Sana industry forms (this database keeps none: no rows).</summary>
+        public static System.Data.DataTable getSanaTemplate()
+        {
+            var table = new System.Data.DataTable("template");
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("Code", typeof(int));
+            table.Columns.Add("Title", typeof(string));
+            return table;
+        }
+    }
+
+    /// <summary>An SMS service (table dbo.SmsService): an automatic sending of a template, its kind of sending and of
+    /// archive; a deleted service stays, inactive and invalid.</summary>
+    [Table(Name = "dbo.SmsService")]
+    public partial class smsservice
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int Id { get; set; }
+        [Column] public string Name { get; set; }
+        [Column] public int Template_ID { get; set; }
+        [Column] public int SendType { get; set; }
+        [Column] public int BayganiType { get; set; }
+        [Column] public bool Active { get; set; }
+        [Column] public bool Valid { get; set; }
     }
 }

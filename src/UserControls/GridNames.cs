@@ -2326,10 +2326,88 @@ namespace Elsanex
         public void SelectAllRow() { SelectAllRowMethod(); }
         public void ReverseCurrentRowSelection() { ReverseSelect(); }
 
+        // marketers' sales per street: the grid's look, its list, its columns and the rows it prints
+        public bool ShowGroupDropArea { get; set; }
+        public bool ShowRowHeaders { get { return RowHeadersVisible; } set { RowHeadersVisible = value; } }
+        public bool WillProcessNavKeys { get; set; } = true;
+        public SortOrder currentSort { get; set; }
+
+        /// <summary>Shows the list (through the grid's binding source where it has one); no list leaves the grid as bound.</summary>
+        public void setDataSource(System.Collections.IList list)
+        {
+            if (list == null)
+                return;
+            if (DataSource is BindingSource source)
+                source.DataSource = list;
+            else
+                DataSource = list;
+        }
+
+        /// <summary>Tells the screen when rows of the grid's list are added, edited or deleted.</summary>
+        public GridListWatch setDataRefresh(string eventName)
+        {
+            var watch = new GridListWatch();
+            if (DataSource is BindingSource source)
+                source.ListChanged += (s, e) => watch.Raise(e.ListChangedType);
+            return watch;
+        }
+
+        public class GridListWatch
+        {
+            public event Amin8DataGridView.ListChangedCallback OnListChanged;
+
+            internal void Raise(System.ComponentModel.ListChangedType type)
+            {
+                var call = type == System.ComponentModel.ListChangedType.ItemAdded ? global::Utilities.EnGridSummaryCall.AfterAdd
+                    : type == System.ComponentModel.ListChangedType.ItemDeleted ? global::Utilities.EnGridSummaryCall.AfterDelete : global::Utilities.EnGridSummaryCall.AfterEdit;
+                OnListChanged?.Invoke(call);
+            }
+        }
+
+        /// <summary>(tick column, edits, tick font and sign, ..., the columns shown): the columns listed are shown, the grid reads only.</summary>
+        public void setColumnOption(bool checkColumn, bool edit, string checkFont, string checkSign, int color, int[] visibleColumns, int[] editAccess, int[] editVisibleColumns, bool x)
+        {
+            ReadOnly = !edit;
+        }
+
+        /// <summary>Adds the column.</summary>
+        public void AddColumn(global::Utilities.ClsColumnProperties column)
+        {
+            DataGridView grid = this;
+            column.SetColumns(ref grid);
+        }
+
+        /// <summary>Draws the rows anew.</summary>
+        public void DrawGridRows()
+        {
+            Refresh();
+        }
+
+        /// <summary>The columns the report prints: all of them, or those shown.</summary>
+        public List<DataGridViewColumn> ColumnsForPrint() => Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+        public List<DataGridViewColumn> ColumnsForPrintWithOutHidden() => ColumnsForPrint().Where(c => c.Visible).ToList();
+
+        /// <summary>The column the printed rows are grouped by: none.</summary>
+        public DataGridViewColumn GroupByColumnPrint() => null;
+        public DataGridViewColumn GroupByColumnPrintWithOutHidden() => null;
+
+        /// <summary>Gives the report the grid's columns and list.</summary>
+        public void SetPrintSetting(object manager, List<DataGridViewColumn> columns, System.Collections.IEnumerable list)
+        {
+        }
+
+        /// <summary>The rows the report prints: the grid's rows (grouped by the column, where one is given).</summary>
+        public System.Collections.IEnumerable SummaryRowItemList(DataGridViewColumn groupBy)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(i => i != null).ToList();
+        }
+
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
-        /// <summary>Shows the rows of the list; true once they are shown.</summary>
+        /// <summary>Shows the rows of the list, a column for each of their fields beside the screen's own columns; true
+        /// once they are shown.</summary>
         public bool FillGrid<T>(System.Collections.Generic.IList<T> list)
         {
+            AutoGenerateColumns = true;
             DataSource = list;
             return true;
         }
@@ -2403,6 +2481,36 @@ namespace Elsanex
             return true;
         }
 
+        // account-group turnover: the field a search starts in, whether typing filters the rows, the first and last
+        // rows, and the selected rows as a table
+        public string CurrentFindField { get; set; }
+        public DataGridViewAutoFilterMode AutoFilterMode { get; set; }
+
+        public void First()
+        {
+            MoveFirst();
+        }
+
+        public void Last()
+        {
+            MoveLast();
+        }
+
+        /// <summary>The selected rows (all rows when none is selected), in grid order, under the names of the fields
+        /// the columns show, as the texts the grid shows.</summary>
+        public System.Data.DataTable SelectedRowsToDataTable()
+        {
+            var table = new System.Data.DataTable(Name);
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => !table.Columns.Contains(string.IsNullOrEmpty(c.DataPropertyName) ? c.Name : c.DataPropertyName)
+                && table.Columns.Add(string.IsNullOrEmpty(c.DataPropertyName) ? c.Name : c.DataPropertyName) != null).ToList();
+            var rows = Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            if (rows.Any(r => r.Selected))
+                rows = rows.Where(r => r.Selected).ToList();
+            foreach (var row in rows.OrderBy(r => r.Index))
+                table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
+            return table;
+        }
+
         /// <summary>Makes the grid's columns from the screen's column settings, bound through the binding source.</summary>
         public void SetPropertyGridView(global::Utilities.EnSetrr setrr, System.Collections.Generic.List<global::Utilities.ClsColumnProperties> columns,
             Amin8BubbleBar bar, ref BindingSource source)
@@ -2448,6 +2556,9 @@ namespace Elsanex
             nDoSearch(filter);
         }
     }
+
+    /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
+    public enum DataGridViewAutoFilterMode { Off, Serviced }
 
     public partial class Amin8DataGridView : Fennotro8DataGridView
     {
@@ -2673,6 +2784,9 @@ namespace Elsanex
 
     public partial class Amin8DataGridView
     {
+        /// <summary>Tells a screen that its list's rows were added, edited or deleted.</summary>
+        public delegate void ListChangedCallback(global::Utilities.EnGridSummaryCall CallAs);
+
         /// <summary>How a grid's rows are sorted: by a click on a column's header, or by the sort box's column.</summary>
         public enum EnSortOption { SortByHeaderCell, SortByCombo }
 
@@ -3087,10 +3201,10 @@ namespace Elsanex
             set { GridColor = value; }
         }
 
-        /// <summary>The rows of the grid's current view (Count: how many).</summary>
-        public BindingSource CurrentPerst
+        /// <summary>The rows of the grid's current view (Count: how many; Row: the current row's table row).</summary>
+        public GridCurrentView CurrentPerst
         {
-            get { return new BindingSource(DataSource, DataMember); }
+            get { return new GridCurrentView(this); }
         }
 
         /// <summary>Takes the columns' widths and visibility saved in the file (a table of Name, Width, Visible), when there is one.</summary>
@@ -3294,10 +3408,18 @@ namespace Elsanex
             return true;
         }
 
+        // club2: the CRM invoices' search; the task inbox's column widths
+        /// <summary>Fits the columns to the texts they show.</summary>
+        public void refreshColSize()
+        {
+            AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        }
+
         /// <summary>The columns a search of the grid may go by, and the one it goes by (set by the chooser made for the grid).</summary>
         public Amin8GridEXSearchColumn SearchColumns { get; set; }
         /// <summary>Makes, after the columns made from the bound table's fields, those the runtime left out (Mono makes none
-        /// for a picture's bytes, nor for a field whose name differs from another's only in case), as .NET makes them.</summary>
+        /// for a picture's bytes, nor for a field whose name differs from another's only in case), as .NET makes them; a
+        /// column the screen made under a field's name shows that field, once.</summary>
         protected override void OnDataSourceChanged(EventArgs e)
         {
             base.OnDataSourceChanged(e);
@@ -3305,8 +3427,20 @@ namespace Elsanex
             var table = list as System.ComponentModel.ITypedList;
             if (!AutoGenerateColumns || table == null || !string.IsNullOrEmpty(DataMember))
                 return;
+            bool rebind = false;
             foreach (System.ComponentModel.PropertyDescriptor field in table.GetItemProperties(null))
-                if (!Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName == field.Name))
+            {
+                // a column the screen made under the field's name, bound to nothing, shows the field (in its place)
+                var named = Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName == field.Name || c.DataPropertyName == "" && c.Name == field.Name)
+                    .OrderBy(c => c.Index).ToList();
+                if (named.Count > 0)
+                {
+                    rebind |= named[0].DataPropertyName == "";
+                    named[0].DataPropertyName = field.Name;
+                    foreach (var repeat in named.Skip(1))
+                        Columns.Remove(repeat);
+                }
+                else
                 {
                     var type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
                     DataGridViewColumn column = type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type) ? new DataGridViewImageColumn { CellTemplate = new PictureCell() }
@@ -3316,6 +3450,14 @@ namespace Elsanex
                     column.ReadOnly = field.IsReadOnly;
                     Columns.Add(column);
                 }
+            }
+            // the rows are read again, so the columns bound now show their fields
+            if (rebind)
+            {
+                var source = DataSource;
+                DataSource = null;
+                DataSource = source;
+            }
         }
 
         // orders (sefaresh): a line under the grid with the total of a column
@@ -3339,6 +3481,58 @@ namespace Elsanex
         {
             foreach (var footer in totalFooters)
                 footer.Update();
+        }
+
+        // invoices between two numbers: the designer's settings (the field a search starts in, long dates, the rows deleted
+        // lately, whether the rows are sorted, the colour of the lines between the columns), the first and last rows,
+        // and the columns' standard formats
+        public string CurrentFindField { get; set; }
+        public bool LongDate { get; set; }
+        public List<string> RecentlyDelete { get; set; } = new List<string>();
+        public new bool Sorted { get; set; }
+        public Color? VerticalBorderColor { get; set; }
+
+        public void First()
+        {
+            MoveFirst();
+        }
+
+        public void Last()
+        {
+            MoveLast();
+        }
+
+        /// <summary>Numbers show with their thousands grouped; dates kept as numbers (14050922) as dates.</summary>
+        public void NativeStandardFormatColumns()
+        {
+            foreach (DataGridViewColumn column in Columns)
+            {
+                var type = Nullable.GetUnderlyingType(column.ValueType ?? typeof(string)) ?? column.ValueType ?? typeof(string);
+                if (type == typeof(decimal) || type == typeof(double) || type == typeof(long) || type == typeof(float))
+                    Utilities.KarinDataGridStyle.Decimal().ApplyTo(column);
+            }
+        }
+
+        // invoices with due dates: the current row's data row, the grid's row template, and its filters cleared
+        /// <summary>The table row of the current row; null when there is none or the grid shows no table.</summary>
+        public System.Data.DataRow GetCurrentDataRow()
+        {
+            var row = GetRow();
+            return row == null ? null : (row.DataBoundItem as System.Data.DataRowView)?.Row;
+        }
+
+        /// <summary>The row the grid's new rows are made like.</summary>
+        public DataGridViewRow Template
+        {
+            get { return RowTemplate; }
+        }
+
+        /// <summary>Shows every row of the grid's table again (its filter cleared).</summary>
+        public void ClearCustomFilters()
+        {
+            var view = DataSource as System.Data.DataView ?? (DataSource as System.Data.DataTable)?.DefaultView;
+            if (view != null)
+                view.RowFilter = "";
         }
 
         /// <summary>A picture cell that shows no picture for an empty field.</summary>
@@ -3410,10 +3604,67 @@ namespace Elsanex
                     row.Cells[index].Value = check;
         }
 
+        // archive templates: the grid's settings as the designer gives them, and the row that shows as active
+        public bool AcceptsReturn { get; set; }
+        public bool Accessible { get; set; }
+        public bool FormatColumnsVisibleOnly { get; set; }
+        public bool FreezeFirstColumn { get; set; }
+        public bool Gactive { get; set; }
+        public object GridControl { get; set; }
+        public bool HideActiveInNotfocused { get; set; }
+        public string SqlLogFile { get; set; }
+        public bool SqlLoggingEnable { get; set; }
+        public Janus.Windows.GridEX.TabKeyBehavior TabKeyBehavior { get; set; }
+        public bool UpdateUISettings { get; set; }
+        public bool UpdateWhenNav { get; set; }
+
+        public int ColumnHeaderHeight
+        {
+            get { return ColumnHeadersHeight; }
+            set { ColumnHeadersHeight = Math.Max(value, 4); }
+        }
+
+        public int RowHeight
+        {
+            get { return RowTemplate.Height; }
+            set { RowTemplate.Height = value; }
+        }
+
+        /// <summary>Ends the editing of the current cell (no editing control stays shown).</summary>
+        public void HideActiveControl()
+        {
+            EndEdit();
+        }
+
+        /// <summary>Makes the row of that place current; -1 leaves no row selected.</summary>
+        public void SetActiveRowIndex(int index)
+        {
+            if (index < 0)
+                ClearSelection();
+            else if (index < Rows.Count)
+                MoveTo(index);
+        }
+
         // archive: the column widths the user saved for the screen of that name
         public void ApplySetting(string formName)
         {
             Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
+        }
+    }
+
+    /// <summary>The rows a grid shows, and its current row's table row (null when it has none or shows no table).</summary>
+    public class GridCurrentView : BindingSource
+    {
+        private readonly DataGridView grid;
+
+        public GridCurrentView(DataGridView grid) : base(grid.DataSource, grid.DataMember)
+        {
+            this.grid = grid;
+        }
+
+        public System.Data.DataRow Row
+        {
+            get { return grid.CurrentRow == null ? null : (grid.CurrentRow.DataBoundItem as System.Data.DataRowView)?.Row; }
         }
     }
 

@@ -107,6 +107,9 @@ namespace UserControls
             set { BackColor = value; }
         }
 
+        /// <summary>The colour of the panel's border shadow (account-group turnover), kept as set.</summary>
+        public Color BordershadowColor { get; set; }
+
         public Color GroupPanelColor
         {
             get { return BackColor; }
@@ -416,6 +419,31 @@ namespace UserControls
         }
 
         public bool ShowTopShape { get; set; }
+
+        /// <summary>The panel's caption label (added to the panel when it is first asked for), the pictures of its
+        /// options button and the answer that counts as success.</summary>
+        public UCLabel TextLabel
+        {
+            get
+            {
+                if (textLabel == null)
+                    Controls.Add(textLabel = new UCLabel { AutoSize = false });
+                return textLabel;
+            }
+        }
+        private UCLabel textLabel;
+        public PictureBox HideOptions { get; set; }
+        public PictureBox ShowOptions { get; set; }
+        public DialogResult SuccessfulOptions { get; set; }
+
+        // archive templates and SMS services: the title band's arrow, label and image, the border line, the default button
+        public Janus.Windows.UI.Dock.PanelArrowPosition ArrowPosition { get; set; }
+        public Janus.Windows.UI.Dock.LabelAlignment LabelAlignment { get; set; }
+        public Janus.Windows.UI.Dock.PanelLabelStyle LabelStyle { get; set; }
+        public IButtonControl DefaultButton { get; set; }
+        public Control DefaultControl { get; set; }
+        public DashStyle BorderLineStyle { get; set; }
+        public Image GroupImage { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>
@@ -448,6 +476,15 @@ namespace UserControls
         public static ElementStyle Card
         {
             get { return new ElementStyle(); }
+        }
+    }
+
+    /// <summary>The program's images by their names (the program's own images are not here: a blank placeholder).</summary>
+    public static class UCImage
+    {
+        public static Image GetImage(string name)
+        {
+            return Elsanex.Properties.Resources.ResourceManager.GetObject(name) as Image ?? new Bitmap(16, 16);
         }
     }
 }

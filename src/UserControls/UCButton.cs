@@ -169,6 +169,9 @@ namespace UserControls
         // scales' invoices: the drop-down kind of the button (none)
         public object ComboType { get; set; }
 
+        // club2: the task inbox's user button
+        /// <summary>The key of what the button chose (the task inbox's user button: the user's ID).</summary>
+        public object LKey { get; set; }
         // sales2: purchase/sale report dialog: the button's title (markup dropped), its colours in each state, its exit confirmation
         public string Title
         {
@@ -195,6 +198,10 @@ namespace UserControls
         /// <summary>Whether the button asks (with messageExit) before it leaves the screen.</summary>
         public bool NeedConfirmExit { get; set; }
         public string messageExit { get; set; }
+
+        /// <summary>The key the button stands for, and the size its picture is drawn at.</summary>
+        public object ButtonKey { get; set; }
+        public int ImageSize { get; set; }
     }
 }
 
