@@ -58,6 +58,13 @@ namespace Elsanex
             AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
             AddScreen(mnuClub, "فرمهای بایگانی", () => new BrowseBayganiTemplate(Program.User, EnSetrr.Show, "فرمهای بایگانی", EnTemplateType.BayganiTemplate));
             AddScreen(mnuClub, "سرویس های پیامکی", () => new BrowseSMSService(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "اطلاعات کاربر پیامک", () =>
+            {
+                // the SMS web service that keeps the account's mobile, e-mail and credit is not here: the user's name shows
+                using (var info = new frmSMSUserInfo(Program.User, EnSetrr.Show) { FullName = Program.User.fullname })
+                    info.ShowDialog(this);
+                return null;
+            });
             AddScreen(mnuClub, "الگوهای مخفی از کاربران", () => new frmHidenTemplate(EnSetrr.Edit, Program.User));
             AddScreen(mnuClub, "پارامترهای درختی بایگانی", () =>
             {
