@@ -52,6 +52,7 @@ namespace Elsanex
             AddScreen(mnuClub, "فاکتورهای مشتریان", () => new BrowseCRMFactor(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "پارامترهای الگوها", () => new BrowseCRMParameter(FormState.Show, EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "انتخاب اعضای باشگاه مشتریان", () => { club.ClienteleClubCustomer(EnSetrr.Show, Program.User, true, 0, 0, ""); return null; });
+            AddScreen(mnuClub, "شهرستان های باشگاه مشتریان", () => new MiriTro.Menu__ClienteleClub.ClienteleClubReport.Browse_ClienteleClubTownship_Buy_Prestige(EnSetrr.Show, Program.User, 0, "", 0, "", false, false, 0, ""));
             AddScreen(mnuClub, "کارتابل", () => new BrowseCartable(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "یادآوری ها", () => new Browse_CRMAlarm(EnSetrr.Show, Program.User, DataBaseControlers.ViewModels.clsViewCRMAlarm.ActiveAlarms(0)));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));

@@ -578,6 +578,11 @@ namespace DataBaseControlers
             var db = LinqDataBaseDataContext.CurrentContext;
             db.GetType().GetMethod(name).Invoke(db, new object[] { this.ToList() });
         }
+
+        // club2: the club's township list
+        /// <summary>The rows the user added to and deleted from the list since it was loaded (the screen keeps them).</summary>
+        public List<T> lstAdded { get; } = new List<T>();
+        public List<T> lstDeleted { get; } = new List<T>();
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

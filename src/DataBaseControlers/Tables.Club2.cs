@@ -196,3 +196,53 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<ClienteleClubTownship> ClienteleClubTownships { get { return GetTable<ClienteleClubTownship>(); } }
+
+        /// <summary>The club's townships with their member range, cost and notes, by ID.</summary>
+        public List<clsViewClienteleClubTownship_Buy_Prestige> mGetAllClienteleClubTownship_Buy_Prestige()
+        {
+            return ClienteleClubTownships.OrderBy(t => t.ID).ToList().Select(t => new clsViewClienteleClubTownship_Buy_Prestige
+            {
+                Id = t.ID, TownshipName = t.TownshipName, FromMember = t.FromMember, untoMember = t.untoMember, Cost = t.Cost,
+                Text1 = t.Text1, Text2 = t.Text2, Text3 = t.Text3, Text4 = t.Text4, Text5 = t.Text5, Text6 = t.Text6
+            }).ToList();
+        }
+    }
+
+    /// <summary>A township of the customer club: the range of members (from, to) it covers, its cost (purchase) and
+    /// six notes.</summary>
+    [Table(Name = "dbo.ClienteleClubTownship")]
+    public partial class ClienteleClubTownship
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long ID { get; set; }
+        [Column] public string TownshipName { get; set; }
+        [Column] public int FromMember { get; set; }
+        [Column] public int untoMember { get; set; }
+        [Column] public decimal Cost { get; set; }
+        [Column] public string Text1 { get; set; }
+        [Column] public string Text2 { get; set; }
+        [Column] public string Text3 { get; set; }
+        [Column] public string Text4 { get; set; }
+        [Column] public string Text5 { get; set; }
+        [Column] public string Text6 { get; set; }
+    }
+
+    public partial class clsViewClienteleClubTownship_Buy_Prestige
+    {
+        public string TownshipName { get; set; }
+        public int FromMember { get; set; }
+        public int untoMember { get; set; }
+        public decimal Cost { get; set; }
+        public string Text1 { get; set; }
+        public string Text2 { get; set; }
+        public string Text3 { get; set; }
+        public string Text4 { get; set; }
+        public string Text5 { get; set; }
+        public string Text6 { get; set; }
+    }
+}

@@ -3951,6 +3951,50 @@ namespace Elsanex
                 bar.Enabled = !refused;
         }
 
+        /// <summary>The rows whose text property holds (starts with, ends with, equals) the text, as the comparison says.</summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> mGetFilterByBaseTypeString<T>(string propertyName, string filterString, FilterOperand operand)
+        {
+            var row = System.Linq.Expressions.Expression.Parameter(typeof(T), "row");
+            var value = System.Linq.Expressions.Expression.Coalesce(System.Linq.Expressions.Expression.Property(row, propertyName), System.Linq.Expressions.Expression.Constant(""));
+            string method = operand == FilterOperand.StartsWith ? "StartsWith" : operand == FilterOperand.EndsWith ? "EndsWith" : operand == FilterOperand.Equal ? "Equals" : "Contains";
+            var test = System.Linq.Expressions.Expression.Call(value, typeof(string).GetMethod(method, new[] { typeof(string) }), System.Linq.Expressions.Expression.Constant(filterString ?? ""));
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, row);
+        }
+
+        /// <summary>The rows whose whole-number property equals the value.</summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> mGetFilterByTypeInt32<T>(string propertyName, int value)
+        {
+            return FilterEqual<T>(propertyName, value);
+        }
+
+        /// <summary>The rows whose amount property equals the value.</summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> mGetFilterByTypeDecimal<T>(string propertyName, decimal value)
+        {
+            return FilterEqual<T>(propertyName, value);
+        }
+
+        private static System.Linq.Expressions.Expression<Func<T, bool>> FilterEqual<T>(string propertyName, object value)
+        {
+            var row = System.Linq.Expressions.Expression.Parameter(typeof(T), "row");
+            var property = System.Linq.Expressions.Expression.Property(row, propertyName);
+            var test = System.Linq.Expressions.Expression.Equal(property, System.Linq.Expressions.Expression.Convert(System.Linq.Expressions.Expression.Constant(value), property.Type));
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, row);
+        }
+
+        /// <summary>The text as a whole number (0 where it is none).</summary>
+        protected int GetFilterInt(string text)
+        {
+            int value;
+            return int.TryParse(Amin8TextBox.ToLatinDigits(text ?? ""), out value) ? value : 0;
+        }
+
+        /// <summary>The text as an amount (0 where it is none).</summary>
+        protected decimal GetFilterDecimal(string text)
+        {
+            decimal value;
+            return decimal.TryParse(Amin8TextBox.ToLatinDigits(text ?? ""), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
         private ScreenColors colorScheme;
 
         /// <summary>The screen's colours by name ("Form.1": the screen's own background).</summary>

@@ -2115,6 +2115,55 @@ namespace Elsanex
 
         private bool numbersRows;
 
+        /// <summary>Saves the columns' widths for the screen and its user (table GridSize), as RestoreSetting gives them back.</summary>
+        public void SaveSetting()
+        {
+            var screen = FindForm();
+            if (screen == null)
+                return;
+            var user = (screen as Amin8Form)?.CurrentUser ?? Program.User;
+            int userId = user == null ? 0 : user.ID;
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[GridSize] WHERE [Title] = {0} AND [UserID] = {1}", screen.Name, userId);
+                foreach (DataGridViewColumn column in Columns)
+                    db.ExecuteCommand("INSERT INTO [dbo].[GridSize] ([Title], [UserID], [ColumnName], [Width]) VALUES ({0}, {1}, {2}, {3})", screen.Name, userId, column.Name, column.Width);
+            }
+        }
+
+        /// <summary>Lays the columns out again: a grid that has none makes them from the fields of the rows it is given,
+        /// and the columns take the widths saved for the screen and its user once the rows are bound.</summary>
+        public void RestoreSetting()
+        {
+            var screen = FindForm();
+            if (screen == null)
+                return;
+            if (Columns.Count == 0)
+                AutoGenerateColumns = true;
+            UISetting.GetSetting(screen, this);
+            if (!restoresWidths)
+            {
+                restoresWidths = true;
+                EventHandler layout = (s, e) =>
+                {
+                    if (Columns.Count == 0 && AutoGenerateColumns && DataSource != null)
+                    {
+                        // the rows came after the grid was bound: bound again, it makes their columns
+                        object rows = DataSource;
+                        DataSource = null;
+                        DataSource = rows;
+                    }
+                    UISetting.GetSetting(screen, this);
+                };
+                var source = DataSource as BindingSource;
+                if (source != null)
+                    source.DataSourceChanged += layout;
+                DataBindingComplete += (s, e) => UISetting.GetSetting(screen, this);
+            }
+        }
+
+        private bool restoresWidths;
+
         /// <summary>The window where the user shows or hides the grid's columns.</summary>
         public void GridSetting()
         {

@@ -16,5 +16,17 @@ namespace Utilities
                 return value ?? "";
             }
         }
+
+        // club2: the club's township list
+        /// <summary>Empties the text boxes in the panel (and in the panels it holds).</summary>
+        public static void clearTextBox(System.Windows.Forms.Control panel)
+        {
+            foreach (System.Windows.Forms.Control c in panel.Controls)
+            {
+                if (c is System.Windows.Forms.TextBoxBase)
+                    c.Text = "";
+                clearTextBox(c);
+            }
+        }
     }
 }

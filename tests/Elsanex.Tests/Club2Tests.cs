@@ -297,5 +297,41 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ClubTownshipsLoadOnTheBarsButtonAndFilterByName()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ClienteleClubTownships.InsertOnSubmit(new ClienteleClubTownship { TownshipName = "شمیرانات", FromMember = 1, untoMember = 50, Cost = 1200 });
+                    db.ClienteleClubTownships.InsertOnSubmit(new ClienteleClubTownship { TownshipName = "ری", FromMember = 51, untoMember = 90, Cost = 800 });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "شهرستان های باشگاه مشتریان").PerformClick();
+                var screen = main.MdiChildren.OfType<MiriTro.Menu__ClienteleClub.ClienteleClubReport.Browse_ClienteleClubTownship_Buy_Prestige>().Last();
+                Application.DoEvents();
+                var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
+                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                // The bar's reload button fetches the townships.
+                var reload = (DevComponents.DotNetBar.BubbleButton)screen.GetType().GetField("mbtnDeleteAll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+                reload.PerformClick();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubTownship_Buy_Prestige)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "شمیرانات", "ری" }, rows.Select(r => r.TownshipName).ToArray());
+                // The name filter and the cost filter pick their rows.
+                var byName = screen.filterMethod("TownshipName", "شمیر", Utilities.FilterOperand.StartsWith).Compile();
+                var byCost = screen.filterMethod("Cost", "800", Utilities.FilterOperand.Equal).Compile();
+                Assert.Equal(new[] { "شمیرانات" }, rows.Where(byName).Select(r => r.TownshipName).ToArray());
+                Assert.Equal(new[] { "ری" }, rows.Where(byCost).Select(r => r.TownshipName).ToArray());
+                screen.Close();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ClienteleClubTownships.DeleteAllOnSubmit(db.ClienteleClubTownships);
+                    db.SubmitChanges();
+                }
+            }
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport
     /// Grid screen listing township purchase and loyalty-point rows. The constructor only stores
     /// its arguments, and rows are loaded only when Evaluate or DoSelectRow calls fetch.
     /// </summary>
-    public class Browse_ClienteleClubTownship_Buy_Prestige : Amin8Form {
+    public partial class Browse_ClienteleClubTownship_Buy_Prestige : Amin8Form {
 
         long TownshipID;
         string TownshipName;
