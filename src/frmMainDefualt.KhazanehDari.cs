@@ -45,6 +45,27 @@ namespace Elsanex
                     return screen;
                 }
             });
+
+            // the cheque print layout (its load, save and picture bodies are empty in the first commit)
+            AddScreen(mnuKhazanehDari, "قالب چاپ چک", () => new frmCHAP_CH(Program.User, EnSetrr.Show));
+
+            // the cheque books of a bank picked first
+            AddScreen(mnuKhazanehDari, "دسته چک های بانک", () =>
+                new FrmGetBank().ShowDialog() == System.Windows.Forms.DialogResult.OK ? new BrowseDeleteEditDasteChek(EnSetrr.Browse, Program.User) : null);
+
+            // a new cheque print template (the bank, the cheque's size and picture)
+            AddScreen(mnuKhazanehDari, "الگوی چاپ چک جدید", () =>
+            {
+                new frmAEVosol(Program.User, EnSetrr.Add) { FormState = FormState.Insert }.ShowDialog();
+                return null;
+            });
+
+            // the balancing code of a cheque operation's voucher: the detail account, its title and a description
+            AddScreen(mnuKhazanehDari, "کد تراز سند", () =>
+            {
+                new frmSaveAndGetCodeTarazSanadEf(EnSetrr.Add, Program.User, "Welcome", new StruPkChek(), 0, 0, 0).ShowDialog();
+                return null;
+            });
         }
     }
 }

@@ -583,6 +583,12 @@ namespace DataBaseControlers
         /// <summary>The rows the user added to and deleted from the list since it was loaded (the screen keeps them).</summary>
         public List<T> lstAdded { get; } = new List<T>();
         public List<T> lstDeleted { get; } = new List<T>();
+
+        /// <summary>The list's rows.</summary>
+        public IList<T> List
+        {
+            get { return this; }
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -117,9 +117,8 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class delegate_EditSMSService
-    {
-    }
+    /// <summary>An action of the SMS services (add, edit, group send), for the screen's use.</summary>
+    public delegate void delegate_EditSMSService(global::Utilities.EnSetrr setrr);
 
     public partial class dlgOnListChange
     {
@@ -137,7 +136,11 @@ namespace DataBaseControlers
         {
             get { return LinqDataBaseDataContext.CurrentContext.GetTable<Class.F_Cost.clsViewCostChangePiece>(); }
         }
-        public static string CostUsedMaterialInMonth_View { get; set; }
+        /// <summary>The goods used at the workstations, a line per date, goods item and invoice.</summary>
+        public static System.Linq.IQueryable<Class.F_Cost.clsViewCostUsedMaterialInMonth> CostUsedMaterialInMonth_View
+        {
+            get { return LinqDataBaseDataContext.CurrentContext.GetTable<Class.F_Cost.clsViewCostUsedMaterialInMonth>(); }
+        }
     }
 
     public partial class factorchecked
@@ -290,10 +293,6 @@ namespace DataBaseControlers
     }
 
     public partial class surface
-    {
-    }
-
-    public partial class taTblTemplate
     {
     }
 

@@ -1515,6 +1515,22 @@ namespace Elsanex
 
             /// <summary>The tabs the screens open in; the main window opens them as MDI children, so none.</summary>
             public TabControl TabControlFormMain { get { return null; } }
+
+            // marketers' sales per street: where the report definitions are, the report window and the printer
+            public string PrintOutPath => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports") + System.IO.Path.DirectorySeparatorChar;
+            public string PrinterName { get; set; }
+
+            /// <summary>A window showing the report.</summary>
+            public Form XReport(Microsoft.Reporting.WinForms.LocalReport report)
+            {
+                return report.ToPlainReport().CreateWindow();
+            }
+
+            /// <summary>Prints the report on the printer (the default one when none is named).</summary>
+            public void PrintReport(Microsoft.Reporting.WinForms.LocalReport report, string printerName)
+            {
+                report.ToPlainReport().Print(printerName);
+            }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -2701,6 +2717,7 @@ namespace Elsanex
         public user objCurrentUsers
         {
             get { return CurrentUser ?? Elsanex.Program.User; }
+            set { CurrentUser = value; }
         }
 
         /// <summary>The last key and the modifier keys of the last click on the screen.</summary>
@@ -3790,6 +3807,56 @@ namespace Elsanex
             }
         }
 
+        /// <summary>A message to the user under that caption, with the icon of its kind.</summary>
+        protected void ShowMessage(string caption, string text, InformationPrompt prompt)
+        {
+            MessageBox.Show(this, text, caption, MessageBoxButtons.OK, prompt == InformationPrompt.Error ? MessageBoxIcon.Error
+                : prompt == InformationPrompt.Yellow ? MessageBoxIcon.Warning : MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
+        }
+
+        /// <summary>What the operation keys of an add/edit screen do (exit, save, cancel, edit, delete).</summary>
+        public IDBtnOperation PropIDBtnOperation { get; } = new IDBtnOperation();
+
+        /// <summary>After a record is saved the add/edit screen is done: it closes with OK.</summary>
+        protected void OnClick_btnSave()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>The edit button turns the screen to editing the record it shows.</summary>
+        protected void OnClick_btnEslah()
+        {
+            ESetrr = EnSetrr.Edit;
+        }
+
+        protected void OnClick_btnCancel()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>After a record is deleted the add/edit screen is done: it closes with OK.</summary>
+        protected void OnClick_btnDelete()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        public void SetActiveControl(Control control)
+        {
+            ActiveControl = control;
+        }
+
+        /// <summary>The panel of the screen's own control box (close, minimize) that a screen hands to ControlBoxPannel.</summary>
+        protected Panel pnlAminControl = new Panel();
+
+        /// <summary>The question a warning asks before the selected row is deleted.</summary>
+        protected string CurentSel
+        {
+            get { return "ردیف انتخاب شده حذف شود؟"; }
+        }
         // goods movement without warehouse: the list screens' searches, keys, sort, search and print
         /// <summary>Whether a search's conditions are joined with OR (any holds) rather than AND.</summary>
         protected bool goSearch;
@@ -3849,6 +3916,26 @@ namespace Elsanex
             var report = new Stubs.Reports.PlainReport { Title = Text };
             report.AddData(table.TableName, table);
             DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
+        // invoices between two numbers: the session the screen works in, and its group panel's look
+        protected static CurrentSession current
+        {
+            get { return CurrentSession.Instance; }
+        }
+
+        /// <summary>Gives the group panel the look of the screens' panels (right to left, the session's controls).</summary>
+        protected void FillUCPanelProperties(UserControls.NewUCGroupPanel panel)
+        {
+            panel.RightToLeft = RightToLeft.Yes;
+            if (!current.ActiveList.Contains(panel))
+                current.ActiveList.Add(panel);
+        }
+
+        // invoices with due dates: the program's settings the screen reads
+        protected ApplicationSetting currApplicationSetting
+        {
+            get { return ApplicationSetting.Current; }
         }
 
         // orders (sefaresh): a grid after a cell's edit
@@ -4217,7 +4304,8 @@ namespace Elsanex
         /// <summary>Reads the screen's rows again (its own fetch).</summary>
         protected void Task_BubbleBarSimple_Refresh()
         {
-            var fetch = GetType().GetMethod("fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            var fetch = GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .FirstOrDefault(m => m.Name == "fetch" && (m.GetParameters().Length == 0 || m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(bool)));
             if (fetch != null)
                 fetch.Invoke(this, fetch.GetParameters().Length == 1 ? new object[] { false } : null);
         }
@@ -4267,6 +4355,35 @@ namespace Elsanex
                 c.Enabled = true;
         }
 
+        // sales2: tax stuff dialog: the state the screen is in, and its keys bound with the handler each runs
+        public EnSetrr EStatus
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>A key of the screen and the handler it runs (the action stands for the same command).</summary>
+        public class KeyActionDictionary
+        {
+            public KeyActionDictionary(Action action, KeyEventHandler handler, EnShortcuts shortcut, string name)
+            {
+                Action = action;
+                Handler = handler;
+                Key = shortcut == EnShortcuts.ESC ? Keys.Escape : (Keys)Enum.Parse(typeof(Keys), shortcut.ToString());
+                Name = name;
+            }
+
+            public Action Action { get; private set; }
+            public KeyEventHandler Handler { get; private set; }
+            public Keys Key { get; private set; }
+            public string Name { get; private set; }
+        }
+
+        protected void AddKeyAction(KeyActionDictionary keyAction)
+        {
+            AddKey(keyAction.Key, () => keyAction.Handler(this, new KeyEventArgs(keyAction.Key)));
+        }
+
         /// <summary>The screen's grid's columns, made by name.</summary>
         protected GridColumns ColumnProperties
         {
@@ -4289,7 +4406,10 @@ namespace Elsanex
                 var column = new ClsColumnProperties(name, headerText, Math.Min(width, maximumWidth)) { Alignment = alignment, Format = format, ReadOnly = true };
                 DataGridView g = grid;
                 if (g != null)
+                {
+                    g.AutoGenerateColumns = false;
                     column.SetColumns(ref g);
+                }
                 return column;
             }
         }
@@ -4419,6 +4539,77 @@ namespace Elsanex
             return grid != null && grid.ContainsFocus;
         }
 
+        // SMS services: the screen's list read again, the settings of its custom buttons, and its grid's tools
+        /// <summary>The filters of the screen's columns, by column.</summary>
+        public Dictionary<string, Delegate> FilterExpression { get; } = new Dictionary<string, Delegate>();
+
+        /// <summary>Reads the screen's rows again (its own Fetch).</summary>
+        public void DoRefresh()
+        {
+            var fetch = GetType().GetMethod("Fetch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, Type.EmptyTypes, null);
+            if (fetch != null)
+                fetch.Invoke(this, null);
+        }
+
+        /// <summary>The screen's custom buttons (group Custom): their codes, titles, classes, start methods and parameters;
+        /// none are kept.</summary>
+        protected System.Data.DataTable dt = CustomButtons();
+
+        private static System.Data.DataTable CustomButtons()
+        {
+            var table = new System.Data.DataTable();
+            foreach (string column in new[] { "SettingGroup", "Code", "Title", "Class", "StartMethod", "Parameters" })
+                table.Columns.Add(column);
+            return table;
+        }
+
+        protected void DoGridSetting()
+        {
+            if (GridHandle != null)
+                new UserControls.frm_Amin8DynamicColumnVisualSetting(CurrentUser, GridHandle).ShowDialog(this);
+        }
+
+        protected void DoExportToWord()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToWord(Text);
+        }
+
+        protected void DoExportToExcel()
+        {
+            (GridHandle as NewFennotro8DataGridView)?.ExportToExcel(Text);
+        }
+
+        // archive templates: a screen drawn "transparent" takes the colour of a window (a form has nothing behind it)
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? System.Drawing.SystemColors.Control : value; }
+        }
+
+        // archive templates: the key handler a screen hooks to its grid, its loading flags and the layout of its grid
+        protected void KeyPressHandler(object sender, KeyEventArgs e)
+        {
+            KeyAct(sender, e);
+        }
+
+        /// <summary>Set while the screen reads its rows.</summary>
+        protected bool fetching;
+
+        /// <summary>Set while the screen loads.</summary>
+        protected bool form_load;
+
+        /// <summary>Gives the grid the column widths its user saved for the screen.</summary>
+        protected void IniGridUser(Amin8DataGridView grid)
+        {
+            grid.ApplySetting(Name);
+        }
+
+        /// <summary>Gives the grid the program's common look.</summary>
+        protected void GridStruct(ref Amin8DataGridView grid)
+        {
+            ClsMain.DataGridViewSetting(grid);
+        }
+
         /// <summary>The display the screen is laid out for.</summary>
         public ScreenDesignInfo ScreenDesign
         {
@@ -4546,6 +4737,12 @@ namespace Elsanex
 
         // substations, cities: the last sort or search of a browse screen, applied again when it reloads its rows
         public List<FilterDescriptor> FilterProperyt { get; set; }
+
+        // parameter relations: a combo box the user may or may not choose in
+        public void EnableDisableComboBox(ComboBox combo, bool enable)
+        {
+            combo.Enabled = enable;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -5079,6 +5276,53 @@ namespace Elsanex
         {
             get { return Application.OpenForms.Count; }
         }
+
+        // cost (wh2): sales by city: the time a report took to load, and the report the screen shows
+        /// <summary>Times the screen's loading of its report.</summary>
+        protected readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
+
+        /// <summary>How long the screen's report took to load (the stopwatch's time when SetTime was last called).</summary>
+        public TimeSpan LoadTime { get; private set; }
+
+        protected void SetTime()
+        {
+            LoadTime = sw.Elapsed;
+        }
+
+        /// <summary>
+        /// A maximized window in the main window already fills it, so it is docked no more (docking it as well sends
+        /// Mono's layout round without end).
+        /// </summary>
+        public override DockStyle Dock
+        {
+            get { return base.Dock; }
+            set
+            {
+                if (IsMdiChild && WindowState == FormWindowState.Maximized)
+                    return;
+                base.Dock = value;
+            }
+        }
+
+        /// <summary>The report the screen shows, as its print takes it.</summary>
+        protected readonly ShownReport bindingBg = new ShownReport();
+
+        public class ShownReport
+        {
+            public EnSetrr Kind { get; private set; }
+            public string Title { get; private set; }
+            public string Filter { get; private set; }
+            public string Detail { get; private set; }
+
+            /// <summary>Takes the report's kind, its title, the filter its rows are shown by and a detail line.</summary>
+            public void DisplayReport(EnSetrr kind, string title, string filter, string detail)
+            {
+                Kind = kind;
+                Title = title;
+                Filter = filter;
+                Detail = detail;
+            }
+        }
     }
 
     /// <summary>The icons DoMessage shows.</summary>
@@ -5175,6 +5419,19 @@ namespace Elsanex
         public Keys KPrint = Keys.P, KPrintWithOutPreview = Keys.O, KSelect = Keys.Space, KSelectAll = Keys.A, KUnSelectAll = Keys.U;
         public Keys AltPrint = Keys.Control, AltPrintWithOutPreview = Keys.Control, AltSelect = Keys.None, AltSelectAll = Keys.Control, AltUnSelectAll = Keys.Control;
     }
+
+    /// <summary>What an add/edit screen's operation keys do.</summary>
+    public class IDBtnOperation
+    {
+        public Action PropBtnExit { get; set; }
+        public Action PropBtnSave { get; set; }
+        public Action PropBtnCancel { get; set; }
+        public EventHandler PropBtnEdit { get; set; }
+        public EventHandler PropBtnDelete { get; set; }
+    }
+
+    /// <summary>The kind of a message to the user: a notice, a warning or an error.</summary>
+    public enum InformationPrompt { Information, Yellow, Error }
 
     /// <summary>The program's settings the screens share.</summary>
     public class PublicVariablesMethods

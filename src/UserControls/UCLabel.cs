@@ -177,6 +177,9 @@ namespace UserControls
             return Text == Elsanex.Messages.NotFind ? "" : Text;
         }
 
+        /// <summary>The direction the label's text is written in.</summary>
+        public System.Windows.Forms.RightToLeft TextDirection { get; set; }
+
         // hidden templates: the label shows the item chosen from a list (its DisplayMember), found by its ValueMember
         private object dataSource;
         private int selectedIndex = -1;
@@ -191,7 +194,19 @@ namespace UserControls
             }
         }
 
-        public string DisplayMember { get; set; }
+        private string displayMember;
+
+        /// <summary>The member of the items the label shows (set, the chosen item shows anew).</summary>
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set
+            {
+                displayMember = value;
+                SelectedIndex = selectedIndex;
+            }
+        }
+
         public string ValueMember { get; set; }
 
         private System.Collections.IList ListItems

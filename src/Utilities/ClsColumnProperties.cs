@@ -689,9 +689,10 @@ namespace Utilities
             get { return string.IsNullOrEmpty(DataPropertyName) ? Name : DataPropertyName; }
         }
 
-        // sales2: currency price list: the column goes to the grid at that width
+        // sales2: currency price list: the column goes to the grid at that width (a grid whose screen adds its columns shows those alone)
         public void Add_to_DataGridView_Column(DataGridView grid, int width)
         {
+            grid.AutoGenerateColumns = false;
             Width = width;
             SetColumns(ref grid);
         }
@@ -717,6 +718,9 @@ namespace Utilities
             : this(name, headerText, width, textAlign, dataType, align, readOnly, totalType, (object)rows, (object)value)
         {
         }
+
+        /// <summary>The column's name (the field it shows), as a designer names it.</summary>
+        public string Value { get => Name; set => Name = value; }
 
         // SMS templates: hidden columns, check box columns and the grid column of the settings
         public bool ColumnHidden

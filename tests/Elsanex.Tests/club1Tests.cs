@@ -97,6 +97,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "علی رضایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["fullname"].Value));
                 // a user who already has hidden templates is not offered again
                 Assert.DoesNotContain(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
+                // accepting the chosen user twice adds one row of the user alone (no template yet)
+                var accept = screen.GetType().GetMethod("btnGhabol_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                accept.Invoke(screen, new object[] { null, null });
+                accept.Invoke(screen, new object[] { null, null });
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new[] { 0, 1 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ChkTemplate_ID"].Value).OrderBy(i => i).Select(i => i == 0 ? 0 : 1));
                 Call(screen, "DoDelete");
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Empty(db.hidentemplates);
@@ -126,6 +132,70 @@ namespace Elsanex.Tests
                 Call(screen, "DoEdit");
                 Assert.Equal(DialogResult.OK, screen.DialogResult);
                 Assert.Equal("یادآوری قسط", screen.LstSelected.Single().Template_Name);
+
+                // the search matches a template's title or its text; another column's search leaves every template
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var found = db.viewSMSTemplates.Where(screen.filterMethod("btnSearch", "قسط شما", default(Utilities.FilterOperand))).Select(t => t.Template_Name).ToList();
+                    Assert.Equal(new[] { "یادآوری قسط" }, found);
+                    Assert.Equal(db.viewSMSTemplates.Count(), db.viewSMSTemplates.Where(screen.filterMethod("Template_Name", "سررسید", default(Utilities.FilterOperand))).Count());
+                }
+            }
+        }
+
+        [Fact]
+        public void ArchiveFormListShowsTheArchiveTemplates()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 31, Title = "پرونده پرسنلی" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var seen = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        seen.Add(box.Text + ":" + (text == null ? "" : text.GetValue(box)));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                var screen = OpenFromClubMenu(main, "فرمهای بایگانی");
+                timer.Dispose();
+                Assert.Equal("", string.Join("|", seen));
+                Assert.Equal("فرمهای بایگانی", screen.Text);
+                var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
+                var rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
+                Assert.Contains(rows, r => (string)r["Title"] == "پرونده پرسنلی" && (int)r["Code"] == 31);
+            }
+        }
+
+        [Fact]
+        public void SmsServicesListTheActiveServicesWithTheirTemplate()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var template = new tblchktemplate { Code = 41, Title = "یادآوری سررسید" };
+                    db.tblchktemplates.InsertOnSubmit(template);
+                    db.SubmitChanges();
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "ارسال خودکار سررسید", Template_ID = template.TblChkTemplateId, SendType = 1, Active = true, Valid = true });
+                    db.smsservices.InsertOnSubmit(new smsservice { Name = "سرویس حذف شده", Template_ID = template.TblChkTemplateId, Active = false });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = OpenFromClubMenu(main, "سرویس های پیامکی");
+                var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("ارسال خودکار سررسید", row.Cells["Name"].Value);
+                Assert.Equal("یادآوری سررسید", row.Cells["Template_Name"].Value);
             }
         }
     }

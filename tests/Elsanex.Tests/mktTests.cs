@@ -169,5 +169,103 @@ namespace Elsanex.Tests
                 Assert.Equal("4", rows[0].DarSadTakhfif);
             }
         }
+
+        [Fact]
+        public void VisitorScheduleOfTheCurrentRowIsDeletedWithItsDaysOnceConfirmed()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO levelafloatscheduling (IDLevel, DoesActive, NOCDVisitorPresenceInterval, NOCDMinTimeBetweenVisitors) VALUES (7105, 1, 5, 10)");
+                foreach (var day in new[] { 0, 1 })
+                    db.ExecuteCommand("INSERT INTO levelafloatschedulingdetail (IDLevel, DayOfWeek, StartTime, EndTime) VALUES (7105, {0}, '08:00', '12:00')", day);
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<FrmLevelAfloatScheduling>(main, "زمان بندی ویزیت بازاریاب");
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((clsViewVisitorScheduling)r.DataBoundItem).IDLevelAfloat == 7105);
+                grid.CurrentCell = row.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName].Visible ? row.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName]
+                    : row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                using (WhenAskedConfirm(main, screen))
+                    ((Button)Named(screen, "BtnDelete")).PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7105));
+                    Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7105));
+                }
+            }
+        }
+
+        /// <summary>Presses the confirming button of the question the screen asks, once the message loop shows it.</summary>
+        static Timer WhenAskedConfirm(Form main, Form screen)
+        {
+            var confirm = new Timer { Interval = 50 };
+            confirm.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != main && f != screen && !(f is FrmLevelAfloatScheduling));
+                var yes = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult != DialogResult.Cancel && b.DialogResult != DialogResult.No);
+                if (yes == null)
+                    return;
+                confirm.Stop();
+                yes.PerformClick();
+            };
+            confirm.Start();
+            return confirm;
+        }
+
+        [Fact]
+        public void VisitorScheduleOfTheCurrentRowIsReplacedByANewScheduleOfTheVisitorTyped()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO ViewLevelAfloat (code, name, IDLevelAfloat) VALUES (9177, {0}, 7107)", "ویزیتور غرب");
+                db.ExecuteCommand("INSERT INTO levelafloatscheduling (IDLevel, DoesActive, NOCDVisitorPresenceInterval, NOCDMinTimeBetweenVisitors) VALUES (7106, 1, 5, 10)");
+                db.ExecuteCommand("INSERT INTO levelafloatschedulingdetail (IDLevel, DayOfWeek, StartTime, EndTime) VALUES (7106, 3, '08:00', '12:00')");
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<FrmLevelAfloatScheduling>(main, "زمان بندی ویزیت بازاریاب");
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((clsViewVisitorScheduling)r.DataBoundItem).IDLevelAfloat == 7106);
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Named(screen, "txtVisitorEdit").Text = "7107";
+                using (WhenAskedConfirm(main, screen))
+                    ((Button)Named(screen, "btnEdit")).PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7106));
+                    Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7106));
+                    Assert.True(db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7107).DoesActive);
+                    Assert.Equal(7, db.GetTable<levelafloatschedulingdetail>().Count(d => d.IDLevel == 7107));
+                }
+            }
+        }
+
+        [Fact]
+        public void SalesSummaryPerStreetTotalsEachVisitorsStreetAndWhatIsLeftOfItsInvoices()
+        {
+            string today = PersianDate.ToShamsi(DateTime.Today);
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Street = 41, Return = false, Mablagh = 300000m, Takhfif = 10000m, Maliyat = 27000m, Naghd = 100000m },
+                    new { Street = 41, Return = true, Mablagh = 50000m, Takhfif = 0m, Maliyat = 4500m, Naghd = 0m },
+                    new { Street = 42, Return = false, Mablagh = 80000m, Takhfif = 0m, Maliyat = 0m, Naghd = 80000m } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, IDLevel1, CodeVisitor, NameVisitor, CodeStreet, NameStreet, IsBargasht, Mablagh, Takhfif, Maliyat, Naghd) " +
+                        "VALUES ({0}, 7100, 9171, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8})", today, "ویزیتور جنوب", f.Street, "مسیر " + f.Street, f.Return, f.Mablagh, f.Takhfif, f.Maliyat, f.Naghd);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "خلاصه فروش بازاریاب به تفکیک مسیر").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_kholaseForoushBazaryabBtafkik>().Last();
+                Application.DoEvents();
+                var rows = All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewkholaseForoushBazaryabBtafkik)r.DataBoundItem)
+                    .Where(r => r.CodeVisitor == 9171).ToList();
+                Assert.Equal(new[] { 41, 42 }, rows.Select(r => r.CodeStreet));
+                Assert.Equal(1, rows[0].TedadFactor);
+                Assert.Equal(50000, rows[0].BargForoush);
+                // 300,000 less 10,000 with 27,000 tax, less the return's 54,500, less the 100,000 paid.
+                Assert.Equal(162500, rows[0].MandehFactor);
+                Assert.Equal(0, rows[1].MandehFactor);
+            }
+        }
     }
 }
