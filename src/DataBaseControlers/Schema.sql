@@ -1857,3 +1857,6 @@ CREATE TABLE [dbo].[CostUsedMaterialInMonth_View] (
     [Tafavot] DECIMAL(18,3) NOT NULL DEFAULT 0
 )
 GO
+-- club2: the customer club's townships (member range, cost, notes)
+CREATE TABLE [dbo].[ClienteleClubTownship] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TownshipName] NVARCHAR(100) NULL, [FromMember] INT NOT NULL DEFAULT 0, [untoMember] INT NOT NULL DEFAULT 0, [Cost] DECIMAL(18,2) NOT NULL DEFAULT 0, [Text1] NVARCHAR(200) NULL, [Text2] NVARCHAR(200) NULL, [Text3] NVARCHAR(200) NULL, [Text4] NVARCHAR(200) NULL, [Text5] NVARCHAR(200) NULL, [Text6] NVARCHAR(200) NULL)
+GO
