@@ -79,6 +79,16 @@ namespace Elsanex
             AddScreen(mnuBuySale, "خلاصه گزارش هزینه خرید فروش", () => new IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush(0, Program.User.StartDate, Program.User.EndDate,
                 true, false, false, false, false, 0, new List<int> { -1, -1, -1 }));
             AddScreen(mnuBuySale, "قیمت گذاری کالا با نرخ ارز", () => { new clsWarehouse().SetPriceforWithCurrencyPrice(Program.User, EnSetrr.Browse); return null; });
+            // the statistics of the account, store and level code of the latest statistics row
+            AddScreen(mnuBuySale, "آمار فاکتورها", () =>
+            {
+                var last = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.viewReportAmarFactor.OrderByDescending(r => r.ID).FirstOrDefault()
+                    ?? new DataBaseControlers.viewReportAmarFactor();
+                return new BrowseReportAmarFactor(Program.User, EnSetrr.Browse, last.CodeHesab, "", last.CodeAnbar, "", Program.User.StartDate, Program.User.EndDate,
+                    last.levelAfliat, "", new System.Data.DataTable());
+            });
+            AddScreen(mnuBuySale, "مانده فروش", () => new Browse_MandehForoush(EnSetrr.Browse, Program.User, Program.User.StartDate, Program.User.EndDate, 0, "",
+                new System.Data.DataTable(), new List<DataBaseControlers.user> { Program.User }, default(EnFactorStatus), "", new List<long>(), new List<long>(), new List<long>()));
         }
 
         /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with

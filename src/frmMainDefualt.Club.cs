@@ -64,6 +64,20 @@ namespace Elsanex
                 using (var db = new LinqDataBaseDataContext())
                     return new BrowseTreeParam(Program.User, EnSetrr.Show, db.tbltxtboxtypevalues.Select(v => v.TxtBoxTypeID).FirstOrDefault());
             });
+            // a relation between the first two phone book entries
+            AddScreen(mnuClub, "ارتباط تماس ها", () =>
+            {
+                var db = new LinqDataBaseDataContext();
+                var ids = db.tels.OrderBy(t => t.ID).Select(t => t.ID).Take(2).ToList();
+                return new frmCRMRelation("ارتباط تماس ها", FormState.Add, 0, Program.User, EnSetrr.Add, ids.Count > 0 ? (long)ids[0] : 0, ids.Count > 1 ? (long)ids[1] : 0, db);
+            });
+            // the records of the first archive template, over this year's dates and every number
+            AddScreen(mnuClub, "پرونده های بایگانی", () =>
+            {
+                using (var db = new LinqDataBaseDataContext())
+                    return new BrowseBaygani(Program.User, EnSetrr.Browse, db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault(),
+                        Program.User.StartDate, Program.User.EndDate, 0, int.MaxValue, "", "");
+            });
         }
     }
 }

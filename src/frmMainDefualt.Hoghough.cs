@@ -35,6 +35,13 @@ namespace Elsanex
                 new Menu__Modiriyati.F_cnfTax.clsCnfTax().SaveCnfTax(saved ? EnSetrr.E : EnSetrr.N, Program.User);
                 return null;
             });
+            // the certificate of this month, its figures typed on the report
+            AddScreen(mnuHoghough, "گواهی پرداخت مالیات", () =>
+            {
+                var today = PersianDate.TodayString;
+                return new frmReportMaliatHoghough(Program.User, EnSetrr.Show, today.Substring(0, 4), today.Substring(5, 2), "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
+                    "", today, "", "", "", "", "", "", "", "", "", "");
+            });
         }
     }
 }

@@ -73,6 +73,8 @@ namespace Elsanex
                         dialog.UcLevel.VLevelAfloat1 ?? new DataBaseControlers.ViewLevelAfloat(), dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3, default(ApplyAvamelType));
                 }
             });
+            AddScreen(mnuMarketer, "جزء الگوی پورسانت", () => new frmAddEditPorsantPatternDetail("جزء الگوی پورسانت", FormState.Add, Program.User, EnSetrr.Add,
+                new DataBaseControlers.Amin8BindingList<DataBaseControlers.ViewPorsantDetail>()));
         }
     }
 }

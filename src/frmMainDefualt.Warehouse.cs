@@ -63,6 +63,10 @@ namespace Elsanex
                 return new frmBrowseCalaMogh(Program.User, EnSetrr.Show, dialog.TaTarikh, dialog.AzCodeKala, dialog.TaCodeKala, dialog.CodeGorouhKala,
                     dialog.NameGorouhKala, dialog.CodeAnbar, dialog.NameAnbar, dialog.ESetPriceInListKala, dialog.EOperation);
             });
+            AddScreen(mnuWarehouse, "گزارش کالاهای راکد", () => new Menu__Warehouse.F_ReportWarehouse.BrowseGoodsSleepReport(EnSetrr.Show, Program.User, PersianDate.TodayString,
+                0, "", 0, "", 0, "", 0, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), false, false, false, false, false, false, false, false, false,
+                false, 0, false, 0, false, 0, false, 0));
+            AddScreen(mnuWarehouse, "کالاهای بدون گردش و فروش صفر", () => new frmKalaNotGardeshAndForoushZero(EnSetrr.Show, Program.User));
         }
     }
 }

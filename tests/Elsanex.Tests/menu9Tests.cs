@@ -1,0 +1,156 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Screens that only the main window's menu opens: each through its menu item.</summary>
+    [Collection("Database")]
+    public class menu9Tests
+    {
+        public menu9Tests(DatabaseFixture database)
+        {
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
+        }
+
+        /// <summary>Starts the program, clicks the menu item and checks the screen it opens.</summary>
+        static void Opens<T>(System.Func<frmMainDefualt, ToolStripMenuItem> area, string caption, System.Action<T> check = null) where T : Form
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                area(main).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<T>().Single();
+                Assert.True(screen.Visible);
+                if (check != null)
+                    check(screen);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ArchiveRecordsOpenFromTheClubMenu()
+        {
+            Opens<BrowseBaygani>(m => m.mnuClub, "پرونده های بایگانی");
+        }
+
+        [Fact]
+        public void GoodsSleepReportOpensFromTheWarehouseMenu()
+        {
+            Opens<Menu__Warehouse.F_ReportWarehouse.BrowseGoodsSleepReport>(m => m.mnuWarehouse, "گزارش کالاهای راکد");
+        }
+
+        [Fact]
+        public void GoodsWithoutTurnoverAndSalesDialogOpensFromTheWarehouseMenu()
+        {
+            Opens<frmKalaNotGardeshAndForoushZero>(m => m.mnuWarehouse, "کالاهای بدون گردش و فروش صفر");
+        }
+
+        [Fact]
+        public void InvoiceStatisticsShowTheRowsOfTheLatestAccountAndStore()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.viewReportAmarFactor.InsertAllOnSubmit(new[]
+                {
+                    new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "فروش", No_Cheq = 1, Price = 500, TedadFactor = 1 },
+                    new viewReportAmarFactor { CodeAnbar = 8, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "فروش", No_Cheq = 2, Price = 700, TedadFactor = 1 },
+                    new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "خرید", No_Cheq = 3, Price = 900, TedadFactor = 1 },
+                });
+                db.SubmitChanges();
+            }
+            try
+            {
+                Opens<BrowseReportAmarFactor>(m => m.mnuBuySale, "آمار فاکتورها", screen =>
+                {
+                    var rows = (System.Collections.Generic.List<viewReportAmarFactor>)Field<Amin8DataGridView>(screen, "dataGridView1").DataSource;
+                    Assert.Equal(new[] { 1, 3 }, rows.Select(r => r.No_Cheq).OrderBy(n => n).ToArray());
+                });
+            }
+            finally
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.viewReportAmarFactor.DeleteAllOnSubmit(db.viewReportAmarFactor.Where(r => r.CodeHesab == 9001));
+                    db.SubmitChanges();
+                }
+            }
+        }
+
+        [Fact]
+        public void SalesBalanceOpensFromTheBuySaleMenu()
+        {
+            Opens<Browse_MandehForoush>(m => m.mnuBuySale, "مانده فروش");
+        }
+
+        [Fact]
+        public void MonthlyJournalOpensFromTheAccountingMenu()
+        {
+            Opens<Browse_DaftarhRooznamehMonth>(m => m.mnuHesabdari, "دفتر روزنامه ماهانه");
+        }
+
+        [Fact]
+        public void CommissionPatternRuleOpensFromTheMarketerMenu()
+        {
+            Opens<frmAddEditPorsantPatternDetail>(m => m.mnuMarketer, "جزء الگوی پورسانت");
+        }
+
+        [Fact]
+        public void PhoneRelationIsSavedBetweenTheFirstTwoPhoneBookEntries()
+        {
+            long a, b;
+            long[] mine;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var first = new tel { Name = "الف" };
+                var second = new tel { Name = "ب" };
+                db.tels.InsertAllOnSubmit(new[] { first, second });
+                db.SubmitChanges();
+                a = db.tels.Min(t => t.ID);
+                b = db.tels.Where(t => t.ID != a).Min(t => t.ID);
+                mine = new[] { first.ID, second.ID };
+            }
+            try
+            {
+                Opens<frmCRMRelation>(m => m.mnuClub, "ارتباط تماس ها", screen =>
+                {
+                    screen.txtComment.Text = "همکار";
+                    Field<Button>(screen, "btnRegister").PerformClick();
+                    Assert.Equal(DialogResult.OK, screen.DialogResult);
+                });
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.TelRelationship.Single(r => r.TelID1 == a && r.TelID2 == b);
+                    Assert.Equal(new[] { a, b, 1L }, new[] { saved.TelID1, saved.TelID2, saved.TelRelationTypeID });
+                    Assert.Equal("همکار", saved.Comment);
+                }
+            }
+            finally
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.TelRelationship.DeleteAllOnSubmit(db.TelRelationship.Where(r => r.TelID1 == a && r.TelID2 == b));
+                    db.tels.DeleteAllOnSubmit(db.tels.Where(t => mine.Contains(t.ID)));
+                    db.SubmitChanges();
+                }
+            }
+        }
+
+        [Fact]
+        public void TaxPaymentCertificateOpensFromThePayrollMenu()
+        {
+            Opens<frmReportMaliatHoghough>(m => m.mnuHoghough, "گواهی پرداخت مالیات");
+        }
+    }
+}
