@@ -14,6 +14,7 @@ namespace Elsanex
             AddScreen(mnuClub, "گروه های باشگاه مشتریان", () => { club.AddEditClienteleClubGroup(EnSetrr.Record, Program.User); return null; });
             AddScreen(mnuClub, "تحلیل خرید اعضای باشگاه", () => { club.ReportAnalysisBuyClienteleClub(EnSetrr.Show, Program.User); return null; });
             AddScreen(mnuClub, "الگوهای باشگاه مشتریان دارای الگوی گروهی", () => { club.AddEditClienteleClubPatternToClubGroup(EnSetrr.Add, Program.User); return null; });
+            AddScreen(mnuClub, "قوانین پاداش الگوی امتیاز", () => { club.AddEditClienteleClubPrestigeProcedureOthere(EnSetrr.Add, Program.User); return null; });
             AddScreen(mnuClub, "اعضای گروه های باشگاه", () => new frmAddEditClubCustomerToClubGroup(EnSetrr.Record, Program.User));
             AddScreen(mnuClub, "پرونده امتیاز مشتریان", () => { club.ReportClienteleClubDossierPrestige(Program.User); return null; });
             AddScreen(mnuClub, "ثبت تماس", () => new frmCRMTicket("ثبت تماس", FormState.Add, 0, Program.User, EnSetrr.Record, default(EnTypeCRMCall), 0, new LinqDataBaseDataContext()));

@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuTools, "ساخت پوسته", () => new FrmCreateTheme());
             AddScreen(mnuTools, "تقویم", () => new frmTaghvim(Program.User));
             AddScreen(mnuTools, "بازیابی اطلاعات", () => new frmSelectTypeRestore(EnSetrr.Browse, Program.User));
+            AddScreen(mnuTools, "ورودی یا خروجی در چاپ کالا", () => new frmSelectInpOutForPrintKala2(EnSetrr.Browse, Program.User));
         }
     }
 }

@@ -113,6 +113,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddEditClienteleClubPrestigeProcedureOthere(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            using (var frm = new FrmAddEditClienteleClubPrestigeProcedureOthere(pESetrr, pCurrentUsers))
+                frm.ShowDialog();
         }
         #endregion
 
