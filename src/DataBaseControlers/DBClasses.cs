@@ -83,6 +83,62 @@ namespace DataBaseControlers
         public DataBaseControlers.user CurrentUser { get; set; }
         public global::Utilities.EnSetrr ESetrr { get; set; }
         public clsDBChart(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
+
+        // charts: the series a chart draws, one row a value (Col: the series, L the labels or values, S1.. the others)
+        /// <summary>The balance (debit less credit) of each account that has voucher rows, by code (Col 'L').</summary>
+        public System.Data.DataTable MandeHesab()
+        {
+            return Series("L", Balances().Select(b => (object)(long)b.Balance));
+        }
+
+        /// <summary>The titles of the same accounts, in the same order (Col 'S3').</summary>
+        public System.Data.DataTable MandeHesabS3()
+        {
+            return Series("S3", Balances().Select(b => (object)b.Title));
+        }
+
+        /// <summary>Each month of the sales lines: its label (Col 'L', yyyy/MM), its sales (S1) and its gross profit, sales
+        /// less their cost (S2).</summary>
+        public System.Data.DataTable DataSaleProfit()
+        {
+            List<ViewSodNakhalesForoush> lines;
+            using (var db = new LinqDataBaseDataContext())
+                lines = db.GetTable<ViewSodNakhalesForoush>().ToList();
+            var months = lines.Where(v => (v.Tarikh ?? "").Length >= 7).GroupBy(v => v.Tarikh.Substring(0, 7)).OrderBy(g => g.Key).ToList();
+            var table = Series("L", months.Select(g => (object)g.Key));
+            foreach (var g in months)
+                table.Rows.Add("S1", g.Sum(v => v.MablaghForoush));
+            foreach (var g in months)
+                table.Rows.Add("S2", g.Sum(v => v.MablaghForoush) - g.Sum(v => v.MablaghKharid));
+            return table;
+        }
+
+        private static System.Data.DataTable Series(string col, IEnumerable<object> values)
+        {
+            var table = new System.Data.DataTable("Chart");
+            table.Columns.Add("Col", typeof(string));
+            table.Columns.Add("Value", typeof(object));
+            foreach (var value in values)
+                table.Rows.Add(col, value);
+            return table;
+        }
+
+        private class AccountBalance
+        {
+            public decimal Code;
+            public string Title;
+            public decimal Balance;
+        }
+
+        private static List<AccountBalance> Balances()
+        {
+            var table = global::Utilities.GeneralFun.TableFill("SELECT r.[code], h.[title], SUM(r.[bedeh]) - SUM(r.[bestan]) AS [mandeh] FROM [dbo].[rooz] r"
+                + " LEFT JOIN [dbo].[hesab] h ON h.[code] = r.[code] GROUP BY r.[code], h.[title] ORDER BY r.[code]");
+            return table.Rows.Cast<System.Data.DataRow>().Select(r => new AccountBalance
+            {
+                Code = Convert.ToDecimal(r["code"]), Title = Convert.ToString(r["title"]), Balance = Convert.ToDecimal(r["mandeh"])
+            }).ToList();
+        }
     }
 
     public partial class clsDBChekAmaliat

@@ -212,7 +212,7 @@ namespace Elsanex.Tests
                 ((Button)dialog.Controls.Find("btnKharidKup", true).Single()).PerformClick();
                 Application.DoEvents();
                 var ledger = main.MdiChildren.OfType<BrowseDaftarKup>().Single();
-                Assert.Equal(0, Rows(ledger, "dataGridView1").Length);
+                Assert.Empty(Rows(ledger, "dataGridView1"));
                 Assert.Equal("Kharid", dialog.ForushOrKharid);
             }
             finally
@@ -264,6 +264,24 @@ namespace Elsanex.Tests
             {
                 main.Dispose();
             }
+        }
+
+        [Fact]
+        public void BalanceChartSeriesGiveEachAccountsBalanceBesideItsTitle()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES (9802, N'بانک نمودار')");
+                db.ExecuteCommand("INSERT INTO dbo.roozheader (DorehId, san_no, Date) VALUES (1, 9902, '1405/03/01')");
+                long header = db.ExecuteQuery<long>("SELECT MAX(CodeRooz) FROM dbo.roozheader").Single();
+                db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 1, 9802, 900, 0)", header);
+                db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 2, 9802, 0, 150)", header);
+            }
+            // the chart itself (System.Windows.Forms.DataVisualization) is not implemented by Mono: its series are checked
+            var chart = new clsDBChart(Utilities.EnSetrr.Browse, null);
+            var balances = chart.MandeHesab().Select("Col='L'").Select(r => Convert.ToInt64(r[1])).ToList();
+            var titles = chart.MandeHesabS3().Select("Col='S3'").Select(r => Convert.ToString(r[1])).ToList();
+            Assert.Equal(750L, balances[titles.IndexOf("بانک نمودار")]);
         }
     }
 }
