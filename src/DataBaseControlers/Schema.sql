@@ -1830,3 +1830,33 @@ GO
 -- payroll and tax: the users' reports
 CREATE TABLE [dbo].[tblReportTitle] ([NumReport] INT NOT NULL PRIMARY KEY, [NameReport] NVARCHAR(200) NULL)
 GO
+-- cost: the goods used at the workstations
+CREATE TABLE [dbo].[CostUsedMaterialInMonth_View] (
+    [CostUsedMaterialInMonthID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [WorkStationId] BIGINT NOT NULL DEFAULT 0,
+    [WorkStationName] NVARCHAR(200) NULL,
+    [KalaCode] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [KalaName] NVARCHAR(200) NULL,
+    [Satr] INT NOT NULL DEFAULT 0,
+    [FactorNumber] INT NOT NULL DEFAULT 0,
+    [PlanTypeID] INT NOT NULL DEFAULT 0,
+    [PlanTypeName] NVARCHAR(100) NULL,
+    [CostActionTypeId] INT NOT NULL DEFAULT 0,
+    [CostActionTypeName] NVARCHAR(100) NULL,
+    [CostPersonalCode] INT NOT NULL DEFAULT 0,
+    [CostPersonalName] NVARCHAR(200) NULL,
+    [DefaultUseInPieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [RealUsePieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafEstemal] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafEstemalPieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafEstemalWastage] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [MasrafWastagePieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [EstemalWastagePieces] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [CostPerPieces] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Tafavot] DECIMAL(18,3) NOT NULL DEFAULT 0
+)
+GO
+-- club2: the customer club's townships (member range, cost, notes)
+CREATE TABLE [dbo].[ClienteleClubTownship] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [TownshipName] NVARCHAR(100) NULL, [FromMember] INT NOT NULL DEFAULT 0, [untoMember] INT NOT NULL DEFAULT 0, [Cost] DECIMAL(18,2) NOT NULL DEFAULT 0, [Text1] NVARCHAR(200) NULL, [Text2] NVARCHAR(200) NULL, [Text3] NVARCHAR(200) NULL, [Text4] NVARCHAR(200) NULL, [Text5] NVARCHAR(200) NULL, [Text6] NVARCHAR(200) NULL)
+GO
