@@ -14,6 +14,7 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "دریافت فاکتور از ترازو", () => new Menu__Modiriyati.Balance.FrmGetFactorFromBalance(EnSetrr.Browse, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات سهام", () => new frmSettingShares(Program.User, EnSetrr.Edit));
             AddScreen(mnuModiriyati, "پارامترهای نمودار", () => { using (var chart = new frmGetChart(EnSetrr.Browse, Program.User, "پارامترهای نمودار", showSalMali: true, showMah: true, showRyialTedad: true)) chart.ShowDialog(this); return null; });
+            AddScreen(mnuModiriyati, "خطاهای بارگذاری سفارش", () => new Browse_ErrorOrders(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<DataBaseControlers.clsViewOrdersError>()));
             AddScreen(mnuModiriyati, "پست ها", () => new BrowseSubstation(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<byte>()));
             AddScreen(mnuModiriyati, "شهرها", () => new BrowseViewCityTownship(EnTypeCityTownship.City, 0, EnSetrr.Browse, Program.User));
             AddScreen(mnuModiriyati, "گزارش سامانه مودیان", () => new Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax(EnSetrr.Browse, Program.User));

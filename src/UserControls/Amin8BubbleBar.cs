@@ -594,6 +594,19 @@ namespace Elsanex
         public Padding ItemMargin { get; set; }
         public bool ShowToolTips { get; set; }
 
+        /// <summary>The bar's tabs, under the name the import screens use.</summary>
+        public ItemCollection<BubbleBarTab> TabItems
+        {
+            get { return Tabs; }
+        }
+
+        /// <summary>A click on a button of the bar, under the name the import screens use.</summary>
+        public event ClickEventHandler BubbleBarButtonClick
+        {
+            add { ButtonClick += value; }
+            remove { ButtonClick -= value; }
+        }
+
         /// <summary>The buttons of all the bar's tabs.</summary>
         public IEnumerable<BubbleButton> ButtonItems
         {

@@ -4675,6 +4675,18 @@ namespace Elsanex
         // substations, cities: the last sort or search of a browse screen, applied again when it reloads its rows
         public List<FilterDescriptor> FilterProperyt { get; set; }
 
+        // import errors: the screen whose title shows its kind, and a grid laid from the right on its columns' settings
+        public Form FormSetrr
+        {
+            get { return this; }
+        }
+
+        protected void SetPersianGrid(NewAmin8DataGridView grid)
+        {
+            grid.RightToLeft = RightToLeft.Yes;
+            grid.ApplyToColumnProperties();
+        }
+
         // parameter relations: a combo box the user may or may not choose in
         public void EnableDisableComboBox(ComboBox combo, bool enable)
         {

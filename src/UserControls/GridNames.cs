@@ -2349,6 +2349,33 @@ namespace Elsanex
             return true;
         }
 
+        // import errors: whether the grid makes its columns from its rows, and ending the edit of a cell
+        public GridOptionsBehavior OptionsBehavior
+        {
+            get { return new GridOptionsBehavior(this); }
+        }
+
+        public class GridOptionsBehavior
+        {
+            private readonly DataGridView grid;
+
+            public GridOptionsBehavior(DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            public bool AutoPopulateColumns
+            {
+                get { return grid.AutoGenerateColumns; }
+                set { grid.AutoGenerateColumns = value; }
+            }
+        }
+
+        public void StopEditing()
+        {
+            EndEdit();
+        }
+
         // cities and townships: the captions of the columns named in HeadersEng, pair by pair; other columns are hidden
         private string[] headers, headersEng;
         private bool namesOnBinding;

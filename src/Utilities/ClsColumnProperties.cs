@@ -748,6 +748,26 @@ namespace Utilities
             Column.DefaultCellStyle.Alignment = properties.CellAlignment;
             Column.AutoSizeMode = properties.AutoSizeMode;
         }
+
+        // import errors: a text column with its caption, field, input mask, longest input and width
+        public ClsColumnProperties(string headerText, string name, bool isKey, DataBaseControlers.Utilities.ValidationMethod validation,
+            DataBaseControlers.Utilities.CellContentType content, string mask, int maxInputLength, int width, bool option1, bool option2)
+            : this(name, headerText, width)
+        {
+            var text = Column as DataGridViewTextBoxColumn;
+            if (text != null && maxInputLength > 0)
+                text.MaxInputLength = maxInputLength;
+            if (content == DataBaseControlers.Utilities.CellContentType.Numeric)
+                Column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+        }
+
+        public ClsColumnProperties(string headerText, string name, bool isKey, DataBaseControlers.Utilities.ValidationMethod validation,
+            DataBaseControlers.Utilities.CellContentType content, string mask, int maxInputLength, int width, bool option1, bool option2,
+            bool option3, string format, bool option4, bool option5, bool option6, bool option7)
+            : this(headerText, name, isKey, validation, content, mask, maxInputLength, width, option1, option2)
+        {
+            Format = format;
+        }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

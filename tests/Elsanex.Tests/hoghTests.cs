@@ -239,5 +239,21 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void OrderImportErrorsListOpensFromTheManagementMenuUnderItsTitle()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Assert.IsType<Browse_ErrorOrders>(Open(main.mnuModiriyati, "خطاهای بارگذاری سفارش", main));
+                Assert.Equal("فهرست گزارش خطاهای بارگذاری", screen.Text);
+                Assert.Null(screen.LstSelected);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
