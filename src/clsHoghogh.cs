@@ -145,7 +145,7 @@ namespace Elsanex
 
         public void BrowseRelationMaliatHoghoughRiz(user pCurrentUser, EnSetrr pESetrr)
         {
-
+            Global.gMainForm.OpenScreen(new BrowseRelationMaliatHoghoughRiz(pCurrentUser, pESetrr));
         }
 
         public void Browse_ParameterYear(user pCurrentUser, EnSetrr pESetrr)

@@ -22,6 +22,7 @@ namespace Elsanex
             AddScreen(mnuHoghough, "کالا و خدمات مالیاتی", () => new Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff(EnSetrr.Browse, Program.User));
             AddScreen(mnuHoghough, "پارامترهای حقوق", () => new Browse_Parameter(Program.User, EnSetrr.FrmList));
             AddScreen(mnuHoghough, "جدول پاداش", () => new Browse_Premium(Program.User, EnSetrr.Browse, "جدول پاداش", FormState.Browse));
+            AddScreen(mnuHoghough, "ارتباط پارامترهای مالیات با حقوق", () => { hoghogh.BrowseRelationMaliatHoghoughRiz(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "ایجاد فایل مالیات حقوق", () => new Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz(Program.User, EnSetrr.Browse));
             AddScreen(mnuHoghough, "ارتباط پارامترها با حسابداری", () => new frmErtebateParametr(Program.User, EnSetrr.Edit));
             AddScreen(mnuHoghough, "تنظیمات سند حقوق", () => { hoghogh.frmSettingSanadHoghough(Program.User, EnSetrr.New); return null; });

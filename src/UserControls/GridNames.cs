@@ -3553,6 +3553,40 @@ namespace Elsanex
         {
             Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
         }
+
+        // payroll tax relations: the columns' names as their captions, the code added last, the current row, and the moves to the ends
+        public bool DisplayColumnNamesInHeader { get; set; }
+
+        public string RecentlyAddCode { get; set; }
+
+        /// <summary>Shows the rows of the grid's source anew, the row of the code added last current where there is one.</summary>
+        public void Fetch()
+        {
+            var source = DataSource as BindingSource;
+            if (source != null)
+                source.ResetBindings(false);
+            if (!string.IsNullOrEmpty(RecentlyAddCode) && Columns.Count > 0)
+            {
+                var row = Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[0].Value) == RecentlyAddCode);
+                if (row != null)
+                    CurrentCell = row.Cells[0];
+            }
+        }
+
+        public DataGridViewRow CurrentDataRow
+        {
+            get { return CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow; }
+        }
+
+        public void TableToFirst()
+        {
+            MoveFirst();
+        }
+
+        public void TableToLast()
+        {
+            MoveLast();
+        }
     }
 
     /// <summary>The rows a grid shows, and its current row's table row (null when it has none or shows no table).</summary>

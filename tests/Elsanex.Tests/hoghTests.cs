@@ -255,5 +255,22 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void TaxPayrollRelationsOpenFromThePayrollMenuWithTheirCodeAndNameColumns()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Assert.IsType<BrowseRelationMaliatHoghoughRiz>(Open(main.mnuHoghough, "ارتباط پارامترهای مالیات با حقوق", main));
+                var grid = Grid(screen, "dgv");
+                Assert.Equal(new[] { "RelationMaliatHoghoughRizCode", "RelationMaliatHoghoughRizName" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
+                Assert.Equal(3, ((DataGridViewTextBoxColumn)grid.Columns[0]).MaxInputLength);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
