@@ -52,12 +52,20 @@ namespace Elsanex
             AddScreen(mnuClub, "فاکتورهای مشتریان", () => new BrowseCRMFactor(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "پارامترهای الگوها", () => new BrowseCRMParameter(FormState.Show, EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "انتخاب اعضای باشگاه مشتریان", () => { club.ClienteleClubCustomer(EnSetrr.Show, Program.User, true, 0, 0, ""); return null; });
+            AddScreen(mnuClub, "شهرستان های باشگاه مشتریان", () => new MiriTro.Menu__ClienteleClub.ClienteleClubReport.Browse_ClienteleClubTownship_Buy_Prestige(EnSetrr.Show, Program.User, 0, "", 0, "", false, false, 0, ""));
             AddScreen(mnuClub, "کارتابل", () => new BrowseCartable(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "یادآوری ها", () => new Browse_CRMAlarm(EnSetrr.Show, Program.User, DataBaseControlers.ViewModels.clsViewCRMAlarm.ActiveAlarms(0)));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
             AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
             AddScreen(mnuClub, "فرمهای بایگانی", () => new BrowseBayganiTemplate(Program.User, EnSetrr.Show, "فرمهای بایگانی", EnTemplateType.BayganiTemplate));
             AddScreen(mnuClub, "سرویس های پیامکی", () => new BrowseSMSService(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "اطلاعات کاربر پیامک", () =>
+            {
+                // the SMS web service that keeps the account's mobile, e-mail and credit is not here: the user's name shows
+                using (var info = new frmSMSUserInfo(Program.User, EnSetrr.Show) { FullName = Program.User.fullname })
+                    info.ShowDialog(this);
+                return null;
+            });
             AddScreen(mnuClub, "الگوهای مخفی از کاربران", () => new frmHidenTemplate(EnSetrr.Edit, Program.User));
             AddScreen(mnuClub, "پارامترهای درختی بایگانی", () =>
             {

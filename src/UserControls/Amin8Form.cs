@@ -1515,6 +1515,22 @@ namespace Elsanex
 
             /// <summary>The tabs the screens open in; the main window opens them as MDI children, so none.</summary>
             public TabControl TabControlFormMain { get { return null; } }
+
+            // marketers' sales per street: where the report definitions are, the report window and the printer
+            public string PrintOutPath => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports") + System.IO.Path.DirectorySeparatorChar;
+            public string PrinterName { get; set; }
+
+            /// <summary>A window showing the report.</summary>
+            public Form XReport(Microsoft.Reporting.WinForms.LocalReport report)
+            {
+                return report.ToPlainReport().CreateWindow();
+            }
+
+            /// <summary>Prints the report on the printer (the default one when none is named).</summary>
+            public void PrintReport(Microsoft.Reporting.WinForms.LocalReport report, string printerName)
+            {
+                report.ToPlainReport().Print(printerName);
+            }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>
@@ -3833,6 +3849,9 @@ namespace Elsanex
             ActiveControl = control;
         }
 
+        /// <summary>The panel of the screen's own control box (close, minimize) that a screen hands to ControlBoxPannel.</summary>
+        protected Panel pnlAminControl = new Panel();
+
         /// <summary>The question a warning asks before the selected row is deleted.</summary>
         protected string CurentSel
         {
@@ -4017,6 +4036,50 @@ namespace Elsanex
             bool refused = EAccess == EnAccess.A4_NoAccess || EAccess == EnAccess.NotAccess;
             foreach (Control bar in ControlsOf<Control>(this).Where(c => c is Amin8BubbleBar || c is Button))
                 bar.Enabled = !refused;
+        }
+
+        /// <summary>The rows whose text property holds (starts with, ends with, equals) the text, as the comparison says.</summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> mGetFilterByBaseTypeString<T>(string propertyName, string filterString, FilterOperand operand)
+        {
+            var row = System.Linq.Expressions.Expression.Parameter(typeof(T), "row");
+            var value = System.Linq.Expressions.Expression.Coalesce(System.Linq.Expressions.Expression.Property(row, propertyName), System.Linq.Expressions.Expression.Constant(""));
+            string method = operand == FilterOperand.StartsWith ? "StartsWith" : operand == FilterOperand.EndsWith ? "EndsWith" : operand == FilterOperand.Equal ? "Equals" : "Contains";
+            var test = System.Linq.Expressions.Expression.Call(value, typeof(string).GetMethod(method, new[] { typeof(string) }), System.Linq.Expressions.Expression.Constant(filterString ?? ""));
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, row);
+        }
+
+        /// <summary>The rows whose whole-number property equals the value.</summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> mGetFilterByTypeInt32<T>(string propertyName, int value)
+        {
+            return FilterEqual<T>(propertyName, value);
+        }
+
+        /// <summary>The rows whose amount property equals the value.</summary>
+        protected System.Linq.Expressions.Expression<Func<T, bool>> mGetFilterByTypeDecimal<T>(string propertyName, decimal value)
+        {
+            return FilterEqual<T>(propertyName, value);
+        }
+
+        private static System.Linq.Expressions.Expression<Func<T, bool>> FilterEqual<T>(string propertyName, object value)
+        {
+            var row = System.Linq.Expressions.Expression.Parameter(typeof(T), "row");
+            var property = System.Linq.Expressions.Expression.Property(row, propertyName);
+            var test = System.Linq.Expressions.Expression.Equal(property, System.Linq.Expressions.Expression.Convert(System.Linq.Expressions.Expression.Constant(value), property.Type));
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(test, row);
+        }
+
+        /// <summary>The text as a whole number (0 where it is none).</summary>
+        protected int GetFilterInt(string text)
+        {
+            int value;
+            return int.TryParse(Amin8TextBox.ToLatinDigits(text ?? ""), out value) ? value : 0;
+        }
+
+        /// <summary>The text as an amount (0 where it is none).</summary>
+        protected decimal GetFilterDecimal(string text)
+        {
+            decimal value;
+            return decimal.TryParse(Amin8TextBox.ToLatinDigits(text ?? ""), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0;
         }
 
         private ScreenColors colorScheme;

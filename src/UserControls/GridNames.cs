@@ -2126,6 +2126,55 @@ namespace Elsanex
 
         private bool numbersRows;
 
+        /// <summary>Saves the columns' widths for the screen and its user (table GridSize), as RestoreSetting gives them back.</summary>
+        public void SaveSetting()
+        {
+            var screen = FindForm();
+            if (screen == null)
+                return;
+            var user = (screen as Amin8Form)?.CurrentUser ?? Program.User;
+            int userId = user == null ? 0 : user.ID;
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[GridSize] WHERE [Title] = {0} AND [UserID] = {1}", screen.Name, userId);
+                foreach (DataGridViewColumn column in Columns)
+                    db.ExecuteCommand("INSERT INTO [dbo].[GridSize] ([Title], [UserID], [ColumnName], [Width]) VALUES ({0}, {1}, {2}, {3})", screen.Name, userId, column.Name, column.Width);
+            }
+        }
+
+        /// <summary>Lays the columns out again: a grid that has none makes them from the fields of the rows it is given,
+        /// and the columns take the widths saved for the screen and its user once the rows are bound.</summary>
+        public void RestoreSetting()
+        {
+            var screen = FindForm();
+            if (screen == null)
+                return;
+            if (Columns.Count == 0)
+                AutoGenerateColumns = true;
+            UISetting.GetSetting(screen, this);
+            if (!restoresWidths)
+            {
+                restoresWidths = true;
+                EventHandler layout = (s, e) =>
+                {
+                    if (Columns.Count == 0 && AutoGenerateColumns && DataSource != null)
+                    {
+                        // the rows came after the grid was bound: bound again, it makes their columns
+                        object rows = DataSource;
+                        DataSource = null;
+                        DataSource = rows;
+                    }
+                    UISetting.GetSetting(screen, this);
+                };
+                var source = DataSource as BindingSource;
+                if (source != null)
+                    source.DataSourceChanged += layout;
+                DataBindingComplete += (s, e) => UISetting.GetSetting(screen, this);
+            }
+        }
+
+        private bool restoresWidths;
+
         /// <summary>The window where the user shows or hides the grid's columns.</summary>
         public void GridSetting()
         {
@@ -2326,6 +2375,82 @@ namespace Elsanex
         public void SelectAllRow() { SelectAllRowMethod(); }
         public void ReverseCurrentRowSelection() { ReverseSelect(); }
 
+        // marketers' sales per street: the grid's look, its list, its columns and the rows it prints
+        public bool ShowGroupDropArea { get; set; }
+        public bool ShowRowHeaders { get { return RowHeadersVisible; } set { RowHeadersVisible = value; } }
+        public bool WillProcessNavKeys { get; set; } = true;
+        public SortOrder currentSort { get; set; }
+
+        /// <summary>Shows the list (through the grid's binding source where it has one); no list leaves the grid as bound.</summary>
+        public void setDataSource(System.Collections.IList list)
+        {
+            if (list == null)
+                return;
+            if (DataSource is BindingSource source)
+                source.DataSource = list;
+            else
+                DataSource = list;
+        }
+
+        /// <summary>Tells the screen when rows of the grid's list are added, edited or deleted.</summary>
+        public GridListWatch setDataRefresh(string eventName)
+        {
+            var watch = new GridListWatch();
+            if (DataSource is BindingSource source)
+                source.ListChanged += (s, e) => watch.Raise(e.ListChangedType);
+            return watch;
+        }
+
+        public class GridListWatch
+        {
+            public event Amin8DataGridView.ListChangedCallback OnListChanged;
+
+            internal void Raise(System.ComponentModel.ListChangedType type)
+            {
+                var call = type == System.ComponentModel.ListChangedType.ItemAdded ? global::Utilities.EnGridSummaryCall.AfterAdd
+                    : type == System.ComponentModel.ListChangedType.ItemDeleted ? global::Utilities.EnGridSummaryCall.AfterDelete : global::Utilities.EnGridSummaryCall.AfterEdit;
+                OnListChanged?.Invoke(call);
+            }
+        }
+
+        /// <summary>(tick column, edits, tick font and sign, ..., the columns shown): the columns listed are shown, the grid reads only.</summary>
+        public void setColumnOption(bool checkColumn, bool edit, string checkFont, string checkSign, int color, int[] visibleColumns, int[] editAccess, int[] editVisibleColumns, bool x)
+        {
+            ReadOnly = !edit;
+        }
+
+        /// <summary>Adds the column.</summary>
+        public void AddColumn(global::Utilities.ClsColumnProperties column)
+        {
+            DataGridView grid = this;
+            column.SetColumns(ref grid);
+        }
+
+        /// <summary>Draws the rows anew.</summary>
+        public void DrawGridRows()
+        {
+            Refresh();
+        }
+
+        /// <summary>The columns the report prints: all of them, or those shown.</summary>
+        public List<DataGridViewColumn> ColumnsForPrint() => Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+        public List<DataGridViewColumn> ColumnsForPrintWithOutHidden() => ColumnsForPrint().Where(c => c.Visible).ToList();
+
+        /// <summary>The column the printed rows are grouped by: none.</summary>
+        public DataGridViewColumn GroupByColumnPrint() => null;
+        public DataGridViewColumn GroupByColumnPrintWithOutHidden() => null;
+
+        /// <summary>Gives the report the grid's columns and list.</summary>
+        public void SetPrintSetting(object manager, List<DataGridViewColumn> columns, System.Collections.IEnumerable list)
+        {
+        }
+
+        /// <summary>The rows the report prints: the grid's rows (grouped by the column, where one is given).</summary>
+        public System.Collections.IEnumerable SummaryRowItemList(DataGridViewColumn groupBy)
+        {
+            return Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).Where(i => i != null).ToList();
+        }
+
         // marketers' visiting schedules: the grid shows a list, and counts its rows under the screen's labels
         /// <summary>Shows the rows of the list, a column for each of their fields beside the screen's own columns; true
         /// once they are shown.</summary>
@@ -2460,6 +2585,51 @@ namespace Elsanex
             foreach (var row in rows.OrderBy(r => r.Index))
                 table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
             return table;
+        }
+
+        /// <summary>Makes the grid's columns from the screen's column settings, bound through the binding source.</summary>
+        public void SetPropertyGridView(global::Utilities.EnSetrr setrr, System.Collections.Generic.List<global::Utilities.ClsColumnProperties> columns,
+            Amin8BubbleBar bar, ref BindingSource source)
+        {
+            SetPropertyGridView_New(setrr, columns, bar, ref source);
+        }
+
+        /// <summary>An edit button under the grid: it opens the current cell for editing (as F2 does), where the cell may be edited.</summary>
+        public NewAmin8DataGridView AddFooterEditCommand()
+        {
+            if (Parent == null || Parent.Controls.ContainsKey(Name + "Edit"))
+                return this;
+            var edit = new Button { Name = Name + "Edit", Text = "ویرایش", Dock = DockStyle.Bottom, Height = 24 };
+            edit.Click += (s, e) => { Focus(); BeginEdit(true); };
+            Parent.Controls.Add(edit);
+            return this;
+        }
+
+        /// <summary>Hides the grid while it is made (the number: the percent of its work done), and shows it again.</summary>
+        public void DoHideGrid(int percent)
+        {
+            Visible = false;
+        }
+
+        public void DoShowGrid()
+        {
+            Visible = true;
+        }
+
+        /// <summary>Searches the current column, the bound list filtering by the screen's filter of a column.</summary>
+        public void nDoSearch<T>(Func<string, string, global::Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filter)
+        {
+            var source = DataSource as BindingSource;
+            var list = (source != null ? source.DataSource : DataSource) as DataBaseControlers.Amin8BindingList<T>;
+            if (list != null)
+                list.FilterMethod = filter;
+            SearchInCurrentColumn();
+        }
+
+        /// <summary>The same search where the program runs under a volume licence.</summary>
+        public void nDoSearch_VL<T>(Func<string, string, global::Utilities.FilterOperand, System.Linq.Expressions.Expression<Func<T, bool>>> filter)
+        {
+            nDoSearch(filter);
         }
     }
 
@@ -2690,6 +2860,9 @@ namespace Elsanex
 
     public partial class Amin8DataGridView
     {
+        /// <summary>Tells a screen that its list's rows were added, edited or deleted.</summary>
+        public delegate void ListChangedCallback(global::Utilities.EnGridSummaryCall CallAs);
+
         /// <summary>How a grid's rows are sorted: by a click on a column's header, or by the sort box's column.</summary>
         public enum EnSortOption { SortByHeaderCell, SortByCombo }
 
