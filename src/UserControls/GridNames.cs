@@ -2474,6 +2474,33 @@ namespace Elsanex
             return true;
         }
 
+        // import errors: whether the grid makes its columns from its rows, and ending the edit of a cell
+        public GridOptionsBehavior OptionsBehavior
+        {
+            get { return new GridOptionsBehavior(this); }
+        }
+
+        public class GridOptionsBehavior
+        {
+            private readonly DataGridView grid;
+
+            public GridOptionsBehavior(DataGridView grid)
+            {
+                this.grid = grid;
+            }
+
+            public bool AutoPopulateColumns
+            {
+                get { return grid.AutoGenerateColumns; }
+                set { grid.AutoGenerateColumns = value; }
+            }
+        }
+
+        public void StopEditing()
+        {
+            EndEdit();
+        }
+
         // cities and townships: the captions of the columns named in HeadersEng, pair by pair; other columns are hidden
         private string[] headers, headersEng;
         private bool namesOnBinding;
@@ -3698,6 +3725,40 @@ namespace Elsanex
         public void ApplySetting(string formName)
         {
             Utilities.GeneralFun.SetGridSize(this, formName, Elsanex.Program.User == null ? 0 : Elsanex.Program.User.ID);
+        }
+
+        // payroll tax relations: the columns' names as their captions, the code added last, the current row, and the moves to the ends
+        public bool DisplayColumnNamesInHeader { get; set; }
+
+        public string RecentlyAddCode { get; set; }
+
+        /// <summary>Shows the rows of the grid's source anew, the row of the code added last current where there is one.</summary>
+        public void Fetch()
+        {
+            var source = DataSource as BindingSource;
+            if (source != null)
+                source.ResetBindings(false);
+            if (!string.IsNullOrEmpty(RecentlyAddCode) && Columns.Count > 0)
+            {
+                var row = Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[0].Value) == RecentlyAddCode);
+                if (row != null)
+                    CurrentCell = row.Cells[0];
+            }
+        }
+
+        public DataGridViewRow CurrentDataRow
+        {
+            get { return CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow; }
+        }
+
+        public void TableToFirst()
+        {
+            MoveFirst();
+        }
+
+        public void TableToLast()
+        {
+            MoveLast();
         }
     }
 

@@ -239,5 +239,38 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void OrderImportErrorsListOpensFromTheManagementMenuUnderItsTitle()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Assert.IsType<Browse_ErrorOrders>(Open(main.mnuModiriyati, "خطاهای بارگذاری سفارش", main));
+                Assert.Equal("فهرست گزارش خطاهای بارگذاری", screen.Text);
+                Assert.Null(screen.LstSelected);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+        [Fact]
+        public void TaxPayrollRelationsOpenFromThePayrollMenuWithTheirCodeAndNameColumns()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Assert.IsType<BrowseRelationMaliatHoghoughRiz>(Open(main.mnuHoghough, "ارتباط پارامترهای مالیات با حقوق", main));
+                var grid = Grid(screen, "dgv");
+                Assert.Equal(new[] { "RelationMaliatHoghoughRizCode", "RelationMaliatHoghoughRizName" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
+                Assert.Equal(3, ((DataGridViewTextBoxColumn)grid.Columns[0]).MaxInputLength);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
