@@ -50,6 +50,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "پیوست های اسناد", () => new MiriTro.Menu3__Hesabdari.Annex.frmAddEditDeleteAnnex(EnSetrr.Browse, Program.User, 0, int.MaxValue, yearStart, yearEnd, default(EnSanadType), new System.Collections.Generic.List<decimal?>(), "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>()));
             AddScreen(mnuHesabdari, "تبدیل حساب", () => new Menu__Hesabdari.Hesab.frmConvertHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "انتخاب شرح", () => { new Browse_SelectSharh(Program.User, EnSetrr.Browse).ShowDialog(); return null; });
+            AddScreen(mnuHesabdari, "انتخاب سینه کار", () => { new Browse_SelectSynehKar(Enssharh.A, Program.User, EnSetrr.Browse).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "فاکتورهای بدون سند", () => new BrowseListFactorNoSanad(EnSetrr.Browse, Program.User, new LinqDataBaseDataContext().ListFactorNoSanad(yearStart, yearEnd)));
             AddScreen(mnuHesabdari, "لیست کدهای بدون سند", () => new Browse_ListCodeBedonehSanad(EnSetrr.Browse, Program.User));
             AddScreen(mnuHesabdari, "صورت سود و زیان", () => new frmSoratSoodVaZiyan1(EnSetrr.Browse, Program.User, false, 0, 0));

@@ -606,6 +606,18 @@ namespace Elsanex
                 return buttons;
             }
         }
+
+        /// <summary>Opens the bar's buttons as a menu at that point of the bar (Ctrl+M); choosing one clicks it.</summary>
+        public void Popup(Point location)
+        {
+            var menu = new ContextMenuStrip { RightToLeft = RightToLeft.Yes };
+            foreach (BubbleButton button in ButtonItems)
+            {
+                BubbleButton target = button;
+                menu.Items.Add(target.Text, null, (s, a) => target.PerformClick());
+            }
+            menu.Show(this, location);
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -4680,6 +4680,19 @@ namespace Elsanex
         {
             combo.Enabled = enable;
         }
+
+        // web shop groups, stone areas: the screen's language and its error messages
+        /// <summary>Lays the screen out for the program's language.</summary>
+        protected void lan()
+        {
+            ApplyLanguage();
+        }
+
+        /// <summary>Shows the error's text in the program's message box.</summary>
+        protected void ErrorMessage(string text)
+        {
+            UserControls.UCMessageBox.Show(text, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -5258,6 +5271,26 @@ namespace Elsanex
                 Title = title;
                 Filter = filter;
                 Detail = detail;
+            }
+        }
+
+        /// <summary>Whether the screen's user is the senior user (the administrator), who may add, edit and delete here.</summary>
+        protected bool ArshadKade
+        {
+            get { return objCurrentUsers != null && objCurrentUsers.IsAdmin; }
+        }
+
+        /// <summary>Gives the screen's grids the program's look.</summary>
+        protected void SetStyle()
+        {
+            var controls = new Stack<Control>(Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control c = controls.Pop();
+                if (c is DataGridView)
+                    Elsanex.clsCommon.SetStyleDataGridView((DataGridView)c);
+                foreach (Control child in c.Controls)
+                    controls.Push(child);
             }
         }
     }

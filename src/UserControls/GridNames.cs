@@ -2434,6 +2434,37 @@ namespace Elsanex
                 table.Rows.Add(columns.Select(c => (object)Convert.ToString(row.Cells[c.Index].FormattedValue)).ToArray());
             return table;
         }
+
+        // web shop groups, stone areas: the columns the screen names, its print and the current row's values
+        /// <summary>The user whose grid this is; set by ManageColumnsFromDataBase.</summary>
+        public int ColumnsUserID { get; private set; }
+
+        /// <summary>The grid shows only the columns the screen names, each hidden until the screen shows it.</summary>
+        public void ManageColumnsFromDataBase(int userId)
+        {
+            ColumnsUserID = userId;
+            AutoGenerateColumns = false;
+            ColumnAdded += (s, e) =>
+            {
+                var property = ColumnProperties.FirstOrDefault(p => p.Column == e.Column);
+                if (property != null)
+                    property.Visible = false;
+                else
+                    e.Column.Visible = false;
+            };
+        }
+
+        /// <summary>Prints the grid's shown rows; preview shows them in a window first.</summary>
+        public void printGrid(bool preview)
+        {
+            DoPrint(PrintOrientation.Vertical, PageSize.A4, PageMargin.Normal, preview);
+        }
+
+        /// <summary>Shows the current row's values, column by column.</summary>
+        public void showInfoGrid()
+        {
+            ShowColumnInfo(FindForm() == null ? Name : FindForm().Text);
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

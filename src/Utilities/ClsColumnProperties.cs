@@ -748,6 +748,14 @@ namespace Utilities
             Column.DefaultCellStyle.Alignment = properties.CellAlignment;
             Column.AutoSizeMode = properties.AutoSizeMode;
         }
+
+        // web shop groups, stone areas: the settings in the chained form, each giving back the same settings
+        /// <summary>What the column's footer counts or sums.</summary>
+        public EnAggregateFunc AggregateFunc { get; set; }
+        public ClsColumnProperties _setVisible() { Visible = true; return this; }
+        public ClsColumnProperties _setWidth(int width) { Width = width; return this; }
+        public ClsColumnProperties setReadOnly() { ReadOnly = true; return this; }
+        public ClsColumnProperties setAggregateFunc(EnAggregateFunc function) { AggregateFunc = function; return this; }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>
@@ -781,4 +789,7 @@ namespace Utilities
 
     /// <summary>What a grid column's cells are.</summary>
     public enum ColType { TextBox, CheckBox }
+
+    /// <summary>What a column's footer shows of its rows.</summary>
+    public enum EnAggregateFunc { None, Count }
 }

@@ -13,6 +13,7 @@ using DataBaseControlers.Class.F_Prs;
 using DataBaseControlers.Class.F_Prs.View;
 using DataBaseControlers.Class.F_Anbar;
 using DataBaseControlers.Class.F_Anbar.Access;
+using Elsanex.Classes.GeneralMethods;
 namespace Elsanex.Menu__EShop.Setting
 {
     public partial class BrowseSetSendGroupKalaInWeb : Amin8Form

@@ -32,7 +32,7 @@ namespace Elsanex.Menu__EShop.Setting
 
         internal void SetSendGroupKalaInWeb(EnSetrr pESetrr, user pCurrentUsers)
         {
-
+            Global.gMainForm.OpenScreen(new BrowseSetSendGroupKalaInWeb(pESetrr, pCurrentUsers));
         }
     }
 }

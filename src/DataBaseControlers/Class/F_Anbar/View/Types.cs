@@ -1,13 +1,46 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Utilities;
 
 namespace DataBaseControlers.Class.F_Anbar.View
 {
+    /// <summary>A goods group sent to the web shop (a row of view dbo.ViewSetSendKalaInWeb with CodeType 2), its code as text.</summary>
     public partial class ClsViewSetSendGroupKalaInWeb
     {
+        private readonly EnSetrr setrr;
+
         public ClsViewSetSendGroupKalaInWeb() { }
+
+        public ClsViewSetSendGroupKalaInWeb(EnSetrr pESetrr) { setrr = pESetrr; }
+
+        public string code { get; set; }
+        public string name { get; set; }
+        public string DateSend { get; set; }
+        public string TimeSend { get; set; }
+        public byte TypeShow { get; set; }
+        public long RowVersion { get; set; }
+        public string RecordID { get; set; }
+        /// <summary>The search patterns of code and name (%text%).</summary>
+        public string code_Like { get; set; }
+        public string name_Like { get; set; }
+
+        /// <summary>The goods groups sent to the web shop, not deleted, whose code and name pass the two filters.</summary>
+        public Amin8BindingList<ClsViewSetSendGroupKalaInWeb> selectAllViewSetSendGroupKalaInWeb(int userId,
+            System.Linq.Expressions.Expression<Func<ClsViewSetSendGroupKalaInWeb, bool>> codeFilter,
+            System.Linq.Expressions.Expression<Func<ClsViewSetSendGroupKalaInWeb, bool>> nameFilter)
+        {
+            var rows = LinqDataBaseDataContext.CurrentContext.ViewSetSendKalaInWebs.Where(v => v.CodeType == 2 && !v.IsDeleted)
+                .OrderBy(v => v.code).ToList()
+                .Select(v => new ClsViewSetSendGroupKalaInWeb(setrr)
+                {
+                    code = v.code.ToString(System.Globalization.CultureInfo.InvariantCulture), name = v.name ?? "",
+                    DateSend = v.DateSend, TimeSend = v.TimeSend, TypeShow = v.TypeShow, RowVersion = v.RowVersion, RecordID = v.RecordID
+                })
+                .Where(codeFilter.Compile()).Where(nameFilter.Compile());
+            return new Amin8BindingList<ClsViewSetSendGroupKalaInWeb>(rows.ToList());
+        }
     }
 
     /// <summary>
