@@ -2465,6 +2465,12 @@ namespace Elsanex
         {
             ShowColumnInfo(FindForm() == null ? Name : FindForm().Text);
         }
+
+        /// <summary>Goes to the first row.</summary>
+        public void JumpToTop()
+        {
+            GoFirst();
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
