@@ -20,7 +20,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         clsViewProductsProfitSummary view = new clsViewProductsProfitSummary();
         Fennotro8BindingList<clsViewProductsProfitSummary> BindingListViewCostMahsoulatProduction;
 
-        clsFennotroLock objFennotroLock = new clsFennotroLock(EnErrState.Browse);
+        clsFennotroLock objFennotroLock = new clsFennotroLock();
         string title;
         long workStationID;
         Utilities.ClsColumnProperties ColCodeCala;
@@ -265,13 +265,13 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// </summary>
         protected override void DoSetHotkeyParams()
         {
-            DoEnd(frmKeys.End);
-            DoHome(frmKeys.Home);
-            DoSearch(frmKeys.KeyF | frmKeys.Control);
-            DoSelectAll(frmKeys.KeyA | frmKeys.Control | frmKeys.ShiftKey);
-            DoSelectRow(frmKeys.KeyA | frmKeys.Alt);
-            DoSort(frmKeys.KeyAlt | frmKeys.Key0);
-            DoReverseSelect(frmKeys.KeyR | frmKeys.Control);
+            AddKey(Keys.End, DoEnd);
+            AddKey(Keys.Home, DoHome);
+            AddKey(Keys.F | Keys.Control, DoSearch);
+            AddKey(Keys.A | Keys.Control | Keys.Shift, DoSelectAll);
+            AddKey(Keys.A | Keys.Alt, DoSelectRow);
+            AddKey(Keys.Alt | Keys.D0, DoSort);
+            AddKey(Keys.R | Keys.Control, DoReverseSelect);
 
         }
 
