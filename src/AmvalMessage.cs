@@ -11,5 +11,11 @@ namespace Elsanex
         {
             UserControls.UCMessageBox.Show(text, title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
         }
+
+        /// <summary>The day of a Persian date (yyyy/MM/dd), as a caption names it: "1403/03/07" gives "7".</summary>
+        public static string YratlKhordad(string date)
+        {
+            return Utilities.PersianDate.Parse(date).Day.ToString();
+        }
     }
 }

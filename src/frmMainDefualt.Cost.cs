@@ -44,6 +44,13 @@ namespace Elsanex
                 return new Menu__Cost.ReportCost.Browse_CostStonInDomain(EnSetrr.Browse, Program.User, domains, string.Format("{0:0000}/01/01", PersianDate.Today.Year),
                     PersianDate.TodayString, 1, new clsViewCostWorkStation());
             });
+            // the stone cost breakdown of the first region that has one, compared with the other regions on Ctrl+End
+            AddScreen(mnuCost, "قیمت تمام شده مناطق", () =>
+            {
+                var first = LinqDataBaseDataContext.CurrentContext.GetTable<DataBaseControlers.Class.F_Cost.View.clsViewCostStoneArea234>().Select(r => r.CostDomain_ID).OrderBy(id => id).FirstOrDefault();
+                return new Menu__Cost.ReportCost.Browse_ReportCostStoneArea234(EnSetrr.Browse, Program.User, first == null ? 0 : int.Parse(first), "",
+                    new clsViewCostWorkStation { Date = PersianDate.TodayString, CostYear = PersianDate.Today.Year });
+            });
             // the dormant goods of the year in every store and goods group
             AddScreen(mnuCost, "کالاهای راکد در بهای تمام شده", () => new Menu__Cost.ReportCost.Browse_ReportCostSleepKala(EnSetrr.Browse, Program.User,
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, "", "", "", 0, "", new System.Collections.Generic.List<decimal>(), 0));

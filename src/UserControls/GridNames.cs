@@ -2668,6 +2668,24 @@ namespace Elsanex
         {
             GoFirst();
         }
+
+        /// <summary>The saved filter form's state restored on the grid: its filter, the filter's text and its caption.</summary>
+        public string FilterFormFilter { get; private set; }
+        public string FilterFormText { get; private set; }
+        public string FilterFormCaption { get; private set; }
+
+        public void FilterFormValue(string filter, string filterText, string captionText)
+        {
+            FilterFormFilter = filter;
+            FilterFormText = filterText;
+            FilterFormCaption = captionText;
+        }
+
+        /// <summary>The filter of the column named name (its Value1 is the filter's text).</summary>
+        public Utilities.ClsColumnProperties FilterData(string name)
+        {
+            return Column(name);
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

@@ -538,6 +538,9 @@ namespace Utilities
         /// <summary>The text the column's rows are filtered by (with FilterOperand); empty: no filter.</summary>
         public string FilterString { get; set; }
 
+        /// <summary>The column's filter text, as the grid's filter data names it.</summary>
+        public string Value1 { get => FilterString; set => FilterString = value; }
+
         /// <summary>The grid column made from these settings, so a screen can add the settings to a grid's columns.</summary>
         public static implicit operator DataGridViewColumn(ClsColumnProperties properties)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using DataBaseControlers.Class.F_Cost;
@@ -24,7 +25,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// ADGVViewComparCostBetweenDomain shows paired columns for two regions.
         /// </summary>
         bool showGotr;
-        List<clsViewCostDomain> ListViewCostDomain;
+        List<clsViewCostDomain> ListViewCostDomain = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().ToList();
         Amin8BindingList<clsViewCostStoneArea234> lstbndKalaForoushBazaryab;
         Amin8BindingList<clsViewComparCostBetweenDomain> ABListComparCostBetweenDomain;
         clsViewCostStoneArea234 view;
@@ -225,7 +226,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             string filter = string.Empty;
             foreach (var item in ListViewCostDomain)
             {
-                int domainID = item.CostDomain_ID;
+                int domainID = (int)item.CostDomainID.GetValueOrDefault();
                 // Region ID 1 is never added to the comparison filter.
                 if (domainID != 1)
                 {
@@ -643,7 +644,7 @@ namespace Elsanex.Menu__Cost.ReportCost
                 }
                 else if (e.KeyCode == Keys.Home && e.Control == true)
                 {
-                    Print();
+                    DoPrintWithOutPreview();
                 }
             });
         }
@@ -685,7 +686,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// </summary>
         private void BtnShow_Click(object sender, EventArgs e)
         {
-            Print();
+            DoPrintWithOutPreview();
         }
     }
 }

@@ -397,6 +397,10 @@ namespace DataBaseControlers.Class.F_Cost
                     db.ExecuteCommand("DELETE FROM [dbo].[CostWorkStation] WHERE [WorkStationCode] = {0}", WorkStationCode);
             return true;
         }
+
+        /// <summary>The date of the costing (Persian, yyyy/MM/dd) and its cost year, named in a cost report's caption.</summary>
+        public string Date { get; set; }
+        public int CostYear { get; set; }
     }
 
     /// <summary>What a grid's request on a record does.</summary>
