@@ -182,5 +182,19 @@ namespace Elsanex
                 Add(new KeyValuePair<string, object>(title, code));
             }
         }
+
+        // floating-level balance report: the range the report runs over, and each level's code box and tree
+        public string AzTarikh { get; set; }
+        public string TaTarikh { get; set; }
+        public int AzSanad { get; set; }
+        public int TaSanad { get; set; }
+        public Amin8TextBox txtIDLevel1 { get { return txtLevel1; } }
+        public Amin8TextBox txtIDLevel2 { get { return txtLevel2; } }
+        public Amin8TextBox txtIDLevel3 { get { return txtLevel3; } }
+
+        /// <summary>The items of each level as a tree; no node is picked while the picker lists none.</summary>
+        public TreeView trvLevel1 { get; } = new TreeView();
+        public TreeView trvLevel2 { get; } = new TreeView();
+        public TreeView trvLevel3 { get; } = new TreeView();
     }
 }

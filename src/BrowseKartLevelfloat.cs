@@ -170,5 +170,9 @@ namespace Elsanex
         ClsColumnProperties ColumnProperties__kh_for;
         private string textValue1;
         private string textValue2;
+
+        // floating-level balance report: the voucher range of the voucher-range path
+        public int AzSanad { get; set; }
+        public int TaSanad { get; set; }
     }
 }

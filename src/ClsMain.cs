@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using Utilities;
@@ -89,5 +90,15 @@ namespace Elsanex
         // subsidiary accounts: the account and cost centre whose detail figures the account screen reads
         public static decimal ValueLocation { get; set; }
         public static int CenterLocarion { get; set; }
+
+        // floating-level balance report: which level's list the picker opens, and the accounts code 197 stands for
+        public static EnLevelAfloatPresentState EnFloatState { get; set; } = EnLevelAfloatPresentState.non;
+
+        /// <summary>The codes of the accounts under the general account 197.</summary>
+        public static System.Collections.Generic.List<decimal> GetListCodeHesab()
+        {
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                return db.viewhesabs.Where(h => h.Code_Hesab_kol == 197).Select(h => h.code).ToList();
+        }
     }
 }

@@ -95,6 +95,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "تاریخچه تغییرات", () => { new clsAli().ChangeHistory(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuHesabdari, "گردش حساب های کل", () => new Browse_GardeshKol(EnSetrr.Browse, Program.User, Program.User.StartDate, Program.User.EndDate, 0, ""));
             AddScreen(mnuHesabdari, "دفتر روزنامه ماهانه", () => new Browse_DaftarhRooznamehMonth(EnSetrr.Browse, Program.User, yearStart, yearEnd, 0, decimal.MaxValue, 20, false));
+            AddScreen(mnuHesabdari, "مانده سطوح شناور", () => new frmReportMandehLevelfloat(EnSetrr.Browse, Program.User) { AzTarikh = yearStart, TaTarikh = yearEnd });
         }
     }
 }

@@ -143,7 +143,7 @@ namespace Elsanex
 
 
         public string TitleLevelAfloat
-        { get { return ucLevel.GetDescriptionLevel; } }
+        { get { return ucLevel.OnvanConcatLevel; } }
 
         /// <summary>
         /// Joins the three level labels with commas. Empty labels give ",,".
@@ -194,7 +194,7 @@ namespace Elsanex
 
             // The float state is copied once at construction. Later changes to
             // ClsMain.EnFloatState do not reach ucLevel.
-            ucLevel.EnFloatState = ClsMain.EnFloatState;
+            ucLevel.EPresentState = ClsMain.EnFloatState;
         }
 
         public void frmReportMandehLevelfloat_Load(object sender, EventArgs e)
@@ -213,7 +213,7 @@ namespace Elsanex
             pnlTaTarikh.Height = 0;
             pnlMandeh.Height = 0;
 
-            this.ESetrr.OpenForms.Add(CurrentFormId, this);
+            OpenForms.Add(CurrentFormId, this);
         }
 
         private void txtCodeHesab_Leave(object sender, EventArgs e)
@@ -227,21 +227,21 @@ namespace Elsanex
             // A level whose selected value is 1, 2 or 3 needs its code typed before the report
             // runs. SelectedValue must be a boxed long: unboxing another numeric type to long
             // throws InvalidCastException.
-            if (ucLevel.Level1.SelectedValue !=null && t.Contains((long)ucLevel.Level1.SelectedValue) && ucLevel.txtIDLevel1.Text ==string.Empty)
+            if (ucLevel.cBox_levelAfloat1.SelectedValue !=null && t.Contains((long)ucLevel.cBox_levelAfloat1.SelectedValue) && ucLevel.txtIDLevel1.Text ==string.Empty)
             {
-                AMessageBox.Show("کد " + ucLevel.Level1.SelectedText +" را تعیین کنید");
+                UCMessageBox.Show("کد " + ucLevel.cBox_levelAfloat1.Text +" را تعیین کنید");
                 return;
             }
 
-            if (ucLevel.Level2.SelectedValue != null && t.Contains((long)ucLevel.Level2.SelectedValue) && ucLevel.txtIDLevel2.Text == string.Empty)
+            if (ucLevel.cBox_levelAfloat2.SelectedValue != null && t.Contains((long)ucLevel.cBox_levelAfloat2.SelectedValue) && ucLevel.txtIDLevel2.Text == string.Empty)
             {
-                AMessageBox.Show("کد " + ucLevel.Level2.SelectedText + " را تعیین کنید");
+                UCMessageBox.Show("کد " + ucLevel.cBox_levelAfloat2.Text + " را تعیین کنید");
                 return;
             }
 
-            if (ucLevel.Level3.SelectedValue != null && t.Contains((long)ucLevel.Level3.SelectedValue) && ucLevel.txtIDLevel3.Text == string.Empty)
+            if (ucLevel.cBox_levelAfloat3.SelectedValue != null && t.Contains((long)ucLevel.cBox_levelAfloat3.SelectedValue) && ucLevel.txtIDLevel3.Text == string.Empty)
             {
-                AMessageBox.Show("کد " + ucLevel.Level3.SelectedText + " را تعیین کنید");
+                UCMessageBox.Show("کد " + ucLevel.cBox_levelAfloat3.Text + " را تعیین کنید");
                 return;
             }
 
@@ -254,9 +254,9 @@ namespace Elsanex
             {
 
                 CEnKartHesabFloatType = EnKartHesabFloatType.Level_Moeen_TafLvl1_TafLvl2_TafLvl3;
-                Cdetail hes = new Cdetail(AzTarikh,(ListCodeHesab), ListViewHesab, ListIDLevel1, ListIDLevel2, ListIDLevel3, CEnKartHesabFloatType);
+                BrowseKartLevelfloat hes = new BrowseKartLevelfloat(ESetrr, CurrentUser, Text, (ListCodeHesab), AzTarikh, null, ListIDLevel1, ListIDLevel2, ListIDLevel3);
                 // The detail form is registered in MasterES.AllOpenForms before it is shown.
-                this.ESetrr.MasterES.AllOpenForms.Add(hes.CurrentFormId, hes);
+                OpenForms.Add(hes.CurrentFormId, hes);
                 hes.TaSanad = TaSanad;
                 hes.AzSanad = AzSanad;
                 hes.Show(this);
@@ -269,12 +269,12 @@ namespace Elsanex
             // EnKartHesabFloatType() is passed.
             if (ucLevel.txtIDLevel1.Text!=string.Empty || ucLevel.txtIDLevel2.Text != string.Empty || ucLevel.txtIDLevel3.Text != string.Empty)
                 CEnKartHesabFloatType = EnKartHesabFloatType.Level_Moeen_TafLvl1_TafLvl2_TafLvl3;
-            else if (ucLevel.Level1.SelectedValue != null)
+            else if (ucLevel.cBox_levelAfloat1.SelectedValue != null)
                 CEnKartHesabFloatType = EnKartHesabFloatType.Level_Moeen;
 
 
-            Cdetail det = new Cdetail(AzTarikh, TaTarikh, (ListCodeHesab), ListViewHesab, ListIDLevel1, ListIDLevel2, ListIDLevel3, CEnKartHesabFloatType);
-            this.ESetrr.MasterES.AllOpenForms.Add(det.CurrentFormId, det);
+            BrowseKartLevelfloat det = new BrowseKartLevelfloat(ESetrr, CurrentUser, Text, (ListCodeHesab), AzTarikh, TaTarikh, ListIDLevel1, ListIDLevel2, ListIDLevel3);
+            OpenForms.Add(det.CurrentFormId, det);
             
             det.Show(this);
             this.UseWaitCursor = false;
@@ -364,7 +364,7 @@ namespace Elsanex
 
         public bool searchLevel1ToCol3
         {
-            get { return ucLevel.Level1.SelectedValue == null; }
+            get { return ucLevel.cBox_levelAfloat1.SelectedValue == null; }
         }
 
         public bool searchLevel2ToCol1
@@ -379,7 +379,7 @@ namespace Elsanex
 
         public bool searchLevel2ToCol3
         {
-            get { return ucLevel.Level2.SelectedValue == null; }
+            get { return ucLevel.cBox_levelAfloat2.SelectedValue == null; }
         }
 
         public bool searchLevel3ToCol1
@@ -394,7 +394,7 @@ namespace Elsanex
 
         public bool searchLevel3ToCol3
         {
-            get { return ucLevel.Level3.SelectedValue == null; }
+            get { return ucLevel.cBox_levelAfloat3.SelectedValue == null; }
         }
 
         public bool withCodeHesab
@@ -404,34 +404,34 @@ namespace Elsanex
 
         public bool withLevel1
         {
-            get { return ucLevel.Level1.SelectedValue == null; }
+            get { return ucLevel.cBox_levelAfloat1.SelectedValue == null; }
         }
 
         public bool withLevel2
         {
-            get { return ucLevel.Level2.SelectedValue == null; }
+            get { return ucLevel.cBox_levelAfloat2.SelectedValue == null; }
         }
 
         public bool withLevel3
         {
-            get { return ucLevel.Level3.SelectedValue == null; }
+            get { return ucLevel.cBox_levelAfloat3.SelectedValue == null; }
         }
 
         public int Tafloat_l1
         {
             // An empty box gives 0. Otherwise TextClearFormat, not Text, is parsed, so it must
             // hold only digits.
-            get { return TxtTAfloat1.Text == string.Empty ? 0 : Convert.ToInt32(TxtTAfloat1.TextClearFormat); }         
+            get { return TxtTAfloat1.Text == string.Empty ? 0 : Convert.ToInt32(TxtTAfloat1.TextOut); }         
         }
 
         public int Tafloat_l2
         {
-            get { return TxtTAfloat2.Text == string.Empty ? 0 : Convert.ToInt32(TxtTAfloat2.TextClearFormat); }
+            get { return TxtTAfloat2.Text == string.Empty ? 0 : Convert.ToInt32(TxtTAfloat2.TextOut); }
         }
 
         public int Tafloat_l3
         {
-            get { return TxtTAfloat3.Text == string.Empty ? 0 : Convert.ToInt32(TxtTAfloat3.TextClearFormat); }
+            get { return TxtTAfloat3.Text == string.Empty ? 0 : Convert.ToInt32(TxtTAfloat3.TextOut); }
         }
 
         void TxtTAfloat1_Leave(object sender, EventArgs e)
