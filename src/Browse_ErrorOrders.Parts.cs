@@ -1,3 +1,5 @@
+// The order import errors screen's missing parts; it also holds a plain stand-in for the keyboard helper
+// (KADNameSpace.GDI), whose key release does nothing here.
 using System;
 using System.Windows.Forms;
 using Utilities;

@@ -1,3 +1,5 @@
+// The customers-of-a-visitor screen's missing parts; it also holds plain stand-ins for its Crystal report and
+// report window (RPT_MoshtareyanBazaryab, CrystalPrintForm), which show the report through the report stand-in.
 using System;
 using System.Drawing;
 using System.Linq;

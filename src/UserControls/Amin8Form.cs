@@ -4766,7 +4766,7 @@ namespace Elsanex
         /// <summary>Shows the error's text in the program's message box.</summary>
         protected void ErrorMessage(string text)
         {
-            UserControls.UCMessageBox.Show(text, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            ShowErrorMessage(text);
         }
     }
 
