@@ -36,6 +36,14 @@ namespace Elsanex
                 new Menu__Modiriyati.F_cnfTax.clsCnfTax().SaveCnfTax(saved ? EnSetrr.E : EnSetrr.N, Program.User);
                 return null;
             });
+            // the client ID of the saved tax-payer settings
+            AddScreen(mnuHoghough, "تغییر شماره ملی مشتری", () =>
+            {
+                DataBaseControlers.crm_PvSet settings;
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    settings = db.GetTable<DataBaseControlers.crm_PvSet>().OrderBy(p => p.ID).FirstOrDefault();
+                return new Menu__Modiriyati.F_cnfTax.frmChangeTaxClientID(settings == null ? 0 : settings.ID, settings == null ? "" : settings.ClientID, Program.User, EnSetrr.Edit);
+            });
             // the certificate of this month, its figures typed on the report
             AddScreen(mnuHoghough, "گواهی پرداخت مالیات", () =>
             {

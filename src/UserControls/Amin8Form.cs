@@ -5368,6 +5368,10 @@ namespace Elsanex
                     controls.Push(child);
             }
         }
+
+        /// <summary>Whether the screen binds its action keys also when it is opened only to look (the second and third view modes).</summary>
+        public bool View2DefineActionKey { get; set; }
+        public bool View3DefineActionKey { get; set; }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

@@ -30,6 +30,9 @@ namespace Utilities
         {
             return Elsanex.ClsMain.GetResourceStr(formName);
         }
+
+        /// <summary>Whether the screen speaks English: the program's language is English.</summary>
+        public static bool English(this EnSetrr setrr) => Language.CurrentLanguage == "انگلیسی";
     }
 
     /// <summary>The outcome of a check and the message it gives.</summary>

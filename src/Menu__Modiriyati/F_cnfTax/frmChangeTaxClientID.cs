@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Utilities;
 using DataBaseControlers;
-using Elsanex.Menu__Help.ChangeProductVersion;
+// the version-change code class (Menu__Help.ChangeProductVersion) stays out of the build: this screen never uses it
 using DataBaseControlers.Class.F_CnfTax;
 
 namespace Elsanex.Menu__Modiriyati.F_cnfTax
@@ -26,7 +26,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
 
 
 
-        private clsProductVersion objProductVersion;
+        // private clsProductVersion objProductVersion; (out of the build, never used here)
 
         private clsFennotroLock objFennotroLock;
 
@@ -70,13 +70,13 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
 
         private void frmChangeTaxClientID_Load(object sender, EventArgs e)
         {
-            objProductVersion = new clsProductVersion();
+            // objProductVersion = new clsProductVersion(); (out of the build, never used here)
 
             objFennotroLock = new clsFennotroLock();
 
             objDBCnfTax = new clsDBCnfTax();
 
-            Text_FormTitle = (ESetrr.English == true ? "Change Tax ClientID" : "تغییر شماره ملی مشتری");
+            Text_FormTitle = (ESetrr.English() == true ? "Change Tax ClientID" : "تغییر شماره ملی مشتری");
 
             User_Info = USERINFO.USERINFO.GetAbout(CurrentUsers);
 
@@ -124,7 +124,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
             }
             catch
             {
-                XtraMessageBox.Show(ESetrr.English == true
+                XtraMessageBox.Show(ESetrr.English() == true
                                         ? "An error has occured, please try again"
                                         : "مشکلی حین کپی اطلاعات به وجود آمده است. لطفا مجددا تلاش فرمائید.");
             }
@@ -151,7 +151,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
             }
             catch
             {
-                XtraMessageBox.Show(ESetrr.English == true
+                XtraMessageBox.Show(ESetrr.English() == true
                                         ? "An error has occured, please try again"
                                         : "مشکلی حین کپی اطلاعات به وجود آمده است. لطفا مجددا تلاش فرمائید.");
             }

@@ -69,9 +69,42 @@ namespace DataBaseControlers.Class.F_CnfTax
                 return false;
             }
         }
+
+        /// <summary>Gives the settings row of the command its new client ID; refused when the ID is empty or the row is missing.</summary>
+        public clsCommandResult ChangeClient(cmdChangeClientProductVersion command)
+        {
+            if (string.IsNullOrWhiteSpace(command.ClientID))
+                return new clsCommandResult { Message = "شماره ملی جدید وارد نشده است" };
+            var row = Fetch(command.ID);
+            if (row == null)
+                return new clsCommandResult { Message = "تنظیمات سامانه مودیان ثبت نشده است" };
+            Db.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, row);
+            row.ClientID = command.ClientID;
+            if (!Update(row))
+                return new clsCommandResult { Message = "تغییر شماره ملی ثبت نشد" };
+            return new clsCommandResult { IsSuccessful = true };
+        }
     }
 
     public partial class cmdChangeClientProductVersion
     {
+        public cmdChangeClientProductVersion(int id, string clientID)
+        {
+            ID = id;
+            ClientID = clientID;
+        }
+
+        /// <summary>The settings row whose client ID changes.</summary>
+        public int ID { get; private set; }
+
+        /// <summary>The new client ID.</summary>
+        public string ClientID { get; private set; }
+    }
+
+    /// <summary>Whether a command was carried out, and the message that tells why not.</summary>
+    public class clsCommandResult
+    {
+        public bool IsSuccessful { get; set; }
+        public string Message { get; set; }
     }
 }
