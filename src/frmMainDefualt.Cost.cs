@@ -21,8 +21,23 @@ namespace Elsanex
             });
             AddScreen(mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست", () => new Browse_CostRelationHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "توقفات ماشین آلات", () => new Browse_CostMachineryInteruption(EnSetrr.Browse, Program.User));
+            // the stoppages of the year, of every machine and cost domain
+            AddScreen(mnuCost, "گزارش توقفات ماشین آلات", () => new Menu__Cost.ReportCost.Browse_CostMachineryInteruption(Program.User, EnSetrr.Browse,
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnNormalMachineryInteruptionReason), null, null));
             AddScreen(mnuCost, "کنترل، واقعی و آفست", () => new Browse_CostCloseRealControlOffset(0, new clsViewCostWorkStation(), PersianDate.TodayString, PersianDate.TodayString, EnSetrr.Browse, Program.User));
-            AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () => new Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User));
+            // the period, warehouses and accounts asked first; the statement of the materials' and the goods' warehouse follows OK
+            AddScreen(mnuCost, "گزارش سود و زیان بهای تمام شده", () =>
+            {
+                using (var dialog = new Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2(EnSetrr.Browse, Program.User))
+                {
+                    if (dialog.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                        return null;
+                    var expenses = (dialog.ListViewHesabHazinEdari ?? new System.Collections.Generic.List<viewhesab>()).Select(h => h.code).ToList();
+                    return new Menu__Cost.ReportCost.Browse_CostReportSoodVaZiyan2(EnSetrr.Browse, Program.User, dialog.CodeAnbarMavad, dialog.CodeHesabDastmozTolid,
+                        dialog.CodeHesabSarbarTolid, dialog.CodeHesabKharidKala, expenses, dialog.CodeAnbarMavad, dialog.CodeAnbarMavad, dialog.CodeAnbarMhsol,
+                        dialog.CodeAnbarMhsol, dialog.AzTarikh, dialog.TaTarikh, dialog.GetobjMojodi());
+                }
+            });
             AddScreen(mnuCost, "تحلیل برآوردی و واقعی بر اساس سطوح شناور", () => new Browse_SortedTolidByLevelFloat(Program.User, EnSetrr.Browse, 0, "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnDirectType), 0));
             AddScreen(mnuCost, "مواد مصرفی در دامنه های هزینه", () => new Browse_CostKalaMasrafi(Program.User, EnSetrr.Browse,

@@ -589,6 +589,20 @@ namespace DataBaseControlers
         {
             get { return this; }
         }
+
+        /// <summary>The rows of the list; setting it puts these rows in place of the list's.</summary>
+        public IEnumerable<T> DataSource
+        {
+            get { return this; }
+            set { ReplaceAll(value); }
+        }
+
+        /// <summary>Ends a pending edit of the new row and gives the current row.</summary>
+        public T SaveCurrentAndGetCurrent()
+        {
+            EndNew(Position);
+            return Current;
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -170,7 +170,8 @@ namespace Elsanex.Menu__Cost
         [Description("آیا از حذف رکورد اطمینان دارید؟")] آیا_از_حذف_رکورد_اطمینان_دارید__,
         [Description("حذف اطلاعات")] حذف_اطلاعات__,
         [Description("لطفا منتظر بمانید")] پیام_میشود_كه_منتظر_بمانید_لطفا,
-        [Description("آماده")] آماده
+        [Description("آماده")] آماده,
+        [Description("آیا از خروج اطمینان دارید؟")] ConfirmExit
     }
 
     /// <summary>The SQL of counts of a table's rows, with the value as a parameter.</summary>

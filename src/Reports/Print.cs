@@ -26,5 +26,26 @@ namespace Elsanex.Reports
                 window.ShowDialog();
             }
         }
+
+        /// <summary>The cost profit and loss statement of the period and warehouses, with the user who prints it.</summary>
+        public void DoCostReportSoodVaZiyan(bool preview, user currentUser, string azTarikh, string taTarikh, int codeAnbarAvalDore, int codeAnbarPayanDore,
+            int codeAnbarKalaAvalDore, int codeAnbarKalaPayanDore, bool isEghdam, DataBaseControlers.Class.F_Reports.F_NewSoodVaZiyan.ClsViewNewSoodVaZiyan view)
+        {
+            var report = new ReportClass();
+            report.SetDataSource(new[] { view });
+            report.SetParameterValue("User", USERINFO.USERINFO.GetAbout(currentUser));
+            report.SetParameterValue("AzTarikh", azTarikh);
+            report.SetParameterValue("TaTarikh", taTarikh);
+            if (!preview)
+            {
+                report.PrintToPrinter(1, false, 0, 0);
+                return;
+            }
+            using (var window = new Form { Text = "هزینه، سود و زیان", WindowState = FormWindowState.Maximized, RightToLeft = RightToLeft.Yes })
+            {
+                window.Controls.Add(new CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = report });
+                window.ShowDialog();
+            }
+        }
     }
 }

@@ -4768,6 +4768,109 @@ namespace Elsanex
         {
             ShowErrorMessage(text);
         }
+
+        // machinery stoppage report, tax invoices list: the bar's standard buttons run the screen's Do methods
+        private readonly Dictionary<string, DevComponents.DotNetBar.BubbleButton> tabMenuButtons = new Dictionary<string, DevComponents.DotNetBar.BubbleButton>();
+
+        private DevComponents.DotNetBar.BubbleButton TabMenuButton(string job, string caption)
+        {
+            DevComponents.DotNetBar.BubbleButton button;
+            if (!tabMenuButtons.TryGetValue(job, out button))
+                tabMenuButtons[job] = button = new DevComponents.DotNetBar.BubbleButton { Name = "UCButton_" + job, Text = caption, Tooltip = caption, Tag = job };
+            return button;
+        }
+
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Save { get { return TabMenuButton("Save", "ثبت"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Delete { get { return TabMenuButton("Delete", "حذف"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Add { get { return TabMenuButton("Add", "افزودن"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Edit { get { return TabMenuButton("Edit", "ویرایش"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Search { get { return TabMenuButton("Search", "جستجو"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_New { get { return TabMenuButton("New", "جدید"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_List { get { return TabMenuButton("List", "لیست"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Exit { get { return TabMenuButton("Exit", "خروج"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Print { get { return TabMenuButton("Print", "چاپ"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_PrintSetting { get { return TabMenuButton("PrintSetting", "تنظیمات چاپ"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_End { get { return TabMenuButton("End", "انتها"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Home { get { return TabMenuButton("Home", "ابتدا"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Previous { get { return TabMenuButton("Previous", "قبلی"); } }
+        protected DevComponents.DotNetBar.BubbleButton UCButton_Next { get { return TabMenuButton("Next", "بعدی"); } }
+
+        /// <summary>Whether the title bar's minimise or maximise button was just clicked: the keys are then left as they are.</summary>
+        public bool IsMinimaxClicked { get; set; }
+
+        /// <summary>The screen's method that does the button's job: Do and the job (DoPre for Previous, DoPrint with a preview for Print).</summary>
+        private System.Reflection.MethodInfo TabMenuMethod(DevComponents.DotNetBar.BubbleButton button)
+        {
+            string job = Convert.ToString(button.Tag);
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            if (job == "Print")
+                return GetType().GetMethod("DoPrint", flags, null, new[] { typeof(bool) }, null);
+            return GetType().GetMethod(job == "Previous" ? "DoPre" : "Do" + job, flags, null, Type.EmptyTypes, null);
+        }
+
+        private static Keys TabMenuKey(string job)
+        {
+            switch (job)
+            {
+                case "Exit": return Keys.Escape;
+                case "Home": return Keys.Control | Keys.Home;
+                case "End": return Keys.Control | Keys.End;
+                case "Search": return Keys.F3;
+                case "Print": return Keys.Control | Keys.P;
+                case "Add": return Keys.Insert;
+                default: return Keys.None;
+            }
+        }
+
+        private void RunTabMenuButton(DevComponents.DotNetBar.BubbleButton button)
+        {
+            var method = TabMenuMethod(button);
+            if (method != null)
+                method.Invoke(this, method.GetParameters().Length == 1 ? new object[] { true } : null);
+        }
+
+        /// <summary>Puts on the screen's bar each given standard button whose job the screen does, and binds its key to it.</summary>
+        protected void ProccessKey(params DevComponents.DotNetBar.BubbleButton[] buttons)
+        {
+            var bar = AllControls(this).OfType<Amin8BubbleBar>().FirstOrDefault();
+            foreach (var button in buttons)
+            {
+                if (button == null || TabMenuMethod(button) == null)
+                    continue;
+                if (bar != null && !bar.Buttons.Contains(button))
+                    bar.Buttons.Add(button);
+                Keys key = TabMenuKey(Convert.ToString(button.Tag));
+                var pressed = button;
+                if (key != Keys.None)
+                    AddHotkeyParams(button.Text, key, () => { if (pressed.Enabled) RunTabMenuButton(pressed); });
+            }
+        }
+
+        /// <summary>A standard button of the bar was clicked: the screen does its job.</summary>
+        protected void TabMenu_ButtenClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
+        {
+            var button = (e == null ? null : e.Item as DevComponents.DotNetBar.BubbleButton) ?? sender as DevComponents.DotNetBar.BubbleButton;
+            if (button != null && button.Enabled)
+                RunTabMenuButton(button);
+        }
+
+        /// <summary>Offers the bar's add, edit, delete and save buttons to the senior user only.</summary>
+        protected void Evaluate()
+        {
+            UCButton_Add.Enabled = UCButton_Edit.Enabled = UCButton_Delete.Enabled = UCButton_Save.Enabled = CurrentUsers != null && CurrentUsers.IsAdmin;
+        }
+
+        /// <summary>The list the screen's grid shows; null before the screen has read its rows.</summary>
+        public object Datasource
+        {
+            get { DataGridView grid = GridHandle; return grid == null ? null : grid.DataSource; }
+        }
+
+        /// <summary>Asks the message's question; true when the user turns it down (the caller then stops).</summary>
+        protected bool ShowMessage(Elsanex.Menu__Cost.enMessage message)
+        {
+            return UserControls.UCMessageBox.Show(message.GetDescription(), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
@@ -5372,6 +5475,9 @@ namespace Elsanex
         /// <summary>Whether the screen binds its action keys also when it is opened only to look (the second and third view modes).</summary>
         public bool View2DefineActionKey { get; set; }
         public bool View3DefineActionKey { get; set; }
+
+        /// <summary>The line of detail the screen gives under its figures (a note on what they leave out).</summary>
+        public string Text_Detailes { get; set; }
     }
 
     /// <summary>The icons DoMessage shows.</summary>

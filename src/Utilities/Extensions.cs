@@ -287,6 +287,9 @@ namespace Utilities
         public static string ToDecimalString(this decimal value) => value.ToString("#,0.##", System.Globalization.CultureInfo.InvariantCulture);
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
+
+        /// <summary>The number rounded to two decimals, with thousands separators and no trailing zeros.</summary>
+        public static string FormatedRoundedData(this double value) => Math.Round(value, 2).ToString("#,##0.##");
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

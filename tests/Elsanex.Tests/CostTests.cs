@@ -103,16 +103,39 @@ namespace Elsanex.Tests
             }
             using (var main = new frmMainDefualt())
             {
-                var screen = OpenFromMenu<Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2>(main, "گزارش سود و زیان بهای تمام شده");
-                Assert.Equal(Utilities.PersianDate.TodayString, Field<Amin8TextBox>(screen, "txtAzTarikh").Text);
-                Field<Amin8TextBox>(screen, "txtCodeHesabDastmozTolid").Text = "8101";
-                Field<Amin8TextBox>(screen, "txtCodeAnbarMavad").Text = store.ToString();
-                Field<Amin8TextBox>(screen, "txtCodeHesabSarbarTolid").Text = "9999";
-                foreach (var handler in new[] { "txtCodeHesabDastmozTolid_Leave", "txtCodeAnbarMavad_Leave", "txtCodeHesabSarbarTolid_Leave", "btnOK_Click" })
-                    screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
-                Assert.Equal("دستمزد تولید", screen.NameHesabDastmozTolid);
-                Assert.Equal("انبار مواد", screen.NameAnbarMavad);
-                Assert.Equal("", screen.NameHesabSarbarTolid);
+                // the dialog is modal: it is filled while it shows, and OK opens the statement
+                Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2 screen = null;
+                string shownFrom = null, dastmoz = null, anbar = null, sarbar = null;
+                var timer = new Timer { Interval = 20 };
+                timer.Tick += (s, e) =>
+                {
+                    screen = Application.OpenForms.OfType<Menu__Cost.ReportCost.frmGetReportSoodVaZiyan2>().FirstOrDefault(f => f.Visible);
+                    if (screen == null)
+                        return;
+                    timer.Stop();
+                    shownFrom = Field<Amin8TextBox>(screen, "txtAzTarikh").Text;
+                    Field<Amin8TextBox>(screen, "txtCodeHesabDastmozTolid").Text = "8101";
+                    Field<Amin8TextBox>(screen, "txtCodeAnbarMavad").Text = store.ToString();
+                    Field<Amin8TextBox>(screen, "txtCodeHesabSarbarTolid").Text = "9999";
+                    foreach (var handler in new[] { "txtCodeHesabDastmozTolid_Leave", "txtCodeAnbarMavad_Leave", "txtCodeHesabSarbarTolid_Leave", "btnOK_Click" })
+                    {
+                        if (handler == "btnOK_Click")
+                        {
+                            dastmoz = screen.NameHesabDastmozTolid;
+                            anbar = screen.NameAnbarMavad;
+                            sarbar = screen.NameHesabSarbarTolid;
+                        }
+                        screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
+                    }
+                };
+                main.Show();
+                timer.Start();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش سود و زیان بهای تمام شده").PerformClick();
+                timer.Dispose();
+                Assert.Equal(Utilities.PersianDate.TodayString, shownFrom);
+                Assert.Equal("دستمزد تولید", dastmoz);
+                Assert.Equal("انبار مواد", anbar);
+                Assert.Equal("", sarbar);
                 Assert.Equal(Utilities.PersianDate.TodayString, screen.TaTarikh);
                 Assert.Equal(DialogResult.OK, screen.DialogResult);
             }

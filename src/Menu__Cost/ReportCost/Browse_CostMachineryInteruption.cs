@@ -37,7 +37,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// Saves any pending edit on the current row before returning it.
         /// </summary>
         public clsDBCostReportMachinerInteruption SelectedCostMachineryInteruption { get { return AList.SaveCurrentAndGetCurrent(); } }
-        DataBaseControlers.Amin8BindingList<DataBaseControlers.Class.F_Cost.clsDBCostReportMachinerInteruption> lstbndCostMachinery;
+        DataBaseControlers.Amin8BindingList<DataBaseControlers.Class.F_Cost.clsDBCostReportMachinerInteruption> lstbndCostMachinery = new DataBaseControlers.Amin8BindingList<DataBaseControlers.Class.F_Cost.clsDBCostReportMachinerInteruption>(), AList;
         clsDBCostReportMachinerInteruption VCostMachineryInteruption;
 
         private string AzTarikh;
@@ -79,6 +79,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             // 
             this.dgvCostMachineryInteruption.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvCostMachineryInteruption.Name = "dgvCostMachineryInteruption";
+            this.dgvCostMachineryInteruption.TellsListChanges = true;
             this.dgvCostMachineryInteruption.OnListChanged += this.dgvCostMachineryInteruption_OnListChanged;
             // 
             // lblSearch

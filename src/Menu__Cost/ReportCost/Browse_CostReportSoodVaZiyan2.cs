@@ -108,10 +108,10 @@ namespace Elsanex.Menu__Cost.ReportCost
             // bindingSource1.DataSource, and that is what fills the labels.
             DataBindings();
             fennotro8BubbleBar1.Style = Desinger.Fennotro8Style.OfficeStyle;
-            User_Info = PublicClass.USERINFO.GetAbout(CurrentUsers);
+            User_Info = USERINFO.USERINFO.GetAbout(CurrentUsers);
             Text_FormTitle = "هزینه، سود و زیان";
             // Outside insert mode the form is pinned to the top-left corner.
-            if (!ESetrr.Ins)
+            if (!ESetrr.Ins())
                 Location = new System.Drawing.Point(0, 0);
             DefineActionKey();
             DoActionButtons(true, false, false);
@@ -232,7 +232,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             }
             catch (Exception exc)
             {
-                XtraMessageBox.Show(exc.Message);
+                Utilities.XtraMessageBox.Show(exc.Message);
             }
         }
 
