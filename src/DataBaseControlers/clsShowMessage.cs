@@ -184,6 +184,12 @@ namespace DataBaseControlers
         {
             ShowError("اطلاعات ویرایش نشد");
         }
+
+        /// <summary>Tells that the list was read as asked.</summary>
+        public void ShowSuccessfully()
+        {
+            OK();
+        }
     }
 
     /// <summary>The kind of a message that clsShowMessage shows.</summary>

@@ -242,6 +242,21 @@ namespace UserControls
                 SelectedIndex = found;
             }
         }
+
+        // tax invoices: the search line tells how many rows the list shows
+        /// <summary>Takes the count of rows away from the label's text.</summary>
+        public void ClearItemCount()
+        {
+            int at = Text.IndexOf(" (");
+            if (at >= 0 && Text.EndsWith(")"))
+                Text = Text.Substring(0, at);
+        }
+
+        /// <summary>Adds the count of rows to the label's text.</summary>
+        public void AddItemCount(int count)
+        {
+            Text = Text + " (" + count + ")";
+        }
     }
 
     /// <summary>The label under another name a screen uses.</summary>

@@ -21,6 +21,39 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public int PriceUCalaCurren { get; set; }
         public string Santimetr { get; set; }
         public string TaxStuffID { get; set; }
+
+        // the line's fields of the tax office's invoice format: amounts, the insurance and customs parts, the contract
+        // and the answer of the tax office, and the failed tries of sending it
+        public decimal Cost { get; set; }
+        public decimal Off { get; set; }
+        public decimal PriceNoVAT { get; set; }
+        public decimal PriceVAT { get; set; }
+        public decimal PriceTotal { get; set; }
+        public decimal Quantity { get; set; }
+        public decimal Max { get; set; }
+        public decimal NegLmt { get; set; }
+        public decimal PosLmt { get; set; }
+        public int Ins { get; set; }
+        public int InsType { get; set; }
+        public int OInsType { get; set; }
+        public int SModTyp { get; set; }
+        public int CenTyp { get; set; }
+        public int AccTyp { get; set; }
+        public int CBadTry { get; set; }
+        public string SModID { get; set; }
+        public string CusN { get; set; }
+        public string CusID { get; set; }
+        public string CusR { get; set; }
+        public string CenID { get; set; }
+        public string AccID { get; set; }
+        public string CntRelID { get; set; }
+        public string CFormNum { get; set; }
+        public string CFormDate { get; set; }
+        public string CFormName { get; set; }
+        public string CstNo { get; set; }
+        public string CodCtrl { get; set; }
+        public string GovtTraceNumber { get; set; }
+        public string GovtNotificationId { get; set; }
     }
 
     public partial class ViewHeadreSendInvoiceToGovTax
@@ -36,6 +69,17 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public string SentDateTime { get; set; }
         public string Tax { get; set; }
         public long TaxBillParentID { get; set; }
+
+        // the header's fields of the tax office's invoice format: the seller's tax ID, the buyer's name and number, the
+        // invoice's settlement kind and subject, the date and time it is sent, and the failed tries of sending it
+        public string Stf { get; set; }
+        public string LName { get; set; }
+        public string FNum { get; set; }
+        public string Tas { get; set; }
+        public string Soor { get; set; }
+        public string CurrentDate { get; set; }
+        public string CurrentTime { get; set; }
+        public int CBadTry { get; set; }
     }
 
     public partial class clsClass
