@@ -2686,6 +2686,14 @@ namespace Elsanex
         {
             return Column(name);
         }
+
+        /// <summary>The first row shown, -1 while the grid shows no row: before it is shown, or with no rows but the new
+        /// one (Mono tells 0 there, as if a row were shown).</summary>
+        public new int FirstDisplayedScrollingRowIndex
+        {
+            get { return !IsHandleCreated || RowCount == (AllowUserToAddRows ? 1 : 0) ? -1 : base.FirstDisplayedScrollingRowIndex; }
+            set { base.FirstDisplayedScrollingRowIndex = value; }
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

@@ -34,6 +34,9 @@ namespace Elsanex.Tests
         public void EveryMenuItemOpensAWindowWithoutAnErrorMessage()
         {
             var failures = new List<string>();
+            // the cost items read the cost domains and tell an error where there is none
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([Name]) SELECT {0} WHERE NOT EXISTS (SELECT 1 FROM [dbo].[CostDomain])", "برش");
             Global.gLoginForm = new frmLogin(); // as Program.Main makes it before the login
             using (var main = Program.Start("admin", "admin"))
             {
