@@ -1275,6 +1275,12 @@ namespace DataBaseControlers
         public DateTime TM { get; set; }
         public string Type { get; set; }
         public viewMessage() { }
+
+        /// <summary>A message of these lines (a check's findings), each on a line of its own.</summary>
+        public viewMessage(IEnumerable<string> lines)
+        {
+            Messages = Message = string.Join(Environment.NewLine, lines ?? new string[0]);
+        }
     }
 
     public partial class viewMojavezSabtVaEslahAsnad

@@ -4866,6 +4866,12 @@ namespace Elsanex
             get { DataGridView grid = GridHandle; return grid == null ? null : grid.DataSource; }
         }
 
+        /// <summary>The looks of the screens' lists: their background, and the program's font plain and bold.</summary>
+        protected System.Drawing.Color BackgroundColorList { get { return System.Drawing.Color.White; } }
+        protected System.Drawing.Font SystemFont { get { return Font; } }
+        protected System.Drawing.Font RegularFont { get { return new System.Drawing.Font(Font, System.Drawing.FontStyle.Regular); } }
+        protected System.Drawing.Font BoldFont { get { return new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold); } }
+
         /// <summary>Asks the message's question; true when the user turns it down (the caller then stops).</summary>
         protected bool ShowMessage(Elsanex.Menu__Cost.enMessage message)
         {

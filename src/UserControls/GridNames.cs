@@ -2694,6 +2694,47 @@ namespace Elsanex
             get { return !IsHandleCreated || RowCount == (AllowUserToAddRows ? 1 : 0) ? -1 : base.FirstDisplayedScrollingRowIndex; }
             set { base.FirstDisplayedScrollingRowIndex = value; }
         }
+
+        // tax invoices: the invoices' and their lines' grids
+        /// <summary>Gives the grid its title and whether its columns are made by the screen (true) rather than from its rows.</summary>
+        public void SetColumn(string title, bool screenMakesColumns)
+        {
+            TitleText = title;
+            AutoGenerateColumns = !screenMakesColumns;
+        }
+
+        /// <summary>A read-only column of dates (Shamsi, yyyy/MM/dd) bound to the property, under the header; the format names the kind of date.</summary>
+        public DataGridViewColumn GetNewDateColumn(string propertyName, string headerText, string format)
+        {
+            return new DataGridViewTextBoxColumn
+            {
+                DataPropertyName = propertyName,
+                Name = propertyName,
+                HeaderText = headerText,
+                ReadOnly = true,
+                AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
+            };
+        }
+
+        /// <summary>The index of the current column; setting it moves the current cell there on the current (else the first) row.</summary>
+        public int CurrentColumnIndex
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+            set
+            {
+                int row = CurrentCell != null ? CurrentCell.RowIndex : (Rows.Count > 0 ? 0 : -1);
+                if (row >= 0 && value >= 0 && value < Columns.Count && Columns[value].Visible)
+                    CurrentCell = Rows[row].Cells[value];
+            }
+        }
+
+        /// <summary>Widens the column to show its whole header once it was sorted on (its header is bold then).</summary>
+        public void DisplayedColumnWidthChange(int columnIndex)
+        {
+            if (columnIndex >= 0 && columnIndex < Columns.Count)
+                Columns[columnIndex].MinimumWidth = Math.Max(Columns[columnIndex].MinimumWidth,
+                    TextRenderer.MeasureText(Columns[columnIndex].HeaderText, Columns[columnIndex].HeaderCell.Style.Font ?? Font).Width + 20);
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

@@ -252,6 +252,9 @@ namespace UserControls
                 Text = Text.Substring(0, at);
         }
 
+        /// <summary>The caption of the column the list is sorted on.</summary>
+        public string OrderBy { get; set; }
+
         /// <summary>Adds the count of rows to the label's text.</summary>
         public void AddItemCount(int count)
         {

@@ -118,6 +118,9 @@ namespace Janus.Windows.GridEX
 
         public string Caption { get => Column.HeaderText; set => Column.HeaderText = value; }
 
+        /// <summary>The column's place among the grid's columns.</summary>
+        public int Index => Column.Index;
+
 
         public string DataMember
         {

@@ -365,14 +365,14 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     HeaderText = "زمان ایجاد فاکتور",
                     ReadOnly = true,
                     AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
-                    ValueType = typeof(ClsPersianDateTime)
+                    ValueType = typeof(PersianDateTime)
                 };DGViewHeader.Columns.Add(Col_CreateDateTime);
                 #endregion
 
                 #region تاریخ
 
                 DataGridViewColumn Col_Tarikh = DGViewHeader.GetNewDateColumn("SentDateTime", "زمان ارسال فاکتور", "تاریخ");
-                Col_Tarikh.ValueType = typeof(ClsPersianDateTime);
+                Col_Tarikh.ValueType = typeof(PersianDateTime);
                 
                 DGViewHeader.Columns.Add(Col_Tarikh);
                 #endregion
@@ -508,9 +508,9 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             bool myFlag = false;
             var view1 = DGViewHeader.CurrentColumn;
 
-            foreach (MelvoLiaDataGridViewColumn column in DGViewHeader.Columns)
+            foreach (DataGridViewColumn column in DGViewHeader.Columns)
             {
-                if (column.Name == view1.Name)
+                if (column.Name == view1.Key)
                 {
                     if (column.HeaderCell.SortGlyphDirection == SortOrder.Descending)
                         column.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
@@ -519,7 +519,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
                     column.HeaderCell.Style.Font = BoldFont;
 
-                    DGViewHeader.Sort(view1, 
+                    DGViewHeader.Sort(view1.Column, 
                         column.HeaderCell.SortGlyphDirection == SortOrder.Descending 
                         ? ListSortDirection.Descending 
                         : ListSortDirection.Ascending);

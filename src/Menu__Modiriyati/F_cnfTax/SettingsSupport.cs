@@ -63,6 +63,12 @@ namespace Elsanex
     {
         public static readonly TransferData E_System_TransferData = new TransferData();
 
+        /// <summary>The program's language, as the error messages are told in it.</summary>
+        public static string lang
+        {
+            get { return Utilities.Language.CurrentLanguage; }
+        }
+
         /// <summary>Tells the parts that keep the organisation's settings that they were changed.</summary>
         public class TransferData
         {

@@ -63,12 +63,12 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public string FactorID { get; set; }
         public string FactorMoveID { get; set; }
         public global::Utilities.EnGovTaxFactorState GovTaxOperationState { get; set; }
-        public long ID { get; set; }
+        public string ID { get; set; }
         public string IDOrSerial { get; set; }
         public bool Selected { get; set; }
         public string SentDateTime { get; set; }
         public string Tax { get; set; }
-        public long TaxBillParentID { get; set; }
+        public string TaxBillParentID { get; set; }
 
         // the header's fields of the tax office's invoice format: the seller's tax ID, the buyer's name and number, the
         // invoice's settlement kind and subject, the date and time it is sent, and the failed tries of sending it
