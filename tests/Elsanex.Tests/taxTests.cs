@@ -79,6 +79,20 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void TaxClientIdChangeIsRefusedWhileNoSettingsAreSaved()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<crm_PvSet>().DeleteAllOnSubmit(db.GetTable<crm_PvSet>());
+                db.SubmitChanges();
+                var result = new DataBaseControlers.Class.F_CnfTax.clsDBCnfTax(db).ChangeClient(new DataBaseControlers.Class.F_CnfTax.cmdChangeClientProductVersion(1, "C3D4"));
+                Assert.False(result.IsSuccessful);
+                Assert.False(string.IsNullOrEmpty(result.Message));
+                Assert.Empty(db.GetTable<crm_PvSet>());
+            }
+        }
+
+        [Fact]
         public void CostProfitAndLossStatementValuesTheMaterialsStockAndSumsThePeriodsVouchers()
         {
             const int store = 93201; // a warehouse code of the test's own, its rows taken away at the end
