@@ -560,7 +560,7 @@ namespace Elsanex
             // 
             // newAmin8GroupPanel1
             // 
-            this.newAmin8GroupPanel1.ColorSchemeStyle = Elsanex.eDotNetBarStyle.VS2005;
+            this.newAmin8GroupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.newAmin8GroupPanel1.Controls.Add(this.tableLayoutPanel2);
             this.newAmin8GroupPanel1.Controls.Add(this.dataGridView1);
             this.newAmin8GroupPanel1.Controls.Add(this.lblSearch);

@@ -67,6 +67,8 @@ namespace Elsanex
                 0, "", 0, "", 0, "", 0, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), false, false, false, false, false, false, false, false, false,
                 false, 0, false, 0, false, 0, false, 0));
             AddScreen(mnuWarehouse, "کالاهای بدون گردش و فروش صفر", () => new frmKalaNotGardeshAndForoushZero(EnSetrr.Show, Program.User));
+            AddScreen(mnuWarehouse, "موجودی کالا با قیمت", () => new Browse_MojodiKalaPrice(Program.User, EnSetrr.Browse, "", 0, 0, 0, 0, "", PersianDate.TodayString,
+                new clsMojodi(), null, null, null));
         }
     }
 }

@@ -4768,6 +4768,31 @@ namespace Elsanex
         {
             ShowErrorMessage(text);
         }
+
+        // whrep: stock price list: the fields its search offers, the current record, the control the focus leaves
+        // the grid for, and the key of its DotNetBar controls
+        /// <summary>The names of the fields the screen's search offers, in the order added.</summary>
+        protected List<string> SearchStack { get; } = new List<string>();
+
+        protected void AddToSearchStack(string fieldName)
+        {
+            if (!SearchStack.Contains(fieldName))
+                SearchStack.Add(fieldName);
+        }
+
+        /// <summary>The index of the current row of the screen's grid (-1 with none).</summary>
+        protected int CurrentRecordPosition
+        {
+            get { var grid = ScreenGrid(); return grid == null || grid.CurrentRow == null ? -1 : grid.CurrentRow.Index; }
+        }
+
+        /// <summary>The screen's cancel button where it has one (else the screen): the focus goes there to end a grid's edit.</summary>
+        protected Control btnCancel
+        {
+            get { return Controls.Find("btnCancel", true).FirstOrDefault() ?? this; }
+        }
+
+        public string LicenseKey { get; set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2686,7 +2686,26 @@ namespace Elsanex
         {
             return Column(name);
         }
+
+        // whrep: stock price list: the look of the column headings, the selection colour, and whether the rows load at once
+        public Color DockLightBorderColor { get { return GridColor; } set { GridColor = value; } }
+        public Color HeadingBackColor1 { get { return ColumnHeadersDefaultCellStyle.BackColor; } set { EnableHeadersVisualStyles = false; ColumnHeadersDefaultCellStyle.BackColor = value; } }
+        public Color HeadingBackColor2 { get; set; }
+        public Font HeadingFont { get { return ColumnHeadersDefaultCellStyle.Font; } set { ColumnHeadersDefaultCellStyle.Font = value; } }
+        public Color HeadingForeColor { get { return ColumnHeadersDefaultCellStyle.ForeColor; } set { ColumnHeadersDefaultCellStyle.ForeColor = value; } }
+        public int HeadingHeight
+        {
+            get { return ColumnHeadersHeight; }
+            set { ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; ColumnHeadersHeight = value; }
+        }
+        public HeaderTextOrintation HeadingTextOrintation { get; set; }
+        public Color SelectionColor { get { return DefaultCellStyle.SelectionBackColor; } set { DefaultCellStyle.SelectionBackColor = value; } }
+        /// <summary>Whether the grid takes all its rows at once rather than page by page (its rows are its bound list either way).</summary>
+        public bool LoadAllOnce { get; set; }
     }
+
+    /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
+    public enum HeaderTextOrintation { Free, Horizontal, Vertical }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
     public enum DataGridViewAutoFilterMode { Off, Serviced }

@@ -40,10 +40,10 @@ namespace DevComponents.DotNetBar
         public eStyleBorderType BorderBottom { get; set; }
         public eStyleBorderType BorderLeft { get; set; }
         public eStyleBorderType BorderRight { get; set; }
-        public Color BorderTopColor { get; set; }
-        public Color BorderBottomColor { get; set; }
-        public Color BorderLeftColor { get; set; }
-        public Color BorderRightColor { get; set; }
+        public ElementColor BorderTopColor { get; set; } = new ElementColor();
+        public ElementColor BorderBottomColor { get; set; } = new ElementColor();
+        public ElementColor BorderLeftColor { get; set; } = new ElementColor();
+        public ElementColor BorderRightColor { get; set; } = new ElementColor();
         public int BorderTopWidth { get; set; }
         public int BorderBottomWidth { get; set; }
         public int BorderLeftWidth { get; set; }
@@ -57,7 +57,7 @@ namespace DevComponents.DotNetBar
         public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
         public StringAlignment Alignment { get; set; }
-        public Color TextColor { get; set; }
+        public ElementColor TextColor { get; set; } = new ElementColor();
         public eColorSchemePart BackColor2SchemePart { get; set; }
         public eColorSchemePart TextColorSchemePart { get; set; }
         public eStyleRightToLeft RightToLeft { get; set; }
@@ -72,6 +72,8 @@ namespace DevComponents.DotNetBar
         public int BorderWidth { get; set; }
         public int CornerDiameter { get; set; }
         public Font TextFont { get; set; }
+        public Image BackgroundImage { get; set; }
+        public eTextTrimming TextTrimming { get; set; }
     }
 
     public class ColorHSL
