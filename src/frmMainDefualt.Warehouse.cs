@@ -69,6 +69,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "کالاهای بدون گردش و فروش صفر", () => new frmKalaNotGardeshAndForoushZero(EnSetrr.Show, Program.User));
             AddScreen(mnuWarehouse, "موجودی کالا با قیمت", () => new Browse_MojodiKalaPrice(Program.User, EnSetrr.Browse, "", 0, 0, 0, 0, "", PersianDate.TodayString,
                 new clsMojodi(), null, null, null));
+            AddScreen(mnuWarehouse, "درخت گروه های کالا", () => new Menu__Warehouse.F_ReportWarehouse.BrowseTreeGoodsReport(Program.User, EnSetrr.Browse));
         }
     }
 }

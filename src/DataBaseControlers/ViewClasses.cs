@@ -1003,11 +1003,15 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A goods item with the group (types) it is listed under: the goods tree report's row.</summary>
     public partial class clsViewTreeGoodsReport
     {
         public string Name { get; set; }
-        public string PropCodeCala { get; set; }
-        public string PropCodeType { get; set; }
+        public int PropCodeCala { get; set; }
+        public int PropCodeType { get; set; }
+        public string PropNameType { get; set; }
+        /// <summary>The row's key, in the grid's hidden key column.</summary>
+        public int PropHideID { get; set; }
     }
 
     public partial class clsViewVajNagadVaChekAshkhas

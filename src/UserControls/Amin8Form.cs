@@ -4793,6 +4793,27 @@ namespace Elsanex
         }
 
         public string LicenseKey { get; set; }
+
+        // whrep: goods tree report: the name a screen is open under, the screen marked to be checked again, the view it lists
+        /// <summary>The name the screen is open under in the main window.</summary>
+        protected string GetExistFormName(Form screen)
+        {
+            return screen.Name;
+        }
+
+        /// <summary>The name of the screen marked to be checked again (its list holds nothing chosen).</summary>
+        public string CheckFormName { get; private set; }
+
+        protected void SetCheckForm(string name)
+        {
+            CheckFormName = name;
+        }
+
+        /// <summary>The name of what the screen lists (the screen's name).</summary>
+        protected string ViewName
+        {
+            get { return Name; }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2702,6 +2702,39 @@ namespace Elsanex
         public Color SelectionColor { get { return DefaultCellStyle.SelectionBackColor; } set { DefaultCellStyle.SelectionBackColor = value; } }
         /// <summary>Whether the grid takes all its rows at once rather than page by page (its rows are its bound list either way).</summary>
         public bool LoadAllOnce { get; set; }
+
+        // whrep: goods tree report: the menu an administrator gets on the grid, the row headers' width, the hidden key column
+        public MenuStrip PropMenuStrip { get; set; }
+        public int PropRowHeadersWidth { get { return RowHeadersWidth; } set { RowHeadersWidth = value; } }
+        /// <summary>Whether the grid's key column (PropHideID) is kept hidden.</summary>
+        public bool PropHideID { get; set; }
+
+        // whrep: item value card: the columns made from their settings, when the screen hears of its rows, the first and last row
+        /// <summary>The grid's columns, one text column for each property named, in that order.</summary>
+        public void SetStructure(Utilities.ClsColumnProperties[] structure)
+        {
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            foreach (Utilities.ClsColumnProperties p in structure)
+            {
+                var column = CreateTextBoxColumn(p.Name, p.Width > 0 ? p.Width : 100);
+                column.DataPropertyName = string.IsNullOrEmpty(p.DataPropertyName) ? p.Name : p.DataPropertyName;
+                column.HeaderText = p.HeaderText ?? p.Name;
+            }
+        }
+
+        /// <summary>When the grid tells its screen of its rows (OnListChanged): as they are bound, or as the current row changes.</summary>
+        public Utilities.EnGridSummaryCall EnumGridEvents { get; set; }
+
+        public void SelectFirstRow()
+        {
+            GoFirst();
+        }
+
+        public void SelectLastRow()
+        {
+            GoEnd();
+        }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>

@@ -49,5 +49,54 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void GoodsTreeListsTheGoodsOfTheGroupPickedAndFindsAnItemByCode()
+        {
+            int stone;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var group = new type { code = 9301, codetype = 9301, name = "سنگ های تزئینی" };
+                db.types.InsertOnSubmit(group);
+                db.SubmitChanges();
+                stone = group.idtype;
+                db.Kalas.InsertAllOnSubmit(new[]
+                {
+                    new Kala { idKala = 9301, NameKala = "مرمر تزئینی", Barcod = "9301", CodeGorouh = stone },
+                    new Kala { idKala = 9302, NameKala = "گرانیت تزئینی", Barcod = "9302", CodeGorouh = stone },
+                    new Kala { idKala = 9303, NameKala = "چسب کاشی", Barcod = "9303", CodeGorouh = -1 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "کد کالا" && f.Visible);
+                if (ask == null)
+                    return;
+                ask.Controls.OfType<TextBox>().Single().Text = "9302";
+                ask.Controls.OfType<Button>().Single().PerformClick();
+            };
+            try
+            {
+                main.Show();
+                timer.Start();
+                var screen = Open<Menu__Warehouse.F_ReportWarehouse.BrowseTreeGoodsReport>(main, main.mnuWarehouse, "درخت گروه های کالا");
+                timer.Stop();
+                var grid = All(screen).OfType<DataGridView>().First();
+                Assert.Equal(9302, ((clsViewTreeGoodsReport)grid.CurrentRow.DataBoundItem).PropCodeCala);
+                Assert.Equal("سنگ های تزئینی", grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewTreeGoodsReport)r.DataBoundItem).Single(r => r.PropCodeCala == 9301).PropNameType);
+
+                var tree = All(screen).OfType<TreeView>().First();
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => ((type)n.Tag).idtype == stone);
+                Application.DoEvents();
+                Assert.Equal(new[] { 9301, 9302 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((clsViewTreeGoodsReport)r.DataBoundItem).PropCodeCala).OrderBy(c => c));
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }

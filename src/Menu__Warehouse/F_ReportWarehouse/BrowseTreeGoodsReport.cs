@@ -30,6 +30,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
         private BindingSource bindingSource1;
         private MyCheckBox ChBoxShowAllKala;
         private SplitContainer splitContainer1;
+        private SimpleNaviPanel simpleNaviPanel1;
         private List<clsViewTreeGoodsReport> ListViewTreeGoodsReport;
         private Amin8BindingList<clsViewTreeGoodsReport> AList;
         clsViewTreeGoodsReport v = new clsViewTreeGoodsReport();
@@ -71,6 +72,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             this.bindingSource1 = new BindingSource(this.components);
             this.ChBoxShowAllKala = new MyCheckBox();
             this.splitContainer1 = new SplitContainer();
+            this.simpleNaviPanel1 = new SimpleNaviPanel { Dock = DockStyle.Bottom };
 
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.Dock = DockStyle.Left;
@@ -100,6 +102,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
 
             this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.gp);
+            this.Controls.Add(this.simpleNaviPanel1);
             this.Load += BrowseTreeGoodsReport_Load;
             this.Shown += BrowseTreeGoodsReport_Shown;
         }
@@ -172,8 +175,8 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
         {
             GridHelper.SetupNewGrid(dGView);
 
-            if (CurrentUser.PropUser_Admin)
-                dGView.PropMenuStrip = MenuStrip;
+            if (CurrentUser.IsAdmin)
+                dGView.PropMenuStrip = MainMenuStrip;
 
             dGView.PropRowHeadersWidth = 23;
             dGView.PropHideID = false;
@@ -336,6 +339,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
         /// </summary>
         private void BrowseTreeGoodsReport_Load(object sender, EventArgs e)
         {
+            fetchTree();
             SetGrid();
             fetch();
             simpleNaviPanel1.PropBtnSearch();

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Linq;
+
+namespace DataBaseControlers
+{
+    // Warehouse reports (goods tree): the stored procedures their screens call.
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>Every goods item with the group (types) its group code names, by goods code; an item whose group is
+        /// not there keeps its code with an empty group name.</summary>
+        public List<clsViewTreeGoodsReport> spGetAllKala__Goods_Report()
+        {
+            var groups = types.ToList().ToDictionary(t => t.idtype);
+            return Kalas.OrderBy(k => k.idKala).ToList().Select(k => new clsViewTreeGoodsReport
+            {
+                PropCodeCala = k.idKala,
+                Name = k.NameKala,
+                PropCodeType = k.CodeGorouh,
+                PropNameType = groups.ContainsKey(k.CodeGorouh) ? groups[k.CodeGorouh].name : "",
+                PropHideID = k.idKala
+            }).ToList();
+        }
+    }
+
+    /// <summary>A type's parent (null for a first-level one).</summary>
+    public partial class type
+    {
+        private EntityRef<type> _type1;
+
+        [Association(Storage = "_type1", ThisKey = "parentId", OtherKey = "idtype", IsForeignKey = true)]
+        public type type1
+        {
+            get { return _type1.Entity; }
+            set { _type1.Entity = value; }
+        }
+    }
+}
