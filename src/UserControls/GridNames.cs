@@ -2687,6 +2687,14 @@ namespace Elsanex
             return Column(name);
         }
 
+        /// <summary>The first row shown, -1 while the grid shows no row: before it is shown, or with no rows but the new
+        /// one (Mono tells 0 there, as if a row were shown).</summary>
+        public new int FirstDisplayedScrollingRowIndex
+        {
+            get { return !IsHandleCreated || RowCount == (AllowUserToAddRows ? 1 : 0) ? -1 : base.FirstDisplayedScrollingRowIndex; }
+            set { base.FirstDisplayedScrollingRowIndex = value; }
+        }
+
         // whrep: stock price list: the look of the column headings, the selection colour, and whether the rows load at once
         public Color DockLightBorderColor { get { return GridColor; } set { GridColor = value; } }
         public Color HeadingBackColor1 { get { return ColumnHeadersDefaultCellStyle.BackColor; } set { EnableHeadersVisualStyles = false; ColumnHeadersDefaultCellStyle.BackColor = value; } }
