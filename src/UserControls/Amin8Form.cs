@@ -4871,6 +4871,52 @@ namespace Elsanex
         {
             return UserControls.UCMessageBox.Show(message.GetDescription(), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
         }
+
+        // whrep: stock price list: the fields its search offers, the current record, the control the focus leaves
+        // the grid for, and the key of its DotNetBar controls
+        /// <summary>The names of the fields the screen's search offers, in the order added.</summary>
+        protected List<string> SearchStack { get; } = new List<string>();
+
+        protected void AddToSearchStack(string fieldName)
+        {
+            if (!SearchStack.Contains(fieldName))
+                SearchStack.Add(fieldName);
+        }
+
+        /// <summary>The index of the current row of the screen's grid (-1 with none).</summary>
+        protected int CurrentRecordPosition
+        {
+            get { var grid = ScreenGrid(); return grid == null || grid.CurrentRow == null ? -1 : grid.CurrentRow.Index; }
+        }
+
+        /// <summary>The screen's cancel button where it has one (else the screen): the focus goes there to end a grid's edit.</summary>
+        protected Control btnCancel
+        {
+            get { return Controls.Find("btnCancel", true).FirstOrDefault() ?? this; }
+        }
+
+        public string LicenseKey { get; set; }
+
+        // whrep: goods tree report: the name a screen is open under, the screen marked to be checked again, the view it lists
+        /// <summary>The name the screen is open under in the main window.</summary>
+        protected string GetExistFormName(Form screen)
+        {
+            return screen.Name;
+        }
+
+        /// <summary>The name of the screen marked to be checked again (its list holds nothing chosen).</summary>
+        public string CheckFormName { get; private set; }
+
+        protected void SetCheckForm(string name)
+        {
+            CheckFormName = name;
+        }
+
+        /// <summary>The name of what the screen lists (the screen's name).</summary>
+        protected string ViewName
+        {
+            get { return Name; }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>
