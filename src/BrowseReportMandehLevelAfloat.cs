@@ -373,40 +373,40 @@ namespace Elsanex
             // ColPro__Code.index. Zero-width columns carry ids and the row number.
             this._ColumnsPropertis = new List<ClsColumnProperties>() 
             {
-                ColPro__Code=new ClsColumnProperties( "Col_Code", 50, "Code", "کد حساب", DataGridViewContentAlignment.MiddleRight, 0),
-                ColPro__onvan=new ClsColumnProperties( "Col_onvan", 300, "Tash", "عنوان حساب", DataGridViewContentAlignment.MiddleLeft, 1).SetId(EnColumnId.ColNameHesab),
+                (ColPro__Code=new ClsColumnProperties( "Col_Code", 50, "Code", "کد حساب", DataGridViewContentAlignment.MiddleRight, 0)),
+                (ColPro__onvan=new ClsColumnProperties( "Col_onvan", 300, "Tash", "عنوان حساب", DataGridViewContentAlignment.MiddleLeft, 1).SetId(EnColumnId.ColNameHesab)),
                 
                 new ClsColumnProperties("Col_SumBed", 100, "SumBed", "جمع بستانکار", DataGridViewContentAlignment.MiddleLeft, 2){DefaultCellStyle_Format = "#,0"},
                 new ClsColumnProperties("Col_SumBes", 100, "SumBes", "جمع بدهکار", DataGridViewContentAlignment.MiddleLeft, 3){DefaultCellStyle_Format = "#,0"},
                 new ClsColumnProperties("Col_MandehBed", 100, "MandehBed", "بستانکار", DataGridViewContentAlignment.MiddleLeft, 4){DefaultCellStyle_Format = "#,0"},
                 new ClsColumnProperties("Col_MandehBes", 100, "MandehBes", "بدهکار", DataGridViewContentAlignment.MiddleLeft, 5){DefaultCellStyle_Format = "#,0"},
-                ColPro__R_number= new ClsColumnProperties("Col_R_number",0, "R_number", "پنهان-ردیف", DataGridViewContentAlignment.MiddleRight, 6),
+                (ColPro__R_number= new ClsColumnProperties("Col_R_number",0, "R_number", "پنهان-ردیف", DataGridViewContentAlignment.MiddleRight, 6)),
 
                
-                ColPro__IDLevelAfloat_L1=new ClsColumnProperties("Col_IDLevelAfloat_L1", 0,"id_Level1", "پنهان-سطح1", DataGridViewContentAlignment.MiddleLeft, 7),
+                (ColPro__IDLevelAfloat_L1=new ClsColumnProperties("Col_IDLevelAfloat_L1", 0,"id_Level1", "پنهان-سطح1", DataGridViewContentAlignment.MiddleLeft, 7)),
 
 
-                ColPro__CodeConcat_l1=new ClsColumnProperties("Col_CodeConcat_l1", 100, "Concat_Level1", "کد سطح1", DataGridViewContentAlignment.MiddleRight, 8){Visible=withLevel1} ,
+                (ColPro__CodeConcat_l1=new ClsColumnProperties("Col_CodeConcat_l1", 100, "Concat_Level1", "کد سطح1", DataGridViewContentAlignment.MiddleRight, 8){Visible=withLevel1}),
 
-                ColPro__NameLevelAfloat_L1=new ClsColumnProperties("Col_NameLevelAfloat_L1", 200, "Name_Level1", "عنوان سطح1", DataGridViewContentAlignment.MiddleLeft, 9){Visible=withLevel1},
+                (ColPro__NameLevelAfloat_L1=new ClsColumnProperties("Col_NameLevelAfloat_L1", 200, "Name_Level1", "عنوان سطح1", DataGridViewContentAlignment.MiddleLeft, 9){Visible=withLevel1}),
                 
-                ColPro__nameTypeLevelAfloat_L1=new ClsColumnProperties("Col_nameTypeLevelAfloat_L1", 100, "nameTypeLevel1", "نوع سطح1", DataGridViewContentAlignment.MiddleLeft, 10){Visible=withLevel1}.SetId(EnColumnId.NameTypeLevel1),
+                (ColPro__nameTypeLevelAfloat_L1=new ClsColumnProperties("Col_nameTypeLevelAfloat_L1", 100, "nameTypeLevel1", "نوع سطح1", DataGridViewContentAlignment.MiddleLeft, 10){Visible=withLevel1}.SetId(EnColumnId.NameTypeLevel1)),
                 
-                ColPro__Mobile1_Level1=new ClsColumnProperties("Col_Mobile1_Level1", 100, "ColPro__Mobile1_Level1", "موبایل1", DataGridViewContentAlignment.MiddleRight, 11){Visible=withLevel1},
-                ColPro__Mobile2_Level1=new ClsColumnProperties("Col_Mobile2_Level1", 100, "ColPro__Mobile2_Level1", "موبایل2", DataGridViewContentAlignment.MiddleRight, 12){Visible=withLevel1},
-                ColPro__tel_no_Level1=new ClsColumnProperties("Col_tel_no_Level1", 100, "ColPro__tel_no_Level1", "تلفن", DataGridViewContentAlignment.MiddleRight, 13){Visible=withLevel1},
-                ColPro__fax_Level1=new ClsColumnProperties("Col_fax_Level1", 100, "ColPro__fax_Level1", "نمبر", DataGridViewContentAlignment.MiddleRight, 14){Visible=withLevel1},
-                ColPro__mem_Level1=new ClsColumnProperties("Col_mem_Level1", 150, "ColPro__mem_Level1", "یادداشت", DataGridViewContentAlignment.MiddleRight, 15){Visible=withLevel1},
+                (ColPro__Mobile1_Level1=new ClsColumnProperties("Col_Mobile1_Level1", 100, "ColPro__Mobile1_Level1", "موبایل1", DataGridViewContentAlignment.MiddleRight, 11){Visible=withLevel1}),
+                (ColPro__Mobile2_Level1=new ClsColumnProperties("Col_Mobile2_Level1", 100, "ColPro__Mobile2_Level1", "موبایل2", DataGridViewContentAlignment.MiddleRight, 12){Visible=withLevel1}),
+                (ColPro__tel_no_Level1=new ClsColumnProperties("Col_tel_no_Level1", 100, "ColPro__tel_no_Level1", "تلفن", DataGridViewContentAlignment.MiddleRight, 13){Visible=withLevel1}),
+                (ColPro__fax_Level1=new ClsColumnProperties("Col_fax_Level1", 100, "ColPro__fax_Level1", "نمبر", DataGridViewContentAlignment.MiddleRight, 14){Visible=withLevel1}),
+                (ColPro__mem_Level1=new ClsColumnProperties("Col_mem_Level1", 150, "ColPro__mem_Level1", "یادداشت", DataGridViewContentAlignment.MiddleRight, 15){Visible=withLevel1}),
 
 
-                ColPro__IDLevelAfloat_L2=new ClsColumnProperties("Col_IDLevelAfloat_L2", 0, "id_Level2", "پنهان-سطح2", DataGridViewContentAlignment.MiddleLeft, 16),
-                ColPro__NameLevelAfloat_L2=new ClsColumnProperties("Col_NameLevelAfloat_L2", 200, "Name_Level2", "عنوان سطح2", DataGridViewContentAlignment.MiddleLeft, 19){Visible=withLevel2},
-                ColPro__nameTypeLevelAfloat_L2=new ClsColumnProperties("Col_nameTypeLevelAfloat_L2", 100, "nameTypeLevel2", "نوع سطح2", DataGridViewContentAlignment.MiddleLeft, 20){Visible=withLevel2}.SetId(EnColumnId.NameTypeLevel2),
+                (ColPro__IDLevelAfloat_L2=new ClsColumnProperties("Col_IDLevelAfloat_L2", 0, "id_Level2", "پنهان-سطح2", DataGridViewContentAlignment.MiddleLeft, 16)),
+                (ColPro__NameLevelAfloat_L2=new ClsColumnProperties("Col_NameLevelAfloat_L2", 200, "Name_Level2", "عنوان سطح2", DataGridViewContentAlignment.MiddleLeft, 19){Visible=withLevel2}),
+                (ColPro__nameTypeLevelAfloat_L2=new ClsColumnProperties("Col_nameTypeLevelAfloat_L2", 100, "nameTypeLevel2", "نوع سطح2", DataGridViewContentAlignment.MiddleLeft, 20){Visible=withLevel2}.SetId(EnColumnId.NameTypeLevel2)),
 
 
-                ColPro__IDLevelAfloat_L3=new ClsColumnProperties("Col_IDLevelAfloat_L3", 0, "id_Level3", "پنهان-سطح3", DataGridViewContentAlignment.MiddleLeft, 21),
-                ColPro__NameLevelAfloat_L3=new ClsColumnProperties("Col_NameLevelAfloat_L3", 200, "Name_Level3", "عنوان سطح3", DataGridViewContentAlignment.MiddleLeft, 24){Visible=withLevel3},
-                ColPro__nameTypeLevelAfloat_L3=new ClsColumnProperties("Col_nameTypeLevelAfloat_L3", 100, "nameTypeLevel3", "نوع سطح3", DataGridViewContentAlignment.MiddleLeft, 25){Visible=withLevel3}.SetId(EnColumnId.NameTypeLevel3),
+                (ColPro__IDLevelAfloat_L3=new ClsColumnProperties("Col_IDLevelAfloat_L3", 0, "id_Level3", "پنهان-سطح3", DataGridViewContentAlignment.MiddleLeft, 21)),
+                (ColPro__NameLevelAfloat_L3=new ClsColumnProperties("Col_NameLevelAfloat_L3", 200, "Name_Level3", "عنوان سطح3", DataGridViewContentAlignment.MiddleLeft, 24){Visible=withLevel3}),
+                (ColPro__nameTypeLevelAfloat_L3=new ClsColumnProperties("Col_nameTypeLevelAfloat_L3", 100, "nameTypeLevel3", "نوع سطح3", DataGridViewContentAlignment.MiddleLeft, 25){Visible=withLevel3}.SetId(EnColumnId.NameTypeLevel3)),
             };
             _dataGridView = dataGridView1;
             // Totals are shown for the four amount columns at indices 2–5: SumBed, SumBes,

@@ -103,7 +103,7 @@ namespace Elsanex
             this.amin8BubbleBar1.Tabs.AddRange(new DevComponents.DotNetBar.BubbleBarTab[] {
             this.bubbleBarTab1});
             this.amin8BubbleBar1.ThemeAware = true;
-            this.amin8BubbleBar1.ButtonClick += new System.EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // bubbleBarTab1
             // 
@@ -116,7 +116,7 @@ namespace Elsanex
             // ds
             // 
             this.ds.AllowNew = false;
-            this.ds.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.ds_ListChanged);
+            this.ds.ListChanged += (s, e) => this.dataGridView1_DataSourceChanged(s, e);
             // 
             // dataGridView1
             // 
@@ -142,14 +142,19 @@ namespace Elsanex
             dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dataGridView1.DefaultCellStyle = dataGridViewCellStyle4;
             this.dataGridView1.EnableHeadersVisualStyles = false;
-            this.dataGridView1.KeyPressSendTab = true;
+            this.dataGridView1.EnterAsTab = true;
             this.dataGridView1.Location = new System.Drawing.Point(1, 49);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.dataGridView1.RowHeadersWidth = 15;
             this.dataGridView1.RowTemplate.Height = 45;
-            this.dataGridView1.GridDoubleClick += new Elsanex.DgIsLoaded(this.DoEnd);
+            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "col_n", DataPropertyName = "IsSelected", HeaderText = "انتخاب", FillWeight = 20 },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "col_id", DataPropertyName = "id", HeaderText = "کد", FillWeight = 20 },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "col_astr_title", DataPropertyName = "astr_title", HeaderText = "عنوان", FillWeight = 80 },
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "col_bstr_title", DataPropertyName = "bstr_title", HeaderText = "عنوان دوم", FillWeight = 80 }});
+            this.dataGridView1.CellDoubleClick += (s, e) => this.DoEnd();
             // 
             // lblSearch
             // 
@@ -164,7 +169,7 @@ namespace Elsanex
             this.lblSearch.FontIn = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSearch.labelHeight = 20;
             this.lblSearch.labelWidth = 100;
-            this.lblSearch.textImage = null;
+            this.lblSearch.Image = null;
             this.lblSearch.textMarginIn = new System.Windows.Forms.Padding(3);
             this.lblSearch.textTitle = "جستجو";
             // 
@@ -203,11 +208,11 @@ namespace Elsanex
 
         public BrowseSelectTypeLevelAfloat(EnSetrr pESetrr, user pCurrentUsers, List<ViewLevelAfloatHesabTitle> ListViewLevelAfloatHesabTitle, bool MultiSelect)
         {
-            var GP = pESetrr.GetGP();
-            var CM = pESetrr.GetCM();
+            var GP = pESetrr;
+            var CM = pCurrentUsers;
             this.InitializeComponent();
-            SetDataBase(ePathAmin8Db, GP, CM, pCurrentUsers, this);
-            this.ManageProperty();
+            ConstructorStartDefine(GP, CM);
+            this.EvenProperty();
             Utilities.Font_Forms.SetFontFormInControls(this.Controls, Yekan);
             this.Text = "لیست نوع سطوح آفلاین";
             this.MultiSelect = MultiSelect;
@@ -216,7 +221,7 @@ namespace Elsanex
                 dataGridView1.Columns["col_n"].Visible = true;
             else
                 dataGridView1.Columns["col_n"].Visible = false;
-            this.lblSearch.IconMouseUp += new UserControls.DoGetIconMouseUp(() => { this.DoSearch(); });
+            this.lblSearch.MouseUp += (s, e) => { this.DoSearch(); };
             SetGrid();
         }
 

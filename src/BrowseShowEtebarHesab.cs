@@ -116,7 +116,7 @@ namespace Elsanex {
             this.amin8BubbleBar1.Expanded = true;
             this.amin8BubbleBar1.ExpandFill = true;
             this.amin8BubbleBar1.ExpandOnClick = true;
-            this.amin8BubbleBar1.ItemAlignment = DevComponents.DotNetBar.eBubbleButtonAlignment.Near;
+            this.amin8BubbleBar1.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Near;
             this.amin8BubbleBar1.ItemWidth = 100;
             this.amin8BubbleBar1.ListenForNavigation = true;
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
@@ -128,7 +128,7 @@ namespace Elsanex {
             this.amin8BubbleBar1.Tabs.AddRange(new DevComponents.DotNetBar.BubbleBarTab[] {this.bubbleBarTab1});
             this.amin8BubbleBar1.TooltipAnimation = DevComponents.DotNetBar.eTooltipAnimation.Fade;
             this.amin8BubbleBar1.TooltipDuration = 20;
-            this.amin8BubbleBar1.ButtonClick += new System.EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // BrowseShowEtebarHesab
             // 
@@ -147,7 +147,7 @@ namespace Elsanex {
             this.TabOrded = false;
             this.Load += new System.EventHandler(this.BrowseGroup_Load);
             this.Shown += new System.EventHandler(this.BrowseGroup_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmFacts_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
             this.newAmin8GroupPanel1.ResumeLayout(false);
             this.amin8BubbleBar1.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -180,7 +180,7 @@ namespace Elsanex {
 			ListCodeHesab = pListCodeHesab;
 			CanResizeFrm = true;
 			DrawMainTitle = true;
-			MainTitleText = "مانده حساب";
+			Title = "مانده حساب";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -199,11 +199,9 @@ namespace Elsanex {
                 // The query receives the current user's T_Karbar value as its "Just" parameter.
                 Fetch = () => AListVShowEtebarHesab.Fetch(new { Just  = ProRefrence.EnSeda.T_Karbar.ToString() });
             } catch (Exception se) {
-                frmMessageBox pfrmMessageBox =
-                    new frmMessageBox(EnmessageboxType.Warning, "خطا",
+                UserControls.UCMessageBox.Show(
                                       "متن خطا :‌" + " " + se.Message + " " + "رخ داده است ، لطفا به بخش پشتیبانی اطلاع دهید",
-                                      Color.Black);
-                pfrmMessageBox.ShowDialog();
+                                      "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             // This step and the ones after it also run when the filter setup failed and only the
             // message box was shown.

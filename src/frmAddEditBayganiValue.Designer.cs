@@ -215,7 +215,7 @@ namespace Elsanex
             // amin8BubbleBar1
             // 
             this.amin8BubbleBar1.BubbleBarTabs.Add(this.bubbleBarTab1);
-            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ButtonClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.None;
             this.amin8BubbleBar1.Location = new System.Drawing.Point(203, 82);
             // 

@@ -96,6 +96,13 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "گردش حساب های کل", () => new Browse_GardeshKol(EnSetrr.Browse, Program.User, Program.User.StartDate, Program.User.EndDate, 0, ""));
             AddScreen(mnuHesabdari, "دفتر روزنامه ماهانه", () => new Browse_DaftarhRooznamehMonth(EnSetrr.Browse, Program.User, yearStart, yearEnd, 0, decimal.MaxValue, 20, false));
             AddScreen(mnuHesabdari, "مانده سطوح شناور", () => new frmReportMandehLevelfloat(EnSetrr.Browse, Program.User) { AzTarikh = yearStart, TaTarikh = yearEnd });
+            AddScreen(mnuHesabdari, "مانده و اعتبار حساب", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new BrowseShowEtebarHesab(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<decimal> { decimal.Parse(dialog.txtCodeHesabText) }) : null;
+            });
+            AddScreen(mnuHesabdari, "لیست نوع سطوح آفلاین", () => new BrowseSelectTypeLevelAfloat(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<ViewLevelAfloatHesabTitle>(), true));
         }
     }
 }

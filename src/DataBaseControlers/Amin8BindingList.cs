@@ -151,6 +151,7 @@ namespace DataBaseControlers
         /// <summary>Shows only the rows that match (and the default filter); null shows every row again.</summary>
         public void Filter(Expression<Func<T, bool>> predicate)
         {
+            lastFilter = predicate;
             var filtering = new FilteringEventArgs();
             BeforeFiltering?.Invoke(this, filtering);
             if (filtering.FilterAction == OperationType.ReloadAndFilter && refreshRequested != null)
@@ -588,6 +589,82 @@ namespace DataBaseControlers
         public IList<T> List
         {
             get { return this; }
+        }
+
+        // floating-level type picker: the totals a screen computes, and the filter in force
+        /// <summary>Computes the footer totals of the grid's columns.</summary>
+        public Action<List<Janus.Windows.GridEX.GridEXColumn>> calcMethod { get; set; }
+
+        /// <summary>The list's view members (the filter in force).</summary>
+        public Amin8BindingList<T> anVMember
+        {
+            get { return this; }
+        }
+
+        /// <summary>The filter last given to Filter; every row passes when there is none.</summary>
+        public Expression<Func<T, bool>> currentFilterMethod
+        {
+            get { return lastFilter ?? (row => true); }
+        }
+        private Expression<Func<T, bool>> lastFilter;
+
+        // credit standing of accounts: a list that reads a view of the database through a command
+        public AddingNewEventHandler AddNewEvent { get; set; }
+        public PropertyChangedEventHandler CurrentItemPropertyChanged { get; set; }
+        public object CurrentItem { get; set; }
+        public bool IsSynced { get; set; }
+
+        /// <summary>Whether the list starts empty rather than keeping the rows it holds.</summary>
+        public bool DoNotload { get; set; }
+
+        /// <summary>How the screen asks for the rows, with its parameters.</summary>
+        public Action<object> Fetch { get; set; }
+
+        /// <summary>The command the rows are read through, and the view (dbo.ViewName) they are read from.</summary>
+        public System.Data.IDbCommand cmd { get; set; }
+        public string ViewName { get; set; }
+
+        /// <summary>Lets go the command of the last read.</summary>
+        public void RemoveControler()
+        {
+            if (cmd != null)
+                cmd.Dispose();
+            cmd = null;
+        }
+
+        /// <summary>Reads the view's rows through the command into the list (each column into T's property of its
+        /// name) and shows those SimpleFilter keeps.</summary>
+        public void ExecuteSelect()
+        {
+            cmd.CommandText = "SELECT * FROM [dbo].[" + ViewName + "]";
+            if (cmd.Connection.State != System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            var rows = new List<T>();
+            using (var reader = cmd.ExecuteReader())
+                while (reader.Read())
+                {
+                    T row = Activator.CreateInstance<T>();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        PropertyInfo property = typeof(T).GetProperty(reader.GetName(i));
+                        if (property != null && !reader.IsDBNull(i))
+                            property.SetValue(row, Convert.ChangeType(reader.GetValue(i), Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType), null);
+                    }
+                    rows.Add(row);
+                }
+            // the rows come in at once, so the grid is told once, even while the screen holds the list's events back
+            bool raise = RaiseListChangedEvents;
+            RaiseListChangedEvents = true;
+            allItems = null;
+            Reload(rows);
+            Filter(SimpleFilter);
+            RaiseListChangedEvents = raise;
+        }
+
+        /// <summary>The column of the list's property of that name.</summary>
+        public global::Utilities.ClsColumnProperties ColPro(string propertyName)
+        {
+            return new global::Utilities.ClsColumnProperties(null, typeof(T).GetProperty(propertyName));
         }
     }
 

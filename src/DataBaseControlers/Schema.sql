@@ -2083,3 +2083,11 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- accounting: the accounts' credit standing (kind and ceiling of credit)
+CREATE VIEW [dbo].[ShowEtebarHesab] AS
+SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
+    CASE WHEN h.[Saghf_Etbar] > 0 THEN N'اعتبار' WHEN h.[Saghf_EtbarMojoodi] > 0 THEN N'موجودی' ELSE N'بدون اعتبار' END AS [StrTypeEtebar],
+    CASE WHEN h.[Saghf_Etbar] > 0 THEN h.[Saghf_Etbar] ELSE h.[Saghf_EtbarMojoodi] END AS [Etebar],
+    N'' AS [ShAghtsadi]
+FROM [dbo].[hesab] h
+GO

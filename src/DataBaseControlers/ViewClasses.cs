@@ -935,8 +935,15 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>An account's credit standing (view dbo.ShowEtebarHesab): its credit kind and ceiling.</summary>
     public partial class clsViewShowEtebarHesab
     {
+        public decimal CodeHesab { get; set; }
+        public decimal Code { get; set; }
+        public string onvan { get; set; }
+        public string StrTypeEtebar { get; set; }
+        public long Etebar { get; set; }
+        public string ShAghtsadi { get; set; }
     }
 
     public partial class clsViewTafzili1Edit
@@ -1397,6 +1404,13 @@ namespace DataBaseControlers
         public string bstr_title { get; set; }
         public int id { get; set; }
         public bool IsSelected { get; set; }
+
+        /// <summary>Whether the id or either title holds the text searched for.</summary>
+        public bool filterColsVTLAIC(string text)
+        {
+            text = text ?? "";
+            return id.ToString().Contains(text) || (bstr_title ?? "").Contains(text) || (astr_title ?? "").Contains(text);
+        }
     }
 
     public partial class viewcnfhesab

@@ -631,6 +631,10 @@ namespace Elsanex
             }
             menu.Show(this, location);
         }
+
+        // credit standing of accounts
+        /// <summary>The bar whose button opened this one as its submenu.</summary>
+        public Amin8BubbleBar ParentMenuBubble { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -3313,7 +3313,7 @@ namespace Elsanex
         public Label lblPageNumber { get; set; }
 
         // change-piece report: the screen's settings for its opening mode, with its messages
-        public ClsCurrentSetrr Setrr { get; set; }
+        public ClsCurrentSetrr Setrr { get { return CurrentSetrr; } set { CurrentSetrr = value; } }
 
         public void SetSettings(ClsCurrentSetrr setrr)
         {
@@ -4767,6 +4767,121 @@ namespace Elsanex
         protected void ErrorMessage(string text)
         {
             ShowErrorMessage(text);
+        }
+
+        // floating-level type picker: the screen's fonts, its grid task, binding, search text and closing
+        public System.Drawing.Font Yekan { get; set; }
+        public System.Drawing.Font YekanBold { get; set; }
+        public System.Drawing.Font ariaBold { get; set; }
+
+        /// <summary>What the screen's grids hand on to it (Enter typed in a grid).</summary>
+        protected GridTask task { get { return gridTask ?? (gridTask = new GridTask()); } }
+        private GridTask gridTask;
+
+        /// <summary>Makes the grid hand its keys on to the screen's task.</summary>
+        protected void DoChangeTask(NewAmin8DataGridView grid)
+        {
+            grid.RegisterTask(task, GridConfigurationLocations.LocalXML);
+        }
+
+        /// <summary>Shows the list's rows in the grid.</summary>
+        protected void fetchDg<T>(DataGridView grid, Amin8BindingList<T> list)
+        {
+            grid.DataSource = list;
+        }
+
+        /// <summary>Shows the grids again after their rows changed.</summary>
+        protected void DoNotify(bool reload)
+        {
+            foreach (DataGridView grid in AllControls(this).OfType<DataGridView>())
+                grid.Refresh();
+        }
+
+        /// <summary>Prints the grid's rows under the title (preview: in the report window first).</summary>
+        protected void PrintGrid(DataGridView grid, string title, bool preview)
+        {
+            DoPrint_DGV(preview, grid);
+        }
+
+        /// <summary>Closes the screen with nothing chosen.</summary>
+        protected void CancelForm()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>Whether moving to another row selects it.</summary>
+        protected bool isChangeRowSelect;
+
+        /// <summary>The text last searched for through a search label of the screen.</summary>
+        public string searchFullName { get; set; }
+
+        // credit standing of accounts: the look the designer gives, the screen's fetch, and its list's columns
+        public bool AutoCloseWindow { get; set; }
+        public bool AutoSaveToINI { get; set; }
+        public bool CanResizeFrm { get; set; }
+        public bool DrawMainTitle { get; set; }
+        public bool ShowUserAccount { get; set; }
+        public bool TabOrded { get; set; }
+
+        /// <summary>How the screen reads its rows; null until the screen has set it up.</summary>
+        protected Action Fetch { get; set; }
+
+        /// <summary>The signed-in user, the database connection and the user's key settings.</summary>
+        protected ProgramReference ProRefrence
+        {
+            get { return programReference ?? (programReference = new ProgramReference(CurrentUser, db)); }
+        }
+        private ProgramReference programReference;
+
+        /// <summary>The checks the screen's keys go through.</summary>
+        protected KeySecurity ProSecurtystm { get; } = new KeySecurity();
+
+        public class KeySecurity
+        {
+            public bool IsNumeric(object value)
+            {
+                return ClsMain.IsNumeric(value);
+            }
+
+            /// <summary>Lets go the key setting read last (nothing is held on a machine of its own).</summary>
+            public void ReleaseKey()
+            {
+            }
+        }
+
+        /// <summary>The text as a value of the type of T's property (of its underlying type when nullable).</summary>
+        protected static object ConverterStrToEntitiType(string propertyName, string text, Type type)
+        {
+            Type propertyType = type.GetProperty(propertyName).PropertyType;
+            return Convert.ChangeType(text, Nullable.GetUnderlyingType(propertyType) ?? propertyType);
+        }
+
+        /// <summary>The columns of a voucher list: none beyond those the row type gives.</summary>
+        protected static readonly List<ClsColumnProperties> ClsCol__Sanad = new List<ClsColumnProperties>();
+
+        /// <summary>Shows the list in the grid with a column for each property of T (those given first), and hands the
+        /// screen's ColPro__Name fields the column of each property.</summary>
+        protected void SetdataGridView<T>(NewAmin8DataGridView grid, Amin8BindingList<T> list, List<ClsColumnProperties> columns)
+        {
+            grid.AutoGenerateColumns = false;
+            foreach (var property in typeof(T).GetProperties())
+            {
+                var given = columns.FirstOrDefault(c => c.DataPropertyName == property.Name);
+                var column = new DataGridViewTextBoxColumn { Name = property.Name, DataPropertyName = property.Name, HeaderText = given != null ? given.HeaderText : ClsMain.GetResourceStr(property.Name) };
+                grid.Columns.Add(column);
+                grid.AListPropertyName.Add(new KeyValuePair<string, Type>(property.Name, property.PropertyType));
+                var field = GetType().GetField("ColPro__" + property.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (field != null && field.FieldType == typeof(ClsColumnProperties))
+                    field.SetValue(this, new ClsColumnProperties(column, property));
+            }
+            grid.DataSource = list;
+        }
+
+        /// <summary>Lets go the list reader of that name that another screen left open; the lists here read their
+        /// rows at once and keep no reader open, so there is none to let go.</summary>
+        protected void DeleteControler(string name)
+        {
         }
     }
 

@@ -2686,6 +2686,62 @@ namespace Elsanex
         {
             return Column(name);
         }
+
+        // floating-level type picker: the rows of a type, and the task the grid hands Enter on to
+        /// <summary>The grid's rows of type T, kept by filter (when given) in the order sort gives.</summary>
+        public IEnumerable<T> GetBindingList<T>(Func<T, bool> filter, Func<IEnumerable<T>, IEnumerable<T>> sort)
+        {
+            IEnumerable<T> rows = GetBindingList().OfType<T>();
+            if (filter != null)
+                rows = rows.Where(filter);
+            return (sort != null ? sort(rows) : rows).ToList();
+        }
+
+        /// <summary>The grid's rows of type T; onlyRow: just the one at rowIndex.</summary>
+        public IEnumerable<T> GetSource<T>(bool onlyRow, int rowIndex)
+        {
+            var rows = GetBindingList().OfType<T>();
+            return onlyRow ? rows.Skip(rowIndex).Take(1) : rows;
+        }
+
+        private Elsanex.GridTask registeredTask;
+
+        /// <summary>Hands Enter typed in the grid on to the task.</summary>
+        public void RegisterTask(Elsanex.GridTask task, Elsanex.GridConfigurationLocations location)
+        {
+            if (registeredTask == null)
+                KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && registeredTask != null) registeredTask.EnterKeyPress(); };
+            registeredTask = task;
+        }
+
+        public Elsanex.GridTask GetTask()
+        {
+            return registeredTask;
+        }
+
+        // credit standing of accounts: the list's properties, editing, closing and a chosen key
+        /// <summary>The properties of the grid's row type, with their types.</summary>
+        public List<KeyValuePair<string, Type>> AListPropertyName { get; set; } = new List<KeyValuePair<string, Type>>();
+
+        /// <summary>Starts editing the current cell.</summary>
+        public void DoEdit()
+        {
+            BeginEdit(true);
+        }
+
+        /// <summary>Closes the grid's screen with that result.</summary>
+        public void DoExit(DialogResult result)
+        {
+            Form form = FindForm();
+            form.DialogResult = result;
+            form.Close();
+        }
+
+        /// <summary>The key of that code, pressed in the grid, runs the action.</summary>
+        public void DefineShortKey(int keyCode, Action action, System.Data.IDbConnection connection)
+        {
+            KeyDown += (s, e) => { if ((int)e.KeyData == keyCode) { e.Handled = true; action(); } };
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
@@ -3939,4 +3995,19 @@ namespace Elsanex
 
     /// <summary>The kinds of file a grid is exported to.</summary>
     public enum FileFormat { Excel, Word }
+
+    /// <summary>Where a grid keeps its layout.</summary>
+    public enum GridConfigurationLocations { LocalXML }
+
+    /// <summary>What a screen's grid hands on to the screen: Enter typed in the grid.</summary>
+    public class GridTask
+    {
+        public event Action EvEnterKeyPress;
+
+        public void EnterKeyPress()
+        {
+            if (EvEnterKeyPress != null)
+                EvEnterKeyPress();
+        }
+    }
 }

@@ -444,6 +444,18 @@ namespace UserControls
         public Control DefaultControl { get; set; }
         public DashStyle BorderLineStyle { get; set; }
         public Image GroupImage { get; set; }
+
+        // floating-level type picker: the look of the panel's folder picture
+        /// <summary>Where and how the panel's folder picture is drawn.</summary>
+        public ImageCellStyle FolderImageCellStyle { get; } = new ImageCellStyle();
+
+        public class ImageCellStyle
+        {
+            public Color ForeColor { get; set; }
+            public Point Location { get; set; }
+            public Padding Padding { get; set; }
+            public Size Size { get; set; }
+        }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>

@@ -242,6 +242,20 @@ namespace UserControls
                 SelectedIndex = found;
             }
         }
+
+        // floating-level type picker: searching a grid with the label's text
+        /// <summary>Shows in the grid only the rows of its list that match; the screen reads the label's text
+        /// (searchFullName) as what is searched for.</summary>
+        public void MakeSearch<T>(System.Linq.Expressions.Expression<Func<T, bool>> match, DataGridView grid)
+        {
+            var form = FindForm() as Elsanex.Amin8Form;
+            if (form != null)
+                form.searchFullName = Text;
+            var source = grid.DataSource as BindingSource;
+            var list = (source != null ? source.List : grid.DataSource) as DataBaseControlers.Amin8BindingList<T>;
+            if (list != null)
+                list.Filter(match);
+        }
     }
 
     /// <summary>The label under another name a screen uses.</summary>

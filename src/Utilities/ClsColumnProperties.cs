@@ -779,6 +779,15 @@ namespace Utilities
         public ClsColumnProperties _setWidth(int width) { Width = width; return this; }
         public ClsColumnProperties setReadOnly() { ReadOnly = true; return this; }
         public ClsColumnProperties setAggregateFunc(EnAggregateFunc function) { AggregateFunc = function; return this; }
+
+        // credit standing of accounts: a screen's column joined to its list's column
+        /// <summary>Binds this column to the list's property, shown and editable as given.</summary>
+        public void Join(ClsColumnProperties listColumn, Func<object, bool> shown, bool readOnly)
+        {
+            DataPropertyName = listColumn.DataPropertyName;
+            Visible = shown(listColumn);
+            ReadOnly = readOnly;
+        }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

@@ -42,6 +42,19 @@ namespace Utilities
 
         // cost (wh2): the question before an empty list is printed
         public string InfMsgPrintF2 => "فهرست خالی است. باز هم چاپ شود؟";
+
+        // credit standing of accounts: whether the program runs on a network, and the screen's settings key
+        /// <summary>How the program is joined to a network; it runs on its own here.</summary>
+        public EnSetrrMode EnSetrrMode
+        {
+            get { return EnSetrrMode.NotConnectToNetwork; }
+        }
+
+        /// <summary>The key of the screen's settings: its EnSetrr's name.</summary>
+        public string SetrrKey
+        {
+            get { return Setrr.ToString(); }
+        }
     }
 
     /// <summary>The names of a screen's options in ClsCurrentSetrr.setings.</summary>

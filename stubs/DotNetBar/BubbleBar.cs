@@ -340,6 +340,20 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        // The look of the bar in the Office 2007 style, and whether the tabs show in its popup: kept, drawn as plain.
+        public Office2007PaintOptions Office2007CompatiblePaintOptions { get; } = new Office2007PaintOptions();
+        public bool TabsVisibleInPopup { get; set; }
+
+        public class Office2007PaintOptions
+        {
+            public bool ApplicationButtonVisibility { get; set; }
+            public int BottomLeftCornerDiagonalBorderGradientAngle { get; set; }
+            public ColorHSL ColorizationColorHSL { get; set; }
+            public int ColorizationIntensity { get; set; }
+            public Rendering.eOffice2007ColorScheme ColorSchemeStyle { get; set; }
+            public bool DrawBottomLeftCornerDiagonalBorder { get; set; }
+        }
+
         // The designer's bracket around setting the bar up: nothing to defer here.
         public void BeginInit() { }
         public void EndInit() { }
