@@ -27,7 +27,7 @@ namespace Elsanex
 	/// Shows agents' invoice totals for the given date and invoice-number bounds. Rows load on
 	/// Shown, and the totals in the titles are rebuilt on each list change.
 	/// </summary>
-	public class Browse_GozareshAvamel : Amin8Form
+	public partial class Browse_GozareshAvamel : Amin8Form
 	{
 		private Amin8BindingList<clsViewGozareshAvamel> lstbndGozareshAvamel;
 		private DataTable dtSelected;
@@ -88,6 +88,7 @@ namespace Elsanex
             // The binding source gets the list in Load. The list stays empty until fetch runs on
             // Shown.
             bndGozareshAvamel.DataSource = lstbndGozareshAvamel;
+            DefineKey();
             // Clearing the calculator also drops the search state and the list filter, so every
             // row shows again.
             TopCalculatorControl.ClearButton.Click += delegate
@@ -95,7 +96,7 @@ namespace Elsanex
                 lab_search.searchstring = "";
                 lab_search.searchsumorcount = null;
                 lab_search.searchexpression = null;
-                lstbndGozareshAvamel.Filter = null;
+                lstbndGozareshAvamel.RemoveFilter();
                 dgvGozareshAvamel.Refresh();
             };
         }
@@ -169,7 +170,7 @@ namespace Elsanex
 			Decimal MablaghAvamel = 0M;
 			// Skipping zero amounts leaves the sum unchanged. For example, amounts 100, 0 and 250
 			// total 350, while an unfiltered grid reports a record count of 3.
-			var VLRial = lstbndGozareshAvamel.Filter(row => (Decimal)row.Mablagh_avamel != 0M);
+			var VLRial = lstbndGozareshAvamel.Where(row => (Decimal)row.Mablagh_avamel != 0M);
 			if (VLRial.Any()) MablaghAvamel = VLRial.Sum(row => (Decimal)row.Mablagh_avamel);
 			// The verbatim string carries a line break into the form title.
 			Text = @"گزارش عوامل ( " + nameAmel + @" ), 
@@ -294,7 +295,7 @@ namespace Elsanex
 			lab_search.analysisexpression();
 			if (lab_search.searchstring == @"")
 			{
-				lstbndGozareshAvamel.Filter = null;
+				lstbndGozareshAvamel.RemoveFilter();
 				dgvGozareshAvamel.Refresh();
 			}
 			else if (lab_search.searchexpression != null)
@@ -302,17 +303,17 @@ namespace Elsanex
 				{
 					try
 					{
-						lstbndGozareshAvamel.Filter = lab_search.searchexpression;
+						lstbndGozareshAvamel.RowFilter(lab_search.searchexpression);
 					}
 					catch
 					{
-						lstbndGozareshAvamel.Filter = filterMethod;
+						lstbndGozareshAvamel.Filter(filterMethod(null, lab_search.searchstring, FilterOperand.Contains));
 					}
 					dgvGozareshAvamel.Refresh();
 				}
 				else
 				{
-					lstbndGozareshAvamel.Filter = filterMethod;
+					lstbndGozareshAvamel.Filter(filterMethod(null, lab_search.searchstring, FilterOperand.Contains));
 					dgvGozareshAvamel.Refresh();
 				}
 		}

@@ -28,7 +28,7 @@ namespace Elsanex
     /// Lists a marketer's customers with their balances at one account level. Rows load on Shown.
     /// The three level-id lists set the rank in the title, the balance filter and the print path.
     /// </summary>
-    public class Browse_ListMoshtareyanBazaryab : Amin8Form
+    public partial class Browse_ListMoshtareyanBazaryab : Amin8Form
     {
         private Amin8BindingList<clsViewListMoshtareyanBazaryab> lstbndListMoshtareyanBazaryab;
         private string titleExpLevelAfloat;
@@ -96,6 +96,7 @@ namespace Elsanex
             // The binding source gets the list in Load. The list stays empty until fetch runs on
             // Shown.
             bndListMoshtareyanBazaryab.DataSource = lstbndListMoshtareyanBazaryab;
+            DefineKey();
             // Clearing the calculator also drops the search state and the list filter, so every
             // row shows again.
             TopCalculatorControl.ClearButton.Click += delegate
@@ -103,7 +104,7 @@ namespace Elsanex
                 lab_search.searchstring = "";
                 lab_search.searchsumorcount = null;
                 lab_search.searchexpression = null;
-                lstbndListMoshtareyanBazaryab.Filter = null;
+                lstbndListMoshtareyanBazaryab.RemoveFilter();
                 dgvListMoshtareyanBazaryab.Refresh();
             };
         }
@@ -195,7 +196,7 @@ namespace Elsanex
             if (ListIDLevel2 != null) strFilter += " AND  _designerlevel2 =" + ListIDLevel2.FirstOrDefault();
             if (ListIDLevel3 != null) strFilter += " AND  _designerlevel3 =" + ListIDLevel3.FirstOrDefault();
 
-            var VLRial = lstbndListMoshtareyanBazaryab.Filter(strFilter);
+            var VLRial = lstbndListMoshtareyanBazaryab.Where(strFilter);
 
             if (VLRial.Any()) mandeh = VLRial.Sum(row => (decimal)row.mandehRialVA);
             newAmin8GroupPanel1.TitleStyleRightAligned = false;
@@ -359,7 +360,7 @@ namespace Elsanex
             // A null searchexpression with a non-empty search string leaves the filter as it was.
             if (lab_search.searchstring == @"")
             {
-                lstbndListMoshtareyanBazaryab.Filter = null;
+                lstbndListMoshtareyanBazaryab.RemoveFilter();
                 dgvListMoshtareyanBazaryab.Refresh();
             }
             else if (lab_search.searchexpression != null)
@@ -367,17 +368,17 @@ namespace Elsanex
                 {
                     try
                     {
-                        lstbndListMoshtareyanBazaryab.Filter = lab_search.searchexpression;
+                        lstbndListMoshtareyanBazaryab.RowFilter(lab_search.searchexpression);
                     }
                     catch
                     {
-                        lstbndListMoshtareyanBazaryab.Filter = filterMethod;
+                        lstbndListMoshtareyanBazaryab.Filter(filterMethod(null, lab_search.searchstring, FilterOperand.Contains));
                     }
                     dgvListMoshtareyanBazaryab.Refresh();
                 }
                 else
                 {
-                    lstbndListMoshtareyanBazaryab.Filter = filterMethod;
+                    lstbndListMoshtareyanBazaryab.Filter(filterMethod(null, lab_search.searchstring, FilterOperand.Contains));
                     dgvListMoshtareyanBazaryab.Refresh();
                 }
         }

@@ -207,7 +207,7 @@ namespace Elsanex
                 // Shrinks from 14 points one step at a time until the text is narrower than the
                 // cell width minus the font size. A 100-pixel cell at size 14 needs text under 86
                 // pixels.
-                while (textSize.Width > e.CellBounds.Width - fontSize)
+                while (textSize.Width > e.CellBounds.Width - fontSize && fontSize > 1)
                 { fontSize -= 1; textSize = TextRenderer.MeasureText(e.Value.ToString(), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize)); }
 
                 // Text is anchored 4 pixels in from the right edge through gridStringFormat. Two
@@ -255,7 +255,7 @@ namespace Elsanex
 
                     SizeF textSize = TextRenderer.MeasureText(e.Value.ToString(), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize));
 
-                    while (textSize.Width > e.CellBounds.Width - fontSize)
+                    while (textSize.Width > e.CellBounds.Width - fontSize && fontSize > 1)
                     { fontSize -= 1; textSize = TextRenderer.MeasureText(e.Value.ToString(), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize)); }
 
                     e.Graphics.DrawString(e.Value.ToString(), DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ?

@@ -106,7 +106,8 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GozareshAvamel(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            // No parameter dialog stands in the program: every agent and invoice of the fiscal year.
+            Global.gMainForm.OpenScreen(new Browse_GozareshAvamel(ESetrr, CurrentUsers, null, 0, "همه عوامل", CurrentUsers.StartDate, CurrentUsers.EndDate, 0, 0));
         }
         #endregion
 

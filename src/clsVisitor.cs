@@ -225,7 +225,8 @@ namespace Elsanex
         #region ListMoshtareyanBazaryab
         public void ListMoshtareyanBazaryab(EnSetrr ESetrr, user CurrentUsers)
         {
-            
+            // No parameter dialog stands in the program: every floating level (none chosen).
+            Global.gMainForm.OpenScreen(new Browse_ListMoshtareyanBazaryab(ESetrr, CurrentUsers, "", "", null, null, null));
         }
         #endregion
 

@@ -589,6 +589,35 @@ namespace DataBaseControlers
         {
             get { return this; }
         }
+
+        // customers of a marketer, agents' report: a filter written as a data view's row filter ("Mandeh <> 0 AND Code = 5")
+        /// <summary>The rows that meet the row filter over the rows' properties (all rows for an empty one).</summary>
+        public IEnumerable<T> Where(string filter)
+        {
+            return Where(this.ToList(), filter);
+        }
+
+        private static List<T> Where(List<T> rows, string filter)
+        {
+            if (string.IsNullOrWhiteSpace(filter))
+                return rows;
+            var properties = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
+                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); }).ToList();
+            var table = new System.Data.DataTable();
+            foreach (var p in properties)
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            var index = new Dictionary<System.Data.DataRow, T>();
+            foreach (T item in rows)
+                index[table.Rows.Add(properties.Select(p => p.GetValue(item) ?? (object)DBNull.Value).ToArray())] = item;
+            return table.Select(filter).Select(r => index[r]).ToList();
+        }
+
+        /// <summary>Shows only the rows (of all the list holds) that meet the row filter.</summary>
+        public void RowFilter(string filter)
+        {
+            var keep = new HashSet<T>(Where(allItems ?? this.ToList(), filter));
+            Filter(row => keep.Contains(row));
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -555,23 +555,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class clsViewGozareshAvamel
-    {
-        public string Factor { get; set; }
-        public string Fields { get; set; }
-        public string Kh_for { get; set; }
-        public decimal Mablagh_avamel { get; set; }
-        public decimal Maliat { get; set; }
-        public string Name { get; set; }
-        public string Name1 { get; set; }
-        public string Name2 { get; set; }
-        public string Name3 { get; set; }
-        public decimal Price { get; set; }
-        public string Takkh { get; set; }
-        public string TakkhHF { get; set; }
-        public partial class Viewfields { }
-    }
-
     public partial class clsViewHamkaranEdit
     {
     }
@@ -719,22 +702,6 @@ namespace DataBaseControlers
 
     public partial class clsViewKholaseKharidForosh
     {
-    }
-
-    public partial class clsViewListMoshtareyanBazaryab
-    {
-        public long _id { get; set; }
-        public string Address { get; set; }
-        public string Fields { get; set; }
-        public decimal mandehRialVA { get; set; }
-        public string Mobile { get; set; }
-        public string Name1 { get; set; }
-        public string Name2 { get; set; }
-        public string Name3 { get; set; }
-        public string NameStreet { get; set; }
-        public string NameVisitor { get; set; }
-        public string OnvanHesab { get; set; }
-        public string Tel { get; set; }
     }
 
     public partial class clsViewMandehForoush

@@ -4768,6 +4768,140 @@ namespace Elsanex
         {
             ShowErrorMessage(text);
         }
+
+        // customers of a marketer, agents' report: the base-form members those lists use
+        /// <summary>Binds a key (and a modifier: ControlKey, ShiftKey, Menu) to the action.</summary>
+        protected void DefineKey(Keys key, Action action)
+        {
+            AddKey(key, action);
+        }
+
+        protected void DefineKey(Keys modifier, Keys key, Action action)
+        {
+            Keys mod = modifier == Keys.ControlKey ? Keys.Control : modifier == Keys.ShiftKey ? Keys.Shift : modifier == Keys.Menu ? Keys.Alt : modifier;
+            AddKey(mod | key, action);
+        }
+
+        /// <summary>The user and the screen's settings under the names these lists give them.</summary>
+        protected user currentUsers
+        {
+            get { return CurrentUser; }
+        }
+
+        private ScreenPrintSetting printSetting;
+
+        protected ScreenPrintSetting esetrrMain
+        {
+            get { return printSetting ?? (printSetting = new ScreenPrintSetting(this)); }
+        }
+
+        /// <summary>The window the screen goes back to when it closes: its owner, else the main window.</summary>
+        protected Form BaseParent
+        {
+            get { return Owner ?? MdiParent ?? (Form)Global.gMainForm ?? this; }
+        }
+
+        protected Form MDI_Parent
+        {
+            get { return MdiParent ?? Global.gMainForm; }
+        }
+
+        /// <summary>The action of a bar button's tag: the index of the screen's bound keys, in the order bound.</summary>
+        protected Action GetActionByInt(int id, object args)
+        {
+            return id >= 0 && id < hotkeys.Count ? hotkeys.Values.ElementAt(id) : null;
+        }
+
+        private TopCalculator topCalculator;
+
+        /// <summary>The panel at the top of a list that shows the search and its sum; its Clear button drops the search.</summary>
+        protected TopCalculator TopCalculatorControl
+        {
+            get
+            {
+                if (topCalculator == null)
+                {
+                    topCalculator = new TopCalculator { Dock = DockStyle.Top };
+                    Controls.Add(topCalculator);
+                }
+                return topCalculator;
+            }
+        }
+
+        /// <summary>The last day the list's rows are read up to (today).</summary>
+        protected DateTime DateTimePickerDateTo { get; set; } = DateTime.Today;
+
+        /// <summary>The floating level the list's rows are at.</summary>
+        protected EnLevelAfloat ExpLevel { get; set; }
+
+        /// <summary>The code and the title of what the list is about (the agent's), for its query and report.</summary>
+        protected decimal ExpF_Code { get; set; }
+
+        protected string ExpF_Title
+        {
+            get { return Text; }
+        }
+
+        /// <summary>The file a grid's columns (or a tree's) are kept in for this screen: the pattern's {0} is the screen's name.</summary>
+        public string GetDgvTemplatePath(string pattern)
+        {
+            return System.IO.Path.Combine(ScreenPrintSetting.TemplateFolder, string.Format(pattern, Name) + ".dgv.txt");
+        }
+
+        public string GetTvTemplatePath(string pattern)
+        {
+            return System.IO.Path.Combine(ScreenPrintSetting.TemplateFolder, string.Format(pattern, Name) + ".tv.txt");
+        }
+
+        /// <summary>Lays the screen's grids' columns as a template file the user picks says.</summary>
+        protected void SetGridTemplate_FromFileTxt()
+        {
+            using (var dialog = new OpenFileDialog { Filter = "Text|*.txt" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                foreach (var grid in AllControls(this).OfType<NewAmin8DataGridView>())
+                    grid.GetColumnsByFilePath(dialog.FileName);
+            }
+        }
+    }
+
+    /// <summary>A list's print settings: the copies printed, the folder the reports are mailed from, and its screen.</summary>
+    public class ScreenPrintSetting
+    {
+        public ScreenPrintSetting(Amin8Form screen)
+        {
+            Screen = screen;
+        }
+
+        public Amin8Form Screen { get; private set; }
+
+        public int TedadChapBargeha { get; set; } = 1;
+
+        public static string TemplateFolder
+        {
+            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Templates"); }
+        }
+
+        public string GetDirectoryMailRoot()
+        {
+            string folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Mail");
+            System.IO.Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+
+    /// <summary>The search panel at the top of a list: the search and its sum, and the button that clears them.</summary>
+    public class TopCalculator : Panel
+    {
+        public TopCalculator()
+        {
+            Height = 26;
+            ClearButton = new Button { Text = "پاک کردن", Dock = DockStyle.Left, Width = 80 };
+            Controls.Add(ClearButton);
+        }
+
+        public Button ClearButton { get; private set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

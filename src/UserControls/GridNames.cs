@@ -2686,6 +2686,105 @@ namespace Elsanex
         {
             return Column(name);
         }
+
+        // customers of a marketer, agents' report: columns by their names, kept in a screen's template file
+        /// <summary>The grid's columns by name (or place): a name the grid has no column of gets one, showing the field the
+        /// name says after its "col"/"col_" (col_Mandeh shows Mandeh).</summary>
+        public ColumnsByName Cols
+        {
+            get { return new ColumnsByName(this); }
+        }
+
+        public class ColumnsByName
+        {
+            private readonly NewAmin8DataGridView grid;
+            public ColumnsByName(NewAmin8DataGridView grid) { this.grid = grid; }
+
+            public Utilities.ClsColumnProperties this[int index]
+            {
+                get { return this[grid.Columns[index].Name]; }
+            }
+
+            public Utilities.ClsColumnProperties this[string name]
+            {
+                get
+                {
+                    if (!grid.Columns.Contains(name))
+                    {
+                        string field = System.Text.RegularExpressions.Regex.Replace(name, "^col_?", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                        field = field.Length == 0 ? name : char.ToUpperInvariant(field[0]) + field.Substring(1);
+                        grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = field, HeaderText = Elsanex.ClsMain.GetResourceStr(field) ?? field });
+                    }
+                    var column = grid.Columns[name];
+                    var property = grid.ColumnProperties.FirstOrDefault(p => p.Column == column);
+                    if (property == null)
+                        grid.ColumnProperties.Add(property = new Utilities.ClsColumnProperties(column));
+                    return property;
+                }
+            }
+        }
+
+        /// <summary>Lays the columns as the screen's saved template says, where it has one.</summary>
+        public void GetColumnsByControl(Control owner)
+        {
+            AutoGenerateColumns = false;
+            var screen = owner as Amin8Form;
+            if (screen != null)
+                GetColumnsByFilePath(screen.GetDgvTemplatePath("{0}"));
+        }
+
+        /// <summary>Lays the columns as a template file says: a line a column, "name|title|width|shown".</summary>
+        public void GetColumnsByFilePath(string path)
+        {
+            if (!System.IO.File.Exists(path))
+                return;
+            foreach (string line in System.IO.File.ReadAllLines(path))
+            {
+                string[] parts = line.Split('|');
+                if (parts.Length < 4 || parts[0].Trim().Length == 0)
+                    continue;
+                var column = Cols[parts[0].Trim()];
+                column.HeaderText = parts[1];
+                int width;
+                if (int.TryParse(parts[2], out width))
+                    column.Width = width;
+                column.Visible = parts[3].Trim() != "0";
+            }
+        }
+
+        /// <summary>Lets the user choose the columns shown.</summary>
+        public void EditColumns()
+        {
+            using (var dialog = new Form { Text = "ستون ها", StartPosition = FormStartPosition.CenterParent, Size = new Size(300, 400), RightToLeft = RightToLeft.Yes })
+            {
+                var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+                var ok = new Button { Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                foreach (DataGridViewColumn column in Columns)
+                    list.Items.Add(column.HeaderText, column.Visible);
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
+                    return;
+                for (int i = 0; i < Columns.Count; i++)
+                    Columns[i].Visible = list.GetItemChecked(i);
+            }
+        }
+
+        /// <summary>From now on the grid tells its screen each time its rows are bound (OnListChanged), so that it shows their totals.</summary>
+        public void AlarmForm()
+        {
+            TellsListChanges = true;
+        }
+
+        /// <summary>Spreads the width given over the shown columns, each keeping its share.</summary>
+        public void ProportionalColumns(double width)
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            double total = shown.Sum(c => (double)c.Width);
+            foreach (var column in shown)
+                column.Width = Math.Max(column.MinimumWidth, (int)(width * column.Width / total));
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

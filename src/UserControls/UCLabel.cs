@@ -242,6 +242,20 @@ namespace UserControls
                 SelectedIndex = found;
             }
         }
+
+        // customers of a marketer, agents' report: the search the label holds
+        /// <summary>The search typed (the label's text), the filter expression in it ("Mandeh > 0"; "" for a plain text),
+        /// and the sum or count shown for it.</summary>
+        public string searchstring { get; set; } = "";
+        public string searchexpression { get; set; }
+        public object searchsumorcount { get; set; }
+
+        /// <summary>Reads the label's text as the search: an expression where it compares (=, &lt;, &gt;, like), else a plain text.</summary>
+        public void analysisexpression()
+        {
+            searchstring = (Text ?? "").Trim();
+            searchexpression = System.Text.RegularExpressions.Regex.IsMatch(searchstring, @"[=<>]|\blike\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? searchstring : "";
+        }
     }
 
     /// <summary>The label under another name a screen uses.</summary>

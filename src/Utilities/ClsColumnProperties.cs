@@ -779,6 +779,30 @@ namespace Utilities
         public ClsColumnProperties _setWidth(int width) { Width = width; return this; }
         public ClsColumnProperties setReadOnly() { ReadOnly = true; return this; }
         public ClsColumnProperties setAggregateFunc(EnAggregateFunc function) { AggregateFunc = function; return this; }
+
+        // customers of a marketer, agents' report: the rows chosen in the column's grid
+        /// <summary>Whether the grid's current row is chosen; setting it chooses the row or drops it.</summary>
+        public bool Checked
+        {
+            get { return column?.DataGridView?.CurrentRow != null && column.DataGridView.CurrentRow.Selected; }
+            set { if (column?.DataGridView?.CurrentRow != null) column.DataGridView.CurrentRow.Selected = value; }
+        }
+
+        /// <summary>Chooses the first count rows of the grid (every row of a list of that count).</summary>
+        public void CheckAll(int count)
+        {
+            var grid = column?.DataGridView;
+            for (int i = 0; grid != null && i < count && i < grid.Rows.Count; i++)
+                grid.Rows[i].Selected = true;
+        }
+
+        /// <summary>Turns the choice of the first count rows round.</summary>
+        public void ReverseCheckAll(int count)
+        {
+            var grid = column?.DataGridView;
+            for (int i = 0; grid != null && i < count && i < grid.Rows.Count; i++)
+                grid.Rows[i].Selected = !grid.Rows[i].Selected;
+        }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

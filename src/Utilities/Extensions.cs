@@ -287,6 +287,16 @@ namespace Utilities
         public static string ToDecimalString(this decimal value) => value.ToString("#,0.##", System.Globalization.CultureInfo.InvariantCulture);
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
+
+        // customers of a marketer, agents' report
+        /// <summary>The value as a whole number (a bar button's tag; -1 for none).</summary>
+        public static int EnToInt32(this object value) => value == null ? -1 : ToInt(value);
+
+        /// <summary>The enum value's description (its name where it has none).</summary>
+        public static string EnDescription(this Enum value) => value.GetDescription();
+
+        /// <summary>The items mapped, or null for no list (a level not chosen stays null).</summary>
+        public static System.Collections.Generic.List<TResult> NullOrNotNull<T, TResult>(this System.Collections.Generic.List<T> list, Func<T, TResult> map) => list == null ? null : list.Select(map).ToList();
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class marketTests
+    {
+        public marketTests(DatabaseFixture database)
+        {
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem menu, string caption) where T : Form
+        {
+            main.Show();
+            menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c))
+                    yield return d;
+            }
+        }
+
+        [Fact]
+        public void MarketerCustomersListShowsEachCustomerOfTheVisitorWithWhatIsLeftOfItsInvoices()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Hesab = 88101L, Mablagh = 500000m, Naghd = 200000m, Return = false },
+                    new { Hesab = 88101L, Mablagh = 100000m, Naghd = 0m, Return = false },
+                    new { Hesab = 88101L, Mablagh = 90000m, Naghd = 0m, Return = true },
+                    new { Hesab = 88102L, Mablagh = 70000m, Naghd = 70000m, Return = false } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, IsBargasht, CodeVisitor, NameVisitor, CodeStreet, NameStreet, CodeHesab, OnvanHesab, Mablagh, Naghd) " +
+                        "VALUES ({0}, {1}, 9281, {2}, 7, {3}, {4}, {5}, {6}, {7})", "1399/01/10", f.Return, "ویزیتور شمال", "خیابان یاس", f.Hesab, "مشتری " + f.Hesab, f.Mablagh, f.Naghd);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<Browse_ListMoshtareyanBazaryab>(main, main.mnuMarketer, "لیست مشتریان بازاریاب");
+                var grid = All(screen).OfType<NewAmin8DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewListMoshtareyanBazaryab)r.DataBoundItem).Where(r => r.CodeVisitor == 9281).ToList();
+                Assert.Equal(new[] { 88101L, 88102L }, rows.Select(r => r.CodeHesab));
+                // the return stays out: 500000 - 200000 + 100000 is left of the first customer, nothing of the second
+                Assert.Equal(400000m, rows[0].Mandeh);
+                Assert.Equal(0m, rows[1].Mandeh);
+                Assert.Equal("مشتری 88101", grid.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem == rows[0]).Cells["ColOnvanHesab"].Value);
+            }
+        }
+
+        [Fact]
+        public void AgentsReportListsTheAgentLinesOfTheYearAndSumsWhatFallsToTheAgents()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var r in new[] { new { Factor = 9301L, Date = "1300/01/01", Amel = 25000m }, new { Factor = 9302L, Date = "", Amel = 40000m }, new { Factor = 9303L, Date = "", Amel = 0m } })
+                    db.ExecuteCommand("INSERT INTO ViewGozareshAvamel (Factor, Date, Kh_for, Name, Mablagh_avamel, Price) VALUES ({0}, {1}, {2}, {3}, {4}, 100000)",
+                        r.Factor, r.Date, "فروش", "عامل حمل", r.Amel);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("UPDATE ViewGozareshAvamel SET Date = {0} WHERE Factor IN (9302, 9303)", Program.User.StartDate);
+                var screen = OpenFromMenu<Browse_GozareshAvamel>(main, main.mnuHesabdari, "گزارش عوامل");
+                var rows = All(screen).OfType<NewAmin8DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Select(r => (clsViewGozareshAvamel)r.DataBoundItem).Where(r => r.Factor > 9300 && r.Factor < 9400).ToList();
+                // the invoice of another year stays out
+                Assert.Equal(new[] { 9302L, 9303L }, rows.Select(r => r.Factor));
+                Assert.Contains(40000m.EnTomanToString(), screen.Text);
+            }
+        }
+    }
+}
