@@ -75,6 +75,13 @@ namespace Elsanex
                         dialog.UcLevel.VLevelAfloat1 ?? new DataBaseControlers.ViewLevelAfloat(), dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3, default(ApplyAvamelType));
                 }
             });
+            // the goods exit slip report's dialog: the report's rows of the account, invoice and days, or of a saved report's number
+            AddScreen(mnuMarketer, "گزارش برگ خروج کالا", () =>
+            {
+                using (var dialog = new Menu__Marketer.Report.ReportBargKhoroj.frmGet_ReportBargKhorojKala(EnSetrr.Browse, Program.User))
+                    dialog.ShowDialog();
+                return null;
+            });
             AddScreen(mnuMarketer, "جزء الگوی پورسانت", () => new frmAddEditPorsantPatternDetail("جزء الگوی پورسانت", FormState.Add, Program.User, EnSetrr.Add,
                 new DataBaseControlers.Amin8BindingList<DataBaseControlers.ViewPorsantDetail>()));
         }

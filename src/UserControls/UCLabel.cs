@@ -256,6 +256,13 @@ namespace UserControls
             searchstring = (Text ?? "").Trim();
             searchexpression = System.Text.RegularExpressions.Regex.IsMatch(searchstring, @"[=<>]|\blike\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? searchstring : "";
         }
+
+        // goods exit slip dialog: the label's font family
+        public string FontName
+        {
+            get { return Font.Name; }
+            set { Font = new Font(value, Font.Size, Font.Style); }
+        }
     }
 
     /// <summary>The label under another name a screen uses.</summary>

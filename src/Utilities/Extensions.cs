@@ -297,6 +297,21 @@ namespace Utilities
 
         /// <summary>The items mapped, or null for no list (a level not chosen stays null).</summary>
         public static System.Collections.Generic.List<TResult> NullOrNotNull<T, TResult>(this System.Collections.Generic.List<T> list, Func<T, TResult> map) => list == null ? null : list.Select(map).ToList();
+
+        // goods exit slip dialog
+        /// <summary>The table's rows as items, each property set from the column of its name (where the row holds a value).</summary>
+        public static System.Collections.Generic.List<T> ToList<T>(this System.Data.DataTable table) where T : new()
+        {
+            var properties = typeof(T).GetProperties().Where(p => p.CanWrite && table.Columns.Contains(p.Name)).ToList();
+            return table.Rows.Cast<System.Data.DataRow>().Select(row =>
+            {
+                var item = new T();
+                foreach (var p in properties)
+                    if (row[p.Name] != DBNull.Value)
+                        p.SetValue(item, Convert.ChangeType(row[p.Name], Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType, CultureInfo.InvariantCulture), null);
+                return item;
+            }).ToList();
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

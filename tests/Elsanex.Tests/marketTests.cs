@@ -75,5 +75,46 @@ namespace Elsanex.Tests
                 Assert.Contains(40000m.EnTomanToString(), screen.Text);
             }
         }
+    
+        [Fact]
+        public void GoodsExitSlipDialogReadsTheRowsOfTheSavedReportNumberedWithTheirInvoicesTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var r in new[] { new { Report = 71, Factor = "0000009501", Title = 1 }, new { Report = 71, Factor = "0000009502", Title = 2 }, new { Report = 72, Factor = "0000009501", Title = 1 } })
+                    db.ExecuteCommand("INSERT INTO ViewReportBargKhorojKala (ReportID, PersonalCode, FactorCode, FactorDate, CodeTitleA, TitleAb) VALUES ({0}, 0, {1}, '1399/05/01', {2}, 'مسیر')",
+                        r.Report, r.Factor, r.Title);
+                db.ExecuteCommand("INSERT INTO ViewFactorAmaliat (R_F, yearkotaz, sh_F, kts, N_P, Hs_C, Price_Factor) VALUES (95001, 1399, '0000009501', 0, 0, 0, 250000)");
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Menu__Marketer.Report.ReportBargKhoroj.frmGet_ReportBargKhorojKala shown = null;
+                var fill = new Timer { Interval = 50 };
+                fill.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Menu__Marketer.Report.ReportBargKhoroj.frmGet_ReportBargKhorojKala>().LastOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    fill.Stop();
+                    shown = dialog;
+                    ((RadioButton)All(dialog).Single(c => c.Name == "RBtnReportID")).Checked = true;
+                    All(dialog).Single(c => c.Name == "laNameHesab").Text = "تمام حساب ها";
+                    // a number no report has: nothing is read and the dialog stays
+                    All(dialog).Single(c => c.Name == "TxtReportID").Text = "79";
+                    ((Button)All(dialog).Single(c => c.Name == "btnOK")).PerformClick();
+                    Assert.Null(dialog.DtSelected);
+                    All(dialog).Single(c => c.Name == "TxtReportID").Text = "71";
+                    ((Button)All(dialog).Single(c => c.Name == "btnOK")).PerformClick();
+                };
+                fill.Start();
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گزارش برگ خروج کالا").PerformClick();
+                fill.Dispose();
+                var rows = shown.DtSelected.Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(new[] { "0000009501", "0000009502" }, rows.Select(r => (string)r["FactorCode"]));
+                Assert.Equal(new[] { 250000m, 0m }, rows.Select(r => (decimal)r["Jam"]));
+                Assert.Equal("مسیر ", shown.TitleExpLevelAfloat);
+            }
+        }
     }
 }

@@ -54,7 +54,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             SetProperty.SetDefaultObject<MyRadioButton>(this);
             SetProperty.SetDefaultObject(this);
 
-            LabFactor.FontName = ESetrr.Font.Farsi;
+            LabFactor.FontName = global::Elsanex.ESetrr.Font.Farsi;
 
             string strMonthAgoShamsi = Class_BasicOperation.GetDateMonthAgoShamsi(Class_BasicOperation.ServerDate());
             string strCurrentDateShamsi = Class_BasicOperation.ServerDate();
