@@ -2091,3 +2091,11 @@ SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
     N'' AS [ShAghtsadi]
 FROM [dbo].[hesab] h
 GO
+-- market: the agents' lines of the invoices (the agents' report)
+CREATE TABLE [dbo].[ViewGozareshAvamel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAmel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Radif] INT NOT NULL DEFAULT 0, [Kh_for] NVARCHAR(50) NULL, [Name] NVARCHAR(200) NULL, [Factor] BIGINT NOT NULL DEFAULT 0, [Sh_san_f] NVARCHAR(50) NULL, [Date] NVARCHAR(10) NULL, [Code_kf] INT NOT NULL DEFAULT 0, [Code_kf_onvan] NVARCHAR(100) NULL, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0, [Maliat] DECIMAL(18,0) NOT NULL DEFAULT 0, [Takkh] DECIMAL(18,0) NOT NULL DEFAULT 0, [TakkhHF] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code_onvan] NVARCHAR(200) NULL, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code_onvan] NVARCHAR(200) NULL, [Mablagh_avamel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Code1] BIGINT NOT NULL DEFAULT 0, [Name1] NVARCHAR(100) NULL, [Code2] BIGINT NOT NULL DEFAULT 0, [Name2] NVARCHAR(100) NULL, [Code3] BIGINT NOT NULL DEFAULT 0, [Name3] NVARCHAR(100) NULL, [Code_Kamun] NVARCHAR(50) NULL, [Code_Madan] NVARCHAR(50) NULL, [Code_Gatee] NVARCHAR(50) NULL, [Code_SumTedad] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
+-- market: the saved goods exit slip reports' rows, and the invoices' archive mark
+CREATE TABLE [dbo].[ViewReportBargKhorojKala] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ReportID] INT NOT NULL DEFAULT 0, [PersonalCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [FactorCode] NVARCHAR(20) NULL, [FactorDate] NVARCHAR(10) NULL, [FactorTaDate] NVARCHAR(10) NULL, [CodeTitleA] INT NOT NULL DEFAULT 0, [TitleAb] NVARCHAR(100) NULL)
+GO
+ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [CheckArchive] INT NOT NULL DEFAULT 0
+GO

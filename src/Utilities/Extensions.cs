@@ -290,6 +290,31 @@ namespace Utilities
 
         /// <summary>The number rounded to two decimals, with thousands separators and no trailing zeros.</summary>
         public static string FormatedRoundedData(this double value) => Math.Round(value, 2).ToString("#,##0.##");
+
+        // customers of a marketer, agents' report
+        /// <summary>The value as a whole number (a bar button's tag; -1 for none).</summary>
+        public static int EnToInt32(this object value) => value == null ? -1 : ToInt(value);
+
+        /// <summary>The enum value's description (its name where it has none).</summary>
+        public static string EnDescription(this Enum value) => value.GetDescription();
+
+        /// <summary>The items mapped, or null for no list (a level not chosen stays null).</summary>
+        public static System.Collections.Generic.List<TResult> NullOrNotNull<T, TResult>(this System.Collections.Generic.List<T> list, Func<T, TResult> map) => list == null ? null : list.Select(map).ToList();
+
+        // goods exit slip dialog
+        /// <summary>The table's rows as items, each property set from the column of its name (where the row holds a value).</summary>
+        public static System.Collections.Generic.List<T> ToList<T>(this System.Data.DataTable table) where T : new()
+        {
+            var properties = typeof(T).GetProperties().Where(p => p.CanWrite && table.Columns.Contains(p.Name)).ToList();
+            return table.Rows.Cast<System.Data.DataRow>().Select(row =>
+            {
+                var item = new T();
+                foreach (var p in properties)
+                    if (row[p.Name] != DBNull.Value)
+                        p.SetValue(item, Convert.ChangeType(row[p.Name], Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType, CultureInfo.InvariantCulture), null);
+                return item;
+            }).ToList();
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>
