@@ -52,6 +52,7 @@ namespace Elsanex
                 return new Browse_JameMehgdarFactorYekRooz(0, "", last.StoreID, last.Code_cala, last.FactorKharidDate, last.FactorKharidDate, Program.User, EnSetrr.Browse);
             });
             AddScreen(mnuWarehouse, "ویژگی های کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmSaveGoodsAttributeValue(EnSetrr.Add, Program.User));
+            AddScreen(mnuWarehouse, "تعریف ویژگی کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmAddEditDeleteGoodsAttribute(EnSetrr.New, Program.User));
 
             // the parameters of the goods stock list, then the list (its rows are the table that its caller hands it)
             AddScreen(mnuWarehouse, "مشخصات موجودی کالا گروهی", () =>

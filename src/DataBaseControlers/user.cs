@@ -332,5 +332,35 @@ namespace DataBaseControlers
 
         /// <summary>How many times the user's parameter lists were shown.</summary>
         public int frmCount { get; set; }
+
+        // goods attributes, fish food coefficients: the user's rights as those screens read them (the administrator
+        // has every right, other users none, as CheckPermission_2Param gives them), and the log of the user's actions
+        /// <summary>The user's role: 1 for the administrator, 2 for other users.</summary>
+        public int RoleId { get { return IsAdmin ? 1 : 2; } }
+
+        public bool HaveAdd { get { return IsAdmin; } }
+        public bool HaveEdit { get { return IsAdmin; } }
+        public bool HaveDelete { get { return IsAdmin; } }
+
+        /// <summary>The user's rights on the screens, by the screens' names.</summary>
+        public UserPermissions Permissoin { get { return new UserPermissions(this); } }
+
+        public class UserPermissions
+        {
+            private readonly user owner;
+            public UserPermissions(user owner) { this.owner = owner; }
+            public bool Admin { get { return owner.IsAdmin; } }
+            public bool GoodsAttribute { get { return owner.IsAdmin; } }
+            public bool EditGoodsAttribute { get { return owner.IsAdmin; } }
+            public bool DeleteGoodsAttribute { get { return owner.IsAdmin; } }
+            public bool PersonalFishingPrices { get { return owner.IsAdmin; } }
+            public bool BanSemnetarScales { get { return owner.IsAdmin; } }
+        }
+
+        /// <summary>Writes what the user did (the action, the screen's link, the kind, its description, a note) to the program's trace.</summary>
+        public void RememberLasrAction(string action, string link, string kind, string description, string note)
+        {
+            System.Diagnostics.Trace.WriteLine(string.Join(" | ", new[] { DateTime.Now.ToString("s"), GetuserLog(), action, kind, description, link, note }));
+        }
     }
 }

@@ -4768,6 +4768,84 @@ namespace Elsanex
         {
             ShowErrorMessage(text);
         }
+
+        // goods attributes, fish food coefficients: their messages, keys, status and plain SQL
+        /// <summary>Shows the text in the program's message box; the answer given.</summary>
+        public DialogResult showMessage(string text, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.Information,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            return UserControls.UCMessageBox.Show(text, Text, buttons, icon, defaultButton);
+        }
+
+        /// <summary>The screen's messages by key (ClsMain.resx), read in the culture ci.</summary>
+        protected static readonly System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Elsanex.ClsMain", typeof(ClsMain).Assembly);
+
+        protected System.Globalization.CultureInfo ci
+        {
+            get { return System.Globalization.CultureInfo.CurrentUICulture; }
+        }
+
+        private UserControls.ScreenMessageBox screenMessageBox;
+
+        /// <summary>The screen's message box, which keeps the answer to its last question.</summary>
+        protected UserControls.ScreenMessageBox msg
+        {
+            get { return screenMessageBox ?? (screenMessageBox = new UserControls.ScreenMessageBox()); }
+        }
+
+        private FormStatus? status;
+
+        /// <summary>What the screen is doing: what it was opened for (pESetrr) until the screen sets it.</summary>
+        public FormStatus Status
+        {
+            get
+            {
+                if (status.HasValue)
+                    return status.Value;
+                switch (pESetrr)
+                {
+                    case EnSetrr.Edit:
+                    case EnSetrr.EditParticular:
+                        return FormStatus.Edit;
+                    case EnSetrr.Delete:
+                    case EnSetrr.DeleteParticular:
+                        return FormStatus.Delete;
+                    case EnSetrr.ViewOnly:
+                    case EnSetrr.Browse:
+                    case EnSetrr.Show:
+                        return FormStatus.View;
+                    default:
+                        return FormStatus.New;
+                }
+            }
+            set { status = value; }
+        }
+
+        /// <summary>The keys of a screen's input boxes: Enter and Down go on to the next box, Up back to the one before.</summary>
+        protected void defineFunctionKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
+            {
+                SelectNextControl(ActiveControl, e.KeyCode != Keys.Up, true, true, true);
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        /// <summary>The screen's plain SQL on the program's database.</summary>
+        protected DataBaseControlers.DataHelper dataHelper
+        {
+            get { return DataBaseControlers.DataHelper.Default; }
+        }
+
+        /// <summary>Records what the user did on the screen (its title and a link to it); whether it was recorded.</summary>
+        protected bool DoEvent(user pUser, EnSetrr setrr, string text, string link)
+        {
+            if (pUser == null)
+                return false;
+            pUser.RememberLasrAction(setrr.ToString(), link, setrr.ToString(), Text + " " + text, "");
+            return true;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -641,6 +641,9 @@ namespace Elsanex
         public UserControls.AmIn InputAccepted { get; set; }
         public byte[] IPAddress { get; set; }
         public bool RichIP { get; set; }
+
+        // goods attributes: whether the code box of an existing record takes a click to pick it
+        public bool Clickable { get; set; } = true;
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

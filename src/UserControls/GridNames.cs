@@ -2686,6 +2686,114 @@ namespace Elsanex
         {
             return Column(name);
         }
+
+        // goods attributes, fish food coefficients: the grid set up from its column settings, the records chosen, the
+        // current cell's state
+        /// <summary>Shows the list's items under the columns of the settings, in their order, each with its header style,
+        /// size mode and share of the width. The test of an item not yet saved and the item's key are those of the
+        /// list's rows; the grid's rows are the list's items, so it needs neither to tell them apart.</summary>
+        public void Init<T, TKey>(DataBaseControlers.Amin8BindingList<T> list, Utilities.ClsColumnProperties[] columns, Func<T, bool> isNew, Func<T, TKey> key)
+        {
+            AutoGenerateColumns = false;
+            DataSource = null;
+            Columns.Clear();
+            DataGridView grid = this;
+            foreach (var column in columns)
+            {
+                if (string.IsNullOrEmpty(column.Name))
+                    column.Name = column.DataPropertyName;
+                DataGridViewColumn shown = column.MakeColumn();
+                if (Columns.Contains(shown.Name))
+                    shown.Name = shown.Name + "_" + Columns.Count;
+                column.SetColumns(ref grid);
+                if (column.HeaderStyle != null)
+                    shown.HeaderCell.Style = column.HeaderStyle;
+                shown.AutoSizeMode = column.AutoSizeMode;
+                if (column.FillWeight > 0)
+                    shown.FillWeight = column.FillWeight;
+            }
+            DataSource = list;
+        }
+
+        /// <summary>The records the user chose: the selected rows, else the current row.</summary>
+        public List<GridRecord> SelectedRecords
+        {
+            get
+            {
+                var rows = SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).OrderBy(r => r.Index).ToList();
+                if (rows.Count == 0 && CurrentRow != null && !CurrentRow.IsNewRow)
+                    rows.Add(CurrentRow);
+                return rows.Select(r => new GridRecord(r)).ToList();
+            }
+        }
+
+        /// <summary>Makes the record at the index current, at the column of that place among the shown columns.</summary>
+        public void MoveToRecord(int index, int column)
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            if (index < 0 || index >= Rows.Count || shown.Count == 0)
+                return;
+            CurrentCell = Rows[index].Cells[shown[Math.Min(Math.Max(column, 0), shown.Count - 1)].Index];
+        }
+
+        /// <summary>The grid's current cell, as the screens ask whether it is being edited or holds an error.</summary>
+        public GridView View
+        {
+            get { return new GridView(this); }
+        }
+
+        /// <summary>A row of the grid whose cells are read by the name of the item's property.</summary>
+        public class GridRecord
+        {
+            private readonly DataGridViewRow row;
+            public GridRecord(DataGridViewRow row) { this.row = row; }
+            public object DataRow { get { return row.DataBoundItem; } }
+            public GridRecordCells Cells { get { return new GridRecordCells(row); } }
+        }
+
+        public class GridRecordCells
+        {
+            private readonly DataGridViewRow row;
+            public GridRecordCells(DataGridViewRow row) { this.row = row; }
+
+            /// <summary>The cell of the column of that name, else the property of that name of the row's item.</summary>
+            public GridRecordCell this[string name]
+            {
+                get
+                {
+                    if (row.DataGridView != null && row.DataGridView.Columns.Contains(name))
+                        return new GridRecordCell(row.Cells[name].Value);
+                    var property = row.DataBoundItem == null ? null : row.DataBoundItem.GetType().GetProperty(name);
+                    return new GridRecordCell(property == null ? null : property.GetValue(row.DataBoundItem, null));
+                }
+            }
+        }
+
+        public class GridRecordCell
+        {
+            public GridRecordCell(object value) { Value = value; }
+            public object Value { get; private set; }
+        }
+
+        public class GridView
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridView(NewAmin8DataGridView grid) { this.grid = grid; }
+
+            /// <summary>The current cell; null when the grid has none.</summary>
+            public GridViewCell CurrentCell
+            {
+                get { return grid.CurrentCell == null ? null : new GridViewCell(grid.CurrentCell); }
+            }
+        }
+
+        public class GridViewCell
+        {
+            private readonly DataGridViewCell cell;
+            public GridViewCell(DataGridViewCell cell) { this.cell = cell; }
+            public bool IsInEdit { get { return cell.IsInEditMode; } }
+            public bool HasErrors { get { return !string.IsNullOrEmpty(cell.ErrorText) || !string.IsNullOrEmpty(cell.OwningRow.ErrorText); } }
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

@@ -223,6 +223,11 @@ namespace UserControls
             if (index < 0)
                 SelectedIndex = -1;
         }
+
+        // goods attributes: the list, the member shown and the member kept, under the names its screen gives them
+        public object Combo_DataSource { get { return DataSource; } set { DataSource = value; } }
+        public string Combo_DisplayMember { get { return DisplayMember; } set { DisplayMember = value; } }
+        public string Combo_ValueMember { get { return ValueMember; } set { ValueMember = value; } }
     }
 
     public class MyRadioButton : RadioButton

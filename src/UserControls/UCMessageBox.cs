@@ -151,3 +151,28 @@ namespace UserControls
         }
     }
 }
+
+namespace UserControls
+{
+    /// <summary>A screen's message box that keeps the answer to its last question (Result).</summary>
+    public class ScreenMessageBox
+    {
+        public DialogResult Result { get; private set; }
+
+        public void Information(string text)
+        {
+            Result = UCMessageBox.Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public void Error(string text)
+        {
+            Result = UCMessageBox.Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>Asks the question; Result is Yes or No.</summary>
+        public void Question(string text)
+        {
+            Result = UCMessageBox.Show(text, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+    }
+}

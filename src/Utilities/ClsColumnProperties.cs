@@ -779,6 +779,19 @@ namespace Utilities
         public ClsColumnProperties _setWidth(int width) { Width = width; return this; }
         public ClsColumnProperties setReadOnly() { ReadOnly = true; return this; }
         public ClsColumnProperties setAggregateFunc(EnAggregateFunc function) { AggregateFunc = function; return this; }
+
+        // goods attributes, fish food coefficients: the settings under the names their grids give them (the grid's Init
+        // applies the header style, size mode and fill weight)
+        public string Header { get => HeaderText; set => HeaderText = value; }
+        public bool InVisible { get => !Visible; set => Visible = !value; }
+        public Type PropertyType { get => DataType; set => DataType = value; }
+        public DataGridViewCellStyle HeaderStyle { get; set; }
+        public DataGridViewAutoSizeColumnMode AutoSizeMode { get; set; } = DataGridViewAutoSizeColumnMode.NotSet;
+        public float FillWeight { get; set; } = 100;
+        /// <summary>Whether a click on the column's cells acts on the row.</summary>
+        public bool Click { get; set; }
+        /// <summary>Whether the column is left out of the user's column chooser.</summary>
+        public bool nVisible { get; set; }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

@@ -207,6 +207,11 @@ namespace Utilities
         public static string language_String(this EnLanguage language, string key) => Language.language_String(key);
 
         public static void language_LoadMemory(this EnLanguage language) => Language.LoadFromXML();
+
+        // goods attributes, fish food coefficients: a message in the screen's language, a name with Persian letters
+        public static string Tranlate(this EnLanguage language, string text) => Language.Tranlate(text);
+
+        public static string GetPersianStringWithOutArabicChar(this EnLanguage language, string text) => Language.GetPersianStringWithOutArabicChar(text);
     }
 
     /// <summary>The program's captions by key, read from its language file.</summary>

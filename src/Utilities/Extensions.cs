@@ -287,6 +287,45 @@ namespace Utilities
         public static string ToDecimalString(this decimal value) => value.ToString("#,0.##", System.Globalization.CultureInfo.InvariantCulture);
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
+
+        // goods attributes, fish food coefficients: a typed number, the digits of a code, and a number with its separators
+        /// <summary>The number in the text (Persian digits and thousands separators read); 0 for an empty text. A text
+        /// that is no number throws a FormatException.</summary>
+        public static double ToDouble(this string text)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return 0;
+            decimal value;
+            if (!ClsNumber.TryParse(text, out value))
+                throw new FormatException("'" + text + "' is not a number.");
+            return (double)value;
+        }
+
+        /// <summary>The Latin digits of the text, without separators or other signs ("0" when it holds none).</summary>
+        public static string GetValidNumber(this string text)
+        {
+            string digits = new string(ClsNumber.ToLatinDigits(text ?? "").Where(char.IsDigit).ToArray());
+            return digits.Length == 0 ? "0" : digits;
+        }
+
+        /// <summary>A whole number's text with the separator between each three digits ("1234567" gives "1,234,567");
+        /// a text that is no whole number comes back as it is.</summary>
+        public static string AddDigitSeparatorString(this string text, string separator)
+        {
+            string s = text ?? "";
+            string sign = s.StartsWith("-") ? "-" : "";
+            string digits = s.Substring(sign.Length);
+            if (digits.Length == 0 || !digits.All(char.IsDigit))
+                return s;
+            var sb = new System.Text.StringBuilder();
+            for (int i = 0; i < digits.Length; i++)
+            {
+                if (i > 0 && (digits.Length - i) % 3 == 0)
+                    sb.Append(separator);
+                sb.Append(digits[i]);
+            }
+            return sign + sb;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -472,7 +472,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             // Confirmation comes before the selection check. With no row selected, the user
             // confirms first and then sees the select-an-item message.
             if (this.showMessage(Resource1.ConfirmDeleteParticular, MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
-                Utilities.MessageBoxDefaultButton.Button2) == DialogResult.OK)
+                MessageBoxDefaultButton.Button2) == DialogResult.OK)
             {
 
                 if (this.grdDetail.SelectedRecords.Count == 0)
@@ -574,7 +574,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         private void BtnDelete_Click(object sender, EventArgs e)
         {
             if (this.showMessage(Resource1.ConfirmDeleteParticular, MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
-                Utilities.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.OK)
+                MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.OK)
             {
                 // Deleting needs an existing record. New mode, or a null Tag as btnEslah_Click
                 // leaves it, stops here.
@@ -937,6 +937,32 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 
             EvaluateForm();
             return true;
+        }
+        /// <summary>
+        /// Shows the saved message only when SaveData reports success.
+        /// </summary>
+        private bool DoSave()
+        {
+            if (SaveData())
+            {
+                this.showMessage(Resource1.SavedParticular);
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// Clears the name, the type and the two value boxes only. TxtOldID and the detail list
+        /// keep their contents.
+        /// </summary>
+        private void SetEmpty()
+        {
+            txtName.ResetText();
+            cmBoxType.Text = "";
+            txtValue1.ResetText();
+            txtValue2.ResetText();
         }
         #endregion DoSave & SaveData & CheckData
 

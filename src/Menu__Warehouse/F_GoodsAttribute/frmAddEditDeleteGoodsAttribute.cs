@@ -41,50 +41,6 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 
 
         #region "DoSave"
-        /// <summary>
-        /// CheckData returns true when it finds a problem, so only a false result goes on to save.
-        /// New, Edit and Eslah all reach SaveData directly. Delete first refuses ID -1 and then
-        /// asks for confirmation.
-        /// </summary>
-        private bool DoSave()
-        {
-            if (CheckData() == false)
-            {
-                switch (this.Status)
-                {
-                    case Utilities.FormStatus.New:
-                        return SaveData();
-
-                    case Utilities.FormStatus.Edit:
-                        return SaveData();
-
-                    case Utilities.FormStatus.Eslah:
-                        return SaveData();
-
-                    case Utilities.FormStatus.Delete:
-                        // ID here is the value set by setMaxID or Fetch. SetOldID does not change
-                        // it.
-                        if (this.ID == -1)
-                        {
-                            msg.Information(rm.GetString("Msg_CanNotRemoveBaseID_S", ci));
-                            return false;
-                        }
-                        msg.Question(rm.GetString("Msg_ConfirmDeleteData_YN", ci));
-                        if (msg.Result == System.Windows.Forms.DialogResult.No)
-                        {
-                            return false;
-                        }
-                        return SaveData();
-
-                    default:
-                        return false;
-                }
-            }
-            else
-            {
-                return false;
-            }
-        }
 
 
         #region "setGrid"
@@ -99,10 +55,10 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             {
                 return;
             }
-            goodsattributedetail clsView = (goodsattributedetail)grdDetail.SelectedItems[0].GetRow().DataRow;
+            goodsattributedetail clsView = (goodsattributedetail)grdDetail.SelectedItems[0].DataBoundItem;
 
-            txtValue1.Text = clsView.Value1;
-            txtValue2.Text = clsView.Value2;
+            txtValue1.Text = clsView.Value1.ToString();
+            txtValue2.Text = clsView.Value2.ToString();
         }
         #endregion
 
@@ -111,29 +67,6 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 
 
         #region "SetEmpty"
-        /// <summary>
-        /// Drops the old detail list and makes a new grouping Guid. Details added after this carry
-        /// that Guid in GoodsAttribIDInstance.
-        /// </summary>
-        private void SetEmpty()
-        {
-            this.TxtOldID.Clear();
-            this.txtName.Clear();
-            this.txtValue1.Clear();
-            this.txtValue2.Clear();
-
-            #region Details Grid
-            AListGoodsAttributeDetail = new Amin8BindingList<goodsattributedetail>();
-            grdDetail.DataSource = null;
-            ViewGoodsAttribute = new clsViewGoodsAttribute();
-            ViewGoodsAttribute.IDInstance = Guid.NewGuid();
-            DetailsRecordID = ViewGoodsAttribute.IDInstance;
-            grdDetail.DataSource = AListGoodsAttributeDetail;
-            #endregion
-
-            this.txtName.Focus();
-            this.btnSave.Enabled = true;
-        }
         #endregion
 
         #region "SaveData"

@@ -702,5 +702,72 @@ filterMethod(string propertyName, string filterString, FilterOperand filterOpera
             }
 
         }
+        /// <summary>
+        /// CheckData returns true when it finds a problem, so only a false result goes on to save.
+        /// New, Edit and Eslah all reach SaveData directly. Delete first refuses ID -1 and then
+        /// asks for confirmation.
+        /// </summary>
+        private bool DoSave()
+        {
+            if (CheckData() == false)
+            {
+                switch (this.Status)
+                {
+                    case Utilities.FormStatus.New:
+                        return SaveData();
+
+                    case Utilities.FormStatus.Edit:
+                        return SaveData();
+
+                    case Utilities.FormStatus.Eslah:
+                        return SaveData();
+
+                    case Utilities.FormStatus.Delete:
+                        // ID here is the value set by setMaxID or Fetch. SetOldID does not change
+                        // it.
+                        if (this.ID == -1)
+                        {
+                            msg.Information(rm.GetString("Msg_CanNotRemoveBaseID_S", ci));
+                            return false;
+                        }
+                        msg.Question(rm.GetString("Msg_ConfirmDeleteData_YN", ci));
+                        if (msg.Result == System.Windows.Forms.DialogResult.No)
+                        {
+                            return false;
+                        }
+                        return SaveData();
+
+                    default:
+                        return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// Drops the old detail list and makes a new grouping Guid. Details added after this carry
+        /// that Guid in GoodsAttribIDInstance.
+        /// </summary>
+        private void SetEmpty()
+        {
+            this.TxtOldID.Clear();
+            this.txtName.Clear();
+            this.txtValue1.Clear();
+            this.txtValue2.Clear();
+
+            #region Details Grid
+            AListGoodsAttributeDetail = new Amin8BindingList<goodsattributedetail>();
+            grdDetail.DataSource = null;
+            ViewGoodsAttribute = new clsViewGoodsAttribute();
+            ViewGoodsAttribute.IDInstance = Guid.NewGuid();
+            DetailsRecordID = ViewGoodsAttribute.IDInstance;
+            grdDetail.DataSource = AListGoodsAttributeDetail;
+            #endregion
+
+            this.txtName.Focus();
+            this.btnSave.Enabled = true;
+        }
     }
 }

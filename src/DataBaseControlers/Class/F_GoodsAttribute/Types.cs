@@ -80,22 +80,19 @@ namespace DataBaseControlers.Class.F_GoodsAttribute
         }
     }
 
-    public partial class clsViewGoodsAttribute
+    /// <summary>An attribute as the screens show it: the attribute's own fields (ID, RecordID, names, Type) with its kind's
+    /// title, the last of its values (DetailRecordID) and the row it stands in of the attribute list.</summary>
+    public partial class clsViewGoodsAttribute : goodsattribute
     {
         public string AttrFieldName { get; set; }
         public string Code_ana { get; set; }
         public string Code_cala { get; set; }
-        public long DetailRecordID { get; set; }
-        public int ID { get; set; }
+        public Guid DetailRecordID { get; set; }
         public string NameAna { get; set; }
-        public string NameGoodsAttrib { get; set; }
-        public Guid RecordID { get; set; }
-        public string Title { get; set; }
-        public int Type { get; set; }
         public string TypeSTR { get; set; }
         public string Value { get; set; }
-        public string Value1 { get; set; }
-        public string Value2 { get; set; }
+        public double Value1 { get; set; }
+        public double Value2 { get; set; }
     }
 
     public partial class clsViewGoodsAttributeType
