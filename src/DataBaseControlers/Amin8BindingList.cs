@@ -589,6 +589,19 @@ namespace DataBaseControlers
         {
             get { return this; }
         }
+
+        // imports: an item added under the name the import screens give it, and the item of a key
+        public void ADD(T item)
+        {
+            Add(item);
+        }
+
+        /// <summary>The item whose KID is the key; null where none has it.</summary>
+        public T GetValidatedKey(long key)
+        {
+            var kid = typeof(T).GetProperty("KID");
+            return this.FirstOrDefault(i => kid != null && Convert.ToInt64(kid.GetValue(i, null)) == key);
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -184,6 +184,27 @@ namespace DataBaseControlers
         {
             ShowError("اطلاعات ویرایش نشد");
         }
+
+        // phone book import: the messages of a screen's check of its rows
+        /// <summary>The messages of the named screen's check of the rows it is about to save (count of them), read at once.</summary>
+        public clsShowMessage(LinqDataBaseDataContext db, string screen, int count, global::Utilities.EnMessageAccess access) : this()
+        {
+            this.screen = screen;
+            this.count = count;
+            LoadMessage();
+        }
+
+        private readonly string screen;
+        private readonly int count;
+
+        /// <summary>Reads the messages again: a warning where there are no rows to save.</summary>
+        public void LoadMessage()
+        {
+            ListMessage = new List<viewMessage>();
+            if (count <= 0)
+                ListMessage.Add(new viewMessage { Source = screen, Title = screen, MessageCaption = "اطلاعاتی جهت ذخیره سازی وجود ندارد",
+                    Message = "اطلاعاتی جهت ذخیره سازی وجود ندارد", EnClsColorStatus = global::Utilities.EnClsColorStatus.Warning });
+        }
     }
 
     /// <summary>The kind of a message that clsShowMessage shows.</summary>

@@ -55,7 +55,7 @@ namespace Facets
         private System.Data.Linq.Mapping.MetaTable MappedTable(string tableName)
         {
             var type = typeof(LinqDataBaseDataContext).Assembly.GetTypes().First(t => t.GetCustomAttributes(typeof(System.Data.Linq.Mapping.TableAttribute), false)
-                .Cast<System.Data.Linq.Mapping.TableAttribute>().Any(a => a.Name == "dbo." + tableName));
+                .Cast<System.Data.Linq.Mapping.TableAttribute>().Any(a => string.Equals(a.Name, "dbo." + tableName, StringComparison.OrdinalIgnoreCase)));
             return Mapping.GetTable(type);
         }
 

@@ -4768,6 +4768,23 @@ namespace Elsanex
         {
             ShowErrorMessage(text);
         }
+        // imports: a field's keys: Up goes to the field before, Enter or Down to the field after, Escape leaves
+        protected void AddKeyEvent(Control control, Action pre, Action next, Action exit)
+        {
+            control.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Up) pre();
+                else if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Down) next();
+                else if (e.KeyCode == Keys.Escape) exit();
+            };
+        }
+        // phone book import: the texts of its messages
+        protected const string myWaning = "لطفا موارد زیر را بررسی کنید :" + "\r\n";
+        protected const string myWaningText = "هشدار";
+        protected const string StrSave = "تعداد";
+        protected const string myRecord = "رکورد";
+        protected const string myPlease = "ذخیره شد";
+        protected const string StrHaveNoErrorValidation = "ایرادی در اطلاعات وجود ندارد";
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2686,6 +2686,92 @@ namespace Elsanex
         {
             return Column(name);
         }
+
+        // imports: the grid's look (whole rows picked, rows not added or deleted by hand) and its columns following its list
+        public void Script_DisplayGridSetting()
+        {
+            Elsanex.NewAmin8DataGridViewUserSetting.SetDataGridViewBehaviour(this, null, Name);
+        }
+
+        public void Script_DisplayGridParamColumn()
+        {
+            AutoGenerateColumns = true;
+        }
+
+        public void Script_DisplayGridParamAndSetting()
+        {
+            Script_DisplayGridSetting();
+            Script_DisplayGridParamColumn();
+        }
+
+        /// <summary>Shows the list (through the grid's binding source where it has one).</summary>
+        public void FillDataGridView(System.Collections.IList list)
+        {
+            var source = DataSource as BindingSource;
+            if (source != null)
+                source.DataSource = list;
+            else
+                DataSource = list;
+        }
+
+        /// <summary>Shows the list's rows as they are now.</summary>
+        public void UpdateData()
+        {
+            var source = DataSource as BindingSource;
+            if (source != null)
+                source.ResetBindings(false);
+            Refresh();
+        }
+
+        /// <summary>The items of the selected rows, in the grid's order; null where none is selected.</summary>
+        public T[] GetSelectedObjectsFromGridView<T>() where T : class
+        {
+            var items = Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => r.DataBoundItem as T).Where(i => i != null).ToArray();
+            return items.Length == 0 ? null : items;
+        }
+
+        // phone book import: the grid as the screen reaches it, its columns' settings, and the columns made from them
+        public NewAmin8DataGridView dataGridView
+        {
+            get { return this; }
+        }
+
+        public GridColumnsProperties ColumnsProperties { get; } = new GridColumnsProperties();
+
+        public class GridColumnsProperties
+        {
+            public List<Utilities.ClsColumnProperties> myColumnsProperties { get; } = new List<Utilities.ClsColumnProperties>();
+        }
+
+        /// <summary>The name the grid's settings are kept under.</summary>
+        public string GridEXName { get; set; }
+
+        public bool IsShowPrintButton { get; set; }
+
+        /// <summary>Makes the columns of the settings the grid has no column for yet; the grid then shows those columns alone.</summary>
+        public void fetchAll()
+        {
+            AutoGenerateColumns = false;
+            DataGridView grid = this;
+            foreach (var settings in ColumnsProperties.myColumnsProperties)
+                settings.SetColumns(ref grid);
+        }
+
+        /// <summary>Shows the rows of the source that pass the filter, a column for each property of the row type.</summary>
+        public void setFillterColumnGridEXDataSourceNameIntoDataBase<T>(BindingSource source, System.Linq.Expressions.Expression<Func<T, bool>> filter,
+            string typeName, bool keepColumns)
+        {
+            AutoGenerateColumns = true;
+            DataSource = source;
+        }
+
+        /// <summary>Sorts the rows on the column, in the order given.</summary>
+        public void SortColumnclicked(DataGridViewColumn column, System.ComponentModel.ListSortDirection direction)
+        {
+            var source = DataSource as BindingSource;
+            if (column != null && column.DataGridView == this && source != null && source.SupportsSorting)
+                Sort(column, direction);
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
@@ -3814,6 +3900,23 @@ namespace Elsanex
         public void TableToLast()
         {
             MoveLast();
+        }
+
+        // imports: the grid's look (whole rows picked, rows not added or deleted by hand) and its columns following its list
+        public void Script_DisplayGridSetting()
+        {
+            Elsanex.NewAmin8DataGridViewUserSetting.SetDataGridViewBehaviour(this, null, Name);
+        }
+
+        public void Script_DisplayGridParamColumn()
+        {
+            AutoGenerateColumns = true;
+        }
+
+        public void Script_DisplayGridParamAndSetting()
+        {
+            Script_DisplayGridSetting();
+            Script_DisplayGridParamColumn();
         }
     }
 

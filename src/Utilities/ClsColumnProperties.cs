@@ -779,6 +779,39 @@ namespace Utilities
         public ClsColumnProperties _setWidth(int width) { Width = width; return this; }
         public ClsColumnProperties setReadOnly() { ReadOnly = true; return this; }
         public ClsColumnProperties setAggregateFunc(EnAggregateFunc function) { AggregateFunc = function; return this; }
+        // imports: the colours of the column's cells (back, fore, and the second back colour of a shaded cell)
+        public ColumnCellStyles CellStyles { get; } = new ColumnCellStyles();
+
+        public class ColumnCellStyles
+        {
+            public CellColors Style { get; } = new CellColors();
+        }
+
+        public class CellColors
+        {
+            public Color BackColor { get; set; } = Color.White;
+            public Color ForeColor { get; set; } = Color.Black;
+            public Color BackColor2 { get; set; } = Color.White;
+        }
+        // phone book import: a column of the grid's list named TTc and the property, its cell's look, and the column made
+        /// <summary>(grid, property, -, -, width, -, caption): the column over the property; the grid makes it (fetchAll).</summary>
+        public ClsColumnProperties(DataGridView grid, string propertyName, int kind, int align, int width, int maximumWidth, string headerText)
+            : this("TTc" + propertyName, headerText, width)
+        {
+            DataPropertyName = propertyName;
+        }
+
+        /// <summary>The cell the column's cells are made after (their colours when selected).</summary>
+        public DataGridViewCell ColumnDataGridViewCell
+        {
+            get { return Column.CellTemplate; }
+            set { Column.CellTemplate = value; }
+        }
+
+        public DataGridViewTextBoxColumn DataGridViewTextBoxColumn
+        {
+            get { return Column as DataGridViewTextBoxColumn; }
+        }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

@@ -156,6 +156,39 @@ namespace Utilities
             if (string.IsNullOrEmpty(column.DataPropertyName))
                 column.DataPropertyName = column.Name;
         }
+        // phone book import: the sheet's rows written into the tables, each sheet column under the table column it is paired with
+        /// <summary>
+        /// Where the messages hold none, writes the rows of the sheet into each table: a sheet column goes into the table
+        /// column that a saved pair (ImportColumnSetting) names for it, else into the column of its own name. A failure
+        /// comes back as a message.
+        /// </summary>
+        public void insertDataTableIntoDatabaseLocalBulkCopy(Facets.clsFaDB db, DataTable data, List<DataBaseControlers.viewMessage> messages,
+            bool inImport, bool keepOrder, List<string> tables)
+        {
+            if (data == null || (messages != null && messages.Count > 0))
+                return;
+            var pairs = db.ImportColumnSettings.ToList();
+            DataTable rows = data.Copy();
+            foreach (DataColumn column in rows.Columns)
+            {
+                var pair = pairs.FirstOrDefault(p => p.ExcelColumnName == column.ColumnName && !string.IsNullOrEmpty(p.DB_ColumnName));
+                if (pair != null && !rows.Columns.Contains(pair.DB_ColumnName))
+                    column.ColumnName = pair.DB_ColumnName;
+            }
+            foreach (string table in tables)
+            {
+                try
+                {
+                    db.u_qg_xx_import(ref rows, table, inImport, false);
+                }
+                catch (Exception error)
+                {
+                    if (messages != null)
+                        messages.Add(new DataBaseControlers.viewMessage { Title = table, MessageCaption = error.Message, Message = error.Message,
+                            EnClsColorStatus = EnClsColorStatus.Warning });
+                }
+            }
+        }
     }
 
     /// <summary>Checks of an import before it is written.</summary>

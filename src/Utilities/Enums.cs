@@ -154,6 +154,7 @@ namespace Utilities
     public enum EnClsColorStatus
     {
         Success,
+        Warning,
     }
 
     public enum EnColumn

@@ -287,6 +287,27 @@ namespace Utilities
         public static string ToDecimalString(this decimal value) => value.ToString("#,0.##", System.Globalization.CultureInfo.InvariantCulture);
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
+        // imports: a count as text, a condition as a function, and a grid column taking its settings
+        public static string ToStringExtInt(int value) => value.ToString();
+
+        public static Func<T, bool> GetFuncByExprassion<T>(System.Linq.Expressions.Expression<Func<T, bool>> condition) => condition.Compile();
+
+        /// <summary>
+        /// The column takes the settings' caption, width, place, format and cell colours (a grid that has no such column
+        /// takes none). The import screens mark every column they caption and size as not Visible, so that flag is not applied.
+        /// </summary>
+        public static void SetProp(this DataGridViewColumn column, ClsColumnProperties settings)
+        {
+            if (column == null)
+                return;
+            column.HeaderText = settings.Caption;
+            column.Width = Math.Max(settings.Width, column.MinimumWidth);
+            if (column.DataGridView != null && settings.DisplayIndex >= 0 && settings.DisplayIndex < column.DataGridView.Columns.Count)
+                column.DisplayIndex = settings.DisplayIndex;
+            column.DefaultCellStyle.Format = settings.Format ?? "";
+            column.DefaultCellStyle.BackColor = settings.CellStyles.Style.BackColor;
+            column.DefaultCellStyle.ForeColor = settings.CellStyles.Style.ForeColor;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

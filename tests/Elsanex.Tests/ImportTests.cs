@@ -21,7 +21,7 @@ namespace Elsanex.Tests
         }
 
         /// <summary>Writes a one-sheet workbook whose first row names the columns.</summary>
-        static string Workbook(string folder, string[][] rows)
+        internal static string Workbook(string folder, string[][] rows)
         {
             string path = Path.Combine(folder, "import.xlsx");
             var sheet = new StringBuilder("<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");

@@ -164,7 +164,7 @@ namespace Elsanex.MiriTro.Import
             if (openFileDialog1.ShowDialog() == DialogResult.Cancel) return;
             // Only the sheet keyed "Sheet1" is read. Any other sheet in the workbook is ignored,
             // so the data to import must sit on a sheet with that name.
-            dtExcelData = DTO.HelperClasses.ExcelHelperClass.GetExcelSheetData((openFileDialog1.FileName))["Sheet1"];
+            dtExcelData = objUTExcel.Fun_OpenObject(openFileDialog1.FileName).Tables["Sheet1"];
 
             labNameFile.Text = openFileDialog1.FileName;
             FetcExcelColumn(dtExcelData);
@@ -219,7 +219,7 @@ namespace Elsanex.MiriTro.Import
         /// </summary>
         private void BtnMessage_Click(object sender, EventArgs e)
         {
-            var FlocalMessage = new frmMessage(ListMessage);
+            var FlocalMessage = new Elsanex.Miscellaneous.frmShowMessage(SetrrEnum) { ParamviewMessage = new viewMessage { Text = BtnMessage.Text, ListValidation = ListMessage } };
 
             FlocalMessage.ShowDialog();
 
@@ -255,7 +255,7 @@ namespace Elsanex.MiriTro.Import
                 foreach (DataRow row in  dtExcelData.Rows)
                 {
 
-                    DataBaseControlers.type ADate = new DataBaseControlers.type();
+                    DataBaseControlers.type ADate = dtDataForImport[dtExcelData.Rows.IndexOf(row)];
 
                     if (ADate != null)
                     {
@@ -617,7 +617,7 @@ namespace Elsanex.MiriTro.Import
         /// </summary>
         private void SetGridImportColumnSetting()
         {
-            dsAppointment.FormattingEnabled = true;
+            // (the grid formats the list's values itself)
 
             ColPro__A_ColumnName.Format="";
             ColPro__A_ColumnName.FormatString = "";

@@ -152,7 +152,10 @@ namespace Elsanex.MiriTro.Import
             this.tableLayoutPanel3.Controls.Add(this.ucButton3);
 
             this.dGVDBColumns.Dock = DockStyle.Fill;
+            this.dGVDBColumns.DataSource = this.dsDBColumns;
             this.dGVExcelColumns.Dock = DockStyle.Fill;
+            this.dGVExcelColumns.DataSource = this.dsExcelColumns;
+            this.DGVAppointment.DataSource = this.dsAppointment;
             this.tableLayoutPanel2.Dock = DockStyle.Fill;
             this.tableLayoutPanel2.Controls.Add(this.dGVDBColumns);
             this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3);
@@ -202,6 +205,8 @@ namespace Elsanex.MiriTro.Import
         private void frmImportTel_Shown(object sender, EventArgs e)
         {
             SetDefaultValue();
+            fetchTableColumnSetting();
+            fetchAppointment();
             SetGridTableColumnSetting();
             SetGridImportColumnSetting();
             SetGridDateForImport();
@@ -274,7 +279,7 @@ namespace Elsanex.MiriTro.Import
             catch (Exception Ex)
             {
                 clsData.insertLogTable((int)ELogType.Error, "Import-btnMessage_Click", Ex);
-                Message.ShowMessage1(Ex.Message, 3);
+                ShowMessage("", Ex.Message, InformationPrompt.Error);
             }
             finally
             {
@@ -318,11 +323,11 @@ namespace Elsanex.MiriTro.Import
                 foreach (var item in ListMessage)
                     ExceptionMessage += "-- " + item.MessageCaption + Environment.NewLine;
 
-                MessageForm ObjfrmMessage = new MessageForm(myWaning + ExceptionMessage, myWaningText, CurrentUser.UserID);
+                var ObjfrmMessage = new Elsanex.Miscellaneous.frmShowMessage(SetrrEnum) { ShowMessageKey = myWaning + ExceptionMessage, Text = myWaningText };
                 ObjfrmMessage.ShowDialog(this);
             }
             else
-                Message.ShowMessage1(StrSave + " " + dtDataForImport.Count + " " + myRecord + " " + myPlease, 2);
+                ShowMessage("", StrSave + " " + dtDataForImport.Count + " " + myRecord + " " + myPlease, InformationPrompt.Information);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -399,15 +404,15 @@ namespace Elsanex.MiriTro.Import
         /// </summary>
         private void SetGridTableColumnSetting()
         {
-            ColPro__DB_ColumnName = new ClsColumnProperties((Amin8DataGridView)dGVDBColumns, "DB_ColumnName", 2, 2, 160, 160, "ستون دیتابیس");
+            ColPro__DB_ColumnName = new ClsColumnProperties(dGVDBColumns, "DB_ColumnName", 2, 2, 160, 160, "ستون دیتابیس");
             ColPro__DB_ColumnName.FilterOperand = FilterOperand.Contains;
             dGVDBColumns.ColumnsProperties.myColumnsProperties.Add(ColPro__DB_ColumnName);
             DataGridViewCell item = new DataGridViewTextBoxCell();
-            item.Style.SelectionBackColor = ControlPaint.Dark(GridTheme.StandardBlueMedium.BackgroundTopColor2);
+            item.Style.SelectionBackColor = ControlPaint.Dark(Color.LightSteelBlue);
             item.Style.SelectionForeColor = Color.White;
             ColPro__DB_ColumnName.ColumnDataGridViewCell = item;
 
-            dGVDBColumns.GridEXName = tableLayout.GridEXName;
+            dGVDBColumns.GridEXName = Name;
             dGVDBColumns.fetchAll();
             dGVDBColumns.IsShowPrintButton = false;
         }
@@ -481,14 +486,14 @@ namespace Elsanex.MiriTro.Import
 
         private void SetGridExcelColumn()
         {
-            ColPro__ExcelColumnName = new ClsColumnProperties((Amin8DataGridView)dGVExcelColumns, "ExcelColumnName", 2, 2, 160, 160, "ستون ایکسل");
+            ColPro__ExcelColumnName = new ClsColumnProperties(dGVExcelColumns, "ExcelColumnName", 2, 2, 160, 160, "ستون ایکسل");
             ColPro__ExcelColumnName.FilterOperand = FilterOperand.Contains;
             dGVExcelColumns.ColumnsProperties.myColumnsProperties.Add(ColPro__ExcelColumnName);
-            dGVExcelColumns.GridEXName = tableLayout.GridEXName;
+            dGVExcelColumns.GridEXName = Name;
             dGVExcelColumns.fetchAll();
             dGVExcelColumns.IsShowPrintButton = false;
             DataGridViewCell item = new DataGridViewTextBoxCell();
-            item.Style.SelectionBackColor = ControlPaint.Dark(GridTheme.StandardBlueMedium.BackgroundTopColor2);
+            item.Style.SelectionBackColor = ControlPaint.Dark(Color.LightSteelBlue);
             item.Style.SelectionForeColor = Color.White;
             ColPro__ExcelColumnName.ColumnDataGridViewCell = item;
             // The Excel column list is shown sorted by name ascending, not in sheet order.
@@ -585,23 +590,23 @@ namespace Elsanex.MiriTro.Import
         /// </summary>
         private void SetGridImportColumnSetting()
         {
-            ColPro__A_ColumnName = new ClsColumnProperties((Amin8DataGridView)DGVAppointment, "DB_ColumnName", 2, 2, 160, 160, "ستون دیتابیس");
+            ColPro__A_ColumnName = new ClsColumnProperties(DGVAppointment, "DB_ColumnName", 2, 2, 160, 160, "ستون دیتابیس");
             ColPro__A_ColumnName.FilterOperand = FilterOperand.Contains;
             DGVAppointment.ColumnsProperties.myColumnsProperties.Add(ColPro__A_ColumnName);
             DataGridViewCell item = new DataGridViewTextBoxCell();
-            item.Style.SelectionBackColor = ControlPaint.Dark(GridTheme.StandardBlueMedium.BackgroundTopColor2);
+            item.Style.SelectionBackColor = ControlPaint.Dark(Color.LightSteelBlue);
             item.Style.SelectionForeColor = Color.White;
             ColPro__A_ColumnName.ColumnDataGridViewCell = item;
 
-            ColPro__A_ExcelColumnName = new ClsColumnProperties((Amin8DataGridView)DGVAppointment, "ExcelColumnName", 2, 2, 160, 160, "ستون ایکسب");
+            ColPro__A_ExcelColumnName = new ClsColumnProperties(DGVAppointment, "ExcelColumnName", 2, 2, 160, 160, "ستون ایکسب");
             ColPro__A_ExcelColumnName.FilterOperand = FilterOperand.Contains;
             DGVAppointment.ColumnsProperties.myColumnsProperties.Add(ColPro__A_ExcelColumnName);
             DataGridViewCell item1 = new DataGridViewTextBoxCell();
-            item1.Style.SelectionBackColor = ControlPaint.Dark(GridTheme.StandardBlueMedium.BackgroundTopColor2);
+            item1.Style.SelectionBackColor = ControlPaint.Dark(Color.LightSteelBlue);
             item1.Style.SelectionForeColor = Color.White;
             ColPro__A_ExcelColumnName.ColumnDataGridViewCell = item1;
 
-            DGVAppointment.GridEXName = tableLayout.GridEXName;
+            DGVAppointment.GridEXName = Name;
             DGVAppointment.fetchAll();
             DGVAppointment.IsShowPrintButton = false;
         }
@@ -661,8 +666,8 @@ namespace Elsanex.MiriTro.Import
 
                 // These stamps are set after the mapping loop, so they overwrite any sheet column
                 // mapped to them. Every preview row takes its creation date and time from Now.
-                Temp.TxCreateDate = Now;
-                Temp.TxCreateTime = Now;
+                Temp.TxCreateDate = PersianDate.TodayString;
+                Temp.TxCreateTime = DateTime.Now.ToString("HH:mm:ss");
                 dtDataForImport.Add(Temp);
             }
             dsDataForImport.DataSource = dtDataForImport;
@@ -734,10 +739,10 @@ namespace Elsanex.MiriTro.Import
             // filter that keeps every row.
             DGViewDataForImport.setFillterColumnGridEXDataSourceNameIntoDataBase(dsDataForImport, Fil, "TFTelResult", false);
 
-            DGViewDataForImport.GridEXName = tableLayout.GridEXName;
+            DGViewDataForImport.GridEXName = Name;
             DGViewDataForImport.fetchAll();
             DGViewDataForImport.dataGridView.ColumnHeadersVisible = false;
-            DGViewDataForImport.dataGridView.ColumnCount = -1;
+            // (no fixed count of columns: they follow the rows' type)
             DGViewDataForImport.IsShowPrintButton = false;
         }
 
@@ -756,10 +761,10 @@ namespace Elsanex.MiriTro.Import
                 foreach (var item in ListMessage)
                     ExceptionMessage += "-- " + item.MessageCaption + Environment.NewLine;
 
-                Message.ShowMessage(myWaning + ExceptionMessage, myWaningText, 3);
+                ShowMessage(myWaningText, myWaning + ExceptionMessage, InformationPrompt.Error);
             }
             else
-                Message.ShowMessage1(StrHaveNoErrorValidation, 2);
+                ShowMessage("", StrHaveNoErrorValidation, InformationPrompt.Information);
         }
 
         private void DefineKey()

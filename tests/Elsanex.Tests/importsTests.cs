@@ -1,0 +1,129 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Elsanex.MiriTro.Import;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class importsTests
+    {
+        readonly DatabaseFixture database;
+
+        public importsTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static Form OpenFromMenu(frmMainDefualt main, ToolStripMenuItem area, string caption)
+        {
+            area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.Last();
+        }
+
+        static void SetField(object screen, string name, object value)
+        {
+            var field = screen.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (field != null)
+                field.SetValue(screen, value);
+            else
+                screen.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, value, null);
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+        }
+
+        static object Call(object screen, string method, params object[] args)
+        {
+            return screen.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, args);
+        }
+
+        /// <summary>Closes the message boxes the screen shows while the test runs.</summary>
+        static Timer CloseMessageBoxes()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    f.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void SelectRow(DataGridView grid, string column, string value)
+        {
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[column].Value == value).Selected = true;
+        }
+
+        [Fact]
+        public void PhoneBookImportWritesTheSheetRowsUnderThePairedColumn()
+        {
+            var sheet = new DataTable();
+            sheet.Columns.Add("FullName");
+            sheet.Columns.Add("Account");
+            sheet.Rows.Add("Ali Tehrani", "1001");
+            sheet.Rows.Add("Sara Amini", "1002");
+            var main = Program.Start("admin", "admin");
+            var timer = CloseMessageBoxes();
+            try
+            {
+                main.Show();
+                var screen = (frmImportTel)OpenFromMenu(main, main.mnuClub, "ورود دفترچه تلفن از اکسل");
+                Application.DoEvents();
+                // what the file button does with the sheet it read (its dialog can't be answered here)
+                SetField(screen, "dtExcelData", sheet);
+                Call(screen, "FetcExcelColumn", sheet);
+                Call(screen, "SetGridExcelColumn");
+                SelectRow(Field<DataGridView>(screen, "dGVDBColumns"), "TTcDB_ColumnName", "Name");
+                SelectRow(Field<DataGridView>(screen, "dGVExcelColumns"), "TTcExcelColumnName", "FullName");
+                foreach (var button in new[] { "BtnAppointment", "BtnSurvey", "btnRegister" })
+                    Field<Button>(screen, button).PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(2, db.GetTable<tel>().Count(t => t.Name == "Ali Tehrani" || t.Name == "Sara Amini"));
+        }
+
+        [Fact]
+        public void GoodsGroupImportSavesOneGroupPerSheetRow()
+        {
+            string folder = Path.Combine(database.Folder, "groups");
+            Directory.CreateDirectory(folder);
+            string file = ImportTests.Workbook(folder, new[] { new[] { "code", "codetype", "name" }, new[] { "71", "3", "Nuts" }, new[] { "72", "3", "Bolts" } });
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = (frmImportGroupKala)OpenFromMenu(main, main.mnuWarehouse, "ورود گروه های کالا از اکسل");
+                // the columns the groups' table offers for mapping
+                Assert.Contains("name", ((BindingSource)screen.Controls.Find("dGVDBColumns", true).OfType<DataGridView>().Single().DataSource)
+                    .List.Cast<TableColumnSetting>().Select(c => c.ColumnName));
+                // what the file button reads from the picked workbook (its dialog can't be answered here)
+                DataTable sheet = new ClsUTExcel().Fun_OpenObject(file).Tables["Sheet1"];
+                SetField(screen, "dtExcelData", sheet);
+                SetField(screen, "dtDataForImport", new Amin8BindingList<type>(new ClsUTExcel().ConvertDataTableToListNative<type>(sheet)));
+                screen.Controls.Find("btnRegister", true).OfType<Button>().Single().PerformClick();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "Bolts", "Nuts" }, db.GetTable<type>().Where(t => t.codetype == 3 && (t.code == 71 || t.code == 72)).Select(t => t.name).OrderBy(n => n).ToArray());
+        }
+    }
+}
