@@ -11,6 +11,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "فرمول های تولید", () => new Browse_AdvancedManufactoringFormula(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "ورود سریال ها از اکسل", () => new Elsanex.MiriTro.Import.frmImportSerial(EnSetrr.Default, Program.User));
             AddScreen(mnuWarehouse, "ورود گروه های کالا از اکسل", () => new Elsanex.MiriTro.Import.frmImportGroupKala(EnSetrr.Default, Program.User));
+            AddScreen(mnuWarehouse, "ورود بارکد کالاها از اکسل", () => new Elsanex.MiriTro.Import.frmImportBarcode(EnSetrr.Default, Program.User));
             AddScreen(mnuWarehouse, "کالاهای راکد", () => { new clsWarehouse().GoodsSleepReport(EnSetrr.Show, Program.User); return null; });
             AddScreen(mnuWarehouse, "تولید مصرف", () => { new clsAli().TolidMasraf(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuWarehouse, "انتخاب انبار", () => new Browse_SelectAnbar(Program.User, EnSetrr.Browse));

@@ -602,6 +602,12 @@ namespace DataBaseControlers
             var kid = typeof(T).GetProperty("KID");
             return this.FirstOrDefault(i => kid != null && Convert.ToInt64(kid.GetValue(i, null)) == key);
         }
+
+        /// <summary>The first item that matches; null (the default) where none does.</summary>
+        public T Find(Predicate<T> match)
+        {
+            return this.FirstOrDefault(i => match(i));
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

@@ -41,8 +41,8 @@ namespace DataBaseControlers
     public partial class barcode
     {
         public DataBaseControlers.user CurrentUsers { get; set; }
-        public string ESetrr { get; set; }
-        public string ValidationMessage { get; set; }
+        public global::Utilities.EnSetrr ESetrr { get; set; }
+        public System.Collections.Generic.List<RowValidationMessage> ValidationMessage { get; set; } = new System.Collections.Generic.List<RowValidationMessage>();
     }
 
     public partial class barcodepattern

@@ -1264,7 +1264,7 @@ namespace DataBaseControlers
         public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
         public IEnumerable<viewMessage> ListValidation { get; set; }
-        public string LocationSelected { get; set; }
+        public LocationSelected LocationSelected { get; set; }
         public string Message { get; set; }
         public string MessageCaption { get; set; }
         public string Messages { get; set; }

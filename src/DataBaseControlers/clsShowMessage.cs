@@ -197,6 +197,12 @@ namespace DataBaseControlers
         private readonly string screen;
         private readonly int count;
 
+        // barcode import: one message shown under its title
+        public void displayScreen(string text, string title)
+        {
+            MessageBox.Show(owner, text, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         /// <summary>Reads the messages again: a warning where there are no rows to save.</summary>
         public void LoadMessage()
         {

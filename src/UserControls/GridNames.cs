@@ -2772,6 +2772,42 @@ namespace Elsanex
             if (column != null && column.DataGridView == this && source != null && source.SupportsSorting)
                 Sort(column, direction);
         }
+
+        // barcode import: a row's edit ends, the rows' titles, the grid kept from editing, and an edit button column
+        public event EventHandler AfterEdit
+        {
+            add { CellEndEdit += new DataGridViewCellEventHandler(value); }
+            remove { CellEndEdit -= new DataGridViewCellEventHandler(value); }
+        }
+
+        /// <summary>Titles each row (its header) with the item's agent; filter is how the agent is searched.</summary>
+        public void AgentDefine<T>(Func<T, string> agent, Func<string, string, System.Linq.Expressions.Expression<Func<T, bool>>> FilterStringMethod = null)
+        {
+            RowHeadersWidth = Math.Max(RowHeadersWidth, 150);
+            foreach (DataGridViewRow row in Rows)
+                if (row.DataBoundItem is T item)
+                    row.HeaderCell.Value = agent(item);
+        }
+
+        /// <summary>Whether the user may write in the grid's cells.</summary>
+        public bool DefaultWrite
+        {
+            get { return !ReadOnly; }
+            set { ReadOnly = !value; }
+        }
+
+        /// <summary>Adds a column of buttons of that name (once), captioned with it.</summary>
+        public void EditButtonColumn(string name)
+        {
+            EditButtonColumn(name, 100, UserControls.ButtonStyle.okwhite);
+        }
+
+        public void EditButtonColumn(string name, int width, UserControls.ButtonStyle style)
+        {
+            if (Columns.Contains(name))
+                return;
+            Columns.Add(new DataGridViewButtonColumn { Name = name, HeaderText = name, Text = name, UseColumnTextForButtonValue = true, Width = width });
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

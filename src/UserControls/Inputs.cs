@@ -277,6 +277,12 @@ namespace UserControls
 
     public class UCComboList : ComboBox
     {
+        // barcode import: the list shows its first choice
+        public void SetText()
+        {
+            if (Items.Count > 0)
+                SelectedIndex = 0;
+        }
     }
 
     public class UCTabControl : TabControl

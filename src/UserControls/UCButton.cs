@@ -202,6 +202,19 @@ namespace UserControls
         /// <summary>The key the button stands for, and the size its picture is drawn at.</summary>
         public object ButtonKey { get; set; }
         public int ImageSize { get; set; }
+
+        // barcode import: whether the button was reached with the keyboard, and a round button of a click
+        public bool SelectedByKeyboard { get; set; }
+
+        /// <summary>Draws the button round and gives its click to the handler.</summary>
+        public void MyRoundButton(EventHandler click)
+        {
+            var path = new System.Drawing.Drawing2D.GraphicsPath();
+            path.AddEllipse(0, 0, Math.Max(Width, 1), Math.Max(Height, 1));
+            Region = new System.Drawing.Region(path);
+            if (click != null)
+                Click += click;
+        }
     }
 }
 

@@ -156,6 +156,15 @@ namespace Utilities
             if (string.IsNullOrEmpty(column.DataPropertyName))
                 column.DataPropertyName = column.Name;
         }
+        // barcode import: pairs whose sheet column the file lacks are left without one
+        public void ImportTableColumnSetting(List<DataBaseControlers.ImportColumnSetting> settings, string fileName)
+        {
+            DataTable sheet = ReadData(fileName);
+            foreach (var setting in settings)
+                if (sheet == null || string.IsNullOrEmpty(setting.ExcelColumnName) || !sheet.Columns.Contains(setting.ExcelColumnName))
+                    setting.ExcelColumnName = "";
+        }
+
         // phone book import: the sheet's rows written into the tables, each sheet column under the table column it is paired with
         /// <summary>
         /// Where the messages hold none, writes the rows of the sheet into each table: a sheet column goes into the table

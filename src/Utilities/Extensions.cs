@@ -308,6 +308,32 @@ namespace Utilities
             column.DefaultCellStyle.BackColor = settings.CellStyles.Style.BackColor;
             column.DefaultCellStyle.ForeColor = settings.CellStyles.Style.ForeColor;
         }
+
+        // barcode import: a column shown with its hint, and a panel's typing language
+        public static void MyColumnVisible(this DataGridViewColumn column, Form screen, string hint)
+        {
+            if (column == null)
+                return;
+            column.Visible = true;
+            column.ToolTipText = hint;
+        }
+
+        public static void MyColumnVisible(this DataGridViewColumn column, EnSetrr setrr, DataBaseControlers.user currentUser, string hint)
+        {
+            MyColumnVisible(column, (Form)null, hint);
+        }
+
+        /// <summary>Typing in the control uses the keyboard of the culture's language, where the machine has one.</summary>
+        public static void SwitchCulture(this Control control, string culture)
+        {
+            string language = new CultureInfo(culture).TwoLetterISOLanguageName;
+            foreach (System.Windows.Forms.InputLanguage input in System.Windows.Forms.InputLanguage.InstalledInputLanguages)
+                if (input.Culture.TwoLetterISOLanguageName == language)
+                {
+                    System.Windows.Forms.InputLanguage.CurrentInputLanguage = input;
+                    return;
+                }
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -65,6 +65,80 @@ namespace Elsanex.Tests
             grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[column].Value == value).Selected = true;
         }
 
+        /// <summary>Pairs the table column with the sheet column as the pairing dialog's round button does.</summary>
+        static void Pair(object screen, string column, string sheetColumn)
+        {
+            SetField(screen, "ColPro__A_ColumnName", new ClsColumnProperties(column));
+            SetField(screen, "ColPro__A_ExcelColumnName", new ClsColumnProperties(sheetColumn));
+            Call(screen, "Appointment", new Button { Name = "BtnRound" }, System.EventArgs.Empty);
+        }
+
+        [Fact]
+        public void BarcodeImportGivesEachGoodsItemOfAValidRowItsBarcode()
+        {
+            int pen, ink;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                pen = (db.Kalas.Max(k => (int?)k.idKala) ?? 0) + 1;
+                ink = pen + 1;
+                db.Kalas.InsertOnSubmit(new Kala { idKala = pen, NameKala = "Pen" });
+                db.Kalas.InsertOnSubmit(new Kala { idKala = ink, NameKala = "Ink" });
+                db.SubmitChanges();
+            }
+            string folder = Path.Combine(database.Folder, "barcodes");
+            Directory.CreateDirectory(folder);
+            string file = ImportTests.Workbook(folder, new[] { new[] { "Code", "Barcode" }, new[] { pen.ToString(), "626001" }, new[] { ink.ToString(), "626002" }, new[] { (ink + 50).ToString(), "626003" } });
+            var main = Program.Start("admin", "admin");
+            var timer = CloseMessageBoxes();
+            try
+            {
+                main.Show();
+                var screen = (frmImportBarcode)OpenFromMenu(main, main.mnuWarehouse, "ورود بارکد کالاها از اکسل");
+                Application.DoEvents();
+                // what the file button does with the workbook it picked (its dialog can't be answered here)
+                screen.FileName = file;
+                SetField(screen, "dtExcelData", new ClsUTExcel().ReadData(file));
+                Call(screen, "FetcExcelColumn", Field<DataTable>(screen, "dtExcelData"));
+                Pair(screen, "idKala", "Code");
+                Pair(screen, "Barcod", "Barcode");
+                Field<Button>(screen, "btnRegister").PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.Equal("626001", db.Kalas.Single(k => k.idKala == pen).Barcod);
+                Assert.Equal("626002", db.Kalas.Single(k => k.idKala == ink).Barcod);
+            }
+        }
+
+        [Fact]
+        public void BarcodeRowIsRefusedForAnUnknownGoodsItemOrABarcodeRepeatedInTheSheet()
+        {
+            int code;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                code = (db.Kalas.Max(k => (int?)k.idKala) ?? 0) + 1;
+                db.Kalas.InsertOnSubmit(new Kala { idKala = code, NameKala = "Cap" });
+                db.SubmitChanges();
+            }
+            var good = new barcode { idKala = code.ToString(), Barcod = "777001" };
+            var unknown = new barcode { idKala = (code + 99).ToString(), Barcod = "777002" };
+            var twin = new barcode { idKala = code.ToString(), Barcod = "777001" };
+            using (var db = new Facets.clsFaDB())
+            {
+                good.Validation(null, new[] { good, unknown }, db, null);
+                unknown.Validation(null, new[] { good, unknown }, db, null);
+                twin.Validation(null, new[] { good, twin }, db, null);
+            }
+            Assert.Empty(good.ValidationMessage);
+            Assert.Equal("کد کالا", unknown.ValidationMessage.Single().Title);
+            Assert.Equal("بارکد", twin.ValidationMessage.Single().Title);
+        }
+
         [Fact]
         public void PhoneBookImportWritesTheSheetRowsUnderThePairedColumn()
         {

@@ -207,8 +207,8 @@ namespace Elsanex.MiriTro.Import
                 if (dGVDBColumns.SelectedRows.Count == 0 || dGVExcelColumns.SelectedRows.Count == 0)
                 { new clsShowMessage(this, "قبل از تخصیص باید برای فیلد های پایگاه داده و فیلد های اکسل سطری را مشخص نمایید", "شماره تلفن همراه اجباری می باشد").show(); return; }
 
-                ColPro__A_ColumnName = (ClsColumnProperties)dGVDBColumns.SelectedRows[0].DataBoundItem;
-                ColPro__A_ExcelColumnName = (ClsColumnProperties)dGVExcelColumns.SelectedRows[0].DataBoundItem;
+                ColPro__A_ColumnName = new ClsColumnProperties(((TableColumnSetting)dGVDBColumns.SelectedRows[0].DataBoundItem).Name);
+                ColPro__A_ExcelColumnName = new ClsColumnProperties(((clsViewImportExcel)dGVExcelColumns.SelectedRows[0].DataBoundItem).ColName);
 
                 // Appointment becomes the dialog's round-button handler. Because ShowDialog is
                 // modal, the two ColPro__A fields keep the values set above until the callback
@@ -224,8 +224,8 @@ namespace Elsanex.MiriTro.Import
             // check in BtnAppointment_Click then shows the warning.
             if (dGVDBColumns.SelectedRows.Count > 0 && dGVExcelColumns.SelectedRows.Count > 0)
             {
-                ColPro__A_ColumnName = (ClsColumnProperties)dGVDBColumns.SelectedRows[0].DataBoundItem;
-                ColPro__A_ExcelColumnName = (ClsColumnProperties)dGVExcelColumns.SelectedRows[0].DataBoundItem;
+                ColPro__A_ColumnName = new ClsColumnProperties(((TableColumnSetting)dGVDBColumns.SelectedRows[0].DataBoundItem).Name);
+                ColPro__A_ExcelColumnName = new ClsColumnProperties(((clsViewImportExcel)dGVExcelColumns.SelectedRows[0].DataBoundItem).ColName);
             }
 
             BtnAppointment.PerformClick();
@@ -240,7 +240,7 @@ namespace Elsanex.MiriTro.Import
         // Event On Btn Click(BtnSurvey)
         private void BtnSurvey_Click(object sender, EventArgs e)
         {
-            Survey();
+            FetchDateForImport(); SetGridDateForImport(); ShowMessage();
         }
 
         // Event On Btn Click(btnRegister)
@@ -475,11 +475,11 @@ namespace Elsanex.MiriTro.Import
 
             // The row is absent when the column has ViewList false; FirstOrDefault then returns
             // null and nothing is selected.
-            var item = DGVAppointment.Rows.Cast<DataGridViewRow>().Where(p => ((ImportColumnSetting)p.DataBoundItem).DB_ColumnName == ColPro__A_ColumnName.Name).FirstOrDefault();
-            if (item != null)
+            var row = DGVAppointment.Rows.Cast<DataGridViewRow>().Where(p => ((ImportColumnSetting)p.DataBoundItem).DB_ColumnName == ColPro__A_ColumnName.Name).FirstOrDefault();
+            if (row != null)
             {
-                item.Selected = true;
-                DGVAppointment.CurrentCell = item.Cells[0];
+                row.Selected = true;
+                DGVAppointment.CurrentCell = row.Cells[0];
             }
             // Clearing both grids forces a fresh pick before the next assignment, since
             // BtnAppointment_Click requires a selected row in each.
