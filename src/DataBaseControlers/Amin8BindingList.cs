@@ -709,6 +709,25 @@ namespace DataBaseControlers
             var keep = new HashSet<T>(Where(allItems ?? this.ToList(), filter));
             Filter(row => keep.Contains(row));
         }
+
+        // imports: an item added under the name the import screens give it, and the item of a key
+        public void ADD(T item)
+        {
+            Add(item);
+        }
+
+        /// <summary>The item whose KID is the key; null where none has it.</summary>
+        public T GetValidatedKey(long key)
+        {
+            var kid = typeof(T).GetProperty("KID");
+            return this.FirstOrDefault(i => kid != null && Convert.ToInt64(kid.GetValue(i, null)) == key);
+        }
+
+        /// <summary>The first item that matches; null (the default) where none does.</summary>
+        public T Find(Predicate<T> match)
+        {
+            return this.FirstOrDefault(i => match(i));
+        }
     }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>

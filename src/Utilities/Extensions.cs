@@ -354,6 +354,54 @@ namespace Utilities
             }
             return sign + sb;
         }
+
+        // imports: a count as text, a condition as a function, and a grid column taking its settings
+        public static string ToStringExtInt(int value) => value.ToString();
+
+        public static Func<T, bool> GetFuncByExprassion<T>(System.Linq.Expressions.Expression<Func<T, bool>> condition) => condition.Compile();
+
+        /// <summary>
+        /// The column takes the settings' caption, width, place, format and cell colours (a grid that has no such column
+        /// takes none). The import screens mark every column they caption and size as not Visible, so that flag is not applied.
+        /// </summary>
+        public static void SetProp(this DataGridViewColumn column, ClsColumnProperties settings)
+        {
+            if (column == null)
+                return;
+            column.HeaderText = settings.Caption;
+            column.Width = Math.Max(settings.Width, column.MinimumWidth);
+            if (column.DataGridView != null && settings.DisplayIndex >= 0 && settings.DisplayIndex < column.DataGridView.Columns.Count)
+                column.DisplayIndex = settings.DisplayIndex;
+            column.DefaultCellStyle.Format = settings.Format ?? "";
+            column.DefaultCellStyle.BackColor = settings.CellStyles.Style.BackColor;
+            column.DefaultCellStyle.ForeColor = settings.CellStyles.Style.ForeColor;
+        }
+
+        // barcode import: a column shown with its hint, and a panel's typing language
+        public static void MyColumnVisible(this DataGridViewColumn column, Form screen, string hint)
+        {
+            if (column == null)
+                return;
+            column.Visible = true;
+            column.ToolTipText = hint;
+        }
+
+        public static void MyColumnVisible(this DataGridViewColumn column, EnSetrr setrr, DataBaseControlers.user currentUser, string hint)
+        {
+            MyColumnVisible(column, (Form)null, hint);
+        }
+
+        /// <summary>Typing in the control uses the keyboard of the culture's language, where the machine has one.</summary>
+        public static void SwitchCulture(this Control control, string culture)
+        {
+            string language = new CultureInfo(culture).TwoLetterISOLanguageName;
+            foreach (System.Windows.Forms.InputLanguage input in System.Windows.Forms.InputLanguage.InstalledInputLanguages)
+                if (input.Culture.TwoLetterISOLanguageName == language)
+                {
+                    System.Windows.Forms.InputLanguage.CurrentInputLanguage = input;
+                    return;
+                }
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>
