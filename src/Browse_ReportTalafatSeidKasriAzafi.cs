@@ -384,8 +384,7 @@ namespace Elsanex
             // DataSource is set before DataMember, because DataMember must name a list on the
             // current source.
             VAmaliatBRiz = new clsViewReportTalafatSeidKasriAzafi(lstbndAmaliatBRiz.Count);
-            ds.DataSource = VAmaliatBRiz;
-            ds.DataMember = lstbndAmaliatBRiz.GetListName;
+            ds.DataSource = lstbndAmaliatBRiz;
 
             // The row count is refreshed only after binding, so it shows the loaded rows rather
             // than the designer's "0".

@@ -2083,3 +2083,7 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- sales (3): the loss/waste, catch and shortage/excess lines of the warehouse operations (ViewReportTalafatSeidKasriAzafi),
+-- with the columns of the tables its report's conditions name (table_column)
+CREATE TABLE [dbo].[ViewReportTalafatSeidKasriAzafi] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor] NVARCHAR(50) NULL, [Kh_for] INT NOT NULL DEFAULT 0, [NameKh_for] NVARCHAR(200) NULL, [Date] DATETIME NULL, [CodeKala] NVARCHAR(50) NULL, [NameKala] NVARCHAR(200) NULL, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [PriceKol] FLOAT NOT NULL DEFAULT 0, [Code_kkk] NVARCHAR(50) NULL, [amnAnbars_kh] DECIMAL(18,3) NOT NULL DEFAULT 0, [amnAmaliatBRizes_ano] INT NULL, [amnmAmaliatAnbaris_tarix] NVARCHAR(10) NULL, [amnmAmaliatAnbaris_kha] INT NOT NULL DEFAULT 0, [amnkKalas_kh] INT NOT NULL DEFAULT 0, [amnkKalas_CodeGorouh] INT NOT NULL DEFAULT 0, [amnSazmaniLevel1s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel2s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel3s_id] BIGINT NOT NULL DEFAULT 0)
+GO

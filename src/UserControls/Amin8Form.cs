@@ -4768,6 +4768,31 @@ namespace Elsanex
         {
             ShowErrorMessage(text);
         }
+
+        // sales: the loss/waste report's print of its grid: the team whose column layout the grid keeps, the
+        // screen's title, and the columns and sort fields the print offers
+        public int ETeam { get; set; }
+
+        /// <summary>The screen's title, as a print heads its pages with it.</summary>
+        protected Label lblTitle
+        {
+            get { return new Label { Text = Text }; }
+        }
+
+        /// <summary>Whether every column is offered checked for the print.</summary>
+        protected bool AllSelectColumns_Print { get; set; }
+
+        /// <summary>The fields the print may sort on, with their captions.</summary>
+        protected System.Collections.Specialized.NameValueCollection SortItems { get; } = new System.Collections.Specialized.NameValueCollection();
+
+        /// <summary>The columns offered for the print: "1,caption" (checked) or "0,caption", joined with ':'.</summary>
+        protected string StringPrint_ColumnsSelect { get; set; }
+
+        /// <summary>Binds the key to an action that prints with or without a preview: the key prints at once.</summary>
+        public void ColumnKeyDefinition(Keys key, string methodName, string title, Action<bool> action, object tag)
+        {
+            ColumnKeyDefinition(key, methodName, title, () => action(false), tag);
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2686,6 +2686,14 @@ namespace Elsanex
         {
             return Column(name);
         }
+
+        // sales: the loss/waste report turns its columns' sorting off once they are laid out
+        /// <summary>Columns no longer sort when their header is clicked; with programmatic, the screen may still sort them.</summary>
+        public void RemoveColumnSort(bool programmatic)
+        {
+            foreach (DataGridViewColumn column in Columns)
+                column.SortMode = programmatic ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
