@@ -3123,6 +3123,13 @@ namespace Elsanex
             if (Columns.Contains(name))
                 return;
             Columns.Add(new DataGridViewButtonColumn { Name = name, HeaderText = name, Text = name, UseColumnTextForButtonValue = true, Width = width });
+
+        // sales: the loss/waste report turns its columns' sorting off once they are laid out
+        /// <summary>Columns no longer sort when their header is clicked; with programmatic, the screen may still sort them.</summary>
+        public void RemoveColumnSort(bool programmatic)
+        {
+            foreach (DataGridViewColumn column in Columns)
+                column.SortMode = programmatic ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
         }
     }
 
