@@ -2833,6 +2833,71 @@ namespace Elsanex
                     if (property == null)
                         grid.ColumnProperties.Add(property = new Utilities.ClsColumnProperties(column));
                     return property;
+                }
+            }
+        }
+
+        /// <summary>Lays the columns as the screen's saved template says, where it has one.</summary>
+        public void GetColumnsByControl(Control owner)
+        {
+            AutoGenerateColumns = false;
+            var screen = owner as Amin8Form;
+            if (screen != null)
+                GetColumnsByFilePath(screen.GetDgvTemplatePath("{0}"));
+        }
+
+        /// <summary>Lays the columns as a template file says: a line a column, "name|title|width|shown".</summary>
+        public void GetColumnsByFilePath(string path)
+        {
+            if (!System.IO.File.Exists(path))
+                return;
+            foreach (string line in System.IO.File.ReadAllLines(path))
+            {
+                string[] parts = line.Split('|');
+                if (parts.Length < 4 || parts[0].Trim().Length == 0)
+                    continue;
+                var column = Cols[parts[0].Trim()];
+                column.HeaderText = parts[1];
+                int width;
+                if (int.TryParse(parts[2], out width))
+                    column.Width = width;
+                column.Visible = parts[3].Trim() != "0";
+            }
+        }
+
+        /// <summary>Lets the user choose the columns shown.</summary>
+        public void EditColumns()
+        {
+            using (var dialog = new Form { Text = "ستون ها", StartPosition = FormStartPosition.CenterParent, Size = new Size(300, 400), RightToLeft = RightToLeft.Yes })
+            {
+                var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+                var ok = new Button { Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                foreach (DataGridViewColumn column in Columns)
+                    list.Items.Add(column.HeaderText, column.Visible);
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
+                    return;
+                for (int i = 0; i < Columns.Count; i++)
+                    Columns[i].Visible = list.GetItemChecked(i);
+            }
+        }
+
+        /// <summary>From now on the grid tells its screen each time its rows are bound (OnListChanged), so that it shows their totals.</summary>
+        public void AlarmForm()
+        {
+            TellsListChanges = true;
+        }
+
+        /// <summary>Spreads the width given over the shown columns, each keeping its share.</summary>
+        public void ProportionalColumns(double width)
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            double total = shown.Sum(c => (double)c.Width);
+            foreach (var column in shown)
+                column.Width = Math.Max(column.MinimumWidth, (int)(width * column.Width / total));
+        }
 
         // goods attributes, fish food coefficients: the grid set up from its column settings, the records chosen, the
         // current cell's state
@@ -2916,68 +2981,6 @@ namespace Elsanex
             }
         }
 
-        /// <summary>Lays the columns as the screen's saved template says, where it has one.</summary>
-        public void GetColumnsByControl(Control owner)
-        {
-            AutoGenerateColumns = false;
-            var screen = owner as Amin8Form;
-            if (screen != null)
-                GetColumnsByFilePath(screen.GetDgvTemplatePath("{0}"));
-        }
-
-        /// <summary>Lays the columns as a template file says: a line a column, "name|title|width|shown".</summary>
-        public void GetColumnsByFilePath(string path)
-        {
-            if (!System.IO.File.Exists(path))
-                return;
-            foreach (string line in System.IO.File.ReadAllLines(path))
-            {
-                string[] parts = line.Split('|');
-                if (parts.Length < 4 || parts[0].Trim().Length == 0)
-                    continue;
-                var column = Cols[parts[0].Trim()];
-                column.HeaderText = parts[1];
-                int width;
-                if (int.TryParse(parts[2], out width))
-                    column.Width = width;
-                column.Visible = parts[3].Trim() != "0";
-            }
-        }
-
-        /// <summary>Lets the user choose the columns shown.</summary>
-        public void EditColumns()
-        {
-            using (var dialog = new Form { Text = "ستون ها", StartPosition = FormStartPosition.CenterParent, Size = new Size(300, 400), RightToLeft = RightToLeft.Yes })
-            {
-                var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
-                var ok = new Button { Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-                foreach (DataGridViewColumn column in Columns)
-                    list.Items.Add(column.HeaderText, column.Visible);
-                dialog.Controls.Add(list);
-                dialog.Controls.Add(ok);
-                dialog.AcceptButton = ok;
-                if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
-                    return;
-                for (int i = 0; i < Columns.Count; i++)
-                    Columns[i].Visible = list.GetItemChecked(i);
-            }
-        }
-
-        /// <summary>From now on the grid tells its screen each time its rows are bound (OnListChanged), so that it shows their totals.</summary>
-        public void AlarmForm()
-        {
-            TellsListChanges = true;
-        }
-
-        /// <summary>Spreads the width given over the shown columns, each keeping its share.</summary>
-        public void ProportionalColumns(double width)
-        {
-            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
-            double total = shown.Sum(c => (double)c.Width);
-            foreach (var column in shown)
-                column.Width = Math.Max(column.MinimumWidth, (int)(width * column.Width / total));
-        }
-
         public class GridRecordCell
         {
             public GridRecordCell(object value) { Value = value; }
@@ -2989,10 +2992,10 @@ namespace Elsanex
             private readonly NewAmin8DataGridView grid;
             public GridView(NewAmin8DataGridView grid) { this.grid = grid; }
 
-            /// <summary>The current cell; null when the grid has none.</summary>
+            /// <summary>The state of the current cell; a grid with no current cell (no rows) has none edited and none in error.</summary>
             public GridViewCell CurrentCell
             {
-                get { return grid.CurrentCell == null ? null : new GridViewCell(grid.CurrentCell); }
+                get { return new GridViewCell(grid.CurrentCell); }
             }
         }
 
@@ -3000,8 +3003,9 @@ namespace Elsanex
         {
             private readonly DataGridViewCell cell;
             public GridViewCell(DataGridViewCell cell) { this.cell = cell; }
-            public bool IsInEdit { get { return cell.IsInEditMode; } }
-            public bool HasErrors { get { return !string.IsNullOrEmpty(cell.ErrorText) || !string.IsNullOrEmpty(cell.OwningRow.ErrorText); } }
+            public bool IsInEdit { get { return cell != null && cell.IsInEditMode; } }
+            public bool HasErrors { get { return cell != null && (!string.IsNullOrEmpty(cell.ErrorText) || !string.IsNullOrEmpty(cell.OwningRow.ErrorText)); } }
+        }
 
         // imports: the grid's look (whole rows picked, rows not added or deleted by hand) and its columns following its list
         public void Script_DisplayGridSetting()
@@ -3123,6 +3127,7 @@ namespace Elsanex
             if (Columns.Contains(name))
                 return;
             Columns.Add(new DataGridViewButtonColumn { Name = name, HeaderText = name, Text = name, UseColumnTextForButtonValue = true, Width = width });
+        }
 
         // sales: the loss/waste report turns its columns' sorting off once they are laid out
         /// <summary>Columns no longer sort when their header is clicked; with programmatic, the screen may still sort them.</summary>
