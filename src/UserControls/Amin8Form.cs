@@ -3313,7 +3313,7 @@ namespace Elsanex
         public Label lblPageNumber { get; set; }
 
         // change-piece report: the screen's settings for its opening mode, with its messages
-        public ClsCurrentSetrr Setrr { get; set; }
+        public ClsCurrentSetrr Setrr { get { return CurrentSetrr; } set { CurrentSetrr = value; } }
 
         public void SetSettings(ClsCurrentSetrr setrr)
         {
@@ -4877,6 +4877,422 @@ namespace Elsanex
         {
             return UserControls.UCMessageBox.Show(message.GetDescription(), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
         }
+
+        // whrep: stock price list: the fields its search offers, the current record, the control the focus leaves
+        // the grid for, and the key of its DotNetBar controls
+        /// <summary>The names of the fields the screen's search offers, in the order added.</summary>
+        protected List<string> SearchStack { get; } = new List<string>();
+
+        protected void AddToSearchStack(string fieldName)
+        {
+            if (!SearchStack.Contains(fieldName))
+                SearchStack.Add(fieldName);
+        }
+
+        /// <summary>The index of the current row of the screen's grid (-1 with none).</summary>
+        protected int CurrentRecordPosition
+        {
+            get { var grid = ScreenGrid(); return grid == null || grid.CurrentRow == null ? -1 : grid.CurrentRow.Index; }
+        }
+
+        /// <summary>The screen's cancel button where it has one (else the screen): the focus goes there to end a grid's edit.</summary>
+        protected Control btnCancel
+        {
+            get { return Controls.Find("btnCancel", true).FirstOrDefault() ?? this; }
+        }
+
+        public string LicenseKey { get; set; }
+
+        // whrep: goods tree report: the name a screen is open under, the screen marked to be checked again, the view it lists
+        /// <summary>The name the screen is open under in the main window.</summary>
+        protected string GetExistFormName(Form screen)
+        {
+            return screen.Name;
+        }
+
+        /// <summary>The name of the screen marked to be checked again (its list holds nothing chosen).</summary>
+        public string CheckFormName { get; private set; }
+
+        protected void SetCheckForm(string name)
+        {
+            CheckFormName = name;
+        }
+
+        /// <summary>The name of what the screen lists (the screen's name).</summary>
+        protected string ViewName
+        {
+            get { return Name; }
+        }
+
+        // floating-level type picker: the screen's fonts, its grid task, binding, search text and closing
+        public System.Drawing.Font Yekan { get; set; }
+        public System.Drawing.Font YekanBold { get; set; }
+        public System.Drawing.Font ariaBold { get; set; }
+
+        /// <summary>What the screen's grids hand on to it (Enter typed in a grid).</summary>
+        protected GridTask task { get { return gridTask ?? (gridTask = new GridTask()); } }
+        private GridTask gridTask;
+
+        /// <summary>Makes the grid hand its keys on to the screen's task.</summary>
+        protected void DoChangeTask(NewAmin8DataGridView grid)
+        {
+            grid.RegisterTask(task, GridConfigurationLocations.LocalXML);
+        }
+
+        /// <summary>Shows the list's rows in the grid.</summary>
+        protected void fetchDg<T>(DataGridView grid, Amin8BindingList<T> list)
+        {
+            grid.DataSource = list;
+        }
+
+        /// <summary>Shows the grids again after their rows changed.</summary>
+        protected void DoNotify(bool reload)
+        {
+            foreach (DataGridView grid in AllControls(this).OfType<DataGridView>())
+                grid.Refresh();
+        }
+
+        /// <summary>Prints the grid's rows under the title (preview: in the report window first).</summary>
+        protected void PrintGrid(DataGridView grid, string title, bool preview)
+        {
+            DoPrint_DGV(preview, grid);
+        }
+
+        /// <summary>Closes the screen with nothing chosen.</summary>
+        protected void CancelForm()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>Whether moving to another row selects it.</summary>
+        protected bool isChangeRowSelect;
+
+        /// <summary>The text last searched for through a search label of the screen.</summary>
+        public string searchFullName { get; set; }
+
+        // credit standing of accounts: the look the designer gives, the screen's fetch, and its list's columns
+        public bool AutoCloseWindow { get; set; }
+        public bool AutoSaveToINI { get; set; }
+        public bool CanResizeFrm { get; set; }
+        public bool DrawMainTitle { get; set; }
+        public bool ShowUserAccount { get; set; }
+        public bool TabOrded { get; set; }
+
+        /// <summary>How the screen reads its rows; null until the screen has set it up.</summary>
+        protected Action Fetch { get; set; }
+
+        /// <summary>The signed-in user, the database connection and the user's key settings.</summary>
+        protected ProgramReference ProRefrence
+        {
+            get { return programReference ?? (programReference = new ProgramReference(CurrentUser, db)); }
+        }
+        private ProgramReference programReference;
+
+        /// <summary>The checks the screen's keys go through.</summary>
+        protected KeySecurity ProSecurtystm { get; } = new KeySecurity();
+
+        public class KeySecurity
+        {
+            public bool IsNumeric(object value)
+            {
+                return ClsMain.IsNumeric(value);
+            }
+
+            /// <summary>Lets go the key setting read last (nothing is held on a machine of its own).</summary>
+            public void ReleaseKey()
+            {
+            }
+        }
+
+        /// <summary>The text as a value of the type of T's property (of its underlying type when nullable).</summary>
+        protected static object ConverterStrToEntitiType(string propertyName, string text, Type type)
+        {
+            Type propertyType = type.GetProperty(propertyName).PropertyType;
+            return Convert.ChangeType(text, Nullable.GetUnderlyingType(propertyType) ?? propertyType);
+        }
+
+        /// <summary>The columns of a voucher list: none beyond those the row type gives.</summary>
+        protected static readonly List<ClsColumnProperties> ClsCol__Sanad = new List<ClsColumnProperties>();
+
+        /// <summary>Shows the list in the grid with a column for each property of T (those given first), and hands the
+        /// screen's ColPro__Name fields the column of each property.</summary>
+        protected void SetdataGridView<T>(NewAmin8DataGridView grid, Amin8BindingList<T> list, List<ClsColumnProperties> columns)
+        {
+            grid.AutoGenerateColumns = false;
+            foreach (var property in typeof(T).GetProperties())
+            {
+                var given = columns.FirstOrDefault(c => c.DataPropertyName == property.Name);
+                var column = new DataGridViewTextBoxColumn { Name = property.Name, DataPropertyName = property.Name, HeaderText = given != null ? given.HeaderText : ClsMain.GetResourceStr(property.Name) };
+                grid.Columns.Add(column);
+                grid.AListPropertyName.Add(new KeyValuePair<string, Type>(property.Name, property.PropertyType));
+                var field = GetType().GetField("ColPro__" + property.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (field != null && field.FieldType == typeof(ClsColumnProperties))
+                    field.SetValue(this, new ClsColumnProperties(column, property));
+            }
+            grid.DataSource = list;
+        }
+
+        /// <summary>Lets go the list reader of that name that another screen left open; the lists here read their
+        /// rows at once and keep no reader open, so there is none to let go.</summary>
+        protected void DeleteControler(string name)
+        {
+        }
+
+        // customers of a marketer, agents' report: the base-form members those lists use
+        /// <summary>Binds a key (and a modifier: ControlKey, ShiftKey, Menu) to the action.</summary>
+        protected void DefineKey(Keys key, Action action)
+        {
+            AddKey(key, action);
+        }
+
+        protected void DefineKey(Keys modifier, Keys key, Action action)
+        {
+            Keys mod = modifier == Keys.ControlKey ? Keys.Control : modifier == Keys.ShiftKey ? Keys.Shift : modifier == Keys.Menu ? Keys.Alt : modifier;
+            AddKey(mod | key, action);
+        }
+
+        /// <summary>The user and the screen's settings under the names these lists give them.</summary>
+        protected user currentUsers
+        {
+            get { return CurrentUser; }
+        }
+
+        private ScreenPrintSetting printSetting;
+
+        protected ScreenPrintSetting esetrrMain
+        {
+            get { return printSetting ?? (printSetting = new ScreenPrintSetting(this)); }
+        }
+
+        /// <summary>The window the screen goes back to when it closes: its owner, else the main window.</summary>
+        protected Form BaseParent
+        {
+            get { return Owner ?? MdiParent ?? (Form)Global.gMainForm ?? this; }
+        }
+
+        protected Form MDI_Parent
+        {
+            get { return MdiParent ?? Global.gMainForm; }
+        }
+
+        /// <summary>The action of a bar button's tag: the index of the screen's bound keys, in the order bound.</summary>
+        protected Action GetActionByInt(int id, object args)
+        {
+            return id >= 0 && id < hotkeys.Count ? hotkeys.Values.ElementAt(id) : null;
+        }
+
+        private TopCalculator topCalculator;
+
+        /// <summary>The panel at the top of a list that shows the search and its sum; its Clear button drops the search.</summary>
+        protected TopCalculator TopCalculatorControl
+        {
+            get
+            {
+                if (topCalculator == null)
+                {
+                    topCalculator = new TopCalculator { Dock = DockStyle.Top };
+                    Controls.Add(topCalculator);
+                }
+                return topCalculator;
+            }
+        }
+
+        /// <summary>The last day the list's rows are read up to (today).</summary>
+        protected DateTime DateTimePickerDateTo { get; set; } = DateTime.Today;
+
+        /// <summary>The floating level the list's rows are at.</summary>
+        protected EnLevelAfloat ExpLevel { get; set; }
+
+        /// <summary>The code and the title of what the list is about (the agent's), for its query and report.</summary>
+        protected decimal ExpF_Code { get; set; }
+
+        protected string ExpF_Title
+        {
+            get { return Text; }
+        }
+
+        /// <summary>The file a grid's columns (or a tree's) are kept in for this screen: the pattern's {0} is the screen's name.</summary>
+        public string GetDgvTemplatePath(string pattern)
+        {
+            return System.IO.Path.Combine(ScreenPrintSetting.TemplateFolder, string.Format(pattern, Name) + ".dgv.txt");
+        }
+
+        public string GetTvTemplatePath(string pattern)
+        {
+            return System.IO.Path.Combine(ScreenPrintSetting.TemplateFolder, string.Format(pattern, Name) + ".tv.txt");
+        }
+
+        /// <summary>Lays the screen's grids' columns as a template file the user picks says.</summary>
+        protected void SetGridTemplate_FromFileTxt()
+        {
+            using (var dialog = new OpenFileDialog { Filter = "Text|*.txt" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                foreach (var grid in AllControls(this).OfType<NewAmin8DataGridView>())
+                    grid.GetColumnsByFilePath(dialog.FileName);
+            }
+        }
+
+        // goods attributes, fish food coefficients: their messages, keys, status and plain SQL
+        /// <summary>Shows the text in the program's message box; the answer given.</summary>
+        public DialogResult showMessage(string text, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.Information,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            return UserControls.UCMessageBox.Show(text, Text, buttons, icon, defaultButton);
+        }
+
+        /// <summary>The screen's messages by key (ClsMain.resx), read in the culture ci.</summary>
+        protected static readonly System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Elsanex.ClsMain", typeof(ClsMain).Assembly);
+
+        protected System.Globalization.CultureInfo ci
+        {
+            get { return System.Globalization.CultureInfo.CurrentUICulture; }
+        }
+
+        private UserControls.ScreenMessageBox screenMessageBox;
+
+        /// <summary>The screen's message box, which keeps the answer to its last question.</summary>
+        protected UserControls.ScreenMessageBox msg
+        {
+            get { return screenMessageBox ?? (screenMessageBox = new UserControls.ScreenMessageBox()); }
+        }
+
+        private FormStatus? status;
+
+        /// <summary>What the screen is doing: what it was opened for (pESetrr) until the screen sets it.</summary>
+        public FormStatus Status
+        {
+            get
+            {
+                if (status.HasValue)
+                    return status.Value;
+                switch (pESetrr)
+                {
+                    case EnSetrr.Edit:
+                    case EnSetrr.EditParticular:
+                        return FormStatus.Edit;
+                    case EnSetrr.Delete:
+                    case EnSetrr.DeleteParticular:
+                        return FormStatus.Delete;
+                    case EnSetrr.ViewOnly:
+                    case EnSetrr.Browse:
+                    case EnSetrr.Show:
+                        return FormStatus.View;
+                    default:
+                        return FormStatus.New;
+                }
+            }
+            set { status = value; }
+        }
+
+        /// <summary>The keys of a screen's input boxes: Enter and Down go on to the next box, Up back to the one before.</summary>
+        protected void defineFunctionKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Down || e.KeyCode == Keys.Up)
+            {
+                SelectNextControl(ActiveControl, e.KeyCode != Keys.Up, true, true, true);
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        /// <summary>The screen's plain SQL on the program's database.</summary>
+        protected DataBaseControlers.DataHelper dataHelper
+        {
+            get { return DataBaseControlers.DataHelper.Default; }
+        }
+
+        /// <summary>Records what the user did on the screen (its title and a link to it); whether it was recorded.</summary>
+        protected bool DoEvent(user pUser, EnSetrr setrr, string text, string link)
+        {
+            if (pUser == null)
+                return false;
+            pUser.RememberLasrAction(setrr.ToString(), link, setrr.ToString(), Text + " " + text, "");
+            return true;
+        }
+
+        // imports: a field's keys: Up goes to the field before, Enter or Down to the field after, Escape leaves
+        protected void AddKeyEvent(Control control, Action pre, Action next, Action exit)
+        {
+            control.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Up) pre();
+                else if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Down) next();
+                else if (e.KeyCode == Keys.Escape) exit();
+            };
+        }
+        // phone book import: the texts of its messages
+        protected const string myWaning = "لطفا موارد زیر را بررسی کنید :" + "\r\n";
+        protected const string myWaningText = "هشدار";
+        protected const string StrSave = "تعداد";
+        protected const string myRecord = "رکورد";
+        protected const string myPlease = "ذخیره شد";
+        protected const string StrHaveNoErrorValidation = "ایرادی در اطلاعات وجود ندارد";
+
+        // sales: the loss/waste report's print of its grid: the team whose column layout the grid keeps, the
+        // screen's title, and the columns and sort fields the print offers
+        public int ETeam { get; set; }
+
+        /// <summary>The screen's title, as a print heads its pages with it.</summary>
+        protected Label lblTitle
+        {
+            get { return new Label { Text = Text }; }
+        }
+
+        /// <summary>Whether every column is offered checked for the print.</summary>
+        protected bool AllSelectColumns_Print { get; set; }
+
+        /// <summary>The fields the print may sort on, with their captions.</summary>
+        protected System.Collections.Specialized.NameValueCollection SortItems { get; } = new System.Collections.Specialized.NameValueCollection();
+
+        /// <summary>The columns offered for the print: "1,caption" (checked) or "0,caption", joined with ':'.</summary>
+        protected string StringPrint_ColumnsSelect { get; set; }
+
+        /// <summary>Binds the key to an action that prints with or without a preview: the key prints at once.</summary>
+        public void ColumnKeyDefinition(Keys key, string methodName, string title, Action<bool> action, object tag)
+        {
+            ColumnKeyDefinition(key, methodName, title, () => action(false), tag);
+        }
+    }
+
+    /// <summary>A list's print settings: the copies printed, the folder the reports are mailed from, and its screen.</summary>
+    public class ScreenPrintSetting
+    {
+        public ScreenPrintSetting(Amin8Form screen)
+        {
+            Screen = screen;
+        }
+
+        public Amin8Form Screen { get; private set; }
+
+        public int TedadChapBargeha { get; set; } = 1;
+
+        public static string TemplateFolder
+        {
+            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Templates"); }
+        }
+
+        public string GetDirectoryMailRoot()
+        {
+            string folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Mail");
+            System.IO.Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+
+    /// <summary>The search panel at the top of a list: the search and its sum, and the button that clears them.</summary>
+    public class TopCalculator : Panel
+    {
+        public TopCalculator()
+        {
+            Height = 26;
+            ClearButton = new Button { Text = "پاک کردن", Dock = DockStyle.Left, Width = 80 };
+            Controls.Add(ClearButton);
+        }
+
+        public Button ClearButton { get; private set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

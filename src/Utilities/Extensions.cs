@@ -290,6 +290,118 @@ namespace Utilities
 
         /// <summary>The number rounded to two decimals, with thousands separators and no trailing zeros.</summary>
         public static string FormatedRoundedData(this double value) => Math.Round(value, 2).ToString("#,##0.##");
+
+        // customers of a marketer, agents' report
+        /// <summary>The value as a whole number (a bar button's tag; -1 for none).</summary>
+        public static int EnToInt32(this object value) => value == null ? -1 : ToInt(value);
+
+        /// <summary>The enum value's description (its name where it has none).</summary>
+        public static string EnDescription(this Enum value) => value.GetDescription();
+
+        /// <summary>The items mapped, or null for no list (a level not chosen stays null).</summary>
+        public static System.Collections.Generic.List<TResult> NullOrNotNull<T, TResult>(this System.Collections.Generic.List<T> list, Func<T, TResult> map) => list == null ? null : list.Select(map).ToList();
+
+        // goods exit slip dialog
+        /// <summary>The table's rows as items, each property set from the column of its name (where the row holds a value).</summary>
+        public static System.Collections.Generic.List<T> ToList<T>(this System.Data.DataTable table) where T : new()
+        {
+            var properties = typeof(T).GetProperties().Where(p => p.CanWrite && table.Columns.Contains(p.Name)).ToList();
+            return table.Rows.Cast<System.Data.DataRow>().Select(row =>
+            {
+                var item = new T();
+                foreach (var p in properties)
+                    if (row[p.Name] != DBNull.Value)
+                        p.SetValue(item, Convert.ChangeType(row[p.Name], Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType, CultureInfo.InvariantCulture), null);
+                return item;
+            }).ToList();
+        }
+
+        // goods attributes, fish food coefficients: a typed number, the digits of a code, and a number with its separators
+        /// <summary>The number in the text (Persian digits and thousands separators read); 0 for an empty text. A text
+        /// that is no number throws a FormatException.</summary>
+        public static double ToDouble(this string text)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return 0;
+            decimal value;
+            if (!ClsNumber.TryParse(text, out value))
+                throw new FormatException("'" + text + "' is not a number.");
+            return (double)value;
+        }
+
+        /// <summary>The Latin digits of the text, without separators or other signs ("0" when it holds none).</summary>
+        public static string GetValidNumber(this string text)
+        {
+            string digits = new string(ClsNumber.ToLatinDigits(text ?? "").Where(char.IsDigit).ToArray());
+            return digits.Length == 0 ? "0" : digits;
+        }
+
+        /// <summary>A whole number's text with the separator between each three digits ("1234567" gives "1,234,567");
+        /// a text that is no whole number comes back as it is.</summary>
+        public static string AddDigitSeparatorString(this string text, string separator)
+        {
+            string s = text ?? "";
+            string sign = s.StartsWith("-") ? "-" : "";
+            string digits = s.Substring(sign.Length);
+            if (digits.Length == 0 || !digits.All(char.IsDigit))
+                return s;
+            var sb = new System.Text.StringBuilder();
+            for (int i = 0; i < digits.Length; i++)
+            {
+                if (i > 0 && (digits.Length - i) % 3 == 0)
+                    sb.Append(separator);
+                sb.Append(digits[i]);
+            }
+            return sign + sb;
+        }
+
+        // imports: a count as text, a condition as a function, and a grid column taking its settings
+        public static string ToStringExtInt(int value) => value.ToString();
+
+        public static Func<T, bool> GetFuncByExprassion<T>(System.Linq.Expressions.Expression<Func<T, bool>> condition) => condition.Compile();
+
+        /// <summary>
+        /// The column takes the settings' caption, width, place, format and cell colours (a grid that has no such column
+        /// takes none). The import screens mark every column they caption and size as not Visible, so that flag is not applied.
+        /// </summary>
+        public static void SetProp(this DataGridViewColumn column, ClsColumnProperties settings)
+        {
+            if (column == null)
+                return;
+            column.HeaderText = settings.Caption;
+            column.Width = Math.Max(settings.Width, column.MinimumWidth);
+            if (column.DataGridView != null && settings.DisplayIndex >= 0 && settings.DisplayIndex < column.DataGridView.Columns.Count)
+                column.DisplayIndex = settings.DisplayIndex;
+            column.DefaultCellStyle.Format = settings.Format ?? "";
+            column.DefaultCellStyle.BackColor = settings.CellStyles.Style.BackColor;
+            column.DefaultCellStyle.ForeColor = settings.CellStyles.Style.ForeColor;
+        }
+
+        // barcode import: a column shown with its hint, and a panel's typing language
+        public static void MyColumnVisible(this DataGridViewColumn column, Form screen, string hint)
+        {
+            if (column == null)
+                return;
+            column.Visible = true;
+            column.ToolTipText = hint;
+        }
+
+        public static void MyColumnVisible(this DataGridViewColumn column, EnSetrr setrr, DataBaseControlers.user currentUser, string hint)
+        {
+            MyColumnVisible(column, (Form)null, hint);
+        }
+
+        /// <summary>Typing in the control uses the keyboard of the culture's language, where the machine has one.</summary>
+        public static void SwitchCulture(this Control control, string culture)
+        {
+            string language = new CultureInfo(culture).TwoLetterISOLanguageName;
+            foreach (System.Windows.Forms.InputLanguage input in System.Windows.Forms.InputLanguage.InstalledInputLanguages)
+                if (input.Culture.TwoLetterISOLanguageName == language)
+                {
+                    System.Windows.Forms.InputLanguage.CurrentInputLanguage = input;
+                    return;
+                }
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>
