@@ -16,7 +16,7 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public string NameCala { get; set; }
         public int NumberCala { get; set; }
         public int NumberTax { get; set; }
-        public long ParentID { get; set; }
+        public string ParentID { get; set; }
         public int PriceTaxLogic { get; set; }
         public int PriceUCalaCurren { get; set; }
         public string Santimetr { get; set; }
