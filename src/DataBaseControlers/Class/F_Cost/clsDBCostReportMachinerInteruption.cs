@@ -39,21 +39,10 @@ namespace DataBaseControlers.Class.F_Cost
             }
         }
 
-        /// <summary>The rows whose property (its text) contains, equals, does not contain or does not equal the text.</summary>
+        /// <summary>The rows whose property matches the text by the operand (the screens' shared grid filter).</summary>
         public Expression<Func<clsDBCostReportMachinerInteruption, bool>> filterMethod(string propertyName, string filterString, global::Utilities.FilterOperand filterOperand)
         {
-            var property = typeof(clsDBCostReportMachinerInteruption).GetProperty(propertyName);
-            if (property == null)
-                return null;
-            Func<clsDBCostReportMachinerInteruption, string> text = z => Convert.ToString(property.GetValue(z, null)) ?? "";
-            switch (filterOperand)
-            {
-                case global::Utilities.FilterOperand.Contains: return z => text(z).Contains(filterString);
-                case global::Utilities.FilterOperand.NoContains: return z => !text(z).Contains(filterString);
-                case global::Utilities.FilterOperand.Equal: return z => text(z) == filterString;
-                case global::Utilities.FilterOperand.NoEqual: return z => text(z) != filterString;
-                default: return null;
-            }
+            return ServiceControlers.FilterDynamically.filterMethod<clsDBCostReportMachinerInteruption>(propertyName, filterString, filterOperand);
         }
     }
 }

@@ -16,6 +16,20 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string supply_name { get; set; }
         public string VENDORNAME1 { get; set; }
         public clsViewFactorHeaderGovTaxe() { }
+
+        private readonly user currentUser;
+
+        /// <summary>The headers read for this user.</summary>
+        public clsViewFactorHeaderGovTaxe(user pCurrentUser)
+        {
+            currentUser = pCurrentUser;
+        }
+
+        /// <summary>The rows whose property matches the text by the operand (the screens' shared grid filter).</summary>
+        public System.Linq.Expressions.Expression<Func<clsViewFactorHeaderGovTaxe, bool>> filterMethod(string propertyName, string filterString, global::Utilities.FilterOperand filterOperand)
+        {
+            return ServiceControlers.FilterDynamically.filterMethod<clsViewFactorHeaderGovTaxe>(propertyName, filterString, filterOperand);
+        }
     }
 
     public partial class clsViewFactorKharidForosh
