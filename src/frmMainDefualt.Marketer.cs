@@ -75,12 +75,18 @@ namespace Elsanex
                         dialog.UcLevel.VLevelAfloat1 ?? new DataBaseControlers.ViewLevelAfloat(), dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3, default(ApplyAvamelType));
                 }
             });
-            // the goods exit slip report's dialog: the report's rows of the account, invoice and days, or of a saved report's number
+            // the goods exit slip report's dialog (the saved slips of the account, invoice and days, or of a report's number),
+            // then the report of the slips' goods groups and visitors (the dialog closes itself once it has read the slips)
             AddScreen(mnuMarketer, "گزارش برگ خروج کالا", () =>
             {
                 using (var dialog = new Menu__Marketer.Report.ReportBargKhoroj.frmGet_ReportBargKhorojKala(EnSetrr.Browse, Program.User))
+                {
                     dialog.ShowDialog();
-                return null;
+                    if (dialog.DtSelected == null || dialog.DtSelected.Rows.Count == 0)
+                        return null;
+                    return new Menu__Marketer.Report.ReportBargKhoroj.Frm_ReportBargKhorojKala(EnSetrr.Browse, Program.User, dialog.ListReportID, dialog.AzTarikh, dialog.TaTarikh,
+                        dialog.ListViewFactorAmaliat, 0, "", dialog.CodeHesab, dialog.NameHesab, dialog.ListIDLevel1, dialog.ListIDLevel2, dialog.ListIDLevel3);
+                }
             });
             AddScreen(mnuMarketer, "جزء الگوی پورسانت", () => new frmAddEditPorsantPatternDetail("جزء الگوی پورسانت", FormState.Add, Program.User, EnSetrr.Add,
                 new DataBaseControlers.Amin8BindingList<DataBaseControlers.ViewPorsantDetail>()));

@@ -2091,3 +2091,14 @@ CREATE TABLE [dbo].[ViewReportBargKhorojKala] ([ID] INT IDENTITY(1,1) NOT NULL P
 GO
 ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [CheckArchive] INT NOT NULL DEFAULT 0
 GO
+-- market: the invoice lines on goods exit slips, invoice headers and lines, their warehouses, and the goods subgroups
+CREATE TABLE [dbo].[ViewReportBargKhorojFactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ReportBargKhorojKalaID] INT NOT NULL DEFAULT 0, [ReportBargKhorojKhadamatID] INT NOT NULL DEFAULT 0, [FactorHeaderID] DECIMAL(18,0) NOT NULL DEFAULT 0, [FactorVisitorCode] BIGINT NOT NULL DEFAULT 0, [FactorVisitorName] NVARCHAR(100) NULL, [FactorRanandeCode] BIGINT NOT NULL DEFAULT 0, [FactorRanandName] NVARCHAR(100) NULL, [StuffGroupID] BIGINT NOT NULL DEFAULT 0, [StuffGroupCode] BIGINT NOT NULL DEFAULT 0, [StuffGroupName] NVARCHAR(100) NULL, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [MasterID] BIGINT NOT NULL DEFAULT 0, [MasterName] NVARCHAR(100) NULL, [ReportBargKhorojKalaSortIndex] INT NOT NULL DEFAULT 0, [BesteCount] DECIMAL(18,3) NOT NULL DEFAULT 0, [Count1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor_Header] ([Factor_Header_Id] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Code] NVARCHAR(20) NULL, [Factor_Date] NVARCHAR(10) NULL, [Factor_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [Factor_Price] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor__Amaliat] ([Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Header_Id] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Warhouse] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL DEFAULT 0, [WarhouseCode] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[SubGroupOfSubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [SubGroupID] BIGINT NOT NULL DEFAULT 0, [SubSubGroupID] BIGINT NOT NULL DEFAULT 0)
+GO

@@ -1329,6 +1329,64 @@ namespace Elsanex
             {
                 return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new GridExRow(r)).ToList();
             }
+
+            // goods exit slip report: the grid's rows, current row and choice as a Janus grid's screen sees them
+            public int RowCount { get { return grid.RowsCount(); } }
+            public GridExRootTable RootTable { get { return new GridExRootTable(grid); } }
+            public GridExSelectedItems SelectedItems { get { return new GridExSelectedItems(grid); } }
+            public GridExRow GetRow() { return grid.CurrentRow == null ? null : new GridExRow(grid.CurrentRow); }
+            public void MoveFirst() { grid.MoveFirst(); }
+            public void MoveLast() { grid.MoveLast(); }
+            public void MoveNext() { grid.MoveTo(grid.CurrentRowIndex + 1); }
+            public void Select() { grid.Select(); }
+        }
+
+        public class GridExRootTable
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExRootTable(NewAmin8DataGridView grid) { this.grid = grid; }
+            public GridExRootColumns Columns { get { return new GridExRootColumns(grid); } }
+        }
+
+        public class GridExRootColumns
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExRootColumns(NewAmin8DataGridView grid) { this.grid = grid; }
+            /// <summary>The column of that name or field (a name the grid has none of: one that changes nothing).</summary>
+            public GridExRootColumn this[string name]
+            {
+                get { return new GridExRootColumn(grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == name || c.DataPropertyName == name)); }
+            }
+        }
+
+        public class GridExRootColumn
+        {
+            private readonly DataGridViewColumn column;
+            public GridExRootColumn(DataGridViewColumn column) { this.column = column; }
+            /// <summary>Whether a click on the column's header sorts it (and shows the sort arrow).</summary>
+            public bool SortIndicatorVisible
+            {
+                get { return column != null && column.SortMode != DataGridViewColumnSortMode.NotSortable; }
+                set { if (column != null) column.SortMode = value ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable; }
+            }
+        }
+
+        /// <summary>The rows chosen in the grid (its selected rows).</summary>
+        public class GridExSelectedItems
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExSelectedItems(NewAmin8DataGridView grid) { this.grid = grid; }
+            public int Count { get { return grid.SelectedRows.Count; } }
+            public void Clear() { grid.ClearSelection(); }
+            public void Add(GridExRow row) { if (row != null) row.Row.Selected = true; }
+            public bool Contains(GridExRow row) { return row != null && row.Row.Selected; }
+            public void ClearAndAddRangeGridEXRows(IEnumerable<GridExRow> rows)
+            {
+                grid.ClearSelection();
+                foreach (var row in rows)
+                    row.Row.Selected = true;
+            }
+            public List<int> GetIndexesList() { return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList(); }
         }
 
         public class GridExColumns
@@ -1369,6 +1427,8 @@ namespace Elsanex
             public object DataRow { get { return row.DataBoundItem; } }
             /// <summary>The row's check mark (kept on the row).</summary>
             public bool IsChecked { get { return Equals(row.Tag, true); } set { row.Tag = value; } }
+            public DataGridViewRow Row { get { return row; } }
+            public int RowIndex { get { return row.Index; } }
         }
 
         // cash and cheques per person
@@ -2775,6 +2835,63 @@ namespace Elsanex
         public void AlarmForm()
         {
             TellsListChanges = true;
+        }
+
+        // goods exit slip report: the rows bound, their sums, sort and columns, and the grid as a Janus grid's screen sees it
+        /// <summary>The grid as the screens written for a Janus grid see it.</summary>
+        public GridExView DataGridEX
+        {
+            get { return getGridEx(); }
+        }
+
+        /// <summary>The list the grid shows (through its binding source where it has one).</summary>
+        public System.Collections.IList List
+        {
+            get
+            {
+                var source = DataSource as BindingSource;
+                return (source != null ? source.List : DataSource as System.Collections.IList) ?? new object[0];
+            }
+        }
+
+        /// <summary>Shows the rows of the list and tells the screen they were read (AfterFetch).</summary>
+        public void fetch(object rows, bool isLoad)
+        {
+            DataSource = rows;
+            DoDVListChang(Utilities.EnGridSummaryCall.AfterFetch);
+        }
+
+        /// <summary>Asks the screen for the sums of the rows shown.</summary>
+        public void GetSummaryValue()
+        {
+            DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>The columns' settings the screen added to the grid.</summary>
+        public List<Utilities.ClsColumnProperties> PublicColumnProperties { get; } = new List<Utilities.ClsColumnProperties>();
+
+        /// <summary>Lays the columns the settings give (each a column's settings or a list of them) in the grid.</summary>
+        public void SetProperties(params object[] properties)
+        {
+            DataGridView grid = this;
+            foreach (var property in properties.SelectMany(p => p is System.Collections.IEnumerable ? ((System.Collections.IEnumerable)p).Cast<object>() : new[] { p }).OfType<Utilities.ClsColumnProperties>())
+                property.SetColumns(ref grid);
+        }
+
+        private string sortString;
+
+        /// <summary>The order of the rows ("Property asc|desc"); setting it sorts the bound list.</summary>
+        public string SortString
+        {
+            get { return sortString; }
+            set
+            {
+                sortString = value;
+                var source = DataSource is BindingSource ? ((BindingSource)DataSource).DataSource : DataSource;
+                var sort = source == null || string.IsNullOrEmpty(value) ? null : source.GetType().GetMethod("Sort", new[] { typeof(string) });
+                if (sort != null)
+                    sort.Invoke(source, new object[] { value });
+            }
         }
 
         /// <summary>Spreads the width given over the shown columns, each keeping its share.</summary>

@@ -298,6 +298,13 @@ namespace Utilities
         /// <summary>The items mapped, or null for no list (a level not chosen stays null).</summary>
         public static System.Collections.Generic.List<TResult> NullOrNotNull<T, TResult>(this System.Collections.Generic.List<T> list, Func<T, TResult> map) => list == null ? null : list.Select(map).ToList();
 
+        // goods exit slip report: a screen's tag, and empty values
+        public static void SetTag(this Control control, object tag) => control.Tag = tag;
+
+        public static bool IsNullOrTextBoxEmpty(this TextBox box) => box == null || box.Text.Trim().Length == 0;
+
+        public static bool IsNullOrEmpty(this object value) => value == null || value is DBNull || (value as string) == "";
+
         // goods exit slip dialog
         /// <summary>The table's rows as items, each property set from the column of its name (where the row holds a value).</summary>
         public static System.Collections.Generic.List<T> ToList<T>(this System.Data.DataTable table) where T : new()

@@ -33,6 +33,9 @@ namespace Elsanex.Tests
             }
         }
 
+        static object Field(object screen, string name) =>
+            screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+
         [Fact]
         public void MarketerCustomersListShowsEachCustomerOfTheVisitorWithWhatIsLeftOfItsInvoices()
         {
@@ -77,7 +80,7 @@ namespace Elsanex.Tests
         }
     
         [Fact]
-        public void GoodsExitSlipDialogReadsTheRowsOfTheSavedReportNumberedWithTheirInvoicesTotals()
+        public void GoodsExitSlipReportSumsThePacksAndCountsOfTheSlipsLinesPerGoodsGroupAndPerVisitor()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -85,6 +88,10 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("INSERT INTO ViewReportBargKhorojKala (ReportID, PersonalCode, FactorCode, FactorDate, CodeTitleA, TitleAb) VALUES ({0}, 0, {1}, '1399/05/01', {2}, 'مسیر')",
                         r.Report, r.Factor, r.Title);
                 db.ExecuteCommand("INSERT INTO ViewFactorAmaliat (R_F, yearkotaz, sh_F, kts, N_P, Hs_C, Price_Factor) VALUES (95001, 1399, '0000009501', 0, 0, 0, 250000)");
+                foreach (var l in new[] { new { Report = 71, Group = 10L, Visitor = 601L, Beste = 2m, Count = 24.0 }, new { Report = 71, Group = 10L, Visitor = 601L, Beste = 3m, Count = 36.0 },
+                    new { Report = 71, Group = 11L, Visitor = 602L, Beste = 5m, Count = 5.0 }, new { Report = 99, Group = 10L, Visitor = 601L, Beste = 7m, Count = 7.0 } })
+                    db.ExecuteCommand("INSERT INTO ViewReportBargKhorojFactor (ReportBargKhorojKalaID, ReportBargKhorojKhadamatID, FactorVisitorCode, FactorVisitorName, StuffGroupID, StuffGroupCode, StuffGroupName, BesteCount, Count1) " +
+                        "VALUES ({0}, {0}, {1}, {2}, {3}, {3}, {4}, {5}, {6})", l.Report, l.Visitor, "ویزیتور " + l.Visitor, l.Group, "گروه " + l.Group, l.Beste, l.Count);
             }
             using (var main = Program.Start("admin", "admin"))
             {
@@ -114,6 +121,16 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "0000009501", "0000009502" }, rows.Select(r => (string)r["FactorCode"]));
                 Assert.Equal(new[] { 250000m, 0m }, rows.Select(r => (decimal)r["Jam"]));
                 Assert.Equal("مسیر ", shown.TitleExpLevelAfloat);
+                // the report of the saved slips' lines (the line of a report never saved stays out)
+                var report = main.MdiChildren.OfType<Menu__Marketer.Report.ReportBargKhoroj.Frm_ReportBargKhorojKala>().Last();
+                Application.DoEvents();
+                var kala = ((NewAmin8DataGridView)Field(report, "dGView_Kala")).List.Cast<DataBaseControlers.Class.F_Factor.View.clsViewReportBargKhorojFactor_Kala>().ToList();
+                Assert.Equal(new[] { 10L, 11L }, kala.Select(k => k.StuffGroupCode));
+                Assert.Equal(new[] { 5m, 5m }, kala.Select(k => k.SumBeste));
+                Assert.Equal(new[] { 60.0, 5.0 }, kala.Select(k => k.SumTedad));
+                var hesab = ((NewAmin8DataGridView)Field(report, "DGView_Hesab")).List.Cast<DataBaseControlers.Class.F_Factor.View.clsViewReportBargKhorojFactor_Hesab>().ToList();
+                Assert.Equal(new[] { 601L, 602L }, hesab.Select(h => h.FactorVisitorCode));
+                Assert.Equal("10", ((Control)Field(report, "LabSumBesteKala")).Text);
             }
         }
     }

@@ -9,13 +9,14 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
     using DataBaseControlers;
     using DataBaseControlers.Class;
     using DataBaseControlers.Class.F_Factor.View;
+    using LinqKit;
     using Utilities;
 
     /// <summary>
     /// Report of goods leaving on exit slips. The first grid totals bundles and quantities per
     /// product group, and the second per visitor and driver. Data loads on Load and again on F5.
     /// </summary>
-    public class Frm_ReportBargKhorojKala : Amin8Form
+    public partial class Frm_ReportBargKhorojKala : Amin8Form
     {
         #region Designer Fields
 
@@ -461,8 +462,8 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
         private void fetch(bool IsLoad)
         {
             this.fetch_Kala();
-            this.dGView_Kala.fetch(IsLoad);
-            this.DGView_Hesab.fetch(IsLoad);
+            this.dGView_Kala.fetch(this.AList_kala, IsLoad);
+            this.DGView_Hesab.fetch(this.AList_Hesab, IsLoad);
             this.Evaluate();
         }
 
