@@ -10,6 +10,8 @@ namespace Elsanex
         {
             AddScreen(mnuWarehouse, "فرمول های تولید", () => new Browse_AdvancedManufactoringFormula(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "ورود سریال ها از اکسل", () => new Elsanex.MiriTro.Import.frmImportSerial(EnSetrr.Default, Program.User));
+            AddScreen(mnuWarehouse, "ورود گروه های کالا از اکسل", () => new Elsanex.MiriTro.Import.frmImportGroupKala(EnSetrr.Default, Program.User));
+            AddScreen(mnuWarehouse, "ورود بارکد کالاها از اکسل", () => new Elsanex.MiriTro.Import.frmImportBarcode(EnSetrr.Default, Program.User));
             AddScreen(mnuWarehouse, "کالاهای راکد", () => { new clsWarehouse().GoodsSleepReport(EnSetrr.Show, Program.User); return null; });
             AddScreen(mnuWarehouse, "تولید مصرف", () => { new clsAli().TolidMasraf(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuWarehouse, "انتخاب انبار", () => new Browse_SelectAnbar(Program.User, EnSetrr.Browse));
@@ -52,6 +54,7 @@ namespace Elsanex
                 return new Browse_JameMehgdarFactorYekRooz(0, "", last.StoreID, last.Code_cala, last.FactorKharidDate, last.FactorKharidDate, Program.User, EnSetrr.Browse);
             });
             AddScreen(mnuWarehouse, "ویژگی های کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmSaveGoodsAttributeValue(EnSetrr.Add, Program.User));
+            AddScreen(mnuWarehouse, "تعریف ویژگی کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmAddEditDeleteGoodsAttribute(EnSetrr.New, Program.User));
 
             // the parameters of the goods stock list, then the list (its rows are the table that its caller hands it)
             AddScreen(mnuWarehouse, "مشخصات موجودی کالا گروهی", () =>
@@ -67,6 +70,9 @@ namespace Elsanex
                 0, "", 0, "", 0, "", 0, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), false, false, false, false, false, false, false, false, false,
                 false, 0, false, 0, false, 0, false, 0));
             AddScreen(mnuWarehouse, "کالاهای بدون گردش و فروش صفر", () => new frmKalaNotGardeshAndForoushZero(EnSetrr.Show, Program.User));
+            AddScreen(mnuWarehouse, "موجودی کالا با قیمت", () => new Browse_MojodiKalaPrice(Program.User, EnSetrr.Browse, "", 0, 0, 0, 0, "", PersianDate.TodayString,
+                new clsMojodi(), null, null, null));
+            AddScreen(mnuWarehouse, "درخت گروه های کالا", () => new Menu__Warehouse.F_ReportWarehouse.BrowseTreeGoodsReport(Program.User, EnSetrr.Browse));
         }
     }
 }

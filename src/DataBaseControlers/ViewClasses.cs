@@ -902,8 +902,15 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>An account's credit standing (view dbo.ShowEtebarHesab): its credit kind and ceiling.</summary>
     public partial class clsViewShowEtebarHesab
     {
+        public decimal CodeHesab { get; set; }
+        public decimal Code { get; set; }
+        public string onvan { get; set; }
+        public string StrTypeEtebar { get; set; }
+        public long Etebar { get; set; }
+        public string ShAghtsadi { get; set; }
     }
 
     public partial class clsViewTafzili1Edit
@@ -970,11 +977,15 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A goods item with the group (types) it is listed under: the goods tree report's row.</summary>
     public partial class clsViewTreeGoodsReport
     {
         public string Name { get; set; }
-        public string PropCodeCala { get; set; }
-        public string PropCodeType { get; set; }
+        public int PropCodeCala { get; set; }
+        public int PropCodeType { get; set; }
+        public string PropNameType { get; set; }
+        /// <summary>The row's key, in the grid's hidden key column.</summary>
+        public int PropHideID { get; set; }
     }
 
     public partial class clsViewVajNagadVaChekAshkhas
@@ -1231,7 +1242,7 @@ namespace DataBaseControlers
         public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
         public IEnumerable<viewMessage> ListValidation { get; set; }
-        public string LocationSelected { get; set; }
+        public LocationSelected LocationSelected { get; set; }
         public string Message { get; set; }
         public string MessageCaption { get; set; }
         public string Messages { get; set; }
@@ -1364,6 +1375,13 @@ namespace DataBaseControlers
         public string bstr_title { get; set; }
         public int id { get; set; }
         public bool IsSelected { get; set; }
+
+        /// <summary>Whether the id or either title holds the text searched for.</summary>
+        public bool filterColsVTLAIC(string text)
+        {
+            text = text ?? "";
+            return id.ToString().Contains(text) || (bstr_title ?? "").Contains(text) || (astr_title ?? "").Contains(text);
+        }
     }
 
     public partial class viewcnfhesab
