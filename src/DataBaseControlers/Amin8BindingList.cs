@@ -693,7 +693,8 @@ namespace DataBaseControlers
             if (string.IsNullOrWhiteSpace(filter))
                 return rows;
             var properties = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
-                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); }).ToList();
+                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); })
+                .GroupBy(p => p.Name, StringComparer.OrdinalIgnoreCase).Select(g => g.First()).ToList(); // a table's column names ignore case
             var table = new System.Data.DataTable();
             foreach (var p in properties)
                 table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);

@@ -56,6 +56,9 @@ namespace Elsanex.Tests
                 Assert.Equal(400000m, rows[0].Mandeh);
                 Assert.Equal(0m, rows[1].Mandeh);
                 Assert.Equal("مشتری 88101", grid.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem == rows[0]).Cells["ColOnvanHesab"].Value);
+                // the title sums the balances left (the second customer's none) and counts the rows
+                Assert.Contains(((decimal)All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Sum(r => ((clsViewListMoshtareyanBazaryab)r.DataBoundItem).Mandeh)).EnTomanSqlToString(),
+                    All(screen).OfType<UserControls.NewUCGroupPanel>().Single().Text);
             }
         }
 
