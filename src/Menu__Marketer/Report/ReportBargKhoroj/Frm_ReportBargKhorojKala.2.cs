@@ -277,6 +277,8 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.statusStrip1);
             this.KeyPreview = true;
+            this.ClientSize = new System.Drawing.Size(900, 600);
+            this.Text = "گزارش برگ خروج کالا";
             this.Name = "Frm_ReportBargKhorojKala";
 
             this.Load += new EventHandler(this.Browse_ReportBargKhorojKala_Load);
