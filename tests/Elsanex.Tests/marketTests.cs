@@ -136,5 +136,48 @@ namespace Elsanex.Tests
                 Assert.Equal("10", ((Control)Field(report, "LabSumBesteKala")).Text);
             }
         }
+    
+        [Fact]
+        public void GoodsExitSlipDialogByInvoiceReadsItsSlipsOfTheDaysAndAddsTheInvoiceWithItsTotalAndRefusesAnUnknownInvoice()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var r in new[] { new { Report = 61, Date = "1399/05/01" }, new { Report = 62, Date = "1398/05/01" } })
+                    db.ExecuteCommand("INSERT INTO ViewReportBargKhorojKala (ReportID, PersonalCode, FactorCode, FactorDate, CodeTitleA, TitleAb) VALUES ({0}, 0, '0000009601', {1}, 3, 'مسیر')", r.Report, r.Date);
+                db.ExecuteCommand("INSERT INTO ViewFactorAmaliat (R_F, yearkotaz, sh_F, Date_Factor, kts, N_P, Hs_C, Price_Factor) VALUES (96001, 1399, '0000009601', '1399/05/01', 0, 0, 0, 180000)");
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Menu__Marketer.Report.ReportBargKhoroj.frmGet_ReportBargKhorojKala shown = null;
+                var fill = new Timer { Interval = 50 };
+                fill.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Menu__Marketer.Report.ReportBargKhoroj.frmGet_ReportBargKhorojKala>().LastOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    fill.Stop();
+                    shown = dialog;
+                    All(dialog).Single(c => c.Name == "laNameHesab").Text = "تمام حساب ها";
+                    All(dialog).Single(c => c.Name == "txtAzTarikh").Text = "13990101";
+                    All(dialog).Single(c => c.Name == "txtTaTarikh").Text = "13991229";
+                    // an invoice no one wrote: refused, nothing read
+                    All(dialog).Single(c => c.Name == "TxtFactor").Text = "9999";
+                    ((Button)All(dialog).Single(c => c.Name == "btnOK")).PerformClick();
+                    Assert.Null(dialog.DtSelected);
+                    All(dialog).Single(c => c.Name == "TxtFactor").Text = "9601";
+                    ((Button)All(dialog).Single(c => c.Name == "btnOK")).PerformClick();
+                };
+                fill.Start();
+                main.Show();
+                main.mnuMarketer.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گزارش برگ خروج کالا").PerformClick();
+                fill.Dispose();
+                // the slip of last year stays out; the invoice joins as its own row with its total, first under the sort
+                var rows = shown.DtSelected.DefaultView.Cast<System.Data.DataRowView>().ToList();
+                Assert.Equal(new[] { 0, 3 }, rows.Select(r => (int)r["CodeTitleA"]));
+                Assert.Equal(new[] { "0000009601", "0000009601" }, rows.Select(r => (string)r["FactorCode"]));
+                Assert.Equal(180000m, (decimal)rows[0]["Jam"]);
+                Assert.Equal(61, (int)rows[1]["ReportID"]);
+            }
+        }
     }
 }
