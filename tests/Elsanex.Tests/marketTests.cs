@@ -179,5 +179,24 @@ namespace Elsanex.Tests
                 Assert.Equal(61, (int)rows[1]["ReportID"]);
             }
         }
+    
+        [Fact]
+        public void MarketerCustomersOfAThirdLevelListOnlyThatLevelsCustomersAndSayTheLevelsRank()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var f in new[] { new { Hesab = 88201L, Level3 = 8831L }, new { Hesab = 88202L, Level3 = 8832L } })
+                    db.ExecuteCommand("INSERT INTO ForoushBazaryab (Tarikh, CodeVisitor, NameVisitor, CodeHesab, OnvanHesab, IDLevel3, Mablagh) VALUES ('1399/01/10', 9282, 'ویزیتور', {0}, 'مشتری', {1}, 1000)",
+                        f.Hesab, f.Level3);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                var screen = new Browse_ListMoshtareyanBazaryab(EnSetrr.Browse, Program.User, "", "", null, null, new List<long> { 8831 });
+                main.OpenScreen(screen);
+                Application.DoEvents();
+                var rows = All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewListMoshtareyanBazaryab)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { 88201L }, rows.Select(r => r.CodeHesab));
+                Assert.EndsWith(" 1", screen.Text);
+            }
+        }
     }
 }
