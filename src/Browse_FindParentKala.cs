@@ -141,13 +141,13 @@ namespace Elsanex
 
         private void DoSelectAll()
         {
-            this.dgvFindParentKala.SelectAll = true;
+            this.dgvFindParentKala.AllSelected = true;
         }
 
         private void DoReverseSelect()
         {
             // This toggles the grid's SelectAll flag rather than inverting each row's selection.
-            this.dgvFindParentKala.SelectAll = !this.dgvFindParentKala.SelectAll;
+            this.dgvFindParentKala.AllSelected = !this.dgvFindParentKala.AllSelected;
         }
 
         #endregion

@@ -63,6 +63,7 @@ namespace Elsanex
             this.Controls.Add(this.grpAll);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_Workflow";
+            this.Load += new System.EventHandler(this.Browse_Workflow_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvWorkflow)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bndWorkflow)).EndInit();
             this.grpAll.ResumeLayout(false);

@@ -18,7 +18,7 @@ namespace Elsanex
     /// caller fills them, event handlers keep them in step with the controls, and btnRegister_Click
     /// copies them onto ViewWorkflowTask.
     /// </summary>
-    public class frmAddEditWorkflowTask : Amin8Form
+    public partial class frmAddEditWorkflowTask : Amin8Form
     {
 
         #region Declarations

@@ -87,6 +87,11 @@ namespace Elsanex
                     return new BrowseBaygani(Program.User, EnSetrr.Browse, db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault(),
                         Program.User.StartDate, Program.User.EndDate, 0, int.MaxValue, "", "");
             });
+            // the workflows, to pick from (the list opens only for a pick)
+            AddScreen(mnuClub, "انتخاب گردش کار", () => new Browse_Workflow(EnSetrr.SelectMulti, Program.User, FormState.browse));
+            // a new task of the workflows (its dialog; the names of the tasks there are those it must not repeat)
+            AddScreen(mnuClub, "وظیفه جدید گردش کار", () => new frmAddEditWorkflowTask(Program.User, EnSetrr.Add, FormState.Add,
+                new Amin8BindingList<clsViewWorkflowTask>(LinqDataBaseDataContext.CurrentContext.GetTable<clsViewWorkflowTask>().ToList()), new clsViewWorkflowTask()));
         }
     }
 }

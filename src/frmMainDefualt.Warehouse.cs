@@ -70,6 +70,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "موجودی کالا با قیمت", () => new Browse_MojodiKalaPrice(Program.User, EnSetrr.Browse, "", 0, 0, 0, 0, "", PersianDate.TodayString,
                 new clsMojodi(), null, null, null));
             AddScreen(mnuWarehouse, "درخت گروه های کالا", () => new Menu__Warehouse.F_ReportWarehouse.BrowseTreeGoodsReport(Program.User, EnSetrr.Browse));
+            AddScreen(mnuWarehouse, "یافتن کالای مادر", () => new Browse_FindParentKala(EnSetrr.Browse, Program.User));
         }
     }
 }

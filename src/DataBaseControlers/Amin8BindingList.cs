@@ -589,7 +589,22 @@ namespace DataBaseControlers
         {
             get { return this; }
         }
+
+        // whrep: parent goods finder: whether the user may filter and sort the list, and a sort by a property's name
+        public bool AllowFilter { get; set; }
+        public bool AllowSort { get; set; }
+
+        /// <summary>Sorts the rows by the property of that name (none of that name: the rows keep their order).</summary>
+        public void SortCollection(string propertyName, Amin8SortDirection direction)
+        {
+            PropertyDescriptor property = TypeDescriptor.GetProperties(typeof(T)).Find(propertyName, false);
+            if (property != null)
+                ApplySortCore(property, direction == Amin8SortDirection.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+        }
     }
+
+    /// <summary>The way a list is sorted on a property.</summary>
+    public enum Amin8SortDirection { Ascending, Descending }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>
     public enum OperationType { Filter, ReloadAndFilter }

@@ -24,6 +24,17 @@ namespace DataBaseControlers
         }
     }
 
+    public partial class clsViewFindParentKala
+    {
+        /// <summary>The goods items of these codes, by code (the goods carry no unit or size here, so those stay empty).</summary>
+        public static Amin8BindingList<clsViewFindParentKala> SelectBySP(int[] kalaCodes)
+        {
+            var codes = kalaCodes.Distinct().ToList();
+            return new Amin8BindingList<clsViewFindParentKala>(LinqDataBaseDataContext.CurrentContext.Kalas.Where(k => codes.Contains(k.idKala))
+                .OrderBy(k => k.idKala).ToList().Select(k => new clsViewFindParentKala { vNamadKala = k.idKala.ToString(), vNameKala = k.NameKala, vNameVahedAsli = "" }));
+        }
+    }
+
     /// <summary>A type's parent (null for a first-level one).</summary>
     public partial class type
     {

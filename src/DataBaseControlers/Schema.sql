@@ -2083,3 +2083,13 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- workflows: the workflows (code, name) and their list's view
+CREATE TABLE [dbo].[workflow] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [Description] NVARCHAR(1000) NULL)
+GO
+CREATE VIEW [dbo].[ViewWorkflow] AS
+SELECT w.ID, w.Code AS Code_W, w.Name AS Name_W
+FROM workflow w
+GO
+-- workflows: the tasks (steps) of a workflow
+CREATE TABLE [dbo].[WorkflowTask] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Workflow_ID] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [Description] NVARCHAR(1000) NULL, [TypeTask] INT NOT NULL DEFAULT 0, [TaskOtherUser] TINYINT NOT NULL DEFAULT 0, [ReceiverUser_ID] INT NULL, [ReceiverUser2_ID] INT NULL, [SendSmsUser] BIT NOT NULL DEFAULT 0, [SendSmsCustomer] BIT NOT NULL DEFAULT 0, [SendVoiceUser] BIT NOT NULL DEFAULT 0, [SelectUserSendSmsUser] BIGINT NULL, [SelectUserSendVoiceUser] BIGINT NULL, [TemplateSendSmsUser] INT NOT NULL DEFAULT 0, [TemplateSendSmsCustomer] INT NOT NULL DEFAULT 0, [FileSendVoiceUser] INT NOT NULL DEFAULT 0, [DelayDay] INT NULL, [DelayHour] INT NULL, [DelayMinute] INT NULL, [NameState1] NVARCHAR(100) NULL, [NameState2] NVARCHAR(100) NULL, [NameState3] NVARCHAR(100) NULL, [NameState4] NVARCHAR(100) NULL, [NameState5] NVARCHAR(100) NULL, [NextStep1] INT NULL, [NextStep2] INT NULL, [NextStep3] INT NULL, [NextStep4] INT NULL, [NextStep5] INT NULL, [End1] BIT NOT NULL DEFAULT 0, [End2] BIT NOT NULL DEFAULT 0, [End3] BIT NOT NULL DEFAULT 0, [End4] BIT NOT NULL DEFAULT 0, [End5] BIT NOT NULL DEFAULT 0)
+GO

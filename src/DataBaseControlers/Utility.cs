@@ -120,5 +120,17 @@ namespace DataBaseControlers
             if (list.Count > 0 && grid.Rows.Count > 0)
                 grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells.Cast<System.Windows.Forms.DataGridViewCell>().FirstOrDefault(c => c.Visible);
         }
+
+        // whrep: workflow task dialog: its required inputs checked before it saves
+        /// <summary>Adds to the screen's errors each of its required text inputs (QuestionOnControls) left empty.</summary>
+        public static void IsValid(System.Windows.Forms.Form form, DataManager dbm)
+        {
+            var screen = form as global::Elsanex.Amin8Form;
+            if (screen == null)
+                return;
+            foreach (var box in screen.QuestionOnControls.OfType<System.Windows.Forms.TextBoxBase>())
+                if (box.Text.Trim() == string.Empty)
+                    screen.Errors.Add("تکمیل «" + (string.IsNullOrEmpty(box.AccessibleName) ? box.Name : box.AccessibleName) + "» الزامی هست");
+        }
     }
 }

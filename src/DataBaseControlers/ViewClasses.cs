@@ -1055,8 +1055,6 @@ namespace DataBaseControlers
 
     public partial class clsViewWorkflowTask
     {
-        public int Code { get; set; }
-        public string Name { get; set; }
     }
 
     public partial class clsViewkholaseBazaryab

@@ -10,7 +10,7 @@ namespace Elsanex
     public enum DataBaseType { Config, Data }
 
     /// <summary>The kind of a message, which its box's title tells.</summary>
-    public enum MessageType { Information, Warning, Error }
+    public enum MessageType { Information, Warning, Error, Attention }
 
     /// <summary>A check box read and set as an EnCheckState.</summary>
     public class CheckStateBox : CheckBox

@@ -631,6 +631,59 @@ namespace Elsanex
             }
             menu.Show(this, location);
         }
+
+        // whrep: parent goods finder: the screen's use and user, the tab of the screen's own buttons, and its standard
+        // buttons added by kind (caption, tooltip, key, image), each with its kind in its Tag
+        public Utilities.EnSetrr pSetrr { get; set; }
+        public DataBaseControlers.user pCurrentUsers { get; set; }
+        public BubbleBarTab BubbleBarTab { get; set; }
+
+        /// <summary>Lays the bar out for the program's language (its captions are Persian).</summary>
+        public void LocalizeString()
+        {
+            RightToLeft = RightToLeft.Yes;
+        }
+
+        public BubbleButton AddButtonSearch(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.Search, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonSelect(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.Select, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonOk(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.Ok, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonPrint(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.PrintWithShow, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonPrintWithOutShow(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.PrintWithOutShow, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonHome(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.Home, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonEnd(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.End, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonSort(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.Sort, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonRefresh(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.RefreshData, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonSelectAll(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.SelectAll, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonUnSelectAll(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.UnSelectAll, text, tooltip, key, image, visible, enabled); }
+        public BubbleButton AddButtonExit(string text, string tooltip, long key, Image image, bool visible, bool enabled) { return AddButtonOf(Utilities.Enum_ButtonType.Exit, text, tooltip, key, image, visible, enabled); }
+
+        private BubbleBarTab standardButtonsTab;
+
+        /// <summary>Adds the button to the tab of the standard buttons (made, and shown, with the first one); its key clicks it.</summary>
+        private BubbleButton AddButtonOf(Utilities.Enum_ButtonType type, string text, string tooltip, long key, Image image, bool visible, bool enabled)
+        {
+            if (standardButtonsTab == null)
+            {
+                standardButtonsTab = new BubbleBarTab { Name = "tabStandardButtons" };
+                Tabs.Add(standardButtonsTab);
+                SelectedTab = standardButtonsTab;
+            }
+            var button = new BubbleButton { Name = "btn" + type, Text = text, Tooltip = tooltip, Image = image, Visible = visible, Enabled = enabled, Tag = type };
+            standardButtonsTab.Buttons.Add(button);
+            DefineKey((Keys)key, () => button.PerformClick());
+            return button;
+        }
+
+        /// <summary>Whether the click is on one of the standard buttons the screen added by kind.</summary>
+        public bool IsSource(ClickEventArgs e)
+        {
+            return e.Item != null && e.Item.Tag is Utilities.Enum_ButtonType;
+        }
+
+        public Utilities.Enum_ButtonType GetButtonType(ClickEventArgs e)
+        {
+            return (Utilities.Enum_ButtonType)e.Item.Tag;
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -4814,6 +4814,163 @@ namespace Elsanex
         {
             get { return Name; }
         }
+
+        // whrep: parent goods finder: the screen's settings under the name it reads them by, its texts, language and help
+        public ClsCurrentSetrr pSetrr
+        {
+            get { return CurrentSetrr; }
+        }
+
+        /// <summary>The text in the program's language (its texts are Persian already).</summary>
+        protected string Trans(string text)
+        {
+            return text;
+        }
+
+        protected void LocalizeForm()
+        {
+            ApplyLanguage();
+        }
+
+        /// <summary>The topic of the program's help that F1 shows for the screen.</summary>
+        public int HelpId { get; private set; }
+
+        protected void SetHelp(int helpId)
+        {
+            HelpId = helpId;
+        }
+
+        // whrep: workflows list: the programs the screen belongs to, its close with a result, the edit it cancels,
+        // its order, search and sort, its message line and search panel, its title for exports, its first and current row
+        /// <summary>The programs (their ids) the screen belongs to, handed to its user.</summary>
+        public string PrgIds { get; set; } = "";
+
+        /// <summary>Closes the screen with the result its caller reads.</summary>
+        protected void Quit(DialogResult result)
+        {
+            DialogResult = result;
+            Close();
+        }
+
+        /// <summary>Drops the edit under way: the screen browses again.</summary>
+        protected void DoCancel()
+        {
+            formState = FormState.browse;
+        }
+
+        /// <summary>The name of the type's property of that name (checked to be there).</summary>
+        protected string Name_Prop(Type type, string propertyName)
+        {
+            var property = type.GetProperty(propertyName);
+            if (property == null)
+                throw new ArgumentException(type.Name + " has no property " + propertyName);
+            return property.Name;
+        }
+
+        /// <summary>The order the screen reads its rows in (an orderBy statement), its sort and the text of its search.</summary>
+        protected object OrderByStatement { get; set; }
+        protected EnsortType ensortType { get; set; }
+        protected string SortColumnName { get; set; } = "";
+        protected string filterString { get; set; } = "";
+
+        protected string[] hfGetAllColumnNames(Type type)
+        {
+            return type.GetProperties().Select(p => p.Name).ToArray();
+        }
+
+        /// <summary>The screen's message line.</summary>
+        protected ScreenMessage UCMessage { get; } = new ScreenMessage();
+
+        /// <summary>The screen's search panel: whether it shows and the condition the user gave in it.</summary>
+        protected SearchPanelState UCSearch { get; } = new SearchPanelState();
+
+        /// <summary>The screen's title, with the text given after it, for what it exports.</summary>
+        protected string GetLabelText(string text)
+        {
+            return string.IsNullOrEmpty(text) ? Text : Text + " " + text;
+        }
+
+        protected int FirstID { get; set; }
+        protected int Current_Row { get; set; }
+
+        public class ScreenMessage
+        {
+            public string Text { get; set; } = "";
+
+            public void Clear()
+            {
+                Text = "";
+            }
+
+            /// <summary>Shows the text in the program's message box, as a warning for Attention and Warning.</summary>
+            public void ShowMessage(MessageType type)
+            {
+                UserControls.UCMessageBox.Show(Text, "", MessageBoxButtons.OK,
+                    type == MessageType.Error ? System.Windows.Forms.MessageBoxIcon.Error
+                    : type == MessageType.Information ? System.Windows.Forms.MessageBoxIcon.Information : System.Windows.Forms.MessageBoxIcon.Warning);
+            }
+        }
+
+        public class SearchPanelState
+        {
+            public EnSearch Enmsearch { get; set; } = EnSearch.Show;
+            public string CmdWhere { get; set; } = "";
+        }
+
+        // whrep: workflow task dialog: its required inputs, its use under the name it sets it by, inputs enabled with the
+        // choice they belong to, its errors and their warning, the record it made and its unit of work
+        /// <summary>The inputs that must be filled before the record is saved.</summary>
+        public Control[] QuestionOnControls { get; set; } = new Control[0];
+
+        public EnSetrr PESetrr
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>Inputs enabled only while the choice (a radio button or check box) they belong to is checked.</summary>
+        protected ControlGroups GroupControl { get; } = new ControlGroups();
+
+        /// <summary>What keeps the record from being saved, in the order found.</summary>
+        public List<string> Errors { get; } = new List<string>();
+
+        /// <summary>Shows the errors in a warning and clears them for the next try.</summary>
+        protected void HasWarning(List<string> errors)
+        {
+            if (errors.Count == 0)
+                return;
+            UserControls.UCMessageBox.Show(string.Join(Environment.NewLine, errors), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            errors.Clear();
+        }
+
+        /// <summary>The record the dialog made, for its caller.</summary>
+        public object PNewRecord { get; set; }
+
+        private DataManager dataManager;
+
+        /// <summary>The dialog's unit of work on the database.</summary>
+        protected DataManager dbm
+        {
+            get { return dataManager ?? (dataManager = new DataManager()); }
+        }
+
+        public class ControlGroups
+        {
+            public void Add(Control choice, params Control[] members)
+            {
+                Action follow = () =>
+                {
+                    bool on = choice is RadioButton ? ((RadioButton)choice).Checked : choice is CheckBox ? ((CheckBox)choice).Checked : choice.Enabled;
+                    foreach (Control member in members)
+                        member.Enabled = on;
+                };
+                if (choice is RadioButton)
+                    ((RadioButton)choice).CheckedChanged += (s, e) => follow();
+                else if (choice is CheckBox)
+                    ((CheckBox)choice).CheckedChanged += (s, e) => follow();
+                follow();
+            }
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2743,6 +2743,40 @@ namespace Elsanex
         {
             GoEnd();
         }
+
+        // whrep: parent goods finder: its column settings, the row chosen, all rows chosen or none, and its print
+        public ColumnPropertiesCollection ColumnData
+        {
+            get { return ColumnProperties; }
+        }
+
+        /// <summary>Marks the current row as the one the user chose.</summary>
+        public void DoUseSelectRow()
+        {
+            if (CurrentRow != null)
+                SelectRow(CurrentRow.Index);
+        }
+
+        /// <summary>Whether every row is selected; set, it selects them all or none.</summary>
+        public bool AllSelected
+        {
+            get { return Rows.Count > 0 && SelectedRows.Count == Rows.Count; }
+            set { if (value) SelectAll(); else ClearSelection(); }
+        }
+
+        /// <summary>Goes to the first row; its index (-1 with none).</summary>
+        public int HomeSelect()
+        {
+            GoFirst();
+            return CurrentRow == null ? -1 : CurrentRow.Index;
+        }
+
+        /// <summary>Prints the grid's rows under the screen's title (preview: in a window first).</summary>
+        public void DoPrinting(bool preview, Form screen)
+        {
+            PreviewHeader = screen.Text;
+            DoPrint(PrintOrientation.Vertical, PageSize.A4, PageMargin.Normal, preview);
+        }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>

@@ -202,6 +202,9 @@ namespace UserControls
         /// <summary>The key the button stands for, and the size its picture is drawn at.</summary>
         public object ButtonKey { get; set; }
         public int ImageSize { get; set; }
+
+        // whrep: workflow task dialog: the users the button offers to choose from
+        public System.Collections.Generic.List<DataBaseControlers.user> listUser { get; set; } = new System.Collections.Generic.List<DataBaseControlers.user>();
     }
 }
 

@@ -42,6 +42,32 @@ namespace Utilities
 
         // cost (wh2): the question before an empty list is printed
         public string InfMsgPrintF2 => "فهرست خالی است. باز هم چاپ شود؟";
+
+        // whrep: parent goods finder: the images of a bar's standard buttons, and the screen's word of a key
+        public ScreenIcons IconSetrr { get; } = new ScreenIcons();
+
+        public string LoadMessage(string key)
+        {
+            return lists[key];
+        }
+    }
+
+    /// <summary>The images of a bar's standard buttons: blank placeholders (the program's own images are not here).</summary>
+    public class ScreenIcons
+    {
+        private static Lazy<System.Drawing.Image> Blank() => new Lazy<System.Drawing.Image>(() => new System.Drawing.Bitmap(32, 32));
+
+        public Lazy<System.Drawing.Image> SearchImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> SelectImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> OkImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> PrintImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> PrintPreViewImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> HomeImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> EndImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> SortImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> CheckBoxCheckAllImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> CheckBoxReverseImage { get; } = Blank();
+        public Lazy<System.Drawing.Image> ExitImage { get; } = Blank();
     }
 
     /// <summary>The names of a screen's options in ClsCurrentSetrr.setings.</summary>

@@ -1433,6 +1433,8 @@ namespace Utilities
 
     public enum Enum_ButtonType
     {
+        Ok,
+        UnSelectAll,
         End,
         Exit,
         Home,

@@ -296,6 +296,8 @@ namespace Utilities
         None = 0,
         View = 1,
         Refresh = 2,
+        // the caption of a message that the action was not accepted
+        Aced_ActionNotAccepted = 4,
     }
 
     /// <summary>The icon a screen's title bar shows.</summary>

@@ -98,5 +98,113 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ParentGoodsFinderOffersItsStandardButtonsAndSearchesCodeAndName()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<Browse_FindParentKala>(main, main.mnuWarehouse, "یافتن کالای مادر");
+                var bar = All(screen).OfType<Amin8BubbleBar>().Single();
+                Assert.Equal(new[] { "btnSearch", "btnSelect", "btnOk", "btnPrintWithShow", "btnPrintWithOutShow", "btnHome", "btnEnd", "btnSort",
+                    "btnRefreshData", "btnSelectAll", "btnUnSelectAll", "btnExit" }, bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Select(b => b.Name));
+                Assert.Equal(new[] { "vNamadKala", "vNameKala", "vNameVahedAsli", "vTedad" },
+                    All(screen).OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+
+                var rows = new[]
+                {
+                    new clsViewFindParentKala { vNamadKala = "9401", vNameKala = "میز سنگی", vNameVahedAsli = "عدد", vTedad = 2 },
+                    new clsViewFindParentKala { vNamadKala = "9402", vNameKala = "پایه فلزی", vNameVahedAsli = "عدد", vTedad = 4 }
+                };
+                Assert.Equal(new[] { "9401" }, rows.Where(screen.filterMethod("", "سنگ", FilterOperand.Contains).Compile()).Select(r => r.vNamadKala));
+                Assert.Equal(new[] { "9402" }, rows.Where(screen.filterMethod("", "02", FilterOperand.Contains).Compile()).Select(r => r.vNamadKala));
+                bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnExit").PerformClick();
+                Assert.True(screen.IsDisposed);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WorkflowListPicksTheSelectedWorkflowsOnEnter()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<workflow>().InsertAllOnSubmit(new[] { new workflow { Code = 71, Name = "تایید فاکتور" }, new workflow { Code = 72, Name = "پیگیری چک" } });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<Browse_Workflow>(main, main.mnuClub, "انتخاب گردش کار");
+                var grid = All(screen).OfType<DataGridView>().Single();
+                var names = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)((System.Data.DataRowView)r.DataBoundItem)["Name_W"]).ToList();
+                Assert.Contains("تایید فاکتور", names);
+                int row = names.IndexOf("پیگیری چک");
+                grid.ClearSelection();
+                grid.Rows[row].Selected = true;
+                Assert.True(screen.RunHotkey(Keys.Enter));
+                Assert.Equal(72, screen.LstSelected.Single().Code_W);
+                Assert.True(screen.IsDisposed);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WorkflowTaskDialogRefusesAnEmptyNameThenSavesTheTask()
+        {
+            var main = Program.Start("admin", "admin");
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    messages.Add(text == null ? box.Text : (string)text.GetValue(box));
+                    box.Close();
+                }
+            };
+            try
+            {
+                main.Show();
+                timer.Start();
+                var screen = Open<frmAddEditWorkflowTask>(main, main.mnuClub, "وظیفه جدید گردش کار");
+                T Field<T>(string name) => (T)typeof(frmAddEditWorkflowTask).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+                var register = Field<Button>("btnRegister");
+
+                register.PerformClick();
+                Assert.Contains(messages, m => m.Contains("txtTaskName"));
+                Assert.False(screen.IsDisposed);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.DoesNotContain(db.GetTable<clsViewWorkflowTask>(), t => t.Name == "بررسی سفارش");
+
+                Field<TextBox>("txtTaskName").Text = "بررسی سفارش";
+                Field<RadioButton>("rbOtherUser").Checked = true;
+                Field<TextBox>("txtTaskCode").Text = "5";
+                register.PerformClick();
+                Assert.True(screen.IsDisposed);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var task = db.GetTable<clsViewWorkflowTask>().Single(t => t.Name == "بررسی سفارش");
+                    Assert.Equal(1, task.TaskOtherUser);
+                    Assert.Equal(EnTypeTask.ConditionMultiState, task.TypeTask);
+                    Assert.Null(task.DelayDay);
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
