@@ -223,6 +223,11 @@ namespace UserControls
             if (index < 0)
                 SelectedIndex = -1;
         }
+
+        // goods attributes: the list, the member shown and the member kept, under the names its screen gives them
+        public object Combo_DataSource { get { return DataSource; } set { DataSource = value; } }
+        public string Combo_DisplayMember { get { return DisplayMember; } set { DisplayMember = value; } }
+        public string Combo_ValueMember { get { return ValueMember; } set { ValueMember = value; } }
     }
 
     public class MyRadioButton : RadioButton
@@ -277,6 +282,12 @@ namespace UserControls
 
     public class UCComboList : ComboBox
     {
+        // barcode import: the list shows its first choice
+        public void SetText()
+        {
+            if (Items.Count > 0)
+                SelectedIndex = 0;
+        }
     }
 
     public class UCTabControl : TabControl

@@ -50,6 +50,19 @@ namespace Utilities
         {
             return lists[key];
         }
+
+        // credit standing of accounts: whether the program runs on a network, and the screen's settings key
+        /// <summary>How the program is joined to a network; it runs on its own here.</summary>
+        public EnSetrrMode EnSetrrMode
+        {
+            get { return EnSetrrMode.NotConnectToNetwork; }
+        }
+
+        /// <summary>The key of the screen's settings: its EnSetrr's name.</summary>
+        public string SetrrKey
+        {
+            get { return Setrr.ToString(); }
+        }
     }
 
     /// <summary>The images of a bar's standard buttons: blank placeholders (the program's own images are not here).</summary>
