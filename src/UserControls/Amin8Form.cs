@@ -5075,6 +5075,93 @@ namespace Elsanex
             }
         }
 
+        // whrep: monetary stock value: a screen made for its ribbon, keys whose hints show in the side panel's slots, the
+        // side panel, the screen's title and its popup text, the bar's permissions, a close the screen may refuse
+        public Amin8Form(RibbonType ribbon, user pCurrentUser) : this(pCurrentUser)
+        {
+            Ribbon = ribbon;
+        }
+
+        /// <summary>The ribbon (set of bar tabs) the screen was made for.</summary>
+        public RibbonType Ribbon { get; }
+
+        /// <summary>Binds the key to the action; its hint shows in the side panel.</summary>
+        protected void HotKeyAdd3(Keys key, Action action)
+        {
+            HotKeyAdd(key, action);
+        }
+
+        protected void HotKeyAdd3Second(Keys key, Action action)
+        {
+            HotKeyAdd(key, action);
+        }
+
+        /// <summary>The hints shown in the side panel's slots.</summary>
+        public Dictionary<int, FormHotkeyName> HotkeyHints { get; } = new Dictionary<int, FormHotkeyName>();
+
+        protected void HotKeyAdd3CloseReset(int slot, FormHotkeyName hint)
+        {
+            HotkeyHints[slot] = hint;
+        }
+
+        protected void HotKeyAdd3Close(int slot, FormHotkeyName hint)
+        {
+            HotkeyHints[slot] = hint;
+        }
+
+        /// <summary>The screen's side panel (its hints and its open state).</summary>
+        protected SidePanel GroupPanel1 { get; } = new SidePanel();
+
+        public string Title_Title
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>The text the screen's title shows in its popup.</summary>
+        public string Title_PopupText { get; set; }
+
+        /// <summary>Gives the user's permissions to the bar's buttons (a user who may open the screen may use its bar).</summary>
+        protected void Set_MenuPerimission(Amin8BubbleBar bar)
+        {
+            bar.Enabled = CurrentUser != null;
+        }
+
+        /// <summary>While set, the screen refuses to close.</summary>
+        public bool Cancel
+        {
+            get { return cancelClose; }
+            set
+            {
+                if (!cancelCloseHooked)
+                {
+                    cancelCloseHooked = true;
+                    FormClosing += (s, e) => { if (cancelClose) e.Cancel = true; };
+                }
+                cancelClose = value;
+            }
+        }
+
+        private bool cancelClose, cancelCloseHooked;
+
+        /// <summary>The name of the screen's method, as the report history keeps it.</summary>
+        protected string NameOfExec(string methodName)
+        {
+            return GetType().Name + "." + methodName;
+        }
+
+        public class SidePanel
+        {
+            public string HotkeyText { get; set; }
+            public string idOpenPanel { get; set; }
+            public bool IsHidden { get; private set; }
+
+            public void ToggleState()
+            {
+                IsHidden = !IsHidden;
+            }
+        }
+
         // floating-level type picker: the screen's fonts, its grid task, binding, search text and closing
         public System.Drawing.Font Yekan { get; set; }
         public System.Drawing.Font YekanBold { get; set; }
