@@ -4924,6 +4924,250 @@ namespace Elsanex
             get { return Name; }
         }
 
+        // whrep: parent goods finder: the screen's settings under the name it reads them by, its texts, language and help
+        public ClsCurrentSetrr pSetrr
+        {
+            get { return CurrentSetrr; }
+        }
+
+        /// <summary>The text in the program's language (its texts are Persian already).</summary>
+        protected string Trans(string text)
+        {
+            return text;
+        }
+
+        protected void LocalizeForm()
+        {
+            ApplyLanguage();
+        }
+
+        /// <summary>The topic of the program's help that F1 shows for the screen.</summary>
+        public int HelpId { get; private set; }
+
+        protected void SetHelp(int helpId)
+        {
+            HelpId = helpId;
+        }
+
+        // whrep: workflows list: the programs the screen belongs to, its close with a result, the edit it cancels,
+        // its order, search and sort, its message line and search panel, its title for exports, its first and current row
+        /// <summary>The programs (their ids) the screen belongs to, handed to its user.</summary>
+        public string PrgIds { get; set; } = "";
+
+        /// <summary>Closes the screen with the result its caller reads.</summary>
+        protected void Quit(DialogResult result)
+        {
+            DialogResult = result;
+            Close();
+        }
+
+        /// <summary>Drops the edit under way: the screen browses again.</summary>
+        protected void DoCancel()
+        {
+            formState = FormState.browse;
+        }
+
+        /// <summary>The name of the type's property of that name (checked to be there).</summary>
+        protected string Name_Prop(Type type, string propertyName)
+        {
+            var property = type.GetProperty(propertyName);
+            if (property == null)
+                throw new ArgumentException(type.Name + " has no property " + propertyName);
+            return property.Name;
+        }
+
+        /// <summary>The order the screen reads its rows in (an orderBy statement), its sort and the text of its search.</summary>
+        protected object OrderByStatement { get; set; }
+        protected EnsortType ensortType { get; set; }
+        protected string SortColumnName { get; set; } = "";
+        protected string filterString { get; set; } = "";
+
+        protected string[] hfGetAllColumnNames(Type type)
+        {
+            return type.GetProperties().Select(p => p.Name).ToArray();
+        }
+
+        /// <summary>The screen's message line.</summary>
+        protected ScreenMessage UCMessage { get; } = new ScreenMessage();
+
+        /// <summary>The screen's search panel: whether it shows and the condition the user gave in it.</summary>
+        protected SearchPanelState UCSearch { get; } = new SearchPanelState();
+
+        /// <summary>The screen's title, with the text given after it, for what it exports.</summary>
+        protected string GetLabelText(string text)
+        {
+            return string.IsNullOrEmpty(text) ? Text : Text + " " + text;
+        }
+
+        protected int FirstID { get; set; }
+        protected int Current_Row { get; set; }
+
+        public class ScreenMessage
+        {
+            public string Text { get; set; } = "";
+
+            public void Clear()
+            {
+                Text = "";
+            }
+
+            /// <summary>Shows the text in the program's message box, as a warning for Attention and Warning.</summary>
+            public void ShowMessage(MessageType type)
+            {
+                UserControls.UCMessageBox.Show(Text, "", MessageBoxButtons.OK,
+                    type == MessageType.Error ? System.Windows.Forms.MessageBoxIcon.Error
+                    : type == MessageType.Information ? System.Windows.Forms.MessageBoxIcon.Information : System.Windows.Forms.MessageBoxIcon.Warning);
+            }
+        }
+
+        public class SearchPanelState
+        {
+            public EnSearch Enmsearch { get; set; } = EnSearch.Show;
+            public string CmdWhere { get; set; } = "";
+        }
+
+        // whrep: workflow task dialog: its required inputs, its use under the name it sets it by, inputs enabled with the
+        // choice they belong to, its errors and their warning, the record it made and its unit of work
+        /// <summary>The inputs that must be filled before the record is saved.</summary>
+        public Control[] QuestionOnControls { get; set; } = new Control[0];
+
+        public EnSetrr PESetrr
+        {
+            get { return ESetrr; }
+            set { ESetrr = value; }
+        }
+
+        /// <summary>Inputs enabled only while the choice (a radio button or check box) they belong to is checked.</summary>
+        protected ControlGroups GroupControl { get; } = new ControlGroups();
+
+        /// <summary>What keeps the record from being saved, in the order found.</summary>
+        public List<string> Errors { get; } = new List<string>();
+
+        /// <summary>Shows the errors in a warning and clears them for the next try.</summary>
+        protected void HasWarning(List<string> errors)
+        {
+            if (errors.Count == 0)
+                return;
+            UserControls.UCMessageBox.Show(string.Join(Environment.NewLine, errors), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            errors.Clear();
+        }
+
+        /// <summary>The record the dialog made, for its caller.</summary>
+        public object PNewRecord { get; set; }
+
+        private DataManager dataManager;
+
+        /// <summary>The dialog's unit of work on the database.</summary>
+        protected DataManager dbm
+        {
+            get { return dataManager ?? (dataManager = new DataManager()); }
+        }
+
+        public class ControlGroups
+        {
+            public void Add(Control choice, params Control[] members)
+            {
+                Action follow = () =>
+                {
+                    bool on = choice is RadioButton ? ((RadioButton)choice).Checked : choice is CheckBox ? ((CheckBox)choice).Checked : choice.Enabled;
+                    foreach (Control member in members)
+                        member.Enabled = on;
+                };
+                if (choice is RadioButton)
+                    ((RadioButton)choice).CheckedChanged += (s, e) => follow();
+                else if (choice is CheckBox)
+                    ((CheckBox)choice).CheckedChanged += (s, e) => follow();
+                follow();
+            }
+        }
+
+        // whrep: monetary stock value: a screen made for its ribbon, keys whose hints show in the side panel's slots, the
+        // side panel, the screen's title and its popup text, the bar's permissions, a close the screen may refuse
+        public Amin8Form(RibbonType ribbon, user pCurrentUser) : this(pCurrentUser)
+        {
+            Ribbon = ribbon;
+        }
+
+        /// <summary>The ribbon (set of bar tabs) the screen was made for.</summary>
+        public RibbonType Ribbon { get; }
+
+        /// <summary>Binds the key to the action; its hint shows in the side panel.</summary>
+        protected void HotKeyAdd3(Keys key, Action action)
+        {
+            HotKeyAdd(key, action);
+        }
+
+        protected void HotKeyAdd3Second(Keys key, Action action)
+        {
+            HotKeyAdd(key, action);
+        }
+
+        /// <summary>The hints shown in the side panel's slots.</summary>
+        public Dictionary<int, FormHotkeyName> HotkeyHints { get; } = new Dictionary<int, FormHotkeyName>();
+
+        protected void HotKeyAdd3CloseReset(int slot, FormHotkeyName hint)
+        {
+            HotkeyHints[slot] = hint;
+        }
+
+        protected void HotKeyAdd3Close(int slot, FormHotkeyName hint)
+        {
+            HotkeyHints[slot] = hint;
+        }
+
+        /// <summary>The screen's side panel (its hints and its open state).</summary>
+        protected SidePanel GroupPanel1 { get; } = new SidePanel();
+
+        public string Title_Title
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>The text the screen's title shows in its popup.</summary>
+        public string Title_PopupText { get; set; }
+
+        /// <summary>Gives the user's permissions to the bar's buttons (a user who may open the screen may use its bar).</summary>
+        protected void Set_MenuPerimission(Amin8BubbleBar bar)
+        {
+            bar.Enabled = CurrentUser != null;
+        }
+
+        /// <summary>While set, the screen refuses to close.</summary>
+        public bool Cancel
+        {
+            get { return cancelClose; }
+            set
+            {
+                if (!cancelCloseHooked)
+                {
+                    cancelCloseHooked = true;
+                    FormClosing += (s, e) => { if (cancelClose) e.Cancel = true; };
+                }
+                cancelClose = value;
+            }
+        }
+
+        private bool cancelClose, cancelCloseHooked;
+
+        /// <summary>The name of the screen's method, as the report history keeps it.</summary>
+        protected string NameOfExec(string methodName)
+        {
+            return GetType().Name + "." + methodName;
+        }
+
+        public class SidePanel
+        {
+            public string HotkeyText { get; set; }
+            public string idOpenPanel { get; set; }
+            public bool IsHidden { get; private set; }
+
+            public void ToggleState()
+            {
+                IsHidden = !IsHidden;
+            }
+        }
+
         // floating-level type picker: the screen's fonts, its grid task, binding, search text and closing
         public System.Drawing.Font Yekan { get; set; }
         public System.Drawing.Font YekanBold { get; set; }
