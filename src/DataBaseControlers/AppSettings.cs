@@ -44,3 +44,13 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>The program's settings of its numbers.</summary>
+    public static class Amin8DataBase
+    {
+        /// <summary>The decimals the program's code and amount boxes take (none unless set).</summary>
+        public static int Decimals { get; set; }
+    }
+}

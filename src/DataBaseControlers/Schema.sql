@@ -2083,3 +2083,14 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- fishery: feed conversion ratios (the coefficients, the foods, the fish and food pairs, and the weights of the fish's stores)
+CREATE TABLE [dbo].[FoodCoefficient] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [FoodID] INT NOT NULL DEFAULT 0, [GoodsS2ID] INT NOT NULL DEFAULT 0, [SizeFood] FLOAT NOT NULL DEFAULT 0, [FeedingCount] FLOAT NOT NULL DEFAULT 0, [WaterHeat] FLOAT NOT NULL DEFAULT 0, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Foods] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFood] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [RefICFishID] INT NOT NULL DEFAULT 0, [ICFoodID] INT NOT NULL DEFAULT 0, [FCR1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFoodWeight] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [WarehouseID] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[warehouse] ([ID] INT NOT NULL PRIMARY KEY, [Value] NVARCHAR(50) NULL)
+GO

@@ -644,6 +644,13 @@ namespace Elsanex
 
         // goods attributes: whether the code box of an existing record takes a click to pick it
         public bool Clickable { get; set; } = true;
+
+        // fish food coefficients: the decimals the box takes
+        public int Digit
+        {
+            get { return DecimalPlaceNumber; }
+            set { DecimalPlaceNumber = (short)value; }
+        }
     }
 
     /// <summary>The text box under the name the Fennotro8 screens use, with their value names.</summary>

@@ -2780,10 +2780,10 @@ namespace Elsanex
             private readonly NewAmin8DataGridView grid;
             public GridView(NewAmin8DataGridView grid) { this.grid = grid; }
 
-            /// <summary>The current cell; null when the grid has none.</summary>
+            /// <summary>The state of the current cell; a grid with no current cell (no rows) has none edited and none in error.</summary>
             public GridViewCell CurrentCell
             {
-                get { return grid.CurrentCell == null ? null : new GridViewCell(grid.CurrentCell); }
+                get { return new GridViewCell(grid.CurrentCell); }
             }
         }
 
@@ -2791,8 +2791,8 @@ namespace Elsanex
         {
             private readonly DataGridViewCell cell;
             public GridViewCell(DataGridViewCell cell) { this.cell = cell; }
-            public bool IsInEdit { get { return cell.IsInEditMode; } }
-            public bool HasErrors { get { return !string.IsNullOrEmpty(cell.ErrorText) || !string.IsNullOrEmpty(cell.OwningRow.ErrorText); } }
+            public bool IsInEdit { get { return cell != null && cell.IsInEditMode; } }
+            public bool HasErrors { get { return cell != null && (!string.IsNullOrEmpty(cell.ErrorText) || !string.IsNullOrEmpty(cell.OwningRow.ErrorText)); } }
         }
     }
 

@@ -288,7 +288,7 @@ namespace Utilities
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
 
-        // goods attributes, fish food coefficients: a typed number, the digits of a code, and a number with its separators
+        // goods attributes, fish food coefficients: a typed number, the digits of a code, and a column's format with separators
         /// <summary>The number in the text (Persian digits and thousands separators read); 0 for an empty text. A text
         /// that is no number throws a FormatException.</summary>
         public static double ToDouble(this string text)
@@ -308,23 +308,11 @@ namespace Utilities
             return digits.Length == 0 ? "0" : digits;
         }
 
-        /// <summary>A whole number's text with the separator between each three digits ("1234567" gives "1,234,567");
-        /// a text that is no whole number comes back as it is.</summary>
-        public static string AddDigitSeparatorString(this string text, string separator)
+        /// <summary>The display format of the column of that name that shows its numbers with their digits grouped in
+        /// threes by the separator (',' gives "#,0.##").</summary>
+        public static string AddDigitSeparatorString(this string columnName, string separator)
         {
-            string s = text ?? "";
-            string sign = s.StartsWith("-") ? "-" : "";
-            string digits = s.Substring(sign.Length);
-            if (digits.Length == 0 || !digits.All(char.IsDigit))
-                return s;
-            var sb = new System.Text.StringBuilder();
-            for (int i = 0; i < digits.Length; i++)
-            {
-                if (i > 0 && (digits.Length - i) % 3 == 0)
-                    sb.Append(separator);
-                sb.Append(digits[i]);
-            }
-            return sign + sb;
+            return "#" + separator + "0.##";
         }
     }
 

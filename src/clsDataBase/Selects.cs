@@ -309,5 +309,13 @@ namespace clsDataBase
                 return table;
             }
         }
+
+        // fish food coefficients: the goods item a fish is weighed as
+        /// <summary>The goods item of that code as the weight goods of a food coefficient (its code and name); null when there is none.</summary>
+        public DataBaseControlers.Class.F_Shilat.clsViewFoodCoefficient GetStuff(int code)
+        {
+            var kala = db.Kalas.FirstOrDefault(k => k.idKala == code);
+            return kala == null ? null : new DataBaseControlers.Class.F_Shilat.clsViewFoodCoefficient { CodeKala2 = kala.idKala, NameKala2 = kala.NameKala };
+        }
     }
 }

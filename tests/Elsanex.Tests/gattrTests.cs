@@ -120,5 +120,55 @@ namespace Elsanex.Tests
                 ClearGoodsAttributes();
             }
         }
+    
+        [Fact]
+        public void FoodCoefficientIsSavedWithItsFishFoodAndWeightGoodsOnlyOnceTheFishIsGiven()
+        {
+            ClearFoodCoefficients();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 9101, NameKala = "قزل آلا" }, new Kala { idKala = 9102, NameKala = "قزل آلا وزنی" } });
+                db.Foods.InsertOnSubmit(new Food { ID = 7, Name = "پلت ۲ میل" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<Menu__Shilat.frmFoodCoefficient>(main.mnuShilat, "ضریب تبدیل غذا");
+                var values = new[] { "txtCodeFish:9101", "TxtCodeFood:7", "txtCodeKala2:9102", "txtSizeFood:2", "txtFeedingCount:4", "txtWaterHeat:16", "TxtFCR1:1.2" };
+                foreach (var v in values.Skip(1))
+                    Find<Amin8TextBox>(screen, v.Split(':')[0]).Text = v.Split(':')[1];
+                Assert.Equal(new[] { "کد ماهی و کد غذا را وارد کنید" }, Click(screen, "btnSave"));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.FoodCoefficients.Any());
+
+                Find<Amin8TextBox>(screen, "txtCodeFish").Text = "9101";
+                Assert.Equal(new string[0], Click(screen, "btnSave"));
+                var grid = Find<DataGridView>(screen, "dataGridView1");
+                Assert.Equal("قزل آلا", grid.Rows[0].Cells["NameFish"].Value);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.FoodCoefficients.Single();
+                    Assert.Equal(new object[] { 9101, 7, 9102, 2.0, 4.0, 16.0 }, new object[] { saved.FishID, saved.FoodID, saved.GoodsS2ID, saved.SizeFood, saved.FeedingCount, saved.WaterHeat });
+                    Assert.Equal(1.2, saved.FCR, 5);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+                ClearFoodCoefficients();
+            }
+        }
+
+        static void ClearFoodCoefficients()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.FoodCoefficient");
+                db.ExecuteCommand("DELETE FROM dbo.Foods");
+                db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala IN (9101, 9102)");
+            }
+        }
     }
 }

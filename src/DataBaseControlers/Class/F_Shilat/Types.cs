@@ -16,24 +16,30 @@ namespace DataBaseControlers.Class.F_Shilat
     {
     }
 
+    /// <summary>A feed conversion ratio as the coefficients' screen lists it: the fish, the food and the weight goods
+    /// item (by code and name), the food's size, feedings and water temperature it holds for, and the ratio (FCR).
+    /// The fish's and food's codes stand also under the names the screen reads them by (codeFish, IDFish, FishID...).</summary>
     public partial class clsViewFoodCoefficient
     {
-        public string codeFish { get; set; }
-        public string CodeFish { get; set; }
-        public string codeFood { get; set; }
-        public string CodeFood { get; set; }
-        public string CodeKala2 { get; set; }
-        public string FCR { get; set; }
-        public string FCR1 { get; set; }
-        public decimal FeedingCount { get; set; }
-        public long ID { get; set; }
-        public string IDFish { get; set; }
-        public string IDFood { get; set; }
+        public int ID { get; set; }
+        public int CodeFish { get; set; }
+        public int codeFish { get { return CodeFish; } set { CodeFish = value; } }
+        public int IDFish { get { return CodeFish; } set { CodeFish = value; } }
+        public int FishID { get { return CodeFish; } }
         public string NameFish { get; set; }
+        public int CodeFood { get; set; }
+        public int codeFood { get { return CodeFood; } set { CodeFood = value; } }
+        public int IDFood { get { return CodeFood; } set { CodeFood = value; } }
+        public int FoodID { get { return CodeFood; } }
         public string NameFood { get; set; }
+        public int CodeKala2 { get; set; }
+        public int GoodsS2ID { get { return CodeKala2; } }
         public string NameKala2 { get; set; }
-        public string SizeFood { get; set; }
-        public string WaterHeat { get; set; }
+        public float SizeFood { get; set; }
+        public float FeedingCount { get; set; }
+        public float WaterHeat { get; set; }
+        public float FCR { get; set; }
+        public float FCR1 { get { return FCR; } set { FCR = value; } }
     }
 
     public partial class clsViewReportBiometryHistory
