@@ -23,6 +23,7 @@ namespace Elsanex
             AddScreen(mnuMarketer, "خلاصه فروش بازاریاب", () => { new clsVisitor().kholaseForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "فروش بازاریاب به تفکیک کالا", () => { new clsVisitor().ForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "مشتریان بازاریاب", () => { new clsVisitor().MoshtareyanBazaryab(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuMarketer, "لیست مشتریان بازاریاب", () => { new clsVisitor().ListMoshtareyanBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "خلاصه فروش بازاریاب به تفکیک مسیر", () => { new clsVisitor().kholaseForoushBazaryabBtafkik(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "بیشترین فروش مسیر بازاریاب", () => { new clsVisitor().MaxPathBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitVisitor, Program.User); return null; });
@@ -73,6 +74,13 @@ namespace Elsanex
                     return new BrowseKhalesKarkerdBazaryab(Program.User, EnSetrr.Browse, dialog.txtAzTarikh.Text, dialog.txtTaTarikh.Text, codeHesab, codeGorouhKala,
                         dialog.UcLevel.VLevelAfloat1 ?? new DataBaseControlers.ViewLevelAfloat(), dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3, default(ApplyAvamelType));
                 }
+            });
+            // the goods exit slip report's dialog: the report's rows of the account, invoice and days, or of a saved report's number
+            AddScreen(mnuMarketer, "گزارش برگ خروج کالا", () =>
+            {
+                using (var dialog = new Menu__Marketer.Report.ReportBargKhoroj.frmGet_ReportBargKhorojKala(EnSetrr.Browse, Program.User))
+                    dialog.ShowDialog();
+                return null;
             });
             AddScreen(mnuMarketer, "جزء الگوی پورسانت", () => new frmAddEditPorsantPatternDetail("جزء الگوی پورسانت", FormState.Add, Program.User, EnSetrr.Add,
                 new DataBaseControlers.Amin8BindingList<DataBaseControlers.ViewPorsantDetail>()));

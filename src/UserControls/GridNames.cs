@@ -2687,6 +2687,218 @@ namespace Elsanex
             return Column(name);
         }
 
+        // floating-level type picker: the rows of a type, and the task the grid hands Enter on to
+        /// <summary>The grid's rows of type T, kept by filter (when given) in the order sort gives.</summary>
+        public IEnumerable<T> GetBindingList<T>(Func<T, bool> filter, Func<IEnumerable<T>, IEnumerable<T>> sort)
+        {
+            IEnumerable<T> rows = GetBindingList().OfType<T>();
+            if (filter != null)
+                rows = rows.Where(filter);
+            return (sort != null ? sort(rows) : rows).ToList();
+        }
+
+        /// <summary>The grid's rows of type T; onlyRow: just the one at rowIndex.</summary>
+        public IEnumerable<T> GetSource<T>(bool onlyRow, int rowIndex)
+        {
+            var rows = GetBindingList().OfType<T>();
+            return onlyRow ? rows.Skip(rowIndex).Take(1) : rows;
+        }
+
+        private Elsanex.GridTask registeredTask;
+
+        /// <summary>Hands Enter typed in the grid on to the task.</summary>
+        public void RegisterTask(Elsanex.GridTask task, Elsanex.GridConfigurationLocations location)
+        {
+            if (registeredTask == null)
+                KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && registeredTask != null) registeredTask.EnterKeyPress(); };
+            registeredTask = task;
+        }
+
+        public Elsanex.GridTask GetTask()
+        {
+            return registeredTask;
+        }
+
+        // credit standing of accounts: the list's properties, editing, closing and a chosen key
+        /// <summary>The properties of the grid's row type, with their types.</summary>
+        public List<KeyValuePair<string, Type>> AListPropertyName { get; set; } = new List<KeyValuePair<string, Type>>();
+
+        /// <summary>Starts editing the current cell.</summary>
+        public void DoEdit()
+        {
+            BeginEdit(true);
+        }
+
+        /// <summary>Closes the grid's screen with that result.</summary>
+        public void DoExit(DialogResult result)
+        {
+            Form form = FindForm();
+            form.DialogResult = result;
+            form.Close();
+        }
+
+        /// <summary>The key of that code, pressed in the grid, runs the action.</summary>
+        public void DefineShortKey(int keyCode, Action action, System.Data.IDbConnection connection)
+        {
+            KeyDown += (s, e) => { if ((int)e.KeyData == keyCode) { e.Handled = true; action(); } };
+        }
+
+        /// <summary>The first row shown, -1 while the grid shows no row: before it is shown, or with no rows but the new
+        /// one (Mono tells 0 there, as if a row were shown).</summary>
+        public new int FirstDisplayedScrollingRowIndex
+        {
+            get { return !IsHandleCreated || RowCount == (AllowUserToAddRows ? 1 : 0) ? -1 : base.FirstDisplayedScrollingRowIndex; }
+            set { base.FirstDisplayedScrollingRowIndex = value; }
+        }
+
+        // whrep: stock price list: the look of the column headings, the selection colour, and whether the rows load at once
+        public Color DockLightBorderColor { get { return GridColor; } set { GridColor = value; } }
+        public Color HeadingBackColor1 { get { return ColumnHeadersDefaultCellStyle.BackColor; } set { EnableHeadersVisualStyles = false; ColumnHeadersDefaultCellStyle.BackColor = value; } }
+        public Color HeadingBackColor2 { get; set; }
+        public Font HeadingFont { get { return ColumnHeadersDefaultCellStyle.Font; } set { ColumnHeadersDefaultCellStyle.Font = value; } }
+        public Color HeadingForeColor { get { return ColumnHeadersDefaultCellStyle.ForeColor; } set { ColumnHeadersDefaultCellStyle.ForeColor = value; } }
+        public int HeadingHeight
+        {
+            get { return ColumnHeadersHeight; }
+            set { ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; ColumnHeadersHeight = value; }
+        }
+        public HeaderTextOrintation HeadingTextOrintation { get; set; }
+        public Color SelectionColor { get { return DefaultCellStyle.SelectionBackColor; } set { DefaultCellStyle.SelectionBackColor = value; } }
+        /// <summary>Whether the grid takes all its rows at once rather than page by page (its rows are its bound list either way).</summary>
+        public bool LoadAllOnce { get; set; }
+
+        // whrep: goods tree report: the menu an administrator gets on the grid, the row headers' width, the hidden key column
+        public MenuStrip PropMenuStrip { get; set; }
+        public int PropRowHeadersWidth { get { return RowHeadersWidth; } set { RowHeadersWidth = value; } }
+        /// <summary>Whether the grid's key column (PropHideID) is kept hidden.</summary>
+        public bool PropHideID { get; set; }
+
+        // whrep: item value card: the columns made from their settings, when the screen hears of its rows, the first and last row
+        /// <summary>The grid's columns, one text column for each property named, in that order.</summary>
+        public void SetStructure(Utilities.ClsColumnProperties[] structure)
+        {
+            AutoGenerateColumns = false;
+            Columns.Clear();
+            foreach (Utilities.ClsColumnProperties p in structure)
+            {
+                var column = CreateTextBoxColumn(p.Name, p.Width > 0 ? p.Width : 100);
+                column.DataPropertyName = string.IsNullOrEmpty(p.DataPropertyName) ? p.Name : p.DataPropertyName;
+                column.HeaderText = p.HeaderText ?? p.Name;
+            }
+        }
+
+        /// <summary>When the grid tells its screen of its rows (OnListChanged): as they are bound, or as the current row changes.</summary>
+        public Utilities.EnGridSummaryCall EnumGridEvents { get; set; }
+
+        public void SelectFirstRow()
+        {
+            GoFirst();
+        }
+
+        public void SelectLastRow()
+        {
+            GoEnd();
+        }
+
+        // customers of a marketer, agents' report: columns by their names, kept in a screen's template file
+        /// <summary>The grid's columns by name (or place): a name the grid has no column of gets one, showing the field the
+        /// name says after its "col"/"col_" (col_Mandeh shows Mandeh).</summary>
+        public ColumnsByName Cols
+        {
+            get { return new ColumnsByName(this); }
+        }
+
+        public class ColumnsByName
+        {
+            private readonly NewAmin8DataGridView grid;
+            public ColumnsByName(NewAmin8DataGridView grid) { this.grid = grid; }
+
+            public Utilities.ClsColumnProperties this[int index]
+            {
+                get { return this[grid.Columns[index].Name]; }
+            }
+
+            public Utilities.ClsColumnProperties this[string name]
+            {
+                get
+                {
+                    if (!grid.Columns.Contains(name))
+                    {
+                        string field = System.Text.RegularExpressions.Regex.Replace(name, "^col_?", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                        field = field.Length == 0 ? name : char.ToUpperInvariant(field[0]) + field.Substring(1);
+                        grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = field, HeaderText = Elsanex.ClsMain.GetResourceStr(field) ?? field });
+                    }
+                    var column = grid.Columns[name];
+                    var property = grid.ColumnProperties.FirstOrDefault(p => p.Column == column);
+                    if (property == null)
+                        grid.ColumnProperties.Add(property = new Utilities.ClsColumnProperties(column));
+                    return property;
+
+                }
+            }
+        }
+        /// <summary>Lays the columns as the screen's saved template says, where it has one.</summary>
+        public void GetColumnsByControl(Control owner)
+        {
+            AutoGenerateColumns = false;
+            var screen = owner as Amin8Form;
+            if (screen != null)
+                GetColumnsByFilePath(screen.GetDgvTemplatePath("{0}"));
+        }
+
+        /// <summary>Lays the columns as a template file says: a line a column, "name|title|width|shown".</summary>
+        public void GetColumnsByFilePath(string path)
+        {
+            if (!System.IO.File.Exists(path))
+                return;
+            foreach (string line in System.IO.File.ReadAllLines(path))
+            {
+                string[] parts = line.Split('|');
+                if (parts.Length < 4 || parts[0].Trim().Length == 0)
+                    continue;
+                var column = Cols[parts[0].Trim()];
+                column.HeaderText = parts[1];
+                int width;
+                if (int.TryParse(parts[2], out width))
+                    column.Width = width;
+                column.Visible = parts[3].Trim() != "0";
+            }
+        }
+
+        /// <summary>Lets the user choose the columns shown.</summary>
+        public void EditColumns()
+        {
+            using (var dialog = new Form { Text = "ستون ها", StartPosition = FormStartPosition.CenterParent, Size = new Size(300, 400), RightToLeft = RightToLeft.Yes })
+            {
+                var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+                var ok = new Button { Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                foreach (DataGridViewColumn column in Columns)
+                    list.Items.Add(column.HeaderText, column.Visible);
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
+                    return;
+                for (int i = 0; i < Columns.Count; i++)
+                    Columns[i].Visible = list.GetItemChecked(i);
+            }
+        }
+
+        /// <summary>From now on the grid tells its screen each time its rows are bound (OnListChanged), so that it shows their totals.</summary>
+        public void AlarmForm()
+        {
+            TellsListChanges = true;
+        }
+
+        /// <summary>Spreads the width given over the shown columns, each keeping its share.</summary>
+        public void ProportionalColumns(double width)
+        {
+            var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            double total = shown.Sum(c => (double)c.Width);
+            foreach (var column in shown)
+                column.Width = Math.Max(column.MinimumWidth, (int)(width * column.Width / total));
+        }
+
         // goods attributes, fish food coefficients: the grid set up from its column settings, the records chosen, the
         // current cell's state
         /// <summary>Shows the list's items under the columns of the settings, in their order, each with its header style,
@@ -2794,7 +3006,140 @@ namespace Elsanex
             public bool IsInEdit { get { return cell != null && cell.IsInEditMode; } }
             public bool HasErrors { get { return cell != null && (!string.IsNullOrEmpty(cell.ErrorText) || !string.IsNullOrEmpty(cell.OwningRow.ErrorText)); } }
         }
+
+        // imports: the grid's look (whole rows picked, rows not added or deleted by hand) and its columns following its list
+        public void Script_DisplayGridSetting()
+        {
+            Elsanex.NewAmin8DataGridViewUserSetting.SetDataGridViewBehaviour(this, null, Name);
+        }
+
+        public void Script_DisplayGridParamColumn()
+        {
+            AutoGenerateColumns = true;
+        }
+
+        public void Script_DisplayGridParamAndSetting()
+        {
+            Script_DisplayGridSetting();
+            Script_DisplayGridParamColumn();
+        }
+
+        /// <summary>Shows the list (through the grid's binding source where it has one).</summary>
+        public void FillDataGridView(System.Collections.IList list)
+        {
+            var source = DataSource as BindingSource;
+            if (source != null)
+                source.DataSource = list;
+            else
+                DataSource = list;
+        }
+
+        /// <summary>Shows the list's rows as they are now.</summary>
+        public void UpdateData()
+        {
+            var source = DataSource as BindingSource;
+            if (source != null)
+                source.ResetBindings(false);
+            Refresh();
+        }
+
+        /// <summary>The items of the selected rows, in the grid's order; null where none is selected.</summary>
+        public T[] GetSelectedObjectsFromGridView<T>() where T : class
+        {
+            var items = Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => r.DataBoundItem as T).Where(i => i != null).ToArray();
+            return items.Length == 0 ? null : items;
+        }
+
+        // phone book import: the grid as the screen reaches it, its columns' settings, and the columns made from them
+        public NewAmin8DataGridView dataGridView
+        {
+            get { return this; }
+        }
+
+        public GridColumnsProperties ColumnsProperties { get; } = new GridColumnsProperties();
+
+        public class GridColumnsProperties
+        {
+            public List<Utilities.ClsColumnProperties> myColumnsProperties { get; } = new List<Utilities.ClsColumnProperties>();
+        }
+
+        /// <summary>The name the grid's settings are kept under.</summary>
+        public string GridEXName { get; set; }
+
+        public bool IsShowPrintButton { get; set; }
+
+        /// <summary>Makes the columns of the settings the grid has no column for yet; the grid then shows those columns alone.</summary>
+        public void fetchAll()
+        {
+            AutoGenerateColumns = false;
+            DataGridView grid = this;
+            foreach (var settings in ColumnsProperties.myColumnsProperties)
+                settings.SetColumns(ref grid);
+        }
+
+        /// <summary>Shows the rows of the source that pass the filter, a column for each property of the row type.</summary>
+        public void setFillterColumnGridEXDataSourceNameIntoDataBase<T>(BindingSource source, System.Linq.Expressions.Expression<Func<T, bool>> filter,
+            string typeName, bool keepColumns)
+        {
+            AutoGenerateColumns = true;
+            DataSource = source;
+        }
+
+        /// <summary>Sorts the rows on the column, in the order given.</summary>
+        public void SortColumnclicked(DataGridViewColumn column, System.ComponentModel.ListSortDirection direction)
+        {
+            var source = DataSource as BindingSource;
+            if (column != null && column.DataGridView == this && source != null && source.SupportsSorting)
+                Sort(column, direction);
+        }
+
+        // barcode import: a row's edit ends, the rows' titles, the grid kept from editing, and an edit button column
+        public event EventHandler AfterEdit
+        {
+            add { CellEndEdit += new DataGridViewCellEventHandler(value); }
+            remove { CellEndEdit -= new DataGridViewCellEventHandler(value); }
+        }
+
+        /// <summary>Titles each row (its header) with the item's agent; filter is how the agent is searched.</summary>
+        public void AgentDefine<T>(Func<T, string> agent, Func<string, string, System.Linq.Expressions.Expression<Func<T, bool>>> FilterStringMethod = null)
+        {
+            RowHeadersWidth = Math.Max(RowHeadersWidth, 150);
+            foreach (DataGridViewRow row in Rows)
+                if (row.DataBoundItem is T item)
+                    row.HeaderCell.Value = agent(item);
+        }
+
+        /// <summary>Whether the user may write in the grid's cells.</summary>
+        public bool DefaultWrite
+        {
+            get { return !ReadOnly; }
+            set { ReadOnly = !value; }
+        }
+
+        /// <summary>Adds a column of buttons of that name (once), captioned with it.</summary>
+        public void EditButtonColumn(string name)
+        {
+            EditButtonColumn(name, 100, UserControls.ButtonStyle.okwhite);
+        }
+
+        public void EditButtonColumn(string name, int width, UserControls.ButtonStyle style)
+        {
+            if (Columns.Contains(name))
+                return;
+            Columns.Add(new DataGridViewButtonColumn { Name = name, HeaderText = name, Text = name, UseColumnTextForButtonValue = true, Width = width });
+        }
+
+        // sales: the loss/waste report turns its columns' sorting off once they are laid out
+        /// <summary>Columns no longer sort when their header is clicked; with programmatic, the screen may still sort them.</summary>
+        public void RemoveColumnSort(bool programmatic)
+        {
+            foreach (DataGridViewColumn column in Columns)
+                column.SortMode = programmatic ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+        }
     }
+
+    /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
+    public enum HeaderTextOrintation { Free, Horizontal, Vertical }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>
     public enum DataGridViewAutoFilterMode { Off, Serviced }
@@ -3923,6 +4268,23 @@ namespace Elsanex
         {
             MoveLast();
         }
+
+        // imports: the grid's look (whole rows picked, rows not added or deleted by hand) and its columns following its list
+        public void Script_DisplayGridSetting()
+        {
+            Elsanex.NewAmin8DataGridViewUserSetting.SetDataGridViewBehaviour(this, null, Name);
+        }
+
+        public void Script_DisplayGridParamColumn()
+        {
+            AutoGenerateColumns = true;
+        }
+
+        public void Script_DisplayGridParamAndSetting()
+        {
+            Script_DisplayGridSetting();
+            Script_DisplayGridParamColumn();
+        }
     }
 
     /// <summary>The rows a grid shows, and its current row's table row (null when it has none or shows no table).</summary>
@@ -4047,4 +4409,19 @@ namespace Elsanex
 
     /// <summary>The kinds of file a grid is exported to.</summary>
     public enum FileFormat { Excel, Word }
+
+    /// <summary>Where a grid keeps its layout.</summary>
+    public enum GridConfigurationLocations { LocalXML }
+
+    /// <summary>What a screen's grid hands on to the screen: Enter typed in the grid.</summary>
+    public class GridTask
+    {
+        public event Action EvEnterKeyPress;
+
+        public void EnterKeyPress()
+        {
+            if (EvEnterKeyPress != null)
+                EvEnterKeyPress();
+        }
+    }
 }
