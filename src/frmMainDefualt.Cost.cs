@@ -21,6 +21,7 @@ namespace Elsanex
             });
             AddScreen(mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست", () => new Browse_CostRelationHesab(EnSetrr.Browse, Program.User));
             AddScreen(mnuCost, "توقفات ماشین آلات", () => new Browse_CostMachineryInteruption(EnSetrr.Browse, Program.User));
+            AddScreen(mnuCost, "علل توقف ماشین آلات", () => new Menu__Cost.Browse_CostMachineryInteruptionReason(EnSetrr.Browse, Program.User));
             // the stoppages of the year, of every machine and cost domain
             AddScreen(mnuCost, "گزارش توقفات ماشین آلات", () => new Menu__Cost.ReportCost.Browse_CostMachineryInteruption(Program.User, EnSetrr.Browse,
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnNormalMachineryInteruptionReason), null, null));

@@ -2114,3 +2114,6 @@ CREATE TABLE [dbo].[ICFoodWeight] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, 
 GO
 CREATE TABLE [dbo].[warehouse] ([ID] INT NOT NULL PRIMARY KEY, [Value] NVARCHAR(50) NULL)
 GO
+-- cost: the reasons machines stop, with the accounts their stoppages are booked to and against
+CREATE TABLE [dbo].[CostMachineryInteruptionReason] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ToghofName] NVARCHAR(100) NULL, [ToghofHesabdari] INT NOT NULL DEFAULT 0, [ToghofBHesabdari] INT NOT NULL DEFAULT 0)
+GO

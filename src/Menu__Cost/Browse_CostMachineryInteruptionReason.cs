@@ -17,7 +17,7 @@ namespace Elsanex.Menu__Cost
     /// A list window of machinery stoppage reasons, loaded from the cost domain into a read-only
     /// grid.
     /// </summary>
-    public class Browse_CostMachineryInteruptionReason : Amin8Form
+    public partial class Browse_CostMachineryInteruptionReason : Amin8Form
     {
         private System.ComponentModel.IContainer components;
         private global::UserControls.NewUCGroupPanel gp1;
@@ -84,7 +84,7 @@ namespace Elsanex.Menu__Cost
             this.gp1.Style.BorderTopWidth = 1;
             this.gp1.Style.CornerDiameter = 4;
             this.gp1.Style.CornerType = DevComponents.DotNetBar.eCornerType.Rounded;
-            this.gp1.Style.TextAllign = DevComponents.DotNetBar.eStyleTextAlign.Center;
+            this.gp1.Style.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
             this.gp1.Title = "لیست توقف";
             // 
             // dgvcostmachineryinteruptionreason
@@ -108,8 +108,8 @@ namespace Elsanex.Menu__Cost
             this.dgvcostmachineryinteruptionreason.Name = "dgvcostmachineryinteruptionreason";
             this.dgvcostmachineryinteruptionreason.ReadOnly = true;
             this.dgvcostmachineryinteruptionreason.RowHeadersWidth = 30;
-            this.dgvcostmachineryinteruptionreason.RowHeadersWidthStyle = System.Windows.Forms.DataGridViewRowHeadersWidthStyle.AutoSizeToDisplayedHeaders;
-            this.dgvcostmachineryinteruptionreason.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dgvcostmachineryinteruptionreason.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToDisplayedHeaders;
+            this.dgvcostmachineryinteruptionreason.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvcostmachineryinteruptionreason.ShowCellErrors = false;
             this.dgvcostmachineryinteruptionreason.ShowCellToolTips = false;
             this.dgvcostmachineryinteruptionreason.ShowEditingIcon = false;
@@ -124,7 +124,7 @@ namespace Elsanex.Menu__Cost
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Size = new System.Drawing.Size(635, 68);
             this.amin8BubbleBar1.TabIndex = 1;
-            this.amin8BubbleBar1.ButtonClick += new System.EventHandler<DevComponents.DotNetBar.ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // Browse_CostMachineryInteruptionReason
             // 
@@ -157,7 +157,7 @@ namespace Elsanex.Menu__Cost
         /// costMachineryInteruptionReasonID names the row to select after loading; 0 selects the
         /// first row.
         /// </summary>
-        public Browse_CostMachineryInteruptionReason(Utilities.EnSetrr pESetrr, user pCurrentUsers, int costMachineryInteruptionReasonID = 0)
+        public Browse_CostMachineryInteruptionReason(Utilities.EnSetrr pESetrr, user pCurrentUsers, int costMachineryInteruptionReasonID = 0) : base(pESetrr, pCurrentUsers)
         {
             InitializeComponent();
             CostMachineryInteruptionReasonID = costMachineryInteruptionReasonID;
@@ -326,7 +326,7 @@ namespace Elsanex.Menu__Cost
             // confirmation.
             if (!this.CurrentUser.tbluser.AllowDelete)
             {
-                VMsgBox.ShowError("کاربر مورد نظر دسترسي به حذف اطلاعات را ندارد");
+                MsgBox.ShowError("کاربر مورد نظر دسترسي به حذف اطلاعات را ندارد");
                 return;
             }
             int costmachineryinteruptionreason_id = 0;
@@ -336,7 +336,7 @@ namespace Elsanex.Menu__Cost
             {
                 costmachineryinteruptionreason_id = this.SelectedCostMachineryInteruptionReason.costmachineryinteruptionreason_id;
             }
-            if (VMsgBox.ShowQuestion(@"آیا مایل به حذف اطلاعات جاری می باشید؟", "پیغام", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            if (MsgBox.ShowQuestion(@"آیا مایل به حذف اطلاعات جاری می باشید؟", "پیغام", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                 return ;
             // An id of 0 means no row was selected, so nothing is deleted, though the question
             // above has already been asked.
@@ -364,7 +364,7 @@ namespace Elsanex.Menu__Cost
             // With no rows there is nothing to print, so the user is told and no report is built.
             if (this.dgvcostmachineryinteruptionreason.Rows.Count == 0)
             {
-                VMsgBox.ShowInformation("اطلاعاتی جهت نمایش در گزارش وجود ندارد", "گزارشگیری");
+                MsgBox.ShowInformation("اطلاعاتی جهت نمایش در گزارش وجود ندارد", "گزارشگیری");
                 return;
             }
             Elsanex.Report_Cost.Report_CostSarbargah cStfWorkGruopReport =

@@ -2954,6 +2954,25 @@ namespace Elsanex
             get { return new GridView(this); }
         }
 
+        // machinery stoppage reasons: the header look, changes of the rows' items shown as they happen, and a redraw
+        public DataGridViewCellStyle AxpHeaderStyle
+        {
+            get { return ColumnHeadersDefaultCellStyle; }
+            set { ColumnHeadersDefaultCellStyle = value; EnableHeadersVisualStyles = false; }
+        }
+
+        /// <summary>Whether the grid shows a change of a row's item at once (its list tells of it either way).</summary>
+        public bool AxpMonitorPropertyChanges { get; set; }
+
+        /// <summary>Shows the rows of the bound list again.</summary>
+        public void UpdateGrid()
+        {
+            var manager = CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            Invalidate();
+        }
+
         /// <summary>A row of the grid whose cells are read by the name of the item's property.</summary>
         public class GridRecord
         {

@@ -30,6 +30,11 @@ namespace Utilities
         /// <summary>Shows an error with the form and the step it came from.</summary>
         public static void MyErrorHandler(Exception error, string formName, string step) =>
             ShowError(error.Message + Environment.NewLine + formName + " : " + step);
+
+        // machinery stoppage reasons: a question and a notice under the screen's own titles
+        public static DialogResult ShowQuestion(string text, string title, MessageBoxButtons buttons, MessageBoxIcon icon) => Show(text, title, buttons, icon);
+
+        public static void ShowInformation(string text, string title) => Show(text, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     public static class UtilityPrint

@@ -170,5 +170,62 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala IN (9101, 9102)");
             }
         }
+    
+        [Fact]
+        public void StoppageReasonsListWithTheirAccountsNamesAndADeletedOneLeavesIt()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.CostMachineryInteruptionReason");
+                db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (8101, 8102)");
+                db.hesabs.InsertAllOnSubmit(new[] { new hesab { code = 8101, title = "هزینه توقف" }, new hesab { code = 8102, title = "سربار جذب نشده" } });
+                db.CostMachineryInteruptionReasons.InsertAllOnSubmit(new[]
+                {
+                    new CostMachineryInteruptionReason { ToghofName = "خرابی برق", ToghofHesabdari = 8101, ToghofBHesabdari = 8102 },
+                    new CostMachineryInteruptionReason { ToghofName = "تعمیرات", ToghofHesabdari = 8102 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<Menu__Cost.Browse_CostMachineryInteruptionReason>(main.mnuCost, "علل توقف ماشین آلات");
+                var grid = Find<DataGridView>(screen, "dgvcostmachineryinteruptionreason");
+                Assert.Equal(new[] { "خرابی برق|هزینه توقف|سربار جذب نشده", "تعمیرات|سربار جذب نشده|" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["costmachineryinteruptionreason_toghofname"].Value + "|" + r.Cells["cnfhesabPName"].Value + "|" + r.Cells["cnfhesabBName"].Value));
+
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                var asked = new List<string>();
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var m in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                        {
+                            asked.Add(m.Text);
+                            m.DialogResult = DialogResult.Yes;
+                        }
+                    };
+                    timer.Start();
+                    var bar = All(screen).OfType<Amin8BubbleBar>().First();
+                    bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == "ButtonItemDelete").PerformClick();
+                }
+                Assert.Single(asked);
+                Assert.Equal(new object[] { "تعمیرات" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["costmachineryinteruptionreason_toghofname"].Value));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("تعمیرات", db.CostMachineryInteruptionReasons.Single().ToghofName);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM dbo.CostMachineryInteruptionReason");
+                    db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (8101, 8102)");
+                }
+            }
+        }
     }
 }

@@ -37,8 +37,13 @@ namespace DataBaseControlers.Class.F_Cost
         public System.ComponentModel.ListSortDirection Direction { get; set; }
     }
 
+    /// <summary>A machinery stoppage reason as its add dialog fills it: its name and its two accounts.</summary>
     public partial class clsAmin8CostMachineryInteruptionReason
     {
+        public int costmachineryinteruptionreason_id { get; set; }
+        public string costmachineryinteruptionreason_toghofname { get; set; }
+        public int costmachineryinteruptionreason_toghofhesabdari { get; set; }
+        public int costmachineryinteruptionreason_toghofBHesabdari { get; set; }
     }
 
     public partial class clsCnfPrintList
@@ -56,8 +61,25 @@ namespace DataBaseControlers.Class.F_Cost
     {
     }
 
+    /// <summary>Writes a grid's shown columns and rows to a Word or Excel file (named after the grid, in the temporary folder).</summary>
     public partial class clsExportData
     {
+        private readonly System.Windows.Forms.DataGridView grid;
+
+        public clsExportData(System.Windows.Forms.DataGridView grid)
+        {
+            this.grid = grid;
+        }
+
+        public string ToWord()
+        {
+            return global::UserControls.GridExport.ToWord(grid, global::UserControls.GridExport.FileName(grid, "", ".docx"));
+        }
+
+        public string ToExcel()
+        {
+            return global::UserControls.GridExport.ToExcel(grid, global::UserControls.GridExport.FileName(grid, "", ".xlsx"));
+        }
     }
 
     /// <summary>
@@ -295,10 +317,16 @@ namespace DataBaseControlers.Class.F_Cost
         }
     }
 
+    /// <summary>A machinery stoppage reason as the list shows it, with the names of its two accounts; task_name is its name.</summary>
     public partial class clsViewCostMachineryInteruptionReason
     {
         public int costmachineryinteruptionreason_id { get; set; }
-        public string task_name { get; set; }
+        public string costmachineryinteruptionreason_toghofname { get; set; }
+        public int costmachineryinteruptionreason_toghofhesabdari { get; set; }
+        public string cnfhesabPName { get; set; }
+        public int costmachineryinteruptionreason_toghofBHesabdari { get; set; }
+        public string cnfhesabBName { get; set; }
+        public string task_name { get { return costmachineryinteruptionreason_toghofname; } set { costmachineryinteruptionreason_toghofname = value; } }
     }
 
     public partial class clsViewCostRelationHesab
