@@ -2124,3 +2124,17 @@ GO
 -- with the columns of the tables its report's conditions name (table_column)
 CREATE TABLE [dbo].[ViewReportTalafatSeidKasriAzafi] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor] NVARCHAR(50) NULL, [Kh_for] INT NOT NULL DEFAULT 0, [NameKh_for] NVARCHAR(200) NULL, [Date] DATETIME NULL, [CodeKala] NVARCHAR(50) NULL, [NameKala] NVARCHAR(200) NULL, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [PriceKol] FLOAT NOT NULL DEFAULT 0, [Code_kkk] NVARCHAR(50) NULL, [amnAnbars_kh] DECIMAL(18,3) NOT NULL DEFAULT 0, [amnAmaliatBRizes_ano] INT NULL, [amnmAmaliatAnbaris_tarix] NVARCHAR(10) NULL, [amnmAmaliatAnbaris_kha] INT NOT NULL DEFAULT 0, [amnkKalas_kh] INT NOT NULL DEFAULT 0, [amnkKalas_CodeGorouh] INT NOT NULL DEFAULT 0, [amnSazmaniLevel1s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel2s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel3s_id] BIGINT NOT NULL DEFAULT 0)
 GO
+-- fishery: feed conversion ratios (the coefficients, the foods, the fish and food pairs, and the weights of the fish's stores)
+CREATE TABLE [dbo].[FoodCoefficient] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [FoodID] INT NOT NULL DEFAULT 0, [GoodsS2ID] INT NOT NULL DEFAULT 0, [SizeFood] FLOAT NOT NULL DEFAULT 0, [FeedingCount] FLOAT NOT NULL DEFAULT 0, [WaterHeat] FLOAT NOT NULL DEFAULT 0, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Foods] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFood] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [RefICFishID] INT NOT NULL DEFAULT 0, [ICFoodID] INT NOT NULL DEFAULT 0, [FCR1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFoodWeight] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [WarehouseID] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[warehouse] ([ID] INT NOT NULL PRIMARY KEY, [Value] NVARCHAR(50) NULL)
+GO
+-- cost: the reasons machines stop, with the accounts their stoppages are booked to and against
+CREATE TABLE [dbo].[CostMachineryInteruptionReason] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ToghofName] NVARCHAR(100) NULL, [ToghofHesabdari] INT NOT NULL DEFAULT 0, [ToghofBHesabdari] INT NOT NULL DEFAULT 0)
+GO
