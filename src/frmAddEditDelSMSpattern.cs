@@ -29,7 +29,7 @@ namespace Elsanex
         {
             InitializeComponent();
             _ESetrr = pESetrr;
-            _CurrentUser = pCurrentUsers;
+            CurrentUsers = pCurrentUsers;
             objSMS = new clsSMS();
             objDBSMSPattern = new clsDBSMSPattern();
             objSMSPatternItems = new clsDBSMSPatternItems();

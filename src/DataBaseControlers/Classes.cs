@@ -922,11 +922,10 @@ namespace DataBaseControlers
 
     public partial class clsSMS
     {
-        public string clsSMSPattern { get; set; }
+        public smspattern clsSMSPattern { get; set; } = new smspattern();
         public static string sample { get; set; }
         public static string sampleAfter { get; set; }
         public static string sampleBefroe { get; set; }
-        public static string TagMatchEvaluator { get; set; }
     }
 
     public partial class clsSearch

@@ -427,14 +427,14 @@ namespace DataBaseControlers
     public partial class clsDBSMSPattern
     {
         public int ID { get; set; }
-        public string LinqDB { get; set; }
-        public string Setrr { get; set; }
-        public string SMSPattern { get; set; }
+        public LinqDataBaseDataContext LinqDB { get; set; } = new LinqDataBaseDataContext();
+        public global::Utilities.EnSetrr Setrr { get; set; }
+        public smspattern SMSPattern { get; set; } = new smspattern();
     }
 
     public partial class clsDBSMSPatternItems
     {
-        public string Setrr { get; set; }
+        public global::Utilities.EnSetrr Setrr { get; set; }
         public DataBaseControlers.smspatternitem smspatternitem { get; set; }
     }
 

@@ -253,15 +253,18 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>An item (tag) of an SMS pattern: which field, where in the text, and its days before/after a date (table dbo.SMSPatternItem).</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.SMSPatternItem")]
     public partial class smspatternitem
     {
-        public int? ChangeAfterDayCount { get; set; }
-        public int? ChangeBeforeDayCount { get; set; }
-        public int IDListItem { get; set; }
-        public int Position { get; set; }
-        public int Priority { get; set; }
-        public int SMSPatternID { get; set; }
-        public int SMSPatternItemType { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public int? ChangeAfterDayCount { get; set; }
+        [System.Data.Linq.Mapping.Column] public int? ChangeBeforeDayCount { get; set; }
+        [System.Data.Linq.Mapping.Column] public int IDListItem { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Position { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Priority { get; set; }
+        [System.Data.Linq.Mapping.Column] public int SMSPatternID { get; set; }
+        [System.Data.Linq.Mapping.Column] public int SMSPatternItemType { get; set; }
     }
 
     public partial class ssharh

@@ -2083,3 +2083,26 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- SMS: a pattern's code, description, whether it is in use and whether it reminds its user (the SMS pattern list)
+ALTER TABLE [dbo].[smspattern] ADD [Code] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[smspattern] ADD [Description] NVARCHAR(500) NULL
+GO
+ALTER TABLE [dbo].[smspattern] ADD [IsActive] BIT NOT NULL DEFAULT 1
+GO
+ALTER TABLE [dbo].[smspattern] ADD [UserYadAvari] BIT NOT NULL DEFAULT 0
+GO
+-- SMS: the items (tags) of a pattern, their use, and the fields a tag may name per kind of pattern (the SMS pattern screen)
+CREATE TABLE [dbo].[SMSPatternItem] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SMSPatternID] INT NOT NULL DEFAULT 0, [IDListItem] INT NOT NULL DEFAULT 0, [Position] INT NOT NULL DEFAULT 0, [Priority] INT NOT NULL DEFAULT 0, [SMSPatternItemType] INT NOT NULL DEFAULT 0, [ChangeBeforeDayCount] INT NULL, [ChangeAfterDayCount] INT NULL)
+GO
+CREATE TABLE [dbo].[SMSPatternItemUsed] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SMSPatternID] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[SMSPatternItemProperty] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SMSPatternType] INT NOT NULL DEFAULT 0, [C] INT NOT NULL DEFAULT 0, [HeaderText] NVARCHAR(100) NULL, [PropertyType] INT NOT NULL DEFAULT 0, [LenStandar] INT NOT NULL DEFAULT 0)
+GO
+-- SMS: every kind of pattern (0 after, 1 before, 2 general) names a date (field 0), the date its days before/after count from
+INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText], [PropertyType], [LenStandar]) VALUES (0, 0, N'تاریخ', 1, 10)
+GO
+INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText], [PropertyType], [LenStandar]) VALUES (1, 0, N'تاریخ', 1, 10)
+GO
+INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText], [PropertyType], [LenStandar]) VALUES (2, 0, N'تاریخ', 1, 10)
+GO

@@ -905,6 +905,7 @@ namespace DataBaseControlers
         public int Position { get; set; }
         public int Priority { get; set; }
         public int PropertyType { get; set; }
+        public int LenStandar { get; set; }
     }
 
     public partial class clsViewSMSPatternItems
@@ -958,13 +959,13 @@ namespace DataBaseControlers
     public partial class clsViewTagPosition
     {
         public int CurrentIndex { get; set; }
-        public System.Drawing.Point EndTag { get; set; }
+        public TagPoint EndTag { get; set; }
         public string IndexItemInText { get; set; }
         public int LenAll { get; set; }
         public int LenStandar { get; set; }
         public string PatternItemNameFa { get; set; }
-        public System.Drawing.Point StarTag { get; set; }
-        public string Y { get; set; }
+        public TagPoint StarTag { get; set; }
+        public int Y { get { return StarTag.Y; } }
     }
 
     public partial class clsViewTanin11Edit

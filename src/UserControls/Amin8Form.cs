@@ -4785,6 +4785,34 @@ namespace Elsanex
         protected const string myRecord = "رکورد";
         protected const string myPlease = "ذخیره شد";
         protected const string StrHaveNoErrorValidation = "ایرادی در اطلاعات وجود ندارد";
+
+        // SMS pattern screen: what the user may do, and its record's edit, cancel and exit
+        public EnDefaultPermisson EnDefaultPermisson { get; set; }
+
+        /// <summary>The panel of the record's fields opens for editing.</summary>
+        protected bool EditSanad(Control fields)
+        {
+            fields.Enabled = true;
+            return true;
+        }
+
+        /// <summary>Leaves the screen.</summary>
+        protected void ExitSanad()
+        {
+            Close();
+        }
+
+        /// <summary>Drops the record being entered: the screen closes without saving it.</summary>
+        protected void CancelSanad()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>The screen's look-up boxes are wired by its designer; nothing more is needed here.</summary>
+        protected void EvaluateControl_Enter_LookUp(Control screen)
+        {
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2808,6 +2808,21 @@ namespace Elsanex
                 return;
             Columns.Add(new DataGridViewButtonColumn { Name = name, HeaderText = name, Text = name, UseColumnTextForButtonValue = true, Width = width });
         }
+
+        // SMS pattern list: the text of an empty list, the record of the current row, and the column chooser
+        public string Nu_NoRecord { get; set; }
+
+        /// <summary>The current row's record where it is one a list may delete; null where no row is current.</summary>
+        public DataBaseControlers.BaseClsObject SelectedValue
+        {
+            get { return CurrentRow == null ? null : CurrentRow.DataBoundItem as DataBaseControlers.BaseClsObject; }
+        }
+
+        public void ShowMyColumnChooser()
+        {
+            using (var chooser = new UserControls.frm_Amin8DynamicColumnVisualSetting(null, this))
+                chooser.ShowDialog(FindForm());
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

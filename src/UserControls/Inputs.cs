@@ -269,6 +269,32 @@ namespace UserControls
 
     public class UCRichTextBox : RichTextBox
     {
+        // SMS pattern screen: the text's lines, each with where it starts
+        public new Line[] Lines
+        {
+            get
+            {
+                var lines = base.Lines;
+                var result = new Line[lines.Length];
+                for (int i = 0, start = 0; i < lines.Length; start += lines[i].Length + 1, i++)
+                    result[i] = new Line(lines[i], new DataBaseControlers.TagPoint(start, i));
+                return result;
+            }
+        }
+    }
+
+    /// <summary>A line of a text box: its text and the place of its first character.</summary>
+    public class Line
+    {
+        public Line(string text, DataBaseControlers.TagPoint start)
+        {
+            Text = text;
+            Start = start;
+        }
+
+        public string Text { get; }
+        public DataBaseControlers.TagPoint Start { get; }
+        public DataBaseControlers.TagPoint StarPoint => Start;
     }
 
     public class UCComboBox : ComboBox

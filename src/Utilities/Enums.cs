@@ -847,7 +847,6 @@ namespace Utilities
     public enum EnSMSPatternItemType
     {
         Insert,
-        ToInt32,
         Update,
         Withdraw,
     }
@@ -857,7 +856,6 @@ namespace Utilities
         Afterth,
         Before,
         General,
-        ToInt8,
         non,
     }
 

@@ -140,6 +140,30 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SmsPatternSavedOnItsScreenIsListedByThePatternList()
+        {
+            var main = Program.Start("admin", "admin");
+            var timer = CloseMessageBoxes();
+            try
+            {
+                main.Show();
+                var screen = (frmAddEditDelSMSpattern)OpenFromMenu(main, main.mnuClub, "تعریف الگوی ارسال پیامک");
+                Application.DoEvents();
+                Field<Amin8TextBox>(screen, "txtName").Value = "Birthday greeting";
+                Field<Button>(screen, "btnSabt").PerformClick();
+                var list = OpenFromMenu(main, main.mnuClub, "الگوهای ارسال پیامک");
+                Application.DoEvents();
+                var rows = Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (clsViewSMSPattern)r.DataBoundItem);
+                Assert.Contains("Birthday greeting", rows.Select(r => r.Name));
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void PhoneBookImportWritesTheSheetRowsUnderThePairedColumn()
         {
             var sheet = new DataTable();
