@@ -52,7 +52,7 @@ namespace Elsanex.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType().Name.Contains("MessageBox") || f is Elsanex.Miscellaneous.frmShowMessage)).ToList())
                     f.Close();
             };
             timer.Start();
@@ -161,6 +161,66 @@ namespace Elsanex.Tests
                 timer.Dispose();
                 main.Dispose();
             }
+        }
+
+        [Fact]
+        public void SmsPatternThatAClubGroupUsesIsNotDeleted()
+        {
+            long id;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var pattern = new smspattern { Name = "In use", IsActive = true };
+                db.smspatterns.InsertOnSubmit(pattern);
+                db.SubmitChanges();
+                id = pattern.ID;
+                db.clienteleclubgroupsmspatterns.InsertOnSubmit(new clienteleclubgroupsmspattern { ClienteleClubGroupID = 1, SMSPatternID = id });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            var timer = CloseMessageBoxes();
+            try
+            {
+                main.Show();
+                // the screen opens on the latest pattern: this one
+                var screen = OpenFromMenu(main, main.mnuClub, "تعریف الگوی ارسال پیامک");
+                Application.DoEvents();
+                Field<Button>(screen, "btnHazf").PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.True(db.smspatterns.Any(p => p.ID == id));
+        }
+
+        [Fact]
+        public void PhoneBookImportWritesNothingWhenTheSheetGivesNoRows()
+        {
+            var sheet = new DataTable();
+            sheet.Columns.Add("FullName");
+            int before;
+            using (var db = new LinqDataBaseDataContext())
+                before = db.GetTable<tel>().Count();
+            var main = Program.Start("admin", "admin");
+            var timer = CloseMessageBoxes();
+            try
+            {
+                main.Show();
+                var screen = OpenFromMenu(main, main.mnuClub, "ورود دفترچه تلفن از اکسل");
+                Application.DoEvents();
+                SetField(screen, "dtExcelData", sheet);
+                foreach (var button in new[] { "BtnSurvey", "btnRegister" })
+                    Field<Button>(screen, button).PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(before, db.GetTable<tel>().Count());
         }
 
         [Fact]
