@@ -5499,6 +5499,34 @@ namespace Elsanex
         {
             ColumnKeyDefinition(key, methodName, title, () => action(false), tag);
         }
+
+        // SMS pattern screen: what the user may do, and its record's edit, cancel and exit
+        public EnDefaultPermisson EnDefaultPermisson { get; set; }
+
+        /// <summary>The panel of the record's fields opens for editing.</summary>
+        protected bool EditSanad(Control fields)
+        {
+            fields.Enabled = true;
+            return true;
+        }
+
+        /// <summary>Leaves the screen.</summary>
+        protected void ExitSanad()
+        {
+            Close();
+        }
+
+        /// <summary>Drops the record being entered: the screen closes without saving it.</summary>
+        protected void CancelSanad()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>The screen's look-up boxes are wired by its designer; nothing more is needed here.</summary>
+        protected void EvaluateControl_Enter_LookUp(Control screen)
+        {
+        }
     }
 
     /// <summary>A list's print settings: the copies printed, the folder the reports are mailed from, and its screen.</summary>

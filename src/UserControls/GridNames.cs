@@ -3347,6 +3347,21 @@ namespace Elsanex
             foreach (DataGridViewColumn column in Columns)
                 column.SortMode = programmatic ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
         }
+
+        // SMS pattern list: the text of an empty list, the record of the current row, and the column chooser
+        public string Nu_NoRecord { get; set; }
+
+        /// <summary>The current row's record where it is one a list may delete; null where no row is current.</summary>
+        public DataBaseControlers.BaseClsObject SelectedValue
+        {
+            get { return CurrentRow == null ? null : CurrentRow.DataBoundItem as DataBaseControlers.BaseClsObject; }
+        }
+
+        public void ShowMyColumnChooser()
+        {
+            using (var chooser = new UserControls.frm_Amin8DynamicColumnVisualSetting(null, this))
+                chooser.ShowDialog(FindForm());
+        }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
