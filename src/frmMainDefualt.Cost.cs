@@ -91,6 +91,15 @@ namespace Elsanex
                 return new Browse_CostUsedMaterialInMonth(Program.User, EnSetrr.Browse, string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString,
                     last.WorkStationId, last.WorkStationName, new System.Collections.Generic.List<decimal>());
             });
+            // the products' purchase, sale and profit at the first workstation
+            AddScreen(mnuCost, "سود و زیان محصولات", () => new Menu__Cost.ReportCost.Browse_ProductsProfitSummary(EnSetrr.Browse, Program.User,
+                LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostWorkStation>().Select(w => w.WorkStationCode).OrderBy(c => c).FirstOrDefault()));
+            // the stone waste of the first cost domain's production line
+            AddScreen(mnuCost, "زایات اشتون در خط تولید", () =>
+            {
+                var first = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().OrderBy(d => d.ID).FirstOrDefault();
+                return new Menu__Cost.ReportCost.Browse_ZayatStonInLineDomain(EnSetrr.Browse, Program.User, first == null ? 0 : (int)first.ID, first == null ? "" : first.Name);
+            });
         }
     }
 }

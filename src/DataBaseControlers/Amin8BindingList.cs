@@ -14,7 +14,7 @@ namespace DataBaseControlers
     /// (keeping the rows it hides) and sorts by a property, turning the order round when the same property is
     /// sorted twice.
     /// </summary>
-    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList
+    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList, ISummariesList
     {
         private List<T> allItems;
         private string sortedBy;
@@ -378,12 +378,22 @@ namespace DataBaseControlers
             return this;
         }
 
+        /// <summary>The grid sorts the list by a column (the list always sorts by a property).</summary>
+        public Amin8BindingList<T> WithSorting()
+        {
+            return this;
+        }
+
         /// <summary>The grid's footers follow the list: it tells of every change.</summary>
         public Amin8BindingList<T> WithSummaries()
         {
             RaiseListChangedEvents = true;
+            TellsSummaries = true;
             return this;
         }
+
+        /// <summary>Whether the grid bound to the list tells its screen each time the rows are bound (the screen sums them).</summary>
+        public bool TellsSummaries { get; private set; }
 
         /// <summary>Asked before each filter: whether the rows are read again first.</summary>
         public event EventHandler<FilteringEventArgs> BeforeFiltering;
@@ -599,6 +609,12 @@ namespace DataBaseControlers
         public OperationType FilterAction { get; set; } = OperationType.Filter;
     }
 
+    /// <summary>A list whose grid tells its screen each time the rows are bound.</summary>
+    public interface ISummariesList
+    {
+        bool TellsSummaries { get; }
+    }
+
     /// <summary>The value an event hands back (the new row of a list).</summary>
     public class ListValueEventArgs<TValue> : EventArgs
     {
@@ -630,6 +646,19 @@ namespace DataBaseControlers
         public static List<T> ToQueryableListForGrid<T>(this List<T> rows)
         {
             return rows;
+        }
+
+        // sales: a report's rows as the screens bind them
+        /// <summary>The rows as a Fennotro8 screen's binding list.</summary>
+        public static Fennotro8BindingList<T> ToFennotro8BindingList<T>(this IEnumerable<T> rows)
+        {
+            return new Fennotro8BindingList<T>(rows);
+        }
+
+        /// <summary>The rows of the query as a screen's full binding list: edited, sorted, and its grid's footers told.</summary>
+        public static Amin8BindingList<T> ToSuperBindingList<T>(this IQueryable<T> source)
+        {
+            return new Amin8BindingList<T>(source.ToList()).WithEditing().WithSorting().WithSummaries();
         }
     }
 

@@ -104,6 +104,21 @@ namespace Elsanex
             return first == null ? -1 : first.Index;
         }
 
+        /// <summary>The first cell shown; before the grid is first drawn (Mono has none then), the first shown
+        /// column's cell of the first shown row.</summary>
+        public new DataGridViewCell FirstDisplayedCell
+        {
+            get
+            {
+                if (base.FirstDisplayedCell != null)
+                    return base.FirstDisplayedCell;
+                DataGridViewRow row = Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Visible);
+                int column = FirstShownColumn();
+                return row == null || column < 0 ? null : row.Cells[column];
+            }
+            set { base.FirstDisplayedCell = value; }
+        }
+
         public void GoFirst()
         {
             GoTo(0);
@@ -1589,7 +1604,8 @@ namespace Elsanex
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
-            if (TellsListChanges)
+            var summaries = (DataSource is BindingSource ? ((BindingSource)DataSource).List : DataSource) as DataBaseControlers.ISummariesList;
+            if (TellsListChanges || (summaries != null && summaries.TellsSummaries))
                 RefreshListChanged();
             if (CalculatesSums)
                 DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);

@@ -80,5 +80,68 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ProductsProfitSummaryShowsTheProductsOfTheFirstWorkstationByCode()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewProductsProfitSummary]");
+                db.ExecuteCommand("DELETE FROM [dbo].[CostWorkStation]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostWorkStation] ([WorkStationCode], [WorkStationName]) VALUES (5, 'A'), (6, 'B')");
+                foreach (var r in new object[][] { new object[] { 5, "20", 300m }, new object[] { 6, "30", 10m }, new object[] { 5, "10", 120m } })
+                    db.ExecuteCommand("INSERT INTO [dbo].[ViewProductsProfitSummary] ([WorkStation_ID], [code_Product], [name_Product], [groupName], [SellMablagh]) VALUES ({0}, {1}, 'p', 'g', {2})",
+                        r[0], r[1], r[2]);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سود و زیان محصولات").PerformClick();
+                Application.DoEvents();
+                var report = main.MdiChildren.OfType<Menu__Cost.ReportCost.Browse_ProductsProfitSummary>().Last();
+                var grid = Field<DataGridView>(report, "Fennotro8DataGridView1");
+                // the first workstation's products, by code
+                Assert.Equal(new[] { "10 120", "20 300" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["code_Product"].Value + " " + Convert.ToDecimal(r.Cells["SellMablagh"].Value).ToString("0")).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void StoneWasteOfTheLineShowsTheDomainsRowsWithTheirTotals()
+        {
+            int domain;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                domain = (int)db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostDomain>().OrderBy(d => d.ID).Select(d => d.ID).FirstOrDefault();
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewZayatStonInLineDomain]");
+                // domain, block, production, consumption, waste, waste percent, deleted
+                foreach (var r in new object[][] { new object[] { domain, "M1", 100, 110m, 10m, 10m, 0 }, new object[] { domain, "M2", 300, 320m, 20m, 30m, 0 },
+                    new object[] { domain, "M3", 50, 60m, 10m, 20m, 1 }, new object[] { domain + 1, "M4", 70, 90m, 20m, 25m, 0 } })
+                    db.ExecuteCommand("INSERT INTO [dbo].[ViewZayatStonInLineDomain] ([CostDomainType_ID], [ShomarehMogazeh], [TolidMojud], [MasrafTolid], [Zayat], [PercentZayat], [IsDeleted]) " +
+                        "VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})", r);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "زایات اشتون در خط تولید").PerformClick();
+                Application.DoEvents();
+                var report = main.MdiChildren.OfType<Menu__Cost.ReportCost.Browse_ZayatStonInLineDomain>().Last();
+                var grid = Field<DataGridView>(report, "Amin8DataGridView1");
+                Assert.Equal(new[] { "M1", "M2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["ShomarehMogazeh"].Value)).ToArray());
+                // the waste summed, the percent the mean of the rows' percents
+                Assert.Equal("30", Field<Label>(report, "labSumZayat").Text);
+                Assert.Equal("20", Field<Label>(report, "labSumPercent").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }

@@ -46,9 +46,10 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.SetStyle(ControlStyles.ResizeRedraw, true);
             this.SetStyle(ControlStyles.DoubleBuffer, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
-            // The icon is read from disk under the program folder. If the file is missing, the
-            // Icon constructor throws and the form does not load.
-            this.Icon = new System.Drawing.Icon(Application.StartupPath + "\\Icon\\Icon\\Operation.ico", 20, 20);
+            // The icon is read from disk under the program folder; where the file is missing the
+            // form keeps its own icon.
+            if (System.IO.File.Exists(Application.StartupPath + "\\Icon\\Icon\\Operation.ico"))
+                this.Icon = new System.Drawing.Icon(Application.StartupPath + "\\Icon\\Icon\\Operation.ico", 20, 20);
             title = "گزارش سود و زیان محصولات ";
 
 
@@ -86,10 +87,10 @@ namespace Elsanex.Menu__Cost.ReportCost
             Fennotro8DataGridView1.Columns["code_Product"].HeaderText = "کد محصول";
             Fennotro8DataGridView1.Columns["name_Product"].HeaderText = "نام محصول";
             Fennotro8DataGridView1.Columns["groupName"].HeaderText = "گروه کالا";
-            Fennotro8DataGridView1.Columns["Buycounter"].HeaderText = "تعداد خرید";
+            Fennotro8DataGridView1.Columns["BuyCounter"].HeaderText = "تعداد خرید";
             Fennotro8DataGridView1.Columns["BuyMablaghBargasht"].HeaderText = "هزینه برگشت";
             Fennotro8DataGridView1.Columns["BuyMablagh"].HeaderText = "هزینه خرید";
-            Fennotro8DataGridView1.Columns["Sellcounter"].HeaderText = "تعداد فروش";
+            Fennotro8DataGridView1.Columns["SellCounter"].HeaderText = "تعداد فروش";
             Fennotro8DataGridView1.Columns["SellMablagh"].HeaderText = "فروش";
             Fennotro8DataGridView1.Columns["SellMablaghBargasht"].HeaderText = "برگشت فروش";
             Fennotro8DataGridView1.Columns["AghalSud"].HeaderText = "کمترین سود";
@@ -111,7 +112,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         private void fetch()
         {
             // Each call replaces the bound list with a fresh query result for workStationID.
-            BindingListViewCostMahsoulatProduction = new SPs().CostUspWorkstationProductsProfitSelect(workStationID).ToFennotro8BindingList();
+            BindingListViewCostMahsoulatProduction = LinqDataBaseDataContext.CurrentContext.CostUspWorkstationProductsProfitSelect(workStationID).ToFennotro8BindingList();
             Fennotro8DataGridView1.DataSource = BindingListViewCostMahsoulatProduction;
             foreach (DataGridViewColumn item in Fennotro8DataGridView1.Columns)
             {

@@ -41,6 +41,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         private UCLabel la6;
         private UCLabel labSumPercent;
         private UCLabel labSumZayat;
+        private BubbleButton mbtnDeleteAll;
         #region "-------------------------------------------- InitializeComponent"
 
         public Browse_ZayatStonInLineDomain(EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers, int CostDomain_ID, string nameDomain)
@@ -58,10 +59,10 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.Load += new EventHandler(Browse_ZayatStonInLineDomain_Load);
             this.Shown += new EventHandler(Browse_ZayatStonInLineDomain_Shown);
             amin8BubbleBar1.PopupAnimation = DevComponents.DotNetBar.ePopupAnimation.SystemDefault;
-            amin8BubbleBar1.ButtonClick += new EventHandler<ClickEventArgs>(this.amin8BubbleBar1_ButtonClick);
+            amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
 
-            this.Amin8DataGridView1.OnListChanged += new dataGridView.RecordsChanged(Amin8DataGridView1_OnListChanged);
+            this.Amin8DataGridView1.OnListChanged += new ListChanged(Amin8DataGridView1_OnListChanged);
         }
 
         protected override void Dispose(bool disposing)
@@ -91,6 +92,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.la6 = new UCLabel();
             this.labSumPercent = new UCLabel();
             this.lab_search = new UCLabel();
+            this.mbtnDeleteAll = new BubbleButton { Name = "mbtnDeleteAll", Text = "انتخاب همه" };
             this.newAmin8GroupPanel1.SuspendLayout();
             this.amin8TableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -98,6 +100,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             // bubbleBarTab1
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.bubbleBarTab1.Buttons.Add(this.mbtnDeleteAll);
             // 
             // amin8BubbleBar1
             // 
@@ -284,13 +287,13 @@ namespace Elsanex.Menu__Cost.ReportCost
             lstbndKalaForoushBazaryab.BeforeFiltering += (sender, e) => e.FilterAction = OperationType.Filter;
 
             // On refresh, the cached view is reloaded and the title is set again before the
-            // non-deleted rows are read.
+            // non-deleted rows of the domain are read.
             lstbndKalaForoushBazaryab.RefreshRequested += (sender, e) =>
             {
                 DataBase.LocalForceRefreshByTableName(true, "ViewZayatStonInLineDomain");
                 title = "   آمار زایات اشتون در خط تولید" + " " + "" + nameDomain + " در بازه زمانی فعالیت مکانیزه";
                 this.Text = title;
-                return LinqDataBaseDataContext.CurrentContext.ViewZayatStonInLineDomains.Where(v => !v.IsDeleted).ToSuperList(filterMethod("", TextFind.Text, FilterOperand.EqualTo));
+                return LinqDataBaseDataContext.CurrentContext.ViewZayatStonInLineDomains.Where(v => !v.IsDeleted).Where(v => v.CostDomainType_ID == CostDomain_ID).ToSuperList(filterMethod("", TextFind.Text, FilterOperand.EqualTo));
             };
 
             BindingSource1.DataSource = lstbndKalaForoushBazaryab;
@@ -379,7 +382,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
         private void DoSort()
         {
-            Amin8DataGridView1.Sort();
+            Amin8DataGridView1.SortByCurrentColumn();
         }
         private void DoSearch()
         {
@@ -387,7 +390,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             {
                 // With setting "0" every row is shown, with "1" rows whose Name contains the
                 // TextFind text are shown, and with any other value no filter is applied.
-                if (ProjectSettings.Default.setingsKalaForoushBazaryab.DateSearch_Method == "0")
+                if (CurrentSetrr.setings[SetingConstants.DateSearch_Method] == "0")
                 {
                     Expression<Func<clsViewZayatStonInLineDomain, bool>> filterMethod = y => true;
 

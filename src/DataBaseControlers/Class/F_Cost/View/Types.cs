@@ -289,13 +289,27 @@ namespace DataBaseControlers.Class.F_Cost.View
         }
     }
 
+    /// <summary>The stone waste of a cost domain's production line, by block (dbo.ViewZayatStonInLineDomain).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewZayatStonInLineDomain")]
     public partial class clsViewZayatStonInLineDomain
     {
-        public decimal MasrafTolid { get; set; }
-        public string Name { get; set; }
-        public decimal PercentZayat { get; set; }
-        public long? TolidMojud { get; set; }
-        public decimal Zayat { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public long cls_ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CostDomainType_ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string ShomarehMogazeh { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string TarikhEtmam { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int? Ghataat { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal MasrafTolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Name { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal PercentZayat { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long? TolidMojud { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Zayat { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public byte[] RowVersion { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public bool IsDeleted { get; set; }
+
+        public clsViewZayatStonInLineDomain() { }
+
+        /// <summary>A row the user would add (the report adds none).</summary>
+        public clsViewZayatStonInLineDomain(user currentUser, DataSet data, LinqDataBaseDataContext db) { }
     }
 
     /// <summary>The waste of a stone of a cost domain's line, by work station (dbo.ViewZayatStonInLineWorkStation).</summary>
