@@ -2093,3 +2093,8 @@ GO
 -- sales (3): the stone waste of a cost domain's production line, by block
 CREATE TABLE [dbo].[ViewZayatStonInLineDomain] ([cls_ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CostDomainType_ID] INT NOT NULL DEFAULT 0, [ShomarehMogazeh] NVARCHAR(50) NULL, [TarikhEtmam] NVARCHAR(10) NULL, [Ghataat] INT NULL, [Name] NVARCHAR(200) NULL, [TolidMojud] BIGINT NULL, [MasrafTolid] DECIMAL(18,2) NOT NULL DEFAULT 0, [Zayat] DECIMAL(18,2) NOT NULL DEFAULT 0, [PercentZayat] DECIMAL(18,2) NOT NULL DEFAULT 0, [RowVersion] VARBINARY(8) NULL, [IsDeleted] BIT NOT NULL DEFAULT 0)
 GO
+-- sales (3): the kind of invoice an operation title is for (its EN_Factor name) and the kind of title (EnTitleType)
+ALTER TABLE [dbo].[title] ADD [FactorKind] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[title] ADD [TitleType] INT NULL
+GO

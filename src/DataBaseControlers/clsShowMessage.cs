@@ -184,6 +184,17 @@ namespace DataBaseControlers
         {
             ShowError("اطلاعات ویرایش نشد");
         }
+
+        // fishery menu: a message with the captions of its buttons
+        /// <summary>The message with its title (the detail under it): with Ok, one button (its caption the
+        /// accepting text); else the accepting and cancelling buttons.</summary>
+        public DialogResult ShowMessages(string title, string message, string detail, string okText, global::Utilities.EnFrmShowMessage kind, int icon, string cancelText,
+            bool rightToLeft, global::Utilities.EnSetrr mode, bool modal)
+        {
+            string text = string.IsNullOrEmpty(detail) ? message : message + System.Environment.NewLine + detail;
+            return MessageBox.Show(owner, text, title, kind == global::Utilities.EnFrmShowMessage.Ok ? MessageBoxButtons.OK : MessageBoxButtons.OKCancel, MessageBoxIcon.Information,
+                MessageBoxDefaultButton.Button1, rightToLeft ? MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign : 0);
+        }
     }
 
     /// <summary>The kind of a message that clsShowMessage shows.</summary>
