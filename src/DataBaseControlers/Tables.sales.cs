@@ -10,6 +10,9 @@ namespace DataBaseControlers
     {
         /// <summary>The team whose saved column layouts the user's grids take (none kept in the database: 0).</summary>
         public int eTeam { get; set; }
+
+        /// <summary>The user's key, under which the screens keep the user's settings of their bars.</summary>
+        public long prim_key1 { get { return ID; } }
     }
 
     public partial class title

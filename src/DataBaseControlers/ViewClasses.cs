@@ -286,7 +286,7 @@ namespace DataBaseControlers
 
     public partial class ViewTakhfifat
     {
-        public string PrimKey { get; set; }
+        public int PrimKey { get; set; }
     }
 
     public partial class ViewTreeParam

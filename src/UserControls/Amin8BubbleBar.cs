@@ -694,6 +694,35 @@ namespace Elsanex
                 return new BubbleButton { Name = "btnSearch" };
             }
         }
+
+        // discount codes: the bar's standard buttons, made on the shown tab the first time one is asked for
+        private Dictionary<string, BubbleButton> standardButtons;
+
+        private BubbleButton Standard(string name)
+        {
+            if (standardButtons == null)
+            {
+                standardButtons = new Dictionary<string, BubbleButton>();
+                foreach (string n in new[] { BubbleButton.BtnSearch, BubbleButton.BtnSort, BubbleButton.BtnEnter, BubbleButton.BtnDelete, BubbleButton.BtnEdit,
+                    BubbleButton.BtnAdd, BubbleButton.BtnExit, BubbleButton.BtnEnd, BubbleButton.BtnHome })
+                {
+                    var button = new BubbleButton { Name = n };
+                    standardButtons[n] = button;
+                    Buttons.Add(button);
+                }
+            }
+            return standardButtons[name];
+        }
+
+        public BubbleButton butDoSearch { get { return Standard(BubbleButton.BtnSearch); } }
+        public BubbleButton butDoSort { get { return Standard(BubbleButton.BtnSort); } }
+        public BubbleButton butDoEnter { get { return Standard(BubbleButton.BtnEnter); } }
+        public BubbleButton butDoDelete { get { return Standard(BubbleButton.BtnDelete); } }
+        public BubbleButton butDoEdit { get { return Standard(BubbleButton.BtnEdit); } }
+        public BubbleButton butDoAdd { get { return Standard(BubbleButton.BtnAdd); } }
+        public BubbleButton butDoExit { get { return Standard(BubbleButton.BtnExit); } }
+        public BubbleButton butDoEnd { get { return Standard(BubbleButton.BtnEnd); } }
+        public BubbleButton butDoHome { get { return Standard(BubbleButton.BtnHome); } }
     }
 
     /// <summary>A bar button; the names of the bar's actions, as its clicked button's name gives them.</summary>

@@ -444,6 +444,9 @@ namespace UserControls
         public Control DefaultControl { get; set; }
         public DashStyle BorderLineStyle { get; set; }
         public Image GroupImage { get; set; }
+
+        // discount codes: the style manager whose look the panel takes (none: its own)
+        public System.ComponentModel.Component styleManager { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>

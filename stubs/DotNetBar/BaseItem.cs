@@ -136,6 +136,7 @@ namespace DevComponents.DotNetBar
         public const string BtnSort = "btnSort";
 
         public Size ImageFixedSize { get; set; }
+        public Size FixedSize { get; set; }
         public Size HotCustomSize { get; set; }
         public ItemAlignmentValue ItemAlignment { get; set; }
         public eBubbleButtonSize SizeMode { get; set; }

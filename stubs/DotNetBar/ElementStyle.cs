@@ -60,6 +60,13 @@ namespace DevComponents.DotNetBar
         public Color TextColor { get; set; }
         public eColorSchemePart BackColor2SchemePart { get; set; }
         public eColorSchemePart TextColorSchemePart { get; set; }
+        public eColorSchemePart BackColorSchemePart { get; set; }
+        public eColorSchemePart BorderTopColorSchemePart { get; set; }
+        public eColorSchemePart BorderBottomColorSchemePart { get; set; }
+        public eColorSchemePart BorderLeftColorSchemePart { get; set; }
+        public eColorSchemePart BorderRightColorSchemePart { get; set; }
+        public TextFormattingFlags TextFormatFlags { get; set; }
+        public bool WordWrap { get; set; }
         public eStyleRightToLeft RightToLeft { get; set; }
         public Font Font { get; set; } = SystemFonts.DefaultFont;
 
