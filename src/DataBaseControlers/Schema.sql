@@ -2161,3 +2161,14 @@ INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText],
 GO
 INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText], [PropertyType], [LenStandar]) VALUES (2, 0, N'تاریخ', 1, 10)
 GO
+-- sales (3): each product's purchases, sales, returns and least profit at a workstation (the profit summary's procedure)
+CREATE TABLE [dbo].[ViewProductsProfitSummary] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [WorkStation_ID] BIGINT NOT NULL DEFAULT 0, [code_Product] NVARCHAR(50) NULL, [name_Product] NVARCHAR(200) NULL, [groupName] NVARCHAR(200) NULL, [BuyCounter] DECIMAL(18,3) NOT NULL DEFAULT 0, [BuyMablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [BuyMablaghBargasht] DECIMAL(18,0) NOT NULL DEFAULT 0, [SellCounter] DECIMAL(18,3) NOT NULL DEFAULT 0, [SellMablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [SellMablaghBargasht] DECIMAL(18,0) NOT NULL DEFAULT 0, [AghalSud] DECIMAL(18,0) NOT NULL DEFAULT 0, [powerSeller5000] VARBINARY(MAX) NULL)
+GO
+-- sales (3): the stone waste of a cost domain's production line, by block
+CREATE TABLE [dbo].[ViewZayatStonInLineDomain] ([cls_ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CostDomainType_ID] INT NOT NULL DEFAULT 0, [ShomarehMogazeh] NVARCHAR(50) NULL, [TarikhEtmam] NVARCHAR(10) NULL, [Ghataat] INT NULL, [Name] NVARCHAR(200) NULL, [TolidMojud] BIGINT NULL, [MasrafTolid] DECIMAL(18,2) NOT NULL DEFAULT 0, [Zayat] DECIMAL(18,2) NOT NULL DEFAULT 0, [PercentZayat] DECIMAL(18,2) NOT NULL DEFAULT 0, [RowVersion] VARBINARY(8) NULL, [IsDeleted] BIT NOT NULL DEFAULT 0)
+GO
+-- sales (3): the kind of invoice an operation title is for (its EN_Factor name) and the kind of title (EnTitleType)
+ALTER TABLE [dbo].[title] ADD [FactorKind] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[title] ADD [TitleType] INT NULL
+GO
