@@ -197,22 +197,22 @@ namespace Elsanex
                     // Sums t_size and s_size over one year type, with inclusive date and
                     // document-number ranges. Dates are compared as strings, so their text order
                     // must match date order (fixed-width formats).
-                    ViewMandehLevelfloat vmf = (ViewMandehLevelfloat)new ViewMandehLevelfloat().GetQuery().Where(i => i.EnumYear == ESetrr.DateType &&
+                    ViewMandehLevelfloat vmf = (ViewMandehLevelfloat)new ViewMandehLevelfloat().GetQuery().Where(i => i.code == whesab.code && i.EnumYear == CurrentSetrr.DateType &&
                         i.startdoreh.CompareTo(AzTarikh) >= 0 && i.pdoreh.CompareTo(TaTarikh) <= 0 && i.nsanad >= AzSanad && i.nsanad <= TaSanad).
                         Sum(s => new { t_size = s.t_size, s_size = s.s_size }, (k, w) => new ViewMandehLevelfloat()
                         {
-                            y_nameHesab=whesab.Code,
-                            afloat_Level1=UcLevelAfloat.Level1.Id,
-                            afloat_Level2=UcLevelAfloat.Level2.Id,
-                            afloat_Level3=UcLevelAfloat.Level3.Id,
+                            y_nameHesab=whesab.Onvan,
+                            afloat_Level1=(int)UcLevelAfloat.ListIDLevel1.FirstOrDefault(),
+                            afloat_Level2=(int)UcLevelAfloat.ListIDLevel2.FirstOrDefault(),
+                            afloat_Level3=(int)UcLevelAfloat.ListIDLevel3.FirstOrDefault(),
                             t_size = k.t_size,
                             s_size = k.s_size,
                             R_number=rindex
                         });
-                    vmf.y_nameHesab = whesab.Code;
+                    vmf.y_nameHesab = whesab.Onvan;
                     if (withCodeHesab)
                     {
-                       vmf.CodeHesabConcat = whesab.Code;
+                       vmf.CodeHesabConcat = whesab.Code.ToString();
                     }
                     // Nets the two sides. The larger side keeps the difference and the other
                     // becomes clNull(). Example: t=500, s=200 gives t=300, s=clNull(). When the
@@ -236,7 +236,7 @@ namespace Elsanex
             #endregion
             // The candidate entries for each level are leaf entries (haveChild false) of the level
             // type chosen by Tafloat_l1..3.
-            var qAz = new Agent(ESetrr.DateType).GetQuery<AmHesaf2>();
+            var qAz = new Agent(CurrentSetrr.DateType).GetQuery<AmHesaf2>();
             Amin8BindingList<AmHesaf2> lsAmLevel1 = new Amin8BindingList<AmHesaf2>(qAz.Where(i => i.IsLevelAfloat &&
                 i.floatLevel == Tafloat_l1 && i.haveChild == false).Cast<AmHesaf2>().ToList());
 

@@ -35,6 +35,7 @@ namespace Elsanex
             this.btnCancel = new UserControls.UCButton();
             this.pDesktop = new System.Windows.Forms.Panel();
             this.pBackground = new System.Windows.Forms.Panel();
+            this.picCorsor = new System.Windows.Forms.PictureBox();
             this.rHorizontal = new UserControls.UCRuler();
             this.rVertical = new UserControls.UCRuler();
             this.chbpicture = new UserControls.MyCheckBox();
@@ -106,6 +107,12 @@ namespace Elsanex
             this.pBackground.Cursor = System.Windows.Forms.Cursors.Default;
             this.pBackground.Location = new System.Drawing.Point(0, 0);
             this.pBackground.Name = "pBackground";
+            this.pBackground.Controls.Add(this.picCorsor);
+            // 
+            // picCorsor: the template's picture shown at the field being placed
+            // 
+            this.picCorsor.Name = "picCorsor";
+            this.picCorsor.Visible = false;
             this.pBackground.Size = new System.Drawing.Size(284, 258);
             this.pBackground.TabIndex = 6;
             this.pBackground.Enter += new System.EventHandler(this.pBackground_Enter);
@@ -295,6 +302,7 @@ namespace Elsanex
         private UserControls.UCRuler rHorizontal;
         private UserControls.UCRuler rVertical;
         private System.Windows.Forms.Panel pBackground;
+        private System.Windows.Forms.PictureBox picCorsor;
         private UserControls.UCButton btnPreview;
         private UserControls.MyCheckBox chbpicture;
         private UserControls.UCButton btnEslah;

@@ -959,7 +959,7 @@ namespace Elsanex
         #region DoDelete
         private void DoDelete()
         {
-            if (DialogResult.Yes == MessageBoxEx.Show(this, "آیا مایل به حذف اطلاعات پرداختی هستید؟", "حذف اطلاعات", MessageBoxButtons2.YesNo))
+            if (DialogResult.Yes == DevComponents.DotNetBar.MessageBoxEx.Show("آیا مایل به حذف اطلاعات پرداختی هستید؟", "حذف اطلاعات", MessageBoxButtons.YesNo))
             {
                 // Deletes using the keys of the first loaded row, so bayganivalue must hold at
                 // least one row. DoSave is set so DoExit closes without setting DialogResult
@@ -1049,7 +1049,7 @@ namespace Elsanex
                     {
                         // Messages of one character or less are not shown.
                         if (fpd.Message.Length > 1)
-                            MessageBoxEx.Show(this, ":پیام", fpd.Message, MessageBoxButtons2.OK);
+                            DevComponents.DotNetBar.MessageBoxEx.Show(":پیام", fpd.Message, MessageBoxButtons.OK);
 
                     }
                     return;

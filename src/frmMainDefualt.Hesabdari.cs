@@ -102,6 +102,14 @@ namespace Elsanex
                 return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
                     ? new BrowseShowEtebarHesab(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<decimal> { decimal.Parse(dialog.txtCodeHesabText) }) : null;
             });
+            AddScreen(mnuHesabdari, "مانده حساب ها با سطوح شناور", () =>
+            {
+                // every account of the chart, ticked, over this year's vouchers
+                var accounts = new clsDBHesab().GetListViewHesab();
+                accounts.ForEach(h => h.selected = true);
+                return new BrowseReportMandehLevelAfloat(EnSetrr.Browse, Program.User, accounts, yearStart, yearEnd, 0, int.MaxValue, new Amin8LevelAfloat(),
+                    EnMandehLevelfloat.Level_selectHesab_an_dateRange_SelectSanad, 0, 0, 0, false, false, false, false, false, false, false, false, false, true, false, false, false);
+            });
             AddScreen(mnuHesabdari, "لیست نوع سطوح آفلاین", () => new BrowseSelectTypeLevelAfloat(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<ViewLevelAfloatHesabTitle>(), true));
         }
     }

@@ -1015,5 +1015,20 @@ namespace DataBaseControlers
 
     public partial class clsWhereFields
     {
+        // archive values: one condition "Column = ?" with its value
+        public clsWhereFields(string condition, object value)
+        {
+            Condition = condition;
+            Value = value;
+        }
+
+        public string Condition { get; private set; }
+        public object Value { get; private set; }
+
+        /// <summary>The column the condition names (the text before "=").</summary>
+        public string ColumnName
+        {
+            get { return Condition.Split('=')[0].Trim(); }
+        }
     }
 }

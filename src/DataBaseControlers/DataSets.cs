@@ -232,8 +232,8 @@ namespace DataBaseControlers
             public tblChkTemplateDataTable() : base()
             {
                 TableName = "tblChkTemplate";
-                Columns.Add("High", typeof(string));
-                Columns.Add("Picture", typeof(int));
+                Columns.Add("High", typeof(int));
+                Columns.Add("Picture", typeof(byte[]));
                 Columns.Add("TemplateID", typeof(int));
                 Columns.Add("Width", typeof(int));
             }
@@ -248,8 +248,8 @@ namespace DataBaseControlers
         public partial class tblChkTemplateRow : DataRow
         {
             internal tblChkTemplateRow(DataRowBuilder builder) : base(builder) { }
-            public string High { get { return this["High"] as string; } set { this["High"] = value; } }
-            public int Picture { get { return (int)this["Picture"]; } set { this["Picture"] = value; } }
+            public int High { get { return (int)this["High"]; } set { this["High"] = value; } }
+            public byte[] Picture { get { return this["Picture"] as byte[] ?? new byte[0]; } set { this["Picture"] = value; } }
             public int TemplateID { get { return (int)this["TemplateID"]; } set { this["TemplateID"] = value; } }
             public int Width { get { return (int)this["Width"]; } set { this["Width"] = value; } }
         }
@@ -267,6 +267,10 @@ namespace DataBaseControlers
                 Columns.Add("Width", typeof(int));
                 Columns.Add("X", typeof(int));
                 Columns.Add("Y", typeof(int));
+                Columns.Add("EditebleBayganiValue", typeof(bool));
+                Columns.Add("PrintValue", typeof(bool));
+                Columns.Add("AutoValueFromprofile", typeof(bool));
+                Columns.Add("PrintPictureTemplateID", typeof(int));
             }
 
             public tblChkTxtBoxRow this[int index] { get { return (tblChkTxtBoxRow)Rows[index]; } }
@@ -287,6 +291,9 @@ namespace DataBaseControlers
             public int Width { get { return (int)this["Width"]; } set { this["Width"] = value; } }
             public int X { get { return (int)this["X"]; } set { this["X"] = value; } }
             public int Y { get { return (int)this["Y"]; } set { this["Y"] = value; } }
+            public bool EditebleBayganiValue { get { return this["EditebleBayganiValue"] as bool? ?? false; } set { this["EditebleBayganiValue"] = value; } }
+            public bool PrintValue { get { return this["PrintValue"] as bool? ?? false; } set { this["PrintValue"] = value; } }
+            public bool AutoValueFromprofile { get { return this["AutoValueFromprofile"] as bool? ?? false; } set { this["AutoValueFromprofile"] = value; } }
         }
 
         public partial class tblChkTxtBoxTypeDataTable : TypedTableBase<tblChkTxtBoxTypeRow>
@@ -298,6 +305,7 @@ namespace DataBaseControlers
                 Columns.Add("Key", typeof(bool));
                 Columns.Add("TxtBoxTypeID", typeof(long));
                 Columns.Add("TxtBoxTypeValue", typeof(string));
+                Columns.Add("NumberColumns", typeof(int));
             }
 
             public tblChkTxtBoxTypeRow this[int index] { get { return (tblChkTxtBoxTypeRow)Rows[index]; } }
@@ -314,6 +322,7 @@ namespace DataBaseControlers
             public bool Key { get { return (bool)this["Key"]; } set { this["Key"] = value; } }
             public long TxtBoxTypeID { get { return (long)this["TxtBoxTypeID"]; } set { this["TxtBoxTypeID"] = value; } }
             public string TxtBoxTypeValue { get { return this["TxtBoxTypeValue"] as string; } set { this["TxtBoxTypeValue"] = value; } }
+            public int NumberColumns { get { return this["NumberColumns"] as int? ?? 0; } set { this["NumberColumns"] = value; } }
         }
 
         public partial class telDataTable : TypedTableBase<telRow>

@@ -40,6 +40,11 @@ namespace DataBaseControlers
         public int? IDMahLevelAfloat3 { get; set; }
         public string TarikhPelak { get; set; }
         public string FatherName_Hesab { get; set; }
+
+        // balance report by floating levels: whether the user ticked the account, its identifier and number
+        public bool selected { get; set; }
+        public string ingshenase { get; set; }
+        public decimal idhesab { get { return code; } }
     }
 
     /// <summary>An account's detail figures (registration number, opening stock, archived plate, credit).</summary>

@@ -2091,3 +2091,20 @@ SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
     N'' AS [ShAghtsadi]
 FROM [dbo].[hesab] h
 GO
+-- accounting: the balance report by floating levels (accounts, floating-level entries, voucher rows)
+CREATE VIEW [dbo].[AmHesab] AS
+SELECT h.[code] AS [id], CONVERT(NVARCHAR(20), h.[code]) AS [ingShenase] FROM [dbo].[hesab] h
+GO
+CREATE VIEW [dbo].[AmHesaf2] AS
+SELECT CONVERT(INT, l.[IDLevelafloat]) AS [id], l.[f_name] AS [name], l.[f_code] AS [codeinLevelAfloat], CONVERT(BIT, 1) AS [IsLevelAfloat],
+    l.[IDManage] AS [floatLevel],
+    CASE WHEN EXISTS (SELECT 1 FROM [dbo].[levelafloat] c WHERE c.[IDManage] = l.[IDLevelafloat]) THEN CONVERT(BIT, 1) ELSE CONVERT(BIT, 0) END AS [haveChild],
+    CONVERT(NVARCHAR(20), NULL) AS [mobileNo], CONVERT(NVARCHAR(20), NULL) AS [mobileNo2], CONVERT(NVARCHAR(20), NULL) AS [telNo],
+    CONVERT(NVARCHAR(20), NULL) AS [fax], CONVERT(NVARCHAR(200), NULL) AS [mem]
+FROM [dbo].[levelafloat] l
+GO
+CREATE VIEW [dbo].[ViewMandehLevelfloat] AS
+SELECT r.[code], 0 AS [EnumYear], h.[Date] AS [startdoreh], h.[Date] AS [pdoreh], CONVERT(INT, h.[san_no]) AS [nsanad],
+    r.[bedeh] AS [t_size], r.[bestan] AS [s_size]
+FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
+GO

@@ -198,22 +198,32 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>The voucher rows' debit and credit by voucher (view dbo.ViewMandehLevelfloat), and a row of the
+    /// balance report by floating levels that sums them.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewMandehLevelfloat")]
     public partial class ViewMandehLevelfloat
     {
+        [System.Data.Linq.Mapping.Column] public decimal code { get; set; }
+        [System.Data.Linq.Mapping.Column] public int EnumYear { get; set; }
+        [System.Data.Linq.Mapping.Column] public string startdoreh { get; set; }
+        [System.Data.Linq.Mapping.Column] public string pdoreh { get; set; }
+        [System.Data.Linq.Mapping.Column] public int nsanad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal t_size { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal s_size { get; set; }
         public int afloat_Level1 { get; set; }
-        public string afloat_Level2 { get; set; }
-        public string afloat_Level3 { get; set; }
+        public int afloat_Level2 { get; set; }
+        public int afloat_Level3 { get; set; }
         public string Code { get; set; }
-        public long CodeHesabConcat { get; set; }
+        public string CodeHesabConcat { get; set; }
         public string ColPro__fax_Level1 { get; set; }
         public string ColPro__mem_Level1 { get; set; }
         public string ColPro__Mobile1_Level1 { get; set; }
         public string ColPro__Mobile2_Level1 { get; set; }
         public string ColPro__tel_no_Level1 { get; set; }
         public string Concat_Level1 { get; set; }
-        public string id_Level1 { get; set; }
-        public string id_Level2 { get; set; }
-        public string id_Level3 { get; set; }
+        public int id_Level1 { get; set; }
+        public int id_Level2 { get; set; }
+        public int id_Level3 { get; set; }
         public decimal MandehBed { get; set; }
         public decimal MandehBes { get; set; }
         public string Name_Level1 { get; set; }
@@ -223,12 +233,17 @@ namespace DataBaseControlers
         public string nameTypeLevel2 { get; set; }
         public string nameTypeLevel3 { get; set; }
         public int R_number { get; set; }
-        public string s_size { get; set; }
         public decimal SumBed { get; set; }
         public decimal SumBes { get; set; }
-        public string t_size { get; set; }
         public string Tash { get; set; }
-        public long y_nameHesab { get; set; }
+        public string y_nameHesab { get; set; }
+
+        /// <summary>The voucher rows, read at once.</summary>
+        public IQueryable<ViewMandehLevelfloat> GetQuery()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<ViewMandehLevelfloat>().ToList().AsQueryable();
+        }
     }
 
     public partial class ViewMojodiKalaPrice

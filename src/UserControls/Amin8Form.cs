@@ -4883,6 +4883,53 @@ namespace Elsanex
         protected void DeleteControler(string name)
         {
         }
+
+        // balance report by floating levels: the chosen rows' count and total, the grid's totals and layout
+        /// <summary>The number of rows the user chose, and the total of their row numbers.</summary>
+        protected int COUNT;
+        protected long selectedRec;
+
+        /// <summary>Moves the grid to the next row, in the same column.</summary>
+        protected void DoNext(DataGridView grid)
+        {
+            if (grid.CurrentCell != null && grid.CurrentCell.RowIndex + 1 < grid.RowCount)
+                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex + 1].Cells[grid.CurrentCell.ColumnIndex];
+        }
+
+        /// <summary>Keeps the summed columns' totals over the rows the grid shows.</summary>
+        protected void setSummarytToCoulmns()
+        {
+            var grid = _dataGridView as NewFennotro8DataGridView;
+            if (grid == null || _ColumnsPropertis == null)
+                return;
+            foreach (var property in _ColumnsPropertis.Where(p => p.SummaryCall == EnSummaryCall.Sum))
+            {
+                property.Sum = grid.GridCalc(EnGridSummaryCall.ApplyFilter, property.Name);
+                property.SummaryText = property.Sum.ToString("#,0");
+            }
+        }
+
+        /// <summary>Keeps the user's column widths and order of the screen's grid for the next opening.</summary>
+        protected void SaveGirdColumnsWidth(params EnSaveGrid[] what)
+        {
+            if (_dataGridView == null)
+                return;
+            foreach (DataGridViewColumn column in _dataGridView.Columns)
+            {
+                if (what.Contains(EnSaveGrid.GirdColumnsWidth))
+                    dgvColumnsWidthSaver[column.Name] = column.Width;
+                if (what.Contains(EnSaveGrid.GirdColumnsOrders))
+                    dgvColumnsWidthSaver[column.Name + ".order"] = column.DisplayIndex;
+            }
+        }
+
+        // archive values: a screen opened with its title, and whether it shows, edits or adds its record
+        public Amin8Form(user pCurrentUser, string pTitle) : this(pCurrentUser)
+        {
+            Text = pTitle;
+        }
+
+        public processMode ProcessMode { get; set; }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -2750,6 +2750,79 @@ namespace Elsanex
             get { return !IsHandleCreated || RowCount == (AllowUserToAddRows ? 1 : 0) ? -1 : base.FirstDisplayedScrollingRowIndex; }
             set { base.FirstDisplayedScrollingRowIndex = value; }
         }
+
+        // balance report by floating levels: the current row's cell of a column, chosen rows, sort, search, details
+        /// <summary>The current row's cell in that column (the first row's while none is current), null without rows.</summary>
+        public DataGridViewCell get_CurrentCellInColumn(int columnIndex)
+        {
+            if (RowCount == 0 || columnIndex < 0 || columnIndex >= ColumnCount)
+                return null;
+            return Rows[CurrentCell == null ? 0 : CurrentCell.RowIndex].Cells[columnIndex];
+        }
+
+        private decimal chosenTotal;
+
+        /// <summary>The number of rows chosen, and the total of what they carry.</summary>
+        public int ChosenCount { get; private set; }
+
+        /// <summary>Marks the current row chosen when it isn't: it and its current cell keep what it added to the
+        /// running total (the total given less the one before); the grid keeps the count and the total.</summary>
+        public void AddSelected(int count, string total)
+        {
+            decimal sum = Utilities.ClsNumber.ToDecimal(total);
+            if (CurrentCell != null && CurrentRow.Tag == null)
+            {
+                decimal part = sum - chosenTotal;
+                CurrentRow.Tag = part;
+                CurrentCell.Tag = part;
+                CurrentRow.DefaultCellStyle.BackColor = System.Drawing.Color.LightSkyBlue;
+            }
+            chosenTotal = sum;
+            ChosenCount = count;
+        }
+
+        /// <summary>Marks every row chosen (all) or none, each with its row number (the cell of that column).</summary>
+        public void AddSelected(int column, bool all)
+        {
+            foreach (DataGridViewRow row in Rows)
+            {
+                row.Tag = all ? (object)(row.Index + 1) : null;
+                row.DefaultCellStyle.BackColor = all ? System.Drawing.Color.LightSkyBlue : System.Drawing.Color.Empty;
+            }
+        }
+
+        /// <summary>Takes the current row out of the chosen ones; with none current, every row.</summary>
+        public void UnSelected()
+        {
+            foreach (DataGridViewRow row in Rows)
+                if (CurrentRow == null || row == CurrentRow)
+                {
+                    if (row.Tag != null)
+                        chosenTotal -= Convert.ToDecimal(row.Tag);
+                    row.Tag = null;
+                    foreach (DataGridViewCell cell in row.Cells)
+                        cell.Tag = null;
+                    row.DefaultCellStyle.BackColor = System.Drawing.Color.Empty;
+                }
+        }
+
+        /// <summary>Sorts the rows (the screen's opening mode and user choose nothing more here).</summary>
+        public void SortAndFilter(Utilities.EnSetrr setrr, DataBaseControlers.user user)
+        {
+            DoSort();
+        }
+
+        /// <summary>Opens the search on the grid's rows.</summary>
+        public void SetFilter(Utilities.EnSetrr setrr)
+        {
+            DoSearch();
+        }
+
+        /// <summary>Shows the current row's values, column by column.</summary>
+        public void ColumnToBeriz(Utilities.EnSetrr setrr)
+        {
+            showInfoGrid();
+        }
     }
 
     /// <summary>Whether typing in a grid's search box filters its rows (Serviced) or not (Off).</summary>

@@ -55,6 +55,12 @@ namespace Utilities
         {
             get { return Setrr.ToString(); }
         }
+
+        /// <summary>The kind of fiscal year the screen reads (one kind here).</summary>
+        public int DateType
+        {
+            get { return 0; }
+        }
     }
 
     /// <summary>The names of a screen's options in ClsCurrentSetrr.setings.</summary>

@@ -1013,6 +1013,9 @@ namespace Utilities
         ksetShowRecord = 1L << 42,
     }
 
+    /// <summary>Whether a record's screen shows it, edits it or adds a new one.</summary>
+    public enum processMode { Browse, Edit, New }
+
     public enum EnSetrrMode
     {
         NotConnectToNetwork,

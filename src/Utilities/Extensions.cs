@@ -287,6 +287,25 @@ namespace Utilities
         public static string ToDecimalString(this decimal value) => value.ToString("#,0.##", System.Globalization.CultureInfo.InvariantCulture);
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
+
+        // balance report by floating levels: a value as text, a cell's chosen mark and a mark's value
+        /// <summary>The value as text, "" for null.</summary>
+        public static string c_cstr(this object value)
+        {
+            return value == null ? "" : value.ToString();
+        }
+
+        /// <summary>The number the cell is marked with (its Tag), null when it carries none.</summary>
+        public static long? tagValue(this System.Windows.Forms.DataGridViewCell cell)
+        {
+            return cell.Tag == null ? (long?)null : Convert.ToInt64(cell.Tag);
+        }
+
+        /// <summary>The value a mark carries.</summary>
+        public static object DValue(this object mark, EnValue kind)
+        {
+            return mark;
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -78,5 +78,35 @@ namespace Elsanex.Tests
                 Assert.Equal(2, Field<NewAmin8DataGridView>(screen, "dataGridView1").RowCount);
             }
         }
+
+        [Fact]
+        public void LevelBalanceNetsEachAccountsVouchersOfTheYear()
+        {
+            string date = new PersianDate(PersianDate.Today.Year, 1, 2).ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab] WHERE [code] IN (9101, 9102)");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (9101, {0})", "بدهکار آزمون");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (9102, {0})", "بستانکار آزمون");
+                db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId]) VALUES (1405, 99101, {0}, '', 1)", date);
+                long header = db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = 99101").First();
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh], [bestan]) VALUES ({0}, 1, 9101, 1000, 0)", header);
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh], [bestan]) VALUES ({0}, 2, 9101, 0, 300)", header);
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh], [bestan]) VALUES ({0}, 3, 9102, 0, 200)", header);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                Menu(main, "مانده حساب ها با سطوح شناور");
+                var report = main.MdiChildren.OfType<BrowseReportMandehLevelAfloat>().Single();
+                var rows = Field<Amin8BindingList<ViewMandehLevelfloat>>(report, "ListViewTarazLevelAfloat");
+                var debtor = rows.Single(r => r.Code == "9101");
+                var creditor = rows.Single(r => r.Code == "9102");
+                Assert.Equal("بدهکار آزمون", debtor.Tash);
+                Assert.Equal(new decimal[] { 700, 0, 700, 0 }, new[] { debtor.SumBed, debtor.SumBes, debtor.MandehBed, debtor.MandehBes });
+                Assert.Equal(new decimal[] { 0, 200, 0, 200 }, new[] { creditor.SumBed, creditor.SumBes, creditor.MandehBed, creditor.MandehBes });
+                report.Close();
+            }
+        }
     }
 }
