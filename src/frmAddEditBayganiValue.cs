@@ -488,7 +488,7 @@ namespace Elsanex
                             // HideHandles. Each name must resolve to a control in pBackground, or
                             // c.Controls throws.
                             Ctrls.Add(drkj.ID);
-                            tmpLbl.MouseDown += new MouseEventHandler(la_MouseDown);
+                            tmpLbl.MouseDown += new MouseEventHandler(active_MouseDown);
                             tmpLbl.Leave += new EventHandler(la_Leave);
                             tmpLbl.KeyDown += new KeyEventHandler(la_KeyDown);
                             tmpLbl.Enter += new EventHandler(la_Enter);
@@ -550,7 +550,7 @@ namespace Elsanex
                         tmpLbl.Cursor = Cursors.Hand;
 
                         Ctrls.Add(l.Name);
-                        tmpLbl.MouseDown += new MouseEventHandler(la_MouseDown);
+                        tmpLbl.MouseDown += new MouseEventHandler(active_MouseDown);
                         tmpLbl.Leave += new EventHandler(la_Leave);
                         tmpLbl.KeyDown += new KeyEventHandler(la_KeyDown);
                         tmpLbl.Enter += new EventHandler(la_Enter);

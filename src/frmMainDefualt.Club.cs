@@ -87,6 +87,16 @@ namespace Elsanex
                     return new BrowseBaygani(Program.User, EnSetrr.Browse, db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault(),
                         Program.User.StartDate, Program.User.EndDate, 0, int.MaxValue, "", "");
             });
+            // a new record's values on the first archive template (its picture and fields read from the database)
+            AddScreen(mnuClub, "ثبت مقادیر بایگانی", () =>
+            {
+                var archive = new DstAmin();
+                int template;
+                using (var db = new LinqDataBaseDataContext())
+                    template = db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault();
+                archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(archive.tblChkTemplate, template);
+                return new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", archive, template, 0);
+            });
         }
     }
 }

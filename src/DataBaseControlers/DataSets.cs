@@ -177,6 +177,33 @@ namespace DataBaseControlers
             Tables.Add(tblChkTxtBoxType = new tblChkTxtBoxTypeDataTable());
             Tables.Add(tel = new telDataTable());
             Tables.Add(tblRipeFactors = new tblRipeFactorsDataTable());
+            Tables.Add(query = new queryDataTable());
+        }
+
+        // archive values: the archive's queries, and the adapters that read and write the tables in the database
+        public queryDataTable query { get; private set; }
+        public DstTableAdapter tblChkTemplateTableAdapter { get; } = new DstTableAdapter("tblchktemplate", "TblChkTemplateId");
+        public DstTableAdapter bayganivalueTableAdapter { get; } = new DstTableAdapter("bayganivalue");
+        public DstTableAdapter telTableAdapter { get; } = new DstTableAdapter("tel");
+
+        public partial class queryDataTable : TypedTableBase<queryRow>
+        {
+            public queryDataTable() : base()
+            {
+                TableName = "query";
+                Columns.Add("queryid", typeof(int));
+                Columns.Add("queryname", typeof(string));
+            }
+
+            protected override Type GetRowType() { return typeof(queryRow); }
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new queryRow(builder); }
+        }
+
+        public partial class queryRow : DataRow
+        {
+            internal queryRow(DataRowBuilder builder) : base(builder) { }
+            public int queryid { get { return this["queryid"] as int? ?? 0; } set { this["queryid"] = value; } }
+            public string queryname { get { return this["queryname"] as string; } set { this["queryname"] = value; } }
         }
 
         public partial class bayganivalueDataTable : TypedTableBase<bayganivalueRow>
@@ -192,6 +219,7 @@ namespace DataBaseControlers
             }
 
             public bayganivalueRow this[int index] { get { return (bayganivalueRow)Rows[index]; } }
+            public int Count { get { return Rows.Count; } }
             public bayganivalueRow NewbayganivalueRow() { return (bayganivalueRow)NewRow(); }
             public void AddbayganivalueRow(bayganivalueRow row) { Rows.Add(row); }
             protected override Type GetRowType() { return typeof(bayganivalueRow); }
@@ -330,6 +358,9 @@ namespace DataBaseControlers
             public telDataTable() : base()
             {
                 TableName = "tel";
+                Columns.Add("telnumber_l", typeof(string));
+                Columns.Add("usernumber", typeof(int));
+                Columns.Add("Registdate", typeof(string));
             }
 
             public telRow this[int index] { get { return (telRow)Rows[index]; } }
@@ -342,6 +373,9 @@ namespace DataBaseControlers
         public partial class telRow : DataRow
         {
             internal telRow(DataRowBuilder builder) : base(builder) { }
+            public string telnumber_l { get { return this["telnumber_l"] as string ?? ""; } set { this["telnumber_l"] = value; } }
+            public int usernumber { get { return this["usernumber"] as int? ?? 0; } set { this["usernumber"] = value; } }
+            public string Registdate { get { return this["Registdate"] as string; } set { this["Registdate"] = value; } }
         }
 
         public partial class tblRipeFactorsDataTable : TypedTableBase<tblRipeFactorsRow>
@@ -388,5 +422,76 @@ namespace DataBaseControlers
 
         /// <summary>The data set's table at this index.</summary>
         public DataTable GetDataTable(int index) { return Tables[index]; }
+    }
+
+    /// <summary>Reads a table of the database into a data set's table of the same columns, and writes its new rows
+    /// back.</summary>
+    public class DstTableAdapter
+    {
+        private readonly string table;
+        private readonly string templateColumn;
+
+        /// <summary>The table, and the column that holds a row's template (read as TemplateID).</summary>
+        public DstTableAdapter(string table, string templateColumn = "TemplateID")
+        {
+            this.table = table;
+            this.templateColumn = templateColumn;
+        }
+
+        /// <summary>The table's rows, in place of those the data set's table holds.</summary>
+        public void Fill(DataTable target)
+        {
+            Load(target, "SELECT * FROM [dbo].[" + table + "]");
+        }
+
+        /// <summary>The template's rows, in place of those the data set's table holds.</summary>
+        public void SelectWhere_TemPlateID(DataTable target, int templateId)
+        {
+            string key = "[" + templateColumn + "]";
+            Load(target, "SELECT *" + (templateColumn == "TemplateID" ? "" : ", " + key + " AS [TemplateID]") + " FROM [dbo].[" + table + "] WHERE " + key + " = @p0", templateId);
+        }
+
+        /// <summary>Deletes an archive record's value rows of a centre.</summary>
+        public void DeleteQuery(int bayganiId, string localId, string concourseRegCode)
+        {
+            DBRoozHeader.Query("DELETE FROM [dbo].[" + table + "] WHERE [bayganiid] = @p0 AND [localid] = @p1 AND [fk_concourseregcode] = @p2", bayganiId, localId, concourseRegCode);
+        }
+
+        /// <summary>Writes the rows added to the data set's table into the database.</summary>
+        public void Update(DataTable source)
+        {
+            foreach (DataRow row in source.Rows)
+            {
+                if (row.RowState != DataRowState.Added)
+                    continue;
+                var columns = new System.Collections.Generic.List<string>();
+                var values = new System.Collections.Generic.List<object>();
+                foreach (DataColumn column in source.Columns)
+                {
+                    columns.Add("[" + column.ColumnName + "]");
+                    values.Add(row[column]);
+                }
+                var names = new string[values.Count];
+                for (int i = 0; i < names.Length; i++)
+                    names[i] = "@p" + i;
+                DBRoozHeader.Query("INSERT INTO [dbo].[" + table + "] (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", names) + ")", values.ToArray());
+            }
+            source.AcceptChanges();
+        }
+
+        private static void Load(DataTable target, string sql, params object[] values)
+        {
+            target.Clear();
+            DataTable rows = DBRoozHeader.Query(sql, values);
+            foreach (DataRow row in rows.Rows)
+            {
+                DataRow copy = target.NewRow();
+                foreach (DataColumn column in rows.Columns)
+                    if (target.Columns.Contains(column.ColumnName) && row[column] != DBNull.Value)
+                        copy[column.ColumnName] = row[column];
+                target.Rows.Add(copy);
+            }
+            target.AcceptChanges();
+        }
     }
 }

@@ -2108,3 +2108,24 @@ SELECT r.[code], 0 AS [EnumYear], h.[Date] AS [startdoreh], h.[Date] AS [pdoreh]
     r.[bedeh] AS [t_size], r.[bestan] AS [s_size]
 FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
 GO
+-- archive: the values of the archive records, the templates' pictures and the phone numbers the records add
+CREATE TABLE [dbo].[bayganivalue] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [bayganiid] INT NOT NULL DEFAULT 0,
+    [fk_concourseregcode] NVARCHAR(50) NULL,
+    [fk_TxtBoxTypeValue] NVARCHAR(100) NULL,
+    [localid] NVARCHAR(50) NULL,
+    [tblval] NVARCHAR(MAX) NULL)
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [Picture] VARBINARY(MAX) NULL
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [Width] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [High] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tel] ADD [telnumber_l] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [usernumber] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tel] ADD [Registdate] NVARCHAR(10) NULL
+GO

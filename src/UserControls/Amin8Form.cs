@@ -3589,7 +3589,7 @@ namespace Elsanex
 
 
         // scales' invoices: the user confirmed again before the list is deleted
-        public user CurrUser { get; set; }
+        public user CurrUser { get { return CurrentUser; } set { CurrentUser = value; } }
 
         // ---- the columns a list screen offers in its sort and filter boxes ----
         protected List<ClsColumnProperties> ComboColumns { get; } = new List<ClsColumnProperties>();

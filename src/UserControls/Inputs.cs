@@ -314,4 +314,14 @@ namespace UserControls
             return flags;
         }
     }
+
+    /// <summary>A text box that offers to complete what is typed from the values it is given.</summary>
+    public class IQCompleteTextBox : TextBox
+    {
+        public IQCompleteTextBox()
+        {
+            AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            AutoCompleteSource = AutoCompleteSource.CustomSource;
+        }
+    }
 }

@@ -108,5 +108,29 @@ namespace Elsanex.Tests
                 report.Close();
             }
         }
+
+        [Fact]
+        public void ArchiveValueFormOpensOnTheFirstTemplate()
+        {
+            int first;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[tblchktemplate] ([Code], [Title], [Width], [High]) VALUES (1, {0}, 400, 300)", "فرم آزمون");
+                first = db.tblchktemplates.Min(t => t.TblChkTemplateId);
+                db.ExecuteCommand("UPDATE [dbo].[tblchktemplate] SET [Width] = 400 WHERE [TblChkTemplateId] = {0}", first);
+            }
+            using (var main = new frmMainDefualt())
+            {
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
+                Application.DoEvents();
+                var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
+                var templates = ((System.Data.DataSet)form.dsAmin).Tables["tblChkTemplate"];
+                Assert.Equal(1, templates.Rows.Count);
+                Assert.Equal(first, templates.Rows[0]["TemplateID"]);
+                Assert.Equal(400, templates.Rows[0]["Width"]);
+                form.Close();
+            }
+        }
     }
 }
