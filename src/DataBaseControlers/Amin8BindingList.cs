@@ -591,6 +591,20 @@ namespace DataBaseControlers
             get { return this; }
         }
 
+        /// <summary>The rows of the list; setting it puts these rows in place of the list's.</summary>
+        public IEnumerable<T> DataSource
+        {
+            get { return this; }
+            set { ReplaceAll(value); }
+        }
+
+        /// <summary>Ends a pending edit of the new row and gives the current row.</summary>
+        public T SaveCurrentAndGetCurrent()
+        {
+            EndNew(Position);
+            return Current;
+        }
+
         // floating-level type picker: the totals a screen computes, and the filter in force
         /// <summary>Computes the footer totals of the grid's columns.</summary>
         public Action<List<Janus.Windows.GridEX.GridEXColumn>> calcMethod { get; set; }
@@ -665,6 +679,54 @@ namespace DataBaseControlers
         public global::Utilities.ClsColumnProperties ColPro(string propertyName)
         {
             return new global::Utilities.ClsColumnProperties(null, typeof(T).GetProperty(propertyName));
+        }
+
+        // customers of a marketer, agents' report: a filter written as a data view's row filter ("Mandeh <> 0 AND Code = 5")
+        /// <summary>The rows that meet the row filter over the rows' properties (all rows for an empty one).</summary>
+        public IEnumerable<T> Where(string filter)
+        {
+            return Where(this.ToList(), filter);
+        }
+
+        private static List<T> Where(List<T> rows, string filter)
+        {
+            if (string.IsNullOrWhiteSpace(filter))
+                return rows;
+            var properties = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
+                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); }).ToList();
+            var table = new System.Data.DataTable();
+            foreach (var p in properties)
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            var index = new Dictionary<System.Data.DataRow, T>();
+            foreach (T item in rows)
+                index[table.Rows.Add(properties.Select(p => p.GetValue(item) ?? (object)DBNull.Value).ToArray())] = item;
+            return table.Select(filter).Select(r => index[r]).ToList();
+        }
+
+        /// <summary>Shows only the rows (of all the list holds) that meet the row filter.</summary>
+        public void RowFilter(string filter)
+        {
+            var keep = new HashSet<T>(Where(allItems ?? this.ToList(), filter));
+            Filter(row => keep.Contains(row));
+        }
+
+        // imports: an item added under the name the import screens give it, and the item of a key
+        public void ADD(T item)
+        {
+            Add(item);
+        }
+
+        /// <summary>The item whose KID is the key; null where none has it.</summary>
+        public T GetValidatedKey(long key)
+        {
+            var kid = typeof(T).GetProperty("KID");
+            return this.FirstOrDefault(i => kid != null && Convert.ToInt64(kid.GetValue(i, null)) == key);
+        }
+
+        /// <summary>The first item that matches; null (the default) where none does.</summary>
+        public T Find(Predicate<T> match)
+        {
+            return this.FirstOrDefault(i => match(i));
         }
     }
 
