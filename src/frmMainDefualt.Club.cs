@@ -90,6 +90,16 @@ namespace Elsanex
                     return new BrowseBaygani(Program.User, EnSetrr.Browse, db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault(),
                         Program.User.StartDate, Program.User.EndDate, 0, int.MaxValue, "", "");
             });
+            // a new record's values on the first archive template (its picture and fields read from the database)
+            AddScreen(mnuClub, "ثبت مقادیر بایگانی", () =>
+            {
+                var archive = new DstAmin();
+                int template;
+                using (var db = new LinqDataBaseDataContext())
+                    template = db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault();
+                archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(archive.tblChkTemplate, template);
+                return new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", archive, template, 0);
+            });
             // the workflows, to pick from (the list opens only for a pick)
             AddScreen(mnuClub, "انتخاب گردش کار", () => new Browse_Workflow(EnSetrr.SelectMulti, Program.User, FormState.browse));
             // a new task of the workflows (its dialog; the names of the tasks there are those it must not repeat)

@@ -2101,6 +2101,44 @@ SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
     N'' AS [ShAghtsadi]
 FROM [dbo].[hesab] h
 GO
+-- accounting: the balance report by floating levels (accounts, floating-level entries, voucher rows)
+CREATE VIEW [dbo].[AmHesab] AS
+SELECT h.[code] AS [id], CONVERT(NVARCHAR(20), h.[code]) AS [ingShenase] FROM [dbo].[hesab] h
+GO
+CREATE VIEW [dbo].[AmHesaf2] AS
+SELECT CONVERT(INT, l.[IDLevelafloat]) AS [id], l.[f_name] AS [name], l.[f_code] AS [codeinLevelAfloat], CONVERT(BIT, 1) AS [IsLevelAfloat],
+    l.[IDManage] AS [floatLevel],
+    CASE WHEN EXISTS (SELECT 1 FROM [dbo].[levelafloat] c WHERE c.[IDManage] = l.[IDLevelafloat]) THEN CONVERT(BIT, 1) ELSE CONVERT(BIT, 0) END AS [haveChild],
+    CONVERT(NVARCHAR(20), NULL) AS [mobileNo], CONVERT(NVARCHAR(20), NULL) AS [mobileNo2], CONVERT(NVARCHAR(20), NULL) AS [telNo],
+    CONVERT(NVARCHAR(20), NULL) AS [fax], CONVERT(NVARCHAR(200), NULL) AS [mem]
+FROM [dbo].[levelafloat] l
+GO
+CREATE VIEW [dbo].[ViewMandehLevelfloat] AS
+SELECT r.[code], 0 AS [EnumYear], h.[Date] AS [startdoreh], h.[Date] AS [pdoreh], CONVERT(INT, h.[san_no]) AS [nsanad],
+    r.[bedeh] AS [t_size], r.[bestan] AS [s_size]
+FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
+GO
+-- archive: the values of the archive records, the templates' pictures and the phone numbers the records add
+CREATE TABLE [dbo].[bayganivalue] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [bayganiid] INT NOT NULL DEFAULT 0,
+    [fk_concourseregcode] NVARCHAR(50) NULL,
+    [fk_TxtBoxTypeValue] NVARCHAR(100) NULL,
+    [localid] NVARCHAR(50) NULL,
+    [tblval] NVARCHAR(MAX) NULL)
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [Picture] VARBINARY(MAX) NULL
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [Width] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [High] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tel] ADD [telnumber_l] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [usernumber] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tel] ADD [Registdate] NVARCHAR(10) NULL
+GO
 -- market: the agents' lines of the invoices (the agents' report)
 CREATE TABLE [dbo].[ViewGozareshAvamel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAmel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Radif] INT NOT NULL DEFAULT 0, [Kh_for] NVARCHAR(50) NULL, [Name] NVARCHAR(200) NULL, [Factor] BIGINT NOT NULL DEFAULT 0, [Sh_san_f] NVARCHAR(50) NULL, [Date] NVARCHAR(10) NULL, [Code_kf] INT NOT NULL DEFAULT 0, [Code_kf_onvan] NVARCHAR(100) NULL, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0, [Maliat] DECIMAL(18,0) NOT NULL DEFAULT 0, [Takkh] DECIMAL(18,0) NOT NULL DEFAULT 0, [TakkhHF] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code_onvan] NVARCHAR(200) NULL, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code_onvan] NVARCHAR(200) NULL, [Mablagh_avamel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Code1] BIGINT NOT NULL DEFAULT 0, [Name1] NVARCHAR(100) NULL, [Code2] BIGINT NOT NULL DEFAULT 0, [Name2] NVARCHAR(100) NULL, [Code3] BIGINT NOT NULL DEFAULT 0, [Name3] NVARCHAR(100) NULL, [Code_Kamun] NVARCHAR(50) NULL, [Code_Madan] NVARCHAR(50) NULL, [Code_Gatee] NVARCHAR(50) NULL, [Code_SumTedad] DECIMAL(18,3) NOT NULL DEFAULT 0)
 GO
