@@ -132,6 +132,21 @@ namespace Elsanex
 
         private void frmAddEditDeleteStockHolder_Load(object sender, EventArgs e)
         {
+            // The data classes, the fields feeding the values that the checks and the save read, then the mode's buttons and keys.
+            this.objDBStockHolder = new clsDBStockHolder();
+            this.objDBStockHolderBuy = new clsDBStockHolderBuy();
+            this.objDBStockHolderHesab = new clsDBstockholderHesab();
+            this.txtOldID.TextChanged += (s, a) => this.ID = this.oldID = (int)this.txtOldID.Text.ToDecimal();
+            this.txtName.TextChanged += (s, a) => this.NameMember = this.txtName.Text;
+            this.TxtFatherName.TextChanged += (s, a) => this.FatherName = this.TxtFatherName.Text;
+            this.TxtDate.TextChanged += (s, a) => this.Date = this.TxtDate.Text;
+            this.TxtEmission.TextChanged += (s, a) => this.Emission = this.TxtEmission.Text;
+            this.TxtOffice.TextChanged += (s, a) => this.Office = this.TxtOffice.Text;
+            this.TxtCodeHesabStock.TextChanged += (s, a) => this.CodeHesabStock = this.TxtCodeHesabStock.Text.ToDecimal();
+            this.TxtCodeHesabBuy.TextChanged += (s, a) => this.CodeHesabBuy = this.TxtCodeHesabBuy.Text.ToDecimal();
+            this.TxtAuthenticity.TextChanged += (s, a) => this.Authenticity = (double?)this.TxtAuthenticity.Text.ToDecimalOrNull();
+            this.EvaluateForm();
+            this.DefineKey();
         }
 
         private void DoEscape()
@@ -258,12 +273,12 @@ namespace Elsanex
                         if (objStockHolderPATTERN.Fld_Authenticity != null)
                         {
                             this.Authenticity = objStockHolderPATTERN.Fld_Authenticity;
-                            this.TxtAuthenticity.text = objStockHolderPATTERN.Fld_Authenticity.ToString();
+                            this.TxtAuthenticity.Text = objStockHolderPATTERN.Fld_Authenticity.ToString();
                             this.ChBoxAuthenticity.Checked = true;
                         }
                         else
                         {
-                            this.TxtAuthenticity.text = "";
+                            this.TxtAuthenticity.Text = "";
                             this.ChBoxAuthenticity.Checked = false;
                         }
                         // The account codes are nullable in the view. A stored code of 0 fails the
@@ -564,7 +579,7 @@ namespace Elsanex
         /// </summary>
         private void btnAddUpDate_Click(object sender, EventArgs e)
         {
-            if (this.ESetrr.Enum == En_EStorr.Add)
+            if (this.ESetrr == EnSetrr.Add)
             {
                 if (this.ID > 0)
                 {
@@ -650,7 +665,7 @@ namespace Elsanex
                             }
                 }
             }
-            else if (this.ESetrr.Enum == En_EStorr.Edit)
+            else if (this.ESetrr == EnSetrr.Edit)
             {
                 if (this.ID > 0)
                 {
@@ -718,7 +733,7 @@ namespace Elsanex
                     }
                 }
             }
-            else if (this.ESetrr.Enum == En_EStorr.Delet)
+            else if (this.ESetrr == EnSetrr.Delete)
             {
                 if (this.ID > 0)
                 {
@@ -792,7 +807,7 @@ namespace Elsanex
         /// </summary>
         private void btnEslah_Click(object sender, EventArgs e)
         {
-            this.ESetrr.Enum = En_EStorr.Edit;
+            this.ESetrr = EnSetrr.Edit;
             this.EvaluateForm();
 
         }
@@ -849,7 +864,7 @@ namespace Elsanex
             this.CodeHesabBuy = 0;
             this.OnvanHesabBuy = "";
             this.OldCodeHesabBuy = 0;
-            this.TxtAuthenticity.text = null;
+            this.TxtAuthenticity.Text = null;
             this.ChBoxAuthenticity.Checked =false;
         }
 
@@ -860,7 +875,7 @@ namespace Elsanex
         private void EvaluateForm()
         {
             this.setDefaultValue();
-            if (this.ESetrr.Enum == En_EStorr.Add)
+            if (this.ESetrr == EnSetrr.Add)
             {
                 this.Text = "سهامداران    " + En_EStorr.Add.ToPersianString(); 
                 this.btnAddUpDate.Text = En_EStorr.Add.ToPersianString();
@@ -879,7 +894,7 @@ namespace Elsanex
 
                 this.txtOldID.Focus();
             }
-            else if (this.ESetrr.Enum == En_EStorr.Edit)
+            else if (this.ESetrr == EnSetrr.Edit)
             {
                 this.Text = "سهامداران    " + En_EStorr.Edit.ToPersianString();
                 this.btnAddUpDate.Text = En_EStorr.Edit.ToPersianString();
@@ -898,7 +913,7 @@ namespace Elsanex
 
                 this.txtOldID.Focus();
             }
-            else if (this.ESetrr.Enum == En_EStorr.Delet)
+            else if (this.ESetrr == EnSetrr.Delete)
             {
                 this.Text = "سهامداران    " + En_EStorr.Delet.ToPersianString();
                 this.btnAddUpDate.Text = En_EStorr.Delet.ToPersianString();
@@ -917,7 +932,7 @@ namespace Elsanex
 
                 this.txtOldID.Focus();
             }
-            else if (this.ESetrr.Enum == En_EStorr.Setting)
+            else if (this.ESetrr == EnSetrr.Setting)
             {
                 this.Text = "سهامداران     " + En_EStorr.Setting.ToPersianString();
                 this.btnAddUpDate.Text = En_EStorr.Add.ToPersianString();
@@ -965,7 +980,7 @@ namespace Elsanex
                 this.TxtAuthenticity.ReadOnly = true;
                 // Unchecking drops any typed value. txtOldID_Leave sets the text before the check
                 // state so that a loaded value survives.
-                this.TxtAuthenticity.text = "";
+                this.TxtAuthenticity.Text = "";
             }            
         }
 

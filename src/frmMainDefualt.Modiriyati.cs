@@ -12,7 +12,9 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "تنظیم ساعت سیستم", () => new frmSaat(EnSetrr.Edit, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات صندوق فروشگاهی", () => { new clsPOSSetting().POSSetting(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuModiriyati, "دریافت فاکتور از ترازو", () => new Menu__Modiriyati.Balance.FrmGetFactorFromBalance(EnSetrr.Browse, Program.User));
+            AddScreen(mnuModiriyati, "کشوهای ترازو", () => new Menu__Modiriyati.Balance.FrmAddEditDeleteBalance(EnSetrr.Insert, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات سهام", () => new frmSettingShares(Program.User, EnSetrr.Edit));
+            AddScreen(mnuModiriyati, "سهامداران", () => new frmAddEditDeleteStockHolder(Program.User, EnSetrr.Add));
             AddScreen(mnuModiriyati, "پارامترهای نمودار", () => { using (var chart = new frmGetChart(EnSetrr.Browse, Program.User, "پارامترهای نمودار", showSalMali: true, showMah: true, showRyialTedad: true)) chart.ShowDialog(this); return null; });
             AddScreen(mnuModiriyati, "خطاهای بارگذاری سفارش", () => new Browse_ErrorOrders(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<DataBaseControlers.clsViewOrdersError>()));
             AddScreen(mnuModiriyati, "پست ها", () => new BrowseSubstation(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<byte>()));

@@ -809,6 +809,26 @@ namespace DataBaseControlers
 
     public partial class clsOk_Cancel
     {
+        // mgmt: shareholders: a message of the screen (OK and Cancel where asked), and an error by its code with its parameters
+
+        public static System.Windows.Forms.DialogResult ShowMessage(bool okCancel, string setrr, string text, System.Windows.Forms.IWin32Window owner)
+        {
+            return global::UserControls.UCMessageBox.Show(text, setrr, okCancel ? System.Windows.Forms.MessageBoxButtons.OKCancel : System.Windows.Forms.MessageBoxButtons.OK,
+                okCancel ? System.Windows.Forms.MessageBoxIcon.Question : System.Windows.Forms.MessageBoxIcon.Information);
+        }
+
+        public static System.Windows.Forms.DialogResult ShowMessageErrorParam(bool okCancel, string setrr, string code, string title, System.Windows.Forms.IWin32Window owner)
+        {
+            return ShowMessageErrorParam(okCancel, setrr, code, title, "", owner);
+        }
+
+        /// <summary>The error's code with what it is about: the title and the value (ER165: that value is kept already).</summary>
+        public static System.Windows.Forms.DialogResult ShowMessageErrorParam(bool okCancel, string setrr, string code, string title, string value, System.Windows.Forms.IWin32Window owner)
+        {
+            string text = (title + " " + value).Trim() + (code == "ER165" ? " قبلا در سیستم وجود داشته است" : "");
+            return global::UserControls.UCMessageBox.Show(text + " (" + code + ")", setrr, okCancel ? System.Windows.Forms.MessageBoxButtons.OKCancel : System.Windows.Forms.MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBoxIcon.Error);
+        }
     }
 
     public partial class clsOrders

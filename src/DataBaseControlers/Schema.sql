@@ -2083,3 +2083,79 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- management: the shareholders' details, and the share and purchase accounts opened for them
+ALTER TABLE [dbo].[stockholder] ADD [Fld_oldID] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_NameMember] NVARCHAR(100) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_FatherName] NVARCHAR(100) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_Date] NVARCHAR(10) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_MelliCode] NVARCHAR(20) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_PersonalCode] NVARCHAR(20) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_ShenasNameDateIssue] NVARCHAR(10) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_ShenasNameEmission] NVARCHAR(100) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_DaftarTabtSaham] NVARCHAR(100) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_Address] NVARCHAR(300) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_PhoneMobile] NVARCHAR(20) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_Authenticity] FLOAT NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [AccountAndSharesCode] DECIMAL(18,0) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [BuyerAccountCode] DECIMAL(18,0) NULL
+GO
+ALTER TABLE [dbo].[stockholder] ADD [Fld_Archive] BIT NOT NULL DEFAULT 0
+GO
+CREATE TABLE [dbo].[accountheaderforstockholder] (
+    [Fld_CodeHesab] DECIMAL(18,0) NOT NULL PRIMARY KEY,
+    [Fld_OnvanHesab] NVARCHAR(200) NULL,
+    [Fld_SooratHesabToGroupCode] BIGINT NOT NULL DEFAULT 0,
+    [Fld_NATURE] INT NOT NULL DEFAULT 0,
+    [Fld_EType] INT NOT NULL DEFAULT 0,
+    [Fld_EGroup] INT NOT NULL DEFAULT 0,
+    [Fld_IsGroup] BIT NOT NULL DEFAULT 0,
+    [Fld_ID] INT NOT NULL DEFAULT 0,
+    [ItemID] INT NOT NULL DEFAULT 0
+)
+GO
+-- management: the scales' drawers, the goods kept under them, and the price and goods kinds they are chosen from
+CREATE TABLE [dbo].[balancedrawer] (
+    [ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [OldID] INT NOT NULL DEFAULT 0,
+    [NameBalance] NVARCHAR(100) NULL,
+    [BalanceIP] NVARCHAR(50) NULL,
+    [NumberBooth] INT NOT NULL DEFAULT 0,
+    [TypePirce] DECIMAL(18,2) NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[balancedrawerkala] (
+    [id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Chitem] INT NOT NULL DEFAULT 0,
+    [OldID] INT NOT NULL DEFAULT 0,
+    [distance] INT NOT NULL DEFAULT 0,
+    [TypeKala] INT NOT NULL DEFAULT 0,
+    [TypeProduct] INT NOT NULL DEFAULT 0,
+    [NameBalance] NVARCHAR(100) NULL
+)
+GO
+CREATE TABLE [dbo].[balancekalaitem] (
+    [id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Chitem] INT NOT NULL DEFAULT 0,
+    [OldID] INT NOT NULL DEFAULT 0,
+    [TypeKala] INT NOT NULL DEFAULT 0,
+    [NameBalance] NVARCHAR(100) NULL,
+    [CodeKala] INT NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE [dbo].[balancetypeprice] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Price] DECIMAL(18,2) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[balancetypekala] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
+GO

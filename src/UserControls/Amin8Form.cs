@@ -4768,6 +4768,59 @@ namespace Elsanex
         {
             ShowErrorMessage(text);
         }
+
+        // mgmt: shareholders: the messages of a saved record, the user's screen settings, and a screen opened full size
+        protected const string Saved_Succes = "اطلاعات با موفقیت ذخیره شد";
+        protected const string Msg_Save_Record_Edit = "آیا مایل به ثبت تغییرات هستید؟";
+
+        public object FormSetting
+        {
+            get { return CurrentUsers == null ? null : CurrentUsers.FormSetting; }
+        }
+
+        /// <summary>Gives the screen and its controls the font of the settings (where they hold one).</summary>
+        public void FormSetColorAndFontToAllControlsOnForm(object setting)
+        {
+            var font = setting as System.Drawing.Font;
+            if (font != null)
+                Font = font;
+        }
+
+        /// <summary>Whether the screen opens filling the screen.</summary>
+        public bool ShowOrCloseFullScreen
+        {
+            get { return WindowState == FormWindowState.Maximized; }
+            set { WindowState = value ? FormWindowState.Maximized : FormWindowState.Normal; }
+        }
+
+        // mgmt: scales' drawers: the edit mode, the data classes made by name on the program's database, the keys' captions,
+        // a list's conditions, and the screen laid right to left
+        public EnEM VEditMode { get; set; }
+
+        protected static readonly DataBaseControlers.Class.F_Balance.DBObjectFactory objDBFactory = new DataBaseControlers.Class.F_Balance.DBObjectFactory();
+
+        protected string pConnect
+        {
+            get { return DataBaseControlers.LinqDataBaseDataContext.ConnectionString; }
+        }
+
+        /// <summary>The captions of the screen's keys, by key.</summary>
+        public Dictionary<string, string> KeyCaptions { get; } = new Dictionary<string, string>();
+
+        protected void DefineKeyAdd(ControlType controlType, string key, string caption)
+        {
+            KeyCaptions[key] = caption;
+        }
+
+        protected void SetWhereList(List<LogicalParameters> whereList, params LogicalParameters[] conditions)
+        {
+            whereList.AddRange(conditions);
+        }
+
+        protected void ELSANEX_SLL(Form form)
+        {
+            form.RightToLeft = RightToLeft.Yes;
+        }
     }
 
     /// <summary>Lays a screen out for the program's language: right to left for Persian and Arabic.</summary>

@@ -641,9 +641,24 @@ namespace Elsanex
         private void BoundSourceChanged(object sender, EventArgs e)
         {
             if (IsHandleCreated)
-                BeginInvoke((Action)BindAnew);
+            {
+                bindPending = true;
+                BeginInvoke((Action)BindPendingNow);
+            }
             else
                 BindAnew();
+        }
+
+        // mgmt: scales' drawers: a screen that reads its columns (RootTable) right after binding its list gets them then
+        private bool bindPending;
+
+        /// <summary>Binds the rows again now where that waits for the message loop.</summary>
+        public void BindPendingNow()
+        {
+            if (!bindPending)
+                return;
+            bindPending = false;
+            BindAnew();
         }
 
         private void BindAnew()

@@ -617,7 +617,7 @@ namespace Elsanex
 
         public Janus.Windows.GridEX.GridEXTable RootTable
         {
-            get { return newRootTable ?? (newRootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+            get { BindPendingNow(); return newRootTable ?? (newRootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
         }
 
         /// <summary>The row at the place the event names; null where there is none.</summary>

@@ -135,6 +135,12 @@ namespace UserControls
         {
             return UCMessageBox.Information(text);
         }
+
+        /// <summary>Lays the buttons' panel as wide as the panel above it.</summary>
+        public static void TableLayoutControlPanelSizeion(Control buttons, Control above)
+        {
+            buttons.Width = above.Width;
+        }
     }
 
     public enum EMessageBoxButtons { OK, OKCancel, YesNo }

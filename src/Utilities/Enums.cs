@@ -1412,7 +1412,6 @@ namespace Utilities
         Delet,
         Edit,
         Setting,
-        ToPersianString,
     }
 
     public enum EnchekSanNo

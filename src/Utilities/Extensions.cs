@@ -287,6 +287,20 @@ namespace Utilities
         public static string ToDecimalString(this decimal value) => value.ToString("#,0.##", System.Globalization.CultureInfo.InvariantCulture);
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
+
+        // mgmt: shareholders: the text given that many times (a message's parameter), and an operation's Persian name
+        public static string MakeAString(this string text, int count) => string.Concat(Enumerable.Repeat(text ?? "", Math.Max(count, 0)));
+
+        public static string ToPersianString(this En_EStorr operation)
+        {
+            switch (operation)
+            {
+                case En_EStorr.Add: return "افزودن";
+                case En_EStorr.Edit: return "اصلاح";
+                case En_EStorr.Delet: return "حذف";
+                default: return "تنظیمات";
+            }
+        }
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

@@ -50,6 +50,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             objDBBalanceKala = (DataBaseControlers.Class.F_Balance.clsDBBalanceKala)objDBFactory.CreateObject("clsDBBalanceKala", pConnect);
 
             objDBBalanceSetting = (DataBaseControlers.Class.F_Balance.clsDBBalanceSetting)objDBFactory.CreateObject("clsDBBalanceSetting", pConnect);
+            VBalanceKala = new DataBaseControlers.clsViewBalanceKala();
 
             // Only Insert mode clears the properties here. Load calls SetDefault in every mode,
             // but ViewID, TypePrice and MemoryNumber are reset only here.
@@ -345,6 +346,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
         {
             this.VEditMode = EnEM.Add;
             SetDefault(); Fetch();
+            this.pnlEdit.Visible = newUCGroupPanel1.Visible = true;
 
             this.TxtOldID.Focus();
             OldID = 0;
@@ -389,6 +391,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             SetKala(ChekMode.ByOldID); SetBalance(ChekMode.ByOldID);
             // DoEnter locks TxtOldID, so the drawer number cannot change while editing.
             this.DoEnter();
+            this.pnlEdit.Visible = newUCGroupPanel1.Visible = true;
 
             DefineKey();
 
@@ -554,7 +557,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
             while (!objBalanceTypePrice.Eof())
             {
-                string id = objBalanceTypePrice.Value("ID").ToString();
+                int id = Convert.ToInt32(objBalanceTypePrice.Value("ID"));
                 string name = objBalanceTypePrice.Value("Price").ToString();
                 name += "   " + objBalanceTypePrice.Value("Name").ToString();
 
@@ -589,7 +592,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
             while (!objBalanceKala.Eof())
             {
-                string id = objBalanceKala.Value("ID").ToString();
+                int id = Convert.ToInt32(objBalanceKala.Value("ID"));
                 string name = objBalanceKala.Value("Name").ToString();
 
 

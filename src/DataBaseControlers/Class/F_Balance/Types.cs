@@ -45,11 +45,11 @@ namespace DataBaseControlers.Class.F_Balance
         public int id { get; set; }
         public string NameBalance { get; set; }
         public int OldID { get; set; }
-        public string orderBy { get; set; }
+        public global::Elsanex.Menu__Modiriyati.Balance.Orders[] orderBy { get; set; }
         public int TypeKala { get; set; }
         public int TypeProduct { get; set; }
         public long ViewID { get; set; }
-        public string whereList { get; set; }
+        public List<global::Utilities.LogicalParameters> whereList { get; } = new List<global::Utilities.LogicalParameters>();
     }
 
     public partial class clsDBBalanceSetting
@@ -57,9 +57,9 @@ namespace DataBaseControlers.Class.F_Balance
         public string conditionalWhere { get; set; }
         public string NameBalance { get; set; }
         public int OldID { get; set; }
-        public string orderBy { get; set; }
+        public global::Elsanex.Menu__Modiriyati.Balance.Orders[] orderBy { get; set; }
         public long ViewID { get; set; }
-        public string whereList { get; set; }
+        public List<global::Utilities.LogicalParameters> whereList { get; } = new List<global::Utilities.LogicalParameters>();
         public DataBaseControlers.user CurrentUser { get; set; }
         public clsDBBalanceSetting() { }
         public clsDBBalanceSetting(DataBaseControlers.user currentUser) { CurrentUser = currentUser; }
