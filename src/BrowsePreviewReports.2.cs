@@ -518,7 +518,7 @@ namespace Elsanex
                 sb.Append("1- چاپگر بر روی سیستم نصب نباشد"); sb.Append("\n");
                 sb.Append("2- دایرکتوری En8FileIO وجود نداشته باشد"); sb.Append("\n");
 
-                frmMessege pfrmMessege = new frmMessege(DataBaseControlers.MessageIcon.Error, "خطا پیش آمده است!!!", sb.ToString(), true, Color.Red);
+                frmMessege pfrmMessege = new frmMessege(MessageIcon.Error, "خطا پیش آمده است!!!", sb.ToString(), true, Color.Red);
                 pfrmMessege.ShowDialog();
 
             }

@@ -66,6 +66,34 @@ namespace Elsanex
             }
             lblSearch.Text = text + " ?";
         }
+
+        // preview reports: the grid sorted by its current column, and a search in one column
+        /// <summary>Sorts the rows by the current cell's column (the other way when sorted by it already); the label names it.</summary>
+        public void DGVSort(DataGridView grid, Label lblSearch)
+        {
+            if (grid.CurrentCell == null)
+                return;
+            var column = grid.Columns[grid.CurrentCell.ColumnIndex];
+            var direction = grid.SortedColumn == column && grid.SortOrder == SortOrder.Ascending
+                ? System.ComponentModel.ListSortDirection.Descending : System.ComponentModel.ListSortDirection.Ascending;
+            grid.Sort(column, direction);
+            lblSearch.Text = column.HeaderText;
+        }
+
+        /// <summary>Makes current the first row (from the top, else after the current one) whose cell in the column holds the
+        /// text; the label shows the text, with " ?" when no row holds it.</summary>
+        public void DGVSearch(DataGridView grid, Label lblSearch, string text, DataGridViewColumn column, bool fromTop)
+        {
+            lblSearch.Text = text;
+            if (column == null || string.IsNullOrEmpty(text))
+                return;
+            int start = fromTop || grid.CurrentCell == null ? 0 : grid.CurrentCell.RowIndex + 1;
+            var row = grid.Rows.Cast<DataGridViewRow>().Skip(start).FirstOrDefault(r => Convert.ToString(r.Cells[column.Index].FormattedValue).Contains(text));
+            if (row != null)
+                grid.CurrentCell = row.Cells[column.Index];
+            else
+                lblSearch.Text = text + " ?";
+        }
     }
 
     /// <summary>Selects a grid's rows (all of them, or the others) and keeps their places in ProgramData.ListSelectedRows.</summary>

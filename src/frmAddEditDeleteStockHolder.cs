@@ -145,6 +145,8 @@ namespace Elsanex
             this.TxtCodeHesabStock.TextChanged += (s, a) => this.CodeHesabStock = this.TxtCodeHesabStock.Text.ToDecimal();
             this.TxtCodeHesabBuy.TextChanged += (s, a) => this.CodeHesabBuy = this.TxtCodeHesabBuy.Text.ToDecimal();
             this.TxtAuthenticity.TextChanged += (s, a) => this.Authenticity = (double?)this.TxtAuthenticity.Text.ToDecimalOrNull();
+            this.ClientSize = new Size(760, 420);
+            this.ELSANEX_SLL(this);
             this.EvaluateForm();
             this.DefineKey();
         }

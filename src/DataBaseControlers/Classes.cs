@@ -125,6 +125,32 @@ namespace DataBaseControlers
     {
         public string ErrorMessage { get; set; }
         public bool IsError { get; set; }
+
+        // mgmt: shareholders: the shareholders' list, its failure told through IsError and ErrorMessage
+        public DataBaseWorker() { }
+
+        public DataBaseWorker(bool catchErrors, bool readOnly)
+        {
+            CatchErrors = catchErrors;
+        }
+
+        public bool CatchErrors { get; private set; }
+
+        /// <summary>The shareholders by number; none, with the error kept, where the database can't be read.</summary>
+        public System.Collections.Generic.List<stockholder> GetAllStockHolder()
+        {
+            try
+            {
+                using (var db = new LinqDataBaseDataContext())
+                    return System.Linq.Enumerable.ToList(System.Linq.Queryable.OrderBy(db.GetTable<stockholder>(), s => s.ID));
+            }
+            catch (System.Exception e) when (CatchErrors)
+            {
+                IsError = true;
+                ErrorMessage = e.Message;
+                return new System.Collections.Generic.List<stockholder>();
+            }
+        }
     }
 
     /// <summary>The data set a screen hands its report rows in.</summary>

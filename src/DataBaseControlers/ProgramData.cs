@@ -74,6 +74,9 @@ namespace DataBaseControlers
         /// <summary>The user and the mode that the option dialogs of the browse screens open with.</summary>
         public static user m_currentUser { get { return Elsanex.Program.User; } }
         public static global::Utilities.EnSetrr m_ESetrr { get; set; } = global::Utilities.EnSetrr.Browse;
+
+        /// <summary>preview reports: the IDs (first cells) of the rows chosen in a report's grid.</summary>
+        public static List<string> SelectedIDs { get; } = new List<string>();
     }
 
     /// <summary>The print of a grid under a heading: the heading's texts, then the grid's shown columns and rows.</summary>
@@ -87,6 +90,8 @@ namespace DataBaseControlers
             public RectangleMargins FreeSpace { get; set; }
             /// <summary>The columns' print layout (ProgramData.access.FillPrintStructure).</summary>
             public DataTable m_printStructure { get; set; }
+            /// <summary>preview reports: whether the print numbers its rows.</summary>
+            public bool PrintWithNumberData { get; set; }
         }
 
         public PrintSetting m_setting { get; } = new PrintSetting();
@@ -117,6 +122,20 @@ namespace DataBaseControlers
             for (int i = 0; i < heading.Count; i++)
                 report.SetParameter("Line" + (i + 1), heading[i]);
             report.AddData(grid.Name, global::Utilities.Amin8Extensions.ToDataTable(grid));
+            Class.F_Cost.clsCnfPrintList.Show(report, preview);
+        }
+
+        /// <summary>preview reports: the print of the grid without the columns whose names hold one of the fields (pictures).</summary>
+        public void Print(DataGridView grid, bool preview, IEnumerable<string> hiddenFields)
+        {
+            var report = new Stubs.Reports.PlainReport { Title = m_setting.PrintName ?? "" };
+            for (int i = 0; i < heading.Count; i++)
+                report.SetParameter("Line" + (i + 1), heading[i]);
+            var table = global::Utilities.Amin8Extensions.ToDataTable(grid);
+            foreach (DataColumn column in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<DataColumn>(table.Columns)))
+                if (System.Linq.Enumerable.Any(hiddenFields ?? new string[0], f => column.ColumnName.ToLower().Contains(f)))
+                    table.Columns.Remove(column);
+            report.AddData(grid.Name, table);
             Class.F_Cost.clsCnfPrintList.Show(report, preview);
         }
     }

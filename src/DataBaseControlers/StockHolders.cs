@@ -2,6 +2,26 @@ using System.Linq;
 
 namespace DataBaseControlers
 {
+    /// <summary>A shareholder's details (dbo.stockholder, the columns the shareholders' screens keep).</summary>
+    public partial class stockholder
+    {
+        [System.Data.Linq.Mapping.Column] public int Fld_oldID { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_NameMember { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_FatherName { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_Date { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_MelliCode { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_PersonalCode { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_ShenasNameDateIssue { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_ShenasNameEmission { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_DaftarTabtSaham { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_Address { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Fld_PhoneMobile { get; set; }
+        [System.Data.Linq.Mapping.Column] public double? Fld_Authenticity { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal? AccountAndSharesCode { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal? BuyerAccountCode { get; set; }
+        [System.Data.Linq.Mapping.Column] public bool Fld_Archive { get; set; }
+    }
+
     // Management: the shareholders (dbo.stockholder) and the share and purchase accounts opened for them
     // (dbo.accountheaderforstockholder), as the shareholders' screen reads and writes them.
 

@@ -4820,6 +4820,35 @@ namespace Elsanex
         protected void ELSANEX_SLL(Form form)
         {
             form.RightToLeft = RightToLeft.Yes;
+            foreach (var container in AllControls(form).Where(c => c is Panel && !(c is TableLayoutPanel)).ToList())
+                PlaceFields(container);
+        }
+
+        /// <summary>
+        /// Places the undocked controls of a panel that its layout leaves all at one spot one after another from the
+        /// right, in rows (labels, then fields as wide again); a panel inside is placed and laid out the same way.
+        /// </summary>
+        protected void PlaceFields(Control container)
+        {
+            var loose = container.Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None).ToList();
+            if (loose.Count < 2 || loose.Select(c => c.Location).Distinct().Count() > 1)
+                return;
+            int width = Math.Max(container.ClientSize.Width, 560), x = width, y = 8;
+            foreach (var control in loose)
+            {
+                if (control is Panel)
+                    PlaceFields(control);
+                int w = control is Label || control is CheckBox ? 110 : control is Panel ? 280 : 170;
+                int h = control is Panel ? 30 : 24;
+                if (x - w < 0)
+                {
+                    x = width;
+                    y += 32;
+                }
+                control.SetBounds(x - w - 6, y, w, h);
+                x -= w + 6;
+            }
+            container.MinimumSize = new System.Drawing.Size(0, y + 36);
         }
     }
 
