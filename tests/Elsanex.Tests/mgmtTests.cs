@@ -28,8 +28,14 @@ namespace Elsanex.Tests
                 {
                     var field = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     texts.Add(field == null ? box.Text : Convert.ToString(field.GetValue(box)));
-                    box.DialogResult = DialogResult.OK;
-                    box.Close();
+                    // a question is answered Yes, a message OK
+                    var yes = All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+                    if (yes != null)
+                        yes.PerformClick();
+                    else
+                        box.DialogResult = DialogResult.OK;
+                    if (box.Visible)
+                        box.Close();
                 }
             };
             timer.Start();
@@ -51,6 +57,7 @@ namespace Elsanex.Tests
         [Fact]
         public void ShareholderIsAddedWithItsTwoAccountsAndATakenNumberIsRefused()
         {
+            ClearShareholders();
             using (var main = Program.Start("admin", "admin"))
             {
                 var screen = OpenFromMenu<frmAddEditDeleteStockHolder>(main, "سهامداران");
@@ -96,7 +103,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void ScaleDrawerIsKeptWithItsPriceKindAndATakenDrawerNumberIsRefused()
+        public void ScaleDrawerIsKeptAndDeletedAndATakenDrawerNumberIsRefused()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -127,11 +134,57 @@ namespace Elsanex.Tests
                     }
                     Assert.Contains(messages, m => m.Contains("اطلاعات با موفقیت ثبت شد"));
 
+                    // Deleting from the list removes the drawer just kept.
+                    Click(screen, "btnDelete");
+                    using (var db = new LinqDataBaseDataContext())
+                        Assert.Empty(db.GetTable<DataBaseControlers.Class.F_Balance.balancedrawer>().ToList());
+                    Assert.Contains("اطلاعات با موفقیت حذف شد", messages.Last());
+
                     // A drawer number other than 0 is taken: refused with its message.
                     Click(screen, "btnRegister");
                     Type(screen, "TxtOldID", "5");
                     Raise(screen.Controls.Find("TxtOldID", true).Single(), "OnLeave");
                     Assert.Contains("این شماره کشو در سیستم وجود دارد", messages.Last());
+                }
+            }
+        }
+
+        static void ClearShareholders()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.stockholder");
+                db.ExecuteCommand("DELETE FROM dbo.accountheaderforstockholder");
+            }
+        }
+
+        [Fact]
+        public void ShareholderWhoseShareAccountIsTakenOrMissingIsRefused()
+        {
+            ClearShareholders();
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO dbo.accountheaderforstockholder (Fld_CodeHesab, Fld_OnvanHesab, ItemID) VALUES ({0}, {1}, 1)", 2001m, "سهام قبلی");
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<frmAddEditDeleteStockHolder>(main, "سهامداران");
+                var messages = new List<string>();
+                using (AnswerMessages(messages))
+                {
+                    Type(screen, "txtOldID", "8");
+                    Type(screen, "TxtCodeHesabStock", "2001");
+                    Type(screen, "TxtCodeHesabBuy", "2002");
+                    Click(screen, "btnAddUpDate");
+                    Assert.Contains("2001", messages.Last());
+                    Assert.Contains("ER165", messages.Last());
+
+                    Type(screen, "TxtCodeHesabStock", "");
+                    Click(screen, "btnAddUpDate");
+                    Assert.Contains("ER141", messages.Last());
+                }
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(0, db.ExecuteQuery<int>("SELECT COUNT(*) FROM dbo.stockholder").First());
+                    Assert.Equal(1, db.ExecuteQuery<int>("SELECT COUNT(*) FROM dbo.accountheaderforstockholder").First());
                 }
             }
         }
