@@ -4769,6 +4769,87 @@ namespace Elsanex
             ShowErrorMessage(text);
         }
 
+        // mgmt: shareholders: the messages of a saved record, the user's screen settings, and a screen opened full size
+        protected const string Saved_Succes = "اطلاعات با موفقیت ذخیره شد";
+        protected const string Msg_Save_Record_Edit = "آیا مایل به ثبت تغییرات هستید؟";
+
+        public object FormSetting
+        {
+            get { return CurrentUsers == null ? null : CurrentUsers.FormSetting; }
+        }
+
+        /// <summary>Gives the screen and its controls the font of the settings (where they hold one).</summary>
+        public void FormSetColorAndFontToAllControlsOnForm(object setting)
+        {
+            var font = setting as System.Drawing.Font;
+            if (font != null)
+                Font = font;
+        }
+
+        /// <summary>Whether the screen opens filling the screen.</summary>
+        public bool ShowOrCloseFullScreen
+        {
+            get { return WindowState == FormWindowState.Maximized; }
+            set { WindowState = value ? FormWindowState.Maximized : FormWindowState.Normal; }
+        }
+
+        // mgmt: scales' drawers: the edit mode, the data classes made by name on the program's database, the keys' captions,
+        // a list's conditions, and the screen laid right to left
+        public EnEM VEditMode { get; set; }
+
+        protected static readonly DataBaseControlers.Class.F_Balance.DBObjectFactory objDBFactory = new DataBaseControlers.Class.F_Balance.DBObjectFactory();
+
+        protected string pConnect
+        {
+            get { return DataBaseControlers.LinqDataBaseDataContext.ConnectionString; }
+        }
+
+        /// <summary>The captions of the screen's keys, by key.</summary>
+        public Dictionary<string, string> KeyCaptions { get; } = new Dictionary<string, string>();
+
+        protected void DefineKeyAdd(ControlType controlType, string key, string caption)
+        {
+            KeyCaptions[key] = caption;
+        }
+
+        protected void SetWhereList(List<LogicalParameters> whereList, params LogicalParameters[] conditions)
+        {
+            whereList.AddRange(conditions);
+        }
+
+        protected void ELSANEX_SLL(Form form)
+        {
+            form.RightToLeft = RightToLeft.Yes;
+            foreach (var container in AllControls(form).Where(c => c is Panel && !(c is TableLayoutPanel)).ToList())
+                PlaceFields(container);
+        }
+
+        /// <summary>
+        /// Places the undocked controls of a panel that its layout leaves all at one spot one after another from the
+        /// right, in rows (labels, then fields as wide again); a panel inside is placed and laid out the same way.
+        /// </summary>
+        protected void PlaceFields(Control container)
+        {
+            var loose = container.Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None).ToList();
+            if (loose.Count < 2 || loose.Select(c => c.Location).Distinct().Count() > 1)
+                return;
+            int width = Math.Max(container.ClientSize.Width, 560), x = width, y = 8;
+            foreach (var control in loose)
+            {
+                if (control is Panel)
+                    PlaceFields(control);
+                int w = control is Label || control is CheckBox ? 110 : control is Panel ? 280 : 170;
+                int h = control is Panel ? 30 : 24;
+                if (x - w < 0)
+                {
+                    x = width;
+                    y += 32;
+                }
+                control.SetBounds(x - w - 6, y, w, h);
+                x -= w + 6;
+            }
+            container.MinimumSize = new System.Drawing.Size(0, y + 36);
+        }
         // machinery stoppage report, tax invoices list: the bar's standard buttons run the screen's Do methods
         private readonly Dictionary<string, DevComponents.DotNetBar.BubbleButton> tabMenuButtons = new Dictionary<string, DevComponents.DotNetBar.BubbleButton>();
 

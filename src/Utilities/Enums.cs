@@ -1414,7 +1414,6 @@ namespace Utilities
         Delet,
         Edit,
         Setting,
-        ToPersianString,
     }
 
     public enum EnchekSanNo

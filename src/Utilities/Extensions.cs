@@ -288,6 +288,20 @@ namespace Utilities
 
         public static decimal ValueDecimal__(this string text, decimal defaultValue) => ToDecimalOrNull(text) ?? defaultValue;
 
+        // mgmt: shareholders: the text given that many times (a message's parameter), and an operation's Persian name
+        public static string MakeAString(this string text, int count) => string.Concat(Enumerable.Repeat(text ?? "", Math.Max(count, 0)));
+
+        public static string ToPersianString(this En_EStorr operation)
+        {
+            switch (operation)
+            {
+                case En_EStorr.Add: return "افزودن";
+                case En_EStorr.Edit: return "اصلاح";
+                case En_EStorr.Delet: return "حذف";
+                default: return "تنظیمات";
+            }
+        }
+
         // balance report by floating levels: a value as text, a cell's chosen mark and a mark's value
         /// <summary>The value as text, "" for null.</summary>
         public static string c_cstr(this object value)
