@@ -2092,6 +2092,7 @@ FROM workflow w
 GO
 -- workflows: the tasks (steps) of a workflow
 CREATE TABLE [dbo].[WorkflowTask] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Workflow_ID] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [Description] NVARCHAR(1000) NULL, [TypeTask] INT NOT NULL DEFAULT 0, [TaskOtherUser] TINYINT NOT NULL DEFAULT 0, [ReceiverUser_ID] INT NULL, [ReceiverUser2_ID] INT NULL, [SendSmsUser] BIT NOT NULL DEFAULT 0, [SendSmsCustomer] BIT NOT NULL DEFAULT 0, [SendVoiceUser] BIT NOT NULL DEFAULT 0, [SelectUserSendSmsUser] BIGINT NULL, [SelectUserSendVoiceUser] BIGINT NULL, [TemplateSendSmsUser] INT NOT NULL DEFAULT 0, [TemplateSendSmsCustomer] INT NOT NULL DEFAULT 0, [FileSendVoiceUser] INT NOT NULL DEFAULT 0, [DelayDay] INT NULL, [DelayHour] INT NULL, [DelayMinute] INT NULL, [NameState1] NVARCHAR(100) NULL, [NameState2] NVARCHAR(100) NULL, [NameState3] NVARCHAR(100) NULL, [NameState4] NVARCHAR(100) NULL, [NameState5] NVARCHAR(100) NULL, [NextStep1] INT NULL, [NextStep2] INT NULL, [NextStep3] INT NULL, [NextStep4] INT NULL, [NextStep5] INT NULL, [End1] BIT NOT NULL DEFAULT 0, [End2] BIT NOT NULL DEFAULT 0, [End3] BIT NOT NULL DEFAULT 0, [End4] BIT NOT NULL DEFAULT 0, [End5] BIT NOT NULL DEFAULT 0)
+GO
 
 -- accounting: the accounts' credit standing (kind and ceiling of credit)
 CREATE VIEW [dbo].[ShowEtebarHesab] AS
@@ -2285,11 +2286,4 @@ GO
 CREATE TABLE [dbo].[balancetypeprice] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Price] DECIMAL(18,2) NOT NULL DEFAULT 0)
 GO
 CREATE TABLE [dbo].[balancetypekala] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
--- accounting: the accounts' credit standing (kind and ceiling of credit)
-CREATE VIEW [dbo].[ShowEtebarHesab] AS
-SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
-    CASE WHEN h.[Saghf_Etbar] > 0 THEN N'اعتبار' WHEN h.[Saghf_EtbarMojoodi] > 0 THEN N'موجودی' ELSE N'بدون اعتبار' END AS [StrTypeEtebar],
-    CASE WHEN h.[Saghf_Etbar] > 0 THEN h.[Saghf_Etbar] ELSE h.[Saghf_EtbarMojoodi] END AS [Etebar],
-    N'' AS [ShAghtsadi]
-FROM [dbo].[hesab] h
 GO
