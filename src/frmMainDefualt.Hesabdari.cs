@@ -15,6 +15,7 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "سندهای روزانه قطعی", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Ghatie, DateTime.Now.ToString()));
             AddScreen(mnuHesabdari, "سندهای روزانه موقت", () => new BrowseSanadRoozane(EnSetrr.Browse, Program.User, EnSanadISGhanone.Movaghat, DateTime.Now.ToString()));
             AddScreen(mnuHesabdari, "عوامل", () => { avamel.Avamel(Program.User, EnSetrr.Browse); return null; });
+            AddScreen(mnuHesabdari, "گزارش عوامل", () => { new clsAli().GozareshAvamel(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuHesabdari, "معرفی نوع دارایی", () => new frmAddLevelAfloat(EnSetrr.Browse, Program.User, new levelafloat(), FormState.Add));
             AddScreen(mnuHesabdari, "فهرست حساب ها با سطوح شناور", () => new BrowseHesabLevel(EnSetrr.Browse, Program.User, null, null, null, null, true, "سطح 1", true, "سطح 2", true, "سطح 3", false));
             var hesab = new clsHesab();
@@ -96,6 +97,13 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "گردش حساب های کل", () => new Browse_GardeshKol(EnSetrr.Browse, Program.User, Program.User.StartDate, Program.User.EndDate, 0, ""));
             AddScreen(mnuHesabdari, "دفتر روزنامه ماهانه", () => new Browse_DaftarhRooznamehMonth(EnSetrr.Browse, Program.User, yearStart, yearEnd, 0, decimal.MaxValue, 20, false));
             AddScreen(mnuHesabdari, "مانده سطوح شناور", () => new frmReportMandehLevelfloat(EnSetrr.Browse, Program.User) { AzTarikh = yearStart, TaTarikh = yearEnd });
+            AddScreen(mnuHesabdari, "مانده و اعتبار حساب", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new BrowseShowEtebarHesab(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<decimal> { decimal.Parse(dialog.txtCodeHesabText) }) : null;
+            });
+            AddScreen(mnuHesabdari, "لیست نوع سطوح آفلاین", () => new BrowseSelectTypeLevelAfloat(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<ViewLevelAfloatHesabTitle>(), true));
         }
     }
 }

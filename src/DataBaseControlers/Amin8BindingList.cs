@@ -151,6 +151,7 @@ namespace DataBaseControlers
         /// <summary>Shows only the rows that match (and the default filter); null shows every row again.</summary>
         public void Filter(Expression<Func<T, bool>> predicate)
         {
+            lastFilter = predicate;
             var filtering = new FilteringEventArgs();
             BeforeFiltering?.Invoke(this, filtering);
             if (filtering.FilterAction == OperationType.ReloadAndFilter && refreshRequested != null)
@@ -588,6 +589,125 @@ namespace DataBaseControlers
         public IList<T> List
         {
             get { return this; }
+        }
+
+        /// <summary>The rows of the list; setting it puts these rows in place of the list's.</summary>
+        public IEnumerable<T> DataSource
+        {
+            get { return this; }
+            set { ReplaceAll(value); }
+        }
+
+        /// <summary>Ends a pending edit of the new row and gives the current row.</summary>
+        public T SaveCurrentAndGetCurrent()
+        {
+            EndNew(Position);
+            return Current;
+        }
+
+        // floating-level type picker: the totals a screen computes, and the filter in force
+        /// <summary>Computes the footer totals of the grid's columns.</summary>
+        public Action<List<Janus.Windows.GridEX.GridEXColumn>> calcMethod { get; set; }
+
+        /// <summary>The list's view members (the filter in force).</summary>
+        public Amin8BindingList<T> anVMember
+        {
+            get { return this; }
+        }
+
+        /// <summary>The filter last given to Filter; every row passes when there is none.</summary>
+        public Expression<Func<T, bool>> currentFilterMethod
+        {
+            get { return lastFilter ?? (row => true); }
+        }
+        private Expression<Func<T, bool>> lastFilter;
+
+        // credit standing of accounts: a list that reads a view of the database through a command
+        public AddingNewEventHandler AddNewEvent { get; set; }
+        public PropertyChangedEventHandler CurrentItemPropertyChanged { get; set; }
+        public object CurrentItem { get; set; }
+        public bool IsSynced { get; set; }
+
+        /// <summary>Whether the list starts empty rather than keeping the rows it holds.</summary>
+        public bool DoNotload { get; set; }
+
+        /// <summary>How the screen asks for the rows, with its parameters.</summary>
+        public Action<object> Fetch { get; set; }
+
+        /// <summary>The command the rows are read through, and the view (dbo.ViewName) they are read from.</summary>
+        public System.Data.IDbCommand cmd { get; set; }
+        public string ViewName { get; set; }
+
+        /// <summary>Lets go the command of the last read.</summary>
+        public void RemoveControler()
+        {
+            if (cmd != null)
+                cmd.Dispose();
+            cmd = null;
+        }
+
+        /// <summary>Reads the view's rows through the command into the list (each column into T's property of its
+        /// name) and shows those SimpleFilter keeps.</summary>
+        public void ExecuteSelect()
+        {
+            cmd.CommandText = "SELECT * FROM [dbo].[" + ViewName + "]";
+            if (cmd.Connection.State != System.Data.ConnectionState.Open)
+                cmd.Connection.Open();
+            var rows = new List<T>();
+            using (var reader = cmd.ExecuteReader())
+                while (reader.Read())
+                {
+                    T row = Activator.CreateInstance<T>();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        PropertyInfo property = typeof(T).GetProperty(reader.GetName(i));
+                        if (property != null && !reader.IsDBNull(i))
+                            property.SetValue(row, Convert.ChangeType(reader.GetValue(i), Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType), null);
+                    }
+                    rows.Add(row);
+                }
+            // the rows come in at once, so the grid is told once, even while the screen holds the list's events back
+            bool raise = RaiseListChangedEvents;
+            RaiseListChangedEvents = true;
+            allItems = null;
+            Reload(rows);
+            Filter(SimpleFilter);
+            RaiseListChangedEvents = raise;
+        }
+
+        /// <summary>The column of the list's property of that name.</summary>
+        public global::Utilities.ClsColumnProperties ColPro(string propertyName)
+        {
+            return new global::Utilities.ClsColumnProperties(null, typeof(T).GetProperty(propertyName));
+        }
+
+        // customers of a marketer, agents' report: a filter written as a data view's row filter ("Mandeh <> 0 AND Code = 5")
+        /// <summary>The rows that meet the row filter over the rows' properties (all rows for an empty one).</summary>
+        public IEnumerable<T> Where(string filter)
+        {
+            return Where(this.ToList(), filter);
+        }
+
+        private static List<T> Where(List<T> rows, string filter)
+        {
+            if (string.IsNullOrWhiteSpace(filter))
+                return rows;
+            var properties = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
+                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); }).ToList();
+            var table = new System.Data.DataTable();
+            foreach (var p in properties)
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            var index = new Dictionary<System.Data.DataRow, T>();
+            foreach (T item in rows)
+                index[table.Rows.Add(properties.Select(p => p.GetValue(item) ?? (object)DBNull.Value).ToArray())] = item;
+            return table.Select(filter).Select(r => index[r]).ToList();
+        }
+
+        /// <summary>Shows only the rows (of all the list holds) that meet the row filter.</summary>
+        public void RowFilter(string filter)
+        {
+            var keep = new HashSet<T>(Where(allItems ?? this.ToList(), filter));
+            Filter(row => keep.Contains(row));
         }
 
         // imports: an item added under the name the import screens give it, and the item of a key

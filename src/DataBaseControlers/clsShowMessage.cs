@@ -185,6 +185,12 @@ namespace DataBaseControlers
             ShowError("اطلاعات ویرایش نشد");
         }
 
+        /// <summary>Tells that the list was read as asked.</summary>
+        public void ShowSuccessfully()
+        {
+            OK();
+        }
+
         // phone book import: the messages of a screen's check of its rows
         /// <summary>The messages of the named screen's check of the rows it is about to save (count of them), read at once.</summary>
         public clsShowMessage(LinqDataBaseDataContext db, string screen, int count, global::Utilities.EnMessageAccess access) : this()

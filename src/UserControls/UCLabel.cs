@@ -242,6 +242,56 @@ namespace UserControls
                 SelectedIndex = found;
             }
         }
+
+        // tax invoices: the search line tells how many rows the list shows
+        /// <summary>Takes the count of rows away from the label's text.</summary>
+        public void ClearItemCount()
+        {
+            int at = Text.IndexOf(" (");
+            if (at >= 0 && Text.EndsWith(")"))
+                Text = Text.Substring(0, at);
+        }
+
+        /// <summary>Adds the count of rows to the label's text.</summary>
+        public void AddItemCount(int count)
+        {
+            Text = Text + " (" + count + ")";
+        }
+
+        // floating-level type picker: searching a grid with the label's text
+        /// <summary>Shows in the grid only the rows of its list that match; the screen reads the label's text
+        /// (searchFullName) as what is searched for.</summary>
+        public void MakeSearch<T>(System.Linq.Expressions.Expression<Func<T, bool>> match, DataGridView grid)
+        {
+            var form = FindForm() as Elsanex.Amin8Form;
+            if (form != null)
+                form.searchFullName = Text;
+            var source = grid.DataSource as BindingSource;
+            var list = (source != null ? source.List : grid.DataSource) as DataBaseControlers.Amin8BindingList<T>;
+            if (list != null)
+                list.Filter(match);
+        }
+
+        // customers of a marketer, agents' report: the search the label holds
+        /// <summary>The search typed (the label's text), the filter expression in it ("Mandeh > 0"; "" for a plain text),
+        /// and the sum or count shown for it.</summary>
+        public string searchstring { get; set; } = "";
+        public string searchexpression { get; set; }
+        public object searchsumorcount { get; set; }
+
+        /// <summary>Reads the label's text as the search: an expression where it compares (=, &lt;, &gt;, like), else a plain text.</summary>
+        public void analysisexpression()
+        {
+            searchstring = (Text ?? "").Trim();
+            searchexpression = System.Text.RegularExpressions.Regex.IsMatch(searchstring, @"[=<>]|\blike\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase) ? searchstring : "";
+        }
+
+        // goods exit slip dialog: the label's font family
+        public string FontName
+        {
+            get { return Font.Name; }
+            set { Font = new Font(value, Font.Size, Font.Style); }
+        }
     }
 
     /// <summary>The label under another name a screen uses.</summary>
