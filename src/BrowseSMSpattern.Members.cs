@@ -91,7 +91,7 @@ namespace Elsanex
         private void loadForm(EnumState state, bool edit)
         {
             var current = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.DataBoundItem as clsViewSMSPattern;
-            var screen = new frmAddEditDelSMSpattern(edit ? EnSetrr.Edit : EnSetrr.Insert, CurrentUsers);
+            var screen = new frmAddEditDelSMSpattern(edit ? EnSetrr.Edit : EnSetrr.Insert, CurrentUsers) { ClientSize = new System.Drawing.Size(760, 480) };
             if (edit && current != null && current.ID != null)
                 screen.CodeEdit = (int)current.ID;
             screen.ShowDialog(this);
