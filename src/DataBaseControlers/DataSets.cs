@@ -177,6 +177,33 @@ namespace DataBaseControlers
             Tables.Add(tblChkTxtBoxType = new tblChkTxtBoxTypeDataTable());
             Tables.Add(tel = new telDataTable());
             Tables.Add(tblRipeFactors = new tblRipeFactorsDataTable());
+            Tables.Add(query = new queryDataTable());
+        }
+
+        // archive values: the archive's queries, and the adapters that read and write the tables in the database
+        public queryDataTable query { get; private set; }
+        public DstTableAdapter tblChkTemplateTableAdapter { get; } = new DstTableAdapter("tblchktemplate", "TblChkTemplateId");
+        public DstTableAdapter bayganivalueTableAdapter { get; } = new DstTableAdapter("bayganivalue");
+        public DstTableAdapter telTableAdapter { get; } = new DstTableAdapter("tel");
+
+        public partial class queryDataTable : TypedTableBase<queryRow>
+        {
+            public queryDataTable() : base()
+            {
+                TableName = "query";
+                Columns.Add("queryid", typeof(int));
+                Columns.Add("queryname", typeof(string));
+            }
+
+            protected override Type GetRowType() { return typeof(queryRow); }
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new queryRow(builder); }
+        }
+
+        public partial class queryRow : DataRow
+        {
+            internal queryRow(DataRowBuilder builder) : base(builder) { }
+            public int queryid { get { return this["queryid"] as int? ?? 0; } set { this["queryid"] = value; } }
+            public string queryname { get { return this["queryname"] as string; } set { this["queryname"] = value; } }
         }
 
         public partial class bayganivalueDataTable : TypedTableBase<bayganivalueRow>
@@ -192,6 +219,7 @@ namespace DataBaseControlers
             }
 
             public bayganivalueRow this[int index] { get { return (bayganivalueRow)Rows[index]; } }
+            public int Count { get { return Rows.Count; } }
             public bayganivalueRow NewbayganivalueRow() { return (bayganivalueRow)NewRow(); }
             public void AddbayganivalueRow(bayganivalueRow row) { Rows.Add(row); }
             protected override Type GetRowType() { return typeof(bayganivalueRow); }
@@ -232,8 +260,8 @@ namespace DataBaseControlers
             public tblChkTemplateDataTable() : base()
             {
                 TableName = "tblChkTemplate";
-                Columns.Add("High", typeof(string));
-                Columns.Add("Picture", typeof(int));
+                Columns.Add("High", typeof(int));
+                Columns.Add("Picture", typeof(byte[]));
                 Columns.Add("TemplateID", typeof(int));
                 Columns.Add("Width", typeof(int));
             }
@@ -248,8 +276,8 @@ namespace DataBaseControlers
         public partial class tblChkTemplateRow : DataRow
         {
             internal tblChkTemplateRow(DataRowBuilder builder) : base(builder) { }
-            public string High { get { return this["High"] as string; } set { this["High"] = value; } }
-            public int Picture { get { return (int)this["Picture"]; } set { this["Picture"] = value; } }
+            public int High { get { return (int)this["High"]; } set { this["High"] = value; } }
+            public byte[] Picture { get { return this["Picture"] as byte[] ?? new byte[0]; } set { this["Picture"] = value; } }
             public int TemplateID { get { return (int)this["TemplateID"]; } set { this["TemplateID"] = value; } }
             public int Width { get { return (int)this["Width"]; } set { this["Width"] = value; } }
         }
@@ -267,6 +295,10 @@ namespace DataBaseControlers
                 Columns.Add("Width", typeof(int));
                 Columns.Add("X", typeof(int));
                 Columns.Add("Y", typeof(int));
+                Columns.Add("EditebleBayganiValue", typeof(bool));
+                Columns.Add("PrintValue", typeof(bool));
+                Columns.Add("AutoValueFromprofile", typeof(bool));
+                Columns.Add("PrintPictureTemplateID", typeof(int));
             }
 
             public tblChkTxtBoxRow this[int index] { get { return (tblChkTxtBoxRow)Rows[index]; } }
@@ -287,6 +319,9 @@ namespace DataBaseControlers
             public int Width { get { return (int)this["Width"]; } set { this["Width"] = value; } }
             public int X { get { return (int)this["X"]; } set { this["X"] = value; } }
             public int Y { get { return (int)this["Y"]; } set { this["Y"] = value; } }
+            public bool EditebleBayganiValue { get { return this["EditebleBayganiValue"] as bool? ?? false; } set { this["EditebleBayganiValue"] = value; } }
+            public bool PrintValue { get { return this["PrintValue"] as bool? ?? false; } set { this["PrintValue"] = value; } }
+            public bool AutoValueFromprofile { get { return this["AutoValueFromprofile"] as bool? ?? false; } set { this["AutoValueFromprofile"] = value; } }
         }
 
         public partial class tblChkTxtBoxTypeDataTable : TypedTableBase<tblChkTxtBoxTypeRow>
@@ -298,6 +333,7 @@ namespace DataBaseControlers
                 Columns.Add("Key", typeof(bool));
                 Columns.Add("TxtBoxTypeID", typeof(long));
                 Columns.Add("TxtBoxTypeValue", typeof(string));
+                Columns.Add("NumberColumns", typeof(int));
             }
 
             public tblChkTxtBoxTypeRow this[int index] { get { return (tblChkTxtBoxTypeRow)Rows[index]; } }
@@ -314,6 +350,7 @@ namespace DataBaseControlers
             public bool Key { get { return (bool)this["Key"]; } set { this["Key"] = value; } }
             public long TxtBoxTypeID { get { return (long)this["TxtBoxTypeID"]; } set { this["TxtBoxTypeID"] = value; } }
             public string TxtBoxTypeValue { get { return this["TxtBoxTypeValue"] as string; } set { this["TxtBoxTypeValue"] = value; } }
+            public int NumberColumns { get { return this["NumberColumns"] as int? ?? 0; } set { this["NumberColumns"] = value; } }
         }
 
         public partial class telDataTable : TypedTableBase<telRow>
@@ -321,6 +358,9 @@ namespace DataBaseControlers
             public telDataTable() : base()
             {
                 TableName = "tel";
+                Columns.Add("telnumber_l", typeof(string));
+                Columns.Add("usernumber", typeof(int));
+                Columns.Add("Registdate", typeof(string));
             }
 
             public telRow this[int index] { get { return (telRow)Rows[index]; } }
@@ -333,6 +373,9 @@ namespace DataBaseControlers
         public partial class telRow : DataRow
         {
             internal telRow(DataRowBuilder builder) : base(builder) { }
+            public string telnumber_l { get { return this["telnumber_l"] as string ?? ""; } set { this["telnumber_l"] = value; } }
+            public int usernumber { get { return this["usernumber"] as int? ?? 0; } set { this["usernumber"] = value; } }
+            public string Registdate { get { return this["Registdate"] as string; } set { this["Registdate"] = value; } }
         }
 
         public partial class tblRipeFactorsDataTable : TypedTableBase<tblRipeFactorsRow>
@@ -379,5 +422,76 @@ namespace DataBaseControlers
 
         /// <summary>The data set's table at this index.</summary>
         public DataTable GetDataTable(int index) { return Tables[index]; }
+    }
+
+    /// <summary>Reads a table of the database into a data set's table of the same columns, and writes its new rows
+    /// back.</summary>
+    public class DstTableAdapter
+    {
+        private readonly string table;
+        private readonly string templateColumn;
+
+        /// <summary>The table, and the column that holds a row's template (read as TemplateID).</summary>
+        public DstTableAdapter(string table, string templateColumn = "TemplateID")
+        {
+            this.table = table;
+            this.templateColumn = templateColumn;
+        }
+
+        /// <summary>The table's rows, in place of those the data set's table holds.</summary>
+        public void Fill(DataTable target)
+        {
+            Load(target, "SELECT * FROM [dbo].[" + table + "]");
+        }
+
+        /// <summary>The template's rows, in place of those the data set's table holds.</summary>
+        public void SelectWhere_TemPlateID(DataTable target, int templateId)
+        {
+            string key = "[" + templateColumn + "]";
+            Load(target, "SELECT *" + (templateColumn == "TemplateID" ? "" : ", " + key + " AS [TemplateID]") + " FROM [dbo].[" + table + "] WHERE " + key + " = @p0", templateId);
+        }
+
+        /// <summary>Deletes an archive record's value rows of a centre.</summary>
+        public void DeleteQuery(int bayganiId, string localId, string concourseRegCode)
+        {
+            DBRoozHeader.Query("DELETE FROM [dbo].[" + table + "] WHERE [bayganiid] = @p0 AND [localid] = @p1 AND [fk_concourseregcode] = @p2", bayganiId, localId, concourseRegCode);
+        }
+
+        /// <summary>Writes the rows added to the data set's table into the database.</summary>
+        public void Update(DataTable source)
+        {
+            foreach (DataRow row in source.Rows)
+            {
+                if (row.RowState != DataRowState.Added)
+                    continue;
+                var columns = new System.Collections.Generic.List<string>();
+                var values = new System.Collections.Generic.List<object>();
+                foreach (DataColumn column in source.Columns)
+                {
+                    columns.Add("[" + column.ColumnName + "]");
+                    values.Add(row[column]);
+                }
+                var names = new string[values.Count];
+                for (int i = 0; i < names.Length; i++)
+                    names[i] = "@p" + i;
+                DBRoozHeader.Query("INSERT INTO [dbo].[" + table + "] (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", names) + ")", values.ToArray());
+            }
+            source.AcceptChanges();
+        }
+
+        private static void Load(DataTable target, string sql, params object[] values)
+        {
+            target.Clear();
+            DataTable rows = DBRoozHeader.Query(sql, values);
+            foreach (DataRow row in rows.Rows)
+            {
+                DataRow copy = target.NewRow();
+                foreach (DataColumn column in rows.Columns)
+                    if (target.Columns.Contains(column.ColumnName) && row[column] != DBNull.Value)
+                        copy[column.ColumnName] = row[column];
+                target.Rows.Add(copy);
+            }
+            target.AcceptChanges();
+        }
     }
 }

@@ -2101,6 +2101,44 @@ SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
     N'' AS [ShAghtsadi]
 FROM [dbo].[hesab] h
 GO
+-- accounting: the balance report by floating levels (accounts, floating-level entries, voucher rows)
+CREATE VIEW [dbo].[AmHesab] AS
+SELECT h.[code] AS [id], CONVERT(NVARCHAR(20), h.[code]) AS [ingShenase] FROM [dbo].[hesab] h
+GO
+CREATE VIEW [dbo].[AmHesaf2] AS
+SELECT CONVERT(INT, l.[IDLevelafloat]) AS [id], l.[f_name] AS [name], l.[f_code] AS [codeinLevelAfloat], CONVERT(BIT, 1) AS [IsLevelAfloat],
+    l.[IDManage] AS [floatLevel],
+    CASE WHEN EXISTS (SELECT 1 FROM [dbo].[levelafloat] c WHERE c.[IDManage] = l.[IDLevelafloat]) THEN CONVERT(BIT, 1) ELSE CONVERT(BIT, 0) END AS [haveChild],
+    CONVERT(NVARCHAR(20), NULL) AS [mobileNo], CONVERT(NVARCHAR(20), NULL) AS [mobileNo2], CONVERT(NVARCHAR(20), NULL) AS [telNo],
+    CONVERT(NVARCHAR(20), NULL) AS [fax], CONVERT(NVARCHAR(200), NULL) AS [mem]
+FROM [dbo].[levelafloat] l
+GO
+CREATE VIEW [dbo].[ViewMandehLevelfloat] AS
+SELECT r.[code], 0 AS [EnumYear], h.[Date] AS [startdoreh], h.[Date] AS [pdoreh], CONVERT(INT, h.[san_no]) AS [nsanad],
+    r.[bedeh] AS [t_size], r.[bestan] AS [s_size]
+FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
+GO
+-- archive: the values of the archive records, the templates' pictures and the phone numbers the records add
+CREATE TABLE [dbo].[bayganivalue] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [bayganiid] INT NOT NULL DEFAULT 0,
+    [fk_concourseregcode] NVARCHAR(50) NULL,
+    [fk_TxtBoxTypeValue] NVARCHAR(100) NULL,
+    [localid] NVARCHAR(50) NULL,
+    [tblval] NVARCHAR(MAX) NULL)
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [Picture] VARBINARY(MAX) NULL
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [Width] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblchktemplate] ADD [High] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tel] ADD [telnumber_l] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[tel] ADD [usernumber] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tel] ADD [Registdate] NVARCHAR(10) NULL
+GO
 -- market: the agents' lines of the invoices (the agents' report)
 CREATE TABLE [dbo].[ViewGozareshAvamel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAmel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Radif] INT NOT NULL DEFAULT 0, [Kh_for] NVARCHAR(50) NULL, [Name] NVARCHAR(200) NULL, [Factor] BIGINT NOT NULL DEFAULT 0, [Sh_san_f] NVARCHAR(50) NULL, [Date] NVARCHAR(10) NULL, [Code_kf] INT NOT NULL DEFAULT 0, [Code_kf_onvan] NVARCHAR(100) NULL, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0, [Maliat] DECIMAL(18,0) NOT NULL DEFAULT 0, [Takkh] DECIMAL(18,0) NOT NULL DEFAULT 0, [TakkhHF] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code_onvan] NVARCHAR(200) NULL, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code_onvan] NVARCHAR(200) NULL, [Mablagh_avamel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Code1] BIGINT NOT NULL DEFAULT 0, [Name1] NVARCHAR(100) NULL, [Code2] BIGINT NOT NULL DEFAULT 0, [Name2] NVARCHAR(100) NULL, [Code3] BIGINT NOT NULL DEFAULT 0, [Name3] NVARCHAR(100) NULL, [Code_Kamun] NVARCHAR(50) NULL, [Code_Madan] NVARCHAR(50) NULL, [Code_Gatee] NVARCHAR(50) NULL, [Code_SumTedad] DECIMAL(18,3) NOT NULL DEFAULT 0)
 GO
@@ -2109,7 +2147,66 @@ CREATE TABLE [dbo].[ViewReportBargKhorojKala] ([ID] INT IDENTITY(1,1) NOT NULL P
 GO
 ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [CheckArchive] INT NOT NULL DEFAULT 0
 GO
+-- market: the invoice lines on goods exit slips, invoice headers and lines, their warehouses, and the goods subgroups
+CREATE TABLE [dbo].[ViewReportBargKhorojFactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ReportBargKhorojKalaID] INT NOT NULL DEFAULT 0, [ReportBargKhorojKhadamatID] INT NOT NULL DEFAULT 0, [FactorHeaderID] DECIMAL(18,0) NOT NULL DEFAULT 0, [FactorVisitorCode] BIGINT NOT NULL DEFAULT 0, [FactorVisitorName] NVARCHAR(100) NULL, [FactorRanandeCode] BIGINT NOT NULL DEFAULT 0, [FactorRanandName] NVARCHAR(100) NULL, [StuffGroupID] BIGINT NOT NULL DEFAULT 0, [StuffGroupCode] BIGINT NOT NULL DEFAULT 0, [StuffGroupName] NVARCHAR(100) NULL, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [MasterID] BIGINT NOT NULL DEFAULT 0, [MasterName] NVARCHAR(100) NULL, [ReportBargKhorojKalaSortIndex] INT NOT NULL DEFAULT 0, [BesteCount] DECIMAL(18,3) NOT NULL DEFAULT 0, [Count1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor_Header] ([Factor_Header_Id] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Code] NVARCHAR(20) NULL, [Factor_Date] NVARCHAR(10) NULL, [Factor_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [Factor_Price] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor__Amaliat] ([Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Header_Id] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Warhouse] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL DEFAULT 0, [WarhouseCode] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[SubGroupOfSubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [SubGroupID] BIGINT NOT NULL DEFAULT 0, [SubSubGroupID] BIGINT NOT NULL DEFAULT 0)
+GO
 -- sales (3): the loss/waste, catch and shortage/excess lines of the warehouse operations (ViewReportTalafatSeidKasriAzafi),
 -- with the columns of the tables its report's conditions name (table_column)
 CREATE TABLE [dbo].[ViewReportTalafatSeidKasriAzafi] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor] NVARCHAR(50) NULL, [Kh_for] INT NOT NULL DEFAULT 0, [NameKh_for] NVARCHAR(200) NULL, [Date] DATETIME NULL, [CodeKala] NVARCHAR(50) NULL, [NameKala] NVARCHAR(200) NULL, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [PriceKol] FLOAT NOT NULL DEFAULT 0, [Code_kkk] NVARCHAR(50) NULL, [amnAnbars_kh] DECIMAL(18,3) NOT NULL DEFAULT 0, [amnAmaliatBRizes_ano] INT NULL, [amnmAmaliatAnbaris_tarix] NVARCHAR(10) NULL, [amnmAmaliatAnbaris_kha] INT NOT NULL DEFAULT 0, [amnkKalas_kh] INT NOT NULL DEFAULT 0, [amnkKalas_CodeGorouh] INT NOT NULL DEFAULT 0, [amnSazmaniLevel1s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel2s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel3s_id] BIGINT NOT NULL DEFAULT 0)
+GO
+-- fishery: feed conversion ratios (the coefficients, the foods, the fish and food pairs, and the weights of the fish's stores)
+CREATE TABLE [dbo].[FoodCoefficient] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [FoodID] INT NOT NULL DEFAULT 0, [GoodsS2ID] INT NOT NULL DEFAULT 0, [SizeFood] FLOAT NOT NULL DEFAULT 0, [FeedingCount] FLOAT NOT NULL DEFAULT 0, [WaterHeat] FLOAT NOT NULL DEFAULT 0, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Foods] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFood] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [RefICFishID] INT NOT NULL DEFAULT 0, [ICFoodID] INT NOT NULL DEFAULT 0, [FCR1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFoodWeight] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [WarehouseID] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[warehouse] ([ID] INT NOT NULL PRIMARY KEY, [Value] NVARCHAR(50) NULL)
+GO
+-- cost: the reasons machines stop, with the accounts their stoppages are booked to and against
+CREATE TABLE [dbo].[CostMachineryInteruptionReason] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ToghofName] NVARCHAR(100) NULL, [ToghofHesabdari] INT NOT NULL DEFAULT 0, [ToghofBHesabdari] INT NOT NULL DEFAULT 0)
+GO
+-- SMS: a pattern's code, description, whether it is in use and whether it reminds its user (the SMS pattern list)
+ALTER TABLE [dbo].[smspattern] ADD [Code] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[smspattern] ADD [Description] NVARCHAR(500) NULL
+GO
+ALTER TABLE [dbo].[smspattern] ADD [IsActive] BIT NOT NULL DEFAULT 1
+GO
+ALTER TABLE [dbo].[smspattern] ADD [UserYadAvari] BIT NOT NULL DEFAULT 0
+GO
+-- SMS: the items (tags) of a pattern, their use, and the fields a tag may name per kind of pattern (the SMS pattern screen)
+CREATE TABLE [dbo].[SMSPatternItem] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SMSPatternID] INT NOT NULL DEFAULT 0, [IDListItem] INT NOT NULL DEFAULT 0, [Position] INT NOT NULL DEFAULT 0, [Priority] INT NOT NULL DEFAULT 0, [SMSPatternItemType] INT NOT NULL DEFAULT 0, [ChangeBeforeDayCount] INT NULL, [ChangeAfterDayCount] INT NULL)
+GO
+CREATE TABLE [dbo].[SMSPatternItemUsed] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SMSPatternID] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[SMSPatternItemProperty] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SMSPatternType] INT NOT NULL DEFAULT 0, [C] INT NOT NULL DEFAULT 0, [HeaderText] NVARCHAR(100) NULL, [PropertyType] INT NOT NULL DEFAULT 0, [LenStandar] INT NOT NULL DEFAULT 0)
+GO
+-- SMS: every kind of pattern (0 after, 1 before, 2 general) names a date (field 0), the date its days before/after count from
+INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText], [PropertyType], [LenStandar]) VALUES (0, 0, N'تاریخ', 1, 10)
+GO
+INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText], [PropertyType], [LenStandar]) VALUES (1, 0, N'تاریخ', 1, 10)
+GO
+INSERT INTO [dbo].[SMSPatternItemProperty] ([SMSPatternType], [C], [HeaderText], [PropertyType], [LenStandar]) VALUES (2, 0, N'تاریخ', 1, 10)
+GO
+-- sales (3): each product's purchases, sales, returns and least profit at a workstation (the profit summary's procedure)
+CREATE TABLE [dbo].[ViewProductsProfitSummary] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [WorkStation_ID] BIGINT NOT NULL DEFAULT 0, [code_Product] NVARCHAR(50) NULL, [name_Product] NVARCHAR(200) NULL, [groupName] NVARCHAR(200) NULL, [BuyCounter] DECIMAL(18,3) NOT NULL DEFAULT 0, [BuyMablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [BuyMablaghBargasht] DECIMAL(18,0) NOT NULL DEFAULT 0, [SellCounter] DECIMAL(18,3) NOT NULL DEFAULT 0, [SellMablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [SellMablaghBargasht] DECIMAL(18,0) NOT NULL DEFAULT 0, [AghalSud] DECIMAL(18,0) NOT NULL DEFAULT 0, [powerSeller5000] VARBINARY(MAX) NULL)
+GO
+-- sales (3): the stone waste of a cost domain's production line, by block
+CREATE TABLE [dbo].[ViewZayatStonInLineDomain] ([cls_ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CostDomainType_ID] INT NOT NULL DEFAULT 0, [ShomarehMogazeh] NVARCHAR(50) NULL, [TarikhEtmam] NVARCHAR(10) NULL, [Ghataat] INT NULL, [Name] NVARCHAR(200) NULL, [TolidMojud] BIGINT NULL, [MasrafTolid] DECIMAL(18,2) NOT NULL DEFAULT 0, [Zayat] DECIMAL(18,2) NOT NULL DEFAULT 0, [PercentZayat] DECIMAL(18,2) NOT NULL DEFAULT 0, [RowVersion] VARBINARY(8) NULL, [IsDeleted] BIT NOT NULL DEFAULT 0)
+GO
+-- sales (3): the kind of invoice an operation title is for (its EN_Factor name) and the kind of title (EnTitleType)
+ALTER TABLE [dbo].[title] ADD [FactorKind] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[title] ADD [TitleType] INT NULL
 GO

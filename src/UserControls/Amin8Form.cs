@@ -3589,7 +3589,7 @@ namespace Elsanex
 
 
         // scales' invoices: the user confirmed again before the list is deleted
-        public user CurrUser { get; set; }
+        public user CurrUser { get { return CurrentUser; } set { CurrentUser = value; } }
 
         // ---- the columns a list screen offers in its sort and filter boxes ----
         protected List<ClsColumnProperties> ComboColumns { get; } = new List<ClsColumnProperties>();
@@ -4866,6 +4866,12 @@ namespace Elsanex
             get { DataGridView grid = GridHandle; return grid == null ? null : grid.DataSource; }
         }
 
+        /// <summary>The looks of the screens' lists: their background, and the program's font plain and bold.</summary>
+        protected System.Drawing.Color BackgroundColorList { get { return System.Drawing.Color.White; } }
+        protected System.Drawing.Font SystemFont { get { return Font; } }
+        protected System.Drawing.Font RegularFont { get { return new System.Drawing.Font(Font, System.Drawing.FontStyle.Regular); } }
+        protected System.Drawing.Font BoldFont { get { return new System.Drawing.Font(Font, System.Drawing.FontStyle.Bold); } }
+
         /// <summary>Asks the message's question; true when the user turns it down (the caller then stops).</summary>
         protected bool ShowMessage(Elsanex.Menu__Cost.enMessage message)
         {
@@ -5277,6 +5283,53 @@ namespace Elsanex
         {
         }
 
+        // balance report by floating levels: the chosen rows' count and total, the grid's totals and layout
+        /// <summary>The number of rows the user chose, and the total of their row numbers.</summary>
+        protected int COUNT;
+        protected long selectedRec;
+
+        /// <summary>Moves the grid to the next row, in the same column.</summary>
+        protected void DoNext(DataGridView grid)
+        {
+            if (grid.CurrentCell != null && grid.CurrentCell.RowIndex + 1 < grid.RowCount)
+                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex + 1].Cells[grid.CurrentCell.ColumnIndex];
+        }
+
+        /// <summary>Keeps the summed columns' totals over the rows the grid shows.</summary>
+        protected void setSummarytToCoulmns()
+        {
+            var grid = _dataGridView as NewFennotro8DataGridView;
+            if (grid == null || _ColumnsPropertis == null)
+                return;
+            foreach (var property in _ColumnsPropertis.Where(p => p.SummaryCall == EnSummaryCall.Sum))
+            {
+                property.Sum = grid.GridCalc(EnGridSummaryCall.ApplyFilter, property.Name);
+                property.SummaryText = property.Sum.ToString("#,0");
+            }
+        }
+
+        /// <summary>Keeps the user's column widths and order of the screen's grid for the next opening.</summary>
+        protected void SaveGirdColumnsWidth(params EnSaveGrid[] what)
+        {
+            if (_dataGridView == null)
+                return;
+            foreach (DataGridViewColumn column in _dataGridView.Columns)
+            {
+                if (what.Contains(EnSaveGrid.GirdColumnsWidth))
+                    dgvColumnsWidthSaver[column.Name] = column.Width;
+                if (what.Contains(EnSaveGrid.GirdColumnsOrders))
+                    dgvColumnsWidthSaver[column.Name + ".order"] = column.DisplayIndex;
+            }
+        }
+
+        // archive values: a screen opened with its title, and whether it shows, edits or adds its record
+        public Amin8Form(user pCurrentUser, string pTitle) : this(pCurrentUser)
+        {
+            Text = pTitle;
+        }
+
+        public processMode ProcessMode { get; set; }
+
         // customers of a marketer, agents' report: the base-form members those lists use
         /// <summary>Binds a key (and a modifier: ControlKey, ShiftKey, Menu) to the action.</summary>
         protected void DefineKey(Keys key, Action action)
@@ -5492,6 +5545,34 @@ namespace Elsanex
         public void ColumnKeyDefinition(Keys key, string methodName, string title, Action<bool> action, object tag)
         {
             ColumnKeyDefinition(key, methodName, title, () => action(false), tag);
+        }
+
+        // SMS pattern screen: what the user may do, and its record's edit, cancel and exit
+        public EnDefaultPermisson EnDefaultPermisson { get; set; }
+
+        /// <summary>The panel of the record's fields opens for editing.</summary>
+        protected bool EditSanad(Control fields)
+        {
+            fields.Enabled = true;
+            return true;
+        }
+
+        /// <summary>Leaves the screen.</summary>
+        protected void ExitSanad()
+        {
+            Close();
+        }
+
+        /// <summary>Drops the record being entered: the screen closes without saving it.</summary>
+        protected void CancelSanad()
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>The screen's look-up boxes are wired by its designer; nothing more is needed here.</summary>
+        protected void EvaluateControl_Enter_LookUp(Control screen)
+        {
         }
     }
 

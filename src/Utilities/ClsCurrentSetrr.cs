@@ -63,6 +63,12 @@ namespace Utilities
         {
             get { return Setrr.ToString(); }
         }
+
+        /// <summary>The kind of fiscal year the screen reads (one kind here).</summary>
+        public int DateType
+        {
+            get { return 0; }
+        }
     }
 
     /// <summary>The images of a bar's standard buttons: blank placeholders (the program's own images are not here).</summary>

@@ -847,7 +847,6 @@ namespace Utilities
     public enum EnSMSPatternItemType
     {
         Insert,
-        ToInt32,
         Update,
         Withdraw,
     }
@@ -857,7 +856,6 @@ namespace Utilities
         Afterth,
         Before,
         General,
-        ToInt8,
         non,
     }
 
@@ -1013,6 +1011,9 @@ namespace Utilities
         ksetInsertNewRecord = 1L << 41,
         ksetShowRecord = 1L << 42,
     }
+
+    /// <summary>Whether a record's screen shows it, edits it or adds a new one.</summary>
+    public enum processMode { Browse, Edit, New }
 
     public enum EnSetrrMode
     {
