@@ -120,5 +120,45 @@ namespace DataBaseControlers
             if (list.Count > 0 && grid.Rows.Count > 0)
                 grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells.Cast<System.Windows.Forms.DataGridViewCell>().FirstOrDefault(c => c.Visible);
         }
+
+        // estimated vs actual by floating levels: a list filtered in place by the text of a property of its rows
+        /// <summary>Keeps the list's rows whose property's text contains, equals, starts or ends with the text (every row
+        /// for an empty text or a property the rows lack, none for another comparison).</summary>
+        public static void filterMethod<T>(ref Amin8BindingList<T> list, string propertyName, string filterString, global::Utilities.FilterOperand filterOperand)
+        {
+            if (list == null)
+                return;
+            var property = typeof(T).GetProperty(propertyName ?? "");
+            if (property == null || string.IsNullOrEmpty(filterString))
+            {
+                list.Filter(null);
+                return;
+            }
+            Func<T, string> text = row => Convert.ToString(property.GetValue(row, null)) ?? "";
+            switch (filterOperand)
+            {
+                case global::Utilities.FilterOperand.Contains: list.Filter(row => text(row).Contains(filterString)); break;
+                case global::Utilities.FilterOperand.Equal: list.Filter(row => text(row) == filterString); break;
+                case global::Utilities.FilterOperand.StartsWith: list.Filter(row => text(row).StartsWith(filterString)); break;
+                case global::Utilities.FilterOperand.EndWith: list.Filter(row => text(row).EndsWith(filterString)); break;
+                default: list.Filter(row => false); break;
+            }
+        }
+}
+}
+
+namespace DataBaseControlers
+{
+    /// <summary>A column of a grid and what its footer shows of it (a count or a sum).</summary>
+    public class ClsSummaryType
+    {
+        public ClsSummaryType(global::Utilities.EnColumnType column, global::Utilities.EnSummaryType summary)
+        {
+            Column = column;
+            Summary = summary;
+        }
+
+        public global::Utilities.EnColumnType Column { get; private set; }
+        public global::Utilities.EnSummaryType Summary { get; private set; }
     }
 }

@@ -76,7 +76,7 @@ namespace Elsanex.Menu__Cost
             newAmin8DataGridView1.DefineGrid(CurrentUser);
             // Totals are recalculated whenever the bound list changes, so they follow filtering
             // and edits.
-            newAmin8DataGridView1.OnListChanged += new DataGridView_ListChanged(NewAmin8DataGridView1_OnListChanged);
+            newAmin8DataGridView1.OnListChanged += new ListChanged(NewAmin8DataGridView1_OnListChanged);
             gpMain.Controls.Add(newAmin8DataGridView1);
             amin8BubbleBar1.DockTabChange();
             amin8BubbleBar1.TitleText = @"آنالیر برآورد به تفکیک سطوح";

@@ -2964,6 +2964,12 @@ namespace Elsanex
         /// <summary>Whether the grid shows a change of a row's item at once (its list tells of it either way).</summary>
         public bool AxpMonitorPropertyChanges { get; set; }
 
+        // estimated vs actual by floating levels: the grid as the screens written for a grid with an inner view reach it
+        public NewAmin8DataGridView ViewGrid
+        {
+            get { return this; }
+        }
+
         /// <summary>Shows the rows of the bound list again.</summary>
         public void UpdateGrid()
         {
