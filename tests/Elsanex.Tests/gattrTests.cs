@@ -94,8 +94,12 @@ namespace Elsanex.Tests
                 Find<Amin8TextBox>(screen, "txtValue1").Text = "2.5";
                 Find<Amin8TextBox>(screen, "txtValue2").Text = "3";
                 Assert.Empty(Click(screen, "btnAddDetail"));
+                Choose(screen, FUT_GoodsAttribute.EnGoodsAttribType.Double);
+                Find<Amin8TextBox>(screen, "txtValue1").Text = "4";
+                Find<Amin8TextBox>(screen, "txtValue2").Text = "5";
+                Assert.Empty(Click(screen, "btnAddDetail"));
                 var grid = Find<DataGridView>(screen, "grdDetail");
-                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(2, grid.Rows.Count);
 
                 Find<Amin8TextBox>(screen, "txtName").Text = "وزن";
                 Choose(screen, FUT_GoodsAttribute.EnGoodsAttribType.Double);
@@ -106,11 +110,11 @@ namespace Elsanex.Tests
                     Assert.Equal(1, attribute.ID);
                     Assert.Equal("وزن", attribute.Title);
                     Assert.Equal((int)FUT_GoodsAttribute.EnGoodsAttribType.Double, attribute.Type);
-                    var value = db.GetTable<goodsattributedetail>().Single();
-                    Assert.Equal(1, value.ID_AttributGood);
-                    Assert.Equal(2500, value.Value1);
-                    Assert.Equal(3000, value.Value2);
-                    Assert.Equal("2500-3000", value.DescriptionAttribut);
+                    // both values were offered the same next code as they were added; each is saved under its own
+                    var values = db.GetTable<goodsattributedetail>().OrderBy(d => d.Value1).ToList();
+                    Assert.Equal(new[] { 1, 2 }, values.Select(v => v.ID).OrderBy(i => i));
+                    Assert.All(values, v => Assert.Equal(1, v.ID_AttributGood));
+                    Assert.Equal(new[] { "2500-3000", "4000-5000" }, values.Select(v => v.DescriptionAttribut));
                 }
                 Assert.Equal("2", Find<Amin8TextBox>(screen, "TxtOldID").Text);
             }
