@@ -2083,6 +2083,16 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- workflows: the workflows (code, name) and their list's view
+CREATE TABLE [dbo].[workflow] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [Description] NVARCHAR(1000) NULL)
+GO
+CREATE VIEW [dbo].[ViewWorkflow] AS
+SELECT w.ID, w.Code AS Code_W, w.Name AS Name_W
+FROM workflow w
+GO
+-- workflows: the tasks (steps) of a workflow
+CREATE TABLE [dbo].[WorkflowTask] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Workflow_ID] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [Description] NVARCHAR(1000) NULL, [TypeTask] INT NOT NULL DEFAULT 0, [TaskOtherUser] TINYINT NOT NULL DEFAULT 0, [ReceiverUser_ID] INT NULL, [ReceiverUser2_ID] INT NULL, [SendSmsUser] BIT NOT NULL DEFAULT 0, [SendSmsCustomer] BIT NOT NULL DEFAULT 0, [SendVoiceUser] BIT NOT NULL DEFAULT 0, [SelectUserSendSmsUser] BIGINT NULL, [SelectUserSendVoiceUser] BIGINT NULL, [TemplateSendSmsUser] INT NOT NULL DEFAULT 0, [TemplateSendSmsCustomer] INT NOT NULL DEFAULT 0, [FileSendVoiceUser] INT NOT NULL DEFAULT 0, [DelayDay] INT NULL, [DelayHour] INT NULL, [DelayMinute] INT NULL, [NameState1] NVARCHAR(100) NULL, [NameState2] NVARCHAR(100) NULL, [NameState3] NVARCHAR(100) NULL, [NameState4] NVARCHAR(100) NULL, [NameState5] NVARCHAR(100) NULL, [NextStep1] INT NULL, [NextStep2] INT NULL, [NextStep3] INT NULL, [NextStep4] INT NULL, [NextStep5] INT NULL, [End1] BIT NOT NULL DEFAULT 0, [End2] BIT NOT NULL DEFAULT 0, [End3] BIT NOT NULL DEFAULT 0, [End4] BIT NOT NULL DEFAULT 0, [End5] BIT NOT NULL DEFAULT 0)
+
 -- accounting: the accounts' credit standing (kind and ceiling of credit)
 CREATE VIEW [dbo].[ShowEtebarHesab] AS
 SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
@@ -2098,6 +2108,17 @@ GO
 CREATE TABLE [dbo].[ViewReportBargKhorojKala] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ReportID] INT NOT NULL DEFAULT 0, [PersonalCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [FactorCode] NVARCHAR(20) NULL, [FactorDate] NVARCHAR(10) NULL, [FactorTaDate] NVARCHAR(10) NULL, [CodeTitleA] INT NOT NULL DEFAULT 0, [TitleAb] NVARCHAR(100) NULL)
 GO
 ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [CheckArchive] INT NOT NULL DEFAULT 0
+GO
+-- market: the invoice lines on goods exit slips, invoice headers and lines, their warehouses, and the goods subgroups
+CREATE TABLE [dbo].[ViewReportBargKhorojFactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ReportBargKhorojKalaID] INT NOT NULL DEFAULT 0, [ReportBargKhorojKhadamatID] INT NOT NULL DEFAULT 0, [FactorHeaderID] DECIMAL(18,0) NOT NULL DEFAULT 0, [FactorVisitorCode] BIGINT NOT NULL DEFAULT 0, [FactorVisitorName] NVARCHAR(100) NULL, [FactorRanandeCode] BIGINT NOT NULL DEFAULT 0, [FactorRanandName] NVARCHAR(100) NULL, [StuffGroupID] BIGINT NOT NULL DEFAULT 0, [StuffGroupCode] BIGINT NOT NULL DEFAULT 0, [StuffGroupName] NVARCHAR(100) NULL, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [MasterID] BIGINT NOT NULL DEFAULT 0, [MasterName] NVARCHAR(100) NULL, [ReportBargKhorojKalaSortIndex] INT NOT NULL DEFAULT 0, [BesteCount] DECIMAL(18,3) NOT NULL DEFAULT 0, [Count1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor_Header] ([Factor_Header_Id] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Code] NVARCHAR(20) NULL, [Factor_Date] NVARCHAR(10) NULL, [Factor_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [Factor_Price] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor__Amaliat] ([Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Header_Id] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Warhouse] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL DEFAULT 0, [WarhouseCode] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[SubGroupOfSubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [SubGroupID] BIGINT NOT NULL DEFAULT 0, [SubSubGroupID] BIGINT NOT NULL DEFAULT 0)
 GO
 -- sales (3): the loss/waste, catch and shortage/excess lines of the warehouse operations (ViewReportTalafatSeidKasriAzafi),
 -- with the columns of the tables its report's conditions name (table_column)

@@ -1434,6 +1434,8 @@ namespace Utilities
 
     public enum Enum_ButtonType
     {
+        Ok,
+        UnSelectAll,
         End,
         Exit,
         Home,
