@@ -100,7 +100,7 @@ namespace Elsanex.Tests
             {
                 db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [FiAvalieye]) VALUES (93201, {0}, 1000)", "مواد آزمون");
                 db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES " +
-                    "({0}, 93201, '1389/12/01', 10, 0), ({0}, 93201, '1390/02/01', 5, 0), ({0}, 93201, '1390/03/01', 0, 3), ({0}, 93201, '1391/01/01', 100, 0)", store);
+                    "({0}, 93201, '1389/12/01', 10, 0), ({0}, 93201, '1390/01/01', 2, 0), ({0}, 93201, '1390/02/01', 5, 0), ({0}, 93201, '1390/03/01', 0, 3), ({0}, 93201, '1391/01/01', 100, 0)", store);
                 foreach (var voucher in new[] { new { Date = "1390/05/05", Lines = new[] { new { Code = 8932, Bedeh = 700 }, new { Code = 6293, Bedeh = 300 } } },
                                                 new { Date = "1391/01/02", Lines = new[] { new { Code = 8932, Bedeh = 999 } } } })
                 {
@@ -134,10 +134,10 @@ namespace Elsanex.Tests
                     for (int i = 0; i < 5; i++)
                         Application.DoEvents();
                     System.Func<string, decimal> shown = name => decimal.Parse(Find(screen, name).Text, System.Globalization.NumberStyles.Number);
-                    Assert.Equal(10000m, shown("LblMojodiyeMavadAvalDore"));   // 10 before the period
-                    Assert.Equal(5000m, shown("LblSumPricKharidMavad"));       // 5 bought in it
-                    Assert.Equal(15000m, shown("LblSumPricMavadAmadeMasraf")); // available for use
-                    Assert.Equal(12000m, shown("LblMojodiyeMavadPayanDore"));  // 3 used, the later input left out
+                    Assert.Equal(10000m, shown("LblMojodiyeMavadAvalDore"));   // 10 before the period (its first day is in it)
+                    Assert.Equal(7000m, shown("LblSumPricKharidMavad"));       // 2 + 5 bought in it
+                    Assert.Equal(17000m, shown("LblSumPricMavadAmadeMasraf")); // available for use
+                    Assert.Equal(14000m, shown("LblMojodiyeMavadPayanDore"));  // 3 used, the later input left out
                     Assert.Equal(700m, shown("LabSumHazinEdariFor"));          // the expense of the period only
                     Assert.Equal(300m, shown("LblSumDaramadKhadmat"));         // the sales return
                 }
