@@ -591,6 +591,18 @@ namespace DataBaseControlers
             get { return this; }
         }
 
+        // whrep: parent goods finder: whether the user may filter and sort the list, and a sort by a property's name
+        public bool AllowFilter { get; set; }
+        public bool AllowSort { get; set; }
+
+        /// <summary>Sorts the rows by the property of that name (none of that name: the rows keep their order).</summary>
+        public void SortCollection(string propertyName, Amin8SortDirection direction)
+        {
+            PropertyDescriptor property = TypeDescriptor.GetProperties(typeof(T)).Find(propertyName, false);
+            if (property != null)
+                ApplySortCore(property, direction == Amin8SortDirection.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+        }
+
         /// <summary>The rows of the list; setting it puts these rows in place of the list's.</summary>
         public IEnumerable<T> DataSource
         {
@@ -693,7 +705,8 @@ namespace DataBaseControlers
             if (string.IsNullOrWhiteSpace(filter))
                 return rows;
             var properties = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
-                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); }).ToList();
+                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); })
+                .GroupBy(p => p.Name, StringComparer.OrdinalIgnoreCase).Select(g => g.First()).ToList(); // a table's column names ignore case
             var table = new System.Data.DataTable();
             foreach (var p in properties)
                 table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
@@ -729,6 +742,9 @@ namespace DataBaseControlers
             return this.FirstOrDefault(i => match(i));
         }
     }
+
+    /// <summary>The way a list is sorted on a property.</summary>
+    public enum Amin8SortDirection { Ascending, Descending }
 
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>
     public enum OperationType { Filter, ReloadAndFilter }

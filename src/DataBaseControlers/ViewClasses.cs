@@ -1029,8 +1029,6 @@ namespace DataBaseControlers
 
     public partial class clsViewWorkflowTask
     {
-        public int Code { get; set; }
-        public string Name { get; set; }
     }
 
     public partial class clsViewkholaseBazaryab

@@ -301,6 +301,13 @@ namespace Utilities
         /// <summary>The items mapped, or null for no list (a level not chosen stays null).</summary>
         public static System.Collections.Generic.List<TResult> NullOrNotNull<T, TResult>(this System.Collections.Generic.List<T> list, Func<T, TResult> map) => list == null ? null : list.Select(map).ToList();
 
+        // goods exit slip report: a screen's tag, and empty values
+        public static void SetTag(this Control control, object tag) => control.Tag = tag;
+
+        public static bool IsNullOrTextBoxEmpty(this TextBox box) => box == null || box.Text.Trim().Length == 0;
+
+        public static bool IsNullOrEmpty(this object value) => value == null || value is DBNull || (value as string) == "";
+
         // goods exit slip dialog
         /// <summary>The table's rows as items, each property set from the column of its name (where the row holds a value).</summary>
         public static System.Collections.Generic.List<T> ToList<T>(this System.Data.DataTable table) where T : new()
@@ -316,7 +323,7 @@ namespace Utilities
             }).ToList();
         }
 
-        // goods attributes, fish food coefficients: a typed number, the digits of a code, and a number with its separators
+        // goods attributes, fish food coefficients: a typed number, the digits of a code, and a column's format with separators
         /// <summary>The number in the text (Persian digits and thousands separators read); 0 for an empty text. A text
         /// that is no number throws a FormatException.</summary>
         public static double ToDouble(this string text)
@@ -336,23 +343,11 @@ namespace Utilities
             return digits.Length == 0 ? "0" : digits;
         }
 
-        /// <summary>A whole number's text with the separator between each three digits ("1234567" gives "1,234,567");
-        /// a text that is no whole number comes back as it is.</summary>
-        public static string AddDigitSeparatorString(this string text, string separator)
+        /// <summary>The display format of the column of that name that shows its numbers with their digits grouped in
+        /// threes by the separator (',' gives "#,0.##").</summary>
+        public static string AddDigitSeparatorString(this string columnName, string separator)
         {
-            string s = text ?? "";
-            string sign = s.StartsWith("-") ? "-" : "";
-            string digits = s.Substring(sign.Length);
-            if (digits.Length == 0 || !digits.All(char.IsDigit))
-                return s;
-            var sb = new System.Text.StringBuilder();
-            for (int i = 0; i < digits.Length; i++)
-            {
-                if (i > 0 && (digits.Length - i) % 3 == 0)
-                    sb.Append(separator);
-                sb.Append(digits[i]);
-            }
-            return sign + sb;
+            return "#" + separator + "0.##";
         }
 
         // imports: a count as text, a condition as a function, and a grid column taking its settings
@@ -411,6 +406,8 @@ namespace Utilities
         None = 0,
         View = 1,
         Refresh = 2,
+        // the caption of a message that the action was not accepted
+        Aced_ActionNotAccepted = 4,
     }
 
     /// <summary>The icon a screen's title bar shows.</summary>
