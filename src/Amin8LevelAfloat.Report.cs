@@ -27,13 +27,4 @@ namespace Elsanex
             txtLevel1.Focus();
         }
     }
-
-    /// <summary>The names of the fonts the dialogs' labels take.</summary>
-    public static class ESetrr
-    {
-        public static class Font
-        {
-            public const string Farsi = "Tahoma";
-        }
-    }
 }

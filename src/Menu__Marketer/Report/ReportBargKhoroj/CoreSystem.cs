@@ -243,6 +243,15 @@ namespace Elsanex
         }
     }
 
+    /// <summary>The names of the fonts the dialogs' labels take.</summary>
+    public static class ESetrr
+    {
+        public static class Font
+        {
+            public const string Farsi = "Tahoma";
+        }
+    }
+
     /// <summary>A text box for numbers and a radio button, under the names the dialog's look gives them.</summary>
     public class NumTextBox : Amin8TextBox
     {
