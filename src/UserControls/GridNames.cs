@@ -2811,6 +2811,47 @@ namespace Elsanex
             set { base.FirstDisplayedScrollingRowIndex = value; }
         }
 
+        // tax invoices: the invoices' and their lines' grids
+        /// <summary>Gives the grid its title and whether its columns are made by the screen (true) rather than from its rows.</summary>
+        public void SetColumn(string title, bool screenMakesColumns)
+        {
+            TitleText = title;
+            AutoGenerateColumns = !screenMakesColumns;
+        }
+
+        /// <summary>A read-only column of dates (Shamsi, yyyy/MM/dd) bound to the property, under the header; the format names the kind of date.</summary>
+        public DataGridViewColumn GetNewDateColumn(string propertyName, string headerText, string format)
+        {
+            return new DataGridViewTextBoxColumn
+            {
+                DataPropertyName = propertyName,
+                Name = propertyName,
+                HeaderText = headerText,
+                ReadOnly = true,
+                AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
+            };
+        }
+
+        /// <summary>The index of the current column; setting it moves the current cell there on the current (else the first) row.</summary>
+        public int CurrentColumnIndex
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+            set
+            {
+                int row = CurrentCell != null ? CurrentCell.RowIndex : (Rows.Count > 0 ? 0 : -1);
+                if (row >= 0 && value >= 0 && value < Columns.Count && Columns[value].Visible)
+                    CurrentCell = Rows[row].Cells[value];
+            }
+        }
+
+        /// <summary>Widens the column to show its whole header once it was sorted on (its header is bold then).</summary>
+        public void DisplayedColumnWidthChange(int columnIndex)
+        {
+            if (columnIndex >= 0 && columnIndex < Columns.Count)
+                Columns[columnIndex].MinimumWidth = Math.Max(Columns[columnIndex].MinimumWidth,
+                    TextRenderer.MeasureText(Columns[columnIndex].HeaderText, Columns[columnIndex].HeaderCell.Style.Font ?? Font).Width + 20);
+        }
+
         // whrep: stock price list: the look of the column headings, the selection colour, and whether the rows load at once
         public Color DockLightBorderColor { get { return GridColor; } set { GridColor = value; } }
         public Color HeadingBackColor1 { get { return ColumnHeadersDefaultCellStyle.BackColor; } set { EnableHeadersVisualStyles = false; ColumnHeadersDefaultCellStyle.BackColor = value; } }
@@ -2858,6 +2899,40 @@ namespace Elsanex
         public void SelectLastRow()
         {
             GoEnd();
+        }
+
+        // whrep: parent goods finder: its column settings, the row chosen, all rows chosen or none, and its print
+        public ColumnPropertiesCollection ColumnData
+        {
+            get { return ColumnProperties; }
+        }
+
+        /// <summary>Marks the current row as the one the user chose.</summary>
+        public void DoUseSelectRow()
+        {
+            if (CurrentRow != null)
+                SelectRow(CurrentRow.Index);
+        }
+
+        /// <summary>Whether every row is selected; set, it selects them all or none.</summary>
+        public bool AllSelected
+        {
+            get { return Rows.Count > 0 && SelectedRows.Count == Rows.Count; }
+            set { if (value) SelectAll(); else ClearSelection(); }
+        }
+
+        /// <summary>Goes to the first row; its index (-1 with none).</summary>
+        public int HomeSelect()
+        {
+            GoFirst();
+            return CurrentRow == null ? -1 : CurrentRow.Index;
+        }
+
+        /// <summary>Prints the grid's rows under the screen's title (preview: in a window first).</summary>
+        public void DoPrinting(bool preview, Form screen)
+        {
+            PreviewHeader = screen.Text;
+            DoPrint(PrintOrientation.Vertical, PageSize.A4, PageMargin.Normal, preview);
         }
 
         // customers of a marketer, agents' report: columns by their names, kept in a screen's template file

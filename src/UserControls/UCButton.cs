@@ -203,6 +203,9 @@ namespace UserControls
         public object ButtonKey { get; set; }
         public int ImageSize { get; set; }
 
+        // whrep: workflow task dialog: the users the button offers to choose from
+        public System.Collections.Generic.List<DataBaseControlers.user> listUser { get; set; } = new System.Collections.Generic.List<DataBaseControlers.user>();
+
         // barcode import: whether the button was reached with the keyboard, and a round button of a click
         public bool SelectedByKeyboard { get; set; }
 
