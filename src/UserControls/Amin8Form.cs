@@ -4833,14 +4833,14 @@ namespace Elsanex
             var loose = container.Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None).ToList();
             if (loose.Count < 2 || loose.Select(c => c.Location).Distinct().Count() > 1)
                 return;
-            int width = Math.Max(container.ClientSize.Width, 560), x = width, y = 8;
+            int width = Math.Max(container.ClientSize.Width, 560) - 16, x = width, y = 8;
             foreach (var control in loose)
             {
                 if (control is Panel)
                     PlaceFields(control);
                 int w = control is Label || control is CheckBox ? 110 : control is Panel ? 280 : 170;
                 int h = control is Panel ? 30 : 24;
-                if (x - w < 0)
+                if (x - w < 6)
                 {
                     x = width;
                     y += 32;

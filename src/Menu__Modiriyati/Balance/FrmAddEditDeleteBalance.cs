@@ -1082,6 +1082,9 @@ namespace Elsanex.Menu__Modiriyati.Balance
             // ucTableLayoutPanel1
             this.ucTableLayoutPanel1.ColumnCount = 1;
             this.ucTableLayoutPanel1.RowCount = 3;
+            this.ucTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 190F));
+            this.ucTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.ucTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.ucTableLayoutPanel1.Controls.Add(this.pnlEdit, 0, 0);
             this.ucTableLayoutPanel1.Controls.Add(this.grpAll, 0, 1);
             this.ucTableLayoutPanel1.Controls.Add(this.amin8TableLayoutPanel1, 0, 2);
@@ -1176,6 +1179,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             // panel3
             this.panel3.Controls.Add(this.ucTableLayoutPanel2);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel3.Height = 36;
             this.panel3.Name = "panel3";
 
             // ucTableLayoutPanel2
@@ -1250,6 +1254,8 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
             // FrmAddEditDeleteBalance
             this.Controls.Add(this.pnlAll);
+            this.ClientSize = new System.Drawing.Size(1000, 600);
+            this.pnlAll.Size = this.ClientSize;
             this.Name = "FrmAddEditDeleteBalance";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Load += new System.EventHandler(this.FrmAddEditDeleteBalance_Load);
