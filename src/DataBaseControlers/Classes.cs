@@ -968,11 +968,10 @@ namespace DataBaseControlers
 
     public partial class clsSMS
     {
-        public string clsSMSPattern { get; set; }
+        public smspattern clsSMSPattern { get; set; } = new smspattern();
         public static string sample { get; set; }
         public static string sampleAfter { get; set; }
         public static string sampleBefroe { get; set; }
-        public static string TagMatchEvaluator { get; set; }
     }
 
     public partial class clsSearch
@@ -1061,5 +1060,20 @@ namespace DataBaseControlers
 
     public partial class clsWhereFields
     {
+        // archive values: one condition "Column = ?" with its value
+        public clsWhereFields(string condition, object value)
+        {
+            Condition = condition;
+            Value = value;
+        }
+
+        public string Condition { get; private set; }
+        public object Value { get; private set; }
+
+        /// <summary>The column the condition names (the text before "=").</summary>
+        public string ColumnName
+        {
+            get { return Condition.Split('=')[0].Trim(); }
+        }
     }
 }

@@ -456,6 +456,9 @@ namespace UserControls
             public Padding Padding { get; set; }
             public Size Size { get; set; }
         }
+
+        // discount codes: the style manager whose look the panel takes (none: its own)
+        public System.ComponentModel.Component styleManager { get; set; }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>
