@@ -57,6 +57,7 @@ namespace Elsanex
             AddScreen(mnuClub, "کارتابل", () => new BrowseCartable(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "یادآوری ها", () => new Browse_CRMAlarm(EnSetrr.Show, Program.User, DataBaseControlers.ViewModels.clsViewCRMAlarm.ActiveAlarms(0)));
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
+            AddScreen(mnuClub, "ورود دفترچه تلفن از اکسل", () => new MiriTro.Import.frmImportTel(EnSetrr.Add, Program.User));
             AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
             AddScreen(mnuClub, "فرمهای بایگانی", () => new BrowseBayganiTemplate(Program.User, EnSetrr.Show, "فرمهای بایگانی", EnTemplateType.BayganiTemplate));
             AddScreen(mnuClub, "سرویس های پیامکی", () => new BrowseSMSService(EnSetrr.Show, Program.User));
@@ -87,6 +88,11 @@ namespace Elsanex
                     return new BrowseBaygani(Program.User, EnSetrr.Browse, db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault(),
                         Program.User.StartDate, Program.User.EndDate, 0, int.MaxValue, "", "");
             });
+            // the workflows, to pick from (the list opens only for a pick)
+            AddScreen(mnuClub, "انتخاب گردش کار", () => new Browse_Workflow(EnSetrr.SelectMulti, Program.User, FormState.browse));
+            // a new task of the workflows (its dialog; the names of the tasks there are those it must not repeat)
+            AddScreen(mnuClub, "وظیفه جدید گردش کار", () => new frmAddEditWorkflowTask(Program.User, EnSetrr.Add, FormState.Add,
+                new Amin8BindingList<clsViewWorkflowTask>(LinqDataBaseDataContext.CurrentContext.GetTable<clsViewWorkflowTask>().ToList()), new clsViewWorkflowTask()));
         }
     }
 }

@@ -2083,6 +2083,43 @@ GO
 -- cost: the regions' names, by country (Cost_Domains)
 CREATE TABLE [dbo].[Cost_Domains] ([CostDomain_ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [Country_ID] INT NOT NULL DEFAULT 1)
 GO
+-- workflows: the workflows (code, name) and their list's view
+CREATE TABLE [dbo].[workflow] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [Description] NVARCHAR(1000) NULL)
+GO
+CREATE VIEW [dbo].[ViewWorkflow] AS
+SELECT w.ID, w.Code AS Code_W, w.Name AS Name_W
+FROM workflow w
+GO
+-- workflows: the tasks (steps) of a workflow
+CREATE TABLE [dbo].[WorkflowTask] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Workflow_ID] INT NOT NULL DEFAULT 0, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [Description] NVARCHAR(1000) NULL, [TypeTask] INT NOT NULL DEFAULT 0, [TaskOtherUser] TINYINT NOT NULL DEFAULT 0, [ReceiverUser_ID] INT NULL, [ReceiverUser2_ID] INT NULL, [SendSmsUser] BIT NOT NULL DEFAULT 0, [SendSmsCustomer] BIT NOT NULL DEFAULT 0, [SendVoiceUser] BIT NOT NULL DEFAULT 0, [SelectUserSendSmsUser] BIGINT NULL, [SelectUserSendVoiceUser] BIGINT NULL, [TemplateSendSmsUser] INT NOT NULL DEFAULT 0, [TemplateSendSmsCustomer] INT NOT NULL DEFAULT 0, [FileSendVoiceUser] INT NOT NULL DEFAULT 0, [DelayDay] INT NULL, [DelayHour] INT NULL, [DelayMinute] INT NULL, [NameState1] NVARCHAR(100) NULL, [NameState2] NVARCHAR(100) NULL, [NameState3] NVARCHAR(100) NULL, [NameState4] NVARCHAR(100) NULL, [NameState5] NVARCHAR(100) NULL, [NextStep1] INT NULL, [NextStep2] INT NULL, [NextStep3] INT NULL, [NextStep4] INT NULL, [NextStep5] INT NULL, [End1] BIT NOT NULL DEFAULT 0, [End2] BIT NOT NULL DEFAULT 0, [End3] BIT NOT NULL DEFAULT 0, [End4] BIT NOT NULL DEFAULT 0, [End5] BIT NOT NULL DEFAULT 0)
+
+-- accounting: the accounts' credit standing (kind and ceiling of credit)
+CREATE VIEW [dbo].[ShowEtebarHesab] AS
+SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
+    CASE WHEN h.[Saghf_Etbar] > 0 THEN N'اعتبار' WHEN h.[Saghf_EtbarMojoodi] > 0 THEN N'موجودی' ELSE N'بدون اعتبار' END AS [StrTypeEtebar],
+    CASE WHEN h.[Saghf_Etbar] > 0 THEN h.[Saghf_Etbar] ELSE h.[Saghf_EtbarMojoodi] END AS [Etebar],
+    N'' AS [ShAghtsadi]
+FROM [dbo].[hesab] h
+GO
+-- market: the agents' lines of the invoices (the agents' report)
+CREATE TABLE [dbo].[ViewGozareshAvamel] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAmel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Radif] INT NOT NULL DEFAULT 0, [Kh_for] NVARCHAR(50) NULL, [Name] NVARCHAR(200) NULL, [Factor] BIGINT NOT NULL DEFAULT 0, [Sh_san_f] NVARCHAR(50) NULL, [Date] NVARCHAR(10) NULL, [Code_kf] INT NOT NULL DEFAULT 0, [Code_kf_onvan] NVARCHAR(100) NULL, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0, [Maliat] DECIMAL(18,0) NOT NULL DEFAULT 0, [Takkh] DECIMAL(18,0) NOT NULL DEFAULT 0, [TakkhHF] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bed_Code_onvan] NVARCHAR(200) NULL, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code_onvan] NVARCHAR(200) NULL, [Mablagh_avamel] DECIMAL(18,0) NOT NULL DEFAULT 0, [Code1] BIGINT NOT NULL DEFAULT 0, [Name1] NVARCHAR(100) NULL, [Code2] BIGINT NOT NULL DEFAULT 0, [Name2] NVARCHAR(100) NULL, [Code3] BIGINT NOT NULL DEFAULT 0, [Name3] NVARCHAR(100) NULL, [Code_Kamun] NVARCHAR(50) NULL, [Code_Madan] NVARCHAR(50) NULL, [Code_Gatee] NVARCHAR(50) NULL, [Code_SumTedad] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
+-- market: the saved goods exit slip reports' rows, and the invoices' archive mark
+CREATE TABLE [dbo].[ViewReportBargKhorojKala] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ReportID] INT NOT NULL DEFAULT 0, [PersonalCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [FactorCode] NVARCHAR(20) NULL, [FactorDate] NVARCHAR(10) NULL, [FactorTaDate] NVARCHAR(10) NULL, [CodeTitleA] INT NOT NULL DEFAULT 0, [TitleAb] NVARCHAR(100) NULL)
+GO
+ALTER TABLE [dbo].[ViewFactorAmaliat] ADD [CheckArchive] INT NOT NULL DEFAULT 0
+GO
+-- market: the invoice lines on goods exit slips, invoice headers and lines, their warehouses, and the goods subgroups
+CREATE TABLE [dbo].[ViewReportBargKhorojFactor] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ReportBargKhorojKalaID] INT NOT NULL DEFAULT 0, [ReportBargKhorojKhadamatID] INT NOT NULL DEFAULT 0, [FactorHeaderID] DECIMAL(18,0) NOT NULL DEFAULT 0, [FactorVisitorCode] BIGINT NOT NULL DEFAULT 0, [FactorVisitorName] NVARCHAR(100) NULL, [FactorRanandeCode] BIGINT NOT NULL DEFAULT 0, [FactorRanandName] NVARCHAR(100) NULL, [StuffGroupID] BIGINT NOT NULL DEFAULT 0, [StuffGroupCode] BIGINT NOT NULL DEFAULT 0, [StuffGroupName] NVARCHAR(100) NULL, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [MasterID] BIGINT NOT NULL DEFAULT 0, [MasterName] NVARCHAR(100) NULL, [ReportBargKhorojKalaSortIndex] INT NOT NULL DEFAULT 0, [BesteCount] DECIMAL(18,3) NOT NULL DEFAULT 0, [Count1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor_Header] ([Factor_Header_Id] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Code] NVARCHAR(20) NULL, [Factor_Date] NVARCHAR(10) NULL, [Factor_Hesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [Factor_Price] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[F_Factor__Amaliat] ([Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL PRIMARY KEY, [Factor_Header_Id] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Warhouse] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor_Amaliat_ID] DECIMAL(18,0) NOT NULL DEFAULT 0, [WarhouseCode] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[SubGroupOfSubGroup] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [StuffSubGroupID] BIGINT NOT NULL DEFAULT 0, [SubGroupID] BIGINT NOT NULL DEFAULT 0, [SubSubGroupID] BIGINT NOT NULL DEFAULT 0)
+GO
 -- sales (3): the loss/waste, catch and shortage/excess lines of the warehouse operations (ViewReportTalafatSeidKasriAzafi),
 -- with the columns of the tables its report's conditions name (table_column)
 CREATE TABLE [dbo].[ViewReportTalafatSeidKasriAzafi] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Factor] NVARCHAR(50) NULL, [Kh_for] INT NOT NULL DEFAULT 0, [NameKh_for] NVARCHAR(200) NULL, [Date] DATETIME NULL, [CodeKala] NVARCHAR(50) NULL, [NameKala] NVARCHAR(200) NULL, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [PriceKol] FLOAT NOT NULL DEFAULT 0, [Code_kkk] NVARCHAR(50) NULL, [amnAnbars_kh] DECIMAL(18,3) NOT NULL DEFAULT 0, [amnAmaliatBRizes_ano] INT NULL, [amnmAmaliatAnbaris_tarix] NVARCHAR(10) NULL, [amnmAmaliatAnbaris_kha] INT NOT NULL DEFAULT 0, [amnkKalas_kh] INT NOT NULL DEFAULT 0, [amnkKalas_CodeGorouh] INT NOT NULL DEFAULT 0, [amnSazmaniLevel1s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel2s_id] BIGINT NOT NULL DEFAULT 0, [amnSazmaniLevel3s_id] BIGINT NOT NULL DEFAULT 0)
@@ -2097,4 +2134,18 @@ GO
 ALTER TABLE [dbo].[title] ADD [FactorKind] NVARCHAR(50) NULL
 GO
 ALTER TABLE [dbo].[title] ADD [TitleType] INT NULL
+GO
+-- fishery: feed conversion ratios (the coefficients, the foods, the fish and food pairs, and the weights of the fish's stores)
+CREATE TABLE [dbo].[FoodCoefficient] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [FoodID] INT NOT NULL DEFAULT 0, [GoodsS2ID] INT NOT NULL DEFAULT 0, [SizeFood] FLOAT NOT NULL DEFAULT 0, [FeedingCount] FLOAT NOT NULL DEFAULT 0, [WaterHeat] FLOAT NOT NULL DEFAULT 0, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[Foods] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL, [FCR] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFood] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [RefICFishID] INT NOT NULL DEFAULT 0, [ICFoodID] INT NOT NULL DEFAULT 0, [FCR1] FLOAT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ICFoodWeight] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FishID] INT NOT NULL DEFAULT 0, [WarehouseID] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[warehouse] ([ID] INT NOT NULL PRIMARY KEY, [Value] NVARCHAR(50) NULL)
+GO
+-- cost: the reasons machines stop, with the accounts their stoppages are booked to and against
+CREATE TABLE [dbo].[CostMachineryInteruptionReason] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ToghofName] NVARCHAR(100) NULL, [ToghofHesabdari] INT NOT NULL DEFAULT 0, [ToghofBHesabdari] INT NOT NULL DEFAULT 0)
 GO

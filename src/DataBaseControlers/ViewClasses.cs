@@ -555,23 +555,6 @@ namespace DataBaseControlers
     {
     }
 
-    public partial class clsViewGozareshAvamel
-    {
-        public string Factor { get; set; }
-        public string Fields { get; set; }
-        public string Kh_for { get; set; }
-        public decimal Mablagh_avamel { get; set; }
-        public decimal Maliat { get; set; }
-        public string Name { get; set; }
-        public string Name1 { get; set; }
-        public string Name2 { get; set; }
-        public string Name3 { get; set; }
-        public decimal Price { get; set; }
-        public string Takkh { get; set; }
-        public string TakkhHF { get; set; }
-        public partial class Viewfields { }
-    }
-
     public partial class clsViewHamkaranEdit
     {
     }
@@ -719,22 +702,6 @@ namespace DataBaseControlers
 
     public partial class clsViewKholaseKharidForosh
     {
-    }
-
-    public partial class clsViewListMoshtareyanBazaryab
-    {
-        public long _id { get; set; }
-        public string Address { get; set; }
-        public string Fields { get; set; }
-        public decimal mandehRialVA { get; set; }
-        public string Mobile { get; set; }
-        public string Name1 { get; set; }
-        public string Name2 { get; set; }
-        public string Name3 { get; set; }
-        public string NameStreet { get; set; }
-        public string NameVisitor { get; set; }
-        public string OnvanHesab { get; set; }
-        public string Tel { get; set; }
     }
 
     public partial class clsViewMandehForoush
@@ -935,8 +902,15 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>An account's credit standing (view dbo.ShowEtebarHesab): its credit kind and ceiling.</summary>
     public partial class clsViewShowEtebarHesab
     {
+        public decimal CodeHesab { get; set; }
+        public decimal Code { get; set; }
+        public string onvan { get; set; }
+        public string StrTypeEtebar { get; set; }
+        public long Etebar { get; set; }
+        public string ShAghtsadi { get; set; }
     }
 
     public partial class clsViewTafzili1Edit
@@ -1003,11 +977,15 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A goods item with the group (types) it is listed under: the goods tree report's row.</summary>
     public partial class clsViewTreeGoodsReport
     {
         public string Name { get; set; }
-        public string PropCodeCala { get; set; }
-        public string PropCodeType { get; set; }
+        public int PropCodeCala { get; set; }
+        public int PropCodeType { get; set; }
+        public string PropNameType { get; set; }
+        /// <summary>The row's key, in the grid's hidden key column.</summary>
+        public int PropHideID { get; set; }
     }
 
     public partial class clsViewVajNagadVaChekAshkhas
@@ -1051,8 +1029,6 @@ namespace DataBaseControlers
 
     public partial class clsViewWorkflowTask
     {
-        public int Code { get; set; }
-        public string Name { get; set; }
     }
 
     public partial class clsViewkholaseBazaryab
@@ -1264,7 +1240,7 @@ namespace DataBaseControlers
         public global::Utilities.Amin8Resources.EnValuesValidation EValidationCode { get; set; }
         public int Index { get; set; }
         public IEnumerable<viewMessage> ListValidation { get; set; }
-        public string LocationSelected { get; set; }
+        public LocationSelected LocationSelected { get; set; }
         public string Message { get; set; }
         public string MessageCaption { get; set; }
         public string Messages { get; set; }
@@ -1275,6 +1251,12 @@ namespace DataBaseControlers
         public DateTime TM { get; set; }
         public string Type { get; set; }
         public viewMessage() { }
+
+        /// <summary>A message of these lines (a check's findings), each on a line of its own.</summary>
+        public viewMessage(IEnumerable<string> lines)
+        {
+            Messages = Message = string.Join(Environment.NewLine, lines ?? new string[0]);
+        }
     }
 
     public partial class viewMojavezSabtVaEslahAsnad
@@ -1397,6 +1379,13 @@ namespace DataBaseControlers
         public string bstr_title { get; set; }
         public int id { get; set; }
         public bool IsSelected { get; set; }
+
+        /// <summary>Whether the id or either title holds the text searched for.</summary>
+        public bool filterColsVTLAIC(string text)
+        {
+            text = text ?? "";
+            return id.ToString().Contains(text) || (bstr_title ?? "").Contains(text) || (astr_title ?? "").Contains(text);
+        }
     }
 
     public partial class viewcnfhesab

@@ -779,6 +779,86 @@ namespace Utilities
         public ClsColumnProperties _setWidth(int width) { Width = width; return this; }
         public ClsColumnProperties setReadOnly() { ReadOnly = true; return this; }
         public ClsColumnProperties setAggregateFunc(EnAggregateFunc function) { AggregateFunc = function; return this; }
+
+        // credit standing of accounts: a screen's column joined to its list's column
+        /// <summary>Binds this column to the list's property, shown and editable as given.</summary>
+        public void Join(ClsColumnProperties listColumn, Func<object, bool> shown, bool readOnly)
+        {
+            DataPropertyName = listColumn.DataPropertyName;
+            Visible = shown(listColumn);
+            ReadOnly = readOnly;
+        }
+
+        // customers of a marketer, agents' report: the rows chosen in the column's grid
+        /// <summary>Whether the grid's current row is chosen; setting it chooses the row or drops it.</summary>
+        public bool Checked
+        {
+            get { return column?.DataGridView?.CurrentRow != null && column.DataGridView.CurrentRow.Selected; }
+            set { if (column?.DataGridView?.CurrentRow != null) column.DataGridView.CurrentRow.Selected = value; }
+        }
+
+        /// <summary>Chooses the first count rows of the grid (every row of a list of that count).</summary>
+        public void CheckAll(int count)
+        {
+            var grid = column?.DataGridView;
+            for (int i = 0; grid != null && i < count && i < grid.Rows.Count; i++)
+                grid.Rows[i].Selected = true;
+        }
+
+        /// <summary>Turns the choice of the first count rows round.</summary>
+        public void ReverseCheckAll(int count)
+        {
+            var grid = column?.DataGridView;
+            for (int i = 0; grid != null && i < count && i < grid.Rows.Count; i++)
+                grid.Rows[i].Selected = !grid.Rows[i].Selected;
+        }
+
+        // goods attributes, fish food coefficients: the settings under the names their grids give them (the grid's Init
+        // applies the header style, size mode and fill weight)
+        public string Header { get => HeaderText; set => HeaderText = value; }
+        public bool InVisible { get => !Visible; set => Visible = !value; }
+        public Type PropertyType { get => DataType; set => DataType = value; }
+        public DataGridViewCellStyle HeaderStyle { get; set; }
+        public DataGridViewAutoSizeColumnMode AutoSizeMode { get; set; } = DataGridViewAutoSizeColumnMode.NotSet;
+        public float FillWeight { get; set; } = 100;
+        /// <summary>Whether a click on the column's cells acts on the row.</summary>
+        public bool Click { get; set; }
+        /// <summary>Whether the column is left out of the user's column chooser.</summary>
+        public bool nVisible { get; set; }
+
+        // imports: the colours of the column's cells (back, fore, and the second back colour of a shaded cell)
+        public ColumnCellStyles CellStyles { get; } = new ColumnCellStyles();
+
+        public class ColumnCellStyles
+        {
+            public CellColors Style { get; } = new CellColors();
+        }
+
+        public class CellColors
+        {
+            public Color BackColor { get; set; } = Color.White;
+            public Color ForeColor { get; set; } = Color.Black;
+            public Color BackColor2 { get; set; } = Color.White;
+        }
+        // phone book import: a column of the grid's list named TTc and the property, its cell's look, and the column made
+        /// <summary>(grid, property, -, -, width, -, caption): the column over the property; the grid makes it (fetchAll).</summary>
+        public ClsColumnProperties(DataGridView grid, string propertyName, int kind, int align, int width, int maximumWidth, string headerText)
+            : this("TTc" + propertyName, headerText, width)
+        {
+            DataPropertyName = propertyName;
+        }
+
+        /// <summary>The cell the column's cells are made after (their colours when selected).</summary>
+        public DataGridViewCell ColumnDataGridViewCell
+        {
+            get { return Column.CellTemplate; }
+            set { Column.CellTemplate = value; }
+        }
+
+        public DataGridViewTextBoxColumn DataGridViewTextBoxColumn
+        {
+            get { return Column as DataGridViewTextBoxColumn; }
+        }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

@@ -154,6 +154,7 @@ namespace Utilities
     public enum EnClsColorStatus
     {
         Success,
+        Warning,
     }
 
     public enum EnColumn
@@ -1433,6 +1434,8 @@ namespace Utilities
 
     public enum Enum_ButtonType
     {
+        Ok,
+        UnSelectAll,
         End,
         Exit,
         Home,

@@ -16,6 +16,20 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string supply_name { get; set; }
         public string VENDORNAME1 { get; set; }
         public clsViewFactorHeaderGovTaxe() { }
+
+        private readonly user currentUser;
+
+        /// <summary>The headers read for this user.</summary>
+        public clsViewFactorHeaderGovTaxe(user pCurrentUser)
+        {
+            currentUser = pCurrentUser;
+        }
+
+        /// <summary>The rows whose property matches the text by the operand (the screens' shared grid filter).</summary>
+        public System.Linq.Expressions.Expression<Func<clsViewFactorHeaderGovTaxe, bool>> filterMethod(string propertyName, string filterString, global::Utilities.FilterOperand filterOperand)
+        {
+            return ServiceControlers.FilterDynamically.filterMethod<clsViewFactorHeaderGovTaxe>(propertyName, filterString, filterOperand);
+        }
     }
 
     public partial class clsViewFactorKharidForosh
@@ -42,20 +56,20 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string code_cala { get; set; }
         public string FactorShomareh { get; set; }
         public int IndexOverbar { get; set; }
-        public string InitAnbar { get; set; }
+        public int? InitAnbar { get; set; }
         public string InitCost { get; set; }
         public int InitCount { get; set; }
         public int? InpCount { get; set; }
-        public string InpPrace { get; set; }
+        public decimal? InpPrace { get; set; }
         public string KarwardShomareh { get; set; }
         public string name_cala { get; set; }
         public string Name_Factor_Searshi { get; set; }
         public string NamevahedAsli { get; set; }
         public string NamevahedFari { get; set; }
-        public decimal NewForoshAmount { get; set; }
+        public decimal? NewForoshAmount { get; set; }
         public bool NotActive { get; set; }
         public int? OutCount { get; set; }
-        public string OutPrace { get; set; }
+        public decimal? OutPrace { get; set; }
         public int RowIndex { get; set; }
         public string Shomareh_Factor { get; set; }
         public string Shomareh_Sanad { get; set; }
