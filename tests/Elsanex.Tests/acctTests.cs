@@ -76,6 +76,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "اعتبار", "موجودی" }, rows.OrderBy(r => r.Code).Select(r => r.StrTypeEtebar));
                 Assert.Equal(new long[] { 5000000, 700 }, rows.OrderBy(r => r.Code).Select(r => r.Etebar));
                 Assert.Equal(2, Field<NewAmin8DataGridView>(screen, "dataGridView1").RowCount);
+                Assert.Equal("سقف اعتبار", Field<NewAmin8DataGridView>(screen, "dataGridView1").Columns["Etebar"].HeaderText);
             }
         }
 
