@@ -59,6 +59,8 @@ namespace Elsanex
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
             AddScreen(mnuClub, "ورود دفترچه تلفن از اکسل", () => new MiriTro.Import.frmImportTel(EnSetrr.Add, Program.User));
             AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
+            AddScreen(mnuClub, "الگوهای ارسال پیامک", () => new BrowseSMSpattern(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "تعریف الگوی ارسال پیامک", () => new frmAddEditDelSMSpattern(EnSetrr.Insert, Program.User));
             AddScreen(mnuClub, "فرمهای بایگانی", () => new BrowseBayganiTemplate(Program.User, EnSetrr.Show, "فرمهای بایگانی", EnTemplateType.BayganiTemplate));
             AddScreen(mnuClub, "سرویس های پیامکی", () => new BrowseSMSService(EnSetrr.Show, Program.User));
             AddScreen(mnuClub, "اطلاعات کاربر پیامک", () =>
@@ -98,6 +100,11 @@ namespace Elsanex
                 archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(archive.tblChkTemplate, template);
                 return new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", archive, template, 0);
             });
+            // the workflows, to pick from (the list opens only for a pick)
+            AddScreen(mnuClub, "انتخاب گردش کار", () => new Browse_Workflow(EnSetrr.SelectMulti, Program.User, FormState.browse));
+            // a new task of the workflows (its dialog; the names of the tasks there are those it must not repeat)
+            AddScreen(mnuClub, "وظیفه جدید گردش کار", () => new frmAddEditWorkflowTask(Program.User, EnSetrr.Add, FormState.Add,
+                new Amin8BindingList<clsViewWorkflowTask>(LinqDataBaseDataContext.CurrentContext.GetTable<clsViewWorkflowTask>().ToList()), new clsViewWorkflowTask()));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DataBaseControlers
     /// (keeping the rows it hides) and sorts by a property, turning the order round when the same property is
     /// sorted twice.
     /// </summary>
-    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList
+    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList, ISummariesList
     {
         private List<T> allItems;
         private string sortedBy;
@@ -379,12 +379,22 @@ namespace DataBaseControlers
             return this;
         }
 
+        /// <summary>The grid sorts the list by a column (the list always sorts by a property).</summary>
+        public Amin8BindingList<T> WithSorting()
+        {
+            return this;
+        }
+
         /// <summary>The grid's footers follow the list: it tells of every change.</summary>
         public Amin8BindingList<T> WithSummaries()
         {
             RaiseListChangedEvents = true;
+            TellsSummaries = true;
             return this;
         }
+
+        /// <summary>Whether the grid bound to the list tells its screen each time the rows are bound (the screen sums them).</summary>
+        public bool TellsSummaries { get; private set; }
 
         /// <summary>Asked before each filter: whether the rows are read again first.</summary>
         public event EventHandler<FilteringEventArgs> BeforeFiltering;
@@ -591,6 +601,18 @@ namespace DataBaseControlers
             get { return this; }
         }
 
+        // whrep: parent goods finder: whether the user may filter and sort the list, and a sort by a property's name
+        public bool AllowFilter { get; set; }
+        public bool AllowSort { get; set; }
+
+        /// <summary>Sorts the rows by the property of that name (none of that name: the rows keep their order).</summary>
+        public void SortCollection(string propertyName, Amin8SortDirection direction)
+        {
+            PropertyDescriptor property = TypeDescriptor.GetProperties(typeof(T)).Find(propertyName, false);
+            if (property != null)
+                ApplySortCore(property, direction == Amin8SortDirection.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+        }
+
         /// <summary>The rows of the list; setting it puts these rows in place of the list's.</summary>
         public IEnumerable<T> DataSource
         {
@@ -693,7 +715,8 @@ namespace DataBaseControlers
             if (string.IsNullOrWhiteSpace(filter))
                 return rows;
             var properties = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
-                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); }).ToList();
+                .Where(p => { var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType; return t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime); })
+                .GroupBy(p => p.Name, StringComparer.OrdinalIgnoreCase).Select(g => g.First()).ToList(); // a table's column names ignore case
             var table = new System.Data.DataTable();
             foreach (var p in properties)
                 table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
@@ -730,12 +753,21 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>The way a list is sorted on a property.</summary>
+    public enum Amin8SortDirection { Ascending, Descending }
+
     /// <summary>What a filter of the list does first: filter the rows it holds, or read them again and filter.</summary>
     public enum OperationType { Filter, ReloadAndFilter }
 
     public class FilteringEventArgs : EventArgs
     {
         public OperationType FilterAction { get; set; } = OperationType.Filter;
+    }
+
+    /// <summary>A list whose grid tells its screen each time the rows are bound.</summary>
+    public interface ISummariesList
+    {
+        bool TellsSummaries { get; }
     }
 
     /// <summary>The value an event hands back (the new row of a list).</summary>
@@ -769,6 +801,19 @@ namespace DataBaseControlers
         public static List<T> ToQueryableListForGrid<T>(this List<T> rows)
         {
             return rows;
+        }
+
+        // sales: a report's rows as the screens bind them
+        /// <summary>The rows as a Fennotro8 screen's binding list.</summary>
+        public static Fennotro8BindingList<T> ToFennotro8BindingList<T>(this IEnumerable<T> rows)
+        {
+            return new Fennotro8BindingList<T>(rows);
+        }
+
+        /// <summary>The rows of the query as a screen's full binding list: edited, sorted, and its grid's footers told.</summary>
+        public static Amin8BindingList<T> ToSuperBindingList<T>(this IQueryable<T> source)
+        {
+            return new Amin8BindingList<T>(source.ToList()).WithEditing().WithSorting().WithSummaries();
         }
     }
 

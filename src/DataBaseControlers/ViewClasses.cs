@@ -301,7 +301,7 @@ namespace DataBaseControlers
 
     public partial class ViewTakhfifat
     {
-        public string PrimKey { get; set; }
+        public int PrimKey { get; set; }
     }
 
     public partial class ViewTreeParam
@@ -395,10 +395,12 @@ namespace DataBaseControlers
         public long ID { get; set; }
         public string NameBalance { get; set; }
         public int NumberBooth { get; set; }
-        public string objclsDataBase { get; set; }
+        public DataBaseControlers.Class.F_Balance.clsBalanceRecord objclsDataBase { get; set; } = new DataBaseControlers.Class.F_Balance.clsBalanceRecord();
         public DataBaseControlers.Class.F_Balance.clsDBBalanceKala objclsDBBalanceKala { get; set; }
         public int OldID { get; set; }
-        public decimal TypePirce { get; set; }
+        [System.ComponentModel.Browsable(false)] public decimal TypePirce { get; set; }
+        /// <summary>The drawer's price kind, under the name its list's column has.</summary>
+        public decimal TypePrice { get { return TypePirce; } set { TypePirce = value; } }
     }
 
     public partial class clsViewBalanceSetting
@@ -887,6 +889,7 @@ namespace DataBaseControlers
         public int Position { get; set; }
         public int Priority { get; set; }
         public int PropertyType { get; set; }
+        public int LenStandar { get; set; }
     }
 
     public partial class clsViewSMSPatternItems
@@ -947,13 +950,13 @@ namespace DataBaseControlers
     public partial class clsViewTagPosition
     {
         public int CurrentIndex { get; set; }
-        public System.Drawing.Point EndTag { get; set; }
+        public TagPoint EndTag { get; set; }
         public string IndexItemInText { get; set; }
         public int LenAll { get; set; }
         public int LenStandar { get; set; }
         public string PatternItemNameFa { get; set; }
-        public System.Drawing.Point StarTag { get; set; }
-        public string Y { get; set; }
+        public TagPoint StarTag { get; set; }
+        public int Y { get { return StarTag.Y; } }
     }
 
     public partial class clsViewTanin11Edit
@@ -1044,8 +1047,6 @@ namespace DataBaseControlers
 
     public partial class clsViewWorkflowTask
     {
-        public int Code { get; set; }
-        public string Name { get; set; }
     }
 
     public partial class clsViewkholaseBazaryab
@@ -1268,6 +1269,12 @@ namespace DataBaseControlers
         public DateTime TM { get; set; }
         public string Type { get; set; }
         public viewMessage() { }
+
+        /// <summary>A message of these lines (a check's findings), each on a line of its own.</summary>
+        public viewMessage(IEnumerable<string> lines)
+        {
+            Messages = Message = string.Join(Environment.NewLine, lines ?? new string[0]);
+        }
     }
 
     public partial class viewMojavezSabtVaEslahAsnad

@@ -104,6 +104,21 @@ namespace Elsanex
             return first == null ? -1 : first.Index;
         }
 
+        /// <summary>The first cell shown; before the grid is first drawn (Mono has none then), the first shown
+        /// column's cell of the first shown row.</summary>
+        public new DataGridViewCell FirstDisplayedCell
+        {
+            get
+            {
+                if (base.FirstDisplayedCell != null)
+                    return base.FirstDisplayedCell;
+                DataGridViewRow row = Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Visible);
+                int column = FirstShownColumn();
+                return row == null || column < 0 ? null : row.Cells[column];
+            }
+            set { base.FirstDisplayedCell = value; }
+        }
+
         public void GoFirst()
         {
             GoTo(0);
@@ -617,7 +632,7 @@ namespace Elsanex
 
         public Janus.Windows.GridEX.GridEXTable RootTable
         {
-            get { return newRootTable ?? (newRootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
+            get { BindPendingNow(); return newRootTable ?? (newRootTable = new Janus.Windows.GridEX.GridEXTable(this)); }
         }
 
         /// <summary>The row at the place the event names; null where there is none.</summary>
@@ -1329,6 +1344,64 @@ namespace Elsanex
             {
                 return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new GridExRow(r)).ToList();
             }
+
+            // goods exit slip report: the grid's rows, current row and choice as a Janus grid's screen sees them
+            public int RowCount { get { return grid.RowsCount(); } }
+            public GridExRootTable RootTable { get { return new GridExRootTable(grid); } }
+            public GridExSelectedItems SelectedItems { get { return new GridExSelectedItems(grid); } }
+            public GridExRow GetRow() { return grid.CurrentRow == null ? null : new GridExRow(grid.CurrentRow); }
+            public void MoveFirst() { grid.MoveFirst(); }
+            public void MoveLast() { grid.MoveLast(); }
+            public void MoveNext() { grid.MoveTo(grid.CurrentRowIndex + 1); }
+            public void Select() { grid.Select(); }
+        }
+
+        public class GridExRootTable
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExRootTable(NewAmin8DataGridView grid) { this.grid = grid; }
+            public GridExRootColumns Columns { get { return new GridExRootColumns(grid); } }
+        }
+
+        public class GridExRootColumns
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExRootColumns(NewAmin8DataGridView grid) { this.grid = grid; }
+            /// <summary>The column of that name or field (a name the grid has none of: one that changes nothing).</summary>
+            public GridExRootColumn this[string name]
+            {
+                get { return new GridExRootColumn(grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Name == name || c.DataPropertyName == name)); }
+            }
+        }
+
+        public class GridExRootColumn
+        {
+            private readonly DataGridViewColumn column;
+            public GridExRootColumn(DataGridViewColumn column) { this.column = column; }
+            /// <summary>Whether a click on the column's header sorts it (and shows the sort arrow).</summary>
+            public bool SortIndicatorVisible
+            {
+                get { return column != null && column.SortMode != DataGridViewColumnSortMode.NotSortable; }
+                set { if (column != null) column.SortMode = value ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable; }
+            }
+        }
+
+        /// <summary>The rows chosen in the grid (its selected rows).</summary>
+        public class GridExSelectedItems
+        {
+            private readonly NewAmin8DataGridView grid;
+            public GridExSelectedItems(NewAmin8DataGridView grid) { this.grid = grid; }
+            public int Count { get { return grid.SelectedRows.Count; } }
+            public void Clear() { grid.ClearSelection(); }
+            public void Add(GridExRow row) { if (row != null) row.Row.Selected = true; }
+            public bool Contains(GridExRow row) { return row != null && row.Row.Selected; }
+            public void ClearAndAddRangeGridEXRows(IEnumerable<GridExRow> rows)
+            {
+                grid.ClearSelection();
+                foreach (var row in rows)
+                    row.Row.Selected = true;
+            }
+            public List<int> GetIndexesList() { return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList(); }
         }
 
         public class GridExColumns
@@ -1369,6 +1442,8 @@ namespace Elsanex
             public object DataRow { get { return row.DataBoundItem; } }
             /// <summary>The row's check mark (kept on the row).</summary>
             public bool IsChecked { get { return Equals(row.Tag, true); } set { row.Tag = value; } }
+            public DataGridViewRow Row { get { return row; } }
+            public int RowIndex { get { return row.Index; } }
         }
 
         // cash and cheques per person
@@ -1589,7 +1664,8 @@ namespace Elsanex
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
-            if (TellsListChanges)
+            var summaries = (DataSource is BindingSource ? ((BindingSource)DataSource).List : DataSource) as DataBaseControlers.ISummariesList;
+            if (TellsListChanges || (summaries != null && summaries.TellsSummaries))
                 RefreshListChanged();
             if (CalculatesSums)
                 DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
@@ -2824,6 +2900,47 @@ namespace Elsanex
             showInfoGrid();
         }
 
+        // tax invoices: the invoices' and their lines' grids
+        /// <summary>Gives the grid its title and whether its columns are made by the screen (true) rather than from its rows.</summary>
+        public void SetColumn(string title, bool screenMakesColumns)
+        {
+            TitleText = title;
+            AutoGenerateColumns = !screenMakesColumns;
+        }
+
+        /// <summary>A read-only column of dates (Shamsi, yyyy/MM/dd) bound to the property, under the header; the format names the kind of date.</summary>
+        public DataGridViewColumn GetNewDateColumn(string propertyName, string headerText, string format)
+        {
+            return new DataGridViewTextBoxColumn
+            {
+                DataPropertyName = propertyName,
+                Name = propertyName,
+                HeaderText = headerText,
+                ReadOnly = true,
+                AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill,
+            };
+        }
+
+        /// <summary>The index of the current column; setting it moves the current cell there on the current (else the first) row.</summary>
+        public int CurrentColumnIndex
+        {
+            get { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+            set
+            {
+                int row = CurrentCell != null ? CurrentCell.RowIndex : (Rows.Count > 0 ? 0 : -1);
+                if (row >= 0 && value >= 0 && value < Columns.Count && Columns[value].Visible)
+                    CurrentCell = Rows[row].Cells[value];
+            }
+        }
+
+        /// <summary>Widens the column to show its whole header once it was sorted on (its header is bold then).</summary>
+        public void DisplayedColumnWidthChange(int columnIndex)
+        {
+            if (columnIndex >= 0 && columnIndex < Columns.Count)
+                Columns[columnIndex].MinimumWidth = Math.Max(Columns[columnIndex].MinimumWidth,
+                    TextRenderer.MeasureText(Columns[columnIndex].HeaderText, Columns[columnIndex].HeaderCell.Style.Font ?? Font).Width + 20);
+        }
+
         // whrep: stock price list: the look of the column headings, the selection colour, and whether the rows load at once
         public Color DockLightBorderColor { get { return GridColor; } set { GridColor = value; } }
         public Color HeadingBackColor1 { get { return ColumnHeadersDefaultCellStyle.BackColor; } set { EnableHeadersVisualStyles = false; ColumnHeadersDefaultCellStyle.BackColor = value; } }
@@ -2871,6 +2988,40 @@ namespace Elsanex
         public void SelectLastRow()
         {
             GoEnd();
+        }
+
+        // whrep: parent goods finder: its column settings, the row chosen, all rows chosen or none, and its print
+        public ColumnPropertiesCollection ColumnData
+        {
+            get { return ColumnProperties; }
+        }
+
+        /// <summary>Marks the current row as the one the user chose.</summary>
+        public void DoUseSelectRow()
+        {
+            if (CurrentRow != null)
+                SelectRow(CurrentRow.Index);
+        }
+
+        /// <summary>Whether every row is selected; set, it selects them all or none.</summary>
+        public bool AllSelected
+        {
+            get { return Rows.Count > 0 && SelectedRows.Count == Rows.Count; }
+            set { if (value) SelectAll(); else ClearSelection(); }
+        }
+
+        /// <summary>Goes to the first row; its index (-1 with none).</summary>
+        public int HomeSelect()
+        {
+            GoFirst();
+            return CurrentRow == null ? -1 : CurrentRow.Index;
+        }
+
+        /// <summary>Prints the grid's rows under the screen's title (preview: in a window first).</summary>
+        public void DoPrinting(bool preview, Form screen)
+        {
+            PreviewHeader = screen.Text;
+            DoPrint(PrintOrientation.Vertical, PageSize.A4, PageMargin.Normal, preview);
         }
 
         // customers of a marketer, agents' report: columns by their names, kept in a screen's template file
@@ -2963,6 +3114,63 @@ namespace Elsanex
             TellsListChanges = true;
         }
 
+        // goods exit slip report: the rows bound, their sums, sort and columns, and the grid as a Janus grid's screen sees it
+        /// <summary>The grid as the screens written for a Janus grid see it.</summary>
+        public GridExView DataGridEX
+        {
+            get { return getGridEx(); }
+        }
+
+        /// <summary>The list the grid shows (through its binding source where it has one).</summary>
+        public System.Collections.IList List
+        {
+            get
+            {
+                var source = DataSource as BindingSource;
+                return (source != null ? source.List : DataSource as System.Collections.IList) ?? new object[0];
+            }
+        }
+
+        /// <summary>Shows the rows of the list and tells the screen they were read (AfterFetch).</summary>
+        public void fetch(object rows, bool isLoad)
+        {
+            DataSource = rows;
+            DoDVListChang(Utilities.EnGridSummaryCall.AfterFetch);
+        }
+
+        /// <summary>Asks the screen for the sums of the rows shown.</summary>
+        public void GetSummaryValue()
+        {
+            DoDVListChang(Utilities.EnGridSummaryCall.CalculateSum);
+        }
+
+        /// <summary>The columns' settings the screen added to the grid.</summary>
+        public List<Utilities.ClsColumnProperties> PublicColumnProperties { get; } = new List<Utilities.ClsColumnProperties>();
+
+        /// <summary>Lays the columns the settings give (each a column's settings or a list of them) in the grid.</summary>
+        public void SetProperties(params object[] properties)
+        {
+            DataGridView grid = this;
+            foreach (var property in properties.SelectMany(p => p is System.Collections.IEnumerable ? ((System.Collections.IEnumerable)p).Cast<object>() : new[] { p }).OfType<Utilities.ClsColumnProperties>())
+                property.SetColumns(ref grid);
+        }
+
+        private string sortString;
+
+        /// <summary>The order of the rows ("Property asc|desc"); setting it sorts the bound list.</summary>
+        public string SortString
+        {
+            get { return sortString; }
+            set
+            {
+                sortString = value;
+                var source = DataSource is BindingSource ? ((BindingSource)DataSource).DataSource : DataSource;
+                var sort = source == null || string.IsNullOrEmpty(value) ? null : source.GetType().GetMethod("Sort", new[] { typeof(string) });
+                if (sort != null)
+                    sort.Invoke(source, new object[] { value });
+            }
+        }
+
         /// <summary>Spreads the width given over the shown columns, each keeping its share.</summary>
         public void ProportionalColumns(double width)
         {
@@ -3025,6 +3233,25 @@ namespace Elsanex
         public GridView View
         {
             get { return new GridView(this); }
+        }
+
+        // machinery stoppage reasons: the header look, changes of the rows' items shown as they happen, and a redraw
+        public DataGridViewCellStyle AxpHeaderStyle
+        {
+            get { return ColumnHeadersDefaultCellStyle; }
+            set { ColumnHeadersDefaultCellStyle = value; EnableHeadersVisualStyles = false; }
+        }
+
+        /// <summary>Whether the grid shows a change of a row's item at once (its list tells of it either way).</summary>
+        public bool AxpMonitorPropertyChanges { get; set; }
+
+        /// <summary>Shows the rows of the bound list again.</summary>
+        public void UpdateGrid()
+        {
+            var manager = CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            Invalidate();
         }
 
         /// <summary>A row of the grid whose cells are read by the name of the item's property.</summary>
@@ -3208,6 +3435,21 @@ namespace Elsanex
         {
             foreach (DataGridViewColumn column in Columns)
                 column.SortMode = programmatic ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+        }
+
+        // SMS pattern list: the text of an empty list, the record of the current row, and the column chooser
+        public string Nu_NoRecord { get; set; }
+
+        /// <summary>The current row's record where it is one a list may delete; null where no row is current.</summary>
+        public DataBaseControlers.BaseClsObject SelectedValue
+        {
+            get { return CurrentRow == null ? null : CurrentRow.DataBoundItem as DataBaseControlers.BaseClsObject; }
+        }
+
+        public void ShowMyColumnChooser()
+        {
+            using (var chooser = new UserControls.frm_Amin8DynamicColumnVisualSetting(null, this))
+                chooser.ShowDialog(FindForm());
         }
     }
 

@@ -847,7 +847,6 @@ namespace Utilities
     public enum EnSMSPatternItemType
     {
         Insert,
-        ToInt32,
         Update,
         Withdraw,
     }
@@ -857,7 +856,6 @@ namespace Utilities
         Afterth,
         Before,
         General,
-        ToInt8,
         non,
     }
 
@@ -1416,7 +1414,6 @@ namespace Utilities
         Delet,
         Edit,
         Setting,
-        ToPersianString,
     }
 
     public enum EnchekSanNo
@@ -1437,6 +1434,8 @@ namespace Utilities
 
     public enum Enum_ButtonType
     {
+        Ok,
+        UnSelectAll,
         End,
         Exit,
         Home,
