@@ -249,11 +249,11 @@ namespace Elsanex
         }
         private void DoHome()
         {
-            SelectFirst(dataGridView1);
+            dataGridView1.MoveFirst();
         }
         private void DoEnd()
         {
-            SelectLast(dataGridView1);
+            dataGridView1.MoveLast();
         }
         private void DoEdit()
         {
@@ -332,7 +332,7 @@ namespace Elsanex
 
             }
             // Runs whether or not the add was canceled.
-            SelectLast(dataGridView1);
+            dataGridView1.MoveLast();
         }
 
         private void DoDelete()

@@ -801,10 +801,20 @@ namespace DataBaseControlers
 
     public partial class clsMessageBoxHolder
     {
+        // shareholders' list: one line of a message, in its colour (the text colour when none is given)
+        public string Message { get; set; }
+        public System.Drawing.Color Color { get; set; }
+
+        public clsMessageBoxHolder(string message) : this(message, System.Drawing.SystemColors.ControlText) { }
+        public clsMessageBoxHolder(string message, System.Drawing.Color color) { Message = message; Color = color; }
     }
 
     public partial class clsMessageBoxHolders
     {
+        // shareholders' list: the lines a message box shows, in order
+        public System.Collections.Generic.List<clsMessageBoxHolder> Holders { get; } = new System.Collections.Generic.List<clsMessageBoxHolder>();
+
+        public clsMessageBoxHolders(params clsMessageBoxHolder[] holders) { Holders.AddRange(holders); }
     }
 
     public partial class clsMojoodySetrresh

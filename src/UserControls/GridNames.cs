@@ -3457,6 +3457,13 @@ namespace Elsanex
             using (var chooser = new UserControls.frm_Amin8DynamicColumnVisualSetting(null, this))
                 chooser.ShowDialog(FindForm());
         }
+
+        // parent goods finder: a bound grid has as many rows as its list, so setting the count then changes nothing
+        public new int RowCount
+        {
+            get { return base.RowCount; }
+            set { if (DataSource == null) base.RowCount = value; }
+        }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>

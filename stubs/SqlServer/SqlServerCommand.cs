@@ -42,6 +42,7 @@ namespace Stubs.SqlServer
             var c = new SqliteCommand(sql.Length == 0 ? "SELECT NULL WHERE 0" : sql, con.Inner);
             if (DbTransaction is SqlServerTransaction tx) c.Transaction = tx.Inner;
             c.CommandTimeout = CommandTimeout;
+            TSqlFunctions.Running = c;
             foreach (var p in parameters.Items)
                 c.Parameters.Add(new SqliteParameter(string.IsNullOrEmpty(p.ParameterName) ? null : Prefixed(p.ParameterName), Store(p.Value)));
             return c;

@@ -279,5 +279,30 @@ namespace Stubs.SqlServer
         {
             public override object Invoke(object[] a) => ConvertTo(a[0].ToString(), a[1], a.Length > 2 && !(a[2] is DBNull) ? Convert.ToInt32(a[2], Inv) : 0);
         }
+
+        /// <summary>The SQLite command being run on this thread: the database functions below read its tables.</summary>
+        [ThreadStatic] internal static SqliteCommand Running;
+
+        /// <summary>
+        /// The database's function dbo.fnAinKalaDar_kala_be_komakSadra(code): the goods item whose manufacturing
+        /// formula holds the given goods item (a formula line makes CodeCala_a of CodeCala_b), the default
+        /// formula's first; 0, which no goods item has, when no formula uses it.
+        /// </summary>
+        [SqliteFunction(Name = "fnAinKalaDar_kala_be_komakSadra", Arguments = 1, FuncType = FunctionType.Scalar)]
+        sealed class ParentGoods : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                if (a[0] is DBNull || Running == null) return 0L;
+                using (var c = new SqliteCommand("SELECT s.CodeCala_a FROM SubAdvancedManufactoringFormula s LEFT JOIN AdvancedManufactoringFormula f ON f.CodeFormul = s.CodeFormul " +
+                    "WHERE s.CodeCala_b = @code AND s.CodeCala_a <> @code ORDER BY COALESCE(f.DefaultFormul, 0) DESC, s.CodeFormul, s.ID LIMIT 1", Running.Connection))
+                {
+                    c.Transaction = Running.Transaction;
+                    c.Parameters.Add(new SqliteParameter("@code", Convert.ToInt64(a[0], Inv)));
+                    var r = c.ExecuteScalar();
+                    return r == null || r is DBNull ? 0L : Convert.ToInt64(r, Inv);
+                }
+            }
+        }
     }
 }
