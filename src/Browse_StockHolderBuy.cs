@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DataBaseControlers;
 using Utilities;
 using System.Linq.Expressions;
+using BubbleButton = Elsanex.Amin8BubbleBarButton;
 
 namespace Elsanex
 {
@@ -131,7 +132,7 @@ namespace Elsanex
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Size = new System.Drawing.Size(823, 56);
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
-            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ButtonClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
             // bubbleBarTab1
             // 
@@ -333,6 +334,8 @@ namespace Elsanex
             // Keeps only the rows whose ID_Setrr equals the current ESetrr. The empty list created
             // just above is replaced here.
             ListViewStockHolderBuy = ViewStockHolderBuy.ViwStockHolderBuy_Fetch(Utilities.AccessStockHolderBuy.Barcode, ID_StockHolder, EStockHolderBuy).Where(p => p.ID_Setrr == ESetrr).ToList();
+            foreach (var row in ListViewStockHolderBuy) BListViewStockHolderBuy.Add(row);
+            ds.DataSource = BListViewStockHolderBuy;
             
 
             // This form's language set must be loaded before the captions below are read from

@@ -153,11 +153,9 @@ namespace DataBaseControlers
         public static string CurrentYear_CodeFix { get; set; }
     }
 
-    public partial class gleListBond_SatandardTableStyle
+    /// <summary>The standard table style of a list screen's grid.</summary>
+    public partial class gleListBond_SatandardTableStyle : Elsanex.Amin8GridTableStyle
     {
-        public string GridColumnStyles { get; set; }
-        public System.Collections.ArrayList ListeCollone { get; set; }
-        public string MappingName { get; set; }
     }
 
     public partial class hesabsaghfetebarmoshtarak

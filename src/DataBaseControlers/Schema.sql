@@ -2287,3 +2287,14 @@ CREATE TABLE [dbo].[balancetypeprice] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVA
 GO
 CREATE TABLE [dbo].[balancetypekala] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
 GO
+-- shareholders' purchases
+CREATE TABLE [dbo].[stockholderbuy] (
+    [RecIndex] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ID_StockHolder] INT NOT NULL DEFAULT 0,
+    [ID_Setrr] INT NOT NULL DEFAULT 0,
+    [NameGood] NVARCHAR(200) NULL,
+    [CodeFarsiLetter] NVARCHAR(50) NULL,
+    [UnitNumber] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [PriceBuy] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO

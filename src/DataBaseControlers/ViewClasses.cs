@@ -291,8 +291,6 @@ namespace DataBaseControlers
 
     public partial class ViewStockHolderBuy
     {
-        public string NameGood { get; set; }
-        public int RecIndex { get; set; }
     }
 
     public partial class ViewSubCode

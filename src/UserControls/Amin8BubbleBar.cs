@@ -688,6 +688,13 @@ namespace Elsanex
         // credit standing of accounts
         /// <summary>The bar whose button opened this one as its submenu.</summary>
         public Amin8BubbleBar ParentMenuBubble { get; set; }
+
+        // shareholders' purchases
+        /// <summary>What the bar shows at its bottom centre (nothing by default).</summary>
+        public object BottomCenter { get; set; }
+
+        /// <summary>The print-preview button, where a screen puts one on the bar; a screen previews only when the bar holds it.</summary>
+        public BubbleButton OutlookBarBubbleButtonPrintPreView { get; set; }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>
@@ -825,12 +832,31 @@ namespace Elsanex
 
         public Font SymbolFont { get; set; }
 
+        /// <summary>A bar button with its caption and image, tagged with the command it stands for
+        /// (read back from the bar's ButtonClick); setrr is the use of the screen the command acts in.</summary>
+        public Amin8BubbleBarButton(string caption, Image image, MenuKey key, Utilities.EnSetrr? setrr = null)
+        {
+            Name = caption;
+            Text = caption;
+            Tooltip = caption;
+            Image = image;
+            Tag = key;
+            Setrr = setrr;
+        }
+
+        public Utilities.EnSetrr? Setrr { get; set; }
+
     }
 
     /// <summary>The standard buttons of a screen's bar, as GetButton names them.</summary>
     public enum Amin8BubbleButtons
     {
         None, Ok, Point, Exit, Print, PrintPreview, Home, End, Sort, Search, Select, SelectAll
+    }
+    /// <summary>The commands of a screen's bar, as its buttons carry them in Tag.</summary>
+    public enum MenuKey
+    {
+        New, Edit, Delete, Sort, Search, Print, Exit
     }
     /// <summary>The operations a screen puts its bar in.</summary>
     public enum BubbleBarOperations

@@ -5655,6 +5655,38 @@ namespace Elsanex
         protected void EvaluateControl_Enter_LookUp(Control screen)
         {
         }
+
+        // shareholders' purchases
+        /// <summary>The screen's caption on its tab in the main window.</summary>
+        public string TabText { get; set; }
+
+        /// <summary>The use the screen was opened for, as its caller gave it (ESetrr is settled from it).</summary>
+        protected EnSetrr existSetrr;
+
+        /// <summary>Keys a screen holds back to send before it opens a dialog.</summary>
+        protected List<SendKeys_Class> ListSendKey = new List<SendKeys_Class>();
+
+        /// <summary>The caption of the screen's messages: its title.</summary>
+        protected string SetMessage => Text;
+
+        /// <summary>Shows an error with the screen's caption; code is the message's number, shown after it.</summary>
+        protected void ShowMessage(Exception error, string caption, string code)
+        {
+            UserControls.UCMessageBox.Show(error.Message + " (" + code + ")", caption, MessageBoxButtons.OK);
+        }
+    }
+
+    /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>
+    public class SendKeys_Class
+    {
+        public SendKeys_Class(string keys) { Keys = keys; }
+
+        public string Keys { get; }
+
+        public void SendKey_Table()
+        {
+            if (!string.IsNullOrEmpty(Keys)) SendKeys.SendWait(Keys);
+        }
     }
 
     /// <summary>A list's print settings: the copies printed, the folder the reports are mailed from, and its screen.</summary>

@@ -3457,6 +3457,34 @@ namespace Elsanex
             using (var chooser = new UserControls.frm_Amin8DynamicColumnVisualSetting(null, this))
                 chooser.ShowDialog(FindForm());
         }
+
+        // shareholders' purchases
+        /// <summary>The grid's table style: setting it makes one column per column style, showing the property that
+        /// the style's list entry of the same place names.</summary>
+        public Amin8GridTableStyle GridAmin8TableStyle
+        {
+            get { return gridAmin8TableStyle; }
+            set
+            {
+                gridAmin8TableStyle = value;
+                AutoGenerateColumns = false;
+                Columns.Clear();
+                for (int i = 0; i < value.GridColumnStyles.Count; i++)
+                {
+                    var style = value.GridColumnStyles[i];
+                    var entry = value.ListeCollone != null && i < value.ListeCollone.Count ? value.ListeCollone[i] as ColonListe : null;
+                    if (entry != null) { style.Name = entry.MappingName; style.DataPropertyName = entry.MappingName; }
+                    Columns.Add(style.MakeColumn());
+                }
+            }
+        }
+        private Amin8GridTableStyle gridAmin8TableStyle;
+
+        /// <summary>Opens the sort on the grid's rows.</summary>
+        public void SelectSort() { DoSort(); }
+
+        /// <summary>Opens the search on the grid's rows.</summary>
+        public void SelectSearch() { DoSearch(); }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>

@@ -453,12 +453,18 @@ namespace Utilities
 
         /// <summary>Numeric cells: the width fits <paramref name="digits"/> digits with thousands separators,
         /// shown with separators and aligned as given.</summary>
-        public void SetColumnPropertyNumeric(int digits, int precision, ContentAlignment align)
+        /// <returns>A copy of the settings as they now stand (its own cell style, no grid column yet), so that one
+        /// column's settings may give several column styles.</returns>
+        public ClsColumnProperties SetColumnPropertyNumeric(int digits, int precision, ContentAlignment align)
         {
             Width = AproxTextWidth(new string('0', digits + digits / 3));
             Format = "#,0";
             Alignment = (DataGridViewContentAlignment)(int)align;
             DefaultCellStyle.Alignment = Alignment;
+            var copy = (ClsColumnProperties)MemberwiseClone();
+            copy.column = null;
+            copy.cellStyle = new DataGridViewCellStyle(DefaultCellStyle);
+            return copy;
         }
 
         public EnColumnId Id { get; private set; }
@@ -858,6 +864,13 @@ namespace Utilities
         public DataGridViewTextBoxColumn DataGridViewTextBoxColumn
         {
             get { return Column as DataGridViewTextBoxColumn; }
+        }
+
+        /// <summary>(caption, wrapping, width, alignment, read only, sort mode, visible, frozen).</summary>
+        public ClsColumnProperties(string headerText, AmiWrtCol wrap, int width, DataGridViewContentAlignment align, bool readOnly,
+            DataGridViewColumnSortMode sortMode, bool visible, bool frozen)
+        {
+            HeaderText = headerText; Width = width; Alignment = align; ReadOnly = readOnly; Visible = visible; Frozen = frozen;
         }
     }
 

@@ -1079,6 +1079,7 @@ namespace Utilities
     public enum EnStockHolderBuy
     {
         Pharmacy,
+        Buys,
     }
 
     public enum EnStockHolderTypeBlock

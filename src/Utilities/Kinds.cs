@@ -352,6 +352,12 @@ namespace Utilities
 
     public enum AmiSortFlag { AlphabeticShingle }
 
+    /// <summary>How a column's text wraps.</summary>
+    public enum AmiWrtCol { NONE }
+
+    /// <summary>How a shareholder's purchases are looked up.</summary>
+    public enum AccessStockHolderBuy { Barcode }
+
     /// <summary>How a report column shows its values, and the summaries a grid computes over a column.</summary>
     public enum ColumnFormat { date, numbrt, currency, currencyWithNoDecimals, Avg, Max, Min, Sum }
 

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class b2Tests
+    {
+        static IEnumerable<Control> All(Control c) { foreach (Control d in c.Controls) { yield return d; foreach (var e in All(d)) yield return e; } }
+
+        /// <summary>Closes every message box shown and keeps its text, until disposed.</summary>
+        static Timer AnswerMessages(List<string> texts)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add(box.Text);
+                    box.DialogResult = DialogResult.OK;
+                    if (box.Visible) box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ShareholderPurchasesAreListedAddedAndAPurchaseWithoutGoodsIsRefused()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.stockholderbuy");
+                var table = db.GetTable<ViewStockHolderBuy>();
+                table.InsertOnSubmit(new ViewStockHolderBuy { ID_StockHolder = 5, ID_Setrr = default(EnSetrr), NameGood = "سهم الف", CodeFarsiLetter = "الف", UnitNumber = 3, PriceBuy = 12000 });
+                table.InsertOnSubmit(new ViewStockHolderBuy { ID_StockHolder = 5, ID_Setrr = EnSetrr.Buys, NameGood = "سهم ب", CodeFarsiLetter = "ب", UnitNumber = 1, PriceBuy = 5000 });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "خریدهای سهامداران").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_StockHolderBuy>().Last();
+                var grid = All(screen).OfType<NewAmin8DataGridView>().Single();
+                // Only the purchase entered in the screen's own use is listed, with its letter code, quantity and price.
+                Assert.Equal(new[] { "CodeFarsiLetter", "UnitNumber", "PriceBuy" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+                Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("الف", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(12000m, grid.Rows[0].Cells[2].Value);
+
+                var list = (Amin8BindingList<ViewStockHolderBuy>)((BindingSource)grid.DataSource).DataSource;
+                var messages = new List<string>();
+                using (AnswerMessages(messages))
+                using (var dialog = new Browse_StockHolderBuy_Edit(screen.ESetrr, EnStockHolderBuy.Buys, FormState.Add, list, 0))
+                {
+                    dialog.Controls.Find("txtUnitNumber", true).Single().Text = "2";
+                    dialog.Controls.Find("txtPriceBuy", true).Single().Text = "7000";
+                    Assert.False(dialog.DoSave());
+                    Assert.Single(messages);
+                    dialog.Controls.Find("txtNameGood", true).Single().Text = "سهم ج";
+                    Assert.True(dialog.DoSave());
+                    Assert.Equal(2, list.Count);
+                    Assert.Equal(new List<int> { list[1].RecIndex }, dialog.RecIndexBuy);
+                }
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var saved = db.GetTable<ViewStockHolderBuy>().Single(p => p.NameGood == "سهم ج");
+                    Assert.Equal(5, saved.ID_StockHolder);
+                    Assert.Equal(7000m, saved.PriceBuy);
+                }
+            }
+        }
+    }
+}
