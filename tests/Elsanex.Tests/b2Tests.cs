@@ -76,5 +76,34 @@ namespace Elsanex.Tests
                 }
             }
         }
+            [Fact]
+        public void EditedPurchaseIsSavedInPlaceAndDeletedPurchaseLeavesTheListAndTheTable()
+        {
+            var row = new ViewStockHolderBuy { ID_StockHolder = 9, NameGood = "سهم د", UnitNumber = 2, PriceBuy = 4000 };
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.stockholderbuy");
+                db.GetTable<ViewStockHolderBuy>().InsertOnSubmit(row);
+                db.SubmitChanges();
+            }
+            var list = new Amin8BindingList<ViewStockHolderBuy>(new[] { row });
+            using (var dialog = new Browse_StockHolderBuy_Edit(default(EnSetrr), EnStockHolderBuy.Buys, FormState.Edit, list, 0))
+            {
+                dialog.Controls.Find("txtPriceBuy", true).Single().Text = "4500";
+                Assert.True(dialog.DoSave());
+            }
+            Assert.Equal(4500m, list[0].PriceBuy);
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(4500m, db.GetTable<ViewStockHolderBuy>().Single().PriceBuy);
+
+            using (var dialog = new Browse_StockHolderBuy_Edit(default(EnSetrr), EnStockHolderBuy.Buys, FormState.Delete, list, 0))
+            {
+                Assert.True(dialog.DoSave());
+                Assert.Equal(-1, dialog.curIndex);
+            }
+            Assert.Empty(list);
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(0, db.GetTable<ViewStockHolderBuy>().Count());
+        }
     }
 }
