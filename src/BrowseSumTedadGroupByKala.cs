@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
 using System.Data.Linq;
+using Utilities;
 
 namespace Elsanex
 {
@@ -476,12 +477,12 @@ namespace Elsanex
                 // order with the current filter.
                 ds.Tables.Add(dv.ToTable());
 
-                ReportViewerForm f = new ReportViewerForm(eSetrr, currentUsers, "Reports.rpBrowseSumTedadGroupByKala.rdlc", "DataSet1", ds.Tables[0],
+                ReportViewerForm f = new ReportViewerForm(eSetrr.Setrr, currentUsers, "Reports.rpBrowseSumTedadGroupByKala.rdlc", "DataSet1", ds.Tables[0],
                                                 "گزارش " + this.Text, true);
                 
                 f.AddParameter("TedadReportParam", "1");
 
-                f.AddParameter("UserNameParam", currentUsers.FName + " " + currentUsers.LName);
+                f.AddParameter("UserNameParam", currentUsers.Name + " " + currentUsers.Family);
                 f.AddParameter("TitleReportParam", MyObject.txtTitleGroup);
 
                 f.AddParameter("AzTarikhParam", AzTarikh);
@@ -502,7 +503,7 @@ namespace Elsanex
                     f.AddParameter("ImageParam", MyObject.txtPathImage);
                     // The image path is converted by MakeNetPath before the existence check, so
                     // the check is made on the converted path.
-                    MyObject.txtPathImage = Elsanex.GlobalSubs.MakeNetPath(MyObject.txtPathImage);
+                    MyObject.txtPathImage = Utilities.GlobalSubs.MakeNetPath(MyObject.txtPathImage);
                     if (System.IO.File.Exists(MyObject.txtPathImage))
                     {
                         // DefaultImageParam "0" means the file's image is used. "1" selects the

@@ -2287,3 +2287,26 @@ CREATE TABLE [dbo].[balancetypeprice] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVA
 GO
 CREATE TABLE [dbo].[balancetypekala] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
 GO
+-- sales and purchase: the goods lines of the invoices with their accounts (summary of quantities per goods)
+CREATE TABLE [dbo].[ViewSumTedadGroupByKala] (
+    [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ForushOrKharid] NVARCHAR(20) NULL,
+    [Tarikh] NVARCHAR(10) NULL,
+    [CodeGorouhKala] INT NOT NULL DEFAULT 0,
+    [CodeAnbar] INT NOT NULL DEFAULT 0,
+    [SynehKar] INT NOT NULL DEFAULT 0,
+    [CodeHesab] BIGINT NOT NULL DEFAULT 0,
+    [NameHesab] NVARCHAR(200) NULL,
+    [Address] NVARCHAR(400) NULL,
+    [Telephone] NVARCHAR(50) NULL,
+    [Fax] NVARCHAR(50) NULL,
+    [Cellular] NVARCHAR(50) NULL,
+    [ShowByCode] NVARCHAR(50) NULL,
+    [Code] INT NOT NULL DEFAULT 0,
+    [Name] NVARCHAR(200) NULL,
+    [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Ghatee] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Tanzil] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Asli] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO

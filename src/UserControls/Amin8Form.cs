@@ -1531,6 +1531,20 @@ namespace Elsanex
             {
                 report.ToPlainReport().Print(printerName);
             }
+
+            // g2: the summary of quantities per goods: the common look of a list screen's grid: 0 read only, with no
+            // new or deleted rows; 2 whole rows selected
+            public void SetGridCommon(DataGridView grid, int kind)
+            {
+                if (kind == 0)
+                {
+                    grid.ReadOnly = true;
+                    grid.AllowUserToAddRows = false;
+                    grid.AllowUserToDeleteRows = false;
+                }
+                else if (kind == 2)
+                    grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            }
         }
 
         /// <summary>Raised with a message's text as sender; EventMessageBox shows it over the screen.</summary>

@@ -99,6 +99,23 @@ namespace UserControls
         public int TabNumber { get; set; }
         public int StartColSpan { get; set; }
         public int CountDecimal { get; set; }
+
+        // g2: the summary of quantities per goods: each label of the panel whose Tag names a column of the grid shows
+        // the sum of that column over the grid's visible rows
+        public void FindSumFromGridUran(DataGridView grid)
+        {
+            foreach (Control label in Controls)
+            {
+                string name = label.Tag as string;
+                if (string.IsNullOrEmpty(name) || !grid.Columns.Contains(name))
+                    continue;
+                decimal sum = 0;
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (row.Visible && !row.IsNewRow && row.Cells[name].Value != null && row.Cells[name].Value != DBNull.Value)
+                        sum += Convert.ToDecimal(row.Cells[name].Value);
+                label.Text = Utilities.GlobalSubs.Comma(sum.ToString());
+            }
+        }
     }
 
     public delegate void LocalGotFocusEventHandler(object sender, GetFocusEventArgs e);

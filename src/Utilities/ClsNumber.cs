@@ -97,6 +97,9 @@ namespace Utilities
         {
             dic = HotKeyDic;
         }
+
+        // g2: the summary of quantities per goods: the path of a picture as the report reads it (none: empty)
+        public static string MakeNetPath(string path) => string.IsNullOrWhiteSpace(path) ? "" : path.Trim();
     }
 
     public static class CommaAdder
