@@ -12,7 +12,7 @@ namespace Elsanex
 
         private static DataGridViewTextBoxColumn Column(string name, string caption, bool visible, string format = "")
         {
-            var column = new DataGridViewTextBoxColumn { Name = name, HeaderText = caption, Visible = visible, ReadOnly = true };
+            var column = new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = caption, Visible = visible, ReadOnly = true };
             column.DefaultCellStyle.Format = format;
             return column;
         }

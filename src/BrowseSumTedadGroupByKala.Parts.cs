@@ -8,7 +8,14 @@ namespace Elsanex
     // the moves of the arrow keys.
     public partial class BrowseSumTedadGroupByKala
     {
-        private BrowseSumTedadGroupByKalaBO MyObject = new BrowseSumTedadGroupByKalaBO();
+        private BrowseSumTedadGroupByKalaBO myObject;
+
+        /// <summary>The screen's business object, fetched for the screen's filters when it is first read.</summary>
+        private BrowseSumTedadGroupByKalaBO MyObject
+        {
+            get { return myObject ?? (myObject = new BrowseSumTedadGroupByKalaDAL(ForushOrKharid, AzTarikh, TaTarikh, CodeGorouhKala, codeAnbar, SynehKar).fetch()); }
+            set { myObject = value; }
+        }
         private BindingSource bindingSource1;
         /// <summary>The account of the current row, as the detail and the search read it.</summary>
         private int id;

@@ -89,6 +89,10 @@ namespace Elsanex
             });
             AddScreen(mnuBuySale, "مانده فروش", () => new Browse_MandehForoush(EnSetrr.Browse, Program.User, Program.User.StartDate, Program.User.EndDate, 0, "",
                 new System.Data.DataTable(), new List<DataBaseControlers.user> { Program.User }, default(EnFactorStatus), "", new List<long>(), new List<long>(), new List<long>()));
+            AddScreen(mnuBuySale, "خلاصه تعداد فروش به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Forush", Program.User.StartDate,
+                Program.User.EndDate, 0, "فروش", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
+            AddScreen(mnuBuySale, "خلاصه تعداد خرید به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Kharid", Program.User.StartDate,
+                Program.User.EndDate, 0, "خرید", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
         }
 
         /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with
