@@ -46,6 +46,8 @@ namespace Elsanex
                 Column("SumOfTanzilGroupByKala", "تنزیل", true, "#,0"), Column("SumOfAsliGroupByKala", "مبلغ اصلی", true, "#,0"),
                 Column("NotShow", "", false) });
             this.dataGridView1.DataSourceChanged += new System.EventHandler(this.dataGridView1_DataSourceChanged);
+            // a double click on a row opens the detail of that row's account
+            this.dataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) SetGridSize(); };
 
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.Text = "شرح :";
@@ -56,6 +58,9 @@ namespace Elsanex
             this.tableLayoutPanel1.Dock = DockStyle.Top;
             this.tableLayoutPanel1.Height = 30;
             this.tableLayoutPanel1.ColumnCount = 3;
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 60));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 140));
             this.tableLayoutPanel1.Controls.Add(this.lblSearch, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.txtSharh, 1, 0);
             this.chkShowPic.Name = "chkShowPic";

@@ -49,6 +49,23 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "101:8", "102:1" }, rows);
                 Assert.Equal("9", screen.Controls.Find("labSumTedad", true).Single().Text);
                 Assert.Equal("18", screen.Controls.Find("labSumGatee", true).Single().Text);
+
+                // the detail of the current row's account: its two sale lines of the period
+                grid.CurrentCell = grid.Rows[0].Cells["Name"];
+                int[] detail = null;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<BrowseSumGroupByKalaAndItsDetails>().FirstOrDefault();
+                    if (f == null)
+                        return;
+                    timer.Stop();
+                    detail = ((DataGridView)f.Controls.Find("dataGridView1", true).Single()).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["Tedad"].Value)).ToArray();
+                    f.Close();
+                };
+                timer.Start();
+                screen.GetType().GetMethod("SetGridSize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(new[] { 3, 5 }, detail);
             }
             finally
             {
