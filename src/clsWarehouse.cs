@@ -41,11 +41,18 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void KartRyaliAnbar(Utilities.EnSetrr pESetrr, user pCurrentUsers, string TaTarikh = "", string NameCala = "", decimal Code_Cala = 0)
         {
+            // every warehouse up to TaTarikh (today when none), for the goods named (-20: every goods)
+            var card = new Menu__Warehouse.F_ReportWarehouse.Browse_KartRyaliKala(string.IsNullOrEmpty(TaTarikh) ? PersianDate.TodayString : TaTarikh,
+                Code_Cala == 0 ? -20 : (int)Code_Cala, NameCala, -20, "", 0, "", new System.Collections.Generic.List<long>(),
+                new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), pCurrentUsers, pESetrr);
+            card.DayCount = 0;
+            Global.gMainForm.OpenScreen(card);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void KartRyaliKala(Utilities.EnSetrr pESetrr, user pCurrentUsers)
         {
+            KartRyaliAnbar(pESetrr, pCurrentUsers);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

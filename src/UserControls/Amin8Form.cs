@@ -5655,6 +5655,12 @@ namespace Elsanex
         protected void EvaluateControl_Enter_LookUp(Control screen)
         {
         }
+
+        // w3: item value card: the folder a report's text files are written to (the user's program data folder)
+        protected static string BaseAppPath
+        {
+            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
+        }
     }
 
     /// <summary>A list's print settings: the copies printed, the folder the reports are mailed from, and its screen.</summary>

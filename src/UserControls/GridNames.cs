@@ -3457,6 +3457,9 @@ namespace Elsanex
             using (var chooser = new UserControls.frm_Amin8DynamicColumnVisualSetting(null, this))
                 chooser.ShowDialog(FindForm());
         }
+
+        // w3: item value card: what a search dialog searches in (the grid itself, over its bound rows)
+        public DataGridView SearchMethodObject { get { return this; } }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>

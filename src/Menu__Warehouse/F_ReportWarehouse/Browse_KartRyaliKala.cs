@@ -4,6 +4,7 @@ using DataBaseControlers.Enums;
 using Utilities;
 using DataBaseControlers.Define;
 using Elsanex.Report;
+using FileHelpers;
 using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
@@ -26,9 +27,9 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
         Amin8BindingList<DataBaseControlers.Class.F_Factor.View.clsViewKartRyaliKala> AlistView;
         DataBaseControlers.Class.F_Factor.View.clsViewKartRyaliKala Vi;
         Utilities.ClsColumnProperties
-           Col_code_cala
-           , Col_name_cala
-           ,Col_RowIndex;
+           Col_code_cala = new ClsColumnProperties("code_cala", 120, "کد کالا")
+           , Col_name_cala = new ClsColumnProperties("name_cala", 250, "نام کالا")
+           ,Col_RowIndex = new ClsColumnProperties("RowIndex", 60, "ردیف");
 
         private string TaTarikh;
         private int Code_Cala;
@@ -618,6 +619,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_KartRyaliKala";
+            this.Load += (s, e) => this.Fetch();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
             this.tableLayoutPanel1.ResumeLayout(false);
             this.gpMain.ResumeLayout(false);

@@ -51,32 +51,6 @@ namespace DataBaseControlers.Class.F_Factor.View
         public decimal F_Factor_S9_Sum { get; set; }
     }
 
-    public partial class clsViewKartRyaliKala
-    {
-        public string code_cala { get; set; }
-        public string FactorShomareh { get; set; }
-        public int IndexOverbar { get; set; }
-        public int? InitAnbar { get; set; }
-        public string InitCost { get; set; }
-        public int InitCount { get; set; }
-        public int? InpCount { get; set; }
-        public decimal? InpPrace { get; set; }
-        public string KarwardShomareh { get; set; }
-        public string name_cala { get; set; }
-        public string Name_Factor_Searshi { get; set; }
-        public string NamevahedAsli { get; set; }
-        public string NamevahedFari { get; set; }
-        public decimal? NewForoshAmount { get; set; }
-        public bool NotActive { get; set; }
-        public int? OutCount { get; set; }
-        public decimal? OutPrace { get; set; }
-        public int RowIndex { get; set; }
-        public string Shomareh_Factor { get; set; }
-        public string Shomareh_Sanad { get; set; }
-        public static string VSortMethod { get; set; }
-        public int Total { get; set; }
-    }
-
     public partial class clsViewRelationPersonalHesab
     {
     }

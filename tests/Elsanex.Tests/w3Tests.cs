@@ -1,0 +1,49 @@
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using DataBaseControlers.Class.F_Factor.View;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Warehouse value reports (J58): the item value card opened from the main window's menu.</summary>
+    [Collection("Database")]
+    public class w3Tests
+    {
+        public w3Tests(DatabaseFixture database)
+        {
+        }
+
+        [Fact]
+        public void ItemValueCardShowsEachGoodsBalanceUpToTodayAndDropsEmptyOnes()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 9581, NameKala = "پیچ", PriceForush = 100 }, new Kala { idKala = 9582, NameKala = "مهره", PriceForush = 7 } });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9581, Tarikh = "1300/01/01", Input = 10, Output = 4 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9581, Tarikh = "1499/12/29", Input = 50 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9582, Tarikh = "1300/01/01", Input = 5, Output = 5 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارت ریالی کالا").PerformClick();
+                Application.DoEvents();
+                var screen = Global.gMainForm.MdiChildren.OfType<Menu__Warehouse.F_ReportWarehouse.Browse_KartRyaliKala>().Single();
+                var grid = screen.Controls.Find("newAmin8DataGridView1", true).OfType<DataGridView>().Single();
+                var mine = grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewKartRyaliKala)r.DataBoundItem)
+                    .Where(r => r.code_cala == "9581" || r.code_cala == "9582").ToList();
+                Assert.Equal(new[] { "9581" }, mine.Select(r => r.code_cala));
+                Assert.Equal(new int?[] { 10, 4 }, new[] { mine[0].InpCount, mine[0].OutCount });
+                Assert.Equal(6, mine[0].Total);
+                Assert.Equal(100m, mine[0].NewForoshAmount);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
