@@ -29,9 +29,12 @@ namespace Elsanex
             SelectedSlot = slot;
         }
 
-        /// <summary>The value kept under the name: the default given, as nothing keeps values on the picker.</summary>
+        /// <summary>The value kept under the name: the default given (as the kind for enum1), as nothing keeps values on the picker.</summary>
         public object GetData(ValueEnum name, object defaultValue)
         {
+            // enum1 keeps the report's kind (an EnSetrr), whatever number it is handed as
+            if (name == ValueEnum.enum1 && defaultValue != null && !(defaultValue is global::Utilities.EnSetrr))
+                return System.Enum.ToObject(typeof(global::Utilities.EnSetrr), defaultValue);
             return defaultValue;
         }
 

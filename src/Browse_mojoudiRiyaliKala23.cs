@@ -28,7 +28,7 @@ using ServiceControlers;
 
 namespace Elsanex
 {
-    public class Browse_mojoudiRiyaliKala23 : Amin8Form
+    public partial class Browse_mojoudiRiyaliKala23 : Amin8Form
     {
         public UserControls.UCLabel labsearch;
 
@@ -712,6 +712,7 @@ namespace Elsanex
             // 
             this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1.Name = "dataGridView1";
+            AddStockColumns(this.dataGridView1);
             this.dataGridView1.DataSourceChanged += new System.EventHandler(this.dataGridView1_DataSourceChanged);
             // 
             // labsearch
@@ -790,6 +791,7 @@ namespace Elsanex
             // bubbleBarTab1
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            AddBarButtons(this.bubbleBarTab1);
             // 
             // Browse_mojoudiRiyaliKala23
             // 

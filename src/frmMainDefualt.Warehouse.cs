@@ -30,6 +30,8 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "کالاهای دارای ویژگی", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttribute(EnSetrr.GoodsAttribute, Program.User));
             AddScreen(mnuWarehouse, "موجودی ریالی کالا", () => new Browse_mojoudiRiyaliKala(Program.User, EnSetrr.Show, "موجودی ریالی کالا", TypeMojoudiRiyali.Kala1, 0, "", 0, "", "",
                 0, "", PersianDate.TodayString, new clsMojodi(), new Amin8LevelAfloat()));
+            AddScreen(mnuWarehouse, "موجودی ریالی ریز کالا", () => new Browse_mojoudiRiyaliKala23("موجودی ریالی ریز کالا", Program.User, EnSetrr.rizrizi, 0, "", 0, "", 0, "",
+                PersianDate.TodayString, PersianDate.TodayString, new clsMojodi(), new Amin8LevelAfloat()));
             AddScreen(mnuWarehouse, "کارت ریالی کالا", () => { new clsWarehouse().KartRyaliKala(EnSetrr.Show, Program.User); return null; });
             AddScreen(mnuWarehouse, "موجودی تفصیلی کالا", () => { new clsAli().MojoudiAdvanceBRiz(EnSetrr.Show, Program.User); return null; });
             // a line of the latest manufacturing formula: its goods item made of the first other goods item

@@ -878,9 +878,9 @@ namespace DataBaseControlers
 
     public partial class clsPic
     {
-        public static string ArrowRight32 { get; set; }
-        public static string Exit32 { get; set; }
-        public static string PayPrint32 { get; set; }
+        public static System.Drawing.Image ArrowRight32 { get; set; }
+        public static System.Drawing.Image Exit32 { get; set; }
+        public static System.Drawing.Image PayPrint32 { get; set; }
     }
 
     public partial class clsPrint

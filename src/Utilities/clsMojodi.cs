@@ -122,5 +122,43 @@ namespace Utilities
                     .OrderBy(r => r.Anbar_Code).ThenBy(r => r.Code_Kala).ToList();
             }
         }
+
+        // w3: detailed monetary stock: the stock value per goods at a date, and what its print is made of
+        /// <summary>The goods' stock value rows atfetch made (table 0: one row a goods).</summary>
+        public System.Data.DataSet SibViewKala { get; private set; }
+        /// <summary>What the print of the stock value asks for: its report pack and rows, and who asks.</summary>
+        public MojodiReportServer SibServer { get; } = new MojodiReportServer();
+        public MojodiReportUser SibUser { get; } = new MojodiReportUser();
+
+        /// <summary>Fills SibViewKala: per goods (of the group and goods named; empty names: all), the stock in the
+        /// warehouse (0: all) up to darTarikh, its fee (the goods' sale price) and amount. False when nothing is found.</summary>
+        public bool atfetch(EnSetrr kind, int codeAnbar, string nameGorouhKala, string nameKala2, string darTarikh, string darTarikhLastPrice)
+        {
+            var t = new System.Data.DataTable("Mojoudi");
+            foreach (var c in new[] { "code", "id_Kala", "Moien", "Gorouh", "Naam_Kala", "Vahed", "FildLekiPishKharj", "FildPishKharj", "FildLekiLast", "FildLast", "FeeFarp", "Fee", "Mablagh" })
+                t.Columns.Add(c, c == "code" || c == "id_Kala" ? typeof(int) : c == "FildPishKharj" || c == "FildLast" || c == "Fee" || c == "Mablagh" ? typeof(decimal) : typeof(string));
+            t.Columns.Add("clmSel", typeof(bool));
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var kalas = db.Kalas.ToList().ToDictionary(k => k.idKala);
+                var groups = db.GorouheKalas.ToList().ToDictionary(g => g.idGorouheKala, g => g.NameGorouheKala);
+                var moves = db.Mojoudis.Where(m => codeAnbar == 0 || m.Anbar_Code == codeAnbar).ToList()
+                    .Where(m => string.IsNullOrEmpty(darTarikh) || string.CompareOrdinal(m.Tarikh ?? "", darTarikh) <= 0);
+                int i = 0;
+                foreach (var g in moves.GroupBy(m => m.Code_Kala).OrderBy(g => g.Key))
+                {
+                    kalas.TryGetValue(g.Key, out var k);
+                    string name = k == null ? "" : k.NameKala ?? "";
+                    string group = groups.TryGetValue(g.First().Id_Gorouh, out var gn) ? gn ?? "" : "";
+                    if ((!string.IsNullOrEmpty(nameGorouhKala) && group != nameGorouhKala) || (!string.IsNullOrEmpty(nameKala2) && name != nameKala2))
+                        continue;
+                    decimal qty = g.Sum(m => m.Input - m.Output), fee = k == null ? 0 : k.PriceForush;
+                    t.Rows.Add(++i, g.Key, "", group, name, "", "", 0m, "", qty, "", fee, qty * fee, false);
+                }
+            }
+            SibViewKala = new System.Data.DataSet();
+            SibViewKala.Tables.Add(t);
+            return t.Rows.Count > 0;
+        }
     }
 }

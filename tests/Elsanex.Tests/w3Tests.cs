@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Elsanex.Tests
 {
-    /// <summary>Warehouse value reports (J58): the item value card opened from the main window's menu.</summary>
+    /// <summary>Warehouse value reports (J58): the item value card and the detailed stock value, opened from the main window's menu.</summary>
     [Collection("Database")]
     public class w3Tests
     {
@@ -39,6 +39,41 @@ namespace Elsanex.Tests
                 Assert.Equal(new int?[] { 10, 4 }, new[] { mine[0].InpCount, mine[0].OutCount });
                 Assert.Equal(6, mine[0].Total);
                 Assert.Equal(100m, mine[0].NewForoshAmount);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DetailedStockValueShowsEachGoodsAmountAndTotalsTheTickedRows()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 9591, NameKala = "سیم", PriceForush = 20 }, new Kala { idKala = 9592, NameKala = "کابل", PriceForush = 3 } });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9591, Tarikh = "1300/01/01", Input = 10, Output = 4 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9592, Tarikh = "1300/01/01", Input = 5 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9592, Tarikh = "1499/12/29", Input = 50 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "موجودی ریالی ریز کالا").PerformClick();
+                Application.DoEvents();
+                var screen = Global.gMainForm.MdiChildren.OfType<Browse_mojoudiRiyaliKala23>().Single();
+                var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().Single();
+                var mine = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && (int)r.Cells["id_Kala"].Value >= 9591 && (int)r.Cells["id_Kala"].Value <= 9592)
+                    .ToDictionary(r => (int)r.Cells["id_Kala"].Value, r => (decimal)r.Cells["Mablagh"].Value);
+                Assert.Equal(120m, mine[9591]);
+                Assert.Equal(15m, mine[9592]);
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (int)r.Cells["id_Kala"].Value == 9591);
+                grid.ClearSelection();
+                row.Selected = true;
+                screen.GetType().GetMethod("DoSelectRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal("120", screen.labSumMandehSelected.Text.Trim());
             }
             finally
             {
