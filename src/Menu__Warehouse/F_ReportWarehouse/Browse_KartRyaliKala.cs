@@ -20,7 +20,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
     /// Report of an item's stock movement and value in one warehouse up to TaTarikh, with totals
     /// below the grid.
     /// </summary>
-    public class Browse_KartRyaliKala : Amin8Form
+    public partial class Browse_KartRyaliKala : Amin8Form
     {
         #region ---------------- Variable --------------------
 
@@ -612,6 +612,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             this.bubbleBarTab1.Parent = this.amin8BubbleBar1;
+            AddBarButtons(this.bubbleBarTab1);
             // 
             // Browse_KartRyaliKala
             // 
