@@ -5688,6 +5688,12 @@ namespace Elsanex
         {
             UserControls.UCMessageBox.Show(error.Message + " (" + code + ")", caption, MessageBoxButtons.OK);
         }
+
+        // w3: item value card: the folder a report's text files are written to (the user's program data folder)
+        protected static string BaseAppPath
+        {
+            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
+        }
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

@@ -3492,6 +3492,9 @@ namespace Elsanex
 
         /// <summary>Opens the search on the grid's rows.</summary>
         public void SelectSearch() { DoSearch(); }
+
+        // w3: item value card: what a search dialog searches in (the grid itself, over its bound rows)
+        public DataGridView SearchMethodObject { get { return this; } }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>

@@ -4,6 +4,7 @@ using DataBaseControlers.Enums;
 using Utilities;
 using DataBaseControlers.Define;
 using Elsanex.Report;
+using FileHelpers;
 using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
@@ -19,16 +20,16 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
     /// Report of an item's stock movement and value in one warehouse up to TaTarikh, with totals
     /// below the grid.
     /// </summary>
-    public class Browse_KartRyaliKala : Amin8Form
+    public partial class Browse_KartRyaliKala : Amin8Form
     {
         #region ---------------- Variable --------------------
 
         Amin8BindingList<DataBaseControlers.Class.F_Factor.View.clsViewKartRyaliKala> AlistView;
         DataBaseControlers.Class.F_Factor.View.clsViewKartRyaliKala Vi;
         Utilities.ClsColumnProperties
-           Col_code_cala
-           , Col_name_cala
-           ,Col_RowIndex;
+           Col_code_cala = new ClsColumnProperties("code_cala", 120, "کد کالا")
+           , Col_name_cala = new ClsColumnProperties("name_cala", 250, "نام کالا")
+           ,Col_RowIndex = new ClsColumnProperties("RowIndex", 60, "ردیف");
 
         private string TaTarikh;
         private int Code_Cala;
@@ -611,6 +612,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             this.bubbleBarTab1.Parent = this.amin8BubbleBar1;
+            AddBarButtons(this.bubbleBarTab1);
             // 
             // Browse_KartRyaliKala
             // 
@@ -618,6 +620,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_KartRyaliKala";
+            this.Load += (s, e) => this.Fetch();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
             this.tableLayoutPanel1.ResumeLayout(false);
             this.gpMain.ResumeLayout(false);
