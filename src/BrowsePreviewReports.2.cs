@@ -20,7 +20,7 @@ namespace Elsanex
     /// Generic report viewer. When no table or dataset is passed in, it builds an empty schema from
     /// the report's setting file and fills it with the query built from the filter list.
     /// </summary>
-    public class BrowsePreviewReports : Elsanex.Fennotro8Form
+    public partial class BrowsePreviewReports : Elsanex.Fennotro8Form
     {
         private bool SetSizeComplete = false, HasOperation = false, FirstTime = true;
         private string SelectCode;
@@ -105,7 +105,7 @@ namespace Elsanex
             if ((m_dt == null) && (m_dst == null))
             {
 
-                DstFennotro dst = new DstFennotro();
+                DstFennotro dst = new DstFennotro(); dst.Tables.Remove(dst.TblTemplate);
                 TheSetting theSetting = new TheSetting();
                 // The setting file is looked up by the report title, so the title passed to the
                 // constructor doubles as the setting key.
@@ -388,6 +388,7 @@ namespace Elsanex
             this.Activate();
             new cTranslate(this, cTranslateInfo.CreateInstance(ProgramData.Database, ProgramData.DataBaseType, ProgramData.m_currentUser.UserName, this.Name, this.State.ToString()));
             ProgramFunctions pProgramFunctions = new ProgramFunctions();
+            LoadData();
         }
 
         private void BrowsePreviesReports_KeyDown(object sender, KeyEventArgs e)

@@ -94,6 +94,13 @@ namespace Elsanex
             else
                 lblSearch.Text = text + " ?";
         }
+
+        // preview reports
+        /// <summary>The number the search label shows (of the rows chosen); throws where it shows none.</summary>
+        public int GetSelectedLength(string text)
+        {
+            return int.Parse(new string(text.Where(char.IsDigit).ToArray()));
+        }
     }
 
     /// <summary>Selects a grid's rows (all of them, or the others) and keeps their places in ProgramData.ListSelectedRows.</summary>

@@ -41,6 +41,9 @@ namespace Elsanex
             });
             AddScreen(mnuCost, "تحلیل برآوردی و واقعی بر اساس سطوح شناور", () => new Browse_SortedTolidByLevelFloat(Program.User, EnSetrr.Browse, 0, "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, default(EnDirectType), 0));
+            // the planned items of every cost area of the year, by least selling price
+            AddScreen(mnuCost, "آنالیز برآورد به تفکیک سطوح", () => new Browse_SortedKalaByLevelFloat(Program.User, EnSetrr.Browse, 0, 0, 0, "",
+                string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString));
             AddScreen(mnuCost, "مواد مصرفی در دامنه های هزینه", () => new Browse_CostKalaMasrafi(Program.User, EnSetrr.Browse,
                 LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().Select(d => (long?)d.ID).ToList(), "",
                 string.Format("{0:0000}/01/01", PersianDate.Today.Year), PersianDate.TodayString, 0, 0, default(EnTitleType)));

@@ -8,6 +8,9 @@ namespace Elsanex
         partial void AddModiriyatiScreens()
         {
             AddScreen(mnuModiriyati, "اصناف", () => new Browse_Guild(EnSetrr.Browse, Program.User));
+            // the company report: its table is named in the setting file of its title (Reports), its query in the filter list
+            AddScreen(mnuModiriyati, "پیش نمایش گزارش ها", () => new BrowsePreviewReports(Program.User, EnSetrr.Browse, "پیش نمایش گزارش ها", "", null, null,
+                new System.Collections.ArrayList { "Select * from company" }));
             AddScreen(mnuModiriyati, "طراحی نمودار", () => new Browse_ChartDesign(Program.User, EnSetrr.Browse));
             AddScreen(mnuModiriyati, "تنظیم ساعت سیستم", () => new frmSaat(EnSetrr.Edit, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات صندوق فروشگاهی", () => { new clsPOSSetting().POSSetting(EnSetrr.Browse, Program.User); return null; });

@@ -36,5 +36,9 @@ namespace CoreLib
                 g.Clear(Color.White);
             return image;
         }
+
+        // estimated vs actual by floating levels: the number that stands for "none" (every cost area) and this machine's name
+        public const int IntNullVar = -1;
+        public static string ServerName { get { return System.Environment.MachineName; } }
     }
 }

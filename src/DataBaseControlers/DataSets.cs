@@ -422,6 +422,15 @@ namespace DataBaseControlers
 
         /// <summary>The data set's table at this index.</summary>
         public DataTable GetDataTable(int index) { return Tables[index]; }
+
+        // preview reports
+        /// <summary>A data set that reads into a table of another data set (SelectFromServer without a table name).</summary>
+        public DstFennotro(DataTable target) : this()
+        {
+            Target = target;
+        }
+
+        public DataTable Target { get; private set; }
     }
 
     /// <summary>Reads a table of the database into a data set's table of the same columns, and writes its new rows

@@ -77,6 +77,40 @@ namespace DataBaseControlers
 
         /// <summary>preview reports: the IDs (first cells) of the rows chosen in a report's grid.</summary>
         public static List<string> SelectedIDs { get; } = new List<string>();
+
+        // preview reports: the report settings folder, the program's version and database, and what a report hands to
+        // the screen it opens for its chosen rows
+        public static string m_SetrPath
+        {
+            get { return Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Reports"); }
+        }
+
+        public static string m_lastVersion
+        {
+            get { return typeof(ProgramData).Assembly.GetName().Version.ToString(); }
+        }
+
+        public static string Database
+        {
+            get { return LinqDataBaseDataContext.CurrentContext.Connection.Database; }
+        }
+
+        public static string DataBaseType
+        {
+            get { return LinqDataBaseDataContext.ProviderName; }
+        }
+
+        public static ReportRows AddingRowToReservation { get; } = new ReportRows();
+
+        public class ReportRows
+        {
+            public System.Windows.Forms.DataGridView grdList { get; set; }
+            public int sizePage { get; set; }
+            public int sizeFont { get; set; }
+            public int m_state { get; set; }
+            public string nameReport { get; set; }
+            public System.Data.DataTable dt { get; set; }
+        }
     }
 
     /// <summary>The print of a grid under a heading: the heading's texts, then the grid's shown columns and rows.</summary>

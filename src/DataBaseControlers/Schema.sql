@@ -2287,3 +2287,6 @@ CREATE TABLE [dbo].[balancetypeprice] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVA
 GO
 CREATE TABLE [dbo].[balancetypekala] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
 GO
+-- cost: the planned (budgeted) items of a cost area's production schedule, with their prices and returned-consumption mark
+CREATE TABLE [dbo].[F_Schedul_detail] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SchedulDomainID] BIGINT NOT NULL DEFAULT 0, [Code_Kala] BIGINT NOT NULL DEFAULT 0, [KalaName] NVARCHAR(200) NULL, [Tarikh] NVARCHAR(10) NULL, [Factor] INT NOT NULL DEFAULT 0, [TedadBudjeh] DECIMAL(18,4) NOT NULL DEFAULT 0, [RealPrice] DECIMAL(18,2) NOT NULL DEFAULT 0, [MinSellPrice] DECIMAL(18,2) NOT NULL DEFAULT 0, [ZaribMasrafBargashti] INT NOT NULL DEFAULT 0, [UpdateBy] INT NOT NULL DEFAULT 0, [UpdateDate] DATETIME NULL)
+GO

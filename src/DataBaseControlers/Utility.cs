@@ -145,6 +145,34 @@ namespace DataBaseControlers
             }
         }
 
+        // estimated vs actual by floating levels: the totals of a grid's columns, kept on its screen
+        /// <summary>Counts or sums the rows the grid shows in the column of each kind (the column bound to the property
+        /// of the kind's name) and keeps the results on the grid's screen (Amin8Form.GridSummaries); the names are the
+        /// captions of the summed columns as the screen's settings give them.</summary>
+        public static void CalculateGridSummary(global::Utilities.EnSetrr setrr, System.Windows.Forms.DataGridView grid, ClsSummaryType[] summaries, string[] names)
+        {
+            var screen = grid == null ? null : grid.FindForm() as global::Elsanex.Amin8Form;
+            if (screen == null)
+                return;
+            var rows = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).ToList();
+            foreach (var summary in summaries)
+            {
+                var column = grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>()
+                    .FirstOrDefault(c => c.DataPropertyName == summary.Column.ToString() || c.Name == summary.Column.ToString());
+                decimal value = 0;
+                if (summary.Summary == global::Utilities.EnSummaryType.Count)
+                    value = rows.Count;
+                else if (column != null)
+                    foreach (var row in rows)
+                    {
+                        decimal cell;
+                        if (decimal.TryParse(Convert.ToString(row.Cells[column.Index].Value, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out cell))
+                            value += cell;
+                    }
+                screen.GridSummaries[summary.Column] = value;
+            }
+        }
+
         // whrep: workflow task dialog: its required inputs checked before it saves
         /// <summary>Adds to the screen's errors each of its required text inputs (QuestionOnControls) left empty.</summary>
         public static void IsValid(System.Windows.Forms.Form form, DataManager dbm)

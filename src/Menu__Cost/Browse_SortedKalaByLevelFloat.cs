@@ -50,7 +50,7 @@ namespace Elsanex.Menu__Cost
         {
             InitializeComponent();
             this.CurrentUser = CurrentUsers;
-            ReportSetting = ESetrr;
+            EApexSetrr = ESetrr;
           
             objDBSelectCost = new clsDBSelectCost();
 
@@ -85,7 +85,7 @@ namespace Elsanex.Menu__Cost
 
         private void NewAmin8DataGridView1_OnListChanged(EnGridSummaryCall CallAs)
         {
-                Utility.CalculateGridSummary(ReportSetting,
+                Utility.CalculateGridSummary(EApexSetrr,
                                              newAmin8DataGridView1.ViewGrid,
                                              new[]
                                                  {
@@ -116,11 +116,11 @@ namespace Elsanex.Menu__Cost
             {
                 // AsBazdid reads by quantity for this cost domain, limited to the
                 // AzFactor..TaFactor range. Any other setting reads from the Kardex.
-                if (ReportSetting == EnSetrr.AsBazdid)
+                if (EApexSetrr == EnSetrr.AsBazdid)
                 {
-                    var viewSortedKalaByLevelFloats = objDBSelectCost.DetailCostStonByTedad(new ClsF_Cost(ClsGlobal.IntNullVar, CostDomainName, CurrentUser.CUserID,
+                    var viewSortedKalaByLevelFloats = objDBSelectCost.DetailCostStonByTedad(new ClsF_Cost(CoreLib.ClsGlobal.IntNullVar, CostDomainName, CurrentUser.CUserID,
                                                   user.Now(),
-                                                  ClsGlobal.ServerName, CostDomainID, 0, "", AzTarikh, TaTarikh), CostDomainID, AzFactor, TaFactor, false);
+                                                  CoreLib.ClsGlobal.ServerName, CostDomainID, 0, "", AzTarikh, TaTarikh), CostDomainID, AzFactor, TaFactor, false);
                     int i = 0;
                     int odCount = viewSortedKalaByLevelFloats.Count;
                     decimal jam = 0;
@@ -137,17 +137,17 @@ namespace Elsanex.Menu__Cost
                     Console.WriteLine("tttttttttttttttttttttttttttttttttttttttttttt"+jam.ToString());
                      // Only rows whose Masvat is 0 are loaded. A row whose flag is changed here
                      // stays in the list until the form is reloaded.
-                     lstbndCostDomain = new Amin8BindingList<clsViewSortedKalaByLevelFloat>(objDBSelectCost.DetailCostStonByTedad(new ClsF_Cost(ClsGlobal.IntNullVar, CostDomainName, CurrentUser.CUserID,
+                     lstbndCostDomain = new Amin8BindingList<clsViewSortedKalaByLevelFloat>(objDBSelectCost.DetailCostStonByTedad(new ClsF_Cost(CoreLib.ClsGlobal.IntNullVar, CostDomainName, CurrentUser.CUserID,
                                                  user.Now(),
-                                                 ClsGlobal.ServerName, CostDomainID, 0, "", AzTarikh, TaTarikh), CostDomainID, AzFactor, TaFactor, false)
+                                                 CoreLib.ClsGlobal.ServerName, CostDomainID, 0, "", AzTarikh, TaTarikh), CostDomainID, AzFactor, TaFactor, false)
                                                  .Where(c => c.Masvat == 0));
                 }
                 else
                 {
                     // In this mode the Kardex query gets IntNullVar where the other branch passes
                     // CostDomainID, and no factor range is applied.
-                    lstbndCostDomain = new Amin8BindingList<clsViewSortedKalaByLevelFloat>(objDBSelectCost.DetailCostStonByKardex(new ClsF_Cost(ClsGlobal.IntNullVar, CostDomainName, CurrentUser.CUserID, user.Now(),
-                                                    ClsGlobal.ServerName, ClsGlobal.IntNullVar, 0, "", AzTarikh, TaTarikh)).Where(c=>c.Masvat == 0));
+                    lstbndCostDomain = new Amin8BindingList<clsViewSortedKalaByLevelFloat>(objDBSelectCost.DetailCostStonByKardex(new ClsF_Cost(CoreLib.ClsGlobal.IntNullVar, CostDomainName, CurrentUser.CUserID, user.Now(),
+                                                    CoreLib.ClsGlobal.ServerName, CoreLib.ClsGlobal.IntNullVar, 0, "", AzTarikh, TaTarikh)).Where(c=>c.Masvat == 0));
                                                     
                 }
             }
@@ -155,7 +155,7 @@ namespace Elsanex.Menu__Cost
             {
                 // Only the stack trace reaches the dialog, as the message of a new exception. Load
                 // still goes on to SetGrid afterwards, with whatever lstbndCostDomain holds.
-                var objFrmShowMsg = new FrmShowMsg(new Exception(objEx.StackTrace));
+                var objFrmShowMsg = new frmMessege(MessageIcon.Error, Text, objEx.StackTrace, true, System.Drawing.Color.Red);
                 objFrmShowMsg.MdiParent = ParentForm;
                 objFrmShowMsg.Show();
             }
@@ -166,7 +166,7 @@ namespace Elsanex.Menu__Cost
         private void DefineKey()
         {
             // Hooked after the grid is built, so key handling acts on a bound grid.
-            KeyDown += new KeyEventHandler(On_KeyDown);
+            KeyDown += new KeyEventHandler(OnKeyDown);
         }
         public System.Linq.Expressions.Expression<Func<DataBaseControlers.Class.F_Cost.clsViewSortedKalaByLevelFloat, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
         {
@@ -198,35 +198,25 @@ namespace Elsanex.Menu__Cost
 
         private void DoSort()
         {
-            var frm = new Frm_Sakht_Sort_Browse(newAmin8DataGridView1, CurrentUser);
+            var frm = new NewSortForm(newAmin8DataGridView1);
             frm.MdiParent = ParentForm;
             frm.Show();
         }
 
         private void DoSearch()
         {
-            var frm = new Frm_Sakht_Filter_Browse(this, CurrentUser);
-            frm.MdiParent = ParentForm;
-            frm.Show();
+            newAmin8DataGridView1.DoSearch<clsViewSortedKalaByLevelFloat>(filterMethod);
         }
 
 
         private void DoPrint(bool Preview)
         {            
-            var frm = new FrmPrintSetting(newAmin8DataGridView1.FPrintDocument,
-            newAmin8DataGridView1.ViewGrid, 0);
-            frm.PrintDocument1.DocumentName = this.Text;
-            frm.MdiParent = ParentForm;
-            frm.Show();
+            newAmin8DataGridView1.DoPrint(Preview, this.Text);
         }
 
         private void DoPrintPreviesF2()
         {
-            var frm = new FrmPrintAndPreviewSetting(newAmin8DataGridView1.FPrintDocument,
-                                                    newAmin8DataGridView1.ViewGrid);
-            frm.PrintPreview1.Text = this.Text;
-            frm.MdiParent = (ParentForm);
-            frm.Show();
+            newAmin8DataGridView1.DoPrint(true, this.Text);
         }
 
         private void Browse_SortedKalaByLevelFloat_Load(object sender, EventArgs e)
@@ -240,10 +230,7 @@ namespace Elsanex.Menu__Cost
 
         private void DoPrintF2()
         {
-            var frm = new FrmPrintSetting(newAmin8DataGridView1.FPrintDocument, newAmin8DataGridView1.ViewGrid, 0);
-            frm.PrintDocument1.DocumentName = this.Text;
-            frm.MdiParent = ParentForm;
-            frm.Show();
+            newAmin8DataGridView1.DoPrint(false, this.Text);
         }
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {

@@ -688,6 +688,14 @@ namespace Elsanex
         // credit standing of accounts
         /// <summary>The bar whose button opened this one as its submenu.</summary>
         public Amin8BubbleBar ParentMenuBubble { get; set; }
+
+        // estimated vs actual by floating levels
+        /// <summary>Lays the bar's tab out again after the screen moved the bar or its grid.</summary>
+        public void DockTabChange()
+        {
+            ResetControlState();
+            BringToFront();
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

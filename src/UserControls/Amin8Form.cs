@@ -5655,6 +5655,33 @@ namespace Elsanex
         protected void EvaluateControl_Enter_LookUp(Control screen)
         {
         }
+
+        // estimated vs actual by floating levels: the totals of the screen's grid, by the kind of their column
+        /// <summary>The totals (count or sum) of the grid's columns that Utility.CalculateGridSummary worked out last.</summary>
+        public Dictionary<EnColumnType, decimal> GridSummaries { get; } = new Dictionary<EnColumnType, decimal>();
+        protected decimal SumTedadBudjeh { get { return GridSummary(EnColumnType.TedadBudjeh); } }
+        protected decimal SumRealPrice { get { return GridSummary(EnColumnType.RealPrice); } }
+
+        protected decimal GridSummary(EnColumnType column)
+        {
+            decimal value;
+            return GridSummaries.TryGetValue(column, out value) ? value : 0;
+        }
+
+        /// <summary>The caption, kind and source of a summed column, as the screen's settings name it.</summary>
+        protected string GetROSN(string caption, string kind, string source)
+        {
+            return caption + " / " + kind + " / " + source;
+        }
+
+        /// <summary>The index of the column of the screen's grid that shows that kind of value (bound to the property of
+        /// its name); -1 where there is none.</summary>
+        protected int ViewGridColumnIndex(EnColumnType column)
+        {
+            var grid = Controls.Find("newAmin8DataGridView1", true).OfType<DataGridView>().FirstOrDefault() ?? _dataGridView;
+            var found = grid == null ? null : grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == column.ToString() || c.Name == column.ToString());
+            return found == null ? -1 : found.Index;
+        }
     }
 
     /// <summary>A list's print settings: the copies printed, the folder the reports are mailed from, and its screen.</summary>

@@ -3457,6 +3457,15 @@ namespace Elsanex
             using (var chooser = new UserControls.frm_Amin8DynamicColumnVisualSetting(null, this))
                 chooser.ShowDialog(FindForm());
         }
+
+        // estimated vs actual by floating levels
+        /// <summary>Makes the grid's columns from the bound rows' properties (for the user's screen) and from now on
+        /// tells the screen each time its rows are bound, so that it shows their totals.</summary>
+        public void DefineGrid(DataBaseControlers.user currentUser)
+        {
+            AutoGenerateColumns = true;
+            TellsListChanges = true;
+        }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
