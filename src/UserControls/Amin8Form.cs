@@ -5674,13 +5674,24 @@ namespace Elsanex
             return caption + " / " + kind + " / " + source;
         }
 
-        /// <summary>The index of the column of the screen's grid that shows that kind of value (bound to the property of
+        /// <summary>The index of the column of the screen's grids that shows that kind of value (bound to the property of
         /// its name); -1 where there is none.</summary>
         protected int ViewGridColumnIndex(EnColumnType column)
         {
-            var grid = Controls.Find("newAmin8DataGridView1", true).OfType<DataGridView>().FirstOrDefault() ?? _dataGridView;
-            var found = grid == null ? null : grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == column.ToString() || c.Name == column.ToString());
+            var found = ScreenGrids(this).SelectMany(g => g.Columns.Cast<DataGridViewColumn>())
+                .FirstOrDefault(c => c.DataPropertyName == column.ToString() || c.Name == column.ToString());
             return found == null ? -1 : found.Index;
+        }
+
+        private static IEnumerable<DataGridView> ScreenGrids(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is DataGridView)
+                    yield return (DataGridView)control;
+                foreach (var grid in ScreenGrids(control))
+                    yield return grid;
+            }
         }
     }
 
