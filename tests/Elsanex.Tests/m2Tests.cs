@@ -67,6 +67,22 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void EstimateByLevelsForAVisitKeepsOnlyTheCostAreaAndFactorRange()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO [dbo].[F_Schedul_detail] ([SchedulDomainID], [KalaName], [Tarikh], [Factor], [TedadBudjeh], [RealPrice], [MinSellPrice]) VALUES (1, {0}, {1}, 5, 1, 10, 50)",
+                    "خارج از بازه", Utilities.PersianDate.TodayString);
+            using (var screen = new Browse_SortedKalaByLevelFloat(Program.User, Utilities.EnSetrr.AsBazdid, 1, 3, 1, "", "", ""))
+            {
+                screen.Show();
+                Application.DoEvents();
+                var rows = Field<NewAmin8DataGridView>(screen, "newAmin8DataGridView1").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (clsViewSortedKalaByLevelFloat)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "سنگ" }, rows.Select(r => r.KalaName));
+            }
+        }
+
+        [Fact]
         public void PreviewReportShowsTheRowsOfTheQueryInTheTableItsSettingNames()
         {
             int companies;
