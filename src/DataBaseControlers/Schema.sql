@@ -2290,3 +2290,14 @@ GO
 -- cost: the planned (budgeted) items of a cost area's production schedule, with their prices and returned-consumption mark
 CREATE TABLE [dbo].[F_Schedul_detail] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SchedulDomainID] BIGINT NOT NULL DEFAULT 0, [Code_Kala] BIGINT NOT NULL DEFAULT 0, [KalaName] NVARCHAR(200) NULL, [Tarikh] NVARCHAR(10) NULL, [Factor] INT NOT NULL DEFAULT 0, [TedadBudjeh] DECIMAL(18,4) NOT NULL DEFAULT 0, [RealPrice] DECIMAL(18,2) NOT NULL DEFAULT 0, [MinSellPrice] DECIMAL(18,2) NOT NULL DEFAULT 0, [ZaribMasrafBargashti] INT NOT NULL DEFAULT 0, [UpdateBy] INT NOT NULL DEFAULT 0, [UpdateDate] DATETIME NULL)
 GO
+-- shareholders' purchases
+CREATE TABLE [dbo].[stockholderbuy] (
+    [RecIndex] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ID_StockHolder] INT NOT NULL DEFAULT 0,
+    [ID_Setrr] INT NOT NULL DEFAULT 0,
+    [NameGood] NVARCHAR(200) NULL,
+    [CodeFarsiLetter] NVARCHAR(50) NULL,
+    [UnitNumber] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [PriceBuy] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO

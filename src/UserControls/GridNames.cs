@@ -3466,6 +3466,41 @@ namespace Elsanex
             AutoGenerateColumns = true;
             TellsListChanges = true;
         }
+
+        // parent goods finder: a bound grid has as many rows as its list, so setting the count then changes nothing
+        public new int RowCount
+        {
+            get { return base.RowCount; }
+            set { if (DataSource == null) base.RowCount = value; }
+        }
+
+        // shareholders' purchases
+        /// <summary>The grid's table style: setting it makes one column per column style, showing the property that
+        /// the style's list entry of the same place names.</summary>
+        public Amin8GridTableStyle GridAmin8TableStyle
+        {
+            get { return gridAmin8TableStyle; }
+            set
+            {
+                gridAmin8TableStyle = value;
+                AutoGenerateColumns = false;
+                Columns.Clear();
+                for (int i = 0; i < value.GridColumnStyles.Count; i++)
+                {
+                    var style = value.GridColumnStyles[i];
+                    var entry = value.ListeCollone != null && i < value.ListeCollone.Count ? value.ListeCollone[i] as ColonListe : null;
+                    if (entry != null) { style.Name = entry.MappingName; style.DataPropertyName = entry.MappingName; }
+                    Columns.Add(style.MakeColumn());
+                }
+            }
+        }
+        private Amin8GridTableStyle gridAmin8TableStyle;
+
+        /// <summary>Opens the sort on the grid's rows.</summary>
+        public void SelectSort() { DoSort(); }
+
+        /// <summary>Opens the search on the grid's rows.</summary>
+        public void SelectSearch() { DoSearch(); }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
