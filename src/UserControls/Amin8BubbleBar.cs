@@ -689,6 +689,14 @@ namespace Elsanex
         /// <summary>The bar whose button opened this one as its submenu.</summary>
         public Amin8BubbleBar ParentMenuBubble { get; set; }
 
+        // estimated vs actual by floating levels
+        /// <summary>Lays the bar's tab out again after the screen moved the bar or its grid.</summary>
+        public void DockTabChange()
+        {
+            ResetControlState();
+            BringToFront();
+        }
+
         // shareholders' purchases
         /// <summary>What the bar shows at its bottom centre (nothing by default).</summary>
         public object BottomCenter { get; set; }

@@ -5670,6 +5670,44 @@ namespace Elsanex
         {
         }
 
+        // estimated vs actual by floating levels: the totals of the screen's grid, by the kind of their column
+        /// <summary>The totals (count or sum) of the grid's columns that Utility.CalculateGridSummary worked out last.</summary>
+        public Dictionary<EnColumnType, decimal> GridSummaries { get; } = new Dictionary<EnColumnType, decimal>();
+        protected decimal SumTedadBudjeh { get { return GridSummary(EnColumnType.TedadBudjeh); } }
+        protected decimal SumRealPrice { get { return GridSummary(EnColumnType.RealPrice); } }
+
+        protected decimal GridSummary(EnColumnType column)
+        {
+            decimal value;
+            return GridSummaries.TryGetValue(column, out value) ? value : 0;
+        }
+
+        /// <summary>The caption, kind and source of a summed column, as the screen's settings name it.</summary>
+        protected string GetROSN(string caption, string kind, string source)
+        {
+            return caption + " / " + kind + " / " + source;
+        }
+
+        /// <summary>The index of the column of the screen's grids that shows that kind of value (bound to the property of
+        /// its name); -1 where there is none.</summary>
+        protected int ViewGridColumnIndex(EnColumnType column)
+        {
+            var found = ScreenGrids(this).SelectMany(g => g.Columns.Cast<DataGridViewColumn>())
+                .FirstOrDefault(c => c.DataPropertyName == column.ToString() || c.Name == column.ToString());
+            return found == null ? -1 : found.Index;
+        }
+
+        private static IEnumerable<DataGridView> ScreenGrids(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is DataGridView)
+                    yield return (DataGridView)control;
+                foreach (var grid in ScreenGrids(control))
+                    yield return grid;
+            }
+        }
+
         // shareholders' purchases
         /// <summary>The screen's caption on its tab in the main window.</summary>
         public string TabText { get; set; }

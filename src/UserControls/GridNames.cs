@@ -3458,6 +3458,15 @@ namespace Elsanex
                 chooser.ShowDialog(FindForm());
         }
 
+        // estimated vs actual by floating levels
+        /// <summary>Makes the grid's columns from the bound rows' properties (for the user's screen) and from now on
+        /// tells the screen each time its rows are bound, so that it shows their totals.</summary>
+        public void DefineGrid(DataBaseControlers.user currentUser)
+        {
+            AutoGenerateColumns = true;
+            TellsListChanges = true;
+        }
+
         // parent goods finder: a bound grid has as many rows as its list, so setting the count then changes nothing
         public new int RowCount
         {
