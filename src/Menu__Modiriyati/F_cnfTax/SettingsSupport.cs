@@ -63,6 +63,9 @@ namespace Elsanex
     {
         public static readonly TransferData E_System_TransferData = new TransferData();
 
+        /// <summary>The grids' keys and what each does.</summary>
+        public static readonly KeysGridMasterMap KeysGridMaster = new KeysGridMasterMap();
+
         /// <summary>The program's language, as the error messages are told in it.</summary>
         public static string lang
         {

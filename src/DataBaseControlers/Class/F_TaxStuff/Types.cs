@@ -80,10 +80,33 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public string CurrentDate { get; set; }
         public string CurrentTime { get; set; }
         public int CBadTry { get; set; }
+
+        /// <summary>The value of the named field, as text (the search reads the sort column of the current row).</summary>
+        public string this[string fieldName]
+        {
+            get
+            {
+                var property = GetType().GetProperty(fieldName);
+                var value = property == null ? null : property.GetValue(this, null);
+                return value == null ? null : value.ToString();
+            }
+        }
     }
 
+    /// <summary>One invoice of a packet for the tax office: its header ID, its JSON and the office's answer.</summary>
     public partial class clsClass
     {
+        public string ID { get; set; }
+        public string Json { get; set; }
+        public string ReferenceNumber { get; set; }
+        public List<string> Errors { get; set; } = new List<string>();
+        public bool Sent { get; set; }
+    }
+
+    /// <summary>The ID of an invoice handed back (cancelled) at the tax office.</summary>
+    public class AClassID
+    {
+        public string ID { get; set; }
     }
 
     public partial class clsDBTaxStuff
