@@ -539,6 +539,19 @@ namespace Utilities
     {
         /// <summary>The condition that every item meets, to start a filter from.</summary>
         public static System.Linq.Expressions.Expression<Func<T, bool>> Begin<T>() => item => true;
+
+        // ---- the tax screens' search: a typed Shamsi date (none: MinValue), and cell values as the text they are matched by ----
+        public static DateTime ToColDateTime(this string text)
+        {
+            PersianDate date;
+            return PersianDate.TryParse(ClsNumber.ToLatinDigits((text ?? "").Trim()), out date) ? date.ToDateTime() : DateTime.MinValue;
+        }
+
+        public static string StDateTime(this object value) => value is DateTime ? PersianDate.ToShamsi((DateTime)value) : Convert.ToString(value);
+
+        public static string StDecimal(this object value) => (Amin8Extensions.ToDecimalOrNull(value) ?? 0m).ToString(CultureInfo.InvariantCulture);
+
+        public static string StInt(this object value) => Amin8Extensions.ToInt(value).ToString(CultureInfo.InvariantCulture);
     }
 
     namespace Extensions

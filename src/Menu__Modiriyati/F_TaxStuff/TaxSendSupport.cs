@@ -68,6 +68,17 @@ namespace Elsanex
         public static string BoxManagement { get { return "پیغام سیستم"; } }
     }
 
+    /// <summary>The messages the screens leave for the administrator, in the order given.</summary>
+    public static class vmViewMessage
+    {
+        public static readonly List<viewMessage> MessagesAdmin = new List<viewMessage>();
+
+        public static void AddMessageAdmin(viewMessage message)
+        {
+            MessagesAdmin.Add(message);
+        }
+    }
+
     /// <summary>The record the browse screens stand on, for the next/previous moves of other screens.</summary>
     public static class ClsNextPreviousAccounts
     {

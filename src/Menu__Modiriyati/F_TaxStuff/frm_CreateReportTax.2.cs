@@ -230,7 +230,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // date in Barcode. Its NumberTax of 0 leaves the tax sum unchanged.
             if (this.ChBoxInsr.Checked)
             {
-                DevComponents.Editors.DateTimeAdv dateTimeAdv = TxtInsrDate.Tag as DevComponents.Editors.DateTimeAdv;
+                DevComponents.Editors.DateTimeAdv.DateTimeInput dateTimeAdv = TxtInsrDate.Tag as DevComponents.Editors.DateTimeAdv.DateTimeInput;
                 DataBaseControlers.Class.Date _date = new DataBaseControlers.Class.Date(dateTimeAdv);
 
                 ListDto.Add(new ViewBodySendInvoiceToGovTax
@@ -495,7 +495,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             catch (Exception _Err)
             {
 
-                ClsShowMessage.ShowError(_Err);
+                ExceptionMethods.ProcessException(this, _Err, connection.lang);
             }
         }
         /// <summary>

@@ -521,7 +521,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 }
                 else
                 {
-                    GeneralMethods.GeneralMethods.DoSubmitReturnIDTaxBill<AClassID>(list);
+                    Classes.GeneralMethods.GeneralMethods.DoSubmitReturnIDTaxBill<AClassID>(list);
                 }
                 // Two counters start at zero. The list is a reference, so values DoCreateFileJson
                 // writes into it are the ones the message form later reads.
@@ -546,7 +546,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 // ListCalaResult, then runs CreateFileJsonByFetch after that dialog closes.
                 if (EGovTaxSubject == EnGovTaxSubject.ReturnFactor && EGovTaxType != EnGovTaxType.NewServer)
                 {
-                    GeneralMethods.GeneralMethods.DoSubmitReturnIDTaxBill<AClassID>(list);
+                    Classes.GeneralMethods.GeneralMethods.DoSubmitReturnIDTaxBill<AClassID>(list);
                 }
                 else
                 {
@@ -819,7 +819,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                             if (SearchString.ToColDateTime() != DateTime.MinValue)
                             {
                                 string filterString = SearchString;
-                                AListHeader.filterMethod =
+                                AListHeader.filterMethod = (p, f, o) =>
 
                                     t =>
                                         (object)typeof(ViewHeadreSendInvoiceToGovTax).GetProperty(ColSearch.FieldName).GetValue(t, null) != null
@@ -851,7 +851,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                                 else
                                 {
                                     decimal filterDecimal = Utilities.Converting.IUDataConvert.ToDecimal(SearchString);
-                                    AListHeader.filterMethod =
+                                    AListHeader.filterMethod = (p, f, o) =>
                                         t =>
                                             (object)typeof(ViewHeadreSendInvoiceToGovTax).GetProperty(ColSearch.FieldName).GetValue(t, null) != null
                                             &&
