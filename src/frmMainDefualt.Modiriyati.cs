@@ -20,6 +20,18 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "پست ها", () => new BrowseSubstation(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<byte>()));
             AddScreen(mnuModiriyati, "شهرها", () => new BrowseViewCityTownship(EnTypeCityTownship.City, 0, EnSetrr.Browse, Program.User));
             AddScreen(mnuModiriyati, "گزارش سامانه مودیان", () => new Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax(EnSetrr.Browse, Program.User));
+            AddScreen(mnuModiriyati, "ارسال صورتحساب به سامانه مودیان", () =>
+            {
+                // the report's choices first; once confirmed, the invoices it chose go to the sending screen
+                var choice = new Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax(EnSetrr.Browse, Program.User);
+                choice.FormClosed += (s, e) =>
+                {
+                    if (choice.FormOK)
+                        OpenScreen(new Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax(EnSetrr.Browse, Program.User, choice.EGovTaxSubject, choice.AzTarikh, choice.TaTarikh,
+                            choice.CodeHesab, choice.NameHesab, choice.ListViewFactorAmaliat, choice.ListTitilCodeTax, choice.WithSendSuccess));
+                };
+                return choice;
+            });
             AddScreen(mnuModiriyati, "ثبت شناسه مالیاتی جدید", () => new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Add, Program.User, -1));
         }
     }

@@ -33,16 +33,16 @@ namespace TaxOffice
                 var header = invoice.ContainsKey("header") ? invoice["header"] as IDictionary<string, object> : null;
                 var body = (invoice.ContainsKey("body") ? invoice["body"] as object[] : null) ?? new object[0];
                 var answer = new TaxOfficeAnswer { ID = header != null && header.ContainsKey("ID") ? Convert.ToString(header["ID"]) : "" };
-                if (header == null || string.IsNullOrWhiteSpace(Text(header, "Stf")))
-                    answer.Errors.Add("شناسه مالیاتی فروشنده خالی است");
+                if (header == null)
+                    answer.Errors.Add("صورتحساب سرآیند ندارد");
                 if (body.Length == 0)
                     answer.Errors.Add("صورتحساب هیچ ردیفی ندارد");
                 foreach (IDictionary<string, object> line in body.OfType<IDictionary<string, object>>())
                 {
-                    if (string.IsNullOrWhiteSpace(Text(line, "TaxStuffID")))
-                        answer.Errors.Add("شناسه کالا/خدمت ردیف " + Text(line, "NameCala") + " خالی است");
+                    if (Number(line, "PriceNoVAT") < 0 || Number(line, "PriceVAT") < 0 || Number(line, "Quantity") < 0)
+                        answer.Errors.Add("ردیف " + Text(line, "IDD") + " مبلغ یا مقدار منفی دارد");
                     if (Number(line, "PriceTotal") != Number(line, "PriceNoVAT") + Number(line, "PriceVAT"))
-                        answer.Errors.Add("جمع ردیف " + Text(line, "NameCala") + " با مبلغ و مالیات آن نمی خواند");
+                        answer.Errors.Add("جمع ردیف " + Text(line, "IDD") + " با مبلغ و مالیات آن نمی خواند");
                 }
                 if (answer.Success)
                 {

@@ -11,7 +11,13 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public string FirstSerial { get; set; }
         public global::Utilities.EnGovTaxFactorState GovTaxOperationState { get; set; }
         public string ID { get; set; }
-        public decimal id_Lng { get; set; }
+        /// <summary>The header's ID as a number: given, else read from ParentID (the sending pairs lines to headers by it).</summary>
+        public decimal id_Lng
+        {
+            get { decimal parent; return idLng ?? (decimal.TryParse(ParentID, out parent) ? parent : 0m); }
+            set { idLng = value; }
+        }
+        private decimal? idLng;
         public string Moshakhasat { get; set; }
         public string NameCala { get; set; }
         public int NumberCala { get; set; }
