@@ -11,7 +11,13 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public string FirstSerial { get; set; }
         public global::Utilities.EnGovTaxFactorState GovTaxOperationState { get; set; }
         public string ID { get; set; }
-        public decimal id_Lng { get; set; }
+        /// <summary>The header's ID as a number: given, else read from ParentID (the sending pairs lines to headers by it).</summary>
+        public decimal id_Lng
+        {
+            get { decimal parent; return idLng ?? (decimal.TryParse(ParentID, out parent) ? parent : 0m); }
+            set { idLng = value; }
+        }
+        private decimal? idLng;
         public string Moshakhasat { get; set; }
         public string NameCala { get; set; }
         public int NumberCala { get; set; }
@@ -80,10 +86,33 @@ namespace DataBaseControlers.Class.F_TaxStuff
         public string CurrentDate { get; set; }
         public string CurrentTime { get; set; }
         public int CBadTry { get; set; }
+
+        /// <summary>The value of the named field, as text (the search reads the sort column of the current row).</summary>
+        public string this[string fieldName]
+        {
+            get
+            {
+                var property = GetType().GetProperty(fieldName);
+                var value = property == null ? null : property.GetValue(this, null);
+                return value == null ? null : value.ToString();
+            }
+        }
     }
 
+    /// <summary>One invoice of a packet for the tax office: its header ID, its JSON and the office's answer.</summary>
     public partial class clsClass
     {
+        public string ID { get; set; }
+        public string Json { get; set; }
+        public string ReferenceNumber { get; set; }
+        public List<string> Errors { get; set; } = new List<string>();
+        public bool Sent { get; set; }
+    }
+
+    /// <summary>The ID of an invoice handed back (cancelled) at the tax office.</summary>
+    public class AClassID
+    {
+        public string ID { get; set; }
     }
 
     public partial class clsDBTaxStuff
