@@ -1,5 +1,5 @@
 // Stand-in for the tax office's (moadian) invoice web service, which can't be had here. It takes the JSON packet of
-// invoices the program sends, checks each invoice as the service would (the seller's tax ID, the lines, the totals),
+// invoices the program sends, checks each invoice as the service would (the lines, the totals),
 // and answers each with a reference number or the errors found. It keeps what it accepted, so a return (cancel) of an
 // invoice is answered by what was sent before.
 using System;
