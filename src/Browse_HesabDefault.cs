@@ -360,9 +360,9 @@ namespace Elsanex
                 // The prompt shows the code of the current row when one row is selected, and the
                 // row count otherwise.
                 if (grdBayGani.SelectedRows.Count == 1)
-                    dlg = Message("آیا مایل به حذف این سطر می باشید؟ " + Convert.ToString(grdBayGani.CurrentRow.Cells["CodeTakhfifat"].Value) + "", FormMessage.Messages.Question, FormMessage.MsgButtons.OkCancel, System.Windows.Forms.DialogResult.Cancel);
+                    dlg = UserControls.UCMessageBox.Show("آیا مایل به حذف این سطر می باشید؟ " + Convert.ToString(grdBayGani.CurrentRow.Cells["CodeTakhfifat"].Value) + "", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 else
-                    dlg = Message("آیا مایل به حذف این سطر و سطر های بعدی می باشید؟ (" + grdBayGani.SelectedRows.Count + " ردیف)", FormMessage.Messages.Question, FormMessage.MsgButtons.OkCancel, System.Windows.Forms.DialogResult.Cancel);
+                    dlg = UserControls.UCMessageBox.Show("آیا مایل به حذف این سطر و سطر های بعدی می باشید؟ (" + grdBayGani.SelectedRows.Count + " ردیف)", Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dlg == DialogResult.OK)
                 {
                     for (int i = 0; i < grdBayGani.SelectedRows.Count; i++)
