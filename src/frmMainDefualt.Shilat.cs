@@ -13,8 +13,6 @@ namespace Elsanex
             AddScreen(mnuShilat, "دوره های شیلات", () => new FrmAddDorehShilat(EnSetrr.Add, Program.User, new DataBaseControlers.levelafloat { IDManage = -1 }, FormState.AddMode));
             AddScreen(mnuShilat, "ضریب تبدیل غذا", () => new Menu__Shilat.frmFoodCoefficient(Program.User, EnSetrr.New));
             AddScreen(mnuShilat, "نیاز دارو و غذا", () => new Menu__Shilat.F_ReportShilat.BrowseReportMedicinesFoodNeed(EnSetrr.Browse, Program.User, new PersianDate(PersianDate.Today.Year, 1, 1).ToString(), PersianDate.TodayString, 0));
-            AddScreen(mnuShilat, "فاکتور ماهی ریزی", () => { new clsShilat.Shilat().MahiRizi(Program.User, EnSetrr.New); return null; });
-            AddScreen(mnuShilat, "فاکتور فروش ماهی", () => { new clsShilat.Shilat().ForoosheMahi(Program.User, EnSetrr.New); return null; });
             AddScreen(mnuShilat, "گزارش آرشیو استخر", () => { new clsShilat.Shilat().GozaresheArshiveEstakhr(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuShilat, "گزارش مصرف غذا و دارو", () => { new clsShilat.Shilat().GozaresheMasrafeGhazaVaDaroo(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuShilat, "گزارش تلفات، صید و کسری و اضافی", () =>
