@@ -3313,23 +3313,6 @@ namespace Elsanex
             public bool HasErrors { get { return cell != null && (!string.IsNullOrEmpty(cell.ErrorText) || !string.IsNullOrEmpty(cell.OwningRow.ErrorText)); } }
         }
 
-        // imports: the grid's look (whole rows picked, rows not added or deleted by hand) and its columns following its list
-        public void Script_DisplayGridSetting()
-        {
-            Elsanex.NewAmin8DataGridViewUserSetting.SetDataGridViewBehaviour(this, null, Name);
-        }
-
-        public void Script_DisplayGridParamColumn()
-        {
-            AutoGenerateColumns = true;
-        }
-
-        public void Script_DisplayGridParamAndSetting()
-        {
-            Script_DisplayGridSetting();
-            Script_DisplayGridParamColumn();
-        }
-
         /// <summary>Shows the list (through the grid's binding source where it has one).</summary>
         public void FillDataGridView(System.Collections.IList list)
         {
@@ -4636,22 +4619,26 @@ namespace Elsanex
         {
             MoveLast();
         }
+    }
 
-        // imports: the grid's look (whole rows picked, rows not added or deleted by hand) and its columns following its list
-        public void Script_DisplayGridSetting()
+    /// <summary>The imports' grid set-up, for both grid families: the look (whole rows picked, rows not added or
+    /// deleted by hand) and columns following the grid's list.</summary>
+    public static class GridScripts
+    {
+        public static void Script_DisplayGridSetting(this DataGridView grid)
         {
-            Elsanex.NewAmin8DataGridViewUserSetting.SetDataGridViewBehaviour(this, null, Name);
+            Elsanex.NewAmin8DataGridViewUserSetting.SetDataGridViewBehaviour(grid, null, grid.Name);
         }
 
-        public void Script_DisplayGridParamColumn()
+        public static void Script_DisplayGridParamColumn(this DataGridView grid)
         {
-            AutoGenerateColumns = true;
+            grid.AutoGenerateColumns = true;
         }
 
-        public void Script_DisplayGridParamAndSetting()
+        public static void Script_DisplayGridParamAndSetting(this DataGridView grid)
         {
-            Script_DisplayGridSetting();
-            Script_DisplayGridParamColumn();
+            grid.Script_DisplayGridSetting();
+            grid.Script_DisplayGridParamColumn();
         }
     }
 
