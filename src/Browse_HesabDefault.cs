@@ -113,7 +113,7 @@ namespace Elsanex
                 this.grpTakhfifat.Style.WordWrap = true;
                 this.grpTakhfifat.TabIndex = 1;
                 this.grpTakhfifat.Text = "کد تخفیف";
-                this.grpTakhfifat.Visible = false;
+                this.grpTakhfifat.Visible = true;
               
                 // 
                 // grdBayGani
@@ -368,7 +368,7 @@ namespace Elsanex
                     for (int i = 0; i < grdBayGani.SelectedRows.Count; i++)
                     {
                         int rowindex = grdBayGani.CurrentRow.Index;
-                        int Id = ((vwKalaFake)(grdBayGani.Rows[rowindex].DataBoundItem)).PrimKey;
+                        int Id = Convert.ToInt32(((DataRowView)(grdBayGani.Rows[rowindex].DataBoundItem))["PrimKey"]);
                         MyResult result = clsKala.Delete_Kala_Joziyat(Id, CurrentUser);
                         if (result.ErrNo == 0)
                         {
@@ -398,7 +398,7 @@ namespace Elsanex
             private void DoEdit()
             {
                 // A null bound item yields key 0.
-                vt = (ViewTakhfifat)(grdBayGani.SelectedRows[0].DataBoundItem);
+                vt = new ViewTakhfifat { PrimKey = Convert.ToInt32(((DataRowView)(grdBayGani.SelectedRows[0].DataBoundItem))["PrimKey"]) };
 
                 var primKey = vt != null ? vt.PrimKey : 0;
                 Fennotro8Form fTakhfifat;

@@ -93,6 +93,7 @@ namespace Elsanex
                 Program.User.EndDate, 0, "فروش", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
             AddScreen(mnuBuySale, "خلاصه تعداد خرید به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Kharid", Program.User.StartDate,
                 Program.User.EndDate, 0, "خرید", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
+            AddScreen(mnuBuySale, "کدهای تخفیف", () => new Browse_HesabDefault("کدهای تخفیف", FormState.Browse, Program.User, EnSetrr.Browse));
         }
 
         /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with

@@ -746,6 +746,20 @@ namespace DataBaseControlers
 
     public partial class clsKala
     {
+        /// <summary>Deletes the row of the discount codes' list (Browse_HesabDefault) with that key; ErrNo 1 where there is
+        /// no such row.</summary>
+        public static MyResult Delete_Kala_Joziyat(int id, user currentUser)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Takhfifat row = db.Takhfifats.FirstOrDefault(t => t.PrimKey == id);
+                if (row == null)
+                    return new MyResult { ErrNo = 1, ErrMsg = "این ردیف پیدا نشد" };
+                db.Takhfifats.DeleteOnSubmit(row);
+                db.SubmitChanges();
+                return new MyResult();
+            }
+        }
     }
 
     public partial class clsKol

@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Discounts (J52): the discount codes' list and the tiered discount screen, opened as the main window's menu opens them.</summary>
+    [Collection("Database")]
+    public class takhTests
+    {
+        readonly DatabaseFixture database;
+
+        public takhTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
+        {
+            main.Show();
+            main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>Runs the action on the first shown form that matches once the message loop that shows it runs.</summary>
+        static Timer WhenShown(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks the message box's button of that answer.</summary>
+        static void Answer(Control box, DialogResult answer)
+        {
+            foreach (Control c in box.Controls)
+            {
+                var button = c as Button;
+                if (button != null && (button.DialogResult == answer || button.Text == answer.ToString()))
+                {
+                    button.PerformClick();
+                    return;
+                }
+                Answer(c, answer);
+            }
+        }
+
+        static DevComponents.DotNetBar.BubbleButton Button(Form screen, string name)
+        {
+            return Find<Elsanex.Fennotro8BubbleBar>(screen, "fennotro8BubbleBar1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == name);
+        }
+
+        [Fact]
+        public void DiscountCodesShowWhatTheSearchFindsAndDeleteTheChosenCode()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Takhfifats.DeleteAllOnSubmit(db.Takhfifats);
+                db.Takhfifats.InsertAllOnSubmit(new[]
+                {
+                    new Takhfifat { CodeTakhfifat = "NOWRUZ05", dt = "1405/01/01", AmountTekrar = 3, AmountNafar = 10, AmountAsli = 100000, AmountBadAzTakhfif = 80000, AmountTakhfifBdNeghdi = 20000 },
+                    new Takhfifat { CodeTakhfifat = "YALDA", dt = "1404/09/30", AmountTekrar = 1, AmountNafar = 5, AmountAsli = 50000, AmountBadAzTakhfif = 45000, AmountTakhfifBdNeghdi = 5000 },
+                    new Takhfifat { CodeTakhfifat = "NOWRUZ04", dt = "1404/01/01", AmountTekrar = 2, AmountNafar = 4, AmountAsli = 70000, AmountBadAzTakhfif = 63000, AmountTakhfifBdNeghdi = 7000 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_HesabDefault>(main, "کدهای تخفیف");
+                using (WhenShown(f => f is BayGani, f =>
+                {
+                    f.Controls.OfType<TextBox>().Single().Text = "NOWRUZ";
+                    ((Button)f.AcceptButton).PerformClick();
+                }))
+                    Button(screen, "btnSearch").PerformClick();
+                var grid = Find<DataGridView>(screen, "grdBayGani");
+                Assert.Equal(new object[] { "NOWRUZ04", "NOWRUZ05" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeTakhfifat"].Value).ToArray());
+                Assert.Equal(new[] { 7000m, 20000m }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["AmountTakhfifBdNeghdi"].Value)).ToArray());
+
+                // the second row chosen and its deletion confirmed: gone from the list and the database
+                grid.CurrentCell = grid.Rows[1].Cells["CodeTakhfifat"];
+                grid.Rows[1].Selected = true;
+                using (WhenShown(f => f.GetType().Name.Contains("Message"), f => Answer(f, DialogResult.OK)))
+                    Button(screen, "btnDelete").PerformClick();
+                Assert.Equal(new object[] { "NOWRUZ04" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeTakhfifat"].Value).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "NOWRUZ04", "YALDA" }, db.Takhfifats.OrderBy(t => t.CodeTakhfifat).Select(t => t.CodeTakhfifat).ToArray());
+        }
+    }
+}
