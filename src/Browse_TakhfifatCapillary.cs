@@ -11,6 +11,7 @@ using DevComponents.DotNetBar;
 using System.Linq;
 using ServiceControlers;
 using System.Drawing.Drawing2D;
+using Janus.Windows.GridEX;
 
 namespace Elsanex
 {
@@ -146,14 +147,14 @@ namespace Elsanex
             {
                 this.Close();
             }
-            else if (grdBayGani.CurrentRow == null || grdBayGani.CurrentRow.RowState != DataRowState.Added)
+            else if (grdBayGani.GetCurrentDataRow() == null || grdBayGani.GetCurrentDataRow().RowState != DataRowState.Added)
             {
                 // The current row is missing or not newly added, so the grid's table is taken as
                 // it stands.
                 DtTakhfifat = (DataTable)grdBayGani.DataSource;
                 this.Close();
             }
-            else if (grdBayGani.CurrentRow[0].ToString() == "" || grdBayGani.CurrentRow[0].ToString() == "0")
+            else if (grdBayGani.GetCurrentDataRow()[0].ToString() == "" || grdBayGani.GetCurrentDataRow()[0].ToString() == "0")
             {
                 // A new row whose first column is empty or "0" blocks closing until a goods code
                 // is entered.
@@ -280,7 +281,7 @@ namespace Elsanex
                 case Keys.Down:
                     // On an existing row, Down returns before e.Handled is set, so the grid keeps
                     // its own navigation. On a newly added row the key is swallowed.
-                    if (grdBayGani != null && grdBayGani.CurrentRow != null && grdBayGani.CurrentRow.RowState != DataRowState.Added)
+                    if (grdBayGani != null && grdBayGani.GetCurrentDataRow() != null && grdBayGani.GetCurrentDataRow().RowState != DataRowState.Added)
                         return;
                     break;
 

@@ -94,6 +94,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "خلاصه تعداد خرید به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Kharid", Program.User.StartDate,
                 Program.User.EndDate, 0, "خرید", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
             AddScreen(mnuBuySale, "کدهای تخفیف", () => new Browse_HesabDefault("کدهای تخفیف", FormState.Browse, Program.User, EnSetrr.Browse));
+            AddScreen(mnuBuySale, "تخفیف پلکانی", () => new Browse_TakhfifatCapillary(Program.User, EnSetrr.Browse, "تخفیف پلکانی", FormState.Browse));
         }
 
         /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with

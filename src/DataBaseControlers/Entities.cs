@@ -223,15 +223,16 @@ namespace DataBaseControlers
         public string LoginDate { get; set; }
     }
 
-    public partial class myCombo
+    /// <summary>A combo box of a screen's edit panel; DataField names the column of the screen's grid it stands for.</summary>
+    public partial class myCombo : System.Windows.Forms.ComboBox
     {
         public string DataField { get; set; }
     }
 
-    public partial class myTextBox
+    /// <summary>A text box of a screen's edit panel; DataField names the column of the screen's grid it stands for.</summary>
+    public partial class myTextBox : System.Windows.Forms.TextBox
     {
         public string DataField { get; set; }
-        public string Text { get; set; }
     }
 
     public partial class porsantpattern

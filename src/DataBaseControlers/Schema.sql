@@ -2339,3 +2339,17 @@ CREATE TABLE [dbo].[Takhfifat] (
     [AmountTakhfifBdNeghdi] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
 GO
+-- discounts: the goods prices of the tiered discounts (count in a unit, unit, unit price, counts and price differences without and with vacuum)
+CREATE TABLE [dbo].[GheymatCapillary] (
+    [Code] INT NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Sharh] NVARCHAR(200) NULL,
+    [TedadYek] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Vahed] NVARCHAR(50) NULL,
+    [GhymatYek] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TedadNotVaccume] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [TedadVaccume] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [GhymatTafNotVaccume] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [GhymatTafVaccume] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO

@@ -4619,6 +4619,54 @@ namespace Elsanex
         {
             MoveLast();
         }
+
+        // tiered discounts: the grid over a table, its current row as a row of that table
+        /// <summary>Shows the table's rows; where there is none, a new empty table with a column for each of the grid's
+        /// columns (its DataPropertyName, of the column's value type).</summary>
+        public void SetData(System.Data.DataTable table)
+        {
+            if (table == null)
+            {
+                table = new System.Data.DataTable();
+                foreach (DataGridViewColumn column in Columns)
+                    if (!string.IsNullOrEmpty(column.DataPropertyName) && !table.Columns.Contains(column.DataPropertyName))
+                        table.Columns.Add(column.DataPropertyName, column.ValueType ?? typeof(string));
+            }
+            DataSource = table;
+        }
+
+        /// <summary>The table row of the current row; on the row for a new record (or where there is no current row), a new
+        /// row added to the table and made current.</summary>
+        public System.Data.DataRow GetCurrentRow()
+        {
+            var view = CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow.DataBoundItem as System.Data.DataRowView;
+            if (view != null && !view.IsNew)
+                return view.Row;
+            var table = DataSource as System.Data.DataTable;
+            if (table == null)
+                return null;
+            // the row for a new record is left while the row is added, so that the grid makes no record of its own
+            bool addRows = AllowUserToAddRows;
+            AllowUserToAddRows = false;
+            System.Data.DataRow row = table.NewRow();
+            table.Rows.Add(row);
+            DataGridViewRow shown = Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem is System.Data.DataRowView && ((System.Data.DataRowView)r.DataBoundItem).Row == row);
+            if (shown != null)
+                MoveTo(shown.Index);
+            AllowUserToAddRows = addRows;
+            return row;
+        }
+
+        /// <summary>The highlighted rows as a table with every column of the grid's table, in its order.</summary>
+        public System.Data.DataTable GetSelectedRows()
+        {
+            var source = SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).OrderBy(r => r.Index)
+                .Select(r => r.DataBoundItem).OfType<System.Data.DataRowView>().ToList();
+            var table = source.Count > 0 ? source[0].Row.Table.Clone() : new System.Data.DataTable();
+            foreach (var view in source)
+                table.ImportRow(view.Row);
+            return table;
+        }
     }
 
     /// <summary>The imports' grid set-up, for both grid families: the look (whole rows picked, rows not added or

@@ -459,6 +459,13 @@ namespace UserControls
 
         // discount codes: the style manager whose look the panel takes (none: its own)
         public System.ComponentModel.Component styleManager { get; set; }
+
+        // tiered discounts: the panel's control of that name, at any depth (null where there is none)
+        public Control GetControlByName(string name)
+        {
+            Control[] found = Controls.Find(name, true);
+            return found.Length > 0 ? found[0] : null;
+        }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>

@@ -145,7 +145,7 @@ namespace UserControls
 
     public enum EMessageBoxButtons { OK, OKCancel, YesNo }
 
-    public enum EMessageBoxIcon { None, Hand, Information, Warning, Question }
+    public enum EMessageBoxIcon { None, Hand, Information, Warning, Question, Stop }
 
     /// <summary>The message box under the name the marketer screens use.</summary>
     public static class EMessageBox

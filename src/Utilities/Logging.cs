@@ -30,6 +30,15 @@ namespace Utilities
             Logging.Logger(new object[] { Logging.LogPath, userName, methodName, exp.Message });
         }
     }
+
+    /// <summary>The trace of a screen's steps while it is followed: a key and its value (the tiered discounts: the rows picked).</summary>
+    public static class Tlog
+    {
+        public static void F(string key, string value)
+        {
+            System.Diagnostics.Trace.WriteLine(key + ": " + value, "Tlog");
+        }
+    }
 }
 
 namespace Utilities.Classes

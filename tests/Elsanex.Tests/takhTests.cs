@@ -63,7 +63,7 @@ namespace Elsanex.Tests
 
         static DevComponents.DotNetBar.BubbleButton Button(Form screen, string name)
         {
-            return Find<Elsanex.Fennotro8BubbleBar>(screen, "fennotro8BubbleBar1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == name);
+            return screen.Controls.OfType<Amin8BubbleBar>().Single().Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == name);
         }
 
         [Fact]
@@ -107,6 +107,52 @@ namespace Elsanex.Tests
             }
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(new[] { "NOWRUZ04", "YALDA" }, db.Takhfifats.OrderBy(t => t.CodeTakhfifat).Select(t => t.CodeTakhfifat).ToArray());
+        }
+    
+        [Fact]
+        public void TieredDiscountTakesThePickedGoodsPricesIntoItsRowAndKeepsTheRowsOnExit()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (7100, 'ماهی')");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (7101, 'قزل آلا', 250000, 7100), (7102, 'سالمون', 900000, 7100)");
+                db.GheymatCapillaries.InsertOnSubmit(new GheymatCapillary { Code = 7101, TedadYek = 10, Vahed = "کیلو", GhymatYek = 240000,
+                    TedadNotVaccume = 4, TedadVaccume = 6, GhymatTafNotVaccume = 1000, GhymatTafVaccume = 3000 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_TakhfifatCapillary>(main, "تخفیف پلکانی");
+                foreach (var field in new[] { "Az=1", "Ta=10", "SumTedad=12", "GhymatYek=5000" })
+                    Find<TextBox>(screen, field.Split('=')[0]).Text = field.Split('=')[1];
+                var grid = Find<DataGridView>(screen, "grdBayGani");
+
+                // goods 7101 picked in the price list and Enter pressed: its prices fill the tier's row, the amount is
+                // the total count times the unit price typed
+                using (WhenShown(f => f is Browse_CodeBaGheymatCapillary, f =>
+                {
+                    var prices = ((Browse_CodeBaGheymatCapillary)f).grdGhymat;
+                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 7101);
+                    prices.CurrentCell = picked.Cells["Code"];
+                    prices.ClearSelection();
+                    picked.Selected = true;
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(f, new object[] { new KeyEventArgs(Keys.Enter) });
+                }))
+                    Button(screen, "btnAdd").PerformClick();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+                Assert.Equal(new object[] { 7101, 7100, "کیلو", 240000m, 6m, 3000m, 60000m },
+                    new[] { "Code", "CodeGorouh", "Vahed", "GhymatYek", "TedadVaccume", "GhymatTafVaccume", "Mablagh" }.Select(c => row.Cells[c].Value).ToArray());
+
+                Button(screen, "btnExit").PerformClick();
+                Assert.True(screen.IsDisposed);
+                Assert.Equal(7101, screen.DtTakhfifat.Rows.Cast<System.Data.DataRow>().Single()["Code"]);
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
     }
 }
