@@ -27,6 +27,13 @@ namespace Elsanex
             ClientSize = new System.Drawing.Size(900, 450);
             KeyPreview = true;
             Controls.Add(grdGhymat);
+            string[] headers = { "کد گروه", "کد کالا", "نام کالا", "نام گروه", "بارکد", "قیمت فروش", "قیمت اولیه", "قیمت الگو", "تاریخ", "شرح",
+                "تعداد در واحد", "واحد", "قیمت واحد", "تعداد بدون وکیوم", "تعداد وکیوم", "تفاوت قیمت بدون وکیوم", "تفاوت قیمت وکیوم" };
+            grdGhymat.ColumnAdded += (s, e) =>
+            {
+                if (e.Column.Index < headers.Length)
+                    e.Column.HeaderText = headers[e.Column.Index];
+            };
             grdGhymat.DataSource = GeneralFun.TableFill(
                 "SELECT k.[CodeGorouh], k.[idKala] AS [Code], k.[NameKala], g.[NameGorouheKala] AS [NameGorouh], k.[Barcod], k.[PriceForush], " +
                 "k.[FiAvalieye], k.[CostPattern], p.[Tarikh], p.[Sharh], COALESCE(p.[TedadYek], 0) AS [TedadYek], p.[Vahed], " +

@@ -68,7 +68,7 @@ namespace Elsanex
                 this.fennotro8BubbleBar1.BarType = DevComponents.DotNetBar.eBubbleBarType.Shortcut;
                 this.fennotro8BubbleBar1.BubbleSingleLineColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(243)))), ((int)(((byte)(244)))));
                 this.fennotro8BubbleBar1.BubbleTotalTextVisible = false;
-                this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Fill;
+                this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
                 this.fennotro8BubbleBar1.ForeColor = System.Drawing.Color.Gray;
                 this.fennotro8BubbleBar1.Location = new System.Drawing.Point(0, 0);
                 this.fennotro8BubbleBar1.Name = "fennotro8BubbleBar1";

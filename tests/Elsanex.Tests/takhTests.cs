@@ -110,6 +110,38 @@ namespace Elsanex.Tests
         }
     
         [Fact]
+        public void DiscountCodeAddedFromTheListIsSavedWithItsDiscountAndRefusedWithoutACode()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_HesabDefault>(main, "کدهای تخفیف");
+                bool refused = false;
+                using (WhenShown(f => f is AxTakhfifat, f =>
+                {
+                    foreach (var field in new[] { "txtAmountTekrar=2", "txtAmountNafar=5", "txtAmountAsli=120000", "txtAmountBadAzTakhfif=90000" })
+                        Find<TextBox>(f, field.Split('=')[0]).Text = field.Split('=')[1];
+                    using (WhenShown(m => m.GetType().Name.Contains("Message"), m => Answer(m, DialogResult.OK)))
+                        refused = !((AxTakhfifat)f).Save();
+                    Find<TextBox>(f, "txtCodeTakhfifat").Text = "SPRING";
+                    ((Button)f.AcceptButton).PerformClick();
+                }))
+                    Button(screen, "btnAdd").PerformClick();
+                Assert.True(refused);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var saved = db.Takhfifats.Single(t => t.CodeTakhfifat == "SPRING");
+                Assert.Equal(new[] { 120000m, 90000m, 30000m }, new[] { saved.AmountAsli, saved.AmountBadAzTakhfif, saved.AmountTakhfifBdNeghdi });
+                Assert.Equal(Utilities.PersianDate.TodayString, saved.dt);
+            }
+        }
+
+        [Fact]
         public void TieredDiscountTakesThePickedGoodsPricesIntoItsRowAndKeepsTheRowsOnExit()
         {
             using (var db = new LinqDataBaseDataContext())
@@ -145,6 +177,16 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 7101, 7100, "کیلو", 240000m, 6m, 3000m, 60000m },
                     new[] { "Code", "CodeGorouh", "Vahed", "GhymatYek", "TedadVaccume", "GhymatTafVaccume", "Mablagh" }.Select(c => row.Cells[c].Value).ToArray());
 
+                // a new row without its goods code is not let go
+                var table = (System.Data.DataTable)grid.DataSource;
+                table.Rows[0]["Code"] = System.DBNull.Value;
+                bool refused = false;
+                using (WhenShown(f => f.GetType().Name.Contains("Message"), f => { refused = true; Answer(f, DialogResult.OK); }))
+                    Button(screen, "btnExit").PerformClick();
+                Assert.True(refused);
+                Assert.False(screen.IsDisposed);
+
+                table.Rows[0]["Code"] = 7101;
                 Button(screen, "btnExit").PerformClick();
                 Assert.True(screen.IsDisposed);
                 Assert.Equal(7101, screen.DtTakhfifat.Rows.Cast<System.Data.DataRow>().Single()["Code"]);
