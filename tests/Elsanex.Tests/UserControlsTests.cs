@@ -196,9 +196,10 @@ namespace Elsanex.Tests
             {
                 grid.Columns["Kind"].Visible = false;
                 grid.AddSearchData(new[] { "20" }, new[] { "Price" }, new[] { "" }, new[] { "decimal" }, null, true);
-                Assert.NotEmpty(grid.ExportToExcel("GridExportTest"));
+                var name = "GridExportTest" + System.Guid.NewGuid().ToString("N");
+                Assert.NotEmpty(grid.ExportToExcel(name));
                 var excel = new Microsoft.Office.Interop.Excel.Application();
-                var sheet = excel.Workbooks.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GridExportTest.xlsx")).Worksheets[1];
+                var sheet = excel.Workbooks.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".xlsx")).Worksheets[1];
                 Assert.Equal("Name", sheet.Cells[1, 1].Text);
                 Assert.Equal("Price", sheet.Cells[1, 2].Text);
                 Assert.Equal("", sheet.Cells[1, 3].Text);
