@@ -119,6 +119,9 @@ namespace Elsanex
                 var first = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().OrderBy(d => d.ID).FirstOrDefault();
                 return new Menu__Cost.ReportCost.Browse_ZayatStonInLineDomain(EnSetrr.Browse, Program.User, first == null ? 0 : (int)first.ID, first == null ? "" : first.Name);
             });
+            // the products' stock, sale price and finished cost in every goods group, warehouse and cost domain
+            AddScreen(mnuCost, "موجودی، قیمت فروش و بهای تمام شده محصولات در دامنه هزینه", () => new Menu__Cost.ReportCost.Browse_CostMahsolatInCostDomain(EnSetrr.Browse, Program.User,
+                0, "", 0, "", 0, ""));
         }
     }
 }

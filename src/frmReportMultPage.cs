@@ -336,5 +336,10 @@ namespace Elsanex
             NextPrevue(false);
         }
 
+        // The mouse handler change() hooks to every control; the first commit doesn't hold what it does.
+        private void ctrl_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
     }
 }

@@ -68,5 +68,32 @@ namespace DataBaseControlers
                 row.PriceSum = row.Count * row.Price;
             return rows;
         }
+
+        /// <summary>
+        /// Procedure Cost_uspIncreaseCostDomainSelect: the products of a goods group in a warehouse with their stock,
+        /// least stock, sale price and finished production cost in a cost domain (a code or domain of 0: every one),
+        /// with how much the sale price stands over the finished cost (DiffGheymatForosh) and that as a percentage of
+        /// the finished cost (DarsadDiffGheymatForosh; 0 where the cost is 0), by domain, product and warehouse.
+        /// </summary>
+        public DataTable Cost_uspIncreaseCostDomainSelect(string CodeGorouhKala, string CodeAnbar, int pCostDomain_ID)
+        {
+            bool allGroups = string.IsNullOrEmpty(CodeGorouhKala) || CodeGorouhKala == "0", allStores = string.IsNullOrEmpty(CodeAnbar) || CodeAnbar == "0";
+            var rows = GetTable<viewCostMahsolatInCostDomain>()
+                .Where(r => (allGroups || r.CodeGorouh == CodeGorouhKala) && (allStores || r.CodeAnbar == CodeAnbar) && (pCostDomain_ID == 0 || r.CostDomain_ID == pCostDomain_ID))
+                .OrderBy(r => r.CostDomain_ID).ThenBy(r => r.CodeMahsolat).ThenBy(r => r.CodeAnbar).ToList();
+            var table = new DataTable("Cost_uspIncreaseCostDomainSelect");
+            foreach (string name in new[] { "CodeMahsolat", "CodeGorouh", "nameGorouh", "NameMahsolat", "CodeAnbar", "NameAnbar" })
+                table.Columns.Add(name, typeof(string));
+            foreach (string name in new[] { "Mojodi", "MinMojodi", "GheymatForosh", "GheymatTamamShodeTolid", "DiffGheymatForosh", "DarsadDiffGheymatForosh" })
+                table.Columns.Add(name, typeof(decimal));
+            table.Columns.Add("CosstDomainName", typeof(string));
+            foreach (var r in rows)
+            {
+                decimal diff = r.GheymatForosh - r.GheymatTamamShodeTolid;
+                table.Rows.Add(r.CodeMahsolat, r.CodeGorouh, r.nameGorouh, r.NameMahsolat, r.CodeAnbar, r.NameAnbar, r.Mojodi, r.MinMojodi, r.GheymatForosh,
+                    r.GheymatTamamShodeTolid, diff, r.GheymatTamamShodeTolid == 0 ? 0 : System.Math.Round(diff * 100 / r.GheymatTamamShodeTolid, 2), r.CosstDomainName);
+            }
+            return table;
+        }
     }
 }

@@ -127,3 +127,29 @@ namespace DataBaseControlers
         [Column] public string Value { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>
+    /// A product's stock and least stock in a warehouse, its sale price and its finished production cost in a cost
+    /// domain, with the names of its group, warehouse and domain (view viewCostMahsolatInCostDomain, a plain table
+    /// here: the first commit names no tables it is built over).
+    /// </summary>
+    [Table(Name = "dbo.viewCostMahsolatInCostDomain")]
+    public partial class viewCostMahsolatInCostDomain
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int CostDomain_ID { get; set; }
+        [Column] public string CosstDomainName { get; set; }
+        [Column] public string CodeMahsolat { get; set; }
+        [Column] public string NameMahsolat { get; set; }
+        [Column] public string CodeGorouh { get; set; }
+        [Column] public string nameGorouh { get; set; }
+        [Column] public string CodeAnbar { get; set; }
+        [Column] public string NameAnbar { get; set; }
+        [Column] public decimal Mojodi { get; set; }
+        [Column] public decimal MinMojodi { get; set; }
+        [Column] public decimal GheymatForosh { get; set; }
+        [Column] public decimal GheymatTamamShodeTolid { get; set; }
+    }
+}

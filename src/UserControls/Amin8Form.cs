@@ -5732,6 +5732,18 @@ namespace Elsanex
         {
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
+
+        // multi-page report window: a screen opened for a use, by a user, with its title
+        public Amin8Form(EnSetrr pESetrr, user pCurrentUser, string pTitle) : this(pESetrr, pCurrentUser)
+        {
+            Text = pTitle;
+        }
+
+        // the program's logo and the faces of its paging buttons (blank placeholders)
+        public static System.Drawing.Image Amin8Log => new System.Drawing.Bitmap(32, 32);
+        public static System.Drawing.Image buton_search => new System.Drawing.Bitmap(35, 35);
+        public static System.Drawing.Image Btn_Previcious => new System.Drawing.Bitmap(35, 35);
+        public static System.Drawing.Image Btn_Next => new System.Drawing.Bitmap(35, 35);
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

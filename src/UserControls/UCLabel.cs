@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -294,6 +295,46 @@ namespace UserControls
         {
             get { return Font.Name; }
             set { Font = new Font(value, Font.Size, Font.Style); }
+        }
+
+        // multi-page report: the page number the label shows in its caption (CombineResourceKey)
+        private string currentValue;
+
+        /// <summary>
+        /// The value the label shows in its caption: CombineResourceKey holds a key, then the Persian words, then an
+        /// English key and words ("multipage40 صفحه@@ از@@ page40 Page@@ Of"); the value stands at the first @@ of
+        /// the Persian words, and the words are read without the other @@.
+        /// </summary>
+        public string CurrentValue
+        {
+            get { return currentValue; }
+            set
+            {
+                currentValue = value;
+                if (string.IsNullOrEmpty(CombineResourceKey))
+                {
+                    Text = value;
+                    return;
+                }
+                var words = CombineResourceKey.Split(' ').Skip(1).TakeWhile(w => w.Contains("@@") || !w.Any(char.IsDigit));
+                string caption = string.Join(" ", words);
+                int at = caption.IndexOf("@@");
+                Text = (at < 0 ? caption + " " + value : caption.Substring(0, at) + " " + value + caption.Substring(at + 2)).Replace("@@", "").Trim();
+            }
+        }
+
+        private Elsanex.Commons.RightToLeftForm setRightToLeft;
+
+        /// <summary>The label's direction apart from its screen's (None: its own, as the designer gave it).</summary>
+        public Elsanex.Commons.RightToLeftForm SetRightToLeft
+        {
+            get { return setRightToLeft; }
+            set
+            {
+                setRightToLeft = value;
+                if (value != Elsanex.Commons.RightToLeftForm.None)
+                    RightToLeft = value == Elsanex.Commons.RightToLeftForm.Yes ? RightToLeft.Yes : RightToLeft.No;
+            }
         }
     }
 

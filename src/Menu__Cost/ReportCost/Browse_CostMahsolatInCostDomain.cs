@@ -170,7 +170,8 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.SetStyle(ControlStyles.ResizeRedraw, true);
             this.SetStyle(ControlStyles.DoubleBuffer, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
-            this.Icon = new System.Drawing.Icon(Application.StartupPath + "\\Icon\\Icon\\Operation.ico", 20, 20);
+            if (System.IO.File.Exists(Application.StartupPath + "\\Icon\\Icon\\Operation.ico"))
+                this.Icon = new System.Drawing.Icon(Application.StartupPath + "\\Icon\\Icon\\Operation.ico", 20, 20);
             title = "گزارش فاکتورهای فروش";
 
             this.Text = title;
@@ -225,8 +226,8 @@ namespace Elsanex.Menu__Cost.ReportCost
 
         private void fetch()
         {
-            // The adapter opens the connection for Fill and closes it again. The finally block
-            // closes it in every case as well.
+            // The procedure's rows come from the context, so the connection stays closed; the finally
+            // block closes it in every case as well.
             SqlConnection sqlConnection = new SqlConnection(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
             try
             {
@@ -245,7 +246,8 @@ namespace Elsanex.Menu__Cost.ReportCost
                 System.Data.SqlClient.SqlDataAdapter sda = new System.Data.SqlClient.SqlDataAdapter(sqlCommand);
                 lstbndKalaForoushBazaryab = new DataBaseControlers.Fennotro8BindingList<DataBaseControlers.clsviewCostMahsolatInCostDomain>();
                 System.Data.DataTable dt = new System.Data.DataTable();
-                sda.Fill(dt);
+                // the procedure is computed by the context over the configured database (Functions.Cost.cs)
+                dt = db.Cost_uspIncreaseCostDomainSelect(codeGorouhKala.ToString(), codeAnbar.ToString(), CostDomain_ID);
 
                 // Each data row becomes one view object through view.fromDataRow, in the order the
                 // procedure returns them.

@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>The multi-page report window, and the last cost, web shop and warehouse screens to join the menu.</summary>
+    [Collection("Database")]
+    public class multiTests
+    {
+        public multiTests(DatabaseFixture database)
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem area, string caption) where T : Form
+        {
+            main.Show();
+            area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void MultiPageReportRefusesAtTheProgramsEncryptedReportName()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Name", typeof(string));
+            for (int i = 0; i < 30; i++)
+                rows.Rows.Add("کالا " + i);
+            var error = Assert.Throws<NotSupportedException>(() => new frmReportMultPage(EnSetrr.Browse, Program.User, "گزارش", "DataSet1",
+                "Report" + Guid.NewGuid().ToString("N") + ".rdlc", rows, null, true));
+            Assert.Contains("encrypted report names are not decoded", error.Message);
+        }
+
+        [Fact]
+        public void ProductsInCostDomainShowTheirPriceOverTheFinishedCost()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[viewCostMahsolatInCostDomain]");
+                db.ExecuteCommand("INSERT INTO [dbo].[viewCostMahsolatInCostDomain] ([CostDomain_ID], [CosstDomainName], [CodeMahsolat], [NameMahsolat], [CodeGorouh], [nameGorouh], [CodeAnbar], [NameAnbar], [Mojodi], [MinMojodi], [GheymatForosh], [GheymatTamamShodeTolid]) " +
+                    "VALUES (2, {0}, '102', {1}, '5', {2}, '1', {3}, 40, 10, 1500, 1200), (1, {4}, '101', {5}, '5', {2}, '1', {3}, 7, 2, 900, 0)",
+                    "شرق", "کاشی", "سرامیک", "انبار محصول", "غرب", "سنگ");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_CostMahsolatInCostDomain>(main, main.mnuCost, "موجودی، قیمت فروش و بهای تمام شده محصولات در دامنه هزینه");
+                try
+                {
+                    var grid = Field<DataGridView>(screen, "dgvKalaForoushBazaryab");
+                    var shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsviewCostMahsolatInCostDomain)r.DataBoundItem).ToList();
+                    Assert.Equal(new[] { "101", "102" }, shown.Select(r => r.CodeMahsolat));
+                    Assert.Equal(300m, shown[1].DiffGheymatForosh);
+                    Assert.Equal(25m, shown[1].DarsadDiffGheymatForosh);
+                    Assert.Equal("شرق", shown[1].CosstDomainName);
+                    Assert.Equal(0m, shown[0].DarsadDiffGheymatForosh);
+                }
+                finally
+                {
+                    screen.Close();
+                }
+            }
+        }
+    }
+}
