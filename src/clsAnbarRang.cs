@@ -11,7 +11,7 @@ namespace Elsanex
     {
         public void AddEditDelete(EnSetrr pESetrr, user pCurrentUsers)
         {
-
+            Global.gMainForm.OpenScreen(new Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang(pESetrr, pCurrentUsers));
         }
 
         /// <summary>
@@ -19,8 +19,7 @@ namespace Elsanex
         /// </summary>
         public clsViewAnbarRang SelectAnbarRang(decimal code_cala, string code_rang, user pCurrentUsers)
         {
-            // Returns a new empty clsViewAnbarRang for any input, never null; AddEditDelete above
-            // does nothing.
+            // Returns a new empty clsViewAnbarRang for any input, never null.
             return new clsViewAnbarRang();
         }
 

@@ -19,6 +19,7 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "واحد اصلی کالا", () => new Menu__Warehouse.F_GoodsUnit.Browse_GoodsUnit(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "لیست موجودی کالا", () => new frmListMojoudiCala(EnSetrr.Show, Program.User));
             AddScreen(mnuWarehouse, "رنگ های کالا", () => new Menu__Warehouse.F_AnbarRang.Browse_AnbarRang(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "ارتباط رنگ کالاها", () => { new clsAnbarRang().AddEditDelete(EnSetrr.Add, Program.User); return null; });
             AddScreen(mnuWarehouse, "انواع خصوصیت های کالا", () => new Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "چاپ بارکد", () => new frmBarcodePatternPrint(EnSetrr.Show, Program.User, 1, new DataBaseControlers.LinqDataBaseDataContext()));
             AddScreen(mnuWarehouse, "سرجمع تعدادی کالا", () => { new clsAli().GozareshSarJamTedadiKala(EnSetrr.Show, Program.User); return null; });

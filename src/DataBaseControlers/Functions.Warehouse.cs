@@ -184,3 +184,15 @@ namespace DataBaseControlers
         public decimal priceKharid { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>Procedure GetMaxIDAnbarRang: the greatest ID of the goods' colour links, 0 while there is none.</summary>
+        public int GetMaxIDAnbarRang()
+        {
+            return AnbarRangs.Select(r => (int?)r.ID).Max() ?? 0;
+        }
+    }
+}

@@ -72,5 +72,28 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void GoodsColourLinkProposesTheNumberAfterTheGreatestSaved()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[AnbarRang]");
+                db.ExecuteCommand("INSERT INTO [dbo].[AnbarRang] ([ID], [Code], [CodeKala], [CodeKala2]) VALUES (7, 1, 101, 102), (41, 2, 103, 104)");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang>(main, main.mnuWarehouse, "ارتباط رنگ کالاها");
+                try
+                {
+                    Assert.Equal("42", Field<Amin8TextBox>(screen, "TxtID").Text);
+                    Assert.Equal(EnSetrr.Add, screen.ESetrr);
+                }
+                finally
+                {
+                    screen.Close();
+                }
+            }
+        }
     }
 }

@@ -677,7 +677,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
 
         /// <summary>
         /// The next proposed ID is the stored maximum plus one, so a maximum of 41 gives 42. The
-        /// connection uses the DataContext's connection string and is closed by the using block.
+        /// procedure runs through the DataContext; the connection is closed by the using block.
         /// </summary>
         private void setMaxID()
         {
@@ -690,9 +690,8 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
 
                 cmd.Connection = sqlConnection1;
 
-                sqlConnection1.Open();
-
-                ID = (int)cmd.ExecuteScalar() + 1;
+                // the procedure is computed by the context over the configured database (Functions.Warehouse.cs)
+                ID = objDc.GetMaxIDAnbarRang() + 1;
               
             }
         }
