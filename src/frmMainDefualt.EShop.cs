@@ -12,6 +12,7 @@ namespace Elsanex
             AddScreen(mnuEShop, "کالاهای ارسال شده به فروشگاه اینترنتی", () => { eshop.SetSendKalaInWeb(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuEShop, "گروه های کالای ارسال شده به فروشگاه اینترنتی", () => { eshop.SetSendGroupKalaInWeb(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuEShop, "گزارش کل فاکتورهای فروش", () => { eshop.ReportEshop(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuEShop, "حساب های پرداخت فروشگاه اینترنتی", () => { eshop.SettingEShopHesab(Program.User); return null; });
         }
     }
 }

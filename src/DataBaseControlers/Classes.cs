@@ -768,15 +768,17 @@ namespace DataBaseControlers
     public partial class clsList
     {
         /// <summary>
-        /// The rows of the stored procedure on the database of the connection string; the parameters are given as
-        /// name, value, name, value...
+        /// The rows of the table-valued function (the web shop's "usp_Oftens_..." objects, which its screen's SQL reads as
+        /// "FROM dbo.usp_...()") on the database of the connection string; the parameters are given as name, value,
+        /// name, value..., and are handed to the function in that order.
         /// </summary>
         public static List<System.Data.DataRow> SqlExecuteReaderData(string connectionString, string procedure, string[] parameters)
         {
             var named = new Dictionary<string, string>();
             for (int i = 0; i + 1 < parameters.Length; i += 2)
                 named[parameters[i].TrimStart('@')] = parameters[i + 1];
-            return new DataBaseAccess(connectionString).Rows(procedure, System.Data.CommandType.StoredProcedure, named);
+            string sql = "SELECT * FROM [dbo].[" + procedure.Replace("]", "]]") + "](" + string.Join(", ", named.Keys.Select(k => "@" + k)) + ")";
+            return new DataBaseAccess(connectionString).Rows(sql, System.Data.CommandType.Text, named);
         }
     }
 

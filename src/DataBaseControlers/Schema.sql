@@ -2330,3 +2330,19 @@ GO
 -- cost: each product's stock, sale price and finished production cost in a cost domain (Cost_uspIncreaseCostDomainSelect)
 CREATE TABLE [dbo].[viewCostMahsolatInCostDomain] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CostDomain_ID] INT NOT NULL DEFAULT 0, [CosstDomainName] NVARCHAR(200) NULL, [CodeMahsolat] NVARCHAR(50) NULL, [NameMahsolat] NVARCHAR(200) NULL, [CodeGorouh] NVARCHAR(50) NULL, [nameGorouh] NVARCHAR(200) NULL, [CodeAnbar] NVARCHAR(50) NULL, [NameAnbar] NVARCHAR(200) NULL, [Mojodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [MinMojodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [GheymatForosh] DECIMAL(18,0) NOT NULL DEFAULT 0, [GheymatTamamShodeTolid] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
+-- eshop: the web shop's payment settings: the gateway's merchant (TBLsetting), the panel and online gateways by their
+-- bank's code, and the shop's bank accounts with their active state (TBLsettingOnlineReal), read through their functions
+CREATE TABLE [dbo].[TBLsetting] ([ID] INT NOT NULL PRIMARY KEY, [MerchantID] NVARCHAR(50) NULL, [Sheba_ID] NVARCHAR(50) NULL)
+GO
+CREATE TABLE [dbo].[TBLsettingOnlinePanel] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[TBLsettingOnline] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[TBLsettingOnlineReal] ([CodeBank] INT NOT NULL PRIMARY KEY, [Name_Bank] NVARCHAR(100) NULL, [Bank] NVARCHAR(100) NULL, [Sheba] NVARCHAR(50) NULL, [ryalName] NVARCHAR(100) NULL, [Status] BIT NOT NULL DEFAULT 0, [Clother] INT NULL)
+GO
+CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnlinePanel_Select]() RETURNS TABLE AS RETURN (SELECT [ID], [Name] FROM [dbo].[TBLsettingOnlinePanel])
+GO
+CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnline_Select]() RETURNS TABLE AS RETURN (SELECT [ID], [Name] FROM [dbo].[TBLsettingOnline])
+GO
+CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnlineReal_Select]() RETURNS TABLE AS RETURN (SELECT [CodeBank], [CodeBank] AS [code_Bank], [Name_Bank], [Bank], [Sheba], [ryalName], [Status], [Clother] FROM [dbo].[TBLsettingOnlineReal])
+GO

@@ -283,7 +283,8 @@ namespace Utilities
         public string Code { get; set; }
         public string Title { get => Name; set => Name = value; }
         public string Text => Name;
-        public object DataValue => Value ?? ID;
+        /// <summary>The item's value, else (none, or a database null) its ID.</summary>
+        public object DataValue => Value == null || Value is DBNull ? ID : Value;
         public object Key => ID;
 
         public override string ToString() => Name;

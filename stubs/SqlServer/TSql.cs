@@ -42,6 +42,8 @@ namespace Stubs.SqlServer
                 t2 = Converts(t2);
                 t2 = Plus(t2, stringParams);
                 t2 = Table(t2);
+                t2 = Function(t2);
+                t2 = UpdateFrom(t2);
                 t2 = Top(t2);
                 var text = string.Concat(t2.Select(t => t.Text)).Trim();
                 if (text.Length > 0) parts.Add(text);
@@ -179,6 +181,11 @@ namespace Stubs.SqlServer
                     if (x.Is("@@IDENTITY")) { r.Add(new Tok(K.Word, "last_insert_rowid()")); continue; }
                     if (x.Is("@@ROWCOUNT")) { r.Add(new Tok(K.Word, "changes()")); continue; }
                 }
+                // FROM f(): a table-valued function without arguments stands as a view of its name (see Function)
+                if ((x.Kind == K.Word || x.Kind == K.Quoted) && n != null && n.IsP("(") && Next(t, nx) > 0 && t[Next(t, nx)].IsP(")") && AfterFrom(t, i))
+                {
+                    r.Add(x); i = Next(t, nx); continue;
+                }
                 if (x.Kind == K.Word && n != null && n.IsP("("))
                 {
                     if (Renamed.TryGetValue(x.Text, out var nn)) { r.Add(new Tok(K.Word, nn)); continue; }
@@ -200,6 +207,76 @@ namespace Stubs.SqlServer
                 if (x.Is("TEXTIMAGE_ON") || x.Is("FILESTREAM_ON") || x.Is("COLLATE")) { i = nx; continue; }
                 if (x.IsP("(") && n != null && n.Is("MAX")) { int c = Next(t, nx); if (c > 0 && t[c].IsP(")")) { i = c; continue; } }
                 r.Add(x);
+            }
+            return r;
+        }
+
+        // Whether the name at i follows FROM or JOIN (with its schema before it).
+        static bool AfterFrom(List<Tok> t, int i)
+        {
+            int p = Prev(t, i);
+            if (p > 0 && t[p].IsP(".")) p = Prev(t, Prev(t, p));
+            return p >= 0 && (t[p].Is("FROM") || t[p].Is("JOIN"));
+        }
+
+        // CREATE FUNCTION f() RETURNS TABLE AS RETURN (SELECT ...): an inline table-valued function without arguments
+        // is a view in SQLite, read as FROM f (see Local).
+        static List<Tok> Function(List<Tok> t)
+        {
+            var w = Enumerable.Range(0, t.Count).Where(k => t[k].Kind != K.Space).ToList();
+            if (w.Count < 10 || !t[w[0]].Is("CREATE") || !t[w[1]].Is("FUNCTION") || !t[w[3]].IsP("(") || !t[w[4]].IsP(")") || !t[w[5]].Is("RETURNS")
+                || !t[w[6]].Is("TABLE") || !t[w[7]].Is("AS") || !t[w[8]].Is("RETURN")) return t;
+            var r = new List<Tok> { new Tok(K.Word, "CREATE VIEW "), t[w[2]], new Tok(K.Word, " AS ") };
+            int body = w[9];
+            if (t[body].IsP("(") && Close(t, body) == w[w.Count - 1]) r.AddRange(t.GetRange(body + 1, Close(t, body) - body - 1));
+            else r.AddRange(t.Skip(body));
+            return r;
+        }
+
+        // UPDATE a SET ... FROM a [INNER] JOIN b ON c ... [WHERE w]: SQLite's UPDATE ... FROM names only the other tables,
+        // and their join conditions go to the WHERE. Other forms (aliases of a, outer joins) are handed on as they are.
+        static List<Tok> UpdateFrom(List<Tok> t)
+        {
+            int u = Next(t, -1), target = u < 0 ? -1 : Next(t, u);
+            if (target < 0 || !t[u].Is("UPDATE")) return t;
+            int from = -1, d = 0;
+            for (int k = 0; k < t.Count && from < 0; k++)
+            {
+                if (t[k].IsP("(")) d++; else if (t[k].IsP(")")) d--;
+                else if (d == 0 && t[k].Is("FROM")) from = k;
+            }
+            int a = from < 0 ? -1 : Next(t, from);
+            if (a < 0 || !t[a].IsName(t[target].Name)) return t;
+            var tables = new List<List<Tok>>();
+            var conds = new List<List<Tok>>();
+            List<Tok> where = null, cur = null;
+            d = 0;
+            for (int k = a + 1; k < t.Count; k++)
+            {
+                var x = t[k];
+                if (x.IsP("(")) d++; else if (x.IsP(")")) d--;
+                if (d == 0 && where == null && (x.Is("INNER") || x.Is("JOIN")))
+                {
+                    if (x.Is("INNER")) { k = Next(t, k); if (k < 0 || !t[k].Is("JOIN")) return t; }
+                    tables.Add(cur = new List<Tok>());
+                    continue;
+                }
+                if (d == 0 && where == null && x.Is("ON") && cur != null && cur == tables[tables.Count - 1]) { conds.Add(cur = new List<Tok>()); continue; }
+                if (d == 0 && x.Is("WHERE")) { where = cur = new List<Tok>(); continue; }
+                if (cur == null) { if (x.Kind != K.Space) return t; continue; }
+                if (d == 0 && (x.Is("LEFT") || x.Is("RIGHT") || x.Is("FULL") || x.Is("CROSS") || x.Is("OUTER"))) return t;
+                cur.Add(x);
+            }
+            if (tables.Count == 0 || conds.Count != tables.Count) return t;
+            var r = t.Take(from).ToList();
+            r.Add(new Tok(K.Word, "FROM "));
+            for (int k = 0; k < tables.Count; k++) { if (k > 0) r.Add(new Tok(K.Punct, ", ")); r.AddRange(tables[k]); }
+            r.Add(new Tok(K.Word, " WHERE "));
+            var all = where == null ? conds : conds.Concat(new[] { where }).ToList();
+            for (int k = 0; k < all.Count; k++)
+            {
+                if (k > 0) r.Add(new Tok(K.Word, " AND "));
+                r.Add(new Tok(K.Punct, "(")); r.AddRange(all[k]); r.Add(new Tok(K.Punct, ")"));
             }
             return r;
         }

@@ -95,5 +95,37 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void WebShopPaymentAccountsListTheBanksAndLetTheGatewaysOneAccountBeEdited()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlineReal]");
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlinePanel]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlineReal] ([CodeBank], [Name_Bank], [Bank], [Sheba], [ryalName], [Status]) VALUES (12, {0}, {0}, 'IR12', {0}, 1), (15, {1}, {1}, 'IR15', {1}, 0)",
+                    "ملت", "ملی");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlinePanel] ([ID], [Name]) VALUES (15, {0})", "درگاه");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__EShop.Setting.frmSettingEShopHesab>(main, main.mnuEShop, "حساب های پرداخت فروشگاه اینترنتی");
+                try
+                {
+                    var grid = Field<DataGridView>(screen, "fennotro8DataGridView1");
+                    var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewCustomerClub)r.DataBoundItem).ToList();
+                    Assert.Equal(new[] { 12, 15 }, rows.Select(r => r.CodeBank).OrderBy(c => c));
+                    Assert.Equal("IR15", rows.Single(r => r.CodeBank == 15).Sheba);
+                    Assert.True(Field<Control>(screen, "btnEdit").Enabled);
+                    // ticked, only the active accounts are listed
+                    Field<CheckBox>(screen, "myCheckBox1").Checked = true;
+                    Assert.Equal(new[] { 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((clsViewCustomerClub)r.DataBoundItem).CodeBank));
+                }
+                finally
+                {
+                    screen.Close();
+                }
+            }
+        }
     }
 }
