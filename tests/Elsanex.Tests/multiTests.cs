@@ -127,5 +127,50 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EditingTheWebShopGatewayCopiesItsMerchantIntoItsShebaAndStopsWithoutThePassword()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsetting]");
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlineReal]");
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlinePanel]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsetting] ([ID], [MerchantID]) VALUES (15, 'M-77'), (20, 'M-20')");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlineReal] ([CodeBank], [ryalName], [Status]) VALUES (15, {0}, 1)", "ملی");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlinePanel] ([ID], [Name]) VALUES (15, {0})", "درگاه");
+            }
+            var asked = new System.Collections.Generic.List<string>();
+            // the password is left empty and the question after it answered with no
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    asked.Add(dialog.Text);
+                    dialog.Close();
+                }
+            };
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__EShop.Setting.frmSettingEShopHesab>(main, main.mnuEShop, "حساب های پرداخت فروشگاه اینترنتی");
+                try
+                {
+                    answer.Start();
+                    screen.GetType().GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+                }
+                finally
+                {
+                    answer.Dispose();
+                    screen.Close();
+                }
+            }
+            Assert.Contains("رمز خروج", asked);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.Equal("M-77", db.ExecuteQuery<string>("SELECT [Sheba_ID] FROM [dbo].[TBLsetting] WHERE [ID] = 15").Single());
+                Assert.Null(db.ExecuteQuery<string>("SELECT [Sheba_ID] FROM [dbo].[TBLsetting] WHERE [ID] = 20").Single());
+            }
+        }
     }
 }
