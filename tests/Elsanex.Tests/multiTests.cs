@@ -74,7 +74,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void GoodsColourLinkProposesTheNumberAfterTheGreatestSaved()
+        public void GoodsColourLinkTakesTheNumberAfterTheGreatestSaved()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -87,13 +87,18 @@ namespace Elsanex.Tests
                 try
                 {
                     Assert.Equal("42", Field<Amin8TextBox>(screen, "TxtID").Text);
-                    Assert.Equal(EnSetrr.Add, screen.ESetrr);
+                    Field<Amin8TextBox>(screen, "TxtCodeKala").Text = "105";
+                    Field<Amin8TextBox>(screen, "TxtCodeKala2").Text = "106";
+                    screen.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, screen.DialogResult);
                 }
                 finally
                 {
                     screen.Close();
                 }
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { 42 }, db.AnbarRangs.Where(r => r.CodeKala == 105 && r.CodeKala2 == 106).Select(r => r.ID).ToList());
         }
 
         [Fact]

@@ -784,6 +784,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.TxtCodeKala2.Leave += TxtCodeKala2_Leave;
 
             this.ucTableLayoutPanel1.Dock = DockStyle.Top;
+            this.ucTableLayoutPanel1.AutoSize = true;
             this.ucTableLayoutPanel1.Controls.Add(this.ucLabel2);
             this.ucTableLayoutPanel1.Controls.Add(this.TxtID);
             this.ucTableLayoutPanel1.Controls.Add(this.LabTopicKala);
@@ -793,12 +794,18 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.ucTableLayoutPanel1.Controls.Add(this.TxtCodeKala2);
             this.ucTableLayoutPanel1.Controls.Add(this.LabNameKala2);
 
+            this.btnSave.Text = "ذخیره";
+            this.btnEslah.Text = "اصلاح";
+            this.BtnDelete.Text = "حذف";
+            this.btnCancel.Text = "انصراف";
             this.btnSave.Click += btnSave_Click;
             this.btnEslah.Click += btnEslah_Click;
             this.btnCancel.Click += btnCancel_Click;
             this.BtnDelete.Click += BtnDelete_Click;
 
             this.ucTableLayoutPanel2.Dock = DockStyle.Bottom;
+            this.ucTableLayoutPanel2.AutoSize = true;
+            this.ucTableLayoutPanel2.ColumnCount = 4;
             this.ucTableLayoutPanel2.Controls.Add(this.btnSave);
             this.ucTableLayoutPanel2.Controls.Add(this.btnEslah);
             this.ucTableLayoutPanel2.Controls.Add(this.BtnDelete);
@@ -811,6 +818,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.PanAll.Controls.Add(this.groupBox1);
             this.PanAll.Controls.Add(this.ucTableLayoutPanel2);
 
+            this.ClientSize = new Size(340, 290);
             this.Controls.Add(this.PanAll);
             this.Load += frmAddEditAnbarRang_Load;
         }
