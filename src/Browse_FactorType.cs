@@ -163,7 +163,7 @@ namespace Elsanex
             dataGridView1.AllowUserToAddRows = false;
             dataGridView1.AllowUserToDeleteRows = false;
             dataGridView1.AllowUserToResizeRows = false;
-            dataGridView1.ExSetAppertinenceColumn(CurrentUser.m_UserInfo.m_iCode, FRole);
+            dataGridView1.ExSetAppertinenceColumn(CurrentUser.ID, FRole);
         }
         private void SetGridSize()
         {
@@ -174,12 +174,13 @@ namespace Elsanex
             // Worked example: with a client height of 600, gp at Y 10 and height 50, a label
             // height of 20 and p1.Y 70, h = 600 - (10 + 50 + 20 + 60) = 460.
             int h = this.ClientSize.Height - (gp.Location.Y + gp.Height + lblSearch.Height + (p1.Y - gp.Location.Y));
-            dataGridView1.gridEXSingleSelect1.GridEX.Height = h;
+            dataGridView1.Height = h;
             dataGridView1.Refresh();
         }
         private void fetch()
         {
-            dt = FV._financialVoucher._factorType_DataTable;
+            dt = DataBase.Amin8Entity("FactorType");
+            dv = dt.DefaultView;
             searchFields = new string[] { "FI", "FT_Code", "Name", "AccountingCode"  };
             DGVGroupManagment.SetGroupColumn(gp, dataGridView1);
         }
@@ -315,7 +316,8 @@ namespace Elsanex
         }
         private void DoSearch()
         {
-            this.lblSearch.ExSetFocus();
+            lblSearch.Text = Microsoft.VisualBasic.Interaction.InputBox(CS.languageItems("Browse_Factor_004"), Text, lblSearch.Text);
+            finalFilter = dataGridView1.VH.filterDataView(lblSearch.Text, dv);
         }
         private void DoSort()
         {
@@ -390,14 +392,14 @@ namespace Elsanex
                     keyVal1[0] = dataGridView1.CurrentRow.ExGetValue(0);
                     // The delete is keyed on the FI in the first column. If it returns false, only
                     // a warning is shown: no local row is removed and no sync runs.
-                    bool re = CM.Delete_AccAccSanad(keyVal1, 1, 1);// را کد حسابداری نوع سند حذف می کند (ELSANEX درSanadType بانک اطلاعاتی و رکورد های مربوطه در جدول) @p1حذف سند مالی. مقدار 
+                    bool re = db.Delete_AccAccSanad(keyVal1, 1, 1);// را کد حسابداری نوع سند حذف می کند (ELSANEX درSanadType بانک اطلاعاتی و رکورد های مربوطه در جدول) @p1حذف سند مالی. مقدار 
                     if (re == false)
-                        cor.Show(CS.languageItems("Transite_message018"), "", CorrespondenceStatues.Warrning, false, CorrespondenceButtons.OK);
+                        MsgBox.MsgWarning(CS.languageItems("Transite_message018"));
                     else
                     {
                         // The key is joined into the filter without quotes, so it must be numeric
                         // text. Only the first matching input row is deleted.
-                        DataRow[] rowsFactorInput = FV._financialVoucher._factorInput_DataTable.Select("FI= " + keyVal1[0]);                        
+                        DataRow[] rowsFactorInput = DataBase.Amin8Entity("FactorType").Select("FI= " + keyVal1[0]);                        
                         //---------------------------------------------------------------
                         if (rowsFactorInput.Length > 0)//اگر سند ورودی وجود داشته باشد 
                         {
@@ -408,7 +410,7 @@ namespace Elsanex
                         //schema به روز کردن جدول
                         DataBase.sync_Amin8Entities(DataBase.AccessToDataBase.Update);
                         amin8BubbleBar1.Expanded = false;
-                        cor.Show(CS.languageItems("Browse_Factor_014"), "", CorrespondenceStatues.OK, false, CorrespondenceButtons.OK);
+                        MsgBox.MsgInformation(CS.languageItems("Browse_Factor_014"));
                     }
                 }
                 fetch();
@@ -428,17 +430,17 @@ namespace Elsanex
                 // Unboxing to decimal succeeds only if the cell holds a boxed decimal. Any other
                 // numeric type throws InvalidCastException.
                 selectedrow.Code = (decimal)dataGridView1.CurrentRow.ExGetValue(0);//FC
-                CM.SetFactorType(selectedrow);// در سیستم با کد حسابداری مشخص AVC_Factor_Type انتخاب نوع سند
+                db.SetFactorType(selectedrow);// در سیستم با کد حسابداری مشخص AVC_Factor_Type انتخاب نوع سند
                 amin8BubbleBar1.Expanded = false;
-                // The edit window opens only when the grid is bound to the same object as dt.
-                if (dataGridView1.DataSource == dt)
+                // The edit window opens only when the grid is bound to the view of dt.
+                if (dataGridView1.DataSource == dv)
                 {
                     // A negative index means the code was not found. The index is also used as a
                     // grid row index to read the row height.
                     long Index = ControlLib.FindEntity((decimal)dataGridView1.CurrentRow.ExGetValue(0), CS.languageItems("Browse_Factor_015"), dt);
                     if (Index >= 0)
                     {
-                        Transite_FactorType T = new Transite_FactorType(m_CurrentUser, m_ESetrr, CM.newFactorType.Code, Index, dataGridView1.Rows[(int)Index].Height, 3);
+                        Transite_FactorType T = new Transite_FactorType(m_CurrentUser, m_ESetrr, db.newFactorType.Code, Index, dataGridView1.Rows[(int)Index].Height, 3);
                         T.ESetrr = m_ESetrr;
                         T.Show();
                         // Show does not wait for the edit window to close, so this reload runs

@@ -15,6 +15,7 @@ namespace Elsanex
                 Program.User.EndDate, 0, 0, 0, new List<long>(), new List<long>(), new List<long>(), false, false, false, false, false));
             AddScreen(mnuBuySale, "امضاء فاکتور", () => new frmFactorAmza(Program.User, EnSetrr.Show));
             AddScreen(mnuBuySale, "کپی از فاکتور دیگر", () => new frmCopyOtherFactor(Program.User, EnSetrr.New));
+            AddScreen(mnuBuySale, "انواع فاکتور", () => new Browse_FactorType(Program.User, EnSetrr.Browse, "", 0) { SelectedRows = new List<long>() });
             AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport(EnSetrr.Browse, Program.User));
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Linq;
 using System.Linq;
@@ -55,6 +56,100 @@ namespace DataBaseControlers
             }
             Logs.InsertLog(eventType, id, caption + " (" + formName + ")", table);
             return true;
+        }
+
+        // invoice types (Browse_FactorType): the data set's tables of mapped tables, read and written as a whole
+        /// <summary>Select reads the data set's tables anew; Update writes their rows.</summary>
+        public enum AccessToDataBase { Select, Update }
+
+        /// <summary>
+        /// The entity tables the screens keep in AminDataSet, those named as a mapped table: Select reads each anew
+        /// from the database (its pending changes dropped); Update writes each one's added, changed and deleted rows
+        /// to the database, by the table's key, and accepts them. Columns that the table doesn't map stay local.
+        /// </summary>
+        public static void sync_Amin8Entities(AccessToDataBase access)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                foreach (DataTable table in AminDataSet.Tables)
+                {
+                    var meta = MappedTable(db, table.TableName);
+                    if (meta == null)
+                        continue;
+                    if (access == AccessToDataBase.Select)
+                        Read(db, meta, table);
+                    else
+                        Write(db, meta, table);
+                }
+        }
+
+        /// <summary>The data set's table of the mapped table of that name, read from the database the first time.</summary>
+        public static DataTable Amin8Entity(string tableName)
+        {
+            if (AminDataSet.Tables.Contains(tableName))
+                return AminDataSet.Tables[tableName];
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var meta = MappedTable(db, tableName);
+                var table = new DataTable(tableName);
+                foreach (var member in meta.RowType.PersistentDataMembers)
+                    table.Columns.Add(member.MappedName, Nullable.GetUnderlyingType(member.Type) ?? member.Type);
+                table.PrimaryKey = meta.RowType.IdentityMembers.Select(m => table.Columns[m.MappedName]).ToArray();
+                Read(db, meta, table);
+                AminDataSet.Tables.Add(table);
+                return table;
+            }
+        }
+
+        private static System.Data.Linq.Mapping.MetaTable MappedTable(LinqDataBaseDataContext db, string tableName)
+        {
+            return db.Mapping.GetTables().FirstOrDefault(t => string.Equals(t.TableName, "dbo." + tableName, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(t.TableName, tableName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private static void Read(LinqDataBaseDataContext db, System.Data.Linq.Mapping.MetaTable meta, DataTable table)
+        {
+            var members = meta.RowType.PersistentDataMembers.Where(m => table.Columns.Contains(m.MappedName)).ToList();
+            table.Rows.Clear();
+            foreach (var entity in db.GetTable(meta.RowType.Type).Cast<object>())
+            {
+                var row = table.NewRow();
+                foreach (var member in members)
+                    row[member.MappedName] = member.MemberAccessor.GetBoxedValue(entity) ?? DBNull.Value;
+                table.Rows.Add(row);
+            }
+            table.AcceptChanges();
+        }
+
+        private static void Write(LinqDataBaseDataContext db, System.Data.Linq.Mapping.MetaTable meta, DataTable table)
+        {
+            var keys = meta.RowType.IdentityMembers.Select(m => m.MappedName).ToList();
+            var columns = meta.RowType.PersistentDataMembers.Where(m => table.Columns.Contains(m.MappedName) && !m.IsDbGenerated)
+                .Select(m => m.MappedName).ToList();
+            string name = meta.TableName;
+            foreach (DataRow row in table.Rows)
+            {
+                var version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+                var values = new List<object>();
+                Func<string, string> param = c => { values.Add(row[c, version] == DBNull.Value ? null : row[c, version]); return "{" + (values.Count - 1) + "}"; };
+                string where = string.Join(" AND ", keys.Select(k => "[" + k + "] = " + param(k)));
+                switch (row.RowState)
+                {
+                    case DataRowState.Deleted:
+                        db.ExecuteCommand("DELETE FROM " + name + " WHERE " + where, values.ToArray());
+                        break;
+                    case DataRowState.Modified:
+                        string set = string.Join(", ", columns.Where(c => !keys.Contains(c)).Select(c => "[" + c + "] = " + param(c)));
+                        db.ExecuteCommand("UPDATE " + name + " SET " + set + " WHERE " + where, values.ToArray());
+                        break;
+                    case DataRowState.Added:
+                        values.Clear();
+                        string into = string.Join(", ", columns.Select(c => "[" + c + "]"));
+                        string vals = string.Join(", ", columns.Select(c => param(c)));
+                        db.ExecuteCommand("INSERT INTO " + name + " (" + into + ") VALUES (" + vals + ")", values.ToArray());
+                        break;
+                }
+            }
+            table.AcceptChanges();
         }
     }
 

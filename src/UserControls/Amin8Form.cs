@@ -5732,6 +5732,35 @@ namespace Elsanex
         {
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
+
+        // invoice types: the screen's user and use under their field names, its role, its texts and its local tables
+        protected user m_CurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        protected EnSetrr m_ESetrr { get { return ESetrr; } set { ESetrr = value; } }
+
+        /// <summary>The screen's role: the code its grids' saved column settings are kept under.</summary>
+        public FormsRoles FRole { get; set; }
+
+        /// <summary>The screen's texts (ClsMain.resx) and its right-to-left layout.</summary>
+        protected UserControls.ScreenLanguage CS { get; } = new UserControls.ScreenLanguage();
+
+        /// <summary>Reads the program's local tables (DataBase.AminDataSet) anew from the database.</summary>
+        protected void SyncDataBase()
+        {
+            DataBase.sync_Amin8Entities(DataBase.AccessToDataBase.Select);
+        }
+
+        /// <summary>Gives the controls, and the bar's buttons as tooltips, the texts stored under their names.</summary>
+        protected void CSSetControlsLanguage(Control.ControlCollection controls, Amin8BubbleBar bar)
+        {
+            foreach (var control in controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))))
+                if (ClsMain.GetResourceStr(control.Name) != control.Name)
+                    control.Text = ClsMain.GetResourceStr(control.Name);
+            foreach (DevComponents.DotNetBar.BubbleBarTab tab in bar.Tabs)
+                foreach (DevComponents.DotNetBar.BubbleButton button in tab.Buttons)
+                    if (ClsMain.GetResourceStr(button.Name) != button.Name)
+                        button.Tooltip = ClsMain.GetResourceStr(button.Name);
+        }
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

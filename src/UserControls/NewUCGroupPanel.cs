@@ -459,6 +459,12 @@ namespace UserControls
 
         // discount codes: the style manager whose look the panel takes (none: its own)
         public System.ComponentModel.Component styleManager { get; set; }
+
+        // invoice types: the panel shown again when its screen is entered
+        public void OpenedPanel()
+        {
+            Visible = true;
+        }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>
