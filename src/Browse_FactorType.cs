@@ -307,7 +307,7 @@ namespace Elsanex
                         }
                         if (index != -1)
                         {
-                            dtSelectedListNotSortAndOnlyCode[j] = int.Parse(dtSelected.Rows[index][0].ToString());
+                            dtSelectedListNotSortAndOnlyCode[index] = int.Parse(dtSelected.Rows[index][0].ToString());
                         }
                     }
 

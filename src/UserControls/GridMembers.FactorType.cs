@@ -94,12 +94,17 @@ namespace Elsanex
                 return grid.Rows.Cast<DataGridViewRow>().Count(r => withNewRow || !r.IsNewRow);
             }
 
-            /// <summary>Takes the grid's pending check into the table, and gives the table's row a Selected value (false when it has none).</summary>
+            /// <summary>Takes the grid's pending check into the table, and gives the table's row a Selected value (false
+            /// when it has none, the column Selected added where the rows carry no check box).</summary>
             public void ActionWhenSelectedChanged(int row)
             {
                 grid.EndEdit();
                 var table = TableOf(grid.DataSource);
-                if (table != null && table.Columns.Contains("Selected") && row < table.Rows.Count && table.Rows[row]["Selected"] == DBNull.Value)
+                if (table == null || row >= table.Rows.Count)
+                    return;
+                if (!table.Columns.Contains("Selected"))
+                    table.Columns.Add("Selected", typeof(bool)).DefaultValue = false;
+                if (table.Rows[row]["Selected"] == DBNull.Value)
                     table.Rows[row]["Selected"] = false;
             }
 

@@ -122,6 +122,23 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SelectWithNoRowTickedHandsBackTheNumberAskedFor()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open(main);
+                using (WhenShown(f => f.Controls.Find("cmbValue", true).Any(), f =>
+                {
+                    f.Controls.Find("cmbValue", true).Single().Text = "2";
+                    ((System.Windows.Forms.Button)f.Controls.Find("btnOK", true).Single()).PerformClick();
+                }))
+                    Button(screen, "Select").PerformClick();
+                Assert.Equal(new long[] { 2 }, screen.SelectedRows);
+                Assert.True(screen.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void DeletingAnInvoiceTypeAfterTheQuestionRemovesItFromListAndDatabase()
         {
             using (var main = new frmMainDefualt())
