@@ -2346,3 +2346,6 @@ CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnline_Select]() RETURNS TABLE AS RE
 GO
 CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnlineReal_Select]() RETURNS TABLE AS RETURN (SELECT [CodeBank], [CodeBank] AS [code_Bank], [Name_Bank], [Bank], [Sheba], [ryalName], [Status], [Clother] FROM [dbo].[TBLsettingOnlineReal])
 GO
+-- invoice types: each kind of invoice with its code and the account its vouchers post to
+CREATE TABLE [dbo].[FactorType] ([FI] DECIMAL(18,0) NOT NULL PRIMARY KEY, [FT_Code] NVARCHAR(50) NULL, [Name] NVARCHAR(100) NULL, [AccountingCode] NVARCHAR(50) NULL)
+GO
