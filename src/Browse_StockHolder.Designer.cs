@@ -58,8 +58,8 @@ namespace Elsanex
             // 
             // gp
             // 
-            this.gp.BackgroundStyle = DevComponents.DotNetBar.eBackgroundStyle.Custom;
-            this.gp.BackgroundStyleNC.Border = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.gp.BackgroundStyle.Class = DevComponents.DotNetBar.eBackgroundStyle.Custom.ToString();
+            this.gp.BackgroundStyle.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
             this.gp.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(237)))), ((int)(((byte)(239)))));
             this.gp.Color2 = System.Drawing.Color.AliceBlue;
             this.gp.Controls.Add(this.dataGridView1);

@@ -31,7 +31,7 @@ namespace Elsanex
         /// Every switch in this form branches on the block type given here. Any value other than
         /// Stockholder leaves those switches doing nothing.
         /// </summary>
-        public Browse_StockHolder(EnSetrr ESetrr, DataBaseControlers.user pCurrentUsers, EnStockHolderTypeBlock EStockHolderTypeBlock, FormState EFormState)
+        public Browse_StockHolder(EnSetrr ESetrr, DataBaseControlers.user pCurrentUsers, EnStockHolderTypeBlock EStockHolderTypeBlock, FormState EFormState) : base(pCurrentUsers, ESetrr)
         {
             
             CurrentForm = FormTypeID.Transaction;
@@ -104,6 +104,9 @@ namespace Elsanex
                     ListStockHolder = dataBaseWorker.GetAllStockHolder();
                     break;
             }
+            BListStockholder = new Amin8BindingList<stockholder>(ListStockHolder);
+            ds.DataSource = BListStockholder;
+            dataGridView1.DataSource = ds;
 
             // Failures come back through IsError, not as exceptions. The dialog is modal, so
             // loading waits until it is closed.
@@ -134,7 +137,7 @@ namespace Elsanex
             // is stripped, so "#ab#" becomes "ab". Any property type other than these four leaves
             // constant null, and Equal then throws.
             if (typeof(DateTime?).IsAssignableFrom(typeof(stockholder).GetProperty(propertyName).PropertyType))
-                constant = System.Linq.Expressions.Expression.Constant(CDateTimeToTimestamp.GetDate(filterString.Replace("#", "")), typeof(DateTime?));
+                constant = System.Linq.Expressions.Expression.Constant(PersianDate.ToMiladi(filterString.Replace("#", "")), typeof(DateTime?));
             else if (typeof(string).IsAssignableFrom(typeof(stockholder).GetProperty(propertyName).PropertyType))
                 constant = System.Linq.Expressions.Expression.Constant(filterString.Replace("#", ""), typeof(string));
             else if (typeof(int?).IsAssignableFrom(typeof(stockholder).GetProperty(propertyName).PropertyType))
@@ -191,7 +194,7 @@ namespace Elsanex
         private void SetGrid()
         {
 
-            ColPro__ID = new ClsColumnProperties("#" + BarButtonName.buttonXInfo, FieldNameGrid.ID_Stockholder, "کد", enDataType.Int);
+            ColPro__ID = new ClsColumnProperties("#" + BarButtonName.buttonXInfo, FieldNameGrid.ID_Stockholder, "کد", EnDataType.Integer);
 
             NewDataGridViewColumn ColRowNumber = new NewDataGridViewColumn(new DataGridViewColumn());
 
@@ -349,9 +352,9 @@ namespace Elsanex
                 Row.ReadOnly = false;
                 dataGridView1.CurrentCell = Row.Cells[0];
                 SelectRow(dataGridView1, 1);
-                MessageBoxHolders Holders = new MessageBoxHolders(UserMessageHolderList.RecordDeleted);
+                clsMessageBoxHolders Holders = new clsMessageBoxHolders(new clsMessageBoxHolder("رکورد حذف شد"));
 
-                SimpleMessageBox Dialog = new SimpleMessageBox(Holders);
+                CMessageBox Dialog = new CMessageBox() { PopupHolders = Holders };
                 Dialog.ShowDialog(this);
             }
         }
@@ -374,11 +377,11 @@ namespace Elsanex
             // first hashtag.
             var currentFieldName = btnHashTagSearch.SelectedItem.ColumnName;
 
-            var ColParams = from i in new FilterMethodClass().Method(p.GetType(), currentFieldName, btnHashTagSearch.SelectedItem.FilterOperand) select i;
+            var ColParams = from i in new[] { currentFieldName } select i;
             // The query is materialized once, so building the predicate and running the search
             // work from the same list.
             ColParams = ColParams.ToList();
-            var fntn = PredicateBuilder.DynamicExpression<DataBaseControlers.stockholder>(ColParams);
+            var fntn = filterMethod(currentFieldName, Convert.ToString(p.GetType().GetProperty(currentFieldName).GetValue(p)), btnHashTagSearch.SelectedItem.FilterOperand);
 
             SearchGridBase(btnHashTagSearch.SelectedItem.ToString(), btnHashTagSearch.SelectedItem.ColumnName, dataGridView1, btnHashTagSearch.SelectedItem.FilterOperand, ColParams, fntn, lblSearch);
             dataGridView1.Visible = true;
@@ -421,6 +424,33 @@ namespace Elsanex
                 return true;
             }
             return false;
+        }
+
+        // The edit dialog the list opens (made once, with the list's user), the row entered, and a row's details.
+        private frmAddEditDeleteStockHolder lg;
+
+        private frmAddEditDeleteStockHolder LG
+        {
+            get
+            {
+                if (lg == null)
+                    components.Add(lg = new frmAddEditDeleteStockHolder(CurrentUsers, ESetrr));
+                return lg;
+            }
+        }
+
+        /// <summary>Makes the entered row current, where the grid has it.</summary>
+        private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.RowIndex < dataGridView1.Rows.Count && dataGridView1.Rows[e.RowIndex].Visible)
+                dataGridView1.CurrentCell = dataGridView1.Rows[e.RowIndex].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        /// <summary>Opens the shareholder of that row in the edit dialog.</summary>
+        private void ShowDetails(int index)
+        {
+            dataGridView1.CurrentCell = dataGridView1.Rows[index].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            DoEdit();
         }
     }
 }

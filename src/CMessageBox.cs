@@ -13,5 +13,10 @@ namespace Elsanex
         {
             return UserControls.UCMessageBox.Show(string.Join("\n", (PopupHolders == null ? Enumerable.Empty<clsMessageBoxHolder>() : PopupHolders.Holders).Select(h => h.Message)));
         }
+
+        public DialogResult ShowDialog(IWin32Window owner)
+        {
+            return ShowDialog();
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace Elsanex
             container.Add(this);
 
             InitializeComponent();
+            SetDefaultStyles();
         }
 
         #region EnResultSelectRow

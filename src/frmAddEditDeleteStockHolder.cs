@@ -304,7 +304,7 @@ namespace Elsanex
                                 this.btnCancel_Click(null, new EventArgs());
                             }
                         }
-
+                        this.ShowValues();
                     }
 
 
@@ -829,6 +829,7 @@ namespace Elsanex
         /// </summary>
         private void DoExit(System.Windows.Forms.DialogResult DResult)
         {
+            this.Canceled = false;
             if (DResult == System.Windows.Forms.DialogResult.OK)
             {
                 this.btnCancel_Click(null, new EventArgs());
@@ -1227,5 +1228,80 @@ namespace Elsanex
         }
 
         #endregion //-----  Designer  -----//
+
+        // shareholders' list: the list opens this dialog, modally, to add a shareholder or to edit the one it gives
+        /// <summary>The shareholder being worked on in the program.</summary>
+        public stockholder CurrentStockHolder { get; set; }
+
+        /// <summary>The shareholder to edit (a new one when adding).</summary>
+        public stockholder CurStockholder { get; set; }
+
+        public EnStockHolderTypeBlock EStockHolderTypeBlock { get; set; }
+
+        /// <summary>Whether the shareholder's shares are being handed to another.</summary>
+        public bool IsTransfer { get; set; }
+
+        /// <summary>False once a shareholder was kept since the dialog was made ready.</summary>
+        public bool Canceled { get; private set; } = true;
+
+        /// <summary>Adding (Creating) or editing (Editing): the dialog's mode.</summary>
+        public FormState CurrentState
+        {
+            get { return this.ESetrr == EnSetrr.Edit ? FormState.Editing : FormState.Creating; }
+            set { this.ESetrr = value == FormState.Editing ? EnSetrr.Edit : EnSetrr.Add; }
+        }
+
+        /// <summary>Makes the dialog ready for another shareholder.</summary>
+        public void InitializeAdData()
+        {
+            this.Canceled = true;
+            this.CurStockholder = null;
+        }
+
+        /// <summary>Whether the dialog is already open, or has a window open over it (then it isn't opened again).</summary>
+        public bool HasChild(FormState state)
+        {
+            return this.Visible || this.OwnedForms.Length > 0;
+        }
+
+        /// <summary>Shown for a shareholder: the mode's layout, with the shareholder read by its number. Hidden after
+        /// one was kept: the shareholder given is read again, so its list shows what was kept.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (this.CurStockholder == null)
+                return;
+            if (this.Visible)
+            {
+                this.EvaluateForm();
+                if (this.CurStockholder.Fld_oldID > 0)
+                {
+                    this.txtOldID.Text = this.CurStockholder.Fld_oldID.ToString();
+                    this.txtOldID_Leave(this.txtOldID, e);
+                }
+            }
+            else if (!this.Canceled && this.CurStockholder.ID > 0)
+            {
+                using (var kept = new LinqDataBaseDataContext())
+                {
+                    stockholder row = kept.GetTable<stockholder>().SingleOrDefault(p => p.ID == this.CurStockholder.ID);
+                    if (row != null)
+                        foreach (var property in typeof(stockholder).GetProperties().Where(p => p.CanWrite))
+                            property.SetValue(this.CurStockholder, property.GetValue(row));
+                }
+            }
+        }
+
+        /// <summary>Shows the values of the shareholder read by its number in their fields.</summary>
+        private void ShowValues()
+        {
+            this.txtName.Text = this.NameMember;
+            this.TxtFatherName.Text = this.FatherName;
+            this.TxtDate.Text = this.Date;
+            this.TxtEmission.Text = this.Emission;
+            this.TxtOffice.Text = this.Office;
+            this.TxtCodeHesabStock.Text = this.CodeHesabStock > 0 ? this.CodeHesabStock.ToString() : "";
+            this.TxtCodeHesabBuy.Text = this.CodeHesabBuy > 0 ? this.CodeHesabBuy.ToString() : "";
+        }
     }
 }

@@ -18,6 +18,7 @@ namespace Elsanex
             AddScreen(mnuModiriyati, "کشوهای ترازو", () => new Menu__Modiriyati.Balance.FrmAddEditDeleteBalance(EnSetrr.Insert, Program.User));
             AddScreen(mnuModiriyati, "تنظیمات سهام", () => new frmSettingShares(Program.User, EnSetrr.Edit));
             AddScreen(mnuModiriyati, "سهامداران", () => new frmAddEditDeleteStockHolder(Program.User, EnSetrr.Add));
+            AddScreen(mnuModiriyati, "فهرست سهامداران", () => new Browse_StockHolder(EnSetrr.Browse, Program.User, EnStockHolderTypeBlock.Stockholder, FormState.Browse));
             AddScreen(mnuModiriyati, "خریدهای سهامداران", () => new Browse_StockHolderBuy(EnSetrr.Buys, EnStockHolderBuy.Buys, FormState.Show, 0));
             AddScreen(mnuModiriyati, "پارامترهای نمودار", () => { using (var chart = new frmGetChart(EnSetrr.Browse, Program.User, "پارامترهای نمودار", showSalMali: true, showMah: true, showRyialTedad: true)) chart.ShowDialog(this); return null; });
             AddScreen(mnuModiriyati, "خطاهای بارگذاری سفارش", () => new Browse_ErrorOrders(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<DataBaseControlers.clsViewOrdersError>()));

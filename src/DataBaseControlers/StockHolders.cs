@@ -20,6 +20,9 @@ namespace DataBaseControlers
         [System.Data.Linq.Mapping.Column] public decimal? AccountAndSharesCode { get; set; }
         [System.Data.Linq.Mapping.Column] public decimal? BuyerAccountCode { get; set; }
         [System.Data.Linq.Mapping.Column] public bool Fld_Archive { get; set; }
+
+        // shareholders' list: whether the shareholder is active (an inactive one is not opened for editing)
+        [System.Data.Linq.Mapping.Column] public bool? ItsActive { get; set; }
     }
 
     // Management: the shareholders (dbo.stockholder) and the share and purchase accounts opened for them

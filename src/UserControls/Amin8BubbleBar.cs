@@ -525,6 +525,31 @@ namespace Elsanex
         // shareholders: the bar's standard buttons as a screen's designer names them
         public DevComponents.DotNetBar.ButtonItem CButtonAdd, CButtonCart, CButtonDelete, CButtonDesc, CButtonEdit, CButtonEnd, CButtonExit, CButtonFilter1, CButtonFilter2, CButtonHome, CButtonInfo, CButtonPrevious, CButtonPrint, CButtonPrintPreview, CButtonRefresh, CButtonSave, CButtonSearch, CButtonSort, CButtonZoomIn, CButtonZoomOut;
 
+        private static readonly Dictionary<string, string> CButtonCaptions = new Dictionary<string, string>
+        {
+            { "CButtonAdd", "افزودن" }, { "CButtonCart", "سبد" }, { "CButtonDelete", "حذف" }, { "CButtonDesc", "شرح" }, { "CButtonEdit", "ویرایش" },
+            { "CButtonEnd", "آخرین" }, { "CButtonExit", "خروج" }, { "CButtonFilter1", "فیلتر ۱" }, { "CButtonFilter2", "فیلتر ۲" }, { "CButtonHome", "اولین" },
+            { "CButtonInfo", "مشاهده" }, { "CButtonPrevious", "قبلی" }, { "CButtonPrint", "چاپ" }, { "CButtonPrintPreview", "پیش نمایش" },
+            { "CButtonRefresh", "بازخوانی" }, { "CButtonSave", "ذخیره" }, { "CButtonSearch", "جستجو" }, { "CButtonSort", "مرتب سازی" },
+            { "CButtonZoomIn", "بزرگنمایی" }, { "CButtonZoomOut", "کوچک نمایی" },
+        };
+
+        /// <summary>The standard buttons its screen's designer set (CButton...), shown on the bar's first tab under their
+        /// names when that tab has no buttons of its own.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BubbleBarTab tab = Tabs.Count > 0 ? Tabs[0] : null;
+            if (tab == null || tab.Buttons.Count > 0)
+                return;
+            foreach (var field in typeof(Amin8BubbleBar).GetFields())
+            {
+                var item = CButtonCaptions.ContainsKey(field.Name) ? field.GetValue(this) as DevComponents.DotNetBar.ButtonItem : null;
+                if (item != null)
+                    tab.Buttons.Add(new BubbleButton { Name = item.Name, Text = CButtonCaptions[field.Name] });
+            }
+        }
+
         // ---- the bar's own buttons by their names (a designer adds them to the bar), the bound property, the operations ----
         private readonly Dictionary<string, BubbleButton> ownButtons = new Dictionary<string, BubbleButton>();
 

@@ -5732,6 +5732,79 @@ namespace Elsanex
         {
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
+
+        // shareholders' list: the kind of screen, its grid's columns from a table's description, the columns its keys
+        // name, the hashtags its search offers and the search on its grid
+        /// <summary>The kind of screen this is, as the screen sets it.</summary>
+        public FormTypeID CurrentForm { get; set; }
+
+        protected DataGridViewColumn Key_Add { get; set; }
+        protected DataGridViewColumn Key_Contact { get; set; }
+        protected DataGridViewColumn Key_SellerName { get; set; }
+        protected DataGridViewColumn Key_Description { get; set; }
+
+        /// <summary>Adds to the grid a read-only column for each field that the table's description lists (the table of
+        /// that name in the data set: FieldName, Caption); the grid's rows then carry their item (Tag) and their number.</summary>
+        protected void fillTablecolumns(DataGridView grid, System.Data.DataSet baseTables, enTableName table, EnSetrr setrr)
+        {
+            foreach (System.Data.DataRow field in baseTables.Tables[table.ToString()].Rows)
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Name = (string)field["FieldName"], DataPropertyName = (string)field["FieldName"], HeaderText = (string)field["Caption"], ReadOnly = true });
+            grid.RowTemplate = new NewDataGridViewRow();
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    row.Tag = row.DataBoundItem;
+                    if (grid.Columns.Contains(FieldNameGrid.RowNumber))
+                        row.Cells[FieldNameGrid.RowNumber].Value = row.Index + 1;
+                }
+            };
+        }
+
+        /// <summary>The columns the screen's search offers, in order.</summary>
+        protected List<HashTag> Hashtags { get; } = new List<HashTag>();
+
+        /// <summary>The hashtag chosen to search by (the first one until another is chosen).</summary>
+        protected HashTagComboBox btnHashTagSearch { get; } = new HashTagComboBox();
+
+        /// <summary>Offers the given columns to search by, from the search button: text columns by a part of their
+        /// text, the others by their value.</summary>
+        protected void SetComboHashTags(DevComponents.DotNetBar.ButtonItem searchButton, List<DataGridViewColumn> columns, List<System.Data.SqlDbType> types)
+        {
+            Hashtags.Clear();
+            for (int i = 0; i < columns.Count; i++)
+                if (columns[i] != null)
+                    Hashtags.Add(new HashTag(columns[i].DataPropertyName, columns[i].HeaderText,
+                        types[i] == System.Data.SqlDbType.NVarChar || types[i] == System.Data.SqlDbType.VarChar ? FilterOperand.Contains : FilterOperand.Equal));
+            btnHashTagSearch.Items.Clear();
+            btnHashTagSearch.Items.AddRange(Hashtags.ToArray());
+            if (Hashtags.Count > 0)
+                btnHashTagSearch.SelectedItem = Hashtags[0];
+            if (searchButton != null)
+                searchButton.Tooltip = string.Join(" ", Hashtags);
+        }
+
+        /// <summary>Shows only the grid's rows whose item the filter keeps (all of them where there is none), and
+        /// tells on the label what was searched for.</summary>
+        protected void SearchGridBase<T>(string text, string columnName, DataGridView grid, FilterOperand operand, IEnumerable<string> columns,
+            System.Linq.Expressions.Expression<Func<T, bool>> filter, Control label)
+        {
+            var keep = filter == null ? null : filter.Compile();
+            grid.CurrentCell = null;
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Visible = keep == null || (row.DataBoundItem is T && keep((T)row.DataBoundItem));
+            label.Text = string.Format(Amin8Common.PublicResources[(int)PublicResourceName.FilterBasedText], text);
+        }
+
+        /// <summary>Selects that many rows of the grid from its current row on.</summary>
+        protected void SelectRow(DataGridView grid, int count)
+        {
+            if (grid.CurrentRow == null)
+                return;
+            grid.ClearSelection();
+            for (int i = grid.CurrentRow.Index; i < grid.Rows.Count && i < grid.CurrentRow.Index + count; i++)
+                grid.Rows[i].Selected = true;
+        }
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

@@ -11,7 +11,7 @@ namespace UserControls
     /// set as Title, Header, GroupTitle, ...) and a border around it; docked children fill the part
     /// below the title. The other properties keep the look the designer gave.
     /// </summary>
-    public class NewUCGroupPanel : Panel
+    public class NewUCGroupPanel : Panel, System.ComponentModel.ISupportInitialize
     {
         public enum GroupPanelStyle
         {
@@ -459,6 +459,10 @@ namespace UserControls
 
         // discount codes: the style manager whose look the panel takes (none: its own)
         public System.ComponentModel.Component styleManager { get; set; }
+
+        // shareholders' list: its designer begins and ends the panel's set-up (nothing waits on it)
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>

@@ -872,6 +872,15 @@ namespace Utilities
         {
             HeaderText = headerText; Width = width; Alignment = align; ReadOnly = readOnly; Visible = visible; Frozen = frozen;
         }
+
+        // shareholders' list: (hashtag, name, caption, kind of data); the hashtag is what the search shows it by
+        public ClsColumnProperties(string hashTag, string name, string headerText, EnDataType dataType) : this(name, headerText)
+        {
+            HashTag = hashTag;
+            EnDataType = dataType;
+        }
+
+        public string HashTag { get; set; }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

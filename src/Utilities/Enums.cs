@@ -1674,3 +1674,23 @@ namespace Utilities
         }
     }
 }
+
+namespace Utilities
+{
+    // shareholders' list: the kind of screen, the tables whose columns a list shows, the shared captions
+    public enum FormTypeID
+    {
+        Transaction,
+    }
+
+    public enum enTableName
+    {
+        Stockholders,
+    }
+
+    public enum PublicResourceName
+    {
+        BrowseStockHoldersText,
+        FilterBasedText,
+    }
+}
