@@ -2349,3 +2349,6 @@ GO
 -- invoice types: each kind of invoice with its code and the account its vouchers post to
 CREATE TABLE [dbo].[FactorType] ([FI] DECIMAL(18,0) NOT NULL PRIMARY KEY, [FT_Code] NVARCHAR(50) NULL, [Name] NVARCHAR(100) NULL, [AccountingCode] NVARCHAR(50) NULL)
 GO
+-- management: whether a shareholder is active (the shareholders' list opens only active ones for editing)
+ALTER TABLE [dbo].[stockholder] ADD [ItsActive] BIT NULL DEFAULT 1
+GO
