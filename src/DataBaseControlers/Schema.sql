@@ -2352,3 +2352,29 @@ GO
 -- management: whether a shareholder is active (the shareholders' list opens only active ones for editing)
 ALTER TABLE [dbo].[stockholder] ADD [ItsActive] BIT NULL DEFAULT 1
 GO
+-- discounts: the discount codes (code, date, times and people it serves, original amount, amount after the discount, discount)
+CREATE TABLE [dbo].[Takhfifat] (
+    [PrimKey] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeTakhfifat] NVARCHAR(50) NULL,
+    [dt] NVARCHAR(10) NULL,
+    [AmountTekrar] INT NOT NULL DEFAULT 0,
+    [AmountNafar] INT NOT NULL DEFAULT 0,
+    [AmountAsli] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [AmountBadAzTakhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [AmountTakhfifBdNeghdi] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- discounts: the goods prices of the tiered discounts (count in a unit, unit, unit price, counts and price differences without and with vacuum)
+CREATE TABLE [dbo].[GheymatCapillary] (
+    [Code] INT NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Sharh] NVARCHAR(200) NULL,
+    [TedadYek] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Vahed] NVARCHAR(50) NULL,
+    [GhymatYek] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TedadNotVaccume] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [TedadVaccume] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [GhymatTafNotVaccume] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [GhymatTafVaccume] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO

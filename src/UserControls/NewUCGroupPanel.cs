@@ -469,6 +469,13 @@ namespace UserControls
         // shareholders' list: its designer begins and ends the panel's set-up (nothing waits on it)
         public void BeginInit() { }
         public void EndInit() { }
+
+        // tiered discounts: the panel's control of that name, at any depth (null where there is none)
+        public Control GetControlByName(string name)
+        {
+            Control[] found = Controls.Find(name, true);
+            return found.Length > 0 ? found[0] : null;
+        }
     }
 
     /// <summary>How a part of the group panel is drawn.</summary>
