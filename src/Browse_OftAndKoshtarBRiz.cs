@@ -323,8 +323,7 @@ namespace Elsanex
             // InitializeComponent must run first, because every later step reads controls it
             // creates, and SetMyProperties receives this.Controls.
             this.InitializeComponent();
-			DalvenorClass clsDalvenor = new DalvenorClass();
-			clsDalvenor.SetMyProperties(pESetrr, this, new controls(Langs.Lang, this, this.Controls), pCurrentUsers);
+			this.Setr(pCurrentUsers, pESetrr);
 
             this.date = date;
             this.dtSelectedKharid1 = dtSelectedKharid1;
@@ -375,22 +374,22 @@ namespace Elsanex
             ConstControlLayoutInfo TCMarkazKharid = new ConstControlLayoutInfo("", "TableMarkazKharid", 1, 3
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Fill }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 450), 
                 ucTableLayoutPanel1, UserControls.ConstControlLayoutInfo.TableRowCol.row);
             ConstControlLayoutInfo TSCMarkazKharid = new ConstControlLayoutInfo("HDKharidKala", "TableMarkazKharid", 1, 3
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.None }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 25), 
                 dgvOftAndKoshtarBRiz1, UserControls.ConstControlLayoutInfo.TableRowCol.row);
             // The group name here must stay the same as the one
             // dgvOftAndKoshtarBRiz1_OnListChanged passes to SummaryGroupByGroup.
-            dgvOftAndKoshtarBRiz1.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz1", this, bndOftAndKoshtarBRiz1, ColPropArray, "AC_hesabgroup_MkzKharid", UserControls.Amin8DataGridView.EnumLevelGroup.levelOne);
+            dgvOftAndKoshtarBRiz1.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz1", this, bndOftAndKoshtarBRiz1, ColPropArray, "AC_hesabgroup_MkzKharid", Amin8DataGridView.EnumLevelGroup.levelOne);
 
             Utilities.ClsColumnProperties[] ColPropArray1 =
             {
@@ -399,12 +398,12 @@ namespace Elsanex
             ConstControlLayoutInfo TSCTakhfif = new ConstControlLayoutInfo("HDTakhfif", "TableMarkazKharid", 1, 4
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.None }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 25), 
                 dgvOftAndKoshtarBRiz1, UserControls.ConstControlLayoutInfo.TableRowCol.row);
-            dgvOftAndKoshtarBRiz1.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz1", this, bndOftAndKoshtarBRiz1, ColPropArray1, "AC_hesabgroup_MkzKharid", UserControls.Amin8DataGridView.EnumLevelGroup.levelThree);
+            dgvOftAndKoshtarBRiz1.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz1", this, bndOftAndKoshtarBRiz1, ColPropArray1, "AC_hesabgroup_MkzKharid", Amin8DataGridView.EnumLevelGroup.levelThree);
             
             // The second argument is the tab page width left over beyond the grid's TotalWidth,
             // plus 5. For example, an 800-pixel page and a TotalWidth of 760 give 45. A grid wider
@@ -429,20 +428,20 @@ namespace Elsanex
             ConstControlLayoutInfo TCMarkazKharid = new ConstControlLayoutInfo("", "TableMarkazKharid", 1, 3
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Fill }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 450), 
                 ucTableLayoutPanel1, UserControls.ConstControlLayoutInfo.TableRowCol.row);
             ConstControlLayoutInfo TSCMarkazKharid = new ConstControlLayoutInfo("HDKharidKala", "TableMarkazKharid", 1, 3
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.None }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 25), 
                 dgvOftAndKoshtarBRiz2, UserControls.ConstControlLayoutInfo.TableRowCol.row);
-            dgvOftAndKoshtarBRiz2.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz2", this, bndOftAndKoshtarBRiz2, ColPropArray, "AC_hesabgroup_MkzKharid", UserControls.Amin8DataGridView.EnumLevelGroup.levelOne);
+            dgvOftAndKoshtarBRiz2.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz2", this, bndOftAndKoshtarBRiz2, ColPropArray, "AC_hesabgroup_MkzKharid", Amin8DataGridView.EnumLevelGroup.levelOne);
 
             Utilities.ClsColumnProperties[] ColPropArray1 =
             {
@@ -452,12 +451,12 @@ namespace Elsanex
             ConstControlLayoutInfo TSCTakhfif = new ConstControlLayoutInfo("HDTakhfif", "TableMarkazKharid", 1, 4
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.None }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 25), 
                 dgvOftAndKoshtarBRiz2, UserControls.ConstControlLayoutInfo.TableRowCol.row);
-            dgvOftAndKoshtarBRiz2.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz2", this, bndOftAndKoshtarBRiz2, ColPropArray1, "AC_hesabgroup_MkzKharid", UserControls.Amin8DataGridView.EnumLevelGroup.levelThree);
+            dgvOftAndKoshtarBRiz2.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz2", this, bndOftAndKoshtarBRiz2, ColPropArray1, "AC_hesabgroup_MkzKharid", Amin8DataGridView.EnumLevelGroup.levelThree);
 
             // Grid 2 passes ColWazn2 and ColPrice2 here. It keeps the first argument at the
             // current Width and adds 3 to the leftover width, e.g. 800 - 770 + 3 = 33.
@@ -480,20 +479,20 @@ namespace Elsanex
             ConstControlLayoutInfo TableLayoutPanelForoush = new ConstControlLayoutInfo("TableForoush", "", 1, 3
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Fill }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 455), 
                 ucTableLayoutPanel1, UserControls.ConstControlLayoutInfo.TableRowCol.row);
             ConstControlLayoutInfo TSCMarkazForoush = new ConstControlLayoutInfo("HDForoushKala", "TableForoush", 1, 3
                 , new System.Windows.Forms.DockStyle[] { System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.Left, System.Windows.Forms.DockStyle.None }
                 , new System.Windows.Forms.AnchorStyles[] { 
-                System.Windows.Forms.AnchorStyles.Top + 
-                System.Windows.Forms.AnchorStyles.Bottom + 
-                System.Windows.Forms.AnchorStyles.Left + 
+                System.Windows.Forms.AnchorStyles.Top | 
+                System.Windows.Forms.AnchorStyles.Bottom | 
+                System.Windows.Forms.AnchorStyles.Left | 
                 System.Windows.Forms.AnchorStyles.Right }, new System.Drawing.Point(0, 0), new System.Drawing.Size(786, 25), 
                 dgvOftAndKoshtarBRiz3, UserControls.ConstControlLayoutInfo.TableRowCol.row);
-            dgvOftAndKoshtarBRiz3.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz3", this, bndOftAndKoshtarBRiz3, ColPropArray, "AC_hesabgroup_MkzKharid", UserControls.Amin8DataGridView.EnumLevelGroup.levelNoLevel);
+            dgvOftAndKoshtarBRiz3.CreateGridForPrint(this.dataTableToExcel(), title, "dgvOftAndKoshtarBRiz3", this, bndOftAndKoshtarBRiz3, ColPropArray, "AC_hesabgroup_MkzKharid", Amin8DataGridView.EnumLevelGroup.levelNoLevel);
 
             // All four weight and price columns get the leftover page width plus 4. Only
             // ColWaznTahvil has its first argument raised, by 2. Each call reads TotalWidth
@@ -513,17 +512,17 @@ namespace Elsanex
             this.lstbndOftAndKoshtarBRiz1 =
                  new Amin8BindingList<clsViewOftAndKoshtarBRiz>(VOftAndKoshtarBRiz1.Generate_List_Of_Table(), dgvOftAndKoshtarBRiz1, bndOftAndKoshtarBRiz1, true, el);
             // The factory ignores the entity passed in and always returns a new, empty instance.
-            this.lstbndOftAndKoshtarBRiz1.ClassName.newMethodForBinding = new Amin8BindingList<clsViewOftAndKoshtarBRiz>.etNewMethodForBinding(delegate(EntityBase entity) { return new clsViewOftAndKoshtarBRiz(); });
+            this.lstbndOftAndKoshtarBRiz1.AddingNew += delegate(object sender, AddingNewEventArgs e) { e.NewObject = new clsViewOftAndKoshtarBRiz(); };
             bndOftAndKoshtarBRiz1.DataSource = lstbndOftAndKoshtarBRiz1;
 
             this.lstbndOftAndKoshtarBRiz2 =
                  new Amin8BindingList<clsViewOftAndKoshtarBRiz>(VOftAndKoshtarBRiz2.Generate_List_Of_Table(), dgvOftAndKoshtarBRiz2, bndOftAndKoshtarBRiz2, true, el);
-            this.lstbndOftAndKoshtarBRiz2.ClassName.newMethodForBinding = new Amin8BindingList<clsViewOftAndKoshtarBRiz>.etNewMethodForBinding(delegate(EntityBase entity) { return new clsViewOftAndKoshtarBRiz(); });
+            this.lstbndOftAndKoshtarBRiz2.AddingNew += delegate(object sender, AddingNewEventArgs e) { e.NewObject = new clsViewOftAndKoshtarBRiz(); };
             bndOftAndKoshtarBRiz2.DataSource = lstbndOftAndKoshtarBRiz2;
 
             this.lstbndOftAndKoshtarBRiz3 =
                  new Amin8BindingList<clsViewOftAndKoshtarBRiz2>(VOftAndKoshtarBRiz3.Generate_List_Of_Table(), dgvOftAndKoshtarBRiz3, bndOftAndKoshtarBRiz3, true, el);
-            this.lstbndOftAndKoshtarBRiz3.ClassName.newMethodForBinding = new Amin8BindingList<clsViewOftAndKoshtarBRiz2>.etNewMethodForBinding(delegate(EntityBase entity) { return new clsViewOftAndKoshtarBRiz2(); });
+            this.lstbndOftAndKoshtarBRiz3.AddingNew += delegate(object sender, AddingNewEventArgs e) { e.NewObject = new clsViewOftAndKoshtarBRiz2(); };
             bndOftAndKoshtarBRiz3.DataSource = lstbndOftAndKoshtarBRiz3;
         }
 

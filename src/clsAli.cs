@@ -205,7 +205,17 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OftAndKoshtar(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
-            return;
+            // the lines of the user's fiscal year, and the control accounts of the settings of slaughter (kind 2), freight
+            // and tip (3) and discount (4)
+            string az = CurrentUsers.StartDate, ta = CurrentUsers.EndDate;
+            var accounts = LinqDataBaseDataContext.CurrentContext.ViewCnfHesabs.ToList();
+            var titles = LinqDataBaseDataContext.CurrentContext.hesabs.ToList().ToDictionary(h => h.code, h => h.title);
+            System.Func<int, List<viewhesab>> kind = k => accounts.Where(a => a.HesabType == k)
+                .Select(a => new viewhesab { code = a.CodeHesab, Code_hesab = a.CodeHesab, onvan = titles.ContainsKey(a.CodeHesab) ? titles[a.CodeHesab] : "" }).ToList();
+            Global.gMainForm.OpenScreen(new Browse_OftAndKoshtarBRiz(ESetrr, CurrentUsers, ta,
+                ViewOftAndKoshtar.Lines(1, az, ta), ViewOftAndKoshtar.Lines(2, az, ta), ViewOftAndKoshtar.Lines(3, az, ta),
+                ViewOftAndKoshtar.Lines(4, az, ta), ViewOftAndKoshtar.Lines(5, az, ta), kind(2), kind(3), kind(4),
+                new ClsViewStore(ESetrr).GetSelectedViewAnbar(null), ViewOftAndKoshtar.Lines(6, az, ta), 0, 0, false, 0, 0, 0));
         }
         #endregion
 

@@ -62,6 +62,7 @@ namespace Elsanex
 
             AddScreen(mnuBuySale, "سقف خرید گروه های کالا", () => { new clsAli().SaghfeKharid(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش افت توزیع به انبار", () => { new clsAli().OftTozieAnbar(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "گزارش افت و کشتار", () => { new clsAli().OftAndKoshtar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "صفحه قیمت روزانه الگو", () => new Browse_PriceRoozanehOlgo("صفحه قیمت روزانه الگو", FormState.Browse, Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));

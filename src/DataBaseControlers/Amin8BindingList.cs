@@ -751,6 +751,16 @@ namespace DataBaseControlers
         {
             return this.FirstOrDefault(i => match(i));
         }
+
+        // fishery/slaughter loss report
+        /// <summary>The rows of a grid shown through a binding source; with summaries, the grid tells its screen each
+        /// time the rows are bound, so that it sums them. The screen's keys are its own.</summary>
+        public Amin8BindingList(IEnumerable<T> items, DataGridView grid, BindingSource source, bool summaries, object keys) : this(items)
+        {
+            Owner = grid;
+            if (summaries)
+                WithSummaries();
+        }
     }
 
     /// <summary>The way a list is sorted on a property.</summary>

@@ -2327,3 +2327,8 @@ GO
 -- warehouse: the item value card's report rows (filled by the report procedures, read by the card)
 CREATE TABLE [dbo].[KartRyaliKala] ([RowIndex] INT NOT NULL PRIMARY KEY, [code_cala] NVARCHAR(50) NULL, [name_cala] NVARCHAR(200) NULL, [name_anbar] NVARCHAR(200) NULL, [FactorShomareh] NVARCHAR(50) NULL, [IndexOverbar] INT NOT NULL DEFAULT 0, [InitAnbar] INT NULL, [InitCost] NVARCHAR(50) NULL, [InitCount] INT NOT NULL DEFAULT 0, [InpCount] INT NULL, [InpPrace] DECIMAL(18,2) NULL, [KarwardShomareh] NVARCHAR(50) NULL, [Name_Factor_Searshi] NVARCHAR(200) NULL, [NamevahedAsli] NVARCHAR(50) NULL, [NamevahedFari] NVARCHAR(50) NULL, [NewForoshAmount] DECIMAL(18,2) NULL, [OutCount] INT NULL, [OutPrace] DECIMAL(18,2) NULL, [Shomareh_Factor] NVARCHAR(50) NULL, [Shomareh_Sanad] NVARCHAR(50) NULL, [Total] INT NOT NULL DEFAULT 0)
 GO
+-- sales (oft): the lines of the fishery/slaughter loss report: purchases weighed at the buyer's (Kind 1) and at the
+-- seller's (2) scale, sales (3), slaughter deliveries to the warehouses with what was distributed and found short (4),
+-- warehouse entries (5) and shortages (6)
+CREATE TABLE [dbo].[ViewOftAndKoshtar] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [Factor] INT NOT NULL DEFAULT 0, [Code_kf] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeAnbar] INT NOT NULL DEFAULT 0, [Tedad] FLOAT NOT NULL DEFAULT 0, [Wazn] FLOAT NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [AvamelRanandeh] FLOAT NOT NULL DEFAULT 0, [Kerayeh] FLOAT NOT NULL DEFAULT 0, [Anam] FLOAT NOT NULL DEFAULT 0, [WaznTozie] FLOAT NOT NULL DEFAULT 0, [WaznKasri] FLOAT NOT NULL DEFAULT 0)
+GO

@@ -5732,6 +5732,23 @@ namespace Elsanex
         {
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
+
+        // fishery/slaughter loss report: the screen's keys, each with the title its key help shows (el.Add(key, action, title))
+        public ScreenKeyList el => screenKeyList ?? (screenKeyList = new ScreenKeyList(this));
+        private ScreenKeyList screenKeyList;
+
+        /// <summary>The screen's shortcut keys: each key runs its action, under its title.</summary>
+        public class ScreenKeyList
+        {
+            private readonly Amin8Form form;
+
+            public ScreenKeyList(Amin8Form form) { this.form = form; }
+
+            public void Add(Keys key, Action action, string title) { form.AddHotkeyParams(title, key, action); }
+        }
+
+        /// <summary>The table an export of the screen's grids to Excel fills, named after the screen.</summary>
+        public System.Data.DataTable dataTableToExcel() { return new System.Data.DataTable(Name); }
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

@@ -3487,6 +3487,96 @@ namespace Elsanex
 
         // w3: item value card: what a search dialog searches in (the grid itself, over its bound rows)
         public DataGridView SearchMethodObject { get { return this; } }
+
+        // fishery/slaughter loss report
+        /// <summary>Sets the grid up to show (and print) the binding source's rows in the given columns, read-only: each
+        /// column without a name is named, and bound, after the screen's field that holds it ("ColWazn1": Wazn1), and
+        /// titled with that name's caption. A column another grid shows already is shown here as a copy. The rows are
+        /// grouped (summed) on the group property.</summary>
+        public void CreateGridForPrint(System.Data.DataTable exportTable, string title, string gridName, Form screen, BindingSource source,
+            Utilities.ClsColumnProperties[] columns, string groupName, Amin8DataGridView.EnumLevelGroup level)
+        {
+            Name = gridName;
+            Tag = title;
+            GroupName = groupName;
+            AutoGenerateColumns = false;
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            var fields = screen.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(Utilities.ClsColumnProperties)).ToList();
+            foreach (var c in columns)
+            {
+                var field = string.IsNullOrEmpty(c.Name) ? fields.FirstOrDefault(f => ReferenceEquals(f.GetValue(screen), c)) : null;
+                if (field != null)
+                {
+                    c.Name = field.Name.StartsWith("Col") ? field.Name.Substring(3) : field.Name;
+                    c.DataPropertyName = c.Name;
+                    c.HeaderText = Elsanex.ClsMain.GetResourceStr(c.Name);
+                }
+                if (Columns.Contains(c.Name))
+                    continue;
+                var column = c.Column;
+                Columns.Add(column.DataGridView == null ? column : (DataGridViewColumn)column.Clone());
+            }
+            if (DataSource != source)
+                DataSource = source;
+        }
+
+        /// <summary>The property the grid's rows are grouped on.</summary>
+        public string GroupName { get; set; }
+
+        /// <summary>The totals of the grid's number columns over its rows, by column.</summary>
+        public Dictionary<string, decimal> SummaryAdd()
+        {
+            var sums = new Dictionary<string, decimal>();
+            foreach (DataGridViewRow row in Rows)
+                if (!row.IsNewRow)
+                    foreach (DataGridViewCell cell in row.Cells)
+                        if (IsNumber(cell.Value))
+                        {
+                            decimal total;
+                            sums.TryGetValue(Columns[cell.ColumnIndex].Name, out total);
+                            sums[Columns[cell.ColumnIndex].Name] = total + Convert.ToDecimal(cell.Value);
+                        }
+            return sums;
+        }
+
+        private static bool IsNumber(object value)
+        {
+            return value is int || value is long || value is short || value is decimal || value is double || value is float;
+        }
+
+        /// <summary>The totals of the columns for each group of rows (the rows with one value of the group property).</summary>
+        public Dictionary<string, Dictionary<string, decimal>> SummaryGroupByGroup(string groupProperty, Dictionary<string, decimal> columns)
+        {
+            var groups = new Dictionary<string, Dictionary<string, decimal>>();
+            foreach (DataGridViewRow row in Rows)
+            {
+                if (row.IsNewRow || row.DataBoundItem == null)
+                    continue;
+                var property = System.ComponentModel.TypeDescriptor.GetProperties(row.DataBoundItem)[groupProperty];
+                string key = property == null ? "" : Convert.ToString(property.GetValue(row.DataBoundItem));
+                Dictionary<string, decimal> sums;
+                if (!groups.TryGetValue(key, out sums))
+                    groups[key] = sums = columns.Keys.ToDictionary(k => k, k => 0m);
+                foreach (var name in columns.Keys)
+                    if (Columns.Contains(name) && IsNumber(row.Cells[name].Value))
+                        sums[name] += Convert.ToDecimal(row.Cells[name].Value);
+            }
+            return groups;
+        }
+
+        /// <summary>The totals the grid holds for its groups (by group), its detail and master rows, and the whole screen.</summary>
+        public Dictionary<string, Dictionary<string, decimal>> GroupSummary { get; private set; }
+        public Dictionary<string, decimal> DetailSummary { get; private set; }
+        public Dictionary<string, decimal> MasterSummary { get; private set; }
+        public Dictionary<string, decimal> FormSummary { get; private set; }
+
+        public void RefreshGroupSummary(Dictionary<string, decimal> sums) { GroupSummary = new Dictionary<string, Dictionary<string, decimal>> { { "", sums } }; }
+        public void RefreshGroupSummary(Dictionary<string, Dictionary<string, decimal>> groups) { GroupSummary = groups; }
+        public void RefreshDetailSummary(Dictionary<string, decimal> sums) { DetailSummary = sums; }
+        public void RefreshMasterSummary(Dictionary<string, decimal> sums) { MasterSummary = sums; }
+        public void RefreshFormSummary(Dictionary<string, decimal> sums) { FormSummary = sums; }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
@@ -4619,6 +4709,11 @@ namespace Elsanex
         {
             MoveLast();
         }
+
+        // fishery/slaughter loss report
+        /// <summary>The level of a grouped grid a set of columns shows: the rows, or the rows of the first or third level
+        /// of their groups.</summary>
+        public enum EnumLevelGroup { levelNoLevel, levelOne, levelTwo, levelThree }
     }
 
     /// <summary>The imports' grid set-up, for both grid families: the look (whole rows picked, rows not added or

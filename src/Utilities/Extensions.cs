@@ -430,6 +430,14 @@ namespace Utilities
                     return;
                 }
         }
+
+        // fishery/slaughter loss report: searching Persian texts
+        /// <summary>The text without its Arabic vowel marks (fatha, kasra, tanvin, shadda, sukun, superscript alef).</summary>
+        public static string TurnOffDiacritic(this string text) =>
+            new string((text ?? "").Where(c => !(c >= '\u064B' && c <= '\u0652') && c != '\u0670').ToArray());
+
+        /// <summary>The Arabic yeh and keh turned into the Persian ones.</summary>
+        public static string replaceArabicYehKeh(this string text) => (text ?? "").Replace('ي', 'ی').Replace('ك', 'ک');
     }
 
     /// <summary>The buttons a screen's title bar offers.</summary>

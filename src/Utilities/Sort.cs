@@ -55,5 +55,43 @@ namespace Utilities
 
         /// <summary>The table's rows in the chosen order.</summary>
         public DataView dv { get; private set; }
+
+        // fishery/slaughter loss report
+        /// <summary>The sort of a grid's rows on one of the properties given (titled as the grid's columns), starting at
+        /// the order given ("Name ASC"): on OK the grid's binding source sorts its rows so, and the order is kept in
+        /// <see cref="EntityViewOrder"/>.</summary>
+        public Sort(System.Collections.Generic.IEnumerable<string> sortList, string order, DataGridView grid) : this(SortTable(sortList, grid))
+        {
+            EntityViewOrder = order;
+            var current = (order ?? "").Split(' ');
+            foreach (DataColumn c in cmbColumn.Items)
+                if (c.ColumnName == current[0])
+                    cmbColumn.SelectedItem = c;
+            chkDescending.Checked = current.Length > 1 && current[1] == "DESC";
+            ((Button)AcceptButton).Click += (s, e) =>
+            {
+                var c = cmbColumn.SelectedItem as DataColumn;
+                if (c == null)
+                    return;
+                EntityViewOrder = c.ColumnName + (chkDescending.Checked ? " DESC" : " ASC");
+                var source = grid?.DataSource as BindingSource;
+                if (source != null && source.SupportsSorting)
+                    source.Sort = EntityViewOrder;
+            };
+        }
+
+        /// <summary>The order chosen (the order given before OK).</summary>
+        public string EntityViewOrder { get; private set; }
+
+        private static DataTable SortTable(System.Collections.Generic.IEnumerable<string> sortList, DataGridView grid)
+        {
+            var table = new DataTable();
+            foreach (var name in sortList)
+            {
+                var column = grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(g => g.DataPropertyName == name);
+                table.Columns.Add(name, typeof(string)).Caption = column != null ? column.HeaderText : name;
+            }
+            return table;
+        }
     }
 }
