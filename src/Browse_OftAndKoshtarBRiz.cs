@@ -321,7 +321,7 @@ namespace Elsanex
             , double priceTakhfif, int codeAnbarVoroud, double priceKoshtar)
 		{
             // InitializeComponent must run first, because every later step reads controls it
-            // creates, and SetMyProperties receives this.Controls.
+            // creates.
             this.InitializeComponent();
 			this.Setr(pCurrentUsers, pESetrr);
 

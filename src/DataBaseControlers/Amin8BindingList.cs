@@ -14,7 +14,7 @@ namespace DataBaseControlers
     /// (keeping the rows it hides) and sorts by a property, turning the order round when the same property is
     /// sorted twice.
     /// </summary>
-    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList, ISummariesList
+    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList, ISummariesList, IBindingListView
     {
         private List<T> allItems;
         private string sortedBy;
@@ -761,6 +761,42 @@ namespace DataBaseControlers
             if (summaries)
                 WithSummaries();
         }
+
+        /// <summary>A filter text as a binding source takes it (as a DataView's RowFilter: "Wazn1 > 100", "Name LIKE
+        /// '%a%'") over the rows' properties: shows only the rows that match; an empty one shows every row again.</summary>
+        string IBindingListView.Filter
+        {
+            get { return textFilter; }
+            set
+            {
+                bool filtered = !string.IsNullOrWhiteSpace(textFilter);
+                textFilter = value;
+                if (string.IsNullOrWhiteSpace(value))
+                {
+                    if (filtered)
+                        RemoveFilter();
+                    return;
+                }
+                var rows = allItems ?? this.ToList();
+                var properties = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
+                    .Where(p => (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).IsPrimitive || p.PropertyType == typeof(string)
+                        || (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType) == typeof(decimal) || (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType) == typeof(DateTime)).ToList();
+                var table = new System.Data.DataTable();
+                foreach (var p in properties)
+                    table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+                foreach (var row in rows)
+                    table.Rows.Add(properties.Select(p => p.GetValue(row) ?? DBNull.Value).ToArray());
+                var keep = new HashSet<int>(table.Select(value).Select(r => table.Rows.IndexOf(r)));
+                var kept = new HashSet<T>(rows.Where((row, i) => keep.Contains(i)));
+                Filter(row => kept.Contains(row));
+            }
+        }
+        private string textFilter;
+
+        bool IBindingListView.SupportsFiltering { get { return true; } }
+        bool IBindingListView.SupportsAdvancedSorting { get { return false; } }
+        ListSortDescriptionCollection IBindingListView.SortDescriptions { get { return null; } }
+        void IBindingListView.ApplySort(ListSortDescriptionCollection sorts) { throw new NotSupportedException(); }
     }
 
     /// <summary>The way a list is sorted on a property.</summary>
