@@ -2378,3 +2378,8 @@ CREATE TABLE [dbo].[GheymatCapillary] (
     [GhymatTafVaccume] DECIMAL(18,0) NOT NULL DEFAULT 0
 )
 GO
+-- sales (oft): the lines of the fishery/slaughter loss report: purchases weighed at the buyer's (Kind 1) and at the
+-- seller's (2) scale, sales (3), slaughter deliveries to the warehouses with what was distributed and found short (4),
+-- warehouse entries (5) and shortages (6)
+CREATE TABLE [dbo].[ViewOftAndKoshtar] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [Factor] INT NOT NULL DEFAULT 0, [Code_kf] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeAnbar] INT NOT NULL DEFAULT 0, [Tedad] FLOAT NOT NULL DEFAULT 0, [Wazn] FLOAT NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [AvamelRanandeh] FLOAT NOT NULL DEFAULT 0, [Kerayeh] FLOAT NOT NULL DEFAULT 0, [Anam] FLOAT NOT NULL DEFAULT 0, [WaznTozie] FLOAT NOT NULL DEFAULT 0, [WaznKasri] FLOAT NOT NULL DEFAULT 0)
+GO
