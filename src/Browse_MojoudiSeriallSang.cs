@@ -266,12 +266,12 @@ namespace Elsanex
             dgvMojoudiSeriallSang.Columns.Insert(ColAddEditDelImage.Index, ColAddEditDelImage.DataGridViewButtonColumn());
 
             ColName.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-            dgvMojoudiSeriallSang.Columns.Insert(ColName.Index, ColName.DataGridViewTextBoxColumn(false));
+            dgvMojoudiSeriallSang.Columns.Insert(ColName.Index, ColName.DGVTextBoxColumn(false));
 
             if (this.withAnbar)
             {
                 ColNameAnbar.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-                dgvMojoudiSeriallSang.Columns.Insert(ColNameAnbar.Index, ColNameAnbar.DataGridViewTextBoxColumn(false));
+                dgvMojoudiSeriallSang.Columns.Insert(ColNameAnbar.Index, ColNameAnbar.DGVTextBoxColumn(false));
             }
 
             // No fixed group: the group column comes before the sizes as a searchable combo. With
@@ -284,25 +284,25 @@ namespace Elsanex
             }
 
             ColTull.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-            dgvMojoudiSeriallSang.Columns.Insert(ColTull.Index, ColTull.DataGridViewTextBoxColumn(false));
+            dgvMojoudiSeriallSang.Columns.Insert(ColTull.Index, ColTull.DGVTextBoxColumn(false));
 
             ColGotr.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-            dgvMojoudiSeriallSang.Columns.Insert(ColGotr.Index, ColGotr.DataGridViewTextBoxColumn(false));
+            dgvMojoudiSeriallSang.Columns.Insert(ColGotr.Index, ColGotr.DGVTextBoxColumn(false));
 
             ColArzz.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-            dgvMojoudiSeriallSang.Columns.Insert(ColArzz.Index, ColArzz.DataGridViewTextBoxColumn(false));
+            dgvMojoudiSeriallSang.Columns.Insert(ColArzz.Index, ColArzz.DGVTextBoxColumn(false));
 
             ColMasahat.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-            dgvMojoudiSeriallSang.Columns.Insert(ColMasahat.Index, ColMasahat.DataGridViewTextBoxColumn(false));
+            dgvMojoudiSeriallSang.Columns.Insert(ColMasahat.Index, ColMasahat.DGVTextBoxColumn(false));
 
             if (CodeGorouhKala != 0)
             {
                 ColGroupID.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-                dgvMojoudiSeriallSang.Columns.Insert(ColGroupID.Index, ColGroupID.DataGridViewTextBoxColumn(false));
+                dgvMojoudiSeriallSang.Columns.Insert(ColGroupID.Index, ColGroupID.DGVTextBoxColumn(false));
             }
 
             ColCode_cala.Index = AppFormUtilities.getLastIndex(dgvMojoudiSeriallSang.Columns);
-            dgvMojoudiSeriallSang.Columns.Insert(ColCode_cala.Index, ColCode_cala.DataGridViewTextBoxColumn(false));
+            dgvMojoudiSeriallSang.Columns.Insert(ColCode_cala.Index, ColCode_cala.DGVTextBoxColumn(false));
             // Code column stays in the grid, hidden, so its values remain bound.
             dgvMojoudiSeriallSang.Columns[ColCode_cala.Index].Visible = false;
 
@@ -408,6 +408,8 @@ namespace Elsanex
                 if (LoadData)
                 {
                     lab_search.Visible = true;
+                    using (var db = new LinqDataBaseDataContext()) this.lstbndMojoudiSeriallSang = new Amin8BindingList<clsViewMojoudiSeriallSang>(db.MojoudiSeriallSang(this.CodeGorouhKala, this.NameCala, this.seri, this.codeRahgiri, this.CodeAnbar)) { AllowNew = false, AllowRemove = false };
+                    this.dgvMojoudiSeriallSang.DataSource = this.bndMojoudiSeriallSang;
 
                     // After each bind the navigator gets position, count and preDefinedCount, so
                     // its buttons match the list.
@@ -525,7 +527,7 @@ namespace Elsanex
             {
                 // The printed copy is a new instance built from the same filter arguments, with
                 // image editing off and the remaining flags at their defaults.
-                AppFormUtilities.expForm = new Browse_MojoudiSeriallSang(new EnSetrr(eu.withAnbar, this.withAnbar),
+                AppFormUtilities.expForm = new Browse_MojoudiSeriallSang(this.ESetrr,
                     this.UsersPropertyCurrent,
                     this.CodeGorouhKala,
                     this.NameCala,
@@ -574,7 +576,7 @@ namespace Elsanex
         {
             try
             {
-                this.lstbndMojoudiSeriallSang.DoSort();
+                this.dgvMojoudiSeriallSang.DoSort();
             }
             catch (Exception ex)
             {
@@ -721,7 +723,7 @@ namespace Elsanex
                 {
                     if (F.w == null)
                     {
-                        this.lstbndMojoudiSeriallSang.Filter = null;
+                        this.lstbndMojoudiSeriallSang.Filter(null);
                     }
                     else
                     {
@@ -732,7 +734,7 @@ namespace Elsanex
                 }
                 else
                 {
-                    this.lstbndMojoudiSeriallSang.Filter = null;
+                    this.lstbndMojoudiSeriallSang.Filter(null);
                 }
 
                 this.bndMojoudiSeriallSang.ResetBindings(false);
@@ -761,7 +763,7 @@ namespace Elsanex
         {
             //clear filter for all columns
             dgv.Close();
-            dgvMojoudiSeriallSang.clearFilter();
+            dgvMojoudiSeriallSang.RemoveFilter();
         }
 
         void d_lstColumnsSelector__ItemChecked(object sender, ItemCheckedEventArgs e,DataGridViewColumnSelector dgv)
@@ -886,7 +888,7 @@ namespace Elsanex
                                 {
                                     if (F.w == null)
                                     {
-                                        this.lstbndMojoudiSeriallSang.Filter = null;
+                                        this.lstbndMojoudiSeriallSang.Filter(null);
                                     }
                                     else
                                     {
@@ -896,7 +898,7 @@ namespace Elsanex
                                 }
                                 else
                                 {
-                                    this.lstbndMojoudiSeriallSang.Filter = null;
+                                    this.lstbndMojoudiSeriallSang.Filter(null);
                                 }
 
                                 this.bndMojoudiSeriallSang.ResetBindings(false);

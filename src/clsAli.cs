@@ -481,7 +481,10 @@ namespace Elsanex
         #region موجودی سریال فروشی سنگ ارتش
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void MojoudiSeriallSang(Utilities.EnSetrr ESetrr, user CurrentUsers)
-        { }
+        {
+            // every group and warehouse, with the warehouse column
+            Global.gMainForm.OpenScreen(new Browse_MojoudiSeriallSang(ESetrr, CurrentUsers, pWithAnbar: true));
+        }
         #endregion 
 
         /// <summary>

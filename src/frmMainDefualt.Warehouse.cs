@@ -77,6 +77,7 @@ namespace Elsanex
                 new clsMojodi(), null, null, null));
             AddScreen(mnuWarehouse, "درخت گروه های کالا", () => new Menu__Warehouse.F_ReportWarehouse.BrowseTreeGoodsReport(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "یافتن کالای مادر", () => new Browse_FindParentKala(EnSetrr.Browse, Program.User));
+            AddScreen(mnuWarehouse, "موجودی سریال سنگ", () => { new clsAli().MojoudiSeriallSang(EnSetrr.Browse, Program.User); return null; });
         }
     }
 }

@@ -751,6 +751,28 @@ namespace DataBaseControlers
         {
             return this.FirstOrDefault(i => match(i));
         }
+
+        // stone serial stock: the filter on, and the condition of a row
+        /// <summary>The filter the rows are shown by (every row where none is on).</summary>
+        public Expression<Func<T, bool>> getExpression()
+        {
+            return currentFilterMethod;
+        }
+
+        /// <summary>The condition of the row's values, as a filter's text: each property that differs from the empty row's,
+        /// equal to the row's value (Name = 'value'), joined by AND.</summary>
+        public string getWhereExpression<TRow>(TRow empty, TRow row)
+        {
+            var parts = new List<string>();
+            foreach (PropertyInfo property in typeof(TRow).GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0
+                && (p.PropertyType.IsValueType || p.PropertyType == typeof(string))))
+            {
+                object value = property.GetValue(row, null);
+                if (!Equals(value, property.GetValue(empty, null)))
+                    parts.Add(property.Name + " = '" + Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture).Replace("'", "''") + "'");
+            }
+            return string.Join(" AND ", parts);
+        }
     }
 
     /// <summary>The way a list is sorted on a property.</summary>

@@ -2327,3 +2327,14 @@ GO
 -- warehouse: the item value card's report rows (filled by the report procedures, read by the card)
 CREATE TABLE [dbo].[KartRyaliKala] ([RowIndex] INT NOT NULL PRIMARY KEY, [code_cala] NVARCHAR(50) NULL, [name_cala] NVARCHAR(200) NULL, [name_anbar] NVARCHAR(200) NULL, [FactorShomareh] NVARCHAR(50) NULL, [IndexOverbar] INT NOT NULL DEFAULT 0, [InitAnbar] INT NULL, [InitCost] NVARCHAR(50) NULL, [InitCount] INT NOT NULL DEFAULT 0, [InpCount] INT NULL, [InpPrace] DECIMAL(18,2) NULL, [KarwardShomareh] NVARCHAR(50) NULL, [Name_Factor_Searshi] NVARCHAR(200) NULL, [NamevahedAsli] NVARCHAR(50) NULL, [NamevahedFari] NVARCHAR(50) NULL, [NewForoshAmount] DECIMAL(18,2) NULL, [OutCount] INT NULL, [OutPrace] DECIMAL(18,2) NULL, [Shomareh_Factor] NVARCHAR(50) NULL, [Shomareh_Sanad] NVARCHAR(50) NULL, [Total] INT NOT NULL DEFAULT 0)
 GO
+-- serial: the stone serials of the goods movements: a movement's serial, its tracking code and the stone's length, thickness and width
+ALTER TABLE [dbo].[Mojoudi] ADD [Serial] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Rahgiri] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Tul] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Gotr] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Arzz] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO

@@ -703,6 +703,78 @@ namespace Elsanex
 
         /// <summary>The print-preview button, where a screen puts one on the bar; a screen previews only when the bar holds it.</summary>
         public BubbleButton OutlookBarBubbleButtonPrintPreView { get; set; }
+
+        // stone serial stock: a list's standard buttons, each with the command its screen's ButtonClick reads in Tag
+        // (made on the bar's first tab the first time one is asked for), the select-all state and the navigator
+        public BubbleButton btnHomeControl { get { return ListCommandButton("toHome", "ابتدا"); } }
+        public BubbleButton btnPreviousControl { get { return ListCommandButton("toPrevious", "قبلی"); } }
+        public BubbleButton btnNextControl { get { return ListCommandButton("toNext", "بعدی"); } }
+        public BubbleButton btnLastControl { get { return ListCommandButton("toLast", "انتها"); } }
+        public BubbleButton btnSearchAllControl { get { return ListCommandButton("btnSearchControl", "جستجو"); } }
+        public BubbleButton btnSortControl { get { return ListCommandButton("btnSortControl", "مرتب سازی"); } }
+        public BubbleButton btnRefreshControl { get { return ListCommandButton("btnRefreshDataControl", "بازخوانی"); } }
+        public BubbleButton btnColumnCustomizerControl { get { return ListCommandButton("btnFastColumnChooser", "ستون ها"); } }
+        public BubbleButton btnPrintPreviewControl { get { return ListCommandButton("btnPrintControl", "چاپ"); } }
+        public BubbleButton btnExitControl { get { return ListCommandButton("btnExitControl", "خروج"); } }
+        public CheckButton btnSelectAllControl { get { return (CheckButton)ListCommandButton("btnSelectAllControl", "انتخاب همه"); } }
+
+        /// <summary>Whether the rows were all chosen by the select-all button's last click.</summary>
+        public bool status { get; set; }
+
+        private BubbleButton ListCommandButton(string command, string text)
+        {
+            BubbleBarTab tab = Tabs.Count > 0 ? Tabs[0] : null;
+            if (tab == null)
+                Tabs.Add(tab = new BubbleBarTab());
+            BubbleButton button = tab.Buttons[command];
+            if (button == null)
+            {
+                button = command == "btnSelectAllControl" ? new CheckButton() : new BubbleButton();
+                button.Name = command;
+                button.Text = text;
+                button.Tooltip = text;
+                button.Tag = command;
+                tab.Buttons.Add(button);
+            }
+            return button;
+        }
+
+        /// <summary>Puts the list's standard buttons on the bar.</summary>
+        public void AddCommandButtons()
+        {
+            foreach (BubbleButton button in new[] { btnHomeControl, btnPreviousControl, btnNextControl, btnLastControl, btnSearchAllControl, btnSortControl,
+                btnSelectAllControl, btnRefreshControl, btnColumnCustomizerControl, btnPrintPreviewControl, btnExitControl })
+                button.Visible = true;
+        }
+
+        private int navigatorPosition, navigatorCount;
+
+        /// <summary>Shows the row the list is on (1-based) of its count: the moves back work past the first row, the moves
+        /// on before the last.</summary>
+        public void refreshNavigator(int position, int count, int totalCount)
+        {
+            navigatorPosition = position;
+            navigatorCount = count;
+            refreshNavigator();
+        }
+
+        /// <summary>Sets the navigator buttons again for the row and count last shown.</summary>
+        public void refreshNavigator()
+        {
+            btnHomeControl.Enabled = btnPreviousControl.Enabled = navigatorPosition > 1;
+            btnNextControl.Enabled = btnLastControl.Enabled = navigatorPosition < navigatorCount;
+        }
+
+        /// <summary>A button that is checked and unchecked by each click.</summary>
+        public class CheckButton : BubbleButton
+        {
+            public CheckButton()
+            {
+                Click += (s, e) => checkbox.Checked = !checkbox.Checked;
+            }
+
+            public CheckBox checkbox { get; } = new CheckBox();
+        }
     }
 
     /// <summary>The bar under the name the Fennotro8 screens use.</summary>

@@ -5732,6 +5732,22 @@ namespace Elsanex
         {
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
+
+        // stone serial stock: the user, the screen's number and name under the names that list gives them, and its printout
+        public user UsersPropertyCurrent { get => CurrentUser; set => CurrentUser = value; }
+        public int id { get => FormCode; set => FormCode = value; }
+        public string name => Name;
+
+        /// <summary>Whether the screen's combo columns offer adding a value (a list offers none).</summary>
+        public bool IsComboForInsert { get; set; }
+
+        /// <summary>Loads the screen's rows as it does when it opens, without showing it, and hands its list to the printout.</summary>
+        public void printExType(AppFormUtilities printout)
+        {
+            OnLoad(EventArgs.Empty);
+            OnShown(EventArgs.Empty);
+            printout.Take(ScreenGrids(this).FirstOrDefault());
+        }
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

@@ -3487,6 +3487,9 @@ namespace Elsanex
 
         // w3: item value card: what a search dialog searches in (the grid itself, over its bound rows)
         public DataGridView SearchMethodObject { get { return this; } }
+
+        // stone serial stock: whether the grid's own filter and sort are on (a list that filters its rows itself keeps them off)
+        public bool FilterAndSortEnabled { get; set; }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>

@@ -872,6 +872,62 @@ namespace Utilities
         {
             HeaderText = headerText; Width = width; Alignment = align; ReadOnly = readOnly; Visible = visible; Frozen = frozen;
         }
+
+        // stone serial stock: the list's columns made by kind, each of the property of its name, captioned by the string
+        // resource of the name where no caption is given, in the display format of its style (formatStyle)
+        /// <summary>A text column, read-only as the flag says.</summary>
+        public DataGridViewColumn DGVTextBoxColumn(bool readOnly)
+        {
+            return ListColumn(new DataGridViewTextBoxColumn(), readOnly);
+        }
+
+        /// <summary>A read-only text column (whatever the flag).</summary>
+        public DataGridViewColumn DGVTextBoxColumn_ReadOnly(bool readOnly)
+        {
+            return DGVTextBoxColumn(true);
+        }
+
+        /// <summary>A button column, shown where the settings let it show among the list's columns.</summary>
+        public DataGridViewColumn DataGridViewButtonColumn()
+        {
+            var button = (DataGridViewButtonColumn)ListColumn(new DataGridViewButtonColumn(), true);
+            button.Visible = Visible && isShowInConstColumns;
+            return button;
+        }
+
+        /// <summary>A column that shows a code by the title of the list its kind names (comboType "GroupList": the goods
+        /// groups), read-only as the flag says.</summary>
+        public DataGridViewColumn DataGridViewComboBoxColumnSearch(bool readOnly)
+        {
+            var combo = (DataGridViewComboBoxColumn)ListColumn(new DataGridViewComboBoxColumn(), readOnly);
+            var titles = new DataTable();
+            titles.Columns.Add("Code", typeof(int));
+            titles.Columns.Add("Title", typeof(string));
+            titles.Rows.Add(0, "");
+            if (comboType == "GroupList")
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    foreach (var group in db.GorouheKalas.OrderBy(g => g.idGorouheKala).ToList())
+                        titles.Rows.Add(group.idGorouheKala, group.NameGorouheKala);
+            combo.DataSource = titles;
+            combo.ValueMember = "Code";
+            combo.DisplayMember = "Title";
+            combo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+            return combo;
+        }
+
+        private DataGridViewColumn ListColumn(DataGridViewColumn made, bool readOnly)
+        {
+            if (string.IsNullOrEmpty(DataPropertyName))
+                DataPropertyName = Name;
+            if (string.IsNullOrEmpty(HeaderText) && !string.IsNullOrEmpty(Name))
+                HeaderText = global::Elsanex.ClsMain.GetResourceStr(Name);
+            if (formatStyle is string)
+                Format = (string)formatStyle;
+            ReadOnly = readOnly;
+            column = made;
+            ApplyTo(column);
+            return column;
+        }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

@@ -552,6 +552,16 @@ namespace Utilities
         public static string StDecimal(this object value) => (Amin8Extensions.ToDecimalOrNull(value) ?? 0m).ToString(CultureInfo.InvariantCulture);
 
         public static string StInt(this object value) => Amin8Extensions.ToInt(value).ToString(CultureInfo.InvariantCulture);
+
+        // stone serial stock: a search that narrows the list's filter
+        /// <summary>The items that meet both conditions.</summary>
+        public static System.Linq.Expressions.Expression<Func<T, bool>> And<T>(this System.Linq.Expressions.Expression<Func<T, bool>> first,
+            System.Linq.Expressions.Expression<Func<T, bool>> second)
+        {
+            var item = System.Linq.Expressions.Expression.Parameter(typeof(T), "item");
+            return System.Linq.Expressions.Expression.Lambda<Func<T, bool>>(System.Linq.Expressions.Expression.AndAlso(
+                System.Linq.Expressions.Expression.Invoke(first, item), System.Linq.Expressions.Expression.Invoke(second, item)), item);
+        }
     }
 
     namespace Extensions

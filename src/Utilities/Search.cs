@@ -138,5 +138,18 @@ namespace Utilities
                 return f.ShowDialog() == DialogResult.OK ? ClsNumber.ToLatinDigits(txt.Text.Trim()) : null;
             }
         }
+
+        // stone serial stock: the value as typed, and the comparison as a list's filter names it
+        public string ValueText => ClsNumber.ToLatinDigits(txtValue.Text.Trim());
+
+        public FilterOperand Operand
+        {
+            get
+            {
+                var operands = new[] { FilterOperand.Equal, FilterOperand.Contains, FilterOperand.NotEqual, FilterOperand.GreaterThan, FilterOperand.LessThan,
+                    FilterOperand.GreaterThanOrEqual, FilterOperand.LessThanOrEqual };
+                return operands[Math.Max(cmbOperand.SelectedIndex, 0)];
+            }
+        }
     }
 }
