@@ -2383,3 +2383,14 @@ GO
 -- warehouse entries (5) and shortages (6)
 CREATE TABLE [dbo].[ViewOftAndKoshtar] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [Factor] INT NOT NULL DEFAULT 0, [Code_kf] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeAnbar] INT NOT NULL DEFAULT 0, [Tedad] FLOAT NOT NULL DEFAULT 0, [Wazn] FLOAT NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [AvamelRanandeh] FLOAT NOT NULL DEFAULT 0, [Kerayeh] FLOAT NOT NULL DEFAULT 0, [Anam] FLOAT NOT NULL DEFAULT 0, [WaznTozie] FLOAT NOT NULL DEFAULT 0, [WaznKasri] FLOAT NOT NULL DEFAULT 0)
 GO
+-- serial: the stone serials of the goods movements: a movement's serial, its tracking code and the stone's length, thickness and width
+ALTER TABLE [dbo].[Mojoudi] ADD [Serial] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Rahgiri] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Tul] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Gotr] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Arzz] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO

@@ -3577,6 +3577,9 @@ namespace Elsanex
         public void RefreshDetailSummary(Dictionary<string, decimal> sums) { DetailSummary = sums; }
         public void RefreshMasterSummary(Dictionary<string, decimal> sums) { MasterSummary = sums; }
         public void RefreshFormSummary(Dictionary<string, decimal> sums) { FormSummary = sums; }
+
+        // stone serial stock: whether the grid's own filter and sort are on (a list that filters its rows itself keeps them off)
+        public bool FilterAndSortEnabled { get; set; }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
