@@ -114,9 +114,9 @@ namespace Elsanex.Tests
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (7100, 'ماهی')");
-                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (7101, 'قزل آلا', 250000, 7100), (7102, 'سالمون', 900000, 7100)");
-                db.GheymatCapillaries.InsertOnSubmit(new GheymatCapillary { Code = 7101, TedadYek = 10, Vahed = "کیلو", GhymatYek = 240000,
+                db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (7180, 'ماهی')");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (7181, 'قزل آلا', 250000, 7180), (7182, 'سالمون', 900000, 7180)");
+                db.GheymatCapillaries.InsertOnSubmit(new GheymatCapillary { Code = 7181, TedadYek = 10, Vahed = "کیلو", GhymatYek = 240000,
                     TedadNotVaccume = 4, TedadVaccume = 6, GhymatTafNotVaccume = 1000, GhymatTafVaccume = 3000 });
                 db.SubmitChanges();
             }
@@ -128,12 +128,12 @@ namespace Elsanex.Tests
                     Find<TextBox>(screen, field.Split('=')[0]).Text = field.Split('=')[1];
                 var grid = Find<DataGridView>(screen, "grdBayGani");
 
-                // goods 7101 picked in the price list and Enter pressed: its prices fill the tier's row, the amount is
+                // goods 7181 picked in the price list and Enter pressed: its prices fill the tier's row, the amount is
                 // the total count times the unit price typed
                 using (WhenShown(f => f is Browse_CodeBaGheymatCapillary, f =>
                 {
                     var prices = ((Browse_CodeBaGheymatCapillary)f).grdGhymat;
-                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 7101);
+                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 7181);
                     prices.CurrentCell = picked.Cells["Code"];
                     prices.ClearSelection();
                     picked.Selected = true;
@@ -142,12 +142,12 @@ namespace Elsanex.Tests
                 }))
                     Button(screen, "btnAdd").PerformClick();
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
-                Assert.Equal(new object[] { 7101, 7100, "کیلو", 240000m, 6m, 3000m, 60000m },
+                Assert.Equal(new object[] { 7181, 7180, "کیلو", 240000m, 6m, 3000m, 60000m },
                     new[] { "Code", "CodeGorouh", "Vahed", "GhymatYek", "TedadVaccume", "GhymatTafVaccume", "Mablagh" }.Select(c => row.Cells[c].Value).ToArray());
 
                 Button(screen, "btnExit").PerformClick();
                 Assert.True(screen.IsDisposed);
-                Assert.Equal(7101, screen.DtTakhfifat.Rows.Cast<System.Data.DataRow>().Single()["Code"]);
+                Assert.Equal(7181, screen.DtTakhfifat.Rows.Cast<System.Data.DataRow>().Single()["Code"]);
             }
             finally
             {
