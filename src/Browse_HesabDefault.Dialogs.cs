@@ -10,7 +10,7 @@ namespace Elsanex
 {
     /// <summary>
     /// The search dialog of the discount codes' list (Browse_HesabDefault): a column and the value it holds (text columns:
-    /// the text it contains; amounts and counts: the number). On OK, dtResult holds the rows of db_TABLE that meet db_WHERE
+    /// the text it contains; amounts and counts: the number, in Persian or Latin digits). On OK, dtResult holds the rows of db_TABLE that meet db_WHERE
     /// and the value, in the order db_SORT; an empty value gives every row.
     /// </summary>
     public class BayGani : Form
@@ -79,7 +79,7 @@ namespace Elsanex
                     sql += " AND [" + column + "] LIKE @p0";
                     parameter = "%" + value + "%";
                 }
-                else if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out number))
+                else if (ClsNumber.TryParse(value, out number))
                 {
                     sql += " AND [" + column + "] = @p0";
                     parameter = number;
@@ -179,7 +179,7 @@ namespace Elsanex
         private static decimal? Number(TextBox box)
         {
             decimal value;
-            return decimal.TryParse(box.Text.Trim() == "" ? "0" : box.Text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out value) && value >= 0
+            return ClsNumber.TryParse(box.Text.Trim() == "" ? "0" : box.Text, out value) && value >= 0
                 ? value : (decimal?)null;
         }
 
@@ -193,9 +193,9 @@ namespace Elsanex
         public bool Save()
         {
             decimal? tekrar = Number(txtTekrar), nafar = Number(txtNafar), asli = Number(txtAsli), badAz = Number(txtBadAz);
-            PersianDate date;
+            PersianDate date = null;
             string error = txtCode.Text.Trim() == "" ? "کد تخفیف را وارد نمایید"
-                : !PersianDate.TryParse(txtDate.Text.Trim(), out date) ? "تاریخ درست نیست"
+                : !PersianDate.TryParse(ClsNumber.ToLatinDigits(txtDate.Text.Trim()), out date) ? "تاریخ درست نیست"
                 : tekrar == null || nafar == null || asli == null || badAz == null || tekrar % 1 != 0 || nafar % 1 != 0 ? "مبالغ و تعداد ها باید عدد باشند"
                 : badAz > asli ? "مبلغ بعد از تخفیف از مبلغ اصلی بیشتر است"
                 : null;
@@ -211,7 +211,7 @@ namespace Elsanex
                 db.Takhfifats.InsertOnSubmit(row);
             }
             row.CodeTakhfifat = txtCode.Text.Trim();
-            row.dt = txtDate.Text.Trim();
+            row.dt = date.ToString();
             row.AmountTekrar = (int)tekrar.Value;
             row.AmountNafar = (int)nafar.Value;
             row.AmountAsli = asli.Value;
