@@ -347,7 +347,54 @@ namespace Elsanex
 
 
         private bool havAsync;
-        
+
+        // order payment: the site's terminal, loaded once, and a sale sent through it
+        private PCPos orderPcPos;
+        private string orderPosName = "";
+
+        /// <summary>Sets up the terminal the site's settings name (dbo.possetting: its system's address and terminal code).</summary>
+        public void DoCallDllPOS()
+        {
+            var setting = new ConfigProvider().POSSetting;
+            if (setting == null)
+                return;
+            orderPcPos = new PCPos();
+            orderPcPos.CreatePcPosSetup(PosCom.PosSetup_PcPos(setting.System_IP, setting.POS_Code));
+            orderPosName = setting.ProName ?? "";
+        }
+
+        /// <summary>How long (seconds) a sale waits for the terminal's answer, kept in the terminal's settings.</summary>
+        public void SetTimeOut(int seconds)
+        {
+            Setting.TimeOut = seconds;
+        }
+
+        /// <summary>
+        /// Sends a sale of the amount to the terminal and hands its answer (paid or not, the card, the terminal's name, the
+        /// amount paid) to onDone; when no terminal is set up, or the terminal fails, onError gets the reason.
+        /// </summary>
+        public void DoSendToPayment(long amount, Action<clsResultPayment> onDone, Action<string> onError)
+        {
+            if (orderPcPos == null)
+            {
+                onError("کارتخوانی تنظیم نشده است.");
+                return;
+            }
+            try
+            {
+                orderPcPos.TransactionType = enTransactionType.Debit;
+                orderPcPos.SilentMode = true;
+                orderPcPos.ReadAmount = (int)amount;
+                orderPcPos.SendTransaction();
+                TransactionResult answer = orderPcPos.TransactionResult;
+                onDone(new clsResultPayment(answer.TransactionValid, answer.GetRecieptData("CardNo"), orderPosName, answer.GetRecieptData("SerialId"),
+                    answer.TransactionValid ? amount : 0, answer.Message));
+            }
+            catch (Exception error)
+            {
+                onError(error.Message);
+            }
+        }
     }
     /// <summary>
     /// Adapts ITransactionDoneHandler to a ChangedEventHandler. Both callbacks have empty bodies,

@@ -18,6 +18,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport(EnSetrr.Browse, Program.User));
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
+            AddScreen(mnuBuySale, "پرداخت سفارش (نقد، چک، کارت)", OrderPayment);
             AddScreen(mnuBuySale, "ورود و اصلاح سفارش", () =>
             {
                 // the order parameters, then, once accepted, the goods of the warehouse to order

@@ -64,6 +64,11 @@ namespace Elsanex
             this.laMablaghKol = new UserControls.UCLabel();
             this.laMablaghKolFactor = new UserControls.UCLabel();
             this.newUCGroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.pnlMessage = new System.Windows.Forms.Panel();
+            this.laMessage = new UserControls.UCLabel();
+            this.tbTitleMessageBox = new UserControls.UCLabel();
+            this.mnuOK = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCancel = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlNaghd.SuspendLayout();
             this.pnlPOS.SuspendLayout();
             this.pnlCheck.SuspendLayout();
@@ -82,6 +87,19 @@ namespace Elsanex
             this.pnlNaghd.Controls.Add(this.laNaghd);
             this.pnlNaghd.Controls.Add(this.btnNaghd);
             this.pnlNaghd.Name = "pnlNaghd";
+            this.pnlNaghd.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlNaghd.Height = 64;
+            this.laSandoghTitle.Text = "صندوق";
+            this.laSandoghTitle.Location = new System.Drawing.Point(300, 8);
+            this.txtSandoghCode.Location = new System.Drawing.Point(140, 6);
+            this.txtSandoghCode.Width = 150;
+            this.laSandogh.Location = new System.Drawing.Point(10, 8);
+            this.laNaghd.Text = "نقد";
+            this.laNaghd.Location = new System.Drawing.Point(300, 36);
+            this.txtNaghd.Location = new System.Drawing.Point(140, 34);
+            this.txtNaghd.Width = 150;
+            this.btnNaghd.Text = "نقد";
+            this.btnNaghd.Location = new System.Drawing.Point(10, 34);
             this.laSandoghTitle.Name = "laSandoghTitle";
             this.txtSandoghCode.Name = "txtSandoghCode";
             this.txtSandoghCode.Leave += new System.EventHandler(this.txtSandoghCode_Leave);
@@ -148,11 +166,12 @@ namespace Elsanex
             // pnlTafafot
             // 
             this.pnlTafafot.Controls.Add(this.txtTafavot);
-            this.pnlTafafot.Controls.Add(this.btnSabt);
             this.pnlTafafot.Controls.Add(this.laTafavot);
             this.pnlTafafot.Name = "pnlTafafot";
             this.txtTafavot.Name = "txtTafavot";
             this.btnSabt.Name = "btnSabt";
+            this.btnSabt.Text = "ثبت";
+            this.btnSabt.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.btnSabt.Click += new System.EventHandler(this.btnSabt_Click);
             this.laTafavot.Name = "laTafavot";
             // 
@@ -206,12 +225,30 @@ namespace Elsanex
             this.panel1.Controls.Add(this.laMablaghKol);
             this.panel1.Controls.Add(this.laMablaghKolFactor);
             this.panel1.Name = "panel1";
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Height = 32;
+            this.laMablaghKolFactor.Location = new System.Drawing.Point(140, 8);
+            this.laMablaghKol.Location = new System.Drawing.Point(10, 8);
             this.laMablaghKol.Name = "laMablaghKol";
             this.laMablaghKolFactor.Name = "laMablaghKolFactor";
             // 
             // newUCGroupPanel1
             // 
             this.newUCGroupPanel1.Name = "newUCGroupPanel1";
+            // 
+            // pnlMessage: the question asked before the screen closes, and its answers
+            // 
+            this.pnlMessage.Controls.Add(this.laMessage);
+            this.pnlMessage.Name = "pnlMessage";
+            this.pnlMessage.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlMessage.Height = 28;
+            this.laMessage.Name = "laMessage";
+            this.tbTitleMessageBox.Name = "tbTitleMessageBox";
+            this.tbTitleMessageBox.Text = "از ثبت سفارش خارج می شوید؟";
+            this.mnuOK.Name = "mnuOK";
+            this.mnuOK.Text = "بله";
+            this.mnuCancel.Name = "mnuCancel";
+            this.mnuCancel.Text = "خیر";
             // 
             // frmSaveOrderHesabFactor
             // 
@@ -223,6 +260,10 @@ namespace Elsanex
             this.Controls.Add(this.pnlBedBes);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.newUCGroupPanel1);
+            this.Controls.Add(this.pnlMessage);
+            this.Controls.Add(this.btnSabt);
+            this.Text = "پرداخت سفارش";
+            this.ClientSize = new System.Drawing.Size(420, 180);
             this.Name = "frmSaveOrderHesabFactor";
             this.Load += new System.EventHandler(this.frmSaveOrderHesabFactor_Load);
             this.pnlNaghd.ResumeLayout(false);
@@ -284,5 +325,10 @@ namespace Elsanex
         private UserControls.UCLabel laMablaghKol;
         private UserControls.UCLabel laMablaghKolFactor;
         private UserControls.NewUCGroupPanel newUCGroupPanel1;
+        private System.Windows.Forms.Panel pnlMessage;
+        private UserControls.UCLabel laMessage;
+        private UserControls.UCLabel tbTitleMessageBox;
+        private System.Windows.Forms.ToolStripMenuItem mnuOK;
+        private System.Windows.Forms.ToolStripMenuItem mnuCancel;
     }
 }

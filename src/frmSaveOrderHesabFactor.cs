@@ -16,6 +16,7 @@ using ServiceControlers;
 using UserControls;
 using Utilities;
 using ReportParameter = Microsoft.Reporting.WinForms.ReportParameter;
+using ContralKeys = Elsanex.ConfigProvider.EnContralKeys;
 using Utilities;
 using DataBaseControlers;
 
@@ -271,7 +272,7 @@ namespace Elsanex
             Application.DoEvents();
             Cursor temp = Cursor;
             Cursor = Cursors.Arrow;
-            ResultMessageBox resultMsgbox = MessageBox.Show(this,
+            ResultMessageBox resultMsgbox = UCMessageBox.Show(this,
                                  new ParamMessageBox(
                                     tbTitleMessageBox.Text,
                                     true,
@@ -308,17 +309,17 @@ namespace Elsanex
             {
                 k = (Keys)frmFactor.EnContralKeys.Exit.GetHashCode();
             }
-            lstKeys.Add(k, DoExit);
+            AddKey(k, DoExit);
             if (CurConfig.DicShortCut.TryGetValue(this.Name + "_Up", out k) == false)
             {
                 k = (Keys)frmFactor.EnContralKeys.Up.GetHashCode();
             }
-            lstKeys.Add(k, DoUp);
+            AddKey(k, DoUp);
             if (CurConfig.DicShortCut.TryGetValue(this.Name + "_Down", out k) == false)
             {
                 k = (Keys)frmFactor.EnContralKeys.Down.GetHashCode();
             }
-            lstKeys.Add(k, DoDown);
+            AddKey(k, DoDown);
         }
 
         /// <summary>
@@ -522,7 +523,7 @@ namespace Elsanex
             // debit/credit still equals the total. For example, with MablagRound 10, a cash share
             // of 12,345 and RoundMablagh returning 12,340, the 5 is added to bedBes.
             long temp = naghd;
-            naghd = objTools.RoundMablagh(naghd, MablagRound);
+            naghd = Tools.RoundMablagh(naghd, MablagRound);
             temp = temp - naghd;
             // When rounding changes nothing, txtBed_Bes keeps the text the user typed.
             if (temp != 0)
@@ -1661,7 +1662,7 @@ namespace Elsanex
         {
             // Shortcut keys are handled only when enableShortKey is set. Unhandled keys fall
             // through to the base class.
-            if (enableShortKey)
+            if (ActiveKeydown)
             {
 
                 if (btnNaghd.Focused == true)

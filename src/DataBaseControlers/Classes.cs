@@ -516,6 +516,70 @@ namespace DataBaseControlers
     {
         public clsChek() { }
         public enum EnDBErrChek { Succsess, ExistChekInCodeCharge, ExistEvent, CurentUserNotIsManger, TotalAmountMinorFounds, Unsuccstable }
+
+        // order payment: the cheques given for an order (CodeCharge)
+        readonly string connection;
+
+        public clsChek(string connection, user currentUser)
+        {
+            this.connection = connection;
+        }
+
+        /// <summary>Keeps a new cheque of the order: refused when its amount isn't above 0, or when the order holds a cheque of that number already.</summary>
+        public EnDBErrChek DoInsert(OrderChek chek)
+        {
+            return Save(chek, true);
+        }
+
+        /// <summary>Saves the changes of a cheque of the order, with the checks of DoInsert.</summary>
+        public EnDBErrChek DoUpdate(OrderChek chek)
+        {
+            return Save(chek, false);
+        }
+
+        EnDBErrChek Save(OrderChek chek, bool insert)
+        {
+            if (chek == null || chek.Amount <= 0)
+                return EnDBErrChek.TotalAmountMinorFounds;
+            try
+            {
+                using (var db = new LinqDataBaseDataContext(connection))
+                {
+                    if (db.OrderCheks.Any(c => c.CodeCharge == chek.CodeCharge && c.Number == chek.Number && c.ID != chek.ID))
+                        return EnDBErrChek.ExistChekInCodeCharge;
+                    OrderChek row = insert ? new OrderChek() : db.OrderCheks.Single(c => c.ID == chek.ID);
+                    row.CodeCharge = chek.CodeCharge;
+                    row.CodeTafsiliPerson = chek.CodeTafsiliPerson;
+                    row.Number = chek.Number;
+                    row.Tarikh = chek.Tarikh;
+                    row.NameBank = chek.NameBank;
+                    row.Amount = chek.Amount;
+                    if (insert)
+                        db.OrderCheks.InsertOnSubmit(row);
+                    db.SubmitChanges();
+                    chek.ID = row.ID;
+                    return EnDBErrChek.Succsess;
+                }
+            }
+            catch (Exception)
+            {
+                return EnDBErrChek.Unsuccstable;
+            }
+        }
+
+        /// <summary>The number of cheques given for the order.</summary>
+        public int CountChek(string codeCharge)
+        {
+            using (var db = new LinqDataBaseDataContext(connection))
+                return db.OrderCheks.Count(c => c.CodeCharge == codeCharge);
+        }
+
+        /// <summary>The cheques given for the order, in the order they were kept.</summary>
+        public List<OrderChek> SelectCheks(string codeCharge)
+        {
+            using (var db = new LinqDataBaseDataContext(connection))
+                return db.OrderCheks.Where(c => c.CodeCharge == codeCharge).OrderBy(c => c.ID).ToList();
+        }
     }
 
     public partial class clsClassIncDecAsasiAutomaticDocHeader

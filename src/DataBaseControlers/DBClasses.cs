@@ -167,6 +167,33 @@ namespace DataBaseControlers
 
     public partial class clsDBCnfHesab
     {
+        // order payment: the levels of the cash-box account
+        readonly string connection;
+
+        public clsDBCnfHesab(string connection, user currentUser)
+        {
+            this.connection = connection;
+        }
+
+        /// <summary>The group (parent) of the account; 0 when the account isn't in the chart.</summary>
+        public long GetHesabCodeGroup(long codeHesab)
+        {
+            using (var db = new LinqDataBaseDataContext(connection))
+                return (long)(db.GetTable<hesab>().Where(h => h.code == codeHesab).Select(h => h.Code_Hesab_kol).FirstOrDefault() ?? 0);
+        }
+
+        /// <summary>The general (kol) account over the group: the group's own parent.</summary>
+        public long GetHesabCodeKol(long codeGroup)
+        {
+            return GetHesabCodeGroup(codeGroup);
+        }
+
+        /// <summary>The subsidiary (moein) account: the account itself where the chart holds it, else 0.</summary>
+        public long GetHesabCodeMoeen(long codeHesab)
+        {
+            using (var db = new LinqDataBaseDataContext(connection))
+                return db.GetTable<hesab>().Any(h => h.code == codeHesab) ? codeHesab : 0;
+        }
     }
 
     public partial class clsDBCommon
@@ -229,6 +256,97 @@ namespace DataBaseControlers
     public partial class clsDBFactor
     {
         public enum EnDBErrFactor { Succsess, FactorClosed, FactorRowsDeleted, ChkKolMablagh }
+
+        // order payment: the order's invoice kept under an account (FactorRequest), its rows, and its settlement
+        readonly string connection;
+
+        public clsDBFactor(string connection, user currentUser)
+        {
+            this.connection = connection;
+        }
+
+        /// <summary>
+        /// The order's invoice of the account into the data set: its header (payable total, number of cheques given for it)
+        /// and its rows (View: their totals, discountable prices and discounts, as whole rials).
+        /// </summary>
+        public void DoFillDstFacoRequest(long codeHesab, ref DstFactor dstFactor)
+        {
+            if (dstFactor == null)
+                dstFactor = new DstFactor();
+            dstFactor.HeaderData.Clear();
+            DataTable view = dstFactor.View;
+            view.Clear();
+            foreach (string column in new[] { "KOL_PRICE", "KOL_PRICE_TAK", "KOL_PRICE_TAK_SINGLE", "KOL_PRICE_NOT_TAK_SINGLE", "TAKHFIF_SINGLE" })
+                if (!view.Columns.Contains(column))
+                    view.Columns.Add(column, typeof(long));
+            using (var db = new LinqDataBaseDataContext(connection))
+            {
+                FactorRequest header = db.FactorRequests.SingleOrDefault(f => f.CodeHesab == codeHesab);
+                if (header == null)
+                    return;
+                string code = codeHesab.ToString();
+                DstFactor.HFactorRow row = dstFactor.HeaderData.NewHFactorRow();
+                row.kol_price = (long)header.kol_price;
+                row.tedad_ch = db.OrderCheks.Count(c => c.CodeCharge == code);
+                dstFactor.HeaderData.AddHFactorRow(row);
+                foreach (FactorRequestRow r in db.FactorRequestRows.Where(r => r.CodeHesab == codeHesab).OrderBy(r => r.ID))
+                    view.Rows.Add(r.KOL_PRICE, r.KOL_PRICE_TAK, r.KOL_PRICE_TAK_SINGLE, r.KOL_PRICE_NOT_TAK_SINGLE, r.TAKHFIF_SINGLE);
+            }
+        }
+
+        /// <summary>
+        /// Settles the order's invoice: how it was paid (cash into the cash-box account, card through the terminal's
+        /// account), its discounts and the debit/credit left. An invoice without rows (or gone) is refused
+        /// (FactorRowsDeleted), one settled already is left as it is (FactorClosed).
+        /// </summary>
+        public EnDBErrFactor DoUpdateNaghd(long codeHesab, long codeNaghd, long hesabPos, long naghd, long mablaghPos, long takhfifRadifi, int tedadChek,
+            long mablaghTakhfif, decimal darsadTakhfif, long bedBes)
+        {
+            using (var db = new LinqDataBaseDataContext(connection))
+            {
+                FactorRequest header = db.FactorRequests.SingleOrDefault(f => f.CodeHesab == codeHesab);
+                if (header == null || !db.FactorRequestRows.Any(r => r.CodeHesab == codeHesab))
+                    return EnDBErrFactor.FactorRowsDeleted;
+                if (header.Tasvieh)
+                    return EnDBErrFactor.FactorClosed;
+                header.CodeNaghd = codeNaghd;
+                header.HesabPos = hesabPos;
+                header.Naghd = naghd;
+                header.MablaghPos = mablaghPos;
+                header.TakhfifRadifi = takhfifRadifi;
+                header.MablaghTakhfif = mablaghTakhfif;
+                header.DarsadTakhfif = darsadTakhfif;
+                header.BedBes = bedBes;
+                header.Tasvieh = true;
+                db.SubmitChanges();
+                return EnDBErrFactor.Succsess;
+            }
+        }
+
+        /// <summary>
+        /// The order of the account as the payment screen takes it: its payable total (in rials, not rounded), the sum of its
+        /// rows before their discounts, and the account as the customer's; null when the account has no order.
+        /// </summary>
+        public clsOrders GetOrder(long codeHesab)
+        {
+            using (var db = new LinqDataBaseDataContext(connection))
+            {
+                FactorRequest header = db.FactorRequests.SingleOrDefault(f => f.CodeHesab == codeHesab);
+                if (header == null)
+                    return null;
+                long total = (long)header.kol_price;
+                return new clsOrders
+                {
+                    CodeHesabCustomer = codeHesab.ToString(),
+                    CodeCharge = codeHesab.ToString(),
+                    dberrRoundDarsad = global::Utilities.EnDarParVam.PVamTotal_Factor,
+                    dberrRoundFactor = global::Utilities.EnDarParVamRound.Rial,
+                    pric_count = total,
+                    PricRound = total,
+                    sum_price = db.FactorRequestRows.Where(r => r.CodeHesab == codeHesab).Sum(r => (long?)r.KOL_PRICE_NOT_TAK_SINGLE) ?? 0
+                };
+            }
+        }
     }
 
     public partial class clsDBFactorRoozH

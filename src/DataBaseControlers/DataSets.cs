@@ -26,7 +26,7 @@ namespace DataBaseControlers
             public HFactorDataTable() : base()
             {
                 TableName = "HFactor";
-                Columns.Add("kol_price", typeof(decimal));
+                Columns.Add("kol_price", typeof(long));
                 Columns.Add("tedad_ch", typeof(decimal));
             }
 
@@ -40,7 +40,7 @@ namespace DataBaseControlers
         public partial class HFactorRow : DataRow
         {
             internal HFactorRow(DataRowBuilder builder) : base(builder) { }
-            public decimal kol_price { get { return (decimal)this["kol_price"]; } set { this["kol_price"] = value; } }
+            public long kol_price { get { return (long)this["kol_price"]; } set { this["kol_price"] = value; } }
             public decimal tedad_ch { get { return (decimal)this["tedad_ch"]; } set { this["tedad_ch"] = value; } }
         }
 

@@ -2327,3 +2327,10 @@ GO
 -- warehouse: the item value card's report rows (filled by the report procedures, read by the card)
 CREATE TABLE [dbo].[KartRyaliKala] ([RowIndex] INT NOT NULL PRIMARY KEY, [code_cala] NVARCHAR(50) NULL, [name_cala] NVARCHAR(200) NULL, [name_anbar] NVARCHAR(200) NULL, [FactorShomareh] NVARCHAR(50) NULL, [IndexOverbar] INT NOT NULL DEFAULT 0, [InitAnbar] INT NULL, [InitCost] NVARCHAR(50) NULL, [InitCount] INT NOT NULL DEFAULT 0, [InpCount] INT NULL, [InpPrace] DECIMAL(18,2) NULL, [KarwardShomareh] NVARCHAR(50) NULL, [Name_Factor_Searshi] NVARCHAR(200) NULL, [NamevahedAsli] NVARCHAR(50) NULL, [NamevahedFari] NVARCHAR(50) NULL, [NewForoshAmount] DECIMAL(18,2) NULL, [OutCount] INT NULL, [OutPrace] DECIMAL(18,2) NULL, [Shomareh_Factor] NVARCHAR(50) NULL, [Shomareh_Sanad] NVARCHAR(50) NULL, [Total] INT NOT NULL DEFAULT 0)
 GO
+-- order payment: an order's invoice kept under its account, its rows, and the cheques given for orders
+CREATE TABLE [dbo].[FactorRequest] ([CodeHesab] BIGINT NOT NULL PRIMARY KEY, [kol_price] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeNaghd] BIGINT NOT NULL DEFAULT 0, [HesabPos] BIGINT NOT NULL DEFAULT 0, [Naghd] BIGINT NOT NULL DEFAULT 0, [MablaghPos] BIGINT NOT NULL DEFAULT 0, [TakhfifRadifi] BIGINT NOT NULL DEFAULT 0, [MablaghTakhfif] BIGINT NOT NULL DEFAULT 0, [DarsadTakhfif] DECIMAL(9,2) NOT NULL DEFAULT 0, [BedBes] BIGINT NOT NULL DEFAULT 0, [Tasvieh] BIT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[FactorRequestRow] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeHesab] BIGINT NOT NULL, [NameKala] NVARCHAR(200) NULL, [KOL_PRICE] BIGINT NOT NULL DEFAULT 0, [KOL_PRICE_TAK] BIGINT NOT NULL DEFAULT 0, [KOL_PRICE_TAK_SINGLE] BIGINT NOT NULL DEFAULT 0, [KOL_PRICE_NOT_TAK_SINGLE] BIGINT NOT NULL DEFAULT 0, [TAKHFIF_SINGLE] BIGINT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[OrderChek] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCharge] NVARCHAR(50) NOT NULL, [CodeTafsiliPerson] NVARCHAR(50) NULL, [Number] NVARCHAR(50) NULL, [Tarikh] NVARCHAR(10) NULL, [NameBank] NVARCHAR(100) NULL, [Amount] BIGINT NOT NULL DEFAULT 0)
+GO

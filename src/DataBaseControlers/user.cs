@@ -362,5 +362,12 @@ namespace DataBaseControlers
         {
             System.Diagnostics.Trace.WriteLine(string.Join(" | ", new[] { DateTime.Now.ToString("s"), GetuserLog(), action, kind, description, link, note }));
         }
+
+        // order payment: who the user is to the orders (none kept in the database: 0), the sales series the
+        // user's card payments are marked with, and the currency unit (0: the rial) the user's amounts are in
+        public long CodePersonel { get; set; }
+        public long CodeCustomer { get; set; }
+        public long CodeSrerForosh { get; set; }
+        public int CodeCurrency { get; set; }
     }
 }

@@ -5732,6 +5732,55 @@ namespace Elsanex
         {
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
+
+        // order payment: the screen's settings and database, and its numbered messages
+        private ConfigProvider curConfig;
+
+        /// <summary>The settings the screen reads (its database, shortcuts, number format, card terminal).</summary>
+        protected ConfigProvider CurConfig
+        {
+            get { return curConfig ?? (curConfig = new ConfigProvider()); }
+        }
+
+        /// <summary>The database the screen's data classes reach (its connection string).</summary>
+        protected string ConProject { get; set; }
+
+        /// <summary>Sets what the screen was opened for, its user and its database.</summary>
+        protected void DoCallInitialilzeSystems(EnSetrr pESetrr, user pCurrentUser)
+        {
+            this.pESetrr = pESetrr;
+            CurrentUser = pCurrentUser;
+            ConProject = CurConfig.GetDataBase;
+        }
+
+        private static readonly Dictionary<int, string> numberedMessages = new Dictionary<int, string>
+        {
+            { 176, "برای این چک عملیات ثبت شده است و تغییر نمی کند." },
+            { 177, "این کار را تنها مدیر می تواند انجام دهد." },
+            { 178, "مبلغ چک باید بیشتر از صفر باشد." },
+            { 179, "ثبت انجام نشد." },
+            { 181, "ردیف های فاکتور حذف شده است." },
+            { 184, "مبلغ کل فاکتور با مبالغ پرداخت برابر نیست." },
+            { 187, "چکی با این شماره برای این سفارش ثبت شده است." },
+            { 445, "مبلغ تخفیف از مبلغ قابل تخفیف بیشتر است." },
+            { 568, "این فاکتور پیش از این تسویه و بسته شده است." },
+            { 569, "جمع مبالغ پرداخت با مبلغ فاکتور برابر نیست." },
+        };
+
+        /// <summary>Shows the message of that number (its text, and the number in the caption).</summary>
+        protected DialogResult DoShowMessage(int code, MessageBoxButtons buttons, MessageBoxIcon icon = MessageBoxIcon.Information,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            string text;
+            return DoShowMessage(numberedMessages.TryGetValue(code, out text) ? text : "پیام " + code, code, buttons, icon, defaultButton);
+        }
+
+        /// <summary>Shows the text as the message of that number.</summary>
+        protected DialogResult DoShowMessage(string text, int code, MessageBoxButtons buttons, MessageBoxIcon icon = MessageBoxIcon.Information,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            return UserControls.UCMessageBox.Show(text, Text + " (" + code + ")", buttons, icon, defaultButton);
+        }
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

@@ -1332,6 +1332,9 @@ namespace Elsanex
             grid.RightToLeft = RightToLeft.Yes;
             grid.EnableHeadersVisualStyles = false;
         }
+
+        // order payment: the three floating levels an account's code may carry, by their type
+        public const int FloatLevel1 = 1, FloatLevel2 = 2, FloatLevel3 = 3;
     }
 }
 

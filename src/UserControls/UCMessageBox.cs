@@ -111,6 +111,15 @@ namespace UserControls
             int index = Array.IndexOf(order, result);
             return index == 1 ? MessageBoxDefaultButton.Button2 : index == 2 ? MessageBoxDefaultButton.Button3 : MessageBoxDefaultButton.Button1;
         }
+
+        // order payment: a question whose answers are the screen's own items (the first item the first button, ...)
+        /// <summary>Asks the question of the parameters; the answer, with the item of the button chosen.</summary>
+        public static ResultMessageBox Show(IWin32Window owner, ParamMessageBox param, MessageBoxItem[] items)
+        {
+            DialogResult answer = Show(param.Text, (owner as Form)?.Text ?? "", param.Buttons, param.Icon, param.DefaultButton);
+            int index = answer == DialogResult.Cancel || answer == DialogResult.No ? 1 : 0;
+            return new ResultMessageBox { DialogResult = answer, ButtonChoice = items != null && index < items.Length ? items[index].Item : null };
+        }
     }
 
     /// <summary>The screens' messages of information, warning and error, over the given window.</summary>
@@ -180,5 +189,44 @@ namespace UserControls
         {
             Result = UCMessageBox.Show(text, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
+    }
+}
+
+namespace UserControls
+{
+    /// <summary>A question to ask: its text, icon, buttons and default button (the display options are the standard box's own).</summary>
+    public class ParamMessageBox
+    {
+        public ParamMessageBox(string text, bool rightToLeft, bool showCaption, bool showIcon, bool showHelp, MessageBoxIcon icon,
+            MessageBoxDefaultButton defaultButton, MessageBoxButtons buttons)
+        {
+            Text = text;
+            Icon = icon;
+            DefaultButton = defaultButton;
+            Buttons = buttons;
+        }
+
+        public string Text { get; }
+        public MessageBoxIcon Icon { get; }
+        public MessageBoxDefaultButton DefaultButton { get; }
+        public MessageBoxButtons Buttons { get; }
+    }
+
+    /// <summary>An answer of a question: the screen's item (a menu item) that names it.</summary>
+    public class MessageBoxItem
+    {
+        public MessageBoxItem(object item)
+        {
+            Item = item;
+        }
+
+        public object Item { get; }
+    }
+
+    /// <summary>The answer to a question, with the item of the button chosen.</summary>
+    public class ResultMessageBox
+    {
+        public DialogResult DialogResult { get; set; }
+        public object ButtonChoice { get; set; }
     }
 }

@@ -187,6 +187,10 @@ namespace Utilities
             using (var dialog = new SaveFileDialog { Filter = "Excel (*.xlsx)|*.xlsx|Excel 97-2003 (*.xls)|*.xls", DefaultExt = "xlsx" })
                 return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : "";
         }
+
+        // order payment: the cash share rounded to the currency's unit
+        /// <summary>The amount rounded down to a whole number of units (1: rials, 10: tomans); 12,345 by 10 gives 12,340.</summary>
+        public static long RoundMablagh(long amount, long unit) => unit <= 1 ? amount : amount - amount % unit;
     }
 
     public static class InputLanguage

@@ -317,5 +317,27 @@ namespace clsDataBase
             var kala = db.Kalas.FirstOrDefault(k => k.idKala == code);
             return kala == null ? null : new DataBaseControlers.Class.F_Shilat.clsViewFoodCoefficient { CodeKala2 = kala.idKala, NameKala2 = kala.NameKala };
         }
+
+        // order payment: the floating levels of the accounts' codes, and the currency amounts are shown in
+        /// <summary>The floating level of that type (1 to 3) that the accounts' codes carry; null when none is defined.</summary>
+        public ViewLevelAfloat SelectViewLevelHesab(int level)
+        {
+            return db.GetTable<ViewLevelAfloat>().FirstOrDefault(l => l.IDTypeAfloat == level);
+        }
+
+        /// <summary>The name of the currency unit of that code; the rial (the program's own unit) when there is no such unit.</summary>
+        public string NameCurrency(int code, out Currenc currency)
+        {
+            var unit = db.GetTable<CurrencyUnit>().FirstOrDefault(c => c.ID == code);
+            currency = unit == null ? new Currenc { Name = "ریال", ShortName = "ریال" } : new Currenc { Name = unit.ENTITY, ShortName = unit.ENTITY };
+            return currency.Name;
+        }
+    }
+
+    /// <summary>A currency as the amounts' labels name it: in full, and short.</summary>
+    public class Currenc
+    {
+        public string Name { get; set; }
+        public string ShortName { get; set; }
     }
 }
