@@ -171,7 +171,8 @@ namespace Elsanex
             this.txtTafavot.Name = "txtTafavot";
             this.btnSabt.Name = "btnSabt";
             this.btnSabt.Text = "ثبت";
-            this.btnSabt.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnSabt.Location = new System.Drawing.Point(10, 104);
+            this.btnSabt.Size = new System.Drawing.Size(120, 28);
             this.btnSabt.Click += new System.EventHandler(this.btnSabt_Click);
             this.laTafavot.Name = "laTafavot";
             // 
