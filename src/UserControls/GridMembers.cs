@@ -1126,10 +1126,14 @@ namespace Elsanex
             Invalidate();
         }
 
-        /// <summary>The current column; null when there is no current cell.</summary>
+        /// <summary>The current column; with no current cell (no rows yet), the first column shown; null when none shows.</summary>
         public Janus.Windows.GridEX.GridEXColumn CurrentColumn
         {
-            get { return CurrentCell == null ? null : RootTable.Columns[CurrentCell.ColumnIndex]; }
+            get
+            {
+                DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+                return CurrentCell != null ? RootTable.Columns[CurrentCell.ColumnIndex] : first == null ? null : RootTable.Columns[first.Index];
+            }
         }
 
         /// <summary>The look of a list to pick from: read only, whole rows selected, no rows added or deleted by the user.</summary>

@@ -136,15 +136,15 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
                 DataGridViewColumn TarikhCol = DGViewHeader.Columns["SentDateTime"];
 
-                // The source is pointed at the item type first, so the Sort string is set with no
-                // list attached; the list is then attached with that order requested. A Descending
+                // The source is pointed at the item type first, then the list is attached and
+                // sorted (a source refuses a Sort while its list can't sort). A Descending
                 // glyph on the date column gives "<property> desc", and anything else gives an
                 // ascending sort.
                 this.dsHeader.DataSource = typeof(ViewHeadreSendInvoiceToGovTax);
 
-                this.dsHeader.Sort = TarikhCol.DataPropertyName + " " + ((TarikhCol.HeaderCell.SortGlyphDirection == SortOrder.Descending) ? "desc" : "");
-
                 this.dsHeader.DataSource = AListHeader;
+
+                this.dsHeader.Sort = TarikhCol.DataPropertyName + " " + ((TarikhCol.HeaderCell.SortGlyphDirection == SortOrder.Descending) ? "desc" : "");
 
                 lab_Search.ClearItemCount();
                 lab_Search.AddItemCount(this.dsHeader.Count);

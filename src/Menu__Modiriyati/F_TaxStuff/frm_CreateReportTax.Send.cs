@@ -117,6 +117,12 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     line.GovTaxOperationState = header.GovTaxOperationState;
                     line.GovtTraceNumber = answer.ReferenceNumber;
                 }
+                // the invoices of the list given to the screen keep the answer, so the list shown again after sending has it
+                foreach (var invoice in ListViewFactorAmaliat.Where(i => i.TaxBillParentID == entry.ID))
+                {
+                    invoice.GovTaxOperationState = (int)header.GovTaxOperationState;
+                    invoice.SentDateTime = header.SentDateTime;
+                }
                 foreach (string error in answer.Errors)
                     AddViewMessage("صورتحساب " + header.IDOrSerial + ": " + error);
             }

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using DataBaseControlers.Class.F_TaxStuff;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>The tax invoice sending (moadian): its header list and its sending, opened from the management menu.</summary>
+    [Collection("Database")]
+    public class govtaxTests
+    {
+        readonly DatabaseFixture database;
+
+        public govtaxTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
+        }
+
+        /// <summary>Closes every modal dialog (questions, messages) as it shows.</summary>
+        static Timer CloseDialogs()
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    form.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void SendingScreenShowsTheChosenHeadersAndSendsTheCurrentOneToTheTaxOffice()
+        {
+            var invoices = new List<ViewFactorAmaliat>
+            {
+                new ViewFactorAmaliat { R_F = 9, TaxBillParentID = "9", OperationDate = "1402/06/01", SentDateTime = "1402/06/02", AqtsadiNumber = "A9", NameCala = "مهره", NumberCala = 1, NumberTax = 10 },
+                new ViewFactorAmaliat { R_F = 7, TaxBillParentID = "7", OperationDate = "1402/05/01", SentDateTime = "1402/05/02", AqtsadiNumber = "A7", NameCala = "پیچ", NumberCala = 2, NumberTax = 90 },
+            };
+            string folder = Path.Combine(Path.GetTempPath(), "govtax" + Guid.NewGuid().ToString("N"));
+            using (var main = Program.Start("admin", "admin"))
+            using (var timer = CloseDialogs())
+            {
+                main.Show();
+                main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارسال صورتحساب به سامانه مودیان").PerformClick();
+                Application.DoEvents();
+                var choice = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>().Last();
+                Field<ComboBox>(choice, "CmBoxMozoo").SelectedIndex = (int)EnGovTaxSubject.SendFactor;
+                choice.AzTarikh = "1402/01/01";
+                choice.TaTarikh = "1402/12/29";
+                choice.ListViewFactorAmaliat = invoices;
+                Call(choice, "btnOK_Click", choice, EventArgs.Empty);
+                Application.DoEvents();
+
+                var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax>().Single();
+                try
+                {
+                    // the header grid shows both headers, by the date they were sent (its sort), the first current
+                    var grid = Field<DataGridView>(screen, "DGViewHeader");
+                    Assert.Equal(new[] { "7", "9" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((ViewHeadreSendInvoiceToGovTax)r.DataBoundItem).ID));
+                    Assert.Equal("پیچ", Field<DataGridView>(screen, "DGViewBody").Rows[0].Cells["NameCala"].Value);
+
+                    // all chosen (F11), then confirmed: the current header's lines go to the tax office, which accepts them
+                    screen.FileName = folder;
+                    Call(screen, "frm_SetTaxStuffIDForCodeCala_KeyDown", screen, new KeyEventArgs(Keys.F11));
+                    ((Button)Field<Control>(screen, "btnSave")).PerformClick();
+                    Application.DoEvents();
+
+                    Assert.True(File.Exists(Path.Combine(folder, "7.json")));
+                    Assert.False(File.Exists(Path.Combine(folder, "9.json")));
+                    Assert.Equal((int)EnGovTaxFactorState.Successful, invoices.Single(i => i.R_F == 7).GovTaxOperationState);
+                    Assert.Equal((int)EnGovTaxFactorState.Unknown, invoices.Single(i => i.R_F == 9).GovTaxOperationState);
+                    // shown again with the answer
+                    var headers = Field<Amin8BindingList<ViewHeadreSendInvoiceToGovTax>>(screen, "AListHeader");
+                    Assert.Equal(EnGovTaxFactorState.Successful, headers.Single(h => h.ID == "7").GovTaxOperationState);
+                }
+                finally
+                {
+                    screen.Dispose();
+                    if (Directory.Exists(folder))
+                        Directory.Delete(folder, true);
+                }
+            }
+        }
+    }
+}
