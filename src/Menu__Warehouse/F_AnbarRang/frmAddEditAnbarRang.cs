@@ -677,7 +677,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
 
         /// <summary>
         /// The next proposed ID is the stored maximum plus one, so a maximum of 41 gives 42. The
-        /// connection uses the DataContext's connection string and is closed by the using block.
+        /// procedure runs through the DataContext; the connection is closed by the using block.
         /// </summary>
         private void setMaxID()
         {
@@ -690,9 +690,8 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
 
                 cmd.Connection = sqlConnection1;
 
-                sqlConnection1.Open();
-
-                ID = (int)cmd.ExecuteScalar() + 1;
+                // the procedure is computed by the context over the configured database (Functions.Warehouse.cs)
+                ID = objDc.GetMaxIDAnbarRang() + 1;
               
             }
         }
@@ -785,6 +784,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.TxtCodeKala2.Leave += TxtCodeKala2_Leave;
 
             this.ucTableLayoutPanel1.Dock = DockStyle.Top;
+            this.ucTableLayoutPanel1.AutoSize = true;
             this.ucTableLayoutPanel1.Controls.Add(this.ucLabel2);
             this.ucTableLayoutPanel1.Controls.Add(this.TxtID);
             this.ucTableLayoutPanel1.Controls.Add(this.LabTopicKala);
@@ -794,12 +794,18 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.ucTableLayoutPanel1.Controls.Add(this.TxtCodeKala2);
             this.ucTableLayoutPanel1.Controls.Add(this.LabNameKala2);
 
+            this.btnSave.Text = "ذخیره";
+            this.btnEslah.Text = "اصلاح";
+            this.BtnDelete.Text = "حذف";
+            this.btnCancel.Text = "انصراف";
             this.btnSave.Click += btnSave_Click;
             this.btnEslah.Click += btnEslah_Click;
             this.btnCancel.Click += btnCancel_Click;
             this.BtnDelete.Click += BtnDelete_Click;
 
             this.ucTableLayoutPanel2.Dock = DockStyle.Bottom;
+            this.ucTableLayoutPanel2.AutoSize = true;
+            this.ucTableLayoutPanel2.ColumnCount = 4;
             this.ucTableLayoutPanel2.Controls.Add(this.btnSave);
             this.ucTableLayoutPanel2.Controls.Add(this.btnEslah);
             this.ucTableLayoutPanel2.Controls.Add(this.BtnDelete);
@@ -812,6 +818,7 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.PanAll.Controls.Add(this.groupBox1);
             this.PanAll.Controls.Add(this.ucTableLayoutPanel2);
 
+            this.ClientSize = new Size(340, 290);
             this.Controls.Add(this.PanAll);
             this.Load += frmAddEditAnbarRang_Load;
         }
