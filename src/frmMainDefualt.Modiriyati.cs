@@ -37,6 +37,9 @@ namespace Elsanex
                 };
                 return choice;
             });
+            // the tax invoice headers, of sales (1) and of purchases (2); no one invoice picked (0)
+            AddScreen(mnuModiriyati, "صورتحساب های مالیاتی فروش", () => new Menu__Modiriyati.F_TaxStuff.Browse_ListViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, 0, 1, 0));
+            AddScreen(mnuModiriyati, "صورتحساب های مالیاتی خرید", () => new Menu__Modiriyati.F_TaxStuff.Browse_ListViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, 0, 2, 0));
             AddScreen(mnuModiriyati, "ثبت شناسه مالیاتی جدید", () => new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Add, Program.User, -1));
         }
     }

@@ -520,6 +520,11 @@ namespace DataBaseControlers
 
     public partial class clsClassIncDecAsasiAutomaticDocHeader
     {
+        /// <summary>Writes on the header the government registration it is sent under: its bill.</summary>
+        public static void GerenareDocumentGov_Reg(Class.F_Factor.View.clsViewFactorHeaderGovTaxe header)
+        {
+            header.GOV = header.BillingID == null ? null : "صورتحساب " + header.BillingID;
+        }
     }
 
     public partial class clsCls

@@ -117,6 +117,10 @@ namespace DataBaseControlers
         }
 
         public bool? Security_DefinitionGridFields_AddShowGrid { get; set; } = false;
+
+        // tax invoices list (govtax): the user's name as the access checks take it, and whether every tool is open to the user
+        public string UsName { get { return user_name; } }
+        public bool AccessTools { get { return IsAdmin; } }
     }
 
     /// <summary>The company (table dbo.company): one row, read at login.</summary>

@@ -171,7 +171,9 @@ namespace Elsanex.Menu__Cost
         [Description("حذف اطلاعات")] حذف_اطلاعات__,
         [Description("لطفا منتظر بمانید")] پیام_میشود_كه_منتظر_بمانید_لطفا,
         [Description("آماده")] آماده,
-        [Description("آیا از خروج اطمینان دارید؟")] ConfirmExit
+        [Description("آیا از خروج اطمینان دارید؟")] ConfirmExit,
+        [Description("شما به این بخش دسترسی ندارید")] AccessDenied,
+        [Description("پرسش")] AskForYesNo
     }
 
     /// <summary>The SQL of counts of a table's rows, with the value as a parameter.</summary>

@@ -4970,6 +4970,8 @@ namespace Elsanex
         /// <summary>Asks the message's question; true when the user turns it down (the caller then stops).</summary>
         protected bool ShowMessage(Elsanex.Menu__Cost.enMessage message)
         {
+            if (message == Elsanex.Menu__Cost.enMessage.AccessDenied)
+                return UserControls.UCMessageBox.Show(message.GetDescription(), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK;
             return UserControls.UCMessageBox.Show(message.GetDescription(), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
         }
 
@@ -5863,6 +5865,50 @@ namespace Elsanex
 
         /// <summary>The table an export of the screen's grids to Excel fills, named after the screen.</summary>
         public System.Data.DataTable dataTableToExcel() { return new System.Data.DataTable(Name); }
+
+        // tax invoices list (govtax): the browse screens' access, settings, row filter, printing and questions
+        /// <summary>Whether the current user may do that on the screen of that name (Utilities.AllowToAccess).</summary>
+        protected bool AllowToAccess(string formName, EnSetrr right)
+        {
+            return CurrentUsers != null && Utilities.AllowToAccess.Allow(CurrentUsers.UsName, formName, formName, right, CurrentUsers.AccessTools);
+        }
+
+        /// <summary>Lays the screen's grid out as its column settings say (its ClsColumnProperties fields).</summary>
+        public void LoadConfigurables()
+        {
+            if (GridHandle != null)
+                SetCols(GridHandle);
+        }
+
+        /// <summary>Shows only the rows of the screen's grid list that meet the row filter ("ID=5", "name='x' or ...").</summary>
+        protected void BrowsListBinding(string filter)
+        {
+            object list = GridHandle == null ? null : GridHandle.DataSource;
+            var rowFilter = list == null ? null : list.GetType().GetMethod("RowFilter", new[] { typeof(string) });
+            if (rowFilter != null)
+                rowFilter.Invoke(list, new object[] { filter });
+        }
+
+        /// <summary>The print of the screen's list, titled as the screen.</summary>
+        protected UserControls.PrintDataSearchCti GetPrint()
+        {
+            return new UserControls.PrintDataSearchCti(Text);
+        }
+
+        /// <summary>Gives the printed columns the widths they have on the screen's grid.</summary>
+        protected void GetReportPageItemsWidth(object sender, UserControls.PrintDataSearchCti.ItemsWidthEventArgs e)
+        {
+            if (GridHandle != null)
+                foreach (DataGridViewColumn column in GridHandle.Columns)
+                    if (e.Widths.ContainsKey(column.HeaderText))
+                        e.Widths[column.HeaderText] = column.Visible ? column.Width : 0;
+        }
+
+        /// <summary>Asks the question with the text given after it.</summary>
+        protected DialogResult ShowMessage(Elsanex.Menu__Cost.enMessage message, string text)
+        {
+            return UserControls.UCMessageBox.Show(text, message.GetDescription(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
     }
 
     /// <summary>Keys held back to be sent to the active control before a dialog opens.</summary>

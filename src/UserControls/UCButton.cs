@@ -218,6 +218,13 @@ namespace UserControls
             if (click != null)
                 Click += click;
         }
+
+        // tax invoices list (govtax): a toggle button (the list's filter) let up again
+        public void UnPressed()
+        {
+            Selected = false;
+            Invalidate();
+        }
     }
 }
 

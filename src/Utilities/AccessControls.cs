@@ -22,6 +22,25 @@ namespace Utilities
         }
     }
 
+    /// <summary>Whether a user may do a job (a right) on a screen's control: every job for a user with all tools open,
+    /// else as the kept permission of that right says; with none kept, viewing and running only.</summary>
+    public static class AllowToAccess
+    {
+        public static bool Allow(string userName, string formName, string controlName, EnSetrr right, bool accessTools)
+        {
+            if (accessTools)
+                return true;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var current = db.user.FirstOrDefault(u => u.user_name == userName);
+                string permission = right.ToString();
+                var row = current == null ? null : db.GetTable<PermissionsColumn>().FirstOrDefault(p => p.UserID == current.ID && p.FormName == formName
+                    && p.ColumnName == controlName && p.Permission == permission);
+                return row != null ? row.Value : right == EnSetrr.RUN || right == EnSetrr.Browse;
+            }
+        }
+    }
+
     /// <summary>The fonts the screens write with.</summary>
     public static class Fonts
     {

@@ -881,6 +881,14 @@ namespace Utilities
         }
 
         public string HashTag { get; set; }
+
+        // tax invoices list (govtax): a column of an output (Excel) by its name and caption
+        public ClsColumnProperties(EnPrintDevice device, string name, string headerText) : this(name, headerText)
+        {
+            PrintDevice = device;
+        }
+
+        public EnPrintDevice PrintDevice { get; set; }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>

@@ -467,6 +467,9 @@ namespace Utilities
         /// <summary>The text with its quotes doubled, to stand as a value in a filter.</summary>
         public static string EscapeString(this string text) => (text ?? "").Replace("'", "''");
 
+        /// <summary>The text in quotes, its own quotes doubled, to stand as a text value in a row filter.</summary>
+        public static string ToQuotedStr(this string text) => "'" + EscapeString(text) + "'";
+
         /// <summary>The text without the Persian signs written over or under letters (short vowels, tanvin,
         /// tashdid, sokun) and without the stretching sign, so that words compare by their letters.</summary>
         public static string Persiansignachevaoart(this string text) =>

@@ -98,5 +98,54 @@ namespace Elsanex.Tests
                 }
             }
         }
+            [Fact]
+        public void TaxHeaderListShowsTheInvoiceHeadersWithTheirBillsAndSearchesThem()
+        {
+            int first, second;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var a = new headerfactor { Factor = 93101, FactorType = "فروش خدمات", Tarikh = "1402/07/01", NameTarafHesab = "خریدار یک" };
+                var b = new headerfactor { Factor = 93102, FactorType = "فروش کالا", Tarikh = "1402/07/02", NameTarafHesab = "خریدار دو" };
+                db.headerfactor.InsertAllOnSubmit(new[] { a, b });
+                db.SubmitChanges();
+                first = a.ID;
+                second = b.ID;
+                a.TaxBillParentID = first;
+                b.TaxBillParentID = first;
+                db.SubmitChanges();
+            }
+            try
+            {
+                using (var main = Program.Start("admin", "admin"))
+                using (var timer = CloseDialogs())
+                {
+                    main.Show();
+                    main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "صورتحساب های مالیاتی فروش").PerformClick();
+                    Application.DoEvents();
+                    var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.Browse_ListViewFactorHeaderGovTaxe>().Single();
+                    try
+                    {
+                        var grid = Field<DataGridView>(screen, "dataGridView1");
+                        Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["codefactor"].Value)).Where(c => c.StartsWith("931")).ToArray();
+                        Assert.Equal(new[] { "93101", "93102" }, shown());
+                        Assert.Equal("کد فروشنده ", grid.Columns["SELLERID"].HeaderText);
+                        Assert.Contains("فروش", Field<Control>(screen, "TitleVaredSabtContraction").Text);
+
+                        // the search by ID keeps that header only
+                        Field<RadioButton>(screen, "rbnSearch1").Checked = true;
+                        Field<TextBox>(screen, "txtSearch").Text = second.ToString();
+                        Call(screen, "DoSearch");
+                        Assert.Equal(new[] { "93102" }, shown());
+                        Assert.Equal(first, ((DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe)grid.Rows[0].DataBoundItem).BillingID);
+                    }
+                    finally { screen.Dispose(); }
+                }
+            }
+            finally
+            {
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[headerfactor] WHERE [ID] IN ({0}, {1})", first, second);
+            }
+        }
     }
 }

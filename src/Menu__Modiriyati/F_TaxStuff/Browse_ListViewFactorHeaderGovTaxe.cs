@@ -10,6 +10,7 @@ using DataBaseControlers.Class.F_Factor.View.Report;
 using System.Drawing.Printing;
 using System.Linq.Expressions;
 using DataBaseControlers.Class.F_Factor;
+using enMessage = Elsanex.Menu__Cost.enMessage;
 
 namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 {
@@ -31,6 +32,17 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         private UserControls.NewUCGroupPanel amin8GroupPanel1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private DevComponents.DotNetBar.BubbleButton mbtnMyExportToExcel;
+        private UserControls.UCLabel TitleVaredSabtContraction;
+        private UserControls.UCLabel CurrentRow;
+        private System.Windows.Forms.TextBox txtSearch;
+        private System.Windows.Forms.ErrorProvider ErrTxtSearch;
+        private System.Windows.Forms.RadioButton rbnSearch1;
+        private System.Windows.Forms.RadioButton rbnSearch2;
+        private System.Windows.Forms.RadioButton rbnSearch3;
+        private System.Windows.Forms.RadioButton rbnSearch4;
+        private UserControls.UCButton UCButton_Filter;
+        private UserControls.CtlFilter ctlFilter1;
+        private CtlFactorGovTaxeAddressInformation ctlFactorGovTaxeAddressInformation2;
         #endregion Controls
 
         #region Vars
@@ -41,6 +53,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         private clsShowMessage objShowMessage;
         private List<DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe> ListView;
         private DataBaseControlers.Amin8BindingList<DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe> AList;
+        private DataBaseControlers.Amin8BindingList<DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe> lstbndF = new DataBaseControlers.Amin8BindingList<clsViewFactorHeaderGovTaxe>();
+        private bool DoSearchInCtlFilter;
 
         private ClsColumnProperties ColPro__kh_for;
         private ClsColumnProperties ColPro__Factor;
@@ -67,6 +81,17 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.panel1 = new System.Windows.Forms.Panel();
             this.amin8GroupPanel1 = new UserControls.NewUCGroupPanel();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.TitleVaredSabtContraction = new UserControls.UCLabel();
+            this.CurrentRow = new UserControls.UCLabel();
+            this.txtSearch = new System.Windows.Forms.TextBox();
+            this.ErrTxtSearch = new System.Windows.Forms.ErrorProvider(this.components);
+            this.rbnSearch1 = new System.Windows.Forms.RadioButton();
+            this.rbnSearch2 = new System.Windows.Forms.RadioButton();
+            this.rbnSearch3 = new System.Windows.Forms.RadioButton();
+            this.rbnSearch4 = new System.Windows.Forms.RadioButton();
+            this.UCButton_Filter = new UserControls.UCButton();
+            this.ctlFilter1 = new UserControls.CtlFilter();
+            this.ctlFactorGovTaxeAddressInformation2 = new CtlFactorGovTaxeAddressInformation();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
             this.panel1.SuspendLayout();
@@ -103,8 +128,49 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
+            // TitleVaredSabtContraction, CurrentRow, the search (txtSearch, rbnSearch1-4), the filter and the parties
+            // 
+            this.TitleVaredSabtContraction.Dock = System.Windows.Forms.DockStyle.Top;
+            this.TitleVaredSabtContraction.Name = "TitleVaredSabtContraction";
+            this.CurrentRow.Dock = System.Windows.Forms.DockStyle.Left;
+            this.CurrentRow.Name = "CurrentRow";
+            this.txtSearch.Dock = System.Windows.Forms.DockStyle.Right;
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.Width = 150;
+            this.rbnSearch1.Text = "شناسه";
+            this.rbnSearch2.Text = "نام کالا/خدمات";
+            this.rbnSearch3.Text = "شرح";
+            this.rbnSearch4.Text = "همه";
+            foreach (var rbn in new[] { this.rbnSearch1, this.rbnSearch2, this.rbnSearch3, this.rbnSearch4 })
+            {
+                rbn.Dock = System.Windows.Forms.DockStyle.Right;
+                rbn.AutoSize = true;
+                rbn.CheckedChanged += new System.EventHandler(this.RBtn_CheckedChanged);
+            }
+            this.rbnSearch1.Name = "rbnSearch1";
+            this.rbnSearch2.Name = "rbnSearch2";
+            this.rbnSearch3.Name = "rbnSearch3";
+            this.rbnSearch4.Name = "rbnSearch4";
+            this.UCButton_Filter.Dock = System.Windows.Forms.DockStyle.Right;
+            this.UCButton_Filter.Name = "UCButton_Filter";
+            this.UCButton_Filter.Text = "فیلتر";
+            this.UCButton_Filter.Click += (s, e) => { this.UCButton_Filter.Selected = !this.UCButton_Filter.Selected; this.DoSearchInCtlFilter = this.UCButton_Filter.Selected; };
+            this.ctlFilter1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ctlFilter1.Name = "ctlFilter1";
+            this.ctlFilter1.Grid = this.dataGridView1;
+            this.ctlFactorGovTaxeAddressInformation2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ctlFactorGovTaxeAddressInformation2.Name = "ctlFactorGovTaxeAddressInformation2";
+            // 
             // amin8GroupPanel1
             // 
+            this.amin8GroupPanel1.Controls.Add(this.CurrentRow);
+            this.amin8GroupPanel1.Controls.Add(this.UCButton_Filter);
+            this.amin8GroupPanel1.Controls.Add(this.rbnSearch4);
+            this.amin8GroupPanel1.Controls.Add(this.rbnSearch3);
+            this.amin8GroupPanel1.Controls.Add(this.rbnSearch2);
+            this.amin8GroupPanel1.Controls.Add(this.rbnSearch1);
+            this.amin8GroupPanel1.Controls.Add(this.txtSearch);
+            this.amin8GroupPanel1.Controls.Add(this.ctlFilter1);
             this.amin8GroupPanel1.Controls.Add(this.lab_Search);
             this.amin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8GroupPanel1.Name = "amin8GroupPanel1";
@@ -123,6 +189,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // 
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.amin8GroupPanel1);
+            this.Controls.Add(this.TitleVaredSabtContraction);
+            this.Controls.Add(this.ctlFactorGovTaxeAddressInformation2);
             this.Controls.Add(this.amin8BubbleBar1);
             this.KeyPreview = true;
             this.Name = "Browse_ListViewFactorHeaderGovTaxe";
@@ -232,7 +300,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 || z.GOV != null && z.GOV.Contains(filterString)
 || z.supply_name != null && z.supply_name.Contains(filterString)
 || z.CNT_NUMBER != null && z.CNT_NUMBER.Contains(filterString)
-|| z.BillingID != null && z.BillingID.Contains(filterString)
+|| z.BillingID != null && z.BillingID.ToString().Contains(filterString)
 || z.VENDORNAME1 != null && z.VENDORNAME1.Contains(filterString);
             }
             else
@@ -252,8 +320,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         /// </summary>
         private void Evaluate()
         {
-            UCButton_Edit.Enabled = EnSetrr.EDIT.BoolValue();
-            UCButton_Delete.Enabled = EnSetrr.DELETE.BoolValue();
+            UCButton_Edit.Enabled = AllowToAccess(this.Name, EnSetrr.EDIT);
+            UCButton_Delete.Enabled = AllowToAccess(this.Name, EnSetrr.DELETE);
             UCButton_Add.Enabled = AllowToAccess(this.Name, EnSetrr.NEW);
             this.LoadConfigurables();
         }
@@ -283,7 +351,7 @@ new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("");
             // The sort is set before the snapshot, so ListView holds the rows in SELLERID order.
             // ToList makes a separate list, and later filtering of the binding list does not
             // change it.
-            AList.Sort = "SELLERID";
+            AList.SortCollection("SELLERID", Amin8SortDirection.Ascending);
             dataGridView1.DataSource = lstbndF;
             ListView = AList.ToList();
             SetGrid();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace DataBaseControlers.Class.F_Factor.View
 {
@@ -29,6 +30,59 @@ namespace DataBaseControlers.Class.F_Factor.View
         public System.Linq.Expressions.Expression<Func<clsViewFactorHeaderGovTaxe, bool>> filterMethod(string propertyName, string filterString, global::Utilities.FilterOperand filterOperand)
         {
             return ServiceControlers.FilterDynamically.filterMethod<clsViewFactorHeaderGovTaxe>(propertyName, filterString, filterOperand);
+        }
+
+        // tax invoices list (govtax): the header's parties and its place in the list, read from the invoice headers
+        public int SID { get; set; }
+        public string Cost_Owner { get; set; }
+        public string SELLERID { get; set; }
+        public string SELLERNAME { get; set; }
+        public string VENDOR { get; set; }
+
+        /// <summary>The current row's header of the grid (a copy), or an empty one.</summary>
+        public clsViewFactorHeaderGovTaxe(System.Windows.Forms.DataGridView grid)
+        {
+            var current = grid == null || grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as clsViewFactorHeaderGovTaxe;
+            if (current != null)
+                current.CopyTo(this);
+        }
+
+        /// <summary>The invoice headers (table headerfactor) as the tax list shows them, in ID order, those meeting the
+        /// row filter ("" for all): the invoice's number, kind of supply, other party and the bill it is sent in.</summary>
+        public List<clsViewFactorHeaderGovTaxe> GetList(string filter)
+        {
+            List<clsViewFactorHeaderGovTaxe> rows;
+            using (var db = new LinqDataBaseDataContext())
+                rows = db.headerfactor.OrderBy(h => h.ID).ToList().Select((h, i) => new clsViewFactorHeaderGovTaxe
+                {
+                    SID = i + 1,
+                    ID = h.ID,
+                    codefactor = h.Factor.ToString(),
+                    supply_name = h.FactorType,
+                    VENDORNAME1 = h.NameTarafHesab,
+                    SELLERNAME = currentUser == null ? null : currentUser.Moassese_Name,
+                    BillingID = h.TaxBillParentID,
+                }).ToList();
+            return string.IsNullOrEmpty(filter) ? rows : new Amin8BindingList<clsViewFactorHeaderGovTaxe>(rows).Where(filter).ToList();
+        }
+
+        /// <summary>The list's title: {0} the parties, {1} the kind of items (goods or services), {2} the operation.</summary>
+        public string GetTitleVaredSebt()
+        {
+            return "فهرست صورتحساب های {2} {1} ({0})";
+        }
+
+        /// <summary>The header of that invoice ID as the list shows it; null for none.</summary>
+        public static clsViewFactorHeaderGovTaxe GetByID(int id)
+        {
+            return new clsViewFactorHeaderGovTaxe().GetList("").FirstOrDefault(h => h.ID == id);
+        }
+
+        /// <summary>Copies this header's values onto the other.</summary>
+        public void CopyTo(clsViewFactorHeaderGovTaxe other)
+        {
+            foreach (var property in typeof(clsViewFactorHeaderGovTaxe).GetProperties().Where(p => p.CanRead && p.CanWrite))
+                property.SetValue(other, property.GetValue(this, null), null);
         }
     }
 
