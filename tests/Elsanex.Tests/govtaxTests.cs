@@ -104,7 +104,7 @@ namespace Elsanex.Tests
             int first, second;
             using (var db = new LinqDataBaseDataContext())
             {
-                var a = new headerfactor { Factor = 93101, FactorType = "فروش خدمات", Tarikh = "1402/07/01", NameTarafHesab = "خریدار یک" };
+                var a = new headerfactor { Factor = 93101, FactorType = "فروش خدمات", Tarikh = "1402/07/01", NameTarafHesab = "خریدار یک", Sharh = "شرح یک" };
                 var b = new headerfactor { Factor = 93102, FactorType = "فروش کالا", Tarikh = "1402/07/02", NameTarafHesab = "خریدار دو" };
                 db.headerfactor.InsertAllOnSubmit(new[] { a, b });
                 db.SubmitChanges();
@@ -137,6 +137,12 @@ namespace Elsanex.Tests
                         Call(screen, "DoSearch");
                         Assert.Equal(new[] { "93102" }, shown());
                         Assert.Equal(first, ((DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe)grid.Rows[0].DataBoundItem).BillingID);
+
+                        // by the invoice's description, as text
+                        Field<RadioButton>(screen, "rbnSearch3").Checked = true;
+                        Field<TextBox>(screen, "txtSearch").Text = "شرح یک";
+                        Call(screen, "DoSearch");
+                        Assert.Equal(new[] { "93101" }, shown());
                     }
                     finally { screen.Dispose(); }
                 }

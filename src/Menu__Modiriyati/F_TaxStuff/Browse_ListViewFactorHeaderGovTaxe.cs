@@ -460,7 +460,7 @@ new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("");
                     {
                         {
                             string filter;
-                            filter = "dsc=" + txtSearch.Text;
+                            filter = "dsc=" + txtSearch.Text.ToQuotedStr();
                             BrowsListBinding(filter);
                         }
                     }

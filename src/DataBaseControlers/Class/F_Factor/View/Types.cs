@@ -38,6 +38,9 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string SELLERID { get; set; }
         public string SELLERNAME { get; set; }
         public string VENDOR { get; set; }
+        /// <summary>The goods or services the invoice is of (its kind), and its description: what the list searches by name and text.</summary>
+        public string nkalayekhadamat { get; set; }
+        public string dsc { get; set; }
 
         /// <summary>The current row's header of the grid (a copy), or an empty one.</summary>
         public clsViewFactorHeaderGovTaxe(System.Windows.Forms.DataGridView grid)
@@ -59,6 +62,8 @@ namespace DataBaseControlers.Class.F_Factor.View
                     ID = h.ID,
                     codefactor = h.Factor.ToString(),
                     supply_name = h.FactorType,
+                    nkalayekhadamat = h.FactorType,
+                    dsc = h.Sharh,
                     VENDORNAME1 = h.NameTarafHesab,
                     SELLERNAME = currentUser == null ? null : currentUser.Moassese_Name,
                     BillingID = h.TaxBillParentID,
