@@ -60,6 +60,13 @@ namespace Elsanex.Tests
                 Assert.Equal(10000m, buyer.GroupSummary["تخفیف"]["PriceKol2"]);
                 Assert.Empty(Grid(screen, "dgvOftAndKoshtarBRiz2").Rows.Cast<DataGridViewRow>());
 
+                // the search's filter (as DoSearch sets it on the tab's binding source) keeps the rows that match, until cleared
+                var source = (BindingSource)buyer.DataSource;
+                source.Filter = "Wazn1 = '250'";
+                Assert.Equal(250000d, ((clsViewOftAndKoshtarBRiz)Assert.Single(buyer.Rows.Cast<DataGridViewRow>()).DataBoundItem).PriceKol1);
+                source.Filter = null;
+                Assert.Equal(2, buyer.Rows.Count);
+
                 // delivered 200, distributed 180, short 4: a loss of 16, 8 percent
                 var loss = (clsViewOftAndKoshtarBRiz2)Assert.Single(Grid(screen, "dgvOftAndKoshtarBRiz3").Rows.Cast<DataGridViewRow>()).DataBoundItem;
                 Assert.Equal("سردخانه", loss.NameAnbar);
