@@ -2327,8 +2327,70 @@ GO
 -- warehouse: the item value card's report rows (filled by the report procedures, read by the card)
 CREATE TABLE [dbo].[KartRyaliKala] ([RowIndex] INT NOT NULL PRIMARY KEY, [code_cala] NVARCHAR(50) NULL, [name_cala] NVARCHAR(200) NULL, [name_anbar] NVARCHAR(200) NULL, [FactorShomareh] NVARCHAR(50) NULL, [IndexOverbar] INT NOT NULL DEFAULT 0, [InitAnbar] INT NULL, [InitCost] NVARCHAR(50) NULL, [InitCount] INT NOT NULL DEFAULT 0, [InpCount] INT NULL, [InpPrace] DECIMAL(18,2) NULL, [KarwardShomareh] NVARCHAR(50) NULL, [Name_Factor_Searshi] NVARCHAR(200) NULL, [NamevahedAsli] NVARCHAR(50) NULL, [NamevahedFari] NVARCHAR(50) NULL, [NewForoshAmount] DECIMAL(18,2) NULL, [OutCount] INT NULL, [OutPrace] DECIMAL(18,2) NULL, [Shomareh_Factor] NVARCHAR(50) NULL, [Shomareh_Sanad] NVARCHAR(50) NULL, [Total] INT NOT NULL DEFAULT 0)
 GO
+-- cost: each product's stock, sale price and finished production cost in a cost domain (Cost_uspIncreaseCostDomainSelect)
+CREATE TABLE [dbo].[viewCostMahsolatInCostDomain] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CostDomain_ID] INT NOT NULL DEFAULT 0, [CosstDomainName] NVARCHAR(200) NULL, [CodeMahsolat] NVARCHAR(50) NULL, [NameMahsolat] NVARCHAR(200) NULL, [CodeGorouh] NVARCHAR(50) NULL, [nameGorouh] NVARCHAR(200) NULL, [CodeAnbar] NVARCHAR(50) NULL, [NameAnbar] NVARCHAR(200) NULL, [Mojodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [MinMojodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [GheymatForosh] DECIMAL(18,0) NOT NULL DEFAULT 0, [GheymatTamamShodeTolid] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- eshop: the web shop's payment settings: the gateway's merchant (TBLsetting), the panel and online gateways by their
+-- bank's code, and the shop's bank accounts with their active state (TBLsettingOnlineReal), read through their functions
+CREATE TABLE [dbo].[TBLsetting] ([ID] INT NOT NULL PRIMARY KEY, [MerchantID] NVARCHAR(50) NULL, [Sheba_ID] NVARCHAR(50) NULL)
+GO
+CREATE TABLE [dbo].[TBLsettingOnlinePanel] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[TBLsettingOnline] ([ID] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(100) NULL)
+GO
+CREATE TABLE [dbo].[TBLsettingOnlineReal] ([CodeBank] INT NOT NULL PRIMARY KEY, [Name_Bank] NVARCHAR(100) NULL, [Bank] NVARCHAR(100) NULL, [Sheba] NVARCHAR(50) NULL, [ryalName] NVARCHAR(100) NULL, [Status] BIT NOT NULL DEFAULT 0, [Clother] INT NULL)
+GO
+CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnlinePanel_Select]() RETURNS TABLE AS RETURN (SELECT [ID], [Name] FROM [dbo].[TBLsettingOnlinePanel])
+GO
+CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnline_Select]() RETURNS TABLE AS RETURN (SELECT [ID], [Name] FROM [dbo].[TBLsettingOnline])
+GO
+CREATE FUNCTION [dbo].[usp_Oftens_TBLsettingOnlineReal_Select]() RETURNS TABLE AS RETURN (SELECT [CodeBank], [CodeBank] AS [code_Bank], [Name_Bank], [Bank], [Sheba], [ryalName], [Status], [Clother] FROM [dbo].[TBLsettingOnlineReal])
+GO
+-- invoice types: each kind of invoice with its code and the account its vouchers post to
+CREATE TABLE [dbo].[FactorType] ([FI] DECIMAL(18,0) NOT NULL PRIMARY KEY, [FT_Code] NVARCHAR(50) NULL, [Name] NVARCHAR(100) NULL, [AccountingCode] NVARCHAR(50) NULL)
+GO
+-- management: whether a shareholder is active (the shareholders' list opens only active ones for editing)
+ALTER TABLE [dbo].[stockholder] ADD [ItsActive] BIT NULL DEFAULT 1
+GO
+-- discounts: the discount codes (code, date, times and people it serves, original amount, amount after the discount, discount)
+CREATE TABLE [dbo].[Takhfifat] (
+    [PrimKey] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [CodeTakhfifat] NVARCHAR(50) NULL,
+    [dt] NVARCHAR(10) NULL,
+    [AmountTekrar] INT NOT NULL DEFAULT 0,
+    [AmountNafar] INT NOT NULL DEFAULT 0,
+    [AmountAsli] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [AmountBadAzTakhfif] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [AmountTakhfifBdNeghdi] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
+-- discounts: the goods prices of the tiered discounts (count in a unit, unit, unit price, counts and price differences without and with vacuum)
+CREATE TABLE [dbo].[GheymatCapillary] (
+    [Code] INT NOT NULL PRIMARY KEY,
+    [Tarikh] NVARCHAR(10) NULL,
+    [Sharh] NVARCHAR(200) NULL,
+    [TedadYek] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [Vahed] NVARCHAR(50) NULL,
+    [GhymatYek] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [TedadNotVaccume] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [TedadVaccume] DECIMAL(18,3) NOT NULL DEFAULT 0,
+    [GhymatTafNotVaccume] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [GhymatTafVaccume] DECIMAL(18,0) NOT NULL DEFAULT 0
+)
+GO
 -- sales (oft): the lines of the fishery/slaughter loss report: purchases weighed at the buyer's (Kind 1) and at the
 -- seller's (2) scale, sales (3), slaughter deliveries to the warehouses with what was distributed and found short (4),
 -- warehouse entries (5) and shortages (6)
 CREATE TABLE [dbo].[ViewOftAndKoshtar] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Kind] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [Factor] INT NOT NULL DEFAULT 0, [Code_kf] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeAnbar] INT NOT NULL DEFAULT 0, [Tedad] FLOAT NOT NULL DEFAULT 0, [Wazn] FLOAT NOT NULL DEFAULT 0, [Price] FLOAT NOT NULL DEFAULT 0, [AvamelRanandeh] FLOAT NOT NULL DEFAULT 0, [Kerayeh] FLOAT NOT NULL DEFAULT 0, [Anam] FLOAT NOT NULL DEFAULT 0, [WaznTozie] FLOAT NOT NULL DEFAULT 0, [WaznKasri] FLOAT NOT NULL DEFAULT 0)
+GO
+-- serial: the stone serials of the goods movements: a movement's serial, its tracking code and the stone's length, thickness and width
+ALTER TABLE [dbo].[Mojoudi] ADD [Serial] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Rahgiri] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Tul] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Gotr] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[Mojoudi] ADD [Arzz] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO

@@ -3577,6 +3577,9 @@ namespace Elsanex
         public void RefreshDetailSummary(Dictionary<string, decimal> sums) { DetailSummary = sums; }
         public void RefreshMasterSummary(Dictionary<string, decimal> sums) { MasterSummary = sums; }
         public void RefreshFormSummary(Dictionary<string, decimal> sums) { FormSummary = sums; }
+
+        // stone serial stock: whether the grid's own filter and sort are on (a list that filters its rows itself keeps them off)
+        public bool FilterAndSortEnabled { get; set; }
     }
 
     /// <summary>How a grid's heading texts stand: as they fit (Free), across or upright.</summary>
@@ -4708,6 +4711,54 @@ namespace Elsanex
         public void TableToLast()
         {
             MoveLast();
+        }
+
+        // tiered discounts: the grid over a table, its current row as a row of that table
+        /// <summary>Shows the table's rows; where there is none, a new empty table with a column for each of the grid's
+        /// columns (its DataPropertyName, of the column's value type).</summary>
+        public void SetData(System.Data.DataTable table)
+        {
+            if (table == null)
+            {
+                table = new System.Data.DataTable();
+                foreach (DataGridViewColumn column in Columns)
+                    if (!string.IsNullOrEmpty(column.DataPropertyName) && !table.Columns.Contains(column.DataPropertyName))
+                        table.Columns.Add(column.DataPropertyName, column.ValueType ?? typeof(string));
+            }
+            DataSource = table;
+        }
+
+        /// <summary>The table row of the current row; on the row for a new record (or where there is no current row), a new
+        /// row added to the table and made current.</summary>
+        public System.Data.DataRow GetCurrentRow()
+        {
+            var view = CurrentRow == null || CurrentRow.IsNewRow ? null : CurrentRow.DataBoundItem as System.Data.DataRowView;
+            if (view != null && !view.IsNew)
+                return view.Row;
+            var table = DataSource as System.Data.DataTable;
+            if (table == null)
+                return null;
+            // the row for a new record is left while the row is added, so that the grid makes no record of its own
+            bool addRows = AllowUserToAddRows;
+            AllowUserToAddRows = false;
+            System.Data.DataRow row = table.NewRow();
+            table.Rows.Add(row);
+            DataGridViewRow shown = Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem is System.Data.DataRowView && ((System.Data.DataRowView)r.DataBoundItem).Row == row);
+            if (shown != null)
+                MoveTo(shown.Index);
+            AllowUserToAddRows = addRows;
+            return row;
+        }
+
+        /// <summary>The highlighted rows as a table with every column of the grid's table, in its order.</summary>
+        public System.Data.DataTable GetSelectedRows()
+        {
+            var source = SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).OrderBy(r => r.Index)
+                .Select(r => r.DataBoundItem).OfType<System.Data.DataRowView>().ToList();
+            var table = source.Count > 0 ? source[0].Row.Table.Clone() : new System.Data.DataTable();
+            foreach (var view in source)
+                table.ImportRow(view.Row);
+            return table;
         }
 
         // fishery/slaughter loss report

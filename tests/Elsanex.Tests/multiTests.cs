@@ -1,0 +1,181 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>The multi-page report window, and the last cost, web shop and warehouse screens to join the menu.</summary>
+    [Collection("Database")]
+    public class multiTests
+    {
+        public multiTests(DatabaseFixture database)
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem area, string caption) where T : Form
+        {
+            main.Show();
+            area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void MultiPageReportRefusesAtTheProgramsEncryptedReportName()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Name", typeof(string));
+            for (int i = 0; i < 30; i++)
+                rows.Rows.Add("کالا " + i);
+            var error = Assert.Throws<NotSupportedException>(() => new frmReportMultPage(EnSetrr.Browse, Program.User, "گزارش", "DataSet1",
+                "Report" + Guid.NewGuid().ToString("N") + ".rdlc", rows, null, true));
+            Assert.Contains("encrypted report names are not decoded", error.Message);
+        }
+
+        [Fact]
+        public void ProductsInCostDomainShowTheirPriceOverTheFinishedCost()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[viewCostMahsolatInCostDomain]");
+                db.ExecuteCommand("INSERT INTO [dbo].[viewCostMahsolatInCostDomain] ([CostDomain_ID], [CosstDomainName], [CodeMahsolat], [NameMahsolat], [CodeGorouh], [nameGorouh], [CodeAnbar], [NameAnbar], [Mojodi], [MinMojodi], [GheymatForosh], [GheymatTamamShodeTolid]) " +
+                    "VALUES (2, {0}, '102', {1}, '5', {2}, '1', {3}, 40, 10, 1500, 1200), (1, {4}, '101', {5}, '5', {2}, '1', {3}, 7, 2, 900, 0)",
+                    "شرق", "کاشی", "سرامیک", "انبار محصول", "غرب", "سنگ");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Cost.ReportCost.Browse_CostMahsolatInCostDomain>(main, main.mnuCost, "موجودی، قیمت فروش و بهای تمام شده محصولات در دامنه هزینه");
+                try
+                {
+                    var grid = Field<DataGridView>(screen, "dgvKalaForoushBazaryab");
+                    var shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsviewCostMahsolatInCostDomain)r.DataBoundItem).ToList();
+                    Assert.Equal(new[] { "101", "102" }, shown.Select(r => r.CodeMahsolat));
+                    Assert.Equal(300m, shown[1].DiffGheymatForosh);
+                    Assert.Equal(25m, shown[1].DarsadDiffGheymatForosh);
+                    Assert.Equal("شرق", shown[1].CosstDomainName);
+                    Assert.Equal(0m, shown[0].DarsadDiffGheymatForosh);
+                }
+                finally
+                {
+                    screen.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void GoodsColourLinkTakesTheNumberAfterTheGreatestSaved()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[AnbarRang]");
+                db.ExecuteCommand("INSERT INTO [dbo].[AnbarRang] ([ID], [Code], [CodeKala], [CodeKala2]) VALUES (7, 1, 101, 102), (41, 2, 103, 104)");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang>(main, main.mnuWarehouse, "ارتباط رنگ کالاها");
+                try
+                {
+                    Assert.Equal("42", Field<Amin8TextBox>(screen, "TxtID").Text);
+                    Field<Amin8TextBox>(screen, "TxtCodeKala").Text = "105";
+                    Field<Amin8TextBox>(screen, "TxtCodeKala2").Text = "106";
+                    screen.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, screen.DialogResult);
+                }
+                finally
+                {
+                    screen.Close();
+                }
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { 42 }, db.AnbarRangs.Where(r => r.CodeKala == 105 && r.CodeKala2 == 106).Select(r => r.ID).ToList());
+        }
+
+        [Fact]
+        public void WebShopPaymentAccountsListTheBanksAndLetTheGatewaysOneAccountBeEdited()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlineReal]");
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlinePanel]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlineReal] ([CodeBank], [Name_Bank], [Bank], [Sheba], [ryalName], [Status]) VALUES (12, {0}, {0}, 'IR12', {0}, 1), (15, {1}, {1}, 'IR15', {1}, 0)",
+                    "ملت", "ملی");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlinePanel] ([ID], [Name]) VALUES (15, {0})", "درگاه");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__EShop.Setting.frmSettingEShopHesab>(main, main.mnuEShop, "حساب های پرداخت فروشگاه اینترنتی");
+                try
+                {
+                    var grid = Field<DataGridView>(screen, "fennotro8DataGridView1");
+                    var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewCustomerClub)r.DataBoundItem).ToList();
+                    Assert.Equal(new[] { 12, 15 }, rows.Select(r => r.CodeBank).OrderBy(c => c));
+                    Assert.Equal("IR15", rows.Single(r => r.CodeBank == 15).Sheba);
+                    Assert.True(Field<Control>(screen, "btnEdit").Enabled);
+                    // ticked, only the active accounts are listed
+                    Field<CheckBox>(screen, "myCheckBox1").Checked = true;
+                    Assert.Equal(new[] { 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((clsViewCustomerClub)r.DataBoundItem).CodeBank));
+                }
+                finally
+                {
+                    screen.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void EditingTheWebShopGatewayCopiesItsMerchantIntoItsShebaAndStopsWithoutThePassword()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsetting]");
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlineReal]");
+                db.ExecuteCommand("DELETE FROM [dbo].[TBLsettingOnlinePanel]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsetting] ([ID], [MerchantID]) VALUES (15, 'M-77'), (20, 'M-20')");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlineReal] ([CodeBank], [ryalName], [Status]) VALUES (15, {0}, 1)", "ملی");
+                db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlinePanel] ([ID], [Name]) VALUES (15, {0})", "درگاه");
+            }
+            var asked = new System.Collections.Generic.List<string>();
+            // the password is left empty and the question after it answered with no
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    asked.Add(dialog.Text);
+                    dialog.Close();
+                }
+            };
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Menu__EShop.Setting.frmSettingEShopHesab>(main, main.mnuEShop, "حساب های پرداخت فروشگاه اینترنتی");
+                try
+                {
+                    answer.Start();
+                    screen.GetType().GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+                }
+                finally
+                {
+                    answer.Dispose();
+                    screen.Close();
+                }
+            }
+            Assert.Contains("رمز خروج", asked);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.Equal("M-77", db.ExecuteQuery<string>("SELECT [Sheba_ID] FROM [dbo].[TBLsetting] WHERE [ID] = 15").Single());
+                Assert.Null(db.ExecuteQuery<string>("SELECT [Sheba_ID] FROM [dbo].[TBLsetting] WHERE [ID] = 20").Single());
+            }
+        }
+    }
+}
