@@ -33,10 +33,12 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 9471001m, "مرغداری الف");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 9471002m, "تخفیف وزنی");
                 db.ExecuteCommand("INSERT INTO dbo.cnfhesab (CodeHesab, HesabType) VALUES ({0}, 4)", 9471002m);
+                db.ExecuteCommand("INSERT INTO dbo.cnfhesab (CodeHesab, HesabType) VALUES ({0}, 2)", 9471001m);
                 string line = "INSERT INTO dbo.ViewOftAndKoshtar (Kind, Date, Factor, Code_kf, CodeAnbar, Tedad, Wazn, Price, WaznTozie, WaznKasri) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9})";
                 db.ExecuteCommand(line, 1, start, 5, 9471001m, 0, 100d, 250d, 1000d, 0d, 0d);
                 db.ExecuteCommand(line, 1, start, 5, 9471002m, 0, 0d, 10d, 1000d, 0d, 0d);
                 db.ExecuteCommand(line, 1, "1300/01/01", 4, 9471001m, 0, 10d, 30d, 1000d, 0d, 0d);
+                db.ExecuteCommand(line, 2, start, 8, 9471003m, 0, 20d, 40d, 1000d, 0d, 0d);
                 db.ExecuteCommand(line, 4, start, 6, 0m, 9471, 0d, 200d, 1500d, 180d, 4d);
             }
             var main = Program.Start("admin", "admin");
@@ -54,11 +56,14 @@ namespace Elsanex.Tests
                 Assert.Equal("مرغداری الف", rows[0].Code_kf_onvan1);
                 Assert.Equal(250000d, rows[0].PriceKol1);
                 Assert.Equal(2.5d, rows[0].Moadel1);
+                Assert.Equal("کشتار", rows[0].AC_hesabgroup_MkzKharid);
                 Assert.Equal("تخفیف وزنی", rows[1].Code_kf_onvan2);
                 Assert.Equal(10000d, rows[1].PriceKol2);
                 Assert.Equal(250000m, buyer.FormSummary["PriceKol1"]);
                 Assert.Equal(10000m, buyer.GroupSummary["تخفیف"]["PriceKol2"]);
-                Assert.Empty(Grid(screen, "dgvOftAndKoshtarBRiz2").Rows.Cast<DataGridViewRow>());
+                // a line of an account in none of the lists stands under its table's caption
+                var seller = (clsViewOftAndKoshtarBRiz)Assert.Single(Grid(screen, "dgvOftAndKoshtarBRiz2").Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                Assert.Equal("خرید - فروشنده", seller.AC_hesabgroup_MkzKharid);
 
                 // the search's filter (as DoSearch sets it on the tab's binding source) keeps the rows that match, until cleared
                 var source = (BindingSource)buyer.DataSource;
@@ -80,7 +85,7 @@ namespace Elsanex.Tests
                 using (var db = new LinqDataBaseDataContext())
                 {
                     db.ExecuteCommand("DELETE FROM dbo.ViewOftAndKoshtar");
-                    db.ExecuteCommand("DELETE FROM dbo.cnfhesab WHERE CodeHesab = {0}", 9471002m);
+                    db.ExecuteCommand("DELETE FROM dbo.cnfhesab WHERE CodeHesab IN ({0}, {1})", 9471001m, 9471002m);
                     db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN ({0}, {1})", 9471001m, 9471002m);
                     db.ExecuteCommand("DELETE FROM dbo.store WHERE Code = {0}", 9471);
                 }
