@@ -25,10 +25,13 @@ namespace Elsanex
             return columns.Count;
         }
 
-        /// <summary>Lays the screen out right to left, for the program's language.</summary>
+        /// <summary>Lays the screen out right to left, for the program's language, under its caption (the string resource of
+        /// its name) where it has none.</summary>
         public static void setLanguage(int id, Form form)
         {
             form.RightToLeft = RightToLeft.Yes;
+            if (string.IsNullOrEmpty(form.Text))
+                form.Text = ClsMain.GetResourceStr(form.Name);
         }
 
         /// <summary>Lays the screen's bar out for the program's language, with the list's standard buttons.</summary>

@@ -175,6 +175,7 @@ namespace Elsanex
             // Browse_MojoudiSeriallSang
             // 
             this.Name = "Browse_MojoudiSeriallSang";
+            this.ClientSize = new System.Drawing.Size(900, 550);
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Load += new System.EventHandler(this.Browse_MojoudiSeriallSang_Load);

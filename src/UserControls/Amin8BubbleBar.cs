@@ -718,6 +718,9 @@ namespace Elsanex
         public BubbleButton btnExitControl { get { return ListCommandButton("btnExitControl", "خروج"); } }
         public CheckButton btnSelectAllControl { get { return (CheckButton)ListCommandButton("btnSelectAllControl", "انتخاب همه"); } }
 
+        /// <summary>A bar that its screen lays out without a size is one row of buttons high.</summary>
+        protected override Size DefaultSize => new Size(400, 64);
+
         /// <summary>Whether the rows were all chosen by the select-all button's last click.</summary>
         public bool status { get; set; }
 
