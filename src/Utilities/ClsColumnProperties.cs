@@ -873,6 +873,15 @@ namespace Utilities
             HeaderText = headerText; Width = width; Alignment = align; ReadOnly = readOnly; Visible = visible; Frozen = frozen;
         }
 
+        // shareholders' list: (hashtag, name, caption, kind of data); the hashtag is what the search shows it by
+        public ClsColumnProperties(string hashTag, string name, string headerText, EnDataType dataType) : this(name, headerText)
+        {
+            HashTag = hashTag;
+            EnDataType = dataType;
+        }
+
+        public string HashTag { get; set; }
+
         // stone serial stock: the list's columns made by kind, each of the property of its name, captioned by the string
         // resource of the name where no caption is given, in the display format of its style (formatStyle)
         /// <summary>A text column, read-only as the flag says.</summary>
