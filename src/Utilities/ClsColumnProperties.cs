@@ -908,7 +908,7 @@ namespace Utilities
         /// groups), read-only as the flag says.</summary>
         public DataGridViewColumn DataGridViewComboBoxColumnSearch(bool readOnly)
         {
-            var combo = (DataGridViewComboBoxColumn)ListColumn(new DataGridViewComboBoxColumn(), readOnly);
+            var combo = (DataGridViewComboBoxColumn)ListColumn(new DataGridViewComboBoxColumn { CellTemplate = new TitleCell() }, readOnly);
             var titles = new DataTable();
             titles.Columns.Add("Code", typeof(int));
             titles.Columns.Add("Title", typeof(string));
@@ -922,6 +922,19 @@ namespace Utilities
             combo.DisplayMember = "Title";
             combo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             return combo;
+        }
+
+        /// <summary>A combo cell that shows the title of its code from its column's list (as Mono's cell does not).</summary>
+        private class TitleCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+                DataGridViewDataErrorContexts context)
+            {
+                var titles = (OwningColumn as DataGridViewComboBoxColumn)?.DataSource as DataTable;
+                var row = titles == null || value == null ? null : titles.Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r["Code"], value));
+                return row != null ? row["Title"] : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
         }
 
         private DataGridViewColumn ListColumn(DataGridViewColumn made, bool readOnly)

@@ -65,6 +65,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "انبار سنگ", "انبار دوم" }, rows.Select(r => r.NameAnbar));
                 Assert.Equal(3 * 2 * 1.5m, rows[0].Masahat);
                 Assert.Equal("سنگ مرمر", rows[0].name_kala);
+                Assert.Equal("سنگ", grid.Rows[0].Cells["GroupID"].FormattedValue);
             }
             finally
             {
