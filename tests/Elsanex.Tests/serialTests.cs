@@ -52,6 +52,7 @@ namespace Elsanex.Tests
         public void SerialStockOpensFromTheWarehouseMenuWithTheSerialsLeftAndTheirArea()
         {
             AddMovements();
+            Form report = null;
             var main = Program.Start("admin", "admin");
             try
             {
@@ -66,9 +67,17 @@ namespace Elsanex.Tests
                 Assert.Equal(3 * 2 * 1.5m, rows[0].Masahat);
                 Assert.Equal("سنگ مرمر", rows[0].name_kala);
                 Assert.Equal("سنگ", grid.Rows[0].Cells["GroupID"].FormattedValue);
+
+                // the printout: a copy of the list loads the same rows and shows them in a report window
+                var bar = (Amin8BubbleBar)typeof(Browse_MojoudiSeriallSang).GetField("amin8BubbleBar1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                bar.btnPrintPreviewControl.PerformClick();
+                report = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                var table = report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Tables.Single();
+                Assert.Equal(new[] { 9m, 6m }, table.Rows.Cast<System.Data.DataRow>().Where(r => (string)r["نام کالا"] == "سنگ مرمر").Select(r => System.Convert.ToDecimal(r["مساحت"])));
             }
             finally
             {
+                report?.Dispose();
                 main.Dispose();
                 RemoveMovements();
             }
