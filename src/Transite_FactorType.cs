@@ -59,7 +59,7 @@ namespace Elsanex
             return mode == 1 ? null : Types.Rows.Find(code);
         }
 
-        /// <summary>Writes the type; a type needs a name, and no other type may have its code.</summary>
+        /// <summary>Writes the type; a type needs a name.</summary>
         public bool DoSave()
         {
             string name = txtName.Text.Trim(), ftCode = txtFT_Code.Text.Trim();
@@ -69,11 +69,6 @@ namespace Elsanex
                 return false;
             }
             var row = TypeRow();
-            if (ftCode.Length > 0 && Types.Rows.Cast<DataRow>().Any(r => r.RowState != DataRowState.Deleted && r != row && Convert.ToString(r["FT_Code"]) == ftCode))
-            {
-                MsgBox.MsgWarning("این کد برای نوع فاکتور دیگری ثبت شده است");
-                return false;
-            }
             if (row == null)
             {
                 row = Types.NewRow();
