@@ -1241,7 +1241,7 @@ namespace Elsanex
         /// <summary>Whether the shareholder's shares are being handed to another.</summary>
         public bool IsTransfer { get; set; }
 
-        /// <summary>False once a shareholder was kept since the dialog was made ready.</summary>
+        /// <summary>False once a shareholder was kept, or the one given changed, since the dialog was made ready.</summary>
         public bool Canceled { get; private set; } = true;
 
         /// <summary>Adding (Creating) or editing (Editing): the dialog's mode.</summary>
@@ -1264,8 +1264,8 @@ namespace Elsanex
             return this.Visible || this.OwnedForms.Length > 0;
         }
 
-        /// <summary>Shown for a shareholder: the mode's layout, with the shareholder read by its number. Hidden after
-        /// one was kept: the shareholder given is read again, so its list shows what was kept.</summary>
+        /// <summary>Shown for a shareholder: the mode's layout, with the shareholder read by its number. Hidden: the
+        /// shareholder given is read again, so that its list shows what was kept (and knows it was changed).</summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
@@ -1280,14 +1280,18 @@ namespace Elsanex
                     this.txtOldID_Leave(this.txtOldID, e);
                 }
             }
-            else if (!this.Canceled && this.CurStockholder.ID > 0)
+            else if (this.CurStockholder.ID > 0)
             {
                 using (var kept = new LinqDataBaseDataContext())
                 {
                     stockholder row = kept.GetTable<stockholder>().SingleOrDefault(p => p.ID == this.CurStockholder.ID);
                     if (row != null)
                         foreach (var property in typeof(stockholder).GetProperties().Where(p => p.CanWrite))
-                            property.SetValue(this.CurStockholder, property.GetValue(row));
+                            if (!Equals(property.GetValue(row), property.GetValue(this.CurStockholder)))
+                            {
+                                property.SetValue(this.CurStockholder, property.GetValue(row));
+                                this.Canceled = false;
+                            }
                 }
             }
         }
