@@ -68,6 +68,7 @@ namespace Elsanex
             this.gp.ForeColor = System.Drawing.Color.Black;
             this.gp.GradiantAngle = 90;
             this.gp.Location = new System.Drawing.Point(9, 187);
+            this.gp.Size = new System.Drawing.Size(866, 510);
             this.gp.Name = "gp";
             this.gp.NumRecordInPage = 1;
             this.gp.SelectedTextColor = System.Drawing.Color.Black;
@@ -89,6 +90,7 @@ namespace Elsanex
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dataGridView1.lstMyProContainerPerStock = null;
             this.dataGridView1.Location = new System.Drawing.Point(-2, 0);
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1.MasterArticleAccount = null;
             this.dataGridView1.MasterGroup = null;
             this.dataGridView1.Name = "dataGridView1";
@@ -122,6 +124,7 @@ namespace Elsanex
             this.amin8BubbleBar1.Items.AddRange(new DevComponents.DotNetBar.BubbleBarTab[] {
             this.bubbleBarTab1});
             this.amin8BubbleBar1.Location = new System.Drawing.Point(-2, 36);
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(886, 140);
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
 
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
