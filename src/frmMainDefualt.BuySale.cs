@@ -15,6 +15,7 @@ namespace Elsanex
                 Program.User.EndDate, 0, 0, 0, new List<long>(), new List<long>(), new List<long>(), false, false, false, false, false));
             AddScreen(mnuBuySale, "امضاء فاکتور", () => new frmFactorAmza(Program.User, EnSetrr.Show));
             AddScreen(mnuBuySale, "کپی از فاکتور دیگر", () => new frmCopyOtherFactor(Program.User, EnSetrr.New));
+            AddScreen(mnuBuySale, "انواع فاکتور", () => new Browse_FactorType(Program.User, EnSetrr.Browse, "", 0) { SelectedRows = new List<long>() });
             AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport(EnSetrr.Browse, Program.User));
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
@@ -62,6 +63,7 @@ namespace Elsanex
 
             AddScreen(mnuBuySale, "سقف خرید گروه های کالا", () => { new clsAli().SaghfeKharid(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "گزارش افت توزیع به انبار", () => { new clsAli().OftTozieAnbar(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "گزارش افت و کشتار", () => { new clsAli().OftAndKoshtar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "صفحه قیمت روزانه الگو", () => new Browse_PriceRoozanehOlgo("صفحه قیمت روزانه الگو", FormState.Browse, Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));
@@ -93,6 +95,8 @@ namespace Elsanex
                 Program.User.EndDate, 0, "فروش", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
             AddScreen(mnuBuySale, "خلاصه تعداد خرید به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Kharid", Program.User.StartDate,
                 Program.User.EndDate, 0, "خرید", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
+            AddScreen(mnuBuySale, "کدهای تخفیف", () => new Browse_HesabDefault("کدهای تخفیف", FormState.Browse, Program.User, EnSetrr.Browse));
+            AddScreen(mnuBuySale, "تخفیف پلکانی", () => new Browse_TakhfifatCapillary(Program.User, EnSetrr.Browse, "تخفیف پلکانی", FormState.Browse));
         }
 
         /// <summary>The speed invoices of the period not yet settled, as the reserved invoices list takes them picked: each with

@@ -5733,6 +5733,47 @@ namespace Elsanex
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
 
+        // multi-page report window: a screen opened for a use, by a user, with its title
+        public Amin8Form(EnSetrr pESetrr, user pCurrentUser, string pTitle) : this(pESetrr, pCurrentUser)
+        {
+            Text = pTitle;
+        }
+
+        // the program's logo and the faces of its paging buttons (blank placeholders)
+        public static System.Drawing.Image Amin8Log => new System.Drawing.Bitmap(32, 32);
+        public static System.Drawing.Image buton_search => new System.Drawing.Bitmap(35, 35);
+        public static System.Drawing.Image Btn_Previcious => new System.Drawing.Bitmap(35, 35);
+        public static System.Drawing.Image Btn_Next => new System.Drawing.Bitmap(35, 35);
+
+        // invoice types: the screen's user and use under their field names, its role, its texts and its local tables
+        protected user m_CurrentUser { get { return CurrentUser; } set { CurrentUser = value; } }
+
+        protected EnSetrr m_ESetrr { get { return ESetrr; } set { ESetrr = value; } }
+
+        /// <summary>The screen's role: the code its grids' saved column settings are kept under.</summary>
+        public FormsRoles FRole { get; set; }
+
+        /// <summary>The screen's texts (ClsMain.resx) and its right-to-left layout.</summary>
+        protected UserControls.ScreenLanguage CS { get; } = new UserControls.ScreenLanguage();
+
+        /// <summary>Reads the program's local tables (DataBase.AminDataSet) anew from the database.</summary>
+        protected void SyncDataBase()
+        {
+            DataBase.sync_Amin8Entities(DataBase.AccessToDataBase.Select);
+        }
+
+        /// <summary>Gives the controls, and the bar's buttons as tooltips, the texts stored under their names.</summary>
+        protected void CSSetControlsLanguage(Control.ControlCollection controls, Amin8BubbleBar bar)
+        {
+            foreach (var control in controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))))
+                if (ClsMain.GetResourceStr(control.Name) != control.Name)
+                    control.Text = ClsMain.GetResourceStr(control.Name);
+            foreach (DevComponents.DotNetBar.BubbleBarTab tab in bar.Tabs)
+                foreach (DevComponents.DotNetBar.BubbleButton button in tab.Buttons)
+                    if (ClsMain.GetResourceStr(button.Name) != button.Name)
+                        button.Tooltip = ClsMain.GetResourceStr(button.Name);
+        }
+
         // shareholders' list: the kind of screen, its grid's columns from a table's description, the columns its keys
         // name, the hashtags its search offers and the search on its grid
         /// <summary>The kind of screen this is, as the screen sets it.</summary>
@@ -5804,6 +5845,39 @@ namespace Elsanex
             grid.ClearSelection();
             for (int i = grid.CurrentRow.Index; i < grid.Rows.Count && i < grid.CurrentRow.Index + count; i++)
                 grid.Rows[i].Selected = true;
+        }
+
+        // fishery/slaughter loss report: the screen's keys, each with the title its key help shows (el.Add(key, action, title))
+        public ScreenKeyList el => screenKeyList ?? (screenKeyList = new ScreenKeyList(this));
+        private ScreenKeyList screenKeyList;
+
+        /// <summary>The screen's shortcut keys: each key runs its action, under its title.</summary>
+        public class ScreenKeyList
+        {
+            private readonly Amin8Form form;
+
+            public ScreenKeyList(Amin8Form form) { this.form = form; }
+
+            public void Add(Keys key, Action action, string title) { form.AddHotkeyParams(title, key, action); }
+        }
+
+        /// <summary>The table an export of the screen's grids to Excel fills, named after the screen.</summary>
+        public System.Data.DataTable dataTableToExcel() { return new System.Data.DataTable(Name); }
+
+        // stone serial stock: the user, the screen's number and name under the names that list gives them, and its printout
+        public user UsersPropertyCurrent { get => CurrentUser; set => CurrentUser = value; }
+        public int id { get => FormCode; set => FormCode = value; }
+        public string name => Name;
+
+        /// <summary>Whether the screen's combo columns offer adding a value (a list offers none).</summary>
+        public bool IsComboForInsert { get; set; }
+
+        /// <summary>Loads the screen's rows as it does when it opens, without showing it, and hands its list to the printout.</summary>
+        public void printExType(AppFormUtilities printout)
+        {
+            OnLoad(EventArgs.Empty);
+            OnShown(EventArgs.Empty);
+            printout.Take(ScreenGrids(this).FirstOrDefault());
         }
     }
 
