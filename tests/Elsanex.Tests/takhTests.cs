@@ -110,13 +110,45 @@ namespace Elsanex.Tests
         }
     
         [Fact]
+        public void DiscountCodeAddedFromTheListIsSavedWithItsDiscountAndRefusedWithoutACode()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_HesabDefault>(main, "کدهای تخفیف");
+                bool refused = false;
+                using (WhenShown(f => f is AxTakhfifat, f =>
+                {
+                    foreach (var field in new[] { "txtAmountTekrar=2", "txtAmountNafar=5", "txtAmountAsli=120000", "txtAmountBadAzTakhfif=90000" })
+                        Find<TextBox>(f, field.Split('=')[0]).Text = field.Split('=')[1];
+                    using (WhenShown(m => m.GetType().Name.Contains("Message"), m => Answer(m, DialogResult.OK)))
+                        refused = !((AxTakhfifat)f).Save();
+                    Find<TextBox>(f, "txtCodeTakhfifat").Text = "SPRING";
+                    ((Button)f.AcceptButton).PerformClick();
+                }))
+                    Button(screen, "btnAdd").PerformClick();
+                Assert.True(refused);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var saved = db.Takhfifats.Single(t => t.CodeTakhfifat == "SPRING");
+                Assert.Equal(new[] { 120000m, 90000m, 30000m }, new[] { saved.AmountAsli, saved.AmountBadAzTakhfif, saved.AmountTakhfifBdNeghdi });
+                Assert.Equal(Utilities.PersianDate.TodayString, saved.dt);
+            }
+        }
+
+        [Fact]
         public void TieredDiscountTakesThePickedGoodsPricesIntoItsRowAndKeepsTheRowsOnExit()
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (7180, 'ماهی')");
-                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (7181, 'قزل آلا', 250000, 7180), (7182, 'سالمون', 900000, 7180)");
-                db.GheymatCapillaries.InsertOnSubmit(new GheymatCapillary { Code = 7181, TedadYek = 10, Vahed = "کیلو", GhymatYek = 240000,
+                db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (52100, 'ماهی')");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (52101, 'قزل آلا', 250000, 52100), (52102, 'سالمون', 900000, 52100)");
+                db.GheymatCapillaries.InsertOnSubmit(new GheymatCapillary { Code = 52101, TedadYek = 10, Vahed = "کیلو", GhymatYek = 240000,
                     TedadNotVaccume = 4, TedadVaccume = 6, GhymatTafNotVaccume = 1000, GhymatTafVaccume = 3000 });
                 db.SubmitChanges();
             }
@@ -128,12 +160,12 @@ namespace Elsanex.Tests
                     Find<TextBox>(screen, field.Split('=')[0]).Text = field.Split('=')[1];
                 var grid = Find<DataGridView>(screen, "grdBayGani");
 
-                // goods 7181 picked in the price list and Enter pressed: its prices fill the tier's row, the amount is
+                // goods 52101 picked in the price list and Enter pressed: its prices fill the tier's row, the amount is
                 // the total count times the unit price typed
                 using (WhenShown(f => f is Browse_CodeBaGheymatCapillary, f =>
                 {
                     var prices = ((Browse_CodeBaGheymatCapillary)f).grdGhymat;
-                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 7181);
+                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 52101);
                     prices.CurrentCell = picked.Cells["Code"];
                     prices.ClearSelection();
                     picked.Selected = true;
@@ -142,12 +174,22 @@ namespace Elsanex.Tests
                 }))
                     Button(screen, "btnAdd").PerformClick();
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
-                Assert.Equal(new object[] { 7181, 7180, "کیلو", 240000m, 6m, 3000m, 60000m },
+                Assert.Equal(new object[] { 52101, 52100, "کیلو", 240000m, 6m, 3000m, 60000m },
                     new[] { "Code", "CodeGorouh", "Vahed", "GhymatYek", "TedadVaccume", "GhymatTafVaccume", "Mablagh" }.Select(c => row.Cells[c].Value).ToArray());
 
+                // a new row without its goods code is not let go
+                var table = (System.Data.DataTable)grid.DataSource;
+                table.Rows[0]["Code"] = System.DBNull.Value;
+                bool refused = false;
+                using (WhenShown(f => f.GetType().Name.Contains("Message"), f => { refused = true; Answer(f, DialogResult.OK); }))
+                    Button(screen, "btnExit").PerformClick();
+                Assert.True(refused);
+                Assert.False(screen.IsDisposed);
+
+                table.Rows[0]["Code"] = 52101;
                 Button(screen, "btnExit").PerformClick();
                 Assert.True(screen.IsDisposed);
-                Assert.Equal(7181, screen.DtTakhfifat.Rows.Cast<System.Data.DataRow>().Single()["Code"]);
+                Assert.Equal(52101, screen.DtTakhfifat.Rows.Cast<System.Data.DataRow>().Single()["Code"]);
             }
             finally
             {
