@@ -70,6 +70,19 @@ namespace Elsanex.Tests
                 {
                     screen.Close();
                 }
+                // a caller's group, warehouse and domain: only that domain's products
+                var one = new Menu__Cost.ReportCost.Browse_CostMahsolatInCostDomain(EnSetrr.Browse, Program.User, 5, "", 1, "", 1, "");
+                try
+                {
+                    main.OpenScreen(one);
+                    Application.DoEvents();
+                    var rows = Field<DataGridView>(one, "dgvKalaForoushBazaryab").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+                    Assert.Equal(new[] { "101" }, rows.Select(r => ((clsviewCostMahsolatInCostDomain)r.DataBoundItem).CodeMahsolat));
+                }
+                finally
+                {
+                    one.Close();
+                }
             }
         }
 
