@@ -100,9 +100,28 @@ namespace Elsanex.Tests
                 try
                 {
                     Assert.Equal("42", Field<Amin8TextBox>(screen, "TxtID").Text);
+                    var save = screen.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                     Field<Amin8TextBox>(screen, "TxtCodeKala").Text = "105";
+                    // without the second goods item the save is refused with its message
+                    var shown = new System.Collections.Generic.List<string>();
+                    using (var answer = new Timer { Interval = 50 })
+                    {
+                        answer.Tick += (s, e) =>
+                        {
+                            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                            {
+                                var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                                shown.Add(text == null ? box.Text : Convert.ToString(text.GetValue(box)));
+                                box.Close();
+                            }
+                        };
+                        answer.Start();
+                        save.Invoke(screen, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Equal(new[] { "شماره كالای دوم را وارد کنید" }, shown);
+                    Assert.Equal(DialogResult.None, screen.DialogResult);
                     Field<Amin8TextBox>(screen, "TxtCodeKala2").Text = "106";
-                    screen.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    save.Invoke(screen, new object[] { null, EventArgs.Empty });
                     Assert.Equal(DialogResult.OK, screen.DialogResult);
                 }
                 finally
