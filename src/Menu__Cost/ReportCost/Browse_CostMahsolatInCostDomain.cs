@@ -132,6 +132,8 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             this.fennotro8BubbleBar1.Name = "fennotro8BubbleBar1";
             this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            // the print preview button that fennotro8BubbleBar1_ButtonClick answers
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "barbtnAddFromBazaryab", Text = "پیش نمایش چاپ", Tooltip = "پیش نمایش چاپ" });
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.fennotro8BubbleBar1.ButtonClick += this.fennotro8BubbleBar1_ButtonClick;
 
