@@ -4970,6 +4970,8 @@ namespace Elsanex
         /// <summary>Asks the message's question; true when the user turns it down (the caller then stops).</summary>
         protected bool ShowMessage(Elsanex.Menu__Cost.enMessage message)
         {
+            if (message == Elsanex.Menu__Cost.enMessage.AccessDenied)
+                return UserControls.UCMessageBox.Show(message.GetDescription(), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK;
             return UserControls.UCMessageBox.Show(message.GetDescription(), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
         }
 
@@ -5733,6 +5735,55 @@ namespace Elsanex
             get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Elsanex", "Reports"); }
         }
 
+        // order payment: the screen's settings and database, and its numbered messages
+        private ConfigProvider curConfig;
+
+        /// <summary>The settings the screen reads (its database, shortcuts, number format, card terminal).</summary>
+        protected ConfigProvider CurConfig
+        {
+            get { return curConfig ?? (curConfig = new ConfigProvider()); }
+        }
+
+        /// <summary>The database the screen's data classes reach (its connection string).</summary>
+        protected string ConProject { get; set; }
+
+        /// <summary>Sets what the screen was opened for, its user and its database.</summary>
+        protected void DoCallInitialilzeSystems(EnSetrr pESetrr, user pCurrentUser)
+        {
+            this.pESetrr = pESetrr;
+            CurrentUser = pCurrentUser;
+            ConProject = CurConfig.GetDataBase;
+        }
+
+        private static readonly Dictionary<int, string> numberedMessages = new Dictionary<int, string>
+        {
+            { 176, "برای این چک عملیات ثبت شده است و تغییر نمی کند." },
+            { 177, "این کار را تنها مدیر می تواند انجام دهد." },
+            { 178, "مبلغ چک باید بیشتر از صفر باشد." },
+            { 179, "ثبت انجام نشد." },
+            { 181, "ردیف های فاکتور حذف شده است." },
+            { 184, "مبلغ کل فاکتور با مبالغ پرداخت برابر نیست." },
+            { 187, "چکی با این شماره برای این سفارش ثبت شده است." },
+            { 445, "مبلغ تخفیف از مبلغ قابل تخفیف بیشتر است." },
+            { 568, "این فاکتور پیش از این تسویه و بسته شده است." },
+            { 569, "جمع مبالغ پرداخت با مبلغ فاکتور برابر نیست." },
+        };
+
+        /// <summary>Shows the message of that number (its text, and the number in the caption).</summary>
+        protected DialogResult DoShowMessage(int code, MessageBoxButtons buttons, MessageBoxIcon icon = MessageBoxIcon.Information,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            string text;
+            return DoShowMessage(numberedMessages.TryGetValue(code, out text) ? text : "پیام " + code, code, buttons, icon, defaultButton);
+        }
+
+        /// <summary>Shows the text as the message of that number.</summary>
+        protected DialogResult DoShowMessage(string text, int code, MessageBoxButtons buttons, MessageBoxIcon icon = MessageBoxIcon.Information,
+            MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
+        {
+            return UserControls.UCMessageBox.Show(text, Text + " (" + code + ")", buttons, icon, defaultButton);
+        }
+
         // multi-page report window: a screen opened for a use, by a user, with its title
         public Amin8Form(EnSetrr pESetrr, user pCurrentUser, string pTitle) : this(pESetrr, pCurrentUser)
         {
@@ -5878,6 +5929,50 @@ namespace Elsanex
             OnLoad(EventArgs.Empty);
             OnShown(EventArgs.Empty);
             printout.Take(ScreenGrids(this).FirstOrDefault());
+        }
+
+        // tax invoices list (govtax): the browse screens' access, settings, row filter, printing and questions
+        /// <summary>Whether the current user may do that on the screen of that name (Utilities.AllowToAccess).</summary>
+        protected bool AllowToAccess(string formName, EnSetrr right)
+        {
+            return CurrentUsers != null && Utilities.AllowToAccess.Allow(CurrentUsers.UsName, formName, formName, right, CurrentUsers.AccessTools);
+        }
+
+        /// <summary>Lays the screen's grid out as its column settings say (its ClsColumnProperties fields).</summary>
+        public void LoadConfigurables()
+        {
+            if (GridHandle != null)
+                SetCols(GridHandle);
+        }
+
+        /// <summary>Shows only the rows of the screen's grid list that meet the row filter ("ID=5", "name='x' or ...").</summary>
+        protected void BrowsListBinding(string filter)
+        {
+            object list = GridHandle == null ? null : GridHandle.DataSource;
+            var rowFilter = list == null ? null : list.GetType().GetMethod("RowFilter", new[] { typeof(string) });
+            if (rowFilter != null)
+                rowFilter.Invoke(list, new object[] { filter });
+        }
+
+        /// <summary>The print of the screen's list, titled as the screen.</summary>
+        protected UserControls.PrintDataSearchCti GetPrint()
+        {
+            return new UserControls.PrintDataSearchCti(Text);
+        }
+
+        /// <summary>Gives the printed columns the widths they have on the screen's grid.</summary>
+        protected void GetReportPageItemsWidth(object sender, UserControls.PrintDataSearchCti.ItemsWidthEventArgs e)
+        {
+            if (GridHandle != null)
+                foreach (DataGridViewColumn column in GridHandle.Columns)
+                    if (e.Widths.ContainsKey(column.HeaderText))
+                        e.Widths[column.HeaderText] = column.Visible ? column.Width : 0;
+        }
+
+        /// <summary>Asks the question with the text given after it.</summary>
+        protected DialogResult ShowMessage(Elsanex.Menu__Cost.enMessage message, string text)
+        {
+            return UserControls.UCMessageBox.Show(text, message.GetDescription(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
     }
 
