@@ -26,6 +26,7 @@ namespace Elsanex
                                        from h in titles.DefaultIfEmpty()
                                        orderby f.CodeHesab
                                        select new { کد_حساب = f.CodeHesab, نام_حساب = h == null ? "" : h.title, مبلغ = f.kol_price }).ToList();
+                grid.DataBindingComplete += (s, e) => grid.Columns[2].DefaultCellStyle.Format = "#,0";
                 var ok = new UserControls.UCButton { Name = "btnOK", Text = "پرداخت", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
                 pick.Controls.Add(grid);
                 pick.Controls.Add(ok);

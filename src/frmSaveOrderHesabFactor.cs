@@ -331,23 +331,22 @@ namespace Elsanex
             objDBFactor.DoFillDstFacoRequest(codeHesab, ref m_dstFactor);
 
 
-            // Each SUM is filtered to non-zero rows. The Convert.ToInt64 calls expect every sum to
-            // find at least one row.
-            sum_pric3 = Convert.ToInt64(m_dstFactor.View.Compute(" SUM(KOL_PRICE_NOT_TAK_SINGLE) ", "KOL_PRICE_NOT_TAK_SINGLE <> 0 "));
+            // Each SUM is filtered to non-zero rows; a sum that finds no row is 0.
+            sum_pric3 = m_dstFactor.View.Compute(" SUM(KOL_PRICE_NOT_TAK_SINGLE) ", "KOL_PRICE_NOT_TAK_SINGLE <> 0 ").ToLong();
             if (sum_pric3 == Item.sum_price)
                 oldsum_price = sum_pric3;
             else
                 oldsum_price = Item.sum_price;
-            oldtakhKol = Convert.ToInt64(m_dstFactor.View.Compute(" SUM( KOL_PRICE_TAK) ", "KOL_PRICE_TAK <> 0 "));
+            oldtakhKol = m_dstFactor.View.Compute(" SUM( KOL_PRICE_TAK) ", "KOL_PRICE_TAK <> 0 ").ToLong();
             // This adds the undiscounted price of only those rows that carry a row discount.
-            sum_PeiceHasTakh = Convert.ToInt64(m_dstFactor.View.Compute(" SUM(KOL_PRICE_NOT_TAK_SINGLE) ", "KOL_PRICE_TAK <> 0 "));
-            sum_takkh = Convert.ToInt64(m_dstFactor.View.Compute(" SUM(TAKHFIF_SINGLE) ", "TAKHFIF_SINGLE <> 0 "));
+            sum_PeiceHasTakh = m_dstFactor.View.Compute(" SUM(KOL_PRICE_NOT_TAK_SINGLE) ", "KOL_PRICE_TAK <> 0 ").ToLong();
+            sum_takkh = m_dstFactor.View.Compute(" SUM(TAKHFIF_SINGLE) ", "TAKHFIF_SINGLE <> 0 ").ToLong();
 
             tedad_ch = Convert.ToInt32(m_dstFactor.HeaderData[0].tedad_ch);
             // Cheque dialogs and counts are keyed by Item.CodeCharge, which is set here from
             // Item.CodeHesabCustomer.
             Item.CodeCharge = Item.CodeHesabCustomer;
-            dars_2 = (nagd / (Item.sum_price - sum_PeiceHasTakh));
+            dars_2 = Item.sum_price == sum_PeiceHasTakh ? 0 : (nagd / (Item.sum_price - sum_PeiceHasTakh));
             // For example, 80,000 of discounted rows and 5,000 of row discounts give takh2 85,000.
             takh2 = (sum_PeiceHasTakh + sum_takkh);
             // With no discounted rows and no row discounts, the ratio is forced to 0.

@@ -109,6 +109,34 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void AnOrderWithoutDiscountsOpensWithNoDiscount()
+        {
+            long code = 800000 + new Random().Next(99999);
+            user admin;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.FactorRequests.InsertOnSubmit(new FactorRequest { CodeHesab = code, kol_price = 60000 });
+                db.FactorRequestRows.InsertOnSubmit(new FactorRequestRow { CodeHesab = code, KOL_PRICE = 60000, KOL_PRICE_NOT_TAK_SINGLE = 60000 });
+                db.SubmitChanges();
+                admin = db.Login("admin", "admin");
+            }
+            var order = new clsDBFactor(LinqDataBaseDataContext.ConnectionString, admin).GetOrder(code);
+            var screen = new frmSaveOrderHesabFactor(Utilities.EnSetrr.New, admin, order, code);
+            try
+            {
+                screen.Show();
+                Application.DoEvents();
+                Assert.Equal("0", screen.Controls.Find("txtTakhfifRadifi", true).Single().Text);
+                Assert.Equal(0, Field<long>(screen, "takh2"));
+            }
+            finally
+            {
+                screen.Close();
+                screen.Dispose();
+            }
+        }
+
+        [Fact]
         public void TheCardTerminalPaysTheAmountSentOnlyWhenItAnswersPaid()
         {
             long code = AddOrder();
