@@ -41,13 +41,17 @@ namespace Elsanex
         /// <summary>0 while the invoice's discounts are worked out on the screen (the site keeps no coded discounts).</summary>
         public int Coded { get; set; }
 
-        /// <summary>Whether a card terminal is set up for the site.</summary>
+        private bool? usePOS;
+
+        /// <summary>Whether a card terminal is set up for the site (read once, as the settings are first asked).</summary>
         public bool UsePOS
         {
             get
             {
-                using (var db = new LinqDataBaseDataContext())
-                    return db.GetTable<possetting>().Any();
+                if (usePOS == null)
+                    using (var db = new LinqDataBaseDataContext())
+                        usePOS = db.GetTable<possetting>().Any();
+                return usePOS.Value;
             }
         }
 
