@@ -32,14 +32,21 @@ namespace Elsanex.Tests
             return owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
         }
 
-        /// <summary>Closes every modal dialog (questions, messages) as it shows.</summary>
-        static Timer CloseDialogs()
+        /// <summary>Answers OK to every modal dialog (questions, messages) as it shows, or closes it; each is told to the action.</summary>
+        static Timer CloseDialogs(Action<Form> seen = null)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                    form.Close();
+                {
+                    seen?.Invoke(form);
+                    var ok = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                    if (ok != null)
+                        ok.PerformClick();
+                    else
+                        form.Close();
+                }
             };
             timer.Start();
             return timer;
@@ -54,8 +61,9 @@ namespace Elsanex.Tests
                 new ViewFactorAmaliat { R_F = 7, TaxBillParentID = "7", OperationDate = "1402/05/01", SentDateTime = "1402/05/02", AqtsadiNumber = "A7", NameCala = "پیچ", NumberCala = 2, NumberTax = 90 },
             };
             string folder = Path.Combine(Path.GetTempPath(), "govtax" + Guid.NewGuid().ToString("N"));
+            string result = null;
             using (var main = Program.Start("admin", "admin"))
-            using (var timer = CloseDialogs())
+            using (var timer = CloseDialogs(f => { if (f is Crm.frm_ShowMessageForTax tax) result = tax.CountsText; }))
             {
                 main.Show();
                 main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارسال صورتحساب به سامانه مودیان").PerformClick();
@@ -76,7 +84,8 @@ namespace Elsanex.Tests
                     Assert.Equal(new[] { "7", "9" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((ViewHeadreSendInvoiceToGovTax)r.DataBoundItem).ID));
                     Assert.Equal("پیچ", Field<DataGridView>(screen, "DGViewBody").Rows[0].Cells["NameCala"].Value);
 
-                    // all chosen (F11), then confirmed: the current header's lines go to the tax office, which accepts them
+                    // all chosen (F11), then confirmed (and the screen closed): the current header's lines go to the tax
+                    // office, which accepts them, and the result shows
                     screen.FileName = folder;
                     Call(screen, "frm_SetTaxStuffIDForCodeCala_KeyDown", screen, new KeyEventArgs(Keys.F11));
                     ((Button)Field<Control>(screen, "btnSave")).PerformClick();
@@ -86,9 +95,8 @@ namespace Elsanex.Tests
                     Assert.False(File.Exists(Path.Combine(folder, "9.json")));
                     Assert.Equal((int)EnGovTaxFactorState.Successful, invoices.Single(i => i.R_F == 7).GovTaxOperationState);
                     Assert.Equal((int)EnGovTaxFactorState.Unknown, invoices.Single(i => i.R_F == 9).GovTaxOperationState);
-                    // shown again with the answer
-                    var headers = Field<Amin8BindingList<ViewHeadreSendInvoiceToGovTax>>(screen, "AListHeader");
-                    Assert.Equal(EnGovTaxFactorState.Successful, headers.Single(h => h.ID == "7").GovTaxOperationState);
+                    Assert.Equal("ارسال موفق: 1   ارسال ناموفق: 0", result);
+                    Assert.True(screen.IsDisposed);
                 }
                 finally
                 {

@@ -553,7 +553,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     Crm.frm_ShowMessageForTax ftax = (Crm.frm_ShowMessageForTax)GetTaxStuffGMethod.CallShowMessageForTax(this.ESetrr, this.CurrentUsers, null);
                     ftax.ListViewMessage_1 = ListValidateMessage;
                     ftax.ListCalaResult = ListCalaResult;
-                    ftax.ShowDialog(this);
+                    ftax.ShowDialog(IsDisposed ? null : this); // a screen closed by DoExit owns it no more
                     CreateFileJsonByFetch();
                 }
         }
