@@ -139,7 +139,17 @@ namespace Elsanex.Tests
                         Assert.Equal("کد فروشنده ", grid.Columns["SELLERID"].HeaderText);
                         Assert.Contains("فروش", Field<Control>(screen, "TitleVaredSabtContraction").Text);
 
-                        // the search by ID keeps that header only
+                        // a kind longer than 15 letters is refused beside the box, and the rows stay
+                        Field<RadioButton>(screen, "rbnSearch2").Checked = true;
+                        Field<TextBox>(screen, "txtSearch").Text = "فروش خدمات و کالاهای دیگر";
+                        Call(screen, "DoSearch");
+                        Assert.NotEqual("", Field<ErrorProvider>(screen, "ErrTxtSearch").GetError(Field<TextBox>(screen, "txtSearch")));
+                        Assert.Equal(new[] { "93101", "93102" }, shown());
+                        Field<TextBox>(screen, "txtSearch").Text = "فروش کالا";
+                        Call(screen, "DoSearch");
+                        Assert.Equal(new[] { "93102" }, shown());
+
+                        // the search by ID keeps that header only (of those the list holds)
                         Field<RadioButton>(screen, "rbnSearch1").Checked = true;
                         Field<TextBox>(screen, "txtSearch").Text = second.ToString();
                         Call(screen, "DoSearch");
