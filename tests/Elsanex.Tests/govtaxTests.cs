@@ -113,7 +113,7 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 var a = new headerfactor { Factor = 93101, FactorType = "فروش خدمات", Tarikh = "1402/07/01", NameTarafHesab = "خریدار یک", Sharh = "شرح یک" };
-                var b = new headerfactor { Factor = 93102, FactorType = "فروش کالا", Tarikh = "1402/07/02", NameTarafHesab = "خریدار دو" };
+                var b = new headerfactor { Factor = 93102, FactorType = "فروش کالا", Tarikh = "1402/07/02", NameTarafHesab = "خریدار دو", Sharh = "شرح دو" };
                 db.headerfactor.InsertAllOnSubmit(new[] { a, b });
                 db.SubmitChanges();
                 first = a.ID;
@@ -156,11 +156,22 @@ namespace Elsanex.Tests
                         Assert.Equal(new[] { "93102" }, shown());
                         Assert.Equal(first, ((DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe)grid.Rows[0].DataBoundItem).BillingID);
 
-                        // by the invoice's description, as text
-                        Field<RadioButton>(screen, "rbnSearch3").Checked = true;
-                        Field<TextBox>(screen, "txtSearch").Text = "شرح یک";
+                        // with the filter pressed, the filter's column and text: any of the text columns containing it
+                        ((Button)Field<Control>(screen, "UCButton_Filter")).PerformClick();
+                        var filter = Field<Control>(screen, "ctlFilter1");
+                        var column = filter.Controls.OfType<ComboBox>().Single(c => c.Width == 140);
+                        column.Items.Add("VENDORNAME1");
+                        column.SelectedIndex = 0;
+                        filter.Controls.OfType<TextBox>().Single().Text = "یک";
                         Call(screen, "DoSearch");
                         Assert.Equal(new[] { "93101" }, shown());
+                        ((Button)Field<Control>(screen, "UCButton_Filter")).PerformClick();
+
+                        // by the invoice's description, as text
+                        Field<RadioButton>(screen, "rbnSearch3").Checked = true;
+                        Field<TextBox>(screen, "txtSearch").Text = "شرح دو";
+                        Call(screen, "DoSearch");
+                        Assert.Equal(new[] { "93102" }, shown());
                     }
                     finally { screen.Dispose(); }
                 }
