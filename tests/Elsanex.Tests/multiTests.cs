@@ -166,7 +166,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void EditingTheWebShopGatewayCopiesItsMerchantIntoItsShebaAndStopsWithoutThePassword()
+        public void EditingTheWebShopGatewayCopiesItsMerchantIntoItsShebaAndOnYesTurnsTheServiceCostOff()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -178,35 +178,60 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO [dbo].[TBLsettingOnlinePanel] ([ID], [Name]) VALUES (15, {0})", "درگاه");
             }
             var asked = new System.Collections.Generic.List<string>();
-            // the password is left empty and the question after it answered with no
+            bool yes = false;
+            // the password is left empty; the question after it is answered with no, then with yes
             var answer = new Timer { Interval = 50 };
             answer.Tick += (s, e) =>
             {
                 foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                 {
-                    asked.Add(dialog.Text);
-                    dialog.Close();
+                    var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    asked.Add(text == null ? dialog.Text : Convert.ToString(text.GetValue(dialog)));
+                    var button = yes ? All(dialog).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes") : null;
+                    if (button != null)
+                        button.PerformClick();
+                    if (dialog.Visible)
+                        dialog.Close();
                 }
+            };
+            Func<string, string> sheba = id =>
+            {
+                using (var db = new LinqDataBaseDataContext())
+                    return db.ExecuteQuery<string>("SELECT [Sheba_ID] FROM [dbo].[TBLsetting] WHERE [ID] = {0}", int.Parse(id)).Single();
             };
             using (var main = Global.gMainForm = new frmMainDefualt())
             {
                 var screen = OpenFromMenu<Menu__EShop.Setting.frmSettingEShopHesab>(main, main.mnuEShop, "حساب های پرداخت فروشگاه اینترنتی");
+                var edit = screen.GetType().GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                 try
                 {
                     answer.Start();
-                    screen.GetType().GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    edit.Invoke(screen, new object[] { null, EventArgs.Empty });
+                    Assert.Contains("رمز خروج", asked);
+                    Assert.Equal("M-77", sheba("15"));
+                    Assert.Null(sheba("20"));
+                    yes = true;
+                    edit.Invoke(screen, new object[] { null, EventArgs.Empty });
+                    Assert.Contains("اطلاعات بدرستی ذخیره شد", asked);
+                    Assert.Equal("-1", sheba("15"));
+                    Assert.Null(sheba("20"));
                 }
                 finally
                 {
                     answer.Dispose();
-                    screen.Close();
+                    if (!screen.IsDisposed)
+                        screen.Close();
                 }
             }
-            Assert.Contains("رمز خروج", asked);
-            using (var db = new LinqDataBaseDataContext())
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control d in c.Controls)
             {
-                Assert.Equal("M-77", db.ExecuteQuery<string>("SELECT [Sheba_ID] FROM [dbo].[TBLsetting] WHERE [ID] = 15").Single());
-                Assert.Null(db.ExecuteQuery<string>("SELECT [Sheba_ID] FROM [dbo].[TBLsetting] WHERE [ID] = 20").Single());
+                yield return d;
+                foreach (var e in All(d))
+                    yield return e;
             }
         }
     }
