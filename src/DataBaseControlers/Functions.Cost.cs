@@ -73,7 +73,8 @@ namespace DataBaseControlers
         /// Procedure Cost_uspIncreaseCostDomainSelect: the products of a goods group in a warehouse with their stock,
         /// least stock, sale price and finished production cost in a cost domain (a code or domain of 0: every one),
         /// with how much the sale price stands over the finished cost (DiffGheymatForosh) and that as a percentage of
-        /// the finished cost (DarsadDiffGheymatForosh; 0 where the cost is 0), by domain, product and warehouse.
+        /// the finished cost (DarsadDiffGheymatForosh; 0 where the cost is 0), by domain, product and warehouse; an empty
+        /// code or name comes as "" (the screen's search reads every one).
         /// </summary>
         public DataTable Cost_uspIncreaseCostDomainSelect(string CodeGorouhKala, string CodeAnbar, int pCostDomain_ID)
         {
@@ -90,8 +91,9 @@ namespace DataBaseControlers
             foreach (var r in rows)
             {
                 decimal diff = r.GheymatForosh - r.GheymatTamamShodeTolid;
-                table.Rows.Add(r.CodeMahsolat, r.CodeGorouh, r.nameGorouh, r.NameMahsolat, r.CodeAnbar, r.NameAnbar, r.Mojodi, r.MinMojodi, r.GheymatForosh,
-                    r.GheymatTamamShodeTolid, diff, r.GheymatTamamShodeTolid == 0 ? 0 : System.Math.Round(diff * 100 / r.GheymatTamamShodeTolid, 2), r.CosstDomainName);
+                table.Rows.Add(r.CodeMahsolat ?? "", r.CodeGorouh ?? "", r.nameGorouh ?? "", r.NameMahsolat ?? "", r.CodeAnbar ?? "", r.NameAnbar ?? "", r.Mojodi, r.MinMojodi,
+                    r.GheymatForosh, r.GheymatTamamShodeTolid, diff, r.GheymatTamamShodeTolid == 0 ? 0 : System.Math.Round(diff * 100 / r.GheymatTamamShodeTolid, 2),
+                    r.CosstDomainName ?? "");
             }
             return table;
         }
