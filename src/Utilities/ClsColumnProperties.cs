@@ -908,7 +908,7 @@ namespace Utilities
         /// groups), read-only as the flag says.</summary>
         public DataGridViewColumn DataGridViewComboBoxColumnSearch(bool readOnly)
         {
-            var combo = (DataGridViewComboBoxColumn)ListColumn(new DataGridViewComboBoxColumn(), readOnly);
+            var combo = (DataGridViewComboBoxColumn)ListColumn(new DataGridViewComboBoxColumn { CellTemplate = new TitleCell() }, readOnly);
             var titles = new DataTable();
             titles.Columns.Add("Code", typeof(int));
             titles.Columns.Add("Title", typeof(string));
@@ -924,6 +924,19 @@ namespace Utilities
             return combo;
         }
 
+        /// <summary>A combo cell that shows the title of its code from its column's list (as Mono's cell does not).</summary>
+        private class TitleCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+                DataGridViewDataErrorContexts context)
+            {
+                var titles = (OwningColumn as DataGridViewComboBoxColumn)?.DataSource as DataTable;
+                var row = titles == null || value == null ? null : titles.Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r["Code"], value));
+                return row != null ? row["Title"] : base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+        }
+
         private DataGridViewColumn ListColumn(DataGridViewColumn made, bool readOnly)
         {
             if (string.IsNullOrEmpty(DataPropertyName))
@@ -937,6 +950,14 @@ namespace Utilities
             ApplyTo(column);
             return column;
         }
+
+        // tax invoices list (govtax): a column of an output (Excel) by its name and caption
+        public ClsColumnProperties(EnPrintDevice device, string name, string headerText) : this(name, headerText)
+        {
+            PrintDevice = device;
+        }
+
+        public EnPrintDevice PrintDevice { get; set; }
     }
 
     /// <summary>The settings of a grid column: its property, title, width, alignments, and whether it may be edited.</summary>
