@@ -202,7 +202,7 @@ namespace Elsanex.Tests
             var confirm = new Timer { Interval = 50 };
             confirm.Tick += (s, e) =>
             {
-                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != main && f != screen && !(f is FrmLevelAfloatScheduling));
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f != main && f != screen && !(f is FrmLevelAfloatScheduling));
                 var yes = box == null ? null : All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult != DialogResult.Cancel && b.DialogResult != DialogResult.No);
                 if (yes == null)
                     return;

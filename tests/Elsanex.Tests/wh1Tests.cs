@@ -92,7 +92,7 @@ namespace Elsanex.Tests
                 db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 8301, NameKala = "پیراهن" }, new Kala { idKala = 8302, NameKala = "پیراهن آبی" } });
                 db.SubmitChanges();
             }
-            // the screen is not shown: its load asks SQL Server itself for the next registration number
+            // the screen is not shown; its save is called as its button calls it
             for (int time = 0; time < 2; time++)
                 using (var screen = new Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang(Utilities.EnSetrr.Add, Program.User))
                 {
