@@ -180,7 +180,7 @@ namespace Elsanex
         private void fetch()
         {
             dt = DataBase.Amin8Entity("FactorType");
-            dv = dt.DefaultView;
+            dv = dv ?? new DataView(dt);
             searchFields = new string[] { "FI", "FT_Code", "Name", "AccountingCode"  };
             DGVGroupManagment.SetGroupColumn(gp, dataGridView1);
         }

@@ -139,6 +139,32 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SortAsksTheColumnThenTheOrderAndSortsTheRowsByName()
+        {
+            using (var main = new frmMainDefualt())
+            {
+                var screen = Open(main);
+                var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                var answers = new System.Collections.Generic.Queue<string>(new[] { "2", "0" });
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.Find("cmbValue", true).Any());
+                        if (box == null || answers.Count == 0)
+                            return;
+                        box.Controls.Find("cmbValue", true).Single().Text = answers.Dequeue();
+                        ((System.Windows.Forms.Button)box.Controls.Find("btnOK", true).Single()).PerformClick();
+                    };
+                    timer.Start();
+                    Button(screen, "Sort").PerformClick();
+                }
+                Assert.Equal(new[] { "خرید", "فروش" }, Names(grid));
+                Assert.Equal(SortOrder.Ascending, grid.SortOrder);
+            }
+        }
+
+        [Fact]
         public void DeletingAnInvoiceTypeAfterTheQuestionRemovesItFromListAndDatabase()
         {
             using (var main = new frmMainDefualt())
