@@ -145,14 +145,17 @@ namespace Elsanex.Tests
             {
                 var screen = Open(main);
                 var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                // the column (2: name), then the order (0: ascending)
                 var answers = new System.Collections.Generic.Queue<string>(new[] { "2", "0" });
+                var answered = new System.Collections.Generic.List<Form>();
                 using (var timer = new Timer { Interval = 50 })
                 {
                     timer.Tick += (s, e) =>
                     {
-                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.Find("cmbValue", true).Any());
+                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.Find("cmbValue", true).Any() && !answered.Contains(f));
                         if (box == null || answers.Count == 0)
                             return;
+                        answered.Add(box);
                         box.Controls.Find("cmbValue", true).Single().Text = answers.Dequeue();
                         ((System.Windows.Forms.Button)box.Controls.Find("btnOK", true).Single()).PerformClick();
                     };
@@ -172,15 +175,23 @@ namespace Elsanex.Tests
                 var screen = Open(main);
                 var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                 grid.CurrentCell = grid.Rows[1].Cells["Name"];
-                int messages = 0;
-                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m =>
+                // the question, answered OK, then the notice that the type is deleted
+                var answered = new System.Collections.Generic.List<Form>();
+                using (var timer = new Timer { Interval = 50 })
                 {
-                    messages++;
-                    m.DialogResult = DialogResult.OK;
-                    m.Close();
-                }))
-                using (WhenShown(f => f.GetType().Name.Contains("MessageBox") && messages == 1, m => { messages++; m.Close(); }))
+                    timer.Tick += (s, e) =>
+                    {
+                        var m = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox") && !answered.Contains(f));
+                        if (m == null)
+                            return;
+                        answered.Add(m);
+                        m.DialogResult = DialogResult.OK;
+                        m.Close();
+                    };
+                    timer.Start();
                     Button(screen, "Delete").PerformClick();
+                }
+                Assert.Equal(2, answered.Count);
                 Assert.Equal(new[] { "فروش" }, SavedNames());
                 Assert.Equal(new[] { "فروش" }, Names(grid));
             }
