@@ -898,8 +898,19 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>One row of the quantity totals screen: the goods, the quantity left, its account, group and date.</summary>
     public partial class clsViewSarJamTedadiKala
     {
+        public int Radif { get; set; }
+        public string NameKh_for { get; set; }
+        public string NameLevel1 { get; set; }
+        public string NameLevel2 { get; set; }
+        public string NameLevel3 { get; set; }
+        public string Date { get; set; }
+        public int CodeKala { get; set; }
+        public string NameKala { get; set; }
+        public string Fanni { get; set; }
+        public decimal Tedad { get; set; }
     }
 
     public partial class clsViewSherkatbimehEdit

@@ -1,0 +1,70 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class ewhTests
+    {
+        public ewhTests(DatabaseFixture database)
+        {
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void QuantityTotalsScreenShowsTheQuantityLeftOfEachWarehouseOfTheChosenGoods()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 9731, NameKala = "مهره" });
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Anbar_Code = 97, Code_Kala = 9731, Tarikh = "1405/01/10", Input = 50 },
+                    new Mojoudi { Anbar_Code = 97, Code_Kala = 9731, Tarikh = "1405/02/10", Output = 15 },
+                    new Mojoudi { Anbar_Code = 98, Code_Kala = 9731, Tarikh = "1405/02/11", Input = 7 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            var timer = new Timer { Interval = 50 };
+            try
+            {
+                main.Show();
+                timer.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<frmGet_SarJamTedadiKala>().FirstOrDefault(d => d.Visible);
+                    if (f == null)
+                        return;
+                    timer.Stop();
+                    Field<TextBox>(f, "txtAzTarikh").Text = "1405/01/01";
+                    Field<TextBox>(f, "txtTaTarikh").Text = "1405/03/31";
+                    Field<TextBox>(f, "txtCodeGorouhKala").Text = "9731";
+                    Field<Button>(f, "btnRegister").PerformClick();
+                };
+                timer.Start();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سرجمع تعدادی کالا").PerformClick();
+                Application.DoEvents();
+
+                var screen = main.MdiChildren.OfType<Browse_SarJamTedadiKala>().Single();
+                var grid = Field<DataGridView>(screen, "dgv");
+                var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { 1, 2 }, rows.Select(r => (int)r.Cells["Radif"].Value));
+                Assert.All(rows, r => Assert.Equal(9731, r.Cells["CodeKala"].Value));
+                Assert.Equal(new[] { 35m, 7m }, rows.Select(r => (decimal)r.Cells["Tedad"].Value));
+                Assert.All(rows, r => Assert.Equal("1405/03/31", r.Cells["Date"].Value));
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
+    }
+}
