@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 
@@ -109,22 +110,102 @@ namespace Elsanex
           , List<long> ListIDLevel2
           , List<long> ListIDLevel3
         )
+            : base(pCurrentUsers, pESetrr)
         {
+            InitializeComponent();
+
+            this.azTarikh = azTarikh;
+            this.taTarikh = taTarikh;
+            this.dtSelected = dtSelected;
+            this.codeKala = codeKala;
+            this.nameKala = nameKala;
+            this.codeAnbar = codeAnbar;
+            this.nameAnbar = nameAnbar;
+            this.titleExpLevelAfloat = titleExpLevelAfloat;
+            this.expLevelAfloat = expLevelAfloat;
+            this.ListIDLevel1 = ListIDLevel1 ?? new List<long>();
+            this.ListIDLevel2 = ListIDLevel2 ?? new List<long>();
+            this.ListIDLevel3 = ListIDLevel3 ?? new List<long>();
+            showLevel1 = ShowLevel1;
+            showLevel2 = ShowLevel2;
+            showLevel3 = ShowLevel3;
+            title = "تولید و مصرف از تاریخ " + azTarikh + " تا تاریخ " + taTarikh;
+
+            setGrid();
+            DefineKey();
+            fetch();
         }
 
         private void setGrid()
         {
+            newAmin8GroupPanel1.Text = title;
+            ColRadif.HeaderText = "ردیف";
+            ColID_Level1.HeaderText = "کد سطح 1";
+            ColID_Level2.HeaderText = "کد سطح 2";
+            ColID_Level3.HeaderText = "کد سطح 3";
+            ColNameLevel1.HeaderText = "سطح 1";
+            ColNameLevel2.HeaderText = "سطح 2";
+            ColNameLevel3.HeaderText = "سطح 3";
+            ColFactor_Tolid.HeaderText = "شماره تولید";
+            ColKh_for_Tolid.HeaderText = "کد حساب تولید";
+            ColKh_for_Name_Tolid.HeaderText = "نام حساب تولید";
+            ColDate_Tolid.HeaderText = "تاریخ تولید";
+            ColCodeKala_Tolid.HeaderText = "کد کالا";
+            ColNameKala_Tolid.HeaderText = "نام کالا";
+            ColTedadKala_Tolid.HeaderText = "تعداد تولید";
+            ColMozd.HeaderText = "مزد";
+            ColSarbar.HeaderText = "سربار";
+            ColPriceVahed_Tolid.HeaderText = "فی تولید";
+            ColPriceKol_Tolid.HeaderText = "مبلغ تولید";
+            ColFactor_Masraf.HeaderText = "شماره مصرف";
+            ColKh_for_Masraf.HeaderText = "کد حساب مصرف";
+            ColKh_for_Name_Masraf.HeaderText = "نام حساب مصرف";
+            ColDate_Masraf.HeaderText = "تاریخ مصرف";
+            ColPriceKol_Masraf.HeaderText = "مبلغ مصرف";
+            ColID_Level1.Visible = ColNameLevel1.Visible = showLevel1;
+            ColID_Level2.Visible = ColNameLevel2.Visible = showLevel2;
+            ColID_Level3.Visible = ColNameLevel3.Visible = showLevel3;
+            foreach (var col in new[] { ColRadif, ColID_Level1, ColNameLevel1, ColID_Level2, ColNameLevel2, ColID_Level3, ColNameLevel3,
+                ColFactor_Tolid, ColKh_for_Tolid, ColKh_for_Name_Tolid, ColDate_Tolid, ColCodeKala_Tolid, ColNameKala_Tolid, ColTedadKala_Tolid,
+                ColMozd, ColSarbar, ColPriceVahed_Tolid, ColPriceKol_Tolid, ColFactor_Masraf, ColKh_for_Masraf, ColKh_for_Name_Masraf,
+                ColDate_Masraf, ColPriceKol_Masraf })
+                dgvTolidMasraf.CadColumn = col;
         }
 
         #region fetch
+        /// <summary>
+        /// The productions of the dates (an empty date does not narrow), of the goods, warehouse and
+        /// floating levels (0 or an empty list: all), each beside the consumption it used, in date order.
+        /// </summary>
         private void fetch()
         {
+            var rows = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.GetTable<DataBaseControlers.clsViewTolidMasraf>()
+                .Where(v => (codeKala == 0 || v.CodeKala_Tolid == codeKala) && (codeAnbar == 0 || v.CodeAnbar == codeAnbar)
+                    && (ListIDLevel1.Count == 0 || ListIDLevel1.Contains(v.ID_Level1))
+                    && (ListIDLevel2.Count == 0 || ListIDLevel2.Contains(v.ID_Level2))
+                    && (ListIDLevel3.Count == 0 || ListIDLevel3.Contains(v.ID_Level3))).ToList()
+                .Where(v => (string.IsNullOrEmpty(azTarikh) || string.CompareOrdinal(v.Date_Tolid, azTarikh) >= 0)
+                    && (string.IsNullOrEmpty(taTarikh) || string.CompareOrdinal(v.Date_Tolid, taTarikh) <= 0))
+                .OrderBy(v => v.Date_Tolid).ThenBy(v => v.Factor_Tolid).ThenBy(v => v.ID).ToList();
+            for (int i = 0; i < rows.Count; i++)
+                rows[i].Radif = i + 1;
+            lstbndTolidMasraf = new DataBaseControlers.Amin8BindingList<DataBaseControlers.clsViewTolidMasraf>(rows);
+            lstbndTolidMasraf.FilterMethod = filterMethod;
+            ParentBindingSource_SetBindingSource(lstbndTolidMasraf, dgvTolidMasraf);
+            lab_search.Visible = lstbndTolidMasraf.Count == 0;
+            dgvTolidMasraf_OnListChanged(Utilities.EnGridSummaryCall.AfterGridFetch);
         }
         #endregion fetch
 
         public System.Linq.Expressions.Expression<Func<DataBaseControlers.clsViewTolidMasraf, bool>> filterMethod(string propertyName, string filterString, Utilities.FilterOperand filterOperand)
         {
-            return null;
+            switch (propertyName)
+            {
+                case "نام کالا":
+                    return filter<DataBaseControlers.clsViewTolidMasraf>(c => c.NameKala_Tolid, filterString, filterOperand);
+                default:
+                    return null;
+            }
         }
         #region DoPrint
 
@@ -203,14 +284,23 @@ namespace Elsanex
 
         private void DoExit()
         {
+            Close();
         }
 
         private void DoHome()
         {
+            dgvTolidMasraf.Focus();
+            if (dgvTolidMasraf.Rows.Count == 0)
+                return;
+            dgvTolidMasraf.CurrentCell = dgvTolidMasraf.Rows[0].Cells[dgvTolidMasraf.FirstDisplayedCell.ColumnIndex];
         }
 
         private void DoEnd()
         {
+            dgvTolidMasraf.Focus();
+            if (dgvTolidMasraf.Rows.Count == 0)
+                return;
+            dgvTolidMasraf.CurrentCell = dgvTolidMasraf.Rows[dgvTolidMasraf.Rows.Count - 1].Cells[dgvTolidMasraf.CurrentCell.ColumnIndex];
         }
 
         private void DoSort()
@@ -235,6 +325,9 @@ namespace Elsanex
 
         private void DefineKey()
         {
+            DefineKeyDown(Keys.Escape, () => { DoExit(); });
+            DefineKeyDown(Keys.Home, () => { DoHome(); });
+            DefineKeyDown(Keys.End, () => { DoEnd(); });
         }
 
         private void Browse_TolidMasraf_Load(object sender, EventArgs e)
@@ -247,8 +340,16 @@ namespace Elsanex
         DataBaseControlers.clsViewTolidMasraf VTolidMasraf = new DataBaseControlers.clsViewTolidMasraf();
         private string title;
 
+        /// <summary>The totals under the grid: rows, quantity produced, production and consumption amounts and their difference.</summary>
         private void dgvTolidMasraf_OnListChanged(Utilities.EnGridSummaryCall CallAs)
         {
+            if (lstbndTolidMasraf == null)
+                return;
+            lab1.Text = lstbndTolidMasraf.Count.ToString();
+            lab2.Text = lstbndTolidMasraf.Sum(v => v.TedadKala_Tolid).ToString("#,0.###");
+            lab3.Text = lstbndTolidMasraf.Sum(v => v.PriceKol_Tolid).ToString("#,0");
+            lab4.Text = lstbndTolidMasraf.Sum(v => v.PriceKol_Masraf).ToString("#,0");
+            lab5.Text = lstbndTolidMasraf.Sum(v => v.PriceKol_Tolid - v.PriceKol_Masraf).ToString("#,0");
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
@@ -257,10 +358,87 @@ namespace Elsanex
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.newAmin8GroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.lab_search = new UserControls.UCLabel();
+            this.dgvTolidMasraf = new NewAmin8DataGridView();
+            this.amin8TableLayoutPanel1 = new UserControls.UCTableLayoutPanel();
+            this.la1 = new UserControls.UCLabel();
+            this.la2 = new UserControls.UCLabel();
+            this.la3 = new UserControls.UCLabel();
+            this.la4 = new UserControls.UCLabel();
+            this.la5 = new UserControls.UCLabel();
+            this.lab1 = new UserControls.UCLabel();
+            this.lab2 = new UserControls.UCLabel();
+            this.lab3 = new UserControls.UCLabel();
+            this.lab4 = new UserControls.UCLabel();
+            this.lab5 = new UserControls.UCLabel();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
+            this.bndTolidMasraf = new BindingSource(this.components);
+            this.newAmin8GroupPanel1.SuspendLayout();
+            this.amin8TableLayoutPanel1.SuspendLayout();
+            this.SuspendLayout();
+
+            this.lab_search.Name = "lab_search";
+            this.lab_search.Visible = false;
+
+            this.dgvTolidMasraf.Name = "dgvTolidMasraf";
+            this.dgvTolidMasraf.Dock = DockStyle.Fill;
+            this.dgvTolidMasraf.ReadOnly = true;
+            this.dgvTolidMasraf.DataSource = this.bndTolidMasraf;
+            this.dgvTolidMasraf.OnListChanged += new ListChanged(this.dgvTolidMasraf_OnListChanged);
+
+            this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
+            this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
+            this.newAmin8GroupPanel1.Controls.Add(this.lab_search);
+            this.newAmin8GroupPanel1.Controls.Add(this.dgvTolidMasraf);
+
+            this.la1.Text = "تعداد ردیف:";
+            this.la2.Text = "جمع تعداد تولید:";
+            this.la3.Text = "جمع مبلغ تولید:";
+            this.la4.Text = "جمع مبلغ مصرف:";
+            this.la5.Text = "تفاوت:";
+            this.amin8TableLayoutPanel1.Name = "amin8TableLayoutPanel1";
+            this.amin8TableLayoutPanel1.Dock = DockStyle.Bottom;
+            this.amin8TableLayoutPanel1.ColumnCount = 10;
+            this.amin8TableLayoutPanel1.RowCount = 1;
+            this.amin8TableLayoutPanel1.Height = 30;
+            var labels = new[] { la1, lab1, la2, lab2, la3, lab3, la4, lab4, la5, lab5 };
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i].AutoSize = true;
+                this.amin8TableLayoutPanel1.Controls.Add(labels[i], i, 0);
+            }
+            this.lab1.Name = "lab1";
+            this.lab2.Name = "lab2";
+            this.lab3.Name = "lab3";
+            this.lab4.Name = "lab4";
+            this.lab5.Name = "lab5";
+
+            this.bubbleBarTab1.Name = "bubbleBarTab1";
+
+            this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = DockStyle.Bottom;
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+
+            this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
+            this.Name = "Browse_TolidMasraf";
+            this.Text = "تولید مصرف";
+            this.newAmin8GroupPanel1.ResumeLayout(false);
+            this.amin8TableLayoutPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }

@@ -1000,8 +1000,38 @@ namespace DataBaseControlers
         [global::System.Data.Linq.Mapping.Column] public decimal AsnadTotalHazineToman { get; set; }
     }
 
+    /// <summary>A production beside the material consumption it used (dbo.ViewTolidMasraf): the production's invoice,
+    /// account, date, goods, quantity, wage, overhead and amounts, the consumption's invoice, account, date and amount,
+    /// its warehouse and floating levels.</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewTolidMasraf")]
     public partial class clsViewTolidMasraf
     {
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        /// <summary>The row's number in the list (not stored).</summary>
+        public int Radif { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CodeAnbar { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long ID_Level1 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long ID_Level2 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long ID_Level3 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameLevel1 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameLevel2 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameLevel3 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int Factor_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int Kh_for_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Kh_for_Name_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Date_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CodeKala_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameKala_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal TedadKala_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Mozd { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Sarbar { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal PriceVahed_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal PriceKol_Tolid { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int Factor_Masraf { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int Kh_for_Masraf { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Kh_for_Name_Masraf { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Date_Masraf { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal PriceKol_Masraf { get; set; }
     }
 
     /// <summary>A goods item with the group (types) it is listed under: the goods tree report's row.</summary>

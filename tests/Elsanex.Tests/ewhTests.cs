@@ -66,5 +66,41 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ProductionScreenListsTheProductionsOfTheUsersYearWithTheirTotals()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                string start = Program.User.StartDate, end = Program.User.EndDate;
+                Assert.False(string.IsNullOrEmpty(start));
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GetTable<clsViewTolidMasraf>().InsertAllOnSubmit(new[]
+                    {
+                        new clsViewTolidMasraf { Factor_Tolid = 2, Date_Tolid = end, CodeKala_Tolid = 9741, NameKala_Tolid = "کیک", TedadKala_Tolid = 4, PriceKol_Tolid = 900, PriceKol_Masraf = 700 },
+                        new clsViewTolidMasraf { Factor_Tolid = 1, Date_Tolid = start, CodeKala_Tolid = 9741, NameKala_Tolid = "کیک", TedadKala_Tolid = 6, PriceKol_Tolid = 1500, PriceKol_Masraf = 1000 },
+                        new clsViewTolidMasraf { Factor_Tolid = 3, Date_Tolid = "0001/01/01", CodeKala_Tolid = 9741, NameKala_Tolid = "کیک", TedadKala_Tolid = 50, PriceKol_Tolid = 1, PriceKol_Masraf = 1 }
+                    });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تولید مصرف").PerformClick();
+                Application.DoEvents();
+
+                var screen = main.MdiChildren.OfType<Browse_TolidMasraf>().Single();
+                var rows = Field<DataGridView>(screen, "dgvTolidMasraf").Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { 1, 2 }, rows.Select(r => (int)r.Cells["Factor_Tolid"].Value));
+                Assert.Equal(new[] { 1, 2 }, rows.Select(r => (int)r.Cells["Radif"].Value));
+                Assert.Equal("10", Field<Label>(screen, "lab2").Text);
+                Assert.Equal("2,400", Field<Label>(screen, "lab3").Text);
+                Assert.Equal("700", Field<Label>(screen, "lab5").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
