@@ -102,5 +102,48 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void NonMovingGoodsDialogOpensOnTheUsersYearAndEscapeClosesIt()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کالاهای بدون گردش و فروش صفر").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<frmKalaNotGardeshAndForoushZero>().Single();
+                Assert.Equal(Program.User.StartDate, Field<TextBox>(screen, "txtAzTarikh").Text);
+                Assert.Equal(Program.User.EndDate, Field<TextBox>(screen, "txtTaTarikh").Text);
+                Assert.True(screen.RunHotkey(Keys.Escape));
+                Application.DoEvents();
+                Assert.Empty(main.MdiChildren.OfType<frmKalaNotGardeshAndForoushZero>());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void InputOrOutputChoiceIsConfirmedWithEnter()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuTools.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ورودی یا خروجی در چاپ کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<frmSelectInpOutForPrintKala2>().Single();
+                Assert.True(screen.rdoInp.Checked);
+                screen.rdoOut.Checked = true;
+                Assert.True(screen.RunHotkey(Keys.Enter));
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
