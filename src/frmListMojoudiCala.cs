@@ -200,7 +200,129 @@ namespace Elsanex
         #region ----- Constructors -----
 
         public frmListMojoudiCala(Utilities.EnSetrr pESetrr, user pCurrentUser)
+            : base(pCurrentUser, pESetrr)
         {
+            InitializeComponent();
+            DefineKey();
+            DoPre();
+        }
+
+        /// <summary>
+        /// One row for each filter (account, goods group, goods, warehouse, dates), then the floating
+        /// level, the two choices and the buttons.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.newAmin8GroupPanel1 = new UserControls.NewUCGroupPanel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label8 = new UserControls.UCLabel();
+            this.label4 = new UserControls.UCLabel();
+            this.label5 = new UserControls.UCLabel();
+            this.label6 = new UserControls.UCLabel();
+            this.label7 = new UserControls.UCLabel();
+            this.lblCodeAnbar = new UserControls.UCLabel();
+            this.txtCodeHesab = new Amin8TextBox();
+            this.labNameHesab = new UserControls.UCLabel();
+            this.txtCodeGrohKala = new Amin8TextBox();
+            this.labNameGrohKala = new UserControls.UCLabel();
+            this.Txt_code_cala2 = new Amin8TextBox();
+            this.labNameKala2 = new UserControls.UCLabel();
+            this.txtCodeAnbar = new Amin8TextBox();
+            this.labNameAnbar = new UserControls.UCLabel();
+            this.txtAzTarikh = new Amin8TextBox();
+            this.txtTaTarikh = new Amin8TextBox();
+            this.ucLevel = new Amin8LevelAfloat();
+            this.ChBoxPriceKharid = new UserControls.MyCheckBox();
+            this.ChBoxMojudiZero = new UserControls.MyCheckBox();
+            this.btnShow = new UserControls.UCButton();
+            this.btnCancel = new UserControls.UCButton();
+            this.newAmin8GroupPanel1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.SuspendLayout();
+
+            this.label8.Text = "کد حساب";
+            this.label4.Text = "کد گروه کالا";
+            this.label5.Text = "کد کالا";
+            this.lblCodeAnbar.Text = "کد انبار";
+            this.label6.Text = "از تاریخ";
+            this.label7.Text = "تا تاریخ";
+            var rows = new[]
+            {
+                new Control[] { label8, txtCodeHesab, labNameHesab },
+                new Control[] { label4, txtCodeGrohKala, labNameGrohKala },
+                new Control[] { label5, Txt_code_cala2, labNameKala2 },
+                new Control[] { lblCodeAnbar, txtCodeAnbar, labNameAnbar },
+                new Control[] { label6, txtAzTarikh },
+                new Control[] { label7, txtTaTarikh }
+            };
+            for (int i = 0; i < rows.Length; i++)
+            {
+                rows[i][0].Location = new System.Drawing.Point(300, 10 + 32 * i);
+                rows[i][1].Location = new System.Drawing.Point(190, 10 + 32 * i);
+                rows[i][1].TabIndex = i;
+                if (rows[i].Length > 2)
+                {
+                    rows[i][2].Location = new System.Drawing.Point(10, 10 + 32 * i);
+                    rows[i][2].Size = new System.Drawing.Size(175, 22);
+                }
+                this.panel1.Controls.AddRange(rows[i]);
+            }
+            this.txtCodeHesab.Name = "txtCodeHesab";
+            this.txtCodeHesab.Leave += new System.EventHandler(this.txtCodeHesab_Leave);
+            this.txtCodeGrohKala.Name = "txtCodeGrohKala";
+            this.txtCodeGrohKala.Leave += new System.EventHandler(this.txtCodeGrohKala_Leave);
+            this.Txt_code_cala2.Name = "Txt_code_cala2";
+            this.Txt_code_cala2.Leave += new System.EventHandler(this.Txt_code_cala2_Leave);
+            this.txtCodeAnbar.Name = "txtCodeAnbar";
+            this.txtCodeAnbar.Leave += new System.EventHandler(this.txtCodeAnbar_Leave);
+            this.txtAzTarikh.Name = "txtAzTarikh";
+            this.txtTaTarikh.Name = "txtTaTarikh";
+            this.labNameHesab.Name = "labNameHesab";
+            this.labNameGrohKala.Name = "labNameGrohKala";
+            this.labNameKala2.Name = "labNameKala2";
+            this.labNameAnbar.Name = "labNameAnbar";
+
+            this.ucLevel.Name = "ucLevel";
+            this.ucLevel.Location = new System.Drawing.Point(10, 205);
+            this.ChBoxPriceKharid.Name = "ChBoxPriceKharid";
+            this.ChBoxPriceKharid.Text = "با آخرین قیمت خرید";
+            this.ChBoxPriceKharid.Location = new System.Drawing.Point(190, 270);
+            this.ChBoxPriceKharid.AutoSize = true;
+            this.ChBoxMojudiZero.Name = "ChBoxMojudiZero";
+            this.ChBoxMojudiZero.Text = "با موجودی صفر";
+            this.ChBoxMojudiZero.Location = new System.Drawing.Point(10, 270);
+            this.ChBoxMojudiZero.AutoSize = true;
+            this.panel1.Controls.Add(this.ucLevel);
+            this.panel1.Controls.Add(this.ChBoxPriceKharid);
+            this.panel1.Controls.Add(this.ChBoxMojudiZero);
+            this.panel1.Name = "panel1";
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+
+            this.btnShow.Name = "btnShow";
+            this.btnShow.Text = "نمایش";
+            this.btnShow.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
+            this.btnCancel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+
+            this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
+            this.newAmin8GroupPanel1.Text = "لیست موجودی کالا";
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8GroupPanel1.Controls.Add(this.panel1);
+            this.newAmin8GroupPanel1.Controls.Add(this.btnShow);
+            this.newAmin8GroupPanel1.Controls.Add(this.btnCancel);
+
+            this.ClientSize = new System.Drawing.Size(400, 370);
+            this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Name = "frmListMojoudiCala";
+            this.Text = "لیست موجودی کالا";
+            this.Load += new System.EventHandler(this.frmListMojoudiCala_Load);
+            this.panel1.ResumeLayout(false);
+            this.newAmin8GroupPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion
@@ -225,8 +347,11 @@ namespace Elsanex
 
         #region ----- Tools -----
 
+        /// <summary>The dates start as the user's fiscal year.</summary>
         private void DoPre()
         {
+            txtAzTarikh.Text = CurrentUser.StartDate;
+            txtTaTarikh.Text = CurrentUser.EndDate;
         }
 
         private void DoNext()
@@ -235,6 +360,8 @@ namespace Elsanex
 
         private void DoExit()
         {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
         }
 
 
@@ -251,6 +378,32 @@ namespace Elsanex
 
         private void txtCodeGrohKala_Leave(object sender, System.EventArgs e)
         {
+            SetName(txtCodeGrohKala, labNameGrohKala, "همه گروه ها", code => { string name; objSelects.ForLabel.GorouhKalaItem(code, true, out name); return name; });
+        }
+
+        /// <summary>
+        /// The label beside a code box: the name of the code, "all" when the box is empty, not found
+        /// (in the warning colour) when no row has the code; a code that is no number is refused.
+        /// </summary>
+        private void SetName(Amin8TextBox box, UserControls.UCLabel label, string all, Func<int, string> name)
+        {
+            int code;
+            if (box.Text.Trim().Length == 0)
+            {
+                label.Text = all;
+                label.ForeColor = ControlsHelper.sampleForeColor3;
+            }
+            else if (int.TryParse(box.Text, out code))
+            {
+                string found = name(code);
+                label.Text = string.IsNullOrEmpty(found) ? Messages.NotFind : found;
+                label.ForeColor = string.IsNullOrEmpty(found) ? ControlsHelper.sampleForeColor2 : ControlsHelper.sampleForeColor3;
+            }
+            else
+            {
+                MessageBox.Show(Messages.CodeNotSelected, Messages.Message2, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                box.Focus();
+            }
         }
 
         private void Txt_code_cala2_Leave(object sender, System.EventArgs e)
@@ -259,6 +412,7 @@ namespace Elsanex
 
         private void txtCodeAnbar_Leave(object sender, System.EventArgs e)
         {
+            SetName(txtCodeAnbar, labNameAnbar, "همه انبارها", code => { string name; objSelects.ForLabel.AnbarItem(code, true, out name); return name; });
         }
         #endregion
     
@@ -266,6 +420,8 @@ namespace Elsanex
 
         private void btnShow_Click(object sender, System.EventArgs e)
         {
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         #endregion
@@ -274,7 +430,7 @@ namespace Elsanex
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-
+            DoExit();
         }
 
         
@@ -287,6 +443,7 @@ namespace Elsanex
         {
             // Lets the form see key events before the focused text box or button receives them.
             this.KeyPreview = true;
+            DefineKeyDown(Keys.Escape, () => { DoExit(); });
         }
 
         #endregion

@@ -145,5 +145,37 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void StockListDialogNamesTheGroupOfItsCodeAndFlagsAnUnknownOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GorouheKalas.InsertOnSubmit(new GorouheKala { idGorouheKala = 9751, NameGorouheKala = "یراق" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "لیست موجودی کالا").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<frmListMojoudiCala>().Single();
+                var leave = screen.GetType().GetMethod("txtCodeGrohKala_Leave", BindingFlags.Instance | BindingFlags.NonPublic);
+                Field<TextBox>(screen, "txtCodeGrohKala").Text = "9751";
+                leave.Invoke(screen, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("یراق", Field<Label>(screen, "labNameGrohKala").Text);
+                Field<TextBox>(screen, "txtCodeGrohKala").Text = "9752";
+                leave.Invoke(screen, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal(Messages.NotFind, Field<Label>(screen, "labNameGrohKala").Text);
+                Assert.Equal(Program.User.StartDate, Field<TextBox>(screen, "txtAzTarikh").Text);
+                Field<Button>(screen, "btnShow").PerformClick();
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
