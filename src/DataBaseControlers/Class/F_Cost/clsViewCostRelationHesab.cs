@@ -89,6 +89,40 @@ namespace DataBaseControlers.Class.F_Cost
             return new Amin8BindingList<clsViewCostRelationHesab>(rows);
         }
 
+        /// <summary>The amounts that moved through the control, real and offset accounts (debit less credit) in the dates.</summary>
+        public decimal MablagHesabControl { get; set; }
+        public decimal MablagHesabReal { get; set; }
+        public decimal MablagHesabOffset { get; set; }
+
+        private class Turnover
+        {
+            public decimal code { get; set; }
+            public decimal Mandeh { get; set; }
+        }
+
+        /// <summary>The headings of every kind, each with what its accounts turned over in vouchers dated azTarikh to taTarikh.</summary>
+        public Amin8BindingList<clsViewCostRelationHesab> FetchCostRelationHesab(string azTarikh, string taTarikh)
+        {
+            var turnover = LinqDataBaseDataContext.CurrentContext.ExecuteQuery<Turnover>(
+                "SELECT r.[code] AS [code], SUM(r.[bedeh]) - SUM(r.[bestan]) AS [Mandeh] FROM [dbo].[rooz] r " +
+                "INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] WHERE h.[Date] >= {0} AND h.[Date] <= {1} GROUP BY r.[code]",
+                azTarikh, taTarikh).ToDictionary(t => t.code, t => t.Mandeh);
+            var rows = FetchCostRelationHesab();
+            foreach (var row in rows)
+            {
+                row.MablagHesabControl = Amount(turnover, row.record.CodeHesabControl);
+                row.MablagHesabReal = Amount(turnover, row.record.CodeHesabReal);
+                row.MablagHesabOffset = Amount(turnover, row.record.CodeHesabOffset);
+            }
+            return rows;
+        }
+
+        private static decimal Amount(Dictionary<decimal, decimal> turnover, decimal? code)
+        {
+            decimal amount;
+            return code.HasValue && turnover.TryGetValue(code.Value, out amount) ? amount : 0;
+        }
+
         private static string Title(Dictionary<decimal, string> titles, decimal? code)
         {
             string title;
