@@ -64,5 +64,33 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void RegionStoneCostScreenShowsTheFirstRegionsBreakdownInItsGrid()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewCostStoneArea234]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewCostStoneArea234] ([RecordID], [CostDomain_ID], [Code], [Color_Name], [Sum_Price_All]) VALUES " +
+                    "(7741, {0}, {1}, {2}, 7740), (7742, {3}, {4}, {5}, 7750), (7743, {0}, {6}, {7}, 260)", "3", "7741", "طوسی", "6", "7742", "قرمز", "7743", "زرد");
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = Open<Menu__Cost.ReportCost.Browse_ReportCostStoneArea234>(main, main.mnuCost, "قیمت تمام شده مناطق");
+                var grid = Field<DataGridView>(screen, "ADGVCostStoneArea234");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "طوسی", "زرد" }, rows.Select(r => r.Cells["Color_Name"].Value));
+                Assert.Equal(8000m, rows.Sum(r => (decimal)r.Cells["Sum_Price_All"].Value));
+                Assert.True(grid.Columns["Sum_Price_All"].Visible);
+                Assert.False(grid.Columns["RecordID"].Visible);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }

@@ -28,8 +28,8 @@ namespace Elsanex.Menu__Cost.ReportCost
         List<clsViewCostDomain> ListViewCostDomain = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().ToList();
         Amin8BindingList<clsViewCostStoneArea234> lstbndKalaForoushBazaryab;
         Amin8BindingList<clsViewComparCostBetweenDomain> ABListComparCostBetweenDomain;
-        clsViewCostStoneArea234 view;
-        clsViewComparCostBetweenDomain viewComparCostBetweenDomain;
+        clsViewCostStoneArea234 view = new clsViewCostStoneArea234();
+        clsViewComparCostBetweenDomain viewComparCostBetweenDomain = new clsViewComparCostBetweenDomain();
         string title;
         int CostDomain_ID;
         string nameDomain;

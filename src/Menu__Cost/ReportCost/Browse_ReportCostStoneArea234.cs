@@ -43,9 +43,98 @@ namespace Elsanex.Menu__Cost.ReportCost
 		private BindingSource bSViewComparCostBetweenDomain;
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && (components != null))
+				components.Dispose();
+			base.Dispose(disposing);
 		}
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
+			this.amin8BubbleBar1 = new Amin8BubbleBar();
+			this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
+			this.newAmin8GroupPanel1 = new NewUCGroupPanel();
+			this.splitContainer1 = new SplitContainer();
+			this.ADGVCostStoneArea234 = new NewAmin8DataGridView();
+			this.ADGVViewComparCostBetweenDomain = new NewAmin8DataGridView();
+			this.BSCostStoneArea234 = new BindingSource(this.components);
+			this.bSViewComparCostBetweenDomain = new BindingSource(this.components);
+			this.ucTableLayoutPanel1 = new UCTableLayoutPanel();
+			this.lab_search = new UCLabel();
+			this.BtnShow = new UCButton();
+			this.newAmin8GroupPanel1.SuspendLayout();
+			this.splitContainer1.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// bubbleBarTab1
+			// 
+			this.bubbleBarTab1.Name = "bubbleBarTab1";
+			this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "mbtnSearch", Text = "جستجو" });
+			this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "mbtnSortGrid", Text = "مرتب سازی" });
+			this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "mbtnPrintPriview", Text = "پیش نمایش چاپ" });
+			this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "mbtnPrint", Text = "چاپ" });
+			this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "mbtnExit", Text = "خروج" });
+			// 
+			// amin8BubbleBar1
+			// 
+			this.amin8BubbleBar1.Dock = DockStyle.Top;
+			this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+			this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+			this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+			// 
+			// ADGVCostStoneArea234: one region's breakdown; ADGVViewComparCostBetweenDomain: the comparison with the other regions
+			// 
+			this.ADGVCostStoneArea234.DataSource = this.BSCostStoneArea234;
+			this.ADGVCostStoneArea234.Dock = DockStyle.Fill;
+			this.ADGVCostStoneArea234.Name = "ADGVCostStoneArea234";
+			this.ADGVViewComparCostBetweenDomain.DataSource = this.bSViewComparCostBetweenDomain;
+			this.ADGVViewComparCostBetweenDomain.Dock = DockStyle.Fill;
+			this.ADGVViewComparCostBetweenDomain.Name = "ADGVViewComparCostBetweenDomain";
+			this.ADGVViewComparCostBetweenDomain.OnListChanged += this.Amin8DataGridView1_OnListChanged;
+			// 
+			// splitContainer1
+			// 
+			this.splitContainer1.Dock = DockStyle.Fill;
+			this.splitContainer1.Name = "splitContainer1";
+			this.splitContainer1.Orientation = Orientation.Horizontal;
+			this.splitContainer1.Panel1.Controls.Add(this.ADGVCostStoneArea234);
+			this.splitContainer1.Panel2.Controls.Add(this.ADGVViewComparCostBetweenDomain);
+			// 
+			// lab_search, BtnShow
+			// 
+			this.lab_search.Dock = DockStyle.Fill;
+			this.lab_search.Name = "lab_search";
+			this.lab_search.Visible = false;
+			this.BtnShow.Name = "BtnShow";
+			this.BtnShow.Text = "چاپ";
+			this.BtnShow.Click += new EventHandler(this.BtnShow_Click);
+			// 
+			// ucTableLayoutPanel1
+			// 
+			this.ucTableLayoutPanel1.ColumnCount = 2;
+			this.ucTableLayoutPanel1.Controls.Add(this.lab_search, 0, 0);
+			this.ucTableLayoutPanel1.Controls.Add(this.BtnShow, 1, 0);
+			this.ucTableLayoutPanel1.Dock = DockStyle.Bottom;
+			this.ucTableLayoutPanel1.Height = 36;
+			this.ucTableLayoutPanel1.Name = "ucTableLayoutPanel1";
+			// 
+			// newAmin8GroupPanel1
+			// 
+			this.newAmin8GroupPanel1.Controls.Add(this.splitContainer1);
+			this.newAmin8GroupPanel1.Controls.Add(this.ucTableLayoutPanel1);
+			this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
+			this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
+			// 
+			// Browse_ReportCostStoneArea234
+			// 
+			this.Controls.Add(this.newAmin8GroupPanel1);
+			this.Controls.Add(this.amin8BubbleBar1);
+			this.Name = "Browse_ReportCostStoneArea234";
+			this.Text = "قیمت تمام شده مناطق";
+			this.Load += new EventHandler(this.Browse_ReportCostStoneArea234_Load);
+			this.Shown += new EventHandler(this.Browse_ReportCostStoneArea234_Shown);
+			this.newAmin8GroupPanel1.ResumeLayout(false);
+			this.splitContainer1.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 		/// <summary>
 		/// Filter builder for the stone-area grid. It follows the same rules as the comparison
@@ -282,9 +371,11 @@ namespace Elsanex.Menu__Cost.ReportCost
 		}
 		private void DoPrintWithPreview()
 		{
+			DoPrint(true);
 		}
 		private void DoPrintWithOutPreview()
 		{
+			DoPrint(false);
 		}
 	}
 }
