@@ -41,10 +41,14 @@ namespace Elsanex
 
         private void frmBarnameGhazadehi_Load(object sender, System.EventArgs e)
         {
+            SetGrid();
+            FillBindingSource();
         }
 
         private void frmBarnameGhazadehi_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Escape)
+                DoExit();
         }
 
         private void bsFeedingStructureList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
@@ -101,18 +105,32 @@ namespace Elsanex
 
         private void btnCancel_Click(object sender, System.EventArgs e)
         {
+            DoExit();
         }
 
         private void frmBarnameGhazadehi_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
         }
 
+        /// <summary>
+        /// The plan for the water temperature entered: the food, its size and the feedings a day of each
+        /// fish's feed conversion ratios at that temperature (all of them while no temperature is entered).
+        /// </summary>
         private void FillBindingSource()
         {
+            var rows = new DataBaseControlers.Class.F_Shilat.clsDBSelectsShilat().GetFoodCoefficient();
+            if (WaterHeat != 0)
+                rows = rows.FindAll(r => r.WaterHeat == WaterHeat);
+            bsFeedingStructureList.DataSource = new Amin8BindingList<DataBaseControlers.Class.F_Shilat.clsViewFoodCoefficient>(rows);
         }
 
         private void SetGrid()
         {
+            amin8DataGridView1.AutoGenerateColumns = false;
+            amin8DataGridView1.Columns.Clear();
+            foreach (var column in new[] { new[] { "NameFish", "ماهی" }, new[] { "NameFood", "غذا" }, new[] { "SizeFood", "اندازه غذا" },
+                new[] { "FeedingCount", "دفعات غذادهی" }, new[] { "WaterHeat", "دمای آب" }, new[] { "FCR", "ضریب تبدیل غذا" } })
+                amin8DataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1], ReadOnly = true });
         }
 
         private void SetGridColumnsWidth()
@@ -130,10 +148,12 @@ namespace Elsanex
 
         private void DoExit()
         {
+            CloseForm();
         }
 
         private void CloseForm()
         {
+            Close();
         }
 
         private void amin8DataGridView1_Sorted(object sender, System.EventArgs e)
@@ -142,6 +162,7 @@ namespace Elsanex
 
         private void btnWaterHeat_Click(object sender, System.EventArgs e)
         {
+            FillBindingSource();
         }
     }
 }

@@ -92,5 +92,39 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void FeedingPlanShowsTheFishFoodsAtTheWaterTemperatureEntered()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[FoodCoefficient]");
+                db.ExecuteCommand("DELETE FROM [dbo].[Foods] WHERE [ID] = 7752");
+                db.ExecuteCommand("DELETE FROM [dbo].[Kala] WHERE [idKala] = 7751");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala]) VALUES (7751, {0})", "قزل آلا");
+                db.ExecuteCommand("INSERT INTO [dbo].[Foods] ([ID], [Name]) VALUES (7752, {0})", "پلت");
+                db.ExecuteCommand("INSERT INTO [dbo].[FoodCoefficient] ([FishID], [FoodID], [SizeFood], [FeedingCount], [WaterHeat], [FCR]) VALUES (7751, 7752, 2, 3, 14, 1.25), (7751, 7752, 4, 2, 18, 1.5)");
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = Open<frmBarnameGhazadehi>(main, main.mnuShilat, "جدول برنامه غذادهی");
+                var grid = Field<DataGridView>(screen, "amin8DataGridView1");
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal("قزل آلا", grid.Rows[0].Cells["NameFish"].Value);
+                Assert.Equal("پلت", grid.Rows[0].Cells["NameFood"].Value);
+                screen.txtWaterHeat.Text = "18";
+                Field<Button>(screen, "btnWaterHeat").PerformClick();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+                Assert.Equal(4f, row.Cells["SizeFood"].Value);
+                Assert.Equal(1.5f, row.Cells["FCR"].Value);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
