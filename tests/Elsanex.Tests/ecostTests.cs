@@ -62,6 +62,11 @@ namespace Elsanex.Tests
                 foreach (var child in main.MdiChildren)
                     child.Dispose();
                 main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM [dbo].[rooz] WHERE [CodeRooz] IN (SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] IN (77310, 77311))");
+                    db.ExecuteCommand("DELETE FROM [dbo].[roozheader] WHERE [san_no] IN (77310, 77311)");
+                }
             }
         }
 
