@@ -30,7 +30,7 @@ namespace Elsanex
         private Amin8TextBox txtDate;
         private System.Windows.Forms.Panel panel2;
 
-        public frmRasBedBes(EnSetrr pESetrr, user pCurrentUsers,string BedOrBes)
+        public frmRasBedBes(EnSetrr pESetrr, user pCurrentUsers,string BedOrBes) : base(pESetrr, pCurrentUsers)
         {
             InitializeComponent();
             Text = (BedOrBes == "Bed" ? "ترازنامه بدهکار" : "ترازنامه بستانکار");
@@ -85,7 +85,7 @@ namespace Elsanex
 
 
 
-                    cect.Open();
+                    // the procedure's rows come from the context, so this connection stays closed
                     {
                         SqlCommand AddProcedure;
                         if (BedOrBes == "Bed")
@@ -97,7 +97,7 @@ namespace Elsanex
                             AddProcedure.Parameters.AddWithValue("@codeHesab", txtCodeHesab.Text);
                             AddProcedure.Parameters.AddWithValue("@TaTarikh", clsPublicFunction.ConvertPersianDateToSortableString(txtDate.Text));
                             AddProcedure.Parameters.AddWithValue("@rasBesBeshtarAz", txtBedBesBeshtarAz.Text);
-                            clsPublicFunction.ExecuteSimpleCommand(AddProcedure);
+                            var rows = new DataBaseControlers.LinqDataBaseDataContext().ERN_SP_BalanceSheet(BedOrBes, txtCodeHesab.Text, clsPublicFunction.ConvertPersianDateToSortableString(txtDate.Text), txtBedBesBeshtarAz.Text); // the procedure's rows, computed by the context (Functions.RasBedBes.cs)
 
                             // Slots 0 to 7 are filled, and slot 8 stays null.
                             string[] ReportParam = new string[9];
@@ -153,7 +153,7 @@ namespace Elsanex
                             strFildValue[12 + 14] = "N'" + base.direction + "'";
                             strFildValue[13 + 14] = "N'" + "[حساب == " + "لیست اسناد" + "]" + "'";
 
-                            Classes.LocalReports.DoReportLocal("RPT_BalanceSheetBed", ReportParam, strFildValue);
+                            Classes.LocalReports.DoReportLocal("RPT_BalanceSheetBed", ReportParam, strFildValue, rows);
                         }
                         else if (BedOrBes == "Bes")
                         {
@@ -165,7 +165,7 @@ namespace Elsanex
                             AddProcedure.Parameters.AddWithValue("@TaTarikh", clsPublicFunction.ConvertPersianDateToSortableString(txtDate.Text));
                             AddProcedure.Parameters.AddWithValue("@rasBesBeshtarAz", txtBedBesBeshtarAz.Text);
 
-                            clsPublicFunction.ExecuteSimpleCommand(AddProcedure);
+                            var rows = new DataBaseControlers.LinqDataBaseDataContext().ERN_SP_BalanceSheet(BedOrBes, txtCodeHesab.Text, clsPublicFunction.ConvertPersianDateToSortableString(txtDate.Text), txtBedBesBeshtarAz.Text); // the procedure's rows, computed by the context (Functions.RasBedBes.cs)
                             string[] ReportParam = new string[9];
                             string[] strFildValue = new string[28];
 
@@ -209,7 +209,7 @@ namespace Elsanex
                             strFildValue[12 + 14] = "N'" + base.direction + "'";
                             strFildValue[13 + 14] = "N'" + "[حساب == " + "لیست اسناد" + "]" + "'";
 
-                            Classes.LocalReports.DoReportLocal("RPT_BalanceSheetBes", ReportParam, strFildValue);
+                            Classes.LocalReports.DoReportLocal("RPT_BalanceSheetBes", ReportParam, strFildValue, rows);
                         }
                     }
                 }

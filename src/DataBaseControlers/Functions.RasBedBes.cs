@@ -53,6 +53,35 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>An account of the balance sheet: its debit, credit and balance (debit less credit) to the day.</summary>
+    public class BalanceSheetRow
+    {
+        public long code { get; set; }
+        public string title { get; set; }
+        public decimal bedeh { get; set; }
+        public decimal bestan { get; set; }
+        public decimal mandeh { get; set; }
+    }
+
+    // ERN_SP_BalanceSheetBed / ERN_SP_BalanceSheetBes, computed over dbo.hesab, dbo.rooz and dbo.roozheader.
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>
+        /// The account and the accounts under it, in code order, with their debit, credit and balance up to the day
+        /// ("yyyy/MM/dd"): those whose debit balance (bedOrBes "Bed") or credit balance ("Bes") is above the amount
+        /// (0 when none is given).
+        /// </summary>
+        public List<BalanceSheetRow> ERN_SP_BalanceSheet(string bedOrBes, string codeHesab, string taTarikh, string rasBesBeshtarAz)
+        {
+            decimal above;
+            decimal.TryParse(rasBesBeshtarAz, out above);
+            long code = long.Parse(codeHesab);
+            return GetuspListBedBehkar(code, true, null, false, false, taTarikh, taTarikh, null, null).Concat(GetuspListBedBehkar(code, false, null, false, false, taTarikh, taTarikh, null, null))
+                .Select(a => new BalanceSheetRow { code = a.code, title = a.name, bedeh = a.mablaghmmbedehkar, bestan = a.mablaghmmbestankar, mandeh = a.mandeh })
+                .Where(a => (bedOrBes == "Bed" ? a.mandeh : -a.mandeh) > above).ToList();
+        }
+    }
+
     public class CheckWasLoadedRow
     {
         public string Date { get; set; }
