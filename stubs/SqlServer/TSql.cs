@@ -430,6 +430,7 @@ namespace Stubs.SqlServer
 
         // CREATE TABLE: an IDENTITY column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT;
         // text columns compare without regard to case (COLLATE NOCASE), as under SQL Server's usual _CI_ collations.
+        // date and time columns compare as dates (COLLATE TSQLDATE), so that they match a text date as SQL Server converts it.
         static List<Tok> Table(List<Tok> t)
         {
             int c0 = Next(t, -1), c1 = c0 < 0 ? -1 : Next(t, c0);
@@ -453,8 +454,9 @@ namespace Stubs.SqlServer
                     int end = it.FindIndex(1, q => ColumnConstraints.Contains(q.Name) && q.Kind == K.Word);
                     if (end < 0) end = it.Count;
                     var type = string.Concat(it.Skip(1).Take(end - 1).Select(q => q.Name)).ToUpperInvariant();
-                    if (Kind(type) == "TEXT" && !type.StartsWith("UNIQUEIDENTIFIER", StringComparison.Ordinal))
-                        items[k] = it.Take(end).Concat(new[] { new Tok(K.Word, "COLLATE NOCASE") }).Concat(it.Skip(end)).SelectMany(q => new[] { new Tok(K.Space, " "), q }).ToList();
+                    var collate = Kind(type) == "DATE" ? "COLLATE TSQLDATE" : Kind(type) == "TEXT" && !type.StartsWith("UNIQUEIDENTIFIER", StringComparison.Ordinal) ? "COLLATE NOCASE" : null;
+                    if (collate != null)
+                        items[k] = it.Take(end).Concat(new[] { new Tok(K.Word, collate) }).Concat(it.Skip(end)).SelectMany(q => new[] { new Tok(K.Space, " "), q }).ToList();
                     continue;
                 }
                 idCol = it[0].Name;

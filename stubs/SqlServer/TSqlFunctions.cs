@@ -170,6 +170,15 @@ namespace Stubs.SqlServer
         [SqliteFunction(Name = "LIKE", Arguments = 3, FuncType = FunctionType.Scalar)]
         sealed class Like3 : SqliteFunction { public override object Invoke(object[] a) => Like(a[0], a[1], a[2] as string); }
 
+        // The collation of date and time columns: two texts that both read as dates compare as dates ('2026/12/14' equals
+        // the stored '2026-12-14 00:00:00.000', as SQL Server converts a text date to the column's type); others as text.
+        [SqliteFunction(Name = "TSQLDATE", FuncType = FunctionType.Collation)]
+        sealed class DateCollation : SqliteFunction
+        {
+            public override int Compare(string x, string y) =>
+                DateTime.TryParse(x, Inv, DateTimeStyles.AllowWhiteSpaces, out var a) && DateTime.TryParse(y, Inv, DateTimeStyles.AllowWhiteSpaces, out var b) ? a.CompareTo(b) : string.CompareOrdinal(x, y);
+        }
+
         [SqliteFunction(Name = "GETDATE", Arguments = 0, FuncType = FunctionType.Scalar)]
         sealed class GetDate : SqliteFunction { public override object Invoke(object[] a) => Text(DateTime.Now); }
 

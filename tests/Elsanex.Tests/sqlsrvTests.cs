@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -65,6 +66,53 @@ namespace Elsanex.Tests
             {
                 if (report != null)
                     report.Dispose();
+            }
+        }
+        [Fact]
+        public void ChequeReceiptsOfTheBaseDateAreReadByTheScreensOwnQueryOfATextDate()
+        {
+            var day = new DateTime(2021, 3, 5);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[raschek] WHERE [radif_chek] IN (7741, 7742, 7743)");
+                db.rascheks.InsertAllOnSubmit(new[]
+                {
+                    new raschek { Radif_Chek = 7742, Date_ch = day, Number_Chek = 7702, Mablagh = 700, Day = 5, shobe = "", sh_hesab = "", Description = "" },
+                    new raschek { Radif_Chek = 7741, Date_ch = day, Number_Chek = 7701, Mablagh = 300, Day = 5, shobe = "", sh_hesab = "", Description = "" },
+                    new raschek { Radif_Chek = 7743, Date_ch = day.AddDays(1), Number_Chek = 7703, Mablagh = 900, Day = 6, shobe = "", sh_hesab = "", Description = "" },
+                });
+                db.SubmitChanges();
+            }
+            var main = new frmMainDefualt();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                // an error the screen shows (a test would otherwise wait on it) is closed
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Close();
+                var ask = Application.OpenForms.OfType<frmRasgiriChekDate>().FirstOrDefault(f => f.Visible);
+                if (ask == null)
+                    return;
+                Field<Amin8TextBox>(ask, "txtTarikh").Text = Utilities.PersianDate.ToShamsi(day);
+                Field<UserControls.UCButton>(ask, "btnShow").PerformClick();
+            };
+            try
+            {
+                main.Show();
+                timer.Start();
+                main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "رس چک").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_RasChek>().Last();
+                // the base date's receipts as the screen's SQL reads them (date_ch = 'yyyy/MM/dd')
+                Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNSHOWLISTCHEKD").PerformClick();
+                // the rows are read; the screen then releases the recordset as a COM object, which the stand-in's
+                // recordset is not, and shows that error (read and closed above)
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new[] { "7701", "7702" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["Number_Chek"].Value != null).Select(r => System.Convert.ToString(r.Cells["Number_Chek"].Value)).ToArray());
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
             }
         }
     }
