@@ -1,0 +1,22 @@
+using System.Data.Linq.Mapping;
+
+namespace DataBaseControlers
+{
+    /// <summary>A club member's purchases of one goods item on a day: the member, the goods, the member's club group, the
+    /// number of purchases, the quantity and the price paid (view dbo.ViewAnalysisBuyClienteleClub).</summary>
+    [Table(Name = "dbo.ViewAnalysisBuyClienteleClub")]
+    public partial class clsViewAnalysisBuyClienteleClub
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long Id { get; set; }
+        [Column] public decimal CodeCustomer { get; set; }
+        [Column] public string NameCustomer { get; set; }
+        [Column] public decimal Code_cala { get; set; }
+        [Column] public string NameKala { get; set; }
+        [Column] public int GroupID { get; set; }
+        [Column] public string GroupName { get; set; }
+        [Column] public string Tarikh { get; set; }
+        [Column] public int BuyCount { get; set; }
+        [Column] public decimal Tedad { get; set; }
+        [Column] public decimal Price { get; set; }
+    }
+}

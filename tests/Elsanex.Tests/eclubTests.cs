@@ -1,0 +1,62 @@
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class eclubTests
+    {
+        static string Label(Form screen, string name)
+        {
+            return screen.Controls.Find(name, true).First().Text;
+        }
+
+        [Fact]
+        public void PurchaseAnalysisShowsTheMembersPurchasesWithTheirTotals()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Form screen = null;
+                try
+                {
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        db.GetTable<clsViewAnalysisBuyClienteleClub>().InsertAllOnSubmit(new[]
+                        {
+                            new clsViewAnalysisBuyClienteleClub { CodeCustomer = 7341, NameCustomer = "کاوه", Code_cala = 4731, NameKala = "چای", GroupID = 1, Tarikh = "1405/09/01", BuyCount = 2, Tedad = 3, Price = 45000 },
+                            new clsViewAnalysisBuyClienteleClub { CodeCustomer = 7342, NameCustomer = "شیرین", Code_cala = 4732, NameKala = "قند", GroupID = 1, Tarikh = "1405/09/02", BuyCount = 1, Tedad = 5, Price = 25000 },
+                        });
+                        db.SubmitChanges();
+                    }
+                    main.Show();
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "تحلیل خرید اعضای باشگاه").PerformClick();
+                    screen = Application.OpenForms.OfType<MiriTro.Menu__ClienteleClub.ClienteleClubReport.Browse_ReportAnalysisBuyClienteleClub>().Last();
+                    Application.DoEvents();
+                    var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
+                    var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewAnalysisBuyClienteleClub)r.DataBoundItem).ToList();
+                    Assert.Equal(new[] { "کاوه", "شیرین" }, rows.Select(r => r.NameCustomer).ToArray());
+                    Assert.Equal("2", Label(screen, "labCount"));
+                    Assert.Equal("3", Label(screen, "labBuyCount"));
+                    Assert.Equal("8", Label(screen, "labSumTedad").Split('.')[0]);
+                    Assert.Equal("70000", Label(screen, "labSumPrice"));
+                }
+                finally
+                {
+                    if (screen != null)
+                    {
+                        screen.Close();
+                        screen.Dispose();
+                    }
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        var table = db.GetTable<clsViewAnalysisBuyClienteleClub>();
+                        table.DeleteAllOnSubmit(table.Where(r => r.CodeCustomer == 7341 || r.CodeCustomer == 7342));
+                        db.SubmitChanges();
+                    }
+                }
+            }
+        }
+    }
+}
