@@ -2404,3 +2404,6 @@ GO
 -- eclub: the club members' purchases by day, goods and club group (the purchase analysis report)
 CREATE TABLE [dbo].[ViewAnalysisBuyClienteleClub] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCustomer] DECIMAL(18,0) NOT NULL DEFAULT 0, [NameCustomer] NVARCHAR(200) NULL, [Code_cala] DECIMAL(18,0) NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [GroupID] INT NOT NULL DEFAULT 0, [GroupName] NVARCHAR(200) NULL, [Tarikh] NVARCHAR(10) NULL, [BuyCount] INT NOT NULL DEFAULT 0, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
+-- eclub: a guild's name
+ALTER TABLE [dbo].[guild] ADD [Name] NVARCHAR(200) NULL
+GO

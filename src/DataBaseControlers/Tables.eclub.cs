@@ -20,3 +20,12 @@ namespace DataBaseControlers
         [Column] public decimal Price { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A guild (trade) of the club's customers, by name.</summary>
+    public partial class guild
+    {
+        [Column] public string Name { get; set; }
+    }
+}

@@ -58,5 +58,43 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void GuildsListTheGuildsByName()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Form screen = null;
+                try
+                {
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        db.GetTable<guild>().InsertAllOnSubmit(new[] { new guild { Name = "صنف نانوایان 7343" }, new guild { Name = "صنف بزازان 7343" } });
+                        db.SubmitChanges();
+                    }
+                    main.Show();
+                    main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "اصناف").PerformClick();
+                    screen = main.MdiChildren.OfType<Browse_Guild>().Last();
+                    Application.DoEvents();
+                    var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
+                    var names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((guild)r.DataBoundItem).Name).Where(n => n.EndsWith("7343")).ToArray();
+                    Assert.Equal(new[] { "صنف بزازان 7343", "صنف نانوایان 7343" }, names);
+                }
+                finally
+                {
+                    if (screen != null)
+                    {
+                        screen.Close();
+                        screen.Dispose();
+                    }
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        var table = db.GetTable<guild>();
+                        table.DeleteAllOnSubmit(table.Where(g => g.Name.EndsWith("7343")));
+                        db.SubmitChanges();
+                    }
+                }
+            }
+        }
     }
 }
