@@ -2407,3 +2407,6 @@ GO
 -- eclub: a guild's name
 ALTER TABLE [dbo].[guild] ADD [Name] NVARCHAR(200) NULL
 GO
+-- eclub: the club members' points dossier (date, title, points and note of each record)
+CREATE TABLE [dbo].[ViewClienteleClubDossierPrestige] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCustomer] BIGINT NOT NULL DEFAULT 0, [NameCustomer] NVARCHAR(200) NULL, [Tarikh] NVARCHAR(10) NULL, [Title] NVARCHAR(200) NULL, [Prestige] FLOAT NOT NULL DEFAULT 0, [Description] NVARCHAR(400) NULL)
+GO

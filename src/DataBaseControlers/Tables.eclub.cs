@@ -29,3 +29,20 @@ namespace DataBaseControlers
         [Column] public string Name { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A record of a club member's points dossier: the member, its date, its title (why the points were given
+    /// or spent), the points and a note (view dbo.ViewClienteleClubDossierPrestige).</summary>
+    [Table(Name = "dbo.ViewClienteleClubDossierPrestige")]
+    public partial class clsViewClienteleClubDossierPrestige
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "BigInt NOT NULL IDENTITY")] public long Id { get; set; }
+        [Column] public long CodeCustomer { get; set; }
+        [Column] public string NameCustomer { get; set; }
+        [Column] public string Tarikh { get; set; }
+        [Column] public string Title { get; set; }
+        [Column] public double Prestige { get; set; }
+        [Column] public string Description { get; set; }
+    }
+}

@@ -96,5 +96,49 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PointsDossierShowsTheMembersPointsRecordsOfTheYear()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Form screen = null;
+                try
+                {
+                    string day = Program.User.StartDate ?? "";
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        db.GetTable<clsViewClienteleClubDossierPrestige>().InsertAllOnSubmit(new[]
+                        {
+                            new clsViewClienteleClubDossierPrestige { CodeCustomer = 7344, NameCustomer = "نگار", Tarikh = day, Title = "خرید", Prestige = 30 },
+                            new clsViewClienteleClubDossierPrestige { CodeCustomer = 7344, NameCustomer = "نگار", Tarikh = day, Title = "معرفی دوست", Prestige = 12.5 },
+                        });
+                        db.SubmitChanges();
+                    }
+                    main.Show();
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "پرونده امتیاز مشتریان").PerformClick();
+                    screen = main.MdiChildren.OfType<MiriTro.Menu__ClienteleClub.Browse_ClienteleClubDossierPrestige>().Last();
+                    Application.DoEvents();
+                    var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
+                    var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubDossierPrestige)r.DataBoundItem).Where(r => r.CodeCustomer == 7344).ToList();
+                    Assert.Equal(new[] { "خرید", "معرفی دوست" }, rows.Select(r => r.Title).ToArray());
+                    Assert.Equal(42.5, rows.Sum(r => r.Prestige));
+                }
+                finally
+                {
+                    if (screen != null)
+                    {
+                        screen.Close();
+                        screen.Dispose();
+                    }
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        var table = db.GetTable<clsViewClienteleClubDossierPrestige>();
+                        table.DeleteAllOnSubmit(table.Where(r => r.CodeCustomer == 7344));
+                        db.SubmitChanges();
+                    }
+                }
+            }
+        }
     }
 }
