@@ -46,3 +46,17 @@ namespace DataBaseControlers
         [Column] public string Description { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A phone book customer as the club group's members screen lists it: the entry, its name, first mobile
+    /// number and the club group (code and name) it is in, 0 when none.</summary>
+    public partial class clsViewCustomerClub
+    {
+        public long TelID { get; set; }
+        public string CustomerName { get; set; }
+        public string Mobile { get; set; }
+        public int GroupID { get; set; }
+        public string GroupName { get; set; }
+    }
+}

@@ -140,5 +140,60 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ClubGroupMembersScreenPutsTheSelectedCustomerInTheGroupEntered()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Form screen = null;
+                long telId = 0;
+                try
+                {
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        db.clienteleclubgroups.InsertOnSubmit(new clienteleclubgroup { Code = 7345, GroupName = "طلایی 7345", TypeGroup = 1 });
+                        var customer = new tel { Name = "مینا 7345" };
+                        db.tels.InsertOnSubmit(customer);
+                        db.SubmitChanges();
+                        telId = customer.ID;
+                        db.telmobiles.InsertOnSubmit(new telmobile { TelID = telId, Mobile = "09120007345", Onvan = "همراه" });
+                        db.SubmitChanges();
+                    }
+                    main.Show();
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "اعضای گروه های باشگاه").PerformClick();
+                    screen = main.MdiChildren.OfType<MiriTro.Menu__ClienteleClub.frmAddEditClubCustomerToClubGroup>().Last();
+                    Application.DoEvents();
+                    var code = screen.Controls.Find("txtGroupID", true).First();
+                    code.Text = "7345";
+                    screen.GetType().GetMethod("txtGroupID_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { code, System.EventArgs.Empty });
+                    Assert.Equal("طلایی 7345", Label(screen, "LabGroupName"));
+                    var grid = screen.Controls.Find("amin8DataGridView1", true).OfType<DataGridView>().First();
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().First(r => ((clsViewCustomerClub)r.DataBoundItem).TelID == telId).Selected = true;
+                    screen.Controls.Find("BtnSave", true).OfType<Button>().First().PerformClick();
+                    var member = grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewCustomerClub)r.DataBoundItem).First(c => c.TelID == telId);
+                    Assert.Equal("طلایی 7345", member.GroupName);
+                    Assert.Equal("09120007345", member.Mobile);
+                    using (var db = new LinqDataBaseDataContext())
+                        Assert.Equal(7345, db.tels.Single(t => t.ID == telId).ClienteleClubGroupID);
+                }
+                finally
+                {
+                    if (screen != null)
+                    {
+                        screen.Close();
+                        screen.Dispose();
+                    }
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        db.telmobiles.DeleteAllOnSubmit(db.telmobiles.Where(m => m.TelID == telId));
+                        db.tels.DeleteAllOnSubmit(db.tels.Where(t => t.ID == telId));
+                        db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 7345));
+                        db.SubmitChanges();
+                    }
+                }
+            }
+        }
     }
 }
