@@ -2410,3 +2410,6 @@ GO
 -- eclub: the club members' points dossier (date, title, points and note of each record)
 CREATE TABLE [dbo].[ViewClienteleClubDossierPrestige] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCustomer] BIGINT NOT NULL DEFAULT 0, [NameCustomer] NVARCHAR(200) NULL, [Tarikh] NVARCHAR(10) NULL, [Title] NVARCHAR(200) NULL, [Prestige] FLOAT NOT NULL DEFAULT 0, [Description] NVARCHAR(400) NULL)
 GO
+-- eclub: the reward rules of the prestige patterns by occasion (day range and percentage of the price)
+CREATE TABLE [dbo].[ClienteleClubPrestigePatternDetail] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PatternID] INT NOT NULL DEFAULT 0, [PatternType] INT NOT NULL DEFAULT 0, [FromDay] INT NOT NULL DEFAULT 0, [ToDay] INT NOT NULL DEFAULT 0, [PercentPriceValue] FLOAT NOT NULL DEFAULT 0)
+GO

@@ -60,3 +60,19 @@ namespace DataBaseControlers
         public string GroupName { get; set; }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A reward rule of a prestige pattern for an occasion (birthday, a child's or the spouse's birthday,
+    /// marriage anniversary, gift): the day range it covers and the percentage of the price it gives.</summary>
+    [Table(Name = "dbo.ClienteleClubPrestigePatternDetail")]
+    public partial class ClienteleClubPrestigePatternDetail
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public int PatternID { get; set; }
+        [Column] public int PatternType { get; set; }
+        [Column] public int FromDay { get; set; }
+        [Column] public int ToDay { get; set; }
+        [Column] public double PercentPriceValue { get; set; }
+    }
+}

@@ -763,6 +763,11 @@ namespace Utilities
 
     public enum EnPatternTypeClienteleClubPrestigePattern
     {
+        BirthDate,
+        BairnBirthDate,
+        SpouseBirthDate,
+        MarriageDate,
+        Gift,
     }
 
     public enum EnPermissionTypes

@@ -195,5 +195,82 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PrestigeRewardRuleIsSavedForThePatternAndAWrongRangeRefused()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var messages = new System.Collections.Generic.List<string>();
+                using (var answer = new Timer { Interval = 50 })
+                using (var work = new Timer { Interval = 50 })
+                {
+                    try
+                    {
+                        using (var db = new LinqDataBaseDataContext())
+                        {
+                            db.clienteleclubprestigepattern.InsertOnSubmit(new clienteleclubprestigepattern { code = 7346, name = "الگوی 7346" });
+                            db.SubmitChanges();
+                        }
+                        answer.Tick += (s, e) =>
+                        {
+                            foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Visible && m.GetType().Name.Contains("MessageBox")).ToList())
+                            {
+                                messages.Add(string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)));
+                                m.Close();
+                            }
+                        };
+                        work.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<MiriTro.Menu__ClienteleClub.FrmAddEditClienteleClubPrestigeProcedureOthere>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null)
+                                return;
+                            work.Stop();
+                            try
+                            {
+                                dialog.txtOldCode.Text = "7346";
+                                ((RadioButton)dialog.Controls.Find("RBtnPatternTypeGift", true).First()).Checked = true;
+                                dialog.txtFrom.Text = "10";
+                                dialog.txtTo.Text = "1";
+                                dialog.Controls.Find("txtPorsant", true).First().Text = "5";
+                                var register = dialog.Controls.Find("btnRegister", true).OfType<Button>().First();
+                                register.PerformClick();
+                                dialog.txtFrom.Text = "1";
+                                dialog.txtTo.Text = "10";
+                                dialog.Controls.Find("txtPorsant", true).First().Text = "5";
+                                register.PerformClick();
+                                Assert.Equal("الگوی 7346", dialog.Controls.Find("labOldNamePattern", true).First().Text);
+                            }
+                            finally
+                            {
+                                dialog.Close();
+                            }
+                        };
+                        answer.Start();
+                        work.Start();
+                        main.Show();
+                        main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "قوانین پاداش الگوی امتیاز").PerformClick();
+                        Assert.Single(messages);
+                        using (var db = new LinqDataBaseDataContext())
+                        {
+                            var rule = db.GetTable<ClienteleClubPrestigePatternDetail>().Single(r => r.PatternID == 7346);
+                            Assert.Equal((int)Utilities.EnPatternTypeClienteleClubPrestigePattern.Gift, rule.PatternType);
+                            Assert.Equal(new[] { 1, 10 }, new[] { rule.FromDay, rule.ToDay });
+                            Assert.Equal(5, rule.PercentPriceValue);
+                        }
+                    }
+                    finally
+                    {
+                        using (var db = new LinqDataBaseDataContext())
+                        {
+                            var rules = db.GetTable<ClienteleClubPrestigePatternDetail>();
+                            rules.DeleteAllOnSubmit(rules.Where(r => r.PatternID == 7346));
+                            db.clienteleclubprestigepattern.DeleteAllOnSubmit(db.clienteleclubprestigepattern.Where(p => p.code == 7346));
+                            db.SubmitChanges();
+                        }
+                    }
+                }
+            }
+        }
     }
 }
