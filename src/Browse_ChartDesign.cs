@@ -5,6 +5,7 @@ namespace Elsanex
     using System;
     using System.ComponentModel;
     using System.Data;
+    using System.Linq;
     using System.Resources;
     using System.Windows.Forms;
     using UserControls;
@@ -41,22 +42,44 @@ namespace Elsanex
 
         public Browse_ChartDesign(user pCurrentUser, EnSetrr pESetrr)
         {
+            InitializeComponent();
+            CurrentUser = pCurrentUser;
+            ESetrr = pESetrr;
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
+            if (e.Button == bubbleButton1)
+                DoHome();
+            if (e.Button == bubbleButton2)
+                DoEnd();
+            if (e.Button == mbtnRename)
+                DoRename();
+            if (e.Button == mbtnShowChart)
+                DoShow();
         }
 
         private void Browse_ChartDesign_Load(object sender, EventArgs e)
         {
+            DefineKey();
         }
 
         private void Browse_ChartDesign_Shown(object sender, EventArgs e)
         {
+            SetGrid();
+            Fetch();
         }
 
         private void DefineKey()
         {
+            KeyPreview = true;
+            KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Escape) { e.Handled = true; DoExit(); }
+                else if (e.KeyCode == Keys.Home && e.Control) { e.Handled = true; DoHome(); }
+                else if (e.KeyCode == Keys.End && e.Control) { e.Handled = true; DoEnd(); }
+                else if (e.KeyCode == Keys.Delete) { e.Handled = true; DoDelete(); }
+            };
         }
 
         /// <summary>
@@ -65,14 +88,32 @@ namespace Elsanex
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void DoAdd()
         {
         }
 
+        /// <summary>The current design is deleted once the user agrees.</summary>
         private void DoDelete()
         {
+            DataRowView current = tblChkTemplateDataGridView.CurrentRow == null ? null : tblChkTemplateDataGridView.CurrentRow.DataBoundItem as DataRowView;
+            if (current == null)
+                return;
+            if (UCMessageBox.Show("طرح انتخاب شده حذف شود؟", Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            int id = Convert.ToInt32(current["TblChkTemplateId"]);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.tblchktemplates.DeleteAllOnSubmit(db.tblchktemplates.Where(t => t.TblChkTemplateId == id));
+                db.SubmitChanges();
+            }
+            Fetch();
         }
 
         private void DoDesign()
@@ -85,14 +126,19 @@ namespace Elsanex
 
         private void DoEnd()
         {
+            if (tblChkTemplateDataGridView.RowCount > 0)
+                tblChkTemplateDataGridView.CurrentCell = tblChkTemplateDataGridView.Rows[tblChkTemplateDataGridView.RowCount - 1].Cells[0];
         }
 
         private void DoExit()
         {
+            Close();
         }
 
         private void DoHome()
         {
+            if (tblChkTemplateDataGridView.RowCount > 0)
+                tblChkTemplateDataGridView.CurrentCell = tblChkTemplateDataGridView.Rows[0].Cells[0];
         }
 
         private void DoRename()
@@ -103,20 +149,30 @@ namespace Elsanex
         {
         }
 
+        /// <summary>The saved designs with their code, title and size.</summary>
         private void Fetch()
         {
-        }
-
-        private void InitializeComponent()
-        {
+            foreach (var column in new[] { "TblChkTemplateId", "Code", "Title" })
+                if (!dstAmin.tblChkTemplate.Columns.Contains(column))
+                    dstAmin.tblChkTemplate.Columns.Add(column, column == "Title" ? typeof(string) : typeof(int));
+            dstAmin.tblChkTemplateTableAdapter.Fill(dstAmin.tblChkTemplate);
+            tblChkTemplateDataGridView.DataSource = dstAmin.tblChkTemplate;
+            SetCount();
         }
 
         private void SetCount()
         {
+            ss1_tssl1.Text = dstAmin.tblChkTemplate.Rows.Count.ToString();
         }
 
         private void SetGrid()
         {
+            tblChkTemplateDataGridView.AutoGenerateColumns = false;
+            tblChkTemplateDataGridView.AllowUserToAddRows = false;
+            tblChkTemplateDataGridView.ReadOnly = true;
+            foreach (var column in new[] { new[] { "Code", "کد" }, new[] { "Title", "عنوان" }, new[] { "Width", "عرض" }, new[] { "High", "ارتفاع" } })
+                if (!tblChkTemplateDataGridView.Columns.Contains(column[0]))
+                    tblChkTemplateDataGridView.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1] });
         }
 
         private void SetGridSize()
@@ -125,10 +181,58 @@ namespace Elsanex
 
         private void tblChkTemplateDataGridView_DataSourceChanged(object sender, EventArgs e)
         {
+            SetCount();
         }
 
         private void tblChkTemplateDataGridView_SizeChanged(object sender, EventArgs e)
         {
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.dstAmin = new DstAmin();
+            this.ss1_tssl1 = new ToolStripStatusLabel { Name = "ss1_tssl1" };
+            this.toolStripStatusLabel1 = new ToolStripStatusLabel { Name = "toolStripStatusLabel1", Text = "تعداد" };
+            this.toolStripStatusLabel2 = new ToolStripStatusLabel { Name = "toolStripStatusLabel2" };
+            this.toolStripStatusLabel3 = new ToolStripStatusLabel { Name = "toolStripStatusLabel3" };
+            this.toolStripStatusLabel4 = new ToolStripStatusLabel { Name = "toolStripStatusLabel4" };
+            this.toolStripStatusLabel_search = new ToolStripStatusLabel { Name = "toolStripStatusLabel_search" };
+            this.stsEdit = new ToolStripStatusLabel { Name = "stsEdit" };
+            this.lblSearch = new UCLabel { Name = "lblSearch", Dock = DockStyle.Top };
+            this.tblChkTemplateDataGridView = new Amin8DataGridView { Name = "tblChkTemplateDataGridView", Dock = DockStyle.Fill };
+            this.amin8BubbleBar1 = new Amin8BubbleBar { Name = "amin8BubbleBar1", Dock = DockStyle.Top };
+            this.bubbleBarTab1 = new BubbleBarTab(this.components) { Name = "bubbleBarTab1" };
+            this.bubbleButton1 = new BubbleButton { Name = "bubbleButton1" };
+            this.bubbleButton2 = new BubbleButton { Name = "bubbleButton2" };
+            this.mbtnRename = new BubbleButton { Name = "mbtnRename" };
+            this.mbtnShowChart = new BubbleButton { Name = "mbtnShowChart" };
+            this.newAmin8GroupPanel1 = new NewUCGroupPanel { Name = "newAmin8GroupPanel1", Dock = DockStyle.Fill };
+            var status = new StatusStrip();
+            this.SuspendLayout();
+
+            this.bubbleBarTab1.Buttons.Add(this.bubbleButton1);
+            this.bubbleBarTab1.Buttons.Add(this.bubbleButton2);
+            this.bubbleBarTab1.Buttons.Add(this.mbtnRename);
+            this.bubbleBarTab1.Buttons.Add(this.mbtnShowChart);
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.amin8BubbleBar1.ButtonClick += new ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+            this.tblChkTemplateDataGridView.DataSourceChanged += new EventHandler(this.tblChkTemplateDataGridView_DataSourceChanged);
+            this.tblChkTemplateDataGridView.SizeChanged += new EventHandler(this.tblChkTemplateDataGridView_SizeChanged);
+            this.newAmin8GroupPanel1.Controls.Add(this.tblChkTemplateDataGridView);
+            status.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.ss1_tssl1, this.toolStripStatusLabel2, this.toolStripStatusLabel_search,
+                this.toolStripStatusLabel3, this.stsEdit, this.toolStripStatusLabel4 });
+
+            this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.lblSearch);
+            this.Controls.Add(this.amin8BubbleBar1);
+            this.Controls.Add(status);
+            this.Name = "Browse_ChartDesign";
+            this.Text = "طراحی نمودار";
+            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.Load += new EventHandler(this.Browse_ChartDesign_Load);
+            this.Shown += new EventHandler(this.Browse_ChartDesign_Shown);
+            this.ResumeLayout(false);
         }
 
         /// <summary>

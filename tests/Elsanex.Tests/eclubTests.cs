@@ -272,5 +272,58 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ChartDesignsListTheSavedDesignsAndDeleteOneOnConsent()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Form screen = null;
+                using (var answer = new Timer { Interval = 50 })
+                {
+                    try
+                    {
+                        using (var db = new LinqDataBaseDataContext())
+                        {
+                            db.tblchktemplates.InsertAllOnSubmit(new[] { new tblchktemplate { Code = 7348, Title = "نمودار فروش" }, new tblchktemplate { Code = 7348, Title = "نمودار خرید" } });
+                            db.SubmitChanges();
+                        }
+                        answer.Tick += (s, e) =>
+                        {
+                            foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Visible && m.GetType().Name.Contains("MessageBox")).ToList())
+                            {
+                                m.DialogResult = DialogResult.Yes;
+                                m.Close();
+                            }
+                        };
+                        answer.Start();
+                        main.Show();
+                        main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "طراحی نمودار").PerformClick();
+                        screen = main.MdiChildren.OfType<Browse_ChartDesign>().Last();
+                        Application.DoEvents();
+                        var grid = screen.Controls.Find("tblChkTemplateDataGridView", true).OfType<DataGridView>().First();
+                        System.Func<string[]> titles = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (System.Data.DataRowView)r.DataBoundItem)
+                            .Where(r => System.Convert.ToInt32(r["Code"]) == 7348).Select(r => (string)r["Title"]).ToArray();
+                        Assert.Equal(new[] { "نمودار فروش", "نمودار خرید" }, titles());
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)((System.Data.DataRowView)r.DataBoundItem)["Title"] == "نمودار خرید").Cells[0];
+                        screen.GetType().GetMethod("DoDelete", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, null);
+                        Assert.Equal(new[] { "نمودار فروش" }, titles());
+                    }
+                    finally
+                    {
+                        if (screen != null)
+                        {
+                            screen.Close();
+                            screen.Dispose();
+                        }
+                        using (var db = new LinqDataBaseDataContext())
+                        {
+                            db.tblchktemplates.DeleteAllOnSubmit(db.tblchktemplates.Where(t => t.Code == 7348));
+                            db.SubmitChanges();
+                        }
+                    }
+                }
+            }
+        }
     }
 }
