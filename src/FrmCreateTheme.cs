@@ -10,6 +10,32 @@ namespace Elsanex
     {
         public FrmCreateTheme()
         {
+            InitializeComponent();
+        }
+
+        /// <summary>A colour's button beside its caption on the tab page; a click picks the colour.</summary>
+        private UCButton AddColorButton(TabPage page, UCLabel label, string name)
+        {
+            if (page.Controls.Count == 0)
+                page.Controls.Add(new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true });
+            var button = new UCButton { Name = name, Width = 60 };
+            label.Name = "lab" + name.Substring(3);
+            label.Text = name.Substring(3);
+            label.Width = 200;
+            button.Click += new EventHandler(this.Color_Click);
+            page.Controls[0].Controls.Add(label);
+            page.Controls[0].Controls.Add(button);
+            return button;
+        }
+
+        /// <summary>The colour buttons of every tab page.</summary>
+        private System.Collections.Generic.IEnumerable<UCButton> ColorButtons()
+        {
+            foreach (TabPage page in tabControl1.TabPages)
+                foreach (Control panel in page.Controls)
+                    foreach (Control c in panel.Controls)
+                        if (c is UCButton)
+                            yield return (UCButton)c;
         }
 
         private void DefineKey()
@@ -18,6 +44,7 @@ namespace Elsanex
 
         private void DoEscape()
         {
+            Close();
         }
 
         /// <summary>
@@ -30,14 +57,31 @@ namespace Elsanex
 
         private void SetColor(UCButton sender, Color DefaultColor)
         {
+            sender.BackColor = DefaultColor;
         }
 
+        /// <summary>Writes each colour as a line "name=ARGB" into the theme file.</summary>
         private void CreateTheme(string FileName)
         {
+            var lines = new System.Collections.Generic.List<string>();
+            foreach (UCButton button in ColorButtons())
+                lines.Add(button.Name + "=" + button.BackColor.ToArgb());
+            System.IO.File.WriteAllLines(FileName, lines.ToArray());
         }
 
+        /// <summary>Reads the colours of a theme file back onto their buttons.</summary>
         private void LoadTheme(string FileName)
         {
+            var buttons = new System.Collections.Generic.Dictionary<string, UCButton>();
+            foreach (UCButton button in ColorButtons())
+                buttons[button.Name] = button;
+            foreach (string line in System.IO.File.ReadAllLines(FileName))
+            {
+                string[] parts = line.Split('=');
+                int argb;
+                if (parts.Length == 2 && buttons.ContainsKey(parts[0]) && int.TryParse(parts[1], out argb))
+                    SetColor(buttons[parts[0]], Color.FromArgb(argb));
+            }
         }
 
         private void SaveData()
@@ -62,6 +106,10 @@ namespace Elsanex
 
         private void Color_Click(object sender, EventArgs e)
         {
+            var button = (UCButton)sender;
+            colorDialog1.Color = button.BackColor;
+            if (colorDialog1.ShowDialog(this) == DialogResult.OK)
+                SetColor(button, colorDialog1.Color);
         }
 
         private void FrmCreateTheme_Load(object sender, EventArgs e)
@@ -70,18 +118,26 @@ namespace Elsanex
 
         private void btnOk_Click(object sender, EventArgs e)
         {
+            SaveData();
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            DoEscape();
         }
 
         private void btnSaveTheme_Click(object sender, EventArgs e)
         {
+            if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
+                CreateTheme(saveFileDialog1.FileName);
         }
 
         private void btnLoadTheme_Click(object sender, EventArgs e)
         {
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                LoadTheme(openFileDialog1.FileName);
         }
     }
 }

@@ -325,5 +325,43 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ThemeColoursAreSavedToAFileAndLoadedBack()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                Form screen = null;
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".thm");
+                try
+                {
+                    main.Show();
+                    main.mnuTools.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "ساخت پوسته").PerformClick();
+                    screen = main.MdiChildren.OfType<FrmCreateTheme>().Last();
+                    Application.DoEvents();
+                    var line = screen.Controls.Find("txtGridLineColor", true).First();
+                    var form = screen.Controls.Find("txtFormBackColor", true).First();
+                    line.BackColor = System.Drawing.Color.FromArgb(255, 73, 48, 7);
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    screen.GetType().GetMethod("CreateTheme", flags).Invoke(screen, new object[] { file });
+                    line.BackColor = System.Drawing.Color.White;
+                    form.BackColor = System.Drawing.Color.White;
+                    screen.GetType().GetMethod("LoadTheme", flags).Invoke(screen, new object[] { file });
+                    Assert.Equal(System.Drawing.Color.FromArgb(255, 73, 48, 7).ToArgb(), line.BackColor.ToArgb());
+                    Assert.NotEqual(System.Drawing.Color.White.ToArgb(), form.BackColor.ToArgb());
+                    Assert.Equal(109, System.IO.File.ReadAllLines(file).Length);
+                }
+                finally
+                {
+                    if (screen != null)
+                    {
+                        screen.Close();
+                        screen.Dispose();
+                    }
+                    if (System.IO.File.Exists(file))
+                        System.IO.File.Delete(file);
+                }
+            }
+        }
     }
 }
