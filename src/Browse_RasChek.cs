@@ -411,8 +411,9 @@ namespace Elsanex
                     }// end of while
 
                     rsmabna.Close();
-                    // Releases the COM wrapper now rather than at finalization.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(rsmabna);
+                    // Releases the COM wrapper now rather than at finalization (a recordset that is no COM object has none).
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(rsmabna))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(rsmabna);
                 }// end of if
                 // Totals are recalculated after the rows are added, including when the query
                 // returned nothing.

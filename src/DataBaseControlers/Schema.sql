@@ -2404,3 +2404,15 @@ GO
 -- warehouse: production beside material consumption (a plain table of the report view's columns)
 CREATE TABLE [dbo].[ViewTolidMasraf] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAnbar] INT NOT NULL DEFAULT 0, [ID_Level1] BIGINT NOT NULL DEFAULT 0, [ID_Level2] BIGINT NOT NULL DEFAULT 0, [ID_Level3] BIGINT NOT NULL DEFAULT 0, [NameLevel1] NVARCHAR(200) NULL, [NameLevel2] NVARCHAR(200) NULL, [NameLevel3] NVARCHAR(200) NULL, [Factor_Tolid] INT NOT NULL DEFAULT 0, [Kh_for_Tolid] INT NOT NULL DEFAULT 0, [Kh_for_Name_Tolid] NVARCHAR(200) NULL, [Date_Tolid] NVARCHAR(200) NULL, [CodeKala_Tolid] INT NOT NULL DEFAULT 0, [NameKala_Tolid] NVARCHAR(200) NULL, [TedadKala_Tolid] DECIMAL(18,3) NOT NULL DEFAULT 0, [Mozd] DECIMAL(18,3) NOT NULL DEFAULT 0, [Sarbar] DECIMAL(18,3) NOT NULL DEFAULT 0, [PriceVahed_Tolid] DECIMAL(18,3) NOT NULL DEFAULT 0, [PriceKol_Tolid] DECIMAL(18,3) NOT NULL DEFAULT 0, [Factor_Masraf] INT NOT NULL DEFAULT 0, [Kh_for_Masraf] INT NOT NULL DEFAULT 0, [Kh_for_Name_Masraf] NVARCHAR(200) NULL, [Date_Masraf] NVARCHAR(200) NULL, [PriceKol_Masraf] DECIMAL(18,3) NOT NULL DEFAULT 0)
 GO
+-- eclub: the club members' purchases by day, goods and club group (the purchase analysis report)
+CREATE TABLE [dbo].[ViewAnalysisBuyClienteleClub] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCustomer] DECIMAL(18,0) NOT NULL DEFAULT 0, [NameCustomer] NVARCHAR(200) NULL, [Code_cala] DECIMAL(18,0) NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [GroupID] INT NOT NULL DEFAULT 0, [GroupName] NVARCHAR(200) NULL, [Tarikh] NVARCHAR(10) NULL, [BuyCount] INT NOT NULL DEFAULT 0, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Price] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- eclub: a guild's name
+ALTER TABLE [dbo].[guild] ADD [Name] NVARCHAR(200) NULL
+GO
+-- eclub: the club members' points dossier (date, title, points and note of each record)
+CREATE TABLE [dbo].[ViewClienteleClubDossierPrestige] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCustomer] BIGINT NOT NULL DEFAULT 0, [NameCustomer] NVARCHAR(200) NULL, [Tarikh] NVARCHAR(10) NULL, [Title] NVARCHAR(200) NULL, [Prestige] FLOAT NOT NULL DEFAULT 0, [Description] NVARCHAR(400) NULL)
+GO
+-- eclub: the reward rules of the prestige patterns by occasion (day range and percentage of the price)
+CREATE TABLE [dbo].[ClienteleClubPrestigePatternDetail] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PatternID] INT NOT NULL DEFAULT 0, [PatternType] INT NOT NULL DEFAULT 0, [FromDay] INT NOT NULL DEFAULT 0, [ToDay] INT NOT NULL DEFAULT 0, [PercentPriceValue] FLOAT NOT NULL DEFAULT 0)
+GO

@@ -87,9 +87,6 @@ namespace Elsanex.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                // an error the screen shows (a test would otherwise wait on it) is closed
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
-                    box.Close();
                 var ask = Application.OpenForms.OfType<frmRasgiriChekDate>().FirstOrDefault(f => f.Visible);
                 if (ask == null)
                     return;
@@ -104,8 +101,6 @@ namespace Elsanex.Tests
                 var screen = main.MdiChildren.OfType<Browse_RasChek>().Last();
                 // the base date's receipts as the screen's SQL reads them (date_ch = 'yyyy/MM/dd')
                 Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNSHOWLISTCHEKD").PerformClick();
-                // the rows are read; the screen then releases the recordset as a COM object, which the stand-in's
-                // recordset is not, and shows that error (read and closed above)
                 var grid = Field<DataGridView>(screen, "dataGridView1");
                 Assert.Equal(new[] { "7701", "7702" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["Number_Chek"].Value != null).Select(r => System.Convert.ToString(r.Cells["Number_Chek"].Value)).ToArray());
             }
