@@ -56,18 +56,27 @@ namespace Elsanex
         #region DoSort
         private void DoSort()
         {
+            grdBayGani.SetSort();
         }
         #endregion
 
         #region DoDelete
         private void DoDelete()
         {
+            DataRow row = grdBayGani.GetCurrentDataRow();
+            if (row == null)
+                return;
+            if (EMessageBox.Show("آیا مایل به حذف این سطر می باشید؟ " + Convert.ToString(row["Code"]), EMessageBoxButtons.YesNo, EMessageBoxIcon.Question) == DialogResult.Yes)
+                row.Delete();
         }
         #endregion
 
         #region DoEdit
         private void DoEdit()
         {
+            // the rows are edited in the grid itself: the current cell opens for editing
+            if (grdBayGani.CurrentCell != null && !grdBayGani.CurrentCell.ReadOnly)
+                grdBayGani.BeginEdit(true);
         }
         #endregion
 
@@ -152,6 +161,7 @@ namespace Elsanex
                 // The current row is missing or not newly added, so the grid's table is taken as
                 // it stands.
                 DtTakhfifat = (DataTable)grdBayGani.DataSource;
+                KeepTiers();
                 this.Close();
             }
             else if (grdBayGani.GetCurrentDataRow()[0].ToString() == "" || grdBayGani.GetCurrentDataRow()[0].ToString() == "0")
@@ -163,6 +173,7 @@ namespace Elsanex
             else
             {
                 DtTakhfifat = (DataTable)grdBayGani.DataSource;
+                KeepTiers();
                 this.Close();
             }
         }
@@ -196,6 +207,43 @@ namespace Elsanex
         #region void SetGrid
         private void SetGrid()
         {
+            grdBayGani.AutoGenerateColumns = false;
+            foreach (DataGridViewColumn column in grdBayGani.Columns)
+                if (column.ValueType == typeof(decimal))
+                    column.DefaultCellStyle.Format = "N0";
+            // the amount is the total count times the unit price, not typed
+            grdBayGani.Columns["Mablagh"].ReadOnly = true;
+        }
+
+        /// <summary>The finished tiers go into the tiered prices (GheymatCapillary), one row a goods code: its counts,
+        /// unit, prices and price differences, dated today, the tier (from, to) as its description.</summary>
+        private void KeepTiers()
+        {
+            if (DtTakhfifat == null)
+                return;
+            string tier = "از " + ((myTextBox)grpTakhfifat.GetControlByName("Az")).Text + " تا " + ((myTextBox)grpTakhfifat.GetControlByName("Ta")).Text;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (DataRow row in DtTakhfifat.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted || row["Code"] == DBNull.Value)
+                        continue;
+                    int code = Convert.ToInt32(row["Code"]);
+                    GheymatCapillary price = db.GheymatCapillaries.SingleOrDefault(g => g.Code == code);
+                    if (price == null)
+                        db.GheymatCapillaries.InsertOnSubmit(price = new GheymatCapillary { Code = code });
+                    price.Tarikh = PersianDate.TodayString;
+                    price.Sharh = tier;
+                    price.TedadYek = row["TedadYek"].ToString().ToDecimal();
+                    price.Vahed = Convert.ToString(row["Vahed"]);
+                    price.GhymatYek = row["GhymatYek"].ToString().ToDecimal();
+                    price.TedadNotVaccume = row["TedadNotVaccume"].ToString().ToDecimal();
+                    price.TedadVaccume = row["TedadVaccume"].ToString().ToDecimal();
+                    price.GhymatTafNotVaccume = row["GhymatTafNotVaccume"].ToString().ToDecimal();
+                    price.GhymatTafVaccume = row["GhymatTafVaccume"].ToString().ToDecimal();
+                }
+                db.SubmitChanges();
+            }
         }
         #endregion
 

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Screens whose job bodies were filled last: tiered discounts (J52), the load/slaughter loss detail (J47)
+    /// and the tax system's invoices (J106), opened as the main window's menu opens them.</summary>
+    [Collection("Database")]
+    public class eleftTests
+    {
+        readonly DatabaseFixture database;
+
+        public eleftTests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem menu, string caption) where T : Form
+        {
+            main.Show();
+            menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>Runs the action on the first shown form that matches once the message loop that shows it runs.</summary>
+        static Timer WhenShown(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        static DevComponents.DotNetBar.BubbleButton Button(Form screen, string name)
+        {
+            return screen.Controls.OfType<Amin8BubbleBar>().Single().Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == name);
+        }
+
+        [Fact]
+        public void FinishedTiersAreKeptAsTheGoodsTieredPrices()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (52700, 'کنسرو')");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (52701, 'تن ماهی', 85000, 52700)");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_TakhfifatCapillary>(main, main.mnuBuySale, "تخفیف پلکانی");
+                foreach (var field in new[] { "Az=5", "Ta=20", "SumTedad=3", "GhymatYek=80000" })
+                    Find<TextBox>(screen, field.Split('=')[0]).Text = field.Split('=')[1];
+                using (WhenShown(f => f is Browse_CodeBaGheymatCapillary, f =>
+                {
+                    var prices = ((Browse_CodeBaGheymatCapillary)f).grdGhymat;
+                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 52701);
+                    prices.CurrentCell = picked.Cells["Code"];
+                    prices.ClearSelection();
+                    picked.Selected = true;
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(f, new object[] { new KeyEventArgs(Keys.Enter) });
+                }))
+                    Button(screen, "btnAdd").PerformClick();
+                // the vacuum-packed count is edited in the grid before the tier is finished
+                var table = (System.Data.DataTable)Find<DataGridView>(screen, "grdBayGani").DataSource;
+                table.Rows[0]["TedadVaccume"] = 7m;
+                Button(screen, "btnExit").PerformClick();
+                Assert.True(screen.IsDisposed);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var kept = db.GheymatCapillaries.Single(g => g.Code == 52701);
+                Assert.Equal(new object[] { 85000m, 7m, "از 5 تا 20", Utilities.PersianDate.TodayString },
+                    new object[] { kept.GhymatYek, kept.TedadVaccume, kept.Sharh, kept.Tarikh });
+            }
+        }
+    }
+}
