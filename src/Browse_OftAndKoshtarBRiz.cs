@@ -268,6 +268,9 @@ namespace Elsanex
                 this.la14, this.lab14, this.la15, this.lab15, this.la16, this.lab16, this.la17, this.lab17,
                 this.la18, this.lab18, this.la19, this.lab19, this.la20, this.lab20 });
             this.ucTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            // the summary: six captions with their totals a line
+            this.ucTableLayoutPanel1.ColumnCount = 12;
+            this.ucTableLayoutPanel1.Height = 130;
 
             this.dgvOftAndKoshtarBRiz1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvOftAndKoshtarBRiz1.OnListChanged += this.dgvOftAndKoshtarBRiz1_OnListChanged;
@@ -287,6 +290,9 @@ namespace Elsanex
             this.tabPage3.Controls.Add(this.dgvOftAndKoshtarBRiz3);
             this.tabPage3.Controls.Add(this.lab_search3);
 
+            this.tabPage1.Text = "خرید - خریدار";
+            this.tabPage2.Text = "خرید - فروشنده";
+            this.tabPage3.Text = "کشتار - افت انبارها";
             this.tc.Controls.Add(this.tabPage1);
             this.tc.Controls.Add(this.tabPage2);
             this.tc.Controls.Add(this.tabPage3);
@@ -524,6 +530,58 @@ namespace Elsanex
                  new Amin8BindingList<clsViewOftAndKoshtarBRiz2>(VOftAndKoshtarBRiz3.Generate_List_Of_Table(), dgvOftAndKoshtarBRiz3, bndOftAndKoshtarBRiz3, true, el);
             this.lstbndOftAndKoshtarBRiz3.AddingNew += delegate(object sender, AddingNewEventArgs e) { e.NewObject = new clsViewOftAndKoshtarBRiz2(); };
             bndOftAndKoshtarBRiz3.DataSource = lstbndOftAndKoshtarBRiz3;
+            this.SetSummary();
+        }
+
+        /// <summary>
+        /// The summary under the tabs: each caption (la*) with its total (lab*), from the tabs' rows (purchases at the
+        /// buyer's and the seller's scale with their discounts and costs, the slaughter's deliveries and loss per
+        /// warehouse), from the sales, warehouse entries and shortages passed in, and from the slaughter and discount rates.
+        /// </summary>
+        private void SetSummary()
+        {
+            List<clsViewOftAndKoshtarBRiz> kharid1 = lstbndOftAndKoshtarBRiz1.ToList(), kharid2 = lstbndOftAndKoshtarBRiz2.ToList();
+            List<clsViewOftAndKoshtarBRiz2> koshtar = lstbndOftAndKoshtarBRiz3.ToList();
+            Func<DataTable, Func<DataRow, double>, double> sum = (dt, value) => dt == null ? 0 : dt.Rows.Cast<DataRow>().Sum(value);
+            Func<DataRow, string, double> num = (r, c) => r.Table.Columns.Contains(c) && r[c] != DBNull.Value ? Convert.ToDouble(r[c]) : 0;
+            double wazn1 = kharid1.Sum(r => r.Wazn1), priceKol1 = kharid1.Sum(r => r.PriceKol1), takhfif1 = kharid1.Sum(r => r.PriceKol2);
+            double waznForoush = sum(dtSelectedForoush, r => num(r, "Wazn")), tahvil = koshtar.Sum(r => r.WaznTahvil), oft = koshtar.Sum(r => r.Oft);
+            var summary = new[]
+            {
+                Tuple.Create(la1, lab1, "تعداد خرید", kharid1.Sum(r => r.Tedad1)),
+                Tuple.Create(la2, lab2, "وزن خرید - خریدار", wazn1),
+                Tuple.Create(la3, lab3, "مبلغ خرید - خریدار", priceKol1),
+                Tuple.Create(la4, lab4, "وزن تخفیف", kharid1.Sum(r => r.Wazn2)),
+                Tuple.Create(la45, lab45, "مبلغ تخفیف", takhfif1),
+                Tuple.Create(la5, lab5, "خالص خرید", priceKol1 - takhfif1),
+                Tuple.Create(la6, lab6, "عوامل راننده", kharid1.Sum(r => r.AvamelRanandeh1)),
+                Tuple.Create(la7, lab7, "کرایه", kharid1.Sum(r => r.Kerayeh)),
+                Tuple.Create(la71, lab71, "انعام", kharid1.Sum(r => r.Anam)),
+                Tuple.Create(la72, lab72, "وزن خرید - فروشنده", kharid2.Sum(r => r.Wazn1)),
+                Tuple.Create(la73, lab73, "مبلغ خرید - فروشنده", kharid2.Sum(r => r.PriceKol1)),
+                Tuple.Create(la8, lab8, "اختلاف وزن خریدار و فروشنده", wazn1 - kharid2.Sum(r => r.Wazn1)),
+                Tuple.Create(la9, lab9, "وزن فروش", waznForoush),
+                Tuple.Create(la91, lab91, "مبلغ فروش", sum(dtSelectedForoush, r => num(r, "Wazn") * num(r, "Price"))),
+                Tuple.Create(la92, lab92, "افت خرید تا فروش", wazn1 - waznForoush),
+                Tuple.Create(la10, lab10, "وزن تحویل کشتار", tahvil),
+                Tuple.Create(la11, lab11, "وزن توزیع", koshtar.Sum(r => r.WaznTozie)),
+                Tuple.Create(la12, lab12, "وزن کسری", koshtar.Sum(r => r.WaznKasri)),
+                Tuple.Create(la121, lab121, "افت کشتار", oft),
+                Tuple.Create(la13, lab13, "درصد افت کشتار", tahvil == 0 ? 0 : Math.Round(oft * 100 / tahvil, 2)),
+                Tuple.Create(la14, lab14, "مبلغ فروش توزیع", koshtar.Sum(r => r.PriceForoush)),
+                Tuple.Create(la15, lab15, "وزن ورود به انبار", sum(dtSelectedVoroud, r => num(r, "Wazn"))),
+                Tuple.Create(la16, lab16, "وزن کسری انبار", sum(dtSelectedKasri, r => num(r, "Wazn"))),
+                Tuple.Create(la17, lab17, "نرخ کشتار", priceKoshtar),
+                Tuple.Create(la18, lab18, "مبلغ کشتار", Math.Round(priceKoshtar * tahvil, 0)),
+                Tuple.Create(la19, lab19, "نرخ تخفیف", priceTakhfif),
+                Tuple.Create(la20, lab20, "تا تاریخ", 0d),
+            };
+            foreach (var item in summary)
+            {
+                item.Item1.Text = item.Item3 + " :";
+                item.Item2.Text = item.Item4.ToString("#,0.###");
+            }
+            lab20.Text = date;
         }
 
         /// <summary>
@@ -563,6 +621,47 @@ namespace Elsanex
 
         private void DoPrint(bool Preview)
         {
+            Dictionary<string, object> reportParam;
+            NewAmin8DataGridView dgv = tc.SelectedIndex == 0 ? dgvOftAndKoshtarBRiz1 : tc.SelectedIndex == 1 ? dgvOftAndKoshtarBRiz2 : dgvOftAndKoshtarBRiz3;
+
+            try
+            {
+                ucPrintManager.SetParamType(PrintParamType.Dictionary);
+                reportParam = new Dictionary<string, object>();
+                ucPrintManager.SelectedColumnPrint = false;
+
+                // the selected tab's grid, under its tab's caption, up to the report's date
+                reportParam.Add("ViewTitle", tc.SelectedTab.Text);
+                reportParam.Add("TahayeKonande", AppSetting.TahayeKonande);
+                reportParam.Add("ShomareSerialBarname", AppSetting.ShomareSerialBarname);
+                reportParam.Add("TedadTakhfifHesab", AppSetting.TedadTakhfifHesab);
+                reportParam.Add("TedadTakhfifSatr", AppSetting.TedadTakhfifSatr);
+                reportParam.Add("MizanAccessValue", CUsers.user_Access);
+                reportParam.Add("user_Access", CUsers.user_Access);
+                reportParam.Add("user_Name", CUsers.user_Name);
+                reportParam.Add("user_Family", CUsers.user_Family);
+                reportParam.Add("ucPrintManager", ucPrintManager);
+                reportParam.Add("dgv", dgv);
+                reportParam.Add("Optional", 1);
+                reportParam.Add("txtTaTarikhVL", date);
+
+                clsPrint ReportPrint = new clsPrint(ESetrr, CUsers, this);
+                clsPrintIQ1 ReportPrintSetting = new clsPrintIQ1(ESetrr);
+                ReportPrintSetting.ShowDialog();
+
+                ucPrintManager.InsertPrintParams(ReportPrint.PrintViewer, reportParam);
+                ReportPrint.PrintViewer.Print();
+                if (Preview)
+                    ReportPrint.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Language.LoadFromXML();
+
+                FrmMessage frmMessage = new FrmMessage(ESetrr, ex.ToString(), Language.language_String("frmMessageTitle"),
+                    true, MessageBoxIcon.Error);
+                frmMessage.ShowDialog();
+            }
         }
 
         private void DoPrintWithPreview()

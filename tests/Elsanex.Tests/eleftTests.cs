@@ -94,5 +94,52 @@ namespace Elsanex.Tests
                     new object[] { kept.GhymatYek, kept.TedadVaccume, kept.Sharh, kept.Tarikh });
             }
         }
+
+        [Fact]
+        public void LossReportSummarisesThePurchasesAndTheSlaughterUnderItsNamedTabs()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.ViewOftAndKoshtar");
+                db.ExecuteCommand("INSERT INTO dbo.store (Code, Name, Type) VALUES ({0}, {1}, 0)", 4747, "انبار افت");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4747001m, "دامداری ب");
+                db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4747002m, "تخفیف افت");
+                db.ExecuteCommand("INSERT INTO dbo.cnfhesab (CodeHesab, HesabType) VALUES ({0}, 4)", 4747002m);
+                string line = "INSERT INTO dbo.ViewOftAndKoshtar (Kind, Date, Factor, Code_kf, CodeAnbar, Tedad, Wazn, Price, WaznTozie, WaznKasri) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9})";
+                db.ExecuteCommand(line, 1, start, 7, 4747001m, 0, 50d, 400d, 2000d, 0d, 0d);
+                db.ExecuteCommand(line, 1, start, 7, 4747002m, 0, 0d, 20d, 2000d, 0d, 0d);
+                db.ExecuteCommand(line, 2, start, 9, 4747001m, 0, 50d, 390d, 2000d, 0d, 0d);
+                db.ExecuteCommand(line, 3, start, 11, 4747001m, 0, 0d, 360d, 3000d, 0d, 0d);
+                db.ExecuteCommand(line, 4, start, 12, 0m, 4747, 0d, 300d, 2500d, 270d, 6d);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_OftAndKoshtarBRiz>(main, main.mnuBuySale, "گزارش افت و کشتار");
+                Func<string, string> text = name => ((Control)typeof(Browse_OftAndKoshtarBRiz)
+                    .GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen)).Text;
+                Assert.Equal(new[] { "خرید - خریدار", "خرید - فروشنده", "کشتار - افت انبارها" },
+                    new[] { "tabPage1", "tabPage2", "tabPage3" }.Select(text).ToArray());
+                // bought 400 kg for 800,000 with a discount of 40,000; the seller weighed 390, 360 were sold;
+                // 300 delivered to slaughter, 270 distributed, 6 short: a loss of 24, 8 percent
+                Assert.Equal(new[] { "400", "800,000", "40,000", "760,000", "10", "360", "40", "24", "8" },
+                    new[] { "lab2", "lab3", "lab45", "lab5", "lab8", "lab9", "lab92", "lab121", "lab13" }.Select(text).ToArray());
+                Assert.Equal("خالص خرید :", text("la5"));
+                Assert.Equal(Program.User.EndDate, text("lab20"));
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM dbo.ViewOftAndKoshtar");
+                    db.ExecuteCommand("DELETE FROM dbo.cnfhesab WHERE CodeHesab = {0}", 4747002m);
+                    db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN ({0}, {1})", 4747001m, 4747002m);
+                    db.ExecuteCommand("DELETE FROM dbo.store WHERE Code = {0}", 4747);
+                }
+            }
+        }
     }
 }
