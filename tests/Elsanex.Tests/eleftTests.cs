@@ -141,5 +141,53 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TaxSendingGetsThePickedPeriodsInvoices()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewFactorAmaliats.InsertAllOnSubmit(new[]
+                {
+                    new ViewFactorAmaliat { R_F = 10602, sh_F = "602", Date_Factor = "1402/03/20", Hs_C = 10600, Price_Factor = 500 },
+                    new ViewFactorAmaliat { R_F = 10601, sh_F = "601", Date_Factor = "1402/03/02", Hs_C = 10600, Price_Factor = 700 },
+                    new ViewFactorAmaliat { R_F = 10603, sh_F = "603", Date_Factor = "1402/04/05", Hs_C = 10600, Price_Factor = 900 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var choice = OpenFromMenu<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>(main, main.mnuModiriyati, "ارسال صورتحساب به سامانه مودیان");
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                // the third of Khordad to its end picked in the date picker
+                using (WhenShown(f => f is Menu__Modiriyati.F_TaxStuff.frmSelectDate, f =>
+                {
+                    Find<TextBox>(f, "txtAzTarikh").Text = "1402/03/01";
+                    Find<TextBox>(f, "txtTaTarikh").Text = "1402/03/31";
+                    Find<Button>(f, "btnOK").PerformClick();
+                }))
+                    typeof(Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax).GetMethod("btnChooseFactor_Click", flags).Invoke(choice, new object[] { choice, EventArgs.Empty });
+                Assert.Equal(new[] { 10601, 10602 }, choice.ListViewFactorAmaliat.Select(f => f.R_F).ToArray());
+                typeof(Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax).GetMethod("btnOK_Click", flags).Invoke(choice, new object[] { choice, EventArgs.Empty });
+                Application.DoEvents();
+
+                var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax>().Single();
+                var headers = (DataGridView)typeof(Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax).GetField("DGViewHeader", flags).GetValue(screen);
+                // the invoices not yet sent (state unknown) are shown
+                Func<string, RadioButton> radio = name => (RadioButton)typeof(Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax).GetField(name, flags).GetValue(screen);
+                radio("RBtn_Inty_1_inp_1").Checked = false;
+                radio("RBtn_Inty_1_inp_7").Checked = true;
+                typeof(Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax).GetMethod("fetch", flags).Invoke(screen, new object[] { true });
+                Assert.Equal(new[] { "10601", "10602" }, headers.Rows.Cast<DataGridViewRow>().Select(r => ((DataBaseControlers.Class.F_TaxStuff.ViewHeadreSendInvoiceToGovTax)r.DataBoundItem).ID).OrderBy(i => i).ToArray());
+                screen.Dispose();
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.ViewFactorAmaliat WHERE R_F IN ({0}, {1}, {2})", 10601, 10602, 10603);
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Utilities;
 using System.Windows.Forms;
 using DataBaseControlers;
@@ -392,6 +393,9 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 frm.OpenFromGetCreateTaxReport = true;
             }, delegate (frmSelectDate frm)
             {
+                // the picked period is the report's period too
+                AzTarikh = frm.AzTarikh;
+                TaTarikh = frm.TaTarikh;
                 if (GetFactor())
                 {
                     FormOK = true;
@@ -399,9 +403,25 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             });
         }
 
+        /// <summary>
+        /// The invoices of the period (from, to) as the sending screen takes them: each its own bill (its key), dated on its
+        /// invoice date, its number as its serial. The label tells how many were found; false when there is none.
+        /// </summary>
         private bool GetFactor()
         {
-            return false;
+            string az = AzTarikh, ta = TaTarikh;
+            using (var db = new LinqDataBaseDataContext())
+                ListViewFactorAmaliat = db.ViewFactorAmaliats
+                    .Where(f => f.Date_Factor.CompareTo(az) >= 0 && f.Date_Factor.CompareTo(ta) <= 0)
+                    .OrderBy(f => f.Date_Factor).ThenBy(f => f.R_F).ToList();
+            foreach (var factor in ListViewFactorAmaliat)
+            {
+                factor.TaxBillParentID = factor.R_F.ToString();
+                factor.OperationDate = factor.Date_Factor;
+                factor.FactorSerial = factor.sh_F;
+            }
+            LabFactor.Text = ListViewFactorAmaliat.Count + " فاکتور از " + az + " تا " + ta;
+            return ListViewFactorAmaliat.Count > 0;
         }
 
         /// <summary>A new subject drops the invoices chosen for the earlier one (they were chosen by its kind).</summary>
@@ -492,6 +512,9 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // EvaluateForm replaces the code and name with CodeHesabDisplayGoodDelivery and
             // NameHesabDisplayGoodDelivery, so callers read those values, not what was typed.
             EvaluateForm();
+            // by dates: the invoices of the dates typed
+            if (ListViewFactorAmaliat == null)
+                GetFactor();
             this.FormOK = true;
 
             UnMakeBusy();
