@@ -2401,3 +2401,7 @@ ALTER TABLE [dbo].[Mojoudi] ADD [Gotr] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[Mojoudi] ADD [Arzz] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO
+-- tax: what was sent to the tax system for each invoice header (fiscal year, sale/purchase, invoice, the bill's state, packet
+-- type, inquiry answer, subject and pattern, date and time sent, and the tax payer's kind, IDs and name)
+CREATE TABLE [dbo].[FactorHeaderGovTaxe] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SalMali] NVARCHAR(10) NULL, [kh_for] INT NOT NULL DEFAULT 0, [Factor] INT NOT NULL DEFAULT 0, [TaxBillStatus] NVARCHAR(100) NULL, [TaxBillPacketType] NVARCHAR(100) NULL, [TaxBillInquiryData] NVARCHAR(400) NULL, [strTaxBillSubject] NVARCHAR(100) NULL, [strTaxBillPattern] NVARCHAR(100) NULL, [DataSend] NVARCHAR(10) NULL, [TimeSend] NVARCHAR(10) NULL, [convertedTaxPayerKind] NVARCHAR(100) NULL, [shenasaySabt] NVARCHAR(50) NULL, [shenaseKhodro] NVARCHAR(50) NULL, [TaxpayerName] NVARCHAR(200) NULL)
+GO

@@ -189,5 +189,37 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM dbo.ViewFactorAmaliat WHERE R_F IN ({0}, {1}, {2})", 10601, 10602, 10603);
             }
         }
+
+        [Fact]
+        public void TaxSystemReportShowsTheYearsSendings()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string year = Program.User.year_id.ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.FactorHeaderGovTaxes.InsertAllOnSubmit(new[]
+                {
+                    new FactorHeaderGovTaxe { SalMali = year, kh_for = 1, Factor = 10611, TaxBillStatus = "موفق", DataSend = "1402/02/01", TimeSend = "10:00" },
+                    new FactorHeaderGovTaxe { SalMali = year, kh_for = 1, Factor = 10612, TaxBillStatus = "ناموفق", DataSend = "1402/02/03", TimeSend = "09:00" },
+                    new FactorHeaderGovTaxe { SalMali = "1", kh_for = 1, Factor = 10613, TaxBillStatus = "موفق", DataSend = "1402/02/04", TimeSend = "09:00" },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe>(main, main.mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان");
+                var grid = Find<DataGridView>(screen, "dataGridView1");
+                // the year's sendings, the latest first
+                Assert.Equal(new object[] { 10612, 10611 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Factor"].Value).ToArray());
+                Assert.Equal("ناموفق", grid.Rows[0].Cells["TaxBillStatus"].Value);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.FactorHeaderGovTaxe WHERE Factor IN ({0}, {1}, {2})", 10611, 10612, 10613);
+            }
+        }
     }
 }

@@ -51,13 +51,12 @@ namespace Elsanex.IxlaFen._Factor._Detial_.Form
 
         public DataBaseControlers.Class.F_TaxStuff.clsViewGovTaxReport ViewGovTaxReport { get; set; }
 
-        /// <summary>
-        /// ESetrr, CurrentUsers and SalMali are accepted but only InitializeComponent runs here, so
-        /// the SalMali field and the list fields stay unset until something else fills them.
-        /// </summary>
+        /// <summary>The sendings of the fiscal year SalMali; the list is fetched when the screen is shown.</summary>
         public Browse_ViewFactorHeaderGovTaxe(EnSetrr ESetrr, user CurrentUsers, string SalMali)
         {
             InitializeComponent();
+            this.Setr(CurrentUsers, ESetrr);
+            this.SalMali = SalMali;
         }
 
         private void Browse_ViewFactorHeaderGovTaxe_Load(object sender, EventArgs e)
@@ -66,10 +65,17 @@ namespace Elsanex.IxlaFen._Factor._Detial_.Form
 
         private void Browse_ViewFactorHeaderGovTaxe_Shown(object sender, EventArgs e)
         {
+            fetch(true);
         }
 
         private void Browse_ViewFactorHeaderGovTaxe_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Escape)
+                DoExit();
+            else if (e.KeyData == (Keys.Control | Keys.Up))
+                DoHome();
+            else if (e.KeyData == (Keys.Control | Keys.Down))
+                DoEnd();
         }
 
         private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -128,10 +134,25 @@ namespace Elsanex.IxlaFen._Factor._Detial_.Form
 
         private void fetch(bool IsLoad)
         {
+            ListTaxStuff = DataBaseControlers.Class.F_TaxStuff.clsViewGovTaxReport.GetList(SalMali);
+            AList = new Amin8BindingList<DataBaseControlers.Class.F_TaxStuff.clsViewGovTaxReport>(ListTaxStuff);
+            ds.DataSource = AList;
+            dataGridView1.DataSource = ds;
+            SetGrid();
+            lab_Search.Text = "(" + AList.Count + ")";
         }
 
         private void SetGrid()
         {
+            foreach (var column in new[] { new[] { "FactorHeaderGovTaxeID", "ردیف" }, new[] { "Factor", "شماره فاکتور" }, new[] { "TaxBillStatus", "وضعیت" },
+                new[] { "strTaxBillSubject", "موضوع صورتحساب" }, new[] { "strTaxBillPattern", "الگوی صورتحساب" }, new[] { "TaxBillPacketType", "نوع بسته" },
+                new[] { "DataSend", "تاریخ ارسال" }, new[] { "TimeSend", "زمان ارسال" }, new[] { "TaxBillInquiryData", "نتیجه استعلام" },
+                new[] { "TaxpayerName", "نام مودی" }, new[] { "convertedTaxPayerKind", "نوع مودی" }, new[] { "shenasaySabt", "شناسه ثبت" }, new[] { "shenaseKhodro", "شناسه خودرو" } })
+                if (dataGridView1.Columns.Contains(column[0]))
+                    dataGridView1.Columns[column[0]].HeaderText = column[1];
+            // sale or purchase is told by the subject
+            if (dataGridView1.Columns.Contains("kh_for"))
+                dataGridView1.Columns["kh_for"].Visible = false;
         }
 
         private void DoSort()
@@ -155,14 +176,17 @@ namespace Elsanex.IxlaFen._Factor._Detial_.Form
 
         private void DoExit()
         {
+            this.Close();
         }
 
         private void DoEnd()
         {
+            ds.MoveLast();
         }
 
         private void DoHome()
         {
+            ds.MoveFirst();
         }
 
         private void DoSelectRow()
@@ -217,6 +241,9 @@ namespace Elsanex.IxlaFen._Factor._Detial_.Form
             // dataGridView1
             // 
             this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridView1_CurrentCellDirtyStateChanged);
             // 
             // lab_Search
@@ -241,11 +268,16 @@ namespace Elsanex.IxlaFen._Factor._Detial_.Form
             // amin8GroupPanel1
             // 
             this.amin8GroupPanel1.Name = "amin8GroupPanel1";
+            this.amin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.amin8GroupPanel1.Controls.Add(this.dataGridView1);
             // 
             // panel1
             // 
             this.panel1.Name = "panel1";
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Height = 80;
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lab_Search.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Controls.Add(this.amin8BubbleBar1);
             this.panel1.Controls.Add(this.lab_Search);
             // 
