@@ -2401,3 +2401,11 @@ ALTER TABLE [dbo].[Mojoudi] ADD [Gotr] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[Mojoudi] ADD [Arzz] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO
+-- accounting: voucher annexes
+CREATE VIEW [dbo].[ViewListAsnad] AS
+SELECT r.[RecordID] AS [ID], h.[san_no], r.[radif] AS [Radif], h.[Date], r.[code] AS [code_hesab], r.[onvan] AS [Onvan], r.[sharh] AS [sharh2]
+FROM [dbo].[rooz] r
+INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
+GO
+CREATE TABLE [dbo].[roozannex] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [san_no] DECIMAL(18,0) NOT NULL, [Radif] DECIMAL(18,0) NOT NULL DEFAULT 1, [AnnexName] NVARCHAR(260) NULL, [Annex] VARBINARY(MAX) NULL)
+GO

@@ -297,7 +297,7 @@ namespace DataBaseControlers
     /// <summary>A row of the vouchers list: the voucher's number.</summary>
     public partial class ViewListAsnad
     {
-        public decimal san_no { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal san_no { get; set; }
     }
 }
 

@@ -6,6 +6,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Linq;
     using System.Data.SqlClient;
     using System.Windows.Forms;
     using UserControls;
@@ -67,7 +68,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
         {
             get
             {
-                return null;
+                return this.ChBoxOnlyAnnex.Checked ? true : (bool?) null;
             }
         }
 
@@ -126,22 +127,49 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
 
         private void btnAddAnnexFile_Click(object sender, EventArgs e)
         {
+            if (this.NADGViewListAsnad.CurrentRow == null || this.openFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            decimal san_no, Radif;
+            this.GetCurrentSan_no(out san_no, out Radif);
+            this.objDBRoozAnnex.Insert(san_no, Radif, System.IO.Path.GetFileName(this.openFileDialog1.FileName), System.IO.File.ReadAllBytes(this.openFileDialog1.FileName));
+            this.fetchRoozAnnex(san_no, Radif);
         }
 
         private void BtnDeleteAnnexFile_Click(object sender, EventArgs e)
         {
+            roozannex annex = this.dsAnnex.Current as roozannex;
+            if (annex == null)
+                return;
+            this.objDBRoozAnnex.Delete(annex.ID);
+            this.fetchRoozAnnex(annex.san_no, annex.Radif);
         }
 
         private void ChBoxOnlyAnnex_CheckedChanged(object sender, EventArgs e)
         {
+            this.fetch();
         }
 
         private void NADGViewListAsnad_CurrentCellChanged(object sender, EventArgs e)
         {
+            if (this.NADGViewListAsnad.CurrentRow == null)
+                return;
+            decimal san_no, Radif;
+            this.GetCurrentSan_no(out san_no, out Radif);
+            this.fetchRoozAnnex(san_no, Radif);
         }
 
+        /// <summary>The show button of an annex row writes the file to a folder of its own under the temporary
+        /// folder and opens it with the program the system names for it.</summary>
         private void DGViewRoozChek_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex != this.colShowAnnex.Index)
+                return;
+            roozannex annex = (roozannex) this.NADGViewAnnex.Rows[e.RowIndex].DataBoundItem;
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string file = System.IO.Path.Combine(folder, annex.AnnexName);
+            System.IO.File.WriteAllBytes(file, annex.Annex ?? new byte[0]);
+            System.Diagnostics.Process.Start(file);
         }
 
         public System.Linq.Expressions.Expression<Func<ViewListAsnad, bool>> filterMethodListAsnad(string propertyName, string filterString, FilterOperand filterOperand)
@@ -168,6 +196,9 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (this.components != null))
+                this.components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void DoSearch()
@@ -182,20 +213,43 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
         {
         }
 
+        /// <summary>The voucher rows whose number and date lie in the given ranges, of the given accounts when
+        /// some are given, only of vouchers with annexes when the check box says so.</summary>
         private void fetch()
         {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.GetTable<ViewListAsnad>().Where(p => p.san_no >= this.AzSanad && p.san_no <= this.TaSanad
+                    && p.Date.CompareTo(this.azTarikh) >= 0 && p.Date.CompareTo(this.taTarikh) <= 0);
+                if (this.ListTitleCode != null && this.ListTitleCode.Count > 0)
+                    rows = rows.Where(p => this.ListTitleCode.Contains((decimal?) p.code_hesab));
+                if (this.OnlyAnnex == true)
+                    rows = rows.Where(p => db.GetTable<roozannex>().Any(a => a.san_no == p.san_no));
+                this.AListViewListAsnad = rows.OrderBy(p => p.san_no).ThenBy(p => p.Radif).ToList().ToFennotro8BindingList();
+            }
+            this.ds.DataSource = this.AListViewListAsnad;
+            if (this.AListViewListAsnad.Count == 0)
+                this.fetchRoozAnnex(-1M, 1M);
         }
 
         private void fetchRoozAnnex(decimal san_no, decimal Radif)
         {
+            this.AListRoozAnnex = this.objDBRoozAnnex.Fetch(san_no, Radif).ToFennotro8BindingList();
+            this.dsAnnex.DataSource = this.AListRoozAnnex;
         }
 
+        /// <summary>Shows the date range in the pickers and lists its vouchers.</summary>
         private void date_list_asnad()
         {
+            this.CCDateT1.Text = this.azTarikh;
+            this.CCDateT2.Text = this.taTarikh;
+            this.objDBRoozAnnex = new clsDBRoozAnnex();
+            this.fetch();
         }
 
         private void DefineKey()
         {
+            base.Key1Exit = Keys.Escape;
         }
 
         protected override void DoSetHotkeyParams()
@@ -240,22 +294,31 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
 
         private void DoExit()
         {
+            base.Close();
         }
 
         private void DoEnd()
         {
+            if (this.NADGViewListAsnad.Rows.Count > 0)
+                this.NADGViewListAsnad.CurrentCell = this.NADGViewListAsnad.Rows[this.NADGViewListAsnad.Rows.Count - 1].Cells[0];
         }
 
         private void DoHome()
         {
+            if (this.NADGViewListAsnad.Rows.Count > 0)
+                this.NADGViewListAsnad.CurrentCell = this.NADGViewListAsnad.Rows[0].Cells[0];
         }
 
         private void SetGridListAsnad()
         {
+            this.NADGViewListAsnad.AllowUserToAddRows = false;
+            this.NADGViewListAsnad.ReadOnly = true;
         }
 
         private void SetGridRoozAnnex()
         {
+            this.NADGViewAnnex.AllowUserToAddRows = false;
+            this.NADGViewAnnex.ReadOnly = true;
         }
 
         private void InitializeComponent()

@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Voucher annexes, account conversion, cheque print templates and agents: opened from the main window's menu on a fresh database.</summary>
+    [Collection("Database")]
+    public class eaccTests
+    {
+        public eaccTests(DatabaseFixture database)
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem menu, string caption) where T : Form
+        {
+            main.Show();
+            menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        [Fact]
+        public void AnnexScreenListsTheVouchersAndTheAnnexFilesOfTheChosenOne()
+        {
+            string date = new PersianDate(PersianDate.Today.Year, 5, 1).ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var number in new[] { 66001m, 66002m })
+                {
+                    db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId]) VALUES (1, {0}, {1}, '', 1)", number, date);
+                    long code = db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = {0}", number).First();
+                    db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan]) VALUES ({0}, 1, 66101, {1}, 500, 0)", code, "صندوق");
+                }
+                db.ExecuteCommand("INSERT INTO [dbo].[roozannex] ([san_no], [Radif], [AnnexName], [Annex]) VALUES (66002, 1, {0}, {1})", "رسید.txt", new byte[] { 1, 2, 3 });
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<MiriTro.Menu3__Hesabdari.Annex.frmAddEditDeleteAnnex>(main, main.mnuHesabdari, "پیوست های اسناد");
+                var vouchers = Field<Fennotro8BindingList<ViewListAsnad>>(screen, "AListViewListAsnad");
+                Assert.Equal(new[] { 66001m, 66002m }, vouchers.Where(v => v.code_hesab == 66101).Select(v => v.san_no));
+                var grid = Field<NewFennotro8DataGridView>(screen, "NADGViewListAsnad");
+                grid.CurrentCell = grid.Rows[vouchers.IndexOf(vouchers.Single(v => v.san_no == 66002))].Cells[0];
+                Assert.Equal(new[] { "رسید.txt" }, Field<Fennotro8BindingList<roozannex>>(screen, "AListRoozAnnex").Select(a => a.AnnexName));
+                grid.CurrentCell = grid.Rows[vouchers.IndexOf(vouchers.Single(v => v.san_no == 66001))].Cells[0];
+                Assert.Empty(Field<Fennotro8BindingList<roozannex>>(screen, "AListRoozAnnex"));
+                Field<UserControls.MyCheckBox>(screen, "ChBoxOnlyAnnex").Checked = true;
+                Assert.Equal(new[] { 66002m }, Field<Fennotro8BindingList<ViewListAsnad>>(screen, "AListViewListAsnad").Where(v => v.code_hesab == 66101).Select(v => v.san_no));
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
+    }
+}
