@@ -95,6 +95,7 @@ namespace Elsanex
             {
                 // Find looks the row up by primary key. If no row matches, the fields keep
                 // whatever values they already hold.
+                new DstTableAdapter("TblTemplate", "Template_ID").SelectWhere_TemPlateID(dstFennotro.TblTemplate, m_TemPlateID);
                 DataRow drCurrSelected = dstFennotro.TblTemplate.Rows.Find(m_TemPlateID);
 
                 if(drCurrSelected != null)

@@ -64,5 +64,32 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ChequeTemplatesScreenListsTheSavedTemplates()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<TblTemplate>().InsertOnSubmit(new TblTemplate { BankName = "بانک آزمون 66 ب", Width = 660, Height = 290, Count = 3 });
+                db.GetTable<TblTemplate>().InsertOnSubmit(new TblTemplate { BankName = "بانک آزمون 66 الف", Width = 650, Height = 280, Multi = true });
+                db.SubmitChanges();
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<Browse_Vosol_Check>(main, main.mnuKhazanehDari, "الگوهای چاپ چک");
+                var grid = Field<Amin8DataGridView>(screen, "tblChkTemplateDataGridView");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells["BankName"].Value).StartsWith("بانک آزمون 66")).ToList();
+                Assert.Equal(new[] { "بانک آزمون 66 الف", "بانک آزمون 66 ب" }, rows.Select(r => (string)r.Cells["BankName"].Value));
+                Assert.Equal(new[] { 650, 660 }, rows.Select(r => (int)r.Cells["Width"].Value));
+                Assert.Equal(new[] { true, false }, rows.Select(r => (bool)r.Cells["Multi"].Value));
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
