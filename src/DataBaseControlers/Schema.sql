@@ -2409,3 +2409,6 @@ INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
 GO
 CREATE TABLE [dbo].[roozannex] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [san_no] DECIMAL(18,0) NOT NULL, [Radif] DECIMAL(18,0) NOT NULL DEFAULT 1, [AnnexName] NVARCHAR(260) NULL, [Annex] VARBINARY(MAX) NULL)
 GO
+-- accounting: agents (cost factors of invoices) and the accounts they post to
+CREATE TABLE [dbo].[avamel] ([Code] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(200) NULL, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO

@@ -91,5 +91,38 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void AgentsScreenListsTheAgentsAndHandsOnTheTickedOnes()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[avamel] ([Code], [Name], [Bed_Code], [Bes_Code]) VALUES (6601, {0}, 66201, 66301)", "باربری");
+                db.ExecuteCommand("INSERT INTO [dbo].[avamel] ([Code], [Name], [Bed_Code], [Bes_Code]) VALUES (6602, {0}, 66202, 66302)", "بیمه");
+            }
+            var main = new frmMainDefualt();
+            Browse_Avamel screen = null;
+            try
+            {
+                main.Show();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "عوامل").PerformClick();
+                Application.DoEvents();
+                screen = Application.OpenForms.OfType<Browse_Avamel>().Single();
+                var grid = Field<Amin8DataGridView>(screen, "grdAvamel");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => System.Convert.ToInt32(r.Cells["Code"].Value) / 100 == 66).ToList();
+                Assert.Equal(new[] { "باربری", "بیمه" }, rows.Select(r => (string)r.Cells["Name"].Value));
+                Assert.Equal(new[] { 66302m }, rows.Skip(1).Select(r => System.Convert.ToDecimal(r.Cells["Bes_Code"].Value)));
+                grid.CurrentCell = rows[1].Cells["Name"];
+                typeof(Browse_Avamel).GetMethod("grdAvamel_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(2, rows[1].Index) });
+                screen.Close();
+                Assert.Equal(new[] { "بیمه" }, screen.dtSelected.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]));
+            }
+            finally
+            {
+                if (screen != null)
+                    screen.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
