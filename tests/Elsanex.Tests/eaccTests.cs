@@ -54,6 +54,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "رسید.txt" }, Field<Fennotro8BindingList<roozannex>>(screen, "AListRoozAnnex").Select(a => a.AnnexName));
                 grid.CurrentCell = grid.Rows[vouchers.IndexOf(vouchers.Single(v => v.san_no == 66001))].Cells[0];
                 Assert.Empty(Field<Fennotro8BindingList<roozannex>>(screen, "AListRoozAnnex"));
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
                 Field<UserControls.MyCheckBox>(screen, "ChBoxOnlyAnnex").Checked = true;
                 Assert.Equal(new[] { 66002m }, Field<Fennotro8BindingList<ViewListAsnad>>(screen, "AListViewListAsnad").Where(v => v.code_hesab == 66101).Select(v => v.san_no));
             }
@@ -121,6 +122,37 @@ namespace Elsanex.Tests
             {
                 if (screen != null)
                     screen.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ConvertAccountShowsTheTypedAccountAndTheAccountsItStandsUnder()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (69, {0})", "دارایی آزمون");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (6966, {0}, 69)", "بانک ها");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (6966001, {0}, 6966)", "بانک ملت");
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<Menu__Hesabdari.Hesab.frmConvertHesab>(main, main.mnuHesabdari, "تبدیل حساب");
+                var leave = typeof(Menu__Hesabdari.Hesab.frmConvertHesab).GetMethod("txtCodeHesab_Leave", BindingFlags.Instance | BindingFlags.NonPublic);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").Text = "6966001";
+                leave.Invoke(screen, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("بانک ملت", screen.OnvanHesab);
+                Assert.Equal(new[] { "بانک ها", "دارایی آزمون" }, new[] { screen.OnvanMoin, screen.OnvanKol });
+                Assert.Equal(69m, screen.CodeKol);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").Text = "6966999";
+                leave.Invoke(screen, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal("", screen.OnvanHesab);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
                 main.Dispose();
             }
         }

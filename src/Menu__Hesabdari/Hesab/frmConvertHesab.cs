@@ -371,16 +371,49 @@ namespace Elsanex.Menu__Hesabdari.Hesab
         #region TextBox
         private void txtCodeHesab_Leave(object sender, EventArgs e)
         {
-            
+            if (this.txtCodeHesab.Text.Trim() != "")
+                GetCodeHesab(ChekMode.Find);
         }
         private void txtCodeHesab_KeyDown(object sender, KeyEventArgs e)
         {
-            
+            if (e.KeyCode == Keys.Enter)
+                GetCodeHesab(ChekMode.Find, true);
         }
 
+        /// <summary>
+        /// Finds the typed account and shows its title, and the codes and titles of the accounts it
+        /// stands under: its Moin and Kol for a detail account, its Kol for a subsidiary one.
+        /// </summary>
         private bool GetCodeHesab(ChekMode mode, bool showMessage = false)
         {
-          return true;
+            if (this.objDBHesab == null)
+                this.objDBHesab = DataBaseControlers.clsDBHesab.GetclsDBHesab();
+            decimal code;
+            var views = this.objDBHesab.GetListViewHesab();
+            // the box shows the code through its mask (99/99/999): its digits are the code
+            string digits = new string(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(this.txtCodeHesab.Text, char.IsDigit)));
+            this.ViewCodeHesab = decimal.TryParse(digits, out code) ? views.Find(v => v.Code_hesab == code) : null;
+            if (this.ViewCodeHesab == null)
+            {
+                this.OnvanHesab = "";
+                if (showMessage)
+                    new clsShowMessage(this, "حساب با این کد وجود ندارد.").show();
+                return false;
+            }
+            this.OnvanHesab = this.ViewCodeHesab.onvan;
+            var parent = views.Find(v => v.Code_hesab == this.ViewCodeHesab.Code_Hesab_kol);
+            if (parent != null && this.SelectHesab == EnTypeHesab.Tafzil)
+            {
+                this.txtCodeMoin.Text = parent.Code_hesab.ToString();
+                this.OnvanMoin = parent.onvan;
+                parent = views.Find(v => v.Code_hesab == parent.Code_Hesab_kol);
+            }
+            if (parent != null && this.SelectHesab != EnTypeHesab.Kol)
+            {
+                this.txtCodeKol.Text = parent.Code_hesab.ToString();
+                this.OnvanKol = parent.onvan;
+            }
+            return true;
         }
 
         private void txtCodeKol_Leave(object sender, EventArgs e)

@@ -227,6 +227,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
                     rows = rows.Where(p => db.GetTable<roozannex>().Any(a => a.san_no == p.san_no));
                 this.AListViewListAsnad = rows.OrderBy(p => p.san_no).ThenBy(p => p.Radif).ToList().ToFennotro8BindingList();
             }
+            this.ds.Position = 0; // the grid moves to the old position in the new list: the first row is in every list that has rows
             this.ds.DataSource = this.AListViewListAsnad;
             if (this.AListViewListAsnad.Count == 0)
                 this.fetchRoozAnnex(-1M, 1M);
@@ -235,6 +236,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
         private void fetchRoozAnnex(decimal san_no, decimal Radif)
         {
             this.AListRoozAnnex = this.objDBRoozAnnex.Fetch(san_no, Radif).ToFennotro8BindingList();
+            this.dsAnnex.Position = 0;
             this.dsAnnex.DataSource = this.AListRoozAnnex;
         }
 
