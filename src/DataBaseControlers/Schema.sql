@@ -2420,3 +2420,14 @@ GO
 -- type, inquiry answer, subject and pattern, date and time sent, and the tax payer's kind, IDs and name)
 CREATE TABLE [dbo].[FactorHeaderGovTaxe] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [SalMali] NVARCHAR(10) NULL, [kh_for] INT NOT NULL DEFAULT 0, [Factor] INT NOT NULL DEFAULT 0, [TaxBillStatus] NVARCHAR(100) NULL, [TaxBillPacketType] NVARCHAR(100) NULL, [TaxBillInquiryData] NVARCHAR(400) NULL, [strTaxBillSubject] NVARCHAR(100) NULL, [strTaxBillPattern] NVARCHAR(100) NULL, [DataSend] NVARCHAR(10) NULL, [TimeSend] NVARCHAR(10) NULL, [convertedTaxPayerKind] NVARCHAR(100) NULL, [shenasaySabt] NVARCHAR(50) NULL, [shenaseKhodro] NVARCHAR(50) NULL, [TaxpayerName] NVARCHAR(200) NULL)
 GO
+-- accounting: voucher annexes
+CREATE VIEW [dbo].[ViewListAsnad] AS
+SELECT r.[RecordID] AS [ID], h.[san_no], r.[radif] AS [Radif], h.[Date], r.[code] AS [code_hesab], r.[onvan] AS [Onvan], r.[sharh] AS [sharh2]
+FROM [dbo].[rooz] r
+INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
+GO
+CREATE TABLE [dbo].[roozannex] ([ID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [san_no] DECIMAL(18,0) NOT NULL, [Radif] DECIMAL(18,0) NOT NULL DEFAULT 1, [AnnexName] NVARCHAR(260) NULL, [Annex] VARBINARY(MAX) NULL)
+GO
+-- accounting: agents (cost factors of invoices) and the accounts they post to
+CREATE TABLE [dbo].[avamel] ([Code] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(200) NULL, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
