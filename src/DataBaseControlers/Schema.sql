@@ -2431,3 +2431,6 @@ GO
 -- accounting: agents (cost factors of invoices) and the accounts they post to
 CREATE TABLE [dbo].[avamel] ([Code] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(200) NULL, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
+-- accounting: the voucher rows with their floating-level entries, as the floating-level ledger card reads them
+CREATE TABLE [dbo].[viewKartLevelfloat] ([RecordID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [code] DECIMAL(18,0) NOT NULL DEFAULT 0, [san_no] DECIMAL(18,0) NOT NULL DEFAULT 0, [radif] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [sharh] NVARCHAR(1000) NULL, [bedeh] DECIMAL(18,0) NOT NULL DEFAULT 0, [bestan] DECIMAL(18,0) NOT NULL DEFAULT 0, [faktor] INT NOT NULL DEFAULT 0, [kh_for] NVARCHAR(10) NULL, [IDLevel1] BIGINT NOT NULL DEFAULT 0, [IDLevel2] BIGINT NOT NULL DEFAULT 0, [IDLevel3] BIGINT NOT NULL DEFAULT 0)
+GO

@@ -104,3 +104,28 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A voucher row with the floating-level entries it is posted to (dbo.viewKartLevelfloat), as the
+    /// floating-level ledger card reads it; mandeh and R_number are the card's running balance and row number.</summary>
+    [Table(Name = "dbo.viewKartLevelfloat")]
+    public partial class viewKartLevelfloat
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)] public long RecordID { get; set; }
+        [Column] public decimal code { get; set; }
+        [Column] public decimal san_no { get; set; }
+        [Column] public int radif { get; set; }
+        [Column] public string Date { get; set; }
+        [Column] public string sharh { get; set; }
+        [Column] public decimal bedeh { get; set; }
+        [Column] public decimal bestan { get; set; }
+        [Column] public int faktor { get; set; }
+        [Column] public string kh_for { get; set; }
+        [Column] public long IDLevel1 { get; set; }
+        [Column] public long IDLevel2 { get; set; }
+        [Column] public long IDLevel3 { get; set; }
+        public decimal mandeh { get; set; }
+        public int R_number { get; set; }
+    }
+}
