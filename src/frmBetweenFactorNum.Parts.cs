@@ -11,6 +11,12 @@ namespace Elsanex
             Text = m_title;
             foreach (string caption in new[] { "خروج", "انتها", "ابتدا", "چاپ", "مرتب سازی بر حسب تاریخ", "بازخوانی" })
                 bubbleBarTab1.Buttons.Add(new BubbleButton { Name = "btn" + bubbleBarTab1.Buttons.Count, Text = caption, TooltipText = caption });
+            // the resources give no layout: the bar on top, the list of invoices filling the rest
+            ClientSize = new System.Drawing.Size(640, 480);
+            amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            dgv.Dock = System.Windows.Forms.DockStyle.Fill;
+            myPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            myPanel1.BringToFront();
         }
     }
 }

@@ -230,9 +230,13 @@ namespace Elsanex
         {
             
         }
+        /// <summary>
+        /// The invoices of the type with numbers between the two, dated in the period: the same read as the print.
+        /// </summary>
         private void Fetch()
         {
-            
+            dgv.DataSource = current.tmpDB.GetFactorListByNo(m_FactorType, Utilities.Common.EnConvert(m_StarDate), Utilities.Common.EnConvert(m_endDate), m_startFact, m_endFact).ToList(FactorList.Name2TableName[m_FactorType]);
+            dgv.NativeStandardFormatColumns();
         }
         /// <summary>
         /// Panel properties, keys and grid formatting are applied before Fetch.

@@ -60,5 +60,35 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void BetweenFactorNumListsTheTypesInvoicesInTheNumberRangeAndPeriod()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (61901, 1, 0, {0}, 4300)", new System.DateTime(2026, 6, 1));
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (61902, 2, 0, {0}, 4400)", new System.DateTime(2026, 6, 1));
+                db.ExecuteCommand("INSERT INTO dbo.ViewReferFactor (SH_FAC, et_fac, kh_for, date_fac, MablagOmoomi) VALUES (61903, 1, 0, {0}, 4500)", new System.DateTime(2020, 6, 1));
+            }
+            frmBetweenFactorNum screen = null;
+            var main = new frmMainDefualt();
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "فاکتورهای بین دو شماره").PerformClick();
+                Application.DoEvents();
+                screen = Application.OpenForms.OfType<frmBetweenFactorNum>().Single();
+                var rows = Field<Amin8DataGridView>(screen, "dgv").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (DataContract.FactorInfo.FactorRecord)r.DataBoundItem).Where(f => f.Factcode >= 61901 && f.Factcode <= 61903).ToList();
+                Assert.Equal(new[] { 61901 }, rows.Select(f => f.Factcode));
+                Assert.Equal(4300, rows.Single().FactAmount);
+            }
+            finally
+            {
+                if (screen != null) { screen.Close(); screen.Dispose(); }
+                main.Close();
+                main.Dispose();
+            }
+        }
     }
 }
