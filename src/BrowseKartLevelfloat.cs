@@ -229,9 +229,11 @@ namespace Elsanex
         }
         private void DoSort()
         {
+            grdKartLevelfloat.SetSort();
         }
         private void DoSearch()
         {
+            grdKartLevelfloat.SetFilter();
         }
         private void DoSelectRow()
         {
