@@ -28,6 +28,20 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
             bool WithKala2, bool WithAnbar, bool WithLevel1, bool WithLevel2, bool WithLevel3)
 		{
 			InitializeComponent();
+			ESetrr = pESetrr;
+			CurrentUsers = pCurrentUsers;
+			this.TaTarikh = TaTarikh;
+			this.code_cala = code_cala;
+			this.codeKala2 = codeKala2;
+			this.CodeAnbar = CodeAnbar;
+			this.ListIDLevel1 = ListIDLevel1;
+			this.ListIDLevel2 = ListIDLevel2;
+			this.ListIDLevel3 = ListIDLevel3;
+			this.WithKala2 = WithKala2;
+			this.WithAnbar = WithAnbar;
+			this.WithLevel1 = WithLevel1;
+			this.WithLevel2 = WithLevel2;
+			this.WithLevel3 = WithLevel3;
 		}
 
 		#region Designer
@@ -179,7 +193,9 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 
 		private void Browse_KolVorodkhorojKala_Load(object sender, EventArgs e)
 		{
-
+			DefineKey();
+			SetGrid();
+			fetch(true);
 		}
 
 		private void Browse_KolVorodkhorojKala_Shown(object sender, EventArgs e)
@@ -457,6 +473,19 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 				GridSummaryCall = Utilities.EnGridSummaryCall.ToCall,
 				GridSummaryCalculate = Janus.Windows.GridEX.AggregateFunction.Sum
 			};
+			dataGridView1.AutoGenerateColumns = false;
+			dataGridView1.AllowUserToAddRows = false;
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__Kh_code);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__Kh_for);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__Factor);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__Tarikh);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__Zaman);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__CodeKala);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__NameKala);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__BarCode);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__NameKalaManufaction);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__Meghdar);
+			dataGridView1.ColumnProperties.Columns.Add(ColPro__PriceKol);
 		}
 
 		private Expression<Func<DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala, bool>> filterMethod(string propertyName, string filterString, Utilities.FilterOperand filterOperand)
@@ -466,14 +495,37 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 
 		private  void fetch(bool IsLoad)
 		{
+			// The movements up to the date limit, narrowed by each filter whose With* flag is on
+			// (and by the item when one is given).
+			AList = new Fennotro8BindingList<DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala>(
+				DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala.SelectAll(TaTarikh, code_cala,
+					WithKala2 ? codeKala2 : (int?)null, WithAnbar ? CodeAnbar : (int?)null,
+					WithLevel1 ? ListIDLevel1 : null, WithLevel2 ? ListIDLevel2 : null, WithLevel3 ? ListIDLevel3 : null));
+			ds.DataSource = AList;
+			dataGridView1.DataSource = ds;
+			dataGridView1_OnListChanged(Utilities.EnGridSummaryCall.AfterFetch);
 		}
 
 		private void dataGridView1_OnListChanged(Utilities.EnGridSummaryCall CallAs)
 		{
+			// Count and sums of quantity and total price: of all rows, and of the selected ones.
+			var rows = AList ?? new Fennotro8BindingList<DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala>();
+			labCount.Text = rows.Count.ToString();
+			labSumTedad.Text = string.Format("{0:n0}", rows.Sum(r => r.Meghdar));
+			labSumPriceKol.Text = string.Format("{0:n0}", rows.Sum(r => r.PriceKol));
+			var selected = dataGridView1.SelectedRows.Cast<DataGridViewRow>()
+				.Select(r => r.DataBoundItem as DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala).Where(r => r != null).ToList();
+			LabCountSelected.Text = selected.Count.ToString();
+			labSumTedadSelected.Text = string.Format("{0:n0}", selected.Sum(r => r.Meghdar));
+			labSumPriceKolSelected.Text = string.Format("{0:n0}", selected.Sum(r => r.PriceKol));
 		}
 
 		private void DefineKey()
-		{}
+		{
+			Key1Exit = Keys.Escape;
+			Key2Preview = Keys.Control | Keys.P;
+			Key3Print = Keys.Control | Keys.O;
+		}
 
 		protected override void DoSetHotkeyParams()
 		{}
