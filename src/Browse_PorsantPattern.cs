@@ -59,16 +59,35 @@ namespace Elsanex
         }
         private void DoExit()
         {
-
+            this.Close();
         }
 
         private void SetGrid()
         {
-            
+            ColID.ColumnHeader = "شناسه"; ColID.ColumnPropertyName = "ID"; ColID.ColumnWidth = 60; ColID.ColumnVisible = false;
+            ColProCode.ColumnHeader = "کد الگو"; ColProCode.ColumnPropertyName = "Code"; ColProCode.ColumnWidth = 80;
+            ColProName.ColumnHeader = "نام الگو"; ColProName.ColumnPropertyName = "Name"; ColProName.ColumnWidth = 200;
+            ColProTypePeriodPorsantName.ColumnHeader = "دوره پورسانت"; ColProTypePeriodPorsantName.ColumnPropertyName = "TypePeriodPorsantName"; ColProTypePeriodPorsantName.ColumnWidth = 120;
+            foreach (ClsColumnProperties c in new[] { ColID, ColProCode, ColProName, ColProTypePeriodPorsantName })
+            {
+                ColumnsByFormName[c.ColumnPropertyName] = c;
+                grdPorsantPattern.Columns.Add(new DataGridViewTextBoxColumn
+                {
+                    HeaderText = c.ColumnHeader,
+                    DataPropertyName = c.ColumnPropertyName,
+                    Name = c.ColumnPropertyName,
+                    Width = c.ColumnWidth,
+                    Visible = c.ColumnVisible
+                });
+            }
             Fetch();
         }
         private void Fetch()
         {
+            // The patterns by code; the count shows above the grid.
+            bndPorsantPattern.DataSource = null;
+            bndPorsantPattern.DataSource = db.GetTable<ViewPorsantPattern>().OrderBy(p => p.Code).ToList();
+            lblSearch.Text = "جستجوی پیشرفته - تعدادرکورد : " + bndPorsantPattern.Count;
         }
 
         public Expression<Func<ViewPorsantPattern, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
@@ -90,24 +109,39 @@ namespace Elsanex
 
         private void DoHome()
         {
-
+            if (grdPorsantPattern.RowCount >= 1)
+            {
+                grdPorsantPattern.ClearSelection();
+                grdPorsantPattern.Rows[0].Selected = true;
+                grdPorsantPattern.FirstDisplayedScrollingRowIndex = 0;
+            }
         }
         private void DoEnd()
         {
-
+            if (grdPorsantPattern.RowCount >= 1)
+            {
+                grdPorsantPattern.ClearSelection();
+                grdPorsantPattern.Rows[grdPorsantPattern.RowCount - 1].Selected = true;
+                grdPorsantPattern.FirstDisplayedScrollingRowIndex = grdPorsantPattern.RowCount - 1;
+            }
         }
 
         private void DoAdd()
         {
-
+            if (new clsOrdering().AddPorsantPattern(CurrentUser))
+                Fetch();
         }
         private void DoEdit()
         {
-           
+            var current = bndPorsantPattern.Current as ViewPorsantPattern;
+            if (current != null && new clsOrdering().EditPorsantPattern(CurrentUser, current.ID))
+                Fetch();
         }
         private void DoDelete()
         {
-
+            var current = bndPorsantPattern.Current as ViewPorsantPattern;
+            if (current != null && new clsOrdering().DeletePorsantPattern(CurrentUser, current.ID, current.Name))
+                Fetch();
         }
 
         private void DoSort()

@@ -2405,3 +2405,6 @@ GO
 -- maker, quantity, total price; the goods' second code, warehouse and group levels it is filtered on)
 CREATE TABLE [dbo].[ViewKolVorodkhorojKala] ([Kh_code] INT NOT NULL PRIMARY KEY, [Kh_for] INT NOT NULL DEFAULT 0, [Factor] INT NOT NULL DEFAULT 0, [Tarikh] NVARCHAR(10) NULL, [Zaman] NVARCHAR(8) NULL, [CodeKala] DECIMAL(18,0) NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [BarCode] NVARCHAR(50) NULL, [NameKalaManufaction] NVARCHAR(200) NULL, [Meghdar] DECIMAL(18,3) NOT NULL DEFAULT 0, [PriceKol] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeKala2] INT NOT NULL DEFAULT 0, [CodeAnbar] INT NOT NULL DEFAULT 0, [IDLevel1] BIGINT NOT NULL DEFAULT 0, [IDLevel2] BIGINT NOT NULL DEFAULT 0, [IDLevel3] BIGINT NOT NULL DEFAULT 0)
 GO
+-- esales: the commission patterns (code, name, period of the commission)
+CREATE TABLE [dbo].[ViewPorsantPattern] ([ID] INT NOT NULL PRIMARY KEY, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [TypePeriodPorsantName] NVARCHAR(100) NULL)
+GO

@@ -257,8 +257,14 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A commission pattern: its code, name and the period its commission is reckoned over.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.ViewPorsantPattern")]
     public partial class ViewPorsantPattern
     {
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Code { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Name { get; set; }
+        [System.Data.Linq.Mapping.Column] public string TypePeriodPorsantName { get; set; }
     }
 
     public partial class ViewReferFactorDataTable

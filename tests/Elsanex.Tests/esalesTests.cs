@@ -59,5 +59,37 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void CommissionPatternsListShowsThePatternsByCode()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<ViewPorsantPattern>().InsertAllOnSubmit(new[]
+                {
+                    new ViewPorsantPattern { ID = 73302, Code = 7332, Name = "الگوی دوم", TypePeriodPorsantName = "ماهانه" },
+                    new ViewPorsantPattern { ID = 73301, Code = 7331, Name = "الگوی اول", TypePeriodPorsantName = "فصلی" },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var list = OpenFromMenu<Browse_PorsantPattern>(main, main.mnuMarketer, "الگوهای پورسانت");
+                var grid = Field<NewAmin8DataGridView>(list, "grdPorsantPattern");
+                Assert.Equal(new[] { "الگوی اول", "الگوی دوم" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+                Assert.Equal("ماهانه", grid.Rows[1].Cells["TypePeriodPorsantName"].Value);
+                Assert.EndsWith(": 2", Field<UserControls.UCLabel>(list, "lblSearch").Text);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GetTable<ViewPorsantPattern>().DeleteAllOnSubmit(db.GetTable<ViewPorsantPattern>().Where(p => p.ID == 73301 || p.ID == 73302));
+                    db.SubmitChanges();
+                }
+            }
+        }
     }
 }
