@@ -2434,3 +2434,10 @@ GO
 -- accounting: the voucher rows with their floating-level entries, as the floating-level ledger card reads them
 CREATE TABLE [dbo].[viewKartLevelfloat] ([RecordID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [code] DECIMAL(18,0) NOT NULL DEFAULT 0, [san_no] DECIMAL(18,0) NOT NULL DEFAULT 0, [radif] INT NOT NULL DEFAULT 0, [Date] NVARCHAR(10) NULL, [sharh] NVARCHAR(1000) NULL, [bedeh] DECIMAL(18,0) NOT NULL DEFAULT 0, [bestan] DECIMAL(18,0) NOT NULL DEFAULT 0, [faktor] INT NOT NULL DEFAULT 0, [kh_for] NVARCHAR(10) NULL, [IDLevel1] BIGINT NOT NULL DEFAULT 0, [IDLevel2] BIGINT NOT NULL DEFAULT 0, [IDLevel3] BIGINT NOT NULL DEFAULT 0)
 GO
+-- esales: the goods movements of the in/out report (an invoice's row: invoice, account, date and time, goods, barcode,
+-- maker, quantity, total price; the goods' second code, warehouse and group levels it is filtered on)
+CREATE TABLE [dbo].[ViewKolVorodkhorojKala] ([Kh_code] INT NOT NULL PRIMARY KEY, [Kh_for] INT NOT NULL DEFAULT 0, [Factor] INT NOT NULL DEFAULT 0, [Tarikh] NVARCHAR(10) NULL, [Zaman] NVARCHAR(8) NULL, [CodeKala] DECIMAL(18,0) NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [BarCode] NVARCHAR(50) NULL, [NameKalaManufaction] NVARCHAR(200) NULL, [Meghdar] DECIMAL(18,3) NOT NULL DEFAULT 0, [PriceKol] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeKala2] INT NOT NULL DEFAULT 0, [CodeAnbar] INT NOT NULL DEFAULT 0, [IDLevel1] BIGINT NOT NULL DEFAULT 0, [IDLevel2] BIGINT NOT NULL DEFAULT 0, [IDLevel3] BIGINT NOT NULL DEFAULT 0)
+GO
+-- esales: the commission patterns (code, name, period of the commission)
+CREATE TABLE [dbo].[ViewPorsantPattern] ([ID] INT NOT NULL PRIMARY KEY, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [TypePeriodPorsantName] NVARCHAR(100) NULL)
+GO
