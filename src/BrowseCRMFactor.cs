@@ -34,6 +34,7 @@ namespace Elsanex
         {
             InitializeComponent();
             this.db = pdb ?? new LinqDataBaseDataContext();
+            bndFactor.CurrentChanged += (s, e) => VCRMFactor = bndFactor.Current as ViewFactorAmaliat;
         }
 
         void DefineKey()
@@ -80,13 +81,25 @@ namespace Elsanex
                 return;
 
             ResetColumn();
+            Amin8ModifyColumn(null, "sh_F", "شماره فاکتور", 100, false);
+            Amin8ModifyColumn(null, "Date_Factor", "تاریخ", 100, false);
+            Amin8ModifyColumn(null, "Hs_C", "کد حساب", 100, false);
+            Amin8ModifyColumn(null, "NameHesab", "نام حساب", 200, false);
+            Amin8ModifyColumn(null, "Price_Factor", "مبلغ فاکتور", 120, false);
 
             grdFactor.ApplySetting(Name);
         }
 
         void Fetch()
         {
-
+            string azTarikh = txtFromDate.Text.Trim(), taTarikh = txtToDate.Text.Trim();
+            var rows = db.ViewFactorAmaliats.AsQueryable();
+            if (azTarikh != "")
+                rows = rows.Where(f => string.Compare(f.Date_Factor, azTarikh) >= 0);
+            if (taTarikh != "")
+                rows = rows.Where(f => string.Compare(f.Date_Factor, taTarikh) <= 0);
+            bndFactor.DataSource = new Amin8BindingList<ViewFactorAmaliat>(rows.OrderBy(f => f.Date_Factor).ToList());
+            VCRMFactor = bndFactor.Current as ViewFactorAmaliat;
 
             SetGrid();
         }
@@ -209,6 +222,7 @@ namespace Elsanex
             gp.labTitle.Text = "فاکتور فروش";
             gp.labTitle.Font = new System.Drawing.Font(Amin8TextBox.defFontFamily, 10.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))));
             gp.Dock = System.Windows.Forms.DockStyle.Fill;
+            Fetch();
         }
 
         void DoSort()

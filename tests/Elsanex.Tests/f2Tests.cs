@@ -1,0 +1,52 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    [Collection("Database")]
+    public class f2Tests
+    {
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void CrmInvoicesShowThePickedPeriodsInvoices()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewFactorAmaliats.InsertAllOnSubmit(new[]
+                {
+                    new ViewFactorAmaliat { R_F = 12702, sh_F = "2702", Date_Factor = "1399/07/20", Hs_C = 12700, NameHesab = "مشتری", Price_Factor = 250 },
+                    new ViewFactorAmaliat { R_F = 12701, sh_F = "2701", Date_Factor = "1399/07/02", Hs_C = 12700, NameHesab = "مشتری", Price_Factor = 150 },
+                    new ViewFactorAmaliat { R_F = 12703, sh_F = "2703", Date_Factor = "1399/08/05", Hs_C = 12700, NameHesab = "مشتری", Price_Factor = 900 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "فاکتورهای مشتریان").PerformClick();
+                var screen = main.MdiChildren.OfType<BrowseCRMFactor>().Last();
+                Find<TextBox>(screen, "txtFromDate").Text = "1399/07/01";
+                Find<TextBox>(screen, "txtToDate").Text = "1399/07/31";
+                Find<Button>(screen, "btnShow").PerformClick();
+                var grid = Find<DataGridView>(screen, "grdFactor");
+                Assert.Equal(new[] { "2701", "2702" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["sh_F"].Value).ToArray());
+                Assert.Equal(400m, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Sum(r => (decimal)r.Cells["Price_Factor"].Value));
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.ViewFactorAmaliat WHERE R_F IN ({0}, {1}, {2})", 12701, 12702, 12703);
+            }
+        }
+    }
+}
