@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -55,6 +56,7 @@ namespace Elsanex
             // after full-screen sizing.
             Tools.FillFullScreen(this);
             this.SetGrid();
+            this.Fetch();
             this.DefineKey();
         }
 
@@ -97,6 +99,17 @@ namespace Elsanex
             // panel gives 597x397. It is set only once, so later panel resizes do not change it.
             this.dgv.MaximumSize = new Size(this.myPanel1.Width - 3, this.myPanel1.Height - 3);
 
+        }
+        private void Fetch()
+        {
+            // the report's number and name stay in hidden columns, as the buttons read them
+            this.dgv.AutoGenerateColumns = false;
+            foreach (string name in new[] { "mNumReport", "mCNameReport" })
+                if (!this.dgv.Columns.Contains(name))
+                    this.dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, Visible = false });
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
+                this.dgv.DataSource = db.GetTable<tblReportTitle>().OrderBy(r => r.NumReport)
+                    .Select(r => new { mNumReport = r.NumReport, mCNameReport = r.NameReport }).ToList();
         }
         private void DefineKey()
         {
@@ -152,6 +165,7 @@ namespace Elsanex
             {
                 frm.ShowInTaskbar = true;
                 frm.ShowDialog();
+                this.Fetch();
             }
         }
         private void DoEditReport()
@@ -165,6 +179,7 @@ namespace Elsanex
                     {
                         frm.ShowInTaskbar = true;
                         frm.ShowDialog();
+                        this.Fetch();
                     }
                 }
 
@@ -193,6 +208,7 @@ namespace Elsanex
                     {
                         frm.ShowInTaskbar = true;
                         frm.ShowDialog();
+                        this.Fetch();
                     }
                 }
             }
@@ -250,6 +266,9 @@ namespace Elsanex
             // cdgvNameReport
             //
             this.cdgvNameReport.Name = "cdgvNameReport";
+            this.cdgvNameReport.DataPropertyName = "mCNameReport";
+            this.cdgvNameReport.HeaderText = "نام گزارش";
+            this.cdgvNameReport.Width = 300;
             //
             // dgv
             //
@@ -259,6 +278,7 @@ namespace Elsanex
             // myPanel1
             //
             this.myPanel1.Name = "myPanel1";
+            this.myPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.myPanel1.Controls.Add(this.dgv);
             //
             // labMonth
@@ -290,10 +310,19 @@ namespace Elsanex
             // bubbleBarTab2
             //
             this.bubbleBarTab2.Name = "bubbleBarTab2";
+            this.bubbleBarTab2.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
+                new DevComponents.DotNetBar.BubbleButton { Name = "mbtnHome", Tag = 0, Tooltip = "ابتدا" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "mbtnEnd", Tag = 1, Tooltip = "انتها" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "mbtnCreate", Tag = 2, Tooltip = "ایجاد گزارش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "mbtnDelete", Tag = 3, Tooltip = "حذف گزارش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "mbtnEdit", Tag = 4, Tooltip = "ویرایش گزارش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "mbtnPrint", Tag = 5, Tooltip = "نمایش گزارش" },
+                new DevComponents.DotNetBar.BubbleButton { Name = "mbtnExit", Tag = 6, Tooltip = "خروج" } });
             //
             // amin8BubbleBar2
             //
             this.amin8BubbleBar2.Name = "amin8BubbleBar2";
+            this.amin8BubbleBar2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.amin8BubbleBar2.Tabs.Add(this.bubbleBarTab2);
             this.amin8BubbleBar2.ButtonClick += this.amin8BubbleBar2_ButtonClick;
             //

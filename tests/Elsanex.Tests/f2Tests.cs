@@ -48,5 +48,37 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM dbo.ViewFactorAmaliat WHERE R_F IN ({0}, {1}, {2})", 12701, 12702, 12703);
             }
         }
+
+        [Fact]
+        public void UserReportsListTheSavedReports()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<tblReportTitle>().InsertAllOnSubmit(new[]
+                {
+                    new tblReportTitle { NumReport = 2732, NameReport = "گزارش دوم" },
+                    new tblReportTitle { NumReport = 2731, NameReport = "گزارش اول" },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گزارش های کاربر").PerformClick();
+                var screen = main.MdiChildren.OfType<frmListColumnReport>().Last();
+                var grid = Find<DataGridView>(screen, "dgv");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && (int)r.Cells["mNumReport"].Value > 2730).ToList();
+                Assert.Equal(new[] { "گزارش اول", "گزارش دوم" }, rows.Select(r => (string)r.Cells["cdgvNameReport"].Value).ToArray());
+                Assert.Equal(2732, rows[1].Cells["mNumReport"].Value);
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.tblReportTitle WHERE NumReport IN ({0}, {1})", 2731, 2732);
+            }
+        }
     }
 }

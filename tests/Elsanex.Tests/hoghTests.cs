@@ -200,7 +200,7 @@ namespace Elsanex.Tests
                 main.Show();
                 var screen = Assert.IsType<frmListColumnReport>(Open(main.mnuHoghough, "گزارش های کاربر", main));
                 var grid = Grid(screen, "dgv");
-                Assert.Equal("cdgvNameReport", grid.Columns.Cast<DataGridViewColumn>().Single().Name);
+                Assert.Equal("cdgvNameReport", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible).Name);
                 Assert.Equal(FormBorderStyle.FixedSingle, screen.FormBorderStyle);
             }
             finally
