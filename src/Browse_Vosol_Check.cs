@@ -103,6 +103,10 @@ namespace Elsanex
 
         private void DoDesign()
         {
+            TblTemplate template = CurrentTemplate();
+            if (template == null)
+                return;
+            new FrmVosolTextBox(CurrentUser) { FormState = FormState.Edit, Template_ID = template.Template_ID, MdiParent = MdiParent }.Show();
         }
 
         private void DoDelete()

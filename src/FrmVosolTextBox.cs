@@ -71,15 +71,108 @@ namespace Elsanex
         #region InitializeComopnnent
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
         }
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.pnlAll = new System.Windows.Forms.Panel();
+            this.pnlLeft = new System.Windows.Forms.Panel();
+            this.pnlSurface = new System.Windows.Forms.Panel();
+            this.pnlButtons = new System.Windows.Forms.Panel();
+            this.lsttxtType = new UserControls.MyListBox();
+            this.label1 = new UserControls.UCLabel();
+            this.lbltextSize = new UserControls.UCLabel();
+            this.txtText = new Amin8TextBox();
+            this.BtnRegister = new UCButton();
+            this.btnPrintPreview = new UCButton();
+            this.btnPrintCheck = new UCButton();
+            this.amin8Button1 = new UCButton();
+            this.hrulerControl = new Lyquidity.UtilityLibrary.Controls.RulerControl();
+            this.vrulerControl = new Lyquidity.UtilityLibrary.Controls.RulerControl();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
+
+            this.label1.Text = "فیلدهای چک";
+            this.label1.Dock = DockStyle.Top;
+            this.lsttxtType.Name = "lsttxtType";
+            this.lsttxtType.Dock = DockStyle.Fill;
+            this.lsttxtType.MouseDoubleClick += new MouseEventHandler(this.lsttxtType_MouseDoubleClick);
+            this.lsttxtType.KeyDown += new KeyEventHandler(this.lsttxtType_KeyDown);
+            this.txtText.Name = "txtText";
+            this.txtText.Dock = DockStyle.Bottom;
+            this.txtText.KeyDown += new KeyEventHandler(this.txtText_KeyDown);
+            this.lbltextSize.Name = "lbltextSize";
+            this.lbltextSize.Dock = DockStyle.Bottom;
+            this.pnlLeft.Name = "pnlLeft";
+            this.pnlLeft.Dock = DockStyle.Left;
+            this.pnlLeft.Width = 180;
+            this.pnlLeft.Controls.Add(this.lsttxtType);
+            this.pnlLeft.Controls.Add(this.label1);
+            this.pnlLeft.Controls.Add(this.txtText);
+            this.pnlLeft.Controls.Add(this.lbltextSize);
+
+            this.hrulerControl.Dock = DockStyle.Top;
+            this.hrulerControl.Height = 20;
+            this.vrulerControl.Dock = DockStyle.Left;
+            this.vrulerControl.Width = 20;
+            this.pnlSurface.Name = "pnlSurface";
+            this.pnlSurface.BackColor = Color.White;
+            this.pnlSurface.BackgroundImageLayout = ImageLayout.Stretch;
+            this.pnlSurface.Location = new Point(30, 30);
+            this.pnlAll.Name = "pnlAll";
+            this.pnlAll.Dock = DockStyle.Fill;
+            this.pnlAll.AutoScroll = true;
+            this.pnlAll.Controls.Add(this.pnlSurface);
+            this.pnlAll.Controls.Add(this.vrulerControl);
+            this.pnlAll.Controls.Add(this.hrulerControl);
+
+            this.BtnRegister.Text = "ثبت";
+            this.BtnRegister.Click += new EventHandler(this.BtnRegister_Click);
+            this.btnPrintPreview.Text = "پیش نمایش";
+            this.btnPrintPreview.Click += new EventHandler(this.btnPrint_Click);
+            this.btnPrintCheck.Text = "چاپ چک";
+            this.btnPrintCheck.Click += new EventHandler(this.btnPrintCheck_Click);
+            this.amin8Button1.Text = "خروج";
+            this.amin8Button1.Click += new EventHandler(this.amin8Button1_Click);
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Dock = DockStyle.Bottom;
+            this.pnlButtons.Height = 40;
+            foreach (UCButton button in new[] { this.amin8Button1, this.btnPrintCheck, this.btnPrintPreview, this.BtnRegister })
+            {
+                button.Dock = DockStyle.Left;
+                button.Width = 100;
+                this.pnlButtons.Controls.Add(button);
+            }
+
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_New", Text = "جدید" });
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_Exit", Text = "پایان" });
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.amin8BubbleBar1.Dock = DockStyle.Top;
+            this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+
+            this.ClientSize = new Size(900, 550);
+            this.Controls.Add(this.pnlAll);
+            this.Controls.Add(this.pnlLeft);
+            this.Controls.Add(this.pnlButtons);
+            this.Controls.Add(this.amin8BubbleBar1);
+            this.Name = "FrmVosolTextBox";
+            this.Text = "طراحی چاپ چک";
+            this.RightToLeft = RightToLeft.Yes;
+            this.KeyPreview = true;
+            this.Load += new EventHandler(this.FrmVosolTextBox_Load);
+            this.KeyDown += new KeyEventHandler(this.FrmVosolTextBox_KeyDown);
         }
         #endregion InitializeComopnnent
 
         #region Constractor
         public FrmVosolTextBox(DataBaseControlers.user pCurrentUser)
         {
+            InitializeComponent();
+            CurrentUser = pCurrentUser;
+            m_FormState = FormState.List;
         }
         #endregion Constractor
 
@@ -97,6 +190,7 @@ namespace Elsanex
             }
             set
             {
+                m_FormState = value;
             }
         }
 
@@ -111,6 +205,7 @@ namespace Elsanex
             }
             set
             {
+                m_TemPlateID = value;
             }
         }
 
@@ -172,6 +267,7 @@ namespace Elsanex
 
         private void DoExit()
         {
+            Close();
         }
 
         private void DoSelectDown()
@@ -223,15 +319,34 @@ namespace Elsanex
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            return true;
+            if (keyData == Keys.Escape)
+            {
+                DoExit();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
+        /// <summary>The template's cheque (dbo.TblTemplate): its picture on the surface, at its size in millimetres.</summary>
         private void FrmVosolTextBox_Load(object sender, System.EventArgs e)
         {
+            TblTemplate template;
+            using (var db = new LinqDataBaseDataContext())
+                template = System.Linq.Queryable.FirstOrDefault(db.GetTable<TblTemplate>(), t => t.Template_ID == m_TemPlateID);
+            if (template == null)
+                return;
+            Text = "طراحی چاپ چک " + template.BankName;
+            pnlSurface.Size = new Size(template.Width * 96 * 10 / 254, template.Height * 96 * 10 / 254);
+            m_HasPicture = template.ImageFile != null && template.ImageFile.Length > 0;
+            if (m_HasPicture)
+                using (var ms = new System.IO.MemoryStream(template.ImageFile.ToArray()))
+                    pnlSurface.BackgroundImage = new Bitmap(Image.FromStream(ms));
         }
 
         private void FrmVosolTextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Escape)
+                DoExit();
         }
 
         private void txtText_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -296,6 +411,7 @@ namespace Elsanex
 
         private void amin8Button1_Click(object sender, EventArgs e)
         {
+            DoExit();
         }
 
         private void cmbTextAlign_SelectedIndexChanged(object sender, System.EventArgs e)

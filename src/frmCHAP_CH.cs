@@ -488,25 +488,77 @@ namespace Elsanex
 
         #region Methods
 
+        /// <summary>In Update state the template (dbo.TblTemplate) of Template_ID, else empty fields.</summary>
         private void LoadData()
         {
-
+            SetDefault();
+            if (m_FormState != FormState.Update)
+                return;
+            TblTemplate template;
+            using (var db = new LinqDataBaseDataContext())
+                template = System.Linq.Queryable.FirstOrDefault(db.GetTable<TblTemplate>(), t => t.Template_ID == m_TemPlateID);
+            if (template == null)
+                return;
+            txtBankName.Text = template.BankName;
+            txtWidth.Text = template.Width.ToString();
+            txtHeight.Text = template.Height.ToString();
+            if (template.ImageFile != null && template.ImageFile.Length > 0)
+                using (var ms = new System.IO.MemoryStream(template.ImageFile.ToArray()))
+                    picBoxCheck.Image = new Bitmap(Image.FromStream(ms));
         }
 
         private void SetDefault()
         {
-
+            txtBankName.Text = "";
+            txtWidth.Text = "0";
+            txtHeight.Text = "0";
+            picBoxCheck.Image = null;
+            imageName = null;
         }
 
-        
-
+        /// <summary>A bank name, a width and a height above zero, and a picture.</summary>
         private bool CheckData()
         {
+            int size;
+            if (string.IsNullOrEmpty(txtBankName.Text.Trim()))
+            {
+                DevComponents.DotNetBar.MessageBoxEx.Show("لطفا نام بانک را وارد کنید.", Text, MessageBoxButtons.OK);
+                txtBankName.Focus();
+                return false;
+            }
+            if (!int.TryParse(txtWidth.Text, out size) || size <= 0 || !int.TryParse(txtHeight.Text, out size) || size <= 0)
+            {
+                DevComponents.DotNetBar.MessageBoxEx.Show("عرض و ارتفاع چک را صحیح وارد کنید.", Text, MessageBoxButtons.OK);
+                return false;
+            }
+            if (picBoxCheck.Image == null)
+            {
+                DevComponents.DotNetBar.MessageBoxEx.Show("لطفا تصویر چک را مشخص کنید.", Text, MessageBoxButtons.OK);
+                return false;
+            }
             return true;
         }
 
+        /// <summary>Inserts the template, or in Update state writes over the one of Template_ID.</summary>
         private bool SaveData()
         {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<TblTemplate>();
+                TblTemplate template = m_FormState == FormState.Update ? System.Linq.Queryable.FirstOrDefault(table, t => t.Template_ID == m_TemPlateID) : null;
+                if (template == null)
+                    table.InsertOnSubmit(template = new TblTemplate());
+                template.BankName = txtBankName.Text.Trim();
+                template.Width = int.Parse(txtWidth.Text);
+                template.Height = int.Parse(txtHeight.Text);
+                using (var ms = new System.IO.MemoryStream())
+                {
+                    new Bitmap(picBoxCheck.Image).Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    template.ImageFile = new System.Data.Linq.Binary(ms.ToArray());
+                }
+                db.SubmitChanges();
+                m_TemPlateID = template.Template_ID;
+            }
             return true;
         }
 
@@ -526,12 +578,27 @@ namespace Elsanex
 
         private void btnRegister_Click(object sender, EventArgs e)
         {
-
+            if (!CheckData() || !SaveData())
+                return;
+            DialogResult = DialogResult.OK;
+            if (!Modal)
+                DoExit();
         }
 
         private void btnSelectImage_Click(object sender, EventArgs e)
         {
-
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
+            try
+            {
+                using (Image image = Image.FromFile(openFileDialog1.FileName))
+                    picBoxCheck.Image = new Bitmap(image, picBoxCheck.Size);
+                imageName = openFileDialog1.FileName;
+            }
+            catch
+            {
+                DevComponents.DotNetBar.MessageBoxEx.Show("متاسفانه فایل عکس انتخاب شده صحیح نمی باشد", Text, MessageBoxButtons.OK);
+            }
         }
 
         private void frmCHAP_CH_KeyDown(object sender, KeyEventArgs e)
@@ -559,7 +626,8 @@ namespace Elsanex
 
         private void amin8Button2_Click(object sender, EventArgs e)
         {
-
+            picBoxCheck.Image = null;
+            imageName = null;
         }
 
     }
