@@ -371,7 +371,7 @@ namespace Elsanex
             this.amin8Button1.ForeColor = System.Drawing.Color.Yellow;
             this.amin8Button1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.amin8Button1.ImageSize = 16;
-            this.amin8Button1.Location = new System.Drawing.Point(10, 167);
+            this.amin8Button1.Location = new System.Drawing.Point(131, 167);
             this.amin8Button1.Name = "amin8Button1";
             this.amin8Button1.PopUpState = false;
             this.amin8Button1.ShadowColor = System.Drawing.Color.Blue;
