@@ -37,6 +37,7 @@ namespace Elsanex
                 pColMaliatHoghoughRiz = new DataGridTextColumn() { Name = Databasetable.RelationMaliatHoghoughRiz + "Name", DataField = Databasetable.RelationMaliatHoghoughRiz + "Name", Width = 495, HasBorder = true, IsLock = true, HeaderTextAlignment = System.Drawing.ContentAlignment.MiddleRight, TextboxTextAlignment = HorizontalAlignment.Right, sortorder = 1, MaxInputChar = 250, ReadOnly = false };
             dgv.Columns.Add(pColEmpCode);
             dgv.Columns.Add(pColMaliatHoghoughRiz);
+            dgv.DataSource = new BindingSource { DataSource = RelationMaliatHoghoughRiz.GetTable() };
 
             dgv.DisplayColumnNamesInHeader = true;
 

@@ -2431,3 +2431,6 @@ GO
 -- accounting: agents (cost factors of invoices) and the accounts they post to
 CREATE TABLE [dbo].[avamel] ([Code] INT NOT NULL PRIMARY KEY, [Name] NVARCHAR(200) NULL, [Bed_Code] DECIMAL(18,0) NOT NULL DEFAULT 0, [Bes_Code] DECIMAL(18,0) NOT NULL DEFAULT 0)
 GO
+-- payroll and tax: the relations of the salary-tax parameters with payroll, by code
+CREATE TABLE [dbo].[RelationMaliatHoghoughRiz] ([Code] BIGINT NOT NULL PRIMARY KEY, [Name] NVARCHAR(250) NULL)
+GO

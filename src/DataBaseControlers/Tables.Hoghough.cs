@@ -336,3 +336,26 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A relation of the salary-tax parameters with payroll (table dbo.RelationMaliatHoghoughRiz): its code and name.</summary>
+    [Table(Name = "dbo.RelationMaliatHoghoughRiz")]
+    public partial class RelationMaliatHoghoughRiz
+    {
+        [Column(IsPrimaryKey = true)] public long Code { get; set; }
+        [Column] public string Name { get; set; }
+
+        /// <summary>The relations by code, in columns named as the list's columns (the table's name before each field).</summary>
+        public static System.Data.DataTable GetTable()
+        {
+            var table = new System.Data.DataTable(Databasetable.RelationMaliatHoghoughRiz);
+            table.Columns.Add(Databasetable.RelationMaliatHoghoughRiz + dt01.Code, typeof(long));
+            table.Columns.Add(Databasetable.RelationMaliatHoghoughRiz + "Name", typeof(string));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var r in db.GetTable<RelationMaliatHoghoughRiz>().OrderBy(r => r.Code).ToList())
+                    table.Rows.Add(r.Code, r.Name);
+            return table;
+        }
+    }
+}
