@@ -2434,3 +2434,6 @@ GO
 -- payroll and tax: the relations of the salary-tax parameters with payroll, by code
 CREATE TABLE [dbo].[RelationMaliatHoghoughRiz] ([Code] BIGINT NOT NULL PRIMARY KEY, [Name] NVARCHAR(250) NULL)
 GO
+-- accounting: the working faces (synehkar) of a mine, by code
+CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
+GO

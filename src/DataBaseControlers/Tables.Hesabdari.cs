@@ -309,3 +309,37 @@ namespace DataBaseControlers
         public System.Data.Linq.Table<clsViewMasrafTajmi> clsViewMasrafTajmi { get { return GetTable<clsViewMasrafTajmi>(); } }
     }
 }
+
+namespace DataBaseControlers
+{
+    /// <summary>A working face of a mine (table dbo.SynehKar): its record id, code and name.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.SynehKar")]
+    public partial class SynehKar
+    {
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public System.Guid RecordID { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Code { get; set; }
+        [System.Data.Linq.Mapping.Column] public string Name { get; set; }
+
+        /// <summary>The working faces by code (columns RecordID, Code, Name).</summary>
+        public static System.Data.DataTable GetTable()
+        {
+            var table = new System.Data.DataTable("SynehKar");
+            table.Columns.Add("RecordID", typeof(System.Guid));
+            table.Columns.Add("Code", typeof(int));
+            table.Columns.Add("Name", typeof(string));
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var s in db.GetTable<SynehKar>().OrderBy(s => s.Code).ToList())
+                    table.Rows.Add(s.RecordID, s.Code, s.Name);
+            return table;
+        }
+
+        public static void Delete(System.Guid recordID)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<SynehKar>().DeleteAllOnSubmit(db.GetTable<SynehKar>().Where(s => s.RecordID == recordID));
+                db.SubmitChanges();
+            }
+        }
+    }
+}

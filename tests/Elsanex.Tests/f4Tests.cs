@@ -48,5 +48,53 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void WorkingFacePickerListsTheFacesByCodeAndGivesTheChosenOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<SynehKar>().DeleteAllOnSubmit(db.GetTable<SynehKar>());
+                db.GetTable<SynehKar>().InsertAllOnSubmit(new[]
+                {
+                    new SynehKar { RecordID = System.Guid.NewGuid(), Code = 9418, Name = "سینه شمالی" },
+                    new SynehKar { RecordID = System.Guid.NewGuid(), Code = 9417, Name = "سینه جنوبی" },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            Browse_SelectSynehKar picker = null;
+            object[] codes = null;
+            var timer = new Timer { Interval = 20 };
+            try
+            {
+                main.Show();
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Browse_SelectSynehKar>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible)
+                        return;
+                    timer.Stop();
+                    picker = dialog;
+                    var grid = (DataGridView)dialog.Controls.Find("dataGridView1", true).Single();
+                    codes = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value).ToArray();
+                    grid.CurrentCell = grid.Rows[1].Cells["Code"];
+                    var bar = (Fennotro8BubbleBar)dialog.Controls.Find("fennotro8BubbleBar1", true).Single();
+                    bar.Buttons["btnEnter"].PerformClick();
+                };
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "انتخاب سینه کار").PerformClick();
+                Assert.Equal(new object[] { 9417, 9418 }, codes);
+                Assert.Equal(9418, picker.codeSynehKar);
+                Assert.Equal("سینه شمالی", picker.nameSynehKar);
+                Assert.Equal(DialogResult.OK, picker.DialogResult);
+            }
+            finally
+            {
+                timer.Dispose();
+                if (picker != null)
+                    picker.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
