@@ -364,6 +364,7 @@ namespace Elsanex
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            DoInsert();
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
@@ -382,6 +383,7 @@ namespace Elsanex
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            Close();
         }
 
         private void TreeLevelAfloat_KeyDown(object sender, KeyEventArgs e)
@@ -446,6 +448,27 @@ namespace Elsanex
         /// </summary>
         private void DoInsert(bool CehkExistSubLevel = true)
         {
+            if (FName.Length == 0)
+            {
+                MessageBox.Show("نام را وارد کنید", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtFName.Focus();
+                return;
+            }
+            long telID;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var t = new tel { Name = FName };
+                db.tels.InsertOnSubmit(t);
+                db.SubmitChanges();
+                foreach (var mobile in new[] { Mobile1, Mobile2 }.Where(m => m.Length > 0))
+                    db.telmobiles.InsertOnSubmit(new telmobile { TelID = t.ID, Mobile = mobile, Onvan = "همراه" });
+                db.SubmitChanges();
+                telID = t.ID;
+            }
+            // the new contact goes on into the groups it belongs to
+            using (var groups = new frmTelAddToGroup(EnSetrr.Add, CurrentUser, telID))
+                groups.ShowDialog();
+            FName = Mobile1 = Mobile2 = string.Empty;
         }
         private void DefineKey()
         {
@@ -454,6 +477,8 @@ namespace Elsanex
         #endregion
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
 
@@ -461,6 +486,100 @@ namespace Elsanex
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.amin8GroupPanel1 = new NewUCGroupPanel();
+            this.tableLayoutPanel1 = new UCTableLayoutPanel();
+            this.tableLayoutPanel2 = new UCTableLayoutPanel();
+            this.tableLayoutPanel3 = new UCTableLayoutPanel();
+            this.TreeLevelAfloat = new UCTreeView();
+            this.LblKey = new UCLabel();
+            this.labelX4 = new UCLabel();
+            this.myCheckBox1 = new MyCheckBox();
+            this.myCheckBox2 = new MyCheckBox();
+            this.txtCodeAfloat = new Amin8TextBox();
+            this.txtTAfloat = new Amin8TextBox();
+            this.txtLevel1 = new Amin8TextBox();
+            this.txtLevel2 = new Amin8TextBox();
+            this.txtLevel3 = new Amin8TextBox();
+            this.SuspendLayout();
+
+            // the contact's fields, a caption beside each box
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.ColumnCount = 4;
+            var fields = new[]
+            {
+                new { Label = this.amin8Label2 = new UCLabel(), Text = "نام", Box = this.txtFName = new Amin8TextBox { Name = "txtFName" } },
+                new { Label = this.amin8Label3 = new UCLabel(), Text = "نام لاتین", Box = this.txtEName = new Amin8TextBox { Name = "txtEName" } },
+                new { Label = this.amin8Label4 = new UCLabel(), Text = "کد ملی", Box = this.txtCodeMeli = new Amin8TextBox { Name = "txtCodeMeli" } },
+                new { Label = this.amin8Label1 = new UCLabel(), Text = "کد اقتصادی", Box = this.txtCodeAghtesadi = new Amin8TextBox { Name = "txtCodeAghtesadi" } },
+                new { Label = this.amin8Label8 = new UCLabel(), Text = "همراه ۱", Box = this.txtMobile1 = new Amin8TextBox { Name = "txtMobile1" } },
+                new { Label = this.amin8Label16 = new UCLabel(), Text = "همراه ۲", Box = this.txtMobile2 = new Amin8TextBox { Name = "txtMobile2" } },
+                new { Label = this.amin8Label7 = new UCLabel(), Text = "پیش شماره", Box = this.TxtCodeCity1 = new Amin8TextBox { Name = "TxtCodeCity1" } },
+                new { Label = this.amin8Label9 = new UCLabel(), Text = "تلفن", Box = this.TxtPhone1 = new Amin8TextBox { Name = "TxtPhone1" } },
+                new { Label = this.amin8Label15 = new UCLabel(), Text = "پیش شماره فکس", Box = this.TxtCodeFax = new Amin8TextBox { Name = "TxtCodeFax" } },
+                new { Label = this.amin8Label10 = new UCLabel(), Text = "فکس", Box = this.txtFax = new Amin8TextBox { Name = "txtFax" } },
+                new { Label = this.amin8Label11 = new UCLabel(), Text = "پست الکترونیک", Box = this.txtEmail = new Amin8TextBox { Name = "txtEmail" } },
+                new { Label = this.amin8Label12 = new UCLabel(), Text = "وب", Box = this.txtWeb = new Amin8TextBox { Name = "txtWeb" } },
+                new { Label = this.amin8Label5 = new UCLabel(), Text = "کد پستی", Box = this.txtCodePosti = new Amin8TextBox { Name = "txtCodePosti" } },
+                new { Label = this.amin8Label14 = new UCLabel(), Text = "اعتبار", Box = this.txtEtebar = new Amin8TextBox { Name = "txtEtebar" } },
+                new { Label = this.amin8Label6 = new UCLabel(), Text = "آدرس", Box = this.txtAddress = new Amin8TextBox { Name = "txtAddress" } },
+            };
+            foreach (var f in fields)
+            {
+                f.Label.Text = f.Text;
+                f.Box.Dock = System.Windows.Forms.DockStyle.Fill;
+                this.tableLayoutPanel1.Controls.Add(f.Label);
+                this.tableLayoutPanel1.Controls.Add(f.Box);
+            }
+            this.txtEName.Enter += new System.EventHandler(this.txtEName_Enter);
+            this.txtEName.Leave += new System.EventHandler(this.txtEName_Leave);
+            this.txtFName.Leave += new System.EventHandler(this.txtFName_Leave);
+            this.TxtPhone1.Leave += new System.EventHandler(this.TxtPhone1_Leave);
+            this.txtFax.Leave += new System.EventHandler(this.txtFax_Leave);
+            this.txtMobile1.Leave += new System.EventHandler(this.txtMobile1_Leave);
+            this.txtMobile2.Leave += new System.EventHandler(this.txtMobile2_Leave);
+            this.txtEmail.Enter += new System.EventHandler(this.txtEmail_Enter);
+            this.txtEmail.Leave += new System.EventHandler(this.txtEmail_Leave);
+            this.txtWeb.Enter += new System.EventHandler(this.txtWeb_Enter);
+            this.txtWeb.Leave += new System.EventHandler(this.txtWeb_Leave);
+
+            // the level the contact goes under
+            this.TreeLevelAfloat.Name = "TreeLevelAfloat";
+            this.TreeLevelAfloat.Dock = System.Windows.Forms.DockStyle.Right;
+            this.TreeLevelAfloat.Width = 200;
+            this.TreeLevelAfloat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TreeLevelAfloat_KeyDown);
+            this.TreeLevelAfloat.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TreeLevelAfloat_MouseDoubleClick);
+
+            // add, edit, save, delete and cancel
+            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tableLayoutPanel3.Height = 40;
+            this.tableLayoutPanel3.ColumnCount = 5;
+            this.tableLayoutPanel3.Controls.Add(this.btnAdd = new UCButton { Name = "btnAdd", Text = "ثبت" });
+            this.tableLayoutPanel3.Controls.Add(this.btnEslah = new UCButton { Name = "btnEslah", Text = "اصلاح" });
+            this.tableLayoutPanel3.Controls.Add(this.btnUpDate = new UCButton { Name = "btnUpDate", Text = "ذخیره" });
+            this.tableLayoutPanel3.Controls.Add(this.btnDelete = new UCButton { Name = "btnDelete", Text = "حذف" });
+            this.tableLayoutPanel3.Controls.Add(this.btnCancel = new UCButton { Name = "btnCancel", Text = "انصراف" });
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnEslah.Click += new System.EventHandler(this.btnEslah_Click);
+            this.btnUpDate.Click += new System.EventHandler(this.btnUpdate_Click);
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+
+            this.amin8GroupPanel1.Name = "amin8GroupPanel1";
+            this.amin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.amin8GroupPanel1.Controls.Add(this.tableLayoutPanel1);
+            this.amin8GroupPanel1.Controls.Add(this.TreeLevelAfloat);
+            this.amin8GroupPanel1.Controls.Add(this.tableLayoutPanel3);
+
+            this.Controls.Add(this.amin8GroupPanel1);
+            this.ClientSize = new System.Drawing.Size(760, 420);
+            this.Name = "frmAddAshkhas";
+            this.Text = "اشخاص دفترچه تلفن";
+            this.Load += new System.EventHandler(this.frmAddAshkhas_Load);
+            this.Shown += new System.EventHandler(this.frmAddAshkhas_Shown);
+            this.ResumeLayout(false);
         }
 
 

@@ -96,5 +96,42 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void PhoneBookEntrySavesTheContactWithItsMobilesAndOpensItsGroups()
+        {
+            var main = Program.Start("admin", "admin");
+            frmTelAddToGroup groups = null;
+            var timer = new Timer { Interval = 20 };
+            try
+            {
+                var screen = Open(main.mnuClub, "اشخاص دفترچه تلفن", main);
+                Assert.IsType<frmAddAshkhas>(screen);
+                screen.Controls.Find("txtFName", true).Single().Text = "مخاطب ۹۴۱۹";
+                screen.Controls.Find("txtMobile1", true).Single().Text = "09120009419";
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<frmTelAddToGroup>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible)
+                        return;
+                    timer.Stop();
+                    groups = dialog;
+                    dialog.Close();
+                };
+                timer.Start();
+                ((Button)screen.Controls.Find("btnAdd", true).Single()).PerformClick();
+                Assert.NotNull(groups);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var m = db.telmobiles.Single(x => x.Mobile == "09120009419");
+                    Assert.Equal("مخاطب 9419", db.tels.Single(x => x.ID == m.TelID).Name);
+                }
+                Assert.Equal("", screen.Controls.Find("txtFName", true).Single().Text);
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
