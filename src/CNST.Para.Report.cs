@@ -40,6 +40,7 @@ namespace Elsanex
             dgv.DataSource = new BindingSource { DataSource = RelationMaliatHoghoughRiz.GetTable() };
 
             dgv.DisplayColumnNamesInHeader = true;
+            DefineKey();
 
             // The grid stays editable only in Browse and Edit modes.
             if (_ESetrr != EnSetrr.Browse && _ESetrr != EnSetrr.Edit)
@@ -91,6 +92,14 @@ namespace Elsanex
 
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
+            switch (e.ButtonName)
+            {
+                case BubbleButton.BtnEnter: DoEnter(); break;
+                case BubbleButton.BtnDelete: DoDelete(); break;
+                case BubbleButton.BtnHome: DoHome(); break;
+                case BubbleButton.BtnEnd: DoEnd(); break;
+                case BubbleButton.BtnExit: DoExit(); break;
+            }
         }
 
         /// <summary>
