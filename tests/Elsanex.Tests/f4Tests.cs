@@ -106,6 +106,27 @@ namespace Elsanex.Tests
             {
                 var screen = Open(main.mnuClub, "اشخاص دفترچه تلفن", main);
                 Assert.IsType<frmAddAshkhas>(screen);
+                int contacts;
+                using (var db = new LinqDataBaseDataContext())
+                    contacts = db.tels.Count();
+                // with no name it tells so and saves nothing
+                string warning = null;
+                var refuse = new Timer { Interval = 20 };
+                refuse.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                    if (box == null)
+                        return;
+                    refuse.Stop();
+                    warning = box.Text;
+                    box.Close();
+                };
+                refuse.Start();
+                ((Button)screen.Controls.Find("btnAdd", true).Single()).PerformClick();
+                refuse.Dispose();
+                Assert.Equal(screen.Text, warning);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(contacts, db.tels.Count());
                 screen.Controls.Find("txtFName", true).Single().Text = "مخاطب ۹۴۱۹";
                 screen.Controls.Find("txtMobile1", true).Single().Text = "09120009419";
                 timer.Tick += (s, e) =>
