@@ -37,8 +37,10 @@ namespace Elsanex
                 pColMaliatHoghoughRiz = new DataGridTextColumn() { Name = Databasetable.RelationMaliatHoghoughRiz + "Name", DataField = Databasetable.RelationMaliatHoghoughRiz + "Name", Width = 495, HasBorder = true, IsLock = true, HeaderTextAlignment = System.Drawing.ContentAlignment.MiddleRight, TextboxTextAlignment = HorizontalAlignment.Right, sortorder = 1, MaxInputChar = 250, ReadOnly = false };
             dgv.Columns.Add(pColEmpCode);
             dgv.Columns.Add(pColMaliatHoghoughRiz);
+            dgv.DataSource = new BindingSource { DataSource = RelationMaliatHoghoughRiz.GetTable() };
 
             dgv.DisplayColumnNamesInHeader = true;
+            DefineKey();
 
             // The grid stays editable only in Browse and Edit modes.
             if (_ESetrr != EnSetrr.Browse && _ESetrr != EnSetrr.Edit)
@@ -90,6 +92,14 @@ namespace Elsanex
 
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
+            switch (e.ButtonName)
+            {
+                case BubbleButton.BtnEnter: DoEnter(); break;
+                case BubbleButton.BtnDelete: DoDelete(); break;
+                case BubbleButton.BtnHome: DoHome(); break;
+                case BubbleButton.BtnEnd: DoEnd(); break;
+                case BubbleButton.BtnExit: DoExit(); break;
+            }
         }
 
         /// <summary>

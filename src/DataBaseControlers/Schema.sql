@@ -2441,3 +2441,9 @@ GO
 -- esales: the commission patterns (code, name, period of the commission)
 CREATE TABLE [dbo].[ViewPorsantPattern] ([ID] INT NOT NULL PRIMARY KEY, [Code] INT NOT NULL DEFAULT 0, [Name] NVARCHAR(200) NULL, [TypePeriodPorsantName] NVARCHAR(100) NULL)
 GO
+-- payroll and tax: the relations of the salary-tax parameters with payroll, by code
+CREATE TABLE [dbo].[RelationMaliatHoghoughRiz] ([Code] BIGINT NOT NULL PRIMARY KEY, [Name] NVARCHAR(250) NULL)
+GO
+-- accounting: the working faces (synehkar) of a mine, by code
+CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
+GO
