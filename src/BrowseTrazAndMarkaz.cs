@@ -64,6 +64,13 @@ namespace Elsanex
         }
         private void SetGrid()
         {
+            // One column a field of the view, by the field's name, so that SetGridSize finds them; the account is
+            // the screen's own, so its column stays hidden.
+            foreach (string name in new[] { "code_hesab", "code_markaz", "name_markaz", "SumBedF", "SumBesF", "SumMandehBedF", "SumMandehBesF" })
+                dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, DefaultCellStyle = { Format = name.StartsWith("Sum") ? "n0" : "" } });
+            dataGridView1.Columns["code_hesab"].Visible = false;
+            // SizeChanged sizes the rows to the grid's height; they never get lower than their text.
+            dataGridView1.RowTemplate.MinimumHeight = 20;
         }
         private void SetGridSize()
         {
@@ -86,6 +93,14 @@ namespace Elsanex
         }
         private void DefineKey()
         {
+            AddKey(Keys.Enter, DoPoint);
+            AddKey(Keys.F2, DoPrintF2);
+            AddKey(Keys.Escape, DoExit);
+            AddKey(Keys.Home, DoHome);
+            AddKey(Keys.End, DoEnd);
+            AddKey(Keys.Insert, DoSelectAll);
+            AddKey(Keys.Delete, DoUnSelectAll);
+            AddKey(Keys.F, DoSearch);
         }
         private void Browse_list_chek_ba_Load(object sender, EventArgs e)
         {
@@ -123,13 +138,13 @@ namespace Elsanex
             if (!this.DesignMode)
             {
                 var con = new SqlConnection(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
-                con.Open();
+                // the view's rows come through the context's connection (Functions.TrazMarkaz.cs), so this one stays closed
 
                 SqlCommand cmd = new SqlCommand("SELECT * FROM VIEW_ShenavarNimeHesabMarkaz WHERE code_hesab=@hesab", con);
                 cmd.Parameters.AddWithValue("hesab", (int)codeHesab);
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 Dt_Mabdae = new DataTable();
-                da.Fill(Dt_Mabdae);
+                Dt_Mabdae = new DataBaseControlers.LinqDataBaseDataContext().Fill(cmd);
                 dv = Dt_Mabdae.DefaultView;
 
                 // Centres whose four totals are all zero are hidden. sum() reads the filtered

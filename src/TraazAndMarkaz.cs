@@ -42,9 +42,7 @@ namespace Elsanex
             {
                 cmd.Parameters.AddWithValue("hesab", codeHesab);
                 cmd.Parameters.AddWithValue("markaz", codeMarkaz);
-                var table = new DataTable();
-                new SqlDataAdapter(cmd).Fill(table);
-                dataGridView1.DataSource = table;
+                dataGridView1.DataSource = new LinqDataBaseDataContext().Fill(cmd);
             }
         }
     }

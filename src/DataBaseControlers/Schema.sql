@@ -2447,3 +2447,19 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- accounting: the cost centre of a voucher row (rooz.markaz, as the field lists of the voucher rows name it), the cost
+-- centres by code, and an account's debit, credit and balance totals per cost centre
+ALTER TABLE [dbo].[rooz] ADD [markaz] BIGINT NULL
+GO
+CREATE TABLE [dbo].[markaz] ([code_markaz] BIGINT NOT NULL PRIMARY KEY, [name_markaz] NVARCHAR(200) NULL)
+GO
+CREATE VIEW [dbo].[VIEW_ShenavarNimeHesabMarkaz] AS
+SELECT r.[code] AS [code_hesab], r.[markaz] AS [code_markaz], m.[name_markaz],
+    SUM(r.[bedeh]) AS [SumBedF], SUM(r.[bestan]) AS [SumBesF],
+    CASE WHEN SUM(r.[bedeh]) > SUM(r.[bestan]) THEN SUM(r.[bedeh]) - SUM(r.[bestan]) ELSE 0 END AS [SumMandehBedF],
+    CASE WHEN SUM(r.[bestan]) > SUM(r.[bedeh]) THEN SUM(r.[bestan]) - SUM(r.[bedeh]) ELSE 0 END AS [SumMandehBesF]
+FROM [dbo].[rooz] r
+LEFT JOIN [dbo].[markaz] m ON m.[code_markaz] = r.[markaz]
+WHERE r.[markaz] IS NOT NULL
+GROUP BY r.[code], r.[markaz], m.[name_markaz]
+GO
