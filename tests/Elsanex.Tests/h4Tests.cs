@@ -107,5 +107,47 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+            [Fact]
+        public void ConvertAccountGivesTheSubsidiaryAccountItsNewGeneralCodeWithItsVoucherRows()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (47, {0})", "دارایی h4");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (4701, {0}, 47)", "انبار h4");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (4701001, {0}, 4701)", "مواد h4");
+                AddVoucherRow(db, 74421, 4701, 650, 0, null);
+                AddVoucherRow(db, 74422, 4701001, 0, 150, null);
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                main.Show();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تبدیل حساب").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Hesabdari.Hesab.frmConvertHesab>().Single();
+                Field<RadioButton>(screen, "RBtnHesabMoin").Checked = true;
+                Field<RadioButton>(screen, "RBtnConvertToKol").Checked = true;
+                Field<TextBox>(screen, "txtCodeHesab").Text = "4701";
+                Field<TextBox>(screen, "txtCodeNewKol").Text = "48";
+                Field<Button>(screen, "BtnOK").PerformClick();
+                Assert.True(screen.IsDisposed || !screen.Visible);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var accounts = db.viewhesabs.Where(h => h.code >= 47 && h.code < 49 || h.code / 1000 == 4701 || h.code / 1000 == 48).ToList();
+                    Assert.Equal(new[] { 47m, 48m, 4701001m }, accounts.Select(h => h.code).OrderBy(c => c));
+                    Assert.Equal("انبار h4", accounts.Single(h => h.code == 48).onvan);
+                    Assert.Null(accounts.Single(h => h.code == 48).Code_Hesab_kol);
+                    Assert.Equal(48m, accounts.Single(h => h.code == 4701001).Code_Hesab_kol);
+                    Assert.Equal(new[] { 650m }, db.ExecuteQuery<decimal>("SELECT [bedeh] FROM [dbo].[rooz] WHERE [code] = 48"));
+                    Assert.Empty(db.ExecuteQuery<decimal>("SELECT [bedeh] FROM [dbo].[rooz] WHERE [code] = 4701"));
+                }
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }

@@ -470,7 +470,7 @@ namespace Elsanex.Menu__Hesabdari.Hesab
         }
 
         /// <summary>
-        /// OK, edit and exit all close the form the same way. No DialogResult is set here.
+        /// Edit and exit close the form; OK closes it once the account is converted. No DialogResult is set here.
         /// </summary>
         private void DoExit()
         {
@@ -482,8 +482,23 @@ namespace Elsanex.Menu__Hesabdari.Hesab
             
         }
 
+        /// <summary>
+        /// Converts the typed account to the chosen level under the new code of that level's box (new general,
+        /// new subsidiary or detail code), keeping its title; a code not found or a new code that is empty or
+        /// taken is refused and the form stays open.
+        /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
+            if (!GetCodeHesab(ChekMode.Find, true))
+                return;
+            var box = this.ConvertType == EnTypeHesab.Kol ? this.txtCodeNewKol : this.ConvertType == EnTypeHesab.Moin ? this.txtCodeNewMoin : this.txtCodeTafzil;
+            long newCode;
+            if (!long.TryParse(new string(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(box.Text, char.IsDigit))), out newCode)
+                || !new clsHesab().ConvertHesab((long)this.ViewCodeHesab.Code_hesab, newCode, this.OnvanHesab))
+            {
+                new clsShowMessage(this, "کد جدید خالی است یا حسابی با این کد وجود دارد.").show();
+                return;
+            }
             DoExit();
         }
 
