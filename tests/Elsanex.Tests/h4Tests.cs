@@ -149,5 +149,23 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+    
+        [Fact]
+        public void ConvertingAnAccountOntoATakenCodeOrFromAMissingOneChangesNothing()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (46, {0})", "بدهی h4");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (4601, {0}, 46)", "وام h4");
+                AddVoucherRow(db, 74431, 4601, 0, 120, null);
+            }
+            Assert.False(new clsHesab().ConvertHesab(4601, 46, "وام h4"));
+            Assert.False(new clsHesab().ConvertHesab(4699, 45, "نیست"));
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.Equal(new[] { 46m, 4601m }, db.viewhesabs.Where(h => h.code == 45 || h.code == 46 || h.code / 100 == 46).Select(h => h.code).OrderBy(c => c).ToList());
+                Assert.Equal(new[] { 120m }, db.ExecuteQuery<decimal>("SELECT [bestan] FROM [dbo].[rooz] WHERE [code] = 4601"));
+            }
+        }
     }
 }
