@@ -101,6 +101,9 @@ namespace Elsanex
             this.lsttxtType.Dock = DockStyle.Fill;
             this.lsttxtType.MouseDoubleClick += new MouseEventHandler(this.lsttxtType_MouseDoubleClick);
             this.lsttxtType.KeyDown += new KeyEventHandler(this.lsttxtType_KeyDown);
+            this.lsttxtType.MouseDown += new MouseEventHandler(this.lsttxtType_MouseDown);
+            this.lsttxtType.MouseMove += new MouseEventHandler(this.lsttxtType_MouseMove);
+            this.lsttxtType.MouseUp += new MouseEventHandler(this.lsttxtType_MouseUp);
             this.txtText.Name = "txtText";
             this.txtText.Dock = DockStyle.Bottom;
             this.txtText.KeyDown += new KeyEventHandler(this.txtText_KeyDown);
@@ -122,6 +125,9 @@ namespace Elsanex
             this.pnlSurface.BackColor = Color.White;
             this.pnlSurface.BackgroundImageLayout = ImageLayout.Stretch;
             this.pnlSurface.Location = new Point(30, 30);
+            this.pnlSurface.AllowDrop = true;
+            this.pnlSurface.DragOver += new DragEventHandler(this.surface1_DragOver);
+            this.pnlSurface.DragDrop += new DragEventHandler(this.surface1_DragDrop);
             this.pnlAll.Name = "pnlAll";
             this.pnlAll.Dock = DockStyle.Fill;
             this.pnlAll.AutoScroll = true;
@@ -213,8 +219,12 @@ namespace Elsanex
 
         #region Methods
 
+        /// <summary>Every box of this field on the surface prints this text.</summary>
         public void SetText(int ChBoxTypeType, string text)
         {
+            foreach (Control box in pnlSurface.Controls)
+                if (box.Tag is ChkTxtBox && ((ChkTxtBox)box.Tag).txtBoxType_ID == ChBoxTypeType)
+                    box.Text = text;
         }
 
         public void SetFontButton(bool Status)
@@ -231,10 +241,22 @@ namespace Elsanex
 
         public void DeleteTextBox(int ChktxtBox_ID)
         {
+            foreach (Control box in pnlSurface.Controls)
+                if (box.Tag is ChkTxtBox && ((ChkTxtBox)box.Tag).ChktxtBox_ID == ChktxtBox_ID)
+                {
+                    pnlSurface.Controls.Remove(box);
+                    box.Dispose();
+                    return;
+                }
         }
 
+        /// <summary>The box in focus on the surface, and its place and size (millimetres) under the fields' list.</summary>
         public void SetFocus()
         {
+            UCTextBox box = ActiveControl as UCTextBox;
+            if (box == null || box.Parent != pnlSurface)
+                return;
+            lbltextSize.Text = string.Format("X={0} Y={1} ({2}x{3} mm)", box.Left * 254 / 960, box.Top * 254 / 960, box.Width * 254 / 960, box.Height * 254 / 960);
         }
 
         private void SetVisible()
@@ -257,12 +279,57 @@ namespace Elsanex
         {
         }
 
+        /// <summary>A box of the field chosen in the list, at this place on the surface.</summary>
         private void AddComponent(Point Loc)
         {
+            if (lsttxtType.SelectedValue == null)
+                return;
+            int type = (int)lsttxtType.SelectedValue;
+            Size size = GetFieldSize(type);
+            AddBox(new ChkTxtBox { Template_ID = m_TemPlateID, txtBoxType_ID = type, X = Loc.X, Y = Loc.Y, Width = size.Width, Height = size.Height, Text = GetFieldStr(type) }).Focus();
+            m_FormState = FormState.Edit;
         }
 
+        private UCTextBox AddBox(ChkTxtBox row)
+        {
+            UCTextBox box = new UCTextBox { Tag = row, Text = row.Text, Location = new Point(row.X, row.Y), Size = new Size(row.Width, row.Height), BorderStyle = BorderStyle.FixedSingle, RightToLeft = RightToLeft.Yes };
+            box.MouseDown += (s, e) => dragBoxFromMouseDown = new Rectangle(e.Location, Size.Empty);
+            box.MouseMove += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Left && (ModifierKeys & Keys.Control) == Keys.Control)
+                    box.Location = new Point(box.Left + e.X - dragBoxFromMouseDown.X, box.Top + e.Y - dragBoxFromMouseDown.Y);
+            };
+            box.Enter += (s, e) => SetFocus();
+            box.LocationChanged += (s, e) => SetFocus();
+            box.Leave += new EventHandler(_Leave);
+            pnlSurface.Controls.Add(box);
+            return box;
+        }
+
+        /// <summary>The template's fields, each with its text and its place and size in millimetres, shown in the report
+        /// window (Preview) or printed.</summary>
         private void DoPrint(bool Preview)
         {
+            System.Data.DataTable fields = new System.Data.DataTable("tblChkTxtBox");
+            fields.Columns.Add("Field");
+            fields.Columns.Add("Text");
+            foreach (string column in new[] { "X", "Y", "Width", "Height" })
+                fields.Columns.Add(column, typeof(decimal));
+            foreach (Control box in pnlSurface.Controls)
+                if (box.Tag is ChkTxtBox)
+                    fields.Rows.Add(GetFieldName(((ChkTxtBox)box.Tag).txtBoxType_ID), box.Text,
+                        Math.Round(box.Left * 25.4m / 96, 1), Math.Round(box.Top * 25.4m / 96, 1), Math.Round(box.Width * 25.4m / 96, 1), Math.Round(box.Height * 25.4m / 96, 1));
+            var report = new Stubs.Reports.PlainReport { Title = Text };
+            report.AddData(fields.TableName, fields);
+            DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, Preview);
+        }
+
+        private string GetFieldName(int txtBoxType_ID)
+        {
+            foreach (txtBoxType type in lsttxtType.Items)
+                if (type.txtBoxType_ID == txtBoxType_ID)
+                    return type.txtBoxType_Name;
+            return "";
         }
 
         private void DoExit()
@@ -272,36 +339,62 @@ namespace Elsanex
 
         private void DoSelectDown()
         {
+            MoveBox(0, 1);
         }
 
         private void DoSelectUp()
         {
+            MoveBox(0, -1);
         }
 
         private void DoSelectLeft()
         {
+            MoveBox(-1, 0);
         }
 
         private void DoSelectRight()
         {
+            MoveBox(1, 0);
         }
 
+        private void MoveBox(int dx, int dy)
+        {
+            UCTextBox box = ActiveControl as UCTextBox;
+            if (box != null && box.Parent == pnlSurface)
+                box.Location = new Point(box.Left + dx, box.Top + dy);
+        }
+
+        /// <summary>Takes the box in focus off the surface.</summary>
         private void DoDelete()
         {
+            UCTextBox box = ActiveControl as UCTextBox;
+            if (box == null || box.Parent != pnlSurface)
+                return;
+            pnlSurface.Controls.Remove(box);
+            box.Dispose();
+            m_FormState = FormState.Edit;
         }
 
         private void DoEnter()
         {
         }
 
+        /// <summary>A new box's size: the words of the amount and of the date take a long line, the others a short one.</summary>
         private Size GetFieldSize(int txtBoxType_ID)
         {
-            return default(Size);
+            return new Size(txtBoxType_ID == 2 || txtBoxType_ID == 4 ? 360 : txtBoxType_ID == 5 || txtBoxType_ID == 6 ? 240 : 110, 22);
         }
 
+        /// <summary>A new box's text: a sample of what the field prints.</summary>
         private string GetFieldStr(int txtBoxType_ID)
         {
-            return null;
+            switch (txtBoxType_ID)
+            {
+                case 1: return PersianDate.TodayString;
+                case 3: return "1,000,000";
+                case 4: return "یک میلیون ریال";
+                default: return GetFieldName(txtBoxType_ID);
+            }
         }
 
         private string GenerateRDL(bool CreateImage, bool CreateBorder)
@@ -324,6 +417,14 @@ namespace Elsanex
                 DoExit();
                 return true;
             }
+            switch (keyData)
+            {
+                case Keys.Control | Keys.Up: DoSelectUp(); return true;
+                case Keys.Control | Keys.Down: DoSelectDown(); return true;
+                case Keys.Control | Keys.Left: DoSelectLeft(); return true;
+                case Keys.Control | Keys.Right: DoSelectRight(); return true;
+                case Keys.Control | Keys.Delete: DoDelete(); return true;
+            }
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
@@ -331,10 +432,19 @@ namespace Elsanex
         private void FrmVosolTextBox_Load(object sender, System.EventArgs e)
         {
             TblTemplate template;
+            List<ChkTxtBox> boxes;
             using (var db = new LinqDataBaseDataContext())
+            {
+                lsttxtType.DisplayMember = "txtBoxType_Name";
+                lsttxtType.ValueMember = "txtBoxType_ID";
+                lsttxtType.DataSource = System.Linq.Enumerable.ToList(System.Linq.Queryable.OrderBy(db.GetTable<txtBoxType>(), t => t.txtBoxType_ID));
                 template = System.Linq.Queryable.FirstOrDefault(db.GetTable<TblTemplate>(), t => t.Template_ID == m_TemPlateID);
+                boxes = System.Linq.Enumerable.ToList(System.Linq.Queryable.Where(db.GetTable<ChkTxtBox>(), b => b.Template_ID == m_TemPlateID));
+            }
             if (template == null)
                 return;
+            foreach (ChkTxtBox box in boxes)
+                AddBox(box);
             Text = "طراحی چاپ چک " + template.BankName;
             pnlSurface.Size = new Size(template.Width * 96 * 10 / 254, template.Height * 96 * 10 / 254);
             m_HasPicture = template.ImageFile != null && template.ImageFile.Length > 0;
@@ -349,16 +459,28 @@ namespace Elsanex
                 DoExit();
         }
 
+        /// <summary>Enter: the text typed goes into every box of the field chosen in the list.</summary>
         private void txtText_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Enter && lsttxtType.SelectedValue != null)
+                SetText((int)lsttxtType.SelectedValue, txtText.Text);
         }
 
         private void lsttxtType_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            AddComponent(new Point(10, 10));
         }
 
         private void lsttxtType_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            indexOfItemUnderMouseToDrag = lsttxtType.IndexFromPoint(e.X, e.Y);
+            if (indexOfItemUnderMouseToDrag == ListBox.NoMatches)
+                dragBoxFromMouseDown = Rectangle.Empty;
+            else
+            {
+                Size dragSize = SystemInformation.DragSize;
+                dragBoxFromMouseDown = new Rectangle(new Point(e.X - dragSize.Width / 2, e.Y - dragSize.Height / 2), dragSize);
+            }
         }
 
         private void lsttxtType_QueryContinueDrag(object sender, System.Windows.Forms.QueryContinueDragEventArgs e)
@@ -367,10 +489,17 @@ namespace Elsanex
 
         private void lsttxtType_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            dragBoxFromMouseDown = Rectangle.Empty;
         }
 
+        /// <summary>Dragging a field out of the list places it where it is dropped on the cheque.</summary>
         private void lsttxtType_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            if ((e.Button & MouseButtons.Left) != MouseButtons.Left || dragBoxFromMouseDown == Rectangle.Empty || dragBoxFromMouseDown.Contains(e.X, e.Y))
+                return;
+            lsttxtType.SelectedIndex = indexOfItemUnderMouseToDrag;
+            lsttxtType.DoDragDrop(lsttxtType.SelectedValue, DragDropEffects.Copy);
+            dragBoxFromMouseDown = Rectangle.Empty;
         }
 
         private void lsttxtType_GiveFeedback(object sender, System.Windows.Forms.GiveFeedbackEventArgs e)
@@ -379,10 +508,28 @@ namespace Elsanex
 
         private void lsttxtType_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Enter)
+                AddComponent(new Point(10, 10));
         }
 
+        /// <summary>Keeps the boxes on the surface as the template's fields (dbo.tblChkTxtBox), in place of those it had.</summary>
         private void BtnRegister_Click(object sender, System.EventArgs e)
         {
+            if (m_TemPlateID == 0)
+            {
+                MessageBox.Show("ابتدا الگوی چک را از فهرست الگوهای چاپ چک برای طراحی انتخاب کنید.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<ChkTxtBox>();
+                table.DeleteAllOnSubmit(System.Linq.Queryable.Where(table, b => b.Template_ID == m_TemPlateID));
+                foreach (Control box in pnlSurface.Controls)
+                    if (box.Tag is ChkTxtBox)
+                        table.InsertOnSubmit(new ChkTxtBox { Template_ID = m_TemPlateID, txtBoxType_ID = ((ChkTxtBox)box.Tag).txtBoxType_ID, X = box.Left, Y = box.Top, Width = box.Width, Height = box.Height, Text = box.Text });
+                db.SubmitChanges();
+            }
+            m_FormState = FormState.List;
         }
 
         private void btnSelectFont_Click(object sender, System.EventArgs e)
@@ -395,10 +542,12 @@ namespace Elsanex
 
         private void btnPrint_Click(object sender, System.EventArgs e)
         {
+            DoPrint(true);
         }
 
         private void btnPrintCheck_Click(object sender, System.EventArgs e)
         {
+            DoPrint(false);
         }
 
         private void btnPrintPreview_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -420,10 +569,12 @@ namespace Elsanex
 
         private void surface1_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
         {
+            e.Effect = e.Data.GetDataPresent(typeof(int)) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         private void surface1_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
+            AddComponent(pnlSurface.PointToClient(new Point(e.X, e.Y)));
         }
 
         private void chbCheck_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

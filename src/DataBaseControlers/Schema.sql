@@ -2447,3 +2447,10 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- treasury: the fields a cheque prints, and where a cheque print template places them
+CREATE TABLE [dbo].[tbltxtBoxType] ([txtBoxType_ID] INT NOT NULL PRIMARY KEY, [txtBoxType_Name] NVARCHAR(100) NULL)
+GO
+INSERT INTO [dbo].[tbltxtBoxType] ([txtBoxType_ID], [txtBoxType_Name]) VALUES (1, N'تاریخ'), (2, N'تاریخ به حروف'), (3, N'مبلغ'), (4, N'مبلغ به حروف'), (5, N'در وجه'), (6, N'بابت')
+GO
+CREATE TABLE [dbo].[tblChkTxtBox] ([ChktxtBox_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Template_ID] INT NOT NULL DEFAULT 0, [txtBoxType_ID] INT NOT NULL DEFAULT 0, [X] INT NOT NULL DEFAULT 0, [Y] INT NOT NULL DEFAULT 0, [Width] INT NOT NULL DEFAULT 0, [Height] INT NOT NULL DEFAULT 0, [Text] NVARCHAR(400) NULL)
+GO

@@ -64,4 +64,27 @@ namespace DataBaseControlers
         [Column] public long ShomareAval { get; set; }
         [Column] public long ShomareAkhar { get; set; }
     }
+
+    /// <summary>A field that a cheque prints (its date, amount, amount in words, payee, what it is for).</summary>
+    [Table(Name = "dbo.tbltxtBoxType")]
+    public partial class txtBoxType
+    {
+        [Column(IsPrimaryKey = true)] public int txtBoxType_ID { get; set; }
+        [Column] public string txtBoxType_Name { get; set; }
+    }
+
+    /// <summary>A field placed on a cheque template: its place and size on the template's surface (pixels at 96 per
+    /// inch) and the text it prints.</summary>
+    [Table(Name = "dbo.tblChkTxtBox")]
+    public partial class ChkTxtBox
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ChktxtBox_ID { get; set; }
+        [Column] public int Template_ID { get; set; }
+        [Column] public int txtBoxType_ID { get; set; }
+        [Column] public int X { get; set; }
+        [Column] public int Y { get; set; }
+        [Column] public int Width { get; set; }
+        [Column] public int Height { get; set; }
+        [Column] public string Text { get; set; }
+    }
 }
