@@ -367,18 +367,100 @@ namespace Elsanex
             DoInsert();
         }
 
+        /// <summary>
+        /// Saves the name and the two mobiles of the contact taken for editing (its key in LblKey)
+        /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-        }
-        private void SetEmpty(bool level, bool phon)
-        {
-        }
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
+            long telID;
+            if (MainFormState != FormState.Edit || !long.TryParse(LblKey.Text, out telID))
+                return;
+            if (FName.Length == 0)
+            {
+                MessageBox.Show("نام را وارد کنید", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtFName.Focus();
+                return;
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var t = db.tels.Single(x => x.ID == telID);
+                t.Name = FName;
+                var mobiles = db.telmobiles.Where(m => m.TelID == telID).OrderBy(m => m.ID).ToList();
+                string[] typed = { Mobile1, Mobile2 };
+                for (int i = 0; i < typed.Length; i++)
+                {
+                    if (i < mobiles.Count && typed[i].Length > 0)
+                        mobiles[i].Mobile = typed[i];
+                    else if (i < mobiles.Count)
+                        db.telmobiles.DeleteOnSubmit(mobiles[i]);
+                    else if (typed[i].Length > 0)
+                        db.telmobiles.InsertOnSubmit(new telmobile { TelID = telID, Mobile = typed[i], Onvan = "همراه" });
+                }
+                db.SubmitChanges();
+            }
+            SetEmpty(true, true);
+            fetchTreeLevelAfloat(TreeLevelAfloat.Nodes[0].Name);
         }
 
+        /// <summary>
+        /// Clears the contact's fields (phon) and the key of the contact in editing, back to adding (level)
+        /// </summary>
+        private void SetEmpty(bool level, bool phon)
+        {
+            if (phon)
+                FName = Mobile1 = Mobile2 = string.Empty;
+            if (level)
+            {
+                LblKey.Text = string.Empty;
+                MainFormState = FormState.Add;
+                btnAdd.Enabled = true;
+                btnUpDate.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the contact chosen in the tree, with its mobiles and its group memberships
+        /// </summary>
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            TreeNode node = TreeLevelAfloat.SelectedNode;
+            long telID;
+            if (node == null || !long.TryParse(node.Name, out telID))
+                return;
+            if (MessageBox.Show("مخاطب " + node.Text + " حذف شود؟", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.useconcourses.DeleteAllOnSubmit(db.useconcourses.Where(u => u.telID == telID));
+                db.telmobiles.DeleteAllOnSubmit(db.telmobiles.Where(m => m.TelID == telID));
+                db.tels.DeleteAllOnSubmit(db.tels.Where(t => t.ID == telID));
+                db.SubmitChanges();
+            }
+            SetEmpty(true, true);
+            fetchTreeLevelAfloat(TreeLevelAfloat.Nodes[0].Name);
+        }
+
+        /// <summary>
+        /// Takes the contact chosen in the tree into the fields for editing
+        /// </summary>
         private void btnEslah_Click(object sender, EventArgs e)
         {
+            TreeNode node = TreeLevelAfloat.SelectedNode;
+            long telID;
+            if (node == null || !long.TryParse(node.Name, out telID))
+                return;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                FName = db.tels.Single(t => t.ID == telID).Name;
+                var mobiles = db.telmobiles.Where(m => m.TelID == telID).OrderBy(m => m.ID).Select(m => m.Mobile).ToList();
+                Mobile1 = mobiles.Count > 0 ? mobiles[0] : string.Empty;
+                Mobile2 = mobiles.Count > 1 ? mobiles[1] : string.Empty;
+            }
+            LblKey.Text = telID.ToString();
+            MainFormState = FormState.Edit;
+            btnAdd.Enabled = false;
+            btnUpDate.Enabled = true;
+            txtFName.Focus();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -388,10 +470,24 @@ namespace Elsanex
 
         private void TreeLevelAfloat_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Enter)
+                TreeLevelAfloat_MouseDoubleClick(sender, null);
+            else if (e.KeyCode == Keys.Delete)
+                btnDelete_Click(sender, e);
         }
 
+        /// <summary>
+        /// On the level: its contacts under it; on a contact: the contact for editing
+        /// </summary>
         private void TreeLevelAfloat_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            TreeNode node = TreeLevelAfloat.SelectedNode;
+            if (node == null)
+                return;
+            if (node.Name.StartsWith("####"))
+                fetchTreeLevelAfloat(node.Name);
+            else
+                btnEslah_Click(sender, EventArgs.Empty);
         }
 
         private void txtEName_Enter(object sender, EventArgs e)
@@ -438,9 +534,19 @@ namespace Elsanex
         {
         }
 
+        /// <summary>
+        /// The phone book's contacts (dbo.tel), by name, under the node of this key; each node's key is the contact's ID
+        /// </summary>
         private void fetchTreeLevelAfloat(string PKeyNode)
         {
-
+            TreeNode parent = TreeLevelAfloat.Nodes.Find(PKeyNode, false).FirstOrDefault();
+            if (parent == null)
+                return;
+            parent.Nodes.Clear();
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var t in db.tels.OrderBy(t => t.Name).ToList())
+                    parent.Nodes.Add(t.ID.ToString(), t.Name, 3, 3);
+            parent.Expand();
         }
 
         /// <summary>
@@ -469,6 +575,8 @@ namespace Elsanex
             using (var groups = new frmTelAddToGroup(EnSetrr.Add, CurrentUser, telID))
                 groups.ShowDialog();
             FName = Mobile1 = Mobile2 = string.Empty;
+            if (TreeLevelAfloat.Nodes.Count > 0 && TreeLevelAfloat.Nodes[0].IsExpanded)
+                fetchTreeLevelAfloat(TreeLevelAfloat.Nodes[0].Name);
         }
         private void DefineKey()
         {

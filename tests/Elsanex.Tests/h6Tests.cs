@@ -89,5 +89,73 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
-    }
+    
+
+        [Fact]
+        public void PhoneBookContactIsEditedFromTheTreeAndDeletedWithItsMobilesAndGroups()
+        {
+            long telID;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var t = new tel { Name = "مخاطب h6 61" };
+                db.tels.InsertOnSubmit(t);
+                db.SubmitChanges();
+                telID = t.ID;
+                db.telmobiles.InsertOnSubmit(new telmobile { TelID = telID, Mobile = "09120006161", Onvan = "همراه" });
+                db.telmobiles.InsertOnSubmit(new telmobile { TelID = telID, Mobile = "09120006162", Onvan = "همراه" });
+                db.useconcourses.InsertOnSubmit(new useconcourse { telID = telID, concourseID = 6161, code = 1 });
+                db.SubmitChanges();
+            }
+            var main = new frmMainDefualt();
+            Timer answer = null;
+            try
+            {
+                var screen = OpenFromMenu<frmAddAshkhas>(main, main.mnuClub, "اشخاص دفترچه تلفن");
+                var tree = Field<TreeView>(screen, "TreeLevelAfloat");
+                tree.SelectedNode = tree.Nodes[0];
+                Call(screen, "TreeLevelAfloat_MouseDoubleClick", null, null);
+                tree.SelectedNode = tree.Nodes[0].Nodes.Find(telID.ToString(), false).Single();
+                Call(screen, "btnEslah_Click", null, System.EventArgs.Empty);
+                Assert.Equal(new[] { "مخاطب h6 61", "09120006161", "09120006162" }, new[] { screen.FName, screen.Mobile1, screen.Mobile2 });
+
+                screen.FName = "مخاطب h6 62";
+                screen.Mobile2 = "";
+                Call(screen, "btnUpdate_Click", null, System.EventArgs.Empty);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal("مخاطب h6 62", db.tels.Single(t => t.ID == telID).Name);
+                    Assert.Equal(new[] { "09120006161" }, db.telmobiles.Where(m => m.TelID == telID).Select(m => m.Mobile).ToArray());
+                }
+
+                tree.SelectedNode = tree.Nodes[0].Nodes.Find(telID.ToString(), false).Single();
+                Assert.Equal("مخاطب h6 62", tree.SelectedNode.Text);
+                answer = new Timer { Interval = 20 };
+                answer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                    if (box == null)
+                        return;
+                    answer.Stop();
+                    box.DialogResult = DialogResult.Yes;
+                };
+                answer.Start();
+                Call(screen, "btnDelete_Click", null, System.EventArgs.Empty);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.False(db.tels.Any(t => t.ID == telID));
+                    Assert.False(db.telmobiles.Any(m => m.TelID == telID));
+                    Assert.False(db.useconcourses.Any(u => u.telID == telID));
+                }
+                Assert.Empty(tree.Nodes[0].Nodes.Find(telID.ToString(), false));
+            }
+            finally
+            {
+                if (answer != null)
+                    answer.Dispose();
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
+}
 }
