@@ -79,6 +79,8 @@ namespace Elsanex
                 else if (e.KeyCode == Keys.Home && e.Control) { e.Handled = true; DoHome(); }
                 else if (e.KeyCode == Keys.End && e.Control) { e.Handled = true; DoEnd(); }
                 else if (e.KeyCode == Keys.Delete) { e.Handled = true; DoDelete(); }
+                else if (e.KeyCode == Keys.Insert) { e.Handled = true; DoAdd(); }
+                else if (e.KeyCode == Keys.F2) { e.Handled = true; DoRename(); }
             };
         }
 
@@ -95,8 +97,19 @@ namespace Elsanex
             base.Dispose(disposing);
         }
 
+        /// <summary>A new design under the title the user gives, with the next code.</summary>
         private void DoAdd()
         {
+            string title = Microsoft.VisualBasic.Interaction.InputBox("عنوان طرح جدید", Text, "").Trim();
+            if (title.Length == 0)
+                return;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = (db.tblchktemplates.Max(t => (int?)t.Code) ?? 0) + 1, Title = title });
+                db.SubmitChanges();
+            }
+            Fetch();
+            DoEnd();
         }
 
         /// <summary>The current design is deleted once the user agrees.</summary>
@@ -141,8 +154,22 @@ namespace Elsanex
                 tblChkTemplateDataGridView.CurrentCell = tblChkTemplateDataGridView.Rows[0].Cells[0];
         }
 
+        /// <summary>The current design under the new title the user gives.</summary>
         private void DoRename()
         {
+            DataRowView current = tblChkTemplateDataGridView.CurrentRow == null ? null : tblChkTemplateDataGridView.CurrentRow.DataBoundItem as DataRowView;
+            if (current == null)
+                return;
+            string title = Microsoft.VisualBasic.Interaction.InputBox("عنوان جدید طرح", Text, current["Title"].ToString()).Trim();
+            if (title.Length == 0)
+                return;
+            int id = Convert.ToInt32(current["TblChkTemplateId"]);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.tblchktemplates.Single(t => t.TblChkTemplateId == id).Title = title;
+                db.SubmitChanges();
+            }
+            Fetch();
         }
 
         private void DoShow()
@@ -203,10 +230,10 @@ namespace Elsanex
             this.tblChkTemplateDataGridView = new Amin8DataGridView { Name = "tblChkTemplateDataGridView", Dock = DockStyle.Fill };
             this.amin8BubbleBar1 = new Amin8BubbleBar { Name = "amin8BubbleBar1", Dock = DockStyle.Top };
             this.bubbleBarTab1 = new BubbleBarTab(this.components) { Name = "bubbleBarTab1" };
-            this.bubbleButton1 = new BubbleButton { Name = "bubbleButton1" };
-            this.bubbleButton2 = new BubbleButton { Name = "bubbleButton2" };
-            this.mbtnRename = new BubbleButton { Name = "mbtnRename" };
-            this.mbtnShowChart = new BubbleButton { Name = "mbtnShowChart" };
+            this.bubbleButton1 = new BubbleButton { Name = "bubbleButton1", Text = "ابتدا" };
+            this.bubbleButton2 = new BubbleButton { Name = "bubbleButton2", Text = "انتها" };
+            this.mbtnRename = new BubbleButton { Name = "mbtnRename", Text = "تغییر نام" };
+            this.mbtnShowChart = new BubbleButton { Name = "mbtnShowChart", Text = "نمایش نمودار" };
             this.newAmin8GroupPanel1 = new NewUCGroupPanel { Name = "newAmin8GroupPanel1", Dock = DockStyle.Fill };
             var status = new StatusStrip();
             this.SuspendLayout();

@@ -157,5 +157,60 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        static Timer Answer(Form owner, string text)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (box == null)
+                    return;
+                timer.Stop();
+                box.Controls.OfType<TextBox>().Single().Text = text;
+                box.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ChartDesignIsAddedWithTheNextCodeAndRenamed()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 6170, Title = "طرح h6 اول" });
+                db.SubmitChanges();
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<Browse_ChartDesign>(main, main.mnuModiriyati, "طراحی نمودار");
+                Call(screen, "Browse_ChartDesign_Shown", null, System.EventArgs.Empty);
+                var grid = Field<Amin8DataGridView>(screen, "tblChkTemplateDataGridView");
+                int before = grid.RowCount;
+                int maxCode = grid.Rows.Cast<DataGridViewRow>().Max(r => (int)r.Cells["Code"].Value);
+                using (Answer(screen, "طرح h6 دوم"))
+                    Call(screen, "DoAdd");
+                Assert.Equal(before + 1, grid.RowCount);
+                var added = grid.CurrentRow;
+                Assert.Equal("طرح h6 دوم", added.Cells["Title"].Value);
+                Assert.Equal(maxCode + 1, added.Cells["Code"].Value);
+
+                using (Answer(screen, "طرح h6 سوم"))
+                    Call(screen, "DoRename");
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.True(db.tblchktemplates.Any(t => t.Code == maxCode + 1 && t.Title == "طرح h6 سوم"));
+                    Assert.False(db.tblchktemplates.Any(t => t.Title == "طرح h6 دوم"));
+                }
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
 }
 }
