@@ -40,6 +40,10 @@ namespace Elsanex
 
         private void DefineKey()
         {
+            KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Escape) { e.Handled = true; DoEscape(); }
+            };
         }
 
         private void DoEscape()
@@ -84,12 +88,18 @@ namespace Elsanex
             }
         }
 
+        /// <summary>The colours become the program's kept theme, which the screens read.</summary>
         private void SaveData()
         {
+            CreateTheme(Utilities.GlobalFields.ThemeFile);
         }
 
+        /// <summary>The colours of the kept theme, the group panels' as the screens read it.</summary>
         private void LoadData()
         {
+            foreach (UCButton button in ColorButtons())
+                SetColor(button, Utilities.GlobalFields.ThemeColor(button.Name, button.BackColor));
+            SetColor(txtGroupBackColor, Utilities.GlobalFields.GroupBackColorStyle(0));
         }
 
         /// <summary>
@@ -114,6 +124,8 @@ namespace Elsanex
 
         private void FrmCreateTheme_Load(object sender, EventArgs e)
         {
+            DefineKey();
+            LoadData();
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -212,5 +212,34 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ThemeKeptOnOkColoursTheGroupPanelsOfTheScreensThatReadIt()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                if (!db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostDomain>().Any())
+                    db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([DomainName], [STRStartTime], [STREndTime]) VALUES ({0}, '08:00', '16:00')", "شیفت h6");
+            var main = new frmMainDefualt();
+            try
+            {
+                var theme = OpenFromMenu<FrmCreateTheme>(main, main.mnuTools, "ساخت پوسته");
+                var group = Field<UserControls.UCButton>(theme, "txtGroupBackColor");
+                Assert.Equal(Color.White.ToArgb(), group.BackColor.ToArgb());
+                group.BackColor = Color.FromArgb(255, 61, 70, 80);
+                Call(theme, "btnOk_Click", null, System.EventArgs.Empty);
+
+                var periods = OpenFromMenu<Menu__Cost.Browse_CostTimeDomain>(main, main.mnuCost, "دوره های زمانی هزینه");
+                Assert.Equal(Color.FromArgb(255, 61, 70, 80).ToArgb(), Field<UserControls.NewUCGroupPanel>(periods, "gpAll").BackgroundStyle.BackColor.ToArgb());
+                theme = OpenFromMenu<FrmCreateTheme>(main, main.mnuTools, "ساخت پوسته");
+                Assert.Equal(Color.FromArgb(255, 61, 70, 80).ToArgb(), Field<UserControls.UCButton>(theme, "txtGroupBackColor").BackColor.ToArgb());
+            }
+            finally
+            {
+                System.IO.File.Delete(Utilities.GlobalFields.ThemeFile);
+                foreach (var child in main.MdiChildren)
+                    child.Dispose();
+                main.Dispose();
+            }
+        }
 }
 }
