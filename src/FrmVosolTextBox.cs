@@ -241,13 +241,6 @@ namespace Elsanex
 
         public void DeleteTextBox(int ChktxtBox_ID)
         {
-            foreach (Control box in pnlSurface.Controls)
-                if (box.Tag is ChkTxtBox && ((ChkTxtBox)box.Tag).ChktxtBox_ID == ChktxtBox_ID)
-                {
-                    pnlSurface.Controls.Remove(box);
-                    box.Dispose();
-                    return;
-                }
         }
 
         /// <summary>The box in focus on the surface, and its place and size (millimetres) under the fields' list.</summary>
@@ -301,7 +294,6 @@ namespace Elsanex
             };
             box.Enter += (s, e) => SetFocus();
             box.LocationChanged += (s, e) => SetFocus();
-            box.Leave += new EventHandler(_Leave);
             pnlSurface.Controls.Add(box);
             return box;
         }
