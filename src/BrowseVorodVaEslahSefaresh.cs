@@ -83,8 +83,20 @@ namespace Elsanex
             fetch();
         }
 
+        /// <summary>
+        /// The goods' columns in the order fetch gives them (DoHome's column 7 is the ordered quantity), titled as the
+        /// print titles them; only the ordered quantity is typed in. It runs each time the keys are set up, so it starts afresh.
+        /// </summary>
         private void SetGrid()
         {
+            string[,] columns = { { "CodeKala", "كد" }, { "NameKala", "نام کالا" }, { "CodeVahedKala", "کد واحد" }, { "Mojodi", "موجودی" },
+                { "Sefaresh", "سفارش شده" }, { "VahedAsli", "واحد اصلی" }, { "VahedSefaresh", "واحد سفارش" }, { "QtySefaresh", "تعداد سفارش" },
+                { "QtyKalaAsli", "تعداد واحد اصلی" } };
+            dataGridView1.AutoGenerateColumns = false;
+            dataGridView1.Columns.Clear();
+            for (int i = 0; i < columns.GetLength(0); i++)
+                dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = columns[i, 0], DataPropertyName = columns[i, 0],
+                    HeaderText = columns[i, 1], ReadOnly = columns[i, 0] != "QtySefaresh" });
         }
 
         private void fetch()
@@ -263,6 +275,7 @@ namespace Elsanex
 
         private void DoSort()
         {
+            GridTools.DoSort(ref dataGridView1, null);
         }
 
         private void DoSearch()
