@@ -1340,7 +1340,7 @@ namespace Elsanex
 
         private void btnMoshahedehChek_Click(object sender, EventArgs e)
         {
-
+            see_cheks();
         }
 
         private void btnBed_Bes_Click(object sender, EventArgs e)

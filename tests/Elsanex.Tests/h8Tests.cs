@@ -74,5 +74,99 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM dbo.anbar WHERE ID = {0}", anbar);
             }
         }
+
+        [Fact]
+        public void AnOrdersChequesAreKeptCountedAndListedInItsPaymentScreen()
+        {
+            long code = 48820 + new Random().Next(50);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.FactorRequests.InsertOnSubmit(new FactorRequest { CodeHesab = code, kol_price = 70000 });
+                db.FactorRequestRows.InsertOnSubmit(new FactorRequestRow { CodeHesab = code, NameKala = "عدس", KOL_PRICE = 70000, KOL_PRICE_NOT_TAK_SINGLE = 70000 });
+                db.SubmitChanges();
+            }
+            int stage = 0, ticks = 0;
+            string counted = null;
+            string[] listed = null;
+            var main = Program.Start("admin", "admin");
+            // the picker, the payment screen and its cheque dialogs are modal: a timer inside their loops does what the user does,
+            // a click that opens another dialog being posted so that the timer goes on inside that dialog's loop
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (form == null)
+                    return;
+                Func<string, Control> find = name => form.Controls.Find(name, true).Single();
+                Action<string> post = name => form.BeginInvoke((Action)(() => ((Button)find(name)).PerformClick()));
+                if (++ticks > 200)
+                    form.Close();
+                else if (form.Name == "frmPickOrder")
+                {
+                    var grid = (DataGridView)find("grdOrders");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == code).Cells[0];
+                    ((Button)find("btnOK")).PerformClick();
+                }
+                else if (form is frmSaveOrderHesabFactor && stage == 0 && find("txtTakhfifRadifi").Text != "")
+                {
+                    // its Load shows the cash panel alone; the cheque panel is shown here, as a layout that shows it would
+                    find("pnlCheck").Visible = true;
+                    stage = 1;
+                    post("btnChek");
+                }
+                else if (form.Name == "frmSinglCheck" && stage == 1)
+                {
+                    find("txtNumber").Text = "488201";
+                    find("txtTarikh").Text = "1405/06/01";
+                    find("txtBank").Text = "ملی";
+                    find("txtAmount").Text = "40,000";
+                    stage = 2;
+                    ((Button)find("btnOK")).PerformClick();
+                }
+                else if (form.Name == "frmSinglCheck" && stage == 2)
+                {
+                    stage = 3;
+                    ((Button)find("btnCancel")).PerformClick();
+                }
+                else if (form is frmSaveOrderHesabFactor && stage == 3)
+                {
+                    counted = find("btnChek").Text;
+                    stage = 4;
+                    post("btnMoshahedehChek");
+                }
+                else if (form.Name == "frmListCheks" && stage == 4)
+                {
+                    listed = ((DataGridView)find("grdChek")).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["Number"].Value + ":" + r.Cells["Amount"].Value).ToArray();
+                    stage = 5;
+                    ((Button)find("btnCancel")).PerformClick();
+                }
+                else if (form is frmSaveOrderHesabFactor && stage == 5)
+                {
+                    stage = 6;
+                    ((Button)find("btnSabt")).PerformClick();
+                }
+            };
+            try
+            {
+                main.Show();
+                timer.Start();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پرداخت سفارش (نقد، چک، کارت)").PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Close();
+                main.Dispose();
+            }
+            Assert.Equal(6, stage);
+            Assert.Contains("[ 1 ]", counted);
+            Assert.Equal(new[] { "488201:40000" }, listed);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.Equal("ملی", db.OrderCheks.Single(c => c.CodeCharge == code.ToString()).NameBank);
+                Assert.True(db.FactorRequests.Single(f => f.CodeHesab == code).Tasvieh);
+            }
+        }
     }
 }
