@@ -42,6 +42,9 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO dbo.Kala (idKala, NameKala) VALUES (48802, N'نخود')");
                 db.ExecuteCommand("INSERT INTO dbo.Mojoudi (Anbar_Code, Code_Kala, Tarikh, Input, Output) VALUES ({0}, 48801, '1405/02/01', 40, 5)", anbar);
                 db.ExecuteCommand("INSERT INTO dbo.Mojoudi (Anbar_Code, Code_Kala, Tarikh, Input, Output) VALUES ({0}, 48802, '1405/02/01', 30, 0)", anbar);
+                // the goods' orders so far: 3 and 4 of the first
+                db.ExecuteCommand("INSERT INTO dbo.GirisheSefaresh (CodeKala, Qty) VALUES (48801, 3)");
+                db.ExecuteCommand("INSERT INTO dbo.GirisheSefaresh (CodeKala, Qty) VALUES (48801, 4)");
                 db.hesabs.InsertOnSubmit(new hesab { code = 48810, title = "خرید حبوبات" });
                 db.SubmitChanges();
             }
@@ -60,6 +63,7 @@ namespace Elsanex.Tests
                 var grid = (DataGridView)goods.Controls.Find("dataGridView1", true).Single();
                 Assert.Equal("موجودی", grid.Columns["Mojodi"].HeaderText);
                 Assert.Equal(new[] { "QtySefaresh" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => !c.ReadOnly).Select(c => c.Name).ToArray());
+                Assert.Equal(new[] { 7m, 0m }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["Sefaresh"].Value)).ToArray());
                 Func<decimal[]> stock = () => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["Mojodi"].Value)).ToArray();
                 grid.CurrentCell = grid.Rows[0].Cells["Mojodi"];
                 Click(goods, "btnSort");
@@ -71,7 +75,10 @@ namespace Elsanex.Tests
             {
                 main.Dispose();
                 using (var db = new LinqDataBaseDataContext())
+                {
                     db.ExecuteCommand("DELETE FROM dbo.anbar WHERE ID = {0}", anbar);
+                    db.ExecuteCommand("DELETE FROM dbo.GirisheSefaresh WHERE CodeKala = 48801");
+                }
             }
         }
 
@@ -167,6 +174,17 @@ namespace Elsanex.Tests
                 Assert.Equal("ملی", db.OrderCheks.Single(c => c.CodeCharge == code.ToString()).NameBank);
                 Assert.True(db.FactorRequests.Single(f => f.CodeHesab == code).Tasvieh);
             }
+        }
+
+        [Fact]
+        public void AnOrdersChequeOfANumberItHoldsOrOfNoAmountIsRefusedAndAnotherOrdersNumberIsTaken()
+        {
+            var cheks = new clsChek(LinqDataBaseDataContext.ConnectionString, null);
+            Assert.Equal(clsChek.EnDBErrChek.Succsess, cheks.DoInsert(new OrderChek { CodeCharge = "48871", Number = "4887", Amount = 5000 }));
+            Assert.Equal(clsChek.EnDBErrChek.ExistChekInCodeCharge, cheks.DoInsert(new OrderChek { CodeCharge = "48871", Number = "4887", Amount = 9000 }));
+            Assert.Equal(clsChek.EnDBErrChek.TotalAmountMinorFounds, cheks.DoInsert(new OrderChek { CodeCharge = "48871", Number = "4888", Amount = 0 }));
+            Assert.Equal(clsChek.EnDBErrChek.Succsess, cheks.DoInsert(new OrderChek { CodeCharge = "48872", Number = "4887", Amount = 7000 }));
+            Assert.Equal(1, cheks.CountChek("48871"));
         }
     }
 }
