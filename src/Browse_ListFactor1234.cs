@@ -360,8 +360,38 @@ namespace Elsanex
         {
         }
 
+        /// <summary>
+        /// The account's invoices in the constructor's numbers, dates and kinds, in a grid whose first column is the tick
+        /// and whose columns 11 and 12 are the quantities and discounts the search totals add.
+        /// </summary>
+        private void fetch()
+        {
+            objView = new clsViewFactorKharidForosh();
+            ABList = new Amin8BindingList<clsViewFactorKharidForosh>(objView.SelectAll(codeHesab, AzFactor, TaFactor, AzTarikh, TaTarikh, facType));
+            if (dataGridView1.ColumnCount == 0)
+            {
+                dataGridView1.AutoGenerateColumns = false;
+                dataGridView1.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Select_", DataPropertyName = "Select_", HeaderText = "" });
+                string[] names = { "Tarikh", "Factor", "FactorType", "NameTarafHesab", "CodeHesab", "Mablagh", "OnvanLevel1", "OnvanLevel2", "OnvanLevel3", "Sharh", "F_Factor_S7_Sum", "F_Factor_S9_Sum" };
+                string[] titles = { "تاریخ", "شماره", "نوع فاکتور", "طرف حساب", "کد حساب", "مبلغ", "سطح 1", "سطح 2", "سطح 3", "شرح", "جمع تعداد", "تخفیف" };
+                for (int i = 0; i < names.Length; i++)
+                    dataGridView1.CreateTextBoxColumn(names[i], 60).HeaderText = titles[i];
+            }
+            bindingSource1.DataSource = ABList;
+            dataGridView1.DataSource = bindingSource1;
+        }
+
         private void Browse_ListFactor1234_Load(object sender, EventArgs e)
         {
+            this.Text = Title;
+            lblSearch.Text = Title;
+            fetch();
+            // SetGrid colours the first row's tick cell, so it needs a row.
+            if (ABList.Count > 0)
+                SetGrid();
+            DefineKey();
+            dataGridView1_OnListChanged(EnGridSummaryCall.MaxCall);
+            dataGridView1_OnListChanged(EnGridSummaryCall.SumCall);
         }
 
         private void Browse_ListFactor1234_Shown(object sender, EventArgs e)
@@ -492,6 +522,31 @@ namespace Elsanex
             this.mbtnPrintF4Ctrl = new DevComponents.DotNetBar.BubbleButton();
             this.mbtnShowChec = new DevComponents.DotNetBar.BubbleButton();
 
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.lblSearch.AutoSize = true;
+            this.lblSearch.Location = new Point(600, 4);
+            this.gp.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.gp.Height = 84;
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.laSearchTedadFactor.Text = "تعداد فاکتور";
+            this.laSearchJamTedadFactor.Text = "جمع تعداد";
+            this.laSearchJamTakhfif.Text = "جمع تخفیف";
+            this.labFooter.Text = "همه" + Environment.NewLine + "انتخاب شده" + Environment.NewLine + "جستجو";
+            this.labFooter.AutoSize = true;
+            this.labFooter.Location = new Point(4, 22);
+            UserControls.UCLabel[] cells = { laSearchTedadFactor, laSearchJamTedadFactor, laSearchJamTakhfif, laTedadFactor, laJamTedadFactor, laJamTakhfif,
+                labTedadFactor, labJamTedadFactor, labJamTakhfif, labSearchTedadFactor, labSearchJamTedadFactor, labSearchJamTakhfif };
+            for (int i = 0; i < cells.Length; i++)
+            {
+                cells[i].AutoSize = true;
+                cells[i].Location = new Point(120 + (i % 3) * 150, 4 + (i / 3) * 18);
+            }
+            this.ClientSize = new Size(900, 520);
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.gp.Controls.Add(this.lblSearch);
             this.gp.Controls.Add(this.labJamTedadFactor);
             this.gp.Controls.Add(this.laJamTedadFactor);

@@ -2447,3 +2447,10 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- sales and purchase: an invoice's account, the sum of its quantities and its discount (the invoice lists of an account)
+ALTER TABLE [dbo].[headerfactor] ADD [CodeHesab] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO

@@ -176,4 +176,12 @@ namespace DataBaseControlers
         [Column] public int CodeKala { get; set; }
         [Column] public decimal Qty { get; set; }
     }
+
+    /// <summary>An invoice's account (its other party's code), the sum of its goods' quantities and its discount (invoice lists).</summary>
+    public partial class headerfactor
+    {
+        [Column] public long CodeHesab { get; set; }
+        [Column] public decimal Tedad { get; set; }
+        [Column] public decimal Takhfif { get; set; }
+    }
 }

@@ -100,6 +100,37 @@ namespace DataBaseControlers.Class.F_Factor.View
         public string OnvanLevel1 { get; set; }
         public string OnvanLevel2 { get; set; }
         public string OnvanLevel3 { get; set; }
+
+        // invoice list of an account: the columns its grid shows, read from the invoice headers
+        public string Tarikh { get; set; }
+        public int Factor { get; set; }
+        public string FactorType { get; set; }
+        public string NameTarafHesab { get; set; }
+        public long CodeHesab { get; set; }
+        public decimal Mablagh { get; set; }
+        public string Sharh { get; set; }
+        public decimal F_Factor_S7_Sum { get { return F_Factor_Free_Property.F_Factor_S7_Sum; } }
+        public decimal F_Factor_S9_Sum { get { return F_Factor_Free_Property.F_Factor_S9_Sum; } }
+
+        /// <summary>
+        /// The invoices (table headerfactor) of the account dated in the period, with numbers from azFactor to taFactor
+        /// and of the kinds given; an account or number of 0 and no kinds limit nothing. In date and number order.
+        /// </summary>
+        public List<clsViewFactorKharidForosh> SelectAll(long codeHesab, int azFactor, int taFactor, string azTarikh, string taTarikh, List<string> facType)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.headerfactor.Where(h => (codeHesab == 0 || h.CodeHesab == codeHesab)
+                        && (azFactor == 0 || h.Factor >= azFactor) && (taFactor == 0 || h.Factor <= taFactor)
+                        && h.Tarikh.CompareTo(azTarikh) >= 0 && h.Tarikh.CompareTo(taTarikh) <= 0).ToList()
+                    .Where(h => facType == null || facType.Count == 0 || facType.Contains(h.FactorType))
+                    .OrderBy(h => h.Tarikh).ThenBy(h => h.Factor)
+                    .Select(h => new clsViewFactorKharidForosh
+                    {
+                        F_Factor_Free_Property = new F_Factor_Free_Property { CodeFaktor = h.ID, F_Factor_S7_Sum = h.Tedad, F_Factor_S9_Sum = h.Takhfif },
+                        Tarikh = h.Tarikh, Factor = h.Factor, FactorType = h.FactorType, NameTarafHesab = h.NameTarafHesab,
+                        CodeHesab = h.CodeHesab, Mablagh = h.Mablagh, Sharh = h.Sharh,
+                    }).ToList();
+        }
     }
 
     /// <summary>The invoice's own figures in a list of invoices: its code, the sum of its quantities (S7) and of its discounts (S9).</summary>
