@@ -65,21 +65,29 @@ namespace Elsanex
             this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
 
             this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
 
             this.lab_search.Name = "lab_search";
+            this.lab_search.Dock = DockStyle.Top;
+            this.lab_search.Text = "هدف فروش";
 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = DockStyle.Bottom;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
             this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
+            this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
             this.newAmin8GroupPanel1.Controls.Add(this.dataGridView1);
             this.newAmin8GroupPanel1.Controls.Add(this.lab_search);
 
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_save_hadaf_frosh";
+            this.Text = "ثبت هدف فروش";
+            this.ClientSize = new System.Drawing.Size(640, 460);
+            this.RightToLeft = RightToLeft.Yes;
             this.Load += new EventHandler(this.Browse_save_hadaf_frosh_Load);
             this.Shown += new EventHandler(this.Browse_save_hadaf_frosh_Shown);
         }
@@ -127,9 +135,12 @@ namespace Elsanex
 
         #region events
 
+        /// <summary>A line the user changed (or typed anew) is kept at once.</summary>
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-
+            if (e.RowIndex < 0 || !(dataGridView1.Rows[e.RowIndex].DataBoundItem is System.Data.DataRowView))
+                return;
+            objDBHadafFrosh.SaveHadafFrosh(((System.Data.DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem).Row, codeHesab, codeAnbar, Utilities.PersianDate.TodayString);
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
@@ -143,7 +154,7 @@ namespace Elsanex
 
         private void fetch()
         {
-
+            dt = objDBHadafFrosh.SelectHadafFrosh(codeHesab, codeAnbar);
         }
 
         public void SetGrid()

@@ -389,6 +389,39 @@ namespace DataBaseControlers
     {
         public DataBaseControlers.LinqDataBaseDataContext DataContext { get; set; }
         public clsDBHadafFrosh(DataBaseControlers.LinqDataBaseDataContext dataContext) { DataContext = dataContext; }
+
+        /// <summary>The sales target lines of the account and warehouse (null: of every one), in line order: the line's
+        /// number, goods code and count, under the captions the entry grid shows.</summary>
+        public System.Data.DataTable SelectHadafFrosh(decimal? codeHesab, decimal? codeAnbar)
+        {
+            var table = new System.Data.DataTable("hadaf_frosh");
+            table.Columns.Add("recIndex", typeof(int)).Caption = "#";
+            table.Columns.Add("code_cala", typeof(string)).Caption = "کد کالا";
+            table.Columns.Add("tedad", typeof(decimal)).Caption = "تعداد";
+            foreach (var v in DataContext.GetTable<viewHadafFrosh>().OrderBy(v => v.recIndex).ToList()
+                .Where(v => (codeHesab == null || v.code_hesab == codeHesab) && (codeAnbar == null || v.code_anbar == codeAnbar)))
+                table.Rows.Add(v.recIndex, v.kod_cala, v.tedad);
+            return table;
+        }
+
+        /// <summary>Keeps the goods and count of the entry grid's row in its line; a row with no line yet becomes a new
+        /// line of the account and warehouse, dated that day.</summary>
+        public void SaveHadafFrosh(System.Data.DataRow row, decimal? codeHesab, decimal? codeAnbar, string date)
+        {
+            var lines = DataContext.GetTable<viewHadafFrosh>();
+            viewHadafFrosh line = row["recIndex"] is int ? lines.SingleOrDefault(v => v.recIndex == (int)row["recIndex"]) : null;
+            if (line == null)
+            {
+                line = new viewHadafFrosh { Date = date, code_hesab = codeHesab ?? 0, code_anbar = (int)(codeAnbar ?? 0) };
+                lines.InsertOnSubmit(line);
+            }
+            line.kod_cala = row["code_cala"] as string;
+            int code;
+            line.code_cala = int.TryParse(line.kod_cala, out code) ? code : 0;
+            line.tedad = row["tedad"] is decimal ? (decimal)row["tedad"] : 0;
+            DataContext.SubmitChanges();
+            row["recIndex"] = line.recIndex;
+        }
     }
 
     public partial class clsDBHesab

@@ -4453,9 +4453,11 @@ namespace Elsanex
             base.OnDataSourceChanged(e);
             var list = DataSource is System.ComponentModel.IListSource ? ((System.ComponentModel.IListSource)DataSource).GetList() : DataSource;
             var table = list as System.ComponentModel.ITypedList;
-            if (!AutoGenerateColumns || table == null || !string.IsNullOrEmpty(DataMember))
+            // a grid bound to a table with no columns of its own takes the table's, under their captions (sales targets)
+            bool own = !AutoGenerateColumns && ColumnCount == 0 && list is System.Data.DataView;
+            if (!AutoGenerateColumns && !own || table == null || !string.IsNullOrEmpty(DataMember))
                 return;
-            bool rebind = false;
+            bool rebind = own;
             foreach (System.ComponentModel.PropertyDescriptor field in table.GetItemProperties(null))
             {
                 // a column the screen made under the field's name, bound to nothing, shows the field (in its place)
@@ -4474,6 +4476,8 @@ namespace Elsanex
                     DataGridViewColumn column = type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type) ? new DataGridViewImageColumn { CellTemplate = new PictureCell() }
                         : type == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     column.Name = column.DataPropertyName = column.HeaderText = field.Name;
+                    if (own)
+                        column.HeaderText = ((System.Data.DataView)list).Table.Columns[field.Name].Caption;
                     column.ValueType = type;
                     column.ReadOnly = field.IsReadOnly;
                     Columns.Add(column);

@@ -456,22 +456,6 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void SalesTargetEntryOpensFromTheMenuWithAnEmptyGridAsItsCodeFetchesNothing()
-        {
-            var main = Program.Start("admin", "admin");
-            try
-            {
-                var screen = OpenFromMenu<Browse_save_hadaf_frosh>(main, "ثبت هدف فروش");
-                Application.DoEvents();
-                Assert.Equal(0, Grid(screen, "dataGridView1").ColumnCount);
-            }
-            finally
-            {
-                main.Dispose();
-            }
-        }
-
-        [Fact]
         public void RowsWithoutParentListTheLinesOfTheInvoicesOnly()
         {
             using (var db = new LinqDataBaseDataContext())

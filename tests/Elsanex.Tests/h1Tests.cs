@@ -74,5 +74,39 @@ namespace Elsanex.Tests
                 account.Dispose();
             }
         }
+    
+
+        [Fact]
+        public void SalesTargetEntryListsTheTargetLinesAndKeepsAChangedCount()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<viewHadafFrosh>().DeleteAllOnSubmit(db.GetTable<viewHadafFrosh>());
+                db.GetTable<viewHadafFrosh>().InsertAllOnSubmit(new[]
+                {
+                    new viewHadafFrosh { Date = "1405/01/10", code_cala = 71941, kod_cala = "71941", tedad = 25, vahed = "کیلو" },
+                    new viewHadafFrosh { Date = "1405/02/01", code_cala = 71942, kod_cala = "71942", tedad = 7.5m },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = Open<Browse_save_hadaf_frosh>(main, "ثبت هدف فروش");
+                var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { "#", "کد کالا", "تعداد" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
+                Assert.Equal(new object[] { "71941", "71942" }, rows.Select(r => r.Cells["code_cala"].Value).ToArray());
+                Assert.Equal(7.5m, rows[1].Cells["tedad"].Value);
+
+                rows[1].Cells["tedad"].Value = 40m;
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(40m, db.GetTable<viewHadafFrosh>().Single(v => v.kod_cala == "71942").tedad);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
