@@ -102,6 +102,15 @@ namespace Elsanex.Tests
                 rows[1].Cells["tedad"].Value = 40m;
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(40m, db.GetTable<viewHadafFrosh>().Single(v => v.kod_cala == "71942").tedad);
+
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["code_cala"];
+                grid.CurrentCell.Value = "71943";
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var added = db.GetTable<viewHadafFrosh>().Single(v => v.kod_cala == "71943");
+                    Assert.Equal(71943, added.code_cala);
+                    Assert.Equal(Utilities.PersianDate.TodayString, added.Date);
+                }
             }
             finally
             {
