@@ -2470,3 +2470,10 @@ INSERT INTO [dbo].[tbltxtBoxType] ([txtBoxType_ID], [txtBoxType_Name]) VALUES (1
 GO
 CREATE TABLE [dbo].[tblChkTxtBox] ([ChktxtBox_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Template_ID] INT NOT NULL DEFAULT 0, [txtBoxType_ID] INT NOT NULL DEFAULT 0, [X] INT NOT NULL DEFAULT 0, [Y] INT NOT NULL DEFAULT 0, [Width] INT NOT NULL DEFAULT 0, [Height] INT NOT NULL DEFAULT 0, [Text] NVARCHAR(400) NULL)
 GO
+-- sales and purchase: an invoice's account, the sum of its quantities and its discount (the invoice lists of an account)
+ALTER TABLE [dbo].[headerfactor] ADD [CodeHesab] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
