@@ -72,6 +72,8 @@ namespace Elsanex
 
         private void btnGhabol_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         #endregion
