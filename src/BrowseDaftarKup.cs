@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DataBaseControlers;
@@ -179,6 +180,7 @@ namespace Elsanex
         }
         private void fetch()
         {
+            Binding();
             dataGridView1.SetDataBinding(dv, "");
         }
         private void SetGrid()
@@ -196,9 +198,35 @@ namespace Elsanex
             this.dataGridView1.RestoreLayoutFromXml("GridContolHesab.xml");
           
         }
+        /// <summary>
+        /// The ledger's rows: the goods movements of the purchase (kind 2) or sale (kind 1) invoices of the choices,
+        /// with their count and the totals of quantity and amount.
+        /// </summary>
         private void Binding()
         {
-
+            var rows = DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala.SelectDaftarKup(ForushOrKharid == "Kharid" ? 2 : 1,
+                AzTarikh, TaTarikh, codeHesab, CodeGorouhKala, CodeKala2.ToInt(), codeAnbar);
+            DataTable dt = new DataTable();
+            dt.Columns.Add("id", typeof(long));
+            dt.Columns.Add("CodeFactor", typeof(int));
+            dt.Columns.Add("Tarikh", typeof(string));
+            dt.Columns.Add("CodeKala", typeof(decimal));
+            dt.Columns.Add("Jense", typeof(string));
+            dt.Columns.Add("Tedad", typeof(decimal));
+            dt.Columns.Add("Mablag", typeof(decimal));
+            foreach (var r in rows)
+                dt.Rows.Add(r.Kh_code, r.Factor, r.Tarikh, r.CodeKala, r.NameKala, r.Meghdar, r.PriceKol);
+            dv = new DataView(dt);
+            dtSum = new DataTable();
+            dtSum.Columns.Add("SumTedad", typeof(decimal));
+            dtSum.Columns.Add("SumMablag", typeof(decimal));
+            dtSum.Rows.Add(rows.Sum(r => r.Meghdar), rows.Sum(r => r.PriceKol));
+            this.labSumTedad.Value = dtSum.Rows[0]["SumTedad"];
+            this.labSumMablag.Value = dtSum.Rows[0]["SumMablag"];
+            this.labCount.Value = rows.Count;
+            this.labKhaFo.Text = ForushOrKharid == "Kharid" ? "خرید" : "فروش";
+            this.labOnvan.Text = onvan;
+            this.labNameKala.Text = NameKala2;
         }
        
         /// <summary>
@@ -478,6 +506,21 @@ namespace Elsanex
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel4);
             this.tableLayoutPanel1.Controls.Add(this.ucTableLayoutPanel1);
             this.tableLayoutPanel1.Controls.Add(this.panel1);
+            // one column: the title row, the search, the grid taking the room left, then the rows of totals
+            this.tableLayoutPanel1.ColumnCount = 1;
+            for (int row = 0; row < 8; row++)
+                this.tableLayoutPanel1.RowStyles.Add(row == 2 ? new RowStyle(SizeType.Percent, 100) : new RowStyle(SizeType.AutoSize));
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (UserControls.UCTableLayoutPanel line in new[] { this.tableLayoutPanelOnvan, this.tableLayoutPanel2, this.tableLayoutPanel3, this.tableLayoutPanel4, this.ucTableLayoutPanel1 })
+            {
+                line.ColumnCount = Math.Min(line.Controls.Count, 10);
+                line.AutoSize = true;
+                line.Dock = System.Windows.Forms.DockStyle.Fill;
+            }
+            this.panel1.AutoSize = true;
+            this.label1.Text = "جمع تعداد :";
+            this.label5.Text = "جمع مبلغ :";
+            this.label10.Text = "تعداد ردیف :";
             // 
             // bubbleButton1
             // 
@@ -504,6 +547,9 @@ namespace Elsanex
             // BrowseDaftarKup
             // 
             this.Name = "BrowseDaftarKup";
+            this.ClientSize = new System.Drawing.Size(1000, 600);
+            this.Text = "دفتر کوپ";
+            this.amin8GroupPanel1.Height = 60;
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.amin8GroupPanel1);
             this.Load += new System.EventHandler(this.Browse_list_chek_ba_Load);

@@ -6,6 +6,7 @@ namespace Elsanex
         private void ShowKup(string forushOrKharid)
         {
             ForushOrKharid = forushOrKharid;
+            Evaluate();
             Global.gMainForm.OpenScreen(new BrowseDaftarKup(ESetrr, CurrentUsers, ForushOrKharid, AzTarikh, TaTarikh, CodeHesab, nameHesab, CodeGrohKala, nameGrohKala,
                 codekala2, namekala2, CodeAnbar, nameAnbar, TitleLevelAfloat, codeLevelAfloat, SynehKar, nameSynehKar));
         }

@@ -2,6 +2,7 @@ using DataBaseControlers;
 using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using UserControls;
@@ -214,8 +215,12 @@ namespace Elsanex
 		/// properties of the same name.
 		/// </summary>
 		public frmDaftarKup(EnSetrr pESetrr, user pCurrentUsers, bool IsSum, string AzTarikh, string TaTarikh)
+			: base(pCurrentUsers, pESetrr)
 		{
 			this.InitializeComponent();
+			this.objSelects = new clsDataBase.Selects();
+			this.AzTarikh = AzTarikh;
+			this.TaTarikh = TaTarikh;
 		}
 
 		/// <summary>
@@ -322,6 +327,53 @@ namespace Elsanex
 			base.Controls.Add(this.panel1);
 			base.Name = "frmDaftarKup";
 			base.Load += new EventHandler(this.frmDaftarKup_Load);
+			// the choices, a row each: caption on the right, code box, the code's name on the left
+			this.label3.Text = "از تاریخ :";
+			this.label3.Location = new System.Drawing.Point(330, 30);
+			this.txtAzTarikh.Location = new System.Drawing.Point(220, 28);
+			this.label4.Text = "تا تاریخ :";
+			this.label4.Location = new System.Drawing.Point(130, 30);
+			this.txtTaTarikh.Location = new System.Drawing.Point(20, 28);
+			this.label6.Text = "کد حساب :";
+			this.label6.Location = new System.Drawing.Point(330, 60);
+			this.txtCodeHesab.Location = new System.Drawing.Point(220, 58);
+			this.labNameHesab.Location = new System.Drawing.Point(20, 60);
+			this.lblCodeAnbar.Text = "کد انبار :";
+			this.lblCodeAnbar.Location = new System.Drawing.Point(330, 90);
+			this.txtCodeAnbar.Location = new System.Drawing.Point(220, 88);
+			this.labNameAnbar.Location = new System.Drawing.Point(20, 90);
+			this.label7.Text = "گروه کالا :";
+			this.label7.Location = new System.Drawing.Point(330, 120);
+			this.txtCodeGrohKala.Location = new System.Drawing.Point(220, 118);
+			this.labNameGrohKala.Location = new System.Drawing.Point(20, 120);
+			this.label8.Text = "کد کالا :";
+			this.label8.Location = new System.Drawing.Point(330, 150);
+			this.TxtCodeKala2.Location = new System.Drawing.Point(220, 148);
+			this.labNameKala2.Location = new System.Drawing.Point(20, 150);
+			this.amin8Label2.Text = "سینه کار :";
+			this.amin8Label2.Location = new System.Drawing.Point(320, 4);
+			this.txtSynehKar.Location = new System.Drawing.Point(210, 2);
+			this.LabSynehKar.Location = new System.Drawing.Point(10, 4);
+			this.pnlSynehKar.SetBounds(10, 176, 410, 28);
+			this.ucLevel.SetBounds(10, 208, 410, 96);
+			foreach (Control box in new Control[] { this.txtAzTarikh, this.txtTaTarikh, this.txtCodeHesab, this.txtCodeAnbar, this.txtCodeGrohKala, this.TxtCodeKala2, this.txtSynehKar })
+				box.Size = new System.Drawing.Size(105, 21);
+			foreach (Control name in new Control[] { this.labNameHesab, this.labNameAnbar, this.labNameGrohKala, this.labNameKala2, this.LabSynehKar })
+				name.Size = new System.Drawing.Size(195, 18);
+			this.groupBox3.Text = "دفتر کوپ";
+			this.groupBox3.Dock = DockStyle.Fill;
+			this.btnKharidKup.Text = "دفتر کوپ خرید";
+			this.btnKharidKup.SetBounds(300, 8, 120, 30);
+			this.BtnForushKup.Text = "دفتر کوپ فروش";
+			this.BtnForushKup.SetBounds(165, 8, 120, 30);
+			this.btnExit.Text = "خروج";
+			this.btnExit.SetBounds(30, 8, 120, 30);
+			this.panel2.Dock = DockStyle.Bottom;
+			this.panel2.Height = 46;
+			this.panel1.Dock = DockStyle.Fill;
+			base.ClientSize = new System.Drawing.Size(440, 376);
+			base.RightToLeft = RightToLeft.Yes;
+			this.Text = "دفتر کوپ";
 			this.groupBox3.ResumeLayout(false);
 			this.pnlSynehKar.ResumeLayout(false);
 			this.panel2.ResumeLayout(false);
@@ -331,26 +383,33 @@ namespace Elsanex
 
 		private void frmDaftarKup_Load(object sender, EventArgs e)
 		{
+			this.txtAzTarikh.Text = this.AzTarikh;
+			this.txtTaTarikh.Text = this.TaTarikh;
 		}
 
 		private void txtCodeHesab_Leave(object sender, EventArgs e)
 		{
+			this.Evaluate();
 		}
 
 		private void txtCodeAnbar_Leave(object sender, EventArgs e)
 		{
+			this.Evaluate();
 		}
 
 		private void txtCodeGrohKala_Leave(object sender, EventArgs e)
 		{
+			this.Evaluate();
 		}
 
 		private void Txt_code_cala2_Leave(object sender, EventArgs e)
 		{
+			this.Evaluate();
 		}
 
 		private void txtSynehKar_Leave(object sender, EventArgs e)
 		{
+			this.Evaluate();
 		}
 
 		private void btnKharidKup_Click(object sender, EventArgs e)
@@ -371,8 +430,34 @@ namespace Elsanex
 			base.Close();
 		}
 
+		/// <summary>
+		/// Reads the choices from the boxes, with the names of their codes (an empty or unknown code is 0: all).
+		/// </summary>
 		private void Evaluate()
 		{
+			this.AzTarikh = this.txtAzTarikh.Text.Trim();
+			this.TaTarikh = this.txtTaTarikh.Text.Trim();
+			this.CodeHesab = this.txtCodeHesab.GetLong;
+			this.nameHesab = this.CodeHesab == 0 ? "" : new clsSelects(this.CurrentUsers).HesabKharidVarriphyP(this.CodeHesab, 0);
+			this.CodeAnbar = (int)this.txtCodeAnbar.GetLong;
+			this.nameAnbar = this.CodeAnbar == 0 ? "" : this.objSelects.GetTitleAnbar(this.CodeAnbar);
+			this.CodeGrohKala = (int)this.txtCodeGrohKala.GetLong;
+			this.nameGrohKala = this.CodeGrohKala == 0 ? "" : this.objSelects.GrohKalaVarrifyP(this.CodeGrohKala);
+			this.codekala2 = this.TxtCodeKala2.Text.Trim();
+			this.SynehKar = (int)this.txtSynehKar.GetLong;
+			int kala2 = (int)this.TxtCodeKala2.GetLong;
+			using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
+			{
+				this.namekala2 = db.Kalas.Where(k => k.idKala == kala2).Select(k => k.NameKala).FirstOrDefault() ?? "";
+				this.nameSynehKar = db.GetTable<DataBaseControlers.SynehKar>().Where(k => k.Code == this.SynehKar).Select(k => k.Name).FirstOrDefault() ?? "";
+			}
+			this.TitleLevelAfloat = this.ucLevel.SelectedTitle;
+			this.codeLevelAfloat = this.ucLevel.codeLevelAfloat;
+			this.labNameHesab.Text = this.nameHesab;
+			this.labNameAnbar.Text = this.nameAnbar;
+			this.labNameGrohKala.Text = this.nameGrohKala;
+			this.labNameKala2.Text = this.namekala2;
+			this.LabSynehKar.Text = this.nameSynehKar;
 		}
 
 		private void DoNext()

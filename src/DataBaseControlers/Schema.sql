@@ -2447,3 +2447,6 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- h2: the goods ledger (daftar kup) filters the goods movements on their invoice's account
+ALTER TABLE [dbo].[ViewKolVorodkhorojKala] ADD [CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Xunit;
+using KolVorodkhoroj = DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala;
 
 namespace Elsanex.Tests
 {
@@ -30,6 +31,11 @@ namespace Elsanex.Tests
         {
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
+        static UserControls.UCLabel Label(Form screen, string name)
+        {
+            return (UserControls.UCLabel)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
         }
 
         [Fact]
@@ -61,6 +67,47 @@ namespace Elsanex.Tests
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Equal("4127", dialog.mtxt.Text);
                 Assert.True(dialog.IsDisposed);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GoodsLedgerListsThePurchaseMovementsOfTheAccountInThePeriodWithTheirTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var t = db.GetTable<KolVorodkhoroj>();
+                t.DeleteAllOnSubmit(t.Where(v => v.Kh_code >= 694701 && v.Kh_code <= 694705));
+                db.SubmitChanges();
+                t.InsertAllOnSubmit(new[]
+                {
+                    new KolVorodkhoroj { Kh_code = 694701, Kh_for = 2, Factor = 69471, Tarikh = "1406/01/05", CodeHesab = 69471, CodeKala = 69481, NameKala = "کوپ الف", Meghdar = 12.5m, PriceKol = 250000 },
+                    new KolVorodkhoroj { Kh_code = 694702, Kh_for = 2, Factor = 69472, Tarikh = "1406/01/07", CodeHesab = 69471, CodeKala = 69482, NameKala = "کوپ ب", Meghdar = 7.5m, PriceKol = 150000 },
+                    // a sale, another account's purchase and a purchase after the period stay out
+                    new KolVorodkhoroj { Kh_code = 694703, Kh_for = 1, Factor = 69473, Tarikh = "1406/01/06", CodeHesab = 69471, CodeKala = 69481, Meghdar = 3, PriceKol = 90000 },
+                    new KolVorodkhoroj { Kh_code = 694704, Kh_for = 2, Factor = 69474, Tarikh = "1406/01/08", CodeHesab = 69472, CodeKala = 69481, Meghdar = 4, PriceKol = 80000 },
+                    new KolVorodkhoroj { Kh_code = 694705, Kh_for = 2, Factor = 69475, Tarikh = "1406/02/01", CodeHesab = 69471, CodeKala = 69481, Meghdar = 5, PriceKol = 70000 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var dialog = OpenFromMenu<frmDaftarKup>(main, "دفتر کوپ");
+                dialog.Controls.Find("txtAzTarikh", true).Single().Text = "1406/01/01";
+                dialog.Controls.Find("txtTaTarikh", true).Single().Text = "1406/01/31";
+                dialog.Controls.Find("txtCodeHesab", true).Single().Text = "69471";
+                ((Button)dialog.Controls.Find("btnKharidKup", true).Single()).PerformClick();
+                Application.DoEvents();
+                var ledger = main.MdiChildren.OfType<BrowseDaftarKup>().Last();
+                var rows = ((DataGridView)ledger.Controls.Find("dataGridView1", true).Single()).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+                Assert.Equal(new long[] { 694701, 694702 }, rows.Select(r => Convert.ToInt64(r.Cells["id"].Value)));
+                Assert.Equal(2, Convert.ToInt32(Label(ledger, "labCount").Value));
+                Assert.Equal(20m, Convert.ToDecimal(Label(ledger, "labSumTedad").Value));
+                Assert.Equal(400000m, Convert.ToDecimal(Label(ledger, "labSumMablag").Value));
             }
             finally
             {
