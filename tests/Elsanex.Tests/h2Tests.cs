@@ -114,5 +114,37 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void SalesLedgerOfAGoodsGroupKeepsOnlyThatGroupsGoods()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.ViewKolVorodkhorojKala WHERE Kh_code IN (694711, 694712)");
+                db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala IN (69491, 69492)");
+                db.ExecuteCommand("INSERT INTO dbo.Kala (idKala, NameKala, CodeGorouh) VALUES ({0}, N'کوپ گروه یک', {1})", 69491, 6949);
+                db.ExecuteCommand("INSERT INTO dbo.Kala (idKala, NameKala, CodeGorouh) VALUES ({0}, N'کوپ گروه دو', {1})", 69492, 6950);
+                db.ExecuteCommand("INSERT INTO dbo.ViewKolVorodkhorojKala (Kh_code, Kh_for, Factor, Tarikh, CodeKala, Meghdar, PriceKol) VALUES ({0}, 1, 69476, '1406/03/02', {1}, 2, 40000)", 694711, 69491);
+                db.ExecuteCommand("INSERT INTO dbo.ViewKolVorodkhorojKala (Kh_code, Kh_for, Factor, Tarikh, CodeKala, Meghdar, PriceKol) VALUES ({0}, 1, 69477, '1406/03/03', {1}, 9, 90000)", 694712, 69492);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var dialog = OpenFromMenu<frmDaftarKup>(main, "دفتر کوپ");
+                dialog.Controls.Find("txtAzTarikh", true).Single().Text = "1406/03/01";
+                dialog.Controls.Find("txtTaTarikh", true).Single().Text = "1406/03/31";
+                dialog.Controls.Find("txtCodeGrohKala", true).Single().Text = "6949";
+                ((Button)dialog.Controls.Find("BtnForushKup", true).Single()).PerformClick();
+                Application.DoEvents();
+                var ledger = main.MdiChildren.OfType<BrowseDaftarKup>().Last();
+                var rows = ((DataGridView)ledger.Controls.Find("dataGridView1", true).Single()).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+                Assert.Equal(new long[] { 694711 }, rows.Select(r => Convert.ToInt64(r.Cells["id"].Value)));
+                Assert.Equal(40000m, Convert.ToDecimal(Label(ledger, "labSumMablag").Value));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
