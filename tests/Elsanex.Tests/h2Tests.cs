@@ -62,6 +62,25 @@ namespace Elsanex.Tests
             try
             {
                 var dialog = OpenFromMenu<frmCopyOtherFactor>(main, "کپی از فاکتور دیگر");
+                // a box without a number is refused (its message closed) and the dialog stays open
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                        box.Close();
+                };
+                timer.Start();
+                try
+                {
+                    dialog.mtxt.Text = "";
+                    KeyDown(dialog.mtxt, Keys.Enter);
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+                Assert.False(dialog.IsDisposed);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
                 dialog.mtxt.Text = "4127";
                 KeyDown(dialog.mtxt, Keys.Enter);
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
