@@ -2477,3 +2477,6 @@ ALTER TABLE [dbo].[headerfactor] ADD [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[headerfactor] ADD [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0
 GO
+-- h2: the goods ledger (daftar kup) filters the goods movements on their invoice's account
+ALTER TABLE [dbo].[ViewKolVorodkhorojKala] ADD [CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
