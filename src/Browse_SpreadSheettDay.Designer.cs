@@ -6,6 +6,9 @@ namespace Elsanex
         private UserControls.UCLabel LaFromDate_1;
         private UserControls.UCMaskedTextBox Txt_FromDate_1;
         private UserControls.NewUCGroupPanel pnlToolBar;
+        private UserControls.UCButton btnPageSetting;
+        private UserControls.UCButton btnPrint;
+        private UserControls.UCButton btnPrintPreview;
         /// <summary>What the personnel lookup found: 0 for an employee.</summary>
         private int kind;
 
@@ -127,6 +130,15 @@ namespace Elsanex
             this.pnlToolBar.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlToolBar.Height = 30;
             this.pnlToolBar.Visible = false;
+            this.btnPageSetting = new UserControls.UCButton { Name = "btnPageSetting", Text = "تنظیم صفحه", Dock = System.Windows.Forms.DockStyle.Right, Width = 90 };
+            this.btnPrint = new UserControls.UCButton { Name = "btnPrint", Text = "چاپ", Dock = System.Windows.Forms.DockStyle.Right, Width = 90 };
+            this.btnPrintPreview = new UserControls.UCButton { Name = "btnPrintPreview", Text = "پیش نمایش", Dock = System.Windows.Forms.DockStyle.Right, Width = 90 };
+            this.btnPageSetting.Click += (o, e) => SetPrintSetting();
+            this.btnPrint.Click += (o, e) => DoPrint();
+            this.btnPrintPreview.Click += (o, e) => DoPrint_Pre();
+            this.pnlToolBar.Controls.Add(this.btnPrintPreview);
+            this.pnlToolBar.Controls.Add(this.btnPrint);
+            this.pnlToolBar.Controls.Add(this.btnPageSetting);
 
             this.bubbleBarTab2.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
                 this.MBTNENTERANDEDIT, this.MBTNCALENDAR, this.MBTNPRESENCE, this.MBTNPRINTSETTING });

@@ -17,11 +17,19 @@ namespace Elsanex
 
         public class DynamicDataBase
         {
-            /// <summary>Runs the procedure with its values, given comma separated, as its parameters @p1, @p2...</summary>
+            /// <summary>Runs the procedure with its values, given comma separated, as its parameters @p1, @p2...; a procedure
+            /// that the context computes (Functions.<Area>.cs) runs there, with the values as its arguments.</summary>
             public void DoInsProcCom(string procedure, string values)
             {
                 var parameters = new Dictionary<string, string>();
                 string[] parts = (values ?? "").Split(',');
+                var computed = typeof(DataBaseControlers.LinqDataBaseDataContext).GetMethods().FirstOrDefault(m => m.Name == procedure && m.GetParameters().Length == parts.Length);
+                if (computed != null)
+                {
+                    using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                        computed.Invoke(db, computed.GetParameters().Select((p, i) => Convert.ChangeType(parts[i].Trim(), p.ParameterType)).ToArray());
+                    return;
+                }
                 for (int i = 0; i < parts.Length; i++)
                     parameters["p" + (i + 1)] = parts[i].Trim();
                 new DataBaseControlers.DataBaseAccess().Run(procedure, System.Data.CommandType.StoredProcedure, parameters, cmd => cmd.ExecuteNonQuery());

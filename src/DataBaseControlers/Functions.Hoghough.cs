@@ -70,3 +70,20 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>Procedure spp_PrintStructure, run before the daily payroll sheet prints (Browse_SpreadSheettDay gives
+        /// 0,0): the rows of the print, each employee's payroll days per cost centre (MarkazRoozHoghough), in employee
+        /// and cost centre order, of the employees whose codes lie from the first to the second (0: no bound).</summary>
+        public List<MarkazRoozHoghough> spp_PrintStructure(int fromCode, int toCode)
+        {
+            long code;
+            return MarkazRoozHoghoughs.ToList()
+                .Where(r => long.TryParse(r.CODE_PRSL, out code) ? (fromCode == 0 || code >= fromCode) && (toCode == 0 || code <= toCode) : fromCode == 0 && toCode == 0)
+                .OrderBy(r => long.TryParse(r.CODE_PRSL, out code) ? code : long.MaxValue).ThenBy(r => r.CODE_PRSL).ThenBy(r => r.CODE_MARKAZ).ToList();
+        }
+    }
+}
