@@ -90,5 +90,53 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM [dbo].[MarkazRoozHoghough] WHERE [CODE_PRSL] IN ({0}, {1})", "73101", "73102");
             }
         }
+        [Fact]
+        public void TaxSendingIsRecordedInTheSendingLogThatThePayrollMenuShows()
+        {
+            var invoices = new List<ViewFactorAmaliat>
+            {
+                new ViewFactorAmaliat { R_F = 73207, TaxBillParentID = "73207", OperationDate = "1402/05/01", SentDateTime = "1402/05/02", AqtsadiNumber = "A1", NameHesab = "مودی آزمون", NameCala = "پیچ", NumberCala = 2, NumberTax = 90 },
+            };
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h7tax" + Guid.NewGuid().ToString("N"));
+            var main = Program.Start("admin", "admin");
+            var timer = CloseDialogs(f => { });
+            try
+            {
+                main.Show();
+                Click(main.mnuModiriyati, "ارسال صورتحساب به سامانه مودیان");
+                var choice = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>().Last();
+                Field<ComboBox>(choice, "CmBoxMozoo").SelectedIndex = (int)Utilities.EnGovTaxSubject.SendFactor;
+                choice.AzTarikh = "1402/01/01";
+                choice.TaTarikh = "1402/12/29";
+                choice.ListViewFactorAmaliat = invoices;
+                choice.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(choice, new object[] { choice, EventArgs.Empty });
+                Application.DoEvents();
+                var sending = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax>().Last();
+                sending.FileName = folder;
+                sending.GetType().GetMethod("frm_SetTaxStuffIDForCodeCala_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sending, new object[] { sending, new KeyEventArgs(Keys.F11) });
+                ((Button)Field<Control>(sending, "btnSave")).PerformClick();
+                Application.DoEvents();
+
+                Click(main.mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان");
+                var log = main.MdiChildren.OfType<IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe>().Last();
+                log.GetType().GetMethod("fetch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(log, new object[] { true });
+                var row = Field<DataGridView>(log, "dataGridView1").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (DataBaseControlers.Class.F_TaxStuff.clsViewGovTaxReport)r.DataBoundItem).Single(r => r.Factor == 73207);
+                Assert.Equal("ارسال موفق", row.TaxBillStatus);
+                Assert.Equal("ارسال فاکتور", row.strTaxBillSubject);
+                Assert.Equal(1, row.kh_for);
+                Assert.Equal("مودی آزمون", row.TaxpayerName);
+                Assert.Equal(Utilities.PersianDate.TodayString, row.DataSend);
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[FactorHeaderGovTaxe] WHERE [Factor] = {0}", 73207);
+                if (System.IO.Directory.Exists(folder))
+                    System.IO.Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -128,8 +128,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             }
         }
 
-        /// <summary>Writes each entry's JSON to a file (in the folder FileName names, else the tax reports folder) and counts
-        /// the entries sent [0] and refused [1].</summary>
+        /// <summary>Writes each entry's JSON to a file (in the folder FileName names, else the tax reports folder), counts
+        /// the entries sent [0] and refused [1], and records each sending in the tax sending log (FactorHeaderGovTaxe).</summary>
         private void DoCreateFileJson(List<clsClass> list, List<int> ListCalaResult)
         {
             string folder = string.IsNullOrEmpty(FileName) ? Path.GetDirectoryName(Classes.GeneralMethods.GeneralMethods.CreatFolderAndFile("گزارش مالیاتی", "GovTax", ".json")) : FileName;
@@ -138,6 +138,41 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             {
                 File.WriteAllText(Path.Combine(folder, entry.ID + ".json"), entry.Json);
                 ListCalaResult[entry.Sent ? 0 : 1]++;
+            }
+            RecordSending(list);
+        }
+
+        /// <summary>One row of the tax sending log a packet entry, in the user's fiscal year: sale (1) or purchase (2) by the
+        /// subject, the invoice, the tax office's answer, the subject, packet type and pattern of the screen, the date and
+        /// time sent, and the invoice's account as the tax payer.</summary>
+        private void RecordSending(List<clsClass> list)
+        {
+            var subject = EGovTaxSubject;
+            var subjectItem = UtilityLists.ComboPack.ListCombos_GovTaxSubject.FirstOrDefault(c => c.Value == (int)subject);
+            string time = DateTime.Now.ToString("HH:mm:ss");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var entry in list)
+                {
+                    var header = AListHeader.FirstOrDefault(h => h.ID == entry.ID);
+                    var invoice = ListViewFactorAmaliat == null ? null : ListViewFactorAmaliat.FirstOrDefault(i => i.TaxBillParentID == entry.ID);
+                    int factor;
+                    db.FactorHeaderGovTaxes.InsertOnSubmit(new FactorHeaderGovTaxe
+                    {
+                        SalMali = CurrentUsers.year_id.ToString(),
+                        kh_for = subject == EnGovTaxSubject.Buying || subject == EnGovTaxSubject.ReversalBuying ? 2 : 1,
+                        Factor = int.TryParse(header == null ? entry.ID : header.FactorID, out factor) ? factor : 0,
+                        TaxBillStatus = entry.Sent ? "ارسال موفق" : "ارسال ناموفق",
+                        TaxBillPacketType = EGovTaxType.ToString(),
+                        TaxBillInquiryData = string.Join(" - ", new[] { entry.ReferenceNumber }.Concat(entry.Errors ?? new List<string>()).Where(t => !string.IsNullOrEmpty(t))),
+                        strTaxBillSubject = subjectItem == null ? subject.ToString() : subjectItem.ItemName,
+                        strTaxBillPattern = EGovTaxPattern.ToString(),
+                        DataSend = PersianDate.TodayString,
+                        TimeSend = time,
+                        TaxpayerName = invoice == null ? "" : invoice.NameHesab,
+                    });
+                }
+                db.SubmitChanges();
             }
         }
 
