@@ -126,6 +126,7 @@ namespace Elsanex
             grdDateRanges.Dock = System.Windows.Forms.DockStyle.Bottom;
             grdDateRanges.Height = 120;
             grdDateRanges.Name = "grdDateRanges";
+            grdDateRanges.AllowUserToAddRows = false;
             grdDateRanges.KeyDown += grdDateRanges_KeyDown;
             grdDateRanges.DataError += grdDateRanges_DataError;
             // 
@@ -164,6 +165,7 @@ namespace Elsanex
             // 
             Controls.Add(newAmin8GroupPanel1);
             Controls.Add(panel1);
+            ClientSize = new System.Drawing.Size(760, 460);
             KeyPreview = true;
             Name = "frmBarnameGhazadehi";
             Load += frmBarnameGhazadehi_Load;

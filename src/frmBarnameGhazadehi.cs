@@ -73,6 +73,8 @@ namespace Elsanex
 
         private void grdDateRanges_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Delete)
+                DeletePeriod();
         }
 
         private void grdDateRanges_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
@@ -95,12 +97,30 @@ namespace Elsanex
         {
         }
 
+        /// <summary>Saves the period entered (both dates, the first not after the second) with the water temperature of the plan shown.</summary>
         private void btnSave_Click(object sender, System.EventArgs e)
         {
+            foreach (var box in new[] { txtFromDate, txtToDate })
+                if (!PersianDate.IsValid(box.Text))
+                {
+                    clsPublic.ShowMessage("تاریخ را درست وارد کنید", Text, tipoMessage: TipoMessage.ErrorHand);
+                    box.Focus();
+                    return;
+                }
+            string fromDate = PersianDate.Parse(txtFromDate.Text).ToString(), toDate = PersianDate.Parse(txtToDate.Text).ToString();
+            if (fromDate.CompareTo(toDate) > 0)
+            {
+                clsPublic.ShowMessage("تاریخ شروع بعد از تاریخ پایان است", Text, tipoMessage: TipoMessage.ErrorHand);
+                txtToDate.Focus();
+                return;
+            }
+            clsDBFeedingStructure.Insert(fromDate, toDate, WaterHeat);
+            FillBindingSource();
         }
 
         private void btnDelete_Click(object sender, System.EventArgs e)
         {
+            DeletePeriod();
         }
 
         private void btnCancel_Click(object sender, System.EventArgs e)
@@ -122,6 +142,9 @@ namespace Elsanex
             if (WaterHeat != 0)
                 rows = rows.FindAll(r => r.WaterHeat == WaterHeat);
             bsFeedingStructureList.DataSource = new Amin8BindingList<DataBaseControlers.Class.F_Shilat.clsViewFoodCoefficient>(rows);
+            // the plan's saved periods
+            lstFeedingStructuresDateRangeProperties = clsDBFeedingStructure.GetDateRanges();
+            bsFeedingStructureDateRangeList.DataSource = lstFeedingStructuresDateRangeProperties;
         }
 
         private void SetGrid()
@@ -131,14 +154,26 @@ namespace Elsanex
             foreach (var column in new[] { new[] { "NameFish", "ماهی" }, new[] { "NameFood", "غذا" }, new[] { "SizeFood", "اندازه غذا" },
                 new[] { "FeedingCount", "دفعات غذادهی" }, new[] { "WaterHeat", "دمای آب" }, new[] { "FCR", "ضریب تبدیل غذا" } })
                 amin8DataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1], ReadOnly = true });
+            grdDateRanges.AutoGenerateColumns = false;
+            grdDateRanges.Columns.Clear();
+            foreach (var column in new[] { new[] { "FromDate", "از تاریخ" }, new[] { "ToDate", "تا تاریخ" }, new[] { "WaterHeat", "دمای آب" } })
+                grdDateRanges.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1], ReadOnly = true });
         }
 
         private void SetGridColumnsWidth()
         {
         }
 
+        /// <summary>Deletes the current saved period, once the user confirms.</summary>
         private void DeletePeriod()
         {
+            var period = bsFeedingStructureDateRangeList.Current as FeedingStructure;
+            if (period == null)
+                return;
+            if (clsPublic.ShowMessage(clsPublic.GetMessage(AmunitionPublic.Message.DeleteTafsil), Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                return;
+            clsDBFeedingStructure.Delete(period.ID);
+            FillBindingSource();
         }
 
         private bool CheckChanges()

@@ -2447,3 +2447,6 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- fishery: the feeding plan's periods (from, to) and the water temperature whose feed conversion ratios they follow
+CREATE TABLE [dbo].[FeedingStructure] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FromDate] NVARCHAR(10) NULL, [ToDate] NVARCHAR(10) NULL, [WaterHeat] FLOAT NOT NULL DEFAULT 0)
+GO

@@ -1,5 +1,6 @@
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
+using System.Linq;
 
 namespace DataBaseControlers
 {
@@ -33,5 +34,59 @@ namespace DataBaseControlers
         [Column(IsPrimaryKey = true)] public int ID { get; set; }
         [Column] public string Name { get; set; }
         [Column] public double FCR { get; set; }
+    }
+}
+
+namespace DataBaseControlers
+{
+    // the feeding plan (frmBarnameGhazadehi): its saved periods
+    public partial class LinqDataBaseDataContext
+    {
+        public Table<FeedingStructure> FeedingStructures { get { return GetTable<FeedingStructure>(); } }
+    }
+
+    /// <summary>A period of the feeding plan (table dbo.FeedingStructure): from and to (Persian dates) and the water
+    /// temperature whose feed conversion ratios (FoodCoefficient) give the plan's foods, sizes and feedings a day.</summary>
+    [Table(Name = "dbo.FeedingStructure")]
+    public partial class FeedingStructure
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
+        [Column] public string FromDate { get; set; }
+        [Column] public string ToDate { get; set; }
+        [Column] public double WaterHeat { get; set; }
+    }
+
+    public partial class clsDBFeedingStructure
+    {
+        public partial class FeedingStructuresDateRangePropertiesList : System.Collections.Generic.List<FeedingStructure> { }
+
+        /// <summary>The saved periods of the plan, by their start.</summary>
+        public static FeedingStructuresDateRangePropertiesList GetDateRanges()
+        {
+            var list = new FeedingStructuresDateRangePropertiesList();
+            using (var db = new LinqDataBaseDataContext())
+                list.AddRange(db.FeedingStructures.OrderBy(f => f.FromDate).ThenBy(f => f.ID).ToList());
+            return list;
+        }
+
+        /// <summary>Saves a period of the plan at that water temperature.</summary>
+        public static void Insert(string fromDate, string toDate, double waterHeat)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.FeedingStructures.InsertOnSubmit(new FeedingStructure { FromDate = fromDate, ToDate = toDate, WaterHeat = waterHeat });
+                db.SubmitChanges();
+            }
+        }
+
+        /// <summary>Deletes the period of that ID.</summary>
+        public static void Delete(int id)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.FeedingStructures.DeleteAllOnSubmit(db.FeedingStructures.Where(f => f.ID == id));
+                db.SubmitChanges();
+            }
+        }
     }
 }

@@ -138,5 +138,51 @@ namespace Elsanex.Tests
                     System.IO.Directory.Delete(folder, true);
             }
         }
+        [Fact]
+        public void FeedingPlanSavesAPeriodAtTheWaterTemperatureShownAndRefusesAReversedOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO [dbo].[FoodCoefficient] ([FishID], [FoodID], [SizeFood], [FeedingCount], [WaterHeat], [FCR]) VALUES (7321, 7322, 3, 5, 27.5, 1.4)");
+            var messages = new List<Form>();
+            var main = Program.Start("admin", "admin");
+            var timer = CloseDialogs(messages.Add);
+            try
+            {
+                main.Show();
+                Click(main.mnuShilat, "جدول برنامه غذادهی");
+                var screen = main.MdiChildren.OfType<frmBarnameGhazadehi>().Last();
+                screen.txtWaterHeat.Text = "27.5";
+                Field<Button>(screen, "btnWaterHeat").PerformClick();
+                var plan = Field<DataGridView>(screen, "amin8DataGridView1");
+                Assert.Equal(new object[] { 5f }, plan.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FeedingCount"].Value).ToArray());
+
+                var periods = Field<DataGridView>(screen, "grdDateRanges");
+                int before = periods.Rows.Count;
+                Field<TextBox>(screen, "txtFromDate").Text = "1403/02/31";
+                Field<TextBox>(screen, "txtToDate").Text = "1403/02/01";
+                Field<Button>(screen, "btnSave").PerformClick();
+                Application.DoEvents();
+                Assert.Single(messages);
+                Assert.Equal(before, periods.Rows.Count);
+
+                Field<TextBox>(screen, "txtFromDate").Text = "1403/2/1";
+                Field<TextBox>(screen, "txtToDate").Text = "1403/02/31";
+                Field<Button>(screen, "btnSave").PerformClick();
+                Application.DoEvents();
+                var saved = periods.Rows.Cast<DataGridViewRow>().Select(r => (FeedingStructure)r.DataBoundItem).Single(p => p.WaterHeat == 27.5);
+                Assert.Equal(new[] { "1403/02/01", "1403/02/31" }, new[] { saved.FromDate, saved.ToDate });
+                Assert.Single(messages);
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM [dbo].[FoodCoefficient] WHERE [FishID] = {0}", 7321);
+                    db.ExecuteCommand("DELETE FROM [dbo].[FeedingStructure] WHERE [WaterHeat] = {0}", 27.5);
+                }
+            }
+        }
     }
 }
