@@ -103,6 +103,9 @@ namespace Elsanex.Tests
                     screen.Dispose();
                     if (Directory.Exists(folder))
                         Directory.Delete(folder, true);
+                    // the sending's entries in the tax sending log
+                    using (var db = new LinqDataBaseDataContext())
+                        db.ExecuteCommand("DELETE FROM [dbo].[FactorHeaderGovTaxe] WHERE [Factor] IN ({0}, {1})", 7, 9);
                 }
             }
         }
