@@ -2480,3 +2480,6 @@ GO
 -- h2: the goods ledger (daftar kup) filters the goods movements on their invoice's account
 ALTER TABLE [dbo].[ViewKolVorodkhorojKala] ADD [CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0
 GO
+-- fishery: the feeding plan's periods (from, to) and the water temperature whose feed conversion ratios they follow
+CREATE TABLE [dbo].[FeedingStructure] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FromDate] NVARCHAR(10) NULL, [ToDate] NVARCHAR(10) NULL, [WaterHeat] FLOAT NOT NULL DEFAULT 0)
+GO
