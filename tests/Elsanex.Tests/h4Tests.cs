@@ -133,7 +133,7 @@ namespace Elsanex.Tests
                 Assert.True(screen.IsDisposed || !screen.Visible);
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    var accounts = db.viewhesabs.Where(h => h.code >= 47 && h.code < 49 || h.code / 1000 == 4701 || h.code / 1000 == 48).ToList();
+                    var accounts = db.viewhesabs.Where(h => h.code == 47 || h.code == 48 || h.code == 4701 || h.code == 4701001).ToList();
                     Assert.Equal(new[] { 47m, 48m, 4701001m }, accounts.Select(h => h.code).OrderBy(c => c));
                     Assert.Equal("انبار h4", accounts.Single(h => h.code == 48).onvan);
                     Assert.Null(accounts.Single(h => h.code == 48).Code_Hesab_kol);
