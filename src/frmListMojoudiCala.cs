@@ -4,6 +4,7 @@ namespace Elsanex
 
     using System;
     using System.ComponentModel;
+    using System.Linq;
     using System.Windows.Forms;
 
     using AccessApplication;
@@ -59,8 +60,7 @@ namespace Elsanex
         #region ----- Properties -----
 
         /// <summary>
-        /// The level, goods-group, item, warehouse and account name properties below return null on
-        /// every call.
+        /// The level and goods-group name properties below return null on every call.
         /// </summary>
         public string TitleLevelAfloat
         {
@@ -118,27 +118,22 @@ namespace Elsanex
             get { return true; }
         }
 
-        /// <summary>
-        /// Null on every call, as is TaTarikh. Callers that build a date range from these must
-        /// handle null.
-        /// </summary>
         public string AzTarikh
         {
-            get { return null; }
+            get { return txtAzTarikh.Text; }
         }
 
         public string TaTarikh
         {
-            get { return null; }
+            get { return txtTaTarikh.Text; }
         }
 
         /// <summary>
-        /// Zero on every call, as are CodeAnbar and CodeHesab. Callers cannot tell an empty field
-        /// from a real code 0 through these properties.
+        /// An empty box gives 0, as do CodeAnbar and CodeHesab: every group, warehouse, account.
         /// </summary>
         public int CodeGrohKala
         {
-            get { return 0; }
+            get { int code; int.TryParse(txtCodeGrohKala.Text, out code); return code; }
         }
 
         public string nameGrohKala
@@ -148,27 +143,27 @@ namespace Elsanex
 
         public string codekala2
         {
-            get { return null; }
+            get { return Txt_code_cala2.Text.Trim(); }
         }
 
         public string namekala2
         {
-            get { return null; }
+            get { return labNameKala2.Text; }
         }
 
         public int CodeAnbar
         {
-            get { return 0; }
+            get { int code; int.TryParse(txtCodeAnbar.Text, out code); return code; }
         }
 
         public string nameAnbar
         {
-            get { return null; }
+            get { return labNameAnbar.Text; }
         }
 
         public long CodeHesab
         {
-            get { return 0L; }
+            get { long code; long.TryParse(txtCodeHesab.Text, out code); return code; }
         }
 
         public string nameHesab
@@ -408,6 +403,7 @@ namespace Elsanex
 
         private void Txt_code_cala2_Leave(object sender, System.EventArgs e)
         {
+            SetName(Txt_code_cala2, labNameKala2, "همه کالاها", code => LinqDataBaseDataContext.CurrentContext.Kalas.Where(k => k.idKala == code).Select(k => k.NameKala).FirstOrDefault());
         }
 
         private void txtCodeAnbar_Leave(object sender, System.EventArgs e)
@@ -418,8 +414,17 @@ namespace Elsanex
     
         #region ----- Buttons Click Events -----
 
+        /// <summary>
+        /// Opens the stock of the goods (none given: of every goods) in the warehouses, with the
+        /// selection of this dialog.
+        /// </summary>
         private void btnShow_Click(object sender, System.EventArgs e)
         {
+            int codeKala;
+            int.TryParse(codekala2, out codeKala);
+            var mojodi = new clsMojodi { CodeAnbar = CodeAnbar, CodeGorouhKala = CodeGrohKala, CodeKala = codeKala, AzTarikh = AzTarikh, CodeHesab = CodeHesab, TaTarikh = TaTarikh };
+            Global.gMainForm.OpenScreen(new Browse_MojoudiKalaDarAnbarha(this.Text, codeKala, codeKala == 0 ? "" : namekala2, TaTarikh, mojodi,
+                vLevelAfloat1, vLevelAfloat2, vLevelAfloat3, codeKala != 0, false, false, false, ucLevel, CodeAnbar, nameAnbar, CurrentUser, EnSetrr.Show));
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -1408,6 +1408,14 @@ namespace Elsanex
         }
         private Panel fillPanel;
 
+        /// <summary>The fill panel stays behind the controls a screen adds to itself, so that it takes the room they leave.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (fillPanel != null && e.Control != fillPanel)
+                fillPanel.SendToBack();
+        }
+
         /// <summary>The icon of the title bar.</summary>
         public System.Drawing.Icon IconObject
         {
