@@ -191,10 +191,10 @@ namespace Elsanex
             pProgramFunctions.DGVSearch(grdCalaMogh, lblSearch);
         }
 
+        /// <summary>The table the caller handed in after construction is bound now.</summary>
         private void frmBrowseCalaMogh_Load(object sender, EventArgs e)
         {
-
-
+            SetGrid();
         }
 
         private void DoEnter()
@@ -269,22 +269,27 @@ namespace Elsanex
             // 
             this.panel1.Controls.Add(this.lblSearch);
             this.panel1.Name = "panel1";
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Height = 24;
             this.lblSearch.Name = "lblSearch";
             // 
             // grdCalaMogh
             // 
             this.grdCalaMogh.Name = "grdCalaMogh";
+            this.grdCalaMogh.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // fennotro8GroupPanel1
             // 
             this.fennotro8GroupPanel1.Controls.Add(this.grdCalaMogh);
             this.fennotro8GroupPanel1.Controls.Add(this.panel1);
             this.fennotro8GroupPanel1.Name = "fennotro8GroupPanel1";
+            this.fennotro8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // fennotro8BubbleBar1
             // 
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.fennotro8BubbleBar1.Name = "fennotro8BubbleBar1";
+            this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.fennotro8BubbleBar1.ButtonClick += this.fennotro8BubbleBar1_ButtonClick;
             // 
             // frmBrowseCalaMogh
@@ -292,6 +297,8 @@ namespace Elsanex
             this.Controls.Add(this.fennotro8GroupPanel1);
             this.Controls.Add(this.fennotro8BubbleBar1);
             this.Name = "frmBrowseCalaMogh";
+            this.Text = "موجودی کالا گروهی";
+            this.ClientSize = new System.Drawing.Size(800, 450);
             this.Load += new System.EventHandler(this.frmBrowseCalaMogh_Load);
             this.Shown += new System.EventHandler(this.frmBrowseCalaMogh_Shown);
             this.ResumeLayout(false);

@@ -60,15 +60,19 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "ویژگی های کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmSaveGoodsAttributeValue(EnSetrr.Add, Program.User));
             AddScreen(mnuWarehouse, "تعریف ویژگی کالا", () => new Menu__Warehouse.F_GoodsAttribute.frmAddEditDeleteGoodsAttribute(EnSetrr.New, Program.User));
 
-            // the parameters of the goods stock list, then the list (its rows are the table that its caller hands it)
+            // the parameters of the goods stock list, then the list of the stock they select (the table that the list is handed)
             AddScreen(mnuWarehouse, "مشخصات موجودی کالا گروهی", () =>
             {
                 var dialog = new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmCalaMogh(Program.User, EnSetrr.Show);
                 dialog.ShowDialog();
                 if (dialog.TaTarikh == null)
                     return null;
+                var taTarikh = System.DateTime.ParseExact(dialog.TaTarikh, "yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture).ToPersianShortDate();
                 return new frmBrowseCalaMogh(Program.User, EnSetrr.Show, dialog.TaTarikh, dialog.AzCodeKala, dialog.TaCodeKala, dialog.CodeGorouhKala,
-                    dialog.NameGorouhKala, dialog.CodeAnbar, dialog.NameAnbar, dialog.ESetPriceInListKala, dialog.EOperation);
+                    dialog.NameGorouhKala, dialog.CodeAnbar, dialog.NameAnbar, dialog.ESetPriceInListKala, dialog.EOperation)
+                {
+                    DTCalaMogh = clsMojodi.CalaMogh(taTarikh, dialog.AzCodeKala, dialog.TaCodeKala, dialog.CodeGorouhKala, dialog.CodeAnbar, dialog.ESetPriceInListKala)
+                };
             });
             AddScreen(mnuWarehouse, "گزارش کالاهای راکد", () => new Menu__Warehouse.F_ReportWarehouse.BrowseGoodsSleepReport(EnSetrr.Show, Program.User, PersianDate.TodayString,
                 0, "", 0, "", 0, "", 0, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), false, false, false, false, false, false, false, false, false,

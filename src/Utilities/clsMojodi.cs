@@ -160,5 +160,33 @@ namespace Utilities
             SibViewKala.Tables.Add(t);
             return t.Rows.Count > 0;
         }
+
+        /// <summary>The goods stock list: one row a goods of the codes azCodeKala to taCodeKala (of the group, in the
+        /// warehouse; 0: all) with its stock up to taTarikh (Shamsi), which is also the quantity priced, and the stock's amount at the price chosen: the
+        /// sale price for the sale, consumer's and marketer's prices, the first unit price for the purchase prices,
+        /// none otherwise. The trust, customer, model and production columns stay empty: no table holds them.</summary>
+        public static System.Data.DataTable CalaMogh(string taTarikh, decimal azCodeKala, decimal taCodeKala, decimal codeGorouhKala, int codeAnbar, EnSetPriceInListKala price)
+        {
+            var t = new System.Data.DataTable("CalaMogh");
+            t.Columns.Add("CodeKala", typeof(int));
+            t.Columns.Add("NameKala", typeof(string));
+            t.Columns.Add("NameModelVahedMoadel", typeof(string));
+            t.Columns.Add("Moshtari", typeof(string));
+            foreach (var c in new[] { "Mojoodi", "Meghdar", "Amanat", "Mablagh", "TedadA", "Tedad_Toolid" })
+                t.Columns.Add(c, typeof(decimal));
+            Dictionary<int, Kala> kalas;
+            using (var db = new LinqDataBaseDataContext())
+                kalas = db.Kalas.ToList().ToDictionary(k => k.idKala);
+            foreach (var g in Stock(0, codeAnbar, (int)codeGorouhKala, taTarikh).Where(r => r.Code_Kala >= azCodeKala && r.Code_Kala <= taCodeKala).GroupBy(r => r.Code_Kala))
+            {
+                Kala k;
+                kalas.TryGetValue(g.Key, out k);
+                decimal fee = k == null ? 0 : price == EnSetPriceInListKala.OstadKharid || price == EnSetPriceInListKala.OstadKharidAAK ? k.FiAvalieye
+                    : price == EnSetPriceInListKala.OstadForush || price == EnSetPriceInListKala.OstadMasrafKonandeh || price == EnSetPriceInListKala.OstadBaziabKonandeh ? k.PriceForush : 0;
+                decimal mojoodi = g.Sum(r => r.Tedad);
+                t.Rows.Add(g.Key, g.First().Kala, "", "", mojoodi, mojoodi, 0m, mojoodi * fee, 0m, 0m);
+            }
+            return t;
+        }
     }
 }

@@ -24,6 +24,21 @@ namespace Elsanex.Tests
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, System.EventArgs.Empty });
         }
 
+        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void StockListDialogOpensTheStockOfItsGoodsInEachWarehouse()
         {
@@ -59,6 +74,48 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { 28m, 9m }, rows.Select(r => r.Tedad));
                 Assert.Contains("لولا", list.Text);
                 Assert.Empty(main.MdiChildren.OfType<frmListMojoudiCala>());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GroupStockDialogListsTheStockOfTheGoodsOfItsCodesUpToItsDate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 5571, NameKala = "سیم" }, new Kala { idKala = 5572, NameKala = "کابل" }, new Kala { idKala = 5573, NameKala = "فیوز" } });
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5571, Tarikh = "1400/01/05", Input = 30 },
+                    new Mojoudi { Anbar_Code = 559, Code_Kala = 5571, Tarikh = "1400/01/06", Input = 6, Output = 2 },
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5572, Tarikh = "1400/02/05", Input = 11 },
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5572, Tarikh = "1499/02/05", Output = 11 },
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5573, Tarikh = "1400/02/05", Input = 4 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                using (WhenShown(f => f is IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmCalaMogh, f =>
+                {
+                    Field<Amin8TextBox>(f, "txtAzCodeKala").Text = "5571";
+                    Field<Amin8TextBox>(f, "txtTaCodeKala").Text = "5572";
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "مشخصات موجودی کالا گروهی").PerformClick();
+                Application.DoEvents();
+
+                var list = main.MdiChildren.OfType<frmBrowseCalaMogh>().Single();
+                var rows = Field<DataGridView>(list, "grdCalaMogh").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new[] { 5571, 5572 }, rows.Select(r => (int)r.Cells["CodeKala"].Value));
+                Assert.Equal(new[] { "سیم", "کابل" }, rows.Select(r => (string)r.Cells["NameKala"].Value));
+                Assert.Equal(new[] { 34m, 11m }, rows.Select(r => (decimal)r.Cells["Mojoodi"].Value));
+                Assert.Equal("میزان", Field<DataGridView>(list, "grdCalaMogh").Columns["Mojoodi"].HeaderText);
             }
             finally
             {
