@@ -33,8 +33,11 @@ namespace Elsanex
         #region ----- Constructors -----
 
         public BrowseKala2NotGardesh(Utilities.EnSetrr pESetrr, user pCurrentUser)
+            : base(pCurrentUser, pESetrr)
         {
-
+            InitializeComponent();
+            DefineKey();
+            fetch();
         }
 
         #endregion
@@ -53,7 +56,8 @@ namespace Elsanex
         private void BrowseKala2NotGardesh_Load(object sender, System.EventArgs e)
         {
             DefinePublicControlledId();
-
+            // the grid makes its columns once it is bound on screen
+            SetGrid();
         }
 
         private void BrowseKala2NotGardesh_Shown(object sender, EventArgs e)
@@ -96,10 +100,14 @@ namespace Elsanex
 
         }
 
+        /// <summary>The goods the non-moving goods dialog wrote last, by code.</summary>
         private void fetch()
         {
-
-          
+            AListViewKala2NotGardesh.ReplaceAll(LinqDataBaseDataContext.CurrentContext.GetTable<clsViewKala2NotGardesh>().OrderBy(v => v.CodeCala).ToList());
+            AListViewKala2NotGardesh.FilterMethod = filterMethod;
+            dataGridView1.DataSource = ds;
+            lab_Ted_out.Text = AListViewKala2NotGardesh.Count.ToString();
+            lab_Search.Visible = AListViewKala2NotGardesh.Count == 0;
         }
 
         public Expression<Func<clsViewKala2NotGardesh, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
@@ -116,7 +124,12 @@ namespace Elsanex
 
         private void SetGrid()
         {
-
+            if (dataGridView1.Columns.Contains("ID"))
+                dataGridView1.Columns["ID"].Visible = false;
+            if (dataGridView1.Columns.Contains("CodeCala"))
+                dataGridView1.Columns["CodeCala"].HeaderText = "کد کالا";
+            if (dataGridView1.Columns.Contains("NameCala"))
+                dataGridView1.Columns["NameCala"].HeaderText = "نام کالا";
         }
 
         private void DoSort()
@@ -170,8 +183,7 @@ namespace Elsanex
 
         private void DoExit()
         {
-           
-
+            Close();
         }
 
         private void DoEnd()
@@ -214,6 +226,7 @@ namespace Elsanex
             // The designer already sets KeyPreview, and setting it again has no further effect.
             // The KeyUp handler relies on it to receive keys before the grid does.
             this.KeyPreview = true;
+            DefineKeyDown(Keys.Escape, () => { DoExit(); });
         }
 
         #endregion

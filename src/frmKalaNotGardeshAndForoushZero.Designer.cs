@@ -6,6 +6,7 @@ using UserControls;
 using System.Data.Linq;
 using DataBaseControlers;
 using System.Drawing.Drawing2D;
+using System.Linq;
 
 namespace Elsanex
 {
@@ -105,8 +106,23 @@ namespace Elsanex
 			txtAzTarikh.Focus();
 		}
 
+		/// <summary>The goods that went out of no warehouse (no sale, no turnover) between the dates are written for
+		/// the list of non-moving goods, which then opens.</summary>
 		private void DoNext()
 		{
+			string az = txtAzTarikh.Text, ta = txtTaTarikh.Text;
+			using (var db = new LinqDataBaseDataContext())
+			{
+				var moved = new System.Collections.Generic.HashSet<int>(db.Mojoudis.Where(m => m.Output != 0).Select(m => new { m.Code_Kala, m.Tarikh }).ToList()
+					.Where(m => string.CompareOrdinal(m.Tarikh ?? "", az) >= 0 && string.CompareOrdinal(m.Tarikh ?? "", ta) <= 0).Select(m => m.Code_Kala));
+				var table = db.GetTable<clsViewKala2NotGardesh>();
+				table.DeleteAllOnSubmit(table.ToList());
+				table.InsertAllOnSubmit(db.Kalas.ToList().Where(k => !moved.Contains(k.idKala)).OrderBy(k => k.idKala)
+					.Select(k => new clsViewKala2NotGardesh { CodeCala = k.idKala, NameCala = k.NameKala }).ToList());
+				db.SubmitChanges();
+			}
+			Global.gMainForm.OpenScreen(new BrowseKala2NotGardesh(Utilities.EnSetrr.Browse, CurrentUser));
+			DoExit();
 		}
 
 		private void DoExit()
@@ -115,6 +131,7 @@ namespace Elsanex
 		}
 		private void btnShow_Click(object sender, System.EventArgs e)
 		{
+			DoNext();
 		}
 		private void BtnExit_Click(object sender, System.EventArgs e)
 		{

@@ -14,7 +14,7 @@ namespace DataBaseControlers
     /// (keeping the rows it hides) and sorts by a property, turning the order round when the same property is
     /// sorted twice.
     /// </summary>
-    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList, ISummariesList, IBindingListView
+    public class Amin8BindingList<T> : BindingList<T>, global::Utilities.IBindingList, ISummariesList, IBindingListView, ISupportInitialize
     {
         private List<T> allItems;
         private string sortedBy;
@@ -819,6 +819,10 @@ namespace DataBaseControlers
             }
             return string.Join(" AND ", parts);
         }
+
+        /// <summary>The designer brackets a list it sets up with these; a list needs nothing done then.</summary>
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>The way a list is sorted on a property.</summary>

@@ -2447,3 +2447,6 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- warehouse: the goods that had no movement between two dates (the non-moving goods dialog writes them, its list reads them)
+CREATE TABLE [dbo].[ViewKala2NotGardesh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCala] INT NOT NULL DEFAULT 0, [NameCala] NVARCHAR(200) NULL)
+GO

@@ -632,9 +632,14 @@ namespace DataBaseControlers
         public clsViewItemNotExistsInNewDoreh(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
     }
 
+    /// <summary>A goods item that had no movement between the dates of the non-moving goods dialog
+    /// (dbo.ViewKala2NotGardesh, written by the dialog).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewKala2NotGardesh")]
     public partial class clsViewKala2NotGardesh
     {
-        public string NameCala { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int CodeCala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameCala { get; set; }
     }
 
     public partial class clsViewKalaKHDM

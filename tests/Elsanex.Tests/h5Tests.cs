@@ -122,5 +122,45 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void NonMovingGoodsDialogListsTheGoodsNotSoldBetweenItsDates()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 5581, NameKala = "پیچ" }, new Kala { idKala = 5582, NameKala = "واشر" }, new Kala { idKala = 5583, NameKala = "مهره" } });
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5581, Tarikh = "1401/03/05", Input = 30 },
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5581, Tarikh = "1401/04/05", Output = 3 },
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5582, Tarikh = "1401/04/05", Input = 8 },
+                    new Mojoudi { Anbar_Code = 558, Code_Kala = 5583, Tarikh = "1400/12/01", Output = 2 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کالاهای بدون گردش و فروش صفر").PerformClick();
+                Application.DoEvents();
+                var dialog = main.MdiChildren.OfType<frmKalaNotGardeshAndForoushZero>().Single();
+                Field<TextBox>(dialog, "txtAzTarikh").Text = "1401/01/01";
+                Field<TextBox>(dialog, "txtTaTarikh").Text = "1401/12/29";
+                Field<Button>(dialog, "btnShow").PerformClick();
+                Application.DoEvents();
+
+                var list = main.MdiChildren.OfType<BrowseKala2NotGardesh>().Single();
+                var rows = Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (clsViewKala2NotGardesh)r.DataBoundItem)
+                    .Where(r => r.CodeCala / 10 == 558).ToList();
+                Assert.Equal(new[] { 5582, 5583 }, rows.Select(r => r.CodeCala));
+                Assert.Equal(new[] { "واشر", "مهره" }, rows.Select(r => r.NameCala));
+                Assert.Empty(main.MdiChildren.OfType<frmKalaNotGardeshAndForoushZero>());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
