@@ -2447,6 +2447,29 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- accounting: the cost centre of a voucher row (rooz.markaz, as the field lists of the voucher rows name it), the cost
+-- centres by code, and an account's debit, credit and balance totals per cost centre
+ALTER TABLE [dbo].[rooz] ADD [markaz] BIGINT NULL
+GO
+CREATE TABLE [dbo].[markaz] ([code_markaz] BIGINT NOT NULL PRIMARY KEY, [name_markaz] NVARCHAR(200) NULL)
+GO
+CREATE VIEW [dbo].[VIEW_ShenavarNimeHesabMarkaz] AS
+SELECT r.[code] AS [code_hesab], r.[markaz] AS [code_markaz], m.[name_markaz],
+    SUM(r.[bedeh]) AS [SumBedF], SUM(r.[bestan]) AS [SumBesF],
+    CASE WHEN SUM(r.[bedeh]) > SUM(r.[bestan]) THEN SUM(r.[bedeh]) - SUM(r.[bestan]) ELSE 0 END AS [SumMandehBedF],
+    CASE WHEN SUM(r.[bestan]) > SUM(r.[bedeh]) THEN SUM(r.[bestan]) - SUM(r.[bedeh]) ELSE 0 END AS [SumMandehBesF]
+FROM [dbo].[rooz] r
+LEFT JOIN [dbo].[markaz] m ON m.[code_markaz] = r.[markaz]
+WHERE r.[markaz] IS NOT NULL
+GROUP BY r.[code], r.[markaz], m.[name_markaz]
+GO
+-- treasury: the fields a cheque prints, and where a cheque print template places them
+CREATE TABLE [dbo].[tbltxtBoxType] ([txtBoxType_ID] INT NOT NULL PRIMARY KEY, [txtBoxType_Name] NVARCHAR(100) NULL)
+GO
+INSERT INTO [dbo].[tbltxtBoxType] ([txtBoxType_ID], [txtBoxType_Name]) VALUES (1, N'تاریخ'), (2, N'تاریخ به حروف'), (3, N'مبلغ'), (4, N'مبلغ به حروف'), (5, N'در وجه'), (6, N'بابت')
+GO
+CREATE TABLE [dbo].[tblChkTxtBox] ([ChktxtBox_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Template_ID] INT NOT NULL DEFAULT 0, [txtBoxType_ID] INT NOT NULL DEFAULT 0, [X] INT NOT NULL DEFAULT 0, [Y] INT NOT NULL DEFAULT 0, [Width] INT NOT NULL DEFAULT 0, [Height] INT NOT NULL DEFAULT 0, [Text] NVARCHAR(400) NULL)
+GO
 -- warehouse: the goods that had no movement between two dates (the non-moving goods dialog writes them, its list reads them)
 CREATE TABLE [dbo].[ViewKala2NotGardesh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCala] INT NOT NULL DEFAULT 0, [NameCala] NVARCHAR(200) NULL)
 GO
