@@ -2483,3 +2483,6 @@ GO
 -- fishery: the feeding plan's periods (from, to) and the water temperature whose feed conversion ratios they follow
 CREATE TABLE [dbo].[FeedingStructure] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FromDate] NVARCHAR(10) NULL, [ToDate] NVARCHAR(10) NULL, [WaterHeat] FLOAT NOT NULL DEFAULT 0)
 GO
+-- warehouse: the goods that had no movement between two dates (the non-moving goods dialog writes them, its list reads them)
+CREATE TABLE [dbo].[ViewKala2NotGardesh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCala] INT NOT NULL DEFAULT 0, [NameCala] NVARCHAR(200) NULL)
+GO
