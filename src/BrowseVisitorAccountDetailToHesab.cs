@@ -113,6 +113,11 @@ namespace Elsanex
         public BrowseVisitorAccountDetailToHesab(EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
             InitializeComponent();
+            this.ESetrr = pESetrr;
+            this.CurrentUser = pCurrentUsers;
+            this.EAccountStatus = Utilities.EnAccountStatus.در_انتظار_تایید;
+            DefineKey();
+            setGrid();
         }
 
         #endregion
@@ -120,45 +125,90 @@ namespace Elsanex
         #region Events
         private void BrowseVisitorAccountDetailToHesab_Load(object sender, EventArgs e)
         {
+            fetch(true);
         }
         private void BrowseVisitorAccountDetailToHesab_Shown(object sender, EventArgs e)
         {
+            dgvSabtBazaryabDaryaftNaghdi.Focus();
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            return true;
+            if (keyData == Keys.Escape)
+            {
+                DoExit();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
         }
         private void dgvSabtBazaryabDaryaftNaghdi_OnListChanged(Utilities.EnGridSummaryCall CallAs)
         {
+            lab_search.Text = "جستجوی پیشرفته - تعدادرکورد : " + lstAccountDetail.Count;
         }
         
         private void btnOK_Click(object sender, EventArgs e)
         {
+            SelectHesab();
         }
         private void btnExit_Click(object sender, EventArgs e)
         {
+            DoExit();
         }
         #endregion
 
         #region Methods
         public void setGrid()
         {
+            Col_RecordID = new Utilities.ClsColumnProperties("ردیف", "RecordID", false,
+                DataBaseControlers.Utilities.ValidationMethod.None, DataBaseControlers.Utilities.CellContentType.Numeric,
+                "11111111", 20, 60, false, false);
+            Col_hesabCode = new Utilities.ClsColumnProperties("کد حساب", "hesabCode", false,
+                DataBaseControlers.Utilities.ValidationMethod.None, DataBaseControlers.Utilities.CellContentType.Numeric,
+                "111111111111111111", 100, 120, false, false);
+            Utilities.ClsColumnProperties Col_Onvan = new Utilities.ClsColumnProperties("عنوان حساب", "Onvan", false,
+                DataBaseControlers.Utilities.ValidationMethod.None, DataBaseControlers.Utilities.CellContentType.Alphanumeric,
+                StringInt.UlString, 100, 220, false, false);
+            Col_RecordID.ReadOnly = Col_hesabCode.ReadOnly = Col_Onvan.ReadOnly = true;
+            Col_AccountStatus.Initialize("AccountStatus", "وضعیت", new DataGridViewComboBoxColumn { DataSource = FillAccountStatus(), DisplayMember = "Name", ValueMember = "ID", Width = 120 }, null, this, null);
+            dgvSabtBazaryabDaryaftNaghdi.ColumnProperties.Clear();
+            dgvSabtBazaryabDaryaftNaghdi.ColumnProperties.Add(Col_RecordID);
+            dgvSabtBazaryabDaryaftNaghdi.ColumnProperties.Add(Col_hesabCode);
+            dgvSabtBazaryabDaryaftNaghdi.ColumnProperties.Add(Col_Onvan);
+            dgvSabtBazaryabDaryaftNaghdi.ColumnProperties.Add(Col_AccountStatus);
+            SetPersianGrid(dgvSabtBazaryabDaryaftNaghdi);
         }
         
         private List<ListCombo> FillAccountStatus()
         {
-            return null;
+            return Enum.GetValues(typeof(Utilities.EnAccountStatus)).Cast<Utilities.EnAccountStatus>()
+                .Select(s => new ListCombo(s.ToString().Replace('_', ' '), (int)s)).ToList();
         }
         
+        /// <summary>The visitors' detail accounts of the status the screen shows.</summary>
         private void fetch(bool IsLoade)
         {
+            lstAccountDetail = new Amin8BindingList<clsViewAccountDetail>(objDBAccountDetail.GetListAccountDetail(EAccountStatus));
+            bndSabtBazaryabDaryaftNaghdi.DataSource = lstAccountDetail;
+            dgvSabtBazaryabDaryaftNaghdi_OnListChanged(Utilities.EnGridSummaryCall.AfterGridFetch);
         }
 
+        /// <summary>The statuses chosen are kept; each approved account becomes an account, unless an account of
+        /// its code exists (those are named and stay in the list).</summary>
         private void SelectHesab()
         {
+            dgvSabtBazaryabDaryaftNaghdi.EndEdit();
+            bndSabtBazaryabDaryaftNaghdi.EndEdit();
+            objDBAccountDetail.SaveAccountStatus(lstAccountDetail);
+            List<string> refused = new List<string>();
+            foreach (clsViewAccountDetail row in lstAccountDetail.Where(r => r.AccountStatus == (int)Utilities.EnAccountStatus.تایید).ToList())
+                if (!objDBAccountDetail.AccountDetailToHesab(row))
+                    refused.Add(row.hesabCode + " - " + row.Onvan);
+            DResult = DialogResult.OK;
+            fetch(false);
+            if (refused.Count > 0)
+                Messages.AminMessages.ShowErrorMessage("حساب با این کد وجود دارد :" + Environment.NewLine + string.Join(Environment.NewLine, refused));
         }
 
         /// <summary>
@@ -267,6 +317,7 @@ namespace Elsanex
         }
         private void DoExit()
         {
+            this.Close();
         }
         private void DoHome()
         {
@@ -309,12 +360,49 @@ namespace Elsanex
         #region Dispose
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion
 
         #region InitializeComponent
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.bndSabtBazaryabDaryaftNaghdi = new System.Windows.Forms.BindingSource(this.components);
+            this.newAmin8GroupPanel1 = new UserControls.NewUCGroupPanel { Name = "newAmin8GroupPanel1", Dock = DockStyle.Fill, Text = "حساب های تفصیلی بازاریاب در انتظار تایید" };
+            this.lab_search = new UserControls.UCLabel { Name = "lab_search", Dock = DockStyle.Top, Height = 23, ForeColor = System.Drawing.Color.Maroon, TextAlign = System.Drawing.ContentAlignment.TopRight };
+            this.dgvSabtBazaryabDaryaftNaghdi = new NewAmin8DataGridView { Name = "dgvSabtBazaryabDaryaftNaghdi", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AutoGenerateColumns = false };
+            this.panel1 = new System.Windows.Forms.Panel { Name = "panel1", Dock = DockStyle.Bottom, Height = 36 };
+            this.btnOK = new UserControls.UCButton { Name = "btnOK", Text = "تایید", Dock = DockStyle.Right, Width = 100 };
+            this.btnExit = new UserControls.UCButton { Name = "btnExit", Text = "خروج", Dock = DockStyle.Left, Width = 100 };
+            this.bb = new Amin8BubbleBar { Name = "bb", Dock = DockStyle.Bottom, Height = 40 };
+            this.bubbleBarTab2 = new DevComponents.DotNetBar.BubbleBarTab(this.components) { Name = "bubbleBarTab2" };
+            this.mbtnAddJoin = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnAddJoin" };
+            this.SuspendLayout();
+            this.dgvSabtBazaryabDaryaftNaghdi.DataSource = this.bndSabtBazaryabDaryaftNaghdi;
+            this.dgvSabtBazaryabDaryaftNaghdi.OnListChanged += new ListChanged(this.dgvSabtBazaryabDaryaftNaghdi_OnListChanged);
+            this.newAmin8GroupPanel1.Controls.Add(this.dgvSabtBazaryabDaryaftNaghdi);
+            this.newAmin8GroupPanel1.Controls.Add(this.lab_search);
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
+            this.btnExit.Click += new EventHandler(this.btnExit_Click);
+            this.panel1.Controls.Add(this.btnOK);
+            this.panel1.Controls.Add(this.btnExit);
+            this.bubbleBarTab2.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] { this.mbtnAddJoin });
+            this.bb.TabItems.AddRange(new DevComponents.DotNetBar.BubbleBarTab[] { this.bubbleBarTab2 });
+            this.bb.BubbleBarButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+            this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.bb);
+            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.Name = "BrowseVisitorAccountDetailToHesab";
+            this.Text = "حساب های تفصیلی بازاریاب در انتظار تایید";
+            this.Load += new EventHandler(this.BrowseVisitorAccountDetailToHesab_Load);
+            this.Shown += new EventHandler(this.BrowseVisitorAccountDetailToHesab_Shown);
+            this.ResumeLayout(false);
         }
         #endregion
     }

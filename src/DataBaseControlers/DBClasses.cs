@@ -70,6 +70,44 @@ namespace DataBaseControlers
 
     public partial class clsDBAccountDetail
     {
+        /// <summary>The visitors' detail accounts of the status given, by code.</summary>
+        public List<clsViewAccountDetail> GetListAccountDetail(global::Utilities.EnAccountStatus status)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewAccountDetail>().Where(a => a.AccountStatus == (int)status).OrderBy(a => a.hesabCode).ToList();
+        }
+
+        /// <summary>Keeps the statuses chosen for the rows.</summary>
+        public void SaveAccountStatus(IEnumerable<clsViewAccountDetail> rows)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<clsViewAccountDetail>();
+                foreach (var row in rows)
+                {
+                    var stored = table.SingleOrDefault(a => a.RecordID == row.RecordID);
+                    if (stored != null)
+                        stored.AccountStatus = row.AccountStatus;
+                }
+                db.SubmitChanges();
+            }
+        }
+
+        /// <summary>The approved row becomes an account (under its master account, without floating levels) and leaves
+        /// the list; false, with nothing written, when an account of its code exists.</summary>
+        public bool AccountDetailToHesab(clsViewAccountDetail row)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (db.hesabs.Any(h => h.code == row.hesabCode))
+                    return false;
+                db.hesabs.InsertOnSubmit(new hesab { code = row.hesabCode, title = row.Onvan, Code_Hesab_kol = row.MasterCode, LevelAfloatID1 = -1, LevelAfloatID2 = -1, LevelAfloatID3 = -1 });
+                var table = db.GetTable<clsViewAccountDetail>();
+                table.DeleteAllOnSubmit(table.Where(a => a.RecordID == row.RecordID));
+                db.SubmitChanges();
+                return true;
+            }
+        }
     }
 
     public partial class clsDBAshkhas

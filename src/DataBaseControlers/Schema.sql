@@ -2447,3 +2447,6 @@ GO
 -- accounting: the working faces (synehkar) of a mine, by code
 CREATE TABLE [dbo].[SynehKar] ([RecordID] UNIQUEIDENTIFIER NOT NULL PRIMARY KEY, [Code] INT NOT NULL, [Name] NVARCHAR(200) NULL)
 GO
+-- marketer: the detail accounts visitors sent, awaiting review (code, title, the account above, status: 0 awaiting, 1 approved, 2 refused)
+CREATE TABLE [dbo].[ViewAccountDetail] ([RecordID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [hesabCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [Onvan] NVARCHAR(200) NULL, [MasterCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [AccountStatus] INT NOT NULL DEFAULT 0)
+GO

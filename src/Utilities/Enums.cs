@@ -70,6 +70,9 @@ namespace Utilities
 
     public enum EnAccountStatus
     {
+        در_انتظار_تایید,
+        تایید,
+        رد,
     }
 
     public enum EnActive
