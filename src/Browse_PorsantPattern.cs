@@ -86,7 +86,9 @@ namespace Elsanex
         {
             // The patterns by code; the count shows above the grid.
             bndPorsantPattern.DataSource = null;
-            bndPorsantPattern.DataSource = db.GetTable<ViewPorsantPattern>().OrderBy(p => p.Code).ToList();
+            // read anew, so that the names the pattern dialog changed show
+            using (var fresh = new LinqDataBaseDataContext())
+                bndPorsantPattern.DataSource = fresh.GetTable<ViewPorsantPattern>().OrderBy(p => p.Code).ToList();
             lblSearch.Text = "جستجوی پیشرفته - تعدادرکورد : " + bndPorsantPattern.Count;
         }
 
@@ -290,11 +292,11 @@ namespace Elsanex
             this.amin8BubbleBar1.Colors.Add(Elsanex.DotNetBarColor.OliverColor);
             this.amin8BubbleBar1.FocusCuesEnabled = false;
             this.amin8BubbleBar1.ItemPaintStyle = DevComponents.DotNetBar.ePaintStyle.Office2010;
-            this.amin8BubbleBar1.Location = new System.Drawing.Point(668, 1);
+            this.amin8BubbleBar1.Location = new System.Drawing.Point(1, 1);
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Selectable = false;
             this.amin8BubbleBar1.SelectedTab = this.bubbleBarTab1;
-            this.amin8BubbleBar1.Size = new System.Drawing.Size(99, 19);
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(420, 19);
             this.amin8BubbleBar1.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2010;
             this.amin8BubbleBar1.TabIndex = 2;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
@@ -341,6 +343,9 @@ namespace Elsanex
             // bubbleBarTab1
             // 
             this.bubbleBarTab1.Visible = true;
+            foreach (string[] b in new[] { new[] { "btnHome", "اول" }, new[] { "btnEnd", "آخر" }, new[] { "btnAdd", "جدید" }, new[] { "btnEdit", "اصلاح" },
+                new[] { "btnDelete", "حذف" }, new[] { "btnSort", "مرتب سازی" }, new[] { "btnSearch", "جستجو" } })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = b[0], Text = b[1], TooltipText = b[1] });
             // 
             // Browse_PorsantPattern
             // 

@@ -3,6 +3,8 @@ namespace Elsanex
     /// <summary>How a commission rule's value is given; هیچکدام when none is chosen.</summary>
     public enum PorsantType
     {
-        هیچکدام
+        هیچکدام,
+        درصد,
+        مبلغ
     }
 }

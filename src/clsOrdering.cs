@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Utilities;
 using DataBaseControlers;
@@ -55,16 +56,66 @@ namespace Elsanex
 
         #region "Porsant Pattern Methods"
 
+        /// <summary>A new pattern: its name, then its first rule; saved under the next code. False when either is
+        /// left.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AddPorsantPattern(user pCurrentUsers)
         {
+            string name = Microsoft.VisualBasic.Interaction.InputBox("نام الگوی پورسانت", "الگوی پورسانت", "");
+            if (string.IsNullOrWhiteSpace(name))
+                return false;
+            var details = new Amin8BindingList<ViewPorsantDetail>();
+            if (!ShowPorsantPatternDetail(pCurrentUsers, details))
+                return false;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var patterns = db.GetTable<ViewPorsantPattern>();
+                var pattern = new ViewPorsantPattern
+                {
+                    ID = (patterns.Max(p => (int?)p.ID) ?? 0) + 1,
+                    Code = (patterns.Max(p => (int?)p.Code) ?? 0) + 1,
+                    Name = name.Trim()
+                };
+                patterns.InsertOnSubmit(pattern);
+                foreach (ViewPorsantDetail detail in details)
+                    detail.PatternID = pattern.ID;
+                db.GetTable<ViewPorsantDetail>().InsertAllOnSubmit(details);
+                db.SubmitChanges();
+            }
             return true;
         }
 
+        /// <summary>The pattern's name, then a further rule of it (its rules are kept as they are when the rule is
+        /// left). False when the name is left or the pattern is gone.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool EditPorsantPattern(user pCurrentUsers , int ID =0)
         {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var pattern = db.GetTable<ViewPorsantPattern>().SingleOrDefault(p => p.ID == ID);
+                if (pattern == null)
+                    return false;
+                string name = Microsoft.VisualBasic.Interaction.InputBox("نام الگوی پورسانت", "الگوی پورسانت", pattern.Name);
+                if (string.IsNullOrWhiteSpace(name))
+                    return false;
+                pattern.Name = name.Trim();
+                var details = new Amin8BindingList<ViewPorsantDetail>(db.GetTable<ViewPorsantDetail>().Where(d => d.PatternID == ID).ToList());
+                int count = details.Count;
+                if (ShowPorsantPatternDetail(pCurrentUsers, details))
+                {
+                    details[count].PatternID = ID;
+                    db.GetTable<ViewPorsantDetail>().InsertOnSubmit(details[count]);
+                }
+                db.SubmitChanges();
+            }
             return true;
+        }
+
+        /// <summary>A rule added to the pattern's rules through the rule's dialog; false when it is left.</summary>
+        bool ShowPorsantPatternDetail(user pCurrentUsers, Amin8BindingList<ViewPorsantDetail> details)
+        {
+            using (var frm = new frmAddEditPorsantPatternDetail("جزء الگوی پورسانت", FormState.Add, pCurrentUsers, EnSetrr.Add, details))
+                return frm.ShowDialog() == DialogResult.OK;
         }
 
         /// <summary>
@@ -74,6 +125,14 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool DeletePorsantPattern(user CurrentUsers , int ID , string Name)
         {
+            if (!Messages.AminMessages.ShowOkCancelMessage("الگوی پورسانت " + Name + " حذف شود؟"))
+                return false;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<ViewPorsantDetail>().DeleteAllOnSubmit(db.GetTable<ViewPorsantDetail>().Where(d => d.PatternID == ID));
+                db.GetTable<ViewPorsantPattern>().DeleteAllOnSubmit(db.GetTable<ViewPorsantPattern>().Where(p => p.ID == ID));
+                db.SubmitChanges();
+            }
             return true;
         }
 

@@ -2450,3 +2450,6 @@ GO
 -- marketer: the detail accounts visitors sent, awaiting review (code, title, the account above, status: 0 awaiting, 1 approved, 2 refused)
 CREATE TABLE [dbo].[ViewAccountDetail] ([RecordID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [hesabCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [Onvan] NVARCHAR(200) NULL, [MasterCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [AccountStatus] INT NOT NULL DEFAULT 0)
 GO
+-- marketer: the rules of the commission patterns (goods group or invoice total, count/price range, visitor, percent or amount)
+CREATE TABLE [dbo].[ViewPorsantDetail] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PatternID] INT NOT NULL DEFAULT 0, [PorsantPatternType] INT NOT NULL DEFAULT 0, [PorsantPatternTypeKala] INT NOT NULL DEFAULT 0, [Code_cala] DECIMAL(18,0) NULL, [Name_cala] NVARCHAR(200) NULL, [FromValue] FLOAT NOT NULL DEFAULT 0, [ToValue] FLOAT NOT NULL DEFAULT 0, [CustomerCode] DECIMAL(18,0) NULL, [CustomerName] NVARCHAR(200) NULL, [PorsantType] INT NOT NULL DEFAULT 0, [PorsantValue] FLOAT NULL)
+GO

@@ -782,11 +782,16 @@ namespace Utilities
     public enum EnPorsantPatternType
     {
         هیچکدام,
+        تعداد,
+        مبلغ,
+        تعداد_ثابت,
     }
 
     public enum EnPorsantPatternTypeKala
     {
         هیچکدام,
+        گروه_کالا,
+        مبلغ_کل,
     }
 
     public enum EnPosTypeCommunication
