@@ -194,17 +194,20 @@ namespace Elsanex
             dgvSabtBazaryabDaryaftNaghdi_OnListChanged(Utilities.EnGridSummaryCall.AfterGridFetch);
         }
 
-        /// <summary>The statuses chosen are kept; each approved account becomes an account, unless an account of
-        /// its code exists (those are named and stay in the list).</summary>
+        /// <summary>Each approved account becomes an account, unless an account of its code exists (those are named
+        /// and stay in the list, awaiting review); the other statuses chosen are kept.</summary>
         private void SelectHesab()
         {
             dgvSabtBazaryabDaryaftNaghdi.EndEdit();
             bndSabtBazaryabDaryaftNaghdi.EndEdit();
-            objDBAccountDetail.SaveAccountStatus(lstAccountDetail);
             List<string> refused = new List<string>();
             foreach (clsViewAccountDetail row in lstAccountDetail.Where(r => r.AccountStatus == (int)Utilities.EnAccountStatus.تایید).ToList())
                 if (!objDBAccountDetail.AccountDetailToHesab(row))
+                {
                     refused.Add(row.hesabCode + " - " + row.Onvan);
+                    row.AccountStatus = (int)Utilities.EnAccountStatus.در_انتظار_تایید;
+                }
+            objDBAccountDetail.SaveAccountStatus(lstAccountDetail);
             DResult = DialogResult.OK;
             fetch(false);
             if (refused.Count > 0)

@@ -54,6 +54,7 @@ namespace Elsanex.Tests
                     new clsViewAccountDetail { hesabCode = 881301, Onvan = "مشتری اول", MasterCode = 8813 },
                     new clsViewAccountDetail { hesabCode = 881303, Onvan = "رد شده", MasterCode = 8813, AccountStatus = 2 },
                 });
+                db.hesabs.InsertOnSubmit(new hesab { code = 881302, title = "حساب موجود" });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
@@ -65,14 +66,23 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 881301m, 881302m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["hesabCode"].Value));
                 Assert.EndsWith(": 2", Field<UserControls.UCLabel>(screen, "lab_search").Text);
                 grid.Rows[0].Cells["AccountStatus"].Value = 1;
-                Field<UserControls.UCButton>(screen, "btnOK").PerformClick();
+                grid.Rows[1].Cells["AccountStatus"].Value = 1;
+                string refusal = null;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m =>
+                {
+                    refusal = Convert.ToString(m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(m));
+                    m.Close();
+                }))
+                    Field<UserControls.UCButton>(screen, "btnOK").PerformClick();
+                // the code an account holds already is refused and its row stays, awaiting review
+                Assert.Contains("881302", refusal);
                 Assert.Equal(new object[] { 881302m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["hesabCode"].Value));
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var account = db.hesabs.Single(h => h.code == 881301);
                     Assert.Equal("مشتری اول", account.title);
                     Assert.Equal(8813m, account.Code_Hesab_kol);
-                    Assert.False(db.hesabs.Any(h => h.code == 881302));
+                    Assert.Equal("حساب موجود", db.hesabs.Single(h => h.code == 881302).title);
                 }
             }
             finally
@@ -82,7 +92,7 @@ namespace Elsanex.Tests
                 {
                     var table = db.GetTable<clsViewAccountDetail>();
                     table.DeleteAllOnSubmit(table.Where(a => a.MasterCode == 8813));
-                    db.hesabs.DeleteAllOnSubmit(db.hesabs.Where(h => h.code == 881301));
+                    db.hesabs.DeleteAllOnSubmit(db.hesabs.Where(h => h.code == 881301 || h.code == 881302));
                     db.SubmitChanges();
                 }
             }
