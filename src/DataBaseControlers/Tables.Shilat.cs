@@ -90,3 +90,43 @@ namespace DataBaseControlers
         }
     }
 }
+
+namespace DataBaseControlers
+{
+    // the food/medicine picking dialog (frmEntekhabeGhaza): the items picked into a plan or a day's record
+    public partial class clsDBFishery
+    {
+        public partial class ObjectType
+        {
+            public static readonly ObjectType Food = new ObjectType(), Medicine = new ObjectType();
+        }
+
+        /// <summary>A food or medicine picked from a warehouse (dbo.Anbar), the goods item (dbo.Kala) and its weight.</summary>
+        public class FoodOrMedicineProperties
+        {
+            public int CodeAnbar { get; set; }
+            public string NameAnbar { get; set; }
+            public decimal CodeCala { get; set; }
+            public string NameCala { get; set; }
+            public double Weight { get; set; }
+        }
+    }
+
+    public partial class clsDBFeedingStructure
+    {
+        public partial class FeedingStructurePropertiesSet
+        {
+            public System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties> Foods { get; } = new System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties>();
+            public System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties> Medicines { get; } = new System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties>();
+        }
+    }
+
+    public partial class clsDBDailyStatus
+    {
+        public partial class DailyStatusPropertiesSet
+        {
+            public System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties> Foods { get; } = new System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties>();
+            public System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties> Medicines { get; } = new System.ComponentModel.BindingList<clsDBFishery.FoodOrMedicineProperties>();
+        }
+    }
+}
