@@ -555,6 +555,23 @@ namespace DataBaseControlers
                 db.SubmitChanges();
             }
         }
+
+        /// <summary>Writes the edited fields of the receipts (number, amount, series, branch, account, day, description) back, by row.</summary>
+        public void DoUpdate(List<raschek> receipts)
+        {
+            var edited = receipts.ToDictionary(r => r.Radif_Chek);
+            var keys = edited.Keys.ToList();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var row in db.rascheks.Where(r => keys.Contains(r.Radif_Chek)))
+                {
+                    var r = edited[row.Radif_Chek];
+                    row.Number_Chek = r.Number_Chek; row.Mablagh = r.Mablagh; row.San_No = r.San_No; row.shobe = r.shobe;
+                    row.sh_hesab = r.sh_hesab; row.Day = r.Day; row.Description = r.Description;
+                }
+                db.SubmitChanges();
+            }
+        }
     }
 
     public partial class clsDBRooz
