@@ -117,6 +117,9 @@ namespace Elsanex
                 _SelectedForColored = Color.Black;
             if (listRowSelected == null)
                 listRowSelected = new ArrayList();
+            // OnCellPainting draws a value in up to 14 points, its top offset by size * (row height - 3 * size)
+            // / (row height - size): the text stays inside its row only in a row over three times that size.
+            RowTemplate.Height = 44;
         }
 
         /// <summary>
