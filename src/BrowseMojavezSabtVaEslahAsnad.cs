@@ -94,11 +94,23 @@ namespace Elsanex
             : base(PCurrentUsers,PESetrr)
         {
             InitializeComponent();
+            this.AzSan_no = PAzSan_no;
+            this.TaSan_no = PTaSan_no;
+            this.AzTarikh = PAzTarikh;
+            this.TaTarikh = PTaTarikh;
+            this.DtTitle = DtTitle;
         }
 
         private void BrowseMojavezSabtVaEslahAsnad_Load(object sender, EventArgs e)
         {
-
+            // the requests and the vouchers of the range, in the two tables fetch reads
+            AbJadvalDataVM.Fill("SELECT * FROM [dbo].[viewMojavezSabtVaEslahAsnad] WHERE [mojavez_no] BETWEEN @az AND @ta ORDER BY [mojavez_no]", AzSan_no, TaSan_no);
+            AbJadvalDataVB.Fill("SELECT * FROM [dbo].[viewAsnadLevelAfloat] WHERE [san_no] BETWEEN @az AND @ta ORDER BY [san_no]", AzSan_no, TaSan_no);
+            fetch();
+            DGViewAsnad.DataSource = ListVMSVEAsnad;
+            DGViewBrezAsnad.DataSource = ListViewAsnad;
+            SetGridViewAsnad();
+            SetGridViewBrezAsnad();
         }
 
         #endregion
@@ -570,11 +582,25 @@ namespace Elsanex
 
         private void SetGridViewAsnad()
         {
+            ColPro__Code = new ClsColumnProperties("mojavez_no", 80, "شماره مجوز");
+            ColPro__san_no = new ClsColumnProperties("san_no", 80, "شماره سند");
+            ColPro__typeSanad = new ClsColumnProperties("san_type", 60, "نوع سند");
+            ColPro__date = new ClsColumnProperties("DD", 80, "تاریخ");
+            ColPro__onvan = new ClsColumnProperties("onvan", 150, "عنوان");
+            ColPro__sharh = new ClsColumnProperties("sharh", 200, "شرح");
+            ColPro__factor = new ClsColumnProperties("factor", 80, "فاکتور");
+            ColPro__kh_for = new ClsColumnProperties("nameKH_For", 120, "خرید و فروش");
+            ShowColumns(DGViewAsnad, ColPro__Code, ColPro__san_no, ColPro__typeSanad, ColPro__date, ColPro__onvan, ColPro__sharh, ColPro__factor, ColPro__kh_for);
         }
 
 
         private void SetGridViewBrezAsnad()
         {
+            ColPro__Radif = new ClsColumnProperties("san_code", 60, "ردیف");
+            ColPro__NameLevelAfloat_L1 = new ClsColumnProperties("namelevelafloat_L1", 120, "سطح یک");
+            ColPro__NameLevelAfloat_L2 = new ClsColumnProperties("namelevelafloat_L2", 120, "سطح دو");
+            ColPro__NameLevelAfloat_L3 = new ClsColumnProperties("namelevelafloat_L3", 120, "سطح سه");
+            ShowColumns(DGViewBrezAsnad, ColPro__Radif, ColPro__san_no, ColPro__date, ColPro__NameLevelAfloat_L1, ColPro__NameLevelAfloat_L2, ColPro__NameLevelAfloat_L3);
         }
 
         #endregion
@@ -638,6 +664,7 @@ namespace Elsanex
         #region //کارهای چند گانه...
         private void DoEXIT()
         {
+            Close();
         }
 
         #endregion

@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Screens whose first commit left the bodies their job needs empty, opened from the main window's menu.</summary>
+    [Collection("Database")]
+    public class h9Tests
+    {
+        public h9Tests(DatabaseFixture database)
+        {
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
+        }
+
+        static T Open<T>(ToolStripMenuItem area, string caption) where T : Form
+        {
+            area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return Global.gMainForm.MdiChildren.OfType<T>().Last();
+        }
+
+        static string[] Column(DataGridView grid, string name)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => System.Convert.ToString(r.Cells[name].Value)).ToArray();
+        }
+
+        [Fact]
+        public void VoucherPermissionsListOnlyIssuedRequestsAndTheVouchersOfTheRange()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[mojavez] ([mojavez_no], [state]) VALUES (8601, 12), (8602, 4)");
+                db.ExecuteCommand("INSERT INTO [dbo].[viewMojavezSabtVaEslahAsnad] ([mojavez_no], [san_no], [DD], [DM], [kh_tarikh], [onvan]) VALUES (8601, 8611, '14050110', '14050110', '14050110', {0}), (8602, 8612, '14050111', '14050111', '14050111', {1})", "اصلاح سند", "ثبت سند");
+                db.ExecuteCommand("INSERT INTO [dbo].[viewAsnadLevelAfloat] ([san_no], [san_code], [DD], [DM], [namelevelafloat_L1]) VALUES (8611, 1, '14050110', '14050110', {0})", "شعبه مرکز");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<BrowseMojavezSabtVaEslahAsnad>(main.mnuHesabdari, "مجوز ثبت و اصلاح اسناد");
+                var requests = Field<DataGridView>(screen, "DGViewAsnad");
+                Assert.Equal(new[] { "8601" }, Column(requests, "mojavez_no"));
+                Assert.Equal(new[] { "اصلاح سند" }, Column(requests, "onvan"));
+                Assert.Equal("شماره مجوز", requests.Columns["mojavez_no"].HeaderText);
+                Assert.False(requests.Columns["us_no"].Visible);
+                var vouchers = Field<DataGridView>(screen, "DGViewBrezAsnad");
+                Assert.Equal(new[] { "شعبه مرکز" }, Column(vouchers, "namelevelafloat_L1"));
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM [dbo].[mojavez] WHERE [mojavez_no] IN (8601, 8602)");
+                    db.ExecuteCommand("DELETE FROM [dbo].[viewMojavezSabtVaEslahAsnad]");
+                    db.ExecuteCommand("DELETE FROM [dbo].[viewAsnadLevelAfloat]");
+                }
+            }
+        }
+    }
+}
