@@ -83,7 +83,6 @@ int codeKala2, string nameKala2,  string pSerial, int codeAnbar, string nameAnba
             this.typeMojoudiRiyali = typeMojoudiRiyali;
             this.codeGorouhKala = codeGorouhKala;
             this.nameGorouhKala = nameGorouhKala;
-            this.nameGorouhKala = nameAnbar;
             this.darTarikh = darTarikh;
             this.objMojodi = pobjMojodi;
             this.ucLevel = pucLevel;
@@ -155,7 +154,24 @@ int codeKala2, string nameKala2,  string pSerial, int codeAnbar, string nameAnba
 
         private void fetch()
         {
-
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                // the goods' stock and its value at the date, as the detailed value report reads them
+                if (!objMojodi.atfetch(ESetrr, codeAnbar, nameGorouhKala, nameKala2, darTarikh, darTarikh))
+                    return;
+                dtFactor = objMojodi.SibViewKala.Tables[0];
+                dv = dtFactor.DefaultView;
+                dataGridView1.DataSource = dv;
+            }
+            catch (Exception ex)
+            {
+                ShowErrorMessage(ex.Message);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
         }
         /// <summary>
         /// Preview true shows a preview first. Nothing prints if the user declines or there is

@@ -4138,7 +4138,14 @@ namespace Elsanex
         /// <summary>Sizes the columns to their contents once the rows are bound.</summary>
         public void SetupLayout()
         {
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            // sized after each binding (Mono fails sizing a column added while the rows are being bound)
+            DataBindingComplete -= SizeColumnsToCells;
+            DataBindingComplete += SizeColumnsToCells;
+        }
+
+        private void SizeColumnsToCells(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
 
         /// <summary>The column Calc totals; the value types it sums are those of its cells.</summary>

@@ -64,5 +64,38 @@ namespace Elsanex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void MonetaryStockListShowsEachGoodsStockAtItsPrice()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 8751, NameKala = "پیچ", PriceForush = 500 }, new Kala { idKala = 8752, NameKala = "مهره", PriceForush = 100 } });
+                db.Mojoudis.InsertAllOnSubmit(new[]
+                {
+                    new Mojoudi { Code_Kala = 8751, Anbar_Code = 1, Tarikh = "1400/01/10", Input = 6 },
+                    new Mojoudi { Code_Kala = 8751, Anbar_Code = 1, Tarikh = "1400/01/12", Output = 2 },
+                    new Mojoudi { Code_Kala = 8752, Anbar_Code = 1, Tarikh = "1400/01/12", Input = 3 }
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<Browse_mojoudiRiyaliKala>(main.mnuWarehouse, "موجودی ریالی کالا");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                var value = rows.ToDictionary(r => System.Convert.ToInt32(r.Cells["id_Kala"].Value), r => System.Convert.ToDecimal(r.Cells["Mablagh"].Value));
+                Assert.Equal(4 * 500, value[8751]);
+                Assert.Equal(3 * 100, value[8752]);
+                Assert.Equal(rows.Count, System.Convert.ToInt32(Field<UserControls.UCLabel>(screen, "labRowCount").Value));
+                Assert.Equal(value.Values.Sum(), System.Convert.ToDecimal(Field<UserControls.UCLabel>(screen, "labSumPriceKol").Value));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
