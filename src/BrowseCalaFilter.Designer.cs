@@ -96,10 +96,10 @@ namespace Elsanex
             // 
             // grpTakhfifat
             // 
-            this.grpTakhfifat.Controls.Add(this.grdBayGani);
             this.grpTakhfifat.Controls.Add(this.labCountRows);
             this.grpTakhfifat.Controls.Add(this.lblSearch);
-            this.grpTakhfifat.Dock = DockStyle.Fill;
+            this.grpTakhfifat.Dock = DockStyle.Top;
+            this.grpTakhfifat.Height = 56;
             this.grpTakhfifat.Name = "grpTakhfifat";
             // 
             // amin8BubbleBar1
@@ -130,6 +130,8 @@ namespace Elsanex
             // BrowseCalaFilter
             // 
             this.ClientSize = new System.Drawing.Size(800, 550);
+            // the grid stands on the form itself, as DefineKey has it (grdBayGani.Parent = this)
+            this.Controls.Add(this.grdBayGani);
             this.Controls.Add(this.grpTakhfifat);
             this.Controls.Add(this.amin8BubbleBar1);
             this.Controls.Add(this.lblTitle);

@@ -222,6 +222,9 @@ namespace Elsanex
         }
         void Browse_Takhfifat_Load(object sender, System.EventArgs e)
         {
+            DefineKey();
+            DoSearch();
+            SetGrid();
         }
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {

@@ -128,6 +128,7 @@ namespace Elsanex
         private void Browse_BargeSafi_Load(object sender, EventArgs e)
         {
             SetDefaultValue();
+            DefineKey();
 
 
         }
@@ -140,7 +141,7 @@ namespace Elsanex
         }
         private void dataGridView1_DataSourceChanged(object sender, EventArgs e)
         {
-          
+            SetGrid();
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)

@@ -97,5 +97,56 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void SafiSheetLaysOutItsGoodsGridOnceItsLinesAreBound()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GetTable<viewBargeSafi>().InsertOnSubmit(new viewBargeSafi { Matead = 8861, NameKala = "ماهی", Barg = 1, Tarikh = Program.User.StartDate, sell = 4 });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                var screen = Open<Browse_BargeSafi>(main.mnuBuySale, "برگه صافی");
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Contains("8861", Column(grid, "Matead"));
+                Assert.True(grid.ReadOnly);
+                Assert.Equal(DataGridViewSelectionMode.FullRowSelect, grid.SelectionMode);
+                Assert.Equal(Column(grid, "Matead").Length.ToString(), Field<Label>(screen, "lblTtlCount").Text);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[viewBargeSafi] WHERE [Matead] = 8861");
+            }
+        }
+
+        [Fact]
+        public void RestrictedGoodsListShowsItsRowsOnOpeningWithTheTickColumnHidden()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.Kalas.InsertOnSubmit(new Kala { idKala = 8851, NameKala = "قلم" });
+                db.ViewCalaFilter.InsertOnSubmit(new ViewCalaFilter { code_cala = 8851, code_hesab = 1101, code_yektaShobe = 3 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Open<BrowseCalaFilter>(main.mnuWarehouse, "کالاهای محدود شده");
+                var grid = Field<DataGridView>(screen, "grdBayGani");
+                Assert.Contains("8851", Column(grid, "code_cala"));
+                Assert.False(grid.Columns["Select"].Visible);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
