@@ -198,9 +198,9 @@ namespace Elsanex
         private void SetGrid()
         {
             #region Create GridColumn
-            // ColRadif is created first, which makes it column index 0, but it is hidden below.
-            // Name follows at index 1.
-            ColRadif = new ClsColumnProperties(new ColumnProperties("ColRadif", R.S("ColRadif"), 30));
+            // ColRadif is created first, which makes it column index 0, but it is hidden below; it carries the
+            // service's id, which the delete reads. Name follows at index 1.
+            ColRadif = new ClsColumnProperties(new ColumnProperties("SmsService_ID", R.S("ColRadif"), 30));
             ColName = new ClsColumnProperties(new ColumnProperties("Name", R.S("Name"), 100, passtoconvert: true));
             ColTemplate_Name = new ClsColumnProperties(new ColumnProperties("Template_Name", R.S("Template_Name"), 150));
             ColSendTypeName = new ClsColumnProperties(new ColumnProperties("SendTypeName", R.S("SendTypeName"), 150));

@@ -2492,3 +2492,20 @@ GO
 -- marketer: the rules of the commission patterns (goods group or invoice total, count/price range, visitor, percent or amount)
 CREATE TABLE [dbo].[ViewPorsantDetail] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PatternID] INT NOT NULL DEFAULT 0, [PorsantPatternType] INT NOT NULL DEFAULT 0, [PorsantPatternTypeKala] INT NOT NULL DEFAULT 0, [Code_cala] DECIMAL(18,0) NULL, [Name_cala] NVARCHAR(200) NULL, [FromValue] FLOAT NOT NULL DEFAULT 0, [ToValue] FLOAT NOT NULL DEFAULT 0, [CustomerCode] DECIMAL(18,0) NULL, [CustomerName] NVARCHAR(200) NULL, [PorsantType] INT NOT NULL DEFAULT 0, [PorsantValue] FLOAT NULL)
 GO
+-- h14: what an SMS service's delete counts and switches off (bills, invoices, ads and payments sent through a service)
+CREATE TABLE [dbo].[billinformation] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [sendtimes] INT NOT NULL DEFAULT 0)
+GO
+ALTER TABLE [dbo].[factor] ADD [sendtype] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [smsservicetemplate_id] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [RemainPrice] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [DateSend] NVARCHAR(10) NULL
+GO
+CREATE TABLE [dbo].[Ads] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [RemainPrice] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ea_partner] ([id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [isvalid] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[payreceive] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [permitedittozeroremainprice] BIT NOT NULL DEFAULT 0, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [b_same] INT NOT NULL DEFAULT 0)
+GO

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>The SMS services' delete, opened from the club menu.</summary>
+    [Collection("Database")]
+    public class h14Tests
+    {
+        readonly DatabaseFixture database;
+
+        public h14Tests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static Form OpenFromClubMenu(frmMainDefualt main, string text)
+        {
+            main.Show();
+            main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.Last();
+        }
+
+        static IEnumerable<Button> AllButtons(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button)
+                    yield return (Button)c;
+                foreach (var b in AllButtons(c))
+                    yield return b;
+            }
+        }
+
+        /// <summary>Runs the action, answering Yes to each question and closing each other message box; gives their number.</summary>
+        static int AnsweringYes(Action action)
+        {
+            int shown = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("Message"));
+                if (box == null)
+                    return;
+                shown++;
+                var yes = AllButtons(box).FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+                if (yes != null)
+                    yes.PerformClick();
+                else
+                    box.Close();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return shown;
+        }
+
+        static string[] Names(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
+        }
+
+        [Fact]
+        public void SmsServiceDeleteRefusesAServiceWithPendingBillsAndSwitchesOffAFreeOne()
+        {
+            int free, pending;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var a = new smsservice { Name = "h14 سرویس آزاد", SendType = 1, Active = true, Valid = true };
+                var b = new smsservice { Name = "h14 سرویس در صف", SendType = 3, Active = true, Valid = true };
+                db.smsservices.InsertAllOnSubmit(new[] { a, b });
+                db.SubmitChanges();
+                free = a.Id;
+                pending = b.Id;
+                // A bill already sent twice is no longer pending; one not yet sent keeps its service.
+                db.ExecuteCommand("INSERT INTO dbo.billinformation (sendtype, smsservicetemplate_id, sendtimes) VALUES (1, {0}, 2)", free);
+                db.ExecuteCommand("INSERT INTO dbo.billinformation (sendtype, smsservicetemplate_id, sendtimes) VALUES (1, {0}, 0)", pending);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = (BrowseSMSService)OpenFromClubMenu(main, "سرویس های پیامکی");
+                var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                var delete = typeof(BrowseSMSService).GetMethod("DoDelete", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس در صف").Cells["Name"];
+                Assert.Equal(1, AnsweringYes(() => delete.Invoke(screen, null)));
+                Assert.Contains("h14 سرویس در صف", Names(grid));
+
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس آزاد").Cells["Name"];
+                Assert.Equal(1, AnsweringYes(() => delete.Invoke(screen, null)));
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var service = db.smsservices.Single(s => s.Id == free);
+                    Assert.False(service.Active || service.Valid);
+                    Assert.Equal(0L, db.ExecuteQuery<long>("SELECT COUNT(*) FROM dbo.billinformation WHERE sendtype <> 0 AND smsservicetemplate_id = {0}", free).Single());
+                }
+                Assert.DoesNotContain("h14 سرویس آزاد", Names(grid));
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM dbo.billinformation WHERE smsservicetemplate_id IN ({0}, {1})", free, pending);
+                    db.ExecuteCommand("DELETE FROM dbo.SmsService WHERE Id IN ({0}, {1})", free, pending);
+                }
+            }
+        }
+    }
+}
