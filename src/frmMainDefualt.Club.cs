@@ -44,9 +44,8 @@ namespace Elsanex
             AddScreen(mnuClub, "الگوهای پیامک تبریک گروه های باشگاه", () => { club.AddEditSMSPatternToClubGroup(EnSetrr.ksetEditRecord, Program.User); return null; });
             AddScreen(mnuClub, "هشدارهای بایگانی", () =>
             {
-                var alarms = new System.Data.DataTable();
-                foreach (string column in new[] { "Baygani_ID", "Baygani_Title", "AlarmText", "DateAlarm", "Template_ID", "Template_Name", "BayganiValue_ID" })
-                    alarms.Columns.Add(column);
+                var alarms = Utilities.GeneralFun.TableFill("SELECT [Baygani_ID], [Baygani_Title], [AlarmText], [DateAlarm], [Template_ID], [Template_Name], [BayganiValue_ID]"
+                    + " FROM [dbo].[ViewBayganiAlarm] ORDER BY [DateAlarm], [Baygani_ID]");
                 return new BrowseBayganiAlarm(Program.User, EnSetrr.Show, "هشدارهای بایگانی", alarms);
             });
             AddScreen(mnuClub, "گردش کار جدید", () => new frmAddEditWorkflow(EnSetrr.Browse, Program.User));

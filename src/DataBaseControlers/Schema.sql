@@ -2509,3 +2509,6 @@ CREATE TABLE [dbo].[ea_partner] ([id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [i
 GO
 CREATE TABLE [dbo].[payreceive] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [permitedittozeroremainprice] BIT NOT NULL DEFAULT 0, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [b_same] INT NOT NULL DEFAULT 0)
 GO
+-- h14: the archive alarms (a view kept as a plain table, with the columns the alarms screen names)
+CREATE TABLE [dbo].[ViewBayganiAlarm] ([Baygani_ID] INT NOT NULL DEFAULT 0, [Baygani_Title] NVARCHAR(200) NULL, [AlarmText] NVARCHAR(400) NULL, [DateAlarm] NVARCHAR(10) NULL, [Template_ID] INT NOT NULL DEFAULT 0, [Template_Name] NVARCHAR(200) NULL, [BayganiValue_ID] INT NOT NULL DEFAULT 0)
+GO

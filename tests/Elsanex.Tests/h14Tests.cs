@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Elsanex.Tests
 {
-    /// <summary>The SMS services' delete, opened from the club menu.</summary>
+    /// <summary>The SMS services' delete and the archive alarms, opened from the club menu.</summary>
     [Collection("Database")]
     public class h14Tests
     {
@@ -111,6 +111,31 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM dbo.billinformation WHERE smsservicetemplate_id IN ({0}, {1})", free, pending);
                     db.ExecuteCommand("DELETE FROM dbo.SmsService WHERE Id IN ({0}, {1})", free, pending);
                 }
+            }
+        }
+
+        [Fact]
+        public void ArchiveAlarmsListTheAlarmsByDate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.ViewBayganiAlarm (Baygani_ID, Baygani_Title, AlarmText, DateAlarm) VALUES (1462, N'قرارداد انبار', N'تمدید بیمه', '1405/04/01')");
+                db.ExecuteCommand("INSERT INTO dbo.ViewBayganiAlarm (Baygani_ID, Baygani_Title, AlarmText, DateAlarm) VALUES (1461, N'قرارداد اجاره', N'تمدید اجاره', '1405/03/01')");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = (BrowseBayganiAlarm)OpenFromClubMenu(main, "هشدارهای بایگانی");
+                var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
+                Assert.Equal(new[] { "تمدید اجاره", "تمدید بیمه" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((System.Data.DataRowView)r.DataBoundItem)["AlarmText"])).ToArray());
+                Assert.Equal(Utilities.enuRecord.Found, screen.RecordStatus);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.ViewBayganiAlarm WHERE Baygani_ID IN (1461, 1462)");
             }
         }
     }
