@@ -2564,3 +2564,23 @@ CREATE TABLE [dbo].[viewAsnadLevelAfloat] (
     [nametypelevelafloat_L3] NVARCHAR(400) NULL,
     [DesktopPageObj] NVARCHAR(MAX) NULL, [viewLock] NVARCHAR(MAX) NULL)
 GO
+-- h14: what an SMS service's delete counts and switches off (bills, invoices, ads and payments sent through a service)
+CREATE TABLE [dbo].[billinformation] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [sendtimes] INT NOT NULL DEFAULT 0)
+GO
+ALTER TABLE [dbo].[factor] ADD [sendtype] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [smsservicetemplate_id] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [RemainPrice] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [DateSend] NVARCHAR(10) NULL
+GO
+CREATE TABLE [dbo].[Ads] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [RemainPrice] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ea_partner] ([id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [isvalid] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[payreceive] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [permitedittozeroremainprice] BIT NOT NULL DEFAULT 0, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [b_same] INT NOT NULL DEFAULT 0)
+GO
+-- h14: the archive alarms (a view kept as a plain table, with the columns the alarms screen names)
+CREATE TABLE [dbo].[ViewBayganiAlarm] ([Baygani_ID] INT NOT NULL DEFAULT 0, [Baygani_Title] NVARCHAR(200) NULL, [AlarmText] NVARCHAR(400) NULL, [DateAlarm] NVARCHAR(10) NULL, [Template_ID] INT NOT NULL DEFAULT 0, [Template_Name] NVARCHAR(200) NULL, [BayganiValue_ID] INT NOT NULL DEFAULT 0)
+GO
