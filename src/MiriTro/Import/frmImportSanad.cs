@@ -127,6 +127,9 @@ namespace Elsanex.MiriTro.Import
             DefineKey();
             ShowMessage();
             SetDefaultValue();
+            fetchTableColumnSetting();
+            SetGridTableColumnSetting();
+            fetchAppointment();
         }
 
         #endregion
@@ -169,6 +172,7 @@ namespace Elsanex.MiriTro.Import
             // Register stays disabled while a mapping has just been added, and removing one
             // enables it again.
             btnRegister.Enabled = false;
+            BtnSurvey.Enabled = BtnDelAppointment.Enabled = true;
         }
         private void BtnDelAppointment_Click(object sender, EventArgs e)
         {
@@ -469,7 +473,7 @@ namespace Elsanex.MiriTro.Import
 
         private void fetchAppointment()
         {
-            List<DataBaseControlers.TableColumnSetting> data = (List<DataBaseControlers.TableColumnSetting>)dsDBColumns.DataSource;
+            List<DataBaseControlers.TableColumnSetting> data = ((IEnumerable<DataBaseControlers.TableColumnSetting>)dsDBColumns.DataSource).ToList();
             List<ImportColumnSetting> tpImportColumnSetting = new List<ImportColumnSetting>();
             data.ForEach(z => tpImportColumnSetting.Add(new ImportColumnSetting
             {
@@ -789,6 +793,8 @@ namespace Elsanex.MiriTro.Import
                 b.Name = b == btnFile ? "btnFile" : b == BtnSurvey ? "BtnSurvey" : b == BtnAppointment ? "BtnAppointment" : b == BtnDelAppointment ? "BtnDelAppointment" : b == BtnMessage ? "BtnMessage" : b == btnRegister ? "btnRegister" : "btnCancel";
             btnFile.Text = "انتخاب فایل"; BtnSurvey.Text = "بررسی"; BtnAppointment.Text = "تطبیق"; BtnDelAppointment.Text = "حذف تطبیق"; BtnMessage.Text = "بارگذاری"; btnRegister.Text = "ثبت"; btnCancel.Text = "انصراف";
             lable1.Text = "فایل:"; labNameFile.Name = "labNameFile"; labNameFile.AutoSize = true;
+            dsDBColumns.DataSource = typeof(TableColumnSetting); dsExcelColumns.DataSource = typeof(clsViewImportExcel); dsAppointment.DataSource = typeof(ImportColumnSetting); dsDataForImport.DataSource = typeof(TFListAsnadResult);
+            dGVDBColumns.DataSource = dsDBColumns; dGVExcelColumns.DataSource = dsExcelColumns; DGVAppointment.DataSource = dsAppointment; DGViewDataForImport.DataSource = dsDataForImport;
             dGVDBColumns.Name = "dGVDBColumns"; dGVExcelColumns.Name = "dGVExcelColumns"; DGVAppointment.Name = "DGVAppointment"; DGViewDataForImport.Name = "DGViewDataForImport";
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             top.Controls.AddRange(new Control[] { lable1, labNameFile, btnFile, BtnSurvey, BtnAppointment, BtnDelAppointment, BtnMessage });

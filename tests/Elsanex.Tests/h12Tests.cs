@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Utilities;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Screens whose first-commit bodies stopped short, opened from the main window's menu.</summary>
+    [Collection("Database")]
+    public class h12Tests
+    {
+        readonly DatabaseFixture database;
+
+        public h12Tests(DatabaseFixture database)
+        {
+            this.database = database;
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        static Form Open(frmMainDefualt main, ToolStripMenuItem area, string caption)
+        {
+            main.Show();
+            area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.Last();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        static void Select(DataGridView grid, string column, string value)
+        {
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && Convert.ToString(r.Cells[column].Value) == value).Cells[column];
+        }
+
+        [Fact]
+        public void VoucherImportListsTheVoucherColumnsAndOpensTheCheckOncePaired()
+        {
+            string folder = Path.Combine(database.Folder, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = ImportTests.Workbook(folder, new[] { new[] { "Account", "Debit", "_HLines", "_HRef" }, new[] { "93117", "450", "1", "1" } });
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = Assert.IsType<MiriTro.Import.frmImportSanad>(Open(main, main.mnuHesabdari, "ورود اسناد از اکسل"));
+                var dbColumns = Field<DataGridView>(screen, "dGVDBColumns");
+                Assert.Equal(new[] { "Date", "code", "bedeh", "bestan", "sharh", "_HLines", "_HRef" }.OrderBy(n => n),
+                    dbColumns.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["_ColumnName"].Value).OrderBy(n => n));
+                // what the file button does with the workbook it picked (its dialog can't be answered here)
+                screen.FileName = screen.labNameFile.Text = file;
+                Field<Button>(screen, "BtnAppointment").Enabled = true;
+                typeof(MiriTro.Import.frmImportSanad).GetField("dtExcelData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, new ClsUTExcel().GetExcelAllTableToDataTable(file));
+                Call(screen, "FetcExcelColumn", Field<DataTable>(screen, "dtExcelData"));
+                var excelColumns = Field<DataGridView>(screen, "dGVExcelColumns");
+                Assert.Equal(4, excelColumns.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.False(Field<Button>(screen, "BtnSurvey").Enabled);
+
+                Select(dbColumns, "_ColumnName", "code");
+                Select(excelColumns, "ColumnName", "Account");
+                Field<Button>(screen, "BtnAppointment").PerformClick();
+                Assert.True(Field<Button>(screen, "BtnSurvey").Enabled);
+                var pairs = Field<DataGridView>(screen, "DGVAppointment").Rows.Cast<DataGridViewRow>().Select(r => (ImportColumnSetting)r.DataBoundItem).ToList();
+                Assert.Equal(7, pairs.Count);
+                Assert.Equal("Account", pairs.Single(p => p.DB_ColumnName == "code").ExcelColumnName);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
