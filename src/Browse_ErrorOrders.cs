@@ -88,6 +88,13 @@ namespace Elsanex
         }
         private void DefineKey()
         {
+            objKeyDownList.Add(new CLKeyPress { sKey = Keys.Escape, sModifiers = Keys.None, MethodName = "DoExit" });
+            objKeyDownList.Add(new CLKeyPress { sKey = Keys.Enter, sModifiers = Keys.None, MethodName = "DoEnter" });
+        }
+        private void Browse_ErrorOrders_Shown(object sender, EventArgs e)
+        {
+            DefineKey();
+            Fetch();
         }
         /// <summary>
         /// Closes with an empty, non-null selection, which is how enter differs from DoExit.
@@ -206,10 +213,6 @@ namespace Elsanex
             // without one, make this assignment throw and nothing is bound. ds holds only this
             // table, so Tables[dt.TableName] and Tables[0] are the same table.
             ds.Tables[dt.TableName].PrimaryKey = new DataColumn[] { ds.Tables[dt.TableName].Columns["RecordID"] };
-            // The last argument, false, keeps the relation from adding its own constraints to the
-            // table.
-            DataRelation Dr = new DataRelation("OrderNoOrOrderNo", ds.Tables[0].Columns["RecordID"], ds.Tables[0].Columns["RecordID"], false);
-            ds.Relations.Add(Dr);
             DataView Orderdv = new DataView(ds.Tables[0]);
             // Replaces the designer's type-only source with a view over the table.
             bndOrdersError.DataSource = Orderdv;
@@ -486,6 +489,7 @@ namespace Elsanex
             this.Controls.Add(this.grpAll);
             this.Controls.Add(this.bbOrder);
             this.Name = "Browse_ErrorOrders";
+            this.Shown += new System.EventHandler(this.Browse_ErrorOrders_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.bndOrdersError)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bbOrder)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdOrders)).EndInit();

@@ -822,8 +822,19 @@ namespace DataBaseControlers
     }
 
 
+    /// <summary>An order row that failed to load: its order, customer, marketer, row and the error found.</summary>
     public partial class clsViewOrdersError
     {
+        public long RecordID { get; set; }
+        public string CustomerCode { get; set; }
+        public string CustomerName { get; set; }
+        public string MarketerName { get; set; }
+        public int Radif { get; set; }
+        public string Tarikh { get; set; }
+        public bool StatusApproved { get; set; }
+        public string OrderException { get; set; }
+        public string OrderDescription { get; set; }
+        public string OrderSaveMessage { get; set; }
     }
 
     public partial class clsViewPriceKala2

@@ -80,5 +80,39 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void OrderErrorsScreenShowsTheRowsItIsHandedUnderItsColumnsAndEnterClosesIt()
+        {
+            var main = new frmMainDefualt();
+            Browse_ErrorOrders handed = null;
+            try
+            {
+                var screen = Assert.IsType<Browse_ErrorOrders>(Open(main, main.mnuModiriyati, "خطاهای بارگذاری سفارش"));
+                var grid = Field<DataGridView>(screen, "grdOrders");
+                Assert.Equal(new[] { "شماره سفارش", "کد مشتری", "نام مشتری", "همکار", "ردیف", "تاریخ", "تایید", "شرح ستون", "شرح خطا", "خطای ثبت" },
+                    grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
+                Assert.Equal(0, grid.Rows.Count);
+
+                handed = new Browse_ErrorOrders(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<clsViewOrdersError>
+                {
+                    new clsViewOrdersError { RecordID = 93121, CustomerCode = "93121001", CustomerName = "Reza", Radif = 1, Tarikh = "1405/02/01", OrderDescription = "no price" },
+                    new clsViewOrdersError { RecordID = 93122, CustomerCode = "93121002", CustomerName = "Sara", Radif = 2, Tarikh = "1405/02/02", OrderSaveMessage = "no stock" },
+                }) { MdiParent = main };
+                handed.Show();
+                Application.DoEvents();
+                grid = Field<DataGridView>(handed, "grdOrders");
+                Assert.Equal(new object[] { 93121L, 93122L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RecordID"].Value));
+                Assert.Equal("no stock", grid.Rows[1].Cells["OrderSaveMessage"].Value);
+                Assert.True(handed.RunHotkey(Keys.Enter));
+                Assert.NotNull(handed.LstSelected);
+                Assert.Empty(handed.LstSelected);
+            }
+            finally
+            {
+                if (handed != null) handed.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
