@@ -114,5 +114,50 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void BarcodeImportPairingDialogPairsTheChosenColumnsWithItsRoundButton()
+        {
+            string folder = Path.Combine(database.Folder, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = ImportTests.Workbook(folder, new[] { new[] { "Kod93141", "Bar93141" }, new[] { "1", "93141001" } });
+            bool paired = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<MiriTro.Import.frmColumnsAppointment>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Field<Button>(dialog, "BtnRound").PerformClick();
+                paired = true;
+                Field<Button>(dialog, "btnExit").PerformClick();
+            };
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = Assert.IsType<MiriTro.Import.frmImportBarcode>(Open(main, main.mnuWarehouse, "ورود بارکد کالاها از اکسل"));
+                // what the file button does with the workbook it picked (its dialog can't be answered here)
+                screen.FileName = file;
+                typeof(MiriTro.Import.frmImportBarcode).GetField("dtExcelData", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, new ClsUTExcel().ReadData(file));
+                Call(screen, "FetcExcelColumn", Field<DataTable>(screen, "dtExcelData"));
+                var dbColumns = Field<DataGridView>(screen, "dGVDBColumns");
+                var excelColumns = Field<DataGridView>(screen, "dGVExcelColumns");
+                dbColumns.ClearSelection();
+                dbColumns.Rows.Cast<DataGridViewRow>().Single(r => ((TableColumnSetting)r.DataBoundItem).Name == "Barcod").Selected = true;
+                excelColumns.ClearSelection();
+                excelColumns.Rows.Cast<DataGridViewRow>().Single(r => ((clsViewImportExcel)r.DataBoundItem).ColName == "Bar93141").Selected = true;
+                timer.Start();
+                Field<Button>(screen, "BtnAppointment").PerformClick();
+                Assert.True(paired);
+                var pairs = Field<DataGridView>(screen, "DGVAppointment").Rows.Cast<DataGridViewRow>().Select(r => (ImportColumnSetting)r.DataBoundItem);
+                Assert.Equal("Bar93141", pairs.Single(p => p.DB_ColumnName == "Barcod").ExcelColumnName);
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }

@@ -938,6 +938,7 @@ namespace Elsanex.MiriTro.Import
         Panel myPanel1;
         UserControls.UCButton btnExit;
         UserControls.UCButton btnSabt;
+        UserControls.UCButton BtnRound;
 
         /// <summary>
         /// Must be set before Load, because EvaluateForm reads it once. The instance created in
@@ -1148,9 +1149,13 @@ namespace Elsanex.MiriTro.Import
             this.newAmin8GroupPanel1.Controls.Add(this.TLPnlDateMablag);
             this.newAmin8GroupPanel1.Controls.Add(this.myPanel1);
 
+            // BtnRound: pairs the columns chosen in the import screen (EvaluateForm hands it BtnRound_Click)
+            this.BtnRound = new UserControls.UCButton { Name = "BtnRound", Text = "تخصیص", Dock = DockStyle.Top, Height = 30 };
+
             // frmColumnsAppointment
             this.ClientSize = new Size(600, 500);
             this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.BtnRound);
             this.Name = "frmColumnsAppointment";
             this.RightToLeft = RightToLeft.Yes;
             this.Text = "تخصیص ستون ها";
