@@ -50,9 +50,11 @@ namespace DataBaseControlers
         public string bestan { get; set; }
         public string sharh { get; set; }
 
+        /// <summary>The texts of the row's members; the import writes every property of a row, and a write here keeps them.</summary>
         public Dictionary<string, string> Properties
         {
             get { return MemberTexts.Of(this); }
+            private set { }
         }
 
         /// <summary>

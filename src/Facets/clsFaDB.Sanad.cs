@@ -26,7 +26,7 @@ namespace Facets
         /// <summary>The columns a voucher row read from a sheet has (those the user maps sheet columns to), in order.</summary>
         public List<TableColumnSetting> FetchTableColumnSetting(string tableName)
         {
-            return typeof(TFListAsnadResult).GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0)
+            return typeof(TFListAsnadResult).GetProperties().Where(p => p.GetSetMethod() != null && p.GetIndexParameters().Length == 0)
                 .Select((p, i) => new TableColumnSetting
                 {
                     TableName = tableName, ColumnName = p.Name, __ColumnName = p.Name, _ColumnName = p.Name, _DBColumnName = p.Name,
@@ -61,7 +61,8 @@ namespace Facets
 
         private Dictionary<string, System.Data.Linq.Mapping.MetaTable> MappedTables
         {
-            get { return Mapping.GetTables().ToDictionary(t => t.TableName.Replace("dbo.", ""), t => t); }
+            // a table that two entity classes map stands once
+            get { return Mapping.GetTables().GroupBy(t => t.TableName.Replace("dbo.", "")).ToDictionary(g => g.Key, g => g.First()); }
         }
 
         /// <summary>

@@ -51,6 +51,16 @@ namespace Elsanex.Tests
             string folder = Path.Combine(database.Folder, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string file = ImportTests.Workbook(folder, new[] { new[] { "Account", "Debit", "_HLines", "_HRef" }, new[] { "93117", "450", "1", "1" } });
+            var shown = new System.Collections.Generic.List<string>();
+            var closer = new Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.OfType<Miscellaneous.frmShowMessage>().Where(f => f.Visible).ToList())
+                {
+                    shown.Add(f.Text);
+                    f.Close();
+                }
+            };
             var main = new frmMainDefualt();
             try
             {
@@ -74,9 +84,23 @@ namespace Elsanex.Tests
                 var pairs = Field<DataGridView>(screen, "DGVAppointment").Rows.Cast<DataGridViewRow>().Select(r => (ImportColumnSetting)r.DataBoundItem).ToList();
                 Assert.Equal(7, pairs.Count);
                 Assert.Equal("Account", pairs.Single(p => p.DB_ColumnName == "code").ExcelColumnName);
+                Select(dbColumns, "_ColumnName", "bedeh");
+                Select(excelColumns, "ColumnName", "Debit");
+                Field<Button>(screen, "BtnAppointment").PerformClick();
+
+                // the check passes and opens the load; the sheet's account is not in the chart, so the load refuses and keeps the rows shown
+                closer.Start();
+                Field<Button>(screen, "BtnSurvey").PerformClick();
+                Assert.True(Field<Button>(screen, "BtnMessage").Enabled);
+                Field<Button>(screen, "BtnMessage").PerformClick();
+                Assert.Equal(new[] { "پیغام ها" }, shown);
+                var row = (TFListAsnadResult)Field<DataGridView>(screen, "DGViewDataForImport").Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow).DataBoundItem;
+                Assert.Equal("93117", row.code);
+                Assert.Equal("450", row.bedeh);
             }
             finally
             {
+                closer.Dispose();
                 main.Dispose();
             }
         }

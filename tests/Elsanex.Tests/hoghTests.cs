@@ -248,7 +248,7 @@ namespace Elsanex.Tests
                 main.Show();
                 var screen = Assert.IsType<Browse_ErrorOrders>(Open(main.mnuModiriyati, "خطاهای بارگذاری سفارش", main));
                 Assert.Equal("فهرست گزارش خطاهای بارگذاری", screen.Text);
-                Assert.Null(screen.LstSelected);
+                Assert.Empty(screen.LstSelected); // its fetch, run when it is shown, starts the selection empty
             }
             finally
             {

@@ -793,7 +793,7 @@ namespace Elsanex.MiriTro.Import
                 b.Name = b == btnFile ? "btnFile" : b == BtnSurvey ? "BtnSurvey" : b == BtnAppointment ? "BtnAppointment" : b == BtnDelAppointment ? "BtnDelAppointment" : b == BtnMessage ? "BtnMessage" : b == btnRegister ? "btnRegister" : "btnCancel";
             btnFile.Text = "انتخاب فایل"; BtnSurvey.Text = "بررسی"; BtnAppointment.Text = "تطبیق"; BtnDelAppointment.Text = "حذف تطبیق"; BtnMessage.Text = "بارگذاری"; btnRegister.Text = "ثبت"; btnCancel.Text = "انصراف";
             lable1.Text = "فایل:"; labNameFile.Name = "labNameFile"; labNameFile.AutoSize = true;
-            dsDBColumns.DataSource = typeof(TableColumnSetting); dsExcelColumns.DataSource = typeof(clsViewImportExcel); dsAppointment.DataSource = typeof(ImportColumnSetting); dsDataForImport.DataSource = typeof(TFListAsnadResult);
+            dsDBColumns.DataSource = typeof(TableColumnSetting); dsExcelColumns.DataSource = typeof(clsViewImportExcel); dsAppointment.DataSource = typeof(ImportColumnSetting); dsDataForImport.DataSource = listDataForImport;
             dGVDBColumns.DataSource = dsDBColumns; dGVExcelColumns.DataSource = dsExcelColumns; DGVAppointment.DataSource = dsAppointment; DGViewDataForImport.DataSource = dsDataForImport;
             dGVDBColumns.Name = "dGVDBColumns"; dGVExcelColumns.Name = "dGVExcelColumns"; DGVAppointment.Name = "DGVAppointment"; DGViewDataForImport.Name = "DGViewDataForImport";
             var top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36, FlowDirection = FlowDirection.RightToLeft };
