@@ -70,6 +70,44 @@ namespace DataBaseControlers
 
     public partial class clsDBAccountDetail
     {
+        /// <summary>The visitors' detail accounts of the status given, by code.</summary>
+        public List<clsViewAccountDetail> GetListAccountDetail(global::Utilities.EnAccountStatus status)
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<clsViewAccountDetail>().Where(a => a.AccountStatus == (int)status).OrderBy(a => a.hesabCode).ToList();
+        }
+
+        /// <summary>Keeps the statuses chosen for the rows.</summary>
+        public void SaveAccountStatus(IEnumerable<clsViewAccountDetail> rows)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<clsViewAccountDetail>();
+                foreach (var row in rows)
+                {
+                    var stored = table.SingleOrDefault(a => a.RecordID == row.RecordID);
+                    if (stored != null)
+                        stored.AccountStatus = row.AccountStatus;
+                }
+                db.SubmitChanges();
+            }
+        }
+
+        /// <summary>The approved row becomes an account (under its master account, without floating levels) and leaves
+        /// the list; false, with nothing written, when an account of its code exists.</summary>
+        public bool AccountDetailToHesab(clsViewAccountDetail row)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                if (db.hesabs.Any(h => h.code == row.hesabCode))
+                    return false;
+                db.hesabs.InsertOnSubmit(new hesab { code = row.hesabCode, title = row.Onvan, Code_Hesab_kol = row.MasterCode, LevelAfloatID1 = -1, LevelAfloatID2 = -1, LevelAfloatID3 = -1 });
+                var table = db.GetTable<clsViewAccountDetail>();
+                table.DeleteAllOnSubmit(table.Where(a => a.RecordID == row.RecordID));
+                db.SubmitChanges();
+                return true;
+            }
+        }
     }
 
     public partial class clsDBAshkhas
@@ -552,6 +590,23 @@ namespace DataBaseControlers
                 var kept = db.rascheks.Select(r => r.Radif_Chek).ToList();
                 foreach (var r in receipts.Where(r => !kept.Contains(r.Radif_Chek)))
                     db.rascheks.InsertOnSubmit(new raschek { Radif_Chek = r.Radif_Chek, Date_ch = r.Date_ch, Date_ch2 = r.Date_ch2, Mablagh = r.Mablagh, Number_Chek = r.Number_Chek, Description = r.Description, San_No = r.San_No, Day = r.Day, shobe = r.shobe, sh_hesab = r.sh_hesab });
+                db.SubmitChanges();
+            }
+        }
+
+        /// <summary>Writes the edited fields of the receipts (number, amount, series, branch, account, day, description) back, by row.</summary>
+        public void DoUpdate(List<raschek> receipts)
+        {
+            var edited = receipts.ToDictionary(r => r.Radif_Chek);
+            var keys = edited.Keys.ToList();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                foreach (var row in db.rascheks.Where(r => keys.Contains(r.Radif_Chek)))
+                {
+                    var r = edited[row.Radif_Chek];
+                    row.Number_Chek = r.Number_Chek; row.Mablagh = r.Mablagh; row.San_No = r.San_No; row.shobe = r.shobe;
+                    row.sh_hesab = r.sh_hesab; row.Day = r.Day; row.Description = r.Description;
+                }
                 db.SubmitChanges();
             }
         }
