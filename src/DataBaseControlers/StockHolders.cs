@@ -155,4 +155,42 @@ namespace DataBaseControlers
                 return db.ExecuteQuery<int?>("SELECT MAX(ItemID) FROM dbo.accountheaderforstockholder").First().GetValueOrDefault() + 1;
         }
     }
+    /// <summary>The share settings (dbo.stocksetting, one row): the share settings screen reads and keeps them.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.stocksetting")]
+    public partial class stocksetting
+    {
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal CostShare { get; set; }
+        [System.Data.Linq.Mapping.Column] public byte AnyShare { get; set; }
+        [System.Data.Linq.Mapping.Column] public byte TODay { get; set; }
+        [System.Data.Linq.Mapping.Column] public byte Concession { get; set; }
+        [System.Data.Linq.Mapping.Column] public byte ProfitBuy { get; set; }
+        [System.Data.Linq.Mapping.Column] public byte ProfitShare { get; set; }
+        [System.Data.Linq.Mapping.Column] public float CoefficientAuthenticity { get; set; }
+    }
+
+    public partial class clsDBStockSetting
+    {
+        /// <summary>The kept share settings; null where none were kept yet.</summary>
+        public stocksetting GetRecord()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return db.GetTable<stocksetting>().FirstOrDefault();
+        }
+
+        /// <summary>Keeps the settings as the one row of the table.</summary>
+        public bool EditRecord(stocksetting row)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<stocksetting>();
+                row.ID = 1;
+                if (table.Any())
+                    db.ExecuteCommand("DELETE FROM dbo.stocksetting");
+                table.InsertOnSubmit(row);
+                db.SubmitChanges();
+                return true;
+            }
+        }
+    }
 }

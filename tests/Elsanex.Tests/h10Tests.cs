@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Screens whose empty bodies were filled, opened from the main window's menu on a fresh database.</summary>
+    [Collection("Database")]
+    public class h10Tests
+    {
+        public h10Tests(DatabaseFixture database)
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem menu, string caption) where T : Form
+        {
+            main.Show();
+            menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>Closes every message box shown and keeps its text, until disposed.</summary>
+        static Timer AnswerMessages(List<string> texts)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add(box.Text);
+                    box.DialogResult = DialogResult.OK;
+                    if (box.Visible) box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ShareSettingsShowTheKeptRowAndSaveTheEditedValues()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM dbo.stocksetting");
+                db.GetTable<stocksetting>().InsertOnSubmit(new stocksetting { ID = 1, CostShare = 71013, AnyShare = 13, TODay = 10, Concession = 3, ProfitBuy = 4, ProfitShare = 5, CoefficientAuthenticity = 2 });
+                db.SubmitChanges();
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<frmSettingShares>(main, main.mnuModiriyati, "تنظیمات سهام");
+                Assert.Equal(71013m, screen.CostShare);
+                Assert.Equal((byte)13, screen.AnyShare);
+                Field<Amin8TextBox>(screen, "TxtAnyShare").Text = "17";
+                Field<Amin8TextBox>(screen, "TxtProfitShare").Text = "9";
+                var messages = new List<string>();
+                using (AnswerMessages(messages))
+                    Call(screen, "btnAddUpDate_Click", null, System.EventArgs.Empty);
+                Assert.Single(messages);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var kept = db.GetTable<stocksetting>().Single();
+                    Assert.Equal(new byte[] { 17, 10, 9 }, new[] { kept.AnyShare, kept.TODay, kept.ProfitShare });
+                    Assert.Equal(71013m, kept.CostShare);
+                }
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Dispose();
+                main.Dispose();
+            }
+        }
+    }
+}
