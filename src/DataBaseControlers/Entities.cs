@@ -68,6 +68,10 @@ namespace DataBaseControlers
 
     public partial class calendar
     {
+        /// <summary>The day, as a Persian date (yyyy/MM/dd).</summary>
+        public string Date { get; set; }
+
+        public override string ToString() { return Date; }
     }
 
     public partial class clDB

@@ -85,5 +85,25 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
-    }
+
+        [Fact]
+        public void CalendarHandsBackTheChosenDaysAsPersianDates()
+        {
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<frmTaghvim>(main, main.mnuTools, "تقویم");
+                var month = Field<UserControls.PersianMonthCalendar>(screen, "persianMonthCalendar1");
+                month.SelectionRange = new SelectionRange(new System.DateTime(2024, 3, 19), new System.DateTime(2024, 3, 21));
+                Call(screen, "persianMonthCalendar1_KeyDown", month, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(new[] { "1402/12/29", "1403/01/01", "1403/01/02" }, screen.PersianDateSelected.Select(d => d.ToString()).ToArray());
+                Assert.True(screen.IsDisposed || !screen.Visible);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Dispose();
+                main.Dispose();
+            }
+        }
+}
 }
