@@ -2473,3 +2473,12 @@ GO
 -- management: the share settings (one row)
 CREATE TABLE [dbo].[stocksetting] ([ID] INT NOT NULL PRIMARY KEY, [CostShare] DECIMAL(18, 0) NOT NULL DEFAULT 0, [AnyShare] TINYINT NOT NULL DEFAULT 0, [TODay] TINYINT NOT NULL DEFAULT 0, [Concession] TINYINT NOT NULL DEFAULT 0, [ProfitBuy] TINYINT NOT NULL DEFAULT 0, [ProfitShare] TINYINT NOT NULL DEFAULT 0, [CoefficientAuthenticity] REAL NOT NULL DEFAULT 0)
 GO
+-- cost: the sub-workstations' shares of wages, overhead and consumed goods
+CREATE TABLE [dbo].[CostSubworkstationSetting] ([WorkStationCode] BIGINT NOT NULL PRIMARY KEY, [MozdRatio] DECIMAL(18, 2) NOT NULL DEFAULT 0, [SarbarRatio] DECIMAL(18, 2) NOT NULL DEFAULT 0, [KalamasrafiRatio] DECIMAL(18, 2) NOT NULL DEFAULT 0)
+GO
+CREATE VIEW [dbo].[ViewCostSubworkstationSetting] AS
+SELECT CAST(w.[WorkStationCode] AS NVARCHAR(20)) AS [IDSub], w.[ParentWorkStationCode], w.[WorkStationName],
+    COALESCE(s.[MozdRatio], 0) AS [MozdRatio], COALESCE(s.[SarbarRatio], 0) AS [SarbarRatio], COALESCE(s.[KalamasrafiRatio], 0) AS [KalamasrafiRatio]
+FROM [dbo].[CostWorkStation] w
+LEFT JOIN [dbo].[CostSubworkstationSetting] s ON s.[WorkStationCode] = w.[WorkStationCode]
+GO

@@ -58,6 +58,24 @@ namespace Elsanex.Menu__Cost
         private void fetch(bool setgrid)
         {
             base.ClearFilter();
+            // The workstations under the parent, with their shares; their totals and averages under the grid.
+            // (the list is bound once, while empty, and filled anew: Mono's grid fails when a filled list replaces its rows)
+            if (lstbndCostSubworkstationSetting == null)
+                bndCostSubworkstationSetting.DataSource = lstbndCostSubworkstationSetting = new Amin8BindingList<clsViewCostSubworkstationSetting>();
+            lstbndCostSubworkstationSetting.Clear();
+            using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
+                foreach (clsViewCostSubworkstationSetting row in System.Linq.Queryable.Where(db.GetTable<clsViewCostSubworkstationSetting>(), r => r.ParentWorkStationCode == ParentID))
+                    lstbndCostSubworkstationSetting.Add(row);
+            int count = lstbndCostSubworkstationSetting.Count;
+            ColMozd.Sum = System.Linq.Enumerable.Sum(lstbndCostSubworkstationSetting, r => r.MozdRatio);
+            ColSarbar.Sum = System.Linq.Enumerable.Sum(lstbndCostSubworkstationSetting, r => r.SarbarRatio);
+            ColKalamasrafi.Sum = System.Linq.Enumerable.Sum(lstbndCostSubworkstationSetting, r => r.KalamasrafiRatio);
+            ColMozd.Average = count == 0 ? 0 : ColMozd.Sum / count;
+            ColSarbar.Average = count == 0 ? 0 : ColSarbar.Sum / count;
+            ColKalamasrafi.Average = count == 0 ? 0 : ColKalamasrafi.Sum / count;
+            lab1.Text = ColMozd.Sum.ToString("#,0.##");
+            lab2.Text = ColSarbar.Sum.ToString("#,0.##");
+            lab3.Text = ColKalamasrafi.Sum.ToString("#,0.##");
         }
 
         public System.Linq.Expressions.Expression<Func<clsViewCostSubworkstationSetting, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)

@@ -105,5 +105,34 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void SubworkstationSharesListTheParentsWorkstationsWithTheirShareTotals()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO dbo.CostWorkStation (WorkStationCode, WorkStationName, ParentWorkStationCode, CostWorkStationTypeID) VALUES ({0}, {1}, 0, 0)", 91031L, "کارگاه h10 الف");
+                db.ExecuteCommand("INSERT INTO dbo.CostWorkStation (WorkStationCode, WorkStationName, ParentWorkStationCode, CostWorkStationTypeID) VALUES ({0}, {1}, 0, 0)", 91032L, "کارگاه h10 ب");
+                db.ExecuteCommand("INSERT INTO dbo.CostSubworkstationSetting (WorkStationCode, MozdRatio, SarbarRatio, KalamasrafiRatio) VALUES ({0}, 60, 25, 40)", 91031L);
+                db.ExecuteCommand("INSERT INTO dbo.CostSubworkstationSetting (WorkStationCode, MozdRatio, SarbarRatio, KalamasrafiRatio) VALUES ({0}, 40, 75, 60)", 91032L);
+            }
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<Menu__Cost.Browse_CostSubworkstationSetting>(main, main.mnuCost, "نسبت های زیر کارگاه ها");
+                var rows = Field<NewAmin8DataGridView>(screen, "dgvCostSubworkstationSetting").Rows.Cast<DataGridViewRow>()
+                    .Select(r => (DataBaseControlers.Class.F_Cost.clsViewCostSubworkstationSetting)r.DataBoundItem).ToList();
+                var mine = rows.Where(r => r.IDSub == "91031" || r.IDSub == "91032").OrderBy(r => r.IDSub).ToList();
+                Assert.Equal(new[] { "کارگاه h10 الف", "کارگاه h10 ب" }, mine.Select(r => r.WorkStationName).ToArray());
+                Assert.Equal(new[] { 60m, 25m, 40m }, new[] { mine[0].MozdRatio, mine[0].SarbarRatio, mine[0].KalamasrafiRatio });
+                Assert.Equal(rows.Sum(r => r.SarbarRatio).ToString("#,0.##"), Field<UserControls.UCLabel>(screen, "lab2").Text);
+                Assert.True(rows.Sum(r => r.SarbarRatio) >= 100m);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Dispose();
+                main.Dispose();
+            }
+        }
 }
 }

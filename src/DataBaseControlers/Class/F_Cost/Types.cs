@@ -349,13 +349,16 @@ namespace DataBaseControlers.Class.F_Cost
     }
 
     /// <summary>A sub-workstation's shares of its parent's wages, overhead and consumables.</summary>
+    /// <summary>A sub-workstation's shares of wages, overhead and consumed goods (view dbo.ViewCostSubworkstationSetting).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewCostSubworkstationSetting")]
     public partial class clsViewCostSubworkstationSetting
     {
-        public string IDSub { get; set; }
-        public string WorkStationName { get; set; }
-        public decimal MozdRatio { get; set; }
-        public decimal SarbarRatio { get; set; }
-        public decimal KalamasrafiRatio { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true)] public string IDSub { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public long ParentWorkStationCode { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string WorkStationName { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal MozdRatio { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal SarbarRatio { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal KalamasrafiRatio { get; set; }
 
         /// <summary>The names of the properties, as the columns take them.</summary>
         public static class __p
