@@ -134,5 +134,32 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ShareholderEntryLaysOutItsFieldsAndShowsTheShareholderOfTheNumberTyped()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO dbo.stockholder (ID, OwnerPercentage, Fld_oldID, Fld_NameMember, Fld_FatherName, Fld_Archive) VALUES ({0}, 0, {0}, {1}, {2}, 0)", 71041, "سهامدار h10", "پدر h10");
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<frmAddEditDeleteStockHolder>(main, main.mnuModiriyati, "سهامداران");
+                var oldId = Field<Amin8TextBox>(screen, "txtOldID");
+                oldId.Text = "71041";
+                Call(screen, "txtOldID_Leave", oldId, System.EventArgs.Empty);
+                var name = Field<Amin8TextBox>(screen, "txtName");
+                var father = Field<Amin8TextBox>(screen, "TxtFatherName");
+                Assert.Equal(new[] { "سهامدار h10", "پدر h10" }, new[] { name.Text, father.Text });
+                Assert.False(name.Bounds.IntersectsWith(father.Bounds));
+                Assert.Equal("نام پدر", Field<UserControls.UCLabel>(screen, "amin8Label1").Text);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Dispose();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.stockholder WHERE ID = {0}", 71041);
+            }
+        }
 }
 }
