@@ -217,6 +217,12 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             this.tableLayoutPanel1.Controls.Add(this.amin8Label2);
             this.tableLayoutPanel1.Controls.Add(this.LabSumWightKala);
             this.tableLayoutPanel1.Dock = DockStyle.Bottom;
+            this.tableLayoutPanel1.ColumnCount = 9;
+            this.tableLayoutPanel1.Height = 26;
+            this.laTedad.Text = "تعداد :";
+            this.ucLabel4.Text = "جمع بسته :";
+            this.amin8Label1.Text = "جمع تعداد :";
+            this.amin8Label2.Text = "جمع وزن :";
 
             this.ucTableLayoutPanel2.Controls.Add(this.lab_Search_Hesab);
             this.ucTableLayoutPanel2.Controls.Add(this.ucLabel3);
@@ -228,6 +234,12 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             this.ucTableLayoutPanel2.Controls.Add(this.ucLabel10);
             this.ucTableLayoutPanel2.Controls.Add(this.LabSumWightHesab);
             this.ucTableLayoutPanel2.Dock = DockStyle.Bottom;
+            this.ucTableLayoutPanel2.ColumnCount = 9;
+            this.ucTableLayoutPanel2.Height = 26;
+            this.ucLabel3.Text = "تعداد :";
+            this.ucLabel6.Text = "جمع بسته :";
+            this.ucLabel9.Text = "جمع تعداد :";
+            this.ucLabel10.Text = "جمع وزن :";
 
             this.dGView_Kala.Dock = DockStyle.Fill;
             this.dGView_Kala.OnListChanged += this.dGView_Kala_OnListChanged;
@@ -254,6 +266,12 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             this.ucTableLayoutPanel1.Controls.Add(this.LblID);
             this.ucTableLayoutPanel1.Controls.Add(this.btnSave);
             this.ucTableLayoutPanel1.Dock = DockStyle.Top;
+            this.ucTableLayoutPanel1.ColumnCount = 7;
+            this.ucTableLayoutPanel1.Height = 34;
+            this.ucLabel2.Text = "تاریخ :";
+            this.ucLabel5.Text = "حساب :";
+            this.btnSave.Text = "ذخیره";
+            this.LabOnvanHesab.AutoSize = true;
 
             this.amin8GroupPanel1.Dock = DockStyle.Fill;
             this.amin8GroupPanel1.Controls.Add(this.splitContainer1);
@@ -263,6 +281,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             this.panel1.Controls.Add(this.amin8GroupPanel1);
 
             this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
+            this.toolStripDropDownButton1.Text = "چاپ";
             this.MItemPrintKalaF2.Name = "MItemPrintKalaF2";
             this.MItemPrintKalaF3.Name = "MItemPrintKalaF3";
             this.MItemPrintKalaF4.Name = "MItemPrintKalaF4";
