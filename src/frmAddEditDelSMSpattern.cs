@@ -147,10 +147,19 @@ namespace Elsanex
             panel3.Controls.Add(btnHazf);
             panel3.Controls.Add(btnEslah);
             panel3.Controls.Add(btnSabt);
+            panel3.Height = 40;
+            btnSabt.Width = btnEslah.Width = btnHazf.Width = btnRad.Width = 90;
+            btnEslah.Text = "اصلاح";
+            btnHazf.Text = "حذف";
+            btnRad.Text = "انصراف";
 
             pnlEdit.Dock = DockStyle.Top;
             pnlEdit.Controls.Add(amin8Label4);
             pnlEdit.Controls.Add(txtCodeEdit);
+            pnlEdit.Height = 34;
+            amin8Label4.Location = new System.Drawing.Point(150, 8);
+            amin8Label4.Text = "کد الگو";
+            txtCodeEdit.Location = new System.Drawing.Point(10, 4);
 
             amin8TableLayoutPanel1.Dock = DockStyle.Fill;
             amin8TableLayoutPanel1.Controls.Add(amin8Label1);
@@ -163,12 +172,31 @@ namespace Elsanex
             amin8TableLayoutPanel1.Controls.Add(LabSMSPatternType);
             amin8TableLayoutPanel1.Controls.Add(amin8Label5);
             amin8TableLayoutPanel1.Controls.Add(amin8Label6);
+            // a caption, its field and the value read for it on each line
+            amin8TableLayoutPanel1.ColumnCount = 3;
+            amin8TableLayoutPanel1.SetCellPosition(amin8Label1, new TableLayoutPanelCellPosition(0, 0));
+            amin8TableLayoutPanel1.SetCellPosition(txtCode, new TableLayoutPanelCellPosition(1, 0));
+            amin8TableLayoutPanel1.SetCellPosition(amin8Label2, new TableLayoutPanelCellPosition(0, 1));
+            amin8TableLayoutPanel1.SetCellPosition(txtName, new TableLayoutPanelCellPosition(1, 1));
+            amin8TableLayoutPanel1.SetCellPosition(LabName, new TableLayoutPanelCellPosition(2, 1));
+            amin8TableLayoutPanel1.SetCellPosition(amin8Label3, new TableLayoutPanelCellPosition(0, 2));
+            amin8TableLayoutPanel1.SetCellPosition(CmBoxSMSPatternType, new TableLayoutPanelCellPosition(1, 2));
+            amin8TableLayoutPanel1.SetCellPosition(LabSMSPatternType, new TableLayoutPanelCellPosition(2, 2));
+            amin8TableLayoutPanel1.SetCellPosition(amin8Label5, new TableLayoutPanelCellPosition(0, 3));
+            amin8TableLayoutPanel1.SetCellPosition(amin8Label6, new TableLayoutPanelCellPosition(1, 3));
+            amin8Label1.Text = "کد";
+            amin8Label2.Text = "نام الگو";
+            amin8Label3.Text = "نوع الگو";
+            pnlAdd.Height = 130;
             pnlAdd.Dock = DockStyle.Top;
             pnlAdd.Controls.Add(amin8TableLayoutPanel1);
 
             ucTableLayoutPanel1.Controls.Add(ucLabel1);
             ucTableLayoutPanel1.Controls.Add(CmBoxSMSPatternDateItem);
             ucTableLayoutPanel1.Controls.Add(ucLabel2);
+            ucTableLayoutPanel1.ColumnCount = 3;
+            ucTableLayoutPanel1.AutoSize = true;
+            ucLabel1.Text = "تاریخ";
 
             TxtBefore.Visible = false;
             TLPnlBefore.Controls.Add(ChBoxBfore);
@@ -176,6 +204,11 @@ namespace Elsanex
             TLPnlBefore.Controls.Add(TxtBefore);
             TLPnlBefore.Controls.Add(ucLabel4);
             TLPnlBefore.Controls.Add(ucLabel5);
+            TLPnlBefore.ColumnCount = 5;
+            TLPnlBefore.AutoSize = true;
+            ChBoxBfore.Text = "ارسال";
+            ucLabel4.Text = "روز";
+            ucLabel5.Text = "پیش از تاریخ";
 
             TxtAfter.Visible = false;
             TLPnlAfter.Controls.Add(ChBoxAfter);
@@ -183,12 +216,18 @@ namespace Elsanex
             TLPnlAfter.Controls.Add(TxtAfter);
             TLPnlAfter.Controls.Add(ucLabel7);
             TLPnlAfter.Controls.Add(ucLabel8);
+            TLPnlAfter.ColumnCount = 5;
+            TLPnlAfter.AutoSize = true;
+            ChBoxAfter.Text = "ارسال";
+            ucLabel7.Text = "روز";
+            ucLabel8.Text = "پس از تاریخ";
 
             flowLayoutPanel1.Dock = DockStyle.Fill;
             flowLayoutPanel1.Controls.Add(ucTableLayoutPanel1);
             flowLayoutPanel1.Controls.Add(TLPnlBefore);
             flowLayoutPanel1.Controls.Add(TLPnlAfter);
             groupBox1.Dock = DockStyle.Fill;
+            groupBox1.Text = "زمان ارسال";
             groupBox1.Controls.Add(flowLayoutPanel1);
 
             newAmin8GroupPanel1.Dock = DockStyle.Fill;
