@@ -161,5 +161,25 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM dbo.stockholder WHERE ID = {0}", 71041);
             }
         }
+
+        [Theory]
+        [InlineData("تعریف الگوی ارسال پیامک", "txtCode", "txtName")]
+        [InlineData("وظیفه جدید گردش کار", "txtTaskName", "txtTaskDescription")]
+        public void ClubEntryScreensPlaceTheirFieldsApart(string caption, string first, string second)
+        {
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<Form>(main, main.mnuClub, caption);
+                var a = Field<Control>(screen, first);
+                var b = Field<Control>(screen, second);
+                Assert.False(a.RectangleToScreen(a.ClientRectangle).IntersectsWith(b.RectangleToScreen(b.ClientRectangle)));
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Dispose();
+                main.Dispose();
+            }
+        }
 }
 }
