@@ -262,6 +262,7 @@ namespace Elsanex
 
         private void btnRad_Click(object sender, EventArgs e)
         {
+            this.Close();
         }
     }
 }
