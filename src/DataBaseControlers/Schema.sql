@@ -2470,6 +2470,119 @@ INSERT INTO [dbo].[tbltxtBoxType] ([txtBoxType_ID], [txtBoxType_Name]) VALUES (1
 GO
 CREATE TABLE [dbo].[tblChkTxtBox] ([ChktxtBox_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Template_ID] INT NOT NULL DEFAULT 0, [txtBoxType_ID] INT NOT NULL DEFAULT 0, [X] INT NOT NULL DEFAULT 0, [Y] INT NOT NULL DEFAULT 0, [Width] INT NOT NULL DEFAULT 0, [Height] INT NOT NULL DEFAULT 0, [Text] NVARCHAR(400) NULL)
 GO
+-- sales and purchase: an invoice's account, the sum of its quantities and its discount (the invoice lists of an account)
+ALTER TABLE [dbo].[headerfactor] ADD [CodeHesab] BIGINT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[headerfactor] ADD [Takhfif] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+-- h2: the goods ledger (daftar kup) filters the goods movements on their invoice's account
+ALTER TABLE [dbo].[ViewKolVorodkhorojKala] ADD [CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+-- fishery: the feeding plan's periods (from, to) and the water temperature whose feed conversion ratios they follow
+CREATE TABLE [dbo].[FeedingStructure] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [FromDate] NVARCHAR(10) NULL, [ToDate] NVARCHAR(10) NULL, [WaterHeat] FLOAT NOT NULL DEFAULT 0)
+GO
+-- warehouse: the goods that had no movement between two dates (the non-moving goods dialog writes them, its list reads them)
+CREATE TABLE [dbo].[ViewKala2NotGardesh] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeCala] INT NOT NULL DEFAULT 0, [NameCala] NVARCHAR(200) NULL)
+GO
+-- marketer: the detail accounts visitors sent, awaiting review (code, title, the account above, status: 0 awaiting, 1 approved, 2 refused)
+CREATE TABLE [dbo].[ViewAccountDetail] ([RecordID] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [hesabCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [Onvan] NVARCHAR(200) NULL, [MasterCode] DECIMAL(18,0) NOT NULL DEFAULT 0, [AccountStatus] INT NOT NULL DEFAULT 0)
+GO
+-- marketer: the rules of the commission patterns (goods group or invoice total, count/price range, visitor, percent or amount)
+CREATE TABLE [dbo].[ViewPorsantDetail] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PatternID] INT NOT NULL DEFAULT 0, [PorsantPatternType] INT NOT NULL DEFAULT 0, [PorsantPatternTypeKala] INT NOT NULL DEFAULT 0, [Code_cala] DECIMAL(18,0) NULL, [Name_cala] NVARCHAR(200) NULL, [FromValue] FLOAT NOT NULL DEFAULT 0, [ToValue] FLOAT NOT NULL DEFAULT 0, [CustomerCode] DECIMAL(18,0) NULL, [CustomerName] NVARCHAR(200) NULL, [PorsantType] INT NOT NULL DEFAULT 0, [PorsantValue] FLOAT NULL)
+GO
+-- accounting: the requests for permission to register or edit vouchers, and the vouchers they name (views kept as
+-- plain tables: nothing here holds what they are built over)
+CREATE TABLE [dbo].[viewMojavezSabtVaEslahAsnad] (
+    [mojavez_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [mojavez_code] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [kh_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [co_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [bargozideh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [target_co_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [target_shobe_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [san_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [san_type] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [factor] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [amaliat] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [owner] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [us_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [kh_factor] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [darsad] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [has_avarez] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [monasebat] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [prn_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [type_change_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [op_P] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [op_D] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [mosavab] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [DD] NVARCHAR(20) NOT NULL DEFAULT N'', [DM] NVARCHAR(20) NOT NULL DEFAULT N'', [kh_tarikh] NVARCHAR(20) NOT NULL DEFAULT N'',
+    [onvan] NVARCHAR(400) NULL,
+    [sharh] NVARCHAR(400) NULL,
+    [no_factor] NVARCHAR(400) NULL,
+    [tedad_no] NVARCHAR(400) NULL,
+    [san_desc] NVARCHAR(400) NULL,
+    [namecooperation] NVARCHAR(400) NULL,
+    [namebranch] NVARCHAR(400) NULL,
+    [nameKH_For] NVARCHAR(400) NULL,
+    [nameusersfirst] NVARCHAR(400) NULL,
+    [namelevelafloat_barrasi] NVARCHAR(400) NULL,
+    [nametypelevelafloat_barrasi] NVARCHAR(400) NULL,
+    [namelevelafloat_L1] NVARCHAR(400) NULL,
+    [nametypelevelafloat_L1] NVARCHAR(400) NULL,
+    [namelevelafloat_L2] NVARCHAR(400) NULL,
+    [nametypelevelafloat_L2] NVARCHAR(400) NULL,
+    [namelevelafloat_L3] NVARCHAR(400) NULL,
+    [nametypelevelafloat_L3] NVARCHAR(400) NULL,
+    [DesktopPageObj] NVARCHAR(MAX) NULL, [viewLock] NVARCHAR(MAX) NULL)
+GO
+CREATE TABLE [dbo].[viewAsnadLevelAfloat] (
+    [san_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [san_code] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [kh_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [co_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [shobe_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [type_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [forma_no] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [owner] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [op_P] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [op_D] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [DD] NVARCHAR(20) NOT NULL DEFAULT N'', [DM] NVARCHAR(20) NOT NULL DEFAULT N'',
+    [san_desc] NVARCHAR(400) NULL,
+    [namecooperation] NVARCHAR(400) NULL,
+    [namebranch] NVARCHAR(400) NULL,
+    [namekh_for] NVARCHAR(400) NULL,
+    [nameuserowner] NVARCHAR(400) NULL,
+    [namelevelafloat_barrasi] NVARCHAR(400) NULL,
+    [nametypelevelafloat_barrasi] NVARCHAR(400) NULL,
+    [namelevelafloat_L1] NVARCHAR(400) NULL,
+    [nametypelevelafloat_L1] NVARCHAR(400) NULL,
+    [namelevelafloat_L2] NVARCHAR(400) NULL,
+    [nametypelevelafloat_L2] NVARCHAR(400) NULL,
+    [namelevelafloat_L3] NVARCHAR(400) NULL,
+    [nametypelevelafloat_L3] NVARCHAR(400) NULL,
+    [DesktopPageObj] NVARCHAR(MAX) NULL, [viewLock] NVARCHAR(MAX) NULL)
+GO
+-- h14: what an SMS service's delete counts and switches off (bills, invoices, ads and payments sent through a service)
+CREATE TABLE [dbo].[billinformation] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [sendtimes] INT NOT NULL DEFAULT 0)
+GO
+ALTER TABLE [dbo].[factor] ADD [sendtype] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [smsservicetemplate_id] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [RemainPrice] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[factor] ADD [DateSend] NVARCHAR(10) NULL
+GO
+CREATE TABLE [dbo].[Ads] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [RemainPrice] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[ea_partner] ([id] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [isvalid] INT NOT NULL DEFAULT 0)
+GO
+CREATE TABLE [dbo].[payreceive] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [permitedittozeroremainprice] BIT NOT NULL DEFAULT 0, [sendtype] INT NOT NULL DEFAULT 0, [smsservicetemplate_id] INT NOT NULL DEFAULT 0, [b_same] INT NOT NULL DEFAULT 0)
+GO
+-- h14: the archive alarms (a view kept as a plain table, with the columns the alarms screen names)
+CREATE TABLE [dbo].[ViewBayganiAlarm] ([Baygani_ID] INT NOT NULL DEFAULT 0, [Baygani_Title] NVARCHAR(200) NULL, [AlarmText] NVARCHAR(400) NULL, [DateAlarm] NVARCHAR(10) NULL, [Template_ID] INT NOT NULL DEFAULT 0, [Template_Name] NVARCHAR(200) NULL, [BayganiValue_ID] INT NOT NULL DEFAULT 0)
 -- management: the share settings (one row)
 CREATE TABLE [dbo].[stocksetting] ([ID] INT NOT NULL PRIMARY KEY, [CostShare] DECIMAL(18, 0) NOT NULL DEFAULT 0, [AnyShare] TINYINT NOT NULL DEFAULT 0, [TODay] TINYINT NOT NULL DEFAULT 0, [Concession] TINYINT NOT NULL DEFAULT 0, [ProfitBuy] TINYINT NOT NULL DEFAULT 0, [ProfitShare] TINYINT NOT NULL DEFAULT 0, [CoefficientAuthenticity] REAL NOT NULL DEFAULT 0)
 GO
