@@ -2583,6 +2583,7 @@ CREATE TABLE [dbo].[payreceive] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [p
 GO
 -- h14: the archive alarms (a view kept as a plain table, with the columns the alarms screen names)
 CREATE TABLE [dbo].[ViewBayganiAlarm] ([Baygani_ID] INT NOT NULL DEFAULT 0, [Baygani_Title] NVARCHAR(200) NULL, [AlarmText] NVARCHAR(400) NULL, [DateAlarm] NVARCHAR(10) NULL, [Template_ID] INT NOT NULL DEFAULT 0, [Template_Name] NVARCHAR(200) NULL, [BayganiValue_ID] INT NOT NULL DEFAULT 0)
+GO
 -- management: the share settings (one row)
 CREATE TABLE [dbo].[stocksetting] ([ID] INT NOT NULL PRIMARY KEY, [CostShare] DECIMAL(18, 0) NOT NULL DEFAULT 0, [AnyShare] TINYINT NOT NULL DEFAULT 0, [TODay] TINYINT NOT NULL DEFAULT 0, [Concession] TINYINT NOT NULL DEFAULT 0, [ProfitBuy] TINYINT NOT NULL DEFAULT 0, [ProfitShare] TINYINT NOT NULL DEFAULT 0, [CoefficientAuthenticity] REAL NOT NULL DEFAULT 0)
 GO
