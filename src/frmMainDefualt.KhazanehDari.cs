@@ -1,3 +1,4 @@
+using System.Linq;
 using DataBaseControlers;
 using Utilities;
 using Elsanex.Menu__khzaneDari.ChekDaryafti;
@@ -13,6 +14,16 @@ namespace Elsanex
             AddScreen(mnuKhazanehDari, "لیست بانک و شعبه", () => new BrowseListBankAndShobe(true, EnSetrr.Browse, Program.User));
             AddScreen(mnuKhazanehDari, "الگوهای چاپ چک", () => new Browse_Vosol_Check(Program.User, EnSetrr.Browse));
             AddScreen(mnuKhazanehDari, "جستجوی چک", () => new BrowseSearchChekF9(EnSetrr.Browsing, Program.User, new TFViewAmaliatChekResult()));
+            // the first registered cheque, to edit or to delete (the cheque search opens no such screen)
+            foreach (var mode in new[] { new { Setrr = EnSetrr.Edit, Title = "اصلاح چک" }, new { Setrr = EnSetrr.Delete, Title = "حذف چک" } })
+                AddScreen(mnuKhazanehDari, mode.Title, () =>
+                {
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        var chek = db.GetTable<TFViewAmaliatChekResult>().OrderBy(c => c.ID).FirstOrDefault();
+                        return new BrowseChekEditDelete(mode.Setrr, chek == null ? new StruPkChek() : new StruPkChek { radif_ch = chek.radif_ch, d_p = chek.d_p, Doreh = chek.Doreh }, Program.User);
+                    }
+                });
             AddScreen(mnuKhazanehDari, "لیست چک های چند روز آینده", () => new Browse_ListChek_chandRoozAyandeh(EnSetrr.Browse, Program.User, null, null, 2,
                 PersianDate.TodayString, PersianDate.ToShamsi(System.DateTime.Today.AddDays(6)), PersianDate.ToShamsi(System.DateTime.Today.AddDays(6))));
             AddScreen(mnuKhazanehDari, "وجه نقد و چک اشخاص", () => new BrowseVajNagadVaChekAshkhas(EnSetrr.Browse, Program.User,

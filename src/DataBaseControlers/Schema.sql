@@ -2596,3 +2596,20 @@ SELECT CAST(w.[WorkStationCode] AS NVARCHAR(20)) AS [IDSub], w.[ParentWorkStatio
 FROM [dbo].[CostWorkStation] w
 LEFT JOIN [dbo].[CostSubworkstationSetting] s ON s.[WorkStationCode] = w.[WorkStationCode]
 GO
+-- treasury: the operations of a cheque (its key, the operation, its voucher row and invoice)
+ALTER TABLE [dbo].[AmaliatChek] ADD [radif_ch] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [d_p] NVARCHAR(1) NULL
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [Doreh] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [Amaliat] NVARCHAR(50) NULL
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [RadifAmaliat] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [factorDarPar] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [Radifsanad] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [IsOldChek] BIT NOT NULL DEFAULT 0
+GO

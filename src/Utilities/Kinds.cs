@@ -164,8 +164,13 @@ namespace Utilities
     /// <summary>How the agents' discounts are applied; the screens only pass it on.</summary>
     public enum ApplyAvamelType { }
 
-    /// <summary>The key of a cheque; the screens only pass it on.</summary>
-    public struct StruPkChek { }
+    /// <summary>The key of a cheque: its row, received ("d") or paid ("p"), and its period.</summary>
+    public struct StruPkChek
+    {
+        public int radif_ch;
+        public string d_p;
+        public int Doreh;
+    }
 
     /// <summary>The column settings a grid takes in one piece; the grid only receives it.</summary>
     public class clsGridColumnProperties { }
