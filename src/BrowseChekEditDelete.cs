@@ -310,7 +310,7 @@ namespace Elsanex
             lblShomareSanad.Text = chek.san_no.ToString();
             lblFactor.Text = chek.factorDarPar.ToString();
             lblBarat.Text = PkChek.d_p == "p" ? "پرداختی" : "دریافتی";
-            labActive.Text = ListViewAmaliatChek.Count == 0 ? "" : ListViewAmaliatChek.Last().Amaliat;
+            labActive.Text = ListViewAmaliatChek.Count == 0 ? "" : ListViewAmaliatChek.Last().Amaliat.ToString();
         }
 
         private void SetGrid()

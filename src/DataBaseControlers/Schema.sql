@@ -2603,7 +2603,7 @@ ALTER TABLE [dbo].[AmaliatChek] ADD [d_p] NVARCHAR(1) NULL
 GO
 ALTER TABLE [dbo].[AmaliatChek] ADD [Doreh] INT NOT NULL DEFAULT 0
 GO
-ALTER TABLE [dbo].[AmaliatChek] ADD [Amaliat] NVARCHAR(50) NULL
+ALTER TABLE [dbo].[AmaliatChek] ADD [Amaliat] INT NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[AmaliatChek] ADD [RadifAmaliat] INT NOT NULL DEFAULT 0
 GO

@@ -17,7 +17,7 @@ namespace DataBaseControlers
         [Column, System.ComponentModel.DisplayName("ردیف چک")] public int radif_ch { get; set; }
         [Column, System.ComponentModel.DisplayName("د/پ")] public string d_p { get; set; }
         [Column, System.ComponentModel.DisplayName("دوره")] public int Doreh { get; set; }
-        [Column, System.ComponentModel.DisplayName("عملیات")] public string Amaliat { get; set; }
+        [Column(DbType = "Int NOT NULL"), System.ComponentModel.DisplayName("عملیات")] public global::Utilities.EnAmaliatChek Amaliat { get; set; }
         [Column, System.ComponentModel.DisplayName("ردیف عملیات")] public int RadifAmaliat { get; set; }
         [Column, System.ComponentModel.DisplayName("فاکتور")] public decimal factorDarPar { get; set; }
         [Column, System.ComponentModel.DisplayName("ردیف سند")] public int Radifsanad { get; set; }

@@ -38,9 +38,9 @@ namespace Elsanex.Tests
                 db.SubmitChanges();
                 db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
                 {
-                    new TFViewAmaliatChekResult { radif_ch = 7241, d_p = "d", Doreh = Doreh, Amaliat = "صدور", RadifAmaliat = 1, Number = 924801, Name_Bank = "ملی",
+                    new TFViewAmaliatChekResult { radif_ch = 7241, d_p = "d", Doreh = Doreh, Amaliat = Utilities.EnAmaliatChek.صدور, RadifAmaliat = 1, Number = 924801, Name_Bank = "ملی",
                         Mablagh = 924000, san_no = 92481, san_noAmaliat = 92481, Radifsanad = 2, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "9241", nameLevelAfloat_l1 = "کریمی" },
-                    new TFViewAmaliatChekResult { radif_ch = 7241, d_p = "d", Doreh = Doreh, Amaliat = "پاس", RadifAmaliat = 2, Number = 924801, Name_Bank = "ملی",
+                    new TFViewAmaliatChekResult { radif_ch = 7241, d_p = "d", Doreh = Doreh, Amaliat = Utilities.EnAmaliatChek.پاس, RadifAmaliat = 2, Number = 924801, Name_Bank = "ملی",
                         Mablagh = 924000, san_no = 92481, san_noAmaliat = 92482, Radifsanad = 1 },
                 });
                 db.SubmitChanges();
@@ -103,7 +103,7 @@ namespace Elsanex.Tests
             {
                 Assert.Equal("اصلاح چک", screen.Text);
                 var operations = Field<DataGridView>(screen, "DGViewChekRooz");
-                Assert.Equal(new object[] { "صدور", "پاس" }, Column(operations, "Amaliat"));
+                Assert.Equal(new object[] { Utilities.EnAmaliatChek.صدور, Utilities.EnAmaliatChek.پاس }, Column(operations, "Amaliat"));
                 Assert.Equal(new object[] { 1, 2 }, Column(operations, "RowNu"));
                 Assert.Equal("924801", screen.lblShomarehChek.Text);
                 Assert.Equal("924,000", screen.lblMablagChek.Text);
