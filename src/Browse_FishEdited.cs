@@ -499,8 +499,11 @@ namespace Elsanex
             if ((NewAmin8DataGridView.ExitFlag & Elsanex.NewAmin8DataGridView.SelectedCheckBoxState.Checked) != 0)
                 dtSelectedData = dgvFishEdited.GetSelectedRow();
             else
-                dtSelectedData = ((DataTable)((BindingSource)dgvFishEdited.DataSource).DataSource).Clone();
-           
+                dtSelectedData = dgvFishEdited.GetSelectedRow().Clone(); // the grid is bound to a list, not a table
+            // Opens the line-by-line changes of the current row's invoice.
+            if (dgvFishEdited.CurrentRow == null) return;
+            VFishEdited = (clsViewFishEdited)dgvFishEdited.CurrentRow.DataBoundItem;
+            Global.gMainForm.OpenScreen(new Browse_FishEditedBRiz(pEnSetrr, pCurrentUser, VFishEdited.Kh_for, VFishEdited.Factor, VFishEdited.Namekh_for, VFishEdited.FactorRooz));
         }
 
         #endregion

@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataBaseControlers;
+using DataBaseControlers.general;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Screens that were reached by nothing, opened through their opener or their menu item.</summary>
+    [Collection("Database")]
+    public class r1Tests
+    {
+        readonly DatabaseFixture database;
+
+        public r1Tests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static Timer WhenShown(Func<Form, bool> match, Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+        }
+
+        static void Call(object screen, string name)
+        {
+            screen.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+        }
+
+        static DataGridView Grid(Form form, string name)
+        {
+            return (DataGridView)form.Controls.Find(name, true).Single();
+        }
+
+        static object[] Column(DataGridView grid, string name)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[name].Value).ToArray();
+        }
+
+        static ToolStripItem MenuItem(ToolStripMenuItem menu, string text)
+        {
+            return menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text);
+        }
+
+        [Fact]
+        public void EditedInvoiceOpensItsLineChangesFromTheEditedInvoicesList()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.GetTable<clsViewFishEdited>();
+                rows.DeleteAllOnSubmit(rows);
+                rows.InsertOnSubmit(new clsViewFishEdited { Date = "1403/04/10", Factor = 9173, FactorRooz = 4, Kh_for = 91731, Namekh_for = "کاظمی", CodeUser = 1 });
+                var lines = db.GetTable<clsViewFishEditedBriz>();
+                lines.DeleteAllOnSubmit(lines);
+                lines.InsertOnSubmit(new clsViewFishEditedBriz { Event = 5, Row = 1, Row_After = 1, Code_kf_Before = 91731, Code_kf_After = 91731, NameKala = "زعفران", Tedad = 2, Mablagh_Before = 900, Mablagh_After = 1200 });
+                lines.InsertOnSubmit(new clsViewFishEditedBriz { Event = 6, Row = 1, Code_kf_Before = 91732, Code_kf_After = 91732, NameKala = "پسته" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                using (WhenShown(f => f is frmGet_InvalidFactor, f =>
+                {
+                    Field<TextBox>(f, "txtAzTarikh").Text = "1403/01/01";
+                    Field<TextBox>(f, "txtTaTarikh").Text = "1403/12/29";
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    MenuItem(main.mnuBuySale, "فاکتورهای ویرایش شده").PerformClick();
+                Application.DoEvents();
+                var list = main.MdiChildren.OfType<Browse_FishEdited>().Last();
+                var grid = Grid(list, "dgvFishEdited");
+                grid.CurrentCell = grid.Rows[0].Cells["Factor"];
+                Call(list, "DoBeriz");
+                Application.DoEvents();
+                var detail = main.MdiChildren.OfType<Browse_FishEditedBRiz>().Last();
+                Assert.Equal(new object[] { "زعفران" }, Column(Grid(detail, "dgvEditedFactor"), "NameKala"));
+                Assert.Equal("کاظمی", Field<Control>(detail, "labEditedhesab").Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
