@@ -34,6 +34,8 @@ namespace Elsanex
 
         private void Browse_fileNoExists_Load(object sender, EventArgs e)
         {
+            SetGrid();
+            fetch();
             DefineKey();
         }
 

@@ -84,6 +84,8 @@ namespace Elsanex
 
         private void EvaluateAndSetDefault()
         {
+            // The level boxes take the title code and each level's selection mode, checked as at the start.
+            ucLevel.SetCodeHesab(true, (byte)ESelModeLevel1, (byte)ESelModeLevel2, (byte)ESelModeLevel3, null, Title_Code, true);
             SetLocSize();
             DefineKey();
         }

@@ -111,6 +111,7 @@ namespace Elsanex
                 return new BrowseReportMandehLevelAfloat(EnSetrr.Browse, Program.User, accounts, yearStart, yearEnd, 0, int.MaxValue, new Amin8LevelAfloat(),
                     EnMandehLevelfloat.Level_selectHesab_an_dateRange_SelectSanad, 0, 0, 0, false, false, false, false, false, false, false, false, false, true, false, false, false);
             });
+            AddScreen(mnuHesabdari, "سطوح شناور در شروع", () => { new FrmGetLevelInStart(Program.User, EnSetrr.Browse, 0, default(EnGetLevelInStart), EnSelModeLevel.All, EnSelModeLevel.All, EnSelModeLevel.All).ShowDialog(); return null; });
             AddScreen(mnuHesabdari, "لیست نوع سطوح آفلاین", () => new BrowseSelectTypeLevelAfloat(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<ViewLevelAfloatHesabTitle>(), true));
         }
     }

@@ -98,5 +98,27 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+        [Fact]
+        public void StartUpLevelDialogOpensFromTheAccountingMenuWithEveryLevelOpenToAllCodes()
+        {
+            var main = Program.Start("admin", "admin");
+            byte[] modes = null;
+            try
+            {
+                main.Show();
+                using (WhenShown(f => f is FrmGetLevelInStart, f =>
+                {
+                    var level = ((FrmGetLevelInStart)f).UCLevel;
+                    modes = new[] { level.txtIDLevel1, level.txtIDLevel2, level.txtIDLevel3 }.Select(t => t.nCodeType).ToArray();
+                    Field<Button>(f, "btnCancel").PerformClick();
+                }))
+                    MenuItem(main.mnuHesabdari, "سطوح شناور در شروع").PerformClick();
+                Assert.Equal(new byte[] { 0, 0, 0 }, modes);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
