@@ -480,6 +480,7 @@ namespace Elsanex
             ls = Amin8BubbleBar.AddRTab(clsDefaultRibbonTab.View);
             ls.sglbtnSF2(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.Begin777 : Properties.Resources.Back1, "اول", EnumShortcutKeyStyle.CtrlA, "DoHome");
             ls.sglbtnSF2(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.End777 : Properties.Resources.Forward1, "آخر", EnumShortcutKeyStyle.CtrlSaMad, "DoEnd");
+            ls.sglbtn(Properties.Resources.Forward1, "ریز فاکتور", "DoBeriz");
             ls.sglbtnSF2(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.exit77 :
                          FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2010 ? Properties.Resources.exit1 :
                          Properties.Resources.exit16, "خروج", EnumShortcutKeyStyle.Esc, "DoExit");

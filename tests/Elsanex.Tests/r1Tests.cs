@@ -38,11 +38,6 @@ namespace Elsanex.Tests
             return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
         }
 
-        static void Call(object screen, string name)
-        {
-            screen.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
-        }
-
         static DataGridView Grid(Form form, string name)
         {
             return (DataGridView)form.Controls.Find(name, true).Single();
@@ -87,7 +82,7 @@ namespace Elsanex.Tests
                 var list = main.MdiChildren.OfType<Browse_FishEdited>().Last();
                 var grid = Grid(list, "dgvFishEdited");
                 grid.CurrentCell = grid.Rows[0].Cells["Factor"];
-                Call(list, "DoBeriz");
+                Field<Amin8BubbleBar>(list, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "DoBeriz").PerformClick();
                 Application.DoEvents();
                 var detail = main.MdiChildren.OfType<Browse_FishEditedBRiz>().Last();
                 Assert.Equal(new object[] { "زعفران" }, Column(Grid(detail, "dgvEditedFactor"), "NameKala"));
