@@ -182,6 +182,22 @@ namespace Elsanex
 
         private void SetDefaultValue()
         {
+            // Without rows from the caller, each ticked account's balance (credit less debit) up to
+            // TaTarikh is read from the year's vouchers, as the floating-level balance report reads it.
+            if (this.ListViewBedBesLevelAfloat != null || this.ListViewhesab == null) return;
+            var vouchers = new ViewMandehLevelfloat().GetQuery().Where(v => v.EnumYear == CurrentSetrr.DateType && v.pdoreh.CompareTo(TaTarikh) <= 0).ToList();
+            int rindex = 1;
+            this.ListViewBedBesLevelAfloat = this.ListViewhesab.Where(h => h.selected).Select(h => new ViewBedBesLevelAfloat()
+            {
+                Code = h.code,
+                onvan = h.onvan,
+                mandeh = (int)vouchers.Where(v => v.code == h.code).Sum(v => v.s_size - v.t_size),
+                R_number = rindex++,
+                IDLevelAfloat_L1 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel1.FirstOrDefault(),
+                IDLevelAfloat_L2 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel2.FirstOrDefault(),
+                IDLevelAfloat_L3 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel3.FirstOrDefault(),
+            }).ToList();
+            fetch();
         }
 
         private void fetch()

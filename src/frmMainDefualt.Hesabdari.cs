@@ -112,6 +112,14 @@ namespace Elsanex
                     EnMandehLevelfloat.Level_selectHesab_an_dateRange_SelectSanad, 0, 0, 0, false, false, false, false, false, false, false, false, false, true, false, false, false);
             });
             AddScreen(mnuHesabdari, "سطوح شناور در شروع", () => { new FrmGetLevelInStart(Program.User, EnSetrr.Browse, 0, default(EnGetLevelInStart), EnSelModeLevel.All, EnSelModeLevel.All, EnSelModeLevel.All).ShowDialog(); return null; });
+            foreach (var side in new[] { EnListBedBesType.Bedehkar, EnListBedBesType.Bestankar })
+                AddScreen(mnuHesabdari, side == EnListBedBesType.Bedehkar ? "بدهکاران با سطوح شناور" : "بستانکاران با سطوح شناور", () =>
+                {
+                    // every account of the chart, ticked, up to the end of this year
+                    var accounts = new clsDBHesab().GetListViewHesab();
+                    accounts.ForEach(h => h.selected = true);
+                    return new BrowseBedBesLevelfloat(EnSetrr.Browse, Program.User, accounts, yearEnd, side, new Amin8LevelAfloat());
+                });
             AddScreen(mnuHesabdari, "لیست نوع سطوح آفلاین", () => new BrowseSelectTypeLevelAfloat(EnSetrr.Browse, Program.User, new System.Collections.Generic.List<ViewLevelAfloatHesabTitle>(), true));
         }
     }

@@ -865,7 +865,7 @@ namespace Elsanex
             column.HeaderText = title;
             column.ValueType = type;
             column.Visible = VisibleOrNot;
-            column.Width = Math.Max(widthInPixel, 2);
+            column.Width = Math.Max(widthInPixel, column.MinimumWidth);
             column.Tag = new ColumnFilter { FilteringOnGrid = FilteringOnGrid, FilterType = FilterType, FilterCondition = FilterCondition };
             return column;
         }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
 using DataBaseControlers.general;
+using Utilities;
 using Xunit;
 
 namespace Elsanex.Tests
@@ -109,6 +110,39 @@ namespace Elsanex.Tests
                 }))
                     MenuItem(main.mnuHesabdari, "سطوح شناور در شروع").PerformClick();
                 Assert.Equal(new byte[] { 0, 0, 0 }, modes);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+        [Fact]
+        public void DebtorsByFloatingLevelListOnlyTheAccountsWhoseVouchersLeaveThemOwing()
+        {
+            string date = new PersianDate(PersianDate.Today.Year, 1, 3).ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab] WHERE [code] IN (9186, 9187)");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (9186, {0})", "بدهکار سطح");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (9187, {0})", "بستانکار سطح");
+                db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId]) VALUES (1405, 99186, {0}, '', 1)", date);
+                long header = db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = 99186").First();
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh], [bestan]) VALUES ({0}, 1, 9186, 900, 0)", header);
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh], [bestan]) VALUES ({0}, 2, 9186, 0, 250)", header);
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [bedeh], [bestan]) VALUES ({0}, 3, 9187, 0, 650)", header);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                MenuItem(main.mnuHesabdari, "بدهکاران با سطوح شناور").PerformClick();
+                var screen = main.MdiChildren.OfType<BrowseBedBesLevelfloat>().Last();
+                var grid = Grid(screen, "dataGridView1");
+                var codes = Column(grid, "Code").Select(c => Convert.ToDecimal(c)).ToList();
+                Assert.Contains(9186m, codes);
+                Assert.DoesNotContain(9187m, codes);
+                Assert.Equal(-650m, Convert.ToDecimal(grid.Rows[codes.IndexOf(9186m)].Cells["mandeh"].Value));
+                Assert.Equal("بدهکار سطح", grid.Rows[codes.IndexOf(9186m)].Cells["onvan"].Value);
             }
             finally
             {
