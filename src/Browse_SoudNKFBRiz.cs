@@ -64,6 +64,25 @@ namespace Elsanex
 		public Browse_SoudNKFBRiz(int typeBase, int codeKala, string nameKala, int pCode_Cala2, string pName_Cala2, string pSerial, long codeHesab, string nameHesab, int azFactor, int taFactor, string azTarikh, string taTarikh, int pcodeAnbar, bool pCalcuateNoPrice, ViewLevelAfloat pvLevelAfloat1, ViewLevelAfloat pvLevelAfloat2, ViewLevelAfloat pvLevelAfloat3, user pCurrentUser, EnSetrr pESetrr)
 		{
 			this.InitializeComponent();
+			this.typeBase = typeBase;
+			this.codeKala = codeKala;
+			this.nameKala = nameKala;
+			this.Code_Cala2 = pCode_Cala2;
+			this.Name_Cala2 = pName_Cala2;
+			this.Serial = pSerial;
+			this.codeHesab = codeHesab;
+			this.nameHesab = nameHesab;
+			this.azFactor = azFactor;
+			this.taFactor = taFactor;
+			this.azTarikh = azTarikh;
+			this.taTarikh = taTarikh;
+			this.codeAnbar = pcodeAnbar;
+			this.CalcuateNoPrice = pCalcuateNoPrice;
+			this.vLevelAfloat1 = pvLevelAfloat1;
+			this.vLevelAfloat2 = pvLevelAfloat2;
+			this.vLevelAfloat3 = pvLevelAfloat3;
+			this.currentUser = pCurrentUser;
+			this.eSetrr = pESetrr;
 		}
 
 		/// <summary>
@@ -81,12 +100,16 @@ namespace Elsanex
 			((ISupportInitialize)this.dataGridView1).BeginInit();
 			this.gp.SuspendLayout();
 			base.SuspendLayout();
+			this.dataGridView1.Dock = DockStyle.Fill;
 			this.dataGridView1.Name = "dataGridView1";
+			this.lblSearch.Dock = DockStyle.Bottom;
 			this.dataGridView1.DataSourceChanged += new EventHandler(this.dataGridView1_DataSourceChanged);
 			this.lblSearch.Name = "lblSearch";
+			this.amin8BubbleBar1.Dock = DockStyle.Bottom;
 			this.amin8BubbleBar1.Name = "amin8BubbleBar1";
 			this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
 			this.amin8BubbleBar1.ButtonClick += new ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
+			this.gp.Dock = DockStyle.Fill;
 			this.gp.Name = "gp";
 			this.gp.Controls.Add(this.dataGridView1);
 			this.gp.Controls.Add(this.lblSearch);
@@ -103,6 +126,9 @@ namespace Elsanex
 
 		private void DefineKey()
 		{
+			base.AddKey(Keys.End, this.DoEnd);
+			base.AddKey(Keys.Home, this.DoHome);
+			base.AddKey(Keys.Escape, this.DoExit);
 		}
 
 		private void DoExit()
@@ -133,10 +159,16 @@ namespace Elsanex
 
 		private void fetch()
 		{
+			DataSet ds;
+			dgControler.FetchDataSodNakhalesForoushBRiz(out ds, this.codeKala, this.Serial, this.codeAnbar, this.azTarikh, this.taTarikh, this.codeHesab);
+			this.dv = new DataView(ds.Tables[0]);
+			this.dataGridView1.DataSource = this.dv;
 		}
 
 		private void Browse_SoudNKFBRiz_Load(object sender, EventArgs e)
 		{
+			this.Text = this.nameKala;
+			this.DefineKey();
 		}
 
 		/// <summary>
@@ -180,6 +212,10 @@ namespace Elsanex
 
 		private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
 		{
+			if (e.Button == this.amin8BubbleBar1.btnExit)
+			{
+				this.DoExit();
+			}
 		}
 	}
 }

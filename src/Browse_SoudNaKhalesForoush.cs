@@ -104,7 +104,7 @@ namespace Elsanex
         #region متدهم
         void DefineKey()
         {
-             
+            AddKey(Keys.Enter, DoEnter);
         }
         #endregion
         /// <summary>
@@ -262,6 +262,10 @@ namespace Elsanex
         #region کلید های  تابع
         void DoEnter()
         {
+            DataRowView row = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.DataBoundItem as DataRowView;
+            if (row == null || row["CodeKala"] == DBNull.Value)
+                return;
+            new Browse_SoudNKFBRiz(typeBase, (int)row["CodeKala"], row["NameKala"].ToString(), Code_Cala2, Name_Cala2, serial, codeHesab, nameHesab, azFactor, taFactor, azTarikh, taTarikh, codeAnbar, calcuateNoPrice, vLevelAfloat1, vLevelAfloat2, vLevelAfloat3, currentUser, ESetrr) { MdiParent = MdiParent }.Show();
         }
 
         void DoEnd()

@@ -61,5 +61,28 @@ namespace DataBaseControlers
             ds = new DataSet();
             ds.Tables.Add(table);
         }
+
+        /// <summary>The detail of one goods' gross profit: its sales lines between the two dates, each with its invoice,
+        /// quantity, sales amount, cost and profit.</summary>
+        public static void FetchDataSodNakhalesForoushBRiz(out DataSet ds, int codeKala, string serial, int codeAnbar, string azTarikh, string taTarikh, long codeHesab)
+        {
+            List<ViewSodNakhalesForoush> lines;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                lines = db.GetTable<ViewSodNakhalesForoush>().Where(v => v.Code_Kala == codeKala && string.Compare(v.Tarikh, azTarikh) >= 0 && string.Compare(v.Tarikh, taTarikh) <= 0
+                    && (codeAnbar <= 0 || v.Code_Anbar == codeAnbar) && (codeHesab == 0 || v.CodeHesab == codeHesab)).ToList();
+            }
+            var table = new DataTable("SodNakhalesForoushBRiz");
+            table.Columns.Add("Tarikh", typeof(string));
+            table.Columns.Add("Factor", typeof(int));
+            table.Columns.Add("Tedad", typeof(decimal));
+            table.Columns.Add("MablaghForoush", typeof(decimal));
+            table.Columns.Add("MablaghKharid", typeof(decimal));
+            table.Columns.Add("Sud", typeof(decimal));
+            foreach (var v in lines.Where(v => string.IsNullOrEmpty(serial) || v.Serial == serial).OrderBy(v => v.Tarikh).ThenBy(v => v.Factor))
+                table.Rows.Add(v.Tarikh, v.Factor, v.Tedad, v.MablaghForoush, v.MablaghKharid, v.MablaghForoush - v.MablaghKharid);
+            ds = new DataSet();
+            ds.Tables.Add(table);
+        }
     }
 }

@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>Screens that nothing opened, reached now through their openers or the menu.</summary>
+    [Collection("Database")]
+    public class r2Tests
+    {
+        readonly DatabaseFixture database;
+
+        public r2Tests(DatabaseFixture database)
+        {
+            this.database = database;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        [Fact]
+        public void GrossProfitEnterOpensTheGoodsSalesLinesWithTheirProfit()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string start = Program.User.StartDate, end = Program.User.EndDate;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var lines = db.GetTable<ViewSodNakhalesForoush>();
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = end, Factor = 9418, Code_Kala = 9417, NameKala = "زعفران", Tedad = 2, MablaghForoush = 900, MablaghKharid = 600 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = start, Factor = 9419, Code_Kala = 9417, NameKala = "زعفران", Tedad = 1, MablaghForoush = 500, MablaghKharid = 550 });
+                lines.InsertOnSubmit(new ViewSodNakhalesForoush { Tarikh = start, Factor = 9420, Code_Kala = 9416, NameKala = "هل", Tedad = 1, MablaghForoush = 70, MablaghKharid = 10 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سود ناخالص فروش").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Browse_SoudNaKhalesForoush>().Last();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.DataBoundItem is System.Data.DataRowView && Equals(((System.Data.DataRowView)r.DataBoundItem)["CodeKala"], 9417)).Cells[0];
+                Assert.True(screen.RunHotkey(Keys.Enter));
+                Application.DoEvents();
+                var detail = main.MdiChildren.OfType<Browse_SoudNKFBRiz>().Single();
+                var rows = detail.dv.Cast<System.Data.DataRowView>().ToList();
+                Assert.Equal(new object[] { 9419, 9418 }, rows.Select(r => r["Factor"]).ToArray());
+                Assert.Equal(new object[] { -50m, 300m }, rows.Select(r => r["Sud"]).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
