@@ -119,6 +119,14 @@ namespace Elsanex
                 var first = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().OrderBy(d => d.ID).FirstOrDefault();
                 return new Menu__Cost.ReportCost.Browse_ZayatStonInLineDomain(EnSetrr.Browse, Program.User, first == null ? 0 : (int)first.ID, first == null ? "" : first.Name);
             });
+            // the estimated consumable materials, per unit, of the first workstation and product that has them
+            AddScreen(mnuCost, "برآورد مواد مصرفی", () =>
+            {
+                var first = LinqDataBaseDataContext.CurrentContext.CostEstimateKalaMasrafis.OrderBy(a => a.ID).FirstOrDefault() ?? new CostEstimateKalaMasrafi();
+                var station = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostWorkStation>().FirstOrDefault(w => w.WorkStationCode == first.CostWorkStation_ID);
+                return new Menu__Cost.Browse_CostEstimateKalaMasrafi(EnSetrr.Browse, Program.User, first.CostWorkStation_ID, station == null ? "" : station.WorkStationName,
+                    first.CostProduct_ID, 0, "", 0, 0, 0, 0, 1);
+            });
             // the stone waste by workstation of the first cost domain that has one
             AddScreen(mnuCost, "ضایعات سنگ در خط ایستگاه کاری", () =>
             {

@@ -87,5 +87,31 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void ConsumableEstimateShowsFromTheMenuTheFirstWorkstationsMaterials()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[CostEstimateKalaMasrafi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostEstimateKalaMasrafi] ([CostWorkStation_ID], [CostProduct_ID], [Code_Kala], [Count_useBar], [BuyPrice]) VALUES (9441, 9442, 9443, 4, 25), (9441, 9442, 9444, 2, 10), (9441, 9445, 9446, 1, 1)");
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "برآورد مواد مصرفی").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Cost.Browse_CostEstimateKalaMasrafi>().Single();
+                var rows = Field<System.Collections.Generic.List<DataBaseControlers.Class.F_Cost.clsViewCostEstimateKalaMasrafi>>(screen, "ListCostEstimateKalaMasrafi");
+                Assert.Equal(new long[] { 9443, 9444 }, rows.Select(r => (long)r.Code_cala).ToArray());
+                Assert.Equal(new[] { 25m, 10m }, rows.Select(r => r.BuyPrice).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
