@@ -15,6 +15,8 @@ namespace Elsanex
             AddScreen(mnuShilat, "نیاز دارو و غذا", () => new Menu__Shilat.F_ReportShilat.BrowseReportMedicinesFoodNeed(EnSetrr.Browse, Program.User, new PersianDate(PersianDate.Today.Year, 1, 1).ToString(), PersianDate.TodayString, 0));
             AddScreen(mnuShilat, "گزارش آرشیو استخر", () => { new clsShilat.Shilat().GozaresheArshiveEstakhr(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuShilat, "گزارش مصرف غذا و دارو", () => { new clsShilat.Shilat().GozaresheMasrafeGhazaVaDaroo(Program.User, EnSetrr.Browse); return null; });
+            AddScreen(mnuShilat, "فاکتور ماهی ریزی", () => { new clsShilat.Shilat().MahiRizi(Program.User, EnSetrr.Browse); return null; });
+            AddScreen(mnuShilat, "فاکتور فروش ماهی", () => { new clsShilat.Shilat().ForoosheMahi(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuShilat, "گزارش تلفات، صید و کسری و اضافی", () =>
             {
                 // the report's parameters, then, unless cancelled, the report (as the fishery menu class opens it)

@@ -113,5 +113,42 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void FishStockingInvoiceOpensFromTheFisheryMenuWithItsTitlesInvoices()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<title>().InsertOnSubmit(new title { Code = 9451, FactorKind = Utilities.EN_Factor.MahiRizi.ToString(), TitleType = (int)Utilities.EnTitleType.Fishery });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 9452, N_P = 9451, sh_F = "1", Date_Factor = Program.User.StartDate, Hs_C = 9453, NameHesab = "استخر", Price_Factor = 640 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 9454, N_P = 9451, sh_F = "2", Date_Factor = Program.User.EndDate, Hs_C = 9453, NameHesab = "استخر", Price_Factor = 360 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 9455, N_P = 9456, sh_F = "3", Date_Factor = Program.User.EndDate, Hs_C = 9453, NameHesab = "استخر", Price_Factor = 1 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            var shown = new System.Collections.Generic.List<object>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var factor = Application.OpenForms.OfType<frmFactor>().FirstOrDefault(f => f.Visible);
+                if (factor == null)
+                    return;
+                shown.AddRange(Field<DataGridView>(factor, "grdFactor").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["R_F"].Value));
+                factor.Close();
+            };
+            try
+            {
+                main.Show();
+                timer.Start();
+                main.mnuShilat.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "فاکتور ماهی ریزی").PerformClick();
+                Assert.Equal(new object[] { 9452, 9454 }, shown.ToArray());
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
     }
 }
