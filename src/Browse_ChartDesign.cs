@@ -81,6 +81,8 @@ namespace Elsanex
                 else if (e.KeyCode == Keys.Delete) { e.Handled = true; DoDelete(); }
                 else if (e.KeyCode == Keys.Insert) { e.Handled = true; DoAdd(); }
                 else if (e.KeyCode == Keys.F2) { e.Handled = true; DoRename(); }
+                else if (e.KeyCode == Keys.Enter) { e.Handled = true; DoDesign(); }
+                else if (e.KeyCode == Keys.F3) { e.Handled = true; DoEdit(); }
             };
         }
 
@@ -129,12 +131,36 @@ namespace Elsanex
             Fetch();
         }
 
+        /// <summary>The current design's columns, picked from the report's columns and ordered.</summary>
         private void DoDesign()
         {
+            OpenDesign(true);
         }
 
         private void DoEdit()
         {
+            OpenDesign(true);
+        }
+
+        /// <summary>
+        /// The column designer for the current design, handed the report's columns (those of the invoice report
+        /// where no caller gave any); the list is read again when it closes.
+        /// </summary>
+        private void OpenDesign(bool editable)
+        {
+            DataRowView current = tblChkTemplateDataGridView.CurrentRow == null ? null : tblChkTemplateDataGridView.CurrentRow.DataBoundItem as DataRowView;
+            if (current == null)
+                return;
+            var frm = new frmAddEditReportColumn(CurrentUser, ESetrr)
+            {
+                ChkTemplate_ID = Convert.ToInt32(current["TblChkTemplateId"]),
+                dst = dstAmin,
+                dtColumnReport = dtColumnReport ?? new clsPublicFunction.Common().GetReportsColumn(GetColumnReportType.factor),
+                Editable = editable,
+                MdiParent = MdiParent
+            };
+            frm.FormClosed += (s, e) => Fetch();
+            frm.Show();
         }
 
         private void DoEnd()
@@ -174,6 +200,7 @@ namespace Elsanex
 
         private void DoShow()
         {
+            OpenDesign(false);
         }
 
         /// <summary>The saved designs with their code, title and size.</summary>

@@ -2492,3 +2492,6 @@ GO
 -- marketer: the rules of the commission patterns (goods group or invoice total, count/price range, visitor, percent or amount)
 CREATE TABLE [dbo].[ViewPorsantDetail] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [PatternID] INT NOT NULL DEFAULT 0, [PorsantPatternType] INT NOT NULL DEFAULT 0, [PorsantPatternTypeKala] INT NOT NULL DEFAULT 0, [Code_cala] DECIMAL(18,0) NULL, [Name_cala] NVARCHAR(200) NULL, [FromValue] FLOAT NOT NULL DEFAULT 0, [ToValue] FLOAT NOT NULL DEFAULT 0, [CustomerCode] DECIMAL(18,0) NULL, [CustomerName] NVARCHAR(200) NULL, [PorsantType] INT NOT NULL DEFAULT 0, [PorsantValue] FLOAT NULL)
 GO
+-- management: the columns a chart design picks from a report's columns, in their order
+CREATE TABLE [dbo].[tblChartField] ([ChartField_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ChkTemplate_ID] INT NOT NULL DEFAULT 0, [ColumnCode] INT NOT NULL DEFAULT 0, [Title] NVARCHAR(200) NULL, [SelectedTable] NVARCHAR(100) NULL, [SelectedData] NVARCHAR(100) NULL, [Sort] INT NOT NULL DEFAULT 0)
+GO

@@ -23,6 +23,19 @@ namespace DataBaseControlers
         [Column] public int POS_Code { get; set; }
         [Column] public string POS_CodeName { get; set; }
     }
+
+    /// <summary>A column that a chart design (tblchktemplate) picks from a report's columns, in its order.</summary>
+    [Table(Name = "dbo.tblChartField")]
+    public partial class tblChartField
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ChartField_ID { get; set; }
+        [Column] public int ChkTemplate_ID { get; set; }
+        [Column] public int ColumnCode { get; set; }
+        [Column] public string Title { get; set; }
+        [Column] public string SelectedTable { get; set; }
+        [Column] public string SelectedData { get; set; }
+        [Column] public int Sort { get; set; }
+    }
 }
 
 namespace DataBaseControlers
