@@ -151,15 +151,22 @@ namespace Elsanex
             DataRowView current = tblChkTemplateDataGridView.CurrentRow == null ? null : tblChkTemplateDataGridView.CurrentRow.DataBoundItem as DataRowView;
             if (current == null)
                 return;
+            int id = Convert.ToInt32(current["TblChkTemplateId"]);
             var frm = new frmAddEditReportColumn(CurrentUser, ESetrr)
             {
-                ChkTemplate_ID = Convert.ToInt32(current["TblChkTemplateId"]),
+                ChkTemplate_ID = id,
                 dst = dstAmin,
                 dtColumnReport = dtColumnReport ?? new clsPublicFunction.Common().GetReportsColumn(GetColumnReportType.factor),
                 Editable = editable,
                 MdiParent = MdiParent
             };
-            frm.FormClosed += (s, e) => Fetch();
+            frm.FormClosed += (s, e) =>
+            {
+                Fetch();
+                DataGridViewRow row = tblChkTemplateDataGridView.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["TblChkTemplateId"]) == id);
+                if (row != null)
+                    tblChkTemplateDataGridView.CurrentCell = row.Cells[0];
+            };
             frm.Show();
         }
 

@@ -213,8 +213,14 @@ namespace Elsanex
             SaveSetrr(m_ChkTemplate_ID);
             return (true);
         }
+        /// <summary>The current column leaves the design.</summary>
         private void DoDelete()
         {
+            DataRowView current = grdColumns.CurrentRow == null ? null : grdColumns.CurrentRow.DataBoundItem as DataRowView;
+            if (current == null || !Editable)
+                return;
+            current["Selected"] = false;
+            current["Sort"] = 0;
         }
         private void SaveSetrr(int Template_ID)
         {
@@ -409,6 +415,7 @@ namespace Elsanex
         }
         private void grdColumns_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Delete) { e.Handled = true; DoDelete(); }
         }
         private void grdColumns_DataSourceChanged(object sender, EventArgs e)
         {

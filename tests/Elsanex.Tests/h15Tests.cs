@@ -26,8 +26,24 @@ namespace Elsanex.Tests
             owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
+        /// <summary>Runs the action on the first shown message box once the message loop shows it.</summary>
+        static Timer WhenMessageShown(System.Action<Form> action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (form == null)
+                    return;
+                timer.Stop();
+                action(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
-        public void ChartDesignKeepsThePickedColumnsInTheirOrderAndShowsThemFirst()
+        public void ChartDesignKeepsThePickedColumnsInTheirOrderShowsThemFirstAndRefusesNone()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -74,6 +90,18 @@ namespace Elsanex.Tests
                 Assert.Equal(2, designer.dt.Rows.Cast<DataRow>().Count(r => (bool)r["Selected"]));
                 Assert.False(Field<UserControls.UCButton>(designer, "btnOk").Enabled);
                 Assert.Equal("فروش h15", Field<Amin8TextBox>(designer, "txtTitle").Text);
+
+                Call(list, "DoEdit");
+                designer = main.MdiChildren.OfType<frmAddEditReportColumn>().Last();
+                Call(designer, "DoAllRowsOperation");
+                Assert.All(designer.dt.Rows.Cast<DataRow>(), r => Assert.True((bool)r["Selected"]));
+                Call(designer, "DoAllRowsOperation");
+                bool refused = false;
+                using (WhenMessageShown(m => { refused = true; m.Close(); }))
+                    Call(designer, "btnOk_Click", null, System.EventArgs.Empty);
+                Assert.True(refused);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(2, db.GetTable<tblChartField>().Count(f => f.ChkTemplate_ID == id));
             }
             finally
             {
