@@ -162,6 +162,8 @@ namespace Elsanex
             };
             frm.FormClosed += (s, e) =>
             {
+                if (IsDisposed)
+                    return;
                 Fetch();
                 DataGridViewRow row = tblChkTemplateDataGridView.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["TblChkTemplateId"]) == id);
                 if (row != null)
