@@ -2596,3 +2596,6 @@ SELECT CAST(w.[WorkStationCode] AS NVARCHAR(20)) AS [IDSub], w.[ParentWorkStatio
 FROM [dbo].[CostWorkStation] w
 LEFT JOIN [dbo].[CostSubworkstationSetting] s ON s.[WorkStationCode] = w.[WorkStationCode]
 GO
+-- management: the columns a chart design picks from a report's columns, in their order
+CREATE TABLE [dbo].[tblChartField] ([ChartField_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ChkTemplate_ID] INT NOT NULL DEFAULT 0, [ColumnCode] INT NOT NULL DEFAULT 0, [Title] NVARCHAR(200) NULL, [SelectedTable] NVARCHAR(100) NULL, [SelectedData] NVARCHAR(100) NULL, [Sort] INT NOT NULL DEFAULT 0)
+GO
