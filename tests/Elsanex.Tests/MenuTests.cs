@@ -35,8 +35,14 @@ namespace Elsanex.Tests
         {
             var failures = new List<string>();
             // the cost items read the cost domains and tell an error where there is none
+            // and the fishery invoices tell that their operation type is missing where none is defined
             using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
                 db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([Name]) SELECT {0} WHERE NOT EXISTS (SELECT 1 FROM [dbo].[CostDomain])", "برش");
+                foreach (var type in new[] { Utilities.EnTitleType.Fishery, Utilities.EnTitleType.FisheryForoosh })
+                    db.ExecuteCommand("INSERT INTO [dbo].[title] ([Code], [FactorKind], [TitleType]) SELECT {0}, {1}, {2} WHERE NOT EXISTS (SELECT 1 FROM [dbo].[title] WHERE [Code] = {0})",
+                        99451 + (int)type, Utilities.EN_Factor.MahiRizi.ToString(), (int)type);
+            }
             Global.gLoginForm = new frmLogin(); // as Program.Main makes it before the login
             using (var main = Program.Start("admin", "admin"))
             {
