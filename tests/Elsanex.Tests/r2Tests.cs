@@ -59,6 +59,36 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void StoneWasteByWorkstationShowsFromTheMenuTheFirstDomainsRows()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewZayatStonInLineWorkStation]");
+                var rows = db.GetTable<DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation>();
+                rows.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation { CostDomain_ID = 9431, Name = "برش", TolidMojud = 40, MasrafTolid = 50, Zayat = 10, PercentZayat = 20 });
+                rows.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation { CostDomain_ID = 9431, Name = "صیقل", TolidMojud = 30, MasrafTolid = 33, Zayat = 3, PercentZayat = 9.09m });
+                rows.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation { CostDomain_ID = 9432, Name = "بسته بندی", TolidMojud = 1, MasrafTolid = 1 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuCost.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ضایعات سنگ در خط ایستگاه کاری").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<Menu__Cost.ReportCost.Browse_ZayatStonInLineWorkStation>().Single();
+                var shown = Field<BindingSource>(screen, "BindingSource1").Cast<DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation>().ToList();
+                Assert.Equal(new[] { "برش", "صیقل" }, shown.Select(r => r.Name).ToArray());
+                Assert.Equal(new[] { 10m, 3m }, shown.Select(r => r.Zayat).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void ConsumableEstimateShowsFromTheMenuTheFirstWorkstationsMaterials()
         {
             Program.Start("admin", "admin").Dispose();
