@@ -6594,6 +6594,14 @@ namespace Elsanex
             }
         }
 
+        /// <summary>A window docked before the main window maximized it is docked no more either.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            if (IsMdiChild && WindowState == FormWindowState.Maximized && base.Dock != DockStyle.None)
+                base.Dock = DockStyle.None;
+            base.OnSizeChanged(e);
+        }
+
         /// <summary>The report the screen shows, as its print takes it.</summary>
         protected readonly ShownReport bindingBg = new ShownReport();
 

@@ -663,6 +663,17 @@ namespace Elsanex
 
     public partial class Fennotro8DataGridView : DataGridView
     {
+        /// <summary>
+        /// A grid that fills its panel keeps the size its dock gives it, as in Windows, where the next layout gives it
+        /// back: a screen that sizes it as well (on its SizeChanged) would have Mono lay it out without end.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Dock == DockStyle.Fill && Parent != null && (specified & BoundsSpecified.Size) != 0)
+                return;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         private string[] headers, headersEng;
         private int[] widths;
         private bool namesOnBinding;
