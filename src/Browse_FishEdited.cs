@@ -480,6 +480,7 @@ namespace Elsanex
             ls = Amin8BubbleBar.AddRTab(clsDefaultRibbonTab.View);
             ls.sglbtnSF2(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.Begin777 : Properties.Resources.Back1, "اول", EnumShortcutKeyStyle.CtrlA, "DoHome");
             ls.sglbtnSF2(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.End777 : Properties.Resources.Forward1, "آخر", EnumShortcutKeyStyle.CtrlSaMad, "DoEnd");
+            ls.sglbtn(Properties.Resources.Forward1, "ریز فاکتور", "DoBeriz");
             ls.sglbtnSF2(FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2007 ? Properties.Resources.exit77 :
                          FlatUI.GetInstance.Light.FlatStyle == eAmin8FlatStyle.Office2010 ? Properties.Resources.exit1 :
                          Properties.Resources.exit16, "خروج", EnumShortcutKeyStyle.Esc, "DoExit");
@@ -499,8 +500,11 @@ namespace Elsanex
             if ((NewAmin8DataGridView.ExitFlag & Elsanex.NewAmin8DataGridView.SelectedCheckBoxState.Checked) != 0)
                 dtSelectedData = dgvFishEdited.GetSelectedRow();
             else
-                dtSelectedData = ((DataTable)((BindingSource)dgvFishEdited.DataSource).DataSource).Clone();
-           
+                dtSelectedData = dgvFishEdited.GetSelectedRow().Clone(); // the grid is bound to a list, not a table
+            // Opens the line-by-line changes of the current row's invoice.
+            if (dgvFishEdited.CurrentRow == null) return;
+            VFishEdited = (clsViewFishEdited)dgvFishEdited.CurrentRow.DataBoundItem;
+            Global.gMainForm.OpenScreen(new Browse_FishEditedBRiz(pEnSetrr, pCurrentUser, VFishEdited.Kh_for, VFishEdited.Factor, VFishEdited.Namekh_for, VFishEdited.FactorRooz));
         }
 
         #endregion
