@@ -240,7 +240,10 @@ namespace Elsanex
         #region kholaseBazaryab
         public void kholaseBazaryab(EnSetrr ESetrr, user CurrentUsers)
         {
-            
+            // No parameter dialog stands in the program: this year to today, every account, cash account and level.
+            string today = PersianDate.ToShamsi(System.DateTime.Today);
+            Global.gMainForm.OpenScreen(new Browse_kholaseBazaryab(ESetrr, CurrentUsers, today.Substring(0, 4) + "/01/01", today, 0, "", 0, "", "", "",
+                new List<long>(), new List<long>(), new List<long>()));
         }
         #endregion
 

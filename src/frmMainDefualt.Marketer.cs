@@ -24,6 +24,7 @@ namespace Elsanex
             AddScreen(mnuMarketer, "فروش بازاریاب به تفکیک کالا", () => { new clsVisitor().ForoushBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "مشتریان بازاریاب", () => { new clsVisitor().MoshtareyanBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "لیست مشتریان بازاریاب", () => { new clsVisitor().ListMoshtareyanBazaryab(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuMarketer, "خلاصه بازاریاب", () => { new clsVisitor().kholaseBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "خلاصه فروش بازاریاب به تفکیک مسیر", () => { new clsVisitor().kholaseForoushBazaryabBtafkik(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "بیشترین فروش مسیر بازاریاب", () => { new clsVisitor().MaxPathBazaryab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuMarketer, "گزارش ویزیت بازاریاب", () => { new clsVisitor().ReportVisitVisitor(EnSetrr.Browse_ReportVisitVisitor, Program.User); return null; });

@@ -285,4 +285,35 @@ namespace DataBaseControlers
             return sp_rpRFK_KholaseForoushBazaryab(azTarikh, taTarikh, codeAnbar, idsLevel1, idsLevel2, idsLevel3);
         }
     }
+
+    public partial class LinqDataBaseDataContext
+    {
+        /// <summary>The visitors' sales invoices (returns left out) of the days azTarikh..taTarikh (yyyy/mm/dd), to the
+        /// customer's account (0: all) and on the floating levels listed (none listed: all), in the order of the visitor,
+        /// the street, the date and the invoice, numbered from 1. They are all sales (Kh_for 1, the sale side as the
+        /// invoices number it). What is left of an invoice is its amount less the discount, with the tax, less what was
+        /// paid (cash, cheque, voucher, card); what is left of the customer sums that over the customer's invoices
+        /// listed. The cash account (codeHesabNaghd) and the level titles only name the report.</summary>
+        public IEnumerable<clsViewkholaseBazaryab> GetViewkholaseBazaryab(string azTarikh, string taTarikh, decimal codeHesab, decimal codeHesabNaghd,
+            string titleExpLevelAfloat, string expLevelAfloat, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
+            var invoices = GetTable<ForoushBazaryab>().ToList()
+                .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                .Where(f => codeHesab == 0 || f.CodeHesab == codeHesab)
+                .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3))
+                .OrderBy(f => f.CodeVisitor).ThenBy(f => f.CodeStreet).ThenBy(f => f.Tarikh.ToDate()).ThenBy(f => f.ID).ToList();
+            Func<ForoushBazaryab, decimal> left = f => f.Mablagh - f.Takhfif + f.Maliyat - f.Naghd - f.Chek - f.Bon - f.Pos;
+            var customers = invoices.GroupBy(f => f.CodeHesab).ToDictionary(g => g.Key, g => g.Sum(left));
+            return invoices.Select((f, i) => new clsViewkholaseBazaryab
+            {
+                Radif = i + 1, CodeVisitor = f.CodeVisitor, NameVisitor = f.NameVisitor, CodeStreet = f.CodeStreet, NameStreet = f.NameStreet,
+                Date = f.Tarikh, Kh_for = 1, Factor = f.NumFactor, Code_kf = f.CodeHesab, Onvan = f.OnvanHesab, Foroush = f.Mablagh,
+                Naghd = f.Naghd, Chek = f.Chek, Maliyat = f.Maliyat, Bon = f.Bon, Pos = f.Pos,
+                DarSadTakhfif = f.Mablagh == 0 ? 0 : Math.Round(f.Takhfif * 100 / f.Mablagh, 2), Takhfif = f.Takhfif,
+                MandehFactor = left(f), MandehHesab = customers[f.CodeHesab]
+            }).ToList();
+        }
+    }
 }

@@ -1110,8 +1110,30 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A visitor's sales invoice as the marketer summary lists it: the visitor, street, customer, what was
+    /// sold and paid how, the discount and what is left of the invoice and of the customer's invoices listed.</summary>
     public partial class clsViewkholaseBazaryab
     {
+        public int Radif { get; set; }
+        public int CodeVisitor { get; set; }
+        public string NameVisitor { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+        public string Date { get; set; }
+        public int Kh_for { get; set; }
+        public string Factor { get; set; }
+        public long Code_kf { get; set; }
+        public string Onvan { get; set; }
+        public decimal Foroush { get; set; }
+        public decimal Naghd { get; set; }
+        public decimal Chek { get; set; }
+        public decimal Maliyat { get; set; }
+        public decimal Bon { get; set; }
+        public decimal Pos { get; set; }
+        public decimal DarSadTakhfif { get; set; }
+        public decimal Takhfif { get; set; }
+        public decimal MandehFactor { get; set; }
+        public decimal MandehHesab { get; set; }
     }
 
     public partial class clsViewkholaseForoushBazaryab
