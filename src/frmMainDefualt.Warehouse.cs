@@ -83,6 +83,15 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "درخت گروه های کالا", () => new Menu__Warehouse.F_ReportWarehouse.BrowseTreeGoodsReport(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "یافتن کالای مادر", () => new Browse_FindParentKala(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "موجودی سریال سنگ", () => { new clsAli().MojoudiSeriallSang(EnSetrr.Browse, Program.User); return null; });
+            // the goods out of limit of the user's fiscal year, as its view holds them
+            AddScreen(mnuWarehouse, "کالاهای خارج از حد", () =>
+            {
+                string start = Program.User.StartDate ?? "", end = Program.User.EndDate ?? "";
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    return new BrowseKalaKHDM(db.GetTable<DataBaseControlers.clsViewKalaKHDM>().ToList()
+                        .Where(v => string.CompareOrdinal(v.Date ?? "", start) >= 0 && string.CompareOrdinal(v.Date ?? "", end) <= 0)
+                        .OrderBy(v => v.Date).ThenBy(v => v.Saat).ThenBy(v => v.Index).ToList());
+            });
         }
     }
 }

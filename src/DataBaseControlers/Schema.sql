@@ -2596,3 +2596,6 @@ SELECT CAST(w.[WorkStationCode] AS NVARCHAR(20)) AS [IDSub], w.[ParentWorkStatio
 FROM [dbo].[CostWorkStation] w
 LEFT JOIN [dbo].[CostSubworkstationSetting] s ON s.[WorkStationCode] = w.[WorkStationCode]
 GO
+-- warehouse: the goods out of limit, with their input and output and the discrepancies (a view kept as a plain table, with the columns its list names)
+CREATE TABLE [dbo].[ViewKalaKHDM] ([Index] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [KalaCode] INT NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [Date] NVARCHAR(10) NULL, [Saat] NVARCHAR(8) NULL, [Vorodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [Khorooji] DECIMAL(18,3) NOT NULL DEFAULT 0, [DiffVorodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [DiffKhorooji] DECIMAL(18,3) NOT NULL DEFAULT 0, [MablagEntekhsbi] FLOAT NOT NULL DEFAULT 0, [Est46] DECIMAL(18,3) NOT NULL DEFAULT 0, [MaghayerateNarmAfzar] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO

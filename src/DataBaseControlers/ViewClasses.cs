@@ -642,10 +642,23 @@ namespace DataBaseControlers
         [global::System.Data.Linq.Mapping.Column] public string NameCala { get; set; }
     }
 
+    /// <summary>A goods item's input and output out of limit, with their discrepancies and the amount of the
+    /// difference (dbo.ViewKalaKHDM, a view kept as a plain table with the columns of the out-of-limit goods list).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewKalaKHDM")]
     public partial class clsViewKalaKHDM
     {
-        public long Index { get; set; }
-        public double MablagEntekhsbi { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public long Index { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public double MablagEntekhsbi { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int KalaCode { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Saat { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Vorodi { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Khorooji { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal DiffVorodi { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal DiffKhorooji { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Est46 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal MaghayerateNarmAfzar { get; set; }
     }
 
     public partial class clsViewKartHesab
