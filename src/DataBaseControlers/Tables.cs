@@ -808,6 +808,15 @@ namespace DataBaseControlers
         [Column] public decimal Input { get; set; }
         [Column] public decimal Output { get; set; }
         [Column] public decimal Tedad { get; set; }
+
+        // an account with a negative balance at the transfer to the new period: its code, its title under the
+        // titles of the accounts above it, its balance, and its general, subsidiary and parent accounts
+        public string StrHesabCode { get; set; }
+        public string StrHesabNameConcat { get; set; }
+        public decimal dcMandeh { get; set; }
+        public long ingShenaseMoein { get; set; }
+        public long ingShenaseKol { get; set; }
+        public long ingShenaseMadi { get; set; }
     }
 
     [Table(Name = "dbo.title")] public partial class title { [Column(IsPrimaryKey = true)] public int Code { get; set; } }

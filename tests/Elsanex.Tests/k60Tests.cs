@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -51,6 +52,56 @@ namespace Elsanex.Tests
             {
                 main.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The period closing shows the accounts it found with a negative balance (after its licence check, which the
+        /// lock here always refuses, so the list is opened as the closing opens it): it lists them with their count,
+        /// accepting answers Retry, which lets the transfer go on, and cancelling answers Cancel.
+        /// </summary>
+        [Fact]
+        public void NegativeBalancesOfThePeriodTransferAreListedAndOnlyAcceptingLetsTheTransferGoOn()
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+            var rows = new List<viewMojodi>
+            {
+                new viewMojodi { StrHesabCode = "86071", StrHesabNameConcat = "دارایی - صندوق", dcMandeh = -1500, ingShenaseKol = 86, ingShenaseMoein = 860, ingShenaseMadi = 860 },
+                new viewMojodi { StrHesabCode = "86072", StrHesabNameConcat = "دارایی - بانک", dcMandeh = -250, ingShenaseKol = 86, ingShenaseMoein = 860, ingShenaseMadi = 860 }
+            };
+            var answers = new List<DialogResult>();
+            foreach (string button in new[] { "btnGhabol", "btnCancel" })
+            {
+                List<string> codes = null;
+                List<decimal> balances = null;
+                string count = null;
+                var list = new BrowseMojodiNegEntegalBDoreh(Utilities.EnSetrr.Browse, Program.User, rows);
+                var timer = new Timer { Interval = 50 };
+                try
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        if (!list.Visible)
+                            return;
+                        timer.Stop();
+                        var grid = Field<DataGridView>(list, "dataGridView1");
+                        codes = grid.Rows.Cast<DataGridViewRow>().Select(r => ((viewMojodi)r.DataBoundItem).StrHesabCode).ToList();
+                        balances = grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["Col_Mandeh"].Value).ToList();
+                        count = Field<Label>(list, "labCount").Text;
+                        Field<Button>(list, button).PerformClick();
+                    };
+                    timer.Start();
+                    answers.Add(list.ShowDialog());
+                }
+                finally
+                {
+                    timer.Dispose();
+                    list.Dispose();
+                }
+                Assert.Equal(new[] { "86071", "86072" }, codes);
+                Assert.Equal(new[] { -1500m, -250m }, balances);
+                Assert.Equal("2", count);
+            }
+            Assert.Equal(new[] { DialogResult.Retry, DialogResult.Cancel }, answers.ToArray());
         }
     }
 }
