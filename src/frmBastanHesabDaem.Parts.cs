@@ -148,40 +148,5 @@ namespace Elsanex
             new clsHesab().AddHesabKol();
             ListHesab = DBHesab.Select(LevelHesab.Kol);
         }
-
-        /// <summary>
-        /// Shows the accounts among the balances found whose balance (debit less credit) is negative, each with its
-        /// title under the titles of the accounts above it (BrowseMojodiNegEntegalBDoreh). True when there are none or
-        /// the user accepts them.
-        /// </summary>
-        private bool MojodiNegAccepted(Select balances)
-        {
-            Dictionary<decimal, hesab> hesabs;
-            using (var db = new LinqDataBaseDataContext())
-                hesabs = db.hesabs.ToList().ToDictionary(h => h.code);
-            var negative = new List<viewMojodi>();
-            foreach (var row in balances.Rows.Where(r => r.bed - r.bes < 0))
-            {
-                // the account, then the accounts above it, up to its general account
-                var chain = new List<hesab>();
-                hesab h;
-                for (decimal? code = row.code; code != null && chain.Count < 10 && hesabs.TryGetValue(code.Value, out h); code = h.Code_Hesab_kol)
-                    chain.Add(h);
-                chain.Reverse();
-                negative.Add(new viewMojodi
-                {
-                    StrHesabCode = row.code.ToString(),
-                    StrHesabNameConcat = string.Join(" - ", chain.Select(c => c.title)),
-                    dcMandeh = row.bed - row.bes,
-                    ingShenaseKol = chain.Count > 0 ? (long)chain[0].code : 0,
-                    ingShenaseMoein = chain.Count > 1 ? (long)chain[1].code : 0,
-                    ingShenaseMadi = chain.Count > 1 ? (long)chain[chain.Count - 2].code : 0,
-                });
-            }
-            if (negative.Count == 0)
-                return true;
-            using (var list = new BrowseMojodiNegEntegalBDoreh(ESETRR, WorkUsers, negative))
-                return list.ShowDialog() == DialogResult.Retry;
-        }
     }
 }

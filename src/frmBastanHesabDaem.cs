@@ -773,8 +773,6 @@ namespace Elsanex
                 if (IsEntegalSanad && ListThrong.Count == 0)
                     x = Function.HappendSelect2(DBEntegal, VCodeHesabEkh.code, 0, 0, false, clsDBLevels.LevelHesabDictionary[LevelHesab.Kol],
                             ref ListThrong, DateTimeDuration.das, StartDate, EndDate);
-                // the accounts found with a negative balance are shown first: the transfer goes on once they are accepted
-                if (x != null && !MojodiNegAccepted(x)) return;
 
                 if (ESETRR != EnSetrr.Show)
                 {
