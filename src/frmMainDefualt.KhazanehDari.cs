@@ -1,3 +1,4 @@
+using System.Linq;
 using DataBaseControlers;
 using Utilities;
 using Elsanex.Menu__khzaneDari.ChekDaryafti;
@@ -58,6 +59,16 @@ namespace Elsanex
             {
                 new frmAEVosol(Program.User, EnSetrr.Add) { FormState = FormState.Insert }.ShowDialog();
                 return null;
+            });
+
+            // the cheques of the operation of the last registered cheque (its kind, side and voucher)
+            AddScreen(mnuKhazanehDari, "چک های عملیات", () =>
+            {
+                TFViewAmaliatChekResult last;
+                using (var db = new LinqDataBaseDataContext())
+                    last = db.GetTable<TFViewAmaliatChekResult>().OrderByDescending(c => c.ID).FirstOrDefault() ?? new TFViewAmaliatChekResult();
+                var amaliat = System.Enum.GetValues(typeof(EnAmaliatChek)).Cast<EnAmaliatChek>().FirstOrDefault(a => new clsUTChekHeader().OnvanAmaliatChek((int)a) == last.NameAmaliatChek);
+                return new BrowseListChekInAmaliat(EnSetrr.Browse, Program.User, amaliat, last.ED_P, new DstFactor(), null, (long)last.san_noAmaliat);
             });
 
             // the balancing code of a cheque operation's voucher: the detail account, its title and a description

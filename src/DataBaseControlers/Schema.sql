@@ -623,7 +623,15 @@ CREATE TABLE [dbo].[AmaliatChek] (
     [nameLevelAfloat_l3] NVARCHAR(200) NULL,
     [ElectronicCheck] BIT NOT NULL DEFAULT 0,
     [Tarikh] DATETIME NULL,
-    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0)
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [NameAmaliatChek] NVARCHAR(100) NULL,
+    [ED_P] INT NOT NULL DEFAULT 0,
+    [Shobe] NVARCHAR(100) NULL,
+    [code_kf] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [onvan] NVARCHAR(200) NULL,
+    [Date_pa_vo] NVARCHAR(10) NULL,
+    [san_pa_vo] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Mem] NVARCHAR(200) NULL)
 GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (

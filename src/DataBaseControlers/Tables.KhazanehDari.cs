@@ -68,6 +68,16 @@ namespace DataBaseControlers
         [Column, System.ComponentModel.DisplayName("چک الکترونیک")] public bool ElectronicCheck { get; set; }
         [Column, System.ComponentModel.DisplayName("تاریخ")] public System.DateTime? Tarikh { get; set; }
         [Column, System.ComponentModel.DisplayName("مبلغ")] public decimal Mablagh { get; set; }
+        // the operation it stands in (its title, clsUTChekHeader.OnvanAmaliatChek) and side, the branch, whom it was
+        // received from or paid to (account and title), its pass/collection date and voucher, and its description
+        [Column, System.ComponentModel.DisplayName("عملیات")] public string NameAmaliatChek { get; set; }
+        [Column(DbType = "Int NOT NULL"), System.ComponentModel.DisplayName("دريافت/پرداخت")] public global::Utilities.EnD_P ED_P { get; set; }
+        [Column, System.ComponentModel.DisplayName("بانک/شعبه")] public string Shobe { get; set; }
+        [Column, System.ComponentModel.DisplayName("دريافت/پرداخت به")] public decimal code_kf { get; set; }
+        [Column, System.ComponentModel.DisplayName("عنوان حساب")] public string onvan { get; set; }
+        [Column, System.ComponentModel.DisplayName("تاريخ پاس/وصول")] public string Date_pa_vo { get; set; }
+        [Column, System.ComponentModel.DisplayName("شماره سند پاس/وصول")] public decimal san_pa_vo { get; set; }
+        [Column, System.ComponentModel.DisplayName("شرح")] public string Mem { get; set; }
 
         /// <summary>The cheques drawn on the bank account of the code (0: every account), by voucher and cheque number.</summary>
         public static System.Collections.Generic.List<TFViewAmaliatChekResult> GetAll_byCodeHesab(decimal codeHesab)
