@@ -2596,3 +2596,8 @@ SELECT CAST(w.[WorkStationCode] AS NVARCHAR(20)) AS [IDSub], w.[ParentWorkStatio
 FROM [dbo].[CostWorkStation] w
 LEFT JOIN [dbo].[CostSubworkstationSetting] s ON s.[WorkStationCode] = w.[WorkStationCode]
 GO
+-- pricing: the goods' unit types; the currency price calculation takes the packing unit (CurrencyUnitTypeId 3)
+CREATE TABLE [dbo].[WarehouseUnitType] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CurrencyUnitTypeId] INT NOT NULL DEFAULT 0)
+GO
+INSERT INTO [dbo].[WarehouseUnitType] ([CurrencyUnitTypeId]) VALUES (3)
+GO

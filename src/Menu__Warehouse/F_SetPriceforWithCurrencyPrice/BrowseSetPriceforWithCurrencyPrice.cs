@@ -308,9 +308,10 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         /// </summary>
         void fetch(bool ISLoad)
         {
-            // Every fetch empties this list. DoCalculatePricefor returns at once while it is
-            // empty.
+            // Every fetch reads this list again from the currency units. DoCalculatePricefor
+            // returns at once while it is empty.
             ListViewCurrencyUnitsWithPrice = new List<clsViewCurrencyUnitsWithPrice>();
+            ListViewCurrencyUnitsWithPrice.AddRange(DataBaseControlers.Class.F_CurrencyUnit.CurrencyUnits.FillNameCurrencyUnits().Select(u => new clsViewCurrencyUnitsWithPrice { ID = u.ID, ENTITY = u.ENTITY, CodeUnit = u.ID, NameUnit = u.ENTITY }));
 
             ds.DataSource = new System.Data.DataTable();
             SetGrid();
@@ -493,6 +494,15 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             if (ListViewCurrencyUnitsWithPrice == null || ListViewCurrencyUnitsWithPrice.Count == 0) return;
             if (savePackingId == 0)
                 savePackingId = NewFunctions.CastTo<long>(NewFunctions.DBGetDataTable(SqlStrinG.Select_C_Record_Where("WarehouseUnitType", "CurrencyUnitTypeId", "3"), "df").Select()[0]["Id"]);
+            // the current goods item: each currency unit's share of its price, then its prices from its rate
+            if (dataGridView1.CurrentRow == null || !(dataGridView1.CurrentRow.DataBoundItem is ClsViewSetPriceforWithCurrencyPrice)) return;
+            v = (ClsViewSetPriceforWithCurrencyPrice)dataGridView1.CurrentRow.DataBoundItem;
+            ListViewCurrencyUnitsWithPrice.ForEach(u => u.PriceValue = (double)v.PriceNotMadeToMeasure);
+            using (var calculate = new frmCalculatePricefor(ListViewCurrencyUnitsWithPrice, ESetrr, CurrentUser) { ListViewCurrencyUnits = ListViewCurrencyUnitsWithPrice })
+                calculate.ShowDialog();
+            using (var setPrice = new frmSetCurrencyPrice(v, ListViewCurrencyUnitsWithPrice, ESetrr, CurrentUser))
+                setPrice.ShowDialog();
+            fetch(false);
         }
         /// <summary>
         /// فعال کردن جدول نمایشی

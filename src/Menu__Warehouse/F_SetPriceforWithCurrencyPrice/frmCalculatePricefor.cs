@@ -89,24 +89,31 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // 
             this.btnCalculatePricefor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnCalculatePricefor.Name = "btnCalculatePricefor";
+            this.btnCalculatePricefor.Text = "محاسبه";
             this.btnCalculatePricefor.Click += new System.EventHandler(this.btnCalculatePricefor_Click);
             // 
             // btnEslah
             // 
             this.btnEslah.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnEslah.Name = "btnEslah";
+            this.btnEslah.Text = "اصلاح درصدها";
             this.btnEslah.Click += new System.EventHandler(this.btnEslah_Click);
             // 
             // btnCancel
             // 
             this.btnCancel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // frmCalculatePricefor
             // 
             this.Controls.Add(this.PanAll);
+            this.ClientSize = new System.Drawing.Size(420, 320);
             this.Name = "frmCalculatePricefor";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "محاسبه سهم واحدهای پول از قیمت";
             this.Load += new System.EventHandler(this.frmCalculatePricefor_Load);
             this.Shown += new System.EventHandler(this.frmCalculatePricefor_Shown);
             this.ucTableLayoutPanel1.ResumeLayout(false);

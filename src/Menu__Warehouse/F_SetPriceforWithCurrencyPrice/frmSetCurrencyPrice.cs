@@ -112,6 +112,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // 
             // ucTableLayoutPanel1
             // 
+            this.ucTableLayoutPanel1.AutoSize = true;
             this.ucTableLayoutPanel1.ColumnCount = 2;
             this.ucTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.ucTableLayoutPanel1.Name = "ucTableLayoutPanel1";
@@ -132,6 +133,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // 
             // ucTableLayoutPanel2
             // 
+            this.ucTableLayoutPanel2.AutoSize = true;
             this.ucTableLayoutPanel2.ColumnCount = 2;
             this.ucTableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Top;
             this.ucTableLayoutPanel2.Name = "ucTableLayoutPanel2";
@@ -160,9 +162,24 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             this.TxtCurrencyUnitsID.Name = "TxtCurrencyUnitsID";
             this.TxtCurrencyUnitsID.Leave += new System.EventHandler(this.TxtCurrencyUnitsID_Leave);
             // 
+            // labels
+            // 
+            this.ucLabel3.Text = "کد واحد پول";
+            this.laAddress.Text = "واحد پول";
+            this.ucLabel1.Text = "نرخ تسعیر";
+            this.ucLabel2.Text = "هزینه";
+            this.ucLabel4.Text = "تعداد رقم گرد کردن";
+            this.ucLabel6.Text = "درصد سود";
+            // 
             // chbProfitPr2 .. chbProfitPr7
             // 
             this.chbProfitPr2.Name = "chbProfitPr2";
+            this.chbProfitPr2.Text = "سود قیمت 2";
+            this.chbProfitPr3.Text = "سود قیمت 3";
+            this.chbProfitPr4.Text = "سود قیمت 4";
+            this.chbProfitPr5.Text = "سود قیمت 5";
+            this.chbProfitPr6.Text = "سود قیمت 6";
+            this.chbProfitPr7.Text = "سود قیمت 7";
             this.chbProfitPr2.CheckedChanged += new System.EventHandler(this.chbProfitPr2_CheckedChanged);
             this.chbProfitPr3.Name = "chbProfitPr3";
             this.chbProfitPr3.CheckedChanged += new System.EventHandler(this.chbProfitPr3_CheckedChanged);
@@ -179,24 +196,28 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // 
             this.btnSave.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "ثبت";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnCancel
             // 
             this.btnCancel.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnEslah
             // 
             this.btnEslah.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnEslah.Name = "btnEslah";
+            this.btnEslah.Text = "مشاهده قیمت";
             this.btnEslah.Visible = false;
             this.btnEslah.Click += new System.EventHandler(this.btnEslah_Click);
             // 
             // PanAll
             // 
             this.PanAll.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.PanAll.Height = 40;
             this.PanAll.Name = "PanAll";
             this.PanAll.Controls.Add(this.btnEslah);
             this.PanAll.Controls.Add(this.btnCancel);
@@ -206,7 +227,11 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // 
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.PanAll);
+            this.ClientSize = new System.Drawing.Size(420, 480);
             this.Name = "frmSetCurrencyPrice";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "قیمت گذاری کالا با نرخ ارز";
             this.Load += new System.EventHandler(this.frmSetCurrencyPrice_Load);
             this.ucTableLayoutPanel2.ResumeLayout(false);
             this.ucTableLayoutPanel1.ResumeLayout(false);

@@ -80,6 +80,7 @@ namespace DataBaseControlers.Class.F_Anbar
                     var stock = db.Mojoudis.GroupBy(m => m.Code_Kala).Select(g => new { g.Key, Qty = g.Sum(m => m.Input - m.Output) }).ToList().ToDictionary(s => s.Key, s => s.Qty);
                     var history = db.viewHistoryCurrencyPrices.ToList().ToLookup(h => h.ID);
                     var set = db.CurrencyPriceKalas.Where(p => p.Level == 1).ToList().ToDictionary(p => p.CodeCala);
+                    var units = db.CurrencyUnits.ToList().ToDictionary(u => u.ID, u => u.ENTITY);
                     return db.Kalas.ToList().Select(k =>
                     {
                         decimal qty;
@@ -95,7 +96,8 @@ namespace DataBaseControlers.Class.F_Anbar
                             LastHistoryCurrencyPrice = records.Count == 0 ? "" : records.Last().Value.ToString(),
                             DateSetPrice = price == null ? "" : global::Utilities.PersianDate.ToShamsi(price.DateSet),
                             CurrencyPrice = price == null ? 0 : price.CurrencyPrice, ProfitPercentage = price == null ? 0 : price.ProfitPercentage,
-                            Expense = price == null ? 0 : price.Expense, CurrencyUnitsID = price == null ? 0 : price.CurrencyUnitsID, RefPersonName = k.NameKala
+                            Expense = price == null ? 0 : price.Expense, CurrencyUnitsID = price == null ? 0 : price.CurrencyUnitsID, RefPersonName = k.NameKala,
+                            EntityMablagh = price != null && units.ContainsKey(price.CurrencyUnitsID) ? units[price.CurrencyUnitsID] : ""
                         };
                     }).ToList();
                 }
