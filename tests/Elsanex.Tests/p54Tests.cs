@@ -102,6 +102,7 @@ namespace Elsanex.Tests
             var main = Program.Start("admin", "admin");
             double share = -1;
             System.Data.DataTable valuation = null;
+            string mandeTitle = null;
             Form showPrice = null;
             int phase = 0;
             try
@@ -133,6 +134,7 @@ namespace Elsanex.Tests
                         showPrice = f;
                         var rows = f.Controls.OfType<DataGridView>().Single();
                         valuation = (System.Data.DataTable)rows.DataSource;
+                        mandeTitle = rows.Columns["Mande"].HeaderText;
                         f.Close();
                     }
                     else if (f is frmSetCurrencyPrice && showPrice != null)
@@ -149,6 +151,7 @@ namespace Elsanex.Tests
                 var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().Single();
                 Assert.Equal(57000m, grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["GoodsID"].Value) == 95401).Cells["PriceNotMadeToMeasure"].Value);
                 // the valuation: stock 10 then 6, at the new price
+                Assert.Equal("مانده", mandeTitle);
                 Assert.Equal(new[] { 10m, 6m }, valuation.Rows.Cast<System.Data.DataRow>().Select(r => (decimal)r["Mande"]).ToArray());
                 Assert.Equal(342000m, (decimal)valuation.Rows[1]["Mablagh"]);
             }

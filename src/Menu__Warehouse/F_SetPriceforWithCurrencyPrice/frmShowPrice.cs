@@ -25,6 +25,9 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             Size = new System.Drawing.Size(640, 420);
             StartPosition = FormStartPosition.CenterParent;
             grid.DataSource = prices;
+            // the valuation's columns under their Persian titles
+            var titles = new System.Collections.Generic.Dictionary<string, string> { { "Tarikh", "تاریخ" }, { "Anbar_Code", "انبار" }, { "Input", "ورودی" }, { "Output", "خروجی" }, { "Mande", "مانده" }, { "Price", "قیمت" }, { "Mablagh", "مبلغ" } };
+            grid.DataBindingComplete += (s, e) => { foreach (DataGridViewColumn c in grid.Columns) if (titles.ContainsKey(c.Name)) c.HeaderText = titles[c.Name]; };
             Controls.Add(grid);
             var close = new Button { Text = "بازگشت", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
             Controls.Add(close);
