@@ -170,6 +170,7 @@ namespace Elsanex.Tests
             string capped = null;
             double valueAfterCancel = -1;
             bool saveTried = false;
+            bool levelsOn = false;
             try
             {
                 var messages = RunCalculate(main, 95402, f =>
@@ -186,7 +187,10 @@ namespace Elsanex.Tests
                     {
                         saveTried = true;
                         valueAfterCancel = ((frmSetCurrencyPrice)f).ListViewCurrencyUnitsWithPrice.Single(u => u.CodeUnit == unit).Value;
-                        Call(f, "TxtCurrencyUnitsID_Leave");
+                        // Enter on the unit's box moves on, and leaving it fills the fields from the item's pricing.
+                        Field<Control>(f, "TxtCurrencyUnitsID").Focus();
+                        ((Amin8Form)f).RunHotkey(Keys.Enter);
+                        levelsOn = Field<CheckBox>(f, "chbProfitPr7").Checked;
                         Field<Fennotro8TextBox>(f, "TxtNumberOfRandPrice").ValueDec = 3;
                         f.BeginInvoke(new Action(() =>
                         {
@@ -199,6 +203,7 @@ namespace Elsanex.Tests
                 // A share above 100% is cut to 100; cancelling gives every unit a share of nothing.
                 Assert.Equal("100", capped);
                 Assert.Equal(0d, valueAfterCancel);
+                Assert.True(levelsOn);
                 // No rate is kept for the item: the save is refused and nothing is written.
                 Assert.Contains(messages, m => m.Contains("نرخ تسعیر"));
                 using (var db = new LinqDataBaseDataContext())

@@ -169,6 +169,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         {
 
             this.StaticControls.Image = ImageList[(int)EnImageListForm.F_01_ENUM_Username];
+            DefineKey();
           
 
         }

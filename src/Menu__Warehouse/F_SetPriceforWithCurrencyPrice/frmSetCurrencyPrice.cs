@@ -373,6 +373,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // held a positive rate.
             TxtCurrencyPrice.ReadOnly = true;
             TxtCurrencyUnitsID.ReadOnly = true;
+            DefineKey();
         }
         #endregion
 
@@ -764,7 +765,9 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
 
         private void DefineKey()
         {
-           
+            // Enter moves forward and Shift+Enter backward through the fields.
+            ToolSelectNextControl.SetKey(Keys.Enter);
+            ToolSelectPreviousControl.SetKey(Keys.Enter, Keys.Shift);
         }
 
         #endregion
