@@ -1,4 +1,5 @@
 using System.Data.Linq.Mapping;
+using System.Linq;
 using Microsoft.Reporting.WinForms;
 using System.Runtime.CompilerServices;
 using Utilities;
@@ -74,6 +75,24 @@ namespace Elsanex
         internal void SetPriceforWithCurrencyPrice(user CurrentUsers, EnSetrr ESetrr)
         {
             Global.gMainForm.OpenScreen(new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.BrowseSetPriceforWithCurrencyPrice(ESetrr, CurrentUsers));
+        }
+
+        /// <summary>
+        /// The goods images export (the dialog frmExportImages names the goods group and the folder): writes the picture of
+        /// each goods item of the group and of the groups under it into the folder, one file a goods item named by its code;
+        /// goods without a picture are skipped.
+        /// </summary>
+        internal void ExportImages(int CodeGrohKala, string path)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var groups = new System.Collections.Generic.List<int> { CodeGrohKala };
+                var all = db.GorouheKalas.ToList();
+                for (int i = 0; i < groups.Count; i++)
+                    groups.AddRange(all.Where(g => g.ParentId == groups[i] && !groups.Contains(g.idGorouheKala)).Select(g => g.idGorouheKala).ToList());
+                foreach (var kala in db.Kalas.Where(k => groups.Contains(k.CodeGorouh) && k.Pic != null).ToList())
+                    System.IO.File.WriteAllBytes(System.IO.Path.Combine(path, kala.idKala + ".jpg"), kala.Pic.ToArray());
+            }
         }
     }
 }

@@ -47,7 +47,13 @@ namespace Elsanex
                     a.idKala, a.NameKala ?? "", b.idKala, b.NameKala ?? "");
             });
             AddScreen(mnuWarehouse, "انبارها", () => new clsStore(Program.User, EnSetrr.Browse));
-            AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
+            // the goods group and folder for the goods images; once the dialog closes with OK the images are written there
+            AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () =>
+            {
+                var dialog = new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show);
+                dialog.FormClosed += (s, e) => { if (dialog.DialogResult == System.Windows.Forms.DialogResult.OK) new clsWarehouse().ExportImages(dialog.CodeGrohKala, dialog.path); };
+                return dialog;
+            });
 
             // the invoices of one day: those of the goods item and store of the latest invoice line, on its date (today while there is none)
             AddScreen(mnuWarehouse, "جمع مقدار فاکتورهای یک روز", () =>

@@ -2596,3 +2596,6 @@ SELECT CAST(w.[WorkStationCode] AS NVARCHAR(20)) AS [IDSub], w.[ParentWorkStatio
 FROM [dbo].[CostWorkStation] w
 LEFT JOIN [dbo].[CostSubworkstationSetting] s ON s.[WorkStationCode] = w.[WorkStationCode]
 GO
+-- warehouse: the goods' pictures (the goods images export writes them into a folder)
+ALTER TABLE [dbo].[Kala] ADD [Pic] VARBINARY(MAX) NULL
+GO

@@ -129,6 +129,8 @@ namespace DataBaseControlers
     public partial class Kala
     {
         [Column] public int CodeGorouh { get; set; }
+        /// <summary>The goods item's picture (none when it has no picture), written out by the goods images export.</summary>
+        [Column(UpdateCheck = UpdateCheck.Never)] public System.Data.Linq.Binary Pic { get; set; }
     }
 
     /// <summary>The group one level up (0 for a first-level group).</summary>
