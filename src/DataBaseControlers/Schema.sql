@@ -2615,3 +2615,6 @@ CREATE TABLE [dbo].[WarehouseUnitType] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMA
 GO
 INSERT INTO [dbo].[WarehouseUnitType] ([CurrencyUnitTypeId]) VALUES (3)
 GO
+-- warehouse: the goods' pictures (the goods images export writes them into a folder)
+ALTER TABLE [dbo].[Kala] ADD [Pic] VARBINARY(MAX) NULL
+GO
