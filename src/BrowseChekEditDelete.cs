@@ -301,10 +301,11 @@ namespace Elsanex
             TFViewAmaliatChekResult chek = ListViewAmaliatChek.FirstOrDefault() ?? new TFViewAmaliatChekResult();
             lblRadifChek.Text = PkChek.radif_ch.ToString();
             lblShomarehChek.Text = chek.Number.ToString();
-            lblBank.Text = chek.Name_Bank;
+            lblBank.Text = chek.Shobe;
             lblShomareHesab.Text = chek.Sh_Hesab;
-            lblCodeSahebHesab.Text = chek.ConcatLevel1;
-            lblTileSahebHesab.Text = chek.nameLevelAfloat_l1;
+            lblSharhChek.Text = chek.Mem;
+            lblCodeSahebHesab.Text = chek.code_kf.ToString();
+            lblTileSahebHesab.Text = chek.onvan;
             lblMablagChek.Text = chek.Mablagh.ToString("#,0");
             lblTarikhSarresid.Text = chek.Tarikh == null ? "" : PersianDate.ToShamsi(chek.Tarikh.Value);
             lblShomareSanad.Text = chek.san_no.ToString();

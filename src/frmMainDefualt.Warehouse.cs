@@ -47,7 +47,13 @@ namespace Elsanex
                     a.idKala, a.NameKala ?? "", b.idKala, b.NameKala ?? "");
             });
             AddScreen(mnuWarehouse, "انبارها", () => new clsStore(Program.User, EnSetrr.Browse));
-            AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () => new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show));
+            // the goods group and folder for the goods images; once the dialog closes with OK the images are written there
+            AddScreen(mnuWarehouse, "خروجی تصاویر کالا", () =>
+            {
+                var dialog = new IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmExportImages(Program.User, EnSetrr.Show);
+                dialog.FormClosed += (s, e) => { if (dialog.DialogResult == System.Windows.Forms.DialogResult.OK) new clsWarehouse().ExportImages(dialog.CodeGrohKala, dialog.path); };
+                return dialog;
+            });
 
             // the invoices of one day: those of the goods item and store of the latest invoice line, on its date (today while there is none)
             AddScreen(mnuWarehouse, "جمع مقدار فاکتورهای یک روز", () =>
@@ -83,6 +89,15 @@ namespace Elsanex
             AddScreen(mnuWarehouse, "درخت گروه های کالا", () => new Menu__Warehouse.F_ReportWarehouse.BrowseTreeGoodsReport(Program.User, EnSetrr.Browse));
             AddScreen(mnuWarehouse, "یافتن کالای مادر", () => new Browse_FindParentKala(EnSetrr.Browse, Program.User));
             AddScreen(mnuWarehouse, "موجودی سریال سنگ", () => { new clsAli().MojoudiSeriallSang(EnSetrr.Browse, Program.User); return null; });
+            // the goods out of limit of the user's fiscal year, as its view holds them
+            AddScreen(mnuWarehouse, "کالاهای خارج از حد", () =>
+            {
+                string start = Program.User.StartDate ?? "", end = Program.User.EndDate ?? "";
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    return new BrowseKalaKHDM(db.GetTable<DataBaseControlers.clsViewKalaKHDM>().ToList()
+                        .Where(v => string.CompareOrdinal(v.Date ?? "", start) >= 0 && string.CompareOrdinal(v.Date ?? "", end) <= 0)
+                        .OrderBy(v => v.Date).ThenBy(v => v.Saat).ThenBy(v => v.Index).ToList());
+            });
         }
     }
 }

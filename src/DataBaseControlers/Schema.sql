@@ -623,7 +623,15 @@ CREATE TABLE [dbo].[AmaliatChek] (
     [nameLevelAfloat_l3] NVARCHAR(200) NULL,
     [ElectronicCheck] BIT NOT NULL DEFAULT 0,
     [Tarikh] DATETIME NULL,
-    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0)
+    [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [NameAmaliatChek] NVARCHAR(100) NULL,
+    [ED_P] INT NOT NULL DEFAULT 0,
+    [Shobe] NVARCHAR(100) NULL,
+    [code_kf] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [onvan] NVARCHAR(200) NULL,
+    [Date_pa_vo] NVARCHAR(10) NULL,
+    [san_pa_vo] DECIMAL(18,0) NOT NULL DEFAULT 0,
+    [Mem] NVARCHAR(200) NULL)
 GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (
@@ -2595,6 +2603,20 @@ SELECT CAST(w.[WorkStationCode] AS NVARCHAR(20)) AS [IDSub], w.[ParentWorkStatio
     COALESCE(s.[MozdRatio], 0) AS [MozdRatio], COALESCE(s.[SarbarRatio], 0) AS [SarbarRatio], COALESCE(s.[KalamasrafiRatio], 0) AS [KalamasrafiRatio]
 FROM [dbo].[CostWorkStation] w
 LEFT JOIN [dbo].[CostSubworkstationSetting] s ON s.[WorkStationCode] = w.[WorkStationCode]
+GO
+-- management: the columns a chart design picks from a report's columns, in their order
+CREATE TABLE [dbo].[tblChartField] ([ChartField_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [ChkTemplate_ID] INT NOT NULL DEFAULT 0, [ColumnCode] INT NOT NULL DEFAULT 0, [Title] NVARCHAR(200) NULL, [SelectedTable] NVARCHAR(100) NULL, [SelectedData] NVARCHAR(100) NULL, [Sort] INT NOT NULL DEFAULT 0)
+GO
+-- warehouse: the goods out of limit, with their input and output and the discrepancies (a view kept as a plain table, with the columns its list names)
+CREATE TABLE [dbo].[ViewKalaKHDM] ([Index] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [KalaCode] INT NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [Date] NVARCHAR(10) NULL, [Saat] NVARCHAR(8) NULL, [Vorodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [Khorooji] DECIMAL(18,3) NOT NULL DEFAULT 0, [DiffVorodi] DECIMAL(18,3) NOT NULL DEFAULT 0, [DiffKhorooji] DECIMAL(18,3) NOT NULL DEFAULT 0, [MablagEntekhsbi] FLOAT NOT NULL DEFAULT 0, [Est46] DECIMAL(18,3) NOT NULL DEFAULT 0, [MaghayerateNarmAfzar] DECIMAL(18,3) NOT NULL DEFAULT 0)
+GO
+-- pricing: the goods' unit types; the currency price calculation takes the packing unit (CurrencyUnitTypeId 3)
+CREATE TABLE [dbo].[WarehouseUnitType] ([Id] BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CurrencyUnitTypeId] INT NOT NULL DEFAULT 0)
+GO
+INSERT INTO [dbo].[WarehouseUnitType] ([CurrencyUnitTypeId]) VALUES (3)
+GO
+-- warehouse: the goods' pictures (the goods images export writes them into a folder)
+ALTER TABLE [dbo].[Kala] ADD [Pic] VARBINARY(MAX) NULL
 GO
 -- treasury: the operations of a cheque (its key, the operation, its voucher row and invoice)
 ALTER TABLE [dbo].[AmaliatChek] ADD [radif_ch] INT NOT NULL DEFAULT 0

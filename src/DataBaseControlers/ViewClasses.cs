@@ -642,10 +642,23 @@ namespace DataBaseControlers
         [global::System.Data.Linq.Mapping.Column] public string NameCala { get; set; }
     }
 
+    /// <summary>A goods item's input and output out of limit, with their discrepancies and the amount of the
+    /// difference (dbo.ViewKalaKHDM, a view kept as a plain table with the columns of the out-of-limit goods list).</summary>
+    [global::System.Data.Linq.Mapping.Table(Name = "dbo.ViewKalaKHDM")]
     public partial class clsViewKalaKHDM
     {
-        public long Index { get; set; }
-        public double MablagEntekhsbi { get; set; }
+        [global::System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public long Index { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public double MablagEntekhsbi { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public int KalaCode { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Date { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public string Saat { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Vorodi { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Khorooji { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal DiffVorodi { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal DiffKhorooji { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal Est46 { get; set; }
+        [global::System.Data.Linq.Mapping.Column] public decimal MaghayerateNarmAfzar { get; set; }
     }
 
     public partial class clsViewKartHesab
@@ -1110,8 +1123,30 @@ namespace DataBaseControlers
     {
     }
 
+    /// <summary>A visitor's sales invoice as the marketer summary lists it: the visitor, street, customer, what was
+    /// sold and paid how, the discount and what is left of the invoice and of the customer's invoices listed.</summary>
     public partial class clsViewkholaseBazaryab
     {
+        public int Radif { get; set; }
+        public int CodeVisitor { get; set; }
+        public string NameVisitor { get; set; }
+        public int CodeStreet { get; set; }
+        public string NameStreet { get; set; }
+        public string Date { get; set; }
+        public int Kh_for { get; set; }
+        public string Factor { get; set; }
+        public long Code_kf { get; set; }
+        public string Onvan { get; set; }
+        public decimal Foroush { get; set; }
+        public decimal Naghd { get; set; }
+        public decimal Chek { get; set; }
+        public decimal Maliyat { get; set; }
+        public decimal Bon { get; set; }
+        public decimal Pos { get; set; }
+        public decimal DarSadTakhfif { get; set; }
+        public decimal Takhfif { get; set; }
+        public decimal MandehFactor { get; set; }
+        public decimal MandehHesab { get; set; }
     }
 
     public partial class clsViewkholaseForoushBazaryab

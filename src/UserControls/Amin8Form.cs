@@ -865,7 +865,7 @@ namespace Elsanex
             column.HeaderText = title;
             column.ValueType = type;
             column.Visible = VisibleOrNot;
-            column.Width = Math.Max(widthInPixel, 2);
+            column.Width = Math.Max(widthInPixel, column.MinimumWidth);
             column.Tag = new ColumnFilter { FilteringOnGrid = FilteringOnGrid, FilterType = FilterType, FilterCondition = FilterCondition };
             return column;
         }
@@ -6592,6 +6592,14 @@ namespace Elsanex
                     return;
                 base.Dock = value;
             }
+        }
+
+        /// <summary>A window docked before the main window maximized it is docked no more either.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            if (IsMdiChild && WindowState == FormWindowState.Maximized && base.Dock != DockStyle.None)
+                base.Dock = DockStyle.None;
+            base.OnSizeChanged(e);
         }
 
         /// <summary>The report the screen shows, as its print takes it.</summary>

@@ -38,8 +38,8 @@ namespace Elsanex.Tests
                 db.SubmitChanges();
                 db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
                 {
-                    new TFViewAmaliatChekResult { radif_ch = 7241, d_p = "d", Doreh = Doreh, Amaliat = Utilities.EnAmaliatChek.صدور, RadifAmaliat = 1, Number = 924801, Name_Bank = "ملی",
-                        Mablagh = 924000, san_no = 92481, san_noAmaliat = 92481, Radifsanad = 2, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "9241", nameLevelAfloat_l1 = "کریمی" },
+                    new TFViewAmaliatChekResult { radif_ch = 7241, d_p = "d", Doreh = Doreh, Amaliat = Utilities.EnAmaliatChek.صدور, RadifAmaliat = 1, Number = 924801, Shobe = "ملی / مرکزی",
+                        Mablagh = 924000, san_no = 92481, san_noAmaliat = 92481, code_kf = 92430, onvan = "کریمی", Mem = "بابت فاکتور", Radifsanad = 2, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "9241", nameLevelAfloat_l1 = "کریمی" },
                     new TFViewAmaliatChekResult { radif_ch = 7241, d_p = "d", Doreh = Doreh, Amaliat = Utilities.EnAmaliatChek.پاس, RadifAmaliat = 2, Number = 924801, Name_Bank = "ملی",
                         Mablagh = 924000, san_no = 92481, san_noAmaliat = 92482, Radifsanad = 1 },
                 });
@@ -108,6 +108,7 @@ namespace Elsanex.Tests
                 Assert.Equal("924801", screen.lblShomarehChek.Text);
                 Assert.Equal("924,000", screen.lblMablagChek.Text);
                 Assert.Equal("کریمی", screen.lblTileSahebHesab.Text);
+                Assert.Equal("ملی / مرکزی", screen.lblBank.Text);
                 Assert.Equal("پاس", screen.labActive.Text);
 
                 // The voucher, with the cheque's row carrying the levels; then the pass's voucher.
