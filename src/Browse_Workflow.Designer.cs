@@ -50,6 +50,8 @@ namespace Elsanex
             // bubbleBarTab1
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnAdd", Text = "جدید", Tooltip = "جدید" });
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnEdit", Text = "ویرایش", Tooltip = "ویرایش" });
             // 
             // amin8BubbleBar1
             // 

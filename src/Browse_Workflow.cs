@@ -234,9 +234,19 @@ namespace Elsanex
         }
         private void DoAdd()
         {
+            using (var frm = new frmAddEditWorkflow(ESetrr, CurrentUser))
+                frm.ShowDialog(this);
+            dgvWorkflow.Columns.Clear();
+            Fetch();
         }
         private void DoEdit()
         {
+            if (dgvWorkflow.CurrentRow == null)
+                return;
+            using (var frm = new frmAddEditWorkflow(ESetrr, CurrentUser, (int)((DataRowView)dgvWorkflow.CurrentRow.DataBoundItem)["ID"]))
+                frm.ShowDialog(this);
+            dgvWorkflow.Columns.Clear();
+            Fetch();
         }
         private void DoDelete()
         {
