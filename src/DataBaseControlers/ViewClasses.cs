@@ -500,8 +500,48 @@ namespace DataBaseControlers
         }
     }
 
+    /// <summary>
+    /// A line of the monthly journal book: a month and a general account (the account a voucher row's account
+    /// stands under, or the row's own account where it stands under none) with the debit and credit of its
+    /// voucher rows in that month.
+    /// </summary>
     public partial class clsViewDaftarhRooznamehMonth
     {
+        public int Mah { get; set; }
+        public string NameMah { get; set; }
+        public decimal CodeHesab { get; set; }
+        public string NameHesab { get; set; }
+        public decimal Bedeh { get; set; }
+        public decimal Bestan { get; set; }
+
+        /// <summary>
+        /// The voucher rows dated from azTarikh to taTarikh in vouchers numbered from azSanad to taSanad, summed by
+        /// month and general account, in month and account order; without withEfEkh only the ordinary vouchers
+        /// (Vazz 0), leaving out the opening and closing ones.
+        /// </summary>
+        public static List<clsViewDaftarhRooznamehMonth> Select(string azTarikh, string taTarikh, decimal azSanad, decimal taSanad, bool withEfEkh)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.ExecuteQuery<clsViewKartHesabBeRizFactor>(
+                    "SELECT h.[Date] AS [Date], COALESCE(m.[Code_Hesab_kol], r.[code]) AS [code], COALESCE(k.[title], m.[title], r.[onvan]) AS [sharh], " +
+                    "r.[bedeh] AS [bedeh], r.[bestan] AS [bestan] " +
+                    "FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] " +
+                    "LEFT JOIN [dbo].[hesab] m ON m.[code] = r.[code] LEFT JOIN [dbo].[hesab] k ON k.[code] = m.[Code_Hesab_kol] " +
+                    "WHERE h.[Date] >= {0} AND h.[Date] <= {1} AND h.[san_no] >= {2} AND h.[san_no] <= {3}" +
+                    (withEfEkh ? "" : " AND h.[Vazz] = 0"), azTarikh, taTarikh, azSanad, taSanad).ToList();
+                return rows.GroupBy(r => new { Mah = int.Parse(r.Date.Substring(5, 2)), r.code }).OrderBy(g => g.Key.Mah).ThenBy(g => g.Key.code)
+                    .Select(g => new clsViewDaftarhRooznamehMonth
+                    {
+                        Mah = g.Key.Mah,
+                        NameMah = global::Utilities.PersianDate.MonthNames[g.Key.Mah - 1],
+                        CodeHesab = g.Key.code,
+                        NameHesab = g.First().sharh,
+                        Bedeh = g.Sum(r => r.bedeh),
+                        Bestan = g.Sum(r => r.bestan),
+                    }).ToList();
+            }
+        }
     }
 
     public partial class clsViewDastorVazandebyCalaByMablaghAverage
