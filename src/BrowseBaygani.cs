@@ -2,6 +2,7 @@ namespace Elsanex
 {
     using System;
     using System.Collections.Generic;
+    using System.Data;
     using System.Windows.Forms;
     using DataBaseControlers;
     using DevComponents.DotNetBar;
@@ -28,9 +29,24 @@ public BrowseBaygani(
 	string PValue, 
 	List<int> pselectedRow = null)
             {
+                InitializeComponent();
+                CurrentUser = pCurrentUser;
+                ESetrr = pESetrr;
+                Template_ID = PTemplate_ID;
+                AzDate = PAzDate;
+                TaDate = PTaDate;
+                AzNumber = PAzNumber;
+                TaNumber = PTaNumber;
+                Ttype = PTtype;
+                Value = PValue;
+                selectedRow = pselectedRow;
 			}
             private void DefineKey ()
             {
+                this.MyButton.Add(R.N("FT"), "FindErja", R.S("FT"), Keys.F3);
+                this.MyButton.Add(R.N("Sort"), "Sort", R.S("Sort"), Keys.F6);
+                this.MyButton.Add(R.N("Cancel"), "Cancel", R.S("Cancel"), Keys.Escape);
+                this.MyButton.Add(R.N("Send"), "Transfer", R.S("Send"), Keys.F10);
 			}
             private void DoPrintPreviesF2 ()
             {
@@ -40,6 +56,27 @@ public BrowseBaygani(
 			}
             private void Fetch ()
             {
+                // The records of the template within the dates and numbers; with a field named (Ttype), only those whose
+                // value of that field holds Value.
+                DTBaygani = GeneralFun.TableFill("SELECT b.[Baygani_ID], b.[Baygani_Number], b.[Baygani_Date], b.[Baygani_Title], b.[Template_Name] FROM [dbo].[ViewBaygani] b"
+                    + " WHERE b.[Template_ID] = @p0 AND b.[Baygani_Date] BETWEEN @p1 AND @p2 AND b.[Baygani_Number] BETWEEN @p3 AND @p4"
+                    + " AND (@p5 = '' OR EXISTS (SELECT 1 FROM [dbo].[bayganivalue] v WHERE v.[bayganiid] = b.[Baygani_ID] AND v.[fk_TxtBoxTypeValue] = @p5 AND v.[tblval] LIKE @p6))"
+                    + " ORDER BY b.[Baygani_Date], b.[Baygani_Number]", Template_ID, AzDate, TaDate, AzNumber, TaNumber, Ttype ?? "", "%" + Value + "%");
+                dv = new DataView(DTBaygani);
+                dv.AllowNew = false;
+                dv.AllowDelete = false;
+                dv.AllowEdit = false;
+                grdBayGani.DataSource = dv;
+                if (DTBaygani.Rows.Count > 0)
+                {
+                    this.DoTag(this, "CurCode", "long*long*Id");
+                    this.RecordStatus = enuRecord.Found;
+                }
+                else
+                {
+                    this.RecordStatus = enuRecord.Created;
+                    DoTag(this, "CurCode", "off");
+                }
 			}
             /// <summary>
             /// Preview picks between the two print paths, which are reached through
@@ -50,12 +87,27 @@ public BrowseBaygani(
 			}
             private void CloseForm ()
             {
+                Close();
 			}
             private void SetGridSize ()
             {
+                // The title column takes the width the other columns leave, as the form grows or shrinks.
+                if (grdBayGani.Columns.Contains("Baygani_Title"))
+                    grdBayGani.Columns["Baygani_Title"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			}
             private void SetGrid ()
             {
+                grdBayGani.ReadOnly = true;
+                grdBayGani.AllowUserToAddRows = false;
+                grdBayGani.AllowUserToDeleteRows = false;
+                grdBayGani.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                grdBayGani.MultiSelect = true;
+                string[,] captions = { { "Baygani_Number", "شماره" }, { "Baygani_Date", "تاریخ" }, { "Baygani_Title", "عنوان" }, { "Template_Name", "فرم بایگانی" } };
+                for (int i = 0; i < captions.GetLength(0); i++)
+                    if (grdBayGani.Columns.Contains(captions[i, 0]))
+                        grdBayGani.Columns[captions[i, 0]].HeaderText = captions[i, 1];
+                if (grdBayGani.Columns.Contains("Baygani_ID"))
+                    grdBayGani.Columns["Baygani_ID"].Visible = false;
 			}
             private void DoHome ()
             {
@@ -65,6 +117,7 @@ public BrowseBaygani(
 			}
             private void DoExit ()
             {
+                CloseForm();
 			}
             private void DoAdd ()
             {
@@ -77,33 +130,84 @@ public BrowseBaygani(
 			}
             private void DoSort ()
             {
+                using (var gcSort = new GridColumnSort(grdBayGani.Columns))
+                    gcSort.ShowDialog();
 			}
             private void DoSearch ()
             {
+                using (User_BookMark Newfrm = new User_BookMark(this, Orders.FTDown, ESetrr, this.CurrentUser, "DataView", "Search"))
+                {
+                    Newfrm.grdView.DataSource = this.grdBayGani.DataSource;
+                    Newfrm.ShowDialog();
+                    lblSearch.Text = (dv.Count + " / " + DTBaygani.Rows.Count + " ----- Filter : " + Newfrm.Filter);
+                }
 			}
             private void DoDesign ()
             {
 			}
             private void DoSetValue ()
             {
+                // The record of the current line, and the records of the lines chosen, which the caller reads after
+                // the screen closes.
+                if (this.grdBayGani.CurrentRow == null)
+                    return;
+                DataRow dr = (this.grdBayGani.CurrentRow.DataBoundItem as DataRowView).Row;
+                Baygani_ID = Convert.ToInt32(dr["Baygani_ID"]);
+                DtSelected = DTBaygani.Clone();
+                foreach (DataGridViewRow row in grdBayGani.SelectedRows)
+                    DtSelected.ImportRow((row.DataBoundItem as DataRowView).Row);
+                if (DtSelected.Rows.Count == 0)
+                    DtSelected.ImportRow(dr);
+                DialogResult = DialogResult.OK;
+                CloseForm();
 			}
             private void DoPrint ()
             {
 			}
             private void BrowseBaygani_Load (object sender, EventArgs e)
             {
+                DefineKey();
+                Fetch();
 			}
             private void BrowseBaygani_Shown (object sender, EventArgs e)
             {
+                SetGrid();
+                SetGridSize();
+                // The records the caller chose before are chosen again.
+                if (selectedRow != null)
+                    foreach (DataGridViewRow row in grdBayGani.Rows)
+                        row.Selected = selectedRow.Contains(Convert.ToInt32((row.DataBoundItem as DataRowView)["Baygani_ID"]));
+                grdBayGani.Select();
 			}
             private void grdBayGani_DataSourceChanged (object sender, EventArgs e)
             {
+                // Restores the widths saved for this title and user.
+                GeneralFun.SetGridSize(grdBayGani, Title, CurrentUser.ID);
 			}
             private void BrowseBaygani_SizeChanged (object sender, EventArgs e)
             {
+                SetGridSize();
 			}
             private void amin8BubbleBar1_ButtonClick (object sender, ClickEventArgs e)
             {
+                // A disabled button does nothing even when the click event reaches here.
+                if (e.Button == null || !e.Button.Enabled)
+                    return;
+                switch (e.Button.Name)
+                {
+                    case "mbtnSearch":
+                        DoSearch();
+                        break;
+                    case "mbtnSort":
+                        DoSort();
+                        break;
+                    case "mbtnExit":
+                        DoExit();
+                        break;
+                    case "mbtnSetValue":
+                        DoSetValue();
+                        break;
+                }
 			}
             private void BrowseBaygani_FormClosing (object sender, FormClosingEventArgs e)
             {

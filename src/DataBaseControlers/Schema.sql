@@ -2618,3 +2618,10 @@ GO
 -- warehouse: the goods' pictures (the goods images export writes them into a folder)
 ALTER TABLE [dbo].[Kala] ADD [Pic] VARBINARY(MAX) NULL
 GO
+-- archive (baygani): the archive records (each on a template, with its number, date and title; its values are in bayganivalue)
+CREATE TABLE [dbo].[baygani] ([Baygani_ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Template_ID] INT NOT NULL DEFAULT 0, [Baygani_Number] INT NOT NULL DEFAULT 0, [Baygani_Date] NVARCHAR(10) NULL, [Baygani_Title] NVARCHAR(200) NULL)
+GO
+CREATE VIEW [dbo].[ViewBaygani] AS
+SELECT b.[Baygani_ID], b.[Baygani_Number], b.[Baygani_Date], b.[Baygani_Title], b.[Template_ID], t.[Title] AS [Template_Name]
+FROM [dbo].[baygani] b LEFT JOIN [dbo].[tblchktemplate] t ON t.[TblChkTemplateId] = b.[Template_ID]
+GO

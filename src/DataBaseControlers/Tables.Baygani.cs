@@ -11,6 +11,18 @@ namespace DataBaseControlers
         public Table<tbltxtboxtypevalue> tbltxtboxtypevalues { get { return GetTable<tbltxtboxtypevalue>(); } }
         public Table<hidentemplate> hidentemplates { get { return GetTable<hidentemplate>(); } }
         public Table<smsservice> smsservices { get { return GetTable<smsservice>(); } }
+        public Table<baygani> bayganis { get { return GetTable<baygani>(); } }
+    }
+
+    /// <summary>An archive record (dbo.baygani): its template, number, date and title; its values are in bayganivalue.</summary>
+    [Table(Name = "dbo.baygani")]
+    public partial class baygani
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int Baygani_ID { get; set; }
+        [Column] public int Template_ID { get; set; }
+        [Column] public int Baygani_Number { get; set; }
+        [Column] public string Baygani_Date { get; set; }
+        [Column] public string Baygani_Title { get; set; }
     }
 
     /// <summary>A value of a field type of the archive templates: its parameter (value1), title (value2) and the
