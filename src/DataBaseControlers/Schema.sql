@@ -2625,3 +2625,20 @@ CREATE VIEW [dbo].[ViewBaygani] AS
 SELECT b.[Baygani_ID], b.[Baygani_Number], b.[Baygani_Date], b.[Baygani_Title], b.[Template_ID], t.[Title] AS [Template_Name]
 FROM [dbo].[baygani] b LEFT JOIN [dbo].[tblchktemplate] t ON t.[TblChkTemplateId] = b.[Template_ID]
 GO
+-- treasury: the operations of a cheque (its key, the operation, its voucher row and invoice)
+ALTER TABLE [dbo].[AmaliatChek] ADD [radif_ch] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [d_p] NVARCHAR(1) NULL
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [Doreh] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [Amaliat] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [RadifAmaliat] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [factorDarPar] DECIMAL(18,0) NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [Radifsanad] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[AmaliatChek] ADD [IsOldChek] BIT NOT NULL DEFAULT 0
+GO
