@@ -572,8 +572,15 @@ namespace DataBaseControlers
         public long Khales { get; set; }
     }
 
+    /// <summary>A dormant goods item (of a warehouse, of a serial): its stock and the date it last moved.</summary>
     public partial class clsViewGoodsSleepReport
     {
+        public int codeCala { get; set; }
+        public string nameCala { get; set; }
+        public string NameAnbar { get; set; }
+        public string Serial { get; set; }
+        public string LastDate { get; set; }
+        public decimal Mojodi { get; set; }
     }
 
     public partial class clsViewHamkaranEdit
