@@ -80,9 +80,6 @@ namespace Elsanex
                     DTCalaMogh = clsMojodi.CalaMogh(taTarikh, dialog.AzCodeKala, dialog.TaCodeKala, dialog.CodeGorouhKala, dialog.CodeAnbar, dialog.ESetPriceInListKala)
                 };
             });
-            AddScreen(mnuWarehouse, "گزارش کالاهای راکد", () => new Menu__Warehouse.F_ReportWarehouse.BrowseGoodsSleepReport(EnSetrr.Show, Program.User, PersianDate.TodayString,
-                0, "", 0, "", 0, "", 0, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), false, false, false, false, false, false, false, false, false,
-                false, 0, false, 0, false, 0, false, 0));
             AddScreen(mnuWarehouse, "کالاهای بدون گردش و فروش صفر", () => new frmKalaNotGardeshAndForoushZero(EnSetrr.Show, Program.User));
             AddScreen(mnuWarehouse, "موجودی کالا با قیمت", () => new Browse_MojodiKalaPrice(Program.User, EnSetrr.Browse, "", 0, 0, 0, 0, "", PersianDate.TodayString,
                 new clsMojodi(), null, null, null));

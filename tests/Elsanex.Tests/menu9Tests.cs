@@ -46,12 +46,6 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void GoodsSleepReportOpensFromTheWarehouseMenu()
-        {
-            Opens<Menu__Warehouse.F_ReportWarehouse.BrowseGoodsSleepReport>(m => m.mnuWarehouse, "گزارش کالاهای راکد");
-        }
-
-        [Fact]
         public void GoodsWithoutTurnoverAndSalesDialogOpensFromTheWarehouseMenu()
         {
             Opens<frmKalaNotGardeshAndForoushZero>(m => m.mnuWarehouse, "کالاهای بدون گردش و فروش صفر");
