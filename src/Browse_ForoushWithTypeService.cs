@@ -93,6 +93,17 @@ namespace Elsanex
         #region ------ Methods ------
         public void setGrid()
         {
+            ColRadif = new ClsColumnProperties("Radif", "ردیف");
+            ColDate = new ClsColumnProperties("Date", "تاریخ");
+            ColNameOperation = new ClsColumnProperties("NameOperation", "نام عملیات");
+            ColFactor = new ClsColumnProperties("Factor", "شماره فاکتور");
+            ColCodeHesab = new ClsColumnProperties("CodeHesab", "کد حساب");
+            ColOnvanHesab = new ClsColumnProperties("OnvanHesab", "عنوان حساب");
+            ColKhales = new ClsColumnProperties("Khales", "خالص");
+            ColServiceType = new ClsColumnProperties("ServiceType", "نوع سرویس");
+            dgvForoushWithTypeService.NewColumnProperties(true, ColRadif, ColDate, ColNameOperation, ColFactor, ColCodeHesab, ColOnvanHesab, ColKhales, ColServiceType);
+            dgvForoushWithTypeService.SetGridColumnsFormat(new List<xGridCoulmnFormat> { new xGridCoulmnFormat() { ColName = ColKhales.Name, Format = "n0" } });
+            dgvForoushWithTypeService.OnListChanged += dgvForoushWithTypeService_OnListChanged;
         }
 
         private void fetch()

@@ -72,5 +72,51 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "7" }, headers.Select(h => h.ID));
             }
         }
+            static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem area, string caption) where T : Form
+        {
+            main.Show();
+            area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        [Fact]
+        public void SalesByServiceTypeShowTheirColumnsAndTheNetTotalFollowsTheRows()
+        {
+            Program.Start("admin", "admin").Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 86201, sh_F = "86201", Date_Factor = Program.User.StartDate, Name_P_N = "فروش", Hs_C = 86201, NameHesab = "تست", Price_Factor = 4000, TypeService = 3 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_ForoushWithTypeService>(main, main.mnuBuySale, "گزارش فروش بر حسب نوع سرویس");
+                Application.DoEvents();
+                var grid = (DataGridView)screen.Controls.Find("dgvForoushWithTypeService", true).Single();
+                Assert.Equal(new[] { "Radif", "Date", "NameOperation", "Factor", "CodeHesab", "OnvanHesab", "Khales", "ServiceType" }, grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+                Assert.Equal("نوع سرویس", grid.Columns["ServiceType"].HeaderText);
+                var mine = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Factor"].Value == "86201");
+                Assert.Equal("حضوری", mine.Cells["ServiceType"].Value);
+                Assert.Equal(4000L.ToString("n0"), mine.Cells["Khales"].FormattedValue);
+                // the totals follow the grid's rows: one taken out, the net and the count drop with it
+                var lab1 = screen.Controls.Find("lab1", true).Single();
+                long before = long.Parse(lab1.Text.Replace(",", ""));
+                var list = Field<Amin8BindingList<clsViewForoushWithTypeService>>(screen, "lstbndForoushWithTypeService");
+                list.Remove(list.Single(r => r.Factor == "86201"));
+                ((NewAmin8DataGridView)grid).RefreshListChanged();
+                Assert.Equal((before - 4000).ToString("n0"), lab1.Text);
+                Assert.Equal(list.Count.ToString(), screen.Controls.Find("lab_search", true).Single().Text);
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "گزارش فروش بر حسب نوع سرویس").ToList())
+                    f.Dispose();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[ViewFactorAmaliat] WHERE [R_F] = 86201");
+            }
+        }
     }
 }
