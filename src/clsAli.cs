@@ -49,6 +49,8 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void MandehForoush(Utilities.EnSetrr ESetrr, user CurrentUsers)
         {
+            Global.gMainForm.OpenScreen(new Browse_MandehForoush(ESetrr, CurrentUsers, CurrentUsers.StartDate, CurrentUsers.EndDate, 0, "همه حساب ها",
+                new System.Data.DataTable(), new List<user> { CurrentUsers }, default(EnFactorStatus), "", new List<long>(), new List<long>(), new List<long>()));
             return;
         }
         #endregion

@@ -90,8 +90,7 @@ namespace Elsanex
                 return new BrowseReportAmarFactor(Program.User, EnSetrr.Browse, last.CodeHesab, "", last.CodeAnbar, "", Program.User.StartDate, Program.User.EndDate,
                     last.levelAfliat, "", new System.Data.DataTable());
             });
-            AddScreen(mnuBuySale, "مانده فروش", () => new Browse_MandehForoush(EnSetrr.Browse, Program.User, Program.User.StartDate, Program.User.EndDate, 0, "",
-                new System.Data.DataTable(), new List<DataBaseControlers.user> { Program.User }, default(EnFactorStatus), "", new List<long>(), new List<long>(), new List<long>()));
+            AddScreen(mnuBuySale, "مانده فروش", () => { new clsAli().MandehForoush(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "خلاصه تعداد فروش به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Forush", Program.User.StartDate,
                 Program.User.EndDate, 0, "فروش", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));
             AddScreen(mnuBuySale, "خلاصه تعداد خرید به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Kharid", Program.User.StartDate,
