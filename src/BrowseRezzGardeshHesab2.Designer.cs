@@ -39,6 +39,9 @@ namespace Elsanex
             this.LabBestan = new UserControls.UCLabel();
             this.amin8Label3 = new UserControls.UCLabel();
             this.LabMandeh = new UserControls.UCLabel();
+            this.amin8BubbleBar1 = new Amin8BubbleBar();
+            this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
+            this.mbtnShowSanad = new DevComponents.DotNetBar.BubbleButton { Name = "mbtnShowSanad", Text = "نمایش سند", TooltipText = "نمایش سند" };
             ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.newAmin8GroupPanel1.SuspendLayout();
@@ -86,11 +89,21 @@ namespace Elsanex
             this.amin8Label3.Text = "مانده :";
             this.LabMandeh.Name = "LabMandeh";
             // 
+            // amin8BubbleBar1
+            // 
+            this.bubbleBarTab1.Name = "bubbleBarTab1";
+            this.bubbleBarTab1.Buttons.Add(this.mbtnShowSanad);
+            this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.amin8BubbleBar1.ButtonClick += this.amin8BubbleBar1_ButtonClick;
+            // 
             // BrowseRezzGardeshHesab2
             // 
             this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "BrowseRezzGardeshHesab2";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Text = "ریز گردش حساب";

@@ -57,6 +57,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
+            if (e.Button.Name == "mbtnShowSanad") DoShowSanad();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -188,6 +189,12 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DoShowSanad()
         {
+            // the voucher of the current row, at the row
+            v = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.DataBoundItem as clsViewKartHesabBeRizFactor;
+            if (v == null)
+                return;
+            using (frmSanad frm = new frmSanad(CurrentUsers, (int)v.San_no, v.Radif))
+                frm.ShowDialog();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,0 +1,88 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBaseControlers;
+using Xunit;
+
+namespace Elsanex.Tests
+{
+    /// <summary>The account turnover's and the floating-level ledger card's show-voucher buttons, through their openers.</summary>
+    [Collection("Database")]
+    public class t1Tests
+    {
+        public t1Tests(DatabaseFixture database)
+        {
+            Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Clicks the bubble button; the voucher screen it opens is read (number, current row) and closed.</summary>
+        static string[] ShowSanad(DevComponents.DotNetBar.BubbleButton button)
+        {
+            string[] shown = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var sanad = Application.OpenForms.OfType<frmSanad>().FirstOrDefault(f => f.Visible);
+                if (sanad == null)
+                    return;
+                timer.Stop();
+                var rows = Field<DataGridView>(sanad, "DGViewBody");
+                shown = new[] { Field<Control>(sanad, "TxtSan_no").Text, rows.CurrentRow == null ? "" : rows.CurrentRow.Cells["radif"].Value.ToString() };
+                sanad.Close();
+            };
+            try
+            {
+                timer.Start();
+                button.PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        static void AddVoucher(LinqDataBaseDataContext db, decimal number, string date, params decimal[] rows)
+        {
+            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId]) VALUES ({0}, {1}, {2}, {3}, {4})",
+                Program.User.CurrentDorehPeriodId, number, date, "سند", Program.User.ID);
+            long codeRooz = db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = {0}", number).First();
+            for (int i = 0; i < rows.Length; i += 3)
+                db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
+                    codeRooz, i / 3 + 1, rows[i], "ردیف", rows[i + 1], rows[i + 2], rows[i + 1] > 0 ? "bed" : "bes");
+        }
+
+        [Fact]
+        public void TurnoverOpensTheCurrentRowsVoucherAtItsRow()
+        {
+            string date = Utilities.PersianDate.Today.ToString();
+            using (var db = new LinqDataBaseDataContext())
+                AddVoucher(db, 71731, date, 717311, 400, 0, 717312, 0, 400);
+            var main = new frmMainDefualt();
+            BrowseRezzGardeshHesab2 screen = null;
+            try
+            {
+                main.Show();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ریز گردش حساب").PerformClick();
+                Application.DoEvents();
+                screen = main.MdiChildren.OfType<BrowseRezzGardeshHesab2>().Last();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var mine = grid.Rows.Cast<DataGridViewRow>().Where(r => (decimal)r.Cells["San_no"].Value == 71731).ToList();
+                Assert.Equal(new[] { 400M, 0M }, mine.Select(r => (decimal)r.Cells["bedeh"].Value));
+                grid.CurrentCell = mine[1].Cells["sharh"];
+                Assert.Equal(new[] { "71731", "2" }, ShowSanad(Field<DevComponents.DotNetBar.BubbleButton>(screen, "mbtnShowSanad")));
+            }
+            finally
+            {
+                if (screen != null) { screen.Close(); screen.Dispose(); }
+                main.Close();
+                main.Dispose();
+            }
+        }
+    }
+}
