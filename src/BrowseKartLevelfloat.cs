@@ -39,7 +39,7 @@ namespace Elsanex
             this.SuspendLayout();
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             foreach (string[] b in new[] { new[] { "btnExit", "خروج" }, new[] { "btnEnd", "آخر" }, new[] { "btnHome", "اول" }, new[] { "btnSort", "مرتب سازی" },
-                new[] { "btnSearch", "جستجو" }, new[] { "btnPrint_0", "چاپ" }, new[] { "btnPrint_1", "پیش نمایش" } })
+                new[] { "btnSearch", "جستجو" }, new[] { "btnPrint_0", "چاپ" }, new[] { "btnPrint_1", "پیش نمایش" }, new[] { "btnShowSanad", "نمایش سند" } })
                 this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = b[0], Text = b[1], TooltipText = b[1] });
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = DockStyle.Top;
@@ -250,7 +250,12 @@ namespace Elsanex
         }
         private void DoShowSanad()
         {
-
+            // the voucher of the current row, at the row
+            viewKartLevelfloat row = grdKartLevelfloat.CurrentRow == null ? null : grdKartLevelfloat.CurrentRow.DataBoundItem as viewKartLevelfloat;
+            if (row == null)
+                return;
+            using (frmSanad frm = new frmSanad(CurrentUser, (int)row.san_no, row.radif))
+                frm.ShowDialog();
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
@@ -264,6 +269,7 @@ namespace Elsanex
                 case "btnSearch": DoSearch(); break;
                 case "btnPrint_0": DoPrintWithOutPreview(); break;
                 case "btnPrint_1": DoPrintWithPreview(); break;
+                case "btnShowSanad": DoShowSanad(); break;
             }
         }
         private void BrowseKartLevelfloat_Load(object sender, EventArgs e)

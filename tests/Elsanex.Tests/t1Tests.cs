@@ -84,5 +84,44 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void FloatingLevelCardOpensTheCurrentRowsVoucherAtItsRow()
+        {
+            frmReportMandehLevelfloat dialog = null;
+            BrowseKartLevelfloat card = null;
+            var main = new frmMainDefualt();
+            try
+            {
+                main.Show();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "مانده سطوح شناور").PerformClick();
+                Application.DoEvents();
+                dialog = Application.OpenForms.OfType<frmReportMandehLevelfloat>().Last();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    AddVoucher(db, 71732, dialog.AzTarikh, 717321, 250, 0, 717321, 0, 90);
+                    db.GetTable<viewKartLevelfloat>().InsertAllOnSubmit(new[] {
+                        new viewKartLevelfloat { code = 717321, san_no = 71732, radif = 1, Date = dialog.AzTarikh, sharh = "a", bedeh = 250 },
+                        new viewKartLevelfloat { code = 717321, san_no = 71732, radif = 2, Date = dialog.AzTarikh, sharh = "b", bestan = 90 } });
+                    db.SubmitChanges();
+                }
+                Field<Amin8TextBox>(dialog, "txtCodeHesab").Text = "717321";
+                Field<Button>(dialog, "btnShowKartLevel").PerformClick();
+                card = Application.OpenForms.OfType<BrowseKartLevelfloat>().Single();
+                Application.DoEvents();
+                var grid = Field<Amin8DataGridView>(card, "grdKartLevelfloat");
+                Assert.Equal(new decimal[] { 250, 160 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((viewKartLevelfloat)r.DataBoundItem).mandeh));
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                var button = Field<DevComponents.DotNetBar.BubbleBarTab>(card, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnShowSanad");
+                Assert.Equal(new[] { "71732", "2" }, ShowSanad(button));
+            }
+            finally
+            {
+                if (card != null) { card.Close(); card.Dispose(); }
+                if (dialog != null) { dialog.Close(); dialog.Dispose(); }
+                main.Close();
+                main.Dispose();
+            }
+        }
     }
 }
