@@ -332,6 +332,18 @@ namespace Elsanex
         }
         private void SetGrid()
         {
+            // the voucher rows' columns, by the view's field names: Bindings takes them by these names once bound
+            dataGridView1.AutoGenerateColumns = false;
+            dataGridView1.Columns.Clear();
+            string[,] columns = { { "NumberContact", "شماره سند" }, { "RadifContact", "ردیف" }, { "DateSanad", "تاریخ" }, { "SharhRadif", "شرح" },
+                { "Bedeh", "بدهکار" }, { "Bestan", "بستانکار" }, { "NameConcatThrong", "گروه" }, { "NameConcatKol", "کل" }, { "NameConcatMoin", "معین" },
+                { "NameConcatTafzil", "تفصیلی" }, { "NameConcatLevel1", "سطح شناور 1" }, { "ValueConcatLevel1", "مقدار سطح 1" },
+                { "NameConcatLevel2", "سطح شناور 2" }, { "ValueConcatLevel2", "مقدار سطح 2" }, { "NameConcatLevel3", "سطح شناور 3" },
+                { "ValueConcatLevel3", "مقدار سطح 3" }, { "NameUserDateTimeSabt", "ثبت" }, { "NameUserDateTimeController", "کنترل" },
+                { "NameUserDateTimeSupport", "پشتیبانی" }, { "NameUserDateTimeTrenchant", "قطعی" }, { "SharhSanad", "شرح سند" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+                dataGridView1.Columns.Add(new ClsColumnProperties(columns[i, 0], columns[i, 1], i < 2 ? 60 : 100).Column);
+            dataGridView1.Columns["Bedeh"].DefaultCellStyle.Format = dataGridView1.Columns["Bestan"].DefaultCellStyle.Format = "#,0";
         }
 
 

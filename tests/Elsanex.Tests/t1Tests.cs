@@ -49,8 +49,13 @@ namespace Elsanex.Tests
 
         static void AddVoucher(LinqDataBaseDataContext db, decimal number, string date, params decimal[] rows)
         {
-            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId]) VALUES ({0}, {1}, {2}, {3}, {4})",
-                Program.User.CurrentDorehPeriodId, number, date, "سند", Program.User.ID);
+            AddVoucherOfType(db, number, date, 0, rows);
+        }
+
+        static void AddVoucherOfType(LinqDataBaseDataContext db, decimal number, string date, int sanadType, params decimal[] rows)
+        {
+            db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId], [SanadType]) VALUES ({0}, {1}, {2}, {3}, {4}, {5})",
+                Program.User.CurrentDorehPeriodId, number, date, "سند", Program.User.ID, sanadType);
             long codeRooz = db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = {0}", number).First();
             for (int i = 0; i < rows.Length; i += 3)
                 db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
@@ -119,6 +124,38 @@ namespace Elsanex.Tests
             {
                 if (card != null) { card.Close(); card.Dispose(); }
                 if (dialog != null) { dialog.Close(); dialog.Dispose(); }
+                main.Close();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DailyVouchersListTheRowsUnderTheirCaptionsWithTheDetailColumnsHidden()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                AddVoucherOfType(db, 71733, Utilities.PersianDate.Today.ToString(), (int)Utilities.EnSanadISGhanone.Ghatie, 717331, 640, 0, 717332, 0, 640);
+            var main = new frmMainDefualt();
+            BrowseSanadRoozane screen = null;
+            try
+            {
+                main.Show();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "سندهای روزانه قطعی").PerformClick();
+                Application.DoEvents();
+                screen = main.MdiChildren.OfType<BrowseSanadRoozane>().Last();
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                var mine = grid.Rows.Cast<DataGridViewRow>().Where(r => (decimal)r.Cells["NumberContact"].Value == 71733).ToList();
+                Assert.Equal(new[] { 640M, 0M }, mine.Select(r => (decimal)r.Cells["Bedeh"].Value));
+                Assert.Equal(new[] { 0M, 640M }, mine.Select(r => (decimal)r.Cells["Bestan"].Value));
+                Assert.Equal("شماره سند", grid.Columns["NumberContact"].HeaderText);
+                Assert.Null(grid.Columns["SanadType"]);
+                // the columns whose values the labels below the grid show are hidden
+                Assert.False(grid.Columns["NameConcatTafzil"].Visible);
+                Assert.False(grid.Columns["SharhSanad"].Visible);
+                Assert.True(grid.Columns["NameConcatKol"].Visible);
+            }
+            finally
+            {
+                if (screen != null) { screen.Close(); screen.Dispose(); }
                 main.Close();
                 main.Dispose();
             }
