@@ -280,6 +280,7 @@ namespace Elsanex
             DefineKey();
             InvokeMethod(new object[] { MBtnCtrlS, null, AccessControl.ShowMnuDetailCardAccount }, InvokeResetText);
             #endregion
+            SetGrid();
 
             dataGridView1.CurrentItem = null;
 
@@ -1039,6 +1040,18 @@ namespace Elsanex
         }
         private void SetGrid()
         {
+            // the card's columns, one a field of its rows (the names the ColPro__ fields read back); the row's
+            // number and the party's codes stay hidden
+            dataGridView1.AutoGenerateColumns = false;
+            dataGridView1.Columns.Clear();
+            string[,] columns = { { "date", "تاریخ" }, { "san_no", "شماره سند" }, { "radif", "ردیف" }, { "kh_for", "نوع" }, { "factor", "فاکتور" },
+                { "sharh", "شرح" }, { "bedeh", "بدهکار" }, { "bestan", "بستانکار" }, { "mandeh", "مانده" }, { "code", "کد حساب" }, { "onvan", "عنوان حساب" },
+                { "NameTypeLevelAfloatL1", "نوع سطح 1" }, { "NameLevelAfloatL1", "سطح 1" }, { "NameTypeLevelAfloatL2", "نوع سطح 2" },
+                { "NameLevelAfloatL2", "سطح 2" }, { "NameTypeLevelAfloatL3", "نوع سطح 3" }, { "NameLevelAfloatL3", "سطح 3" }, { "dateModat", "تاریخ مدت" },
+                { "recindex", "شماره" }, { "codeMeli", "کد ملی" }, { "codeAgh", "کد طرف" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+                dataGridView1.Columns.Add(new ClsColumnProperties(columns[i, 0], columns[i, 1], columns[i, 0] == "sharh" ? 250 : 90) { Visible = i < 18 }.Column);
+            dataGridView1.Columns["mandeh"].DefaultCellStyle.Format = "#,0";
         }
         private void Calculate()
         {

@@ -160,5 +160,53 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
         }
+
+        [Fact]
+        public void LedgerCardShowsTheAccountsRowsUnderTheirCaptions()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (717341, {0})", "صندوق");
+                AddVoucher(db, 71734, year + "/02/01", 717341, 900, 0);
+                AddVoucher(db, 71735, year + "/02/03", 717341, 0, 350);
+            }
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Field<TextBox>(dialog, "txtCodeHesab").Text = "717341";
+                Field<TextBox>(dialog, "TxtDateModate").Text = year + "/01/01";
+                Field<TextBox>(dialog, "txtTaTarikh").Text = year + "/12/29";
+                dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+            };
+            var main = new frmMainDefualt();
+            Browse_KartHesab card = null;
+            try
+            {
+                main.Show();
+                timer.Start();
+                main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارت حساب").PerformClick();
+                Application.DoEvents();
+                card = main.MdiChildren.OfType<Browse_KartHesab>().Last();
+                var grid = Field<DataGridView>(card, "dataGridView1");
+                Assert.Equal(new[] { "71734", "71735" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["san_no"].Value));
+                Assert.Equal(new[] { 900M, -350M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["mandeh"].Value));
+                Assert.Equal("بدهکار", grid.Columns["bedeh"].HeaderText);
+                Assert.Null(grid.Columns["viewLock"]);
+                Assert.False(grid.Columns["recindex"].Visible);
+                Assert.Equal("550", Field<Control>(card, "LabMandeh").Text);
+            }
+            finally
+            {
+                timer.Dispose();
+                if (card != null) { card.Close(); card.Dispose(); }
+                main.Close();
+                main.Dispose();
+            }
+        }
     }
 }
