@@ -144,14 +144,41 @@ namespace Elsanex
 
         private void SetGridSize()
         {
+            // The key takes a third of the grid's width and the shortcut's number the rest.
+            if (grdShortcut.Columns.Contains("Key"))
+            {
+                grdShortcut.Columns["Key"].Width = (int)(grdShortcut.Width * 0.3);
+                grdShortcut.Columns["ShortcutID"].Width = (int)(grdShortcut.Width * 0.65);
+            }
         }
+        /// <summary>
+        /// Lists the table the caller gave, else the user's shortcuts: each key and the number of
+        /// what it opens.
+        /// </summary>
         private void Fetch()
         {
-
+            if (m_dtShortcut == null)
+            {
+                m_dtShortcut = new DataTable();
+                m_dtShortcut.Columns.Add("Key");
+                m_dtShortcut.Columns.Add("ShortcutID", typeof(int));
+                foreach (ShortcutStruct shortcut in clsPublicVariable.UserShortcuts)
+                    m_dtShortcut.Rows.Add(shortcut.Key, shortcut.ShortcutID);
+            }
+            dv = new DataView(m_dtShortcut);
+            grdShortcut.DataSource = dv;
         }
 
         private void SetGrid()
         {
+            grdShortcut.ReadOnly = true;
+            grdShortcut.AllowUserToAddRows = false;
+            if (grdShortcut.Columns.Contains("Key"))
+            {
+                grdShortcut.Columns["Key"].HeaderText = "کلید";
+                grdShortcut.Columns["ShortcutID"].HeaderText = "شماره میانبر";
+            }
+            SetGridSize();
         }
         private void DoSearch()
         {
@@ -191,6 +218,7 @@ namespace Elsanex
 
         private void frmBrowse_Shortcut_Load(object sender, EventArgs e)
         {
+            Fetch();
             SetGrid();
         }
         /// <summary>
@@ -244,7 +272,7 @@ namespace Elsanex
 
         private void grdShortcut_SizeChanged(object sender, EventArgs e)
         {
-
+            SetGridSize();
         }
 
         /// <summary>
