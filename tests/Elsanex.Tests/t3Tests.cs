@@ -69,5 +69,32 @@ namespace Elsanex.Tests
                     clsPublicVariable.UserShortcuts.Remove(shortcut);
             }
         }
+
+        [Fact]
+        public void StoppageReportShowsTheStoppagesColumnsWithoutTheKeyAndTick()
+        {
+            string day = Utilities.PersianDate.Today.Year.ToString("0000") + "/01/01";
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO [dbo].[CostMachineryInteruption] ([CostDomainID], [KalaMasrafi], [OnvanMachine], [StartDateShift], [FinalDateShift], [DurationShift], [DurationIde]) VALUES (63311, {0}, {1}, {2}, {2}, 8, 2.5)",
+                    "ورق", "دستگاه تی سه", day);
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = Open<Menu__Cost.ReportCost.Browse_CostMachineryInteruption>(main.mnuCost, "گزارش توقفات ماشین آلات");
+                var grid = Field<DataGridView>(screen, "dgvCostMachineryInteruption");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Factor"].Value == "دستگاه تی سه");
+                Assert.Equal("ورق", row.Cells["KalaMasrafi"].Value);
+                Assert.Equal(2.5, row.Cells["LineBreakTime"].Value);
+                // the key and the tick are left out of the grid (Mono's grid keeps its own order of the columns)
+                Assert.Equal(new[] { "Factor", "FinalDateShift", "KalaMasrafi", "LineBreakTime", "StartDateShift" },
+                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).OrderBy(n => n, StringComparer.Ordinal));
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[CostMachineryInteruption] WHERE [CostDomainID] = 63311");
+            }
+        }
     }
 }

@@ -201,6 +201,10 @@ namespace Elsanex.Menu__Cost.ReportCost
         #region Methods
         private void SetGrid()
         {
+            dgvCostMachineryInteruption.CleanColumns();
+            dgvCostMachineryInteruption.SetColumns();
+            SetCols(dgvCostMachineryInteruption, colCaption: true, hideExcept: true, setWidth: true, DeleteExcept: true
+                , colOrdered: "Factor," + clsViewCostMachineryInteruption.MCons.KALAMASRAFI + "," + clsViewCostMachineryInteruption.MCons.STARTSHIFT + "," + clsViewCostMachineryInteruption.MCons.FINALSHIFT + ",LineBreakTime");
         }
         /// <summary>
         /// The query runs only when no data source is set yet. EndSessionLater sits in finally so
