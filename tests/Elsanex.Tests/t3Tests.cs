@@ -96,5 +96,66 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM [dbo].[CostMachineryInteruption] WHERE [CostDomainID] = 63311");
             }
         }
+
+        [Fact]
+        public void InsertOnATaxHeaderOpensItsInvoice()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<title>().InsertOnSubmit(new title { Code = 63320, FactorKind = Utilities.EN_Factor.MahiRizi.ToString() });
+                db.ViewFactorAmaliats.InsertAllOnSubmit(new[]
+                {
+                    new ViewFactorAmaliat { R_F = 63321, N_P = 63320, sh_F = "321", Date_Factor = "1401/05/03", Hs_C = 63329, Price_Factor = 800 },
+                    new ViewFactorAmaliat { R_F = 63322, N_P = 63320, sh_F = "322", Date_Factor = "1401/05/09", Hs_C = 63329, Price_Factor = 300 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            Form sending = null;
+            try
+            {
+                var choice = Open<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>(main.mnuModiriyati, "ارسال صورتحساب به سامانه مودیان");
+                using (WhenShown(f => f is Menu__Modiriyati.F_TaxStuff.frmSelectDate, f =>
+                {
+                    f.Controls.Find("txtAzTarikh", true).Single().Text = "1401/05/01";
+                    f.Controls.Find("txtTaTarikh", true).Single().Text = "1401/05/31";
+                    ((Button)f.Controls.Find("btnOK", true).Single()).PerformClick();
+                }))
+                    choice.GetType().GetMethod("btnChooseFactor_Click", Flags).Invoke(choice, new object[] { choice, EventArgs.Empty });
+                choice.GetType().GetMethod("btnOK_Click", Flags).Invoke(choice, new object[] { choice, EventArgs.Empty });
+                Application.DoEvents();
+                sending = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax>().Single();
+                var headers = Field<DataGridView>(sending, "DGViewHeader");
+                Field<RadioButton>(sending, "RBtn_Inty_1_inp_1").Checked = false;
+                Field<RadioButton>(sending, "RBtn_Inty_1_inp_7").Checked = true;
+                sending.GetType().GetMethod("fetch", Flags).Invoke(sending, new object[] { true });
+                var row = headers.Rows.Cast<DataGridViewRow>().Single(r => ((DataBaseControlers.Class.F_TaxStuff.ViewHeadreSendInvoiceToGovTax)r.DataBoundItem).FactorID == "63322");
+                headers.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+
+                object[] shown = null;
+                Form factor = null;
+                using (WhenShown(f => f is frmFactor, f =>
+                {
+                    factor = f;
+                    shown = Field<DataGridView>(f, "grdFactor").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Price_Factor"].Value).ToArray();
+                    f.Close();
+                }))
+                    sending.GetType().GetMethod("frm_SetTaxStuffIDForCodeCala_KeyDown", Flags).Invoke(sending, new object[] { headers, new KeyEventArgs(Keys.Insert) });
+                Assert.Equal(new object[] { 300m }, shown);
+                Assert.Equal("فاکتور 322", factor.Text);
+                Assert.True(factor.IsDisposed);
+            }
+            finally
+            {
+                if (sending != null)
+                    sending.Dispose();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM [dbo].[ViewFactorAmaliat] WHERE [R_F] IN ({0}, {1})", 63321, 63322);
+                    db.ExecuteCommand("DELETE FROM [dbo].[title] WHERE [Code] = {0}", 63320);
+                }
+            }
+        }
     }
 }

@@ -1086,9 +1086,17 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             NDK.RegisterKey(this.KeysTrueDataGridView, DGViewHeader, EnKeysGridMaster.PublicKeysTrueDataGridView);
         }
 
+        /// <summary>
+        /// Opens the current header's invoice in the invoice screen, under its transaction title.
+        /// </summary>
         private void DoShowFactor()
         {
-
+            var factor = this.vH == null ? null : this.ListViewFactorAmaliat.FirstOrDefault(z => z.ID.ToString() == this.vH.FactorID);
+            if (factor == null)
+                return;
+            using (var frm = new frmFactor(this.db.GetTable<title>().Where(t => t.Code == factor.N_P).Select(t => t.FactorKind).FirstOrDefault(), "فاکتور " + factor.sh_F,
+                this.CurrentUsers, FormState.Show, factor.N_P, factor.R_F, 0, EnCallFactor.Default, null, null, -1, null))
+                frm.ShowDialog(this);
         }
 
         private bool IsValidate(ViewHeadreSendInvoiceToGovTax dto)
