@@ -980,6 +980,7 @@ namespace Elsanex
             // LoadData.
             OlrApply = true;
             ProcessMode = processMode.Edit;
+            btnOk.Enabled = true;
             if (dsAmin.bayganivalue.Count > 0)
             {
 
@@ -1153,7 +1154,43 @@ namespace Elsanex
         #region SaveData
         private bool SaveData()
         {
-              return true;
+            if (!CheckData())
+                return false;
+            // The record: a new one takes the template's next number and today's date; its title is the first
+            // filled field's text (else the dialog's title). Its values are the fields' texts, replacing those it had.
+            var fields = GetBaybaniControls().OrderBy(k => k.Location.Y).ThenBy(j => j.Location.X).ToList();
+            var centre = QueryData.ConcourseRegCode ?? (lstConcource ?? new List<concourse>()).Select(c => c.ConcourseRegCode).FirstOrDefault();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var record = db.bayganis.SingleOrDefault(b => b.Baygani_ID == Baygani_ID);
+                if (record == null)
+                {
+                    record = new baygani { Template_ID = Template_ID, Baygani_Date = new UDate().SystemDate,
+                        Baygani_Number = (db.bayganis.Where(b => b.Template_ID == Template_ID).Max(b => (int?)b.Baygani_Number) ?? 0) + 1 };
+                    db.bayganis.InsertOnSubmit(record);
+                }
+                record.Baygani_Title = fields.Select(f => f.Text).FirstOrDefault(t => !String.IsNullOrEmpty(t.Trim())) ?? Text;
+                db.SubmitChanges();
+                Baygani_ID = record.Baygani_ID;
+            }
+            DBRoozHeader.Query("DELETE FROM [dbo].[bayganivalue] WHERE [bayganiid] = @p0", Baygani_ID);
+            dsAmin.bayganivalue.Clear();
+            foreach (var field in fields)
+            {
+                var drv = dsAmin.bayganivalue.NewbayganivalueRow();
+                drv.bayganiid = Baygani_ID;
+                drv.fk_concourseregcode = centre;
+                drv.fk_TxtBoxTypeValue = field.Name;
+                drv.localid = Baygani_ID.ToString();
+                drv.tblval = field.Text;
+                dsAmin.bayganivalue.AddbayganivalueRow(drv);
+            }
+            dsAmin.bayganivalueTableAdapter.Update(dsAmin.bayganivalue);
+            DialogResult = DialogResult.OK;
+            ProcessMode = processMode.Browse;
+            DoSave = true;
+            DoExit();
+            return true;
 
         }
         #endregion

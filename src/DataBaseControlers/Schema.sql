@@ -2647,3 +2647,12 @@ CREATE TABLE [dbo].[ViewMandehForoush] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY 
 GO
 CREATE TABLE [dbo].[ViewMandehForoushPos] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Date] NVARCHAR(10) NULL, [San_no] INT NOT NULL DEFAULT 0, [CodeHesab] DECIMAL(18,0) NOT NULL DEFAULT 0, [OnvanHesab] NVARCHAR(200) NULL, [Mablag] DECIMAL(18,0) NOT NULL DEFAULT 0, [CodeUser] INT NOT NULL DEFAULT 0)
 GO
+-- archive: the template fields as the archive values dialog checks them before it saves (field name, template, type, required)
+ALTER TABLE [dbo].[tblChkTxtBox] ADD [IDTextBox] NVARCHAR(100) NULL
+GO
+ALTER TABLE [dbo].[tblChkTxtBox] ADD [TemplateID] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblChkTxtBox] ADD [TxtBoxTypeID] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tblChkTxtBox] ADD [isMustForSave] BIT NOT NULL DEFAULT 0
+GO
