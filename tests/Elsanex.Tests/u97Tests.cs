@@ -143,5 +143,33 @@ namespace Elsanex.Tests
                 Remove(id);
             }
         }
+            [Fact]
+        public void ARequiredFieldLeftEmptyIsRefusedAndNothingIsSaved()
+        {
+            int template = FirstTemplate();
+            var main = Program.Start("admin", "admin");
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO [dbo].[tblChkTxtBox] ([IDTextBox], [TemplateID], [isMustForSave]) VALUES ('txtU97Must', {0}, 1)", template);
+            try
+            {
+                main.Show();
+                main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
+                Application.DoEvents();
+                var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
+                Fill(form, "txtU97Name", "پرونده ناقص", "txtU97Must", " ");
+                Field<Button>(form, "btnOk").PerformClick();
+                Assert.False(form.IsDisposed);
+                Assert.Equal(0, form.Baygani_ID);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.bayganis.Any(b => b.Baygani_Title == "پرونده ناقص"));
+                form.Close();
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[tblChkTxtBox] WHERE [IDTextBox] = 'txtU97Must'");
+            }
+        }
     }
 }
