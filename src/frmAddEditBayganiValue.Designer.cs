@@ -107,7 +107,7 @@ namespace Elsanex
             this.pBackground.Cursor = System.Windows.Forms.Cursors.Default;
             this.pBackground.Location = new System.Drawing.Point(0, 0);
             this.pBackground.Name = "pBackground";
-            this.pBackground.Controls.Add(this.picCorsor);
+            this.pDesktop.Controls.Add(this.picCorsor);
             // 
             // picCorsor: the template's picture shown at the field being placed
             // 

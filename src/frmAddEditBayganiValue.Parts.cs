@@ -1,3 +1,8 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace Elsanex
 {
     public partial class frmAddEditBayganiValue
@@ -26,6 +31,15 @@ namespace Elsanex
         private void SetFocus()
         {
             Focus();
+        }
+
+        /// <summary>Lays a plain label for each of the template's field rows (tblChkTxtBox) on the panel, at its place and
+        /// size, named as the row's field; AddLabels turns them into the fields.</summary>
+        private void AddTemplateLabels()
+        {
+            foreach (var row in m_dstAmin.tblChkTxtBox.Where(r => r.TemplateID == Template_ID && !String.IsNullOrEmpty(r.IDTextBox)))
+                if (!pBackground.Controls.ContainsKey(row.IDTextBox))
+                    pBackground.Controls.Add(new Label { Name = row.IDTextBox, Location = new Point(row.X, row.Y), Size = new Size(row.Width, row.Height) });
         }
     }
 }

@@ -401,6 +401,7 @@ namespace Elsanex
         #region AddLabels
         private void AddLabels()
         {
+            AddTemplateLabels();
 
             foreach (Control l in pBackground.Controls)
             {

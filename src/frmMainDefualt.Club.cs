@@ -89,7 +89,7 @@ namespace Elsanex
                     return new BrowseBaygani(Program.User, EnSetrr.Browse, db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault(),
                         Program.User.StartDate, Program.User.EndDate, 0, int.MaxValue, "", "");
             });
-            // a new record's values on the first archive template (its picture and fields read from the database; entry mode, so Ok saves)
+            // a new record's values on the first archive template (its picture and its field rows read from the database; entry mode, so Ok saves)
             AddScreen(mnuClub, "ثبت مقادیر بایگانی", () =>
             {
                 var archive = new DstAmin();
@@ -97,6 +97,8 @@ namespace Elsanex
                 using (var db = new LinqDataBaseDataContext())
                     template = db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault();
                 archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(archive.tblChkTemplate, template);
+                archive.tblChkTxtBoxTableAdapter.SelectWhere_TemPlateID(archive.tblChkTxtBox, template);
+                archive.bayganitypeTableAdapter.Fill(archive.bayganitype);
                 return new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", archive, template, 0, false);
             });
             // the workflows, to pick from (the list opens only for a pick)

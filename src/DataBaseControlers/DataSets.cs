@@ -183,6 +183,9 @@ namespace DataBaseControlers
         // archive values: the archive's queries, and the adapters that read and write the tables in the database
         public queryDataTable query { get; private set; }
         public DstTableAdapter tblChkTemplateTableAdapter { get; } = new DstTableAdapter("tblchktemplate", "TblChkTemplateId");
+        public DstTableAdapter tblChkTxtBoxTableAdapter { get; } = new DstTableAdapter("tblChkTxtBox");
+        // the archive types: the archive templates (a record's type is its template)
+        public DstTableAdapter bayganitypeTableAdapter { get; } = new DstTableAdapter("tblchktemplate", "TblChkTemplateId");
         public DstTableAdapter bayganivalueTableAdapter { get; } = new DstTableAdapter("bayganivalue");
         public DstTableAdapter telTableAdapter { get; } = new DstTableAdapter("tel");
 
