@@ -39,7 +39,7 @@ namespace Elsanex
         {
             foreach (var row in m_dstAmin.tblChkTxtBox.Where(r => r.TemplateID == Template_ID && !String.IsNullOrEmpty(r.IDTextBox)))
                 if (!pBackground.Controls.ContainsKey(row.IDTextBox))
-                    pBackground.Controls.Add(new Label { Name = row.IDTextBox, Location = new Point(row.X, row.Y), Size = new Size(row.Width, row.Height) });
+                    pBackground.Controls.Add(new Label { Name = row.IDTextBox, Location = new Point(row.X, row.Y), Size = new Size(row.Width, row.Height), BorderStyle = BorderStyle.FixedSingle });
         }
     }
 }
