@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataBaseControlers;
 using Xunit;
@@ -16,21 +15,42 @@ namespace Elsanex.Tests
         {
         }
 
-        static T Field<T>(object owner, string name)
+        static Button Button(Form form, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            return form.Controls.Find(name, true).OfType<Button>().Single();
         }
 
-        /// <summary>Puts the template's fields on the dialog as its overlays (nothing in the first commit draws them) and fills them.</summary>
+        /// <summary>Types into the fields that the dialog laid from the template's field rows.</summary>
         static void Fill(frmAddEditBayganiValue form, params string[] nameValue)
         {
-            var panel = Field<Panel>(form, "pBackground");
             for (int i = 0; i < nameValue.Length; i += 2)
+                form.Controls.Find(nameValue[i], true).OfType<Amin8NamspaceHelper.Amin8Label>().First().Text = nameValue[i + 1];
+        }
+
+        /// <summary>The template's field rows (one below the other; the first may be required), and a centre where there
+        /// is none; gives the centre added (0: none).</summary>
+        static int Fields(int template, bool firstRequired, params string[] names)
+        {
+            using (var db = new LinqDataBaseDataContext())
             {
-                var field = panel.Controls.Find(nameValue[i], true).FirstOrDefault();
-                if (field == null)
-                    panel.Controls.Add(field = new Amin8NamspaceHelper.Amin8Label { Name = nameValue[i], Location = new System.Drawing.Point(10, 10 + 20 * i) });
-                field.Text = nameValue[i + 1];
+                for (int i = 0; i < names.Length; i++)
+                    db.ExecuteCommand("INSERT INTO [dbo].[tblChkTxtBox] ([IDTextBox], [TemplateID], [X], [Y], [Width], [Height], [isMustForSave]) VALUES ({0}, {1}, 20, {2}, 120, 20, {3})",
+                        names[i], template, 10 + 40 * i, firstRequired && i == 0);
+                if (db.concourses.Any())
+                    return 0;
+                var centre = new concourse { concourseName = "u97" };
+                db.concourses.InsertOnSubmit(centre);
+                db.SubmitChanges();
+                return centre.concourseID;
+            }
+        }
+
+        static void RemoveFields(int centre)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[tblChkTxtBox] WHERE [IDTextBox] IN ('txtU97Name', 'txtU97Code', 'txtU97Must')");
+                db.ExecuteCommand("DELETE FROM [dbo].[concourse] WHERE [concourseID] = {0}", centre);
             }
         }
 
@@ -63,6 +83,7 @@ namespace Elsanex.Tests
         public void SavedValuesMakeARecordThatTheArchiveListShows()
         {
             int template = FirstTemplate();
+            int centre = Fields(template, false, "txtU97Name", "txtU97Code");
             int id = 0, before;
             using (var db = new LinqDataBaseDataContext())
                 before = db.bayganis.Where(b => b.Template_ID == template).Max(b => (int?)b.Baygani_Number) ?? 0;
@@ -74,7 +95,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
                 Fill(form, "txtU97Name", "پرونده u97", "txtU97Code", "9797");
-                Field<Button>(form, "btnOk").PerformClick();
+                Button(form, "btnOk").PerformClick();
                 id = form.Baygani_ID;
                 Assert.True(form.IsDisposed);
                 Assert.Equal(new[] { "txtU97Code=9797", "txtU97Name=پرونده u97" }, Values(id));
@@ -95,6 +116,7 @@ namespace Elsanex.Tests
             {
                 main.Dispose();
                 Remove(id);
+                RemoveFields(centre);
             }
         }
 
@@ -102,6 +124,7 @@ namespace Elsanex.Tests
         public void ARecordOpenedAgainHasItsValuesReplacedByTheEdit()
         {
             int template = FirstTemplate();
+            int centre = Fields(template, false, "txtU97Name", "txtU97Code");
             int id = 0;
             var main = Program.Start("admin", "admin");
             try
@@ -109,11 +132,12 @@ namespace Elsanex.Tests
                 main.Show();
                 var archive = new DstAmin();
                 archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(((DataSet)archive).Tables["tblChkTemplate"], template);
+                archive.tblChkTxtBoxTableAdapter.SelectWhere_TemPlateID(((DataSet)archive).Tables["tblChkTxtBox"], template);
                 using (var form = new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", archive, template, 0, false))
                 {
                     form.Show();
                     Fill(form, "txtU97Name", "قدیم", "txtU97Code", "9798");
-                    Field<Button>(form, "btnOk").PerformClick();
+                    Button(form, "btnOk").PerformClick();
                     id = form.Baygani_ID;
                 }
                 int number;
@@ -124,9 +148,9 @@ namespace Elsanex.Tests
                 {
                     form.Show();
                     Fill(form, "txtU97Name", "قدیم", "txtU97Code", "9798");
-                    Field<Button>(form, "btnEslah").PerformClick();
+                    Button(form, "btnEslah").PerformClick();
                     Fill(form, "txtU97Name", "جدید");
-                    Field<Button>(form, "btnOk").PerformClick();
+                    Button(form, "btnOk").PerformClick();
                     Assert.Equal(id, form.Baygani_ID);
                 }
                 Assert.Equal(new[] { "txtU97Code=9798", "txtU97Name=جدید" }, Values(id));
@@ -141,6 +165,7 @@ namespace Elsanex.Tests
             {
                 main.Dispose();
                 Remove(id);
+                RemoveFields(centre);
             }
         }
             [Fact]
@@ -148,8 +173,7 @@ namespace Elsanex.Tests
         {
             int template = FirstTemplate();
             var main = Program.Start("admin", "admin");
-            using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("INSERT INTO [dbo].[tblChkTxtBox] ([IDTextBox], [TemplateID], [isMustForSave]) VALUES ('txtU97Must', {0}, 1)", template);
+            int centre = Fields(template, true, "txtU97Must", "txtU97Name");
             try
             {
                 main.Show();
@@ -157,7 +181,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
                 Fill(form, "txtU97Name", "پرونده ناقص", "txtU97Must", " ");
-                Field<Button>(form, "btnOk").PerformClick();
+                Button(form, "btnOk").PerformClick();
                 Assert.False(form.IsDisposed);
                 Assert.Equal(0, form.Baygani_ID);
                 using (var db = new LinqDataBaseDataContext())
@@ -167,8 +191,7 @@ namespace Elsanex.Tests
             finally
             {
                 main.Dispose();
-                using (var db = new LinqDataBaseDataContext())
-                    db.ExecuteCommand("DELETE FROM [dbo].[tblChkTxtBox] WHERE [IDTextBox] = 'txtU97Must'");
+                RemoveFields(centre);
             }
         }
     }
