@@ -94,6 +94,12 @@ namespace Elsanex.Tests
                 main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
+                // the template's fields are laid at their places, and a field takes the focus
+                var fields = form.Controls.Find("pBackground", true).Single().Controls.OfType<Amin8NamspaceHelper.Amin8Label>().Where(f => f.Name.StartsWith("txtU97")).ToList();
+                Assert.Equal(new[] { "txtU97Code", "txtU97Name" }, fields.Select(f => f.Name).Distinct().OrderBy(n => n).ToArray());
+                Assert.Equal(new System.Drawing.Point(20, 10), fields.First(f => f.Name == "txtU97Name").Location);
+                fields.First(f => f.Name == "txtU97Name").Select();
+                Assert.True(fields.First(f => f.Name == "txtU97Name").Focused);
                 Fill(form, "txtU97Name", "پرونده u97", "txtU97Code", "9797");
                 Button(form, "btnOk").PerformClick();
                 id = form.Baygani_ID;
