@@ -297,22 +297,16 @@ namespace DataBaseControlers
         public IEnumerable<clsViewkholaseBazaryab> GetViewkholaseBazaryab(string azTarikh, string taTarikh, decimal codeHesab, decimal codeHesabNaghd,
             string titleExpLevelAfloat, string expLevelAfloat, List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
         {
-            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
-            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
-            var invoices = GetTable<ForoushBazaryab>().ToList()
-                .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
-                .Where(f => codeHesab == 0 || f.CodeHesab == codeHesab)
-                .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3))
+            var invoices = ForoushBazaryab.Sales(this, azTarikh, taTarikh, 0, codeHesab, listIDLevel1, listIDLevel2, listIDLevel3)
                 .OrderBy(f => f.CodeVisitor).ThenBy(f => f.CodeStreet).ThenBy(f => f.Tarikh.ToDate()).ThenBy(f => f.ID).ToList();
-            Func<ForoushBazaryab, decimal> left = f => f.Mablagh - f.Takhfif + f.Maliyat - f.Naghd - f.Chek - f.Bon - f.Pos;
-            var customers = invoices.GroupBy(f => f.CodeHesab).ToDictionary(g => g.Key, g => g.Sum(left));
+            var customers = invoices.GroupBy(f => f.CodeHesab).ToDictionary(g => g.Key, g => g.Sum(f => f.Mandeh));
             return invoices.Select((f, i) => new clsViewkholaseBazaryab
             {
                 Radif = i + 1, CodeVisitor = f.CodeVisitor, NameVisitor = f.NameVisitor, CodeStreet = f.CodeStreet, NameStreet = f.NameStreet,
                 Date = f.Tarikh, Kh_for = 1, Factor = f.NumFactor, Code_kf = f.CodeHesab, Onvan = f.OnvanHesab, Foroush = f.Mablagh,
                 Naghd = f.Naghd, Chek = f.Chek, Maliyat = f.Maliyat, Bon = f.Bon, Pos = f.Pos,
                 DarSadTakhfif = f.Mablagh == 0 ? 0 : Math.Round(f.Takhfif * 100 / f.Mablagh, 2), Takhfif = f.Takhfif,
-                MandehFactor = left(f), MandehHesab = customers[f.CodeHesab]
+                MandehFactor = f.Mandeh, MandehHesab = customers[f.CodeHesab]
             }).ToList();
         }
     }

@@ -145,6 +145,26 @@ namespace DataBaseControlers
         [Column] public string Mobile { get; set; }
         [Column] public string Address { get; set; }
         [Column] public decimal Bon { get; set; }
+
+        /// <summary>What is left of the invoice: its amount less the discount, with the tax, less what was paid (cash,
+        /// voucher, cheque, card).</summary>
+        public decimal Mandeh
+        {
+            get { return Mablagh - Takhfif + Maliyat - Naghd - Bon - Chek - Pos; }
+        }
+
+        /// <summary>The sales invoices (returns left out) of the days azTarikh..taTarikh, of the warehouse and the customer's
+        /// account (0: all) and on the floating levels listed (none: all).</summary>
+        public static IEnumerable<ForoushBazaryab> Sales(LinqDataBaseDataContext db, string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab,
+            List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
+        {
+            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
+            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
+            return db.GetTable<ForoushBazaryab>().ToList()
+                .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
+                .Where(f => (codeAnbar == 0 || f.CodeAnbar == codeAnbar) && (codeHesab == 0 || f.CodeHesab == codeHesab))
+                .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3));
+        }
     }
 
     /// <summary>A visitor's invoice to a customer: the amounts, what was paid how, what is left of the invoice and of
@@ -183,23 +203,17 @@ namespace DataBaseControlers
         public static List<clsViewMoshtareyanBazaryab> Select(string azTarikh, string taTarikh, int codeAnbar, decimal codeHesab,
             List<long> listIDLevel1, List<long> listIDLevel2, List<long> listIDLevel3)
         {
-            DateTime from = azTarikh.ToDate(), to = taTarikh.ToDate();
-            Func<List<long>, long, bool> on = (list, id) => list == null || list.Count == 0 || list.Contains(id);
             List<ForoushBazaryab> invoices;
             using (var db = new LinqDataBaseDataContext())
-                invoices = db.GetTable<ForoushBazaryab>().ToList()
-                    .Where(f => !f.IsBargasht && !string.IsNullOrEmpty(f.Tarikh) && f.Tarikh.ToDate() >= from && f.Tarikh.ToDate() <= to)
-                    .Where(f => (codeAnbar == 0 || f.CodeAnbar == codeAnbar) && (codeHesab == 0 || f.CodeHesab == codeHesab))
-                    .Where(f => on(listIDLevel1, f.IDLevel1) && on(listIDLevel2, f.IDLevel2) && on(listIDLevel3, f.IDLevel3))
+                invoices = ForoushBazaryab.Sales(db, azTarikh, taTarikh, codeAnbar, codeHesab, listIDLevel1, listIDLevel2, listIDLevel3)
                     .OrderBy(f => f.CodeVisitor).ThenBy(f => f.CodeStreet).ThenBy(f => f.CodeHesab).ThenBy(f => f.Tarikh).ToList();
-            Func<ForoushBazaryab, decimal> left = f => f.Mablagh - f.Takhfif + f.Maliyat - f.Naghd - f.Bon - f.Chek - f.Pos;
-            var customers = invoices.GroupBy(f => f.CodeHesab).ToDictionary(g => g.Key, g => g.Sum(left));
+            var customers = invoices.GroupBy(f => f.CodeHesab).ToDictionary(g => g.Key, g => g.Sum(f => f.Mandeh));
             return invoices.Select((f, i) => new clsViewMoshtareyanBazaryab
             {
                 Radif = i + 1, CodeVisitor = f.CodeVisitor, DisplayMember = f.NameVisitor, CodeStreet = f.CodeStreet, NameStreet = f.NameStreet,
                 Date = f.Tarikh, ShFactor = f.NumFactor, CodeHesab = f.CodeHesab, OnvanHesab = f.OnvanHesab, Tel = f.Tel, Mobile = f.Mobile, Address = f.Address,
                 MablagFactor = f.Mablagh, Takhfif = f.Takhfif, DarSadTakhfif = f.Mablagh == 0 ? "0" : Math.Round(f.Takhfif * 100 / f.Mablagh, 2).ToString(System.Globalization.CultureInfo.InvariantCulture),
-                Maliyat = f.Maliyat, Naghd = f.Naghd, Bon = f.Bon, Chek = f.Chek, Pos = f.Pos, MandehFactor = left(f), MandehMoshtari = customers[f.CodeHesab]
+                Maliyat = f.Maliyat, Naghd = f.Naghd, Bon = f.Bon, Chek = f.Chek, Pos = f.Pos, MandehFactor = f.Mandeh, MandehMoshtari = customers[f.CodeHesab]
             }).ToList();
         }
     }
