@@ -35,10 +35,18 @@ namespace Elsanex
         public ToolStripMenuItem AddScreen(ToolStripMenuItem area, string text, Func<Form> create)
         {
             var item = new ToolStripMenuItem(text);
-            item.Click += (s, e) => OpenScreen(create());
+            item.Click += (s, e) =>
+            {
+                OpeningItem = text;
+                try { OpenScreen(create()); }
+                finally { OpeningItem = null; }
+            };
             area.DropDownItems.Add(item);
             return item;
         }
+
+        /// <summary>The text of the menu item whose screen or dialog is opening, while it opens.</summary>
+        public static string OpeningItem { get; private set; }
 
         /// <summary>
         /// Shows a screen as a child of this window; a screen that closed itself while loading is not shown.

@@ -241,7 +241,13 @@ namespace Elsanex
         protected override void OnLoad(EventArgs e)
         {
             SetHotkeys();
+            // A screen's size and title lived in resources that are missing: one that comes at the Form's default
+            // size fills the main window, and an untitled one takes the text of the menu item that opens it.
+            if (IsMdiChild && Size == new System.Drawing.Size(300, 300))
+                Size = MdiParent.Controls.OfType<MdiClient>().First().ClientSize;
             base.OnLoad(e);
+            if (string.IsNullOrEmpty(Text))
+                Text = frmMainDefualt.OpeningItem;
             // The bar actions the screen defined as it loaded (Amin8BubbleBar.AddMainTab/AddRTab) go on its bar.
             SetActionMethodsShortcutString();
             Amin8BubbleBar.ForgetDefinedTabs();

@@ -7,7 +7,7 @@ namespace Elsanex.Tests
 {
     /// <summary>
     /// Every item of every area of the main window's menu opens a window without an error message (a message
-    /// titled "خطا"); a screen may still tell that it found no rows.
+    /// titled "خطا"), titled and sized; a screen may still tell that it found no rows.
     /// </summary>
     [Collection("Database")]
     public class MenuTests
@@ -84,7 +84,11 @@ namespace Elsanex.Tests
                             timer.Dispose();
                             continue;
                         }
-                        opened.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && !IsMessageBox(f)));
+                        var screens = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && !IsMessageBox(f)).ToList();
+                        // a screen opens titled, and not at the Form's default size, which shows a few rows of its grid
+                        foreach (var f in screens.Where(f => f.Text == "" || f.Size == new System.Drawing.Size(300, 300)))
+                            failures.Add(area.Text + " / " + item.Text + ": " + f.GetType().Name + " untitled or at 300x300");
+                        opened.AddRange(screens);
                         if (opened.Count == 0)
                             failures.Add(area.Text + " / " + item.Text + ": no window opened");
                         if (messages.Any(m => m.StartsWith("خطا")))
