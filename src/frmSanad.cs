@@ -405,6 +405,7 @@ namespace Elsanex
                                 switch (chekingSan_no(ChekMode.LoadForEdit, true))
                                 {
                                     case EnchekSanNo.PrimaryOK:
+                                        LoadSanad();
                                         break;
                                     case EnchekSanNo.PrimaryNOK:
                                         KamInsertScanno();
@@ -477,6 +478,7 @@ namespace Elsanex
                         switch (chekingSan_no(ChekMode.LoadForEdit, false))
                         {
                             case EnchekSanNo.PrimaryOK:
+                                LoadSanad();
                                 break;
                             case EnchekSanNo.PrimaryNOK:
                                 KamInsertScanno();

@@ -135,6 +135,12 @@ namespace Elsanex.Tests
                 Assert.True(messageShown);
                 Assert.Equal("5", box.Text);
                 Assert.Equal(2, grid.Rows.Count);
+
+                // an existing number and Enter show that voucher
+                box.Text = "4";
+                typeof(frmSanad).GetMethod("TxtSan_no_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { box, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("افتتاحیه", Field<Control>(screen, "txtSharhSanad").Text);
+                Assert.Equal("500", Field<Control>(screen, "lblSumBedeh").Text);
             }
         }
 
