@@ -294,14 +294,15 @@ namespace Elsanex
                 TaTarikh = SahifehShoro;
             }
 
+            decimal mandeh = 0;
             foreach (viewhesab item in ListViewHesab)
             {
                 string fdate = item.date;
                 long recindex = item.recindex;
                 decimal bed = item.bed, bes = item.bes;
-                // mandeh here is the row's own bed - bes, not a running total. bed 500 and bes 200
-                // give 300.
-                decimal mandeh = bed - bes;
+                // mandeh is the running balance: bed - bes of this row and the rows before it.
+                // bed 500 then bes 200 give 500, then 300.
+                mandeh += bed - bes;
                 string onvan = item.onvan;
                 string san_no = item.san_no;
                 decimal? code = item.code;

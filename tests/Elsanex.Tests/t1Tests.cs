@@ -194,7 +194,7 @@ namespace Elsanex.Tests
                 card = main.MdiChildren.OfType<Browse_KartHesab>().Last();
                 var grid = Field<DataGridView>(card, "dataGridView1");
                 Assert.Equal(new[] { "71734", "71735" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["san_no"].Value));
-                Assert.Equal(new[] { 900M, -350M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["mandeh"].Value));
+                Assert.Equal(new[] { 900M, 550M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["mandeh"].Value));
                 Assert.Equal("بدهکار", grid.Columns["bedeh"].HeaderText);
                 Assert.Null(grid.Columns["viewLock"]);
                 Assert.False(grid.Columns["recindex"].Visible);
