@@ -24,7 +24,13 @@ namespace Elsanex
             AddScreen(mnuHesabdari, "ایجاد حساب کل", () => { hesab.AddHesabKol(); return null; });
             AddScreen(mnuHesabdari, "حسابهای کل", () => { hesab.EditRemoveHesabKol(0); return null; });
             AddScreen(mnuHesabdari, "ایجاد حساب معین", () => new frmAddHesabMoin(EnSetrr.Add, Program.User, 0));
-            AddScreen(mnuHesabdari, "ریز گردش حساب", () => new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, null, yearStart, yearEnd, null, false, false, false, false, false, false, false, false, "", false, "", false, ""));
+            AddScreen(mnuHesabdari, "ریز گردش حساب", () =>
+            {
+                var dialog = new frmListBedBes(EnSetrr.Browse, Program.User);
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK
+                    ? new BrowseRezzGardeshHesab2(EnSetrr.Browse, Program.User, false, new viewhesab { code = decimal.Parse(dialog.txtCodeHesabText), Name_Hesab = dialog.NameHesab },
+                        dialog.AzTarikhText, dialog.TaTarikhText, null, false, false, false, false, false, false, false, false, "", false, "", false, "") : null;
+            });
             AddScreen(mnuHesabdari, "بررسی کارکرد حساب", () => new frmBaresiyeKarKardOnHesab(EnSetrr.Browse, Program.User, 0));
             AddScreen(mnuHesabdari, "برگه بدهکاران", () =>
             {

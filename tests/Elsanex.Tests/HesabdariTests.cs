@@ -222,13 +222,15 @@ namespace Elsanex.Tests
             }
         }
         [Fact]
-        public void AccountTurnoverListsTheYearsRowsInDateOrderWithTheRunningBalance()
+        public void AccountTurnoverListsTheAccountsRowsInDateOrderWithTheRunningBalance()
         {
             string year = Utilities.PersianDate.Today.Year.ToString("0000");
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
                 db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+                db.ExecuteCommand("DELETE FROM [dbo].[hesab] WHERE [code] = 101");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (101, {0})", "صندوق");
                 long later = AddVoucher(db, 1405, 2, 3, "فروش");
                 db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", year + "/01/20", later);
                 AddVoucherRow(db, later, 1, 101, "صندوق", 0, 300, 1);
@@ -240,19 +242,32 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("UPDATE [dbo].[roozheader] SET [Date] = {0} WHERE [CodeRooz] = {1}", (int.Parse(year) - 1) + "/12/01", lastYear);
                 AddVoucherRow(db, lastYear, 1, 101, "صندوق", 50, 0, 1);
             }
+            // the account and the dates are asked first
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Field<TextBox>(dialog, "txtCodeHesab").Text = "101";
+                Field<TextBox>(dialog, "TxtDateModate").Text = year + "/01/01";
+                Field<TextBox>(dialog, "txtTaTarikh").Text = year + "/12/29";
+                dialog.BeginInvoke((Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+            };
             using (var main = new frmMainDefualt())
             {
+                timer.Start();
                 var screen = OpenFromMenu<BrowseRezzGardeshHesab2>(main, "ریز گردش حساب");
+                timer.Dispose();
+                Assert.EndsWith("101 - صندوق", screen.Text);
                 var rows = Field<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().ToList();
-                Assert.Equal(new[] { 1M, 1M, 2M }, rows.Select(r => (decimal)r.Cells["San_no"].Value));
-                Assert.Equal(new[] { 1000M, 0M, -300M }, rows.Select(r => (decimal)r.Cells["mandeh"].Value));
+                Assert.Equal(new[] { 1M, 2M }, rows.Select(r => (decimal)r.Cells["San_no"].Value));
+                Assert.Equal(new[] { 1000M, 700M }, rows.Select(r => (decimal)r.Cells["mandeh"].Value));
                 Assert.Equal("1,000", Field<Control>(screen, "LabBedeh").Text);
-                Assert.Equal("1,300", Field<Control>(screen, "LabBestan").Text);
-                Assert.Equal("-300", Field<Control>(screen, "LabMandeh").Text);
+                Assert.Equal("300", Field<Control>(screen, "LabBestan").Text);
+                Assert.Equal("700", Field<Control>(screen, "LabMandeh").Text);
             }
-            // one account's rows only
-            var cash = DataBaseControlers.clsViewKartHesabBeRizFactor.Select(101, year + "/01/01", year + "/12/30");
-            Assert.Equal(new[] { 1000M, 700M }, cash.Select(r => r.mandeh));
         }
         [Fact]
         public void MonthlyGeneralLedgerSumsTheGeneralAccountsRowsByMonthAndFiltersThem()

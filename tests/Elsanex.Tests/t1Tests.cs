@@ -67,23 +67,41 @@ namespace Elsanex.Tests
         {
             string date = Utilities.PersianDate.Today.ToString();
             using (var db = new LinqDataBaseDataContext())
+            {
                 AddVoucher(db, 71731, date, 717311, 400, 0, 717312, 0, 400);
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (717312, {0})", "فروش");
+            }
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Field<TextBox>(dialog, "txtCodeHesab").Text = "717312";
+                Field<TextBox>(dialog, "TxtDateModate").Text = date;
+                Field<TextBox>(dialog, "txtTaTarikh").Text = date;
+                dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+            };
             var main = new frmMainDefualt();
             BrowseRezzGardeshHesab2 screen = null;
             try
             {
                 main.Show();
+                timer.Start();
                 main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ریز گردش حساب").PerformClick();
                 Application.DoEvents();
                 screen = main.MdiChildren.OfType<BrowseRezzGardeshHesab2>().Last();
                 var grid = Field<DataGridView>(screen, "dataGridView1");
-                var mine = grid.Rows.Cast<DataGridViewRow>().Where(r => (decimal)r.Cells["San_no"].Value == 71731).ToList();
-                Assert.Equal(new[] { 400M, 0M }, mine.Select(r => (decimal)r.Cells["bedeh"].Value));
-                grid.CurrentCell = mine[1].Cells["sharh"];
+                // the account's row only: the voucher's second row
+                var mine = grid.Rows.Cast<DataGridViewRow>().ToList();
+                Assert.Equal(new[] { 400M }, mine.Select(r => (decimal)r.Cells["bestan"].Value));
+                grid.CurrentCell = mine[0].Cells["sharh"];
                 Assert.Equal(new[] { "71731", "2" }, ShowSanad(Field<DevComponents.DotNetBar.BubbleButton>(screen, "mbtnShowSanad")));
             }
             finally
             {
+                timer.Dispose();
                 if (screen != null) { screen.Close(); screen.Dispose(); }
                 main.Close();
                 main.Dispose();
