@@ -203,6 +203,12 @@ namespace Elsanex
 
             foreach (DataRow R in this.AbJadvalDataVM.Table.Rows)
             {
+                // A request whose date is shorter than eight characters (an empty one) is refused: told and left out.
+                if (R["DD"].ToString().Length < 8 || R["DM"].ToString().Length < 8 || R["kh_tarikh"].ToString().Length < 8)
+                {
+                    UCMessageBox.Show("تاریخ درخواست مجوز " + R["mojavez_no"] + " نادرست است", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    continue;
+                }
                 vMSVEAsnad = new viewMojavezSabtVaEslahAsnad();
 
                 // Each (decimal) cast unboxes the cell. A DBNull or non-decimal value throws
@@ -220,9 +226,8 @@ namespace Elsanex
                 vMSVEAsnad.onvan = R["onvan"].ToString();
                 vMSVEAsnad.sharh = R["sharh"].ToString();
                 vMSVEAsnad.amaliat = (decimal)R["amaliat"];
-                // Substring(0, 8) keeps the first eight characters of each date column. A value
-                // shorter than eight characters throws ArgumentOutOfRangeException, so DD, DM and
-                // kh_tarikh must hold at least eight characters.
+                // Substring(0, 8) keeps the first eight characters of each date column (a shorter
+                // one was refused above).
                 vMSVEAsnad.DD = R["DD"].ToString().Substring(0, 8);
                 vMSVEAsnad.DM = R["DM"].ToString().Substring(0, 8);
                 vMSVEAsnad.owner = (decimal)R["owner"];
@@ -436,6 +441,11 @@ namespace Elsanex
             // filter.
             foreach (DataRow R in this.AbJadvalDataVB.Table.Rows)
             {
+                if (R["DD"].ToString().Length < 8 || R["DM"].ToString().Length < 8)
+                {
+                    UCMessageBox.Show("تاریخ سند " + R["san_no"] + " نادرست است", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    continue;
+                }
                 vAsnad = new viewAsnadLevelAfloat();
 
                 vAsnad.san_no = (decimal)R["san_no"];

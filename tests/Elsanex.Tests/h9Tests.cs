@@ -36,15 +36,29 @@ namespace Elsanex.Tests
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.ExecuteCommand("INSERT INTO [dbo].[mojavez] ([mojavez_no], [state]) VALUES (8601, 12), (8602, 4)");
-                db.ExecuteCommand("INSERT INTO [dbo].[viewMojavezSabtVaEslahAsnad] ([mojavez_no], [san_no], [DD], [DM], [kh_tarikh], [onvan]) VALUES (8601, 8611, '14050110', '14050110', '14050110', {0}), (8602, 8612, '14050111', '14050111', '14050111', {1})", "اصلاح سند", "ثبت سند");
+                db.ExecuteCommand("INSERT INTO [dbo].[mojavez] ([mojavez_no], [state]) VALUES (8601, 12), (8602, 4), (8603, 8)");
+                db.ExecuteCommand("INSERT INTO [dbo].[viewMojavezSabtVaEslahAsnad] ([mojavez_no], [san_no], [DD], [DM], [kh_tarikh], [onvan]) VALUES (8601, 8611, '14050110', '14050110', '14050110', {0}), (8602, 8612, '14050111', '14050111', '14050111', {1}), (8603, 8613, '', '', '', {1})", "اصلاح سند", "ثبت سند");
                 db.ExecuteCommand("INSERT INTO [dbo].[viewAsnadLevelAfloat] ([san_no], [san_code], [DD], [DM], [namelevelafloat_L1]) VALUES (8611, 1, '14050110', '14050110', {0})", "شعبه مرکز");
             }
+            // the request without a date is refused with a message
+            var messages = new System.Collections.Generic.List<string>();
+            var closer = new Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.Close();
+                }
+            };
             var main = Program.Start("admin", "admin");
             try
             {
                 main.Show();
+                closer.Start();
                 var screen = Open<BrowseMojavezSabtVaEslahAsnad>(main.mnuHesabdari, "مجوز ثبت و اصلاح اسناد");
+                closer.Dispose();
+                Assert.Equal(new[] { "تاریخ درخواست مجوز 8603 نادرست است" }, messages);
                 var requests = Field<DataGridView>(screen, "DGViewAsnad");
                 Assert.Equal(new[] { "8601" }, Column(requests, "mojavez_no"));
                 Assert.Equal(new[] { "اصلاح سند" }, Column(requests, "onvan"));
@@ -58,7 +72,7 @@ namespace Elsanex.Tests
                 main.Dispose();
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    db.ExecuteCommand("DELETE FROM [dbo].[mojavez] WHERE [mojavez_no] IN (8601, 8602)");
+                    db.ExecuteCommand("DELETE FROM [dbo].[mojavez] WHERE [mojavez_no] IN (8601, 8602, 8603)");
                     db.ExecuteCommand("DELETE FROM [dbo].[viewMojavezSabtVaEslahAsnad]");
                     db.ExecuteCommand("DELETE FROM [dbo].[viewAsnadLevelAfloat]");
                 }
