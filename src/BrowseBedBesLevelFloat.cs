@@ -191,7 +191,7 @@ namespace Elsanex
             {
                 Code = h.code,
                 onvan = h.onvan,
-                mandeh = (int)vouchers.Where(v => v.code == h.code).Sum(v => v.s_size - v.t_size),
+                mandeh = (int)vouchers.Where(v => v.code == h.code).Sum(v => v.t_size - v.s_size),
                 R_number = rindex++,
                 IDLevelAfloat_L1 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel1.FirstOrDefault(),
                 IDLevelAfloat_L2 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel2.FirstOrDefault(),

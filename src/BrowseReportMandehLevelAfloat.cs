@@ -214,21 +214,15 @@ namespace Elsanex
                     {
                        vmf.CodeHesabConcat = whesab.Code.ToString();
                     }
-                    // Nets the two sides. The larger side keeps the difference and the other
-                    // becomes clNull(). Example: t=500, s=200 gives t=300, s=clNull(). When the
-                    // sides are equal, t=0 and s is clNull().
-                    if (vmf.t_size - vmf.s_size >= 0) { vmf.t_size = vmf.t_size - vmf.s_size; vmf.s_size = new clDB().clNull(); }
-                    else { vmf.s_size = vmf.s_size - vmf.t_size; vmf.t_size = new clDB().clNull(); }
+                    // vmf keeps the sums (t_size the credit, s_size the debit), which the "جمع"
+                    // columns show; fi nets them: the larger side keeps the difference and the
+                    // other becomes clNull(). Example: t=500, s=200 gives t=300, s=clNull().
                     FiiliMandehInfo fi = new FiiliMandehInfo() { t_size = vmf.t_size, s_size = vmf.s_size };
-                    // The helper adjusts fi according to ESetrr. Its result is copied back before
-                    // the debit/credit filter below.
                     AmHesabdariUtilities.CalcMandehFromFiiliMandeh(ESetrr, fi);
-                    vmf.t_size = fi.t_size;
-                    vmf.s_size = fi.s_size;
-                    // Bed keeps only rows with a debit side and Bes only rows with a credit side.
-                    // Skipped rows use no row number.
-                    if (EMandehLevelfloat == EnMandehLevelfloat.Bed && vmf.t_size == new clDB().clNull()) continue;
-                    if (EMandehLevelfloat == EnMandehLevelfloat.Bes && vmf.s_size == new clDB().clNull()) continue;
+                    // Bed keeps only rows whose t side is left and Bes only rows whose s side is
+                    // left. Skipped rows use no row number.
+                    if (EMandehLevelfloat == EnMandehLevelfloat.Bed && fi.t_size == new clDB().clNull()) continue;
+                    if (EMandehLevelfloat == EnMandehLevelfloat.Bes && fi.s_size == new clDB().clNull()) continue;
                     lsvm.Add(vmf);
                     rindex += 1;
                 }
@@ -291,8 +285,10 @@ namespace Elsanex
                      select new ViewMandehLevelfloat()
                      {
                          // The code is blank unless withCodeHesab was requested, which keeps the
-                         // Col_Code filter from failing on a null.
+                         // Col_Code filter from failing on a null. Col_Code shows CodeHesabConcat:
+                         // the grid matches names without case, so "Code" would show code.
                          Code = withCodeHesab ? l.CodeHesabConcat : "",
+                         CodeHesabConcat = withCodeHesab ? l.CodeHesabConcat : "",
                          Tash = l.y_nameHesab,
                          afloat_Level1 = Tafloat_l1,
                          SumBed = l.t_size,
@@ -373,7 +369,7 @@ namespace Elsanex
             // ColPro__Code.index. Zero-width columns carry ids and the row number.
             this._ColumnsPropertis = new List<ClsColumnProperties>() 
             {
-                (ColPro__Code=new ClsColumnProperties( "Col_Code", 50, "Code", "کد حساب", DataGridViewContentAlignment.MiddleRight, 0)),
+                (ColPro__Code=new ClsColumnProperties( "Col_Code", 50, "CodeHesabConcat", "کد حساب", DataGridViewContentAlignment.MiddleRight, 0)),
                 (ColPro__onvan=new ClsColumnProperties( "Col_onvan", 300, "Tash", "عنوان حساب", DataGridViewContentAlignment.MiddleLeft, 1).SetId(EnColumnId.ColNameHesab)),
                 
                 new ClsColumnProperties("Col_SumBed", 100, "SumBed", "جمع بستانکار", DataGridViewContentAlignment.MiddleLeft, 2){DefaultCellStyle_Format = "#,0"},

@@ -245,6 +245,12 @@ namespace Elsanex
                 return;
             }
 
+            if (txtCodeHesab.Text == string.Empty)
+            {
+                UCMessageBox.Show("کد حساب را تعیین کنید");
+                return;
+            }
+
             EnKartHesabFloatType CEnKartHesabFloatType = new EnKartHesabFloatType();
             
             this.UseWaitCursor = true;

@@ -2124,7 +2124,7 @@ FROM [dbo].[levelafloat] l
 GO
 CREATE VIEW [dbo].[ViewMandehLevelfloat] AS
 SELECT r.[code], 0 AS [EnumYear], h.[Date] AS [startdoreh], h.[Date] AS [pdoreh], CONVERT(INT, h.[san_no]) AS [nsanad],
-    r.[bedeh] AS [t_size], r.[bestan] AS [s_size]
+    r.[bestan] AS [t_size], r.[bedeh] AS [s_size]
 FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz]
 GO
 -- archive: the values of the archive records, the templates' pictures and the phone numbers the records add

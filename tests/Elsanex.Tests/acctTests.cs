@@ -81,7 +81,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void LevelBalanceNetsEachAccountsVouchersOfTheYear()
+        public void LevelBalanceShowsEachAccountsSumsAndBalanceOfTheYear()
         {
             string date = new PersianDate(PersianDate.Today.Year, 1, 2).ToString();
             using (var db = new LinqDataBaseDataContext())
@@ -104,8 +104,12 @@ namespace Elsanex.Tests
                 var debtor = rows.Single(r => r.Code == "9101");
                 var creditor = rows.Single(r => r.Code == "9102");
                 Assert.Equal("بدهکار آزمون", debtor.Tash);
-                Assert.Equal(new decimal[] { 700, 0, 700, 0 }, new[] { debtor.SumBed, debtor.SumBes, debtor.MandehBed, debtor.MandehBes });
-                Assert.Equal(new decimal[] { 0, 200, 0, 200 }, new[] { creditor.SumBed, creditor.SumBes, creditor.MandehBed, creditor.MandehBes });
+                // under their captions: credit and debit sums, then the credit or debit balance
+                Assert.Equal(new decimal[] { 300, 1000, 0, 700 }, new[] { debtor.SumBed, debtor.SumBes, debtor.MandehBed, debtor.MandehBes });
+                Assert.Equal(new decimal[] { 200, 0, 200, 0 }, new[] { creditor.SumBed, creditor.SumBes, creditor.MandehBed, creditor.MandehBes });
+                var grid = Field<DataGridView>(report, "dataGridView1");
+                Assert.Equal(new[] { "جمع بستانکار", "جمع بدهکار" }, new[] { grid.Columns["Col_SumBed"].HeaderText, grid.Columns["Col_SumBes"].HeaderText });
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => System.Convert.ToString(r.Cells["Col_Code"].Value) == "9101");
                 report.Close();
             }
         }

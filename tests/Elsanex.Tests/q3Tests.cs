@@ -29,6 +29,23 @@ namespace Elsanex.Tests
                 main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "مانده سطوح شناور").PerformClick();
                 Application.DoEvents();
                 var dialog = Application.OpenForms.OfType<frmReportMandehLevelfloat>().Last();
+                // no account code: refused with a message, no card
+                string refused = null;
+                var closer = new Timer { Interval = 50 };
+                closer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    if (box == null)
+                        return;
+                    refused = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    box.Close();
+                };
+                closer.Start();
+                Field<Button>(dialog, "btnShowKartLevel").PerformClick();
+                closer.Dispose();
+                Assert.Equal("کد حساب را تعیین کنید", refused);
+                Assert.Empty(Application.OpenForms.OfType<BrowseKartLevelfloat>());
+
                 Field<Amin8TextBox>(dialog, "txtCodeHesab").Text = "101*102";
                 Assert.Equal(new decimal[] { 101, 102 }, dialog.ListCodeHesab);
                 Assert.StartsWith("1", dialog.AzTarikh);
