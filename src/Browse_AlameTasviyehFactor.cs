@@ -410,7 +410,10 @@ namespace Elsanex
 
         private bool SaveData()
         {
-            // Always true, so btnShow always leads to DoExit.
+            // Marks the ticked entries settled, so they leave the list; then btnShow leads to DoExit.
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var row in dataGridView1.GetRows().Where(r => (bool)r.Cells["id"].Value))
+                    db.ExecuteCommand("update sanad set tasviyeh = 1 where sanadid = {0}", row.Cells["sanadid"].Value);
             return(true);
         }
 

@@ -214,7 +214,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void SettlementMarkingListsTheAccountsUnsettledEntriesAndMovesTheTickedOnesToTheSecondList()
+        public void SettlementMarkingListsTheAccountsUnsettledEntriesAndMarksTheTickedOnesSettled()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -257,10 +257,12 @@ namespace Elsanex.Tests
                 var picked = Field<Amin8DataGridView>(screen, "dataGridView2").GetRows();
                 Assert.Equal("1", Assert.Single(picked).Cells["codesanad"].Value);
                 Assert.Equal("850", picked[0].Cells["mabCod"].Value);
-                // opened from the menu, no settlement voucher screen waits for it: cancel just closes it
-                Field<Button>(screen, "btnCancel").PerformClick();
+                // تایید marks the ticked entry settled, so it leaves the list, and closes
+                Field<Button>(screen, "btnShow").PerformClick();
                 Assert.True(screen.IsDisposed);
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { 2M }, db.ExecuteQuery<decimal>("SELECT [codesanad] FROM [dbo].[sanad] WHERE [codehesab] = 1101 AND ISNULL([tasviyeh], 0) = 0 AND [hazfshode] = 0"));
         }
     }
 }
