@@ -270,7 +270,7 @@ namespace Elsanex
                 if (RasIsActive)
                 {
                     this.dataGridView1.SetColPro("EnDateDarPar", this.ColPro__EnDateDarPar, "n8");
-                    this.dataGridView1.SetColPro("1404.07.19", this.ColPro__bed, "n0");
+                    this.dataGridView1.SetColPro("بدهکار", this.ColPro__bed, "n0");
                     this.dataGridView1.SetColPro("", this.ColPro__bes, "n0");
                     this.dataGridView1.SetColPro("", this.ColPro__MandehMoin, "n0");
                     this.dataGridView1.SetColPro("", this.ColPro__TedDay, "n0");
@@ -283,7 +283,7 @@ namespace Elsanex
                 else
                 {
                     this.dataGridView1.SetColPro("EnDateDarPar", this.ColPro__EnDateDarPar, "n8");
-                    this.dataGridView1.SetColPro("1404.07.19", this.ColPro__bed, "n0");
+                    this.dataGridView1.SetColPro("بدهکار", this.ColPro__bed, "n0");
                     this.dataGridView1.SetColPro("", this.ColPro__bes, "n0");
                     this.dataGridView1.SetColPro("", this.ColPro__MandehMoin, "n0");
                     this.dataGridView1.SetColPro("", this.ColPro__sharh);

@@ -172,6 +172,7 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<BrowseRasBedBes>(main, "لیست بدهکاری حساب");
                 timer.Dispose();
                 Assert.Equal("لیست بدهکاری علی", screen.Text);
+                Assert.Equal("بدهکار", Field<DataGridView>(screen, "dataGridView1").Columns["ColumnBed"].HeaderText);
                 var rows = Field<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal(new object[] { 1M, 3M }, rows.Select(r => r.Cells["ColumnSerial"].Value));
                 Assert.Equal(new object[] { 500M, 800M }, rows.Select(r => r.Cells["ColumnMandehMoin"].Value));
