@@ -13,8 +13,8 @@ using System.Data.Linq;
 namespace Elsanex
 {
     /// <summary>
-    /// Builds one cost-allocation row per column of dstCallFactor.DTableCall. On confirm it empties
-    /// TblTafsili_Masraf_Tajmi, writes entries for qualifying columns and closes.
+    /// Builds one cost-allocation row per column of dstCallFactor.DTableCall. On confirm it writes the
+    /// grid's rows back into TblTafsili_Masraf_Tajmi, writes entries for qualifying columns and closes.
     /// </summary>
     public partial class BrowseMasrafTajmi : Amin8Form
     {
@@ -429,9 +429,12 @@ namespace Elsanex
 
                     ///////////////////////////////////////ثبت مصارف تجمیعی///////////////////////////////
                     objclsExQuery.StrQuery = "Delete From TblTafsili_Masraf_Tajmi";
-                    // Every row of TblTafsili_Masraf_Tajmi is deleted first, so afterwards the
-                    // table holds only what this loop writes.
+                    // Every row of TblTafsili_Masraf_Tajmi is deleted first, then the grid's rows,
+                    // with the user's edits and in the grid's order, are written back.
                     LinqDataBaseDataContext.CurrentContext.ExecuteQuery<char>(objclsExQuery.StrQuery);
+                    foreach (var r in lda)
+                        LinqDataBaseDataContext.CurrentContext.ExecuteCommand("insert into TblTafsili_Masraf_Tajmi (marksign, Caption, NameHesab, CodeCostType, typekolkol, typekolkolM, TafsiliDelKhah, hesabbes, hesabbed, DarsadCost, Toziyhat, codeTafHesabNew, codeTafHesabbedNew, codeTafHesabbesNew) values ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10}, {11}, {12}, {13})",
+                            r.marksign ?? "", r.Caption ?? "", r.NameHesab ?? "", r.CodeCostType, r.typekolkol, r.typekolkolM, r.TafsiliDelKhah, r.hesabbes, r.hesabbed, r.DarsadCost, r.Toziyhat ?? "", r.codeTafHesabNew, r.codeTafHesabbedNew, r.codeTafHesabbesNew);
 
                     // code_dst keeps the last positive column name seen; a name of 0 or less
                     // leaves the previous value. With columns "5" then "0", both iterations use 5.

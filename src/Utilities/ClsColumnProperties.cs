@@ -302,7 +302,9 @@ namespace Utilities
         public EnSummaryCall GroupSummaryCall { get; set; }
         public EnGridSummaryCall GridSummaryCall { get; set; }
         public EnTotalType TotalType { get; set; }
-        public EnAccess CadEnAccess { get; set; }
+        private EnAccess cadEnAccess;
+        /// <summary>The column's access; Writable makes it editable, Readonly read-only.</summary>
+        public EnAccess CadEnAccess { get => cadEnAccess; set { cadEnAccess = value; if (value == EnAccess.Writable || value == EnAccess.Readonly) ReadOnly = value == EnAccess.Readonly; } }
         public EnEditType EnEditType { get; set; }
         public FilterOperand FilterOperand { get; set; }
         public string FilterMember { get; set; }

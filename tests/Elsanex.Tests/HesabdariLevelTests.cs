@@ -197,7 +197,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void CostAllocationShowsTheDetailAccountRowsAndMovesARowDown()
+        public void CostAllocationShowsTheDetailAccountRowsAndWritesThemBackMovedAndEdited()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -213,7 +213,13 @@ namespace Elsanex.Tests
                 Assert.Equal(12.5m, grid.Rows[0].Cells["DarsadCost"].Value);
                 screen.GetType().GetMethod("DoDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
                 Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
+                // نمایش writes the grid's rows back, in its order, with the percentage the user typed
+                grid.Rows[0].Cells["DarsadCost"].Value = 45m;
+                Field<Button>(screen, "btnShow").PerformClick();
+                Assert.True(screen.IsDisposed);
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "بیمه:45.00", "حمل:12.50" }, db.ExecuteQuery<clsViewMasrafTajmi>("SELECT * FROM [dbo].[TblTafsili_Masraf_Tajmi] ORDER BY [ID]").Select(r => r.Caption + ":" + r.DarsadCost.ToString("0.00")));
         }
 
         [Fact]
