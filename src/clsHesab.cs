@@ -122,21 +122,22 @@ namespace Elsanex
 
         public bool ConvertHesab(long OldCode, long newCode, string onvanHesab)
         {
-            // The account takes the new code and title, under the account its code's leading digits name (two
-            // digits a general account, two more a subsidiary one, three more a detail one); the accounts under
-            // it and the voucher rows that post to it follow it. False when there is no account of the old code,
-            // or the new code is taken.
+            // The account takes the new code and title, under the account the longest of its code's leading digits
+            // name (a general account's group, a subsidiary one's general account, as the account screens give
+            // codes); the accounts under it and the voucher rows that post to it follow it. False when there is no
+            // account of the old code, or the new code is taken.
             string code = newCode.ToString();
-            decimal? parent = code.Length > 4 ? decimal.Parse(code.Substring(0, 4)) : code.Length > 2 ? decimal.Parse(code.Substring(0, 2)) : (decimal?)null;
             using (var db = new LinqDataBaseDataContext())
             {
                 if (newCode <= 0 || !System.Linq.Enumerable.Any(db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[hesab] WHERE [code] = {0}", (decimal)OldCode))
                     || System.Linq.Enumerable.Any(db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[hesab] WHERE [code] = {0}", (decimal)newCode)))
                     return false;
-                if (parent == null)
+                decimal parent = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.Select(System.Linq.Enumerable.Range(1, code.Length - 1), n => decimal.Parse(code.Substring(0, code.Length - n))),
+                    p => p != OldCode && System.Linq.Enumerable.Any(db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[hesab] WHERE [code] = {0}", p)));
+                if (parent == 0)
                     db.ExecuteCommand("UPDATE [dbo].[hesab] SET [code] = {0}, [title] = {1}, [Code_Hesab_kol] = NULL WHERE [code] = {2}", (decimal)newCode, onvanHesab, (decimal)OldCode);
                 else
-                    db.ExecuteCommand("UPDATE [dbo].[hesab] SET [code] = {0}, [title] = {1}, [Code_Hesab_kol] = {2} WHERE [code] = {3}", (decimal)newCode, onvanHesab, parent.Value, (decimal)OldCode);
+                    db.ExecuteCommand("UPDATE [dbo].[hesab] SET [code] = {0}, [title] = {1}, [Code_Hesab_kol] = {2} WHERE [code] = {3}", (decimal)newCode, onvanHesab, parent, (decimal)OldCode);
                 db.ExecuteCommand("UPDATE [dbo].[hesab] SET [Code_Hesab_kol] = {0} WHERE [Code_Hesab_kol] = {1}", (decimal)newCode, (decimal)OldCode);
                 db.ExecuteCommand("UPDATE [dbo].[rooz] SET [code] = {0} WHERE [code] = {1}", (decimal)newCode, (decimal)OldCode);
             }

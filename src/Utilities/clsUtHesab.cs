@@ -2,8 +2,8 @@ namespace Utilities
 {
     /// <summary>
     /// The layout of account codes: a general (Kol) code of two digits, a subsidiary (Moin) code
-    /// that adds two, and a detail (Tafzil) code that adds three, as the account screens' mask
-    /// "99/99/999" shows.
+    /// that adds two (or three, under a general code of three digits), and a detail (Tafzil) code
+    /// that adds three, as the account screens' mask "99/99/999" shows.
     /// </summary>
     public class clsUtHesab
     {
@@ -26,7 +26,7 @@ namespace Utilities
             switch (level)
             {
                 case EnTypeHesab.Kol: return "99";
-                case EnTypeHesab.Moin: return "99/99";
+                case EnTypeHesab.Moin: return "99/999";
                 default: return "99/99/999";
             }
         }

@@ -312,7 +312,10 @@ namespace Elsanex.Tests
                 Assert.Equal("99/99/999", Field<Amin8TextBox>(screen, "txtCodeHesab").Mask);
                 Assert.False(Field<RadioButton>(screen, "RBtnConvertToKol").Visible);
                 Field<RadioButton>(screen, "RBtnHesabMoin").Checked = true;
-                Assert.Equal("99/99", Field<Amin8TextBox>(screen, "txtCodeHesab").Mask);
+                Assert.Equal("99/999", Field<Amin8TextBox>(screen, "txtCodeHesab").Mask);
+                // a subsidiary code of five digits, as under a general code of three, is taken whole
+                Field<Amin8TextBox>(screen, "txtCodeHesab").Text = "10101";
+                Assert.Equal("10/101", Field<Amin8TextBox>(screen, "txtCodeHesab").Text);
                 Assert.True(Field<RadioButton>(screen, "RBtnConvertToKol").Visible);
                 Assert.True(Field<Control>(screen, "groupBox2").Visible);
             }

@@ -108,11 +108,12 @@ namespace Elsanex.Tests
             }
         }
             [Fact]
-        public void ConvertAccountGivesTheSubsidiaryAccountItsNewGeneralCodeWithItsVoucherRows()
+        public void ConvertAccountGivesTheSubsidiaryAccountItsNewGeneralCodeUnderItsGroupWithItsVoucherRows()
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (47, {0})", "دارایی h4");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (4, {0})", "گروه h4");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (47, {0}, 4)", "دارایی h4");
                 db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (4701, {0}, 47)", "انبار h4");
                 db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title], [Code_Hesab_kol]) VALUES (4701001, {0}, 4701)", "مواد h4");
                 AddVoucherRow(db, 74421, 4701, 650, 0, null);
@@ -126,8 +127,9 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Menu__Hesabdari.Hesab.frmConvertHesab>().Single();
                 Field<RadioButton>(screen, "RBtnHesabMoin").Checked = true;
-                Field<RadioButton>(screen, "RBtnConvertToKol").Checked = true;
                 Field<TextBox>(screen, "txtCodeHesab").Text = "4701";
+                // choosing the target level keeps the code typed
+                Field<RadioButton>(screen, "RBtnConvertToKol").Checked = true;
                 Field<TextBox>(screen, "txtCodeNewKol").Text = "48";
                 Field<Button>(screen, "BtnOK").PerformClick();
                 Assert.True(screen.IsDisposed || !screen.Visible);
@@ -136,7 +138,7 @@ namespace Elsanex.Tests
                     var accounts = db.viewhesabs.Where(h => h.code == 47 || h.code == 48 || h.code == 4701 || h.code == 4701001).ToList();
                     Assert.Equal(new[] { 47m, 48m, 4701001m }, accounts.Select(h => h.code).OrderBy(c => c));
                     Assert.Equal("انبار h4", accounts.Single(h => h.code == 48).onvan);
-                    Assert.Null(accounts.Single(h => h.code == 48).Code_Hesab_kol);
+                    Assert.Equal(4m, accounts.Single(h => h.code == 48).Code_Hesab_kol);
                     Assert.Equal(48m, accounts.Single(h => h.code == 4701001).Code_Hesab_kol);
                     Assert.Equal(new[] { 650m }, db.ExecuteQuery<decimal>("SELECT [bedeh] FROM [dbo].[rooz] WHERE [code] = 48"));
                     Assert.Empty(db.ExecuteQuery<decimal>("SELECT [bedeh] FROM [dbo].[rooz] WHERE [code] = 4701"));

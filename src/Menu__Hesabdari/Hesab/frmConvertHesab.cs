@@ -362,9 +362,7 @@ namespace Elsanex.Menu__Hesabdari.Hesab
                 this.lastConvertType = this.ConvertType;
               
             }
-            // Same reset as at the end of RBtnHesab_CheckedChanged, because the code box must
-            // match the current level after any target change.
-            this.txtCodeHesab.Text = objUTHesab.EncodeCodeHesab(new decimal(-1), this.SelectHesab, true);
+            // The current level is unchanged, so the code typed for it stays.
         }
         #endregion
 
