@@ -255,14 +255,15 @@ namespace Elsanex
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            // Only the four onvan values below insert anything. An empty onvan (parent is the
-            // branch root) or any other value matches no case, so nothing is saved and the code
-            // stays Errorinmethod.
+            // Only an empty onvan (the branch root or a node under it: a group) and the four
+            // values below insert anything. Any other value matches no case, so nothing is saved
+            // and the code stays Errorinmethod.
             CurrentErr.Code = enmError.Errorinmethod;
             LevelAfloatAdd = new levelafloat();
 
             switch (this.onvan)
             {
+                case "":
                 case "ص":
                     DoInsert();
                     break;
@@ -325,7 +326,7 @@ namespace Elsanex
                     this._editDeleLevelAfloat = true;
                     break;
                 case enmError.DuplicateEntry:
-                    MessageBox.Show("دارایی ", "این دارایی تکراریست", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show("این دارایی تکراریست", "دارایی ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     return;
                 default:
                     MessageBox.Show(CurrentErr.ArgumentException, "پیام خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -373,7 +374,7 @@ namespace Elsanex
                             }
                             break;
                         case enmError.DuplicateEntry:
-                            MessageBox.Show("دارایی ", "این دارایی تکراریست", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                            MessageBox.Show("این دارایی تکراریست", "دارایی ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                             break;
                         default:
                             MessageBox.Show(CurrentErr.ArgumentException, "پیام خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -456,9 +457,9 @@ namespace Elsanex
 
             // Node text is the name followed by one separator and a 9-character code. For a
             // 25-character text, the code is the 9 characters from index 16 and the name ends
-            // before index 15. A text shorter than 10 gives a negative length.
-            string TempName = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, 1, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 10);
-            string TempCode = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 9, 9);
+            // before index 15. The branch root's text, shorter than 10, gives no name or code.
+            string TempName = this.TreeLevelAfloat.SelectedNode.Parent == null ? "" : C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, 1, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 10);
+            string TempCode = this.TreeLevelAfloat.SelectedNode.Parent == null ? "" : C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Text, this.TreeLevelAfloat.SelectedNode.Text.ToString().Length - 9, 9);
             // The new code is the three level fields joined in order, level 1 first.
             string strCode = this.txtLevel1.Text + this.txtLevel2.Text + this.txtLevel3.Text;
             this.txtCodeAfloat.Text = "";
@@ -466,9 +467,7 @@ namespace Elsanex
             if (this.txtFName.Text.Length == 0)
             {
                 ShowBalon("عنوان را وارد کنید", this.txtFName);
-                // On abort, the last child of the selected node is removed. This needs the node to
-                // have at least one child, or Count - 1 is -1.
-                this.TreeLevelAfloat.SelectedNode.Nodes.Remove(TreeLevelAfloat.SelectedNode.Nodes[this.TreeLevelAfloat.SelectedNode.Nodes.Count - 1]);
+                // On abort nothing was added to the tree, so its nodes stay as they are.
                 return;
             }
             DialogResult result;
@@ -481,7 +480,6 @@ namespace Elsanex
                 // box, aborts.
                 if (result.ToString() != "OK")
                 {
-                    this.TreeLevelAfloat.SelectedNode.Nodes.Remove(TreeLevelAfloat.SelectedNode.Nodes[this.TreeLevelAfloat.SelectedNode.Nodes.Count - 1]);
                     return;
                 }
             }
@@ -490,7 +488,6 @@ namespace Elsanex
                 result = MessageBox.Show("ایا دارایی شما در زیر گروه" + Environment.NewLine + "'" + Environment.NewLine + TempName + Environment.NewLine + "'" + Environment.NewLine + "قرار میگیرد", "هشدار زیر گروه", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 if (result.ToString() != "OK")
                 {
-                    this.TreeLevelAfloat.SelectedNode.Nodes.Remove(TreeLevelAfloat.SelectedNode.Nodes[this.TreeLevelAfloat.SelectedNode.Nodes.Count - 1]);
                     return;
                 }
             }
@@ -535,7 +532,7 @@ namespace Elsanex
                     break;
                 case enmError.DuplicateEntry:
                     // دقت شود که نام با نام قبلی متفاوت باشد
-                    MessageBox.Show("دارایی", "این دارایی تکراریست", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                    MessageBox.Show("این دارایی تکراریست", "دارایی", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     break;
                 default:
                     MessageBox.Show(CurrentErr.ArgumentException, "پیام خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -548,8 +545,15 @@ namespace Elsanex
         {
             if (TreeLevelAfloat.SelectedNode != null)
             {
-                // Expects a node below a root; Parent is null on a top-level node. Children of the
-                // branch root get an empty onvan.
+                // The branch root (no parent): a type added under it is a group at the top.
+                if (this.TreeLevelAfloat.SelectedNode.Parent == null)
+                {
+                    this.onvan = this.LblKey.Text = this.txtTAfloat.Text = this.txtFName.Text = this.txtCodeAfloat.Text = "";
+                    this.CodeTypeLevelAfloat = (int)(this.IDTypeLevel = EnTypeAfloat.group);
+                    this.txtFName.Focus();
+                    return;
+                }
+                // Children of the branch root get an empty onvan.
                 if (this.TreeLevelAfloat.SelectedNode.Parent.Text == modLPCsecurity.USER_BRANCH_BRANCHS_RECORD.FBrName)
                 {
                     this.onvan = "";
@@ -569,9 +573,9 @@ namespace Elsanex
                         this.LblKey.Text = "";
                         break;
                     default:
-                        // LblKey holds the first two characters of the parent's ID. An empty
-                        // LblKey means the parent's Name was "0".
-                        this.LblKey.Text = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Parent.Name, 0, 2);
+                        // LblKey holds the first two characters of the parent's ID (its one
+                        // character when it has one). An empty LblKey means the parent's Name was "0".
+                        this.LblKey.Text = C_Int.GetString(CurrentUsers.Zone, this.TreeLevelAfloat.SelectedNode.Parent.Name, 0, Math.Min(2, this.TreeLevelAfloat.SelectedNode.Parent.Name.Length));
                         break;
                 }
                 switch (this.onvan)
@@ -595,11 +599,9 @@ namespace Elsanex
                         this.txtTAfloat.Text = this.TreeLevelAfloat.SelectedNode.Text.Substring(0, (this.TreeLevelAfloat.SelectedNode.Text.Length - 10));
                         break;
                     default:
-                        // This case returns before the line after the switch, so
-                        // CodeTypeLevelAfloat keeps its earlier value for a group.
                         this.IDTypeLevel = EnTypeAfloat.group;
                         this.txtFName.Focus();
-                        return;
+                        break;
                 }
                 this.CodeTypeLevelAfloat = (int)this.IDTypeLevel;
             }

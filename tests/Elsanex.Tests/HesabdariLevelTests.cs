@@ -36,7 +36,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void LevelScreenShowsTheLevelTreeUnderTheBranch()
+        public void LevelScreenShowsTheLevelTreeUnderTheBranchAndAddsATypeUnderANode()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -53,7 +53,54 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "صنف 000000001", "کالا 000000002" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("پوشاک 000000101", root.Nodes[0].Nodes[0].Text);
                 Assert.Equal("2", root.Nodes[0].Nodes[0].Name);
+                // under پوشاک, whose parent صنف has a one-digit ID, a type is added as a kind of صنف's (servgroup)
+                AddLevelOnScreen(screen, root.Nodes[0].Nodes[0], "پیراهن");
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal((byte)Utilities.EnTypeAfloat.servgroup, db.GetTable<levelafloat>().Single(l => l.f_name == "پیراهن" && l.IDUniqeKeyLevelAfloat == 2).typeafloat);
+        }
+
+        [Fact]
+        public void LevelScreenAddsAGroupUnderTheBranchOfAnEmptyTableAndRefusesItsNameTwice()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM [dbo].[levelafloat]");
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<frmAddLevelAfloat>(main, "معرفی نوع دارایی");
+                AddLevelOnScreen(screen, Field<TreeView>(screen, "TreeLevelAfloat").Nodes[0], "صنف");
+                screen.Close();
+                screen = OpenFromMenu<frmAddLevelAfloat>(main, "معرفی نوع دارایی");
+                Assert.Equal(new[] { "دارایی: این دارایی تکراریست" }, AddLevelOnScreen(screen, Field<TreeView>(screen, "TreeLevelAfloat").Nodes[0], "صنف"));
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal((byte)Utilities.EnTypeAfloat.group, db.GetTable<levelafloat>().Single(l => l.IDUniqeKeyLevelAfloat == 0).typeafloat);
+        }
+
+        /// <summary>Double-clicks the node, types the name and adds it, confirming; the other messages shown, as "caption: text".</summary>
+        static string[] AddLevelOnScreen(frmAddLevelAfloat screen, TreeNode node, string name)
+        {
+            var messages = new System.Collections.Generic.List<string>();
+            var tree = Field<TreeView>(screen, "TreeLevelAfloat");
+            tree.SelectedNode = node;
+            screen.GetType().GetMethod("TreeLevelAfloat_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { tree, null });
+            Field<Amin8TextBox>(screen, "txtFName").Text = name;
+            using (var answer = new Timer { Interval = 50 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.GetType().Name.Contains("MessageBox") || f.Text == "پیام ثبت")).ToList())
+                    {
+                        var text = Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
+                        if (!text.StartsWith("ایا دارایی") && box.Text != "پیام ثبت")
+                            messages.Add(box.Text + ": " + text);
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                Field<Button>(screen, "btnAdd").PerformClick();
+            }
+            return messages.ToArray();
         }
 
         [Fact]
