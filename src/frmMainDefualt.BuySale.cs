@@ -16,7 +16,17 @@ namespace Elsanex
             AddScreen(mnuBuySale, "امضاء فاکتور", () => new frmFactorAmza(Program.User, EnSetrr.Show));
             AddScreen(mnuBuySale, "کپی از فاکتور دیگر", () => new frmCopyOtherFactor(Program.User, EnSetrr.New));
             AddScreen(mnuBuySale, "انواع فاکتور", () => new Browse_FactorType(Program.User, EnSetrr.Browse, "", 0) { SelectedRows = new List<long>() });
-            AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () => new Menu__BuySale.ReportBuySell.frmGetBuySaleReport(EnSetrr.Browse, Program.User));
+            AddScreen(mnuBuySale, "گزارش گیری خرید و فروش", () =>
+            {
+                // the conditions, then the operation invoices that meet them (no invoice kind picked: every kind)
+                var dialog = new Menu__BuySale.ReportBuySell.frmGetBuySaleReport(EnSetrr.Browse, Program.User);
+                if (dialog.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                    return null;
+                var db = new DataBaseControlers.LinqDataBaseDataContext();
+                return new Browse_SelectedFactor(EnSetrr.Browse_SelectedFactor, Program.User, FormState.Browse, dialog.CodeGorouhKala > 0 ? (int)dialog.CodeGorouhKala : -3,
+                    System.Math.Max(dialog.CodeAnbar, 0), dialog.AzTarikh, dialog.TaTarikh, -1, -1, dialog.DtSelected == null ? db.ViewFactorAmaliats.Select(p => p.N_P).Distinct().ToList()
+                    : dialog.listTitleCode, dialog.CodeHesab > 0 ? dialog.CodeHesab : -1, dialog.NameHesab, dialog.TitleExpLevelAfloat, "", dialog.ListIDLevel1, dialog.ListIDLevel2, dialog.ListIDLevel3, db);
+            });
             AddScreen(mnuBuySale, "دفتر کوپ", () => new frmDaftarKup(EnSetrr.Browse, Program.User, false, Program.User.StartDate, Program.User.EndDate));
             AddScreen(mnuBuySale, "قراردادهای خرید", () => new BrowseFactorHeaderBon(Program.User, EnSetrr.Browse, FormState.Browse));
             AddScreen(mnuBuySale, "پرداخت سفارش (نقد، چک، کارت)", OrderPayment);

@@ -250,11 +250,26 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (4500, 450012)");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4500m, "بدهکاران");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
+                // the operation invoices: of the picked kind 12, the account and the period only the first
+                db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450012 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, kts = 1, N_P = 11, Date_Factor = "1403/02/01", Hs_C = 450012 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 1, N_P = 12, Date_Factor = "1403/08/01", Hs_C = 450012 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450013 });
+                db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
-            try
+            Exception failure = null;
+            // The menu shows the conditions as a dialog; OK opens the operation invoices that meet them.
+            var dialog = new Timer { Interval = 50 };
+            dialog.Tick += (sender, args) =>
             {
-                var screen = OpenFromMenu<Menu__BuySale.ReportBuySell.frmGetBuySaleReport>(main, "گزارش گیری خرید و فروش");
+                var screen = Application.OpenForms.OfType<Menu__BuySale.ReportBuySell.frmGetBuySaleReport>().FirstOrDefault(f => f.Visible);
+                if (screen == null)
+                    return;
+                dialog.Stop();
+                try
+                {
                 var picker = new Menu__BuySale.ReportBuySell.frmSelectCreateFactorType(null, 1, EnSetrr.Browse, Program.User);
                 Assert.True(picker.slct_DoIt());
                 var titles = (System.Data.DataTable)((DataGridView)picker.Controls.Find("grdTitles", true).Single()).DataSource;
@@ -290,12 +305,12 @@ namespace Elsanex.Tests
                 Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 4500m;
                 Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
                 Assert.Equal("بدهکاران", screen.NameHesab);
-                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 450012m;
-                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
-                Assert.Equal("علی رضایی", screen.NameHesab);
                 Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 999999m;
                 Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
                 Assert.Equal("...", screen.NameHesab);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 450012m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("علی رضایی", screen.NameHesab);
 
                 Field<Amin8TextBox>(screen, "txtAzTarikh").Text = "1403/01/01";
                 Field<Amin8TextBox>(screen, "txtTaTarikh").Text = "1403/06/31";
@@ -303,9 +318,21 @@ namespace Elsanex.Tests
                 Assert.Equal("1403/01/01", screen.AzTarikh);
                 Assert.Equal("1403/06/31", screen.TaTarikh);
                 picker.Dispose();
+                }
+                catch (Exception ex) { failure = ex; screen.Close(); }
+            };
+            try
+            {
+                dialog.Start();
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش گیری خرید و فروش").PerformClick();
+                if (failure != null)
+                    throw failure;
+                Assert.Equal(new[] { 1 }, main.MdiChildren.OfType<Browse_SelectedFactor>().Last().LstSelected.Select(f => f.R_F).ToArray());
             }
             finally
             {
+                dialog.Dispose();
                 main.Dispose();
             }
         }
