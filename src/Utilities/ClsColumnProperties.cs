@@ -217,7 +217,8 @@ namespace Utilities
         public string Name { get => _name; set { _name = value ?? ""; if (column != null) column.Name = _name; } }
         public string name { get => Name; set => Name = value; }
         public string ColName { get => Name; set => Name = value; }
-        public string ColumnName { get => Name; set => Name = value; }
+        /// <summary>The column's name, and its bound property where none is named (as the constructor by name does).</summary>
+        public string ColumnName { get => Name; set { Name = value; if (string.IsNullOrEmpty(DataPropertyName)) DataPropertyName = value; } }
 
         public string HeaderText { get => _headerText; set { _headerText = value ?? ""; if (column != null) column.HeaderText = _headerText; } }
         public string ColHeaderText { get => HeaderText; set => HeaderText = value; }

@@ -49,7 +49,11 @@ namespace Elsanex.Tests
                 var rows = Field<Fennotro8BindingList<KolVorodkhoroj>>(screen, "AList");
                 // the movement after the fiscal year's end is left out
                 Assert.Equal(new[] { 73201, 73202 }, rows.Select(r => r.Kh_code));
-                Assert.Equal(11, Field<DataGridView>(screen, "dataGridView1").ColumnCount);
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(11, grid.ColumnCount);
+                // each column shows its field under its caption
+                Assert.Equal("کالای ب", grid.Rows[1].Cells["NameKala"].Value);
+                Assert.Equal("شماره فاکتور", grid.Columns["Factor"].HeaderText);
                 Assert.Equal("2", Field<UserControls.UCLabel>(screen, "labCount").Text);
                 Assert.Equal(string.Format("{0:n0}", 5m), Field<UserControls.UCLabel>(screen, "labSumTedad").Text);
                 Assert.Equal(string.Format("{0:n0}", 8000m), Field<UserControls.UCLabel>(screen, "labSumPriceKol").Text);

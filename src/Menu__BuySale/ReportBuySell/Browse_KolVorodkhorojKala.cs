@@ -232,7 +232,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			Utilities.ClsColumnProperties ColPro__Kh_code = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "Kh_code",
-				HeaderText = "Col__lab_Code",
+				HeaderText = "کد",
 				FilterMember = "Kh_code",
 				FilterEditType = FilterEditType.NumericSpinner,
 				IsReadOnly = true,
@@ -256,7 +256,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			ColPro__Kh_for = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "Kh_for",
-				HeaderText = "Col__lab_fackorshomare",
+				HeaderText = "نوع فاکتور",
 				FilterMember = "Kh_for",
 				FilterEditType = FilterEditType.NumericSpinner,
 				IsReadOnly = true,
@@ -278,7 +278,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			ColPro__Factor = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "Factor",
-				HeaderText = "Col__lab_Shomarefactor",
+				HeaderText = "شماره فاکتور",
 				FilterMember = "Factor",
 				FilterEditType = FilterEditType.NumericSpinner,
 				IsReadOnly = true,
@@ -302,7 +302,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			Utilities.ClsColumnProperties ColPro__Tarikh = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "Tarikh",
-				HeaderText = "Col__lab_Tarikh",
+				HeaderText = "تاریخ",
 				FilterMember = "Tarikh",
 				IsReadOnly = true,
 				EnLanguage = currentClass.Language,
@@ -323,7 +323,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			Utilities.ClsColumnProperties ColPro__Zaman = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "Zaman",
-				HeaderText = "Col__lab_Zaman",
+				HeaderText = "زمان",
 				FilterMember = "Zaman",
 				IsReadOnly = true,
 				EnLanguage = currentClass.Language,
@@ -344,7 +344,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			ColPro__CodeKala = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "CodeKala",
-				HeaderText = "Col__CodeKala",
+				HeaderText = "کد کالا",
 				FilterMember = "CodeKala",
 				FilterEditType = FilterEditType.NumericSpinner,
 				IsReadOnly = true,
@@ -366,7 +366,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			Utilities.ClsColumnProperties ColPro__NameKala = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "NameKala",
-				HeaderText = "Col__NameKala",
+				HeaderText = "نام کالا",
 				FilterMember = "NameKala",
 				IsReadOnly = true,
 				EnLanguage = currentClass.Language,
@@ -387,7 +387,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			Utilities.ClsColumnProperties ColPro__BarCode = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "BarCode",
-				HeaderText = "Col__BarCode",
+				HeaderText = "بارکد",
 				FilterMember = "BarCode",
 				IsReadOnly = true,
 				EnLanguage = currentClass.Language,
@@ -408,7 +408,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			Utilities.ClsColumnProperties ColPro__NameKalaManufaction = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "NameKalaManufaction",
-				HeaderText = "Col__NameKalaManufaction",
+				HeaderText = "سازنده",
 				FilterMember = "NameKalaManufaction",
 				IsReadOnly = true,
 				EnLanguage = currentClass.Language,
@@ -431,7 +431,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			Utilities.ClsColumnProperties ColPro__Meghdar = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "Meghdar",
-				HeaderText = "Col__lab_Meghdar",
+				HeaderText = "مقدار",
 				FilterMember = "Meghdar",
 				FilterEditType = FilterEditType.NumericSpinner,
 				IsReadOnly = true,
@@ -450,12 +450,11 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 				GridSummaryCalculate = Janus.Windows.GridEX.AggregateFunction.Sum
 			};
 
-			// The column holds the total price of each row and is summed like Meghdar. The header
-			// key differs from the column name, so look up its caption under Col__lab_Jame.
+			// The column holds the total price of each row and is summed like Meghdar.
 			Utilities.ClsColumnProperties ColPro__PriceKol = new Utilities.ClsColumnProperties
 			{
 				ColumnName = "PriceKol",
-				HeaderText = "Col__lab_Jame",
+				HeaderText = "مبلغ کل",
 				FilterMember = "PriceKol",
 				FilterEditType = FilterEditType.NumericSpinner,
 				IsReadOnly = true,
