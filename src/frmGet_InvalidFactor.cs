@@ -70,14 +70,14 @@ namespace Elsanex
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Only direct children of paAll whose exact type is Amin8TextBox are checked; the
-            // first visible one flagged by ErrorProvider is cleared and focused, and the dialog
+            // The date boxes of paDate are checked; the first visible one flagged by ErrorProvider
+            // or holding no Persian date (1405/13/45) is cleared and focused, and the dialog
             // stays open.
-            foreach (Control C in paAll.Controls)
+            foreach (Control C in paDate.Controls)
             {
                 if (C.GetType() == typeof(Amin8TextBox))
                 {
-                    if (((Amin8TextBox)C).ErrorProvider == true & ((Amin8TextBox)C).Visible == true)
+                    if ((((Amin8TextBox)C).ErrorProvider == true || !PersianDate.IsValid(((Amin8TextBox)C).Amin8Text)) & ((Amin8TextBox)C).Visible == true)
                     {
                         ((Amin8TextBox)C).Amin8Text = "";
                         ((Amin8TextBox)C).Focus();

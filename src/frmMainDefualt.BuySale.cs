@@ -60,8 +60,13 @@ namespace Elsanex
                 0, "", 0, "", 0, ""));
             AddScreen(mnuBuySale, "ردیف های بدون والد", () =>
             {
+                // the rows of the lines whose row no invoice holds
                 using (var db = new DataBaseControlers.LinqDataBaseDataContext())
-                    return new BrowseNotParentRadif(db.GetTable<DataBaseControlers.factor>().ToList());
+                {
+                    var parents = db.GetTable<DataBaseControlers.factor>().Select(f => f.Radif).ToList();
+                    return new BrowseNotParentRadif(db.GetTable<DataBaseControlers.clsViewNotParentRadif>().Select(v => v.Radif1).ToList()
+                        .Where(r => !parents.Contains(r)).Select(r => new DataBaseControlers.factor { Radif = r }).ToList());
+                }
             });
             AddScreen(mnuBuySale, "لیست قیمت جدید کالا", () => { new clsAli().ShowPriceKala2(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای ویرایش شده", () => { new clsAli().FishEdited(EnSetrr.Browse, Program.User); return null; });

@@ -456,7 +456,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void RowsWithoutParentListTheLinesOfTheInvoicesOnly()
+        public void RowsWithoutParentListTheLinesWhoseRowNoInvoiceHolds()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -475,7 +475,7 @@ namespace Elsanex.Tests
                 var grid = Grid(screen, "dgv");
                 var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                 Assert.Equal(new[] { "Radif1", "Factor1", "Date1", "Selfcode1", "Namekala1" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
-                Assert.Equal("برنج", row.Cells[4].Value);
+                Assert.Equal("روغن", row.Cells[4].Value);
                 Assert.Equal("شماره فاکتور", grid.Columns[1].HeaderText);
                 Assert.False(screen.Controls.Find("paPayam", true).Single().Visible);
             }

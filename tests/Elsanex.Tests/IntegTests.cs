@@ -75,13 +75,19 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
+                bool refused = false;
                 using (WhenShown(f => f is frmGet_InvalidFactor, f =>
                 {
+                    // a date that is none (month 13) is cleared and the dialog stays
+                    Field<TextBox>(f, "txtAzTarikh").Text = "1403/13/45";
+                    Field<Button>(f, "btnOK").PerformClick();
+                    refused = f.Visible && Field<TextBox>(f, "txtAzTarikh").Text == "";
                     Field<TextBox>(f, "txtAzTarikh").Text = "1403/01/01";
                     Field<TextBox>(f, "txtTaTarikh").Text = "1403/03/31";
                     Field<Button>(f, "btnOK").PerformClick();
                 }))
                     main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "فاکتورهای ویرایش شده").PerformClick();
+                Assert.True(refused);
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Browse_FishEdited>().Last();
                 var grid = Grid(screen, "dgvFishEdited");

@@ -20,7 +20,6 @@ namespace Elsanex.Tests
             {
                 db.GetTable<factor>().DeleteAllOnSubmit(db.GetTable<factor>());
                 db.GetTable<clsViewNotParentRadif>().DeleteAllOnSubmit(db.GetTable<clsViewNotParentRadif>());
-                db.GetTable<factor>().InsertOnSubmit(new factor { factor1 = 86431, kh_for = 1, Radif = 86432 });
                 db.GetTable<clsViewNotParentRadif>().InsertOnSubmit(new clsViewNotParentRadif { Radif1 = 86432, Factor1 = "86431", Namekala1 = "عدس" });
                 db.SubmitChanges();
             }
