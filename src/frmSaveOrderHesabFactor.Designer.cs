@@ -126,6 +126,30 @@ namespace Elsanex
             this.pnlPOS.Controls.Add(this.btnSendToPOS);
             this.pnlPOS.Controls.Add(this.btnPos);
             this.pnlPOS.Name = "pnlPOS";
+            // the card: its amount, the card number and the terminal; a row under the other
+            this.pnlPOS.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlPOS.Height = 92;
+            this.label11.Text = "کارت";
+            this.label11.Location = new System.Drawing.Point(300, 8);
+            this.txtMablagPos.Location = new System.Drawing.Point(140, 6);
+            this.txtMablagPos.Width = 150;
+            this.btnPos.Text = "کارت";
+            this.btnPos.Location = new System.Drawing.Point(10, 6);
+            this.label13.Text = "شماره کارت";
+            this.label13.Location = new System.Drawing.Point(300, 36);
+            this.txtHesabPos.Location = new System.Drawing.Point(140, 34);
+            this.txtHesabPos.Width = 150;
+            this.btnSendToPOS.Text = "ارسال به پایانه";
+            this.btnSendToPOS.Location = new System.Drawing.Point(10, 34);
+            this.btnSendToPOS.Width = 120;
+            this.amin8Label6.Text = "پایانه";
+            this.amin8Label6.Location = new System.Drawing.Point(300, 64);
+            this.labNameHesabPos.Location = new System.Drawing.Point(140, 64);
+            this.labNameHesabPos.Width = 150;
+            this.LabKolPOS.Location = new System.Drawing.Point(90, 64);
+            this.LabKolPOS.Width = 45;
+            this.btnSelectPOS.Text = "کارت";
+            this.btnSelectPOS.Location = new System.Drawing.Point(10, 62);
             this.btnSelectPOS.Name = "btnSelectPOS";
             this.btnSelectPOS.Click += new System.EventHandler(this.btnSelectPOS_Click);
             this.labNameHesabPos.Name = "labNameHesabPos";
@@ -154,6 +178,19 @@ namespace Elsanex
             this.pnlCheck.Controls.Add(this.laTedadChek);
             this.pnlCheck.Controls.Add(this.btnChek);
             this.pnlCheck.Name = "pnlCheck";
+            // the cheques: their count and amount, and the buttons that keep and list them
+            this.pnlCheck.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlCheck.Height = 64;
+            this.laTedadChek.Text = "تعداد چک";
+            this.laTedadChek.Location = new System.Drawing.Point(300, 8);
+            this.labTedadChek.Location = new System.Drawing.Point(140, 8);
+            this.btnChek.Location = new System.Drawing.Point(10, 6);
+            this.btnChek.Width = 125;
+            this.laMablaghChek.Location = new System.Drawing.Point(300, 36);
+            this.labMablaghChek.Location = new System.Drawing.Point(140, 36);
+            this.btnMoshahedehChek.Text = "مشاهده چک ها";
+            this.btnMoshahedehChek.Location = new System.Drawing.Point(10, 34);
+            this.btnMoshahedehChek.Width = 125;
             this.labTedadChek.Name = "labTedadChek";
             this.labMablaghChek.Name = "labMablaghChek";
             this.btnMoshahedehChek.Name = "btnMoshahedehChek";
@@ -171,7 +208,7 @@ namespace Elsanex
             this.txtTafavot.Name = "txtTafavot";
             this.btnSabt.Name = "btnSabt";
             this.btnSabt.Text = "ثبت";
-            this.btnSabt.Location = new System.Drawing.Point(10, 104);
+            this.btnSabt.Location = new System.Drawing.Point(10, 296);
             this.btnSabt.Size = new System.Drawing.Size(120, 28);
             this.btnSabt.Click += new System.EventHandler(this.btnSabt_Click);
             this.laTafavot.Name = "laTafavot";
@@ -213,6 +250,16 @@ namespace Elsanex
             this.pnlBedBes.Controls.Add(this.laBed_Bes);
             this.pnlBedBes.Controls.Add(this.btnBed_Bes);
             this.pnlBedBes.Name = "pnlBedBes";
+            // the part left on the account (debit or credit)
+            this.pnlBedBes.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlBedBes.Height = 36;
+            this.laBed_Bes.Text = "بدهکار / بستانکار";
+            this.laBed_Bes.Location = new System.Drawing.Point(300, 8);
+            this.txtBed_Bes.Location = new System.Drawing.Point(140, 6);
+            this.txtBed_Bes.Width = 150;
+            this.btnBed_Bes.Text = "بدهکار / بستانکار";
+            this.btnBed_Bes.Location = new System.Drawing.Point(10, 6);
+            this.btnBed_Bes.Width = 125;
             this.txtBed_Bes.Name = "txtBed_Bes";
             this.txtBed_Bes.Enter += new System.EventHandler(this.txtBed_Bes_Enter);
             this.txtBed_Bes.Leave += new System.EventHandler(this.txtBed_Bes_Leave);
@@ -264,7 +311,7 @@ namespace Elsanex
             this.Controls.Add(this.pnlMessage);
             this.Controls.Add(this.btnSabt);
             this.Text = "پرداخت سفارش";
-            this.ClientSize = new System.Drawing.Size(420, 180);
+            this.ClientSize = new System.Drawing.Size(420, 360);
             this.Name = "frmSaveOrderHesabFactor";
             this.Load += new System.EventHandler(this.frmSaveOrderHesabFactor_Load);
             this.pnlNaghd.ResumeLayout(false);

@@ -186,12 +186,13 @@ namespace Elsanex
 
         }
         /// <summary>
-        /// Shows only the cash panel, moved up into pnlBedBes's position.
+        /// Shows the cash, card, cheque and debit/credit panels, whose buttons choose the way of paying; the difference
+        /// and discount panels stay hidden.
         /// </summary>
         private void FillBFactor()
         {
 
-            pnlTafafot.Visible = pnlCheck.Visible = pnlPOS.Visible = pnlBedBes.Visible = pnlTakhfif.Visible = false;
+            pnlTafafot.Visible = pnlTakhfif.Visible = false;
             pnlNaghd.Top = pnlBedBes.Top;
 
         }
@@ -359,9 +360,10 @@ namespace Elsanex
         private void LoadData()
         {
             txtTakhfifRadifi.Text = StrLib.DoCnvIntAsDouble(sum_PeiceHasTakh, DataBaseControlers.Utility.DgvFormatCurrency);
-            // When bedeh_ and mablagPos are both 0, this gives -nagd. For example, nagd 50,000
-            // gives bedeh_ -50,000, so nagd + mablagPos + bedeh_ starts at 0.
-            bedeh_ = - nagd - mablagPos  - bedeh_;
+            laMablaghKolFactor.Text = StrLib.DoCnvIntAsDouble(Item.PricRound, DataBaseControlers.Utility.DgvFormatCurrency);
+            // The part left on the account: the order's total less the cash and the card, so that
+            // nagd + mablagPos + bedeh_ starts at the total (0 when the cash pays it all).
+            bedeh_ = StrLib.DoCnvTextToDouble(laMablaghKolFactor.Text) - nagd - mablagPos;
 
             txtBed_Bes.Text = StrLib.DoCnvIntAsDouble(bedeh_, DataBaseControlers.Utility.DgvFormatCurrency);
             SetText();
@@ -1388,6 +1390,14 @@ namespace Elsanex
         /// </summary>
         private void btnSabt_Click(object sender, EventArgs e)
         {
+            // Nothing is saved before Load has read the order, nor without a cash desk.
+            if (dstFactor == null)
+                return;
+            if (cod_nagdd <= 0)
+            {
+                txtSandoghCode.Focus();
+                return;
+            }
             // Both sides of this || express the same equality; either one being true lets the save
             // go ahead.
             if (StrLib.DoCnvTextToDouble(laMablaghKolFactor.Text) == nagd + mablagPos + bedeh_ ||
@@ -1481,6 +1491,10 @@ namespace Elsanex
 
         private void txtSandoghCode_Leave(object sender, EventArgs e)
         {
+            // A code typed in the box is the cash desk's account; the box then shows it as kol-group-account.
+            long typed;
+            if (long.TryParse(txtSandoghCode.Text, out typed))
+                cod_nagdd = typed;
             SetSandoghCodeHesab(ChekMode.Undo);
         }
 

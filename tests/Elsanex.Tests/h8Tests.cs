@@ -116,7 +116,7 @@ namespace Elsanex.Tests
                 }
                 else if (form is frmSaveOrderHesabFactor && stage == 0 && find("txtTakhfifRadifi").Text != "")
                 {
-                    // its Load shows the cash panel alone; the cheque panel is shown here, as a layout that shows it would
+                    // the cheque panel is hidden for a user whose personnel and customer codes are one (admin's); shown here as for another
                     find("pnlCheck").Visible = true;
                     stage = 1;
                     post("btnChek");
@@ -151,6 +151,9 @@ namespace Elsanex.Tests
                 else if (form is frmSaveOrderHesabFactor && stage == 5)
                 {
                     stage = 6;
+                    find("txtSandoghCode").Focus();
+                    find("txtSandoghCode").Text = "1101";
+                    find("txtNaghd").Focus();
                     ((Button)find("btnSabt")).PerformClick();
                 }
             };

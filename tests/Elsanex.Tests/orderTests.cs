@@ -47,7 +47,8 @@ namespace Elsanex.Tests
         public void TheOrderPickedFromTheMenuIsSettledByItsPaymentScreen()
         {
             long code = AddOrder();
-            string discounted = null;
+            string discounted = null, total = null;
+            bool refused = false;
             var main = Program.Start("admin", "admin");
             // the picker and the payment screen are dialogs: a timer inside their loops picks the order, then saves its payment
             var timer = new Timer { Interval = 50 };
@@ -69,8 +70,20 @@ namespace Elsanex.Tests
                 {
                     // once the screen has loaded the order
                     discounted = form.Controls.Find("txtTakhfifRadifi", true).Single().Text;
-                    if (discounted != "")
+                    if (discounted == "")
+                        Click(form, "btnSabt"); // while it loads, a save does nothing
+                    else
+                    {
+                        total = form.Controls.Find("laMablaghKolFactor", true).Single().Text;
+                        // without a cash desk the save is refused; the desk's account typed in its box is taken as the box is left
                         Click(form, "btnSabt");
+                        refused = form.Visible;
+                        var desk = form.Controls.Find("txtSandoghCode", true).Single();
+                        desk.Focus();
+                        desk.Text = "1101";
+                        form.Controls.Find("txtNaghd", true).Single().Focus();
+                        Click(form, "btnSabt");
+                    }
                 }
                 else
                     form.Close();
@@ -88,12 +101,15 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
             Assert.Equal("100,000", discounted);
+            Assert.Equal("150,000", total);
+            Assert.True(refused);
             using (var db = new LinqDataBaseDataContext())
             {
                 var order = db.FactorRequests.Single(f => f.CodeHesab == code);
                 Assert.True(order.Tasvieh);
                 Assert.Equal(150000, order.Naghd);
-                Assert.Equal(-150000, order.BedBes);
+                Assert.Equal(0, order.BedBes);
+                Assert.Equal(1101, order.CodeNaghd);
                 Assert.Equal(110000, order.TakhfifRadifi);
             }
         }
@@ -154,8 +170,6 @@ namespace Elsanex.Tests
             {
                 screen.Show();
                 Application.DoEvents();
-                // the screen shows only its cash panel as it loads; the card panel is shown here, as a layout that shows it would
-                screen.Controls.Find("pnlPOS", true).Single().Visible = true;
                 screen.txtNaghd.Text = "50,000";
                 Click(screen, "btnSendToPOS");
                 Assert.Equal(0, Field<long>(screen, "mablagPos"));
