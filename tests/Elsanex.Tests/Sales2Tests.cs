@@ -163,8 +163,8 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM dbo.ViewKholaseKharidForosh");
                 db.ViewKholaseKharidForoshs.InsertAllOnSubmit(new[]
                 {
-                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 3, Fi = 100, sumKhalesForoush = 270, sumGheymatKol = 300 },
-                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 2, Fi = 120, sumKhalesForoush = 240, sumGheymatKol = 240 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 3, Fi = 100, sumKhalesForoush = 270, sumGheymatKol = 300, SumKharidVstFarsh = 200 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 2, Fi = 120, sumKhalesForoush = 240, sumGheymatKol = 240, SumKharidVstFarsh = 150 },
                     new ViewKholaseKharidForosh { CodeGorouhKala = 2, SharhGorouhKala = "ابزار", CodeShenasaiKala = "B7", NameKala = "آچار", SumRemain = 1, Fi = 900, sumKhalesForoush = 900, sumGheymatKol = 900 },
                 });
                 db.SubmitChanges();
@@ -187,6 +187,8 @@ namespace Elsanex.Tests
                 Assert.Equal(120m, rows[0].Cells["Fi"].Value);
                 Assert.Equal(510m, rows[0].Cells["sumKhalesForoush"].Value);
                 Assert.Contains("هیچکدام", Label(screen, "lblSearch"));
+                // net sales, cost and profit of the listed lines
+                Assert.Equal(new[] { "510", "350", "160" }, new[] { "laKhalesForoush", "laGheymatTamamShode", "laSoud" }.Select(n => Label(screen, n)).ToArray());
 
                 // Without the date condition every date counts; a goods group keeps its own goods.
                 var ofGroup2 = clsViewKholaseKharidForosh.SelectGetKholaseKharidForosh(2, Program.User.StartDate, Program.User.EndDate, 0, 0, 0, 0, 0, 0, new System.Collections.Generic.List<int> { -1, -1, -1 });

@@ -9,6 +9,7 @@ using System.Drawing;
 using DataBaseControlers;
 using DevComponents.DotNetBar;
 using Microsoft.Reporting.WinForms;
+using System.Linq;
 using System.Linq.Expressions;
 
 namespace Elsanex.IxlaFen.Menu1__Kharid_Foroush._1_Root
@@ -247,6 +248,11 @@ namespace Elsanex.IxlaFen.Menu1__Kharid_Foroush._1_Root
 				// The five flags are passed as 1 or 0 rather than bool. For example, AzTaTarikh =
 				// true with the rest false sends 1, 0, 0, 0, 0.
 				this.ListViewListKholaseKharidForoush = new Amin8BindingList<DataBaseControlers.clsViewKholaseKharidForosh>(DataBaseControlers.clsViewKholaseKharidForosh.SelectGetKholaseKharidForosh(CodeGorouhKala, AzTarikh, TaTarikh, (azTaTarikh?1:0), (KMAMND ? 1 : 0) , ( EMADNM ? 1 : 0  ) , ( KPF ? 1 : 0 ) , ( EPKH ? 1 : 0 ) , ECalculateMojodiye, TitleList));
+				// net sales, the cost (the purchase price of what was sold) and the profit of the listed lines
+				decimal khales = ListViewListKholaseKharidForoush.Sum(v => v.sumKhalesForoush), tamamShode = ListViewListKholaseKharidForoush.Sum(v => v.SumKharidVstFarsh);
+				laKhalesForoush.Text = khales.ToString("#,0");
+				laGheymatTamamShode.Text = tamamShode.ToString("#,0");
+				laSoud.Text = (khales - tamamShode).ToString("#,0");
 			}
 			catch (Exception ex)
 			{
