@@ -284,6 +284,9 @@ namespace Elsanex
                 LoadDataBlob<viewBargeSafi>(ref ListBargeSafi, db.sp_BargeSafi(isSafiKala, code_kf, lstBargs, azTarikh, taTarikh, CodeAnbb, NewOrder).
                                             Where(w => w.Matead.HasValue && DtSelected.Rows.Find(w.Matead.Value) != null).ToList());
             }
+            // the outgoings of the listed goods' loads
+            LoadDataBlob<viewMakharejeBargeSafi>(ref ListMakharejeBargeSafi, db.GetTable<viewMakharejeBargeSafi>().ToList()
+                .Where(m => ListBargeSafi.Any(b => b.Matead == m.Matead && b.Barg == m.Barg)).ToList());
             this.dataGridView1.DataSource = this.ListBargeSafi;
             this.dataGridView2.DataSource = this.ListMakharejeBargeSafi;
         }

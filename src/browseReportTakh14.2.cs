@@ -16,7 +16,8 @@ namespace Elsanex
 {
     /// <summary>
     /// Read-only view of discount report detail rows, headed by the account code and title passed
-    /// in. Rows come from the shared ProgramData.TableSatrTakhfif table.
+    /// in. Rows are those of the account, warehouse and period, read into the shared
+    /// ProgramData.TableSatrTakhfif table.
     /// </summary>
     public class browseReportTakh14 : Fennotro8Form
     {
@@ -83,8 +84,9 @@ namespace Elsanex
             StyleForm();
             labCode_kf.Text = codeHesab.ToString();
             labKh_for.Text = OnvanHesab;
-            // The view is created once per load over the shared table, so its rows are what that
-            // table holds at that moment. A sort or filter on dv stays local to this form.
+            // The view is created once per load over the shared table, after fetch has read the
+            // rows into it. A sort or filter on dv stays local to this form.
+            fetch();
             dv = new DataView(ProgramData.TableSatrTakhfif);
             fennotro8DataGridView1.DataSource = dv;
         }
@@ -143,6 +145,11 @@ namespace Elsanex
 
         private void fetch()
         {
+            // the discount rows of the period, of the detail account (0: every one) and the warehouse (0: every one)
+            ProgramData.TableSatrTakhfif.Rows.Clear();
+            foreach (DataRow row in GeneralFun.TableFill("SELECT [Radif], [Factor], [Tarikh], [CodeKala], [NameKala], [Tedad], [Mablagh], [MablaghTakhfif], [DarsadTakhfif], [SharhTakhfif], [CodeNirou], [CodeKalaGorouh], [CodeTaf], [CodeMahiyat], [CodePaye] FROM [dbo].[SatrTakhfif]"
+                + " WHERE [Tarikh] >= @p0 AND [Tarikh] <= @p1 AND (@p2 = 0 OR [CodeTaf] = @p2) AND (@p3 = 0 OR [CodeAnbar] = @p3) ORDER BY [Tarikh], [Factor], [Radif]", AzTarikh, TaTarikh, codeHesab, codeAnbar).Rows)
+                ProgramData.TableSatrTakhfif.Rows.Add(row.ItemArray);
         }
 
         private void DefineKey()

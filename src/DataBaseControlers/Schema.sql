@@ -1273,6 +1273,12 @@ CREATE TABLE [dbo].[viewBargeSafi] (
     [sell_NgND] DECIMAL(18,3) NOT NULL DEFAULT 0,
     [transfer] DECIMAL(18,3) NOT NULL DEFAULT 0)
 GO
+-- sales and purchase: the net sheet's outgoings (what went out of a goods of a load: its count, weight and price)
+CREATE TABLE [dbo].[viewMakharejeBargeSafi] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Matead] BIGINT NULL, [NameKala] NVARCHAR(200) NULL, [Barg] INT NOT NULL DEFAULT 0, [TotalTedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [vazn] DECIMAL(18,3) NOT NULL DEFAULT 0, [SumPrice] DECIMAL(18,0) NOT NULL DEFAULT 0)
+GO
+-- sales and purchase: the discount report's detail rows (an invoice row's discount), of a detail account and a warehouse
+CREATE TABLE [dbo].[SatrTakhfif] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [Radif] INT NOT NULL DEFAULT 0, [Factor] INT NOT NULL DEFAULT 0, [Tarikh] NVARCHAR(10) NULL, [CodeKala] INT NOT NULL DEFAULT 0, [NameKala] NVARCHAR(200) NULL, [Tedad] DECIMAL(18,3) NOT NULL DEFAULT 0, [Mablagh] DECIMAL(18,0) NOT NULL DEFAULT 0, [MablaghTakhfif] DECIMAL(18,0) NOT NULL DEFAULT 0, [DarsadTakhfif] DECIMAL(18,2) NOT NULL DEFAULT 0, [SharhTakhfif] NVARCHAR(200) NULL, [CodeNirou] INT NOT NULL DEFAULT 0, [CodeKalaGorouh] INT NOT NULL DEFAULT 0, [CodeTaf] BIGINT NOT NULL DEFAULT 0, [CodeMahiyat] INT NOT NULL DEFAULT 0, [CodePaye] INT NOT NULL DEFAULT 0, [CodeAnbar] INT NOT NULL DEFAULT 0)
+GO
 -- sales and purchase: the goods sold to each account (sales by subsidiary account)
 CREATE TABLE [dbo].[ViewForoushBTafkikMoien] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -1389,11 +1389,17 @@ namespace DataBaseControlers
         public string lockref2 { get; set; }
     }
 
+    /// <summary>An outgoing of the net sheet: what went out of a goods (Matead) of a load (Barg), its count, weight and price.</summary>
+    [System.Data.Linq.Mapping.Table(Name = "dbo.viewMakharejeBargeSafi")]
     public partial class viewMakharejeBargeSafi
     {
-        public decimal SumPrice { get; set; }
-        public decimal TotalTedad { get; set; }
-        public decimal vazn { get; set; }
+        [System.Data.Linq.Mapping.Column(IsPrimaryKey = true, IsDbGenerated = true)] public int ID { get; set; }
+        [System.Data.Linq.Mapping.Column] public long? Matead { get; set; }
+        [System.Data.Linq.Mapping.Column] public string NameKala { get; set; }
+        [System.Data.Linq.Mapping.Column] public int Barg { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal SumPrice { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal TotalTedad { get; set; }
+        [System.Data.Linq.Mapping.Column] public decimal vazn { get; set; }
     }
 
     public partial class viewMessage

@@ -211,6 +211,11 @@ namespace Elsanex.Tests
                 lines.InsertOnSubmit(new viewBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 1, Tarikh = start, sell = 10, transfer = 2, Get_sell_VazneKhales = 25.5m });
                 lines.InsertOnSubmit(new viewBargeSafi { Matead = 6, NameKala = "بوقلمون", Barg = 2, Tarikh = end, dam = 1, gashte = 0.5m, Get_sell_VazneKhales = 4 });
                 lines.InsertOnSubmit(new viewBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 3, Tarikh = "1300/01/01", sell = 99 });
+                // the outgoings: of a listed goods' load, and of the load left out
+                var outgoings = db.GetTable<viewMakharejeBargeSafi>();
+                outgoings.DeleteAllOnSubmit(outgoings);
+                outgoings.InsertOnSubmit(new viewMakharejeBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 1, TotalTedad = 4, vazn = 9.5m, SumPrice = 120000 });
+                outgoings.InsertOnSubmit(new viewMakharejeBargeSafi { Matead = 5, NameKala = "مرغ", Barg = 3, TotalTedad = 7 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
@@ -224,6 +229,8 @@ namespace Elsanex.Tests
                 Assert.Equal("2", Field<Label>(screen, "lblTtlCount").Text);
                 Assert.Equal("13.5", Field<Label>(screen, "lblTtlSumMakharej").Text);
                 Assert.Equal("29.5", Field<Label>(screen, "lblTtlSumSumPrice").Text);
+                Assert.Equal(new object[] { 1 }, Column(Grid(screen, "dataGridView2"), "Barg"));
+                Assert.Equal("4", Field<Label>(screen, "lblDtlSumTedad").Text);
             }
             finally
             {
@@ -232,13 +239,17 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void DiscountDetailShowsTheRowsTheReportHandsItWithoutItsCodeColumns()
+        public void DiscountDetailShowsTheRowsOfTheYearWithoutItsCodeColumns()
         {
-            var rows = DataBaseControlers.ProgramData.TableSatrTakhfif;
-            rows.Rows.Clear();
-            rows.Rows.Add(1, 101, "1403/01/10", 7, "برنج", 2m, 1000m, 100m, 10m, "", 0, 0, 0L, 0, 0);
-            rows.Rows.Add(2, 102, "1403/01/11", 8, "روغن", 1m, 500m, 0m, 0m, "", 0, 0, 0L, 0, 0);
             var main = Program.Start("admin", "admin");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                // two rows of the fiscal year and one before it
+                db.ExecuteCommand("DELETE FROM dbo.SatrTakhfif");
+                db.ExecuteCommand("INSERT INTO dbo.SatrTakhfif (Radif, Factor, Tarikh, CodeKala, NameKala, Tedad, Mablagh, MablaghTakhfif) VALUES (1, 101, {0}, 7, N'برنج', 2, 1000, 100)", Program.User.StartDate);
+                db.ExecuteCommand("INSERT INTO dbo.SatrTakhfif (Radif, Factor, Tarikh, CodeKala, NameKala, Tedad, Mablagh, MablaghTakhfif) VALUES (2, 102, {0}, 8, N'روغن', 1, 500, 0)", Program.User.EndDate);
+                db.ExecuteCommand("INSERT INTO dbo.SatrTakhfif (Radif, Factor, Tarikh, CodeKala, NameKala, Tedad, Mablagh, MablaghTakhfif) VALUES (3, 103, '1300/01/01', 8, N'قدیمی', 1, 500, 0)");
+            }
             try
             {
                 main.Show();
@@ -253,7 +264,6 @@ namespace Elsanex.Tests
             finally
             {
                 main.Dispose();
-                rows.Rows.Clear();
             }
         }
 
