@@ -163,8 +163,8 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM dbo.ViewKholaseKharidForosh");
                 db.ViewKholaseKharidForoshs.InsertAllOnSubmit(new[]
                 {
-                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 3, Fi = 100, sumKhalesForoush = 270, sumGheymatKol = 300 },
-                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 2, Fi = 120, sumKhalesForoush = 240, sumGheymatKol = 240 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 3, Fi = 100, sumKhalesForoush = 270, sumGheymatKol = 300, SumKharidVstFarsh = 200 },
+                    new ViewKholaseKharidForosh { CodeGorouhKala = 1, SharhGorouhKala = "لوازم", CodeShenasaiKala = "A1", NameKala = "پیچ", SumRemain = 2, Fi = 120, sumKhalesForoush = 240, sumGheymatKol = 240, SumKharidVstFarsh = 150 },
                     new ViewKholaseKharidForosh { CodeGorouhKala = 2, SharhGorouhKala = "ابزار", CodeShenasaiKala = "B7", NameKala = "آچار", SumRemain = 1, Fi = 900, sumKhalesForoush = 900, sumGheymatKol = 900 },
                 });
                 db.SubmitChanges();
@@ -187,6 +187,8 @@ namespace Elsanex.Tests
                 Assert.Equal(120m, rows[0].Cells["Fi"].Value);
                 Assert.Equal(510m, rows[0].Cells["sumKhalesForoush"].Value);
                 Assert.Contains("هیچکدام", Label(screen, "lblSearch"));
+                // net sales, cost and profit of the listed lines
+                Assert.Equal(new[] { "510", "350", "160" }, new[] { "laKhalesForoush", "laGheymatTamamShode", "laSoud" }.Select(n => Label(screen, n)).ToArray());
 
                 // Without the date condition every date counts; a goods group keeps its own goods.
                 var ofGroup2 = clsViewKholaseKharidForosh.SelectGetKholaseKharidForosh(2, Program.User.StartDate, Program.User.EndDate, 0, 0, 0, 0, 0, 0, new System.Collections.Generic.List<int> { -1, -1, -1 });
@@ -250,11 +252,26 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM dbo.hesab WHERE code IN (4500, 450012)");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 4500m, "بدهکاران");
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
+                // the operation invoices: of the picked kind 12, the account and the period only the first
+                db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450012 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, kts = 1, N_P = 11, Date_Factor = "1403/02/01", Hs_C = 450012 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 1, N_P = 12, Date_Factor = "1403/08/01", Hs_C = 450012 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450013 });
+                db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
-            try
+            Exception failure = null;
+            // The menu shows the conditions as a dialog; OK opens the operation invoices that meet them.
+            var dialog = new Timer { Interval = 50 };
+            dialog.Tick += (sender, args) =>
             {
-                var screen = OpenFromMenu<Menu__BuySale.ReportBuySell.frmGetBuySaleReport>(main, "گزارش گیری خرید و فروش");
+                var screen = Application.OpenForms.OfType<Menu__BuySale.ReportBuySell.frmGetBuySaleReport>().FirstOrDefault(f => f.Visible);
+                if (screen == null)
+                    return;
+                dialog.Stop();
+                try
+                {
                 var picker = new Menu__BuySale.ReportBuySell.frmSelectCreateFactorType(null, 1, EnSetrr.Browse, Program.User);
                 Assert.True(picker.slct_DoIt());
                 var titles = (System.Data.DataTable)((DataGridView)picker.Controls.Find("grdTitles", true).Single()).DataSource;
@@ -290,12 +307,12 @@ namespace Elsanex.Tests
                 Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 4500m;
                 Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
                 Assert.Equal("بدهکاران", screen.NameHesab);
-                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 450012m;
-                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
-                Assert.Equal("علی رضایی", screen.NameHesab);
                 Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 999999m;
                 Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
                 Assert.Equal("...", screen.NameHesab);
+                Field<Amin8TextBox>(screen, "txtCodeHesab").ValueDecimal = 450012m;
+                Call(screen, "txtCodeHesab_Leave", screen, EventArgs.Empty);
+                Assert.Equal("علی رضایی", screen.NameHesab);
 
                 Field<Amin8TextBox>(screen, "txtAzTarikh").Text = "1403/01/01";
                 Field<Amin8TextBox>(screen, "txtTaTarikh").Text = "1403/06/31";
@@ -303,9 +320,21 @@ namespace Elsanex.Tests
                 Assert.Equal("1403/01/01", screen.AzTarikh);
                 Assert.Equal("1403/06/31", screen.TaTarikh);
                 picker.Dispose();
+                }
+                catch (Exception ex) { failure = ex; screen.Close(); }
+            };
+            try
+            {
+                dialog.Start();
+                main.Show();
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش گیری خرید و فروش").PerformClick();
+                if (failure != null)
+                    throw failure;
+                Assert.Equal(new[] { 1 }, main.MdiChildren.OfType<Browse_SelectedFactor>().Last().LstSelected.Select(f => f.R_F).ToArray());
             }
             finally
             {
+                dialog.Dispose();
                 main.Dispose();
             }
         }
