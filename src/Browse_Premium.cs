@@ -427,8 +427,8 @@ namespace Elsanex
 					if ( PP.state == FormState.ok )
 					{
 						cls.Reset();
+						DoSearch();
 					}
-                    grdPremium.CurrentRow.Delete();
                 }
             }
             catch (Exception ex)

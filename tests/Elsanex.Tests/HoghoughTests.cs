@@ -363,6 +363,9 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.Pro_ViewPremia.DeleteAllOnSubmit(db.Pro_ViewPremia);
+                db.GetTable<Kala>().DeleteAllOnSubmit(db.GetTable<Kala>().Where(k => k.idKala == 11 || k.idKala == 12));
+                db.SubmitChanges();
+                db.GetTable<Kala>().InsertAllOnSubmit(new[] { new Kala { idKala = 11, NameKala = "روغن" }, new Kala { idKala = 12, NameKala = "برنج" } });
                 db.Pro_ViewPremia.InsertAllOnSubmit(new[]
                 {
                     new ViewPremium { Pro_MainCodeCala = 11, Pro_MainNameCala = "روغن", Pro_CodeHesab = 301, Pro_NameHesab = "پخش", Pro_PremiumCodeCala = 12, Pro_PremiumNameCala = "برنج", Pro_FromValue = 10, Pro_ToValue = 20, Pro_PremiumValue = 1 },
@@ -383,6 +386,13 @@ namespace Elsanex.Tests
                 Assert.False(grid.Columns["ID"].Visible);
                 Assert.False(grid.Columns["Pro_CodeHesab"].Visible);
                 Assert.Equal("کد محصول", grid.Columns["Pro_MainCodeCala"].HeaderText);
+
+                // an edit keeps the rule's row, with its new amount
+                grid.CurrentCell = grid.Rows[0].Cells["Pro_MainNameCala"];
+                using (WhenShown(f => f is frmGetPremium, d => { d.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ElementAt(7).Text = "30"; ((frmGetPremium)d).Save(); }))
+                    FieldOf<DevComponents.DotNetBar.BubbleButton>(screen, "btnEdit").PerformClick();
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(30m, grid.Rows[0].Cells["Pro_ToValue"].Value);
             }
             finally
             {
