@@ -153,7 +153,7 @@ namespace Elsanex
         {
             try
             {
-                PnNamePersonal.abname(txtCodeKar.Text, out laNameFamily, out kind);
+                PnNamePersonal.abname(txtCodeKar.Text, ref laNameFamily, out kind);
                 // The employee is loaded only when the lookup reports kind 0.
                 if (kind == 0)
                 {

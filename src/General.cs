@@ -56,10 +56,9 @@ namespace Elsanex
     /// <summary>Finds an employee by code.</summary>
     public static class PnNamePersonal
     {
-        /// <summary>A label with the name of the employee of the code, and kind 0; kind 1 when there is none.</summary>
-        public static void abname(string codeKar, out UserControls.UCLabel name, out int kind)
+        /// <summary>The label given shows the name of the employee of the code, and kind 0; kind 1 when there is none.</summary>
+        public static void abname(string codeKar, ref UserControls.UCLabel name, out int kind)
         {
-            name = new UserControls.UCLabel();
             using (var db = new DataBaseControlers.LinqDataBaseDataContext())
             {
                 var personel = db.Personels.FirstOrDefault(p => p.CodeKar == codeKar.Trim());

@@ -161,6 +161,7 @@ namespace Elsanex.Tests
             keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
             enter.PerformClick();
             Assert.Equal(PersianDate.MonthNames[PersianDate.Today.Month - 1], month.Text);
+            Assert.Equal("علی رضایی", screen.Controls.Find("laNameFamily", true).Single().Text);
             Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
         }
     
