@@ -18,8 +18,8 @@ namespace Elsanex
         List<_parameter> lst_parameters;
 
         /// <summary>
-        /// Set only by DoSelect outside FrmSearch mode. It stays null when the form closes without
-        /// a selected row.
+        /// Set by DoSelect: the parameter of the row chosen. It stays null when the form closes
+        /// without a selected row.
         /// </summary>
         public _parameter SelectedParameter
         {
@@ -407,7 +407,9 @@ namespace Elsanex
                         SelectedRows.Add(p.ID);
                     }
                 }
-                DialogResult = DialogResult.OK;
+                if (dataGridView1.CurrentRow != null)
+                    m_SelectedParameter = clsDB_parameter.getParameterProperties(Convert.ToInt64(dataGridView1.CurrentRow.Cells["clmCode"].Value), DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
+                DialogResult = m_SelectedParameter == null ? DialogResult.Cancel : DialogResult.OK;
                 Close();
             }
             else

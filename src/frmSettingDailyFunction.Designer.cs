@@ -131,6 +131,7 @@ namespace Elsanex
             this.btnGhabol.Name = "btnGhabol";
             this.btnGhabol.Size = new System.Drawing.Size(100, 30);
             this.btnGhabol.TabIndex = 0;
+            this.btnGhabol.Text = "قبول";
             this.btnGhabol.Click += new System.EventHandler(this.btnGhabol_Click);
             // 
             // btnRad
@@ -138,6 +139,7 @@ namespace Elsanex
             this.btnRad.Name = "btnRad";
             this.btnRad.Size = new System.Drawing.Size(100, 30);
             this.btnRad.TabIndex = 1;
+            this.btnRad.Text = "انصراف";
             this.btnRad.Click += new System.EventHandler(this.btnRad_Click);
             // 
             // amin8TableLayoutPanel2

@@ -348,12 +348,12 @@ namespace Elsanex
 
         private void btnGhabol_Click(object sender, EventArgs e)
         {
-            Cancel();
+            Confirm();
         }
 
         private void btnRad_Click(object sender, EventArgs e)
         {
-            Confirm();
+            Cancel();
         }
 
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)

@@ -266,29 +266,46 @@ namespace Elsanex.Tests
         public void DailyFunctionSettingsSaveAnEmployeesLimitAndShowItAgain()
         {
             int id;
+            long holiday;
             using (var db = new LinqDataBaseDataContext())
             {
                 var person = new Personel { CodeKar = "700", Name = "سارا", Family = "نوری" };
+                var parameter = new _parameter { ParameterCode = (int)clsDB_parameter.ParameterCode.Tatil, ParameterType = "6", ParameterName = "تعطیل 700", Year = "1404", Month = "5" };
                 db.Personels.InsertOnSubmit(person);
+                db.GetTable<_parameter>().InsertOnSubmit(parameter);
                 db.SubmitChanges();
                 id = person.ID;
+                holiday = parameter.ID;
             }
             var menu = main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات کارکرد روزانه");
             menu.PerformClick();
             var screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
             var grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
             var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+            var cellEvent = typeof(DataGridView).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic);
+            ClickAnswering<Browse_Parameter>(null, null, picker =>
+            {
+                var list = Field<Amin8DataGridView>(picker, "dataGridView1");
+                int index = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["clmName"].Value == "تعطیل 700").Index;
+                list.CurrentCell = list.Rows[index].Cells["clmName"];
+                cellEvent.Single(m => m.Name == "OnCellDoubleClick").Invoke(list, new object[] { new DataGridViewCellEventArgs(1, index) });
+            }, () => cellEvent.Single(m => m.Name == "OnCellClick").Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["Level3"].Index, row.Index) }));
+            row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+            Assert.Equal("تعطیل 700", row.Cells["Level3"].Value);
             row.Cells["Min_Daily_Increase"].Value = 500m;
-            Field<UserControls.UCButton>(screen, "btnRad").PerformClick();
+            Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
             using (var db = new LinqDataBaseDataContext())
+            {
                 Assert.Equal(500m, db.personalmonths.Single(p => p.PersonalId == id && p.Code == 0 && p.Month == 1).PersonalAmount1);
+                Assert.Equal(holiday, db.personalmonths.Single(p => p.PersonalId == id && p.Code == 6).ParameterId);
+            }
 
             menu.PerformClick();
             screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
             grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
             row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
             Assert.Equal(500m, row.Cells["Min_Daily_Increase"].Value);
-            Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
+            Field<UserControls.UCButton>(screen, "btnRad").PerformClick();
         }
     
         [Fact]
