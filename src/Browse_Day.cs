@@ -205,9 +205,8 @@ namespace Elsanex
         #region
         private void DoEditRoz()
         {
-            // The current cell's value is unboxed straight to int, so it must hold a boxed Int32.
-            // DBNull or any other numeric type throws InvalidCastException.
-            frmdlgMarkazRoozHoghough f = (new frmdlgMarkazRoozHoghough(this.lstCurrentUser, Utilities.WVars.CWorkingSal,Eqr, (int)this.dgv.CurrentRow.Cells[this.dgv.CurrentCell.ColumnIndex].Value));
+            // The record's ID is read from the current row's ID cell, whichever cell the cursor is in.
+            frmdlgMarkazRoozHoghough f = (new frmdlgMarkazRoozHoghough(this.lstCurrentUser, Utilities.WVars.CWorkingSal,Eqr, (int)this.dgv.CurrentRow.Cells["ID"].Value));
             f.ShowDialog();
             // Runs after the modal dialog closes whatever its result, so the grid reloads after
             // every edit.
@@ -458,7 +457,7 @@ namespace Elsanex
             this.labMonth.Name = "labMonth";
             this.labMonth.Size = new System.Drawing.Size(429, 17);
             this.labMonth.TabIndex = 22;
-            this.labMonth.Text = " روز حقوقی کارکنان در ماه بهمن ماه 1392";
+            this.labMonth.Text = " روز حقوقی کارکنان در ماه " + MyDateTime.ConvStrMonName(MyDateTime.Month) + " ماه " + MyDateTime.Year;
             // 
             // lblSearch
             // 

@@ -800,6 +800,7 @@ namespace Elsanex
 
             dt_C = BasicInfoController.FetchData(BasicInfoController.EnBasicInfoTable.ParaDayType, EnMarkazi.Markazi, false);
             GatControls.LoadMyCombobox<int?>(cbParaDayType, dt_C.Columns["RecordID"].ColumnName, dt_C.Columns["Name"].ColumnName, dt_C);
+            GatControls.LoadMyCombobox<int?>(cbParaDay, dt_C.Columns["RecordID"].ColumnName, dt_C.Columns["Name"].ColumnName, dt_C.Copy());
 
             ComponentHelper.SabteArghami(AccessGrant.RestrictReadOnly.Granted || AccessGrant.RestrictNoRead.Granted, dgv);
         }
@@ -848,10 +849,13 @@ namespace Elsanex
             this.tableLayoutPanel2.RowCount = 3;
             this.tableLayoutPanel2.Dock = DockStyle.Fill;
             this.laA_Anbar.Name = "laA_Anbar";
+            this.laA_Anbar.Text = "ماه";
             this.cbParaMonth.Name = "cbParaMonth";
             this.label1.Name = "label1";
+            this.label1.Text = "روز";
             this.cbParaDay.Name = "cbParaDay";
             this.labMonth.Name = "labMonth";
+            this.labMonth.Text = "نوع روز";
             this.cbParaDayType.Name = "cbParaDayType";
             this.tableLayoutPanel2.Controls.Add(this.laA_Anbar, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.cbParaMonth, 1, 0);
@@ -880,6 +884,7 @@ namespace Elsanex
             // 
             this.rBase.Name = "rBase";
             this.rBase.DataPropertyName = "rBase";
+            this.rBase.HeaderText = "پایه";
             // 
             // rCode2
             // 
@@ -895,6 +900,7 @@ namespace Elsanex
             // 
             this.Column1.Name = "Column1";
             this.Column1.DataPropertyName = "Column1";
+            this.Column1.HeaderText = "نوع روز";
             // 
             // dgv
             // 
@@ -930,8 +936,10 @@ namespace Elsanex
             this.tableLayoutPanel4.RowCount = 1;
             this.tableLayoutPanel4.Dock = DockStyle.Fill;
             this.btnSabt.Name = "btnSabt";
+            this.btnSabt.Text = "ثبت";
             this.btnSabt.Click += new EventHandler(this.btnSabt_Click);
             this.btnHazf.Name = "btnHazf";
+            this.btnHazf.Text = "حذف";
             this.btnHazf.Click += new EventHandler(this.btnHazf_Click);
             this.tableLayoutPanel4.Controls.Add(this.btnSabt, 0, 0);
             this.tableLayoutPanel4.Controls.Add(this.btnHazf, 1, 0);
@@ -997,11 +1005,23 @@ namespace Elsanex
                 // separate column source.
                 r["Column1"] = relationDetailValueName[GatC_int.cInt(r["rCode2"])];
             }
+            FollowCurrentRow();
         }
 
         private void frmRelation_Load(object sender, EventArgs e)
         {
+            // Another month or kind of day lists its values.
+            cbParaMonth.SelectedIndexChanged += (s, a) => loadData();
+            cbParaDayType.SelectedIndexChanged += (s, a) => loadData();
+            dgv.CurrentCellChanged += (s, a) => FollowCurrentRow();
             loadData();
+        }
+
+        /// <summary>The day saved or deleted is the current row's.</summary>
+        private void FollowCurrentRow()
+        {
+            if (dgv.CurrentRow != null && !dgv.CurrentRow.IsNewRow)
+                cbParaDay.SelectedValue = dgv.CurrentRow.Cells[rCode2.Name].Value;
         }
 
         private void frmRelation_KeyDown(object sender, KeyEventArgs e)

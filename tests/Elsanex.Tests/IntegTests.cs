@@ -341,6 +341,7 @@ namespace Elsanex.Tests
                 db.GetTable<BasicInfo>().DeleteAllOnSubmit(db.GetTable<BasicInfo>());
                 db.GetTable<ParaRelation>().DeleteAllOnSubmit(db.GetTable<ParaRelation>());
                 db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 0, RecordID = 1, Name = "فروردین" });
+                db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 0, RecordID = 2, Name = "اردیبهشت" });
                 db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 1, RecordID = 2, Name = "تعطیل" });
                 db.GetTable<ParaRelation>().InsertOnSubmit(new ParaRelation { ParaMonth = 1, ParaDay = 2, Base = 1.5 });
                 db.GetTable<ParaRelation>().InsertOnSubmit(new ParaRelation { ParaMonth = 2, ParaDay = 2, Base = 9 });
@@ -356,6 +357,16 @@ namespace Elsanex.Tests
                 var grid = Grid(screen, "dgv");
                 Assert.Equal(new object[] { 1.5 }, Column(grid, "rBase"));
                 Assert.Equal(new object[] { "تعطیل" }, Column(grid, "Column1"));
+
+                // the base of the row shown is changed in place; another month lists its own, and its row is deleted
+                grid.Rows[0].Cells["rBase"].Value = 2.5;
+                Field<UserControls.UCButton>(screen, "btnSabt").PerformClick();
+                Field<UserControls.MyComboBox>(screen, "cbParaMonth").SelectedValue = 2;
+                Assert.Equal(new object[] { 9.0 }, Column(grid, "rBase"));
+                Field<UserControls.UCButton>(screen, "btnHazf").PerformClick();
+                Assert.Empty(Column(grid, "rBase"));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "1|2|2.5" }, db.GetTable<ParaRelation>().ToList().Select(r => r.ParaMonth + "|" + r.ParaDay + "|" + r.Base));
             }
             finally
             {

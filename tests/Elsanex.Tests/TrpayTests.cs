@@ -207,9 +207,10 @@ namespace Elsanex.Tests
             var grid = Field<Amin8DataGridView>(screen, "dgv");
             Assert.Equal(new[] { "مینا", "رضا" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["NAME_PRSL"].Value));
             Assert.Equal("1", screen.lblSearch.Text);
+            Assert.Equal(" روز حقوقی کارکنان در ماه " + PersianDate.MonthNames[PersianDate.Today.Month - 1] + " ماه " + PersianDate.Today.Year, Field<UserControls.UCLabel>(screen, "labMonth").Text);
 
-            // the days of the first row's record, edited through its ID cell; a wrong number is refused
-            grid.CurrentCell = grid.Rows[0].Cells["ID"];
+            // the days of the first row's record, edited from its days cell; a wrong number is refused
+            grid.CurrentCell = grid.Rows[0].Cells["ROOZ"];
             ClickAnswering<frmdlgMarkazRoozHoghough>(null, null, dialog =>
             {
                 var days = dialog.Controls.OfType<TextBox>().Single();
