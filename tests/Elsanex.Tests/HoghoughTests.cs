@@ -274,6 +274,8 @@ namespace Elsanex.Tests
                 OnDialogFromMenu<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main, caption, dialog =>
                 {
                     shownClient = Box(dialog, "TxtClientID");
+                    Assert.Equal("کلید خصوصی", Box(dialog, "ucLabel2"));
+                    Assert.False(dialog.Controls.Find("ucGroupPanel1", true).Single().Bounds.IntersectsWith(dialog.Controls.Find("tlpBottom", true).Single().Bounds));
                     Type(dialog, "TxtBaseUrl", " ");
                     using (WhenShown(IsMessageBox, m => { refused = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
                         Click(dialog, "btnRegister");
@@ -298,11 +300,9 @@ namespace Elsanex.Tests
                 OnDialogFromMenu<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main, caption, dialog =>
                 {
                     shownUrl = Box(dialog, "TxtBaseUrl");
-                    Assert.False(dialog.Controls.Find("tlpBottom", true).Single().Visible);
                     Type(dialog, "TxtTaxeSerial", "42");
                     using (WhenShown(IsMessageBox, m => m.Close()))
-                        Assert.True(dialog.RunHotkey(Keys.Enter)); // the buttons are hidden: Enter saves
-                    Assert.True(dialog.RunHotkey(Keys.Escape));
+                        Click(dialog, "btnEdit");
                 });
                 Assert.Equal("http://127.0.0.1/moadian", shownUrl);
                 using (var db = new LinqDataBaseDataContext())

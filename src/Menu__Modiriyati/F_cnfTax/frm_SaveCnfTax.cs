@@ -137,7 +137,6 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
             }
             else
             {
-                tlpBottom.Visible = false;
                 // The send-description setting is kept in ChargeType1 and is re-read from the
                 // database, not taken from fetch.
                 if (GetEGovTaxSendDescription() == (byte)EnGovTaxSendDescription.DoNotSend)
@@ -512,7 +511,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
             this.TLPnlKupUse.Controls.Add(this.TxtBaseUrl, 0, 1);
             this.TLPnlKupUse.Controls.Add(this.TxtClientID, 0, 2);
             this.TLPnlKupUse.Controls.Add(this.ucLabel1, 1, 2);
-            this.TLPnlKupUse.Controls.Add(this.ucLabel2, 1, 4);
+            this.TLPnlKupUse.Controls.Add(this.ucLabel2, 1, 3);
             this.TLPnlKupUse.Controls.Add(this.TxtPrivatekey, 0, 4);
             this.TLPnlKupUse.Name = "TLPnlKupUse";
             this.TLPnlKupUse.RowCount = 10;
