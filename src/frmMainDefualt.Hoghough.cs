@@ -18,7 +18,7 @@ namespace Elsanex
             AddScreen(mnuHoghough, "ارتباط بیمه و حقوق", () => { hoghogh.Browse_RelationBimehHoghoughRiz(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان", () => new IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe(EnSetrr.Browse, Program.User, Program.User.year_id.ToString()));
             AddScreen(mnuHoghough, "گزارش های کاربر", () => { hoghogh.frmListColumnReport(Program.User, EnSetrr.Browse); return null; });
-            AddScreen(mnuHoghough, "ستون های گزارش کاربر", () => new frmAddEditReportColumn(Program.User, EnSetrr.Add));
+            AddScreen(mnuHoghough, "ستون های گزارش کاربر", () => new frmAddEditReportColumn(Program.User, EnSetrr.Add) { dtColumnReport = new clsPublicFunction.Common().GetReportsColumn(GetColumnReportType.factor) });
             AddScreen(mnuHoghough, "کالا و خدمات مالیاتی", () => new Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff(EnSetrr.Browse, Program.User));
             AddScreen(mnuHoghough, "پارامترهای حقوق", () => new Browse_Parameter(Program.User, EnSetrr.FrmList));
             AddScreen(mnuHoghough, "جدول پاداش", () => new Browse_Premium(Program.User, EnSetrr.Browse, "جدول پاداش", FormState.Browse));

@@ -24,11 +24,12 @@ namespace Elsanex
                 txtName.Text = db.GetTable<tblReportTitle>().Where(r => r.NumReport == numReport).Select(r => r.NameReport).FirstOrDefault() ?? "";
         }
 
-        /// <summary>Saves the name (none: nothing is saved) and answers OK.</summary>
+        /// <summary>Saves the name (none: refused with a message) and answers OK.</summary>
         protected virtual void Save()
         {
             if (txtName.Text.Trim() == "")
             {
+                UserControls.UCMessageBox.Show("نام گزارش را وارد کنید", Text);
                 txtName.Focus();
                 return;
             }
@@ -69,13 +70,22 @@ namespace Elsanex
         }
     }
 
-    /// <summary>Shows the user report of the number given under its name.</summary>
+    /// <summary>Shows the user report of the number given under its name: the columns the column designer picked for the design of that name, in their order.</summary>
     public class frmShowReport : Amin8Form
     {
+        protected readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, RightToLeft = RightToLeft.Yes, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Name = "grid" };
+
         public frmShowReport(user pCurrentUser, EnSetrr pESetrr, int numReport) : base(pCurrentUser, pESetrr)
         {
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Sort", DataPropertyName = "Sort", HeaderText = "ترتیب" });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Title", DataPropertyName = "Title", HeaderText = "ستون" });
+            Controls.Add(grid);
             using (var db = new LinqDataBaseDataContext())
+            {
                 Text = db.GetTable<tblReportTitle>().Where(r => r.NumReport == numReport).Select(r => r.NameReport).FirstOrDefault() ?? "";
+                int design = db.tblchktemplates.Where(t => t.Title == Text).Select(t => t.TblChkTemplateId).FirstOrDefault();
+                grid.DataSource = db.GetTable<tblChartField>().Where(f => f.ChkTemplate_ID == design).OrderBy(f => f.Sort).ToList();
+            }
         }
     }
 

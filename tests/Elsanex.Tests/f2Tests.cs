@@ -71,13 +71,47 @@ namespace Elsanex.Tests
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && (int)r.Cells["mNumReport"].Value > 2730).ToList();
                 Assert.Equal(new[] { "گزارش اول", "گزارش دوم" }, rows.Select(r => (string)r.Cells["cdgvNameReport"].Value).ToArray());
                 Assert.Equal(2732, rows[1].Cells["mNumReport"].Value);
+
+                // the menu's column designer offers the invoice report's columns; a report shows those picked under its name
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "ستون های گزارش کاربر").PerformClick();
+                var designer = main.MdiChildren.OfType<frmAddEditReportColumn>().Last();
+                designer.dt.Rows[3]["Selected"] = true;
+                designer.dt.Rows[3]["Sort"] = 1;
+                Find<TextBox>(designer, "txtName").Text = "گزارش اول";
+                Find<Button>(designer, "btnOk").PerformClick();
+                grid.CurrentCell = rows[0].Cells["cdgvNameReport"];
+                var buttons = ((DevComponents.DotNetBar.BubbleBarTab)typeof(frmListColumnReport).GetField("bubbleBarTab2", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen)).Buttons.Cast<DevComponents.DotNetBar.BubbleButton>();
+                object shown = null;
+                var messages = new System.Collections.Generic.List<string>();
+                bool clicked = false;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                    if (form.GetType().Name.Contains("MessageBox")) { messages.Add(form.Text); form.Close(); }
+                    else if (form is frmShowReport) { shown = Find<DataGridView>(form, "grid").Rows[0].Cells["Title"].Value; form.Close(); }
+                    else if (form is frmUserReport && !clicked) { clicked = true; form.BeginInvoke((Action)Find<Button>(form, "btnOk").PerformClick); } // no name: refused
+                    else if (form is frmUserReport && messages.Count > 0) form.Close();
+                };
+                timer.Start();
+                buttons.Single(b => (int)b.Tag == 5).PerformClick();
+                buttons.Single(b => (int)b.Tag == 2).PerformClick();
+                timer.Dispose();
+                Assert.Equal(designer.dt.Rows[3]["Caption"], shown);
+                Assert.Equal(new[] { "گزارش کاربر" }, messages);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(2, db.GetTable<tblReportTitle>().Count(r => r.NumReport > 2730));
             }
             finally
             {
                 main.Close();
                 main.Dispose();
                 using (var db = new LinqDataBaseDataContext())
+                {
                     db.ExecuteCommand("DELETE FROM dbo.tblReportTitle WHERE NumReport IN ({0}, {1})", 2731, 2732);
+                    db.ExecuteCommand("DELETE FROM dbo.tblChartField WHERE ChkTemplate_ID IN (SELECT TblChkTemplateId FROM dbo.tblchktemplate WHERE Title = {0})", "گزارش اول");
+                    db.ExecuteCommand("DELETE FROM dbo.tblchktemplate WHERE Title = {0}", "گزارش اول");
+                }
             }
         }
     }
