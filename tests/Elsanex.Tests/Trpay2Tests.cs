@@ -34,6 +34,8 @@ namespace Elsanex.Tests
         {
             using (var db = new LinqDataBaseDataContext())
             {
+                // the current month is the latest month that holds entries: other tests' months go
+                db.personalmonths.DeleteAllOnSubmit(db.personalmonths);
                 var ali = new Personel { CodeKar = "701", Name = "علی", Family = "رضایی" };
                 var reza = new Personel { CodeKar = "702", Name = "رضا", Family = "کریمی", IsLock = true };
                 var salary = new _parameter { ParameterCode = 31, ParameterName = "حقوق پایه" };
