@@ -365,11 +365,11 @@ namespace Elsanex
 
         private void fetch_P(bool ISLoad)
         {
-            // P and D use the same source and differ only in the end date passed to it.
+            // P and D use the same source and differ in the end date and the side (paid, received) passed to it.
             string TaTarikh = this.TaTarikh_P;
             try
             {
-                var VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh).VAmaliatChek;
+                var VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh, Utilities.EnD_P.پرداختي).VAmaliatChek;
 
 
                 // With no results the grid is unbound rather than left showing the previous rows.
@@ -516,11 +516,11 @@ namespace Elsanex
 
         private void fetch_D(bool ISLoad)
         {
-            // Same as fetch_P, using TaTarikh_D and the D grid.
+            // Same as fetch_P, using TaTarikh_D, the received side and the D grid.
             string TaTarikh = this.TaTarikh_D;
             try
             {
-                var VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh).VAmaliatChek;
+                var VAmaliatChek = Utilities.BaresiBoItemCBD.fetch_ByCodeCreateUser2(TaTarikh, Utilities.EnD_P.دريافتي).VAmaliatChek;
 
 
 

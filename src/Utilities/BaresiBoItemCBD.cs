@@ -11,15 +11,15 @@ namespace Utilities
         /// <summary>The cheques due, by due date and number.</summary>
         public List<TFViewAmaliatChekResult> VAmaliatChek { get; private set; }
 
-        /// <summary>The cheques whose due date falls from today up to taTarikh (a Persian date) inclusive.</summary>
-        public static BaresiBoItemCBD fetch_ByCodeCreateUser2(string taTarikh)
+        /// <summary>The cheques of the side (paid or received) whose due date falls from today up to taTarikh (a Persian date) inclusive.</summary>
+        public static BaresiBoItemCBD fetch_ByCodeCreateUser2(string taTarikh, EnD_P side)
         {
             DateTime from = DateTime.Today;
             DateTime to = PersianDate.ToMiladi(taTarikh) ?? from;
             using (var db = new LinqDataBaseDataContext())
                 return new BaresiBoItemCBD
                 {
-                    VAmaliatChek = db.GetTable<TFViewAmaliatChekResult>().Where(c => c.Tarikh != null).ToList()
+                    VAmaliatChek = db.GetTable<TFViewAmaliatChekResult>().Where(c => c.Tarikh != null && c.ED_P == side).ToList()
                         .Where(c => c.Tarikh.Value.Date >= from && c.Tarikh.Value.Date <= to)
                         .OrderBy(c => c.Tarikh).ThenBy(c => c.Number).ToList()
                 };

@@ -195,10 +195,11 @@ namespace Elsanex.Tests
                 db.SubmitChanges();
                 db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
                 {
-                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 12, Tarikh = DateTime.Today.AddDays(3), Mablagh = 250000 },
-                    new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 11, Tarikh = DateTime.Today.AddDays(2), Mablagh = 1500000 },
-                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 13, Tarikh = DateTime.Today.AddDays(9), Mablagh = 900000 },
-                    new TFViewAmaliatChekResult { Name_Bank = "سپه", Number = 14, Tarikh = DateTime.Today.AddDays(-1), Mablagh = 700000 },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 12, Tarikh = DateTime.Today.AddDays(3), Mablagh = 250000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 11, Tarikh = DateTime.Today.AddDays(2), Mablagh = 1500000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 13, Tarikh = DateTime.Today.AddDays(9), Mablagh = 900000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "سپه", Number = 14, Tarikh = DateTime.Today.AddDays(-1), Mablagh = 700000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 15, Tarikh = DateTime.Today.AddDays(2), Mablagh = 400000, ED_P = Utilities.EnD_P.دريافتي },
                 });
                 db.SubmitChanges();
             }
