@@ -141,6 +141,8 @@ namespace Elsanex
             dataGridView1.Rows.Count == 0 || dataGridView1.CurrentRow == null)
                 return;
 
+            // The cheque whose voucher Space and F2 open.
+            Currentchek = dataGridView1.CurrentRow.DataBoundItem as TFViewAmaliatChekResult;
             {
                 labActive.Text = "چک فعال";
                 labActive.BackColor = Color.Green;
@@ -198,6 +200,10 @@ namespace Elsanex
             #region new clmns
             // Each column is found through a property expression, so renaming a property of
             // TFViewAmaliatChekResult breaks the build here.
+            Faci__colpr.CP_Static<TFViewAmaliatChekResult>((chek => chek.Number), dataGridView1);
+            Faci__colpr.CP_Static<TFViewAmaliatChekResult>((chek => chek.Mablagh), dataGridView1);
+            Faci__colpr.CP_Static<TFViewAmaliatChekResult>((chek => chek.Tarikh), dataGridView1);
+            Faci__colpr.CP_Static<TFViewAmaliatChekResult>((chek => chek.Name_Bank), dataGridView1);
             ColPro__san_noAmaliat = Faci__colpr.CP_Static<TFViewAmaliatChekResult>((chek => chek.san_noAmaliat), dataGridView1);
             ColPro__onvanTypeAfloat_l1 = Faci__colpr.CP_Static<TFViewAmaliatChekResult>((chek => chek.onvanTypeAfloat_l1), dataGridView1);
             colpro__ConcatLevel1 = Faci__colpr.CP_Static<TFViewAmaliatChekResult>((chek => chek.ConcatLevel1), dataGridView1);

@@ -165,9 +165,9 @@ namespace Elsanex.Tests
                 db.SubmitChanges();
                 db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
                 {
-                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 502, san_no = 12, san_noAmaliat = 7, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "1001", nameLevelAfloat_l1 = "رضایی" },
-                    new TFViewAmaliatChekResult { CodeBank = 10102, Name_Bank = "ملت", Number = 301, san_no = 4, san_noAmaliat = 3, ElectronicCheck = true },
-                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 501, san_no = 12, san_noAmaliat = 6 },
+                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 502, san_no = 8812, san_noAmaliat = 7, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "1001", nameLevelAfloat_l1 = "رضایی" },
+                    new TFViewAmaliatChekResult { CodeBank = 10102, Name_Bank = "ملت", Number = 301, san_no = 8804, san_noAmaliat = 3, ElectronicCheck = true },
+                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 501, san_no = 8812, san_noAmaliat = 6 },
                 });
                 db.SubmitChanges();
             }
@@ -183,7 +183,28 @@ namespace Elsanex.Tests
             grid.CurrentCell = grid.Rows[2].Cells["san_noAmaliat"];
             var levels = (UserControls.UCShowLevelAfloat)screen.Controls.Find("ShowLevelAfloat", true).Single();
             Assert.Equal(new object[] { "شخص: 1001 رضایی" }, ((System.Collections.IEnumerable)levels.DataSource).Cast<object>().ToArray());
-            Assert.Equal("DoSpace", screen.HotkeyTitles[Keys.Space]);
+            Assert.Equal(new[] { "شماره چک", "مبلغ", "تاریخ", "بانک" }, new[] { "Number", "Mablagh", "Tarikh", "Name_Bank" }.Select(c => grid.Columns[c].HeaderText));
+
+            // Space opens the current cheque's voucher, not the latest one.
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var number in new[] { 8804, 8812 })
+                {
+                    db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId]) VALUES ({0}, {1}, '1405/01/05', '', 1)", Program.User.CurrentDorehPeriodId, number);
+                    db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan]) SELECT MAX([CodeRooz]), 1, 101, '', 100, 0 FROM [dbo].[roozheader]");
+                }
+            grid.CurrentCell = grid.Rows[0].Cells["Number"];
+            decimal opened = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { var voucher = Application.OpenForms.OfType<frmSanad>().FirstOrDefault(); if (voucher != null) { opened = voucher.san_no; voucher.Close(); } };
+            timer.Start();
+            PressKey(screen, Keys.Space);
+            timer.Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz] WHERE [CodeRooz] IN (SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] IN (8804, 8812))");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader] WHERE [san_no] IN (8804, 8812)");
+            }
+            Assert.Equal(8804m, opened);
         }
 
         [Fact]
