@@ -162,12 +162,23 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// Grid columns are defined here on Shown, after DefineKey has run on Load.
+        /// Grid columns are defined here on Shown, after DefineKey has run on Load; then the day's
+        /// receipts are shown.
         /// </summary>
         private void Browse_RasChek_Shown(object sender, EventArgs e)
         {
             SetGrid();
-            view_ras_chek();
+            ShowListRasChek();
+        }
+
+        /// <summary>Writes ListRasChek into the grid, then its count and total into the labels.</summary>
+        private void ShowListRasChek()
+        {
+            dataGridView1.Rows.Clear();
+            foreach (var r in ListRasChek)
+                AddRow_dataTable(r.Radif_Chek, Utilities.Other.myDate.StringDateSlash(r.Date_ch, _pESetrr.IsDatePersian), r.Mablagh, r.Number_Chek, r.Description, r.San_No, r.Day, r.shobe, r.sh_hesab);
+            dataGridView1.Calc();
+            DoCalculationDateRasChek();
         }
 
         /// <summary>
@@ -189,7 +200,7 @@ namespace Elsanex
                 ListRasChek.Add(dt[i]);
             }
 
-            view_ras_chek();
+            ShowListRasChek();
         }
 
         /// <summary>

@@ -78,6 +78,10 @@ namespace Elsanex.Tests
             var screen = main.MdiChildren.OfType<Browse_RasChek>().Last();
             var receipts = Field<List<raschek>>(screen, "ListRasChek");
             Assert.Equal(new[] { 501, 502 }, receipts.Select(r => r.Number_Chek));
+            // shown as the screen opens, with their count and total
+            Assert.Equal(new object[] { 501m, 502m }, Field<DataGridView>(screen, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Number_Chek"].Value).ToArray());
+            Assert.Equal("2", Field<Control>(screen, "lab_txtraschek").Text);
+            Assert.Equal((1000).ToString("#,#"), Field<Control>(screen, "lbl_txtmablag").Text);
 
             // the cheques of the operation in transfer, received (F4)
             Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNSHOWLISTCHEKEV").PerformClick();
