@@ -134,7 +134,7 @@ namespace Elsanex
                 return;
             // The edit dialog works on this exact object. The list is reloaded afterwards, so
             // saved changes show in the grid.
-            DChek = (dastechek)bindingSource1.Current;
+            DChek = (dastechek)bindingSourceB1.Current;
 
             new EditeDasteChek(this.Eset,CurrentUsers, DChek).ShowDialog(); 
             
@@ -150,14 +150,13 @@ namespace Elsanex
         {
             if (dataGridView1.RowCount == 0)
                 return;
-            DChek = (dastechek)bindingSource1.Current;
+            DChek = (dastechek)bindingSourceB1.Current;
             // Nothing is removed unless the warning dialog returns Yes.
             if (new frmWarning(CurentSel).ShowDialog() == DialogResult.Yes)
             {
-                // DChek was read from Current before this line because RemoveCurrent moves Current
-                // to another row. The record is then deleted through EditOrCreate, and the list is
-                // reloaded so it matches the database.
-                bindingSource1.RemoveCurrent();
+                // DChek is the grid's current row (bindingSourceB1; bindingSource1 keeps its own
+                // position). The record is deleted through EditOrCreate, and the list is reloaded
+                // so it matches the database.
                 this.EditOrCreate(DChek, PosWorkMode.Delete);
                 fetch(false);
             }

@@ -218,11 +218,13 @@ namespace Elsanex.Tests
                 using (WhenShown(f => f is frmWarning, f => f.CancelButton.PerformClick()))
                     Call(screen, "btnDelete_Click", null, System.EventArgs.Empty);
                 Assert.Equal(2, grid.Rows.Count);
+                // the last row, under the cursor
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 using (WhenShown(f => f is frmWarning, f => f.AcceptButton.PerformClick()))
                     Call(screen, "btnDelete_Click", null, System.EventArgs.Empty);
                 Assert.Single(grid.Rows.Cast<DataGridViewRow>());
                 using (var db = new LinqDataBaseDataContext())
-                    Assert.Equal(new[] { "102", "201" }, db.dastechek.Where(d => d.codeBank >= 8701).OrderBy(d => d.ShomareHesab).Select(d => d.ShomareHesab).ToArray());
+                    Assert.Equal(new[] { "101", "201" }, db.dastechek.Where(d => d.codeBank >= 8701).OrderBy(d => d.ShomareHesab).Select(d => d.ShomareHesab).ToArray());
             }
             finally
             {
