@@ -60,15 +60,15 @@ namespace Elsanex
          
         }
         /// <summary>
-        /// Lists are fetched before the columns are added, and keys are attached only after both
-        /// grids are filled.
+        /// The columns are added before the lists are fetched, so the lists bind to them, and keys
+        /// are attached only after both grids are filled.
         /// </summary>
         private void BrowseListBankAndShobe_Shown(object sender, EventArgs e)
         {
-            fetch();
-          
             SetGridBank();
             SetGridShobe();
+
+            fetch();
            
             DefineKey();
             lblSearch.Focus();
@@ -136,6 +136,8 @@ namespace Elsanex
             // its only caller.
             dataGridViewBank.Columns.Add("Code", "کد");
             dataGridViewBank.Columns.Add("Sharh", "عنوان");
+            dataGridViewBank.Columns["Code"].DataPropertyName = "Code";
+            dataGridViewBank.Columns["Sharh"].DataPropertyName = "Sharh";
             
             dataGridViewBank.Columns["Sharh"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewBank.Columns["Code"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -159,6 +161,8 @@ namespace Elsanex
 
             dataGridViewShobe.Columns.Add("Code", "کد");
             dataGridViewShobe.Columns.Add("Sharh", "عنوان");
+            dataGridViewShobe.Columns["Code"].DataPropertyName = "Code";
+            dataGridViewShobe.Columns["Sharh"].DataPropertyName = "Sharh";
        
           
             dataGridViewShobe.Columns["Sharh"].Width = dgvwidth - 100;
@@ -269,27 +273,64 @@ namespace Elsanex
         }
 
 
+        /// <summary>The list DoExit reads: the banks or the branches.</summary>
+        Amin8DataGridView ActiveGrid { get { return dataGridViewBankIsFocused ? dataGridViewBank : dataGridViewShobe; } }
+
+        /// <summary>The bank or branch of the active list's current row; null when the list has none.</summary>
+        ssharh ActiveItem { get { return ActiveGrid.CurrentRow == null ? null : ActiveGrid.CurrentRow.DataBoundItem as ssharh; } }
+
+        /// <summary>
+        /// A new bank or branch (Sharh_Group 2 or 3, as the active list) by the title asked for;
+        /// the lists are then loaded again.
+        /// </summary>
         private void DoAdd()
         {
-
+            string title = Microsoft.VisualBasic.Interaction.InputBox("عنوان", Text, "").Trim();
+            if (title == "")
+                return;
+            this.EditOrCreate(new ssharh { Sharh = title, Sharh_Group = dataGridViewBankIsFocused ? 2 : 3 }, PosWorkMode.Create);
+            fetch();
         }
         #region edit/delete
 
         private void DoEdit()
         {
+            ssharh item = ActiveItem;
+            if (item == null)
+                return;
+            string title = Microsoft.VisualBasic.Interaction.InputBox("عنوان", Text, item.Sharh).Trim();
+            if (title == "")
+                return;
+            LinqDataBaseDataContext.CurrentContext.ssharhs.Single(s => s.Code == item.Code).Sharh = title;
+            LinqDataBaseDataContext.CurrentContext.SubmitChanges();
+            fetch();
         }
         private void DoDelete()
         {
+            ssharh item = ActiveItem;
+            // Nothing is deleted unless the warning dialog returns Yes.
+            if (item == null || new frmWarning(item.Sharh).ShowDialog() != DialogResult.Yes)
+                return;
+            new clsDBSSharh().Gettssharh(item.Code).Delete();
+            fetch();
         }
         #endregion
+        /// <summary>Orders the active list by title.</summary>
         private void DoSort()
         {
+            if (dataGridViewBankIsFocused)
+                dataGridViewBank.DataSource = dvBank = dvBank.OrderBy(s => s.Sharh).ToList();
+            else
+                dataGridViewShobe.DataSource = dvShobe = dvShobe.OrderBy(s => s.Sharh).ToList();
         }
 
-        
+        /// <summary>Goes to the first row of the active list whose title holds the text asked for (shown in lblSearch).</summary>
         private void DoSearch()
         {
-                      
+            lblSearch.Text = Microsoft.VisualBasic.Interaction.InputBox("جستجو", Text, lblSearch.Text);
+            DataGridViewRow row = ActiveGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["Sharh"].Value).Contains(lblSearch.Text));
+            if (row != null)
+                ActiveGrid.CurrentCell = row.Cells["Sharh"];
         }
         /// <summary>
         /// Acts only while the bank grid itself holds focus. Otherwise Ctrl+Up does nothing.
@@ -376,6 +417,7 @@ namespace Elsanex
             {
                 grid.Dock = DockStyle.Fill;
                 grid.ReadOnly = true;
+                grid.AutoGenerateColumns = false;
                 grid.AllowUserToAddRows = false;
                 grid.AllowUserToDeleteRows = false;
                 grid.MultiSelect = false;

@@ -58,6 +58,24 @@ namespace Elsanex.Tests
             return texts;
         }
 
+        /// <summary>Runs an action, accepting each dialog it opens (its text box given the text).</summary>
+        static void Accepting(string text, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && f.AcceptButton != null).ToList())
+                {
+                    foreach (var box in dialog.Controls.OfType<TextBox>())
+                        box.Text = text;
+                    dialog.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
         static void PressKey(Form screen, Keys key)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new KeyEventArgs(key) });
@@ -85,9 +103,23 @@ namespace Elsanex.Tests
             Assert.Equal(new[] { "ملت", "سپه" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
             Assert.Equal(new[] { "شعبه مرکزی" }, branches.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
 
+            Assert.Equal(new[] { "کد", "عنوان" }, banks.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+
+            // Insert adds a bank, Alt+S orders by title, Ctrl+F finds one, F2 renames it, Delete removes the current one
+            Accepting("ملی", () => PressKey(screen, Keys.Insert));
+            PressKey(screen, Keys.Alt | Keys.S);
+            Assert.Equal(new[] { "سپه", "ملت", "ملی" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+            Accepting("ملی", () => PressKey(screen, Keys.Control | Keys.F));
+            Accepting("ملی ایران", () => PressKey(screen, Keys.F2));
+            banks.CurrentCell = banks.Rows[0].Cells[1];
+            Accepting("", () => PressKey(screen, Keys.Delete));
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "سپه", "ملی ایران" }, db.ssharhs.Where(s => s.Sharh_Group == 2).OrderBy(s => s.Code).Select(s => s.Sharh));
+            Assert.Equal(new[] { "سپه", "ملی ایران" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+
             banks.CurrentCell = banks.Rows[1].Cells[1];
             PressKey(screen, Keys.Enter);
-            Assert.Equal("سپه", screen.BankAndShobe);
+            Assert.Equal("ملی ایران", screen.BankAndShobe);
         }
 
         [Fact]
