@@ -9,8 +9,27 @@ namespace Elsanex
     {
         partial void AddKhazanehDariScreens()
         {
-            AddScreen(mnuKhazanehDari, "ویرایش و تحویل چک دریافتی",
-                () => new frmTahvitChekDaryafti(EnSetrr.Edit, Program.User, EnAmaliatChek.EditChekResult, new TFViewAmaliatChekResult()));
+            AddScreen(mnuKhazanehDari, "ویرایش و تحویل چک دریافتی", () =>
+            {
+                // the last registered received cheque; on OK the Sayad code and name it took are kept with it
+                TFViewAmaliatChekResult chek;
+                using (var db = new LinqDataBaseDataContext())
+                    chek = db.GetTable<TFViewAmaliatChekResult>().Where(c => c.ED_P == EnD_P.دريافتي).OrderByDescending(c => c.ID).FirstOrDefault() ?? new TFViewAmaliatChekResult();
+                var screen = new frmTahvitChekDaryafti(EnSetrr.Edit, Program.User, EnAmaliatChek.EditChekResult, chek);
+                screen.FormClosed += (s, e) =>
+                {
+                    if (screen.DialogResult != System.Windows.Forms.DialogResult.OK || chek.ID == 0)
+                        return;
+                    using (var db = new LinqDataBaseDataContext())
+                    {
+                        var row = db.GetTable<TFViewAmaliatChekResult>().Single(c => c.ID == chek.ID);
+                        row.SayadCode = screen.SayadCode;
+                        row.SayadName = screen.SayadName;
+                        db.SubmitChanges();
+                    }
+                };
+                return screen;
+            });
             AddScreen(mnuKhazanehDari, "لیست بانک و شعبه", () => new BrowseListBankAndShobe(true, EnSetrr.Browse, Program.User));
             AddScreen(mnuKhazanehDari, "الگوهای چاپ چک", () => new Browse_Vosol_Check(Program.User, EnSetrr.Browse));
             AddScreen(mnuKhazanehDari, "جستجوی چک", () => new BrowseSearchChekF9(EnSetrr.Browsing, Program.User, new TFViewAmaliatChekResult()));

@@ -631,7 +631,9 @@ CREATE TABLE [dbo].[AmaliatChek] (
     [onvan] NVARCHAR(200) NULL,
     [Date_pa_vo] NVARCHAR(10) NULL,
     [san_pa_vo] DECIMAL(18,0) NOT NULL DEFAULT 0,
-    [Mem] NVARCHAR(200) NULL)
+    [Mem] NVARCHAR(200) NULL,
+    [SayadCode] NVARCHAR(16) NULL,
+    [SayadName] NVARCHAR(100) NULL)
 GO
 -- cost
 CREATE TABLE [dbo].[CostRelationHesab] (

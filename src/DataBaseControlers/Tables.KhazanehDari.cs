@@ -78,6 +78,9 @@ namespace DataBaseControlers
         [Column, System.ComponentModel.DisplayName("تاريخ پاس/وصول")] public string Date_pa_vo { get; set; }
         [Column, System.ComponentModel.DisplayName("شماره سند پاس/وصول")] public decimal san_pa_vo { get; set; }
         [Column, System.ComponentModel.DisplayName("شرح")] public string Mem { get; set; }
+        // the Sayad code and name the received cheque edit keeps with it
+        [Column, System.ComponentModel.DisplayName("شناسه صیاد")] public string SayadCode { get; set; }
+        [Column, System.ComponentModel.DisplayName("نام صیاد")] public string SayadName { get; set; }
 
         /// <summary>The cheques drawn on the bank account of the code (0: every account), by voucher and cheque number.</summary>
         public static System.Collections.Generic.List<TFViewAmaliatChekResult> GetAll_byCodeHesab(decimal codeHesab)

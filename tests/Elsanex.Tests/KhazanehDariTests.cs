@@ -166,11 +166,25 @@ namespace Elsanex.Tests
         [Fact]
         public void ReceivedChequeAcceptsASayadCodeWhoseCheckDigitFits()
         {
+            var chek = new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 7301, ED_P = Utilities.EnD_P.دريافتي };
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[] { chek, new TFViewAmaliatChekResult { Number = 7302, ED_P = Utilities.EnD_P.پرداختي } });
+                db.SubmitChanges();
+            }
+            // opened on the last received cheque, it keeps with it the Sayad code and name it takes
             var screen = Open<frmTahvitChekDaryafti>("ویرایش و تحویل چک دریافتی");
+            Assert.Equal("7301", Field<Control>(screen, "LabNumber").Text);
             screen.SayadCode = "1111111111111118";
+            screen.SayadName = "رضایی";
             var messages = AnsweringMessages(() => Field<UserControls.UCButton>(screen, "btnSapt").PerformClick());
             Assert.Empty(messages);
             Assert.Equal(DialogResult.OK, screen.DialogResult);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var kept = db.GetTable<TFViewAmaliatChekResult>().Single(c => c.ID == chek.ID);
+                Assert.Equal(new[] { "1111111111111118", "رضایی" }, new[] { kept.SayadCode, kept.SayadName });
+            }
         }
 
         [Fact]

@@ -184,8 +184,8 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
 
                         this.lblTopicSharh.Text = this.SharhChek;
 
-                        this.TxtSayadName.Text = this.SayadName;
-                        this.TxtSayadCode.Text = this.SayadCode;
+                        this.TxtSayadName.Text = this.TFViewChek.SayadName;
+                        this.TxtSayadCode.Text = this.TFViewChek.SayadCode;
 
                         break;
                     }
