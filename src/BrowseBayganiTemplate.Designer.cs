@@ -144,7 +144,7 @@ namespace Elsanex
             // 
             // mbtnDesign
             // 
-            this.mbtnDesign.Enabled = false;
+            this.mbtnDesign.Enabled = true;
             this.mbtnDesign.Guid = new System.Guid("8ca7b1d7-7637-46cb-8858-436a95abbffa");
             this.mbtnDesign.Image = ((System.Drawing.Image)(resources.GetObject("mbtnDesign.Image")));
             this.mbtnDesign.ImageFixedSize = new System.Drawing.Size(64, 64);

@@ -322,7 +322,7 @@ namespace Elsanex
             try
             {
                 // This uses the same template-type test as Fetch, so the editor opened matches the
-                // listed templates. It is shown modally.
+                // listed templates. It is shown modally, and the list is read again after it.
                 if(ETemplateType == Utilities.EnTemplateType.BayganiTemplate)
                 {
                     BayganiTemplateEditor frm = new BayganiTemplateEditor();
@@ -333,6 +333,7 @@ namespace Elsanex
                     SanaTemplateEditor frm = new SanaTemplateEditor();
                     frm.ShowDialog();
                 }                
+                Fetch();
             }
             catch (Exception ex)
             {
@@ -436,6 +437,9 @@ namespace Elsanex
                 {
                     case "mexit":
                         DoExit();
+                        break;
+                    case "mdesign":
+                        DoDesign();
                         break;
                 }
             }

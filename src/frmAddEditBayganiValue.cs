@@ -1285,18 +1285,23 @@ namespace Elsanex
             #region Check Empty Controls
 
             // A required control fails the check when its trimmed text is empty, unless it is a
-            // UCButton. The template ID comes from the first tblChkTemplate row, not from
-            // Template_ID.
+            // UCButton; the user is told and the field takes the focus. The template ID comes from
+            // the first tblChkTemplate row, not from Template_ID. The plain label AddTemplateLabels
+            // laid under the field's name (hidden once AddLabels laid the field) is passed over.
             foreach (DataRow tbr in
                 AminDatabase.GetSelect(string.Format("select IDTextBox from tblChkTxtBox where isMustForSave and TemplateID={0};", dsAmin.tblChkTemplate[0].TemplateID)).Rows)
             {
-                var dcn = pBackground.Controls.Find(Convert.ToString(tbr["IDTextBox"]), true).FirstOrDefault();
+                var dcn = pBackground.Controls.Find(Convert.ToString(tbr["IDTextBox"]), true).FirstOrDefault(c => c.GetType() != typeof(Label));
                 if (dcn != null)
                 {
                     if (String.IsNullOrEmpty(dcn.Text.Trim()))
                     {
                         if (dcn.GetType() != typeof(UCButton))
+                        {
+                            DevComponents.DotNetBar.MessageBoxEx.Show("فیلد اجباری پر نشده است", "ثبت اطلاعات", MessageBoxButtons.OK);
+                            dcn.Focus();
                             return false;
+                        }
                     }
                 }
             }

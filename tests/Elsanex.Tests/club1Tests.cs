@@ -173,6 +173,23 @@ namespace Elsanex.Tests
                 var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
                 var rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => (string)r["Title"] == "پرونده پرسنلی" && (int)r["Code"] == 31);
+
+                // the design button opens the template editor; a template added there is listed when it closes
+                timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var editor = Application.OpenForms.OfType<BayganiTemplateEditor>().FirstOrDefault(f => f.Visible);
+                    if (editor == null)
+                        return;
+                    timer.Stop();
+                    ((BindingSource)((DataGridView)editor.Controls["grid"]).DataSource).Add(new tblchktemplate { Code = 33, Title = "پرونده مالی" });
+                    editor.Close();
+                };
+                timer.Start();
+                ((DevComponents.DotNetBar.BubbleButton)screen.GetType().GetField("mbtnDesign", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).PerformClick();
+                timer.Dispose();
+                rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
+                Assert.Contains(rows, r => (string)r["Title"] == "پرونده مالی" && (int)r["Code"] == 33);
             }
         }
 

@@ -180,6 +180,7 @@ namespace Elsanex.Tests
             int template = FirstTemplate();
             var main = Program.Start("admin", "admin");
             int centre = Fields(template, true, "txtU97Must", "txtU97Name");
+            int id = 0;
             try
             {
                 main.Show();
@@ -187,16 +188,36 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
                 Fill(form, "txtU97Name", "پرونده ناقص", "txtU97Must", " ");
+                var messages = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        messages.Add(box.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
                 Button(form, "btnOk").PerformClick();
+                timer.Dispose();
+                Assert.Equal(new[] { "ثبت اطلاعات" }, messages);
                 Assert.False(form.IsDisposed);
                 Assert.Equal(0, form.Baygani_ID);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.False(db.bayganis.Any(b => b.Baygani_Title == "پرونده ناقص"));
-                form.Close();
+
+                // filled, it is saved
+                Fill(form, "txtU97Must", "لازم");
+                Button(form, "btnOk").PerformClick();
+                id = form.Baygani_ID;
+                Assert.True(form.IsDisposed);
+                Assert.Equal(new[] { "txtU97Must=لازم", "txtU97Name=پرونده ناقص" }, Values(id));
             }
             finally
             {
                 main.Dispose();
+                Remove(id);
                 RemoveFields(centre);
             }
         }
