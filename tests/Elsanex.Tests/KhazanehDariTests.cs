@@ -58,6 +58,24 @@ namespace Elsanex.Tests
             return texts;
         }
 
+        /// <summary>Runs an action, accepting each dialog it opens (its text box given the text).</summary>
+        static void Accepting(string text, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && f.AcceptButton != null).ToList())
+                {
+                    foreach (var box in dialog.Controls.OfType<TextBox>())
+                        box.Text = text;
+                    dialog.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
         static void PressKey(Form screen, Keys key)
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { new KeyEventArgs(key) });
@@ -85,9 +103,23 @@ namespace Elsanex.Tests
             Assert.Equal(new[] { "ملت", "سپه" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
             Assert.Equal(new[] { "شعبه مرکزی" }, branches.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
 
+            Assert.Equal(new[] { "کد", "عنوان" }, banks.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+
+            // Insert adds a bank, Alt+S orders by title, Ctrl+F finds one, F2 renames it, Delete removes the current one
+            Accepting("ملی", () => PressKey(screen, Keys.Insert));
+            PressKey(screen, Keys.Alt | Keys.S);
+            Assert.Equal(new[] { "سپه", "ملت", "ملی" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+            Accepting("ملی", () => PressKey(screen, Keys.Control | Keys.F));
+            Accepting("ملی ایران", () => PressKey(screen, Keys.F2));
+            banks.CurrentCell = banks.Rows[0].Cells[1];
+            Accepting("", () => PressKey(screen, Keys.Delete));
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "سپه", "ملی ایران" }, db.ssharhs.Where(s => s.Sharh_Group == 2).OrderBy(s => s.Code).Select(s => s.Sharh));
+            Assert.Equal(new[] { "سپه", "ملی ایران" }, banks.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+
             banks.CurrentCell = banks.Rows[1].Cells[1];
             PressKey(screen, Keys.Enter);
-            Assert.Equal("سپه", screen.BankAndShobe);
+            Assert.Equal("ملی ایران", screen.BankAndShobe);
         }
 
         [Fact]
@@ -134,11 +166,25 @@ namespace Elsanex.Tests
         [Fact]
         public void ReceivedChequeAcceptsASayadCodeWhoseCheckDigitFits()
         {
+            var chek = new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 7301, ED_P = Utilities.EnD_P.دريافتي };
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[] { chek, new TFViewAmaliatChekResult { Number = 7302, ED_P = Utilities.EnD_P.پرداختي } });
+                db.SubmitChanges();
+            }
+            // opened on the last received cheque, it keeps with it the Sayad code and name it takes
             var screen = Open<frmTahvitChekDaryafti>("ویرایش و تحویل چک دریافتی");
+            Assert.Equal("7301", Field<Control>(screen, "LabNumber").Text);
             screen.SayadCode = "1111111111111118";
+            screen.SayadName = "رضایی";
             var messages = AnsweringMessages(() => Field<UserControls.UCButton>(screen, "btnSapt").PerformClick());
             Assert.Empty(messages);
             Assert.Equal(DialogResult.OK, screen.DialogResult);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var kept = db.GetTable<TFViewAmaliatChekResult>().Single(c => c.ID == chek.ID);
+                Assert.Equal(new[] { "1111111111111118", "رضایی" }, new[] { kept.SayadCode, kept.SayadName });
+            }
         }
 
         [Fact]
@@ -165,9 +211,9 @@ namespace Elsanex.Tests
                 db.SubmitChanges();
                 db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
                 {
-                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 502, san_no = 12, san_noAmaliat = 7, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "1001", nameLevelAfloat_l1 = "رضایی" },
-                    new TFViewAmaliatChekResult { CodeBank = 10102, Name_Bank = "ملت", Number = 301, san_no = 4, san_noAmaliat = 3, ElectronicCheck = true },
-                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 501, san_no = 12, san_noAmaliat = 6 },
+                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 502, san_no = 8812, san_noAmaliat = 7, onvanTypeAfloat_l1 = "شخص", ConcatLevel1 = "1001", nameLevelAfloat_l1 = "رضایی" },
+                    new TFViewAmaliatChekResult { CodeBank = 10102, Name_Bank = "ملت", Number = 301, san_no = 8804, san_noAmaliat = 3, ElectronicCheck = true },
+                    new TFViewAmaliatChekResult { CodeBank = 10101, Name_Bank = "ملی", Number = 501, san_no = 8812, san_noAmaliat = 6 },
                 });
                 db.SubmitChanges();
             }
@@ -183,7 +229,28 @@ namespace Elsanex.Tests
             grid.CurrentCell = grid.Rows[2].Cells["san_noAmaliat"];
             var levels = (UserControls.UCShowLevelAfloat)screen.Controls.Find("ShowLevelAfloat", true).Single();
             Assert.Equal(new object[] { "شخص: 1001 رضایی" }, ((System.Collections.IEnumerable)levels.DataSource).Cast<object>().ToArray());
-            Assert.Equal("DoSpace", screen.HotkeyTitles[Keys.Space]);
+            Assert.Equal(new[] { "شماره چک", "مبلغ", "تاریخ", "بانک" }, new[] { "Number", "Mablagh", "Tarikh", "Name_Bank" }.Select(c => grid.Columns[c].HeaderText));
+
+            // Space opens the current cheque's voucher, not the latest one.
+            using (var db = new LinqDataBaseDataContext())
+                foreach (var number in new[] { 8804, 8812 })
+                {
+                    db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date], [Sharh], [UserId]) VALUES ({0}, {1}, '1405/01/05', '', 1)", Program.User.CurrentDorehPeriodId, number);
+                    db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan]) SELECT MAX([CodeRooz]), 1, 101, '', 100, 0 FROM [dbo].[roozheader]");
+                }
+            grid.CurrentCell = grid.Rows[0].Cells["Number"];
+            decimal opened = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { var voucher = Application.OpenForms.OfType<frmSanad>().FirstOrDefault(); if (voucher != null) { opened = voucher.san_no; voucher.Close(); } };
+            timer.Start();
+            PressKey(screen, Keys.Space);
+            timer.Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz] WHERE [CodeRooz] IN (SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] IN (8804, 8812))");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader] WHERE [san_no] IN (8804, 8812)");
+            }
+            Assert.Equal(8804m, opened);
         }
 
         [Fact]
@@ -195,10 +262,11 @@ namespace Elsanex.Tests
                 db.SubmitChanges();
                 db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[]
                 {
-                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 12, Tarikh = DateTime.Today.AddDays(3), Mablagh = 250000 },
-                    new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 11, Tarikh = DateTime.Today.AddDays(2), Mablagh = 1500000 },
-                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 13, Tarikh = DateTime.Today.AddDays(9), Mablagh = 900000 },
-                    new TFViewAmaliatChekResult { Name_Bank = "سپه", Number = 14, Tarikh = DateTime.Today.AddDays(-1), Mablagh = 700000 },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 12, Tarikh = DateTime.Today.AddDays(3), Mablagh = 250000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 11, Tarikh = DateTime.Today.AddDays(2), Mablagh = 1500000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملی", Number = 13, Tarikh = DateTime.Today.AddDays(9), Mablagh = 900000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "سپه", Number = 14, Tarikh = DateTime.Today.AddDays(-1), Mablagh = 700000, ED_P = Utilities.EnD_P.پرداختي },
+                    new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 15, Tarikh = DateTime.Today.AddDays(2), Mablagh = 400000, ED_P = Utilities.EnD_P.دريافتي },
                 });
                 db.SubmitChanges();
             }
