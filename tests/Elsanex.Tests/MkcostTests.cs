@@ -229,18 +229,23 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void MarketerPerformanceKeepsToThePickedLevelAndAnOpenInvoiceBoundIsTheLargestNumber()
+        public void MarketerPerformanceKeepsToThePickedLevelAccountAndGoodsGroupAndAnOpenInvoiceBoundIsTheLargestNumber()
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryab]");
-                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [IDLevel1], [CodeVisitor], [NameVisitor], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
-                    "('1405/03/01', 701, 8, 'a', 0, 1, 1000, 0), ('1405/03/01', 702, 8, 'a', 0, 1, 500, 0), ('1405/03/02', 701, 8, 'a', 1, 1, 200, 0)");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [IDLevel1], [CodeVisitor], [NameVisitor], [NumFactor], [CodeHesab], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
+                    "('1405/03/01', 701, 8, 'a', '7701', 3301, 0, 1, 1000, 0), ('1405/03/01', 702, 8, 'a', '7702', 3301, 0, 1, 500, 0), ('1405/03/02', 701, 8, 'a', '7701', 3301, 1, 1, 200, 0), " +
+                    "('1405/03/03', 701, 8, 'a', '7703', 3302, 0, 1, 70, 0)");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryabKala] ([Tarikh], [NumFactor], [IsBargasht], [CodeGorouhKala]) VALUES ('1405/03/01', '7701', 0, 7741)");
             }
-            var view = Facade.Method.F_BargashtForosh.F_BargashtForoshReports.SelectFormKarkerdKoli("1405/03/01", "1405/03/31", "", 0, 0, new System.Collections.Generic.List<decimal>(),
-                new ViewLevelAfloat { IDLevelAfloat = 701 }, null, null, null);
+            System.Func<long, int, ViewKarkerdKoliBazaryab> select = (hesab, group) => Facade.Method.F_BargashtForosh.F_BargashtForoshReports.SelectFormKarkerdKoli("1405/03/01",
+                "1405/03/31", "", hesab, group, new System.Collections.Generic.List<decimal>(), new ViewLevelAfloat { IDLevelAfloat = 701 }, null, null, null);
+            var view = select(3301, 0);
             Assert.Equal(800m, view.Single().KhalesMablagForosh);
             Assert.Equal(1, view.SumFaktor);
+            Assert.Equal(1000m, select(0, 7741).Single().KhalesMablagForosh);
+            Assert.Equal(870m, select(0, 0).Single().KhalesMablagForosh);
             Assert.Equal(int.MaxValue, Utilities.ClsNumber.ToInt("9999999999"));
         }
 
