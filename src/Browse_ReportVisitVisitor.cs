@@ -414,6 +414,7 @@ namespace Elsanex
 
         private void Browse_ReportVisitVisitor_Shown(object sender, EventArgs e)
         {
+            setGrid();
         }
 
         #region define key

@@ -205,7 +205,6 @@ namespace Elsanex.Tests
                 var report = OpenFromMenu<Browse_ReportVisitVisitor>(main, "گزارش ویزیت بازاریاب");
                 Assert.True(report.HavSale);
                 Assert.False(report.OnlyVisit);
-                report.setGrid();
                 var shown = All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => ((clsViewReportVisitVisitor)r.DataBoundItem).CodeHesab).OrderBy(c => c);
                 // Today's visits with an invoice, the visitor there or not: the visit without a sale and last week's stay out.
                 Assert.Equal(new[] { "1201", "1204" }, shown);
