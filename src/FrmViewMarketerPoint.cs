@@ -349,8 +349,8 @@ namespace Elsanex
         public string StartTime { get { return txtStartTime.Text; } set { txtStartTime.Text = value; } }
         public string EndTime { get { return txtEndTime.Text; } set { txtEndTime.Text = value; } }
         public string Date { get { return cmb_Date.Text; } }
-        public bool LastPoint { get { return true; }set { ChBoxLastPoint.Checked = value; } }
-        public bool ShowAllVisitor { get { return true; } set { ChBoxAll.Checked = value; } }
+        public bool LastPoint { get { return ChBoxLastPoint.Checked; }set { ChBoxLastPoint.Checked = value; } }
+        public bool ShowAllVisitor { get { return ChBoxAll.Checked; } set { ChBoxAll.Checked = value; } }
         public bool FixToolTipMode { get { return true; } set { ChBoxFixToolTipMode.Checked = value; } }
         public List<ViewGPSPoint> listP { set; get; }
 
@@ -493,16 +493,40 @@ namespace Elsanex
         {
 
 
+            // all visitors are asked for by ID 0; else the visitor of the code typed, and an unknown code is refused
+            if (!ShowAllVisitor && LevelAfloatbox.StrID == 0)
+            {
+                UCMessageBox.Information("ویزیتوری با این کد وجود ندارد");
+                txtVisitor.Focus();
+                return false;
+            }
+
             this._ViewVisitor = new ViewLevelAfloat ();
             ViewVisitor.CurrentLevelAfloat = new LevelAfloat();
-            ViewVisitor.CurrentLevelAfloat.IDLevelAfloat = LevelAfloatbox.StrID;
-            ViewVisitor.CurrentLevelAfloat.NameLevelAfloat = LevelAfloatbox.StrFirstName ;
+            ViewVisitor.CurrentLevelAfloat.IDLevelAfloat = ShowAllVisitor ? 0 : LevelAfloatbox.StrID;
+            ViewVisitor.CurrentLevelAfloat.NameLevelAfloat = ShowAllVisitor ? "" : LevelAfloatbox.StrFirstName ;
             ViewVisitor.CurrentLevelAfloat.FamilyLevelAfloat = LevelAfloatbox.StrLastName;
+            LabNameVisitor.Text = ViewVisitor.CurrentLevelAfloat.NameLevelAfloat;
             return true;
         }
 
+        /// <summary>A marker for each point read, the last of each visitor in its own colour; Tag 1 keeps them from the
+        /// timer, which replaces only its own last points (Tag 0).</summary>
         private void LoadPoint()
         {
+            foreach (var visitor in listP.GroupBy(p => p.ViewLBPoint.IDLevelAfloat))
+            {
+                var level = new ViewLevelAfloat(visitor.Key);
+                foreach (var p in visitor.Select(v => v.ViewLBPoint))
+                {
+                    var markerPos = CreateMarker(new PointLatLng(p.PointGeo.Lat, p.PointGeo.Lng), p == visitor.Last().ViewLBPoint);
+                    markerPos.Tag = 1;
+                    markerPos.ToolTipText = "نام ويزيتور: " + (level.NameLevelAfloat ?? level.name) + "\n" + "تاريخ حركت : " + p.PointDate + "\n" + "زمان حركت : " + p.PointTime.ToString(@"hh\:mm") +
+                        "\n" + "سرعت حركت : " + (int)p.PointLBMeter.SpeedLBMeterCount + "\n" + "وضعيت باتري : " + p.PowerData.PtBattryLevel + "%" + "\n";
+                    marker.Markers.Add(markerPos);
+                }
+            }
+            gMap1.ZoomAndCenterMarkers(marker.Id);
         }
 
         private void SetMapControl()
@@ -548,10 +572,20 @@ namespace Elsanex
 
         private void LoadMap()
         {
+            marker.Markers.Clear();
+            gMap1.Overlays.Add(marker);
         }
 
+        /// <summary>The points of the date of the visitor (or all), from the start to the end time (an empty bound is
+        /// open); in last-point mode only each visitor's last point.</summary>
         private void LoadDate()
         {
+            TimeSpan from, to;
+            bool hasFrom = TimeSpan.TryParse(StartTime, out from), hasTo = TimeSpan.TryParse(EndTime, out to);
+            listP = objDBLevelAfloatPoint.GetList(new TbMarketerPoint { PointDate = Date, IDLevelAfloat = ViewVisitor.CurrentLevelAfloat.IDLevelAfloat })
+                .Where(p => LastPoint || ((!hasFrom || p.ViewLBPoint.PointTime >= from) && (!hasTo || p.ViewLBPoint.PointTime <= to))).ToList();
+            if (LastPoint)
+                listP = listP.GroupBy(p => p.ViewLBPoint.IDLevelAfloat).Select(g => g.Last()).ToList();
         }
 
         private void DoExit()

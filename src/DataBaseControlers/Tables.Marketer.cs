@@ -76,11 +76,11 @@ namespace DataBaseControlers
 
     public partial class clsDBLevelAfloatPoint
     {
-        /// <summary>The points of the visitor (filter.IDLevelAfloat) on the date (filter.PointDate), in the order of their time.</summary>
+        /// <summary>The points of the visitor (filter.IDLevelAfloat; 0: all) on the date (filter.PointDate), in the order of their time.</summary>
         public List<ViewGPSPoint> GetList(TbMarketerPoint filter)
         {
             using (var db = new LinqDataBaseDataContext())
-                return db.GetTable<TbMarketerPoint>().Where(p => p.IDLevelAfloat == filter.IDLevelAfloat && p.PointDate == filter.PointDate).ToList()
+                return db.GetTable<TbMarketerPoint>().Where(p => (filter.IDLevelAfloat == 0 || p.IDLevelAfloat == filter.IDLevelAfloat) && p.PointDate == filter.PointDate).ToList()
                     .Select(p => new clsViewLBPoint(p)).OrderBy(p => p.PointTime).Select(p => new ViewGPSPoint { ViewLBPoint = p }).ToList();
         }
 

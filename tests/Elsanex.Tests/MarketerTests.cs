@@ -141,7 +141,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void MarketerMapShowsTheVisitorsLastPointOfTheDay()
+        public void MarketerMapShowsTheVisitorsPointsOfTheTimesAndItsLastPointOfTheDay()
         {
             string today = PersianDate.ToShamsi(System.DateTime.Today), yesterday = PersianDate.ToShamsi(System.DateTime.Today.AddDays(-1));
             using (var db = new LinqDataBaseDataContext())
@@ -152,13 +152,27 @@ namespace Elsanex.Tests
             using (var main = Program.Start("admin", "admin"))
             {
                 var map = OpenFromMenu<FrmViewMarketerPoint>(main, "نقاط بازاریاب روی نقشه");
+                var gmap = All(map).OfType<GMap.NET.WindowsForms.GMapControl>().Single();
+                // An unknown visitor is refused and nothing is drawn.
+                TypeAndLeave(map, "txtVisitor", "79");
+                bool refused = false;
+                using (WhenMessageShown(m => { refused = true; m.Close(); }))
+                    ((Button)Named(map, "BtnShow")).PerformClick();
+                Assert.True(refused);
+                Assert.Empty(gmap.Overlays);
+
+                // Show draws the day's points of the visitor, from the start time typed.
                 TypeAndLeave(map, "txtVisitor", "70");
                 ((Button)Named(map, "BtnShow")).PerformClick();
+                Assert.Equal(new[] { 35.60, 35.70 }, gmap.Overlays.Single().Markers.Select(m => m.Position.Lat));
+                Named(map, "txtStartTime").Text = "10:00";
+                ((Button)Named(map, "BtnShow")).PerformClick();
+                Assert.Equal(35.70, gmap.Overlays.Single().Markers.Single().Position.Lat, 5);
+
+                // The timer adds the visitor's last point.
                 typeof(FrmViewMarketerPoint).GetMethod("timerLodeDate_Tick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(map, new object[] { null, System.EventArgs.Empty });
-
-                var gmap = All(map).OfType<GMap.NET.WindowsForms.GMapControl>().Single();
-                var shown = gmap.Overlays.Single(o => o.Id == "marker").Markers.Single();
+                var shown = gmap.Overlays.Single(o => o.Id == "marker").Markers.Last();
                 Assert.Equal(35.70, shown.Position.Lat, 5);
                 Assert.Contains("ویزیتور شمال", shown.ToolTipText);
                 Assert.Contains("10:30", shown.ToolTipText);
