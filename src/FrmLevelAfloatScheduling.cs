@@ -145,17 +145,18 @@ namespace Elsanex
             SetVisitorEdit(Utilities.ChekMode.Search);
         }
 
+        // the visitor of the code typed is looked up, so its name shows
         private void txtVisitorAdd_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                SetVisitorAdd(Utilities.ChekMode.Search);
+                SetVisitorAdd(Utilities.ChekMode.Enter);
             }
         }
 
         private void txtVisitorAdd_Leave(object sender, EventArgs e)
         {
-            SetVisitorAdd(Utilities.ChekMode.Search);
+            SetVisitorAdd(Utilities.ChekMode.Enter);
         }
 
         #endregion
@@ -383,11 +384,9 @@ namespace Elsanex
             labNumberRow.Text = "\t";
             labCount.Text = "\t";
 
-            // StartTime and EndTime are passed as out arguments, which C# allows only for fields
-            // and local variables, so they must stay fields of clsViewVisitorScheduling. The call
-            // in SetVisitorEdit depends on the same rule.
+            // Each day starts at the default times of its day.
             BListViewVisitorScheduling.ToList()
-                .ForEach(y => { GetDefaultTime(y.DayOfWeek, out y.StartTime, out y.EndTime); });
+                .ForEach(y => { string start, end; GetDefaultTime(y.DayOfWeek, out start, out end); y.StartTime = start; y.EndTime = end; });
 
             ev_search(null, null);
         }
@@ -537,7 +536,8 @@ namespace Elsanex
                 ColumnDaysOfWeek.txtStartTime = ColPro__StartTime.NameColumnStartTime;
                 ColumnDaysOfWeek.txtStartTime_Width = STWValue;
 
-                ColumnDaysOfWeek.SubDayOfWeekHeaderText = Utilities.Language.loc.Txt_TimeSchedule_TodayVisit_Column_Shanbe + Utilities.Language.loc.Txt_TimeSchedule_TodayVisit_Column_Shanbe;
+                // the day's name (day 0 is Saturday; DayNames start on Sunday)
+                ColumnDaysOfWeek.SubDayOfWeekHeaderText = PersianDate.DayNames[(Index + 6) % 7];
 
                 ColumnDaysOfWeek.DaysOfWeekHeaderText = Variables.StringNullOrEmpty;
 
@@ -789,7 +789,10 @@ namespace Elsanex
                 for (int i = 0; i < ListDayOfWeek.Count; i++)
                 {
                     clsViewVisitorScheduling Obj = new clsViewVisitorScheduling() { DayOfWeek = Count };
-                    GetDefaultTime(Obj.DayOfWeek, out Obj.StartTime, out Obj.EndTime);
+                    string start, end;
+                    GetDefaultTime(Obj.DayOfWeek, out start, out end);
+                    Obj.StartTime = start;
+                    Obj.EndTime = end;
                     LViewVisitorScheduling.Add(Obj);
                     Count++;
                 }

@@ -58,8 +58,8 @@ namespace DataBaseControlers
         public clsVLevelAfloat vLevelAfloat { get; set; }
     }
 
-    /// <summary>A day of a visitor's schedule: its hours, and the visitor's name and settings. The hours are fields,
-    /// as the scheduling screen fills them; the columns of the days show the hours of their day.</summary>
+    /// <summary>A day of a visitor's schedule: its hours, and the visitor's name and settings; the columns of the days
+    /// show the hours of their day.</summary>
     public partial class clsViewVisitorScheduling
     {
         public long IDLevelAfloat { get; set; }
@@ -68,8 +68,8 @@ namespace DataBaseControlers
         public bool DoesActive { get; set; }
         public string DayNoneVisit { get; set; }
         public byte DayOfWeek { get; set; }
-        public string StartTime;
-        public string EndTime;
+        public string StartTime { get; set; }
+        public string EndTime { get; set; }
 
         private string On(byte day, string time) { return DayOfWeek == day ? time : null; }
         public string StartTimeShanbe => On(0, StartTime);

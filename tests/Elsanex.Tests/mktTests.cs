@@ -42,12 +42,19 @@ namespace Elsanex.Tests
         static Control Named(Form screen, string name) => All(screen).Single(c => c.Name == name);
 
         [Fact]
-        public void VisitorScheduleIsSavedWithItsSevenDaysOnlyOnceItsIntervalsAreChosen()
+        public void VisitorScheduleIsSavedWithItsSevenDaysAndTheirHoursOnlyOnceItsIntervalsAreChosen()
         {
             using (var main = Program.Start("admin", "admin"))
             {
                 var screen = OpenFromMenu<FrmLevelAfloatScheduling>(main, "زمان بندی ویزیت بازاریاب");
                 Named(screen, "txtVisitorAdd").Text = "7100";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Named(screen, "txtVisitorAdd"), new object[] { EventArgs.Empty });
+                Assert.Equal("ویزیتور جنوب", Named(screen, "LabNameVisitorAdd").Text);
+                // The days' columns are titled by their days, and Monday's hours are typed in its row.
+                var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal("شنبه", grid.Columns[0].HeaderText);
+                grid.Rows[2].Cells["StartTime"].Value = "08:00";
+                grid.Rows[2].Cells["EndTime"].Value = "12:30";
                 // No presence interval chosen: nothing is saved.
                 ((ComboBox)Named(screen, "CmBoxTimeInterval")).SelectedIndex = -1;
                 ((Button)Named(screen, "BtnSave")).PerformClick();
@@ -57,9 +64,9 @@ namespace Elsanex.Tests
                 ((ComboBox)Named(screen, "CmBoxTimeInterval")).SelectedValue = (byte)10;
                 ((ComboBox)Named(screen, "CmBoxMinDistance")).SelectedValue = 15;
                 ((Button)Named(screen, "BtnSave")).PerformClick();
-                Assert.Equal("ویزیتور جنوب", Named(screen, "LabNameVisitorAdd").Text);
                 using (var db = new LinqDataBaseDataContext())
                 {
+                    Assert.Equal("08:00-12:30", db.GetTable<levelafloatschedulingdetail>().Where(d => d.IDLevel == 7100 && d.DayOfWeek == 2).Select(d => d.StartTime + "-" + d.EndTime).Single());
                     var saved = db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7100);
                     Assert.Equal(10, saved.NOCDVisitorPresenceInterval);
                     Assert.Equal(15, saved.NOCDMinTimeBetweenVisitors);
