@@ -89,8 +89,33 @@ namespace Elsanex
                         dialog.ListViewFactorAmaliat, 0, "", dialog.CodeHesab, dialog.NameHesab, dialog.ListIDLevel1, dialog.ListIDLevel2, dialog.ListIDLevel3);
                 }
             });
-            AddScreen(mnuMarketer, "جزء الگوی پورسانت", () => new frmAddEditPorsantPatternDetail("جزء الگوی پورسانت", FormState.Add, Program.User, EnSetrr.Add,
-                new DataBaseControlers.Amin8BindingList<DataBaseControlers.ViewPorsantDetail>()));
+            // the rule dialog over the rules of the pattern whose code is asked; the rule it adds is saved under that pattern
+            AddScreen(mnuMarketer, "جزء الگوی پورسانت", () =>
+            {
+                string code = Microsoft.VisualBasic.Interaction.InputBox("کد الگوی پورسانت", "جزء الگوی پورسانت", "").Trim();
+                var db = new DataBaseControlers.LinqDataBaseDataContext();
+                var pattern = db.GetTable<DataBaseControlers.ViewPorsantPattern>().ToList().FirstOrDefault(p => p.Code.ToString() == code);
+                if (pattern == null)
+                {
+                    if (code != "")
+                        UserControls.UCMessageBox.Show("الگوی پورسانت با این کد وجود ندارد");
+                    return null;
+                }
+                var rules = new DataBaseControlers.Amin8BindingList<DataBaseControlers.ViewPorsantDetail>(db.GetTable<DataBaseControlers.ViewPorsantDetail>().Where(d => d.PatternID == pattern.ID).ToList());
+                int count = rules.Count;
+                var dialog = new frmAddEditPorsantPatternDetail("جزء الگوی پورسانت", FormState.Add, Program.User, EnSetrr.Add, rules);
+                dialog.FormClosed += (s, e) =>
+                {
+                    if (rules.Count > count)
+                    {
+                        rules[count].PatternID = pattern.ID;
+                        db.GetTable<DataBaseControlers.ViewPorsantDetail>().InsertOnSubmit(rules[count]);
+                        db.SubmitChanges();
+                    }
+                    db.Dispose();
+                };
+                return dialog;
+            });
         }
     }
 }

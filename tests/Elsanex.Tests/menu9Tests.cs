@@ -95,9 +95,40 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void CommissionPatternRuleOpensFromTheMarketerMenu()
+        public void CommissionPatternRuleFromTheMarketerMenuIsSavedUnderThePatternOfTheCodeTyped()
         {
-            Opens<frmAddEditPorsantPatternDetail>(m => m.mnuMarketer, "جزء الگوی پورسانت");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO ViewPorsantPattern (ID, Code, Name) VALUES (8820, 8820, {0})", "الگوی منو");
+                db.GetTable<GorouheKala>().InsertOnSubmit(new GorouheKala { idGorouheKala = 8821, NameGorouheKala = "گروه منو" });
+                db.SubmitChanges();
+            }
+            // the pattern's code is typed in the box the menu item asks first
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == "جزء الگوی پورسانت" && !(f is frmAddEditPorsantPatternDetail));
+                if (box == null)
+                    return;
+                answer.Stop();
+                box.Controls.OfType<TextBox>().Single().Text = "8820";
+                ((Button)box.AcceptButton).PerformClick();
+            };
+            answer.Start();
+            Opens<frmAddEditPorsantPatternDetail>(m => m.mnuMarketer, "جزء الگوی پورسانت", rule =>
+            {
+                foreach (var box in new[] { new[] { "txtCodeGorouhKala", "8821" }, new[] { "txtFromTedad", "1" }, new[] { "txtToTedad", "9" }, new[] { "txtPorsant", "4" } })
+                    rule.Controls.Find(box[0], true).Single().Text = box[1];
+                ((Button)rule.Controls.Find("btnRegister", true).Single()).PerformClick();
+            });
+            answer.Dispose();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var saved = db.GetTable<ViewPorsantDetail>().Where(d => d.PatternID == 8820).ToList();
+                // other tests read the patterns and their rules: they go again
+                db.ExecuteCommand("DELETE FROM ViewPorsantDetail WHERE PatternID = 8820; DELETE FROM ViewPorsantPattern WHERE ID = 8820");
+                Assert.Equal(8821m, saved.Single().Code_cala);
+            }
         }
 
         [Fact]
