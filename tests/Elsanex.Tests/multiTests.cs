@@ -134,7 +134,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void WebShopPaymentAccountsListTheBanksAndLetTheGatewaysOneAccountBeEdited()
+        public void WebShopPaymentAccountsListTheBanksAddOneAndLetTheGatewaysOneAccountBeEdited()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -157,6 +157,31 @@ namespace Elsanex.Tests
                     // ticked, only the active accounts are listed
                     Field<CheckBox>(screen, "myCheckBox1").Checked = true;
                     Assert.Equal(new[] { 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((clsViewCustomerClub)r.DataBoundItem).CodeBank));
+
+                    // down on the last row opens the add panel: a repeated code is refused, a new account is added
+                    grid.Focus();
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) });
+                    Assert.True(Field<Control>(screen, "pnlAdd").Visible);
+                    var said = new System.Collections.Generic.List<string>();
+                    using (var answer = new Timer { Interval = 50 })
+                    {
+                        answer.Tick += (s, e) =>
+                        {
+                            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                            {
+                                said.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box)));
+                                box.Close();
+                            }
+                        };
+                        answer.Start();
+                        Field<Control>(screen, "txtCodeBank").Text = "12";
+                        Field<Button>(screen, "BtnSave").PerformClick();
+                        Field<Control>(screen, "txtCodeBank").Text = "17";
+                        Field<Control>(screen, "txtSheba").Text = "IR17";
+                        Field<Button>(screen, "BtnSave").PerformClick();
+                    }
+                    Assert.Equal(new[] { "کد حساب تکراری یا نادرست است" }, said);
+                    Assert.Equal("IR17", grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewCustomerClub)r.DataBoundItem).Single(r => r.CodeBank == 17).Sheba);
                 }
                 finally
                 {

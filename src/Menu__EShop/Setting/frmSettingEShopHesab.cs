@@ -15,7 +15,8 @@ namespace Elsanex.Menu__EShop.Setting
 {
     /// <summary>
     /// Lists the online-shop payment accounts, filters them by bank and active state, and lets a
-    /// password-checked edit switch the payment service fee off.
+    /// password-checked edit switch the payment service fee off; down on the last row opens the
+    /// panel that adds an account.
     /// </summary>
     public class frmSettingEShopHesab : Fennotro8Form
     {
@@ -35,6 +36,8 @@ namespace Elsanex.Menu__EShop.Setting
         private UserControls.MyComboBox myComboBox1;
         private UserControls.UCLabel laAnbarCode;
         private UserControls.MyCheckBox myCheckBox2;
+        private System.Windows.Forms.TextBox txtCodeBank, txtNameBank, txtBank, txtSheba;
+        private UserControls.MyCheckBox chkStatus;
         EnWebPayType EWebPayType => EnWebPayType.EShop;
         public frmSettingEShopHesab(EnSetrr pESetrr, user pCurrentUsers)
         {
@@ -207,7 +210,7 @@ namespace Elsanex.Menu__EShop.Setting
         private void DoDown()
         {
             if (this.ActiveControl == fennotro8DataGridView1)
-                if (fennotro8DataGridView1.CurrentRow.Index == fennotro8DataGridView1.Rows.Count - 1)
+                if (fennotro8DataGridView1.CurrentRow == null || fennotro8DataGridView1.CurrentRow.Index == fennotro8DataGridView1.Rows.Count - 1)
                 {
                     pnlAdd.Visible = true;
                     BtnSave.Focus();
@@ -222,10 +225,25 @@ namespace Elsanex.Menu__EShop.Setting
 
 
 
+        /// <summary>
+        /// The add panel's account goes into TBLsettingOnlineReal; an empty or repeated code is
+        /// refused.
+        /// </summary>
         private void BtnSave_Click(object sender, EventArgs e)
         {
-
-
+            int code;
+            if (!int.TryParse(txtCodeBank.Text.Trim(), out code) || clsCostMahsolats.fetchAll(this.DBAccess).Any(p => p.CodeBank == code))
+            {
+                MessageBox.Show(txtCodeBank.Text.Trim() == "" ? "کد حساب وارد نشده است" : "کد حساب تکراری یا نادرست است");
+                txtCodeBank.Focus();
+                return;
+            }
+            clsInitialization.EXECUTE_NONQUERY("INSERT INTO TBLsettingOnlineReal (CodeBank, Name_Bank, Bank, Sheba, Status) VALUES (@CodeBank, @Name_Bank, @Bank, @Sheba, @Status)",
+                new Dictionary<string, string> { { "CodeBank", code.ToString() }, { "Name_Bank", txtNameBank.Text.Trim() }, { "Bank", txtBank.Text.Trim() },
+                    { "Sheba", txtSheba.Text.Trim() }, { "Status", chkStatus.Checked ? "1" : "0" } });
+            fetch();
+            fetchHesabStatus();
+            DoExit_Cancel();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -351,6 +369,19 @@ namespace Elsanex.Menu__EShop.Setting
             this.pnlAdd.Height = 40;
             this.pnlAdd.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlAdd.Controls.Add(this.BtnSave);
+            // the account the panel adds, right to left: its code, bank, bank's name, Sheba number and whether it is active
+            this.txtCodeBank = new System.Windows.Forms.TextBox { Name = "txtCodeBank", Width = 60 };
+            this.txtNameBank = new System.Windows.Forms.TextBox { Name = "txtNameBank" };
+            this.txtBank = new System.Windows.Forms.TextBox { Name = "txtBank" };
+            this.txtSheba = new System.Windows.Forms.TextBox { Name = "txtSheba", Width = 200 };
+            this.chkStatus = new UserControls.MyCheckBox { Name = "chkStatus", Text = "فعال", Checked = true, Dock = System.Windows.Forms.DockStyle.Right };
+            this.pnlAdd.Controls.Add(this.chkStatus);
+            foreach (var field in new[] { Tuple.Create("شماره شبا", txtSheba), Tuple.Create("نام بانک", txtBank), Tuple.Create("بانک عامل", txtNameBank), Tuple.Create("کد", txtCodeBank) })
+            {
+                field.Item2.Dock = System.Windows.Forms.DockStyle.Right;
+                this.pnlAdd.Controls.Add(field.Item2);
+                this.pnlAdd.Controls.Add(new UserControls.UCLabel { Text = field.Item1, AutoSize = true, Dock = System.Windows.Forms.DockStyle.Right });
+            }
 
             this.laAnbarCode.Name = "laAnbarCode";
             this.laAnbarCode.Text = "بانک";
@@ -377,6 +408,8 @@ namespace Elsanex.Menu__EShop.Setting
 
             this.fennotro8DataGridView1.Name = "fennotro8DataGridView1";
             this.fennotro8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            // down on the last row opens the add panel
+            this.fennotro8DataGridView1.KeyDown += (s, e) => { if (e.KeyCode == System.Windows.Forms.Keys.Down) DoDown(); };
 
             this.newFennotro8GroupPanel1.Name = "newFennotro8GroupPanel1";
             this.newFennotro8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
