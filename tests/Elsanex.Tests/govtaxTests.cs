@@ -32,8 +32,8 @@ namespace Elsanex.Tests
             return owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
         }
 
-        /// <summary>Answers OK to every modal dialog (questions, messages) as it shows, or closes it; each is told to the action.</summary>
-        static Timer CloseDialogs(Action<Form> seen = null)
+        /// <summary>Answers OK (or the answer given) to every modal dialog (questions, messages) as it shows, or closes it; each is told to the action.</summary>
+        static Timer CloseDialogs(Action<Form> seen = null, string answer = "OK")
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -41,7 +41,7 @@ namespace Elsanex.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                 {
                     seen?.Invoke(form);
-                    var ok = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                    var ok = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
                     if (ok != null)
                         ok.PerformClick();
                     else
@@ -53,59 +53,73 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void SendingScreenShowsTheChosenHeadersAndSendsTheCurrentOneToTheTaxOffice()
+        public void SendingScreenListsThePeriodsUnsentInvoicesAndSendsThemToTheTaxOffice()
         {
-            var invoices = new List<ViewFactorAmaliat>
+            using (var db = new LinqDataBaseDataContext())
             {
-                new ViewFactorAmaliat { R_F = 9, TaxBillParentID = "9", OperationDate = "1402/06/01", SentDateTime = "1402/06/02", AqtsadiNumber = "A9", NameCala = "مهره", NumberCala = 1, NumberTax = 10 },
-                new ViewFactorAmaliat { R_F = 7, TaxBillParentID = "7", OperationDate = "1402/05/01", SentDateTime = "1402/05/02", AqtsadiNumber = "A7", NameCala = "پیچ", NumberCala = 2, NumberTax = 90 },
-            };
+                db.ViewFactorAmaliats.InsertAllOnSubmit(new[]
+                {
+                    new ViewFactorAmaliat { R_F = 28102, sh_F = "F2", Date_Factor = "1386/06/01", Name_P_N = "فروش", NameHesab = "خریدار دو", Price_Factor = 2500 },
+                    new ViewFactorAmaliat { R_F = 28101, sh_F = "F1", Date_Factor = "1386/05/01", Name_P_N = "فروش", NameHesab = "خریدار یک", Price_Factor = 1500 },
+                });
+                db.SubmitChanges();
+            }
             string folder = Path.Combine(Path.GetTempPath(), "govtax" + Guid.NewGuid().ToString("N"));
             string result = null;
+            // the screen is kept open on its closing question, to show what was sent
             using (var main = Program.Start("admin", "admin"))
-            using (var timer = CloseDialogs(f => { if (f is Crm.frm_ShowMessageForTax tax) result = tax.CountsText; }))
+            using (var timer = CloseDialogs(f => { if (f is Crm.frm_ShowMessageForTax tax) result = tax.CountsText; }, "Cancel"))
             {
                 main.Show();
                 main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارسال صورتحساب به سامانه مودیان").PerformClick();
                 Application.DoEvents();
                 var choice = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>().Last();
-                Field<ComboBox>(choice, "CmBoxMozoo").SelectedIndex = (int)EnGovTaxSubject.SendFactor;
-                choice.AzTarikh = "1402/01/01";
-                choice.TaTarikh = "1402/12/29";
-                choice.ListViewFactorAmaliat = invoices;
+                Assert.Equal(EnGovTaxSubject.SendFactor, choice.EGovTaxSubject);
+                choice.AzTarikh = "1386/01/01";
+                choice.TaTarikh = "1386/12/29";
                 Call(choice, "btnOK_Click", choice, EventArgs.Empty);
                 Application.DoEvents();
 
                 var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax>().Single();
                 try
                 {
-                    // the header grid shows both headers, by the date they were sent (its sort), the first current
+                    // it opens on the sent ones, none; "not sent" lists both, by their invoice date, the lines with their amounts
                     var grid = Field<DataGridView>(screen, "DGViewHeader");
-                    Assert.Equal(new[] { "7", "9" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((ViewHeadreSendInvoiceToGovTax)r.DataBoundItem).ID));
-                    Assert.Equal("پیچ", Field<DataGridView>(screen, "DGViewBody").Rows[0].Cells["NameCala"].Value);
+                    Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((ViewHeadreSendInvoiceToGovTax)r.DataBoundItem).ID).ToArray();
+                    Assert.Empty(shown());
+                    Field<RadioButton>(screen, "RBtn_Inty_1_inp_2").PerformClick();
+                    Assert.Equal("ارسال نشده", Field<RadioButton>(screen, "RBtn_Inty_1_inp_2").Text);
+                    Assert.Equal(new[] { "28101", "28102" }, shown());
+                    Assert.Equal(1500, ((ViewBodySendInvoiceToGovTax)Field<DataGridView>(screen, "DGViewBody").Rows[0].DataBoundItem).PriceTotal);
 
-                    // all chosen (F11), then confirmed (and the screen closed): the current header's lines go to the tax
-                    // office, which accepts them, and the result shows
+                    // all chosen (F11), then confirmed: both go to the tax office, which accepts them with reference numbers
                     screen.FileName = folder;
                     Call(screen, "frm_SetTaxStuffIDForCodeCala_KeyDown", screen, new KeyEventArgs(Keys.F11));
                     ((Button)Field<Control>(screen, "btnSave")).PerformClick();
                     Application.DoEvents();
 
-                    Assert.True(File.Exists(Path.Combine(folder, "7.json")));
-                    Assert.False(File.Exists(Path.Combine(folder, "9.json")));
-                    Assert.Equal((int)EnGovTaxFactorState.Successful, invoices.Single(i => i.R_F == 7).GovTaxOperationState);
-                    Assert.Equal((int)EnGovTaxFactorState.Unknown, invoices.Single(i => i.R_F == 9).GovTaxOperationState);
-                    Assert.Equal("ارسال موفق: 1   ارسال ناموفق: 0", result);
-                    Assert.True(screen.IsDisposed);
+                    Assert.Contains("\"PriceTotal\":1500", File.ReadAllText(Path.Combine(folder, "28101.json")));
+                    Assert.True(File.Exists(Path.Combine(folder, "28102.json")));
+                    Assert.Equal("ارسال موفق: 2   ارسال ناموفق: 0", result);
+                    using (var db = new LinqDataBaseDataContext())
+                        Assert.Equal(2, db.FactorHeaderGovTaxes.Count(g => (g.Factor == 28101 || g.Factor == 28102) && g.TaxBillStatus == "ارسال موفق" && g.TaxBillInquiryData.Length == 32));
+
+                    // none left unsent; under "sent" both, successful
+                    Assert.Empty(shown());
+                    Field<RadioButton>(screen, "RBtn_Inty_1_inp_1").PerformClick();
+                    Assert.Equal(new[] { "28101", "28102" }, shown());
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("ارسال موفق", r.Cells["Tax"].Value));
                 }
                 finally
                 {
                     screen.Dispose();
                     if (Directory.Exists(folder))
                         Directory.Delete(folder, true);
-                    // the sending's entries in the tax sending log
                     using (var db = new LinqDataBaseDataContext())
-                        db.ExecuteCommand("DELETE FROM [dbo].[FactorHeaderGovTaxe] WHERE [Factor] IN ({0}, {1})", 7, 9);
+                    {
+                        db.ExecuteCommand("DELETE FROM [dbo].[FactorHeaderGovTaxe] WHERE [Factor] IN ({0}, {1})", 28101, 28102);
+                        db.ExecuteCommand("DELETE FROM [dbo].[ViewFactorAmaliat] WHERE [R_F] IN ({0}, {1})", 28101, 28102);
+                    }
                 }
             }
         }

@@ -209,7 +209,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     ID = (string.IsNullOrEmpty(item.TaxBillParentID))
                     ? Guid.NewGuid().ToString("N").ToLower()
                     : item.TaxBillParentID,
-                    ParentID = vH.ID,
+                    ParentID = ID,
 
                     Barcode = item.Barcode,
                     FirstSerial = item.FirstSerial,
@@ -221,6 +221,12 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     Santimetr = item.Santimetr,
                     TaxStuffID = item.TaxStuffID,
                     NumberTax = item.NumberTax,
+                    // the amounts the tax office reads: count times unit price, its tax, and their sum
+                    Quantity = item.NumberCala,
+                    Cost = item.NumberCala * item.PriceUCalaCurren,
+                    PriceNoVAT = item.NumberCala * item.PriceUCalaCurren,
+                    PriceVAT = item.NumberTax,
+                    PriceTotal = item.NumberCala * item.PriceUCalaCurren + item.NumberTax,
 
                     GovTaxOperationState = (EnGovTaxFactorState)item.GovTaxOperationState
                 });
@@ -236,7 +242,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 ListDto.Add(new ViewBodySendInvoiceToGovTax
                 {
                     ID = "insrDate",
-                    ParentID = vH.ID,
+                    ParentID = ID,
 
                     Barcode = _date.GetMiladi(),
                     FirstSerial = "1090",

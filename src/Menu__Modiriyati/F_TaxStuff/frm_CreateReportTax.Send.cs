@@ -122,6 +122,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 {
                     invoice.GovTaxOperationState = (int)header.GovTaxOperationState;
                     invoice.SentDateTime = header.SentDateTime;
+                    invoice.GovTaxOperationStateDescription = answer.Success ? "ارسال موفق" : "ارسال ناموفق";
                 }
                 foreach (string error in answer.Errors)
                     AddViewMessage("صورتحساب " + header.IDOrSerial + ": " + error);

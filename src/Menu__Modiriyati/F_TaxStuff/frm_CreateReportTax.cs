@@ -40,7 +40,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         Amin8BindingList<ViewHeadreSendInvoiceToGovTax> AListHeader;
         Amin8BindingList<ViewBodySendInvoiceToGovTax> AListBody;
         /// <summary>
-        /// Starts empty so the join in btnSave_Click has a list before any body is loaded.
+        /// Starts empty so btnSave_Click has a list before any body is loaded.
         /// fetchBody replaces it with the lines of the current header only.
         /// </summary>
         List<ViewBodySendInvoiceToGovTax> ListBodyDto = new List<ViewBodySendInvoiceToGovTax>();
@@ -192,6 +192,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.ListViewFactorAmaliat      = ListViewFactorAmaliat;
             this.ListTitilCodeTax           = ListTitilCodeTax;
             this.WithSendSuccess            = WithSendSuccess;
+            objShowMessage = new clsShowMessage();
 
             #region EGov-Taxx - بخش های از پیش تعیین شده
             // This is set before anything reads EGovTaxSubject, which fetch passes on to
@@ -209,7 +210,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             #endregion
 
             this.ucTableLayoutPanel1.Visible = false;
-            this.ucTableLayoutPanel2.Visible = false;
+            this.ucTableLayoutPanel4.Visible = false;
 
             // Index 0 holds the height of tableLayoutPanel1 and index 1 the height of
             // ucTableLayoutPanel5, as laid out at construction.
@@ -412,6 +413,12 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
             }
         }
+        /// <summary>A filter chosen shows the list again under it (once the list was first read).</summary>
+        private void RBtn_Inty_1_inp_CheckedChanged(object sender, EventArgs e)
+        {
+            if (((RadioButton)sender).Checked && AListHeader != null)
+                fetch(false);
+        }
         #endregion
 
         #region خروج
@@ -446,14 +453,13 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         {
                 // views is a deferred query. package, getListTpFormat and the two ToList calls
                 // below each enumerate it again against the current Selected flags and
-                // ListBodyDto. It pairs every selected header with each body line whose id_Lng
-                // equals the header ID read as a decimal, so a header with three matching lines
-                // yields three rows and a header with none yields nothing. ListBodyDto holds only
-                // the lines fetchBody loaded for the current header, so only that header can
-                // contribute rows. Convert.ToDecimal throws on a non-numeric ID.
+                // the header's lines. It pairs every selected header with each of its body lines
+                // whose id_Lng equals the header ID read as a decimal, so a header with three
+                // matching lines yields three rows and a header with none yields nothing.
+                // Convert.ToDecimal throws on a non-numeric ID.
                 var views = (
                     from z in AListHeader.Where(z => z.Selected).ToList()
-                    from w in ListBodyDto
+                    from w in GetItemBodyDto(z.ID)
                     .Where(w => Convert.ToDecimal(z.ID) == w.id_Lng)
                     .ToList()
                         select
@@ -703,14 +709,6 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     this.RBtn_Inty_1.Checked = false;
 
                     this.RBtn_Inty_1.Enabled = false;
-
-                    this.RBtn_Inty_1_inp_1.Enabled = false;
-                    this.RBtn_Inty_1_inp_2.Enabled = false;
-                    this.RBtn_Inty_1_inp_3.Enabled = false;
-                    this.RBtn_Inty_1_inp_4.Enabled = false;
-                    this.RBtn_Inty_1_inp_5.Enabled = false;
-                    this.RBtn_Inty_1_inp_6.Enabled = false;
-                    this.RBtn_Inty_1_inp_7.Enabled = false;
 
                     this.RBtn_Inty_3.Checked = false;
                     this.RBtn_Inty_3.Enabled = false;
@@ -1407,10 +1405,19 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.RBtn_Inty_1_inp_7.Name = "RBtn_Inty_1_inp_7";
             this.RBtn_Inty_2_inp_1.Name = "RBtn_Inty_2_inp_1";
             this.RBtn_Inty_2_inp_3.Name = "RBtn_Inty_2_inp_3";
+            this.RBtn_Inty_1_inp_1.Text = "ارسال شده";
+            this.RBtn_Inty_1_inp_2.Text = "ارسال نشده";
+            this.RBtn_Inty_1_inp_3.Text = "ارسال در زمان ایجاد";
+            this.RBtn_Inty_1_inp_4.Text = "ارسال با تاخیر";
+            this.RBtn_Inty_1_inp_5.Text = "موفق";
+            this.RBtn_Inty_1_inp_6.Text = "ناموفق";
+            this.RBtn_Inty_1_inp_7.Text = "نامشخص";
             this.RBtn_Inty_1_inp_4.CheckedChanged += new System.EventHandler(this.RBtn_Inty_1_CheckedChanged_1);
             this.RBtn_Inty_1_inp_5.CheckedChanged += new System.EventHandler(this.RBtn_Inty_1_CheckedChanged_1);
             this.RBtn_Inty_1_inp_6.CheckedChanged += new System.EventHandler(this.RBtn_Inty_1_CheckedChanged_1);
             this.RBtn_Inty_1_inp_7.CheckedChanged += new System.EventHandler(this.RBtn_Inty_1_CheckedChanged_1);
+            foreach (var filter in new[] { RBtn_Inty_1_inp_1, RBtn_Inty_1_inp_2, RBtn_Inty_1_inp_3, RBtn_Inty_1_inp_4, RBtn_Inty_1_inp_5, RBtn_Inty_1_inp_6, RBtn_Inty_1_inp_7 })
+                filter.CheckedChanged += new System.EventHandler(this.RBtn_Inty_1_inp_CheckedChanged);
 
             // ucTableLayoutPanel1
             this.ucTableLayoutPanel1.Name = "ucTableLayoutPanel1";
@@ -1419,8 +1426,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.ucTableLayoutPanel1.Controls.Add(this.RBtn_Inty_2);
             this.ucTableLayoutPanel1.Controls.Add(this.RBtn_Inty_3);
 
-            // ucTableLayoutPanel3
+            // ucTableLayoutPanel3: the filters in one row
             this.ucTableLayoutPanel3.Name = "ucTableLayoutPanel3";
+            this.ucTableLayoutPanel3.ColumnCount = 7;
+            this.ucTableLayoutPanel3.AutoSize = true;
             this.ucTableLayoutPanel3.Controls.Add(this.RBtn_Inty_1_inp_1);
             this.ucTableLayoutPanel3.Controls.Add(this.RBtn_Inty_1_inp_2);
             this.ucTableLayoutPanel3.Controls.Add(this.RBtn_Inty_1_inp_3);

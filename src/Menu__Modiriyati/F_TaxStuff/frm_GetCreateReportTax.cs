@@ -342,7 +342,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             {
                 CmBoxMozoo.Items.Add(item.ItemName);
             }
-            CmBoxMozoo.SelectedIndex = (int)EnGovTaxSubject.FactorSale;
+            CmBoxMozoo.SelectedIndex = (int)EnGovTaxSubject.SendFactor;
             // Also called directly, so the routine runs even if the assignment raised no
             // SelectedIndexChanged.
             CmBoxMozoo_SelectedIndex();
@@ -419,6 +419,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 factor.TaxBillParentID = factor.R_F.ToString();
                 factor.OperationDate = factor.Date_Factor;
                 factor.FactorSerial = factor.sh_F;
+                // one line of the invoice's amount, under its operation's name
+                factor.NameCala = factor.Name_P_N;
+                factor.NumberCala = 1;
+                factor.PriceUCalaCurren = (int)factor.Price_Factor;
             }
             LabFactor.Text = ListViewFactorAmaliat.Count + " فاکتور از " + az + " تا " + ta;
             return ListViewFactorAmaliat.Count > 0;
