@@ -404,7 +404,8 @@ namespace Elsanex.Tests
         public void TaxStuffDialogKeepsANewNumberOnceAndShowsItsDateInPersian()
         {
             using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("DELETE FROM dbo.TaxSeyadBB");
+                db.ExecuteCommand("DELETE FROM dbo.TaxStuff WHERE ID IN (101, 102, 103)");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "taxstuff" + Guid.NewGuid().ToString("N") + ".xls");
             var main = Program.Start("admin", "admin");
             try
             {
@@ -424,26 +425,67 @@ namespace Elsanex.Tests
                     Field<Control>(screen, "TxtVat").Text = "9";
                 };
                 var first = open();
+                // no code: refused; saved: closed without asking
+                Assert.Equal(new[] { "مقدار نباید خالی باشد" }, Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
                 fill(first);
-                Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty));
+                Assert.Empty(Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
                 Assert.Equal(DialogResult.OK, first.DResult);
+                Assert.True(first.IsDisposed);
 
                 // The same number again is refused.
                 var second = open();
                 fill(second);
                 Assert.Contains(Messages(() => Call(second, "BtnSave_Click", second, EventArgs.Empty)), m => m.Contains("تکراری"));
                 Assert.Equal(DialogResult.Cancel, second.DResult);
-                using (var db = new LinqDataBaseDataContext())
-                    Assert.Equal(9, db.TaxSeyadBBs.Single(t => t.ID == 101).Vat);
 
                 var shown = new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Show, Program.User, 101);
                 Assert.Equal("1403/01/15", Field<Control>(shown, "TxtDate").Text);
                 Assert.Equal("پیچ و مهره", Field<Control>(shown, "TxtDescriptionOfID").Text);
                 shown.Dispose();
+
+                // the codes' list shows it, each column once; its Excel button adds the codes of the file picked
+                var excel = new Microsoft.Office.Interop.Excel.Application();
+                var sheet = (Microsoft.Office.Interop.Excel.Worksheet)excel.Workbooks.Add().Worksheets[1];
+                var cells = new object[,] { { "کد", "شرح", "تاریخ", "مالیات", "نوع" }, { 102, "تعمیر", "1402/02/01", 10, "خدمت" }, { 103, "مهره", "1402/03/01", 9, "کالا" } };
+                for (int r = 0; r < 3; r++)
+                    for (int c = 0; c < 5; c++)
+                        sheet.Cells[r + 1, c + 1] = cells[r, c];
+                excel.ActiveWorkbook.SaveAs(file);
+                Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff list = null;
+                Messages(() =>
+                {
+                    main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کالا و خدمات مالیاتی").PerformClick();
+                    Application.DoEvents();
+                    list = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff>().Last();
+                });
+                var grid = Field<DataGridView>(list, "dataGridView1");
+                Func<decimal[]> codes = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells[0].Value).Where(c => c > 100 && c < 104).ToArray();
+                Assert.Equal(new[] { "ID", "DescriptionOfID", "Date", "Vat", "Type" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+                Assert.Equal(new[] { 101m }, codes());
+                // the file dialog (Mono's) is given the file's name and opened; the question and the result are answered
+                var pick = new Timer { Interval = 50 };
+                pick.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (dialog == null)
+                        return;
+                    pick.Stop();
+                    Descendants(dialog).OfType<ComboBox>().First(c => c.Text == "").Text = file;
+                    Descendants(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                };
+                pick.Start();
+                var bar = Field<DevComponents.DotNetBar.BubbleBarTab>(list, "bubbleBarTab1");
+                using (pick)
+                    Messages(() => bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnOpenFile").PerformClick());
+                Assert.Equal(new[] { 101m, 102m, 103m }, codes());
+                list.Dispose();
             }
             finally
             {
                 main.Dispose();
+                System.IO.File.Delete(file);
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.TaxStuff WHERE ID IN (101, 102, 103)");
             }
         }
     }

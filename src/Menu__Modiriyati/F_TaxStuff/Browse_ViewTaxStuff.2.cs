@@ -70,6 +70,9 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnPrint", Tooltip = "چاپ" });
             this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btnPrintWithOutPreview", Tooltip = "چاپ بدون پیش نمایش" });
             this.bubbleBarTab1.Buttons.Add(this.mbtnDeleteAll);
+            var btnOpenFile = new DevComponents.DotNetBar.BubbleButton { Name = "btnOpenFile", Tooltip = "ورود کدها از فایل اکسل" };
+            btnOpenFile.Click += this.btnOpenFile_Click;
+            this.bubbleBarTab1.Buttons.Add(btnOpenFile);
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.fennotro8BubbleBar1.ButtonClick += this.fennotro8BubbleBar1_ButtonClick;
@@ -154,8 +157,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 ColPro__Vat.ValueType = typeof(Decimal);
                 ColPro__Type.ValueType = typeof(string);
 
-                // fetch runs before the columns are added, and Evaluate runs after them. Evaluate
-                // moves to Cells[2], so the grid needs at least three columns by then.
+                // fetch runs before the columns are added (SetGrid keeps the grid from making its
+                // own), and Evaluate runs after them. Evaluate moves to Cells[2], so the grid needs
+                // at least three columns by then.
+                SetGrid();
                 fetch(true);
 
                 this.dataGridView1.Columns.Add(ColPro__ID);
@@ -487,13 +492,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
             foreach (System.Data.DataRow dr in dtExcelData.Rows)
             {
-                // Columns 0 to 3 must all parse as decimal after PersianToEnglish and Trim,
-                // including the description and date columns. A date such as 1402/01/01 fails and
-                // blocks the whole file. Column 4 is not checked, and the first failing row ends
-                // the scan.
+                // The code (0) and the VAT (3), which UpdateTaxStuff reads as numbers, must parse
+                // as decimal after PersianToEnglish and Trim; the description, date and type are
+                // text. The first failing row ends the scan.
                 if (decimal.TryParse(dr[0].ToString().PersianToEnglish().Trim(), out decimal ID) == false
-                    || decimal.TryParse(dr[1].ToString().PersianToEnglish().Trim(), out decimal DescriptionOfID) == false
-                    || decimal.TryParse(dr[2].ToString().PersianToEnglish().Trim(), out decimal Date) == false
                     || decimal.TryParse(dr[3].ToString().PersianToEnglish().Trim(), out decimal Vat) == false)
                 {
                     result = false;

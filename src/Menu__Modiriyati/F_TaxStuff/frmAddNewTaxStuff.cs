@@ -90,7 +90,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                     PublicFunctions.ShamsiToMiladi(TxtDate.Text).ToShortDateString(), TxtType.Text, Convert.ToByte(TxtVat.Text),CurrentUsers.UserName))
                 {
                     this.DResult = DialogResult.OK;
-                    DoExit();
+                    Close();
                 }
                 else
                 {
@@ -116,7 +116,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                    PublicFunctions.ShamsiToMiladi( TxtDate.Text).ToShortDateString(), TxtType.Text, Convert.ToByte(TxtVat.Text)))
                 {
                     DResult = DialogResult.OK;
-                    DoExit();
+                    Close();
                 }
                 else
                 {
@@ -208,9 +208,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             var objRDbTaxStuff = objDBTaxStuff.GetData(this.OldID);
             txtID.Text = objRDbTaxStuff.ID .ToString();
             this.TxtDescriptionOfID.Text = objRDbTaxStuff.DescriptionOfID;
-            // The stored Gregorian date is shown in Persian form, the reverse of the conversion
-            // done on save.
-            this.TxtDate.Text = PublicFunctions.MiladiToShamsi(objRDbTaxStuff.Date.ToShortDateString());
+            // The stored date is shown in Persian form.
+            this.TxtDate.Text = PublicFunctions.MiladiToShamsi(objRDbTaxStuff.Date);
             this.TxtType.Text = objRDbTaxStuff.Type;
             TxtVat.Text = objRDbTaxStuff.Vat.ToString();
         }
@@ -315,6 +314,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // 
             this.txtID.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtID.Name = "txtID";
+            this.txtID.txtMandatory = true;
             // 
             // TxtDescriptionOfID
             // 
@@ -325,6 +325,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // 
             this.TxtDate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TxtDate.Name = "TxtDate";
+            this.TxtDate.txtMandatory = true;
             // 
             // TxtType
             // 
@@ -335,6 +336,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // 
             this.TxtVat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TxtVat.Name = "TxtVat";
+            this.TxtVat.txtMandatory = true;
             // 
             // TLPanelEdit
             // 

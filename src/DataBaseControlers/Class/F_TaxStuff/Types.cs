@@ -119,12 +119,13 @@ namespace DataBaseControlers.Class.F_TaxStuff
     {
         public clsDBTaxStuff() { }
 
-        // the tax stuff records (number, description, date, kind, VAT percentage) that the add/edit dialog keeps
+        // the tax office's goods and service codes (number, description, date, kind, VAT percentage) that the add/edit
+        // dialog keeps in dbo.TaxStuff, the table the codes' list reads; the date is kept in Persian, as the list shows it
         /// <summary>Whether a record of that number is kept.</summary>
         public bool ExistDBTaxSeyadBB(int id)
         {
             using (var db = new LinqDataBaseDataContext())
-                return db.TaxSeyadBBs.Any(t => t.ID == id);
+                return db.GetTable<TaxStuff>().Any(t => t.ID == id);
         }
 
         /// <summary>Keeps a new record; false when the database refuses it.</summary>
@@ -134,7 +135,7 @@ namespace DataBaseControlers.Class.F_TaxStuff
             {
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    db.TaxSeyadBBs.InsertOnSubmit(new TaxSeyadBB { ID = id, DescriptionOfID = descriptionOfID, Date = DateTime.Parse(date), Type = type, Vat = vat, UserName = userName });
+                    db.GetTable<TaxStuff>().InsertOnSubmit(new TaxStuff { ID = id, DescriptionOfID = descriptionOfID, Date = global::Utilities.PublicFunctions.MiladiToShamsi(date), Type = type, Vat = vat });
                     db.SubmitChanges();
                 }
                 return true;
@@ -152,13 +153,13 @@ namespace DataBaseControlers.Class.F_TaxStuff
             {
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    var row = db.TaxSeyadBBs.FirstOrDefault(t => t.ID == (int)oldID);
+                    var row = db.GetTable<TaxStuff>().FirstOrDefault(t => t.ID == oldID);
                     if (row == null)
                         return false;
-                    var changed = new TaxSeyadBB { ID = id, DescriptionOfID = descriptionOfID, Date = DateTime.Parse(date), Type = type, Vat = vat, UserName = row.UserName };
-                    db.TaxSeyadBBs.DeleteOnSubmit(row);
+                    var changed = new TaxStuff { ID = id, DescriptionOfID = descriptionOfID, Date = global::Utilities.PublicFunctions.MiladiToShamsi(date), Type = type, Vat = vat };
+                    db.GetTable<TaxStuff>().DeleteOnSubmit(row);
                     db.SubmitChanges();
-                    db.TaxSeyadBBs.InsertOnSubmit(changed);
+                    db.GetTable<TaxStuff>().InsertOnSubmit(changed);
                     db.SubmitChanges();
                 }
                 return true;
@@ -170,10 +171,10 @@ namespace DataBaseControlers.Class.F_TaxStuff
         }
 
         /// <summary>The record kept under that number; null when there is none.</summary>
-        public TaxSeyadBB GetData(decimal id)
+        public TaxStuff GetData(decimal id)
         {
             using (var db = new LinqDataBaseDataContext())
-                return db.TaxSeyadBBs.FirstOrDefault(t => t.ID == (int)id);
+                return db.GetTable<TaxStuff>().FirstOrDefault(t => t.ID == id);
         }
     }
 
