@@ -8,8 +8,8 @@ using DataBaseControlers;
 namespace Elsanex
 {
     /// <summary>
-    /// Collects the date range and filter choices for the seasonal tax report. Nothing is validated
-    /// here, so the caller reads the properties after the dialog closes with OK.
+    /// Collects the date range and filter choices for the seasonal tax report. Only the dates are
+    /// validated here; the caller reads the properties after the dialog closes with OK.
     /// </summary>
     public class frmGetFasliMaliat : Fennotro8Form
     {
@@ -416,6 +416,14 @@ namespace Elsanex
             /// </summary>
             private void Btn_Ok_Click(object sender, EventArgs e)
             {
+                // a date that is no Persian date is refused, with the focus on it
+                foreach (var box in new[] { TxtAzTarikh, TxtTaTarikh })
+                    if (!PersianDate.IsValid(box.Text.Trim()))
+                    {
+                        MsgBox.MsgWarning("تاریخ معتبر نیست");
+                        box.Focus();
+                        return;
+                    }
                 // Setting DialogResult closes a dialog shown modally; the caller gets the values
                 // through the properties.
                 DialogResult = DialogResult.OK;

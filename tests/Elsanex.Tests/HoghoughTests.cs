@@ -110,6 +110,8 @@ namespace Elsanex.Tests
         [Fact]
         public void SeasonalTaxOptionsOpenFromTheMenuAndGiveTheChosenOptions()
         {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000)");
             var main = Program.Start("admin", "admin");
             try
             {
@@ -117,31 +119,50 @@ namespace Elsanex.Tests
                 EnTypeMoshakhaseMaliati firstMoshakhase = 0, chosenMoshakhase = 0;
                 EnTypeMablagMaliati firstMablag = 0, chosenMablag = 0;
                 double maxMablag = 0;
+                string firstAz = null, refused = null;
+                DialogResult afterRefused = DialogResult.Abort;
                 OnDialogFromMenu<frmGetFasliMaliat>(main, "گزارش فصلی مالیات", dialog =>
                 {
                     options = dialog;
+                    firstAz = dialog.AzTarikh;
                     firstMoshakhase = dialog.TypeMoshakhaseMaliati;
                     firstMablag = dialog.TypeMablagMaliati;
                     dialog.rdbAllHesabFactor.Checked = true;
                     dialog.rdbAllHesabMoshakhase.Checked = true;
                     dialog.Controls.Find("txtMablagFactor", true).Single().Text = "2500000";
-                    dialog.AzTarikh = " 1405/01/01 ";
+                    dialog.AzTarikh = " 1390/01/01 ";
                     chosenMoshakhase = dialog.TypeMoshakhaseMaliati;
                     chosenMablag = dialog.TypeMablagMaliati;
                     maxMablag = dialog.MaxMablagFactor;
-                    ((Button)dialog.Controls.Find("Btn_Ok", true).Single()).PerformClick();
+                    // a date that is none is refused, and the dialog stays
+                    dialog.TaTarikh = "1390/13/45";
+                    using (WhenShown(IsMessageBox, m => { refused = System.Convert.ToString(m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(m)); m.Close(); }))
+                        Click(dialog, "Btn_Ok");
+                    afterRefused = dialog.DialogResult;
+                    dialog.TaTarikh = "1390/03/31";
+                    Click(dialog, "Btn_Ok");
                 });
                 Assert.NotNull(options);
+                Assert.Equal(Program.User.StartDate, firstAz);
+                Assert.Equal("تاریخ معتبر نیست", refused);
+                Assert.Equal(DialogResult.None, afterRefused);
                 Assert.Equal(DialogResult.OK, options.DialogResult);
                 Assert.Equal(EnTypeMoshakhaseMaliati.Hamechi, firstMoshakhase);
                 Assert.Equal(EnTypeMablagMaliati.MablaghMoshakhas, firstMablag);
                 Assert.Equal(EnTypeMoshakhaseMaliati.Hesabha, chosenMoshakhase);
                 Assert.Equal(EnTypeMablagMaliati.Hamechi, chosenMablag);
                 Assert.Equal(2500000d, maxMablag);
+                // OK opens the invoice headers of the period
+                var list = main.MdiChildren.OfType<Browse_ListFactor1234>().Last();
+                Application.DoEvents();
+                Assert.Equal("گزارش فصلی مالیات", list.Text);
+                Assert.Equal(new[] { 28901 }, Grid(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28903));
             }
             finally
             {
                 main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902)");
             }
         }
 
