@@ -1,5 +1,7 @@
+using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
+using Utilities;
 
 namespace Elsanex
 {
@@ -12,6 +14,19 @@ namespace Elsanex
         private user _LCurrentUser
         {
             get { return CurrentUser; }
+        }
+
+        /// <summary>Opens the relation's dialog in the mode given for the code (none to add one), then shows the relations
+        /// read anew, the code it dealt with current.</summary>
+        private void ShowRelation(Utilities.EnSetrr mode, string code)
+        {
+            using (var outitem = ___EditRelationMaliatHoghoghRiz.GetEditRelationMaliatHoghoghRiz(_LCurrentUser, mode, code))
+            {
+                outitem.ShowDialog(this);
+                dgv.DataSource = new BindingSource { DataSource = RelationMaliatHoghoughRiz.GetTable() };
+                dgv.RecentlyAddCode = _RecentlyAddedCode = outitem.RecentlyAddCode;
+                dgv.Fetch();
+            }
         }
 
         /// <summary>Whether the user holds the privilege: the administrator holds them all.</summary>
@@ -52,13 +67,67 @@ namespace Elsanex
     }
 
     /// <summary>The dialog of a tax-to-payroll relation, opened for its code in the mode given; it tells the list the
-    /// code it dealt with.</summary>
+    /// code it dealt with. Insert keeps a new code and name (a code that is no number, or is taken, is refused), Edit
+    /// keeps the relation's new name, Delete deletes it; each on OK.</summary>
     public class ___EditRelationMaliatHoghoghRiz : Amin8Form
     {
+        private readonly Utilities.EnSetrr mode;
+        private readonly TextBox txtCode = new TextBox { Dock = DockStyle.Top, Name = "txtCode" };
+        private readonly TextBox txtName = new TextBox { Dock = DockStyle.Top, Name = "txtName", MaxLength = 250 };
+
         private ___EditRelationMaliatHoghoghRiz(user pCurrentUser, Utilities.EnSetrr pESetrr, string code) : base(pCurrentUser, pESetrr)
         {
+            mode = pESetrr;
             RecentlyAddCode = code;
             Text = code;
+            var ok = new Button { Name = "btnOK", Text = pESetrr == Utilities.EnSetrr.Delete ? "حذف" : "تایید", Dock = DockStyle.Right };
+            var cancel = new Button { Name = "btnCancel", Text = "انصراف", Dock = DockStyle.Left, DialogResult = DialogResult.Cancel };
+            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 30 };
+            buttons.Controls.AddRange(new Control[] { ok, cancel });
+            Controls.AddRange(new Control[] { txtName, new Label { Text = "عنوان", Dock = DockStyle.Top }, txtCode, new Label { Text = "کد", Dock = DockStyle.Top }, buttons });
+            RightToLeft = RightToLeft.Yes;
+            ClientSize = new System.Drawing.Size(300, 130);
+            AcceptButton = ok;
+            CancelButton = cancel;
+            ok.Click += (s, e) => Save();
+            long current;
+            long.TryParse(code, out current);
+            txtCode.Text = code;
+            using (var db = new LinqDataBaseDataContext())
+                txtName.Text = db.GetTable<RelationMaliatHoghoughRiz>().Where(r => r.Code == current).Select(r => r.Name).FirstOrDefault() ?? "";
+            txtCode.ReadOnly = pESetrr != Utilities.EnSetrr.Insert;
+            txtName.ReadOnly = pESetrr == Utilities.EnSetrr.Delete;
+        }
+
+        private void Save()
+        {
+            long code;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var table = db.GetTable<RelationMaliatHoghoughRiz>();
+                if (mode == Utilities.EnSetrr.Insert)
+                {
+                    if (!long.TryParse(txtCode.Text.Trim(), out code) || table.Any(r => r.Code == code))
+                    {
+                        MsgBox.MsgWarning("کد وارد شده معتبر نیست یا تکراری است");
+                        txtCode.Focus();
+                        return;
+                    }
+                    table.InsertOnSubmit(new RelationMaliatHoghoughRiz { Code = code, Name = txtName.Text.Trim() });
+                    RecentlyAddCode = code.ToString();
+                }
+                else
+                {
+                    code = long.Parse(txtCode.Text);
+                    var row = table.Single(r => r.Code == code);
+                    if (mode == Utilities.EnSetrr.Delete)
+                        table.DeleteOnSubmit(row);
+                    else
+                        row.Name = txtName.Text.Trim();
+                }
+                db.SubmitChanges();
+            }
+            DialogResult = DialogResult.OK;
         }
 
         public static ___EditRelationMaliatHoghoghRiz GetEditRelationMaliatHoghoghRiz(user pCurrentUser, Utilities.EnSetrr pESetrr, string code)

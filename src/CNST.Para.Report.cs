@@ -54,8 +54,16 @@ namespace Elsanex
             dgv.Fetch();
         }
 
+        /// <summary>Adds a relation (F2 edits the current one, F3 searches the rows).</summary>
         private void DoEnter()
         {
+            ShowRelation(EnSetrr.Insert, "");
+        }
+
+        private void DoEdit()
+        {
+            if (dgv.CurrentDataRow != null)
+                ShowRelation(EnSetrr.Edit, dgv.CurrentDataRow.Cells[Databasetable.RelationMaliatHoghoughRiz + dt01.Code].Value.ToString());
         }
 
         private void DoDelete()
@@ -70,8 +78,10 @@ namespace Elsanex
             outitem.ShowDialog();
             // The code reported by the dialog replaces the stored one, and the grid is fetched
             // again.
+            dgv.DataSource = new BindingSource { DataSource = RelationMaliatHoghoughRiz.GetTable() };
             dgv.RecentlyAddCode = _RecentlyAddedCode = outitem == null ? _RecentlyAddedCode : outitem.RecentlyAddCode;
             dgv.Fetch();
+            outitem.Dispose();
 
         }
 
@@ -95,6 +105,8 @@ namespace Elsanex
             switch (e.ButtonName)
             {
                 case BubbleButton.BtnEnter: DoEnter(); break;
+                case BubbleButton.BtnEdit: DoEdit(); break;
+                case BubbleButton.BtnSearch: dgv.SearchForm(); break;
                 case BubbleButton.BtnDelete: DoDelete(); break;
                 case BubbleButton.BtnHome: DoHome(); break;
                 case BubbleButton.BtnEnd: DoEnd(); break;

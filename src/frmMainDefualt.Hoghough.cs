@@ -51,13 +51,8 @@ namespace Elsanex
                     settings = db.GetTable<DataBaseControlers.crm_PvSet>().OrderBy(p => p.ID).FirstOrDefault();
                 return new Menu__Modiriyati.F_cnfTax.frmChangeTaxClientID(settings == null ? 0 : settings.ID, settings == null ? "" : settings.ClientID, Program.User, EnSetrr.Edit);
             });
-            // the certificate of this month, its figures typed on the report
-            AddScreen(mnuHoghough, "گواهی پرداخت مالیات", () =>
-            {
-                var today = PersianDate.TodayString;
-                return new frmReportMaliatHoghough(Program.User, EnSetrr.Show, today.Substring(0, 4), today.Substring(5, 2), "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
-                    "", today, "", "", "", "", "", "", "", "", "", "");
-            });
+            // the certificate of this month, its figures read from the month's payroll-tax lines
+            AddScreen(mnuHoghough, "گواهی پرداخت مالیات", () => frmReportMaliatHoghough.OfMonth(Program.User, PersianDate.TodayString.Substring(0, 4), PersianDate.TodayString.Substring(5, 2)));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using clsDataBase;
 using DataBaseControlers;
@@ -16,7 +17,7 @@ namespace Elsanex
 {
     /// <summary>
     /// Shows a tax payment certificate built only from report parameters. All amounts arrive as
-    /// ready-made strings, and none are computed here.
+    /// ready-made strings (OfMonth reads a month's from its payroll-tax lines).
     /// </summary>
     public class frmReportMaliatHoghough : Amin8Form
     {
@@ -105,6 +106,23 @@ namespace Elsanex
 
             this.MablagPardakhti= MablagPardakhti;
             this.MablagPardakhtiBHoruf= MablagPardakhtiBHoruf;
+        }
+
+        /// <summary>
+        /// The certificate of a month, its figures read from the payroll-tax lines (MaliatHoghoughRiz) dated in it: the
+        /// number of employees (their codes, Column1), the sums of their salaries (Column4), taxable amounts (Column10)
+        /// and tax (Column11); the tax is the debt and the amount paid. What the lines don't hold (the payer, the fines,
+        /// the earlier months, the payment) stays empty.
+        /// </summary>
+        public static frmReportMaliatHoghough OfMonth(user pCurrentUser, string sal, string mah)
+        {
+            System.Collections.Generic.List<MaliatHoghoughRiz> month;
+            using (var db = new LinqDataBaseDataContext())
+                month = db.GetTable<MaliatHoghoughRiz>().Where(m => m.Tarikh.StartsWith(sal + "/" + mah + "/")).ToList();
+            string tax = month.Sum(m => m.Column11).ToString("#,0");
+            return new frmReportMaliatHoghough(pCurrentUser, EnSetrr.Show, sal, mah, "", "", "", "", "",
+                month.Sum(m => m.Column4).ToString("#,0"), month.Sum(m => m.Column10).ToString("#,0"), tax, "", "", tax, "", "", "", "", "", "",
+                PersianDate.TodayString, month.Select(m => m.Column1).Distinct().Count().ToString(), "", "", "", "", "", "", "", tax, "");
         }
         #endregion
                 

@@ -64,7 +64,8 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
-        /// <summary>The parameters and data as the plain renderer shows them (hidden parameters left out).</summary>
+        /// <summary>The parameters and data as the plain renderer shows them (a hidden parameter is hidden from the
+        /// viewer's prompt only: the report still prints its value).</summary>
         public PlainReport ToPlainReport()
         {
             string name = DisplayName;
@@ -72,8 +73,7 @@ namespace Microsoft.Reporting.WinForms
                 name = Path.GetFileNameWithoutExtension(ReportPath ?? ReportEmbeddedResource ?? "");
             var report = new PlainReport { Title = name ?? "" };
             foreach (var n in order)
-                if (parameters[n].Visible)
-                    report.SetParameter(n, string.Join(", ", parameters[n].Values));
+                report.SetParameter(n, string.Join(", ", parameters[n].Values));
             foreach (var ds in DataSources)
                 report.AddData(ds.Name, ds.Value);
             return report;

@@ -42,6 +42,50 @@ namespace Elsanex.Tests
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal(new object[] { 417L, 418L }, rows.Select(r => r.Cells["RelationMaliatHoghoughRizCode"].Value).ToArray());
                 Assert.Equal("اضافه کار", rows[0].Cells["RelationMaliatHoghoughRizName"].Value);
+
+                // Enter adds a relation in its dialog (a code taken is refused), F2 renames the current one, F5 deletes it
+                string refused = null;
+                System.Action<Keys, string, string> press = (key, code, name) =>
+                {
+                    using (var messages = new Timer { Interval = 20 })
+                    using (var timer = new Timer { Interval = 20 })
+                    {
+                        messages.Tick += (s, e) =>
+                        {
+                            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                            refused = System.Convert.ToString(box?.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box)) ?? refused;
+                            box?.Close();
+                        };
+                        timer.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<___EditRelationMaliatHoghoghRiz>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null)
+                                return;
+                            timer.Stop();
+                            if (code != null)
+                                dialog.Controls.Find("txtCode", true).Single().Text = code;
+                            if (name != null)
+                                dialog.Controls.Find("txtName", true).Single().Text = name;
+                            ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+                            if (dialog.DialogResult == DialogResult.None)
+                                ((Button)dialog.Controls.Find("btnCancel", true).Single()).PerformClick();
+                        };
+                        messages.Start();
+                        timer.Start();
+                        screen.GetType().GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { new KeyEventArgs(key) });
+                    }
+                };
+                System.Func<string> shown = () => string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value));
+                press(Keys.Enter, "419", "پاداش");
+                Assert.Equal(419L, grid.CurrentRow.Cells[0].Value);
+                press(Keys.Enter, "417", "تکراری");
+                Assert.Equal("کد وارد شده معتبر نیست یا تکراری است", refused);
+                Assert.Equal("417 اضافه کار, 418 حقوق پایه, 419 پاداش", shown());
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                press(Keys.F2, null, "حقوق پایه ماهانه");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                press(Keys.F5, null, null);
+                Assert.Equal("418 حقوق پایه ماهانه, 419 پاداش", shown());
             }
             finally
             {

@@ -144,7 +144,32 @@ namespace Elsanex.Tests
         [Fact]
         public void TaxPaymentCertificateOpensFromThePayrollMenu()
         {
-            Opens<frmReportMaliatHoghough>(m => m.mnuHoghough, "گواهی پرداخت مالیات");
+            // this month's payroll-tax lines (two employees) and one of another month
+            string today = Utilities.PersianDate.TodayString;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<MaliatHoghoughRiz>().DeleteAllOnSubmit(db.GetTable<MaliatHoghoughRiz>());
+                db.GetTable<MaliatHoghoughRiz>().InsertAllOnSubmit(new[]
+                {
+                    new MaliatHoghoughRiz { DskmType = 3, Tarikh = today, Column1 = "0012345678", Column4 = 25000000, Column10 = 20000000, Column11 = 1250000 },
+                    new MaliatHoghoughRiz { DskmType = 3, Tarikh = today, Column1 = "0098765432", Column4 = 15000000, Column10 = 10000000, Column11 = 500000 },
+                    new MaliatHoghoughRiz { DskmType = 3, Tarikh = "1390/01/05", Column1 = "0098765432", Column4 = 99, Column10 = 99, Column11 = 99 },
+                });
+                db.SubmitChanges();
+            }
+            Opens<frmReportMaliatHoghough>(m => m.mnuHoghough, "گواهی پرداخت مالیات", certificate =>
+            {
+                // its figures, the month's sums, are printed
+                var shown = certificate.Controls.OfType<Microsoft.Reporting.WinForms.ReportViewer>().Single().LocalReport.ToPlainReport().Parameters.ToDictionary(p => p.Key, p => p.Value);
+                Assert.Equal(today.Substring(5, 2), shown["RptMah"]);
+                Assert.Equal("2", shown["RptKarkonanNo"]);
+                Assert.Equal("40,000,000", shown["RptJariSumHogog"]);
+                Assert.Equal("30,000,000", shown["RptJariSumMashmol"]);
+                Assert.Equal("1,750,000", shown["RptJariTax"]);
+                Assert.Equal("1,750,000", shown["RptMablagPardakhti"]);
+            });
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM dbo.MaliatHoghoughRiz");
         }
     }
 }
