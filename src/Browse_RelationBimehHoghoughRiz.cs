@@ -73,6 +73,8 @@ namespace Elsanex
             // bubbleBarTab1
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            foreach (var button in new[] { "btnSabtRelation|ثبت ارتباط", "btnDelete|حذف", "btnHome|قبلی", "btnEnd|بعدی", "btnExit|خروج" })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = button.Split('|')[0], Tooltip = button.Split('|')[1] });
             // 
             // myPanel2
             // 
@@ -262,12 +264,31 @@ namespace Elsanex
         }
 
         #region
+        /// <summary>Registers a relation (F4): its fields are filled in a dialog, and OK keeps it.</summary>
         private void DoEnter()
         {
+            var relation = new clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet();
+            if (!FillInDialog(relation, "ثبت ارتباط"))
+                return;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet>().InsertOnSubmit(relation);
+                db.SubmitChanges();
+            }
+            fetch();
+            SetGrid();
         }
           
+        /// <summary>Deletes the current relation, once asked.</summary>
         private void DoDelete()
         {
+            var relation = dgv.CurrentRow == null ? null : dgv.CurrentRow.DataBoundItem as clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet;
+            if (relation == null || !MsgBox.MsgQuestion("ارتباط جاری حذف شود؟"))
+                return;
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM [dbo].[Relation_Hoghough_Riz] WHERE [ID_RELATION_BIMEH_HOGHOUGH_RIZ] = {0}", relation.ID_RELATION_BIMEH_HOGHOUGH_RIZ);
+            fetch();
+            SetGrid();
         }
         #endregion
         //##
@@ -291,6 +312,11 @@ namespace Elsanex
         {
             switch (e.Button.Name)
             {
+                case "btnSabtRelation": DoEnter(); break;
+                case "btnDelete": DoDelete(); break;
+                case "btnHome": DoHome(); break;
+                case "btnEnd": DoEnd(); break;
+                case "btnExit": DoExit(); break;
             }
         }
 

@@ -9,8 +9,8 @@ using System.Windows.Forms;
 namespace Elsanex
 {
     /// <summary>
-    /// Read-only list pairing each sales price type with a ledger account name and its three
-    /// account codes.
+    /// List pairing each sales price type with a ledger account name and its three account codes;
+    /// a pair is added in a dialog (Ctrl+Enter) and deleted from the list.
     /// </summary>
     public class Browse_RelationPersonalHesab : Amin8Form
     {
@@ -79,6 +79,8 @@ namespace Elsanex
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             this.bubbleBarTab1.Parent = this.amin8BubbleBar1;
+            foreach (var button in new[] { "1501|ثبت", "1503|حذف", "1505|اول", "1506|آخر", "1504|خروج" })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "btn" + button.Split('|')[0], Tag = button.Split('|')[0], Tooltip = button.Split('|')[1] });
             // 
             // Browse_RelationPersonalHesab
             // 
@@ -104,10 +106,12 @@ namespace Elsanex
         private void Browse_RelationPersonalHesab_Load(object sender, System.EventArgs e)
         {
             this.StaticControls.Image = ImageList[(int)EnImageListForm.F_01_ENUM_Username];
+            DefineKey();
         }
 
         private void DefineKey()
         {
+            this.KeysCollection.Add(Keys.Control | Keys.Enter, new aTextBoxCaller(DoEnter));
         }
 
         private void fetch()
@@ -150,13 +154,29 @@ namespace Elsanex
         }
 
         ///////////////////////Ctrl+Enter
+        /// <summary>Adds a relation: its price type, account and codes are filled in a dialog, and OK keeps it.</summary>
         private void DoEnter()
         {
-
+            var relation = new DataBaseControlers.Class.F_Factor.View.clsViewRelationPersonalHesab();
+            if (!FillInDialog(relation, "ارتباط نوع قیمت با حساب"))
+                return;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<DataBaseControlers.Class.F_Factor.View.clsViewRelationPersonalHesab>().InsertOnSubmit(relation);
+                db.SubmitChanges();
+            }
+            fetch();
         }
 
+        /// <summary>Deletes the current relation, once asked.</summary>
         private void DoDelete()
         {
+            var relation = dgv.CurrentRow == null ? null : dgv.CurrentRow.DataBoundItem as DataBaseControlers.Class.F_Factor.View.clsViewRelationPersonalHesab;
+            if (relation == null || !MsgBox.MsgQuestion("ارتباط جاری حذف شود؟"))
+                return;
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewRelationPersonalHesab] WHERE [ID] = {0}", relation.ID);
+            fetch();
         }
 
         private void DoExit()

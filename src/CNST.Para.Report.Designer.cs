@@ -31,11 +31,11 @@ namespace Elsanex
             this.newUCGroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.newUCGroupPanel1.Name = "newUCGroupPanel1";
             // 
-            // bubbleBarTab1: select (Enter), search (F3), edit (F2), delete (F5), first (Home), last (End), exit (Escape)
+            // bubbleBarTab1: add (Enter), search (F3), edit (F2), delete (F5), first (Home), last (End), exit (Escape)
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
-            foreach (var name in new[] { "btnEnter", "btnSearch", "btnEdit", "btnDelete", "btnHome", "btnEnd", "btnExit" })
-                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = name });
+            foreach (var button in new[] { "btnEnter|جدید", "btnSearch|جستجو", "btnEdit|ویرایش", "btnDelete|حذف", "btnHome|اول", "btnEnd|آخر", "btnExit|خروج" })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = button.Split('|')[0], Tooltip = button.Split('|')[1] });
             // 
             // amin8BubbleBar1
             // 

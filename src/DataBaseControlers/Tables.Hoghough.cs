@@ -9,11 +9,11 @@ namespace DataBaseControlers.Class.F_Factor.View
     public partial class clsViewRelationPersonalHesab
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")] public int ID { get; set; }
-        [Column] public string Name_Gheymat { get; set; }
-        [Column] public string NameFa { get; set; }
-        [Column] public decimal Code_Hesab1 { get; set; }
-        [Column] public decimal Code_Hesab2 { get; set; }
-        [Column] public decimal Code_Hesab3 { get; set; }
+        [Column, System.ComponentModel.DisplayName("نام نوع قیمت")] public string Name_Gheymat { get; set; }
+        [Column, System.ComponentModel.DisplayName("نام حساب")] public string NameFa { get; set; }
+        [Column, System.ComponentModel.DisplayName("کدحساب1")] public decimal Code_Hesab1 { get; set; }
+        [Column, System.ComponentModel.DisplayName("کدحساب2")] public decimal Code_Hesab2 { get; set; }
+        [Column, System.ComponentModel.DisplayName("کدحساب3")] public decimal Code_Hesab3 { get; set; }
     }
 }
 

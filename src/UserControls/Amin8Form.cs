@@ -646,6 +646,19 @@ namespace Elsanex
             SelectNextControl(ActiveControl, false, true, true, true);
         }
 
+        /// <summary>Shows the item's fields in a dialog to fill them; true when its OK keeps them.</summary>
+        public bool FillInDialog(object item, string title)
+        {
+            using (var dialog = new Form { Text = title, Size = new System.Drawing.Size(420, 480), StartPosition = FormStartPosition.CenterParent, RightToLeft = RightToLeft.Yes })
+            {
+                var ok = new Button { Name = "btnOK", Text = "ثبت", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                dialog.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = item, ToolbarVisible = false });
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                return dialog.ShowDialog(this) == DialogResult.OK;
+            }
+        }
+
         /// <summary>Lets the screen's grids show a cell's whole text as its tool tip.</summary>
         public void IncludeInToolTip()
         {

@@ -82,6 +82,23 @@ namespace Elsanex.Tests
                 Assert.Equal(2, rows.Count);
                 Assert.Equal("خرده", rows[1].Cells["Name_Gheymat"].Value);
                 Assert.Equal(60201m, rows[1].Cells["Code_Hesab3"].Value);
+
+                // its save button (Ctrl+Enter) adds a pair filled in its dialog; its delete button deletes the current one, once asked
+                System.Func<string> shown = () => string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Name_Gheymat"].Value + " " + r.Cells["Code_Hesab3"].Value));
+                var bar = (DevComponents.DotNetBar.BubbleBarTab)typeof(Browse_RelationPersonalHesab).GetField("bubbleBarTab1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+                using (WhenShown(f => f.Controls.OfType<PropertyGrid>().Any(), dialog =>
+                {
+                    var pair = (clsViewRelationPersonalHesab)dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    pair.Name_Gheymat = "همکار";
+                    pair.Code_Hesab3 = 60301;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }))
+                    bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Tooltip == "ثبت").PerformClick();
+                Assert.Equal("عمده 60101, خرده 60201, همکار 60301", shown());
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                using (WhenShown(IsMessageBox, m => { m.DialogResult = DialogResult.Yes; m.Close(); }))
+                    bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Tooltip == "حذف").PerformClick();
+                Assert.Equal("خرده 60201, همکار 60301", shown());
             }
             finally
             {

@@ -184,6 +184,41 @@ namespace Elsanex.Tests
             Assert.Equal(new[] { "احمدی", "کریمی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[family.Index].Value));
             Assert.IsType<DataGridViewImageColumn>(grid.Columns["Edit"]);
             Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CODE_KARD").Visible);
+
+            // F4 registers a relation filled in its dialog; the delete button deletes the current one, once asked
+            Func<string[]> families = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NAME_KHANEVADEGI_KARD").Index].Value).ToArray();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        var fields = form.Controls.OfType<PropertyGrid>().SingleOrDefault();
+                        if (fields != null)
+                        {
+                            var relation = (clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet)fields.SelectedObject;
+                            relation.CODE_KARD = "15";
+                            relation.NAME_KHANEVADEGI_KARD = "رضایی";
+                            relation.TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ = "پدر";
+                            ((Button)form.AcceptButton).PerformClick();
+                        }
+                        else
+                        {
+                            form.DialogResult = DialogResult.Yes;
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                screen.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyEventArgs) }, null).Invoke(screen, new object[] { new KeyEventArgs(Keys.F4) });
+                Assert.Equal(new[] { "احمدی", "رضایی", "کریمی" }, families());
+                Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CODE_KARD").Visible);
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnDelete").PerformClick();
+            }
+            Assert.Equal(new[] { "رضایی", "کریمی" }, families());
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM [dbo].[Relation_Hoghough_Riz]");
         }
     
         [Fact]
