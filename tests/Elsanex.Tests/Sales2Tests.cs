@@ -364,7 +364,7 @@ namespace Elsanex.Tests
                 main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش سامانه مودیان").PerformClick();
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>().Last();
-                Assert.Equal(EnGovTaxSubject.FactorSale, screen.EGovTaxSubject);
+                Assert.Equal(EnGovTaxSubject.SendFactor, screen.EGovTaxSubject);
                 Assert.Equal(Enum.GetValues(typeof(EnGovTaxSubject)).Length, Field<ComboBox>(screen, "CmBoxMozoo").Items.Count);
 
                 Field<RadioButton>(screen, "RBtnDate").Checked = true;
