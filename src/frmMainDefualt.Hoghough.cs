@@ -8,7 +8,14 @@ namespace Elsanex
         partial void AddHoghoughScreens()
         {
             var hoghogh = new clsHoghogh();
-            AddScreen(mnuHoghough, "گزارش فصلی مالیات", () => { using (var options = new frmGetFasliMaliat(Program.User, EnSetrr.Browse)) options.ShowDialog(this); return null; });
+            // the options over the fiscal year; OK opens the invoice headers of the period, the taxed ones asked for (the list reads none of the other options)
+            AddScreen(mnuHoghough, "گزارش فصلی مالیات", () =>
+            {
+                using (var options = new frmGetFasliMaliat(Program.User, EnSetrr.Browse) { AzTarikh = Program.User.StartDate, TaTarikh = Program.User.EndDate })
+                    return options.ShowDialog(this) != System.Windows.Forms.DialogResult.OK ? null : new Browse_ListFactor1234("گزارش فصلی مالیات", EN_Factor.MahiRizi, bargg.All, new string[0],
+                        Program.User, EnSetrr.Browse, 0, 0, 0, options.AzTarikh, options.TaTarikh, new System.Collections.Generic.List<string>(), true, "",
+                        new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>());
+            });
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "پایه ماه و نوع روز", () => { hoghogh.frmRelation(Program.User, EnSetrr.Browse); return null; });
@@ -44,13 +51,8 @@ namespace Elsanex
                     settings = db.GetTable<DataBaseControlers.crm_PvSet>().OrderBy(p => p.ID).FirstOrDefault();
                 return new Menu__Modiriyati.F_cnfTax.frmChangeTaxClientID(settings == null ? 0 : settings.ID, settings == null ? "" : settings.ClientID, Program.User, EnSetrr.Edit);
             });
-            // the certificate of this month, its figures typed on the report
-            AddScreen(mnuHoghough, "گواهی پرداخت مالیات", () =>
-            {
-                var today = PersianDate.TodayString;
-                return new frmReportMaliatHoghough(Program.User, EnSetrr.Show, today.Substring(0, 4), today.Substring(5, 2), "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
-                    "", today, "", "", "", "", "", "", "", "", "", "");
-            });
+            // the certificate of this month, its figures read from the month's payroll-tax lines
+            AddScreen(mnuHoghough, "گواهی پرداخت مالیات", () => frmReportMaliatHoghough.OfMonth(Program.User, PersianDate.TodayString.Substring(0, 4), PersianDate.TodayString.Substring(5, 2)));
         }
     }
 }
