@@ -26,6 +26,7 @@ namespace Elsanex
             Text = "انتخاب بانک";
             RightToLeft = RightToLeft.Yes;
             StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new System.Drawing.Size(320, 360);
             using (var db = new LinqDataBaseDataContext())
                 lstBanks.DataSource = db.bank.OrderBy(b => b.code).ToList().Select(b => new SimpleCodeName { Code = b.code, Name = b.name }).ToList();
             var ok = new Button { Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
