@@ -1253,20 +1253,27 @@ namespace Elsanex
             this.panel2.Controls.Add(this.btnCancel);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Name = "panel2";
+            this.panel2.Height = 40;
             // 
             // btnGhabol
             // 
             this.btnGhabol.Name = "btnGhabol";
+            this.btnGhabol.Bounds = new System.Drawing.Rectangle(222, 6, 100, 28);
+            this.btnGhabol.Text = "قبول";
             this.btnGhabol.Click += new System.EventHandler(this.btnGhabol_Click);
             // 
             // btnEslah
             // 
             this.btnEslah.Name = "btnEslah";
+            this.btnEslah.Bounds = new System.Drawing.Rectangle(116, 6, 100, 28);
+            this.btnEslah.Text = "اصلاح";
             this.btnEslah.Click += new System.EventHandler(this.btnEslah_Click);
             // 
             // btnCancel
             // 
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Bounds = new System.Drawing.Rectangle(10, 6, 100, 28);
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // newFennotro8GroupPanel1
@@ -1283,6 +1290,13 @@ namespace Elsanex
             this.fennotro8TableLayoutPanel1.Controls.Add(this.GPnlHesab);
             this.fennotro8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fennotro8TableLayoutPanel1.Name = "fennotro8TableLayoutPanel1";
+            this.fennotro8TableLayoutPanel1.ColumnCount = 2;
+            this.fennotro8TableLayoutPanel1.RowCount = 3;
+            this.fennotro8TableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 145F));
+            this.fennotro8TableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.fennotro8TableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 80F));
+            this.fennotro8TableLayoutPanel1.SetColumnSpan(this.fennotro8DataGridView1, 2);
+            this.fennotro8TableLayoutPanel1.SetColumnSpan(this.GPnlHesab, 2);
             // 
             // fennotro8DataGridView1
             // 
@@ -1295,6 +1309,7 @@ namespace Elsanex
             this.GPnlSanadEF.Controls.Add(this.panel3);
             this.GPnlSanadEF.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GPnlSanadEF.Name = "GPnlSanadEF";
+            this.GPnlSanadEF.Text = "سند افتتاحیه";
             // 
             // panel3
             // 
@@ -1313,40 +1328,52 @@ namespace Elsanex
             // LabTopicEfCode
             // 
             this.LabTopicEfCode.Name = "LabTopicEfCode";
+            this.LabTopicEfCode.Bounds = new System.Drawing.Rectangle(300, 5, 95, 20);
+            this.LabTopicEfCode.Text = "کد حساب";
             // 
             // TxtCodeEf
             // 
             this.TxtCodeEf.Name = "TxtCodeEf";
+            this.TxtCodeEf.Bounds = new System.Drawing.Rectangle(210, 5, 85, 20);
             this.TxtCodeEf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtCodeEf_KeyDown);
             this.TxtCodeEf.Leave += new System.EventHandler(this.TxtCodeEf_Leave);
             // 
             // labOnvanEf
             // 
             this.labOnvanEf.Name = "labOnvanEf";
+            this.labOnvanEf.Bounds = new System.Drawing.Rectangle(5, 5, 200, 20);
             // 
             // LabTopicEfDate
             // 
             this.LabTopicEfDate.Name = "LabTopicEfDate";
+            this.LabTopicEfDate.Bounds = new System.Drawing.Rectangle(300, 32, 95, 20);
             // 
             // TxtDateSanadEf
             // 
             this.TxtDateSanadEf.Name = "TxtDateSanadEf";
+            this.TxtDateSanadEf.Bounds = new System.Drawing.Rectangle(210, 32, 85, 20);
             // 
             // LabTopicEfSan_no
             // 
             this.LabTopicEfSan_no.Name = "LabTopicEfSan_no";
+            this.LabTopicEfSan_no.Bounds = new System.Drawing.Rectangle(110, 32, 95, 20);
+            this.LabTopicEfSan_no.Text = "شماره سند";
             // 
             // LblSan_noEf
             // 
             this.LblSan_noEf.Name = "LblSan_noEf";
+            this.LblSan_noEf.Bounds = new System.Drawing.Rectangle(40, 32, 65, 20);
             // 
             // LabTopicEfSharh
             // 
             this.LabTopicEfSharh.Name = "LabTopicEfSharh";
+            this.LabTopicEfSharh.Bounds = new System.Drawing.Rectangle(300, 59, 95, 20);
+            this.LabTopicEfSharh.Text = "شرح";
             // 
             // txtSharhEf
             // 
             this.txtSharhEf.Name = "txtSharhEf";
+            this.txtSharhEf.Bounds = new System.Drawing.Rectangle(5, 59, 290, 20);
             this.txtSharhEf.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSharhEf_KeyDown);
             this.txtSharhEf.Leave += new System.EventHandler(this.txtSharhEf_Leave);
             // 
@@ -1364,50 +1391,66 @@ namespace Elsanex
             this.GPnlSanadEkh.Controls.Add(this.ChBoxRadifMakos);
             this.GPnlSanadEkh.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GPnlSanadEkh.Name = "GPnlSanadEkh";
+            this.GPnlSanadEkh.Text = "سند اختتامیه";
             // 
             // LabTopicEkhCode
             // 
             this.LabTopicEkhCode.Name = "LabTopicEkhCode";
+            this.LabTopicEkhCode.Bounds = new System.Drawing.Rectangle(300, 27, 95, 20);
+            this.LabTopicEkhCode.Text = "کد حساب";
             // 
             // TxtCodeEkh
             // 
             this.TxtCodeEkh.Name = "TxtCodeEkh";
+            this.TxtCodeEkh.Bounds = new System.Drawing.Rectangle(210, 27, 85, 20);
             this.TxtCodeEkh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtCodeEkh_KeyDown);
             this.TxtCodeEkh.Leave += new System.EventHandler(this.TxtCodeEkh_Leave);
             // 
             // labOnvanEkh
             // 
             this.labOnvanEkh.Name = "labOnvanEkh";
+            this.labOnvanEkh.Bounds = new System.Drawing.Rectangle(5, 27, 200, 20);
             // 
             // LabTopicEkhDate
             // 
             this.LabTopicEkhDate.Name = "LabTopicEkhDate";
+            this.LabTopicEkhDate.Bounds = new System.Drawing.Rectangle(300, 54, 95, 20);
+            this.LabTopicEkhDate.Text = "تاریخ سند";
             // 
             // TxtDateSanadEkh
             // 
             this.TxtDateSanadEkh.Name = "TxtDateSanadEkh";
+            this.TxtDateSanadEkh.Bounds = new System.Drawing.Rectangle(210, 54, 85, 20);
             // 
             // LabTopicEkhSan_no
             // 
             this.LabTopicEkhSan_no.Name = "LabTopicEkhSan_no";
+            this.LabTopicEkhSan_no.Bounds = new System.Drawing.Rectangle(110, 54, 95, 20);
+            this.LabTopicEkhSan_no.Text = "شماره سند";
             // 
             // LblSan_noEkh
             // 
             this.LblSan_noEkh.Name = "LblSan_noEkh";
+            this.LblSan_noEkh.Bounds = new System.Drawing.Rectangle(40, 54, 65, 20);
             // 
             // LabTopicEkhSharh
             // 
             this.LabTopicEkhSharh.Name = "LabTopicEkhSharh";
+            this.LabTopicEkhSharh.Bounds = new System.Drawing.Rectangle(300, 81, 95, 20);
+            this.LabTopicEkhSharh.Text = "شرح";
             // 
             // txtSharhEkh
             // 
             this.txtSharhEkh.Name = "txtSharhEkh";
+            this.txtSharhEkh.Bounds = new System.Drawing.Rectangle(5, 81, 290, 20);
             this.txtSharhEkh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSharhEkh_KeyDown);
             this.txtSharhEkh.Leave += new System.EventHandler(this.txtSharhEkh_Leave);
             // 
             // ChBoxRadifMakos
             // 
             this.ChBoxRadifMakos.Name = "ChBoxRadifMakos";
+            this.ChBoxRadifMakos.Bounds = new System.Drawing.Rectangle(5, 108, 390, 24);
+            this.ChBoxRadifMakos.Text = "ردیف معکوس";
             // 
             // GPnlHesab
             // 
@@ -1415,6 +1458,7 @@ namespace Elsanex
             this.GPnlHesab.Controls.Add(this.pnlButton);
             this.GPnlHesab.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GPnlHesab.Name = "GPnlHesab";
+            this.GPnlHesab.Text = "حساب ها";
             // 
             // panel1
             // 
@@ -1423,20 +1467,26 @@ namespace Elsanex
             this.panel1.Controls.Add(this.myCheckBox1);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Name = "panel1";
+            this.panel1.Height = 30;
             // 
             // RBtnHesab
             // 
             this.RBtnHesab.Name = "RBtnHesab";
+            this.RBtnHesab.Bounds = new System.Drawing.Rectangle(690, 3, 110, 24);
+            this.RBtnHesab.Text = "حساب";
             this.RBtnHesab.CheckedChanged += new System.EventHandler(this.RBtn_CheckedChanged);
             // 
             // RBtnThrongHesab
             // 
             this.RBtnThrongHesab.Name = "RBtnThrongHesab";
+            this.RBtnThrongHesab.Bounds = new System.Drawing.Rectangle(570, 3, 110, 24);
+            this.RBtnThrongHesab.Text = "گروه حساب";
             this.RBtnThrongHesab.CheckedChanged += new System.EventHandler(this.RBtn_CheckedChanged);
             // 
             // myCheckBox1
             // 
             this.myCheckBox1.Name = "myCheckBox1";
+            this.myCheckBox1.Bounds = new System.Drawing.Rectangle(540, 3, 24, 24);
             // 
             // pnlButton
             // 
@@ -1445,24 +1495,32 @@ namespace Elsanex
             this.pnlButton.Controls.Add(this.BtnDelHesab);
             this.pnlButton.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlButton.Name = "pnlButton";
+            this.pnlButton.Height = 34;
             // 
             // BtnAddHesab
             // 
             this.BtnAddHesab.Name = "BtnAddHesab";
+            this.BtnAddHesab.Bounds = new System.Drawing.Rectangle(700, 3, 100, 28);
+            this.BtnAddHesab.Text = "افزودن";
             this.BtnAddHesab.Click += new System.EventHandler(this.BtnHesab_Click);
             // 
             // BtnEditHesab
             // 
             this.BtnEditHesab.Name = "BtnEditHesab";
+            this.BtnEditHesab.Bounds = new System.Drawing.Rectangle(594, 3, 100, 28);
+            this.BtnEditHesab.Text = "ویرایش";
             this.BtnEditHesab.Click += new System.EventHandler(this.BtnHesab_Click);
             // 
             // BtnDelHesab
             // 
             this.BtnDelHesab.Name = "BtnDelHesab";
+            this.BtnDelHesab.Bounds = new System.Drawing.Rectangle(488, 3, 100, 28);
+            this.BtnDelHesab.Text = "حذف";
             this.BtnDelHesab.Click += new System.EventHandler(this.BtnHesab_Click);
             // 
             // frmBastanHesabDaem
             // 
+            this.ClientSize = new System.Drawing.Size(820, 560);
             this.Controls.Add(this.newFennotro8GroupPanel1);
             this.Controls.Add(this.panel2);
             this.Name = "frmBastanHesabDaem";
