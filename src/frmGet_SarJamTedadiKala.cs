@@ -663,6 +663,7 @@ namespace Elsanex
             this.gp.Controls.Add(this.btnRegister);
             this.gp.Controls.Add(this.btnCancel);
             this.gp.Name = "gp";
+            this.gp.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // pnlAll
             // 
@@ -674,6 +675,7 @@ namespace Elsanex
             this.pnlAll.Controls.Add(this.pnlAnbar);
             this.pnlAll.Controls.Add(this.pnlLevel);
             this.pnlAll.Name = "pnlAll";
+            this.pnlAll.Bounds = new System.Drawing.Rectangle(0, 0, 330, 235);
             // 
             // pnlDate
             // 
@@ -682,6 +684,7 @@ namespace Elsanex
             this.pnlDate.Controls.Add(this.laTaTarikh);
             this.pnlDate.Controls.Add(this.txtTaTarikh);
             this.pnlDate.Name = "pnlDate";
+            this.pnlDate.Bounds = new System.Drawing.Rectangle(0, 0, 330, 70);
             this.pnlDate.VisibleChanged += new System.EventHandler(this.pnlDate_VisibleChanged);
             // 
             // pnlNo
@@ -691,6 +694,7 @@ namespace Elsanex
             this.pnlNo.Controls.Add(this.laTaFactor);
             this.pnlNo.Controls.Add(this.txtTaFactor);
             this.pnlNo.Name = "pnlNo";
+            this.pnlNo.Bounds = new System.Drawing.Rectangle(0, 0, 330, 145);
             // 
             // pnlHesab
             // 
@@ -698,6 +702,7 @@ namespace Elsanex
             this.pnlHesab.Controls.Add(this.txtCodeHesab);
             this.pnlHesab.Controls.Add(this.labNameHesab);
             this.pnlHesab.Name = "pnlHesab";
+            this.pnlHesab.Size = new System.Drawing.Size(0, 0);
             // 
             // pnlCala
             // 
@@ -705,12 +710,14 @@ namespace Elsanex
             this.pnlCala.Controls.Add(this.txtCodeGorouhKala);
             this.pnlCala.Controls.Add(this.labNameGorouhKala);
             this.pnlCala.Name = "pnlCala";
+            this.pnlCala.Bounds = new System.Drawing.Rectangle(0, 145, 330, 45);
             // 
             // pnlCala2
             // 
             this.pnlCala2.Controls.Add(this.labCodeKala2);
             this.pnlCala2.Controls.Add(this.labNameKala2);
             this.pnlCala2.Name = "pnlCala2";
+            this.pnlCala2.Bounds = new System.Drawing.Rectangle(0, 190, 330, 28);
             // 
             // pnlAnbar
             // 
@@ -718,11 +725,13 @@ namespace Elsanex
             this.pnlAnbar.Controls.Add(this.txtCodeAnbar);
             this.pnlAnbar.Controls.Add(this.labNameAnbar);
             this.pnlAnbar.Name = "pnlAnbar";
+            this.pnlAnbar.Size = new System.Drawing.Size(0, 0);
             // 
             // pnlLevel
             // 
             this.pnlLevel.Controls.Add(this.ucLevel);
             this.pnlLevel.Name = "pnlLevel";
+            this.pnlLevel.Bounds = new System.Drawing.Rectangle(0, 218, 330, 17);
             // 
             // ucLevel
             // 
@@ -734,37 +743,58 @@ namespace Elsanex
             this.txtCodeHesab.Name = "txtCodeHesab";
             this.txtCodeHesab.Leave += new System.EventHandler(this.txtCodeHesab_Leave);
             this.laCodeHesab.Name = "laCodeHesab";
+            this.laCodeHesab.Text = "کد حساب";
             this.labNameGorouhKala.Name = "labNameGorouhKala";
+            this.labNameGorouhKala.Bounds = new System.Drawing.Rectangle(46, 20, 155, 20);
             this.laCodeGorouhKala.Name = "laCodeGorouhKala";
+            this.laCodeGorouhKala.Top = 0;
+            this.laCodeGorouhKala.Text = "کد گروه کالا";
             this.txtCodeGorouhKala.Name = "txtCodeGorouhKala";
+            this.txtCodeGorouhKala.Top = 20;
             this.txtCodeGorouhKala.Leave += new System.EventHandler(this.txtCodeGorouhKala_Leave);
             this.txtAzFactor.Name = "txtAzFactor";
             this.laAzFactor.Name = "laAzFactor";
+            this.laAzFactor.Text = "از شماره فاکتور";
             this.txtTaFactor.Name = "txtTaFactor";
             this.laTaFactor.Name = "laTaFactor";
+            this.laTaFactor.Text = "تا شماره فاکتور";
             this.txtAzTarikh.Name = "txtAzTarikh";
+            this.txtAzTarikh.Location = new System.Drawing.Point(46, 5);
             this.laAzTarikh.Name = "laAzTarikh";
+            this.laAzTarikh.Location = new System.Drawing.Point(158, 5);
+            this.laAzTarikh.Text = "از تاریخ";
             this.txtTaTarikh.Name = "txtTaTarikh";
+            this.txtTaTarikh.Location = new System.Drawing.Point(46, 40);
             this.laTaTarikh.Name = "laTaTarikh";
+            this.laTaTarikh.Location = new System.Drawing.Point(158, 40);
+            this.laTaTarikh.Text = "تا تاریخ";
             this.labNameAnbar.Name = "labNameAnbar";
             this.laCodeAnbar.Name = "laCodeAnbar";
+            this.laCodeAnbar.Text = "کد انبار";
             this.txtCodeAnbar.Name = "txtCodeAnbar";
             this.txtCodeAnbar.Leave += new System.EventHandler(this.txtCodeAnbar_Leave);
             this.labCodeKala2.Name = "labCodeKala2";
+            this.labCodeKala2.Bounds = new System.Drawing.Rectangle(203, 4, 110, 20);
             this.labNameKala2.Name = "labNameKala2";
+            this.labNameKala2.Bounds = new System.Drawing.Rectangle(46, 4, 155, 20);
             // 
             // btnRegister
             // 
             this.btnRegister.Name = "btnRegister";
+            this.btnRegister.Bounds = new System.Drawing.Rectangle(226, 240, 90, 28);
+            this.btnRegister.Text = "تایید";
             this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
             // 
             // btnCancel
             // 
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Bounds = new System.Drawing.Rectangle(130, 240, 90, 28);
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // frmGet_SarJamTedadiKala
             // 
+            this.ClientSize = new System.Drawing.Size(330, 278);
             this.Controls.Add(this.gp);
             this.Name = "frmGet_SarJamTedadiKala";
             this.Load += new System.EventHandler(this.frmGet_SarJamTedadiKala_Load);
