@@ -96,6 +96,12 @@ namespace Elsanex
             this.amin8TableLayoutPanel1.Controls.Add(this.btnGhabol);
             this.amin8TableLayoutPanel1.Controls.Add(this.btnRad);
             this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.amin8TableLayoutPanel1.ColumnCount = 2;
+            this.amin8TableLayoutPanel1.Size = new System.Drawing.Size(560, 36);
+            this.btnGhabol.Size = new System.Drawing.Size(100, 28);
+            this.btnGhabol.Text = "قبول";
+            this.btnRad.Size = new System.Drawing.Size(100, 28);
+            this.btnRad.Text = "انصراف";
 
             this.txtCodeHoghogh.Enter += new System.EventHandler(this.txtCodeHoghogh_Enter);
             this.txtCodeHoghogh.Leave += new System.EventHandler(this.txtCodeHoghogh_Leave);
@@ -104,6 +110,10 @@ namespace Elsanex
 
             this.amin8TableLayoutPanel2.Controls.Add(this.rdBtnBedehkar);
             this.amin8TableLayoutPanel2.Controls.Add(this.rdBtnBestankar);
+            this.amin8TableLayoutPanel2.ColumnCount = 2;
+            this.amin8TableLayoutPanel2.Size = new System.Drawing.Size(200, 30);
+            this.rdBtnBedehkar.Text = "بدهکار";
+            this.rdBtnBestankar.Text = "بستانکار";
 
             this.amin8TableLayoutPanel4.Controls.Add(this.laCodeHoghogh);
             this.amin8TableLayoutPanel4.Controls.Add(this.txtCodeHoghogh);
@@ -115,13 +125,24 @@ namespace Elsanex
             this.amin8TableLayoutPanel4.Controls.Add(this.txtSharh);
             this.amin8TableLayoutPanel4.Controls.Add(this.amin8TableLayoutPanel2);
             this.amin8TableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.amin8TableLayoutPanel4.ColumnCount = 3;
+            this.laCodeHoghogh.Text = "کد حقوق";
+            this.laHesabdari.Text = "کد حسابداری";
+            this.laSharh.Text = "شرح";
+            this.txtCodeHoghogh.Size = new System.Drawing.Size(150, 20);
+            this.txtCodeHesabdari1.Size = new System.Drawing.Size(150, 20);
+            this.txtSharh.Size = new System.Drawing.Size(150, 20);
+            this.labNameCodeHoghogh.Size = new System.Drawing.Size(250, 23);
+            this.labNameHesabdari1.Size = new System.Drawing.Size(250, 23);
 
             this.groupBox3.Controls.Add(this.amin8TableLayoutPanel4);
             this.groupBox3.Dock = System.Windows.Forms.DockStyle.Fill;
 
             this.tLPanelLevelAfloat.Controls.Add(this.ucLevel);
             this.tLPanelLevelAfloat.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tLPanelLevelAfloat.AutoSize = true;
 
+            this.ClientSize = new System.Drawing.Size(560, 200);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.tLPanelLevelAfloat);
             this.Controls.Add(this.amin8TableLayoutPanel1);

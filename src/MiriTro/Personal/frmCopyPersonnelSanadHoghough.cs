@@ -208,52 +208,65 @@ namespace Elsanex.MiriTro.Personal
             // laYear
             // 
             this.laYear.Name = "laYear";
+            this.laYear.Size = new System.Drawing.Size(100, 23);
+            this.laYear.Text = "کد کارمند";
             // 
             // txtCodeKar
             // 
             this.txtCodeKar.Name = "txtCodeKar";
+            this.txtCodeKar.Size = new System.Drawing.Size(120, 20);
             this.txtCodeKar.Enter += new System.EventHandler(this.txtCodeKar_Enter);
             this.txtCodeKar.Leave += new System.EventHandler(this.txtCodeKar_Leave);
             // 
             // laNameFamily
             // 
             this.laNameFamily.Name = "laNameFamily";
+            this.laNameFamily.Size = new System.Drawing.Size(250, 23);
             // 
             // ucTableLayoutPanel2
             // 
             this.ucTableLayoutPanel2.Controls.Add(this.laYear);
             this.ucTableLayoutPanel2.Controls.Add(this.txtCodeKar);
             this.ucTableLayoutPanel2.Controls.Add(this.laNameFamily);
+            this.ucTableLayoutPanel2.ColumnCount = 3;
             this.ucTableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ucTableLayoutPanel2.Size = new System.Drawing.Size(700, 32);
             this.ucTableLayoutPanel2.Name = "ucTableLayoutPanel2";
             // 
             // clmParameter
             // 
             this.clmParameter.Name = "clmParameter";
+            this.clmParameter.HeaderText = "پارامتر";
             // 
             // clmHesabdari
             // 
             this.clmHesabdari.Name = "clmHesabdari";
+            this.clmHesabdari.HeaderText = "مبلغ";
             // 
             // clmBed
             // 
             this.clmBed.Name = "clmBed";
+            this.clmBed.HeaderText = "بدهکار";
             // 
             // clmLevel1
             // 
             this.clmLevel1.Name = "clmLevel1";
+            this.clmLevel1.HeaderText = "کد حساب";
             // 
             // clmLevel2
             // 
             this.clmLevel2.Name = "clmLevel2";
+            this.clmLevel2.HeaderText = "تفصیلی 1";
             // 
             // clmLevel3
             // 
             this.clmLevel3.Name = "clmLevel3";
+            this.clmLevel3.HeaderText = "تفصیلی 2";
             // 
             // clmComment
             // 
             this.clmComment.Name = "clmComment";
+            this.clmComment.HeaderText = "شرح";
             // 
             // amin8DataGridView1
             // 
@@ -272,24 +285,34 @@ namespace Elsanex.MiriTro.Personal
             // ucTableLayoutPanel1
             // 
             this.ucTableLayoutPanel1.Controls.Add(this.amin8DataGridView1);
+            this.ucTableLayoutPanel1.ColumnCount = 1;
+            this.ucTableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.ucTableLayoutPanel1.RowCount = 1;
+            this.ucTableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.ucTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucTableLayoutPanel1.Name = "ucTableLayoutPanel1";
             // 
             // btnGhabol
             // 
             this.btnGhabol.Name = "btnGhabol";
+            this.btnGhabol.Size = new System.Drawing.Size(100, 28);
+            this.btnGhabol.Text = "قبول";
             this.btnGhabol.Click += new System.EventHandler(this.btnGhabol_Click);
             // 
             // btnRad
             // 
             this.btnRad.Name = "btnRad";
+            this.btnRad.Size = new System.Drawing.Size(100, 28);
+            this.btnRad.Text = "انصراف";
             this.btnRad.Click += new System.EventHandler(this.btnRad_Click);
             // 
             // ucTableLayoutPanel3
             // 
             this.ucTableLayoutPanel3.Controls.Add(this.btnGhabol);
             this.ucTableLayoutPanel3.Controls.Add(this.btnRad);
+            this.ucTableLayoutPanel3.ColumnCount = 2;
             this.ucTableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ucTableLayoutPanel3.Size = new System.Drawing.Size(700, 36);
             this.ucTableLayoutPanel3.Name = "ucTableLayoutPanel3";
             // 
             // ucGroupPanel1
@@ -302,6 +325,7 @@ namespace Elsanex.MiriTro.Personal
             // 
             // frmCopyPersonnelSanadHoghough
             // 
+            this.ClientSize = new System.Drawing.Size(700, 420);
             this.Controls.Add(this.ucGroupPanel1);
             this.Name = "frmCopyPersonnelSanadHoghough";
             this.Load += new System.EventHandler(this.frmCopyPersonnelSanadHoghough_Load);
