@@ -679,6 +679,10 @@ namespace Elsanex
             this.mbtnFilterGroup.Name = "mbtnFilterGroup";
             this.bubbleButton8.Name = "bubbleButton8";
             this.bubbleButton6.Name = "bubbleButton6";
+            this.bubbleButton6.Text = "انتخاب";
+            this.bubbleButton8.Text = "انتخاب همه";
+            this.bubbleButton1.Text = "انتخاب معکوس";
+            this.mbtnFilterGroup.Text = "فیلتر گروه";
 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             this.bubbleBarTab1.Buttons.AddRange(new DevComponents.DotNetBar.BubbleButton[] {
@@ -689,11 +693,14 @@ namespace Elsanex
 
             this.fennotro8BubbleBar1.Name = "fennotro8BubbleBar1";
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+            this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.fennotro8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.fennotro8BubbleBar1_ButtonClick);
 
             this.lab_search.Name = "lab_search";
             this.dataGridView_tel_number.Name = "dataGridView_tel_number";
+            this.dataGridView_tel_number.Dock = System.Windows.Forms.DockStyle.Fill;
 
+            this.ClientSize = new System.Drawing.Size(800, 500);
             this.Controls.Add(this.dataGridView_tel_number);
             this.Controls.Add(this.fennotro8BubbleBar1);
             this.Name = "Browse_ClienteleClubCustomer";

@@ -432,11 +432,45 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport
             // 
             // frmGet_ClienteleClubBirthDateReport
             // 
+            LayOutDateRow(this.GPnlDateSo, this.ChBoxBirthDate, "تاریخ تولد مشتری", this.ucLabel3, this.txtFromBirthDate, this.ucLabel6, this.txtToBirthDate);
+            LayOutDateRow(this.newUCGroupPanel1, this.ChBoxMarriageDate, "تاریخ ازدواج مشتری", this.ucLabel1, this.txtFromMarriageDate, this.ucLabel2, this.txtToMarriageDate);
+            LayOutDateRow(this.newUCGroupPanel2, this.ChBoxSpouseBirthDate, "تاریخ تولد همسر مشتری", this.ucLabel4, this.txtFromSpouseBirthDate, this.ucLabel7, this.txtToSpouseBirthDate);
+            LayOutDateRow(this.newUCGroupPanel3, this.ChBoxBairn1BirthDate, "تاریخ تولد فرزند اول مشتری", this.ucLabel5, this.txtFromBairn1BirthDate, this.ucLabel8, this.txtToBairn1BirthDate);
+            LayOutDateRow(this.newUCGroupPanel4, this.ChBoxBairn2BirthDate, "تاریخ تولد فرزند دوم مشتری", this.ucLabel9, this.txtFromBairn2BirthDate, this.ucLabel10, this.txtToBairn2BirthDate);
+            LayOutDateRow(this.newUCGroupPanel5, this.ChBoxBairn3BirthDate, "تاریخ تولد فرزند سوم مشتری", this.ucLabel11, this.txtFromBairn3BirthDate, this.ucLabel12, this.txtToBairn3BirthDate);
+            LayOutDateRow(this.newUCGroupPanel6, this.ChBoxBairn4BirthDate, "تاریخ تولد فرزند چهارم مشتری", this.ucLabel13, this.txtFromBairn4BirthDate, this.ucLabel14, this.txtToBairn4BirthDate);
+            LayOutDateRow(this.newUCGroupPanel7, this.ChBoxBairn5BirthDate, "تاریخ تولد فرزند پنجم مشتری", this.ucLabel15, this.txtFromBairn5BirthDate, this.ucLabel16, this.txtToBairn5BirthDate);
+            LayOutDateRow(this.newUCGroupPanel8, this.ChBoxBairn6BirthDate, "تاریخ تولد فرزند ششم مشتری", this.ucLabel17, this.txtFromBairn6BirthDate, this.ucLabel18, this.txtToBairn6BirthDate);
+            this.panel10.Height = 34;
+            this.ChBoxWithMonth.Bounds = new System.Drawing.Rectangle(370, 5, 180, 24);
+            this.ChBoxWithMonth.Text = "بر اساس ماه و روز";
+            this.ChBoxWithYear.Bounds = new System.Drawing.Rectangle(180, 5, 180, 24);
+            this.ChBoxWithYear.Text = "با سال";
+            this.gp.Height = 40;
+            this.btnPresent.Bounds = new System.Drawing.Rectangle(450, 6, 100, 28);
+            this.btnPresent.Text = "نمایش";
+            this.btnCancel.Bounds = new System.Drawing.Rectangle(344, 6, 100, 28);
+            this.btnCancel.Text = "انصراف";
+            this.ClientSize = new System.Drawing.Size(560, 385);
             this.Controls.Add(this.pnlAll);
             this.Controls.Add(this.gp);
             this.Name = "frmGet_ClienteleClubBirthDateReport";
             this.Load += new System.EventHandler(this.frmGet_ClienteleClubBirthDateReport_Load);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>One occasion's row: its check box, titled with the occasion, then its from and to dates.</summary>
+        private static void LayOutDateRow(UserControls.NewUCGroupPanel group, UserControls.MyCheckBox check, string title, UserControls.UCLabel fromLabel, Amin8TextBox from, UserControls.UCLabel toLabel, Amin8TextBox to)
+        {
+            group.Height = 34;
+            check.Bounds = new System.Drawing.Rectangle(370, 5, 180, 24);
+            check.Text = title;
+            fromLabel.Bounds = new System.Drawing.Rectangle(300, 7, 65, 20);
+            fromLabel.Text = "از تاریخ";
+            from.Bounds = new System.Drawing.Rectangle(205, 5, 90, 20);
+            toLabel.Bounds = new System.Drawing.Rectangle(130, 7, 65, 20);
+            toLabel.Text = "تا تاریخ";
+            to.Bounds = new System.Drawing.Rectangle(35, 5, 90, 20);
         }
 
         /// <summary>
