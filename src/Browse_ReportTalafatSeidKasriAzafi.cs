@@ -162,7 +162,7 @@ namespace Elsanex
             // code of zero or less turns off the item condition, so -1 and 0 both list every item.
             // The warehouse condition is turned off only by exactly 0, so -1 matches only
             // warehouse -1. Each organisational level list is joined with commas, so the ids {3,
-            // 7} give in(3,7). Callers are expected to pass at least one id per level.
+            // 7} give in(3,7); a level with no id picked adds no condition.
             QH z = new QH();
 
             //(amnAnbars.kh<0 and amnAmaliatBRizes.ano is null)==>(BijAzGoudi)
@@ -178,11 +178,14 @@ namespace Elsanex
             //انبار
             myWhere &= z.E(string.Format(@"(amnmAmaliatAnbaris.kha = {0} or {0}=0)", codeAnbar));
             //سازمانی
-            myWhere &= z.E(string.Format(@"(amnSazmaniLevel1s.id in({0}))", string.Join(",", ListIDLevel1)));
+            if (ListIDLevel1.Count > 0)
+                myWhere &= z.E(string.Format(@"(amnSazmaniLevel1s.id in({0}))", string.Join(",", ListIDLevel1)));
             //سازمانی
-            myWhere &= z.E(string.Format(@"(amnSazmaniLevel2s.id in({0}))", string.Join(",", ListIDLevel2)));
+            if (ListIDLevel2.Count > 0)
+                myWhere &= z.E(string.Format(@"(amnSazmaniLevel2s.id in({0}))", string.Join(",", ListIDLevel2)));
             //سازمانی
-            myWhere &= z.E(string.Format(@"(amnSazmaniLevel3s.id in({0}))", string.Join(",", ListIDLevel3)));
+            if (ListIDLevel3.Count > 0)
+                myWhere &= z.E(string.Format(@"(amnSazmaniLevel3s.id in({0}))", string.Join(",", ListIDLevel3)));
 
             amin8BubbleBar1.CountUserVisibleButton(bubbleBarTab1);
             ViewDataBaseControler<clsViewReportTalafatSeidKasriAzafi> AmaliatBRiz =
@@ -384,6 +387,7 @@ namespace Elsanex
             // DataSource is set before DataMember, because DataMember must name a list on the
             // current source.
             VAmaliatBRiz = new clsViewReportTalafatSeidKasriAzafi(lstbndAmaliatBRiz.Count);
+            dgv.AlarmForm();
             ds.DataSource = lstbndAmaliatBRiz;
 
             // The row count is refreshed only after binding, so it shows the loaded rows rather
@@ -565,7 +569,7 @@ namespace Elsanex
         {
             if (lstbndAmaliatBRiz != null && CurentUser != null)
             {
-
+                labSumTedad.Text = lstbndAmaliatBRiz.Sum(r => r.Tedad).ToString("#,0.###");
             }
         }
         private void dgv_CurrentCellChanged(object sender, EventArgs e)
