@@ -179,7 +179,13 @@ namespace Elsanex
             ColNameLevel1.OceanColumn.HeaderText = Language.language_String("NameLevel1");
             ColNameLevel2.OceanColumn.HeaderText = Language.language_String("NameLevel2");
             ColNameLevel3.OceanColumn.HeaderText = Language.language_String("NameLevel3");
-            ColNameAnbar.OceanColumn.HeaderText = Language.language_String("NameAnbar");
+            ColNameAnbar.OceanColumn.HeaderText = "انبار";
+            ColDate.OceanColumn.HeaderText = "تاریخ";
+            ColNameKala.OceanColumn.HeaderText = "نام کالا";
+            ColTedadVoroud.OceanColumn.HeaderText = "ورودی";
+            ColTedadKhoroj.OceanColumn.HeaderText = "خروجی";
+            ColOftTozie.OceanColumn.HeaderText = "افت";
+            ColDarSad.OceanColumn.HeaderText = "درصد افت";
 
             if (this.ShowLevel1)
             {
@@ -209,7 +215,8 @@ namespace Elsanex
                 ColNameLevel3.OceanColumn.Visible = false;
             }
                 
-            // The order here is the display order. Radif and the ID columns are not in this list.
+            // The order here is the display order; Radif and the ID columns come last, hidden, and no other field gets a column.
+            this.dgvOftTozieAnbar.AutoGenerateColumns = false;
             this.dgvOftTozieAnbar.Columns.AddRange(ColNameLevel1.OceanColumn,
                                                    ColNameLevel2.OceanColumn,
                                                    ColNameLevel3.OceanColumn,
@@ -219,7 +226,8 @@ namespace Elsanex
                                                    ColTedadVoroud.OceanColumn,
                                                    ColTedadKhoroj.OceanColumn,
                                                    ColOftTozie.OceanColumn,
-                                                   ColDarSad.OceanColumn);
+                                                   ColDarSad.OceanColumn,
+                                                   ColRadif.OceanColumn, ColID_Level1.OceanColumn, ColID_Level2.OceanColumn, ColID_Level3.OceanColumn);
         }
 
         private void fetch()

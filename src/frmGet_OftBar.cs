@@ -110,7 +110,7 @@ namespace Elsanex {
             txtAzTarikh.SelectStart();
 
             azTarikh = "1300/01/01";
-            taTarikh = DateTime.Now.ToString("yyyy/MM/dd");
+            taTarikh = PersianDate.TodayString;
 
             DefaultValueAndGotFocus();
         }

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace DataBaseControlers
 {
-    /// <summary>The distribution loss of a goods item in a warehouse on a day: what came in, what went out, the loss
+    /// <summary>The distribution loss of a goods item in a warehouse over the period: what came in, what went out, the loss
     /// (in less out) and its percent of what came in.</summary>
     public partial class clsViewOftTozieAnbar
     {
@@ -65,23 +65,23 @@ namespace DataBaseControlers
             return table;
         }
 
-        /// <summary>The movements in and out summed by day, warehouse and goods, of the warehouses chosen (all when none),
-        /// in date order: the loss is what came in less what went out.</summary>
+        /// <summary>The movements in and out of the period summed by warehouse and goods, of the warehouses chosen (all when
+        /// none), dated by the last movement: the loss is what came in less what went out.</summary>
         public IEnumerable<clsViewOftTozieAnbar> DisplayData(global::Utilities.FilterType filterType, DataTable dtSelectedVoroud, DataTable dtSelectedKhoroji,
             string titleExpLevelAfloat, string expLevelAfloat, List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3, List<ClsViewStore> lstAnbar)
         {
             var anbars = lstAnbar == null ? new HashSet<long>() : new HashSet<long>(lstAnbar.Select(a => a.ID));
             var moves = Rows(dtSelectedVoroud, 1).Concat(Rows(dtSelectedKhoroji, -1))
                 .Where(r => anbars.Count == 0 || anbars.Contains(r.Field<int>("CodeAnbar")));
-            return moves.GroupBy(r => new { Date = r.Field<string>("Date"), CodeAnbar = r.Field<int>("CodeAnbar"), CodeKala = r.Field<int>("CodeKala") })
-                .OrderBy(g => g.Key.Date).ThenBy(g => g.Key.CodeAnbar).ThenBy(g => g.Key.CodeKala)
+            return moves.GroupBy(r => new { CodeAnbar = r.Field<int>("CodeAnbar"), CodeKala = r.Field<int>("CodeKala") })
+                .OrderBy(g => g.Key.CodeAnbar).ThenBy(g => g.Key.CodeKala)
                 .Select(g =>
                 {
                     double voroud = g.Where(r => r.Field<int>("Sign") > 0).Sum(r => r.Field<double>("Tedad"));
                     double khoroj = g.Where(r => r.Field<int>("Sign") < 0).Sum(r => r.Field<double>("Tedad"));
                     return new clsViewOftTozieAnbar
                     {
-                        Date = g.Key.Date,
+                        Date = g.Max(r => r.Field<string>("Date")),
                         CodeAnbar = g.Key.CodeAnbar,
                         NameAnbar = g.First().Field<string>("NameAnbar"),
                         CodeKala = g.Key.CodeKala,

@@ -395,8 +395,10 @@ namespace Elsanex.Tests
                 main.Show();
                 bool refused = false;
                 DialogResult first = DialogResult.None;
+                string toDate = null;
                 using (WhenShown(f => f is frmGet_OftBar, f =>
                 {
+                    toDate = Field<TextBox>(f, "txtTaTarikh").Text;
                     Field<TextBox>(f, "txtAzTarikh").Text = start;
                     Field<TextBox>(f, "txtTaTarikh").Text = "1405/13/40";
                     Field<TextBox>(f, "txtCodeAnbar").Text = "1";
@@ -409,6 +411,7 @@ namespace Elsanex.Tests
                     main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت بار").PerformClick();
                 Application.DoEvents();
                 Assert.True(refused);
+                Assert.Equal(Utilities.PersianDate.TodayString, toDate);
                 Assert.Equal(DialogResult.None, first);
                 var report = Application.OpenForms.Cast<Form>().Last(f => f.Text == "گزارش افت بار");
                 var lines = AllGrids(report).Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "infoAnbarOft");

@@ -170,7 +170,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void DistributionLossNetsEachDaysInAgainstOutPerWarehouseAndGoodsAndRefusesAMissingDate()
+        public void DistributionLossNetsThePeriodsInAgainstOutPerWarehouseAndGoodsAndRefusesAMissingDate()
         {
             Program.Start("admin", "admin").Dispose();
             string start = Program.User.StartDate, end = Program.User.EndDate;
@@ -183,7 +183,7 @@ namespace Elsanex.Tests
                 db.Kalas.DeleteAllOnSubmit(db.Kalas);
                 db.Kalas.InsertOnSubmit(new Kala { idKala = 21, NameKala = "مرغ" });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Input = 200 });
-                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Output = 190 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = end, Output = 190 });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar + 1, Code_Kala = 21, Tarikh = start, Input = 50 });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = "1300/01/01", Input = 9 });
                 db.SubmitChanges();
@@ -207,6 +207,9 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 var screen = main.MdiChildren.OfType<Browse_OftTozieAnbar>().Last();
                 var row = Assert.Single(Grid(screen, "dgvOftTozieAnbar").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                // the goods' columns are titled (a level's column takes the level's title)
+                Assert.DoesNotContain(Grid(screen, "dgvOftTozieAnbar").Columns.Cast<DataGridViewColumn>(),
+                    c => c.Visible && !c.Name.StartsWith("NameLevel") && (c.HeaderText == "" || c.HeaderText == c.DataPropertyName));
                 var line = (clsViewOftTozieAnbar)row.DataBoundItem;
                 Assert.Equal("مرغ", line.NameKala);
                 Assert.Equal(10d, line.OftTozie);
