@@ -300,6 +300,7 @@ namespace Elsanex
             // lst keeps the loaded rows so DoSort can reorder them without going back to the
             // database.
             lst = Ccust.GetAllItemByN_Factor(N_factor).ToList();
+            searchFields = new string[] { ColumnNameName, "Tel", "Mobile", "MasoleBarbari", "City" };
 
             dtSharh = lst.AsEnumerable().ToDataTable();
             dv = new DataView(dtSharh);

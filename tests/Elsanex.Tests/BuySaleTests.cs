@@ -132,7 +132,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void CarriersOpenFromTheMenuSortedByName()
+        public void CarriersOpenFromTheMenuSortedByNameAndSearchTheirFields()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -152,6 +152,9 @@ namespace Elsanex.Tests
                 Assert.Equal("نام باربری", grid.Columns["BarbariName"].HeaderText);
                 Assert.Equal(200, grid.Columns["City"].Width);
                 Assert.False(grid.Columns["BarbariRadif"].Visible);
+                screen.lblSearch.Text = "کر";   // the city of one
+                screen.GetType().GetMethod("DoSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(new object[] { "البرز" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["BarbariName"].Value).ToArray());
             }
             finally
             {
