@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
 using DevComponents.DotNetBar;
@@ -90,6 +91,12 @@ namespace Elsanex
                 // the grid's column order.
                 dataGridView1.Rows.Add(null, vHadafFrosh.recIndex, vHadafFrosh.kod_cala, tedad, vHadafFrosh.vahed, vHadafFrosh.gheymat, vHadafFrosh.sharh, vHadafFrosh.type_fac, vHadafFrosh.TypeFaktor);
             }
+            // the lines' target (tedad) and sold (gheymat) counts; the sales as a percent of the target, and what is left of it
+            decimal hadaf = q1.Sum(v => v.tedad), forosh = q1.Sum(v => v.gheymat), darsad = hadaf == 0 ? 0 : Math.Round(forosh * 100 / hadaf, 2);
+            labTed_Hadaf.Text = hadaf.ToString("#,0.###");
+            labTed_For.Text = forosh.ToString("#,0.###");
+            labDar_For.Text = darsad.ToString("0.##");
+            labDar_Hadaf.Text = (100 - darsad).ToString("0.##");
         }
 
         private void DefineKey()

@@ -44,7 +44,13 @@ namespace Elsanex
             AddScreen(mnuBuySale, "واحد پول", () => new Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit(EnSetrr.Browse, Program.User));
             AddScreen(mnuBuySale, "لیست فاکتورها", () => new Browse_ListFactor1234("لیست فاکتورها", EN_Factor.MahiRizi, bargg.All, new string[0], Program.User, EnSetrr.Browse,
                 0, 0, 0, Program.User.StartDate, Program.User.EndDate, new List<string>(), false, "", new List<long>(), new List<long>(), new List<long>()));
-            AddScreen(mnuBuySale, "ثبت هدف فروش", () => new Browse_save_hadaf_frosh(EnSetrr.Browse, Program.User, null, "", null, ""));
+            AddScreen(mnuBuySale, "ثبت هدف فروش", () =>
+            {
+                // the account and warehouse whose targets are entered, then their targets
+                using (var f = new frmGetChart(EnSetrr.Browse, Program.User, "ثبت هدف فروش", showHesab: true, showAnbar: true))
+                    return f.ShowDialog(this) != System.Windows.Forms.DialogResult.OK ? null
+                        : new Browse_save_hadaf_frosh(EnSetrr.Browse, Program.User, f.CodeHesab, f.nameHesab, f.CodeAnbar, f.nameAnbar);
+            });
             AddScreen(mnuBuySale, "گزارش هدف فروش", () => new Browse_hadaf_frosh(EnSetrr.Browse, Program.User,
                 Program.User.StartDate.Substring(5) + "/" + Program.User.StartDate.Substring(0, 4), Program.User.EndDate.Substring(5) + "/" + Program.User.EndDate.Substring(0, 4),
                 0, "", 0, "", 0, ""));

@@ -498,7 +498,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void SalesTargetReportListsTheYearsTargetLinesAndTotalsTheirPrice()
+        public void SalesTargetReportListsTheYearsTargetLinesAndComparesTheirSalesWithTheTarget()
         {
             Program.Start("admin", "admin").Dispose();
             using (var db = new LinqDataBaseDataContext())
@@ -520,6 +520,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
                 Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
                 Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
+                // sold 7.4 of a target of 13
+                Assert.Equal(new[] { "7.4", "13", "56.92", "43.08" }, new[] { screen.labTed_For, screen.labTed_Hadaf, screen.labDar_For, screen.labDar_Hadaf }.Select(l => l.Text).ToArray());
 
                 bool refused = false;
                 using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))

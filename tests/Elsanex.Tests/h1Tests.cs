@@ -77,22 +77,35 @@ namespace Elsanex.Tests
     
 
         [Fact]
-        public void SalesTargetEntryListsTheTargetLinesAndKeepsAChangedCount()
+        public void SalesTargetEntryListsTheTargetLinesOfTheAccountAndWarehouseAskedAndKeepsAChangedCount()
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 db.GetTable<viewHadafFrosh>().DeleteAllOnSubmit(db.GetTable<viewHadafFrosh>());
                 db.GetTable<viewHadafFrosh>().InsertAllOnSubmit(new[]
                 {
-                    new viewHadafFrosh { Date = "1405/01/10", code_cala = 71941, kod_cala = "71941", tedad = 25, vahed = "کیلو" },
-                    new viewHadafFrosh { Date = "1405/02/01", code_cala = 71942, kod_cala = "71942", tedad = 7.5m },
+                    new viewHadafFrosh { Date = "1405/01/10", code_hesab = 71951, code_anbar = 3, code_cala = 71941, kod_cala = "71941", tedad = 25, vahed = "کیلو" },
+                    new viewHadafFrosh { Date = "1405/02/01", code_hesab = 71951, code_anbar = 3, code_cala = 71942, kod_cala = "71942", tedad = 7.5m },
+                    new viewHadafFrosh { Date = "1405/02/01", code_hesab = 71952, code_anbar = 3, code_cala = 71944, kod_cala = "71944", tedad = 9 },
                 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
             try
             {
+                var ask = new Timer { Interval = 50 };   // the account and warehouse asked first
+                ask.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<frmGetChart>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    ask.Stop();
+                    Field<Control>(f, "txtCodeHesab").Text = "71951";
+                    Field<Control>(f, "txtCodeAnbar").Text = "3";
+                    Field<Button>(f, "BtnOK").PerformClick();
+                };
+                ask.Start();
                 var screen = Open<Browse_save_hadaf_frosh>(main, "ثبت هدف فروش");
+                ask.Dispose();
                 var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal(new[] { "#", "کد کالا", "تعداد" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
@@ -109,6 +122,8 @@ namespace Elsanex.Tests
                 {
                     var added = db.GetTable<viewHadafFrosh>().Single(v => v.kod_cala == "71943");
                     Assert.Equal(71943, added.code_cala);
+                    Assert.Equal(71951m, added.code_hesab);
+                    Assert.Equal(3, added.code_anbar);
                     Assert.Equal(Utilities.PersianDate.TodayString, added.Date);
                 }
             }
