@@ -234,17 +234,17 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// TheDatabase is set before Clear. The count in the title is read after binding, so it
-        /// reflects the new data.
+        /// TheDatabase is set before Clear: a new context, so that the prices the entry dialog saved are read
+        /// anew. The count in the title is read after binding, so it reflects the new data; it replaces the last.
         /// </summary>
         private void Fetch()
         {
-            vPriceRoozanehOlgo.TheDatabase = dbControler;
+            vPriceRoozanehOlgo.TheDatabase = new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString);
             vPriceRoozanehOlgo.Clear();
 
             dgv.DataSource = vPriceRoozanehOlgo.SQL;
 
-            this.Text = Title + " (تعداد: " + dgv.RowCount.ToString() + ")";
+            this.Text = Title.Split(new[] { " (تعداد: " }, StringSplitOptions.None)[0] + " (تعداد: " + dgv.RowCount.ToString() + ")";
         }
 
         /// <summary>

@@ -262,7 +262,7 @@ namespace Elsanex.Tests
             }
         }
         [Fact]
-        public void DailyPricePageListsEachGoodsPricesAndAddsARowOnlyForAKnownGoods()
+        public void DailyPricePageListsEachGoodsPricesAddsARowOnlyForAKnownGoodsAndShowsAnEditedPrice()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -299,6 +299,10 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "گوجه", "پیاز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameKala"].Value).ToArray());
                 Assert.Equal(2, grid.CurrentRow.Index + 1);
                 Assert.Equal(65m, grid.CurrentRow.Cells["priceforosh"].Value);
+                using (WhenShown(f => f is Current_PriceRoozanehOlgo, f => { Field<TextBox>(f, "txtPriceForosh").Text = "70"; Field<Button>(f, "btnOK").PerformClick(); }))
+                    Call(screen, "DoEdit");
+                Assert.Equal(70m, grid.CurrentRow.Cells["priceforosh"].Value);
+                Assert.Equal("صفحه قیمت روزانه الگو (تعداد: 2)", screen.Text);
 
                 // Deleting asks first: cancelled the row stays; confirmed it goes, and the log keeps its code.
                 Assert.True(Answers(() => Call(screen, "DoDelete")));
