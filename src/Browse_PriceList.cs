@@ -53,7 +53,7 @@ namespace Elsanex
 
         private void Browse_PriceList_Load(object sender, EventArgs e)
         {
-
+            DefineKey();
         }
 
         private void Browse_PriceList_Shown(object sender, EventArgs e)
@@ -442,16 +442,30 @@ namespace Elsanex
 
         private void DoSort()
         {
+            // by the current column (code, title or price); sorted again, the other way
+            var current = dataGridView1.CurrentRow == null ? null : (pricelist)dataGridView1.CurrentRow.DataBoundItem;
+            switch (dataGridView1.CurrentCell == null ? "" : dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name)
+            {
+                case "title": AListPriceList.Sort(v => v.title, current); break;
+                case "price": AListPriceList.Sort(v => v.price, current); break;
+                default: AListPriceList.Sort(v => v.code, current); break;
+            }
         }
 
 
         private void DoSearch()
         {
+            // the text asked is looked for in the current column: filterMethod's key is the first letter of its name
+            // (IDPriceList, title, price); no text shows every row again
+            lab_Search.TitleText = Interaction.InputBox("جستجو", Text, lab_Search.TitleText);
+            string column = dataGridView1.CurrentCell == null ? "title" : dataGridView1.Columns[dataGridView1.CurrentCell.ColumnIndex].Name;
+            AListPriceList.Filter(lab_Search.TitleText == "" ? null : filterMethod(column.Substring(0, 1).ToUpper(), lab_Search.TitleText, FilterOperand.Contains));
         }
 
         private void DoPrint(bool Preview)
         {
-            return;
+            // the rows shown, through the report stand-in
+            PrintGeneralForForms(null, Text, "", "", AListPriceList, Preview);
         }
 
         private void DoPrintWithPreview()
@@ -554,6 +568,8 @@ namespace Elsanex
 
         private void DefineKey()
         {
+            DefineKey(Keys.F7, DoSearch);
+            DefineKey(Keys.F5, DoSort);
         }
 
         /// <summary>

@@ -73,6 +73,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "گزارش افت و کشتار", () => { new clsAli().OftAndKoshtar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "صفحه قیمت روزانه الگو", () => new Browse_PriceRoozanehOlgo("صفحه قیمت روزانه الگو", FormState.Browse, Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "تعریف لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList_AddEditDelete(EnSetrr.Record, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));
             AddScreen(mnuBuySale, "ورود و خروج انبار گزارش نشده", () => { new clsAli().VorodKhorojNotAnbar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای مدت دار", () => new Browse_ListFactorModatDar("فاکتورهای مدت دار", 0, 0, Program.User.StartDate, Program.User.EndDate,

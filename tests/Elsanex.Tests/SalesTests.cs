@@ -223,20 +223,55 @@ namespace Elsanex.Tests
             }
         }
         [Fact]
-        public void PriceListDropsNothingWhenNoRowIsMarked()
+        public void PriceListsWrittenFromTheMenuAreSearchedSortedPrintedAndDropNothingWhenNoRowIsMarked()
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 db.GetTable<pricelist>().DeleteAllOnSubmit(db.GetTable<pricelist>());
-                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 5, title = "ویژه", price = 900 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
             try
             {
+                main.Show();
+                using (WhenShown(f => f is MiriTro.Menu__ClienteleClub.frmAddEditDeletePriceList, f =>
+                {
+                    foreach (var title in new[] { "ویژه", "عادی", "عمده" })
+                    {
+                        Field<Button>(f, "btnNew").PerformClick();
+                        Field<Amin8DataGridView>(f, "grid").CurrentCell.Value = title;
+                    }
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تعریف لیست قیمت").PerformClick();
                 var screen = OpenFromMenu<Browse_PriceList>(main, "لیست قیمت");
+                var grid = Grid(screen, "dataGridView1");
+                System.Func<object[]> titles = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["title"].Value).ToArray();
+                Assert.Equal(new object[] { "ویژه", "عادی", "عمده" }, titles());
+
+                // F7 asks the text, looked for in the current column (the title)
+                grid.CurrentCell = grid.Rows[0].Cells["title"];
+                using (WhenShown(f => f.Modal && !(f is Browse_PriceList), f =>
+                {
+                    f.Controls.OfType<TextBox>().Single().Text = "ع";
+                    AllButtons(f).First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }))
+                    Call(screen, "DoSearch");
+                Assert.Equal(new object[] { "عادی", "عمده" }, titles());
+                // sorted by the title, then again the other way
+                for (int i = 0; i < 2; i++)
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells["title"];
+                    Call(screen, "DoSort");
+                }
+                Assert.Equal(new object[] { "عمده", "عادی" }, titles());
+                Call(screen, "DoPrint", true);
+                var report = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                Assert.Equal(2, report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Tables.Single(t => t.TableName == "Dt").Rows.Count);
+                report.Dispose();
+
                 Assert.True(Answers(() => Call(screen, "Evaluate")));
-                Assert.Equal(1, Grid(screen, "dataGridView1").Rows.Count);
+                Assert.Equal(2, grid.Rows.Count);
             }
             finally
             {

@@ -194,6 +194,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void PriceList_AddEditDelete(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            using (var frm = new frmAddEditDeletePriceList(pESetrr, pCurrentUsers))
+                frm.ShowDialog();
         }
         #endregion
 
