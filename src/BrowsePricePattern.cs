@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Utilities;
 using DevComponents.DotNetBar;
@@ -141,7 +142,8 @@ namespace Elsanex
 
       // The source table must carry PricingPattern_GUID, Caption, Description and
       // PricingPatternType. The table made in the constructor has no rows, so nothing is listed
-      // unless DTPricePattern is replaced before the form is shown.
+      // unless DTPricePattern is replaced before the form is shown (the menu hands it the
+      // PricingPattern table's rows).
       foreach (DataRow dr in this.m_dtPricePattern.Rows)
       {
         // Values are positional and must follow the column order set in SetGrid; the second value
@@ -237,24 +239,61 @@ namespace Elsanex
       }
     }
 
+    /// <summary>A pattern under the title the user gives, with the next number (PricingPattern).</summary>
     private void DoAdd()
     {
+      string caption = Microsoft.VisualBasic.Interaction.InputBox("عنوان الگوی قیمت", Text, "").Trim();
+      if (caption.Length == 0)
+        return;
+      using (var context = new DataBaseControlers.LinqDataBaseDataContext())
+      {
+        var pattern = new PricingPattern { PricingPattern_GUID = (context.GetTable<PricingPattern>().Max(p => (int?)p.PricingPattern_GUID) ?? 0) + 1, Caption = caption };
+        context.GetTable<PricingPattern>().InsertOnSubmit(pattern);
+        context.SubmitChanges();
+        this.grdPricePattern.Rows.Add(pattern.PricingPattern_GUID, false, caption, null, null);
+      }
     }
 
+    /// <summary>The current pattern under the new title the user gives.</summary>
     private void DoEdit()
     {
+      DataGridViewRow row = this.grdPricePattern.CurrentRow;
+      string caption = row == null ? "" : Microsoft.VisualBasic.Interaction.InputBox("عنوان الگوی قیمت", Text, Convert.ToString(row.Cells[2].Value)).Trim();
+      if (caption.Length == 0)
+        return;
+      using (var context = new DataBaseControlers.LinqDataBaseDataContext())
+      {
+        context.GetTable<PricingPattern>().Single(p => p.PricingPattern_GUID == Convert.ToInt32(row.Cells[0].Value)).Caption = caption;
+        context.SubmitChanges();
+      }
+      row.Cells[2].Value = caption;
     }
 
+    /// <summary>The current pattern is deleted once the user agrees.</summary>
     private void DoDelete()
     {
+      DataGridViewRow row = this.grdPricePattern.CurrentRow;
+      if (row == null || UserControls.UCMessageBox.Show("الگوی قیمت انتخاب شده حذف شود؟", Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+        return;
+      using (var context = new DataBaseControlers.LinqDataBaseDataContext())
+      {
+        var patterns = context.GetTable<PricingPattern>();
+        patterns.DeleteAllOnSubmit(patterns.Where(p => p.PricingPattern_GUID == Convert.ToInt32(row.Cells[0].Value)));
+        context.SubmitChanges();
+      }
+      this.grdPricePattern.Rows.Remove(row);
     }
 
     private void DoSort()
     {
     }
 
+    /// <summary>Shows the patterns whose title or description holds the text the user gives; no text shows all.</summary>
     private void DoSearch()
     {
+      string text = Microsoft.VisualBasic.Interaction.InputBox("جستجو", Text, "").Trim();
+      foreach (DataGridViewRow r in this.grdPricePattern.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+        r.Visible = (r.Cells[2].Value + " " + r.Cells[3].Value).Contains(text);
     }
 
     private void DoDesign()

@@ -9,7 +9,13 @@ namespace Elsanex
     {
         partial void AddBuySaleScreens()
         {
-            AddScreen(mnuBuySale, "الگوی قیمت", () => new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse));
+            AddScreen(mnuBuySale, "الگوی قیمت", () =>
+            {
+                // the list is handed the pricing patterns
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    return new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse)
+                    { DTPricePattern = db.GetTable<DataBaseControlers.PricingPattern>().OrderBy(p => p.PricingPattern_GUID).ToList().ToDataTable() };
+            });
             AddScreen(mnuBuySale, "باربری ها", () => new Browse_Barbari(Program.User, EnSetrr.Browse, FormState.Browse, "Barbari"));
             AddScreen(mnuBuySale, "ورود و خروج کالا", () => new Menu__BuySale.ReportBuySell.Browse_KolVorodkhorojKala(EnSetrr.Browse, Program.User,
                 Program.User.EndDate, 0, 0, 0, new List<long>(), new List<long>(), new List<long>(), false, false, false, false, false));

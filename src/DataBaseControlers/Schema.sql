@@ -1584,6 +1584,9 @@ CREATE TABLE [dbo].[CurrencyPriceKala] (
     [DateSet] DATETIME NOT NULL
 )
 GO
+-- pricing: the pricing patterns (number, title, description, kind) that the pattern list shows
+CREATE TABLE [dbo].[PricingPattern] ([PricingPattern_GUID] INT NOT NULL PRIMARY KEY, [Caption] NVARCHAR(100) NULL, [Description] NVARCHAR(200) NULL, [PricingPatternType] NVARCHAR(50) NULL)
+GO
 -- sales and purchase: the purchase and sale lines of the goods, that the summary per goods sums
 CREATE TABLE [dbo].[ViewKholaseKharidForosh] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -12,6 +12,16 @@ namespace DataBaseControlers
         public Table<TaxSeyadBB> TaxSeyadBBs { get { return GetTable<TaxSeyadBB>(); } }
     }
 
+    /// <summary>A pricing pattern: its number, title, description and kind (the pattern list shows them).</summary>
+    [Table(Name = "dbo.PricingPattern")]
+    public partial class PricingPattern
+    {
+        [Column(IsPrimaryKey = true)] public int PricingPattern_GUID { get; set; }
+        [Column] public string Caption { get; set; }
+        [Column] public string Description { get; set; }
+        [Column] public string PricingPatternType { get; set; }
+    }
+
     /// <summary>A tax stuff record: its number, description, date, kind, VAT percentage and the user who kept it.</summary>
     [Table(Name = "dbo.TaxSeyadBB")]
     public partial class TaxSeyadBB

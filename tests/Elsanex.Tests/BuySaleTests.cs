@@ -95,39 +95,45 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void PricePatternsOpenFromTheMenuAndListThePatternsTheCallerHandsIn()
+        public void PricePatternsOpenFromTheMenuWithTheKeptPatternsWhichAreAddedRenamedSearchedAndDeleted()
         {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[PricingPattern]");
+                db.ExecuteCommand("INSERT INTO [dbo].[PricingPattern] ([PricingPattern_GUID], [Caption], [Description], [PricingPatternType]) VALUES (1, N'عمده', N'فروش عمده', N'فروش'), (2, N'خرده', N'فروش خرده', N'فروش')");
+            }
             var main = Program.Start("admin", "admin");
             try
             {
                 var screen = OpenFromMenu<BrowsePricePattern>(main, "الگوی قیمت");
                 var grid = Grid(screen, "grdPricePattern");
+                System.Func<object[]> captions = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).Select(r => r.Cells[2].Value).ToArray();
                 Assert.Equal(5, grid.ColumnCount);
-                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                Assert.Equal(0, screen.PricePattern_ID);
+                Assert.Equal(new object[] { "عمده", "خرده" }, captions());
+                Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal(false, r.Cells[1].Value));
+
+                // add and rename take the title asked, search the text asked
+                System.Action<string, string> answer = (method, text) =>
+                {
+                    using (WhenShown(f => f.Modal, f => { f.Controls.OfType<TextBox>().Single().Text = text; f.AcceptButton.PerformClick(); }))
+                        screen.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                };
+                answer("DoAdd", "ویژه");
+                grid.CurrentCell = grid.Rows[1].Cells[2];
+                answer("DoEdit", "خرده فروشی");
+                Assert.Equal(new object[] { "عمده", "خرده فروشی", "ویژه" }, captions());
+                answer("DoSearch", "فروش");
+                Assert.Equal(new object[] { "عمده", "خرده فروشی" }, captions());
+
+                grid.CurrentCell = grid.Rows[0].Cells[2];
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { m.DialogResult = DialogResult.Yes; m.Close(); }))
+                    screen.GetType().GetMethod("DoDelete", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "خرده فروشی", "ویژه" }, db.GetTable<PricingPattern>().OrderBy(p => p.PricingPattern_GUID).Select(p => p.Caption).ToArray());
             }
             finally
             {
                 main.Dispose();
-            }
-
-            using (var screen = new BrowsePricePattern("الگوی قیمت", null, Utilities.EnSetrr.Browse))
-            {
-                var patterns = new DataTable();
-                patterns.Columns.Add("PricingPattern_GUID", typeof(int));
-                patterns.Columns.Add("Caption");
-                patterns.Columns.Add("Description");
-                patterns.Columns.Add("PricingPatternType");
-                patterns.Rows.Add(1, "عمده", "فروش عمده", "فروش");
-                patterns.Rows.Add(2, "خرده", "فروش خرده", "فروش");
-                screen.DTPricePattern = patterns;
-                screen.Show();
-                Application.DoEvents();
-                var grid = Grid(screen, "grdPricePattern");
-                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
-                Assert.Equal(new object[] { 1, 2 }, rows.Select(r => r.Cells[0].Value).ToArray());
-                Assert.Equal("خرده", rows[1].Cells[2].Value);
-                Assert.All(rows, r => Assert.Equal(false, r.Cells[1].Value));
             }
         }
 
