@@ -9,7 +9,13 @@ namespace Elsanex
     {
         partial void AddBuySaleScreens()
         {
-            AddScreen(mnuBuySale, "الگوی قیمت", () => new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse));
+            AddScreen(mnuBuySale, "الگوی قیمت", () =>
+            {
+                // the list is handed the pricing patterns
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                    return new BrowsePricePattern("الگوی قیمت", Program.User, EnSetrr.Browse)
+                    { DTPricePattern = db.GetTable<DataBaseControlers.PricingPattern>().OrderBy(p => p.PricingPattern_GUID).ToList().ToDataTable() };
+            });
             AddScreen(mnuBuySale, "باربری ها", () => new Browse_Barbari(Program.User, EnSetrr.Browse, FormState.Browse, "Barbari"));
             AddScreen(mnuBuySale, "ورود و خروج کالا", () => new Menu__BuySale.ReportBuySell.Browse_KolVorodkhorojKala(EnSetrr.Browse, Program.User,
                 Program.User.EndDate, 0, 0, 0, new List<long>(), new List<long>(), new List<long>(), false, false, false, false, false));
@@ -54,7 +60,13 @@ namespace Elsanex
             AddScreen(mnuBuySale, "واحد پول", () => new Menu__Warehouse.F_CurrencyUnit.Browse_CurrencyUnit(EnSetrr.Browse, Program.User));
             AddScreen(mnuBuySale, "لیست فاکتورها", () => new Browse_ListFactor1234("لیست فاکتورها", EN_Factor.MahiRizi, bargg.All, new string[0], Program.User, EnSetrr.Browse,
                 0, 0, 0, Program.User.StartDate, Program.User.EndDate, new List<string>(), false, "", new List<long>(), new List<long>(), new List<long>()));
-            AddScreen(mnuBuySale, "ثبت هدف فروش", () => new Browse_save_hadaf_frosh(EnSetrr.Browse, Program.User, null, "", null, ""));
+            AddScreen(mnuBuySale, "ثبت هدف فروش", () =>
+            {
+                // the account and warehouse whose targets are entered, then their targets
+                using (var f = new frmGetChart(EnSetrr.Browse, Program.User, "ثبت هدف فروش", showHesab: true, showAnbar: true))
+                    return f.ShowDialog(this) != System.Windows.Forms.DialogResult.OK ? null
+                        : new Browse_save_hadaf_frosh(EnSetrr.Browse, Program.User, f.CodeHesab, f.nameHesab, f.CodeAnbar, f.nameAnbar);
+            });
             AddScreen(mnuBuySale, "گزارش هدف فروش", () => new Browse_hadaf_frosh(EnSetrr.Browse, Program.User,
                 Program.User.StartDate.Substring(5) + "/" + Program.User.StartDate.Substring(0, 4), Program.User.EndDate.Substring(5) + "/" + Program.User.EndDate.Substring(0, 4),
                 0, "", 0, "", 0, ""));
@@ -82,6 +94,7 @@ namespace Elsanex
             AddScreen(mnuBuySale, "گزارش افت و کشتار", () => { new clsAli().OftAndKoshtar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "صفحه قیمت روزانه الگو", () => new Browse_PriceRoozanehOlgo("صفحه قیمت روزانه الگو", FormState.Browse, Program.User, EnSetrr.Browse));
             AddScreen(mnuBuySale, "لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "تعریف لیست قیمت", () => { new MiriTro.Menu__ClienteleClub.clsClienteleClub().PriceList_AddEditDelete(EnSetrr.Record, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای تسویه نشده", () => new BrowseSelectFactor(Program.User, EnSetrr.Browse, FormState.Browse, 0, Program.User.StartDate, Program.User.EndDate, bargg.All));
             AddScreen(mnuBuySale, "ورود و خروج انبار گزارش نشده", () => { new clsAli().VorodKhorojNotAnbar(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "فاکتورهای مدت دار", () => new Browse_ListFactorModatDar("فاکتورهای مدت دار", 0, 0, Program.User.StartDate, Program.User.EndDate,

@@ -95,44 +95,50 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void PricePatternsOpenFromTheMenuAndListThePatternsTheCallerHandsIn()
+        public void PricePatternsOpenFromTheMenuWithTheKeptPatternsWhichAreAddedRenamedSearchedAndDeleted()
         {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[PricingPattern]");
+                db.ExecuteCommand("INSERT INTO [dbo].[PricingPattern] ([PricingPattern_GUID], [Caption], [Description], [PricingPatternType]) VALUES (1, N'عمده', N'فروش عمده', N'فروش'), (2, N'خرده', N'فروش خرده', N'فروش')");
+            }
             var main = Program.Start("admin", "admin");
             try
             {
                 var screen = OpenFromMenu<BrowsePricePattern>(main, "الگوی قیمت");
                 var grid = Grid(screen, "grdPricePattern");
+                System.Func<object[]> captions = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).Select(r => r.Cells[2].Value).ToArray();
                 Assert.Equal(5, grid.ColumnCount);
-                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                Assert.Equal(0, screen.PricePattern_ID);
+                Assert.Equal(new object[] { "عمده", "خرده" }, captions());
+                Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal(false, r.Cells[1].Value));
+
+                // add and rename take the title asked, search the text asked
+                System.Action<string, string> answer = (method, text) =>
+                {
+                    using (WhenShown(f => f.Modal, f => { f.Controls.OfType<TextBox>().Single().Text = text; f.AcceptButton.PerformClick(); }))
+                        screen.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                };
+                answer("DoAdd", "ویژه");
+                grid.CurrentCell = grid.Rows[1].Cells[2];
+                answer("DoEdit", "خرده فروشی");
+                Assert.Equal(new object[] { "عمده", "خرده فروشی", "ویژه" }, captions());
+                answer("DoSearch", "فروش");
+                Assert.Equal(new object[] { "عمده", "خرده فروشی" }, captions());
+
+                grid.CurrentCell = grid.Rows[0].Cells[2];
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { m.DialogResult = DialogResult.Yes; m.Close(); }))
+                    screen.GetType().GetMethod("DoDelete", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "خرده فروشی", "ویژه" }, db.GetTable<PricingPattern>().OrderBy(p => p.PricingPattern_GUID).Select(p => p.Caption).ToArray());
             }
             finally
             {
                 main.Dispose();
             }
-
-            using (var screen = new BrowsePricePattern("الگوی قیمت", null, Utilities.EnSetrr.Browse))
-            {
-                var patterns = new DataTable();
-                patterns.Columns.Add("PricingPattern_GUID", typeof(int));
-                patterns.Columns.Add("Caption");
-                patterns.Columns.Add("Description");
-                patterns.Columns.Add("PricingPatternType");
-                patterns.Rows.Add(1, "عمده", "فروش عمده", "فروش");
-                patterns.Rows.Add(2, "خرده", "فروش خرده", "فروش");
-                screen.DTPricePattern = patterns;
-                screen.Show();
-                Application.DoEvents();
-                var grid = Grid(screen, "grdPricePattern");
-                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
-                Assert.Equal(new object[] { 1, 2 }, rows.Select(r => r.Cells[0].Value).ToArray());
-                Assert.Equal("خرده", rows[1].Cells[2].Value);
-                Assert.All(rows, r => Assert.Equal(false, r.Cells[1].Value));
-            }
         }
 
         [Fact]
-        public void CarriersOpenFromTheMenuSortedByName()
+        public void CarriersOpenFromTheMenuSortedByNameAndSearchTheirFields()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -152,6 +158,9 @@ namespace Elsanex.Tests
                 Assert.Equal("نام باربری", grid.Columns["BarbariName"].HeaderText);
                 Assert.Equal(200, grid.Columns["City"].Width);
                 Assert.False(grid.Columns["BarbariRadif"].Visible);
+                screen.lblSearch.Text = "کر";   // the city of one
+                screen.GetType().GetMethod("DoSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                Assert.Equal(new object[] { "البرز" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["BarbariName"].Value).ToArray());
             }
             finally
             {
@@ -395,8 +404,10 @@ namespace Elsanex.Tests
                 main.Show();
                 bool refused = false;
                 DialogResult first = DialogResult.None;
+                string toDate = null;
                 using (WhenShown(f => f is frmGet_OftBar, f =>
                 {
+                    toDate = Field<TextBox>(f, "txtTaTarikh").Text;
                     Field<TextBox>(f, "txtAzTarikh").Text = start;
                     Field<TextBox>(f, "txtTaTarikh").Text = "1405/13/40";
                     Field<TextBox>(f, "txtCodeAnbar").Text = "1";
@@ -409,6 +420,7 @@ namespace Elsanex.Tests
                     main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت بار").PerformClick();
                 Application.DoEvents();
                 Assert.True(refused);
+                Assert.Equal(Utilities.PersianDate.TodayString, toDate);
                 Assert.Equal(DialogResult.None, first);
                 var report = Application.OpenForms.Cast<Form>().Last(f => f.Text == "گزارش افت بار");
                 var lines = AllGrids(report).Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "infoAnbarOft");
@@ -492,7 +504,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void SalesTargetReportListsTheYearsTargetLinesAndTotalsTheirPrice()
+        public void SalesTargetReportListsTheYearsTargetLinesAndComparesTheirSalesWithTheTarget()
         {
             Program.Start("admin", "admin").Dispose();
             using (var db = new LinqDataBaseDataContext())
@@ -514,6 +526,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
                 Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
                 Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
+                // sold 7.4 of a target of 13
+                Assert.Equal(new[] { "7.4", "13", "56.92", "43.08" }, new[] { screen.labTed_For, screen.labTed_Hadaf, screen.labDar_For, screen.labDar_Hadaf }.Select(l => l.Text).ToArray());
 
                 bool refused = false;
                 using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))

@@ -170,7 +170,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void DistributionLossNetsEachDaysInAgainstOutPerWarehouseAndGoodsAndRefusesAMissingDate()
+        public void DistributionLossNetsThePeriodsInAgainstOutPerWarehouseAndGoodsAndRefusesAMissingDate()
         {
             Program.Start("admin", "admin").Dispose();
             string start = Program.User.StartDate, end = Program.User.EndDate;
@@ -183,7 +183,7 @@ namespace Elsanex.Tests
                 db.Kalas.DeleteAllOnSubmit(db.Kalas);
                 db.Kalas.InsertOnSubmit(new Kala { idKala = 21, NameKala = "مرغ" });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Input = 200 });
-                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = start, Output = 190 });
+                db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = end, Output = 190 });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar + 1, Code_Kala = 21, Tarikh = start, Input = 50 });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = anbar, Code_Kala = 21, Tarikh = "1300/01/01", Input = 9 });
                 db.SubmitChanges();
@@ -207,6 +207,9 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 var screen = main.MdiChildren.OfType<Browse_OftTozieAnbar>().Last();
                 var row = Assert.Single(Grid(screen, "dgvOftTozieAnbar").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                // the goods' columns are titled (a level's column takes the level's title)
+                Assert.DoesNotContain(Grid(screen, "dgvOftTozieAnbar").Columns.Cast<DataGridViewColumn>(),
+                    c => c.Visible && !c.Name.StartsWith("NameLevel") && (c.HeaderText == "" || c.HeaderText == c.DataPropertyName));
                 var line = (clsViewOftTozieAnbar)row.DataBoundItem;
                 Assert.Equal("مرغ", line.NameKala);
                 Assert.Equal(10d, line.OftTozie);
@@ -220,20 +223,55 @@ namespace Elsanex.Tests
             }
         }
         [Fact]
-        public void PriceListDropsNothingWhenNoRowIsMarked()
+        public void PriceListsWrittenFromTheMenuAreSearchedSortedPrintedAndDropNothingWhenNoRowIsMarked()
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 db.GetTable<pricelist>().DeleteAllOnSubmit(db.GetTable<pricelist>());
-                db.GetTable<pricelist>().InsertOnSubmit(new pricelist { code = 5, title = "ویژه", price = 900 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
             try
             {
+                main.Show();
+                using (WhenShown(f => f is MiriTro.Menu__ClienteleClub.frmAddEditDeletePriceList, f =>
+                {
+                    foreach (var title in new[] { "ویژه", "عادی", "عمده" })
+                    {
+                        Field<Button>(f, "btnNew").PerformClick();
+                        Field<Amin8DataGridView>(f, "grid").CurrentCell.Value = title;
+                    }
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تعریف لیست قیمت").PerformClick();
                 var screen = OpenFromMenu<Browse_PriceList>(main, "لیست قیمت");
+                var grid = Grid(screen, "dataGridView1");
+                System.Func<object[]> titles = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["title"].Value).ToArray();
+                Assert.Equal(new object[] { "ویژه", "عادی", "عمده" }, titles());
+
+                // F7 asks the text, looked for in the current column (the title)
+                grid.CurrentCell = grid.Rows[0].Cells["title"];
+                using (WhenShown(f => f.Modal && !(f is Browse_PriceList), f =>
+                {
+                    f.Controls.OfType<TextBox>().Single().Text = "ع";
+                    AllButtons(f).First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }))
+                    Call(screen, "DoSearch");
+                Assert.Equal(new object[] { "عادی", "عمده" }, titles());
+                // sorted by the title, then again the other way
+                for (int i = 0; i < 2; i++)
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells["title"];
+                    Call(screen, "DoSort");
+                }
+                Assert.Equal(new object[] { "عمده", "عادی" }, titles());
+                Call(screen, "DoPrint", true);
+                var report = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                Assert.Equal(2, report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Tables.Single(t => t.TableName == "Dt").Rows.Count);
+                report.Dispose();
+
                 Assert.True(Answers(() => Call(screen, "Evaluate")));
-                Assert.Equal(1, Grid(screen, "dataGridView1").Rows.Count);
+                Assert.Equal(2, grid.Rows.Count);
             }
             finally
             {
@@ -259,7 +297,7 @@ namespace Elsanex.Tests
             }
         }
         [Fact]
-        public void DailyPricePageListsEachGoodsPricesAndAddsARowOnlyForAKnownGoods()
+        public void DailyPricePageListsEachGoodsPricesAddsARowOnlyForAKnownGoodsAndShowsAnEditedPrice()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -296,6 +334,10 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "گوجه", "پیاز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameKala"].Value).ToArray());
                 Assert.Equal(2, grid.CurrentRow.Index + 1);
                 Assert.Equal(65m, grid.CurrentRow.Cells["priceforosh"].Value);
+                using (WhenShown(f => f is Current_PriceRoozanehOlgo, f => { Field<TextBox>(f, "txtPriceForosh").Text = "70"; Field<Button>(f, "btnOK").PerformClick(); }))
+                    Call(screen, "DoEdit");
+                Assert.Equal(70m, grid.CurrentRow.Cells["priceforosh"].Value);
+                Assert.Equal("صفحه قیمت روزانه الگو (تعداد: 2)", screen.Text);
 
                 // Deleting asks first: cancelled the row stays; confirmed it goes, and the log keeps its code.
                 Assert.True(Answers(() => Call(screen, "DoDelete")));
