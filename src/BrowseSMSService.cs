@@ -178,6 +178,9 @@ namespace Elsanex
             MyButton.Add(R.N("FT"), "سرويس هاي پيامکي", R.S("FT"), Keys.F3);
             MyButton.Add(R.N("Sort"), "Sort", R.S("Sort"), Keys.F6);
             MyButton.Add(R.N("Save"), "Save", R.S("Save"), Keys.F1);
+            MyButton.Add(R.N("Add"), "Add", R.S("Add"), Keys.Insert);
+            MyButton.Add(R.N("Edit"), "Edit", R.S("Edit"), Keys.F2);
+            MyButton.Add(R.N("GroupSend"), "GroupSend", R.S("GroupSend"), Keys.F9);
         }
 
         private void DoEnter()
@@ -264,8 +267,15 @@ namespace Elsanex
             this.DoRefresh();
 
         }
+        /// <summary>The id of the service in the current row; 0 when the list is empty.</summary>
+        private int CurrentService
+        {
+            get { return grdSMSTemplate.CurrentRow == null ? 0 : Convert.ToInt32(grdSMSTemplate.CurrentRow.Cells["SmsService_ID"].Value); }
+        }
+
         private void DoEdit()
         {
+            OneSSendSMS.ServiceID = CurrentService;
             delegate_EditSMSService objdeleditSMSTemplate = new delegate_EditSMSService(OneSSendSMS.DoEdit);
             objdeleditSMSTemplate(this.ESetrr);
             this.DoRefresh();
@@ -466,6 +476,7 @@ from SmsService as a where Id=" + id.ToString());
                     #region mbtnGroupPrint
                     {
                         // A group send refreshes the list and then closes the browser.
+                        OneSSendSMS.ServiceID = CurrentService;
                         delegate_EditSMSService objdeladdSMSTemplate = new delegate_EditSMSService(OneSSendSMS.DoGroupSend);
                         objdeladdSMSTemplate(this.ESetrr);
                         this.DoRefresh();

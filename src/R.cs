@@ -13,6 +13,9 @@ namespace Elsanex
             { "Design", new[] { "mbtnDesign", "طراحی" } },
             { "Send", new[] { "mbtnSetValue", "انتخاب" } },
             { "Save", new[] { "mbtnSave", "ذخیره" } },
+            { "Add", new[] { "mbtnAdd", "جدید" } },
+            { "Edit", new[] { "mbtnEdit", "اصلاح" } },
+            { "GroupSend", new[] { "mbtnGroupPrint", "ارسال گروهی" } },
         };
 
         public static string N(string key)

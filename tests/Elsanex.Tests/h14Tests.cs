@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Elsanex.Tests
 {
-    /// <summary>The SMS services' delete and the archive alarms, opened from the club menu.</summary>
+    /// <summary>The SMS services' add, edit, group send and delete, and the archive alarms, opened from the club menu.</summary>
     [Collection("Database")]
     public class h14Tests
     {
@@ -102,6 +102,49 @@ namespace Elsanex.Tests
                     Assert.Equal(0L, db.ExecuteQuery<long>("SELECT COUNT(*) FROM dbo.billinformation WHERE sendtype <> 0 AND smsservicetemplate_id = {0}", free).Single());
                 }
                 Assert.DoesNotContain("h14 سرویس آزاد", Names(grid));
+
+                // The bar's add and edit take a service's name, template and kind of sending in a dialog; its group
+                // send hands the template's text for each mobile of the phone book group chosen to the SMS gateway.
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("INSERT INTO dbo.tblchktemplate (Code, Title, Text) VALUES (1414, N'h14 تبریک', N'h14 سال نو مبارک')");
+                    db.ExecuteCommand("INSERT INTO dbo.concourse (concourseName) VALUES (N'h14 همکاران')");
+                    db.ExecuteCommand("INSERT INTO dbo.tel (Name) VALUES (N'h14 رضا')");
+                    db.ExecuteCommand("INSERT INTO dbo.telmobile (TelID, Mobile) SELECT MAX(ID), N'09121414141' FROM dbo.tel");
+                    db.ExecuteCommand("INSERT INTO dbo.useconcourse (code, telID, concourseID) SELECT 1414, (SELECT MAX(ID) FROM dbo.tel), MAX(concourseID) FROM dbo.concourse");
+                }
+                Action<string, Action<Form>> viaDialog = (button, fill) =>
+                {
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.ContainsKey("btnOk"));
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        fill(dialog);
+                        ((Button)dialog.Controls["btnOk"]).PerformClick();
+                    };
+                    timer.Start();
+                    var bar = (DevComponents.DotNetBar.BubbleBar)screen.Controls.Find("amin8BubbleBar1", true).Single();
+                    try { bar.Tabs.Cast<DevComponents.DotNetBar.BubbleBarTab>().SelectMany(t => t.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>()).Single(x => x.Name == button).PerformClick(); }
+                    finally { timer.Dispose(); }
+                };
+                viaDialog("mbtnAdd", d =>
+                {
+                    d.Controls.OfType<TextBox>().Single().Text = "h14 سرویس نو";
+                    var template = d.Controls.OfType<ComboBox>().Single();
+                    template.SelectedIndex = template.Items.Cast<tblchktemplate>().ToList().FindIndex(t => t.Code == 1414);
+                });
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس نو").Cells["Name"];
+                viaDialog("mbtnEdit", d => d.Controls.OfType<NumericUpDown>().First().Value = 3);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var added = db.smsservices.Single(s => s.Name == "h14 سرویس نو");
+                    Assert.Equal(new[] { 1414, 3 }, new[] { db.tblchktemplates.Single(t => t.TblChkTemplateId == added.Template_ID).Code, added.SendType });
+                }
+                Assert.Equal(1, AnsweringYes(() => viaDialog("mbtnGroupPrint", d => ((ComboBox)d.Controls.OfType<ComboBox>().Single()).Text = "h14 همکاران")));
+                Assert.Contains(Stubs.Devices.SmsGateway.Sent, m => m.Number == "09121414141" && m.Text == "h14 سال نو مبارک");
             }
             finally
             {
@@ -109,7 +152,12 @@ namespace Elsanex.Tests
                 using (var db = new LinqDataBaseDataContext())
                 {
                     db.ExecuteCommand("DELETE FROM dbo.billinformation WHERE smsservicetemplate_id IN ({0}, {1})", free, pending);
-                    db.ExecuteCommand("DELETE FROM dbo.SmsService WHERE Id IN ({0}, {1})", free, pending);
+                    db.ExecuteCommand("DELETE FROM dbo.SmsService WHERE Id IN ({0}, {1}) OR Name = N'h14 سرویس نو'", free, pending);
+                    db.ExecuteCommand("DELETE FROM dbo.useconcourse WHERE code = 1414");
+                    db.ExecuteCommand("DELETE FROM dbo.telmobile WHERE Mobile = N'09121414141'");
+                    db.ExecuteCommand("DELETE FROM dbo.tel WHERE Name = N'h14 رضا'");
+                    db.ExecuteCommand("DELETE FROM dbo.concourse WHERE concourseName = N'h14 همکاران'");
+                    db.ExecuteCommand("DELETE FROM dbo.tblchktemplate WHERE Code = 1414");
                 }
             }
         }
