@@ -133,6 +133,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub.ClienteleClubReport
         private void Browse_ClienteleClubTownship_Buy_Prestige_Shown(object sender, EventArgs e)
         {
             SetGrid();
+            Evaluate();
         }
 
         /// <summary>
