@@ -807,13 +807,12 @@ namespace Elsanex
             VCRMAlarm.propCRMAlarm.StateReq = "";
 
             // A row is due when it has a start date, a start time that is not the empty mask "  :
-            // ", a positive account number, and a start moment that is not after now.
-            // DateTime.Parse uses the current culture and throws on text it cannot read, which
-            // ends the tick.
+            // ", a positive account number, and a start moment that is not after now. The start
+            // date is the Persian date as a number (14050210).
             List<clsViewCRMAlarm> lstTemp = (from c in lstbndCRMAlarm
                                              where c.StartDate > 0
                                              && c.StartTime != "  :  "
-                                             && DateTime.Now >= DateTime.Parse(c.StartDate.ToString() + " " + c.StartTime)
+                                             && DateTime.Now >= Utilities.PersianDate.Parse(c.StartDate.ToString()).ToDateTime() + TimeSpan.Parse(c.StartTime)
                                              && c.AccountNumber > 0
                                              select c).ToList();
 

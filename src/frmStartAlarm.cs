@@ -306,11 +306,11 @@ namespace Elsanex
         private void DoPre() // ذخیره سازی
         {
             // Both checks run before any setting is written, so failing either one shows the error
-            // and leaves every stored value untouched. double.Parse throws if a stored price is
-            // not numeric in the current culture.
+            // and leaves every stored value untouched. They run only while a buy price is set (no
+            // screen of this version sets the prices); an unset sale or base price counts as 0.
             if (AppSetting.IsArzeshAfzoodeActive == true)
             {
-                if ((double.Parse(AppSetting.PriceSaleForbite) >= double.Parse(AppSetting.PriceBuyForbite)))
+                if (AppSetting.PriceBuyForbite != null && Convert.ToDouble(AppSetting.PriceSaleForbite) >= double.Parse(AppSetting.PriceBuyForbite))
                 {
                     MsgBox.ShowError(Naming.MsgActiveArzeshAfzodeInCash);
                     return;
@@ -319,7 +319,7 @@ namespace Elsanex
             }
             else if (AppSetting.IsArzeshAfzoodeActive == false)
             {
-                if ((double.Parse(AppSetting.BebexPrice) >= double.Parse(AppSetting.PriceBuyForbite)))
+                if (AppSetting.PriceBuyForbite != null && Convert.ToDouble(AppSetting.BebexPrice) >= double.Parse(AppSetting.PriceBuyForbite))
                 {
                     MsgBox.ShowError(Naming.MsgNotActiveArzeshAfzodeInCash);
                     return;

@@ -172,6 +172,9 @@ namespace Elsanex.Tests
                         new CRMAlarm { Name = "احمدی", Title = "پیگیری چک", user_id = admin, Active = true, StartTime = "  :  " },
                         new CRMAlarm { Name = "کریمی", Title = "انجام شده", user_id = admin, Active = false, StartTime = "  :  " },
                         new CRMAlarm { Name = "نوری", Title = "کاربر دیگر", user_id = admin + 1, Active = true, StartTime = "  :  " },
+                        // due since this morning: its start date is the Persian date as a number
+                        new CRMAlarm { Name = "سعیدی", Title = "سررسید", user_id = admin, Active = true, AccountNumber = 5,
+                            StartDate = int.Parse(Utilities.PersianDate.TodayString.Replace("/", "")), StartTime = "00:00" },
                     });
                     db.SubmitChanges();
                 }
@@ -183,7 +186,15 @@ namespace Elsanex.Tests
                 Func<string[]> titles = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => ((DataBaseControlers.ViewModels.clsViewCRMAlarm)r.DataBoundItem).Title).ToArray();
                 Assert.True(grid.Visible);
-                Assert.Equal(new[] { "تمدید قرارداد", "پیگیری چک" }, titles());
+                Assert.Equal(new[] { "تمدید قرارداد", "پیگیری چک", "سررسید" }, titles());
+                // The screen's timer finds the due reminder and keeps its message as the result.
+                Func<string> result = () => { using (var db = new LinqDataBaseDataContext()) return db.CRMAlarms.Single(a => a.Title == "سررسید").Result; };
+                for (int i = 0; i < 40 && result() == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Contains("سررسید", result());
 
                 // The chosen reminder is deactivated once the user answers yes, and leaves the list.
                 grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
@@ -193,7 +204,7 @@ namespace Elsanex.Tests
                 using (WhenShown(m => m.GetType().Name.Contains("MessageBox"), m => { question = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.DialogResult = DialogResult.Yes; }))
                     ((Button)screen.Controls.Find("btnDeactive", true).Single()).PerformClick();
                 Assert.NotNull(question);
-                Assert.Equal(new[] { "تمدید قرارداد" }, titles());
+                Assert.Equal(new[] { "تمدید قرارداد", "سررسید" }, titles());
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var done = db.CRMAlarms.Single(a => a.Title == "پیگیری چک");
@@ -299,7 +310,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void ClubTownshipsLoadOnTheBarsButtonAndFilterByName()
+        public void ClubTownshipsShowAsTheScreenOpensAndFilterByName()
         {
             using (var main = Program.Start("admin", "admin"))
             {
@@ -314,10 +325,6 @@ namespace Elsanex.Tests
                 var screen = main.MdiChildren.OfType<MiriTro.Menu__ClienteleClub.ClienteleClubReport.Browse_ClienteleClubTownship_Buy_Prestige>().Last();
                 Application.DoEvents();
                 var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
-                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                // The bar's reload button fetches the townships.
-                var reload = (DevComponents.DotNetBar.BubbleButton)screen.GetType().GetField("mbtnDeleteAll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
-                reload.PerformClick();
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubTownship_Buy_Prestige)r.DataBoundItem).ToList();
                 Assert.Equal(new[] { "شمیرانات", "ری" }, rows.Select(r => r.TownshipName).ToArray());
                 // The name filter and the cost filter pick their rows.

@@ -604,6 +604,16 @@ namespace Elsanex.Tests
                     Assert.Equal(5, AppSetting.ChekDarDay);
                     using (var db = new LinqDataBaseDataContext())
                         Assert.Equal("5", db.cnfs.Single(c => c.code == "ChekDarDay").txt);
+                    // With no prices set (as on a fresh database) nothing is compared and the settings are kept.
+                    AppSetting.BebexPrice = AppSetting.PriceBuyForbite = null;
+                    using (WhenShown(f => f is frmStartAlarm, f =>
+                    {
+                        Click(f, "BtnEdit");
+                        f.Controls.Find("TxtChekDarDay", true).Single().Text = "6";
+                        Click(f, "btnSave");
+                    }))
+                        item.PerformClick();
+                    Assert.Equal(6, AppSetting.ChekDarDay);
                 }
             }
             finally
