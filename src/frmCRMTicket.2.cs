@@ -125,9 +125,12 @@ namespace Elsanex
 
         private Boolean CheckData()
         {
-
-            return true;
-
+            // A date that is no Persian date is refused, and nothing is saved.
+            if (PersianDate.IsValid(txtDate.Text))
+                return true;
+            UCMessageBox.Show("تاریخ وارد شده معتبر نیست", Text);
+            txtDate.Focus();
+            return false;
         }
 
         /// <summary>
@@ -162,8 +165,8 @@ namespace Elsanex
                     // The numeric telephone ID is stored as its decimal text.
                     ticket.Telephone_Code = telID.ToString();
                
-                    // The date is read as the Persian date shown; text that is no date throws
-                    // FormatException. Nothing here catches it, so no insert is attempted.
+                    // The date is read as the Persian date shown (CheckData has refused text that is
+                    // no date).
                     ticket.SendDateTime = PersianDate.Parse(txtDate.Text).ToDateTime();
                     ticket.Comment = txtSendComment.Text;
                     ticket.Client_ID = null;
@@ -272,7 +275,7 @@ namespace Elsanex
 
         private void btnRegister_Click(object sender, EventArgs e)
         {
-            SaveData();
+            DoSave();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
