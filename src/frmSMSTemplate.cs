@@ -335,10 +335,11 @@ namespace Elsanex
                 return false;
             }
 
-            // Only new entities are queued for insert. An edited one is already tracked by db, so
-            // SubmitChanges saves its changed properties.
+            // Only new entities are queued for insert: a copy of the boxes' row, which stays free for the
+            // next entry. An edited one is already tracked by db, so SubmitChanges saves its changed
+            // properties.
             if (ESetrr == EnSetrr.NewRecord)
-                db.tblchktemplates.InsertOnSubmit(bask);
+                db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = bask.Code, Title = bask.Title, Text = bask.Text });
 
             if (!base.SaveData()) return false;
 
@@ -378,10 +379,14 @@ namespace Elsanex
             #endregion
 
 
-            // New records clear the form for the next entry; an edit closes with OK.
+            // New records clear the form for the next entry (offered the next code); an edit closes
+            // with OK.
             if (ESetrr == EnSetrr.NewRecord)
             {
-                ClearControl();
+                bask.Code++;
+                bask.Title = bask.Text = null;
+                foreach (Control box in new Control[] { txtTemplate_ID, txtTitle, txtText })
+                    box.DataBindings[0].ReadValue();
                 txtTemplate_ID.Focus();
             }
             else

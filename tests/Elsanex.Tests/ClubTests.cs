@@ -78,8 +78,13 @@ namespace Elsanex.Tests
                 // A second save edits the same ticket instead of adding one.
                 ticket.txtSendComment.Text = "تماس دوم";
                 Click(ticket, "btnRegister");
-                ticket.txtDate.Text = "no date";
-                Assert.Throws<FormatException>(() => Click(ticket, "btnRegister"));
+                // A wrong date is refused with a message, and the ticket keeps what it had.
+                ticket.txtDate.Text = "1405/13/45";
+                ticket.txtSendComment.Text = "تماس سوم";
+                string refusal = null;
+                using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                    Click(ticket, "btnRegister");
+                Assert.Contains("تاریخ", refusal);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("تماس دوم", db.tblTickets.Single(t => t.Comment.StartsWith("تماس")).Comment);
             }
@@ -510,21 +515,23 @@ namespace Elsanex.Tests
                         Click(form, "btnRegister");
                     enter("5", "تبریک تولد", "تولدتان مبارک");
                     Click(form, "btnRegister");
-                    afterSave = form.txtTitle.Text;
-                    // The emptied code box takes a number again before the form lets its focus go.
-                    form.txtTemplate_ID.Text = "6";
+                    afterSave = form.txtTitle.Text + "|" + form.txtTemplate_ID.Text;
+                    // The next entry is a new template, saved beside the first.
+                    enter("6", "تبریک نوروز", "نوروز مبارک");
+                    Click(form, "btnRegister");
                     form.Close();
                 }))
                     item.PerformClick();
                 Assert.Equal(2, refusals.Count);
                 Assert.Contains("پیش فرض", refusals[0]);
                 Assert.Contains("عنوان الگو", refusals[1]);
-                Assert.Equal("", afterSave);
+                Assert.Equal("|6", afterSave);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var row = db.tblchktemplates.Single(t => t.Code == 5);
                     Assert.Equal(new[] { "تبریک تولد", "تولدتان مبارک" }, new[] { row.Title, row.Text });
                     Assert.False(db.tblchktemplates.Any(t => t.Code == 1));
+                    Assert.Equal("تبریک نوروز", db.tblchktemplates.Single(t => t.Code == 6).Title);
                 }
             }
         }
