@@ -52,6 +52,16 @@ namespace DataBaseControlers
             }
         }
 
+        /// <summary>Takes out the patterns chosen for the group.</summary>
+        public static void Remove(long group)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.clienteleclubgroupsmspatterns.DeleteAllOnSubmit(db.clienteleclubgroupsmspatterns.Where(p => p.ClienteleClubGroupID == group));
+                db.SubmitChanges();
+            }
+        }
+
         /// <summary>The patterns chosen for every group.</summary>
         public static List<clienteleclubgroupsmspattern> List(user pCurrentUser)
         {

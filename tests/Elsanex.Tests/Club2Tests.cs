@@ -26,7 +26,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void GroupSmsPatternsShowOnlyThePatternsChosenForTheGroup()
+        public void GroupSmsPatternsAreTheRowsSelectedAndASaveReplacesThem()
         {
             using (var main = Program.Start("admin", "admin"))
             {
@@ -42,36 +42,44 @@ namespace Elsanex.Tests
                 }
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک تبریک گروه های باشگاه");
-                string[] shown = null;
+                string[] shown = null, selected = null;
                 string groupName = null, warning = null;
-                bool saveEnabled = false;
+                bool saveEnabled = false, closed = false;
                 using (WhenShown(f => f is frmAddEditSMSPatternToClubGroup, f =>
                 {
                     var screen = (frmAddEditSMSPatternToClubGroup)f;
                     var code = (TextBox)f.Controls.Find("txtGroupID", true).Single();
                     var keyDown = screen.GetType().GetMethod("txtGroupID_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    // Ctrl+Enter on the group's code finds the group, shows its name and its patterns.
-                    screen.GroupID = 71;
+                    // Ctrl+Enter on the group's code finds the group, shows its name and every pattern, the group's selected.
                     code.Text = "71";
                     keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
                     groupName = f.Controls.Find("LabGroupName", true).Single().Text;
                     var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
                     shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
+                    selected = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
                     saveEnabled = f.Controls.Find("BtnSave", true).Single().Enabled;
                     // A code no group has is refused with a warning.
                     code.Text = "79";
                     using (WhenShown(m => m is frmMessege, m => { warning = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
                         keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
-                    ((Button)f.Controls.Find("btnExit", true).Single()).PerformClick();
+                    // Save keeps the rows selected as the group's patterns, in place of those it had, and closes.
+                    grid.Rows[0].Selected = false;
+                    grid.Rows[1].Selected = true;
+                    ((Button)f.Controls.Find("BtnSave", true).Single()).PerformClick();
+                    closed = !f.Visible;
                 }))
                     item.PerformClick();
                 Assert.Equal("طلایی", groupName);
                 Assert.Contains("ذخیره نشده است", warning);
-                Assert.Equal(new[] { "تبریک تولد" }, shown);
+                Assert.Equal(new[] { "تبریک تولد", "تبریک نوروز" }, shown);
+                Assert.Equal(new[] { "تبریک تولد" }, selected);
                 Assert.True(saveEnabled);
+                Assert.True(closed);
                 // The database is shared by the tests: take this test's rows out again.
                 using (var db = new LinqDataBaseDataContext())
                 {
+                    Assert.Equal(new[] { "تبریک نوروز" }, db.clienteleclubgroupsmspatterns.Where(p => p.ClienteleClubGroupID == 71).ToList()
+                        .Select(p => db.smspatterns.Single(x => x.ID == p.SMSPatternID).Name).ToArray());
                     db.clienteleclubgroupsmspatterns.DeleteAllOnSubmit(db.clienteleclubgroupsmspatterns);
                     db.smspatterns.DeleteAllOnSubmit(db.smspatterns);
                     db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 71));

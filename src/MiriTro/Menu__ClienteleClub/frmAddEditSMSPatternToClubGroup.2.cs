@@ -50,6 +50,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 }
                 else
                 {
+                    GroupID = O.Code;
                     LabGroupName.Text = O.GroupName;
                     fetch(true, true);
                     btnEdit.Enabled = false;

@@ -74,11 +74,14 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
         void BtnSave_Click(object sender, EventArgs e)
         {
-            // The rows currently bound to the grid are treated as the group's selection.
-            var qRowSelected = (List<clsViewSMSPattern>)AListViewSMSPattern.ListDataMember;
+            // The rows selected in the grid are the group's selection; they replace its patterns.
+            var qRowSelected = amin8DataGridView1.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => (clsViewSMSPattern)r.DataBoundItem).ToList();
 
             if (qRowSelected != null)
+            {
                 ListGroupSMSPattern.RemoveAll(p => p.ClienteleClubGroupID == GroupID);
+                clienteleclubgroupsmspattern.Remove(GroupID);
+            }
 
             if (qRowSelected != null)
                 foreach (clsViewSMSPattern item in qRowSelected)
@@ -161,16 +164,20 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 if (newAmin8GroupPanel1.AGPStyle == Amin8GroupPanelStyle.Page)
                 {
                     if (ListvSMSPattern != null)
-                        AListViewSMSPattern = new Amin8BindingList<clsViewSMSPattern>(ListvSMSPattern.Where(z => ListGroupSMSPattern.Any(p => p.ClienteleClubGroupID == GroupID && p.SMSPatternID == z.vSMSPattern.ID)).ToList(), loadeData, null);
+                        AListViewSMSPattern = new Amin8BindingList<clsViewSMSPattern>(ListvSMSPattern.ToList(), loadeData, null);
                     else
                         AListViewSMSPattern = null;
                 }
             }
             else
                 if (ListvSMSPattern != null && GroupID != 0)
-                    AListViewSMSPattern = new Amin8BindingList<clsViewSMSPattern>(ListvSMSPattern.Where(z => ListGroupSMSPattern.Any(p => p.ClienteleClubGroupID == GroupID && p.SMSPatternID == z.vSMSPattern.ID)).ToList(), loadeData, null);
+                    AListViewSMSPattern = new Amin8BindingList<clsViewSMSPattern>(ListvSMSPattern.ToList(), loadeData, null);
 
             this.setGrid();
+            // Every pattern is listed; the group's are the rows selected.
+            amin8DataGridView1.ClearSelection();
+            foreach (DataGridViewRow row in amin8DataGridView1.Rows)
+                row.Selected = ListGroupSMSPattern.Any(p => p.ClienteleClubGroupID == GroupID && p.SMSPatternID == ((clsViewSMSPattern)row.DataBoundItem).vSMSPattern.ID);
         }
 
         public Expression<Func<clsViewSMSPattern, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
@@ -190,7 +197,9 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
             // In the caption columns, row 0 is refilled with every caption in the bound list. The
             // current value is read first and assigned back after Items.Clear, because clearing
-            // the items drops the value.
+            // the items drops the value. An empty grid has no row 0.
+            if (this.amin8DataGridView1.Rows.Count == 0)
+                return;
             if ((DataGridViewComboBoxCell)this.amin8DataGridView1.Rows[0].Cells[this.AListViewSMSPattern.getPropertyIndex(p => p.SMSPatternTypeCaption)] != null)
             {
                 string SMSPatternTypeCaption = ListvSMSPattern[0].vSMSPattern.SMSPatternTypeCaption;
@@ -284,7 +293,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         void DoExit_Cancel()
         {
             // In insert mode, the Selected flag of every control setting is cleared before the
-            // form is disposed.
+            // form is closed.
             if (ESetrr.HasFlag(EnSetrr.ksetInsertNewRecord))
             {
                 foreach (control Control in ListControlItemSetting)
@@ -293,7 +302,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 }
             }
 
-            this.Dispose();
+            this.Close();
         }
 
 
