@@ -12,7 +12,7 @@ namespace Elsanex
     /// </summary>
     public class frmBrowser : Form
     {
-        public enum EnEntityType { WorkflowTask, UserType, Template }
+        public enum EnEntityType { WorkflowTask, UserType, Template, ClubGroup }
 
         private readonly ListBox list = new ListBox { Dock = DockStyle.Fill };
 
@@ -24,6 +24,7 @@ namespace Elsanex
             ClientSize = new System.Drawing.Size(320, 360);
             list.DisplayMember = "Key";
             list.ValueMember = "Value";
+            list.BindingContext = new BindingContext();   // binds the rows now, so one can be marked before the list shows
             list.DataSource = items.ToList();
             var ok = new Button { Text = "انتخاب", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             list.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
@@ -48,6 +49,13 @@ namespace Elsanex
                     var users = db.GetTable<user>().OrderBy(u => u.ID).ToList();
                     items = users.Select(u => new KeyValuePair<string, object>(u.Name ?? u.user_name, u)).ToList();
                     found = seed is user ? users.FirstOrDefault(u => u.ID == ((user)seed).ID) : null;
+                    break;
+                case EnEntityType.ClubGroup:
+                    // the club groups by code, after a line that stands for a new group (code 0)
+                    var groups = new LinqDataBaseDataContext().clienteleclubgroups.OrderBy(g => g.Code).ToList();
+                    groups.Insert(0, new clienteleclubgroup { GroupName = "گروه جدید" });
+                    items = groups.Select(g => new KeyValuePair<string, object>(g.Code == 0 ? g.GroupName : g.Code + " - " + g.GroupName, g)).ToList();
+                    found = groups.FirstOrDefault(g => Equals(g.Code, seed));
                     break;
                 default:
                     var templates = db.GetTable<viewSMSTemplate>().ToList().GroupBy(t => t.Template_Id)

@@ -136,14 +136,21 @@ namespace Elsanex.Tests
         }
     
         [Fact]
-        public void ClubGroupIsAddedWithTheNextCodeAndARepeatedCodeOrEmptyNameIsRefused()
+        public void ClubGroupIsAddedWithTheNextCodeEditedAndDeletedAndARepeatedCodeOrEmptyNameIsRefused()
         {
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گروه های باشگاه مشتریان");
+                // The menu lists the groups first: its first line adds a group, a group's line edits (or deletes) it.
+                Func<int, Timer> pick = line => WhenShown(f => f is frmBrowser, f =>
+                {
+                    f.Controls.OfType<ListBox>().Single().SelectedIndex = line;
+                    f.DialogResult = DialogResult.OK;
+                });
                 string proposed = null;
                 int messages = 0, selected = -1;
+                using (pick(0))
                 using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
                 {
                     var group = (frmAddEditClienteleClubGroup)f;
@@ -169,6 +176,7 @@ namespace Elsanex.Tests
 
                 // The next group is offered code 2; code 1 again, or no name, is refused and nothing is added.
                 bool stayedOpen = false;
+                using (pick(0))
                 using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
                 {
                     var group = (frmAddEditClienteleClubGroup)f;
@@ -189,6 +197,31 @@ namespace Elsanex.Tests
                 Assert.True(stayedOpen);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(1, db.clienteleclubgroups.Count());
+
+                // The group chosen opens with its code and name; a save renames it, Delete (once confirmed) takes it out.
+                string shown = null;
+                using (pick(1))
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    var group = (frmAddEditClienteleClubGroup)f;
+                    shown = group.txtID.Text + " " + group.txtName.Text;
+                    group.txtName.Text = "مشتریان ویژه";
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(group, "btnShow");
+                }))
+                    item.PerformClick();
+                Assert.Equal("1 مشتریان طلایی", shown);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("مشتریان ویژه", db.clienteleclubgroups.Single().GroupName);
+                using (pick(1))
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    using (WhenShown(IsMessageBox, m => m.DialogResult = DialogResult.Yes))
+                        Click(f, "btnDelete");
+                }))
+                    item.PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(0, db.clienteleclubgroups.Count());
             }
         }
     

@@ -55,11 +55,17 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddEditClienteleClubGroup(Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
+            // The groups are listed first: the one chosen is edited or deleted, the list's "new group" line adds one.
+            DataBaseControlers.clienteleclubgroup group;
+            if (!SelectClienteleClubGroup(0, out group, pESetrr, pCurrentUsers))
+                return;
             using (var frm = new frmAddEditClienteleClubGroup(pESetrr, pCurrentUsers))
             {
-                frm.Status = Utilities.FormState.Add;
-                frm.FormState1 = Utilities.FormState.Add;
-                frm.ETypeGroup = Utilities.EnTypeGroupClienteleClubGroup.GroupA;
+                frm.Status = group.Code == 0 ? Utilities.FormState.Add : Utilities.FormState.Edit;
+                frm.FormState1 = frm.Status;
+                frm.ETypeGroup = group.Code == 0 ? Utilities.EnTypeGroupClienteleClubGroup.GroupA : (Utilities.EnTypeGroupClienteleClubGroup)group.TypeGroup;
+                frm.OldID = frm.ID = group.Code;
+                frm.OldNameGroup = group.GroupName;
                 frm.ShowDialog();
             }
         }
@@ -84,17 +90,14 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
         #region SelectClienteleClubGroup==========================================
         /// <summary>
-        /// The true result and the out value disagree: true comes back while the group is null.
-        /// Code that treats true as "found" must still null-check the group.
+        /// Lists the club groups (the one of code ID marked) for one to be chosen; false when none is. The first
+        /// line, code 0, stands for a new group.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SelectClienteleClubGroup(int ID, out DataBaseControlers.clienteleclubgroup clienteleClubGroup, Utilities.EnSetrr pESetrr, DataBaseControlers.user pCurrentUsers)
         {
-            // C# requires an out parameter to be assigned on every path before return. Null is
-            // what the caller receives.
-            clienteleClubGroup = null;
-            // True is returned for any ID, so it says nothing about whether a group exists.
-            return true;
+            clienteleClubGroup = frmBrowser.Execute(frmBrowser.EnEntityType.ClubGroup, pCurrentUsers, pESetrr, Utilities.FormState.Browse, null, ID) as DataBaseControlers.clienteleclubgroup;
+            return clienteleClubGroup != null;
         }
         #endregion
         #endregion

@@ -308,7 +308,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             }
             var objClipClubGroup = new clsDBClienteleClubGroup();
 
-            // The delete is keyed by the code now in txtID together with OldNameGroup.
+            // The delete is keyed by the code now in txtID together with OldNameGroup, the name of
+            // the group chosen to edit.
             objClipClubGroup.Delete_ClienteleClubGroup(Convert.ToInt32(txtID.Text), OldNameGroup);
 
             objClipClubGroup = null;
@@ -400,6 +401,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 case Utilities.FormState.Add:
                     this.Text = Messages.CurrentLanguageValues.FormText_New;
                     btnEdit.Visible = false;
+                    btnDelete.Visible = false;
                     this.amin8BubbleBar1.Visible = false;
                     pnlOldAnbar.Visible = false;
                     
@@ -423,7 +425,6 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                     btnEdit.Visible = false;
                     this.amin8BubbleBar1.Visible = false;
                     pnlOldAnbar.Visible = true;
-                    btnDelete.Visible = false;
 
                     gp.RoundedHeaderColor = Color.DarkGray;
                     
