@@ -237,7 +237,8 @@ namespace Elsanex
 		private void DefineKey()
 		{
 			try {
-				
+				// Delete (outside a cell's edit) deletes the current basket
+				AddKey(Keys.Delete, () => { if (!grdCRMBasket.IsCurrentCellInEditMode) DoDelete(); });
 			} catch (Exception ex) {
 				ex.Data["Function"] = "DefineKey";
 				throw ex;
@@ -251,7 +252,8 @@ namespace Elsanex
 			try {
                 DoGlobalEnter();
 
-                bndCRMBasket.DataSource = db.viewCRMBaskets;
+                // the baskets not deleted
+                bndCRMBasket.DataSource = db.viewCRMBaskets.Where(b => !b.Basket_IsDelete).ToList();
                 grdCRMBasket.ColumnHeadersHeight = 28;
                 grdCRMBasket.DataSource = bndCRMBasket;
                 Application.DoEvents();
@@ -262,6 +264,8 @@ namespace Elsanex
                 amin8BubbleBar1.Buttons.Clear();
                 amin8BubbleBar1.Buttons.Add(new Amin8BubbleBarButton("ث", "انتخاب", Program.Ks));
 			    amin8BubbleBar1.Buttons.Add(new Amin8BubbleBarButton("z", "لغو", Program.Ks));
+			    amin8BubbleBar1.Buttons.Add(new Amin8BubbleBarButton("x", "حذف", Program.Ks));
+			    DefineKey();
 
                 FormatBubbleBarButtons();
             } catch (Exception ex) {
@@ -347,8 +351,16 @@ namespace Elsanex
 				switch (e.Button.ToString()) {
                     case "انتخاب":
                         {
+                            // the baskets selected (else the current one) are handed back and the list closes
+                            LstSelected = grdCRMBasket.SelectedRows.Cast<DataGridViewRow>().Select(r => (viewCRMBasket)r.DataBoundItem).ToList();
+                            if (LstSelected.Count == 0 && bndCRMBasket.Current != null)
+                                LstSelected.Add((viewCRMBasket)bndCRMBasket.Current);
+                            Close();
                             break;
                         }
+                    case "حذف":
+                        DoDelete();
+                        break;
                     case "لغو":
 					case "cancel":
 						if (amin8BubbleBar1.Buttons[1].Checked == true) {

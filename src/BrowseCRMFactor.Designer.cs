@@ -106,6 +106,7 @@ namespace Elsanex
             // 
             // grdFactor
             // 
+            this.grdFactor.AllowUserToAddRows = false;
             this.grdFactor.DataSource = this.bndFactor;
             this.grdFactor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdFactor.Name = "grdFactor";

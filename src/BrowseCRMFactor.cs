@@ -52,6 +52,11 @@ namespace Elsanex
             Key_End = () => DoEnd();
 
             Key_Exit = () => DoExit();
+
+            // the bar's buttons, by the names its click handler reads
+            MyButton.Add("btnEdit", "Edit", "اصلاح", Keys.F2);
+            MyButton.Add("btnDelete", "Delete", "حذف", Keys.Delete);
+            MyButton.Add("btnRefresh", "Refresh", "بازخوانی", Keys.F5);
         }
 
         void DoEnter()
@@ -93,6 +98,12 @@ namespace Elsanex
         void Fetch()
         {
             string azTarikh = txtFromDate.Text.Trim(), taTarikh = txtToDate.Text.Trim();
+            // a date given that is no Persian date is refused
+            if ((azTarikh != "" && !PersianDate.IsValid(azTarikh)) || (taTarikh != "" && !PersianDate.IsValid(taTarikh)))
+            {
+                UCMessageBox.Show("تاریخ وارد شده معتبر نیست", "خطا در تاریخ");
+                return;
+            }
             var rows = db.ViewFactorAmaliats.AsQueryable();
             if (azTarikh != "")
                 rows = rows.Where(f => string.Compare(f.Date_Factor, azTarikh) >= 0);

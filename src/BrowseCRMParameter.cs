@@ -31,6 +31,7 @@ namespace Elsanex
             // the grid stays empty.
             lstTemplateIDs = plstTemplateIDs;
             Shown += (s, e) => Fetch();
+            DefineKey();
 
             //Set Language
             grpAll.GroupTitle = Language._("");
@@ -115,6 +116,12 @@ namespace Elsanex
         #region Methods
         private void DefineKey()
         {
+            // the bar's buttons, by the names its click handler reads
+            MyButton.Add("btnSearch", "Search", "جستجو", Keys.F3);
+            MyButton.Add("btnSort", "Sort", "مرتب سازی", Keys.F6);
+            MyButton.Add("btnWord", "Word", "خروجی ورد", Keys.F7);
+            MyButton.Add("btnExcel", "Excel", "خروجی اکسل", Keys.F8);
+            MyButton.Add("btnSetting", "Setting", "تنظیم ستون ها", Keys.F9);
         }
 
         private void DoEnter()

@@ -157,6 +157,10 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "نام مشتری", "مانده حساب" }, rows.Select(r => Convert.ToString(r.Cells["ParameterName"].Value)).ToArray());
                 Assert.Equal(new[] { "1", "2" }, rows.Select(r => Convert.ToString(r.Cells["radif"].FormattedValue)).ToArray());
                 Assert.All(rows, r => Assert.Equal("تبریک تولد", r.Cells["TemplateName"].Value));
+                // The bar has the search, sort, export and column setting its handler reads.
+                var bar = (DevComponents.DotNetBar.BubbleBar)screen.Controls.Find("amin8BubbleBar1", true).Single();
+                Assert.Equal(new[] { "btnSearch", "btnSort", "btnWord", "btnExcel", "btnSetting" },
+                    bar.Tabs.Cast<DevComponents.DotNetBar.BubbleBarTab>().SelectMany(t => t.Buttons.Cast<DevComponents.DotNetBar.BaseItem>()).Select(b => b.Name).ToArray());
                 screen.Close();
                 using (var db = new LinqDataBaseDataContext())
                 {

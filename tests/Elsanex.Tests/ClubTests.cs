@@ -226,11 +226,12 @@ namespace Elsanex.Tests
         }
     
         [Fact]
-        public void CustomerBasketsShowTheirNameAndTheirCountsOfContacts()
+        public void CustomerBasketsShowTheirNameAndTheirCountsOfContactsAndADeletedOneLeaves()
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 db.viewCRMBaskets.InsertOnSubmit(new viewCRMBasket { Basket_Name = "سبد نمایشگاه", EMail = 4, SMS = 7, Fax = 2 });
+                db.viewCRMBaskets.InsertOnSubmit(new viewCRMBasket { ID = 2, Basket_Name = "سبد عید" });
                 db.SubmitChanges();
             }
             using (var main = Program.Start("admin", "admin"))
@@ -241,6 +242,25 @@ namespace Elsanex.Tests
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[column("Basket_Name").Index].Value == "سبد نمایشگاه");
                 Assert.Equal(new object[] { 4, 7, 2 }, new[] { "EMail", "SMS", "Fax" }.Select(c => row.Cells[column(c).Index].Value));
                 Assert.Equal("تعداد با همراه", column("SMS").HeaderText);
+
+                // The bar's delete (once confirmed) marks the current basket deleted, and the list leaves it out.
+                var bar = (Amin8BubbleBar)basket.Controls.Find("amin8BubbleBar1", true).Single();
+                Action<string> press = text => bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Text == text).PerformClick();
+                grid.CurrentCell = row.Cells[column("Basket_Name").Index];
+                using (WhenShown(IsMessageBox, m => m.DialogResult = DialogResult.Yes))
+                    press("حذف");
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.True(db.viewCRMBaskets.Single(b => b.Basket_Name == "سبد نمایشگاه").Basket_IsDelete);
+                basket.Close();
+                basket = OpenFromMenu<BrowseCRMBasket>(main, "سبدهای مشتریان");
+                grid = (DataGridView)basket.Controls.Find("grdCRMBasket", true).Single();
+                Assert.Equal(new[] { "سبد عید" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((viewCRMBasket)r.DataBoundItem).Basket_Name).ToArray());
+                // انتخاب hands back the baskets selected and closes the list.
+                grid.Rows[0].Selected = true;
+                bar = (Amin8BubbleBar)basket.Controls.Find("amin8BubbleBar1", true).Single();
+                bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Text == "انتخاب").PerformClick();
+                Assert.Equal(new[] { "سبد عید" }, basket.LstSelected.Select(b => b.Basket_Name).ToArray());
+                Assert.True(basket.IsDisposed);
             }
         }
 

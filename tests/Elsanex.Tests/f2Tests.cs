@@ -34,11 +34,34 @@ namespace Elsanex.Tests
                 main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "فاکتورهای مشتریان").PerformClick();
                 var screen = main.MdiChildren.OfType<BrowseCRMFactor>().Last();
                 Find<TextBox>(screen, "txtFromDate").Text = "1399/07/01";
-                Find<TextBox>(screen, "txtToDate").Text = "1399/07/31";
+                Find<TextBox>(screen, "txtToDate").Text = "1399/07/30";
                 Find<Button>(screen, "btnShow").PerformClick();
                 var grid = Find<DataGridView>(screen, "grdFactor");
                 Assert.Equal(new[] { "2701", "2702" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["sh_F"].Value).ToArray());
                 Assert.Equal(400m, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Sum(r => (decimal)r.Cells["Price_Factor"].Value));
+                // A period without invoices empties the list; a wrong date is refused with a message.
+                Find<TextBox>(screen, "txtFromDate").Text = "1398/01/01";
+                Find<TextBox>(screen, "txtToDate").Text = "1398/12/29";
+                Find<Button>(screen, "btnShow").PerformClick();
+                Assert.Equal(0, grid.Rows.Count);
+                string refusal = null;
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                    if (box == null) return;
+                    answer.Stop();
+                    refusal = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text;
+                    box.Close();
+                };
+                answer.Start();
+                Find<TextBox>(screen, "txtFromDate").Text = "1405/13/45";
+                Find<Button>(screen, "btnShow").PerformClick();
+                answer.Dispose();
+                Assert.Contains("تاریخ", refusal);
+                // The bar has the edit and delete its handler reads.
+                var bar = Find<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1");
+                Assert.Equal(new[] { "btnEdit", "btnDelete", "btnRefresh" }, bar.Tabs.Cast<DevComponents.DotNetBar.BubbleBarTab>().SelectMany(t => t.Buttons.Cast<DevComponents.DotNetBar.BaseItem>()).Select(b => b.Name).ToArray());
             }
             finally
             {
