@@ -26,7 +26,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void GroupSmsPatternsShowOnlyThePatternsChosenForTheGroup()
+        public void GroupSmsPatternsAreTheRowsSelectedAndASaveReplacesThem()
         {
             using (var main = Program.Start("admin", "admin"))
             {
@@ -42,36 +42,44 @@ namespace Elsanex.Tests
                 }
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک تبریک گروه های باشگاه");
-                string[] shown = null;
+                string[] shown = null, selected = null;
                 string groupName = null, warning = null;
-                bool saveEnabled = false;
+                bool saveEnabled = false, closed = false;
                 using (WhenShown(f => f is frmAddEditSMSPatternToClubGroup, f =>
                 {
                     var screen = (frmAddEditSMSPatternToClubGroup)f;
                     var code = (TextBox)f.Controls.Find("txtGroupID", true).Single();
                     var keyDown = screen.GetType().GetMethod("txtGroupID_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    // Ctrl+Enter on the group's code finds the group, shows its name and its patterns.
-                    screen.GroupID = 71;
+                    // Ctrl+Enter on the group's code finds the group, shows its name and every pattern, the group's selected.
                     code.Text = "71";
                     keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
                     groupName = f.Controls.Find("LabGroupName", true).Single().Text;
                     var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
                     shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
+                    selected = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
                     saveEnabled = f.Controls.Find("BtnSave", true).Single().Enabled;
                     // A code no group has is refused with a warning.
                     code.Text = "79";
                     using (WhenShown(m => m is frmMessege, m => { warning = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
                         keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
-                    ((Button)f.Controls.Find("btnExit", true).Single()).PerformClick();
+                    // Save keeps the rows selected as the group's patterns, in place of those it had, and closes.
+                    grid.Rows[0].Selected = false;
+                    grid.Rows[1].Selected = true;
+                    ((Button)f.Controls.Find("BtnSave", true).Single()).PerformClick();
+                    closed = !f.Visible;
                 }))
                     item.PerformClick();
                 Assert.Equal("طلایی", groupName);
                 Assert.Contains("ذخیره نشده است", warning);
-                Assert.Equal(new[] { "تبریک تولد" }, shown);
+                Assert.Equal(new[] { "تبریک تولد", "تبریک نوروز" }, shown);
+                Assert.Equal(new[] { "تبریک تولد" }, selected);
                 Assert.True(saveEnabled);
+                Assert.True(closed);
                 // The database is shared by the tests: take this test's rows out again.
                 using (var db = new LinqDataBaseDataContext())
                 {
+                    Assert.Equal(new[] { "تبریک نوروز" }, db.clienteleclubgroupsmspatterns.Where(p => p.ClienteleClubGroupID == 71).ToList()
+                        .Select(p => db.smspatterns.Single(x => x.ID == p.SMSPatternID).Name).ToArray());
                     db.clienteleclubgroupsmspatterns.DeleteAllOnSubmit(db.clienteleclubgroupsmspatterns);
                     db.smspatterns.DeleteAllOnSubmit(db.smspatterns);
                     db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 71));
@@ -149,6 +157,10 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "نام مشتری", "مانده حساب" }, rows.Select(r => Convert.ToString(r.Cells["ParameterName"].Value)).ToArray());
                 Assert.Equal(new[] { "1", "2" }, rows.Select(r => Convert.ToString(r.Cells["radif"].FormattedValue)).ToArray());
                 Assert.All(rows, r => Assert.Equal("تبریک تولد", r.Cells["TemplateName"].Value));
+                // The bar has the search, sort, export and column setting its handler reads.
+                var bar = (DevComponents.DotNetBar.BubbleBar)screen.Controls.Find("amin8BubbleBar1", true).Single();
+                Assert.Equal(new[] { "btnSearch", "btnSort", "btnWord", "btnExcel", "btnSetting" },
+                    bar.Tabs.Cast<DevComponents.DotNetBar.BubbleBarTab>().SelectMany(t => t.Buttons.Cast<DevComponents.DotNetBar.BaseItem>()).Select(b => b.Name).ToArray());
                 screen.Close();
                 using (var db = new LinqDataBaseDataContext())
                 {
@@ -172,6 +184,9 @@ namespace Elsanex.Tests
                         new CRMAlarm { Name = "احمدی", Title = "پیگیری چک", user_id = admin, Active = true, StartTime = "  :  " },
                         new CRMAlarm { Name = "کریمی", Title = "انجام شده", user_id = admin, Active = false, StartTime = "  :  " },
                         new CRMAlarm { Name = "نوری", Title = "کاربر دیگر", user_id = admin + 1, Active = true, StartTime = "  :  " },
+                        // due since this morning: its start date is the Persian date as a number
+                        new CRMAlarm { Name = "سعیدی", Title = "سررسید", user_id = admin, Active = true, AccountNumber = 5,
+                            StartDate = int.Parse(Utilities.PersianDate.TodayString.Replace("/", "")), StartTime = "00:00" },
                     });
                     db.SubmitChanges();
                 }
@@ -183,7 +198,15 @@ namespace Elsanex.Tests
                 Func<string[]> titles = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => ((DataBaseControlers.ViewModels.clsViewCRMAlarm)r.DataBoundItem).Title).ToArray();
                 Assert.True(grid.Visible);
-                Assert.Equal(new[] { "تمدید قرارداد", "پیگیری چک" }, titles());
+                Assert.Equal(new[] { "تمدید قرارداد", "پیگیری چک", "سررسید" }, titles());
+                // The screen's timer finds the due reminder and keeps its message as the result.
+                Func<string> result = () => { using (var db = new LinqDataBaseDataContext()) return db.CRMAlarms.Single(a => a.Title == "سررسید").Result; };
+                for (int i = 0; i < 40 && result() == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Contains("سررسید", result());
 
                 // The chosen reminder is deactivated once the user answers yes, and leaves the list.
                 grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
@@ -193,7 +216,7 @@ namespace Elsanex.Tests
                 using (WhenShown(m => m.GetType().Name.Contains("MessageBox"), m => { question = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.DialogResult = DialogResult.Yes; }))
                     ((Button)screen.Controls.Find("btnDeactive", true).Single()).PerformClick();
                 Assert.NotNull(question);
-                Assert.Equal(new[] { "تمدید قرارداد" }, titles());
+                Assert.Equal(new[] { "تمدید قرارداد", "سررسید" }, titles());
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var done = db.CRMAlarms.Single(a => a.Title == "پیگیری چک");
@@ -299,7 +322,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void ClubTownshipsLoadOnTheBarsButtonAndFilterByName()
+        public void ClubTownshipsShowAsTheScreenOpensAndFilterByName()
         {
             using (var main = Program.Start("admin", "admin"))
             {
@@ -314,10 +337,6 @@ namespace Elsanex.Tests
                 var screen = main.MdiChildren.OfType<MiriTro.Menu__ClienteleClub.ClienteleClubReport.Browse_ClienteleClubTownship_Buy_Prestige>().Last();
                 Application.DoEvents();
                 var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
-                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                // The bar's reload button fetches the townships.
-                var reload = (DevComponents.DotNetBar.BubbleButton)screen.GetType().GetField("mbtnDeleteAll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
-                reload.PerformClick();
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubTownship_Buy_Prestige)r.DataBoundItem).ToList();
                 Assert.Equal(new[] { "شمیرانات", "ری" }, rows.Select(r => r.TownshipName).ToArray());
                 // The name filter and the cost filter pick their rows.

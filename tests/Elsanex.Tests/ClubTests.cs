@@ -78,8 +78,13 @@ namespace Elsanex.Tests
                 // A second save edits the same ticket instead of adding one.
                 ticket.txtSendComment.Text = "تماس دوم";
                 Click(ticket, "btnRegister");
-                ticket.txtDate.Text = "no date";
-                Assert.Throws<FormatException>(() => Click(ticket, "btnRegister"));
+                // A wrong date is refused with a message, and the ticket keeps what it had.
+                ticket.txtDate.Text = "1405/13/45";
+                ticket.txtSendComment.Text = "تماس سوم";
+                string refusal = null;
+                using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                    Click(ticket, "btnRegister");
+                Assert.Contains("تاریخ", refusal);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("تماس دوم", db.tblTickets.Single(t => t.Comment.StartsWith("تماس")).Comment);
             }
@@ -131,14 +136,21 @@ namespace Elsanex.Tests
         }
     
         [Fact]
-        public void ClubGroupIsAddedWithTheNextCodeAndARepeatedCodeOrEmptyNameIsRefused()
+        public void ClubGroupIsAddedWithTheNextCodeEditedAndDeletedAndARepeatedCodeOrEmptyNameIsRefused()
         {
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گروه های باشگاه مشتریان");
+                // The menu lists the groups first: its first line adds a group, a group's line edits (or deletes) it.
+                Func<int, Timer> pick = line => WhenShown(f => f is frmBrowser, f =>
+                {
+                    f.Controls.OfType<ListBox>().Single().SelectedIndex = line;
+                    f.DialogResult = DialogResult.OK;
+                });
                 string proposed = null;
                 int messages = 0, selected = -1;
+                using (pick(0))
                 using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
                 {
                     var group = (frmAddEditClienteleClubGroup)f;
@@ -164,6 +176,7 @@ namespace Elsanex.Tests
 
                 // The next group is offered code 2; code 1 again, or no name, is refused and nothing is added.
                 bool stayedOpen = false;
+                using (pick(0))
                 using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
                 {
                     var group = (frmAddEditClienteleClubGroup)f;
@@ -184,15 +197,41 @@ namespace Elsanex.Tests
                 Assert.True(stayedOpen);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(1, db.clienteleclubgroups.Count());
+
+                // The group chosen opens with its code and name; a save renames it, Delete (once confirmed) takes it out.
+                string shown = null;
+                using (pick(1))
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    var group = (frmAddEditClienteleClubGroup)f;
+                    shown = group.txtID.Text + " " + group.txtName.Text;
+                    group.txtName.Text = "مشتریان ویژه";
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(group, "btnShow");
+                }))
+                    item.PerformClick();
+                Assert.Equal("1 مشتریان طلایی", shown);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("مشتریان ویژه", db.clienteleclubgroups.Single().GroupName);
+                using (pick(1))
+                using (WhenShown(f => f is frmAddEditClienteleClubGroup, f =>
+                {
+                    using (WhenShown(IsMessageBox, m => m.DialogResult = DialogResult.Yes))
+                        Click(f, "btnDelete");
+                }))
+                    item.PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(0, db.clienteleclubgroups.Count());
             }
         }
     
         [Fact]
-        public void CustomerBasketsShowTheirNameAndTheirCountsOfContacts()
+        public void CustomerBasketsShowTheirNameAndTheirCountsOfContactsAndADeletedOneLeaves()
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 db.viewCRMBaskets.InsertOnSubmit(new viewCRMBasket { Basket_Name = "سبد نمایشگاه", EMail = 4, SMS = 7, Fax = 2 });
+                db.viewCRMBaskets.InsertOnSubmit(new viewCRMBasket { ID = 2, Basket_Name = "سبد عید" });
                 db.SubmitChanges();
             }
             using (var main = Program.Start("admin", "admin"))
@@ -203,6 +242,25 @@ namespace Elsanex.Tests
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[column("Basket_Name").Index].Value == "سبد نمایشگاه");
                 Assert.Equal(new object[] { 4, 7, 2 }, new[] { "EMail", "SMS", "Fax" }.Select(c => row.Cells[column(c).Index].Value));
                 Assert.Equal("تعداد با همراه", column("SMS").HeaderText);
+
+                // The bar's delete (once confirmed) marks the current basket deleted, and the list leaves it out.
+                var bar = (Amin8BubbleBar)basket.Controls.Find("amin8BubbleBar1", true).Single();
+                Action<string> press = text => bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Text == text).PerformClick();
+                grid.CurrentCell = row.Cells[column("Basket_Name").Index];
+                using (WhenShown(IsMessageBox, m => m.DialogResult = DialogResult.Yes))
+                    press("حذف");
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.True(db.viewCRMBaskets.Single(b => b.Basket_Name == "سبد نمایشگاه").Basket_IsDelete);
+                basket.Close();
+                basket = OpenFromMenu<BrowseCRMBasket>(main, "سبدهای مشتریان");
+                grid = (DataGridView)basket.Controls.Find("grdCRMBasket", true).Single();
+                Assert.Equal(new[] { "سبد عید" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((viewCRMBasket)r.DataBoundItem).Basket_Name).ToArray());
+                // انتخاب hands back the baskets selected and closes the list.
+                grid.Rows[0].Selected = true;
+                bar = (Amin8BubbleBar)basket.Controls.Find("amin8BubbleBar1", true).Single();
+                bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Text == "انتخاب").PerformClick();
+                Assert.Equal(new[] { "سبد عید" }, basket.LstSelected.Select(b => b.Basket_Name).ToArray());
+                Assert.True(basket.IsDisposed);
             }
         }
 
@@ -510,21 +568,23 @@ namespace Elsanex.Tests
                         Click(form, "btnRegister");
                     enter("5", "تبریک تولد", "تولدتان مبارک");
                     Click(form, "btnRegister");
-                    afterSave = form.txtTitle.Text;
-                    // The emptied code box takes a number again before the form lets its focus go.
-                    form.txtTemplate_ID.Text = "6";
+                    afterSave = form.txtTitle.Text + "|" + form.txtTemplate_ID.Text;
+                    // The next entry is a new template, saved beside the first.
+                    enter("6", "تبریک نوروز", "نوروز مبارک");
+                    Click(form, "btnRegister");
                     form.Close();
                 }))
                     item.PerformClick();
                 Assert.Equal(2, refusals.Count);
                 Assert.Contains("پیش فرض", refusals[0]);
                 Assert.Contains("عنوان الگو", refusals[1]);
-                Assert.Equal("", afterSave);
+                Assert.Equal("|6", afterSave);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var row = db.tblchktemplates.Single(t => t.Code == 5);
                     Assert.Equal(new[] { "تبریک تولد", "تولدتان مبارک" }, new[] { row.Title, row.Text });
                     Assert.False(db.tblchktemplates.Any(t => t.Code == 1));
+                    Assert.Equal("تبریک نوروز", db.tblchktemplates.Single(t => t.Code == 6).Title);
                 }
             }
         }
@@ -604,6 +664,16 @@ namespace Elsanex.Tests
                     Assert.Equal(5, AppSetting.ChekDarDay);
                     using (var db = new LinqDataBaseDataContext())
                         Assert.Equal("5", db.cnfs.Single(c => c.code == "ChekDarDay").txt);
+                    // With no prices set (as on a fresh database) nothing is compared and the settings are kept.
+                    AppSetting.BebexPrice = AppSetting.PriceBuyForbite = null;
+                    using (WhenShown(f => f is frmStartAlarm, f =>
+                    {
+                        Click(f, "BtnEdit");
+                        f.Controls.Find("TxtChekDarDay", true).Single().Text = "6";
+                        Click(f, "btnSave");
+                    }))
+                        item.PerformClick();
+                    Assert.Equal(6, AppSetting.ChekDarDay);
                 }
             }
             finally
