@@ -68,7 +68,7 @@ namespace Elsanex.Tests
                                 else if (f.Modal)
                                 {
                                     // a dialog opens titled and sized too (two are laid out on their own branches)
-                                    if ((f.Text == "" || f.Size == new System.Drawing.Size(300, 300)) && f.GetType().Name != "frm_SaveCnfTax" && f.GetType().Name != "frmGetReportSoodVaZiyan2")
+                                    if ((f.Text == "" || f.Size == new System.Drawing.Size(300, 300)) && f.GetType().Name != "frmGetReportSoodVaZiyan2")
                                         failures.Add(area.Text + " / " + item.Text + ": " + f.GetType().Name + " untitled or at 300x300");
                                     opened.Add(f);
                                     f.Close();
