@@ -32,6 +32,8 @@ namespace Elsanex.Tests
             {
                 using (var db = new LinqDataBaseDataContext())
                 {
+                    // the dialog lists every pattern: other tests' go
+                    db.ExecuteCommand("DELETE FROM [dbo].[smspattern]");
                     db.clienteleclubgroups.InsertOnSubmit(new clienteleclubgroup { Code = 71, GroupName = "طلایی", TypeGroup = 0 });
                     db.smspatterns.InsertOnSubmit(new smspattern { Name = "تبریک تولد", SMSPatternType = 1, PatternMessageReceiverTypeCaption = "مشتری" });
                     db.smspatterns.InsertOnSubmit(new smspattern { Name = "تبریک نوروز", SMSPatternType = 2, PatternMessageReceiverTypeCaption = "مشتری" });

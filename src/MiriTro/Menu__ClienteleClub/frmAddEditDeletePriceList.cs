@@ -29,6 +29,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             CurrentUser = pCurrentUsers;
             Text = "تعریف لیست قیمت";
             RightToLeft = RightToLeft.Yes;
+            ClientSize = new System.Drawing.Size(560, 400);
             kept = db.GetTable<pricelist>().OrderBy(p => p.code).ToList();
             lists.Columns.Add("code", typeof(int));
             lists.Columns.Add("title", typeof(string));
