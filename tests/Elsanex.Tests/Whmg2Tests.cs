@@ -78,6 +78,19 @@ namespace Elsanex.Tests
                 var grid = All(screen).OfType<DataGridView>().Single();
                 Assert.Equal(new[] { "7 120000", "9 30000" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FNumberFactor"].Value + " " + r.Cells["FSum"].Value).ToArray());
+
+                // The first click connects the active scale, the second reads its invoices: each is stored in place of the one of its number.
+                var scale = KarinWirelessAPI.ScaleMemory.Of("127.0.0.1");
+                scale.UnreadFactors.Add(new KarinWirelessAPI.FactorModel { FactorNumber = 9, FactorSum = 45000, FactorDate = "1405/02/01" });
+                scale.UnreadFactors.Add(new KarinWirelessAPI.FactorModel { FactorNumber = 10, FactorSum = 8000, FactorDate = "1405/02/01" });
+                var get = Named<Button>(screen, "BtnGetFactore");
+                get.PerformClick();
+                Assert.Equal(2, scale.UnreadFactors.Count);
+                get.PerformClick();
+                Assert.Equal(new[] { "7 120000", "9 45000", "10 8000" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FNumberFactor"].Value + " " + r.Cells["FSum"].Value).ToArray());
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(2, db.ExecuteQuery<int>("SELECT COUNT(*) FROM balancefactor WHERE bfClientname = {0} AND bfDate = '1405/02/01'", "ترازو ۱").Single());
                 screen.Close();
             }
         }

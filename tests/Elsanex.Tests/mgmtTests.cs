@@ -103,7 +103,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void ScaleDrawerIsKeptAndDeletedAndATakenDrawerNumberIsRefused()
+        public void ScaleDrawerIsKeptEditedAndDeletedAndATakenDrawerNumberIsRefused()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -118,33 +118,40 @@ namespace Elsanex.Tests
                 using (AnswerMessages(messages))
                 {
                     Click(screen, "btnRegister");
+                    Type(screen, "TxtOldID", "5");
+                    screen.ActiveControl = screen.Controls.Find("txtNameBalance", true).Single();
+                    Assert.Equal("172.16.1.5", screen.Controls.Find("TxtIP", true).Single().Text);
                     Type(screen, "txtNameBalance", "ترازوی میوه");
                     Type(screen, "TxtNumberBooth", "3");
-                    Type(screen, "TxtOldID", "0");
-                    Raise(screen.Controls.Find("TxtOldID", true).Single(), "OnLeave");
-                    Assert.Equal("172.16.1.0", screen.Controls.Find("TxtIP", true).Single().Text);
                     Click(screen, "BtnSaveBalanceKala");
                     using (var db = new LinqDataBaseDataContext())
                     {
                         var drawer = db.GetTable<DataBaseControlers.Class.F_Balance.balancedrawer>().Single();
-                        Assert.Equal("ترازوی میوه", drawer.NameBalance);
-                        Assert.Equal(3, drawer.NumberBooth);
-                        Assert.Equal(4m, drawer.TypePirce);
+                        Assert.Equal(new object[] { 5, "ترازوی میوه", 3, 4m }, new object[] { drawer.OldID, drawer.NameBalance, drawer.NumberBooth, drawer.TypePirce });
                         Assert.Equal(drawer.ID, main.MdiChildren.OfType<AnalysisForms.BalanceAnalysis.BalancePre.FrmBalanceUser>().Single().LoadBalanceUserTransActionID);
                     }
                     Assert.Contains(messages, m => m.Contains("اطلاعات با موفقیت ثبت شد"));
 
-                    // Deleting from the list removes the drawer just kept.
-                    Click(screen, "btnDelete");
-                    using (var db = new LinqDataBaseDataContext())
-                        Assert.Empty(db.GetTable<DataBaseControlers.Class.F_Balance.balancedrawer>().ToList());
-                    Assert.Contains("اطلاعات با موفقیت حذف شد", messages.Last());
-
-                    // A drawer number other than 0 is taken: refused with its message.
+                    // A drawer number a drawer holds is refused with its message.
                     Click(screen, "btnRegister");
                     Type(screen, "TxtOldID", "5");
                     Raise(screen.Controls.Find("TxtOldID", true).Single(), "OnLeave");
                     Assert.Contains("این شماره کشو در سیستم وجود دارد", messages.Last());
+
+                    // Edit shows the drawer of the list's row and writes the boxes over it.
+                    Click(screen, "btnEdit");
+                    Assert.Equal("ترازوی میوه", screen.Controls.Find("txtNameBalance", true).Single().Text);
+                    Type(screen, "txtNameBalance", "ترازوی سبزی");
+                    Click(screen, "BtnEditBalanceKala");
+                    using (var db = new LinqDataBaseDataContext())
+                        Assert.Equal(new object[] { 5, "ترازوی سبزی", "172.16.1.5", 3 }, db.GetTable<DataBaseControlers.Class.F_Balance.balancedrawer>().ToList()
+                            .Select(d => new object[] { d.OldID, d.NameBalance, d.BalanceIP, d.NumberBooth }).Single());
+
+                    // Deleting from the list removes the drawer.
+                    Click(screen, "btnDelete");
+                    using (var db = new LinqDataBaseDataContext())
+                        Assert.Empty(db.GetTable<DataBaseControlers.Class.F_Balance.balancedrawer>().ToList());
+                    Assert.Contains("اطلاعات با موفقیت حذف شد", messages.Last());
                 }
             }
         }

@@ -97,12 +97,13 @@ namespace Elsanex.Menu__Modiriyati.Balance
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void TxtOldID_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyValue 13 is Enter, and only in Add mode. Only an empty field or "0" takes the add
-            // path. Any other text shows the message box instead.
+            // KeyValue 13 is Enter, and only in Add mode. A number no drawer holds takes the add
+            // path. A taken one shows the message box instead.
             if (VEditMode == EnEM.Add && e.KeyValue == 13)
             {
-                if (string.IsNullOrEmpty(TxtOldID.Text)|| TxtOldID.Text == "0")
+                if (!ListViewBalanceKala.Any(d => d.OldID.ToString() == TxtOldID.Text))
                 {
+                    OldID = Convert.ToInt32(TxtOldID.Text);
                     this.SetKala(ChekMode.ByOldID);
                     NameBalance ="های نت "+ TxtOldID.Text;
                     // The field text becomes the last part of a fixed network prefix. For "0" this
@@ -131,8 +132,9 @@ namespace Elsanex.Menu__Modiriyati.Balance
             // then leaving the box runs these steps twice.
             if (VEditMode == EnEM.Add)
             {
-                if (string.IsNullOrEmpty(TxtOldID.Text)|| TxtOldID.Text == "0")
+                if (!ListViewBalanceKala.Any(d => d.OldID.ToString() == TxtOldID.Text))
                 {
+                    OldID = Convert.ToInt32(TxtOldID.Text);
                     this.SetKala(ChekMode.ByOldID);
                     NameBalance = "های نت " + TxtOldID.Text;
                     TxtIP.Text = string.Format(@"172.16.1.{0}", TxtOldID.Text);
@@ -193,6 +195,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
         {
             if (VEditMode == EnEM.Add)
             {
+                DoExit();
                 try
                 {
                     // Chitem on the shared record becomes 1 on the first save and then grows by 2
@@ -265,11 +268,11 @@ namespace Elsanex.Menu__Modiriyati.Balance
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BtnEditBalanceKala_Click(object sender, EventArgs e)
         {
-            // Writes the property values, not the text boxes. They hold whatever SetBalance or
-            // DoExit last put there. Only the view record is updated. The product code and type
-            // rows are not rewritten.
+            // Writes the text boxes' values, through DoExit. Only the view record is updated. The
+            // product code and type rows are not rewritten.
             if (VEditMode == EnEM.Edit)
             {
+                DoExit();
                 this.Cursor = Cursors.WaitCursor;
 
 
@@ -363,6 +366,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             {
                 this.Cursor = Cursors.WaitCursor;
 
+                VBalanceKala = (DataBaseControlers.clsViewBalanceKala)bindingSource1.Current;
                 VBalanceKala.RemoveFromDataBase();
 
 
@@ -385,10 +389,10 @@ namespace Elsanex.Menu__Modiriyati.Balance
             if (ABindingList.Count == 0) return;
             SetDefault();
             this.VEditMode = EnEM.Edit;
-            // The drawer number comes from the form-level shared record, not from the grid's
-            // current row.
-            OldID = objDBBalanceKala.OldID;
-            SetKala(ChekMode.ByOldID); SetBalance(ChekMode.ByOldID);
+            // The drawer and its number come from the grid's current row.
+            VBalanceKala = (DataBaseControlers.clsViewBalanceKala)bindingSource1.Current;
+            OldID = VBalanceKala.OldID;
+            SetKala(ChekMode.ByOldID); SetBalance(ChekMode.ById);
             // DoEnter locks TxtOldID, so the drawer number cannot change while editing.
             this.DoEnter();
             this.pnlEdit.Visible = newUCGroupPanel1.Visible = true;
@@ -499,6 +503,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
                 this.ABindingList = new DataBaseControlers.Amin8BindingList<DataBaseControlers.clsViewBalanceKala>(this.ListViewBalanceKala);
                 // Grid filtering goes through filterMethod on each new binding list.
                 this.ABindingList.filterMethod = new Func<string, string, FilterOperand, System.Linq.Expressions.Expression<Func<DataBaseControlers.clsViewBalanceKala, bool>>>(this.filterMethod);
+                bindingSource1.Position = 0; // the grid moves to the old position in the new list (Mono): the first row is in every list that has rows
                 bindingSource1.DataSource = this.ABindingList;
                 this.SetGrid();
             }
@@ -950,13 +955,13 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
             TxtIP.TextAlign = HorizontalAlignment.Center;
             TxtNumberBooth.TextAlign = HorizontalAlignment.Center;
-            cmBoxTypePrice.SelectedIndex = 0;
+            cmBoxTypePrice.SelectedIndex = cmBoxTypePrice.Items.Count > 0 ? 0 : -1;
         }
 
         /// <summary>
         /// A booth number that does not parse leaves NumberBooth unchanged. If the price-type cast
-        /// fails, the first entry is selected and the cast retried. If the retry fails too, for
-        /// example with an empty list, the exception propagates.
+        /// fails, the first entry is selected and the cast retried; with an empty list the price
+        /// type stays as it was.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DoExit()
@@ -968,7 +973,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             catch { }
             try
             { TypePrice = (int)cmBoxTypePrice.SelectedValue; }
-            catch { cmBoxTypePrice.SelectedIndex = 0; TypePrice = (int)cmBoxTypePrice.SelectedValue; }
+            catch { if (cmBoxTypePrice.Items.Count > 0) { cmBoxTypePrice.SelectedIndex = 0; TypePrice = (int)cmBoxTypePrice.SelectedValue; } }
 
         }
         #endregion

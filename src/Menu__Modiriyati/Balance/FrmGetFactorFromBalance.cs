@@ -536,12 +536,13 @@ namespace Elsanex.Menu__Modiriyati.Balance
         #region Karin_OnGetFactorFromScale
         /// <summary>
         /// The stored invoice with this number is deleted before saving, so reading the same
-        /// invoice again replaces it instead of adding a duplicate.
+        /// invoice again replaces it instead of adding a duplicate; the list is then read again.
         /// </summary>
         private void Karin_OnGetFactorFromScale(string scaleName, string scaleIp, FactorModel factor)
         {
             UDB.ExecuteQuery(__Method.DeleteBalanceFactor, factor.FactorNumber);
             SaveBalanceFactor(factor);
+            Fetch();
         }
         #endregion
 
@@ -604,8 +605,8 @@ namespace Elsanex.Menu__Modiriyati.Balance
         #endregion
         #region SaveBalanceFactor
         /// <summary>
-        /// Maps one scale invoice to a balancefactor row. bfsumuntax takes the same FactorSum as
-        /// bfsumfactor, and all status flags start false.
+        /// Maps one scale invoice to a balancefactor row and stores it. bfsumuntax takes the same
+        /// FactorSum as bfsumfactor, and all status flags start false.
         /// </summary>
         private void SaveBalanceFactor(FactorModel factor)
         {
@@ -631,6 +632,8 @@ namespace Elsanex.Menu__Modiriyati.Balance
                       UserProfileId=CurrentUsers.UserId
                   }
               }.ToList();
+            F.ForEach(r => db.ExecuteCommand("INSERT INTO dbo.balancefactor (bfClientname, bfClientip, bfclientport, bfbarcode, bfcodefactor, bfDate, bfNumberfactor, bfnumbermemory, bfsumfactor, bfsumuntax, bftime, bffactorrefuse, bfisclosefactorbalance, bfDoDelete, UserProfileId) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10}, {11}, {12}, {13}, {14})",
+                r.bfClientname, r.bfClientip, r.bfclientport, r.bfbarcode, r.bfcodefactor, r.bfDate, r.bfNumberfactor, r.bfnumbermemory, r.bfsumfactor, r.bfsumuntax, r.bftime, r.bffactorrefuse, r.bfisclosefactorbalance, r.bfDoDelete, r.UserProfileId));
         }
         #endregion
         #region SetNodesImageKey
@@ -716,7 +719,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
              .Where(Item => Item.FBalance_IP == TViewBalance.Tag.ToString()).ToList();
 
 
-            SetBindingList();
+            // The list is bound afresh (SetBindingList would add the rows bound before to it).
             bindingSource1.DataSource = ABindingList = new Amin8BindingList<clsViewBalanceFactor>(ListViewBalanceFactor);
             SetGrid();
 
@@ -876,10 +879,8 @@ namespace Elsanex.Menu__Modiriyati.Balance
         }
         private void DefineKey()
         {
-            // Called once from Load. A second call would subscribe again and run each click
-            // handler twice.
-            BtnGetFactore.Click += new System.EventHandler(this.BtnGetFactore_Click);
-            BtnDelList.Click += new System.EventHandler(this.BtnDelList_Click);
+            // The buttons' clicks are wired in InitializeComponent; wiring them here too ran each
+            // click twice.
         }
         /// <summary>
         /// رویداد کلیک روی دکمه حذف همه فاکتورها
