@@ -213,14 +213,14 @@ namespace Elsanex
 
         /// <summary>
         /// The constructor only stores its arguments. The ESetrr argument goes to existSetrr, and
-        /// the ESetrr member is settled later in SetEvaluateForm. Loading waits for the Shown
-        /// event.
+        /// the ESetrr member is settled from it later in SetEvaluateForm. Loading waits for the
+        /// Shown event.
         /// </summary>
         public Browse_StockHolderBuy(Utilities.EnSetrr ESetrr, Utilities.EnStockHolderBuy EStockHolderBuy, Utilities.FormState EFormState, int ID_StockHolder)
         {
             InitializeComponent();
 
-            Text = "ÁÑ·æÑÏåÇí ÇÓÊÚáÇãí ÎÑíÏ ÓåãÏÇÑÇä";
+            Text = "برآوردهای استعلامی خرید سهمداران";
             // Keeps the bubble bar above the table layout panel in z-order, since both are direct
             // children of the form.
             amin8BubbleBar1.BringToFront();
@@ -302,9 +302,8 @@ namespace Elsanex
 
         private void SetEvaluateForm()
         {
-            // ESetrr changes only when existSetrr is Buys and ESetrr is Pharmacy; every other pair
-            // leaves it as it is.
-            if (existSetrr == EnSetrr.Buys && ESetrr == EnSetrr.Pharmacy) { ESetrr = existSetrr; }
+            // ESetrr takes existSetrr when that is Buys (the menu's use), the use the list reads.
+            if (existSetrr == EnSetrr.Buys) { ESetrr = existSetrr; }
         }
         private void setDefaultValue()
         {
@@ -389,9 +388,11 @@ namespace Elsanex
             Sts.MappingName = BListViewStockHolderBuy.GetType().Name;
 
             // All three column styles come from the same ColPro__RecIndex settings and differ only
-            // in alignment.
+            // in alignment and caption.
             Sts.GridColumnStyles.Add(ColPro__RecIndex.SetColumnPropertyNumeric(8, 7, System.Drawing.ContentAlignment.MiddleCenter));
+            ColPro__RecIndex.HeaderText = Messages.CurrentLanguageValues.Quantity;
             Sts.GridColumnStyles.Add(ColPro__RecIndex.SetColumnPropertyNumeric(8, 7, System.Drawing.ContentAlignment.MiddleRight));
+            ColPro__RecIndex.HeaderText = "مبلغ خرید";
             Sts.GridColumnStyles.Add(ColPro__RecIndex.SetColumnPropertyNumeric(8, 7, System.Drawing.ContentAlignment.MiddleCenter));
 
             Sts.ListeCollone = new System.Collections.ArrayList();
@@ -443,7 +444,8 @@ namespace Elsanex
         }
         /// <summary>
         /// Pending SendKeys tables are sent before the dialog opens. Afterwards the grid returns to
-        /// the dialog's current row. On OK this form copies the dialog's result and closes.
+        /// the dialog's current row. On OK this form copies the dialog's result, and closes when a
+        /// caller opened it as a dialog.
         /// </summary>
         private void DoEdit()
         {
@@ -459,7 +461,7 @@ namespace Elsanex
 
             this.DialogResult = Browse_StockHolderBuy_Edit.DialogResult;
 
-            if (Browse_StockHolderBuy_Edit.DialogResult == DialogResult.OK) { this.DoExit(DialogResult.OK); }
+            if (Modal && Browse_StockHolderBuy_Edit.DialogResult == DialogResult.OK) { this.DoExit(DialogResult.OK); }
 
         }
         private void DoAdd()
@@ -475,7 +477,7 @@ namespace Elsanex
             ListRecIndexBuy = Browse_StockHolderBuy_Edit.RecIndexBuy;
             this.DialogResult = Browse_StockHolderBuy_Edit.DialogResult;
 
-            if (Browse_StockHolderBuy_Edit.DialogResult == DialogResult.OK) { this.DoExit(DialogResult.OK); }
+            if (Modal && Browse_StockHolderBuy_Edit.DialogResult == DialogResult.OK) { this.DoExit(DialogResult.OK); }
         }
         /// <summary>
         /// Unlike add and edit, delete copies neither RecIndexBuy nor the dialog result, and this

@@ -10,7 +10,7 @@ namespace Elsanex
 {
     /// <summary>
     /// Adds, edits or deletes one shareholder purchase of the list that Browse_StockHolderBuy shows: the row at curIndex
-    /// (for a new one, the shareholder of that row). On OK the row is saved in dbo.stockholderbuy, the list follows,
+    /// (for a new one, the shareholder of that row, else the first; another is chosen in the shareholder box). On OK the row is saved in dbo.stockholderbuy, the list follows,
     /// RecIndexBuy holds the row's number and the dialog closes with OK; a purchase without goods name, or with a
     /// quantity or price that is not a number, is refused.
     /// </summary>
@@ -20,6 +20,7 @@ namespace Elsanex
         private readonly Amin8BindingList<ViewStockHolderBuy> list;
         private readonly TextBox txtNameGood = new TextBox(), txtCode = new TextBox(), txtUnitNumber = new TextBox(), txtPriceBuy = new TextBox();
         private readonly Button btnOk = new Button(), btnCancel = new Button();
+        private readonly ComboBox cmbStockHolder = new ComboBox { Name = "cmbStockHolder", DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Fld_NameMember", Location = new Point(15, 140), Size = new Size(225, 22) };
 
         public Browse_StockHolderBuy_Edit(EnSetrr setrr, EnStockHolderBuy kind, FormState state, Amin8BindingList<ViewStockHolderBuy> list, int curIndex)
             : base(setrr, state)
@@ -29,6 +30,10 @@ namespace Elsanex
             this.curIndex = curIndex;
             InitializeComponent();
             var row = Current;
+            using (var db = new LinqDataBaseDataContext())
+                cmbStockHolder.Items.AddRange(db.GetTable<stockholder>().ToArray());
+            cmbStockHolder.SelectedItem = cmbStockHolder.Items.Cast<stockholder>().FirstOrDefault(s => row != null && s.ID == row.ID_StockHolder) ?? cmbStockHolder.Items.Cast<stockholder>().FirstOrDefault();
+            cmbStockHolder.Enabled = state != FormState.Delete;
             if (row != null && state != FormState.Add)
             {
                 txtNameGood.Text = row.NameGood;
@@ -56,7 +61,7 @@ namespace Elsanex
         {
             Text = "خرید سهامدار";
             RightToLeft = RightToLeft.Yes;
-            ClientSize = new Size(360, 200);
+            ClientSize = new Size(360, 232);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             var captions = new[] { "نام کالا", "کد حرفی", "تعداد", "مبلغ خرید" };
@@ -70,10 +75,12 @@ namespace Elsanex
                 Controls.Add(boxes[i]);
             }
             btnOk.Text = state == FormState.Delete ? "حذف" : "تایید";
-            btnOk.Location = new Point(180, 150);
+            Controls.Add(new Label { Text = "سهامدار", Location = new Point(250, 143), Size = new Size(95, 22) });
+            Controls.Add(cmbStockHolder);
+            btnOk.Location = new Point(180, 182);
             btnOk.Click += (s, e) => DoSave();
             btnCancel.Text = "انصراف";
-            btnCancel.Location = new Point(80, 150);
+            btnCancel.Location = new Point(80, 182);
             btnCancel.DialogResult = DialogResult.Cancel;
             Controls.Add(btnOk);
             Controls.Add(btnCancel);
@@ -98,7 +105,7 @@ namespace Elsanex
                 var table = db.GetTable<ViewStockHolderBuy>();
                 if (state == FormState.Add)
                 {
-                    var added = new ViewStockHolderBuy { ID_StockHolder = row != null ? row.ID_StockHolder : 0, ID_Setrr = ESetrr };
+                    var added = new ViewStockHolderBuy { ID_Setrr = ESetrr };
                     Fill(added, unitNumber, priceBuy);
                     table.InsertOnSubmit(added);
                     db.SubmitChanges();
@@ -137,6 +144,7 @@ namespace Elsanex
             row.CodeFarsiLetter = txtCode.Text.Trim();
             row.UnitNumber = unitNumber;
             row.PriceBuy = priceBuy;
+            row.ID_StockHolder = (cmbStockHolder.SelectedItem as stockholder)?.ID ?? row.ID_StockHolder;
         }
     }
 }

@@ -144,6 +144,7 @@ namespace Elsanex
             bsFeedingStructureList.DataSource = new Amin8BindingList<DataBaseControlers.Class.F_Shilat.clsViewFoodCoefficient>(rows);
             // the plan's saved periods
             lstFeedingStructuresDateRangeProperties = clsDBFeedingStructure.GetDateRanges();
+            bsFeedingStructureDateRangeList.Position = 0; // the grid moves to the old position in the new list (Mono): the first row is in every list that has rows
             bsFeedingStructureDateRangeList.DataSource = lstFeedingStructuresDateRangeProperties;
         }
 

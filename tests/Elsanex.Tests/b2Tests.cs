@@ -33,9 +33,13 @@ namespace Elsanex.Tests
         [Fact]
         public void ShareholderPurchasesAreListedAddedAndAPurchaseWithoutGoodsIsRefused()
         {
+            int holder;
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("DELETE FROM dbo.stockholderbuy");
+                db.ExecuteCommand("DELETE FROM dbo.stockholder WHERE Fld_NameMember IN ({0}, {1})", "سهامدار الف", "سهامدار ب");
+                db.ExecuteCommand("INSERT INTO dbo.stockholder (OwnerPercentage, Fld_NameMember) VALUES (10, {0}), (20, {1})", "سهامدار الف", "سهامدار ب");
+                holder = db.ExecuteQuery<int>("SELECT ID FROM dbo.stockholder WHERE Fld_NameMember = {0}", "سهامدار ب").Single();
                 var table = db.GetTable<ViewStockHolderBuy>();
                 table.InsertOnSubmit(new ViewStockHolderBuy { ID_StockHolder = 5, ID_Setrr = default(EnSetrr), NameGood = "سهم الف", CodeFarsiLetter = "الف", UnitNumber = 3, PriceBuy = 12000 });
                 table.InsertOnSubmit(new ViewStockHolderBuy { ID_StockHolder = 5, ID_Setrr = EnSetrr.Buys, NameGood = "سهم ب", CodeFarsiLetter = "ب", UnitNumber = 1, PriceBuy = 5000 });
@@ -47,31 +51,47 @@ namespace Elsanex.Tests
                 main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "خریدهای سهامداران").PerformClick();
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Browse_StockHolderBuy>().Last();
+                Assert.Equal("برآوردهای استعلامی خرید سهمداران", screen.Text);
                 var grid = All(screen).OfType<NewAmin8DataGridView>().Single();
-                // Only the purchase entered in the screen's own use is listed, with its letter code, quantity and price.
+                // Only the purchase entered in the menu's use (purchases) is listed, with its letter code, quantity and price.
                 Assert.Equal(new[] { "CodeFarsiLetter", "UnitNumber", "PriceBuy" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+                Assert.Equal(new[] { "کد", "تعداد", "مبلغ خرید" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                 Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-                Assert.Equal("الف", grid.Rows[0].Cells[0].Value);
-                Assert.Equal(12000m, grid.Rows[0].Cells[2].Value);
+                Assert.Equal("ب", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(5000m, grid.Rows[0].Cells[2].Value);
 
-                var list = (Amin8BindingList<ViewStockHolderBuy>)((BindingSource)grid.DataSource).DataSource;
+                // New, from the bar: a purchase without goods is refused, then it is kept for the shareholder chosen.
                 var messages = new List<string>();
-                using (AnswerMessages(messages))
-                using (var dialog = new Browse_StockHolderBuy_Edit(screen.ESetrr, EnStockHolderBuy.Buys, FormState.Add, list, 0))
+                bool refused = false;
+                var fill = new Timer { Interval = 50 };
+                fill.Tick += (s, e) =>
                 {
+                    var dialog = Application.OpenForms.OfType<Browse_StockHolderBuy_Edit>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    fill.Stop();
                     dialog.Controls.Find("txtUnitNumber", true).Single().Text = "2";
                     dialog.Controls.Find("txtPriceBuy", true).Single().Text = "7000";
-                    Assert.False(dialog.DoSave());
-                    Assert.Single(messages);
+                    refused = !dialog.DoSave();
                     dialog.Controls.Find("txtNameGood", true).Single().Text = "سهم ج";
-                    Assert.True(dialog.DoSave());
-                    Assert.Equal(2, list.Count);
-                    Assert.Equal(new List<int> { list[1].RecIndex }, dialog.RecIndexBuy);
+                    var holders = (ComboBox)dialog.Controls.Find("cmbStockHolder", true).Single();
+                    holders.SelectedItem = holders.Items.Cast<stockholder>().Single(h => h.ID == holder);
+                    dialog.DoSave();
+                };
+                using (AnswerMessages(messages))
+                using (fill)
+                {
+                    fill.Start();
+                    typeof(Browse_StockHolderBuy).GetMethod("DoAdd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, null);
                 }
+                Assert.True(refused);
+                Assert.Single(messages);
+                Assert.False(screen.IsDisposed);
+                Assert.Equal(new[] { "ب", "" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[0].Value)));
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var saved = db.GetTable<ViewStockHolderBuy>().Single(p => p.NameGood == "سهم ج");
-                    Assert.Equal(5, saved.ID_StockHolder);
+                    Assert.Equal(holder, saved.ID_StockHolder);
+                    Assert.Equal(EnSetrr.Buys, saved.ID_Setrr);
                     Assert.Equal(7000m, saved.PriceBuy);
                 }
             }
