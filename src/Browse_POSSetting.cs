@@ -376,7 +376,9 @@ namespace Elsanex
             // With auto-generation off, only the columns built in SetGrid appear.
             grdPOSSetting.AutoGenerateColumns = false;
             // Clearing first makes the binding source rebind even when the new query has the same
-            // reference type as before.
+            // reference type as before. A cell left open (the grid takes the focus back from a dialog) is closed
+            // first: Mono would close it after the rows are gone.
+            grdPOSSetting.EndEdit();
             bndPOSSetting.DataSource = null;
             bndPOSSetting.DataSource = lstPOSSettings.ToList();
             // Set only after the new data is bound, so an exception above leaves formState
@@ -505,7 +507,8 @@ namespace Elsanex
 
         private void DoAdd()
         {
-            this.Close();
+            if (new clsPOSSetting().Add(CurrentUser, db))
+                Fetch();
         }
 
 
@@ -514,8 +517,12 @@ namespace Elsanex
         {
             try
             {
-
-                
+                var current = bndPOSSetting.Current as clsViewPOSSetting;
+                if (current != null && new clsPOSSetting().Edit(CurrentUser, current.ID, db))
+                {
+                    db.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, current);
+                    Fetch();
+                }
             }
             catch (Exception exp)
             {
@@ -528,9 +535,9 @@ namespace Elsanex
         {
             try
             {
-               
-                
-
+                var current = bndPOSSetting.Current as clsViewPOSSetting;
+                if (current != null && new clsPOSSetting().Delete(CurrentUser, current.ID, current.ProName, db.GetTable<possetting>()))
+                    Fetch();
             }
             catch (Exception exp)
             {
@@ -579,7 +586,7 @@ namespace Elsanex
         #endregion
 
         /// <summary>
-        /// Dispatches on the selected button's Name. Names other than "btnCancel" do nothing.
+        /// Dispatches on the selected button's Name: add, edit, delete and close.
         /// </summary>
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
@@ -587,6 +594,15 @@ namespace Elsanex
            
                 switch (amin8BubbleBar1.SelectedButton.Name)
                 {
+                    case "btnAdd":
+                        DoAdd();
+                        break;
+                    case "btnEdit":
+                        DoEdit();
+                        break;
+                    case "btnDelete":
+                        DoDelete();
+                        break;
 
                     case "btnCancel":
                         // btnCancel_Click does not read its sender or arguments, so nulls are
@@ -640,6 +656,8 @@ namespace Elsanex
             this.grpAll.Controls.Add(this.lblSearch);
 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            foreach (string[] b in new[] { new[] { "btnAdd", "جدید" }, new[] { "btnEdit", "اصلاح" }, new[] { "btnDelete", "حذف" }, new[] { "btnCancel", "خروج" } })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = b[0], Text = b[1], TooltipText = b[1] });
 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Bottom;

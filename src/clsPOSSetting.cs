@@ -2,14 +2,15 @@ using DataBaseControlers;
 using Utilities;
 using System.Windows.Forms;
 using Elsanex;
+using System.Linq;
 
 using System.Data.Linq;
 
 namespace Elsanex
     {       
     /// <summary>
-    /// Every routine here returns true or does nothing, without reading its arguments or touching
-    /// any data context or table.
+    /// Adds, changes and deletes the terminals (dbo.possetting), in the context given (else a new one);
+    /// each returns false when the user leaves its dialog.
     /// </summary>
     public class clsPOSSetting
         {
@@ -19,6 +20,12 @@ namespace Elsanex
             /// </summary>
             internal bool Add(user pcuUser, LinqDataBaseDataContext db = null)
         {
+                var row = new possetting();
+                if (!Ask(row, "صندوق جدید"))
+                    return false;
+                db = db ?? new LinqDataBaseDataContext();
+                db.GetTable<possetting>().InsertOnSubmit(row);
+                db.SubmitChanges();
                 return true;
             }
 
@@ -28,6 +35,11 @@ namespace Elsanex
             /// </summary>
             internal bool Edit(user pcuUser, int OldID, LinqDataBaseDataContext db = null)
             {
+            db = db ?? new LinqDataBaseDataContext();
+            var row = db.GetTable<possetting>().SingleOrDefault(p => p.ID == OldID);
+            if (row == null || !Ask(row, "اصلاح صندوق"))
+                return false;
+            db.SubmitChanges();
             return true;
             }
 
@@ -44,7 +56,49 @@ namespace Elsanex
             /// </summary>
             public bool Delete(user CurrentUsers, int ID, string Name, Table<possetting> tb = null, EntitySet<possetting> es = null)
             {
+                if (!Messages.AminMessages.ShowOkCancelMessage("صندوق " + Name + " حذف شود؟"))
+                    return false;
+                tb = tb ?? new LinqDataBaseDataContext().GetTable<possetting>();
+                tb.DeleteAllOnSubmit(tb.Where(p => p.ID == ID));
+                tb.Context.SubmitChanges();
                 return true;
+            }
+
+            /// <summary>The terminal's fields in a dialog; OK writes them into the row (the code must be a number).</summary>
+            private static bool Ask(possetting row, string title)
+            {
+                var names = new[] { "ProName", "POS_IP", "System_IP", "POS_Code", "POS_CodeName" };
+                var captions = new[] { "نام صندوق", "آی پی صندوق", "آی پی سیستم", "کد صندوق", "نام کوتاه صندوق" };
+                var values = new[] { row.ProName, row.POS_IP, row.System_IP, row.POS_Code.ToString(), row.POS_CodeName };
+                var boxes = names.Select((n, i) => new TextBox { Name = n, Text = values[i], Width = 200 }).ToArray();
+                using (var form = new Form { Text = title, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
+                {
+                    var table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true };
+                    for (int i = 0; i < boxes.Length; i++)
+                        table.Controls.AddRange(new Control[] { new Label { Text = captions[i], AutoSize = true }, boxes[i] });
+                    var ok = new Button { Name = "btnOK", Text = "ثبت", DialogResult = DialogResult.OK };
+                    var cancel = new Button { Text = "انصراف", DialogResult = DialogResult.Cancel };
+                    table.Controls.AddRange(new Control[] { ok, cancel });
+                    form.Controls.Add(table);
+                    form.AcceptButton = ok;
+                    form.CancelButton = cancel;
+                    int code;
+                    while (form.ShowDialog() == DialogResult.OK)
+                    {
+                        if (!int.TryParse(boxes[3].Text, out code))
+                        {
+                            Messages.AminMessages.ShowErrorMessage("کد صندوق باید عدد باشد");
+                            continue;
+                        }
+                        row.ProName = boxes[0].Text.Trim();
+                        row.POS_IP = boxes[1].Text.Trim();
+                        row.System_IP = boxes[2].Text.Trim();
+                        row.POS_Code = code;
+                        row.POS_CodeName = boxes[4].Text.Trim();
+                        return true;
+                    }
+                    return false;
+                }
             }
         }
     }
