@@ -892,6 +892,7 @@ namespace Elsanex
             // pSalMali
             this.amin8Label5.Location = new System.Drawing.Point(320, 6);
             this.amin8Label5.Size = new System.Drawing.Size(90, 20);
+            this.amin8Label5.Text = "سال مالی";
             this.txtSalMali.Location = new System.Drawing.Point(200, 4);
             this.txtSalMali.Size = new System.Drawing.Size(115, 24);
             this.txtSalMali.Leave += new System.EventHandler(this.txtSalMali_Leave);
@@ -908,6 +909,7 @@ namespace Elsanex
             // pMah
             this.label4.Location = new System.Drawing.Point(320, 6);
             this.label4.Size = new System.Drawing.Size(90, 20);
+            this.label4.Text = "ماه";
             this.comMah.Location = new System.Drawing.Point(200, 4);
             this.comMah.Size = new System.Drawing.Size(115, 24);
             this.label2.Location = new System.Drawing.Point(10, 6);
@@ -950,8 +952,10 @@ namespace Elsanex
             // pRyialTedad
             this.rbRyial.Location = new System.Drawing.Point(220, 6);
             this.rbRyial.Size = new System.Drawing.Size(110, 20);
+            this.rbRyial.Text = "ریالی";
             this.rbTedad.Location = new System.Drawing.Point(100, 6);
             this.rbTedad.Size = new System.Drawing.Size(110, 20);
+            this.rbTedad.Text = "تعدادی";
             this.pRyialTedad.Controls.Add(this.rbRyial);
             this.pRyialTedad.Controls.Add(this.rbTedad);
             this.pRyialTedad.Dock = System.Windows.Forms.DockStyle.Top;
@@ -1043,11 +1047,14 @@ namespace Elsanex
             // pBtn
             this.BtnOK.Location = new System.Drawing.Point(300, 6);
             this.BtnOK.Size = new System.Drawing.Size(100, 30);
+            this.BtnOK.Text = "تایید";
             this.BtnOK.Click += new System.EventHandler(this.BtnOK_Click);
             this.btnEdit.Location = new System.Drawing.Point(160, 6);
             this.btnEdit.Size = new System.Drawing.Size(100, 30);
+            this.btnEdit.Text = "اصلاح";
             this.btnExit.Location = new System.Drawing.Point(20, 6);
             this.btnExit.Size = new System.Drawing.Size(100, 30);
+            this.btnExit.Text = "خروج";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             this.pBtn.Controls.Add(this.BtnOK);
             this.pBtn.Controls.Add(this.btnEdit);

@@ -185,6 +185,8 @@ namespace Elsanex.Tests
                 Assert.Equal(Kernel.intCurrentMonth, chart.Month);
                 Assert.Equal(Utilities.PersianDate.MonthNames[Kernel.intCurrentMonth - 1], chart.nameMonth);
                 Assert.Equal(Kernel.SalMaliName, chart.NameSalMali);
+                Assert.Equal(new[] { "تایید", "اصلاح", "خروج", "ریالی", "تعدادی" },
+                    new[] { "BtnOK", "btnEdit", "btnExit", "rbRyial", "rbTedad" }.Select(n => Field<Control>(chart, n).Text));
             }
             finally
             {
