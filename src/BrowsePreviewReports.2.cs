@@ -244,7 +244,7 @@ namespace Elsanex
 
         private void DoPrint(bool Preview)
         {
-            DoPrintWithPreview();
+            DoPrintWithPreview(Preview);
         }
 
 
@@ -493,7 +493,7 @@ namespace Elsanex
 
 
 
-        private void DoPrintWithPreview()
+        private void DoPrintWithPreview(bool Preview)
         {
             //متن چاپ
             try
@@ -509,7 +509,7 @@ namespace Elsanex
                 ProgramData.m_printDoc.InitTop(new DataGridView[] { grdReports }, lblTitle.Text);
                 // The same ListPictureField list that hides picture columns in SetGrid is handed
                 // to the printer.
-                ProgramData.m_printDoc.Print(grdReports, true, ListPictureField);
+                ProgramData.m_printDoc.Print(grdReports, Preview, ListPictureField);
             }
             catch
             {

@@ -42,12 +42,13 @@ namespace Elsanex
             combo.SelectedIndex = 0;
         }
 
-        /// <summary>The bar's buttons, by the captions its click handler matches.</summary>
+        /// <summary>The bar's buttons, by the captions its click handler matches (not Enter and Edit: they open
+        /// another product's reservation screen, which this program hasn't).</summary>
         private void InitNewFennotro8BubbleBar()
         {
             if (bubbleBarTab1.Buttons.Count > 1)
                 return;
-            foreach (var text in new[] { "&Enter", "&Edit", "&Filter", "&Home", "&End", "&Print", "Print &Preview", "&Exit" })
+            foreach (var text in new[] { "&Filter", "&Home", "&End", "&Print", "Print &Preview", "&Exit" })
                 bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Text = text, Name = "mbtn" + text.Replace("&", "").Replace(" ", "") });
         }
 

@@ -100,6 +100,24 @@ namespace Elsanex.Tests
                 var grid = Field<DataGridView>(screen, "grdReports");
                 Assert.Equal(companies, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow && (string)r.Cells["Moassese_Name"].Value == "شرکت نمونه");
+
+                // The bar offers no Enter or Edit (another product's screens); Print prints without the preview, Print Preview shows it.
+                var buttons = Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BaseItem>().ToList();
+                Assert.DoesNotContain(buttons, b => b.Text == "&Enter" || b.Text == "&Edit");
+                System.Func<int> previews = () => Application.OpenForms.Cast<Form>().Count(f => f.Visible && f.Text == "پیش نمایش متن چاپ");
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    // a host without a printer answers with the screen's print error
+                    timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<frmMessege>().ToList()) f.Close(); };
+                    timer.Start();
+                    buttons.Single(b => b.Text == "&Print").PerformClick();
+                    Application.DoEvents();
+                }
+                Assert.Equal(0, previews());
+                buttons.Single(b => b.Text == "Print &Preview").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(1, previews());
+                Application.OpenForms.Cast<Form>().Single(f => f.Text == "پیش نمایش متن چاپ").Close();
             }
         }
     }
