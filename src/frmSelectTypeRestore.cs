@@ -30,7 +30,8 @@ namespace Elsanex
         string onvanResult;
 
         /// <summary>
-        /// Stays 0 until something assigns it.
+        /// The type chosen on OK, by the radio buttons' order from 1 (custom, flash, manual,
+        /// serial, hourly); 0 until then.
         /// </summary>
         internal int Result
         {
@@ -54,9 +55,19 @@ namespace Elsanex
         {
 
         }
+        /// <summary>
+        /// Keeps the type chosen and its caption and closes with OK; with none chosen the dialog
+        /// stays open.
+        /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
-
+            var types = new[] { rdoDelkhah, rdoFlash, rdoDasti, rdoSerial, rdoSaati };
+            Result = Array.FindIndex(types, r => r.Checked) + 1;
+            if (Result == 0)
+                return;
+            OnvanResult = types[Result - 1].Text;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.Close();
         }
 
         private void btnExit_Click(object sender, EventArgs e)

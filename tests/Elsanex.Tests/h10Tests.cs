@@ -107,6 +107,28 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void RestoreTypeDialogGivesTheTypeChosenAndWaitsForOne()
+        {
+            var main = new frmMainDefualt();
+            try
+            {
+                var screen = OpenFromMenu<frmSelectTypeRestore>(main, main.mnuTools, "بازیابی اطلاعات");
+                var ok = Field<UserControls.UCButton>(screen, "BtnOK");
+                ok.PerformClick();
+                Assert.False(screen.IsDisposed);
+                Field<UserControls.MyRadioButton>(screen, "rdoSerial").Checked = true;
+                ok.PerformClick();
+                Assert.Equal(new object[] { 4, "سریال", DialogResult.OK }, new[] { "result", "onvanResult" }.Select(n => Field<object>(screen, n)).Concat(new object[] { screen.DialogResult }));
+                Assert.True(screen.IsDisposed || !screen.Visible);
+            }
+            finally
+            {
+                foreach (var child in main.MdiChildren) child.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void SubworkstationSharesListTheParentsWorkstationsWithTheirShareTotals()
         {
             using (var db = new LinqDataBaseDataContext())
