@@ -96,6 +96,24 @@ namespace Elsanex
 
             TreeLevelAfloat.InitTreeView();
             FillLevel(TreeLevelAfloat);
+            // A level chosen lists its periods under it and takes a new one; a period chosen (its node tagged
+            // with its key) is opened for editing, its update and delete enabled.
+            TreeLevelAfloat.AfterSelect += (s, e) =>
+            {
+                if (e.Node.Tag is string)
+                {
+                    db = new LinqDataBaseDataContext();
+                    IDManage = db.dorehshilats.Single(te => te.Preamble == (string)e.Node.Tag).IDManage;
+                    EState = FormState.EditMode;
+                    FrmAddDorehShilat_Shown(this, EventArgs.Empty);
+                }
+                else
+                {
+                    fetchTreeLevelAfloat(e.Node.Name);
+                    EState = FormState.AddMode;
+                }
+                CondShow();
+            };
             TreeLevelAfloat.Nodes[0].Text = clsPublic.GetTreeviewRoot(TreeLevelAfloat);
 
             // A negative IDManage means no parent. The tree is then searched for tag -1 and the
@@ -255,10 +273,13 @@ namespace Elsanex
         private void btnAdd_Click(object sender, EventArgs e)
         {
             // A fresh context per insert keeps anything tracked by the previous context out of
-            // this submit.
+            // this submit. A new period goes under the level of the period being edited.
             db = new LinqDataBaseDataContext();
+            if (TreeLevelAfloat.SelectedNode?.Tag is string)
+                TreeLevelAfloat.SelectedNode = TreeLevelAfloat.SelectedNode.Parent;
 
             DoInsert();
+            fetchTreeLevelAfloat(TreeLevelAfloat.KeywordPN);
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
@@ -288,7 +309,8 @@ namespace Elsanex
                         d.drsubagents.Where(Te => Te.codeafloat == selectedNode.Tag.ToString()).FirstOrDefault();
                 }
                 bool ExistOnlyInLevel = false;
-                if (objLevelAfloat.Tafsil == null)
+                // A period's node (tagged with its key) has no level number to check.
+                if (objLevelAfloat.Tafsil == null && !(selectedNode.Tag is string))
                 {
                     // This keeps the leading part of the code by dropping 7 characters for each
                     // level below 2. With a 21-character code, level 0 keeps 7 characters, level 1
@@ -362,7 +384,7 @@ namespace Elsanex
                     using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
                     {
                         objdActor = db.dactors
-                            .Where(te => idActors.Any(l => l == te.IDManage))
+                            .Where(te => idActors.Contains(te.IDManage))
                             .ToListex();
                     }
 
@@ -425,8 +447,10 @@ namespace Elsanex
                         DorehShilatAdd.DeleteAll(!_editDeleAshkhas);
 
                         // The previous sibling is selected before the form is reset and its text
-                        // boxes are cleared.
+                        // boxes are cleared; the deleted period's node leaves the tree.
+                        TreeNode deleted = TreeLevelAfloat.SelectedNode;
                         TreeLevelAfloat.SelectedNodeNew = TreeLevelAfloat.SelectedNode.PrevNode;
+                        deleted.Remove();
 
                         SetDefault();
 
@@ -506,15 +530,16 @@ namespace Elsanex
             if (TreeLevelAfloat.SelectedNode != null)
             {
                 TreeLevelAfloat.SelectedNode.Expand();
-                // Children are cleared before refilling, so repeated fetches do not duplicate
-                // nodes.
-                TreeLevelAfloat.SelectedNode.Nodes.Clear();
+                // The periods' nodes are cleared before refilling, so repeated fetches do not
+                // duplicate nodes; the levels under the node stay.
+                foreach (TreeNode period in TreeLevelAfloat.SelectedNode.Nodes.Cast<TreeNode>().Where(n => n.Tag is string).ToList())
+                    period.Remove();
                 List<dorehshilat> allLevelAfloat;
                 using (var d = new LinqDataBaseDataContext())
                 {
                     string selectedTag = TreeLevelAfloat.SelectedNode.Tag.ToString();
                     allLevelAfloat =
-                        d.dorehshilats.Where(te => te.Preamble.StartsWith(selectedTag)).ToList();
+                        d.dorehshilats.Where(te => te.Preamble.StartsWith(selectedTag + ".")).ToList();
                 }
                 foreach (dorehshilat levelAfloat in allLevelAfloat)
                 {
@@ -523,7 +548,7 @@ namespace Elsanex
                     string tag = !levelAfloat.Preamble.Contains('.')
                         ? levelAfloat.Preamble
                         : levelAfloat.Preamble.Substring(levelAfloat.Preamble.LastIndexOf('.') + 1);
-                    TreeLevelAfloat.SelectedNode.Nodes.Add(tag, levelAfloat.codedoreh, "folder.Icon.BMP", "folder.Icon.BMP");
+                    TreeLevelAfloat.SelectedNode.Nodes.Add(tag, levelAfloat.codedoreh, "folder.Icon.BMP", "folder.Icon.BMP").Tag = levelAfloat.Preamble;
                 }
                 if (TreeLevelAfloat.SelectedNodeNew != null)
                 {
@@ -557,10 +582,11 @@ namespace Elsanex
             setLevelAfloat();
             Exception exception = DoInsertIn<dorehshilat>(null, () =>
             {
-                // The stored Preamble is the selected node's tag plus a trailing ".". A row with
-                // the same Preamble or the same code counts as a duplicate. Either match shows the
-                // repetition message and returns false before anything is queued for insert.
-                string strPreamble = TreeLevelAfloat.SelectedNode.Tag + ".";
+                // The stored Preamble, the period's key, is the selected node's tag, "." and the
+                // period's code. A row with the same Preamble or the same code counts as a
+                // duplicate. Either match shows the repetition message and returns false before
+                // anything is queued for insert.
+                string strPreamble = TreeLevelAfloat.SelectedNode.Tag + "." + txtCodeAfloat.Text;
                 string strcodedoreh = txtCodeAfloat.Text;
 
                 if (db.dorehshilats.Any(te =>
@@ -576,7 +602,7 @@ namespace Elsanex
                     accessname = "",
                     codedoreh = txtCodeAfloat.Text,
                     fromdate = txtFromDate.Text,
-                    todate = txtToDate.Text.ToInt32(),
+                    todate = txtToDate.Text,
                     name = txtName.Text,
                     Preamble = strPreamble,
                     updated = false
@@ -590,6 +616,23 @@ namespace Elsanex
                 // An owner that is always on top keeps the error box above this dialog.
                 MessageBox.Show(new Form {TopMost = true}, exception.Message);
             }
+        }
+
+        /// <summary>Writes the boxes over the period being edited (its key follows its code) and renames its node.</summary>
+        protected override void DoUpDate()
+        {
+            using (var d = new LinqDataBaseDataContext())
+            {
+                dorehshilat period = d.dorehshilats.Single(te => te.IDManage == IDManage);
+                period.codedoreh = txtCodeAfloat.Text;
+                period.name = txtName.Text;
+                period.fromdate = txtFromDate.Text;
+                period.todate = txtToDate.Text;
+                period.Preamble = TreeLevelAfloat.SelectedNode.Parent.Tag + "." + txtCodeAfloat.Text;
+                d.SubmitChanges();
+                TreeLevelAfloat.SelectedNode.Tag = period.Preamble;
+            }
+            TreeLevelAfloat.SelectedNode.Text = TreeLevelAfloat.SelectedNode.Name = txtCodeAfloat.Text;
         }
 
         private void setLevelAfloat()

@@ -323,7 +323,7 @@ CREATE TABLE [dbo].[dorehshilat] (
     [Preamble] NVARCHAR(200) NULL,
     [codelevelafloat] INT NOT NULL DEFAULT 0,
     [fromdate] NVARCHAR(10) NULL,
-    [todate] INT NOT NULL DEFAULT 0,
+    [todate] NVARCHAR(10) NULL,
     [accessname] NVARCHAR(100) NULL,
     [updated] BIT NOT NULL DEFAULT 0
 )

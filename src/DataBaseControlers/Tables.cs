@@ -533,7 +533,7 @@ namespace DataBaseControlers
         [Column] public string Preamble { get; set; }
         [Column] public int codelevelafloat { get; set; }
         [Column] public string fromdate { get; set; }
-        [Column] public int todate { get; set; }
+        [Column] public string todate { get; set; }
         [Column] public string accessname { get; set; }
         [Column] public bool updated { get; set; }
     }

@@ -31,6 +31,8 @@ namespace Elsanex.Tests
         [Fact]
         public void FisheryPeriodScreenAddsThePeriodUnderTheChosenLevel()
         {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM dorehshilat WHERE codedoreh IN ('D-17', 'D-18', 'D-19')");
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
@@ -39,19 +41,40 @@ namespace Elsanex.Tests
                 var tree = Named<TreeView>(screen, "TreeLevelAfloat");
                 Assert.Equal("-1", tree.SelectedNode.Tag.ToString());
 
-                Named<TextBox>(screen, "txtCodeAfloat").Text = "D-17";
-                Named<TextBox>(screen, "txtName").Text = "دوره بهار";
-                Named<TextBox>(screen, "txtFromDate").Text = "1405/01/01";
-                Named<TextBox>(screen, "txtToDate").Text = "14050331";
-                Named<Button>(screen, "btnAdd").PerformClick();
-
+                // Two periods under the root, each under its own key.
+                foreach (var period in new[] { new[] { "D-17", "دوره بهار", "1405/03/31" }, new[] { "D-18", "دوره تابستان", "1405/06/31" } })
+                {
+                    Named<TextBox>(screen, "txtCodeAfloat").Text = period[0];
+                    Named<TextBox>(screen, "txtName").Text = period[1];
+                    Named<TextBox>(screen, "txtFromDate").Text = "1405/01/01";
+                    Named<TextBox>(screen, "txtToDate").Text = period[2];
+                    Named<Button>(screen, "btnAdd").PerformClick();
+                }
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var period = db.dorehshilats.Single(d => d.codedoreh == "D-17");
-                    Assert.Equal("-1.", period.Preamble);
-                    Assert.Equal("دوره بهار", period.name);
-                    Assert.Equal(14050331, period.todate);
+                    Assert.Equal(new[] { "-1.D-17", "دوره بهار", "1405/03/31" }, new[] { period.Preamble, period.name, period.todate });
+                    Assert.Equal("-1.D-18", db.dorehshilats.Single(d => d.codedoreh == "D-18").Preamble);
                 }
+
+                // A period chosen in the tree is edited (update saves the boxes) and deleted.
+                Assert.False(Named<Button>(screen, "btnUpDate").Enabled);
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "D-17");
+                Assert.True(Named<Button>(screen, "btnUpDate").Enabled && Named<Button>(screen, "btnDelete").Enabled);
+                Named<TextBox>(screen, "txtCodeAfloat").Text = "D-19";
+                Named<TextBox>(screen, "txtName").Text = "دوره بهار نو";
+                Named<Button>(screen, "btnUpDate").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "-1.D-19", "دوره بهار نو" }, db.dorehshilats.Where(d => d.codedoreh == "D-19").Select(d => new[] { d.Preamble, d.name }).Single());
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "D-18");
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList()) box.DialogResult = DialogResult.OK; };
+                answer.Start();
+                Named<Button>(screen, "btnDelete").PerformClick();
+                answer.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.dorehshilats.Any(d => d.codedoreh == "D-18"));
+                Assert.DoesNotContain(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "D-18");
                 screen.Close();
             }
         }
