@@ -172,6 +172,21 @@ namespace Elsanex.Tests
                 var saved = periods.Rows.Cast<DataGridViewRow>().Select(r => (FeedingStructure)r.DataBoundItem).Single(p => p.WaterHeat == 27.5);
                 Assert.Equal(new[] { "1403/02/01", "1403/02/31" }, new[] { saved.FromDate, saved.ToDate });
                 Assert.Single(messages);
+
+                // A later period is saved, then deleted from the last row: the list drops it and stays whole.
+                Field<TextBox>(screen, "txtFromDate").Text = "1403/12/01";
+                Field<TextBox>(screen, "txtToDate").Text = "1403/12/29";
+                Field<Button>(screen, "btnSave").PerformClick();
+                timer.Stop();
+                periods.CurrentCell = periods.Rows[periods.Rows.Count - 1].Cells[0];
+                Assert.Equal("1403/12/01", ((FeedingStructure)periods.CurrentRow.DataBoundItem).FromDate);
+                using (var confirm = new Timer { Interval = 50 })
+                {
+                    confirm.Tick += (s, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) form.DialogResult = DialogResult.OK; };
+                    confirm.Start();
+                    Field<Button>(screen, "btnDelete").PerformClick();
+                }
+                Assert.Equal(new[] { "1403/02/01" }, periods.Rows.Cast<DataGridViewRow>().Select(r => (FeedingStructure)r.DataBoundItem).Where(p => p.WaterHeat == 27.5).Select(p => p.FromDate));
             }
             finally
             {
