@@ -173,17 +173,16 @@ namespace Elsanex.Menu__Shilat
 
             #region Search CodeFish
             // Must come after SizeFood is parsed, because both duplicate checks use it. True means
-            // a duplicate exists. The fish check takes the fish code from its box and IDFood from
-            // the last selected row. The raw-material check takes codeFish from the last selected
-            // row and the raw-material code from its box.
-            if (this.CheckCodeFish(this.txtCodeFish.IntV.Value, this.IDFood, this.SizeFood))
+            // a duplicate exists. Both checks take the fish, food and raw-material codes from
+            // their boxes.
+            if (this.CheckCodeFish(this.txtCodeFish.IntV.Value, this.TxtCodeFood.IntV.Value, this.SizeFood))
             {
                 msg.Information(rm.GetString("Msg_DupCodeFood_S", ci));
                 this.txtCodeFish.Select();
                 return;
             }
 
-            if (this.CheckCodeKala2(this.codeFish, this.txtCodeKala2.IntV.Value, this.SizeFood))
+            if (this.CheckCodeKala2(this.txtCodeFish.IntV.Value, this.txtCodeKala2.IntV.Value, this.SizeFood))
             {
                 msg.Information(rm.GetString("Msg_DupCodeFood2_S", ci));
                 this.txtCodeKala2.Select();
@@ -310,14 +309,14 @@ namespace Elsanex.Menu__Shilat
             }
 
             #region Search CodeFish
-            if (this.CheckCodeFish(this.txtCodeFish.IntV.Value, this.IDFood, this.SizeFood))
+            if (this.CheckCodeFish(this.txtCodeFish.IntV.Value, this.TxtCodeFood.IntV.Value, this.SizeFood))
             {
                 msg.Information(rm.GetString("Msg_DupCodeFood_S", ci));
                 this.txtCodeFish.Select();
                 return;
             }
 
-            if (this.CheckCodeKala2(this.codeFish, this.txtCodeKala2.IntV.Value, this.SizeFood))
+            if (this.CheckCodeKala2(this.txtCodeFish.IntV.Value, this.txtCodeKala2.IntV.Value, this.SizeFood))
             {
                 msg.Information(rm.GetString("Msg_DupCodeFood2_S", ci));
                 this.txtCodeKala2.Select();

@@ -157,6 +157,15 @@ namespace Elsanex.Tests
                     Assert.Equal(new object[] { 9101, 7, 9102, 2.0, 4.0, 16.0 }, new object[] { saved.FishID, saved.FoodID, saved.GoodsS2ID, saved.SizeFood, saved.FeedingCount, saved.WaterHeat });
                     Assert.Equal(1.2, saved.FCR, 5);
                 }
+
+                // The same fish, food and size again is refused as a repeat.
+                screen.Close();
+                screen = Open<Menu__Shilat.frmFoodCoefficient>(main.mnuShilat, "ضریب تبدیل غذا");
+                foreach (var v in values)
+                    Find<Amin8TextBox>(screen, v.Split(':')[0]).Text = v.Split(':')[1];
+                Assert.Equal(new[] { "ضریب این ماهی و غذا در این اندازه پیش از این ثبت شده است" }, Click(screen, "btnSave"));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Single(db.FoodCoefficients);
             }
             finally
             {
