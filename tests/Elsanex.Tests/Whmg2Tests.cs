@@ -80,6 +80,30 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void FoodAndMedicineNeedListsTheFoodsAndTheMedicinesWithTheirGoodsColumns()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM ViewReportMedicinesFoodNeed");
+                foreach (var row in new[] { new object[] { 1, "101", "پلت ۲", "کیلو", "40" }, new object[] { 0, "201", "اکسی تتراسایکلین", "بسته", "3" } })
+                    db.ExecuteCommand("INSERT INTO ViewReportMedicinesFoodNeed (Tarikh, IsFood, CodeKala, NameKala, PurchaseMeasure, Shomarker2) VALUES ({0}, {1}, {2}, {3}, {4}, {5})",
+                        Utilities.PersianDate.TodayString, row[0], row[1], row[2], row[3], row[4]);
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                Item(main.mnuShilat, "نیاز دارو و غذا").PerformClick();
+                var screen = main.MdiChildren.OfType<Menu__Shilat.F_ReportShilat.BrowseReportMedicinesFoodNeed>().Last();
+                var grid = All(screen).OfType<DataGridView>().Single();
+                System.Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", new[] { "CalaCode", "CalaName", "PerAndazeh", "Tedad" }.Select(c => r.Cells[c].Value))).ToArray();
+                Assert.Equal(new[] { "101|پلت ۲|کیلو|40" }, shown());
+                Named<CheckBox>(screen, "chkMedicines").Checked = true;
+                Assert.Equal(new[] { "201|اکسی تتراسایکلین|بسته|3" }, shown());
+                screen.Close();
+            }
+        }
+
+        [Fact]
         public void ScaleInvoicesScreenShowsTheScalesAndTheInvoicesOfTheActiveOne()
         {
             using (var db = new LinqDataBaseDataContext())

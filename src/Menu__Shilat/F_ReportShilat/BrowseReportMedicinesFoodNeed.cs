@@ -48,7 +48,12 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
             AList = new DataBaseControlers.Amin8BindingList<DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed>();
             ds.DataSource = AList;
             this.Text = "گزارش کالاهای درخواستی به مرکز پخش ";
+            // Checked, the medicines are listed in place of the foods.
+            lab_Search.Controls.Add(chkMedicines);
+            chkMedicines.CheckedChanged += (s, e) => { Evaluate(); StateShow(AList.Count); };
         }
+
+        private readonly CheckBox chkMedicines = new CheckBox { Name = "chkMedicines", Text = "داروها", Dock = DockStyle.Left, AutoSize = true };
 
         #region "Properties"
 
@@ -94,14 +99,14 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
         }
 
         /// <summary>
-        /// Always true. It is passed as the last argument of both SelectAll and
-        /// SelectByCodeForShow.
+        /// True unless the medicines box is checked. It is passed as the last argument of both
+        /// SelectAll and SelectByCodeForShow.
         /// </summary>
         public bool IsFood
         {
             get
             {
-                return true;
+                return !chkMedicines.Checked;
             }
         }
 
@@ -295,7 +300,6 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
         private void SetGrid()
         {
             dataGridView1.AutoGenerateColumns = false;
-            dataGridView1.DataSource = ds;
 
             // Clearing first keeps SetHeaderText from adding the columns twice when SetGrid runs
             // again.
@@ -308,6 +312,12 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
                  Utilities.ClsColumnProperties.COL_CALAGROUPNAME,
                  Utilities.ClsColumnProperties.COL_CALATYPENAME,
                  Utilities.ClsColumnProperties.COL_SHOBENAME);
+            // The code, name, measure and quantity columns show the row's fields of other names.
+            dataGridView1.Columns[Utilities.ClsColumnProperties.COL_CALAcODE].DataPropertyName = "CodeKala";
+            dataGridView1.Columns[Utilities.ClsColumnProperties.COL_CALANAME].DataPropertyName = "NameKala";
+            dataGridView1.Columns[Utilities.ClsColumnProperties.COL_PERANDAZEH].DataPropertyName = "PurchaseMeasure";
+            dataGridView1.Columns[Utilities.ClsColumnProperties.COL_TEDAD].DataPropertyName = "Shomarker2";
+            dataGridView1.DataSource = ds;
 
         }
 
