@@ -86,6 +86,21 @@ namespace Elsanex
 				// Must run before anything touches bndViewMojodi or the grid, since they are
 				// created here.
 				InitializeComponent();
+				// The grid's columns, under the names SetGrid and filterMethod give them.
+				_dataGridView = dataGridView1;
+				_ColumnsPropertis = new List<ClsColumnProperties> {
+					(ColAnbar = new ClsColumnProperties("bndAnbar_Code", "کد انبار", "Anbar_Code", 70, true, false)),
+					(ColAnbarName = new ClsColumnProperties("bndAnbarName", "نام انبار", "Name", 150, true, false)),
+					(ColCode_cala = new ClsColumnProperties("bndCode_kala", "کد کالا", "Code_Kala", 80, true, false)),
+					(ColName = new ClsColumnProperties("bndName", "نام کالا", "Kala", 200, true, false)),
+					(ColFanni = new ClsColumnProperties("bnd0dCode0dFanni", "کد فنی", "Kala_Code_Fanni", 100, true, false)),
+					(ColCode_kkk = new ClsColumnProperties("bndCode_kala_2", "کد ریز کالا", "Kala_Code_Ghati", 100, true, false)),
+					(Colkala2Name = new ClsColumnProperties("bndkala2Name", "نام ریز کالا", "Kala2", 150, true, false)),
+					(ColAddress = new ClsColumnProperties("bndAddress", "شرح", "Sharh", 150, true, false)),
+					(ColInput = new ClsColumnProperties("bndInput", "ورودی", "Input", 90, true, false)),
+					(ColOutput = new ClsColumnProperties("bndOutput", "خروجی", "Output", 90, true, false)),
+					(ColTedad = new ClsColumnProperties("bndTedad", "موجودی", "Tedad", 90, true, false)) };
+				SetGridColumnsPropertis();
 				// Non-admin users get the per-user query and admins the admin query; fetch() below
 				// rebinds the source either way.
 				if (!pCurrentUser.IsAdmin)
@@ -272,9 +287,9 @@ namespace Elsanex
 		private void fetch()
 		{
 			// Builds a fresh binding list on every call and rebinds it, so any source bound
-			// earlier, including the one chosen in the constructor, is replaced.
-			var lstMojodi = clsMojodi.GetMojoudiKalaDarAnbarha(
-				codeKala, false, 0, this.DoBaseUser, DateTime.Now);
+			// earlier, including the one chosen in the constructor, is replaced. The stock other than nil
+			// of the goods, warehouse, goods group and date the screen was opened for.
+			var lstMojodi = clsMojodi.Stock(codeKala, codeAnbar, objMojodi.CodeGorouhKala, TaTarikh).Where(r => r.Tedad != 0).ToList();
 
 			this.lstbndMojodi = new DataBaseControlers.Amin8BindingList<DataBaseControlers.viewMojodi>(lstMojodi);
 			this.bndViewMojodi.DataSource = lstbndMojodi;

@@ -64,14 +64,18 @@ namespace Elsanex.Tests
                 Field<TextBox>(dialog, "Txt_code_cala2").Text = "5561";
                 Call(dialog, "Txt_code_cala2_Leave");
                 Assert.Equal("لولا", Field<Label>(dialog, "labNameKala2").Text);
+                Field<TextBox>(dialog, "txtCodeAnbar").Text = "556";
+                Field<TextBox>(dialog, "txtTaTarikh").Text = "1400/02/01";
                 Field<Button>(dialog, "btnShow").PerformClick();
                 Application.DoEvents();
 
                 var list = main.MdiChildren.OfType<Browse_MojoudiKalaDarAnbarha>().Single();
                 var rows = Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<viewMojodi>().ToList();
-                Assert.Equal(new[] { 556, 557 }, rows.Select(r => r.Anbar_Code));
-                Assert.All(rows, r => Assert.Equal(5561, r.Code_Kala));
-                Assert.Equal(new[] { 28m, 9m }, rows.Select(r => r.Tedad));
+                // the goods' stock in the warehouse asked for, up to the date asked for
+                var row = Assert.Single(rows);
+                Assert.Equal(556, row.Anbar_Code);
+                Assert.Equal(5561, row.Code_Kala);
+                Assert.Equal(40m, row.Tedad);
                 Assert.Contains("لولا", list.Text);
                 Assert.Empty(main.MdiChildren.OfType<frmListMojoudiCala>());
             }
