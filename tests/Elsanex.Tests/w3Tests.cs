@@ -19,6 +19,8 @@ namespace Elsanex.Tests
         {
             using (var db = new LinqDataBaseDataContext())
             {
+                // the card totals every goods' movements: only this test's are left
+                db.ExecuteCommand("DELETE FROM [dbo].[Mojoudi]");
                 db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 9581, NameKala = "پیچ", PriceForush = 100 }, new Kala { idKala = 9582, NameKala = "مهره", PriceForush = 7 } });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9581, Tarikh = "1300/01/01", Input = 10, Output = 4 });
                 db.Mojoudis.InsertOnSubmit(new Mojoudi { Anbar_Code = 1, Code_Kala = 9581, Tarikh = "1499/12/29", Input = 50 });
@@ -39,6 +41,9 @@ namespace Elsanex.Tests
                 Assert.Equal(new int?[] { 10, 4 }, new[] { mine[0].InpCount, mine[0].OutCount });
                 Assert.Equal(6, mine[0].Total);
                 Assert.Equal(100m, mine[0].NewForoshAmount);
+                // the issues' total, and the value left: 10 in and 4 out at 100
+                Assert.Equal("4", screen.Controls.Find("lblSumTedadOut", true).Single().Text);
+                Assert.Equal("600", screen.Controls.Find("lblMandehPrice", true).Single().Text);
             }
             finally
             {

@@ -252,22 +252,19 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             
             this.newAmin8DataGridView1.DataSource = VKartRyali;
             Invalid_Refresh();
-            // Null counts count as zero. Example: InpCount 10, InitAnbar 5 and OutCount 3 give 12
-            // for the row.
-            lblSumTedadOut.Text = (decimal)VKartRyali.Sum(pai => (pai.InpCount==null?0:pai.InpCount) 
-                + (pai.InitAnbar == null ? 0 : pai.InitAnbar) - 
-                (pai.OutCount == null ? 0 : pai.OutCount))+"";
+            // Sum of issues only; a null OutCount counts as zero.
+            lblSumTedadOut.Text = (decimal)VKartRyali.Sum(pai => (pai.OutCount == null ? 0 : pai.OutCount))+"";
             // Sum of receipts only; a null InpCount counts as zero.
             lblSumTedadInp.Text = (decimal)VKartRyali.Sum(pai => (pai.InpCount == null ? 0 : pai.InpCount)) + "";
             lblMandehTedad.Text = (decimal)VKartRyali.Sum(pai =>(pai.InpCount==null?0 : pai.InpCount)
                 +(pai.InitAnbar==null?0:pai.InitAnbar)
                 -(pai.OutCount == null ? 0 : pai.OutCount)) +"";
-            // Value balance: OutCount times OutPrace, plus InitAnbar times NewForoshAmount, minus
-            // InpCount times InpPrace. A null factor makes its term zero. Example: 3 out at 100, 5
-            // on hand at 20 and 10 in at 15 give 300 + 100 - 150 = 250. The result is kept in
+            // Value balance: InpCount times InpPrace, plus InitAnbar times NewForoshAmount, minus
+            // OutCount times OutPrace. A null factor makes its term zero. Example: 10 in at 15, 5
+            // on hand at 20 and 3 out at 10 give 150 + 100 - 30 = 220. The result is kept in
             // decal as well as shown.
-            decal = VKartRyali.Sum(p => ((p.OutPrace == null ? 0 : (decimal)p.OutPrace) * (p.OutCount == null ? 0 : (decimal)p.OutCount))
-                    + (p.InitAnbar == null ? 0 : (decimal)(p.InitAnbar * p.NewForoshAmount ?? 0)) - ((p.InpCount == null ? 0 : (decimal)p.InpCount) * (p.InpPrace == null ? 0 : (decimal)p.InpPrace)));
+            decal = VKartRyali.Sum(p => ((p.InpCount == null ? 0 : (decimal)p.InpCount) * (p.InpPrace == null ? 0 : (decimal)p.InpPrace))
+                    + (p.InitAnbar == null ? 0 : (decimal)(p.InitAnbar * p.NewForoshAmount ?? 0)) - ((p.OutPrace == null ? 0 : (decimal)p.OutPrace) * (p.OutCount == null ? 0 : (decimal)p.OutCount)));
                 lblMandehPrice.Text= decal+"";
 
             // DayCount is truncated to int. Only 30, 60, 180 and 365 set the panel title; any
