@@ -8,17 +8,17 @@ namespace DataBaseControlers
     // Warehouse reports (goods tree): the stored procedures their screens call.
     public partial class LinqDataBaseDataContext
     {
-        /// <summary>Every goods item with the group (types) its group code names, by goods code; an item whose group is
+        /// <summary>Every goods item with the goods group its group code names, by goods code; an item whose group is
         /// not there keeps its code with an empty group name.</summary>
         public List<clsViewTreeGoodsReport> spGetAllKala__Goods_Report()
         {
-            var groups = types.ToList().ToDictionary(t => t.idtype);
+            var groups = GorouheKalas.ToList().ToDictionary(g => g.idGorouheKala);
             return Kalas.OrderBy(k => k.idKala).ToList().Select(k => new clsViewTreeGoodsReport
             {
                 PropCodeCala = k.idKala,
                 Name = k.NameKala,
                 PropCodeType = k.CodeGorouh,
-                PropNameType = groups.ContainsKey(k.CodeGorouh) ? groups[k.CodeGorouh].name : "",
+                PropNameType = groups.ContainsKey(k.CodeGorouh) ? groups[k.CodeGorouh].NameGorouheKala : "",
                 PropHideID = k.idKala
             }).ToList();
         }

@@ -55,10 +55,12 @@ namespace Elsanex.Tests
             int stone;
             using (var db = new LinqDataBaseDataContext())
             {
-                var group = new type { code = 9301, codetype = 9301, name = "سنگ های تزئینی" };
+                var group = new type { code = 9301, codetype = 9301, name = "نوع سنگ" };
                 db.types.InsertOnSubmit(group);
                 db.SubmitChanges();
                 stone = group.idtype;
+                // the goods' group is named from the goods groups
+                db.GorouheKalas.InsertOnSubmit(new GorouheKala { idGorouheKala = stone, NameGorouheKala = "سنگ های تزئینی" });
                 db.Kalas.InsertAllOnSubmit(new[]
                 {
                     new Kala { idKala = 9301, NameKala = "مرمر تزئینی", Barcod = "9301", CodeGorouh = stone },
