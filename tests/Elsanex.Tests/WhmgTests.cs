@@ -152,6 +152,14 @@ namespace Elsanex.Tests
                 main.Show();
                 var screen = Open<Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation>(main.mnuWarehouse, "ارتباط واحدهای کالا");
                 Assert.Equal("5", Field<Amin8TextBox>(screen, "TxtRelationID").Text);
+                // a main-unit code that is no number is refused, and nothing is saved
+                Field<Amin8TextBox>(screen, "TxtUnitMainID").Text = "ab";
+                string refusal = null;
+                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refusal = m.Text; m.Close(); }))
+                    Field<Button>(screen, "btnSave").PerformClick();
+                Assert.Equal("پیام", refusal);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.GoodsUnitRelations.Any(r => r.UnitMainID == 0));
                 Field<Amin8TextBox>(screen, "TxtUnitMainID").Text = box.ToString();
                 screen.GetType().GetMethod("TxtUnitMainID_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, null });
                 Assert.Equal("کارتن", screen.UnitMainName);

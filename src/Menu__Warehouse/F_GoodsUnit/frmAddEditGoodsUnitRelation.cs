@@ -430,6 +430,13 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            // A main-unit code that is no number is refused before anything is read or saved.
+            int mainUnit;
+            if (!int.TryParse(TxtUnitMainID.Text, out mainUnit))
+            {
+                MessageShow.ShowMessage("کد واحد اصلی معتبر نیست");
+                return;
+            }
             clsGoodsUnit objGoodsUnit = new clsGoodsUnit();
 
             // Both branches take SelectMax, so in add mode the typed code is always replaced at
