@@ -321,14 +321,16 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void GoodsColoursOpenFromTheWarehouseMenuInCodeOrderShowingTheirNamesOnly()
+        public void GoodsColoursOpenFromTheWarehouseMenuInCodeOrderShowingTheirNamesAndLinkedGoods()
         {
             using (var db = new LinqDataBaseDataContext())
             {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 3241, NameKala = "پیراهن" }, new Kala { idKala = 3242, NameKala = "پیراهن آبی" } });
                 db.AnbarRangs.InsertAllOnSubmit(new[]
                 {
                     new AnbarRang { Code = 2, Name = "آبی", Amin8Color = -16776961 },
-                    new AnbarRang { Code = 1, Name = "قرمز", Amin8Color = -65536 }
+                    new AnbarRang { Code = 1, Name = "قرمز", Amin8Color = -65536 },
+                    new AnbarRang { Code = 3, CodeKala = 3241, CodeKala2 = 3242 }
                 });
                 db.SubmitChanges();
             }
@@ -340,9 +342,11 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Menu__Warehouse.F_AnbarRang.Browse_AnbarRang>().Single();
                 var grid = All(screen).OfType<DataGridView>().Single();
-                Assert.Equal(new[] { "Name" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
-                Assert.Equal(new object[] { "قرمز", "آبی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
-                Assert.Equal("آبی", screen.ViewAnbarRang.Name);
+                Assert.Equal(new[] { "Name", "CodeKala", "NameKala", "CodeKala2", "NameKala2" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                Assert.Equal(new object[] { "قرمز", "آبی", "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+                // a link shows the two goods items it joins
+                Assert.Equal(new object[] { "پیراهن", "پیراهن آبی" }, new[] { grid.Rows[2].Cells["NameKala"].Value, grid.Rows[2].Cells["NameKala2"].Value });
+                Assert.Equal(3242, screen.ViewAnbarRang.CodeKala2);
                 // The search text loses its vowel signs before it is compared.
                 var isRed = screen.filterMethod("Name", "قِرمز", FilterOperand.Is).Compile();
                 Assert.True(isRed(new DataBaseControlers.Class.F_AnbarRang.clsViewAnbarRang { Name = "قرمز" }));

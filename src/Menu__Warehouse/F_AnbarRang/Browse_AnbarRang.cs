@@ -325,6 +325,9 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             this.dataGridView1.Dock = DockStyle.Fill;
             foreach (string column in new[] { "Code", "Name", "Amin8Color", "BGColor", "FGColor", "JandW" })
                 this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column, DataPropertyName = column, HeaderText = column == "Name" ? "نام رنگ" : column });
+            // the two goods items a link joins
+            foreach (string[] column in new[] { new[] { "CodeKala", "کد کالای اول" }, new[] { "NameKala", "کالای اول" }, new[] { "CodeKala2", "کد کالای دوم" }, new[] { "NameKala2", "کالای دوم" } })
+                this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1] });
 
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Controls.Add(this.dataGridView1);

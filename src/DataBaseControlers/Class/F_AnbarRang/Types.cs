@@ -118,7 +118,8 @@ namespace DataBaseControlers.Class.F_AnbarRang
     /// <summary>Reads the goods colours (table AnbarRang).</summary>
     public static class AnbarRangControler
     {
-        /// <summary>Every colour in code order, with the names of the goods item and the variant it links.</summary>
+        /// <summary>Every colour in code order, with the names of the goods item and the variant it links (a link has
+        /// no colour name: empty, so that the list's search can read it).</summary>
         public static Amin8BindingList<clsViewAnbarRang> GetAll()
         {
             using (var db = new LinqDataBaseDataContext())
@@ -127,7 +128,7 @@ namespace DataBaseControlers.Class.F_AnbarRang
                 Func<decimal, string> name = code => kalas.Where(k => k.idKala == code).Select(k => k.NameKala).FirstOrDefault();
                 return new Amin8BindingList<clsViewAnbarRang>(db.AnbarRangs.OrderBy(r => r.Code).ToList().Select(r => new clsViewAnbarRang
                 {
-                    ID = r.ID, Code = r.Code, Name = r.Name, Amin8Color = r.Amin8Color, BGColor = r.BGColor, FGColor = r.FGColor, JandW = r.JandW,
+                    ID = r.ID, Code = r.Code, Name = r.Name ?? "", Amin8Color = r.Amin8Color, BGColor = r.BGColor, FGColor = r.FGColor, JandW = r.JandW,
                     CodeKala = r.CodeKala, NameKala = name(r.CodeKala), CodeKala2 = r.CodeKala2, NameKala2 = name(r.CodeKala2)
                 }).ToList());
             }
