@@ -123,11 +123,7 @@ namespace Elsanex
             dataGridView1.SummaryColumns.Add("AsnadQuantity");
             dataGridView1.SummaryColumns.Add("AsnadTotalHazineToman");
 
-            // Hides only rows whose type name exactly equals the purchase type text. Because the
-            // test is NotEquals, a type name that merely contains that text stays visible.
-            bindingSource1.ApplyFilter(filterMethod("FactorKharidTypeName", "خرید", FilterOperand.NotEquals));
-
-            // Refreshed after the filter is applied, so the labels follow the filtered list.
+            // Refreshed once the list is bound, so the labels follow the rows shown.
             dataGridView1.RefreshSummaryLabels();
             dataGridView1.DoFormatColumns(100);
 

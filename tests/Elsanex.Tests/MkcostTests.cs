@@ -29,7 +29,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void DailyInvoicesOfTheLatestGoodsLeaveOutPurchasesAndCountTheRest()
+        public void DailyInvoicesOfTheLatestGoodsListSalesAndPurchasesAndCountThem()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -43,9 +43,9 @@ namespace Elsanex.Tests
             {
                 var screen = Open<Browse_JameMehgdarFactorYekRooz>(main, main.mnuWarehouse, "جمع مقدار فاکتورهای یک روز");
                 var rows = Field<BindingSource>(screen, "bindingSource1").List.Cast<clsViewTedadAmaliatFactor>().ToList();
-                Assert.Equal(new[] { 101, 103 }, rows.Select(r => r.ShomareFactor));
-                Assert.Equal("2", Field<Control>(screen, "lblRowCount").Text);
-                Assert.Equal("6.5", Field<Control>(screen, "lblSumQuantity").Text);
+                Assert.Equal(new[] { 101, 102, 103 }, rows.Select(r => r.ShomareFactor));
+                Assert.Equal("3", Field<Control>(screen, "lblRowCount").Text);
+                Assert.Equal("13.5", Field<Control>(screen, "lblSumQuantity").Text);
                 Assert.Equal("پیچ", screen.LeftPanelText);
                 Assert.StartsWith("انبار مرکزی : از تاریخ 1405/02/10 تا تاریخ 1405/02/10", screen.TopBoxText);
             }
