@@ -254,7 +254,7 @@ namespace Elsanex
 
 
         public frmGet_SarJamTedadiKala(DataBaseControlers.user pCurrentUser, Utilities.EnSetrr pESetrr)
-            : base(pCurrentUser, "صفحه-قیمت-روزانه-المگو", new List<int>() { 4 }, pESetrr)
+            : base(pCurrentUser, "سرجمع تعدادی کالا", new List<int>() { 4 }, pESetrr)
         {
             InitializeComponent();
             SetLocSize();
@@ -447,6 +447,12 @@ namespace Elsanex
         private void btnRegister_Click(object sender, EventArgs e)
         {
             EvaluateForm();
+            // A date typed that is no date is refused; an empty one takes every date.
+            if (AzTarikh.Length > 0 && !PersianDate.IsValid(AzTarikh) || TaTarikh.Length > 0 && !PersianDate.IsValid(TaTarikh))
+            {
+                ShowMsg("تاریخ معتبر نیست");
+                return;
+            }
             LinqDataBaseDataContext db = new LinqDataBaseDataContext(LinqDataBaseDataContext.ConnectionString);
             // These lists hold the accepted values of element 1 when element 0 is 1, 2 and 3
             // respectively.

@@ -447,6 +447,8 @@ namespace Elsanex.Tests
             {
                 main.Show();
                 DataTable totals = null;
+                string title = null;
+                bool refused = false;
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -454,6 +456,18 @@ namespace Elsanex.Tests
                     if (f == null)
                         return;
                     timer.Stop();
+                    title = f.Text;
+                    // a date that is no date is refused with a message
+                    var closer = new Timer { Interval = 50 };
+                    closer.Tick += (s2, e2) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(b => b.Visible && b.GetType().Name.Contains("MessageBox"));
+                        if (box != null) { refused = true; closer.Stop(); box.Close(); }
+                    };
+                    closer.Start();
+                    Field<TextBox>(f, "txtAzTarikh").Text = "1405/13/45";
+                    Field<Button>(f, "btnRegister").PerformClick();
+                    closer.Dispose();
                     Field<TextBox>(f, "txtAzTarikh").Text = "1405/01/01";
                     Field<TextBox>(f, "txtTaTarikh").Text = "1405/03/31";
                     Field<TextBox>(f, "txtCodeGorouhKala").Text = "701";
@@ -465,6 +479,8 @@ namespace Elsanex.Tests
                 timer.Dispose();
                 Application.DoEvents();
 
+                Assert.Equal("سرجمع تعدادی کالا", title);
+                Assert.True(refused);
                 Assert.Single(main.MdiChildren.OfType<Browse_SarJamTedadiKala>());
                 var rows = totals.Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { 21, 22 }, rows.Select(r => (int)r["codeanbar"]));

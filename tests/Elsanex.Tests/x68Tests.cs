@@ -21,16 +21,16 @@ namespace Elsanex.Tests
         }
 
         /// <summary>Opens the dialog from the menu, types the group code and folder and presses OK; a message box is closed
-        /// and noted.</summary>
-        static bool ExportThroughMenu(string codeGorouh, string folder)
+        /// and its text handed back (null: none).</summary>
+        static string ExportThroughMenu(string codeGorouh, string folder)
         {
-            bool refused = false;
+            string refused = null;
             var main = Program.Start("admin", "admin");
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
-                if (box != null) { refused = true; box.Close(); }
+                if (box != null) { refused = System.Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box)) ?? ""; box.Close(); }
             };
             try
             {
@@ -70,7 +70,7 @@ namespace Elsanex.Tests
             }
             try
             {
-                Assert.False(ExportThroughMenu("68100001", folder));
+                Assert.Null(ExportThroughMenu("68100001", folder));
                 Assert.Equal(new[] { "68101.jpg", "68102.jpg" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(folder, "68101.jpg")));
                 Assert.Equal(new byte[] { 4, 5 }, File.ReadAllBytes(Path.Combine(folder, "68102.jpg")));
@@ -93,7 +93,7 @@ namespace Elsanex.Tests
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "x68." + System.Guid.NewGuid().ToString("N"))).FullName;
             try
             {
-                Assert.True(ExportThroughMenu("", folder));
+                Assert.Contains("کد گروه کالا را وارد کنید", ExportThroughMenu("", folder));
                 Assert.Empty(Directory.GetFiles(folder));
             }
             finally
