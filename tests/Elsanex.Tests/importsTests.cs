@@ -101,6 +101,8 @@ namespace Elsanex.Tests
                 Call(screen, "FetcExcelColumn", Field<DataTable>(screen, "dtExcelData"));
                 Pair(screen, "idKala", "Code");
                 Pair(screen, "Barcod", "Barcode");
+                // checked first, then registered: the rows are not repeats of the check's own rows
+                Field<Button>(screen, "BtnSurvey").PerformClick();
                 Field<Button>(screen, "btnRegister").PerformClick();
             }
             finally

@@ -614,10 +614,9 @@ namespace Elsanex.MiriTro.Import
                         (item as ColumnScheme).WritePermission = true;
                     }
                 }
-                // Validation receives the list from the previous build, not the rows being built
-                // here, because the property is only reassigned after the loop. On the first load
-                // it is null.
-                item.Validation(null, dtDataForImport, objFaDB, null);
+                // Validation checks the row against the rows of this build before it, so a barcode
+                // repeats only when the sheet or another goods item holds it already.
+                item.Validation(null, zList, objFaDB, null);
 
                 zList.Add(item);
             }
