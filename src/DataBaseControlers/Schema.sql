@@ -2409,6 +2409,11 @@ ALTER TABLE [dbo].[Mojoudi] ADD [Gotr] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO
 ALTER TABLE [dbo].[Mojoudi] ADD [Arzz] DECIMAL(18,3) NOT NULL DEFAULT 0
 GO
+-- warehouse: a goods item's serials (tozih; the serial import writes them)
+ALTER TABLE [dbo].[tozih] ADD [code_kala] INT NOT NULL DEFAULT 0
+GO
+ALTER TABLE [dbo].[tozih] ADD [seri] NVARCHAR(50) NULL
+GO
 -- warehouse: production beside material consumption (a plain table of the report view's columns)
 CREATE TABLE [dbo].[ViewTolidMasraf] ([ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY, [CodeAnbar] INT NOT NULL DEFAULT 0, [ID_Level1] BIGINT NOT NULL DEFAULT 0, [ID_Level2] BIGINT NOT NULL DEFAULT 0, [ID_Level3] BIGINT NOT NULL DEFAULT 0, [NameLevel1] NVARCHAR(200) NULL, [NameLevel2] NVARCHAR(200) NULL, [NameLevel3] NVARCHAR(200) NULL, [Factor_Tolid] INT NOT NULL DEFAULT 0, [Kh_for_Tolid] INT NOT NULL DEFAULT 0, [Kh_for_Name_Tolid] NVARCHAR(200) NULL, [Date_Tolid] NVARCHAR(200) NULL, [CodeKala_Tolid] INT NOT NULL DEFAULT 0, [NameKala_Tolid] NVARCHAR(200) NULL, [TedadKala_Tolid] DECIMAL(18,3) NOT NULL DEFAULT 0, [Mozd] DECIMAL(18,3) NOT NULL DEFAULT 0, [Sarbar] DECIMAL(18,3) NOT NULL DEFAULT 0, [PriceVahed_Tolid] DECIMAL(18,3) NOT NULL DEFAULT 0, [PriceKol_Tolid] DECIMAL(18,3) NOT NULL DEFAULT 0, [Factor_Masraf] INT NOT NULL DEFAULT 0, [Kh_for_Masraf] INT NOT NULL DEFAULT 0, [Kh_for_Name_Masraf] NVARCHAR(200) NULL, [Date_Masraf] NVARCHAR(200) NULL, [PriceKol_Masraf] DECIMAL(18,3) NOT NULL DEFAULT 0)
 GO

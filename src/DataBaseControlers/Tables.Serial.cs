@@ -2,6 +2,13 @@ using System.Data.Linq.Mapping;
 
 namespace DataBaseControlers
 {
+    /// <summary>A goods item's serial (dbo.tozih), as the serial import writes it from a sheet.</summary>
+    public partial class tozih
+    {
+        [Column] public int code_kala { get; set; }
+        [Column] public string seri { get; set; }
+    }
+
     /// <summary>A goods movement's stone serial: the serial, its tracking code and the stone's length, thickness and width.</summary>
     public partial class Mojoudi
     {

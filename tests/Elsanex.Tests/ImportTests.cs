@@ -63,21 +63,20 @@ namespace Elsanex.Tests
             return All(screen).OfType<T>().Single(c => c.Name == name);
         }
 
-        static void Tick(DataGridView grid, string column)
+        static void Tick(DataGridView grid, string column, int row = 0)
         {
-            grid.Rows[0].Cells[column].Value = true;
+            grid.Rows[row].Cells[column].Value = true;
             grid.ClearSelection();
-            grid.Rows[0].Selected = true;
+            grid.Rows[row].Selected = true;
         }
 
         [Fact]
         public void SerialImportSendsOneRowPerSheetRowOnceAColumnIsMapped()
         {
             Directory.CreateDirectory(database.Folder);
-            string file = Workbook(database.Folder, new[] { new[] { "Serial", "Note" }, new[] { "A-100", "x" }, new[] { "A-101", "y" } });
-            int before;
+            string file = Workbook(database.Folder, new[] { new[] { "Serial", "Code" }, new[] { "A-100", "3401" }, new[] { "A-101", "3402" } });
             using (var db = new LinqDataBaseDataContext())
-                before = db.GetTable<tozih>().Count();
+                db.ExecuteCommand("DELETE FROM [dbo].[tozih]");
             var main = Program.Start("admin", "admin");
             try
             {
@@ -91,11 +90,15 @@ namespace Elsanex.Tests
 
                 Find<Button>(screen, "BtnSurvey").PerformClick();
                 Assert.Equal("ID", ((TableColumnSetting)dbColumns.Rows[0].DataBoundItem).ColumnName);
-                Assert.Equal(new[] { "Serial", "Note" }, excelColumns.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((clsViewImportExcel)r.DataBoundItem).FieldNameExcel));
+                Assert.Equal(new[] { "Serial", "Code" }, excelColumns.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((clsViewImportExcel)r.DataBoundItem).FieldNameExcel));
+                var names = dbColumns.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((TableColumnSetting)r.DataBoundItem).ColumnName).ToList();
 
-                // The table's column and the sheet's first column are ticked and mapped; the rows follow the sheet.
-                Tick(dbColumns, "Column_DBColumns_Column1");
-                Tick(excelColumns, "Column_ExcelColumns_Column1");
+                // The serial and goods columns of the table are paired with the sheet's; the rows follow the sheet.
+                Tick(dbColumns, "Column_DBColumns_Column1", names.IndexOf("seri"));
+                Tick(excelColumns, "Column_ExcelColumns_Column1", 0);
+                Find<Button>(screen, "BtnAppointment").PerformClick();
+                Tick(dbColumns, "Column_DBColumns_Column1", names.IndexOf("code_kala"));
+                Tick(excelColumns, "Column_ExcelColumns_Column1", 1);
                 Find<Button>(screen, "BtnAppointment").PerformClick();
                 Find<Button>(screen, "BtnSurvey").PerformClick();
                 Find<Button>(screen, "btnRegister").PerformClick();
@@ -105,7 +108,7 @@ namespace Elsanex.Tests
                 main.Dispose();
             }
             using (var db = new LinqDataBaseDataContext())
-                Assert.Equal(before + 2, db.GetTable<tozih>().Count());
+                Assert.Equal(new[] { "3401 A-100", "3402 A-101" }, db.GetTable<tozih>().OrderBy(t => t.ID).ToList().Select(t => t.code_kala + " " + t.seri));
         }
     }
 }

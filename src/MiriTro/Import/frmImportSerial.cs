@@ -500,8 +500,8 @@ namespace Elsanex.MiriTro.Import
 
         /// <summary>
         /// Rebuilds the rows to send. With no mappings, the empty list is bound at once. Otherwise
-        /// one blank entry is made per sheet row, so 120 sheet rows give 120 entries, and binding
-        /// waits for SetGridDateForImport.
+        /// one entry is made per sheet row, so 120 sheet rows give 120 entries, each column paired
+        /// taking the row's cell of its sheet column, and binding waits for SetGridDateForImport.
         /// </summary>
         private void FetchDateForImport()
         {
@@ -514,7 +514,14 @@ namespace Elsanex.MiriTro.Import
 
             foreach (DataRow row in dtExcelData.Rows)
             {
-                dtDataForImport.Add(new tozih());
+                var item = new tozih();
+                foreach (ImportColumnSetting pair in AListAppointmentImportColumnSetting)
+                {
+                    var prop = typeof(tozih).GetProperty(pair.DB_ColumnName);
+                    if (prop != null && row[pair.ExcelColumnName] != DBNull.Value)
+                        prop.SetValue(item, Convert.ChangeType(row[pair.ExcelColumnName], prop.PropertyType), null);
+                }
+                dtDataForImport.Add(item);
             }
         }
 
