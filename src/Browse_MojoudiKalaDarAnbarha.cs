@@ -101,6 +101,8 @@ namespace Elsanex
 					(ColOutput = new ClsColumnProperties("bndOutput", "خروجی", "Output", 90, true, false)),
 					(ColTedad = new ClsColumnProperties("bndTedad", "موجودی", "Tedad", 90, true, false)) };
 				SetGridColumnsPropertis();
+				// A read-only list: no new row, which an empty list would select and fail on.
+				dataGridView1.AllowUserToAddRows = false;
 				// Non-admin users get the per-user query and admins the admin query; fetch() below
 				// rebinds the source either way.
 				if (!pCurrentUser.IsAdmin)
