@@ -321,14 +321,16 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void GoodsColoursOpenFromTheWarehouseMenuInCodeOrderShowingTheirNamesOnly()
+        public void GoodsColoursOpenFromTheWarehouseMenuInCodeOrderShowingTheirNamesAndLinkedGoods()
         {
             using (var db = new LinqDataBaseDataContext())
             {
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 3241, NameKala = "پیراهن" }, new Kala { idKala = 3242, NameKala = "پیراهن آبی" } });
                 db.AnbarRangs.InsertAllOnSubmit(new[]
                 {
                     new AnbarRang { Code = 2, Name = "آبی", Amin8Color = -16776961 },
-                    new AnbarRang { Code = 1, Name = "قرمز", Amin8Color = -65536 }
+                    new AnbarRang { Code = 1, Name = "قرمز", Amin8Color = -65536 },
+                    new AnbarRang { Code = 3, CodeKala = 3241, CodeKala2 = 3242 }
                 });
                 db.SubmitChanges();
             }
@@ -340,9 +342,11 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Menu__Warehouse.F_AnbarRang.Browse_AnbarRang>().Single();
                 var grid = All(screen).OfType<DataGridView>().Single();
-                Assert.Equal(new[] { "Name" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
-                Assert.Equal(new object[] { "قرمز", "آبی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
-                Assert.Equal("آبی", screen.ViewAnbarRang.Name);
+                Assert.Equal(new[] { "Name", "CodeKala", "NameKala", "CodeKala2", "NameKala2" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                Assert.Equal(new object[] { "قرمز", "آبی", "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+                // a link shows the two goods items it joins
+                Assert.Equal(new object[] { "پیراهن", "پیراهن آبی" }, new[] { grid.Rows[2].Cells["NameKala"].Value, grid.Rows[2].Cells["NameKala2"].Value });
+                Assert.Equal(3242, screen.ViewAnbarRang.CodeKala2);
                 // The search text loses its vowel signs before it is compared.
                 var isRed = screen.filterMethod("Name", "قِرمز", FilterOperand.Is).Compile();
                 Assert.True(isRed(new DataBaseControlers.Class.F_AnbarRang.clsViewAnbarRang { Name = "قرمز" }));
@@ -443,6 +447,8 @@ namespace Elsanex.Tests
             {
                 main.Show();
                 DataTable totals = null;
+                string title = null;
+                bool refused = false;
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -450,6 +456,18 @@ namespace Elsanex.Tests
                     if (f == null)
                         return;
                     timer.Stop();
+                    title = f.Text;
+                    // a date that is no date is refused with a message
+                    var closer = new Timer { Interval = 50 };
+                    closer.Tick += (s2, e2) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(b => b.Visible && b.GetType().Name.Contains("MessageBox"));
+                        if (box != null) { refused = true; closer.Stop(); box.Close(); }
+                    };
+                    closer.Start();
+                    Field<TextBox>(f, "txtAzTarikh").Text = "1405/13/45";
+                    Field<Button>(f, "btnRegister").PerformClick();
+                    closer.Dispose();
                     Field<TextBox>(f, "txtAzTarikh").Text = "1405/01/01";
                     Field<TextBox>(f, "txtTaTarikh").Text = "1405/03/31";
                     Field<TextBox>(f, "txtCodeGorouhKala").Text = "701";
@@ -461,6 +479,8 @@ namespace Elsanex.Tests
                 timer.Dispose();
                 Application.DoEvents();
 
+                Assert.Equal("سرجمع تعدادی کالا", title);
+                Assert.True(refused);
                 Assert.Single(main.MdiChildren.OfType<Browse_SarJamTedadiKala>());
                 var rows = totals.Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { 21, 22 }, rows.Select(r => (int)r["codeanbar"]));
@@ -542,6 +562,10 @@ namespace Elsanex.Tests
                 Assert.Equal(41, row.Anbar_Code);
                 Assert.Equal(30m, row.Tedad);
                 Assert.Equal("مهره", row.Kala);
+                // the columns carry their captions, and the goods button lists the stock again under them
+                Assert.Equal("موجودی", grid.Columns["bndTedad"].HeaderText);
+                ((DevComponents.DotNetBar.BaseItem)Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").SubItems["boomKala"]).PerformClick();
+                Assert.Equal(new object[] { 30m }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && (int)r.Cells["bndCode_kala"].Value == 901).Select(r => r.Cells["bndTedad"].Value));
             }
             finally
             {
