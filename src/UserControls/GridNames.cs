@@ -572,6 +572,9 @@ namespace Elsanex
             set
             {
                 AutoGenerateColumns = false;
+                // a screen that sets its columns again (on each resize) keeps one setting of each name
+                if (ColumnProperties.Any(p => p.Name == value.Name))
+                    return;
                 ColumnProperties.Add(value);
             }
         }

@@ -256,6 +256,10 @@ namespace Elsanex.Tests
             {
                 var screen = OpenFromMenu<BrowseMasrafTajmi>(main, "مصارف تجمیعی");
                 var grid = Field<DataGridView>(screen, "dgv");
+                // the screen sets its columns again on each resize, and keeps them
+                int columns = grid.Columns.Count;
+                grid.Width += 30;
+                Assert.Equal(columns, grid.Columns.Count);
                 Assert.Equal(new[] { "حمل", "بیمه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Caption"].Value));
                 Assert.Equal(12.5m, grid.Rows[0].Cells["DarsadCost"].Value);
                 screen.GetType().GetMethod("DoDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
