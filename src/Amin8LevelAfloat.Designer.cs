@@ -251,7 +251,7 @@ namespace Elsanex
             this.labNameLevel1.Size = new System.Drawing.Size(237, 37);
             this.labNameLevel1.TabIndex = 6;
             this.labNameLevel1.Tag = "1";
-            this.labNameLevel1.Text = "نام سطح شناور 1 :";
+            this.labNameLevel1.Text = "...";
             this.labNameLevel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // labLevel1
@@ -279,7 +279,7 @@ namespace Elsanex
             this.labNameLevel2.Size = new System.Drawing.Size(237, 37);
             this.labNameLevel2.TabIndex = 9;
             this.labNameLevel2.Tag = "2";
-            this.labNameLevel2.Text = "نام سطح شناور 2 :";
+            this.labNameLevel2.Text = "...";
             this.labNameLevel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // labLevel3
@@ -307,7 +307,7 @@ namespace Elsanex
             this.labNameLevel3.Size = new System.Drawing.Size(237, 37);
             this.labNameLevel3.TabIndex = 12;
             this.labNameLevel3.Tag = "3";
-            this.labNameLevel3.Text = "نام سطح شناور 3 :";
+            this.labNameLevel3.Text = "...";
             this.labNameLevel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tLPanelLevelAfloat

@@ -207,9 +207,9 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 var screen = main.MdiChildren.OfType<Browse_OftTozieAnbar>().Last();
                 var row = Assert.Single(Grid(screen, "dgvOftTozieAnbar").Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
-                // the goods' columns are titled (a level's column takes the level's title)
+                // the goods' columns are titled; no level is picked, so no level's column shows
                 Assert.DoesNotContain(Grid(screen, "dgvOftTozieAnbar").Columns.Cast<DataGridViewColumn>(),
-                    c => c.Visible && !c.Name.StartsWith("NameLevel") && (c.HeaderText == "" || c.HeaderText == c.DataPropertyName));
+                    c => c.Visible && (c.HeaderText == "" || c.HeaderText == c.DataPropertyName));
                 var line = (clsViewOftTozieAnbar)row.DataBoundItem;
                 Assert.Equal("مرغ", line.NameKala);
                 Assert.Equal(10d, line.OftTozie);
