@@ -1123,17 +1123,19 @@ namespace Elsanex
 
         private void txtLevel1_Leave(object sender, EventArgs e)
         {
+            PickLevel(Utilities.EnLevel.One, 1, txtLevel1);
             EvaluateForm(CodeHesab: null, CodeTitle: txtLevel2.DecimalValue, setEnabled: true);
         }
 
         private void txtLevel2_Leave(object sender, EventArgs e)
         {
+            PickLevel(Utilities.EnLevel.Two, 2, txtLevel2);
             EvaluateForm(CodeHesab: txtLevel1.DecimalValue, CodeTitle: txtLevel2.DecimalValue, setEnabled: true);
         }
 
         private void txtLevel3_Leave(object sender, EventArgs e)
         {
-
+            PickLevel(Utilities.EnLevel.Three, 3, txtLevel3);
         }
 
 

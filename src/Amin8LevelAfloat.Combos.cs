@@ -13,16 +13,16 @@ namespace Elsanex
 
         /// <summary>
         /// The chosen item of each level as a combo box: its text is the item's title, its Tag the item's code
-        /// ("0" for none). They stand in the control's panel, in the order they are first used.
+        /// ("0" for none). Each stands in its level's row of the control's panel, after the level's caption.
         /// </summary>
-        public ComboBox cBox_levelAfloat1 { get { return comboLevel1 ?? (comboLevel1 = LevelCombo()); } }
-        public ComboBox cBox_levelAfloat2 { get { return comboLevel2 ?? (comboLevel2 = LevelCombo()); } }
-        public ComboBox cBox_levelAfloat3 { get { return comboLevel3 ?? (comboLevel3 = LevelCombo()); } }
+        public ComboBox cBox_levelAfloat1 { get { return comboLevel1 ?? (comboLevel1 = LevelCombo(1)); } }
+        public ComboBox cBox_levelAfloat2 { get { return comboLevel2 ?? (comboLevel2 = LevelCombo(2)); } }
+        public ComboBox cBox_levelAfloat3 { get { return comboLevel3 ?? (comboLevel3 = LevelCombo(3)); } }
 
-        ComboBox LevelCombo()
+        ComboBox LevelCombo(int row)
         {
             var combo = new ComboBox { Dock = DockStyle.Fill, RightToLeft = RightToLeft.Yes, Tag = "0" };
-            tLPanelLevelAfloat.Controls.Add(combo);
+            tLPanelLevelAfloat.Controls.Add(combo, 1, row);
             return combo;
         }
 

@@ -31,6 +31,20 @@ namespace Elsanex
             set { listIDLevel3 = value ?? new List<long>(); }
         }
 
+        /// <summary>On leaving a level's box: picks the floating level whose code (CodeHesab, as SetControlsValue shows it) is typed there; none when there is none.</summary>
+        private void PickLevel(EnLevel level, int n, Amin8TextBox box)
+        {
+            long code = box.GetLong;
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
+                var row = code == 0 ? null : db.ViewLevelAfloats.FirstOrDefault(v => v.CodeHesab == code);
+                if (row != null && SetViewLevelAfloat(level, row.IDLevelAfloat, true))
+                    SetControlsValue(n);
+                else
+                    cleanLevel(n);
+            }
+        }
+
         /// <summary>"1", "2" or "3": the first level that holds a name, as OnvanConcatLevel picks it; empty when none does.</summary>
         public string TitleExpLevelAfloat
         {

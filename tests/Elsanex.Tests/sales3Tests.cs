@@ -42,6 +42,8 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("DELETE FROM [dbo].[ViewReportTalafatSeidKasriAzafi]");
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewLevelAfloat] WHERE [IDLevelAfloat] = 1 OR [CodeHesab] = 770001");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewLevelAfloat] ([code], [IDLevelAfloat], [nameLevelAfloat], [CodeHesab]) VALUES (1, 1, {0}, 770001)", "استخر یک");
                 // factor, kh of the warehouse line, ano (-1: none), date, warehouse, goods group, level-1 id
                 foreach (var r in new object[][] {
                     new object[] { "F1", -2m, -1, "1403/02/01", 1, 3, 1L }, new object[] { "F2", 5m, -1, "1403/02/01", 1, 3, 1L },
@@ -56,6 +58,8 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
+                bool boxShown = false;
+                string picked = null;
                 ClickWithDialog<frmGet_ReportTalafatSeidKasriAzafi>(main.mnuShilat, "گزارش تلفات، صید و کسری و اضافی", f =>
                 {
                     Field<Amin8TextBox>(f, "txtAzTarikh").Text = "1403/01/01";
@@ -63,10 +67,17 @@ namespace Elsanex.Tests
                     Field<Amin8TextBox>(f, "txtCodeAnbar").Text = "1";
                     Field<Amin8TextBox>(f, "txtListCodeGorouhKala").Text = "3";
                     var levels = Field<Amin8LevelAfloat>(f, "ucLevel");
-                    levels.ListIDLevel1 = new List<long> { 1 };   // levels 2 and 3 not picked: any
+                    var box = Field<Amin8TextBox>(levels, "txtLevel1");
+                    boxShown = box.FindForm() == f && box.Bottom <= levels.Height;
+                    box.Focus();
+                    box.Text = "770001";
+                    Field<Amin8TextBox>(f, "txtCodeAnbar").Focus();   // leaving it picks the level of that code; levels 2 and 3 not picked: any
+                    picked = levels.ExpLevelAfloat;
                     ((Button)f.Controls.Find("btnOK", true).Single()).PerformClick();
                 });
                 Application.DoEvents();
+                Assert.True(boxShown);   // the level-1 box stands, whole, on the dialog
+                Assert.Equal("استخر یک", picked);
                 var report = main.MdiChildren.OfType<Browse_ReportTalafatSeidKasriAzafi>().Last();
                 var grid = Field<DataGridView>(report, "dgv");
                 // only the outgoing line without a parent of warehouse 1, group 3, level 1 in the dates

@@ -755,7 +755,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
             this.tLPanelLevelAfloat.TabIndex = 0;
             this.tLPanelLevelAfloat.TabNumber = 63;
 
-            this.ClientSize = new System.Drawing.Size(470, 290);
+            this.ClientSize = new System.Drawing.Size(470, 350);
             this.Controls.Add(this.gpMain);
             this.Load += new System.EventHandler(this.frmGetBuySaleReport_Load);
 
