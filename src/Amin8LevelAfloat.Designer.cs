@@ -251,7 +251,7 @@ namespace Elsanex
             this.labNameLevel1.Size = new System.Drawing.Size(237, 37);
             this.labNameLevel1.TabIndex = 6;
             this.labNameLevel1.Tag = "1";
-            this.labNameLevel1.Text = "نام سطح شناور 1 :";
+            this.labNameLevel1.Text = "...";
             this.labNameLevel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // labLevel1
@@ -279,7 +279,7 @@ namespace Elsanex
             this.labNameLevel2.Size = new System.Drawing.Size(237, 37);
             this.labNameLevel2.TabIndex = 9;
             this.labNameLevel2.Tag = "2";
-            this.labNameLevel2.Text = "نام سطح شناور 2 :";
+            this.labNameLevel2.Text = "...";
             this.labNameLevel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // labLevel3
@@ -307,7 +307,7 @@ namespace Elsanex
             this.labNameLevel3.Size = new System.Drawing.Size(237, 37);
             this.labNameLevel3.TabIndex = 12;
             this.labNameLevel3.Tag = "3";
-            this.labNameLevel3.Text = "نام سطح شناور 3 :";
+            this.labNameLevel3.Text = "...";
             this.labNameLevel3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tLPanelLevelAfloat
@@ -319,10 +319,20 @@ namespace Elsanex
             this.tLPanelLevelAfloat.BorderHeight2 = 1F;
             this.tLPanelLevelAfloat.BorderWidth1 = 1F;
             this.tLPanelLevelAfloat.BorderWidth2 = 1F;
-            this.tLPanelLevelAfloat.ColumnCount = 3;
-            this.tLPanelLevelAfloat.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 22777F));
-            this.tLPanelLevelAfloat.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 325F));
+            this.tLPanelLevelAfloat.ColumnCount = 4;
+            this.tLPanelLevelAfloat.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tLPanelLevelAfloat.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tLPanelLevelAfloat.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tLPanelLevelAfloat.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 78F));
+            this.tLPanelLevelAfloat.Controls.Add(this.labLevel1, 0, 1);
+            this.tLPanelLevelAfloat.Controls.Add(this.labNameLevel1, 2, 1);
+            this.tLPanelLevelAfloat.Controls.Add(this.txtLevel1, 3, 1);
+            this.tLPanelLevelAfloat.Controls.Add(this.labLevel2, 0, 2);
+            this.tLPanelLevelAfloat.Controls.Add(this.labNameLevel2, 2, 2);
+            this.tLPanelLevelAfloat.Controls.Add(this.txtLevel2, 3, 2);
+            this.tLPanelLevelAfloat.Controls.Add(this.labLevel3, 0, 3);
+            this.tLPanelLevelAfloat.Controls.Add(this.labNameLevel3, 2, 3);
+            this.tLPanelLevelAfloat.Controls.Add(this.txtLevel3, 3, 3);
             this.tLPanelLevelAfloat.CornerRadius = 50;
             this.tLPanelLevelAfloat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLPanelLevelAfloat.GradientStyle = UserControls.TabGradientStyle.Vertical;
