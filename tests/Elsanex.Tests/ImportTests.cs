@@ -8,6 +8,8 @@ using DataBaseControlers;
 using Elsanex.MiriTro.Import;
 using Xunit;
 
+using static Elsanex.Tests.Screens;
+
 namespace Elsanex.Tests
 {
     [Collection("Database")]
@@ -18,34 +20,6 @@ namespace Elsanex.Tests
         public ImportTests(DatabaseFixture database)
         {
             this.database = database;
-        }
-
-        /// <summary>Writes a one-sheet workbook whose first row names the columns.</summary>
-        internal static string Workbook(string folder, string[][] rows)
-        {
-            string path = Path.Combine(folder, "import.xlsx");
-            var sheet = new StringBuilder("<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
-            for (int r = 0; r < rows.Length; r++)
-            {
-                sheet.Append("<row r=\"" + (r + 1) + "\">");
-                for (int c = 0; c < rows[r].Length; c++)
-                    sheet.Append("<c r=\"" + (char)('A' + c) + (r + 1) + "\" t=\"inlineStr\"><is><t>" + rows[r][c] + "</t></is></c>");
-                sheet.Append("</row>");
-            }
-            sheet.Append("</sheetData></worksheet>");
-            var parts = new Dictionary<string, string>
-            {
-                ["[Content_Types].xml"] = "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
-                ["_rels/.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
-                ["xl/workbook.xml"] = "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
-                ["xl/_rels/workbook.xml.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
-                ["xl/worksheets/sheet1.xml"] = sheet.ToString(),
-            };
-            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
-                foreach (var part in parts)
-                    using (var writer = new StreamWriter(zip.CreateEntry(part.Key).Open()))
-                        writer.Write(part.Value);
-            return path;
         }
 
         static IEnumerable<Control> All(Control parent)

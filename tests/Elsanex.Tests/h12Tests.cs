@@ -8,6 +8,8 @@ using DataBaseControlers;
 using Utilities;
 using Xunit;
 
+using static Elsanex.Tests.Screens;
+
 namespace Elsanex.Tests
 {
     /// <summary>Screens whose first-commit bodies stopped short, opened from the main window's menu.</summary>
@@ -50,7 +52,7 @@ namespace Elsanex.Tests
         {
             string folder = Path.Combine(database.Folder, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string file = ImportTests.Workbook(folder, new[] { new[] { "Account", "Debit", "_HLines", "_HRef" }, new[] { "93117", "450", "1", "1" } });
+            string file = Workbook(folder, new[] { new[] { "Account", "Debit", "_HLines", "_HRef" }, new[] { "93117", "450", "1", "1" } });
             var shown = new System.Collections.Generic.List<string>();
             var closer = new Timer { Interval = 50 };
             closer.Tick += (s, e) =>
@@ -144,7 +146,7 @@ namespace Elsanex.Tests
         {
             string folder = Path.Combine(database.Folder, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string file = ImportTests.Workbook(folder, new[] { new[] { "Kod93141", "Bar93141" }, new[] { "1", "93141001" } });
+            string file = Workbook(folder, new[] { new[] { "Kod93141", "Bar93141" }, new[] { "1", "93141001" } });
             bool paired = false;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

@@ -8,6 +8,8 @@ using Elsanex.MiriTro.Import;
 using Utilities;
 using Xunit;
 
+using static Elsanex.Tests.Screens;
+
 namespace Elsanex.Tests
 {
     [Collection("Database")]
@@ -87,7 +89,7 @@ namespace Elsanex.Tests
             }
             string folder = Path.Combine(database.Folder, "barcodes");
             Directory.CreateDirectory(folder);
-            string file = ImportTests.Workbook(folder, new[] { new[] { "Code", "Barcode" }, new[] { pen.ToString(), "626001" }, new[] { ink.ToString(), "626002" }, new[] { (ink + 50).ToString(), "626003" } });
+            string file = Workbook(folder, new[] { new[] { "Code", "Barcode" }, new[] { pen.ToString(), "626001" }, new[] { ink.ToString(), "626002" }, new[] { (ink + 50).ToString(), "626003" } });
             var main = Program.Start("admin", "admin");
             var timer = CloseMessageBoxes();
             try
@@ -263,7 +265,7 @@ namespace Elsanex.Tests
         {
             string folder = Path.Combine(database.Folder, "groups");
             Directory.CreateDirectory(folder);
-            string file = ImportTests.Workbook(folder, new[] { new[] { "code", "codetype", "name" }, new[] { "71", "3", "Nuts" }, new[] { "72", "3", "Bolts" } });
+            string file = Workbook(folder, new[] { new[] { "code", "codetype", "name" }, new[] { "71", "3", "Nuts" }, new[] { "72", "3", "Bolts" } });
             var main = Program.Start("admin", "admin");
             try
             {
