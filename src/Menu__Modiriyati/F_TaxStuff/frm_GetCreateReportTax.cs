@@ -410,12 +410,24 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         private bool GetFactor()
         {
             string az = AzTarikh, ta = TaTarikh;
+            List<FactorHeaderGovTaxe> sent;
             using (var db = new LinqDataBaseDataContext())
+            {
                 ListViewFactorAmaliat = db.ViewFactorAmaliats
                     .Where(f => f.Date_Factor.CompareTo(az) >= 0 && f.Date_Factor.CompareTo(ta) <= 0)
                     .OrderBy(f => f.Date_Factor).ThenBy(f => f.R_F).ToList();
+                sent = db.FactorHeaderGovTaxes.Where(h => h.TaxBillStatus == "ارسال موفق").ToList();
+            }
             foreach (var factor in ListViewFactorAmaliat)
             {
+                // an invoice the sending log holds as sent shows as sent
+                var log = sent.LastOrDefault(h => h.Factor == factor.R_F);
+                if (log != null)
+                {
+                    factor.GovTaxOperationState = (int)EnGovTaxFactorState.Successful;
+                    factor.GovTaxOperationStateDescription = log.TaxBillStatus;
+                    factor.SentDateTime = log.DataSend + " " + log.TimeSend;
+                }
                 factor.TaxBillParentID = factor.R_F.ToString();
                 factor.OperationDate = factor.Date_Factor;
                 factor.FactorSerial = factor.sh_F;
