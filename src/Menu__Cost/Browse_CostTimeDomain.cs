@@ -11,6 +11,7 @@ using UserControls;
 using DevExpress.XtraCharts;
 using DataBaseControlers.Class.F_Cost;
 using DataBaseControlers.Class;
+using Utilities;
 
 namespace Elsanex.Menu__Cost
 {
@@ -185,7 +186,17 @@ namespace Elsanex.Menu__Cost
             this.amin8BubbleBar1.btnRefresh,
             this.amin8BubbleBar1.btnEnd,
             this.amin8BubbleBar1.btnExit});
+            this.amin8BubbleBar1.btnHome.Text = "اولین";
+            this.amin8BubbleBar1.btnAdd.Text = "جدید";
+            this.amin8BubbleBar1.btnEdit.Text = "ویرایش";
+            this.amin8BubbleBar1.btnDelete.Text = "حذف";
+            this.amin8BubbleBar1.btnPrint.Text = "چاپ ردیف جاری ";
+            this.amin8BubbleBar1.btnSearch.Text = "جستجو";
+            this.amin8BubbleBar1.btnRefresh.Text = "بازخوانی";
+            this.amin8BubbleBar1.btnEnd.Text = "آخرین";
+            this.amin8BubbleBar1.btnExit.Text = "خروج";
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(739, 60);
             this.amin8BubbleBar1.PropertyName = "";
             this.amin8BubbleBar1.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.bubbleBarTab1});
@@ -521,14 +532,30 @@ namespace Elsanex.Menu__Cost
             this.Close();
         }
 
+        // a new period, asked in the period dialog, is kept and shown
         private void DoAdd()
         {
-           
+            var domain = new clsViewCostDomain();
+            if (!CostTimeDomainDialog.Ask(this, domain))
+                return;
+            db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([DomainName]) VALUES ({0})", domain.DomainName);
+            domain.ID = CostDomainID = db.ExecuteQuery<long>("SELECT MAX([ID]) FROM [dbo].[CostDomain]").First();
+            Save(domain);
         }
 
         private void DoEdit()
         {
+            if (CostTimeDomainDialog.Ask(this, ListCostDomain[0]))
+                Save(ListCostDomain[0]);
+        }
 
+        private void Save(clsViewCostDomain d)
+        {
+            db.ExecuteCommand("UPDATE [dbo].[CostDomain] SET [DomainName] = {0}, [STRStartTime] = {1}, [STREndTime] = {2}, [Kh_forName] = {3}, [Factor] = {4}, " +
+                "[DomainDayCount] = {5}, [DomainTimeCount] = {6}, [IsFrevardin] = {7} WHERE [ID] = {8}",
+                d.DomainName, d.STRStartTime, d.STREndTime, d.Kh_forName, d.Factor, d.DomainDayCount, d.DomainTimeCount, d.IsFrevardin, d.ID);
+            DefineKey();
+            fetch(true);
         }
 
         private void DoEnter()
@@ -536,9 +563,20 @@ namespace Elsanex.Menu__Cost
   
         }
 
+        // the period goes; the screen then shows the first period left, or closes when none is
         private void DoDelete()
         {
-     
+            if (MessageBox.Show(enMessage.آیا_از_حذف_رکورد_اطمینان_دارید__.GetDescription(), enMessage.حذف_اطلاعات__.GetDescription(), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                return;
+            db.ExecuteCommand("DELETE FROM [dbo].[CostDomain] WHERE [ID] = {0}", CostDomainID);
+            CostDomainID = db.ExecuteQuery<long>("SELECT [ID] FROM [dbo].[CostDomain] ORDER BY [ID]").FirstOrDefault();
+            if (CostDomainID == 0)
+            {
+                Close();
+                return;
+            }
+            DefineKey();
+            fetch(true);
         }
 
         private void DoSort()

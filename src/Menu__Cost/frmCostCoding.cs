@@ -223,6 +223,11 @@ namespace Elsanex.Menu__Cost
         private void fetch()
         {
             ListViewCnfHesab = new viewcnfhesab().GetList_();
+            // each range's binding source holds the code kept for it (0 while none is), which its Leave check and OK read
+            bndCostMozd.DataSource = new System.ComponentModel.BindingList<decimal>(new List<decimal> { CostParameters.CostCodeSanadID__CostKindID__3 }) { AllowNew = true };
+            bndCostSarbar.DataSource = new System.ComponentModel.BindingList<decimal>(new List<decimal> { CostParameters.CostCodeSanadID__CostKindID__5 }) { AllowNew = true };
+            bndCostKalaMasrafi.DataSource = new System.ComponentModel.BindingList<decimal>(new List<decimal> { CostParameters.CostCodeSanadID__CostKindID__9 }) { AllowNew = true };
+            bndCostEdari.DataSource = new System.ComponentModel.BindingList<decimal>(new List<decimal> { CostParameters.CostCodeSanadID__CostKindID__7 }) { AllowNew = true };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

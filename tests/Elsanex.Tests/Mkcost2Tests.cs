@@ -28,6 +28,23 @@ namespace Elsanex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>Until disposed, hands the next modal window to the action, then accepts it (its OK, or Yes on a question).</summary>
+        static Timer OnDialog(System.Action<Form> fill)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (box == null)
+                    return;
+                timer.Stop();
+                fill(box);
+                (box.AcceptButton as Button ?? box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes")).PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void ANewWageCostCodeMovesTheVouchersFromTodayOnAndIsKept()
         {
@@ -49,18 +66,20 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "Code", "Onvan" }, Field<DataGridView>(screen, "dgv1").Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
                 wage.Text = "150";
                 Field<Button>(screen, "btnOK").PerformClick();
+                wage.Text = "160";
+                Field<Button>(screen, "btnOK").PerformClick();
             }
             using (var db = new LinqDataBaseDataContext())
             {
                 Assert.Equal(120m, db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[rooz] WHERE [CodeRooz] = 9001").Single());
-                Assert.Equal(150m, db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[rooz] WHERE [CodeRooz] = 9002").Single());
-                Assert.Equal(150m, Menu__Cost.CostParameters.CostCodeSanadID__CostKindID__3);
+                Assert.Equal(160m, db.ExecuteQuery<decimal>("SELECT [code] FROM [dbo].[rooz] WHERE [CodeRooz] = 9002").Single());
+                Assert.Equal(160m, Menu__Cost.CostParameters.CostCodeSanadID__CostKindID__3);
             }
         }
     
 
         [Fact]
-        public void TimePeriodsShowTheFirstCostDomainInTheirLabelsAndGrid()
+        public void TimePeriodsShowTheFirstCostDomainAndAreAddedPreviewedAndDeleted()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -76,7 +95,19 @@ namespace Elsanex.Tests
                 Assert.Equal("بله", Field<Control>(screen, "lbl8").Text);
                 var rows = Field<BindingSource>(screen, "bndCostDomain").List.Cast<DataBaseControlers.Class.F_Cost.clsViewCostDomain>().ToList();
                 Assert.Equal(new[] { "شیفت صبح" }, rows.Select(r => r.DomainName));
+                var bar = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1");
+                using (OnDialog(d => { d.Controls["txt0"].Text = "شیفت شب"; d.Controls["txt5"].Text = "30"; }))
+                    bar.btnAdd.PerformClick();
+                Assert.Equal("شیفت شب", Field<Control>(screen, "lbl1").Text);
+                Assert.Equal("30", Field<Control>(screen, "lbl6").Text);
+                screen.GetType().GetMethod("amin8BubbleBar1_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { bar, new DevComponents.DotNetBar.ClickEventArgs(bar.btnPreview) });
+                Assert.Equal("چاپ همه ردیف ها", bar.btnPrint.Text);
+                using (OnDialog(d => { }))
+                    bar.btnDelete.PerformClick();
+                Assert.Equal("شیفت صبح", Field<Control>(screen, "lbl1").Text);
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "شیفت صبح", "شیفت عصر" }, db.ExecuteQuery<string>("SELECT [DomainName] FROM [dbo].[CostDomain] ORDER BY [ID]"));
         }
     }
 }
