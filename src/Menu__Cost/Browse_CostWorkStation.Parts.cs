@@ -27,10 +27,14 @@ namespace Elsanex.Menu__Cost
 
         private const string void_Del = "حذف", void_DelAll = "حذف همه";
 
-        /// <summary>The workstations with their parents' and types' names.</summary>
+        /// <summary>The workstations with their parents' and types' names, read afresh (so a rename shows).</summary>
         private System.Collections.Generic.List<clsViewCostWorkStation> CostViewWorkStation
         {
-            get { return db.GetTable<clsViewCostWorkStation>().OrderBy(w => w.WorkStationCode).ToList(); }
+            get
+            {
+                using (var fresh = new LinqDataBaseDataContext())
+                    return fresh.GetTable<clsViewCostWorkStation>().OrderBy(w => w.WorkStationCode).ToList();
+            }
         }
 
         private LinqDataBaseDataContext dbcontroler

@@ -101,6 +101,18 @@ namespace Elsanex.Menu__Cost
         /// </summary>
         void DefineKey()
         {
+            AddKey(Keys.F3, DoAdd);
+            AddKey(Keys.F2, DoEdit);
+            AddKey(Keys.F4, DoDelete);
+            // ID and ParentID follow the current row, as on Home and End, so edit renames it and add adds beside it
+            dgvCostWorkStation.CurrentCellChanged += (s, e) =>
+            {
+                if (SelectedWorkStation != null)
+                {
+                    ID = SelectedWorkStation.WorkStationCode;
+                    ParentID = SelectedWorkStation.ParentWorkStationCode;
+                }
+            };
         }
 
         /// <summary>
@@ -359,9 +371,9 @@ namespace Elsanex.Menu__Cost
 
                         if (RequestManager.RequestFormula(void_Del, () => v.Execute(), () => v.MoreInfo.Error))
                         {
-                        // On success only the count is decremented. The grid is not refetched
-                        // here.
+                        // On success the count is decremented and the list read again without the row.
                         Record_Count = Record_Count - 1;
+                        fetch(true);
                     }
                     else
                     {

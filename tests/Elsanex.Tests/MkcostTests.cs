@@ -28,6 +28,25 @@ namespace Elsanex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>Runs the action, typing the text into the boxes of the modal window it opens and accepting it (its OK, or Yes on a question).</summary>
+        static void Answering(string text, System.Action action)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (box == null)
+                    return;
+                timer.Stop();
+                foreach (var t in box.Controls.OfType<TextBox>())
+                    t.Text = text;
+                (box.AcceptButton as Button ?? box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes")).PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
         [Fact]
         public void DailyInvoicesOfTheLatestGoodsLeaveOutPurchasesAndCountTheRest()
         {
@@ -201,7 +220,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void CostWorkstationsListWithTheirParentAndTypeAndTheSubworkstationSharesOpen()
+        public void CostWorkstationsListWithTheirParentAndTypeAreAddedRenamedAndDeletedAndTheSubworkstationSharesOpen()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -220,6 +239,15 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "", "خط تولید" }, rows.Select(r => r.ParentWorkStationName));
                 Assert.Equal("تولیدی", rows[1].WorkStationTypeName);
                 Assert.False(Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnDeleteAll").Enabled);
+                var grid = Field<DataGridView>(screen, "dgvCostWorkStation");
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                Answering("برش", () => screen.RunHotkey(Keys.F3));
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Answering("برش دوم", () => screen.RunHotkey(Keys.F2));
+                Assert.Equal(new[] { "3", "برش دوم", "1" }, new[] { 0, 1, 2 }.Select(i => grid.Rows[2].Cells[i].FormattedValue.ToString()));
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Answering("", () => screen.RunHotkey(Keys.F4));
+                Assert.Equal(new[] { "خط تولید", "پرس" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].FormattedValue.ToString()));
 
                 var shares = Open<Menu__Cost.Browse_CostSubworkstationSetting>(main, main.mnuCost, "نسبت های زیر کارگاه ها");
                 var columns = Field<DataGridView>(shares, "dgvCostSubworkstationSetting").Columns.Cast<DataGridViewColumn>().ToList();
