@@ -78,6 +78,8 @@ namespace Elsanex.Menu__Cost
         /// </summary>
         private Amin8BindingList<clsViewCostRelationHesab> lstbndCostRelationHesab;
         private List<ViewCnfHesab> ListViewCnfHesab;
+        ClsColumnProperties ColID = new ClsColumnProperties();
+        ClsColumnProperties ColTypeHazineh = new ClsColumnProperties();
         ClsColumnProperties ColCodeHesabControl = new ClsColumnProperties();
         ClsColumnProperties ColOnvanHesabControl = new ClsColumnProperties();
         ClsColumnProperties ColCodeHesabReal = new ClsColumnProperties();
@@ -111,6 +113,9 @@ namespace Elsanex.Menu__Cost
         {
             dgvCostRelationHesab.CleanColumns();
 
+            // the heading's number and kind come first, so the code columns stand at 2, 4 and 6, where the click handler looks for them
+            ColID = new ClsColumnProperties() { ColFieldName = "ID", ColOrder = 0, ColCaption = "ردیف", ColWidth = 50, ColEnable = false, ColType = EnType.Integer, ColVisible = false };
+            ColTypeHazineh = new ClsColumnProperties() { ColFieldName = "TypeHazineh", ColOrder = 1, ColCaption = "نوع هزینه", ColWidth = 80, ColEnable = false, ColType = EnType.Integer, ColVisible = true };
             ColCodeHesabControl = new ClsColumnProperties() { ColFieldName = clsViewCostRelationHesab.MCons.CODEHESABCONTROL, ColOrder = 2, ColCaption = CaptionColumn(clsViewCostRelationHesab.MCons.CODEHESABCONTROL), ColWidth = 150, ColEnable = true, ColType = EnType.Text, ColVisible = true };
             ColOnvanHesabControl = new ClsColumnProperties() { ColFieldName = clsViewCostRelationHesab.MCons.ONVANHESABCONTROL, ColOrder = 3, ColCaption = CaptionColumn(clsViewCostRelationHesab.MCons.ONVANHESABCONTROL), ColWidth = 250, ColEnable = true, ColType = EnType.Text, ColVisible = true };
             ColCodeHesabReal = new ClsColumnProperties() { ColFieldName = clsViewCostRelationHesab.MCons.CODEHESABREAL, ColOrder = 4, ColCaption = CaptionColumn(clsViewCostRelationHesab.MCons.CODEHESABREAL), ColWidth = 150, ColEnable = true, ColType = EnType.Text, ColVisible = true };

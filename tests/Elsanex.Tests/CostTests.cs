@@ -30,8 +30,28 @@ namespace Elsanex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>Clicks the cell of the grid's first row and takes the account of that code in the picker it opens.</summary>
+        static void PickAccount(Form screen, DataGridView grid, int column, string code)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var picker = Application.OpenForms.OfType<Browse_HesabCompiledEntry>().FirstOrDefault(f => f.Visible);
+                if (picker == null)
+                    return;
+                timer.Stop();
+                var accounts = Field<DataGridView>(picker, "cnfHesab");
+                accounts.CurrentCell = accounts.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == code).Cells[0];
+                picker.Pick();
+            };
+            timer.Start();
+            grid.CurrentCell = grid.Rows[0].Cells[column];
+            screen.GetType().GetMethod("dgvCostRelationHesab_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(column, 0) });
+            timer.Dispose();
+        }
+
         [Fact]
-        public void CostHeadingsShowTheirControlRealAndOffsetAccountsWithTitles()
+        public void CostHeadingsShowTheirControlRealAndOffsetAccountsWithTitlesAndTakeThePickedAccountOfTheClickedColumn()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -52,7 +72,12 @@ namespace Elsanex.Tests
                 Assert.Equal("", grid.Rows[1].Cells["OnvanHesabReal"].Value);
                 Assert.True(grid.Columns["CodeHesabControl"].ReadOnly);
                 Assert.False(grid.Columns["CodeHesabOffset"].ReadOnly);
+                PickAccount(screen, grid, grid.Columns["CodeHesabOffset"].Index, "5101");
+                PickAccount(screen, grid, grid.Columns["CodeHesabControl"].Index, "6101");
+                Assert.Equal("تسهیم مواد", grid.Rows[0].Cells["OnvanHesabControl"].Value);
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new decimal?[] { 6101, 5101, 5101 }, db.CostRelationHesabs.Where(r => r.TypeHazineh == 1).Select(r => new[] { r.CodeHesabControl, r.CodeHesabReal, r.CodeHesabOffset }).Single());
         }
 
         [Fact]

@@ -30,6 +30,12 @@ namespace DataBaseControlers.Class.F_Cost
             currentUser = pCurrentUser;
         }
 
+        /// <summary>The heading's number (its record's ID).</summary>
+        public int ID
+        {
+            get { return record == null ? 0 : record.ID; }
+        }
+
         /// <summary>The kind of cost the headings are read for.</summary>
         public int TypeHazineh { get; set; }
 
