@@ -69,7 +69,13 @@ namespace Elsanex.Menu__Cost
             amin8BubbleBar1.ButtonClick += amin8BubbleBar1_ButtonClick;
             // bubbleBarTab1
             bubbleBarTab1.Name = "bubbleBarTab1";
+            bubbleBarTab1.Text = "توقفات";
+            foreach (var button in new[] { new[] { BubbleBar.btnInsert, "جدید" }, new[] { BubbleBar.btnEdit, "ویرایش" }, new[] { BubbleBar.btnDelete, "حذف" },
+                new[] { BubbleBar.btnRefresh, "بازخوانی ردیف" }, new[] { BubbleBar.btnHome, "اولین" }, new[] { BubbleBar.btnEnd, "آخرین" }, new[] { BubbleBar.btnSort, "مرتب سازی" },
+                new[] { BubbleBar.btnSearch, "جستجو" }, new[] { BubbleBar.btnPrintPrev, "پیش نمایش چاپ" }, new[] { BubbleBar.F3, "گزارش توقفات" }, new[] { BubbleBar.btnExit, "خروج" } })
+                bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = button[0], Tag = button[0], Text = button[1], Tooltip = button[1] });
             // Browse_CostMachineryInteruption
+            ClientSize = new System.Drawing.Size(800, 450);
             Controls.Add(gp1);
             Controls.Add(amin8BubbleBar1);
             Name = "Browse_CostMachineryInteruption";
@@ -255,29 +261,66 @@ namespace Elsanex.Menu__Cost
         #endregion
 
         #region DoInsert
+        /// <summary>Records a stoppage, of the screen's cost area unless another is typed, from the fields asked.</summary>
         void DoInsert()
         {
+            var record = new CostMachineryInteruption { CostDomainID = CostDomainID };
+            if (!Ask(record))
+                return;
+            LinqDataBaseDataContext.CurrentContext.CostMachineryInteruptions.InsertOnSubmit(record);
+            SaveChanges();
+            // the new row joins the list (a rebinding would leave the grid empty under Mono)
+            var row = new clsViewCostMachineryInteruption(ApexCurrentUsers);
+            row.FetchRefresh(record.ID);
+            lstbndCostMachinery.Add(row);
+        }
+
+        /// <summary>The stoppage's fields, asked in a dialog; true (the record filled in) on OK with a machine.</summary>
+        bool Ask(CostMachineryInteruption r)
+        {
+            var v = CostFieldsDialog.Ask(this, "توقف ماشین آلات", new[] { "ماشین", "کالای مصرفی", "شروع شیفت", "پایان شیفت", "مدت شیفت", "مدت توقف", "دامنه هزینه" },
+                r.OnvanMachine, r.KalaMasrafi, r.StartDateShift, r.FinalDateShift, r.DurationShift, r.DurationIde, r.CostDomainID);
+            if (v == null)
+                return false;
+            r.OnvanMachine = (string)v[0]; r.KalaMasrafi = (string)v[1]; r.StartDateShift = (string)v[2]; r.FinalDateShift = (string)v[3];
+            r.DurationShift = ClsNumber.ToDecimal((string)v[4]); r.DurationIde = ClsNumber.ToDecimal((string)v[5]); r.CostDomainID = ClsNumber.ToInt((string)v[6]);
+            return true;
         }
         #endregion
         #region DoEdit
         void DoEdit()
         {
+            if (SelectedCostMachineryInteruption == null)
+                return;
+            // the row is read again in place, as Refresh does
+            if (Ask(LinqDataBaseDataContext.CurrentContext.CostMachineryInteruptions.First(r => r.ID == SelectedCostMachineryInteruption.ID)))
+            {
+                SaveChanges();
+                DoAdd();
+            }
         }
         #endregion
         #region DoDelete
         void DoDelete()
         {
+            var row = SelectedCostMachineryInteruption;
+            if (row == null || ToplamMessage.Show("آیا از حذف رکورد اطمینان دارید؟", ToplamMessage.MessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            var table = LinqDataBaseDataContext.CurrentContext.CostMachineryInteruptions;
+            table.DeleteOnSubmit(table.First(r => r.ID == row.ID));
+            SaveChanges();
+            lstbndCostMachinery.Remove(row);
         }
         #endregion
         #region DoAdd
         /// <summary>
         /// Run by the Refresh button: reloads the current row's record by its ID and swaps it into
-        /// the list. A current row is required, because its ID cell is read directly.
+        /// the list. A current row is required, because its ID is read from it (the grid keeps no ID column).
         /// </summary>
         void DoAdd()
         {
             VCostMachineryInteruption = new clsViewCostMachineryInteruption(ApexCurrentUsers, true);
-            var errMessage = VCostMachineryInteruption.FetchRefresh(dgvCostMachineryInteruption.CurrentRow.Cells[clsViewCostMachineryInteruption.MCons.ID].Value);
+            var errMessage = VCostMachineryInteruption.FetchRefresh(SelectedCostMachineryInteruption.ID);
             // An empty string means success. Any other text is shown as an error, but the current
             // item is still replaced below.
             if (errMessage != "")
@@ -515,6 +558,15 @@ namespace Elsanex.Menu__Cost
 
                 case BubbleBar.btnRefresh:
                     DoAdd();
+                    break;
+                case BubbleBar.btnInsert:
+                    DoInsert();
+                    break;
+                case BubbleBar.btnEdit:
+                    DoEdit();
+                    break;
+                case BubbleBar.btnDelete:
+                    DoDelete();
                     break;
 
                 case BubbleBar.btnHome:

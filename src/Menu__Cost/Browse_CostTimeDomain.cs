@@ -536,7 +536,7 @@ namespace Elsanex.Menu__Cost
         private void DoAdd()
         {
             var domain = new clsViewCostDomain();
-            if (!CostTimeDomainDialog.Ask(this, domain))
+            if (!Ask(domain))
                 return;
             db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([DomainName]) VALUES ({0})", domain.DomainName);
             domain.ID = CostDomainID = db.ExecuteQuery<long>("SELECT MAX([ID]) FROM [dbo].[CostDomain]").First();
@@ -545,8 +545,20 @@ namespace Elsanex.Menu__Cost
 
         private void DoEdit()
         {
-            if (CostTimeDomainDialog.Ask(this, ListCostDomain[0]))
+            if (Ask(ListCostDomain[0]))
                 Save(ListCostDomain[0]);
+        }
+
+        // the period's fields, asked in a dialog; true (the period filled in) on OK with a name
+        private bool Ask(clsViewCostDomain d)
+        {
+            var v = CostFieldsDialog.Ask(this, "دوره زمانی هزینه", new[] { "نام دوره", "ساعت شروع", "ساعت پایان", "نوع هزینه", "نوع اثرگذاری", "تعداد روز", "تعداد زمان", "از فروردین" },
+                d.DomainName, d.STRStartTime, d.STREndTime, d.Kh_forName, d.Factor, d.DomainDayCount, d.DomainTimeCount, d.IsFrevardin);
+            if (v == null)
+                return false;
+            d.DomainName = (string)v[0]; d.STRStartTime = (string)v[1]; d.STREndTime = (string)v[2]; d.Kh_forName = (string)v[3]; d.Factor = (string)v[4];
+            d.DomainDayCount = ClsNumber.ToInt((string)v[5]); d.DomainTimeCount = ClsNumber.ToInt((string)v[6]); d.IsFrevardin = (bool)v[7];
+            return true;
         }
 
         private void Save(clsViewCostDomain d)

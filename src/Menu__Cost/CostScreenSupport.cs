@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Utilities;
 
@@ -80,7 +81,33 @@ namespace Elsanex.Menu__Cost
     {
         public const string btnExit = "btnExit", btnInsert = "btnInsert", btnPrevious = "btnPrevious", btnNext = "btnNext",
             btnHome = "btnHome", btnEnd = "btnEnd", btnSort = "btnSort", btnSearch = "btnSearch", btnRefresh = "btnRefresh",
-            btnPrintPrev = "btnPrintPrev", F3 = "F3";
+            btnPrintPrev = "btnPrintPrev", F3 = "F3", btnEdit = "btnEdit", btnDelete = "btnDelete";
+    }
+
+    /// <summary>A dialog of a record's fields, a caption and a box each (a tick for a yes/no value); the values as edited
+    /// on OK with the first one filled in, else null.</summary>
+    public static class CostFieldsDialog
+    {
+        public static object[] Ask(IWin32Window owner, string title, string[] captions, params object[] values)
+        {
+            using (var form = new Form { Text = title, RightToLeft = RightToLeft.Yes, ClientSize = new System.Drawing.Size(320, 55 + captions.Length * 30), StartPosition = FormStartPosition.CenterParent })
+            {
+                var boxes = values.Select((v, i) => v is bool ? (Control)new CheckBox { Checked = (bool)v } : new TextBox { Text = System.Convert.ToString(v) }).ToArray();
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    boxes[i].Name = "txt" + i;
+                    boxes[i].Bounds = new System.Drawing.Rectangle(10, 10 + i * 30, 200, 24);
+                    form.Controls.Add(new Label { Text = captions[i], Bounds = new System.Drawing.Rectangle(215, 13 + i * 30, 100, 20) });
+                }
+                var ok = new Button { Name = "btnOK", Text = "تایید", DialogResult = DialogResult.OK, Bounds = new System.Drawing.Rectangle(10, 15 + boxes.Length * 30, 90, 28) };
+                form.Controls.AddRange(boxes);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(owner) != DialogResult.OK || string.IsNullOrWhiteSpace(boxes[0].Text))
+                    return null;
+                return boxes.Select(b => b is CheckBox ? (object)((CheckBox)b).Checked : b.Text).ToArray();
+            }
+        }
     }
 
     /// <summary>The lines printed over a cost report's rows.</summary>

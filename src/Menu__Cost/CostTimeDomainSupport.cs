@@ -65,31 +65,6 @@ namespace Elsanex.Menu__Cost
         }
     }
 
-    /// <summary>The period's fields in a dialog, as the time periods screen shows them; true (the period filled in) on OK with a name.</summary>
-    public static class CostTimeDomainDialog
-    {
-        public static bool Ask(IWin32Window owner, clsViewCostDomain d)
-        {
-            var captions = new[] { "نام دوره", "ساعت شروع", "ساعت پایان", "نوع هزینه", "نوع اثرگذاری", "تعداد روز", "تعداد زمان" };
-            var values = new[] { d.DomainName, d.STRStartTime, d.STREndTime, d.Kh_forName, d.Factor, d.DomainDayCount.ToString(), d.DomainTimeCount.ToString() };
-            using (var form = new Form { Text = "دوره زمانی هزینه", RightToLeft = RightToLeft.Yes, ClientSize = new System.Drawing.Size(320, 290), StartPosition = FormStartPosition.CenterParent })
-            {
-                var boxes = captions.Select((c, i) => new TextBox { Name = "txt" + i, Text = values[i], Bounds = new System.Drawing.Rectangle(10, 10 + i * 30, 200, 24) }).ToArray();
-                form.Controls.AddRange(captions.Select((c, i) => new Label { Text = c, Bounds = new System.Drawing.Rectangle(215, 13 + i * 30, 100, 20) }).ToArray());
-                form.Controls.AddRange(boxes);
-                var frevardin = new CheckBox { Name = "chkFrevardin", Text = "از فروردین", Checked = d.IsFrevardin, Bounds = new System.Drawing.Rectangle(10, 220, 200, 24) };
-                var ok = new Button { Name = "btnOK", Text = "تایید", DialogResult = DialogResult.OK, Bounds = new System.Drawing.Rectangle(10, 255, 90, 28) };
-                form.Controls.AddRange(new Control[] { frevardin, ok });
-                form.AcceptButton = ok;
-                if (form.ShowDialog(owner) != DialogResult.OK || string.IsNullOrWhiteSpace(boxes[0].Text))
-                    return false;
-                d.DomainName = boxes[0].Text; d.STRStartTime = boxes[1].Text; d.STREndTime = boxes[2].Text; d.Kh_forName = boxes[3].Text; d.Factor = boxes[4].Text;
-                d.DomainDayCount = Utilities.ClsNumber.ToInt(boxes[5].Text); d.DomainTimeCount = Utilities.ClsNumber.ToInt(boxes[6].Text); d.IsFrevardin = frevardin.Checked;
-                return true;
-            }
-        }
-    }
-
     /// <summary>The cost periods report of the Crystal engine.</summary>
     public class Rpt_CostDomain : CrystalDecisions.CrystalReports.Engine.ReportClass
     {

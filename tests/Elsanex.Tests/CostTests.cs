@@ -30,6 +30,24 @@ namespace Elsanex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>Runs the action, handing the modal window it opens to the fill and then accepting it (its OK, or Yes on a question).</summary>
+        static void Accepting(System.Action<Form> fill, System.Action action)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (box == null)
+                    return;
+                timer.Stop();
+                fill(box);
+                (box.AcceptButton as Button ?? box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes")).PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
         /// <summary>Clicks the cell of the grid's first row and takes the account of that code in the picker it opens.</summary>
         static void PickAccount(Form screen, DataGridView grid, int column, string code)
         {
@@ -81,7 +99,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void MachineStoppagesListInTheirOrderWithTheShiftColumns()
+        public void MachineStoppagesListInTheirOrderWithTheShiftColumnsAndAreRecordedEditedAndDeleted()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -100,7 +118,18 @@ namespace Elsanex.Tests
                 Assert.Equal("برش 1", rows[0].Cells["OnvanMachine"].Value);
                 Assert.Equal(4m, rows[1].Cells["DurationIde"].Value);
                 Assert.Same(rows[0].DataBoundItem, screen.SelectedCostMachineryInteruption);
+                var bar = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1");
+                System.Action<string> click = tag => bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => (string)b.Tag == tag).PerformClick();
+                Accepting(d => { d.Controls["txt0"].Text = "برش 3"; d.Controls["txt5"].Text = "2.5"; }, () => click(BubbleBar.btnInsert));
+                Assert.Equal(2.5m, grid.Rows[2].Cells["DurationIde"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["OnvanMachine"];
+                Accepting(d => d.Controls["txt0"].Text = "برش 4", () => click(BubbleBar.btnEdit));
+                grid.CurrentCell = grid.Rows[1].Cells["OnvanMachine"];
+                Accepting(d => { }, () => click(BubbleBar.btnDelete));
+                Assert.Equal(new object[] { "برش 4", "برش 3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["OnvanMachine"].Value));
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "برش 4", "برش 3" }, db.CostMachineryInteruptions.OrderBy(r => r.ID).Select(r => r.OnvanMachine));
         }
 
         [Fact]
