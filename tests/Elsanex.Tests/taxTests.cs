@@ -93,15 +93,16 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void CostProfitAndLossStatementValuesTheMaterialsStockAndSumsThePeriodsVouchers()
+        public void CostProfitAndLossStatementValuesTheMaterialsAndGoodsStockAndSumsThePeriodsVouchers()
         {
             const int store = 93201; // a warehouse code of the test's own, its rows taken away at the end
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [FiAvalieye]) VALUES (93201, {0}, 1000)", "مواد آزمون");
                 db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES " +
-                    "({0}, 93201, '1389/12/01', 10, 0), ({0}, 93201, '1390/01/01', 2, 0), ({0}, 93201, '1390/02/01', 5, 0), ({0}, 93201, '1390/03/01', 0, 3), ({0}, 93201, '1391/01/01', 100, 0)", store);
-                foreach (var voucher in new[] { new { Date = "1390/05/05", Lines = new[] { new { Code = 8932, Bedeh = 700 }, new { Code = 6293, Bedeh = 300 } } },
+                    "({0}, 93201, '1389/12/01', 10, 0), ({0}, 93201, '1390/01/01', 2, 0), ({0}, 93201, '1390/02/01', 5, 0), ({0}, 93201, '1390/03/01', 0, 3), ({0}, 93201, '1391/01/01', 100, 0), " +
+                    "({1}, 93201, '1389/11/01', 4, 0), ({1}, 93201, '1390/04/01', 0, 1)", store, store + 1);
+                foreach (var voucher in new[] { new { Date = "1390/05/05", Lines = new[] { new { Code = 8932, Bedeh = 700 }, new { Code = 6293, Bedeh = 300 }, new { Code = 79321, Bedeh = 400 }, new { Code = 7933, Bedeh = 250 } } },
                                                 new { Date = "1391/01/02", Lines = new[] { new { Code = 8932, Bedeh = 999 } } } })
                 {
                     db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date]) VALUES (1, 93201, {0})", voucher.Date);
@@ -124,6 +125,9 @@ namespace Elsanex.Tests
                         Find(dialog, "txtAzTarikh").Text = "1390/01/01";
                         Find(dialog, "txtTaTarikh").Text = "1390/12/29";
                         Find(dialog, "txtCodeAnbarMavad").Text = store.ToString();
+                        Find(dialog, "txtCodeAnbarMhsol").Text = (store + 1).ToString();
+                        Find(dialog, "txtCodeHesabDastmozTolid").Text = "7932";
+                        Find(dialog, "txtCodeHesabSarbarTolid").Text = "7933";
                         ((Button)Find(dialog, "btnOK")).PerformClick();
                     };
                     main.Show();
@@ -138,6 +142,11 @@ namespace Elsanex.Tests
                     Assert.Equal(7000m, shown("LblSumPricKharidMavad"));       // 2 + 5 bought in it
                     Assert.Equal(17000m, shown("LblSumPricMavadAmadeMasraf")); // available for use
                     Assert.Equal(14000m, shown("LblMojodiyeMavadPayanDore"));  // 3 used, the later input left out
+                    Assert.Equal(3000m, shown("LblGheymatTamamMavadMasrafi")); // available less closing
+                    Assert.Equal(4000m, shown("LblMojodiyeAvalDoreKala"));     // the goods' store
+                    Assert.Equal(3000m, shown("LblMojodiyePayanDoreKala"));
+                    Assert.Equal(400m, shown("LblSumDastmozTolid"));           // the wage account and those under it
+                    Assert.Equal(250m, shown("LblSumSarbarTolid"));
                     Assert.Equal(700m, shown("LabSumHazinEdariFor"));          // the expense of the period only
                     Assert.Equal(300m, shown("LblSumDaramadKhadmat"));         // the sales return
                 }
@@ -148,7 +157,7 @@ namespace Elsanex.Tests
                 {
                     db.ExecuteCommand("DELETE FROM [dbo].[rooz] WHERE [CodeRooz] IN (SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = 93201)");
                     db.ExecuteCommand("DELETE FROM [dbo].[roozheader] WHERE [san_no] = 93201");
-                    db.ExecuteCommand("DELETE FROM [dbo].[Mojoudi] WHERE [Anbar_Code] = 93201");
+                    db.ExecuteCommand("DELETE FROM [dbo].[Mojoudi] WHERE [Anbar_Code] IN (93201, 93202)");
                     db.ExecuteCommand("DELETE FROM [dbo].[Kala] WHERE [idKala] = 93201");
                 }
             }

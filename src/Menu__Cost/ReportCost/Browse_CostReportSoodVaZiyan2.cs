@@ -164,7 +164,8 @@ namespace Elsanex.Menu__Cost.ReportCost
         private void Ftech()
         {
             Reports.general r = new Reports.general();
-            PublicClass.GetSoodVaZiyanCostReport(r, AzTarikh, TaTarikh, codeAnbarAvalDore, codeAnbarPayanDore, codeAnbarKalaAvalDore, codeAnbarKalaPayanDore, CurrentUsers, PublicClass.IsEghdam);
+            PublicClass.GetSoodVaZiyanCostReport(r, AzTarikh, TaTarikh, codeAnbarAvalDore, codeAnbarPayanDore, codeAnbarKalaAvalDore, codeAnbarKalaPayanDore, CurrentUsers, PublicClass.IsEghdam,
+                CodeHesabDastmozTolid, CodeHesabSarbarTolid);
             view = r.ListSoodVaZiyanView[0];
             // Replacing the data source refreshes every bound label at once.
             bindingSource1.DataSource = view;
@@ -179,11 +180,11 @@ namespace Elsanex.Menu__Cost.ReportCost
             LblSumPricMavadAmadeMasraf.DataBindings.Add(new Binding("Text", bindingSource1, "SumAmadVaZie",    true, DataSourceUpdateMode.OnValidation, "", "N0"));
             LabSumHazinEdariFor.DataBindings.Add(new Binding("Text",       bindingSource1, "SumHazineEdari",   true, DataSourceUpdateMode.OnValidation, "", "N0"));
             LblSumDastmozTolid.DataBindings.Add(new Binding("Text",        bindingSource1, "SumDstmozKharj",   true, DataSourceUpdateMode.OnValidation, "", "N0"));
-            LblMojodiyePayanDoreKala.DataBindings.Add(new Binding("Text",  bindingSource1, "SumHazineHamKhrj", true, DataSourceUpdateMode.OnValidation, "", "N0"));
+            LblMojodiyePayanDoreKala.DataBindings.Add(new Binding("Text",  bindingSource1, "SumMojodiPayanKala", true, DataSourceUpdateMode.OnValidation, "", "N0"));
             LblSumSarbarTolid.DataBindings.Add(new Binding("Text",         bindingSource1, "SumSarbrKharj", true, DataSourceUpdateMode.OnValidation, "", "N0"));
             /*هزینه تولید*/
-            LblMojodiyeAvalDoreKala.DataBindings.Add(new Binding("Text",         bindingSource1, "SumHazinEdariFor",  true, DataSourceUpdateMode.OnValidation, "", "N0"));
-            LblGheymatTamamMavadMasrafi.DataBindings.Add(new Binding("Text",     bindingSource1, "SumDstmozKharj",    true, DataSourceUpdateMode.OnValidation, "", "N0"));
+            LblMojodiyeAvalDoreKala.DataBindings.Add(new Binding("Text",         bindingSource1, "SumMojodiAghazinKala",  true, DataSourceUpdateMode.OnValidation, "", "N0"));
+            LblGheymatTamamMavadMasrafi.DataBindings.Add(new Binding("Text",     bindingSource1, "SumGheymatTamamMavadMasrafi",    true, DataSourceUpdateMode.OnValidation, "", "N0"));
             /*خرید کالای آماده و فروش بدون پردایش*/
             LblMojodiyeMavadAvalDore.DataBindings.Add(new Binding("Text"         , bindingSource1, "SumMojodiAghazin", true, DataSourceUpdateMode.OnValidation, "", "N0"));
             LblMojodiyeMavadPayanDore.DataBindings.Add(new Binding("Text"        , bindingSource1, "SumMojodiPayan", true, DataSourceUpdateMode.OnValidation, "", "N0"));

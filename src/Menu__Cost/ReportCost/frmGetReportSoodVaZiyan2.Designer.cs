@@ -161,6 +161,34 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.textCodeHazinFor.Name = "textCodeHazinFor";
             this.textCodeHazinFor.Leave += new System.EventHandler(this.textCodeHazinFor_Leave);
             // 
+            // captions and places: a row 28 high a panel, from the right its caption (the rest of the row), its box and the name the box finds
+            // 
+            this.laAzTarikh.Text = "از تاریخ";
+            this.laTaTarikh.Text = "تا تاریخ";
+            this.laCodeAnbar.Text = "انبار مواد";
+            this.ucLabel1.Text = "انبار محصول";
+            this.laCodeHesab.Text = "حساب دستمزد تولید";
+            this.laCodeHesabNaghd.Text = "حساب سربار تولید";
+            this.ucLabel6.Text = "حساب خرید کالا";
+            this.ucLabel4.Text = "حساب هزینه اداری";
+            this.ucLabel3.Text = "حساب هزینه فروش";
+            foreach (var row in new System.Windows.Forms.Panel[] { this.paDate, this.paAnbar, this.panel1, this.paHesab, this.paHesabNaghd, this.panel3, this.panel2, this.panel4 })
+            {
+                row.Height = 28;
+                foreach (System.Windows.Forms.Control c in row.Controls)
+                {
+                    c.Dock = c == row.Controls[0] ? System.Windows.Forms.DockStyle.Fill : System.Windows.Forms.DockStyle.Left;
+                    c.Width = c is Amin8TextBox ? 100 : row == this.paDate ? 80 : 150;
+                }
+            }
+            this.paBtn.Height = 36;
+            this.btnOK.Text = "تایید";
+            this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnOK.Width = 100;
+            this.btnExit.Text = "انصراف";
+            this.btnExit.Dock = System.Windows.Forms.DockStyle.Left;
+            this.btnExit.Width = 100;
+            // 
             // ucMojodi1
             // 
             this.ucMojodi1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -189,6 +217,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             // 
             // frmGetReportSoodVaZiyan2
             // 
+            this.ClientSize = new System.Drawing.Size(430, 300);
             this.Controls.Add(this.gpMain);
             this.Name = "frmGetReportSoodVaZiyan2";
             this.Load += new System.EventHandler(this.frmGetReportSoodVaZiyan2_Load);

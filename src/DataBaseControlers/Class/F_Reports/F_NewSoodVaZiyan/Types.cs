@@ -6,9 +6,9 @@ namespace DataBaseControlers.Class.F_Reports.F_NewSoodVaZiyan
 {
     /// <summary>
     /// The figures of the cost profit and loss statement of a period: the materials' opening stock, purchases, the
-    /// materials available for use and the closing stock (their stock valued at each goods item's first unit price),
-    /// and from the period's vouchers the expenses and the sales returns. The other figures have no source in this
-    /// database and stay 0.
+    /// materials available for use, the closing stock and the materials used, the goods' opening and closing stock
+    /// (stock valued at each goods item's first unit price), and from the period's vouchers the expenses, the sales
+    /// returns, the wages and the overhead. The other figures have no source in this database and stay 0.
     /// </summary>
     public partial class ClsViewNewSoodVaZiyan
     {
@@ -26,5 +26,8 @@ namespace DataBaseControlers.Class.F_Reports.F_NewSoodVaZiyan
         public decimal SumTakhfifKalaKhrd { get; set; }
         public decimal SumKhreedDaraieThabet { get; set; }
         public decimal SumFroshDaraieThabet { get; set; }
+        public decimal SumGheymatTamamMavadMasrafi { get; set; }
+        public decimal SumMojodiAghazinKala { get; set; }
+        public decimal SumMojodiPayanKala { get; set; }
     }
 }
