@@ -71,7 +71,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void RegionStoneCostScreenShowsTheFirstRegionsBreakdownInItsGrid()
+        public void RegionStoneCostScreenShowsTheFirstRegionsBreakdownInItsGridUnderItsCaptions()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -89,6 +89,8 @@ namespace Elsanex.Tests
                 Assert.Equal(8000m, rows.Sum(r => (decimal)r.Cells["Sum_Price_All"].Value));
                 Assert.True(grid.Columns["Sum_Price_All"].Visible);
                 Assert.False(grid.Columns["RecordID"].Visible);
+                Assert.Equal("نام رنگ", grid.Columns["Color_Name"].HeaderText);
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && (c.HeaderText == "" || c.HeaderText.StartsWith("Browse_")));
             }
             finally
             {

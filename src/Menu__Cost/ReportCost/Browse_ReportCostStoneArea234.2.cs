@@ -166,6 +166,9 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             // RecordID is registered but left hidden.
             ADGVCostStoneArea234.Column("RecordID");
+            // no captions are stored for the user: each column takes its caption from the string resource, under the screen's name
+            foreach (var column in ADGVCostStoneArea234.ColumnProperties)
+                column.HeaderText = ClsMain.GetResourceStr("Browse_ReportCostStoneArea234." + column.Name);
             ADGVCostStoneArea234.Tag = "124";
             fetchCostStoneArea234();
             // Any error while restoring the saved filter form is swallowed, so the grid still
