@@ -135,10 +135,11 @@ namespace DataBaseControlers
 
     public partial class faceSylerioDataContext
     {
-        /// <summary>The change pieces of the workstations, planned against actual use.</summary>
+        /// <summary>The change pieces of the workstations, planned against actual use, as the database holds them now
+        /// (the change piece dialog saves through its own context).</summary>
         public static System.Linq.IQueryable<Class.F_Cost.clsViewCostChangePiece> CostChangePiece_View
         {
-            get { return LinqDataBaseDataContext.CurrentContext.GetTable<Class.F_Cost.clsViewCostChangePiece>(); }
+            get { return new LinqDataBaseDataContext { ObjectTrackingEnabled = false }.GetTable<Class.F_Cost.clsViewCostChangePiece>(); }
         }
         /// <summary>The goods used at the workstations, a line per date, goods item and invoice.</summary>
         public static System.Linq.IQueryable<Class.F_Cost.clsViewCostUsedMaterialInMonth> CostUsedMaterialInMonth_View

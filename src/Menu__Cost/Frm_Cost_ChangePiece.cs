@@ -41,7 +41,7 @@ namespace Elsanex.Menu__Cost
             btnOk.Click += (s, e) => Save();
             if (id != 0)
             {
-                var row = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostChangePiece>().FirstOrDefault(p => p.CostDomainValueForHahsableID == id);
+                var row = faceSylerioDataContext.CostChangePiece_View.FirstOrDefault(p => p.CostDomainValueForHahsableID == id);
                 if (row != null)
                 {
                     txtAzTarikh.Text = row.AzTarikh;

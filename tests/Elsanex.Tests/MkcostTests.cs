@@ -28,8 +28,9 @@ namespace Elsanex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        /// <summary>Runs the action, typing the text into the boxes of the modal window it opens and accepting it (its OK, or Yes on a question).</summary>
-        static void Answering(string text, System.Action action)
+        /// <summary>Runs the action, handing the modal window it opens to the fill and then, unless the fill closed it, accepting it
+        /// (its OK, or Yes on a question).</summary>
+        static void Answering(System.Action<Form> fill, System.Action action)
         {
             var timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) =>
@@ -38,9 +39,9 @@ namespace Elsanex.Tests
                 if (box == null)
                     return;
                 timer.Stop();
-                foreach (var t in box.Controls.OfType<TextBox>())
-                    t.Text = text;
-                (box.AcceptButton as Button ?? box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes")).PerformClick();
+                fill(box);
+                if (box.DialogResult == DialogResult.None)
+                    (box.AcceptButton as Button ?? box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes")).PerformClick();
             };
             timer.Start();
             try { action(); }
@@ -71,7 +72,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void ChangePiecesOfTheWorkstationShowPlannedAgainstActualUse()
+        public void ChangePiecesOfTheWorkstationShowPlannedAgainstActualUseAndAreAddedAndEditedFromTheMenu()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -89,6 +90,22 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { 2.5m, -2m }, rows.Select(r => r.differ));
                 Assert.Equal("پرس", grid.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "WorkStationName").Value);
                 Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CostDomainValueForHahsableID").Visible);
+                var bar = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1");
+                Answering(d =>
+                {
+                    var piece = (Menu__Cost.Frm_Cost_ChangePiece)d;
+                    piece.txtAzTarikh.Text = "1405/04/01";
+                    piece.txtTaTarikh.Text = "1405/04/31";
+                    piece.txtDefaultUse.Text = "3";
+                    piece.txtDescription.Text = "e";
+                    piece.Save();
+                }, () => bar.Buttons["colbtnAdd"].PerformClick());
+                grid.Rows[0].Selected = true;
+                Answering(d => { ((Menu__Cost.Frm_Cost_ChangePiece)d).txtRealUse.Text = "11"; ((Menu__Cost.Frm_Cost_ChangePiece)d).Save(); }, () => bar.Buttons["colbtnEdit"].PerformClick());
+                rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (DataBaseControlers.Class.F_Cost.clsViewCostChangePiece)r.DataBoundItem).ToList();
+                Assert.Equal(new[] { "a", "b", "e" }, rows.Select(r => r.Description));
+                Assert.Equal(new[] { 1m, -2m, -3m }, rows.Select(r => r.differ));
+                Assert.Equal(new[] { "پرس", "پرس", "پرس" }, rows.Select(r => r.WorkStationName));
             }
         }
 
@@ -241,12 +258,12 @@ namespace Elsanex.Tests
                 Assert.False(Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnDeleteAll").Enabled);
                 var grid = Field<DataGridView>(screen, "dgvCostWorkStation");
                 grid.CurrentCell = grid.Rows[1].Cells[1];
-                Answering("برش", () => screen.RunHotkey(Keys.F3));
+                Answering(d => d.Controls.OfType<TextBox>().Single().Text = "برش", () => screen.RunHotkey(Keys.F3));
                 grid.CurrentCell = grid.Rows[2].Cells[1];
-                Answering("برش دوم", () => screen.RunHotkey(Keys.F2));
+                Answering(d => d.Controls.OfType<TextBox>().Single().Text = "برش دوم", () => screen.RunHotkey(Keys.F2));
                 Assert.Equal(new[] { "3", "برش دوم", "1" }, new[] { 0, 1, 2 }.Select(i => grid.Rows[2].Cells[i].FormattedValue.ToString()));
                 grid.CurrentCell = grid.Rows[2].Cells[1];
-                Answering("", () => screen.RunHotkey(Keys.F4));
+                Answering(d => { }, () => screen.RunHotkey(Keys.F4));
                 Assert.Equal(new[] { "خط تولید", "پرس" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].FormattedValue.ToString()));
 
                 var shares = Open<Menu__Cost.Browse_CostSubworkstationSetting>(main, main.mnuCost, "نسبت های زیر کارگاه ها");

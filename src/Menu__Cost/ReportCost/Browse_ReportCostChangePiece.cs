@@ -397,14 +397,24 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
         private void DoAdd()
         {
-            // Owner must be a Browse_FactorPlastic, or the cast throws. It passes 0 where DoEdit
-            // passes the selected record's ID.
-            Frm_Cost_ChangePiece frm = new Frm_Cost_ChangePiece((int)0, Setrr, ((Browse_FactorPlastic)this.Owner).CurrentUser, ((Browse_FactorPlastic)this.Owner).CurrentWorkStation, ((Browse_FactorPlastic)this.Owner).FactorPlasticType);
+            // It passes 0 where DoEdit passes the selected record's ID.
+            Frm_Cost_ChangePiece frm = ChangePieceForm(0);
             if (frm.ShowDialog() == DialogResult.Cancel)
             {
                 return;
             }
+            this.fetch(false);
+        }
 
+        /// <summary>The change piece dialog: the user, workstation and invoice kind come from the plastic invoices screen that
+        /// opened the report, else (opened from the menu) from the report itself, its workstation and no invoice kind.</summary>
+        private Frm_Cost_ChangePiece ChangePieceForm(int id)
+        {
+            var owner = this.Owner as Browse_FactorPlastic;
+            if (owner != null)
+                return new Frm_Cost_ChangePiece(id, Setrr, owner.CurrentUser, owner.CurrentWorkStation, owner.FactorPlasticType);
+            return new Frm_Cost_ChangePiece(id, Setrr, CurrentUser, new clsViewCostWorkStation { CostWorkStation_ID = workStationID,
+                WorkStationName = ListViewCostChangePiece.Select(p => p.WorkStationName).FirstOrDefault() }, 0);
         }
         private void DoEdit()
         {
@@ -418,12 +428,13 @@ namespace Elsanex.Menu__Cost.ReportCost
             }
             else
             {
-                Frm_Cost_ChangePiece frm = new Frm_Cost_ChangePiece((int)this.SelectedViewCostChangePiece[0].CostDomainValueForHahsableID, Setrr, ((Browse_FactorPlastic)this.Owner).CurrentUser, ((Browse_FactorPlastic)this.Owner).CurrentWorkStation, ((Browse_FactorPlastic)this.Owner).FactorPlasticType);
+                Frm_Cost_ChangePiece frm = ChangePieceForm((int)this.SelectedViewCostChangePiece[0].CostDomainValueForHahsableID);
                 if (frm.ShowDialog() == DialogResult.Cancel)
                 {
 
                     return;
                 }
+                this.fetch(false);
 
             }
 
