@@ -345,7 +345,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void WeekGaugesNameTheDaysOfTheCurrentWeekFromSunday()
+        public void WeekGaugesNameTheDaysOfTheCurrentWeekFromSundayAndSetEachDaysOutputAgainstItsCapacity()
         {
             var today = Utilities.PersianDate.Today;
             var sunday = today.AddDays(-(int)today.ToDateTime().DayOfWeek);
@@ -361,6 +361,8 @@ namespace Elsanex.Tests
                 Assert.Equal("یکشنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Sunday").Labels[0].Text);
                 Assert.Equal("سه شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Tuesday").Labels[0].Text);
                 Assert.Equal("شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Saturday").Labels[0].Text);
+                var tuesday = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Tuesday").Single;
+                Assert.Equal(new[] { 10f, 8f }, new[] { tuesday.MaxValue, tuesday.Value });
             }
             var week = new LinqDataBaseDataContext().Prodact_Get_Summary_Volume_In_Week(today.ToString(), 4);
             Assert.Equal(7, week.Rows.Count);

@@ -131,8 +131,9 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
 
         /// <summary>
-        /// Writes only the first label of each weekday gauge with that row's day text. Needles,
-        /// scales and CiG_WeekAverage are not touched here. With no rows, every label keeps its
+        /// Writes the first label of each weekday gauge with that row's day text, and, where the day
+        /// has a capacity, sets its scale to the capacity and its needle to the output, as the month
+        /// screen does. CiG_WeekAverage is not touched here. With no rows, every label keeps its
         /// previous text.
         /// </summary>
         private void fetch()
@@ -209,9 +210,24 @@ namespace Elsanex.Menu__Cost.ReportCost
                     default:
                         break;
                 }
+                int day;
+                double capacity = Convert.ToDouble(Table.Rows[i]["Capacity"]);
+                if (capacity > 0 && int.TryParse(Table.Rows[i]["DayOrder"].ToString(), out day) && day >= 0 && day < 7)
+                    Connect_Gauge(new[] { CiG_Sunday, CiG_Monday, CiG_Tuesday, CiG_Wednesday, CiG_Thursday, CiG_Friday, CiG_Saturday }[day],
+                        Convert.ToDouble(Table.Rows[i]["Reales"]), capacity);
             }
 
             return;
+        }
+
+        /// <summary>The day's scale runs from 0 to its capacity, its needle stands at its output, and its second label shows both.</summary>
+        private void Connect_Gauge(CircularGauge gauge, double reales, double capacity)
+        {
+            gauge.Single.MinValue = 0;
+            gauge.Single.MaxValue = (float)capacity;
+            gauge.Single.Value = (float)reales;
+            if (gauge.Labels.Count > 1)
+                gauge.Labels[1].Text = string.Format("{0:#,0.##} / {1:#,0.##}", reales, capacity);
         }
 
         /// <summary>
