@@ -30,8 +30,46 @@ namespace Elsanex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>Runs the action, handing the modal window it opens to the fill and then accepting it (its OK, or Yes on a question).</summary>
+        static void Accepting(System.Action<Form> fill, System.Action action)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (box == null)
+                    return;
+                timer.Stop();
+                fill(box);
+                (box.AcceptButton as Button ?? box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes")).PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>Clicks the cell of the grid's first row and takes the account of that code in the picker it opens.</summary>
+        static void PickAccount(Form screen, DataGridView grid, int column, string code)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var picker = Application.OpenForms.OfType<Browse_HesabCompiledEntry>().FirstOrDefault(f => f.Visible);
+                if (picker == null)
+                    return;
+                timer.Stop();
+                var accounts = Field<DataGridView>(picker, "cnfHesab");
+                accounts.CurrentCell = accounts.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == code).Cells[0];
+                picker.Pick();
+            };
+            timer.Start();
+            grid.CurrentCell = grid.Rows[0].Cells[column];
+            screen.GetType().GetMethod("dgvCostRelationHesab_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(column, 0) });
+            timer.Dispose();
+        }
+
         [Fact]
-        public void CostHeadingsShowTheirControlRealAndOffsetAccountsWithTitles()
+        public void CostHeadingsShowTheirControlRealAndOffsetAccountsWithTitlesAndTakeThePickedAccountOfTheClickedColumn()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -52,11 +90,16 @@ namespace Elsanex.Tests
                 Assert.Equal("", grid.Rows[1].Cells["OnvanHesabReal"].Value);
                 Assert.True(grid.Columns["CodeHesabControl"].ReadOnly);
                 Assert.False(grid.Columns["CodeHesabOffset"].ReadOnly);
+                PickAccount(screen, grid, grid.Columns["CodeHesabOffset"].Index, "5101");
+                PickAccount(screen, grid, grid.Columns["CodeHesabControl"].Index, "6101");
+                Assert.Equal("تسهیم مواد", grid.Rows[0].Cells["OnvanHesabControl"].Value);
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new decimal?[] { 6101, 5101, 5101 }, db.CostRelationHesabs.Where(r => r.TypeHazineh == 1).Select(r => new[] { r.CodeHesabControl, r.CodeHesabReal, r.CodeHesabOffset }).Single());
         }
 
         [Fact]
-        public void MachineStoppagesListInTheirOrderWithTheShiftColumns()
+        public void MachineStoppagesListInTheirOrderWithTheShiftColumnsAndAreRecordedEditedAndDeleted()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -75,7 +118,18 @@ namespace Elsanex.Tests
                 Assert.Equal("برش 1", rows[0].Cells["OnvanMachine"].Value);
                 Assert.Equal(4m, rows[1].Cells["DurationIde"].Value);
                 Assert.Same(rows[0].DataBoundItem, screen.SelectedCostMachineryInteruption);
+                var bar = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1");
+                System.Action<string> click = tag => bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => (string)b.Tag == tag).PerformClick();
+                Accepting(d => { d.Controls["txt0"].Text = "برش 3"; d.Controls["txt5"].Text = "2.5"; }, () => click(BubbleBar.btnInsert));
+                Assert.Equal(2.5m, grid.Rows[2].Cells["DurationIde"].Value);
+                grid.CurrentCell = grid.Rows[0].Cells["OnvanMachine"];
+                Accepting(d => d.Controls["txt0"].Text = "برش 4", () => click(BubbleBar.btnEdit));
+                grid.CurrentCell = grid.Rows[1].Cells["OnvanMachine"];
+                Accepting(d => { }, () => click(BubbleBar.btnDelete));
+                Assert.Equal(new object[] { "برش 4", "برش 3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["OnvanMachine"].Value));
             }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "برش 4", "برش 3" }, db.CostMachineryInteruptions.OrderBy(r => r.ID).Select(r => r.OnvanMachine));
         }
 
         [Fact]
@@ -291,7 +345,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void WeekGaugesNameTheDaysOfTheCurrentWeekFromSunday()
+        public void WeekGaugesNameTheDaysOfTheCurrentWeekFromSundayAndSetEachDaysOutputAgainstItsCapacity()
         {
             var today = Utilities.PersianDate.Today;
             var sunday = today.AddDays(-(int)today.ToDateTime().DayOfWeek);
@@ -307,6 +361,8 @@ namespace Elsanex.Tests
                 Assert.Equal("یکشنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Sunday").Labels[0].Text);
                 Assert.Equal("سه شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Tuesday").Labels[0].Text);
                 Assert.Equal("شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Saturday").Labels[0].Text);
+                var tuesday = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Tuesday").Single;
+                Assert.Equal(new[] { 10f, 8f }, new[] { tuesday.MaxValue, tuesday.Value });
             }
             var week = new LinqDataBaseDataContext().Prodact_Get_Summary_Volume_In_Week(today.ToString(), 4);
             Assert.Equal(7, week.Rows.Count);
