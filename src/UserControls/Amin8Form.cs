@@ -244,7 +244,10 @@ namespace Elsanex
             // A screen's size and title lived in resources that are missing: one that comes at the Form's default
             // size fills the main window, and an untitled one takes the text of the menu item that opens it.
             if (IsMdiChild && Size == new System.Drawing.Size(300, 300))
-                Size = MdiParent.Controls.OfType<MdiClient>().First().ClientSize;
+            {
+                StartPosition = FormStartPosition.Manual;
+                Bounds = new System.Drawing.Rectangle(System.Drawing.Point.Empty, MdiParent.Controls.OfType<MdiClient>().First().ClientSize);
+            }
             base.OnLoad(e);
             if (string.IsNullOrEmpty(Text))
                 Text = frmMainDefualt.OpeningItem;

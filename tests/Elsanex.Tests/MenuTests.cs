@@ -67,8 +67,8 @@ namespace Elsanex.Tests
                                 }
                                 else if (f.Modal)
                                 {
-                                    // a dialog opens titled and sized too (two are laid out on their own branches)
-                                    if ((f.Text == "" || f.Size == new System.Drawing.Size(300, 300)) && f.GetType().Name != "frmGetReportSoodVaZiyan2")
+                                    // a dialog opens titled and sized too
+                                    if (f.Text == "" || f.Size == new System.Drawing.Size(300, 300))
                                         failures.Add(area.Text + " / " + item.Text + ": " + f.GetType().Name + " untitled or at 300x300");
                                     opened.Add(f);
                                     f.Close();
