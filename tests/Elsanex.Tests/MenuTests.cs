@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Elsanex.Tests.Screens;
 
 namespace Elsanex.Tests
 {
@@ -17,11 +18,6 @@ namespace Elsanex.Tests
         public MenuTests(DatabaseFixture database)
         {
             this.database = database;
-        }
-
-        static bool IsMessageBox(Form f)
-        {
-            return f.GetType().Name.Contains("MessageBox");
         }
 
         static object MessageText(Form box)
