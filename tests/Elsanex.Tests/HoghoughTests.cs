@@ -1,13 +1,23 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DataBaseControlers;
 using DataBaseControlers.Class.F_Factor.View;
+using DataBaseControlers.general;
 using Utilities;
 using Xunit;
 
+using static Elsanex.Tests.Screens;
+
 namespace Elsanex.Tests
 {
-    /// <summary>Payroll and tax: each job opened as the main window's menu opens it.</summary>
+    /// <summary>
+    /// Payroll and tax: the payroll parameters, the daily sheet and the payroll days, the payroll vouchers and account
+    /// relations, the premiums, the user reports, the payroll tax and the tax-payer settings, each opened from the main
+    /// window's menu on a fresh database.
+    /// </summary>
     [Collection("Database")]
     public class HoghoughTests
     {
@@ -16,20 +26,6 @@ namespace Elsanex.Tests
         public HoghoughTests(DatabaseFixture database)
         {
             this.database = database;
-        }
-
-        static T OpenFromMenu<T>(frmMainDefualt main, string caption) where T : Form
-        {
-            main.Show();
-            var item = main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption);
-            item.PerformClick();
-            Application.DoEvents();
-            return main.MdiChildren.OfType<T>().Last();
-        }
-
-        static DataGridView Grid(Form form, string name)
-        {
-            return (DataGridView)form.Controls.Find(name, true).Single();
         }
 
         [Fact]
@@ -57,147 +53,6 @@ namespace Elsanex.Tests
             }
         }
 
-        [Fact]
-        public void PriceTypeAccountRelationsListEachPriceTypeWithItsAccountCodes()
-        {
-            using (var db = new LinqDataBaseDataContext())
-            {
-                db.GetTable<clsViewRelationPersonalHesab>().DeleteAllOnSubmit(db.GetTable<clsViewRelationPersonalHesab>());
-                db.GetTable<clsViewRelationPersonalHesab>().InsertAllOnSubmit(new[]
-                {
-                    new clsViewRelationPersonalHesab { Name_Gheymat = "عمده", NameFa = "فروش عمده", Code_Hesab1 = 6, Code_Hesab2 = 601, Code_Hesab3 = 60101 },
-                    new clsViewRelationPersonalHesab { Name_Gheymat = "خرده", NameFa = "فروش خرده", Code_Hesab1 = 6, Code_Hesab2 = 602, Code_Hesab3 = 60201 },
-                });
-                db.SubmitChanges();
-            }
-
-            var main = Program.Start("admin", "admin");
-            try
-            {
-                var screen = OpenFromMenu<Browse_RelationPersonalHesab>(main, "ارتباط نوع قیمت با حساب");
-                var grid = Grid(screen, "dgv");
-                Assert.Equal(new[] { "Name_Gheymat", "NameFa", "Code_Hesab1", "Code_Hesab2", "Code_Hesab3" },
-                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
-                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
-                Assert.Equal(2, rows.Count);
-                Assert.Equal("خرده", rows[1].Cells["Name_Gheymat"].Value);
-                Assert.Equal(60201m, rows[1].Cells["Code_Hesab3"].Value);
-
-                // its save button (Ctrl+Enter) adds a pair filled in its dialog; its delete button deletes the current one, once asked
-                System.Func<string> shown = () => string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Name_Gheymat"].Value + " " + r.Cells["Code_Hesab3"].Value));
-                var bar = (DevComponents.DotNetBar.BubbleBarTab)typeof(Browse_RelationPersonalHesab).GetField("bubbleBarTab1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
-                using (WhenShown(f => f.Controls.OfType<PropertyGrid>().Any(), dialog =>
-                {
-                    var pair = (clsViewRelationPersonalHesab)dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
-                    pair.Name_Gheymat = "همکار";
-                    pair.Code_Hesab3 = 60301;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }))
-                    bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Tooltip == "ثبت").PerformClick();
-                Assert.Equal("عمده 60101, خرده 60201, همکار 60301", shown());
-                grid.CurrentCell = grid.Rows[0].Cells[0];
-                using (WhenShown(IsMessageBox, m => { m.DialogResult = DialogResult.Yes; m.Close(); }))
-                    bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Tooltip == "حذف").PerformClick();
-                Assert.Equal("خرده 60201, همکار 60301", shown());
-            }
-            finally
-            {
-                main.Dispose();
-            }
-        }
-
-        /// <summary>Runs the menu item and, once its modal dialog is up, hands the dialog to act.</summary>
-        static void OnDialogFromMenu<T>(frmMainDefualt main, string caption, System.Action<T> act) where T : Form
-        {
-            main.Show();
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog == null || !dialog.Visible)
-                    return;
-                timer.Stop();
-                act(dialog);
-            };
-            timer.Start();
-            main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
-            timer.Dispose();
-        }
-
-        [Fact]
-        public void SeasonalTaxOptionsOpenFromTheMenuAndGiveTheChosenOptions()
-        {
-            using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000)");
-            var main = Program.Start("admin", "admin");
-            try
-            {
-                frmGetFasliMaliat options = null;
-                EnTypeMoshakhaseMaliati firstMoshakhase = 0, chosenMoshakhase = 0;
-                EnTypeMablagMaliati firstMablag = 0, chosenMablag = 0;
-                double maxMablag = 0;
-                string firstAz = null, refused = null;
-                DialogResult afterRefused = DialogResult.Abort;
-                OnDialogFromMenu<frmGetFasliMaliat>(main, "گزارش فصلی مالیات", dialog =>
-                {
-                    options = dialog;
-                    firstAz = dialog.AzTarikh;
-                    firstMoshakhase = dialog.TypeMoshakhaseMaliati;
-                    firstMablag = dialog.TypeMablagMaliati;
-                    dialog.rdbAllHesabFactor.Checked = true;
-                    dialog.rdbAllHesabMoshakhase.Checked = true;
-                    dialog.Controls.Find("txtMablagFactor", true).Single().Text = "2500000";
-                    dialog.AzTarikh = " 1390/01/01 ";
-                    chosenMoshakhase = dialog.TypeMoshakhaseMaliati;
-                    chosenMablag = dialog.TypeMablagMaliati;
-                    maxMablag = dialog.MaxMablagFactor;
-                    // a date that is none is refused, and the dialog stays
-                    dialog.TaTarikh = "1390/13/45";
-                    using (WhenShown(IsMessageBox, m => { refused = System.Convert.ToString(m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(m)); m.Close(); }))
-                        Click(dialog, "Btn_Ok");
-                    afterRefused = dialog.DialogResult;
-                    dialog.TaTarikh = "1390/03/31";
-                    Click(dialog, "Btn_Ok");
-                });
-                Assert.NotNull(options);
-                Assert.Equal(Program.User.StartDate, firstAz);
-                Assert.Equal("تاریخ معتبر نیست", refused);
-                Assert.Equal(DialogResult.None, afterRefused);
-                Assert.Equal(DialogResult.OK, options.DialogResult);
-                Assert.Equal(EnTypeMoshakhaseMaliati.Hamechi, firstMoshakhase);
-                Assert.Equal(EnTypeMablagMaliati.MablaghMoshakhas, firstMablag);
-                Assert.Equal(EnTypeMoshakhaseMaliati.Hesabha, chosenMoshakhase);
-                Assert.Equal(EnTypeMablagMaliati.Hamechi, chosenMablag);
-                Assert.Equal(2500000d, maxMablag);
-                // OK opens the invoice headers of the period
-                var list = main.MdiChildren.OfType<Browse_ListFactor1234>().Last();
-                Application.DoEvents();
-                Assert.Equal("گزارش فصلی مالیات", list.Text);
-                Assert.Equal(new[] { 28901 }, Grid(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28903));
-            }
-            finally
-            {
-                main.Dispose();
-                using (var db = new LinqDataBaseDataContext())
-                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902)");
-            }
-        }
-
-        [Fact]
-        public void SeasonalTaxOptionsCancelAndReadNoAmountFromText()
-        {
-            using (var dialog = new frmGetFasliMaliat(null, EnSetrr.Browse))
-            {
-                dialog.Show();
-                dialog.Controls.Find("txtMablagFactor", true).Single().Text = "abc";
-                Assert.Equal(0d, dialog.MaxMablagFactor);
-                dialog.rdbValueMoshakhase.Checked = true;
-                Assert.Equal(EnTypeMoshakhaseMaliati.NoMoshakhas, dialog.TypeMoshakhaseMaliati);
-                ((Button)dialog.Controls.Find("btnCancel", true).Single()).PerformClick();
-                Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
-            }
-        }
-
         static void SetParameters(params _parameter[] rows)
         {
             using (var db = new LinqDataBaseDataContext())
@@ -217,8 +72,8 @@ namespace Elsanex.Tests
             var main = Program.Start("admin", "admin");
             try
             {
-                var screen = OpenFromMenu<Browse_Parameter>(main, "پارامترهای حقوق");
-                var grid = Grid(screen, "dataGridView1");
+                var screen = OpenFromMenu<Browse_Parameter>(main, main.mnuHoghough, "پارامترهای حقوق");
+                var grid = Find<DataGridView>(screen, "dataGridView1");
                 var names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["clmName"].Value).ToArray();
                 Assert.Equal(new object[] { "تعطیل رسمی", "نوبت شب" }, names);
                 Assert.False(grid.Columns["clmSelect"].Visible);
@@ -259,92 +114,372 @@ namespace Elsanex.Tests
             Assert.Single(clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.Kasri, null, cs));
         }
 
-        /// <summary>Runs the action on the first shown form that matches (a dialog, a message box) once the message
-        /// loop that shows it runs; the returned timer stops when disposed.</summary>
-        static Timer WhenShown(System.Func<Form, bool> match, System.Action<Form> action)
+        [Fact]
+        public void ParameterDefinitionRefusesANumberWithoutItsLength()
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            using (var main = Program.Start("admin", "admin"))
             {
-                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
-                if (form == null)
-                    return;
-                timer.Stop();
-                action(form);
-            };
-            timer.Start();
-            return timer;
-        }
+                main.Show();
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تعریف پارامتر").PerformClick();
+                var screen = main.MdiChildren.OfType<frmEditParameter>().Last();
+                Assert.Equal(EnSetrr.New, screen.ESetrr);
+                Field<UserControls.MyRadioButton>(screen, "rbNumeric").Checked = true;
+                var messages = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        messages.Add(box.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                try { Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick(); }
+                finally { timer.Dispose(); }
+                Assert.Equal(new[] { Text_Message.Error }, messages);
 
-        static bool IsMessageBox(Form f)
-        {
-            return f.GetType().Name.Contains("MessageBox");
-        }
-
-        static string Box(Form form, string name)
-        {
-            return form.Controls.Find(name, true).Single().Text;
-        }
-
-        static void Type(Form form, string name, string text)
-        {
-            form.Controls.Find(name, true).Single().Text = text;
-        }
-
-        static void Click(Form form, string name)
-        {
-            ((Button)form.Controls.Find(name, true).Single()).PerformClick();
+                messages.Clear();
+                Field<Amin8TextBox>(screen, "txtLen").Text = "12";
+                Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
+                Assert.Empty(messages);
+            }
         }
 
         [Fact]
-        public void TaxPayerSettingsAreEnteredOnceAndThenEditedFromTheMenu()
+        public void ParameterRelationsFromThePayrollMenuOfferThePayrollParametersForTheContractOnly()
         {
-            using (var db = new LinqDataBaseDataContext())
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
             {
-                db.GetTable<crm_PvSet>().DeleteAllOnSubmit(db.GetTable<crm_PvSet>());
+                db.GetTable<DataBaseControlers._parameter>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers._parameter>().Where(p => p.ParameterCode == 4201 || p.ParameterCode == 4202));
+                db.SubmitChanges();
+                db.GetTable<DataBaseControlers._parameter>().InsertOnSubmit(new DataBaseControlers._parameter { ParameterCode = 4201, ParameterName = "اضافه کار" });
+                db.GetTable<DataBaseControlers._parameter>().InsertOnSubmit(new DataBaseControlers._parameter { ParameterCode = 4202, ParameterName = "حق مسکن" });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
             try
             {
-                const string caption = "تنظیمات فاکتور برای مودیان مالیاتی";
-                string shownClient = null, refused = null;
-                OnDialogFromMenu<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main, caption, dialog =>
-                {
-                    shownClient = Box(dialog, "TxtClientID");
-                    Assert.Equal("کلید خصوصی", Box(dialog, "ucLabel2"));
-                    Assert.False(dialog.Controls.Find("ucGroupPanel1", true).Single().Bounds.IntersectsWith(dialog.Controls.Find("tlpBottom", true).Single().Bounds));
-                    Type(dialog, "TxtBaseUrl", " ");
-                    using (WhenShown(IsMessageBox, m => { refused = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
-                        Click(dialog, "btnRegister");
-                    Type(dialog, "TxtBaseUrl", "http://127.0.0.1/moadian");
-                    Type(dialog, "TxtClientID", "A1B2C3");
-                    Type(dialog, "TxtPrivatekey", "KEY");
-                    Type(dialog, "TxtTaxeSerial", "41");
-                    using (WhenShown(IsMessageBox, m => m.Close()))
-                        Click(dialog, "btnEdit");
-                });
-                Assert.Equal("YOUR_CLIENT_ID", shownClient);
-                Assert.Equal("خطا|OK", refused); // "not saved"
+                main.Show();
+                var dialog = Assert.IsType<frmErtebateParametr>(OpenFromMenu<Form>(main, main.mnuHoghough, "ارتباط پارامترها با حسابداری"));
+                var contract = Field<ComboBox>(dialog, "cbParameterPeyman").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                Assert.Contains("4201 - اضافه کار", contract);
+                Assert.Contains("4202 - حق مسکن", contract);
+                Assert.False(Field<ComboBox>(dialog, "cbParameterKargah").Enabled);
+                Field<UserControls.UCButton>(dialog, "btn_Rad").PerformClick();
+                Assert.True(dialog.IsDisposed || !dialog.Visible);
+                Application.DoEvents();
+                Assert.False(main.IsDisposed);
+                Assert.Same(main, Global.gMainForm);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BaseValuesOfAPayMonthShowFromThePayrollMenuWithTheirKindOfDay()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<BasicInfo>().DeleteAllOnSubmit(db.GetTable<BasicInfo>());
+                db.GetTable<ParaRelation>().DeleteAllOnSubmit(db.GetTable<ParaRelation>());
+                db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 0, RecordID = 1, Name = "فروردین" });
+                db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 0, RecordID = 2, Name = "اردیبهشت" });
+                db.GetTable<BasicInfo>().InsertOnSubmit(new BasicInfo { TableType = 1, RecordID = 2, Name = "تعطیل" });
+                db.GetTable<ParaRelation>().InsertOnSubmit(new ParaRelation { ParaMonth = 1, ParaDay = 2, Base = 1.5 });
+                db.GetTable<ParaRelation>().InsertOnSubmit(new ParaRelation { ParaMonth = 2, ParaDay = 2, Base = 9 });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پایه ماه و نوع روز").PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<frmRelation>().Last();
+                var grid = Find<DataGridView>(screen, "dgv");
+                Assert.Equal(new object[] { 1.5 }, Column(grid, "rBase"));
+                Assert.Equal(new object[] { "تعطیل" }, Column(grid, "Column1"));
+
+                // the base of the row shown is changed in place; another month lists its own, and its row is deleted
+                grid.Rows[0].Cells["rBase"].Value = 2.5;
+                Field<UserControls.UCButton>(screen, "btnSabt").PerformClick();
+                Field<UserControls.MyComboBox>(screen, "cbParaMonth").SelectedValue = 2;
+                Assert.Equal(new object[] { 9.0 }, Column(grid, "rBase"));
+                Field<UserControls.UCButton>(screen, "btnHazf").PerformClick();
+                Assert.Empty(Column(grid, "rBase"));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "1|2|2.5" }, db.GetTable<ParaRelation>().ToList().Select(r => r.ParaMonth + "|" + r.ParaDay + "|" + r.Base));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DailySheetTakesAKnownEmployeeOfTheCurrentMonthAndRefusesAnUnknownOne()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    var row = db.GetTable<crm_PvSet>().Single();
-                    Assert.Equal("http://127.0.0.1/moadian", row.BaseUrl);
-                    Assert.Equal("A1B2C3", row.ClientID);
-                    Assert.Equal(41, row.TaxeSerial);
+                    db.Personels.InsertOnSubmit(new Personel { CodeKar = "12345", Name = "علی", Family = "رضایی" });
+                    db.SubmitChanges();
+                }
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارکرد روزانه پرسنل").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_SpreadSheettDay>().Last();
+                var code = Field<UserControls.UCMaskedTextBox>(screen, "txtCodeKar");
+                var month = Field<UserControls.UCLabel>(screen, "labMonth");
+                var enter = Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNENTERANDEDIT");
+                var keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                Utility.IdPnTypes.Remove("NPTY");
+
+                code.Text = "99999";
+                keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
+                enter.PerformClick();
+                Assert.Equal("", month.Text);
+                Assert.False(Utility.IdPnTypes.ContainsKey("NPTY"));
+
+                code.Text = "12345";
+                keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
+                enter.PerformClick();
+                Assert.Equal(PersianDate.MonthNames[PersianDate.Today.Month - 1], month.Text);
+                Assert.Equal("علی رضایی", screen.Controls.Find("laNameFamily", true).Single().Text);
+                Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
+            }
+        }
+
+        [Fact]
+        public void DailySheetPrintRunsItsStructureProcedureOverThePayrollDays()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.MarkazRoozHoghoughs.InsertAllOnSubmit(new[]
+                {
+                    new MarkazRoozHoghough { CODE_PRSL = "73102", NAME_PRSL = "سارا", CODE_MARKAZ = "M7", NAME_MARKAZ = "انبار", ROOZ = 21 },
+                    new MarkazRoozHoghough { CODE_PRSL = "73101", NAME_PRSL = "نادر", CODE_MARKAZ = "M9", NAME_MARKAZ = "فروش", ROOZ = 12 },
+                    new MarkazRoozHoghough { CODE_PRSL = "73101", NAME_PRSL = "نادر", CODE_MARKAZ = "M8", NAME_MARKAZ = "تولید", ROOZ = 14 },
+                });
+                db.SubmitChanges();
+            }
+            var messages = new List<Form>();
+            bool inCode = Utility.CheckCoReportInCode;
+            var main = Program.Start("admin", "admin");
+            var timer = CloseDialogs(messages.Add);
+            try
+            {
+                Utility.CheckCoReportInCode = true;
+                main.Show();
+                var screen = OpenFromMenu<Browse_SpreadSheettDay>(main, main.mnuHoghough, "کارکرد روزانه پرسنل");
+                Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNPRINTSETTING").PerformClick();
+                Assert.True(Field<UserControls.NewUCGroupPanel>(screen, "pnlToolBar").Visible);
+                Field<UserControls.UCButton>(screen, "btnPageSetting").PerformClick();
+                Field<UserControls.UCButton>(screen, "btnPrint").PerformClick();
+                Application.DoEvents();
+                Assert.Empty(messages);
+
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var rows = db.spp_PrintStructure(73101, 73102);
+                    Assert.Equal(new[] { "M8", "M9", "M7" }, rows.Select(r => r.CODE_MARKAZ));
+                    Assert.Equal(47, rows.Sum(r => r.ROOZ));
+                    Assert.Equal(new[] { "M7" }, db.spp_PrintStructure(73102, 0).Where(r => r.CODE_PRSL.StartsWith("731")).Select(r => r.CODE_MARKAZ));
+                }
+            }
+            finally
+            {
+                Utility.CheckCoReportInCode = inCode;
+                timer.Dispose();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[MarkazRoozHoghough] WHERE [CODE_PRSL] IN ({0}, {1})", "73101", "73102");
+            }
+        }
+
+        [Fact]
+        public void DailyFunctionSettingsSaveAnEmployeesLimitAndShowItAgain()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                int id;
+                long holiday;
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var person = new Personel { CodeKar = "700", Name = "سارا", Family = "نوری" };
+                    var parameter = new _parameter { ParameterCode = (int)clsDB_parameter.ParameterCode.Tatil, ParameterType = "6", ParameterName = "تعطیل 700", Year = "1404", Month = "5" };
+                    db.Personels.InsertOnSubmit(person);
+                    db.GetTable<_parameter>().InsertOnSubmit(parameter);
+                    db.SubmitChanges();
+                    id = person.ID;
+                    holiday = parameter.ID;
+                }
+                var menu = main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات کارکرد روزانه");
+                menu.PerformClick();
+                var screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
+                var grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+                var cellEvent = typeof(DataGridView).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic);
+                ClickAnswering<Browse_Parameter>(null, null, picker =>
+                {
+                    var list = Field<Amin8DataGridView>(picker, "dataGridView1");
+                    int index = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["clmName"].Value == "تعطیل 700").Index;
+                    list.CurrentCell = list.Rows[index].Cells["clmName"];
+                    cellEvent.Single(m => m.Name == "OnCellDoubleClick").Invoke(list, new object[] { new DataGridViewCellEventArgs(1, index) });
+                }, () => cellEvent.Single(m => m.Name == "OnCellClick").Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["Level3"].Index, row.Index) }));
+                row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+                Assert.Equal("تعطیل 700", row.Cells["Level3"].Value);
+                row.Cells["Min_Daily_Increase"].Value = 500m;
+                Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(500m, db.personalmonths.Single(p => p.PersonalId == id && p.Code == 0 && p.Month == 1).PersonalAmount1);
+                    Assert.Equal(holiday, db.personalmonths.Single(p => p.PersonalId == id && p.Code == 6).ParameterId);
                 }
 
-                string shownUrl = null;
-                OnDialogFromMenu<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main, caption, dialog =>
-                {
-                    shownUrl = Box(dialog, "TxtBaseUrl");
-                    Type(dialog, "TxtTaxeSerial", "42");
-                    using (WhenShown(IsMessageBox, m => m.Close()))
-                        Click(dialog, "btnEdit");
-                });
-                Assert.Equal("http://127.0.0.1/moadian", shownUrl);
+                menu.PerformClick();
+                screen = main.MdiChildren.OfType<frmSettingDailyFunction>().Last();
+                grid = Field<Amin8DataGridView>(screen, "amin8DataGridView1");
+                row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Code"].Value == "700");
+                Assert.Equal(500m, row.Cells["Min_Daily_Increase"].Value);
+                Field<UserControls.UCButton>(screen, "btnRad").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void PayrollDaysListTheDaysOfEachPersonPerCostCentreAndSaveADaysEdit()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                int id;
                 using (var db = new LinqDataBaseDataContext())
-                    Assert.Equal(42, db.GetTable<crm_PvSet>().Single().TaxeSerial);
+                {
+                    db.MarkazRoozHoghoughs.InsertAllOnSubmit(new[]
+                    {
+                        new MarkazRoozHoghough { CODE_PRSL = "2", NAME_PRSL = "رضا", CODE_MARKAZ = "M1", NAME_MARKAZ = "تولید", ROOZ = 30 },
+                        new MarkazRoozHoghough { CODE_PRSL = "1", NAME_PRSL = "مینا", CODE_MARKAZ = "M2", NAME_MARKAZ = "اداری", ROOZ = 25 },
+                    });
+                    db.SubmitChanges();
+                    id = db.MarkazRoozHoghoughs.Single(r => r.CODE_PRSL == "1").ID;
+                }
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "روزهای حقوقی پرسنل").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_Day>().Last();
+                Application.DoEvents();
+                var grid = Field<Amin8DataGridView>(screen, "dgv");
+                Assert.Equal(new[] { "مینا", "رضا" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["NAME_PRSL"].Value));
+                Assert.Equal("1", screen.lblSearch.Text);
+                Assert.Equal(" روز حقوقی کارکنان در ماه " + PersianDate.MonthNames[PersianDate.Today.Month - 1] + " ماه " + PersianDate.Today.Year, Field<UserControls.UCLabel>(screen, "labMonth").Text);
+
+                // the days of the first row's record, edited from its days cell; a wrong number is refused
+                grid.CurrentCell = grid.Rows[0].Cells["ROOZ"];
+                ClickAnswering<frmdlgMarkazRoozHoghough>(null, null, dialog =>
+                {
+                    var days = dialog.Controls.OfType<TextBox>().Single();
+                    days.Text = "x";
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                        {
+                            timer.Dispose();
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    dialog.DoSave();
+                    Assert.True(dialog.Visible);
+                    days.Text = "22";
+                    dialog.DoSave();
+                }, () => Field<DevComponents.DotNetBar.BubbleButton>(screen, "mbtnEditRoz").PerformClick());
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(22, db.MarkazRoozHoghoughs.Single(r => r.ID == id).ROOZ);
+                Assert.Equal(22, grid.Rows[0].Cells["ROOZ"].Value);
+            }
+        }
+
+        [Fact]
+        public void PayrollDaysGroupEditGivesEveryRecordOfTheCostCentreTheDays()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.MarkazRoozHoghoughs.DeleteAllOnSubmit(db.MarkazRoozHoghoughs);
+                    db.MarkazRoozHoghoughs.InsertAllOnSubmit(new[]
+                    {
+                        new MarkazRoozHoghough { CODE_PRSL = "1", CODE_MARKAZ = "A", ROOZ = 10 },
+                        new MarkazRoozHoghough { CODE_PRSL = "2", CODE_MARKAZ = "A", ROOZ = 12 },
+                        new MarkazRoozHoghough { CODE_PRSL = "3", CODE_MARKAZ = "B", ROOZ = 14 },
+                    });
+                    db.SubmitChanges();
+                }
+                using (var dialog = new frmMultifrmdlgMarkazRoozHoghough(Program.User, "fa", EnSetrr.Admin, EnumParvandeType.MashmooleKasri_Ghanooni, EnumTaeed.NASHODE))
+                {
+                    dialog.Controls.OfType<TextBox>().Single().Text = "26";
+                    dialog.DoSave();
+                }
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 26, 26, 14 }, db.MarkazRoozHoghoughs.OrderBy(r => r.CODE_PRSL).Select(r => r.ROOZ).ToList());
+            }
+        }
+
+        [Fact]
+        public void PayrollVoucherSettingFromThePayrollMenuRefusesAnUndefinedCodeAndSavesADefinedOne()
+        {
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
+                db.GetTable<DataBaseControlers.settingsanadhoghough>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers.settingsanadhoghough>());
+                db.GetTable<DataBaseControlers._parameter>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers._parameter>().Where(p => p.ParameterCode == 4101 || p.ParameterCode == 4999));
+                db.GetTable<DataBaseControlers.hesab>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers.hesab>().Where(h => h.code == 880101));
+                db.SubmitChanges();
+                db.GetTable<DataBaseControlers._parameter>().InsertOnSubmit(new DataBaseControlers._parameter { ParameterCode = 4101, ParameterName = "حقوق پایه" });
+                db.GetTable<DataBaseControlers.hesab>().InsertOnSubmit(new DataBaseControlers.hesab { code = 880101, title = "حقوق پرداختنی" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                int step = 0;
+                string message = null;
+                bool createOffered = false;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                    var box = forms.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    var create = forms.OfType<FrmNewAmin8CodeHoghough>().FirstOrDefault();
+                    var edit = forms.OfType<frmSettingSanadHoghough_Edit>().FirstOrDefault();
+                    if (box != null) { message = box.Text; box.Close(); return; }
+                    if (create != null) { createOffered = true; create.Close(); return; }
+                    if (edit == null || step > 1)
+                        return;
+                    edit.CodeHoghogh = step == 0 ? "4999" : "4101";
+                    edit.CodeHesabdari = "880101";
+                    edit.Comment = "حقوق ماه";
+                    step++;
+                    var ok = Field<UserControls.UCButton>(edit, "btnGhabol");
+                    edit.BeginInvoke((System.Action)ok.PerformClick);
+                };
+                timer.Start();
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات سند حقوق").PerformClick();
+                timer.Dispose();
+                Assert.Equal(2, step);
+                Assert.NotNull(message);
+                Assert.True(createOffered);
+                using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+                {
+                    var saved = db.GetTable<DataBaseControlers.settingsanadhoghough>().Single();
+                    Assert.Equal("4101", saved.CodeHoghogh);
+                    Assert.Equal("880101", saved.CodeHesabdari);
+                    Assert.Equal("حقوق ماه", saved.Comment);
+                }
             }
             finally
             {
@@ -353,46 +488,182 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void PayrollTaxFileListsTheLinesOfTheChosenKindAndWritesThem()
+        public void PayableShowsTheVoucherLinesOfAnEmployeesCurrentMonthAndSkipsALockedOne()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    // the current month is the latest month that holds entries: other tests' months go
+                    db.personalmonths.DeleteAllOnSubmit(db.personalmonths);
+                    var ali = new Personel { CodeKar = "701", Name = "علی", Family = "رضایی" };
+                    var reza = new Personel { CodeKar = "702", Name = "رضا", Family = "کریمی", IsLock = true };
+                    var salary = new _parameter { ParameterCode = 31, ParameterName = "حقوق پایه" };
+                    var bonus = new _parameter { ParameterCode = 32, ParameterName = "پاداش" };
+                    db.Personels.InsertAllOnSubmit(new[] { ali, reza });
+                    db.GetTable<_parameter>().InsertAllOnSubmit(new[] { salary, bonus });
+                    db.SubmitChanges();
+                    db.personalmonths.InsertAllOnSubmit(new[]
+                    {
+                        new _personalmonth { PersonalId = ali.ID, Year = 1403, Month = 5, Code = 6, ParameterId = salary.ID, PersonalAmount1 = 900 },
+                        new _personalmonth { PersonalId = ali.ID, Year = 1403, Month = 5, Code = 7, ParameterId = bonus.ID, PersonalAmount1 = 150 },
+                        new _personalmonth { PersonalId = ali.ID, Year = 1403, Month = 4, Code = 6, ParameterId = salary.ID, PersonalAmount1 = 800 },
+                        new _personalmonth { PersonalId = reza.ID, Year = 1403, Month = 5, Code = 6, ParameterId = salary.ID, PersonalAmount1 = 700 },
+                    });
+                    db.GetTable<settingsanadhoghough>().InsertAllOnSubmit(new[]
+                    {
+                        new settingsanadhoghough { CodeHoghogh = "31", CodeHesabdari = "8101", Bedehkar = true, Comment = "حقوق" },
+                        new settingsanadhoghough { CodeHoghogh = "32", CodeHesabdari = "3105", Bedehkar = false, Comment = "پاداش" },
+                    });
+                    db.SubmitChanges();
+                }
+
+                MiriTro.Personal.frmCopyPersonnelSanadHoghough screen = null;
+                string[] shown = null, afterLocked = null;
+                string name = null, nameAfterLocked = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    screen = Application.OpenForms.OfType<MiriTro.Personal.frmCopyPersonnelSanadHoghough>().FirstOrDefault(f => f.Visible);
+                    if (screen == null)
+                        return;
+                    timer.Stop();
+                    var code = Field<Amin8TextBox>(screen, "txtCodeKar");
+                    var leave = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var grid = Field<NewAmin8DataGridView>(screen, "amin8DataGridView1");
+                    Func<string[]> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value + "|" + r.Cells[2].Value + "|" + r.Cells[3].Value).ToArray();
+                    code.Text = "701";
+                    leave.Invoke(code, new object[] { EventArgs.Empty });
+                    shown = rows();
+                    name = Field<UserControls.UCLabel>(screen, "laNameFamily").Text;
+                    // a locked employee is not computed: the rows shown stay
+                    code.Text = "702";
+                    leave.Invoke(code, new object[] { EventArgs.Empty });
+                    afterLocked = rows();
+                    nameAfterLocked = Field<UserControls.UCLabel>(screen, "laNameFamily").Text;
+                    Field<UserControls.UCButton>(screen, "btnRad").PerformClick();
+                };
+                timer.Start();
+                try { main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "محاسبه قابل پرداخت").PerformClick(); }
+                finally { timer.Dispose(); }
+                Assert.NotNull(screen);
+                Assert.Equal(new[] { "حقوق پایه|900|True|8101", "پاداش|150|False|3105" }, shown);
+                Assert.Equal("علی رضایی", name);
+                Assert.Equal(shown, afterLocked);
+                Assert.Equal(name, nameAfterLocked);
+                Assert.Null(screen.codeKar);
+            }
+        }
+
+        [Fact]
+        public void PriceTypeAccountRelationsListEachPriceTypeWithItsAccountCodes()
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.GetTable<MaliatHoghoughRiz>().DeleteAllOnSubmit(db.GetTable<MaliatHoghoughRiz>());
-                db.SubmitChanges();
-                db.GetTable<MaliatHoghoughRiz>().InsertAllOnSubmit(new[]
+                db.GetTable<clsViewRelationPersonalHesab>().DeleteAllOnSubmit(db.GetTable<clsViewRelationPersonalHesab>());
+                db.GetTable<clsViewRelationPersonalHesab>().InsertAllOnSubmit(new[]
                 {
-                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Personnel, Tarikh = "1405/01/31", Column1 = "0012345678", Column2 = 1, Column3 = "رضایی", Column4 = 25000000, Column9 = 3, Column10 = 4, Column11 = 1250000 },
-                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Riali, Tarikh = "1405/01/31", Column1 = "0098765432", Column2 = 2 },
-                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Personnel, Tarikh = "1405/02/31", Column1 = "0011111111", Column2 = 3 },
+                    new clsViewRelationPersonalHesab { Name_Gheymat = "عمده", NameFa = "فروش عمده", Code_Hesab1 = 6, Code_Hesab2 = 601, Code_Hesab3 = 60101 },
+                    new clsViewRelationPersonalHesab { Name_Gheymat = "خرده", NameFa = "فروش خرده", Code_Hesab1 = 6, Code_Hesab2 = 602, Code_Hesab3 = 60201 },
                 });
                 db.SubmitChanges();
             }
+
             var main = Program.Start("admin", "admin");
             try
             {
-                var screen = OpenFromMenu<Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz>(main, "ایجاد فایل مالیات حقوق");
-                FieldOf<RadioButton>(screen, "RBtnTPersonnel").Checked = true;
-                var grid = FieldOf<DataGridView>(screen, "newFennotro8DataGridView1");
-                Assert.Equal(new object[] { "0012345678", "0011111111" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Column1"].Value).ToArray());
-                Assert.Equal(1250000d, grid.Rows[0].Cells["Column11"].Value);
+                var screen = OpenFromMenu<Browse_RelationPersonalHesab>(main, main.mnuHoghough, "ارتباط نوع قیمت با حساب");
+                var grid = Find<DataGridView>(screen, "dgv");
+                Assert.Equal(new[] { "Name_Gheymat", "NameFa", "Code_Hesab1", "Code_Hesab2", "Code_Hesab3" },
+                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(2, rows.Count);
+                Assert.Equal("خرده", rows[1].Cells["Name_Gheymat"].Value);
+                Assert.Equal(60201m, rows[1].Cells["Code_Hesab3"].Value);
+
+                // its save button (Ctrl+Enter) adds a pair filled in its dialog; its delete button deletes the current one, once asked
+                System.Func<string> shown = () => string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Name_Gheymat"].Value + " " + r.Cells["Code_Hesab3"].Value));
+                var bar = (DevComponents.DotNetBar.BubbleBarTab)typeof(Browse_RelationPersonalHesab).GetField("bubbleBarTab1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+                using (WhenShown(f => f.Controls.OfType<PropertyGrid>().Any(), dialog =>
+                {
+                    var pair = (clsViewRelationPersonalHesab)dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    pair.Name_Gheymat = "همکار";
+                    pair.Code_Hesab3 = 60301;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }))
+                    bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Tooltip == "ثبت").PerformClick();
+                Assert.Equal("عمده 60101, خرده 60201, همکار 60301", shown());
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                using (WhenShown(IsMessageBox, m => { m.DialogResult = DialogResult.Yes; m.Close(); }))
+                    bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Tooltip == "حذف").PerformClick();
+                Assert.Equal("خرده 60201, همکار 60301", shown());
             }
             finally
             {
                 main.Dispose();
             }
-
-            var lines = TFileMaliatHoghoughRiz.CreateFileMaliatHoghoug(LinqDataBaseDataContext.ConnectionString, EnDskmType.Personnel, "1405/01/01", "1405/01/31");
-            Assert.Equal(1, lines.Rows.Count);
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".FSH");
-            Assert.True(TFileMaliatHoghoughRiz.CreateFiles(file, lines, null));
-            Assert.Equal("0012345678,1,رضایی,25000000,,,,,3,4,1250000", System.IO.File.ReadAllText(file).TrimEnd());
-            System.IO.File.Delete(file);
-            Assert.False(TFileMaliatHoghoughRiz.CreateFiles(file, TFileMaliatHoghoughRiz.CreateFileMaliatHoghoug(LinqDataBaseDataContext.ConnectionString, EnDskmType.Arzi, null, null), null));
         }
 
-        static T FieldOf<T>(object screen, string name)
+        [Fact]
+        public void InsurancePayrollRelationsListTheRelationsByEmployeeWithTheEditColumnOfAnAdministrator()
         {
-            return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GetTable<clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet>().InsertAllOnSubmit(new[]
+                    {
+                        new clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet { CODE_KARD = "20", NAME_KHANEVADEGI_KARD = "کریمی", TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ = "همسر" },
+                        new clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet { CODE_KARD = "10", NAME_KHANEVADEGI_KARD = "احمدی", TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ = "فرزند" },
+                    });
+                    db.SubmitChanges();
+                }
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارتباط بیمه و حقوق").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_RelationBimehHoghoughRiz>().Last();
+                Application.DoEvents();
+                var grid = Field<Amin8DataGridView>(screen, "dgv");
+                var family = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NAME_KHANEVADEGI_KARD");
+                Assert.Equal(new[] { "احمدی", "کریمی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[family.Index].Value));
+                Assert.IsType<DataGridViewImageColumn>(grid.Columns["Edit"]);
+                Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CODE_KARD").Visible);
+
+                // F4 registers a relation filled in its dialog; the delete button deletes the current one, once asked
+                Func<string[]> families = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NAME_KHANEVADEGI_KARD").Index].Value).ToArray();
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                        {
+                            var fields = form.Controls.OfType<PropertyGrid>().SingleOrDefault();
+                            if (fields != null)
+                            {
+                                var relation = (clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet)fields.SelectedObject;
+                                relation.CODE_KARD = "15";
+                                relation.NAME_KHANEVADEGI_KARD = "رضایی";
+                                relation.TITLE_NOE_RABETEH_BIMEH_HOGHOUGH_RIZ = "پدر";
+                                ((Button)form.AcceptButton).PerformClick();
+                            }
+                            else
+                            {
+                                form.DialogResult = DialogResult.Yes;
+                                form.Close();
+                            }
+                        }
+                    };
+                    timer.Start();
+                    screen.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(KeyEventArgs) }, null).Invoke(screen, new object[] { new KeyEventArgs(Keys.F4) });
+                    Assert.Equal(new[] { "احمدی", "رضایی", "کریمی" }, families());
+                    Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CODE_KARD").Visible);
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnDelete").PerformClick();
+                }
+                Assert.Equal(new[] { "رضایی", "کریمی" }, families());
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM [dbo].[Relation_Hoghough_Riz]");
+            }
         }
 
         [Fact]
@@ -415,8 +686,8 @@ namespace Elsanex.Tests
             var main = Program.Start("admin", "admin");
             try
             {
-                var screen = OpenFromMenu<Browse_Premium>(main, "جدول پاداش");
-                var grid = Grid(screen, "grdPremium");
+                var screen = OpenFromMenu<Browse_Premium>(main, main.mnuHoghough, "جدول پاداش");
+                var grid = Find<DataGridView>(screen, "grdPremium");
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(new object[] { "روغن", "چای" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pro_MainNameCala"].Value).ToArray());
                 Assert.Equal(1500m, grid.Rows[1].Cells["Pro_ToValue"].Value);
@@ -428,7 +699,7 @@ namespace Elsanex.Tests
                 // an edit keeps the rule's row, with its new amount
                 grid.CurrentCell = grid.Rows[0].Cells["Pro_MainNameCala"];
                 using (WhenShown(f => f is frmGetPremium, d => { d.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ElementAt(7).Text = "30"; ((frmGetPremium)d).Save(); }))
-                    FieldOf<DevComponents.DotNetBar.BubbleButton>(screen, "btnEdit").PerformClick();
+                    Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnEdit").PerformClick();
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(30m, grid.Rows[0].Cells["Pro_ToValue"].Value);
             }
@@ -474,6 +745,473 @@ namespace Elsanex.Tests
                 Assert.Equal("عدس", rule.Pro_MainNameCala);
                 Assert.Equal("لوبیا", rule.Pro_PremiumNameCala);
                 Assert.Equal(50m, rule.Pro_ToValue);
+            }
+        }
+
+        [Fact]
+        public void UserReportsListOpensFromThePayrollMenu()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Assert.IsType<frmListColumnReport>(OpenFromMenu<Form>(main, main.mnuHoghough, "گزارش های کاربر"));
+                var grid = Find<DataGridView>(screen, "dgv");
+                Assert.Equal("cdgvNameReport", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible).Name);
+                Assert.Equal(FormBorderStyle.FixedSingle, screen.FormBorderStyle);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void UserReportsListTheSavedReports()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<tblReportTitle>().InsertAllOnSubmit(new[]
+                {
+                    new tblReportTitle { NumReport = 2732, NameReport = "گزارش دوم" },
+                    new tblReportTitle { NumReport = 2731, NameReport = "گزارش اول" },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گزارش های کاربر").PerformClick();
+                var screen = main.MdiChildren.OfType<frmListColumnReport>().Last();
+                var grid = Find<DataGridView>(screen, "dgv");
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && (int)r.Cells["mNumReport"].Value > 2730).ToList();
+                Assert.Equal(new[] { "گزارش اول", "گزارش دوم" }, rows.Select(r => (string)r.Cells["cdgvNameReport"].Value).ToArray());
+                Assert.Equal(2732, rows[1].Cells["mNumReport"].Value);
+
+                // the menu's column designer offers the invoice report's columns; a report shows those picked under its name
+                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "ستون های گزارش کاربر").PerformClick();
+                var designer = main.MdiChildren.OfType<frmAddEditReportColumn>().Last();
+                designer.dt.Rows[3]["Selected"] = true;
+                designer.dt.Rows[3]["Sort"] = 1;
+                Find<TextBox>(designer, "txtName").Text = "گزارش اول";
+                Find<Button>(designer, "btnOk").PerformClick();
+                grid.CurrentCell = rows[0].Cells["cdgvNameReport"];
+                var buttons = ((DevComponents.DotNetBar.BubbleBarTab)typeof(frmListColumnReport).GetField("bubbleBarTab2", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen)).Buttons.Cast<DevComponents.DotNetBar.BubbleButton>();
+                object shown = null;
+                var messages = new System.Collections.Generic.List<string>();
+                bool clicked = false;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                    if (form.GetType().Name.Contains("MessageBox")) { messages.Add(form.Text); form.Close(); }
+                    else if (form is frmShowReport) { shown = Find<DataGridView>(form, "grid").Rows[0].Cells["Title"].Value; form.Close(); }
+                    else if (form is frmUserReport && !clicked) { clicked = true; form.BeginInvoke((Action)Find<Button>(form, "btnOk").PerformClick); } // no name: refused
+                    else if (form is frmUserReport && messages.Count > 0) form.Close();
+                };
+                timer.Start();
+                buttons.Single(b => (int)b.Tag == 5).PerformClick();
+                buttons.Single(b => (int)b.Tag == 2).PerformClick();
+                timer.Dispose();
+                Assert.Equal(designer.dt.Rows[3]["Caption"], shown);
+                Assert.Equal(new[] { "گزارش کاربر" }, messages);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(2, db.GetTable<tblReportTitle>().Count(r => r.NumReport > 2730));
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM dbo.tblReportTitle WHERE NumReport IN ({0}, {1})", 2731, 2732);
+                    db.ExecuteCommand("DELETE FROM dbo.tblChartField WHERE ChkTemplate_ID IN (SELECT TblChkTemplateId FROM dbo.tblchktemplate WHERE Title = {0})", "گزارش اول");
+                    db.ExecuteCommand("DELETE FROM dbo.tblchktemplate WHERE Title = {0}", "گزارش اول");
+                }
+            }
+        }
+
+        [Fact]
+        public void TaxPayrollRelationsOpenFromThePayrollMenuWithTheirCodeAndNameColumns()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = Assert.IsType<BrowseRelationMaliatHoghoughRiz>(OpenFromMenu<Form>(main, main.mnuHoghough, "ارتباط پارامترهای مالیات با حقوق"));
+                var grid = Find<DataGridView>(screen, "dgv");
+                Assert.Equal(new[] { "RelationMaliatHoghoughRizCode", "RelationMaliatHoghoughRizName" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray());
+                Assert.Equal(3, ((DataGridViewTextBoxColumn)grid.Columns[0]).MaxInputLength);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TaxPayrollRelationsListTheStoredRelationsByCode()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<RelationMaliatHoghoughRiz>().DeleteAllOnSubmit(db.GetTable<RelationMaliatHoghoughRiz>());
+                db.GetTable<RelationMaliatHoghoughRiz>().InsertAllOnSubmit(new[]
+                {
+                    new RelationMaliatHoghoughRiz { Code = 418, Name = "حقوق پایه" },
+                    new RelationMaliatHoghoughRiz { Code = 417, Name = "اضافه کار" },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Form>(main, main.mnuHoghough, "ارتباط پارامترهای مالیات با حقوق");
+                var grid = (DataGridView)screen.Controls.Find("dgv", true).Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                Assert.Equal(new object[] { 417L, 418L }, rows.Select(r => r.Cells["RelationMaliatHoghoughRizCode"].Value).ToArray());
+                Assert.Equal("اضافه کار", rows[0].Cells["RelationMaliatHoghoughRizName"].Value);
+
+                // Enter adds a relation in its dialog (a code taken is refused), F2 renames the current one, F5 deletes it
+                string refused = null;
+                System.Action<Keys, string, string> press = (key, code, name) =>
+                {
+                    using (var messages = new Timer { Interval = 20 })
+                    using (var timer = new Timer { Interval = 20 })
+                    {
+                        messages.Tick += (s, e) =>
+                        {
+                            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                            refused = System.Convert.ToString(box?.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box)) ?? refused;
+                            box?.Close();
+                        };
+                        timer.Tick += (s, e) =>
+                        {
+                            var dialog = Application.OpenForms.OfType<___EditRelationMaliatHoghoghRiz>().FirstOrDefault(f => f.Visible);
+                            if (dialog == null)
+                                return;
+                            timer.Stop();
+                            if (code != null)
+                                dialog.Controls.Find("txtCode", true).Single().Text = code;
+                            if (name != null)
+                                dialog.Controls.Find("txtName", true).Single().Text = name;
+                            ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+                            if (dialog.DialogResult == DialogResult.None)
+                                ((Button)dialog.Controls.Find("btnCancel", true).Single()).PerformClick();
+                        };
+                        messages.Start();
+                        timer.Start();
+                        screen.GetType().GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, new object[] { new KeyEventArgs(key) });
+                    }
+                };
+                System.Func<string> shown = () => string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value));
+                press(Keys.Enter, "419", "پاداش");
+                Assert.Equal(419L, grid.CurrentRow.Cells[0].Value);
+                press(Keys.Enter, "417", "تکراری");
+                Assert.Equal("کد وارد شده معتبر نیست یا تکراری است", refused);
+                Assert.Equal("417 اضافه کار, 418 حقوق پایه, 419 پاداش", shown());
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                press(Keys.F2, null, "حقوق پایه ماهانه");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                press(Keys.F5, null, null);
+                Assert.Equal("418 حقوق پایه ماهانه, 419 پاداش", shown());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PayrollTaxFileListsTheLinesOfTheChosenKindAndWritesThem()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<MaliatHoghoughRiz>().DeleteAllOnSubmit(db.GetTable<MaliatHoghoughRiz>());
+                db.SubmitChanges();
+                db.GetTable<MaliatHoghoughRiz>().InsertAllOnSubmit(new[]
+                {
+                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Personnel, Tarikh = "1405/01/31", Column1 = "0012345678", Column2 = 1, Column3 = "رضایی", Column4 = 25000000, Column9 = 3, Column10 = 4, Column11 = 1250000 },
+                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Riali, Tarikh = "1405/01/31", Column1 = "0098765432", Column2 = 2 },
+                    new MaliatHoghoughRiz { DskmType = (int)EnDskmType.Personnel, Tarikh = "1405/02/31", Column1 = "0011111111", Column2 = 3 },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz>(main, main.mnuHoghough, "ایجاد فایل مالیات حقوق");
+                Field<RadioButton>(screen, "RBtnTPersonnel").Checked = true;
+                var grid = Field<DataGridView>(screen, "newFennotro8DataGridView1");
+                Assert.Equal(new object[] { "0012345678", "0011111111" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Column1"].Value).ToArray());
+                Assert.Equal(1250000d, grid.Rows[0].Cells["Column11"].Value);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+
+            var lines = TFileMaliatHoghoughRiz.CreateFileMaliatHoghoug(LinqDataBaseDataContext.ConnectionString, EnDskmType.Personnel, "1405/01/01", "1405/01/31");
+            Assert.Equal(1, lines.Rows.Count);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".FSH");
+            Assert.True(TFileMaliatHoghoughRiz.CreateFiles(file, lines, null));
+            Assert.Equal("0012345678,1,رضایی,25000000,,,,,3,4,1250000", System.IO.File.ReadAllText(file).TrimEnd());
+            System.IO.File.Delete(file);
+            Assert.False(TFileMaliatHoghoughRiz.CreateFiles(file, TFileMaliatHoghoughRiz.CreateFileMaliatHoghoug(LinqDataBaseDataContext.ConnectionString, EnDskmType.Arzi, null, null), null));
+        }
+
+        [Fact]
+        public void TaxPaymentCertificateOpensFromThePayrollMenu()
+        {
+            // this month's payroll-tax lines (two employees) and one of another month
+            string today = Utilities.PersianDate.TodayString;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<MaliatHoghoughRiz>().DeleteAllOnSubmit(db.GetTable<MaliatHoghoughRiz>());
+                db.GetTable<MaliatHoghoughRiz>().InsertAllOnSubmit(new[]
+                {
+                    new MaliatHoghoughRiz { DskmType = 3, Tarikh = today, Column1 = "0012345678", Column4 = 25000000, Column10 = 20000000, Column11 = 1250000 },
+                    new MaliatHoghoughRiz { DskmType = 3, Tarikh = today, Column1 = "0098765432", Column4 = 15000000, Column10 = 10000000, Column11 = 500000 },
+                    new MaliatHoghoughRiz { DskmType = 3, Tarikh = "1390/01/05", Column1 = "0098765432", Column4 = 99, Column10 = 99, Column11 = 99 },
+                });
+                db.SubmitChanges();
+            }
+            Opens<frmReportMaliatHoghough>(m => m.mnuHoghough, "گواهی پرداخت مالیات", certificate =>
+            {
+                // its figures, the month's sums, are printed
+                var shown = certificate.Controls.OfType<Microsoft.Reporting.WinForms.ReportViewer>().Single().LocalReport.ToPlainReport().Parameters.ToDictionary(p => p.Key, p => p.Value);
+                Assert.Equal(today.Substring(5, 2), shown["RptMah"]);
+                Assert.Equal("2", shown["RptKarkonanNo"]);
+                Assert.Equal("40,000,000", shown["RptJariSumHogog"]);
+                Assert.Equal("30,000,000", shown["RptJariSumMashmol"]);
+                Assert.Equal("1,750,000", shown["RptJariTax"]);
+                Assert.Equal("1,750,000", shown["RptMablagPardakhti"]);
+            });
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("DELETE FROM dbo.MaliatHoghoughRiz");
+        }
+
+        [Fact]
+        public void SeasonalTaxOptionsOpenFromTheMenuAndGiveTheChosenOptions()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000)");
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                frmGetFasliMaliat options = null;
+                EnTypeMoshakhaseMaliati firstMoshakhase = 0, chosenMoshakhase = 0;
+                EnTypeMablagMaliati firstMablag = 0, chosenMablag = 0;
+                double maxMablag = 0;
+                string firstAz = null, refused = null;
+                DialogResult afterRefused = DialogResult.Abort;
+                ClickAnswering<frmGetFasliMaliat>(main.mnuHoghough, "گزارش فصلی مالیات", dialog =>
+                {
+                    options = dialog;
+                    firstAz = dialog.AzTarikh;
+                    firstMoshakhase = dialog.TypeMoshakhaseMaliati;
+                    firstMablag = dialog.TypeMablagMaliati;
+                    dialog.rdbAllHesabFactor.Checked = true;
+                    dialog.rdbAllHesabMoshakhase.Checked = true;
+                    dialog.Controls.Find("txtMablagFactor", true).Single().Text = "2500000";
+                    dialog.AzTarikh = " 1390/01/01 ";
+                    chosenMoshakhase = dialog.TypeMoshakhaseMaliati;
+                    chosenMablag = dialog.TypeMablagMaliati;
+                    maxMablag = dialog.MaxMablagFactor;
+                    // a date that is none is refused, and the dialog stays
+                    dialog.TaTarikh = "1390/13/45";
+                    using (WhenShown(IsMessageBox, m => { refused = System.Convert.ToString(m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(m)); m.Close(); }))
+                        Click(dialog, "Btn_Ok");
+                    afterRefused = dialog.DialogResult;
+                    dialog.TaTarikh = "1390/03/31";
+                    Click(dialog, "Btn_Ok");
+                });
+                Assert.NotNull(options);
+                Assert.Equal(Program.User.StartDate, firstAz);
+                Assert.Equal("تاریخ معتبر نیست", refused);
+                Assert.Equal(DialogResult.None, afterRefused);
+                Assert.Equal(DialogResult.OK, options.DialogResult);
+                Assert.Equal(EnTypeMoshakhaseMaliati.Hamechi, firstMoshakhase);
+                Assert.Equal(EnTypeMablagMaliati.MablaghMoshakhas, firstMablag);
+                Assert.Equal(EnTypeMoshakhaseMaliati.Hesabha, chosenMoshakhase);
+                Assert.Equal(EnTypeMablagMaliati.Hamechi, chosenMablag);
+                Assert.Equal(2500000d, maxMablag);
+                // OK opens the invoice headers of the period
+                var list = main.MdiChildren.OfType<Browse_ListFactor1234>().Last();
+                Application.DoEvents();
+                Assert.Equal("گزارش فصلی مالیات", list.Text);
+                Assert.Equal(new[] { 28901 }, Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28903));
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902)");
+            }
+        }
+
+        [Fact]
+        public void SeasonalTaxOptionsCancelAndReadNoAmountFromText()
+        {
+            using (var dialog = new frmGetFasliMaliat(null, EnSetrr.Browse))
+            {
+                dialog.Show();
+                dialog.Controls.Find("txtMablagFactor", true).Single().Text = "abc";
+                Assert.Equal(0d, dialog.MaxMablagFactor);
+                dialog.rdbValueMoshakhase.Checked = true;
+                Assert.Equal(EnTypeMoshakhaseMaliati.NoMoshakhas, dialog.TypeMoshakhaseMaliati);
+                ((Button)dialog.Controls.Find("btnCancel", true).Single()).PerformClick();
+                Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
+            }
+        }
+
+        static string Box(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single().Text;
+        }
+
+        static void Type(Form form, string name, string text)
+        {
+            form.Controls.Find(name, true).Single().Text = text;
+        }
+
+        static void Click(Form form, string name)
+        {
+            ((Button)form.Controls.Find(name, true).Single()).PerformClick();
+        }
+
+        [Fact]
+        public void TaxPayerSettingsAreEnteredOnceAndThenEditedFromTheMenu()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<crm_PvSet>().DeleteAllOnSubmit(db.GetTable<crm_PvSet>());
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                const string caption = "تنظیمات فاکتور برای مودیان مالیاتی";
+                string shownClient = null, refused = null;
+                ClickAnswering<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main.mnuHoghough, caption, dialog =>
+                {
+                    shownClient = Box(dialog, "TxtClientID");
+                    Assert.Equal("کلید خصوصی", Box(dialog, "ucLabel2"));
+                    Assert.False(dialog.Controls.Find("ucGroupPanel1", true).Single().Bounds.IntersectsWith(dialog.Controls.Find("tlpBottom", true).Single().Bounds));
+                    Type(dialog, "TxtBaseUrl", " ");
+                    using (WhenShown(IsMessageBox, m => { refused = m.Text + "|" + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); }))
+                        Click(dialog, "btnRegister");
+                    Type(dialog, "TxtBaseUrl", "http://127.0.0.1/moadian");
+                    Type(dialog, "TxtClientID", "A1B2C3");
+                    Type(dialog, "TxtPrivatekey", "KEY");
+                    Type(dialog, "TxtTaxeSerial", "41");
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(dialog, "btnEdit");
+                });
+                Assert.Equal("YOUR_CLIENT_ID", shownClient);
+                Assert.Equal("خطا|OK", refused); // "not saved"
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var row = db.GetTable<crm_PvSet>().Single();
+                    Assert.Equal("http://127.0.0.1/moadian", row.BaseUrl);
+                    Assert.Equal("A1B2C3", row.ClientID);
+                    Assert.Equal(41, row.TaxeSerial);
+                }
+
+                string shownUrl = null;
+                ClickAnswering<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main.mnuHoghough, caption, dialog =>
+                {
+                    shownUrl = Box(dialog, "TxtBaseUrl");
+                    Type(dialog, "TxtTaxeSerial", "42");
+                    using (WhenShown(IsMessageBox, m => m.Close()))
+                        Click(dialog, "btnEdit");
+                });
+                Assert.Equal("http://127.0.0.1/moadian", shownUrl);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(42, db.GetTable<crm_PvSet>().Single().TaxeSerial);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TaxClientIdChangeRefusesAnEmptyIdAndSavesTheNewOne()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<crm_PvSet>().DeleteAllOnSubmit(db.GetTable<crm_PvSet>());
+                db.SubmitChanges();
+                db.GetTable<crm_PvSet>().InsertOnSubmit(new crm_PvSet { BaseUrl = "http://127.0.0.1/moadian", ClientID = "A1B2", Privatekey = "KEY", TaxeSerial = 1, ChargeType1 = 0, EDoNotSendRowsInGovTax = 0 });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var screen = OpenFromMenu<Menu__Modiriyati.F_cnfTax.frmChangeTaxClientID>(main, main.mnuHoghough, "تغییر شماره ملی مشتری");
+                Assert.Equal("A1B2", Find<Control>(screen, "LabCurrentClientID").Text);
+
+                bool refused = false;
+                Find<Control>(screen, "TxtNewClientID").Text = "  ";
+                using (WhenShown(IsMessageBox, box => { refused = true; box.Close(); }))
+                    Find<Button>(screen, "BtnSave").PerformClick();
+                Assert.True(refused);
+                Assert.Null(screen.NewClientID);
+
+                Find<Control>(screen, "TxtNewClientID").Text = " C3D4 ";
+                Find<Button>(screen, "BtnSave").PerformClick();
+                Assert.Equal("C3D4", screen.NewClientID);
+                Assert.True(screen.IsDisposed);
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal("C3D4", db.GetTable<crm_PvSet>().Single().ClientID);
+        }
+
+        [Fact]
+        public void TaxClientIdChangeIsRefusedWhileNoSettingsAreSaved()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<crm_PvSet>().DeleteAllOnSubmit(db.GetTable<crm_PvSet>());
+                db.SubmitChanges();
+                var result = new DataBaseControlers.Class.F_CnfTax.clsDBCnfTax(db).ChangeClient(new DataBaseControlers.Class.F_CnfTax.cmdChangeClientProductVersion(1, "C3D4"));
+                Assert.False(result.IsSuccessful);
+                Assert.False(string.IsNullOrEmpty(result.Message));
+                Assert.Empty(db.GetTable<crm_PvSet>());
+            }
+        }
+
+        [Fact]
+        public void TaxSystemReportShowsTheYearsSendings()
+        {
+            Program.Start("admin", "admin").Dispose();
+            string year = Program.User.year_id.ToString();
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.FactorHeaderGovTaxes.InsertAllOnSubmit(new[]
+                {
+                    new FactorHeaderGovTaxe { SalMali = year, kh_for = 1, Factor = 10611, TaxBillStatus = "موفق", DataSend = "1402/02/01", TimeSend = "10:00" },
+                    new FactorHeaderGovTaxe { SalMali = year, kh_for = 1, Factor = 10612, TaxBillStatus = "ناموفق", DataSend = "1402/02/03", TimeSend = "09:00" },
+                    new FactorHeaderGovTaxe { SalMali = "1", kh_for = 1, Factor = 10613, TaxBillStatus = "موفق", DataSend = "1402/02/04", TimeSend = "09:00" },
+                });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<IxlaFen._Factor._Detial_.Form.Browse_ViewFactorHeaderGovTaxe>(main, main.mnuHoghough, "گزارش ارسال صورتحساب به سامانه مودیان");
+                var grid = Find<DataGridView>(screen, "dataGridView1");
+                // the year's sendings, the latest first
+                Assert.Equal(new object[] { 10612, 10611 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Factor"].Value).ToArray());
+                Assert.Equal("ناموفق", grid.Rows[0].Cells["TaxBillStatus"].Value);
+            }
+            finally
+            {
+                main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.FactorHeaderGovTaxe WHERE Factor IN ({0}, {1}, {2})", 10611, 10612, 10613);
             }
         }
     }
