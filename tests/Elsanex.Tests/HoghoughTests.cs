@@ -269,7 +269,7 @@ namespace Elsanex.Tests
             var messages = new List<Form>();
             bool inCode = Utility.CheckCoReportInCode;
             var main = Program.Start("admin", "admin");
-            var timer = CloseDialogs(messages.Add);
+            var timer = CloseDialogs(messages.Add, null);
             try
             {
                 Utility.CheckCoReportInCode = true;

@@ -1221,10 +1221,11 @@ namespace Elsanex.Tests
                 Application.DoEvents();
 
                 var screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax>().Single();
+                DataGridView grid = null;
                 try
                 {
                     // it opens on the sent ones, none; "not sent" lists both, by their invoice date, the lines with their amounts
-                    var grid = Field<DataGridView>(screen, "DGViewHeader");
+                    grid = Field<DataGridView>(screen, "DGViewHeader");
                     Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((ViewHeadreSendInvoiceToGovTax)r.DataBoundItem).ID).ToArray();
                     Assert.Empty(shown());
                     Field<RadioButton>(screen, "RBtn_Inty_1_inp_2").PerformClick();
@@ -1249,6 +1250,18 @@ namespace Elsanex.Tests
                     Field<RadioButton>(screen, "RBtn_Inty_1_inp_1").PerformClick();
                     Assert.Equal(new[] { "28101", "28102" }, shown());
                     Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("ارسال موفق", r.Cells["Tax"].Value));
+
+                    // opened again, the screen lists them under "sent", as the sending log holds them
+                    screen.Dispose();
+                    main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارسال صورتحساب به سامانه مودیان").PerformClick();
+                    choice = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_GetCreateReportTax>().Last();
+                    choice.AzTarikh = "1386/01/01";
+                    choice.TaTarikh = "1386/12/29";
+                    Call(choice, "btnOK_Click", choice, EventArgs.Empty);
+                    Application.DoEvents();
+                    screen = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.frm_CreateReportTax>().Single(f => !f.IsDisposed);
+                    grid = Field<DataGridView>(screen, "DGViewHeader");
+                    Assert.Equal(new[] { "28101", "28102" }, shown());
                 }
                 finally
                 {

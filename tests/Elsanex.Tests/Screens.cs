@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Elsanex.Tests
 {
@@ -14,7 +15,7 @@ namespace Elsanex.Tests
     /// call a screen's members, find its controls, and act on a dialog or message box once its loop shows it.
     /// The test classes take these with <c>using static Elsanex.Tests.Screens;</c>.
     /// </summary>
-    public static partial class Screens
+    public static class Screens
     {
         /// <summary>Clicks the item of that caption under a menu area and gives the newest screen of that type.</summary>
         public static T OpenFromMenu<T>(frmMainDefualt main, ToolStripMenuItem area, string caption) where T : Form
@@ -117,5 +118,182 @@ namespace Elsanex.Tests
                         writer.Write(part.Value);
             return path;
         }
+    
+
+        /// <summary>Clicks the menu item (or runs the click given) while a timer answers the dialog it opens (of type D).</summary>
+        public static void ClickAnswering<D>(ToolStripMenuItem area, string caption, Action<D> answer, Action click = null) where D : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<D>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+            try { (click ?? (() => area.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick()))(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>Presses the key on the form, as its key handling receives it.</summary>
+        public static void PressKey(Form form, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(key) });
+        }
+    
+
+        /// <summary>The grid of that name under the screen, at any depth.</summary>
+        public static DataGridView Grid(Form form, string name)
+        {
+            return (DataGridView)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>The text of the control of that name under the screen, at any depth.</summary>
+        public static string Label(Form screen, string name)
+        {
+            return screen.Controls.Find(name, true).Single().Text;
+        }
+
+        /// <summary>Types the text into the box and leaves it, as the user does.</summary>
+        public static void Enter(Form form, string box, string text)
+        {
+            form.Controls.Find(box, true).Single().Text = text;
+            form.GetType().GetMethod(box + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        /// <summary>Clicks the button of that name on the first tab of the screen's bar (amin8BubbleBar1).</summary>
+        public static void ClickBar(Form screen, string button)
+        {
+            var bar = (Amin8BubbleBar)screen.Controls.Find("amin8BubbleBar1", true).Single();
+            bar.Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == button).PerformClick();
+        }
+
+        /// <summary>The button of that name on the shown tab of the screen's own bar.</summary>
+        public static DevComponents.DotNetBar.BubbleButton BarButton(Form screen, string name)
+        {
+            return screen.Controls.OfType<Amin8BubbleBar>().Single().Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == name);
+        }
+    
+
+        /// <summary>Clicks the button, closing each message it shows; the messages' texts.</summary>
+        public static List<string> ClickClosingMessages(Form screen, string button)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var m in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        texts.Add(System.Convert.ToString(m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(m)));
+                        m.Close();
+                    }
+                };
+                timer.Start();
+                Find<Button>(screen, button).PerformClick();
+            }
+            return texts;
+        }
+    
+
+        /// <summary>Starts the program, clicks the menu item and checks the screen it opens.</summary>
+        public static void Opens<T>(Func<frmMainDefualt, ToolStripMenuItem> area, string caption, Action<T> check = null) where T : Form
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                area(main).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == caption).PerformClick();
+                Application.DoEvents();
+                var screen = main.MdiChildren.OfType<T>().Single();
+                Assert.True(screen.Visible);
+                if (check != null)
+                    check(screen);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        public static void Click(Form form, string button)
+        {
+            ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+        }
+
+        /// <summary>Runs the action on the first shown form of type T once the message loop that shows it runs.</summary>
+        public static Timer WhenShown<T>(Action<T> action) where T : Form
+        {
+            return WhenShown(f => f is T, f => action((T)f));
+        }
+
+        /// <summary>Answers every message box shown (a question Yes, a message OK) and keeps its text, until disposed.</summary>
+        public static Timer AnswerMessages(List<string> texts)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && IsMessageBox(f)).ToList())
+                {
+                    var field = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    texts.Add(field == null ? box.Text : Convert.ToString(field.GetValue(box)));
+                    var yes = All(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+                    if (yes != null)
+                        yes.PerformClick();
+                    else
+                        box.DialogResult = DialogResult.OK;
+                    if (box.Visible)
+                        box.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Presses the button of the answer's text on every modal dialog (questions, messages) as it shows, or
+        /// closes it where it has none (or no answer is given); each is told to the action.</summary>
+        public static Timer CloseDialogs(Action<Form> seen = null, string answer = "OK")
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    seen?.Invoke(form);
+                    var ok = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
+                    if (ok != null)
+                        ok.PerformClick();
+                    else
+                        form.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    
+
+        /// <summary>Runs the action, handing the modal window it opens to the fill and then, unless the fill closed it, accepting it
+        /// (its OK, or Yes on a question).</summary>
+        public static void Accepting(Action<Form> fill, Action action)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (box == null)
+                    return;
+                timer.Stop();
+                fill(box);
+                if (box.DialogResult == DialogResult.None)
+                    (box.AcceptButton as Button ?? box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes")).PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+    
     }
 }

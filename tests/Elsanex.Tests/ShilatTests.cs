@@ -222,7 +222,7 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO [dbo].[FoodCoefficient] ([FishID], [FoodID], [SizeFood], [FeedingCount], [WaterHeat], [FCR]) VALUES (7321, 7322, 3, 5, 27.5, 1.4)");
             var messages = new List<Form>();
             var main = Program.Start("admin", "admin");
-            var timer = CloseDialogs(messages.Add);
+            var timer = CloseDialogs(messages.Add, null);
             try
             {
                 main.Show();
@@ -289,7 +289,7 @@ namespace Elsanex.Tests
             }
             var plan = new clsDBFeedingStructure.FeedingStructurePropertiesSet();
             var messages = new List<Form>();
-            var timer = CloseDialogs(messages.Add);
+            var timer = CloseDialogs(messages.Add, null);
             var dialog = new frmEntekhabeGhaza(Program.User, Utilities.EnSetrr.Add, plan, "Foods", true);
             try
             {
