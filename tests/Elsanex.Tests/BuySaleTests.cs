@@ -3152,6 +3152,8 @@ namespace Elsanex.Tests
             long code = AddOrder();
             using (var db = new LinqDataBaseDataContext())
             {
+                // the screen pays through the first terminal: other tests' terminals go
+                db.GetTable<possetting>().DeleteAllOnSubmit(db.GetTable<possetting>());
                 db.GetTable<possetting>().InsertOnSubmit(new possetting { ProName = "کارتخوان ۱", System_IP = "127.0.0.1", POS_Code = 1 });
                 db.SubmitChanges();
             }
