@@ -1,7 +1,6 @@
 // The SMS web service's screens of the services: add and edit a service (its name, template, kind of sending and of
 // archive, the fields the list shows), and a group send: the service's template text to every mobile of a phone book
 // group, through the SMS gateway. The list of services is read again after each.
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DataBaseControlers;
@@ -31,7 +30,7 @@ namespace Elsanex
             {
                 var service = db.smsservices.FirstOrDefault(s => s.Id == ServiceID);
                 var group = List(db.concourses.OrderBy(c => c.concourseName).ToList(), "concourseName", "concourseID", null);
-                if (service == null || !Ask("ارسال گروهی: " + service.Name, new[] { "گروه" }, group) || group.SelectedValue == null)
+                if (service == null || !Amin8Form.AskFields(null, "ارسال گروهی: " + service.Name, new[] { "گروه" }, group) || group.SelectedValue == null)
                     return;
                 string text = db.tblchktemplates.Where(t => t.TblChkTemplateId == service.Template_ID).Select(t => t.Text).FirstOrDefault();
                 int id = (int)group.SelectedValue;
@@ -50,7 +49,7 @@ namespace Elsanex
                 var template = List(db.tblchktemplates.OrderBy(t => t.Code).ToList(), "Title", "TblChkTemplateId", service.Template_ID);
                 var send = new NumericUpDown { Maximum = 9, Value = service.SendType };
                 var baygani = new NumericUpDown { Maximum = 9999, Value = service.BayganiType };
-                if (!Ask(id == 0 ? "سرویس پیامکی جدید" : "اصلاح سرویس پیامکی", new[] { "نام", "الگو", "نوع ارسال", "نوع بایگانی" }, name, template, send, baygani))
+                if (!Amin8Form.AskFields(null, id == 0 ? "سرویس پیامکی جدید" : "اصلاح سرویس پیامکی", new[] { "نام", "الگو", "نوع ارسال", "نوع بایگانی" }, name, template, send, baygani))
                     return;
                 service.Name = name.Text;
                 service.Template_ID = (int)(template.SelectedValue ?? 0);
@@ -68,24 +67,6 @@ namespace Elsanex
             if (selected != null)
                 box.SelectedValue = selected;
             return box;
-        }
-
-        /// <summary>A dialog of the boxes under their captions; true when it is confirmed.</summary>
-        private static bool Ask(string title, string[] captions, params Control[] boxes)
-        {
-            using (var form = new Form { Text = title, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog, ClientSize = new Size(380, 50 + 30 * boxes.Length) })
-            {
-                for (int i = 0; i < boxes.Length; i++)
-                {
-                    form.Controls.Add(new Label { Text = captions[i], Location = new Point(260, 10 + 30 * i), Width = 110 });
-                    boxes[i].SetBounds(10, 8 + 30 * i, 240, 24);
-                    form.Controls.Add(boxes[i]);
-                }
-                var ok = new Button { Name = "btnOk", Text = "تایید", DialogResult = DialogResult.OK, Location = new Point(10, 12 + 30 * boxes.Length) };
-                form.Controls.Add(ok);
-                form.AcceptButton = ok;
-                return form.ShowDialog() == DialogResult.OK;
-            }
         }
     }
 }

@@ -70,35 +70,23 @@ namespace Elsanex
                 var names = new[] { "ProName", "POS_IP", "System_IP", "POS_Code", "POS_CodeName" };
                 var captions = new[] { "نام صندوق", "آی پی صندوق", "آی پی سیستم", "کد صندوق", "نام کوتاه صندوق" };
                 var values = new[] { row.ProName, row.POS_IP, row.System_IP, row.POS_Code.ToString(), row.POS_CodeName };
-                var boxes = names.Select((n, i) => new TextBox { Name = n, Text = values[i], Width = 200 }).ToArray();
-                using (var form = new Form { Text = title, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
+                int code;
+                while (true)
                 {
-                    var table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true };
-                    for (int i = 0; i < boxes.Length; i++)
-                        table.Controls.AddRange(new Control[] { new Label { Text = captions[i], AutoSize = true }, boxes[i] });
-                    var ok = new Button { Name = "btnOK", Text = "ثبت", DialogResult = DialogResult.OK };
-                    var cancel = new Button { Text = "انصراف", DialogResult = DialogResult.Cancel };
-                    table.Controls.AddRange(new Control[] { ok, cancel });
-                    form.Controls.Add(table);
-                    form.AcceptButton = ok;
-                    form.CancelButton = cancel;
-                    int code;
-                    while (form.ShowDialog() == DialogResult.OK)
-                    {
-                        if (!int.TryParse(boxes[3].Text, out code))
-                        {
-                            Messages.AminMessages.ShowErrorMessage("کد صندوق باید عدد باشد");
-                            continue;
-                        }
-                        row.ProName = boxes[0].Text.Trim();
-                        row.POS_IP = boxes[1].Text.Trim();
-                        row.System_IP = boxes[2].Text.Trim();
-                        row.POS_Code = code;
-                        row.POS_CodeName = boxes[4].Text.Trim();
-                        return true;
-                    }
-                    return false;
+                    var boxes = names.Select((n, i) => new TextBox { Name = n, Text = values[i] }).ToArray();
+                    if (!Amin8Form.AskFields(null, title, captions, boxes))
+                        return false;
+                    values = boxes.Select(b => b.Text.Trim()).ToArray();
+                    if (int.TryParse(values[3], out code))
+                        break;
+                    Messages.AminMessages.ShowErrorMessage("کد صندوق باید عدد باشد");
                 }
+                row.ProName = values[0];
+                row.POS_IP = values[1];
+                row.System_IP = values[2];
+                row.POS_Code = code;
+                row.POS_CodeName = values[4];
+                return true;
             }
         }
     }

@@ -90,23 +90,10 @@ namespace Elsanex.Menu__Cost
     {
         public static object[] Ask(IWin32Window owner, string title, string[] captions, params object[] values)
         {
-            using (var form = new Form { Text = title, RightToLeft = RightToLeft.Yes, ClientSize = new System.Drawing.Size(320, 55 + captions.Length * 30), StartPosition = FormStartPosition.CenterParent })
-            {
-                var boxes = values.Select((v, i) => v is bool ? (Control)new CheckBox { Checked = (bool)v } : new TextBox { Text = System.Convert.ToString(v) }).ToArray();
-                for (int i = 0; i < boxes.Length; i++)
-                {
-                    boxes[i].Name = "txt" + i;
-                    boxes[i].Bounds = new System.Drawing.Rectangle(10, 10 + i * 30, 200, 24);
-                    form.Controls.Add(new Label { Text = captions[i], Bounds = new System.Drawing.Rectangle(215, 13 + i * 30, 100, 20) });
-                }
-                var ok = new Button { Name = "btnOK", Text = "تایید", DialogResult = DialogResult.OK, Bounds = new System.Drawing.Rectangle(10, 15 + boxes.Length * 30, 90, 28) };
-                form.Controls.AddRange(boxes);
-                form.Controls.Add(ok);
-                form.AcceptButton = ok;
-                if (form.ShowDialog(owner) != DialogResult.OK || string.IsNullOrWhiteSpace(boxes[0].Text))
-                    return null;
-                return boxes.Select(b => b is CheckBox ? (object)((CheckBox)b).Checked : b.Text).ToArray();
-            }
+            var boxes = values.Select((v, i) => v is bool ? (Control)new CheckBox { Name = "txt" + i, Checked = (bool)v } : new TextBox { Name = "txt" + i, Text = System.Convert.ToString(v) }).ToArray();
+            if (!Amin8Form.AskFields(owner, title, captions, boxes) || string.IsNullOrWhiteSpace(boxes[0].Text))
+                return null;
+            return boxes.Select(b => b is CheckBox ? (object)((CheckBox)b).Checked : b.Text).ToArray();
         }
     }
 

@@ -668,6 +668,24 @@ namespace Elsanex
             }
         }
 
+        /// <summary>A dialog of the boxes under their captions; true when it is confirmed.</summary>
+        public static bool AskFields(IWin32Window owner, string title, string[] captions, params Control[] boxes)
+        {
+            using (var form = new Form { Text = title, RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog, ClientSize = new System.Drawing.Size(380, 50 + 30 * boxes.Length) })
+            {
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    form.Controls.Add(new Label { Text = captions[i], Location = new System.Drawing.Point(260, 10 + 30 * i), Width = 110 });
+                    boxes[i].SetBounds(10, 8 + 30 * i, 240, 24);
+                    form.Controls.Add(boxes[i]);
+                }
+                var ok = new Button { Name = "btnOk", Text = "تایید", DialogResult = DialogResult.OK, Location = new System.Drawing.Point(10, 12 + 30 * boxes.Length) };
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                return form.ShowDialog(owner) == DialogResult.OK;
+            }
+        }
+
         /// <summary>Lets the screen's grids show a cell's whole text as its tool tip.</summary>
         public void IncludeInToolTip()
         {
