@@ -1071,7 +1071,8 @@ namespace Elsanex.Tests
                 Func<decimal[]> codes = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells[0].Value).Where(c => c > 100 && c < 104).ToArray();
                 Assert.Equal(new[] { "ID", "DescriptionOfID", "Date", "Vat", "Type" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
                 Assert.Equal(new[] { 101m }, codes());
-                // the file dialog (Mono's) is given the file's name and opened; the question and the result are answered
+                // the file dialog (Mono's) is taken to the home folder (the last folder it kept may be gone, and from its
+                // Desktop a typed path opens nothing), given the file's name and opened; the question and the result are answered
                 var pick = new Timer { Interval = 50 };
                 pick.Tick += (s, e) =>
                 {
@@ -1079,6 +1080,7 @@ namespace Elsanex.Tests
                     if (dialog == null)
                         return;
                     pick.Stop();
+                    Call(All(dialog).Single(c => c.GetType().Name == "PopupButton" && c.Text == "Personal"), "OnClick", EventArgs.Empty);
                     All(dialog).OfType<ComboBox>().First(c => c.Text == "").Text = file;
                     All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
                 };
