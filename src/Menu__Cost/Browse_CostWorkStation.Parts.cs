@@ -19,6 +19,9 @@ namespace Elsanex.Menu__Cost
         private readonly BubbleButton btnRefresh = new BubbleButton { Name = "btnRefresh", Text = "بازخوانی", Tooltip = "بازخوانی" };
         private readonly BubbleButton btnSelectAll = new BubbleButton { Name = "btnSelectAll", Text = "انتخاب همه", Tooltip = "انتخاب همه" };
         private readonly BubbleButton btnDeleteAll = new BubbleButton { Name = "btnDeleteAll", Text = "حذف انتخاب شده ها", Tooltip = "حذف انتخاب شده ها" };
+        private readonly BubbleButton btnAdd = new BubbleButton { Name = "btnAdd", Text = "جدید", Tooltip = "جدید" };
+        private readonly BubbleButton btnEdit = new BubbleButton { Name = "btnEdit", Text = "ویرایش", Tooltip = "ویرایش" };
+        private readonly BubbleButton btnDelete = new BubbleButton { Name = "btnDelete", Text = "حذف", Tooltip = "حذف" };
 
         private SearchedByState SearchedBy = new SearchedByState { PropertyName = "WorkStationName" };
 
@@ -46,7 +49,7 @@ namespace Elsanex.Menu__Cost
         {
             panel1.Controls.Add(txtSearchByPersianTitle);
             gpAll.Controls.Add(panel1);
-            bubbleBarTab1.Buttons.AddRange(new[] { btnFilter, btnRefresh, btnSelectAll, btnDeleteAll });
+            bubbleBarTab1.Buttons.AddRange(new[] { btnAdd, btnEdit, btnDelete, btnFilter, btnRefresh, btnSelectAll, btnDeleteAll });
             txtSearchByPersianTitle.KeyDown += (s, k) => { if (k.KeyCode == Keys.Enter) DoSearch(); };
             base.OnLoad(e);
         }

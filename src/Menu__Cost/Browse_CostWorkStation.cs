@@ -432,6 +432,10 @@ namespace Elsanex.Menu__Cost
 
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
+            // new, edit and delete do as F3, F2 and F4
+            if (e.Button.Name == btnAdd.Name) DoAdd();
+            if (e.Button.Name == btnEdit.Name) DoEdit();
+            if (e.Button.Name == btnDelete.Name) DoDelete();
             if (e.Button.Name == btnFilter.Name)
             {
                 Task_BubbleBarSimple_ShowSearchPanel(null, false, panel1);
