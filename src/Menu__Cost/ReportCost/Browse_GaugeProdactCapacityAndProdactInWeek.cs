@@ -133,8 +133,8 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// <summary>
         /// Writes the first label of each weekday gauge with that row's day text, and, where the day
         /// has a capacity, sets its scale to the capacity and its needle to the output, as the month
-        /// screen does. CiG_WeekAverage is not touched here. With no rows, every label keeps its
-        /// previous text.
+        /// screen does; CiG_WeekAverage gets the days' mean capacity and output. With no rows, every day
+        /// label keeps its previous text.
         /// </summary>
         private void fetch()
         {
@@ -216,6 +216,11 @@ namespace Elsanex.Menu__Cost.ReportCost
                     Connect_Gauge(new[] { CiG_Sunday, CiG_Monday, CiG_Tuesday, CiG_Wednesday, CiG_Thursday, CiG_Friday, CiG_Saturday }[day],
                         Convert.ToDouble(Table.Rows[i]["Reales"]), capacity);
             }
+            // the week average gauge: the days' mean capacity and output, the same way
+            CiG_WeekAverage.Labels[0].Text = "میانگین هفته";
+            double weekCapacity = Table.Rows.Count == 0 ? 0 : Convert.ToDouble(Table.Compute("AVG(Capacity)", ""));
+            if (weekCapacity > 0)
+                Connect_Gauge(CiG_WeekAverage, Convert.ToDouble(Table.Compute("AVG(Reales)", "")), weekCapacity);
 
             return;
         }
