@@ -72,6 +72,7 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Browse_CostRelationHesab>(main, main.mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست");
                 var grid = Field<DataGridView>(screen, "dgvCostRelationHesab");
                 Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(new[] { "کد حساب کنترل", "عنوان حساب آفست" }, new[] { grid.Columns["CodeHesabControl"].HeaderText, grid.Columns["OnvanHesabOffset"].HeaderText });
                 Assert.Equal("1101", grid.Rows[0].Cells["CodeHesabControl"].Value);
                 Assert.Equal("موجودی مواد", grid.Rows[0].Cells["OnvanHesabControl"].Value);
                 Assert.Equal("هزینه مواد", grid.Rows[0].Cells["OnvanHesabReal"].Value);
@@ -253,12 +254,13 @@ namespace Elsanex.Tests
                 Assert.False(Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnDeleteAll").Enabled);
                 var grid = Field<DataGridView>(screen, "dgvCostWorkStation");
                 grid.CurrentCell = grid.Rows[1].Cells[1];
-                Accepting(d => d.Controls.OfType<TextBox>().Single().Text = "برش", () => screen.RunHotkey(Keys.F3));
+                var bar = Field<DevComponents.DotNetBar.BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().ToList();
+                Accepting(d => d.Controls.OfType<TextBox>().Single().Text = "برش", () => bar.Single(b => b.Text == "جدید").PerformClick());
                 grid.CurrentCell = grid.Rows[2].Cells[1];
                 Accepting(d => d.Controls.OfType<TextBox>().Single().Text = "برش دوم", () => screen.RunHotkey(Keys.F2));
                 Assert.Equal(new[] { "3", "برش دوم", "1" }, new[] { 0, 1, 2 }.Select(i => grid.Rows[2].Cells[i].FormattedValue.ToString()));
                 grid.CurrentCell = grid.Rows[2].Cells[1];
-                Accepting(d => { }, () => screen.RunHotkey(Keys.F4));
+                Accepting(d => { }, () => bar.Single(b => b.Text == "حذف").PerformClick());
                 Assert.Equal(new[] { "خط تولید", "پرس" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].FormattedValue.ToString()));
 
                 var shares = OpenFromMenu<Menu__Cost.Browse_CostSubworkstationSetting>(main, main.mnuCost, "نسبت های زیر کارگاه ها");
@@ -1118,7 +1120,7 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("DELETE FROM [dbo].[CostProductionVolume]");
-                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (4, {0}, 10, 8)", sunday.AddDays(2).ToString());
+                db.ExecuteCommand("INSERT INTO [dbo].[CostProductionVolume] ([WorkStationID], [Tarikh], [Capacity], [Reales]) VALUES (4, {0}, 10, 8), (4, {1}, 25, 13)", sunday.AddDays(2).ToString(), sunday.AddDays(5).ToString());
             }
             using (var main = new frmMainDefualt())
             {
@@ -1129,6 +1131,8 @@ namespace Elsanex.Tests
                 Assert.Equal("شنبه", Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Saturday").Labels[0].Text);
                 var tuesday = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_Tuesday").Single;
                 Assert.Equal(new[] { 10f, 8f }, new[] { tuesday.MaxValue, tuesday.Value });
+                var average = Field<DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge>(screen, "CiG_WeekAverage");
+                Assert.Equal(new[] { 5f, 3f }, new[] { average.Single.MaxValue, average.Single.Value });
             }
             var week = new LinqDataBaseDataContext().Prodact_Get_Summary_Volume_In_Week(today.ToString(), 4);
             Assert.Equal(7, week.Rows.Count);
