@@ -137,6 +137,7 @@ namespace Elsanex
             ColumnNameName = string.Format("{0}Name", N_factor);
             //تنظیمات گردید
             SetGrid();
+            DefineKey();
         }
 
         /// <summary>
@@ -241,6 +242,9 @@ namespace Elsanex
         private void DefineKey()
         {
             amin8BubbleBar1.SetShortKeys(this, dataGridView1);
+            // letters typed on the grid go into lblSearch, and each change of it searches
+            new DataGridViewKeyDefinition(dataGridView1, "dataGridView1").AddKeyDefinition(dataGridView1, "lblSearch");
+            lblSearch.TextChanged += (s, e) => DoSearch();
         }
         /// <summary>
         /// تنظیمات گرید
@@ -318,10 +322,10 @@ namespace Elsanex
         /// </summary>
         private void DoSearch()
         {
-            // An empty search box resets the form and rebuilds the filter from the last
-            // expression. That filter is applied only when it is non-empty.
+            // An empty search box resets the form, so every row shows again.
             if (lblSearch.Text == "")
             {
+                searchExpr = "";
                 DoReset();
                 finalFilter = DataProvider.CreateFilter(searchFields, searchExpr);
 

@@ -951,8 +951,12 @@ namespace Elsanex.Tests
                 Assert.Equal("نام باربری", grid.Columns["BarbariName"].HeaderText);
                 Assert.Equal(200, grid.Columns["City"].Width);
                 Assert.False(grid.Columns["BarbariRadif"].Visible);
-                screen.lblSearch.Text = "کر";   // the city of one
-                screen.GetType().GetMethod("DoSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                var press = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Action<string> type = keys => { foreach (var ch in keys) press.Invoke(grid, new object[] { new KeyPressEventArgs(ch) }); };
+                type("کر\b\b");   // typed on the grid and taken back: every row again
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                type("کر");   // the city of one
+                Assert.Equal("کر", screen.lblSearch.Text);
                 Assert.Equal(new object[] { "البرز" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["BarbariName"].Value).ToArray());
             }
             finally
