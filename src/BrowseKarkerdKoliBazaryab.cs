@@ -73,7 +73,7 @@ namespace Elsanex
         private System.Windows.Forms.BindingSource bindingSource1;
         private Amin8DataGridView dataGridView1;
 
-        public BrowseKarkerdKoliBazaryab(user pCurrentUser, EnSetrr pEsetrr, string pazTarikh, string ptaTarikh, long pcodeHesab, string NameHesab, int pcodeGorouhKala, string NameGorouhKala, List<decimal> ListKala, ViewLevelAfloat pVLevelAfloat1, ViewLevelAfloat pVLevelAfloat2, ViewLevelAfloat pVLevelAfloat3, DataTable pDtSelected)
+        public BrowseKarkerdKoliBazaryab(user pCurrentUser, EnSetrr pEsetrr, string pazTarikh, string ptaTarikh, long pcodeHesab, string NameHesab, int pcodeGorouhKala, string NameGorouhKala, List<decimal> ListKala, ViewLevelAfloat pVLevelAfloat1, ViewLevelAfloat pVLevelAfloat2, ViewLevelAfloat pVLevelAfloat3, DataTable pDtSelected, bool? isBargasht = null)
             : base(pEsetrr, pCurrentUser)
         {
             InitializeComponent();
@@ -105,7 +105,7 @@ namespace Elsanex
             // The report is queried only here, with txt still empty. Fetch and the btnFetch button
             // rebind this same VFM and refresh the labels without running the query again.
             this.VFM = Facade.Method.F_BargashtForosh.F_BargashtForoshReports.SelectFormKarkerdKoli(azTarikh, taTarikh, txt, codeHesab, codeGorouhKala, ListKala,
-                                                                      VLevelAfloat1, VLevelAfloat2, VLevelAfloat3, DtSelected);
+                                                                      VLevelAfloat1, VLevelAfloat2, VLevelAfloat3, DtSelected, isBargasht);
             Fetch();
 
 

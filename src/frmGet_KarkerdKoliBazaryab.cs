@@ -249,9 +249,11 @@ namespace Elsanex
             this.Controls.Add(alKalaEstelakhr);
 
             labNoeAmaliat.Text = "";
+            ListKala.Clear();
             foreach (DataRow pdr in pitems.Rows)
             {
                 labNoeAmaliat.Text += pdr[0] + ",";
+                ListKala.Add(Convert.ToDecimal(pdr[0]));
             }
             // The trailing comma is dropped. For example, values 3 and 7 give "3,7".
             labNoeAmaliat.Text = labNoeAmaliat.Text.Substring(0, labNoeAmaliat.Text.Length - 1);

@@ -24,18 +24,20 @@ namespace DataBaseControlers
 
         /// <summary>
         /// The marketers' sales invoices and returns (ForoushBazaryab) from one date to the other (both included), on the
-        /// floating levels picked (a level not picked takes all), of the customer's account and with a goods line of the
-        /// goods group (0: all); the marketers' rows in code order and the totals: the
+        /// floating levels picked (a level not picked takes all), of the customer's account, with a goods line of the
+        /// goods group (0: all) and of the goods listed (none: all), of the kind (sale, return; null: both); the marketers' rows in code order and the totals: the
         /// quantity and amount sold, the number of sales invoices and the mean quantity of one.
         /// </summary>
-        public static ViewKarkerdKoliBazaryab Select(string azTarikh, string taTarikh, ViewLevelAfloat level1, ViewLevelAfloat level2, ViewLevelAfloat level3, long codeHesab = 0, int codeGorouhKala = 0)
+        public static ViewKarkerdKoliBazaryab Select(string azTarikh, string taTarikh, ViewLevelAfloat level1, ViewLevelAfloat level2, ViewLevelAfloat level3, long codeHesab = 0, int codeGorouhKala = 0, List<decimal> listKala = null, bool? isBargasht = null)
         {
             long id1 = level1 == null ? 0 : level1.IDLevelAfloat, id2 = level2 == null ? 0 : level2.IDLevelAfloat, id3 = level3 == null ? 0 : level3.IDLevelAfloat;
             var ofGroup = LinqDataBaseDataContext.CurrentContext.GetTable<ForoushBazaryabKala>().Where(k => k.CodeGorouhKala == codeGorouhKala).Select(k => k.NumFactor + k.IsBargasht).ToList();
+            var kalas = (listKala ?? new List<decimal>()).Select(c => (int)c).ToList();
+            var ofKala = LinqDataBaseDataContext.CurrentContext.GetTable<ForoushBazaryabKala>().Where(k => kalas.Contains(k.CodeKala)).Select(k => k.NumFactor + k.IsBargasht).ToList();
             var invoices = LinqDataBaseDataContext.CurrentContext.GetTable<ForoushBazaryab>()
-                .Where(f => f.Tarikh.CompareTo(azTarikh) >= 0 && f.Tarikh.CompareTo(taTarikh) <= 0 && (codeHesab == 0 || f.CodeHesab == codeHesab)
+                .Where(f => f.Tarikh.CompareTo(azTarikh) >= 0 && f.Tarikh.CompareTo(taTarikh) <= 0 && (codeHesab == 0 || f.CodeHesab == codeHesab) && (isBargasht == null || f.IsBargasht == isBargasht)
                     && (id1 == 0 || f.IDLevel1 == id1) && (id2 == 0 || f.IDLevel2 == id2) && (id3 == 0 || f.IDLevel3 == id3)).ToList()
-                .Where(f => codeGorouhKala == 0 || ofGroup.Contains(f.NumFactor + f.IsBargasht)).ToList();
+                .Where(f => (codeGorouhKala == 0 || ofGroup.Contains(f.NumFactor + f.IsBargasht)) && (kalas.Count == 0 || ofKala.Contains(f.NumFactor + f.IsBargasht))).ToList();
             var view = new ViewKarkerdKoliBazaryab();
             foreach (var visitor in invoices.GroupBy(f => f.CodeVisitor).OrderBy(g => g.Key))
             {
@@ -86,15 +88,15 @@ namespace Elsanex
                 public static class F_BargashtForoshReports
                 {
                     /// <summary>
-                    /// The marketers' performance over the period on the floating levels picked, of the account and goods
-                    /// group given. The marketers' sales rows hold no operation kind, and the goods and operations given
-                    /// narrow nothing.
+                    /// The marketers' performance over the period on the floating levels picked, of the account, goods
+                    /// group, goods and kind (sale, return; null: both) given. The marketers' sales rows hold no operation
+                    /// kind, and the operations given (dtSelected) narrow nothing.
                     /// </summary>
                     public static DataBaseControlers.ViewKarkerdKoliBazaryab SelectFormKarkerdKoli(string azTarikh, string taTarikh, string txt, long codeHesab,
                         int codeGorouhKala, List<decimal> listKala, DataBaseControlers.ViewLevelAfloat level1, DataBaseControlers.ViewLevelAfloat level2,
-                        DataBaseControlers.ViewLevelAfloat level3, DataTable dtSelected)
+                        DataBaseControlers.ViewLevelAfloat level3, DataTable dtSelected, bool? isBargasht = null)
                     {
-                        return DataBaseControlers.ViewKarkerdKoliBazaryab.Select(azTarikh, taTarikh, level1, level2, level3, codeHesab, codeGorouhKala);
+                        return DataBaseControlers.ViewKarkerdKoliBazaryab.Select(azTarikh, taTarikh, level1, level2, level3, codeHesab, codeGorouhKala, listKala, isBargasht);
                     }
                 }
             }

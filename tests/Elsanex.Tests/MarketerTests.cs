@@ -815,7 +815,10 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryab]");
                 db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [CodeVisitor], [NameVisitor], [NumFactor], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
                     "('1405/03/01', 8, {0}, '1', 0, 10, 1000000, 50000), ('1405/03/02', 8, {0}, '2', 0, 6, 400000, 0), ('1405/03/03', 8, {0}, '3', 1, 2, 200000, 10000), " +
-                    "('1405/03/02', 5, {1}, '4', 0, 4, 300000, 30000), ('1405/04/01', 5, {1}, '5', 0, 99, 999999, 0)", "رضایی", "کریمی");
+                    "('1405/03/02', 5, {1}, '4', 0, 4, 300000, 30000), ('1405/04/01', 5, {1}, '5', 0, 99, 999999, 0), ('1405/03/02', 5, {1}, '6', 0, 1, 999, 0)", "رضایی", "کریمی");
+                // the goods chosen in the dialog (every goods item) leave out invoice 6, whose goods item is not one of them
+                db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryabKala]; DELETE FROM [dbo].[Kala] WHERE [idKala] = 7581; INSERT INTO [dbo].[Kala] ([idKala]) VALUES (7581)");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryabKala] ([NumFactor], [IsBargasht], [CodeKala]) VALUES ('1', 0, 7581), ('2', 0, 7581), ('3', 1, 7581), ('4', 0, 7581), ('6', 0, -75)");
             }
             using (var main = new frmMainDefualt())
             {
@@ -829,6 +832,7 @@ namespace Elsanex.Tests
                     Field<Button>(dialog, "btnRegister").PerformClick();
                     box.Dispose();
                     Field<Control>(dialog, "txtTaTarikh").Text = "1405/03/31";
+                    Field<Button>(dialog, "btnChoose").PerformClick();
                     Field<Button>(dialog, "btnRegister").PerformClick();
                 });
                 main.Show();
@@ -863,6 +867,9 @@ namespace Elsanex.Tests
             Assert.Equal(1, view.SumFaktor);
             Assert.Equal(1000m, select(0, 7741).Single().KhalesMablagForosh);
             Assert.Equal(870m, select(0, 0).Single().KhalesMablagForosh);
+            var kind = Facade.Method.F_BargashtForosh.F_BargashtForoshReports.SelectFormKarkerdKoli("1405/03/01", "1405/03/31", "", 0, 0, new System.Collections.Generic.List<decimal>(),
+                new ViewLevelAfloat { IDLevelAfloat = 701 }, null, null, null, true);   // the returns alone
+            Assert.Equal(-200m, kind.Single().KhalesMablagForosh);
             Assert.Equal(int.MaxValue, Utilities.ClsNumber.ToInt("9999999999"));
         }
 
