@@ -136,13 +136,13 @@ namespace Elsanex
         {
             if (e.KeyCode == Keys.Enter)
             {
-                SetVisitorEdit(Utilities.ChekMode.Search);
+                SetVisitorEdit(Utilities.ChekMode.Enter);
             }
         }
 
         private void txtVisitorEdit_Leave(object sender, EventArgs e)
         {
-            SetVisitorEdit(Utilities.ChekMode.Search);
+            SetVisitorEdit(Utilities.ChekMode.Enter);
         }
 
         // the visitor of the code typed is looked up, so its name shows
@@ -749,7 +749,7 @@ namespace Elsanex
         #region Visitor
 
         /// <summary>
-        /// With a valid visitor, the list is reloaded from ListViewVisitorScheduling and the three
+        /// With a valid visitor, the list is reloaded with the selected row's days of ListViewVisitorScheduling and the three
         /// group boxes are enabled only when the selected row has a stored schedule. Otherwise the
         /// list falls back to seven default rows and the boxes are disabled.
         /// </summary>
@@ -757,7 +757,8 @@ namespace Elsanex
         {
             if (SetVisitor(mode, txtVisitorEdit, LabNameVisitorEdit, ref viewVisitorEdit))
             {
-                BListViewVisitorScheduling = new Amin8BindingList<clsViewVisitorScheduling>(ListViewVisitorScheduling.ToList());
+                var selected = amin8DataGridView1.CurrentRow == null ? null : amin8DataGridView1.CurrentRow.DataBoundItem as clsViewVisitorScheduling;
+                BListViewVisitorScheduling = new Amin8BindingList<clsViewVisitorScheduling>(ListViewVisitorScheduling.Where(r => selected != null && r.IDLevelAfloat == selected.IDLevelAfloat).ToList());
 
                 // The && stops at a missing current row, so the id cell is read only when one
                 // exists.

@@ -301,6 +301,8 @@ namespace Elsanex.Tests
                 var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((clsViewVisitorScheduling)r.DataBoundItem).IDLevelAfloat == 7106);
                 grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Find<Control>(screen, "txtVisitorEdit").Text = "7107";
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<Control>(screen, "txtVisitorEdit"), new object[] { EventArgs.Empty });
+                Assert.Equal("ویزیتور غرب", Find<Control>(screen, "LabNameVisitorEdit").Text);
                 using (WhenAskedConfirm(main, screen))
                     Find<Button>(screen, "btnEdit").PerformClick();
                 using (var db = new LinqDataBaseDataContext())
@@ -308,7 +310,7 @@ namespace Elsanex.Tests
                     Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7106));
                     Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7106));
                     Assert.True(db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7107).DoesActive);
-                    Assert.Equal(7, db.GetTable<levelafloatschedulingdetail>().Count(d => d.IDLevel == 7107));
+                    Assert.Equal(new byte[] { 3 }, db.GetTable<levelafloatschedulingdetail>().Where(d => d.IDLevel == 7107).Select(d => d.DayOfWeek).ToArray());   // the replaced row's days
                 }
             }
         }
