@@ -446,15 +446,15 @@ namespace Elsanex
                         // point.
                         DorehShilatAdd.DeleteAll(!_editDeleAshkhas);
 
-                        // The previous sibling is selected before the form is reset and its text
-                        // boxes are cleared; the deleted period's node leaves the tree.
+                        // The previous sibling (else the level) is selected before the text boxes are
+                        // cleared and the form is reset; the deleted period's node leaves the tree.
                         TreeNode deleted = TreeLevelAfloat.SelectedNode;
-                        TreeLevelAfloat.SelectedNodeNew = TreeLevelAfloat.SelectedNode.PrevNode;
+                        TreeLevelAfloat.SelectedNodeNew = TreeLevelAfloat.SelectedNode.PrevNode ?? deleted.Parent;
                         deleted.Remove();
 
-                        SetDefault();
-
                         clsPublic.ClearTextBox(this);
+
+                        SetDefault();
                     }
 
                     break;
@@ -559,8 +559,6 @@ namespace Elsanex
 
         private void SetDefault()
         {
-            tableLayoutPanel1.Enabled = false;
-
             btnAdd.Enabled = true;
             btnUpDate.Enabled = false;
             btnDelete.Enabled = false;
@@ -568,7 +566,7 @@ namespace Elsanex
             btnCancel.Enabled = true;
 
             // DefineKey reads txtCodeAfloat as it stands at this call. In the delete path, this
-            // happens before ClearTextBox runs.
+            // happens after ClearTextBox runs, so the form is back to adding.
             EState = FormState.AutoMode;
             DefineKey();
         }

@@ -75,7 +75,7 @@ namespace Elsanex.Tests
         public void FisheryPeriodScreenAddsThePeriodUnderTheChosenLevel()
         {
             using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("DELETE FROM dorehshilat WHERE codedoreh IN ('D-17', 'D-18', 'D-19')");
+                db.ExecuteCommand("DELETE FROM dorehshilat WHERE codedoreh IN ('D-17', 'D-18', 'D-19', 'D-20')");
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
@@ -117,6 +117,13 @@ namespace Elsanex.Tests
                 using (var db = new LinqDataBaseDataContext())
                     Assert.False(db.dorehshilats.Any(d => d.codedoreh == "D-18"));
                 Assert.DoesNotContain(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "D-18");
+
+                // After the delete the screen takes the next period.
+                Find<TextBox>(screen, "txtCodeAfloat").Text = "D-20";
+                Find<TextBox>(screen, "txtToDate").Text = "1405/09/30";
+                Find<Button>(screen, "btnAdd").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("-1.D-20", db.dorehshilats.Single(d => d.codedoreh == "D-20").Preamble);
                 screen.Close();
             }
         }
