@@ -23,9 +23,9 @@ namespace Elsanex
         /// </summary>
         private ClsColumnProperties ColID = new ClsColumnProperties()
         {
-            ColumnHeader = frmResource.s3451,
+            ColumnHeader = "شناسه",
             ColumnPropertyName = "ID",
-            ColumnTooltip = frmResource.s3451,
+            ColumnTooltip = "شناسه",
             ColNumber = 1,
             ColumnWidth = 100,
             ColumnVisible=false
