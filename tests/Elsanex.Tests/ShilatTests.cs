@@ -348,6 +348,7 @@ namespace Elsanex.Tests
                 var grid = All(screen).OfType<DataGridView>().Single();
                 System.Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", new[] { "CalaCode", "CalaName", "PerAndazeh", "Tedad" }.Select(c => r.Cells[c].Value))).ToArray();
                 Assert.Equal(new[] { "101|پلت ۲|کیلو|40" }, shown());
+                Assert.Equal(new[] { "کد کالا", "نام کالا", "واحد", "تعداد" }, new[] { "CalaCode", "CalaName", "PerAndazeh", "Tedad" }.Select(c => grid.Columns[c].HeaderText));
                 Find<CheckBox>(screen, "chkMedicines").Checked = true;
                 Assert.Equal(new[] { "201|اکسی تتراسایکلین|بسته|3" }, shown());
                 screen.Close();
