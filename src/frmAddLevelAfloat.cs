@@ -389,6 +389,7 @@ namespace Elsanex
         private void btnEslah_Click(object sender, EventArgs e)
         {
             TreeLevelAfloat.Enabled = true;
+            this.btnAdd.Enabled = this.txtFName.Enabled = true;
             TreeLevelAfloat.ExpandAll();
             this.btnCancel.Visible = true;
             this.btnAdd.Visible = false;

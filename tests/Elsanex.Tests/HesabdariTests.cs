@@ -2043,9 +2043,16 @@ namespace Elsanex.Tests
                 Assert.Equal("2", root.Nodes[0].Nodes[0].Name);
                 // under پوشاک, whose parent صنف has a one-digit ID, a type is added as a kind of صنف's (servgroup)
                 AddLevelOnScreen(screen, root.Nodes[0].Nodes[0], "پیراهن");
+                // the add locks the screen; edit, then cancel, gives the add back for a second level
+                Field<Button>(screen, "btnEslah").PerformClick();
+                Field<Button>(screen, "btnCancel").PerformClick();
+                AddLevelOnScreen(screen, root.Nodes[1], "کفش");
             }
             using (var db = new LinqDataBaseDataContext())
+            {
                 Assert.Equal((byte)Utilities.EnTypeAfloat.servgroup, db.GetTable<levelafloat>().Single(l => l.f_name == "پیراهن" && l.IDUniqeKeyLevelAfloat == 2).typeafloat);
+                Assert.Equal(3, db.GetTable<levelafloat>().Single(l => l.f_name == "کفش").IDUniqeKeyLevelAfloat);
+            }
         }
 
         [Fact]
