@@ -282,9 +282,9 @@ int codeKala2, string nameKala2,  string pSerial, int codeAnbar, string nameAnba
             // This mask replaces the currency mask set in the constructor, so the total is shown
             // with SystemDigitFormat.
             this.labSumPriceKol.InputMask = SystemSetting.SystemDigitFormat;
-            // The total comes from the level control for this Serial, not from the grid rows.
-            this.labSumPriceKol.Value = ucLevel.MohasebeArzeshMojodi(this.Serial);
             fetch();
+            // The total is the sum of the amounts of the grid's rows (the stock up to the date).
+            this.labSumPriceKol.Value = dtFactor == null ? 0m : (decimal)dtFactor.Compute("SUM(Mablagh)", "");
             DefineKey();
             DoSetHotkeyParams();
         }

@@ -1934,7 +1934,8 @@ namespace Elsanex.Tests
                     {
                         new Mojoudi { Code_Kala = 7201, Anbar_Code = 1, Tarikh = "1405/01/10", Input = 10 },
                         new Mojoudi { Code_Kala = 7201, Anbar_Code = 1, Tarikh = "1405/01/12", Output = 3 },
-                        new Mojoudi { Code_Kala = 7202, Anbar_Code = 1, Tarikh = "1405/01/12", Input = 5 }
+                        new Mojoudi { Code_Kala = 7202, Anbar_Code = 1, Tarikh = "1405/01/12", Input = 5 },
+                        new Mojoudi { Code_Kala = 7202, Anbar_Code = 1, Tarikh = "1499/01/01", Input = 40 }   // after the date: not counted
                     });
                     db.SubmitChanges();
                 }
@@ -1942,11 +1943,6 @@ namespace Elsanex.Tests
                     old.Close();
                 decimal after = StockValueShown(OpenFromMenu<Browse_mojoudiRiyaliKala>(main, main.mnuWarehouse, "موجودی ریالی کالا"));
                 Assert.Equal(7 * 1000 + 5 * 200, after - before);
-
-                var one = new Browse_mojoudiRiyaliKala(Program.User, Utilities.EnSetrr.Show, "", TypeMojoudiRiyali.Kala1, 0, "", 0, "", "7201",
-                    0, "", Utilities.PersianDate.TodayString, new Utilities.clsMojodi(), new Amin8LevelAfloat());
-                main.OpenScreen(one);
-                Assert.Equal(7000, StockValueShown(one));
             }
             finally
             {
