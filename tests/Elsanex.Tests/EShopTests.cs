@@ -239,6 +239,9 @@ namespace Elsanex.Tests
                     Assert.Contains("اطلاعات بدرستی ذخیره شد", asked);
                     Assert.Equal("-1", sheba("15"));
                     Assert.Null(sheba("20"));
+                    // the account's active state is written back as a bit that reads active
+                    using (var db = new LinqDataBaseDataContext())
+                        Assert.True(db.ExecuteQuery<bool>("SELECT [Status] FROM [dbo].[TBLsettingOnlineReal] WHERE [CodeBank] = 15").Single());
                 }
                 finally
                 {

@@ -249,9 +249,9 @@ namespace Elsanex.Menu__EShop.Setting
         private void btnEdit_Click(object sender, EventArgs e)
         {
             // Keys are "CodeBank" plus the bank code, e.g. code 12 gives "CodeBank12" with the
-            // value "True" or "False". A repeated CodeBank in the list makes ToDictionary throw.
+            // value "1" or "0", as the add writes the bit. A repeated CodeBank in the list makes ToDictionary throw.
             Dictionary<string, string> parameters = (from p in ListvSelectHesab
-                                                     select p).ToDictionary(p => "CodeBank" + p.CodeBank, p => p.Status.ToString());
+                                                     select p).ToDictionary(p => "CodeBank" + p.CodeBank, p => p.Status ? "1" : "0");
             // This runs before the gateway check below, so Sheba_ID is copied from MerchantID even
             // when the method then returns.
             clsInitialization.EXECUTE_NONQUERY(@"UPDATE dbo.TBLsetting
