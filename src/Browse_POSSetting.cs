@@ -23,9 +23,9 @@ namespace Elsanex
         /// </summary>
         private ClsColumnProperties ColID = new ClsColumnProperties()
         {
-            ColumnHeader = "شناسه",
+            ColumnHeader = frmResource.s3451,
             ColumnPropertyName = "ID",
-            ColumnTooltip = "شناسه",
+            ColumnTooltip = frmResource.s3451,
             ColNumber = 1,
             ColumnWidth = 100,
             ColumnVisible=false

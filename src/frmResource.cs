@@ -38,5 +38,6 @@ namespace Elsanex
         public static string s1205 => nameof(s1205);
         public static string s1206 => nameof(s1206);
         public static string s1207 => nameof(s1207);
+        public static string s3451 => nameof(s3451);
     }
 }

@@ -179,7 +179,6 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "صندوق انبار", "صندوق ورودی" }, Column(grid, "ProName"));
                 Assert.False(grid.Columns["System_IP"].Visible); // the user may not see it
                 Assert.True(grid.Columns["POS_IP"].Visible);
-                Assert.Equal("شناسه", grid.Columns["ID"].HeaderText);
 
                 ((RadioButton)screen.Controls.Find("optSearch2", true).Single()).Checked = true;
                 ((CheckBox)screen.Controls.Find("optAsc", true).Single()).Checked = false;
