@@ -21,7 +21,7 @@ namespace Elsanex
         /// Its CodeBank chooses which account is listed, and its san_no is the voucher that gets
         /// opened.
         /// </summary>
-        TFViewAmaliatChekResult Currentchek = new TFViewAmaliatChekResult();
+        internal TFViewAmaliatChekResult Currentchek = new TFViewAmaliatChekResult();
         #endregion
         #region Varable
         ClsColumnProperties ColPro__san_noAmaliat;
@@ -89,8 +89,8 @@ namespace Elsanex
         }
         private void DoEnter()
         {
-            // Marks the choice as accepted without closing the form.
-            _eDialogResult = DialogResult.OK;
+            // Marks the choice as accepted; opened as a dialog to pick a cheque, the form closes with it.
+            DialogResult = _eDialogResult = DialogResult.OK;
         }
         private void DoSpace()
         {

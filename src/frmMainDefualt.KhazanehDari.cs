@@ -11,10 +11,11 @@ namespace Elsanex
         {
             AddScreen(mnuKhazanehDari, "ویرایش و تحویل چک دریافتی", () =>
             {
-                // the last registered received cheque; on OK the Sayad code and name it took are kept with it
+                // the cheque picked in the cheque search (Enter on its row); on OK the Sayad code and name it took are kept with it
                 TFViewAmaliatChekResult chek;
-                using (var db = new LinqDataBaseDataContext())
-                    chek = db.GetTable<TFViewAmaliatChekResult>().Where(c => c.ED_P == EnD_P.دريافتي).OrderByDescending(c => c.ID).FirstOrDefault() ?? new TFViewAmaliatChekResult();
+                using (var pick = new BrowseSearchChekF9(EnSetrr.Browsing, Program.User, new TFViewAmaliatChekResult()) { ClientSize = new System.Drawing.Size(760, 480) })
+                    if (pick.ShowDialog(this) != System.Windows.Forms.DialogResult.OK || (chek = pick.Currentchek).ID == 0)
+                        return null;
                 var screen = new frmTahvitChekDaryafti(EnSetrr.Edit, Program.User, EnAmaliatChek.EditChekResult, chek);
                 screen.FormClosed += (s, e) =>
                 {

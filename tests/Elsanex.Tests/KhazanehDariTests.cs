@@ -203,21 +203,33 @@ namespace Elsanex.Tests
             return texts;
         }
 
+        /// <summary>Opens the received cheque edit from the menu on the cheque picked in the cheque search it shows first (Enter on its row).</summary>
+        static frmTahvitChekDaryafti OpenChequeEdit(frmMainDefualt main, int id)
+        {
+            using (WhenShown<BrowseSearchChekF9>(pick =>
+            {
+                var grid = Grid(pick, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (r.DataBoundItem as TFViewAmaliatChekResult)?.ID == id).Cells["Number"];
+                PressKey(pick, Keys.Enter);
+            }))
+                return OpenFromMenu<frmTahvitChekDaryafti>(main, main.mnuKhazanehDari, "ویرایش و تحویل چک دریافتی");
+        }
+
         [Fact]
         public void ReceivedChequeAcceptsASayadCodeWhoseCheckDigitFits()
         {
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
-                var chek = new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 7301, ED_P = Utilities.EnD_P.دريافتي };
+                var chek = new TFViewAmaliatChekResult { Name_Bank = "ملت", Number = 7301, Mablagh = 2750000, Tarikh = new DateTime(2026, 4, 10), ED_P = Utilities.EnD_P.دريافتي };
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[] { chek, new TFViewAmaliatChekResult { Number = 7302, ED_P = Utilities.EnD_P.پرداختي } });
+                    db.GetTable<TFViewAmaliatChekResult>().InsertAllOnSubmit(new[] { new TFViewAmaliatChekResult { Number = 7300, Mablagh = 1500000, ED_P = Utilities.EnD_P.دريافتي }, chek });
                     db.SubmitChanges();
                 }
-                // opened on the last received cheque, it keeps with it the Sayad code and name it takes
-                var screen = OpenFromMenu<frmTahvitChekDaryafti>(main, main.mnuKhazanehDari, "ویرایش و تحویل چک دریافتی");
-                Assert.Equal("7301", Field<Control>(screen, "LabNumber").Text);
+                // opened on the cheque picked, it shows its amount and due date and keeps with it the Sayad code and name it takes
+                var screen = OpenChequeEdit(main, chek.ID);
+                Assert.Equal(new[] { "7301", "2750000", "1405/01/21" }, new[] { "LabNumber", "lblTopicMablag", "lblTopicDateCh" }.Select(l => Field<Control>(screen, l).Text));
                 screen.SayadCode = "1111111111111118";
                 screen.SayadName = "رضایی";
                 var messages = AnsweringMessages(() => Field<UserControls.UCButton>(screen, "btnSapt").PerformClick());
@@ -237,9 +249,15 @@ namespace Elsanex.Tests
             using (var main = Program.Start("admin", "admin"))
             {
                 main.Show();
+                var chek = new TFViewAmaliatChekResult { Number = 7303, ED_P = Utilities.EnD_P.دريافتي };
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.GetTable<TFViewAmaliatChekResult>().InsertOnSubmit(chek);
+                    db.SubmitChanges();
+                }
                 foreach (var code in new[] { "123", "1111111111111111", "11111111111111a8" })
                 {
-                    var screen = OpenFromMenu<frmTahvitChekDaryafti>(main, main.mnuKhazanehDari, "ویرایش و تحویل چک دریافتی");
+                    var screen = OpenChequeEdit(main, chek.ID);
                     screen.SayadCode = code;
                     var messages = AnsweringMessages(() => Field<UserControls.UCButton>(screen, "btnSapt").PerformClick());
                     Assert.Single(messages);

@@ -143,9 +143,9 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
         }
 
         /// <summary>
-        /// This runs from the constructor, so the getters read what InitializeComponent left in the
-        /// labels ("0" for the numeric ones). Values assigned to these properties later are not
-        /// copied into the display labels set here.
+        /// This runs from the constructor: the cheque's amount, due date, holder and description are put
+        /// in the properties first, and the display labels are set from them. Values assigned to these
+        /// properties later are not copied into the display labels set here.
         /// </summary>
         void setDefaultValue()
         {
@@ -155,6 +155,11 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
                 case Utilities.EnAmaliatChek.EditChekResult:
                     {
                         this.Name = "ویرایش چک ".Tafsili(this.CurrentUser);
+                        this.MablagChek = this.TFViewChek.Mablagh;
+                        this.TarikhSarresid = this.TFViewChek.Tarikh == null ? "" : Utilities.PersianDate.ToShamsi(this.TFViewChek.Tarikh.Value);
+                        this.CodeSahebHesab = this.TFViewChek.code_kf;
+                        this.SahebHesab = this.TFViewChek.onvan;
+                        this.SharhChek = this.TFViewChek.Mem;
                         this.lblTopicOnvanCode_kf.Text = "عامل در جریان :";
                         this.btnSapt.Text = "Enter ویرایش";
 
