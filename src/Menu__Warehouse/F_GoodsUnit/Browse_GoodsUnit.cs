@@ -381,6 +381,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
 
 
 
+            dataGridView1.AutoGenerateColumns = false;
             dataGridView1.DataSource = dataSource;
             dataGridView1.Refresh();
         }
