@@ -25,7 +25,7 @@ namespace DataBaseControlers
             var table = new DataTable("store");
             table.Columns.Add("کد " + of, typeof(int));
             table.Columns.Add("نام " + of, typeof(string));
-            table.Columns.Add("Type", typeof(int));
+            table.Columns.Add("نوع", typeof(int));
             using (var db = new LinqDataBaseDataContext())
             {
                 IQueryable<store> stores = db.GetTable<store>();

@@ -141,6 +141,8 @@ namespace Elsanex.Tests
                 var grid = All(screen).OfType<DataGridView>().Single();
                 System.Func<List<object[]>> cells = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Take(4).Select(c => c.Value).ToArray()).ToList();
                 Assert.Equal(new[] { new object[] { 2L, 1L, "بسته", "Pack" }, new object[] { 3L, 2L, "کارتن", "Carton" } }, cells());
+                // only its four captioned columns, none of the view's other fields
+                Assert.Equal(new[] { "کد واحد اصلی کالا", "کد وابسته به ", "نام واحد کالا ", "نام لاتین واحد کالا" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
 
                 using (var db = new LinqDataBaseDataContext())
                 {
@@ -621,6 +623,7 @@ namespace Elsanex.Tests
                 var grid = All(screen).OfType<DataGridView>().Single();
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => new[] { 31, 32 }.Contains((int)r.Cells["کد انبار"].Value)).ToList();
                 Assert.Equal(new[] { "انبار مرکزی", "نمایشگاه شهر" }, rows.Select(r => (string)r.Cells["نام انبار"].Value));
+                Assert.Equal(new[] { "کد انبار", "نام انبار", "نوع" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
 
                 grid.CurrentCell = rows[1].Cells["نام انبار"];
                 Assert.True(screen.RunHotkey(Keys.Enter));
