@@ -346,6 +346,7 @@ int codeKala2, string nameKala2,  string pSerial, int codeAnbar, string nameAnba
             // 
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.Controls.Add(this.lblSearch);
             this.tableLayoutPanel1.Controls.Add(this.dataGridView1);
             this.tableLayoutPanel1.Controls.Add(this.laRowCount);

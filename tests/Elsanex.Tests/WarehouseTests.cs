@@ -1979,6 +1979,8 @@ namespace Elsanex.Tests
                 Assert.Equal(3 * 100, value[8752]);
                 Assert.Equal(rows.Count, System.Convert.ToInt32(Field<UserControls.UCLabel>(screen, "labRowCount").Value));
                 Assert.Equal(value.Values.Sum(), System.Convert.ToDecimal(Field<UserControls.UCLabel>(screen, "labSumPriceKol").Value));
+                // the total stands inside the screen, not below its bottom edge
+                Assert.True(Field<UserControls.UCLabel>(screen, "labSumPriceKol").Bottom <= Field<Control>(screen, "tableLayoutPanel1").ClientSize.Height);
             }
             finally
             {
