@@ -355,6 +355,8 @@ int codeKala2, string nameKala2,  string pSerial, int codeAnbar, string nameAnba
             this.tableLayoutPanel1.Controls.Add(this.labSumPriceKol);
             this.tableLayoutPanel1.Controls.Add(this.lblAddrerss);
             this.tableLayoutPanel1.Controls.Add(this.lblAddrerssText);
+            this.tableLayoutPanel1.SetColumnSpan(this.lblSearch, 2);
+            this.tableLayoutPanel1.SetColumnSpan(this.dataGridView1, 2);
             // 
             // labels
             // 
