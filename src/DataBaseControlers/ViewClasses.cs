@@ -1129,7 +1129,7 @@ namespace DataBaseControlers
 
     public partial class clsViewVajNagadVaChekAshkhas
     {
-        public bool xSelected { get; set; }
+        [System.ComponentModel.DisplayName("انتخاب")] public bool xSelected { get; set; }
     }
 
     public partial class clsViewVisitorStreet

@@ -1060,6 +1060,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 2001m, 2002m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeHesab"].Value).ToArray());
                 Assert.Equal(new object[] { 1300m, 700m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MablaghFactor"].Value).ToArray());
                 Assert.Equal(new object[] { 100m, 0m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Mandeh"].Value).ToArray());
+                Assert.Equal("انتخاب", grid.Columns["xSelected"].HeaderText);
 
                 // Sales only, from the third month, and only what is left unpaid: nobody.
                 using (var db = new LinqDataBaseDataContext())
