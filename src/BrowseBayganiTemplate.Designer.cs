@@ -125,9 +125,9 @@ namespace Elsanex
             this.amin8BubbleBar1.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.amin8BubbleBar1.Items.AddRange(new DevComponents.DotNetBar.BubbleBarTab[] {
             this.bubbleBarTab1});
-            this.amin8BubbleBar1.Location = new System.Drawing.Point(0, 316);
+            this.amin8BubbleBar1.Location = new System.Drawing.Point(0, 282);
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
-            this.amin8BubbleBar1.Size = new System.Drawing.Size(0, 0);
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(564, 60);
             this.amin8BubbleBar1.TabIndex = 1;
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
             // 
