@@ -155,6 +155,7 @@ namespace Elsanex
         {
             trvParams.BackColor = gp.GroupColor;
             FetTree();
+            SetGrid();
             fetch();
             DefineKey();
 

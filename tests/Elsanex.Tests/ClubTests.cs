@@ -2130,6 +2130,10 @@ namespace Elsanex.Tests
                 var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
                 var rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => (string)r["Title"] == "پرونده پرسنلی" && (int)r["Code"] == 31);
+                // its one button, design, shows whole on the window's bar
+                var bar = (Control)screen.GetType().GetField("amin8BubbleBar1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                var design = bar.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Visible);
+                Assert.True(design.Bottom <= bar.ClientSize.Height && design.Right <= bar.ClientSize.Width && bar.Bottom <= screen.ClientSize.Height);
 
                 // the design button opens the template editor; a template added there is listed when it closes
                 timer = new Timer { Interval = 50 };
@@ -2167,6 +2171,8 @@ namespace Elsanex.Tests
                 var tree = (TreeView)screen.Controls.Find("trvParams", true).Single();
                 Assert.Equal(new[] { "ایران" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { "تهران", "شیراز" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                Assert.Equal(new[] { "عنوان جدول", "پارامتر", "عنوان", "پارامتر والد", "شماره عکس" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                 tree.Nodes[0].Nodes[1].Checked = true;
                 Call(screen, "DoEnter");
                 var taken = screen.LstSelected.Single();
