@@ -216,8 +216,10 @@ namespace Elsanex
         private void SetGrid()
         {
             lblSearch.Text = LangResource.AmlakList;
-            
-           
+            dataGridView1.AutoGenerateColumns = false;
+            foreach (string[] column in new[] { new[] { "Code_K", "کد حساب کل" }, new[] { "Name_K", "نام حساب کل" }, new[] { "Bedhkr", "بدهکار" }, new[] { "BesTankar", "بستانکار" },
+                new[] { "MantghiBedhkr", "مانده بدهکار" }, new[] { "MantghiBestankar", "مانده بستانکار" }, new[] { "Jam", "جمع گردش" } })
+                dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1] });
         }
         private DataTable dtGardeshKol;
         private DataView dv;
