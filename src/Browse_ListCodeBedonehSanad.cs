@@ -119,6 +119,10 @@ namespace Elsanex
             this.SetGridSize();
 
             this.cl_ID.Visible = false;
+            dataGridView1.AutoGenerateColumns = false;
+            foreach (string[] column in new[] { new[] { "NameKala", "نام و نام خانوادگی طرف حساب" }, new[] { "shrh", "شرح صورتحساب" }, new[] { "NumberFactor", "شماره فاکتور" },
+                new[] { "facturtype", "نوع فاکتور" }, new[] { "Abalam", "مبلغ" }, new[] { "Vaziyat", "وضعیت" } })
+                dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = column[1] });
 
             SetGroupPanelDataGrid(ref newAmin8GroupPanel1, ref dataGridView1, "");
         }//private void SetGrid()
