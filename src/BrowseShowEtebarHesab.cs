@@ -330,6 +330,9 @@ namespace Elsanex {
             ColPro__StrTypeEtebar.Join(AListVShowEtebarHesab.ColPro("StrTypeEtebar"), x => { return true; }, false);
             ColPro__Etebar.Join(AListVShowEtebarHesab.ColPro("Etebar"), x => { return true; }, false);
 			ColPro__ShAghtsadi.Join(AListVShowEtebarHesab.ColPro("ShAghtsadi"), x => { return true; }, false);
+			ColPro__Code.HeaderText = ClsMain.GetResourceStr("CodeHesab");
+			ColPro__onvan.HeaderText = "عنوان حساب";
+			dataGridView1.Columns["CodeHesab"].Visible = false;
 
 
 			// ShAghtsadi is the last column of its group.
