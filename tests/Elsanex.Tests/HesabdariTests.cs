@@ -272,6 +272,7 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Browse_ListCodeBedonehSanad>(main, main.mnuHesabdari, "لیست کدهای بدون سند");
                 var grid = Field<DataGridView>(screen, "dataGridView1");
                 Assert.Equal(new[] { 10, 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["NumberFactor"].Value));
+                Assert.Equal("شماره فاکتور", grid.Columns["NumberFactor"].HeaderText);
                 Assert.Equal("2", Field<Control>(screen, "labTedad").Text);
             }
         }
@@ -942,6 +943,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new long[] { 5000000, 700 }, rows.OrderBy(r => r.Code).Select(r => r.Etebar));
                 Assert.Equal(2, Field<NewAmin8DataGridView>(screen, "dataGridView1").RowCount);
                 Assert.Equal("سقف اعتبار", Field<NewAmin8DataGridView>(screen, "dataGridView1").Columns["Etebar"].HeaderText);
+                Assert.Equal("عنوان حساب", Field<NewAmin8DataGridView>(screen, "dataGridView1").Columns["onvan"].HeaderText);
             }
         }
 
@@ -1205,6 +1207,7 @@ namespace Elsanex.Tests
                 Assert.Equal(500m, Convert.ToDecimal(row.Cells["Bedhkr"].Value));
                 Assert.Equal(300m, Convert.ToDecimal(row.Cells["MantghiBedhkr"].Value));
                 Assert.Equal(0m, Convert.ToDecimal(row.Cells["MantghiBestankar"].Value));
+                Assert.Equal("مانده بدهکار", row.Cells["MantghiBedhkr"].OwningColumn.HeaderText);
             }
             finally
             {
