@@ -44,8 +44,10 @@ namespace Elsanex
                         return new BrowseChekEditDelete(mode.Setrr, chek == null ? new StruPkChek() : new StruPkChek { radif_ch = chek.radif_ch, d_p = chek.d_p, Doreh = chek.Doreh }, Program.User);
                     }
                 });
-            AddScreen(mnuKhazanehDari, "لیست چک های چند روز آینده", () => new Browse_ListChek_chandRoozAyandeh(EnSetrr.Browse, Program.User, null, null, 2,
-                PersianDate.TodayString, PersianDate.ToShamsi(System.DateTime.Today.AddDays(6)), PersianDate.ToShamsi(System.DateTime.Today.AddDays(6))));
+            // the paid cheques of the coming week (type 2), and the received ones (type 1)
+            foreach (var side in new[] { new { Type = 2, Title = "لیست چک های پرداختی چند روز آینده" }, new { Type = 1, Title = "لیست چک های دریافتی چند روز آینده" } })
+                AddScreen(mnuKhazanehDari, side.Title, () => new Browse_ListChek_chandRoozAyandeh(EnSetrr.Browse, Program.User, null, null, side.Type,
+                    PersianDate.TodayString, PersianDate.ToShamsi(System.DateTime.Today.AddDays(6)), PersianDate.ToShamsi(System.DateTime.Today.AddDays(6))));
             AddScreen(mnuKhazanehDari, "وجه نقد و چک اشخاص", () => new BrowseVajNagadVaChekAshkhas(EnSetrr.Browse, Program.User,
                 "1300/01/01", PersianDate.TodayString, new System.Collections.Generic.List<viewhesab>(), false, true, true));
             AddScreen(mnuKhazanehDari, "متن های چاپ چک", () => new FrmVosolTextBox(Program.User));

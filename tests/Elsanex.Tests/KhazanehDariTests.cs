@@ -344,7 +344,7 @@ namespace Elsanex.Tests
                     db.SubmitChanges();
                 }
 
-                var screen = OpenFromMenu<Browse_ListChek_chandRoozAyandeh>(main, main.mnuKhazanehDari, "لیست چک های چند روز آینده");
+                var screen = OpenFromMenu<Browse_ListChek_chandRoozAyandeh>(main, main.mnuKhazanehDari, "لیست چک های پرداختی چند روز آینده");
                 Application.DoEvents();
                 var grid = Field<DataGridView>(screen, "dataGridView_P");
                 Assert.Equal(new object[] { 11, 12 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ChekNo"].Value).ToArray());
@@ -353,6 +353,9 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { System.Drawing.Color.DeepPink, System.Drawing.Color.PaleGreen }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor).ToArray());
                 Assert.Equal("2", Field<Control>(screen, "labTedadP").Text);
                 Assert.Equal("1,750,000", Field<Control>(screen, "laTedadP").Text);
+                // the received side has its own item
+                screen = OpenFromMenu<Browse_ListChek_chandRoozAyandeh>(main, main.mnuKhazanehDari, "لیست چک های دریافتی چند روز آینده");
+                Assert.Equal(new object[] { 15 }, Field<DataGridView>(screen, "dataGridView_D").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ChekNo"].Value).ToArray());
             }
         }
 
