@@ -644,6 +644,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "K1", "K2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CalaCode"].Value));
                 Assert.Equal(new object[] { 500m, 1200m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PredictedPrice"].Value));
                 Assert.Equal(new[] { 480m, 1350m }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataBaseControlers.Class.F_Cost.clsViewMoghayeratGheymatMasraf)r.DataBoundItem).RealPrice));
+                Assert.Equal(new[] { "قیمت پیش بینی", "قیمت واقعی" }, new[] { grid.Columns["PredictedPrice"].HeaderText, grid.Columns["RealPrice"].HeaderText });
                 Assert.True(grid.ReadOnly);
             }
         }
