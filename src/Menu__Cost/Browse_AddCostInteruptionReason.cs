@@ -22,6 +22,12 @@ namespace Elsanex.Menu__Cost
         {
             this.reason = reason;
             InitializeComponent();
+            if (reason.costmachineryinteruptionreason_id != 0)
+            {
+                txtName.Text = reason.costmachineryinteruptionreason_toghofname;
+                txtHesab.Text = reason.costmachineryinteruptionreason_toghofhesabdari.ToString();
+                txtBHesab.Text = reason.costmachineryinteruptionreason_toghofBHesabdari.ToString();
+            }
         }
 
         private void InitializeComponent()
@@ -58,7 +64,7 @@ namespace Elsanex.Menu__Cost
             reason.costmachineryinteruptionreason_toghofhesabdari = txtHesab.IntV ?? 0;
             reason.costmachineryinteruptionreason_toghofBHesabdari = txtBHesab.IntV ?? 0;
             var domain = DomainFactory.GetDomain(CommonData.DamaDataBase.C_Cost, new data_base1(LinqDataBaseDataContext.ConnectionString), CurrentUser.tbluser.CurrentCostGroup) as costdomain;
-            if (domain.InsertMachineryInteruptionReason(CommonData.DamaDataBase.C_Cost, reason))
+            if (reason.costmachineryinteruptionreason_id != 0 ? domain.UpdateMachineryInteruptionReason(reason) : domain.InsertMachineryInteruptionReason(CommonData.DamaDataBase.C_Cost, reason))
             {
                 DialogResult = DialogResult.OK;
                 Close();

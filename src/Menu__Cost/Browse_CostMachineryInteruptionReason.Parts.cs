@@ -18,6 +18,7 @@ namespace Elsanex.Menu__Cost
                 {
                     new DevComponents.DotNetBar.BubbleButton { Name = "ButtonItemReload", Text = "بازخوانی", Tooltip = "بازخوانی" },
                     new DevComponents.DotNetBar.BubbleButton { Name = "ButtonItemAddNew", Text = "جدید", Tooltip = "جدید" },
+                    new DevComponents.DotNetBar.BubbleButton { Name = "ButtonItemEdit", Text = "ویرایش", Tooltip = "ویرایش" },
                     new DevComponents.DotNetBar.BubbleButton { Name = "ButtonItemDelete", Text = "حذف", Tooltip = "حذف" },
                     new DevComponents.DotNetBar.BubbleButton { Name = "ButtonItemExportToExcel", Text = "اکسل", Tooltip = "خروجی اکسل" }
                 });

@@ -298,6 +298,14 @@ namespace Elsanex.Menu__Cost
 
         private void DoEdit()
         {
+            var row = this.SelectedCostMachineryInteruptionReason;
+            if (row == null)
+                return;
+            var reason = new clsAmin8CostMachineryInteruptionReason { costmachineryinteruptionreason_id = row.costmachineryinteruptionreason_id, costmachineryinteruptionreason_toghofname = row.costmachineryinteruptionreason_toghofname,
+                costmachineryinteruptionreason_toghofhesabdari = row.costmachineryinteruptionreason_toghofhesabdari, costmachineryinteruptionreason_toghofBHesabdari = row.costmachineryinteruptionreason_toghofBHesabdari };
+            using (var dialog = new Browse_AddCostInteruptionReason(this.ESetrr, this.CurrentUser, reason))
+                dialog.ShowDialog(this);
+            this.fetch();
         }
         #endregion
 
@@ -471,6 +479,7 @@ namespace Elsanex.Menu__Cost
                     this.DoAdd();
                     break;
                 case "ButtonItemEdit":
+                    this.DoEdit();
                     break;
                 case "ButtonItemDelete":
                     this.DoDelete();

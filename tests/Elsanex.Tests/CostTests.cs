@@ -379,6 +379,13 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "تعمیرات" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["costmachineryinteruptionreason_toghofname"].Value));
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("تعمیرات", db.CostMachineryInteruptionReasons.Single().ToghofName);
+
+                grid.Rows[0].Selected = true;
+                Accepting(d => d.Controls.Find("txtName", true)[0].Text += " اساسی", () => All(screen).OfType<Amin8BubbleBar>().First().Tabs[0].Buttons
+                    .Cast<DevComponents.DotNetBar.BaseItem>().Single(b => b.Name == "ButtonItemEdit").PerformClick());
+                Assert.Equal(new object[] { "تعمیرات اساسی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["costmachineryinteruptionreason_toghofname"].Value));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(8102, db.CostMachineryInteruptionReasons.Single().ToghofHesabdari);
             }
             finally
             {

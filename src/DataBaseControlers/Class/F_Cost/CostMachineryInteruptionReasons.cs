@@ -123,6 +123,22 @@ namespace DataBaseControlers.Class.F_Cost
             }
         }
 
+        /// <summary>Writes the stoppage reason's name and accounts over the row of its code; false when there is none.</summary>
+        public bool UpdateMachineryInteruptionReason(clsAmin8CostMachineryInteruptionReason reason)
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var row = db.CostMachineryInteruptionReasons.SingleOrDefault(r => r.ID == reason.costmachineryinteruptionreason_id);
+                if (row == null)
+                    return false;
+                row.ToghofName = reason.costmachineryinteruptionreason_toghofname;
+                row.ToghofHesabdari = reason.costmachineryinteruptionreason_toghofhesabdari;
+                row.ToghofBHesabdari = reason.costmachineryinteruptionreason_toghofBHesabdari;
+                db.SubmitChanges();
+                return true;
+            }
+        }
+
         /// <summary>Deletes the stoppage reason of that code; result is the count of rows deleted, false when there was none.</summary>
         public bool DeleteMachineryInteruptionReason(CommonData.DamaDataBase dataBase, int id, ref int result)
         {
