@@ -154,6 +154,8 @@ namespace Elsanex
             for (int i = 0; i < cols.Length; i++)
             {
                 dataGridView1.Columns[i].Name = colNames[i];
+                // the captions its sort dialog names these columns by, in the same order
+                dataGridView1.Columns[i].HeaderText = CS.languageItems(new[] { "Browse_Factor_007", "Browse_Factor_008", "Browse_Factor_009", "Browse_Customer_O001" }[i]);
             }
             dataGridView1.Columns[0].DataPropertyName = "FI";//FactorTypeInput (سند ورود)
             dataGridView1.Columns[1].DataPropertyName = "FT_Code";//FactorTypeCode(سند کد)
