@@ -1021,6 +1021,7 @@ namespace Elsanex.Tests
                 var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                 Assert.Equal(new[] { "فروش", "خرید" }, Names(grid));
                 Assert.Equal(1m, grid.Rows[0].Cells["FI"].Value);
+                Assert.Equal(new[] { "شماره", "کد", "نام", "کد حسابداری" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
 
                 AnyTabButton(screen, "Add").PerformClick();
                 var add = Application.OpenForms.OfType<Transite_FactorType>().Single();
