@@ -295,6 +295,13 @@ namespace Elsanex
             DefineKey();
             fetch();
             CalculatTotal.CalcultorRowfoot((DataView)dataGridView1.DataSource);
+            if (dv.Count > 0)
+            {
+                // the totals row's percent is its profit over its sales (not the rows' percents added); the labels show its quantity, percent and profit
+                DataRow total = dv.Table.Rows[dv.Table.Rows.Count - 1];
+                total["DarsadSud"] = (decimal)total["MablaghForoush"] == 0 ? 0M : decimal.Round((decimal)total["Sud"] * 100M / (decimal)total["MablaghForoush"], 2);
+                labSumkhales.Text = total["Tedad"].ToString(); labSumDars.Text = total["DarsadSud"].ToString(); labSumSud.Text = total["Sud"].ToString();
+            }
             dataGridView1.DataSource = dv;
         }
 

@@ -2354,6 +2354,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { -100m, 500m, 400m }, rows.Select(r => r["Sud"]).ToArray());
                 Assert.Equal(25m, rows[1]["DarsadSud"]);
                 Assert.Equal(17m, rows[2]["Tedad"]);
+                Assert.Equal(16.67m, rows[2]["DarsadSud"]);
+                Assert.Equal(new[] { "17", "16.67", "400" }, new[] { "labSumkhales", "labSumDars", "labSumSud" }.Select(n => screen.Controls.Find(n, true).Single().Text));
             }
             finally
             {
