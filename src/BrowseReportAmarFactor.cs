@@ -309,6 +309,9 @@ namespace Elsanex
                 Msg.Warning ("مشخصات رکوردی جهت نمایش وجود ندارد"); 
                 return;
             }
+            // the rows as the grid shows them, at its columns' widths, as the sibling invoice reports print
+            var shown = dataGridView1.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
+            DataBaseControlers.Class_All.PrintDt(dataGridView1.ToDataTable(), shown.Select(c => c.Width).ToList(), false, this.Text, "", false, Preview, false, "L", "mrLetter");
         }
 
         private void DoSelect()

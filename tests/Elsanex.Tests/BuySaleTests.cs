@@ -1304,6 +1304,10 @@ namespace Elsanex.Tests
                 {
                     var rows = (System.Collections.Generic.List<viewReportAmarFactor>)Field<Amin8DataGridView>(screen, "dataGridView1").DataSource;
                     Assert.Equal(new[] { 1, 3 }, rows.Select(r => r.No_Cheq).OrderBy(n => n).ToArray());
+                    ClickBar(screen, "mbtnPrintF4Ctrl");
+                    var report = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                    Assert.Equal(2, report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Tables.Single(t => t.TableName == "Dt").Rows.Count);
+                    report.Dispose();
                 });
             }
             finally
