@@ -234,6 +234,11 @@ namespace Elsanex
         }
         private void DoSelect()
         {
+            // the current row's mark turns over, as select all and unselect all set every row's
+            if (dataGridView1.CurrentRow == null || !(dataGridView1.CurrentRow.DataBoundItem is viewBargeSafi wMatead))
+                return;
+            wMatead.Check = !wMatead.Check;
+            this.dataGridView1.Refresh();
         }
         private void DoSelectAll()
         {

@@ -2434,6 +2434,13 @@ namespace Elsanex.Tests
                 Assert.Equal("29.5", Field<Label>(screen, "lblTtlSumSumPrice").Text);
                 Assert.Equal(new object[] { 1 }, Column(Grid(screen, "dataGridView2"), "Barg"));
                 Assert.Equal("4", Field<Label>(screen, "lblDtlSumTedad").Text);
+                // Select marks the current line, and again unmarks it
+                var sheet = Grid(screen, "dataGridView1");
+                sheet.CurrentCell = sheet.Rows[1].Cells["NameKala"];
+                Call(screen, "DoSelect");
+                Assert.Equal(new[] { false, true }, sheet.Rows.Cast<DataGridViewRow>().Select(r => ((viewBargeSafi)r.DataBoundItem).Check).ToArray());
+                Call(screen, "DoSelect");
+                Assert.False(((viewBargeSafi)sheet.Rows[1].DataBoundItem).Check);
             }
             finally
             {
