@@ -1021,6 +1021,7 @@ namespace Elsanex.Tests
                 var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                 Assert.Equal(new[] { "فروش", "خرید" }, Names(grid));
                 Assert.Equal(1m, grid.Rows[0].Cells["FI"].Value);
+                Assert.Equal(new[] { "شماره", "کد", "نام", "کد حسابداری" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
 
                 AnyTabButton(screen, "Add").PerformClick();
                 var add = Application.OpenForms.OfType<Transite_FactorType>().Single();
@@ -1303,6 +1304,10 @@ namespace Elsanex.Tests
                 {
                     var rows = (System.Collections.Generic.List<viewReportAmarFactor>)Field<Amin8DataGridView>(screen, "dataGridView1").DataSource;
                     Assert.Equal(new[] { 1, 3 }, rows.Select(r => r.No_Cheq).OrderBy(n => n).ToArray());
+                    ClickBar(screen, "mbtnPrintF4Ctrl");
+                    var report = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                    Assert.Equal(2, report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Tables.Single(t => t.TableName == "Dt").Rows.Count);
+                    report.Dispose();
                 });
             }
             finally
@@ -2353,6 +2358,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { -100m, 500m, 400m }, rows.Select(r => r["Sud"]).ToArray());
                 Assert.Equal(25m, rows[1]["DarsadSud"]);
                 Assert.Equal(17m, rows[2]["Tedad"]);
+                Assert.Equal(16.67m, rows[2]["DarsadSud"]);
+                Assert.Equal(new[] { "17", "16.67", "400" }, new[] { "labSumkhales", "labSumDars", "labSumSud" }.Select(n => screen.Controls.Find(n, true).Single().Text));
             }
             finally
             {
@@ -2427,6 +2434,13 @@ namespace Elsanex.Tests
                 Assert.Equal("29.5", Field<Label>(screen, "lblTtlSumSumPrice").Text);
                 Assert.Equal(new object[] { 1 }, Column(Grid(screen, "dataGridView2"), "Barg"));
                 Assert.Equal("4", Field<Label>(screen, "lblDtlSumTedad").Text);
+                // Select marks the current line, and again unmarks it
+                var sheet = Grid(screen, "dataGridView1");
+                sheet.CurrentCell = sheet.Rows[1].Cells["NameKala"];
+                Call(screen, "DoSelect");
+                Assert.Equal(new[] { false, true }, sheet.Rows.Cast<DataGridViewRow>().Select(r => ((viewBargeSafi)r.DataBoundItem).Check).ToArray());
+                Call(screen, "DoSelect");
+                Assert.False(((viewBargeSafi)sheet.Rows[1].DataBoundItem).Check);
             }
             finally
             {
