@@ -47,6 +47,8 @@ namespace Elsanex.Tests
                     var screen = main.MdiChildren.OfType<BrowseSetSendKalaInWeb>().Last();
                     var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                     Assert.Equal(new[] { "کالا 501 میز چوبی R-77", "گروه کالا 61 مبلمان G-9" }, Shown(grid));
+                    // the columns it names, under their captions; the view's other fields are not shown
+                    Assert.Equal("کد نوع,نوع,کد,شناسه رکورد,زمان ارسال,تاریخ ارسال,نام,نوع نمایش,نسخه", string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)));
 
                     // F6 searches: the rows are read again, those whose name is the text typed stay.
                     screen.TextFind.Text = "مبلمان";
@@ -94,6 +96,7 @@ namespace Elsanex.Tests
                     // The record's key columns stay hidden; the count label shows the rows.
                     Assert.False(grid.Columns["RecordID"].Visible);
                     Assert.True(grid.Columns["name"].Visible);
+                    Assert.Equal("نام", grid.Columns["name"].HeaderText);
                     Assert.Equal("1", screen.Controls.Find("labSumCount", true).Single().Text);
                 }
             }

@@ -147,6 +147,9 @@ namespace Elsanex.Menu__EShop.Setting
             // RowVersion and RecordID are registered but never made visible here.
             ColPro__RowVersion = dataGridView1.Column("RowVersion");
             ColPro__RecordID = dataGridView1.Column("RecordID");
+            // no captions are kept for the user: each column takes its field's caption from the string resource
+            foreach (var column in dataGridView1.ColumnProperties)
+                column.HeaderText = ClsMain.GetResourceStr(column.Name);
             fetch(true);
         }
         #endregion _ STANDARD METHODS _

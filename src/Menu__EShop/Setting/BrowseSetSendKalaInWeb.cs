@@ -330,6 +330,7 @@ namespace Elsanex.Menu__EShop.Setting
 
             // Clearing first keeps repeated calls from adding the columns twice.
             dataGridView1.Columns.Clear();
+            dataGridView1.AutoGenerateColumns = false; // the grid shows the columns named below, not the view's others (ID, IsDeleted, Expr1)
 
             // Each column takes its title and width from the saved column config, and a missing
             // width becomes 0. Add puts the column in the grid, and ColumnConfig.Insert stores its
