@@ -164,6 +164,8 @@ namespace Elsanex
         {
             try
             {
+                // captioned as the substations list captions its code and name
+                dataGridView1.SetGridColumnsTitle(new System.Collections.Generic.List<ClsColumnProperties> { new ClsColumnProperties("ID", "کد صنف"), new ClsColumnProperties("Name", "نام صنف") });
                 UISetting.GetSetting(this, dataGridView1);
                 dataGridView1.AutoGenerateColumns = false;
                 dataGridView1.RestoreSetting();

@@ -304,6 +304,7 @@ namespace Elsanex.Tests
                     var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
                     var names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((guild)r.DataBoundItem).Name).Where(n => n.EndsWith("7343")).ToArray();
                     Assert.Equal(new[] { "صنف بزازان 7343", "صنف نانوایان 7343" }, names);
+                    Assert.Equal("نام صنف", grid.Columns["Name"].HeaderText);
                 }
                 finally
                 {
