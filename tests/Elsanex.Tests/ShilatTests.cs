@@ -48,6 +48,7 @@ namespace Elsanex.Tests
                 var grid = All(screen).OfType<DataGridView>().Single();
                 Assert.Equal(new[] { "11 قزل آلا", "12 کپور", "13 قزل آلا", "14 کپور" }, Shown(grid));
                 Assert.EndsWith(": 4", screen.lab_Search.Text);
+                Assert.Equal("کد ماهی,نام ماهی,تعداد نمونه", string.Join(",", new[] { "MaliCode", "MaliName", "SampleCount" }.Select(c => grid.Columns[c].HeaderText)));
 
                 // "Equal" on the name of the first row keeps the rows of that name; removing the search shows all again.
                 grid.CurrentCell = grid.Rows[0].Cells["MaliName"];
