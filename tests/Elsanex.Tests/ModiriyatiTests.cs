@@ -624,6 +624,8 @@ namespace Elsanex.Tests
                     Type(screen, "TxtOldID", "5");
                     screen.ActiveControl = screen.Controls.Find("txtNameBalance", true).Single();
                     Assert.Equal("172.16.1.5", screen.Controls.Find("TxtIP", true).Single().Text);
+                    // the drawer number and IP boxes lie within the window
+                    Assert.All(new[] { "ucLabel9", "TxtIP" }, n => { var c = screen.Controls.Find(n, true).Single(); Assert.True(screen.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Right <= screen.ClientSize.Width, n); });
                     Type(screen, "txtNameBalance", "ترازوی میوه");
                     Type(screen, "TxtNumberBooth", "3");
                     Click(screen, "BtnSaveBalanceKala");

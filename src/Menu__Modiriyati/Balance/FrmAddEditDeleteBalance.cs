@@ -1260,7 +1260,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             // FrmAddEditDeleteBalance
             this.Controls.Add(this.pnlAll);
             this.ClientSize = new System.Drawing.Size(1000, 600);
-            this.pnlAll.Size = this.ClientSize;
+            this.pnlAll.Size = new System.Drawing.Size(880, 600); // within the 90% of the width that SetSize leaves the window, which pins the panel at this size
             this.Name = "FrmAddEditDeleteBalance";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Load += new System.EventHandler(this.FrmAddEditDeleteBalance_Load);
