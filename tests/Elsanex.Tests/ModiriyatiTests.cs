@@ -680,6 +680,7 @@ namespace Elsanex.Tests
                 var tree = Find<TreeView>(screen, "TViewBalance");
                 Assert.Equal(new[] { "ترازو ۱", "ترازو ۲" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
                 var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(grid.Parent.ClientSize, grid.Size); // the list fills its side of the window
                 Assert.Equal(new[] { "7 120000", "9 30000" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FNumberFactor"].Value + " " + r.Cells["FSum"].Value).ToArray());
 

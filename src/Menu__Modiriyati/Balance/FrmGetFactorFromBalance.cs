@@ -245,6 +245,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             this.newAmin8DataGridView1.ColumnHeadersHeight = 35;
             this.newAmin8DataGridView1.FilterStringChanged = true;
             this.newAmin8DataGridView1.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(246)))), ((int)(((byte)(253)))));
+            this.newAmin8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill; // the list fills its side of the split, as in the screen's other copy
             this.newAmin8DataGridView1.Location = new System.Drawing.Point(0, 0);
             this.newAmin8DataGridView1.Name = "newAmin8DataGridView1";
             this.newAmin8DataGridView1.TabKeyType = NewAmin8DataGridView.EnTabKeyType.Normal;
