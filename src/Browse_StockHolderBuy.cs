@@ -148,6 +148,14 @@ namespace Elsanex
             this.tableLayoutPanel1.Controls.Add(this.laTedad, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.dataGridView1, 0, 0);
             this.tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(2);
+            // the layout its resources don't hold: the list fills the window over a row of its totals
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.ColumnCount = 4;
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
             // labMablag

@@ -530,6 +530,7 @@ namespace Elsanex.Tests
                 var screen = main.MdiChildren.OfType<Browse_StockHolderBuy>().Last();
                 Assert.Equal("برآوردهای استعلامی خرید سهمداران", screen.Text);
                 var grid = All(screen).OfType<NewAmin8DataGridView>().Single();
+                Assert.True(grid.Height > screen.ClientSize.Height / 2 && grid.Width > screen.ClientSize.Width / 2); // the list fills the window
                 // Only the purchase entered in the menu's use (purchases) is listed, with its letter code, quantity and price.
                 Assert.Equal(new[] { "CodeFarsiLetter", "UnitNumber", "PriceBuy" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
                 Assert.Equal(new[] { "کد", "تعداد", "مبلغ خرید" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
