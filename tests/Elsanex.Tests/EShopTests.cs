@@ -128,6 +128,7 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Menu__EShop.F_ReportEshop.BrowseTotalOrdersReport>(main, main.mnuEShop, "گزارش کل فاکتورهای فروش");
                 var grid = Field<DataGridView>(screen, "dataGridView1");
                 Assert.Equal(new object[] { 1L, 2L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value));
+                Assert.True(grid.Width == screen.ClientSize.Width && grid.Height > screen.ClientSize.Height / 2); // the list fills the window between the bar and the foot
                 Assert.EndsWith("2", Field<Control>(screen, "labSumCount").Text);
                 Assert.EndsWith("370,000", Field<Control>(screen, "labSumPrice").Text);
                 Assert.EndsWith("13,000", Field<Control>(screen, "labSumTax").Text);

@@ -282,6 +282,13 @@ namespace Elsanex.Menu__EShop.F_ReportEshop
             // 
             // BrowseTotalOrdersReport
             // 
+            // the layout its resources don't hold: the search line and the bar on top, the totals' panel at the foot, the list between
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Height = 25;
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.amin8GroupPanel1.Height = 30; // its totals table stays hidden, as the screen's Load hides it
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = null;
