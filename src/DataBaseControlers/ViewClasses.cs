@@ -399,8 +399,8 @@ namespace DataBaseControlers
         public long ID { get; set; }
         public string NameBalance { get; set; }
         public int NumberBooth { get; set; }
-        public DataBaseControlers.Class.F_Balance.clsBalanceRecord objclsDataBase { get; set; } = new DataBaseControlers.Class.F_Balance.clsBalanceRecord();
-        public DataBaseControlers.Class.F_Balance.clsDBBalanceKala objclsDBBalanceKala { get; set; }
+        [System.ComponentModel.Browsable(false)] public DataBaseControlers.Class.F_Balance.clsBalanceRecord objclsDataBase { get; set; } = new DataBaseControlers.Class.F_Balance.clsBalanceRecord();
+        [System.ComponentModel.Browsable(false)] public DataBaseControlers.Class.F_Balance.clsDBBalanceKala objclsDBBalanceKala { get; set; }
         public int OldID { get; set; }
         [System.ComponentModel.Browsable(false)] public decimal TypePirce { get; set; }
         /// <summary>The drawer's price kind, under the name its list's column has.</summary>

@@ -637,6 +637,9 @@ namespace Elsanex.Tests
                         Assert.Equal(drawer.ID, main.MdiChildren.OfType<AnalysisForms.BalanceAnalysis.BalancePre.FrmBalanceUser>().Single().LoadBalanceUserTransActionID);
                     }
                     Assert.Contains(messages, m => m.Contains("اطلاعات با موفقیت ثبت شد"));
+                    var list = (DataGridView)screen.Controls.Find("newAmin8DataGridView1", true).Single(); // the list heads the drawer's columns as its boxes, and shows no inner objects
+                    Assert.Equal(new[] { "شماره کشو", "نام ترازو", "شماره غرفه" }, new[] { "OldID", "NameBalance", "NumberBooth" }.Select(c => list.Columns[c].HeaderText));
+                    Assert.False(list.Columns.Contains("objclsDataBase"));
 
                     // A drawer number a drawer holds is refused with its message.
                     Click(screen, "btnRegister");

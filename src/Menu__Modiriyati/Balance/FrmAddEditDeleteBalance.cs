@@ -523,6 +523,12 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
 
             this.newAmin8DataGridView1.RootTable.Columns["OldID"].Visible = true;
+            // the drawer's columns under the captions of its boxes
+            this.newAmin8DataGridView1.RootTable.Columns["OldID"].Caption = ucLabel9.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["NameBalance"].Caption = ucLabel1.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["TypePrice"].Caption = amin8Label6.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["BalanceIP"].Caption = ucLabel2.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["NumberBooth"].Caption = ucLabel3.Text;
 
         }
 
