@@ -47,6 +47,8 @@ namespace Elsanex.Tests
                     var screen = main.MdiChildren.OfType<BrowseSetSendKalaInWeb>().Last();
                     var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                     Assert.Equal(new[] { "کالا 501 میز چوبی R-77", "گروه کالا 61 مبلمان G-9" }, Shown(grid));
+                    // the columns it names, under their captions; the view's other fields are not shown
+                    Assert.Equal("کد نوع,نوع,کد,شناسه رکورد,زمان ارسال,تاریخ ارسال,نام,نوع نمایش,نسخه", string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)));
 
                     // F6 searches: the rows are read again, those whose name is the text typed stay.
                     screen.TextFind.Text = "مبلمان";
@@ -94,6 +96,7 @@ namespace Elsanex.Tests
                     // The record's key columns stay hidden; the count label shows the rows.
                     Assert.False(grid.Columns["RecordID"].Visible);
                     Assert.True(grid.Columns["name"].Visible);
+                    Assert.Equal("نام", grid.Columns["name"].HeaderText);
                     Assert.Equal("1", screen.Controls.Find("labSumCount", true).Single().Text);
                 }
             }
@@ -125,6 +128,7 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Menu__EShop.F_ReportEshop.BrowseTotalOrdersReport>(main, main.mnuEShop, "گزارش کل فاکتورهای فروش");
                 var grid = Field<DataGridView>(screen, "dataGridView1");
                 Assert.Equal(new object[] { 1L, 2L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value));
+                Assert.True(grid.Width == screen.ClientSize.Width && grid.Height > screen.ClientSize.Height / 2); // the list fills the window between the bar and the foot
                 Assert.EndsWith("2", Field<Control>(screen, "labSumCount").Text);
                 Assert.EndsWith("370,000", Field<Control>(screen, "labSumPrice").Text);
                 Assert.EndsWith("13,000", Field<Control>(screen, "labSumTax").Text);

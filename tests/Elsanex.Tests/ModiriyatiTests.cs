@@ -304,6 +304,7 @@ namespace Elsanex.Tests
                     var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
                     var names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((guild)r.DataBoundItem).Name).Where(n => n.EndsWith("7343")).ToArray();
                     Assert.Equal(new[] { "صنف بزازان 7343", "صنف نانوایان 7343" }, names);
+                    Assert.Equal("نام صنف", grid.Columns["Name"].HeaderText);
                 }
                 finally
                 {
@@ -529,6 +530,7 @@ namespace Elsanex.Tests
                 var screen = main.MdiChildren.OfType<Browse_StockHolderBuy>().Last();
                 Assert.Equal("برآوردهای استعلامی خرید سهمداران", screen.Text);
                 var grid = All(screen).OfType<NewAmin8DataGridView>().Single();
+                Assert.True(grid.Height > screen.ClientSize.Height / 2 && grid.Width > screen.ClientSize.Width / 2); // the list fills the window
                 // Only the purchase entered in the menu's use (purchases) is listed, with its letter code, quantity and price.
                 Assert.Equal(new[] { "CodeFarsiLetter", "UnitNumber", "PriceBuy" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
                 Assert.Equal(new[] { "کد", "تعداد", "مبلغ خرید" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
@@ -623,6 +625,8 @@ namespace Elsanex.Tests
                     Type(screen, "TxtOldID", "5");
                     screen.ActiveControl = screen.Controls.Find("txtNameBalance", true).Single();
                     Assert.Equal("172.16.1.5", screen.Controls.Find("TxtIP", true).Single().Text);
+                    // the drawer number and IP boxes lie within the window
+                    Assert.All(new[] { "ucLabel9", "TxtIP" }, n => { var c = screen.Controls.Find(n, true).Single(); Assert.True(screen.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)).Right <= screen.ClientSize.Width, n); });
                     Type(screen, "txtNameBalance", "ترازوی میوه");
                     Type(screen, "TxtNumberBooth", "3");
                     Click(screen, "BtnSaveBalanceKala");
@@ -633,6 +637,9 @@ namespace Elsanex.Tests
                         Assert.Equal(drawer.ID, main.MdiChildren.OfType<AnalysisForms.BalanceAnalysis.BalancePre.FrmBalanceUser>().Single().LoadBalanceUserTransActionID);
                     }
                     Assert.Contains(messages, m => m.Contains("اطلاعات با موفقیت ثبت شد"));
+                    var list = (DataGridView)screen.Controls.Find("newAmin8DataGridView1", true).Single(); // the list heads the drawer's columns as its boxes, and shows no inner objects
+                    Assert.Equal(new[] { "شماره کشو", "نام ترازو", "شماره غرفه" }, new[] { "OldID", "NameBalance", "NumberBooth" }.Select(c => list.Columns[c].HeaderText));
+                    Assert.False(list.Columns.Contains("objclsDataBase"));
 
                     // A drawer number a drawer holds is refused with its message.
                     Click(screen, "btnRegister");
@@ -677,6 +684,7 @@ namespace Elsanex.Tests
                 var tree = Find<TreeView>(screen, "TViewBalance");
                 Assert.Equal(new[] { "ترازو ۱", "ترازو ۲" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
                 var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.Equal(grid.Parent.ClientSize, grid.Size); // the list fills its side of the window
                 Assert.Equal(new[] { "7 120000", "9 30000" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FNumberFactor"].Value + " " + r.Cells["FSum"].Value).ToArray());
 

@@ -523,6 +523,12 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
 
             this.newAmin8DataGridView1.RootTable.Columns["OldID"].Visible = true;
+            // the drawer's columns under the captions of its boxes
+            this.newAmin8DataGridView1.RootTable.Columns["OldID"].Caption = ucLabel9.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["NameBalance"].Caption = ucLabel1.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["TypePrice"].Caption = amin8Label6.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["BalanceIP"].Caption = ucLabel2.Text;
+            this.newAmin8DataGridView1.RootTable.Columns["NumberBooth"].Caption = ucLabel3.Text;
 
         }
 
@@ -1260,7 +1266,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
             // FrmAddEditDeleteBalance
             this.Controls.Add(this.pnlAll);
             this.ClientSize = new System.Drawing.Size(1000, 600);
-            this.pnlAll.Size = this.ClientSize;
+            this.pnlAll.Size = new System.Drawing.Size(880, 600); // within the 90% of the width that SetSize leaves the window, which pins the panel at this size
             this.Name = "FrmAddEditDeleteBalance";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Load += new System.EventHandler(this.FrmAddEditDeleteBalance_Load);
