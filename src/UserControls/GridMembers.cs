@@ -690,7 +690,7 @@ namespace Elsanex
         private readonly System.Collections.Generic.Dictionary<string, string> givenFormats = new System.Collections.Generic.Dictionary<string, string>();
         private bool givenSettingsWatched;
 
-        /// <summary>The titles of the columns bound to these fields.</summary>
+        /// <summary>The titles of the columns bound to these fields: the grid's columns; the others are hidden.</summary>
         public void SetGridColumnsTitle(System.Collections.Generic.List<Utilities.ClsColumnProperties> columns)
         {
             foreach (var column in columns)
@@ -752,6 +752,8 @@ namespace Elsanex
             int width;
             if (givenTitles.TryGetValue(field, out text))
                 column.HeaderText = text;
+            else if (givenTitles.Count > 0)
+                column.Visible = false;
             if (givenVisibility.TryGetValue(field, out visible))
                 column.Visible = visible;
             if (givenWidths.TryGetValue(field, out width))

@@ -1807,6 +1807,8 @@ namespace Elsanex.Tests
                 Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("تاریخ", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Date_Factor").HeaderText);
                 Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name_P_N").Visible);
+                // the columns it gives no title are not shown
+                Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "kts").Visible);
                 Assert.Equal("165", screen.Controls.Find("labSumTedad", true).Single().Text);
                 Assert.Equal("12.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
             }
