@@ -168,6 +168,10 @@ namespace Elsanex
             Visualgo PsbQ = new Visualgo();
             dtBrowse = clsDB_MarkazRoozHoghough.GetMarkazRoozHoghoughTable(this.lstCurrentUser, PsbQ, this.Eqr, this.lstMarkazRoozHoghoughProperties,this.RegisterRequiredLanguage(Utilities.WVars.CLanguage));
             bindingSource1.DataSource = dtBrowse;
+            // the columns take their captions, as the daily sheet's grid names its own; the record's ID stays hidden
+            foreach (var c in new[] { new[] { "CODE_PRSL", "کد پرسنلی" }, new[] { "NAME_PRSL", "نام پرسنل" }, new[] { "CODE_MARKAZ", "کد مرکز" }, new[] { "NAME_MARKAZ", "نام مرکز" }, new[] { "ROOZ", "روز" } })
+                this.dgv.Columns[c[0]].HeaderText = c[1];
+            this.dgv.Columns["ID"].Visible = false;
         }
         #endregion
         //##

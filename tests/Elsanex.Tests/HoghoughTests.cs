@@ -372,6 +372,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var grid = Field<Amin8DataGridView>(screen, "dgv");
                 Assert.Equal(new[] { "مینا", "رضا" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["NAME_PRSL"].Value));
+                Assert.Equal(new[] { "ویرایش", "کد پرسنلی", "نام پرسنل", "کد مرکز", "نام مرکز", "روز" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
                 Assert.Equal("1", screen.lblSearch.Text);
                 Assert.Equal(" روز حقوقی کارکنان در ماه " + PersianDate.MonthNames[PersianDate.Today.Month - 1] + " ماه " + PersianDate.Today.Year, Field<UserControls.UCLabel>(screen, "labMonth").Text);
 
