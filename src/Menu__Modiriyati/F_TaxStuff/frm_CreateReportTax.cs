@@ -1360,6 +1360,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // DGViewHeader
             this.DGViewHeader.Name = "DGViewHeader";
             this.DGViewHeader.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DGViewHeader.AutoGenerateColumns = false;
             this.DGViewHeader.DataSource = this.dsHeader;
             this.DGViewHeader.CurrentCellChanged += new System.EventHandler(this.dGViewHeader_CurrentCellChanged);
 
