@@ -460,7 +460,6 @@ namespace Elsanex
                 else
                 {
                     Pre.Dispose();
-                    cls = null;
                     Pre = null;
                     GC.Collect(3);
                 }

@@ -697,10 +697,17 @@ namespace Elsanex.Tests
                 Assert.False(grid.Columns["Pro_CodeHesab"].Visible);
                 Assert.Equal("کد محصول", grid.Columns["Pro_MainCodeCala"].HeaderText);
 
-                // an edit keeps the rule's row, with its new amount
-                grid.CurrentCell = grid.Rows[0].Cells["Pro_MainNameCala"];
-                using (WhenShown(f => f is frmGetPremium, d => { d.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ElementAt(7).Text = "30"; ((frmGetPremium)d).Save(); }))
-                    Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnEdit").PerformClick();
+                // an edit, after a new rule cancelled, keeps the rule's row, with its new amount
+                var errors = new List<string>();
+                using (AnswerMessages(errors))
+                {
+                    using (WhenShown(f => f is frmGetPremium, d => d.Close()))
+                        Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnAdd").PerformClick();
+                    grid.CurrentCell = grid.Rows[0].Cells["Pro_MainNameCala"];
+                    using (WhenShown(f => f is frmGetPremium, d => { d.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ElementAt(7).Text = "30"; ((frmGetPremium)d).Save(); }))
+                        Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnEdit").PerformClick();
+                }
+                Assert.Empty(errors);
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(30m, grid.Rows[0].Cells["Pro_ToValue"].Value);
             }
