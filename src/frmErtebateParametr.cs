@@ -108,11 +108,11 @@ namespace Elsanex
         private void btn_Ghabol_Click(object sender, EventArgs e)
         {
             List<string> CheckApplySetting = new List<string>();
-            // Both combo boxes must hold a ClsComboItem selection. Only when the check accepts the
-            // two values is the setting updated and OK returned.
+            // The workshop combo is empty where there is no workshop part; its value is then "". Only
+            // when the check accepts the two values is the setting updated and OK returned.
             if (CommonFunctions.CheckErtebateParametersValue
                 (
-                (cbParameterKargah.SelectedItem as Utilities.ClsComboItem).Value.ToString(),
+                (cbParameterKargah.SelectedItem as Utilities.ClsComboItem)?.Value + "",
                 (cbParameterPeyman.SelectedItem as Utilities.ClsComboItem).Value.ToString(),
                 CheckApplySetting))
             {

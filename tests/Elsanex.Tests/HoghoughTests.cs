@@ -166,6 +166,10 @@ namespace Elsanex.Tests
                 Assert.Contains("4201 - اضافه کار", contract);
                 Assert.Contains("4202 - حق مسکن", contract);
                 Assert.False(Field<ComboBox>(dialog, "cbParameterKargah").Enabled);
+                // accepted with no workshop part, the contract's parameters are kept as the ones referred to
+                Field<UserControls.UCButton>(dialog, "btn_Ghabol").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Contains("4202", KARGAH_SERVER.MySinaClasses.clsMemoryConfig.Instance.ReferanceParameters);
                 Field<UserControls.UCButton>(dialog, "btn_Rad").PerformClick();
                 Assert.True(dialog.IsDisposed || !dialog.Visible);
                 Application.DoEvents();
