@@ -1233,6 +1233,7 @@ namespace Elsanex.Tests
                     Field<RadioButton>(screen, "RBtn_Inty_1_inp_2").PerformClick();
                     Assert.Equal("ارسال نشده", Field<RadioButton>(screen, "RBtn_Inty_1_inp_2").Text);
                     Assert.Equal(new[] { "28101", "28102" }, shown());
+                    Assert.Equal("گزارش ارسال به سامانه مالیاتی", screen.Text);
                     Assert.Equal(new[] { "وضعیت", "سریال فاکتور فروش", "فاکتور ثبت سفارشی", "زمان ایجاد فاکتور", "زمان ارسال فاکتور" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
                     Assert.Equal(1500, ((ViewBodySendInvoiceToGovTax)Field<DataGridView>(screen, "DGViewBody").Rows[0].DataBoundItem).PriceTotal);
 

@@ -1521,6 +1521,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
             // frm_CreateReportTax
             this.Name = "frm_CreateReportTax";
+            this.Text = "گزارش ارسال به سامانه مالیاتی";
             this.KeyPreview = true;
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Controls.Add(this.amin8GroupPanel1);
