@@ -166,6 +166,10 @@ namespace Elsanex.Tests
                 Assert.Contains("4201 - اضافه کار", contract);
                 Assert.Contains("4202 - حق مسکن", contract);
                 Assert.False(Field<ComboBox>(dialog, "cbParameterKargah").Enabled);
+                // accepted with no workshop part, the contract's parameters are kept as the ones referred to
+                Field<UserControls.UCButton>(dialog, "btn_Ghabol").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Contains("4202", KARGAH_SERVER.MySinaClasses.clsMemoryConfig.Instance.ReferanceParameters);
                 Field<UserControls.UCButton>(dialog, "btn_Rad").PerformClick();
                 Assert.True(dialog.IsDisposed || !dialog.Visible);
                 Application.DoEvents();
@@ -372,6 +376,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var grid = Field<Amin8DataGridView>(screen, "dgv");
                 Assert.Equal(new[] { "مینا", "رضا" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["NAME_PRSL"].Value));
+                Assert.Equal(new[] { "ویرایش", "کد پرسنلی", "نام پرسنل", "کد مرکز", "نام مرکز", "روز" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText));
                 Assert.Equal("1", screen.lblSearch.Text);
                 Assert.Equal(" روز حقوقی کارکنان در ماه " + PersianDate.MonthNames[PersianDate.Today.Month - 1] + " ماه " + PersianDate.Today.Year, Field<UserControls.UCLabel>(screen, "labMonth").Text);
 
@@ -696,10 +701,17 @@ namespace Elsanex.Tests
                 Assert.False(grid.Columns["Pro_CodeHesab"].Visible);
                 Assert.Equal("کد محصول", grid.Columns["Pro_MainCodeCala"].HeaderText);
 
-                // an edit keeps the rule's row, with its new amount
-                grid.CurrentCell = grid.Rows[0].Cells["Pro_MainNameCala"];
-                using (WhenShown(f => f is frmGetPremium, d => { d.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ElementAt(7).Text = "30"; ((frmGetPremium)d).Save(); }))
-                    Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnEdit").PerformClick();
+                // an edit, after a new rule cancelled, keeps the rule's row, with its new amount
+                var errors = new List<string>();
+                using (AnswerMessages(errors))
+                {
+                    using (WhenShown(f => f is frmGetPremium, d => d.Close()))
+                        Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnAdd").PerformClick();
+                    grid.CurrentCell = grid.Rows[0].Cells["Pro_MainNameCala"];
+                    using (WhenShown(f => f is frmGetPremium, d => { d.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<TextBox>().ElementAt(7).Text = "30"; ((frmGetPremium)d).Save(); }))
+                        Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnEdit").PerformClick();
+                }
+                Assert.Empty(errors);
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(30m, grid.Rows[0].Cells["Pro_ToValue"].Value);
             }

@@ -1360,6 +1360,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // DGViewHeader
             this.DGViewHeader.Name = "DGViewHeader";
             this.DGViewHeader.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DGViewHeader.AutoGenerateColumns = false;
             this.DGViewHeader.DataSource = this.dsHeader;
             this.DGViewHeader.CurrentCellChanged += new System.EventHandler(this.dGViewHeader_CurrentCellChanged);
 
@@ -1520,6 +1521,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
             // frm_CreateReportTax
             this.Name = "frm_CreateReportTax";
+            this.Text = "گزارش ارسال به سامانه مالیاتی";
             this.KeyPreview = true;
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Controls.Add(this.amin8GroupPanel1);
