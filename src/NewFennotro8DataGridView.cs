@@ -108,6 +108,9 @@ namespace Elsanex
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
+            // a column the grid makes for a field of its rows shows the field's caption
+            if (e.Column.DataPropertyName != "" && e.Column.HeaderText == e.Column.DataPropertyName)
+                e.Column.HeaderText = ClsMain.GetResourceStr(e.Column.DataPropertyName);
             if (e.Column.Index == 0)
             {
                 e.Column.HeaderCell.ToolTipText = " جهت مرتب سازی کلیک کنید ";

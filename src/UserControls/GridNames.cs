@@ -3639,6 +3639,9 @@ namespace Elsanex
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             base.OnColumnAdded(e);
+            // a column the grid makes for a field of its rows shows the field's caption
+            if (e.Column.DataPropertyName != "" && e.Column.HeaderText == e.Column.DataPropertyName)
+                e.Column.HeaderText = ClsMain.GetResourceStr(e.Column.DataPropertyName);
             if (filterAndSortEnabled)
                 e.Column.SortMode = DataGridViewColumnSortMode.Automatic;
         }

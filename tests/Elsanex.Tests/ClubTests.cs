@@ -1142,6 +1142,7 @@ namespace Elsanex.Tests
                 var row = rows.Single(r => ((TFClienteleClubCustomerResult)r.DataBoundItem).Mobile1 == "09121234567");
                 var shown = (TFClienteleClubCustomerResult)row.DataBoundItem;
                 Assert.Equal(new[] { "مریم احمدی", "نقره ای", "10101" }, new[] { shown.CustomerName, shown.GroupName, shown.CodeHesab });
+                Assert.Equal("نام مشتری", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CustomerName").HeaderText);
 
                 grid.CurrentCell = row.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
                 Click(screen, "fennotro8Button3");
@@ -1213,6 +1214,7 @@ namespace Elsanex.Tests
                 var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubTownship_Buy_Prestige)r.DataBoundItem).ToList();
                 Assert.Equal(new[] { "شمیرانات", "ری" }, rows.Select(r => r.TownshipName).ToArray());
+                Assert.Equal("شهرستان", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "TownshipName").HeaderText);
                 // The name filter and the cost filter pick their rows.
                 var byName = screen.filterMethod("TownshipName", "شمیر", Utilities.FilterOperand.StartsWith).Compile();
                 var byCost = screen.filterMethod("Cost", "800", Utilities.FilterOperand.Equal).Compile();
@@ -1393,6 +1395,7 @@ namespace Elsanex.Tests
                     var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubDossierPrestige)r.DataBoundItem).Where(r => r.CodeCustomer == 7344).ToList();
                     Assert.Equal(new[] { "خرید", "معرفی دوست" }, rows.Select(r => r.Title).ToArray());
                     Assert.Equal(42.5, rows.Sum(r => r.Prestige));
+                    Assert.Equal("امتیاز", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Prestige").HeaderText);
                 }
                 finally
                 {
@@ -1435,6 +1438,7 @@ namespace Elsanex.Tests
                     var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
                     var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewAnalysisBuyClienteleClub)r.DataBoundItem).ToList();
                     Assert.Equal(new[] { "کاوه", "شیرین" }, rows.Select(r => r.NameCustomer).ToArray());
+                    Assert.Equal("نام مشتری", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NameCustomer").HeaderText);
                     Assert.Equal("2", Label(screen, "labCount"));
                     Assert.Equal("3", Label(screen, "labBuyCount"));
                     Assert.Equal("8", Label(screen, "labSumTedad").Split('.')[0]);
@@ -1626,6 +1630,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var rows = Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (clsViewSMSPattern)r.DataBoundItem);
                 Assert.Contains("Birthday greeting", rows.Select(r => r.Name));
+                Assert.Equal("نوع الگو", Field<DataGridView>(list, "dataGridView1").Columns["SMSPatternTypeCaption"].HeaderText);
             }
             finally
             {
@@ -1751,6 +1756,7 @@ namespace Elsanex.Tests
                 var row = grid.Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal("ارسال خودکار سررسید", row.Cells["Name"].Value);
                 Assert.Equal("یادآوری سررسید", row.Cells["Template_Name"].Value);
+                Assert.Equal(new[] { "نام", "نام الگو" }, new[] { grid.Columns["Name"].HeaderText, grid.Columns["Template_Name"].HeaderText });
             }
         }
 
@@ -2245,6 +2251,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "تمدید اجاره", "تمدید بیمه" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((System.Data.DataRowView)r.DataBoundItem)["AlarmText"])).ToArray());
                 Assert.Equal(Utilities.enuRecord.Found, screen.RecordStatus);
+                Assert.Equal("متن هشدار", grid.Columns["AlarmText"].HeaderText);
             }
             finally
             {

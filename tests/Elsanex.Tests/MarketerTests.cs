@@ -197,6 +197,7 @@ namespace Elsanex.Tests
                 var shown = All(report).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => ((clsViewReportVisitVisitor)r.DataBoundItem).CodeHesab).OrderBy(c => c);
                 // Today's visits with an invoice, the visitor there or not: the visit without a sale and last week's stay out.
                 Assert.Equal(new[] { "1201", "1204" }, shown);
+                Assert.Equal(new[] { "تاریخ", "نام حساب" }, new[] { "Date", "NameHesab" }.Select(f => All(report).OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == f).HeaderText));
 
                 // Visits only: those where the visitor was and sold nothing.
                 Find<RadioButton>(report, "rbVisit").Checked = true;
@@ -719,6 +720,7 @@ namespace Elsanex.Tests
                 Assert.Equal(400000m, rows[0].Mandeh);
                 Assert.Equal(0m, rows[1].Mandeh);
                 Assert.Equal("مشتری 88101", grid.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem == rows[0]).Cells["ColOnvanHesab"].Value);
+                Assert.Equal(new[] { "نام ویزیتور", "عنوان حساب" }, new[] { grid.Columns["col_NameVisitor"].HeaderText, grid.Columns["ColOnvanHesab"].HeaderText });
                 // the title sums the balances left (the second customer's none) and counts the rows
                 Assert.Contains(((decimal)All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Sum(r => ((clsViewListMoshtareyanBazaryab)r.DataBoundItem).Mandeh)).EnTomanSqlToString(),
                     All(screen).OfType<UserControls.NewUCGroupPanel>().Single().Text);
