@@ -124,6 +124,7 @@ namespace Elsanex
             // 
             this.btnCancel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // grpAll
@@ -356,7 +357,10 @@ namespace Elsanex
             if (!CheckData())
                 return;
             if (SaveData())
+            {
                 DialogResult = System.Windows.Forms.DialogResult.OK;
+                Close(); // opened from the menu the screen is no dialog, so the result alone doesn't close it
+            }
         }
 
 
@@ -367,6 +371,7 @@ namespace Elsanex
         private void btnCancel_Click(object sender, EventArgs e)
         {       
             DialogResult = DialogResult.Cancel;
+            Close();
         }
 
         /// <summary>

@@ -913,6 +913,7 @@ namespace Elsanex.Tests
                     screen.txtComment.Text = "همکار";
                     Field<Button>(screen, "btnRegister").PerformClick();
                     Assert.Equal(DialogResult.OK, screen.DialogResult);
+                    Assert.True(screen.IsDisposed); // the screen the menu opened closes once saved
                 });
                 using (var db = new LinqDataBaseDataContext())
                 {
