@@ -1247,6 +1247,7 @@ namespace Elsanex.Tests
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای باشگاه مشتریان دارای الگوی گروهی");
                 string groupLabel = null, refusal = null;
+                string[] headers = null;
                 var saved = new System.Collections.Generic.List<string>();
                 int rows = 0;
                 using (WhenShown(f => f is FrmAddEditClienteleClubPatternToClubGroup, f =>
@@ -1254,6 +1255,7 @@ namespace Elsanex.Tests
                     var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
                     groupLabel = f.Controls.Find("LabGroupName", true).Single().Text;
                     rows = grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    headers = new[] { "code", "name" }.Select(n => grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == n).HeaderText).ToArray();
                     using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
                         Click(f, "BtnSave");
                     grid.Rows.Cast<DataGridViewRow>().Select(r => (clienteleclubprestigepattern)r.DataBoundItem).Single(p => p.code == 2).IsDefault = true;
@@ -1284,6 +1286,7 @@ namespace Elsanex.Tests
                     item.PerformClick();
                 Assert.Contains("گروه الگوی باشگاه مشتریان", groupLabel);
                 Assert.Equal(2, rows);
+                Assert.Equal(new[] { "کد الگو", "نام الگو" }, headers);
                 Assert.Contains("یک الگو را انتخاب کنید", refusal);
                 Assert.Equal(4, saved.Count);
                 Assert.Contains("موفقیت", saved[1]);

@@ -144,6 +144,9 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 amin8DataGridView1.DataSource = LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.ToList();
                 AListClubPattern = new Amin8BindingList<clienteleclubprestigepattern>(LinqDataBaseDataContext.CurrentContext.clienteleclubprestigepattern.ToList());
                 amin8DataGridView1.AddItems(AListClubPattern);
+                // the patterns' code and name columns, titled as the pattern's boxes name them
+                foreach (DataGridViewColumn column in amin8DataGridView1.Columns)
+                    column.HeaderText = column.DataPropertyName == "code" ? "کد الگو" : column.DataPropertyName == "name" ? "نام الگو" : column.HeaderText;
             }
             // Always cleared, so a later call with SetData cannot apply the same edits twice.
             amin8DataGridView1.ItemChanges.Clear();
