@@ -122,6 +122,9 @@ namespace Elsanex
                 dgvCRMAlarm.Col_Add(10, ColPriority);
                 dgvCRMAlarm.Col_Add(11, ColActiveDeactive).EnabledInChooser = false;
                 dgvCRMAlarm.Col_Add(12, ColTitle);
+                // the columns added show, not one for each field of the reminders
+                foreach (DataGridViewColumn column in dgvCRMAlarm.Columns)
+                    column.Visible = column.Visible && dgvCRMAlarm.ColumnProperties.Any(p => p.Column == column);
                 dgvCRMAlarm.StyleColorBackComment = System.Drawing.Color.White;
                 dgvCRMAlarm.StyleChanged();
                 dgvCRMAlarm.MoveToEnd();

@@ -573,6 +573,9 @@ namespace Elsanex.Tests
                     .Select(r => ((DataBaseControlers.ViewModels.clsViewCRMAlarm)r.DataBoundItem).Title).ToArray();
                 Assert.True(grid.Visible);
                 Assert.Equal(new[] { "تمدید قرارداد", "پیگیری چک", "سررسید" }, titles());
+                // only the screen's captioned columns show, not one for each field of the reminders
+                Assert.Equal("کد", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().HeaderText);
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.DataPropertyName == "lstCRMAlarm");
                 // The screen's timer finds the due reminder and keeps its message as the result.
                 Func<string> result = () => { using (var db = new LinqDataBaseDataContext()) return db.CRMAlarms.Single(a => a.Title == "سررسید").Result; };
                 for (int i = 0; i < 40 && result() == null; i++)
