@@ -2493,6 +2493,7 @@ namespace Elsanex.Tests
                     var grid = screen.Controls.Find("grdCartable", true).OfType<DataGridView>().First();
                     var titles = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((ViewWorkFlowTask)r.DataBoundItem).ToDoTitle).ToArray();
                     Assert.Equal(new[] { "ارسال پیش فاکتور", "پیگیری پرداخت" }, titles);
+                    Assert.Contains("کاربر فرستنده", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                     screen.Close();
                 }
                 Assert.NotEmpty(messages);
