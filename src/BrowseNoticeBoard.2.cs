@@ -198,6 +198,7 @@ namespace Elsanex
             grdNoticeBoard.AddColumn(ColDeactiveName);
             grdNoticeBoard.AddColumn(ColUserName_Sabt);
             grdNoticeBoard.AddColumn(ColID);
+            grdNoticeBoard.AutoGenerateColumns = false; // the columns above, not the list's own members
             grdNoticeBoard.DataSource = bndNoticeBoard;
 
 
@@ -297,7 +298,9 @@ namespace Elsanex
                 var fAddNoticeBoardProperties = new frmAddEditNoticeBoardProperties(FCurrentUser,
                                                                                     this))
             {
-                fAddNoticeBoardProperties.ShowDialog();
+                // the new notice joins the notices shown, as after an edit
+                if (fAddNoticeBoardProperties.ShowDialog() == DialogResult.OK && stateShow)
+                    Fetch();
             }
         }
 

@@ -541,6 +541,16 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "جلسه نهایی");
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "پیش نویس");
+
+                // A notice added from the board joins the notices shown, under the board's own columns.
+                using (WhenShown(f => f is frmAddEditNoticeBoardProperties, f =>
+                {
+                    f.Controls.Find("txtSubject", true).Single().Text = "اعلان تازه";
+                    Click(f, "btnRegister");
+                }))
+                    bar.Buttons["btnAdd"].PerformClick();
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "اعلان تازه");
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.DataPropertyName == "L");
             }
         }
 
