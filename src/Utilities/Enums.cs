@@ -1254,8 +1254,8 @@ namespace Utilities
 
     public enum EnTypeEvents
     {
-        Edit,
-        Insert,
+        [System.ComponentModel.Description("ویرایش")] Edit,
+        [System.ComponentModel.Description("ثبت")] Insert,
     }
 
     public enum EnTypeGroupClienteleClubGroup

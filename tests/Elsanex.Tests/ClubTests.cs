@@ -1642,6 +1642,7 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<frmAddEditDelSMSpattern>(main, main.mnuClub, "تعریف الگوی ارسال پیامک");
                 Application.DoEvents();
                 Field<Amin8TextBox>(screen, "txtName").Value = "Birthday greeting";
+                Assert.Contains(Field<Button>(screen, "btnSabt").Text, new[] { "ثبت", "ویرایش" });
                 Field<Button>(screen, "btnSabt").PerformClick();
                 var list = OpenFromMenu<Form>(main, main.mnuClub, "الگوهای ارسال پیامک");
                 Application.DoEvents();
