@@ -24,7 +24,7 @@ namespace DataBaseControlers
 
         public string SMSPatternTypeCaption
         {
-            get { return ((global::Utilities.EnSMSPatternType)SMSPatternType).ToString(); }
+            get { return global::Utilities.EnumManager.GetEnumDesc((global::Utilities.EnSMSPatternType)SMSPatternType); }
         }
     }
 

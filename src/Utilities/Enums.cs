@@ -866,10 +866,10 @@ namespace Utilities
 
     public enum EnSMSPatternType
     {
-        Afterth,
-        Before,
-        General,
-        non,
+        [System.ComponentModel.Description("پس از تاریخ")] Afterth,
+        [System.ComponentModel.Description("پیش از تاریخ")] Before,
+        [System.ComponentModel.Description("عمومی")] General,
+        [System.ComponentModel.Description("همه")] non,
     }
 
     public enum EnSalesType

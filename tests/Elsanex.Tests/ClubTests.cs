@@ -1643,6 +1643,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 Field<Amin8TextBox>(screen, "txtName").Value = "Birthday greeting";
                 Assert.Contains(Field<Button>(screen, "btnSabt").Text, new[] { "ثبت", "ویرایش" });
+                Assert.Equal("پس از تاریخ", Field<Control>(screen, "CmBoxSMSPatternType").Text);
                 Field<Button>(screen, "btnSabt").PerformClick();
                 var list = OpenFromMenu<Form>(main, main.mnuClub, "الگوهای ارسال پیامک");
                 Application.DoEvents();
