@@ -24,7 +24,7 @@ namespace Elsanex
         ClsColumnProperties ColPro__code;
         ClsColumnProperties ColPro__PatternTypeName;
 
-        EnSMSPatternType SMSPatternType;
+        EnSMSPatternType SMSPatternType = EnSMSPatternType.non;
 
         public BrowseSMSpattern(EnSetrr pESetrr, user pCurrentUsers, EnSMSPatternType pSMSPatternType = EnSMSPatternType.non)
         {

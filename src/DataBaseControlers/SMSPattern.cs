@@ -82,10 +82,11 @@ namespace DataBaseControlers
         public Table<smspatternitem> smspatternitems { get { return GetTable<smspatternitem>(); } }
         public Table<SMSPatternItemProperty> SMSPatternItemProperties { get { return GetTable<SMSPatternItemProperty>(); } }
 
-        /// <summary>The highest and lowest numbers of the SMS patterns (0 where there is none).</summary>
+        /// <summary>The number a new SMS pattern takes (one past the highest), and the lowest number (0 where there is none):
+        /// the pattern screen opens on the new number, empty, so its save adds a pattern rather than rewriting the last.</summary>
         public long GetMaxID()
         {
-            return smspatterns.Max(p => (long?)p.ID) ?? 0;
+            return (smspatterns.Max(p => (long?)p.ID) ?? 0) + 1;
         }
 
         public long GetMinID()

@@ -1645,10 +1645,15 @@ namespace Elsanex.Tests
                 Assert.Contains(Field<Button>(screen, "btnSabt").Text, new[] { "ثبت", "ویرایش" });
                 Assert.Equal("پس از تاریخ", Field<Control>(screen, "CmBoxSMSPatternType").Text);
                 Field<Button>(screen, "btnSabt").PerformClick();
+                // the screen is empty again for the next pattern, which is added beside the first
+                Assert.Equal("", Field<Amin8TextBox>(screen, "txtName").Text);
+                Field<Amin8TextBox>(screen, "txtName").Value = "Installment reminder";
+                Field<Button>(screen, "btnSabt").PerformClick();
                 var list = OpenFromMenu<Form>(main, main.mnuClub, "الگوهای ارسال پیامک");
                 Application.DoEvents();
                 var rows = Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (clsViewSMSPattern)r.DataBoundItem);
                 Assert.Contains("Birthday greeting", rows.Select(r => r.Name));
+                Assert.Contains("Installment reminder", rows.Select(r => r.Name));
                 Assert.Equal("نوع الگو", Field<DataGridView>(list, "dataGridView1").Columns["SMSPatternTypeCaption"].HeaderText);
             }
             finally
@@ -1676,9 +1681,12 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
-                // the screen opens on the latest pattern: this one
+                // the pattern is looked up by its code, as the screen opens empty for a new one
                 var screen = OpenFromMenu<Form>(main, main.mnuClub, "تعریف الگوی ارسال پیامک");
                 Application.DoEvents();
+                Field<Amin8TextBox>(screen, "txtCodeEdit").Value = id;
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Amin8TextBox>(screen, "txtCodeEdit"), new object[] { EventArgs.Empty });
+                Assert.Equal("In use", Field<Amin8TextBox>(screen, "txtName").Text);
                 Field<Button>(screen, "btnHazf").PerformClick();
             }
             finally
