@@ -1648,6 +1648,7 @@ namespace Elsanex.Tests
                 // the screen is empty again for the next pattern, which is added beside the first
                 Assert.Equal("", Field<Amin8TextBox>(screen, "txtName").Text);
                 Field<Amin8TextBox>(screen, "txtName").Value = "Installment reminder";
+                ((ComboBox)Field<Control>(screen, "CmBoxSMSPatternType")).SelectedIndex = 1; // a pattern before its date, listed too
                 Field<Button>(screen, "btnSabt").PerformClick();
                 var list = OpenFromMenu<Form>(main, main.mnuClub, "الگوهای ارسال پیامک");
                 Application.DoEvents();
