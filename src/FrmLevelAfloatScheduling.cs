@@ -542,7 +542,11 @@ namespace Elsanex
                 ColumnDaysOfWeek.DaysOfWeekHeaderText = Variables.StringNullOrEmpty;
 
                 amin8DataGridView1.Columns.Add(ColumnDaysOfWeek);
+                // the day's hours show in its column, not in columns of their own
+                amin8DataGridView1.SetGridColumnVisibility(ColPro__StartTime.NameColumnStartTime, false);
+                amin8DataGridView1.SetGridColumnVisibility(ColPro__EndTime.NameColumnEndTime, false);
             }
+            amin8DataGridView1.SetGridColumnVisibility(ColPro__ColumnIDLevelAfloat.Name, ColPro__ColumnIDLevelAfloat.Visible);
             #endregion
             #endregion
         }

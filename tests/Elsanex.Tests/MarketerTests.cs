@@ -234,6 +234,9 @@ namespace Elsanex.Tests
                 // The days' columns are titled by their days, and Monday's hours are typed in its row.
                 var grid = All(screen).OfType<DataGridView>().Single();
                 Assert.Equal("شنبه", grid.Columns[0].HeaderText);
+                // the rows' own fields show under captions, each day's hours only in its day's column
+                Assert.Equal("ساعت شروع", grid.Columns["StartTime"].HeaderText);
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && (c.Name.StartsWith("StartTime") && c.Name != "StartTime" || c.Name == "IDLevelAfloat"));
                 grid.Rows[2].Cells["StartTime"].Value = "08:00";
                 grid.Rows[2].Cells["EndTime"].Value = "12:30";
                 // No presence interval chosen: nothing is saved.
