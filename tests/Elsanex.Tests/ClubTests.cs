@@ -541,6 +541,16 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "جلسه نهایی");
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "پیش نویس");
+
+                // A notice added from the board joins the notices shown, under the board's own columns.
+                using (WhenShown(f => f is frmAddEditNoticeBoardProperties, f =>
+                {
+                    f.Controls.Find("txtSubject", true).Single().Text = "اعلان تازه";
+                    Click(f, "btnRegister");
+                }))
+                    bar.Buttons["btnAdd"].PerformClick();
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ((ViewCRMNoticeBoard)r.DataBoundItem).Subject == "اعلان تازه");
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.DataPropertyName == "L");
             }
         }
 
@@ -573,6 +583,9 @@ namespace Elsanex.Tests
                     .Select(r => ((DataBaseControlers.ViewModels.clsViewCRMAlarm)r.DataBoundItem).Title).ToArray();
                 Assert.True(grid.Visible);
                 Assert.Equal(new[] { "تمدید قرارداد", "پیگیری چک", "سررسید" }, titles());
+                // only the screen's captioned columns show, not one for each field of the reminders
+                Assert.Equal("کد", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().HeaderText);
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.DataPropertyName == "lstCRMAlarm");
                 // The screen's timer finds the due reminder and keeps its message as the result.
                 Func<string> result = () => { using (var db = new LinqDataBaseDataContext()) return db.CRMAlarms.Single(a => a.Title == "سررسید").Result; };
                 for (int i = 0; i < 40 && result() == null; i++)
@@ -913,6 +926,7 @@ namespace Elsanex.Tests
                     screen.txtComment.Text = "همکار";
                     Field<Button>(screen, "btnRegister").PerformClick();
                     Assert.Equal(DialogResult.OK, screen.DialogResult);
+                    Assert.True(screen.IsDisposed); // the screen the menu opened closes once saved
                 });
                 using (var db = new LinqDataBaseDataContext())
                 {
@@ -1142,6 +1156,7 @@ namespace Elsanex.Tests
                 var row = rows.Single(r => ((TFClienteleClubCustomerResult)r.DataBoundItem).Mobile1 == "09121234567");
                 var shown = (TFClienteleClubCustomerResult)row.DataBoundItem;
                 Assert.Equal(new[] { "مریم احمدی", "نقره ای", "10101" }, new[] { shown.CustomerName, shown.GroupName, shown.CodeHesab });
+                Assert.Equal("نام مشتری", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CustomerName").HeaderText);
 
                 grid.CurrentCell = row.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
                 Click(screen, "fennotro8Button3");
@@ -1213,6 +1228,7 @@ namespace Elsanex.Tests
                 var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubTownship_Buy_Prestige)r.DataBoundItem).ToList();
                 Assert.Equal(new[] { "شمیرانات", "ری" }, rows.Select(r => r.TownshipName).ToArray());
+                Assert.Equal("شهرستان", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "TownshipName").HeaderText);
                 // The name filter and the cost filter pick their rows.
                 var byName = screen.filterMethod("TownshipName", "شمیر", Utilities.FilterOperand.StartsWith).Compile();
                 var byCost = screen.filterMethod("Cost", "800", Utilities.FilterOperand.Equal).Compile();
@@ -1244,6 +1260,7 @@ namespace Elsanex.Tests
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای باشگاه مشتریان دارای الگوی گروهی");
                 string groupLabel = null, refusal = null;
+                string[] headers = null;
                 var saved = new System.Collections.Generic.List<string>();
                 int rows = 0;
                 using (WhenShown(f => f is FrmAddEditClienteleClubPatternToClubGroup, f =>
@@ -1251,6 +1268,7 @@ namespace Elsanex.Tests
                     var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
                     groupLabel = f.Controls.Find("LabGroupName", true).Single().Text;
                     rows = grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    headers = new[] { "code", "name" }.Select(n => grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == n).HeaderText).ToArray();
                     using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
                         Click(f, "BtnSave");
                     grid.Rows.Cast<DataGridViewRow>().Select(r => (clienteleclubprestigepattern)r.DataBoundItem).Single(p => p.code == 2).IsDefault = true;
@@ -1281,6 +1299,7 @@ namespace Elsanex.Tests
                     item.PerformClick();
                 Assert.Contains("گروه الگوی باشگاه مشتریان", groupLabel);
                 Assert.Equal(2, rows);
+                Assert.Equal(new[] { "کد الگو", "نام الگو" }, headers);
                 Assert.Contains("یک الگو را انتخاب کنید", refusal);
                 Assert.Equal(4, saved.Count);
                 Assert.Contains("موفقیت", saved[1]);
@@ -1393,6 +1412,7 @@ namespace Elsanex.Tests
                     var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewClienteleClubDossierPrestige)r.DataBoundItem).Where(r => r.CodeCustomer == 7344).ToList();
                     Assert.Equal(new[] { "خرید", "معرفی دوست" }, rows.Select(r => r.Title).ToArray());
                     Assert.Equal(42.5, rows.Sum(r => r.Prestige));
+                    Assert.Equal("امتیاز", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Prestige").HeaderText);
                 }
                 finally
                 {
@@ -1435,6 +1455,7 @@ namespace Elsanex.Tests
                     var grid = screen.Controls.Find("dataGridView1", true).OfType<DataGridView>().First();
                     var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewAnalysisBuyClienteleClub)r.DataBoundItem).ToList();
                     Assert.Equal(new[] { "کاوه", "شیرین" }, rows.Select(r => r.NameCustomer).ToArray());
+                    Assert.Equal("نام مشتری", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "NameCustomer").HeaderText);
                     Assert.Equal("2", Label(screen, "labCount"));
                     Assert.Equal("3", Label(screen, "labBuyCount"));
                     Assert.Equal("8", Label(screen, "labSumTedad").Split('.')[0]);
@@ -1621,11 +1642,20 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<frmAddEditDelSMSpattern>(main, main.mnuClub, "تعریف الگوی ارسال پیامک");
                 Application.DoEvents();
                 Field<Amin8TextBox>(screen, "txtName").Value = "Birthday greeting";
+                Assert.Contains(Field<Button>(screen, "btnSabt").Text, new[] { "ثبت", "ویرایش" });
+                Assert.Equal("پس از تاریخ", Field<Control>(screen, "CmBoxSMSPatternType").Text);
+                Field<Button>(screen, "btnSabt").PerformClick();
+                // the screen is empty again for the next pattern, which is added beside the first
+                Assert.Equal("", Field<Amin8TextBox>(screen, "txtName").Text);
+                Field<Amin8TextBox>(screen, "txtName").Value = "Installment reminder";
+                ((ComboBox)Field<Control>(screen, "CmBoxSMSPatternType")).SelectedIndex = 1; // a pattern before its date, listed too
                 Field<Button>(screen, "btnSabt").PerformClick();
                 var list = OpenFromMenu<Form>(main, main.mnuClub, "الگوهای ارسال پیامک");
                 Application.DoEvents();
                 var rows = Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (clsViewSMSPattern)r.DataBoundItem);
                 Assert.Contains("Birthday greeting", rows.Select(r => r.Name));
+                Assert.Contains("Installment reminder", rows.Select(r => r.Name));
+                Assert.Equal("نوع الگو", Field<DataGridView>(list, "dataGridView1").Columns["SMSPatternTypeCaption"].HeaderText);
             }
             finally
             {
@@ -1652,9 +1682,12 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
-                // the screen opens on the latest pattern: this one
+                // the pattern is looked up by its code, as the screen opens empty for a new one
                 var screen = OpenFromMenu<Form>(main, main.mnuClub, "تعریف الگوی ارسال پیامک");
                 Application.DoEvents();
+                Field<Amin8TextBox>(screen, "txtCodeEdit").Value = id;
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Amin8TextBox>(screen, "txtCodeEdit"), new object[] { EventArgs.Empty });
+                Assert.Equal("In use", Field<Amin8TextBox>(screen, "txtName").Text);
                 Field<Button>(screen, "btnHazf").PerformClick();
             }
             finally
@@ -1751,6 +1784,7 @@ namespace Elsanex.Tests
                 var row = grid.Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal("ارسال خودکار سررسید", row.Cells["Name"].Value);
                 Assert.Equal("یادآوری سررسید", row.Cells["Template_Name"].Value);
+                Assert.Equal(new[] { "نام", "نام الگو" }, new[] { grid.Columns["Name"].HeaderText, grid.Columns["Template_Name"].HeaderText });
             }
         }
 
@@ -2251,6 +2285,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "تمدید اجاره", "تمدید بیمه" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((System.Data.DataRowView)r.DataBoundItem)["AlarmText"])).ToArray());
                 Assert.Equal(Utilities.enuRecord.Found, screen.RecordStatus);
+                Assert.Equal("متن هشدار", grid.Columns["AlarmText"].HeaderText);
             }
             finally
             {
@@ -2485,6 +2520,7 @@ namespace Elsanex.Tests
                     var grid = screen.Controls.Find("grdCartable", true).OfType<DataGridView>().First();
                     var titles = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((ViewWorkFlowTask)r.DataBoundItem).ToDoTitle).ToArray();
                     Assert.Equal(new[] { "ارسال پیش فاکتور", "پیگیری پرداخت" }, titles);
+                    Assert.Contains("کاربر فرستنده", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                     screen.Close();
                 }
                 Assert.NotEmpty(messages);
