@@ -64,6 +64,9 @@ namespace Elsanex
       this.amin8BubbleBar1.Name = "amin8BubbleBar1";
       this.amin8BubbleBar1.Dock = DockStyle.Fill;
       this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
+      foreach (string[] b in new[] { new[] { "btnHome", "اول" }, new[] { "btnEnd", "آخر" }, new[] { "btnEnter", "انتخاب" }, new[] { "btnAdd", "جدید" }, new[] { "btnEdit", "اصلاح" },
+        new[] { "btnDelete", "حذف" }, new[] { "btnSort", "مرتب سازی" }, new[] { "btnSearch", "جستجو" }, new[] { "btnDesign", "طراحی" }, new[] { "btnExit", "خروج" } })
+        this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = b[0], Text = b[1], TooltipText = b[1] });
       this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
       // 
       // panel1
@@ -229,6 +232,7 @@ namespace Elsanex
 
     private void DoExit()
     {
+      Close();
     }
 
     private void DoEnter()

@@ -68,11 +68,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "عمده", "خرده" }, captions());
                 Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal(false, r.Cells[1].Value));
 
-                // add and rename take the title asked, search the text asked
+                // add and rename take the title asked, search the text asked (through the bar's buttons)
+                System.Func<string, DevComponents.DotNetBar.BubbleButton> button = name => Find<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == name);
                 System.Action<string, string> answer = (method, text) =>
                 {
                     using (WhenShown(f => f.Modal, f => { f.Controls.OfType<TextBox>().Single().Text = text; f.AcceptButton.PerformClick(); }))
-                        screen.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                        button("btn" + method.Substring(2)).PerformClick();
                 };
                 answer("DoAdd", "ویژه");
                 grid.CurrentCell = grid.Rows[1].Cells[2];
@@ -86,6 +87,8 @@ namespace Elsanex.Tests
                     screen.GetType().GetMethod("DoDelete", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { "خرده فروشی", "ویژه" }, db.GetTable<PricingPattern>().OrderBy(p => p.PricingPattern_GUID).Select(p => p.Caption).ToArray());
+                button("btnExit").PerformClick();
+                Assert.True(screen.IsDisposed);
             }
             finally
             {
