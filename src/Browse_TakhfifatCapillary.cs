@@ -99,7 +99,7 @@ namespace Elsanex
                     
                     while (index < dtSelected.Rows.Count)
                     {
-                        
+                        grdBayGani.CurrentCell = null;   // each picked goods item is added as a row of its own
                         myTextBox dtCodeGorouh = (myTextBox)grpTakhfifat.GetControlByName("CodeGorouh");
                         myTextBox dtCode = (myTextBox)grpTakhfifat.GetControlByName("Code");
                         myTextBox dtTedadYek = (myTextBox)grpTakhfifat.GetControlByName("TedadYek");

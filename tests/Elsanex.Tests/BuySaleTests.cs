@@ -867,7 +867,7 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (52700, 'کنسرو')");
-                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (52701, 'تن ماهی', 85000, 52700)");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (52701, 'تن ماهی', 85000, 52700), (52702, 'ساردین', 60000, 52700)");
             }
             var main = Program.Start("admin", "admin");
             try
@@ -875,10 +875,12 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Browse_TakhfifatCapillary>(main, main.mnuBuySale, "تخفیف پلکانی");
                 foreach (var field in new[] { "Az=5", "Ta=20", "SumTedad=3", "GhymatYek=80000" })
                     Find<TextBox>(screen, field.Split('=')[0]).Text = field.Split('=')[1];
+                // two goods picked one after the other: each is a row of its own
+                foreach (int code in new[] { 52701, 52702 })
                 using (WhenShown(f => f is Browse_CodeBaGheymatCapillary, f =>
                 {
                     var prices = ((Browse_CodeBaGheymatCapillary)f).grdGhymat;
-                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 52701);
+                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == code);
                     prices.CurrentCell = picked.Cells["Code"];
                     prices.ClearSelection();
                     picked.Selected = true;
@@ -898,6 +900,7 @@ namespace Elsanex.Tests
             }
             using (var db = new LinqDataBaseDataContext())
             {
+                Assert.Equal(60000m, db.GheymatCapillaries.Single(g => g.Code == 52702).GhymatYek);
                 var kept = db.GheymatCapillaries.Single(g => g.Code == 52701);
                 Assert.Equal(new object[] { 85000m, 7m, "از 5 تا 20", Utilities.PersianDate.TodayString },
                     new object[] { kept.GhymatYek, kept.TedadVaccume, kept.Sharh, kept.Tarikh });
