@@ -68,11 +68,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "عمده", "خرده" }, captions());
                 Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal(false, r.Cells[1].Value));
 
-                // add and rename take the title asked, search the text asked
+                // add and rename take the title asked, search the text asked (through the bar's buttons)
+                System.Func<string, DevComponents.DotNetBar.BubbleButton> button = name => Find<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == name);
                 System.Action<string, string> answer = (method, text) =>
                 {
                     using (WhenShown(f => f.Modal, f => { f.Controls.OfType<TextBox>().Single().Text = text; f.AcceptButton.PerformClick(); }))
-                        screen.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
+                        button("btn" + method.Substring(2)).PerformClick();
                 };
                 answer("DoAdd", "ویژه");
                 grid.CurrentCell = grid.Rows[1].Cells[2];
@@ -86,6 +87,8 @@ namespace Elsanex.Tests
                     screen.GetType().GetMethod("DoDelete", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(screen, null);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { "خرده فروشی", "ویژه" }, db.GetTable<PricingPattern>().OrderBy(p => p.PricingPattern_GUID).Select(p => p.Caption).ToArray());
+                button("btnExit").PerformClick();
+                Assert.True(screen.IsDisposed);
             }
             finally
             {
@@ -864,7 +867,7 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.ExecuteCommand("INSERT INTO [dbo].[GorouheKala] ([idGorouheKala], [NameGorouheKala]) VALUES (52700, 'کنسرو')");
-                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (52701, 'تن ماهی', 85000, 52700)");
+                db.ExecuteCommand("INSERT INTO [dbo].[Kala] ([idKala], [NameKala], [PriceForush], [CodeGorouh]) VALUES (52701, 'تن ماهی', 85000, 52700), (52702, 'ساردین', 60000, 52700)");
             }
             var main = Program.Start("admin", "admin");
             try
@@ -872,10 +875,12 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Browse_TakhfifatCapillary>(main, main.mnuBuySale, "تخفیف پلکانی");
                 foreach (var field in new[] { "Az=5", "Ta=20", "SumTedad=3", "GhymatYek=80000" })
                     Find<TextBox>(screen, field.Split('=')[0]).Text = field.Split('=')[1];
+                // two goods picked one after the other: each is a row of its own
+                foreach (int code in new[] { 52701, 52702 })
                 using (WhenShown(f => f is Browse_CodeBaGheymatCapillary, f =>
                 {
                     var prices = ((Browse_CodeBaGheymatCapillary)f).grdGhymat;
-                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == 52701);
+                    var picked = prices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Code"].Value) == code);
                     prices.CurrentCell = picked.Cells["Code"];
                     prices.ClearSelection();
                     picked.Selected = true;
@@ -895,6 +900,7 @@ namespace Elsanex.Tests
             }
             using (var db = new LinqDataBaseDataContext())
             {
+                Assert.Equal(60000m, db.GheymatCapillaries.Single(g => g.Code == 52702).GhymatYek);
                 var kept = db.GheymatCapillaries.Single(g => g.Code == 52701);
                 Assert.Equal(new object[] { 85000m, 7m, "از 5 تا 20", Utilities.PersianDate.TodayString },
                     new object[] { kept.GhymatYek, kept.TedadVaccume, kept.Sharh, kept.Tarikh });
