@@ -87,7 +87,12 @@ namespace Elsanex
         protected override bool SaveGroup(LinqDataBaseDataContext db, int code, string name)
         {
             db.clsGroup.Single(g => g.codeGroup == group.codeGroup).NameGroup = name;
-            group.NameGroup = name;
+            db.SubmitChanges();
+            // a row the list read stays unchanged for its context (its view takes no update): it reads the new name back
+            if (LinqDataBaseDataContext.CurrentContext.clsViewGroup.GetOriginalEntityState(group) != null)
+                LinqDataBaseDataContext.CurrentContext.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, group);
+            else
+                group.NameGroup = name;
             return true;
         }
     }

@@ -135,6 +135,7 @@ namespace Elsanex
         private void DoEdit()
         {
             // With no current row, editing does nothing.
+            lstbndGroup.SelectCur(bndGroup);
             if (lstbndGroup.Current == null) return;
             Edit_Group Form = new Edit_Group(lstbndGroup.Current, CUser, ESetrr);
             AddForm(Form);
@@ -146,6 +147,7 @@ namespace Elsanex
         private void DoDelete()
         {
             if (lstbndGroup.Count == 0) return;
+            lstbndGroup.SelectCur(bndGroup);
             if (Msg.Question("آیا از حذف نام گروه با مشخصات زیر اطمینان دارید؟" + "\n" +
                     "کد گروه : " + lstbndGroup.Current.codeGroup + "\n" +
                     "نام گروه : " + lstbndGroup.Current.NameGroup) != DialogResult.Yes)

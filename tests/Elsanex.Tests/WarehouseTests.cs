@@ -111,6 +111,20 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "مواد اولیه", "لوازم اداری", "ابزار" }, rows().Select(g => g.NameGroup));
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("ابزار", db.clsGroup.Single(g => g.codeGroup == 703).NameGroup);
+
+                // F2 edits and F4 deletes the row the grid is on.
+                System.Action<int> select = code => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((clsViewGroup)r.DataBoundItem).codeGroup == code).Cells[0];
+                select(702);
+                Assert.True(screen.RunHotkey(Keys.F2));
+                var edit = All(screen).OfType<Edit_Group>().Single();
+                All(edit).OfType<Amin8TextBox>().Single(b => b.Name == "txtName").Text = "لوازم";
+                Assert.True(edit.Save());
+                select(703);
+                using (AnswerMessages(new List<string>()))
+                    Assert.True(screen.RunHotkey(Keys.F4));
+                Assert.Equal(new[] { "مواد اولیه", "لوازم" }, rows().Select(g => g.NameGroup));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "مواد اولیه", "لوازم" }, db.clsGroup.Where(g => g.codeGroup > 700).OrderBy(g => g.codeGroup).Select(g => g.NameGroup));
             }
             finally
             {
