@@ -69,6 +69,7 @@ namespace Elsanex
             IENumGMainTable Result = ListByConditionExecByContext(txt, set);
             IGMainTable[] list = new KarimGMainTable[Result.PCount];
             Result.CopyToArray(list, 0);
+            bindingSource1.Position = 0; // the grid moves to the old position in the new list (Mono): the first row is in every list that has rows
             bindingSource1.DataSource = list;
 
             bindingSource1.PositionChanged +=

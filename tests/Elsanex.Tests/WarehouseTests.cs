@@ -581,9 +581,18 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 Assert.Equal(new object[] { 7101, 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
 
-                screen.GetType().GetField("txt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, "7102");
+                // the selected last row is deleted, and the list shows the row left
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                using (AnswerMessages(new List<string>()))
+                    Press(screen, "btnDelete");
+                Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 7101 }, db.ViewCalaFilter.Select(r => r.code_cala));
+
+                screen.GetType().GetField("txt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, "7101");
                 Press(screen, "btnSearch");
-                Assert.Equal(new object[] { 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
             }
             finally
             {
