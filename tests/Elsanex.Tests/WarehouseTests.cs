@@ -454,6 +454,8 @@ namespace Elsanex.Tests
                     Assert.Equal(new[] { "2500-3000", "4000-5000" }, values.Select(v => v.DescriptionAttribut));
                 }
                 Assert.Equal("2", Find<Amin8TextBox>(screen, "TxtOldID").Text);
+                // the next attribute starts without the saved one's values
+                Assert.Equal(0, grid.Rows.Count);
             }
             finally
             {

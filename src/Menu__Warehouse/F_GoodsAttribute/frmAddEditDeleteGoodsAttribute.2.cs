@@ -504,10 +504,12 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             if (DoSave())
             {
                 // After saving a new attribute, the form stays open for the next one with a fresh
-                // ID. Saving in an edit mode closes the form.
+                // ID and no values. Saving in an edit mode closes the form.
                 if (this.pESetrr == EnSetrr.New)
                 {
                     SetEmpty();
+                    ListGoodsAttributeDetail.Clear();
+                    AListGoodsAttributeDetail.Clear();
                     setMaxID();
                     if (txtName.CanFocus)
                         txtName.Focus();
