@@ -586,6 +586,7 @@ namespace Elsanex.Tests
                 // the selected last row is deleted, and the list shows the row left
                 grid.ClearSelection();
                 grid.Rows[1].Selected = true;
+                grid.CurrentCell = grid.Rows[1].Cells["code_cala"];
                 using (AnswerMessages(new List<string>()))
                     Press(screen, "btnDelete");
                 Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
