@@ -111,6 +111,20 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "مواد اولیه", "لوازم اداری", "ابزار" }, rows().Select(g => g.NameGroup));
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("ابزار", db.clsGroup.Single(g => g.codeGroup == 703).NameGroup);
+
+                // F2 edits and F4 deletes the row the grid is on.
+                System.Action<int> select = code => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((clsViewGroup)r.DataBoundItem).codeGroup == code).Cells[0];
+                select(702);
+                Assert.True(screen.RunHotkey(Keys.F2));
+                var edit = All(screen).OfType<Edit_Group>().Single();
+                All(edit).OfType<Amin8TextBox>().Single(b => b.Name == "txtName").Text = "لوازم";
+                Assert.True(edit.Save());
+                select(703);
+                using (AnswerMessages(new List<string>()))
+                    Assert.True(screen.RunHotkey(Keys.F4));
+                Assert.Equal(new[] { "مواد اولیه", "لوازم" }, rows().Select(g => g.NameGroup));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "مواد اولیه", "لوازم" }, db.clsGroup.Where(g => g.codeGroup > 700).OrderBy(g => g.codeGroup).Select(g => g.NameGroup));
             }
             finally
             {
@@ -440,6 +454,8 @@ namespace Elsanex.Tests
                     Assert.Equal(new[] { "2500-3000", "4000-5000" }, values.Select(v => v.DescriptionAttribut));
                 }
                 Assert.Equal("2", Find<Amin8TextBox>(screen, "TxtOldID").Text);
+                // the next attribute starts without the saved one's values
+                Assert.Equal(0, grid.Rows.Count);
             }
             finally
             {
@@ -567,9 +583,19 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 Assert.Equal(new object[] { 7101, 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
 
-                screen.GetType().GetField("txt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, "7102");
+                // the selected last row is deleted, and the list shows the row left
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                grid.CurrentCell = grid.Rows[1].Cells["code_cala"];
+                using (AnswerMessages(new List<string>()))
+                    Press(screen, "btnDelete");
+                Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 7101 }, db.ViewCalaFilter.Select(r => r.code_cala));
+
+                screen.GetType().GetField("txt", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(screen, "7101");
                 Press(screen, "btnSearch");
-                Assert.Equal(new object[] { 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
             }
             finally
             {
