@@ -200,8 +200,8 @@ namespace Elsanex.Tests
                 Assert.NotEmpty(grid.ExportToExcel(name));
                 var excel = new Microsoft.Office.Interop.Excel.Application();
                 var sheet = excel.Workbooks.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + ".xlsx")).Worksheets[1];
-                Assert.Equal("Name", sheet.Cells[1, 1].Text);
-                Assert.Equal("Price", sheet.Cells[1, 2].Text);
+                Assert.Equal(grid.Columns["Name"].HeaderText, sheet.Cells[1, 1].Text);
+                Assert.Equal(grid.Columns["Price"].HeaderText, sheet.Cells[1, 2].Text);
                 Assert.Equal("", sheet.Cells[1, 3].Text);
                 Assert.Equal("Ali Cheese", sheet.Cells[2, 1].Text);
                 Assert.Equal("Oil", sheet.Cells[3, 1].Text);
