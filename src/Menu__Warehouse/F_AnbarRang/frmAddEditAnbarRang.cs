@@ -109,6 +109,8 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
                             LabNameKala.Text = objViewAnbarRang.NameKala;
                             TxtCodeKala2.Text = objViewAnbarRang.CodeKala2.ToString();
                             LabNameKala2.Text = objViewAnbarRang.NameKala2;
+                            ViewAnbarRang = objViewAnbarRang;
+                            btnEslah.PropBtnEnabled = BtnDelete.PropBtnEnabled = true;
 
                             e.Handled = true;
                         }
@@ -184,10 +186,10 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
             }
 
 
-            // An ID that SetID finds switches the form to Show, and any other non-empty ID
+            // An ID that SetID finds switches the form to Show (an edit stays an edit), and any other non-empty ID
             // switches it to Add. An empty ID in Add mode leaves the mode as it is.
             if (SetID(ChekMode.Source, true))
-                ESetrr = EnSetrr.Show;
+                ESetrr = ESetrr == EnSetrr.Edit ? EnSetrr.Edit : EnSetrr.Show;
             else
                 if (TxtID.Text.Trim() != "")
                     ESetrr = EnSetrr.Add;
@@ -294,6 +296,8 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
 
         private void BtnDelete_Click(object sender, EventArgs e)
         {
+            if (!DoDelete())
+                return;
             OnClick_btnDelete();
         }
 
@@ -400,14 +404,14 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
 
         #region Save
         /// <summary>
-        /// The mode is worked out again from the ID before saving. Each non-empty code is looked
+        /// The mode is worked out again from the ID before saving; an edit stays an edit. Each non-empty code is looked
         /// up, and focus goes to the first box that fails. CheckData runs last, and DoSave runs
         /// only if it passes.
         /// </summary>
         private bool SaveData()
         {
             if (SetID(ChekMode.Source))
-                ESetrr = EnSetrr.Show;
+                ESetrr = ESetrr == EnSetrr.Edit ? EnSetrr.Edit : EnSetrr.Show;
             else
                 if (TxtID.Text.Trim() != "")
                 ESetrr = EnSetrr.Add;
