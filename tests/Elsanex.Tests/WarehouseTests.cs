@@ -326,9 +326,33 @@ namespace Elsanex.Tests
                 {
                     screen.Close();
                 }
+                // a link typed by its number (Enter, then Enter again) is shown; it is edited, then the other is deleted
+                foreach (var id in new[] { "7", "41" })
+                {
+                    screen = OpenFromMenu<Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang>(main, main.mnuWarehouse, "ارتباط رنگ کالاها");
+                    Field<Amin8TextBox>(screen, "TxtID").Text = id;
+                    Call(screen, "TxtID_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Call(screen, "TxtID_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Assert.True(Field<UserControls.UCButton>(screen, "btnEslah").PropBtnEnabled && Field<UserControls.UCButton>(screen, "BtnDelete").PropBtnEnabled);
+                    using (WhenShown(IsMessageBox, m => { m.DialogResult = DialogResult.Yes; m.Close(); }))
+                    {
+                        if (id == "41")
+                            Call(screen, "BtnDelete_Click", null, EventArgs.Empty);
+                        else
+                        {
+                            Call(screen, "btnEslah_Click", null, EventArgs.Empty);
+                            Field<Amin8TextBox>(screen, "TxtCodeKala2").Text = "109";
+                            Call(screen, "btnSave_Click", null, EventArgs.Empty);
+                        }
+                    }
+                    Assert.Equal(DialogResult.OK, screen.DialogResult);
+                }
             }
             using (var db = new LinqDataBaseDataContext())
+            {
                 Assert.Equal(new[] { 42 }, db.AnbarRangs.Where(r => r.CodeKala == 105 && r.CodeKala2 == 106).Select(r => r.ID).ToList());
+                Assert.Equal(new[] { "7:101-109", "42:105-106" }, db.AnbarRangs.OrderBy(r => r.ID).ToList().Select(r => r.ID + ":" + r.CodeKala + "-" + r.CodeKala2));
+            }
         }
 
         [Fact]
