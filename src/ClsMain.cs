@@ -11,9 +11,9 @@ namespace Elsanex
     /// clean-up, and the common look of their grids.</summary>
     public static class ClsMain
     {
-        static readonly ResourceManager strings = new ResourceManager("Elsanex.ClsMain", typeof(ClsMain).Assembly);
+        static readonly ResourceManager strings = new ResourceManager("Elsanex.ClsMain", typeof(ClsMain).Assembly) { IgnoreCase = true };
 
-        /// <summary>The caption stored under key (ClsMain.resx); the key itself where none is stored.</summary>
+        /// <summary>The caption stored under key (ClsMain.resx), in any case of its letters; the key itself where none is stored.</summary>
         public static string GetResourceStr(string key)
         {
             string text = null;
