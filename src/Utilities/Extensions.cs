@@ -183,8 +183,8 @@ namespace Utilities
 
         public static void SetVal(this DataGridViewRow row, string column, object value) => row.Cells[column].Value = value;
 
-        /// <summary>Removes the row from its grid.</summary>
-        public static void Delete(this DataGridViewRow row) => row.DataGridView?.Rows.Remove(row);
+        /// <summary>Removes the row from its grid (a bound row from its source, so the grid shows the others).</summary>
+        public static void Delete(this DataGridViewRow row) { if (row.DataBoundItem is System.Data.DataRowView view) view.Delete(); else row.DataGridView?.Rows.Remove(row); }
 
         /// <summary>Whether a value's text contains the filter text, compared as Persian text, ignoring case.</summary>
         public static bool Contains(object value, string filter) =>

@@ -714,6 +714,14 @@ namespace Elsanex.Tests
                 Assert.Empty(errors);
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(30m, grid.Rows[0].Cells["Pro_ToValue"].Value);
+
+                // deleting the first rule leaves the other, in the table and in the grid
+                grid.CurrentCell = grid.Rows[0].Cells["Pro_MainNameCala"];
+                using (AnswerMessages(errors))
+                    Field<DevComponents.DotNetBar.BubbleButton>(screen, "btnDelete").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 13 }, db.Pro_ViewPremia.Select(p => p.Pro_MainCodeCala).ToArray());
+                Assert.Equal(new object[] { "چای" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pro_MainNameCala"].Value).ToArray());
             }
             finally
             {
