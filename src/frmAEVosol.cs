@@ -104,6 +104,7 @@ namespace Elsanex
                     chbMulti.Checked = mLib.mLib.TrueConvert(drCurrSelected["Multi"].ToString());
                     txtHeight.Text = drCurrSelected["Height"].ToString();
                     txtWidth.Text = drCurrSelected["width"].ToString();
+                    txtCount.Text = drCurrSelected["count"].ToString();
 
                     // The row is expected to hold image bytes here. The cast does not accept
                     // DBNull.

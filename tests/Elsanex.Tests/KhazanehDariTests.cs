@@ -833,9 +833,11 @@ namespace Elsanex.Tests
         [Fact]
         public void ChequeTemplatesScreenListsTheSavedTemplates()
         {
+            var picture = new System.IO.MemoryStream();
+            new Bitmap(30, 10).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
             using (var db = new LinqDataBaseDataContext())
             {
-                db.GetTable<TblTemplate>().InsertOnSubmit(new TblTemplate { BankName = "بانک آزمون 66 ب", Width = 660, Height = 290, Count = 3 });
+                db.GetTable<TblTemplate>().InsertOnSubmit(new TblTemplate { BankName = "بانک آزمون 66 ب", Width = 660, Height = 290, Count = 3, ImageFile = new System.Data.Linq.Binary(picture.ToArray()) });
                 db.GetTable<TblTemplate>().InsertOnSubmit(new TblTemplate { BankName = "بانک آزمون 66 الف", Width = 650, Height = 280, Multi = true });
                 db.SubmitChanges();
             }
@@ -848,6 +850,19 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "بانک آزمون 66 الف", "بانک آزمون 66 ب" }, rows.Select(r => (string)r.Cells["BankName"].Value));
                 Assert.Equal(new[] { 650, 660 }, rows.Select(r => (int)r.Cells["Width"].Value));
                 Assert.Equal(new[] { true, false }, rows.Select(r => (bool)r.Cells["Multi"].Value));
+
+                // Enter edits the current template: its day count shows, so a new name alone is saved
+                grid.CurrentCell = rows[1].Cells["BankName"];
+                using (WhenShown(f => f is frmAEVosol, f =>
+                {
+                    Field<Fennotro8TextBox>(f, "txtBankName").Text = "بانک آزمون 66 ج";
+                    using (WhenShown(m => m != f && m.GetType().Name.Contains("MessageBox"), m => m.Close()))
+                        Field<Button>(f, "btnRegister").PerformClick();
+                    f.Close();
+                }))
+                    PressKey(screen, Keys.Enter);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(3, db.GetTable<TblTemplate>().Single(t => t.BankName == "بانک آزمون 66 ج").Count);
             }
             finally
             {
