@@ -908,7 +908,7 @@ namespace Elsanex
         /// </summary>
         private void btnEslah_Click(object sender, EventArgs e)
         {
-            if (ClsFunctions.CheckHesabComonat(ListLevelAfloatHesab(), CodeHesab.ToString()))
+            if (ClsFunctions.CheckHesabComonat(ListLevelAfloatHesab(), mtxtCodeMoin.Text))
             {
                 if (CheckInpute())
                 {

@@ -751,8 +751,14 @@ namespace Elsanex.Tests
         {
             GeneralAccounts();
             var messages = new System.Collections.Generic.List<string>();
-            Assert.False(OnSubsidiaryAccount(screen => Field<Button>(screen, "btnEslah").PerformClick(), messages));
-            Assert.Single(messages, m => m.EndsWith("خطا"));
+            Assert.False(OnSubsidiaryAccount(screen =>
+            {
+                Field<Button>(screen, "btnEslah").PerformClick();
+                // a code box left empty (as a duplicate code leaves it) is refused the same way
+                Field<Amin8TextBox>(screen, "mtxtCodeMoin").Text = "";
+                Field<Button>(screen, "btnEslah").PerformClick();
+            }, messages));
+            Assert.Equal(2, messages.Count(m => m.EndsWith("خطا")));
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(4, db.hesabs.Count());
         }
