@@ -315,6 +315,7 @@ namespace Elsanex
             // CodeTypeLevelAfloat is whatever DefineKey last set, so a node must have been chosen
             // before updating.
             itemClsLevelAfloat.typeafloat = C_Int.ToByte(this.CodeTypeLevelAfloat);
+            LevelAfloatAdd.IDLevelafloat = C_Int.ToInt64(TreeLevelAfloat.SelectedNode.Name);
             CurrentErr = objLevelAfloat.UpdateByLevelAfloat(this.CurrentUsers, itemClsLevelAfloat, LevelAfloatAdd);
 
 

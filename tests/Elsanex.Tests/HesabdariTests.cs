@@ -2056,11 +2056,17 @@ namespace Elsanex.Tests
                 Field<Button>(screen, "btnEslah").PerformClick();
                 Field<Button>(screen, "btnCancel").PerformClick();
                 AddLevelOnScreen(screen, root.Nodes[1], "کفش");
+                // edit renames the level of the chosen node
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Name == "3");
+                Field<Button>(screen, "btnEslah").PerformClick();
+                Field<Amin8TextBox>(screen, "txtFName").Text = "کالای تجاری";
+                Field<Button>(screen, "btnUpDate").PerformClick();
             }
             using (var db = new LinqDataBaseDataContext())
             {
                 Assert.Equal((byte)Utilities.EnTypeAfloat.servgroup, db.GetTable<levelafloat>().Single(l => l.f_name == "پیراهن" && l.IDUniqeKeyLevelAfloat == 2).typeafloat);
                 Assert.Equal(3, db.GetTable<levelafloat>().Single(l => l.f_name == "کفش").IDUniqeKeyLevelAfloat);
+                Assert.Equal("کالای تجاری", db.GetTable<levelafloat>().Single(l => l.IDLevelafloat == 3).f_name);
             }
         }
 
