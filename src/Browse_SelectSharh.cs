@@ -243,11 +243,11 @@ namespace Elsanex
             {
                 if (dataGridView1.CurrentRow != null)
                 {
-                    tObj = null;
+                    tObj = new clsDBSSharh();
 
-                    // Rows with no "idrc" value have no stored record to delete and are skipped
+                    // Rows with no bound description have no stored record to delete and are skipped
                     // without a message.
-                    if (dataGridView1.CurrentRow.Cells["idrc"].Value != null)
+                    if (dataGridView1.GetRowValue<ssharh, int?>(dataGridView1.CurrentRow, p => p.Code) != null)
                     {
                         // Select the first cell so the row being deleted stays highlighted while
                         // the confirmation is shown.
@@ -259,7 +259,7 @@ namespace Elsanex
                                 @"حذف رکورد جار", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) ==
                             DialogResult.Yes)
                         {
-                            var ot = tObj.Gettssharh((int)dataGridView1.CurrentRow.Cells["idrc"].Value);
+                            var ot = tObj.Gettssharh(dataGridView1.GetRowValue<ssharh, int>(dataGridView1.CurrentRow, p => p.Code));
 
                             if (ot != null)
                             {

@@ -2495,11 +2495,19 @@ namespace Elsanex.Tests
                 picker.Shown += (s, e) =>
                 {
                     shown = Field<DataGridView>(picker, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["sshhr"].Value).ToArray();
+                    // its delete, confirmed, removes the current description
+                    var yes = new Timer { Interval = 100 };
+                    yes.Tick += (t, a) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => { f.DialogResult = DialogResult.Yes; f.Close(); });
+                    yes.Start();
+                    Field<DevComponents.DotNetBar.BubbleBar>(picker, "amin8BubbleBar1").SelectedTab.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnDelete").PerformClick();
+                    yes.Dispose();
                     picker.BeginInvoke((Action)picker.Close);
                 };
                 picker.ShowDialog();
             }
             Assert.Equal(new[] { "بابت خرید کالا" }, shown);
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "بابت فروش کالا", "بابت حمل" }, db.ssharhs.OrderBy(h => h.Code).Select(h => h.sshhr).ToArray());
         }
 
         [Fact]
