@@ -751,8 +751,14 @@ namespace Elsanex.Tests
         {
             GeneralAccounts();
             var messages = new System.Collections.Generic.List<string>();
-            Assert.False(OnSubsidiaryAccount(screen => Field<Button>(screen, "btnEslah").PerformClick(), messages));
-            Assert.Single(messages, m => m.EndsWith("خطا"));
+            Assert.False(OnSubsidiaryAccount(screen =>
+            {
+                Field<Button>(screen, "btnEslah").PerformClick();
+                // a code box left empty (as a duplicate code leaves it) is refused the same way
+                Field<Amin8TextBox>(screen, "mtxtCodeMoin").Text = "";
+                Field<Button>(screen, "btnEslah").PerformClick();
+            }, messages));
+            Assert.Equal(2, messages.Count(m => m.EndsWith("خطا")));
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(4, db.hesabs.Count());
         }
@@ -2050,11 +2056,17 @@ namespace Elsanex.Tests
                 Field<Button>(screen, "btnEslah").PerformClick();
                 Field<Button>(screen, "btnCancel").PerformClick();
                 AddLevelOnScreen(screen, root.Nodes[1], "کفش");
+                // edit renames the level of the chosen node
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Name == "3");
+                Field<Button>(screen, "btnEslah").PerformClick();
+                Field<Amin8TextBox>(screen, "txtFName").Text = "کالای تجاری";
+                Field<Button>(screen, "btnUpDate").PerformClick();
             }
             using (var db = new LinqDataBaseDataContext())
             {
                 Assert.Equal((byte)Utilities.EnTypeAfloat.servgroup, db.GetTable<levelafloat>().Single(l => l.f_name == "پیراهن" && l.IDUniqeKeyLevelAfloat == 2).typeafloat);
                 Assert.Equal(3, db.GetTable<levelafloat>().Single(l => l.f_name == "کفش").IDUniqeKeyLevelAfloat);
+                Assert.Equal("کالای تجاری", db.GetTable<levelafloat>().Single(l => l.IDLevelafloat == 3).f_name);
             }
         }
 
@@ -2483,11 +2495,19 @@ namespace Elsanex.Tests
                 picker.Shown += (s, e) =>
                 {
                     shown = Field<DataGridView>(picker, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["sshhr"].Value).ToArray();
+                    // its delete, confirmed, removes the current description
+                    var yes = new Timer { Interval = 100 };
+                    yes.Tick += (t, a) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList().ForEach(f => { f.DialogResult = DialogResult.Yes; f.Close(); });
+                    yes.Start();
+                    Field<DevComponents.DotNetBar.BubbleBar>(picker, "amin8BubbleBar1").SelectedTab.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnDelete").PerformClick();
+                    yes.Dispose();
                     picker.BeginInvoke((Action)picker.Close);
                 };
                 picker.ShowDialog();
             }
             Assert.Equal(new[] { "بابت خرید کالا" }, shown);
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal(new[] { "بابت فروش کالا", "بابت حمل" }, db.ssharhs.OrderBy(h => h.Code).Select(h => h.sshhr).ToArray());
         }
 
         [Fact]
