@@ -357,10 +357,7 @@ namespace Elsanex
             if (!CheckData())
                 return;
             if (SaveData())
-            {
                 DialogResult = System.Windows.Forms.DialogResult.OK;
-                Close(); // opened from the menu the screen is no dialog, so the result alone doesn't close it
-            }
         }
 
 
@@ -371,7 +368,6 @@ namespace Elsanex
         private void btnCancel_Click(object sender, EventArgs e)
         {       
             DialogResult = DialogResult.Cancel;
-            Close();
         }
 
         /// <summary>

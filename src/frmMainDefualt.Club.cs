@@ -75,12 +75,14 @@ namespace Elsanex
                 using (var db = new LinqDataBaseDataContext())
                     return new BrowseTreeParam(Program.User, EnSetrr.Show, db.tbltxtboxtypevalues.Select(v => v.TxtBoxTypeID).FirstOrDefault());
             });
-            // a relation between the first two phone book entries
+            // a relation between the first two phone book entries, in its dialog
             AddScreen(mnuClub, "ارتباط تماس ها", () =>
             {
                 var db = new LinqDataBaseDataContext();
                 var ids = db.tels.OrderBy(t => t.ID).Select(t => t.ID).Take(2).ToList();
-                return new frmCRMRelation("ارتباط تماس ها", FormState.Add, 0, Program.User, EnSetrr.Add, ids.Count > 0 ? (long)ids[0] : 0, ids.Count > 1 ? (long)ids[1] : 0, db);
+                using (var relation = new frmCRMRelation("ارتباط تماس ها", FormState.Add, 0, Program.User, EnSetrr.Add, ids.Count > 0 ? (long)ids[0] : 0, ids.Count > 1 ? (long)ids[1] : 0, db))
+                    relation.ShowDialog(this);
+                return null;
             });
             // the records of the first archive template, over this year's dates and every number
             AddScreen(mnuClub, "پرونده های بایگانی", () =>

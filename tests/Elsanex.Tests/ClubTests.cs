@@ -921,13 +921,25 @@ namespace Elsanex.Tests
             }
             try
             {
-                Opens<frmCRMRelation>(m => m.mnuClub, "ارتباط تماس ها", screen =>
+                var main = Program.Start("admin", "admin");
+                var result = DialogResult.None;
+                try
                 {
-                    screen.txtComment.Text = "همکار";
-                    Field<Button>(screen, "btnRegister").PerformClick();
-                    Assert.Equal(DialogResult.OK, screen.DialogResult);
-                    Assert.True(screen.IsDisposed); // the screen the menu opened closes once saved
-                });
+                    main.Show();
+                    // the dialog the menu opens closes once saved
+                    using (WhenShown<frmCRMRelation>(screen =>
+                    {
+                        screen.txtComment.Text = "همکار";
+                        Field<Button>(screen, "btnRegister").PerformClick();
+                        result = screen.DialogResult;
+                    }))
+                        main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارتباط تماس ها").PerformClick();
+                }
+                finally
+                {
+                    main.Dispose();
+                }
+                Assert.Equal(DialogResult.OK, result);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var saved = db.TelRelationship.Single(r => r.TelID1 == a && r.TelID2 == b);
