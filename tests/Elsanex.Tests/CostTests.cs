@@ -812,7 +812,7 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO [dbo].[Mojoudi] ([Anbar_Code], [Code_Kala], [Tarikh], [Input], [Output]) VALUES " +
                     "({0}, 93201, '1389/12/01', 10, 0), ({0}, 93201, '1390/01/01', 2, 0), ({0}, 93201, '1390/02/01', 5, 0), ({0}, 93201, '1390/03/01', 0, 3), ({0}, 93201, '1391/01/01', 100, 0), " +
                     "({1}, 93201, '1389/11/01', 4, 0), ({1}, 93201, '1390/04/01', 0, 1)", store, store + 1);
-                foreach (var voucher in new[] { new { Date = "1390/05/05", Lines = new[] { new { Code = 8932, Bedeh = 700 }, new { Code = 6293, Bedeh = 300 }, new { Code = 79321, Bedeh = 400 }, new { Code = 7933, Bedeh = 250 } } },
+                foreach (var voucher in new[] { new { Date = "1390/05/05", Lines = new[] { new { Code = 8932, Bedeh = 700 }, new { Code = 8933, Bedeh = 100 }, new { Code = 8934, Bedeh = 30 }, new { Code = 6293, Bedeh = 300 }, new { Code = 79321, Bedeh = 400 }, new { Code = 7933, Bedeh = 250 } } },
                                                 new { Date = "1391/01/02", Lines = new[] { new { Code = 8932, Bedeh = 999 } } } })
                 {
                     db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date]) VALUES (1, 93201, {0})", voucher.Date);
@@ -838,6 +838,8 @@ namespace Elsanex.Tests
                         Find<Control>(dialog, "txtCodeAnbarMhsol").Text = (store + 1).ToString();
                         Find<Control>(dialog, "txtCodeHesabDastmozTolid").Text = "7932";
                         Find<Control>(dialog, "txtCodeHesabSarbarTolid").Text = "7933";
+                        Find<Control>(dialog, "textCodeHazinEdari").Text = "8932";
+                        Find<Control>(dialog, "textCodeHazinFor").Text = "8933";
                         ((Button)Find<Control>(dialog, "btnOK")).PerformClick();
                     };
                     main.Show();
@@ -857,7 +859,7 @@ namespace Elsanex.Tests
                     Assert.Equal(3000m, shown("LblMojodiyePayanDoreKala"));
                     Assert.Equal(400m, shown("LblSumDastmozTolid"));           // the wage account and those under it
                     Assert.Equal(250m, shown("LblSumSarbarTolid"));
-                    Assert.Equal(700m, shown("LabSumHazinEdariFor"));          // the expense of the period only
+                    Assert.Equal(800m, shown("LabSumHazinEdariFor"));          // the two expense accounts chosen, of the period only
                     Assert.Equal(300m, shown("LblSumDaramadKhadmat"));         // the sales return
                 }
             }

@@ -165,7 +165,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         {
             Reports.general r = new Reports.general();
             PublicClass.GetSoodVaZiyanCostReport(r, AzTarikh, TaTarikh, codeAnbarAvalDore, codeAnbarPayanDore, codeAnbarKalaAvalDore, codeAnbarKalaPayanDore, CurrentUsers, PublicClass.IsEghdam,
-                CodeHesabDastmozTolid, CodeHesabSarbarTolid);
+                CodeHesabDastmozTolid, CodeHesabSarbarTolid, ListCodeHesabHazinEdariFor);
             view = r.ListSoodVaZiyanView[0];
             // Replacing the data source refreshes every bound label at once.
             bindingSource1.DataSource = view;

@@ -38,12 +38,14 @@ namespace Elsanex
         /// materials available for use (the two together), the stock in the closing warehouse at the end and the
         /// materials used (available less closing), and the goods' stock in their opening warehouse before the period and
         /// in their closing warehouse at its end, each goods item at its first unit price; and from the period's vouchers
-        /// the expenses (group 8, debit less credit), the sales returns (group 62, debit less credit), as the income
+        /// the administrative and selling expenses (debit less credit of the expense accounts chosen and the accounts under
+        /// them), the sales returns (group 62, debit less credit), as the income
         /// statement groups accounts, and the wages and overhead (debit less credit of the wage and overhead accounts and
         /// the accounts under them).
         /// </summary>
         public static void GetSoodVaZiyanCostReport(Reports.general report, string azTarikh, string taTarikh, int codeAnbarAvalDore, int codeAnbarPayanDore,
-            int codeAnbarKalaAvalDore, int codeAnbarKalaPayanDore, user currentUser, bool isEghdam, decimal codeHesabDastmoz, decimal codeHesabSarbar)
+            int codeAnbarKalaAvalDore, int codeAnbarKalaPayanDore, user currentUser, bool isEghdam, decimal codeHesabDastmoz, decimal codeHesabSarbar,
+            List<decimal> codeHesabHazine)
         {
             var view = new ClsViewNewSoodVaZiyan();
             using (var db = new LinqDataBaseDataContext())
@@ -66,7 +68,7 @@ namespace Elsanex
 
                 var lines = db.ExecuteQuery<VoucherLine>("SELECT r.[code], r.[bedeh], r.[bestan] FROM [dbo].[rooz] r INNER JOIN [dbo].[roozheader] h ON h.[CodeRooz] = r.[CodeRooz] WHERE h.[Date] >= {0} AND h.[Date] <= {1}",
                     azTarikh ?? "", string.IsNullOrEmpty(taTarikh) ? "9999/99/99" : taTarikh).ToList();
-                view.SumHazineEdari = lines.Where(l => l.code.ToString("0").StartsWith("8")).Sum(l => l.bedeh - l.bestan);
+                view.SumHazineEdari = lines.Where(l => codeHesabHazine.Any(c => l.code.ToString("0").StartsWith(c.ToString("0")))).Sum(l => l.bedeh - l.bestan);
                 view.SumBrgahsatAzFroshGheyrTakhfif = lines.Where(l => l.code.ToString("0").StartsWith("62")).Sum(l => l.bedeh - l.bestan);
                 view.SumDstmozKharj = lines.Where(l => l.code.ToString("0").StartsWith(codeHesabDastmoz.ToString("0"))).Sum(l => l.bedeh - l.bestan);
                 view.SumSarbrKharj = lines.Where(l => l.code.ToString("0").StartsWith(codeHesabSarbar.ToString("0"))).Sum(l => l.bedeh - l.bestan);

@@ -220,6 +220,8 @@ namespace Elsanex.Menu__Cost.ReportCost
         {
             AzTarikh = txtAzTarikh.Text;
             TaTarikh = txtTaTarikh.Text;
+            // the administrative and selling expense accounts entered, the report's expenses
+            ListViewHesabHazinEdari = new List<viewhesab> { new viewhesab { code = CodeHazinEdari }, new viewhesab { code = CodeHazinFor } };
             this.DialogResult = DialogResult.OK;
         }
 
