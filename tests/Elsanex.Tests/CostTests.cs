@@ -1055,6 +1055,8 @@ namespace Elsanex.Tests
                 var shown = Field<BindingSource>(screen, "BindingSource1").Cast<DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation>().ToList();
                 Assert.Equal(new[] { "برش", "صیقل" }, shown.Select(r => r.Name).ToArray());
                 Assert.Equal(new[] { 10m, 3m }, shown.Select(r => r.Zayat).ToArray());
+                // the totals of those rows; the waste percent their mean
+                Assert.Equal(new[] { 70m, 83m, 13m, 14.545m }, new[] { "labSumTolid", "labSumMasraf", "labSumZayat", "labSumPercent" }.Select(n => decimal.Parse(Field<Control>(screen, n).Text)));
             }
             finally
             {
