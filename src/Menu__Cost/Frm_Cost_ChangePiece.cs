@@ -19,6 +19,8 @@ namespace Elsanex.Menu__Cost
             txtCodeKala = new TextBox { Name = "txtCodeKala" }, txtDefaultUse = new TextBox { Name = "txtDefaultUse" },
             txtRealUse = new TextBox { Name = "txtRealUse" }, txtDescription = new TextBox { Name = "txtDescription" };
         public readonly Button btnOk = new Button { Name = "btnOk", Text = "ثبت" };
+        /// <summary>The cost domain a new change piece is saved under.</summary>
+        public int CostDomainID { get; set; }
 
         public Frm_Cost_ChangePiece(int id, ClsCurrentSetrr setrr, user currentUser, clsViewCostWorkStation workStation, int factorPlasticType)
             : base(setrr.Setrr, currentUser)
@@ -69,8 +71,8 @@ namespace Elsanex.Menu__Cost
             using (var db = new LinqDataBaseDataContext())
             {
                 if (id == 0)
-                    db.ExecuteCommand("INSERT INTO [dbo].[CostChangePiece] ([WorkStationID], [WorkStationName], [Code_Kala], [AzTarikh], [TaTarikh], [DefaultUse], [RealUse], [Description]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})",
-                        workStation.CostWorkStation_ID, workStation.WorkStationName, codeKala, txtAzTarikh.Text, txtTaTarikh.Text, defaultUse, realUse, txtDescription.Text);
+                    db.ExecuteCommand("INSERT INTO [dbo].[CostChangePiece] ([CostDomainID], [WorkStationID], [WorkStationName], [Code_Kala], [AzTarikh], [TaTarikh], [DefaultUse], [RealUse], [Description]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8})",
+                        CostDomainID, workStation.CostWorkStation_ID, workStation.WorkStationName, codeKala, txtAzTarikh.Text, txtTaTarikh.Text, defaultUse, realUse, txtDescription.Text);
                 else
                     db.ExecuteCommand("UPDATE [dbo].[CostChangePiece] SET [AzTarikh] = {0}, [TaTarikh] = {1}, [DefaultUse] = {2}, [RealUse] = {3}, [Description] = {4} WHERE [ID] = {5}",
                         txtAzTarikh.Text, txtTaTarikh.Text, defaultUse, realUse, txtDescription.Text, id);

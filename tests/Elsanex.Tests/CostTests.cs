@@ -561,6 +561,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "a", "b", "e" }, rows.Select(r => r.Description));
                 Assert.Equal(new[] { 1m, -2m, -3m }, rows.Select(r => r.differ));
                 Assert.Equal(new[] { "پرس", "پرس", "پرس" }, rows.Select(r => r.WorkStationName));
+                Assert.Equal(new[] { 1, 1, 1 }, rows.Select(r => r.CostDomainID)); // the new one under the domain of the pieces listed
             }
         }
 

@@ -407,14 +407,16 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
 
         /// <summary>The change piece dialog: the user, workstation and invoice kind come from the plastic invoices screen that
-        /// opened the report, else (opened from the menu) from the report itself, its workstation and no invoice kind.</summary>
+        /// opened the report, else (opened from the menu) from the report itself, its workstation and no invoice kind; a new
+        /// piece takes the report's cost domain, else (the report over every domain) that of the pieces it lists.</summary>
         private Frm_Cost_ChangePiece ChangePieceForm(int id)
         {
             var owner = this.Owner as Browse_FactorPlastic;
-            if (owner != null)
-                return new Frm_Cost_ChangePiece(id, Setrr, owner.CurrentUser, owner.CurrentWorkStation, owner.FactorPlasticType);
-            return new Frm_Cost_ChangePiece(id, Setrr, CurrentUser, new clsViewCostWorkStation { CostWorkStation_ID = workStationID,
+            var form = owner != null ? new Frm_Cost_ChangePiece(id, Setrr, owner.CurrentUser, owner.CurrentWorkStation, owner.FactorPlasticType)
+                : new Frm_Cost_ChangePiece(id, Setrr, CurrentUser, new clsViewCostWorkStation { CostWorkStation_ID = workStationID,
                 WorkStationName = ListViewCostChangePiece.Select(p => p.WorkStationName).FirstOrDefault() }, 0);
+            form.CostDomainID = CostDomainID != 0 ? CostDomainID : ListViewCostChangePiece.Select(p => p.CostDomainID).FirstOrDefault();
+            return form;
         }
         private void DoEdit()
         {
