@@ -353,6 +353,14 @@ namespace Elsanex
             lblSearch.Text = Messages.CurrentLanguageValues.SearchTilte;
             laTedad.Text = Messages.CurrentLanguageValues.Quantity;
             laMablag.Text = Messages.CurrentLanguageValues.CostTotal;
+            SetSums();
+        }
+
+        /// <summary>The totals row: the quantity and the purchase amount of the rows listed.</summary>
+        private void SetSums()
+        {
+            labTedad.Text = BListViewStockHolderBuy.Sum(p => p.UnitNumber).ToString("#,0.##");
+            labMablag.Text = BListViewStockHolderBuy.Sum(p => p.PriceBuy).ToString("#,0");
         }
 
         /// <summary>
@@ -466,6 +474,7 @@ namespace Elsanex
             dataGridView1.CurrentRowIndex = Browse_StockHolderBuy_Edit.curIndex;
 
             ListRecIndexBuy = Browse_StockHolderBuy_Edit.RecIndexBuy;
+            SetSums();
 
             this.DialogResult = Browse_StockHolderBuy_Edit.DialogResult;
 
@@ -483,6 +492,7 @@ namespace Elsanex
 
             dataGridView1.CurrentRowIndex = Browse_StockHolderBuy_Edit.curIndex;
             ListRecIndexBuy = Browse_StockHolderBuy_Edit.RecIndexBuy;
+            SetSums();
             this.DialogResult = Browse_StockHolderBuy_Edit.DialogResult;
 
             if (Modal && Browse_StockHolderBuy_Edit.DialogResult == DialogResult.OK) { this.DoExit(DialogResult.OK); }
@@ -500,6 +510,7 @@ namespace Elsanex
             Browse_StockHolderBuy_Edit.ShowDialog();
 
             dataGridView1.CurrentRowIndex = Browse_StockHolderBuy_Edit.curIndex;
+            SetSums();
         }
         private void DoSort()
         {

@@ -537,6 +537,8 @@ namespace Elsanex.Tests
                 Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal("ب", grid.Rows[0].Cells[0].Value);
                 Assert.Equal(5000m, grid.Rows[0].Cells[2].Value);
+                Func<string> totals = () => screen.Controls.Find("labTedad", true).Single().Text + " " + screen.Controls.Find("labMablag", true).Single().Text;
+                Assert.Equal("1 5,000", totals());
 
                 // New, from the bar: a purchase without goods is refused, then it is kept for the shareholder chosen.
                 var messages = new List<string>();
@@ -565,6 +567,7 @@ namespace Elsanex.Tests
                 Assert.Single(messages);
                 Assert.False(screen.IsDisposed);
                 Assert.Equal(new[] { "ب", "" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[0].Value)));
+                Assert.Equal("3 12,000", totals()); // the totals take in the purchase added
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var saved = db.GetTable<ViewStockHolderBuy>().Single(p => p.NameGood == "سهم ج");
