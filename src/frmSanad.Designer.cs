@@ -99,10 +99,12 @@ namespace Elsanex
             });
         }
 
-        /// <summary>Puts the period's largest voucher number back in the box after a number that can't be used.</summary>
+        /// <summary>Puts the period's largest voucher number back in the box after a number that can't be used, and shows that voucher.</summary>
         private void KamInsertScanno()
         {
             san_no = MaxSanNO;
+            if (MaxSanNO > 0)
+                LoadSanad();
             TxtSan_no.SelectAll();
         }
 

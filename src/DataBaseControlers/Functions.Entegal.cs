@@ -162,7 +162,7 @@ namespace DataBaseControlers
             var title = hesabs.Where(h => h.code == code).Select(h => h.title).FirstOrDefault();
             int radif = DBRoozHeader.Query("SELECT COUNT(*) FROM [dbo].[rooz] WHERE [CodeRooz] = @p0", codeRooz).Rows[0][0].ToInt() + 1;
             DBRoozHeader.Query("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [sharh], [NoeBorBes]) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
-                codeRooz, radif, code, title, bed, bes, sharh, bed != 0 ? "bed" : "bes");
+                codeRooz, radif, code, title, bed, bes, sharh, EtypeBorBes.bes.ToString());
             return codeRooz;
         }
     }

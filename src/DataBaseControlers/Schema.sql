@@ -792,7 +792,7 @@ CREATE TABLE [dbo].[rooz] (
     [bedeh] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [bestan] DECIMAL(18,0) NOT NULL DEFAULT 0,
     [sharh] NVARCHAR(1000) NULL,
-    [NoeBorBes] NVARCHAR(3) NULL,
+    [NoeBorBes] NVARCHAR(3) NULL DEFAULT N'bes',
     [ControlType] INT NOT NULL DEFAULT 0
 )
 GO

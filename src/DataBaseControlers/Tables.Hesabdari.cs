@@ -144,16 +144,18 @@ namespace DataBaseControlers
         public decimal bedeh { get; set; }
         public decimal bestan { get; set; }
         public string sharh { get; set; }
-        /// <summary>The row's side as EtypeBorBes names it: "bed" (debit) or "bes" (credit).</summary>
+        /// <summary>The row's kind as EtypeBorBes names it: "bes" for every row of a voucher.</summary>
         public string NoeBorBes { get; set; }
         /// <summary>The operation the row was made by (ClsCostPlan.GetBelongTo names it).</summary>
         public int ControlType { get; set; }
     }
 
-    /// <summary>The side of a voucher row.</summary>
+    /// <summary>
+    /// The kind of a voucher row (rooz.NoeBorBes), by which the voucher screen lists its rows: bes, a row of the
+    /// voucher's debits and credits (bedeh/bestan), whichever side it stands on; its side is in bedeh and bestan.
+    /// </summary>
     public enum EtypeBorBes
     {
-        bed,
         bes,
     }
 

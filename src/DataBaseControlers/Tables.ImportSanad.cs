@@ -76,7 +76,7 @@ namespace DataBaseControlers
                 decimal account = code.ToDecimal(), debit = bedeh.ToDecimal(), credit = bestan.ToDecimal();
                 string title = db.GetTable<hesab>().Where(h => h.code == account).Select(h => h.title).FirstOrDefault();
                 db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [sharh], [NoeBorBes]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})",
-                    codeRooz, _HLines, account, title, debit, credit, sharh, debit > 0 ? "bed" : "bes");
+                    codeRooz, _HLines, account, title, debit, credit, sharh, EtypeBorBes.bes.ToString());
             }
         }
     }

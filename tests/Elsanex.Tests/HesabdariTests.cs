@@ -38,7 +38,7 @@ namespace Elsanex.Tests
         static void AddVoucherRow(LinqDataBaseDataContext db, long codeRooz, int radif, decimal code, string onvan, decimal bedeh, decimal bestan, int group)
         {
             db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes], [ControlType]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})",
-                codeRooz, radif, code, onvan, bedeh, bestan, bedeh > 0 ? "bed" : "bes", group);
+                codeRooz, radif, code, onvan, bedeh, bestan, "bes", group);
         }
 
         [Fact]
@@ -64,16 +64,22 @@ namespace Elsanex.Tests
                 Assert.Equal("5", Field<Control>(screen, "TxtSan_no").Text);
                 Assert.Equal("فروش نقدی", Field<Control>(screen, "txtSharhSanad").Text);
                 Assert.Equal("1405/01/15", Field<Control>(screen, "txtDate").Text);
-                // the rows grid lists the credit rows, the totals cover the whole voucher
+                // the rows grid lists every row of the voucher, the rows the totals sum
                 var grid = Field<DataGridView>(screen, "DGViewBody");
-                Assert.Equal(new[] { 401M, 402M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["code"].Value));
+                Assert.Equal(new[] { 101M, 401M, 402M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["code"].Value));
                 Assert.Equal("1,200", Field<Control>(screen, "lblSumBedeh").Text);
                 Assert.Equal("1,200", Field<Control>(screen, "lblSumBestan").Text);
                 Assert.Equal("دارایی", Field<Control>(screen, "LabOnvanThrong").Text);
                 Assert.Equal(Program.User.ID + " : مدیر سیستم", Field<Control>(screen, "laUser").Text);
 
-                // a number the period doesn't hold is refused with a message, and the shown voucher stays
+                // an existing number and Enter show that voucher
                 var box = Field<Control>(screen, "TxtSan_no");
+                box.Text = "4";
+                typeof(frmSanad).GetMethod("TxtSan_no_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { box, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("افتتاحیه", Field<Control>(screen, "txtSharhSanad").Text);
+                Assert.Equal("500", Field<Control>(screen, "lblSumBedeh").Text);
+
+                // a number the period doesn't hold is refused with a message, and the latest voucher, whose number the box shows, is shown
                 box.Text = "9";
                 bool messageShown = false;
                 var closer = new Timer { Interval = 200 };
@@ -91,13 +97,8 @@ namespace Elsanex.Tests
                 closer.Stop();
                 Assert.True(messageShown);
                 Assert.Equal("5", box.Text);
-                Assert.Equal(2, grid.Rows.Count);
-
-                // an existing number and Enter show that voucher
-                box.Text = "4";
-                typeof(frmSanad).GetMethod("TxtSan_no_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { box, new KeyEventArgs(Keys.Enter) });
-                Assert.Equal("افتتاحیه", Field<Control>(screen, "txtSharhSanad").Text);
-                Assert.Equal("500", Field<Control>(screen, "lblSumBedeh").Text);
+                Assert.Equal("فروش نقدی", Field<Control>(screen, "txtSharhSanad").Text);
+                Assert.Equal(3, grid.Rows.Count);
             }
         }
 
@@ -202,7 +203,7 @@ namespace Elsanex.Tests
             long codeRooz = db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = {0}", number).First();
             for (int i = 0; i < rows.Length; i += 3)
                 db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
-                    codeRooz, i / 3 + 1, rows[i], "ردیف", rows[i + 1], rows[i + 2], rows[i + 1] > 0 ? "bed" : "bes");
+                    codeRooz, i / 3 + 1, rows[i], "ردیف", rows[i + 1], rows[i + 2], "bes");
         }
 
         [Fact]
