@@ -460,9 +460,8 @@ namespace Elsanex
                 // characters. bes comes before bed on this line. A null kh_for or sharh throws
                 // here and drops to the catch below.
                 var r = from p in q select p.Key.date.PadRight(11) + p.Key.kh_for.PadRight(2) + p.Key.sharh.PadRight(120) + p.bes.ToMoneyStr().PadLeft(13) + p.bed.ToMoneyStr().PadLeft(13) + p.mandeh.ToMoneyStr().PadLeft(13) + p.Key.san_no.PadLeft(7);
-                // Aggregate throws InvalidOperationException on an empty sequence. With no rows,
-                // everything after this point in the try is skipped and handled by the catch.
-                string t = r.Aggregate((s1, s2) => s1 + Environment.NewLine + s2);
+                // With no rows the text is empty.
+                string t = r.DefaultIfEmpty("").Aggregate((s1, s2) => s1 + Environment.NewLine + s2);
 
                 DataTable dt = new DataTable();
                 dt.Columns.AddRange(new DataColumn[]{

@@ -1072,6 +1072,7 @@ namespace Elsanex.Tests
                         code, decimal.Parse(f[1]), decimal.Parse(f[2]), decimal.Parse(f[3]));
                 }
             }
+            string end = "/12/29";
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -1081,7 +1082,7 @@ namespace Elsanex.Tests
                 timer.Stop();
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "1101";
                 Field<TextBox>(dialog, "TxtDateModate").Text = year + "/01/01";
-                Field<TextBox>(dialog, "txtTaTarikh").Text = year + "/12/29";
+                Field<TextBox>(dialog, "txtTaTarikh").Text = year + end;
                 dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
             };
             using (var main = new frmMainDefualt())
@@ -1090,7 +1091,6 @@ namespace Elsanex.Tests
                 timer.Start();
                 main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارت حساب").PerformClick();
                 Application.DoEvents();
-                timer.Dispose();
                 var card = main.MdiChildren.OfType<Browse_KartHesab>().Last();
                 var rows = Field<BindingSource>(card, "ds").List.Cast<clsViewKartHesab>().ToList();
                 Assert.Equal(new[] { 1000M, 0M, 0M }, rows.Select(r => r.bed));
@@ -1098,6 +1098,21 @@ namespace Elsanex.Tests
                 Assert.Equal("1,000", Field<UserControls.UCLabel>(card, "labSumBed").Text);
                 Assert.Equal("750", Field<UserControls.UCLabel>(card, "labSumBes").Text);
                 Assert.Equal("250", Field<UserControls.UCLabel>(card, "LabMandeh").Text);
+
+                // a range without rows (the first month) shows the empty card with balance 0, and no error
+                end = "/01/31";
+                var messages = new List<string>();
+                using (AnswerMessages(messages))
+                {
+                    timer.Start();
+                    main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارت حساب").PerformClick();
+                    Application.DoEvents();
+                }
+                timer.Dispose();
+                card = main.MdiChildren.OfType<Browse_KartHesab>().Last();
+                Assert.Empty(messages);
+                Assert.Empty(Field<BindingSource>(card, "ds").List);
+                Assert.Equal("0", Field<UserControls.UCLabel>(card, "LabMandeh").Text);
             }
         }
 
