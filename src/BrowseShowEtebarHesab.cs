@@ -332,6 +332,7 @@ namespace Elsanex {
 			ColPro__ShAghtsadi.Join(AListVShowEtebarHesab.ColPro("ShAghtsadi"), x => { return true; }, false);
 			ColPro__Code.HeaderText = ClsMain.GetResourceStr("CodeHesab");
 			ColPro__onvan.HeaderText = "عنوان حساب";
+			dataGridView1.Columns["Mandeh"].HeaderText = "مانده";
 			dataGridView1.Columns["CodeHesab"].Visible = false;
 
 

@@ -2116,6 +2116,7 @@ GO
 -- accounting: the accounts' credit standing (kind and ceiling of credit)
 CREATE VIEW [dbo].[ShowEtebarHesab] AS
 SELECT h.[code] AS [CodeHesab], h.[code] AS [Code], h.[title] AS [onvan],
+    (SELECT COALESCE(SUM(r.[bedeh] - r.[bestan]), 0) FROM [dbo].[rooz] r WHERE r.[code] = h.[code]) AS [Mandeh],
     CASE WHEN h.[Saghf_Etbar] > 0 THEN N'اعتبار' WHEN h.[Saghf_EtbarMojoodi] > 0 THEN N'موجودی' ELSE N'بدون اعتبار' END AS [StrTypeEtebar],
     CASE WHEN h.[Saghf_Etbar] > 0 THEN h.[Saghf_Etbar] ELSE h.[Saghf_EtbarMojoodi] END AS [Etebar],
     N'' AS [ShAghtsadi]

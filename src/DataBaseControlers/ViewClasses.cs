@@ -1011,12 +1011,14 @@ namespace DataBaseControlers
     {
     }
 
-    /// <summary>An account's credit standing (view dbo.ShowEtebarHesab): its credit kind and ceiling.</summary>
+    /// <summary>An account's balance and credit standing (view dbo.ShowEtebarHesab): its balance (debits less credits of
+    /// its voucher rows), credit kind and ceiling.</summary>
     public partial class clsViewShowEtebarHesab
     {
         public decimal CodeHesab { get; set; }
         public decimal Code { get; set; }
         public string onvan { get; set; }
+        public decimal Mandeh { get; set; }
         public string StrTypeEtebar { get; set; }
         public long Etebar { get; set; }
         public string ShAghtsadi { get; set; }

@@ -1386,6 +1386,17 @@ namespace Elsanex.Tests
                 Field<TextBox>(screen, "txtTaTarikh").Text = "1405/12/29";
                 Field<Button>(screen, "btnShow").PerformClick();
                 Assert.Equal("1,050", Field<Control>(screen, "labMandeh").Text);
+
+                // the balance and credit screen shows the balance of all the account's rows, as the activity of every voucher does
+                ClickAnswering<frmListBedBes>(main.mnuHesabdari, "مانده و اعتبار حساب", d =>
+                {
+                    Field<TextBox>(d, "txtCodeHesab").Text = "10101";
+                    d.BeginInvoke((Action)(() => Field<Button>(d, "btnSabt").PerformClick()));
+                });
+                Application.DoEvents();
+                var balance = main.MdiChildren.OfType<BrowseShowEtebarHesab>().Last();
+                Assert.Equal(new[] { 750m }, Field<Amin8BindingList<clsViewShowEtebarHesab>>(balance, "AListVShowEtebarHesab").Select(r => r.Mandeh));
+                Assert.Equal("مانده", Field<NewAmin8DataGridView>(balance, "dataGridView1").Columns["Mandeh"].HeaderText);
             }
         }
 
