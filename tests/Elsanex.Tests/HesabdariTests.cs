@@ -38,7 +38,7 @@ namespace Elsanex.Tests
         static void AddVoucherRow(LinqDataBaseDataContext db, long codeRooz, int radif, decimal code, string onvan, decimal bedeh, decimal bestan, int group)
         {
             db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes], [ControlType]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})",
-                codeRooz, radif, code, onvan, bedeh, bestan, bedeh > 0 ? "bed" : "bes", group);
+                codeRooz, radif, code, onvan, bedeh, bestan, "bes", group);
         }
 
         [Fact]
@@ -64,16 +64,22 @@ namespace Elsanex.Tests
                 Assert.Equal("5", Field<Control>(screen, "TxtSan_no").Text);
                 Assert.Equal("فروش نقدی", Field<Control>(screen, "txtSharhSanad").Text);
                 Assert.Equal("1405/01/15", Field<Control>(screen, "txtDate").Text);
-                // the rows grid lists the credit rows, the totals cover the whole voucher
+                // the rows grid lists every row of the voucher, the rows the totals sum
                 var grid = Field<DataGridView>(screen, "DGViewBody");
-                Assert.Equal(new[] { 401M, 402M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["code"].Value));
+                Assert.Equal(new[] { 101M, 401M, 402M }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["code"].Value));
                 Assert.Equal("1,200", Field<Control>(screen, "lblSumBedeh").Text);
                 Assert.Equal("1,200", Field<Control>(screen, "lblSumBestan").Text);
                 Assert.Equal("دارایی", Field<Control>(screen, "LabOnvanThrong").Text);
                 Assert.Equal(Program.User.ID + " : مدیر سیستم", Field<Control>(screen, "laUser").Text);
 
-                // a number the period doesn't hold is refused with a message, and the shown voucher stays
+                // an existing number and Enter show that voucher
                 var box = Field<Control>(screen, "TxtSan_no");
+                box.Text = "4";
+                typeof(frmSanad).GetMethod("TxtSan_no_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { box, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("افتتاحیه", Field<Control>(screen, "txtSharhSanad").Text);
+                Assert.Equal("500", Field<Control>(screen, "lblSumBedeh").Text);
+
+                // a number the period doesn't hold is refused with a message, and the latest voucher, whose number the box shows, is shown
                 box.Text = "9";
                 bool messageShown = false;
                 var closer = new Timer { Interval = 200 };
@@ -91,13 +97,8 @@ namespace Elsanex.Tests
                 closer.Stop();
                 Assert.True(messageShown);
                 Assert.Equal("5", box.Text);
-                Assert.Equal(2, grid.Rows.Count);
-
-                // an existing number and Enter show that voucher
-                box.Text = "4";
-                typeof(frmSanad).GetMethod("TxtSan_no_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { box, new KeyEventArgs(Keys.Enter) });
-                Assert.Equal("افتتاحیه", Field<Control>(screen, "txtSharhSanad").Text);
-                Assert.Equal("500", Field<Control>(screen, "lblSumBedeh").Text);
+                Assert.Equal("فروش نقدی", Field<Control>(screen, "txtSharhSanad").Text);
+                Assert.Equal(3, grid.Rows.Count);
             }
         }
 
@@ -202,7 +203,7 @@ namespace Elsanex.Tests
             long codeRooz = db.ExecuteQuery<long>("SELECT [CodeRooz] FROM [dbo].[roozheader] WHERE [san_no] = {0}", number).First();
             for (int i = 0; i < rows.Length; i += 3)
                 db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [radif], [code], [onvan], [bedeh], [bestan], [NoeBorBes]) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})",
-                    codeRooz, i / 3 + 1, rows[i], "ردیف", rows[i + 1], rows[i + 2], rows[i + 1] > 0 ? "bed" : "bes");
+                    codeRooz, i / 3 + 1, rows[i], "ردیف", rows[i + 1], rows[i + 2], "bes");
         }
 
         [Fact]
@@ -1071,6 +1072,7 @@ namespace Elsanex.Tests
                         code, decimal.Parse(f[1]), decimal.Parse(f[2]), decimal.Parse(f[3]));
                 }
             }
+            string end = "/12/29";
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -1080,7 +1082,7 @@ namespace Elsanex.Tests
                 timer.Stop();
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "1101";
                 Field<TextBox>(dialog, "TxtDateModate").Text = year + "/01/01";
-                Field<TextBox>(dialog, "txtTaTarikh").Text = year + "/12/29";
+                Field<TextBox>(dialog, "txtTaTarikh").Text = year + end;
                 dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
             };
             using (var main = new frmMainDefualt())
@@ -1089,7 +1091,6 @@ namespace Elsanex.Tests
                 timer.Start();
                 main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارت حساب").PerformClick();
                 Application.DoEvents();
-                timer.Dispose();
                 var card = main.MdiChildren.OfType<Browse_KartHesab>().Last();
                 var rows = Field<BindingSource>(card, "ds").List.Cast<clsViewKartHesab>().ToList();
                 Assert.Equal(new[] { 1000M, 0M, 0M }, rows.Select(r => r.bed));
@@ -1097,6 +1098,21 @@ namespace Elsanex.Tests
                 Assert.Equal("1,000", Field<UserControls.UCLabel>(card, "labSumBed").Text);
                 Assert.Equal("750", Field<UserControls.UCLabel>(card, "labSumBes").Text);
                 Assert.Equal("250", Field<UserControls.UCLabel>(card, "LabMandeh").Text);
+
+                // a range without rows (the first month) shows the empty card with balance 0, and no error
+                end = "/01/31";
+                var messages = new List<string>();
+                using (AnswerMessages(messages))
+                {
+                    timer.Start();
+                    main.mnuHesabdari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "کارت حساب").PerformClick();
+                    Application.DoEvents();
+                }
+                timer.Dispose();
+                card = main.MdiChildren.OfType<Browse_KartHesab>().Last();
+                Assert.Empty(messages);
+                Assert.Empty(Field<BindingSource>(card, "ds").List);
+                Assert.Equal("0", Field<UserControls.UCLabel>(card, "LabMandeh").Text);
             }
         }
 
@@ -1370,6 +1386,17 @@ namespace Elsanex.Tests
                 Field<TextBox>(screen, "txtTaTarikh").Text = "1405/12/29";
                 Field<Button>(screen, "btnShow").PerformClick();
                 Assert.Equal("1,050", Field<Control>(screen, "labMandeh").Text);
+
+                // the balance and credit screen shows the balance of all the account's rows, as the activity of every voucher does
+                ClickAnswering<frmListBedBes>(main.mnuHesabdari, "مانده و اعتبار حساب", d =>
+                {
+                    Field<TextBox>(d, "txtCodeHesab").Text = "10101";
+                    d.BeginInvoke((Action)(() => Field<Button>(d, "btnSabt").PerformClick()));
+                });
+                Application.DoEvents();
+                var balance = main.MdiChildren.OfType<BrowseShowEtebarHesab>().Last();
+                Assert.Equal(new[] { 750m }, Field<Amin8BindingList<clsViewShowEtebarHesab>>(balance, "AListVShowEtebarHesab").Select(r => r.Mandeh));
+                Assert.Equal("مانده", Field<NewAmin8DataGridView>(balance, "dataGridView1").Columns["Mandeh"].HeaderText);
             }
         }
 
