@@ -125,10 +125,6 @@ namespace Elsanex
                     frmSanad.san_no = Currentchek.san_no.ToDecimal();
 
                     frmSanad.ShowDialog();
-
-                    // Once the first dialog closes, the same voucher opens again in a second
-                    // dialog. Only after that is the result set to OK.
-                    DoShowSanad();
                 }
                 _eDialogResult = DialogResult.OK;
 
