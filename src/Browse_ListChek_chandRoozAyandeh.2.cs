@@ -202,6 +202,7 @@ namespace Elsanex
             Label lab = null;
             DataGridView dataGridView2 = null;
             Label labTag;
+            Label labDate, labJam, labRooz;
 
             if (dg == 0)
                 dg = dataGridView_P.Visible ? 1 : 2;
@@ -211,12 +212,14 @@ namespace Elsanex
                 lab = labTedadP;
                 dataGridView2 = dataGridView_P;
                 labTag = labTedadD;
+                labDate = labDateP; labJam = labJamP; labRooz = labRoozP;
             }
             else
             {
                 lab = labTedadD;
                 dataGridView2 = dataGridView_D;
                 labTag = labTedadP;
+                labDate = labDateD; labJam = labJamD; labRooz = labRoozD;
             }
 
 
@@ -231,46 +234,46 @@ namespace Elsanex
             switch (dataGridView2.CurrentRow.DefaultCellStyle.BackColor.Name)
             {
                 case "DeepPink":
-                    labDateP.Text = day_week((int)System.DateTime.Today.DayOfWeek);
-                    labJamP.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
+                    labDate.Text = day_week((int)System.DateTime.Today.DayOfWeek);
+                    labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
 
-                    labRoozP.BackColor = Color.DeepPink;
+                    labRooz.BackColor = Color.DeepPink;
                     break;
                 case "PaleGreen":
-                    labDateP.Text = day_week((int)System.DateTime.Today.AddDays(1).DayOfWeek);
-                    labJamP.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
+                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(1).DayOfWeek);
+                    labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
 
-                    labRoozP.BackColor = Color.PaleGreen;
+                    labRooz.BackColor = Color.PaleGreen;
                     break;
                 case "Violet":
 
-                    labDateP.Text = day_week((int)System.DateTime.Today.AddDays(2).DayOfWeek);
-                    labJamP.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
-                    labRoozP.BackColor = Color.Violet;
+                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(2).DayOfWeek);
+                    labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
+                    labRooz.BackColor = Color.Violet;
                     break;
                 case "DarkOrange":
 
-                    labDateP.Text = day_week((int)System.DateTime.Today.AddDays(3).DayOfWeek);
-                    labJamP.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
-                    labRoozP.BackColor = Color.DarkOrange;
+                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(3).DayOfWeek);
+                    labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
+                    labRooz.BackColor = Color.DarkOrange;
                     break;
                 case "LightSkyBlue":
 
-                    labDateP.Text = day_week((int)System.DateTime.Today.AddDays(4).DayOfWeek);
-                    labJamP.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
-                    labRoozP.BackColor = Color.LightSkyBlue;
+                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(4).DayOfWeek);
+                    labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
+                    labRooz.BackColor = Color.LightSkyBlue;
                     break;
                 case "YellowGreen":
 
-                    labDateP.Text = day_week((int)System.DateTime.Today.AddDays(5).DayOfWeek);
-                    labJamP.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
-                    labRoozP.BackColor = Color.YellowGreen;
+                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(5).DayOfWeek);
+                    labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
+                    labRooz.BackColor = Color.YellowGreen;
                     break;
                 case "LightPink":
 
-                    labDateP.Text = day_week((int)System.DateTime.Today.AddDays(6).DayOfWeek);
-                    labJamP.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
-                    labRoozP.BackColor = Color.LightPink;
+                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(6).DayOfWeek);
+                    labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
+                    labRooz.BackColor = Color.LightPink;
                     break;
 
 
@@ -685,6 +688,15 @@ namespace Elsanex
                         break;
                     case "btnInp":
                         break;
+                    case "btnPrintF3":
+                        if (type == 1) DoPrintDarWithOutPreview(); else DoPrintParWithOutPreview();
+                        break;
+                    case "bntPrintPreviewF3":
+                        if (type == 1) DoPrintDarWithPreview(); else DoPrintParWithPreview();
+                        break;
+                    case "btnToExcel":
+                        (type == 1 ? dataGridView_D : dataGridView_P).DoExportToExcel();
+                        break;
                     default:
                         break;
 
@@ -728,6 +740,8 @@ namespace Elsanex
             Cursor.Current = Cursors.WaitCursor;
             try
             {
+                new ClsPrintGrid().PrintGridBand(dataGridView_D, dataGridView_D.Columns, dataGridView_D.Rows, 0, Preview, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                    Text, "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, dataGridView_D.RowCount, 0, 0);
             }
             catch (Exception ex)
             {
@@ -749,6 +763,8 @@ namespace Elsanex
             Cursor.Current = Cursors.WaitCursor;
             try
             {
+                new ClsPrintGrid().PrintGridBand(dataGridView_P, dataGridView_P.Columns, dataGridView_P.Rows, 0, Preview, 0, 0, 0, 0, ClsPrintGrid._path_Rpt_Footer, "", "",
+                    Text, "", "", null, Font, System.Drawing.Printing.PaperKind.A4, PageOrientation.Portrait, true, dataGridView_P.RowCount, 0, 0);
             }
             catch (Exception ex)
             {

@@ -203,6 +203,7 @@ namespace Elsanex
             this.dataGridView_P.AutoGenerateColumns = false;
             this.dataGridView_P.ReadOnly = true;
             this.dataGridView_P.Columns.AddRange(ChekColumns());
+            this.dataGridView_P.RowTemplate.Height = 26;
 
             this.labJamD.Name = "labJamD";
             this.labDateD.Name = "labDateD";
@@ -233,6 +234,7 @@ namespace Elsanex
             this.dataGridView_D.AutoGenerateColumns = false;
             this.dataGridView_D.ReadOnly = true;
             this.dataGridView_D.Columns.AddRange(ChekColumns());
+            this.dataGridView_D.RowTemplate.Height = 26;
 
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
