@@ -309,10 +309,13 @@ namespace Elsanex.Tests
                     }
                 grid.CurrentCell = grid.Rows[0].Cells["Number"];
                 decimal opened = 0;
+                int windows = 0;
                 var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) => { var voucher = Application.OpenForms.OfType<frmSanad>().FirstOrDefault(); if (voucher != null) { opened = voucher.san_no; voucher.Close(); } };
+                timer.Tick += (s, e) => { var voucher = Application.OpenForms.OfType<frmSanad>().FirstOrDefault(f => f.Visible); if (voucher != null) { opened = voucher.san_no; windows++; voucher.Close(); } };
                 timer.Start();
                 PressKey(screen, Keys.Space);
+                // F2 opens it too, once
+                PressKey(screen, Keys.F2);
                 timer.Dispose();
                 using (var db = new LinqDataBaseDataContext())
                 {
@@ -320,6 +323,7 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("DELETE FROM [dbo].[roozheader] WHERE [san_no] IN (8804, 8812)");
                 }
                 Assert.Equal(8804m, opened);
+                Assert.Equal(2, windows);
             }
         }
 
@@ -353,9 +357,25 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { System.Drawing.Color.DeepPink, System.Drawing.Color.PaleGreen }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor).ToArray());
                 Assert.Equal("2", Field<Control>(screen, "labTedadP").Text);
                 Assert.Equal("1,750,000", Field<Control>(screen, "laTedadP").Text);
-                // the received side has its own item
+                // the cheque number is painted in its cell
+                var bitmap = new Bitmap(grid.Width, grid.Height);
+                grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, grid.Size));
+                var cell = grid.GetCellDisplayRectangle(grid.Columns["ChekNo"].Index, 0, true);
+                Assert.Contains(Enumerable.Range(cell.Left, cell.Width).SelectMany(x => Enumerable.Range(cell.Top, cell.Height).Select(y => bitmap.GetPixel(x, y))), p => p.GetBrightness() < 0.3);
+                // the received side has its own item, day labels, print preview and Excel export
                 screen = OpenFromMenu<Browse_ListChek_chandRoozAyandeh>(main, main.mnuKhazanehDari, "لیست چک های دریافتی چند روز آینده");
                 Assert.Equal(new object[] { 15 }, Field<DataGridView>(screen, "dataGridView_D").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ChekNo"].Value).ToArray());
+                Assert.Equal("400,000", Field<Control>(screen, "labJamD").Text);
+                Assert.Equal(System.Drawing.Color.DeepPink, Field<Control>(screen, "labRoozD").BackColor);
+                ClickBar(screen, "bntPrintPreviewF3");
+                var preview = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                var report = preview.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report;
+                preview.Close();
+                Assert.Equal(new object[] { "15" }, report.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToString(r["شماره چک"])).ToArray());
+                ClickBar(screen, "btnToExcel");
+                var excel = new Microsoft.Office.Interop.Excel.Application();
+                Assert.Equal("15", excel.Workbooks.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dataGridView_D.xlsx")).Worksheets[1].Cells[2, 4].Text);
+                excel.Quit();
             }
         }
 
