@@ -255,8 +255,8 @@ namespace Elsanex
                 labNoeAmaliat.Text += pdr[0] + ",";
                 ListKala.Add(Convert.ToDecimal(pdr[0]));
             }
-            // The trailing comma is dropped. For example, values 3 and 7 give "3,7".
-            labNoeAmaliat.Text = labNoeAmaliat.Text.Substring(0, labNoeAmaliat.Text.Length - 1);
+            // The trailing comma is dropped. For example, values 3 and 7 give "3,7"; none ticked gives "".
+            labNoeAmaliat.Text = labNoeAmaliat.Text.TrimEnd(',');
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Windows.Forms;
 using DataBaseControlers;
 
 namespace clsDataBase
@@ -280,14 +281,27 @@ namespace clsDataBase
         }
 
         // marketer performance dialog
-        /// <summary>The items of the list of that name (the direct goods: their codes and names), under the title given.</summary>
+        /// <summary>The items of the list of that name (the direct goods: their codes and names), shown under the title given
+        /// to be ticked; the ticked ones (none when the list is left without OK).</summary>
         public DataTable LoadData(string list, string title)
         {
             var table = new DataTable(title);
             table.Columns.Add("Code", typeof(int));
             table.Columns.Add("Name", typeof(string));
-            foreach (var kala in db.GetTable<Kala>().OrderBy(k => k.idKala).ToList())
-                table.Rows.Add(kala.idKala, kala.NameKala);
+            var kalas = db.GetTable<Kala>().OrderBy(k => k.idKala).ToList();
+            using (var dialog = new Form { Text = title, StartPosition = FormStartPosition.CenterParent, Size = new System.Drawing.Size(300, 400), RightToLeft = RightToLeft.Yes })
+            {
+                var items = new CheckedListBox { Name = "lstItems", Dock = DockStyle.Fill, CheckOnClick = true };
+                var ok = new Button { Name = "btnOk", Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                foreach (var kala in kalas)
+                    items.Items.Add(kala.idKala + " - " + kala.NameKala);
+                dialog.Controls.Add(items);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    foreach (int i in items.CheckedIndices)
+                        table.Rows.Add(kalas[i].idKala, kalas[i].NameKala);
+            }
             return table;
         }
 

@@ -823,13 +823,13 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryab] ([Tarikh], [CodeVisitor], [NameVisitor], [NumFactor], [IsBargasht], [Tedad], [Mablagh], [Takhfif]) VALUES " +
                     "('1405/03/01', 8, {0}, '1', 0, 10, 1000000, 50000), ('1405/03/02', 8, {0}, '2', 0, 6, 400000, 0), ('1405/03/03', 8, {0}, '3', 1, 2, 200000, 10000), " +
                     "('1405/03/02', 5, {1}, '4', 0, 4, 300000, 30000), ('1405/04/01', 5, {1}, '5', 0, 99, 999999, 0), ('1405/03/02', 5, {1}, '6', 0, 1, 999, 0)", "رضایی", "کریمی");
-                // the goods chosen in the dialog (every goods item) leave out invoice 6, whose goods item is not one of them
-                db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryabKala]; DELETE FROM [dbo].[Kala] WHERE [idKala] = 7581; INSERT INTO [dbo].[Kala] ([idKala]) VALUES (7581)");
-                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryabKala] ([NumFactor], [IsBargasht], [CodeKala]) VALUES ('1', 0, 7581), ('2', 0, 7581), ('3', 1, 7581), ('4', 0, 7581), ('6', 0, -75)");
+                // the goods ticked in the dialog (7581 alone) leave out invoice 6, whose goods item is not one of them
+                db.ExecuteCommand("DELETE FROM [dbo].[ForoushBazaryabKala]; DELETE FROM [dbo].[Kala] WHERE [idKala] IN (7581, 7582); INSERT INTO [dbo].[Kala] ([idKala]) VALUES (7581), (7582)");
+                db.ExecuteCommand("INSERT INTO [dbo].[ForoushBazaryabKala] ([NumFactor], [IsBargasht], [CodeKala]) VALUES ('1', 0, 7581), ('2', 0, 7581), ('3', 1, 7581), ('4', 0, 7581), ('6', 0, 7582)");
             }
             using (var main = new frmMainDefualt())
             {
-                string refused = null;
+                string refused = null, chosen = null;
                 var fill = WhenShown<frmGet_KarkerdKoliBazaryab>(dialog =>
                 {
                     Field<Control>(dialog, "txtAzTarikh").Text = "1405/03/01";
@@ -839,7 +839,15 @@ namespace Elsanex.Tests
                     Field<Button>(dialog, "btnRegister").PerformClick();
                     box.Dispose();
                     Field<Control>(dialog, "txtTaTarikh").Text = "1405/03/31";
-                    Field<Button>(dialog, "btnChoose").PerformClick();
+                    using (WhenShown(f => f.Text == "مینودر", goods =>
+                    {
+                        var items = Find<CheckedListBox>(goods, "lstItems");
+                        items.SetItemChecked(items.Items.IndexOf("7581 - "), true);
+                        Assert.Contains("7582 - ", items.Items.Cast<string>());
+                        ((Button)goods.AcceptButton).PerformClick();
+                    }))
+                        Field<Button>(dialog, "btnChoose").PerformClick();
+                    chosen = Field<Control>(dialog, "labNoeAmaliat").Text;
                     Field<Button>(dialog, "btnRegister").PerformClick();
                 });
                 main.Show();
@@ -852,6 +860,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { 270000m, 1160000m }, rows.Select(r => r.KhalesMablagForosh));
                 Assert.Equal("1,430,000", Field<Control>(screen, "labKhalesForosh").Text);
                 Assert.Equal("3", Field<Control>(screen, "labSumFactor").Text);
+                Assert.Equal("7581", chosen);
                 Assert.NotNull(refused);
             }
         }
