@@ -58,7 +58,7 @@ namespace Elsanex
                 #region SetValues
                 this.Icon = Utilities.Properties.Resources.CalendarImage;
                 this.amin8BubbleBar1.VisitorStatusName = Utilities.Language.loc.Txt_TitleLevelAfloatScheduling;
-                this.Text = Utilities.EnFormName.FrmLevelAfloatScheduling.ToString();
+                this.Text = Utilities.EnFormName.FrmLevelAfloatScheduling.GetDescription();
                 #endregion
 
                 #region Create Object
@@ -255,13 +255,18 @@ namespace Elsanex
                    eTaskDialogIcon.DeleteWarning, CurrentUsers.amin8Database) == eTaskDialogResult.yes)
                     {
                         DataBaseControlers.LinqDataBaseDataContext db = new DataBaseControlers.LinqDataBaseDataContext(DataBaseControlers.LinqDataBaseDataContext.ConnectionString);
-                        Deleted((long)amin8DataGridView1.CurrentRow.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName].Value, db);
+                        long IDReplaced = (long)amin8DataGridView1.CurrentRow.Cells[clsViewVisitorScheduling.IDLevelAfloatColumnName].Value;
+                        // the replaced schedule's interval and least distance go to the new one
+                        var Replaced = db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == IDReplaced);
+                        Deleted(IDReplaced, db);
 
                         LevelAfloatScheduling = new levelafloatscheduling()
                         {
                             IDLevel = viewVisitorEdit.vLevelAfloat.IDLevel,
                             DoesActive = viewVisitorEdit.vLevelAfloat.DoesActive,
                             DayNoneVisit = viewVisitorEdit.vLevelAfloat.DayNoneVisit,
+                            NOCDVisitorPresenceInterval = Replaced.NOCDVisitorPresenceInterval,
+                            NOCDMinTimeBetweenVisitors = Replaced.NOCDMinTimeBetweenVisitors,
                         };
 
                         foreach (var item in BListViewVisitorScheduling)
@@ -384,8 +389,8 @@ namespace Elsanex
             labNumberRow.Text = "\t";
             labCount.Text = "\t";
 
-            // Each day starts at the default times of its day.
-            BListViewVisitorScheduling.ToList()
+            // A day with no hours (not a saved schedule's) starts at the default times of its day.
+            BListViewVisitorScheduling.Where(y => string.IsNullOrEmpty(y.StartTime) && string.IsNullOrEmpty(y.EndTime)).ToList()
                 .ForEach(y => { string start, end; GetDefaultTime(y.DayOfWeek, out start, out end); y.StartTime = start; y.EndTime = end; });
 
             ev_search(null, null);

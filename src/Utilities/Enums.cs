@@ -369,7 +369,7 @@ namespace Utilities
     {
         A4_01_01_022,
         A4_01_13_009,
-        FrmLevelAfloatScheduling,
+        [System.ComponentModel.Description("زمان بندی ویزیت بازاریاب")] FrmLevelAfloatScheduling,
     }
 
     public enum EnFormType

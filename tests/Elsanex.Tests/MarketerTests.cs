@@ -257,9 +257,12 @@ namespace Elsanex.Tests
                     Assert.True(saved.DoesActive);
                     Assert.Equal(new byte[] { 0, 1, 2, 3, 4, 5, 6 }, db.GetTable<levelafloatschedulingdetail>().Where(d => d.IDLevel == 7100).Select(d => d.DayOfWeek).OrderBy(d => d).ToArray());
                 }
-                // The next opening lists the visitor's days.
+                // The next opening lists the visitor's days with their saved hours, under the screen's title.
                 var again = OpenFromMenu<FrmLevelAfloatScheduling>(main, main.mnuMarketer, "زمان بندی ویزیت بازاریاب");
                 Assert.Equal(7, again.ListViewVisitorScheduling.Count(r => r.IDLevelAfloat == 7100 && r.NameVisitor == "ویزیتور جنوب"));
+                Assert.Equal("08:00-12:30", All(again).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => (clsViewVisitorScheduling)r.DataBoundItem)
+                    .Where(r => r.IDLevelAfloat == 7100 && r.DayOfWeek == 2).Select(r => r.StartTime + "-" + r.EndTime).Single());
+                Assert.Equal("زمان بندی ویزیت بازاریاب", again.Text);
             }
         }
 
@@ -313,7 +316,9 @@ namespace Elsanex.Tests
                 {
                     Assert.False(db.GetTable<levelafloatscheduling>().Any(s => s.IDLevel == 7106));
                     Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7106));
-                    Assert.True(db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7107).DoesActive);
+                    var replacing = db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7107);
+                    Assert.True(replacing.DoesActive);
+                    Assert.Equal(new[] { 5, 10 }, new[] { (int)replacing.NOCDVisitorPresenceInterval, replacing.NOCDMinTimeBetweenVisitors });   // the replaced schedule's
                     Assert.Equal(new byte[] { 3 }, db.GetTable<levelafloatschedulingdetail>().Where(d => d.IDLevel == 7107).Select(d => d.DayOfWeek).ToArray());   // the replaced row's days
                 }
             }
