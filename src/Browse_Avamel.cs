@@ -61,6 +61,9 @@ namespace Elsanex
             this.gp.Controls.Add(this.grdAvamel);
             this.gp.Controls.Add(this.lblSearch);
 
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_New", Text = "جدید" });
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_Edit", Text = "اصلاح" });
+            this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_Delete", Text = "حذف" });
             this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_Select", Text = "انتخاب" });
             this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_Home", Text = "خانه" });
             this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = "_End", Text = "انتها" });
@@ -215,14 +218,21 @@ namespace Elsanex
 
         private void DoAdd()
         {
+            if (new clsAvamel().Add(CurrentUser, ESetrr))
+                Fetch();
         }
 
         private void DoEdit()
         {
+            if (grdAvamel.CurrentRow != null && new clsAvamel().Edit(CurrentUser, ESetrr, Convert.ToInt32(((DataRowView)grdAvamel.CurrentRow.DataBoundItem)["Code"])))
+                Fetch();
         }
 
         private void DoDelete()
         {
+            DataRowView row = grdAvamel.CurrentRow == null ? null : (DataRowView)grdAvamel.CurrentRow.DataBoundItem;
+            if (row != null && new clsAvamel().Delete(Convert.ToInt32(row["Code"]), row["Name"].ToString()))
+                Fetch();
         }
 
         private void DoSort()

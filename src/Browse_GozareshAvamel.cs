@@ -145,6 +145,22 @@ namespace Elsanex
 			ColCode_Madan = dgvGozareshAvamel.Cols["ColCode_Madan"];
 			ColCode_Gatee = dgvGozareshAvamel.Cols["ColCode_Gatee"];
 			ColCode_SumTedad = dgvGozareshAvamel.Cols["ColCode_SumTedad"];
+			// the fields' captions as the agents list, the sales balance, the entries and exits and the floating levels give them
+			ColKh_for.HeaderText = "حساب فروش";
+			ColMaliat.HeaderText = "مالیات";
+			ColFactor.HeaderText = "فاکتور";
+			ColBed_Code.HeaderText = "حساب بدهکار";
+			ColBes_Code.HeaderText = "حساب بستانکار";
+			ColCode1.HeaderText = "کد سطح 1";
+			ColCode2.HeaderText = "کد سطح 2";
+			ColCode3.HeaderText = "کد سطح 3";
+			ColName1.HeaderText = "سطح 1";
+			ColName2.HeaderText = "سطح 2";
+			ColName3.HeaderText = "سطح 3";
+			ColCode_Kamun.Visible = showKamun;
+			ColCode_Madan.Visible = showMadan;
+			ColCode_Gatee.Visible = showGatee;
+			ColCode_SumTedad.Visible = showTedad;
 			// title keeps the tab's original text because dgvGozareshAvamel_OnListChanged later
 			// overwrites bubbleBarTab1.Text with the totals.
 			title = bubbleBarTab1.Text;

@@ -2517,6 +2517,7 @@ namespace Elsanex.Tests
             {
                 db.ExecuteCommand("INSERT INTO [dbo].[avamel] ([Code], [Name], [Bed_Code], [Bes_Code]) VALUES (6601, {0}, 66201, 66301)", "باربری");
                 db.ExecuteCommand("INSERT INTO [dbo].[avamel] ([Code], [Name], [Bed_Code], [Bes_Code]) VALUES (6602, {0}, 66202, 66302)", "بیمه");
+                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (66201, {0}), (66302, {1})", "هزینه حمل", "بستانکاران بیمه");
             }
             var main = new frmMainDefualt();
             Browse_Avamel screen = null;
@@ -2530,10 +2531,37 @@ namespace Elsanex.Tests
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => System.Convert.ToInt32(r.Cells["Code"].Value) / 100 == 66).ToList();
                 Assert.Equal(new[] { "باربری", "بیمه" }, rows.Select(r => (string)r.Cells["Name"].Value));
                 Assert.Equal(new[] { 66302m }, rows.Skip(1).Select(r => System.Convert.ToDecimal(r.Cells["Bes_Code"].Value)));
+                // new (an account the chart lacks refused), edit and delete, each asked in the agent's boxes
+                var answers = new Queue<string>(new[] { "حمل", "66201", "99999", "حمل", "66201", "66302", "بیمه تکمیلی", "66201", "66302" });
+                var messages = new List<string>();
+                var buttons = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons;
+                using (var boxes = new Timer { Interval = 50 })
+                using (AnswerMessages(messages))
+                {
+                    boxes.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == "عامل");
+                        if (box == null || answers.Count == 0)
+                            return;
+                        box.Controls.OfType<TextBox>().Single().Text = answers.Dequeue();
+                        ((Button)box.AcceptButton).PerformClick();
+                    };
+                    boxes.Start();
+                    buttons["_New"].PerformClick();
+                    buttons["_New"].PerformClick();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["Code"].Value) == 6602).Cells["Name"];
+                    buttons["_Edit"].PerformClick();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["Code"].Value) == 6601).Cells["Name"];
+                    buttons["_Delete"].PerformClick();
+                }
+                Assert.Equal(new[] { "حساب با این کد وجود ندارد", "عامل باربری حذف شود؟" }, messages);
+                rows = grid.Rows.Cast<DataGridViewRow>().Where(r => System.Convert.ToInt32(r.Cells["Code"].Value) / 100 == 66).ToList();
+                Assert.Equal(new[] { "6602 بیمه تکمیلی 66201 66302", "6603 حمل 66201 66302" },
+                    rows.Select(r => string.Join(" ", new[] { "Code", "Name", "Bed_Code", "Bes_Code" }.Select(c => r.Cells[c].Value))));
                 grid.CurrentCell = rows[1].Cells["Name"];
                 typeof(Browse_Avamel).GetMethod("grdAvamel_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(2, rows[1].Index) });
                 screen.Close();
-                Assert.Equal(new[] { "بیمه" }, screen.dtSelected.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]));
+                Assert.Equal(new[] { "حمل" }, screen.dtSelected.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Name"]));
             }
             finally
             {
@@ -2555,10 +2583,15 @@ namespace Elsanex.Tests
                 using (var db = new LinqDataBaseDataContext())
                     db.ExecuteCommand("UPDATE ViewGozareshAvamel SET Date = {0} WHERE Factor IN (9302, 9303)", Program.User.StartDate);
                 var screen = OpenFromMenu<Browse_GozareshAvamel>(main, main.mnuHesabdari, "گزارش عوامل");
-                var rows = All(screen).OfType<NewAmin8DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                var grid = All(screen).OfType<NewAmin8DataGridView>().Single();
+                var rows = grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => (clsViewGozareshAvamel)r.DataBoundItem).Where(r => r.Factor > 9300 && r.Factor < 9400).ToList();
                 // the invoice of another year stays out
                 Assert.Equal(new[] { 9302L, 9303L }, rows.Select(r => r.Factor));
+                // the fields' captions, the columns the report's flags turn off hidden
+                var caption = grid.Columns.Cast<DataGridViewColumn>().ToDictionary(c => c.DataPropertyName, c => c.Visible ? c.HeaderText : null);
+                Assert.Equal(new[] { "حساب فروش", "فاکتور", "مالیات", "حساب بستانکار", "کد سطح 1", "سطح 3", null, null },
+                    new[] { "Kh_for", "Factor", "Maliat", "Bes_Code", "Code1", "Name3", "Code_Kamun", "Code_SumTedad" }.Select(f => caption[f]));
                 Assert.Contains(40000m.EnTomanToString(), screen.Text);
             }
         }
