@@ -217,6 +217,8 @@ namespace Elsanex
 
                 #region sumFact
 
+                SetGrid();
+
                 double sumTedad = 0; decimal sumWeight = 0;
 
                 double sumTedad1 = 0, sumTedad2 = 0; decimal sumWeight1 = 0, sumWeight2 = 0;
@@ -229,14 +231,13 @@ namespace Elsanex
 
 
 
-                // These totals use only the date range and kts. They ignore the account, group,
-                // warehouse, title and invoice-number filters that Fetch applies, so they can
-                // differ from the rows in the grid. In this mode every kts except 4 is summed.
+                // These totals are of the rows Fetch listed (SetGrid runs it first), so they follow the
+                // account, group, warehouse, title and invoice-number filters. In this mode every kts except 4 is summed.
                 if (enSetrr == EnSetrr.Browse_SelectedFactor)
                 {
-                    sumTedad = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
+                    sumTedad = LstSelected.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
                     p.kts != 4).Sum(p => (double?)p.C_Total_B) ?? 0;
-                    sumWeight = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
+                    sumWeight = LstSelected.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
                         p.kts != 4).Sum(p => (decimal?)p.price_factor_weight) ?? 0;
                 }
                 else if (enSetrr == EnSetrr.Browse_SelectedFactorForSolvHesab)
@@ -244,13 +245,13 @@ namespace Elsanex
                     // Settlement mode nets two groups. Rows with kts 1 or 3 are added and rows
                     // with kts 0 or 6 are subtracted. For example, quantities of 120 and 45 give
                     // 75. Rows with any other kts value are left out of both groups.
-                    sumTedad1 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
+                    sumTedad1 = LstSelected.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
                         (p.kts == 1 || p.kts == 3)).Sum(p => (double?)p.C_Total_B) ?? 0;
-                    sumTedad2 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
+                    sumTedad2 = LstSelected.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
                     (p.kts == 0 || p.kts == 6)).Sum(p => (double?)p.C_Total_B) ?? 0;
-                    sumWeight1 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
+                    sumWeight1 = LstSelected.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
                         (p.kts == 1 || p.kts == 3)).Sum(p => (decimal?)p.price_factor_weight) ?? 0;
-                    sumWeight2 = db.ViewFactorAmaliats.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
+                    sumWeight2 = LstSelected.Where(p => p.Date_Factor.CompareTo(azTarikh) >= 0 && p.Date_Factor.CompareTo(taTarikh) <= 0 &&
                         (p.kts == 0 || p.kts == 6)).Sum(p => (decimal?)p.price_factor_weight) ?? 0;
                     sumTedad = sumTedad1 - sumTedad2;
                     sumWeight = sumWeight1 - sumWeight2;
@@ -270,9 +271,8 @@ namespace Elsanex
 
                 #region dgv
 
-                // SetGrid builds the columns and runs Fetch, so the grid is already filled before
+                // SetGrid built the columns and ran Fetch above, so the grid is already filled before
                 // the column properties below are set again.
-                SetGrid();
 
                 dgvSelectedFactor.OnListChanged += dgvSelectedFactor_OnListChanged;
 

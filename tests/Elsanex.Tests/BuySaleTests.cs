@@ -1843,8 +1843,8 @@ namespace Elsanex.Tests
                 -1, -1, new System.Collections.Generic.List<int> { 5, 6 }, -1, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), db))
             {
                 Assert.Equal(new[] { 1, 3 }, screen.LstSelected.Select(f => f.R_F).OrderBy(r => r).ToArray());
-                Assert.Equal("78", screen.Controls.Find("labSumTedad", true).Single().Text);
-                Assert.Equal("-0.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
+                Assert.Equal("75", screen.Controls.Find("labSumTedad", true).Single().Text);
+                Assert.Equal("-1.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
                 Assert.Equal(System.Drawing.Color.Red, screen.Controls.Find("LabSumWeight", true).Single().ForeColor);
                 Assert.True(Grid(screen, "dgvSelectedFactor").Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name_P_N").Visible);
             }
@@ -1877,10 +1877,10 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
                 // the operation invoices: of the picked kind 12, the account and the period only the first
                 db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450012 });
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, kts = 1, N_P = 11, Date_Factor = "1403/02/01", Hs_C = 450012 });
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 1, N_P = 12, Date_Factor = "1403/08/01", Hs_C = 450012 });
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450013 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450012, C_Total_B = 20, price_factor_weight = 4 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, kts = 1, N_P = 11, Date_Factor = "1403/02/01", Hs_C = 450012, C_Total_B = 1, price_factor_weight = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 1, N_P = 12, Date_Factor = "1403/08/01", Hs_C = 450012, C_Total_B = 1, price_factor_weight = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450013, C_Total_B = 5, price_factor_weight = 1 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
@@ -1953,7 +1953,10 @@ namespace Elsanex.Tests
                 main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش گیری خرید و فروش").PerformClick();
                 if (failure != null)
                     throw failure;
-                Assert.Equal(new[] { 1 }, main.MdiChildren.OfType<Browse_SelectedFactor>().Last().LstSelected.Select(f => f.R_F).ToArray());
+                var report = main.MdiChildren.OfType<Browse_SelectedFactor>().Last();
+                Assert.Equal(new[] { 1 }, report.LstSelected.Select(f => f.R_F).ToArray());
+                // the count and weight are those of the rows listed
+                Assert.Equal(new[] { "20", "4" }, new[] { Label(report, "labSumTedad"), Label(report, "LabSumWeight") });
             }
             finally
             {
