@@ -110,13 +110,18 @@ namespace Elsanex
             AddScreen(mnuBuySale, "خلاصه گزارش هزینه خرید فروش", () => new IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush(0, Program.User.StartDate, Program.User.EndDate,
                 true, false, false, false, false, 0, new List<int> { -1, -1, -1 }));
             AddScreen(mnuBuySale, "قیمت گذاری کالا با نرخ ارز", () => { new clsWarehouse().SetPriceforWithCurrencyPrice(Program.User, EnSetrr.Browse); return null; });
-            // the statistics of the account, store and level code of the latest statistics row
+            // the account and store asked first, then their statistics under the level code of their latest statistics row
             AddScreen(mnuBuySale, "آمار فاکتورها", () =>
             {
-                var last = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.viewReportAmarFactor.OrderByDescending(r => r.ID).FirstOrDefault()
-                    ?? new DataBaseControlers.viewReportAmarFactor();
-                return new BrowseReportAmarFactor(Program.User, EnSetrr.Browse, last.CodeHesab, "", last.CodeAnbar, "", Program.User.StartDate, Program.User.EndDate,
-                    last.levelAfliat, "", new System.Data.DataTable());
+                using (var f = new frmGetChart(EnSetrr.Browse, Program.User, "آمار فاکتورها", showHesab: true, showAnbar: true))
+                {
+                    if (f.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                        return null;
+                    var last = DataBaseControlers.LinqDataBaseDataContext.CurrentContext.viewReportAmarFactor.Where(r => r.CodeHesab == f.CodeHesab && r.CodeAnbar == f.CodeAnbar)
+                        .OrderByDescending(r => r.ID).FirstOrDefault() ?? new DataBaseControlers.viewReportAmarFactor();
+                    return new BrowseReportAmarFactor(Program.User, EnSetrr.Browse, f.CodeHesab, f.nameHesab, f.CodeAnbar, f.nameAnbar, Program.User.StartDate, Program.User.EndDate,
+                        last.levelAfliat, "", new System.Data.DataTable());
+                }
             });
             AddScreen(mnuBuySale, "مانده فروش", () => { new clsAli().MandehForoush(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "خلاصه تعداد فروش به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Forush", Program.User.StartDate,

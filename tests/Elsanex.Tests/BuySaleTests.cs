@@ -1292,7 +1292,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void InvoiceStatisticsShowTheRowsOfTheLatestAccountAndStore()
+        public void InvoiceStatisticsShowTheRowsOfTheAccountAndStoreAsked()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -1301,9 +1301,17 @@ namespace Elsanex.Tests
                     new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "فروش", No_Cheq = 1, Price = 500, TedadFactor = 1 },
                     new viewReportAmarFactor { CodeAnbar = 8, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "فروش", No_Cheq = 2, Price = 700, TedadFactor = 1 },
                     new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "خرید", No_Cheq = 3, Price = 900, TedadFactor = 1 },
+                    new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9002, levelAfliat = "2", kHesab = 9002, CaptionType = "فروش", No_Cheq = 4, Price = 100, TedadFactor = 1 },
                 });
                 db.SubmitChanges();
             }
+            // the account and store are asked first: not the latest row's (9002)
+            var ask = WhenShown<frmGetChart>(f =>
+            {
+                Field<Control>(f, "txtCodeHesab").Text = "9001";
+                Field<Control>(f, "txtCodeAnbar").Text = "7";
+                Field<Button>(f, "BtnOK").PerformClick();
+            });
             try
             {
                 Opens<BrowseReportAmarFactor>(m => m.mnuBuySale, "آمار فاکتورها", screen =>
@@ -1318,9 +1326,10 @@ namespace Elsanex.Tests
             }
             finally
             {
+                ask.Dispose();
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    db.viewReportAmarFactor.DeleteAllOnSubmit(db.viewReportAmarFactor.Where(r => r.CodeHesab == 9001));
+                    db.viewReportAmarFactor.DeleteAllOnSubmit(db.viewReportAmarFactor.Where(r => r.CodeHesab == 9001 || r.CodeHesab == 9002));
                     db.SubmitChanges();
                 }
             }
