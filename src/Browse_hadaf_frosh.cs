@@ -91,8 +91,12 @@ namespace Elsanex
                 // the grid's column order.
                 dataGridView1.Rows.Add(null, vHadafFrosh.recIndex, vHadafFrosh.kod_cala, tedad, vHadafFrosh.vahed, vHadafFrosh.gheymat, vHadafFrosh.sharh, vHadafFrosh.type_fac, vHadafFrosh.TypeFaktor);
             }
-            // the lines' target (tedad) and sold (gheymat) counts; the sales as a percent of the target, and what is left of it
-            decimal hadaf = q1.Sum(v => v.tedad), forosh = q1.Sum(v => v.gheymat), darsad = hadaf == 0 ? 0 : Math.Round(forosh * 100 / hadaf, 2);
+            // the lines' target (tedad) and what was sold of each goods to the target's account and store in the period (sales
+            // lines, kind 1, dated yyyy/MM/dd); the sales as a percent of the target, and what is left of it
+            string az = date1.Substring(6, 4) + "/" + date1.Substring(0, 5), ta = date2.Substring(6, 4) + "/" + date2.Substring(0, 5);
+            decimal hadaf = q1.Sum(v => v.tedad), forosh = q1.Select(v => new { v.code_cala, v.code_hesab, v.code_anbar }).Distinct().Sum(v => DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala
+                .ClsViewKolVorodkhorojKala.SelectDaftarKup(1, az, ta, v.code_hesab, 0, 0, v.code_anbar).Where(r => r.CodeKala == v.code_cala).Sum(r => r.Meghdar));
+            decimal darsad = hadaf == 0 ? 0 : Math.Round(forosh * 100 / hadaf, 2);
             labTed_Hadaf.Text = hadaf.ToString("#,0.###");
             labTed_For.Text = forosh.ToString("#,0.###");
             labDar_For.Text = darsad.ToString("0.##");

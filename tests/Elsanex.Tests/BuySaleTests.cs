@@ -2084,9 +2084,15 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.GetTable<viewHadafFrosh>().DeleteAllOnSubmit(db.GetTable<viewHadafFrosh>());
-                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.StartDate, kod_cala = "101", tedad = 10, gheymat = 5, vahed = "کیلو", type_fac = "فروش" });
-                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, kod_cala = "102", tedad = 3, gheymat = 2.4m, sharh = "55", vahed = "عدد", type_fac = "فروش", TypeFaktor = "فاکتور" });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.StartDate, code_hesab = 72061, code_anbar = 4, code_cala = 101, kod_cala = "101", tedad = 10, gheymat = 5, vahed = "کیلو", type_fac = "فروش" });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, code_hesab = 72061, code_anbar = 4, code_cala = 102, kod_cala = "102", tedad = 3, gheymat = 2.4m, sharh = "55", vahed = "عدد", type_fac = "فروش", TypeFaktor = "فاکتور" });
                 db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = "1300/01/01", kod_cala = "103", tedad = 1, gheymat = 100 });
+                // sold: 4 of goods 101 to the target's account and store; not a sale to another account or store, a purchase, or one out of the period
+                var sale = new[] { new { kind = 1, hesab = 72061m, anbar = 4, kala = 101m, date = Program.User.StartDate }, new { kind = 1, hesab = 72062m, anbar = 4, kala = 101m, date = Program.User.StartDate },
+                    new { kind = 1, hesab = 72061m, anbar = 5, kala = 102m, date = Program.User.StartDate }, new { kind = 2, hesab = 72061m, anbar = 4, kala = 102m, date = Program.User.StartDate },
+                    new { kind = 1, hesab = 72061m, anbar = 4, kala = 102m, date = "1300/01/01" } };
+                for (int i = 0; i < sale.Length; i++)
+                    db.GetTable<KolVorodkhoroj>().InsertOnSubmit(new KolVorodkhoroj { Kh_code = 720601 + i, Kh_for = sale[i].kind, Tarikh = sale[i].date, CodeHesab = sale[i].hesab, CodeAnbar = sale[i].anbar, CodeKala = sale[i].kala, Meghdar = 4 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
@@ -2100,8 +2106,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
                 Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
                 Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
-                // sold 7.4 of a target of 13
-                Assert.Equal(new[] { "7.4", "13", "56.92", "43.08" }, new[] { screen.labTed_For, screen.labTed_Hadaf, screen.labDar_For, screen.labDar_Hadaf }.Select(l => l.Text).ToArray());
+                // sold 4 of a target of 13
+                Assert.Equal(new[] { "4", "13", "30.77", "69.23" }, new[] { screen.labTed_For, screen.labTed_Hadaf, screen.labDar_For, screen.labDar_Hadaf }.Select(l => l.Text).ToArray());
 
                 bool refused = false;
                 using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
@@ -2118,6 +2124,8 @@ namespace Elsanex.Tests
             finally
             {
                 main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.ViewKolVorodkhorojKala WHERE Kh_code BETWEEN 720601 AND 720605");
             }
         }
 
