@@ -386,7 +386,9 @@ namespace Elsanex
 
         private void DoDelete()
         {
-            
+            // the formula's line, by the key SaveData writes it under
+            db.SubAdvancedManufactoringFormulas.DeleteAllOnSubmit(db.SubAdvancedManufactoringFormulas.Where(t => t.CodeFormul == CodeFormul && t.CodeCala_a == CodeCala_a && t.CodeCala_b == CodeCala_b));
+            db.SubmitChanges();
         }
         #endregion
     }

@@ -1241,6 +1241,12 @@ namespace Elsanex.Tests
                     Assert.Equal(9201, line.CodeCala_a);
                     Assert.NotEqual(9201, line.CodeCala_b);
                 }
+                // its delete, once the question is answered, removes the line
+                var delete = OpenFromMenu<frmGet_SubAdvancedManufactoringFormula>(main, main.mnuWarehouse, "جزء فرمول تولید");
+                using (AnswerMessages(new List<string>()))
+                    All(delete).OfType<Button>().Single(b => b.Name == "btnDelete").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.SubAdvancedManufactoringFormulas.Any(l => l.CodeFormul == 9201));
             }
             finally
             {
