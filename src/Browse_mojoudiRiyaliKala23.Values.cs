@@ -18,12 +18,14 @@ namespace Elsanex
             return ConvertToDecimal(kind, row);
         }
 
-        /// <summary>The grid's columns, in the order SetGrid sizes them, bound to the stock rows' fields; clmSel ticks a row.</summary>
+        /// <summary>The grid's columns, in the order SetGrid sizes them, bound to the stock rows' fields (those atfetch never fills
+        /// hidden); clmSel ticks a row.</summary>
         private static void AddStockColumns(DataGridView grid)
         {
             grid.AutoGenerateColumns = false;
             foreach (var name in new[] { "code", "id_Kala", "Moien", "Gorouh", "Naam_Kala", "Vahed", "FildLekiPishKharj", "FildPishKharj", "FildLekiLast", "FildLast", "FeeFarp", "Fee", "Mablagh" })
-                grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, ReadOnly = true });
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, ReadOnly = true,
+                    Visible = Array.IndexOf(new[] { "Moien", "Vahed", "FildLekiPishKharj", "FildPishKharj", "FildLekiLast", "FeeFarp" }, name) < 0 });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "clmSel", DataPropertyName = "clmSel" });
         }
 

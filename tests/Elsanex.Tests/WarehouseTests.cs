@@ -2107,6 +2107,9 @@ namespace Elsanex.Tests
                     .ToDictionary(r => (int)r.Cells["id_Kala"].Value, r => (decimal)r.Cells["Mablagh"].Value);
                 Assert.Equal(120m, mine[9591]);
                 Assert.Equal(15m, mine[9592]);
+                // the columns it fills, under their captions
+                Assert.Equal(new[] { "کد", "کد کالا", "گروه کالا", "نام کالا", "موجودی", "فی", "مبلغ", "انتخاب" },
+                    grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (int)r.Cells["id_Kala"].Value == 9591);
                 grid.ClearSelection();
                 row.Selected = true;
