@@ -191,12 +191,15 @@ namespace Elsanex.Tests
                 main.Show();
                 var screen = OpenFromMenu<Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation>(main, main.mnuWarehouse, "ارتباط واحدهای کالا");
                 Assert.Equal("5", Field<Amin8TextBox>(screen, "TxtRelationID").Text);
-                // a main-unit code that is no number is refused, and nothing is saved
+                // a main-unit code that is no number is refused, with no error box on leaving it, and nothing is saved
                 Field<Amin8TextBox>(screen, "TxtUnitMainID").Text = "ab";
-                string refusal = null;
-                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refusal = m.Text; m.Close(); }))
+                var shown = new List<string>();
+                using (AnswerMessages(shown))
+                {
+                    Call(screen, "TxtUnitMainID_Leave", screen, EventArgs.Empty);
                     Field<Button>(screen, "btnSave").PerformClick();
-                Assert.Equal("پیام", refusal);
+                }
+                Assert.Equal(new[] { "کد واحد اصلی معتبر نیست" }, shown);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.False(db.GoodsUnitRelations.Any(r => r.UnitMainID == 0));
                 Field<Amin8TextBox>(screen, "TxtUnitMainID").Text = box.ToString();

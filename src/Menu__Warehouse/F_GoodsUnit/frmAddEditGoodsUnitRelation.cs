@@ -393,6 +393,10 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
 
         private void TxtUnitMainID_Leave(object sender, EventArgs e)
         {
+            // a code that is no number is not looked up: the save refuses it
+            int mainUnit;
+            if (!int.TryParse(TxtUnitMainID.Text, out mainUnit))
+                return;
             clsGoodsUnit objGoodsUnit = new clsGoodsUnit();
 
 
