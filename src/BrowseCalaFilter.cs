@@ -88,8 +88,8 @@ namespace Elsanex
             {
                 grdBayGani.Rows[0].Selected = false;
                 grdBayGani.Rows[1].Selected = true;
-                labCountRows.Text = (grdBayGani.Rows.Count - 1).ToString() + " " + MefrdStr;
             }
+            labCountRows.Text = grdBayGani.Rows.Count.ToString() + " " + MefrdStr;
             SetSomeData(txt, true);
         }
         /// <summary>

@@ -609,6 +609,7 @@ namespace Elsanex.Tests
                     Press(screen, "btnAdd");
                 Assert.True(refused);
                 Assert.Equal(new object[] { 7101, 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                Assert.Equal("2 مورد", Label(screen, "labCountRows"));
 
                 // the selected last row is deleted, and the list shows the row left
                 grid.ClearSelection();
@@ -617,6 +618,7 @@ namespace Elsanex.Tests
                 using (AnswerMessages(new List<string>()))
                     Press(screen, "btnDelete");
                 Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                Assert.Equal("1 مورد", Label(screen, "labCountRows"));
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { 7101 }, db.ViewCalaFilter.Select(r => r.code_cala));
 
