@@ -1292,7 +1292,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void InvoiceStatisticsShowTheRowsOfTheLatestAccountAndStore()
+        public void InvoiceStatisticsShowTheRowsOfTheAccountAndStoreAsked()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -1301,9 +1301,17 @@ namespace Elsanex.Tests
                     new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "فروش", No_Cheq = 1, Price = 500, TedadFactor = 1 },
                     new viewReportAmarFactor { CodeAnbar = 8, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "فروش", No_Cheq = 2, Price = 700, TedadFactor = 1 },
                     new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9001, levelAfliat = "1", kHesab = 9001, CaptionType = "خرید", No_Cheq = 3, Price = 900, TedadFactor = 1 },
+                    new viewReportAmarFactor { CodeAnbar = 7, CodeHesab = 9002, levelAfliat = "2", kHesab = 9002, CaptionType = "فروش", No_Cheq = 4, Price = 100, TedadFactor = 1 },
                 });
                 db.SubmitChanges();
             }
+            // the account and store are asked first: not the latest row's (9002)
+            var ask = WhenShown<frmGetChart>(f =>
+            {
+                Field<Control>(f, "txtCodeHesab").Text = "9001";
+                Field<Control>(f, "txtCodeAnbar").Text = "7";
+                Field<Button>(f, "BtnOK").PerformClick();
+            });
             try
             {
                 Opens<BrowseReportAmarFactor>(m => m.mnuBuySale, "آمار فاکتورها", screen =>
@@ -1318,9 +1326,10 @@ namespace Elsanex.Tests
             }
             finally
             {
+                ask.Dispose();
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    db.viewReportAmarFactor.DeleteAllOnSubmit(db.viewReportAmarFactor.Where(r => r.CodeHesab == 9001));
+                    db.viewReportAmarFactor.DeleteAllOnSubmit(db.viewReportAmarFactor.Where(r => r.CodeHesab == 9001 || r.CodeHesab == 9002));
                     db.SubmitChanges();
                 }
             }
@@ -1843,8 +1852,8 @@ namespace Elsanex.Tests
                 -1, -1, new System.Collections.Generic.List<int> { 5, 6 }, -1, "", "", "", new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), db))
             {
                 Assert.Equal(new[] { 1, 3 }, screen.LstSelected.Select(f => f.R_F).OrderBy(r => r).ToArray());
-                Assert.Equal("78", screen.Controls.Find("labSumTedad", true).Single().Text);
-                Assert.Equal("-0.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
+                Assert.Equal("75", screen.Controls.Find("labSumTedad", true).Single().Text);
+                Assert.Equal("-1.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
                 Assert.Equal(System.Drawing.Color.Red, screen.Controls.Find("LabSumWeight", true).Single().ForeColor);
                 Assert.True(Grid(screen, "dgvSelectedFactor").Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name_P_N").Visible);
             }
@@ -1877,10 +1886,10 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("INSERT INTO dbo.hesab (code, title) VALUES ({0}, {1})", 450012m, "علی رضایی");
                 // the operation invoices: of the picked kind 12, the account and the period only the first
                 db.ViewFactorAmaliats.DeleteAllOnSubmit(db.ViewFactorAmaliats);
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450012 });
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, kts = 1, N_P = 11, Date_Factor = "1403/02/01", Hs_C = 450012 });
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 1, N_P = 12, Date_Factor = "1403/08/01", Hs_C = 450012 });
-                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450013 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 1, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450012, C_Total_B = 20, price_factor_weight = 4 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 2, kts = 1, N_P = 11, Date_Factor = "1403/02/01", Hs_C = 450012, C_Total_B = 1, price_factor_weight = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 3, kts = 1, N_P = 12, Date_Factor = "1403/08/01", Hs_C = 450012, C_Total_B = 1, price_factor_weight = 1 });
+                db.ViewFactorAmaliats.InsertOnSubmit(new ViewFactorAmaliat { R_F = 4, kts = 1, N_P = 12, Date_Factor = "1403/02/01", Hs_C = 450013, C_Total_B = 5, price_factor_weight = 1 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
@@ -1953,7 +1962,10 @@ namespace Elsanex.Tests
                 main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش گیری خرید و فروش").PerformClick();
                 if (failure != null)
                     throw failure;
-                Assert.Equal(new[] { 1 }, main.MdiChildren.OfType<Browse_SelectedFactor>().Last().LstSelected.Select(f => f.R_F).ToArray());
+                var report = main.MdiChildren.OfType<Browse_SelectedFactor>().Last();
+                Assert.Equal(new[] { 1 }, report.LstSelected.Select(f => f.R_F).ToArray());
+                // the count and weight are those of the rows listed
+                Assert.Equal(new[] { "20", "4" }, new[] { Label(report, "labSumTedad"), Label(report, "LabSumWeight") });
             }
             finally
             {
@@ -2072,9 +2084,15 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.GetTable<viewHadafFrosh>().DeleteAllOnSubmit(db.GetTable<viewHadafFrosh>());
-                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.StartDate, kod_cala = "101", tedad = 10, gheymat = 5, vahed = "کیلو", type_fac = "فروش" });
-                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, kod_cala = "102", tedad = 3, gheymat = 2.4m, sharh = "55", vahed = "عدد", type_fac = "فروش", TypeFaktor = "فاکتور" });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.StartDate, code_hesab = 72061, code_anbar = 4, code_cala = 101, kod_cala = "101", tedad = 10, gheymat = 5, vahed = "کیلو", type_fac = "فروش" });
+                db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = Program.User.EndDate, code_hesab = 72061, code_anbar = 4, code_cala = 102, kod_cala = "102", tedad = 3, gheymat = 2.4m, sharh = "55", vahed = "عدد", type_fac = "فروش", TypeFaktor = "فاکتور" });
                 db.GetTable<viewHadafFrosh>().InsertOnSubmit(new viewHadafFrosh { Date = "1300/01/01", kod_cala = "103", tedad = 1, gheymat = 100 });
+                // sold: 4 of goods 101 to the target's account and store; not a sale to another account or store, a purchase, or one out of the period
+                var sale = new[] { new { kind = 1, hesab = 72061m, anbar = 4, kala = 101m, date = Program.User.StartDate }, new { kind = 1, hesab = 72062m, anbar = 4, kala = 101m, date = Program.User.StartDate },
+                    new { kind = 1, hesab = 72061m, anbar = 5, kala = 102m, date = Program.User.StartDate }, new { kind = 2, hesab = 72061m, anbar = 4, kala = 102m, date = Program.User.StartDate },
+                    new { kind = 1, hesab = 72061m, anbar = 4, kala = 102m, date = "1300/01/01" } };
+                for (int i = 0; i < sale.Length; i++)
+                    db.GetTable<KolVorodkhoroj>().InsertOnSubmit(new KolVorodkhoroj { Kh_code = 720601 + i, Kh_for = sale[i].kind, Tarikh = sale[i].date, CodeHesab = sale[i].hesab, CodeAnbar = sale[i].anbar, CodeKala = sale[i].kala, Meghdar = 4 });
                 db.SubmitChanges();
             }
             var main = Program.Start("admin", "admin");
@@ -2088,8 +2106,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
                 Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
                 Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
-                // sold 7.4 of a target of 13
-                Assert.Equal(new[] { "7.4", "13", "56.92", "43.08" }, new[] { screen.labTed_For, screen.labTed_Hadaf, screen.labDar_For, screen.labDar_Hadaf }.Select(l => l.Text).ToArray());
+                // sold 4 of a target of 13
+                Assert.Equal(new[] { "4", "13", "30.77", "69.23" }, new[] { screen.labTed_For, screen.labTed_Hadaf, screen.labDar_For, screen.labDar_Hadaf }.Select(l => l.Text).ToArray());
 
                 bool refused = false;
                 using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refused = true; m.Close(); }))
@@ -2106,6 +2124,8 @@ namespace Elsanex.Tests
             finally
             {
                 main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("DELETE FROM dbo.ViewKolVorodkhorojKala WHERE Kh_code BETWEEN 720601 AND 720605");
             }
         }
 

@@ -191,12 +191,15 @@ namespace Elsanex.Tests
                 main.Show();
                 var screen = OpenFromMenu<Menu__Warehouse.F_GoodsUnit.frmAddEditGoodsUnitRelation>(main, main.mnuWarehouse, "ارتباط واحدهای کالا");
                 Assert.Equal("5", Field<Amin8TextBox>(screen, "TxtRelationID").Text);
-                // a main-unit code that is no number is refused, and nothing is saved
+                // a main-unit code that is no number is refused, with no error box on leaving it, and nothing is saved
                 Field<Amin8TextBox>(screen, "TxtUnitMainID").Text = "ab";
-                string refusal = null;
-                using (WhenShown(f => f.GetType().Name.Contains("MessageBox"), m => { refusal = m.Text; m.Close(); }))
+                var shown = new List<string>();
+                using (AnswerMessages(shown))
+                {
+                    Call(screen, "TxtUnitMainID_Leave", screen, EventArgs.Empty);
                     Field<Button>(screen, "btnSave").PerformClick();
-                Assert.Equal("پیام", refusal);
+                }
+                Assert.Equal(new[] { "کد واحد اصلی معتبر نیست" }, shown);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.False(db.GoodsUnitRelations.Any(r => r.UnitMainID == 0));
                 Field<Amin8TextBox>(screen, "TxtUnitMainID").Text = box.ToString();
@@ -606,6 +609,7 @@ namespace Elsanex.Tests
                     Press(screen, "btnAdd");
                 Assert.True(refused);
                 Assert.Equal(new object[] { 7101, 7102 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                Assert.Equal("2 مورد", Label(screen, "labCountRows"));
 
                 // the selected last row is deleted, and the list shows the row left
                 grid.ClearSelection();
@@ -614,6 +618,7 @@ namespace Elsanex.Tests
                 using (AnswerMessages(new List<string>()))
                     Press(screen, "btnDelete");
                 Assert.Equal(new object[] { 7101 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code_cala"].Value));
+                Assert.Equal("1 مورد", Label(screen, "labCountRows"));
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { 7101 }, db.ViewCalaFilter.Select(r => r.code_cala));
 
@@ -1241,6 +1246,12 @@ namespace Elsanex.Tests
                     Assert.Equal(9201, line.CodeCala_a);
                     Assert.NotEqual(9201, line.CodeCala_b);
                 }
+                // its delete, once the question is answered, removes the line
+                var delete = OpenFromMenu<frmGet_SubAdvancedManufactoringFormula>(main, main.mnuWarehouse, "جزء فرمول تولید");
+                using (AnswerMessages(new List<string>()))
+                    All(delete).OfType<Button>().Single(b => b.Name == "btnDelete").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.False(db.SubAdvancedManufactoringFormulas.Any(l => l.CodeFormul == 9201));
             }
             finally
             {
@@ -2101,6 +2112,9 @@ namespace Elsanex.Tests
                     .ToDictionary(r => (int)r.Cells["id_Kala"].Value, r => (decimal)r.Cells["Mablagh"].Value);
                 Assert.Equal(120m, mine[9591]);
                 Assert.Equal(15m, mine[9592]);
+                // the columns it fills, under their captions
+                Assert.Equal(new[] { "کد", "کد کالا", "گروه کالا", "نام کالا", "موجودی", "فی", "مبلغ", "انتخاب" },
+                    grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (int)r.Cells["id_Kala"].Value == 9591);
                 grid.ClearSelection();
                 row.Selected = true;
