@@ -65,34 +65,45 @@ namespace Elsanex
             // 
             // bubble buttons
             // 
-            this.bubbleButton1.Name = "bubbleButton1";
-            this.bubbleButton2.Name = "bubbleButton2";
-            this.bubbleButton3.Name = "bubbleButton3";
-            this.bubbleButton4.Name = "bubbleButton4";
+            this.bubbleButton1.Name = "btnRadif";
+            this.bubbleButton1.Text = "اول";
+            this.bubbleButton2.Name = "btnNext";
+            this.bubbleButton2.Text = "بعدی";
+            this.bubbleButton3.Name = "btnLast";
+            this.bubbleButton3.Text = "آخر";
+            this.bubbleButton4.Name = "btnSearch";
+            this.bubbleButton4.Text = "جستجو";
             this.bubbleButton5.Name = "bubbleButton5";
             this.bubbleButton6.Name = "bubbleButton6";
-            this.bubbleButton7.Name = "bubbleButton7";
-            this.bubbleButton8.Name = "bubbleButton8";
+            this.bubbleButton7.Name = "btnAdd";
+            this.bubbleButton7.Text = "جدید";
+            this.bubbleButton8.Name = "btnEdit";
+            this.bubbleButton8.Text = "اصلاح";
             this.bubbleButton9.Name = "bubbleButton9";
             this.bubbleButton10.Name = "bubbleButton10";
             this.bubbleButton11.Name = "bubbleButton11";
             this.bubbleButton12.Name = "bubbleButton12";
             this.bubbleButton13.Name = "bubbleButton13";
             this.bubbleButton14.Name = "bubbleButton14";
-            this.bubbleButton15.Name = "bubbleButton15";
+            this.bubbleButton15.Name = "btnSelect";
+            this.bubbleButton15.Text = "انتخاب";
             this.bubbleButton16.Name = "bubbleButton16";
             this.bubbleButton17.Name = "bubbleButton17";
-            this.bubbleButton18.Name = "bubbleButton18";
+            this.bubbleButton18.Name = "btnAllSelection";
+            this.bubbleButton18.Text = "انتخاب همه";
             this.bubbleButton19.Name = "bubbleButton19";
-            this.bubbleButton20.Name = "bubbleButton20";
-            this.bubbleButton29.Name = "bubbleButton29";
+            this.bubbleButton20.Name = "btnDelete";
+            this.bubbleButton20.Text = "حذف";
+            this.bubbleButton29.Name = "btnSelectPerColumn";
+            this.bubbleButton29.Text = "انتخاب ردیف های لیست";
             this.bubbleButton30.Name = "bubbleButton30";
             this.bubbleButton31.Name = "bubbleButton31";
             this.bubbleButton32.Name = "bubbleButton32";
             this.bubbleButton33.Name = "bubbleButton33";
             this.bubbleButton34.Name = "bubbleButton34";
             this.bubbleButton35.Name = "bubbleButton35";
-            this.bubbleButton36.Name = "bubbleButton36";
+            this.bubbleButton36.Name = "btnExit";
+            this.bubbleButton36.Text = "خروج";
             // 
             // bubbleBarTab1
             // 
@@ -101,29 +112,12 @@ namespace Elsanex
             this.bubbleButton2,
             this.bubbleButton3,
             this.bubbleButton4,
-            this.bubbleButton5,
-            this.bubbleButton6,
             this.bubbleButton7,
             this.bubbleButton8,
-            this.bubbleButton9,
-            this.bubbleButton10,
-            this.bubbleButton11,
-            this.bubbleButton12,
-            this.bubbleButton13,
-            this.bubbleButton14,
             this.bubbleButton15,
-            this.bubbleButton16,
-            this.bubbleButton17,
             this.bubbleButton18,
-            this.bubbleButton19,
             this.bubbleButton20,
             this.bubbleButton29,
-            this.bubbleButton30,
-            this.bubbleButton31,
-            this.bubbleButton32,
-            this.bubbleButton33,
-            this.bubbleButton34,
-            this.bubbleButton35,
             this.bubbleButton36});
             this.bubbleBarTab1.Name = "bubbleBarTab1";
             this.bubbleBarTab2.Name = "bubbleBarTab2";

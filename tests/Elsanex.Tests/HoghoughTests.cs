@@ -77,6 +77,24 @@ namespace Elsanex.Tests
                 var names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["clmName"].Value).ToArray();
                 Assert.Equal(new object[] { "تعطیل رسمی", "نوبت شب" }, names);
                 Assert.False(grid.Columns["clmSelect"].Visible);
+
+                // the bar's buttons: add and edit in the parameter's dialog, delete once agreed, exit
+                Action<string, string> named = (button, name) =>
+                {
+                    using (WhenShown<parameterFrm>(d => { Field<TextBox>(d, "txtName").Text = name; ((Button)d.AcceptButton).PerformClick(); }))
+                        ClickBar(screen, button);
+                };
+                named("btnAdd", "حق مسکن");
+                grid.CurrentCell = grid.Rows[0].Cells["clmName"];
+                named("btnEdit", "تعطیلات");
+                Assert.Equal(new object[] { "تعطیلات", "نوبت شب", "حق مسکن" }, Column(grid, "clmName"));
+                grid.CurrentCell = grid.Rows[1].Cells["clmName"];
+                using (AnswerMessages(new List<string>()))
+                    ClickBar(screen, "btnDelete");
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "تعطیلات", "حق مسکن" }, db.GetTable<_parameter>().OrderBy(p => p.ID).Select(p => p.ParameterName).ToArray());
+                ClickBar(screen, "btnExit");
+                Assert.True(screen.IsDisposed);
             }
             finally
             {
