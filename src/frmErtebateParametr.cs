@@ -65,6 +65,7 @@ namespace Elsanex
 
             this.Controls.Add(this.myPanel1);
             this.Controls.Add(this.groupBox2);
+            this.ClientSize = new System.Drawing.Size(400, 160);
             this.KeyPreview = true;
             this.Load += new System.EventHandler(this.frmErtebateParametr_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmErtebateParametr_KeyDown);

@@ -31,7 +31,13 @@ namespace Elsanex
             AddScreen(mnuHoghough, "جدول پاداش", () => new Browse_Premium(Program.User, EnSetrr.Browse, "جدول پاداش", FormState.Browse));
             AddScreen(mnuHoghough, "ارتباط پارامترهای مالیات با حقوق", () => { hoghogh.BrowseRelationMaliatHoghoughRiz(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "ایجاد فایل مالیات حقوق", () => new Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz(Program.User, EnSetrr.Browse));
-            AddScreen(mnuHoghough, "ارتباط پارامترها با حسابداری", () => new frmErtebateParametr(Program.User, EnSetrr.Edit));
+            // in its dialog, which closes on its OK and its reject by its result
+            AddScreen(mnuHoghough, "ارتباط پارامترها با حسابداری", () =>
+            {
+                using (var relations = new frmErtebateParametr(Program.User, EnSetrr.Edit))
+                    relations.ShowDialog(this);
+                return null;
+            });
             AddScreen(mnuHoghough, "تنظیمات سند حقوق", () => { hoghogh.frmSettingSanadHoghough(Program.User, EnSetrr.New); return null; });
             AddScreen(mnuHoghough, "محاسبه قابل پرداخت", () => { using (var payable = new MiriTro.Personal.frmCopyPersonnelSanadHoghough()) payable.ShowDialog(this); return null; });
             AddScreen(mnuHoghough, "تنظیمات فاکتور برای مودیان مالیاتی", () =>

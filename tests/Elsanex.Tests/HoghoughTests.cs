@@ -37,7 +37,8 @@ namespace Elsanex.Tests
                 main.Show();
                 foreach (ToolStripItem item in main.mnuHoghough.DropDownItems)
                 {
-                    if (item.Text == "گزارش فصلی مالیات" || item.Text == "تنظیمات فاکتور برای مودیان مالیاتی" || item.Text == "محاسبه قابل پرداخت" || item.Text == "تنظیمات سند حقوق")
+                    if (item.Text == "گزارش فصلی مالیات" || item.Text == "تنظیمات فاکتور برای مودیان مالیاتی" || item.Text == "محاسبه قابل پرداخت" || item.Text == "تنظیمات سند حقوق"
+                        || item.Text == "ارتباط پارامترها با حسابداری")
                         continue; // a modal dialog: opened by its own test
                     if (item.Text == "کالا و خدمات مالیاتی")
                         continue; // tells with a message box that the list is empty: opened by MenuTests
@@ -179,18 +180,26 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
-                var dialog = Assert.IsType<frmErtebateParametr>(OpenFromMenu<Form>(main, main.mnuHoghough, "ارتباط پارامترها با حسابداری"));
-                var contract = Field<ComboBox>(dialog, "cbParameterPeyman").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                // the menu opens the dialog, which its OK (and then its reject) closes by its result
+                string[] contract = null;
+                bool workshop = true;
+                var shown = new List<frmErtebateParametr>();
+                foreach (var button in new[] { "btn_Ghabol", "btn_Rad" })
+                    using (WhenShown<frmErtebateParametr>(dialog =>
+                    {
+                        contract = Field<ComboBox>(dialog, "cbParameterPeyman").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                        workshop = Field<ComboBox>(dialog, "cbParameterKargah").Enabled;
+                        Field<UserControls.UCButton>(dialog, button).PerformClick();
+                        shown.Add(dialog);
+                    }))
+                        main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارتباط پارامترها با حسابداری").PerformClick();
                 Assert.Contains("4201 - اضافه کار", contract);
                 Assert.Contains("4202 - حق مسکن", contract);
-                Assert.False(Field<ComboBox>(dialog, "cbParameterKargah").Enabled);
+                Assert.False(workshop);
+                Assert.Equal(new[] { DialogResult.OK, DialogResult.Cancel }, shown.Select(d => d.DialogResult).ToArray());
+                Assert.All(shown, d => Assert.True(d.IsDisposed));
                 // accepted with no workshop part, the contract's parameters are kept as the ones referred to
-                Field<UserControls.UCButton>(dialog, "btn_Ghabol").PerformClick();
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Contains("4202", KARGAH_SERVER.MySinaClasses.clsMemoryConfig.Instance.ReferanceParameters);
-                Field<UserControls.UCButton>(dialog, "btn_Rad").PerformClick();
-                Assert.True(dialog.IsDisposed || !dialog.Visible);
-                Application.DoEvents();
                 Assert.False(main.IsDisposed);
                 Assert.Same(main, Global.gMainForm);
             }
