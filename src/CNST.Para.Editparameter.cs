@@ -224,6 +224,7 @@ namespace Elsanex
                 {
                     int _GroupID = Convert.ToInt32(tblLytTypeDetailesContainer.Controls.OfType<RadioButton>().First(c => c.Checked).Tag);
                     string iUserType = rbUserDefineType.Checked ? cb_UserDefineType.SelectedDataRowValue.Tag.ToString() : rbDate.Tag.ToString();
+                    Save(iUserType);
                     return;
                 }
 
@@ -252,7 +253,19 @@ namespace Elsanex
                 // Fixed codes are used: text 2, numeric 3, time 5, money 6. Any other type gives
                 // null.
                 int? iNewUserType = rbString.Checked ? 2 : rbNumeric.Checked ? 3 : rbTimer.Checked ? 5 : rbMoney.Checked ? 6 : (int?)null;
+                Save(iNewUserType == null ? iUserTypeNew : iNewUserType.ToString());
             }
+        }
+
+        /// <summary>Keeps the parameter's name and type as a top parameter, as the parameters list's add dialog keeps one
+        /// (parameterFrm: through its parent's children), and closes once it is kept.</summary>
+        private void Save(string type)
+        {
+            var parameter = new _parameter { ParameterName = txtParaName.Text.Trim(), ParameterType = type };
+            parameter.Parent = new _parameter { Childs = clsDB_parameter.fetchAll(null, null, clsDB_parameter.ParameterCode.All, null, LinqDataBaseDataContext.ConnectionString).FindAll(p => p.ParentID == null && p.ParameterCode == 0) };
+            parameter.Parent.Childs.Add(parameter);
+            if (clsDB_parameter.saveChanges(parameter.Parent, LinqDataBaseDataContext.ConnectionString))
+                Close();
         }
 
         private void btnEslah_Click(object sender, EventArgs e)

@@ -142,6 +142,7 @@ namespace Elsanex.Tests
                 main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تعریف پارامتر").PerformClick();
                 var screen = main.MdiChildren.OfType<frmEditParameter>().Last();
                 Assert.Equal(EnSetrr.New, screen.ESetrr);
+                Field<Amin8TextBox>(screen, "txtParaName").Text = "اضافه کار";
                 Field<UserControls.MyRadioButton>(screen, "rbNumeric").Checked = true;
                 var messages = new List<string>();
                 var timer = new Timer { Interval = 50 };
@@ -162,6 +163,10 @@ namespace Elsanex.Tests
                 Field<Amin8TextBox>(screen, "txtLen").Text = "12";
                 Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
                 Assert.Empty(messages);
+                // kept as the list's add dialog keeps a parameter: its name and type (number, 3)
+                Assert.True(screen.IsDisposed);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("3", db.GetTable<_parameter>().Single(p => p.ParameterName == "اضافه کار" && p.ParentID == null).ParameterType);
             }
         }
 
