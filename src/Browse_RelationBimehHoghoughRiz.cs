@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -96,6 +97,7 @@ namespace Elsanex
             this.dgv.RightToLeftLayout = true;
             this.dgv.Size = new System.Drawing.Size(916, 410);
             this.dgv.TabIndex = 17;
+            this.dgv.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellClick);
             // 
             // labMonth
             // 
@@ -273,6 +275,24 @@ namespace Elsanex
             using (var db = new LinqDataBaseDataContext())
             {
                 db.GetTable<clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet>().InsertOnSubmit(relation);
+                db.SubmitChanges();
+            }
+            fetch();
+            SetGrid();
+        }
+
+        /// <summary>The Edit column: the row's relation is shown in the entry's dialog and, kept, saved over the same row.</summary>
+        private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var row = e.RowIndex < 0 || dgv.Columns[e.ColumnIndex].Name != ShardTools.TransduceResource(this.lstCurrentUser, AccessLevels.AccessCommands.BrowseRelationBimehHoghoughRiz_Edit, "en") ? null
+                : dgv.Rows[e.RowIndex].DataBoundItem as clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet;
+            if (row == null)
+                return;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var relation = db.GetTable<clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet>().Single(r => r.ID_RELATION_BIMEH_HOGHOUGH_RIZ == row.ID_RELATION_BIMEH_HOGHOUGH_RIZ);
+                if (!FillInDialog(relation, "ثبت ارتباط"))
+                    return;
                 db.SubmitChanges();
             }
             fetch();

@@ -698,8 +698,24 @@ namespace Elsanex.Tests
                     Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnDelete").PerformClick();
                 }
                 Assert.Equal(new[] { "رضایی", "کریمی" }, families());
+
+                // the Edit column loads a row's relation into the entry's dialog and saves it back over the same row
+                string loaded = null;
+                using (WhenShown(f => f.Controls.OfType<PropertyGrid>().Any(), dialog =>
+                {
+                    var relation = (clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet)dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    loaded = relation.CODE_KARD + " " + relation.NAME_KHANEVADEGI_KARD;
+                    relation.NAME_KHANEVADEGI_KARD = "کریمیان";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }))
+                    Call(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["Edit"].Index, 1));
+                Assert.Equal("20 کریمی", loaded);
+                Assert.Equal(new[] { "رضایی", "کریمیان" }, families());
                 using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(2, db.GetTable<clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet>().Count());
                     db.ExecuteCommand("DELETE FROM [dbo].[Relation_Hoghough_Riz]");
+                }
             }
         }
 
