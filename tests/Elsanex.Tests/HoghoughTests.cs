@@ -1063,7 +1063,7 @@ namespace Elsanex.Tests
         public void SeasonalTaxOptionsOpenFromTheMenuAndGiveTheChosenOptions()
         {
             using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000)");
+                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000), (28903, N'فروش کالا', '1390/03/10', 3000)");
             var main = Program.Start("admin", "admin");
             try
             {
@@ -1105,17 +1105,17 @@ namespace Elsanex.Tests
                 Assert.Equal(EnTypeMoshakhaseMaliati.Hesabha, chosenMoshakhase);
                 Assert.Equal(EnTypeMablagMaliati.Hamechi, chosenMablag);
                 Assert.Equal(2500000d, maxMablag);
-                // OK opens the invoice headers of the period
+                // OK opens the invoice headers of the period, of at least the amount given
                 var list = main.MdiChildren.OfType<Browse_ListFactor1234>().Last();
                 Application.DoEvents();
                 Assert.Equal("گزارش فصلی مالیات", list.Text);
-                Assert.Equal(new[] { 28901 }, Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28903));
+                Assert.Equal(new[] { 28903 }, Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28904));
             }
             finally
             {
                 main.Dispose();
                 using (var db = new LinqDataBaseDataContext())
-                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902)");
+                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902, 28903)");
             }
         }
 
