@@ -176,6 +176,9 @@ namespace Elsanex
                 PublicFunctions.ShowToolTip(MessageControler.RetrieveMessage(MessageControler.TypesMessage.RequiredNotFilled.ToString()), txtCodeKar);
                 return;
             }
+            // The code is looked up again, so a code no employee has is refused with a word, as the payable's entry refuses it.
+            if (Prs.GetPersonnel(txtCodeKar.Text.Trim(), showmsg: true) == null)
+                return;
             if (labMonth.Text.Trim() == "")
             {
                 PublicFunctions.ShowToolTip(MessageControler.RetrieveMessage(MessageControler.TypesMessage.RequiredNotFilled.ToString()), labMonth);

@@ -273,19 +273,28 @@ namespace Elsanex.Tests
                 var enter = Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNENTERANDEDIT");
                 var keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
                 Utility.IdPnTypes.Remove("NPTY");
+                var messages = new List<string>();
+                Action<string> take = typed =>
+                {
+                    code.Text = typed;
+                    keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
+                    using (AnswerMessages(messages))
+                        enter.PerformClick();
+                };
 
-                code.Text = "99999";
-                keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
-                enter.PerformClick();
+                take("99999");
                 Assert.Equal("", month.Text);
                 Assert.False(Utility.IdPnTypes.ContainsKey("NPTY"));
 
-                code.Text = "12345";
-                keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
-                enter.PerformClick();
+                take("12345");
                 Assert.Equal(PersianDate.MonthNames[PersianDate.Today.Month - 1], month.Text);
                 Assert.Equal("علی رضایی", screen.Controls.Find("laNameFamily", true).Single().Text);
                 Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
+
+                // an unknown code after a known one is refused with a word, though the month stays shown
+                take("99999");
+                Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
+                Assert.Equal(new[] { "پرسنلی با این کد کار یافت نشد", "پرسنلی با این کد کار یافت نشد" }, messages);
             }
         }
 
