@@ -1102,6 +1102,9 @@ namespace Elsanex.Tests
                         Click(dialog, "Btn_Ok");
                     afterRefused = dialog.DialogResult;
                     dialog.TaTarikh = "1390/03/31";
+                    // the invoices of at least the amount given
+                    dialog.rdbMablagHesabFactor.Checked = true;
+                    dialog.Controls.Find("txtMablagFactor", true).Single().Text = "1500";
                     Click(dialog, "Btn_Ok");
                 });
                 Assert.NotNull(options);
