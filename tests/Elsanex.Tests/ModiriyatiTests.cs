@@ -1042,6 +1042,9 @@ namespace Elsanex.Tests
                     Field<Control>(screen, "TxtVat").Text = "9";
                 };
                 var first = open();
+                // its boxes and buttons are captioned as the codes' list heads the same fields
+                Assert.Equal(new[] { "کد", "شرح کد", "تاریخ", "نوع", "مقدار مالیات", "ثبت", "خروج" },
+                    new[] { "LblID", "ucLabel1", "ucLabel2", "ucLabel3", "ucLabel4", "BtnSave", "BtnExit" }.Select(n => Field<Control>(first, n).Text));
                 // no code: refused; saved: closed without asking
                 Assert.Equal(new[] { "مقدار نباید خالی باشد" }, Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
                 fill(first);

@@ -70,6 +70,11 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
             this.RBtnTsalaryCurrency.CheckedChanged += this.RBtnT_CheckedChanged;
             this.RBtnTsalaryRialCurrency.CheckedChanged += this.RBtnT_CheckedChanged;
 
+            // the kinds of the file, as the lines' table names them
+            this.RBtnTPersonnel.Text = "پرسنل";
+            this.RBtnTsalaryRial.Text = "حقوق ریالی";
+            this.RBtnTsalaryCurrency.Text = "حقوق ارزی";
+            this.RBtnTsalaryRialCurrency.Text = "حقوق ریالی و ارزی";
             this.ucTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucTableLayoutPanel1.Controls.Add(this.RBtnTPersonnel);
             this.ucTableLayoutPanel1.Controls.Add(this.RBtnTsalaryRial);
@@ -90,6 +95,8 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
             this.newUCGroupPanel1.Controls.Add(this.lblSearch);
             this.newUCGroupPanel1.Controls.Add(this.ucGroupPanel1);
 
+            this.mbtnCreateFile.Text = "ایجاد فایل";
+            this.mbtnDeleteAll.Text = "بازخوانی"; // it reloads the list (its click handler)
             this.bubbleBarTab1.Buttons.Add(this.mbtnCreateFile);
             this.bubbleBarTab1.Buttons.Add(this.mbtnDeleteAll);
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
@@ -290,10 +297,12 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
         private void SetGrid()
         {
             this.newFennotro8DataGridView1.AutoGenerateColumns = false;
-            // a column for each of the eleven fields of the file's lines
+            // a column for each of the eleven fields of the file's lines, captioned as the tax certificate reads them (the
+            // employee's code, the salaries, the taxable amount, the tax); the others, which nothing names, by their number
+            string[] captions = { "کد کارمند", "ستون 2", "ستون 3", "جمع حقوق", "ستون 5", "ستون 6", "ستون 7", "ستون 8", "ستون 9", "مشمول مالیات", "مالیات" };
             if (this.newFennotro8DataGridView1.Columns.Count == 0)
                 foreach (var field in typeof(ClsViewRelationParameterMaliatHoghoughRiz).GetProperties().Where(p => p.Name.StartsWith("Column")))
-                    this.newFennotro8DataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = field.Name, DataPropertyName = field.Name, HeaderText = field.Name });
+                    this.newFennotro8DataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = field.Name, DataPropertyName = field.Name, HeaderText = captions[this.newFennotro8DataGridView1.Columns.Count] });
         }
 
         private EnDskmType GetEnDskmType()

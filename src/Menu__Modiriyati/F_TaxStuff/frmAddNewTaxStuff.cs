@@ -293,22 +293,27 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // ucLabel1
             // 
             this.ucLabel1.Name = "ucLabel1";
+            this.ucLabel1.Text = "شرح کد";
             // 
             // ucLabel2
             // 
             this.ucLabel2.Name = "ucLabel2";
+            this.ucLabel2.Text = "تاریخ";
             // 
             // ucLabel3
             // 
             this.ucLabel3.Name = "ucLabel3";
+            this.ucLabel3.Text = "نوع";
             // 
             // ucLabel4
             // 
             this.ucLabel4.Name = "ucLabel4";
+            this.ucLabel4.Text = "مقدار مالیات";
             // 
             // LblID
             // 
             this.LblID.Name = "LblID";
+            this.LblID.Text = "کد";
             // 
             // txtID
             // 
@@ -368,16 +373,19 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // BtnSave
             // 
             this.BtnSave.Name = "BtnSave";
+            this.BtnSave.Text = "ثبت";
             this.BtnSave.Click += new System.EventHandler(this.BtnSave_Click);
             // 
             // BtnEdit
             // 
             this.BtnEdit.Name = "BtnEdit";
+            this.BtnEdit.Text = "اصلاح";
             this.BtnEdit.Click += new System.EventHandler(this.BtnEdit_Click);
             // 
             // BtnExit
             // 
             this.BtnExit.Name = "BtnExit";
+            this.BtnExit.Text = "خروج";
             this.BtnExit.Click += new System.EventHandler(this.BtnExit_Click);
             // 
             // frmAddNewTaxStuff
