@@ -8,13 +8,15 @@ namespace Elsanex
         partial void AddHoghoughScreens()
         {
             var hoghogh = new clsHoghogh();
-            // the options over the fiscal year; OK opens the invoice headers of the period, the taxed ones asked for (the list reads none of the other options)
+            // the options over the fiscal year; OK opens the invoice headers of the period, the taxed ones asked for, of at least the
+            // amount given where "given amount" is chosen (the list reads none of the other options)
             AddScreen(mnuHoghough, "گزارش فصلی مالیات", () =>
             {
                 using (var options = new frmGetFasliMaliat(Program.User, EnSetrr.Browse) { AzTarikh = Program.User.StartDate, TaTarikh = Program.User.EndDate })
                     return options.ShowDialog(this) != System.Windows.Forms.DialogResult.OK ? null : new Browse_ListFactor1234("گزارش فصلی مالیات", EN_Factor.MahiRizi, bargg.All, new string[0],
                         Program.User, EnSetrr.Browse, 0, 0, 0, options.AzTarikh, options.TaTarikh, new System.Collections.Generic.List<string>(), true, "",
-                        new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>());
+                        new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>())
+                        { AzMablagh = options.TypeMablagMaliati == EnTypeMablagMaliati.MablaghMoshakhas ? (decimal)options.MaxMablagFactor : 0 };
             });
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });
@@ -31,7 +33,13 @@ namespace Elsanex
             AddScreen(mnuHoghough, "جدول پاداش", () => new Browse_Premium(Program.User, EnSetrr.Browse, "جدول پاداش", FormState.Browse));
             AddScreen(mnuHoghough, "ارتباط پارامترهای مالیات با حقوق", () => { hoghogh.BrowseRelationMaliatHoghoughRiz(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "ایجاد فایل مالیات حقوق", () => new Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz(Program.User, EnSetrr.Browse));
-            AddScreen(mnuHoghough, "ارتباط پارامترها با حسابداری", () => new frmErtebateParametr(Program.User, EnSetrr.Edit));
+            // in its dialog, which closes on its OK and its reject by its result
+            AddScreen(mnuHoghough, "ارتباط پارامترها با حسابداری", () =>
+            {
+                using (var relations = new frmErtebateParametr(Program.User, EnSetrr.Edit))
+                    relations.ShowDialog(this);
+                return null;
+            });
             AddScreen(mnuHoghough, "تنظیمات سند حقوق", () => { hoghogh.frmSettingSanadHoghough(Program.User, EnSetrr.New); return null; });
             AddScreen(mnuHoghough, "محاسبه قابل پرداخت", () => { using (var payable = new MiriTro.Personal.frmCopyPersonnelSanadHoghough()) payable.ShowDialog(this); return null; });
             AddScreen(mnuHoghough, "تنظیمات فاکتور برای مودیان مالیاتی", () =>

@@ -37,7 +37,8 @@ namespace Elsanex.Tests
                 main.Show();
                 foreach (ToolStripItem item in main.mnuHoghough.DropDownItems)
                 {
-                    if (item.Text == "گزارش فصلی مالیات" || item.Text == "تنظیمات فاکتور برای مودیان مالیاتی" || item.Text == "محاسبه قابل پرداخت" || item.Text == "تنظیمات سند حقوق")
+                    if (item.Text == "گزارش فصلی مالیات" || item.Text == "تنظیمات فاکتور برای مودیان مالیاتی" || item.Text == "محاسبه قابل پرداخت" || item.Text == "تنظیمات سند حقوق"
+                        || item.Text == "ارتباط پارامترها با حسابداری")
                         continue; // a modal dialog: opened by its own test
                     if (item.Text == "کالا و خدمات مالیاتی")
                         continue; // tells with a message box that the list is empty: opened by MenuTests
@@ -77,6 +78,24 @@ namespace Elsanex.Tests
                 var names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["clmName"].Value).ToArray();
                 Assert.Equal(new object[] { "تعطیل رسمی", "نوبت شب" }, names);
                 Assert.False(grid.Columns["clmSelect"].Visible);
+
+                // the bar's buttons: add and edit in the parameter's dialog, delete once agreed, exit
+                Action<string, string> named = (button, name) =>
+                {
+                    using (WhenShown<parameterFrm>(d => { Field<TextBox>(d, "txtName").Text = name; ((Button)d.AcceptButton).PerformClick(); }))
+                        ClickBar(screen, button);
+                };
+                named("btnAdd", "حق مسکن");
+                grid.CurrentCell = grid.Rows[0].Cells["clmName"];
+                named("btnEdit", "تعطیلات");
+                Assert.Equal(new object[] { "تعطیلات", "نوبت شب", "حق مسکن" }, Column(grid, "clmName"));
+                grid.CurrentCell = grid.Rows[1].Cells["clmName"];
+                using (AnswerMessages(new List<string>()))
+                    ClickBar(screen, "btnDelete");
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "تعطیلات", "حق مسکن" }, db.GetTable<_parameter>().OrderBy(p => p.ID).Select(p => p.ParameterName).ToArray());
+                ClickBar(screen, "btnExit");
+                Assert.True(screen.IsDisposed);
             }
             finally
             {
@@ -123,6 +142,7 @@ namespace Elsanex.Tests
                 main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تعریف پارامتر").PerformClick();
                 var screen = main.MdiChildren.OfType<frmEditParameter>().Last();
                 Assert.Equal(EnSetrr.New, screen.ESetrr);
+                Field<Amin8TextBox>(screen, "txtParaName").Text = "اضافه کار";
                 Field<UserControls.MyRadioButton>(screen, "rbNumeric").Checked = true;
                 var messages = new List<string>();
                 var timer = new Timer { Interval = 50 };
@@ -143,6 +163,10 @@ namespace Elsanex.Tests
                 Field<Amin8TextBox>(screen, "txtLen").Text = "12";
                 Field<UserControls.UCButton>(screen, "btnGhabol").PerformClick();
                 Assert.Empty(messages);
+                // kept as the list's add dialog keeps a parameter: its name and type (number, 3)
+                Assert.True(screen.IsDisposed);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("3", db.GetTable<_parameter>().Single(p => p.ParameterName == "اضافه کار" && p.ParentID == null).ParameterType);
             }
         }
 
@@ -161,18 +185,26 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
-                var dialog = Assert.IsType<frmErtebateParametr>(OpenFromMenu<Form>(main, main.mnuHoghough, "ارتباط پارامترها با حسابداری"));
-                var contract = Field<ComboBox>(dialog, "cbParameterPeyman").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                // the menu opens the dialog, which its OK (and then its reject) closes by its result
+                string[] contract = null;
+                bool workshop = true;
+                var shown = new List<frmErtebateParametr>();
+                foreach (var button in new[] { "btn_Ghabol", "btn_Rad" })
+                    using (WhenShown<frmErtebateParametr>(dialog =>
+                    {
+                        contract = Field<ComboBox>(dialog, "cbParameterPeyman").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                        workshop = Field<ComboBox>(dialog, "cbParameterKargah").Enabled;
+                        Field<UserControls.UCButton>(dialog, button).PerformClick();
+                        shown.Add(dialog);
+                    }))
+                        main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارتباط پارامترها با حسابداری").PerformClick();
                 Assert.Contains("4201 - اضافه کار", contract);
                 Assert.Contains("4202 - حق مسکن", contract);
-                Assert.False(Field<ComboBox>(dialog, "cbParameterKargah").Enabled);
+                Assert.False(workshop);
+                Assert.Equal(new[] { DialogResult.OK, DialogResult.Cancel }, shown.Select(d => d.DialogResult).ToArray());
+                Assert.All(shown, d => Assert.True(d.IsDisposed));
                 // accepted with no workshop part, the contract's parameters are kept as the ones referred to
-                Field<UserControls.UCButton>(dialog, "btn_Ghabol").PerformClick();
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Contains("4202", KARGAH_SERVER.MySinaClasses.clsMemoryConfig.Instance.ReferanceParameters);
-                Field<UserControls.UCButton>(dialog, "btn_Rad").PerformClick();
-                Assert.True(dialog.IsDisposed || !dialog.Visible);
-                Application.DoEvents();
                 Assert.False(main.IsDisposed);
                 Assert.Same(main, Global.gMainForm);
             }
@@ -241,19 +273,28 @@ namespace Elsanex.Tests
                 var enter = Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNENTERANDEDIT");
                 var keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
                 Utility.IdPnTypes.Remove("NPTY");
+                var messages = new List<string>();
+                Action<string> take = typed =>
+                {
+                    code.Text = typed;
+                    keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
+                    using (AnswerMessages(messages))
+                        enter.PerformClick();
+                };
 
-                code.Text = "99999";
-                keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
-                enter.PerformClick();
+                take("99999");
                 Assert.Equal("", month.Text);
                 Assert.False(Utility.IdPnTypes.ContainsKey("NPTY"));
 
-                code.Text = "12345";
-                keyDown.Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
-                enter.PerformClick();
+                take("12345");
                 Assert.Equal(PersianDate.MonthNames[PersianDate.Today.Month - 1], month.Text);
                 Assert.Equal("علی رضایی", screen.Controls.Find("laNameFamily", true).Single().Text);
                 Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
+
+                // an unknown code after a known one is refused with a word, though the month stays shown
+                take("99999");
+                Assert.Equal("12345", Utility.IdPnTypes["NPTY"]);
+                Assert.Equal(new[] { "پرسنلی با این کد کار یافت نشد", "پرسنلی با این کد کار یافت نشد" }, messages);
             }
         }
 
@@ -666,8 +707,24 @@ namespace Elsanex.Tests
                     Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnDelete").PerformClick();
                 }
                 Assert.Equal(new[] { "رضایی", "کریمی" }, families());
+
+                // the Edit column loads a row's relation into the entry's dialog and saves it back over the same row
+                string loaded = null;
+                using (WhenShown(f => f.Controls.OfType<PropertyGrid>().Any(), dialog =>
+                {
+                    var relation = (clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet)dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    loaded = relation.CODE_KARD + " " + relation.NAME_KHANEVADEGI_KARD;
+                    relation.NAME_KHANEVADEGI_KARD = "کریمیان";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }))
+                    Call(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["Edit"].Index, 1));
+                Assert.Equal("20 کریمی", loaded);
+                Assert.Equal(new[] { "رضایی", "کریمیان" }, families());
                 using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(2, db.GetTable<clsDB_Relation_Hoghough_Riz.Relation_Hoghough_Riz_PropertiesSet>().Count());
                     db.ExecuteCommand("DELETE FROM [dbo].[Relation_Hoghough_Riz]");
+                }
             }
         }
 
@@ -963,6 +1020,10 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Menu__Hoghoug.F_Maliat.BrowseCreateFileMaliatHoghoughRiz>(main, main.mnuHoghough, "ایجاد فایل مالیات حقوق");
                 Field<RadioButton>(screen, "RBtnTPersonnel").Checked = true;
                 var grid = Field<DataGridView>(screen, "newFennotro8DataGridView1");
+                // its kinds, columns and buttons are captioned
+                Assert.Equal(new[] { "پرسنل", "حقوق ریالی", "حقوق ارزی", "حقوق ریالی و ارزی" }, Field<Control>(screen, "ucTableLayoutPanel1").Controls.Cast<Control>().Select(c => c.Text));
+                Assert.Equal(new[] { "کد کارمند", "جمع حقوق", "مشمول مالیات", "مالیات" }, new[] { 0, 3, 9, 10 }.Select(i => grid.Columns[i].HeaderText));
+                Assert.Equal(new[] { "ایجاد فایل", "بازخوانی" }, Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Select(b => b.Text));
                 Assert.Equal(new object[] { "0012345678", "0011111111" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Column1"].Value).ToArray());
                 Assert.Equal(1250000d, grid.Rows[0].Cells["Column11"].Value);
             }
@@ -1015,7 +1076,7 @@ namespace Elsanex.Tests
         public void SeasonalTaxOptionsOpenFromTheMenuAndGiveTheChosenOptions()
         {
             using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000)");
+                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000), (28903, N'فروش کالا', '1390/03/10', 3000)");
             var main = Program.Start("admin", "admin");
             try
             {
@@ -1045,6 +1106,9 @@ namespace Elsanex.Tests
                         Click(dialog, "Btn_Ok");
                     afterRefused = dialog.DialogResult;
                     dialog.TaTarikh = "1390/03/31";
+                    // the invoices of at least the amount given
+                    dialog.rdbMablagHesabFactor.Checked = true;
+                    dialog.Controls.Find("txtMablagFactor", true).Single().Text = "1500";
                     Click(dialog, "Btn_Ok");
                 });
                 Assert.NotNull(options);
@@ -1057,17 +1121,17 @@ namespace Elsanex.Tests
                 Assert.Equal(EnTypeMoshakhaseMaliati.Hesabha, chosenMoshakhase);
                 Assert.Equal(EnTypeMablagMaliati.Hamechi, chosenMablag);
                 Assert.Equal(2500000d, maxMablag);
-                // OK opens the invoice headers of the period
+                // OK opens the invoice headers of the period, of at least the amount given
                 var list = main.MdiChildren.OfType<Browse_ListFactor1234>().Last();
                 Application.DoEvents();
                 Assert.Equal("گزارش فصلی مالیات", list.Text);
-                Assert.Equal(new[] { 28901 }, Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28903));
+                Assert.Equal(new[] { 28903 }, Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28904));
             }
             finally
             {
                 main.Dispose();
                 using (var db = new LinqDataBaseDataContext())
-                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902)");
+                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902, 28903)");
             }
         }
 
