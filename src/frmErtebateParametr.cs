@@ -56,16 +56,28 @@ namespace Elsanex
             this.myPanel1.Controls.Add(this.lblCbParameterPeyman);
             this.myPanel1.Controls.Add(this.cbParameterPeyman);
             this.myPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblCbParameterKargah.Text = "پارامتر کارگاه";
+            this.lblCbParameterKargah.SetBounds(270, 20, 110, 21);
+            this.cbParameterKargah.SetBounds(20, 20, 240, 21);
+            this.lblCbParameterPeyman.Text = "پارامتر پیمان";
+            this.lblCbParameterPeyman.SetBounds(270, 55, 110, 21);
+            this.cbParameterPeyman.SetBounds(20, 55, 240, 21);
 
             this.btn_Ghabol.Click += new System.EventHandler(this.btn_Ghabol_Click);
             this.btn_Rad.Click += new System.EventHandler(this.btn_Rad_Click);
             this.groupBox2.Controls.Add(this.btn_Ghabol);
             this.groupBox2.Controls.Add(this.btn_Rad);
             this.groupBox2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.groupBox2.Height = 50;
+            this.btn_Ghabol.Text = "قبول (F8)";
+            this.btn_Ghabol.SetBounds(290, 15, 90, 28);
+            this.btn_Rad.Text = "انصراف (F4)";
+            this.btn_Rad.SetBounds(190, 15, 90, 28);
 
             this.Controls.Add(this.myPanel1);
             this.Controls.Add(this.groupBox2);
             this.ClientSize = new System.Drawing.Size(400, 160);
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.KeyPreview = true;
             this.Load += new System.EventHandler(this.frmErtebateParametr_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmErtebateParametr_KeyDown);

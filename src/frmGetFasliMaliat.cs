@@ -104,6 +104,7 @@ namespace Elsanex
                 // 
                 this.btnCancel.Dock = System.Windows.Forms.DockStyle.Left;
                 this.btnCancel.Name = "btnCancel";
+                this.btnCancel.Text = "انصراف";
                 this.btnCancel.Size = new System.Drawing.Size(90, 40);
                 this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
                 // 
@@ -111,6 +112,7 @@ namespace Elsanex
                 // 
                 this.Btn_Ok.Dock = System.Windows.Forms.DockStyle.Right;
                 this.Btn_Ok.Name = "Btn_Ok";
+                this.Btn_Ok.Text = "تایید";
                 this.Btn_Ok.Size = new System.Drawing.Size(90, 40);
                 this.Btn_Ok.Click += new System.EventHandler(this.Btn_Ok_Click);
                 // 
@@ -140,6 +142,7 @@ namespace Elsanex
                 // 
                 this.fennotro8Label3.Location = new System.Drawing.Point(125, 20);
                 this.fennotro8Label3.Name = "fennotro8Label3";
+                this.fennotro8Label3.Text = "تا تاریخ";
                 this.fennotro8Label3.Size = new System.Drawing.Size(60, 21);
                 // 
                 // TxtAzTarikh
@@ -152,6 +155,7 @@ namespace Elsanex
                 // 
                 this.fennotro8Label1.Location = new System.Drawing.Point(315, 20);
                 this.fennotro8Label1.Name = "fennotro8Label1";
+                this.fennotro8Label1.Text = "از تاریخ";
                 this.fennotro8Label1.Size = new System.Drawing.Size(60, 21);
                 // 
                 // pnlHesab
@@ -173,18 +177,21 @@ namespace Elsanex
                 // 
                 this.rdbNullMoshakhase.Location = new System.Drawing.Point(260, 20);
                 this.rdbNullMoshakhase.Name = "rdbNullMoshakhase";
+                this.rdbNullMoshakhase.Text = "همه";
                 this.rdbNullMoshakhase.Size = new System.Drawing.Size(120, 21);
                 // 
                 // rdbAllHesabMoshakhase
                 // 
                 this.rdbAllHesabMoshakhase.Location = new System.Drawing.Point(135, 20);
                 this.rdbAllHesabMoshakhase.Name = "rdbAllHesabMoshakhase";
+                this.rdbAllHesabMoshakhase.Text = "حساب ها";
                 this.rdbAllHesabMoshakhase.Size = new System.Drawing.Size(120, 21);
                 // 
                 // rdbValueMoshakhase
                 // 
                 this.rdbValueMoshakhase.Location = new System.Drawing.Point(10, 20);
                 this.rdbValueMoshakhase.Name = "rdbValueMoshakhase";
+                this.rdbValueMoshakhase.Text = "بدون مشخصه";
                 this.rdbValueMoshakhase.Size = new System.Drawing.Size(120, 21);
                 // 
                 // pnlFactor
@@ -207,6 +214,7 @@ namespace Elsanex
                 // 
                 this.rdbAllHesabFactor.Location = new System.Drawing.Point(260, 20);
                 this.rdbAllHesabFactor.Name = "rdbAllHesabFactor";
+                this.rdbAllHesabFactor.Text = "همه فاکتورها";
                 this.rdbAllHesabFactor.Size = new System.Drawing.Size(120, 21);
                 this.rdbAllHesabFactor.CheckedChanged += new System.EventHandler(this.rdbAllHesabFactor_CheckedChanged);
                 // 
@@ -214,6 +222,7 @@ namespace Elsanex
                 // 
                 this.rdbMablagHesabFactor.Location = new System.Drawing.Point(260, 50);
                 this.rdbMablagHesabFactor.Name = "rdbMablagHesabFactor";
+                this.rdbMablagHesabFactor.Text = "مبلغ مشخص";
                 this.rdbMablagHesabFactor.Size = new System.Drawing.Size(120, 21);
                 // 
                 // txtMablagFactor
@@ -226,12 +235,14 @@ namespace Elsanex
                 // 
                 this.cbAllFactorShow.Location = new System.Drawing.Point(260, 80);
                 this.cbAllFactorShow.Name = "cbAllFactorShow";
+                this.cbAllFactorShow.Text = "نمایش همه فاکتورها";
                 this.cbAllFactorShow.Size = new System.Drawing.Size(120, 21);
                 // 
                 // cbMerge
                 // 
                 this.cbMerge.Location = new System.Drawing.Point(130, 80);
                 this.cbMerge.Name = "cbMerge";
+                this.cbMerge.Text = "ادغام";
                 this.cbMerge.Size = new System.Drawing.Size(120, 21);
                 // 
                 // frmGetFasliMaliat

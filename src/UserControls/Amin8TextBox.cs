@@ -703,7 +703,7 @@ namespace Elsanex
 
             public double FennotroNumeric
             {
-                get { double v; return double.TryParse(ToLatinDigits(text), NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : 0d; }
+                get { double v; return double.TryParse(ToLatinDigits(text), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v) ? v : 0d; }
             }
         }
     

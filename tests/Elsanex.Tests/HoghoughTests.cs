@@ -1095,7 +1095,7 @@ namespace Elsanex.Tests
                     firstMablag = dialog.TypeMablagMaliati;
                     dialog.rdbAllHesabFactor.Checked = true;
                     dialog.rdbAllHesabMoshakhase.Checked = true;
-                    dialog.Controls.Find("txtMablagFactor", true).Single().Text = "2500000";
+                    dialog.Controls.Find("txtMablagFactor", true).Single().Text = "2,500,000";
                     dialog.AzTarikh = " 1390/01/01 ";
                     chosenMoshakhase = dialog.TypeMoshakhaseMaliati;
                     chosenMablag = dialog.TypeMablagMaliati;
