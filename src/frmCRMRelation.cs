@@ -28,7 +28,7 @@ namespace Elsanex
         long telIDA;
         long telIDB;
         /// <summary>
-        /// RelationCode of the record being edited. It is used both to load it and to let it match
+        /// RelationID of the record being edited. It is used both to load it and to let it match
         /// itself in the duplicate check.
         /// </summary>
         int OldID;
@@ -236,9 +236,9 @@ namespace Elsanex
         {   
             if (FormState == FormState.Add)
             {
-               // The match is symmetric, so an existing row with TelIDA 5 and TelIDB 9 also blocks
+               // The match is symmetric, so an existing row with TelID1 5 and TelID2 9 also blocks
                // adding the pair 9 and 5.
-               List<CRM_Relation> List = (from p in TblDB.CRM_Relations where (p.TelIDA == telIDA && p.TelIDB == telIDB) || (p.TelIDA == telIDB && p.TelIDB == telIDA) select p).ToList<CRM_Relation>();
+               List<TelRelationship> List = (from p in TblDB.TelRelationship where (p.TelID1 == telIDA && p.TelID2 == telIDB) || (p.TelID1 == telIDB && p.TelID2 == telIDA) select p).ToList<TelRelationship>();
                if (List.Count > 0)
                {
                    ShowMessageBox(EnMessageInfo.RepeatError);
@@ -248,8 +248,8 @@ namespace Elsanex
             {
                 // SingleOrDefault throws if rows in both orientations exist. Otherwise a match is
                 // allowed only when it is the record being edited.
-                CRM_Relation objCRM_Relation = (from p in TblDB.CRM_Relations where (p.TelIDA == telIDA && p.TelIDB == telIDB) || (p.TelIDA == telIDB && p.TelIDB == telIDA) select p).SingleOrDefault<CRM_Relation>();
-                if (objCRM_Relation != null && (objCRM_Relation.RelationCode != OldID))
+                TelRelationship objCRM_Relation = (from p in TblDB.TelRelationship where (p.TelID1 == telIDA && p.TelID2 == telIDB) || (p.TelID1 == telIDB && p.TelID2 == telIDA) select p).SingleOrDefault<TelRelationship>();
+                if (objCRM_Relation != null && (objCRM_Relation.RelationID != OldID))
                 {
                     ShowMessageBox(EnMessageInfo.RepeatError);
                     return false;
@@ -312,7 +312,7 @@ namespace Elsanex
         private void LoadData()
         {
             // If no row has this code, the comment box keeps its current text.
-            CRM_Relation objCRM_Relation = TblDB.CRM_Relations.SingleOrDefault<CRM_Relation>(p => p.RelationCode == OldID);
+            TelRelationship objCRM_Relation = TblDB.TelRelationship.SingleOrDefault<TelRelationship>(p => p.RelationID == OldID);
             if (objCRM_Relation != null)
             {
                 txtComment.Text = objCRM_Relation.Comment;
@@ -462,7 +462,7 @@ namespace Elsanex
                 try
                 {
 
-                    TelRelationship oTel = new TelRelationship();
+                    TelRelationship oTel = FormState == FormState.Add ? new TelRelationship() : db.TelRelationship.Single(p => p.RelationID == OldID);
                     oTel.Comment = txtComment.Text;
                     oTel.TelID1 = this.telIDA;
                     oTel.TelID2 = this.telIDB;
@@ -470,7 +470,7 @@ namespace Elsanex
                     oTel.TelRelationTypeID = 1;
                     oTel.Creator = base.CurrentUser.User_id;
                     oTel.CreationDate = base.CurrentUser.Date;
-                    db.TelRelationship.InsertOnSubmit(oTel);
+                    if (FormState == FormState.Add) db.TelRelationship.InsertOnSubmit(oTel);
                     db.SubmitChanges();
 
                     ts.Complete();
@@ -496,7 +496,7 @@ namespace Elsanex
         /// <summary>Deletes the relation being edited.</summary>
         private void DoDelete(LinqDataBaseDataContext tblDB)
         {
-            tblDB.CRM_Relations.DeleteAllOnSubmit(tblDB.CRM_Relations.Where(p => p.RelationCode == OldID));
+            tblDB.TelRelationship.DeleteAllOnSubmit(tblDB.TelRelationship.Where(p => p.RelationID == OldID));
             tblDB.SubmitChanges();
         }
     }
