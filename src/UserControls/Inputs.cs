@@ -336,10 +336,11 @@ namespace UserControls
             return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
         }
 
+        /// <summary>Sets the check state of the item last chosen (the selected one), when there is one.</summary>
         public void SetLastItemCheckState(CheckState state)
         {
-            if (Items.Count > 0)
-                SetItemCheckState(Items.Count - 1, state);
+            if (SelectedIndex >= 0)
+                SetItemCheckState(SelectedIndex, state);
         }
 
         /// <summary>Per item, in order: 1 when it is ticked, else 0.</summary>
