@@ -364,6 +364,8 @@ namespace Elsanex
 
         private void btnRegister_Click(object sender, EventArgs e)
         {
+            // Enter saves without leaving the box typed in: the boxes' bindings take what they hold first.
+            ValidateChildren();
             if (!CheckData()) return;
             
             if (!SaveData()) return;
@@ -379,11 +381,11 @@ namespace Elsanex
             #endregion
 
 
-            // New records clear the form for the next entry (offered the next code); an edit closes
-            // with OK.
+            // New records clear the form for the next entry (offered the next free code, past the
+            // default 1); an edit closes with OK.
             if (ESetrr == EnSetrr.NewRecord)
             {
-                bask.Code++;
+                bask.Code = Math.Max(db.tblchktemplates.Max(t => t.Code), 1) + 1;
                 bask.Title = bask.Text = null;
                 foreach (Control box in new Control[] { txtTemplate_ID, txtTitle, txtText })
                     box.DataBindings[0].ReadValue();
