@@ -121,7 +121,7 @@ namespace Elsanex
         {
             var current = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.DataBoundItem as clsViewSMSPattern;
             if (current != null)
-                MessageBox.Show(this, current.Name + Environment.NewLine + current.SMSPatternType, Text);
+                MessageBox.Show(this, current.Name + Environment.NewLine + current.SMSPatternTypeCaption, Text);
         }
 
         /// <summary>Messages go out through the program's SMS sending queue.</summary>

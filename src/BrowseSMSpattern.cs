@@ -47,6 +47,8 @@ namespace Elsanex
 
             DefineToolTip();
 
+            SetGrid();
+
             DoChangeEnableObjects(false);
 
             // Centers the hidden search label over the grid. With the designer sizes (grid 791 by
@@ -121,11 +123,13 @@ namespace Elsanex
         {
             if (DesignMode) return;
 
-            // SetGrid binds its columns to the member names _code, _name and _PatternTypeName.
+            // SetGrid's columns show the rows' ID, Name and SMSPatternTypeCaption (the kind's caption,
+            // read from vSMSPattern).
             var dataStore = DBContext.tbSMSPatterns
                 .Select(Cn => new
                 {
                     ID = Cn.ID,                                      
+                    vSMSPattern = Cn,
                     _code = Cn.Code,
                     _name = Cn.Name,
                     _PatternTypeName = clsEnumUti.ToEnum(Cn.SMSPatternType, typeof(EnSMSPatternType)),
@@ -165,15 +169,15 @@ namespace Elsanex
             dataGridView1.ReadOnly = true;
             dataGridView1.AllowUserToDeleteRows = false;
 
-            ColPro__name = new ClsColumnProperties("_name", "_name",
+            ColPro__name = new ClsColumnProperties("_name", "Name",
                 120, true, DataGridViewContentAlignment.MiddleRight,
                 this.Controls, title: "FaName");
 
-            ColPro__code = new ClsColumnProperties("_code", "_code",
+            ColPro__code = new ClsColumnProperties("_code", "ID",
                 120, true, DataGridViewContentAlignment.MiddleRight,
                 this.Controls, title: "code");
 
-            ColPro__PatternTypeName = new ClsColumnProperties("_PatternTypeName", "_PatternTypeName",
+            ColPro__PatternTypeName = new ClsColumnProperties("_PatternTypeName", "SMSPatternTypeCaption",
                 120, true, DataGridViewContentAlignment.MiddleRight,
                 this.Controls, title: "SMSPattetnType");
         }

@@ -141,13 +141,13 @@ namespace Utilities
         }
 
         /// <summary>(name, bound property, width, read only, cell alignment, the form's controls, caption key): the column
-        /// joins the first grid among the controls, captioned in the program's language.</summary>
+        /// joins the first grid among the controls, captioned in the program's language; the grid then shows the columns set so.</summary>
         public ClsColumnProperties(string name, string dataPropertyName, int width, bool readOnly, DataGridViewContentAlignment align,
             Control.ControlCollection controls, string title) : this(name, Language.language_String(title), width)
         {
             DataPropertyName = dataPropertyName; ReadOnly = readOnly; Alignment = align;
             var grid = FindGrid(controls);
-            if (grid != null) { var g = grid; SetColumns(ref g); }
+            if (grid != null) { var g = grid; g.AutoGenerateColumns = false; SetColumns(ref g); }
         }
 
         private static DataGridView FindGrid(Control.ControlCollection controls)
