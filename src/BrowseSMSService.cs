@@ -180,6 +180,7 @@ namespace Elsanex
             MyButton.Add(R.N("Save"), "Save", R.S("Save"), Keys.F1);
             MyButton.Add(R.N("Add"), "Add", R.S("Add"), Keys.Insert);
             MyButton.Add(R.N("Edit"), "Edit", R.S("Edit"), Keys.F2);
+            MyButton.Add(R.N("Delete"), "Delete", R.S("Delete"), Keys.Delete);
             MyButton.Add(R.N("GroupSend"), "GroupSend", R.S("GroupSend"), Keys.F9);
         }
 
