@@ -233,12 +233,13 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
                 this.amin8TableLayoutPanel1.SetColumnsTableLayout(new List<int>() { 10,10,70,10 });
 
+                // The group's code box (pnlAdd) keeps row 0: the panel over it would be pushed aside.
                 this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
                 amin8TableLayoutPanel1.Controls.Add(newAmin8GroupPanel1);
                 amin8TableLayoutPanel1.SetColumn(newAmin8GroupPanel1, 1);
                 amin8TableLayoutPanel1.SetColumnSpan(newAmin8GroupPanel1, 2);
-                amin8TableLayoutPanel1.SetRow(newAmin8GroupPanel1, 0);
-                amin8TableLayoutPanel1.SetRowSpan(newAmin8GroupPanel1, 2);
+                amin8TableLayoutPanel1.SetRow(newAmin8GroupPanel1, 1);
+                amin8TableLayoutPanel1.SetRowSpan(newAmin8GroupPanel1, 1);
             }
             // Because this else pairs with the insert test, edit and every other value except
             // exactly ksetInsertNewRecord reach the show-flag test. If that flag is set, the title
@@ -253,7 +254,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 this.Left = Facet.Form_SetLeft(this);
 
                 // Insert mode hides pnlAdd, collapses the outer columns to 0 and places the grid
-                // panel in row 1 only. Edit and show stretch the panel over rows 0 and 1.
+                // panel in row 1 only, as edit does. Show stretches the panel over rows 0 and 1.
                 this.amin8TableLayoutPanel1.SetColumnsTableLayout(new List<int>() { 0, 20, 80, 0 });
 
                 this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
