@@ -676,6 +676,16 @@ namespace Elsanex.Tests
         [Fact]
         public void PhoneBookEntrySavesTheContactWithItsMobilesAndOpensItsGroups()
         {
+            int one, two;
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var a = new concourse { concourseName = "h94 گروه یک" };
+                var b = new concourse { concourseName = "h94 گروه دو" };
+                db.concourses.InsertAllOnSubmit(new[] { a, b });
+                db.SubmitChanges();
+                one = a.concourseID;
+                two = b.concourseID;
+            }
             var main = Program.Start("admin", "admin");
             frmTelAddToGroup groups = null;
             var timer = new Timer { Interval = 20 };
@@ -713,7 +723,11 @@ namespace Elsanex.Tests
                         return;
                     timer.Stop();
                     groups = dialog;
-                    dialog.Close();
+                    // the group clicked and ticked, not the list's last, takes the contact
+                    var list = (CheckedListBox)dialog.Controls.Find("ChListBoxConcourse", true).Single();
+                    list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "h94 گروه یک");
+                    list.SetItemChecked(list.SelectedIndex, true);
+                    Click(dialog, "btnAdd");
                 };
                 timer.Start();
                 ((Button)screen.Controls.Find("btnAdd", true).Single()).PerformClick();
@@ -722,13 +736,21 @@ namespace Elsanex.Tests
                 {
                     var m = db.telmobiles.Single(x => x.Mobile == "09120009419");
                     Assert.Equal("مخاطب 9419", db.tels.Single(x => x.ID == m.TelID).Name);
+                    Assert.Equal(new[] { one }, db.useconcourses.Where(u => u.telID == m.TelID).Select(u => u.concourseID).ToArray());
                 }
+                Assert.Equal(DialogResult.OK, groups.DialogResult);
                 Assert.Equal("", screen.Controls.Find("txtFName", true).Single().Text);
             }
             finally
             {
                 timer.Dispose();
                 main.Dispose();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.useconcourses.DeleteAllOnSubmit(db.useconcourses.Where(u => u.concourseID == one || u.concourseID == two));
+                    db.concourses.DeleteAllOnSubmit(db.concourses.Where(c => c.concourseID == one || c.concourseID == two));
+                    db.SubmitChanges();
+                }
             }
         }
 
@@ -800,7 +822,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void PhoneBookEntryJoinsTheTickedGroupsAndTheLastOneWithTheNextNumberOfEachGroup()
+        public void PhoneBookEntryJoinsTheTickedGroupsAndTheOneChosenWithTheNextNumberOfEachGroup()
         {
             long entry;
             int first, last;
@@ -826,6 +848,7 @@ namespace Elsanex.Tests
                 var groups = (CheckedListBox)form.Controls.Find("ChListBoxConcourse", true).Single();
                 int index = groups.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "همکاران");
                 groups.SetItemChecked(index, true);
+                groups.SelectedIndex = groups.Items.Count - 1;
                 Click(form, "btnAdd");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -934,6 +957,17 @@ namespace Elsanex.Tests
                         result = screen.DialogResult;
                     }))
                         main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارتباط تماس ها").PerformClick();
+                    // the same relation again is refused, with a word, and stays open
+                    string refusal = null;
+                    using (WhenShown<frmCRMRelation>(screen =>
+                    {
+                        using (WhenShown(IsMessageBox, m => { refusal = Texts(m); m.Close(); }))
+                            Field<Button>(screen, "btnRegister").PerformClick();
+                        Assert.Equal(DialogResult.None, screen.DialogResult);
+                        screen.Close();
+                    }))
+                        main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ارتباط تماس ها").PerformClick();
+                    Assert.NotNull(refusal);
                 }
                 finally
                 {
@@ -981,7 +1015,7 @@ namespace Elsanex.Tests
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.CRM_Relations.InsertOnSubmit(new CRM_Relation { TelIDA = 5, TelIDB = 9, Comment = "همکار" });
+                db.TelRelationship.InsertOnSubmit(new TelRelationship { TelID1 = 5, TelID2 = 9, Comment = "همکار", TelRelationTypeID = 1 });
                 db.SubmitChanges();
             }
             using (var db = new LinqDataBaseDataContext())
@@ -996,6 +1030,28 @@ namespace Elsanex.Tests
                 Assert.NotEqual(DialogResult.OK, relation.DialogResult);
                 Assert.False(db.TelRelationship.Any(t => t.TelID1 == 9 && t.TelID2 == 5));
             }
+            // edit and delete open the relation saved, by its number
+            int id;
+            using (var db = new LinqDataBaseDataContext())
+                id = db.TelRelationship.Single(t => t.TelID1 == 5 && t.TelID2 == 9).RelationID;
+            using (var db = new LinqDataBaseDataContext())
+            using (var relation = new frmCRMRelation("ارتباط", FormState.Edit, id, new user { ID = 1 }, EnSetrr.Edit, 5, 9, db))
+            {
+                relation.Show();
+                Assert.Equal("همکار", relation.txtComment.Text);
+                relation.txtComment.Text = "دوست";
+                Click(relation, "btnEdit");
+                Assert.Equal(DialogResult.OK, relation.DialogResult);
+            }
+            using (var db = new LinqDataBaseDataContext())
+            using (var relation = new frmCRMRelation("ارتباط", FormState.Edit, id, new user { ID = 1 }, EnSetrr.Edit, 5, 9, db))
+            {
+                relation.Show();
+                Assert.Equal("دوست", relation.txtComment.Text);
+                Click(relation, "btnDelete");
+            }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.False(db.TelRelationship.Any(t => t.RelationID == id || (t.TelID1 == 5 && t.TelID2 == 9)));
         }
 
         // The club's groups, members, townships, points and purchases.
@@ -1530,10 +1586,15 @@ namespace Elsanex.Tests
         {
             using (var main = Program.Start("admin", "admin"))
             {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 8, Title = "h95 قبلی" });
+                    db.SubmitChanges();
+                }
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک");
                 var refusals = new System.Collections.Generic.List<string>();
-                string afterSave = null;
+                string afterSave = null, free = null;
                 using (WhenShown(f => f is frmSMSTemplate, f =>
                 {
                     var form = (frmSMSTemplate)f;
@@ -1542,7 +1603,6 @@ namespace Elsanex.Tests
                         form.txtTemplate_ID.Text = code;
                         form.txtTitle.Text = title;
                         form.Controls.Find("txtText", true).Single().Text = text;
-                        form.ValidateChildren();
                     };
                     enter("1", "پیش فرض", "سلام");
                     using (WhenShown(IsMessageBox, m => { refusals.Add(MessageText(m)); m.Close(); }))
@@ -1553,6 +1613,9 @@ namespace Elsanex.Tests
                     enter("5", "تبریک تولد", "تولدتان مبارک");
                     Click(form, "btnRegister");
                     afterSave = form.txtTitle.Text + "|" + form.txtTemplate_ID.Text;
+                    // the code offered next is the next free one, past every code saved
+                    using (var db = new LinqDataBaseDataContext())
+                        free = "|" + (db.tblchktemplates.Max(t => t.Code) + 1);
                     // The next entry is a new template, saved beside the first.
                     enter("6", "تبریک نوروز", "نوروز مبارک");
                     Click(form, "btnRegister");
@@ -1562,7 +1625,8 @@ namespace Elsanex.Tests
                 Assert.Equal(2, refusals.Count);
                 Assert.Contains("پیش فرض", refusals[0]);
                 Assert.Contains("عنوان الگو", refusals[1]);
-                Assert.Equal("|6", afterSave);
+                Assert.Equal(free, afterSave);
+                Assert.NotEqual("|6", afterSave);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var row = db.tblchktemplates.Single(t => t.Code == 5);
@@ -1667,7 +1731,12 @@ namespace Elsanex.Tests
                 var rows = Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (clsViewSMSPattern)r.DataBoundItem);
                 Assert.Contains("Birthday greeting", rows.Select(r => r.Name));
                 Assert.Contains("Installment reminder", rows.Select(r => r.Name));
-                Assert.Equal("نوع الگو", Field<DataGridView>(list, "dataGridView1").Columns["SMSPatternTypeCaption"].HeaderText);
+                // the list shows its own columns (SetGrid): each pattern's name, code and kind
+                var grid = Field<DataGridView>(list, "dataGridView1");
+                Assert.Equal(new[] { "_name", "_code", "_PatternTypeName" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["_name"].Value == name);
+                Assert.Equal("پس از تاریخ", row("Birthday greeting").Cells["_PatternTypeName"].Value);
+                Assert.Equal("پیش از تاریخ", row("Installment reminder").Cells["_PatternTypeName"].Value);
             }
             finally
             {
@@ -1732,7 +1801,7 @@ namespace Elsanex.Tests
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "الگوهای پیامک تبریک گروه های باشگاه");
                 string[] shown = null, selected = null;
                 string groupName = null, warning = null;
-                bool saveEnabled = false, closed = false;
+                bool saveEnabled = false, closed = false, wide = false;
                 using (WhenShown(f => f is frmAddEditSMSPatternToClubGroup, f =>
                 {
                     var screen = (frmAddEditSMSPatternToClubGroup)f;
@@ -1743,6 +1812,8 @@ namespace Elsanex.Tests
                     keyDown.Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Control | Keys.Enter) });
                     groupName = f.Controls.Find("LabGroupName", true).Single().Text;
                     var grid = (DataGridView)f.Controls.Find("amin8DataGridView1", true).Single();
+                    // the patterns' grid takes the dialog's width, under the group's code box
+                    wide = grid.Width > f.ClientSize.Width / 2 && grid.Parent.Top >= code.Parent.Bottom;
                     shown = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
                     selected = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Selected).Select(r => Convert.ToString(r.Cells["Name"].Value)).ToArray();
                     saveEnabled = f.Controls.Find("BtnSave", true).Single().Enabled;
@@ -1763,6 +1834,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "تبریک تولد" }, selected);
                 Assert.True(saveEnabled);
                 Assert.True(closed);
+                Assert.True(wide);
                 // The database is shared by the tests: take this test's rows out again.
                 using (var db = new LinqDataBaseDataContext())
                 {
@@ -1821,14 +1893,18 @@ namespace Elsanex.Tests
             {
                 var screen = OpenFromMenu<BrowseSMSService>(main, main.mnuClub, "سرویس های پیامکی");
                 var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
-                var delete = typeof(BrowseSMSService).GetMethod("DoDelete", BindingFlags.Instance | BindingFlags.NonPublic);
+                // the bar's delete button
+                var bar = (DevComponents.DotNetBar.BubbleBar)screen.Controls.Find("amin8BubbleBar1", true).Single();
+                var deleteButton = bar.Tabs.Cast<DevComponents.DotNetBar.BubbleBarTab>().SelectMany(t => t.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>()).Single(x => x.Name == "mbtnDelete");
+                Assert.Equal("حذف", deleteButton.Text);
+                Action delete = () => deleteButton.PerformClick();
 
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس در صف").Cells["Name"];
-                Assert.Equal(1, AnsweringYes(() => delete.Invoke(screen, null)));
+                Assert.Equal(1, AnsweringYes(delete));
                 Assert.Contains("h14 سرویس در صف", Names(grid));
 
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس آزاد").Cells["Name"];
-                Assert.Equal(1, AnsweringYes(() => delete.Invoke(screen, null)));
+                Assert.Equal(1, AnsweringYes(delete));
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var service = db.smsservices.Single(s => s.Id == free);
@@ -1860,7 +1936,6 @@ namespace Elsanex.Tests
                         ((Button)dialog.Controls["btnOk"]).PerformClick();
                     };
                     timer.Start();
-                    var bar = (DevComponents.DotNetBar.BubbleBar)screen.Controls.Find("amin8BubbleBar1", true).Single();
                     try { bar.Tabs.Cast<DevComponents.DotNetBar.BubbleBarTab>().SelectMany(t => t.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>()).Single(x => x.Name == button).PerformClick(); }
                     finally { timer.Dispose(); }
                 };
