@@ -241,11 +241,11 @@ namespace Utilities
             }
         }
 
-        /// <summary>The caption of a key; the key itself when the language file has none.</summary>
+        /// <summary>The caption of a key; where the language file has none, the screens' caption of it (ClsMain.resx), else the key itself.</summary>
         public static string language_String(string key)
         {
             if (strings == null) LoadFromXML();
-            return key != null && strings.TryGetValue(key, out var s) ? s : key;
+            return key != null && strings.TryGetValue(key, out var s) ? s : key == null ? null : Elsanex.ClsMain.GetResourceStr(key);
         }
 
         /// <summary>The captions as members: Language.loc.Key is the caption of "Key".</summary>

@@ -1734,6 +1734,7 @@ namespace Elsanex.Tests
                 // the list shows its own columns (SetGrid): each pattern's name, code and kind
                 var grid = Field<DataGridView>(list, "dataGridView1");
                 Assert.Equal(new[] { "_name", "_code", "_PatternTypeName" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Assert.Equal(new[] { "نام", "کد", "نوع الگو" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                 Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["_name"].Value == name);
                 Assert.Equal("پس از تاریخ", row("Birthday greeting").Cells["_PatternTypeName"].Value);
                 Assert.Equal("پیش از تاریخ", row("Installment reminder").Cells["_PatternTypeName"].Value);
