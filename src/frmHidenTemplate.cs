@@ -156,6 +156,7 @@ namespace Elsanex
             // Does nothing until a user is chosen.
             if (this.labUserName.Text=="" )
                 return;
+            object chosen = labUserName.SelectedValue;
 
             // Adds a user-only row with template id 0, which appears before any templates are
             // chosen for that user.
@@ -194,7 +195,7 @@ namespace Elsanex
             labUserName.DisplayMember = "fullname";
             labUserName.ValueMember = "ID";
 
-            labUserName.SelectedIndex = 0;
+            labUserName.SelectedValue = chosen;
             // The list is a new instance with no change notification, so the grid is cleared and
             // rebound to display it.
             dataGridView1.DataSource = null;

@@ -1615,6 +1615,7 @@ namespace Elsanex.Tests
                 {
                     var user = new user { user_name = "ali", Name = "علی", Family = "رضایی" };
                     db.user.InsertOnSubmit(user);
+                    db.user.InsertOnSubmit(new user { user_name = "sara", Name = "سارا", Family = "احمدی" });
                     db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 1, Title = "قرارداد" });
                     db.SubmitChanges();
                     ali = user.ID;
@@ -1629,10 +1630,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "علی رضایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["fullname"].Value));
                 // a user who already has hidden templates is not offered again
                 Assert.DoesNotContain(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
-                // accepting the chosen user twice adds one row of the user alone (no template yet)
+                // accepting the chosen user twice adds one row of the user alone (no template yet); the user stays chosen
                 var accept = screen.GetType().GetMethod("btnGhabol_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                users.SelectedIndex = ((System.Collections.Generic.List<user>)users.DataSource).FindIndex(u => u.user_name == "sara");
                 accept.Invoke(screen, new object[] { null, null });
                 accept.Invoke(screen, new object[] { null, null });
+                Assert.Equal("سارا احمدی", users.Text);
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(new[] { 0, 1 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ChkTemplate_ID"].Value).OrderBy(i => i).Select(i => i == 0 ? 0 : 1));
                 Call(screen, "DoDelete");
