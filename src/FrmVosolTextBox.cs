@@ -65,6 +65,7 @@ namespace Elsanex
         private bool m_HasPicture;
         private FormState m_FormState;
         private int m_TemPlateID;
+        private UCTextBox m_Box;
 
         #endregion
 
@@ -109,6 +110,8 @@ namespace Elsanex
             this.txtText.KeyDown += new KeyEventHandler(this.txtText_KeyDown);
             this.lbltextSize.Name = "lbltextSize";
             this.lbltextSize.Dock = DockStyle.Bottom;
+            this.chbCheck = new MyCheckBox { Name = "chbCheck", Text = "فیلد اجباری", Dock = DockStyle.Bottom, Visible = false };
+            this.chbCheck.CheckedChanged += new EventHandler(this.chbCheck_CheckedChanged);
             this.pnlLeft.Name = "pnlLeft";
             this.pnlLeft.Dock = DockStyle.Left;
             this.pnlLeft.Width = 180;
@@ -116,6 +119,7 @@ namespace Elsanex
             this.pnlLeft.Controls.Add(this.label1);
             this.pnlLeft.Controls.Add(this.txtText);
             this.pnlLeft.Controls.Add(this.lbltextSize);
+            this.pnlLeft.Controls.Add(this.chbCheck);
 
             this.hrulerControl.Dock = DockStyle.Top;
             this.hrulerControl.Height = 20;
@@ -215,6 +219,10 @@ namespace Elsanex
             }
         }
 
+        /// <summary>Template_ID is an archive template (dbo.tblchktemplate), whose fields the archive values dialog lays
+        /// (tblChkTxtBox under TemplateID, each with its name, caption and required flag), not a cheque's.</summary>
+        public bool ArchiveTemplate { get; set; }
+
         #endregion Properties
 
         #region Methods
@@ -279,7 +287,8 @@ namespace Elsanex
                 return;
             int type = (int)lsttxtType.SelectedValue;
             Size size = GetFieldSize(type);
-            AddBox(new ChkTxtBox { Template_ID = m_TemPlateID, txtBoxType_ID = type, X = Loc.X, Y = Loc.Y, Width = size.Width, Height = size.Height, Text = GetFieldStr(type) }).Focus();
+            AddBox(new ChkTxtBox { Template_ID = m_TemPlateID, txtBoxType_ID = type, X = Loc.X, Y = Loc.Y, Width = size.Width, Height = size.Height,
+                Text = ArchiveTemplate ? GetFieldName(type) : GetFieldStr(type), IDTextBox = ArchiveTemplate ? FieldName() : null }).Focus();
             m_FormState = FormState.Edit;
         }
 
@@ -292,7 +301,7 @@ namespace Elsanex
                 if (e.Button == MouseButtons.Left && (ModifierKeys & Keys.Control) == Keys.Control)
                     box.Location = new Point(box.Left + e.X - dragBoxFromMouseDown.X, box.Top + e.Y - dragBoxFromMouseDown.Y);
             };
-            box.Enter += (s, e) => SetFocus();
+            box.Enter += (s, e) => { m_Box = box; chbCheck.Checked = row.isMustForSave; SetFocus(); };
             box.LocationChanged += (s, e) => SetFocus();
             pnlSurface.Controls.Add(box);
             return box;
@@ -314,6 +323,38 @@ namespace Elsanex
             var report = new Stubs.Reports.PlainReport { Title = Text };
             report.AddData(fields.TableName, fields);
             DataBaseControlers.Class.F_Cost.clsCnfPrintList.Show(report, Preview);
+        }
+
+        /// <summary>A new archive field's name: "txt" and the number after the greatest of the surface.</summary>
+        private string FieldName()
+        {
+            int n = 0, i;
+            foreach (Control box in pnlSurface.Controls)
+                if (box.Tag is ChkTxtBox && int.TryParse((((ChkTxtBox)box.Tag).IDTextBox ?? "").Replace("txt", ""), out i))
+                    n = Math.Max(n, i);
+            return "txt" + (n + 1);
+        }
+
+        /// <summary>The template's fields: an archive template's under TemplateID, a cheque's under Template_ID.</summary>
+        private System.Linq.IQueryable<ChkTxtBox> Boxes(System.Data.Linq.Table<ChkTxtBox> table)
+        {
+            return ArchiveTemplate ? System.Linq.Queryable.Where(table, b => b.TemplateID == m_TemPlateID) : System.Linq.Queryable.Where(table, b => b.Template_ID == m_TemPlateID);
+        }
+
+        /// <summary>The archive template's picture on a surface of the values dialog's size, and the required box.</summary>
+        private bool LoadArchive()
+        {
+            dstAmin = new DstAmin();
+            dstAmin.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(dstAmin.tblChkTemplate, m_TemPlateID);
+            if (dstAmin.tblChkTemplate.Rows.Count == 0)
+                return false;
+            DstAmin.tblChkTemplateRow template = dstAmin.tblChkTemplate[0];
+            Text = "طراحی فرم بایگانی " + template["Title"];
+            pnlSurface.Size = new Size(21 * 45, 33 * 45);
+            pnlSurface.BackgroundImageLayout = ImageLayout.None;
+            pnlSurface.BackgroundImage = Utilities.Amin8Files.LoadImageFromByteArray(template.Picture, template.Width, template.High, ImageAlign.TopLeft);
+            chbCheck.Visible = true;
+            return true;
         }
 
         private string GetFieldName(int txtBoxType_ID)
@@ -431,12 +472,14 @@ namespace Elsanex
                 lsttxtType.ValueMember = "txtBoxType_ID";
                 lsttxtType.DataSource = System.Linq.Enumerable.ToList(System.Linq.Queryable.OrderBy(db.GetTable<txtBoxType>(), t => t.txtBoxType_ID));
                 template = System.Linq.Queryable.FirstOrDefault(db.GetTable<TblTemplate>(), t => t.Template_ID == m_TemPlateID);
-                boxes = System.Linq.Enumerable.ToList(System.Linq.Queryable.Where(db.GetTable<ChkTxtBox>(), b => b.Template_ID == m_TemPlateID));
+                boxes = System.Linq.Enumerable.ToList(Boxes(db.GetTable<ChkTxtBox>()));
             }
-            if (template == null)
+            if (ArchiveTemplate ? !LoadArchive() : template == null)
                 return;
             foreach (ChkTxtBox box in boxes)
                 AddBox(box);
+            if (ArchiveTemplate)
+                return;
             Text = "طراحی چاپ چک " + template.BankName;
             pnlSurface.Size = new Size(template.Width * 96 * 10 / 254, template.Height * 96 * 10 / 254);
             m_HasPicture = template.ImageFile != null && template.ImageFile.Length > 0;
@@ -515,10 +558,11 @@ namespace Elsanex
             using (var db = new LinqDataBaseDataContext())
             {
                 var table = db.GetTable<ChkTxtBox>();
-                table.DeleteAllOnSubmit(System.Linq.Queryable.Where(table, b => b.Template_ID == m_TemPlateID));
+                table.DeleteAllOnSubmit(Boxes(table));
                 foreach (Control box in pnlSurface.Controls)
                     if (box.Tag is ChkTxtBox)
-                        table.InsertOnSubmit(new ChkTxtBox { Template_ID = m_TemPlateID, txtBoxType_ID = ((ChkTxtBox)box.Tag).txtBoxType_ID, X = box.Left, Y = box.Top, Width = box.Width, Height = box.Height, Text = box.Text });
+                        table.InsertOnSubmit(new ChkTxtBox { Template_ID = ArchiveTemplate ? 0 : m_TemPlateID, txtBoxType_ID = ((ChkTxtBox)box.Tag).txtBoxType_ID, X = box.Left, Y = box.Top, Width = box.Width, Height = box.Height, Text = box.Text,
+                            TemplateID = ArchiveTemplate ? m_TemPlateID : 0, TxtBoxTypeID = ArchiveTemplate ? ((ChkTxtBox)box.Tag).txtBoxType_ID : 0, IDTextBox = ((ChkTxtBox)box.Tag).IDTextBox, isMustForSave = ((ChkTxtBox)box.Tag).isMustForSave });
                 db.SubmitChanges();
             }
             m_FormState = FormState.List;
@@ -571,6 +615,13 @@ namespace Elsanex
 
         private void chbCheck_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+        }
+
+        /// <summary>The archive field last chosen on the surface must be filled (or need not) in the values dialog.</summary>
+        private void chbCheck_CheckedChanged(object sender, EventArgs e)
+        {
+            if (m_Box != null)
+                ((ChkTxtBox)m_Box.Tag).isMustForSave = chbCheck.Checked;
         }
 
         /// <summary>

@@ -267,6 +267,7 @@ namespace DataBaseControlers
                 Columns.Add("Picture", typeof(byte[]));
                 Columns.Add("TemplateID", typeof(int));
                 Columns.Add("Width", typeof(int));
+                Columns.Add("Title", typeof(string));
             }
 
             public tblChkTemplateRow this[int index] { get { return (tblChkTemplateRow)Rows[index]; } }

@@ -74,7 +74,8 @@ namespace DataBaseControlers
     }
 
     /// <summary>A field placed on a cheque template: its place and size on the template's surface (pixels at 96 per
-    /// inch) and the text it prints.</summary>
+    /// inch) and the text it prints. A field of an archive template is kept under TemplateID and TxtBoxTypeID (the
+    /// cheque's columns 0), with its name in the values dialog, whether it must be filled, and its caption as text.</summary>
     [Table(Name = "dbo.tblChkTxtBox")]
     public partial class ChkTxtBox
     {
@@ -86,5 +87,9 @@ namespace DataBaseControlers
         [Column] public int Width { get; set; }
         [Column] public int Height { get; set; }
         [Column] public string Text { get; set; }
+        [Column] public int TemplateID { get; set; }
+        [Column] public int TxtBoxTypeID { get; set; }
+        [Column] public string IDTextBox { get; set; }
+        [Column] public bool isMustForSave { get; set; }
     }
 }

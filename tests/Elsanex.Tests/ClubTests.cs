@@ -2184,7 +2184,11 @@ namespace Elsanex.Tests
                 var design = bar.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Visible);
                 Assert.True(design.Bottom <= bar.ClientSize.Height && design.Right <= bar.ClientSize.Width && bar.Bottom <= screen.ClientSize.Height);
 
-                // the design button opens the template editor; a template added there is listed when it closes
+                // the design button opens the template editor; a template added there is listed when it closes, a row left
+                // without a title is not kept; the editor's design lays the template's fields (one required) for the values dialog
+                int untitled;
+                using (var db = new LinqDataBaseDataContext())
+                    untitled = db.tblchktemplates.Count(t => t.Title == null || t.Title == "");
                 timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -2192,7 +2196,20 @@ namespace Elsanex.Tests
                     if (editor == null)
                         return;
                     timer.Stop();
-                    ((BindingSource)((DataGridView)editor.Controls["grid"]).DataSource).Add(new tblchktemplate { Code = 33, Title = "پرونده مالی" });
+                    var templates = (BindingSource)((DataGridView)editor.Controls["grid"]).DataSource;
+                    var finance = new tblchktemplate { Code = 33, Title = "پرونده مالی" };
+                    templates.Add(finance);
+                    templates.List.Add(new tblchktemplate());
+                    templates.Position = templates.IndexOf(finance);
+                    using (WhenShown<FrmVosolTextBox>(d =>
+                    {
+                        Field<ListBox>(d, "lsttxtType").SelectedValue = 5;
+                        Call(d, "AddComponent", new System.Drawing.Point(20, 10));
+                        Field<CheckBox>(d, "chbCheck").Checked = true;
+                        Call(d, "BtnRegister_Click", null, EventArgs.Empty);
+                        d.Close();
+                    }))
+                        Click(editor, "design");
                     editor.Close();
                 };
                 timer.Start();
@@ -2200,6 +2217,13 @@ namespace Elsanex.Tests
                 timer.Dispose();
                 rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => (string)r["Title"] == "پرونده مالی" && (int)r["Code"] == 33);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(untitled, db.tblchktemplates.Count(t => t.Title == null || t.Title == ""));
+                    int finance = db.tblchktemplates.Single(t => t.Title == "پرونده مالی").TblChkTemplateId;
+                    var field = db.GetTable<ChkTxtBox>().Single(b => b.TemplateID == finance);
+                    Assert.Equal(new object[] { 0, 5, "txt1", true, "در وجه" }, new object[] { field.Template_ID, field.TxtBoxTypeID, field.IDTextBox, field.isMustForSave, field.Text });
+                }
             }
         }
 
