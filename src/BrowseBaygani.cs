@@ -47,6 +47,9 @@ public BrowseBaygani(
                 this.MyButton.Add(R.N("Sort"), "Sort", R.S("Sort"), Keys.F6);
                 this.MyButton.Add(R.N("Cancel"), "Cancel", R.S("Cancel"), Keys.Escape);
                 this.MyButton.Add(R.N("Send"), "Transfer", R.S("Send"), Keys.F10);
+                this.MyButton.Add(R.N("Add"), "Add", R.S("Add"), Keys.Insert);
+                this.MyButton.Add(R.N("Edit"), "Edit", R.S("Edit"), Keys.F2);
+                this.MyButton.Add(R.N("Delete"), "Delete", R.S("Delete"), Keys.Delete);
 			}
             private void DoPrintPreviesF2 ()
             {
@@ -121,12 +124,36 @@ public BrowseBaygani(
 			}
             private void DoAdd ()
             {
+                // A new record of the template in the values dialog (entry mode); the list is read again after it.
+                using (var frm = new frmAddEditBayganiValue(CurrentUser, "مقادیر بایگانی", frmAddEditBayganiValue.Archive(Template_ID), Template_ID, 0, false))
+                    frm.ShowDialog();
+                Fetch();
+                SetGrid();
 			}
             private void DoEdit ()
             {
+                // The current record's fields and values in the values dialog; the list is read again after it.
+                if (this.grdBayGani.CurrentRow == null)
+                    return;
+                DstAmin archive = frmAddEditBayganiValue.Archive(Template_ID);
+                archive.bayganivalueTableAdapter.Fill(archive.bayganivalue);
+                using (var frm = new frmAddEditBayganiValue(CurrentUser, "مقادیر بایگانی", archive, Template_ID, Convert.ToInt32((this.grdBayGani.CurrentRow.DataBoundItem as DataRowView)["Baygani_ID"])))
+                    frm.ShowDialog();
+                Fetch();
+                SetGrid();
 			}
             private void DoDelete ()
             {
+                // The current record and its values, once the user agrees; the list is read again.
+                if (this.grdBayGani.CurrentRow == null)
+                    return;
+                DataRow dr = (this.grdBayGani.CurrentRow.DataBoundItem as DataRowView).Row;
+                if (!R.MesgDelete(Convert.ToString(dr["Baygani_Title"])))
+                    return;
+                DBRoozHeader.Query("DELETE FROM [dbo].[bayganivalue] WHERE [bayganiid] = @p0", dr["Baygani_ID"]);
+                DBRoozHeader.Query("DELETE FROM [dbo].[baygani] WHERE [Baygani_ID] = @p0", dr["Baygani_ID"]);
+                Fetch();
+                SetGrid();
 			}
             private void DoSort ()
             {
@@ -206,6 +233,15 @@ public BrowseBaygani(
                         break;
                     case "mbtnSetValue":
                         DoSetValue();
+                        break;
+                    case "mbtnAdd":
+                        DoAdd();
+                        break;
+                    case "mbtnEdit":
+                        DoEdit();
+                        break;
+                    case "mbtnDelete":
+                        DoDelete();
                         break;
                 }
 			}

@@ -15,6 +15,7 @@ namespace Elsanex
             { "Save", new[] { "mbtnSave", "ذخیره" } },
             { "Add", new[] { "mbtnAdd", "جدید" } },
             { "Edit", new[] { "mbtnEdit", "اصلاح" } },
+            { "Delete", new[] { "mbtnDelete", "حذف" } },
             { "GroupSend", new[] { "mbtnGroupPrint", "ارسال گروهی" } },
         };
 

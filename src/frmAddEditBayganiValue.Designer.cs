@@ -58,7 +58,7 @@ namespace Elsanex
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108))))),
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108)))))};
             this.btnOk.Image = global::Elsanex.Properties.Resources.ok24;
-            this.btnOk.Location = new System.Drawing.Point(13, 19);
+            this.btnOk.Location = new System.Drawing.Point(13, 582);
             this.btnOk.Name = "btnOk";
             this.btnOk.NonHoverBackColors = new System.Drawing.Color[] {
         System.Drawing.Color.FromArgb(((int)(((byte)(178)))), ((int)(((byte)(231)))), ((int)(((byte)(246))))),
@@ -78,7 +78,7 @@ namespace Elsanex
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108))))),
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108)))))};
             this.btnCancel.Image = global::Elsanex.Properties.Resources.cancel24;
-            this.btnCancel.Location = new System.Drawing.Point(205, 4);
+            this.btnCancel.Location = new System.Drawing.Point(213, 614);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.NonHoverBackColors = new System.Drawing.Color[] {
         System.Drawing.Color.FromArgb(((int)(((byte)(178)))), ((int)(((byte)(231)))), ((int)(((byte)(246))))),
@@ -94,7 +94,8 @@ namespace Elsanex
             this.pDesktop.BackColor = System.Drawing.Color.White;
             this.pDesktop.Controls.Add(this.pBackground);
             this.pDesktop.Cursor = System.Windows.Forms.Cursors.Default;
-            this.pDesktop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pDesktop.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pDesktop.AutoScroll = true;
             this.pDesktop.Location = new System.Drawing.Point(0, 0);
             this.pDesktop.Name = "pDesktop";
             this.pDesktop.Size = new System.Drawing.Size(982, 540);
@@ -152,7 +153,7 @@ namespace Elsanex
             this.chbpicture.AutoSize = true;
             this.chbpicture.Checked = true;
             this.chbpicture.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chbpicture.Location = new System.Drawing.Point(14, 591);
+            this.chbpicture.Location = new System.Drawing.Point(14, 622);
             this.chbpicture.Name = "chbpicture";
             this.chbpicture.Size = new System.Drawing.Size(102, 17);
             this.chbpicture.TabIndex = 2;
@@ -168,7 +169,7 @@ namespace Elsanex
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108))))),
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108)))))};
             this.btnPreview.Image = global::Elsanex.Properties.Resources.pipeviewer24;
-            this.btnPreview.Location = new System.Drawing.Point(13, 85);
+            this.btnPreview.Location = new System.Drawing.Point(613, 582);
             this.btnPreview.Name = "btnPreview";
             this.btnPreview.NonHoverBackColors = new System.Drawing.Color[] {
         System.Drawing.Color.FromArgb(((int)(((byte)(178)))), ((int)(((byte)(231)))), ((int)(((byte)(246))))),
@@ -188,7 +189,7 @@ namespace Elsanex
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108))))),
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108)))))};
             this.btnDelete.Image = global::Elsanex.Properties.Resources.deal;
-            this.btnDelete.Location = new System.Drawing.Point(13, 52);
+            this.btnDelete.Location = new System.Drawing.Point(413, 582);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.NonHoverBackColors = new System.Drawing.Color[] {
         System.Drawing.Color.FromArgb(((int)(((byte)(178)))), ((int)(((byte)(231)))), ((int)(((byte)(246))))),
@@ -208,7 +209,7 @@ namespace Elsanex
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108))))),
         System.Drawing.Color.FromArgb(((int)(((byte)(188)))), ((int)(((byte)(209)))), ((int)(((byte)(108)))))};
             this.btnEslah.Image = global::Elsanex.Properties.Resources.eslah;
-            this.btnEslah.Location = new System.Drawing.Point(13, 118);
+            this.btnEslah.Location = new System.Drawing.Point(213, 582);
             this.btnEslah.Name = "btnEslah";
             this.btnEslah.NonHoverBackColors = new System.Drawing.Color[] {
         System.Drawing.Color.FromArgb(((int)(((byte)(178)))), ((int)(((byte)(231)))), ((int)(((byte)(246))))),
@@ -273,6 +274,7 @@ namespace Elsanex
             // frmAddEditBayganiValue
             // 
             this.ClientSize = new System.Drawing.Size(982, 657);
+            this.Padding = new System.Windows.Forms.Padding(0, 0, 0, 80);
             this.Controls.Add(this.btnEslah);
             this.Controls.Add(this.btnDelete);
             this.Controls.Add(this.chbpicture);

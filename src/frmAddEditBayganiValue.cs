@@ -563,6 +563,7 @@ namespace Elsanex
                     l.Visible = false;
                 }
             }
+            DropTemplateLabels();
         }
         #endregion
         #region MoveHandles
@@ -962,10 +963,11 @@ namespace Elsanex
         {
             if (DialogResult.Yes == DevComponents.DotNetBar.MessageBoxEx.Show("آیا مایل به حذف اطلاعات پرداختی هستید؟", "حذف اطلاعات", MessageBoxButtons.YesNo))
             {
-                // Deletes using the keys of the first loaded row, so bayganivalue must hold at
-                // least one row. DoSave is set so DoExit closes without setting DialogResult
+                // Deletes using the keys of the record's first loaded row, so bayganivalue must hold
+                // at least one row of it. DoSave is set so DoExit closes without setting DialogResult
                 // itself.
-                dsAmin.bayganivalueTableAdapter.DeleteQuery(dsAmin.bayganivalue[0].bayganiid, dsAmin.bayganivalue[0].localid, dsAmin.bayganivalue[0].fk_concourseregcode);
+                var drv = dsAmin.bayganivalue.First(p => p.bayganiid == Baygani_ID);
+                dsAmin.bayganivalueTableAdapter.DeleteQuery(drv.bayganiid, drv.localid, drv.fk_concourseregcode);
                 dsAmin.bayganivalueTableAdapter.Fill(dsAmin.bayganivalue);
                 ProcessMode = processMode.Browse;
                 DoSave = true;
@@ -977,15 +979,15 @@ namespace Elsanex
         #region DoEdit
         private void DoEdit()
         {
-            // Only the first bayganivalue row is re-applied, using the same prefix rules as
-            // LoadData.
+            // Only the record's first bayganivalue row is re-applied, using the same prefix rules
+            // as LoadData.
             OlrApply = true;
             ProcessMode = processMode.Edit;
             btnOk.Enabled = true;
             if (dsAmin.bayganivalue.Count > 0)
             {
 
-                var drp = dsAmin.bayganivalue.FirstOrDefault();
+                var drp = dsAmin.bayganivalue.FirstOrDefault(p => p.bayganiid == Baygani_ID);
                 if (drp != null)
                 {
                     if (drp.fk_TxtBoxTypeValue.StartsWith("txt") & (!drp.fk_TxtBoxTypeValue.StartsWith("txtPho")))
@@ -1286,12 +1288,11 @@ namespace Elsanex
 
             // A required control fails the check when its trimmed text is empty, unless it is a
             // UCButton; the user is told and the field takes the focus. The template ID comes from
-            // the first tblChkTemplate row, not from Template_ID. The plain label AddTemplateLabels
-            // laid under the field's name (hidden once AddLabels laid the field) is passed over.
+            // the first tblChkTemplate row, not from Template_ID.
             foreach (DataRow tbr in
                 AminDatabase.GetSelect(string.Format("select IDTextBox from tblChkTxtBox where isMustForSave and TemplateID={0};", dsAmin.tblChkTemplate[0].TemplateID)).Rows)
             {
-                var dcn = pBackground.Controls.Find(Convert.ToString(tbr["IDTextBox"]), true).FirstOrDefault(c => c.GetType() != typeof(Label));
+                var dcn = pBackground.Controls.Find(Convert.ToString(tbr["IDTextBox"]), true).FirstOrDefault();
                 if (dcn != null)
                 {
                     if (String.IsNullOrEmpty(dcn.Text.Trim()))

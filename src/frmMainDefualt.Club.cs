@@ -94,14 +94,10 @@ namespace Elsanex
             // a new record's values on the first archive template (its picture and its field rows read from the database; entry mode, so Ok saves)
             AddScreen(mnuClub, "ثبت مقادیر بایگانی", () =>
             {
-                var archive = new DstAmin();
                 int template;
                 using (var db = new LinqDataBaseDataContext())
                     template = db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault();
-                archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(archive.tblChkTemplate, template);
-                archive.tblChkTxtBoxTableAdapter.SelectWhere_TemPlateID(archive.tblChkTxtBox, template);
-                archive.bayganitypeTableAdapter.Fill(archive.bayganitype);
-                return new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", archive, template, 0, false);
+                return new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", frmAddEditBayganiValue.Archive(template), template, 0, false);
             });
             // the workflows, to pick from (the list opens only for a pick)
             AddScreen(mnuClub, "انتخاب گردش کار", () => new Browse_Workflow(EnSetrr.SelectMulti, Program.User, FormState.browse));

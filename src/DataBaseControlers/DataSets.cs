@@ -303,6 +303,7 @@ namespace DataBaseControlers
                 Columns.Add("PrintValue", typeof(bool));
                 Columns.Add("AutoValueFromprofile", typeof(bool));
                 Columns.Add("PrintPictureTemplateID", typeof(int));
+                Columns.Add("Text", typeof(string));
             }
 
             public tblChkTxtBoxRow this[int index] { get { return (tblChkTxtBoxRow)Rows[index]; } }

@@ -159,14 +159,14 @@ namespace Elsanex.Tests
                 form.Controls.Find(nameValue[i], true).OfType<Amin8NamspaceHelper.Amin8Label>().First().Text = nameValue[i + 1];
         }
 
-        /// <summary>The template's field rows (one below the other; the first may be required), and a centre where there
-        /// is none; gives the centre added (0: none).</summary>
+        /// <summary>The template's field rows (one below the other; the first may be required; each of the first field
+        /// type, captioned by its name), and a centre where there is none; gives the centre added (0: none).</summary>
         static int Fields(int template, bool firstRequired, params string[] names)
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 for (int i = 0; i < names.Length; i++)
-                    db.ExecuteCommand("INSERT INTO [dbo].[tblChkTxtBox] ([IDTextBox], [TemplateID], [X], [Y], [Width], [Height], [isMustForSave]) VALUES ({0}, {1}, 20, {2}, 120, 20, {3})",
+                    db.ExecuteCommand("INSERT INTO [dbo].[tblChkTxtBox] ([IDTextBox], [TemplateID], [X], [Y], [Width], [Height], [isMustForSave], [TxtBoxTypeID], [Text]) VALUES ({0}, {1}, 20, {2}, 120, 20, {3}, 1, {0})",
                         names[i], template, 10 + 40 * i, firstRequired && i == 0);
                 if (db.concourses.Any())
                     return 0;
@@ -1965,6 +1965,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new System.Drawing.Point(20, 10), fields.First(f => f.Name == "txtU97Name").Location);
                 fields.First(f => f.Name == "txtU97Name").Select();
                 Assert.True(fields.First(f => f.Name == "txtU97Name").Focused);
+                // each field's caption at its right; Ok and Close below the template's surface, clear of its fields
+                var caption = form.Controls.Find("pBackground", true).Single().Controls.OfType<UserControls.UCLabel>().Single(c => c.Text == "txtU97Code");
+                Assert.Equal(fields.First(f => f.Name == "txtU97Code").Right + 4, caption.Left);
+                var surface = form.Controls.Find("pDesktop", true).Single();
+                foreach (var button in new[] { Button(form, "btnOk"), Button(form, "btnCancel") })
+                    Assert.False(surface.RectangleToScreen(surface.ClientRectangle).IntersectsWith(button.RectangleToScreen(button.ClientRectangle)));
                 Fill(form, "txtU97Name", "پرونده u97", "txtU97Code", "9797");
                 Button(form, "btnOk").PerformClick();
                 id = form.Baygani_ID;
@@ -2098,7 +2104,7 @@ namespace Elsanex.Tests
         public void ArchiveRecordsMenuListsThisYearsRecordsOfTheTemplate()
         {
             var main = Program.Start("admin", "admin");
-            AddRecords(Program.User.StartDate);
+            int centre = Fields(AddRecords(Program.User.StartDate), false, "txtU97Name"), id = 0;
             try
             {
                 main.Show();
@@ -2108,11 +2114,31 @@ namespace Elsanex.Tests
                 // by date and number; the old year's record stays out
                 Assert.Equal(new[] { 9701, 9702 }, Numbers(screen));
                 Assert.Equal(Utilities.enuRecord.Found, screen.RecordStatus);
+
+                // Insert: a new record in the values dialog, listed when it closes; F2 shows its values in its fields
+                using (WhenShown<frmAddEditBayganiValue>(d => { Fill(d, "txtU97Name", "قرارداد u97"); Button(d, "btnOk").PerformClick(); }))
+                    screen.RunHotkey(Keys.Insert);
+                var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
+                Func<DataGridViewRow> added = () => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["Baygani_Title"] == "قرارداد u97");
+                id = Convert.ToInt32(((DataRowView)added().DataBoundItem)["Baygani_ID"]);
+                grid.CurrentCell = added().Cells["Baygani_Number"];
+                string shown = null;
+                using (WhenShown<frmAddEditBayganiValue>(d => { shown = d.Controls.Find("txtU97Name", true).Single().Text; d.Close(); }))
+                    screen.RunHotkey(Keys.F2);
+                Assert.Equal("قرارداد u97", shown);
+                // Delete, agreed: the record and its values go
+                grid.CurrentCell = added().Cells["Baygani_Number"];
+                AnsweringYes(() => screen.RunHotkey(Keys.Delete));
+                Assert.Empty(Values(id));
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["Baygani_ID"]) == id);
+                Assert.Equal(new[] { 9701, 9702 }, Numbers(screen));
             }
             finally
             {
                 main.Dispose();
                 RemoveRecords();
+                Remove(id);
+                RemoveFields(centre);
             }
         }
 
