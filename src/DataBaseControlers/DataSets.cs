@@ -267,6 +267,7 @@ namespace DataBaseControlers
                 Columns.Add("Picture", typeof(byte[]));
                 Columns.Add("TemplateID", typeof(int));
                 Columns.Add("Width", typeof(int));
+                Columns.Add("Title", typeof(string));
             }
 
             public tblChkTemplateRow this[int index] { get { return (tblChkTemplateRow)Rows[index]; } }
@@ -302,6 +303,7 @@ namespace DataBaseControlers
                 Columns.Add("PrintValue", typeof(bool));
                 Columns.Add("AutoValueFromprofile", typeof(bool));
                 Columns.Add("PrintPictureTemplateID", typeof(int));
+                Columns.Add("Text", typeof(string));
             }
 
             public tblChkTxtBoxRow this[int index] { get { return (tblChkTxtBoxRow)Rows[index]; } }

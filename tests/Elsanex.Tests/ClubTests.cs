@@ -159,14 +159,14 @@ namespace Elsanex.Tests
                 form.Controls.Find(nameValue[i], true).OfType<Amin8NamspaceHelper.Amin8Label>().First().Text = nameValue[i + 1];
         }
 
-        /// <summary>The template's field rows (one below the other; the first may be required), and a centre where there
-        /// is none; gives the centre added (0: none).</summary>
+        /// <summary>The template's field rows (one below the other; the first may be required; each of the first field
+        /// type, captioned by its name), and a centre where there is none; gives the centre added (0: none).</summary>
         static int Fields(int template, bool firstRequired, params string[] names)
         {
             using (var db = new LinqDataBaseDataContext())
             {
                 for (int i = 0; i < names.Length; i++)
-                    db.ExecuteCommand("INSERT INTO [dbo].[tblChkTxtBox] ([IDTextBox], [TemplateID], [X], [Y], [Width], [Height], [isMustForSave]) VALUES ({0}, {1}, 20, {2}, 120, 20, {3})",
+                    db.ExecuteCommand("INSERT INTO [dbo].[tblChkTxtBox] ([IDTextBox], [TemplateID], [X], [Y], [Width], [Height], [isMustForSave], [TxtBoxTypeID], [Text]) VALUES ({0}, {1}, 20, {2}, 120, 20, {3}, 1, {0})",
                         names[i], template, 10 + 40 * i, firstRequired && i == 0);
                 if (db.concourses.Any())
                     return 0;
@@ -1679,6 +1679,7 @@ namespace Elsanex.Tests
                 {
                     var user = new user { user_name = "ali", Name = "علی", Family = "رضایی" };
                     db.user.InsertOnSubmit(user);
+                    db.user.InsertOnSubmit(new user { user_name = "sara", Name = "سارا", Family = "احمدی" });
                     db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 1, Title = "قرارداد" });
                     db.SubmitChanges();
                     ali = user.ID;
@@ -1693,10 +1694,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "علی رضایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["fullname"].Value));
                 // a user who already has hidden templates is not offered again
                 Assert.DoesNotContain(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
-                // accepting the chosen user twice adds one row of the user alone (no template yet)
+                // accepting the chosen user twice adds one row of the user alone (no template yet); the user stays chosen
                 var accept = screen.GetType().GetMethod("btnGhabol_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                users.SelectedIndex = ((System.Collections.Generic.List<user>)users.DataSource).FindIndex(u => u.user_name == "sara");
                 accept.Invoke(screen, new object[] { null, null });
                 accept.Invoke(screen, new object[] { null, null });
+                Assert.Equal("سارا احمدی", users.Text);
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(new[] { 0, 1 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ChkTemplate_ID"].Value).OrderBy(i => i).Select(i => i == 0 ? 0 : 1));
                 Call(screen, "DoDelete");
@@ -2038,6 +2041,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new System.Drawing.Point(20, 10), fields.First(f => f.Name == "txtU97Name").Location);
                 fields.First(f => f.Name == "txtU97Name").Select();
                 Assert.True(fields.First(f => f.Name == "txtU97Name").Focused);
+                // each field's caption at its right; Ok and Close below the template's surface, clear of its fields
+                var caption = form.Controls.Find("pBackground", true).Single().Controls.OfType<UserControls.UCLabel>().Single(c => c.Text == "txtU97Code");
+                Assert.Equal(fields.First(f => f.Name == "txtU97Code").Right + 4, caption.Left);
+                var surface = form.Controls.Find("pDesktop", true).Single();
+                foreach (var button in new[] { Button(form, "btnOk"), Button(form, "btnCancel") })
+                    Assert.False(surface.RectangleToScreen(surface.ClientRectangle).IntersectsWith(button.RectangleToScreen(button.ClientRectangle)));
                 Fill(form, "txtU97Name", "پرونده u97", "txtU97Code", "9797");
                 Button(form, "btnOk").PerformClick();
                 id = form.Baygani_ID;
@@ -2171,7 +2180,7 @@ namespace Elsanex.Tests
         public void ArchiveRecordsMenuListsThisYearsRecordsOfTheTemplate()
         {
             var main = Program.Start("admin", "admin");
-            AddRecords(Program.User.StartDate);
+            int centre = Fields(AddRecords(Program.User.StartDate), false, "txtU97Name"), id = 0;
             try
             {
                 main.Show();
@@ -2181,11 +2190,31 @@ namespace Elsanex.Tests
                 // by date and number; the old year's record stays out
                 Assert.Equal(new[] { 9701, 9702 }, Numbers(screen));
                 Assert.Equal(Utilities.enuRecord.Found, screen.RecordStatus);
+
+                // Insert: a new record in the values dialog, listed when it closes; F2 shows its values in its fields
+                using (WhenShown<frmAddEditBayganiValue>(d => { Fill(d, "txtU97Name", "قرارداد u97"); Button(d, "btnOk").PerformClick(); }))
+                    screen.RunHotkey(Keys.Insert);
+                var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
+                Func<DataGridViewRow> added = () => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)((DataRowView)r.DataBoundItem)["Baygani_Title"] == "قرارداد u97");
+                id = Convert.ToInt32(((DataRowView)added().DataBoundItem)["Baygani_ID"]);
+                grid.CurrentCell = added().Cells["Baygani_Number"];
+                string shown = null;
+                using (WhenShown<frmAddEditBayganiValue>(d => { shown = d.Controls.Find("txtU97Name", true).Single().Text; d.Close(); }))
+                    screen.RunHotkey(Keys.F2);
+                Assert.Equal("قرارداد u97", shown);
+                // Delete, agreed: the record and its values go
+                grid.CurrentCell = added().Cells["Baygani_Number"];
+                AnsweringYes(() => screen.RunHotkey(Keys.Delete));
+                Assert.Empty(Values(id));
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["Baygani_ID"]) == id);
+                Assert.Equal(new[] { 9701, 9702 }, Numbers(screen));
             }
             finally
             {
                 main.Dispose();
                 RemoveRecords();
+                Remove(id);
+                RemoveFields(centre);
             }
         }
 
@@ -2257,7 +2286,11 @@ namespace Elsanex.Tests
                 var design = bar.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Visible);
                 Assert.True(design.Bottom <= bar.ClientSize.Height && design.Right <= bar.ClientSize.Width && bar.Bottom <= screen.ClientSize.Height);
 
-                // the design button opens the template editor; a template added there is listed when it closes
+                // the design button opens the template editor; a template added there is listed when it closes, a row left
+                // without a title is not kept; the editor's design lays the template's fields (one required) for the values dialog
+                int untitled;
+                using (var db = new LinqDataBaseDataContext())
+                    untitled = db.tblchktemplates.Count(t => t.Title == null || t.Title == "");
                 timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -2265,7 +2298,20 @@ namespace Elsanex.Tests
                     if (editor == null)
                         return;
                     timer.Stop();
-                    ((BindingSource)((DataGridView)editor.Controls["grid"]).DataSource).Add(new tblchktemplate { Code = 33, Title = "پرونده مالی" });
+                    var templates = (BindingSource)((DataGridView)editor.Controls["grid"]).DataSource;
+                    var finance = new tblchktemplate { Code = 33, Title = "پرونده مالی" };
+                    templates.Add(finance);
+                    templates.List.Add(new tblchktemplate());
+                    templates.Position = templates.IndexOf(finance);
+                    using (WhenShown<FrmVosolTextBox>(d =>
+                    {
+                        Field<ListBox>(d, "lsttxtType").SelectedValue = 5;
+                        Call(d, "AddComponent", new System.Drawing.Point(20, 10));
+                        Field<CheckBox>(d, "chbCheck").Checked = true;
+                        Call(d, "BtnRegister_Click", null, EventArgs.Empty);
+                        d.Close();
+                    }))
+                        Click(editor, "design");
                     editor.Close();
                 };
                 timer.Start();
@@ -2273,6 +2319,13 @@ namespace Elsanex.Tests
                 timer.Dispose();
                 rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => (string)r["Title"] == "پرونده مالی" && (int)r["Code"] == 33);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(untitled, db.tblchktemplates.Count(t => t.Title == null || t.Title == ""));
+                    int finance = db.tblchktemplates.Single(t => t.Title == "پرونده مالی").TblChkTemplateId;
+                    var field = db.GetTable<ChkTxtBox>().Single(b => b.TemplateID == finance);
+                    Assert.Equal(new object[] { 0, 5, "txt1", true, "در وجه" }, new object[] { field.Template_ID, field.TxtBoxTypeID, field.IDTextBox, field.isMustForSave, field.Text });
+                }
             }
         }
 
