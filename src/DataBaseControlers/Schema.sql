@@ -547,6 +547,9 @@ INSERT INTO [dbo].[salmali] ([year_id], [title], [StartDate], [EndDate]) VALUES 
 GO
 INSERT INTO [dbo].[company] ([Moassese_Name], [Branch_Name], [MKod]) VALUES (N'شرکت', N'دفتر مرکزی', N'1')
 GO
+-- the company's centre, under which the archive keeps its records' values (its fields take changes for code 1)
+INSERT INTO [dbo].[concourse] ([concourseName], [ConcourseRegCode], [ConcourseOwnerName], [ConcourseToOshareCode]) VALUES (N'دفتر مرکزی', N'1', N'شرکت', 1)
+GO
 INSERT INTO [dbo].[user] ([user_name], [password], [Name], [Family], [IsAdmin], [year_id], [Ostan], [StoreCode]) VALUES (N'admin', N'admin', N'مدیر', N'سیستم', 1, 1405, 0, 0)
 GO
 INSERT INTO [dbo].[cnf] ([code], [txt]) VALUES (N'SMTP', N'localhost')
