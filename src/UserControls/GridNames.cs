@@ -3106,19 +3106,27 @@ namespace Elsanex
         /// <summary>Lets the user choose the columns shown.</summary>
         public void EditColumns()
         {
-            using (var dialog = new Form { Text = "ستون ها", StartPosition = FormStartPosition.CenterParent, Size = new Size(300, 400), RightToLeft = RightToLeft.Yes })
+            var ticked = Tick("ستون ها", Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToList(), i => Columns[i].Visible, FindForm());
+            if (ticked == null)
+                return;
+            for (int i = 0; i < Columns.Count; i++)
+                Columns[i].Visible = ticked.Contains(i);
+        }
+
+        /// <summary>Shows the items under the title to be ticked (those the test gives ticked at first); the indices
+        /// ticked, null when the list is left without OK.</summary>
+        public static List<int> Tick(string title, IList<string> items, Func<int, bool> ticked, IWin32Window owner)
+        {
+            using (var dialog = new Form { Text = title, StartPosition = FormStartPosition.CenterParent, Size = new Size(300, 400), RightToLeft = RightToLeft.Yes })
             {
-                var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
-                var ok = new Button { Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-                foreach (DataGridViewColumn column in Columns)
-                    list.Items.Add(column.HeaderText, column.Visible);
+                var list = new CheckedListBox { Name = "lstItems", Dock = DockStyle.Fill, CheckOnClick = true };
+                var ok = new Button { Name = "btnOk", Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                for (int i = 0; i < items.Count; i++)
+                    list.Items.Add(items[i], ticked(i));
                 dialog.Controls.Add(list);
                 dialog.Controls.Add(ok);
                 dialog.AcceptButton = ok;
-                if (dialog.ShowDialog(FindForm()) != DialogResult.OK)
-                    return;
-                for (int i = 0; i < Columns.Count; i++)
-                    Columns[i].Visible = list.GetItemChecked(i);
+                return dialog.ShowDialog(owner) == DialogResult.OK ? list.CheckedIndices.Cast<int>().ToList() : null;
             }
         }
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Windows.Forms;
 using DataBaseControlers;
 
 namespace clsDataBase
@@ -289,19 +288,8 @@ namespace clsDataBase
             table.Columns.Add("Code", typeof(int));
             table.Columns.Add("Name", typeof(string));
             var kalas = db.GetTable<Kala>().OrderBy(k => k.idKala).ToList();
-            using (var dialog = new Form { Text = title, StartPosition = FormStartPosition.CenterParent, Size = new System.Drawing.Size(300, 400), RightToLeft = RightToLeft.Yes })
-            {
-                var items = new CheckedListBox { Name = "lstItems", Dock = DockStyle.Fill, CheckOnClick = true };
-                var ok = new Button { Name = "btnOk", Text = "تایید", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-                foreach (var kala in kalas)
-                    items.Items.Add(kala.idKala + " - " + kala.NameKala);
-                dialog.Controls.Add(items);
-                dialog.Controls.Add(ok);
-                dialog.AcceptButton = ok;
-                if (dialog.ShowDialog() == DialogResult.OK)
-                    foreach (int i in items.CheckedIndices)
-                        table.Rows.Add(kalas[i].idKala, kalas[i].NameKala);
-            }
+            foreach (int i in Elsanex.NewAmin8DataGridView.Tick(title, kalas.Select(k => k.idKala + " - " + k.NameKala).ToList(), i => false, null) ?? new List<int>())
+                table.Rows.Add(kalas[i].idKala, kalas[i].NameKala);
             return table;
         }
 
