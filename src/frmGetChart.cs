@@ -268,9 +268,6 @@ namespace Elsanex
             }
         }  
 
-        /// <summary>
-        /// Not among the fields OK requires, so an empty warehouse code throws here.
-        /// </summary>
         public int CodeAnbar
         {
             get
@@ -569,7 +566,7 @@ namespace Elsanex
 
         /// <summary>
         /// Checks required fields in this order; the first empty one gets focus and the dialog
-        /// stays open. Date range, warehouse and levels are not checked.
+        /// stays open. Date range and levels are not checked.
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
@@ -602,6 +599,14 @@ namespace Elsanex
                 if (txtCodeCala.Text == string.Empty)
                 {
                     txtCodeCala.Focus();
+                    return;
+                }
+            }
+            if (pAnbar.Visible)
+            {
+                if (txtCodeAnbar.Text == string.Empty)
+                {
+                    txtCodeAnbar.Focus();
                     return;
                 }
             }

@@ -1305,10 +1305,14 @@ namespace Elsanex.Tests
                 });
                 db.SubmitChanges();
             }
-            // the account and store are asked first: not the latest row's (9002)
+            // the account and store are asked first: not the latest row's (9002); an empty store keeps the dialog open
+            bool keptOpen = false;
             var ask = WhenShown<frmGetChart>(f =>
             {
                 Field<Control>(f, "txtCodeHesab").Text = "9001";
+                Field<Control>(f, "txtCodeAnbar").Text = "";
+                Field<Button>(f, "BtnOK").PerformClick();
+                keptOpen = f.Visible && Field<Control>(f, "txtCodeAnbar").Focused;
                 Field<Control>(f, "txtCodeAnbar").Text = "7";
                 Field<Button>(f, "BtnOK").PerformClick();
             });
@@ -1316,6 +1320,7 @@ namespace Elsanex.Tests
             {
                 Opens<BrowseReportAmarFactor>(m => m.mnuBuySale, "آمار فاکتورها", screen =>
                 {
+                    Assert.True(keptOpen);
                     var rows = (System.Collections.Generic.List<viewReportAmarFactor>)Field<Amin8DataGridView>(screen, "dataGridView1").DataSource;
                     Assert.Equal(new[] { 1, 3 }, rows.Select(r => r.No_Cheq).OrderBy(n => n).ToArray());
                     ClickBar(screen, "mbtnPrintF4Ctrl");
