@@ -145,8 +145,14 @@ namespace Elsanex
 			ColCode_Madan = dgvGozareshAvamel.Cols["ColCode_Madan"];
 			ColCode_Gatee = dgvGozareshAvamel.Cols["ColCode_Gatee"];
 			ColCode_SumTedad = dgvGozareshAvamel.Cols["ColCode_SumTedad"];
-			// the fields' captions as the agents list, the sales balance, the entries and exits and the floating levels give them
-			ColKh_for.HeaderText = "حساب فروش";
+			// the invoice fields' captions as the common functions give them
+			var cmn = new clsPublicFunction.Common();
+			ColKh_for.HeaderText = cmn.GetColumnCaption("factor", "Kh_for");
+			ColSh_san_f.HeaderText = cmn.GetColumnCaption("factor", "Sh_san_f");
+			ColCode_kf.HeaderText = cmn.GetColumnCaption("factor", "Code_kf");
+			ColCode_kf_onvan.HeaderText = cmn.GetColumnCaption("factor", "Code_kf_name");
+			ColTakkh.HeaderText = cmn.GetColumnCaption("factor", "Takkh");
+			// the other fields' captions as the agents list, the sales balance, the entries and exits and the floating levels give them
 			ColMaliat.HeaderText = "مالیات";
 			ColFactor.HeaderText = "فاکتور";
 			ColBed_Code.HeaderText = "حساب بدهکار";

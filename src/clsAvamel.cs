@@ -42,7 +42,7 @@ namespace Elsanex
         }
 
         /// <summary>The agent's name, debit account and credit account, each asked from the value given; null when one is
-        /// left, or when an account code is not an account of the chart (said in a message).</summary>
+        /// left, or when an account code is no number or not an account of the chart (said in a message).</summary>
         private object[] Ask(string name, decimal bed, decimal bes)
         {
             object[] agent = { Microsoft.VisualBasic.Interaction.InputBox("نام عامل", "عامل", name).Trim(), bed, bes };
@@ -50,9 +50,10 @@ namespace Elsanex
             for (int i = 1; i < 3 && agent[0].ToString().Length > 0; i++)
             {
                 decimal code;
-                if (!decimal.TryParse(Microsoft.VisualBasic.Interaction.InputBox(titles[i], "عامل", (decimal)agent[i] == 0 ? "" : agent[i].ToString()).Trim(), out code))
+                string text = Microsoft.VisualBasic.Interaction.InputBox(titles[i], "عامل", (decimal)agent[i] == 0 ? "" : agent[i].ToString()).Trim();
+                if (text.Length == 0)
                     return null;
-                if (!new clsDBHesab().ExistHesab(code))
+                if (!decimal.TryParse(text, out code) || !new clsDBHesab().ExistHesab(code))
                 {
                     Messages.AminMessages.ShowErrorMessage("حساب با این کد وجود ندارد");
                     return null;

@@ -2558,8 +2558,8 @@ namespace Elsanex.Tests
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => System.Convert.ToInt32(r.Cells["Code"].Value) / 100 == 66).ToList();
                 Assert.Equal(new[] { "باربری", "بیمه" }, rows.Select(r => (string)r.Cells["Name"].Value));
                 Assert.Equal(new[] { 66302m }, rows.Skip(1).Select(r => System.Convert.ToDecimal(r.Cells["Bes_Code"].Value)));
-                // new (an account the chart lacks refused), edit and delete, each asked in the agent's boxes
-                var answers = new Queue<string>(new[] { "حمل", "66201", "99999", "حمل", "66201", "66302", "بیمه تکمیلی", "66201", "66302" });
+                // new (an account the chart lacks or no number refused), edit and delete, each asked in the agent's boxes
+                var answers = new Queue<string>(new[] { "حمل", "66201", "99999", "حمل", "abc", "حمل", "66201", "66302", "بیمه تکمیلی", "66201", "66302" });
                 var messages = new List<string>();
                 var buttons = Field<Amin8BubbleBar>(screen, "amin8BubbleBar1").Tabs[0].Buttons;
                 using (var boxes = new Timer { Interval = 50 })
@@ -2576,12 +2576,13 @@ namespace Elsanex.Tests
                     boxes.Start();
                     buttons["_New"].PerformClick();
                     buttons["_New"].PerformClick();
+                    buttons["_New"].PerformClick();
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["Code"].Value) == 6602).Cells["Name"];
                     buttons["_Edit"].PerformClick();
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["Code"].Value) == 6601).Cells["Name"];
                     buttons["_Delete"].PerformClick();
                 }
-                Assert.Equal(new[] { "حساب با این کد وجود ندارد", "عامل باربری حذف شود؟" }, messages);
+                Assert.Equal(new[] { "حساب با این کد وجود ندارد", "حساب با این کد وجود ندارد", "عامل باربری حذف شود؟" }, messages);
                 rows = grid.Rows.Cast<DataGridViewRow>().Where(r => System.Convert.ToInt32(r.Cells["Code"].Value) / 100 == 66).ToList();
                 Assert.Equal(new[] { "6602 بیمه تکمیلی 66201 66302", "6603 حمل 66201 66302" },
                     rows.Select(r => string.Join(" ", new[] { "Code", "Name", "Bed_Code", "Bes_Code" }.Select(c => r.Cells[c].Value))));
@@ -2617,8 +2618,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { 9302L, 9303L }, rows.Select(r => r.Factor));
                 // the fields' captions, the columns the report's flags turn off hidden
                 var caption = grid.Columns.Cast<DataGridViewColumn>().ToDictionary(c => c.DataPropertyName, c => c.Visible ? c.HeaderText : null);
-                Assert.Equal(new[] { "حساب فروش", "فاکتور", "مالیات", "حساب بستانکار", "کد سطح 1", "سطح 3", null, null },
-                    new[] { "Kh_for", "Factor", "Maliat", "Bes_Code", "Code1", "Name3", "Code_Kamun", "Code_SumTedad" }.Select(f => caption[f]));
+                Assert.Equal(new[] { "نوع عمليات", "شماره دوم فاکتور", "کد طرف", "طرف", "تخفيف رديفي", "فاکتور", "مالیات", "حساب بستانکار", "کد سطح 1", "سطح 3", null, null },
+                    new[] { "Kh_for", "Sh_san_f", "Code_kf", "Code_kf_onvan", "Takkh", "Factor", "Maliat", "Bes_Code", "Code1", "Name3", "Code_Kamun", "Code_SumTedad" }.Select(f => caption[f]));
                 Assert.Contains(40000m.EnTomanToString(), screen.Text);
             }
         }
