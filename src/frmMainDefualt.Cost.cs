@@ -128,14 +128,14 @@ namespace Elsanex
                     first.CostProduct_ID, 0, "", 0, 0, 0, 0, 1);
             });
             // the stone waste by workstation of the first cost domain that has one, with the totals of its rows (the waste
-            // percent their mean, as the domain's report has it)
+            // percent their mean to 2 places, as the domain's report has it)
             AddScreen(mnuCost, "ضایعات سنگ در خط ایستگاه کاری", () =>
             {
                 int id = LinqDataBaseDataContext.CurrentContext.GetTable<DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation>().Select(r => r.CostDomain_ID).OrderBy(d => d).FirstOrDefault();
                 var domain = LinqDataBaseDataContext.CurrentContext.GetTable<clsViewCostDomain>().FirstOrDefault(d => d.ID == id);
                 var rows = LinqDataBaseDataContext.CurrentContext.GetTable<DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation>().Where(r => r.CostDomain_ID == id).ToList();
                 return new Menu__Cost.ReportCost.Browse_ZayatStonInLineWorkStation(EnSetrr.Browse, Program.User, id, domain == null ? "" : domain.Name, new clsViewCostWorkStation { Tedad = rows.Sum(r => r.TolidMojud ?? 0),
-                    MasrafMostanim = rows.Sum(r => r.MasrafTolid), Zayat = rows.Sum(r => r.Zayat), DarsadZayat = rows.Count == 0 ? 0 : rows.Average(r => r.PercentZayat) });
+                    MasrafMostanim = rows.Sum(r => r.MasrafTolid), Zayat = rows.Sum(r => r.Zayat), DarsadZayat = rows.Count == 0 ? 0 : System.Math.Round(rows.Average(r => r.PercentZayat), 2) });
             });
             // the products' stock, sale price and finished cost in every goods group, warehouse and cost domain
             AddScreen(mnuCost, "موجودی، قیمت فروش و بهای تمام شده محصولات در دامنه هزینه", () => new Menu__Cost.ReportCost.Browse_CostMahsolatInCostDomain(EnSetrr.Browse, Program.User,

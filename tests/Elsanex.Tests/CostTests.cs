@@ -1042,7 +1042,7 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM [dbo].[ViewZayatStonInLineWorkStation]");
                 var rows = db.GetTable<DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation>();
                 rows.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation { CostDomain_ID = 9431, Name = "برش", TolidMojud = 40, MasrafTolid = 50, Zayat = 10, PercentZayat = 20 });
-                rows.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation { CostDomain_ID = 9431, Name = "صیقل", TolidMojud = 30, MasrafTolid = 33, Zayat = 3, PercentZayat = 9.09m });
+                rows.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation { CostDomain_ID = 9431, Name = "صیقل", TolidMojud = 30, MasrafTolid = 33, Zayat = 3, PercentZayat = 9.0909m });
                 rows.InsertOnSubmit(new DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation { CostDomain_ID = 9432, Name = "بسته بندی", TolidMojud = 1, MasrafTolid = 1 });
                 db.SubmitChanges();
             }
@@ -1056,8 +1056,10 @@ namespace Elsanex.Tests
                 var shown = Field<BindingSource>(screen, "BindingSource1").Cast<DataBaseControlers.Class.F_Cost.View.clsViewZayatStonInLineWorkStation>().ToList();
                 Assert.Equal(new[] { "برش", "صیقل" }, shown.Select(r => r.Name).ToArray());
                 Assert.Equal(new[] { 10m, 3m }, shown.Select(r => r.Zayat).ToArray());
-                // the totals of those rows; the waste percent their mean
-                Assert.Equal(new[] { 70m, 83m, 13m, 14.545m }, new[] { "labSumTolid", "labSumMasraf", "labSumZayat", "labSumPercent" }.Select(n => decimal.Parse(Field<Control>(screen, n).Text)));
+                // the totals of those rows, the waste percent their mean to 2 places, each with its caption inside the strip
+                Assert.Equal(new[] { "70", "83", "13", "14.55" }, new[] { "labSumTolid", "labSumMasraf", "labSumZayat", "labSumPercent" }.Select(n => Field<Control>(screen, n).Text));
+                var strip = Field<Control>(screen, "fennotro8TableLayoutPanel1");
+                Assert.All(strip.Controls.Cast<Control>(), c => Assert.True(c.Right <= strip.ClientSize.Width && c.Bottom <= strip.ClientSize.Height, c.Text));
             }
             finally
             {

@@ -28,7 +28,8 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.lab_search.Name = "lab_search";
             this.lab_search.Visible = false;
 
-            // The totals strip: production, consumption, waste and waste percent of the work station.
+            // The totals strip: production, consumption, waste and waste percent of the work station, two to a row so that
+            // all of them show beside the bar.
             this.la4.Text = "تولید";
             this.la2.Text = "مصرف";
             this.la5.Text = "ضایعات";
@@ -38,17 +39,17 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.labSumZayat.Name = "labSumZayat";
             this.labSumPercent.Name = "labSumPercent";
             this.fennotro8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.fennotro8TableLayoutPanel1.ColumnCount = 8;
-            this.fennotro8TableLayoutPanel1.RowCount = 1;
-            this.fennotro8TableLayoutPanel1.Height = 30;
+            this.fennotro8TableLayoutPanel1.SetColumnsTableLayout(new System.Collections.Generic.List<int> { 25, 25, 25, 25 });
+            this.fennotro8TableLayoutPanel1.RowCount = 2;
+            this.fennotro8TableLayoutPanel1.Height = 60;
             this.fennotro8TableLayoutPanel1.Controls.Add(this.la4, 0, 0);
             this.fennotro8TableLayoutPanel1.Controls.Add(this.labSumTolid, 1, 0);
             this.fennotro8TableLayoutPanel1.Controls.Add(this.la2, 2, 0);
             this.fennotro8TableLayoutPanel1.Controls.Add(this.labSumMasraf, 3, 0);
-            this.fennotro8TableLayoutPanel1.Controls.Add(this.la5, 4, 0);
-            this.fennotro8TableLayoutPanel1.Controls.Add(this.labSumZayat, 5, 0);
-            this.fennotro8TableLayoutPanel1.Controls.Add(this.la6, 6, 0);
-            this.fennotro8TableLayoutPanel1.Controls.Add(this.labSumPercent, 7, 0);
+            this.fennotro8TableLayoutPanel1.Controls.Add(this.la5, 0, 1);
+            this.fennotro8TableLayoutPanel1.Controls.Add(this.labSumZayat, 1, 1);
+            this.fennotro8TableLayoutPanel1.Controls.Add(this.la6, 2, 1);
+            this.fennotro8TableLayoutPanel1.Controls.Add(this.labSumPercent, 3, 1);
 
             this.newFennotro8GroupPanel1.Name = "newFennotro8GroupPanel1";
             this.newFennotro8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
