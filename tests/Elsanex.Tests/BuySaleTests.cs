@@ -2151,19 +2151,24 @@ namespace Elsanex.Tests
             var main = Program.Start("admin", "admin");
             try
             {
-                var ask = new Timer { Interval = 50 };   // the account and warehouse asked first
+                var ask = new Timer { Interval = 50 };   // the account and warehouse asked first; an empty warehouse keeps the dialog open
+                bool keptOpen = false;
                 ask.Tick += (s, e) =>
                 {
                     var f = Application.OpenForms.OfType<frmGetChart>().FirstOrDefault(x => x.Visible);
                     if (f == null) return;
                     ask.Stop();
                     Field<Control>(f, "txtCodeHesab").Text = "71951";
+                    Field<Control>(f, "txtCodeAnbar").Text = "";
+                    Field<Button>(f, "BtnOK").PerformClick();
+                    keptOpen = f.Visible;
                     Field<Control>(f, "txtCodeAnbar").Text = "3";
                     Field<Button>(f, "BtnOK").PerformClick();
                 };
                 ask.Start();
                 var screen = OpenFromMenu<Browse_save_hadaf_frosh>(main, main.mnuBuySale, "ثبت هدف فروش");
                 ask.Dispose();
+                Assert.True(keptOpen);
                 var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal(new[] { "#", "کد کالا", "تعداد" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray());
