@@ -70,9 +70,6 @@ namespace Elsanex
             decimal code;
             viewTel vt;
 
-            // This runs before the count check, so whatever it changes in the check states is
-            // counted by the test below.
-            this.ChListBoxConcourse.SetLastItemCheckState(CheckState.Checked);
             if (this.ChListBoxConcourse.CheckedItems.Count == 0)
             {
                 this.ActiveItem(ToolTipsMassage.MassageType.ErrorOnControl, this.ChListBoxConcourse, ToolTipsMassage.msgChListBoxChoise);
@@ -194,51 +191,68 @@ namespace Elsanex
             this.gp2.Controls.Add(this.labelX10);
             this.gp2.Controls.Add(this.labName);
             this.gp2.Controls.Add(this.labe4);
+            this.gp2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gp2.Name = "gp2";
+            this.gp2.Text = "گروه های دفترچه تلفن";
             // 
             // ChListBoxConcourse
             // 
+            this.ChListBoxConcourse.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ChListBoxConcourse.Name = "ChListBoxConcourse";
             // 
             // labelX10
             // 
+            this.labelX10.Dock = System.Windows.Forms.DockStyle.Top;
             this.labelX10.Name = "labelX10";
+            this.labelX10.Text = "نام گروه";
             // 
             // labName
             // 
+            this.labName.Dock = System.Windows.Forms.DockStyle.Top;
             this.labName.Name = "labName";
+            this.labName.Text = "گروه هایی را که شخص در آنها ثبت شود تیک بزنید";
             // 
             // labe4
             // 
+            this.labe4.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.labe4.Name = "labe4";
+            this.labe4.Text = "شخصی که در گروهی هست، دوباره در آن ثبت نمی شود";
             // 
             // tableLayoutPanel3
             // 
             this.tableLayoutPanel3.Controls.Add(this.btnAdd);
             this.tableLayoutPanel3.Controls.Add(this.btnEslah);
             this.tableLayoutPanel3.Controls.Add(this.btnExit);
+            this.tableLayoutPanel3.ColumnCount = 3;
+            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tableLayoutPanel3.Height = 40;
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             // 
             // btnAdd
             // 
             this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "ثبت";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnEslah
             // 
             this.btnEslah.Name = "btnEslah";
+            this.btnEslah.Text = "اصلاح";
             this.btnEslah.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnExit
             // 
             this.btnExit.Name = "btnExit";
+            this.btnExit.Text = "خروج";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // frmTelAddToGroup
             // 
-            this.Controls.Add(this.tableLayoutPanel3);
             this.Controls.Add(this.gp2);
+            this.Controls.Add(this.tableLayoutPanel3);
+            this.ClientSize = new System.Drawing.Size(400, 360);
             this.Name = "frmTelAddToGroup";
+            this.Text = "گروه های شخص";
             this.Load += new System.EventHandler(this.frmTelAddToGroup_Load);
             this.gp2.ResumeLayout(false);
             this.tableLayoutPanel3.ResumeLayout(false);

@@ -688,6 +688,8 @@ namespace Elsanex.Tests
             }
             var main = Program.Start("admin", "admin");
             frmTelAddToGroup groups = null;
+            string captions = null;
+            bool covered = true;
             var timer = new Timer { Interval = 20 };
             try
             {
@@ -723,15 +725,24 @@ namespace Elsanex.Tests
                         return;
                     timer.Stop();
                     groups = dialog;
-                    // the group clicked and ticked, not the list's last, takes the contact
+                    // the group ticked takes the contact; one ticked and taken back stays off
                     var list = (CheckedListBox)dialog.Controls.Find("ChListBoxConcourse", true).Single();
                     list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "h94 گروه یک");
                     list.SetItemChecked(list.SelectedIndex, true);
+                    list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "h94 گروه دو");
+                    list.SetItemChecked(list.SelectedIndex, true);
+                    list.SetItemChecked(list.SelectedIndex, false);
+                    // the list fills the window above the strip of captioned buttons
+                    var strip = dialog.Controls.Find("tableLayoutPanel3", true).Single();
+                    captions = string.Join("|", new[] { "btnAdd", "btnEslah", "btnExit", "labName" }.Select(n => dialog.Controls.Find(n, true).Single().Text));
+                    covered = list.RectangleToScreen(list.ClientRectangle).IntersectsWith(strip.RectangleToScreen(strip.ClientRectangle)) || list.Height < dialog.ClientSize.Height / 2;
                     Click(dialog, "btnAdd");
                 };
                 timer.Start();
                 ((Button)screen.Controls.Find("btnAdd", true).Single()).PerformClick();
                 Assert.NotNull(groups);
+                Assert.Equal("ثبت|اصلاح|خروج|گروه هایی را که شخص در آنها ثبت شود تیک بزنید", captions);
+                Assert.False(covered);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var m = db.telmobiles.Single(x => x.Mobile == "09120009419");
@@ -822,7 +833,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void PhoneBookEntryJoinsTheTickedGroupsAndTheOneChosenWithTheNextNumberOfEachGroup()
+        public void PhoneBookEntryJoinsTheTickedGroupsWithTheNextNumberOfEachGroup()
         {
             long entry;
             int first, last;
@@ -848,7 +859,7 @@ namespace Elsanex.Tests
                 var groups = (CheckedListBox)form.Controls.Find("ChListBoxConcourse", true).Single();
                 int index = groups.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "همکاران");
                 groups.SetItemChecked(index, true);
-                groups.SelectedIndex = groups.Items.Count - 1;
+                groups.SetItemChecked(groups.Items.Count - 1, true);
                 Click(form, "btnAdd");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
