@@ -205,6 +205,8 @@ namespace Elsanex
             else
             {
                 LoadData();
+                // a new template is offered the next free code, past the default 1, as after a save
+                bask.Code = Math.Max(db.tblchktemplates.Max(t => (int?)t.Code) ?? 0, 1) + 1;
                 ActiveControl = txtTemplate_ID;
             }
 

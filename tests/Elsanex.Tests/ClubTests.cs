@@ -1645,6 +1645,23 @@ namespace Elsanex.Tests
                     Assert.False(db.tblchktemplates.Any(t => t.Code == 1));
                     Assert.Equal("تبریک نوروز", db.tblchktemplates.Single(t => t.Code == 6).Title);
                 }
+                // a later opening offers the next free code too, and its save takes it
+                string offered = null, next = null;
+                using (WhenShown(f => f is frmSMSTemplate, f =>
+                {
+                    var form = (frmSMSTemplate)f;
+                    using (var db = new LinqDataBaseDataContext())
+                        next = (db.tblchktemplates.Max(t => t.Code) + 1).ToString();
+                    offered = form.txtTemplate_ID.Text;
+                    form.txtTitle.Text = "h95 دوباره";
+                    form.Controls.Find("txtText", true).Single().Text = "سلام";
+                    Click(form, "btnRegister");
+                    form.Close();
+                }))
+                    item.PerformClick();
+                Assert.Equal(next, offered);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(int.Parse(next), db.tblchktemplates.Single(t => t.Title == "h95 دوباره").Code);
             }
         }
 
