@@ -285,6 +285,7 @@ namespace Elsanex
 
         private void DoDelete()
         {
+            if (this.grdSMSTemplate.CurrentRow == null) return;
             int id=Convert.ToInt32(this.grdSMSTemplate.CurrentRow.Cells["SmsService_ID"].Value);
             object o = db.TableExecuteScalar(@"
                     Select 

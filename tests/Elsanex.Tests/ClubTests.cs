@@ -1931,8 +1931,15 @@ namespace Elsanex.Tests
                 Assert.Equal("حذف", deleteButton.Text);
                 Action delete = () => deleteButton.PerformClick();
 
+                // with no current row it does nothing
+                grid.CurrentCell = null;
+                Assert.Equal(0, AnsweringYes(delete));
+
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس در صف").Cells["Name"];
-                Assert.Equal(1, AnsweringYes(delete));
+                string refusal = null;
+                using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                    delete();
+                Assert.Contains("در انتظار ارسال", refusal);
                 Assert.Contains("h14 سرویس در صف", Names(grid));
 
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس آزاد").Cells["Name"];
