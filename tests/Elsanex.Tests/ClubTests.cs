@@ -688,6 +688,8 @@ namespace Elsanex.Tests
             }
             var main = Program.Start("admin", "admin");
             frmTelAddToGroup groups = null;
+            string captions = null;
+            bool covered = true;
             var timer = new Timer { Interval = 20 };
             try
             {
@@ -723,15 +725,24 @@ namespace Elsanex.Tests
                         return;
                     timer.Stop();
                     groups = dialog;
-                    // the group clicked and ticked, not the list's last, takes the contact
+                    // the group ticked takes the contact; one ticked and taken back stays off
                     var list = (CheckedListBox)dialog.Controls.Find("ChListBoxConcourse", true).Single();
                     list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "h94 گروه یک");
                     list.SetItemChecked(list.SelectedIndex, true);
+                    list.SelectedIndex = list.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "h94 گروه دو");
+                    list.SetItemChecked(list.SelectedIndex, true);
+                    list.SetItemChecked(list.SelectedIndex, false);
+                    // the list fills the window above the strip of captioned buttons
+                    var strip = dialog.Controls.Find("tableLayoutPanel3", true).Single();
+                    captions = string.Join("|", new[] { "btnAdd", "btnEslah", "btnExit", "labName" }.Select(n => dialog.Controls.Find(n, true).Single().Text));
+                    covered = list.RectangleToScreen(list.ClientRectangle).IntersectsWith(strip.RectangleToScreen(strip.ClientRectangle)) || list.Height < dialog.ClientSize.Height / 2;
                     Click(dialog, "btnAdd");
                 };
                 timer.Start();
                 ((Button)screen.Controls.Find("btnAdd", true).Single()).PerformClick();
                 Assert.NotNull(groups);
+                Assert.Equal("ثبت|اصلاح|خروج|گروه هایی را که شخص در آنها ثبت شود تیک بزنید", captions);
+                Assert.False(covered);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var m = db.telmobiles.Single(x => x.Mobile == "09120009419");
@@ -822,7 +833,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void PhoneBookEntryJoinsTheTickedGroupsAndTheOneChosenWithTheNextNumberOfEachGroup()
+        public void PhoneBookEntryJoinsTheTickedGroupsWithTheNextNumberOfEachGroup()
         {
             long entry;
             int first, last;
@@ -848,7 +859,7 @@ namespace Elsanex.Tests
                 var groups = (CheckedListBox)form.Controls.Find("ChListBoxConcourse", true).Single();
                 int index = groups.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "همکاران");
                 groups.SetItemChecked(index, true);
-                groups.SelectedIndex = groups.Items.Count - 1;
+                groups.SetItemChecked(groups.Items.Count - 1, true);
                 Click(form, "btnAdd");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -1634,6 +1645,23 @@ namespace Elsanex.Tests
                     Assert.False(db.tblchktemplates.Any(t => t.Code == 1));
                     Assert.Equal("تبریک نوروز", db.tblchktemplates.Single(t => t.Code == 6).Title);
                 }
+                // a later opening offers the next free code too, and its save takes it
+                string offered = null, next = null;
+                using (WhenShown(f => f is frmSMSTemplate, f =>
+                {
+                    var form = (frmSMSTemplate)f;
+                    using (var db = new LinqDataBaseDataContext())
+                        next = (db.tblchktemplates.Max(t => t.Code) + 1).ToString();
+                    offered = form.txtTemplate_ID.Text;
+                    form.txtTitle.Text = "h95 دوباره";
+                    form.Controls.Find("txtText", true).Single().Text = "سلام";
+                    Click(form, "btnRegister");
+                    form.Close();
+                }))
+                    item.PerformClick();
+                Assert.Equal(next, offered);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(int.Parse(next), db.tblchktemplates.Single(t => t.Title == "h95 دوباره").Code);
             }
         }
 
@@ -1903,8 +1931,15 @@ namespace Elsanex.Tests
                 Assert.Equal("حذف", deleteButton.Text);
                 Action delete = () => deleteButton.PerformClick();
 
+                // with no current row it does nothing
+                grid.CurrentCell = null;
+                Assert.Equal(0, AnsweringYes(delete));
+
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس در صف").Cells["Name"];
-                Assert.Equal(1, AnsweringYes(delete));
+                string refusal = null;
+                using (WhenShown(IsMessageBox, m => { refusal = MessageText(m); m.Close(); }))
+                    delete();
+                Assert.Contains("در انتظار ارسال", refusal);
                 Assert.Contains("h14 سرویس در صف", Names(grid));
 
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس آزاد").Cells["Name"];
