@@ -70,6 +70,9 @@ namespace Elsanex
             decimal code;
             viewTel vt;
 
+            // This runs before the count check, so whatever it changes in the check states is
+            // counted by the test below.
+            this.ChListBoxConcourse.SetLastItemCheckState(CheckState.Checked);
             if (this.ChListBoxConcourse.CheckedItems.Count == 0)
             {
                 this.ActiveItem(ToolTipsMassage.MassageType.ErrorOnControl, this.ChListBoxConcourse, ToolTipsMassage.msgChListBoxChoise);

@@ -336,10 +336,20 @@ namespace UserControls
             return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember);
         }
 
-        /// <summary>Sets the check state of the item last chosen (the selected one), when there is one.</summary>
+        /// <summary>The items whose tick was set or taken back.</summary>
+        private readonly System.Collections.Generic.HashSet<int> itemsTicked = new System.Collections.Generic.HashSet<int>();
+
+        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        {
+            itemsTicked.Add(ice.Index);
+            base.OnItemCheck(ice);
+        }
+
+        /// <summary>Sets the check state of the item last chosen (the selected one), when there is one and its tick
+        /// was not set or taken back.</summary>
         public void SetLastItemCheckState(CheckState state)
         {
-            if (SelectedIndex >= 0)
+            if (SelectedIndex >= 0 && !itemsTicked.Contains(SelectedIndex))
                 SetItemCheckState(SelectedIndex, state);
         }
 

@@ -833,7 +833,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void PhoneBookEntryJoinsTheTickedGroupsWithTheNextNumberOfEachGroup()
+        public void PhoneBookEntryJoinsTheTickedGroupsAndTheOneChosenWithTheNextNumberOfEachGroup()
         {
             long entry;
             int first, last;
@@ -859,7 +859,7 @@ namespace Elsanex.Tests
                 var groups = (CheckedListBox)form.Controls.Find("ChListBoxConcourse", true).Single();
                 int index = groups.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "همکاران");
                 groups.SetItemChecked(index, true);
-                groups.SetItemChecked(groups.Items.Count - 1, true);
+                groups.SelectedIndex = groups.Items.Count - 1;
                 Click(form, "btnAdd");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
