@@ -89,11 +89,12 @@ namespace Elsanex.Tests
                 grid.CurrentCell = grid.Rows[0].Cells["clmName"];
                 named("btnEdit", "تعطیلات");
                 Assert.Equal(new object[] { "تعطیلات", "نوبت شب", "حق مسکن" }, Column(grid, "clmName"));
-                grid.CurrentCell = grid.Rows[1].Cells["clmName"];
+                Application.DoEvents(); // the rows drawn, as the user sees them
+                ClickBar(screen, "btnLast"); // the last parameter's row: the grid takes no new row
                 using (AnswerMessages(new List<string>()))
                     ClickBar(screen, "btnDelete");
                 using (var db = new LinqDataBaseDataContext())
-                    Assert.Equal(new[] { "تعطیلات", "حق مسکن" }, db.GetTable<_parameter>().OrderBy(p => p.ID).Select(p => p.ParameterName).ToArray());
+                    Assert.Equal(new[] { "تعطیلات", "نوبت شب" }, db.GetTable<_parameter>().OrderBy(p => p.ID).Select(p => p.ParameterName).ToArray());
                 ClickBar(screen, "btnExit");
                 Assert.True(screen.IsDisposed);
             }
