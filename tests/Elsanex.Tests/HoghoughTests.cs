@@ -1023,6 +1023,10 @@ namespace Elsanex.Tests
                 var grid = Field<DataGridView>(screen, "newFennotro8DataGridView1");
                 // its kinds, columns and buttons are captioned
                 Assert.Equal(new[] { "پرسنل", "حقوق ریالی", "حقوق ارزی", "حقوق ریالی و ارزی" }, Field<Control>(screen, "ucTableLayoutPanel1").Controls.Cast<Control>().Select(c => c.Text));
+                var kinds = Field<Control>(screen, "ucTableLayoutPanel1"); // each kind shows whole, above the grid
+                foreach (Control kind in kinds.Controls)
+                    Assert.True(kinds.RectangleToScreen(kinds.ClientRectangle).Contains(kind.RectangleToScreen(kind.ClientRectangle)) && kind.PreferredSize.Width <= kind.Width
+                        && kind.RectangleToScreen(kind.ClientRectangle).Bottom <= grid.RectangleToScreen(grid.ClientRectangle).Top, kind.Text);
                 Assert.Equal(new[] { "کد کارمند", "جمع حقوق", "مشمول مالیات", "مالیات" }, new[] { 0, 3, 9, 10 }.Select(i => grid.Columns[i].HeaderText));
                 Assert.Equal(new[] { "ایجاد فایل", "بازخوانی" }, Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Select(b => b.Text));
                 Assert.Equal(new object[] { "0012345678", "0011111111" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Column1"].Value).ToArray());

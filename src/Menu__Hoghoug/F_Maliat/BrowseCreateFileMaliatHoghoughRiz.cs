@@ -75,7 +75,12 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
             this.RBtnTsalaryRial.Text = "حقوق ریالی";
             this.RBtnTsalaryCurrency.Text = "حقوق ارزی";
             this.RBtnTsalaryRialCurrency.Text = "حقوق ریالی و ارزی";
+            this.RBtnTPersonnel.AutoSize = true;
+            this.RBtnTsalaryRial.AutoSize = true;
+            this.RBtnTsalaryCurrency.AutoSize = true;
+            this.RBtnTsalaryRialCurrency.AutoSize = true;
             this.ucTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ucTableLayoutPanel1.ColumnCount = 4; // the four kinds side by side, one row
             this.ucTableLayoutPanel1.Controls.Add(this.RBtnTPersonnel);
             this.ucTableLayoutPanel1.Controls.Add(this.RBtnTsalaryRial);
             this.ucTableLayoutPanel1.Controls.Add(this.RBtnTsalaryCurrency);
