@@ -1024,7 +1024,7 @@ namespace Elsanex.Tests
         public void TaxStuffDialogKeepsANewNumberOnceAndShowsItsDateInPersian()
         {
             using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("DELETE FROM dbo.TaxStuff WHERE ID IN (101, 102, 103)");
+                db.ExecuteCommand("DELETE FROM dbo.TaxStuff WHERE ID IN (2710000123456, 102, 103)");
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "taxstuff" + Guid.NewGuid().ToString("N") + ".xls");
             var main = Program.Start("admin", "admin");
             try
@@ -1038,7 +1038,7 @@ namespace Elsanex.Tests
                 };
                 Action<Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff> fill = screen =>
                 {
-                    Field<Control>(screen, "txtID").Text = "101";
+                    Field<Control>(screen, "txtID").Text = "2710000123456"; // 13 digits, as the Excel import keeps them
                     Field<Control>(screen, "TxtDescriptionOfID").Text = "پیچ و مهره";
                     Field<Control>(screen, "TxtDate").Text = "1403/01/15";
                     Field<Control>(screen, "TxtType").Text = "کالا";
@@ -1061,9 +1061,12 @@ namespace Elsanex.Tests
                 Assert.Contains(Messages(() => Call(second, "BtnSave_Click", second, EventArgs.Empty)), m => m.Contains("تکراری"));
                 Assert.Equal(DialogResult.Cancel, second.DResult);
 
-                var shown = new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Show, Program.User, 101);
+                var shown = new Menu__Modiriyati.F_TaxStuff.frmAddNewTaxStuff(EnSetrr.Show, Program.User, 2710000123456);
                 Assert.Equal("1403/01/15", Field<Control>(shown, "TxtDate").Text);
                 Assert.Equal("پیچ و مهره", Field<Control>(shown, "TxtDescriptionOfID").Text);
+                Call(shown, "BtnEdit_Click", shown, EventArgs.Empty);
+                Assert.Empty(Messages(() => Call(shown, "BtnSave_Click", shown, EventArgs.Empty)));
+                Assert.Equal(DialogResult.OK, shown.DResult);
                 shown.Dispose();
 
                 // the codes' list shows it, each column once; its Excel button adds the codes of the file picked
@@ -1082,9 +1085,9 @@ namespace Elsanex.Tests
                     list = main.MdiChildren.OfType<Menu__Modiriyati.F_TaxStuff.Browse_ViewTaxStuff>().Last();
                 });
                 var grid = Field<DataGridView>(list, "dataGridView1");
-                Func<decimal[]> codes = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells[0].Value).Where(c => c > 100 && c < 104).ToArray();
+                Func<decimal[]> codes = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells[0].Value).Where(c => c > 100 && c < 104 || c == 2710000123456m).ToArray();
                 Assert.Equal(new[] { "ID", "DescriptionOfID", "Date", "Vat", "Type" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
-                Assert.Equal(new[] { 101m }, codes());
+                Assert.Equal(new[] { 2710000123456m }, codes());
                 // the file dialog (Mono's) is taken to the home folder (the last folder it kept may be gone, and from its
                 // Desktop a typed path opens nothing), given the file's name and opened; the question and the result are answered
                 var pick = new Timer { Interval = 50 };
@@ -1102,7 +1105,7 @@ namespace Elsanex.Tests
                 var bar = Field<DevComponents.DotNetBar.BubbleBarTab>(list, "bubbleBarTab1");
                 using (pick)
                     Messages(() => bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnOpenFile").PerformClick());
-                Assert.Equal(new[] { 101m, 102m, 103m }, codes());
+                Assert.Equal(new[] { 102m, 103m, 2710000123456m }, codes());
                 list.Dispose();
             }
             finally
@@ -1110,7 +1113,7 @@ namespace Elsanex.Tests
                 main.Dispose();
                 System.IO.File.Delete(file);
                 using (var db = new LinqDataBaseDataContext())
-                    db.ExecuteCommand("DELETE FROM dbo.TaxStuff WHERE ID IN (101, 102, 103)");
+                    db.ExecuteCommand("DELETE FROM dbo.TaxStuff WHERE ID IN (2710000123456, 102, 103)");
             }
         }
 

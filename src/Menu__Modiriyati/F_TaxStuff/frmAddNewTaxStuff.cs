@@ -75,9 +75,9 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             if (!CheckControl.CheckControls(this.components, this)) return;
             if (EStatus == EnSetrr.Add)
             {
-                // int.Parse throws if the number box holds non-digits or a value outside the Int32
-                // range.
-                if (this.objDBTaxStuff.ExistDBTaxSeyadBB(int.Parse(txtID.Text)))
+                // The number is read as the table keeps it (DECIMAL(18,0)), so the 13-digit codes
+                // fit; decimal.Parse throws if the number box holds non-digits.
+                if (this.objDBTaxStuff.ExistDBTaxSeyadBB(decimal.Parse(txtID.Text)))
                 {
                     //هشدار   مقدار فعلی شماره سیاهه با مقدار دیگری برای همین شماره سیاهه در سیستم ثبت شده است
                     UserControls.UCMessageBox.Show(String.Format(_Set.GetMsg("W_FailedToInsertNewData"), LblID.Text + " " + _Set.GetMsg("Existeds")), _Set.GetMsg("Warning"), MessageBoxButtons.OK, UserControls.UCMessageBox.Icons.Warning);
@@ -86,7 +86,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
                 // The date is stored in Gregorian form, converted from the Persian text box.
                 // Convert.ToByte throws for a VAT value outside 0 to 255.
-                if (this.objDBTaxStuff.AddNewTaxSeyadBB(int.Parse(txtID.Text), TxtDescriptionOfID.Text,
+                if (this.objDBTaxStuff.AddNewTaxSeyadBB(decimal.Parse(txtID.Text), TxtDescriptionOfID.Text,
                     PublicFunctions.ShamsiToMiladi(TxtDate.Text).ToShortDateString(), TxtType.Text, Convert.ToByte(TxtVat.Text),CurrentUsers.UserName))
                 {
                     this.DResult = DialogResult.OK;
@@ -103,7 +103,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             {
                 // The duplicate check is skipped while the number is unchanged, so a record is
                 // never reported as a duplicate of itself.
-                if (OldID != int.Parse(txtID.Text) && this.objDBTaxStuff.ExistDBTaxSeyadBB(int.Parse(txtID.Text)))
+                if (OldID != decimal.Parse(txtID.Text) && this.objDBTaxStuff.ExistDBTaxSeyadBB(decimal.Parse(txtID.Text)))
                 {
                     //هشدار   مقدار فعلی شماره سیاهه با مقدار دیگری برای همین شماره سیاهه در سیستم ثبت شده است
                     UserControls.UCMessageBox.Show(String.Format(_Set.GetMsg("W_FailedToInsertNewData"), LblID.Text + " " + _Set.GetMsg("Existeds")), _Set.GetMsg("Warning"), MessageBoxButtons.OK, UserControls.UCMessageBox.Icons.Warning);                    
@@ -112,7 +112,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 }
 
                 // OldID identifies the row to update, so the number itself can be changed.
-                if (this.objDBTaxStuff.UpDate(OldID,Convert.ToInt32(txtID.Text), TxtDescriptionOfID.Text,
+                if (this.objDBTaxStuff.UpDate(OldID,Convert.ToDecimal(txtID.Text), TxtDescriptionOfID.Text,
                    PublicFunctions.ShamsiToMiladi( TxtDate.Text).ToShortDateString(), TxtType.Text, Convert.ToByte(TxtVat.Text)))
                 {
                     DResult = DialogResult.OK;

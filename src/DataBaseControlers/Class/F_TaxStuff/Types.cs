@@ -122,14 +122,14 @@ namespace DataBaseControlers.Class.F_TaxStuff
         // the tax office's goods and service codes (number, description, date, kind, VAT percentage) that the add/edit
         // dialog keeps in dbo.TaxStuff, the table the codes' list reads; the date is kept in Persian, as the list shows it
         /// <summary>Whether a record of that number is kept.</summary>
-        public bool ExistDBTaxSeyadBB(int id)
+        public bool ExistDBTaxSeyadBB(decimal id)
         {
             using (var db = new LinqDataBaseDataContext())
                 return db.GetTable<TaxStuff>().Any(t => t.ID == id);
         }
 
         /// <summary>Keeps a new record; false when the database refuses it.</summary>
-        public bool AddNewTaxSeyadBB(int id, string descriptionOfID, string date, string type, byte vat, string userName)
+        public bool AddNewTaxSeyadBB(decimal id, string descriptionOfID, string date, string type, byte vat, string userName)
         {
             try
             {
@@ -147,7 +147,7 @@ namespace DataBaseControlers.Class.F_TaxStuff
         }
 
         /// <summary>Writes the record kept under oldID with these values (its number may change); false when there is none or the database refuses.</summary>
-        public bool UpDate(decimal oldID, int id, string descriptionOfID, string date, string type, byte vat)
+        public bool UpDate(decimal oldID, decimal id, string descriptionOfID, string date, string type, byte vat)
         {
             try
             {
