@@ -105,8 +105,8 @@ namespace Elsanex
         List<string> facType;
         bool ShowMaliati;
         long KodFor;
-        /// <summary>The least amount of an invoice listed (the seasonal tax options' given amount); 0 lists every one.</summary>
-        internal decimal AzMablagh;
+        /// <summary>The least amount of an invoice listed (the seasonal tax options' given amount); none given lists every one.</summary>
+        internal decimal? AzMablagh;
 
         #region Show Level
 
@@ -369,7 +369,7 @@ namespace Elsanex
         private void fetch()
         {
             objView = new clsViewFactorKharidForosh();
-            ABList = new Amin8BindingList<clsViewFactorKharidForosh>(objView.SelectAll(codeHesab, AzFactor, TaFactor, AzTarikh, TaTarikh, facType).FindAll(f => f.Mablagh >= AzMablagh));
+            ABList = new Amin8BindingList<clsViewFactorKharidForosh>(objView.SelectAll(codeHesab, AzFactor, TaFactor, AzTarikh, TaTarikh, facType).FindAll(f => AzMablagh == null || f.Mablagh >= AzMablagh));
             if (dataGridView1.ColumnCount == 0)
             {
                 dataGridView1.AutoGenerateColumns = false;

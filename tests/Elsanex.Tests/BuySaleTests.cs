@@ -1203,6 +1203,7 @@ namespace Elsanex.Tests
                     new headerfactor { Factor = 71932, FactorType = "فروش", Tarikh = year + "/03/05", NameTarafHesab = "کریمی", CodeHesab = 71901, Mablagh = 9000, Tedad = 12.5m, Takhfif = 400 },
                     new headerfactor { Factor = 71931, FactorType = "خرید", Tarikh = year + "/02/01", NameTarafHesab = "نادری", CodeHesab = 71902, Mablagh = 5000, Tedad = 3, Takhfif = 100 },
                     new headerfactor { Factor = 71930, FactorType = "فروش", Tarikh = (year - 1) + "/12/20", CodeHesab = 71901, Mablagh = 700, Tedad = 50, Takhfif = 50 },
+                    new headerfactor { Factor = 71933, FactorType = "برگشت از فروش", Tarikh = year + "/04/01", CodeHesab = 71902, Mablagh = -300 }, // no amount limit here
                 });
                 db.SubmitChanges();
             }
@@ -1212,11 +1213,11 @@ namespace Elsanex.Tests
                 var screen = OpenFromMenu<Browse_ListFactor1234>(main, main.mnuBuySale, "لیست فاکتورها");
                 var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
                 var rows = grid.Rows.Cast<DataGridViewRow>().ToList();
-                Assert.Equal(new object[] { 71931, 71932 }, rows.Select(r => r.Cells["Factor"].Value).ToArray());
+                Assert.Equal(new object[] { 71931, 71932, 71933 }, rows.Select(r => r.Cells["Factor"].Value).ToArray());
                 Assert.Equal("کریمی", rows[1].Cells["NameTarafHesab"].Value);
                 Assert.Equal(12.5m, rows[1].Cells[11].Value);
                 Assert.Equal(400m, rows[1].Cells[12].Value);
-                Assert.Equal("2", Field<Control>(screen, "laTedadFactor").Text);
+                Assert.Equal("3", Field<Control>(screen, "laTedadFactor").Text);
                 Assert.Equal("15.5", Field<Control>(screen, "laJamTedadFactor").Text);
                 Assert.Equal("500", Field<Control>(screen, "laJamTakhfif").Text);
                 Assert.Equal("500", Field<Control>(screen, "labSearchJamTakhfif").Text);
