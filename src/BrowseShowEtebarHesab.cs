@@ -63,6 +63,7 @@ namespace Elsanex {
             this.newAmin8GroupPanel1.FlatBorder = true;
             this.newAmin8GroupPanel1.FlatBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(81)))), ((int)(((byte)(81)))), ((int)(((byte)(81)))));
             resources.ApplyResources(this.newAmin8GroupPanel1, "newAmin8GroupPanel1");
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.newAmin8GroupPanel1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(16)))), ((int)(((byte)(0)))), ((int)(((byte)(79)))));
             this.newAmin8GroupPanel1.HorizontalSpacing = 0;
             this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
@@ -75,6 +76,7 @@ namespace Elsanex {
             // dataGridView1
             // 
             resources.ApplyResources(this.dataGridView1, "dataGridView1");
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1.DataSource = this.AListVShowEtebarHesab;
             this.dataGridView1.Name = "dataGridView1";
             // 
@@ -88,6 +90,7 @@ namespace Elsanex {
             this.lblSearch.EffectLevel = 30;
             this.lblSearch.Enable3dEffect = true;
             resources.ApplyResources(this.lblSearch, "lblSearch");
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblSearch.ForeColor = System.Drawing.Color.Blue;
             this.lblSearch.IsLable = false;
             this.lblSearch.Name = "lblSearch";
@@ -112,6 +115,7 @@ namespace Elsanex {
             // amin8BubbleBar1
             // 
             resources.ApplyResources(this.amin8BubbleBar1, "amin8BubbleBar1");
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.ButtonStyle = DevComponents.DotNetBar.eBubbleButtonStyle.Text;
             this.amin8BubbleBar1.Expanded = true;
             this.amin8BubbleBar1.ExpandFill = true;
@@ -333,6 +337,7 @@ namespace Elsanex {
 			ColPro__Code.HeaderText = ClsMain.GetResourceStr("CodeHesab");
 			ColPro__onvan.HeaderText = "عنوان حساب";
 			dataGridView1.Columns["Mandeh"].HeaderText = "مانده";
+			dataGridView1.Columns["Mandeh"].DefaultCellStyle.Format = "#,0";
 			dataGridView1.Columns["CodeHesab"].Visible = false;
 
 

@@ -1396,7 +1396,13 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var balance = main.MdiChildren.OfType<BrowseShowEtebarHesab>().Last();
                 Assert.Equal(new[] { 750m }, Field<Amin8BindingList<clsViewShowEtebarHesab>>(balance, "AListVShowEtebarHesab").Select(r => r.Mandeh));
-                Assert.Equal("مانده", Field<NewAmin8DataGridView>(balance, "dataGridView1").Columns["Mandeh"].HeaderText);
+                var balanceGrid = Field<NewAmin8DataGridView>(balance, "dataGridView1");
+                Assert.Equal("مانده", balanceGrid.Columns["Mandeh"].HeaderText);
+                // in the amount format, in a panel and grid that fill the window under the bar
+                Assert.Equal("#,0", balanceGrid.Columns["Mandeh"].DefaultCellStyle.Format);
+                var bar = Field<Control>(balance, "amin8BubbleBar1");
+                Assert.Equal(new System.Drawing.Rectangle(0, bar.Bottom, balance.ClientSize.Width, balance.ClientSize.Height - bar.Bottom), Field<Control>(balance, "newAmin8GroupPanel1").Bounds);
+                Assert.Equal(balance.ClientSize.Width, balanceGrid.Width);
             }
         }
 
