@@ -228,50 +228,50 @@ namespace Elsanex
             // (3to10)". The other grid's count label is reset to "0".
             lab.Text = " (" + (dataGridView2.CurrentRow.Index + 1).ToString() + "to" + dataGridView2.RowCount.ToString() + ")";
             labTag.Text = "0";
-            // The weekday label is chosen by the row's back colour name as set in SetGrid_P or
-            // SetGrid_D. Only named colours match here, and rows with any other colour leave the
-            // day labels unchanged.
+            // The day labels are filled by the row's back colour name as set in SetGrid_P or
+            // SetGrid_D, the weekday being that of the row's own due date. Only named colours
+            // match here, and rows with any other colour leave the day labels unchanged.
             switch (dataGridView2.CurrentRow.DefaultCellStyle.BackColor.Name)
             {
                 case "DeepPink":
-                    labDate.Text = day_week((int)System.DateTime.Today.DayOfWeek);
+                    labDate.Text = day_week((int)Convert.ToDateTime(dataGridView2.CurrentRow.Cells["Tarikh"].Value).DayOfWeek);
                     labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
 
                     labRooz.BackColor = Color.DeepPink;
                     break;
                 case "PaleGreen":
-                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(1).DayOfWeek);
+                    labDate.Text = day_week((int)Convert.ToDateTime(dataGridView2.CurrentRow.Cells["Tarikh"].Value).DayOfWeek);
                     labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
 
                     labRooz.BackColor = Color.PaleGreen;
                     break;
                 case "Violet":
 
-                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(2).DayOfWeek);
+                    labDate.Text = day_week((int)Convert.ToDateTime(dataGridView2.CurrentRow.Cells["Tarikh"].Value).DayOfWeek);
                     labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
                     labRooz.BackColor = Color.Violet;
                     break;
                 case "DarkOrange":
 
-                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(3).DayOfWeek);
+                    labDate.Text = day_week((int)Convert.ToDateTime(dataGridView2.CurrentRow.Cells["Tarikh"].Value).DayOfWeek);
                     labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
                     labRooz.BackColor = Color.DarkOrange;
                     break;
                 case "LightSkyBlue":
 
-                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(4).DayOfWeek);
+                    labDate.Text = day_week((int)Convert.ToDateTime(dataGridView2.CurrentRow.Cells["Tarikh"].Value).DayOfWeek);
                     labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
                     labRooz.BackColor = Color.LightSkyBlue;
                     break;
                 case "YellowGreen":
 
-                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(5).DayOfWeek);
+                    labDate.Text = day_week((int)Convert.ToDateTime(dataGridView2.CurrentRow.Cells["Tarikh"].Value).DayOfWeek);
                     labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
                     labRooz.BackColor = Color.YellowGreen;
                     break;
                 case "LightPink":
 
-                    labDate.Text = day_week((int)System.DateTime.Today.AddDays(6).DayOfWeek);
+                    labDate.Text = day_week((int)Convert.ToDateTime(dataGridView2.CurrentRow.Cells["Tarikh"].Value).DayOfWeek);
                     labJam.Text = Utilities.GlobalSubs.Comma(dataGridView2.CurrentRow.Cells["Mablagh"].Value);
                     labRooz.BackColor = Color.LightPink;
                     break;
@@ -794,8 +794,9 @@ namespace Elsanex
                 // the line above.
                 PreviewKeysToDice[Keys.Next.ToString()] = DoPageNext;
 
-                PreviewKeysToDice.Add(Keys.P.ToString() + Constants.KeyCtrl, DoPrintDarWithPreview);
-                PreviewKeysToDice.Add(Keys.P.ToString(), DoPrintDarWithOutPreview);
+                // P and Ctrl+P print the list shown, as the bar's print buttons do.
+                PreviewKeysToDice.Add(Keys.P.ToString() + Constants.KeyCtrl, type == 1 ? (Action)DoPrintDarWithPreview : DoPrintParWithPreview);
+                PreviewKeysToDice.Add(Keys.P.ToString(), type == 1 ? (Action)DoPrintDarWithOutPreview : DoPrintParWithOutPreview);
                 PreviewKeysToDice.Add(Keys.E.ToString() + Constants.KeyCtrl, DoEdit);
             }
             catch (Exception ex)

@@ -357,6 +357,14 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { System.Drawing.Color.DeepPink, System.Drawing.Color.PaleGreen }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor).ToArray());
                 Assert.Equal("2", Field<Control>(screen, "labTedadP").Text);
                 Assert.Equal("1,750,000", Field<Control>(screen, "laTedadP").Text);
+                // the day label names the weekday of the first cheque's own due date
+                Assert.Equal(new[] { "یکشنبه", "دوشنبه", "سه شنبه", "چهارشنبه", "پنجشنبه", "جمعه", "شنبه" }[(int)DateTime.Today.AddDays(2).DayOfWeek], Field<Control>(screen, "labDateP").Text);
+                // Ctrl+P previews the paid list shown, as the bar's preview does
+                PressKey(screen, Keys.P | Keys.Control);
+                var paidPreview = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                var paidReport = paidPreview.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report;
+                paidPreview.Close();
+                Assert.Equal(new object[] { "11", "12" }, paidReport.Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToString(r["شماره چک"])).ToArray());
                 // the cheque number is painted in its cell
                 var bitmap = new Bitmap(grid.Width, grid.Height);
                 grid.DrawToBitmap(bitmap, new Rectangle(Point.Empty, grid.Size));
