@@ -190,7 +190,7 @@ namespace Elsanex
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
-            // Background and focus are drawn first and the border last, so the custom text sits
+            // Background and focus are drawn first and the border last, so the cell's formatted text sits
             // between them. Handled stops the default painting from drawing over it.
             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Focus);
 
@@ -204,19 +204,19 @@ namespace Elsanex
                 // LinePos holds the divisor for 0 to 4 line breaks and is used only in wrap mode.
                 // A 38-pixel cell without breaks gives fontScale 38 / 76 = 0.5. More than four
                 // breaks index past the array.
-                float fontScale = (float)e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? e.Value.ToString().Count(x => x == '\n') : 0];
+                float fontScale = (float)e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? Convert.ToString(e.FormattedValue).Count(x => x == '\n') : 0];
 
-                SizeF textSize = TextRenderer.MeasureText(e.Value.ToString(), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize));
+                SizeF textSize = TextRenderer.MeasureText(Convert.ToString(e.FormattedValue), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize));
 
                 // Shrinks from 14 points one step at a time until the text is narrower than the
                 // cell width minus the font size. A 100-pixel cell at size 14 needs text under 86
                 // pixels.
                 while (textSize.Width > e.CellBounds.Width - fontSize && fontSize > 1)
-                { fontSize -= 1; textSize = TextRenderer.MeasureText(e.Value.ToString(), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize)); }
+                { fontSize -= 1; textSize = TextRenderer.MeasureText(Convert.ToString(e.FormattedValue), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize)); }
 
                 // Text is anchored 4 pixels in from the right edge through gridStringFormat. Two
                 // extra pixels go onto the top offset when the OS major version is 10 or above.
-                e.Graphics.DrawString(e.Value.ToString(),
+                e.Graphics.DrawString(Convert.ToString(e.FormattedValue),
 
                                       DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, Math.Min((e.CellBounds.Height / fontScale) / 2, fontSize)) : FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize),
 
@@ -255,14 +255,14 @@ namespace Elsanex
 
                     int[] LinePos = new int[] { 76, 56, 44, 38, 32 };
 
-                    float fontScale = (float)e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? e.Value.ToString().Count(x => x == '\n') : 0];
+                    float fontScale = (float)e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? Convert.ToString(e.FormattedValue).Count(x => x == '\n') : 0];
 
-                    SizeF textSize = TextRenderer.MeasureText(e.Value.ToString(), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize));
+                    SizeF textSize = TextRenderer.MeasureText(Convert.ToString(e.FormattedValue), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize));
 
                     while (textSize.Width > e.CellBounds.Width - fontSize && fontSize > 1)
-                    { fontSize -= 1; textSize = TextRenderer.MeasureText(e.Value.ToString(), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize)); }
+                    { fontSize -= 1; textSize = TextRenderer.MeasureText(Convert.ToString(e.FormattedValue), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize)); }
 
-                    e.Graphics.DrawString(e.Value.ToString(), DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ?
+                    e.Graphics.DrawString(Convert.ToString(e.FormattedValue), DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ?
 
                                                               FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, Math.Min(e.CellBounds.Height / fontScale / 2, fontSize)) :
 
