@@ -34,13 +34,15 @@ namespace Elsanex
             db.SubmitChanges();
         }
 
-        /// <summary>Saves the templates, then lays out the chosen one's fields.</summary>
+        /// <summary>Saves the templates, then lays out the chosen one's fields (a row not kept, having no title, has none).</summary>
         private void Design()
         {
             var template = templates.Current as tblchktemplate;
             if (template == null)
                 return;
             Save();
+            if (template.TblChkTemplateId == 0)
+                return;
             using (var designer = new FrmVosolTextBox(Program.User) { ArchiveTemplate = true, Template_ID = template.TblChkTemplateId })
                 designer.ShowDialog(this);
         }

@@ -771,6 +771,7 @@ namespace Elsanex
         {
             #region پاساژ
             lstConcource = new Concources().GetConcource(CurrUser.UserID, true);
+            QueryData._countr = lstConcource.Count;
 
             // Centres are processed only when QueryData._countr is positive or the user ID is 1.
             if ((QueryData._countr > 0) || (CurrUser.UserID == 1))
@@ -783,6 +784,8 @@ namespace Elsanex
                         item.ConcourseRegCode = dt.Rows[0][0].ToString();
                         item.ConcourseOwnerName = dt.Rows[0][1].ToString();
                         item.ConcourseToOshareCode = Convert.ToInt32(dt.Rows[0][2]);
+                        QueryData.ConcourseRegCode = item.ConcourseRegCode;
+                        QueryData.ConcourseToOshareCode = item.ConcourseToOshareCode;
                         // In entry mode the centre with this code is skipped. dt is disposed here
                         // because continue bypasses the Dispose at the end of the loop body.
                         if (!LoadBayganiValue && item.ConcourseToOshareCode == 17388519)

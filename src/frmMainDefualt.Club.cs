@@ -84,26 +84,33 @@ namespace Elsanex
                     relation.ShowDialog(this);
                 return null;
             });
-            // the records of the first archive template, over this year's dates and every number
+            // the records of the archive template chosen, over this year's dates and every number
             AddScreen(mnuClub, "پرونده های بایگانی", () =>
             {
-                using (var db = new LinqDataBaseDataContext())
-                    return new BrowseBaygani(Program.User, EnSetrr.Browse, db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault(),
+                var template = ChooseArchiveTemplate();
+                return template == null ? null : new BrowseBaygani(Program.User, EnSetrr.Browse, template.Id,
                         Program.User.StartDate, Program.User.EndDate, 0, int.MaxValue, "", "");
             });
-            // a new record's values on the first archive template (its picture and its field rows read from the database; entry mode, so Ok saves)
+            // a new record's values on the archive template chosen (its picture and its field rows read from the database; entry mode, so Ok saves)
             AddScreen(mnuClub, "ثبت مقادیر بایگانی", () =>
             {
-                int template;
-                using (var db = new LinqDataBaseDataContext())
-                    template = db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault();
-                return new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", frmAddEditBayganiValue.Archive(template), template, 0, false);
+                var template = ChooseArchiveTemplate();
+                return template == null ? null : new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", frmAddEditBayganiValue.Archive(template.Id), template.Id, 0, false);
             });
             // the workflows, to pick from (the list opens only for a pick)
             AddScreen(mnuClub, "انتخاب گردش کار", () => new Browse_Workflow(EnSetrr.SelectMulti, Program.User, FormState.browse));
             // a new task of the workflows (its dialog; the names of the tasks there are those it must not repeat)
             AddScreen(mnuClub, "وظیفه جدید گردش کار", () => new frmAddEditWorkflowTask(Program.User, EnSetrr.Add, FormState.Add,
                 new Amin8BindingList<clsViewWorkflowTask>(LinqDataBaseDataContext.CurrentContext.GetTable<clsViewWorkflowTask>().ToList()), new clsViewWorkflowTask()));
+        }
+
+        /// <summary>The archive template the user chooses in the record picker (the first template marked); null when
+        /// none is chosen.</summary>
+        static Template ChooseArchiveTemplate()
+        {
+            using (var db = new LinqDataBaseDataContext())
+                return frmBrowser.Execute(frmBrowser.EnEntityType.Template, Program.User, EnSetrr.Browse, FormState.Browse, null,
+                    db.tblchktemplates.OrderBy(t => t.TblChkTemplateId).Select(t => t.TblChkTemplateId).FirstOrDefault()) as Template;
         }
     }
 }

@@ -201,6 +201,19 @@ namespace Elsanex.Tests
             }
         }
 
+        /// <summary>Chooses the archive template of that title (null: the one marked, the first) in the picker that the
+        /// archive menu items open.</summary>
+        static Timer PickTemplate(string title = null)
+        {
+            return WhenShown(f => f is frmBrowser, f =>
+            {
+                var list = f.Controls.OfType<ListBox>().Single();
+                if (title != null)
+                    list.SelectedIndex = list.Items.Cast<KeyValuePair<string, object>>().ToList().FindIndex(i => i.Key == title);
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
         static int FirstTemplate()
         {
             using (var db = new LinqDataBaseDataContext())
@@ -2009,7 +2022,8 @@ namespace Elsanex.Tests
             using (var main = new frmMainDefualt())
             {
                 main.Show();
-                main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
+                using (PickTemplate())
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
                 var templates = ((System.Data.DataSet)form.dsAmin).Tables["tblChkTemplate"];
@@ -2023,16 +2037,23 @@ namespace Elsanex.Tests
         [Fact]
         public void SavedValuesMakeARecordThatTheArchiveListShows()
         {
-            int template = FirstTemplate();
-            int centre = Fields(template, false, "txtU97Name", "txtU97Code");
-            int id = 0, before;
+            // a second template, chosen in the menu items' picker, and a user other than the first
+            int template, id = 0, before;
             using (var db = new LinqDataBaseDataContext())
+            {
+                FirstTemplate();
+                db.ExecuteCommand("INSERT INTO [dbo].[tblchktemplate] ([Code], [Title]) VALUES (9798, {0})", "قرارداد u97");
+                db.ExecuteCommand("INSERT INTO [dbo].[user] ([user_name], [password], [Name], [Family], [year_id]) SELECT 'u97', 'u97', {0}, {1}, [year_id] FROM [dbo].[user] WHERE [user_name] = 'admin'", "کاربر", "دوم");
+                template = db.tblchktemplates.Max(t => t.TblChkTemplateId);
                 before = db.bayganis.Where(b => b.Template_ID == template).Max(b => (int?)b.Baygani_Number) ?? 0;
-            var main = Program.Start("admin", "admin");
+            }
+            int centre = Fields(template, false, "txtU97Name", "txtU97Code");
+            var main = Program.Start("u97", "u97");
             try
             {
                 main.Show();
-                main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
+                using (PickTemplate("قرارداد u97"))
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
                 // the template's fields are laid at their places, and a field takes the focus
@@ -2056,9 +2077,11 @@ namespace Elsanex.Tests
                 {
                     var record = db.bayganis.Single(b => b.Baygani_ID == id);
                     Assert.Equal(before + 1, record.Baygani_Number);
+                    Assert.Equal(template, record.Template_ID);
                     Assert.Equal("پرونده u97", record.Baygani_Title);
                 }
-                main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پرونده های بایگانی").PerformClick();
+                using (PickTemplate("قرارداد u97"))
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پرونده های بایگانی").PerformClick();
                 Application.DoEvents();
                 var list = main.MdiChildren.OfType<BrowseBaygani>().Single();
                 var grid = (DataGridView)list.Controls.Find("grdBayGani", true).Single();
@@ -2070,6 +2093,12 @@ namespace Elsanex.Tests
                 main.Dispose();
                 Remove(id);
                 RemoveFields(centre);
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM [dbo].[tblchktemplate] WHERE [TblChkTemplateId] = {0}", template);
+                    db.ExecuteCommand("DELETE FROM [dbo].[user] WHERE [user_name] = 'u97'");
+                }
+                Program.User = new LinqDataBaseDataContext().Login("admin", "admin");
             }
         }
 
@@ -2132,7 +2161,8 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
-                main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
+                using (PickTemplate())
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
                 Fill(form, "txtU97Name", "پرونده ناقص", "txtU97Must", " ");
@@ -2173,7 +2203,9 @@ namespace Elsanex.Tests
         [Fact]
         public void ArchiveRecordsOpenFromTheClubMenu()
         {
-            Opens<BrowseBaygani>(m => m.mnuClub, "پرونده های بایگانی");
+            FirstTemplate();
+            using (PickTemplate())
+                Opens<BrowseBaygani>(m => m.mnuClub, "پرونده های بایگانی");
         }
 
         [Fact]
@@ -2184,14 +2216,16 @@ namespace Elsanex.Tests
             try
             {
                 main.Show();
-                main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پرونده های بایگانی").PerformClick();
+                using (PickTemplate())
+                    main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پرونده های بایگانی").PerformClick();
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<BrowseBaygani>().Single();
                 // by date and number; the old year's record stays out
                 Assert.Equal(new[] { 9701, 9702 }, Numbers(screen));
                 Assert.Equal(Utilities.enuRecord.Found, screen.RecordStatus);
 
-                // Insert: a new record in the values dialog, listed when it closes; F2 shows its values in its fields
+                // Insert: a new record in the values dialog, listed when it closes; F2 shows its values in its fields, and
+                // its edit leaves the first of them open to change
                 using (WhenShown<frmAddEditBayganiValue>(d => { Fill(d, "txtU97Name", "قرارداد u97"); Button(d, "btnOk").PerformClick(); }))
                     screen.RunHotkey(Keys.Insert);
                 var grid = (DataGridView)screen.Controls.Find("grdBayGani", true).Single();
@@ -2199,9 +2233,17 @@ namespace Elsanex.Tests
                 id = Convert.ToInt32(((DataRowView)added().DataBoundItem)["Baygani_ID"]);
                 grid.CurrentCell = added().Cells["Baygani_Number"];
                 string shown = null;
-                using (WhenShown<frmAddEditBayganiValue>(d => { shown = d.Controls.Find("txtU97Name", true).Single().Text; d.Close(); }))
+                bool editable = false;
+                using (WhenShown<frmAddEditBayganiValue>(d =>
+                {
+                    shown = d.Controls.Find("txtU97Name", true).Single().Text;
+                    Button(d, "btnEslah").PerformClick();
+                    editable = d.Controls.Find("txtU97Name", true).Single().Enabled;
+                    d.Close();
+                }))
                     screen.RunHotkey(Keys.F2);
                 Assert.Equal("قرارداد u97", shown);
+                Assert.True(editable);
                 // Delete, agreed: the record and its values go
                 grid.CurrentCell = added().Cells["Baygani_Number"];
                 AnsweringYes(() => screen.RunHotkey(Keys.Delete));
@@ -2287,8 +2329,9 @@ namespace Elsanex.Tests
                 Assert.True(design.Bottom <= bar.ClientSize.Height && design.Right <= bar.ClientSize.Width && bar.Bottom <= screen.ClientSize.Height);
 
                 // the design button opens the template editor; a template added there is listed when it closes, a row left
-                // without a title is not kept; the editor's design lays the template's fields (one required) for the values dialog
+                // without a title is not kept (nor designed); the editor's design lays the template's fields (one required) for the values dialog
                 int untitled;
+                bool untitledDesigned = false;
                 using (var db = new LinqDataBaseDataContext())
                     untitled = db.tblchktemplates.Count(t => t.Title == null || t.Title == "");
                 timer = new Timer { Interval = 50 };
@@ -2301,6 +2344,11 @@ namespace Elsanex.Tests
                     var templates = (BindingSource)((DataGridView)editor.Controls["grid"]).DataSource;
                     var finance = new tblchktemplate { Code = 33, Title = "پرونده مالی" };
                     templates.Add(finance);
+                    var rows = (DataGridView)editor.Controls["grid"];
+                    rows.CurrentCell = rows.Rows[rows.NewRowIndex].Cells["Title"];
+                    using (WhenShown<FrmVosolTextBox>(d => { untitledDesigned = true; d.Close(); }))
+                        Click(editor, "design");
+                    templates.CancelEdit();
                     templates.List.Add(new tblchktemplate());
                     templates.Position = templates.IndexOf(finance);
                     using (WhenShown<FrmVosolTextBox>(d =>
@@ -2319,6 +2367,7 @@ namespace Elsanex.Tests
                 timer.Dispose();
                 rows = ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>();
                 Assert.Contains(rows, r => (string)r["Title"] == "پرونده مالی" && (int)r["Code"] == 33);
+                Assert.False(untitledDesigned);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     Assert.Equal(untitled, db.tblchktemplates.Count(t => t.Title == null || t.Title == ""));
