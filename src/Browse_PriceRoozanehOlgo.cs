@@ -382,6 +382,7 @@ namespace Elsanex
             // 
             // amin8BubbleBar1
             // 
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
@@ -394,10 +395,12 @@ namespace Elsanex
             // 
             this.grpTakhfifat.Controls.Add(this.lblSearch);
             this.grpTakhfifat.Controls.Add(this.dgv);
+            this.grpTakhfifat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grpTakhfifat.Name = "grpTakhfifat";
             // 
             // dgv
             // 
+            this.dgv.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv.Name = "dgv";
             // 
             // lblSearch

@@ -359,6 +359,8 @@ namespace Elsanex
             this.tableLayoutPanel2.Controls.Add(this.fennotro8Label8);
             this.tableLayoutPanel2.Controls.Add(this.labKh_for);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.ColumnCount = 4;
             this.labCode_kf.Name = "labCode_kf";
             this.fennotro8Label6.Name = "fennotro8Label6";
             this.labKh_for.Name = "labKh_for";
@@ -373,6 +375,8 @@ namespace Elsanex
             this.tableLayoutPanel3.Controls.Add(this.fennotro8Label14);
             this.tableLayoutPanel3.Controls.Add(this.labPercentTakh);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel3.ColumnCount = 6;
             this.labMablagKolTakh.Name = "labMablagKolTakh";
             this.labMablagKol.Name = "labMablagKol";
             this.labPercentTakh.Name = "labPercentTakh";
@@ -383,6 +387,7 @@ namespace Elsanex
             // fennotro8DataGridView1
             // 
             this.fennotro8DataGridView1.Name = "fennotro8DataGridView1";
+            this.fennotro8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fennotro8DataGridView1.DataSourceChanged += new System.EventHandler(this.fennotro8DataGridView1_DataSourceChanged);
             // 
             // tableLayoutPanel1
@@ -396,6 +401,16 @@ namespace Elsanex
             this.tableLayoutPanel1.Controls.Add(this.labTedadSele);
             this.tableLayoutPanel1.Controls.Add(this.lblSearch);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            // the account's strip on top, the grid filling the window, the totals and counts in strips at the foot
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.ColumnCount = 5;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel2, 5);
+            this.tableLayoutPanel1.SetColumnSpan(this.fennotro8DataGridView1, 5);
+            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel3, 5);
             this.labTedadKol.Name = "labTedadKol";
             this.fennotro8Label3.Name = "fennotro8Label3";
             this.labTedadSele.Name = "labTedadSele";
@@ -406,16 +421,18 @@ namespace Elsanex
             // 
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.fennotro8BubbleBar1.Name = "fennotro8BubbleBar1";
+            this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.fennotro8BubbleBar1.ButtonClick += this.fennotro8BubbleBar1_ButtonClick;
             // 
             // newFennotro8GroupPanel1
             // 
+            this.newFennotro8GroupPanel1.Controls.Add(this.tableLayoutPanel1);
+            this.newFennotro8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.newFennotro8GroupPanel1.Name = "newFennotro8GroupPanel1";
             // 
             // browseReportTakh14
             // 
             this.Controls.Add(this.newFennotro8GroupPanel1);
-            this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.fennotro8BubbleBar1);
             this.Name = "browseReportTakh14";
             this.Load += new System.EventHandler(this.browseReportTakh14_Load);
