@@ -56,7 +56,7 @@ namespace Elsanex.Menu__Warehouse.F_CurrencyUnit
             this.panel1.Controls.Add(this.lab_Search);
             this.panel1.Controls.Add(this.roundProgressBar1);
 
-            this.ClientSize = new System.Drawing.Size(420, 460);
+            this.ClientSize = new System.Drawing.Size(700, 460);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.fennotro8GroupPanel1);
             this.RightToLeft = RightToLeft.Yes;

@@ -328,6 +328,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             this.ucTableLayoutPanel1.Controls.Add(this.LabNameKala, 2, 0);
 
             this.LabTopicKala.Name = "LabTopicKala";
+            this.LabTopicKala.Text = "کد کالا";
             this.LabNameKala.Name = "LabNameKala";
 
             this.TxtCodeKala.Name = "TxtCodeKala";
@@ -346,16 +347,23 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
             this.TLPnlAttribute.Controls.Add(this.ucTableLayoutPanel2, 0, 0);
 
             this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "ذخیره";
+            this.btnSave.Dock = DockStyle.Right;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
 
             this.btnEslah.Name = "btnEslah";
+            this.btnEslah.Text = "اصلاح";
+            this.btnEslah.Dock = DockStyle.Right;
             this.btnEslah.Click += new EventHandler(this.btnEslah_Click);
 
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Text = "انصراف";
+            this.btnCancel.Dock = DockStyle.Right;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
 
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Dock = DockStyle.Bottom;
+            this.groupBox1.Height = 40;
             this.groupBox1.Controls.Add(this.btnCancel);
             this.groupBox1.Controls.Add(this.btnEslah);
             this.groupBox1.Controls.Add(this.btnSave);
