@@ -43,6 +43,7 @@ namespace Elsanex.Menu__Cost
             this.tableLayoutPanel1.Controls.Add(this.lblAVGSellPriceTitle);
             this.tableLayoutPanel1.Controls.Add(this.lblAVGSellPriceValue);
             this.tableLayoutPanel1.Controls.Add(this.lblSearch);
+            this.tableLayoutPanel1.ColumnCount = 7;
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 

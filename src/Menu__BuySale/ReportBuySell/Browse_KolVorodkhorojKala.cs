@@ -133,6 +133,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			this.tableLayoutPanel1.Controls.Add(this.labSumTedadSelected);
 			this.tableLayoutPanel1.Controls.Add(this.laSumPriceKolSelected);
 			this.tableLayoutPanel1.Controls.Add(this.labSumPriceKolSelected);
+			this.tableLayoutPanel1.ColumnCount = 6;
 			this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
 
 			this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;

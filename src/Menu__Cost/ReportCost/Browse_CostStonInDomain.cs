@@ -957,6 +957,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.amin8TableLayoutPanel1.Controls.Add(this.lbl_Col2_23, 2, 22);
             this.amin8TableLayoutPanel1.Controls.Add(this.lbl_Col3_23, 3, 22);
             this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.amin8TableLayoutPanel1.AutoScroll = true;
 
             // ucTableLayoutPanel1
             this.ucTableLayoutPanel1.ColumnCount = 4;
