@@ -279,10 +279,6 @@ namespace Elsanex
             this.SetHelp((int)Enum_FormHelp.FormHelp);
             this.setGrid();
             this.DefineKey();
-            // Centers the code panel horizontally. With a client width of 600 and a panel width of
-            // 300, Left is 150.
-            this.paKala.Left = ((this.ClientSize.Width - this.paKala.Width) / 2);
-            this.paKala.Top = 25;
         }
 
         private void Browse_FindParentKala_Shown(object sender, EventArgs e)
@@ -339,6 +335,7 @@ namespace Elsanex
 
             this.paKala.Name = "paKala";
             this.paKala.Size = new System.Drawing.Size(300, 60);
+            this.paKala.Dock = DockStyle.Top;
             this.paKala.Controls.Add(this.labNameKala);
             this.paKala.Controls.Add(this.txtCodeKala);
             this.paKala.Controls.Add(this.laCodeKala);
@@ -350,11 +347,10 @@ namespace Elsanex
             this.newAmin8GroupPanel1.Dock = DockStyle.Fill;
             this.newAmin8GroupPanel1.Controls.Add(this.dgvFindParentKala);
 
-            this.ClientSize = new System.Drawing.Size(600, 450);
-            this.Controls.Add(this.paKala);
+            this.ClientSize = new System.Drawing.Size(920, 450);
             this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.paKala);
             this.Controls.Add(this.amin8BubbleBar1);
-            this.paKala.BringToFront();
             this.Name = "Browse_FindParentKala";
             this.RightToLeft = RightToLeft.Yes;
             this.Load += new EventHandler(this.Browse_FindParentKala_Load);
