@@ -279,6 +279,9 @@ namespace Elsanex
             this.SetHelp((int)Enum_FormHelp.FormHelp);
             this.setGrid();
             this.DefineKey();
+            // Centers the code panel horizontally.
+            this.paKala.Left = ((this.ClientSize.Width - this.paKala.Width) / 2);
+            this.paKala.Top = 25;
         }
 
         private void Browse_FindParentKala_Shown(object sender, EventArgs e)
