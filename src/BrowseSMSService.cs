@@ -242,7 +242,10 @@ namespace Elsanex
             viewSMSService.FilterExpression.Add(viewSMSService.PropertyVarNameConvertor(this.ColBayganiTypeName.PropName),
                new Func<string, string, FilterOperand, Expression<Func<viewSMSService, bool>>>(filterMethod));
 
-            this.bndSMSTemplate.DataSource = new viewSMSService().SelectAll();
+            var services = new viewSMSService().SelectAll();
+            // the position comes back inside the list, which a delete may have made shorter
+            this.bndSMSTemplate.Position = Math.Min(this.bndSMSTemplate.Position, services.Count - 1);
+            this.bndSMSTemplate.DataSource = services;
 
             this.grdSMSTemplate.DataSource = this.bndSMSTemplate;
         }

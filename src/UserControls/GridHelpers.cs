@@ -96,7 +96,13 @@ namespace UserControls
             grid.AutoGenerateColumns = false;
             grid.Columns.Clear();
             foreach (Utilities.ClsColumnProperties column in columns)
+            {
+                var sizeMode = column.Column.AutoSizeMode;
                 grid.Columns.Add(column.Column);
+                // the grid sizes each column to its cells as it is added; the size mode and width given hold
+                column.Column.AutoSizeMode = sizeMode;
+                column.Width = column.Width;
+            }
         }
     }
 }

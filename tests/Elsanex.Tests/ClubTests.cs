@@ -1923,7 +1923,7 @@ namespace Elsanex.Tests
             int free, pending;
             using (var db = new LinqDataBaseDataContext())
             {
-                var a = new smsservice { Name = "h14 سرویس آزاد", SendType = 1, Active = true, Valid = true };
+                var a = new smsservice { Name = "یادآوری h14 آزاد", SendType = 1, Active = true, Valid = true };
                 var b = new smsservice { Name = "h14 سرویس در صف", SendType = 3, Active = true, Valid = true };
                 db.smsservices.InsertAllOnSubmit(new[] { a, b });
                 db.SubmitChanges();
@@ -1955,15 +1955,19 @@ namespace Elsanex.Tests
                 Assert.Contains("در انتظار ارسال", refusal);
                 Assert.Contains("h14 سرویس در صف", Names(grid));
 
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Name"].Value == "h14 سرویس آزاد").Cells["Name"];
+                // the list's last row; the row chosen after its delete is the one shown
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["Name"];
+                Assert.Equal("یادآوری h14 آزاد", grid.CurrentCell.Value);
                 Assert.Equal(1, AnsweringYes(delete));
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["Name"];
+                Assert.Equal(grid.CurrentCell.Value, ((viewSMSService)grid.CurrentRow.DataBoundItem).name);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var service = db.smsservices.Single(s => s.Id == free);
                     Assert.False(service.Active || service.Valid);
                     Assert.Equal(0L, db.ExecuteQuery<long>("SELECT COUNT(*) FROM dbo.billinformation WHERE sendtype <> 0 AND smsservicetemplate_id = {0}", free).Single());
                 }
-                Assert.DoesNotContain("h14 سرویس آزاد", Names(grid));
+                Assert.DoesNotContain("یادآوری h14 آزاد", Names(grid));
 
                 // The bar's add and edit take a service's name, template and kind of sending in a dialog; its group
                 // send hands the template's text for each mobile of the phone book group chosen to the SMS gateway.
