@@ -239,16 +239,18 @@ namespace Elsanex
 
             int ind;
 
-            if (e.Button.Name == ConstStr.TXT_Radif)
+            // on an empty list First, Next and Last do nothing
+            if (e.Button.Name == ConstStr.TXT_Radif && dataGridView1.Rows.Count > 0)
             {
                 dataGridView1.ClearSelection();
                 dataGridView1.FirstDisplayedScrollingRowIndex = dataGridView1.Rows[0].Index;
                 dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[0];
             }
-            else if (e.Button.Name == ConstStr.TXT_next)
+            else if (e.Button.Name == ConstStr.TXT_next && dataGridView1.Rows.Count > 0)
             {
-                // GetNextRow returns -1 past the last row, so Next does nothing there.
-                ind = dataGridView1.Rows.GetNextRow(dataGridView1.CurrentCell.RowIndex, DataGridViewElementStates.None);
+                // GetNextRow returns -1 past the last row, so Next does nothing there. It asks for the next
+                // visible row: under Mono no row matches the filter None.
+                ind = dataGridView1.Rows.GetNextRow(dataGridView1.CurrentCell.RowIndex, DataGridViewElementStates.Visible);
                 if (ind >= 0)
                 {
                     dataGridView1.Rows[ind].Selected = true;
@@ -256,7 +258,7 @@ namespace Elsanex
                     dataGridView1.CurrentCell = dataGridView1.Rows[ind].Cells["clmName"];
                 }
             }
-            else if (e.Button.Name == ConstStr.TXT_last)
+            else if (e.Button.Name == ConstStr.TXT_last && dataGridView1.Rows.Count > 0)
             {
                 Int32 RowIndex2 = dataGridView1.Rows.GetLastRow(DataGridViewElementStates.Displayed);
                 dataGridView1.FirstDisplayedScrollingRowIndex = dataGridView1.Rows[RowIndex2].Index;
@@ -457,6 +459,8 @@ namespace Elsanex
 
         private void DoDelete()
         {
+            // with no current row (an empty list) it does nothing
+            if (dataGridView1.CurrentRow == null) return;
             if (dataGridView1.CurrentRow != null)
             {
                 DataRow dr = ((DataRowView)(dataGridView1.CurrentRow.DataBoundItem)).Row;

@@ -90,11 +90,19 @@ namespace Elsanex.Tests
                 named("btnEdit", "تعطیلات");
                 Assert.Equal(new object[] { "تعطیلات", "نوبت شب", "حق مسکن" }, Column(grid, "clmName"));
                 Application.DoEvents(); // the rows drawn, as the user sees them
+                ClickBar(screen, "btnRadif");
+                ClickBar(screen, "btnNext");
+                Assert.Equal("نوبت شب", grid.CurrentRow.Cells["clmName"].Value);
                 ClickBar(screen, "btnLast"); // the last parameter's row: the grid takes no new row
                 using (AnswerMessages(new List<string>()))
                     ClickBar(screen, "btnDelete");
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { "تعطیلات", "نوبت شب" }, db.GetTable<_parameter>().OrderBy(p => p.ID).Select(p => p.ParameterName).ToArray());
+                // on the emptied list first, next, last and delete do nothing
+                foreach (var button in new[] { "btnRadif", "btnDelete", "btnRadif", "btnDelete", "btnRadif", "btnNext", "btnLast", "btnDelete" })
+                    using (AnswerMessages(new List<string>()))
+                        ClickBar(screen, button);
+                Assert.Equal(0, grid.Rows.Count);
                 ClickBar(screen, "btnExit");
                 Assert.True(screen.IsDisposed);
             }
