@@ -9,14 +9,15 @@ namespace Elsanex
         {
             var hoghogh = new clsHoghogh();
             // the options over the fiscal year; OK opens the invoice headers of the period, the taxed ones asked for, of at least the
-            // amount given where "given amount" is chosen (the list reads none of the other options)
+            // amount given where "given amount" is chosen and an amount given (the box, empty, reads 0: no limit); the list reads
+            // none of the other options
             AddScreen(mnuHoghough, "گزارش فصلی مالیات", () =>
             {
                 using (var options = new frmGetFasliMaliat(Program.User, EnSetrr.Browse) { AzTarikh = Program.User.StartDate, TaTarikh = Program.User.EndDate })
                     return options.ShowDialog(this) != System.Windows.Forms.DialogResult.OK ? null : new Browse_ListFactor1234("گزارش فصلی مالیات", EN_Factor.MahiRizi, bargg.All, new string[0],
                         Program.User, EnSetrr.Browse, 0, 0, 0, options.AzTarikh, options.TaTarikh, new System.Collections.Generic.List<string>(), true, "",
                         new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>())
-                        { AzMablagh = options.TypeMablagMaliati == EnTypeMablagMaliati.MablaghMoshakhas ? (decimal)options.MaxMablagFactor : (decimal?)null };
+                        { AzMablagh = options.TypeMablagMaliati == EnTypeMablagMaliati.MablaghMoshakhas && options.MaxMablagFactor != 0 ? (decimal)options.MaxMablagFactor : (decimal?)null };
             });
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });

@@ -1089,7 +1089,7 @@ namespace Elsanex.Tests
         public void SeasonalTaxOptionsOpenFromTheMenuAndGiveTheChosenOptions()
         {
             using (var db = new LinqDataBaseDataContext())
-                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000), (28903, N'فروش کالا', '1390/03/10', 3000)");
+                db.ExecuteCommand("INSERT INTO dbo.headerfactor (Factor, FactorType, Tarikh, Mablagh) VALUES (28901, N'فروش کالا', '1390/02/10', 1000), (28902, N'فروش کالا', '1390/05/10', 2000), (28903, N'فروش کالا', '1390/03/10', 3000), (28904, N'برگشت از فروش', '1390/03/20', -300)");
             var main = Program.Start("admin", "admin");
             try
             {
@@ -1138,13 +1138,18 @@ namespace Elsanex.Tests
                 var list = main.MdiChildren.OfType<Browse_ListFactor1234>().Last();
                 Application.DoEvents();
                 Assert.Equal("گزارش فصلی مالیات", list.Text);
-                Assert.Equal(new[] { 28903 }, Find<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28904));
+                Func<Form, IEnumerable<int>> factors = l => Find<DataGridView>(l, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((clsViewFactorKharidForosh)r.DataBoundItem).Factor).Where(f => f > 28900 && f < 28905);
+                Assert.Equal(new[] { 28903 }, factors(list));
+                // with no amount typed, no limit: the return of a negative amount too
+                ClickAnswering<frmGetFasliMaliat>(main.mnuHoghough, "گزارش فصلی مالیات", dialog => { dialog.AzTarikh = "1390/01/01"; dialog.TaTarikh = "1390/03/31"; Click(dialog, "Btn_Ok"); });
+                Application.DoEvents();
+                Assert.Equal(new[] { 28901, 28903, 28904 }, factors(main.MdiChildren.OfType<Browse_ListFactor1234>().Last()));
             }
             finally
             {
                 main.Dispose();
                 using (var db = new LinqDataBaseDataContext())
-                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902, 28903)");
+                    db.ExecuteCommand("DELETE FROM dbo.headerfactor WHERE Factor IN (28901, 28902, 28903, 28904)");
             }
         }
 
