@@ -28,8 +28,8 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.lab_search.Name = "lab_search";
             this.lab_search.Visible = false;
 
-            // The totals strip: production, consumption, waste and waste percent of the work station, two to a row so that
-            // all of them show beside the bar.
+            // The totals strip: production, consumption, waste and waste percent of the work station, two to a row under
+            // the grid.
             this.la4.Text = "تولید";
             this.la2.Text = "مصرف";
             this.la5.Text = "ضایعات";

@@ -89,7 +89,8 @@ namespace Elsanex.Menu__Cost.ReportCost
             {
                 this.Dock = DockStyle.Fill;
                 view = new clsViewZayatStonInLineWorkStation(false);
-                this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Left;
+                // the bar lays its buttons in one row: at the top, above the grid, all of them show
+                this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
 
                 // ESetrr and CostDomain_ID are the only inputs to the query.
                 lstbndKalaForoushBazaryab = view.GetInLineWorkStation_Zayat(ESetrr,CostDomain_ID);
