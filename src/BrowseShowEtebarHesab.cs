@@ -338,6 +338,7 @@ namespace Elsanex {
 			ColPro__onvan.HeaderText = "عنوان حساب";
 			dataGridView1.Columns["Mandeh"].HeaderText = "مانده";
 			dataGridView1.Columns["Mandeh"].DefaultCellStyle.Format = "#,0";
+			dataGridView1.Columns["Etebar"].DefaultCellStyle.Format = "#,0";
 			dataGridView1.Columns["CodeHesab"].Visible = false;
 
 

@@ -1399,7 +1399,7 @@ namespace Elsanex.Tests
                 var balanceGrid = Field<NewAmin8DataGridView>(balance, "dataGridView1");
                 Assert.Equal("مانده", balanceGrid.Columns["Mandeh"].HeaderText);
                 // in the amount format, in a panel and grid that fill the window under the bar
-                Assert.Equal("#,0", balanceGrid.Columns["Mandeh"].DefaultCellStyle.Format);
+                Assert.Equal(new[] { "#,0", "#,0" }, new[] { "Mandeh", "Etebar" }.Select(c => balanceGrid.Columns[c].DefaultCellStyle.Format));
                 var bar = Field<Control>(balance, "amin8BubbleBar1");
                 Assert.Equal(new System.Drawing.Rectangle(0, bar.Bottom, balance.ClientSize.Width, balance.ClientSize.Height - bar.Bottom), Field<Control>(balance, "newAmin8GroupPanel1").Bounds);
                 Assert.Equal(balance.ClientSize.Width, balanceGrid.Width);
