@@ -14,6 +14,9 @@ namespace Elsanex
     {
         public enum EnEntityType { WorkflowTask, UserType, Template, ClubGroup }
 
+        /// <summary>The picker's title, by kind: what it lists.</summary>
+        private static readonly string[] Titles = { "وظایف گردش کار", "کاربران", "الگوها", "گروه های باشگاه مشتریان" };
+
         private readonly ListBox list = new ListBox { Dock = DockStyle.Fill };
 
         private frmBrowser(string title, IEnumerable<KeyValuePair<string, object>> items)
@@ -66,7 +69,7 @@ namespace Elsanex
             }
             if (!showBrowse)
                 return found;
-            using (var browser = new frmBrowser(type.ToString(), items))
+            using (var browser = new frmBrowser(Titles[(int)type], items))
             {
                 if (found != null)
                     browser.list.SelectedIndex = items.FindIndex(i => i.Value == found);

@@ -1086,9 +1086,11 @@ namespace Elsanex.Tests
             {
                 main.Show();
                 var item = main.mnuClub.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گروه های باشگاه مشتریان");
-                // The menu lists the groups first: its first line adds a group, a group's line edits (or deletes) it.
+                // The menu lists the groups first, in a picker titled by them: its first line adds a group, a group's line edits (or deletes) it.
+                string title = null;
                 Func<int, Timer> pick = line => WhenShown(f => f is frmBrowser, f =>
                 {
+                    title = f.Text;
                     f.Controls.OfType<ListBox>().Single().SelectedIndex = line;
                     f.DialogResult = DialogResult.OK;
                 });
@@ -1107,6 +1109,7 @@ namespace Elsanex.Tests
                         Click(group, "btnShow");
                 }))
                     item.PerformClick();
+                Assert.Equal("گروه های باشگاه مشتریان", title);
                 Assert.Equal("1", proposed);
                 Assert.Equal((int)EnTypeGroupClienteleClubGroup.GroupA, selected);
                 Assert.Equal(1, messages);
