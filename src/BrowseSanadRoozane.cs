@@ -579,6 +579,7 @@ namespace Elsanex
             this.SuspendLayout();
 
             this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
 
             this.bBtnChekDarDeAc.Name = "bBtnChekDarDeAc";
             this.bBtnChekDarDeAc.Click += new DevComponents.DotNetBar.ClickEventHandler(this.bBtnChekDarDeAc_Click);
@@ -609,10 +610,14 @@ namespace Elsanex
                 this.bBtnAghsatParDeAc});
 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tableLayoutPanel1.AutoSize = true;
+            this.tableLayoutPanel1.ColumnCount = 8;
             this.tableLayoutPanel1.Controls.Add(this.labGroup);
             this.tableLayoutPanel1.Controls.Add(this.LabOnvanThrong);
             this.tableLayoutPanel1.Controls.Add(this.labKol);
@@ -639,18 +644,28 @@ namespace Elsanex
             this.tableLayoutPanel1.Controls.Add(this.amin8Label7);
 
             this.newAmin8GroupPanel1.Name = "newAmin8GroupPanel1";
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.newAmin8GroupPanel1.Height = 30;
             this.RBtnTalfigh.Name = "RBtnTalfigh";
+            this.RBtnTalfigh.Dock = System.Windows.Forms.DockStyle.Right;
             this.RBtnBriez.Name = "RBtnBriez";
+            this.RBtnBriez.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnFetch.Name = "btnFetch";
+            this.btnFetch.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnFetch.Click += new System.EventHandler(this.btnFetch_Click);
             this.newAmin8GroupPanel1.Controls.Add(this.RBtnTalfigh);
             this.newAmin8GroupPanel1.Controls.Add(this.RBtnBriez);
             this.newAmin8GroupPanel1.Controls.Add(this.btnFetch);
 
             this.newAmin8GroupPanel2.Name = "newAmin8GroupPanel2";
+            this.newAmin8GroupPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.newAmin8GroupPanel2.Height = 25;
             this.newAmin8GroupPanel2.Controls.Add(this.amin8Label2);
 
             this.ucTableLayoutPanel1.Name = "ucTableLayoutPanel1";
+            this.ucTableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.ucTableLayoutPanel1.AutoSize = true;
+            this.ucTableLayoutPanel1.ColumnCount = 6;
             this.ucTableLayoutPanel1.Controls.Add(this.ucLabel1);
             this.ucTableLayoutPanel1.Controls.Add(this.label7);
             this.ucTableLayoutPanel1.Controls.Add(this.txtAzTarikh);
@@ -659,6 +674,7 @@ namespace Elsanex
             this.ucTableLayoutPanel1.Controls.Add(this.lblSearch);
 
             this.LblSharhSanad.Name = "LblSharhSanad";
+            this.LblSharhSanad.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.txtAzTarikh.Name = "txtAzTarikh";
             this.lblSearch.Name = "lblSearch";
 
