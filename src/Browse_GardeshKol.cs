@@ -522,9 +522,16 @@ namespace Elsanex
             // 
             // Browse_GardeshKol
             // 
+            // the layout its resources don't hold: the bar on top, the totals' row at the foot, the grid filling the window between
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.newAmin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tableLayoutPanel1.AutoSize = true;
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.amin8BubbleBar1);
             this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_GardeshKol";
             this.Load += new System.EventHandler(this.Browse_GardeshKol_Load);
             this.Shown += new System.EventHandler(this.Browse_GardeshKol_Shown);
