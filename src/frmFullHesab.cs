@@ -44,23 +44,31 @@ namespace Elsanex
             this.SuspendLayout();
 
             this.btnExit.Name = "btnExit";
+            this.btnExit.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
 
             this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
 
             this.BtnOK.Name = "BtnOK";
+            this.BtnOK.Dock = System.Windows.Forms.DockStyle.Right;
             this.BtnOK.Click += new System.EventHandler(this.BtnOK_Click);
 
             this.rdoBtnAdvanced.Name = "rdoBtnAdvanced";
+            this.rdoBtnAdvanced.Dock = System.Windows.Forms.DockStyle.Top;
 
             this.RdoBtnSimple.Name = "RdoBtnSimple";
+            this.RdoBtnSimple.Dock = System.Windows.Forms.DockStyle.Top;
 
             this.amin8GroupPanel1.Name = "amin8GroupPanel1";
+            this.amin8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.amin8GroupPanel1.Controls.Add(this.rdoBtnAdvanced);
             this.amin8GroupPanel1.Controls.Add(this.RdoBtnSimple);
 
             this.panel2.Name = "panel2";
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel2.Height = 30;
             this.panel2.Controls.Add(this.btnExit);
             this.panel2.Controls.Add(this.btnEdit);
             this.panel2.Controls.Add(this.BtnOK);
