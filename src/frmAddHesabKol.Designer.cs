@@ -86,7 +86,7 @@ namespace Elsanex
             this.laCodeHesab.ColorFrom = System.Drawing.Color.FromArgb(((int)(((byte)(59)))), ((int)(((byte)(59)))), ((int)(((byte)(59)))));
             this.laCodeHesab.FontColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.laCodeHesab.IsBlink = false;
-            this.laCodeHesab.Location = new System.Drawing.Point(96, 2);
+            this.laCodeHesab.Location = new System.Drawing.Point(269, 46);
             this.laCodeHesab.Margin = new System.Windows.Forms.Padding(2);
             this.laCodeHesab.Name = "laCodeHesab";
             this.laCodeHesab.Size = new System.Drawing.Size(26, 19);
@@ -112,13 +112,13 @@ namespace Elsanex
             // 
             // laCodeKala
             // 
-            this.laCodeKala.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.laCodeKala.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.laCodeKala.AutoSize = true;
             this.laCodeKala.BackColor = System.Drawing.Color.Transparent;
             this.laCodeKala.ColorFrom = System.Drawing.Color.FromArgb(((int)(((byte)(59)))), ((int)(((byte)(59)))), ((int)(((byte)(59)))));
             this.laCodeKala.FontColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.laCodeKala.IsBlink = false;
-            this.laCodeKala.Location = new System.Drawing.Point(85, 48);
+            this.laCodeKala.Location = new System.Drawing.Point(72, 72);
             this.laCodeKala.Margin = new System.Windows.Forms.Padding(2);
             this.laCodeKala.Name = "laCodeKala";
             this.laCodeKala.Size = new System.Drawing.Size(57, 19);
@@ -295,13 +295,13 @@ namespace Elsanex
             // 
             // labOnvanThrongHesab
             // 
-            this.labOnvanThrongHesab.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.labOnvanThrongHesab.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.labOnvanThrongHesab.AutoSize = true;
             this.labOnvanThrongHesab.BackColor = System.Drawing.Color.Transparent;
             this.labOnvanThrongHesab.ColorFrom = System.Drawing.Color.FromArgb(((int)(((byte)(59)))), ((int)(((byte)(59)))), ((int)(((byte)(59)))));
             this.labOnvanThrongHesab.FontColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.labOnvanThrongHesab.IsBlink = false;
-            this.labOnvanThrongHesab.Location = new System.Drawing.Point(126, 24);
+            this.labOnvanThrongHesab.Location = new System.Drawing.Point(184, 22);
             this.labOnvanThrongHesab.Margin = new System.Windows.Forms.Padding(2);
             this.labOnvanThrongHesab.Name = "labOnvanThrongHesab";
             this.labOnvanThrongHesab.Size = new System.Drawing.Size(111, 19);
@@ -320,7 +320,7 @@ namespace Elsanex
             this.atxtNameKol.FocuesdColor = System.Drawing.Color.PapayaWhip;
             this.atxtNameKol.isenable = true;
             this.atxtNameKol.kindOfNumber = Elsanex.Amin8TextBox.KindOfNumber.None;
-            this.atxtNameKol.Location = new System.Drawing.Point(95, 3);
+            this.atxtNameKol.Location = new System.Drawing.Point(5, 45);
             this.atxtNameKol.Margin = new System.Windows.Forms.Padding(2);
             this.atxtNameKol.MaxLength = 200;
             this.atxtNameKol.Name = "atxtNameKol";
@@ -471,7 +471,7 @@ namespace Elsanex
             this.mtxtCodeKol.FocuesdColor = System.Drawing.Color.PapayaWhip;
             this.mtxtCodeKol.isenable = true;
             this.mtxtCodeKol.kindOfNumber = Elsanex.Amin8TextBox.KindOfNumber.None;
-            this.mtxtCodeKol.Location = new System.Drawing.Point(68, 3);
+            this.mtxtCodeKol.Location = new System.Drawing.Point(205, 45);
             this.mtxtCodeKol.Margin = new System.Windows.Forms.Padding(2);
             this.mtxtCodeKol.Mask = "99/99/999";
             this.mtxtCodeKol.MaxLength = 10;
@@ -479,7 +479,7 @@ namespace Elsanex
             this.mtxtCodeKol.Padding = new System.Windows.Forms.Padding(2);
             this.mtxtCodeKol.ReadOnly = true;
             this.mtxtCodeKol.SelectTextOnFocus = true;
-            this.mtxtCodeKol.Size = new System.Drawing.Size(24, 18);
+            this.mtxtCodeKol.Size = new System.Drawing.Size(60, 18);
             this.mtxtCodeKol.TabIndex = 1;
             this.mtxtCodeKol.TabStop = false;
             this.mtxtCodeKol.TypingMode = Elsanex.Amin8TextBox.TypingModes.Persian;
@@ -497,7 +497,7 @@ namespace Elsanex
             this.txtCodeThrongHesab.FocuesdColor = System.Drawing.Color.PapayaWhip;
             this.txtCodeThrongHesab.isenable = true;
             this.txtCodeThrongHesab.kindOfNumber = Elsanex.Amin8TextBox.KindOfNumber.None;
-            this.txtCodeThrongHesab.Location = new System.Drawing.Point(95, 24);
+            this.txtCodeThrongHesab.Location = new System.Drawing.Point(36, 21);
             this.txtCodeThrongHesab.Margin = new System.Windows.Forms.Padding(2);
             this.txtCodeThrongHesab.MaxLength = 30;
             this.txtCodeThrongHesab.Name = "txtCodeThrongHesab";
@@ -517,7 +517,7 @@ namespace Elsanex
             this.amin8Label1.ColorFrom = System.Drawing.Color.FromArgb(((int)(((byte)(59)))), ((int)(((byte)(59)))), ((int)(((byte)(59)))));
             this.amin8Label1.FontColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.amin8Label1.IsBlink = false;
-            this.amin8Label1.Location = new System.Drawing.Point(137, 48);
+            this.amin8Label1.Location = new System.Drawing.Point(240, 72);
             this.amin8Label1.Margin = new System.Windows.Forms.Padding(2);
             this.amin8Label1.Name = "amin8Label1";
             this.amin8Label1.Size = new System.Drawing.Size(55, 19);
@@ -527,7 +527,7 @@ namespace Elsanex
             // 
             // comMahHesab
             // 
-            this.comMahHesab.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.comMahHesab.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.comMahHesab.BackColor = System.Drawing.Color.Transparent;
             this.comMahHesab.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.comMahHesab.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
@@ -535,7 +535,7 @@ namespace Elsanex
             this.comMahHesab.FocusBorderEnable = true;
             this.comMahHesab.FormattingEnabled = true;
             this.comMahHesab.ItemHeight = 16F;
-            this.comMahHesab.Location = new System.Drawing.Point(95, 43);
+            this.comMahHesab.Location = new System.Drawing.Point(133, 69);
             this.comMahHesab.Margin = new System.Windows.Forms.Padding(2);
             this.comMahHesab.MaxDropDownItems = 10;
             this.comMahHesab.Name = "comMahHesab";
@@ -551,7 +551,7 @@ namespace Elsanex
             this.amin8Label4.ColorFrom = System.Drawing.Color.FromArgb(((int)(((byte)(59)))), ((int)(((byte)(59)))), ((int)(((byte)(59)))));
             this.amin8Label4.FontColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.amin8Label4.IsBlink = false;
-            this.amin8Label4.Location = new System.Drawing.Point(143, 4);
+            this.amin8Label4.Location = new System.Drawing.Point(153, 46);
             this.amin8Label4.Margin = new System.Windows.Forms.Padding(2);
             this.amin8Label4.Name = "amin8Label4";
             this.amin8Label4.Size = new System.Drawing.Size(48, 19);
@@ -584,20 +584,20 @@ namespace Elsanex
             this.newAmin8GroupPanel2.Controls.Add(this.txtCodeThrongHesab);
             this.newAmin8GroupPanel2.Controls.Add(this.atxtNameKol);
             this.newAmin8GroupPanel2.Controls.Add(this.comMahHesab);
-            this.newAmin8GroupPanel2.Location = new System.Drawing.Point(-89, 10);
+            this.newAmin8GroupPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.newAmin8GroupPanel2.Name = "newAmin8GroupPanel2";
             this.newAmin8GroupPanel2.Padding = new System.Windows.Forms.Padding(2, 18, 2, 2);
-            this.newAmin8GroupPanel2.Size = new System.Drawing.Size(251, 115);
+            this.newAmin8GroupPanel2.Size = new System.Drawing.Size(301, 135);
             this.newAmin8GroupPanel2.TabIndex = 0;
             // 
             // ch2
             // 
-            this.ch2.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.ch2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ch2.AutoSize = true;
             this.ch2.BackColor = System.Drawing.Color.Transparent;
             this.ch2.Checked = true;
             this.ch2.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ch2.Location = new System.Drawing.Point(57, 90);
+            this.ch2.Location = new System.Drawing.Point(115, 100);
             this.ch2.Name = "ch2";
             this.ch2.Size = new System.Drawing.Size(180, 19);
             this.ch2.TabIndex = 4;
@@ -620,7 +620,7 @@ namespace Elsanex
             // newAmin8GroupPanel3
             // 
             this.newAmin8GroupPanel3.BackColor = System.Drawing.Color.Transparent;
-            this.newAmin8GroupPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.newAmin8GroupPanel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.newAmin8GroupPanel3.Location = new System.Drawing.Point(0, 155);
             this.newAmin8GroupPanel3.Name = "newAmin8GroupPanel3";
             this.newAmin8GroupPanel3.Size = new System.Drawing.Size(305, 259);
