@@ -441,7 +441,7 @@ namespace Elsanex
             this.ucLevel.ListIDLevel1 = ((System.Collections.Generic.List<long>)(resources.GetObject("ucLevel.ListIDLevel1")));
             this.ucLevel.ListIDLevel2 = ((System.Collections.Generic.List<long>)(resources.GetObject("ucLevel.ListIDLevel2")));
             this.ucLevel.ListIDLevel3 = ((System.Collections.Generic.List<long>)(resources.GetObject("ucLevel.ListIDLevel3")));
-            this.ucLevel.Location = new System.Drawing.Point(0, 9);
+            this.ucLevel.Location = new System.Drawing.Point(0, 137);
             this.ucLevel.Name = "ucLevel";
             this.ucLevel.Size = new System.Drawing.Size(348, 176);
             this.ucLevel.TabIndex = 10;
