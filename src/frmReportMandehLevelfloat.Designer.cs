@@ -88,7 +88,7 @@ namespace Elsanex
             this.txtAzTarikh.Dock = DockStyle.Right;
             this.pnlAzTarikh.Controls.Add(this.txtAzTarikh);
             this.pnlAzTarikh.Controls.Add(this.label7);
-            this.pnlAzTarikh.Dock = DockStyle.Top;
+            this.pnlAzTarikh.Dock = DockStyle.Fill;
             this.label6.Text = "تا تاریخ";
             this.label6.Dock = DockStyle.Right;
             this.label6.Width = 90;
@@ -96,14 +96,14 @@ namespace Elsanex
             this.txtTaTarikh.Dock = DockStyle.Right;
             this.pnlTaTarikh.Controls.Add(this.txtTaTarikh);
             this.pnlTaTarikh.Controls.Add(this.label6);
-            this.pnlTaTarikh.Dock = DockStyle.Top;
+            this.pnlTaTarikh.Dock = DockStyle.Fill;
             this.amin8Label1.Text = "نوع مانده";
             this.amin8Label1.Dock = DockStyle.Right;
             this.amin8Label1.Width = 90;
             this.CmBoxType.Dock = DockStyle.Right;
             this.pnlMandeh.Controls.Add(this.CmBoxType);
             this.pnlMandeh.Controls.Add(this.amin8Label1);
-            this.pnlMandeh.Dock = DockStyle.Top;
+            this.pnlMandeh.Dock = DockStyle.Fill;
             // 
             // panel4: the level picker
             // 
@@ -141,6 +141,14 @@ namespace Elsanex
             // 
             this.amin8TableLayoutPanel1.ColumnCount = 1;
             this.amin8TableLayoutPanel1.RowCount = 7;
+            // a row of 30 for each line of fields, the level picker and the level types share the rest
+            this.amin8TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            this.amin8TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            this.amin8TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            this.amin8TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            this.amin8TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            this.amin8TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+            this.amin8TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
             this.amin8TableLayoutPanel1.Dock = DockStyle.Fill;
             this.amin8TableLayoutPanel1.Controls.Add(this.panel1, 0, 0);
             this.amin8TableLayoutPanel1.Controls.Add(this.panel3, 0, 1);
