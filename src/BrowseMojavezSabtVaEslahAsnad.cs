@@ -777,17 +777,20 @@ namespace Elsanex
             // btnSabt
             // 
             this.btnSabt.Name = "btnSabt";
+            this.btnSabt.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnSabt.Click += new System.EventHandler(this.btnSabt_Click);
             // 
             // btnCancel
             // 
             this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // panel1
             // 
             this.panel1.Name = "panel1";
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel1.Height = 30;
             this.panel1.Controls.Add(this.btnSabt);
             this.panel1.Controls.Add(this.btnCancel);
             // 
