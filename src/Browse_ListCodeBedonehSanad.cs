@@ -257,7 +257,7 @@ namespace Elsanex
             // lblSearch
             // 
             this.lblSearch.FrmWord = Utilities.IndFormsWords.Saraneh;
-            this.lblSearch.Location = new System.Drawing.Point(705, 541);
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.NeedReinit = true;
             this.lblSearch.SharhTedakhol = null;
@@ -268,13 +268,13 @@ namespace Elsanex
             // 
             this.tableLayoutPanel1.BackColor = System.Drawing.Color.Transparent;
             this.tableLayoutPanel1.ColumnCount = 2;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 59F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 80F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanel1.Controls.Add(this.laTedad, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.labTedad, 1, 0);
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(20, 537);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 3;
+            this.tableLayoutPanel1.RowCount = 1;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -306,7 +306,7 @@ namespace Elsanex
             this.labTedad.Name = "labTedad";
             this.labTedad.NeedReinit = false;
             this.labTedad.SharhTedakhol = null;
-            this.labTedad.Size = new System.Drawing.Size(16, 11);
+            this.labTedad.Size = new System.Drawing.Size(40, 22);
             this.labTedad.Text = "0";
             this.labTedad.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
