@@ -109,7 +109,7 @@ namespace Elsanex
             for (int j = 0; j < Series1.Length; j++)
             {
                 // Barxlabel needs at least as many entries as Series1.
-                series.Points.AddXY(Series1.GetValue(j), Barxlabel.GetValue(j));
+                series.Points.AddXY(Barxlabel.GetValue(j), Series1.GetValue(j));
             }
 
             frmChart.MytablayoutChart_VisibleChanged(null, null);

@@ -6,7 +6,7 @@ using Utilities;
 
 namespace Elsanex
 {
-    /// <summary>The window a chart is drawn in: the chart fills a panel that the chart's maker hides while it adds the
+    /// <summary>The window a chart is drawn in, a child of the main window: the chart fills a panel that the chart's maker hides while it adds the
     /// chart's areas and series, and shows again once they are in.</summary>
     public class frmChart : Amin8Form
     {
@@ -21,6 +21,8 @@ namespace Elsanex
             MytablayoutChart.Controls.Add(newChart, 0, 0);
             Controls.Add(MytablayoutChart);
             MytablayoutChart.VisibleChanged += MytablayoutChart_VisibleChanged;
+            if (Global.gMainForm != null && Global.gMainForm.IsMdiContainer)
+                MdiParent = Global.gMainForm;
         }
 
         /// <summary>Once the panel shows, the chart is drawn anew with what was added to it.</summary>

@@ -123,6 +123,9 @@ namespace Elsanex
                         last.levelAfliat, "", new System.Data.DataTable());
                 }
             });
+            AddScreen(mnuBuySale, "نمودار فروش ماهانه", () => { new clsShowChart().ChartMogSynehKar(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "نمودار سود ناخالص ماهانه", () => { new clsShowChart().ChartSynehKar(EnSetrr.Browse, Program.User); return null; });
+            AddScreen(mnuBuySale, "نمودار فروش و سود ناخالص ماهانه", () => { new clsShowChart().CahrtKarkerdOneHesab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "مانده فروش", () => { new clsAli().MandehForoush(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuBuySale, "خلاصه تعداد فروش به تفکیک کالا", () => new BrowseSumTedadGroupByKala(EnSetrr.Browse, Program.User, "Forush", Program.User.StartDate,
                 Program.User.EndDate, 0, "فروش", 0, "", "", "", 0, "همه انبارها", "", "", 0, ""));

@@ -117,6 +117,7 @@ namespace Elsanex
                 return new BrowseReportMandehLevelAfloat(EnSetrr.Browse, Program.User, accounts, yearStart, yearEnd, 0, int.MaxValue, new Amin8LevelAfloat(),
                     EnMandehLevelfloat.Level_selectHesab_an_dateRange_SelectSanad, 0, 0, 0, false, false, false, false, false, false, false, false, false, true, false, false, false);
             });
+            AddScreen(mnuHesabdari, "نمودار مانده حساب ها", () => { new clsShowChart().MandeHesab(EnSetrr.Browse, Program.User); return null; });
             AddScreen(mnuHesabdari, "سطوح شناور در شروع", () => { new FrmGetLevelInStart(Program.User, EnSetrr.Browse, 0, default(EnGetLevelInStart), EnSelModeLevel.All, EnSelModeLevel.All, EnSelModeLevel.All).ShowDialog(); return null; });
             foreach (var side in new[] { EnListBedBesType.Bedehkar, EnListBedBesType.Bestankar })
                 AddScreen(mnuHesabdari, side == EnListBedBesType.Bedehkar ? "بدهکاران با سطوح شناور" : "بستانکاران با سطوح شناور", () =>

@@ -2669,7 +2669,7 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void BalanceChartSeriesGiveEachAccountsBalanceBesideItsTitle()
+        public void ChartsOpenFromTheMenuWithABarForEachAccountsBalanceAndEachMonthsSalesAndGrossProfit()
         {
             using (var db = new LinqDataBaseDataContext())
             {
@@ -2678,12 +2678,23 @@ namespace Elsanex.Tests
                 long header = db.ExecuteQuery<long>("SELECT MAX(CodeRooz) FROM dbo.roozheader").Single();
                 db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 1, 9802, 900, 0)", header);
                 db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 2, 9802, 0, 150)", header);
+                db.ExecuteCommand("INSERT INTO dbo.ViewSodNakhalesForoush (Tarikh, MablaghForoush, MablaghKharid) VALUES ('1391/06/05', 900, 600), ('1391/06/20', 100, 0), ('1391/07/03', 400, 500)");
             }
-            // the chart itself (System.Windows.Forms.DataVisualization) is not implemented by Mono: its series are checked
-            var chart = new clsDBChart(Utilities.EnSetrr.Browse, null);
-            var balances = chart.MandeHesab().Select("Col='L'").Select(r => Convert.ToInt64(r[1])).ToList();
-            var titles = chart.MandeHesabS3().Select("Col='S3'").Select(r => Convert.ToString(r[1])).ToList();
-            Assert.Equal(750L, balances[titles.IndexOf("بانک نمودار")]);
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                // each series' value at the label, in the chart that the item opens
+                Func<ToolStripMenuItem, string, string, double[]> values = (area, caption, label) => OpenFromMenu<frmChart>(main, area, caption).newChart.Series
+                    .Select(s => s.Points.Single(p => p.AxisLabel == label).YValues[0]).ToArray();
+                Assert.Equal(new[] { 750.0 }, values(main.mnuHesabdari, "نمودار مانده حساب ها", "بانک نمودار"));
+                Assert.Equal(new[] { 1000.0 }, values(main.mnuBuySale, "نمودار فروش ماهانه", "1391/06"));
+                Assert.Equal(new[] { -100.0 }, values(main.mnuBuySale, "نمودار سود ناخالص ماهانه", "1391/07"));
+                Assert.Equal(new[] { 400.0, -100 }, values(main.mnuBuySale, "نمودار فروش و سود ناخالص ماهانه", "1391/07"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
 
         [Fact]
