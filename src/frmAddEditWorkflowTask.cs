@@ -1243,7 +1243,7 @@ namespace Elsanex
             this.txtMinute.Location = new Point(260, 4);
             this.txtMinute.Size = new Size(60, 26);
             this.gpTypeTask.Location = new Point(10, 250);
-            this.gpTypeTask.Size = new Size(760, 250);
+            this.gpTypeTask.Size = new Size(760, 298);
             this.ucLabel1.Location = new Point(650, 4);
             this.ucLabel1.Size = new Size(100, 20);
             this.ucLabel1.Text = "نوع وظیفه";
@@ -1251,20 +1251,24 @@ namespace Elsanex
             this.rbEasy.Size = new Size(150, 22);
             this.rbEasy.Text = "ساده";
             this.tlpEasy.Location = new Point(10, 28);
+            this.tlpEasy.Size = new Size(428, 30);
             this.rbConditionEasy.Location = new Point(600, 66);
             this.rbConditionEasy.Size = new Size(150, 22);
             this.rbConditionEasy.Text = "شرطی: تایید یا رد";
-            this.tlpConditionEasy.Location = new Point(10, 64);
+            this.tlpConditionEasy.Location = new Point(10, 60);
+            this.tlpConditionEasy.Size = new Size(428, 60);
             this.rbConditionMultiState.Location = new Point(600, 130);
             this.rbConditionMultiState.Size = new Size(150, 22);
             this.rbConditionMultiState.Text = "شرطی چند حالته";
-            this.pa1.Location = new Point(10, 128);
-            this.pa1.Size = new Size(580, 118);
-            this.tlp.Location = new Point(10, 506);
+            this.pa1.Location = new Point(10, 122);
+            this.pa1.Size = new Size(580, 173);
+            this.tlp.Location = new Point(10, 552);
             this.laEasyNextStep.Text = "مرحله بعد";
             this.cbEndEasy.Text = "پایان";
             this.laConditionEasyNextStepOk.Text = "مرحله بعد در صورت تایید";
             this.laConditionEasyNextStepCancel.Text = "مرحله بعد در صورت رد";
+            this.laConditionEasyNextStepOk.Size = new Size(140, 23);
+            this.laConditionEasyNextStepCancel.Size = new Size(140, 23);
             this.cbEndConditionEasyOk.Text = "پایان";
             this.cbEndConditionEasyCancel.Text = "پایان";
             this.laConditionMultiState.Text = "حالت";
@@ -1296,7 +1300,7 @@ namespace Elsanex
             // 
             // frmAddEditWorkflowTask
             // 
-            this.ClientSize = new Size(800, 700);
+            this.ClientSize = new Size(800, 716);
             this.Controls.Add(this.amin8TableLayoutPanel1);
             this.Name = "frmAddEditWorkflowTask";
             this.tlpConditionMultiState.ResumeLayout(false);
