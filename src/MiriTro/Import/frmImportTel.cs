@@ -137,15 +137,25 @@ namespace Elsanex.MiriTro.Import
             this.openFileDialog1 = new OpenFileDialog();
 
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
+            this.tableLayoutPanel1.ColumnCount = 5;
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
             this.tableLayoutPanel1.Controls.Add(this.lable1);
             this.tableLayoutPanel1.Controls.Add(this.labNameFile);
             this.tableLayoutPanel1.Controls.Add(this.btnFile);
             this.tableLayoutPanel1.Controls.Add(this.BtnSurvey);
             this.tableLayoutPanel1.Controls.Add(this.BtnMessage);
             this.newUCGroupPanel1.Dock = DockStyle.Top;
+            this.newUCGroupPanel1.Height = 40;
+            this.lable1.Text = "نام فایل :"; this.btnFile.Text = "انتخاب فایل"; this.BtnSurvey.Text = "بررسی"; this.BtnMessage.Text = "پیام ها";
             this.newUCGroupPanel1.Controls.Add(this.tableLayoutPanel1);
 
             this.tableLayoutPanel3.Dock = DockStyle.Fill;
+            this.tableLayoutPanel3.ColumnCount = 1;
+            this.BtnAppointment.Text = "تخصیص"; this.BtnDelAppointment.Text = "حذف تخصیص";
             this.tableLayoutPanel3.Controls.Add(this.BtnAppointment);
             this.tableLayoutPanel3.Controls.Add(this.BtnDelAppointment);
             this.tableLayoutPanel3.Controls.Add(this.ucButton1);
@@ -157,12 +167,17 @@ namespace Elsanex.MiriTro.Import
             this.dGVExcelColumns.DataSource = this.dsExcelColumns;
             this.DGVAppointment.DataSource = this.dsAppointment;
             this.tableLayoutPanel2.Dock = DockStyle.Fill;
+            this.tableLayoutPanel2.ColumnCount = 3;
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
             this.tableLayoutPanel2.Controls.Add(this.dGVDBColumns);
             this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel3);
             this.tableLayoutPanel2.Controls.Add(this.dGVExcelColumns);
 
             this.DGVAppointment.Dock = DockStyle.Fill;
             this.splitContainer2.Dock = DockStyle.Fill;
+            this.splitContainer2.SplitterDistance = 75;
             this.splitContainer2.Panel1.Controls.Add(this.tableLayoutPanel2);
             this.splitContainer2.Panel2.Controls.Add(this.DGVAppointment);
 
@@ -179,6 +194,9 @@ namespace Elsanex.MiriTro.Import
             this.splitContainer1.Panel2.Controls.Add(this.panel2);
 
             this.panel1.Dock = DockStyle.Bottom;
+            this.panel1.Height = 40;
+            this.btnRegister.Dock = DockStyle.Right; this.btnRegister.Text = "ثبت";
+            this.btnCancel.Dock = DockStyle.Right; this.btnCancel.Text = "انصراف";
             this.panel1.Controls.Add(this.btnRegister);
             this.panel1.Controls.Add(this.btnCancel);
 
