@@ -391,6 +391,7 @@ namespace Elsanex
             this.amin8TableLayoutPanel1.Controls.Add(this.btnEdit);
             this.amin8TableLayoutPanel1.Controls.Add(this.btnDelete);
             this.amin8TableLayoutPanel1.Controls.Add(this.btnCancel);
+            this.amin8TableLayoutPanel1.ColumnCount = 4;
             this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.amin8TableLayoutPanel1.Name = "amin8TableLayoutPanel1";
             // 

@@ -61,6 +61,7 @@ namespace Elsanex
             this.amin8TableLayoutPanel1.Controls.Add(this.btnRegister);
             this.amin8TableLayoutPanel1.Controls.Add(this.btnEdit);
             this.amin8TableLayoutPanel1.Controls.Add(this.btnCancel);
+            this.amin8TableLayoutPanel1.ColumnCount = 3;
             this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.amin8TableLayoutPanel1.Height = 40;
             this.amin8TableLayoutPanel1.Name = "amin8TableLayoutPanel1";
