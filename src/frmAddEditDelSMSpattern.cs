@@ -221,6 +221,7 @@ namespace Elsanex
             ChBoxAfter.Text = "ارسال";
             ucLabel7.Text = "روز";
             ucLabel8.Text = "پس از تاریخ";
+            ucLabel3.Width = ucLabel4.Width = ucLabel6.Width = ucLabel7.Width = TxtBefore.Width = TxtAfter.Width = 40;
 
             flowLayoutPanel1.Dock = DockStyle.Fill;
             flowLayoutPanel1.Controls.Add(ucTableLayoutPanel1);
@@ -244,6 +245,7 @@ namespace Elsanex
             splitContainer2.Panel2.Controls.Add(labSample);
 
             splitContainer1.Dock = DockStyle.Fill;
+            splitContainer1.SplitterDistance = 75;
             splitContainer1.Panel1.Controls.Add(newAmin8GroupPanel1);
             splitContainer1.Panel2.Controls.Add(splitContainer2);
 

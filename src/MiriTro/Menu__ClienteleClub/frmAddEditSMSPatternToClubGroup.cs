@@ -382,14 +382,14 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             // 
             // amin8Label1
             // 
-            this.amin8Label1.Location = new System.Drawing.Point(480, 8);
+            this.amin8Label1.Location = new System.Drawing.Point(400, 8);
             this.amin8Label1.Name = "amin8Label1";
             this.amin8Label1.Size = new System.Drawing.Size(90, 23);
             this.amin8Label1.Text = "شماره گروه";
             // 
             // txtGroupID
             // 
-            this.txtGroupID.Location = new System.Drawing.Point(380, 8);
+            this.txtGroupID.Location = new System.Drawing.Point(300, 8);
             this.txtGroupID.Name = "txtGroupID";
             this.txtGroupID.Size = new System.Drawing.Size(95, 23);
             this.txtGroupID.KeyDown += new KeyEventHandler(this.txtGroupID_KeyDown);
@@ -399,7 +399,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             // 
             this.LabGroupName.Location = new System.Drawing.Point(10, 8);
             this.LabGroupName.Name = "LabGroupName";
-            this.LabGroupName.Size = new System.Drawing.Size(360, 23);
+            this.LabGroupName.Size = new System.Drawing.Size(280, 23);
             // 
             // newAmin8GroupPanel1
             // 
