@@ -194,7 +194,7 @@ namespace Elsanex
             //
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Vertical;
             this.splitContainer1.Panel1.Controls.Add(this.pnlFilter);
             this.splitContainer1.Panel2.Controls.Add(this.grpAll);
             //
