@@ -150,12 +150,16 @@ namespace Elsanex.MiriTro.Import
             this.tableLayoutPanel1.Controls.Add(this.BtnMessage);
             this.newUCGroupPanel1.Dock = DockStyle.Top;
             this.newUCGroupPanel1.Height = 40;
-            this.lable1.Text = "نام فایل :"; this.btnFile.Text = "انتخاب فایل"; this.BtnSurvey.Text = "بررسی"; this.BtnMessage.Text = "پیام ها";
+            this.lable1.Text = "نام فایل :";
+            this.btnFile.Text = "انتخاب فایل";
+            this.BtnSurvey.Text = "بررسی";
+            this.BtnMessage.Text = "پیام ها";
             this.newUCGroupPanel1.Controls.Add(this.tableLayoutPanel1);
 
             this.tableLayoutPanel3.Dock = DockStyle.Fill;
             this.tableLayoutPanel3.ColumnCount = 1;
-            this.BtnAppointment.Text = "تخصیص"; this.BtnDelAppointment.Text = "حذف تخصیص";
+            this.BtnAppointment.Text = "تخصیص";
+            this.BtnDelAppointment.Text = "حذف تخصیص";
             this.tableLayoutPanel3.Controls.Add(this.BtnAppointment);
             this.tableLayoutPanel3.Controls.Add(this.BtnDelAppointment);
             this.tableLayoutPanel3.Controls.Add(this.ucButton1);
@@ -195,8 +199,10 @@ namespace Elsanex.MiriTro.Import
 
             this.panel1.Dock = DockStyle.Bottom;
             this.panel1.Height = 40;
-            this.btnRegister.Dock = DockStyle.Right; this.btnRegister.Text = "ثبت";
-            this.btnCancel.Dock = DockStyle.Right; this.btnCancel.Text = "انصراف";
+            this.btnRegister.Dock = DockStyle.Right;
+            this.btnRegister.Text = "ثبت";
+            this.btnCancel.Dock = DockStyle.Right;
+            this.btnCancel.Text = "انصراف";
             this.panel1.Controls.Add(this.btnRegister);
             this.panel1.Controls.Add(this.btnCancel);
 
