@@ -203,10 +203,27 @@ namespace Elsanex
             // FrmLevelAfloatRelation
             // 
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.amin8TableLayoutPanel1);
-            this.Controls.Add(this.amin8Label1);
-            this.Controls.Add(this.lblSearch);
+            // layout: the visitor to add and the visitor to edit at the top, the buttons and the search line at the foot, the list between
+            this.amin8Label1.Text = "کد بازاریاب برای ثبت";
+            this.amin8Label3.Text = "کد بازاریاب برای ویرایش";
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.LabNameVisitorAdd, this.txtVisitorAdd, this.amin8Label1,
+                this.LabNameVisitorEdit, this.txtVisitorEdit, this.amin8Label3 })
+                c.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlAdd.Dock = this.pnlEdit.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.amin8TableLayoutPanel1.SetColumnsTableLayout(new List<int> { 0, 50, 0, 50 });
+            this.tableLayoutPanel1.ColumnCount = 4;
+            this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8TableLayoutPanel1.Height = 80;
+            this.btnExit.Text = "خروج";
+            this.BtnDelete.Text = "حذف";
+            this.btnEdit.Text = "جایگزینی";
+            this.tableLayoutPanel1.Dock = this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tableLayoutPanel1.Height = 35;
+            this.amin8DataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.amin8DataGridView1);
+            this.Controls.Add(this.amin8TableLayoutPanel1);
+            this.pnlAdd.Controls.Add(this.amin8Label1);
+            this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.newAmin8GroupPanel1);
             this.Name = "FrmLevelAfloatRelation";
