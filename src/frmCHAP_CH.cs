@@ -106,13 +106,13 @@ namespace Elsanex
             this.panel2.DrawBorder = true;
             this.panel2.HideOptions = ((System.Windows.Forms.PictureBox)(resources.GetObject("panel2.HideOptions")));
             this.panel2.Image = null;
-            this.panel2.Location = new System.Drawing.Point(3, 53);
+            this.panel2.Location = new System.Drawing.Point(3, 0);
             this.panel2.Name = "panel2";
             this.panel2.Padding = new System.Windows.Forms.Padding(10, 24, 10, 10);
             this.panel2.Placment = new System.Drawing.Point(2, -1);
             this.panel2.ShadowColor = System.Drawing.Color.Black;
             this.panel2.ShowOptions = ((System.Windows.Forms.PictureBox)(resources.GetObject("panel2.ShowOptions")));
-            this.panel2.Size = new System.Drawing.Size(812, 104);
+            this.panel2.Size = new System.Drawing.Size(812, 280);
             this.panel2.SuccessfulOptions = System.Windows.Forms.DialogResult.OK;
             this.panel2.TabIndex = 53;
             this.panel2.Text = "";
@@ -147,7 +147,7 @@ namespace Elsanex
             this.btnSelectImage.ForeColor = System.Drawing.Color.Yellow;
             this.btnSelectImage.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnSelectImage.ImageSize = 16;
-            this.btnSelectImage.Location = new System.Drawing.Point(458, 47);
+            this.btnSelectImage.Location = new System.Drawing.Point(240, 110);
             this.btnSelectImage.Name = "btnSelectImage";
             this.btnSelectImage.PopUpState = false;
             this.btnSelectImage.ShadowColor = System.Drawing.Color.Blue;
@@ -177,7 +177,7 @@ namespace Elsanex
             this.btnDeletImage.ForeColor = System.Drawing.Color.Yellow;
             this.btnDeletImage.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnDeletImage.ImageSize = 16;
-            this.btnDeletImage.Location = new System.Drawing.Point(458, 19);
+            this.btnDeletImage.Location = new System.Drawing.Point(240, 140);
             this.btnDeletImage.Name = "btnDeletImage";
             this.btnDeletImage.PopUpState = false;
             this.btnDeletImage.ShadowColor = System.Drawing.Color.Blue;
@@ -220,6 +220,7 @@ namespace Elsanex
         ((byte)(0)),
         ((byte)(0)),
         ((byte)(0))};
+            this.txtBankName.Location = new System.Drawing.Point(90, 50);
             this.txtBankName.Multiline = false;
             this.txtBankName.Name = "txtBankName";
             this.txtBankName.RichIP = false;
@@ -236,10 +237,10 @@ namespace Elsanex
             this.label7.DrawingStyle = UserControls.DrawingStyle.Style1;
             this.label7.Font = new System.Drawing.Font("B Koodak", 10.5F);
             this.label7.ForeColor = System.Drawing.Color.Black;
-            this.label7.Location = new System.Drawing.Point(681, 78);
+            this.label7.Location = new System.Drawing.Point(649, 78);
             this.label7.Name = "label7";
             this.label7.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.label7.Size = new System.Drawing.Size(118, 22);
+            this.label7.Size = new System.Drawing.Size(150, 22);
             this.label7.TabIndex = 10;
             this.label7.Text = "پهنای چک (میلی متر)";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -276,6 +277,7 @@ namespace Elsanex
             this.label5.Text = "عرض";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.label5.TextDirection = System.Windows.Forms.RightToLeft.No;
+            this.label5.Visible = false; // a second width caption, where the bank name box lies
             // 
             // label4
             // 
@@ -284,7 +286,7 @@ namespace Elsanex
             this.label4.DrawingStyle = UserControls.DrawingStyle.Style1;
             this.label4.Font = new System.Drawing.Font("B Koodak", 10.5F);
             this.label4.ForeColor = System.Drawing.Color.Black;
-            this.label4.Location = new System.Drawing.Point(48, 78);
+            this.label4.Location = new System.Drawing.Point(766, 110);
             this.label4.Name = "label4";
             this.label4.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.label4.Size = new System.Drawing.Size(33, 22);
@@ -312,7 +314,7 @@ namespace Elsanex
             this.panel1.BackColor = System.Drawing.Color.White;
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.picBoxCheck);
-            this.panel1.Location = new System.Drawing.Point(0, 4);
+            this.panel1.Location = new System.Drawing.Point(333, 110);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(424, 160);
             this.panel1.TabIndex = 54;
@@ -341,7 +343,7 @@ namespace Elsanex
             this.btnRegister.ForeColor = System.Drawing.Color.Yellow;
             this.btnRegister.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnRegister.ImageSize = 16;
-            this.btnRegister.Location = new System.Drawing.Point(9, 167);
+            this.btnRegister.Location = new System.Drawing.Point(9, 285);
             this.btnRegister.Name = "btnRegister";
             this.btnRegister.PopUpState = false;
             this.btnRegister.ShadowColor = System.Drawing.Color.Blue;
@@ -371,7 +373,7 @@ namespace Elsanex
             this.amin8Button1.ForeColor = System.Drawing.Color.Yellow;
             this.amin8Button1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.amin8Button1.ImageSize = 16;
-            this.amin8Button1.Location = new System.Drawing.Point(131, 167);
+            this.amin8Button1.Location = new System.Drawing.Point(131, 285);
             this.amin8Button1.Name = "amin8Button1";
             this.amin8Button1.PopUpState = false;
             this.amin8Button1.ShadowColor = System.Drawing.Color.Blue;
@@ -403,7 +405,7 @@ namespace Elsanex
         ((byte)(0)),
         ((byte)(0)),
         ((byte)(0))};
-            this.txtWidth.Location = new System.Drawing.Point(581, 78);
+            this.txtWidth.Location = new System.Drawing.Point(545, 78);
             this.txtWidth.Multiline = false;
             this.txtWidth.Name = "txtWidth";
             this.txtWidth.RichIP = false;
@@ -438,7 +440,7 @@ namespace Elsanex
             // frmCHAP_CH
             // 
             this.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.ClientSize = new System.Drawing.Size(819, 249);
+            this.ClientSize = new System.Drawing.Size(819, 325);
             this.ControlBox = false;
             this.Controls.Add(this.txtWidth);
             this.Controls.Add(this.txtHeight);
