@@ -256,7 +256,7 @@ namespace Elsanex
             // 
             // txtCode
             // 
-            this.txtCode.Location = new System.Drawing.Point(286, 84);
+            this.txtCode.Location = new System.Drawing.Point(286, 126);
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(100, 25);
             this.txtCode.TabIndex = 2;
@@ -264,7 +264,7 @@ namespace Elsanex
             // 
             // lblOnvan
             // 
-            this.lblOnvan.Location = new System.Drawing.Point(16, 84);
+            this.lblOnvan.Location = new System.Drawing.Point(16, 126);
             this.lblOnvan.Name = "lblOnvan";
             this.lblOnvan.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.lblOnvan.Size = new System.Drawing.Size(260, 25);
@@ -277,48 +277,52 @@ namespace Elsanex
             this.amin8Label1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.amin8Label1.Size = new System.Drawing.Size(90, 25);
             this.amin8Label1.TabIndex = 4;
+            this.amin8Label1.Text = "سطوح";
             // 
             // amin8Label2
             // 
-            this.amin8Label2.Location = new System.Drawing.Point(392, 84);
+            this.amin8Label2.Location = new System.Drawing.Point(392, 126);
             this.amin8Label2.Name = "amin8Label2";
             this.amin8Label2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.amin8Label2.Size = new System.Drawing.Size(90, 25);
             this.amin8Label2.TabIndex = 5;
+            this.amin8Label2.Text = "کد حساب";
             // 
             // amin8Label4
             // 
-            this.amin8Label4.Location = new System.Drawing.Point(392, 118);
+            this.amin8Label4.Location = new System.Drawing.Point(392, 160);
             this.amin8Label4.Name = "amin8Label4";
             this.amin8Label4.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.amin8Label4.Size = new System.Drawing.Size(90, 25);
+            this.amin8Label4.Size = new System.Drawing.Size(106, 25);
             this.amin8Label4.TabIndex = 6;
+            this.amin8Label4.Text = "بدهکار/بستانکار";
             // 
             // txtBedeh
             // 
-            this.txtBedeh.Location = new System.Drawing.Point(226, 118);
+            this.txtBedeh.Location = new System.Drawing.Point(226, 160);
             this.txtBedeh.Name = "txtBedeh";
             this.txtBedeh.Size = new System.Drawing.Size(160, 25);
             this.txtBedeh.TabIndex = 7;
             // 
             // txtBestan
             // 
-            this.txtBestan.Location = new System.Drawing.Point(16, 118);
+            this.txtBestan.Location = new System.Drawing.Point(16, 160);
             this.txtBestan.Name = "txtBestan";
             this.txtBestan.Size = new System.Drawing.Size(160, 25);
             this.txtBestan.TabIndex = 8;
             // 
             // amin8Label6
             // 
-            this.amin8Label6.Location = new System.Drawing.Point(392, 152);
+            this.amin8Label6.Location = new System.Drawing.Point(392, 194);
             this.amin8Label6.Name = "amin8Label6";
             this.amin8Label6.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.amin8Label6.Size = new System.Drawing.Size(90, 25);
             this.amin8Label6.TabIndex = 9;
+            this.amin8Label6.Text = "شرح";
             // 
             // txtSharh
             // 
-            this.txtSharh.Location = new System.Drawing.Point(16, 152);
+            this.txtSharh.Location = new System.Drawing.Point(16, 194);
             this.txtSharh.Name = "txtSharh";
             this.txtSharh.Size = new System.Drawing.Size(370, 25);
             this.txtSharh.TabIndex = 10;
@@ -339,6 +343,7 @@ namespace Elsanex
             this.btnSabt.Name = "btnSabt";
             this.btnSabt.Size = new System.Drawing.Size(90, 28);
             this.btnSabt.TabIndex = 0;
+            this.btnSabt.Text = "ثبت";
             this.btnSabt.Click += new System.EventHandler(this.btnSabt_Click);
             // 
             // btnEslah
@@ -347,6 +352,7 @@ namespace Elsanex
             this.btnEslah.Name = "btnEslah";
             this.btnEslah.Size = new System.Drawing.Size(90, 28);
             this.btnEslah.TabIndex = 1;
+            this.btnEslah.Text = "اصلاح";
             this.btnEslah.Click += new System.EventHandler(this.btnEslah_Click);
             // 
             // btnRad
@@ -355,11 +361,12 @@ namespace Elsanex
             this.btnRad.Name = "btnRad";
             this.btnRad.Size = new System.Drawing.Size(90, 28);
             this.btnRad.TabIndex = 2;
+            this.btnRad.Text = "انصراف";
             this.btnRad.Click += new System.EventHandler(this.btnRad_Click);
             // 
             // frmSaveAndGetCodeTarazSanadEf
             // 
-            this.ClientSize = new System.Drawing.Size(500, 230);
+            this.ClientSize = new System.Drawing.Size(500, 272);
             this.Controls.Add(this.txtSharh);
             this.Controls.Add(this.amin8Label6);
             this.Controls.Add(this.txtBestan);
