@@ -236,8 +236,8 @@ namespace Elsanex
             this.dgvMoshtareyanBazaryab.AddTotalRow(new string[] { "MablagFactor", "Takhfif", "Maliyat", "Naghd", "Bon", "Chek", "Pos", "MandehFactor", "MandehMoshtari" });
             this.dgvMoshtareyanBazaryab.OnListChanged += new ListChanged(this.dgvMoshtareyanBazaryab_OnListChanged);
             this.DefineKey();
-            // Keeps the button bar above the docked group panel, which would otherwise cover it.
-            amin8BubbleBar1.BringToFront();
+            // Keeps the group panel docked after the button bar, so it fills the window under the bar.
+            newAmin8GroupPanel1.BringToFront();
             this.Amin8DefineGridCaptionBitmap(this.dgvMoshtareyanBazaryab,
                 21, 21, this.Amin8item_Action_FormSize.Bitmap,
                 21, 21, this.Amin8item_config.Bitmap,
@@ -566,8 +566,10 @@ namespace Elsanex
             this.dgvMoshtareyanBazaryab.Dock = System.Windows.Forms.DockStyle.Fill;
 
             this.lab_search.Name = "lab_search";
+            this.lab_search.Dock = System.Windows.Forms.DockStyle.Top;
 
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
 
@@ -575,6 +577,8 @@ namespace Elsanex
 
             this.amin8TableLayoutPanel1.Name = "amin8TableLayoutPanel1";
             this.amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.amin8TableLayoutPanel1.ColumnCount = 6;
+            this.amin8TableLayoutPanel1.Height = 75;
             this.amin8TableLayoutPanel1.Controls.Add(this.la1);
             this.amin8TableLayoutPanel1.Controls.Add(this.lab1);
             this.amin8TableLayoutPanel1.Controls.Add(this.la2);
@@ -601,12 +605,19 @@ namespace Elsanex
             this.amin8TableLayoutPanel2.Controls.Add(this.lab_Address);
 
             this.la1.Name = "la1";
+            this.la1.Text = "از تاریخ";
             this.la2.Name = "la2";
+            this.la2.Text = "تا تاریخ";
             this.la3.Name = "la3";
+            this.la3.Text = "کد انبار";
             this.la4.Name = "la4";
+            this.la4.Text = "نام انبار";
             this.la5.Name = "la5";
+            this.la5.Text = "کد حساب";
             this.la6.Name = "la6";
+            this.la6.Text = "نام حساب";
             this.la7.Name = "la7";
+            this.la7.Text = "سطوح";
             this.la8.Name = "la8";
             this.la9.Name = "la9";
             this.lab1.Name = "lab1";
@@ -629,8 +640,8 @@ namespace Elsanex
             this.newAmin8GroupPanel1.Controls.Add(this.amin8TableLayoutPanel1);
             this.newAmin8GroupPanel1.Controls.Add(this.lab_search);
 
-            this.Controls.Add(this.amin8BubbleBar1);
             this.Controls.Add(this.newAmin8GroupPanel1);
+            this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_MoshtareyanBazaryab";
             this.Load += new System.EventHandler(this.Browse_MoshtareyanBazaryab_Load);
             this.Shown += new System.EventHandler(this.Browse_MoshtareyanBazaryab_Shown);
