@@ -290,13 +290,14 @@ namespace Elsanex
             this.amin8BubbleBar1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.amin8BubbleBar1.BackColor = System.Drawing.Color.Transparent;
             this.amin8BubbleBar1.Colors.Add(Elsanex.DotNetBarColor.OliverColor);
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.FocusCuesEnabled = false;
             this.amin8BubbleBar1.ItemPaintStyle = DevComponents.DotNetBar.ePaintStyle.Office2010;
             this.amin8BubbleBar1.Location = new System.Drawing.Point(1, 1);
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
             this.amin8BubbleBar1.Selectable = false;
             this.amin8BubbleBar1.SelectedTab = this.bubbleBarTab1;
-            this.amin8BubbleBar1.Size = new System.Drawing.Size(420, 19);
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(420, 36);
             this.amin8BubbleBar1.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2010;
             this.amin8BubbleBar1.TabIndex = 2;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
