@@ -52,6 +52,7 @@ namespace Elsanex
             this.lblSearch.AutoSize = true;
             this.lblSearch.BackColor = System.Drawing.Color.Transparent;
             this.lblSearch.Location = new System.Drawing.Point(3, 8);
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Top;
             this.lblSearch.Text = "!%$";
             this.lblSearch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
@@ -69,6 +70,7 @@ namespace Elsanex
             this.gp.GradiantAngle = 90;
             this.gp.Location = new System.Drawing.Point(9, 187);
             this.gp.Size = new System.Drawing.Size(866, 510);
+            this.gp.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gp.Name = "gp";
             this.gp.NumRecordInPage = 1;
             this.gp.SelectedTextColor = System.Drawing.Color.Black;
@@ -124,7 +126,8 @@ namespace Elsanex
             this.amin8BubbleBar1.Items.AddRange(new DevComponents.DotNetBar.BubbleBarTab[] {
             this.bubbleBarTab1});
             this.amin8BubbleBar1.Location = new System.Drawing.Point(-2, 36);
-            this.amin8BubbleBar1.Size = new System.Drawing.Size(886, 140);
+            this.amin8BubbleBar1.Size = new System.Drawing.Size(886, 56);
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
 
             this.amin8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.amin8BubbleBar1_ButtonClick);
@@ -135,9 +138,8 @@ namespace Elsanex
             // 
             // Browse_StockHolder
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.Gainsboro;
             this.BackgroundImage = global::Elsanex.Properties.Resources.Main_Background;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -145,8 +147,6 @@ namespace Elsanex
             this.Controls.Add(this.gp);
             this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.amin8BubbleBar1);
-            this.MaximumSize = new System.Drawing.Size(900, 750);
-            this.MinimumSize = new System.Drawing.Size(900, 750);
             this.Name = "Browse_StockHolder";
             this.Load += new System.EventHandler(this.Browse_StockHolder_Load);
             this.Shown += new System.EventHandler(this.Browse_StockHolder_Shown);
