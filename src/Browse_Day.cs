@@ -337,9 +337,9 @@ namespace Elsanex
             // 
             // panel1
             // 
+            this.panel1.Controls.Add(this.myPanel1);
             this.panel1.Controls.Add(this.amin8BubbleBar1);
             this.panel1.Controls.Add(this.aminShowLevelAfloat1);
-            this.panel1.Controls.Add(this.myPanel1);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
@@ -385,6 +385,7 @@ namespace Elsanex
             this.aminShowLevelAfloat1.Size = new System.Drawing.Size(778, 44);
             this.aminShowLevelAfloat1.TabIndex = 19;
             this.aminShowLevelAfloat1.Text = "amin1Caption1";
+            this.aminShowLevelAfloat1.Visible = false; // shown over the grid by F3 (LoadFloatLevels)
             // 
             // bubbleBarTab1
             // 
@@ -457,6 +458,7 @@ namespace Elsanex
             // labMonth
             // 
             this.labMonth.ForeColor = System.Drawing.Color.Blue;
+            this.labMonth.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.labMonth.Location = new System.Drawing.Point(240, 558);
             this.labMonth.Name = "labMonth";
             this.labMonth.Size = new System.Drawing.Size(429, 17);
@@ -468,6 +470,7 @@ namespace Elsanex
             this.lblSearch.AutoSize = true;
             this.lblSearch.BackColor = System.Drawing.Color.Transparent;
             this.lblSearch.ForeColor = System.Drawing.Color.Black;
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblSearch.Location = new System.Drawing.Point(6, 558);
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.Size = new System.Drawing.Size(13, 17);
