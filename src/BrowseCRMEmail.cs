@@ -407,46 +407,55 @@ namespace Elsanex
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Vertical;
             this.splitContainer1.Panel1.Controls.Add(this.pnlFilter);
             this.splitContainer1.Panel2.Controls.Add(this.grdEmail);
             // 
             // pnlFilter
             // 
-            this.pnlFilter.Controls.Add(this.fennotro8Label1);
-            this.pnlFilter.Controls.Add(this.txtFromDate);
-            this.pnlFilter.Controls.Add(this.fennotro8Label2);
-            this.pnlFilter.Controls.Add(this.txtToDate);
-            this.pnlFilter.Controls.Add(this.fennotro8Label4);
-            this.pnlFilter.Controls.Add(this.cmbStatus);
-            this.pnlFilter.Controls.Add(this.tblUser);
             this.pnlFilter.Controls.Add(this.btnShow);
+            this.pnlFilter.Controls.Add(this.cmbStatus);
+            this.pnlFilter.Controls.Add(this.fennotro8Label4);
+            this.pnlFilter.Controls.Add(this.txtToDate);
+            this.pnlFilter.Controls.Add(this.fennotro8Label2);
+            this.pnlFilter.Controls.Add(this.txtFromDate);
+            this.pnlFilter.Controls.Add(this.fennotro8Label1);
+            this.pnlFilter.Controls.Add(this.tblUser);
             this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlFilter.Name = "pnlFilter";
             // 
             // fennotro8Label1
             // 
             this.fennotro8Label1.Name = "fennotro8Label1";
+            this.fennotro8Label1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fennotro8Label1.Text = "از تاریخ";
             // 
             // txtFromDate
             // 
             this.txtFromDate.Name = "txtFromDate";
+            this.txtFromDate.Dock = System.Windows.Forms.DockStyle.Top;
             // 
             // fennotro8Label2
             // 
             this.fennotro8Label2.Name = "fennotro8Label2";
+            this.fennotro8Label2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fennotro8Label2.Text = "تا تاریخ";
             // 
             // txtToDate
             // 
             this.txtToDate.Name = "txtToDate";
+            this.txtToDate.Dock = System.Windows.Forms.DockStyle.Top;
             // 
             // fennotro8Label4
             // 
             this.fennotro8Label4.Name = "fennotro8Label4";
+            this.fennotro8Label4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fennotro8Label4.Text = "وضعیت";
             // 
             // cmbStatus
             // 
             this.cmbStatus.Name = "cmbStatus";
+            this.cmbStatus.Dock = System.Windows.Forms.DockStyle.Top;
             // 
             // tblUser
             // 
@@ -454,14 +463,17 @@ namespace Elsanex
             this.tblUser.Controls.Add(this.btnSelectUser);
             this.tblUser.Controls.Add(this.labNameUser);
             this.tblUser.Name = "tblUser";
+            this.tblUser.Dock = System.Windows.Forms.DockStyle.Top;
             // 
             // fennotro8Label3
             // 
             this.fennotro8Label3.Name = "fennotro8Label3";
+            this.fennotro8Label3.Text = "کاربر";
             // 
             // btnSelectUser
             // 
             this.btnSelectUser.Name = "btnSelectUser";
+            this.btnSelectUser.Text = "...";
             this.btnSelectUser.Click += new System.EventHandler(this.btnSelectUser_Click);
             // 
             // labNameUser
@@ -471,6 +483,8 @@ namespace Elsanex
             // btnShow
             // 
             this.btnShow.Name = "btnShow";
+            this.btnShow.Dock = System.Windows.Forms.DockStyle.Top;
+            this.btnShow.Text = "نمایش";
             this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
             // 
             // grdEmail
