@@ -399,6 +399,7 @@ namespace Elsanex.Menu__EShop.Setting
 
             this.fennotro8TableLayoutPanel1.Name = "fennotro8TableLayoutPanel1";
             this.fennotro8TableLayoutPanel1.Height = 35;
+            this.fennotro8TableLayoutPanel1.ColumnCount = 5;
             this.fennotro8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.fennotro8TableLayoutPanel1.Controls.Add(this.laAnbarCode);
             this.fennotro8TableLayoutPanel1.Controls.Add(this.myComboBox1);
