@@ -1,7 +1,7 @@
 namespace Elsanex.Menu__Cost.ReportCost
 {
     // The layout of the screen (its Designer part is missing from the first commit): the grid of the sales lines with
-    // the search label over it, the customer's phones and the count under it, and the bar of buttons beside it.
+    // the search label over it, the customer's phones and the count under it in two rows, and the bar of buttons above it.
     public partial class Browse_ReportForoshWithCity
     {
         private void InitializeComponent()
@@ -46,9 +46,9 @@ namespace Elsanex.Menu__Cost.ReportCost
             //
             // fennotro8BubbleBar1
             //
-            this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.fennotro8BubbleBar1.Name = "fennotro8BubbleBar1";
-            this.fennotro8BubbleBar1.Size = new System.Drawing.Size(60, 561);
+            this.fennotro8BubbleBar1.Size = new System.Drawing.Size(784, 36);
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.fennotro8BubbleBar1.SelectedTab = this.bubbleBarTab1;
             this.fennotro8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.fennotro8BubbleBar1_ButtonClick);
@@ -66,12 +66,12 @@ namespace Elsanex.Menu__Cost.ReportCost
             this.ucLabel4.Text = "همراه 2"; this.ucLabel5.Text = "همراه 3"; this.ucLabel6.Text = "یادداشت";
             this.la3.Text = "تعداد"; this.la3.Click += new System.EventHandler(this.la3_Click);
             this.lblSumTedad.Name = "lblSumTedad";
-            this.fennotro8TableLayoutPanel1.ColumnCount = 14;
+            this.fennotro8TableLayoutPanel1.ColumnCount = 8;
             this.fennotro8TableLayoutPanel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.ucLabel1, this.lblPhon1, this.ucLabel2, this.lblPhon2,
                 this.ucLabel3, this.lblPhon3, this.ucLabel4, this.lblMobile2, this.ucLabel5, this.lblMobile3, this.ucLabel6, this.lblMem, this.la3, this.lblSumTedad });
             this.fennotro8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.fennotro8TableLayoutPanel1.Name = "fennotro8TableLayoutPanel1";
-            this.fennotro8TableLayoutPanel1.Size = new System.Drawing.Size(724, 30);
+            this.fennotro8TableLayoutPanel1.Size = new System.Drawing.Size(724, 60);
             //
             // Fennotro8DataGridView1
             //

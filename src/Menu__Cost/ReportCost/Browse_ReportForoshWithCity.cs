@@ -137,7 +137,7 @@ namespace Elsanex.Menu__Cost.ReportCost
                 {
                     view = new clsViewReportForoshWithCity(false);
 
-                    this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Left;
+                    this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
 
                     // The user name and every constructor filter pass straight through. The three
                     // ID lists go in as given, so null or empty lists are left to
