@@ -82,7 +82,7 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
             //
             // BrowseReportBiometryHistory
             //
-            this.ClientSize = new System.Drawing.Size(784, 561);
+            this.ClientSize = new System.Drawing.Size(930, 561);
             this.Controls.Add(this.amin8GroupPanel1);
             this.Name = "BrowseReportBiometryHistory";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
