@@ -632,12 +632,18 @@ namespace Elsanex
             // BrowsePreviewReports
             // 
             // layout: the bar at the top, the title over the grid, the search line and the status strip at the foot
-            this.fennotro8BubbleBar1.Dock = this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.fennotro8BubbleBar1.Height = 50;
             this.pnlTitle.Height = 30;
-            this.lblSearch.Dock = this.pnlSum.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlSum.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlSum.Height = 0;
-            this.fennotro8GroupPanel1.Dock = this.pnlAll.Dock = this.pnlGrid.Dock = this.grdReports.Dock = this.lblTitle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fennotro8GroupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlAll.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grdReports.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblTitle.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.fennotro8GroupPanel1);
             this.Controls.Add(this.fennotro8BubbleBar1);
             this.Name = "BrowsePreviewReports";
