@@ -75,7 +75,7 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// Order is confirm, usage check, database delete, log, then grid removal. Any failure
+        /// Order is confirm, usage check, database delete, log, then the grid read again. Any failure
         /// returns before the grid is changed.
         /// </summary>
         private void DoDelete()
@@ -128,9 +128,9 @@ namespace Elsanex
                 return;
             }
 
-            // delete from grid
-            dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
-            // After RemoveAt, CurrentRow moves to a neighbour, or is null once the grid is empty.
+            // read the grid again, as the add and edit do, so the count in the title drops
+            this.Fetch();
+            // After Fetch, CurrentRow is the first row, or is null once the grid is empty.
             if (dgv.CurrentRow != null)
                 dgv.CurrentRow.Selected = (dgv.Rows.Count > 0);
         }
