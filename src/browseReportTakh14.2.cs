@@ -107,7 +107,17 @@ namespace Elsanex
 
         private void fennotro8DataGridView1_DataSourceChanged(object sender, EventArgs e)
         {
-
+            // the totals of the rows shown: their count, their amounts, their discounts and the discounts' share of the amounts
+            decimal mablagh = 0, takhfif = 0;
+            foreach (DataRow row in ProgramData.TableSatrTakhfif.Rows)
+            {
+                mablagh += row["Mablagh"] == DBNull.Value ? 0 : Convert.ToDecimal(row["Mablagh"]);
+                takhfif += row["MablaghTakhfif"] == DBNull.Value ? 0 : Convert.ToDecimal(row["MablaghTakhfif"]);
+            }
+            labTedadKol.Text = ProgramData.TableSatrTakhfif.Rows.Count.ToString();
+            labMablagKol.Text = mablagh.ToString("#,0.##");
+            labMablagKolTakh.Text = takhfif.ToString("#,0.##");
+            labPercentTakh.Text = (mablagh == 0 ? 0 : takhfif * 100 / mablagh).ToString("0.##");
         }
 
         //وقایع نماهای متفرقه
@@ -127,10 +137,13 @@ namespace Elsanex
                     DoExit();
                     break;
                 case "&Select":
+                    DoSelectRow();
                     break;
                 case "&All":
+                    DoSelectAll();
                     break;
                 case "&Reverse":
+                    DoReverseSelect();
                     break;
                 case "&Print":
                     DoPrint(false);
@@ -210,7 +223,16 @@ namespace Elsanex
 
         private void DoSelectRow()
         {
-
+            // the current row joins the chosen ones, or leaves them when chosen already; the chosen count shows while any is chosen
+            if (fennotro8DataGridView1.CurrentRow == null || fennotro8DataGridView1.CurrentRow.IsNewRow)
+                return;
+            int index = fennotro8DataGridView1.CurrentRow.Index;
+            if (!ProgramData.ListSelectedRows.Remove(index))
+                ProgramData.ListSelectedRows.Add(index);
+            fennotro8DataGridView1.CurrentRow.Selected = ProgramData.ListSelectedRows.Contains(index);
+            labTedadSele.Text = ProgramData.ListSelectedRows.Count.ToString();
+            this.labTedadSele.Visible = ProgramData.ListSelectedRows.Count > 0;
+            this.fennotro8Label3.Visible = ProgramData.ListSelectedRows.Count > 0;
         }
 
         private void DoSelectAll()
@@ -383,6 +405,9 @@ namespace Elsanex
             this.fennotro8Label12.Name = "fennotro8Label12";
             this.fennotro8Label14.Name = "fennotro8Label14";
             this.fennotro8Label13.Name = "fennotro8Label13";
+            this.fennotro8Label12.Text = "جمع مبلغ :";
+            this.fennotro8Label13.Text = "جمع تخفیف :";
+            this.fennotro8Label14.Text = "درصد تخفیف :";
             // 
             // fennotro8DataGridView1
             // 
@@ -415,10 +440,14 @@ namespace Elsanex
             this.fennotro8Label3.Name = "fennotro8Label3";
             this.labTedadSele.Name = "labTedadSele";
             this.fennotro8Label1.Name = "fennotro8Label1";
+            this.fennotro8Label1.Text = "تعداد کل :";
             this.lblSearch.Name = "lblSearch";
             // 
             // fennotro8BubbleBar1
             // 
+            // the buttons by the captions the click handler matches: moves, the three choices (a row, all, the others), print, exit
+            foreach (var text in new[] { "&Home", "&End", "&Select", "&All", "&Reverse", "&Print", "Print &Preview", "&Exit" })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Text = text, Name = "mbtn" + text.Replace("&", "").Replace(" ", "") });
             this.fennotro8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             this.fennotro8BubbleBar1.Name = "fennotro8BubbleBar1";
             this.fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
