@@ -296,6 +296,7 @@ namespace Elsanex.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.True(Answers(() => Call(screen, "DoDelete"), DialogResult.OK));
                 Assert.Equal(new object[] { "گوجه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameKala"].Value).ToArray());
+                Assert.Equal("صفحه قیمت روزانه الگو (تعداد: 1)", screen.Text);
                 using (var db = new LinqDataBaseDataContext())
                 {
                     Assert.Equal(new[] { 1 }, db.clsPriceRoozanehOlgo.Select(p => p.code).ToArray());
@@ -929,6 +930,10 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { "برنج", "روغن" }, Column(grid, "NameKala"));
                 Assert.False(grid.Columns["CodeKala"].Visible);
                 Assert.True(grid.Columns["MablaghTakhfif"].Visible);
+                // the totals of the rows shown, and the bar's buttons answer (Exit closes)
+                Assert.Equal(new[] { "2", "1,500", "100", "6.67" }, new[] { "labTedadKol", "labMablagKol", "labMablagKolTakh", "labPercentTakh" }.Select(n => Find<Control>(screen, n).Text));
+                BarButton(screen, "mbtnExit").PerformClick();
+                Assert.True(screen.IsDisposed);
             }
             finally
             {
