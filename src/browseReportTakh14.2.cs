@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
@@ -265,7 +265,10 @@ namespace Elsanex
 
         private void DoPrint(bool Preview)
         {
-
+            if (Preview)
+                DoPrintWithPreview();
+            else
+                DoPrintWithOutPreview();
         }
 
 
@@ -309,6 +312,8 @@ namespace Elsanex
 
         private void DoPrintWithOutPreview()
         {
+            ProgramData.m_printDoc.m_setting.PrintName = this.Text;
+            ProgramData.m_printDoc.Print(fennotro8DataGridView1, false);
         }
 
         private void DoHome()
