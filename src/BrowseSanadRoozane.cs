@@ -508,6 +508,9 @@ namespace Elsanex
 
         private void btnFetch_Click(object sender, EventArgs e)
         {
+            // Reads the vouchers of the kind Load took again, so the grid and the labels show what is stored now.
+            ListViewSanadRoozane = ViewSanadRoozane.Select($" WHERE SanadType:={(int)(IsGhanone == EnSanadISGhanone.Ghatie ? EnSanadISGhanone.Ghatie : EnSanadISGhanone.Movaghat)} ");
+            Bs.DataSource = ListViewSanadRoozane;
         }
 
         #region Designer
@@ -651,6 +654,7 @@ namespace Elsanex
             this.RBtnBriez.Name = "RBtnBriez";
             this.RBtnBriez.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnFetch.Name = "btnFetch";
+            this.btnFetch.Text = "بازخوانی";
             this.btnFetch.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnFetch.Click += new System.EventHandler(this.btnFetch_Click);
             this.newAmin8GroupPanel1.Controls.Add(this.RBtnTalfigh);

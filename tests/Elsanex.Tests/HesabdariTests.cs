@@ -156,6 +156,11 @@ namespace Elsanex.Tests
                 Assert.Equal("مدیر سیستم 1405/01/15", Field<Control>(screen, "labSabtEslah").Text);
                 Assert.Equal("شرح سند:فروش نقدی", Field<Control>(screen, "LblSharhSanad").Text);
                 Assert.Equal(2, Field<NewAmin8DataGridView>(screen, "dataGridView1").GridCalc(Utilities.EnGridSummaryCall.ShowTotalRowsInFooter, ""));
+                // the fetch button reads the final vouchers again: one saved since the screen opened shows
+                using (var db = new LinqDataBaseDataContext())
+                    AddVoucherRow(db, AddVoucher(db, 1405, 9, 3, "چک", (int)Utilities.EnSanadISGhanone.Ghatie), 1, 101, "صندوق", 70, 0, 1);
+                Field<Button>(screen, "btnFetch").PerformClick();
+                Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
                 var temporary = OpenFromMenu<BrowseSanadRoozane>(main, main.mnuHesabdari, "سندهای روزانه موقت");
                 var rows = Field<DataGridView>(temporary, "dataGridView1").Rows;
