@@ -519,6 +519,15 @@ namespace Elsanex.Tests
                 Field<Button>(screen, "btnSave").PerformClick();
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { "812" }, db.GetTable<goodsattributevalue>().Where(v => v.CodeKala == 8101).Select(v => v.CodeValue).ToArray());
+                // the edit button, too, saves the ticked values in place of the stored ones and closes
+                screen = OpenFromMenu<Menu__Warehouse.F_GoodsAttribute.frmSaveGoodsAttributeValue>(main, main.mnuWarehouse, "ویژگی های کالا");
+                Field<Amin8TextBox>(screen, "TxtCodeKala").Text = "8101";
+                Call(screen, "TxtCodeKala_Leave", null, System.EventArgs.Empty);
+                ((CheckedListBox)Field<Control>(screen, "ucTableLayoutPanel2").Controls[0].Controls[0]).SetItemChecked(0, true);
+                Field<Button>(screen, "btnEslah").PerformClick();
+                Assert.True(screen.IsDisposed);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { "811", "812" }, db.GetTable<goodsattributevalue>().Where(v => v.CodeKala == 8101).Select(v => v.CodeValue).OrderBy(v => v).ToArray());
             }
             finally
             {

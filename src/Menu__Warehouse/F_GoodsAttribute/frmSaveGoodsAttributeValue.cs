@@ -102,6 +102,9 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         }
         private void btnEslah_Click(object sender, EventArgs e)
         {
+            // As in the attribute form, a correction saves the ticked values in place of the stored ones and closes.
+            if (SaveData() == true)
+                DoExit();
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
