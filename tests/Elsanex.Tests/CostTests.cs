@@ -975,6 +975,13 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { 9401, 9402 }, rows.Where(r => r.code_cala >= 9401 && r.code_cala <= 9402).Select(r => r.code_cala));
                 Assert.Equal("0914", rows.Single(r => r.code_cala == 9401).MobilePerson2);
                 Assert.Equal(rows.Count.ToString(), All(screen).OfType<Label>().Single(l => l.Name == "lblSumTedad").Text);
+                // the foot strip shows the phones of the row the user moves to
+                var grid = All(screen).OfType<DataGridView>().First();
+                foreach (int code in new[] { 9401, 9402 })
+                {
+                    grid.CurrentCell = grid.Rows[rows.FindIndex(r => r.code_cala == code)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Assert.Equal(code == 9401 ? "0411 0914" : "0711 ", Field<Control>(screen, "lblPhon1").Text + " " + Field<Control>(screen, "lblMobile2").Text);
+                }
             }
             finally
             {

@@ -152,6 +152,8 @@ namespace Elsanex.Menu__Cost.ReportCost
                     // This count is the number of rows fetched at load. It is not updated when the
                     // grid is later filtered.
                     lblSumTedad.Text = BindingListView.Count.ToString();    
+                    // The grid tells of no current row of its own: a change of the current cell shows that row's details.
+                    Fennotro8DataGridView1.CurrentCellChanged += (s, ev) => Fennotro8DataGridView1_OnListChanged(EnGridSummaryCall.ShowOneRecord);
                     setGrid();
 
 
@@ -361,11 +363,17 @@ namespace Elsanex.Menu__Cost.ReportCost
             switch (CallAs)
             {
                 case EnGridSummaryCall.ShowOneRecord:
-
+                    // The current row's phones, mobiles and memo, whose columns setGrid removes, show in the foot strip.
+                    var row = BindingSource1.Current as clsViewReportForoshWithCity;
+                    lblPhon1.Text = row?.Phon1;
+                    lblPhon2.Text = row?.Phon2;
+                    lblPhon3.Text = row?.Phon3;
+                    lblMobile2.Text = row?.MobilePerson2;
+                    lblMobile3.Text = row?.Mobile3;
+                    lblMem.Text = row?.mem;
                     break;
 
-                // Only a filter change refreshes the report with the current filter text.
-                // ShowOneRecord and every other call do nothing.
+                // A filter change refreshes the report with the current filter text; every other call does nothing.
                 case EnGridSummaryCall.Filter:
                     string txtFilterSearch = "";
                     if (Fennotro8DataGridView1.FilterSearcher == null)
