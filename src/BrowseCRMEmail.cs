@@ -507,6 +507,12 @@ namespace Elsanex
             // bubbleBarTab1
             // 
             this.bubbleBarTab1.Name = "bubbleBarTab1";
+            // the tab's buttons, each named after the action of fennotro8BubbleBar1_ButtonClick it runs
+            foreach (var button in new[] {
+                new { Name = BubbleBarButton.BubbleMainButton.DoMoveFirst, Text = "ابتدا" }, new { Name = BubbleBarButton.BubbleMainButton.DoMoveLast, Text = "انتها" },
+                new { Name = BubbleBarButton.BubbleMainButton.DoSort, Text = "مرتب سازی" }, new { Name = BubbleBarButton.BubbleMainButton.DoSearch, Text = "جستجو" },
+                new { Name = BubbleBarButton.BubbleMainButton.DoSelect, Text = "انتخاب" } })
+                this.bubbleBarTab1.Buttons.Add(new DevComponents.DotNetBar.BubbleButton { Name = button.Name, Text = button.Text, Tooltip = button.Text });
             // 
             // BrowseCRMEmail
             // 

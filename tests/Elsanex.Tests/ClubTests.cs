@@ -474,6 +474,11 @@ namespace Elsanex.Tests
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (clsViewCRMEmail)r.DataBoundItem).ToList();
                 Assert.Equal(new[] { "a@club.test", "b@club.test" }, rows.Select(r => r.ToEMail));
                 Assert.Equal(new[] { "ارسال شده", "ناموفق" }, rows.Select(r => r.StatusName));
+                // the bar at the foot shows the buttons its click handler answers: first moves to the first e-mail
+                var bar = (Control)browse.Controls.Find("fennotro8BubbleBar1", true).Single();
+                Assert.Equal(new[] { "ابتدا", "انتها", "مرتب سازی", "جستجو", "انتخاب" }, bar.Controls.OfType<Button>().Select(b => b.Text));
+                bar.Controls.OfType<Button>().Single(b => b.Text == "ابتدا").PerformClick();
+                Assert.Equal(0, grid.CurrentRow.Index);
 
                 // A from-date that is no date is refused with a message, and the list stays as it was.
                 browse.txtFromDate.Text = "date";
