@@ -331,6 +331,10 @@ namespace Elsanex
             amin8DataGridView1.unFilteredBindingList = this.ListViewListBedBes;
             this.amin8DataGridView1.DataSource = this.bindingSource1;
             amin8DataGridView1.CpFilterB.SetFilterMethod(this.filterMethod);
+            // The strip under the grid: how many accounts, their balances and their balances in the period.
+            this.labCount.Text = this.ListViewListBedBes.Count.ToString();
+            this.labSumMandeh.Text = this.ListViewListBedBes.Sum(x => x.mandeh).ToString("n0");
+            this.labSumMandehModat.Text = this.ListViewListBedBes.Sum(x => x.mablaghmbedehkar - x.mablaghmbestankar).ToString("n0");
        }
 
         public Expression<Func<viewListBedBes, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)

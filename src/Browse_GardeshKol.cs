@@ -208,6 +208,7 @@ namespace Elsanex
             hasData = dtGardeshKol.Rows.Count > 0;
           
             dataGridView1.DataSource = dtGardeshKol;
+            dataGridView1_OnListChanged(EnGridSummaryCall.GrfuncionCalled);
             setDefault();
             ws.Cursor = Cursors.Default;
         }
@@ -224,7 +225,7 @@ namespace Elsanex
         private DataTable dtGardeshKol;
         private DataView dv;
         /// <summary>
-        /// Totals are recomputed only when the grid reports GrfuncionCalled. Compute with an empty
+        /// Totals are recomputed on GrfuncionCalled, which fetch passes after binding. Compute with an empty
         /// filter sums every row of dtGardeshKol, not only the rows left by the grid's filter. On
         /// an empty table Compute returns DBNull, and that is what MoneyToString receives.
         /// </summary>

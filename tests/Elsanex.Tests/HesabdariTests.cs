@@ -1230,6 +1230,8 @@ namespace Elsanex.Tests
                 Assert.Equal(300m, Convert.ToDecimal(row.Cells["MantghiBedhkr"].Value));
                 Assert.Equal(0m, Convert.ToDecimal(row.Cells["MantghiBestankar"].Value));
                 Assert.Equal("مانده بدهکار", row.Cells["MantghiBedhkr"].OwningColumn.HeaderText);
+                // the strip at the foot sums the debit column of every account shown
+                Assert.Equal(Rows(screen, "dataGridView1").Sum(r => Convert.ToDecimal(r.Cells["Bedhkr"].Value)).ToString("#,0"), Field<Control>(screen, "labJamBed").Text);
             }
             finally
             {
@@ -1511,6 +1513,8 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 400M, -300M }, rows.Select(r => r.Cells["ColumnMandeh"].Value));
                 // a debtor's last date is its last debit (of any date), a creditor's its last credit
                 Assert.Equal(new object[] { "1406/01/05", "1405/04/01" }, rows.Select(r => r.Cells["ColumnLastDateSaleBuy"].Value));
+                // under the grid: the count of the accounts, their balances and their balances in the period
+                Assert.Equal(new[] { "2", "100", "0" }, new[] { "labCount", "labSumMandeh", "labSumMandehModat" }.Select(n => Field<Control>(screen, n).Text));
             }
         }
 
