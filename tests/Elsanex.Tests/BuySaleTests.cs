@@ -2545,6 +2545,10 @@ namespace Elsanex.Tests
                 Assert.Equal("2", Field<UserControls.UCLabel>(screen, "labCount").Text);
                 Assert.Equal(string.Format("{0:n0}", 5m), Field<UserControls.UCLabel>(screen, "labSumTedad").Text);
                 Assert.Equal(string.Format("{0:n0}", 8000m), Field<UserControls.UCLabel>(screen, "labSumPriceKol").Text);
+                // selecting the second row totals it apart, under its caption
+                grid.Rows[1].Selected = true;
+                Assert.Equal(string.Format("{0:n0}", 5000m), Field<UserControls.UCLabel>(screen, "labSumPriceKolSelected").Text);
+                Assert.Equal("تعداد:", Field<UserControls.UCLabel>(screen, "label10").Text);
             }
             finally
             {

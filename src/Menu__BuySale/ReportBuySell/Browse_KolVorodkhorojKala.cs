@@ -121,11 +121,18 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			this.Fennotro8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.Fennotro8BubbleBar1.ButtonClick += new DevComponents.DotNetBar.ClickEventHandler(this.Fennotro9BubbleBar1_ButtonClick);
 
+			this.label10.Text = "تعداد:";
+			this.labTopicSumBedeh.Text = "جمع مقدار:";
+			this.labTopicSumBestan.Text = "جمع مبلغ کل:";
+			this.LaCountSelected.Text = "تعداد انتخابی:";
+			this.LaSumTedadSelected.Text = "مقدار انتخابی:";
+			this.laSumPriceKolSelected.Text = "مبلغ انتخابی:";
+			// Each caption stands before its value, the totals of all rows above those of the selected rows.
 			this.tableLayoutPanel1.Controls.Add(this.label10);
+			this.tableLayoutPanel1.Controls.Add(this.labCount);
+			this.tableLayoutPanel1.Controls.Add(this.labTopicSumBedeh);
 			this.tableLayoutPanel1.Controls.Add(this.labSumTedad);
 			this.tableLayoutPanel1.Controls.Add(this.labTopicSumBestan);
-			this.tableLayoutPanel1.Controls.Add(this.labTopicSumBedeh);
-			this.tableLayoutPanel1.Controls.Add(this.labCount);
 			this.tableLayoutPanel1.Controls.Add(this.labSumPriceKol);
 			this.tableLayoutPanel1.Controls.Add(this.LaCountSelected);
 			this.tableLayoutPanel1.Controls.Add(this.LabCountSelected);
@@ -137,6 +144,8 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
 
 			this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dataGridView1.OnListChanged += new ListChanged(this.dataGridView1_OnListChanged);
+			this.dataGridView1.SelectionChanged += (s, e) => this.dataGridView1_OnListChanged(Utilities.EnGridSummaryCall.BySelectedChanged);
 			this.lab_Search.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panel1.Controls.Add(this.dataGridView1);
 			this.panel1.Controls.Add(this.lab_Search);
