@@ -146,6 +146,7 @@ namespace Elsanex
             // 
             this.amin8TableLayoutPanel2.Controls.Add(this.btnGhabol);
             this.amin8TableLayoutPanel2.Controls.Add(this.btnRad);
+            this.amin8TableLayoutPanel2.ColumnCount = 2;
             this.amin8TableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.amin8TableLayoutPanel2.Name = "amin8TableLayoutPanel2";
             this.amin8TableLayoutPanel2.Size = new System.Drawing.Size(900, 40);
