@@ -78,6 +78,7 @@ namespace Elsanex
             foreach (var kind in new[] { this.rbString, this.rbNumeric, this.rbMoney, this.rbDate, this.rbTimer, this.rbUserDefineType })
             {
                 kind.KeyDown += new System.Windows.Forms.KeyEventHandler(this.rb_KeyDown);
+                this.tblLytTypeContainer.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F / 6));
                 this.tblLytTypeContainer.Controls.Add(kind);
             }
             this.laLen.Text = "حداکثر ارقام";
