@@ -1,8 +1,9 @@
 // Plain stand-in for DotNetBar's BubbleBar: a Windows Forms control that holds tabs (Tabs) of buttons.
 // It shows the visible buttons of its selected tab as a centred row of Windows Forms buttons (image above
-// text, tooltip), and a row of tab headers above them when more than one tab is visible. A click on a
-// button raises the item's Click and then the bar's ButtonClick, with the item as sender. Looks (styles,
-// colours, animation, licence key) are plain properties that draw nothing.
+// text, tooltip), and a row of tab headers (captioned with the tabs' text) above them when more than one
+// visible tab holds buttons. A click on a button raises the item's Click and then the bar's ButtonClick,
+// with the item as sender. Looks (styles, colours, animation, licence key) are plain properties that draw
+// nothing.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -187,7 +188,7 @@ namespace DevComponents.DotNetBar
             var wanted = new List<Control>();
             var visibleTabs = new List<BubbleBarTab>();
             foreach (BubbleBarTab tab in Tabs)
-                if (tab.Visible)
+                if (tab.Visible && tab.Buttons.Count + tab.Items.Count > 0)
                     visibleTabs.Add(tab);
             BubbleBarTab selected = SelectedTab;
 
@@ -271,7 +272,7 @@ namespace DevComponents.DotNetBar
                 header.Click += (s, e) => SelectedTab = tab;
                 _headers[tab] = header;
             }
-            header.Text = Plain(tab.Text) ?? tab.Name;
+            header.Text = Plain(tab.Text);
             header.Enabled = tab.Enabled;
             header.Size = new Size(Math.Max(48, TextRenderer.MeasureText(header.Text ?? "", Font).Width + 16), TabHeaderHeight);
             return header;
