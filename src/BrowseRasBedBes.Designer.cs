@@ -122,7 +122,7 @@ namespace Elsanex
             this.tableLayoutPanelRas.Controls.Add(this.labRas, 1, 2);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.Dock = DockStyle.Bottom;
-            this.tableLayoutPanel1.Height = 80;
+            this.tableLayoutPanel1.Height = 92;
             this.tableLayoutPanel1.ColumnCount = 3;
             this.tableLayoutPanel1.RowCount = 4;
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
