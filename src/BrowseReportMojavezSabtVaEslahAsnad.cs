@@ -88,7 +88,7 @@ namespace Elsanex
                     // (see SetGrid).
                     this.lblSearch.Text = vMSVEAsnad.fields[0].title;
                     // Centred with integer division: a 415 x 868 panel and a 23 x 301 label give
-                    // Top 196 and Left 283.
+                    // Top 196 and Left 283; docked at the foot, the label keeps its place.
                     this.lblSearch.Top = (pnlForm.Height - this.lblSearch.Height) / 2;
                     this.lblSearch.Left = (pnlForm.Width - this.lblSearch.Width) / 2;
                 }
@@ -575,7 +575,7 @@ namespace Elsanex
             this.dataGridView1.SeclectedColumnIndex = 0;
             this.dataGridView1.SeclectedValues = null;
             this.dataGridView1.selectType = Elsanex.Amin8DataGridView.SelectType.MultiSelect;
-            this.dataGridView1.Size = new System.Drawing.Size(868, 475);
+            this.dataGridView1.Size = new System.Drawing.Size(868, 365);
             this.dataGridView1.TabIndex = 5;
             this.dataGridView1.ThemedAreas = Janus.Windows.GridEX.ThemedArea.AllAreas;
             // 
@@ -584,7 +584,7 @@ namespace Elsanex
             this.lblSearch.AutoStyleMouseDown = UserControls.UCLabel.AatoStyleMouseDown.change_forecolor_enable;
             this.lblSearch.AutoStyleMouseOver = UserControls.UCLabel.AatoStyleMouseOver.change_forecolor_enable;
             this.lblSearch.Label_style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.lblSearch.Location = new System.Drawing.Point(407, 61);
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.lblSearch.Size = new System.Drawing.Size(301, 23);
