@@ -305,6 +305,7 @@ namespace Elsanex
             // amin8BubbleBar1
             //
             this.amin8BubbleBar1.Name = "amin8BubbleBar1";
+            this.amin8BubbleBar1.Dock = System.Windows.Forms.DockStyle.Top;
             this.amin8BubbleBar1.Tabs.Add(this.bubbleBarTab1);
             //
             // bubbleBarTab2

@@ -173,8 +173,8 @@ namespace Utilities
 
     public static class Tools
     {
-        /// <summary>The form fills the screen's working area.</summary>
-        public static void FillFullScreen(Form form) => form.Bounds = Screen.FromControl(form).WorkingArea;
+        /// <summary>The form fills the screen's working area; a window inside the main window fills the main window's area.</summary>
+        public static void FillFullScreen(Form form) => form.Bounds = form.IsMdiChild ? form.Parent.ClientRectangle : Screen.FromControl(form).WorkingArea;
 
         public static PersianDate GetDateShamsi(string date) => PersianDate.Parse(date);
 
