@@ -58,11 +58,17 @@ namespace Elsanex
 
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
-            // Only Exit and Info are handled here. Every other button is ignored.
+            // Exit, Info, Add and Delete are handled here; the cart button has no job of its own.
             switch (e.Button.Name)
             {
                 case BarButtonName.buttonXExit:
                     DoExit();
+                    break;
+                case "buttonXAdd":
+                    DoAdd();
+                    break;
+                case "buttonXDelete":
+                    DoDelete();
                     break;
                 case BarButtonName.buttonXInfo:
                     // Precondition: the grid has a current row.
@@ -346,11 +352,17 @@ namespace Elsanex
                 // The row is captured before RemoveCurrent so it can still be reached after the
                 // item leaves the binding source.
                 DataGridViewRow Row = DGVR.MasterDataGridViewRow.DataGridViewRow;
+                stockholder holder = (stockholder)Row.DataBoundItem;
+                // As the entry form's delete mode: once confirmed, the purchase account, the share account, then
+                // the shareholder, each only after the one before it was deleted.
+                if (clsOk_Cancel.ShowMessage(true, this.ESetrr.ToString(), Msg_Save_Record_Edit, this) != DialogResult.OK
+                    || !new clsDBstockholderHesab().DeleteRecord(holder.BuyerAccountCode ?? 0) || !new clsDBstockholderHesab().DeleteRecord(holder.AccountAndSharesCode ?? 0)
+                    || !new clsDBStockHolder().DeleteRecord(holder.ID))
+                    return;
                 SelectRow(dataGridView1, 1);
                 this.ds.RemoveCurrent();
 
                 Row.ReadOnly = false;
-                dataGridView1.CurrentCell = Row.Cells[0];
                 SelectRow(dataGridView1, 1);
                 clsMessageBoxHolders Holders = new clsMessageBoxHolders(new clsMessageBoxHolder("رکورد حذف شد"));
 

@@ -81,9 +81,9 @@ namespace Elsanex.Tests
                     db.ExecuteCommand("UPDATE dbo.stockholder SET ItsActive = 0 WHERE ID = 3");
         }
 
-        /// <summary>Clicks the list's Info button on that row; the edit dialog, once shown, is handed to edit, and every
+        /// <summary>Clicks the list's Info button (or the one named) on that row; the edit dialog, once shown, is handed to edit, and every
         /// message box shown meanwhile is answered OK (its text kept in messages).</summary>
-        static void ShowDetails(Browse_StockHolder screen, DataGridView grid, int row, Action<frmAddEditDeleteStockHolder> edit, List<string> messages)
+        static void ShowDetails(Browse_StockHolder screen, DataGridView grid, int row, Action<frmAddEditDeleteStockHolder> edit, List<string> messages, string button = "buttonXInfo")
         {
             grid.CurrentCell = grid.Rows[row].Cells["Fld_NameMember"];
             var modal = new Func<IEnumerable<Form>>(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList());
@@ -107,7 +107,7 @@ namespace Elsanex.Tests
                 dialogs.Start();
                 boxes.Start();
                 var bar = All(screen).OfType<Amin8BubbleBar>().Single();
-                bar.PerformClickItem(bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "buttonXInfo"));
+                bar.PerformClickItem(bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == button));
             }
         }
 
@@ -454,6 +454,29 @@ namespace Elsanex.Tests
                 Assert.Equal("حسن رضایی نژاد", grid.Rows[1].Cells["Fld_NameMember"].Value);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("حسن رضایی نژاد", db.GetTable<stockholder>().Single(s => s.ID == 5).Fld_NameMember);
+
+                // Opened again, Add on the bar keeps a new shareholder through the dialog and lists it; Delete takes the
+                // edited one, with his accounts, from the list and the database.
+                screen.Close();
+                screen = OpenFromMenu<Browse_StockHolder>(main, main.mnuModiriyati, "فهرست سهامداران");
+                grid = All(screen).OfType<DataGridView>().Single();
+                ShowDetails(screen, grid, 0, dialog =>
+                {
+                    Type(dialog, "txtOldID", "7");
+                    Type(dialog, "txtName", "رضا احمدی");
+                    Type(dialog, "TxtCodeHesabStock", "3101");
+                    Type(dialog, "TxtCodeHesabBuy", "3102");
+                    ((Button)dialog.Controls.Find("btnAddUpDate", true).Single()).PerformClick();
+                }, messages, "buttonXAdd");
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("INSERT INTO dbo.accountheaderforstockholder (Fld_CodeHesab) VALUES (3001), (3002)");
+                ShowDetails(screen, grid, 1, dialog => { }, messages, "buttonXDelete");
+                Assert.Equal(new[] { "مریم کریمی", "رضا احمدی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Fld_NameMember"].Value)));
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.Equal(new[] { 3, 7 }, db.GetTable<stockholder>().Select(s => s.ID).OrderBy(i => i).ToArray());
+                    Assert.Equal(new[] { 3101m, 3102m }, db.ExecuteQuery<decimal>("SELECT Fld_CodeHesab FROM dbo.accountheaderforstockholder ORDER BY Fld_CodeHesab").ToArray());
+                }
             }
         }
 
