@@ -123,7 +123,7 @@ namespace DataBaseControlers
         public clsDBChart(global::Utilities.EnSetrr eSetrr, DataBaseControlers.user currentUser) { ESetrr = eSetrr; CurrentUser = currentUser; }
 
         // charts: the series a chart draws, one row a value (Col: the series, L the labels or values, S1.. the others)
-        /// <summary>The balance (debit less credit) of each account that has voucher rows, by code (Col 'L').</summary>
+        /// <summary>The balance (debit less credit) of each account that has voucher rows in the user's financial year, by code (Col 'L').</summary>
         public System.Data.DataTable MandeHesab()
         {
             return Series("L", Balances().Select(b => (object)(long)b.Balance));
@@ -135,13 +135,13 @@ namespace DataBaseControlers
             return Series("S3", Balances().Select(b => (object)b.Title));
         }
 
-        /// <summary>Each month of the sales lines: its label (Col 'L', yyyy/MM), its sales (S1) and its gross profit, sales
+        /// <summary>Each month of the sales lines of the user's financial year: its label (Col 'L', yyyy/MM), its sales (S1) and its gross profit, sales
         /// less their cost (S2).</summary>
         public System.Data.DataTable DataSaleProfit()
         {
             List<ViewSodNakhalesForoush> lines;
             using (var db = new LinqDataBaseDataContext())
-                lines = db.GetTable<ViewSodNakhalesForoush>().ToList();
+                lines = db.GetTable<ViewSodNakhalesForoush>().Where(v => string.Compare(v.Tarikh, CurrentUser.StartDate) >= 0 && string.Compare(v.Tarikh, CurrentUser.EndDate) <= 0).ToList();
             var months = lines.Where(v => (v.Tarikh ?? "").Length >= 7).GroupBy(v => v.Tarikh.Substring(0, 7)).OrderBy(g => g.Key).ToList();
             var table = Series("L", months.Select(g => (object)g.Key));
             foreach (var g in months)
@@ -168,10 +168,12 @@ namespace DataBaseControlers
             public decimal Balance;
         }
 
-        private static List<AccountBalance> Balances()
+        /// <summary>Of the voucher rows dated in the user's financial year.</summary>
+        private List<AccountBalance> Balances()
         {
             var table = global::Utilities.GeneralFun.TableFill("SELECT r.[code], h.[title], SUM(r.[bedeh]) - SUM(r.[bestan]) AS [mandeh] FROM [dbo].[rooz] r"
-                + " LEFT JOIN [dbo].[hesab] h ON h.[code] = r.[code] GROUP BY r.[code], h.[title] ORDER BY r.[code]");
+                + " INNER JOIN [dbo].[roozheader] rh ON rh.[CodeRooz] = r.[CodeRooz] AND rh.[Date] >= @p0 AND rh.[Date] <= @p1"
+                + " LEFT JOIN [dbo].[hesab] h ON h.[code] = r.[code] GROUP BY r.[code], h.[title] ORDER BY r.[code]", CurrentUser.StartDate, CurrentUser.EndDate);
             return table.Rows.Cast<System.Data.DataRow>().Select(r => new AccountBalance
             {
                 Code = Convert.ToDecimal(r["code"]), Title = Convert.ToString(r["title"]), Balance = Convert.ToDecimal(r["mandeh"])

@@ -2678,7 +2678,11 @@ namespace Elsanex.Tests
                 long header = db.ExecuteQuery<long>("SELECT MAX(CodeRooz) FROM dbo.roozheader").Single();
                 db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 1, 9802, 900, 0)", header);
                 db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) VALUES ({0}, 2, 9802, 0, 150)", header);
-                db.ExecuteCommand("INSERT INTO dbo.ViewSodNakhalesForoush (Tarikh, MablaghForoush, MablaghKharid) VALUES ('1391/06/05', 900, 600), ('1391/06/20', 100, 0), ('1391/07/03', 400, 500)");
+                db.ExecuteCommand("INSERT INTO dbo.ViewSodNakhalesForoush (Tarikh, MablaghForoush, MablaghKharid) VALUES ('1405/06/05', 900, 600), ('1405/06/20', 100, 0), ('1405/07/03', 400, 500)");
+                // rows of the year before the user's (1405) are left out
+                db.ExecuteCommand("INSERT INTO dbo.roozheader (DorehId, san_no, Date) VALUES (1, 9903, '1404/12/20')");
+                db.ExecuteCommand("INSERT INTO dbo.rooz (CodeRooz, radif, code, bedeh, bestan) SELECT MAX(CodeRooz), 1, 9802, 5000, 0 FROM dbo.roozheader");
+                db.ExecuteCommand("INSERT INTO dbo.ViewSodNakhalesForoush (Tarikh, MablaghForoush, MablaghKharid) VALUES ('1404/06/05', 700, 0)");
             }
             var main = Program.Start("admin", "admin");
             try
@@ -2687,9 +2691,10 @@ namespace Elsanex.Tests
                 Func<ToolStripMenuItem, string, string, double[]> values = (area, caption, label) => OpenFromMenu<frmChart>(main, area, caption).newChart.Series
                     .Select(s => s.Points.Single(p => p.AxisLabel == label).YValues[0]).ToArray();
                 Assert.Equal(new[] { 750.0 }, values(main.mnuHesabdari, "نمودار مانده حساب ها", "بانک نمودار"));
-                Assert.Equal(new[] { 1000.0 }, values(main.mnuBuySale, "نمودار فروش ماهانه", "1391/06"));
-                Assert.Equal(new[] { -100.0 }, values(main.mnuBuySale, "نمودار سود ناخالص ماهانه", "1391/07"));
-                Assert.Equal(new[] { 400.0, -100 }, values(main.mnuBuySale, "نمودار فروش و سود ناخالص ماهانه", "1391/07"));
+                Assert.Equal(new[] { 1000.0 }, values(main.mnuBuySale, "نمودار فروش ماهانه", "1405/06"));
+                Assert.DoesNotContain(OpenFromMenu<frmChart>(main, main.mnuBuySale, "نمودار فروش ماهانه").newChart.Series[0].Points, p => p.AxisLabel == "1404/06");
+                Assert.Equal(new[] { -100.0 }, values(main.mnuBuySale, "نمودار سود ناخالص ماهانه", "1405/07"));
+                Assert.Equal(new[] { 400.0, -100 }, values(main.mnuBuySale, "نمودار فروش و سود ناخالص ماهانه", "1405/07"));
             }
             finally
             {
