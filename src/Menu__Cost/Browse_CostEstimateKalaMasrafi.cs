@@ -105,8 +105,10 @@ namespace Elsanex.Menu__Cost {
             paNumberDay.Controls.Add(laNumberDay);
 
             btnChooseKala.Name = "btnChooseKala";
+            btnChooseKala.Text = "انتخاب کالا";
             btnChooseKala.Click += btnChooseKala_Click;
             btnDeleteAll.Name = "btnDeleteAll";
+            btnDeleteAll.Text = "حذف همه";
             btnDeleteAll.Click += btnDeleteAll_Click;
 
             laProduct.Name = "laProduct";
@@ -121,6 +123,7 @@ namespace Elsanex.Menu__Cost {
 
             amin8TableLayoutPanel1.Name = "amin8TableLayoutPanel1";
             amin8TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            amin8TableLayoutPanel1.ColumnCount = 11;
             amin8TableLayoutPanel1.Controls.Add(laProduct);
             amin8TableLayoutPanel1.Controls.Add(la2);
             amin8TableLayoutPanel1.Controls.Add(ucLabel1);
@@ -473,7 +476,7 @@ namespace Elsanex.Menu__Cost {
             frm_Browse_CnfHesab.ShowDialog();
             // The follow-up runs only when a row was picked in the account browser.
             if(frm_Browse_CnfHesab.ExportRow != null) {
-                Browse_CostEstimateKalaMasrafi_Load(sender: null, e: null);
+                fetch(false);
             }
         }
         #endregion Form Events and Method
@@ -523,7 +526,7 @@ namespace Elsanex.Menu__Cost {
                     }
                 }
             }
-            Browse_CostEstimateKalaMasrafi_Load(null, null);
+            fetch(false);
         }
 
         private void btnDeleteAll_Click(object sender, EventArgs e) {
@@ -534,7 +537,7 @@ namespace Elsanex.Menu__Cost {
                 try {
                     // The wait form is closed even if the delete throws.
                     objUTCostEstimateKalaMasrafi.DeleteAllCostEstimateKalaMasrafi(costWorkStation_ID, costProduct_ID);
-                    Browse_CostEstimateKalaMasrafi_Load(sender: null, e: null);
+                    fetch(false);
                 }
                 finally {
                     _wait.Close();

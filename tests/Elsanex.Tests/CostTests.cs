@@ -508,6 +508,7 @@ namespace Elsanex.Tests
             {
                 db.ExecuteCommand("DELETE FROM [dbo].[CostEstimateKalaMasrafi]");
                 db.ExecuteCommand("INSERT INTO [dbo].[CostEstimateKalaMasrafi] ([CostWorkStation_ID], [CostProduct_ID], [Code_Kala], [Count_useBar], [BuyPrice]) VALUES (9441, 9442, 9443, 4, 25), (9441, 9442, 9444, 2, 10), (9441, 9445, 9446, 1, 1)");
+                db.ExecuteCommand("INSERT INTO [dbo].[anbar] ([code_cala], [name]) VALUES (9447, {0})", "چسب");
             }
             var main = Program.Start("admin", "admin");
             try
@@ -519,6 +520,31 @@ namespace Elsanex.Tests
                 var rows = Field<System.Collections.Generic.List<DataBaseControlers.Class.F_Cost.clsViewCostEstimateKalaMasrafi>>(screen, "ListCostEstimateKalaMasrafi");
                 Assert.Equal(new long[] { 9443, 9444 }, rows.Select(r => (long)r.Code_cala).ToArray());
                 Assert.Equal(new[] { 25m, 10m }, rows.Select(r => r.BuyPrice).ToArray());
+
+                // the goods chooser's first choice (9447) joins the list at once; delete all empties it at once
+                Assert.Equal(new[] { "انتخاب کالا", "حذف همه" }, new[] { Field<Control>(screen, "btnChooseKala").Text, Field<Control>(screen, "btnDeleteAll").Text });
+                int shown = 0;
+                using (var chooser = new Timer { Interval = 50 })
+                {
+                    chooser.Tick += (s, e) =>
+                    {
+                        var c = Application.OpenForms.OfType<UC_ChooseProduct>().FirstOrDefault(f => f.Visible);
+                        if (c != null && shown++ > 0)
+                            c.Close();
+                        else if (c != null)
+                        {
+                            var kala = Field<DataGridView>(c, "dgvKala");
+                            kala.CurrentCell = kala.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["Code_cala"].Value, 9447L)).Cells["Name_cala"];
+                            Call(c, "Choose");
+                        }
+                    };
+                    chooser.Start();
+                    Field<Button>(screen, "btnChooseKala").PerformClick();
+                }
+                var grid = Field<DataGridView>(screen, "dgvCostEstimateKalaMasrafi");
+                Assert.Equal(new object[] { 9443L, 9444L, 9447L }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code_cala"].Value));
+                Field<Button>(screen, "btnDeleteAll").PerformClick();
+                Assert.Equal(0, grid.Rows.Count);
             }
             finally
             {
