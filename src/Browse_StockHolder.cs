@@ -112,6 +112,7 @@ namespace Elsanex
             }
             BListStockholder = new Amin8BindingList<stockholder>(ListStockHolder);
             ds.DataSource = BListStockholder;
+            dataGridView1.DataSource = null; // bound afresh, so that a refetched list's rows get their items and numbers again
             dataGridView1.DataSource = ds;
 
             // Failures come back through IsError, not as exceptions. The dialog is modal, so

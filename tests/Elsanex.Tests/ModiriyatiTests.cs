@@ -468,6 +468,7 @@ namespace Elsanex.Tests
                     Type(dialog, "TxtCodeHesabBuy", "3102");
                     ((Button)dialog.Controls.Find("btnAddUpDate", true).Single()).PerformClick();
                 }, messages, "buttonXAdd");
+                Assert.Equal(new object[] { 1, 2, 3 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RowNumber"].Value));
                 using (var db = new LinqDataBaseDataContext())
                     db.ExecuteCommand("INSERT INTO dbo.accountheaderforstockholder (Fld_CodeHesab) VALUES (3001), (3002)");
                 ShowDetails(screen, grid, 1, dialog => { }, messages, "buttonXDelete");
