@@ -1351,7 +1351,7 @@ namespace Elsanex
         /// <summary>Whether the dialog is already open, or has a window open over it (then it isn't opened again).</summary>
         public bool HasChild(FormState state)
         {
-            return this.Visible || this.OwnedForms.Length > 0;
+            return this.Visible || this.OwnedForms.Any(f => f.Visible);
         }
 
         /// <summary>Shown for a shareholder: the mode's layout, with the shareholder read by its number. Hidden: the

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -455,11 +455,8 @@ namespace Elsanex.Tests
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("حسن رضایی نژاد", db.GetTable<stockholder>().Single(s => s.ID == 5).Fld_NameMember);
 
-                // Opened again, Add on the bar keeps a new shareholder through the dialog and lists it; Delete takes the
+                // Add on the bar keeps a new shareholder through the dialog and lists it; Delete takes the
                 // edited one, with his accounts, from the list and the database.
-                screen.Close();
-                screen = OpenFromMenu<Browse_StockHolder>(main, main.mnuModiriyati, "فهرست سهامداران");
-                grid = All(screen).OfType<DataGridView>().Single();
                 ShowDetails(screen, grid, 0, dialog =>
                 {
                     Type(dialog, "txtOldID", "7");
