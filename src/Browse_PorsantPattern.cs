@@ -71,14 +71,18 @@ namespace Elsanex
             foreach (ClsColumnProperties c in new[] { ColID, ColProCode, ColProName, ColProTypePeriodPorsantName })
             {
                 ColumnsByFormName[c.ColumnPropertyName] = c;
-                grdPorsantPattern.Columns.Add(new DataGridViewTextBoxColumn
+                var column = new DataGridViewTextBoxColumn
                 {
                     HeaderText = c.ColumnHeader,
                     DataPropertyName = c.ColumnPropertyName,
                     Name = c.ColumnPropertyName,
                     Width = c.ColumnWidth,
                     Visible = c.ColumnVisible
-                });
+                };
+                grdPorsantPattern.Columns.Add(column);
+                // the grid sizes each column to its cells as it is added; the size mode and width given hold
+                column.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+                column.Width = c.ColumnWidth;
             }
             Fetch();
         }
