@@ -447,6 +447,13 @@ namespace Elsanex
                     vt = new ViewCRMCartable().SelectViewCRMCartable(GetChecked(), _ListUser.Select(userIdSelector).ToList(), txtFromDate.LKey, txtToDate.LKey, FCurrentUser);
                 }
 
+                // the position comes back inside the list handed over below, which may be shorter; a list of none
+                // holds no position, so the rows shown leave one by one and the position goes with them
+                if (vt.Error || vt.L == null)
+                    while (bndCartable.Count > 0) bndCartable.RemoveAt(0);
+                else
+                    bndCartable.Position = Math.Min(bndCartable.Position, vt.L.Count - 1);
+
                 if (vt.Error == false)
                 {
                     // A successful call with no list is reported as no data or no access to the

@@ -2734,7 +2734,7 @@ namespace Elsanex.Tests
                     {
                         foreach (var m in Application.OpenForms.Cast<Form>().Where(m => m.Visible && m.GetType().Name.Contains("MessageBox")).ToList())
                         {
-                            messages.Add(string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)));
+                            messages.Add(Convert.ToString(m.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(m)));
                             m.Close();
                         }
                     };
@@ -2753,6 +2753,14 @@ namespace Elsanex.Tests
                     var titles = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((ViewWorkFlowTask)r.DataBoundItem).ToDoTitle).ToArray();
                     Assert.Equal(new[] { "ارسال پیش فاکتور", "پیگیری پرداخت" }, titles);
                     Assert.Contains("کاربر فرستنده", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                    // with the last row current and no status ticked, the refusal alone shows and the list empties
+                    grid.CurrentCell = grid.Rows[1].Cells[3];
+                    messages.Clear();
+                    status.SetItemChecked(0, false);
+                    status.SetItemChecked(1, false);
+                    screen.Controls.Find("btnShow", true).OfType<Button>().First().PerformClick();
+                    Assert.All(messages, m => Assert.Contains("وضعیت", m));
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                     screen.Close();
                 }
                 Assert.NotEmpty(messages);
