@@ -190,6 +190,10 @@ namespace Elsanex
 
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
+            // a tick box cell is left to the grid's own painting, which draws it as a tick box
+            if (e.ColumnIndex != -1 && e.RowIndex != -1 && this.Columns[e.ColumnIndex].CellTemplate is DataGridViewCheckBoxCell)
+                return;
+
             // Background and focus are drawn first and the border last, so the cell's formatted text sits
             // between them. Handled stops the default painting from drawing over it.
             e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Focus);

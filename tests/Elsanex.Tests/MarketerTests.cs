@@ -104,6 +104,17 @@ namespace Elsanex.Tests
                 Assert.Equal("ویزیتور شمال", Find<Control>(add, "LabNameVisitorAdd").Text);
                 Tick(add, 71);
                 Tick(add, 72);
+                // the grid draws the ticks itself, as tick boxes, not the words True and False
+                var grid = All(add).OfType<DataGridView>().Single();
+                using (var bitmap = new System.Drawing.Bitmap(70, 44))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    var cell = grid.Rows[1].Cells["CheckState"];
+                    var paint = new DataGridViewCellPaintingEventArgs(grid, graphics, new System.Drawing.Rectangle(0, 0, 70, 44), new System.Drawing.Rectangle(0, 0, 70, 44), 1, cell.ColumnIndex,
+                        DataGridViewElementStates.None, cell.Value, cell.FormattedValue, "", cell.InheritedStyle, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All);
+                    typeof(DataGridView).GetMethod("OnCellPainting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { paint });
+                    Assert.False(paint.Handled);
+                }
                 Find<Button>(add, "BtnSave").PerformClick();
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { 701, 702 }, db.levelafloatrelations.Where(r => r.IDLevelAFloat == 700).Select(r => r.IDLevel).OrderBy(i => i).ToArray());
@@ -408,6 +419,7 @@ namespace Elsanex.Tests
                 Assert.Equal("مقدار پورسانت را درست وارد کنید", refusal);
                 var grid = Field<NewAmin8DataGridView>(list, "grdPorsantPattern");
                 Assert.Contains("پورسانت نوشیدنی", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+                Assert.Equal(200, grid.Columns["Name"].Width);   // the width the list gives its names holds after the add
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var pattern = db.GetTable<ViewPorsantPattern>().Single(p => p.Name == "پورسانت نوشیدنی");
