@@ -52,6 +52,10 @@ namespace DataBaseControlers
     {
         public string TxCreateDate { get; set; }
         public string TxCreateTime { get; set; }
+        // the phone book's (tel) columns the import pairs with the sheet's
+        public string Name { get; set; }
+        public decimal? CodeHesab { get; set; }
+        public int? ClienteleClubGroupID { get; set; }
         public TFTelResult() { }
 
         /// <summary>An account's four phone numbers, each under the kind given (EnTypePhone values).</summary>

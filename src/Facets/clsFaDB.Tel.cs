@@ -29,9 +29,11 @@ namespace Facets
             get { return GetTable<ImportColumnSetting>(); }
         }
 
-        /// <summary>Adds the column pair and saves it.</summary>
+        /// <summary>Adds the column pair and saves it, under the phone book's table (Tel) when it names none.</summary>
         public void ADD(ImportColumnSetting setting, EnAddType addType)
         {
+            if (string.IsNullOrEmpty(setting.DB_TableName))
+                setting.DB_TableName = "Tel";
             ImportColumnSettings.InsertOnSubmit(setting);
             SubmitChanges();
         }

@@ -3379,10 +3379,12 @@ namespace Elsanex
 
         public bool IsShowPrintButton { get; set; }
 
-        /// <summary>Makes the columns of the settings the grid has no column for yet; the grid then shows those columns alone.</summary>
+        /// <summary>Makes the columns of the settings the grid has no column for yet; the grid then shows those columns alone.
+        /// A grid with no settings keeps the columns made for the fields of its rows.</summary>
         public void fetchAll()
         {
-            AutoGenerateColumns = false;
+            if (ColumnsProperties.myColumnsProperties.Count > 0)
+                AutoGenerateColumns = false;
             DataGridView grid = this;
             foreach (var settings in ColumnsProperties.myColumnsProperties)
                 settings.SetColumns(ref grid);

@@ -911,8 +911,11 @@ namespace Elsanex.Tests
                 Call(screen, "SetGridExcelColumn");
                 SelectRow(Field<DataGridView>(screen, "dGVDBColumns"), "TTcDB_ColumnName", "Name");
                 SelectRow(Field<DataGridView>(screen, "dGVExcelColumns"), "TTcExcelColumnName", "FullName");
-                foreach (var button in new[] { "BtnAppointment", "BtnSurvey", "btnRegister" })
+                foreach (var button in new[] { "BtnAppointment", "BtnSurvey" })
                     Field<Button>(screen, button).PerformClick();
+                // the check shows the sheet's rows, each with its name
+                Assert.Equal(new[] { "Ali Tehrani", "Sara Amini" }, Field<DataGridView>(screen, "DGViewDataForImport").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+                Field<Button>(screen, "btnRegister").PerformClick();
             }
             finally
             {

@@ -681,7 +681,7 @@ namespace Elsanex.MiriTro.Import
 
                             default:
                                 property.SetValue(Temp, objFaDB.ChangeTypeValue(row[item.ExcelColumnName].ToString().Trim(),
-                                    tipoLawnSelect.Name.ToString()), null);
+                                    (Nullable.GetUnderlyingType(tipoLawnSelect) ?? tipoLawnSelect).Name), null);
 
                                 break;
                         }
