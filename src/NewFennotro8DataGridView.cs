@@ -279,6 +279,8 @@ namespace Elsanex
             }
         }
 
+        private bool headerHeightGrown;
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
@@ -293,9 +295,10 @@ namespace Elsanex
 
                     this.ColumnHeadersDefaultCellStyle = this.r_DefaultCellStyle;
 
-                    // This runs on every completed binding, so the header height grows each time:
-                    // 30 becomes 45, then 67.
-                    this.ColumnHeadersHeight = (int)((float)this.ColumnHeadersHeight * 1.5f);
+                    // The header grows by half once, on the first completed binding; a binding again keeps it.
+                    if (!this.headerHeightGrown)
+                        this.ColumnHeadersHeight = (int)((float)this.ColumnHeadersHeight * 1.5f);
+                    this.headerHeightGrown = true;
 
                     this.DefaultCellStyle = this.a_DefaultCellStyle;
 

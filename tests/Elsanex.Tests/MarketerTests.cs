@@ -420,6 +420,7 @@ namespace Elsanex.Tests
                 var grid = Field<NewAmin8DataGridView>(list, "grdPorsantPattern");
                 Assert.Contains("پورسانت نوشیدنی", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
                 Assert.Equal(200, grid.Columns["Name"].Width);   // the width the list gives its names holds after the add
+                Assert.True(grid.ColumnHeadersHeight < 60);      // its header grew by half once, not at each binding
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var pattern = db.GetTable<ViewPorsantPattern>().Single(p => p.Name == "پورسانت نوشیدنی");
