@@ -152,10 +152,6 @@ namespace Elsanex
             this.InitializeComponent();
             base.ESetrr = pESetrr;
             base.CurrentUser = pCurrentUser;
-            // The form is placed at the origin and sized to the primary screen's bounds, so it
-            // always opens on the primary screen, even with several monitors.
-            this.Location = new Point(0, 0);
-            this.Size = Screen.PrimaryScreen.Bounds.Size;
             this.AzSanad = AzSanad;
             this.TaSanad = TaSanad;
             // The dates are converted with ChangeDateToSarvar before fetch runs, so the query uses
@@ -204,6 +200,8 @@ namespace Elsanex
 
         private void BrowseDaftarhKolMonth_Load(object sender, EventArgs e)
         {
+            // The form fills the main window's area (the screen's when it stands alone).
+            Tools.FillFullScreen(this);
         }
 
         private void BrowseDaftarhKolMonth_Shown(object sender, EventArgs e)
@@ -332,6 +330,7 @@ namespace Elsanex
             this.Controls.Add(this.lab_Search);
             this.Name = "BrowseDaftarhKolMonth";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Load += new System.EventHandler(this.BrowseDaftarhKolMonth_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.fennotro8GroupPanel1.ResumeLayout(false);

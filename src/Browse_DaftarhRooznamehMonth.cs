@@ -114,8 +114,6 @@ namespace Elsanex
             this.InitializeComponent();
             base.ESetrr = pESetrr;
             base.CurrentUser = pCurrentUser;
-            this.Location = new Point(0, 0);
-            this.Size = Screen.PrimaryScreen.Bounds.Size;
             this.AzSanad = AzSanad;
             this.TaSanad = TaSanad;
             this.AzTarikh = Utility.ChangeDateToSarvar(AzTarikh);
@@ -133,6 +131,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Browse_DaftarhRooznamehMonth_Load(object sender, EventArgs e)
         {
+            Tools.FillFullScreen(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -401,6 +400,7 @@ namespace Elsanex
             this.Controls.Add(this.amin8BubbleBar1);
             this.Name = "Browse_DaftarhRooznamehMonth";
             this.RightToLeft = RightToLeft.Yes;
+            this.Load += new EventHandler(this.Browse_DaftarhRooznamehMonth_Load);
             this.Shown += new EventHandler(this.Browse_DaftarhRooznamehMonth_Shown);
             this.KeyDown += new KeyEventHandler(this.Browse_DaftarhRooznamehMonth_KeyDown);
             ((ISupportInitialize)(this.ds)).EndInit();
