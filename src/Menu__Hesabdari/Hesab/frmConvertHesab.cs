@@ -762,7 +762,7 @@ namespace Elsanex.Menu__Hesabdari.Hesab
             this.ucTableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.ucTableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.ucTableLayoutPanel3.Controls.Add(this.TLPnlTafzil, 0, 0);
-            this.ucTableLayoutPanel3.Controls.Add(this.TLPnlMoin, 1, 0);
+            this.ucTableLayoutPanel3.Controls.Add(this.TLPnlMoin, 0, 2);
             this.ucTableLayoutPanel3.Controls.Add(this.TLPnlKol, 0, 0);
             resources.ApplyResources(this.ucTableLayoutPanel3, "ucTableLayoutPanel3");
             this.ucTableLayoutPanel3.Name = "ucTableLayoutPanel3";
