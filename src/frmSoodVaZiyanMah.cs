@@ -223,6 +223,7 @@ namespace Elsanex
             // 
             this.pnlWithSerialKala2.Name = "pnlWithSerialKala2";
             this.pnlWithSerialKala2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlWithSerialKala2.Height = 30;
             this.pnlWithSerialKala2.Controls.Add(this.ckSeriall);
             // 
             // panel5
