@@ -608,13 +608,13 @@ namespace Elsanex
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12.34568F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12.34568F));
             this.tableLayoutPanel2.Controls.Add(this.lblMoadel, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.lblDtlCount, 2, 0);
-            this.tableLayoutPanel2.Controls.Add(this.lblTtlCount, 1, 0);
-            this.tableLayoutPanel2.Controls.Add(this.lblTtlSumKeraye, 3, 0);
-            this.tableLayoutPanel2.Controls.Add(this.lblTtlSumTedad, 4, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lblDtlCount, 3, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lblTtlCount, 2, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lblTtlSumKeraye, 4, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lblTtlSumTedad, 5, 0);
             this.tableLayoutPanel2.Controls.Add(this.lblLastPrice, 0, 2);
             this.tableLayoutPanel2.Controls.Add(this.amin8Label1, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.amin8Label2, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.amin8Label2, 2, 1);
             this.tableLayoutPanel2.Location = new System.Drawing.Point(3, 181);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.Padding = new System.Windows.Forms.Padding(3);
@@ -699,7 +699,7 @@ namespace Elsanex
             // amin8Label1
             // 
             this.amin8Label1.AutoSize = true;
-            this.tableLayoutPanel2.SetColumnSpan(this.amin8Label1, 6);
+            this.tableLayoutPanel2.SetColumnSpan(this.amin8Label1, 2);
             this.amin8Label1.Location = new System.Drawing.Point(7, 27);
             this.amin8Label1.Name = "amin8Label1";
             this.amin8Label1.Size = new System.Drawing.Size(124, 13);
