@@ -921,6 +921,7 @@ namespace Elsanex
             this.tableLayoutPanel3.ColumnCount = 1;
             this.tableLayoutPanel3.RowCount = 1;
             this.tableLayoutPanel3.Dock = DockStyle.Fill;
+            this.tableLayoutPanel3.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel3.Controls.Add(this.dgv, 0, 0);
             // 
             // newAmin8GroupPanel2
@@ -956,6 +957,9 @@ namespace Elsanex
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.RowCount = 3;
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             this.tableLayoutPanel1.Controls.Add(this.newAmin8GroupPanel1, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.newAmin8GroupPanel2, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.newAmin8GroupPanel3, 0, 2);
