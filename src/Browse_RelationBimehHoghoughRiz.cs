@@ -52,8 +52,8 @@ namespace Elsanex
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.amin8BubbleBar1);
             this.panel1.Controls.Add(this.myPanel2);
+            this.panel1.Controls.Add(this.amin8BubbleBar1);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
@@ -112,7 +112,7 @@ namespace Elsanex
             this.lblSearch.AutoSize = true;
             this.lblSearch.BackColor = System.Drawing.Color.Transparent;
             this.lblSearch.ForeColor = System.Drawing.Color.Black;
-            this.lblSearch.Location = new System.Drawing.Point(6, 420);
+            this.lblSearch.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.Size = new System.Drawing.Size(13, 17);
             this.lblSearch.TabIndex = 18;
