@@ -111,7 +111,7 @@ namespace Elsanex
             this.amin8TableLayoutPanel2.Controls.Add(this.rdBtnBedehkar);
             this.amin8TableLayoutPanel2.Controls.Add(this.rdBtnBestankar);
             this.amin8TableLayoutPanel2.ColumnCount = 2;
-            this.amin8TableLayoutPanel2.Size = new System.Drawing.Size(200, 30);
+            this.amin8TableLayoutPanel2.Size = new System.Drawing.Size(240, 30);
             this.rdBtnBedehkar.Text = "بدهکار";
             this.rdBtnBestankar.Text = "بستانکار";
 
@@ -142,7 +142,7 @@ namespace Elsanex
             this.tLPanelLevelAfloat.Dock = System.Windows.Forms.DockStyle.Top;
             this.tLPanelLevelAfloat.AutoSize = true;
 
-            this.ClientSize = new System.Drawing.Size(560, 200);
+            this.ClientSize = new System.Drawing.Size(560, 230);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.tLPanelLevelAfloat);
             this.Controls.Add(this.amin8TableLayoutPanel1);
