@@ -85,11 +85,13 @@ namespace Elsanex
             // txtSaat
             // 
             this.txtSaat.Name = "txtSaat";
+            this.txtSaat.Location = new System.Drawing.Point(0, 23);
             this.txtSaat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSaat_KeyDown);
             // 
             // clock1
             // 
             this.clock1.Name = "clock1";
+            this.clock1.Location = new System.Drawing.Point(0, 46);
             // 
             // newAmin8GroupPanel1
             // 
