@@ -108,6 +108,9 @@ namespace Elsanex
 
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
+            // a column the screen leaves out of the grid (cGridProperty.RemoveColumn) is not shown
+            if (this.cGridProperty.RemovedColumns.Contains(e.Column.DataPropertyName))
+                e.Column.Visible = false;
             // a column the grid makes for a field of its rows shows the field's caption
             if (e.Column.DataPropertyName != "" && e.Column.HeaderText == e.Column.DataPropertyName)
                 e.Column.HeaderText = ClsMain.GetResourceStr(e.Column.DataPropertyName);

@@ -1003,6 +1003,7 @@ namespace Elsanex.Tests
                 Assert.Equal(rows.Count.ToString(), All(screen).OfType<Label>().Single(l => l.Name == "lblSumTedad").Text);
                 // the foot strip shows the phones of the row the user moves to
                 var grid = All(screen).OfType<DataGridView>().First();
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.DataPropertyName == "Phon1");
                 foreach (int code in new[] { 9401, 9402 })
                 {
                     grid.CurrentCell = grid.Rows[rows.FindIndex(r => r.code_cala == code)].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
