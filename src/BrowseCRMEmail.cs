@@ -185,6 +185,8 @@ namespace Elsanex
                 Utilities.TSUtilities.ConvertListCombo(TSUtilities.BuildCmbSelected<user>(_ListUser, user.ColPro_UserID, user.ColPro_UserName)),
                 new Action<user>(p => { VCRMEmail.UserID = p.UserID; SetGrid(); }));
 
+            // the status chosen is the one the list keeps
+            GetListStatus();
             SetGrid();
 
         }

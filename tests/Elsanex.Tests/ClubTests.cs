@@ -487,6 +487,12 @@ namespace Elsanex.Tests
                     Click(browse, "btnShow");
                 Assert.True(refused);
                 Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+
+                // the status chosen keeps its e-mails alone
+                browse.txtFromDate.Text = old;
+                Field<ComboBox>(browse, "cmbStatus").SelectedIndex = 2;
+                Click(browse, "btnShow");
+                Assert.Equal(new[] { "b@club.test" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((clsViewCRMEmail)r.DataBoundItem).ToEMail));
             }
         }
 
