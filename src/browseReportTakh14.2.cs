@@ -240,6 +240,7 @@ namespace Elsanex
             ProgramFunctions pProgramFunctions = new ProgramFunctions();
             pProgramFunctions.DoEvents();
             fennotro8DataGridViewMultiSelect.SelectAllToGridView(fennotro8DataGridView1, lblSearch, true);
+            labTedadSele.Text = ProgramData.ListSelectedRows.Count.ToString();
             this.labTedadSele.Visible = true;
             this.fennotro8Label3.Visible = true;
         }

@@ -932,6 +932,8 @@ namespace Elsanex.Tests
                 Assert.True(grid.Columns["MablaghTakhfif"].Visible);
                 // the totals of the rows shown, and the bar's buttons answer (Exit closes)
                 Assert.Equal(new[] { "2", "1,500", "100", "6.67" }, new[] { "labTedadKol", "labMablagKol", "labMablagKolTakh", "labPercentTakh" }.Select(n => Find<Control>(screen, n).Text));
+                BarButton(screen, "mbtnAll").PerformClick();
+                Assert.Equal("2", Find<Control>(screen, "labTedadSele").Text);
                 BarButton(screen, "mbtnExit").PerformClick();
                 Assert.True(screen.IsDisposed);
             }
