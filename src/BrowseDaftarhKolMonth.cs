@@ -152,6 +152,10 @@ namespace Elsanex
             this.InitializeComponent();
             base.ESetrr = pESetrr;
             base.CurrentUser = pCurrentUser;
+            // The form is placed at the origin and sized to the primary screen's bounds; Load then
+            // fits it to the main window's area when it opens inside it.
+            this.Location = new Point(0, 0);
+            this.Size = Screen.PrimaryScreen.Bounds.Size;
             this.AzSanad = AzSanad;
             this.TaSanad = TaSanad;
             // The dates are converted with ChangeDateToSarvar before fetch runs, so the query uses

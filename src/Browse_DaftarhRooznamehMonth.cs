@@ -114,6 +114,8 @@ namespace Elsanex
             this.InitializeComponent();
             base.ESetrr = pESetrr;
             base.CurrentUser = pCurrentUser;
+            this.Location = new Point(0, 0);
+            this.Size = Screen.PrimaryScreen.Bounds.Size;
             this.AzSanad = AzSanad;
             this.TaSanad = TaSanad;
             this.AzTarikh = Utility.ChangeDateToSarvar(AzTarikh);
