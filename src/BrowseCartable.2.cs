@@ -448,9 +448,9 @@ namespace Elsanex
                 }
 
                 // the position comes back inside the list handed over below, which may be shorter; a list of none
-                // holds no position, so the rows shown leave one by one and the position goes with them
+                // holds no position, so the rows shown leave one by one, no more than were there, and the position goes with them
                 if (vt.Error || vt.L == null)
-                    while (bndCartable.Count > 0) bndCartable.RemoveAt(0);
+                    for (int left = bndCartable.Count; left > 0 && bndCartable.Count > 0; left--) bndCartable.RemoveAt(0);
                 else
                     bndCartable.Position = Math.Min(bndCartable.Position, vt.L.Count - 1);
 
@@ -829,6 +829,7 @@ namespace Elsanex
         /// </summary>
         void SetGrid()
         {
+            grdCartable.AllowUserToAddRows = false;
             grdCartable.Columns.Clear();
             GrdCommonFunctions = new CommonFunctions(grdCartable);
             GrdCommonFunctions.AddDataGridViewButtonColumn(ColPro__Btn = new ClsColumnProperties(ClsMain.GetResourceStr("Elsanex_details")), DataGridViewColumnSort.NotSortable);

@@ -72,6 +72,8 @@ namespace Elsanex
             this.ClearControl(this.Controls);
             this.fetch();
             this.SetGridSize();
+            // the grid has its full width only once the window is laid out: the widths follow its size
+            this.dataGridView1.SizeChanged += this.dataGridView1_SizeChanged;
 
             this.dataGridView1.CancelPartialEdit(EnMouseState.Add);
             this.dataGridView1.DefaultMouseState = EnMouseState.Delete;
@@ -213,6 +215,11 @@ namespace Elsanex
                 case Constant.BesKarName: this.dataGridView1.SortColumn = "bes"; break;
             }
             this.CalculateSumMandeh();
+        }
+
+        private void dataGridView1_SizeChanged(object sender, EventArgs e)
+        {
+            SetGridSize();
         }
 
         private void SetGridSize()

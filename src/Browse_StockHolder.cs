@@ -355,12 +355,16 @@ namespace Elsanex
                 DataGridViewRow Row = DGVR.MasterDataGridViewRow.DataGridViewRow;
                 stockholder holder = (stockholder)Row.DataBoundItem;
                 // As the entry form's delete mode: once confirmed, the purchase account, the share account, then
-                // the shareholder, each only after the one before it was deleted.
+                // the shareholder, each only after the one before it was deleted. The add keeps no account codes on
+                // the shareholder's row (both are set to null), so for a shareholder added here no account row is
+                // deleted; the entry form's delete mode takes the codes typed.
                 if (clsOk_Cancel.ShowMessage(true, this.ESetrr.ToString(), Msg_Save_Record_Edit, this) != DialogResult.OK
                     || !new clsDBstockholderHesab().DeleteRecord(holder.BuyerAccountCode ?? 0) || !new clsDBstockholderHesab().DeleteRecord(holder.AccountAndSharesCode ?? 0)
                     || !new clsDBStockHolder().DeleteRecord(holder.ID))
                     return;
                 SelectRow(dataGridView1, 1);
+                // the deleted shareholder itself leaves the list, whichever item the binding holds as current
+                this.ds.Position = this.ds.IndexOf(holder);
                 this.ds.RemoveCurrent();
 
                 Row.ReadOnly = false;

@@ -616,6 +616,8 @@ namespace Elsanex
         private void btnExit_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
+            // the menu opens the screen as a child window, which the result alone doesn't close
+            Close();
         }
 
         private void DefineKey()

@@ -172,6 +172,8 @@ namespace Elsanex
 
         private void SetGrid()
         {
+            // the report takes no entries, so the grid shows no new-row line for End to land on
+            fennotro8DataGridView1.AllowUserToAddRows = false;
 
 
 
@@ -447,6 +449,7 @@ namespace Elsanex
             this.labTedadSele.Name = "labTedadSele";
             this.fennotro8Label1.Name = "fennotro8Label1";
             this.fennotro8Label1.Text = "تعداد کل :";
+            this.fennotro8Label3.Text = "تعداد انتخاب شده :";
             this.lblSearch.Name = "lblSearch";
             // 
             // fennotro8BubbleBar1

@@ -932,6 +932,10 @@ namespace Elsanex.Tests
                 Assert.True(grid.Columns["MablaghTakhfif"].Visible);
                 // the totals of the rows shown, and the bar's buttons answer (Exit closes)
                 Assert.Equal(new[] { "2", "1,500", "100", "6.67" }, new[] { "labTedadKol", "labMablagKol", "labMablagKolTakh", "labPercentTakh" }.Select(n => Find<Control>(screen, n).Text));
+                // End then Home adds no blank rows, so All chooses the rows of the report alone
+                BarButton(screen, "mbtnEnd").PerformClick();
+                BarButton(screen, "mbtnHome").PerformClick();
+                Assert.Equal(2, grid.Rows.Count);
                 BarButton(screen, "mbtnAll").PerformClick();
                 Assert.Equal("2", Find<Control>(screen, "labTedadSele").Text);
                 BarButton(screen, "mbtnExit").PerformClick();

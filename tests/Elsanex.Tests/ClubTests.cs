@@ -2767,6 +2767,8 @@ namespace Elsanex.Tests
                     var titles = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((ViewWorkFlowTask)r.DataBoundItem).ToDoTitle).ToArray();
                     Assert.Equal(new[] { "ارسال پیش فاکتور", "پیگیری پرداخت" }, titles);
                     Assert.Contains("کاربر فرستنده", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                    // the inbox takes no entries: there is no blank line to click, which kept the emptying below from ending
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.IsNewRow);
                     // with the last row current and no status ticked, the refusal alone shows and the list empties
                     grid.CurrentCell = grid.Rows[1].Cells[3];
                     messages.Clear();
@@ -2775,6 +2777,11 @@ namespace Elsanex.Tests
                     screen.Controls.Find("btnShow", true).OfType<Button>().First().PerformClick();
                     Assert.All(messages, m => Assert.Contains("وضعیت", m));
                     Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
+                    // the inbox answers after the refusal and shows its rows again
+                    status.SetItemChecked(0, true);
+                    status.SetItemChecked(1, true);
+                    screen.Controls.Find("btnShow", true).OfType<Button>().First().PerformClick();
+                    Assert.Equal(2, grid.Rows.Count);
                     screen.Close();
                 }
                 Assert.NotEmpty(messages);

@@ -1560,6 +1560,9 @@ namespace Elsanex.Tests
                 Assert.Equal(new object[] { 500M, 800M }, rows.Select(r => r.Cells["ColumnMandehMoin"].Value));
                 Assert.Equal("800", Field<Control>(screen, "labSumMandeh").Text);
                 Assert.Equal("2", Field<Control>(screen, "labCount").Text);
+                // the columns share the grid's full width once the window is laid out, so the amounts read whole
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.All(grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible), c => Assert.True(c.Width > 60, c.Name + " " + c.Width));
             }
         }
 

@@ -138,6 +138,8 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { 702 }, db.levelafloatrelations.Where(r => r.IDLevelAFloat == 700).Select(r => r.IDLevel).ToArray());
+                Find<Button>(again, "btnExit").PerformClick();
+                Assert.True(again.IsDisposed);
 
                 // The assignment list shows the link with the visitor's and the area's names.
                 var list = OpenFromMenu<BrowseLevelAfloatRelation>(main, main.mnuMarketer, "تخصیص منطقه به فروشگاه");

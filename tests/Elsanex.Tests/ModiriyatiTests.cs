@@ -429,13 +429,14 @@ namespace Elsanex.Tests
         public void ShareholdersListShowsTheKeptShareholdersAndItsDetailsEditOne()
         {
             KeepShareholders(false);
+            new clsDBStockHolder().AddRecord(new viewstockholderPATTERN { Fld_ID = 6, Fld_oldID = 6, Fld_NameMember = "سارا نوری" });
             using (var main = Program.Start("admin", "admin"))
             {
                 var screen = OpenFromMenu<Browse_StockHolder>(main, main.mnuModiriyati, "فهرست سهامداران");
                 var grid = All(screen).OfType<DataGridView>().Single();
                 Assert.Equal("سهامداران", screen.Text);
-                Assert.Equal(new[] { "مریم کریمی", "حسن رضایی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Fld_NameMember"].Value)));
-                Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RowNumber"].Value));
+                Assert.Equal(new[] { "مریم کریمی", "حسن رضایی", "سارا نوری" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Fld_NameMember"].Value)));
+                Assert.Equal(new object[] { 1, 2, 3 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RowNumber"].Value));
                 Assert.Equal("0912", grid.Rows[1].Cells["Fld_PhoneMobile"].Value);
 
                 // Info on the second row: the edit dialog shows him; a new name with fresh account codes is kept.
@@ -465,16 +466,21 @@ namespace Elsanex.Tests
                     Type(dialog, "TxtCodeHesabBuy", "3102");
                     ((Button)dialog.Controls.Find("btnAddUpDate", true).Single()).PerformClick();
                 }, messages, "buttonXAdd");
-                Assert.Equal(new object[] { 1, 2, 3 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RowNumber"].Value));
+                Assert.Equal(new object[] { 1, 2, 3, 4 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RowNumber"].Value));
                 using (var db = new LinqDataBaseDataContext())
                     db.ExecuteCommand("INSERT INTO dbo.accountheaderforstockholder (Fld_CodeHesab) VALUES (3001), (3002)");
                 ShowDetails(screen, grid, 1, dialog => { }, messages, "buttonXDelete");
-                Assert.Equal(new[] { "مریم کریمی", "رضا احمدی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Fld_NameMember"].Value)));
+                Assert.Equal(new[] { "مریم کریمی", "سارا نوری", "رضا احمدی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Fld_NameMember"].Value)));
                 using (var db = new LinqDataBaseDataContext())
                 {
-                    Assert.Equal(new[] { 3, 7 }, db.GetTable<stockholder>().Select(s => s.ID).OrderBy(i => i).ToArray());
+                    Assert.Equal(new[] { 3, 6, 7 }, db.GetTable<stockholder>().Select(s => s.ID).OrderBy(i => i).ToArray());
                     Assert.Equal(new[] { 3101m, 3102m }, db.ExecuteQuery<decimal>("SELECT Fld_CodeHesab FROM dbo.accountheaderforstockholder ORDER BY Fld_CodeHesab").ToArray());
                 }
+                // a second delete takes the row the user is on, from the list as from the database
+                ShowDetails(screen, grid, 1, dialog => { }, messages, "buttonXDelete");
+                Assert.Equal(new[] { "مریم کریمی", "رضا احمدی" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Fld_NameMember"].Value)));
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal(new[] { 3, 7 }, db.GetTable<stockholder>().Select(s => s.ID).OrderBy(i => i).ToArray());
             }
         }
 
