@@ -160,6 +160,7 @@ namespace Elsanex
         {
             // the discount rows of the period, of the detail account (0: every one) and the warehouse (0: every one)
             ProgramData.TableSatrTakhfif.Rows.Clear();
+            ProgramData.ListSelectedRows.Clear();
             foreach (DataRow row in GeneralFun.TableFill("SELECT [Radif], [Factor], [Tarikh], [CodeKala], [NameKala], [Tedad], [Mablagh], [MablaghTakhfif], [DarsadTakhfif], [SharhTakhfif], [CodeNirou], [CodeKalaGorouh], [CodeTaf], [CodeMahiyat], [CodePaye] FROM [dbo].[SatrTakhfif]"
                 + " WHERE [Tarikh] >= @p0 AND [Tarikh] <= @p1 AND (@p2 = 0 OR [CodeTaf] = @p2) AND (@p3 = 0 OR [CodeAnbar] = @p3) ORDER BY [Tarikh], [Factor], [Radif]", AzTarikh, TaTarikh, codeHesab, codeAnbar).Rows)
                 ProgramData.TableSatrTakhfif.Rows.Add(row.ItemArray);

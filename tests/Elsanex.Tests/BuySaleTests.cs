@@ -940,6 +940,17 @@ namespace Elsanex.Tests
                 Assert.Equal("2", Find<Control>(screen, "labTedadSele").Text);
                 BarButton(screen, "mbtnExit").PerformClick();
                 Assert.True(screen.IsDisposed);
+                // opened again, the rows chosen in the closed window are forgotten: Select chooses row 0 alone, and Reverse then the other
+                main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "جزییات گزارش تخفیف").PerformClick();
+                Application.DoEvents();
+                screen = main.MdiChildren.OfType<browseReportTakh14>().Last();
+                grid = Grid(screen, "fennotro8DataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells["NameKala"];
+                BarButton(screen, "mbtnSelect").PerformClick();
+                Assert.Equal("1", Find<Control>(screen, "labTedadSele").Text);
+                Assert.True(grid.Rows[0].Selected);
+                BarButton(screen, "mbtnReverse").PerformClick();
+                Assert.Equal(new[] { false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Selected).ToArray());
             }
             finally
             {
