@@ -484,17 +484,20 @@ namespace Elsanex
                 return false;
             }
             // An ELevel outside One to Three assigns nothing but still returns true. The text
-            // boxes and labels are not touched here; SetControlsValue does that.
+            // boxes and labels are set through SetControlsValue only when withSetControlsValue is true.
             switch (ELevel)
             {
                 case Utilities.EnLevel.One:
                     this.vLevelAfloat1 = new ViewLevelAfloat(IDLevelAfloat);
+                    if (withSetControlsValue) SetControlsValue(1);
                     break;
                 case Utilities.EnLevel.Two:
                     this.vLevelAfloat2 = new ViewLevelAfloat(IDLevelAfloat);
+                    if (withSetControlsValue) SetControlsValue(2);
                     break;
                 case Utilities.EnLevel.Three:
                     this.vLevelAfloat3 = new ViewLevelAfloat(IDLevelAfloat);
+                    if (withSetControlsValue) SetControlsValue(3);
                     break;
             }
             return true;
