@@ -136,7 +136,8 @@ namespace Elsanex
             this.AllowGridSetting = false;
             for (int i = 0; i < gcDataSource.Rows.Count; i++)
             {
-                grdBayGani.Columns.Add("ColUsed_" + i, gcDataSource.Rows[i]["SqlTitle"].ToString());
+                int colIndex = grdBayGani.Columns.Add("ColUsed_" + i, gcDataSource.Rows[i]["SqlTitle"].ToString());
+                grdBayGani.Columns[colIndex].DataPropertyName = gcDataSource.Rows[i]["SqlTitle"].ToString();
             }
             // Removes the empty placeholder row, so every grid row is bound to a table row.
             grdBayGani.AllowUserToAddRows = false;             
