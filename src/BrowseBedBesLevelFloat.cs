@@ -44,10 +44,11 @@ namespace Elsanex
         public List<ViewBedBesLevelAfloat> ListViewBedBesLevelAfloat
         {
             get { return _ListViewBedBesLevelAfloat; }
-            // Assigning only stores the list. The grid changes only when fetch runs again.
+            // Assigning stores the list and runs fetch to fill the grid.
             set
             {
                 _ListViewBedBesLevelAfloat = value;
+                this.fetch();
             }
         }
 
@@ -197,7 +198,6 @@ namespace Elsanex
                 IDLevelAfloat_L2 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel2.FirstOrDefault(),
                 IDLevelAfloat_L3 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel3.FirstOrDefault(),
             }).ToList();
-            fetch();
         }
 
         private void fetch()
