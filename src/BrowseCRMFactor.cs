@@ -28,12 +28,15 @@ namespace Elsanex
 
         LinqDataBaseDataContext db;
 
+        user currentUser;
+
 
         public BrowseCRMFactor(EnSetrr pESetrr, DataBaseControlers.user PCurrentUser, LinqDataBaseDataContext pdb = null)
             : base(PCurrentUser, pESetrr)
         {
             InitializeComponent();
             this.db = pdb ?? new LinqDataBaseDataContext();
+            this.currentUser = PCurrentUser;
             bndFactor.CurrentChanged += (s, e) => VCRMFactor = bndFactor.Current as ViewFactorAmaliat;
         }
 
@@ -194,7 +197,7 @@ namespace Elsanex
             }
 
 
-            user user = new user();
+            user user = currentUser;
 
             using (frmCRMFactor frm = new frmCRMFactor("ویرایش فاکتور", db, user, EnSetrr.Edit, VCRMFactor.recIndex))
             {
@@ -214,7 +217,7 @@ namespace Elsanex
             }
 
 
-            user user = new user();
+            user user = currentUser;
             using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
             using (frmCRMFactor frm = new frmCRMFactor("حذف فاکتور", db, user, EnSetrr.Delete, VCRMFactor.recIndex))
             {
