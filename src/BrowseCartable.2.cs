@@ -672,8 +672,6 @@ namespace Elsanex
                 labNameUser.Text = fSelectOneUser.CurrentUser.User_Name;
                 _ListUser = new List<user>();
                 _ListUser.Add(fSelectOneUser.CurrentUser);
-                // Setting DialogResult on a form opened with ShowDialog closes it.
-                DialogResult = DialogResult.OK;
             }
         }
 
