@@ -256,13 +256,13 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// All grid and label updates run in one delegate through the grid's Invoke, so they happen
-        /// together on the thread that owns the grid.
+        /// All grid and label updates run in one delegate, through the grid's Invoke when called
+        /// off the thread that owns the grid, so they happen together on that thread.
         /// </summary>
         void Fetch()
         {
 
-            this.dataGridView1.Invoke((MethodInvoker)delegate
+            MethodInvoker update = delegate
             {
                 dataGridView1.DataSource = VFM;
 
@@ -274,6 +274,9 @@ namespace Elsanex
                 // 1,000,000 in returns and 50,000 in return discounts shows 1,050,000.
                 labBargashti.Text = Formatting.AFormatNumbers.NumberFormat(VFM.SumMablagBForosh + VFM.SumMablagTakhfifBForosh, 0, 0);
 
+                labForosh.Text = Formatting.AFormatNumbers.NumberFormat(VFM.SumMablagForosh + VFM.SumMablagTakhfifForosh, 0, 0);
+                labTakhfifatForosh.Text = Formatting.AFormatNumbers.NumberFormat(VFM.SumMablagTakhfifForosh, 0, 0);
+
                 labJamTedad.Text = Formatting.AFormatNumbers.NumberFormat(VFM.AverageTedad, 2, 0);
                 labJamTakhfifatBargashti.Text = Formatting.AFormatNumbers.NumberFormat(VFM.SumMablagTakhfifBForosh, 0, 0);
 
@@ -282,7 +285,11 @@ namespace Elsanex
                 labKhalesForosh.Text = Formatting.AFormatNumbers.NumberFormat(VFM.SumKhalesMablagForosh, 0, 0);
                 amin8Label14.Text = "خالص فروش کالا :";
 
-            });
+            };
+            if (dataGridView1.InvokeRequired)
+                dataGridView1.Invoke(update);
+            else
+                update();
         }
 
         /// <summary>
@@ -293,7 +300,7 @@ namespace Elsanex
         void SetGrid()
         {
 
-            this.dataGridView1.Invoke((MethodInvoker)delegate
+            MethodInvoker addColumns = delegate
             {
 
                 dataGridView1.Tag = ColPro__Code_Visitor;
@@ -317,7 +324,11 @@ namespace Elsanex
                 dataGridView1.Tag = ColPro__KhalesMablagForosh;
                 dataGridView1.Columns.Add(ColPro__KhalesMablagForosh.GetColProperty());
 
-            });
+            };
+            if (dataGridView1.InvokeRequired)
+                dataGridView1.Invoke(addColumns);
+            else
+                addColumns();
 
 
         }

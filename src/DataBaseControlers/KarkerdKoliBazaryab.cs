@@ -58,6 +58,8 @@ namespace DataBaseControlers
             view.SumMablagBazaryab = sales.Sum(f => f.Mablagh);
             view.SumFaktor = sales.Count;
             view.AverageTedad = sales.Count == 0 ? 0 : view.SumTedad / sales.Count;
+            view.SumMablagForosh = view.Sum(r => r.SumMablagForosh);
+            view.SumMablagTakhfifForosh = view.Sum(r => r.SumMablagTakhfifForosh);
             view.SumMablagBForosh = view.Sum(r => r.SumMablagBForosh);
             view.SumMablagTakhfifBForosh = view.Sum(r => r.SumMablagTakhfifBForosh);
             view.SumKhalesMablagForosh = view.Sum(r => r.KhalesMablagForosh);

@@ -185,7 +185,9 @@ namespace DataBaseControlers
         public decimal SumKhalesMablagForosh { get; set; }
         public decimal SumMablagBazaryab { get; set; }
         public decimal SumMablagBForosh { get; set; }
+        public decimal SumMablagForosh { get; set; }
         public decimal SumMablagTakhfifBForosh { get; set; }
+        public decimal SumMablagTakhfifForosh { get; set; }
         public decimal SumTedad { get; set; }
     }
 
