@@ -75,6 +75,7 @@ namespace Elsanex
             bindingSource1.PositionChanged +=
                 (se, ev) =>
                 {
+                    if (bindingSource1.Count == 0) return;
                     int Pos = bindingSource1.Count - 1 >= 0 && bindingSource1.Position >= 0 ? bindingSource1.Position : 0;
                     KarimGMainTable _SelectedValue = (KarimGMainTable)bindingSource1[Pos];
                     if (_SelectedValue.GetValue("Select").ToString() == "")

@@ -188,6 +188,7 @@ namespace Elsanex
 
 
                 // Position is -1 when nothing is current; row 0 is read in that case.
+                if (bindingSource1.Count == 0) return;
                 int Pos = bindingSource1.Count - 1 >= 0 && bindingSource1.Position >= 0 ? bindingSource1.Position : 0;
                 KarimGMainTable _SelectedValue = (KarimGMainTable)bindingSource1[Pos];
                 // Rows can arrive with empty Select and SelectPrinter values. These are set to
