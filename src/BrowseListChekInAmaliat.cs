@@ -406,7 +406,7 @@ namespace Elsanex
             {
                 if (this.dataGridView1.Columns.Contains("RecIndex"))
                 {
-                    this.Message = this.dataGridView1.CurrentCell.Value.ToString();
+                    this.Message = Convert.ToString(this.dataGridView1.CurrentCell.Value);
                 }
                 else if (this.dataGridView1.CurrentCell.Value != null)
                 {
