@@ -528,7 +528,7 @@ namespace Elsanex
                 SetGrid();
                 Fetch();
                 ClsMain.DataGridViewSetting(grdNoticeBoard);
-                grdNoticeBoard.Sort(ColID, System.ComponentModel.ListSortDirection.Descending);
+                bndNoticeBoard.DataSource = ((List<clsNoticeBoard>)bndNoticeBoard.DataSource).OrderByDescending(x => x.NoticeBoard_ID).ToList();
                 stateShow = true;
             }
         }
