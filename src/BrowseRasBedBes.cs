@@ -147,6 +147,7 @@ namespace Elsanex
             tableLayoutPanelRas.Parent = mbtnEnableRas.Checked ? this.tableLayoutPanel1 : null;
             tableLayoutPanel1.ColumnStyles[2].SizeType = mbtnEnableRas.Checked ? SizeType.Percent : SizeType.Absolute;
             tableLayoutPanel1.ColumnStyles[2].Width = mbtnEnableRas.Checked ? 50 : 0;
+            this.SetGridSize();
             
 
             // Only the start date depends on the toggle. The other labels are reset either way.
@@ -322,6 +323,8 @@ namespace Elsanex
             // current. Row 0 therefore acts as the input row for every calculation.
             double tedbirozrob = dataGridView1["ColumnTedDay", 0].Value.CheckStringToDouble();
             double rasmadah = dataGridView1["ColumnRasMoeen", 0].Value.CheckStringToDouble();
+            object tedbirozrobInput = dataGridView1["ColumnTedDay", 0].Value;
+            object rasmadahInput = dataGridView1["ColumnRasMoeen", 0].Value;
             double tedTillNow = BedOrBes == Constant.BedKarName ? Obed : Obes;
             // Interest for one row from its own amount: amount times rasmadah divided by 30. For
             // example, 3,000,000 with rasmadah 2 gives 3,000,000 × 2 / 30 = 200,000.
@@ -330,12 +333,15 @@ namespace Elsanex
             this.dataGridView1["ColumnTedDay", dataGridView1.CurrentRow.Index].Value = tedTillNow.ToString("n0");
             this.dataGridView1["ColumnRasMoeen", dataGridView1.CurrentRow.Index].Value = rasTillNow.ToString("n0");
 
-            // When row 0 is current, its day-count and rate cells are overwritten with its own
-            // results. Later calls then read those results as tedbirozrob and rasmadah.
+            // When row 0 is current, its day-count and rate cells are given back their input
+            // values, and its results are shown in the labels. Later calls then still read the
+            // inputs as tedbirozrob and rasmadah.
             if (dataGridView1.CurrentRow.Index == 0)
             {
-                this.dataGridView1["ColumnTedDay", 0].Value = tedTillNow.ToString("n0");
-                this.dataGridView1["ColumnRasMoeen", 0].Value = rasTillNow.ToString("n0");
+                this.dataGridView1["ColumnTedDay", 0].Value = tedbirozrobInput;
+                this.dataGridView1["ColumnRasMoeen", 0].Value = rasmadahInput;
+                this.labTedDay.Text = tedTillNow.ToString("n0");
+                this.labRas.Text = rasTillNow.ToString("n0");
             }
             else
             {
