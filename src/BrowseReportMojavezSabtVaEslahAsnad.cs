@@ -281,7 +281,7 @@ namespace Elsanex
                             , ConnectionSetting.Password
                             , ConnectionSetting.Database
                             , this.currentusers.customerCode
-                            , basetitles.water
+                            , basetitles.fishery
                             , ListVMSVEAsnad);
 
             if ((dsReport.Tables.Count > 0))
