@@ -279,7 +279,7 @@ namespace Elsanex
                         // row.
                         foreach (DataRow r1 in dtSelected.Rows)
                         {
-                            if (r1.Field<long>("FacID") == v.FacID)
+                            if (r1.RowState != DataRowState.Deleted && r1.Field<long>("FacID") == v.FacID)
                             {
                                 Row--;
                                 // Delete only marks the row as Deleted. It stays in dtSelected,
@@ -348,7 +348,7 @@ namespace Elsanex
                 string SearchString = Search_Text.Text;
 
 
-                dv.RowFilter = String.Format(SearchField, SearchString);
+                dv.RowFilter = String.Format("Convert([{0}], 'System.String') LIKE '%{1}%'", SearchField, SearchString.Replace("'", "''"));
                 foreach (Janus.Windows.GridEX.GridEXRow r in grdFactors.GetRows())
                 {
                     // Bus_Name is matched as a substring of the cell text. Other columns go
