@@ -436,7 +436,7 @@ namespace Elsanex
 			{
 				grdFactors.Tag = true;
 				// The selection moves up one row only when the current row is not the first one.
-				if (grdFactors.CurrentCell.RowIndex > 0)
+				if (grdFactors.CurrentCell != null && grdFactors.CurrentCell.RowIndex > 0)
 				{
 					if (grdFactors.SelectedRow != null)
 						grdFactors.GetRow(grdFactors.SelectedRow.Position - 1).Selected = true;
@@ -452,7 +452,7 @@ namespace Elsanex
 			for (int index = 0; index < grdFactors.RowCount; index++)
 			{
 				var row = grdFactors.GetRow(index);
-				var isSatisfying = grdFactors.GetValue("MablagOmoomi").ToString() == "0" ? false : true;
+				var isSatisfying = row.Row.Cells["MablagOmoomi"].Value.ToString() == "0" ? false : true;
 
 				if (rowIndex == index)
 				{
