@@ -208,15 +208,21 @@ namespace Elsanex
                                 // This assigns the same table, not a copy, so removing the column
                                 // changes dt itself.
                                 copy1 = dt;
-                                copy1 .Columns.Remove("AccountTypeCode");
-                                copy1 .AcceptChanges();
+                                if (dt.Rows.IndexOf(dr) == dt.Rows.Count - 1)
+                                {
+                                    copy1 .Columns.Remove("AccountTypeCode");
+                                    copy1 .AcceptChanges();
+                                }
                             }
                             else
                             {
                                 filteredRows = dt.Select("AccountTypeCode = '" + Convert.ToInt32(dr["Code"]) + "'");
                                 copy1 = dt;
-                                copy1.Columns.Remove("AccountTypeCode");
-                                copy1.AcceptChanges();
+                                if (dt.Rows.IndexOf(dr) == dt.Rows.Count - 1)
+                                {
+                                    copy1.Columns.Remove("AccountTypeCode");
+                                    copy1.AcceptChanges();
+                                }
                             }
                             break;
                         case EnTypeParamFormatSanad.Project:
