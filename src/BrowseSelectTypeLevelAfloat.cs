@@ -415,10 +415,9 @@ namespace Elsanex
         }
         private void DoSearch()
         {
-            // In multi-select mode, the search also requires IsSelected, so only ticked rows can
-            // match.
+            // In multi-select mode, the search matches ticked and unticked rows alike.
             if (MultiSelect)
-                this.lblSearch.MakeSearch<viewTypeLevelAfloatInCreate>(c => c.filterColsVTLAIC(searchFullName) && c.IsSelected, dataGridView1);
+                this.lblSearch.MakeSearch<viewTypeLevelAfloatInCreate>(c => c.filterColsVTLAIC(searchFullName), dataGridView1);
             else
                 this.lblSearch.MakeSearch<viewTypeLevelAfloatInCreate>(c => c.filterColsVTLAIC(searchFullName), dataGridView1);
         }
