@@ -259,6 +259,7 @@ namespace Elsanex {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fetch(bool isLoade) {
+            if (ProRefrence == null) return;
             // List-changed events stay off while rows load, so the grid is not redrawn for every
             // row. They are turned back on after ExecuteSelect.
             AListVShowEtebarHesab.RaiseListChangedEvents = false;
@@ -272,7 +273,7 @@ namespace Elsanex {
             AListVShowEtebarHesab.AllowRemove = true;
             AListVShowEtebarHesab.cmd = ProRefrence.UConnector.CreateCommand();
 
-            // Fetch is null only when Load returned early or the filter setup threw. In that case
+            // Here Fetch is null only when the filter setup threw. In that case
             // a command is attached but nothing is selected.
             if (Fetch == null) return;
             AListVShowEtebarHesab.ExecuteSelect();
