@@ -138,9 +138,9 @@ namespace Elsanex
             AListSubstation = new Amin8BindingList<substation>(List_byte);
             dataGridView1.DataSource = AListSubstation;
 
-            // Only the first descriptor is reapplied. Its FilterOperand text must name a
-            // FilterOperand member, or Enum.Parse throws.
-            if (this.FilterProperyt != null && this.FilterProperyt.Count != 0)
+            // Only the first descriptor is reapplied, and only when its FilterOperand text is not
+            // empty. That text must name a FilterOperand member, or Enum.Parse throws.
+            if (this.FilterProperyt != null && this.FilterProperyt.Count != 0 && !string.IsNullOrEmpty(FilterProperyt[0].FilterOperand))
             {
                 AListSubstation = new Amin8BindingList<substation>(AListSubstation.AsEnumerable().Where(filterMethod(FilterProperyt[0].ColumnName, FilterProperyt[0].FilterString, (FilterOperand)Enum.Parse(typeof(FilterOperand), FilterProperyt[0].FilterOperand)).Compile()).ToList());
                 dataGridView1.DataSource = AListSubstation;
@@ -200,7 +200,7 @@ namespace Elsanex
 
                 case FilterOperand.MoreThan:
 
-                    return PredicateResult.Or(p => property.GetProperty(p, propertyName) != filterString);
+                    return PredicateResult.Or(p => string.Compare(property.GetProperty(p, propertyName), filterString) > 0);
 
                 case FilterOperand.LessThan:
                     break;
@@ -244,6 +244,10 @@ namespace Elsanex
         private void DoEnd()
         {
 
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
             if (dataGridView1.CurrentRow.Index + 1 >= dataGridView1.RowCount)
             {
                 dataGridView1.MoveLast();
@@ -259,9 +263,9 @@ namespace Elsanex
         /// </summary>
         private void DoExit()
         {
-            // OK is set only in SELECT state with the current row selected. CurrentRow must exist,
-            // so the grid cannot be empty here.
-            if (FormState == FormState.SELECT && dataGridView1.CurrentRow.Selected)
+            // OK is set only in SELECT state with the current row selected. An empty grid has no
+            // CurrentRow and closes without OK.
+            if (FormState == FormState.SELECT && dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Selected)
             {
                 this.DialogResult = DialogResult.OK;
             }
@@ -285,11 +289,11 @@ namespace Elsanex
             // Sorts a copy of the current list, so rows removed by a search stay out.
             var AListSubstation_Temp = AListSubstation.AsEnumerable().ToList();
 
-            if (dataGridView1.SortOrder.ToString() == System.Windows.Forms.SortOrder.Descending.ToString() || dataGridView1.SortOrder.ToString() == "Ascending")
+            if (dataGridView1.SortOrder.ToString() == System.Windows.Forms.SortOrder.Ascending.ToString() || dataGridView1.SortOrder.ToString() == "Ascending")
             {
-                // The lambda reads SortedColumn when fetch runs, not now, so a reload follows
-                // whichever column is sorted at that time.
-                ProForSort = p => property.GetProperty(p, dataGridView1.SortedColumn.DataPropertyName);
+                // The lambda keeps the column sorted now, so a reload follows this sort key.
+                string sortProperty = dataGridView1.SortedColumn.DataPropertyName;
+                ProForSort = p => property.GetProperty(p, sortProperty);
                 Fe = new FilterDescriptor(dataGridView1.SortedColumn.Name, "Ascending", "", "Select * from " + TbName + " ORDER BY " + dataGridView1.SortedColumn.Name + " ASC");
 
                 AListSubstation = new Amin8BindingList<substation>(AListSubstation_Temp.OrderBy(dataGridView1.SortedColumn.DataPropertyName).ToList());
@@ -297,7 +301,8 @@ namespace Elsanex
             }
             else if (dataGridView1.SortOrder.ToString() == System.Windows.Forms.SortOrder.Ascending.ToString() || dataGridView1.SortOrder.ToString() == "Descending")
             {
-                ProForSort = p => property.GetProperty(p, dataGridView1.SortedColumn.DataPropertyName);
+                string sortProperty = dataGridView1.SortedColumn.DataPropertyName;
+                ProForSort = p => property.GetProperty(p, sortProperty);
                 Fe = new FilterDescriptor(dataGridView1.SortedColumn.Name, "Descending", "", "Select * from " + TbName + " ORDER BY " + dataGridView1.SortedColumn.Name + " DESC");
 
                 AListSubstation = new Amin8BindingList<substation>(AListSubstation_Temp.OrderByDescending(dataGridView1.SortedColumn.DataPropertyName).ToList());
@@ -305,8 +310,8 @@ namespace Elsanex
             }
             else
             {
-                ProForSort = p => property.GetProperty(p, "TelType");
-                Fe = new FilterDescriptor(dataGridView1.SortedColumn.Name, "", "", "Select * from " + TbName + " ORDER BY " + dataGridView1.SortedColumn.Name + " ASC");
+                ProForSort = null;
+                Fe = new FilterDescriptor("SubstationID", "", "", "Select * from " + TbName + " ORDER BY " + "SubstationID" + " ASC");
             }
             
             FilterProperyt.Add(Fe);
