@@ -95,6 +95,7 @@ namespace Elsanex
                 // This form uses the shared hotkey dictionary rather than a copy of its own.
                 HotKeyDic = Utilities.GlobalSubs.HotKeyDic;
                 txtSharh.Text = onvan;
+                fetch();
                 SetGrid();
                 MyObject.txtPrintTarikh = AzTarikh + " تا " + TaTarikh;
                 
@@ -109,7 +110,6 @@ namespace Elsanex
                 // The picture button appears only when images are enabled in eSetrr.
                 MbtnShowPic.Visible = eSetrr.ShowImage;
                 MbtnShowPic.Tag = "";
-                fetch();
                 
             }
             catch (Exception ex)
@@ -312,11 +312,11 @@ namespace Elsanex
                 {
                     id = dataGrid.CurrentRow.Cells["CodeHesab"].Value.ToInt32();
 
-                    // ListBoItem is reassigned to only the items of that account. The detail form
+                    // The items of that account are selected from ListBoItem. The detail form
                     // opens only when at least one item remains.
-                    MyObject.boItem.ListBoItem = MyObject.boItem.ListBoItem.Where(o => o.CodeHesab == id).ToList<Utilities.BoItemSub>();
+                    var accountItems = MyObject.boItem.ListBoItem.Where(o => o.CodeHesab == id).ToList<Utilities.BoItemSub>();
 
-                    if (MyObject.boItem.ListBoItem.Count() > 0)
+                    if (accountItems.Count() > 0)
                     {
                         // Only the Y value of 150 is used from point; the grid's location is
                         // overwritten.
