@@ -163,12 +163,12 @@ namespace Elsanex
             // ToTable copies only the rows that pass the RowFilter.
             DataTable dtr = dv.ToTable();
 
-            // The labels show the first filtered row's values as they stand, and nothing is added
-            // up here. When no row is left after the filter, all four labels are blanked.
-            labSumBed.Text = dtr.Rows.Count == 0 ? "" : ":جمع بدهکار " + clsPublicFunction.TolTipMoney((dtr.Rows[0]["SumBedF"].ToString()));
-            labSumBes.Text = dtr.Rows.Count == 0 ? "" : ":جمع بستانکار " + clsPublicFunction.TolTipMoney((dtr.Rows[0]["SumBesF"].ToString()));
-            labSumMandehBed.Text = dtr.Rows.Count == 0 ? "" : ":جمع مانده بدهکار " + clsPublicFunction.TolTipMoney((dtr.Rows[0]["SumMandehBedF"].ToString()));
-            labSumMandehBes.Text = dtr.Rows.Count == 0 ? "" : ":جمع مانده بستانکار " + clsPublicFunction.TolTipMoney((dtr.Rows[0]["SumMandehBesF"].ToString()));
+            // The labels show the totals over all filtered rows. When no row is left after the
+            // filter, all four labels are blanked.
+            labSumBed.Text = dtr.Rows.Count == 0 ? "" : ":جمع بدهکار " + clsPublicFunction.TolTipMoney((dtr.Compute("Sum(SumBedF)", "").ToString()));
+            labSumBes.Text = dtr.Rows.Count == 0 ? "" : ":جمع بستانکار " + clsPublicFunction.TolTipMoney((dtr.Compute("Sum(SumBesF)", "").ToString()));
+            labSumMandehBed.Text = dtr.Rows.Count == 0 ? "" : ":جمع مانده بدهکار " + clsPublicFunction.TolTipMoney((dtr.Compute("Sum(SumMandehBedF)", "").ToString()));
+            labSumMandehBes.Text = dtr.Rows.Count == 0 ? "" : ":جمع مانده بستانکار " + clsPublicFunction.TolTipMoney((dtr.Compute("Sum(SumMandehBesF)", "").ToString()));
         }
         private void DoPrintPreviesF2()
         {
