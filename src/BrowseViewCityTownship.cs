@@ -161,11 +161,11 @@ namespace Elsanex
         /// <param name="e"></param>
         private void BrowseViewCityTownship_Shown(object sender, EventArgs e)
         {
+            // fetch runs first so that the grid has its columns when SetGrid, in Township mode,
+            // hides column 0.
+            fetch();
             //تنظیمات گرید
             SetGrid();
-            // SetGrid runs first and, in Township mode, hides column 0. The grid must therefore
-            // already have that column before data is bound.
-            fetch();
         }
 
         /// <summary>
@@ -337,13 +337,13 @@ namespace Elsanex
                 case FilterOperand.NotEqual:
                     return expression.Or((clsViewCityTownships p) => (string)p.GetType().GetProperty(propertyName).GetValue(p, null) != filterString);
                 case FilterOperand.MoreThan:
-                    return expression.Or((clsViewCityTownships p) => (string)p.GetType().GetProperty(propertyName).GetValue(p, null) != filterString);
+                    return expression.Or((clsViewCityTownships p) => string.Compare((string)p.GetType().GetProperty(propertyName).GetValue(p, null), filterString) > 0);
                 case FilterOperand.LessThan:
                     break;
                 default:
                     return expression;
             }
-            return expression.Or((clsViewCityTownships p) => (string)p.GetType().GetProperty(propertyName).GetValue(p, null) != filterString);
+            return expression.Or((clsViewCityTownships p) => string.Compare((string)p.GetType().GetProperty(propertyName).GetValue(p, null), filterString) < 0);
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace Elsanex
             FilterDescriptor Fe;
             // Sorts a copy of the current list, so rows dropped by an earlier search stay out.
             var ListViewCityTownships = AListViewCityTownships.AsEnumerable().ToList();
-            if (dataGridView1.SortOrder.ToString() == System.Windows.Forms.SortOrder.Descending.ToString() || dataGridView1.SortOrder.ToString() == "Ascending")
+            if (dataGridView1.SortOrder.ToString() == "Ascending")
             {
                 // The descriptor records the column and the matching ORDER BY text. The list
                 // itself is reordered in memory by DataPropertyName.
@@ -519,8 +519,12 @@ namespace Elsanex
         private void DoEnd()
         {
 
-            // Steps down one row, or goes to the last row when already there; a current row is
-            // required.
+            // Steps down one row, or goes to the last row when already there; without a current
+            // row nothing happens.
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
             if (dataGridView1.CurrentRow.Index + 1 >= dataGridView1.RowCount)
             {
                 dataGridView1.MoveLast();
