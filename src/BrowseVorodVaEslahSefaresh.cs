@@ -407,6 +407,7 @@ namespace Elsanex
             // converted. The old quantity comes from QtySefaresh no matter which column is being
             // edited. An empty cell makes float.Parse throw.
             LadeComplete = false;
+            isEditing = true;
             oldSefaresh = float.Parse(
                 dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells["QtySefaresh"].Value.ToString());
         }
