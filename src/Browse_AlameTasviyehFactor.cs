@@ -173,6 +173,7 @@ namespace Elsanex
             dataGridView2.DataSource = dtSelected;
             dataGridView2.RetrieveStructure();
             dataGridView2.Refetch();
+            changeSelected();
         }
 
         private void changeSelected()
@@ -192,13 +193,13 @@ namespace Elsanex
                     dr["codesanad"]=dataGridView1.GetRows()[i].Cells["codesanad"].Value.ToString();
                     dr["codehesab"]=dataGridView1.GetRows()[i].Cells["codehesab"].Value.ToString();
                     dr["namehesab"]=dataGridView1.GetRows()[i].Cells["namehesab"].Value.ToString();
-                    // Convert.ToSingle keeps about 7 significant digits, so 123456789 becomes
-                    // 123456792. A DBNull cell throws InvalidCastException.
-                    dr["bestankar"]= Convert.ToSingle(dataGridView1.GetRows()[i].Cells["bestankar"].Value);
-                    dr["takhfif"]=Convert.ToSingle(dataGridView1.GetRows()[i].Cells["takhfif"].Value);
+                    // Convert.ToDecimal keeps every significant digit, so 123456789 stays
+                    // 123456789. A DBNull cell throws InvalidCastException.
+                    dr["bestankar"]= Convert.ToDecimal(dataGridView1.GetRows()[i].Cells["bestankar"].Value);
+                    dr["takhfif"]=Convert.ToDecimal(dataGridView1.GetRows()[i].Cells["takhfif"].Value);
                     // Recomputed from the cells, not copied from the query's mabCod: 1000 - 150
                     // gives 850.
-                    dr["mabCod"] =Convert.ToSingle(dataGridView1.GetRows()[i].Cells["bestankar"].Value) - Convert.ToSingle(dataGridView1.GetRows()[i].Cells["takhfif"].Value);
+                    dr["mabCod"] =Convert.ToDecimal(dataGridView1.GetRows()[i].Cells["bestankar"].Value) - Convert.ToDecimal(dataGridView1.GetRows()[i].Cells["takhfif"].Value);
                     dtSelected.Rows.Add(dr);
               
                 }
