@@ -192,7 +192,8 @@ namespace Elsanex
                         SelectedItem = new List<ViewBarbari>();
                         // Returns only the first selected row and needs at least one; with no
                         // selection SelectedRows[0] throws.
-                        SelectedItem.Add((ViewBarbari)dataGridView1.SelectedRows[0].DataBoundItem);
+                        DataRow selectedRow = ((DataRowView)dataGridView1.SelectedRows[0].DataBoundItem).Row;
+                        SelectedItem.Add(lst[selectedRow.Table.Rows.IndexOf(selectedRow)]);
                         DialogResult = System.Windows.Forms.DialogResult.OK;
                         Close();
                     }
@@ -215,7 +216,8 @@ namespace Elsanex
                             SelectedItem = new List<ViewBarbari>();
                             foreach (DataGridViewRow item in dataGridView1.SelectedRows)
                             {
-                                SelectedItem.Add((ViewBarbari)item.DataBoundItem);
+                                DataRow selectedRow = ((DataRowView)item.DataBoundItem).Row;
+                                SelectedItem.Add(lst[selectedRow.Table.Rows.IndexOf(selectedRow)]);
                             }
                             DialogResult = System.Windows.Forms.DialogResult.OK;
                             Close();
@@ -435,6 +437,8 @@ namespace Elsanex
         {
             // Steps down one row, or goes to the last row when already there. For 5 rows, index 4
             // gives 4 + 1 >= 5 and calls MoveLast. A current row is required.
+            if (dataGridView1.CurrentRow == null)
+                return;
             if (dataGridView1.CurrentRow.Index + 1 >= dataGridView1.Rows.Count)
             {
                 dataGridView1.MoveLast();
