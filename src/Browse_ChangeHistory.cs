@@ -542,12 +542,12 @@ namespace Elsanex
             }
             // End Filter
             
-            string type = txtSharh.Text != "" ? 
-                (ChangeHistoryList.Where(i => i.Code == long.Parse(txtOpCode.Text.Split('-')[0])).Count() == 0 ? "1" : "2")
+            long printCode;
+            string type = txtSharh.Text != "" && long.TryParse(txtOpCode.Text.Split('-')[0], out printCode) ? 
+                (ChangeHistoryList.Where(i => i.Code == printCode).Count() == 0 ? "1" : "2")
             : "1";
             // type is "2" only when the description box has text and the code in txtOpCode matches
-            // a loaded entry, otherwise "1". With description text present, txtOpCode must begin
-            // with a number: an empty or non-numeric box makes long.Parse throw FormatException.
+            // a loaded entry, otherwise "1". An empty or non-numeric code box also gives "1".
             Browse_Report_ChangeHistory d = new Browse_Report_ChangeHistory(dgvChangeHistory.Columns.IndexOf(ColCode.Column),
                                                                                                               ShowExtraRow,
                                                                                                               (dgvChangeHistory.ColumnsToBeSummedCollection.Count == 0)
@@ -839,16 +839,17 @@ namespace Elsanex
         /// <summary>
         /// Accepts either a bare code or the "code - name" text this handler writes back: "12" and
         /// "12 - name" both give code 12, since only the part before the first '-' is parsed and
-        /// long.Parse allows the surrounding spaces. One match rewrites the box as "Code - Name";
-        /// no match clears it. Text not starting with a number makes long.Parse throw, and Single
-        /// throws when two entries share the code.
+        /// long.TryParse allows the surrounding spaces. A match rewrites the box as "Code - Name";
+        /// no match clears it. Text not starting with a number also clears it, and when two
+        /// entries share the code the first one is taken.
         /// </summary>
         private void txtOpCode_Leave(object sender, EventArgs e)
         {
             if (txtOpCode.Text != "")
             {
-                VChangeHistory = ChangeHistoryList.Where(i => i.Code == long.Parse(txtOpCode.Text.Split('-')[0])).ToList().Count != 0 ?
-                    ChangeHistoryList.Where(i => i.Code == long.Parse(txtOpCode.Text.Split('-')[0])).Single() : null;
+                long code;
+                VChangeHistory = long.TryParse(txtOpCode.Text.Split('-')[0], out code) ?
+                    ChangeHistoryList.FirstOrDefault(i => i.Code == code) : null;
                 txtOpCode.Text = VChangeHistory != null ? VChangeHistory.Code + " - " + VChangeHistory.Name : "";
             }
         }
