@@ -131,7 +131,7 @@ namespace Elsanex
         /// </summary>
         private void DoSelectRow()
         {
-            if (this.lstbndFindParentKala.Current is clsViewFindParentKala)
+            if (this.lstbndFindParentKala != null && this.lstbndFindParentKala.Current is clsViewFindParentKala)
             {
                 this.VFindParentKala = (clsViewFindParentKala)this.lstbndFindParentKala.Current;
                 this.dgvFindParentKala.DoUseSelectRow();
