@@ -703,11 +703,11 @@ namespace Elsanex
                 return;
             if (dgv.CurrentCell == null) return;
             if (dgv.RowCount <= 0) return;
-            // First row, at the column that starts the row visually: the last index when
-            // ReverseColumnPosition is set, otherwise 0. Nothing happens when no cell is current,
-            // even if rows exist.
+            // First row, at the visible column that starts the row visually: the last visible one
+            // when ReverseColumnPosition is set, otherwise the first. Nothing happens when no cell
+            // is current, even if rows exist.
             dgv.CurrentCell = dgv[
-                (ReverseColumnPosition) ? dgv.ColumnCount - 1 : 0, 0];
+                (ReverseColumnPosition) ? dgv.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None).Index : dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index, 0];
         }
 
         /// end void
@@ -718,9 +718,9 @@ namespace Elsanex
                 return;
             if (dgv.CurrentCell == null) return;
             if (dgv.RowCount <= 0) return;
-            // Last row, at the column that ends the row visually, mirroring DoHome.
+            // Last row, at the visible column that ends the row visually, mirroring DoHome.
             dgv.CurrentCell = dgv[
-                (ReverseColumnPosition) ? 0 : dgv.ColumnCount - 1,
+                (ReverseColumnPosition) ? dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index : dgv.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None).Index,
                 dgv.RowCount - 1];
         }
         
@@ -858,6 +858,12 @@ namespace Elsanex
                         DoPrintPreviesF2();
                     else
                         DoPrintF2();
+                    break;
+                case "DoPrintF2":
+                    DoPrintF2();
+                    break;
+                case "DoPrintPreviesF2":
+                    DoPrintPreviesF2();
                     break;
                 case "DoSort":
                     DoSort();
