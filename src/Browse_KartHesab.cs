@@ -928,7 +928,7 @@ namespace Elsanex
                 if (dataGridView1.SelectedCells[0].Value == null) return;
 
                 Form_Input.Record objRecord = new Form_Input.Record();
-                var p1 = this.dataGridView1.SelectedCells[this.dataGridView1.Columns["code"].DisplayIndex].Value.ToLong();
+                var p1 = this.dataGridView1.SelectedCells[0].OwningRow.Cells["code"].Value.ToLong();
                 str = new StAccount_mianganiData();
                 str.Code = p1;
                 str.CodeName = "";
@@ -1390,9 +1390,9 @@ namespace Elsanex
         private void SelectRow()
         {
 
-            if (!ListChecked.Contains((long)dataGridView1.ListRecIndex[Convert.ToInt32(value)]))
+            if (!ListChecked.Contains((long)dataGridView1.ListRecIndex[rowIndex]))
             {
-                ListChecked.Add((long)dataGridView1.ListRecIndex[Convert.ToInt32(value)]);
+                ListChecked.Add((long)dataGridView1.ListRecIndex[rowIndex]);
             }
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)
             {
@@ -1455,7 +1455,7 @@ namespace Elsanex
         {
             if (ListViewKartHesab.Count() == 0) return;
 
-            if (tabRasFactor == null) DoRasFactor();
+            if (tabRasFactor == null || tabRasFactor.Count == 0) DoRasFactor();
             string mashin = "صندوق";
             Utilities.Print.ClassPrinters ObjPrint;
             string CodeNamTaraf = labCodeAndName.Text;
@@ -1863,7 +1863,7 @@ namespace Elsanex
 
 
 
-                    ds.DataSource = new List<viewhesab> { };
+                    ds.ResetBindings(false);
 
                     if (ListRadifInRas.Count() > 0)
                     {
@@ -1975,38 +1975,38 @@ namespace Elsanex
             {
                 foreach (DataGridViewRow dr in dataGridView1.Rows)
                 {
-                    // In mode 3 the current row is toggled in ListRadifInRas, otherwise in
+                    // In mode 3 each row is toggled in ListRadifInRas, otherwise in
                     // ListChecked. A removed row is recolored with ColorIDNewChecked.
                     if (ColorIDRas == 3)
                     {
-                        if (!ListRadifInRas.Contains((long)dataGridView1.ListRecIndex[dataGridView1.CurrentCell.OwningRow.Index]))
+                        if (!ListRadifInRas.Contains((long)dataGridView1.ListRecIndex[dr.Index]))
                         {
-                            ListRadifInRas.Add((long)dataGridView1.ListRecIndex[dataGridView1.CurrentCell.OwningRow.Index]);
-                            dataGridView1.CurrentCell.OwningRow.Cells["BackColor"].Value = ColorIDRas;
-                            dataGridView1.Rows[dataGridView1.CurrentCell.OwningRow.Index].Selected = true;
+                            ListRadifInRas.Add((long)dataGridView1.ListRecIndex[dr.Index]);
+                            dr.Cells["BackColor"].Value = ColorIDRas;
+                            dr.Selected = true;
                         }
                         else
                         {
-                            ListRadifInRas.Remove((long)dataGridView1.ListRecIndex[dataGridView1.CurrentCell.OwningRow.Index]);
-                            dataGridView1.CurrentCell.OwningRow.Cells["BackColor"].Value = ColorIDNewChecked;
-                            dataGridView1.Rows[dataGridView1.CurrentCell.OwningRow.Index].Selected = false;
+                            ListRadifInRas.Remove((long)dataGridView1.ListRecIndex[dr.Index]);
+                            dr.Cells["BackColor"].Value = ColorIDNewChecked;
+                            dr.Selected = false;
                         }
                     }
                     else
                     {
-                        if (!ListChecked.Contains((long)dataGridView1.ListRecIndex[dataGridView1.CurrentCell.OwningRow.Index]))
+                        if (!ListChecked.Contains((long)dataGridView1.ListRecIndex[dr.Index]))
                         {
-                            ListChecked.Add((long)dataGridView1.ListRecIndex[dataGridView1.CurrentCell.OwningRow.Index]);
-                            dataGridView1.CurrentCell.OwningRow.Cells["BackColor"].Value = ColorIDChecked;
+                            ListChecked.Add((long)dataGridView1.ListRecIndex[dr.Index]);
+                            dr.Cells["BackColor"].Value = ColorIDChecked;
 
                         }
                         else
                         {
-                            ListChecked.Remove((long)dataGridView1.ListRecIndex[dataGridView1.CurrentCell.OwningRow.Index]);
-                            dataGridView1.CurrentCell.OwningRow.Cells["BackColor"].Value = ColorIDNewChecked;
+                            ListChecked.Remove((long)dataGridView1.ListRecIndex[dr.Index]);
+                            dr.Cells["BackColor"].Value = ColorIDNewChecked;
 
                         }
-                        dataGridView1.Rows[dataGridView1.CurrentCell.OwningRow.Index].Selected = ListChecked.Exists(p => p == dataGridView1.ListRecIndex[dataGridView1.CurrentCell.OwningRow.Index]);
+                        dr.Selected = ListChecked.Exists(p => p == dataGridView1.ListRecIndex[dr.Index]);
                     }
 
                 }
