@@ -91,6 +91,7 @@ namespace Elsanex
             switch (Convert.ToString(e.Button.Tag))
             {
                 case "Select": DoSelect(); break;
+                case "DeleteAll": DoDeleteAll(); break;
                 case "SelectAll": DoSelectAll(); break;
                 case "UnSelectAll": DoUnSelectAll(); break;
                 case "Sort": DoSort(); break;
@@ -375,6 +376,7 @@ namespace Elsanex
             // mbtnDeleteAll
             // 
             this.mbtnDeleteAll.Icon = ((System.Drawing.Icon)(resources.GetObject("mbtnDeleteAll.Icon")));
+            this.mbtnDeleteAll.Tag = "DeleteAll";
             this.mbtnDeleteAll.Text = "حذف کلیه موارد";
             this.mbtnDeleteAll.Tooltip = "حذف کلیه موارد در صفحه ";
             // 
