@@ -384,14 +384,22 @@ namespace Elsanex
 						// c => c.InputString > TheFilterParameter
 						linkFunction =
 							Expression.Lambda<Func<viewMojodi, bool>>(
-							 Expression.GreaterThan(selector.Body, Expression.Constant(filterString)),
+							 Expression.GreaterThan(
+								 Expression.Call(typeof(string).GetMethod("Compare", new Type[] { typeof(string), typeof(string) }),
+									 Expression.Call(typeof(System.Convert).GetMethod("ToString", new Type[] { typeof(object) }), selector.Body),
+									 Expression.Constant(filterString)),
+								 Expression.Constant(0)),
 							 new ParameterExpression[] { selector.Parameters.Single() });
 						break;
 					case FilterOperand.LessThan:
 						// c=>c.InputString < TheFilterParameter
 						linkFunction =
 							Expression.Lambda<Func<viewMojodi, bool>>(
-							 Expression.LessThan(selector.Body, Expression.Constant(filterString)),
+							 Expression.LessThan(
+								 Expression.Call(typeof(string).GetMethod("Compare", new Type[] { typeof(string), typeof(string) }),
+									 Expression.Call(typeof(System.Convert).GetMethod("ToString", new Type[] { typeof(object) }), selector.Body),
+									 Expression.Constant(filterString)),
+								 Expression.Constant(0)),
 							 new ParameterExpression[] { selector.Parameters.Single() });
 						break;
 
