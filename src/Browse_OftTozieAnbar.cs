@@ -450,7 +450,7 @@ namespace Elsanex
 
                 // Once the grid no longer points at bndOftTozieAnbar, OnListChanged totals the
                 // selected rows instead of the whole list.
-                this.dgvOftTozieAnbar.DataSource = q1;
+                this.dgvOftTozieAnbar.DataSource = q1.ToList();
 
                 // The form closes with OK only if rows are still selected after the DataSource
                 // change; otherwise it stays open.
