@@ -348,8 +348,8 @@ namespace Elsanex
             }
 
             string propertyForOrder = null;
-            // If neither option is checked, propertyForOrder stays null, and GetProperty(null)
-            // throws ArgumentNullException once the query is ordered.
+            // If neither option is checked, propertyForOrder stays null and the query is ordered
+            // by POS_CodeName.
             if (optSearch1.Checked == true)
             {
                 propertyForOrder = ColProName.ColumnPropertyName;
@@ -366,11 +366,11 @@ namespace Elsanex
 
             if (optAsc.Checked == true)
             {
-                lstPOSSettings = lstPOSSettings.OrderBy(p => p.GetType().GetProperty(propertyForOrder).GetValue(p, null));
+                lstPOSSettings = propertyForOrder == ColProName.ColumnPropertyName ? lstPOSSettings.OrderBy(p => p.ProName) : lstPOSSettings.OrderBy(p => p.POS_CodeName);
             }
             else
             {
-                lstPOSSettings = lstPOSSettings.OrderByDescending(p => p.GetType().GetProperty(propertyForOrder).GetValue(p, null));
+                lstPOSSettings = propertyForOrder == ColProName.ColumnPropertyName ? lstPOSSettings.OrderByDescending(p => p.ProName) : lstPOSSettings.OrderByDescending(p => p.POS_CodeName);
             }
 
             // With auto-generation off, only the columns built in SetGrid appear.
@@ -478,11 +478,10 @@ namespace Elsanex
         /// </summary>
         private void DoHome()
         {
-            // The guard covers only an empty grid. SelectedRows[0] also expects one row to be
-            // selected already.
+            // The guard covers only an empty grid. Any existing selection is cleared first.
             if (grdPOSSetting.RowCount >= 1)
             {
-                grdPOSSetting.SelectedRows[0].Selected = false;
+                grdPOSSetting.ClearSelection();
                 grdPOSSetting.Rows[0].Selected = true;
                 // Scrolls so that the selected first row is at the top of the view.
                 grdPOSSetting.FirstDisplayedScrollingRowIndex = grdPOSSetting.Rows[0].Index;
@@ -497,7 +496,7 @@ namespace Elsanex
             if (grdPOSSetting.RowCount >= 1)
             {
 
-                grdPOSSetting.SelectedRows[0].Selected = false;
+                grdPOSSetting.ClearSelection();
                 // Last index is RowCount - 1. With 12 rows, row 11 is selected and scrolled into
                 // view.
                 grdPOSSetting.Rows[grdPOSSetting.RowCount - 1].Selected = true;
