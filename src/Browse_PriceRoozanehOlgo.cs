@@ -333,6 +333,8 @@ namespace Elsanex
                     dgv.NextPage(false);
                     break;
                 case "tbtnSearch":
+                    if (dgv.CurrentCell == null)
+                        break;
                     lblSearch.Visible = true;
                     lblSearch.Text = "";
                     // Overlays the current cell, inset 2 px on the left and 4 px narrower. A
@@ -372,6 +374,7 @@ namespace Elsanex
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.amin8BubbleBar1 = new Amin8BubbleBar();
             this.bubbleBarTab1 = new DevComponents.DotNetBar.BubbleBarTab(this.components);
             this.grpTakhfifat = new UserControls.NewUCGroupPanel();
