@@ -270,6 +270,12 @@ namespace Elsanex
                 case "MBTNSHOWLISTCHEKE":
                     DoShowListChekVagozariO();
                     break;
+                case "mbtnChangeDateMabna":
+                    DoChangeDateMabna();
+                    break;
+                case "mbtnRestorRas":
+                    DoRestorRas();
+                    break;
             }
         }
 
