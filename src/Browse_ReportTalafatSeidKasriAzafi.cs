@@ -411,8 +411,8 @@ namespace Elsanex
             ColumnKeyDefinition(Keys.F3, "DoPrintF2", "معرفی کلاس فراخوانی", DoPrintF2, null);
             ColumnKeyDefinition(Keys.Control | Keys.P, "DoPrint", "معرفی کلاس فراخوانی", DoPrint, null);
             ColumnKeyDefinition(Keys.Control | Keys.F, "DoSearch", "معرفی کلاس فراخوانی", DoSearch, null);
-            ColumnKeyDefinition(Keys.Up, "DoHome", "معرفی کلاس فراخوانی", DoHome, null);
-            ColumnKeyDefinition(Keys.Down, "DoEnd", "معرفی کلاس فراخوانی", DoEnd, null);
+            ColumnKeyDefinition(Keys.Down, "DoHome", "معرفی کلاس فراخوانی", DoHome, null);
+            ColumnKeyDefinition(Keys.Up, "DoEnd", "معرفی کلاس فراخوانی", DoEnd, null);
             ColumnKeyDefinition(Keys.A | Keys.Control, "DoSelectAll", "معرفی کلاس فراخوانی", DoSelectAll, null);
             ColumnKeyDefinition(Keys.U | Keys.Control, "DoUnSelectAll", "معرفی کلاس فراخوانی", DoUnSelectAll, null);
             ColumnKeyDefinition(Keys.Insert, "DoInsert", "معرفی کلاس فراخوانی", DoInsert, null);
