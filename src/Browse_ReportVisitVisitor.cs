@@ -545,9 +545,9 @@ namespace Elsanex
                     // and EndsWith test "code-name", so code 1201 with name X gives "1201-X".
                     case Definition.colNameAndCode:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => d.CodeHesab == filterString;
+                            retExpression = d => ("" + d.CodeHesab).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => d.CodeHesab != filterString;
+                            retExpression = d => !("" + d.CodeHesab).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.CodeHesab+"-"+d.NameHesab).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -556,9 +556,9 @@ namespace Elsanex
 
                     case Definition.colDate:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.Date == filterString;
+                            retExpression = d => ("" + d.Date).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.Date != filterString;
+                            retExpression = d => !("" + d.Date).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.Date).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -567,9 +567,9 @@ namespace Elsanex
 
                     case Definition.colNameParvande:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.NameLevel1 == filterString;
+                            retExpression = d => ("" + d.NameLevel1).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.NameLevel1 != filterString;
+                            retExpression = d => !("" + d.NameLevel1).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.NameLevel1).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -578,9 +578,9 @@ namespace Elsanex
 
                     case Definition.colTedadQyrHasele:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.TedadFactor == filterString;
+                            retExpression = d => ("" + d.TedadFactor).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.TedadFactor != filterString;
+                            retExpression = d => !("" + d.TedadFactor).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.TedadFactor).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -589,9 +589,9 @@ namespace Elsanex
 
                     case Definition.colWeightQyrHasele:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.Weight == filterString;
+                            retExpression = d => ("" + d.Weight).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.Weight != filterString;
+                            retExpression = d => !("" + d.Weight).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.Weight).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -600,9 +600,9 @@ namespace Elsanex
 
                     case Definition.colPriceQyrHasele:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.Price == filterString;
+                            retExpression = d => ("" + d.Price).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.Price != filterString;
+                            retExpression = d => !("" + d.Price).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.Price).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -613,10 +613,10 @@ namespace Elsanex
                         switch (filterOperand)
                         {
                             case FilterOperand.Contains:
-                                retExpression = d => "" + d.NameFile == filterString;
+                                retExpression = d => ("" + d.NameFile).Contains(filterString);
                                 break;
                             case FilterOperand.NotContains:
-                                retExpression = d => "" + d.NameFile != filterString;
+                                retExpression = d => !("" + d.NameFile).Contains(filterString);
                                 break;
                             case FilterOperand.StartsWith:
                                 retExpression = d => ("" + d.NameFile).StartsWith(filterString);
@@ -629,9 +629,9 @@ namespace Elsanex
 
                     case Definition.colOrderNum:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.NumOrder == filterString;
+                            retExpression = d => ("" + d.NumOrder).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.NumOrder != filterString;
+                            retExpression = d => !("" + d.NumOrder).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.NumOrder).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -640,9 +640,9 @@ namespace Elsanex
 
                     case Definition.colDateOrder:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.DateOrder == filterString;
+                            retExpression = d => ("" + d.DateOrder).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.DateOrder != filterString;
+                            retExpression = d => !("" + d.DateOrder).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.DateOrder).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -651,9 +651,9 @@ namespace Elsanex
 
                     case Definition.colNumReg:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.NumFactor == filterString;
+                            retExpression = d => ("" + d.NumFactor).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.NumFactor != filterString;
+                            retExpression = d => !("" + d.NumFactor).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.NumFactor).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -662,9 +662,9 @@ namespace Elsanex
 
                     case Definition.colDescription:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.Note == filterString;
+                            retExpression = d => ("" + d.Note).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.Note != filterString;
+                            retExpression = d => !("" + d.Note).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.Note).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -673,9 +673,9 @@ namespace Elsanex
 
                     case Definition.colNameVisitor:
                         if (filterOperand == FilterOperand.Contains)
-                            retExpression = d => "" + d.VisitorNameHesab == filterString;
+                            retExpression = d => ("" + d.VisitorNameHesab).Contains(filterString);
                         if (filterOperand == FilterOperand.NotContains)
-                            retExpression = d => "" + d.VisitorNameHesab != filterString;
+                            retExpression = d => !("" + d.VisitorNameHesab).Contains(filterString);
                         if (filterOperand == FilterOperand.StartsWith)
                             retExpression = d => ("" + d.VisitorNameHesab).StartsWith(filterString);
                         if (filterOperand == FilterOperand.EndsWith)
@@ -709,6 +709,7 @@ namespace Elsanex
 
         private void DoHome()
         {
+            if (dgvRVisitVisitor.Rows.Count == 0) return;
             dgvRVisitVisitor.CurrentCell = dgvRVisitVisitor.Rows[0].Cells[0];
             dgvRVisitVisitor.Focus();
 
