@@ -200,7 +200,8 @@ namespace Elsanex
         }
         private void Browse_SelectAnbar_Shown(object sender, EventArgs e)
         {
-            dataGridView1.FirstDisplayedScrollingRowIndex = -1;
+            if (dataGridView1.Rows.Count > 0 && dataGridView1.Rows[0].Visible)
+                dataGridView1.FirstDisplayedScrollingRowIndex = 0;
             if (dataGridView1.CurrentCell != null && dataGridView1.CurrentCellAddress != new System.Drawing.Point(dataGridView1.CurrentCell.ColumnIndex, dataGridView1.CurrentCell.RowIndex))
                 dataGridView1.CurrentCell.Selected = false;
 
