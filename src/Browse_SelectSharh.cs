@@ -335,16 +335,18 @@ namespace Elsanex
 
         private void DoEnd()
         {
-            // Reads the last row; on an empty grid RowCount - 1 is -1 and Rows[-1] throws.
-            sharh = dataGridView1.GetRowValue<ssharh>(dataGridView1.Rows[dataGridView1.RowCount - 1],
-                p => p.sshhr);
+            // Reads the last row; on an empty grid no row is read.
+            if (dataGridView1.RowCount > 0)
+                sharh = dataGridView1.GetRowValue<ssharh>(dataGridView1.Rows[dataGridView1.RowCount - 1],
+                    p => p.sshhr);
             DialogResult = DialogResult.OK;
         }
 
         private void DoHome()
         {
-            // Reads the first row; on an empty grid Rows[0] throws.
-            sharh = dataGridView1.GetRowValue<ssharh>(dataGridView1.Rows[0], p => p.sshhr);
+            // Reads the first row; on an empty grid no row is read.
+            if (dataGridView1.RowCount > 0)
+                sharh = dataGridView1.GetRowValue<ssharh>(dataGridView1.Rows[0], p => p.sshhr);
             DialogResult = DialogResult.OK;
         }
     }
