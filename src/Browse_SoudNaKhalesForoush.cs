@@ -227,12 +227,14 @@ namespace Elsanex
 
             string pathReport = "";
             // On the Hekmat interface the Stimulsoft report opens in preview even when a plain
-            // print was requested, and no table is passed to it.
+            // print was requested.
             if (ManagementUser.HelperInterFace.IsInterFaceHekmat)
             {
                 pathReport = Application.StartupPath + @"\Reports\" + Settings.Default.BrowseSod;
 
-                StimulsoftReports.Printer.StimulsoftPrinter.Preview(Settings.Default.BrowseSod, "", Utilities.clsReport.ref_SetExpression(true));
+                DataSet dsReport = new DataSet();
+                dsReport.Tables.Add(dt);
+                StimulsoftReports.Printer.StimulsoftPrinter.Preview(Settings.Default.BrowseSod, "", Utilities.clsReport.ref_SetExpression(true), dsReport);
                 return;
             }
             else
@@ -333,7 +335,7 @@ namespace Elsanex
 
         /// <summary>
         /// Print and preview go through DoPrint and its permission check. The chart button calls
-        /// DoPrintChart with a direct print.
+        /// PrintChart with a direct print.
         /// </summary>
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
@@ -347,7 +349,7 @@ namespace Elsanex
             }
             else if (e.Button == mbtnPrintChart)
             {
-                DoPrintChart(false);
+                DoPrintF3();
             }
             else if (e.Button == amin8BubbleBar1.btnExit)
             {
