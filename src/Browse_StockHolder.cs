@@ -72,7 +72,8 @@ namespace Elsanex
                     break;
                 case BarButtonName.buttonXInfo:
                     // Precondition: the grid has a current row.
-                    ShowDetails(dataGridView1.CurrentRow.Index);
+                    if (dataGridView1.CurrentRow != null)
+                        ShowDetails(dataGridView1.CurrentRow.Index);
                     break;
             }
         }
@@ -234,7 +235,7 @@ namespace Elsanex
             // and the form stays open.
             if (dataGridView1.SelectedRows.Count > 0)
             {
-                ListStockHolderSelected = ListStockHolder;
+                ListStockHolderSelected = dataGridView1.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Tag as stockholder).Where(s => s != null).ToList();
                 Close();
             }
             else
