@@ -119,18 +119,25 @@ namespace Elsanex
                     lstViewProperties(lstViewSearchProperties(propertyName, typeof(int)), filterString),
                     goSearch).Compile()(Radif);
 
-            // int.Parse sits inside the lambda, so it runs per row when the filter is applied;
-            // text that is not an integer throws FormatException then, not when filterMethod
-            // returns. Matching is exact equality on the code.
+            // The text is parsed once before the lambda is built; text that is not an integer
+            // matches no row. Matching is exact equality on the code (and on the warehouse below).
             if (propertyName == ColCode_cala.Alias)
+            {
+                int codeCala;
+                bool isCodeCala = int.TryParse(filterString, out codeCala);
                 return (Radif) => filterMethod_Or_And(filterOperand,
-                    Radif.Code_cala ==int.Parse(filterString),
+                    isCodeCala && Radif.Code_cala == codeCala,
                     goSearch).Compile()(Radif);
+            }
 
             if (propertyName == ColAnbar.Alias)
+            {
+                int anbar;
+                bool isAnbar = int.TryParse(filterString, out anbar);
                 return (Radif) => filterMethod_Or_And(filterOperand,
-                   Radif.Anbar == int.Parse(filterString),
+                   isAnbar && Radif.Anbar == anbar,
                     goSearch).Compile()(Radif);
+            }
 
 
             // Any column not handled above is searched as text on the named property.

@@ -533,15 +533,17 @@ List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3)
 
 		/// <summary>
 		/// Builds the predicate the search applies to one column. Numeric columns ignore
-		/// filterOperand and test equality only. The Parse call sits inside the lambda, so bad text
-		/// throws FormatException when the predicate is evaluated, not here. decimal.Parse follows
-		/// the current culture.
+		/// filterOperand and test equality only. The text is parsed once, before the lambda is
+		/// built; text that is not a number matches no row. decimal.TryParse follows the current
+		/// culture.
 		/// </summary>
 		public Expression<Func<clsViewkholaseForoushBazaryabBtafkik, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
 		{
+			int intValue; bool isInt = int.TryParse(filterString, out intValue);
+			decimal decValue; bool isDec = decimal.TryParse(filterString, out decValue);
 			if(propertyName == "CodeVisitor")
 			{
-				return z => z.CodeVisitor == int.Parse(filterString);
+				return z => isInt && z.CodeVisitor == intValue;
 			}
 			if(propertyName == "NameVisitor")
 			{
@@ -577,7 +579,7 @@ List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3)
 			}
 			if(propertyName == "CodeStreet")
 			{
-				return z => z.CodeStreet == int.Parse(filterString);
+				return z => isInt && z.CodeStreet == intValue;
 			}
 			if(propertyName == "NameStreet")
 			{
@@ -611,63 +613,63 @@ List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3)
 			}
 			if(propertyName == "TedadFactor")
 			{
-				return z => z.TedadFactor == int.Parse(filterString);
+				return z => isInt && z.TedadFactor == intValue;
 			}
 			if(propertyName == "SumTedad")
 			{
-				return z => z.SumTedad == decimal.Parse(filterString);
+				return z => isDec && z.SumTedad == decValue;
 			}
 			if(propertyName == "SumBaste")
 			{
-				return z => z.SumBaste == decimal.Parse(filterString);
+				return z => isDec && z.SumBaste == decValue;
 			}
 			if(propertyName == "Foroush")
 			{
-				return z => z.Foroush == decimal.Parse(filterString);
+				return z => isDec && z.Foroush == decValue;
 			}
 			if(propertyName == "BargForoush")
 			{
-				return z => z.BargForoush == decimal.Parse(filterString);
+				return z => isDec && z.BargForoush == decValue;
 			}
 			if(propertyName == "Takhfif")
 			{
-				return z => z.Takhfif == decimal.Parse(filterString);
+				return z => isDec && z.Takhfif == decValue;
 			}
 			if(propertyName == "BargTakhfif")
 			{
-				return z => z.BargTakhfif == decimal.Parse(filterString);
+				return z => isDec && z.BargTakhfif == decValue;
 			}
 			if(propertyName == "Maliyat")
 			{
-				return z => z.Maliyat == decimal.Parse(filterString);
+				return z => isDec && z.Maliyat == decValue;
 			}
 			if(propertyName == "BargMaliyat")
 			{
-				return z => z.BargMaliyat == decimal.Parse(filterString);
+				return z => isDec && z.BargMaliyat == decValue;
 			}
 			if(propertyName == "Naghd")
 			{
-				return z => z.Naghd == decimal.Parse(filterString);
+				return z => isDec && z.Naghd == decValue;
 			}
 			if(propertyName == "Chek")
 			{
-				return z => z.Chek == decimal.Parse(filterString);
+				return z => isDec && z.Chek == decValue;
 			}
 			if(propertyName == "Naghd2")
 			{
-				return z => z.Naghd2 == decimal.Parse(filterString);
+				return z => isDec && z.Naghd2 == decValue;
 			}
 			if(propertyName == "Chek2")
 			{
-				return z => z.Chek2 == decimal.Parse(filterString);
+				return z => isDec && z.Chek2 == decValue;
 			}
 			if(propertyName == "Pos")
 			{
-				return z => z.Pos == decimal.Parse(filterString);
+				return z => isDec && z.Pos == decValue;
 			}
 			if(propertyName == "MandehFactor")
 			{
-				return z => z.MandehFactor == decimal.Parse(filterString);
+				return z => isDec && z.MandehFactor == decValue;
 			}
 			// Unknown property names match every row, so a renamed property makes its column
 			// filter match everything.
