@@ -89,6 +89,7 @@ namespace Elsanex
             // Turned off so that only the columns added below appear, not one column for every
             // field of the bound DataTable.
             dgvWorkflow.AutoGenerateColumns = false;
+            dgvWorkflow.Columns.Clear();
             #region dgvcID
             DataGridViewCell cell5 = new DataGridViewTextBoxCell();
             DataGridViewColumn dgcID = new DataGridViewColumn();
