@@ -678,7 +678,7 @@ List<long> ListIDLevel1, List<long> ListIDLevel2, List<long> ListIDLevel3)
 
 		public void DoPrint(bool Preview)
 		{
-			    VkholaseForoushBazaryabBtafkik=lstbndkholaseForoushBazaryabBtafkik.FirstOrDefault();
+			    VkholaseForoushBazaryabBtafkik=lstbndkholaseForoushBazaryabBtafkik == null ? null : lstbndkholaseForoushBazaryabBtafkik.FirstOrDefault();
 			// The check uses the grid's row count. An empty grid shows a message and prints
 			// nothing.
 			if(dgvkholaseForoushBazaryabBtafkik.Rows.Count == (0))
