@@ -127,9 +127,9 @@ namespace Elsanex
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Every command key is reported as handled, so the base form and its controls never
-            // get to process shortcut or dialog keys.
-            return true;
+            // Command keys are passed on, so the base form and its controls process shortcut
+            // and dialog keys as usual.
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 
@@ -165,10 +165,10 @@ namespace Elsanex
             // If dt is null, the grid is left with no columns at all.
             if (dt != null)
             {
-                this.FillGridHeader();
                 // Columns are not generated from dt's schema on binding.
                 dataGridView1.AutoGenerateColumns = false;
                 dataGridView1.Columns.Clear();
+                this.FillGridHeader();
                 dataGridView1.DataSource = this.dt;
                 
                 this.ReSize_Columns_Height();
