@@ -150,7 +150,8 @@ namespace Elsanex
                 // with a code at or above it becomes current. For example, codes 1, 3, 7 with
                 // target 4 give i = 2, the row holding 7.
                 int i = dgv.Rows.OfType<DataGridRow>().TakeWhile(p => !((long)(p.Cells[0].Value) >= result)).Count();
-                dgv.CurrentCell = dgv.Rows[i].Cells[0];
+                if (i < dgv.Rows.Count)
+                    dgv.CurrentCell = dgv.Rows[i].Cells[0];
             }
         }
 
