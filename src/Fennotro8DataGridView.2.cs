@@ -937,7 +937,7 @@ namespace Elsanex
                                 filterT = wheres.SearchForADateField(col_name, wheres.correctingDate(filtervalue), DateDefaultExpr.MidFrontEnd);
                         break; 
                     default:
-                        if ((text_Filter != "") && colType == "short" || colType == "int" || colType == "long" || colType == "byte" || colType == "decimal")
+                        if ((text_Filter != "") && (colType == "short" || colType == "int" || colType == "long" || colType == "byte" || colType == "decimal"))
                         { string fieldValue = ReplaceSearchCharacters(text_Filter);
                             // A value that ReplaceSearchCharacters turns into "a" becomes a null
                             // test. A trailing '#' is dropped from the column name first, so
@@ -982,6 +982,15 @@ namespace Elsanex
         internal void SetFilter(string Expression)
         {
             this.finalFilterTemp = Expression;
+            if (this._lblFilter == null)
+            {
+                if (!string.IsNullOrEmpty(Expression))
+                {
+                    this.searchExpr = Expression;
+                    this.dv.RowFilter = Expression;
+                }
+                return;
+            }
             this._lblFilter.Text = UserSetings.GetDictionary("Fennotro8DataGridView_txt14") + " "; ;
 
 
@@ -1142,7 +1151,8 @@ namespace Elsanex
                     DataGridViewColumn F = my_DataGridViewColumn;
                     ListSortDirection sD;
                     // 'L' as the final letter means descending; any other letter sorts ascending.
-                    if (sortCombo[0][sortCombo[i].Length - 1] == 'L')
+                    int sortPos = Array.IndexOf(TempSortF, this.Columns[i].Name);
+                    if (sortPos >= 0 && TempSortL[sortPos][TempSortL[sortPos].Length - 1] == 'L')
                         sD = ListSortDirection.Descending;
                     else
                         sD = ListSortDirection.Ascending;
@@ -1516,7 +1526,8 @@ namespace Elsanex
             foreach (ClsColumnProperties cP in GridColumnProperties.ListColumnProperties)
             {
                 if (cP == null) continue;
-                this.Columns[GridColumnProperties.FirstColumnName].DisplayIndex = cP.DisplayIndex;
+                this.Columns[cP.columnName].DisplayIndex = cP.DisplayIndex;
+                ListColumnProperties.Add(cP);
             }
         }
         private void SetColumnProperties()
@@ -2474,7 +2485,7 @@ namespace Elsanex
             // first.
             if (!(e.Control || e.KeyCode == Keys.F8 || e.KeyCode == Keys.Space || e.KeyCode == Keys.Alt || (e.Alt && e.KeyCode == Keys.A) || ((e.Alt || e.KeyCode == Keys.A) && this._RunCtrlA)))
             {
-                if (this.SelectedColorList.Any(_ => _.Value.Contains(Convert.ToInt64(this.Rows[CurrentCell.RowIndex].Cells[this.setKey].Value))))
+                if (CurrentCell != null && this.SelectedColorList.Any(_ => _.Value.Contains(Convert.ToInt64(this.Rows[CurrentCell.RowIndex].Cells[this.setKey].Value))))
                     CurrentCell = null;
                 this.ControlKeyWasPressed = false;
                 base.OnKeyDown(e);
@@ -2662,18 +2673,18 @@ namespace Elsanex
                     else
                         values = this.dv.Table.Rows.OfType<DataRow>().Select(_ => (Convert.ToInt64(_[setKey])))
                                 .ToArray();
-                    if (!this.Rows.OfType<DataGridViewRow>().All(_ => Convert.ToInt64(_.Cells[setKey].Value) == Convert.ToInt64(values[_.Index])))
+                    if (!this.Rows.OfType<DataGridViewRow>().All(_ => _.Index < values.Length && Convert.ToInt64(_.Cells[setKey].Value) == Convert.ToInt64(values[_.Index])))
                         foreach (DataGridViewRow row in this.Rows)
                         {
-                            if (!this.dv.Table.Rows.OfType<DataRow>().Any(_ => Convert.ToInt64(row.Cells[setKey].Value) == Convert.ToInt64(values[row.Index])))
+                            if (!this.dv.Table.Rows.OfType<DataRow>().Any(_ => row.Index >= values.Length || Convert.ToInt64(row.Cells[setKey].Value) == Convert.ToInt64(values[row.Index])))
                                 values = values.Where(p => p != Convert.ToInt64(row.Cells[setKey].Value)).
                                     ToArray();
                         }
 
 
-                    if (!this.dv.Table.Rows.OfType<DataRow>().Any(_ => Convert.ToInt64(values[_.Table.Rows.IndexOf(_)]) == Convert.ToInt64(_[setKey])))
+                    if (!this.dv.Table.Rows.OfType<DataRow>().Any(_ => _.Table.Rows.IndexOf(_) < values.Length && Convert.ToInt64(values[_.Table.Rows.IndexOf(_)]) == Convert.ToInt64(_[setKey])))
                         foreach (DataGridViewRow A in this.Rows)
-                            if (Convert.ToInt64(A.Cells[setKey].Value) != Convert.ToInt64(values[A.Index]))
+                            if (A.Index < values.Length && Convert.ToInt64(A.Cells[setKey].Value) != Convert.ToInt64(values[A.Index]))
                             {
                                 var temps = new List<long>(values);
                                 temps.Add(Convert.ToInt64(A.Cells[setKey].Value));
