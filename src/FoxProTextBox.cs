@@ -40,7 +40,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            return true;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -183,6 +183,7 @@ namespace Elsanex
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void WndProc(ref Message m)
         {
+            base.WndProc(ref m);
         }
 
 
