@@ -365,10 +365,10 @@ namespace Elsanex
 
             // Validates the add box in Checking mode before viewVisitorAdd is read, so text typed
             // without leaving the box still counts.
-            SetVisitorAdd(ChekMode.Checking);
 
             if (_ESetrr == EnSetrr.New)
             {
+                SetVisitorAdd(ChekMode.Checking);
                 if (viewVisitorAdd == null)
                     return;
                 ListSelected = amin8DataGridView1.GetSelectedRows<View_LevelAfloat>(p => p.CheckState == System.Windows.Forms.CheckState.Checked);
@@ -423,6 +423,8 @@ namespace Elsanex
                 if (viewVisitorEdit == null)
                     return;
                 ListSelected = amin8DataGridView1.GetSelectedRows<View_LevelAfloat>(p => p.CheckState == System.Windows.Forms.CheckState.Checked);
+                if (ListSelected == null || ListSelected.Count <= 0)
+                    return;
                 List<int> ListIDStret = new List<int>();
                 foreach (var item in ListSelected)
                 {
@@ -524,9 +526,9 @@ namespace Elsanex
         private void btnEdit_Click(object sender, EventArgs e)
         {
 
-            SetVisitorAdd(ChekMode.Checking);
             if (_ESetrr == EnSetrr.New)
             {
+                SetVisitorAdd(ChekMode.Checking);
 
                 LinqDataBaseDataContext db = new LinqDataBaseDataContext();
 
@@ -651,7 +653,7 @@ namespace Elsanex
             LinqDataBaseDataContext db = new LinqDataBaseDataContext();
             AListView_LevelAfloat = new Amin8BindingList<View_LevelAfloat>(db);
             int FLevelAfloat = (int)enumfilteragentstatus.FilterStatus;
-            string s = "Status==" + FLevelAfloat;
+            string s = FLevelAfloat.ToString();
 
             // filterMethod compares string forms only. Its filterOperand argument is never read.
             AListView_LevelAfloat.DefaultViewFilter = filterMethod("Status", s, Utilities.FilterOperand.Equal);
