@@ -297,7 +297,8 @@ namespace Elsanex
             {
                 #region SelectRow_TButton
                 case Variables.Txt_Name__TButton_SelectRow_TButton:
-                    amin8DataGridView1.CurrentCell = amin8DataGridView1.Rows[amin8DataGridView1.CurrentRow.Index].Cells[NumberColumnCode];
+                    if (amin8DataGridView1.CurrentRow != null)
+                        amin8DataGridView1.CurrentCell = amin8DataGridView1.Rows[amin8DataGridView1.CurrentRow.Index].Cells[NumberColumnCode];
                     break;
                 #endregion
 
