@@ -417,7 +417,21 @@ namespace Elsanex
 
         private void CmBoxMapProvider_SelectedIndexChanged(object sender, EventArgs e)
         {
-            gMap1.MapProvider = GMapProviders.GoogleMap;
+            switch (CmBoxMapProvider.SelectedIndex)
+            {
+                case 0:
+                    gMap1.MapProvider = GMapProviders.OpenStreetMap;
+                    break;
+                case 2:
+                    gMap1.MapProvider = GMapProviders.GoogleSatelliteMap;
+                    break;
+                case 3:
+                    gMap1.MapProvider = GMapProviders.GoogleHybridMap;
+                    break;
+                default:
+                    gMap1.MapProvider = GMapProviders.GoogleMap;
+                    break;
+            }
         }
         private void ChBoxAll_CheckedChanged(object sender, EventArgs e)
         {
@@ -598,7 +612,7 @@ namespace Elsanex
                     gMap1.Overlays.Remove(overlay);
 
             }
-
+            this.Close();
         }
 
         private void DoExit(System.Windows.Forms.DialogResult DResult)
