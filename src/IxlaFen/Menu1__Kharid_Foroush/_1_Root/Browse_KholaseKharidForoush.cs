@@ -454,7 +454,7 @@ namespace Elsanex.IxlaFen.Menu1__Kharid_Foroush._1_Root
 		{
 			try
 			{
-				dataGridView1.CloseFilterBox();
+				dataGridView1.ActiveFilterBox = true;
 			}
 			catch (Exception ex)
 			{
