@@ -85,13 +85,14 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
                     return labNameGorouhKala.TextNotFindNaught();
                 }
 
-                // Reads the name from the database, not from labNameGorouhKala. First throws
-                // InvalidOperationException when no group row has this code.
+                // Reads the name from the database, not from labNameGorouhKala. When no group row
+                // has this code, the label text is returned instead.
                 var query = from p in db.GorouheKalas
                             where p.idGorouheKala == Convert.ToInt64(txtCodeGorouhKala.Text)
                             select p;
 
-                return query.First().NameGorouheKala;
+                var item = query.FirstOrDefault();
+                return item != null ? item.NameGorouheKala : labNameGorouhKala.TextNotFindNaught();
             }
         }
 
@@ -115,8 +116,6 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
             DefineKey();
             SetDefault();
             FillTypePrice();
-            // No caller has set EOperation yet, so FillOperation sees its default value.
-            FillOperation();
         }
 
         protected override void Dispose(bool disposing)
@@ -396,6 +395,8 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
 
         private void frmCalaMogh_Load(object sender, EventArgs e)
         {
+            // Filled here so that an EOperation set by the caller after construction is used.
+            FillOperation();
             Helper.LoadLanguage(DBMenu.BasicString2083, dbControler, this);
             // Each role gets its own permission set. A user in none of these three roles gets no
             // SetPermission call.
