@@ -27,7 +27,7 @@ namespace Elsanex.Menu__Cost
         private string CostDomainName;
         private string AzTarikh;
         private string TaTarikh;
-        private clsViewCostKalaMasrafi VAnalyzeEstimatedKalaMasrafi;
+        private clsViewCostKalaMasrafi VAnalyzeEstimatedKalaMasrafi = new clsViewCostKalaMasrafi();
         private ClsColumnProperties ColRadif;
         private ClsColumnProperties ColShowMavad;
 
@@ -352,7 +352,7 @@ namespace Elsanex.Menu__Cost
         }
         /// <summary>
         /// Loads rows only when at least one domain is chosen. Otherwise it returns before binding,
-        /// leaving ListViewCost null and VAnalyzeEstimatedKalaMasrafi unset.
+        /// leaving ListViewCost null and VAnalyzeEstimatedKalaMasrafi with its initial empty totals.
         /// </summary>
         private void Fetch()
         {
