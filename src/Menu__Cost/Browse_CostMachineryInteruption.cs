@@ -155,21 +155,22 @@ namespace Elsanex.Menu__Cost
                 case clsViewCostMachineryInteruption.MCons.FINALSHIFT:
                     #region StartDateShift , FinalDateShift
 
+                    bool isFinal = propertyName == clsViewCostMachineryInteruption.MCons.FINALSHIFT;
                     switch (filterOperand)          // filterOperand
                     {
                         case FilterOperand.Contains:
                             // string.Contains and == compare ordinally, so case and exact
                             // characters must match.
-                            expression = (clsViewCostMachineryInteruption rec) => rec.StartDateShift.Contains(filterString);
+                            expression = (clsViewCostMachineryInteruption rec) => (isFinal ? rec.FinalDateShift : rec.StartDateShift).Contains(filterString);
                             break;
                         case FilterOperand.Equal:
-                            expression = (clsViewCostMachineryInteruption rec) => rec.StartDateShift == filterString;
+                            expression = (clsViewCostMachineryInteruption rec) => (isFinal ? rec.FinalDateShift : rec.StartDateShift) == filterString;
                             break;
                         case FilterOperand.NoContains:
-                            expression = (clsViewCostMachineryInteruption rec) => rec.StartDateShift.Contains(filterString) == false;
+                            expression = (clsViewCostMachineryInteruption rec) => (isFinal ? rec.FinalDateShift : rec.StartDateShift).Contains(filterString) == false;
                             break;
                         case FilterOperand.NoEqual:
-                            expression = (clsViewCostMachineryInteruption rec) => rec.StartDateShift != filterString;
+                            expression = (clsViewCostMachineryInteruption rec) => (isFinal ? rec.FinalDateShift : rec.StartDateShift) != filterString;
                             break;
                     }
 
@@ -319,6 +320,8 @@ namespace Elsanex.Menu__Cost
         /// </summary>
         void DoAdd()
         {
+            if (dgvCostMachineryInteruption.CurrentRow == null)
+                return;
             VCostMachineryInteruption = new clsViewCostMachineryInteruption(ApexCurrentUsers, true);
             var errMessage = VCostMachineryInteruption.FetchRefresh(SelectedCostMachineryInteruption.ID);
             // An empty string means success. Any other text is shown as an error, but the current
