@@ -344,10 +344,11 @@ namespace Elsanex.Menu__Cost
             {
                 costmachineryinteruptionreason_id = this.SelectedCostMachineryInteruptionReason.costmachineryinteruptionreason_id;
             }
+            // An id of 0 means no row was selected: nothing is deleted, and nothing is asked.
+            if (costmachineryinteruptionreason_id == 0)
+                return;
             if (MsgBox.ShowQuestion(@"آیا مایل به حذف اطلاعات جاری می باشید؟", "پیغام", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                 return ;
-            // An id of 0 means no row was selected, so nothing is deleted, though the question
-            // above has already been asked.
             if (costmachineryinteruptionreason_id != 0)
             {
                 // The list is reloaded only when the delete succeeds; on failure the grid keeps
