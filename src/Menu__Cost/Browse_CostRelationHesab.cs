@@ -125,12 +125,12 @@ namespace Elsanex.Menu__Cost
 
             // The grid is editable only with Edit access. The control and real columns below are
             // locked even then, because their values come from the account picker.
+            dgvCostRelationHesab.SetColumns();
             dgvCostRelationHesab.ReadOnly = !CheckAccessUsers(EnOperation.Edit);
             dgvCostRelationHesab.Columns[clsViewCostRelationHesab.MCons.CODEHESABCONTROL].ReadOnly = true;
             dgvCostRelationHesab.Columns[clsViewCostRelationHesab.MCons.ONVANHESABCONTROL].ReadOnly = true;
             dgvCostRelationHesab.Columns[clsViewCostRelationHesab.MCons.CODEHESABREAL].ReadOnly = true;
             dgvCostRelationHesab.Columns[clsViewCostRelationHesab.MCons.ONVANHESABREAL].ReadOnly = true;
-            dgvCostRelationHesab.SetColumns();
             SetCols(dgvCostRelationHesab, colCaption: true, hideExcept: true, setWidth: true);
         }
         #endregion
@@ -264,6 +264,8 @@ namespace Elsanex.Menu__Cost
         /// </summary>
         private void dgvCostRelationHesab_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgvCostRelationHesab.CurrentRow == null || !CheckAccessUsers(EnOperation.Edit))
+                return;
             var view = lstbndCostRelationHesab[dgvCostRelationHesab.CurrentRow.Index];
             using (Browse_HesabCompiledEntry VHesab = new Browse_HesabCompiledEntry(EnSetrr.SelectFromAll))
             {
