@@ -280,8 +280,8 @@ namespace Elsanex.Menu__Cost
             get
             {
                 // Several selected cells in one row yield that row's item once, through Distinct.
-                // Items are taken from ListCostDomain by grid row position.
-                return dgvCostDomain.SelectedCells.Cast<DataGridViewCell>().Select(p => ListCostDomain[dgvCostDomain.Rows[p.RowIndex].Index]).Distinct().ToList();
+                // Items are taken from the item bound to each selected grid row.
+                return dgvCostDomain.SelectedCells.Cast<DataGridViewCell>().Select(p => (clsViewCostDomain)dgvCostDomain.Rows[p.RowIndex].DataBoundItem).Distinct().ToList();
             }
         }
 
@@ -416,10 +416,11 @@ namespace Elsanex.Menu__Cost
         private void fetch(bool setgrid)
         {
             // Only records whose ID equals CostDomainID are loaded. The labels below read element
-            // 0, so at least one match must exist; an empty result throws before the grid is
-            // refilled.
+            // 0 and are set only when at least one match exists.
             ListCostDomain = objSelects.StructSelectByFilterList<clsViewCostDomain>(null, g => g.ID == CostDomainID);
 
+            if (ListCostDomain.Count > 0)
+            {
             lbl1.Text = ListCostDomain[0].DomainName;
             lbl2.Text = ListCostDomain[0].STRStartTime;
             lbl3.Text = ListCostDomain[0].STREndTime;
@@ -431,6 +432,7 @@ namespace Elsanex.Menu__Cost
                 lbl8.Text = "بله";
             else
                 lbl8.Text = "خیر";
+            }
 
 
             // The bound list is emptied and refilled in place with the filtered rows rather than
@@ -772,9 +774,9 @@ namespace Elsanex.Menu__Cost
                 if (this.amin8BubbleBar1.btnPrint.Text.Equals("چاپ ردیف جاری "))
                 {
                     amin8BubbleBar1.btnPrint.Text = "چاپ همه ردیف ها";
-                    // CurrentRow.Index is read directly, so a current row must exist when printing
-                    // in current-row mode.
-                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.PrintImageDirect, this.dgvCostDomain.CurrentRow.Index, ListCostDomain);
+                    // The current row's item is located in ListCostDomain; with no current row
+                    // every row is printed.
+                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.PrintImageDirect, this.dgvCostDomain.CurrentRow == null ? (int?)null : ListCostDomain.IndexOf((clsViewCostDomain)this.dgvCostDomain.CurrentRow.DataBoundItem), ListCostDomain);
                     rpt.txtCGZaman.Value = "";
                     rpt.txtCGDate.Value = "";
                     rpt.Show(this);
@@ -796,7 +798,7 @@ namespace Elsanex.Menu__Cost
                 if (this.amin8BubbleBar1.btnPrint.Text.Equals("چاپ ردیف جاری "))
                 {
                     amin8BubbleBar1.btnPrint.Text = "چاپ همه ردیف ها";
-                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.Preview, this.dgvCostDomain.CurrentRow.Index, ListCostDomain);
+                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.Preview, this.dgvCostDomain.CurrentRow == null ? (int?)null : ListCostDomain.IndexOf((clsViewCostDomain)this.dgvCostDomain.CurrentRow.DataBoundItem), ListCostDomain);
                     rpt.txtCGZaman.Value = "";
                     rpt.txtCGDate.Value = "";
                     rpt.Show(this);
