@@ -196,8 +196,11 @@ namespace Elsanex.Menu__Cost
             if (dgvCostWorkStation.FirstDisplayedScrollingRowIndex >= 0)
             {
                 dgvCostWorkStation.DataSource = AListView;
-                dgvCostWorkStation.FirstDisplayedScrollingRowIndex = (dgvCostWorkStation.Rows.Count < dgvCostWorkStation.FirstDisplayedScrollingRowIndex + dgvCostWorkStation.DisplayedRowCount(true)) ? (dgvCostWorkStation.Rows.Count - dgvCostWorkStation.DisplayedRowCount(true) + 1) : dgvCostWorkStation.FirstDisplayedScrollingRowIndex;
+                if (dgvCostWorkStation.Rows.Count > 0 && dgvCostWorkStation.CurrentCell != null)
+                {
+                dgvCostWorkStation.FirstDisplayedScrollingRowIndex = (dgvCostWorkStation.Rows.Count < dgvCostWorkStation.FirstDisplayedScrollingRowIndex + dgvCostWorkStation.DisplayedRowCount(true)) ? Math.Min(dgvCostWorkStation.Rows.Count - dgvCostWorkStation.DisplayedRowCount(true) + 1, dgvCostWorkStation.Rows.Count - 1) : dgvCostWorkStation.FirstDisplayedScrollingRowIndex;
                 dgvCostWorkStation.CurrentCell = dgvCostWorkStation.Rows[Math.Max(dgvCostWorkStation.CurrentCell.RowIndex - NewFunctions.CastTo<int>(dgvCostWorkStation.DisplayedRowCount(false) / 2), 0)].Cells[dgvCostWorkStation.CurrentCell.ColumnIndex];
+                }
             }
             else
             {
@@ -228,7 +231,7 @@ namespace Elsanex.Menu__Cost
         /// <param name="filterOperand">نوع فیلترگذاری</param>
         public Expression<Func<clsViewCostWorkStation, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
         {
-            Expression<Func<clsViewCostWorkStation, bool>> filteringsString = null;
+            Expression<Func<clsViewCostWorkStation, bool>> filteringsString = (o => true);
             switch (propertyName)
             {
                 //مربوط به ایجاد فیلتر برای نام کارگاه
