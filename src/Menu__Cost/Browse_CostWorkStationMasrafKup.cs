@@ -159,7 +159,7 @@ namespace Elsanex.Menu__Cost
             ColPrice = new ClsColumnProperties("Price", "قیمت", 90, Alignment.Left, EnDataType.Decimal, DataGridViewContentAlignment.MiddleRight, false, EnTotalType.NotUse, null, null);
             dgvCostWorkStationMasrafKup.ColumnProperties.Columns.Add(ColPrice);           
 
-            ColPriceKol = new ClsColumnProperties("PriceKol", "قیمت کل", 70, Alignment.Left, EnDataType.Decimal, DataGridViewContentAlignment.MiddleRight, false, EnTotalType.Sum, lstCostWorkStationMasrafKup, f => f.Price);
+            ColPriceKol = new ClsColumnProperties("PriceKol", "قیمت کل", 70, Alignment.Left, EnDataType.Decimal, DataGridViewContentAlignment.MiddleRight, false, EnTotalType.Sum, lstCostWorkStationMasrafKup, f => f.PriceKol);
             dgvCostWorkStationMasrafKup.ColumnProperties.Columns.Add(ColPriceKol);
 
 
