@@ -321,10 +321,11 @@ namespace Elsanex.Menu__Cost
             // Only clicks on the button column open the detail view.
             if (e.ColumnIndex == newAmin8DataGridView1.Columns[ColShowMavad.ColFieldName].Index)
             {
-                // Assumes Radif is the 1-based grid position, e.g. the third row (index 2) maps to
-                // Radif 3.
-                int selectedRadif = newAmin8DataGridView1.CurrentRow.Index + 1;
+                // Reads Radif from the current row's cell, so the match holds after sorting.
+                int selectedRadif = (int)newAmin8DataGridView1.CurrentRow.Cells[clsViewAnalyzeEstimatedKalaMasrafi.MCons.RADIF].Value;
                 var view = lstbndCostDomain.FirstOrDefault(i => i.Radif == selectedRadif);
+                if (view == null)
+                    return;
                 Menu__Water.Browse_EstimatedKalaMasrafetc vBrowse = new Menu__Water.Browse_EstimatedKalaMasrafetc(view.KalaGroupID, view.NameKalaGroup, EnSetrr.SelectFromAll, ApexCurrentUsers);
                 vBrowse.REalQuantityInputMode = view.RealQuantity;
                 vBrowse.PredictionQuantityInputMode = view.PredictionQuantity;
@@ -350,6 +351,8 @@ namespace Elsanex.Menu__Cost
                 // value throws.
                 var selectedRadif = (int)rows.Cells[clsViewAnalyzeEstimatedKalaMasrafi.MCons.RADIF].Value;
                 var selectedItem = lstbndCostDomain.FirstOrDefault(i => i.Radif == selectedRadif);
+                if (selectedItem == null)
+                    return;
 
                 var information = $" حساب هزینه :   {selectedItem.PersianName}\n";
                 information = $"{ information } برآورد مرجع ---(تحلیل, مبنا) -> {selectedItem.DesPredictionQuantity}\n";
