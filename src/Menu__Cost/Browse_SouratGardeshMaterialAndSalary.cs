@@ -182,14 +182,14 @@ namespace Elsanex.Menu__Cost
                 dgvSouratGardeshHazine.ClearSelection();
                 lstCostSarbar = lstbndCostSarbar.ToList();
                 dgvSouratGardeshHazine.Focus();
-                // These label texts are reused as the report totals in DoPrint, so fetch must run
-                // before printing.
+                // These label texts show the totals over every loaded row.
                 lblSumPeeshBini.Text = lstCostSarbar.Sum(i => i.MablaghePeseeshbini).ToString();
                 lblSumVaghei.Text = lstCostSarbar.Sum(s => s.MablaghVagheei).ToString();
                 lblSumEnheraf.Text = lstCostSarbar.Sum(s => s.Enheraf).ToString();
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -250,8 +250,7 @@ namespace Elsanex.Menu__Cost
                 // Whatever the report does, the finally block puts the cursor back.
                 this.Cursor = Cursors.AppStarting;
 
-                // The totals come from the footer labels, which fetch filled with sums over every
-                // loaded row, not over the selected ones.
+                // The totals are summed over the printed rows only.
                 Report.ReportsMaterialAndSalary.Report_MaterialAndSalary rpt = new Report.ReportsMaterialAndSalary.Report_MaterialAndSalary
                     (
                         new RptCommonProperties
@@ -259,9 +258,9 @@ namespace Elsanex.Menu__Cost
                             lblToolVersionValue = Application.ProductVersion,
                             lblPcNameChestValue = Environment.MachineName,
                             lblCurrentUserChestValue = CurrentUsers.ID + " - " + CurrentUsers.Name + " " + CurrentUsers.Family,
-                            lblMablaghVagheiTotal = lblSumVaghei.Text,
-                            lblMablaghPesbiniTotal = lblSumPeeshBini.Text,
-                            lblMablaghEnHerafTotal = lblSumEnheraf.Text
+                            lblMablaghVagheiTotal = lstCostSarbar.Sum(s => s.MablaghVagheei).ToString(),
+                            lblMablaghPesbiniTotal = lstCostSarbar.Sum(i => i.MablaghePeseeshbini).ToString(),
+                            lblMablaghEnHerafTotal = lstCostSarbar.Sum(s => s.Enheraf).ToString()
                         },
                     Preview,
                     lstCostSarbar);
