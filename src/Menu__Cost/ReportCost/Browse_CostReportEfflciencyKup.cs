@@ -218,7 +218,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 
         private void DoPrintWithPreview()
         {
-            DataBaseControlers.Class.F_Cost.clsViewEfflciencyKup view = ((List<clsViewEfflciencyKup>)this.Amin8DataGridView1.DataSource)[0];
+            DataBaseControlers.Class.F_Cost.clsViewEfflciencyKup view = (clsViewEfflciencyKup)this.BindingSource1[0];
         }
 
         private void DoPrintWithOutPreview()
@@ -250,7 +250,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             kardes.Columns["Udate"].ColumnName = "S";
             kardes.Columns["Uhour"].ColumnName = "T";
             kardes.Columns["WorkStationName"].ColumnName = "U";
-            DataBaseControlers.Class.F_Cost.clsViewEfflciencyKup view = ((List<clsViewEfflciencyKup>)this.Amin8DataGridView1.DataSource)[0];
+            DataBaseControlers.Class.F_Cost.clsViewEfflciencyKup view = (clsViewEfflciencyKup)this.BindingSource1[0];
         }
 
 
