@@ -248,7 +248,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 
         /// <summary>
         /// Collects labels to move for printing. Column 1, or any column on row 1, yields the
-        /// single cell at that position, which is null if the cell is empty. Columns 2 and 3 yield
+        /// single cell at that position, or nothing if the cell is empty. Columns 2 and 3 yield
         /// every UCLabel in that column of amin8TableLayoutPanel1, so PictureBoxes are skipped.
         /// Other columns yield only the footers.
         /// </summary>
@@ -258,7 +258,9 @@ namespace Elsanex.Menu__Cost.ReportCost
 
             if (ColID == 1 || RowID == 1)
             {
-                listControl.Add(amin8TableLayoutPanel1.GetControlFromPosition(ColID, RowID));
+                Control cellControl = amin8TableLayoutPanel1.GetControlFromPosition(ColID, RowID);
+                if (cellControl != null)
+                    listControl.Add(cellControl);
             }
             else if (ColID == 2 || ColID == 3)
             {
