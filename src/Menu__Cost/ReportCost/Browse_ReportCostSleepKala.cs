@@ -364,10 +364,13 @@ namespace Elsanex.Menu__Cost.ReportCost
              switch (propertyName)
              {
                  case ColNames.CFldViewCostSleepKala.CodeCala:
-                     // The text is parsed inside the expression, so it is parsed each time a
-                     // record is tested, and text that is not a whole number fails there rather
-                     // than here.
-                     ret2 = s => s.CodeCala == long.Parse(filterString);
+                     // The text is parsed once here; text that is not a whole number matches no
+                     // record.
+                     long codeCala;
+                     if (long.TryParse(filterString, out codeCala))
+                         ret2 = s => s.CodeCala == codeCala;
+                     else
+                         ret2 = s => false;
                      break;
                  case ColNames.CFldViewCostSleepKala.NameCala:
                      ret2 = s => s.NameCala.Contains(filterString);
