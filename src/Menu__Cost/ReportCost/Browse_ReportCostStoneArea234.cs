@@ -150,6 +150,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 			Expression body = null;
 			{
 				filterString = System.Convert.ToString(filterString);
+				string searchText = filterString;
 				//ADD QUOTE FOR STRING
 				for (int i = 0; i < filterString.Length; i++)
 				{
@@ -157,15 +158,15 @@ namespace Elsanex.Menu__Cost.ReportCost
 					switch (c)
 					{
 						case '\'':
-							// A quote is doubled before the text becomes the constant, so "it's"
-							// is matched as "it''s". The extra i++ moves past the new quote so the
+							// A quote is doubled in the working copy only; the constant uses
+							// searchText, so "it's" is matched as written. The extra i++ moves past the new quote so the
 							// original one is not doubled again without end.
 							filterString = filterString.Insert(i, "'");
 							i++;
 							break;
 					}
 				}
-				var right = Expression.Constant(filterString);
+				var right = Expression.Constant(searchText);
 				switch (filterOperand)
 				{
 					case FilterOperand.Contains:
@@ -271,6 +272,7 @@ namespace Elsanex.Menu__Cost.ReportCost
 			Expression body = null;
 			{
 				filterString = System.Convert.ToString(filterString);
+				string searchText = filterString;
 				//ADD QUOTE FOR STRING
 				for (int i = 0; i < filterString.Length; i++)
 				{
@@ -278,13 +280,13 @@ namespace Elsanex.Menu__Cost.ReportCost
 					switch (c)
 					{
 						case '\'':
-							// The same quote doubling applies here: "a'b" is compared as "a''b".
+							// The same quote doubling touches only the working copy: "a'b" is compared as written.
 							filterString = filterString.Insert(i, "'");
 							i++;
 							break;
 					}
 				}
-				var right = Expression.Constant(filterString);
+				var right = Expression.Constant(searchText);
 				switch (filterOperand)
 				{
 					case FilterOperand.Contains:
