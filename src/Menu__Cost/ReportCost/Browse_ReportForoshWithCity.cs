@@ -172,7 +172,10 @@ namespace Elsanex.Menu__Cost.ReportCost
                 SetTime();
             }
             catch (Exception ex)
-            { }
+            {
+                sw.Stop();
+                Program.errHandle.WriteError(ex.Message, ex.Source);
+            }
         }
 
         /// <summary>
