@@ -100,6 +100,7 @@ namespace Elsanex.Menu__Cost.ReportCost
             }
             catch (Exception ex)
             {
+                Program.errHandle.WriteError(ex.Message, ex.Source);
             }
         }
         private void Browse_ZayatStonInLineWorkStation_Shown(object sender, EventArgs e)
