@@ -333,6 +333,12 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
             // runtime EndValue here.
             part3.EndValue = gauge_1.Single.Value;
 
+            ((System.ComponentModel.ISupportInitialize)(arcBackground_1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(part1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(part2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(part3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(arcScale_1)).EndInit();
+
             return gauge_1;
         }
         #endregion
