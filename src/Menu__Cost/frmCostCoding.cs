@@ -316,8 +316,8 @@ namespace Elsanex.Menu__Cost
             // is.
             if (this.Handle_Timer_KeyDown.HandleRequest(true))
                 return;
-            // An exception from SendKeys.Send is swallowed and the send is tried again. The loop
-            // only ends once a send goes through without throwing.
+            // An exception from SendKeys.Send is swallowed and the send is not tried again, so the
+            // loop ends after a single attempt.
             while (true)
             {
                 try
@@ -325,7 +325,7 @@ namespace Elsanex.Menu__Cost
                     SendKeys.Send("{Tab}");
                     return;
                 }
-                catch { }
+                catch { return; }
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
