@@ -241,8 +241,9 @@ namespace Elsanex.Menu__EShop.F_ReportEshop
             // The range is compared as strings, inclusive at both ends. It only matches date order
             // when Date_Order, FromDate and ToDate share one fixed-width, zero-padded layout;
             // otherwise "9" sorts after "10".
-            ds.DataSource = DSdc.MyViewTotalOrdersReports.Where(s => s.Date_Order.CompareTo(FromDate) >= 0 &&
-                                                        s.Date_Order.CompareTo(ToDate) <= 0);
+            foreach (var item in DSdc.MyViewTotalOrdersReports.Where(s => s.Date_Order.CompareTo(FromDate) >= 0 &&
+                                                        s.Date_Order.CompareTo(ToDate) <= 0))
+                AList.Add(item);
 
             dataGridView1.DataSource = ds;
             // Clearing first keeps filters from an earlier fetch from piling up next to the new
@@ -328,9 +329,9 @@ namespace Elsanex.Menu__EShop.F_ReportEshop
 
         private void DoPrint(bool Preview)
         {
-            // The per-user folder is User_Name up to its first '-'. A name without '-' makes
-            // Remove(-1) throw.
-            string path = DSprj.Application_Path + @"\team\" + CurrentUser.User_Name.Remove(CurrentUser.User_Name.IndexOf('-')) + @"\03_Print_EffectiveFileInvoic\" + this.FileName + ".rdlc";
+            // The per-user folder is User_Name up to its first '-'. A name without '-' uses the
+            // whole name.
+            string path = DSprj.Application_Path + @"\team\" + CurrentUser.User_Name.Split('-')[0] + @"\03_Print_EffectiveFileInvoic\" + this.FileName + ".rdlc";
             string pathDefault = DSprj.Application_Path + @"\template\03_Print_EffectiveFileInvoic\" + this.FileName + ".rdlc";
             if (!File.Exists(path))
             {
