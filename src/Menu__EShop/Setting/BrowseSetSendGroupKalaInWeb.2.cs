@@ -118,13 +118,15 @@ namespace Elsanex.Menu__EShop.Setting
                 {
                     return;
                 }
-                // When the search changed, the stored filter is cleared, so both predicates below
-                // receive an empty pattern.
-                ViewSetSendGroupKalaInWeb = null;
+                // When the search changed, the stored filter is rebuilt from the search text, so both
+                // predicates below look for that text.
+                ViewSetSendGroupKalaInWeb = new ClsViewSetSendGroupKalaInWeb(ESetrr);
+                ViewSetSendGroupKalaInWeb.code_Like = "%" + lab_Search.Text + "%";
+                ViewSetSendGroupKalaInWeb.name_Like = "%" + lab_Search.Text + "%";
             }
             // A null view object yields an empty pattern for both code and name.
-            var fPredicate = filterMethod("code", ViewSetSendGroupKalaInWeb == null ? "" : ViewSetSendGroupKalaInWeb.code_Like, FilterOperand.Contains);
-            var sPredicate = filterMethod("name", ViewSetSendGroupKalaInWeb == null ? "" : ViewSetSendGroupKalaInWeb.name_Like, FilterOperand.Contains);
+            var fPredicate = filterMethod("code", ViewSetSendGroupKalaInWeb == null ? "" : ViewSetSendGroupKalaInWeb.code_Like.Trim('%'), FilterOperand.Contains);
+            var sPredicate = filterMethod("name", ViewSetSendGroupKalaInWeb == null ? "" : ViewSetSendGroupKalaInWeb.name_Like.Trim('%'), FilterOperand.Contains);
             // Rows are loaded per user through CurrentUser.ID.
             AList = new ClsViewSetSendGroupKalaInWeb(ESetrr).selectAllViewSetSendGroupKalaInWeb(CurrentUser.ID, fPredicate, sPredicate);
             // The binding source is assigned first and the grid is bound to it afterwards, so the

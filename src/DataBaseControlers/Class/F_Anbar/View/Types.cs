@@ -26,11 +26,13 @@ namespace DataBaseControlers.Class.F_Anbar.View
         public string code_Like { get; set; }
         public string name_Like { get; set; }
 
-        /// <summary>The goods groups sent to the web shop, not deleted, whose code and name pass the two filters.</summary>
+        /// <summary>The goods groups sent to the web shop, not deleted, whose code or name passes its filter.</summary>
         public Amin8BindingList<ClsViewSetSendGroupKalaInWeb> selectAllViewSetSendGroupKalaInWeb(int userId,
             System.Linq.Expressions.Expression<Func<ClsViewSetSendGroupKalaInWeb, bool>> codeFilter,
             System.Linq.Expressions.Expression<Func<ClsViewSetSendGroupKalaInWeb, bool>> nameFilter)
         {
+            var codeMatches = codeFilter.Compile();
+            var nameMatches = nameFilter.Compile();
             var rows = LinqDataBaseDataContext.CurrentContext.ViewSetSendKalaInWebs.Where(v => v.CodeType == 2 && !v.IsDeleted)
                 .OrderBy(v => v.code).ToList()
                 .Select(v => new ClsViewSetSendGroupKalaInWeb(setrr)
@@ -38,7 +40,7 @@ namespace DataBaseControlers.Class.F_Anbar.View
                     code = v.code.ToString(System.Globalization.CultureInfo.InvariantCulture), name = v.name ?? "",
                     DateSend = v.DateSend, TimeSend = v.TimeSend, TypeShow = v.TypeShow, RowVersion = v.RowVersion, RecordID = v.RecordID
                 })
-                .Where(codeFilter.Compile()).Where(nameFilter.Compile());
+                .Where(r => codeMatches(r) || nameMatches(r));
             return new Amin8BindingList<ClsViewSetSendGroupKalaInWeb>(rows.ToList());
         }
     }
