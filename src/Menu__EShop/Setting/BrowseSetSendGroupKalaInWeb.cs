@@ -42,6 +42,7 @@ namespace Elsanex.Menu__EShop.Setting
 			Expression body = null;
 			{
 				filterString = System.Convert.ToString(filterString);
+				var searchText = filterString;
 				//ADD QUOTE FOR STRING
 				for (int i = 0; i < filterString.Length; i++)
 				{
@@ -49,8 +50,8 @@ namespace Elsanex.Menu__EShop.Setting
 					switch (c)
 					{
 						case '\'':
-							// Each single quote is doubled, so "a'b" becomes "a''b", and that
-							// doubled text is what the comparison uses. The extra i++ steps past
+							// Each single quote is doubled, so "a'b" becomes "a''b", while the
+							// comparison uses the text as entered. The extra i++ steps past
 							// the inserted quote; without it the loop would meet the same quote
 							// again and never end.
 							filterString = filterString.Insert(i, "'");
@@ -58,7 +59,7 @@ namespace Elsanex.Menu__EShop.Setting
 							break;
 					}
 				}
-				var right = Expression.Constant(filterString);
+				var right = Expression.Constant(searchText);
 				switch (filterOperand)
 				{
 					case FilterOperand.Contains:
