@@ -421,7 +421,7 @@ namespace Elsanex.Menu__EShop.Setting
                     }
                     else if (CurrentSetrr.setings[SetingConstants.DateSearch_Method] == "1")
                     {
-                        Expression<Func<ClsViewSetSendKalaInWeb, bool>> filterMethod = y => (null == null || y.Expr1.Contains(TextFind.Text));
+                        Expression<Func<ClsViewSetSendKalaInWeb, bool>> filterMethod = y => (TextFind.Text == null || y.Expr1.Contains(TextFind.Text));
 
 
                         AList.Filter(filterMethod);
@@ -462,9 +462,9 @@ namespace Elsanex.Menu__EShop.Setting
         }
         private void DoSelectRow()
         {
-            // Toggles the first selected row. There must be at least one selected row, otherwise
-            // SelectedRows[0] throws ArgumentOutOfRangeException.
-            dataGridView1.SelectedRows[0].Selected = !dataGridView1.SelectedRows[0].Selected;
+            // Toggles the current row. Nothing happens when the grid has no current row.
+            if (dataGridView1.CurrentRow != null)
+                dataGridView1.CurrentRow.Selected = !dataGridView1.CurrentRow.Selected;
         }
         private void DoSelectAll()
         {
