@@ -355,13 +355,13 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
                                     Expression<Func<ClsViewRelationParameterMaliatHoghoughRiz, bool>> predicate;
                                     // Equality is on the ToString text of the double. So 1500
                                     // matches the filter 1500, but not 1,500 or 1500.0.
-                                    predicate = (VListAsnad) => VListAsnad.Column2.ToString().Equals(filterString);
+                                    predicate = (VListAsnad) => (propertyName == "Column4" ? VListAsnad.Column4 : propertyName == "Column9" ? VListAsnad.Column9 : propertyName == "Column10" ? VListAsnad.Column10 : propertyName == "Column11" ? VListAsnad.Column11 : VListAsnad.Column2).ToString().Equals(filterString);
                                     return predicate;
                                 }
                             default:
                                 {
                                     Expression<Func<ClsViewRelationParameterMaliatHoghoughRiz, bool>> predicate;
-                                    predicate = (VListAsnad) => VListAsnad.Column2.ToString().Equals(filterString);
+                                    predicate = (VListAsnad) => (propertyName == "Column4" ? VListAsnad.Column4 : propertyName == "Column9" ? VListAsnad.Column9 : propertyName == "Column10" ? VListAsnad.Column10 : propertyName == "Column11" ? VListAsnad.Column11 : VListAsnad.Column2).ToString().Equals(filterString);
                                     return predicate;
                                 }
                         }
@@ -373,25 +373,25 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
                             case FilterOperand.Start:
                                 {
                                     Expression<Func<ClsViewRelationParameterMaliatHoghoughRiz, bool>> predicate;
-                                    predicate = x => x.Column1.StartsWith(filterString);
+                                    predicate = x => (propertyName == "Column3" ? x.Column3 : propertyName == "Column5" ? x.Column5 : propertyName == "Column6" ? x.Column6 : propertyName == "Column7" ? x.Column7 : propertyName == "Column8" ? x.Column8 : x.Column1).StartsWith(filterString);
                                     return predicate;
                                 }
                             case FilterOperand.End:
                                 {
                                     Expression<Func<ClsViewRelationParameterMaliatHoghoughRiz, bool>> predicate;
-                                    predicate = x => x.Column1.EndsWith(filterString);
+                                    predicate = x => (propertyName == "Column3" ? x.Column3 : propertyName == "Column5" ? x.Column5 : propertyName == "Column6" ? x.Column6 : propertyName == "Column7" ? x.Column7 : propertyName == "Column8" ? x.Column8 : x.Column1).EndsWith(filterString);
                                     return predicate;
                                 }
                             case FilterOperand.Contains:
                                 {
                                     Expression<Func<ClsViewRelationParameterMaliatHoghoughRiz, bool>> predicate;
-                                    predicate = x => x.Column1.Contains(filterString);
+                                    predicate = x => (propertyName == "Column3" ? x.Column3 : propertyName == "Column5" ? x.Column5 : propertyName == "Column6" ? x.Column6 : propertyName == "Column7" ? x.Column7 : propertyName == "Column8" ? x.Column8 : x.Column1).Contains(filterString);
                                     return predicate;
                                 }
                             default:
                                 {
                                     Expression<Func<ClsViewRelationParameterMaliatHoghoughRiz, bool>> predicate;
-                                    predicate = x => x.Column1.StartsWith(filterString);
+                                    predicate = x => (propertyName == "Column3" ? x.Column3 : propertyName == "Column5" ? x.Column5 : propertyName == "Column6" ? x.Column6 : propertyName == "Column7" ? x.Column7 : propertyName == "Column8" ? x.Column8 : x.Column1).StartsWith(filterString);
                                     return predicate;
                                 }
                         }
