@@ -49,21 +49,21 @@ namespace Elsanex.Menu__Hoghoug.F_Maliat
                              select a1).FirstOrDefault();
 
                 // Columns are read by position, so these indexes depend on the column order of the
-                // table Get builds. Position 0 must hold text that byte.Parse accepts (0 to 255),
+                // table Get builds. Position 1 must hold text that byte.Parse accepts (0 to 255),
                 // or it throws.
-                ET = Utilities.GetDskmTypeByValue(byte.Parse(query[0].ToString()));
+                ET = Utilities.GetDskmTypeByValue(byte.Parse(query[1].ToString()));
 
                 var queryResult = new ClsViewRelationParameterMaliatHoghoughRiz();
 
-                queryResult.ID = byte.Parse(query[0].ToString());
+                queryResult.ID = byte.Parse(query[1].ToString());
                 queryResult.EDskmType = ET;
-                queryResult.OnvanParameter = query[3].ToString();
-                queryResult.DataType = query[4].ToString();
-                queryResult.Description = query[5].ToString();
+                queryResult.OnvanParameter = query[4].ToString();
+                queryResult.DataType = query[5].ToString();
+                queryResult.Description = query[6].ToString();
 
-                queryResult.PHoghoughCode = query[6].ToString();
-                queryResult.PHoghoughName = query[7].ToString();
-                queryResult.PHoghoughType = query[8].ToString();
+                queryResult.PHoghoughCode = query[7].ToString();
+                queryResult.PHoghoughName = query[8].ToString();
+                queryResult.PHoghoughType = query[9].ToString();
 
 
                 lRelationParameterMaliatHoghoughRiz.Add(queryResult);
