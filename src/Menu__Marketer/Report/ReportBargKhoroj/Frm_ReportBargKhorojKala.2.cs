@@ -516,8 +516,8 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             if (this.CodeAnbar != 0)
             {
                 // The source is the loaded list, so this join runs in memory against the two
-                // tables. A slip row appears once for every operation line and warehouse line that
-                // match, and each copy is counted again in the group sums.
+                // tables. A slip row that matches several operation or warehouse lines is kept
+                // once, so the group sums count it once.
                 this.ListViewReportBargKhorojFactor = (from f in this.ListViewReportBargKhorojFactor
 
                                                        join x in this.CurrentDataContextDataContext.F_Factor__Amaliats
@@ -528,7 +528,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
 
                                                        where list.Contains(f.ReportBargKhorojKalaID) && list.Contains(f.ReportBargKhorojKhadamatID)
                                                        && d.WarhouseCode == this.CodeAnbar
-                                                       select f).ToList();
+                                                       select f).Distinct().ToList();
             }
 
             // Only the deepest non-empty level is applied: level 3 wins over level 2, and level 2
@@ -536,13 +536,12 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             // filter at that level.
             if (this.ListIDLevel3.Count > 0)
             {
-                // A subgroup with several matching rows in SubGroupOfSubGroups repeats the slip
-                // row, as the warehouse join does.
-                this.ListViewReportBargKhorojFactor = (from f in this.ListViewReportBargKhorojFactor
-                                                       join l11 in this.CurrentDataContextDataContext.SubGroupOfSubGroups
-                                                       on f.StuffSubGroupID equals l11.StuffSubGroupID
-                                                       where this.ListIDLevel3.Contains(l11.SubSubGroupID)
-                                                       select f).ToList();
+                // The matching subgroup IDs are read from SubGroupOfSubGroups first, so each slip
+                // row is kept once.
+                var subGroupIDs = (from l11 in this.CurrentDataContextDataContext.SubGroupOfSubGroups
+                                   where this.ListIDLevel3.Contains(l11.SubSubGroupID)
+                                   select l11.StuffSubGroupID).Distinct().ToList();
+                this.ListViewReportBargKhorojFactor = this.ListViewReportBargKhorojFactor.Where(f => subGroupIDs.Contains(f.StuffSubGroupID)).ToList();
             }
             else if (this.ListIDLevel2.Count > 0)
             {
@@ -550,7 +549,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
                                                        join l22 in this.CurrentDataContextDataContext.SubGroupOfSubGroups
                                                        on f.StuffSubGroupID equals l22.StuffSubGroupID
                                                        where this.ListIDLevel2.Contains(l22.SubGroupID)
-                                                       select f).ToList();
+                                                       select f).Distinct().ToList();
             }
             else if (this.ListIDLevel1.Count > 0)
             {
