@@ -294,9 +294,9 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
                 // query compares padded codes.
                 TxtFactor.Text = AddToLenByChar(TxtFactor.Text, CoreSystem.clConfigCenter.EnFormat.Code.MaxLen, CoreSystem.clConfigCenter.EnFormat.Code.Pouchkey).ToString().Trim();
 
-                // This lookup runs only while the list is empty. Once it is filled, later calls on
-                // this form reuse it whatever number is typed.
-                if (ListViewFactorAmaliat.Count == 0)
+                // This lookup runs while the list is empty or holds rows of another number.
+                // Otherwise the cached rows are reused.
+                if (ListViewFactorAmaliat.Count == 0 || ListViewFactorAmaliat.Any(z => z.Code != TxtFactor.Text.Trim()))
                 {
                     ListViewFactorAmaliat = CoreSystem.objFennotro2DB.ViewFactorAmaliat.Select(z => z).Where(z => z.CheckArchive == 0 && z.Code == TxtFactor.Text.Trim()).ToList();
                 }
@@ -642,7 +642,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
 
         /// <summary>
         /// The empty-box check runs only with showMessage. Without it, empty or non-digit text
-        /// reaches int.Parse below and throws.
+        /// makes the check fail silently.
         /// </summary>
         private bool GetReportID(Utilities.ChekMode mode, bool showMessage = false)
         {
@@ -686,15 +686,18 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             }
             else
             {
-                var IsExist = ListViewReportBargKhorojKala.FirstOrDefault(z => z.ReportID == int.Parse(TxtReportID.Text.Trim()));
+                int _ReportID;
+                if (int.TryParse(TxtReportID.Text.Trim(), out _ReportID) == false)
+                    return false;
+                var IsExist = ListViewReportBargKhorojKala.FirstOrDefault(z => z.ReportID == _ReportID);
                 if (IsExist == null)
                 {
                     if (showMessage == true)
                         new ModCore._ValidationErrorHandling(TxtReportID, "شماره گزارش وارده شده یافت نشد.", ModCore.ErrorType.Warning);
                     return false;
                 }
-                else
-                    this.ReportID = int.Parse(TxtReportID.Text.Trim());
+                else if (RBtnReportID.Checked)
+                    this.ReportID = _ReportID;
             }
             return true;
         }
