@@ -118,25 +118,26 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // For any other type, building the comparison throws rather than converting.
             Expression right = Expression.Constant(filterString);
             Expression filter = Expression.Equal(left, right);
+            MethodInfo compareMethod = typeof(string).GetMethod("Compare", new[] { typeof(string), typeof(string) });
             switch (filterOperand)
             {
                 case FilterOperand.EqualTo:
                     filter = Expression.Equal(left, right);
                     break;
                 case FilterOperand.gratherThan:
-                    filter = Expression.GreaterThan(left, right);
+                    filter = Expression.GreaterThan(Expression.Call(compareMethod, left, right), Expression.Constant(0));
                     break;
 
                 case FilterOperand.lessThan:
-                    filter = Expression.LessThan(left, right);
+                    filter = Expression.LessThan(Expression.Call(compareMethod, left, right), Expression.Constant(0));
                     break;
 
                 case FilterOperand.gratherThanEqualTo:
-                    filter = Expression.GreaterThanOrEqual(left, right);
+                    filter = Expression.GreaterThanOrEqual(Expression.Call(compareMethod, left, right), Expression.Constant(0));
                     break;
 
                 case FilterOperand.lessThanEqualTo:
-                    filter = Expression.LessThanOrEqual(left, right);
+                    filter = Expression.LessThanOrEqual(Expression.Call(compareMethod, left, right), Expression.Constant(0));
                     break;
 
                 // Any operand not listed here falls back to an equality test.
