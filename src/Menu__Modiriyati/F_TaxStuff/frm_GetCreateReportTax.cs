@@ -241,11 +241,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             get
             {
                 decimal RVal = 0;
-                // Empty or whitespace text gives 0; otherwise, non-numeric text makes
-                // Convert.ToDecimal throw FormatException.
+                // Empty, whitespace or non-numeric text gives 0.
                 if (txtCodeHesab.Text.Trim() != "")
                 {
-                    RVal = Convert.ToDecimal(txtCodeHesab.Text);
+                    decimal.TryParse(txtCodeHesab.Text, out RVal);
                 }
                 return RVal;
             }
