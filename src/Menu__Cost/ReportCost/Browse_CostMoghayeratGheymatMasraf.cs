@@ -174,10 +174,6 @@ namespace Elsanex.Menu__Cost.ReportCost
 
         private void DoExit()
         {
-            // Closes only in report-selection mode. In other modes Escape does nothing.
-            if (ESetrr != EnSetrr.SelectForReport)
-                return;
-
             this.Close();
         }
         //------------------

@@ -378,10 +378,13 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
 
         private void DoExit()
         {
-            // Closes only in report-selection mode. In other modes only View is updated.
+            // View is updated from the current row before the form closes, in every mode.
             View = (DataBaseControlers.Class.F_Shilat.clsViewReportBiometryHistory)ds.Current;
             if (ESetrr != EnSetrr.SelectForReport)
+            {
+                this.Close();
                 return;
+            }
 
             this.Close();
         }
