@@ -406,11 +406,13 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
 
         private void DoExit()
         {
-            // View is still recorded, but the form closes only in report-selection mode. In any
-            // other mode Exit and Escape leave it open.
+            // View is still recorded, and the form closes in every mode.
             View = (DataBaseControlers.Class.F_Shilat.clsViewReportMedicinesFoodNeed)ds.Current;
             if (ESetrr != EnSetrr.SelectForReport)
+            {
+                this.Close();
                 return;
+            }
 
             this.Close();
         }
