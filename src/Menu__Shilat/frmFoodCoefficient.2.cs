@@ -154,11 +154,13 @@ namespace Elsanex.Menu__Shilat
             GetCodeFood(Utilities.ChekMode.OnlyData, true);
         }
         /// <summary>
-        /// Raises DoEvent by mode, then writes the FCR in every mode, whether or not DoEvent
-        /// succeeded.
+        /// Raises DoEvent by mode, then writes the FCR, whether or not DoEvent succeeded. ViewOnly,
+        /// Delete and DeleteParticular change nothing here.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            if (pESetrr == EnSetrr.ViewOnly || pESetrr == EnSetrr.Delete || pESetrr == EnSetrr.DeleteParticular)
+                return;
             if (pESetrr == EnSetrr.Edit)
             {
                 if (!DoEvent(currentUser, EnSetrr.Edit, "وزن محصول  " + this.TxtFCR1.Text.Trim(), "http://"))
@@ -216,7 +218,8 @@ namespace Elsanex.Menu__Shilat
                 }
                 else
                     { dataHelper.RunSqlCommand("UPDATE    ICFood SET FCR1 =" + fcr + " WHERE     (RefICFishID = " + this.IDFish + ") AND (ICFoodID = " + this.IDFood + ")"); dataHelper.RunSqlCommand("UPDATE    Foods SET FCR =" + fcr + " WHERE     (ID = " + this.IDFood + ")"); }
-            // The form closes after this path in every mode, including when no update ran.
+            // The form closes after this path in every mode that reaches it, including when no
+            // update ran.
             DoExit();
         }
         #endregion Event Load
