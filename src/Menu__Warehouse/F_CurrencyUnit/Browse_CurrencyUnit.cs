@@ -251,7 +251,7 @@ namespace Elsanex.Menu__Warehouse.F_CurrencyUnit
             if (dataGridView1.Rows.Count > 0)
             {
                 if (dataGridView1.Rows.GetRowCount(DataGridViewElementStates.Selected) > 0)
-                    dataGridView1.Rows[dataGridView1.Rows.GetRowCount(DataGridViewElementStates.Selected) - 1].Selected
+                    dataGridView1.Rows[dataGridView1.Rows.Count - 1].Selected
                                                                                                              = true;
                 else
                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].Selected = true;
