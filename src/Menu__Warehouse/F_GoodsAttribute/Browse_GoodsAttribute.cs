@@ -140,10 +140,10 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
         {
             get
             {
-                // The getter queries the table on every read, so a value given to the setter is
-                // replaced on the next get; SingleOrDefault returns null for an empty table and
-                // throws InvalidOperationException when there is more than one row.
-                viewGoodsAttribute = GlobalInfo.GetInstance().Database.GoodsAttributes.AsEnumerable().Select(s => clsGoodsAttribute.View(s, this.CurentUser.UserCode)).SingleOrDefault();
+                // When no value has been set, the getter reads the table and keeps its first row;
+                // FirstOrDefault returns null for an empty table.
+                if (this.viewGoodsAttribute == null)
+                    viewGoodsAttribute = GlobalInfo.GetInstance().Database.GoodsAttributes.AsEnumerable().Select(s => clsGoodsAttribute.View(s, this.CurentUser.UserCode)).FirstOrDefault();
                 return this.viewGoodsAttribute;
             }
             set
