@@ -59,10 +59,10 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
                     DoExit();
                     break;
                 
-                // KeyPreview is on, so these keys reach the form before the grid. Down jumps to
-                // the last row rather than moving down by one.
-                case Keys.Down:
-                    dataGridView1.RowSel = dataGridView1.LastRow;
+                // KeyPreview is on, so these keys reach the form before the grid. End jumps to
+                // the last row.
+                case Keys.End:
+                    if (!dataGridView1.Editing) dataGridView1.RowSel = dataGridView1.LastRow;
                     break;
 
                 case Keys.Home:
