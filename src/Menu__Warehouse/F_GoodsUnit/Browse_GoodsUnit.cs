@@ -144,7 +144,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
                 // equals the main unit's code is removed, duplicates included, so the grid never
                 // shows the main unit.
                 for (int i = AListViewGoodsUnit.Count - 1; i >= 0; i--)
-                    if (ViewGoodsUnit.CodeGoodsUnitMain == AListViewGoodsUnit[i].CodeGoodsUnit)
+                    if (ViewGoodsUnit.CodeGoodsUnit == AListViewGoodsUnit[i].CodeGoodsUnit)
                         AListViewGoodsUnit.RemoveAt(i);
             }
 
