@@ -217,8 +217,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
             set { id = value; }
         }
         /// <summary>
-        /// Non-numeric text shows an error dialog and yields 0; an empty box also throws in
-        /// Convert.ToInt32 and takes this path.
+        /// Non-numeric text shows an error dialog and yields 0; an empty box quietly yields 0.
         /// </summary>
         public int RelationID
         {
@@ -226,7 +225,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
             {
                 try
                 {
-                    return Convert.ToInt32(TxtRelationID.Text);
+                    return string.IsNullOrWhiteSpace(TxtRelationID.Text) ? 0 : Convert.ToInt32(TxtRelationID.Text);
                 }
                 catch (Exception ex)
                 {
@@ -243,7 +242,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
             {
                 try
                 {
-                    return Convert.ToInt32(TxtUnitMainID.Text);
+                    return string.IsNullOrWhiteSpace(TxtUnitMainID.Text) ? 0 : Convert.ToInt32(TxtUnitMainID.Text);
                 }
                 catch (Exception ex)
                 {
@@ -266,7 +265,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
             {
                 try
                 {
-                    // Unlike RelationID, a blank box quietly becomes 0 without a dialog.
+                    // As with RelationID, a blank box quietly becomes 0 without a dialog.
                     return string.IsNullOrWhiteSpace(TxtUnitSecondaryID.Text) ? 0 : Convert.ToInt32(TxtUnitSecondaryID.Text);
                 }
                 catch (Exception ex)
@@ -283,8 +282,8 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
             set { LabUnitSecondaryName.Text = value; }
         }
         /// <summary>
-        /// A blank box gives 0 and bad text shows a dialog and gives 0, so the getter never returns
-        /// null. Parsing uses the current culture's decimal separator.
+        /// A blank box gives 0 and bad text shows a dialog and gives null. Parsing uses the current
+        /// culture's decimal separator.
         /// </summary>
         public double? UnitRelation
         {
@@ -298,7 +297,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
                 {
                     new MessageShow(ex).ShowDialog();
 
-                    return 0;
+                    return null;
                 }
             }
             // A null value writes an empty string, since Nullable ToString returns "" when empty.
@@ -326,8 +325,8 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
             objDBGoodsUnitRelation = new clsDBGoodsUnitRelation();
             TxtRelationID.Focus();
 
-            // Add pre-fills the next code and default units and hides the edit button; edit hides
-            // delete. Other modes leave both buttons visible.
+            // Add pre-fills the next code and default units and hides the edit and delete buttons;
+            // edit hides delete. Other modes leave both buttons visible.
             ETSetrr = FView_Task;
             switch (ETSetrr)
             {
@@ -338,6 +337,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
                         setMaxID();
 
                         btnEslah.Visible = false;
+                        BtnDelete.Visible = false;
 
                         break;
                     }
@@ -442,6 +442,9 @@ namespace Elsanex.Menu__Warehouse.F_GoodsUnit
                 return;
             }
             clsGoodsUnit objGoodsUnit = new clsGoodsUnit();
+
+            if (UnitRelation == null)
+                return;
 
             // Both branches take SelectMax, so in add mode the typed code is always replaced at
             // save time.
