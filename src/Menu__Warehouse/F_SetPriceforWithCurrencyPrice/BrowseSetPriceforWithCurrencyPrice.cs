@@ -154,7 +154,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         /// </summary>
         private void BrowseSetPriceforWithCurrencyPrice_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DoExit();
+            frmlblReports = false;
         }
 
         /// <summary>
@@ -239,7 +239,8 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     {
                         // Records with a null Value are left out of the average. For example, 100,
                         // 200 and null average to 150.
-                        lab_Miyangin.Text = "میانگین " + v.CurrencyPriceRecords.Where(x => x.Value.HasValue).Average(x => x.Value.Value).ToDecimalString() + " تومان";
+                        if (v.CurrencyPriceRecords.Any(x => x.Value.HasValue))
+                            lab_Miyangin.Text = "میانگین " + v.CurrencyPriceRecords.Where(x => x.Value.HasValue).Average(x => x.Value.Value).ToDecimalString() + " تومان";
                         string sFromDate = "";
                         PersianDateTime PersiandateEndDate = new PersianDateTime();
                         // Any failure from here on is swallowed, including casting a null max Date
