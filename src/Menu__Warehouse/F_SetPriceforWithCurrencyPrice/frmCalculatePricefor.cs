@@ -161,7 +161,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             {
                 MessageBox_Error(
                     BaseResourceManager.F_Chizi_faal_nist("واحد پولی"));
-                this.Close();
+                this.Load += (s, e) => this.Close();
                 return;
             }
         }
@@ -534,7 +534,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                         {
 
                             int? count = list.Count;
-                            double num2 = (90.0 - num) / (double)((int)count.GetValueOrDefault() - 1);
+                            double num2 = (90.0 - num) / (double)((int)count.GetValueOrDefault());
                             list[i].Percent = num2;
                         }
                     }
@@ -620,7 +620,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                         {
 
                             int? count = list.Count;
-                            double num2 = (90.0 - num) / (double)((int)count.GetValueOrDefault() - 1);
+                            double num2 = (90.0 - num) / (double)((int)count.GetValueOrDefault());
                             list[i].Percent = num2;
 
                         }
