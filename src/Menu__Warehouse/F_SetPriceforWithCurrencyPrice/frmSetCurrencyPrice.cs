@@ -373,6 +373,8 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // held a positive rate.
             TxtCurrencyPrice.ReadOnly = true;
             TxtCurrencyUnitsID.ReadOnly = true;
+            TxtCurrencyUnitsID_Leave(TxtCurrencyUnitsID, EventArgs.Empty);
+            TxtCurrencyUnitsID.Leave -= new System.EventHandler(this.TxtCurrencyUnitsID_Leave);
             DefineKey();
         }
         #endregion
@@ -380,7 +382,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         #region "Event Of TxtSearchCodeCala"
         /// <summary>
         /// Every field is filled from the view passed in, not from the text in the box. Because the
-        /// unit box is read-only, this runs only when focus passes through it.
+        /// unit box is read-only, this runs once, from Load.
         /// </summary>
         private void TxtCurrencyUnitsID_Leave(object sender, EventArgs e)
         {
@@ -455,7 +457,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
             // save rejected on one of the levels still leaves them changed on the shared object.
             this.ViewSetPriceforWithCurrencyPrice.CurrencyPrice = this.TxtCurrencyPrice.ValueDec.Value;
             this.ViewSetPriceforWithCurrencyPrice.ProfitPercentage = this.txtProfitPercentage.ValueDec.Value;
-            this.ViewSetPriceforWithCurrencyPrice.Expense = this.TxtExpense.ValueDec.Value;
+            this.ViewSetPriceforWithCurrencyPrice.Expense = this.TxtExpense.ValueDec.GetValueOrDefault();
             // The rounding count goes through its string form, so 3 becomes "3" and then 3.
             this.ViewSetPriceforWithCurrencyPrice.NumberOfRandPrice = Convert.ToInt32(this.TxtNumberOfRandPrice.ValueDec.Value.ToString());
             this.ViewSetPriceforWithCurrencyPrice.CurrencyUnitsID = this.CurrencyUnitsID;
@@ -570,12 +572,12 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
 
 
             // All six level percentages are copied whether or not their boxes are checked.
-            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr2 = this.txtProfitPercentagePr2.ValueDec.Value;
-            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr3 = this.txtProfitPercentagePr3.ValueDec.Value;
-            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr4 = this.txtProfitPercentagePr4.ValueDec.Value;
-            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr5 = this.txtProfitPercentagePr5.ValueDec.Value;
-            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr6 = this.txtProfitPercentagePr6.ValueDec.Value;
-            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr7 = this.txtProfitPercentagePr7.ValueDec.Value;
+            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr2 = this.txtProfitPercentagePr2.ValueDec ?? this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr2;
+            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr3 = this.txtProfitPercentagePr3.ValueDec ?? this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr3;
+            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr4 = this.txtProfitPercentagePr4.ValueDec ?? this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr4;
+            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr5 = this.txtProfitPercentagePr5.ValueDec ?? this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr5;
+            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr6 = this.txtProfitPercentagePr6.ValueDec ?? this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr6;
+            this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr7 = this.txtProfitPercentagePr7.ValueDec ?? this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr7;
 
             // Every level uses the same rate as the base price.
             this.ViewSetPriceforWithCurrencyPrice.CurrencyPriceForPr2 = this.TxtCurrencyPrice.ValueDec.Value;
@@ -613,7 +615,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     if (i == 2)
                     {
                         ClsViewSetPriceforWithCurrencyPrice ClsViewSave = new ClsViewSetPriceforWithCurrencyPrice();
-                        ClsViewSave.ProfitPercentage = this.txtProfitPercentagePr2.ValueDec.Value;
+                        ClsViewSave.ProfitPercentage = this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr2;
                         ClsViewSave.CurrencyPrice = this.TxtCurrencyPrice.ValueDec.Value;
                         ClsViewSave.CodeCala = this.ViewSetPriceforWithCurrencyPrice.CodeCala;
                         ClsViewSave.Expense = this.ViewSetPriceforWithCurrencyPrice.Expense;
@@ -623,7 +625,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     if (i == 3)
                     {
                         ClsViewSetPriceforWithCurrencyPrice ClsViewSave = new ClsViewSetPriceforWithCurrencyPrice();
-                        ClsViewSave.ProfitPercentage = this.txtProfitPercentagePr3.ValueDec.Value;
+                        ClsViewSave.ProfitPercentage = this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr3;
                         ClsViewSave.CurrencyPrice = this.TxtCurrencyPrice.ValueDec.Value;
                         ClsViewSave.CodeCala = this.ViewSetPriceforWithCurrencyPrice.CodeCala;
                         ClsViewSave.Expense = this.ViewSetPriceforWithCurrencyPrice.Expense;
@@ -634,7 +636,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     if (i == 4)
                     {
                         ClsViewSetPriceforWithCurrencyPrice ClsViewSave = new ClsViewSetPriceforWithCurrencyPrice();
-                        ClsViewSave.ProfitPercentage = this.txtProfitPercentagePr4.ValueDec.Value;
+                        ClsViewSave.ProfitPercentage = this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr4;
                         ClsViewSave.CurrencyPrice = this.TxtCurrencyPrice.ValueDec.Value;
                         ClsViewSave.CodeCala = this.ViewSetPriceforWithCurrencyPrice.CodeCala;
                         ClsViewSave.Expense = this.ViewSetPriceforWithCurrencyPrice.Expense;
@@ -645,7 +647,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     if (i == 5)
                     {
                         ClsViewSetPriceforWithCurrencyPrice ClsViewSave = new ClsViewSetPriceforWithCurrencyPrice();
-                        ClsViewSave.ProfitPercentage = this.txtProfitPercentagePr5.ValueDec.Value;
+                        ClsViewSave.ProfitPercentage = this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr5;
                         ClsViewSave.CurrencyPrice = this.TxtCurrencyPrice.ValueDec.Value;
                         ClsViewSave.CodeCala = this.ViewSetPriceforWithCurrencyPrice.CodeCala;
                         ClsViewSave.Expense = this.ViewSetPriceforWithCurrencyPrice.Expense;
@@ -656,7 +658,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     if (i == 6)
                     {
                         ClsViewSetPriceforWithCurrencyPrice ClsViewSave = new ClsViewSetPriceforWithCurrencyPrice();
-                        ClsViewSave.ProfitPercentage = this.txtProfitPercentagePr6.ValueDec.Value;
+                        ClsViewSave.ProfitPercentage = this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr6;
                         ClsViewSave.CurrencyPrice = this.TxtCurrencyPrice.ValueDec.Value;
                         ClsViewSave.CodeCala = this.ViewSetPriceforWithCurrencyPrice.CodeCala;
                         ClsViewSave.Expense = this.ViewSetPriceforWithCurrencyPrice.Expense;
@@ -667,7 +669,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                     if (i == 7)
                     {
                         ClsViewSetPriceforWithCurrencyPrice ClsViewSave = new ClsViewSetPriceforWithCurrencyPrice();
-                        ClsViewSave.ProfitPercentage = this.txtProfitPercentagePr7.ValueDec.Value;
+                        ClsViewSave.ProfitPercentage = this.ViewSetPriceforWithCurrencyPrice.ProfitPercentagePr7;
                         ClsViewSave.CurrencyPrice = this.TxtCurrencyPrice.ValueDec.Value;
                         ClsViewSave.CodeCala = this.ViewSetPriceforWithCurrencyPrice.CodeCala;
                         ClsViewSave.Expense = this.ViewSetPriceforWithCurrencyPrice.Expense;
