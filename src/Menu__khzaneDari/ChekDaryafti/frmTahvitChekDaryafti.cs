@@ -260,7 +260,7 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
                     {
                         // Any non-digit, or a digit after the 16th, clears FlagNumerc and stops
                         // the loop, so the code is rejected.
-                        if (Char.IsNumber(StChar) == true)
+                        if (StChar >= '0' && StChar <= '9')
                         {
                             if (CheckS <= 15)
                             {
@@ -323,7 +323,7 @@ namespace Elsanex.Menu__khzaneDari.ChekDaryafti
             }
             // شماره صیاد
             #region بررسی رقم آخر شماره حساب
-            if (this.TxtSayadCode.Text != "")
+            if (this.TxtSayadCode.Text.Trim() != "")
             {
                 long TempNumber = 0;
                 for (int I = 0; I <= this.TxtSayadCode.Text.Length - 2; I++)
