@@ -1022,7 +1022,7 @@ namespace Elsanex.MiriTro.Import
             
             // Evaluate neecessary Apoitemnt
             ImportColumnSetting zCol;
-            cs = TLPnlDateMablag.Controls.Cast<Control>().Where(c => c.Tag != null && c.Name != "Btn" && c.Name != "BtnRound" && c is UCLabel && ((UCLabel)c).Text.Length >= 4 && ((UCLabel)c).Text.Substring(((UCLabel)c).Text.Length - 4, 4) == "(*)");
+            cs = TLPnlDateMablag.Controls.Cast<Control>().Where(c => c.Tag != null && c.Name != "Btn" && c.Name != "BtnRound" && c is UCLabel && ((UCLabel)c).Text.Length >= 3 && ((UCLabel)c).Text.Substring(((UCLabel)c).Text.Length - 3, 3) == "(*)");
             // Get Value of ComboBox - Value which should be compare whit control_name of ListImportColumnSetting
             List<string> val21 = cs.Select(c => ((UCComboList)((Control)c.Tag)).Text).ToList();
             // Get control_name of ListImportColumnSetting
@@ -1030,12 +1030,12 @@ namespace Elsanex.MiriTro.Import
             {
                 // When InImport is false, HesType counts as not required.
                 if((InImport == false) && c.Name == "HesType" )
-                    return "";
+                    return ((UCComboList)((Control)c.Tag)).Text;
                 zCol = ListImportColumnSetting.Find(p => p.DB_ColumnName == c.Name);
                 return (zCol == null) ? "" : zCol.DB_ColumnName;
             }).ToList();
             // Logical And
-            List<string> val = val1.Zip(val11, (v1, v2) => ((v1 != "") && (v1 == v2) ? "تخصیص صورت گرفته است" : "") ).ToList();
+            List<string> val = val21.Zip(val11, (v1, v2) => ((v1 != "") && (v1 == v2) ? "تخصیص صورت گرفته است" : "") ).ToList();
             // If there is null value then message error
             if (val.Any(v => v=="") == true)
             {
@@ -1072,11 +1072,11 @@ namespace Elsanex.MiriTro.Import
         //  Dispaly RelatedData on ComboBox (For AppointMent Columns)
         void EvaluateForm()
         {
-            this.Controls.Cast<Control>().Where(c => c.Name == "Btn" || c.Name == "BtnRound")
+            this.Controls.Find("Btn", true).Concat(this.Controls.Find("BtnRound", true))
                   .ToList().ForEach(c => c.Click += BtnRound_Click);
 
             TLPnlDateMablag.Controls.Cast<Control>().Where(c => c.Tag != null && !(new string[] { "Btn", "BtnRound" }.Contains(c.Name)))
-                .OrderBy(c => int.Parse(c.Tag.ToString())).ToList()
+                .OrderBy(c => c.TabIndex).ToList()
                 .ForEach(c =>
                 {
                     // The listed fields get a round button wired to BtnRound_Click; all others get
