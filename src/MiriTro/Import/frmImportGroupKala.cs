@@ -171,6 +171,7 @@ namespace Elsanex.MiriTro.Import
 
             // The table is converted into a typed list, one item per sheet row.
             dtDataForImport = new Amin8BindingList<type>(objUTExcel.ConvertDataTableToListNative<type>(dtExcelData));
+            dsDataForImport.DataSource = dtDataForImport;
 
 
             // The grid was just refilled with the new file's columns, so the column settings are
