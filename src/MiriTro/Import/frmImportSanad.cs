@@ -291,9 +291,23 @@ namespace Elsanex.MiriTro.Import
                 return;
             }
             // TableName always has two entries, so the second table is always written when the
-            // first insert is not reported as duplicate.
+            // first insert is not reported as duplicate. A duplicate from the second stops the import
+            // the same way.
             if (TableName.Count > 1)
+            {
                 mess = objFaDB.InsertNew(dtExcelData, TableName[1], ColPro__A_ExcelColumnName, InImport, IsIdentity);
+                if (mess.Result == SQLResult.Dup)
+                {
+                    objMessage = new ClsValidationMessage();
+                    objMessage.ParamMessage = "-";
+                    objMessage.ParamMessageType = MessageType.Error;
+                    objMessage.ParamInRow = 0;
+                    objMessage.ParamStatus = true;
+                    ListValidationMessage.Add(objMessage);
+                    new Miscellaneous.frmShowMessage(EnSetrr.Default) { ParamviewMessage = new viewMessage() { ListValidation = ListValidationMessage, Text = "پیغام ها" } }.ShowDialog();
+                    return;
+                }
+            }
 
             ShowMessage();
             // After the save only BtnMessage stays enabled. The next step is loading the rows into
