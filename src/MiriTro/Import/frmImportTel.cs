@@ -385,15 +385,15 @@ namespace Elsanex.MiriTro.Import
                 switch (filterOperand)
                 {
                     case Utilities.FilterOperand.EqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 0;
                     case Utilities.FilterOperand.LessThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == -1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == -1;
                     case Utilities.FilterOperand.GreaterThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 1;
                     case Utilities.FilterOperand.LessThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) <= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) <= 0;
                     case Utilities.FilterOperand.GreaterThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) >= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) >= 0;
                     default:
                         return z => true;
                 }
@@ -471,15 +471,15 @@ namespace Elsanex.MiriTro.Import
                 switch (filterOperand)
                 {
                     case Utilities.FilterOperand.EqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 0;
                     case Utilities.FilterOperand.LessThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == -1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == -1;
                     case Utilities.FilterOperand.GreaterThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 1;
                     case Utilities.FilterOperand.LessThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) <= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) <= 0;
                     case Utilities.FilterOperand.GreaterThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) >= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) >= 0;
                     default:
                         return z => true;
                 }
@@ -537,15 +537,17 @@ namespace Elsanex.MiriTro.Import
                     {
                         DB_ColumnName = DB_ColumnName,
                         ExcelColumnName = ExcelColumnName,
+                        DB_TableName = TableName[0],
                         EnImportType = EnImportType.Manual,
                     }, clsFaDB.EnAddType.SaveOnly);
                 else
                 {
                     ImportColumnSetting objImportColumnSetting;
                     // The pair is looked up in the list from the last fetchAppointment, not in the
-                    // database. With no match, null is passed to Delete.
-                    objImportColumnSetting = AListAppointmentImportColumnSetting.Where(z => z.DB_ColumnName == DB_ColumnName && z.ExcelColumnName == ExcelColumnName).FirstOrDefault();
-                    objFaDB.Delete(objImportColumnSetting);
+                    // database. With no match, nothing is deleted.
+                    objImportColumnSetting = AListAppointmentImportColumnSetting == null ? null : AListAppointmentImportColumnSetting.Where(z => z.DB_ColumnName == DB_ColumnName && z.ExcelColumnName == ExcelColumnName).FirstOrDefault();
+                    if (objImportColumnSetting != null)
+                        objFaDB.Delete(objImportColumnSetting);
                 }
             }
         }
@@ -571,15 +573,15 @@ namespace Elsanex.MiriTro.Import
                 switch (filterOperand)
                 {
                     case Utilities.FilterOperand.EqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 0;
                     case Utilities.FilterOperand.LessThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == -1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == -1;
                     case Utilities.FilterOperand.GreaterThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 1;
                     case Utilities.FilterOperand.LessThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) <= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) <= 0;
                     case Utilities.FilterOperand.GreaterThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) >= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) >= 0;
                     default:
                         return z => true;
                 }
@@ -718,15 +720,15 @@ namespace Elsanex.MiriTro.Import
                 switch (filterOperand)
                 {
                     case Utilities.FilterOperand.EqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 0;
                     case Utilities.FilterOperand.LessThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == -1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == -1;
                     case Utilities.FilterOperand.GreaterThanDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) == 1;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) == 1;
                     case Utilities.FilterOperand.LessThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) <= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) <= 0;
                     case Utilities.FilterOperand.GreaterThanOrEqualToDate:
-                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(filterString) >= 0;
+                        return z => Convert.ToDateTime(z.GetType().GetProperty(propertyName).GetValue(z, null)).Date.CompareTo(Convert.ToDateTime(filterString).Date) >= 0;
                     default:
                         return z => true;
                 }
