@@ -61,7 +61,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 // is queued rather than called, because the form is still being built at this
                 // point.
                 System.Threading.Tasks.Task.Factory.StartNew(() => MessageBox.Show("شما قادر به مشاهده این فرم نمی باشید."));
-                BeginInvoke(new Action(() => Close()));
+                Load += (s, e) => BeginInvoke(new Action(() => Close()));
             }
             // This still runs when the form is about to close, so every access level must leave
             // the controls in a usable state.
@@ -70,10 +70,6 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         }
         private void FrmAddEditClienteleClubPatternToClubGroup_Load(object sender, EventArgs e)
         {
-            DebugHelper.Helper.ExecuteMethod(() =>
-            {
-                this.DefaultValue();
-            });
             this.Text = "تعریف الگوهای باشگاه مشتریان دارای الگوی گروهی";
             Utilities.clsDesign.StyleGridEX(amin8DataGridView1, false);
             Utilities.clsDesign.SetStyle(this.txtGroupID, EnumStyle.Identifier);
@@ -105,9 +101,14 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                     Int64 codeid1 = Convert.ToInt64(sb);
                     rec = LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.Where(a => a.code == codeid1).FirstOrDefault();
                 }
-                LabGroupName.Text += " " + rec.name;
+                if (rec != null)
+                    LabGroupName.Text += " " + rec.name;
                 setGrid();
                 fetch(false, true);
+                DebugHelper.Helper.ExecuteMethod(() =>
+                {
+                    this.DefaultValue();
+                });
             }
             catch (Exception ex)
             {
@@ -363,7 +364,8 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            // This count sees IsDefault before fetch below copies the pending grid edits into it.
+            // Pending grid edits are copied into IsDefault first, so this count sees the ticks.
+            fetch(true, false);
             if (AListClubPattern.Where(p => p.IsDefault).ToList().Count == 0)
             {
                 MessageBox.Show("از جدول الگوها یک الگو را انتخاب کنید.");
@@ -402,11 +404,12 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                             }
                             if (!isentry)
                             {
+                                ListGroupPattern.Clear();
                                 ListGroupPattern.Add(new clienteleclubgrouppattern() { code = rec.code, clienteleclubprestigepattern_code = item.code, name = rec.name });
                                 foreach (var item3 in ListGroupPattern)
                                 {
                                     rec.code = item3.code;
-                                    rec.IsActive = item3.IsActive;
+                                    item3.IsActive = rec.IsActive;
                                     LinqDataBaseDataContext.CurrentContext.clienteleclubgrouppattern.InsertOnSubmit(item3);
                                 }
 
