@@ -21,6 +21,11 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         Fennotro8BindingList<TFClienteleClubCustomerResult> listTFphonebook;
         private void frmRemoveCustomerInClub_Load(object sender, EventArgs e)
         {
+            if (this.CurrentUsers == null)
+            {
+                this.Close();
+                return;
+            }
             SetGrid();
             DefaultValue();
 
@@ -117,7 +122,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
 
         /// <summary>
         /// Runs from the constructor, before Load. With no current user it shows the message and
-        /// calls Close.
+        /// Load then closes the form.
         /// </summary>
         private void EvaluateForm()
         {
@@ -125,7 +130,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             if ((this.CurrentUsers == null))
             {
                 UserControls.UCMessageBox.Show("برای شما مجوز استفاده از این قسمت داده نشده است");
-                this.Close(); 
+                if (this.IsHandleCreated) this.Close(); 
             }
         }
 
@@ -200,6 +205,12 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
             // The member is identified by both the mobile number and the account code of the
             // current row.
             bool dsde =(new DataBaseControlers.clsDBTel(CurrentUsers).DoDelCustomerClubMember(TFphonebook.Mobile1, TFphonebook.CodeHesab));
+            if (!dsde)
+            {
+                UserControls.UCMessageBox.Show("حذف انجام نشد");
+                return;
+            }
+            fetch();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
