@@ -86,8 +86,11 @@ namespace Elsanex.MiriTro.Personal
                 // record.
                 if (_CurPersonnel.IsEnable.GetValueOrDefault(true) == false)
                 {
-                    // Returns before the grid is cleared, so rows from the previously fetched
-                    // employee stay on screen.
+                    amin8DataGridView1.Rows.Clear();
+                    bindingSource1.Clear();
+                    laNameFamily.Text = "";
+                    // Returns after the grid and name are cleared, so nothing from the previously
+                    // fetched employee stays on screen.
                     return;
                 }
 
