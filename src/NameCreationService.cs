@@ -10,7 +10,13 @@ namespace Elsanex{
 	class NameCreationService : INameCreationService{
      
 		public string CreateName(IContainer container, Type dataType){
-			return dataType.Name;
+			string name = dataType.Name;
+			int i = 1;
+			while (container != null && container.Components[name] != null){
+				name = dataType.Name + i;
+				i++;
+			}
+			return name;
 		}
      
 		public void ValidateName(string name){
