@@ -169,8 +169,8 @@ namespace Elsanex
         [Description("تنظیم رنگ پشت نوشته")]
         public override System.Drawing.Color BackColor
         {
-            get;
-            set;
+            get { return base.BackColor; }
+            set { base.BackColor = value; }
         }
         [Browsable(true)]
         [Category("ط\u200Cرح\u200C بندي\u200C")]
@@ -178,8 +178,8 @@ namespace Elsanex
         [Description("ارتفاع فرم")]
         public int Height
         {
-            get;
-            set;
+            get { return base.Height; }
+            set { base.Height = value; }
         }
         [Browsable(true)]
         [Category("ط\u200Cرح\u200C بندي\u200C")]
@@ -187,8 +187,8 @@ namespace Elsanex
         [Description("تنظیم پهنا و ارتفاع")]
         public System.Drawing.Size Size
         {
-            get;
-            set;
+            get { return base.Size; }
+            set { base.Size = value; }
         }
         [Browsable(true)]
         [Category("ط\u200Cرح\u200C بندي\u200C")]
@@ -196,8 +196,8 @@ namespace Elsanex
         [Description("پهنای فرم")]
         public int Width
         {
-            get;
-            set;
+            get { return base.Width; }
+            set { base.Width = value; }
         }
         #endregion
         
