@@ -119,10 +119,14 @@ namespace Elsanex
                                     lstAccountDetailSave[i].ID = -1;
                                     lstAccountDetailSave[i].HesabCode = vHesab.Code;
 
-                                    lstAccountDetailSave[i].IncreaseValueCurrencyPays = 0;
-                                    lstAccountDetailSave[i].Increase = 0;
-                                    lstAccountDetailSave[i].DecreaseValueCurrencyPays = 0;
-                                    lstAccountDetailSave[i].Decrease = 0;
+                                    if (lstAccountDetailSave[i].IncreaseValueCurrencyPays == null)
+                                        lstAccountDetailSave[i].IncreaseValueCurrencyPays = 0;
+                                    if (lstAccountDetailSave[i].Increase == null)
+                                        lstAccountDetailSave[i].Increase = 0;
+                                    if (lstAccountDetailSave[i].DecreaseValueCurrencyPays == null)
+                                        lstAccountDetailSave[i].DecreaseValueCurrencyPays = 0;
+                                    if (lstAccountDetailSave[i].Decrease == null)
+                                        lstAccountDetailSave[i].Decrease = 0;
                                     lstAccountDetailSave[i].CashCurrencyDollar = 0;
                                     lstAccountDetailSave[i].CashCurrencyEuro = 0;
                                     lstAccountDetailSave[i].CashCurrency1Liri = 0;
