@@ -226,7 +226,7 @@ namespace Elsanex
                 // _Name must be a range name or address on that sheet, and that cell must carry a
                 // comment.
                 Microsoft.Office.Interop.Excel.Range r = Worksheet.get_Range(this._Name, Type.Missing);
-                string header = r.Comment.Text(Type.Missing,
+                string header = r.Comment == null ? string.Empty : r.Comment.Text(Type.Missing,
                                                Microsoft.Office.Interop.Excel.XlCommentDisplayMode.xlCommentDisplayModeShift,
                                                Type.Missing);
                 // Closed without saving as soon as the comment text has been copied into a string,
