@@ -26,7 +26,7 @@ namespace Elsanex
         private Point _Location;
         private clsBorder _Borders;
         public string _Name;
-        public bool _GetValue;
+        public bool _GetValue = true;
         public int _TabIndex;
         public string _Header;
         public string _isEjbari;
@@ -203,7 +203,7 @@ namespace Elsanex
         {
             get
             {
-                return true;
+                return this._GetValue;
             }
             set
             {
