@@ -36,16 +36,16 @@ namespace Elsanex
                                                                            select der.Code_K3)
                                                                       where j != 0
                                                                       select j);
-                // k3 is copied into a list here, before the query below removes entries from
+                // k3 is copied into a list here, before the query below adds entries to
                 // listCodeHesab.
                 List<viewhesab> k3 = new List<viewhesab>(TFListCharts.GethesabHaByCodeHaIndException(listCodeHesab, DataBaseControlers.LinqDataBaseDataContext.ConnectionString));
-                // Code_F values are looked up one by one. Remove returns true only the first time
-                // a value is still in the set, so each code is fetched at most once, and only if
-                // it was also a Code_K3.
+                // Code_F values are looked up one by one. Add returns true only the first time
+                // a value is not yet in the set, so each code is fetched at most once, and only if
+                // it was not already loaded as a Code_K3.
                 k3.AddRange((from j in
                                  (from j in TFListCharts.GethesabHaByCodeHaIndException(listCodeHesab, DataBaseControlers.LinqDataBaseDataContext.ConnectionString)
                                   select j.Code_F).Distinct().ToArray()
-                             where listCodeHesab.Remove(j)
+                             where j != 0 && listCodeHesab.Add(j)
                              select ClsGetViewhesab.GethesabByCodeInd(j, DataBaseControlers.LinqDataBaseDataContext.ConnectionString)));
 
                 foreach (DataBaseControlers.ssaze_sabt_asnad era in IqResult)
