@@ -52,8 +52,18 @@ namespace Elsanex
  
             sc.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
 
-            sc.Send(mail);
+            try
+            {
+                sc.Send(mail);
+            }
+            catch (Exception ex)
+            {
+                mail.Dispose();
+                if (Send_Event != null) Send_Event(false, ex);
+                throw;
+            }
             mail.Dispose();
+            if (Send_Event != null) Send_Event(true, null);
         }
 
         public void SendEmail(clsSendEMmail  objSendEmail)
@@ -96,7 +106,16 @@ namespace Elsanex
             }
             catch (Exception) { }
   
-            sc.Send(mail);
+            try
+            {
+                sc.Send(mail);
+            }
+            catch (Exception ex)
+            {
+                mail.Dispose();
+                Send_Event(false, ex);
+                return;
+            }
             Send_Event(true, "ارسال با موفقیت انجام شد");
  
             mail.Dispose();
