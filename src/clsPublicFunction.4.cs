@@ -488,12 +488,12 @@ namespace Elsanex
                         switch (columnName.ToUpper())
                         {
                             case "CC_ANB":
-                                // With IsEjbari set, TryParse is short-circuited and -1 is what
-                                // reaches selectAnbar by ref. Otherwise TmpInt holds the typed
-                                // number, e.g. "12" gives 12, and a failed parse leaves 0.
+                                // TmpInt is set back to -1 before selectAnbar is called, so -1 is
+                                // what reaches selectAnbar by ref whatever was typed.
                                 TmpInt = -1;
                                 if (IsEjbari || int.TryParse(txtBox.Text, out TmpInt))
                                 {
+                                    TmpInt = -1;
                                     // The returned list holds every store chosen. TmpInt and
                                     // namestore carry the single code and name used when only one
                                     // is chosen.
