@@ -1114,7 +1114,7 @@ namespace Elsanex
 						// them.
 						TempRow.ItemArray = (object[])Row.ItemArray.Clone();
 						Row.RejectChanges();
-						if (CodeConcatLevel.Trim() == CodeConcat1)
+						if (CodeConcatLevel.Trim() == Utilities.clsStaticFunction.ToStringNull(((DataBaseControlers.DstFactor.roozRow)Row).CConcatLevel1).Trim())
 						{
 							VLevelAfloat.codeConcat = Utilities.clsStaticFunction.ToStringNull(((DataBaseControlers.DstFactor.roozRow)Row).CConcatLevel1);
 							VLevelAfloat.CodeHesab = Utilities.clsMath.val_long(((DataBaseControlers.DstFactor.roozRow)Row).code);
@@ -1169,7 +1169,7 @@ namespace Elsanex
 						DataRow TempRow = Row.Table.NewRow();
 						TempRow.ItemArray = (object[])Row.ItemArray.Clone();
 						Row.RejectChanges();
-						if (CodeConcatLevel.Trim() == CodeConcat1)
+						if (CodeConcatLevel.Trim() == Utilities.clsStaticFunction.ToStringNull(Row["CodeConcat"]).Trim())
 						{
 							VLevelAfloat.codeConcat = Utilities.clsStaticFunction.ToStringNull(((DataBaseControlers.DstFactor.BFactorRow)Row).CodeConcat);
 							VLevelAfloat.IDLevelAfloat = Utilities.clsMath.val_long(((DataBaseControlers.DstFactor.BFactorRow)Row).IDLevelAfloat);
@@ -1234,7 +1234,7 @@ namespace Elsanex
 						// RejectChanges below does not alter what TempRow holds.
 						TempRow.ItemArray = ((DataBaseControlers.DstFactor.roozRow)Row).ItemArray;
 						Row.RejectChanges();
-						if (CodeConcatLevel.Trim() == strCodeConcat2)
+						if (CodeConcatLevel.Trim() == Utilities.clsStaticFunction.ToStringNull(((DataBaseControlers.DstFactor.roozRow)Row).CConcatLevel2).Trim())
 						{
 
 							VLevelAfloat.codeConcat = Utilities.clsStaticFunction.ToStringNull(((DataBaseControlers.DstFactor.roozRow)Row).CConcatLevel2);
@@ -1279,6 +1279,8 @@ namespace Elsanex
 						else
 							return false;
 					}
+					VLevelAfloat.codeConcat = CodeConcatLevel;
+					return false;
 
 				}
 			}
@@ -1326,7 +1328,7 @@ namespace Elsanex
 						DataBaseControlers.DstFactor.roozRow TempRow = (DataBaseControlers.DstFactor.roozRow)Row.Table.NewRow();
 						TempRow.ItemArray = (object[])Row.ItemArray.Clone();
 						Row.RejectChanges();
-						if (CodeConcatLevel.Trim() == strCodeConcat3)
+						if (CodeConcatLevel.Trim() == Utilities.clsStaticFunction.ToStringNull(((DataBaseControlers.DstFactor.roozRow)Row).CConcatLevel3).Trim())
 						{
 							VLevelAfloat.codeConcat = Utilities.clsStaticFunction.ToStringNull(((DataBaseControlers.DstFactor.roozRow)Row).CConcatLevel3);
 							VLevelAfloat.CodeHesab = Utilities.clsMath.val_long(((DataBaseControlers.DstFactor.roozRow)Row).code);
@@ -1371,6 +1373,8 @@ namespace Elsanex
 						else
 							return false;
 					}
+					VLevelAfloat.codeConcat = CodeConcatLevel;
+					return false;
 
 				}
 			}
