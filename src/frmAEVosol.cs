@@ -112,7 +112,7 @@ namespace Elsanex
 
                     using (MemoryStream ms = new MemoryStream(imageData))
                     {
-                        btnSelectImage.Image = System.Drawing.Image.FromStream(ms);
+                        btnSelectImage.Image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
                     }
                 }
             }
@@ -291,9 +291,9 @@ namespace Elsanex
                 // covered, before the image is loaded.
                 System.Windows.Forms.Application.DoEvents();
 
-                using(System.Drawing.Image myImage = System.Drawing.Image.FromFile(openFileDialog1.FileName))
+                try
                 {
-                    try
+                    using(System.Drawing.Image myImage = System.Drawing.Image.FromFile(openFileDialog1.FileName))
                     {
                         // Width and height must hold integers before an image is picked. If either
                         // fails to parse, the catch below shows the image-error message.
@@ -306,12 +306,12 @@ namespace Elsanex
 
                         btnSelectImage.Image = croppedImg;
                     }
-                    catch
-                    {
-                        // Any exception from parsing, the crop form or reading its result ends up
-                        // here, not only a bad image file.
-                        DevComponents.DotNetBar.MessageBoxEx.Show("متاسفانه فایل عکس انتخاب شده صحیح نمی باشد", "ثبت وسیلۀ فروش", MessageBoxButtons.OK);
-                    }
+                }
+                catch
+                {
+                    // Any exception from parsing, the crop form or reading its result ends up
+                    // here, not only a bad image file.
+                    DevComponents.DotNetBar.MessageBoxEx.Show("متاسفانه فایل عکس انتخاب شده صحیح نمی باشد", "ثبت وسیلۀ فروش", MessageBoxButtons.OK);
                 }
             }
         }
