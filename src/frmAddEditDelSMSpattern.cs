@@ -526,6 +526,9 @@ namespace Elsanex
             }
             else labSample.Text = "";
 
+            CmBoxSMSPatternDateItem.DataSource =
+                (from Sanad in FullListItemProperties()
+                 select new { Sanad.HeaderText, Sanad.C }).ToList();
         }
         #endregion
 
@@ -910,6 +913,11 @@ namespace Elsanex
         }
         private void setDefaultValue()
         {
+            List<ListCombo> ListListCombo = clsSMS.ConvertEnumToList(typeof(EnSMSPatternType));
+            CmBoxSMSPatternType.DataSource = ListListCombo;
+            CmBoxSMSPatternType.ValueMember = "Value";
+            CmBoxSMSPatternType.DisplayMember = "display";
+
             // A separate BindingContext keeps this combo's current position apart from the form's
             // other bound controls.
             CmBoxSMSPatternDateItem.BindingContext = new BindingContext();
@@ -919,11 +927,6 @@ namespace Elsanex
                  select new { Sanad.HeaderText, Sanad.C }).ToList();
             CmBoxSMSPatternDateItem.ValueMember = "C";
             CmBoxSMSPatternDateItem.DisplayMember = "HeaderText";
-
-            List<ListCombo> ListListCombo = clsSMS.ConvertEnumToList(typeof(EnSMSPatternType));
-            CmBoxSMSPatternType.DataSource = ListListCombo;
-            CmBoxSMSPatternType.ValueMember = "Value";
-            CmBoxSMSPatternType.DisplayMember = "display";
         }
 
         private void EvaluateForm()
