@@ -290,21 +290,26 @@ namespace Elsanex
             }
             laFileSendVoiceUser.Text = ID.ToString();
 
+            templateSendSmsUserId = TemplateSendSmsUser;
+            templateSendSmsCustomerId = TemplateSendSmsCustomer;
+            fileSendVoiceUserId = FileSendVoiceUser;
+
             
 
             this.cbEndEasy.Checked = End1;
             this.cbEndConditionEasyCancel.Checked = End4;
             this.cbEndConditionEasyOk.Checked = End3;
             this.cbEndConditionMultiState1.Checked = End2;
-            this.cbEndConditionMultiState5.Checked = End1;
-            this.cbEndConditionMultiState4.Checked = End1;
-            this.cbEndConditionMultiState3.Checked = End1;
-            this.cbEndConditionMultiState2.Checked = End1;
+            this.cbEndConditionMultiState5.Checked = End5;
+            this.cbEndConditionMultiState4.Checked = End5;
+            this.cbEndConditionMultiState3.Checked = End4;
+            this.cbEndConditionMultiState2.Checked = End3;
             
             
             // Checking a radio here fires rb_CheckedChanged, which recomputes both TypeTask and
             // TaskOtherUser from the current state of all six radios. This makes the order of
             // these two switches matter.
+            byte otherUser = TaskOtherUser;
             switch (TypeTask)
             {
                 case EnTypeTask.Easy:
@@ -325,7 +330,7 @@ namespace Elsanex
             // Routing codes are 0 for rbReceiverUser, 1 for rbOtherUser and 2 for rbMojri, the
             // same mapping rb_CheckedChanged writes. Any other value leaves all three unchecked,
             // which DoSave then rejects.
-            switch (TaskOtherUser)
+            switch (otherUser)
             {
                 case 0:
                     rbReceiverUser.Checked = true;
@@ -506,6 +511,8 @@ namespace Elsanex
 
             // Values are taken from the form's properties, which the handlers below keep up to
             // date, rather than read from the controls here.
+            if (ViewWorkflowTask == null)
+                ViewWorkflowTask = new clsViewWorkflowTask();
             ViewWorkflowTask.ReceiverUser = TaskReceiverUser;
             ViewWorkflowTask.ReceiverUser2 = TaskReceiverUser2;
 
@@ -526,19 +533,19 @@ namespace Elsanex
             ViewWorkflowTask.DelayDay = DelayDay;
             ViewWorkflowTask.DelayHour = DelayHour;
             ViewWorkflowTask.DelayMinute = DelayMinute;
-            ViewWorkflowTask.NameState1 = NameState1;
+            ViewWorkflowTask.NameState1 = NameState1 = txtConditionMultiState1.Text.Trim();
             ViewWorkflowTask.NextStep1 = NextStep1;
             ViewWorkflowTask.End1 = End1;
-            ViewWorkflowTask.NameState2 = NameState2;
+            ViewWorkflowTask.NameState2 = NameState2 = txtConditionMultiState2.Text.Trim();
             ViewWorkflowTask.NextStep2 = NextStep2;
             ViewWorkflowTask.End2 = End2;
-            ViewWorkflowTask.NameState3 = NameState3;
+            ViewWorkflowTask.NameState3 = NameState3 = txtConditionMultiState3.Text.Trim();
             ViewWorkflowTask.NextStep3 = NextStep3;
             ViewWorkflowTask.End3 = End3;
-            ViewWorkflowTask.NameState4 = NameState4;
+            ViewWorkflowTask.NameState4 = NameState4 = txtConditionMultiState4.Text.Trim();
             ViewWorkflowTask.NextStep4 = NextStep4;
             ViewWorkflowTask.End4 = End4;
-            ViewWorkflowTask.NameState5 = NameState5;
+            ViewWorkflowTask.NameState5 = NameState5 = txtConditionMultiState5.Text.Trim();
             ViewWorkflowTask.NextStep5 = NextStep5;
             ViewWorkflowTask.End5 = End5;
 
@@ -576,10 +583,10 @@ namespace Elsanex
         {
             user user = null;
             
-            if (TaskReceiverUser != null)
-                user = TaskReceiverUser;
+            if (TaskReceiverUser2 != null)
+                user = TaskReceiverUser2;
 
-            this.labReceiver2User.Text = selectUser(ref user);
+            this.labReceiver2User.Text = selectUser(ref user) ?? this.labReceiver2User.Text;
             TaskReceiverUser2 = user;
         }
 
@@ -660,13 +667,16 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// The box's current ValueObject seeds the browser. The result is the chosen task's name,
-        /// or null on cancel, which empties the box.
+        /// The box's current ValueObject seeds the browser. The result is the chosen task's code,
+        /// whose name shows in the label beside the box, or null on cancel, which empties the box.
         /// </summary>
         private string nextStep(Amin8TextBox txt)
         {
             int code = txt.ValueObject;
-            return SelectWorkflowTask(ref code);
+            string name = SelectWorkflowTask(ref code);
+            TableLayoutPanel tlp = (TableLayoutPanel)txt.Parent;
+            tlp.GetControlFromPosition(tlp.GetColumn(txt) + 1, tlp.GetRow(txt)).Text = name;
+            return name == null ? null : code.ToString();
         }
 
         private void txtEasyNextStep_Leave(object sender, EventArgs e)
@@ -721,7 +731,7 @@ namespace Elsanex
             NextStep4 = txtConditionMultiStateNextStep4.ValueObject;
             NextStep5 = txtConditionMultiStateNextStep5.ValueObject;
 
-            End1 = !cbEndEasy.Checked && !cbEndConditionEasyOk.Checked && !cbEndConditionMultiState1.Checked && !cbEndConditionMultiState2.Checked && !cbEndConditionMultiState3.Checked && !cbEndConditionMultiState4.Checked && !cbEndConditionMultiState5.Checked && !cbEndConditionEasyCancel.Checked;
+            End1 = cbEndEasy.Checked;
 
 
             End2 = cbEndConditionMultiState1.Checked;
