@@ -405,7 +405,7 @@ namespace Elsanex
             try
             {
                 DataSet1 ds = new DataSet1();
-                ds.Tables.Add(dtBaresiyeKarKard);
+                ds.Tables.Add(dtBaresiyeKarKard.Copy());
                 // The embedded report name and the data source name "DataSet1" must match the
                 // rdlc. Every parameter name added below must also be defined in that report.
                 ReportViewerForm f = new ReportViewerForm(ESetrr, CurrentUsers, "Reports.rpBaresiyeKarkard.rdlc", "DataSet1", ds.Tables[0], "گزارش  کارکرد بارسیه حساب", false);
