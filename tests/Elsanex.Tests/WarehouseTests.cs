@@ -666,6 +666,31 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void RestrictedGoodsListSearchedWithNoRowsShowsAnEmptyList()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ViewCalaFilter.DeleteAllOnSubmit(db.ViewCalaFilter);
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = OpenFromMenu<BrowseCalaFilter>(main, main.mnuWarehouse, "کالاهای محدود شده");
+                var grid = Field<DataGridView>(screen, "grdBayGani");
+                Press(screen, "btnSearch");
+                Press(screen, "btnSearch");
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal("0 مورد", Label(screen, "labCountRows"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void StorePickerOpensFromTheWarehouseMenuAndHandsBackTheStoreChosen()
         {
             using (var db = new LinqDataBaseDataContext())
