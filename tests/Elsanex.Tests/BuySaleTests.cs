@@ -994,6 +994,35 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void TheCarrierPickedInTheListIsTheOneHandedBack()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.barbaris.DeleteAllOnSubmit(db.barbaris);
+                db.barbaris.InsertOnSubmit(new barbari { BarbariName = "کاوه", City = "تهران" });
+                db.barbaris.InsertOnSubmit(new barbari { BarbariName = "البرز", City = "کرج" });
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_Barbari>(main, main.mnuBuySale, "باربری ها");
+                var grid = Grid(screen, "dataGridView1");
+                // the list shows the carriers by name, so the first row is the second carrier entered
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                screen.GetType().GetMethod("amin8BubbleBar1_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { null, new DevComponents.DotNetBar.ClickEventArgs(new DevComponents.DotNetBar.BubbleButton { Name = "btnSelectRow" }) });
+                Assert.Equal(new[] { "البرز" }, screen.SelectedItem.Select(c => c.BarbariName).ToArray());
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void SearchFilterMatchesAnyFieldAndShowsAllWithoutText()
         {
             Assert.Equal("", Utilities.DataProvider.CreateFilter(new[] { "BarbariName" }, ""));
