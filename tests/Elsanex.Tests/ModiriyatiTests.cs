@@ -285,6 +285,33 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void TownshipsOfACityListUnderTheCity()
+        {
+            using (var db = new DataBaseControlers.LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM citytownship");
+                db.ExecuteCommand("INSERT INTO citytownship (CityID, CityName, TownshipID, TownshipName, Town) VALUES ({0}, {1}, {2}, {3}, {4})", 1L, "اصفهان", 0L, "اصفهان", 0);
+                db.ExecuteCommand("INSERT INTO citytownship (CityID, CityName, TownshipID, TownshipName, Town) VALUES ({0}, {1}, {2}, {3}, {4})", 1L, "اصفهان", 5L, "کاشان", 1);
+                db.ExecuteCommand("INSERT INTO citytownship (CityID, CityName, TownshipID, TownshipName, Town) VALUES ({0}, {1}, {2}, {3}, {4})", 2L, "تهران", 6L, "ری", 1);
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                main.Show();
+                var screen = new BrowseViewCityTownship(EnTypeCityTownship.Township, 1, EnSetrr.Browse, Program.User);
+                main.OpenScreen(screen);
+                Application.DoEvents();
+                var grid = Find<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new object[] { "کاشان" }, Column(grid, "TownshipName"));
+                Assert.Equal("نام شهرستان", grid.Columns["TownshipName"].HeaderText);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void GuildsListTheGuildsByName()
         {
             using (var main = Program.Start("admin", "admin"))
