@@ -716,6 +716,52 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void ChequeReceiptsF2TogglesTheBaseDateAndBack()
+        {
+            var day = new DateTime(2021, 4, 7);
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[raschek] WHERE [radif_chek] IN (7751, 7752)");
+                db.rascheks.InsertAllOnSubmit(new[]
+                {
+                    new raschek { Radif_Chek = 7752, Date_ch = day, Number_Chek = 7712, Mablagh = 700, Day = 7, shobe = "", sh_hesab = "", Description = "" },
+                    new raschek { Radif_Chek = 7751, Date_ch = day, Number_Chek = 7711, Mablagh = 300, Day = 7, shobe = "", sh_hesab = "", Description = "" },
+                });
+                db.SubmitChanges();
+            }
+            var main = new frmMainDefualt();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var ask = Application.OpenForms.OfType<frmRasgiriChekDate>().FirstOrDefault(f => f.Visible);
+                if (ask == null)
+                    return;
+                Field<Amin8TextBox>(ask, "txtTarikh").Text = Utilities.PersianDate.ToShamsi(day);
+                Field<UserControls.UCButton>(ask, "btnShow").PerformClick();
+            };
+            try
+            {
+                main.Show();
+                timer.Start();
+                main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "رس چک").PerformClick();
+                var screen = main.MdiChildren.OfType<Browse_RasChek>().Last();
+                Assert.True(screen.IsOrgDateMabna);
+                // F2 turns to the base date's receipts, as its button does, and F2 again turns back
+                PressKey(screen, Keys.F2);
+                Assert.False(screen.IsOrgDateMabna);
+                var grid = Field<DataGridView>(screen, "dataGridView1");
+                Assert.Equal(new[] { "7711", "7712" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["Number_Chek"].Value != null).Select(r => System.Convert.ToString(r.Cells["Number_Chek"].Value)).ToArray());
+                PressKey(screen, Keys.F2);
+                Assert.True(screen.IsOrgDateMabna);
+            }
+            finally
+            {
+                timer.Dispose();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void ChequeReceiptsDeletedAreRestoredFromTheListTheScreenHolds()
         {
             var day = new DateTime(2026, 1, 5);
