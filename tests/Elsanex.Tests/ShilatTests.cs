@@ -463,6 +463,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "F1", "F8" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Factor"].Value)).ToArray());
                 Assert.Equal("2", report.Controls.Find("labTedadSatr", true).Single().Text);
                 Assert.Equal("-3.5", report.Controls.Find("labSumTedad", true).Single().Text);
+                // the arrow keys move one row the way they point
+                grid.CurrentCell = grid.Rows[0].Cells["Factor"];
+                PressKey(report, Keys.Down);
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                PressKey(report, Keys.Up);
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
             }
             finally
             {
