@@ -194,6 +194,23 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void MarketerMapShowsTheMapChosenAndItsExitClosesIt()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                var map = OpenFromMenu<FrmViewMarketerPoint>(main, main.mnuMarketer, "نقاط بازاریاب روی نقشه");
+                var gmap = All(map).OfType<GMap.NET.WindowsForms.GMapControl>().Single();
+                var providers = Find<ComboBox>(map, "CmBoxMapProvider");
+                providers.SelectedItem = "GoogleSatelliteMap";
+                Assert.Same(GMap.NET.MapProviders.GMapProviders.GoogleSatelliteMap, gmap.MapProvider);
+                providers.SelectedItem = "OpenStreetMap";
+                Assert.Same(GMap.NET.MapProviders.GMapProviders.OpenStreetMap, gmap.MapProvider);
+                Find<Button>(map, "BtnExit").PerformClick();
+                Assert.True(map.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void VisitsReportShowsTheVisitsWithASaleOfTheDaysTyped()
         {
             string today = PersianDate.ToShamsi(System.DateTime.Today), lastWeek = PersianDate.ToShamsi(System.DateTime.Today.AddDays(-7));
