@@ -2331,6 +2331,24 @@ namespace Elsanex.Tests
             }
         }
 
+        [Fact]
+        public void PurchaseSaleSummaryOpensItsFilterBoxOnF3()
+        {
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<IxlaFen.Menu1__Kharid_Foroush._1_Root.Browse_KholaseKharidForoush>(main, main.mnuBuySale, "خلاصه گزارش هزینه خرید فروش");
+                var grid = screen.Controls.Find("dataGridView1", true).OfType<NewAmin8DataGridView>().Single();
+                Assert.False(grid.ActiveFilterBox);
+                Assert.True(screen.RunHotkey(Keys.F3));
+                Assert.True(grid.ActiveFilterBox);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         static void Line(LinqDataBaseDataContext db, string kind, string date, long hesab, int kala, decimal tedad, decimal asli)
         {
             db.ExecuteCommand("INSERT INTO dbo.ViewSumTedadGroupByKala (ForushOrKharid, Tarikh, CodeHesab, NameHesab, Code, Name, Tedad, Ghatee, Asli) " +
