@@ -730,6 +730,33 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void AnalysisByFloatingLevelsOpensTheMaterialsOfTheClickedRowAfterSorting()
+        {
+            string year = Utilities.PersianDate.Today.Year.ToString("0000");
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[AmoodEstimatedKalaMasrafetc]");
+                db.ExecuteCommand("INSERT INTO [dbo].[AmoodEstimatedKalaMasrafetc] ([CostDomainID], [Tarikh], [KalaGroupID], [NameKalaGroup], [PersianName], [PredictionUnitPrice], [MasrafMostaghimKol], [MasrafGheyreMostaghimKol]) VALUES " +
+                    "(1, {0}, 7, {1}, {2}, 1, 0, 0), (2, {3}, 8, {4}, {2}, 1, 0, 0)",
+                    year + "/01/02", "رنگ", "مواد مصرفی", year + "/01/01", "چسب");
+            }
+            using (var main = Global.gMainForm = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<Browse_SortedTolidByLevelFloat>(main, main.mnuCost, "تحلیل برآوردی و واقعی بر اساس سطوح شناور");
+                var grid = Field<NewAmin8DataGridView>(screen, "newAmin8DataGridView1");
+                // sorted by the row number, descending, as a click on its header does: رنگ (row 2) comes first
+                grid.Sort(grid.Columns["Radif"], System.ComponentModel.ListSortDirection.Descending);
+                Assert.Equal("رنگ", ((DataBaseControlers.Class.F_Cost.clsViewAnalyzeEstimatedKalaMasrafi)grid.Rows[0].DataBoundItem).NameKalaGroup);
+                int button = grid.Columns["ColBtnShowMavad"].Index;
+                grid.CurrentCell = grid.Rows[0].Cells[button];
+                Call(screen, "newAmin8DataGridView1_CellClick", grid, new DataGridViewCellEventArgs(button, 0));
+                var detail = Application.OpenForms.OfType<Menu__Water.Browse_EstimatedKalaMasrafetc>().Last();
+                Assert.Equal(7L, Field<long>(detail, "idKalaGroup"));
+                detail.Close();
+            }
+        }
+
+        [Fact]
         public void EstimateByLevelsShowsUnmarkedPlannedItemsByLeastSellingPriceWithTotals()
         {
             PlanItems();
