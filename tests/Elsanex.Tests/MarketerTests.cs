@@ -1014,6 +1014,42 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void GoodsExitSlipReportOfAWarehouseCountsALineOnceThoughItsInvoiceHasTwoLinesLeavingThatWarehouse()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO ViewReportBargKhorojFactor (ReportBargKhorojKalaID, ReportBargKhorojKhadamatID, FactorHeaderID, FactorVisitorCode, FactorVisitorName, StuffGroupID, StuffGroupCode, StuffGroupName, BesteCount, Count1) " +
+                    "VALUES (74, 74, 9701, 604, {0}, 13, 13, {1}, 4, 8)", "ویزیتور 604", "گروه 13");
+                db.ExecuteCommand("INSERT INTO F_Factor__Amaliat (Factor_Amaliat_ID, Factor_Header_Id) VALUES (97011, 9701), (97012, 9701)");
+                db.ExecuteCommand("INSERT INTO Warhouse (Factor_Amaliat_ID, WarhouseCode) VALUES (97011, 5), (97012, 5)");
+            }
+            try
+            {
+                using (var main = Program.Start("admin", "admin"))
+                {
+                    main.Show();
+                    var report = new Menu__Marketer.Report.ReportBargKhoroj.Frm_ReportBargKhorojKala(EnSetrr.Browse, Program.User, new List<int> { 74 }, "", "",
+                        new List<ViewFactorAmaliat>(), 5, "انبار 5", 0, "", new List<long>(), new List<long>(), new List<long>()) { MdiParent = main };
+                    report.Show();
+                    Application.DoEvents();
+                    var kala = ((NewAmin8DataGridView)Field<object>(report, "dGView_Kala")).List.Cast<DataBaseControlers.Class.F_Factor.View.clsViewReportBargKhorojFactor_Kala>().ToList();
+                    Assert.Equal(new[] { 13L }, kala.Select(k => k.StuffGroupCode));
+                    Assert.Equal(new[] { 4m }, kala.Select(k => k.SumBeste));
+                    Assert.Equal(new[] { 8.0 }, kala.Select(k => k.SumTedad));
+                }
+            }
+            finally
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM ViewReportBargKhorojFactor WHERE ReportBargKhorojKalaID = 74");
+                    db.ExecuteCommand("DELETE FROM Warhouse WHERE Factor_Amaliat_ID IN (97011, 97012)");
+                    db.ExecuteCommand("DELETE FROM F_Factor__Amaliat WHERE Factor_Header_Id = 9701");
+                }
+            }
+        }
+
+        [Fact]
         public void GoodsExitSlipDialogByInvoiceReadsItsSlipsOfTheDaysAndAddsTheInvoiceWithItsTotalAndRefusesAnUnknownInvoice()
         {
             using (var db = new LinqDataBaseDataContext())
