@@ -112,6 +112,47 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SentGroupsSearchKeepsTheGroupsWhoseNameOrCodeHoldsTheText()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO clsGroup (codeGroup, NameGroup) VALUES (81, {0})", "مبلمان اداری");
+                db.ExecuteCommand("INSERT INTO clsGroup (codeGroup, NameGroup) VALUES (92, {0})", "فرش");
+                db.ExecuteCommand("INSERT INTO SendKalaInWeb (CodeType, code, RecordID, DateSend, TimeSend, TypeShow) VALUES (2, 81, 'G-1', '1405/01/06', '09:00', 1)");
+                db.ExecuteCommand("INSERT INTO SendKalaInWeb (CodeType, code, RecordID, DateSend, TimeSend, TypeShow) VALUES (2, 92, 'G-2', '1405/01/06', '09:05', 1)");
+            }
+            try
+            {
+                using (var main = Program.Start("admin", "admin"))
+                {
+                    main.Show();
+                    main.mnuEShop.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "گروه های کالای ارسال شده به فروشگاه اینترنتی").PerformClick();
+                    Application.DoEvents();
+                    var screen = main.MdiChildren.OfType<BrowseSetSendGroupKalaInWeb>().Last();
+                    var grid = (DataGridView)screen.Controls.Find("dataGridView1", true).Single();
+                    Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["code"].Value + " " + r.Cells["name"].Value).ToArray();
+                    Assert.Equal(new[] { "81 مبلمان اداری", "92 فرش" }, shown());
+                    var search = typeof(BrowseSetSendGroupKalaInWeb).GetMethod("DoSearch", BindingFlags.NonPublic | BindingFlags.Instance);
+                    // a part of a name, then a code
+                    screen.lab_Search.Text = "مبلمان";
+                    search.Invoke(screen, null);
+                    Assert.Equal(new[] { "81 مبلمان اداری" }, shown());
+                    screen.lab_Search.Text = "92";
+                    search.Invoke(screen, null);
+                    Assert.Equal(new[] { "92 فرش" }, shown());
+                }
+            }
+            finally
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.ExecuteCommand("DELETE FROM SendKalaInWeb");
+                    db.ExecuteCommand("DELETE FROM clsGroup WHERE codeGroup IN (81, 92)");
+                }
+            }
+        }
+
+        [Fact]
         public void WebShopOrdersReportListsTheYearsOrdersWithTheirTotals()
         {
             string year = string.Format("{0:0000}", Utilities.PersianDate.Today.Year);
