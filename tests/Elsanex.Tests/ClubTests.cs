@@ -1269,6 +1269,8 @@ namespace Elsanex.Tests
 
                 grid.CurrentCell = row.Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
                 Click(screen, "fennotro8Button3");
+                // the member taken out of the club leaves the list
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => ((TFClienteleClubCustomerResult)r.DataBoundItem).Mobile1 == "09121234567");
                 using (var db = new LinqDataBaseDataContext())
                 {
                     var t = db.tels.Single(x => x.ID == member);
