@@ -1416,7 +1416,11 @@ namespace Elsanex.Tests
                 Assert.Contains("موفقیت", saved[1]);
                 Assert.Contains("موفقیت", saved[3]);
                 using (var db = new LinqDataBaseDataContext())
+                {
                     Assert.Equal(new[] { 2 }, db.clienteleclubgrouppattern.Where(p => p.code == 1000 && p.clienteleclubprestigepattern_code != 0).Select(p => p.clienteleclubprestigepattern_code).ToArray());
+                    // the group stays active, and so does the pattern linked to it
+                    Assert.Equal(new[] { true, true }, db.clienteleclubgrouppattern.Where(p => p.code == 1000).OrderBy(p => p.clienteleclubprestigepattern_code).Select(p => p.IsActive).ToArray());
+                }
             }
         }
 
