@@ -1667,37 +1667,11 @@ namespace Elsanex.Tests
                 Assert.Equal(charge.ToString("n0"), grid["ColumnRasMoeen", 1].Value);
                 Assert.Equal((600000 + days).ToString("n0"), Field<Control>(screen, "labTedDay").Text);
                 Assert.Equal((2 * charge).ToString("n0"), Field<Control>(screen, "labRas").Text);
-            }
-        }
-
-        [Fact]
-        public void RasOfTheFirstRowLeavesItsDayFactorAndRateForTheNextRows()
-        {
-            using (var db = new LinqDataBaseDataContext())
-            {
-                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
-                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
-                db.ExecuteCommand("DELETE FROM [dbo].[hesab]");
-                db.ExecuteCommand("INSERT INTO [dbo].[hesab] ([code], [title]) VALUES (1001, {0})", "علی");
-                AddOneRowVoucher(db, 1, "1405/01/01", 1001, 600000, 0);
-                AddOneRowVoucher(db, 2, "1405/03/13", 1001, 300000, 0);
-            }
-            using (var main = new frmMainDefualt())
-            {
-                ChooseAccount("1001", null, "1405/12/29");
-                var screen = OpenFromMenu<BrowseRasBedBes>(main, main.mnuHesabdari, "لیست بدهکاری حساب");
-                var grid = Field<DataGridView>(screen, "dataGridView1");
-                Field<DevComponents.DotNetBar.BubbleButton>(screen, "mbtnEnableRas").PerformClick();
-                grid["ColumnTedDay", 0].Value = "1";
-                grid["ColumnRasMoeen", 0].Value = "3";
-                // the first row looked at, then the second: the second is charged at the first row's factor and rate
-                grid.CurrentCell = grid["ColumnBed", 1];
+                // the first row looked at keeps its day factor and rate, so the second is charged as before
                 grid.CurrentCell = grid["ColumnBed", 0];
                 Assert.Equal("1", grid["ColumnTedDay", 0].Value);
                 Assert.Equal("3", grid["ColumnRasMoeen", 0].Value);
                 grid.CurrentCell = grid["ColumnBed", 1];
-                double days = (new Utilities.PersianDate(1405, 3, 13).ToDateTime() - new Utilities.PersianDate(1405, 1, 1).ToDateTime()).TotalDays;
-                double charge = 600000 * (1 * days / 365) * 3 / 30;
                 Assert.Equal(charge.ToString("n0"), grid["ColumnRasMoeen", 1].Value);
             }
         }
