@@ -703,56 +703,18 @@ namespace Elsanex.Tests
                 timer.Start();
                 main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "رس چک").PerformClick();
                 var screen = main.MdiChildren.OfType<Browse_RasChek>().Last();
-                // the base date's receipts as the screen's SQL reads them (date_ch = 'yyyy/MM/dd')
-                Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNSHOWLISTCHEKD").PerformClick();
                 var grid = Field<DataGridView>(screen, "dataGridView1");
-                Assert.Equal(new[] { "7701", "7702" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["Number_Chek"].Value != null).Select(r => System.Convert.ToString(r.Cells["Number_Chek"].Value)).ToArray());
-            }
-            finally
-            {
-                timer.Dispose();
-                main.Dispose();
-            }
-        }
-
-        [Fact]
-        public void ChequeReceiptsF2TogglesTheBaseDateAndBack()
-        {
-            var day = new DateTime(2021, 4, 7);
-            using (var db = new LinqDataBaseDataContext())
-            {
-                db.ExecuteCommand("DELETE FROM [dbo].[raschek] WHERE [radif_chek] IN (7751, 7752)");
-                db.rascheks.InsertAllOnSubmit(new[]
-                {
-                    new raschek { Radif_Chek = 7752, Date_ch = day, Number_Chek = 7712, Mablagh = 700, Day = 7, shobe = "", sh_hesab = "", Description = "" },
-                    new raschek { Radif_Chek = 7751, Date_ch = day, Number_Chek = 7711, Mablagh = 300, Day = 7, shobe = "", sh_hesab = "", Description = "" },
-                });
-                db.SubmitChanges();
-            }
-            var main = new frmMainDefualt();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var ask = Application.OpenForms.OfType<frmRasgiriChekDate>().FirstOrDefault(f => f.Visible);
-                if (ask == null)
-                    return;
-                Field<Amin8TextBox>(ask, "txtTarikh").Text = Utilities.PersianDate.ToShamsi(day);
-                Field<UserControls.UCButton>(ask, "btnShow").PerformClick();
-            };
-            try
-            {
-                main.Show();
-                timer.Start();
-                main.mnuKhazanehDari.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "رس چک").PerformClick();
-                var screen = main.MdiChildren.OfType<Browse_RasChek>().Last();
-                Assert.True(screen.IsOrgDateMabna);
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["Number_Chek"].Value != null).Select(r => System.Convert.ToString(r.Cells["Number_Chek"].Value)).ToArray();
                 // F2 turns to the base date's receipts, as its button does, and F2 again turns back
+                Assert.True(screen.IsOrgDateMabna);
                 PressKey(screen, Keys.F2);
                 Assert.False(screen.IsOrgDateMabna);
-                var grid = Field<DataGridView>(screen, "dataGridView1");
-                Assert.Equal(new[] { "7711", "7712" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["Number_Chek"].Value != null).Select(r => System.Convert.ToString(r.Cells["Number_Chek"].Value)).ToArray());
+                Assert.Equal(new[] { "7701", "7702" }, shown());
                 PressKey(screen, Keys.F2);
                 Assert.True(screen.IsOrgDateMabna);
+                // the base date's receipts as the screen's SQL reads them (date_ch = 'yyyy/MM/dd')
+                Field<DevComponents.DotNetBar.BubbleButton>(screen, "MBTNSHOWLISTCHEKD").PerformClick();
+                Assert.Equal(new[] { "7701", "7702" }, shown());
             }
             finally
             {
