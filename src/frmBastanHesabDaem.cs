@@ -264,13 +264,11 @@ namespace Elsanex
 
                 FPotential.ShowDialog();
                 ListThrong = FPotential.ListThrong;
-                // Sorted ascending, then the ten lowest entries are dropped. RemoveRange throws if
-                // fewer than ten entries come back.
-                ListThrong.Sort();
+                // The first ten entries are dropped, or all of them if fewer come back.
                 if (ListThrong.Count == 0)
                     DoEscape();
                 else
-                    ListThrong.RemoveRange(0, 10);//حذف 10 حساب بالانس قبلی
+                    ListThrong.RemoveRange(0, Math.Min(10, ListThrong.Count));//حذف 10 حساب بالانس قبلی
             }
 
             if (ListThrong.Count == 0)
@@ -297,7 +295,7 @@ namespace Elsanex
                             VCodeHesabEf.code, "دوره مالی " + NameNewSal + " انتقالی از " + Environment.NewLine + NameSubstation, 0,
                             ListThrong[i - 1], VCodeHesabEkh.code, 0, false);
                         i -= 2;
-                        decimal ValueAb = ListThrong[i];
+                        decimal ValueAb = i >= 0 ? ListThrong[i] : 0m;
                         // A zero entry ends the run of additions to the same voucher.
                         while (ValueAb != 0)
                         {
@@ -305,7 +303,7 @@ namespace Elsanex
                                 0, DateSanadEf, TxtCodeEf.Text + "  " + txtSharhEf.Text + " با اصلاحیه ");
 
                             i -= 2;
-                            ValueAb = ListThrong[i];
+                            ValueAb = i >= 0 ? ListThrong[i] : 0m;
                         }
 
                         break;
@@ -338,9 +336,9 @@ namespace Elsanex
                                     VHText = VCodeHesab.title;
                                 else
                                 {
-                                    if (i < ListThrong.Count - 1 && i > 0)
+                                    if (i < ListThrong.Count - 1 && i > 1)
                                     {
-                                        i += 2;
+                                        i -= 2;
                                         ii = ListThrong[i];
                                         ListThrong.Remove(CurrentCode);
                                         continue;
@@ -376,10 +374,10 @@ namespace Elsanex
 
                             DBEntegal = new LinqDataBaseDataContext(DBNewSal.Connection.ConnectionString, Global.mappingInformation);
 
-                            // i moves two entries forward before the outer loop retries, and ii
-                            // becomes the code looked up on the next failure.
-                            i += 2;
-                            ii = ListThrong[i];
+                            // i moves two entries on, toward the start of the list, before the
+                            // outer loop retries, and ii becomes the code looked up on the next failure.
+                            i -= 2;
+                            ii = i >= 0 ? ListThrong[i] : 0m;
                             break;
                         }
                     }
@@ -473,12 +471,12 @@ namespace Elsanex
             if (CodeHesabEkh(ChekMode.Obligatory))
             {
                 // Both sides are lowered for a case-insensitive match. A destination title
-                // containing "Name_Naive" gives the transfer wording. Otherwise the source title
-                // is put first, so VCodeHesabEf must already be set.
+                // containing "Name_Naive" gives the transfer wording. Otherwise the source title,
+                // when a source account is set, is put first.
                 if (labOnvanEkh.Text.ToLower().Contains("Name_Naive".ToLower()))
                     txtSharhEkh.Text = "دوره مالی" + " " + NameSubstation + " " + "انتقالی از" + " " + NameNewSal;
                 else
-                    txtSharhEkh.Text = VCodeHesabEf.title + " " + "دوره مالی" + " " + NameSubstation + " " + "منتقل شده به" + " " + NameNewSal;
+                    txtSharhEkh.Text = (VCodeHesabEf == null ? "" : VCodeHesabEf.title) + " " + "دوره مالی" + " " + NameSubstation + " " + "منتقل شده به" + " " + NameNewSal;
             }
         }
 
@@ -548,6 +546,8 @@ namespace Elsanex
         {
             if (VCodeHesabEf == null)
                 btnCancel_Click(null, null);
+            else if (VCodeHesabEkh == null)
+                MessageBox.Show("حساب موجودی-درآمد را تعیین نمایید", "خطا", MessageBoxButtons.OK);
             else
                 DoPre();
         }
@@ -641,7 +641,9 @@ namespace Elsanex
             clsDataBase.Licence.SetAccessView(Utilities.LicencValue.Sazmani, false);
 
             // With a source account chosen, Cancel runs the same carry-over as Accept.
-            if (VCodeHesabEf != null)
+            if (VCodeHesabEf != null && VCodeHesabEkh == null)
+                MessageBox.Show("حساب موجودی-درآمد را تعیین نمایید", "خطا", MessageBoxButtons.OK);
+            else if (VCodeHesabEf != null)
                 DoPre();
             else
             {
@@ -659,6 +661,8 @@ namespace Elsanex
                     else
                         ClsConnectionSetting.UpdateMakosedAutoCode();
                 }
+                else
+                    return;
 
                 // Same carry-over and per-account logging as in DoPre. Here the descriptions
                 // differ, and the log date is taken from TxtDateSanadEf.
@@ -678,14 +682,14 @@ namespace Elsanex
                             VCodeHesabEf.code, "دوره مالی " + NameNewSal + " انتقالی از" + " " + NameSubstation, 0,
                             ListThrong[i - 1], VCodeHesabEkh.code, 0, false);
                             i -= 2;
-                            decimal ValueAb = ListThrong[i];
+                            decimal ValueAb = i >= 0 ? ListThrong[i] : 0m;
                             while (ValueAb != 0)
                             {
                                 san_no2 = DBEntegal.UpDateSanadSubst(san_no2, VCodeHesabEf.code, Math.Abs(ValueAb),
                                     0, TxtDateSanadEf.Text, TxtCodeEf.Text + " مغایر " + txtSharhEf.Text);
 
                                 i -= 2;
-                                ValueAb = ListThrong[i];
+                                ValueAb = i >= 0 ? ListThrong[i] : 0m;
                             }
 
                             break;
@@ -709,9 +713,9 @@ namespace Elsanex
                                     if (VCodeHesab != null) VHText = VCodeHesab.title;
                                     else
                                     {
-                                        if (i < ListThrong.Count - 1 && i > 0)
+                                        if (i < ListThrong.Count - 1 && i > 1)
                                         {
-                                            i += 2;
+                                            i -= 2;
                                             ii = ListThrong[i];
                                             ListThrong.Remove(CurrentCode);
                                             continue;
@@ -741,8 +745,8 @@ namespace Elsanex
 
                                 DBEntegal = new LinqDataBaseDataContext(DBNewSal.Connection.ConnectionString, Global.mappingInformation);
 
-                                i += 2;
-                                ii = ListThrong[i];
+                                i -= 2;
+                                ii = i >= 0 ? ListThrong[i] : 0m;
                                 break;
                             }
                         }
@@ -891,7 +895,7 @@ namespace Elsanex
                             // and the loop's own tt++ then takes it to 11.
                             for (int tt = 8; tt <= 8 ; tt++)
                             {
-                                if (fennotro8DataGridView1[tt, i].Value.ToString().Length != 0)
+                                if (Convert.ToString(fennotro8DataGridView1[tt, i].Value).Length != 0)
                                 {
                                     try
                                     {
@@ -920,7 +924,7 @@ namespace Elsanex
                                             Date = TxtDateSanadEf.Text,
                                             Rsan_no = (int)san_no.No,
                                             Sharh = "دوره مالی " + DBNewSal.CurrentUser + " انتقالی از",
-                                            strmark = "توسط ابزار خواندن و نوشتن از دوره مالی " + NameNewSal + " حساب کد" + VCodeHesab.code.ToString() + " " + VCodeHesab.title + " یا با بروز خطا تصحیح حساب منتقل نشده",
+                                            strmark = "توسط ابزار خواندن و نوشتن از دوره مالی " + NameNewSal + " حساب کد" + fennotro8DataGridView1[tt - 2, i].Value.ToDecimal().ToString() + " " + (VCodeHesab == null ? "" : VCodeHesab.title) + " یا با بروز خطا تصحیح حساب منتقل نشده",
                                             Time = Function.GetTimeHHmmss(),
                                             username = Current.UserName
                                         });
