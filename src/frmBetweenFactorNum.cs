@@ -319,8 +319,7 @@ namespace Elsanex
 
         /// <summary>
         /// Index 3 prints without preview, 4 sorts by "FactorDate" and 5 re-runs Fetch. Sorting
-        /// needs a column with that name, or Sort throws ArgumentNullException. Other indices do
-        /// nothing.
+        /// happens only when the grid has a column with that name. Other indices do nothing.
         /// </summary>
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
@@ -342,7 +341,8 @@ namespace Elsanex
                     DoPrint(false);
                     break;
                 case 4:
-                    dgv.Sort(dgv.Columns["FactorDate"], ListSortDirection.Ascending);
+                    if (dgv.Columns["FactorDate"] != null)
+                        dgv.Sort(dgv.Columns["FactorDate"], ListSortDirection.Ascending);
                     break;
 
                 case 5:
