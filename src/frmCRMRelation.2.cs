@@ -215,6 +215,7 @@ namespace Elsanex
                 btnEdit.Text = "{Enter}اصلاح";
 
                 btnRegister.Text = "{Enter}ثبت";
+                btnRegister.Enabled = true;
                 this.AcceptButton = btnRegister;
                 grpAll.Enabled = true;
             }
