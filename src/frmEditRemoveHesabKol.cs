@@ -406,7 +406,8 @@ namespace Elsanex
             else
             {
                 this.CmBoxLevel2.Enabled = false;
-                this.CmBoxLevel2.SelectedIndex = 0;
+                if (this.CmBoxLevel2.Items.Count > 0)
+                    this.CmBoxLevel2.SelectedIndex = 0;
             }
 
             if (Convert.ToInt32(this.CmBoxLevel2.SelectedValue) > 0 && OnvanLevel3.Trim() != "")
@@ -416,7 +417,8 @@ namespace Elsanex
             else
             {
                 this.CmBoxLevel3.Enabled = false;
-                this.CmBoxLevel3.SelectedIndex = 0;
+                if (this.CmBoxLevel3.Items.Count > 0)
+                    this.CmBoxLevel3.SelectedIndex = 0;
             }
         }
 
@@ -494,7 +496,7 @@ namespace Elsanex
             {
                 this.atxtNameKol.Focus();
             }
-            else if (this.mtxtER_CodeKol.TextOut.Trim().Length <= 2)
+            else if (this.mtxtER_CodeKol.TextOut.Trim().Length > 0 && this.mtxtER_CodeKol.TextOut.Trim().Length <= 2)
             {
                 if (!CloseStaticData.IsAuthKol(this.mtxtER_CodeKol.TextOut.Trim()))
                 {
@@ -506,7 +508,7 @@ namespace Elsanex
                 }
 
             }
-            else if (this.mtxtER_CodeKol.TextOut.Trim().Length == 0)
+            else if (this.mtxtER_CodeKol.Visible && this.mtxtER_CodeKol.TextOut.Trim().Length == 0)
             {
 
                 this.mtxtER_CodeKol.Focus();
@@ -525,7 +527,7 @@ namespace Elsanex
                 this.CmBoxSaghfEtbar.Focus();
             }
 
-            else if (this.CmBoxLevel1.SelectedIndex < 0)
+            else if (this.CmBoxLevel1.SelectedIndex < 0 && OnvanLevel1 != "")
             {
                 this.CmBoxLevel1.Focus();
             }
@@ -533,7 +535,7 @@ namespace Elsanex
             {
                 this.CmBoxLevel1.Focus();
             }
-            else if (this.CmBoxLevel2.SelectedIndex < 0)
+            else if (this.CmBoxLevel2.SelectedIndex < 0 && OnvanLevel2 != "")
             {
                 this.CmBoxLevel2.Focus();
             }
@@ -541,7 +543,7 @@ namespace Elsanex
             {
                 this.CmBoxLevel2.Focus();
             }
-            else if (this.CmBoxLevel3.SelectedIndex < 0)
+            else if (this.CmBoxLevel3.SelectedIndex < 0 && OnvanLevel3 != "")
             {
                 this.CmBoxLevel3.Focus();
             }
@@ -644,9 +646,9 @@ namespace Elsanex
                 else
                     objKol.MahHesab = Convert.ToString(this.dtMahHesab.Rows[this.comMahHesab.SelectedIndex][0]).Trim();
 
-                // The save is keyed by the code. If the edited code is not found with an Id above
-                // 0, the record is added instead of updated.
-                if (((clsKol)clsDBHesab.objManager.get_objByCode(this.mtxtCodeKol.TextOut)).Id > 0)
+                // The save is keyed by the record's Id. If the Id is not above 0, the record is
+                // added instead of updated.
+                if (objKol.Id > 0)
                     clsDBHesab.objManager.update(objKol);
                 else
                     clsDBHesab.objManager.add(objKol);
@@ -674,6 +676,7 @@ namespace Elsanex
                     //peygrd_1402/08/17
                     objKol.OwnerKol = ((clsKol)(clsDBHesab.objManager.get_objByCode(this.mtxtER_CodeKol.TextOut).Clone())).Id;
                     clsN objN1 = new clsN(0, objKol.Onvan, objKol.Code, 1, 1, 0, 0);
+                    objN1.MapId = objKol.OwnerKol;
                     objKol.OwnerN = clsDBHesab.objManager.add(objN1);
                 }
 

@@ -118,10 +118,15 @@ namespace DataBaseControlers
             return row.Id;
         }
 
-        /// <summary>Writes the account's columns over the stored account of its code.</summary>
+        /// <summary>
+        /// Writes the account's columns over the stored account of its Id (its code). A changed code first moves the
+        /// account there, with the accounts and voucher rows under it; a code that is taken or no number keeps it under its own.
+        /// </summary>
         public void update(clsKol kol)
         {
             decimal code = CodeOf(kol.Code);
+            if (code != kol.Id && !(code > 0 && new Elsanex.clsHesab().ConvertHesab(kol.Id, (long)code, kol.Onvan)))
+                code = kol.Id;
             var h = Db.hesabs.FirstOrDefault(a => a.code == code);
             if (h != null)
                 SetHesab(h, kol);
