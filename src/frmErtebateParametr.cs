@@ -126,7 +126,7 @@ namespace Elsanex
             if (CommonFunctions.CheckErtebateParametersValue
                 (
                 (cbParameterKargah.SelectedItem as Utilities.ClsComboItem)?.Value + "",
-                (cbParameterPeyman.SelectedItem as Utilities.ClsComboItem).Value.ToString(),
+                (cbParameterPeyman.SelectedItem as Utilities.ClsComboItem)?.Value + "",
                 CheckApplySetting))
             {
                 // The list is read from the contract combo's Tag, so whatever fills that combo
@@ -185,7 +185,8 @@ namespace Elsanex
             switch (ertebateParametr_Kargah.EnErtebateParamterType)
             {
                 case EnErtebateParamterType.KargahHesabdari:
-                    this.cbParameterKargah.Text = cbParameterKargah.Items[0].ToString();
+                    if (cbParameterKargah.Items.Count > 0)
+                        this.cbParameterKargah.Text = cbParameterKargah.Items[0].ToString();
                     if (ComboItemsP != null)
                         this.EnableDisableComboBox(this.cbParameterPeyman, true);
                     break;
