@@ -59,7 +59,7 @@ namespace Elsanex
             }
             pSalMali.Visible = showSalMali;
             pMah.Visible = showMah;
-            comMah.Enabled = !showMah;
+            comMah.Enabled = showMah;
 
             if (!showMah)
             {
@@ -348,11 +348,10 @@ namespace Elsanex
                 NameSalMali = Kernel.SalMaliName;
 
             }
+            // Defaults for every other panel are filled here, whichever panels are shown.
+            setDefaultValue();
             if (pSal.Visible)
             {
-                // Defaults for every other panel are filled only here, so they appear only when
-                // the year panel is shown.
-                setDefaultValue();
                 DataTable dt2 = (DataTable)objSelects.Get_Where(fildSal, tableSal, whereSal, OrderBySal);
                 // One matching row locks the year to the current year; more rows allow the current
                 // or the next year; no rows leave the spinner as it was.
