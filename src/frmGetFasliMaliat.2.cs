@@ -241,9 +241,11 @@ namespace Elsanex
 
         private void Btn_Ok_Click(object sender, EventArgs e)
         {
-            // The amount is required to be non-zero whichever amount option is chosen.
-            // double.Parse uses the current culture and throws on empty text.
-            if (double.Parse(txtMablagFactor.Text) == 0)
+            // The amount is required to be a non-zero number when the amount-limit option is chosen.
+            // double.TryParse uses the current culture and rejects empty text.
+            double mablag;
+            if (TypeMablagMaliati == EnTypeMablagMaliati.Mablagh
+                && (!double.TryParse(txtMablagFactor.Text, out mablag) || mablag == 0))
             {
                 ItemInfo.WarningMessage(Messages.ErrorMessages.MablagFactorIsEmpty);
                 txtMablagFactor.Focus();
