@@ -130,8 +130,10 @@ namespace Elsanex {
             if (this.txtTaTarikh.Text != "" && !DateValue(this.txtTaTarikh.Text))
                 return;
 
-            this.azTarikh = this.txtAzTarikh.Text.Trim();
-            this.taTarikh = this.txtTaTarikh.Text.Trim();
+            if (this.txtAzTarikh.Text.Trim() != "")
+                this.azTarikh = this.txtAzTarikh.Text.Trim();
+            if (this.txtTaTarikh.Text.Trim() != "")
+                this.taTarikh = this.txtTaTarikh.Text.Trim();
 
             try {
                 if (this.ucLevel.UCLevelAfloat1.ValueExist == true || this.ucLevel.UCLevelAfloat2.ValueExist == true || this.ucLevel.UCLevelAfloat3.ValueExist == true)
@@ -145,7 +147,7 @@ namespace Elsanex {
 
                 if (this.txtCodeGorouhKala.Text != "") {
                     if (labNameGorouhKala.Text.IndexOf("فرعي") == -1) {
-                        this.cond += " And( SELECT     Code_Gorouh FROM Gorouh_Kala INNER JOIN kala ON Gorouh_Kala.Code_Gorouh = kala.Code_Gorouh WHERE     kala.Code_Kala = h1.Code_Kala) = " + txtCodeGorouhKala.Text.To_Int();
+                        this.cond += " And( SELECT     Gorouh_Kala.Code_Gorouh FROM Gorouh_Kala INNER JOIN kala ON Gorouh_Kala.Code_Gorouh = kala.Code_Gorouh WHERE     kala.Code_Kala = h1.Code_Kala) = " + txtCodeGorouhKala.Text.To_Int();
                     }
                     else {
                         this.cond += " And h1.Code_Kala IN(SELECT Code_Kala FROM kala WHERE Code_Gorouh = " + txtCodeGorouhKala.Text.To_Int() + ")";
