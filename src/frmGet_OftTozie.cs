@@ -211,9 +211,13 @@ namespace Elsanex
            dtSelected = new DataTable();
 
             // The code is parsed to Int32 before formatting, so only a number goes into the
-            // condition. Text that does not parse throws FormatException.
-            cond = string.Format("tblGorouhKala.CodeGorouhKala={0}", Convert.ToInt32(this.txtCodeGorouhKala.Text));
-            dtSelected = objSelects.ShowGorouhKalaAsDataTable(cond);
+            // condition. Text that does not parse is treated as an unknown code.
+            int codeGorouhKala;
+            if (int.TryParse(this.txtCodeGorouhKala.Text, out codeGorouhKala))
+            {
+                cond = string.Format("tblGorouhKala.CodeGorouhKala={0}", codeGorouhKala);
+                dtSelected = objSelects.ShowGorouhKalaAsDataTable(cond);
+            }
 
             // On an unknown code the message shows and focus goes back to the box. The name label
             // keeps its previous text.
@@ -241,8 +245,12 @@ namespace Elsanex
 
             dtSelected = new DataTable();
 
-            cond = string.Format("tblStore.CodeStore={0}", Convert.ToInt32(this.txtCodeAnbar.Text));
-            dtSelected = objSelects.ShowStoreAsDataTable(cond);
+            int codeAnbar;
+            if (int.TryParse(this.txtCodeAnbar.Text, out codeAnbar))
+            {
+                cond = string.Format("tblStore.CodeStore={0}", codeAnbar);
+                dtSelected = objSelects.ShowStoreAsDataTable(cond);
+            }
 
             if (dtSelected.Rows.Count == 0)
             {
@@ -305,8 +313,12 @@ namespace Elsanex
             {
                 dtSelected = new DataTable();
 
-                cond = string.Format("tblGorouhKala.CodeGorouhKala={0}", Convert.ToInt32(this.txtCodeGorouhKala.Text));
-                dtSelected = objSelects.ShowGorouhKalaAsDataTable(cond);
+                int codeGorouhKala;
+                if (int.TryParse(this.txtCodeGorouhKala.Text, out codeGorouhKala))
+                {
+                    cond = string.Format("tblGorouhKala.CodeGorouhKala={0}", codeGorouhKala);
+                    dtSelected = objSelects.ShowGorouhKalaAsDataTable(cond);
+                }
 
                 if (dtSelected.Rows.Count == 0)
                 {
@@ -318,14 +330,20 @@ namespace Elsanex
                     txtCodeGorouhKala.Focus();
                     return;
                 }
+
+                labNameGorouhKala.Text = dtSelected.Rows[0]["FarsiName"].ToString();
             }
 
             if (this.txtCodeAnbar.Text.Trim() != "")
             {
                 dtSelected = new DataTable();
 
-                cond = string.Format("tblStore.CodeStore={0}", Convert.ToInt32(this.txtCodeAnbar.Text));
-                dtSelected = objSelects.ShowStoreAsDataTable(cond);
+                int codeAnbar;
+                if (int.TryParse(this.txtCodeAnbar.Text, out codeAnbar))
+                {
+                    cond = string.Format("tblStore.CodeStore={0}", codeAnbar);
+                    dtSelected = objSelects.ShowStoreAsDataTable(cond);
+                }
 
                 if (dtSelected.Rows.Count == 0)
                 {
@@ -337,6 +355,8 @@ namespace Elsanex
                     txtCodeAnbar.Focus();
                     return;
                 }
+
+                labTitleAnbar.Text = dtSelected.Rows[0]["FarsiName"].ToString();
             }
 
             try
@@ -400,8 +420,12 @@ namespace Elsanex
             {
                 dtSelected = new DataTable();
 
-                cond = string.Format("tblGorouhKala.CodeGorouhKala={0}", Convert.ToInt32(this.txtCodeGorouhKala.Text));
-                dtSelected = objSelects.ShowGorouhKalaAsDataTable(cond);
+                int codeGorouhKala;
+                if (int.TryParse(this.txtCodeGorouhKala.Text, out codeGorouhKala))
+                {
+                    cond = string.Format("tblGorouhKala.CodeGorouhKala={0}", codeGorouhKala);
+                    dtSelected = objSelects.ShowGorouhKalaAsDataTable(cond);
+                }
 
                 if (dtSelected.Rows.Count == 0)
                 {
@@ -413,14 +437,20 @@ namespace Elsanex
                     txtCodeGorouhKala.Focus();
                     return;
                 }
+
+                labNameGorouhKala.Text = dtSelected.Rows[0]["FarsiName"].ToString();
             }
 
             if (this.txtCodeAnbar.Text.Trim() != "")
             {
                 dtSelected = new DataTable();
 
-                cond = string.Format("tblStore.CodeStore={0}", Convert.ToInt32(this.txtCodeAnbar.Text));
-                dtSelected = objSelects.ShowStoreAsDataTable(cond);
+                int codeAnbar;
+                if (int.TryParse(this.txtCodeAnbar.Text, out codeAnbar))
+                {
+                    cond = string.Format("tblStore.CodeStore={0}", codeAnbar);
+                    dtSelected = objSelects.ShowStoreAsDataTable(cond);
+                }
 
                 if (dtSelected.Rows.Count == 0)
                 {
@@ -432,6 +462,8 @@ namespace Elsanex
                     txtCodeAnbar.Focus();
                     return;
                 }
+
+                labTitleAnbar.Text = dtSelected.Rows[0]["FarsiName"].ToString();
             }
 
             try
