@@ -125,7 +125,7 @@ namespace Elsanex
                 }
             }
 
-            if(this.dataGridView1.Rows.Count==0)
+            if(this.dataGridView1.Rows.Count==0 && this.dataGridView1.CurrentRow != null)
                 hidentemplate.DeleteByUser(Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["IDUser"].Value));
 
 
