@@ -38,7 +38,7 @@ namespace Elsanex
                 }
                 else do
                     {
-                        SendKeys.Send("+{tab}");
+                        SendKeys.SendWait("+{tab}");
                     } while (!(ActiveControl is UserControls.UCButton || ActiveControl.Name == "btn1"));
             }
             else if (e.KeyCode == Keys.End)
@@ -53,7 +53,7 @@ namespace Elsanex
                 else
                     do
                     {
-                        SendKeys.Send("{tab}");
+                        SendKeys.SendWait("{tab}");
                     } while (!(ActiveControl is UserControls.UCButton ||  ActiveControl.Name == "btn3"));
             }
         }
