@@ -82,6 +82,11 @@ namespace Elsanex
         #endregion
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #region Methods
         private void InitializeComponent()
