@@ -141,7 +141,7 @@ namespace Elsanex
             Params[2] = new ReportParameter("RptSub", PublicFunction.GetSub(_CurrentUsers.RecordCompany.CodeShobe), false);
             Params[3] = new ReportParameter("RptUserName", _CurrentUsers.Name + "  " + _CurrentUsers.Family, false);
             Params[4] = new ReportParameter("RptDateNow", PublicFunction.RptGeorgianToPersian(_CurrentUsers.DateNow), false);
-            Params[5] = new ReportParameter("RptReportTitle", "گواهی پرداخت مالیات بر ارزش افزوده", false);
+            Params[5] = new ReportParameter("RptReportTitle", "گواهی پرداخت مالیات بر حقوق", false);
             Params[6] = new ReportParameter("RptReportFacode", "", false);
             Params[7] = new ReportParameter("RptSal", sal, false);
             Params[8] = new ReportParameter("RptMah", mah, false);
