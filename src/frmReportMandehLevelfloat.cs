@@ -113,15 +113,14 @@ namespace Elsanex
         /// Splits the text on '*' and parses each part as a decimal. If any part is exactly "197",
         /// the list from ClsMain.GetListCodeHesab() is added first, and "197" itself is still
         /// added. For example, "101*197" gives that list followed by 101 and 197. Duplicates are
-        /// kept. An empty box yields one empty part, which Convert.ToDecimal rejects with
-        /// FormatException.
+        /// kept. Empty parts are skipped, so an empty box yields an empty list.
         /// </summary>
         public System.Collections.Generic.List<decimal> ListCodeHesab
         {
             get
             {
                 System.Collections.Generic.List<decimal> _ListCodeHesab = new List<decimal>();
-                string[] a = (txtCodeHesab.Text.Split('*'));
+                string[] a = (txtCodeHesab.Text.Split(new[] { '*' }, StringSplitOptions.RemoveEmptyEntries));
 
                 if (a.Contains("197"))
                     _ListCodeHesab.AddRange(ClsMain.GetListCodeHesab());
