@@ -123,7 +123,7 @@ namespace Elsanex
             if (EAccess == EnAccess.A4_NoEnter)
             {
                 System.Threading.Tasks.Task.Factory.StartNew(() => MessageBox.Show("شما قادر به مشاهده این فرم نمی باشید."));
-                BeginInvoke(new Action(() => Close()));
+                Load += (s, e) => BeginInvoke(new Action(() => Close()));
 
             }
 
@@ -182,8 +182,8 @@ namespace Elsanex
                 return;
             }
 
-            string date = (st.wYear + "" + st.wMonth.ToString().PadLeft(2, '0') + "" + st.wDay.ToString().PadLeft(2, '0')) + 86400 + "";
-            Decimal tkDayChnage = Convert.ToDecimal(date);
+            string date = (st.wYear + "" + st.wMonth.ToString().PadLeft(2, '0') + "" + st.wDay.ToString().PadLeft(2, '0'));
+            Decimal tkDayChnage = Convert.ToDecimal(date) + 86400;
             // Seconds since midnight, e.g. 13:45 gives 13*3600 + 45*60 = 49500.
             M = ((Hour * 3600) + (Minute * 60));
             M += (long)tkDayChnage;
