@@ -129,6 +129,10 @@ namespace Elsanex
             this.keyPreview = true;
 
             InitializeComponent();
+
+            this.txtBedeh.Text = pBedeh.ToString();
+
+            this.txtBestan.Text = pBestan.ToString();
         }
 
         private void frmSaveAndGetCodeTarazSanadEf_Load(object sender, EventArgs e)
