@@ -349,7 +349,8 @@ namespace Elsanex
                     this.txtCodeHesab.Text = "t"; break;
                 default:
                     clsSelects objSelects = new clsSelects(this.frm.CurUser);
-                    this.labNameHesab.Text = objSelects.HesabKharidVarriphyP(Convert.ToInt64(this.txtCodeHesab.Text), this.CurUser.code);
+                    long codeHesab;
+                    this.labNameHesab.Text = long.TryParse(this.txtCodeHesab.Text, out codeHesab) ? objSelects.HesabKharidVarriphyP(codeHesab, this.CurUser.code) : "";
                     break;
             }
 
