@@ -563,8 +563,9 @@ namespace Elsanex
                                     txtCodeHesabdari1.Text = strCodeHesabdari;
                                     labNameHesabdari1.Text = fNewAmin8CodeHesab.Txt_NameGroup3.Text;
                                     // A newly created accounting code is also copied into the
-                                    // payroll box, mirroring what SetCodeHoghogh does.
-                                    txtCodeHoghogh.Text = strCodeHesabdari;
+                                    // payroll box when that box holds only its prefix.
+                                    if (txtCodeHoghogh.Text == this.txtCodeHoghoghPreText)
+                                        txtCodeHoghogh.Text = strCodeHesabdari;
 
                                     return true;
                                 }
