@@ -556,6 +556,8 @@ namespace Elsanex
 
 					for (int i = 0; i < tblOrginal.Rows.Count; i++)
 					{
+						if (tblOrginal.Rows[i].RowState == DataRowState.Deleted)
+							continue;
 						// Every row's Radif must parse as Int32. An empty or DBNull value, a
 						// decimal such as "1.5", or anything above 2147483647 fails.
 						if (Int32.TryParse(tblOrginal.Rows[i]["Radif"].ToString(), out ss) == false)
@@ -583,6 +585,8 @@ namespace Elsanex
 				if (tblOrginal.Columns["CStatus"] != null)
 					for (int i = 0; i < tblOrginal.Rows.Count; i++)
 					{
+						if (tblOrginal.Rows[i].RowState == DataRowState.Deleted)
+							continue;
 						// CStatus is compared as text, so only exactly "3" passes. "03" or " 3"
 						// fail.
 						if (tblOrginal.Rows[i]["CStatus"].ToString() != "3")
