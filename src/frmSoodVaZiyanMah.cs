@@ -375,15 +375,15 @@ namespace Elsanex
         }
         public bool Level1
         {
-            get { return this.ckLevel.Checked; }
+            get { return this.ckLevel1.Checked; }
         }
         public bool Level2
         {
-            get { return this.ckLevel.Checked; }
+            get { return this.ckLevel2.Checked; }
         }
         public bool Level3
         {
-            get { return this.ckLevel.Checked; }
+            get { return this.ckLevel3.Checked; }
         }
         public bool WithGotr
         {
