@@ -350,14 +350,14 @@ namespace Elsanex
                     {
                         sType = this.RBtnDasti.Checked ? EnTarazAzmayeshi.Kol_Moin_B : this.RBtnFirst.Checked ? EnTarazAzmayeshi.Kol_Moin_B_M : EnTarazAzmayeshi.Filter;
 
-                        this.ReportName = this.RBtnDasti.Checked ? "rptTarazAzmayeshiKolMoin1" : this.RBtnFirst.Checked ? "rptTarazAzmayeshiKolMoinMojodiDaemi" : "rptTarazAzmayeshiKolMoinMojodiDaemiFilter";
+                        this.ReportName = this.RBtnDasti.Checked ? "rptTarazAzmayeshiKolMoin1Daemi" : this.RBtnFirst.Checked ? "rptTarazAzmayeshiKolMoinMojodiDaemi" : "rptTarazAzmayeshiKolMoinMojodiDaemiFilter";
                         this.LTitle = "تراز ازمایشی کل و معین";
                     }
                     else
                     {
                         sType = this.RBtnDasti.Checked ? EnTarazAzmayeshi.Kol_Moin_B : this.RBtnFirst.Checked ? EnTarazAzmayeshi.Kol_Moin_B_M : EnTarazAzmayeshi.Filter;
 
-                        this.ReportName = this.RBtnDasti.Checked ? "rptTarazAzmayeshiKolMoin1Daemi" : this.RBtnFirst.Checked ? "rptTarazAzmayeshiKolMoinMojodiMovaghat" : "rptTarazAzmayeshiKolMoinMojodiMovaghatFilter";
+                        this.ReportName = this.RBtnDasti.Checked ? "rptTarazAzmayeshiKolMoin1" : this.RBtnFirst.Checked ? "rptTarazAzmayeshiKolMoinMojodiMovaghat" : "rptTarazAzmayeshiKolMoinMojodiMovaghatFilter";
                         this.LTitle = "تراز ازمایشی کل و معین موقت";
                     }
 
