@@ -335,15 +335,14 @@ namespace Elsanex
             // at load.
             bool ShowSefaresh, FactorModat, AlarmBachNumber;
 
-            // An empty box keeps the stored count rather than writing zero. A box that is
-            // unchecked but still holds text saves that text, so unchecking alone does not turn a
-            // reminder off.
-            AgsatDarVam = TxtAgsat_DarVamDay.Text.Length == 0 ? (int)AppSetting.AgsatDarVamDay : Convert.ToInt32(TxtAgsat_DarVamDay.Text);
-            AgsatParVam = TxtAgsat_ParVamDay.Text.Length == 0 ? (int)AppSetting.AgsatParVamDay : Convert.ToInt32(TxtAgsat_ParVamDay.Text);
-            AgsatPar = TxtAgsatParDay.Text.Length == 0 ? (int)AppSetting.AgsatParDay : Convert.ToInt32(TxtAgsatParDay.Text);
-            AgsatDar = TxtAgsatDarDay.Text.Length == 0 ? (int)AppSetting.AgsatDarDay : Convert.ToInt32(TxtAgsatDarDay.Text);
-            ChekDar = TxtChekDarDay.Text.Length  == 0 ? (int)AppSetting.ChekDarDay : Convert.ToInt32(TxtChekDarDay.Text);
-            ChekPar = TxtChekParDay.Text.Length == 0 ? (int)AppSetting.ChekParDay : Convert.ToInt32(TxtChekParDay.Text);
+            // An empty box keeps the stored count rather than writing zero. An unchecked box
+            // saves zero, which turns the reminder off.
+            AgsatDarVam = !chBox_VamDar.Checked ? 0 : TxtAgsat_DarVamDay.Text.Length == 0 ? (int)AppSetting.AgsatDarVamDay : Convert.ToInt32(TxtAgsat_DarVamDay.Text);
+            AgsatParVam = !chBox_VamPar.Checked ? 0 : TxtAgsat_ParVamDay.Text.Length == 0 ? (int)AppSetting.AgsatParVamDay : Convert.ToInt32(TxtAgsat_ParVamDay.Text);
+            AgsatPar = !chBox_AgsatPar.Checked ? 0 : TxtAgsatParDay.Text.Length == 0 ? (int)AppSetting.AgsatParDay : Convert.ToInt32(TxtAgsatParDay.Text);
+            AgsatDar = !chBox_AgsatDar.Checked ? 0 : TxtAgsatDarDay.Text.Length == 0 ? (int)AppSetting.AgsatDarDay : Convert.ToInt32(TxtAgsatDarDay.Text);
+            ChekDar = !ChBoxChekDar.Checked ? 0 : TxtChekDarDay.Text.Length  == 0 ? (int)AppSetting.ChekDarDay : Convert.ToInt32(TxtChekDarDay.Text);
+            ChekPar = !chBoxChekPar.Checked ? 0 : TxtChekParDay.Text.Length == 0 ? (int)AppSetting.ChekParDay : Convert.ToInt32(TxtChekParDay.Text);
             ShowSefaresh = chbShowSefaresh.Checked ? true : false;
             FactorModat = chbFM.Checked ? true : false;
             AlarmBachNumber = ChBoxAlarmBachNumber.Checked ? true : false;
@@ -369,6 +368,8 @@ namespace Elsanex
 
 
             //باشگاه مشترى  
+            AppSetting.AlarmBirthDate = ChBoxBirthDate.Checked;
+            AppSetting.AlarmSpouseBirthDate = ChBoxSpouseBirthDate.Checked;
             if (ChBoxBirthDate.Checked)
             {
                 AppSetting.BirthDate = TxtBirthDate.Text;
