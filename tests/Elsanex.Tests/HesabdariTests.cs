@@ -538,6 +538,31 @@ namespace Elsanex.Tests
             Assert.IsType<InvalidOperationException>(refused);
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(0, db.ExecuteQuery<int>("SELECT COUNT(*) FROM [dbo].[roozheader]").Single());
+
+            // With no transfer asked, Accept takes the balances (code, balance, ...) from the list of the period,
+            // leaves out its first ten entries and opens the voucher with the last account's balance.
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO [dbo].[roozheader] ([DorehId], [san_no], [Date]) VALUES (0, 1, '1404/05/01')");
+                for (int a = 1; a <= 7; a++)
+                    db.ExecuteCommand("INSERT INTO [dbo].[rooz] ([CodeRooz], [code], [bedeh]) SELECT MAX([CodeRooz]), {0}, {1} FROM [dbo].[roozheader]", 700 + a, a * 1000);
+            }
+            using (var closing = new frmBastanHesabDaem(EnSetrr.AdditionAndEdittingAndDeleting, new user { ID = 2, user_name = "u" },
+                new LinqDataBaseDataContext(), "1405", false, "1404/01/01", "1404/12/29", null, "", false))
+            {
+                closing.Show();
+                closing.VCodeHesabEf1 = new viewhesab { code = 801 };
+                closing.VCodeHesabEkh = new viewhesab { code = 802 };
+                using (WhenShown<frmPotential>(p => Field<Button>(p, "btnOk").PerformClick()))
+                    Call(closing, "btnGhabol_Click", null, EventArgs.Empty);
+            }
+            using (var db = new LinqDataBaseDataContext())
+            {
+                var rows = db.ExecuteQuery<decimal>("SELECT [code] * 100000 + [bedeh] - [bestan] FROM [dbo].[rooz] WHERE [code] > 800 ORDER BY [radif]").ToArray();
+                Assert.Equal(new[] { 80107000m, 80193000m, 80106000m }, rows);
+                db.ExecuteCommand("DELETE FROM [dbo].[rooz]");
+                db.ExecuteCommand("DELETE FROM [dbo].[roozheader]");
+            }
         }
 
         // The chart of accounts: general and subsidiary accounts, conversion, notes and credit
