@@ -1457,6 +1457,8 @@ namespace Elsanex.Tests
                     .Select(r => (DataContract.FactorInfo.FactorRecord)r.DataBoundItem).Where(f => f.Factcode >= 61901 && f.Factcode <= 61903).ToList();
                 Assert.Equal(new[] { 61901 }, rows.Select(f => f.Factcode));
                 Assert.Equal(4300, rows.Single().FactAmount);
+                ClickBar(screen, "btn4");   // sort by date: the list has no date column, so it stays as it is
+                Assert.True(screen.Visible);
             }
             finally
             {
