@@ -683,6 +683,7 @@ namespace Elsanex.Tests
                 Assert.Equal(101, added.OwnerKol);
                 Assert.Equal(1, added.TypeClass);
                 Assert.Equal("103", db.GetTable<hesabn>().Single(n => n.Id == added.OwnerN).Code);
+                Assert.Equal(101, db.GetTable<hesabn>().Single(n => n.Id == added.OwnerN).MapId);
             }
         }
 
