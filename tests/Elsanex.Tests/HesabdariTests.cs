@@ -688,17 +688,22 @@ namespace Elsanex.Tests
         }
 
         [Fact]
-        public void GeneralAccountIsNotSavedWithoutAMergeCode()
+        public void GeneralAccountIsNotSavedWithoutAMergeCodeUnlessTheMergeFieldIsHidden()
         {
             GeneralAccounts();
-            OnGeneralAccounts(screen =>
+            System.Action<frmEditRemoveHesabKol> save = screen =>
             {
                 Field<Amin8TextBox>(screen, "atxtNameKol").Text = "تنخواه";
                 Field<Button>(screen, "btnSabt").PerformClick();
-                Assert.True(screen.Visible);
-            });
+            };
+            OnGeneralAccounts(screen => { save(screen); Assert.True(screen.Visible); });
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(4, db.hesabs.Count());
+            ClsProgramSetting.Current.StiDes.Show = false;
+            try { OnGeneralAccounts(save); }
+            finally { ClsProgramSetting.Current.StiDes.Show = true; }
+            using (var db = new LinqDataBaseDataContext())
+                Assert.Equal("تنخواه", db.hesabs.Single(h => h.code == 103).title);
         }
 
         [Fact]
