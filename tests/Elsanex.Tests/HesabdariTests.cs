@@ -707,6 +707,26 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void GeneralAccountEditedUnderANewCodeMovesThereWithTheAccountsUnderIt()
+        {
+            GeneralAccounts();
+            OnGeneralAccounts(screen =>
+            {
+                Field<UserControls.UCObjectList>(screen, "lblHesabKol").SelectedIndex = 1;
+                Field<Amin8TextBox>(screen, "atxtNameKol").Text = "بانکها";
+                Field<Amin8TextBox>(screen, "mtxtCodeKol").Text = "105";
+                Field<Amin8TextBox>(screen, "mtxtER_CodeKol").Text = "101,10";
+                Field<Button>(screen, "btnEslah").PerformClick();
+            });
+            using (var db = new LinqDataBaseDataContext())
+            {
+                Assert.False(db.hesabs.Any(h => h.code == 102));
+                Assert.Equal("بانکها", db.hesabs.Single(h => h.code == 105).title);
+                Assert.Equal(105M, db.hesabs.Single(h => h.code == 10201).Code_Hesab_kol);
+            }
+        }
+
+        [Fact]
         public void GeneralAccountIsEditedUnderItsCodeAndRemovedOnlyWithoutAccountsUnderIt()
         {
             GeneralAccounts();
