@@ -771,13 +771,14 @@ namespace Elsanex.Tests
                 main.Show();
                 frmGetChart chart = null;
                 int clicks = 0;
-                bool refused = false;
+                bool refused = false, monthOpen = false;
                 var timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
                     chart = chart ?? Application.OpenForms.OfType<frmGetChart>().FirstOrDefault(f => f.Visible);
                     if (chart == null || !chart.Visible || clicks > 1)
                         return;
+                    monthOpen = Field<Control>(chart, "comMah").Enabled;
                     var year = Field<Amin8TextBox>(chart, "txtSalMali");
                     if (clicks == 1)
                     {
@@ -794,6 +795,7 @@ namespace Elsanex.Tests
                 main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پارامترهای نمودار").PerformClick();
                 timer.Dispose();
                 Assert.True(refused);
+                Assert.True(monthOpen);
                 Assert.Equal(DialogResult.OK, chart.DialogResult);
                 Assert.Equal("Add", chart.Permission);
                 Assert.Equal(Kernel.intCurrentMonth, chart.Month);
