@@ -2863,6 +2863,17 @@ namespace Elsanex.Tests
                 var report = Application.OpenForms.Cast<Form>().Last(f => f.Text == "گزارش افت بار");
                 var lines = All(report).OfType<DataGridView>().Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "infoAnbarOft");
                 Assert.Equal(4.5m, Assert.Single(lines.Rows.Cast<DataRow>())["Oft"]);
+                // an emptied end date reads as today's
+                using (WhenShown(f => f is frmGet_OftBar, f =>
+                {
+                    Field<TextBox>(f, "txtTaTarikh").Text = "";
+                    Field<TextBox>(f, "txtCodeAnbar").Text = "1";
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuBuySale.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "گزارش افت بار").PerformClick();
+                report = Application.OpenForms.Cast<Form>().Last(f => f.Text == "گزارش افت بار");
+                lines = All(report).OfType<DataGridView>().Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "infoAnbarOft");
+                Assert.Equal(4.5m, Assert.Single(lines.Rows.Cast<DataRow>())["Oft"]);
             }
             finally
             {
