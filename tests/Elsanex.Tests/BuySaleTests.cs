@@ -2952,6 +2952,18 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 Assert.Equal(DialogResult.None, filter.DialogResult);
                 Assert.Null(filter.AzTarikh);
+
+                // a group code that is no number is refused as unknown, on leaving its box and on OK
+                Field<TextBox>(filter, "txtCodeAnbar").Text = "";
+                refused = false;
+                using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                    Enter(filter, "txtCodeGorouhKala", "abc");
+                Assert.True(refused);
+                refused = false;
+                using (WhenShown(m => m.GetType().Name.Contains("Message"), m => { refused = true; m.Close(); }))
+                    Field<Button>(filter, "btnOK").PerformClick();
+                Assert.True(refused);
+                Assert.Null(filter.AzTarikh);
             }
         }
 
