@@ -1771,6 +1771,9 @@ namespace Elsanex.Tests
                     Assert.Empty(db.hidentemplates);
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Contains(((System.Collections.Generic.List<user>)users.DataSource), u => u.ID == ali);
+                // deleting again, with nothing listed, deletes nothing and does not fail
+                Call(screen, "DoDelete");
+                Assert.Equal(0, grid.Rows.Count);
             }
         }
 
