@@ -1074,6 +1074,7 @@ namespace Elsanex.Tests
             {
                 // its figures, the month's sums, are printed
                 var shown = certificate.Controls.OfType<Microsoft.Reporting.WinForms.ReportViewer>().Single().LocalReport.ToPlainReport().Parameters.ToDictionary(p => p.Key, p => p.Value);
+                Assert.Equal("گواهی پرداخت مالیات بر حقوق", shown["RptReportTitle"]); // the salary tax it sums
                 Assert.Equal(today.Substring(5, 2), shown["RptMah"]);
                 Assert.Equal("2", shown["RptKarkonanNo"]);
                 Assert.Equal("40,000,000", shown["RptJariSumHogog"]);
