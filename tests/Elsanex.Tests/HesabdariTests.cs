@@ -2420,6 +2420,8 @@ namespace Elsanex.Tests
                 Assert.Equal("کد حساب را تعیین کنید", refused);
                 Assert.Empty(Application.OpenForms.OfType<BrowseKartLevelfloat>());
 
+                Field<Amin8TextBox>(dialog, "txtCodeHesab").Text = "101*102*"; // a trailing star: the same two codes
+                Assert.Equal(new decimal[] { 101, 102 }, dialog.ListCodeHesab);
                 Field<Amin8TextBox>(dialog, "txtCodeHesab").Text = "101*102";
                 Assert.Equal(new decimal[] { 101, 102 }, dialog.ListCodeHesab);
                 Assert.StartsWith("1", dialog.AzTarikh);
