@@ -491,7 +491,7 @@ namespace Elsanex.Tests
             {
                 db.GetTable<DataBaseControlers.settingsanadhoghough>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers.settingsanadhoghough>());
                 db.GetTable<DataBaseControlers._parameter>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers._parameter>().Where(p => p.ParameterCode == 4101 || p.ParameterCode == 4999));
-                db.GetTable<DataBaseControlers.hesab>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers.hesab>().Where(h => h.code == 880101));
+                db.GetTable<DataBaseControlers.hesab>().DeleteAllOnSubmit(db.GetTable<DataBaseControlers.hesab>().Where(h => h.code == 880101 || h.code == 880102));
                 db.SubmitChanges();
                 db.GetTable<DataBaseControlers._parameter>().InsertOnSubmit(new DataBaseControlers._parameter { ParameterCode = 4101, ParameterName = "حقوق پایه" });
                 db.GetTable<DataBaseControlers.hesab>().InsertOnSubmit(new DataBaseControlers.hesab { code = 880101, title = "حقوق پرداختنی" });
@@ -512,25 +512,30 @@ namespace Elsanex.Tests
                     var create = forms.OfType<FrmNewAmin8CodeHoghough>().FirstOrDefault();
                     var edit = forms.OfType<frmSettingSanadHoghough_Edit>().FirstOrDefault();
                     if (box != null) { message = box.Text; box.Close(); return; }
+                    if (create is frmCodeHesabdari) { create.Txt_NameGroup3.Text = "حقوق معوق"; create.Save(); return; }
                     if (create != null) { createOffered = true; create.Close(); return; }
-                    if (edit == null || step > 1)
+                    if (edit == null || step > 2)
                         return;
                     edit.CodeHoghogh = step == 0 ? "4999" : "4101";
-                    edit.CodeHesabdari = "880101";
+                    // the third setting defines its accounting code on the way: the payroll code stays
+                    edit.CodeHesabdari = step == 2 ? "880102" : "880101";
                     edit.Comment = "حقوق ماه";
                     step++;
                     var ok = Field<UserControls.UCButton>(edit, "btnGhabol");
                     edit.BeginInvoke((System.Action)ok.PerformClick);
                 };
                 timer.Start();
-                main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات سند حقوق").PerformClick();
-                timer.Dispose();
+                var menu = main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات سند حقوق");
+                menu.PerformClick();
                 Assert.Equal(2, step);
+                menu.PerformClick();
+                timer.Dispose();
                 Assert.NotNull(message);
                 Assert.True(createOffered);
                 using (var db = new DataBaseControlers.LinqDataBaseDataContext())
                 {
-                    var saved = db.GetTable<DataBaseControlers.settingsanadhoghough>().Single();
+                    var saved = db.GetTable<DataBaseControlers.settingsanadhoghough>().Single(s => s.CodeHesabdari == "880101");
+                    Assert.Equal("4101", db.GetTable<DataBaseControlers.settingsanadhoghough>().Single(s => s.CodeHesabdari == "880102").CodeHoghogh);
                     Assert.Equal("4101", saved.CodeHoghogh);
                     Assert.Equal("880101", saved.CodeHesabdari);
                     Assert.Equal("حقوق ماه", saved.Comment);
