@@ -687,6 +687,19 @@ namespace Elsanex.Tests
                     }))
                         item.PerformClick();
                     Assert.Equal(6, AppSetting.ChekDarDay);
+                    // unchecking a reminder turns it off: zero is kept, so it opens unchecked
+                    bool checkedAgain = true;
+                    using (WhenShown(f => f is frmStartAlarm, f =>
+                    {
+                        Click(f, "BtnEdit");
+                        Find<CheckBox>(f, "ChBoxChekDar").Checked = false;
+                        Click(f, "btnSave");
+                    }))
+                        item.PerformClick();
+                    using (WhenShown(f => f is frmStartAlarm, f => { checkedAgain = Find<CheckBox>(f, "ChBoxChekDar").Checked; f.Close(); }))
+                        item.PerformClick();
+                    Assert.Equal(0, AppSetting.ChekDarDay);
+                    Assert.False(checkedAgain);
                 }
             }
             finally
