@@ -468,6 +468,8 @@ namespace Elsanex.Tests
             {
                 main.Show();
                 screen.Show();
+                // The item's rate shows as the form opens, without focus passing through the unit box.
+                Assert.Equal(50000m, Field<Fennotro8TextBox>(screen, "TxtCurrencyPrice").ValueDec);
                 Call(screen, "TxtCurrencyUnitsID_Leave", screen, EventArgs.Empty);
                 var levelTwo = Field<UserControls.MyCheckBox>(screen, "chbProfitPr2");
                 levelTwo.Checked = false;
@@ -489,55 +491,17 @@ namespace Elsanex.Tests
                     var prices = db.CurrencyPriceKalas.Where(p => p.CodeCala == 9101).OrderBy(p => p.Level).Select(p => p.Price).ToArray();
                     Assert.Equal(new[] { 56000m, 0m, 66000m, 71000m, 76000m, 81000m, 86000m }, prices);
                 }
-            }
-            finally
-            {
-                screen.Dispose();
-                main.Dispose();
-            }
-        }
 
-        [Fact]
-        public void CurrencyPriceOpensWithTheItemsRateAndIsSavedWithTheExpenseLeftEmpty()
-        {
-            using (var db = new LinqDataBaseDataContext())
-            {
-                db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala = 95409");
-                db.Kalas.InsertOnSubmit(new Kala { idKala = 95409, NameKala = "شیر آب", PriceForush = 0 });
-                db.SubmitChanges();
-            }
-            var main = Program.Start("admin", "admin");
-            var view = new DataBaseControlers.Class.F_Anbar.ClsViewSetPriceforWithCurrencyPrice
-            {
-                CodeCala = 95409, NameCala = "شیر آب", CurrencyUnitsID = 1, EntityMablagh = "دلار", CurrencyPrice = 50000m, Expense = 1234m,
-                ProfitPercentage = 10m, ProfitPercentagePr2 = 20m, ProfitPercentagePr3 = 30m, ProfitPercentagePr4 = 40m,
-                ProfitPercentagePr5 = 50m, ProfitPercentagePr6 = 60m, ProfitPercentagePr7 = 70m, NumberOfRandPrice = 3
-            };
-            var screen = new Menu__Warehouse.F_SetPriceforWithCurrencyPrice.frmSetCurrencyPrice(view,
-                new System.Collections.Generic.List<Menu__Warehouse.F_SetPriceforWithCurrencyPrice.clsViewCurrencyUnitsWithPrice>(), EnSetrr.Edit, Program.User);
-            try
-            {
-                main.Show();
-                screen.Show();
-                // The item's rate shows as the form opens, without focus passing through the unit box.
-                Assert.Equal(50000m, Field<Fennotro8TextBox>(screen, "TxtCurrencyPrice").ValueDec);
-
-                // An empty expense counts as none.
+                // An empty expense counts as none: 50000 + 10% = 55000.
                 Field<Fennotro8TextBox>(screen, "TxtExpense").Text = "";
                 Assert.Contains(Messages(() => Call(screen, "btnSave_Click", screen, EventArgs.Empty)), m => m.Contains("به درستی"));
                 using (var db = new LinqDataBaseDataContext())
-                    // 50000 + 10% = 55000
-                    Assert.Equal(55000m, db.Kalas.Single(k => k.idKala == 95409).PriceForush);
+                    Assert.Equal(55000m, db.Kalas.Single(k => k.idKala == 9101).PriceForush);
             }
             finally
             {
                 screen.Dispose();
                 main.Dispose();
-                using (var db = new LinqDataBaseDataContext())
-                {
-                    db.ExecuteCommand("DELETE FROM dbo.CurrencyPriceKala WHERE CodeCala = 95409");
-                    db.ExecuteCommand("DELETE FROM dbo.Kala WHERE idKala = 95409");
-                }
             }
         }
 
