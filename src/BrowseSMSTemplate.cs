@@ -401,7 +401,7 @@ namespace Elsanex
         }
         #endregion
         #endregion
-        // Moved from BrowseSMSTemplate.2.cs, which stays out of the build: the fuller copies of these members.
+        // Moved from BrowseSMSTemplate.Copy.cs, which stays out of the build: the fuller copies of these members.
         private void DoEnter()
         {
             this.DefineKey();

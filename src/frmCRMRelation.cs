@@ -392,7 +392,7 @@ namespace Elsanex
         }
         #endregion
         #endregion 
-        // Moved from frmCRMRelation.2.cs, which stays out of the build: the fuller copies of these members.
+        // Moved from frmCRMRelation.Copy.cs, which stays out of the build: the fuller copies of these members.
         /// <summary>
         /// هنگام ورود به فرم اجرا می شود
         /// </summary>

@@ -813,7 +813,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
 
         }
 
-        // Moved from FrmGetFactorFromBalance.2.cs, which stays out of the build: the fuller copies of these members.
+        // Moved from FrmGetFactorFromBalance.Copy.cs, which stays out of the build: the fuller copies of these members.
         /// <summary>
         ///     کلیک روی دکمه ویرایش
         /// </summary>

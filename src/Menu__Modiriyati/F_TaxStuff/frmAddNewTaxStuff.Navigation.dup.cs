@@ -1,4 +1,4 @@
-// Copies of frmAddNewTaxStuff members that frmAddNewTaxStuff.2.cs also held; the copies built stand in the class's other files.
+// Copies of frmAddNewTaxStuff members that frmAddNewTaxStuff.Navigation.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 {
     partial class frmAddNewTaxStuff

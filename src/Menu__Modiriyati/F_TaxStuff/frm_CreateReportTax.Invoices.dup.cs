@@ -1,4 +1,4 @@
-// Copies of frm_CreateReportTax members that frm_CreateReportTax.2.cs also held; the copies built stand in the class's other files.
+// Copies of frm_CreateReportTax members that frm_CreateReportTax.Invoices.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 {
     partial class frm_CreateReportTax

@@ -1,4 +1,4 @@
-// Copies of BrowseCartable members that BrowseCartable.2.cs also held; the copies built stand in the class's other files.
+// Copies of BrowseCartable members that BrowseCartable.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex
 {
     partial class BrowseCartable

@@ -1,4 +1,4 @@
-// Copies of Browse_GoodsAttributeType members that Browse_GoodsAttributeType.2.cs also held; the copies built stand in the class's other files.
+// Copies of Browse_GoodsAttributeType members that Browse_GoodsAttributeType.Commands.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 {
     partial class Browse_GoodsAttributeType

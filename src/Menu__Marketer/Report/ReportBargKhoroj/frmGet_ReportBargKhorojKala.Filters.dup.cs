@@ -1,4 +1,4 @@
-// Copies of frmGet_ReportBargKhorojKala members that frmGet_ReportBargKhorojKala.2.cs also held; the copies built stand in the class's other files.
+// Copies of frmGet_ReportBargKhorojKala members that frmGet_ReportBargKhorojKala.Filters.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
 {
     partial class frmGet_ReportBargKhorojKala

@@ -1,4 +1,4 @@
-// Copies of frmAddEditSMSPatternToClubGroup members that BrowsePreviewReports.2.cs also held; the copies built stand in the class's other files.
+// Copies of frmAddEditSMSPatternToClubGroup members that BrowsePreviewReports.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.MiriTro.Menu__ClienteleClub
 {
     partial class frmAddEditSMSPatternToClubGroup

@@ -1,4 +1,4 @@
-// Copies of Browse_ReportCostStoneArea234 members that Browse_ReportCostStoneArea234.2.cs also held; the copies built stand in the class's other files.
+// Copies of Browse_ReportCostStoneArea234 members that Browse_ReportCostStoneArea234.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Cost.ReportCost
 {
     partial class Browse_ReportCostStoneArea234

@@ -1,4 +1,4 @@
-// Copies of Browse_ListChek_chandRoozAyandeh members that Browse_ListChek_chandRoozAyandeh.2.cs also held; the copies built stand in the class's other files.
+// Copies of Browse_ListChek_chandRoozAyandeh members that Browse_ListChek_chandRoozAyandeh.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex
 {
     partial class Browse_ListChek_chandRoozAyandeh

@@ -1,4 +1,4 @@
-// Copies of BrowseSetSendGroupKalaInWeb members that BrowseSetSendGroupKalaInWeb.2.cs also held; the copies built stand in the class's other files.
+// Copies of BrowseSetSendGroupKalaInWeb members that BrowseSetSendGroupKalaInWeb.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__EShop.Setting
 {
     partial class BrowseSetSendGroupKalaInWeb

@@ -1,4 +1,4 @@
-// Copies of BrowseSearchChekF9 members that BrowseSearchChekF9.2.cs also held; the copies built stand in the class's other files.
+// Copies of BrowseSearchChekF9 members that BrowseSearchChekF9.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex
 {
     partial class BrowseSearchChekF9

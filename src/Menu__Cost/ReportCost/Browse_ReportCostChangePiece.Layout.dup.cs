@@ -1,4 +1,4 @@
-// Copies of Browse_ReportCostChangePiece members that Browse_ReportCostChangePiece.2.cs also held; the copies built stand in the class's other files.
+// Copies of Browse_ReportCostChangePiece members that Browse_ReportCostChangePiece.Layout.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Cost.ReportCost
 {
     partial class Browse_ReportCostChangePiece

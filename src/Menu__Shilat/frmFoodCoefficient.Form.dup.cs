@@ -1,4 +1,4 @@
-// Copies of frmFoodCoefficient members that frmFoodCoefficient.2.cs also held; the copies built stand in the class's other files.
+// Copies of frmFoodCoefficient members that frmFoodCoefficient.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Shilat
 {
     partial class frmFoodCoefficient

@@ -1,4 +1,4 @@
-// Copies of Browse_CostUsedMaterialInMonth members that Browse_CostUsedMaterialInMonth.2.cs also held; the copies built stand in the class's other files.
+// Copies of Browse_CostUsedMaterialInMonth members that Browse_CostUsedMaterialInMonth.Layout.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Cost
 {
     partial class Browse_CostUsedMaterialInMonth

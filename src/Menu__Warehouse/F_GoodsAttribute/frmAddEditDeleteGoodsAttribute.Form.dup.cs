@@ -1,4 +1,4 @@
-// Copies of frmAddEditDeleteGoodsAttribute members that frmAddEditDeleteGoodsAttribute.2.cs also held; the copies built stand in the class's other files.
+// Copies of frmAddEditDeleteGoodsAttribute members that frmAddEditDeleteGoodsAttribute.Form.cs also held; the copies built stand in the class's other files.
 namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 {
     partial class frmAddEditDeleteGoodsAttribute
