@@ -186,7 +186,7 @@ namespace Elsanex
         private void BrowseViewCityTownship_KeyUp(object sender, KeyEventArgs e)
         {
             //جستجوی پویا
-            if (amin8BubbleBar1.RefreshTime == -1 && e.KeyValue != 13 && e.KeyValue != 27)
+            if (amin8BubbleBar1.RefreshTime == -1 && e.KeyCode != Keys.Enter && e.KeyCode != Keys.Escape)
             {
                 // Live search runs only when the bar's RefreshTime is -1, and it skips Enter (13)
                 // and Escape (27). KeyPreview lets the form see keys typed in child controls.

@@ -75,14 +75,14 @@ namespace Elsanex
         {
             // Requires exactly Ctrl+Shift. With Alt also held, the modifiers no longer equal this
             // value and the key falls through.
-            if (e.Modifiers == (Keys.Shift | Keys.Control) && e.KeyValue == 87)//print 
+            if (e.Modifiers == (Keys.Shift | Keys.Control) && e.KeyCode == Keys.W)//print 
             {
                 e.Handled = true;
                 DoPrint(true);
                 return;
 
             }
-            else if (e.Modifiers == Keys.Control && e.KeyValue == 69)//export 
+            else if (e.Modifiers == Keys.Control && e.KeyCode == Keys.E)//export 
             {
                 e.Handled = true;
                 Amin8DataGridView.ExportGrid(dataGridView1, FileFormat.Excel, false, true, Text, CurrentUser.LastName);

@@ -1126,7 +1126,7 @@ namespace Elsanex
                         this.CurrentCell.Style.Format = "n";
                     }
 
-                    if (e.KeyChar == (char)13)
+                    if (e.KeyChar == (char)Keys.Enter)
                     {
                         if ((this.CurrentCell.OwningColumn.CellTemplate.Style.Format == "X2") ||
                             (this.CurrentCell.OwningColumn.CellTemplate.Style.Format == "n0") ||

@@ -99,7 +99,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
         {
             // KeyValue 13 is Enter, and only in Add mode. A number no drawer holds takes the add
             // path. A taken one shows the message box instead.
-            if (VEditMode == EnEM.Add && e.KeyValue == 13)
+            if (VEditMode == EnEM.Add && e.KeyCode == Keys.Enter)
             {
                 if (!ListViewBalanceKala.Any(d => d.OldID.ToString() == TxtOldID.Text))
                 {
@@ -154,7 +154,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
         private void TxtCodeCala_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter in Add mode. Only an empty field or "0" starts the lookup.
-            if (VEditMode == EnEM.Add && e.KeyValue == 13)
+            if (VEditMode == EnEM.Add && e.KeyCode == Keys.Enter)
             {
                 if (string.IsNullOrEmpty(TxtCodeCala.Text)|| TxtCodeCala.Text=="0")
                 {

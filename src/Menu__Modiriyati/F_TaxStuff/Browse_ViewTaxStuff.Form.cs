@@ -237,7 +237,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         {
             // Key value 27 is Escape, which closes the form. KeyPreview lets the form see it
             // before the grid does.
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 e.Handled = true;
                 DoExit();
