@@ -191,8 +191,7 @@ namespace Elsanex
         }
         public Expression<Func<clsViewWorkflow, bool>> filterMethod(string propertyName, string filterString, FilterOperand filterOperand)
         {
-            var lambda = CmplBuilder.GetLambda<clsViewWorkflow>(propertyName, filterString, ensortType, filterOperand);
-            return lambda;
+            return CmplBuilder.GetLambda<clsViewWorkflow>(propertyName, filterString, ensortType, filterOperand);
         }
 
         #region Events

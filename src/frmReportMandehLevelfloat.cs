@@ -88,8 +88,7 @@ namespace Elsanex
         {
             get
             {
-                int azSanad = ucLevel.AzSanad;
-                return azSanad;
+                return ucLevel.AzSanad;
             }
             set
             {
@@ -100,8 +99,7 @@ namespace Elsanex
         {
             get
             {
-                int TaSanad = ucLevel.TaSanad;
-                return TaSanad;
+                return ucLevel.TaSanad;
             }
             set
             {

@@ -453,8 +453,7 @@ namespace Elsanex.Menu__Cost
             if (filterString == " " || string.IsNullOrEmpty(filterString))
                 return (w) => true;
 
-            var exp = Utilities.Utils.SetPropertyExp<clsViewCostDomain>(propertyName, filterString, dgvCostDomain.GetSelectedFilterOperation);
-            return exp;
+            return Utilities.Utils.SetPropertyExp<clsViewCostDomain>(propertyName, filterString, dgvCostDomain.GetSelectedFilterOperation);
         }
 
         private void SetGrid()

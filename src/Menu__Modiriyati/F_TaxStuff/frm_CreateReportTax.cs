@@ -574,8 +574,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 , this.TxtTimeChoice.Text
                 , Utilities.NumberToString.EnDateType.InputString
                 );
-            string result = DateTimeConvertor.StringType;
-            return result;
+            return DateTimeConvertor.StringType;
         }
 
         /// <summary>
@@ -588,8 +587,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 , this.TxtInsrTime.Text
                 , Utilities.NumberToString.EnDateType.InputString
                 );
-            string result = DateTimeConvertor.StringType;
-            return result;
+            return DateTimeConvertor.StringType;
         }
         #endregion
         #endregion

@@ -67,8 +67,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             get
             {
 
-                List<int> _List = new List<int>(ListViewReportBargKhorojKala.Select(z => z.ReportID));
-                return _List;
+                return new List<int>(ListViewReportBargKhorojKala.Select(z => z.ReportID));
             }
         }
         /// <summary>
