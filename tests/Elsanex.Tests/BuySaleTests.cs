@@ -3388,7 +3388,7 @@ namespace Elsanex.Tests
                 if (form == null)
                     return;
                 Func<string, Control> find = name => form.Controls.Find(name, true).Single();
-                Action<string> post = name => form.BeginInvoke((Action)(() => ((Button)find(name)).PerformClick()));
+                Action<string> post = name => form.BeginInvoke(() => ((Button)find(name)).PerformClick());
                 if (++ticks > 200)
                     form.Close();
                 else if (form.Name == "frmPickOrder")

@@ -475,7 +475,7 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "a@club.test", "b@club.test" }, rows.Select(r => r.ToEMail));
                 Assert.Equal(new[] { "ارسال شده", "ناموفق" }, rows.Select(r => r.StatusName));
                 // the bar at the foot shows the buttons its click handler answers: first moves to the first e-mail
-                var bar = (Control)browse.Controls.Find("fennotro8BubbleBar1", true).Single();
+                var bar = browse.Controls.Find("fennotro8BubbleBar1", true).Single();
                 Assert.Equal(new[] { "ابتدا", "انتها", "مرتب سازی", "جستجو", "انتخاب" }, bar.Controls.OfType<Button>().Select(b => b.Text));
                 bar.Controls.OfType<Button>().Single(b => b.Text == "ابتدا").PerformClick();
                 Assert.Equal(0, grid.CurrentRow.Index);
@@ -2047,7 +2047,7 @@ namespace Elsanex.Tests
                     var added = db.smsservices.Single(s => s.Name == "h14 سرویس نو");
                     Assert.Equal(new[] { 1414, 3 }, new[] { db.tblchktemplates.Single(t => t.TblChkTemplateId == added.Template_ID).Code, added.SendType });
                 }
-                Assert.Equal(1, AnsweringYes(() => viaDialog("mbtnGroupPrint", d => ((ComboBox)d.Controls.OfType<ComboBox>().Single()).Text = "h14 همکاران")));
+                Assert.Equal(1, AnsweringYes(() => viaDialog("mbtnGroupPrint", d => d.Controls.OfType<ComboBox>().Single().Text = "h14 همکاران")));
                 Assert.Contains(Stubs.Devices.SmsGateway.Sent, m => m.Number == "09121414141" && m.Text == "h14 سال نو مبارک");
             }
             finally
@@ -2104,7 +2104,7 @@ namespace Elsanex.Tests
                     main.mnuClub.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ثبت مقادیر بایگانی").PerformClick();
                 Application.DoEvents();
                 var form = main.MdiChildren.OfType<frmAddEditBayganiValue>().Single();
-                var templates = ((System.Data.DataSet)form.dsAmin).Tables["tblChkTemplate"];
+                var templates = form.dsAmin.Tables["tblChkTemplate"];
                 Assert.Equal(1, templates.Rows.Count);
                 Assert.Equal(first, templates.Rows[0]["TemplateID"]);
                 Assert.Equal(400, templates.Rows[0]["Width"]);
@@ -2191,8 +2191,8 @@ namespace Elsanex.Tests
             {
                 main.Show();
                 var archive = new DstAmin();
-                archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(((DataSet)archive).Tables["tblChkTemplate"], template);
-                archive.tblChkTxtBoxTableAdapter.SelectWhere_TemPlateID(((DataSet)archive).Tables["tblChkTxtBox"], template);
+                archive.tblChkTemplateTableAdapter.SelectWhere_TemPlateID(archive.Tables["tblChkTemplate"], template);
+                archive.tblChkTxtBoxTableAdapter.SelectWhere_TemPlateID(archive.Tables["tblChkTxtBox"], template);
                 using (var form = new frmAddEditBayganiValue(Program.User, "مقادیر بایگانی", archive, template, 0, false))
                 {
                     form.Show();

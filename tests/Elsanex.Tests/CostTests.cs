@@ -518,7 +518,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Menu__Cost.Browse_CostEstimateKalaMasrafi>().Single();
                 var rows = Field<System.Collections.Generic.List<DataBaseControlers.Class.F_Cost.clsViewCostEstimateKalaMasrafi>>(screen, "ListCostEstimateKalaMasrafi");
-                Assert.Equal(new long[] { 9443, 9444 }, rows.Select(r => (long)r.Code_cala).ToArray());
+                Assert.Equal(new long[] { 9443, 9444 }, rows.Select(r => r.Code_cala).ToArray());
                 Assert.Equal(new[] { 25m, 10m }, rows.Select(r => r.BuyPrice).ToArray());
 
                 // the goods chooser's first choice (9447) joins the list at once; delete all empties it at once

@@ -599,12 +599,12 @@ namespace Elsanex.Tests
                     group.Text = "1";
                     typeof(frmAddHesabKol).GetMethod("txtCodeThrongHesab_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(add, new object[] { group, EventArgs.Empty });
                     shownCode = Field<Control>(add, "mtxtCodeKol").Text;
-                    add.BeginInvoke((Action)Field<Button>(add, "btnGhabol").PerformClick);   // no title yet: refused
+                    add.BeginInvoke(Field<Button>(add, "btnGhabol").PerformClick);   // no title yet: refused
                 }
                 else if (Field<Control>(add, "atxtNameKol").Text == "")
                 {
                     Field<Control>(add, "atxtNameKol").Text = "دارایی ثابت";
-                    add.BeginInvoke((Action)Field<Button>(add, "btnGhabol").PerformClick);
+                    add.BeginInvoke(Field<Button>(add, "btnGhabol").PerformClick);
                 }
             };
             using (var main = new frmMainDefualt())
@@ -965,14 +965,14 @@ namespace Elsanex.Tests
                     var box = Field<TextBox>(note, "txtSharh");
                     shown = box.Text;
                     box.Text = "یادداشت تازه";
-                    note.BeginInvoke((System.Action)Field<Button>(note, "btnSabt").PerformClick);
+                    note.BeginInvoke(Field<Button>(note, "btnSabt").PerformClick);
                     return;
                 }
                 var dialog = Application.OpenForms.OfType<frmListBedBes>().FirstOrDefault(f => f.Visible);
                 if (dialog != null && Field<TextBox>(dialog, "txtCodeHesab").Text != "101")
                 {
                     Field<TextBox>(dialog, "txtCodeHesab").Text = "101";
-                    dialog.BeginInvoke((System.Action)Field<Button>(dialog, "btnSabt").PerformClick);
+                    dialog.BeginInvoke(Field<Button>(dialog, "btnSabt").PerformClick);
                 }
             };
             using (var main = new frmMainDefualt())
@@ -1044,7 +1044,7 @@ namespace Elsanex.Tests
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "101";
                 Field<TextBox>(dialog, "TxtDateModate").Text = year + "/01/01";
                 Field<TextBox>(dialog, "txtTaTarikh").Text = year + "/12/29";
-                dialog.BeginInvoke((Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+                dialog.BeginInvoke(() => Field<Button>(dialog, "btnSabt").PerformClick());
             };
             using (var main = new frmMainDefualt())
             {
@@ -1080,7 +1080,7 @@ namespace Elsanex.Tests
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "717312";
                 Field<TextBox>(dialog, "TxtDateModate").Text = date;
                 Field<TextBox>(dialog, "txtTaTarikh").Text = date;
-                dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+                dialog.BeginInvoke(() => Field<Button>(dialog, "btnSabt").PerformClick());
             };
             var main = new frmMainDefualt();
             BrowseRezzGardeshHesab2 screen = null;
@@ -1139,7 +1139,7 @@ namespace Elsanex.Tests
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "1101";
                 Field<TextBox>(dialog, "TxtDateModate").Text = year + "/01/01";
                 Field<TextBox>(dialog, "txtTaTarikh").Text = year + end;
-                dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+                dialog.BeginInvoke(() => Field<Button>(dialog, "btnSabt").PerformClick());
             };
             using (var main = new frmMainDefualt())
             {
@@ -1192,7 +1192,7 @@ namespace Elsanex.Tests
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "717341";
                 Field<TextBox>(dialog, "TxtDateModate").Text = year + "/01/01";
                 Field<TextBox>(dialog, "txtTaTarikh").Text = year + "/12/29";
-                dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+                dialog.BeginInvoke(() => Field<Button>(dialog, "btnSabt").PerformClick());
             };
             var main = new frmMainDefualt();
             Browse_KartHesab card = null;
@@ -1449,7 +1449,7 @@ namespace Elsanex.Tests
                 ClickAnswering<frmListBedBes>(main.mnuHesabdari, "مانده و اعتبار حساب", d =>
                 {
                     Field<TextBox>(d, "txtCodeHesab").Text = "10101";
-                    d.BeginInvoke((Action)(() => Field<Button>(d, "btnSabt").PerformClick()));
+                    d.BeginInvoke(() => Field<Button>(d, "btnSabt").PerformClick());
                 });
                 Application.DoEvents();
                 var balance = main.MdiChildren.OfType<BrowseShowEtebarHesab>().Last();
@@ -1496,7 +1496,7 @@ namespace Elsanex.Tests
                 code.Text = refused == null ? "999" : "101";
                 if (refused != null)
                     timer.Stop();
-                dialog.BeginInvoke((Action)(() => sabt.PerformClick()));
+                dialog.BeginInvoke(() => sabt.PerformClick());
                 if (refused == null)
                     timer.Interval = 300;
             };
@@ -1553,7 +1553,7 @@ namespace Elsanex.Tests
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "10";
                 Field<TextBox>(dialog, "TxtDateModate").Text = "1405/01/01";
                 Field<TextBox>(dialog, "txtTaTarikh").Text = "1405/12/29";
-                dialog.BeginInvoke((System.Action)Field<Button>(dialog, "btnSabt").PerformClick);
+                dialog.BeginInvoke(Field<Button>(dialog, "btnSabt").PerformClick);
             };
             using (var main = new frmMainDefualt())
             {
@@ -1597,7 +1597,7 @@ namespace Elsanex.Tests
                     return;
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "1001";
                 Field<TextBox>(dialog, "txtTaTarikh").Text = "1405/06/31";
-                dialog.BeginInvoke((System.Action)Field<Button>(dialog, "btnSabt").PerformClick);
+                dialog.BeginInvoke(Field<Button>(dialog, "btnSabt").PerformClick);
             };
             using (var main = new frmMainDefualt())
             {
@@ -1629,7 +1629,7 @@ namespace Elsanex.Tests
                 if (from != null)
                     Field<TextBox>(dialog, "TxtDateModate").Text = from;
                 Field<TextBox>(dialog, "txtTaTarikh").Text = to;
-                dialog.BeginInvoke((System.Action)Field<Button>(dialog, "btnSabt").PerformClick);
+                dialog.BeginInvoke(Field<Button>(dialog, "btnSabt").PerformClick);
                 timer.Dispose();
             };
             timer.Start();
@@ -1835,7 +1835,7 @@ namespace Elsanex.Tests
                     return;
                 timer.Stop();
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "1101";
-                dialog.BeginInvoke((System.Action)(() => Field<Button>(dialog, "btnSabt").PerformClick()));
+                dialog.BeginInvoke(() => Field<Button>(dialog, "btnSabt").PerformClick());
             };
             using (var main = new frmMainDefualt())
             {
@@ -2069,7 +2069,7 @@ namespace Elsanex.Tests
                 if (dialog == null || Field<TextBox>(dialog, "txtCodeHesab").Text == "744101")
                     return;
                 Field<TextBox>(dialog, "txtCodeHesab").Text = "744101";
-                dialog.BeginInvoke((System.Action)Field<Button>(dialog, "btnSabt").PerformClick);
+                dialog.BeginInvoke(Field<Button>(dialog, "btnSabt").PerformClick);
             };
             var main = new frmMainDefualt();
             try
@@ -2605,7 +2605,7 @@ namespace Elsanex.Tests
                     yes.Start();
                     Field<DevComponents.DotNetBar.BubbleBar>(picker, "amin8BubbleBar1").SelectedTab.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnDelete").PerformClick();
                     yes.Dispose();
-                    picker.BeginInvoke((Action)picker.Close);
+                    picker.BeginInvoke(picker.Close);
                 };
                 picker.ShowDialog();
             }

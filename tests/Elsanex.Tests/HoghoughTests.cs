@@ -522,7 +522,7 @@ namespace Elsanex.Tests
                     edit.Comment = "حقوق ماه";
                     step++;
                     var ok = Field<UserControls.UCButton>(edit, "btnGhabol");
-                    edit.BeginInvoke((System.Action)ok.PerformClick);
+                    edit.BeginInvoke(ok.PerformClick);
                 };
                 timer.Start();
                 var menu = main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "تنظیمات سند حقوق");
@@ -898,7 +898,7 @@ namespace Elsanex.Tests
                     var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                     if (form.GetType().Name.Contains("MessageBox")) { messages.Add(form.Text); form.Close(); }
                     else if (form is frmShowReport) { shown = Find<DataGridView>(form, "grid").Rows[0].Cells["Title"].Value; form.Close(); }
-                    else if (form is frmUserReport && !clicked) { clicked = true; form.BeginInvoke((Action)Find<Button>(form, "btnOk").PerformClick); } // no name: refused
+                    else if (form is frmUserReport && !clicked) { clicked = true; form.BeginInvoke(Find<Button>(form, "btnOk").PerformClick); } // no name: refused
                     else if (form is frmUserReport && messages.Count > 0) form.Close();
                 };
                 timer.Start();

@@ -348,7 +348,7 @@ namespace Elsanex.Tests
                     Assert.False(db.GetTable<levelafloatschedulingdetail>().Any(d => d.IDLevel == 7106));
                     var replacing = db.GetTable<levelafloatscheduling>().Single(s => s.IDLevel == 7107);
                     Assert.True(replacing.DoesActive);
-                    Assert.Equal(new[] { 5, 10 }, new[] { (int)replacing.NOCDVisitorPresenceInterval, replacing.NOCDMinTimeBetweenVisitors });   // the replaced schedule's
+                    Assert.Equal(new[] { 5, 10 }, new[] { replacing.NOCDVisitorPresenceInterval, replacing.NOCDMinTimeBetweenVisitors });   // the replaced schedule's
                     Assert.Equal(new byte[] { 3 }, db.GetTable<levelafloatschedulingdetail>().Where(d => d.IDLevel == 7107).Select(d => d.DayOfWeek).ToArray());   // the replaced row's days
                 }
             }
@@ -762,7 +762,7 @@ namespace Elsanex.Tests
                 Assert.Equal("مشتری 88101", grid.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem == rows[0]).Cells["ColOnvanHesab"].Value);
                 Assert.Equal(new[] { "نام ویزیتور", "عنوان حساب" }, new[] { grid.Columns["col_NameVisitor"].HeaderText, grid.Columns["ColOnvanHesab"].HeaderText });
                 // the title sums the balances left (the second customer's none) and counts the rows
-                Assert.Contains(((decimal)All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Sum(r => ((clsViewListMoshtareyanBazaryab)r.DataBoundItem).Mandeh)).EnTomanSqlToString(),
+                Assert.Contains(All(screen).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Sum(r => ((clsViewListMoshtareyanBazaryab)r.DataBoundItem).Mandeh).EnTomanSqlToString(),
                     All(screen).OfType<UserControls.NewUCGroupPanel>().Single().Text);
             }
         }

@@ -789,7 +789,7 @@ namespace Elsanex.Tests
                         year.Text = "";
                     clicks++;
                     var ok = Field<UserControls.UCButton>(chart, "BtnOK");
-                    chart.BeginInvoke((System.Action)ok.PerformClick);
+                    chart.BeginInvoke(ok.PerformClick);
                 };
                 timer.Start();
                 main.mnuModiriyati.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "پارامترهای نمودار").PerformClick();
@@ -1127,7 +1127,7 @@ namespace Elsanex.Tests
 
                 // the codes' list shows it, each column once; its Excel button adds the codes of the file picked
                 var excel = new Microsoft.Office.Interop.Excel.Application();
-                var sheet = (Microsoft.Office.Interop.Excel.Worksheet)excel.Workbooks.Add().Worksheets[1];
+                var sheet = excel.Workbooks.Add().Worksheets[1];
                 var cells = new object[,] { { "کد", "شرح", "تاریخ", "مالیات", "نوع" }, { 102, "تعمیر", "1402/02/01", 10, "خدمت" }, { 103, "مهره", "1402/03/01", 9, "کالا" } };
                 for (int r = 0; r < 3; r++)
                     for (int c = 0; c < 5; c++)

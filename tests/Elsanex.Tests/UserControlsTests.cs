@@ -185,7 +185,7 @@ namespace Elsanex.Tests
                 grid.SelectAllRowMethod();
                 Assert.Equal(4, grid.dgvCountSelectCurrentRow());
                 Assert.Equal(new[] { "0", "1", "2", "3" }, grid.ListRowSelected.Cast<string>().ToArray());
-                Assert.Equal("Ali Cheese", ((DataRowView)grid.GetFirstSelectedRecord<DataRowView>())["Name"]);
+                Assert.Equal("Ali Cheese", grid.GetFirstSelectedRecord<DataRowView>()["Name"]);
             });
         }
 

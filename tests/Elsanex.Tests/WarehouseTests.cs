@@ -1460,7 +1460,7 @@ namespace Elsanex.Tests
                 Assert.Equal("مهره", row.Kala);
                 // the columns carry their captions, and the goods button lists the stock again under them
                 Assert.Equal("موجودی", grid.Columns["bndTedad"].HeaderText);
-                ((DevComponents.DotNetBar.BaseItem)Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").SubItems["boomKala"]).PerformClick();
+                Field<DevComponents.DotNetBar.BubbleBarTab>(screen, "bubbleBarTab1").SubItems["boomKala"].PerformClick();
                 Assert.Equal(new object[] { 30m }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && (int)r.Cells["bndCode_kala"].Value == 901).Select(r => r.Cells["bndTedad"].Value));
             }
             finally
