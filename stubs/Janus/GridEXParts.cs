@@ -69,7 +69,7 @@ namespace Janus.Windows.GridEX
         public GridEXColumn Add(string key, ColumnType type)
         {
             DataGridViewColumn c = type == ColumnType.CheckBox ? new DataGridViewCheckBoxColumn()
-                : type == ColumnType.Picture ? new DataGridViewImageColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                : type == ColumnType.Picture ? new DataGridViewImageColumn() : new DataGridViewTextBoxColumn();
             c.Name = key;
             c.HeaderText = key;
             var col = Wrap(c);

@@ -93,7 +93,7 @@ namespace Microsoft.Office.Interop.Excel
         public void SaveAs(object Filename, params object[] options)
         {
             string path = Path.GetFullPath(Convert.ToString(Filename));
-            IWorkbook book = Path.GetExtension(path).Equals(".xls", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
+            IWorkbook book = Path.GetExtension(path).Equals(".xls", StringComparison.OrdinalIgnoreCase) ? new HSSFWorkbook() : new XSSFWorkbook();
             foreach (Worksheet sheet in Worksheets)
                 sheet.Write(book);
             foreach (var n in Names)
@@ -233,7 +233,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             switch (type)
             {
-                case CellType.Numeric: return DateUtil.IsCellDateFormatted(cell) ? (object)cell.DateCellValue : cell.NumericCellValue;
+                case CellType.Numeric: return DateUtil.IsCellDateFormatted(cell) ? cell.DateCellValue : cell.NumericCellValue;
                 case CellType.String: return cell.StringCellValue;
                 case CellType.Boolean: return cell.BooleanCellValue;
                 default: return null;
