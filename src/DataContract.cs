@@ -115,7 +115,7 @@ namespace Elsanex
                 return list;
             using (var db = new LinqDataBaseDataContext())
             {
-                var connection = (DbConnection)db.Connection;
+                var connection = db.Connection;
                 connection.Open();
                 using (DbCommand command = connection.CreateCommand())
                 {

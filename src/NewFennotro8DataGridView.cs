@@ -211,7 +211,7 @@ namespace Elsanex
                 // LinePos holds the divisor for 0 to 4 line breaks and is used only in wrap mode.
                 // A 38-pixel cell without breaks gives fontScale 38 / 76 = 0.5. More than four
                 // breaks index past the array.
-                float fontScale = (float)e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? Convert.ToString(e.FormattedValue).Count(x => x == '\n') : 0];
+                float fontScale = e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? Convert.ToString(e.FormattedValue).Count(x => x == '\n') : 0];
 
                 SizeF textSize = TextRenderer.MeasureText(Convert.ToString(e.FormattedValue), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize));
 
@@ -232,7 +232,7 @@ namespace Elsanex
                                       e.CellBounds.X + e.CellBounds.Width - 4,
 
                                       e.CellBounds.Top + ((fontSize > 12 ?
-                                      fontSize - 1f : fontSize) * (((float)e.CellBounds.Height - ((float)fontSize * 3f)) /
+                                      fontSize - 1f : fontSize) * ((e.CellBounds.Height - (fontSize * 3f)) /
                                                                    ((float)e.CellBounds.Height - (int)(Math.Min(e.CellBounds.Height / fontScale / 2, fontSize)))) + (Environment.OSVersion.Version.Major >= 10 ? 2 : 0)),
 
                                       gridStringFormat);
@@ -262,7 +262,7 @@ namespace Elsanex
 
                     int[] LinePos = new int[] { 76, 56, 44, 38, 32 };
 
-                    float fontScale = (float)e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? Convert.ToString(e.FormattedValue).Count(x => x == '\n') : 0];
+                    float fontScale = e.CellBounds.Height / (float)LinePos[DataGridViewExtensions.TempExtensions.GetWrapModeHandler(e) ? Convert.ToString(e.FormattedValue).Count(x => x == '\n') : 0];
 
                     SizeF textSize = TextRenderer.MeasureText(Convert.ToString(e.FormattedValue), FontManager.GetFont(FontManager.FontNames.Shabnam_FD_FaNum, fontSize));
 
@@ -300,7 +300,7 @@ namespace Elsanex
 
                     // The header grows by half once, on the first completed binding; a binding again keeps it.
                     if (!this.headerHeightGrown)
-                        this.ColumnHeadersHeight = (int)((float)this.ColumnHeadersHeight * 1.5f);
+                        this.ColumnHeadersHeight = (int)(ColumnHeadersHeight * 1.5f);
                     this.headerHeightGrown = true;
 
                     this.DefaultCellStyle = this.a_DefaultCellStyle;
@@ -872,7 +872,7 @@ namespace Elsanex
                         // Only text columns registered as numeric reach here. The typed
                         // character's code is raised by 1728, so a press of code 53 becomes 1781,
                         // and the press is marked handled.
-                        e.KeyChar = Convert.ToChar((int)e.KeyChar + 1728);
+                        e.KeyChar = Convert.ToChar(e.KeyChar + 1728);
                     }
                 }
             }

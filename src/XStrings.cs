@@ -104,7 +104,7 @@ namespace Elsanex
                 foreach (var p in properties)
                     table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
                 foreach (var row in rows)
-                    table.Rows.Add(properties.Select(p => p.GetValue(row) ?? (object)DBNull.Value).ToArray());
+                    table.Rows.Add(properties.Select(p => p.GetValue(row) ?? DBNull.Value).ToArray());
                 var set = new DataSet();
                 set.Tables.Add(table);
                 return set;

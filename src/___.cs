@@ -109,7 +109,7 @@ namespace Elsanex
             }
             // Returned as a new collection holding only the kept descriptors, in their original
             // order.
-            return new PropertyDescriptorCollection((PropertyDescriptor[])props.ToArray());
+            return new PropertyDescriptorCollection(props.ToArray());
         }
 
         private EventDescriptorCollection FilterEvents(EventDescriptorCollection origEvents)
@@ -136,7 +136,7 @@ namespace Elsanex
                     events.Add(e);
                 }
             }
-            return new EventDescriptorCollection((EventDescriptor[])events.ToArray());
+            return new EventDescriptorCollection(events.ToArray());
         }
 
         #endregion

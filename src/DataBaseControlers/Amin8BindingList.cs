@@ -722,7 +722,7 @@ namespace DataBaseControlers
                 table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
             var index = new Dictionary<System.Data.DataRow, T>();
             foreach (T item in rows)
-                index[table.Rows.Add(properties.Select(p => p.GetValue(item) ?? (object)DBNull.Value).ToArray())] = item;
+                index[table.Rows.Add(properties.Select(p => p.GetValue(item) ?? DBNull.Value).ToArray())] = item;
             return table.Select(filter).Select(r => index[r]).ToList();
         }
 

@@ -284,15 +284,15 @@ namespace DataBaseControlers
         public static void SaveLevelTafzili(string code, out int? code1, out int? code2, out int? code3, out int? code4)
         {
             SaveLevelTafzili(code, out code1, out code2, out code3);
-            code4 = code1 == null ? (int?)null : 0;
+            code4 = code1 == null ? null : 0;
         }
 
         /// <summary>The parts of an accounting code; the first is null when the text is no code.</summary>
         public static void SaveLevelTafzili(string code, out int? code1, out int? code2, out int? code3)
         {
             int whole;
-            code1 = int.TryParse((code ?? "").Trim(), out whole) ? whole : (int?)null;
-            code2 = code3 = code1 == null ? (int?)null : 0;
+            code1 = int.TryParse((code ?? "").Trim(), out whole) ? whole : null;
+            code2 = code3 = code1 == null ? null : 0;
         }
 
         /// <summary>Whether a payroll parameter has this code.</summary>

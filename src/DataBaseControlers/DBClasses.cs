@@ -477,7 +477,7 @@ namespace DataBaseControlers
         {
             using (var db = new LinqDataBaseDataContext())
                 return (from h in db.hidentemplates
-                        join u in db.user on h.IDUser equals (long)u.ID
+                        join u in db.user on h.IDUser equals u.ID
                         orderby h.IDUser, h.ID
                         select new { h.ID, h.IDUser, u.user_name, u.Name, u.Family }).ToList()
                     .Select(r => new ViewHidenTemplate { ChkTemplate_ID = r.ID, iduser = r.IDUser, UserName = r.user_name, fullname = (r.Name + " " + r.Family).Trim() }).ToList();
@@ -1069,7 +1069,7 @@ namespace DataBaseControlers
             using (var db = new LinqDataBaseDataContext(connectionString))
             {
                 var table = db.GetTable<_parameter>();
-                long? parentId = parent.ID == 0 ? (long?)null : parent.ID;
+                long? parentId = parent.ID == 0 ? null : parent.ID;
                 var stored = (parentId == null ? table.Where(r => r.ParentID == null && r.ParameterCode == parent.ParameterCode)
                                                : table.Where(r => r.ParentID == parentId)).ToList();
                 var kept = new HashSet<long>(parent.Childs.Select(c => c.ID));

@@ -18,7 +18,7 @@ namespace DataBaseControlers
             using (var db = new LinqDataBaseDataContext())
             {
                 db.Connection.Open();
-                using (DbCommand cmd = ((DbConnection)db.Connection).CreateCommand())
+                using (DbCommand cmd = db.Connection.CreateCommand())
                 {
                     cmd.CommandText = sql;
                     return cmd.ExecuteNonQuery();

@@ -34,7 +34,7 @@ namespace DataBaseControlers
 
             private void Read(DataTable table, string sql, params object[] args)
             {
-                var con = (DbConnection)db.Connection;
+                var con = db.Connection;
                 if (con.State != ConnectionState.Open)
                     con.Open();
                 using (DbCommand cmd = con.CreateCommand())

@@ -17,7 +17,7 @@ namespace DataBaseControlers
                 Connection.Open();
             try
             {
-                using (DbCommand cmd = ((DbConnection)Connection).CreateCommand())
+                using (DbCommand cmd = Connection.CreateCommand())
                 {
                     cmd.CommandText = "SELECT * FROM dbo.infoAnbarOft AS h1 WHERE " + Cond + " ORDER BY h1.DateAddvand, h1.ID";
                     AddParameter(cmd, "@Year", Year);

@@ -27,7 +27,7 @@ namespace DataBaseControlers
             foreach (var g in moves.GroupBy(m => new { m.Anbar_Code, m.Code_Kala }).OrderBy(g => g.Key.Anbar_Code).ThenBy(g => g.Key.Code_Kala))
             {
                 kalas.TryGetValue(g.Key.Code_Kala, out var k);
-                decimal? price = k == null ? (decimal?)null : k.PriceForush;
+                decimal? price = k == null ? null : k.PriceForush;
                 int inp = (int)g.Sum(m => m.Input), outp = (int)g.Sum(m => m.Output);
                 KartRyaliKalas.InsertOnSubmit(new clsViewKartRyaliKala
                 {

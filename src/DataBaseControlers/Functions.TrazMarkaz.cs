@@ -14,7 +14,7 @@ namespace DataBaseControlers
         /// </summary>
         public DataTable Fill(SqlCommand command)
         {
-            var con = (DbConnection)Connection;
+            var con = Connection;
             bool open = con.State == ConnectionState.Open;
             if (!open)
                 con.Open();

@@ -15,10 +15,10 @@ namespace DataBaseControlers
                 Connection.Open();
             try
             {
-                using (DbCommand cmd = ((DbConnection)Connection).CreateCommand())
+                using (DbCommand cmd = Connection.CreateCommand())
                 {
                     cmd.CommandText = sql;
-                    cmd.Transaction = (DbTransaction)Transaction;
+                    cmd.Transaction = Transaction;
                     return cmd.ExecuteScalar();
                 }
             }

@@ -86,7 +86,7 @@ namespace DataBaseControlers
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                DbConnection con = (DbConnection)db.Connection;
+                DbConnection con = db.Connection;
                 con.Open();
                 try
                 {

@@ -29,7 +29,7 @@ namespace DataBaseControlers
         public static DbTransaction BeginTrans()
         {
             var db = new LinqDataBaseDataContext();
-            var connection = (DbConnection)db.Connection;
+            var connection = db.Connection;
             connection.Open();
             return connection.BeginTransaction();
         }

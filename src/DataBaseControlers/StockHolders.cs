@@ -77,7 +77,7 @@ namespace DataBaseControlers
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                var connection = (System.Data.Common.DbConnection)db.Connection;
+                var connection = db.Connection;
                 connection.Open();
                 using (var command = connection.CreateCommand())
                 {

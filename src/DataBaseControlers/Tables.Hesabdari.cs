@@ -185,7 +185,7 @@ namespace DataBaseControlers
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                var con = (DbConnection)db.Connection;
+                var con = db.Connection;
                 con.Open();
                 using (DbCommand cmd = con.CreateCommand())
                 {

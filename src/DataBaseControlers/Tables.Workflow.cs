@@ -78,13 +78,13 @@ namespace DataBaseControlers
         public user ReceiverUser
         {
             get { return FindUser(ReceiverUser_ID); }
-            set { ReceiverUser_ID = value == null ? (int?)null : value.ID; }
+            set { ReceiverUser_ID = value == null ? null : value.ID; }
         }
 
         public user ReceiverUser2
         {
             get { return FindUser(ReceiverUser2_ID); }
-            set { ReceiverUser2_ID = value == null ? (int?)null : value.ID; }
+            set { ReceiverUser2_ID = value == null ? null : value.ID; }
         }
 
         private static user FindUser(int? id)

@@ -42,7 +42,7 @@ namespace DataBaseControlers
                 sql += " AND date_fac <= @te_fac";
             using (var db = new LinqDataBaseDataContext())
             {
-                var con = (DbConnection)db.Connection;
+                var con = db.Connection;
                 con.Open();
                 using (DbCommand cmd = con.CreateCommand())
                 {

@@ -42,10 +42,10 @@ namespace Facets
                 Connection.Open();
             try
             {
-                using (DbCommand cmd = ((DbConnection)Connection).CreateCommand())
+                using (DbCommand cmd = Connection.CreateCommand())
                 {
                     cmd.CommandText = "SELECT " + (top > 0 ? "TOP (" + top + ") " : "") + "* FROM [dbo].[" + tableName.Replace("]", "]]") + "]";
-                    cmd.Transaction = (DbTransaction)Transaction;
+                    cmd.Transaction = Transaction;
                     var table = new DataTable(tableName);
                     using (var reader = cmd.ExecuteReader())
                         table.Load(reader);

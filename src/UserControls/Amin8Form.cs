@@ -3300,7 +3300,7 @@ namespace Elsanex
         public IENumGMainTable ListByConditionExecByContext<T>(string text, ISerPrinter2Colm<T> columns) where T : class
         {
             string order = pIsSortByCond ? pOrderByCond : null;
-            return columns.Rows(db.GetTable<T>().ToList(), text, string.IsNullOrEmpty(order) ? null : (Func<IGMainTable, object>)(r => r.GetValue(order)), pIsSortByCondDesc);
+            return columns.Rows(db.GetTable<T>().ToList(), text, string.IsNullOrEmpty(order) ? null : (r => r.GetValue(order)), pIsSortByCondDesc);
         }
 
         /// <summary>After a search: the screen's summary of the rows found (the base shows none).</summary>

@@ -89,13 +89,13 @@ namespace Elsanex
 
         public int? IntV
         {
-            get { int v; return int.TryParse(TextOut, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? v : (int?)null; }
+            get { int v; return int.TryParse(TextOut, NumberStyles.Integer, CultureInfo.InvariantCulture, out v) ? v : null; }
             set { SetValue(value); }
         }
 
         public double? FltV
         {
-            get { double v; return double.TryParse(TextOut, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : (double?)null; }
+            get { double v; return double.TryParse(TextOut, NumberStyles.Float, CultureInfo.InvariantCulture, out v) ? v : null; }
             set { SetValue(value); }
         }
 
@@ -505,7 +505,7 @@ namespace Elsanex
         /// <summary>The number the box holds (an Int32), else its text; null when it is empty.</summary>
         public object MyValue
         {
-            get { return IntV.HasValue ? (object)IntV.Value : Value; }
+            get { return IntV.HasValue ? IntV.Value : Value; }
             set { SetValue(value); }
         }
 
@@ -666,7 +666,7 @@ namespace Elsanex
 
         public decimal? ValueDec
         {
-            get { decimal v; return decimal.TryParse(TextOut, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : (decimal?)null; }
+            get { decimal v; return decimal.TryParse(TextOut, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : null; }
             set { SetValue(value); }
         }
 

@@ -646,7 +646,7 @@ namespace Elsanex
             if (IsHandleCreated)
             {
                 bindPending = true;
-                BeginInvoke((Action)BindPendingNow);
+                BeginInvoke(BindPendingNow);
             }
             else
                 BindAnew();

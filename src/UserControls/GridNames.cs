@@ -1538,7 +1538,7 @@ namespace Elsanex
         private static long? RowIndexValue(DataGridViewRow row)
         {
             var property = row.DataBoundItem == null ? null : row.DataBoundItem.GetType().GetProperty("Index");
-            return property == null ? (long?)null : Convert.ToInt64(property.GetValue(row.DataBoundItem, null));
+            return property == null ? null : Convert.ToInt64(property.GetValue(row.DataBoundItem, null));
         }
 
         /// <summary>Binds the grid's search and sort keys on its screen.</summary>
@@ -2876,7 +2876,7 @@ namespace Elsanex
         {
             foreach (DataGridViewRow row in Rows)
             {
-                row.Tag = all ? (object)(row.Index + 1) : null;
+                row.Tag = all ? row.Index + 1 : null;
                 row.DefaultCellStyle.BackColor = all ? System.Drawing.Color.LightSkyBlue : System.Drawing.Color.Empty;
             }
         }
@@ -4508,7 +4508,7 @@ namespace Elsanex
                 {
                     var type = Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
                     DataGridViewColumn column = type == typeof(byte[]) || typeof(Image).IsAssignableFrom(type) ? new DataGridViewImageColumn { CellTemplate = new PictureCell() }
-                        : type == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                        : type == typeof(bool) ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     column.Name = column.DataPropertyName = column.HeaderText = field.Name;
                     if (own)
                         column.HeaderText = ((System.Data.DataView)list).Table.Columns[field.Name].Caption;

@@ -25,7 +25,7 @@ namespace Elsanex
             {
                 button = new BubbleButton { Name = name };
                 if (bar != null && bar.Tabs.Count > 0)
-                    ((BubbleBarTab)bar.Tabs[0]).Buttons.Add(button);
+                    bar.Tabs[0].Buttons.Add(button);
             }
             button.Text = caption;
             button.Tooltip = caption;

@@ -11,7 +11,7 @@ namespace Utilities
             /// <summary>A shareholder's authenticity as it is stored: to two decimals; none stays none.</summary>
             public static double? RoundStockHolder(double? authenticity)
             {
-                return authenticity.HasValue ? Math.Round(authenticity.Value, 2) : (double?)null;
+                return authenticity.HasValue ? Math.Round(authenticity.Value, 2) : null;
             }
         }
     }

@@ -411,7 +411,7 @@ namespace Utilities
             if (column != null) return column;
             var t = DataType ?? Property?.PropertyType;
             if (t != null) t = Nullable.GetUnderlyingType(t) ?? t;
-            column = t == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+            column = t == typeof(bool) ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
             ApplyTo(column);
             return column;
         }
@@ -727,7 +727,7 @@ namespace Utilities
         /// <summary>(name, caption, width, text alignment, data type, cell alignment, read only, total, rows, a row's value).</summary>
         public ClsColumnProperties(string name, string headerText, int width, object textAlign, EnDataType dataType, DataGridViewContentAlignment align,
             bool readOnly, EnTotalType totalType, System.Collections.IEnumerable rows, Func<dynamic, object> value)
-            : this(name, headerText, width, textAlign, dataType, align, readOnly, totalType, (object)rows, (object)value)
+            : this(name, headerText, width, textAlign, dataType, align, readOnly, totalType, rows, (object)value)
         {
         }
 

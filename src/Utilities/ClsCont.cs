@@ -18,7 +18,7 @@ namespace Utilities
             grid.Columns.Clear();
             foreach (var property in type.GetProperties().Where(p => p.GetIndexParameters().Length == 0))
             {
-                DataGridViewColumn column = property.PropertyType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                DataGridViewColumn column = property.PropertyType == typeof(bool) ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 column.Name = property.Name;
                 column.DataPropertyName = property.Name;
                 var display = (DisplayNameAttribute)Attribute.GetCustomAttribute(property, typeof(DisplayNameAttribute));

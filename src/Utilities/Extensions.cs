@@ -21,7 +21,7 @@ namespace Utilities
         public static decimal? ToDecimalOrNull(this object value)
         {
             if (value == null || value is DBNull) return null;
-            if (value is string s) return ClsNumber.TryParse(s, out var d) ? d : (decimal?)null;
+            if (value is string s) return ClsNumber.TryParse(s, out var d) ? d : null;
             try { return Convert.ToDecimal(value, CultureInfo.InvariantCulture); }
             catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { return null; }
         }
@@ -46,9 +46,9 @@ namespace Utilities
 
         public static int ToInt32(this object value) => ToInt(value);
 
-        public static int? ToIntNull(this string text) => ClsNumber.TryParse(text, out var d) ? (int)Math.Round(d) : (int?)null;
+        public static int? ToIntNull(this string text) => ClsNumber.TryParse(text, out var d) ? (int)Math.Round(d) : null;
 
-        public static byte? ToByteNull(this string text) => ClsNumber.TryParse(text, out var d) && d >= 0 && d <= 255 ? (byte)d : (byte?)null;
+        public static byte? ToByteNull(this string text) => ClsNumber.TryParse(text, out var d) && d >= 0 && d <= 255 ? (byte)d : null;
 
         public static byte? ToByteNull(this object value) => value == null ? null : ToByteNull(value.ToString());
 
@@ -258,7 +258,7 @@ namespace Utilities
             {
                 var row = table.NewRow();
                 foreach (var p in properties)
-                    row[p.Name] = p.GetValue(item, null) ?? (object)DBNull.Value;
+                    row[p.Name] = p.GetValue(item, null) ?? DBNull.Value;
                 table.Rows.Add(row);
             }
         }
@@ -312,7 +312,7 @@ namespace Utilities
         /// <summary>The number the cell is marked with (its Tag), null when it carries none.</summary>
         public static long? tagValue(this System.Windows.Forms.DataGridViewCell cell)
         {
-            return cell.Tag == null ? (long?)null : Convert.ToInt64(cell.Tag);
+            return cell.Tag == null ? null : Convert.ToInt64(cell.Tag);
         }
 
         /// <summary>The value a mark carries.</summary>
@@ -416,7 +416,7 @@ namespace Utilities
 
         public static void MyColumnVisible(this DataGridViewColumn column, EnSetrr setrr, DataBaseControlers.user currentUser, string hint)
         {
-            MyColumnVisible(column, (Form)null, hint);
+            MyColumnVisible(column, null, hint);
         }
 
         /// <summary>Typing in the control uses the keyboard of the culture's language, where the machine has one.</summary>

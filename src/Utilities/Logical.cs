@@ -46,7 +46,7 @@ namespace Utilities
                 {
                     var property = record(r).GetType().GetProperty(order.Field);
                     object value = property == null ? null : property.GetValue(record(r), null);
-                    return order.Type == OrderType.String ? (object)Convert.ToString(value) : Convert.ToDecimal(value ?? 0);
+                    return order.Type == OrderType.String ? Convert.ToString(value) : Convert.ToDecimal(value ?? 0);
                 };
                 ordered = ordered == null
                     ? (order.Direction == OrderDirection.ASC ? result.OrderBy(key) : result.OrderByDescending(key))

@@ -133,7 +133,7 @@ namespace clsDataBase
                 db.Connection.Open();
             try
             {
-                using (DbCommand command = ((DbConnection)db.Connection).CreateCommand())
+                using (DbCommand command = db.Connection.CreateCommand())
                 {
                     command.CommandText = sql;
                     DataTable table = new DataTable();

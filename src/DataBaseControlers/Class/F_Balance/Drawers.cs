@@ -74,7 +74,7 @@ namespace DataBaseControlers.Class.F_Balance
                 + (orderBy == null || orderBy.Length == 0 ? "" : " ORDER BY " + string.Join(", ", orderBy.Select(c => "[" + c.Replace("]", "") + "]")));
             using (var db = new LinqDataBaseDataContext())
             {
-                var connection = (System.Data.Common.DbConnection)db.Connection;
+                var connection = db.Connection;
                 connection.Open();
                 using (var command = connection.CreateCommand())
                 {

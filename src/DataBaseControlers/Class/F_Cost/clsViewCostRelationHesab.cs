@@ -143,7 +143,7 @@ namespace DataBaseControlers.Class.F_Cost
         private static decimal? Code(string code)
         {
             decimal value;
-            return decimal.TryParse(code, out value) ? value : (decimal?)null;
+            return decimal.TryParse(code, out value) ? value : null;
         }
     }
 }
