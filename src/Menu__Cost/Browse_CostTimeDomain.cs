@@ -507,9 +507,9 @@ namespace Elsanex.Menu__Cost
             dgvCostDomain.Height = gpAll.Height - GlobalHight - dgvCostDomain.Top-10;
             // Left is dropped from the anchor, so width changes after this call are not followed
             // automatically. SetSize runs again on row enter.
-            dgvCostDomain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top |
+            dgvCostDomain.Anchor = ((System.Windows.Forms.AnchorStyles.Top |
             System.Windows.Forms.AnchorStyles.Bottom)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
 
 
         }
@@ -775,7 +775,7 @@ namespace Elsanex.Menu__Cost
                     amin8BubbleBar1.btnPrint.Text = "چاپ همه ردیف ها";
                     // The current row's item is located in ListCostDomain; with no current row
                     // every row is printed.
-                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.PrintImageDirect, this.dgvCostDomain.CurrentRow == null ? (int?)null : ListCostDomain.IndexOf((clsViewCostDomain)this.dgvCostDomain.CurrentRow.DataBoundItem), ListCostDomain);
+                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.PrintImageDirect, this.dgvCostDomain.CurrentRow == null ? null : ListCostDomain.IndexOf((clsViewCostDomain)this.dgvCostDomain.CurrentRow.DataBoundItem), ListCostDomain);
                     rpt.txtCGZaman.Value = "";
                     rpt.txtCGDate.Value = "";
                     rpt.Show(this);
@@ -797,7 +797,7 @@ namespace Elsanex.Menu__Cost
                 if (this.amin8BubbleBar1.btnPrint.Text.Equals("چاپ ردیف جاری "))
                 {
                     amin8BubbleBar1.btnPrint.Text = "چاپ همه ردیف ها";
-                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.Preview, this.dgvCostDomain.CurrentRow == null ? (int?)null : ListCostDomain.IndexOf((clsViewCostDomain)this.dgvCostDomain.CurrentRow.DataBoundItem), ListCostDomain);
+                    Rpt_CostDomain_Group rpt = new Rpt_CostDomain_Group(StiPrintDestination.Preview, this.dgvCostDomain.CurrentRow == null ? null : ListCostDomain.IndexOf((clsViewCostDomain)this.dgvCostDomain.CurrentRow.DataBoundItem), ListCostDomain);
                     rpt.txtCGZaman.Value = "";
                     rpt.txtCGDate.Value = "";
                     rpt.Show(this);

@@ -268,7 +268,7 @@ namespace Elsanex.Menu__Cost
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
             // Buttons are matched by their item Name. A name not listed here does nothing.
-            switch (((DevComponents.DotNetBar.ButtonItem)(e.ButtonItem)).Name)
+            switch (e.ButtonItem.Name)
             {
                 case "btnPre":
                     DoPre(); break;

@@ -26,7 +26,7 @@ namespace Elsanex
                 table.Columns.Add(column.HeaderText);
             foreach (DataGridViewRow row in rows)
                 if (!row.IsNewRow)
-                    table.Rows.Add(shown.Select(c => (object)row.Cells[c.Index].FormattedValue).ToArray());
+                    table.Rows.Add(shown.Select(c => row.Cells[c.Index].FormattedValue).ToArray());
             var report = new Stubs.Reports.PlainReport { Title = title };
             report.SetParameter("Address", address);
             report.SetParameter("Tell", tell);

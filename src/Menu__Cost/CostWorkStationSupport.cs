@@ -27,7 +27,7 @@ namespace DataBaseControlers
         public static WorkStationCodes GetParentWorkStationCodeByIDAsCollection(long code)
         {
             var station = LinqDataBaseDataContext.CurrentContext.GetTable<CostWorkStation>().FirstOrDefault(w => w.WorkStationCode == code);
-            return new WorkStationCodes(station == null ? new List<long>() : new List<long> { code }, station == null ? (long?)null : station.ParentWorkStationCode);
+            return new WorkStationCodes(station == null ? new List<long>() : new List<long> { code }, station == null ? null : station.ParentWorkStationCode);
         }
     }
 

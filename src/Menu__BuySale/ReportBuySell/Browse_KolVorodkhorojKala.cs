@@ -508,7 +508,7 @@ namespace Elsanex.Menu__BuySale.ReportBuySell
 			// (and by the item when one is given).
 			AList = new Fennotro8BindingList<DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala>(
 				DataBaseControlers.Class.F_Reports.F_KolVorodkhorojKala.ClsViewKolVorodkhorojKala.SelectAll(TaTarikh, code_cala,
-					WithKala2 ? codeKala2 : (int?)null, WithAnbar ? CodeAnbar : (int?)null,
+					WithKala2 ? codeKala2 : null, WithAnbar ? CodeAnbar : null,
 					WithLevel1 ? ListIDLevel1 : null, WithLevel2 ? ListIDLevel2 : null, WithLevel3 ? ListIDLevel3 : null));
 			ds.DataSource = AList;
 			dataGridView1.DataSource = ds;

@@ -339,7 +339,7 @@ namespace Elsanex.Menu__Cost.ReportCost
         /// </summary>
         private void amin8BubbleBar1_ButtonClick(object sender, DevComponents.DotNetBar.ClickEventArgs e)
         {
-            switch (((DevComponents.DotNetBar.ButtonItem)(e.ButtonItem)).Name)
+            switch (e.ButtonItem.Name)
             {
                 case "btnExit":
                     DoExit(); break;

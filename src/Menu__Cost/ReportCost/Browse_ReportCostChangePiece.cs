@@ -248,13 +248,13 @@ namespace Elsanex.Menu__Cost.ReportCost
             // previous text.
             if (this.CostDomainID != 0)
             {
-                this.ListViewCostChangePiece = this.ListViewCostChangePiece.Where(x => x.CostDomainID == (int)this.CostDomainID).ToList();
+                this.ListViewCostChangePiece = this.ListViewCostChangePiece.Where(x => x.CostDomainID == CostDomainID).ToList();
                 this.lab_search.Text = "محدوده هزینه " + this.CostDomainID + " -  " + this.CostDomainName;
             }
 
             if (this.CodeGorouhKala != 0)
             {
-                this.ListViewCostChangePiece = this.ListViewCostChangePiece.Where(x => x.CodeGorouhKala == (int)this.CodeGorouhKala).ToList();
+                this.ListViewCostChangePiece = this.ListViewCostChangePiece.Where(x => x.CodeGorouhKala == CodeGorouhKala).ToList();
                 this.lab_search.Text = "گروه محصول " + this.CodeGorouhKala + " -  " + this.NameGorouhKala;
             }
             this.lstbndCostDomain = new Amin8BindingList<clsViewCostChangePiece>(ListViewCostChangePiece);

@@ -153,11 +153,11 @@ namespace Elsanex.Menu__EShop.F_ReportEshop
         {
             if (e.Button is BubbleButton)
             {
-                string name = ((BubbleButton)e.Button).Name;
+                string name = e.Button.Name;
                 switch (name)
                 {
                     case "mbtnDeleteAll":
-                        BubbleButton mbtn = e.Button as BubbleButton;
+                        BubbleButton mbtn = e.Button;
 
                         // The bar is hidden before the empty check, so it closes even when there
                         // is nothing to ask about.

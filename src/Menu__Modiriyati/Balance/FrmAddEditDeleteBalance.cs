@@ -542,7 +542,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
         {
             DataBaseControlers.clsViewBalanceKala ClickRow;
 
-            ClickRow = (DataBaseControlers.clsViewBalanceKala)this.ListViewBalanceKala.First(z =>
+            ClickRow = this.ListViewBalanceKala.First(z =>
                            z.ID == CurrentID);
 
             return ClickRow;

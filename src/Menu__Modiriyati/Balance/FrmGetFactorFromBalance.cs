@@ -897,7 +897,7 @@ namespace Elsanex.Menu__Modiriyati.Balance
                 {
                     case EnSetrr.Record:
                     case EnSetrr.Edit:
-                        TreeNode CurrentTreeNode = (TreeNode)TViewBalance.SelectedNode;
+                        TreeNode CurrentTreeNode = TViewBalance.SelectedNode;
                         if (CurrentTreeNode != null)
                         {
                             int ID = Convert.ToInt32(CurrentTreeNode.Name);

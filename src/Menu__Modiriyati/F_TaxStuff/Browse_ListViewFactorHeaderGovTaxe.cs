@@ -607,10 +607,10 @@ new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("");
                 using (LinqDataBaseDataContext db = new LinqDataBaseDataContext())
                 {
 
-                    headerfactor currentHeaderFactor = ((DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe)lstbndF.Current).ID.GetHeaderFactor(db);
+                    headerfactor currentHeaderFactor = lstbndF.Current.ID.GetHeaderFactor(db);
 
 
-                    int ID = (int)currentHeaderFactor.ID;
+                    int ID = currentHeaderFactor.ID;
 
                     if ((int)currentHeaderFactor.TaxBillParentID == ID)
                     {

@@ -32,7 +32,7 @@ namespace Utilities
         /// <summary>What the key does; none for a key the grids don't answer to.</summary>
         public EnKeysGridMaster? this[Keys key]
         {
-            get { EnKeysGridMaster value; return keys.TryGetValue(key, out value) ? value : (EnKeysGridMaster?)null; }
+            get { EnKeysGridMaster value; return keys.TryGetValue(key, out value) ? value : null; }
         }
 
         public IEnumerable<Keys> AllKeys { get { return keys.Keys; } }

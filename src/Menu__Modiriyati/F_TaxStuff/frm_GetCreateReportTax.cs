@@ -388,7 +388,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 frm.SealtBardariRoozane = true;
                 frm.Text = "انتخاب تاریخ فاکتور برای نمایش";
                 // FactorType takes the subject selected at the moment the button is clicked.
-                frm.FactorType = (EnGovTaxSubject)EGovTaxSubject;
+                frm.FactorType = EGovTaxSubject;
                 frm.OpenFromGetCreateTaxReport = true;
             }, delegate (frmSelectDate frm)
             {

@@ -151,7 +151,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
                 // eight-byte value below, byte for byte. With no row version loaded, it keeps the
                 // visibility set in the designer.
                 if (row_version != null)
-                    BtnUpdateWithOldSal.Visible = Ixvozo.Utilities.Help.CompareByteArray((row_version as System.Data.Linq.Binary).ToArray(), (new byte[] { 0, 0, 0, 0, 0, 2, 238, 204 }));
+                    BtnUpdateWithOldSal.Visible = Ixvozo.Utilities.Help.CompareByteArray(row_version.ToArray(), (new byte[] { 0, 0, 0, 0, 0, 2, 238, 204 }));
             }
         }
 

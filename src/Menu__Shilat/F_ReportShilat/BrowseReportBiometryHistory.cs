@@ -411,7 +411,7 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
             // Nothing to mark when the list is empty.
             if (ds.Current == null)
                 return;
-            AList.SelectCur(ds as BindingSource);
+            AList.SelectCur(ds);
         }
 
         private void DoSelectAll()

@@ -439,7 +439,7 @@ namespace Elsanex.Menu__Shilat.F_ReportShilat
             // An empty grid has no current row, so there is nothing to mark.
             if (ds.Current == null)
                 return;
-            AList.SelectCur(ds as BindingSource);
+            AList.SelectCur(ds);
         }
 
         private void DoSelectAll()

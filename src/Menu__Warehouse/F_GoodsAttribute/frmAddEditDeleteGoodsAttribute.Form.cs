@@ -858,7 +858,7 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
                     #region Old Name
                     // The cast relies on CheckData having refused a null Tag in the edit modes.
                     DataBaseControlers.Class.F_GoodsAttribute.clsViewGoodsAttribute OldclsViewGoodsAttribute = (DataBaseControlers.Class.F_GoodsAttribute.clsViewGoodsAttribute)TxtOldID.Tag;
-                    DataBaseControlers.goodsattribute clsGoodsAttrib = objDBGoodsAttribute.GetByID(OldclsViewGoodsAttribute.ID) as DataBaseControlers.goodsattribute;
+                    DataBaseControlers.goodsattribute clsGoodsAttrib = objDBGoodsAttribute.GetByID(OldclsViewGoodsAttribute.ID);
 
 
 

@@ -264,7 +264,7 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             // on hand at 20 and 3 out at 10 give 150 + 100 - 30 = 220. The result is kept in
             // decal as well as shown.
             decal = VKartRyali.Sum(p => ((p.InpCount == null ? 0 : (decimal)p.InpCount) * (p.InpPrace == null ? 0 : (decimal)p.InpPrace))
-                    + (p.InitAnbar == null ? 0 : (decimal)(p.InitAnbar * p.NewForoshAmount ?? 0)) - ((p.OutPrace == null ? 0 : (decimal)p.OutPrace) * (p.OutCount == null ? 0 : (decimal)p.OutCount)));
+                    + (p.InitAnbar == null ? 0 : p.InitAnbar * p.NewForoshAmount ?? 0) - ((p.OutPrace == null ? 0 : (decimal)p.OutPrace) * (p.OutCount == null ? 0 : (decimal)p.OutCount)));
                 lblMandehPrice.Text= decal+"";
 
             // DayCount is truncated to int. Only 30, 60, 180 and 365 set the panel title; any

@@ -276,7 +276,7 @@ public bool WithTol
 public decimal? Tol 
 {
 	get
-	{ return txtTol.Text.Trim().Length == 0 ? (decimal?)null : txtTol.DecimalValue;}
+	{ return txtTol.Text.Trim().Length == 0 ? null : txtTol.DecimalValue;}
 }
 
 public bool WithArz
@@ -292,7 +292,7 @@ public bool WithArz
 public decimal? Arz
 {
 	get
-	{ return txtArz.Text.Trim().Length == 0 ? (decimal?)null : txtArz.DecimalValue; }
+	{ return txtArz.Text.Trim().Length == 0 ? null : txtArz.DecimalValue; }
 }
 
 public bool WithGhotr
@@ -315,7 +315,7 @@ public bool WithMass
 public decimal? Ghotr
 {
 	get
-	{ return txtGhotr.Text.Trim().Length == 0 ? (decimal?)null : txtGhotr.DecimalValue; }
+	{ return txtGhotr.Text.Trim().Length == 0 ? null : txtGhotr.DecimalValue; }
 }
 
 public bool WithBaste

@@ -241,7 +241,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         {
             try
             {
-                Amin8TextBox temp = (Amin8TextBox)((ContainerControl)this).ActiveControl;
+                Amin8TextBox temp = (Amin8TextBox)this.ActiveControl;
                 int i, P_index = 0;
                 for (i = 0; i < ListAmin8TextBox.Count; ++i)
                 {
@@ -253,7 +253,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                 }
                 // Example with 3 boxes: index 0 wraps to 2, and index 2 goes to 1.
                 P_index = P_index - 1 < 0 ? ListAmin8TextBox.Count - 1 : P_index - 1;
-                ((ContainerControl)this).ActiveControl = ListAmin8TextBox[P_index];
+                this.ActiveControl = ListAmin8TextBox[P_index];
             }
             catch
             {
@@ -269,7 +269,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
         {
             try
             {
-                Amin8TextBox temp = (Amin8TextBox)((ContainerControl)this).ActiveControl;
+                Amin8TextBox temp = (Amin8TextBox)this.ActiveControl;
                 int i, P_index = 0;
                 for (i = 0; i < ListAmin8TextBox.Count; ++i)
                 {
@@ -281,7 +281,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                 }
                 // Example with 3 boxes: index 2 wraps to 0.
                 P_index = P_index + 1 >= ListAmin8TextBox.Count ? 0 : P_index + 1;
-                ((ContainerControl)this).ActiveControl = ListAmin8TextBox[P_index];
+                this.ActiveControl = ListAmin8TextBox[P_index];
             }
             catch
             {
@@ -534,7 +534,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                         {
 
                             int? count = list.Count;
-                            double num2 = (90.0 - num) / (double)((int)count.GetValueOrDefault());
+                            double num2 = (90.0 - num) / count.GetValueOrDefault();
                             list[i].Percent = num2;
                         }
                     }
@@ -620,7 +620,7 @@ namespace Elsanex.Menu__Warehouse.F_SetPriceforWithCurrencyPrice
                         {
 
                             int? count = list.Count;
-                            double num2 = (90.0 - num) / (double)((int)count.GetValueOrDefault());
+                            double num2 = (90.0 - num) / count.GetValueOrDefault();
                             list[i].Percent = num2;
 
                         }

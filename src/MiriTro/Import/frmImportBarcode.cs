@@ -341,7 +341,7 @@ namespace Elsanex.MiriTro.Import
                 // name, the lookup is repeated with the setting's Name, and the PropertyInfo
                 // passed on may then be null.
                 if (t.GetProperty(objFaDB.GetColumnName(item)) != null)
-                    z = new TableColumnSetting(ESetrr, CurrentUsers, null, t.GetProperty(objFaDB.GetColumnName(item)), item as ColumnScheme);
+                    z = new TableColumnSetting(ESetrr, CurrentUsers, null, t.GetProperty(objFaDB.GetColumnName(item)), item);
                 else
                     z = new TableColumnSetting(ESetrr, CurrentUsers, null, t.GetProperty(objFaDB.GetColumnName(item.Name)), item);
 
@@ -501,7 +501,7 @@ namespace Elsanex.MiriTro.Import
                 // Every listed column needs a TableColumnSetting with the same Name, or
                 // .DisplayName throws.
                 string Agent = zList.Find(p => p.Name == item.Name).DisplayName;
-                ImportColumnSetting data = (ImportColumnSetting)objFaDB.ListColumnSchemeImportClass.Find(p => p.DB_ColumnName == item.Name);
+                ImportColumnSetting data = objFaDB.ListColumnSchemeImportClass.Find(p => p.DB_ColumnName == item.Name);
                 data.DB_ColumnName = item.Name;
                 data.ExcelColumnName = data.ExcelColumnName;
                 data.Agent = Agent;
@@ -586,32 +586,32 @@ namespace Elsanex.MiriTro.Import
 
                     // Each mapped column must exist in ColumnSetting as a ColumnScheme, or the
                     // lookup throws.
-                    bool? IsRequired = ((ColumnScheme)objFaDB.ColumnSetting.Find(p => p.Name == colScheme.FindColumnName)).IsRequired;
-                    bool? WritePermission = ((ColumnScheme)objFaDB.ColumnSetting.Find(p => p.Name == colScheme.FindColumnName)).WritePermission;
+                    bool? IsRequired = objFaDB.ColumnSetting.Find(p => p.Name == colScheme.FindColumnName).IsRequired;
+                    bool? WritePermission = objFaDB.ColumnSetting.Find(p => p.Name == colScheme.FindColumnName).WritePermission;
 
                     // DBNull.ToString() yields "", so an empty cell counts as not required.
                     // Matching is exact and case-sensitive after Trim: "  False " gives false,
                     // "false" or "0" gives true.
-                    string Str_VlIsRequired = ((DataRow)row)[colScheme.ExcelColumnName].ToString().Trim();
+                    string Str_VlIsRequired = row[colScheme.ExcelColumnName].ToString().Trim();
                     bool Vl_IsRequired = ((Str_VlIsRequired == "") || (Str_VlIsRequired == "نباشد") || (Str_VlIsRequired == "False") || (Str_VlIsRequired == "خیر")) ? false : true;
 
                     // Schema IsRequired maps true to true and false to null; only a null schema
                     // value lets the cell text decide. The as-casts need barcode to derive from
                     // ColumnScheme, or they throw.
-                    if (IsRequired == true) { (item as ColumnScheme).IsRequired = true; }
-                    else if (IsRequired == false) { (item as ColumnScheme).IsRequired = null; }
+                    if (IsRequired == true) { item.IsRequired = true; }
+                    else if (IsRequired == false) { item.IsRequired = null; }
                     else if (IsRequired == null)
                     {
-                        (item as ColumnScheme).IsRequired = Vl_IsRequired;
+                        item.IsRequired = Vl_IsRequired;
                     }
 
                     // Schema WritePermission maps true and null to true and false to null, so the
                     // cell text never affects it.
-                    if (WritePermission == true) { (item as ColumnScheme).WritePermission = true; }
-                    else if (WritePermission == false) { (item as ColumnScheme).WritePermission = null; }
+                    if (WritePermission == true) { item.WritePermission = true; }
+                    else if (WritePermission == false) { item.WritePermission = null; }
                     else if (WritePermission == null)
                     {
-                        (item as ColumnScheme).WritePermission = true;
+                        item.WritePermission = true;
                     }
                 }
                 // Validation checks the row against the rows of this build before it, so a barcode
@@ -993,7 +993,7 @@ namespace Elsanex.MiriTro.Import
             if (p != null)
             {
                 p.ExcelColumnName = "";
-                new clsShowMessage(this, "ستون پایگاه داده: " + ((ImportColumnSetting)p).Title, "تخصیص قبلی حذف گردید").show();
+                new clsShowMessage(this, "ستون پایگاه داده: " + p.Title, "تخصیص قبلی حذف گردید").show();
             }
             // The target setting is found by the control's Name.
             p = ListImportColumnSetting.Find(item => item.DB_ColumnName == ((Control)sender).Name);

@@ -217,7 +217,7 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
                 // The explicit conversion to int drops any fraction toward zero, so 12.7 becomes
                 // 12. A value outside the int range throws OverflowException, which lands in the
                 // catch below.
-                int GroupID = (int)((decimal)txtGroupID.CodeCustomer);
+                int GroupID = (int)txtGroupID.CodeCustomer;
            
                 // An empty mobile skips validation and is stored empty. A non-empty number that
                 // fails the check returns here without a message.

@@ -134,7 +134,7 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala {
             FolderBrowserDialog dlg = new FolderBrowserDialog();
             DialogResult result = dlg.ShowDialog();
             if(result == DialogResult.OK) {
-                labPath.Text = dlg.SelectedPath as string;
+                labPath.Text = dlg.SelectedPath;
             }
         }
         private List<decimal> listGrohKala;

@@ -179,7 +179,7 @@ namespace Elsanex.Menu__Cost.ReportCost.Gauge
         }
         private void amin8BubbleBar1_ButtonClick(object sender, ClickEventArgs e)
         {
-            switch (((DevComponents.DotNetBar.BubbleButton)e.Button).the_Key)
+            switch (e.Button.the_Key)
             {
                 case "العمل":
                     DoNext();

@@ -591,7 +591,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
                 k.MasterName = item.Key.MasterName;
                 k.ReportBargKhorojKalaSortIndex = item.Key.ReportBargKhorojKalaSortIndex;
 
-                k.SumBeste = (decimal)item.ListSum.SumBeste;
+                k.SumBeste = item.ListSum.SumBeste;
                 k.SumTedad = (double)item.ListSum.SumTedad;
 
                 this.AList_kala.Add(k);
@@ -625,7 +625,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
                 hs.FactorRanandeCode = item.Key.FactorRanandeCode;
                 hs.FactorRanandName = item.Key.FactorRanandName;
 
-                hs.SumBeste = (decimal)item.ListSum.SumBeste;
+                hs.SumBeste = item.ListSum.SumBeste;
                 hs.SumTedad = (double)item.ListSum.SumTedad;
 
                 this.AList_Hesab.Add(hs);

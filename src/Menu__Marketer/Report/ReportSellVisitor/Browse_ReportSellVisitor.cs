@@ -150,7 +150,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportSellVisitor
         {
             // Button keys are matched as exact strings. The print-without-preview key includes its
             // trailing space. Any key not listed does nothing.
-            switch (((DevComponents.DotNetBar.BubbleButton)e.Button).the_Key)
+            switch (e.Button.the_Key)
             {
                 case "العمل":
                     DoExecute();

@@ -68,7 +68,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
         {
             get
             {
-                return this.ChBoxOnlyAnnex.Checked ? true : (bool?) null;
+                return this.ChBoxOnlyAnnex.Checked ? true : null;
             }
         }
 
@@ -99,11 +99,11 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
             // Both pickers get the same bounds and codings, so the from-date and to-date are read
             // and shown the same way.
             this.CCDateT1.MinDateTime = Utility.ConvertToDateTime("1300/01/01");
-            this.CCDateT1.MaxDateTime = UtilityDateTime.GetMaxDataTime((List<Control>) null, null, null);
+            this.CCDateT1.MaxDateTime = UtilityDateTime.GetMaxDataTime(null, null, null);
             this.CCDateT1.TypeCoding = base.ESetrr.DateCoding();
             this.CCDateT1.TypeCodingDest = base.ESetrr.DateCodingForShow();
             this.CCDateT2.MinDateTime = Utility.ConvertToDateTime("1300/01/01");
-            this.CCDateT2.MaxDateTime = UtilityDateTime.GetMaxDataTime((List<Control>) null, null, null);
+            this.CCDateT2.MaxDateTime = UtilityDateTime.GetMaxDataTime(null, null, null);
             this.CCDateT2.TypeCoding = base.ESetrr.DateCoding();
             this.CCDateT2.TypeCodingDest = base.ESetrr.DateCodingForShow();
             // The default operand and filter column are picked by position, so reordering the
@@ -222,7 +222,7 @@ namespace Elsanex.MiriTro.Menu3__Hesabdari.Annex
                 var rows = db.GetTable<ViewListAsnad>().Where(p => p.san_no >= this.AzSanad && p.san_no <= this.TaSanad
                     && p.Date.CompareTo(this.azTarikh) >= 0 && p.Date.CompareTo(this.taTarikh) <= 0);
                 if (this.ListTitleCode != null && this.ListTitleCode.Count > 0)
-                    rows = rows.Where(p => this.ListTitleCode.Contains((decimal?) p.code_hesab));
+                    rows = rows.Where(p => this.ListTitleCode.Contains(p.code_hesab));
                 if (this.OnlyAnnex == true)
                     rows = rows.Where(p => db.GetTable<roozannex>().Any(a => a.san_no == p.san_no));
                 this.AListViewListAsnad = rows.OrderBy(p => p.san_no).ThenBy(p => p.Radif).ToList().ToFennotro8BindingList();
