@@ -547,10 +547,10 @@ namespace Elsanex
             this.txtLevel1.Value = Convert.ToDecimal(codeHesab);
             // 100 is the parameter default and is stored as 255; any other mode is stored
             // unchanged. For example, 3 stays 3 and the default becomes 255.
-            txtLevel1.nCodeType = SelModeLevel1 == 100 ? (byte)255 : (byte)SelModeLevel1;
+            txtLevel1.nCodeType = SelModeLevel1 == 100 ? (byte)255 : SelModeLevel1;
             this.txtLevel2.Value = Convert.ToDecimal(codeTitle);
-            txtLevel2.nCodeType = SelModeLevel2 == 100 ? (byte)255 : (byte)SelModeLevel2;
-            txtLevel3.nCodeType = SelModeLevel3 == 100 ? (byte)255 : (byte)SelModeLevel3;
+            txtLevel2.nCodeType = SelModeLevel2 == 100 ? (byte)255 : SelModeLevel2;
+            txtLevel3.nCodeType = SelModeLevel3 == 100 ? (byte)255 : SelModeLevel3;
             if (CheckLevelInStart == true)
             {
                 // The three IsFix flags are the inverse of CleanOldValueLevel, so they are true
@@ -587,9 +587,9 @@ namespace Elsanex
             // null code.
             if (vLevelAfloat1 != null || vLevelAfloat2 != null || vLevelAfloat3 != null)
             {
-                decimal? ses1 = (vLevelAfloat1 == null) ? (decimal?)null : vLevelAfloat1.CodeSpecial;
-                decimal? ses2 = (vLevelAfloat2 == null) ? (decimal?)null : vLevelAfloat2.CodeSpecial;
-                decimal? ses3 = (vLevelAfloat3 == null) ? (decimal?)null : vLevelAfloat3.CodeSpecial;
+                decimal? ses1 = (vLevelAfloat1 == null) ? null : vLevelAfloat1.CodeSpecial;
+                decimal? ses2 = (vLevelAfloat2 == null) ? null : vLevelAfloat2.CodeSpecial;
+                decimal? ses3 = (vLevelAfloat3 == null) ? null : vLevelAfloat3.CodeSpecial;
 
                 // The optional flags become bytes: true gives 0 and false gives 100. For example,
                 // IsOptional1 = true with the others false gives cc = 0, cr = 100, cd = 100.

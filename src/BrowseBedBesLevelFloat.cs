@@ -194,9 +194,9 @@ namespace Elsanex
                 onvan = h.onvan,
                 mandeh = (int)vouchers.Where(v => v.code == h.code).Sum(v => v.t_size - v.s_size),
                 R_number = rindex++,
-                IDLevelAfloat_L1 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel1.FirstOrDefault(),
-                IDLevelAfloat_L2 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel2.FirstOrDefault(),
-                IDLevelAfloat_L3 = UcLevelAfloat == null ? null : (long?)UcLevelAfloat.ListIDLevel3.FirstOrDefault(),
+                IDLevelAfloat_L1 = UcLevelAfloat == null ? null : UcLevelAfloat.ListIDLevel1.FirstOrDefault(),
+                IDLevelAfloat_L2 = UcLevelAfloat == null ? null : UcLevelAfloat.ListIDLevel2.FirstOrDefault(),
+                IDLevelAfloat_L3 = UcLevelAfloat == null ? null : UcLevelAfloat.ListIDLevel3.FirstOrDefault(),
             }).ToList();
         }
 

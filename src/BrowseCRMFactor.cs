@@ -234,7 +234,7 @@ namespace Elsanex
 
             gp.labTitle.BackColor = this.ColorScheme.GetRequiredColor("Form.1");
             gp.labTitle.Text = "فاکتور فروش";
-            gp.labTitle.Font = new System.Drawing.Font(Amin8TextBox.defFontFamily, 10.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))));
+            gp.labTitle.Font = new System.Drawing.Font(Amin8TextBox.defFontFamily, 10.75F, (System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline));
             gp.Dock = System.Windows.Forms.DockStyle.Fill;
             Fetch();
         }

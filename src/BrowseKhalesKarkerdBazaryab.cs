@@ -150,7 +150,7 @@ namespace Elsanex
             if (dataGridView1.SelectedCells.Count > 0)
             {
                 int curRow = bindingSource1.Count - 1;
-                dataGridView1.CurrentCell = dataGridView1.Rows[curRow].Cells[(int)dg__code_cala];
+                dataGridView1.CurrentCell = dataGridView1.Rows[curRow].Cells[dg__code_cala];
             }
         }
         private void DoHome()
@@ -158,7 +158,7 @@ namespace Elsanex
             if (dataGridView1.SelectedCells.Count > 0)
             {
                 int curRow = 0;
-                dataGridView1.CurrentCell = dataGridView1.Rows[curRow].Cells[(int)dg__code_cala];
+                dataGridView1.CurrentCell = dataGridView1.Rows[curRow].Cells[dg__code_cala];
             }
         }
         private void DoSort()
@@ -172,7 +172,6 @@ namespace Elsanex
         private void DoSearch()
         {
             ISerPrinter2Colm<DataBaseControlers.VewKhalesKarkerdBazryab> set =
-            (ISerPrinter2Colm<DataBaseControlers.VewKhalesKarkerdBazryab>)
             JConvEntToJConvDB<DataBaseControlers.VewKhalesKarkerdBazryab>(typeof(DataBaseControlers.VewKhalesKarkerdBazryab));
 
             IENumGMainTable Result = ListByConditionExecByContext(txt, set);
@@ -231,7 +230,7 @@ namespace Elsanex
                 {
                     dataGridView1.Rows[i].Cells[EnColumn.Select.ToString()].Value = false;
                 }
-                dataGridView1.CurrentCell = dataGridView1.Rows[curRow].Cells[(int)dg__code_cala];
+                dataGridView1.CurrentCell = dataGridView1.Rows[curRow].Cells[dg__code_cala];
             }
         }
         /// <summary>

@@ -115,8 +115,8 @@ namespace Elsanex
             // The working area is that of the screen holding the form, excluding the taskbar.
             Rectangle rect = Screen.GetWorkingArea(this);
 
-            this.Width = (int)Math.Min(w, rect.Width - 50);
-            this.Height = (int)Math.Min(h, rect.Height - 50);
+            this.Width = Math.Min(w, rect.Width - 50);
+            this.Height = Math.Min(h, rect.Height - 50);
         }
 
         #region Routin

@@ -173,7 +173,7 @@ namespace Elsanex
       this.amin8GroupPanel1.Top = this.grdPricePattern.Top + this.grdPricePattern.Height + 6;
       this.amin8GroupPanel1.Left = this.grdPricePattern.Left;
       this.amin8GroupPanel1.Width = this.grdPricePattern.Width;
-      this.amin8GroupPanel1.Height = ((int)(this.Height - 200) / 5) + 10;
+      this.amin8GroupPanel1.Height = ((this.Height - 200) / 5) + 10;
 
     }
 
@@ -209,7 +209,7 @@ namespace Elsanex
 
       this.grdPricePattern.SelectionMode = DataGridViewSelectionMode.CellSelect;
       this.grdPricePattern.MultiSelect = true;
-      this.grdPricePattern.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+      this.grdPricePattern.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
     }
 
     private void DoHome()

@@ -178,7 +178,7 @@ namespace Elsanex
                     // throws, the rows are loaded again through FillStoredProcedure. Both calls
                     // pass the same date, with '-' replaced by '/', as the start and the end of
                     // the range.
-                    Dt_Mabdae.Load((IDataReader)LinqDataBaseDataContext.CurrentContext.CheckWasLoaded(code_hesab, Constant.SelectStoredProcedure, this.BedOrBes, NameHesab, this.date.Replace("-", "/"), this.date.Replace("-", "/")).GetDataReader());
+                    Dt_Mabdae.Load(LinqDataBaseDataContext.CurrentContext.CheckWasLoaded(code_hesab, Constant.SelectStoredProcedure, this.BedOrBes, NameHesab, this.date.Replace("-", "/"), this.date.Replace("-", "/")).GetDataReader());
                 }
                 catch
                 {

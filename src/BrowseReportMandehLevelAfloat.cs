@@ -197,7 +197,7 @@ namespace Elsanex
                     // Sums t_size and s_size over one year type, with inclusive date and
                     // document-number ranges. Dates are compared as strings, so their text order
                     // must match date order (fixed-width formats).
-                    ViewMandehLevelfloat vmf = (ViewMandehLevelfloat)new ViewMandehLevelfloat().GetQuery().Where(i => i.code == whesab.code && i.EnumYear == CurrentSetrr.DateType &&
+                    ViewMandehLevelfloat vmf = new ViewMandehLevelfloat().GetQuery().Where(i => i.code == whesab.code && i.EnumYear == CurrentSetrr.DateType &&
                         i.startdoreh.CompareTo(AzTarikh) >= 0 && i.pdoreh.CompareTo(TaTarikh) <= 0 && i.nsanad >= AzSanad && i.nsanad <= TaSanad).
                         Sum(s => new { t_size = s.t_size, s_size = s.s_size }, (k, w) => new ViewMandehLevelfloat()
                         {

@@ -331,10 +331,10 @@ namespace Elsanex
         private void DoEnter()
         {
             if (grdFactors.RowCount == 0) return;
-            DataRow dr = (grdFactors.GetRow()).GetDataRow() as DataRow;
+            DataRow dr = (grdFactors.GetRow()).GetDataRow();
             // RetVal hands the ID of the current row back to the caller, and the form closes right
             // after.
-            RetVal = (long)dr.Field<long>("ID");
+            RetVal = dr.Field<long>("ID");
             CloseMe(false);
         }
 

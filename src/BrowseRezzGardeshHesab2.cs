@@ -100,7 +100,7 @@ namespace Elsanex
         private void fetch(bool isLoad)
         {
             ABListViewKartHesabBeRizFactor = new Amin8BindingList<clsViewKartHesabBeRizFactor>(
-                clsViewKartHesabBeRizFactor.Select(vhesab == null ? (decimal?)null : vhesab.code, date1, date2));
+                clsViewKartHesabBeRizFactor.Select(vhesab == null ? null : vhesab.code, date1, date2));
             ds.DataSource = ABListViewKartHesabBeRizFactor;
             dataGridView1.DataSource = ds;
             dataGridView1_OnListChanged(EnGridSummaryCall.BindingListListChanged);

@@ -204,7 +204,7 @@ namespace Elsanex
                 Expression method2 = Expression.Call(pName2, typeof(String).GetMethod(@"Contains", new[] { typeof(string) }), Expression.Constant(filterString)); ;
                 modeCondition = Expression.OrElse(method1, method2);
             }
-            return Expression.Lambda<Func<viewSMSTemplate, bool>>(modeCondition, data) as Expression<Func<viewSMSTemplate, bool>>;
+            return Expression.Lambda<Func<viewSMSTemplate, bool>>(modeCondition, data);
         
         }
         #endregion

@@ -199,7 +199,7 @@ namespace Elsanex
                         case EnTypeParamFormatSanad.None:
                             break;
                         case EnTypeParamFormatSanad.AccountType:
-                            if (Convert.ToInt32(dr["Code"]) == (int)codeFormat)
+                            if (Convert.ToInt32(dr["Code"]) == codeFormat)
                             {
                                 // The value is written in quotes and DataTable.Select converts it
                                 // to the column's type. For example, 5 becomes "AccountTypeCode =
@@ -227,7 +227,7 @@ namespace Elsanex
                             break;
                         case EnTypeParamFormatSanad.Project:
 
-                            if (Convert.ToInt32(dr["Code"]) == (int)codeFormat)
+                            if (Convert.ToInt32(dr["Code"]) == codeFormat)
                             {
                                 // dr["Code"] equals codeFormat here, so the filter value is the
                                 // format code itself.
@@ -238,7 +238,7 @@ namespace Elsanex
                             }
                             break;
                         case EnTypeParamFormatSanad.BankAccount:
-                            if (Convert.ToInt32(dr["Code"]) == (int)codeFormat)
+                            if (Convert.ToInt32(dr["Code"]) == codeFormat)
                             {
                                 filteredRows = dt.Select("BankAccountCode = '" + Convert.ToInt32(dr["BankAccountCode"]) + "'");
                                 copy1 = dt;

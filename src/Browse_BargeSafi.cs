@@ -181,10 +181,10 @@ namespace Elsanex
                 case "Print":
                     // Print follows the AltPrnPrev setting and PrintWithOutPreview does the
                     // opposite, so the two buttons always differ in whether a preview is shown.
-                    DoPrint(((PublicVariablesMethods.Settings)setting).AltPrnPrev, false, Keys.F2);
+                    DoPrint(setting.AltPrnPrev, false, Keys.F2);
                     break;
                 case "PrintWithOutPreview":
-                    DoPrint(!((PublicVariablesMethods.Settings)setting).AltPrnPrev, false, Keys.F2);
+                    DoPrint(!setting.AltPrnPrev, false, Keys.F2);
                     break;
 
                 // Refresh opens the same search dialog as Search, and only reloads after OK.

@@ -133,7 +133,7 @@ namespace Elsanex
         {
             if (this.lstbndFindParentKala != null && this.lstbndFindParentKala.Current is clsViewFindParentKala)
             {
-                this.VFindParentKala = (clsViewFindParentKala)this.lstbndFindParentKala.Current;
+                this.VFindParentKala = lstbndFindParentKala.Current;
                 this.dgvFindParentKala.DoUseSelectRow();
                 this.DoExit();
             }
@@ -179,18 +179,18 @@ namespace Elsanex
             this.bubbleBarTab1.Visible = false;
             amin8BubbleBar1.LocalizeString();
             #region Define Key
-            this.amin8BubbleBar1.AddButtonSearch("جستجو", "جستجو", (long)KeysTools.GetHashCode(Keys.Control | Keys.F), this.pSetrr.IconSetrr.SearchImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonSelect("انتخاب", "انتخاب", (long)KeysTools.GetHashCode(Keys.Control | Keys.E), this.pSetrr.IconSetrr.SelectImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonOk("تایید", "تایید", (long)KeysTools.GetHashCode(Keys.Control | Keys.S), this.pSetrr.IconSetrr.OkImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonPrint("چاپ با نمایش", "چاپ با نمایش", (long)KeysTools.GetHashCode(Keys.Control | Keys.P), this.pSetrr.IconSetrr.PrintImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonPrintWithOutShow("چاپ بدون نمایش", "چاپ بدون نمایش", (long)KeysTools.GetHashCode(Keys.Control | Keys.Shift | Keys.P), this.pSetrr.IconSetrr.PrintPreViewImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonHome("ابتدا", "ابتدا", (long)KeysTools.GetHashCode(Keys.Control | Keys.D1), this.pSetrr.IconSetrr.HomeImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonEnd("انتها", "انتها", (long)KeysTools.GetHashCode(Keys.Control | Keys.D2), this.pSetrr.IconSetrr.EndImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonSort("مرتب سازی", "مرتب سازی", (long)KeysTools.GetHashCode(Keys.Control | Keys.D3), this.pSetrr.IconSetrr.SortImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonRefresh("به روز سازی", "به روز سازی", (long)KeysTools.GetHashCode(Keys.Control | Keys.D5), this.pSetrr.IconSetrr.SelectImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonSelectAll("انتخاب همه گزینه ها", "انتخاب همه گزینه ها", (long)KeysTools.GetHashCode(Keys.Control | Keys.O), this.pSetrr.IconSetrr.CheckBoxCheckAllImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonUnSelectAll("برعکس کردن انتخاب گزینه ها", "برعکس کردن انتخاب گزینه ها", (long)KeysTools.GetHashCode(Keys.Control | Keys.I), this.pSetrr.IconSetrr.CheckBoxReverseImage.Value, true, true);
-            this.amin8BubbleBar1.AddButtonExit("خروج", "خروج", (long)KeysTools.GetHashCode(Keys.Control | Keys.Q), this.pSetrr.IconSetrr.ExitImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonSearch("جستجو", "جستجو", KeysTools.GetHashCode(Keys.Control | Keys.F), this.pSetrr.IconSetrr.SearchImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonSelect("انتخاب", "انتخاب", KeysTools.GetHashCode(Keys.Control | Keys.E), this.pSetrr.IconSetrr.SelectImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonOk("تایید", "تایید", KeysTools.GetHashCode(Keys.Control | Keys.S), this.pSetrr.IconSetrr.OkImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonPrint("چاپ با نمایش", "چاپ با نمایش", KeysTools.GetHashCode(Keys.Control | Keys.P), this.pSetrr.IconSetrr.PrintImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonPrintWithOutShow("چاپ بدون نمایش", "چاپ بدون نمایش", KeysTools.GetHashCode(Keys.Control | Keys.Shift | Keys.P), this.pSetrr.IconSetrr.PrintPreViewImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonHome("ابتدا", "ابتدا", KeysTools.GetHashCode(Keys.Control | Keys.D1), this.pSetrr.IconSetrr.HomeImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonEnd("انتها", "انتها", KeysTools.GetHashCode(Keys.Control | Keys.D2), this.pSetrr.IconSetrr.EndImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonSort("مرتب سازی", "مرتب سازی", KeysTools.GetHashCode(Keys.Control | Keys.D3), this.pSetrr.IconSetrr.SortImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonRefresh("به روز سازی", "به روز سازی", KeysTools.GetHashCode(Keys.Control | Keys.D5), this.pSetrr.IconSetrr.SelectImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonSelectAll("انتخاب همه گزینه ها", "انتخاب همه گزینه ها", KeysTools.GetHashCode(Keys.Control | Keys.O), this.pSetrr.IconSetrr.CheckBoxCheckAllImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonUnSelectAll("برعکس کردن انتخاب گزینه ها", "برعکس کردن انتخاب گزینه ها", KeysTools.GetHashCode(Keys.Control | Keys.I), this.pSetrr.IconSetrr.CheckBoxReverseImage.Value, true, true);
+            this.amin8BubbleBar1.AddButtonExit("خروج", "خروج", KeysTools.GetHashCode(Keys.Control | Keys.Q), this.pSetrr.IconSetrr.ExitImage.Value, true, true);
             #endregion
         }
         #endregion

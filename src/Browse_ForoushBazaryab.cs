@@ -55,7 +55,7 @@ namespace Elsanex
             ESetrr = pESetrr;
             currentUser = pCurrentUsers;
 
-            ((Amin8Form)this).Initialize(ESetrr);
+            this.Initialize(ESetrr);
 
             // Size is set before InitializeComponent, and the centering below relies on this Size.
             OrginalSize = new Point(850, 550);

@@ -111,9 +111,9 @@ namespace Elsanex
             // A row is kept when the flag for its TypeService code is set. With all three flags
             // false the list is empty, and codes other than 1, 2 and 3 never appear.
             this.lstbndForoushWithTypeService = new Amin8BindingList<clsViewForoushWithTypeService>(VForoushWithTypeService.ListViewForoushWithTypeService(dtSelected)
-                .Where(w => (((salon && (int)w.TypeService == 1)
-                || (beronBar && (int)w.TypeService == 2)
-                || (hozouri && (int)w.TypeService == 3))
+                .Where(w => (((salon && w.TypeService == 1)
+                || (beronBar && w.TypeService == 2)
+                || (hozouri && w.TypeService == 3))
                  )
                 ).ToList());
             bndForoushWithTypeService.DataSource = lstbndForoushWithTypeService;
@@ -164,7 +164,7 @@ namespace Elsanex
                     lst.Add(lstbndForoushWithTypeService[item]);
 
             PublicFunction.RptForoushWithTypeService(lst, azTarikh, taTarikh,
-               UserControls.PublicFunction.IsHesabDar(_CurrentUsers.RecordCompany),_CurrentUsers.GroupNerkhCode, (long)_CurrentUsers.RecordCompany.CodeShobe);
+               UserControls.PublicFunction.IsHesabDar(_CurrentUsers.RecordCompany),_CurrentUsers.GroupNerkhCode, _CurrentUsers.RecordCompany.CodeShobe);
         }
 
         private void DoPrintWithOutPreview()

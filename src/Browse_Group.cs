@@ -154,7 +154,7 @@ namespace Elsanex
                 return;
             // The group must be looked up and its name kept before Remove, because removing the
             // current item moves Current to another row.
-            clsGroup obj = (clsGroup)LinqDataBaseDataContext.CurrentContext.clsGroup.Where(c => c.codeGroup == lstbndGroup.Current.codeGroup).FirstOrDefault();
+            clsGroup obj = LinqDataBaseDataContext.CurrentContext.clsGroup.Where(c => c.codeGroup == lstbndGroup.Current.codeGroup).FirstOrDefault();
             string NGroup = obj.NameGroup;
             lstbndGroup.Remove(lstbndGroup.Current);
             LinqDataBaseDataContext.CurrentContext.clsGroup.DeleteOnSubmit(obj);

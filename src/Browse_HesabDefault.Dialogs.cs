@@ -180,7 +180,7 @@ namespace Elsanex
         {
             decimal value;
             return ClsNumber.TryParse(box.Text.Trim() == "" ? "0" : box.Text, out value) && value >= 0
-                ? value : (decimal?)null;
+                ? value : null;
         }
 
         private void ShowTakhfif()

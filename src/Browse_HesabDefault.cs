@@ -577,14 +577,14 @@ namespace Elsanex
                 // Navigation is enabled only while rows exist. The null step in Fetch briefly
                 // disables it.
                 if (grdBayGani.Rows.Count == 0)
-                    ((DevComponents.DotNetBar.ButtonItem)(fennotro8BubbleBar1.butDoEnd)).Enabled = false;
+                    fennotro8BubbleBar1.butDoEnd.Enabled = false;
                 else
-                    ((DevComponents.DotNetBar.ButtonItem)(fennotro8BubbleBar1.butDoEnd)).Enabled = true;
+                    fennotro8BubbleBar1.butDoEnd.Enabled = true;
 
                 if (grdBayGani.Rows.Count == 0)
-                    ((DevComponents.DotNetBar.ButtonItem)(fennotro8BubbleBar1.butDoHome)).Enabled = false;
+                    fennotro8BubbleBar1.butDoHome.Enabled = false;
                 else
-                    ((DevComponents.DotNetBar.ButtonItem)(fennotro8BubbleBar1.butDoHome)).Enabled = true;
+                    fennotro8BubbleBar1.butDoHome.Enabled = true;
             }
 
             private void grdBayGani_SizeChanged(object sender, EventArgs e)

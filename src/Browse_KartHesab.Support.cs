@@ -135,7 +135,7 @@ namespace Elsanex
             public static DateTime? WMShamsiDateConvert(string shamsi, bool withTime)
             {
                 PersianDate date;
-                return PersianDate.TryParse(shamsi, out date) ? date.ToDateTime() : (DateTime?)null;
+                return PersianDate.TryParse(shamsi, out date) ? date.ToDateTime() : null;
             }
 
             /// <summary>Whether the user may print in the state asked (the administrator, or a user of the branch).</summary>

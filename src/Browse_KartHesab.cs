@@ -475,7 +475,7 @@ namespace Elsanex
 
                 var a = (from p in dataGridView1.Columns.AsEnumerable()
                          where p.Visible == true
-                         orderby ((DataGridViewColumn)p).DisplayIndex
+                         orderby p.DisplayIndex
                          select new
                          {
                              // The "radif" column is renamed "radif1" and given a fixed header
@@ -954,7 +954,7 @@ namespace Elsanex
         /// </summary>
         private void fetch(bool isload)
         {
-            BindingSource bind = (BindingSource)this.ds;
+            BindingSource bind = ds;
             String columnName = this.dataGridView1.Columns[this.dataGridView1.SelectedCells[0].ColumnIndex].Name;
             String fieldName = "";
             String value_DT = "";
@@ -1094,7 +1094,7 @@ namespace Elsanex
             try
             {
                 if (ListViewKartHesab.Count == 0) return;
-                BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F2"));
+                BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "F2");
                 bBtn.Enabled = !bBtn.Enabled;
 
                 int TedadNamayeshDarys = OptionControlers.GetOptionControl("A34").value.ToInt();
@@ -1143,7 +1143,7 @@ namespace Elsanex
             try
             {
                 if (ListViewKartHesab.Count == 0) return;
-                BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F3"));
+                BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "F3");
                 bBtn.Enabled = !bBtn.Enabled;
 
                 int TedadNamayeshDarys = OptionControlers.GetOptionControl("A34").value.ToInt();
@@ -1179,7 +1179,7 @@ namespace Elsanex
         {
             decimal a;
             if (dataGridView1.ControlIsFocused == false || dataGridView1.CurrentCell == null || !decimal.TryParse(dataGridView1.CurrentCell.Value.ToString(), out a)) return;
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F4"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "F4");
             bBtn.Enabled = !bBtn.Enabled;
 
             int TedadNamayeshDarys = OptionControlers.GetOptionControl("A34").value.ToInt();
@@ -1228,7 +1228,7 @@ namespace Elsanex
             }
             int TedadNamayeshDarys = OptionControlers.GetOptionControl("A34").value.ToInt();
             if (TedadNamayeshDarys == 0) TedadNamayeshDarys = 20;
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F6"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "F6");
             bBtn.Enabled = !bBtn.Enabled;
 
             try
@@ -1329,7 +1329,7 @@ namespace Elsanex
                 if (dr == DialogResult.No) return;
             }
 
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "Insert"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "Insert");
             bBtn.Enabled = !bBtn.Enabled;
 
             if (this.MdiParent == null)
@@ -1462,8 +1462,8 @@ namespace Elsanex
 
             string sellines = dataGridView1.ExportHtml();
             var ColHardCopy = (from s in dataGridView1.Columns.AsEnumerable()
-                               where ((DataGridViewColumn)s).Visible == true
-                               orderby ((DataGridViewColumn)s).DisplayIndex
+                               where s.Visible == true
+                               orderby s.DisplayIndex
                                select new { kd = s.Name == "radif" ? "radif1" : s.Name, onvan = s.Name == "radif" ? "شماره ردیف" : s.HeaderText }).ToList();
             if (MergChekInSanad == true)
             {
@@ -1616,7 +1616,7 @@ namespace Elsanex
         {
             Elsanex.UserControlSetting.chart_moeen ins = new UserControlSetting.chart_moeen();
             ins.MdiParent = this.MdiParent;
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F11"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "F11");
             bBtn.Enabled = false;
             ins.clickTest = 0;
             ins.DoForSetting(CurrentUsers, 5);
@@ -1633,7 +1633,7 @@ namespace Elsanex
             if (ListViewKartHesab.Count() == 0) return;
 
             UserControls.UCMessageBox.Show("تغییر نمودن این مورد تا خروج و باز نمودن مجدد حسابداری اعمال نخواهد شد");
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F7"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "F7");
             bBtn.Enabled = false;
             bBtn.Text = (this.flagNotPrice == true) ? "نمایش فاکتور با قیمت" : "نمایش فاکتور بدون قیمت";
             this.flagNotPrice = !this.flagNotPrice == true;
@@ -1641,7 +1641,7 @@ namespace Elsanex
         }
         private void DoChangeSalMali()
         {
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "F6"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "F6");
             bBtn.Enabled = false;
             UserControlSetting.Ucchangeyear ins = new UserControlSetting.Ucchangeyear();
             ins.clickTest = 0;
@@ -1652,7 +1652,7 @@ namespace Elsanex
         {
             if (ListViewKartHesab.Count == 0) return;
 
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "Ctrl_F6"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "Ctrl_F6");
             bBtn.Enabled = false;
             Browse_LookupForm ins = new Browse_LookupForm(Utilities.EnMode.Show, CurrentUsers, "CheckKartHesabView", new List<long>(), CurrentUsers.year_id);
             ins.number = 2;
@@ -1666,7 +1666,7 @@ namespace Elsanex
         /// </summary>
         private void DoSearch()
         {
-            BubbleButton bBtn = ((BubbleButton)amin8BubbleBar1.Buttons.Find(p => p.Tag == "Ctrl_B"));
+            BubbleButton bBtn = amin8BubbleBar1.Buttons.Find(p => p.Tag == "Ctrl_B");
             bBtn.Enabled = false;
             if (lblSearch.Enabled == false)
             {

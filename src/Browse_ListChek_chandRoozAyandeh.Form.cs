@@ -795,8 +795,8 @@ namespace Elsanex
                 PreviewKeysToDice[Keys.Next.ToString()] = DoPageNext;
 
                 // P and Ctrl+P print the list shown, as the bar's print buttons do.
-                PreviewKeysToDice.Add(Keys.P.ToString() + Constants.KeyCtrl, type == 1 ? (Action)DoPrintDarWithPreview : DoPrintParWithPreview);
-                PreviewKeysToDice.Add(Keys.P.ToString(), type == 1 ? (Action)DoPrintDarWithOutPreview : DoPrintParWithOutPreview);
+                PreviewKeysToDice.Add(Keys.P.ToString() + Constants.KeyCtrl, type == 1 ? DoPrintDarWithPreview : DoPrintParWithPreview);
+                PreviewKeysToDice.Add(Keys.P.ToString(), type == 1 ? DoPrintDarWithOutPreview : DoPrintParWithOutPreview);
                 PreviewKeysToDice.Add(Keys.E.ToString() + Constants.KeyCtrl, DoEdit);
             }
             catch (Exception ex)

@@ -198,7 +198,7 @@ namespace Elsanex
 
             var VLRial = lstbndListMoshtareyanBazaryab.Where(strFilter);
 
-            if (VLRial.Any()) mandeh = VLRial.Sum(row => (decimal)row.mandehRialVA);
+            if (VLRial.Any()) mandeh = VLRial.Sum(row => row.mandehRialVA);
             newAmin8GroupPanel1.TitleStyleRightAligned = false;
             // The count is the grid's row count, which strFilter does not limit. It can include
             // rows whose balance is left out of the sum.

@@ -178,7 +178,7 @@ namespace Elsanex
             // and the warehouse code and name.
             PublicFunction.RptMaxPathBazaryab(_CurrentUsers.RecordCompany.Branch_Name, lst,
                 title, azTarikh, taTarikh, codeAnbar, nameAnbar, PublicFunction.IsHesabDar(_CurrentUsers.RecordCompany), _CurrentUsers.GroupNerkhCode,
-                (long)_CurrentUsers.RecordCompany.CodeShobe);
+                _CurrentUsers.RecordCompany.CodeShobe);
         }
 
         private void DoPrintWithOutPreview()

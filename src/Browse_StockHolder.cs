@@ -169,7 +169,7 @@ namespace Elsanex
             switch (filterOperand)
             {
                 case FilterOperand.Equal:
-                    final = System.Linq.Expressions.Expression.Lambda<Func<stockholder, bool>>((BinaryExpression)System.Linq.Expressions.Expression.MakeBinary(ExpressionType.Equal, memberAccess, constant), entryParameter);
+                    final = System.Linq.Expressions.Expression.Lambda<Func<stockholder, bool>>(System.Linq.Expressions.Expression.MakeBinary(ExpressionType.Equal, memberAccess, constant), entryParameter);
                     break;
                 // EndsWithHash and EndsWithDollar build the same EndsWith call; only the operand
                 // name differs.

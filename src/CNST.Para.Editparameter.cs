@@ -243,7 +243,7 @@ namespace Elsanex
 
                 // When neither week-days nor day-status is checked, Convert.ToInt32 receives null
                 // and returns 0.
-                int _GPType = Convert.ToInt32(rbWeekDays.Checked ? rbWeekDays.Tag : rbDayStatus.Checked ? rbDayStatus.Tag : (bool?)null);
+                int _GPType = Convert.ToInt32(rbWeekDays.Checked ? rbWeekDays.Tag : rbDayStatus.Checked ? rbDayStatus.Tag : null);
                 // The combo supplies the user type only for numeric, money or user-defined. Text
                 // and time get null.
                 string iUserTypeNew = _b1b2 || rbUserDefineType.Checked ? cb_UserDefineType.SelectedDataRowValue.Tag.ToString() : null;
@@ -252,7 +252,7 @@ namespace Elsanex
                 int iNewGroupID = Convert.ToInt32(tblLytTypeDetailesContainer.Controls.OfType<RadioButton>().First(c => c.Checked).Tag);
                 // Fixed codes are used: text 2, numeric 3, time 5, money 6. Any other type gives
                 // null.
-                int? iNewUserType = rbString.Checked ? 2 : rbNumeric.Checked ? 3 : rbTimer.Checked ? 5 : rbMoney.Checked ? 6 : (int?)null;
+                int? iNewUserType = rbString.Checked ? 2 : rbNumeric.Checked ? 3 : rbTimer.Checked ? 5 : rbMoney.Checked ? 6 : null;
                 Save(iNewUserType == null ? iUserTypeNew : iNewUserType.ToString());
             }
         }

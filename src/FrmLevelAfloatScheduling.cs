@@ -226,7 +226,7 @@ namespace Elsanex
                         #region SetNumberRows
                         ColumnHeaderText = ColPro__LevelAfloat.txtPersianTitle;
                         GroupPanelText = newAmin8GroupPanel1.GroupPanelText;
-                        NumberRows = (int)amin8DataGridView1.RowCount;
+                        NumberRows = amin8DataGridView1.RowCount;
                         #endregion
                     }
             }
@@ -407,7 +407,7 @@ namespace Elsanex
                 // The cast to int keeps the value the same type as the combo's Values, which
                 // MinDistance unboxes as int.
                 if (viewVisitorAdd.vLevelAfloat != null)
-                    CmBoxMinDistance.SelectedValue = (int)viewVisitorAdd.vLevelAfloat.NOCDMinTimeBetweenVisitors;
+                    CmBoxMinDistance.SelectedValue = viewVisitorAdd.vLevelAfloat.NOCDMinTimeBetweenVisitors;
             }
         }
 
@@ -418,7 +418,7 @@ namespace Elsanex
             {
                 // Cast to byte, the type TimeInterval unboxes the combo's Values to.
                 if (viewVisitorAdd.vLevelAfloat != null)
-                    CmBoxTimeInterval.SelectedValue = (byte)viewVisitorAdd.vLevelAfloat.NOCDVisitorPresenceInterval;
+                    CmBoxTimeInterval.SelectedValue = viewVisitorAdd.vLevelAfloat.NOCDVisitorPresenceInterval;
             }
         }
         /// <summary>

@@ -87,13 +87,13 @@ namespace Elsanex
                     {
                         code_hesab = h.code,
                         Onvan = h.onvan,
-                        levelAfloatL1ID = l1 == null ? (long?)null : l1.IDLevelAfloat,
+                        levelAfloatL1ID = l1 == null ? null : l1.IDLevelAfloat,
                         nameTypeLevelAfloatL1 = l1 == null ? null : l1.nameTypeLevelAfloat,
                         nameLevelAfloatL1 = l1 == null ? null : l1.NameLevel,
-                        levelAfloatL2ID = l2 == null ? (long?)null : l2.IDLevelAfloat,
+                        levelAfloatL2ID = l2 == null ? null : l2.IDLevelAfloat,
                         nameTypeLevelAfloatL2 = l2 == null ? null : l2.nameTypeLevelAfloat,
                         nameLevelAfloatL2 = l2 == null ? null : l2.NameLevel,
-                        levelAfloatL3ID = l3 == null ? (long?)null : l3.IDLevelAfloat,
+                        levelAfloatL3ID = l3 == null ? null : l3.IDLevelAfloat,
                         nameTypeLevelAfloatL3 = l3 == null ? null : l3.nameTypeLevelAfloat,
                         nameLevelAfloatL3 = l3 == null ? null : l3.NameLevel,
                         HesabMem = string.Join(" - ", new[] { l1, l2, l3 }.Where(l => l != null).Select(l => l.NameLevel))

@@ -16,7 +16,7 @@ namespace Elsanex
         public void InitialFennotro8DGVCell(DataGridView grid, string colName, string headerText, string colType, int colSize, string defaultValue,
             int codeBuilder, int isVisible, int isReadOnly, string headerAlign, string align)
         {
-            DataGridViewColumn column = colType == "bool" ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+            DataGridViewColumn column = colType == "bool" ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
             column.Name = colName;
             column.DataPropertyName = colName;
             column.HeaderText = headerText;

@@ -221,7 +221,7 @@ namespace Elsanex
                 Microsoft.Office.Interop.Excel.Application exlApplication = CustomDataTables.GetExelOLE();
                 Microsoft.Office.Interop.Excel.Workbook TemplateWorkbook = CustomDataTables.GetTemplateFormExcelFile((this.PContainer as Form).Name, exlApplication, Utilities.FormState.Active);
                 // Excel collections are 1-based, so index 1 is the first sheet.
-                Microsoft.Office.Interop.Excel.Worksheet Worksheet = (Microsoft.Office.Interop.Excel.Worksheet)TemplateWorkbook.Worksheets[1];
+                Microsoft.Office.Interop.Excel.Worksheet Worksheet = TemplateWorkbook.Worksheets[1];
                 TemplateWorkbook.Activate();
                 // _Name must be a range name or address on that sheet, and that cell must carry a
                 // comment.

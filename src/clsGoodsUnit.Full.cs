@@ -127,7 +127,7 @@ namespace Elsanex
         /// <summary>The task of a menu's mode: Add, Edit or Delete (other modes: none of them).</summary>
         private static clsEnumTask? Task(EnSetrr mode)
         {
-            return mode == EnSetrr.Add ? clsEnumTask.enAdd : mode == EnSetrr.Edit ? clsEnumTask.enEdit : mode == EnSetrr.Delete ? clsEnumTask.enDelete : (clsEnumTask?)null;
+            return mode == EnSetrr.Add ? clsEnumTask.enAdd : mode == EnSetrr.Edit ? clsEnumTask.enEdit : mode == EnSetrr.Delete ? clsEnumTask.enDelete : null;
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Elsanex
                         // Form title is the word for invoice followed by the name returned for
                         // MahiRizi; the form opens in the IN state with the title code cast to
                         // int.
-                        frmFactor f = new frmFactor(EN_Factor.MahiRizi.ToString(), "فاکتور " + u.GetNameEnFactor(EN_Factor.MahiRizi.ToString()), pCurrentUser, FormState.IN, (int)t.Code);
+                        frmFactor f = new frmFactor(EN_Factor.MahiRizi.ToString(), "فاکتور " + u.GetNameEnFactor(EN_Factor.MahiRizi.ToString()), pCurrentUser, FormState.IN, t.Code);
                         f.ShowDialog();
                         f.Dispose();
                     }
@@ -66,7 +66,7 @@ namespace Elsanex
                     {
                         title t = Ltitle.First();
                         clsUTCommon u = new clsUTCommon();
-                        frmFactor f = new frmFactor(EN_Factor.MahiRizi.ToString(), "فاکتور " + u.GetNameEnFactor(EN_Factor.MahiRizi.ToString()), pCurrentUser, FormState.IN, (int)t.Code, 0, 0, EnCallFactor.Default, null, null, -1, EnTypeThisFactor.ForoosheMahi);
+                        frmFactor f = new frmFactor(EN_Factor.MahiRizi.ToString(), "فاکتور " + u.GetNameEnFactor(EN_Factor.MahiRizi.ToString()), pCurrentUser, FormState.IN, t.Code, 0, 0, EnCallFactor.Default, null, null, -1, EnTypeThisFactor.ForoosheMahi);
                         f.ShowDialog();
                         f.Dispose();
                     }

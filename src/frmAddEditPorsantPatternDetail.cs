@@ -323,7 +323,7 @@ namespace Elsanex
             if (decimal.TryParse(txtVisitorCode.Text.Trim(), out code))
                 using (var db = new LinqDataBaseDataContext())
                     visitor = db.viewhesabs.FirstOrDefault(h => h.code == code);
-            CustomerCode = visitor == null ? (decimal?)null : visitor.code;
+            CustomerCode = visitor == null ? null : visitor.code;
             CustomerName = visitor == null ? null : visitor.onvan;
             amin8Label10.Text = CustomerName;
         }
@@ -336,7 +336,7 @@ namespace Elsanex
             if (int.TryParse(txtCodeGorouhKala.Text.Trim(), out code))
                 using (var db = new LinqDataBaseDataContext())
                     group = db.GetTable<GorouheKala>().FirstOrDefault(g => g.idGorouheKala == code);
-            CodeCala = group == null ? (decimal?)null : group.idGorouheKala;
+            CodeCala = group == null ? null : group.idGorouheKala;
             NameKala = group == null ? null : group.NameGorouheKala;
             labNameGorouhKala.Text = NameKala;
         }

@@ -489,9 +489,9 @@ namespace Elsanex
             switch (TypeTask)
             {
                 case EnTypeTask.Easy:
-                    DelayDay = txtDay.Text.Trim() == string.Empty ? (int?)null : int.Parse(txtDay.Text.Trim()); ;
-                    DelayHour = txtHour.Text.Trim() == string.Empty ? (int?)null : int.Parse(txtHour.Text.Trim()); ;
-                    DelayMinute = txtMinute.Text.Trim() == string.Empty ? (int?)null : int.Parse(txtMinute.Text.Trim()); ;
+                    DelayDay = txtDay.Text.Trim() == string.Empty ? null : int.Parse(txtDay.Text.Trim()); ;
+                    DelayHour = txtHour.Text.Trim() == string.Empty ? null : int.Parse(txtHour.Text.Trim()); ;
+                    DelayMinute = txtMinute.Text.Trim() == string.Empty ? null : int.Parse(txtMinute.Text.Trim()); ;
                     break;
                 case EnTypeTask.ConditionEasy:
                     DelayDay = null;
@@ -652,7 +652,7 @@ namespace Elsanex
         {
             user user = null;
             this.laSelectUserSendSmsUser.Text = this.selectUser(ref user);
-            SelectUserSendSmsUser = (user != null) ? (long?)user.ID : null;
+            SelectUserSendSmsUser = (user != null) ? user.ID : null;
         }
 
         /// <summary>
@@ -663,7 +663,7 @@ namespace Elsanex
         {
             user user = null;
             this.laSelectUserSendVoiceUser.Text = this.selectUser(ref user);
-            SelectUserSendVoiceUser = (user != null) ? (long?)user.ID : null;
+            SelectUserSendVoiceUser = (user != null) ? user.ID : null;
         }
 
         /// <summary>

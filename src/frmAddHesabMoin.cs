@@ -637,7 +637,7 @@ namespace Elsanex
             objSelects = clsDataBase.Selects.GetSelects();
             if (mtxtCodeKol.Text != "" && mtxtCodeKol.Text.ToString() != null)
             {
-                decimal a = (decimal)decimal.Parse(this.mtxtCodeKol.Text);
+                decimal a = decimal.Parse(this.mtxtCodeKol.Text);
                 List<DataBaseControlers.viewhesab> view = objDBHesab.GetListViewHesab().Where(y => y.Code_hesab == a).ToList();
                 if (view.Count > 0)
                 {
@@ -674,7 +674,7 @@ namespace Elsanex
         {
             if (mtxtCodeMoin.Text != "" && mtxtCodeMoin.Text.ToString() != null)
             {
-                decimal a = (decimal)decimal.Parse(this.mtxtCodeMoin.Text);
+                decimal a = decimal.Parse(this.mtxtCodeMoin.Text);
                 List<DataBaseControlers.viewhesab> view = objDBHesab.GetListViewHesab().Where(y => y.Code_hesab == a && y.Code_Hesab_kol == decimal.Parse(this.mtxtCodeKol.Text)).ToList();
                 if (view.Count > 0)
                 {
@@ -1168,7 +1168,7 @@ namespace Elsanex
             {
                 Utilities.EnTypePlight EType = new Utilities.EnTypePlight();
                 FormsTools.Constants.ClsParamUtilitis.GetItemForByVal(EType, item.Value, out EType);
-                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType), item.Value));
+                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription(EType), item.Value));
             }
             CmBoxTypDude.DisplayMember = "Text";
             CmBoxTypDude.ValueMember = "Key";
@@ -1186,7 +1186,7 @@ namespace Elsanex
             {
                 Utilities.EnEtebarType EType = new Utilities.EnEtebarType();
                 FormsTools.Constants.ClsParamUtilitis.GetItemForByVal(EType, item.Value, out EType);
-                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType), item.Value));
+                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription(EType), item.Value));
             }
             CmBoxSaghfEtbar.DisplayMember = "Text";
             CmBoxSaghfEtbar.ValueMember = "Key";
@@ -1204,7 +1204,7 @@ namespace Elsanex
             {
                 Utilities.EnTypePrice EType = new Utilities.EnTypePrice();
                 FormsTools.Constants.ClsParamUtilitis.GetItemForByVal(EType, item.Value, out EType);
-                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription((System.Enum)EType), item.Value));
+                lst.Add(new Utilities.ListCombo(Utilities.Constants.BusinessUtilities.GetDescription(EType), item.Value));
             }
             CmBoxDefaultPricc.DisplayMember = "Text";
             CmBoxDefaultPricc.ValueMember = "Key";

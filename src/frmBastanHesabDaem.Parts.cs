@@ -137,7 +137,7 @@ namespace Elsanex
             {
                 string column = fill.Item2[i], field = fill.Item2[i + 1];
                 if (fennotro8DataGridView1.Columns.Contains(column))
-                    fennotro8DataGridView1.CurrentRow.Cells[column].Value = field == "code" ? (object)account.code : account.onvan;
+                    fennotro8DataGridView1.CurrentRow.Cells[column].Value = field == "code" ? account.code : account.onvan;
             }
         }
 

@@ -497,7 +497,7 @@ namespace Elsanex
                 Cursor.Current = Cursors.Arrow;
                 ManageProperty.SetTxtsVal(ref fennotro8TableLayoutPanel1, UcTbEF.Name, 2, false);
                 // Longer text is cut to its first 1000 characters after trimming.
-                SharhEf = ((string)txtSharhEf.TextFennotro).Trim();
+                SharhEf = txtSharhEf.TextFennotro.Trim();
                 if (txtSharhEf.Text.Length > 1000)
                     SharhEf = SharhEf.Substring(0, 1000);
                 // The committed source description also becomes the destination description.
@@ -517,7 +517,7 @@ namespace Elsanex
             {
                 Cursor.Current = Cursors.Arrow;
                 ManageProperty.SetTxtsVal(ref fennotro8TableLayoutPanel1, UcTbEkh.Name, 2, false);
-                SharhEkh = ((string)txtSharhEkh.TextFennotro).Trim();
+                SharhEkh = txtSharhEkh.TextFennotro.Trim();
                 if (txtSharhEkh.Text.Length > 1000)
                     SharhEkh = SharhEkh.Substring(0, 1000);
 

@@ -586,7 +586,7 @@ namespace Elsanex
         /// </summary>
         void doEdit()
         {
-            clsKol objKol = (clsKol)clsDBHesab.objManager.get_objByID(((clsKol)lblHesabKol.Items[lblHesabKol.SelectedObject].Tag).Id);
+            clsKol objKol = clsDBHesab.objManager.get_objByID(((clsKol)lblHesabKol.Items[lblHesabKol.SelectedObject].Tag).Id);
 
             if (objKol.Id != -1)
             {
@@ -827,7 +827,7 @@ namespace Elsanex
 
         private void DefineKey()
         {
-            clsKol objKol = (clsKol)clsDBHesab.objManager.get_lastobj();
+            clsKol objKol = clsDBHesab.objManager.get_lastobj();
 
             // An empty table starts numbering at 1, otherwise at the last Id + 1. The proposed
             // code is written straight into the code field.

@@ -44,7 +44,7 @@ namespace Elsanex
                 {
                     code = Convert.ToInt32(dr["TagId"]);
                     Control ctrl;
-                    ctrl = (Control)Utilities.PublicFunctions.FindDescendant(this, code.ToString());
+                    ctrl = Utilities.PublicFunctions.FindDescendant(this, code.ToString());
                     if (ctrl != null)
                     {
 

@@ -352,7 +352,7 @@ namespace Elsanex
             setDefaultValue();
             if (pSal.Visible)
             {
-                DataTable dt2 = (DataTable)objSelects.Get_Where(fildSal, tableSal, whereSal, OrderBySal);
+                DataTable dt2 = objSelects.Get_Where(fildSal, tableSal, whereSal, OrderBySal);
                 // One matching row locks the year to the current year; more rows allow the current
                 // or the next year; no rows leave the spinner as it was.
                 if (dt2.Rows.Count == 1)

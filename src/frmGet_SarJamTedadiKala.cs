@@ -311,7 +311,7 @@ namespace Elsanex
 
                     // Keeps the image's aspect ratio. For a 200x100 image and a width setting of
                     // 50: r = 2, h = 40, w = 80.
-                    double r = (double)btm.Width / (double)btm.Height;
+                    double r = btm.Width / (double)btm.Height;
                     // Single throws unless exactly one grid setting exists for this module and
                     // label. The cast truncates, so 0.8 * 47 = 37.6 gives 37.
                     int h = (int)(0.8 * (db.Settings_Grids.Single(p => p.Grid_Code == ModCode && p.Column_Name == labCodeKala2.Name).Column_Visible_Width));
@@ -327,7 +327,7 @@ namespace Elsanex
                 labNameGorouhKala.Font = Grids.Setting.Column_Font;
                 // FromArgb(int) takes alpha from the top byte. A stored value with zero alpha
                 // therefore gives a transparent colour.
-                labNameGorouhKala.ForeColor = Color.FromArgb((int)Grids.Setting.Column_Color);
+                labNameGorouhKala.ForeColor = Color.FromArgb(Grids.Setting.Column_Color);
 
                 type types = db.types.SingleOrDefault(p => p.code == 131);
                 labNameAnbar.Text = types.name;

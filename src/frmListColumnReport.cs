@@ -64,7 +64,7 @@ namespace Elsanex
         {
             // The button Tag selects the action, from 0 to 6. A tag outside that range does
             // nothing.
-            switch (((DevComponents.DotNetBar.BubbleButton)e.Button).Tag.ToInt())
+            switch (e.Button.Tag.ToInt())
             {
                 case 0://Start
                     this.DoHome();

@@ -80,7 +80,7 @@ namespace Elsanex
             {
                 var db = new LinqDataBaseDataContext();
                 var ids = db.tels.OrderBy(t => t.ID).Select(t => t.ID).Take(2).ToList();
-                using (var relation = new frmCRMRelation("ارتباط تماس ها", FormState.Add, 0, Program.User, EnSetrr.Add, ids.Count > 0 ? (long)ids[0] : 0, ids.Count > 1 ? (long)ids[1] : 0, db))
+                using (var relation = new frmCRMRelation("ارتباط تماس ها", FormState.Add, 0, Program.User, EnSetrr.Add, ids.Count > 0 ? ids[0] : 0, ids.Count > 1 ? ids[1] : 0, db))
                     relation.ShowDialog(this);
                 return null;
             });

@@ -17,7 +17,7 @@ namespace Elsanex
                     return options.ShowDialog(this) != System.Windows.Forms.DialogResult.OK ? null : new Browse_ListFactor1234("گزارش فصلی مالیات", EN_Factor.MahiRizi, bargg.All, new string[0],
                         Program.User, EnSetrr.Browse, 0, 0, 0, options.AzTarikh, options.TaTarikh, new System.Collections.Generic.List<string>(), true, "",
                         new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>(), new System.Collections.Generic.List<long>())
-                        { AzMablagh = options.TypeMablagMaliati == EnTypeMablagMaliati.MablaghMoshakhas && options.MaxMablagFactor != 0 ? (decimal)options.MaxMablagFactor : (decimal?)null };
+                        { AzMablagh = options.TypeMablagMaliati == EnTypeMablagMaliati.MablaghMoshakhas && options.MaxMablagFactor != 0 ? (decimal)options.MaxMablagFactor : null };
             });
             AddScreen(mnuHoghough, "ارتباط نوع قیمت با حساب", () => { hoghogh.Browse_RelationPersonalHesab(Program.User, EnSetrr.Browse); return null; });
             AddScreen(mnuHoghough, "کارکرد روزانه پرسنل", () => { hoghogh.Browse_SpreadSheettDay(Program.User, EnSetrr.Browse); return null; });

@@ -43,7 +43,7 @@ namespace Elsanex
                     int.TryParse(dialog.txtCodeGorouhKala.Text, out codeGorouhKala);
                     return new BrowseKarkerdKoliBazaryab(Program.User, EnSetrr.Browse, dialog.txtAzTarikh.Text, dialog.txtTaTarikh.Text, codeHesab, dialog.labNameHesab.Text,
                         codeGorouhKala, dialog.labNameGorouhKala.Text, dialog.ListKala, dialog.UcLevel.VLevelAfloat1, dialog.UcLevel.VLevelAfloat2, dialog.UcLevel.VLevelAfloat3,
-                        dialog.DtSelected, dialog.rb3.Checked ? (bool?)null : dialog.rb2.Checked);
+                        dialog.DtSelected, dialog.rb3.Checked ? null : dialog.rb2.Checked);
                 }
             });
             // the same dialog, then the visitors' sales per goods item of the period, account, goods group and levels picked

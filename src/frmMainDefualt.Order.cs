@@ -22,7 +22,7 @@ namespace Elsanex
                 using (var db = new LinqDataBaseDataContext())
                     grid.DataSource = (from f in db.FactorRequests
                                        where !f.Tasvieh
-                                       join h in db.GetTable<hesab>() on (decimal)f.CodeHesab equals h.code into titles
+                                       join h in db.GetTable<hesab>() on f.CodeHesab equals h.code into titles
                                        from h in titles.DefaultIfEmpty()
                                        orderby f.CodeHesab
                                        select new { کد_حساب = f.CodeHesab, نام_حساب = h == null ? "" : h.title, مبلغ = f.kol_price }).ToList();

@@ -472,7 +472,7 @@ namespace Elsanex
                         txtDarsadKolTakhfif.Text = 0.ToString();
 
                     else if (m_dstFactor.View.Compute("Sum(KOL_PRICE_TAK) ", "") != DBNull.Value)
-                        txtDarsadKolTakhfif.Text = ((int)((long)StrLib.DoCnvTextToDouble(txtTakhfifRadifi.Text) * 100 / (long)m_dstFactor.View.Compute("Sum(KOL_PRICE_TAK_SINGLE) ", ""))).ToString();
+                        txtDarsadKolTakhfif.Text = ((int)(StrLib.DoCnvTextToDouble(txtTakhfifRadifi.Text) * 100 / (long)m_dstFactor.View.Compute("Sum(KOL_PRICE_TAK_SINGLE) ", ""))).ToString();
                     else
                         txtDarsadKolTakhfif.Text = 0.ToString();
                 }
@@ -487,7 +487,7 @@ namespace Elsanex
                         txtTakhfifRadifi.Text = StrLib.DoCnvIntAsDouble(0).ToString();
 
                     else if (m_dstFactor.View.Compute("SUM(KOL_PRICE_TAK) ", "") != DBNull.Value)
-                        txtTakhfifRadifi.Text = StrLib.DoCnvIntAsDouble((long)((StrLib.DoCnvTextToDouble(txtDarsadKolTakhfif.Text) * (long)m_dstFactor.View.Compute("Sum(KOL_PRICE) ", "")) / 100), DataBaseControlers.Utility.DgvFormatCurrency);
+                        txtTakhfifRadifi.Text = StrLib.DoCnvIntAsDouble((StrLib.DoCnvTextToDouble(txtDarsadKolTakhfif.Text) * (long)m_dstFactor.View.Compute("Sum(KOL_PRICE) ", "")) / 100, DataBaseControlers.Utility.DgvFormatCurrency);
                     else
                     { txtTakhfifRadifi.Text = 0.ToString(); return false; }
                 }
@@ -1114,7 +1114,7 @@ namespace Elsanex
                         // 1,005 gives 70, with the fraction dropped.
                         long mablagtakh = (darsadTak * kolSingle) / 100;
                         txtKolTakhfif.Text = StrLib.DoCnvIntAsDouble(mablagtakh, Utility.DgvFormatCurrency);
-                        txtMablaghTakhfif.Text = StrLib.DoCnvIntAsDouble((long)((darsadTak * kolSingle) / 100) + nagd_ - takh2);
+                        txtMablaghTakhfif.Text = StrLib.DoCnvIntAsDouble((darsadTak * kolSingle) / 100 + nagd_ - takh2);
                     }
                     else
                         txtMablaghTakhfif.Text =  StrLib.DoCnvIntAsDouble(0 + nagd_ - takh2);
@@ -1183,7 +1183,7 @@ namespace Elsanex
                             txtKolTakhfif.Text = StrLib.DoCnvIntAsDouble(nagd_ + kol1, CurConfig.DgvFormatCurrency);
                         }
                         txtMablaghTakhfif.Text = txtKolTakhfif.Text;
-                        txtTakhfifRadifi.Text = StrLib.DoCnvIntAsDouble((long)(nagd2_), CurConfig.DgvFormatCurrency);
+                        txtTakhfifRadifi.Text = StrLib.DoCnvIntAsDouble(nagd2_, CurConfig.DgvFormatCurrency);
                     }
                 }
             }
@@ -1286,11 +1286,11 @@ namespace Elsanex
         {
             // Invoke blocks until the delegate has run on the UI thread, so ResultPayment is set
             // before ShowPOS below reads it.
-            this.Invoke((Action)(() =>
+            this.Invoke(() =>
             {
                 ResultPayment = result;
 
-            }));
+            });
 
             if (result.Result)
             {
@@ -1403,7 +1403,7 @@ namespace Elsanex
             if (StrLib.DoCnvTextToDouble(laMablaghKolFactor.Text) == nagd + mablagPos + bedeh_ ||
                  (nagd + mablagPos + bedeh_) - StrLib.DoCnvTextToDouble(laMablaghKolFactor.Text) == 0)
             {
-                switch (objDBFactor.DoUpdateNaghd(codeHesab, cod_nagdd, hesabPos, nagd, mablagPos, takh2, tedad_ch, (long)StrLib.DoCnvTextToDouble(txtMablaghTakhfif.Text), Convert.ToDecimal(StrLib.DoCnvTextToDouble(txtDarsadKolTakhfif.Text)), bedeh_))
+                switch (objDBFactor.DoUpdateNaghd(codeHesab, cod_nagdd, hesabPos, nagd, mablagPos, takh2, tedad_ch, StrLib.DoCnvTextToDouble(txtMablaghTakhfif.Text), Convert.ToDecimal(StrLib.DoCnvTextToDouble(txtDarsadKolTakhfif.Text)), bedeh_))
                 {
                     // A closed invoice still ends the dialog with OK after message 568. Deleted
                     // rows (181) and an amount mismatch (184) end it with Cancel.
@@ -1447,7 +1447,7 @@ namespace Elsanex
                 long tafavot = StrLib.DoCnvTextToDouble(laMablaghKolFactor.Text) - (nagd + mablagPos + bedeh_);
 
                 DoShowMessage(string.Format("مبلغ فاکتور {0} ميليم, تسويه شد.اختلاف {1} ميليم به 'مبلغ مازاد قابل پرداخت' فاکتور اضافه شد.", StrLib.DoCnvIntAsDouble(dstFactor.HeaderData[0].kol_price, CurConfig.DgvFormatCurrency), StrLib.DoCnvIntAsDouble(StrLib.DoCnvTextToDouble(laMablaghKolFactor.Text) - ( nagd + mablagPos + bedeh_), CurConfig.DgvFormatCurrency)), 564, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                switch (objDBFactor.DoUpdateNaghd(codeHesab, cod_nagdd, hesabPos, nagd, mablagPos, takh2, tedad_ch, (long)StrLib.DoCnvTextToDouble(txtMablaghTakhfif.Text), StrLib.DoCnvTextToDouble(txtDarsadKolTakhfif.Text), bedeh_))
+                switch (objDBFactor.DoUpdateNaghd(codeHesab, cod_nagdd, hesabPos, nagd, mablagPos, takh2, tedad_ch, StrLib.DoCnvTextToDouble(txtMablaghTakhfif.Text), StrLib.DoCnvTextToDouble(txtDarsadKolTakhfif.Text), bedeh_))
                 {
                     case DataBaseControlers.clsDBFactor.EnDBErrFactor.Succsess:
                         {

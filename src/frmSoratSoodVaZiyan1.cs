@@ -417,7 +417,7 @@ namespace Elsanex
             this.btnExit.Left = 650 - 110;
             this.BtnOK.Left = 650 - 235;
             this.CenterToParent();
-            var formReactngle = (System.Drawing.Rectangle)this._FormReactngle;
+            var formReactngle = _FormReactngle;
             // The form is centred on the middle of _FormReactngle. This overrides the
             // CenterToParent position set just above.
             this.Location = new System.Drawing.Point((formReactngle.Right / 2) - (this.Width / 2),

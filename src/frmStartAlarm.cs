@@ -106,29 +106,29 @@ namespace Elsanex
         private void SetDefaultValue()
         {
             // Vam
-            AgsatDarVamDay = (int)(AppSetting.AgsatDarVamDay);
-            AgsatParVamDay = (int)(AppSetting.AgsatParVamDay);
+            AgsatDarVamDay = AppSetting.AgsatDarVamDay;
+            AgsatParVamDay = AppSetting.AgsatParVamDay;
             // A stored count of zero or less starts the box unchecked. No separate on/off flag is
             // read, so the checked state always follows the count.
-            chBox_VamDar.Checked = (int)(AppSetting.AgsatDarVamDay) > 0 ? true : false;
-            chBox_VamPar.Checked = (int)(AppSetting.AgsatParVamDay) > 0 ? true : false;
+            chBox_VamDar.Checked = AppSetting.AgsatDarVamDay > 0 ? true : false;
+            chBox_VamPar.Checked = AppSetting.AgsatParVamDay > 0 ? true : false;
 
             //Agsat
-            AgsatDarDay = (int)(AppSetting.AgsatDarDay);
-            AgsatParDay = (int)(AppSetting.AgsatParDay);
-            chBox_AgsatDar.Checked = (int)(AppSetting.AgsatDarDay) > 0 ? true : false;
-            chBox_AgsatPar.Checked = (int)(AppSetting.AgsatParDay) > 0 ? true : false;
+            AgsatDarDay = AppSetting.AgsatDarDay;
+            AgsatParDay = AppSetting.AgsatParDay;
+            chBox_AgsatDar.Checked = AppSetting.AgsatDarDay > 0 ? true : false;
+            chBox_AgsatPar.Checked = AppSetting.AgsatParDay > 0 ? true : false;
 
 
             // Chek
-            ChekDarDay = (int)(AppSetting.ChekDarDay);
-            ChBoxChekDar.Checked = (int)(AppSetting.ChekDarDay) > 0 ? true : false;
+            ChekDarDay = AppSetting.ChekDarDay;
+            ChBoxChekDar.Checked = AppSetting.ChekDarDay > 0 ? true : false;
             // Only the cheque and extended-invoice counts are written back into their text boxes
             // here.
             TxtChekDarDay.Text = ChekDarDay.ToString().Trim();
 
-            ChekParDay = (int)(AppSetting.ChekParDay);
-            chBoxChekPar.Checked = (int)(AppSetting.ChekParDay) > 0 ? true : false;
+            ChekParDay = AppSetting.ChekParDay;
+            chBoxChekPar.Checked = AppSetting.ChekParDay > 0 ? true : false;
             TxtChekParDay.Text = ChekParDay.ToString().Trim();
 
 
@@ -137,7 +137,7 @@ namespace Elsanex
             chbShowSefaresh.Checked = AppSetting.ShowSefaresh ? true : false;
 
             //نمایش هشدار فاکتور تمدید شده
-            RuzModatFactor = (int)(AppSetting.RuzModatFactor);
+            RuzModatFactor = AppSetting.RuzModatFactor;
             FactorModat = AppSetting.AlarmFakturModat;
             chbFM.Checked = AppSetting.AlarmFakturModat ? true : false;
             txtRuzSeeAlarmModatFactor.Text = RuzModatFactor.ToString().Trim();
@@ -337,12 +337,12 @@ namespace Elsanex
 
             // An empty box keeps the stored count rather than writing zero. An unchecked box
             // saves zero, which turns the reminder off.
-            AgsatDarVam = !chBox_VamDar.Checked ? 0 : TxtAgsat_DarVamDay.Text.Length == 0 ? (int)AppSetting.AgsatDarVamDay : Convert.ToInt32(TxtAgsat_DarVamDay.Text);
-            AgsatParVam = !chBox_VamPar.Checked ? 0 : TxtAgsat_ParVamDay.Text.Length == 0 ? (int)AppSetting.AgsatParVamDay : Convert.ToInt32(TxtAgsat_ParVamDay.Text);
-            AgsatPar = !chBox_AgsatPar.Checked ? 0 : TxtAgsatParDay.Text.Length == 0 ? (int)AppSetting.AgsatParDay : Convert.ToInt32(TxtAgsatParDay.Text);
-            AgsatDar = !chBox_AgsatDar.Checked ? 0 : TxtAgsatDarDay.Text.Length == 0 ? (int)AppSetting.AgsatDarDay : Convert.ToInt32(TxtAgsatDarDay.Text);
-            ChekDar = !ChBoxChekDar.Checked ? 0 : TxtChekDarDay.Text.Length  == 0 ? (int)AppSetting.ChekDarDay : Convert.ToInt32(TxtChekDarDay.Text);
-            ChekPar = !chBoxChekPar.Checked ? 0 : TxtChekParDay.Text.Length == 0 ? (int)AppSetting.ChekParDay : Convert.ToInt32(TxtChekParDay.Text);
+            AgsatDarVam = !chBox_VamDar.Checked ? 0 : TxtAgsat_DarVamDay.Text.Length == 0 ? AppSetting.AgsatDarVamDay : Convert.ToInt32(TxtAgsat_DarVamDay.Text);
+            AgsatParVam = !chBox_VamPar.Checked ? 0 : TxtAgsat_ParVamDay.Text.Length == 0 ? AppSetting.AgsatParVamDay : Convert.ToInt32(TxtAgsat_ParVamDay.Text);
+            AgsatPar = !chBox_AgsatPar.Checked ? 0 : TxtAgsatParDay.Text.Length == 0 ? AppSetting.AgsatParDay : Convert.ToInt32(TxtAgsatParDay.Text);
+            AgsatDar = !chBox_AgsatDar.Checked ? 0 : TxtAgsatDarDay.Text.Length == 0 ? AppSetting.AgsatDarDay : Convert.ToInt32(TxtAgsatDarDay.Text);
+            ChekDar = !ChBoxChekDar.Checked ? 0 : TxtChekDarDay.Text.Length  == 0 ? AppSetting.ChekDarDay : Convert.ToInt32(TxtChekDarDay.Text);
+            ChekPar = !chBoxChekPar.Checked ? 0 : TxtChekParDay.Text.Length == 0 ? AppSetting.ChekParDay : Convert.ToInt32(TxtChekParDay.Text);
             ShowSefaresh = chbShowSefaresh.Checked ? true : false;
             FactorModat = chbFM.Checked ? true : false;
             AlarmBachNumber = ChBoxAlarmBachNumber.Checked ? true : false;
