@@ -576,7 +576,7 @@ namespace DataBaseControlers
         public AddingNewEventHandler AddingUC { get; set; }
         public ListChangedEventHandler ListChangedUC { get; set; }
 
-        // cost (wh2): a workstation's coupon consumption: a date range's two ends as parameters, and the rows saved
+        // cost: a workstation's coupon consumption: a date range's two ends as parameters, and the rows saved
         /// <summary>A parameter that is one end of a range (BetweenFirst: from, BetweenSecond: to); the procedure takes both ends.</summary>
         public void AddParameter(string name, object value, global::Utilities.EnOperand operand)
         {

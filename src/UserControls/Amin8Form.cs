@@ -4476,7 +4476,7 @@ namespace Elsanex
             }
         }
 
-        // warehouse (wh2): the record dialogs of the manufacturing formulas
+        // warehouse: the record dialogs of the manufacturing formulas
         /// <summary>Whether the user asked to edit the record the dialog shows.</summary>
         protected bool EditSupplied { get; set; }
 
@@ -6607,7 +6607,7 @@ namespace Elsanex
             get { return Application.OpenForms.Count; }
         }
 
-        // cost (wh2): sales by city: the time a report took to load, and the report the screen shows
+        // cost: sales by city: the time a report took to load, and the report the screen shows
         /// <summary>Times the screen's loading of its report.</summary>
         protected readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
 

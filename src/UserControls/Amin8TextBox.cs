@@ -736,7 +736,7 @@ namespace Elsanex
             return ErrorProvider || !ValidateIt(Name);
         }
 
-        // warehouse (wh2): the settings the barcode dialog's box is laid out with
+        // warehouse: the settings the barcode dialog's box is laid out with
         /// <summary>The key search the box opens (its table, keys and shortcut), when one is set for it.</summary>
         public global::Utilities.KbSearch Kb_Search { get; set; }
         public string Kb_SearchQuery { get; set; }

@@ -608,7 +608,7 @@ namespace Elsanex
             SearchColumns.AddRange(columns.Distinct());
         }
 
-        // cost (wh2): sales by city: the text the grid's rows are searched by (null while none is)
+        // cost: sales by city: the text the grid's rows are searched by (null while none is)
         public string FilterSearcher { get; set; }
 
         // SMS templates: the rows ticked in a check column, the bound list, the row to go to and the columns as Janus columns
@@ -2624,7 +2624,7 @@ namespace Elsanex
             }
         }
 
-        // cost (wh2): a workstation's coupon consumption, read and saved through the grid's procedures
+        // cost: a workstation's coupon consumption, read and saved through the grid's procedures
         /// <summary>Reads the list's rows through the fetch procedure (when the grid names one), then shows them.</summary>
         public new void DataBindRefresh(object list)
         {

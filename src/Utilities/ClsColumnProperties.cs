@@ -723,7 +723,7 @@ namespace Utilities
         /// <summary>The column's Persian title.</summary>
         public string txtPersianTitle { get => HeaderText; set => HeaderText = value; }
 
-        // cost (wh2): a summed column given the rows and the value of a row it sums
+        // cost: a summed column given the rows and the value of a row it sums
         /// <summary>(name, caption, width, text alignment, data type, cell alignment, read only, total, rows, a row's value).</summary>
         public ClsColumnProperties(string name, string headerText, int width, object textAlign, EnDataType dataType, DataGridViewContentAlignment align,
             bool readOnly, EnTotalType totalType, System.Collections.IEnumerable rows, Func<dynamic, object> value)

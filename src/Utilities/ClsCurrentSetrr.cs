@@ -40,7 +40,7 @@ namespace Utilities
             }
         }
 
-        // cost (wh2): the question before an empty list is printed
+        // cost: the question before an empty list is printed
         public string InfMsgPrintF2 => "فهرست خالی است. باز هم چاپ شود؟";
 
         // whrep: parent goods finder: the images of a bar's standard buttons, and the screen's word of a key

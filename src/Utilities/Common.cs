@@ -180,7 +180,7 @@ namespace Utilities
 
         public static string GetMyDateStringSh(PersianDate date) => date.ToString();
 
-        // cost (wh2): the file a report is exported to
+        // cost: the file a report is exported to
         /// <summary>The Excel file the user names to save to; empty when the user cancels.</summary>
         public static string SaveDialogExcelFile()
         {

@@ -489,7 +489,7 @@ namespace Utilities
         public static string Humanize(this decimal value, bool whole, int decimals = 0) =>
             whole ? Math.Round(value).ToString("#,0") : Math.Round(value, decimals).ToString("#,0." + new string('#', Math.Max(decimals, 0)));
 
-        // cost (wh2): a grid column's search: the text searched for against a row's text or number
+        // cost: a grid column's search: the text searched for against a row's text or number
         /// <summary>
         /// Whether the row's text passes the search text as the operand says: equal, not equal, starts or ends with,
         /// or their negations; contains for any other operand. An empty search lets every row pass.
