@@ -185,12 +185,12 @@ namespace Elsanex.Menu__Cost
         /// </summary>
         void DoRelationHesab()
         {
-            dgvCostRelationHesab.ReadOnly = !CheckAccessUsers(EnOperation.Browse);
+            dgvCostRelationHesab.ReadOnly = !CheckAccessUsers(EnOperation.Edit);
             VCostRelationHesab = new clsViewCostRelationHesab(ApexCurrentUsers);
             fetch();
-            // Set again after fetch(), because its else branch sets ReadOnly from Edit access.
-            // This line leaves the grid governed by Browse access.
-            dgvCostRelationHesab.ReadOnly = !CheckAccessUsers(EnOperation.Browse);
+            // Set again after fetch(), because its full-load branch leaves ReadOnly as it is.
+            // As in SetGrid, the grid is editable only with Edit access.
+            dgvCostRelationHesab.ReadOnly = !CheckAccessUsers(EnOperation.Edit);
             // An empty result sets the flag back to Enable, so the next load uses the full
             // Fetch(). A non-empty result keeps the narrower query.
             if (lstbndCostRelationHesab.Count > 0)

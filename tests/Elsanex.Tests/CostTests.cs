@@ -89,6 +89,28 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void CostHeadingsStayReadOnlyForAUserWithoutTheRightToEditAfterTheInsertButton()
+        {
+            var admin = Program.User;
+            Program.User = new user { ID = 9, user_name = "clerk", IsAdmin = false };
+            try
+            {
+                using (var main = new frmMainDefualt())
+                {
+                    var screen = OpenFromMenu<Browse_CostRelationHesab>(main, main.mnuCost, "سرفصل های هزینه و حساب های کنترل، واقعی و آفست");
+                    var grid = Field<DataGridView>(screen, "dgvCostRelationHesab");
+                    Assert.True(grid.ReadOnly);
+                    Call(screen, "amin8BubbleBar1_ButtonClick", null, new DevComponents.DotNetBar.ClickEventArgs(new DevComponents.DotNetBar.BubbleButton { Tag = BubbleBar.btnInsert }));
+                    Assert.True(grid.ReadOnly);
+                }
+            }
+            finally
+            {
+                Program.User = admin;
+            }
+        }
+
+        [Fact]
         public void ControlRealAndOffsetClosingOpensForTheUserWithItsTotalMessage()
         {
             using (var main = new frmMainDefualt())
