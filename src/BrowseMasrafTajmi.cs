@@ -537,10 +537,11 @@ namespace Elsanex
         #endregion
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // F11 and F12 press the cancel and show buttons.
+            // F11 and F12 press the cancel and show buttons; other keys go on to the defined keys and
+            // the controls.
             if (keyData == Keys.F11) clsPublicFunction.ButtonClick(this, btnCancel);
             if (keyData == Keys.F12) clsPublicFunction.ButtonClick(this, btnShow);
-            return true;
+            return keyData == Keys.F11 || keyData == Keys.F12 || base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }

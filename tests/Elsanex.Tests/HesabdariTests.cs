@@ -2546,6 +2546,30 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void CostAllocationKeysPressedInTheGridReachTheScreensKeys()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM [dbo].[TblTafsili_Masraf_Tajmi]");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 12.5)", "1", "حمل");
+                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 30)", "2", "بیمه");
+            }
+            using (var main = new frmMainDefualt())
+            {
+                var screen = OpenFromMenu<BrowseMasrafTajmi>(main, main.mnuHesabdari, "مصارف تجمیعی");
+                var grid = Field<DataGridView>(screen, "dgv");
+                grid.CurrentCell = grid.Rows[0].Cells["Caption"];
+                // keys pressed in the grid, as the message loop hands them on: Down moves the row down, Escape closes
+                var down = Message.Create(grid.Handle, 0x100, (IntPtr)(int)Keys.Down, IntPtr.Zero);
+                grid.PreProcessMessage(ref down);
+                Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
+                var escape = Message.Create(grid.Handle, 0x100, (IntPtr)(int)Keys.Escape, IntPtr.Zero);
+                grid.PreProcessMessage(ref escape);
+                Assert.True(screen.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void DescriptionPickerListsTheDescriptionsAndHandsBackTheOneDoubleClicked()
         {
             using (var db = new LinqDataBaseDataContext())
