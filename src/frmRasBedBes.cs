@@ -131,27 +131,27 @@ namespace Elsanex
                             strFildValue[13] = "@Condition";
 
 
-                            // The values are SQL literals already wrapped in quotes, with N
-                            // marking Unicode text. The text box contents go in exactly as typed.
-                            strFildValue[0 + 14] = "'" + txtCodeHesab.Text + "'";
+                            // The values are the parameters' values as they are, not SQL literals:
+                            // the text box contents go in as typed, and NULL is null.
+                            strFildValue[0 + 14] = txtCodeHesab.Text;
                             // @date1 is NULL because the sheet is cut at a single end date.
-                            strFildValue[1 + 14] = "NULL";
+                            strFildValue[1 + 14] = null;
                             // The report gets the date as typed, while the procedure above got the
                             // sortable form.
-                            strFildValue[2 + 14] = "'" + (txtDate.Text) + "'";
-                            strFildValue[3 + 14] = @"NULL";
-                            strFildValue[4 + 14] = "NULL";
-                            strFildValue[5 + 14] = "NULL";
-                            strFildValue[6 + 14] = "N'ترازنامه بدهکار'";
-                            strFildValue[7 + 14] = "N'" + txtCodeHesab.Text + ' ' + this.labNameHesab.Text + "'";
-                            strFildValue[8 + 14] = "N''";
+                            strFildValue[2 + 14] = (txtDate.Text);
+                            strFildValue[3 + 14] = null;
+                            strFildValue[4 + 14] = null;
+                            strFildValue[5 + 14] = null;
+                            strFildValue[6 + 14] = "ترازنامه بدهکار";
+                            strFildValue[7 + 14] = txtCodeHesab.Text + ' ' + this.labNameHesab.Text;
+                            strFildValue[8 + 14] = "";
                             // The schema name joins the user's Person_id and Organ_id with an
                             // underscore.
-                            strFildValue[9 + 14] = "'" + _CurrentUsers.Person_id + "_" + _CurrentUsers.Organ_id + "'";
-                            strFildValue[10 + 14] = "N'" + _CurrentUsers.UserName + "'";
-                            strFildValue[11 + 14] = "N'" + clsPublicFunction.GetNowTime() + "'";
-                            strFildValue[12 + 14] = "N'" + base.direction + "'";
-                            strFildValue[13 + 14] = "N'" + "[حساب == " + "لیست اسناد" + "]" + "'";
+                            strFildValue[9 + 14] = _CurrentUsers.Person_id + "_" + _CurrentUsers.Organ_id;
+                            strFildValue[10 + 14] = _CurrentUsers.UserName;
+                            strFildValue[11 + 14] = clsPublicFunction.GetNowTime();
+                            strFildValue[12 + 14] = base.direction;
+                            strFildValue[13 + 14] = "[حساب == " + "لیست اسناد" + "]";
 
                             Classes.LocalReports.DoReportLocal("RPT_BalanceSheetBed", ReportParam, strFildValue, rows);
                         }
@@ -194,20 +194,20 @@ namespace Elsanex
                             strFildValue[13] = "@Condition";
 
 
-                            strFildValue[0 + 14] = "'" + txtCodeHesab.Text + "'";
-                            strFildValue[1 + 14] = "NULL";
-                            strFildValue[2 + 14] = "'" + (txtDate.Text) + "'";
-                            strFildValue[3 + 14] = @"NULL";
-                            strFildValue[4 + 14] = "NULL";
-                            strFildValue[5 + 14] = "NULL";
-                            strFildValue[6 + 14] = "N'ترازنامه بستانکار'";
-                            strFildValue[7 + 14] = "N'" + txtCodeHesab.Text + ' ' + this.labNameHesab.Text + "'";
-                            strFildValue[8 + 14] = "N''";
-                            strFildValue[9 + 14] = "'" + _CurrentUsers.Person_id + "_" + _CurrentUsers.Organ_id + "'";
-                            strFildValue[10 + 14] = "N'" + _CurrentUsers.UserName + "'";
-                            strFildValue[11 + 14] = "N'" + clsPublicFunction.GetNowTime() + "'";
-                            strFildValue[12 + 14] = "N'" + base.direction + "'";
-                            strFildValue[13 + 14] = "N'" + "[حساب == " + "لیست اسناد" + "]" + "'";
+                            strFildValue[0 + 14] = txtCodeHesab.Text;
+                            strFildValue[1 + 14] = null;
+                            strFildValue[2 + 14] = (txtDate.Text);
+                            strFildValue[3 + 14] = null;
+                            strFildValue[4 + 14] = null;
+                            strFildValue[5 + 14] = null;
+                            strFildValue[6 + 14] = "ترازنامه بستانکار";
+                            strFildValue[7 + 14] = txtCodeHesab.Text + ' ' + this.labNameHesab.Text;
+                            strFildValue[8 + 14] = "";
+                            strFildValue[9 + 14] = _CurrentUsers.Person_id + "_" + _CurrentUsers.Organ_id;
+                            strFildValue[10 + 14] = _CurrentUsers.UserName;
+                            strFildValue[11 + 14] = clsPublicFunction.GetNowTime();
+                            strFildValue[12 + 14] = base.direction;
+                            strFildValue[13 + 14] = "[حساب == " + "لیست اسناد" + "]";
 
                             Classes.LocalReports.DoReportLocal("RPT_BalanceSheetBes", ReportParam, strFildValue, rows);
                         }

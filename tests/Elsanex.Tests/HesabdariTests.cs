@@ -1800,6 +1800,10 @@ namespace Elsanex.Tests
                     var rows = report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Tables.Single().Rows.Cast<DataRow>();
                     // 7731 owes 800 by the day; 7732's 300 is below the amount (its 5000 comes later), 7730's 10 too
                     Assert.Equal(new[] { "7731:800" }, rows.Select(r => r["code"] + ":" + r["mandeh"]).ToArray());
+                    // the report's query takes the account and the day as they were typed, not as SQL literals
+                    var parameters = report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Parameters.ToDictionary(p => p.Key, p => p.Value);
+                    Assert.Equal("7730", parameters["@code_hesab"]);
+                    Assert.Equal("1405/06/31", parameters["@date2"]);
                 }
             }
             finally
