@@ -379,10 +379,10 @@ namespace Elsanex
 
                 this.dataGridView1["ColumnTedDay", dataGridView1.CurrentRow.Index].Value = tedTillNow.ToString("n0");
                 this.dataGridView1["ColumnRasMoeen", dataGridView1.CurrentRow.Index].Value = rasTillNow.ToString("n0");
-                // The labels show the row value plus the gap part, so they differ from the cell
-                // values just written.
-                this.labTedDay.Text = (tedTillNow + tedbirozrob * tsp.TotalDays).ToString("n0");
-                this.labRas.Text = (rasTillNow + Calcuringtotal).ToString("n0");
+                // The labels show the row values just written, as the first row's do, so the gap's
+                // interest is not added a second time.
+                this.labTedDay.Text = tedTillNow.ToString("n0");
+                this.labRas.Text = rasTillNow.ToString("n0");
             }
             this.dataGridView1.ResumeLayout();
         }

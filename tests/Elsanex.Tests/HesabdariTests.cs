@@ -1716,8 +1716,9 @@ namespace Elsanex.Tests
                 double charge = 600000 * (1 * days / 365) * 3 / 30;
                 Assert.Equal("600,000", grid["ColumnTedDay", 1].Value);
                 Assert.Equal(charge.ToString("n0"), grid["ColumnRasMoeen", 1].Value);
-                Assert.Equal((600000 + days).ToString("n0"), Field<Control>(screen, "labTedDay").Text);
-                Assert.Equal((2 * charge).ToString("n0"), Field<Control>(screen, "labRas").Text);
+                // the panel shows the row's figures: the charge once, not once more for the gap
+                Assert.Equal("600,000", Field<Control>(screen, "labTedDay").Text);
+                Assert.Equal(charge.ToString("n0"), Field<Control>(screen, "labRas").Text);
                 // the first row looked at keeps its day factor and rate, so the second is charged as before
                 grid.CurrentCell = grid["ColumnBed", 0];
                 Assert.Equal("1", grid["ColumnTedDay", 0].Value);
