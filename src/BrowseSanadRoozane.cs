@@ -357,12 +357,12 @@ namespace Elsanex
 
         private void DoPrintF2()
         {
-            DoPrintF2(true);
+            DoPrintF2(false);
         }
 
         private void DoPrintPreviesF2()
         {
-            DoPrintF2(false);
+            DoPrintF2(true);
         }
 
         /// <summary>

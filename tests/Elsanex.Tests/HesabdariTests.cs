@@ -161,6 +161,23 @@ namespace Elsanex.Tests
                     AddVoucherRow(db, AddVoucher(db, 1405, 9, 3, "چک", (int)Utilities.EnSanadISGhanone.Ghatie), 1, 101, "صندوق", 70, 0, 1);
                 Field<Button>(screen, "btnFetch").PerformClick();
                 Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                // the bar's print preview shows the current voucher in a window (it does not print it)
+                string previewed = null;
+                var closer = new Timer { Interval = 50 };
+                closer.Tick += (s, e) =>
+                {
+                    var window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text.StartsWith("سند "));
+                    if (window == null)
+                        return;
+                    closer.Stop();
+                    previewed = window.Text;
+                    window.Close();
+                };
+                closer.Start();
+                var preview = new DevComponents.DotNetBar.BubbleButton { Name = "bBtnPrintPreviewF2" };
+                typeof(BrowseSanadRoozane).GetMethod("amin8BubbleBar1_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { preview, new DevComponents.DotNetBar.ClickEventArgs(preview) });
+                closer.Dispose();
+                Assert.Equal("سند 7", previewed);
 
                 var temporary = OpenFromMenu<BrowseSanadRoozane>(main, main.mnuHesabdari, "سندهای روزانه موقت");
                 var rows = Field<DataGridView>(temporary, "dataGridView1").Rows;
