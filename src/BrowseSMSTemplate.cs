@@ -352,7 +352,7 @@ namespace Elsanex
                 for (int i = 0; i < grdSMSTemplate.GetCheckedRows().Count; i++)
                 {
                    
-                   lstSelected.Add((viewSMSTemplate)bndSMSTemplate.Current);
+                   lstSelected.Add((viewSMSTemplate)grdSMSTemplate.GetCheckedRows()[i].DataBoundItem);
                   
                 }
                 FreeFormResources();

@@ -1747,6 +1747,36 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SmsTemplatesTickedForSeveralAreTheOnesHandedBack()
+        {
+            using (var main = Program.Start("admin", "admin"))
+            {
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 21, Title = "جشن نوروز", Text = "نوروز مبارک" });
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 22, Title = "حراج پاییز", Text = "حراج آغاز شد" });
+                    db.tblchktemplates.InsertOnSubmit(new tblchktemplate { Code = 23, Title = "پایان عضویت", Text = "عضویت شما پایان یافت" });
+                    db.SubmitChanges();
+                }
+                main.Show();
+                // a caller opens the list to pick several templates: two are ticked, a third is the current row
+                using (var screen = new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.SelectMulti))
+                {
+                    screen.Show();
+                    var grid = (DataGridView)screen.Controls.Find("grdSMSTemplate", true).Single();
+                    var tick = grid.Columns.Cast<DataGridViewColumn>().Single(c => c is DataGridViewCheckBoxColumn);
+                    Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Template_Name"].Value == name);
+                    row("جشن نوروز").Cells[tick.Index].Value = true;
+                    row("پایان عضویت").Cells[tick.Index].Value = true;
+                    grid.CurrentCell = row("حراج پاییز").Cells["Template_Name"];
+                    Call(screen, "DoEdit");
+                    Assert.Equal(DialogResult.OK, screen.DialogResult);
+                    Assert.Equal(new[] { "جشن نوروز", "پایان عضویت" }, screen.LstSelected.Select(t => t.Template_Name));
+                }
+            }
+        }
+
+        [Fact]
         public void TemplatesHiddenFromAUserAreListedAndGivenBackByDelete()
         {
             using (var main = Program.Start("admin", "admin"))
