@@ -30,6 +30,9 @@ namespace Elsanex
         {
 
             this.CurrentUsers = pCurrentUsers;
+            // DoExit reads ESetrr. In browse mode it closes with OK instead of returning a
+            // selected row.
+            this.ESetrr = pESetrr;
            
             InitializeComponent();
 
@@ -41,10 +44,6 @@ namespace Elsanex
 
         private void BrowseGroup_Load(object sender, EventArgs e)
         {
-            // DoExit reads ESetrr. In browse mode it closes with OK instead of returning a
-            // selected row.
-            ESetrr = EnSetrr.browse;
-
             DefineToolTip();
 
             SetGrid();

@@ -58,7 +58,7 @@ namespace Elsanex
             AddScreen(mnuClub, "اشخاص دفترچه تلفن", () => new frmAddAshkhas(EnSetrr.Add, Program.User, null, FormState.Add));
             AddScreen(mnuClub, "ورود دفترچه تلفن از اکسل", () => new MiriTro.Import.frmImportTel(EnSetrr.Add, Program.User));
             AddScreen(mnuClub, "فهرست الگوهای پیامک", () => new BrowseSMSTemplate(EnSetrr.Show, Program.User, FormState.Browse));
-            AddScreen(mnuClub, "الگوهای ارسال پیامک", () => new BrowseSMSpattern(EnSetrr.Show, Program.User));
+            AddScreen(mnuClub, "الگوهای ارسال پیامک", () => new BrowseSMSpattern(EnSetrr.browse, Program.User));
             AddScreen(mnuClub, "تعریف الگوی ارسال پیامک", () => new frmAddEditDelSMSpattern(EnSetrr.Insert, Program.User) { ClientSize = new System.Drawing.Size(760, 480) });
             AddScreen(mnuClub, "فرمهای بایگانی", () => new BrowseBayganiTemplate(Program.User, EnSetrr.Show, "فرمهای بایگانی", EnTemplateType.BayganiTemplate));
             AddScreen(mnuClub, "سرویس های پیامکی", () => new BrowseSMSService(EnSetrr.Show, Program.User));

@@ -1860,6 +1860,33 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void SmsPatternListOpenedToPickHandsBackTheCurrentPattern()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.smspatterns.InsertOnSubmit(new smspattern { Name = "Pick first", IsActive = true });
+                db.smspatterns.InsertOnSubmit(new smspattern { Name = "Pick second", IsActive = true });
+                db.SubmitChanges();
+            }
+            using (var main = Program.Start("admin", "admin"))
+            {
+                main.Show();
+                // a caller opens the list to pick a pattern; its exit (the bar's exit button) hands back the current row
+                using (var list = new BrowseSMSpattern(EnSetrr.FastSelect, Program.User))
+                {
+                    using (WhenShown(f => f == list, f =>
+                    {
+                        var grid = Field<DataGridView>(f, "dataGridView1");
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["_name"].Value == "Pick second").Cells["_name"];
+                        typeof(BrowseSMSpattern).GetMethod("DoExit", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(f, null);
+                    }))
+                        list.ShowDialog();
+                    Assert.Equal(new[] { "Pick second" }, list.ListViewSMSPatternSelected.Select(p => p.Name));
+                }
+            }
+        }
+
+        [Fact]
         public void SmsPatternThatAClubGroupUsesIsNotDeleted()
         {
             long id;
