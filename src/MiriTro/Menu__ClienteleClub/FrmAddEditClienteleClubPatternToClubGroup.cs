@@ -221,13 +221,13 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         }
         private void EvaluateForm()
         {
-            // NoAccess and Add both show Save. Edit shows Edit. Any other level leaves both
+            // Add shows Save. Edit shows Edit. NoAccess shows neither. Any other level leaves both
             // buttons as the designer set them.
             switch (EAccess)
             {
                 case EnAccess.A4_NoAccess:
                     txtGroupID.Text = "1000";
-                    BtnSave.Visible = true;
+                    BtnSave.Visible = false;
                     btnEdit.Visible = false;
                     break;
                 case EnAccess.A4_Add:
