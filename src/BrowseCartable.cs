@@ -478,7 +478,7 @@ namespace Elsanex
         /// </summary>
         private void grdCartable_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex > -1 && e.ColumnIndex > -1 && e.ColumnIndex == ColBtn.Index)
+            if (e.RowIndex > -1 && e.ColumnIndex > -1 && e.ColumnIndex == ColPro__Btn.Index)
             {
                 if (ClsMain.IsNumeric(grdCartable[ColPro__Flow_ID.Index, e.RowIndex].Value))
                 {
