@@ -385,14 +385,14 @@ namespace Elsanex
         }
 
         /// <summary>
-        /// Stores the grid's table, read through a BindingSource, in dtFactorSabtShodeh before
+        /// Stores the grid's rows, the invoices of its list, as a table in dtFactorSabtShodeh before
         /// closing. On an empty grid the form stays open.
         /// </summary>
         private void DoEnter()
         {
             if (dgvSelectedFactor.Rows.Count > 0)
             {
-                dtFactorSabtShodeh = (dgvSelectedFactor.DataSource as BindingSource).DataSource as DataTable;
+                dtFactorSabtShodeh = lstSelectFactor.ToDataTable();
 
                 this.Close();
             }
