@@ -482,7 +482,7 @@ namespace Elsanex
 
         private void dgv_SelectionChanged(object sender, EventArgs e)
         {
-            if (this.dgv.CurrentCell.EditType == null && dgv.CurrentRow != null)
+            if (dgv.CurrentRow != null && this.dgv.CurrentCell.EditType == null)
                 DoStatus(Language.language_String("StRec") + "    " + (this.dgv.CurrentRow.Index + 1) + "   " +
                      Language.language_String("StOf") + "   " + dgv.Rows.Count, false, false);
         }

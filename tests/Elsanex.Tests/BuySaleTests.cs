@@ -339,6 +339,11 @@ namespace Elsanex.Tests
                 rows[1].Cells["SaghfeKharid"].Value = 400m;
                 Assert.Equal("سقف خرید 2 گروه کالا ثبت شد", screen.Message);
 
+                // A row is selected while the grid has no current cell, as while it is rebound.
+                grid.CurrentCell = null;
+                rows[1].Selected = true;
+                Assert.True(rows[1].Selected);
+
                 // A ceiling that is no number is refused and leaves the saved one.
                 grid.CurrentCell = rows[0].Cells["SaghfeKharid"];
                 grid.BeginEdit(true);
