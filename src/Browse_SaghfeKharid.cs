@@ -426,7 +426,7 @@ namespace Elsanex
             // Shortcuts run only while the current cell's type has no editing control;
             // SuppressKeyPress then stops the key reaching the grid. Escape and Ctrl+H both
             // cancel, and Return and F5 both select.
-            if (dgv.CurrentCell.EditType == null)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.EditType == null)
             {
                 if (e.KeyValue == Convert.ToInt32(Keys.Escape))
                 {
@@ -461,9 +461,10 @@ namespace Elsanex
 
                 e.SuppressKeyPress = true;
             }
-            // On any column but the ceiling, Escape, Return and Ctrl+H work even for editable
-            // cells. In the ceiling column these keys are left to the editor.
-            if (dgv.CurrentCell.ColumnIndex != ColSaghfeKharid.OceanColumn.Index)
+            // On any column but the ceiling, or with no current cell (an empty list), Escape, Return
+            // and Ctrl+H work even for editable cells. In the ceiling column these keys are left
+            // to the editor.
+            if (dgv.CurrentCell == null || dgv.CurrentCell.ColumnIndex != ColSaghfeKharid.OceanColumn.Index)
             {
                 if (e.KeyValue == Convert.ToInt32(Keys.Escape))
                 {

@@ -360,6 +360,28 @@ namespace Elsanex.Tests
         }
 
         [Fact]
+        public void PurchaseCeilingsWithoutGroupsCloseOnEscape()
+        {
+            using (var db = new LinqDataBaseDataContext())
+            {
+                db.GetTable<GorouheKala>().DeleteAllOnSubmit(db.GetTable<GorouheKala>());
+                db.SubmitChanges();
+            }
+            var main = Program.Start("admin", "admin");
+            try
+            {
+                var screen = OpenFromMenu<Browse_SaghfeKharid>(main, main.mnuBuySale, "سقف خرید گروه های کالا");
+                Assert.Equal(0, Grid(screen, "dgv").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                PressKey(screen, Keys.Escape);
+                Assert.True(screen.IsDisposed);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void CurrencyUnitsOpenFromTheSalesMenuInCodeOrderAndTheSearchKeepsTheMatches()
         {
             using (var db = new LinqDataBaseDataContext())
