@@ -41,7 +41,7 @@ namespace Elsanex
 
             sc.UseDefaultCredentials = true;
             sc.Credentials = authentication;
-            sc.EnableSsl = false;
+            sc.EnableSsl = true;
 
 
             MailMessage mail = new MailMessage(objSendEMmail.From, objSendEMmail.To);  
@@ -93,7 +93,7 @@ namespace Elsanex
 
             sc.UseDefaultCredentials = true;
             sc.Credentials = authentication;
-            sc.EnableSsl = false;
+            sc.EnableSsl = true;
             
 
             MailMessage mail = new MailMessage(objSendEMmail.From, objSendEMmail.To);  
