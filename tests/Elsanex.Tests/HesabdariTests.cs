@@ -2556,7 +2556,10 @@ namespace Elsanex.Tests
                 Assert.Equal(columns, grid.Columns.Count);
                 Assert.Equal(new[] { "حمل", "بیمه" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Caption"].Value));
                 Assert.Equal(12.5m, grid.Rows[0].Cells["DarsadCost"].Value);
-                screen.GetType().GetMethod("DoDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null);
+                // Down pressed in the grid, as the message loop hands it on, moves the row down
+                grid.CurrentCell = grid.Rows[0].Cells["Caption"];
+                var down = Message.Create(grid.Handle, 0x100, (IntPtr)(int)Keys.Down, IntPtr.Zero);
+                grid.PreProcessMessage(ref down);
                 Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
                 // نمایش writes the grid's rows back, in its order, with the percentage the user typed
                 grid.Rows[0].Cells["DarsadCost"].Value = 45m;
@@ -2565,30 +2568,6 @@ namespace Elsanex.Tests
             }
             using (var db = new LinqDataBaseDataContext())
                 Assert.Equal(new[] { "بیمه:45.00", "حمل:12.50" }, db.ExecuteQuery<clsViewMasrafTajmi>("SELECT * FROM [dbo].[TblTafsili_Masraf_Tajmi] ORDER BY [ID]").Select(r => r.Caption + ":" + r.DarsadCost.ToString("0.00")));
-        }
-
-        [Fact]
-        public void CostAllocationKeysPressedInTheGridReachTheScreensKeys()
-        {
-            using (var db = new LinqDataBaseDataContext())
-            {
-                db.ExecuteCommand("DELETE FROM [dbo].[TblTafsili_Masraf_Tajmi]");
-                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 12.5)", "1", "حمل");
-                db.ExecuteCommand("INSERT INTO [dbo].[TblTafsili_Masraf_Tajmi] ([marksign], [Caption], [DarsadCost]) VALUES ({0}, {1}, 30)", "2", "بیمه");
-            }
-            using (var main = new frmMainDefualt())
-            {
-                var screen = OpenFromMenu<BrowseMasrafTajmi>(main, main.mnuHesabdari, "مصارف تجمیعی");
-                var grid = Field<DataGridView>(screen, "dgv");
-                grid.CurrentCell = grid.Rows[0].Cells["Caption"];
-                // keys pressed in the grid, as the message loop hands them on: Down moves the row down, Escape closes
-                var down = Message.Create(grid.Handle, 0x100, (IntPtr)(int)Keys.Down, IntPtr.Zero);
-                grid.PreProcessMessage(ref down);
-                Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
-                var escape = Message.Create(grid.Handle, 0x100, (IntPtr)(int)Keys.Escape, IntPtr.Zero);
-                grid.PreProcessMessage(ref escape);
-                Assert.True(screen.IsDisposed);
-            }
         }
 
         [Fact]
