@@ -86,14 +86,14 @@ namespace Elsanex.Menu__Modiriyati.Balance
         /// <param name="e"></param>
         private void FrmGetFactorFromBalance_Load(object sender, EventArgs e)
         {
-            // Fetch walks the tree nodes, and those are added by FetchTViewBalance on the next
-            // line. Reordering these calls changes what the grid shows on first load.
-            Fetch();
+            // Fetch walks the tree nodes, so it runs after FetchTViewBalance has added them, and
+            // after SetBindingList, which would add the rows Fetch binds to the list a second time.
             DefineKey();
             FetchTViewBalance();
             SetDefault();
             SetSize();
             SetBindingList();
+            Fetch();
             SetGrid();
         }
 
