@@ -1121,6 +1121,8 @@ namespace Elsanex.Tests
                 Assert.Equal("1403/01/15", Field<Control>(shown, "TxtDate").Text);
                 Assert.Equal("پیچ و مهره", Field<Control>(shown, "TxtDescriptionOfID").Text);
                 Call(shown, "BtnEdit_Click", shown, EventArgs.Empty);
+                // the edit button opens the code's boxes to input
+                Assert.All(new[] { "txtID", "TxtDescriptionOfID", "TxtDate", "TxtType", "TxtVat" }, n => Assert.True(Field<Control>(shown, n).Enabled, n));
                 Assert.Empty(Messages(() => Call(shown, "BtnSave_Click", shown, EventArgs.Empty)));
                 Assert.Equal(DialogResult.OK, shown.DResult);
                 shown.Dispose();

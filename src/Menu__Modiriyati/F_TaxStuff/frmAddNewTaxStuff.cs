@@ -180,8 +180,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
         private void EvaluateForm()
         {
-            // In Show and Edit the number and the field panel are disabled. Only Add enables them.
-            if (EStatus == EnSetrr.Show || EStatus == EnSetrr.Edit)
+            // In Show the number and the field panel are disabled. Add and Edit enable them.
+            if (EStatus == EnSetrr.Show)
             {
                 LblID.Enabled = false;
                 txtID.Enabled = false;
