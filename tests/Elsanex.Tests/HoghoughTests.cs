@@ -1239,6 +1239,14 @@ namespace Elsanex.Tests
                 Assert.Equal("http://127.0.0.1/moadian", shownUrl);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(42, db.GetTable<crm_PvSet>().Single().TaxeSerial);
+
+                // opened to view them, the settings show what is stored
+                using (var view = new Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax(EnSetrr.V, Program.User))
+                {
+                    view.Show();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "http://127.0.0.1/moadian", "A1B2C3", "KEY", "42" }, new[] { "TxtBaseUrl", "TxtClientID", "TxtPrivatekey", "TxtTaxeSerial" }.Select(n => Box(view, n)));
+                }
             }
             finally
             {

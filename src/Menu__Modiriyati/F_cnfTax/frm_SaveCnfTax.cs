@@ -90,11 +90,11 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
             // that fetch sets.
             fetch(true);
             EvaluateForm();
-            // Only edit mode keeps the loaded values and binds keys; add and view modes get the
-            // placeholder defaults.
-            if (ESetrr != EnSetrr.E)
+            // Only add mode gets the placeholder defaults; view and edit modes keep the loaded
+            // values, and edit mode binds keys.
+            if (ESetrr == EnSetrr.N)
                 SetDefault();
-            else DefineKey();
+            else if (ESetrr == EnSetrr.E) DefineKey();
         }
 
         private void ucLabel8_Click(object sender, EventArgs e)
