@@ -34,6 +34,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         }
         private void frm_SetTaxStuffIDForCodeCala_Load(object sender, EventArgs e)
         {
+            // SetGrid creates the SentDateTime column that fetch reads for its sort, so it runs
+            // before the radio handler below can fetch.
+            SetGrid();
+
             // A Sale opens with the "successful" main filter preselected. Setting Checked raises
             // the shared radio handler.
             if (this.CurrentGovTaxSubject == EnGovTaxSubject.Sale)
@@ -58,12 +62,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         {
             amin8GroupPanel1.Text = this.NameHesab;
 
-            // These steps must run in this order. Evaluate sets the state filter. SetGrid creates
-            // the SentDateTime column that fetch reads for its sort. SetDefualt sets the
-            // EGovTaxType that fetchBody tests. fetch then runs with IsLoad true, so no success
+            // These steps must run in this order. Evaluate sets the state filter. SetDefualt sets
+            // the EGovTaxType that fetchBody tests. fetch then runs with IsLoad true, so no success
             // message appears.
             Evaluate();
-            SetGrid();
             SetDefualt();
             fetch(true);
 
