@@ -83,10 +83,10 @@ namespace Elsanex
 
             foreach (DataBaseControlers.viewHadafFrosh vHadafFrosh in q1)
             {
-                // The shown quantity is tedad plus gheymat. If the sum has a fraction,
-                // Convert.ToInt32 rounds half to even, so 2.5 gives 2 and 3.5 gives 4. A sum
-                // outside the int range throws OverflowException.
-                int tedad = Convert.ToInt32(vHadafFrosh.tedad + vHadafFrosh.gheymat);
+                // The shown quantity is tedad. If it has a fraction, Convert.ToInt32 rounds half
+                // to even, so 2.5 gives 2 and 3.5 gives 4. A value outside the int range throws
+                // OverflowException.
+                int tedad = Convert.ToInt32(vHadafFrosh.tedad);
                 // Values are positional. The first slot is null, and the rest must line up with
                 // the grid's column order.
                 dataGridView1.Rows.Add(null, vHadafFrosh.recIndex, vHadafFrosh.kod_cala, tedad, vHadafFrosh.vahed, vHadafFrosh.gheymat, vHadafFrosh.sharh, vHadafFrosh.type_fac, vHadafFrosh.TypeFaktor);

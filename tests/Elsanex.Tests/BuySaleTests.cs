@@ -2197,7 +2197,8 @@ namespace Elsanex.Tests
                 var grid = (Amin8DataGridView)Grid(screen, "dataGridView1");
                 var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
                 Assert.Equal(new object[] { "101", "102" }, rows.Select(r => r.Cells["code_cala"].Value).ToArray());
-                Assert.Equal(new object[] { 15, 5 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
+                // the target quantity, not the quantity plus the price
+                Assert.Equal(new object[] { 10, 3 }, rows.Select(r => r.Cells["tedad"].Value).ToArray());
                 Assert.Equal(7.4m, grid.CalcTotals["gheymat"]);
                 Assert.Equal("تعداد کل", grid.Columns["tedad"].HeaderText);
                 // sold 4 of a target of 13
@@ -2213,6 +2214,7 @@ namespace Elsanex.Tests
                 var line = Assert.Single(All(report).OfType<DataGridView>().Select(g => g.DataSource).OfType<DataTable>().Single(t => t.TableName == "گزارش هدف فروش").Rows.Cast<DataRow>());
                 Assert.Equal("102", line["kod_cala"]);
                 Assert.Equal("55", line["sharh"]);
+                Assert.Equal(3m, line["tedad"]);
                 report.Dispose();
             }
             finally
