@@ -1293,6 +1293,28 @@ namespace Elsanex.Tests
                     db.clienteleclubgroups.DeleteAllOnSubmit(db.clienteleclubgroups.Where(g => g.Code == 71));
                     db.SubmitChanges();
                 }
+
+                // the membership dialog of the edit button saves the customer typed into the club
+                var said = new List<string>();
+                using (AnswerMessages(said))
+                using (WhenShown<frmAddEditClienteleClubSimple>(d =>
+                {
+                    d.Controls.Find("txtOnvanHesab", true).Single().Text = "رضا کریمی";
+                    d.Controls.Find("txtMobile1", true).Single().Text = "09121112233";
+                    Click(d, "btnSabt");
+                    if (d.Visible) d.Close();
+                }))
+                    try { Click(screen, "fennotro8Button1"); } catch (Exception) { /* no clipboard on this display */ }
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    var added = db.telmobiles.Where(m => m.Mobile == "09121112233").ToList();
+                    var ids = added.Select(m => m.TelID).ToList();
+                    var tels = db.tels.Where(t => ids.Contains(t.ID)).ToList();
+                    Assert.Equal(new[] { "رضا کریمی" }, tels.Select(t => t.Name).ToArray());
+                    db.telmobiles.DeleteAllOnSubmit(added);
+                    db.tels.DeleteAllOnSubmit(tels);
+                    db.SubmitChanges();
+                }
             }
         }
 

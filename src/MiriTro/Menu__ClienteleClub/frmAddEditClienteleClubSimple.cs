@@ -149,13 +149,13 @@ namespace Elsanex.MiriTro.Menu__ClienteleClub
         }
 
         /// <summary>
-        /// In SabtTel mode this always fails with a two-part message; every other mode succeeds.
+        /// In SabtTel mode this fails with a two-part message when the code's phone entry is not valid; every other mode succeeds.
         /// </summary>
         private bool getCodehHesab(ChekMode EChekMode, out List<string> ListMassage)
         {
             ListMassage = new List<string>();
 
-                if (EChekMode == ChekMode.SabtTel)
+                if (EChekMode == ChekMode.SabtTel && !ISValidateTFTelCodeHesab)
                 {
 
                     ListMassage.Add("ثبت شماره تلفن تماس با کد  ");
