@@ -971,6 +971,10 @@ namespace Elsanex.Tests
                     new { Report = 71, Group = 11L, Visitor = 602L, Beste = 5m, Count = 5.0 }, new { Report = 99, Group = 10L, Visitor = 601L, Beste = 7m, Count = 7.0 } })
                     db.ExecuteCommand("INSERT INTO ViewReportBargKhorojFactor (ReportBargKhorojKalaID, ReportBargKhorojKhadamatID, FactorVisitorCode, FactorVisitorName, StuffGroupID, StuffGroupCode, StuffGroupName, BesteCount, Count1) " +
                         "VALUES ({0}, {0}, {1}, {2}, {3}, {3}, {4}, {5}, {6})", l.Report, l.Visitor, "ویزیتور " + l.Visitor, l.Group, "گروه " + l.Group, l.Beste, l.Count);
+                // the lines of goods group 10 (visitor 601) are invoice 9501's, the line of group 11 (visitor 602) invoice 9502's
+                db.ExecuteCommand("INSERT INTO F_Factor_Header (Factor_Header_Id, Factor_Code, Factor_Date, Factor_Hesab, Factor_Price) VALUES (9501, '0000009501', '1399/05/01', 0, 250000), (9502, '0000009502', '1399/05/01', 0, 80000)");
+                db.ExecuteCommand("UPDATE ViewReportBargKhorojFactor SET FactorHeaderID = 9501 WHERE ReportBargKhorojKalaID = 71");
+                db.ExecuteCommand("UPDATE ViewReportBargKhorojFactor SET FactorHeaderID = 9502 WHERE ReportBargKhorojKalaID = 71 AND StuffGroupCode = 11");
             }
             using (var main = Program.Start("admin", "admin"))
             {
@@ -1010,6 +1014,19 @@ namespace Elsanex.Tests
                 var hesab = ((NewAmin8DataGridView)Field<object>(report, "DGView_Hesab")).List.Cast<DataBaseControlers.Class.F_Factor.View.clsViewReportBargKhorojFactor_Hesab>().ToList();
                 Assert.Equal(new[] { 601L, 602L }, hesab.Select(h => h.FactorVisitorCode));
                 Assert.Equal("10", ((Control)Field<object>(report, "LabSumBesteKala")).Text);
+                // F2 on the second row of either grid opens the invoice of that row's line, 0000009502
+                foreach (var name in new[] { "dGView_Kala", "DGView_Hesab" })
+                {
+                    var grid = (DataGridView)Field<object>(report, name);
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    string opened = null;
+                    using (WhenShown(f => f.Text.StartsWith("فاکتور"), f => { opened = f.Text; f.Close(); }))
+                        typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(report, new object[] { new KeyEventArgs(Keys.F2) });
+                    Assert.Equal("فاکتور 0000009502", opened);
+                }
             }
         }
 

@@ -885,8 +885,12 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             {
                 Type CurrentType = (this.DGView_Hesab.Focused) ? this.ListViewReportBargKhorojFactor.First().GetType() : this.ListViewReportBargKhorojFactor.First().GetType();
 
+                // A grid row sums lines of the slips' invoice list; the invoice read is that of the row's first line.
+                var hesabRow = DGEX.GetRow().DataRow as clsViewReportBargKhorojFactor_Hesab;
+                var kalaRow = DGEX.GetRow().DataRow as clsViewReportBargKhorojFactor_Kala;
                 object fileValue = this.CurrentCRuleController.CrDataField(CurrentType, "FactorHeaderID",
-                    this.DGView_Hesab.Focused ? this.DGView_Hesab.List.IndexOf(DGEX.GetRow().DataRow) : this.dGView_Kala.List.IndexOf(DGEX.GetRow().DataRow));
+                    this.DGView_Hesab.Focused ? this.ListViewReportBargKhorojFactor.FindIndex(f => f.FactorVisitorCode == hesabRow.FactorVisitorCode && f.FactorRanandeCode == hesabRow.FactorRanandeCode)
+                    : this.ListViewReportBargKhorojFactor.FindIndex(f => f.StuffGroupCode == kalaRow.StuffGroupCode && f.MasterID == kalaRow.MasterID && f.ReportBargKhorojKalaSortIndex == kalaRow.ReportBargKhorojKalaSortIndex));
 
                 var factor = this.CurrentDataContextDataContext.F_Factor_Headers.First(x => x.Factor_Header_Id == (decimal)fileValue);
 
