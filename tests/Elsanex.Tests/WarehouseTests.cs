@@ -350,6 +350,15 @@ namespace Elsanex.Tests
                     }
                     Assert.Equal(DialogResult.OK, screen.DialogResult);
                 }
+                // a link whose number is typed and left with Tab, not loaded with Enter, is deleted as well
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("INSERT INTO [dbo].[AnbarRang] ([ID], [Code], [CodeKala], [CodeKala2]) VALUES (60, 3, 111, 112)");
+                screen = OpenFromMenu<Menu__Warehouse.F_AnbarRang.frmAddEditAnbarRang>(main, main.mnuWarehouse, "ارتباط رنگ کالاها");
+                Field<Amin8TextBox>(screen, "TxtID").Text = "60";
+                Call(screen, "TxtID_Leave", null, EventArgs.Empty);
+                using (WhenShown(IsMessageBox, m => { m.DialogResult = DialogResult.Yes; m.Close(); }))
+                    Call(screen, "BtnDelete_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, screen.DialogResult);
             }
             using (var db = new LinqDataBaseDataContext())
             {

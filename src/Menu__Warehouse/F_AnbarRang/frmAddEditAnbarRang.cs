@@ -485,13 +485,14 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
         }
 
         /// <summary>
-        /// Deletes only in Show or Delete mode, with ID &gt; 0 and a Yes answer. TxtCodeKala is
-        /// parsed first, so an empty box throws before any of these checks.
+        /// Deletes only in Show or Delete mode, with ID &gt; 0 and a Yes answer. The row deleted
+        /// is the one whose number TxtID shows; an empty box reads as 0.
         /// </summary>
         private bool DoDelete()
         {
             clsViewAnbarRang objViewAnbarRang = new clsViewAnbarRang();
-            objViewAnbarRang.CodeKala = Convert.ToDecimal(TxtCodeKala.Text);
+            objViewAnbarRang.ID = TxtID.Text.ToInt();
+            objViewAnbarRang.CodeKala = TxtCodeKala.Text.ToDecimal();
 
 
 
@@ -502,10 +503,10 @@ namespace Elsanex.Menu__Warehouse.F_AnbarRang
                     if (MessageBox.Show("بکن", "حذف اطلاعات", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) ==
                         DialogResult.Yes)
                     {
-                        objDBAnbarRang.SendParametersNoTrans(ViewAnbarRang, SprocCrud.Delete);
-                        if (ViewAnbarRang.sError != "")
+                        objDBAnbarRang.SendParametersNoTrans(objViewAnbarRang, SprocCrud.Delete);
+                        if (objViewAnbarRang.sError != "")
                         {
-                            ShowMessage("پيغام", ViewAnbarRang.sErrorMsg, InformationPrompt.Error);
+                            ShowMessage("پيغام", objViewAnbarRang.sErrorMsg, InformationPrompt.Error);
                             return false;
                         }
                         return true;
