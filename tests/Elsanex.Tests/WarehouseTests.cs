@@ -1895,6 +1895,7 @@ namespace Elsanex.Tests
                 db.types.InsertOnSubmit(group);
                 db.SubmitChanges();
                 stone = group.idtype;
+                db.types.InsertOnSubmit(new type { code = 9302, codetype = 9302, name = "مرمر", parentId = stone });
                 // the goods' group is named from the goods groups
                 db.GorouheKalas.InsertOnSubmit(new GorouheKala { idGorouheKala = stone, NameGorouheKala = "سنگ های تزئینی" });
                 db.Kalas.InsertAllOnSubmit(new[]
@@ -1926,6 +1927,9 @@ namespace Elsanex.Tests
                 Assert.Equal("سنگ های تزئینی", grid.Rows.Cast<DataGridViewRow>().Select(r => (clsViewTreeGoodsReport)r.DataBoundItem).Single(r => r.PropCodeCala == 9301).PropNameType);
 
                 var tree = All(screen).OfType<TreeView>().First();
+                // the group's sub-group stands under it, not among the first-level groups
+                Assert.Equal(new[] { "9302-مرمر" }, tree.Nodes.Cast<TreeNode>().Single(n => ((type)n.Tag).idtype == stone).Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.DoesNotContain(tree.Nodes.Cast<TreeNode>(), n => n.Text == "9302-مرمر");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => ((type)n.Tag).idtype == stone);
                 Application.DoEvents();
                 Assert.Equal(new[] { 9301, 9302 }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((clsViewTreeGoodsReport)r.DataBoundItem).PropCodeCala).OrderBy(c => c));

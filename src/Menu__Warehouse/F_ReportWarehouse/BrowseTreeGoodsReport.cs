@@ -279,11 +279,11 @@ namespace Elsanex.Menu__Warehouse.F_ReportWarehouse
             tvTypeIsBusy = true;
 
             List<type> lstType = new LinqDataBaseDataContext().types.
-                Where(p => p.parentId == null).OrderBy(a => a.codetype).ToList();
+                OrderBy(a => a.codetype).ToList();
 
             tvType.Nodes.Clear();
 
-            foreach (type x in lstType)
+            foreach (type x in lstType.Where(p => p.parentId == null))
             {
                 // Node text is "codetype-name", and Tag holds the type entity, which
                 // tvType_AfterSelect and RecursiveAdd cast back.
