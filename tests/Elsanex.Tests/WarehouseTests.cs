@@ -492,6 +492,19 @@ namespace Elsanex.Tests
                 Assert.Equal("2", Find<Amin8TextBox>(screen, "TxtOldID").Text);
                 // the next attribute starts without the saved one's values
                 Assert.Equal(0, grid.Rows.Count);
+
+                // opened to delete it, the attribute is deleted with its values
+                var deleting = new Menu__Warehouse.F_GoodsAttribute.frmAddEditDeleteGoodsAttribute(Utilities.EnSetrr.DeleteParticular, Program.User) { OldID = 1, OldName = "وزن", MdiParent = main };
+                deleting.Show();
+                Application.DoEvents();
+                Assert.True(Find<Button>(deleting, "BtnDelete").Enabled);
+                using (WhenShown(IsMessageBox, m => { m.DialogResult = DialogResult.OK; m.Close(); }))
+                    Find<Button>(deleting, "BtnDelete").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    Assert.False(db.GoodsAttributes.Any());
+                    Assert.False(db.GetTable<goodsattributedetail>().Any());
+                }
             }
             finally
             {

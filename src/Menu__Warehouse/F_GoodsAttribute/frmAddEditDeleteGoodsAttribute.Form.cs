@@ -165,7 +165,8 @@ namespace Elsanex.Menu__Warehouse.F_GoodsAttribute
 
                         TxtOldID.Tag = "";
                         ucLabel3.Visible = false;
-                        TLPnlDetails.Enabled = BtnDelete.Enabled = false;
+                        TLPnlDetails.Enabled = false;
+                        BtnDelete.Enabled = this.currentUser.HaveDelete;
                         TLPnlEdit.Enabled = true;
                         TxtOldID.Text = OldID.ToString();
 
