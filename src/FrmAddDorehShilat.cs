@@ -303,7 +303,7 @@ namespace Elsanex
             if (!TreeLevelAfloat.HaveChild(selectedNode) || TreeLevelAfloat.SelectedNode.Level == 0)
             {
                 drsubagent objAgent;
-                using (var d = db)
+                using (var d = new LinqDataBaseDataContext())
                 {
                     objAgent =
                         d.drsubagents.Where(Te => Te.codeafloat == selectedNode.Tag.ToString()).FirstOrDefault();

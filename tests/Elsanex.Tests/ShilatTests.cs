@@ -109,6 +109,11 @@ namespace Elsanex.Tests
                 Find<Button>(screen, "btnUpDate").PerformClick();
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { "-1.D-19", "دوره بهار نو" }, db.dorehshilats.Where(d => d.codedoreh == "D-19").Select(d => new[] { d.Preamble, d.name }).Single());
+                // A second update of the same period saves too.
+                Find<TextBox>(screen, "txtName").Text = "دوره بهار سوم";
+                Find<Button>(screen, "btnUpDate").PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("دوره بهار سوم", db.dorehshilats.Single(d => d.codedoreh == "D-19").name);
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "D-18");
                 var answer = new Timer { Interval = 50 };
                 answer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList()) box.DialogResult = DialogResult.OK; };
