@@ -1094,6 +1094,11 @@ namespace Elsanex.Tests
                 db.ExecuteCommand("DELETE FROM [dbo].[ViewCostStoneArea234]");
                 db.ExecuteCommand("INSERT INTO [dbo].[ViewCostStoneArea234] ([RecordID], [CostDomain_ID], [Code], [Color_Name], [Sum_Price_All]) VALUES " +
                     "(7741, {0}, {1}, {2}, 7740), (7742, {3}, {4}, {5}, 7750), (7743, {0}, {6}, {7}, 260)", "3", "7741", "طوسی", "6", "7742", "قرمز", "7743", "زرد");
+                // Regions 3 and 6, and comparison rows of them and of region 8, which is no region.
+                db.ExecuteCommand("DELETE FROM [dbo].[CostDomain]");
+                db.ExecuteCommand("INSERT INTO [dbo].[CostDomain] ([CostDomainID], [DomainName]) VALUES (3, {0}), (6, {1})", "منطقه ۳", "منطقه ۶");
+                db.ExecuteCommand("DELETE FROM [dbo].[ViewComparCostBetweenDomain]");
+                db.ExecuteCommand("INSERT INTO [dbo].[ViewComparCostBetweenDomain] ([RecordID], [CostDomain_ID], [amount], [Code]) VALUES (7751, '3', '', 'C3'), (7752, '6', '', 'C6'), (7753, '8', '', 'C8')");
             }
             var main = new frmMainDefualt();
             try
@@ -1107,6 +1112,11 @@ namespace Elsanex.Tests
                 Assert.False(grid.Columns["RecordID"].Visible);
                 Assert.Equal("نام رنگ", grid.Columns["Color_Name"].HeaderText);
                 Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && (c.HeaderText == "" || c.HeaderText.StartsWith("Browse_")));
+
+                // Ctrl+End compares the region with the other regions.
+                PressKey(screen, Keys.Control | Keys.End);
+                var compared = Field<DataGridView>(screen, "ADGVViewComparCostBetweenDomain");
+                Assert.Equal(new[] { "C3", "C6" }, ((BindingSource)compared.DataSource).Cast<DataBaseControlers.Class.F_Cost.View.clsViewComparCostBetweenDomain>().Select(r => r.Code));
             }
             finally
             {

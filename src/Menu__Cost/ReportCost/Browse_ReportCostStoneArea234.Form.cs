@@ -259,8 +259,11 @@ namespace Elsanex.Menu__Cost.ReportCost
                 return;
             }
             // Runs even when the loop found no region other than 1, so the grid columns are always
-            // configured before binding.
+            // configured before binding. It reloads the list without the other regions, so the
+            // list of the regions compared is kept aside and bound.
+            var compared = ABListComparCostBetweenDomain;
             setGridComparCostBetweenDomain();
+            ABListComparCostBetweenDomain = compared;
             // List-change events are turned off before binding, as for the breakdown grid.
             bSViewComparCostBetweenDomain.RaiseListChangedEvents = false;
             bSViewComparCostBetweenDomain.DataSource = ABListComparCostBetweenDomain;
