@@ -206,12 +206,14 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
         private void DoHome()
         {
-            this.dgvCostDomain.CurrentCell = this.dgvCostDomain[0, 0];
+            if (this.dgvCostDomain.RowCount > 0)
+                this.dgvCostDomain.CurrentCell = this.dgvCostDomain[0, 0];
         }
         private void DoEnd()
         {
-            // On an empty grid, RowCount - 1 is -1.
-            this.dgvCostDomain.CurrentCell = this.dgvCostDomain[0, this.dgvCostDomain.RowCount - 1];
+            // On an empty grid, RowCount - 1 is -1: there is no row to go to.
+            if (this.dgvCostDomain.RowCount > 0)
+                this.dgvCostDomain.CurrentCell = this.dgvCostDomain[0, this.dgvCostDomain.RowCount - 1];
         }
         public void DoPrint(bool Preview)
         {
