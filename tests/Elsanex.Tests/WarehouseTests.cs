@@ -1574,7 +1574,7 @@ namespace Elsanex.Tests
         {
             using (var db = new LinqDataBaseDataContext())
             {
-                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 5571, NameKala = "سیم" }, new Kala { idKala = 5572, NameKala = "کابل" }, new Kala { idKala = 5573, NameKala = "فیوز" } });
+                db.Kalas.InsertAllOnSubmit(new[] { new Kala { idKala = 5571, NameKala = "سیم", PriceForush = 20 }, new Kala { idKala = 5572, NameKala = "کابل" }, new Kala { idKala = 5573, NameKala = "فیوز" } });
                 db.Mojoudis.InsertAllOnSubmit(new[]
                 {
                     new Mojoudi { Anbar_Code = 558, Code_Kala = 5571, Tarikh = "1400/01/05", Input = 30 },
@@ -1604,9 +1604,26 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "سیم", "کابل" }, rows.Select(r => (string)r.Cells["NameKala"].Value));
                 Assert.Equal(new[] { 34m, 11m }, rows.Select(r => (decimal)r.Cells["Mojoodi"].Value));
                 Assert.Equal("میزان", Field<DataGridView>(list, "grdCalaMogh").Columns["Mojoodi"].HeaderText);
+
+                // with the operations listed the price type picked counts: "no price" gives the stock no amount
+                list.Close();
+                cla._Operation = true;
+                using (WhenShown(f => f is IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala.frmCalaMogh, f =>
+                {
+                    Field<ComboBox>(f, "CmBoxTypePrice").SelectedValue = 5;
+                    Field<Amin8TextBox>(f, "txtAzCodeKala").Text = "5571";
+                    Field<Amin8TextBox>(f, "txtTaCodeKala").Text = "5571";
+                    Field<Button>(f, "btnOK").PerformClick();
+                }))
+                    main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "مشخصات موجودی کالا گروهی").PerformClick();
+                Application.DoEvents();
+                var unpriced = Field<DataGridView>(main.MdiChildren.OfType<frmBrowseCalaMogh>().Single(), "grdCalaMogh").Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+                Assert.Equal(34m, (decimal)unpriced.Cells["Mojoodi"].Value);
+                Assert.Equal(0m, (decimal)unpriced.Cells["Mablagh"].Value);
             }
             finally
             {
+                cla._Operation = null;
                 main.Dispose();
             }
         }

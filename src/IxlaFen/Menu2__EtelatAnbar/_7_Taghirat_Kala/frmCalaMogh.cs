@@ -604,9 +604,8 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
             }
             else
             {
-                // Codes 0 to 4 map to the five enum values. Any other code, such as 5 from the
-                // restricted list, leaves ESetPriceInListKala as it was. int.Parse throws on
-                // non-numeric text.
+                // Codes 0 to 4 map to the five enum values and 5 (no price) to none. int.Parse
+                // throws on non-numeric text.
                 switch (int.Parse(Convert.ToString(CmBoxTypePrice.SelectedValue)))
                 {
                     case 0:
@@ -632,6 +631,11 @@ namespace Elsanex.IxlaFen.Menu2__EtelatAnbar._7_Taghirat_Kala
                     case 4:
                         {
                             ESetPriceInListKala = EnSetPriceInListKala.OstadKharidAAK;
+                            break;
+                        }
+                    case 5:
+                        {
+                            ESetPriceInListKala = EnSetPriceInListKala.none;
                             break;
                         }
                 }
