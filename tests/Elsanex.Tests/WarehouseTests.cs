@@ -1038,13 +1038,35 @@ namespace Elsanex.Tests
                 SetField(screen, "dtExcelData", sheet);
                 SetField(screen, "dtDataForImport", new Amin8BindingList<type>(new ClsUTExcel().ConvertDataTableToListNative<type>(sheet)));
                 screen.Controls.Find("btnRegister", true).OfType<Button>().Single().PerformClick();
+
+                // a sheet titled otherwise: its columns paired with the table's by the assign button
+                Directory.CreateDirectory(Path.Combine(folder, "titled"));
+                sheet = new ClsUTExcel().Fun_OpenObject(Workbook(Path.Combine(folder, "titled"), new[] { new[] { "کد", "نوع", "نام" }, new[] { "73", "3", "Washers" } })).Tables["Sheet1"];
+                SetField(screen, "dtExcelData", sheet);
+                Call(screen, "FetcExcelColumn", sheet);
+                SetField(screen, "dtDataForImport", new Amin8BindingList<type>(new ClsUTExcel().ConvertDataTableToListNative<type>(sheet)));
+                Application.DoEvents();
+                var dbColumns = Field<DataGridView>(screen, "dGVDBColumns");
+                var excelColumns = Field<DataGridView>(screen, "dGVExcelColumns");
+                foreach (var pair in new[] { new[] { "code", "کد" }, new[] { "codetype", "نوع" }, new[] { "name", "نام" } })
+                {
+                    dbColumns.ClearSelection();
+                    dbColumns.Rows.Cast<DataGridViewRow>().Single(r => ((TableColumnSetting)r.DataBoundItem).ColumnName == pair[0]).Selected = true;
+                    excelColumns.ClearSelection();
+                    excelColumns.Rows.Cast<DataGridViewRow>().Single(r => ((clsViewImportExcel)r.DataBoundItem).ExcelColumnName == pair[1]).Selected = true;
+                    Field<Button>(screen, "BtnAppointment").PerformClick();
+                }
+                screen.Controls.Find("btnRegister", true).OfType<Button>().Single().PerformClick();
             }
             finally
             {
                 main.Dispose();
             }
             using (var db = new LinqDataBaseDataContext())
+            {
                 Assert.Equal(new[] { "Bolts", "Nuts" }, db.GetTable<type>().Where(t => t.codetype == 3 && (t.code == 71 || t.code == 72)).Select(t => t.name).OrderBy(n => n).ToArray());
+                Assert.Equal(new[] { "Washers" }, db.GetTable<type>().Where(t => t.codetype == 3 && t.code == 73).Select(t => t.name).ToArray());
+            }
         }
 
         static void Tick(DataGridView grid, string column, int row = 0)

@@ -260,6 +260,12 @@ namespace Elsanex.MiriTro.Import
 
                     if (ADate != null)
                     {
+                        // The row's cells go into the record's columns that the mappings pair with their sheet columns.
+                        foreach (var item in AListAppointmentImportColumnSetting.Where(o => o.InImport == true && o.DBTableColumnSetting != null && dtExcelData.Columns.Contains(o.ExcelColumnName) && row[o.ExcelColumnName] != DBNull.Value))
+                        {
+                            var prop = typeof(DataBaseControlers.type).GetProperty(item.DBTableColumnSetting.ColumnName);
+                            prop.SetValue(ADate, Convert.ChangeType(row[item.ExcelColumnName], Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType), null);
+                        }
                       
                         bool IsNew = new bool();
                         List<UpdateResult> UpdateResult1 = ADate.Update(out IsNew);
