@@ -1090,6 +1090,11 @@ namespace Elsanex.Tests
                 main.mnuWarehouse.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "ورود سریال ها از اکسل").PerformClick();
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<frmImportSerial>().Single();
+                // Survey before a file is picked asks for the file
+                var said = new List<string>();
+                using (AnswerMessages(said))
+                    Find<Button>(screen, "BtnSurvey").PerformClick();
+                Assert.Equal(new[] { "ابتدا فایل اکسل را بازکنید" }, said);
                 screen.FileName = file;
                 var dbColumns = Find<DataGridView>(screen, "dGVDBColumns");
                 var excelColumns = Find<DataGridView>(screen, "dGVExcelColumns");

@@ -166,6 +166,12 @@ namespace Elsanex.MiriTro.Import
         /// </summary>
         private void BtnSurvey_Click(object sender, EventArgs e)
         {
+            // Until a file is open there is no sheet to survey, as Register also says.
+            if (!File.Exists(FileName))
+            {
+                MessageBox.Show("ابتدا فایل اکسل را بازکنید", "فایل باز نمیباشد");
+                return;
+            }
             fetchTableColumnSetting();
             // FileName is null until a file has been picked in btnFile_Click.
             dtExcelData = objUTExcel.GetExcelData(FileName);
