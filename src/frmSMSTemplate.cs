@@ -453,7 +453,14 @@ namespace Elsanex
             if (bask == null || bask.TblChkTemplateId != OldID)
                 AmsgBox(Langauge.msgALreadyDeleteRecord,
                     MessageBoxIcon.Warning, MessageBoxButtons.OK, DefaultButtons.Button2);
-
+            else
+                // The boxes were bound to the entry bask held before; they now show and edit the record loaded.
+                foreach (Control box in new Control[] { txtTemplate_ID, txtTitle, txtText })
+                {
+                    Binding old = box.DataBindings[0];
+                    box.DataBindings.Clear();
+                    box.DataBindings.Add(new Binding(old.PropertyName, bask, old.BindingMemberInfo.BindingField));
+                }
 
             ActiveControl = txtTemplate_ID;
         }

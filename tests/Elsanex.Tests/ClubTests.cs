@@ -1733,6 +1733,17 @@ namespace Elsanex.Tests
                 Assert.Equal(next, offered);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(int.Parse(next), db.tblchktemplates.Single(t => t.Title == "h95 دوباره").Code);
+                // opened to edit a template, the boxes show it and a save keeps what was typed
+                using (var db = new LinqDataBaseDataContext())
+                using (var form = new frmSMSTemplate("ویرایش", FormState.Edit, db.tblchktemplates.Single(t => t.Code == 5).TblChkTemplateId, Program.User, EnSetrr.Edit, db))
+                {
+                    form.Show();
+                    Assert.Equal("تبریک تولد", form.txtTitle.Text);
+                    form.txtTitle.Text = "تبریک تولد شما";
+                    Click(form, "btnRegister");
+                }
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("تبریک تولد شما", db.tblchktemplates.Single(t => t.Code == 5).Title);
             }
         }
 
