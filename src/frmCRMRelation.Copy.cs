@@ -136,14 +136,14 @@ namespace Elsanex
 
         #region Do Save
         /// <summary>
-        /// In Update mode nothing is saved and true is returned. After a successful insert the
-        /// dialog is closed with OK and false is returned, so the click handler's follow-up runs
-        /// only in Update mode.
+        /// In Update mode the edit is saved and true is returned when it was. After a successful
+        /// insert the dialog is closed with OK and false is returned, so the click handler's
+        /// follow-up runs only in Update mode.
         /// </summary>
         private bool DoSave()
         {
             if (this.FormState == Utilities.FormState.Update)
-                return true;
+                return SaveData();
             if (!SaveData())
                 return false;
             ItemInfo.ZareMessage("#", null);
