@@ -20,7 +20,7 @@ namespace Elsanex
                 // Caption, tblName, FieldName, FieldFormat and AsName. The mode decides which
                 // sections go in. Most sections are added for factor or receipt, some only for
                 // factor, one only for receipt, and the pricekala2 section for every mode. A
-                // factor call returns 175 rows, a receipt call 137, and any other mode only the 7
+                // factor call returns 174 rows, a receipt call 136, and any other mode only the 7
                 // price rows.
                 System.Data.DataTable dt_Columns = new DataTable();
                 // ID is typed Int32, so each ColumnCodes value assigned to it must convert to
@@ -1248,15 +1248,6 @@ namespace Elsanex
                         dr["ID"] = Utilities.ColumnCodes.hesab_kf_CodeCity3;
                         dr["tblName"] = "hesab_kf";
                         dr["FieldName"] = Utilities.clsStaticFunction.GetPropertName(() => vhesab.CodeCity3);
-                        dr["Caption"] = cmn.GetColumnCaption(dr["tblName"].ToString(), dr["FieldName"].ToString());
-                        dr["FieldFormat"] = Utilities.ColumnFormat.date;
-                        dr["asName"] = dr["tblName"].ToString() + "_" + dr["FieldName"].ToString();
-                        dt_Columns.Rows.Add(dr);
-                        // phone3
-                        dr = dt_Columns.NewRow();
-                        dr["ID"] = Utilities.ColumnCodes.hesab_kf_phone3;
-                        dr["tblName"] = "hesab_kf";
-                        dr["FieldName"] = Utilities.clsStaticFunction.GetPropertName(() => vhesab.phone3);
                         dr["Caption"] = cmn.GetColumnCaption(dr["tblName"].ToString(), dr["FieldName"].ToString());
                         dr["FieldFormat"] = Utilities.ColumnFormat.date;
                         dr["asName"] = dr["tblName"].ToString() + "_" + dr["FieldName"].ToString();

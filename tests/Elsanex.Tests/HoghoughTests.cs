@@ -883,6 +883,7 @@ namespace Elsanex.Tests
                 // the menu's column designer offers the invoice report's columns; a report shows those picked under its name
                 main.mnuHoghough.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "ستون های گزارش کاربر").PerformClick();
                 var designer = main.MdiChildren.OfType<frmAddEditReportColumn>().Last();
+                Assert.Single(designer.dtColumnReport.Select("AsName = 'hesab_kf_phone3'")); // each column offered once
                 designer.dt.Rows[3]["Selected"] = true;
                 designer.dt.Rows[3]["Sort"] = 1;
                 Find<TextBox>(designer, "txtName").Text = "گزارش اول";
