@@ -327,8 +327,8 @@ namespace Elsanex
                             str = "'" + Convert.ToDateTime(dr["OrginalValue"]) + "'";
                             break;
                         // Years 1970, 1753 and 9999 are treated as empty and written as NULL. Any
-                        // other date is moved back one day and formatted as a current-culture
-                        // short date; for example, 10 March becomes 9 March.
+                        // other date is written as it is, as an invariant yyyy-MM-dd literal; for
+                        // example, 10 March 2024 becomes '2024-03-10'.
                         case (int)SQLSERVERTYPE.XDate:
                             DateTime ms = DateTime.Now;
                             if (Convert.ToDateTime(dr["OrginalValue"]).Year == 1970 ||Convert.ToDateTime(dr["OrginalValue"]).Year ==1753||  Convert.ToDateTime(dr["OrginalValue"]).Year == 9999)
@@ -338,8 +338,8 @@ namespace Elsanex
                             }
                             else
                             {
-                                ms = Convert.ToDateTime(dr["OrginalValue"]).AddDays(-1);
-                                str = "'" + ms.ToShortDateString() + "'";
+                                ms = Convert.ToDateTime(dr["OrginalValue"]);
+                                str = "'" + ms.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'";
                             }
                             break;
                         case (int)SQLSERVERTYPE.XTime:
