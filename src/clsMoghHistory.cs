@@ -324,7 +324,7 @@ namespace Elsanex
                     switch (ofTypeIndex)
                     {
                         case (int)SQLSERVERTYPE.XDatetime:
-                            str = "'" + Convert.ToDateTime(dr["OrginalValue"]) + "'";
+                            str = "'" + Convert.ToDateTime(dr["OrginalValue"]).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
                             break;
                         // Years 1970, 1753 and 9999 are treated as empty and written as NULL. Any
                         // other date is written as it is, as an invariant yyyy-MM-dd literal; for
