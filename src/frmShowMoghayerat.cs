@@ -48,7 +48,7 @@ namespace Elsanex
 		private string m_EventTime;
 		private string m_EventType;
 		private string m_msgStrOrginal;
-		private string m_msgStrLog;
+		private string m_msgStrLog = "";
 		private System.Windows.Forms.Control CurrControl;
 		private bool IsFilter;
 		private System.Collections.ArrayList ChangedColumns = new System.Collections.ArrayList();
