@@ -1284,34 +1284,33 @@ namespace Elsanex
         /// </summary>
         private void PosService_OnTransactionCompleted(clsResultPayment result)
         {
-            // Invoke blocks until the delegate has run on the UI thread, so ResultPayment is set
-            // before ShowPOS below reads it.
+            // Invoke blocks until the delegate has run on the UI thread, so the result, the boxes
+            // and the card fields that ShowPOS rebuilds are all set there, not on the terminal's thread.
             this.Invoke(() =>
             {
                 ResultPayment = result;
 
+                if (result.Result)
+                {
+                    txtHesabPos.Text = StrLib.DoShowPOSCode(result.PanNumber, 20);
+
+                    txtMablagPos.Text = StrLib.FormatingRial(result.Amount);
+                    // Re-read from the formatted text so the field matches exactly what the box shows.
+                    mablagPos = StrLib.DoCnvTextToDouble(txtMablagPos.Text);
+                }
+                else
+                {
+
+                    txtHesabPos.Text = ((long)0).ToString();
+                    txtMablagPos.Text = ((long)0).ToString();
+                    mablagPos = 0;
+                }
+
+
+                // This leads to FillPOS, which rebuilds the card fields from ResultPayment and
+                // rebalances cash through SetNagd.
+                ShowPOS(ResultPayment);
             });
-
-            if (result.Result)
-            {
-                txtHesabPos.Text = StrLib.DoShowPOSCode(result.PanNumber, 20);
-
-                txtMablagPos.Text = StrLib.FormatingRial(result.Amount);
-                // Re-read from the formatted text so the field matches exactly what the box shows.
-                mablagPos = StrLib.DoCnvTextToDouble(txtMablagPos.Text);
-            }
-            else
-            {
-
-                txtHesabPos.Text = ((long)0).ToString();
-                txtMablagPos.Text = ((long)0).ToString();
-                mablagPos = 0;
-            }
-
-            
-            // This leads to FillPOS, which rebuilds the card fields from ResultPayment and
-            // rebalances cash through SetNagd.
-            ShowPOS(ResultPayment);
         }
         private void btnSelectPOS_Click(object sender, EventArgs e)
         {
