@@ -305,7 +305,8 @@ namespace Elsanex
                 case "t":
                     this.txtCodeAnbar.Text = "t"; break;
                 default:
-                    this.lblNameAnbar.Text = this.objSelects.AnbarVarrifyP(Convert.ToBoolean(this.frm.CurUser.user_Enum), Convert.ToInt32(this.txtCodeAnbar.Text), CurUser.code, false);
+                    int codeAnbar;
+                    this.lblNameAnbar.Text = int.TryParse(this.txtCodeAnbar.Text, out codeAnbar) ? this.objSelects.AnbarVarrifyP(Convert.ToBoolean(this.frm.CurUser.user_Enum), codeAnbar, CurUser.code, false) : "";
                     break;
             }
 
@@ -328,7 +329,8 @@ namespace Elsanex
                 case "t":
                     this.txtCodeGrohKala.Text = "t"; break;
                 default:
-                    this.labNameGrohKala.Text = this.objSelects.GrohKalaVarrifyP(Convert.ToInt32(this.txtCodeGrohKala.Text));
+                    int codeGrohKala;
+                    this.labNameGrohKala.Text = int.TryParse(this.txtCodeGrohKala.Text, out codeGrohKala) ? this.objSelects.GrohKalaVarrifyP(codeGrohKala) : "";
                     break;
             }
 

@@ -3094,6 +3094,8 @@ namespace Elsanex.Tests
             {
                 var order = OpenFromMenu<frmSefaresh_>(main, main.mnuBuySale, "ورود و اصلاح سفارش");
                 Assert.Equal(Program.User.StartDate, order.AzTarikh);
+                Enter(order, "txtCodeAnbar", "الف");
+                Assert.Equal("t", order.Controls.Find("txtCodeAnbar", true).Single().Text);
                 Enter(order, "txtCodeAnbar", anbar.ToString());
                 Enter(order, "txtCodeHesab", "7001");
                 Assert.Equal("انبار مرکزی", order.NameAnbar);
