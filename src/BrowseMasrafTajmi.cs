@@ -492,10 +492,11 @@ namespace Elsanex
 
 
 
-                        // Every column name must parse as Int64, or Convert throws
-                        // FormatException.
-                        if (Convert.ToInt64(dtDataTable.Columns[i].ColumnName.ToString()) > 0)
-                            code_dst = Convert.ToInt64(dtDataTable.Columns[i].ColumnName.ToString());
+                        // A name that is no number, as the setting columns' names, leaves the
+                        // previous value too.
+                        long code_Column;
+                        if (long.TryParse(dtDataTable.Columns[i].ColumnName.ToString(), out code_Column) && code_Column > 0)
+                            code_dst = code_Column;
 
                         #region --
                         // A command is issued only when code_dst exceeds 1, the two group types

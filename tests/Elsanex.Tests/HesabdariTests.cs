@@ -2563,6 +2563,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "بیمه", "حمل" }, screen.VMasrafTajmi.Select(r => r.Caption));
                 // نمایش writes the grid's rows back, in its order, with the percentage the user typed
                 grid.Rows[0].Cells["DarsadCost"].Value = 45m;
+                // the caller's table with its setting columns, whose names are no account codes, is read to its end
+                var table = Field<DstFactor>(screen, "dstCallFactor").DTableCall;
+                foreach (var name in new[] { "تخریب کد حسا بدهکار", "تخریب کد حسا بدستانکار", "نوع تفصیلی", "نوع تفصیلی مشتری", "تفصیلی" })
+                    table.Columns.Add(name, typeof(long)).DefaultValue = 0L;
+                for (int r = 0; r < 8; r++)
+                    table.Rows.Add(0L, 0L, 0L, 0L, 0L);
                 Field<Button>(screen, "btnShow").PerformClick();
                 Assert.True(screen.IsDisposed);
             }
