@@ -216,6 +216,10 @@ namespace Elsanex
                     this.DoSelectAll();
                     return;
                 case Enum_ButtonType.RefreshData:
+                    // Reads the parents of the codes in the box again, as Enter does.
+                    this.txtCodeKala_KeyDown(this.txtCodeKala, new KeyEventArgs(Keys.Enter));
+                    return;
+                case Enum_ButtonType.UnSelectAll:
                     this.DoReverseSelect();
                     return;
                 case Enum_ButtonType.PrintWithShow:

@@ -1354,7 +1354,7 @@ namespace Elsanex.Tests
             using (var db = new LinqDataBaseDataContext())
             {
                 db.GetTable<Kala>().InsertAllOnSubmit(new[] { new Kala { idKala = 9601, NameKala = "میز کامل" }, new Kala { idKala = 9602, NameKala = "پایه میز" },
-                    new Kala { idKala = 9603, NameKala = "پیچ" } });
+                    new Kala { idKala = 9603, NameKala = "پیچ" }, new Kala { idKala = 9604, NameKala = "صندلی" } });
                 db.GetTable<AdvancedManufactoringFormula>().InsertOnSubmit(new AdvancedManufactoringFormula { CodeFormul = 9600, NameFormul = "میز", Code_cala = 9601, DefaultFormul = true });
                 db.GetTable<SubAdvancedManufactoringFormula>().InsertOnSubmit(new SubAdvancedManufactoringFormula { CodeFormul = 9600, CodeCala_a = 9601, CodeCala_b = 9602 });
                 db.SubmitChanges();
@@ -1372,6 +1372,15 @@ namespace Elsanex.Tests
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal("9601", grid.Rows[0].Cells[0].Value?.ToString());
                 Assert.Equal("میز کامل", grid.Rows[0].Cells[1].Value?.ToString());
+                // refresh reads the codes' parents again; reverse selection with no row chosen chooses them all
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("INSERT INTO [dbo].[SubAdvancedManufactoringFormula] ([CodeFormul], [CodeCala_a], [CodeCala_b]) VALUES (9600, 9604, 9603)");
+                var bar = All(screen).OfType<Amin8BubbleBar>().Single();
+                bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnRefreshData").PerformClick();
+                Assert.Equal(new[] { "9601", "9604" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value?.ToString()));
+                grid.ClearSelection();
+                bar.Buttons.Cast<DevComponents.DotNetBar.BubbleButton>().Single(b => b.Name == "btnUnSelectAll").PerformClick();
+                Assert.Equal(2 * grid.ColumnCount, grid.SelectedCells.Count);
             }
             finally
             {
