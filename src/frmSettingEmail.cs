@@ -179,13 +179,21 @@ namespace Elsanex
                 GeneralData.SmptUser = txtSMPTUsername.Text.Trim();
                 GeneralData.SmptPass = txtSMPTPassword.Text.Trim();
                 GeneralData.SmptPort = txtSMPTPort.Text.Trim();
-                db.cnfs.Where(p=>p.code=="SMTP").FirstOrDefault().txt = GeneralData.SmptServer;
-                db.cnfs.Where(p => p.code == "SMTPPort").FirstOrDefault().txt = GeneralData.SmptPort;
-                db.cnfs.Where(p => p.code == "SMTPUsername").FirstOrDefault().txt = GeneralData.SmptUser;
-                db.cnfs.Where(p => p.code == "SMTPPassword").FirstOrDefault().txt = GeneralData.SmptPass;
+                (db.cnfs.Where(p=>p.code=="SMTP").FirstOrDefault() ?? NewCnf(db, "SMTP")).txt = GeneralData.SmptServer;
+                (db.cnfs.Where(p => p.code == "SMTPPort").FirstOrDefault() ?? NewCnf(db, "SMTPPort")).txt = GeneralData.SmptPort;
+                (db.cnfs.Where(p => p.code == "SMTPUsername").FirstOrDefault() ?? NewCnf(db, "SMTPUsername")).txt = GeneralData.SmptUser;
+                (db.cnfs.Where(p => p.code == "SMTPPassword").FirstOrDefault() ?? NewCnf(db, "SMTPPassword")).txt = GeneralData.SmptPass;
                 db.SubmitChanges();
                 return true;
             }
+        }
+
+        /// <summary>A settings row that the table does not hold yet, added to be saved.</summary>
+        private static cnf NewCnf(LinqDataBaseDataContext db, string code)
+        {
+            cnf row = new cnf { code = code };
+            db.cnfs.InsertOnSubmit(row);
+            return row;
         }
 
         private void LoadData()

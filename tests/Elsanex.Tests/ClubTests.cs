@@ -448,6 +448,17 @@ namespace Elsanex.Tests
                 Assert.True(refused);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal("2525", db.cnfs.Single(c => c.code == "SMTPPort").txt);
+
+                // A settings row the table lacks is added by the save.
+                using (var db = new LinqDataBaseDataContext())
+                {
+                    db.cnfs.DeleteOnSubmit(db.cnfs.Single(c => c.code == "SMTPPassword"));
+                    db.SubmitChanges();
+                }
+                using (WhenShown(f => f is frmSettingEmail, f => Click((frmSettingEmail)f, "btnRegister")))
+                    item.PerformClick();
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal("secret", db.cnfs.Single(c => c.code == "SMTPPassword").txt);
             }
         }
 
