@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using System.Drawing;
 using System.Drawing.Printing;
 using Utilities;
 using Elsanex.Classes;
@@ -533,9 +534,9 @@ namespace Elsanex
 
         private void DoPrintBarcode()
         {
-            // countPrintBar restarts from GetInvNum on every print. items is not cleared here,
-            // unlike in btnPrint_Click, so entries from an earlier print on this form stay in the
-            // list.
+            // countPrintBar restarts from GetInvNum on every print, and items is cleared as in
+            // btnPrint_Click, so the labels of an earlier print on this form are not counted again.
+            items.Clear();
             countPrintBar = CodeCalaaPono1.GetInvNum(PublicValue.chkCheckPrinter);
             PrintDocument d = new PrintDocument();
             d.PrintPage += d_PrintPage;
@@ -546,7 +547,26 @@ namespace Elsanex
 
         private void d_PrintPage(object sender, PrintPageEventArgs e)
         {
+            int first = items.Count;
             CreateValueBarcode();
+            // The labels added by this call go on this page, right to left: each field that has a text on a line
+            // of its own, then the barcode in the barcode font. Pages follow until items holds Tedad labels.
+            float y = e.MarginBounds.Top;
+            using (StringFormat format = new StringFormat(StringFormatFlags.DirectionRightToLeft))
+            {
+                foreach (Stlbl label in items.Skip(first))
+                {
+                    foreach (string text in new[] { label.SPriceKol, label.SPrice, label.SGotr, label.SSerial, label.SKala, label.SKala2, label.STul, label.SArz, label.SAnbar, label.STedad, label.SBaste, label.SLebel })
+                    {
+                        if (string.IsNullOrEmpty(text)) continue;
+                        e.Graphics.DrawString(text, lblSTitleFont.Font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, lblSTitleFont.Font.GetHeight(e.Graphics)), format);
+                        y += lblSTitleFont.Font.GetHeight(e.Graphics);
+                    }
+                    e.Graphics.DrawString(label.Barcode, lblBarcodeFont.Font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, lblBarcodeFont.Font.GetHeight(e.Graphics)), format);
+                    y += lblBarcodeFont.Font.GetHeight(e.Graphics);
+                }
+            }
+            e.HasMorePages = items.Count < txtTedad.Text.ToInt();
         }
 
         private void CreateValueBarcode()
