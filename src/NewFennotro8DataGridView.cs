@@ -1638,7 +1638,7 @@ namespace Elsanex
                 switch (Convert.ToString(((TextBox)sender).Tag))
                 {
                     // Pads to 15 characters, right-aligned, with the caret at 13. For example,
-                    // "25" becomes 13 spaces plus "25".
+                    // "25" becomes 13 spaces plus "25"; the cell keeps the amount entered, "25".
                     case "2":
                         {
                             ((TextBox)sender).Text = string.Format("{0,15}", ((TextBox)sender).Text);
@@ -1648,7 +1648,7 @@ namespace Elsanex
                             ((TextBox)sender).SelectionLength = 0;
 
                             if (e.KeyValue != (uint)00)
-                                this.CurrentRow.Cells[this.CurrentCell.ColumnIndex].Value = e.KeyValue;
+                                this.CurrentRow.Cells[this.CurrentCell.ColumnIndex].Value = ((TextBox)sender).Text.Trim();
 
                             break;
                         }

@@ -342,6 +342,12 @@ namespace Elsanex.Tests
                 grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
                 Field<UserControls.MyCheckBox>(screen, "ChBoxOnlyAnnex").Checked = true;
                 Assert.Equal(new[] { 66002m }, Field<Fennotro8BindingList<ViewListAsnad>>(screen, "AListViewListAsnad").Where(v => v.code_hesab == 66101).Select(v => v.san_no));
+                // F2 in a cell's edit box of format "2" pads the box; the cell keeps what was entered, not F2's key code.
+                grid.CurrentCell = grid.Rows[0].Cells["Onvan"];
+                var box = new TextBox { Tag = "2", Text = "صندوق" };
+                grid.Controls.Add(box);
+                Call(grid, "Control_KeyDown", box, new KeyEventArgs(Keys.F2));
+                Assert.Equal("صندوق", grid.CurrentCell.Value);
             }
             finally
             {
