@@ -248,24 +248,25 @@ namespace Elsanex
             if ((e.KeyCode == Keys.Enter) & this.txtCodeKala.Text.Length > 0)
             {
                 string temp = "";
+                int codeKala;
                 this.lstCodeKala = new List<int>();
                 // Splits the text on CR, LF and tab, so pasted lines or cells each give one code.
                 // For example, "12\r\n34\t5" yields 12, 34 and 5. Runs of separators add nothing,
-                // because only non-empty pieces are parsed.
+                // because only non-empty pieces are parsed, and a piece that is no number adds nothing.
                 foreach (char M in this.txtCodeKala.Text)
                 {
                     if (M == '\r' || M == '\t' || M == '\n' || M == Microsoft.VisualBasic.ControlChars.Cr || M == Microsoft.VisualBasic.ControlChars.Tab || M == Microsoft.VisualBasic.ControlChars.Lf)
                     {
-                        if (temp.Length > 0)
-                            this.lstCodeKala.Add(int.Parse(temp));
+                        if (temp.Length > 0 && int.TryParse(temp, out codeKala))
+                            this.lstCodeKala.Add(codeKala);
                         temp = "";
                     }
                     else
                         temp = temp + M.ToString();
                 }
                 // The last code has no separator after it, so it is added here.
-                if (temp.Length > 0)
-                    lstCodeKala.Add(int.Parse(temp));
+                if (temp.Length > 0 && int.TryParse(temp, out codeKala))
+                    lstCodeKala.Add(codeKala);
                 // The entered codes go to the SQL function, and its int results become lstKala.
                 // fetch depends on lstKala being set here first.
                 this.lstKala = (from m in Elsanex.Classes.clsDataTable.SqlServer<int>("SELECT dbo.fnAinKalaDar_kala_be_komakSadra(@vCodeKala)", this.lstCodeKala.ToArray()) select m).ToList<int>();

@@ -1365,7 +1365,7 @@ namespace Elsanex.Tests
                 main.Show();
                 var screen = OpenFromMenu<Browse_FindParentKala>(main, main.mnuWarehouse, "یافتن کالای مادر");
                 var code = All(screen).OfType<Amin8TextBox>().Single(t => t.Name == "txtCodeKala");
-                code.Text = "9602\r\n9603";
+                code.Text = "9602\r\nپایه\r\n9603"; // a name is no code, and adds none
                 screen.GetType().GetMethod("txtCodeKala_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(screen, new object[] { code, new KeyEventArgs(Keys.Enter) });
                 var grid = All(screen).OfType<DataGridView>().Single();
