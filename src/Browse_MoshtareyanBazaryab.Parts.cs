@@ -63,12 +63,12 @@ namespace Elsanex
     }
 
     /// <summary>The customers-of-a-visitor report (a Crystal Reports report in the program): its header (branch, date,
-    /// time, user, filters) and totals, put on the plain report stand-in.</summary>
+    /// time, user, filters), rows and totals, put on the plain report stand-in.</summary>
     public class RPT_MoshtareyanBazaryab
     {
         public Stubs.Reports.PlainReport Report { get; } = new Stubs.Reports.PlainReport { Title = "مشتریان بازاریاب" };
 
-        public RPT_MoshtareyanBazaryab(clsViewMoshtareyanBazaryab row, string nameBranch, string date, string time, Image logo, string userName, string typeReport,
+        public RPT_MoshtareyanBazaryab(System.Collections.Generic.IEnumerable<clsViewMoshtareyanBazaryab> rows, string nameBranch, string date, string time, Image logo, string userName, string typeReport,
             string lab1, string lab2, string lab3, string lab4, string lab5, string lab6, string lab7, string lab8, string lab9,
             decimal mandehMoshtari, decimal mandehFactor, decimal pos, decimal chek, decimal bon, decimal naghd, decimal maliyat, decimal takhfif, decimal mablagFactor)
         {
@@ -81,8 +81,8 @@ namespace Elsanex
                 Tuple.Create<string, object>("چک", chek), Tuple.Create<string, object>("کارتخوان", pos), Tuple.Create<string, object>("مانده فاکتورها", mandehFactor),
                 Tuple.Create<string, object>("مانده مشتریان", mandehMoshtari) })
                 Report.SetParameter(p.Item1, p.Item2);
-            if (row != null)
-                Report.AddData("Rows", new[] { row });
+            if (rows != null)
+                Report.AddData("Rows", rows);
         }
     }
 

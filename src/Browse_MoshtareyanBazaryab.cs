@@ -319,7 +319,7 @@ namespace Elsanex
             // in this order. Reordering them moves the values to other report fields.
             RPT_MoshtareyanBazaryab objRpt =
                 new RPT_MoshtareyanBazaryab(
-                    this.VMoshtareyanBazaryab,
+                    this.lstbndMoshtareyanBazaryab,
                     this.Amin8CurrentUser.CurrentBranch.NameBranch,
                     Amin8Date.GetDayName(Amin8Date.GetDayOfWeek(Amin8Date.Date_Now)) + "  " +
                     Amin8StringDateTime.ZfillRight(Amin8ShamsiDate.Date.Day.ToString(), 2) + " " +

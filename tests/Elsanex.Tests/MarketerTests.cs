@@ -737,6 +737,12 @@ namespace Elsanex.Tests
                 Assert.Equal(new decimal?[] { 225000, 50000 }, rows.Select(r => r.MandehFactor));
                 Assert.All(rows, r => Assert.Equal(275000, r.MandehMoshtari));
                 Assert.Equal("4", rows[0].DarSadTakhfif);
+                // the print preview lists the rows shown
+                screen.DoPrint(true);
+                var preview = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                var report = preview.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report;
+                preview.Close();
+                Assert.Equal(new[] { "901", "902" }, report.Tables.Single().Select("CodeHesab = 50101").Select(r => r["ShFactor"]));
             }
         }
 
