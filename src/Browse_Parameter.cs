@@ -488,7 +488,9 @@ namespace Elsanex
             if (this.dataGridView1.SelectedRows.Count > 0 ||
          this.dataGridView1.CurrentCell.ColumnIndex >= 0)
             {
-                if (this.dataGridView1.SelectedRows.Count > 0)
+                // Only the current row was deleted in the database: the selection leaves the grid
+                // only when it is that row alone, else the current row leaves it.
+                if (this.dataGridView1.SelectedRows.Count == 1 && this.dataGridView1.CurrentRow.Selected)
                 {
                     // Rows are deleted from the highest index down, so removing one does not shift
                     // the indexes still to be visited.

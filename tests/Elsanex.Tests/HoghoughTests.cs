@@ -98,6 +98,12 @@ namespace Elsanex.Tests
                     ClickBar(screen, "btnDelete");
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(new[] { "تعطیلات", "نوبت شب" }, db.GetTable<_parameter>().OrderBy(p => p.ID).Select(p => p.ParameterName).ToArray());
+                // with both rows selected only the current one is deleted, and only it leaves the list
+                grid.CurrentCell = grid.Rows[0].Cells["clmName"];
+                grid.Rows[0].Selected = grid.Rows[1].Selected = true;
+                using (AnswerMessages(new List<string>()))
+                    ClickBar(screen, "btnDelete");
+                Assert.Equal(new object[] { "نوبت شب" }, Column(grid, "clmName"));
                 // on the emptied list first, next, last and delete do nothing
                 foreach (var button in new[] { "btnRadif", "btnDelete", "btnRadif", "btnDelete", "btnRadif", "btnNext", "btnLast", "btnDelete" })
                     using (AnswerMessages(new List<string>()))
