@@ -143,6 +143,7 @@ namespace Elsanex
                 this.grdBayGani.RowHeadersVisible = false;
                 this.grdBayGani.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
                 this.grdBayGani.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("B Yekan", 9.75F);
+                this.grdBayGani.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
                 this.grdBayGani.Size = new System.Drawing.Size(1147, 460);
                 this.grdBayGani.TabIndex = 0;
                 this.grdBayGani.DataSourceChanged += new System.EventHandler(this.grdBayGani_DataSourceChanged);

@@ -800,6 +800,12 @@ namespace Elsanex.Tests
                 using (WhenShown(f => f.GetType().Name.Contains("Message"), f => Answer(f, DialogResult.OK)))
                     BarButton(screen, "btnDelete").PerformClick();
                 Assert.Equal(new object[] { "NOWRUZ04" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CodeTakhfifat"].Value).ToArray());
+                // a row chosen by its cell is the row Edit opens
+                grid.CurrentCell = grid.Rows[0].Cells["dt"];
+                string edited = null;
+                using (WhenShown(f => f is AxTakhfifat, f => { edited = Find<TextBox>(f, "txtCodeTakhfifat").Text; f.Close(); }))
+                    BarButton(screen, "btnEdit").PerformClick();
+                Assert.Equal("NOWRUZ04", edited);
             }
             finally
             {
