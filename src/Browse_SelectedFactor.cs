@@ -720,7 +720,7 @@ namespace Elsanex
         {
             if (dgvSelectedFactor.Rows.Count > 0)
             {
-                DataTable dt = (dgvSelectedFactor.DataSource as BindingSource).DataSource as DataTable;
+                DataTable dt = lstSelectFactor.ToDataTable();
 
                 #region Resamble
                 DataTable dtPrint = new DataTable();
@@ -737,7 +737,7 @@ namespace Elsanex
                         new
                         {
                             N_P = g.Key,
-                            sumTedad = g.Sum(r => r.Field<int>("C_Total_B")),
+                            sumTedad = g.Sum(r => r.Field<double>("C_Total_B")),
                             sumWeight = g.Sum(r => r.Field<decimal>("price_factor_weight")),
                             sumPrice = g.Sum(r => r.Field<decimal>("Price_Factor"))
                         }
@@ -773,7 +773,7 @@ namespace Elsanex
                 int RecordCount = dt.Rows.Count;
                 int FactorCount = 0;
 
-                var countFactor = dt.AsEnumerable().Select(s => new { CountF = s.Field<long>("R_F") }).Distinct().Count();
+                var countFactor = dt.AsEnumerable().Select(s => new { CountF = s.Field<int>("R_F") }).Distinct().Count();
                 FactorCount = countFactor;
 
                 if (dgvSelectedFactor.Rows.Count == 1)

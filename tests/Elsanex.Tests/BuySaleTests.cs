@@ -1926,6 +1926,11 @@ namespace Elsanex.Tests
                 Assert.False(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "kts").Visible);
                 Assert.Equal("165", screen.Controls.Find("labSumTedad", true).Single().Text);
                 Assert.Equal("12.5", screen.Controls.Find("LabSumWeight", true).Single().Text);
+                // the summary print: a line of each kind, with its count
+                Call(screen, "DoPrintPreviesF3");
+                var report = Application.OpenForms.Cast<Form>().Last(f => f.Controls.OfType<Stubs.Reports.PlainReportView>().Any());
+                Assert.Equal(new object[] { "45", "120" }, report.Controls.OfType<Stubs.Reports.PlainReportView>().Single().Report.Tables.Single().Rows.Cast<System.Data.DataRow>().Select(r => r["تعداد"]));
+                report.Dispose();
             }
             finally
             {
