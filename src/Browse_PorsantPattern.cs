@@ -20,6 +20,7 @@ namespace Elsanex
         ViewPorsantPattern VPorsantPattern = new ViewPorsantPattern();
 
         DataBaseControlers.LinqDataBaseDataContext db;
+        bool ownDb; // the context is this list's own, not the caller's
 
 
         public List<ViewPorsantPattern> LstSelected { get; set; }
@@ -28,6 +29,7 @@ namespace Elsanex
 
         public Browse_PorsantPattern(EnSetrr pESetrr, user PCurrentUser, FormState pformState, LinqDataBaseDataContext pdb = null)
         {
+            ownDb = pdb == null;
             if (pdb == null) pdb = new LinqDataBaseDataContext();
             InitializeComponent();
             this.grdPorsantPattern.ApplyThemeOnGrid(dbAccess.mySetting);
@@ -212,7 +214,7 @@ namespace Elsanex
             {
                 components.Dispose();
             }
-            db.Dispose();
+            if (ownDb) db.Dispose();
             base.Dispose(disposing);
         }
         #endregion

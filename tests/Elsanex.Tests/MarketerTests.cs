@@ -365,6 +365,12 @@ namespace Elsanex.Tests
                 Assert.EndsWith("لیست درصد کالا", list.Text);
                 Assert.Equal(EnSetrr.Browse, list.ESetrr);
                 Assert.Empty(All(list).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>());
+                // a context the caller hands in stays the caller's: closing the list leaves it usable
+                using (var shared = new LinqDataBaseDataContext())
+                {
+                    new Browse_PorsantPattern(EnSetrr.Browse, Program.User, FormState.Show, shared).Dispose();
+                    Assert.Empty(shared.GetTable<ViewPorsantPattern>());
+                }
             }
         }
 
