@@ -1168,11 +1168,11 @@ namespace Elsanex.Tests
             {
                 domain = (int)db.GetTable<DataBaseControlers.Class.F_Cost.clsViewCostDomain>().OrderBy(d => d.ID).Select(d => d.ID).FirstOrDefault();
                 db.ExecuteCommand("DELETE FROM [dbo].[ViewZayatStonInLineDomain]");
-                // domain, block, production, consumption, waste, waste percent, deleted
-                foreach (var r in new object[][] { new object[] { domain, "M1", 100, 110m, 10m, 10m, 0 }, new object[] { domain, "M2", 300, 320m, 20m, 30m, 0 },
-                    new object[] { domain, "M3", 50, 60m, 10m, 20m, 1 }, new object[] { domain + 1, "M4", 70, 90m, 20m, 25m, 0 } })
-                    db.ExecuteCommand("INSERT INTO [dbo].[ViewZayatStonInLineDomain] ([CostDomainType_ID], [ShomarehMogazeh], [TolidMojud], [MasrafTolid], [Zayat], [PercentZayat], [IsDeleted]) " +
-                        "VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6})", r);
+                // domain, block, production, consumption, waste, waste percent, deleted, name
+                foreach (var r in new object[][] { new object[] { domain, "M1", 100, 110m, 10m, 10m, 0, "برش" }, new object[] { domain, "M2", 300, 320m, 20m, 30m, 0, "صیقل" },
+                    new object[] { domain, "M3", 50, 60m, 10m, 20m, 1, "برش" }, new object[] { domain + 1, "M4", 70, 90m, 20m, 25m, 0, "صیقل" } })
+                    db.ExecuteCommand("INSERT INTO [dbo].[ViewZayatStonInLineDomain] ([CostDomainType_ID], [ShomarehMogazeh], [TolidMojud], [MasrafTolid], [Zayat], [PercentZayat], [IsDeleted], [Name]) " +
+                        "VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})", r);
             }
             var main = Program.Start("admin", "admin");
             try
@@ -1186,6 +1186,10 @@ namespace Elsanex.Tests
                 // the waste summed, the percent the mean of the rows' percents
                 Assert.Equal("30", Field<Label>(report, "labSumZayat").Text);
                 Assert.Equal("20", Field<Label>(report, "labSumPercent").Text);
+                // the search keeps the rows whose name holds the text typed
+                report.TextFind.Text = "صیقل";
+                report.GetType().GetMethod("DoSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
+                Assert.Equal(new[] { "M2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["ShomarehMogazeh"].Value)).ToArray());
             }
             finally
             {

@@ -398,7 +398,7 @@ namespace Elsanex.Menu__Cost.ReportCost
                 }
                 else if (CurrentSetrr.setings[SetingConstants.DateSearch_Method] == "1")
                 {
-                    Expression<Func<clsViewZayatStonInLineDomain, bool>> filterMethod = y => (null == null || y.Name.Contains(TextFind.Text));
+                    Expression<Func<clsViewZayatStonInLineDomain, bool>> filterMethod = y => (TextFind.Text == null || (y.Name ?? "").Contains(TextFind.Text));
 
 
                     lstbndKalaForoushBazaryab.Filter(filterMethod);
