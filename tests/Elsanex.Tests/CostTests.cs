@@ -1190,6 +1190,8 @@ namespace Elsanex.Tests
                 report.TextFind.Text = "صیقل";
                 report.GetType().GetMethod("DoSearch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
                 Assert.Equal(new[] { "M2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["ShomarehMogazeh"].Value)).ToArray());
+                // select row (F12) with no row chosen leaves the report as it is
+                report.GetType().GetMethod("DoSelectRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
             }
             finally
             {

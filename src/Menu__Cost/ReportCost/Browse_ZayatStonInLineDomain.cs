@@ -409,9 +409,9 @@ namespace Elsanex.Menu__Cost.ReportCost
         }
         private void DoSelectRow()
         {
-            // Toggles the first selected row. There must be at least one selected row, otherwise
-            // SelectedRows[0] throws ArgumentOutOfRangeException.
-            Amin8DataGridView1.SelectedRows[0].Selected = !Amin8DataGridView1.SelectedRows[0].Selected;
+            // Toggles the first selected row; with none selected (or no rows) there is nothing to toggle.
+            if (Amin8DataGridView1.SelectedRows.Count > 0)
+                Amin8DataGridView1.SelectedRows[0].Selected = !Amin8DataGridView1.SelectedRows[0].Selected;
         }
         private void DoSelectAll()
         {
