@@ -122,7 +122,7 @@ namespace Elsanex.Menu__Marketer.Report.ReportBargKhoroj
             // assignment for the list to match the new number. Both lookups run without messages.
             set
             {
-                RBtnFilterBy.Checked = true;
+                RBtnReportID.Checked = true;
                 GetReportID(ChekMode.BackGround, false);
                 TxtReportID.Text = value.ToString();
                 GetReportID(ChekMode.BackGround, true);
