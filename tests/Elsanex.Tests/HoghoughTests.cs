@@ -1235,6 +1235,9 @@ namespace Elsanex.Tests
                     Assert.Equal(41, row.TaxeSerial);
                 }
 
+                // the discount-rows option stored is kept by a save in edit mode
+                using (var db = new LinqDataBaseDataContext())
+                    db.ExecuteCommand("UPDATE [dbo].[crm_PvSet] SET [EDoNotSendRowsInGovTax] = {0}", (int)EnDoNotSendRowsInGovTax.DoNotSendDiscountPercentInRows);
                 string shownUrl = null;
                 ClickAnswering<Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax>(main.mnuHoghough, caption, dialog =>
                 {
@@ -1246,6 +1249,8 @@ namespace Elsanex.Tests
                 Assert.Equal("http://127.0.0.1/moadian", shownUrl);
                 using (var db = new LinqDataBaseDataContext())
                     Assert.Equal(42, db.GetTable<crm_PvSet>().Single().TaxeSerial);
+                using (var db = new LinqDataBaseDataContext())
+                    Assert.Equal((int)EnDoNotSendRowsInGovTax.DoNotSendDiscountPercentInRows, db.GetTable<crm_PvSet>().Single().EDoNotSendRowsInGovTax);
 
                 // opened to view them, the settings show what is stored
                 using (var view = new Menu__Modiriyati.F_cnfTax.frm_SaveCnfTax(EnSetrr.V, Program.User))

@@ -233,6 +233,7 @@ namespace Elsanex.Menu__Modiriyati.F_cnfTax
 
                 // A stored byte with no named member still casts, and it compares unequal to None.
                 EDoNotSendRowsInGovTax = (EnDoNotSendRowsInGovTax)Obj.EDoNotSendRowsInGovTax;
+                setDoNotSendDiscountPercentInRows();
             }
             GC.Collect();
             GC.GetTotalMemory(true);
