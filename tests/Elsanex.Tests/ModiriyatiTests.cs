@@ -1572,6 +1572,14 @@ namespace Elsanex.Tests
                         Field<TextBox>(screen, "txtSearch").Text = "شرح دو";
                         Call(screen, "DoSearch");
                         Assert.Equal(new[] { "93102" }, shown());
+
+                        // setting the row's bill saves it and shows the header as it now stands
+                        using (var db = new LinqDataBaseDataContext())
+                            db.ExecuteCommand("UPDATE [dbo].[headerfactor] SET [Sharh] = {0} WHERE [ID] = {1}", "شرح سه", second);
+                        var row = (DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe)grid.CurrentRow.DataBoundItem;
+                        row.BillingID = second;
+                        Call(screen, "DoSetTaxBillParentID");
+                        Assert.Equal("شرح سه", row.dsc);
                     }
                     finally { screen.Dispose(); }
                 }

@@ -580,9 +580,9 @@ new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("");
                     cntx.SubmitChanges();
                     if (changes > 0)
                     {
-                        var vnew = DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe.GetByID(v.ID);
+                        var vnew = new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("").FirstOrDefault(z => z.ID == v.ID);
 
-                        v.CopyTo(vnew);
+                        vnew.CopyTo(v);
                         v.Is_Selected = true;
 
                         DataBaseControlers.clsClassIncDecAsasiAutomaticDocHeader.GerenareDocumentGov_Reg(v);
