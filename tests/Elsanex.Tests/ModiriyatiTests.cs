@@ -1107,6 +1107,11 @@ namespace Elsanex.Tests
                 // no code: refused; saved: closed without asking
                 Assert.Equal(new[] { "مقدار نباید خالی باشد" }, Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
                 fill(first);
+                // a VAT with a fraction is refused with a message, the form kept open
+                Field<Control>(first, "TxtVat").Text = "9.5";
+                Assert.Equal(new[] { "ثبت انجام نشد: مقدار مالیات" }, Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
+                Assert.False(first.IsDisposed);
+                Field<Control>(first, "TxtVat").Text = "9";
                 Assert.Empty(Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
                 Assert.Equal(DialogResult.OK, first.DResult);
                 Assert.True(first.IsDisposed);

@@ -78,11 +78,11 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             }
             Date = TxtDate.Text;
             Type = TxtType.Text;
-            decimal temp;
-            // When the VAT text does not parse, the save button is re-triggered through
-            // DefaultButton and the form stays open.
-            if (decimal.TryParse(TxtVat.Text, out temp))
-                Vat = Convert.ToByte(TxtVat.Text);
+            byte temp;
+            // When the VAT text is no whole number from 0 to 255, the save button is re-triggered
+            // through DefaultButton and the form stays open.
+            if (byte.TryParse(TxtVat.Text, System.Globalization.NumberStyles.Number, null, out temp))
+                Vat = temp;
             else
             {
                 DefaultButton.hitBtn(BtnSave);

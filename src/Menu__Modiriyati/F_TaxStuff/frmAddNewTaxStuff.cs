@@ -73,6 +73,15 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // Control validation runs before any parsing or database call, and a failure stops the
             // save here.
             if (!CheckControl.CheckControls(this.components, this)) return;
+            // The VAT is kept as a whole number from 0 to 255 ("9.00", as a stored one reads, is 9); a fraction or
+            // a larger value is refused here.
+            byte vat;
+            if (!byte.TryParse(TxtVat.Text, System.Globalization.NumberStyles.Number, null, out vat))
+            {
+                UserControls.UCMessageBox.Show(String.Format(_Set.GetMsg("W_FailedToInsertNewData"), ucLabel4.Text), _Set.GetMsg("Warning"), MessageBoxButtons.OK, UserControls.UCMessageBox.Icons.Warning);
+                TxtVat.Focus();
+                return;
+            }
             if (EStatus == EnSetrr.Add)
             {
                 // The number is read as the table keeps it (DECIMAL(18,0)), so the 13-digit codes
@@ -85,9 +94,8 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
                 }
 
                 // The date is stored in Gregorian form, converted from the Persian text box.
-                // Convert.ToByte throws for a VAT value outside 0 to 255.
                 if (this.objDBTaxStuff.AddNewTaxSeyadBB(decimal.Parse(txtID.Text), TxtDescriptionOfID.Text,
-                    PublicFunctions.ShamsiToMiladi(TxtDate.Text).ToShortDateString(), TxtType.Text, Convert.ToByte(TxtVat.Text),CurrentUsers.UserName))
+                    PublicFunctions.ShamsiToMiladi(TxtDate.Text).ToShortDateString(), TxtType.Text, vat,CurrentUsers.UserName))
                 {
                     this.DResult = DialogResult.OK;
                     Close();
@@ -113,7 +121,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
 
                 // OldID identifies the row to update, so the number itself can be changed.
                 if (this.objDBTaxStuff.UpDate(OldID,Convert.ToDecimal(txtID.Text), TxtDescriptionOfID.Text,
-                   PublicFunctions.ShamsiToMiladi( TxtDate.Text).ToShortDateString(), TxtType.Text, Convert.ToByte(TxtVat.Text)))
+                   PublicFunctions.ShamsiToMiladi( TxtDate.Text).ToShortDateString(), TxtType.Text, vat))
                 {
                     DResult = DialogResult.OK;
                     Close();
