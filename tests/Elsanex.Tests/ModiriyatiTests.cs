@@ -1112,6 +1112,13 @@ namespace Elsanex.Tests
                 Assert.Equal(new[] { "ثبت انجام نشد: مقدار مالیات" }, Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
                 Assert.False(first.IsDisposed);
                 Field<Control>(first, "TxtVat").Text = "9";
+                // so are a code that is no number and a date that is no date
+                Field<Control>(first, "txtID").Text = "27100a";
+                Assert.Equal(new[] { "ثبت انجام نشد: کد" }, Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
+                fill(first);
+                Field<Control>(first, "TxtDate").Text = "1403/13/01";
+                Assert.Equal(new[] { "ثبت انجام نشد: تاریخ" }, Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
+                fill(first);
                 Assert.Empty(Messages(() => Call(first, "BtnSave_Click", first, EventArgs.Empty)));
                 Assert.Equal(DialogResult.OK, first.DResult);
                 Assert.True(first.IsDisposed);

@@ -49,9 +49,10 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
         /// </summary>
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            // Only the character count is checked here, so "12345678" passes and "1234567" does
-            // not.
-            if (txtID.Text.Length != 8)
+            // The code must be eight characters that read as a number, so "12345678" passes and
+            // "1234567" or "1234567a" does not.
+            decimal number;
+            if (txtID.Text.Length != 8 || !decimal.TryParse(txtID.Text, out number))
             {
                 btnWarning.ShowWarning(Menu__Modiriyati.Lan.ValueOfIdLessThen8Digit, BtnSave);
                 return;

@@ -73,6 +73,13 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // Control validation runs before any parsing or database call, and a failure stops the
             // save here.
             if (!CheckControl.CheckControls(this.components, this)) return;
+            // A code that is no number, or a date that is no Persian date, is refused here.
+            decimal number;
+            if (!decimal.TryParse(txtID.Text, out number) || !PersianDate.IsValid(TxtDate.Text))
+            {
+                UserControls.UCMessageBox.Show(String.Format(_Set.GetMsg("W_FailedToInsertNewData"), decimal.TryParse(txtID.Text, out number) ? ucLabel2.Text : LblID.Text), _Set.GetMsg("Warning"), MessageBoxButtons.OK, UserControls.UCMessageBox.Icons.Warning);
+                return;
+            }
             // The VAT is kept as a whole number from 0 to 255 ("9.00", as a stored one reads, is 9); a fraction or
             // a larger value is refused here.
             byte vat;
@@ -85,7 +92,7 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             if (EStatus == EnSetrr.Add)
             {
                 // The number is read as the table keeps it (DECIMAL(18,0)), so the 13-digit codes
-                // fit; decimal.Parse throws if the number box holds non-digits.
+                // fit.
                 if (this.objDBTaxStuff.ExistDBTaxSeyadBB(decimal.Parse(txtID.Text)))
                 {
                     //هشدار   مقدار فعلی شماره سیاهه با مقدار دیگری برای همین شماره سیاهه در سیستم ثبت شده است
