@@ -415,6 +415,7 @@ namespace Elsanex.Tests
                 Application.DoEvents();
                 var screen = main.MdiChildren.OfType<Menu__Warehouse.F_GoodsAttribute.Browse_GoodsAttributeType>().Single();
                 var grid = All(screen).OfType<DataGridView>().Single();
+                Assert.True(grid.Visible); // the panel holding the grid and the bar shows
                 Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Cod"].Value));
                 Assert.Equal(new object[] { 90000m, 120000m }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PriceCustomerCash"].Value));
                 Assert.True(grid.Columns["PriceArea"].ReadOnly);
@@ -490,8 +491,12 @@ namespace Elsanex.Tests
                     Assert.Equal(new[] { "2500-3000", "4000-5000" }, values.Select(v => v.DescriptionAttribut));
                 }
                 Assert.Equal("2", Find<Amin8TextBox>(screen, "TxtOldID").Text);
-                // the next attribute starts without the saved one's values
+                // the next attribute starts without the saved one's values, and a value added keeps them out
                 Assert.Equal(0, grid.Rows.Count);
+                Choose(screen, FUT_GoodsAttribute.EnGoodsAttribType.Double);
+                Find<Amin8TextBox>(screen, "txtValue1").Text = "7";
+                Assert.Empty(ClickClosingMessages(screen, "btnAddDetail"));
+                Assert.Equal(1, grid.Rows.Count);
 
                 // opened to delete it, the attribute is deleted with its values
                 var deleting = new Menu__Warehouse.F_GoodsAttribute.frmAddEditDeleteGoodsAttribute(Utilities.EnSetrr.DeleteParticular, Program.User) { OldID = 1, OldName = "وزن", MdiParent = main };
