@@ -580,7 +580,7 @@ new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("");
                     cntx.SubmitChanges();
                     if (changes > 0)
                     {
-                        var vnew = new clsViewFactorHeaderGovTaxe(CurrentUsers).GetList("").FirstOrDefault(z => z.ID == v.ID);
+                        var vnew = DataBaseControlers.Class.F_Factor.View.clsViewFactorHeaderGovTaxe.GetByID(v.ID);
 
                         vnew.CopyTo(v);
                         v.Is_Selected = true;

@@ -77,10 +77,10 @@ namespace DataBaseControlers.Class.F_Factor.View
             return "فهرست صورتحساب های {2} {1} ({0})";
         }
 
-        /// <summary>The header of that invoice ID as the list shows it; null for none.</summary>
+        /// <summary>The header of that invoice ID as the list shows it to the user logged in; null for none.</summary>
         public static clsViewFactorHeaderGovTaxe GetByID(int id)
         {
-            return new clsViewFactorHeaderGovTaxe().GetList("").FirstOrDefault(h => h.ID == id);
+            return new clsViewFactorHeaderGovTaxe(Elsanex.Program.User).GetList("").FirstOrDefault(h => h.ID == id);
         }
 
         /// <summary>Copies this header's values onto the other.</summary>
