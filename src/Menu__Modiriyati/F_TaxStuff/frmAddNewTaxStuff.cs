@@ -73,20 +73,15 @@ namespace Elsanex.Menu__Modiriyati.F_TaxStuff
             // Control validation runs before any parsing or database call, and a failure stops the
             // save here.
             if (!CheckControl.CheckControls(this.components, this)) return;
-            // A code that is no number, or a date that is no Persian date, is refused here.
+            // A code that is no number, a date that is no Persian date, or a VAT that is no whole number from 0 to 255
+            // ("9.00", as a stored one reads, is 9) is refused here with the name of its box.
             decimal number;
-            if (!decimal.TryParse(txtID.Text, out number) || !PersianDate.IsValid(TxtDate.Text))
+            byte vat = 0;
+            string wrong = !decimal.TryParse(txtID.Text, out number) ? LblID.Text : !PersianDate.IsValid(TxtDate.Text) ? ucLabel2.Text
+                : !byte.TryParse(TxtVat.Text, System.Globalization.NumberStyles.Number, null, out vat) ? ucLabel4.Text : null;
+            if (wrong != null)
             {
-                UserControls.UCMessageBox.Show(String.Format(_Set.GetMsg("W_FailedToInsertNewData"), decimal.TryParse(txtID.Text, out number) ? ucLabel2.Text : LblID.Text), _Set.GetMsg("Warning"), MessageBoxButtons.OK, UserControls.UCMessageBox.Icons.Warning);
-                return;
-            }
-            // The VAT is kept as a whole number from 0 to 255 ("9.00", as a stored one reads, is 9); a fraction or
-            // a larger value is refused here.
-            byte vat;
-            if (!byte.TryParse(TxtVat.Text, System.Globalization.NumberStyles.Number, null, out vat))
-            {
-                UserControls.UCMessageBox.Show(String.Format(_Set.GetMsg("W_FailedToInsertNewData"), ucLabel4.Text), _Set.GetMsg("Warning"), MessageBoxButtons.OK, UserControls.UCMessageBox.Icons.Warning);
-                TxtVat.Focus();
+                UserControls.UCMessageBox.Show(String.Format(_Set.GetMsg("W_FailedToInsertNewData"), wrong), _Set.GetMsg("Warning"), MessageBoxButtons.OK, UserControls.UCMessageBox.Icons.Warning);
                 return;
             }
             if (EStatus == EnSetrr.Add)
